@@ -1,0 +1,7 @@
+namespace DeviceManager.Classes
+{
+    public class Statics
+    {
+        public Statics(){}
+    }
+}

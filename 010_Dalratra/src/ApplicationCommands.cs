@@ -1,0 +1,9 @@
+namespace Dalratra
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class ApplicationCommands
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace AutocompleteMenuNS
+{
+	/// <summary>
+	/// Hidden is zero, so a default CompareResult hides the item.
+	/// </summary>
+	public enum CompareResult
+	{
+		Hidden,
+		Visible,
+		VisibleAndSelected
+	}
+}

@@ -1,0 +1,341 @@
+using System;
+using Dalratra.Classes;
+using System.Data;
+using Dalratra.Controls.Ribbon;
+using System.Windows.Forms;
+using System.Drawing;
+using Dalratra;
+
+namespace Dalratra.Controls.EnterData
+{
+    public class EnterComboData : ObdavoComboBox
+    {
+        #region Types
+        private ComboValueType _ValueType = ComboValueType.Text;
+        /// <summary>
+        /// Get or set value type
+        /// </summary>
+        public ComboValueType ValueType
+        {
+            get { return _ValueType; }
+            set { _ValueType = value; }
+        }
+
+        string _CharsList = "";
+        /// <summary>
+        /// Get or set characters allowed to be typed
+        /// </summary>
+        public string CharsList
+        {
+            get
+            {
+                return _CharsList;
+            }
+            set
+            {
+                _CharsList = value;
+            }
+        }
+
+        /// <summary>
+        /// Indicate if a character must be in combo text
+        /// </summary>
+        /// <returns></returns>
+        bool MustBeInTheList()
+        {
+            // An empty list after Fstr means no restriction, so any character may be typed.
+            return _CharsList.Fstr().Length > 0;
+        }
+
+        void EnterComboData_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (MustBeInTheList())
+            {
+                // Character 8 (backspace) always passes, so text can still be erased when typing
+                // is restricted.
+                if (e.KeyChar == (char)8)// Is delete key
+                    return;
+                string Lst = _CharsList;
+                for (int I = 0; I < Lst.Fstr().Length; I++)
+                {
+                    char C = Lst.Fstr()[I];
+                    // Each typed character is compared against the allowed characters one at a
+                    // time, in the same Fstr form.
+                    if (e.KeyChar.ToString().Fstr() == C.ToString().Fstr())
+                    {
+                        return;
+                    }
+                }
+                // No allowed character matched, so the keystroke is replaced with the null
+                // character instead of being passed through.
+                e.KeyChar = '\x0';
+            }
+        }
+
+        private string _SaveInField = "";
+
+        /// <summary>
+        /// Set or get field to save data in
+        /// </summary>
+        public string SaveInField
+        {
+            get { return _SaveInField; }
+            set { _SaveInField = value; }
+        }
+
+        private bool _IsNeeded = false;
+
+        /// <summary>
+        /// Get or set whether a value is required
+        /// </summary>
+        public bool IsNeeded
+        {
+            get
+            {
+                return _IsNeeded;
+            }
+            set
+            {
+                _IsNeeded = value;
+            }
+        }
+        #endregion
+        public EnterComboData()
+            : base()
+        {
+            InitializeComponent();
+            this.TextChanged += new EventHandler(EnterComboData_TextChanged);
+            this.KeyPress += new KeyPressEventHandler(EnterComboData_KeyPress);
+        }
+
+        private string _LoadFromTable = "";
+
+        /// <summary>
+        /// Set or get table to load data from
+        /// </summary>
+        public string LoadFromTable
+        {
+            get { return _LoadFromTable; }
+            set { _LoadFromTable = value; }
+        }
+        
+
+        string _TermValueMember = "";
+        /// <summary>
+        /// Get or set field whose value is translated for display
+        /// </summary>
+        public string TermValueMember
+        {
+            get
+            {
+                return _TermValueMember;
+            }
+            set
+            {
+                _TermValueMember = value;
+            }
+        }
+
+        private DataTable TempTable;
+
+        void EnterComboData_TextChanged(object sender, EventArgs e)
+        {
+            // The text is rewritten through NetText only when the event is raised off the
+            // control's own thread. On the UI thread it is left as typed.
+            if (this.InvokeRequired)
+                this.Text = Classes.Functions.NetText(this.Text);
+        }
+
+        #region Methods
+       
+        /// <summary>
+        /// Appends straight to Items, bypassing TempTable, and returns the new item's index.
+        /// </summary>
+        public int Add(object Itm)
+        {
+            return Items.Add(Itm);
+        }
+
+        /// <summary>
+        /// The label is translated first, then the source table is bound. Rows added through
+        /// AddItem or AddThisItem replace that binding, because TempTable is assigned last.
+        /// </summary>
+        public void PrepareThis()
+        {
+            TranslateLabel();
+            LoadFromSourceTable();
+            if (TempTable != null)
+            {
+                DataSource = TempTable;
+            }
+        }
+
+        /// <summary>
+        /// Quote a table name for use in a query
+        /// </summary>
+        private static string QuoteName(string Name)
+        {
+            // A null name yields an empty string. Each dot-separated part is bracketed unless it
+            // already is, and closing brackets are doubled: "dbo.a]b" becomes "[dbo].[a]]b]".
+            if (Name == null)
+                return "";
+            string[] Parts = Name.Split('.');
+            for (int I = 0; I < Parts.Length; I++)
+            {
+                if (!(Parts[I].StartsWith("[") && Parts[I].EndsWith("]")))
+                    Parts[I] = "[" + Parts[I].Replace("]", "]]") + "]";
+            }
+            return string.Join(".", Parts);
+        }
+
+        /// <summary>
+        /// Load some data to the control
+        /// </summary>
+        private void LoadFromSourceTable()
+        {
+            if (LoadFromTable.Fstr().Length > 0)
+            {
+                DataTable Dt = Functions.GetTable("SELECT * FROM " + QuoteName(LoadFromTable));
+                if (TermValueMember.Fstr().Length > 0)//Add term
+                {
+                    // The source table must not already have a Term1 column, because DataTable
+                    // rejects a duplicate column name. TermValueMember must name an existing
+                    // column.
+                    Dt.Columns.Add("Term1", typeof(string));
+                    foreach (DataRow DW in Dt.Rows)
+                    {
+                        DW["Term1"] = Translator.Term(DW[TermValueMember].ToString());
+                    }
+                    // Only the display member is set here. The value member keeps whatever it held
+                    // before.
+                    DisplayMemberField = "Term1";
+                }
+
+
+                DataSource = Dt;
+            }
+        }
+
+        public void LoadData(string Tbl , string IDFld , string TrmFld)
+        {
+            DataTable Dt = Functions.GetTable("SELECT * FROM " + QuoteName(Tbl));
+            // As above, Tbl must not already contain a Term1 column, and TrmFld must exist.
+            Dt.Columns.Add("Term1", typeof(string));
+            foreach (DataRow DW in Dt.Rows)
+            {
+                DW["Term1"] = Translator.Term(Functions.CString(DW[TrmFld]));
+            }
+            LoadData(Dt, "Term1", IDFld);
+        }
+
+       
+        public void LoadData(DataTable Dt , string DsMem  , string VlMem)
+        {          
+            DisplayMemberField = DsMem;
+            ValueMemberField = VlMem;
+            DataSource = Dt;
+        }
+
+        private void TranslateLabel()
+        {
+            LabelText = Translator.Term(Word);
+        }
+        #endregion
+
+        string _Word = "";
+        /// <summary>
+        /// Get or set term shown as label
+        /// </summary>
+        public string Word
+        {
+            get
+            {
+                return _Word;
+            }
+            set
+            {
+                _Word = value;
+            }
+        }
+        public bool ManualSet = false;
+
+        #region Initialize
+        private void InitializeComponent()
+        {
+            Size = new Size(150, 21);
+        }
+
+        /// <summary>
+        /// Get or set value of combo
+        /// </summary>
+        public string ValueText
+        {
+            get
+            {
+                // Reading trims the text, but writing stores it unchanged.
+                return this.Text.Trim();
+            }
+            set
+            {
+                this.Text = value;
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Add a Row to table
+        /// </summary>
+        /// <param name="Itm"></param>
+        /// <param name="Trm"></param>
+        public void AddItem(string Itm , string Trm)
+        {
+            // The first call creates a two-column table (Value1, Term1) and points the members at
+            // it. The rows appear only after PrepareThis binds TempTable.
+            if (TempTable != null)
+                TempTable.Rows.Add(new object[] { Itm, Translator.Term(Trm) });
+            else
+            {
+                TempTable = new DataTable();
+                TempTable.Columns.Add("Value1", typeof(string));
+                TempTable.Columns.Add("Term1", typeof(string));
+                DisplayMemberField = "Term1";
+                ValueMemberField = "Value1";
+                TempTable.Rows.Add(new object[] { Itm, Translator.Term(Trm) });
+            }
+        }
+
+        /// <summary>
+        /// Add one item
+        /// </summary>
+        /// <param name="Itm"></param>
+        /// <param name="Txt"></param>
+        public void AddThisItem(string Itm , string Txt)
+        {
+            // Same as AddItem, but the display text is stored as given, without translation.
+            if (TempTable != null)
+                TempTable.Rows.Add(new object[] { Itm, Txt });
+            else
+            {
+                TempTable = new DataTable();
+                TempTable.Columns.Add("Value1", typeof(string));
+                TempTable.Columns.Add("Term1", typeof(string));
+                DisplayMemberField = "Term1";
+                ValueMemberField = "Value1";
+                TempTable.Rows.Add(new object[] { Itm, Txt });
+            }
+        }
+
+        /// <summary>
+        /// Completely like LoadData
+        /// </summary>
+        /// <param name="Dt"></param>
+        /// <param name="DisplayMember"></param>
+        /// <param name="ValueMember"></param>
+        public void LoadTable(DataTable Dt, string DisplayMember, string ValueMember)
+        {
+            DataSource = Dt;
+            DisplayMemberField = DisplayMember;
+            ValueMemberField = ValueMember;
+        }
+    }
+}

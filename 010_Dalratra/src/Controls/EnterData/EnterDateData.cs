@@ -1,0 +1,145 @@
+using System;
+using System.Windows.Forms;
+using Dalratra.Classes;
+
+
+namespace Dalratra.Controls.EnterData
+{
+    /// <summary>
+    /// Date picker whose value can be read and written as a spreadsheet serial number through
+    /// DateValue.
+    /// </summary>
+    public class EnterDateData : ObdavoDateTimePicker
+    {
+        #region Properties
+        private string FSaveInField;
+        public string SaveInField
+        {
+            set
+            {
+                FSaveInField = value;
+            }
+            get
+            {
+                return FSaveInField;
+            }
+        }
+        #endregion
+
+        #region Properties
+        private bool FReadOnly;
+        public bool ReadOnly
+        {
+            set
+            {
+                FReadOnly = value;
+            }
+            get
+            {
+                return FReadOnly;
+            }
+        }
+        #endregion
+
+        #region Properties
+        private bool FClearOnNew;
+        public bool ClearOnNew
+        {
+            set
+            {
+                FClearOnNew = value;
+            }
+            get
+            {
+                return FClearOnNew;
+            }
+        }
+        #endregion
+
+        #region Create/Destroy
+        public EnterDateData() : base()
+        {
+            FSaveInField = "";
+            FReadOnly = false;
+            FClearOnNew = false;
+            // DefaultDate keeps the time of day from when the control is constructed, and
+            // UseDefaultDate starts off.
+            this.DefaultDate = DateTime.Now;
+            this.UseDefaultDate = false;
+            word = "";
+            // Day/month/year format until LoadMe replaces it with the Translator term for word.
+            base.CustomFormat = "dd/MM/yyyy";
+        }
+        #endregion
+
+        #region AddProperties
+        private DateTime FDefaultDate;
+        public DateTime DefaultDate
+        {
+            set
+            {
+                FDefaultDate = value;
+            }
+            get
+            {
+                return FDefaultDate;
+            }
+        }
+
+        private bool FUseDefaultDate;
+        public bool UseDefaultDate
+        {
+            set
+            {
+                FUseDefaultDate = value;
+            }
+            get
+            {
+                return FUseDefaultDate;
+            }
+        }
+
+        public void Today()
+        {            
+            // Date drops the time part, so the value is midnight of today.
+            this.Value = DateTime.Now.Date;
+        }
+
+        #endregion
+
+        public void LoadMe(System.Windows.Forms.Control MnCr)
+        {
+
+            base.CustomFormat = Translator.Term(word);
+
+        }
+        internal string word;
+
+        public bool SaveLoadTime { get => FSaveLoadTime; set => FSaveLoadTime = value; }
+
+        private bool FSaveLoadTime=false;
+        /// <summary>
+        /// The setter always converts from the serial number. The getter keeps the time of day only
+        /// when SaveLoadTime is on; otherwise it converts the date part alone.
+        /// </summary>
+        public Double DateValue
+        {
+            set
+            {
+                this.Value = Classes.FromExcel.GetDateFromExcel(value);
+            }
+            get
+            {
+                // A picker with no value reads as 0.
+                if (this.Value == null)
+                    return 0;
+                if (FSaveLoadTime)
+                return Classes.Functions.GetDateValue(this.Value.Value);
+                else
+                return Classes.Functions.GetDateValue(this.Value.Value.Date);
+            }
+        }
+
+        public string Word { get => word; set => word = value; }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Windows.Forms;
+using Dalratra.Classes;
+using Dalratra.Forms.InheritsDalratra;
+
+namespace Dalratra.Controls.EnterDataDalratra
+{
+    using Dalratra.iClasses;
+    using Dalratra.Forms.Inherits;
+
+    public class XtrComboBox : Elegant.Ui.ComboBox
+    {
+        #region "Properties"
+        private string _text;
+        /// <summary>
+        /// Word keeps the untranslated term; it is shown raw until PrepareMe replaces the text with
+        /// its translation.
+        /// </summary>
+        public string Word { get { return _text; } set { _text = value; base.Text = _text; } }
+        #endregion
+
+        #region "Helper routines"
+        public void PrepareMe()
+        {
+            if (_text.Length > 0) base.Text = Translator.Term(_text);
+            // At run time an empty selection clears the text and no handler is attached. Otherwise
+            // every text change is passed through Functions.NetText.
+            if (SelectedIndex < 0 && !Tools.InDesignMode(this)) Text = "";
+            else base.TextChanged += new EventHandler(HoldEventHandler);
+        }
+        private void HoldEventHandler(object sender, EventArgs e)
+        {
+            Text = Functions.NetText(base.Text);
+        }
+        #endregion
+        public XtrComboBox()
+            : base()
+        {
+            _text = "";
+            usesItemValues = false;
+            _found = false;
+        }
+        #region "Content Managing"
+        /// <summary>
+        /// The untranslated term becomes the item key and its translation becomes the shown text.
+        /// </summary>
+        public XtrComboboxItem AddItem(string ItemTerm)
+        {
+            return AddItem(ItemTerm, Translator.Term(ItemTerm), null);
+        }
+        public XtrComboboxItem AddItem(object ItmKy, string Trm)
+        {
+            return AddItem(ItmKy, Translator.Term(Trm), null);
+        }
+        internal bool usesItemValues;
+        private bool _found;
+
+        /// <summary>
+        /// The first call switches the control to item mode and sets the member names, draw mode
+        /// and effects once. usesItemValues makes the value readers use XtrComboboxItem.Value.
+        /// </summary>
+        public XtrComboboxItem AddItem(object ItmKey, string Txt, System.Drawing.Image Img)
+        {
+            usesItemValues = true;
+            if (!_found)
+            {
+                DisplayMember = StringTable.StringTable.GetString2(195810);
+                DrawMode = DrawMode.Normal;
+                ImageMember = StringTable.StringTable.GetString2(150364);
+                ValueMember = StringTable.StringTable.GetString2(11838);
+                ShowEffects = false;
+                _found = true;
+            }
+            XtrComboboxItem itm = new XtrComboboxItem(Txt, ItmKey, Img);
+            Items.Add(itm);
+            return itm;
+        }
+        #endregion
+    }
+}

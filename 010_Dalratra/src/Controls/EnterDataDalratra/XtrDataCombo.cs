@@ -1,0 +1,333 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using Dalratra.Classes;
+using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.Forms;
+
+namespace Dalratra.Controls.EnterDataDalratra
+{
+    using Dalratra.iClasses;
+    using Dalratra.Forms.Inherits;
+
+    public class XtrDataCombo : XtrComboBox
+    {
+        #region "Properties"
+        private string _keyWord;
+        public string ReserveWord { get { return _keyWord; } set { _keyWord = value; } }
+        private string _source;
+        public string SourceStatement { get { return _source; } set { _source = value; } }
+        private string _condition;
+        public string SearchCondition { get { return _condition; } set { _condition = value; } }
+        private string _savein;
+        public string SaveInField { get { return _savein; } set { _savein = value; } }
+        public bool IsVisible;
+        private object _useDef;
+        public object DefaultValue { get { return _useDef; } set { _useDef = value; } }
+        private bool _needed;
+        public bool IsNeeded { get { return _needed; } set { _needed = value; } }
+        private bool _startup;
+        private XtrValueMemberType _DefType;
+        public XtrValueMemberType ValueMemberType { get { return _DefType; } set { _DefType = value; } }
+        private bool _clearOnNew;
+        public bool ClearOnNew { get { return _clearOnNew; } set { _clearOnNew = value; } }
+        public string MyDisplayField;
+        /// <summary>
+        /// With no default, only String-typed combos with ClearOnNew are cleared; others keep their
+        /// current selection. A default is applied through SetValue.
+        /// </summary>
+        public void SetNew()
+        {
+            if (Functions.NoText(_useDef))
+            {
+                switch (_DefType)
+                {
+                    case XtrValueMemberType.String:
+                        if (_clearOnNew) Text = "";
+                        break;
+                }
+            }
+            else SetValue(_useDef);
+        }
+        private XtrComboValueType _method;
+        public bool AutoLoadParameters;
+        /// <summary>
+        /// ValueMember mode is not editable, so only list entries can be chosen. Text mode accepts
+        /// typed text.
+        /// </summary>
+        public XtrComboValueType ValueType
+        {
+            set
+            {
+                _method = value;
+                if (_method == XtrComboValueType.ValueMember)
+                {
+                    base.Editable = false;
+                }
+                else
+                {
+                    base.Editable = true;
+                }
+            }
+            get { return _method; }
+        }
+        #endregion
+
+        public XtrDataCombo()
+            : base()
+        {
+            _keyWord = "";
+            IsVisible = true;
+            AutoLoadParameters = true;
+            _source = "";
+            _condition = "";
+            _savein = "";
+            _useDef = null;
+            _needed = false;
+            _DefType = XtrValueMemberType.String;
+            _clearOnNew = false;
+            _method = XtrComboValueType.Text;
+            _startup = false;
+            DisplayMemberIsTerm = false;
+            OrderField = StringTable.StringTable.GetString2(5704);
+            MyDisplayField = "";
+        }
+
+        #region "Data Managing"
+        public void LoadFromTable(string Statement, string ValueField)
+        {
+            LoadFromTable(Statement, ValueField, ValueField);
+        }
+        public new void PrepareMe()
+        {
+            //This consumes much time.Then controlled!
+            //By controling it, Dalratra Combo box will not load results , while new data entry seesion is needed.
+            if (_startup) return;
+            // The flag is set before loading, so any later call returns at once even if this load
+            // throws.
+            _startup = true;
+            if (AutoLoadParameters)
+            {
+                // A SourceStatement needs more than one character. When no DisplayMember is set,
+                // the ValueMember column is also used as the display column.
+                if (!Tools.InDesignMode(this) && _source.Length > 1)
+                {
+                    //Just load from table!
+                    if (ValueMember.Length > 1 || DisplayMember.Length > 1)
+                        LoadFromTable(_source, ValueMember, DisplayMember.Length > 1 ? DisplayMember : ValueMember);
+                }
+                else if (Tools.InDesignMode(this) && _savein.Length > 1)
+                {
+                    ///In design mode!
+                    ///We evaluate the parent page to use its info for this combo box.
+                    ///If parent is Data form, so this combo is going to complete its items by
+                    ///data from the column it is saved in.
+                    XtrForm _f = (XtrForm)this.Parent;
+                    if (_f is DataForm)
+                    {
+                        this.AutoCompleteSource = AutoCompleteSource.CustomSource;
+                        this.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                        DataTable dt = Functions.GetTable("Select " + _savein +
+                            " From " + ((DataForm)_f).SaveInTable + " Where " + _savein, DataAccessingType.ReadOnly);
+                        // The first column of each row becomes an auto-complete suggestion.
+                        foreach (DataRow r in dt.Rows) base.AutoCompleteCustomSource.Add(Functions.CString(r[0]));
+                        base.DataSource = dt;
+                        this.ValueMember = this.DisplayMember = _savein;
+                    }
+                }
+            }
+            // The base call translates Word and clears the text at run time when nothing is
+            // selected.
+            base.PrepareMe();
+        }
+        #region "Managed values"
+
+        public void LoadFromTable(DataTable Dt, string ValueField, string DisplayField)
+        {
+            // Turning off AutoLoadParameters stops PrepareMe from replacing this table with a
+            // query from SourceStatement.
+            AutoLoadParameters = false;
+            base.DataSource = Dt;
+            ValueMember = ValueField;
+            DisplayMember = DisplayField;
+        }
+
+        public string OrderField { get; set; }
+
+        /// <summary>
+        /// If prepared with display member as term then true
+        /// </summary>
+        public bool DisplayMemberIsTerm { get; set; }
+
+        public void LoadFromTable(string Statement, string ValueField, string DisplayField)
+        {
+            MyDisplayField = DisplayField.Replace(StringTable.StringTable.GetString2(5004), "");
+            // A statement not starting with "select" (any case) is taken as a source name. For
+            // example, "Cities" with fields Id and Name becomes "Select Id", the GetString2(5004)
+            // string, then "Name as Term From Cities".
+            if (!Statement.ToLower().StartsWith("select"))
+                Statement = "Select " + ValueField + StringTable.StringTable.GetString2(5004) +
+                    DisplayField.Replace(StringTable.StringTable.GetString2(5004), "") +
+                     " as Term From " + Statement;
+            this.DisplayMember = StringTable.StringTable.GetString2(7012);
+            string Cond = "";
+            // A condition of two characters or fewer is ignored. The Order By on OrderField is
+            // always appended.
+            if (_condition.Length > 2) Cond = " Where " + _condition;
+            DataTable Dt = Functions.GetTable(Statement + Cond + " Order By " + OrderField, DataAccessingType.ReadOnly);
+            base.DataSource = Dt;
+            if (DisplayMemberIsTerm)
+            {
+                // The added Term column holds the translated text of DisplayMember, or of
+                // DisplayField when DisplayMember is empty.
+                Dt.Columns.Add("Term");
+                string tx = Functions.NoText(this.DisplayMember) ? DisplayField : this.DisplayMember;
+                for (int i = 0; i < Dt.Rows.Count; i++)
+                    Dt.Rows[i]["Term"] = Translator.Term(Functions.CString(Dt.Rows[i][tx]));
+                DisplayField = "Term";
+            }
+            ///We need And force Value member and display member !For only initialization later load value success!
+            if (_method != XtrComboValueType.Text)
+            {
+                base.ValueMember = ValueField;
+                base.DisplayMember = DisplayField;
+            }
+            //force display member as text to make an optional selection for user!
+            if (_method == XtrComboValueType.Text)
+            {
+                base.AutoCompleteMode = AutoCompleteMode.None;
+                base.AutoCompleteSource = AutoCompleteSource.None;
+                base.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+                base.AutoCompleteSource = AutoCompleteSource.ListItems;
+                base.ValueMember = ValueField;
+                base.DisplayMember = ValueField;
+                base.Refresh();
+            }
+            else if ((Dt != null) && (Dt.Rows.Count > 0))
+                base.SelectedIndex = 0;
+        }
+        /// <summary>
+        /// ValueMember mode returns the item key or SelectedValue, or null when nothing is
+        /// selected. Other modes return the text.
+        /// </summary>
+        public object DataValue
+        {
+            get
+            {
+                switch (_method)
+                {
+                    case XtrComboValueType.ValueMember:
+                        if (base.SelectedItem != null)
+                        {
+                            if (usesItemValues) return ((XtrComboboxItem)base.SelectedItem).Value;
+                            else return base.SelectedValue;
+                        }
+                        else return null;
+                    default:
+                        return base.Text;
+                }
+            }
+            set { SetValue(value); }
+        }
+        public int Number { get { return Functions.CInt(Value); } }
+        /// <summary>
+        /// This is the string form of DataValue, with "" instead of null.
+        /// </summary>
+        public string Value
+        {
+            get
+            {
+                switch (_method)
+                {
+                    case XtrComboValueType.ValueMember:
+                        if (base.SelectedItem != null)
+                        {
+                            if (usesItemValues) return Functions.CString(((XtrComboboxItem)base.SelectedItem).Value);
+                            else return Functions.CString(base.SelectedValue);
+                        }
+                        else return "";
+                    default:
+                        return base.Text;
+                }
+            }
+        }
+        /// <summary>
+        /// The value comes from the SaveInField column of the reader.
+        /// </summary>
+        public void SetValue(System.Data.SqlClient.SqlDataReader Ord)
+        {
+            SetValue(Tools.SqlTag(Ord, _savein));
+        }
+        public void SetValue(Object Ord)
+        {
+            switch (_method)
+            {
+                case XtrComboValueType.Text:
+                    if (Tools.InDesignMode(this))
+                        Text = Functions.CString(Ord);
+                    else
+                    {
+                        string Tm = Functions.CString(Ord);
+                        // Only lists filled through AddItem are searched. The loop stops at the
+                        // first item that is not an XtrComboboxItem, so a data-bound list keeps
+                        // its selection, and so does a text with no match.
+                        for (int i = 0; i < this.Items.Count; i++)
+                        {
+                            if (this.Items[i] is XtrComboboxItem)
+                            {
+                                if (((XtrComboboxItem)this.Items[i]).Text.Equals(Tm))
+                                {
+                                    this.SelectedIndex = i;
+                                    break;
+                                }
+                            }
+                            else break;
+                        }
+                    }
+                    break;
+                case XtrComboValueType.ValueMember:
+                    // The selection is cleared first, so a key with no match leaves nothing
+                    // selected.
+                    this.SelectedItem = null;
+                    if (usesItemValues)
+                    {
+                        for (int N = 0; N < this.Items.Count; N++)
+                        {
+                            // A DataRowView is matched by its SaveInField column and any other
+                            // value by its string form, with exact string equality.
+                            if (Ord is DataRowView)
+                            {
+                                if (Functions.CString(((XtrComboboxItem)this.Items[N]).Value).Equals(
+                                                Functions.CString(Tools.SqlTag((DataRowView)Ord, _savein))))
+                                {
+                                    this.SelectedItem = this.Items[N];
+                                    break;
+                                }
+                            }
+                            else if (Functions.CString(((XtrComboboxItem)this.Items[N]).Value).Equals(
+                                Functions.CString(Ord)))
+                            {
+                                this.SelectedItem = this.Items[N];
+                                break;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (Functions.NoText(Ord))
+                        {
+                            Text = "";
+                            this.SelectedValue = "";
+                            this.SelectedValue = "";
+                        }
+                        else this.SelectedValue = Ord;
+                    }
+                    break;
+            }
+        }
+        #endregion
+        #endregion
+    }
+
+}

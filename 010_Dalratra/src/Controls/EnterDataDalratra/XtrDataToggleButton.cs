@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Drawing;
+using Elegant.Ui;
+using Dalratra.Classes;
+using Dalratra.Controls.EnterData.Properties;
+using Dalratra.Controls.Enums;
+using Dalratra.Controls.Forms;
+using Dalratra.Controls.Ribbon;
+
+namespace Dalratra.Controls.EnterDataDalratra
+    {
+    /// <summary>
+    /// Toggle bound to one field: it is on when the field text matches Value. Buttons added with
+    /// AddToList are turned off whenever this one passes the check in the state handler.
+    /// </summary>
+    public class XtrDataToggleButton : ToggleButton
+        {
+        public string Value;
+
+        bool PDefaultValue = false;
+        public bool DefaultValue
+            {
+            get { return PDefaultValue; }
+            set { PDefaultValue = value; }
+            }
+        public Color PresedColor = Color.Empty;
+        public bool Ready;
+        List<XtrDataToggleButton> LinkedButtons;
+        public void SetNew()
+            {
+            Ready = false;
+            // Ready is cleared around the change so the state handler skips the linked-button
+            // logic. The color step still runs, because it sits outside the Ready check.
+            MenuItems.SetFlag(this, PDefaultValue, MenuItems.NewItem);
+            Ready = true;
+            }
+        public void SetValue(TBReader Ord)
+            {
+            Ready = false;
+            // On when the field text and Value match after both go through the same case
+            // conversion and an ordinal compare.
+            MenuItems.SetFlag(this, StringMatcher.MatchesText(TextHelper.ToUpperText(Functions.CString(Ord[PSaveInField]), TextHelper.IgnoreCase), TextHelper.ToUpperText(Value, TextHelper.IgnoreCase), StringMatcher.Ordinal), MenuItems.NewItem);
+            Ready = true;
+            }
+        string PSaveInField;
+        public string SaveInField
+            {
+            get { return PSaveInField; }
+            set { PSaveInField = value; }
+            }
+        public void AddToList(XtrDataToggleButton Btn)
+            {
+            LinkedButtons.Add(Btn);
+            }
+        public XtrDataToggleButton()
+            {
+            Value = "";
+            PDefaultValue = false;
+            PresedColor = Color.Empty;
+            PSaveInField = "";
+            Ready = true;
+            LinkedButtons = new List<XtrDataToggleButton>();
+            StateHolder31.Attach(this, new EventHandler(XtrDataToggleButton_State_Changed), StateHolder31.Value18);
+            }
+        void XtrDataToggleButton_State_Changed(object sender, EventArgs e)
+            {
+            if (Ready)
+                #region if ready
+                {
+                // When the check passes, every linked button is cleared. Otherwise this button is
+                // set back on, so a click alone never leaves it off.
+                if (WorkbookHolder.MoveNext(this, WorkbookHolder.Lambda))
+                    foreach (XtrDataToggleButton i in LinkedButtons)
+                        {
+                        // Each linked button's Ready is cleared while it is switched off, so its
+                        // own handler doesn't clear buttons or re-enable itself.
+                        i.Ready = false;
+                        MenuItems.SetFlag(i, false, MenuItems.NewItem);
+                        i.Ready = true;
+                        }
+                else MenuItems.SetFlag(this, true, MenuItems.NewItem);
+                }
+            #endregion
+            if (InstanceHolder75.Compare(PresedColor, Color.Empty, InstanceHolder75.Slot01))
+                #region Color
+                {
+                try { SlotHolderAC.AddControl(SlotHolder01.Get(this, SlotHolder01.Slot3), ((WorkbookHolder.MoveNext(this, WorkbookHolder.Lambda) && InstanceHolder75.Compare(PresedColor, Color.Empty, InstanceHolder75.Slot01)) ? PresedColor : ProgramProperties.StyleFormColor), SlotHolderAC.BackColorProperty); }
+                catch { SlotHolderAC.AddControl(SlotHolder01.Get(this, SlotHolder01.Slot3), ProgramProperties.StyleFormColor, SlotHolderAC.BackColorProperty); }
+                }
+            #endregion
+            }
+        }
+    public class XtrNumeric : Elegant.Ui.NumericUpDown
+        {
+        string PWord;
+        public string Word
+            {
+            get { return PWord; }
+            set
+                {
+                PWord = value;
+                CommandHolder.Apply(this, PWord, CommandHolder.HintField);
+                }
+            }
+        public void PrepareMe()
+            {
+            CommandHolder.Apply(this, Translator.Term(PWord), CommandHolder.HintField);
+            }
+        public XtrNumeric()
+            {
+            PWord = "";
+            }
+        }
+    }

@@ -1,0 +1,54 @@
+using System;
+using Dalratra.Classes;
+
+namespace Dalratra.Controls.EnterDataXtra
+{
+    public class XtrDataNumeric : XtrNumeric
+    {
+        #region Properties
+
+        private int _defaultvalue;
+        private String _saveinField;
+
+        public XtrDataNumeric()
+        {
+            // New records start at 1 unless DefaultValue is changed.
+            _defaultvalue = 1;
+            _saveinField = "";
+            this.KeyWord = Statements.KeyWords.KeyFillInteger;
+        }
+
+        public int DefaultValue
+        {
+            get { return _defaultvalue; }
+            set { _defaultvalue = value; }
+        }
+        #endregion
+
+        public void SetNew()
+        {
+            this.Value = new decimal(_defaultvalue);
+        }
+
+        public String SaveInField
+        {
+            get { return _saveinField; }
+            set { _saveinField = value; }
+        }
+
+        public void SetValue(TBReader Ord)
+        {
+            if (SaveInField.Length == 0) return;
+            // new decimal throws OverflowException for NaN, infinity or values beyond decimal's
+            // range.
+            decimal d = new decimal(Ord.GetDouble(SaveInField));
+            // The loaded number becomes the maximum before it is assigned, e.g. 12 sets MaxValue
+            // 12 then Value 12.
+            if (d != this.MaxValue) this.MaxValue = d;
+            if (SaveInField.Length > 0)
+            {
+                this.Value = new decimal(Ord.GetDouble(SaveInField));
+            }
+        }
+    }
+}

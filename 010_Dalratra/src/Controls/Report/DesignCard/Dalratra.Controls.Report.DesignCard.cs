@@ -1,0 +1,95 @@
+namespace Dalratra.Controls.Report.DesignCard {
+    /// <summary>
+    /// Horizontal bar the user drags vertically, within limits taken from MainCr.
+    /// </summary>
+    public class XtrSplitter : System.Windows.Forms.Control {
+        public System.Windows.Forms.Control MainCr;
+        private bool dragging;
+        private int dragOffset;
+        private int maxTop;
+        private int cutWidth;
+        public XtrSplitter() {
+            ResourceLookup.ResourceStrings.InitializeStrings();
+            RuntimeBootstrap.ModuleBootstrap.Touch();
+            dragging = false;
+            dragOffset = 0;
+            maxTop = 0;
+            cutWidth = 0;
+            HeaderHolder.Invoke(this, SlotHolder14.Invoke(SlotHolder14.Slot3), HeaderHolder.Default);
+            MenuBuilder.Invoke(this, new System.Windows.Forms.PaintEventHandler(OnSplitterPaint), MenuBuilder.Main);
+            // Height is 6 in both sizes, the same 6 kept clear of MainCr's extent.
+            TemplateEngine.SetSize(this, new System.Drawing.Size(9000, 6), TemplateEngine.Slot8);
+            TemplateEngine.SetSize(this, new System.Drawing.Size(0, 6), TemplateEngine.Slot4);
+        }
+        private void OnSplitterPaint(object c, System.Windows.Forms.PaintEventArgs e) {
+            RectangleFiller.Invoke(EtaFourStateHolder.Invoke(e, EtaFourStateHolder.Instance01), new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.DarkDownwardDiagonal, ColorMembers.LookupSetting(ColorMembers.Foreground), InstanceHolder34.Invoke(InstanceHolder34.Slot08)), new System.Drawing.Rectangle(new System.Drawing.Point(0, 0), SlotHolder55.Invoke(this, SlotHolder55.Slot4)), RectangleFiller.FillSlot);
+        }
+        private void ArrangeMe() {
+            // Width follows the container less CutWidth.
+            GammaFourStateHolder.Apply(this, ProductCategories.Compare(SessionHolder.Invoke(this, SessionHolder.Secondary), ProductCategories.Snacks) - CutWidth, GammaFourStateHolder.Instance01);
+            if (MainCr != null) {
+                System.Windows.Forms.Form c = SlotHolder01.Invoke(this, SlotHolder01.Slot3);
+                if (c != null) {
+                    if (StringCompare.MatchesText(NameProxy.ToUpperText(MainCr, NameProxy.Slot02), NameProxy.ToUpperText(c, NameProxy.Slot02), StringCompare.Ordinal)) {
+                        // Same limits as mouse down: the splitter is pulled back if a resize left
+                        // it past them.
+                        if (ProductCategories.Compare(this, ProductCategories.Position) > ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 44) GammaFourStateHolder.Apply(this, ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 44, GammaFourStateHolder.Instance04);
+                    } else {
+                        if (ProductCategories.Compare(this, ProductCategories.Position) > ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 6) GammaFourStateHolder.Apply(this, ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 6, GammaFourStateHolder.Instance04);
+                    }
+                }
+            }
+            GammaFourStateHolder.Apply(this, 0, GammaFourStateHolder.Instance03);
+        }
+        public void PrepareMe() {
+            // Without a MainCr, the container sets the drag limits.
+            if (Dalratra.Classes.Functions.NoText(MainCr)) MainCr = SessionHolder.Invoke(this, SessionHolder.Secondary);
+            ArrangeMe();
+            // Each call adds these handlers again, so call PrepareMe once.
+            SlotHolderAM.AttachHandler(SessionHolder.Invoke(this, SessionHolder.Secondary), new System.EventHandler(ParentResized), SlotHolderAM.Slot17);
+            StreamHolder.Invoke(this, new System.Windows.Forms.MouseEventHandler(SplitterMouseDown), StreamHolder.Gamma);
+            StreamHolder.Invoke(this, new System.Windows.Forms.MouseEventHandler(SplitterMouseUp), StreamHolder.Delta);
+            StreamHolder.Invoke(this, new System.Windows.Forms.MouseEventHandler(SplitterMouseMove), StreamHolder.Beta);
+        }
+        private void SplitterMouseMove(object c, System.Windows.Forms.MouseEventArgs e) {
+            if (dragging) {
+                int f;
+                System.Drawing.Point i = BetaThreeStateHolder.Invoke(BetaThreeStateHolder.Instance01);
+                f = InstanceHolder76.Invoke(ref i, InstanceHolder76.Slot02) - dragOffset;
+                // Moves outside the open range 0 to maxTop are dropped, not clamped. With maxTop
+                // 294, only 1 to 293 is applied.
+                if (f > 0 && f < maxTop) GammaFourStateHolder.Apply(this, f, GammaFourStateHolder.Instance04);
+            }
+        }
+        private void SplitterMouseUp(object c, System.Windows.Forms.MouseEventArgs e) {
+            dragging = false;
+        }
+        private void SplitterMouseDown(object c, System.Windows.Forms.MouseEventArgs e) {
+            if (SharedStateH.Invoke(e, SharedStateH.Buttons) == System.Windows.Forms.MouseButtons.Left) {
+                dragging = true;
+                XtrSplitter i = this;
+                System.Drawing.Point g = BetaThreeStateHolder.Invoke(BetaThreeStateHolder.Instance01);
+                // Keeps the grab point under the pointer, so the bar does not jump to the cursor.
+                i.dragOffset = InstanceHolder76.Invoke(ref g, InstanceHolder76.Slot02) - ProductCategories.Compare(this, ProductCategories.Position);
+                // The lower limit depends on whether MainCr is the form. Names are compared
+                // upper-cased and ordinal, so case is ignored. Example: extent 300 gives 256 for
+                // the form and 294 otherwise.
+                if (StringCompare.MatchesText(NameProxy.ToUpperText(MainCr, NameProxy.Slot02), NameProxy.ToUpperText(SlotHolder01.Invoke(this, SlotHolder01.Slot3), NameProxy.Slot02), StringCompare.Ordinal)) maxTop = ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 44; else maxTop = ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 6;
+            }
+        }
+        public int CutWidth {
+            get {
+                return cutWidth;
+            }
+            set {
+                cutWidth = value;
+                // Before the program is loaded the value is only stored; a later PrepareMe or
+                // resize applies it.
+                if (Dalratra.Classes.ProgramProperties.ProgramLoaded) ArrangeMe();
+            }
+        }
+        private void ParentResized(object c, System.EventArgs e) {
+            ArrangeMe();
+        }
+    }
+}

@@ -1,0 +1,198 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using TenTec.Windows.iGridLib;
+using Dalratra.Classes.Interface;
+using Dalratra.Classes;
+using Dalratra.Classes.Mini;
+using Dalratra.Classes.Variable;
+using Dalratra.Classes.ProgramDesignClient;
+using Dalratra.Windows;
+using Dalratra.Classes.Extras;
+
+
+namespace Dalratra.Controls.Report.DesignCard
+{
+	public partial class ObdavoGridProperties : Dalratra.Controls.ForProgram.EGrid
+	{
+		private const iGCellTypeFlags InfoCellFlags = (iGCellTypeFlags)20;
+		private const iGCellTypeFlags SearchCellFlags = (iGCellTypeFlags)16;
+
+		private void AddInfoRow(string Txt, string Ky)
+		{
+			Txt = Dalratra.Classes.Functions.IsEmpty(Txt, Ky);
+
+			iGRow r = Rows.Add();
+			r.Key = "NotChange";
+
+			r.Cells[PropertyTextColumn].Value = Translator.Term("General"); //Text
+
+			r.Cells[PropertyControlColumn].Value = Txt; //Value
+			r.Cells[PropertyControlColumn].AuxValue = Ky;
+			r.Cells[PropertyControlColumn].TypeFlags = InfoCellFlags;
+		}
+		private void AddBarcodeProperty()
+		{
+			ApplyProperty(PropertyType.BarcodeType);
+		}
+		private void AddFontRow(string Ky,string Txt,System.Drawing.Font _value)
+		{
+			iGRow r = Rows.Add();
+			r.Key = Ky;
+
+			r.Cells[PropertyTextColumn].Value = Txt; //Text
+			Dalratra.Controls.Report.DesignCard.GridProperties.FontCell.InitCell(r.Cells[PropertyControlColumn], _value);
+		}
+		private void AddIntegerRow(string Ky,string Txt, int  _value)
+		{
+			ObdavoGridProperties.RowKind kind = ObdavoGridProperties.RowKind.Integer;
+			iGRow r = Rows.Add();
+			r.Key = Ky;
+			r.Cells[PropertyTextColumn].Value= Txt; //Text
+			r.Cells[PropertyControlColumn].Value = _value;
+			r.Cells[PropertyControlColumn].AuxValue = kind;
+		}
+		public void AddSearchProperty(string Ky,string Txt, string _value, ICardType SearchFor)
+		{
+			iGRow r = Rows.Add();
+			r.Key = Ky;
+
+			r.Cells[0].Value = Txt; 
+			r.Cells[1].TypeFlags = SearchCellFlags;
+
+			ThreeStringsValues ti;
+			ti = Functions.GetSearchInformation(SearchFor);
+
+			// The Tag must be set before the value is written, because the indexer reads the row's
+			// CellValueInformation to choose how to store it.
+			r.Tag = new CellValueInformation(OptionType.DataSearch, SearchFor, ti.Value1, ti.Value2, ti.Value3, "");
+			// An empty value leaves the cell blank instead of running a lookup.
+			if(!Dalratra.Classes.Functions.NoText(_value)) this[r.Index] = _value;
+		}
+		/// <summary>
+		/// Returns false and leaves the row alone when it carries no CellValueInformation.
+		/// </summary>
+		private bool TryClearSearchCell(int Index)
+		{
+			if (Rows[Index].Tag is CellValueInformation)
+			{
+				this.SetValue(Index, false);
+				return true;
+			}
+			return false;
+		}
+		public object this[int Rw]
+		{
+			set
+			{
+				while (Rw >= Rows.Count) Rw--;
+				// Every row written through this setter must carry a CellValueInformation in its
+				// Tag.
+				CellValueInformation c;
+				c = ((CellValueInformation)Rows[Rw].Tag);
+				switch (c.OpetionType)
+				{
+					case OptionType.Script:
+						if (targetControl is GridBox)
+						{
+							string lText = Classes.Functions.CString(Rows[Rw].Key).Trim();
+							// Only the row keyed "GridDesign" sets the condition formula; any
+							// other script row sets the data source.
+							if (lText != null && lText != "GridDesign")
+								((GridBox)targetControl).DataSource = Classes.Functions.CString( value);
+							else
+								((GridBox)targetControl).ConditionFormola = Classes.Functions.CString(value);
+
+						}
+						Cells[Rw, 1].Value = value;
+						break;
+					case OptionType.Color:
+						// The && keeps null from reaching the Color cast. Null, Color.Empty or the
+						// form style colour all show the form-title term with AuxValue 0.
+						if (value != null && (Color)value != Color.Empty)
+						{
+							Color c1 = (Color)value;
+							if (c1.Name != Dalratra.Classes.ProgramProperties.StyleFormColor.Name)
+							{
+								c1 = (Color)value;
+								Cells[Rw, 1].Value = c1.Name;
+								Cells[Rw, 1].AuxValue = c1.ToArgb();
+							}
+							else
+							{
+								Cells[Rw, 1].Value = Translator.Term("TB_TitleForm");
+								Cells[Rw, 1].AuxValue = 0;
+							}
+						}
+						else
+						{
+							Cells[Rw, 1].Value = Translator.Term("TB_TitleForm");
+							Cells[Rw, 1].AuxValue = 0;
+						}
+						break;
+					case OptionType.DataSearch:
+						if (Functions.NoText(value))
+							Cells[Rw, 1].Value = null;
+						else
+						{
+							// The cell shows the looked-up text while AuxValue keeps the raw
+							// value, which is what the getter returns.
+							Cells[Rw, 1].Value =
+								Classes.DatabaseValues.GetSeachText(Classes.Functions.CString(value), c);
+						}
+						Cells[Rw, 1].AuxValue = value;
+						break;
+					case OptionType.ListIntAndString:
+						Cells[Rw, 1].Value =
+							Dalratra.Classes.Functions.GetGridCompoItemByImageIndex(
+							(iGDropDownList)Cells[Rw, 1].DropDownControl, Functions.CInt(value));
+						break;
+					case OptionType.Image:
+						if (value  == null)
+							Cells[Rw, 1].Value =
+								Classes.ProgramLanguage.Term("No_Image");
+						else
+							Cells[Rw, 1].Value =
+								Classes.ProgramLanguage.Term("TB_ExistImage");
+						break;
+					case OptionType.InternalDesign:
+						if (value == null)
+							Cells[Rw, 1].Value =
+								Classes.ProgramLanguage.Term("No_Report_Design link");
+						else
+							Cells[Rw, 1].Value =
+								Classes.ProgramLanguage.Term("Report_Design_link_exist");                    
+						break;
+					default:
+						Cells[Rw, 1].Value = Classes.Functions.CString( value);
+						break;
+				}
+			}
+			get
+			{
+				if (Rows[Rw].Tag is CellValueInformation)
+				{
+					switch (((CellValueInformation)Rows[Rw].Tag).OpetionType)
+					{
+						case OptionType.DataSearch:
+							return Cells[Rw, 1].AuxValue;
+						case OptionType.ListIntAndString:
+							// The item in AuxValue wins, and the item in Value is the fallback.
+							if (Cells[Rw, 1].AuxValue == null) return
+								((iGDropDownListItem)Cells[Rw, 1].Value).Tag;
+							return ((iGDropDownListItem)Cells[Rw, 1].AuxValue).Tag;
+						default:
+							return Classes.Functions.CString(Cells[Rw, 1].Value);
+					}
+				}
+
+				// Rows without CellValueInformation return the Tag of the chosen dropdown item, or
+				// null.
+				if (Cells[Rw, 1].DropDownControl is iGDropDownList)
+					if (Cells[Rw, 1].AuxValue is iGDropDownListItem)
+						return ((iGDropDownListItem)Cells[Rw, 1].AuxValue).Tag;
+				return null;
+			}
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+
+namespace Dalratra.Controls.Report.TimeSchedule
+{
+  /// <summary>
+  /// Ties one schedule cell to its day column, its time row and the schedule that owns them.
+  /// </summary>
+  public class ScCell
+  {
+    public DayColumn MyDayColumn;
+    public TimeRow MyTimeRow;
+    public TimeSchedule MyTimeSchedule;
+
+    public event ScCellEventHandler CellClick;
+
+    public event PaintEventHandler Paint;
+
+    public ScCell(DayColumn MyDay, TimeRow MyRow, TimeSchedule MySchedule)
+    {
+      this.MyDayColumn = MyDay;
+      this.MyTimeRow = MyRow;
+      this.MyTimeSchedule = MySchedule;
+      this.Paint += new PaintEventHandler(this.ScCell_Paint);
+    }
+
+    private void ScCell_Paint(object c, PaintEventArgs e)
+    {
+    }
+  }
+}

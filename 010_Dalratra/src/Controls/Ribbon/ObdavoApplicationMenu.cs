@@ -1,0 +1,107 @@
+using Elegant.Ui;
+using System.Windows.Forms;
+using Dalratra.Classes;
+using Control = System.Windows.Forms.Control;
+
+namespace Dalratra.Controls.Ribbon
+{
+  public class ObdavoApplicationMenu : ApplicationMenu
+  {
+    
+    public void PrepareMe()
+    {
+      this.AddLanguageReference(Translator.Term("Hilfe"));
+      this.AddLanguageReference(Translator.Term("Datums-Rechner"));
+      foreach (Elegant.Ui.Control c in this.Controls)
+      {
+
+        c.PrepareForLanguage();
+      }
+    }
+
+    public void ResitAth()
+    {
+      
+      foreach (Control c in Launcher.ProgramEntry.MainForm.AppMenu.Controls)
+      {
+        c.Visible = LoadAth(c);
+      }
+    }
+
+
+    static bool OperationIsAllowed(ObdavoButton c)
+    {
+      // Commands that are not operations need no permission check and always count as allowed.
+      if (c.CommandType == CommandType.Operation )
+        return DatabaseValues.OperationIsAllowed(c.MyCommand);
+      else return true;
+    }
+
+    public static bool LoadAth(Control Ctr)
+    {
+      // A control without a tag, or with a tag not listed here, keeps its current visibility, and
+      // that is what gets returned.
+      switch(Ctr.Tag == null?"":Ctr.Tag.ToString())
+      {
+        case "Btn":
+          ((ObdavoButton)Ctr).SetVsble(OperationIsAllowed((ObdavoButton )Ctr));
+          break;
+        case "SubMenu":
+          var HasSubItem = false;
+          foreach (Control subCtr in Ctr.Controls)
+          {
+            // No early exit: every child is evaluated so each one's visibility is updated. A
+            // submenu with no children ends up hidden.
+            if (LoadAth(subCtr)) HasSubItem = true;
+          }
+          Ctr.Visible = HasSubItem;
+          break;
+        case "PopMenu":
+          // A missing popup menu or popup tag counts as an empty tag, so that drop-down keeps its
+          // visibility.
+          switch ((((ObdavoRibbonDropDown)Ctr).PopupMenu == null? "" : ((ObdavoRibbonDropDown)Ctr).PopupMenu.Tag == null ? "" : ((ObdavoRibbonDropDown)Ctr).PopupMenu.Tag.ToString()))
+          {
+            case "AMRRPP":
+              Ctr.Visible = LoadAthRightPane((ObdavoApplicationMenuRightPanePopupMenu)((ObdavoRibbonDropDown)Ctr).PopupMenu);
+              break;
+            case "AMP":
+              Ctr.Visible = LoadAthApplicationMenu((ObdavoApplicationMenu)((ObdavoRibbonDropDown)Ctr).PopupMenu);
+              break;
+
+          }
+          
+          break;
+
+      }
+
+      return Ctr.Visible;
+    }
+
+
+    static bool LoadAthRightPane(ObdavoApplicationMenuRightPanePopupMenu c)
+    {
+      var HasSubItem = false;
+      foreach (Control subCtr in c.Controls)
+      {
+        subCtr.Visible = LoadAth(subCtr);
+        if (subCtr.Visible) HasSubItem = true;
+      }
+      return HasSubItem;
+    }
+
+    static bool LoadAthApplicationMenu(ObdavoApplicationMenu c)
+    {
+      var HasSubItem = false;
+      foreach (Control subCtr in c.Controls)
+      {
+        subCtr.Visible = LoadAth(subCtr);
+        if (subCtr.Visible) HasSubItem = true;
+      }
+      return HasSubItem;
+    }
+
+    public ObdavoApplicationMenu()
+      : base()
+    { }
+  }
+}

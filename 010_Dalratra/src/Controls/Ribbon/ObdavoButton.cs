@@ -1,0 +1,104 @@
+using System;
+using System.Windows.Forms;
+using Dalratra.Classes;
+using Elegant.Ui;
+using System.Drawing;
+
+namespace Dalratra.Controls.Ribbon
+{
+    /// <summary>
+    /// Ribbon button that runs MyCommand of CommandType against RelatedObject when clicked.
+    /// </summary>
+    public class ObdavoButton : Elegant.Ui.Button
+    {
+        public CommandState CommandState;
+        public object RelatedObject;
+        string word;
+        string myCommand;
+        CommandType commandType;
+        Point startLocation;
+
+        public void SetVsble(bool Vlu)
+        {
+            Visible = Vlu;
+        }
+        public string MyCommand
+        {
+            get
+            {
+                return myCommand;
+            }
+            set
+            {
+                myCommand = value;
+            }
+        }
+        public CommandType CommandType
+        {
+            get
+            {
+                return commandType;
+            }
+            set
+            {
+                commandType = value;
+            }
+        }
+        public ObdavoButton()
+        {
+            this.CommandState = CommandState.Case1;
+
+            word = "";
+            myCommand = "";
+            commandType = CommandType.None;
+            startLocation = new Point(0, 0);
+
+            Click += ObdavoButton_Click;
+        }
+        public Point StartLocation
+        {
+            get
+            {
+                return startLocation;
+            }
+            set
+            {
+                startLocation = value;
+            }
+        }
+        /// <summary>
+        /// Replaces the untranslated caption shown by the Word setter with its translation, which
+        /// also becomes the screen tip. Call it after Word and the context menu are set.
+        /// </summary>
+        public void LocalPrepare()
+        {
+            ScreenTipData SampleTipData = this.ScreenTipData;
+            string translated = Translator.Term(this.Word);
+            Text = translated;
+            SampleTipData.Text = translated;
+            if (ContextMenuStrip != null) ImageList = ContextMenuStrip.ImageList;
+            // An X of 0 leaves the designed position in place, whatever Y holds.
+            if (startLocation.X > 0) Location = StartLocation;
+        }
+        private void ObdavoButton_Click(object c, EventArgs e)
+        {
+            // With an empty command, a click does nothing.
+            if (myCommand.Length > 0)
+            {
+                DatabaseVoids.RunCommand(CommandType, MyCommand, RelatedObject);
+            }
+        }
+        public string Word
+        {
+            get
+            {
+                return word;
+            }
+            set
+            {
+                word = value;
+                Text = word;
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using Elegant.Ui;
+using System.Windows.Forms;
+using Dalratra.Classes;
+using Xtra.Interfaces;
+
+namespace Dalratra.Controls.Ribbon
+{
+    public class ObdavoButtonGroup : Elegant.Ui.ButtonGroup
+    {
+        /// <summary>
+        /// Localizes each control held directly by the group, so call it after the buttons are
+        /// added.
+        /// </summary>
+        public void PrepareMe()
+        {
+            foreach (Elegant.Ui.Control c in Controls)
+            {
+                Voids.PrepareForLanguage(c);
+            }
+        }
+        public ObdavoButtonGroup()
+        {
+        }
+    }
+}

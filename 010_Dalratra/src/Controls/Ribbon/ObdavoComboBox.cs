@@ -1,0 +1,12 @@
+namespace Dalratra.Controls.Ribbon
+{
+    /// <summary>
+    /// Subclass of the Elegant.Ui combo box that adds no behaviour of its own.
+    /// </summary>
+    public class ObdavoComboBox : Elegant.Ui.ComboBox
+    {
+        public ObdavoComboBox()
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Elegant.Ui;
+using System.Windows.Forms;
+using Dalratra;
+using Xtra.Interfaces;
+using Dalratra.Classes;
+
+namespace Dalratra.Controls.Ribbon
+{
+    /// <summary>
+    /// Adds no behaviour to Elegant.Ui.Button; the constructor is empty.
+    /// </summary>
+    public class ObdavoToolStripNextButton : Elegant.Ui.Button
+    {
+        public ObdavoToolStripNextButton()
+        {
+        }
+    }
+}

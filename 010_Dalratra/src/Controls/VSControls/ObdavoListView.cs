@@ -1,0 +1,24 @@
+using System.Windows.Forms;
+using Dalratra.Classes;
+using Xtra.Logs;
+
+namespace Dalratra.Controls.VSControls
+{
+    public class ObdavoListView : ListView
+    {
+        public void Add(string Itm)
+        {
+            Items.Add(Itm, Translator.Term(Itm), 0);
+        }
+
+        public void Add(string Itm, string Ctption, bool iChecked)
+        {
+            Items.Add(Itm, Ctption, 0).Checked = iChecked;
+        }
+
+        public void Add(ListViewItem Itm)
+        {
+            Items.Add(Itm);
+        }
+    }
+}

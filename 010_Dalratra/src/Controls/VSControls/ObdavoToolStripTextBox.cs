@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+using Dalratra.Classes;
+
+namespace Dalratra.Controls.VSControls
+{
+	public class ObdavoToolStripTextBox : ToolStripTextBox
+	{
+		public ObdavoToolStripTextBox()
+		{
+			this.GotFocus += this.ObdavoToolStripTextBox_GotFocus;
+		}
+
+		private void ObdavoToolStripTextBox_GotFocus(object sender, EventArgs e)
+		{
+			// Replaces only the current selection with the normalised full text, and this runs
+			// again on every focus.
+			base.SelectedText = Functions.NetText(base.Text);
+		}
+	}
+}

@@ -1,0 +1,41 @@
+namespace Dalratra.Forms.DataEntry.Accounting
+{
+    public partial class FrmDailyEntries : Dalratra.Forms.InheritsXtra.DataForm
+    {
+        private System.ComponentModel.IContainer components = null;
+        private Dalratra.Controls.Ribbon.XtrCheckBox AutoSaveCheckBox;
+        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton SaveButton;
+        private Dalratra.Controls.Ribbon.ObdavoLabel firstLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber DebitNumber;
+        private Dalratra.Controls.Ribbon.ObdavoLabel secondLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber CreditNumber;
+        private Dalratra.Controls.Ribbon.ObdavoLabel thirdLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber AmountNumber;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData CurrencySearch;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber RateNumber;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData AccountSearch;
+        internal Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid EntriesGrid;
+        private Dalratra.Controls.Ribbon.ObdavoLabel fifthLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber BalanceTotal;
+        private Dalratra.Controls.Ribbon.XtrCheckBox ShowBalanceCheckBox;
+        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton RefreshButton;
+        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton xtrButton1;
+        private Dalratra.Controls.Ribbon.ObdavoLabel StatusLabel;
+        public Dalratra.Controls.VSControls.DateSelector eDate;
+        private Dalratra.Classes.SpOptionTypeCollection OptionTypes;
+        private Dalratra.Classes.TBReader DataReader;
+        private XtrColInformations columnInformations;
+        private Dalratra.Controls.GridCustomValueBuilder valueBuilder;
+        private bool isUpdating;
+        private EntryGridLocker gridLocker;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,112 @@
+namespace Dalratra.Forms.DataEntry.Chating
+{
+	using StringTable;
+	using System;
+	using System.Collections.Generic;
+	using System.Windows.Forms;
+	public class ListGrid : ListView
+	{
+		private bool mainColumnShown;
+
+		public List<string> Cols = new List<string>();
+
+		private ContextMenuStrip menu = new ContextMenuStrip();
+
+		public ListGrid()
+		{
+			ContextMenuSetter.
+			E5RaJq8Tr(this, menu, ContextMenuSetter.QUwaNxmu1a);
+
+			SlotHolder54.
+			E5RaJq8Tr(this, View.Details, SlotHolder54.Slot2);
+
+			SlotHolder52.
+			E5RaJq8Tr(this, true, SlotHolder52.Slot14);
+
+			GNfOC3RIisuNHLRSado.
+			E5RaJq8Tr(this, true,
+			GNfOC3RIisuNHLRSado.Slot15);
+
+			SlotHolderAM.
+			AttachHandler(this, new EventHandler(AdjustMainColumn), SlotHolderAM.Slot06);
+		}
+
+		public void AddColumn(string CKy, string CTxt)
+		{
+			// Keys are kept in the order the columns are added, and duplicate keys are not checked
+			// here.
+			Cols.Add(CKy);
+
+			StateHolder42.
+ E5RaJq8Tr(Columns, CKy, CTxt,
+			125, StateHolder42.
+ Value01);
+		}
+
+		public ListViewItem AddItem(string Nm, string Txt)
+		{
+			ListViewItem Li = new ListViewItem();
+
+			RhoThreeStateHolder.E5RaJq8Tr(Li, Nm, RhoThreeStateHolder.Instance20);
+			RhoThreeStateHolder.E5RaJq8Tr(Li, Txt, RhoThreeStateHolder.Instance18);
+
+			ItemAdder.
+			E5RaJq8Tr(Items, Li,
+			ItemAdder.pxXJnl3WC7);
+
+			return Li;
+		}
+
+		public ToolStripMenuItem AddMenuItem(string Nm, string Txt)
+		{
+			ToolStripMenuItem Mi = new ToolStripMenuItem();
+
+			CommandHolder.Apply(Mi, Nm, CommandHolder.Beta);
+			CommandHolder.Apply(Mi, Txt, CommandHolder.Gamma);
+
+			TauTwoStateHolder.E5RaJq8Tr(SharedStateBh.E5RaJq8Tr(menu,
+ SharedStateBh.WfitmuETy),
+Mi,
+			TauTwoStateHolder.Instance01);
+
+			// The item is returned so the caller can attach its own handling for the command.
+			return Mi;
+		}
+
+		private void AdjustMainColumn(object Sr, EventArgs E)
+		{
+			// Column 0 is only resized once AddMainCol has been set true; until then this handler
+			// does nothing.
+			if (mainColumnShown)
+			{
+				StateHolder92.
+				E5RaJq8Tr(DrawerOptions.
+ E5RaJq8Tr(Columns,
+				0, DrawerOptions.Default), ProductCategories.
+ Compare(this,
+				ProductCategories.MZtaGegsTs) - 20, StateHolder92.Value16);
+			}
+		}
+
+		public bool AddMainCol
+		{
+			get
+			{
+				return mainColumnShown;
+			}
+			set
+			{
+				// Setting false only clears the flag; nothing here removes a column added by an
+				// earlier true.
+				mainColumnShown = value;
+
+				if (mainColumnShown)
+				{
+					ColumnTitleSetter.
+ E5RaJq8Tr(Columns, StringTable.GetString2(5704), ColumnTitleSetter.
+ j1f0kaAKZZ);
+				}
+			}
+		}
+	}
+}

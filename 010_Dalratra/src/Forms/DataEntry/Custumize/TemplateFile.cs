@@ -1,0 +1,90 @@
+using System;
+
+
+namespace Dalratra.Forms.DataEntry.Custumize
+{
+    public class TemplateFile
+    {
+        public ArchiveTemplatesTypes TmType;
+        public bool ExcelHooked;
+        public bool WordHooked;
+        byte[] _value;
+        object _tag;
+
+        public event EventHandler ValueChanged;
+
+        public byte[] Value
+        {
+            get { return _value; }
+            // Listeners receive the new byte array as the sender, with null event args.
+            set { _value = value; ValueChanged(_value, null); }
+        }
+
+        public TemplateFile()
+        {
+            TmType = ArchiveTemplatesTypes.Picture;
+            _tag = 0;
+            ExcelHooked = false;
+            WordHooked = false;
+            // Subscribing an empty handler here keeps ValueChanged non-null, so the setter's
+            // direct invoke does not throw when no other listener is attached.
+            this.ValueChanged += new System.EventHandler(this.TemplateFile_ValueChanged);
+        }
+
+        private void TemplateFile_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private sealed class SaveHandler
+        {
+            public string FilePath;
+            public object MissingValue;
+            public TemplateFile Template;
+
+            public void HandleExcelBeforeSave(Microsoft.Office.Interop.Excel.Workbook Wb, bool SaveAsUI, ref bool Cancel)
+            {
+                SaveAsUI = false;
+                if (SaveAsUI == false)
+                {
+                    Cancel = true;
+                    Template.Value = Dalratra.Classes.OfficeTools.FileToBytes(FilePath);
+                }
+            }
+
+            public void HandleWordBeforeSave(Microsoft.Office.Interop.Word.Document Doc, ref bool SaveAsUI, ref bool Cancel)
+            {
+                // Cancelling Word's save means the captured bytes are whatever FilePath currently
+                // holds.
+                Cancel = true;
+                Template.Value = Dalratra.Classes.OfficeTools.FileToBytes(FilePath);
+
+            }
+        }
+
+        private sealed class OfficeHooks
+        {
+            public SaveHandler Handler;
+            public Microsoft.Office.Interop.Excel.Application ExcelApp;
+            public Microsoft.Office.Interop.Word.Application WordApp;
+
+            public void HookExcelWorkbook(Microsoft.Office.Interop.Excel.Workbook Doc, ref bool Cancel)
+            {
+                // Both the workbook and the Excel application references are released here.
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(Doc);
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(ExcelApp);
+                Handler.Template.ExcelHooked = true;
+            }
+
+            public void HookWordDocument(Microsoft.Office.Interop.Word.Document Doc, ref bool Cancel)
+            {
+                Object saveChanges = false;
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(Doc);
+                // Word quits with saveChanges false, so unsaved edits are discarded; the captured
+                // bytes come only from the file on disk.
+                WordApp.Quit(ref saveChanges, ref Handler.MissingValue, ref Handler.MissingValue);
+                Handler.Template.WordHooked = true;
+            }
+        }
+    }
+
+}

@@ -1,0 +1,22 @@
+using Dalratra.Forms.DataEntry;
+using System.Windows.Forms;
+using Xtra.General.Data;
+using Dalratra;
+
+namespace Dalratra.Forms.DataEntry.Custumize.Tools
+{
+    public class DesignedItemTools : DesignedCardTools
+    {
+        public DesignedItemTools(DataFormDesignLoader ForFrm)
+            : base(ForFrm)
+        {
+            this.mCardName = "Items_Details";
+            this.mCounterMasterForm = "Items_List";
+            CardType = ICardType.Items;
+            ForFrm.CardSecurityType = CardSecurityType.Card;
+            // Security is checked under "Store Items", not "Items" like the form names, so
+            // renaming either one must keep both sides matching.
+            ForFrm.SecurityCardName = "Store Items";
+	}
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Classes;
+
+namespace Dalratra.Forms.DataEntry.Custumize.Tools
+{
+    public class DetailsDataEntryToolsForAgents : DetailsDataEntryTools
+    {
+        public DetailsDataEntryToolsForAgents(DetailsDataEntry _frm)
+            : base(_frm)
+        {
+            dataEntry.Load += new EventHandler(DataEntry_Load);
+        }
+
+        void DataEntry_Load(object sender, EventArgs e)
+        {
+            // The handler is attached only on load, and only when the grid has an IdAgent column,
+            // so forms without agents never run the save hook.
+            if (dataEntry.cGrid.Cols.KeyExists("IdAgent"))
+            {
+                dataEntry.cGrid.RowWillBeSaved += new RowEventHandler(Grid_RowWillBeSaved);
+            }
+        }
+
+        void Grid_RowWillBeSaved(XtrEnterDataGrid sender, RowEventArgs e)
+        {
+            // A save that an earlier handler has already cancelled is left alone.
+            if (e.Cancel) return;
+            // An empty row key marks a row that has not been saved yet, so existing rows are
+            // skipped.
+            if (Functions.NoText(e.RowKey))
+                SaveAgentAccount(e.RowIndex);
+        }
+
+        private void SaveAgentAccount(int Location)
+        {
+            string AgentNo = Functions.CString(dataEntry.cGrid["IdAgent", Location]);
+
+            // A row with no agent number gets no account.
+            if (Functions.NoText(AgentNo)) return;
+
+            if (Functions.NoText(dataEntry.cGrid["IdAgent", Location]))
+                dataEntry.cGrid["IdAgent", Location] = DatabaseValues.AddAgentAccount(AgentNo, "", Functions.CString(dataEntry.cGrid.ExtraValuesToSave[0].Value));
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Dalratra.Forms.DataEntry;
+using System.Windows.Forms;
+using Xtra.General.Data;
+using Dalratra;
+
+namespace Dalratra.Forms.DataEntry.Custumize.Tools
+{
+    /// <summary>
+    /// Same setup for item groups; details and list form names share the "ItemsGroups" prefix.
+    /// </summary>
+    public class ItemsGroupTools : DesignedCardTools
+    {
+        public ItemsGroupTools(DataFormDesignLoader ForFrm)
+            : base(ForFrm)
+        {
+            this.mCardName = "ItemsGroups_Details";
+            this.mCounterMasterForm = "ItemsGroups_List";
+            CardType = ICardType.ItemsGroups;
+            ForFrm.CardSecurityType = CardSecurityType.Card;
+            ForFrm.SecurityCardName = "ItemsGroups";
+	}
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+using System.Windows.Forms;
+using TenTec.Windows.iGridLib;
+using Dalratra.Classes;
+using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using Dalratra.Controls.Grid;
+using Dalratra.Controls.Ribbon;
+using Dalratra.Forms.DataEntry.HR;
+using Dalratra.Forms.InheritsXtra;
+
+namespace Dalratra.Forms.DataEntry.HrCompany
+{
+	#region NEmployeesCards
+
+	public partial class NEmployeesCards : FormDataEntryXtra
+	{
+		#region << Controls >>
+
+
+		private System.ComponentModel.IContainer components = null;
+		private EnterCheckBoxData listItemIcon_Photo;
+		private SecurityComboBox comboBox3;
+		private XtrDataText textBox3;
+		private XtrDataNumber numericUpDown1;
+		private XtrDataText textBox4;
+		private ObdavoNavigationBar navigationBar1;
+		private Elegant.Ui.Separator separator3;
+		private ObdavoToggleButton toggltBtnPersonalData;
+		private Elegant.Ui.Separator separator1;
+		private ObdavoGroupBox personalInfoPane;
+		private XtrDataRadio radioButtonMales;
+		private XtrDataRadio radioButtonFemails;
+		private ObdavoLabel label97;
+		private XtrDataText textBox5;
+		private XtrDataText textBox104;
+		private ObdavoButton OpenExplorerPersonal;
+		private EnterImageData enterImageData4;
+		private XtrDataDate xtrxtrxtrxtrInputDateTime1;
+		private XtrDataDate xtrxtrxtrInputDateTime1;
+		private XtrDataDate xtrInputDateTime2;
+		private XtrDataDate inputDateTime3;
+		private XtrDataText textBox12;
+		private XtrSearchData settingSearchEntity1;
+		private XtrSearchData settingSearchEntity2;
+		private XtrSearchData settingSearchEntity3;
+		private XtrDataText textBox6;
+		private XtrDataText textBox27;
+		private XtrDataText textBox28;
+		private XtrDataText textBox29;
+		private ObdavoToggleButton toggltBtnAddress;
+		private Elegant.Ui.Separator separator10;
+		private ObdavoGroupBox addressPane;
+		private XtrSearchData settingSearchEntity4;
+		private XtrSearchData settingSearchEntity5;
+		private XtrSearchData settingSearchEntity6;
+		private XtrDataText textBox34;
+		private XtrDataText textBox35;
+		private XtrDataText textBox36;
+		private XtrDataText textBox37;
+		private XtrDataText textBox38;
+		private ObdavoLabel label12;
+		private ObdavoButton OpenExplorerImage;
+		private EnterImageData enterImageData1;
+		private XtrEnterDataGrid settingsGrid2;
+		private ObdavoGroupBox EmployeePane;
+		private XtrSearchData settingSearchEntity7;
+		private XtrSearchData settingSearchEntity8;
+		private XtrSearchData settingSearchEntity9;
+		private XtrSearchData settingSearchEntity10;
+		private XtrSearchData settingSearchEntity11;
+		private XtrDataText textBox1;
+		private XtrDataDate xtrxtrxtrInputDateTime2;
+		private XtrDataText textBox7;
+		private XtrDataText textBox8;
+		private XtrDataText textBox9;
+		private XtrDataText textBox10;
+		private XtrDataDate xtrxtrInputDateTime2;
+		private XtrDataDate xtrInputDateTime1;
+		private XtrDataDate xtrInputDateTime3;
+		private XtrDataDate xtrInputDateTime4;
+		private ObdavoToggleButton toggleBtnClassData;
+		private Elegant.Ui.Separator separator2;
+
+		#endregion
+
+		/// <summary>Constructor</summary>
+		public NEmployeesCards()
+		{
+			InitializeControls();
+
+			KeysToSave["HumanResourcesId"] = "HumanResourcesIdHE";
+
+			CardSecurityType = CardSecurityType.Card;
+			SecurityCardName = "HumanResourcesCards";
+			BtnPrint.InitializeData(Dalratra.Classes.ProgramResource.BTPrint1);
+		}
+
+		#region Events
+
+		private void toggltBtnPersonalData_CheckedChanged(object sender, EventArgs e)
+		{
+			HRStaticsTools.PrepareEmployeeCardForView();
+		}
+
+		private void SetGrid_Load(object sender, EventArgs e)
+		{
+			LoadCatGrid();
+		}
+
+		private void LoadCatGrid()
+		{
+			var res = DatabaseProperties.GetOption("CategoryTypeVarName");
+			string categorySearchEntity;
+			// The category search column is filtered only when the option holds text. A value of
+			// "7" gives "BaseDataParent7BaseDataId", and a missing or blank value gives an empty
+			// string.
+			if (res.Items != null && res.Items.Count > 0 && !Functions.NoText(res["ValueData"].StringValue))
+				categorySearchEntity = string.Concat("BaseDataParent",
+					res["ValueData"].StringValue, "BaseDataId");
+			else
+				categorySearchEntity = "";
+			settingsGrid2.AddSearchColumn("CategoryId", "CategoryIdH", false, ICardType.Category, 200, "", null, "",
+				"", categorySearchEntity);
+			settingsGrid2.AddTextColumn("CategoryType", "CategoryTypeH", 100, false);
+			settingsGrid2.AddTextColumn("CategoryValue", "CategoryValueH", 200, false);
+			settingsGrid2.AddDateColumn("FromDate", "FromDateH", 100, false,
+				DatabaseProperties.DateFormat);
+			settingsGrid2.AddDateColumn("ToDate", "ToDateH", 100, false, DatabaseProperties.DateFormat);
+			settingsGrid2.AddNumber("NumberCat", "NumberCatH", false);
+
+			XtrGridTools.AddImageCol(settingsGrid2, "BasicImage", "BasicImageH", false);
+			XtrGridTools.AddAttachmentCol(settingsGrid2, "Attachment", "Attachment", false);
+
+			// This must run after every column is added, because the visibility loop only sees the
+			// columns that already exist.
+			res = DatabaseProperties.GetOption("BasicCodeCategoryType");
+			string[] ids;
+			if (res.Items != null && res.Items.Count > 0)
+			{
+				var data = res["ValueData"].StringValue;
+				// If the option is missing or blank, the loop is skipped and all columns stay
+				// visible.
+				if (!Functions.NoText(data))
+				{
+					// The split does not trim, so "A, B" yields " B", which is compared with its
+					// leading space.
+					ids = data.Split(new[] { ',' });
+					// Columns with an empty Id keep their current visibility. Every other column
+					// is shown only when Functions.InRange accepts its Id against the list.
+					foreach (iGCol iGCol1 in settingsGrid2.Cols)
+						if (iGCol1.Id.Length > 0)
+							iGCol1.Visible = Functions.InRange(iGCol1.Id, ids);
+				}
+			}
+		}
+
+		private void OpenExplorerImage_Click(object sender, EventArgs e)
+		{
+			// CurCell is null when no cell is selected, and then the image control is left
+			// unchanged. Otherwise the picture comes from the BasicImage cell of the current row.
+			if (settingsGrid2.CurCell != null)
+				enterImageData1.SetData(Functions.AsImage(settingsGrid2["BasicImage", settingsGrid2.CurCell.RowIndex]));
+		}
+
+		#endregion
+
+		#region Disposing
+
+		protected override void Dispose(bool disposing)
+		{
+			// Managed components are released only on an explicit dispose, while the base class is
+			// always given the call.
+			if (disposing)
+				if (components != null)
+				{
+					components.Dispose();
+				}
+
+			base.Dispose(disposing);
+		}
+
+		#endregion
+	}
+
+	#endregion
+}

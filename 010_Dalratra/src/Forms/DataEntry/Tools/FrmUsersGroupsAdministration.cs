@@ -1,0 +1,171 @@
+using System.Windows.Forms;
+using Dalratra.Controls;
+using Dalratra.Controls.EnterData.ViewData.Tree;
+using Dalratra.Controls.VSControls;
+using Dalratra.Forms.InheritsXtra;
+using TenTec.Windows.iGridLib;
+using Xtra.Core;
+using Dalratra.Controls.Explorer;
+using Xtra.Common.Security;
+using Xtra.Core.CrudMethods;
+using Xtra.Common;
+using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.ViewData;
+
+namespace Dalratra.Forms.DataEntry.Tools
+{
+    public partial class FrmUsersGroupsAdministration :  FormDataEntryXtra 
+    {
+        #region Declaration
+        /// <summary>
+        /// Container for designer-created components that need disposal. It can be null, so Dispose
+        /// checks it before use.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+        private XtrDataText txtUserName;
+        private SecurityComboBox cmbSecurity;
+        private XtrDataText txtPassword;
+        private EnterCheckBoxData chkActive;
+        private ObdavoNavigationBar navigationBarMain;
+        private ObdavoToggleButton btnUsers;
+        private Elegant.Ui.Separator separator1;
+        private ObdavoToggleButton btnGroups;
+        private Elegant.Ui.Separator separator2;
+        private ObdavoToggleButton btnPermissions;
+        private Elegant.Ui.Separator separator3;
+        private ObdavoGroupBox grpUsers;
+        private ObdavoGroupBox grpGroups;
+        private ObdavoSplitContainer splitMain;
+        private HjStyledTreeView treeGroups;
+        private ObdavoLabel lblGroups;
+        private HjStyledTreeView treeUsers;
+        private ObdavoLabel lblUsers;
+        private AthDataGridD gridUsers;
+        private iGCellStyle gridCellStyle1;
+        private iGColHdrStyle gridColHdrStyle1;
+        private iGCellStyle gridCellStyle2;
+        private ObdavoGroupBox grpScreens;
+        private AthDataGridD gridScreens;
+        private ObdavoToggleButton btnScreens;
+        private Elegant.Ui.Separator separator4;
+        private ObdavoGroupBox grpReports;
+        private AthDataGridD gridReports;
+        private ObdavoSplitContainer splitDetails;
+        private AthDataGridD gridGroupUsers;
+        private ObdavoToggleButton btnReports;
+        private Elegant.Ui.Separator separator5;
+        private ObdavoGroupBox grpAccounts;
+        private AthDataGridD gridAccounts;
+        private ObdavoToggleButton btnAccounts;
+        private Elegant.Ui.Separator separator6;
+        private ObdavoGroupBox grpStores;
+        private AthDataGridD gridStores;
+        private ObdavoGroupBox grpBranches;
+        private AthDataGridD gridBranches;
+        private ObdavoToggleButton btnStores;
+        private Elegant.Ui.Separator separator7;
+        private ObdavoToggleButton btnBranches;
+        private Elegant.Ui.Separator separator8;
+        private ObdavoGroupBox grpCostCenters;
+        private AthDataGridD gridCostCenters;
+        private XtrDataCombo cmbGroup;
+        private ObdavoGroupBox grpUserData;
+        private ObdavoGroupBox grpGroupData;
+        private ObdavoNavigationBar navigationBarSettings;
+        private ObdavoToggleButton btnDocuments;
+        private Elegant.Ui.Separator separator9;
+        private ObdavoGroupBox grpDocuments;
+        private CompleteTree treeDocuments;
+        private ObdavoToggleButton btnProjects;
+        private Elegant.Ui.Separator separator10;
+        private ObdavoToggleButton btnCostCenters;
+        private Elegant.Ui.Separator separator11;
+        private ObdavoToggleButton btnCashAccounts;
+        private Elegant.Ui.Separator separator12;
+        private ObdavoGroupBox grpProjects;
+        private CompleteTree treeProjects;
+        private ObdavoGroupBox grpCashAccounts;
+        private CompleteTree treeCashAccounts;
+        private ObdavoGroupBox grpPaymentTypes;
+        private CompleteTree treePaymentTypes;
+        private ObdavoToggleButton btnPaymentTypes;
+        private Elegant.Ui.Separator separator13;
+        private ObdavoGroupBox grpPriceLists;
+        private CompleteTree treePriceLists;
+        private EnterCheckBoxData chkOption1;
+        private EnterCheckBoxData chkOption2;
+        private EnterCheckBoxData chkOption3;
+        private EnterCheckBoxData chkOption4;
+        private EnterCheckBoxData chkOption5;
+        private ObdavoToggleButton btnPriceLists;
+        private Elegant.Ui.Separator separator14;
+        private ObdavoGroupBox grpCustomers;
+        private EnterCheckBoxData chkAllCustomers;
+        private CompleteTree treeCustomers;
+        private ObdavoToggleButton btnCustomers;
+        private Elegant.Ui.Separator separator15;
+        private ObdavoGroupBox grpSuppliers;
+        private CompleteTree treeSuppliers;
+        private EnterCheckBoxData chkAllSuppliers;
+        private EnterCheckBoxData chkAllowDiscount;
+        private ObdavoToggleButton btnDiscount;
+        private Elegant.Ui.Separator separator16;
+        private ObdavoGroupBox grpDiscount;
+        private XtrDataNumber numMaxDiscount;
+        private ObdavoGroupBox grpDiscountLimit;
+        private ObdavoNavigationBar navigationBarOptions;
+        private ObdavoToggleButton btnOptions;
+        private Elegant.Ui.Separator separator17;
+        private ObdavoGroupBox grpOptions;
+        private ObdavoGroupBox grpItems;
+        private CompleteTree treeItems;
+        private ObdavoGroupBox grpDefaults;
+        /// <summary>
+        /// Internal rather than private, so code elsewhere in this assembly can reach these option
+        /// checkboxes.
+        /// </summary>
+        internal StyledCheckBoxes chkOptions;
+        private XtrSearchData srhDefaultUser;
+        /// <summary>
+        /// Public, so these default-selection controls can be reached from outside the form. Each
+        /// search box pairs with the checkbox of the same suffix: branch, project, cost center,
+        /// store and cash account.
+        /// </summary>
+        public XtrSearchData SrhSPBranch;
+        public XtrSearchData SrhSPProject;
+        public XtrSearchData SrhSPCost;
+        public EnterCheckBoxData ChkSPBranch;
+        public EnterCheckBoxData ChkSPProject;
+        public EnterCheckBoxData ChkSPCost;
+        public EnterCheckBoxData ChkSPStore;
+        public XtrSearchData SrhSPStore;
+        public EnterCheckBoxData ChkSPCashAc;
+        public XtrSearchData SrhSPCashAc;
+        /// <summary>
+        /// These flags are only declared here; any code that sets or reads them lives in another
+        /// part of this partial class.
+        /// </summary>
+        private bool isLoading;
+        private bool isChanged;
+        #endregion
+
+        /// <summary>
+        /// The disposing flag is true when called through Dispose() and false when called from the
+        /// finalizer.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            // Managed components are released only on explicit disposal. During finalization they
+            // may already have been finalized, so touching them then is unsafe.
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            // This runs on both paths and whether or not components is null, so the base form
+            // always releases its own resources.
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra;
+using FORMS = Dalratra.Forms.InheritsXtra;
+
+namespace Dalratra.Forms.DataEntry.Tools
+{
+    public partial class NotePaperAdministration : FORMS.FormDataEntryXtra
+    {
+        /// <summary>
+        /// Event handler; the details group turns on only when the item comparison result is
+        /// greater than zero, so a zero or negative result leaves it off.
+        /// </summary>
+        private void UpdateDetailsGroupEnabled(object c, EventArgs e)
+        {
+            SlotHolderV.Apply(DetailsGroup, (ProductCategories.Compare(ItemCombo, ProductCategories.IndexProperty) > 0), SlotHolderV.CheckedProperty);
+        }
+
+        private void UpdateTypeComboEnabled(object c, EventArgs e)
+        {
+            // Unlike the details check, any nonzero comparison result enables the type combo,
+            // negative included.
+            SlotHolderV.Apply(TypeCombo, (ProductCategories.Compare(CategoryCombo, ProductCategories.IndexProperty) != 0), SlotHolderV.CheckedProperty);
+        }
+    }
+}

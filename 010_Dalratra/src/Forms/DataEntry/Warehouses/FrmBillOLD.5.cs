@@ -1,0 +1,372 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+using TenTec.Windows.iGridLib;
+
+using Dalratra.Controls.EnterData;
+using Dalratra.Controls.Ribbon;
+using Dalratra.Classes;
+using Dalratra.Forms.Inherits;
+
+namespace Dalratra.Forms.DataEntry.Warehouses
+{
+    public partial class FrmBillOLD : FormDataEntry
+    {
+        #region Events
+
+        private void OnItemsGridAfterCommit(object c, iGAfterCommitEditEventArgs e)
+        {
+            // An empty item code blanks the whole row and skips every recalculation below.
+            if (Functions.NoText(xialFruXmDE[Cols.ItemCode, e.RowIndex]))
+            {
+                foreach (iGCell k in xialFruXmDE.Rows[e.RowIndex].Cells)
+                {
+                    k.Value = null;
+                }
+                return;
+            }
+            // A zero base amount becomes 1 so the row never starts from zero.
+            if (EnCoding.Val(xialFruXmDE[Cols.BaseAmount, e.RowIndex]) == 0)
+            {
+                xialFruXmDE[Cols.BaseAmount, e.RowIndex] = 1;
+            }
+            if (xialFruXmDE.Cols[e.ColIndex].Key == Cols.ItemCode || xialFruXmDE.Cols[e.ColIndex].Key == Cols.ItemUnitID)
+            { // Change at code or unit
+                // A pending unit above zero is written before SetItemsCost runs for the row, then
+                // reset to 0 so it is used for one commit only.
+                if (RWWlctiSprY > 0) 
+                {
+                    xialFruXmDE[Cols.ItemUnitID, e.RowIndex] = RWWlctiSprY;
+                    RWWlctiSprY = 0;
+                }
+                SetItemsCost(e.RowIndex);
+                // The pending rate is written after SetItemsCost, so it is the last value put in
+                // Price, then reset to 0 so it applies once.
+                if (pendingRate > 0)
+                {
+                    xialFruXmDE[Cols.Price, e.RowIndex] = pendingRate;
+                    pendingRate = 0;
+                }
+            }
+            if (xialFruXmDE.Cols[e.ColIndex].Key == Cols.ItemCode)
+            { // change at code
+                UpdateItemStatement(e.RowIndex);
+                // Check for taxes
+                if (DatabaseValues.AllowTaxForAgent(OtslF0bc58k.Value) || Convert.ToInt32(CmbPayTerm) == 0 && EnCoding.Val(OtslF0bc58k.Value) == 0)
+                {
+                    // Tax is percent times price over 100, e.g. 15 percent of 200 gives 30.
+                    double tvTax = Functions.GetNumber(string.Concat(Tables.Catalogs.ItemStatement.Name, SqlText(xialFruXmDE[Cols.ItemCode, e.RowIndex]), Cols.CID), DataAccessingType._ExpertMode);
+                    xialFruXmDE[Cols.TaxPercent, e.RowIndex] = tvTax;
+                    xialFruXmDE[Cols.Tax, e.RowIndex] = tvTax * Functions.CNumber(xialFruXmDE[Cols.Price, e.RowIndex]) / 100;
+                }
+                PickRowDate(e.RowIndex);
+            }
+            xialFruXmDE.RecalcAll(Cols.Price, e.RowIndex, false, false);
+            string vKey = xialFruXmDE.Cols[e.ColIndex].Key;
+            if (vKey == Cols.BaseAmount || vKey == Cols.ItemCode)
+            {
+                ResetRowTotals(e.RowIndex);
+            }
+            // TaxAmount is the tax column total scaled by grossTotal as a percentage, and it is
+            // refreshed on every commit, whichever column was edited.
+            TaxAmount.Number = xialFruXmDE.Total(Cols.Tax) * grossTotal / 100;
+            SendMessageLines(Functions.CString(xialFruXmDE[Cols.Price, e.RowIndex]), NetTotal.N());
+        }
+        /// <summary>
+        /// Doubles single quotes before the value is joined into query text, e.g. a'b becomes a''b.
+        /// </summary>
+        private static string SqlText(object value)
+        {
+            return Convert.ToString(value).Replace("'", "''");
+        }
+        private void UpdateItemStatement(int c)
+        {
+            if (!xialFruXmDE.Cols[Cols.ItemDescription].Visible) return;
+            string vItem = Functions.CString(xialFruXmDE[Cols.ItemCode, c]);
+            // Only codes whose numeric value is above zero get a description.
+            if (EnCoding.Val(vItem) > 0)
+            {
+                string vTitle = DatabaseValues.ItemStatementName(vItem);
+                xialFruXmDE[Cols.ItemDescription, c] = vTitle;
+            }
+        }
+        private void ResetRowTotals(int c)
+        {
+        }
+        public void SetTotals()
+        {
+            if (IsCompact)
+                DiscountView.Number = xialFruXmDE.Total(Cols.UnitTotalPrice);
+            else
+                DiscountView.Number = xialFruXmDE.Total(Cols.Price);
+            SoalFW7iZOr.Number = xialFruXmDE.Total(Cols.UnitTotalDiscount) + DiscountGrid.Total(Cols.Amount);
+            SubtotalView.Number = xialFruXmDE.Total(Cols.UnitTotalTax) + DiscountGrid.Total(Cols.TaxablePrice) + xialFruXmDE.Total(Cols.Tax);
+            // Calculate footer
+            if (DiscountAmount.Number > 0)
+            {
+                NetTotal.Number = EnCoding.Val(DiscountView.N()) + EnCoding.Val(SubtotalView.Number) - EnCoding.Val(DiscountAmount.Number) + EnCoding.Val(TaxAmount.Number);
+            }
+            else
+            {
+                // In compact mode the footer is only the line prices plus tax.
+                if (IsCompact)
+                    NetTotal.Number = EnCoding.Val(DiscountView.Number) + EnCoding.Val(TaxAmount.Number);
+                else
+                    NetTotal.Number = EnCoding.Val(DiscountView.Number) - EnCoding.Val(SoalFW7iZOr.Number) + EnCoding.Val(SubtotalView.Number) + EnCoding.Val(TaxAmount.Number);
+            }
+
+        }
+        private void OnBeforeNew(object c, CancelEventArgs e)
+        {
+            // Clear all totals
+            DiscountView.Number = 0;
+            SoalFW7iZOr.Number = 0;
+            NetTotal.Number = 0;
+            SetDefaultAccounts();
+            GuideButton.SetEnabled(false);
+            ResetPayTerm();
+            UpdatePayTermState();
+            myPriceType = MnPrice;
+            G9PlcyI1AiW = 0;
+        }
+
+        private void ResetPayTerm()
+        {
+            CmbPayTerm.SetValue(defaultPayType);
+            IsChanging = false;
+            StartAccountSearch();
+        }
+
+        private void StartAccountSearch()
+        {
+            gridEditEnabled = true;
+            // The search starts only when isRecalculating is set, which InitializeDefaults reads
+            // from BillShowSearchOnNew.
+            if (isRecalculating)
+            {
+                OtslF0bc58k.StartSearch(SpBoolean.NotSet);
+            }
+        }
+
+        private void SetDefaultAccounts()
+        {
+            // Row 0 holds the discount account and row 1 the extra-charge account; each is filled
+            // only when empty, so loaded values are kept.
+            if (Functions.NoText(DiscountGrid[Cols.Services, 0]))
+                DiscountGrid[Cols.Services, 0] = DatabaseValues.BillDefaultDiscountAccount(Name);
+            if (Functions.NoText(DiscountGrid[Cols.Services, 1]))
+                DiscountGrid[Cols.Services, 1] = DatabaseValues.BillDefaultExtraAccount(Name);
+        }
+
+        private void OnRecordLoaded(object c, EventArgs e)
+        {
+            SetTotals();
+            SetDefaultAccounts();
+            Member_Exist_Setting();
+        }
+        private void Member_Exist_Setting()
+        {
+            int vx = 0;
+            // The collection button is usable only for a saved record, that is, when CurrentGuide
+            // is above zero.
+            if (EnCoding.Val(CurrentGuide) > 0)
+            {
+                // Enable Collection menu:
+                GuideButton.Enabled = true;
+                vx = (int)Functions.GetNumber(string.Concat(TheTitle, SqlText(CurrentGuide), Cols.CID), DataAccessingType._ExpertMode);
+                // A count above zero means a collection exists and can be shown; otherwise adding
+                // one depends on the access level compared with MySec plus one.
+                if (vx > 0)
+                {
+                    // set as collection
+                    GuideButton.CommandState = CommandState.Case1;
+                    GuideButton.SetEnabled(true);
+                    GuideButton.Text = Translator.Term(Terms.ShowCollection) + "(" + vx.ToString();
+                }
+                else
+                {
+                    if (IsSecuredCard)
+                        GuideButton.SetEnabled(MyAccessLevel.Updating > Convert.ToInt32(MySec) + 1);
+                    else
+                        GuideButton.SetEnabled(MyAccessLevel.UpdatingUnPosted > Convert.ToInt32(MySec) + 1);
+                    GuideButton.CommandState = CommandState.Case2;
+                    // This record has value so I am going to add a collection
+                    GuideButton.Text = Translator.Term(Terms.AddCollection);
+                }
+                IsChanging = false;
+            }
+            else
+            {
+                GuideButton.Enabled = false; // Disable Collection menu:
+            }
+        }
+
+        private void OnItemsChanged(object c, iGAfterCommitEditEventArgs e)
+        {
+            // Calculate footer
+            SetTotals();
+        }
+        private void OnPayTermChanged(object c, EventArgs e)
+        {
+            // gridEditEnabled is false from OnFormShown until StartAccountSearch, so pay term
+            // changes made during setup are ignored.
+            if (!gridEditEnabled) return;
+            // An agent is required only for pay term 1.
+            OtslF0bc58k.IsNeeded = (Convert.ToInt32(CmbPayTerm) == 1);
+            UpdatePayTermState();
+            // Payment rows apply only to pay term 1 and are cleared for any other term.
+            if (Convert.ToInt32(CmbPayTerm) != 1)
+                PaymentsEditor.MyGrid.Rows.Clear();
+            AgentAmount.Enabled = false;
+
+            switch (Convert.ToInt32(CmbPayTerm))
+            {
+                case 0:
+                    // While a stored record is shown, its saved account is kept.
+                    if (InShowRecord) break;
+                    try
+                    {
+                        SrhAccount.Value = DatabaseValues.BillCachAccount(Name);
+                    }
+                    catch
+                    {
+                        ShowError(SrhAccount);
+                    }
+                    break;
+                case 1:
+                    if (!InShowRecord)
+                    {
+                        if (EnCoding.Val(OtslF0bc58k.Value) > 0)
+                        {
+                            // isLoading stays true during the assignment, so OnAgentChanged
+                            // returns at once if it runs meanwhile.
+                            isLoading = true;
+                            if (!customerUpdating)
+                                SrhAccount.Value = DatabaseValues.AgentAccount(OtslF0bc58k.Value);
+                            isLoading = false;
+                        }
+                        else
+                        {
+                            SrhAccount.Value = "";
+                            ShowError(OtslF0bc58k);
+                        }
+                    }
+                    AgentAmount.Enabled = true;
+                    break;
+                case 2:
+                    if (InShowRecord) break;
+                    try
+                    {
+                        SrhAccount.Value = DatabaseValues.BillBankAccount(Name);
+                    }
+                    catch
+                    {
+                        ShowError(SrhAccount);
+                    }
+                    break;
+                case 3:
+                    if (!customerUpdating && !InShowRecord)
+                        if (EnCoding.Val(OtslF0bc58k.Value) > 0)
+                            SrhAccount.Value = DatabaseValues.AgentAccount(OtslF0bc58k.Value);
+                    break;
+            }
+        }
+        private void ApplyAgentTax()
+        {
+            if (InShowRecord) return;
+            // When the agent is not subject to tax, every filled line gets a tax percent and tax
+            // of 0.
+            bool tvTax = DatabaseValues.AgentSubjectToTax(OtslF0bc58k.Value);
+            // Verify all details items for adding services
+            for (int p0 = 0; p0 < xialFruXmDE.Rows.Count; p0++)
+            {
+                if (Functions.NoText(xialFruXmDE[Cols.ItemCode, p0])) continue;
+
+                double tv = 0; // Tax Percent
+                if (tvTax)
+                {
+                    tv = DatabaseValues.ItemTax(Functions.CString(xialFruXmDE[Cols.ItemCode, p0]));
+                }
+                xialFruXmDE[Cols.TaxPercent, p0] = tv.ToString(DatabaseProperties.ValuesFormat);
+                // Tax equal price * tax / 100 ... Percent ofcourse
+                xialFruXmDE[Cols.Tax, p0] = (EnCoding.Val(xialFruXmDE[Cols.Price, p0]) * tv / 100).ToString(DatabaseProperties.ValuesFormat);
+            }
+        }
+        private void LoadAgentDiscounts()
+        {
+            // Cleared first so services from the previous agent do not remain.
+            DiscountGrid.Clear();
+            // Verify agent has service extra
+            string vU = Functions.GetString(string.Concat(FTables.AgentServices.Product.Name, SqlText(OtslF0bc58k.Value), Cols.CID), DataAccessingType._ExpertMode);
+            if (EnCoding.Val(vU) > 0)
+            {
+                DataTable vC = Functions.GetTable(string.Concat(FTables.AgentServices.ExtraServices.Name, SqlText(vU), Cols.CID), DataAccessingType._ManyToMany);
+                // Each result row fills DiscountGrid row p0 from its first column.
+                for (int p0 = 0; p0 < vC.Rows.Count; p0++)
+                {
+                    // Result fetch into totals table as rows
+                    DiscountGrid[Cols.Services, p0] = vC.Rows[p0].ItemArray[0];
+                }
+            }
+        }
+
+        private void OnAgentChanged(object c, System.EventArgs e)
+        {
+            // The isLoading guard stops re-entry while this handler sets the account, taxes and
+            // discounts.
+            if (!gridEditEnabled || isLoading) return;
+            isLoading = true;
+            if (Convert.ToInt32(CmbPayTerm) == 1
+                || Convert.ToInt32(CmbPayTerm) == 3)
+            {
+                if (EnCoding.Val(OtslF0bc58k.Value) > 0)
+                    SrhAccount.Value = DatabaseValues.AgentAccount(OtslF0bc58k.Value);
+                else SrhAccount.Value = "";
+            }
+            if (EnCoding.Val(OtslF0bc58k.Value) > 0)
+            {
+                ApplyAgentTax(); // Check and apply
+                LoadAgentDiscounts();
+                // Add agent Paying percentage here
+                G9PlcyI1AiW = DatabaseValues.AgentItemsDiscount(OtslF0bc58k.Value);
+            }
+            else G9PlcyI1AiW = 0;
+            isLoading = false;
+        }
+        private void OnFormShown(object c, System.EventArgs e)
+        {
+            gridEditEnabled = false;
+            SetDefaultAccounts();
+            if (EnCoding.Val(CurrentGuide) == 0) SetCustomer(); // While new document need to set Customer Default
+            // Loaded is false while the current cell moves to row 0, column 1, and is set back to
+            // true right after.
+            xialFruXmDE.Loaded = false;
+
+            xialFruXmDE.CurCell = xialFruXmDE.Cells[0, 1];
+            xialFruXmDE.Loaded = true;
+            // Verify that new action will make the SrhAccount to start new search :
+            InitializeDefaults();
+        }
+        private void InitializeDefaults()
+        {
+            if (EnCoding.Val(CurrentGuide) == 0)
+            {
+                defaultPayType = DatabaseValues.BillDefaultPayType(Name);
+                CmbPayTerm.SetValue(defaultPayType);
+                // Pay type 1 with an empty account is given the cash account.
+                if (defaultPayType == 1)
+                    if (EnCoding.Val(SrhAccount.Value) == 0) SrhAccount.Value = DatabaseValues.BillCachAccount(Name);
+            }
+            // ClearOnNew is on only when the currency code is a number above zero.
+            iSalcufr4cN.ClearOnNew = EnCoding.Val(currencyCode) > 0;
+            iSalcufr4cN.DefaultKey = currencyCode;
+            iSalcufr4cN.Value = currencyCode;
+            UpdatePayTermState();
+            isRecalculating = DatabaseValues.BillShowSearchOnNew(Name);
+            if (EnCoding.Val(CurrentGuide) == 0) StartAccountSearch();
+        }
+        #endregion
+    }
+}

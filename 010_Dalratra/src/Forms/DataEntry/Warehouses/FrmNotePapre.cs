@@ -1,0 +1,78 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using System.Web.UI.WebControls;
+
+using TenTec.Windows.iGridLib;
+
+using Dalratra.Classes;
+using Dalratra.Classes.Dates;
+using Dalratra.Classes.Accounting.Customers;
+using Dalratra.Classes.Warehouses;
+using Dalratra.Controls;
+using Dalratra.Controls.Forms;
+using Dalratra.Controls.PrintingXtra;
+using Dalratra.Controls.Sql;
+using Dalratra.Controls.XtraControls;
+using Dalratra.Forms.InheritsXtra;
+
+namespace Dalratra.Forms.DataEntry.Warehouses
+{
+	using Accounting;
+
+	public partial class FrmNotePapre : FormDataEntryXtra
+	{
+		public FrmNotePapre()
+		{
+			InitializeComponent();
+
+			CardSecurityType = CardSecurityType.Bond;
+			
+			ControlsLibraries.SetButtonImage(BtnPrint, ProgramResource.BTPrint1, GetType());
+			
+			ControlsLibraries.PrepareButtonForShowEntry(showEntryButton, this, false);
+			
+			// The grid sorts by account key, then sub-account, then account name; entries are
+			// compared in this order.
+			EntryGrid.ColumnsSort = new string[] {"CAccountKey", "CSubAccount", "CAccountName"};
+		}
+
+		private void FormAccountingNotePapre_Load(object sender, EventArgs e)
+		{
+			Text = DatabaseValues.EntryName(EntryIdCurrent);
+			
+			ControlsLibraries.AddAccountCurrencyGridLoc(this, EntryGrid, "CSubAccount", "CAccountName", "CAccountKey", searchData, DataDateControl);
+		}
+
+		private void SetupEntryGrid(object sender, EventArgs e)
+		{
+			CreateEntryFields();
+			
+			// Fields must be created and the grid prepared before the locker is built, since it
+			// binds to the item key, sub-account, debit and credit columns.
+			PrepareGrid();
+			
+			// Prepare Entry Locking
+			entryGridLocker = new EntryGridLocker(this,
+				EntryGrid, "NNoteItemKey", "CSubAccount", "CDebit",
+				"CCredit", "", "", searchData,
+				IR29yKOTH1T);
+
+			// Totals are recalculated whenever the locker asks, so debit, credit and difference
+			// stay in step with edits to unlocked lines.
+			entryGridLocker.NeedRecalcTotals += OnNeedRecalcTotals;
+
+			entryGridLocker.TotalForEntry = true;
+
+			// These number controls receive the totals the locker computes for the whole entry.
+			entryGridLocker.NmbCredit = creditNumber;
+			entryGridLocker.NmbDebit = debitNumber;
+			entryGridLocker.NmbDifference = differenceNumber;
+		}
+
+		private void OnNeedRecalcTotals(object sender, EventArgs e)
+		{
+			SetTotals();
+		}
+	}
+}

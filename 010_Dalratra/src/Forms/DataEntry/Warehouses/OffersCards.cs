@@ -1,0 +1,190 @@
+using System;
+using System.Windows.Forms;
+using TenTec.Windows.iGridLib;
+using TrueDatabase;
+using Dalratra.Classes;
+using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.Ribbon;
+using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsDalratra.RelatedClasses.DataEntryMethods;
+
+namespace Dalratra.Forms.DataEntry.Warehouses
+{
+    public partial class OffersCards : FormDataEntryDalratra
+    {
+        private System.ComponentModel.IContainer components = null;
+        private XtrDataNumber quantityNumber;
+        private SecurityComboBox securityCombo;
+        private XtrEnterDataGrid detailsGrid;
+        private iGCellStyle cellStyle;
+        private iGColHdrStyle columnHeaderStyle;
+        private iGCellStyle altCellStyle;
+        private XtrDataDate startDate;
+        private XtrDataDate finishDate;
+        private ObdavoLabel captionLabel;
+        private ObdavoLabel noteLabel;
+        private XtrDataTime startTime;
+        public XtrDataTime TmEndIn;
+        private XtrDataDate expiryDate;
+        private XtrDataText titleText;
+        private EnterCheckBoxData activeCheck;
+        private XtrDataText codeText;
+        private ObdavoGroupBox detailsGroup;
+        private ObdavoNavigationBar navigationBar;
+        private Elegant.Ui.Separator firstSeparator;
+        private ObdavoToggleButton firstToggle;
+        private Elegant.Ui.Separator secondSeparator;
+        private ObdavoToggleButton secondToggle;
+        private Elegant.Ui.Separator thirdSeparator;
+        private ObdavoToggleButton thirdToggle;
+        private Elegant.Ui.Separator fourthSeparator;
+        private ObdavoGroupBox searchGroup;
+        private ObdavoGroupBox priceGroup;
+        private ObdavoGroupBox stockGroup;
+        private XtrEnterDataGrid stockGrid;
+        private XtrDataCombo statusCombo;
+        private XtrDataNumeric discountNumeric;
+        private XtrSearchData agentSearch;
+        private XtrSearchData warehouseSearch;
+        private XtrSearchData customerSearch;
+        private ObdavoToggleButton fourthToggle;
+        private Elegant.Ui.Separator fifthSeparator;
+        private ObdavoGroupBox linesGroup;
+        private XtrEnterDataGrid linesGrid;
+        private XtrDataNumber numberOne;
+        private XtrDataCombo offerCombo;
+        private XtrDataNumber numberTwo;
+        private EnterCheckBoxData approvedCheck;
+        private ObdavoToggleButton fifthToggle;
+        private Elegant.Ui.Separator sixthSeparator;
+        private ObdavoGroupBox notesGroup;
+        private XtrSearchData supplierSearch;
+        private XtrSearchData carrierSearch;
+        private XtrSearchData regionSearch;
+        private XtrSearchData ownerSearch;
+        private XtrSearchData contactSearch;
+        private XtrSearchData shipToSearch;
+        private XtrSearchData billToSearch;
+        private XtrSearchData currencySearch;
+
+        public OffersCards()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Builds the columns of the three grids, their save keys and the status list. Each call
+        /// appends columns and keys again, so it should run once per form.
+        /// </summary>
+        private void InitializeGrids(object c, EventArgs e)
+        {
+            #region Details Grid
+
+            detailsGrid.AddSearchColumn("CardCode", "CardName", false, ICardType.ItemsGroups);
+            detailsGrid.AddSearchColumn("ItemCode", "ItemName", false, ICardType.Items, 125, "", null, "", "", "CodeLink");
+            detailsGrid.AddNumber("Quantity", "Quantity", false, "", "", DatabaseProperties.QuantityFormat);
+
+            // NetValue and VatValue get the same Apply call with Slot13; GrossValue does not.
+            InstanceHolder67.Apply(detailsGrid.AddNumber("NetValue", "VatlessValue", false, "", "", DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Apply(detailsGrid.AddNumber("VatValue", "VatValue", false, "", "", DatabaseProperties.RatioFormat), false, InstanceHolder67.Slot13);
+
+            detailsGrid.AddNumber("GrossValue", "GrossValue", false, "", "", DatabaseProperties.QuantityFormat);
+
+            // These options are used only by the details grid's Type column.
+            var typeItems = new System.Collections.Generic.List<TowStringsValue>
+            {
+                new TowStringsValue("Buy", "إلى الموردين"),
+                new TowStringsValue("Sell", "لعملاء"),
+                new TowStringsValue("Order", "إلى الموردين ( الطلبيات )")
+            };
+            detailsGrid.AddComo("", "Type", 100, typeItems, true);
+
+            var orderItems = new System.Collections.Generic.List<TowStringsValue>
+            {
+                new TowStringsValue("Sell", "الطلبيات"),
+                new TowStringsValue("Order", "طلبيات العملاء "),
+                new TowStringsValue("Offers", "العروض")
+            };
+            // The same orderItems list instance also feeds the stock grid's Buy column, so editing
+            // this list affects both grids.
+            detailsGrid.AddComo("Buy", "Buy", 100, orderItems, true);
+
+            detailsGrid.AddTextColumn("Notes");
+
+            #endregion Details Grid
+
+            stockGrid.AddSearchColumn("ItemCode", "ItemName", true, ICardType.Items);
+            stockGrid.AddNumber("Quantity", "Quantity", false, "", "", DatabaseProperties.QuantityFormat);
+            stockGrid.AddComo("Buy", "Buy", 100, orderItems, true);
+            stockGrid.AddNumber("NetValue", "VatlessValue", false, "", "", DatabaseProperties.ValuesFormat);
+
+            linesGrid.AddNumber("TransNo", "TransNo", false, "", "", DatabaseProperties.ValuesFormat);
+            linesGrid.AddNumber("TransValue", "TransValue", false, "", "", DatabaseProperties.ValuesFormat);
+            // Ratio and VatValue name each other in their last argument, so renaming either key
+            // means updating both lines.
+            linesGrid.AddNumber("Ratio", "نسبة التحويل", true, 150, "", "", null, DatabaseProperties.ValuesFormat, 0, "VatValue");
+            linesGrid.AddNumber("VatValue", "Quantity", true, 150, "", "", null, DatabaseProperties.ValuesFormat, 0, "Ratio");
+
+            // Each grid tags its saved rows with a different BillCode value (Buy, Sell, Order).
+            // Keep the three values distinct, or rows from different grids would carry the same
+            // tag.
+            detailsGrid.KeysToSave.Add(new TowStringsValue("BillCode", "Buy"));
+            // Runs after the key is added so the reset sees the new BillCode entry.
+            detailsGrid.ResetExtraKeys();
+
+            stockGrid.KeysToSave.Add(new TowStringsValue("BillCode", "Sell"));
+            stockGrid.ResetExtraKeys();
+
+            linesGrid.KeysToSave.Add(new TowStringsValue("BillCode", "Order"));
+            linesGrid.ResetExtraKeys();
+
+            statusCombo.AddItem(0, "إلى الموردين");
+            statusCombo.AddItem(1, "بداية الجدول");
+            statusCombo.AddItem(2, "خانة الجدول");
+            GammaFourStateHolder.Apply(statusCombo, 0, GammaFourStateHolder.Instance17);
+        }
+
+        private void ExecuteRoutine()
+        {
+            Functions.ExcuteThis("SELECT Code,PurchaseNo,PurchasePrice FROM [Items] WHERE ID = ''");
+        }
+
+        /// <summary>
+        /// Both handlers run the same routine, so a change to it affects both actions.
+        /// </summary>
+        private void HandleFirstAction(object c, EventArgs e)
+        {
+            ExecuteRoutine();
+        }
+
+        private void HandleSecondAction(object c, EventArgs e)
+        {
+            ExecuteRoutine();
+        }
+
+        /// <summary>
+        /// Fills the offer kind list and sets the agent conditions for the owner and region
+        /// searches.
+        /// </summary>
+        private void ConfigureTypeCombo(object c, EventArgs e)
+        {
+            ProductFields.Apply(offerCombo, false, ProductFields.Weight);
+            // Keys run 0 to 5 in display order. Any code that reads the selection by key depends
+            // on this numbering.
+            offerCombo.AddItem(0, "GrossValue");
+            offerCombo.AddItem(1, "سعر شراء معدل");
+            offerCombo.AddItem(2, "خصم نسبي");
+            offerCombo.AddItem(3, "خصم قيمي");
+            offerCombo.AddItem(4, "بونص");
+            offerCombo.AddItem(5, "VatlessValue");
+
+            GammaFourStateHolder.Apply(offerCombo, 0, GammaFourStateHolder.Instance17);
+            // Both searches point at agent cards but pass different condition values (1 and 2), so
+            // they are not interchangeable.
+            ControlsAdjustment.ResitGeneralConditions(ownerSearch, ICardType.AgentsCards, 1);
+            ControlsAdjustment.ResitGeneralConditions(regionSearch, ICardType.AgentsCards, 2);
+        }
+    }
+}

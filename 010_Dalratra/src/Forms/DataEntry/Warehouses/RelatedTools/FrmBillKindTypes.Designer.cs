@@ -1,0 +1,61 @@
+using Dalratra.Forms;
+using Dalratra.Forms.InheritsDalratra;
+
+namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
+{
+    public class FrmBillKindTypes : FrmAutoSaveGrid
+    {
+        private System.ComponentModel.IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        private void InitializeComponent()
+        {
+            ((System.ComponentModel.ISupportInitialize)(this.Tv)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
+            this.SuspendLayout();
+            this.Tv.DefaultRow.Height = 19;
+            this.Tv.RecordGuideField = "IDD";
+            this.Tv.SaveinTable = Localization.StringTable.GetString2(19074);
+            this.Tv.TreeLines.Color = System.Drawing.SystemColors.WindowText;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(341, 344);
+            this.Font = new System.Drawing.Font("Calibri", 8.5F);
+            this.GuideField = "IDD";
+            this.Name = Localization.StringTable.GetString2(19090);
+            this.SaveInTable = Localization.StringTable.GetString2(19074);
+            this.Text = Localization.StringTable.GetString2(19126);
+            this.Word = Localization.StringTable.GetString2(19126);
+            this.FormWillBeLoad += new System.EventHandler(this.FormWillBeLoad_P);
+            this.Controls.Add(this.BtClose);
+            this.Controls.Add(this.BtAccept);
+            this.Controls.Add(this.Tv);
+            ((System.ComponentModel.ISupportInitialize)(this.Tv)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
+            this.ResumeLayout(false);
+        }
+        #region Constructor
+        public FrmBillKindTypes()
+        {
+            Localization.StringTable.InitializeStrings();
+            this.components = null;
+            InitializeComponent();
+        }
+        #region LoadingCode
+        private void FormWillBeLoad_P(object sender, System.EventArgs e)
+        {
+            this.Tv.AddNumber(Localization.StringTable.GetString2(19160), Dalratra.Classes.ProgramLanguage.Term("ID"), true, "", "", Localization.StringTable.GetString2(10162));
+            this.Tv.AddTextColumn("Title", Dalratra.Classes.ProgramLanguage.Term("باز شماری"), 125, true);
+            this.Tv.AddTextColumn("FormatedNumber", Dalratra.Classes.ProgramLanguage.Term("شماره فاکتور"), 125, false);
+        }
+        #endregion
+        #endregion
+    }
+}

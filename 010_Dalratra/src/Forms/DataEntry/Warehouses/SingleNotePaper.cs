@@ -1,0 +1,116 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Dalratra.Classes;
+using Dalratra.Controls;
+using Dalratra.Controls.ControlsReports;
+using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
+
+namespace Dalratra.Forms.DataEntry.Warehouses
+{
+	public partial class SingleNotePaper : FormDataEntryXtra
+	{
+		private void OnFormValidating(object c, CancelEventArgs e)
+		{
+			// When the confirm box is set and the due date value is below 5, only the due-date
+			// error is shown. The extra values are not stored, and none of the later checks run.
+			if (WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Delta) && dueDate.DateValue < 5) ShowError((Elegant.Ui.Control)dueDate);
+			else
+			{
+				// These values are stored before the checks below, so they are set even when a
+				// later check cancels the save.
+				relatedWindow.ReAddExtraValueToSave(Localization.StringTable.GetString2(11784), referenceSearch.Value);
+				relatedWindow.KeysToSave[Localization.StringTable.GetString2(13880)] = CurrentGuide;
+				// Each check runs only while e.Cancel is still false, so the first failure stops
+				// the rest and only one message is shown. The lock date is checked first. Then
+				// both accounts are checked against each of the three values in turn.
+				if (e.Cancel == false) SlotHolderV.Apply(e, PublicMessages.LockDateNotValid(fourthDate.Value), SlotHolderV.Slot08);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, KIPlORG5gns.Value), SlotHolderV.Slot08);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, KIPlORG5gns.Value), SlotHolderV.Slot08);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, secondDate.Value), SlotHolderV.Slot08);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, secondDate.Value), SlotHolderV.Slot08);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, thirdDate.Value), SlotHolderV.Slot08);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, thirdDate.Value), SlotHolderV.Slot08);
+			}
+		}
+
+		private void OnBondEntryChanged(object c, EventArgs e)
+		{
+			DatabaseValues.CheckBondEntry(CurrentGuide);
+		}
+
+		private void OnBondCheckRequested(object c, EventArgs e)
+		{
+			DatabaseValues.CheckBondEntry(CurrentGuide);
+		}
+
+		private void OnDataRowChanged(object c, EventArgs e)
+		{
+			if (ProductCategories.Compare(Functions.CString(((TBReader)c)[Localization.StringTable.GetString2(438374)]), ProductCategories.Delimiter) > 0) MenuItems.SetFlag(firstRadio, true, MenuItems.AutoLoadFlag);
+			if (Functions.NoText(((TBReader)c)[Localization.StringTable.GetString2(438420)]) == false) MenuItems.SetFlag(secondGroupRadio, true, MenuItems.AutoLoadFlag);
+			if (Functions.NoText(((TBReader)c)[Localization.StringTable.GetString2(438444)]) == false)
+			{
+				SlotHolderV.Apply(confirmCheckBox, true, SlotHolderV.Slot09);
+			}
+		}
+
+		private void OnFormLoad(object c, EventArgs e)
+		{
+			qg8lO7uedm9 = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(438468), NameFormatter.ToUpperText(this, NameFormatter.Slot03), Localization.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.ReadOnly);
+			// The posted state and file type below are read from this first row.
+			qg8lO7uedm9.Read();
+			ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !SharedStateO.Evaluate(qg8lO7uedm9[Localization.StringTable.GetString2(438548)], SharedStateO.PostedRule), (DataForm)this, securityCombo);
+			RelatedBillButtonLocker f = new RelatedBillButtonLocker((DataForm)this, dataButton, referenceSearch, numberField, NmbValue, SrhAccount);
+			imageData.FileType = qg8lO7uedm9.GetInt(Localization.StringTable.GetString2(77048));
+		}
+
+		private void OnAgentChanged(object c, EventArgs e)
+		{
+			// The account is not replaced while a record is being set up or shown, and an empty
+			// agent leaves it unchanged.
+			if (InSetNewRecord || InShowData || SrhAgent.IsEmpty) return;
+			SrhAccount.Value = DatabaseValues.AgentAccount(SrhAgent.Value);
+		}
+
+		private void OnConfirmChanged(object c, EventArgs e)
+		{
+			XtrDataDate i = dueDate;
+			bool f;
+			// f carries the confirm state, so the set-off account and the due date always get the
+			// same value.
+			SlotHolderV.Apply(SrhSetoffAcc, f = WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Delta), SlotHolderV.CheckedProperty);
+			SlotHolderV.Apply(i, f, SlotHolderV.CheckedProperty);
+			// Unchecking clears the due date to 0. Checking fills in today only when no date is
+			// set, so an existing date is kept.
+			if (WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Delta) == false) dueDate.DateValue = 0;
+			else if (dueDate.DateValue == 0) dueDate.Value = Functions.Today();
+		}
+
+		private void OnDueDateChanged(object c, EventArgs e)
+		{
+			SlotHolderV.Apply(confirmCheckBox, dueDate.DateValue > 10, SlotHolderV.Slot09);
+		}
+
+		private void OnFormClosing(object c, CancelEventArgs e)
+		{
+		}
+
+		private void OnFormShown(object c, EventArgs e)
+		{
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+
+			base.Dispose(disposing);
+		}
+	}
+}

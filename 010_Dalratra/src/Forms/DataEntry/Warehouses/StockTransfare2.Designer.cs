@@ -1,0 +1,373 @@
+using System;
+using System.Windows.Forms;
+using Dalratra.Classes;
+using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.Ribbon;
+using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterData;
+namespace Dalratra.Forms.DataEntry.Warehouses
+{
+	partial class StockTransfare2 : FormDataEntryDalratra
+	{
+		private System.ComponentModel.IContainer components = null;
+		private XtrDataNumber SerialDT;
+		private SecurityComboBox GuideDescr;
+		public XtrDataDate InDate;
+		private XtrEnterDataGrid Rows;
+		private XtrDataText BillNote;
+		private XtrSearchData FromStore;
+		private XtrDataDate FDate;
+		private XtrSearchData ToStore;
+		private ObdavoButton ChoosePic;
+		private EnterImageData ImageData1;
+		private XtrToggleButton PostThis;
+		private XtrSearchData CostNumber;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+		private void InitializeComponent()
+		{
+			this.SerialDT = new XtrDataNumber();
+			this.GuideDescr = new SecurityComboBox();
+			this.InDate = new XtrDataDate();
+			this.Rows = new XtrEnterDataGrid();
+			this.BillNote = new XtrDataText();
+			this.FromStore = new XtrSearchData();
+			this.FDate = new XtrDataDate();
+			this.ToStore = new XtrSearchData();
+			this.ChoosePic = new ObdavoButton();
+			this.ImageData1 = new EnterImageData();
+			this.PostThis = new XtrToggleButton();
+			this.CostNumber = new XtrSearchData();
+			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Rows)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.ImageData1)).BeginInit();
+			this.SuspendLayout();
+			
+			BtnClose.Location = new System.Drawing.Point(548, 481);
+			
+			BtnDelete.Location = new System.Drawing.Point(454, 481);
+			
+			BtnUpdate.Location = new System.Drawing.Point(360, 481);
+			
+			BtnNew.Location = new System.Drawing.Point(266, 481);
+			
+			BtnInsert.Location = new System.Drawing.Point(172, 481);
+			
+			BtnPrint.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			BtnPrint.Location = new System.Drawing.Point(454, 451);
+			BtnPrint.Size = new System.Drawing.Size(184, 23);
+			
+			this.SerialDT.AllowNegative = true;
+			this.SerialDT.AllowPart = false;
+			this.SerialDT.AutoNumber = true;
+			this.SerialDT.CharsList = "";
+			this.SerialDT.ClearOnNew = true;
+			this.SerialDT.DefaultValue = 0D;
+			this.SerialDT.FormatCostom = Localization.StringTable.GetString2(10162);
+			this.SerialDT.FormatType = IFormatetype.Custom;
+			this.SerialDT.GUID = Localization.StringTable.GetString2(4363050);
+			this.SerialDT.IsNeeded = true;
+			this.SerialDT.IsUnique = true;
+			this.SerialDT.LabelStyle = Localization.StringTable.GetString2(32290);
+			this.SerialDT.LabelText = "BillSerial";
+			this.SerialDT.Location = new System.Drawing.Point(10, 9);
+			this.SerialDT.MaxLength = 256;
+			this.SerialDT.Name = "SerialDT";
+			this.SerialDT.RelatedLabel = null;
+			this.SerialDT.ReserveWord = "";
+			this.SerialDT.SaveInField = "BillSerial";
+			this.SerialDT.Size = new System.Drawing.Size(198, 21);
+			this.SerialDT.TabIndex = 4;
+			this.SerialDT.TabStop = false;
+			this.SerialDT.Text = Localization.StringTable.GetString2(31510);
+			this.SerialDT.TextWidth = 129;
+			this.SerialDT.Value = 1D;
+			this.SerialDT.ValueEquation = "";
+			this.SerialDT.Word = "BillSerial";
+			
+			this.GuideDescr.DrawMode = System.Windows.Forms.DrawMode.Normal;
+			this.GuideDescr.Editable = false;
+			this.GuideDescr.EnaterDataMode = false;
+			this.GuideDescr.ErrorProvider = null;
+			this.GuideDescr.ExecludedItems = "";
+			this.GuideDescr.FilterOnlyOnEnter = false;
+			this.GuideDescr.GUID = Localization.StringTable.GetString2(4363126);
+			this.GuideDescr.ItemHeight = 23;
+			this.GuideDescr.LabelStyle = Localization.StringTable.GetString2(30994);
+			this.GuideDescr.LabelText = Localization.StringTable.GetString2(19754);
+			this.GuideDescr.Location = new System.Drawing.Point(468, 40);
+			this.GuideDescr.Name = "GuideDescr";
+			this.GuideDescr.Size = new System.Drawing.Size(166, 21);
+			this.GuideDescr.SortWhenAppendingDataItems = false;
+			this.GuideDescr.TabIndex = 19;
+			this.GuideDescr.TabStop = false;
+			this.GuideDescr.TextWidth = 84;
+			
+			this.InDate.AllowNullValues = false;
+			this.InDate.DateFormat = DateFormats.MinusShort;
+			this.InDate.DateType = IDateType.Miladi;
+			this.InDate.DateValue = 44101;
+			this.InDate.DefaultValue = DateTime.MinValue;
+			this.InDate.GUID = Localization.StringTable.GetString2(4363202);
+			this.InDate.LabelStyle = Localization.StringTable.GetString2(32290);
+			this.InDate.LabelText = "BillDate";
+			this.InDate.Location = new System.Drawing.Point(10, 40);
+			this.InDate.MinimumSize = new System.Drawing.Size(50, 21);
+			this.InDate.Name = "InDate";
+			this.InDate.OnlyDate = false;
+			this.InDate.SaveInField = "BillDate";
+			this.InDate.Size = new System.Drawing.Size(198, 21);
+			this.InDate.TabIndex = 20;
+			this.InDate.Text = Localization.StringTable.GetString2(35916);
+			this.InDate.TextWidth = 129;
+			this.InDate.Value = new System.DateTime(2020, 9, 29, 0, 0, 0, 0);
+			this.InDate.ValueEquation = "";
+			this.InDate.Word = "BillDate";
+			
+			this.Rows.AfectRowSaveEvent = false;
+			this.Rows.AllowAddRows = true;
+			this.Rows.AllowDeleteRows = true;
+			this.Rows.AllowUserToSortData = true;
+			this.Rows.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+				| System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+			this.Rows.AutoLoadData = true;
+			this.Rows.AutoSaveData = true;
+			this.Rows.BackColor = System.Drawing.SystemColors.Window;
+			this.Rows.BorderStyle = TenTec.Windows.iGridLib.iGBorderStyle.Raised;
+			this.Rows.ClearOnNew = true;
+			this.Rows.CurrencyField = "";
+			this.Rows.ForeColor = System.Drawing.SystemColors.WindowText;
+			this.Rows.DefaultCol.Width = 20;
+			this.Rows.IsNeeded = true;
+			this.Rows.Location = new System.Drawing.Point(7, 127);
+			this.Rows.MainField = "Bill";
+			this.Rows.MinRowsCount = 1000;
+			this.Rows.Name = "Rows";
+			this.Rows.NeedToSetChange = true;
+			this.Rows.ProgramStyle = false;
+			this.Rows.ReadOnly = false;
+			this.Rows.RecordGuideField = "";
+			this.Rows.SaveinTable = Localization.StringTable.GetString2(30734);
+			this.Rows.SelectionMode = TenTec.Windows.iGridLib.iGSelectionMode.MultiExtended;
+			this.Rows.ShowFilterIcon = false;
+			this.Rows.ShowNumbers = true;
+			this.Rows.Size = new System.Drawing.Size(631, 321);
+			this.Rows.TabIndex = 18;
+			this.Rows.TreeCol = null;
+			this.Rows.TreeLines.Color = System.Drawing.SystemColors.WindowText;
+			this.Rows.UseProgramStyle = true;
+			this.Rows.WindowKey = "";
+			this.Rows.Word = "Bill";
+			this.Rows.BeforeCellNotFoundSearch += new CancelCellEventHandler(Rows_BeforeCellNotFoundSearch);
+			
+			this.BillNote.CharsList = "";
+			this.BillNote.ClearOnNew = true;
+			this.BillNote.GUID = Localization.StringTable.GetString2(4363278);
+			this.BillNote.IsNeeded = false;
+			this.BillNote.IsUnique = false;
+			this.BillNote.LabelStyle = Localization.StringTable.GetString2(32290);
+			this.BillNote.LabelText = "BillNote";
+			this.BillNote.Location = new System.Drawing.Point(10, 100);
+			this.BillNote.MaxLength = 256;
+			this.BillNote.Name = "BillNote";
+			this.BillNote.RelatedLabel = null;
+			this.BillNote.ReserveWord = "";
+			this.BillNote.SaveInField = "BillNote";
+			this.BillNote.Size = new System.Drawing.Size(627, 21);
+			this.BillNote.TabIndex = 22;
+			this.BillNote.TextWidth = 558;
+			this.BillNote.ValueEquation = "";
+			this.BillNote.Word = "BillNote";
+			
+			this.FromStore.ClearOnNew = true;
+			this.FromStore.CostomFilter = CustomSecurityFilter.NeedToSet;
+			this.FromStore.DefaultValue = "";
+			this.FromStore.GUID = Localization.StringTable.GetString2(4363354);
+			this.FromStore.IsNeeded = true;
+			this.FromStore.IsUnique = false;
+			this.FromStore.LabelStyle = Localization.StringTable.GetString2(32290);
+			this.FromStore.LabelText = "FromStore";
+			this.FromStore.Location = new System.Drawing.Point(10, 70);
+			this.FromStore.MaxLength = 256;
+			this.FromStore.Name = "FromStore";
+			this.FromStore.RelatedLabel = null;
+			this.FromStore.SaveInField = "FromStore";
+			this.FromStore.SearchAutoType = ICardType.Stores;
+			this.FromStore.SearchCondition = "";
+			this.FromStore.Size = new System.Drawing.Size(263, 21);
+			this.FromStore.TabIndex = 21;
+			this.FromStore.Text = Localization.StringTable.GetString2(8186);
+			this.FromStore.TextWidth = 194;
+			this.FromStore.Value = "";
+			this.FromStore.ValueEquation = "";
+			this.FromStore.Word = "FromStore";
+			
+			this.FDate.AllowNullValues = false;
+			this.FDate.DateFormat = DateFormats.MinusShort;
+			this.FDate.DateType = IDateType.Miladi;
+			this.FDate.DateValue = 44101;
+			this.FDate.DefaultValue = DateTime.MinValue;
+			this.FDate.Enabled = false;
+			this.FDate.GUID = Localization.StringTable.GetString2(4363430);
+			this.FDate.LabelStyle = Localization.StringTable.GetString2(32290);
+			this.FDate.LabelText = "FDate";
+			this.FDate.Location = new System.Drawing.Point(216, 9);
+			this.FDate.MinimumSize = new System.Drawing.Size(50, 21);
+			this.FDate.Name = "FDate";
+			this.FDate.OnlyDate = false;
+			this.FDate.SaveInField = "FDate";
+			this.FDate.Size = new System.Drawing.Size(172, 21);
+			this.FDate.TabIndex = 23;
+			this.FDate.TabStop = false;
+			this.FDate.Text = Localization.StringTable.GetString2(35916);
+			this.FDate.TextWidth = 115;
+			this.FDate.Value = new System.DateTime(2020, 9, 29, 0, 0, 0, 0);
+			this.FDate.ValueEquation = "";
+			this.FDate.Word = "FDate";
+			
+			this.ToStore.ClearOnNew = true;
+			this.ToStore.CostomFilter = CustomSecurityFilter.NeedToSet;
+			this.ToStore.DefaultValue = "";
+			this.ToStore.GUID = Localization.StringTable.GetString2(4363506);
+			this.ToStore.IsNeeded = true;
+			this.ToStore.IsUnique = false;
+			this.ToStore.LabelStyle = Localization.StringTable.GetString2(32290);
+			this.ToStore.LabelText = "ToStore";
+			this.ToStore.Location = new System.Drawing.Point(332, 70);
+			this.ToStore.MaxLength = 256;
+			this.ToStore.Name = "ToStore";
+			this.ToStore.RelatedLabel = null;
+			this.ToStore.SaveInField = "ToStore";
+			this.ToStore.SearchAutoType = ICardType.Stores;
+			this.ToStore.SearchCondition = "";
+			this.ToStore.Size = new System.Drawing.Size(259, 21);
+			this.ToStore.TabIndex = 21;
+			this.ToStore.Text = Localization.StringTable.GetString2(8186);
+			this.ToStore.TextWidth = 190;
+			this.ToStore.Value = "";
+			this.ToStore.ValueEquation = "";
+			this.ToStore.Word = "ToStore";
+			
+			this.ChoosePic.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.ChoosePic.CommandType = CommandType.None;
+			this.ChoosePic.GUID = Localization.StringTable.GetString2(4363582);
+			this.ChoosePic.Location = new System.Drawing.Point(61, 452);
+			this.ChoosePic.MyCommand = "";
+			this.ChoosePic.Name = "ChoosePic";
+			this.ChoosePic.Size = new System.Drawing.Size(103, 51);
+			this.ChoosePic.StartLocation = new System.Drawing.Point(0, 0);
+			this.ChoosePic.TabIndex = 44;
+			this.ChoosePic.Text = "اختر الصورة";
+			this.ChoosePic.Word = "اختر الصورة";
+			
+			this.ImageData1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.ImageData1.BackColor = System.Drawing.SystemColors.ButtonFace;
+			this.ImageData1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.ImageData1.BrowseButton = this.ChoosePic;
+			this.ImageData1.FileType = EnterImageData.FileTypes.Image;
+			this.ImageData1.ImageLocation = "C:\\A.bmp";
+			this.ImageData1.Location = new System.Drawing.Point(7, 452);
+			this.ImageData1.MyFunction = "";
+			this.ImageData1.Name = "ImageData1";
+			this.ImageData1.SaveInField = "Photo";
+			this.ImageData1.Size = new System.Drawing.Size(51, 51);
+			this.ImageData1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+			this.ImageData1.TabIndex = 45;
+			this.ImageData1.TabStop = false;
+			this.ImageData1.Word = "اختر الصورة";
+			
+			this.PostThis.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.PostThis.GUID = Localization.StringTable.GetString2(4363658);
+			this.PostThis.Location = new System.Drawing.Point(264, 452);
+			this.PostThis.Name = "PostThis";
+			this.PostThis.Size = new System.Drawing.Size(183, 22);
+			this.PostThis.TabIndex = 46;
+			this.PostThis.Word = "";
+			
+			this.CostNumber.ClearOnNew = true;
+			this.CostNumber.CostomFilter = CustomSecurityFilter.NeedToSet;
+			this.CostNumber.DefaultValue = "";
+			this.CostNumber.GUID = Localization.StringTable.GetString2(4363734);
+			this.CostNumber.IsNeeded = false;
+			this.CostNumber.IsUnique = false;
+			this.CostNumber.LabelStyle = Localization.StringTable.GetString2(32290);
+			this.CostNumber.LabelText = "CostNumber";
+			this.CostNumber.Location = new System.Drawing.Point(216, 40);
+			this.CostNumber.MaxLength = 256;
+			this.CostNumber.Name = "CostNumber";
+			this.CostNumber.RelatedLabel = null;
+			this.CostNumber.SaveInField = "CostNumber";
+			this.CostNumber.SearchAutoType = ICardType.CostCenters;
+			this.CostNumber.SearchCondition = "";
+			this.CostNumber.Size = new System.Drawing.Size(207, 21);
+			this.CostNumber.TabIndex = 47;
+			this.CostNumber.Text = Localization.StringTable.GetString2(8186);
+			this.CostNumber.TextWidth = 138;
+			this.CostNumber.Value = "";
+			this.CostNumber.ValueEquation = "";
+			this.CostNumber.Word = "CostNumber";
+			
+			this.AllowPrinting = true;
+			AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.CardDateControl = this.FDate;
+			this.ClientSize = new System.Drawing.Size(644, 511);
+			this.Controls.Add(this.CostNumber);
+			this.Controls.Add(this.PostThis);
+			this.Controls.Add(this.ChoosePic);
+			this.Controls.Add(this.ImageData1);
+			this.Controls.Add(this.FDate);
+			this.Controls.Add(this.GuideDescr);
+			this.Controls.Add(this.InDate);
+			this.Controls.Add(this.Rows);
+			this.Controls.Add(this.BillNote);
+			this.Controls.Add(this.ToStore);
+			this.Controls.Add(this.FromStore);
+			this.Controls.Add(this.SerialDT);
+			this.DataDateControl = this.InDate;
+			this.FormID = "A_59";
+			this.PostedField = "Posted";
+			this.SaveInTable = "BillOp";
+			this.Text = "A_59";
+			this.Word = "A_59";
+			this.FormWillBeLoad += new EventHandler(A_23_FormWillBeLoad);
+			this.FormLoaded += new EventHandler(A_23_FormLoaded);
+			this.ErrorInLoadData += new EventHandler(A_23_ErrorInLoadData);
+			this.DataRecordNew += new EventHandler(A_23_DataRecordNew);
+			this.DataDeletedSuccessfully += new EventHandler(A_23_DataDeletedSuccessfully);
+			this.Controls.SetChildIndex(this.BtnClose, 0);
+			this.Controls.SetChildIndex(this.BtnPrint, 0);
+			this.Controls.SetChildIndex(this.BtnDelete, 0);
+			this.Controls.SetChildIndex(this.BtnUpdate, 0);
+			this.Controls.SetChildIndex(this.BtnNew, 0);
+			this.Controls.SetChildIndex(this.BtnInsert, 0);
+			this.Controls.SetChildIndex(this.SerialDT, 0);
+			this.Controls.SetChildIndex(this.FromStore, 0);
+			this.Controls.SetChildIndex(this.ToStore, 0);
+			this.Controls.SetChildIndex(this.BillNote, 0);
+			this.Controls.SetChildIndex(this.Rows, 0);
+			this.Controls.SetChildIndex(this.InDate, 0);
+			this.Controls.SetChildIndex(this.GuideDescr, 0);
+			this.Controls.SetChildIndex(this.FDate, 0);
+			this.Controls.SetChildIndex(this.ImageData1, 0);
+			this.Controls.SetChildIndex(this.ChoosePic, 0);
+			this.Controls.SetChildIndex(this.PostThis, 0);
+			this.Controls.SetChildIndex(this.CostNumber, 0);
+			((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.Rows)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.ImageData1)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+	}
+}

@@ -1,0 +1,365 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+
+using Dalratra.Classes;
+using Xtra.Init;
+
+using Dalratra.Controls.SpControls;
+using Dalratra.Controls.EnterDataXtra;
+
+
+using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
+
+
+using Dalratra.Classes.FormOperations;
+using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
+using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.Ribbon;
+
+namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
+{
+    
+    public partial class FrmTouchPOS : DataForm
+    {
+        private void LoadItemButtons(string groupCode, System.Drawing.Color backColor)
+        {
+            if (Statics.InDesignMode)
+                return;
+            ControlInitializer.E5RaJq8Tr(ItemButtonsGroup.Controls, ControlInitializer.X9NwpK7a5g);
+            string query;
+            bool useSecondLanguage;
+            TBReader reader;
+            double number = Functions.GetNumber(InstanceHolder26.E5RaJq8Tr(Localization.StringTable.SL01wrY8xuP(205742), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(this, xbgNkmatjTunc4v73Pe.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Slot01), DataAccessingType.Definitions);
+            query = string.Concat(Localization.StringTable.SL01wrY8xuP(205698), NumberFormatter2.E5RaJq8Tr(ref number, Localization.StringTable.SL01wrY8xuP(3008), NumberFormatter2.fQoOovo1DI), Localization.StringTable.SL01wrY8xuP(46080), groupCode, Localization.StringTable.SL01wrY8xuP(205824));
+            useSecondLanguage = ProgramLanguage.IsSecondLang && !Functions.GetBoolean(InstanceHolder26.E5RaJq8Tr(Localization.StringTable.SL01wrY8xuP(205468), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(this, xbgNkmatjTunc4v73Pe.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Slot01), DataAccessingType.Definitions);
+            reader = Functions.GetTBReader(query, DataAccessingType.Definitions);
+            if (useSecondLanguage)
+            {
+                while (reader.Read())
+                {
+                    XtrButtonsGroup group = this.ItemButtonsGroup;
+                    string code = xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(6330)], xbgNkmatjTunc4v73Pe.Slot05);
+                    string caption = Functions.IsEmpty(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(45174)], xbgNkmatjTunc4v73Pe.Slot05), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(46156)], xbgNkmatjTunc4v73Pe.Slot05));
+                    string priceText;
+                    if (!this.ShowItemPrice)
+                    {
+                        priceText = string.Empty;
+                    }
+                    else
+                    {
+                        string separator = Localization.StringTable.SL01wrY8xuP(205880);
+                        number = Functions.CNumber(reader[Localization.StringTable.SL01wrY8xuP(181256)]);
+                        priceText = string.Concat(separator, NumberFormatter2.E5RaJq8Tr(ref number, DatabaseProperties.ValuesFormat, NumberFormatter2.fQoOovo1DI));
+                    }
+                    StreamHolder.E5RaJq8Tr(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : Hbbxu426podeuLY1Bui.E5RaJq8Tr(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), Hbbxu426podeuLY1Bui.Slot1)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
+                }
+            }
+            else
+            {
+                while (reader.Read())
+                {
+                    XtrButtonsGroup group = this.ItemButtonsGroup;
+                    string code = xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(6330)], xbgNkmatjTunc4v73Pe.Slot05);
+                    string caption = Functions.IsEmpty(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(46156)], xbgNkmatjTunc4v73Pe.Slot05), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(45174)], xbgNkmatjTunc4v73Pe.Slot05));
+                    string priceText;
+                    if (!this.ShowItemPrice)
+                    {
+                        priceText = string.Empty;
+                    }
+                    else
+                    {
+                        string separator = Localization.StringTable.SL01wrY8xuP(205880);
+                        number = Functions.CNumber(reader[Localization.StringTable.SL01wrY8xuP(181256)]);
+                        priceText = string.Concat(separator, NumberFormatter2.E5RaJq8Tr(ref number, DatabaseProperties.ValuesFormat, NumberFormatter2.fQoOovo1DI));
+                    }
+                    StreamHolder.E5RaJq8Tr(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : Hbbxu426podeuLY1Bui.E5RaJq8Tr(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), Hbbxu426podeuLY1Bui.Slot1)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
+                }
+            }
+        }
+        private void ItemButton_MouseClick(object sender, MouseEventArgs e)
+        {
+            this.AddItem(xbgNkmatjTunc4v73Pe.E5RaJq8Tr((Control)sender, xbgNkmatjTunc4v73Pe.Slot02), !(!Reader.GetBoolean(Localization.StringTable.SL01wrY8xuP(22594)) && SharedStateH.E5RaJq8Tr(e, SharedStateH.FYYtBufctp) != MouseButtons.Left) ? (this.TmpQty > 0) ? this.TmpQty : 1 : -1);
+            TmpQty = 0;
+        }
+        private void GroupButton_Click(object sender, EventArgs e)
+        {
+            SelectedGuide = xbgNkmatjTunc4v73Pe.E5RaJq8Tr((Control)sender, xbgNkmatjTunc4v73Pe.Slot02);
+            if (Functions.GetNumber(Localization.StringTable.SL01wrY8xuP(205604) + xbgNkmatjTunc4v73Pe.E5RaJq8Tr(this, xbgNkmatjTunc4v73Pe.Slot03) + Localization.StringTable.SL01wrY8xuP(45894) + SelectedGuide + Localization.StringTable.SL01wrY8xuP(1378), DataAccessingType.Definitions) > 0d)
+                BuildRibbonButtons(SelectedGuide);
+            LoadItemButtons(SelectedGuide, SlotHolder40.E5RaJq8Tr((Control)sender, SlotHolder40.Slot4));
+        }
+        private void AttachNumberButtons(object sender, EventArgs e)
+        {
+            numberButtons.ButtonClicked += new ButtonEventHandler(NumberButtons_ButtonClicked);
+        }
+        private void NumberButtons_ButtonClicked(NumberSingleButton sender, ButtonEventArgs e)
+        {
+        }
+        private void AddItem(string IKy, float Qty)
+        {
+            double Pr = DatabaseValues.ItemPrice(IKy, 1, this.MnPrice);
+            SpDetailsView Dv;
+            int nR;
+            if (Reader.GetBoolean(Localization.StringTable.SL01wrY8xuP(25656)))
+            {
+                IEnumerator enumerator = SlotHolderAD.E5RaJq8Tr(DetailsList.Controls, SlotHolderAD.SW2adsubfS);
+                try
+                {
+                    while (WorkbookHolder.E5RaJq8Tr(enumerator, WorkbookHolder.Beta))
+                    {
+                        Dv = (SpDetailsView)ColumnInfoResolver.E5RaJq8Tr(enumerator, ColumnInfoResolver.Slot01);
+                        if (StringMatcher.E5RaJq8Tr(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(Functions.CString(Dv[Localization.StringTable.SL01wrY8xuP(21854)]), xbgNkmatjTunc4v73Pe.Slot10), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(IKy, xbgNkmatjTunc4v73Pe.Slot10), StringMatcher.RNqa7IuZfU))
+                        {
+                            Dv[Localization.StringTable.SL01wrY8xuP(22378)] = ((Dv.GetDouble(Localization.StringTable.SL01wrY8xuP(22378)) + Qty));
+                            Dv.ResitView();
+                            return;
+                        }
+                    }
+                }
+                finally
+                {
+                    IDisposable disposable = enumerator as IDisposable;
+                    if (disposable != null)
+                        kUCYRAGJKdDRrib2pt.E5RaJq8Tr(disposable, kUCYRAGJKdDRrib2pt.OpenPrice);
+                }
+            }
+            nR = DetailsList.AddRow().Index;
+            DetailsList[(object)nR][Localization.StringTable.SL01wrY8xuP(21854)] = IKy;
+            DetailsList[(object)nR][Localization.StringTable.SL01wrY8xuP(22378)] = ((object)Qty);
+            DetailsList[(object)nR][Localization.StringTable.SL01wrY8xuP(27558)] = ((object)Pr);
+            DetailsList[(object)nR].ResitView();
+        }
+        private string Term(string Trm)
+        {
+            string text = termCache[Trm];
+            if (Functions.NoText(text))
+                termCache[Trm] = text = ProgramLanguage.Term(Trm);
+            return text;
+        }
+        int TableID
+        {
+            get
+            {
+                return this.guestCount;
+            }
+            set
+            {
+                this.guestCount = value;
+                CommandHolder.E5RaJq8Tr(GuestsGroupBox, Term(Localization.StringTable.SL01wrY8xuP(511832)), CommandHolder.Epsilon);
+                if (this.guestCount > 0)
+                {
+                    ObdavoGroupBox groupBox = GuestsGroupBox;
+                    CommandHolder.E5RaJq8Tr(groupBox, TextBuilder.E5RaJq8Tr(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(groupBox, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.E5RaJq8Tr(ref this.guestCount, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
+                }
+            }
+        }
+        private int TmpQty
+        {
+            get
+            {
+                return this.quantityValue;
+            }
+            set
+            {
+                quantityValue = value;
+                CommandHolder.E5RaJq8Tr(QuantityLabel, Term(Localization.StringTable.SL01wrY8xuP(22378)), CommandHolder.Epsilon);
+                if (this.quantityValue > 0)
+                {
+                    Elegant.Ui.Label countLabel = QuantityLabel;
+                    CommandHolder.E5RaJq8Tr(countLabel, TextBuilder.E5RaJq8Tr(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(countLabel, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.E5RaJq8Tr(ref this.quantityValue, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
+                }
+                if (ProgramProperties.RightToLeft == RightToLeft.Yes)
+                {
+                    Elegant.Ui.Label rightLabel = QuantityLabel;
+                    CommandHolder.E5RaJq8Tr(rightLabel, string.Concat(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(rightLabel, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(17498)), CommandHolder.Epsilon);
+                }
+                else
+                {
+                    Elegant.Ui.Label leftLabel = QuantityLabel;
+                    CommandHolder.E5RaJq8Tr(leftLabel, string.Concat(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(leftLabel, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(518608)), CommandHolder.Epsilon);
+                }
+                Elegant.Ui.Label termLabel = QuantityLabel;
+                CommandHolder.E5RaJq8Tr(termLabel, string.Concat(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(termLabel, xbgNkmatjTunc4v73Pe.Slot07), Term(Localization.StringTable.SL01wrY8xuP(25644))), CommandHolder.Epsilon);
+            }
+        }
+        private int TmpQty1
+        {
+            get
+            {
+                if (this.IsLocked())
+                    return this.TableID;
+                else
+                    return this.TmpQty;
+            }
+            set
+            {
+                if (this.IsLocked())
+                    TableID = value;
+                else
+                    TmpQty = value;
+            }
+        }
+        private void NumberPad_ButtonClicked(NumberSingleButton sender, ButtonEventArgs e)
+        {
+            string key = xbgNkmatjTunc4v73Pe.E5RaJq8Tr(e.Value, xbgNkmatjTunc4v73Pe.Slot10);
+            int index;
+            if (key != null)
+            {
+                if (CodeLookup.dp == null)
+                {
+                    Dictionary<string, int> keys = new Dictionary<string,int>(12);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(10162), 0);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(31510), 1);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(74660), 2);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(74550), 3);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(74440), 4);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(74330), 5);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(61292), 6);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(178552), 7);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(178558), 8);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(178564), 9);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(518618), 10);
+                    keys.Add(Localization.StringTable.SL01wrY8xuP(518630), 11);
+                    CodeLookup.dp = keys;
+                }
+                if (CodeLookup.dp.TryGetValue(key, out index))
+                {
+                    switch (index)
+                    {
+                        case 0:
+                        case 1:
+                        case 2:
+                        case 3:
+                        case 4:
+                        case 5:
+                        case 6:
+                        case 7:
+                        case 8:
+                        case 9:
+                            int current = TmpQty1;
+                            int digit = (int)Functions.CNumber(e.Value);
+                            TmpQty1 = (int)((current * 10)+digit);
+                            break;
+                        case 10:
+                            int reduced =(int) TmpQty1/10;
+                            TmpQty1 = reduced;
+                            break;
+                        case 11:
+                            TmpQty1 = 0;
+                            break;
+                    }
+                }
+            }
+            if (this.hasFocus)
+                QuantityInput.AutoSetOnLostFocus = false;
+        }
+
+        private void NewRecord()
+        {
+            SetPendingChange(false);
+            DataEntryMethods.GotoRecordForNormalForm(FormCommand.RecordNew, this);
+            SearchData.Value = DatabaseProperties.GeneralProperties.GetText(Localization.StringTable.SL01wrY8xuP(518644));
+            DateInput.Value = Dalratra.Classes.Functions.Now();
+            TimeInput.Value = new DateTime?(DateInput.Value);
+            if (this.isDirty)
+                UpdateTotals();
+        }
+        private void FrmTouchPOS_Load(object sender, EventArgs e)
+        {
+            if (Dalratra.Classes.Functions.NoText(CurrentGuide))
+                NewRecord();
+            LoadSettings();
+            if (DatabaseProperties.IsUsingBlockCards)
+                StaticForms.LoadBlockRules(this);
+            isDirty = true;
+        }
+        private void NewButton_Click(object sender, EventArgs e)
+        {
+            if (GetPendingChange())
+            {
+                if (!Dalratra.Classes.Functions.BooleanMessege(Localization.StringTable.SL01wrY8xuP(518662)))
+                    return;
+            }
+            NewRecord();
+        }
+        private void SaveButton_Click(object sender, EventArgs e)
+        {
+            SaveData();
+        }
+        private bool SaveSplitTables()
+        {
+            if (this.TablePanel.GetTotal(Localization.StringTable.SL01wrY8xuP(22378)) > 0d)
+            {
+                string savedGuide = CurrentGuide;
+                this.isEditing = true;
+                IEnumerator enumerator = SlotHolderAD.E5RaJq8Tr(TablePanel.Controls, SlotHolderAD.SW2adsubfS);
+                try
+                {
+                    while (WorkbookHolder.E5RaJq8Tr(enumerator, WorkbookHolder.Beta))
+                    {
+                        Control control = (Control)ColumnInfoResolver.E5RaJq8Tr(enumerator, ColumnInfoResolver.Slot01);
+                        if (control is ExtraSplitTable && ((ExtraSplitTable)control).MyControl is DataListDetailsView)
+                            SaveSplitTable((ExtraSplitTable)control);
+                    }
+                }
+                finally
+                {
+                    IDisposable disposable = enumerator as IDisposable;
+                    if (disposable != null)
+                        kUCYRAGJKdDRrib2pt.E5RaJq8Tr(disposable, kUCYRAGJKdDRrib2pt.OpenPrice);
+                }
+                CurrentGuide = savedGuide;
+            }
+            return true;
+        }
+        private void SaveSplitTable(ExtraSplitTable table)
+        {
+            if (table.MyControl is DataListDetailsView)
+            {
+                h7putIZern = true;
+                DataEntryMethods.DataRecordInsert(this, false);
+                ((DataListDetailsView)table.MyControl).SaveData(CurrentGuide);
+            }
+        }
+        private bool SaveData()
+        {
+            isEditing = false;
+            PrepareObjectsToSave();
+            if (Dalratra.Classes.Functions.NoText(CurrentGuide))
+                DataEntryMethods.DataRecordInsert(this, true);
+            else
+                DataEntryMethods.DataRecordUpdate(this, true);
+            SaveSplitTables();
+            string billGuide = DatabaseValues.CheckPOSBill(CurrentGuide, null);
+            if (!Functions.NoText(billGuide))
+            {
+                if (SaveBillPaymentRows(billGuide))
+                {
+                    TBReader rowsReader = Functions.GetTBReader(InstanceHolder26.E5RaJq8Tr(Localization.StringTable.SL01wrY8xuP(518690), CurrentGuide, Localization.StringTable.SL01wrY8xuP(518944), InstanceHolder26.Slot01), DataAccessingType.Transactions);
+                    while (rowsReader.Read())
+                    {
+                        Functions.ExcuteThis(Localization.StringTable.SL01wrY8xuP(519028) + rowsReader.GetString(0) + Localization.StringTable.SL01wrY8xuP(3056) + Translator.Term(Localization.StringTable.SL01wrY8xuP(34644)) + Localization.StringTable.SL01wrY8xuP(3056) + Translator.Term(Localization.StringTable.SL01wrY8xuP(519146)) + Localization.StringTable.SL01wrY8xuP(519174));
+                    }
+                }
+            }
+            if (this.isEditing)
+                kUCYRAGJKdDRrib2pt.E5RaJq8Tr(this, kUCYRAGJKdDRrib2pt.ClosePrice);
+            return true;
+        }
+        private TBReader GetScannerReader()
+        {
+            if (scannerReader == null)
+            {
+                scannerReader = Functions.GetTBReader(Localization.StringTable.SL01wrY8xuP(519270), DataAccessingType.Definitions);
+                ColumnAdder.E5RaJq8Tr(scannerReader.Columns, "ValueType", ScoreBoard2.E5RaJq8Tr(typeof(int).TypeHandle, ScoreBoard2.Shared), ColumnAdder.pdHIvEd5ar);
+                ColumnAdder.E5RaJq8Tr(scannerReader.Columns, Localization.StringTable.SL01wrY8xuP(511968), ScoreBoard2.E5RaJq8Tr(typeof(float).TypeHandle, ScoreBoard2.Shared), ColumnAdder.pdHIvEd5ar);
+            }
+            return scannerReader.GetTBReader("");
+        }
+    }
+    
+}

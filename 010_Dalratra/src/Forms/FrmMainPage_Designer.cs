@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+
+using Dalratra.Controls.EnterData;
+using Dalratra.Forms;
+
+using TenTec.Windows.iGridLib;
+
+using ComponentFactory.Krypton.Toolkit;
+
+using Xtra.St;
+
+namespace Dalratra.Forms
+{
+    partial class FrmMainPage
+    {
+        private System.ComponentModel.IContainer components = null;
+        public EnterDataGrid EntryGrid;
+        
+        protected override void Dispose(bool disposing)
+        {
+            // Owned components are released only on an explicit Dispose, not from the finalizer;
+            // the base cleanup always runs.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,319 @@
+using System;
+
+namespace Dalratra.Forms.Reports
+{
+    public partial class CardsBalances : Dalratra.Forms.Inherits.FinalReport
+    {
+        /// <summary>
+        /// All text in this form comes from the string table, so it is loaded before anything else
+        /// reads it. Fields are reset to defaults before InitializeComponents so designer code and
+        /// handlers see a known state.
+        /// </summary>
+        public CardsBalances()
+        {
+            StringTable.StringTable.InitializeStrings();
+            RuntimeBootstrap.ModuleBootstrap.Touch();
+            components = null;
+            detailsTable = null;
+            CardTable = null;
+            DetailMode = false;
+            columnNames = new System.Collections.Generic.List<string>();
+            UseSourceOne = false;
+            UseSourceTwo = false;
+            ReaderOne = null;
+            ReaderTwo = null;
+            MainReader = null;
+            ShowSummary = false;
+            InitializeComponents();
+            // The details menu item is added to the grid's menu here, once per form instance,
+            // rather than on load.
+            SlotHolderAM.AddHandler(ReportGrid2.AddMenu(StringTable.StringTable.GetString2(700848), StringTable.StringTable.GetString2(145542)), new System.EventHandler(OnDetailsClicked), SlotHolderAM.Slot05);
+            // Group report rules are applied only when the user's group keeps financial reports
+            // separate. Otherwise the search controls keep their defaults.
+            if (Dalratra.Classes.Database.UserProperties.Group.SeparateFinancialReports) ReportsTools.PrepareReportWithGroupRules(this, BalanceSearch, AgentSearch, CardSearch);
+        }
+
+        /// <summary>
+        /// Opens the card behind the selected row. The card type is taken from the combo at click
+        /// time, so it matches the columns currently shown.
+        /// </summary>
+        private void OnDetailsClicked(object sender, System.EventArgs e)
+        {
+            // Nothing happens unless the selection check returns at least 1.
+            if (ProductCategories.Compare(BillingPlan.GetSelected(ReportGrid2.Details, BillingPlan.Primary), ProductCategories.Footwear) < 1) return;
+            Dalratra.Classes.DatabaseVoids.RunCommand(GetCardType(), TextConverter.ToUpperText(StateHolder78.GetItem(BillingPlan.GetSelected(ReportGrid2.Details, BillingPlan.Primary), 0, StateHolder78.Value03), TextConverter.Slot19));
+        }
+
+        private void LoadCardTypes()
+        {
+            // Item indexes 0 to 3 must stay in step with the switches in OnCardTypeChanged and
+            // GetCardType: 0 agents, 1 cost centers, 2 projects, 3 branches.
+            ProductFields.SetFlag(PeriodCombo, false, ProductFields.Weight);
+            PeriodCombo.AddItem(0, StringTable.StringTable.GetString2(3274));
+            PeriodCombo.AddItem(1, StringTable.StringTable.GetString2(302464));
+            PeriodCombo.AddItem(2, StringTable.StringTable.GetString2(183040));
+            PeriodCombo.AddItem(3, StringTable.StringTable.GetString2(194678));
+            // The handler is attached before the initial index is set, so setting it can build the
+            // field list for the first card type.
+            SlotHolderAM.AddHandler(PeriodCombo, new System.EventHandler(OnCardTypeChanged), SlotHolderAM.Slot09);
+            GammaFourStateHolder.SetValue(PeriodCombo, 0, GammaFourStateHolder.Instance17);
+        }
+
+        /// <summary>
+        /// Rebuilds the column list from scratch for the chosen card type. Grid rows and columns
+        /// are cleared first so no columns from the previous type remain.
+        /// </summary>
+        private void OnCardTypeChanged(object sender, System.EventArgs e)
+        {
+            ControlInitializer.Clear(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Slot01), ControlInitializer.ColumnsSlot);
+            ControlInitializer.Clear(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), ControlInitializer.RowsSlot);
+            ItemsHelper.Reset(ChkFields.Items, ItemsHelper.Depth);
+            AddField(StringTable.StringTable.GetString2(129500), StringTable.StringTable.GetString2(129500), false);
+            // The agents group filter is disabled and emptied for every type. Only the agents case
+            // turns it back on, so a value typed for agents never reaches another card type's
+            // report.
+            SlotHolderV.Apply(agentsGroupFilter, false, SlotHolderV.Slot18);
+            agentsGroupFilter.Value = "";
+            // This choice is added only in the agents case. Removing it first keeps it from
+            // appearing twice when the user switches back to agents, and removes it for the other
+            // types.
+            if (GridLayout.IndexOf(ChoiceAdder.Items, StringTable.StringTable.GetString2(1365156), GridLayout.Toolbar) > -1) MonsterRoster.Remove(ChoiceAdder.Items, StringTable.StringTable.GetString2(1365156), MonsterRoster.Troll);
+            // Any value outside 0 to 3 adds no type-specific columns here.
+            switch (ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy))
+            {
+                case 0:
+                    AddField(StringTable.StringTable.GetString2(19160), StringTable.StringTable.GetString2(150778), false);
+                    AddField(StringTable.StringTable.GetString2(145942), StringTable.StringTable.GetString2(145942), true);
+                    ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1365156), StringTable.StringTable.GetString2(1365186), true);
+                    ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(286132), StringTable.StringTable.GetString2(286170), false);
+                    SlotHolderV.Apply(agentsGroupFilter, true, SlotHolderV.Slot18);
+                    break;
+                case 1:
+                    AddField(StringTable.StringTable.GetString2(49420), StringTable.StringTable.GetString2(85392), true);
+                    AddField(StringTable.StringTable.GetString2(7012), StringTable.StringTable.GetString2(32698), true);
+                    break;
+                case 2:
+                    AddField(StringTable.StringTable.GetString2(49420), StringTable.StringTable.GetString2(85392), true);
+                    AddField(StringTable.StringTable.GetString2(7012), StringTable.StringTable.GetString2(36596), true);
+                    break;
+                case 3:
+                    AddField(StringTable.StringTable.GetString2(49420), StringTable.StringTable.GetString2(85392), true);
+                    AddField(StringTable.StringTable.GetString2(7012), StringTable.StringTable.GetString2(36484), true);
+                    break;
+            }
+            AddField(StringTable.StringTable.GetString2(12554), StringTable.StringTable.GetString2(12554), false);
+            // Types 1 to 3 already added their own key column in the switch, so each of these
+            // lines skips the column that belongs to the current type.
+            if (!(ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) == 1)) AddField(StringTable.StringTable.GetString2(30210), StringTable.StringTable.GetString2(32698), false);
+            if (!(ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) == 2)) AddField(StringTable.StringTable.GetString2(36596), StringTable.StringTable.GetString2(36596), false);
+            if (!(ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) == 3)) AddField(StringTable.StringTable.GetString2(36484), StringTable.StringTable.GetString2(36484), false);
+            // Money columns pass the database values format so they display like other amounts.
+            AddField(StringTable.StringTable.GetString2(1256576), StringTable.StringTable.GetString2(1256620), false, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(1256668), StringTable.StringTable.GetString2(1256714), false, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(30860), StringTable.StringTable.GetString2(30860), false);
+            AddField(StringTable.StringTable.GetString2(12478), StringTable.StringTable.GetString2(12478), true, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(12492), StringTable.StringTable.GetString2(176228), true, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(12514), StringTable.StringTable.GetString2(12514), true, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(12530), StringTable.StringTable.GetString2(176284), true, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(899734), StringTable.StringTable.GetString2(899762), false, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(899792), StringTable.StringTable.GetString2(899822), false, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(1256764), StringTable.StringTable.GetString2(1256800), false, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(1256840), StringTable.StringTable.GetString2(1256878), false, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(1256920), StringTable.StringTable.GetString2(1256962), false, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(1257008), StringTable.StringTable.GetString2(1257052), false, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(33276), StringTable.StringTable.GetString2(33276), true, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(777840), StringTable.StringTable.GetString2(777866), true, DatabaseProperties.ValuesFormat);
+            AddField(StringTable.StringTable.GetString2(11760), StringTable.StringTable.GetString2(139220), false);
+            AddField(StringTable.StringTable.GetString2(30010), StringTable.StringTable.GetString2(139292), false);
+            AddField(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(249654), false);
+            AddField(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(502218), false);
+            AddField(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(502394), false);
+        }
+
+        private void OnReportLoad(object sender, System.EventArgs e)
+        {
+            // Card types are loaded first so the field list exists before the choices and
+            // parameters are added.
+            LoadCardTypes();
+            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(678604), StringTable.StringTable.GetString2(678624), false);
+            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129028), StringTable.StringTable.GetString2(235720), true);
+            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129650), StringTable.StringTable.GetString2(235762), false);
+            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129522), StringTable.StringTable.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(129522)));
+            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1365234), StringTable.StringTable.GetString2(1365268), true);
+            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1307660), StringTable.StringTable.GetString2(17726), false);
+            // These three parameter names must match the names BuildDateParameters fills in, or
+            // the report will not receive the values.
+            AddReportParameter(StringTable.StringTable.GetString2(286226), StringTable.StringTable.GetString2(338554));
+            AddReportParameter(StringTable.StringTable.GetString2(380542), StringTable.StringTable.GetString2(117932));
+            AddReportParameter(StringTable.StringTable.GetString2(380558), StringTable.StringTable.GetString2(118146));
+        }
+
+        /// <summary>
+        /// Returns the filter plus the two dates, in the same order they were registered on load.
+        /// </summary>
+        private System.Collections.Generic.List<TowStringsValue> BuildDateParameters(string filter)
+        {
+            System.Collections.Generic.List<TowStringsValue> parameters = new System.Collections.Generic.List<TowStringsValue>();
+            parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(286226), UploadLimiter.MergeText(filter, StringTable.StringTable.GetString2(553916), UploadLimiter.ConcatToken)));
+            // The date is copied to a local because FormatDate takes it by ref. The same local is
+            // reused for the second date.
+            double date = DateSource.DateValue;
+            parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(380542), SessionToken.FormatDate(ref date, SessionToken.Current)));
+            date = AltDateHolder.DateValue;
+            parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(380558), SessionToken.FormatDate(ref date, SessionToken.Current)));
+            return parameters;
+        }
+
+        /// <summary>
+        /// Default covers index 0 and any unexpected value, so an unset combo reports on agents'
+        /// cards.
+        /// </summary>
+        private ICardType GetCardType()
+        {
+            switch (ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy))
+            {
+                case 3:
+                    return ICardType.Branches;
+                case 2:
+                    return ICardType.Projects;
+                case 1:
+                    return ICardType.CostCenters;
+                default:
+                    return ICardType.AgentsCards;
+            }
+        }
+
+        /// <summary>
+        /// Key columns for the current type come first. Each other type's key column is added only
+        /// when the user checked it, and never twice. With forDisplay the agent column for
+        /// non-agent types depends on the 12554 field being checked. Otherwise it depends on its
+        /// own check state.
+        /// </summary>
+        private System.Collections.Generic.List<string> GetSelectedFields(bool forDisplay)
+        {
+            System.Collections.Generic.List<string> fields = new System.Collections.Generic.List<string>();
+            switch (GetCardType())
+            {
+                case ICardType.CostCenters:
+                    fields.Add(StringTable.StringTable.GetString2(30210));
+                    break;
+                case ICardType.Projects:
+                    fields.Add(StringTable.StringTable.GetString2(36596));
+                    break;
+                case ICardType.Branches:
+                    fields.Add(StringTable.StringTable.GetString2(36484));
+                    break;
+                default:
+                    fields.Add(StringTable.StringTable.GetString2(83526));
+                    fields.Add(StringTable.StringTable.GetString2(29764));
+                    break;
+            }
+            // GetCardType is read again on each line. The combo is not expected to change while
+            // this runs.
+            if (!(GetCardType() == ICardType.CostCenters)) AddIfAvailable(ref fields, StringTable.StringTable.GetString2(30210));
+            if (!(GetCardType() == ICardType.Projects)) AddIfAvailable(ref fields, StringTable.StringTable.GetString2(36596));
+            if (!(GetCardType() == ICardType.Branches)) AddIfAvailable(ref fields, StringTable.StringTable.GetString2(36484));
+            if (!(GetCardType() == ICardType.AgentsCards))
+            {
+                if (forDisplay)
+                {
+                    if (IsFieldAvailable(StringTable.StringTable.GetString2(12554))) fields.Add(StringTable.StringTable.GetString2(83526));
+                }
+                else AddIfAvailable(ref fields, StringTable.StringTable.GetString2(83526));
+            }
+            AddIfAvailable(ref fields, StringTable.StringTable.GetString2(11760));
+            AddIfAvailable(ref fields, StringTable.StringTable.GetString2(30010));
+            AddIfAvailable(ref fields, StringTable.StringTable.GetString2(30060));
+            AddIfAvailable(ref fields, StringTable.StringTable.GetString2(30110));
+            AddIfAvailable(ref fields, StringTable.StringTable.GetString2(30160));
+            return fields;
+        }
+
+        private void AddIfAvailable(ref System.Collections.Generic.List<string> fields, string name)
+        {
+            if (IsFieldAvailable(name)) fields.Add(name);
+        }
+
+        /// <summary>
+        /// Returns false for a name not in the list rather than indexing ChkFields with an absent
+        /// key.
+        /// </summary>
+        private bool IsFieldAvailable(string name)
+        {
+            if (GridLayout.IndexOf(ChkFields.Items, name, GridLayout.Toolbar) > -1) return WorkbookHolder.MoveNext(ChkFields[name], WorkbookHolder.Epsilon);
+            else return false;
+        }
+
+        private string MainField
+        {
+            get
+            {
+                string field = "";
+                return field;
+            }
+        }
+
+        /// <summary>
+        /// mode 0 builds plain columns and any mode above 0 adds the filter parts. Mode 2 skips the
+        /// special cases, so every field goes through the generic append at the end.
+        /// </summary>
+        private string BuildFieldList(int mode)
+        {
+            bool withFilter = mode > 0;
+            string fields = "";
+            foreach (string field in GetSelectedFields(true))
+            {
+                // The separator is added before every field except the first, once the text is no
+                // longer empty.
+                if (ProductCategories.Compare(fields, ProductCategories.Produce) > 0) fields = UploadLimiter.MergeText(fields, StringTable.StringTable.GetString2(5004), UploadLimiter.ConcatToken);
+                if (!(mode == 2))
+                {
+                    string upper = TextConverter.ToUpperText(field, TextConverter.Slot10);
+                    if (upper != null)
+                    {
+                        if (StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(859906), StringMatcher.Ordinal))
+                        {
+                            // For the agents type without the 286132 choice, the field is wrapped
+                            // and optionally filtered. With the choice set, it is appended as is.
+                            // Other types without the choice either get the filter form or
+                            // nothing.
+                            if (GetCardType() == ICardType.AgentsCards || this[StringTable.StringTable.GetString2(286132)])
+                            {
+                                if (GetCardType() == ICardType.AgentsCards && !this[StringTable.StringTable.GetString2(286132)])
+                                {
+                                    fields = SlotHolderD.Concatenate(fields, StringTable.StringTable.GetString2(414982), field, StringTable.StringTable.GetString2(1365306), SlotHolderD.Primary);
+                                    if (withFilter) fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(8656), field, InstanceHolder26.Slot01);
+                                }
+                                else fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(562592), field, InstanceHolder26.Slot01);
+                            }
+                            else if (withFilter) fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(1365340), field, InstanceHolder26.Slot01);
+                            else fields = InstanceHolder50.Cut(fields, 0, ProductCategories.Compare(fields, ProductCategories.Produce) - 1, InstanceHolder50.Slot01);
+                            // Skips the generic append below. The field has already been handled,
+                            // or deliberately left out.
+                            continue;
+                        }
+                        if (StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(759834), StringMatcher.Ordinal) || StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(759816), StringMatcher.Ordinal) || StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(759800), StringMatcher.Ordinal))
+                        {
+                            // Only cost centers, branches and projects wrap these fields. Agents
+                            // fall through to the generic append.
+                            switch (GetCardType())
+                            {
+                                case ICardType.CostCenters:
+                                case ICardType.Branches:
+                                case ICardType.Projects:
+                                    string current = fields;
+                                    fields = PrinterSetup.Join(new string[] { current, StringTable.StringTable.GetString2(414982), field, StringTable.StringTable.GetString2(897370), field, StringTable.StringTable.GetString2(8254) }, PrinterSetup.Default);
+                                    if (withFilter) fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(8656), field, InstanceHolder26.Slot01);
+                                    // Continue only runs inside the three cases, so the field is
+                                    // not appended a second time.
+                                    continue;
+                            }
+                        }
+                    }
+                }
+                fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(562592), field, InstanceHolder26.Slot01);
+            }
+            return fields;
+        }
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Drawing;
+using TenTec.Windows.iGridLib;
+using Dalratra.Classes;
+using Dalratra.Forms.Inherits;
+using Dalratra.Controls.EnterData;
+using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra;
+
+namespace Dalratra.Forms.Reports
+{
+    public partial class ClosingAccountReport : FinalReport
+    {
+        private StringAndBoolCollection ReportOptions;
+        private bool showTotals;
+        private bool GroupByCostCenter;
+        private bool HideFooter;
+        private bool isCheckedOption;
+        private int columnIndex;
+        private int rowIndex;
+        private bool HasEntries;
+        private double creditTotal;
+        private double debitTotal;
+        private Color? highlightColor;
+        private System.Data.DataTable accountTable;
+        private string SearchText;
+        private double rateValue;
+        private bool isExport;
+        private bool showSecondaryAmount;
+        private int DecimalPlaces;
+        private bool keepSignedSections;
+        private System.ComponentModel.IContainer Components;
+        private XtrSearchData primarySearch;
+        private ObdavoLabel periodLabel;
+        private ObdavoLabel totalLabel;
+        private XtrNumeric quantityBox;
+        private EnterComboData priceCombo;
+        private ObdavoLabel statusLabel;
+        private XtrCheckBox optionCheckBox;
+        private XtrDataColor colorPicker;
+        private XtrSearchData ProjectSearch;
+        private XtrSearchData DepartmentSearch;
+        private ObdavoLabel CostCenterLabel;
+        private XtrSearchData CategorySearch;
+        private XtrSearchData costCentreFilter;
+        private XtrSearchData departmentFilter;
+        private XtrSearchData regionFilter;
+        private XtrSearchData branchFilter;
+        private XtrSearchData periodFilter;
+
+        public ClosingAccountReport()
+        {
+            ReportOptions = null;
+            showTotals = false;
+            GroupByCostCenter = false;
+            HideFooter = false;
+            isCheckedOption = false;
+            columnIndex = 0;
+            rowIndex = 0;
+            HasEntries = false;
+            creditTotal = 0;
+            debitTotal = 0;
+            highlightColor = null;
+            accountTable = new System.Data.DataTable();
+            SearchText = "";
+            rateValue = 1;
+            isExport = false;
+            showSecondaryAmount = true;
+            DecimalPlaces = 0;
+            keepSignedSections = true;
+            Components = null;
+            // Must run before any line below, since they use ReportGrid, FromDate2 and
+            // ClosingDate, which it creates.
+            InitializeComponent();
+            StateHolder01.SetSortType(SharedStateAw.Read(ReportGrid.Details, SharedStateAw.Value01), iGSortType.None, StateHolder01.Value02);
+            ReportGrid.FooterValuesType = (ReportGridFooterValues.Row0TermRow1Value);
+
+            SlotHolderAM.AttachHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(234662), StringTable.StringTable.GetString2(343724)), new EventHandler(OnAddMenuClick), SlotHolderAM.Slot05);
+            // Both date pickers take dates without a time part.
+            FromDate2.OnlyDate = ClosingDate.OnlyDate = true;
+            OptionLoaded += OnOptionLoaded;
+            // Replaces the null set at the top, so options are empty but never null after
+            // construction.
+            ReportOptions = new StringAndBoolCollection();
+        }
+
+        /// <summary>
+        /// Runs each time options load, so the Manufacturer field and the grid columns follow the
+        /// current option value.
+        /// </summary>
+        private void OnOptionLoaded(object c, EventArgs e)
+        {
+            if (this[StringTable.StringTable.GetString2(1307040)])
+                ProductFields.Apply(quantityBox, true, ProductFields.Manufacturer);
+            else
+                ProductFields.Apply(quantityBox, false, ProductFields.Manufacturer);
+            ConfigureColumns(ReportGrid.Details);
+        }
+
+        /// <summary>
+        /// Context-menu action: reads the selected row's account code and runs the stored command
+        /// for it.
+        /// </summary>
+        private void OnAddMenuClick(object c, EventArgs e)
+        {
+            // Does nothing unless the grid has a current row to read from.
+            if (StateHolder28.Get(ReportGrid.Details, StateHolder28.Value01) != null)
+            {
+                if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), ProductCategories.Other) > 0)
+                {
+                    string theAccount = Functions.CString(TextHolder.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), ProductCategories.Compare(StateHolder78.Read(BillingPlan.Read(ReportGrid.Details, BillingPlan.Primary), 0, StateHolder78.Value03), ProductCategories.Jewelry), StateHolder72.Value01), TextHolder.Value01));
+                    string rowKey = Functions.CString(InstanceHolder20.Read(StateHolder28.Get(ReportGrid.Details, StateHolder28.Value01), InstanceHolder20.Slot11));
+                    // When the row key carries this flag, the account is read from the row through
+                    // a different slot, replacing the value taken just above; both reads use the
+                    // same row and column position.
+                    if (ShapeLibrary.HasFlag(rowKey, StringTable.StringTable.GetString2(12514), ShapeLibrary.Circle))
+                        theAccount = Functions.CString(SlotHolderA.ReadCurrent(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), ProductCategories.Compare(StateHolder78.Read(BillingPlan.Read(ReportGrid.Details, BillingPlan.Primary), 0, StateHolder78.Value03), ProductCategories.Jewelry), StateHolder72.Value01), SlotHolderA.Slot04));
+                    // An empty account code means the row has nothing to act on, so no command is
+                    // sent.
+                    if (!Functions.NoText(theAccount))
+                    {
+                        // Runs the stored database command for this one account; the zero and
+                        // empty string are passed unchanged for every row.
+                        DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(486882), 0, theAccount, "");
+                    }
+                }
+            }
+        }
+    }
+}

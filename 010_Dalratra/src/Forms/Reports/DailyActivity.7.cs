@@ -1,0 +1,51 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Dalratra.Forms.Reports
+{
+    public partial class DailyActivity
+    {
+        /// <summary>
+        /// Builds the heading from the currency option and clears the grid before the report is
+        /// reloaded in batches.
+        /// </summary>
+        private void LoadReport()
+        {
+            SetHeader(1, string.Concat(CurrencyOption.SearchText, StringTable.StringTable.GetString2(129494), CurrencyOption.LabelText));
+            AddSearchCriteria();
+            selectedCount = Classes.Functions.CInt(countCombo.EditValue);
+            // A count of zero means no count was chosen.
+            hasCount = selectedCount != 0;
+            {
+                dataTable.Clear();
+                while (Classes.Functions.NoText(ReportGrid2.Details.Rows[0].Text)) ReportGrid2.Details.Rows.RemoveAt(0);
+                ReportGrid2.Details.Rows[0].Visible = false;
+            }
+            languageIndex = (byte)x8HX2UiungO.SelectedIndex;
+            savedLanguageIndex = languageIndex;
+            isSecondLang = Classes.ProgramLanguage.IsSecondLang;
+            // Stops after the grid is cleared but before the timer starts, so a missing or empty
+            // reader leaves an empty report.
+            if (primaryReader == null) return;
+            if (primaryReader.Count < 1) return;
+
+            values.Clear();
+            // The timer is created once, so the tick handler is attached only once across repeated
+            // loads.
+            if (refreshTimer == null)
+            {
+                refreshTimer = new Timer();
+                refreshTimer.Interval = 5;
+                refreshTimer.Tick += LoadReportBatch;
+            }
+            isRunning = false;
+            pbbLoading.Minimum = 0;
+            // The progress bar runs from zero to the reader's row count.
+            pbbLoading.Maximum = primaryReader.Count;
+            pbbLoading.Visible = true;
+            refreshTimer.Enabled = true;
+            refreshTimer.Start();
+        }
+    }
+}

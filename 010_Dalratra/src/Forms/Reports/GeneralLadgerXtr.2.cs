@@ -1,0 +1,211 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.ViewData;
+using Dalratra.Classes;
+using Dalratra.Forms.Inherits;
+using Xtra.GlobalReports;
+
+namespace Dalratra.Forms.Reports
+{
+    public partial class GeneralLadgerXtr : FinalReport
+    {
+        private void OnSaveClick(object c, EventArgs e)
+        {
+            if (ReportGrid2.Details.SelectedRows.Count > 0)
+            {
+                if (ReportGrid2.Details.Cols.Count > 0)
+                {
+                    if (!Functions.NoText(ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedRows[0].Index].Key))
+                    {
+                        string sql = GetSelectedCostCode();
+                        string res = "";
+
+                        if (sql.Length > 0)
+                        {
+                            res = Functions.GetString(StringTable.StringTable.GetString2(234788) + sql + StringTable.StringTable.GetString2(1378), DataAccessingType.Scalar);
+                            if (res.Length > 0)
+                                DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(234884), 0, "", res);
+                            else
+                            {
+                                res = Functions.GetString(StringTable.StringTable.GetString2(234910) + sql + StringTable.StringTable.GetString2(1378), DataAccessingType.Scalar);
+                                if (res.Length > 0)
+                                {
+                                    string Lng = Functions.GetString(StringTable.StringTable.GetString2(235006) + res + StringTable.StringTable.GetString2(1378), DataAccessingType.Scalar);
+                                    if (sql.Length > 0)
+                                        DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(27440), 0, Lng, res);
+                                    else
+                                        DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0, sql, "");
+                                }
+                                else
+                                    DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0, sql, "");
+                            }
+                        }
+
+                    }
+                }
+            }
+        }
+
+        private string GetSelectedCostCode()
+        {
+            return Functions.GetString(StringTable.StringTable.GetString2(778392) + Functions.CString((object)ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedRows[0].Index].Key), DataAccessingType.Scalar);
+        }
+
+        private void OnDeleteClick(object c, EventArgs e)
+        {
+            if (ReportGrid2.Details.SelectedRows.Count > 0)
+            {
+                if (ReportGrid2.Details.Cols.Count > 0)
+                {
+                    if (!Functions.NoText(ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedRows[0].Index].Key))
+                    {
+                        DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0, GetSelectedCostCode(), "");
+                    }
+                }
+            }
+        }
+
+        private void OnFormLoad(object c, EventArgs e)
+        {
+            AddRpButton(StringTable.StringTable.GetString2(778472), StringTable.StringTable.GetString2(778486), ProgramIcons.CardsAccount).Click += OnAccountCardClick;
+            ReportGrid2.AutoPrepareGroups = true;
+            SetTotals();
+        }
+
+        private void OnAccountChanged(object c, EventArgs e)
+        {
+            if (LoadCurrentGuide.Length > 0)
+            {
+                AccountSearch.Value = LoadCurrentGuide;
+                ReportGrid2.Details.LoadStyle();
+                ReportGrid2.Footer.Cols.Clear();
+                RefreshFooter(null, null);
+            }
+            else
+                ExpanderPanel.IsExpand = AccountSearch.IsEmpty;
+            AddReloadControl(AccountSearch);
+            AddReloadControl(SrhMainCost);
+        }
+
+        private void RefreshFooter(object c, CancelEventArgs e)
+        {
+            ReportGrid2.ShowTotals = this[StringTable.StringTable.GetString2(778196)];
+            CreditTotal = DebitTotal = BalanceDifference = 0.0;
+            CalcCol c1 = new CalcCol();
+            c1.PosetiveCol = StringTable.StringTable.GetString2(12492);
+            c1.Necative = StringTable.StringTable.GetString2(12530);
+            c1.BalanceCol = StringTable.StringTable.GetString2(33276);
+            c1.Rate = ExchangeRateOption.Value;
+            ReportGrid2.Details.RecalcCol = c1;
+            ReportGrid2.Details.ReadRateField = false;
+
+            FilterText = DatabaseValues.IsAdminGroup ? StringTable.StringTable.GetString2(503124) : StringTable.StringTable.GetString2(503108);
+            PrepareReport(ReportGrid2);
+            ReportGrid2.ShowBalance = ShowBalanceColumn;
+
+            ReportGrid2.Footer.Cols.Clear();
+            ReportGrid2.Footer.Rows.Clear();
+
+            if (this[StringTable.StringTable.GetString2(778054)])
+            {
+
+                ReportGrid2.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
+                PopulateFooterTotals();
+            }
+            else
+            {
+                ReportGrid2.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
+
+                if (this[StringTable.StringTable.GetString2(285180)] && BalanceDifference != 0.0)
+                {
+                    if (BalanceDifference > 0.0)
+                        ReportGrid2.AddFooterValue(DebitTotal - BalanceDifference, Term(StringTable.StringTable.GetString2(12478)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
+                    else
+                        ReportGrid2.AddFooterValue(DebitTotal, Term(StringTable.StringTable.GetString2(12478)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
+                    if (BalanceDifference < 0.0)
+                        ReportGrid2.AddFooterValue(CreditTotal - BalanceDifference * -1, Term(StringTable.StringTable.GetString2(12514)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
+                    else
+                        ReportGrid2.AddFooterValue(CreditTotal, Term(StringTable.StringTable.GetString2(12514)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
+                }
+
+                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(12478), DebitTotal, DatabaseProperties.ValuesFormat);
+                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(12514), CreditTotal, DatabaseProperties.ValuesFormat);
+                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(33276), DebitTotal - CreditTotal, DatabaseProperties.ValuesFormat);
+
+                ReportGrid2.Footer.Height = 50;
+                ReportGrid2.Footer.SetColsWidth(); // prepei na ginei pali giati allazoun ta column pio panw
+                // Summery Text
+                iGRow g = ReportGrid2.Footer.Rows.Add();
+                g.Type = iGRowType.AutoGroupRow;
+                g.RowTextCell.Value = (DebitTotal > CreditTotal ? Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(12478)) : Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(12514))) + StringTable.StringTable.GetString2(129494)
+                        + Dalratra.Classes.NumberToString.GetNumberStringForCurrency(Math.Round(DebitTotal - CreditTotal, 4), CurrencyOption.Value, DatabaseProperties.ValuesFormat, true);
+                // End summary Text
+                AddPreviewFooterValue(Term(StringTable.StringTable.GetString2(299894)), g.RowTextCell.Text, g.CellStyle, -1);
+            }
+        }
+
+        private void FillReportGrid(ObdavoReportGrid c)
+        {
+            // clear myself for old if exist
+            c.Details.Rows.Clear();
+            ShowBalanceColumn = (bool)ChoiceAdder[StringTable.StringTable.GetString2(631904)];
+            if (!c.Details.Cols.KeyExists(StringTable.StringTable.GetString2(180074)))
+            {
+                c.Details.Cols.Add(StringTable.StringTable.GetString2(180074), "");
+                c.Details.Cols[StringTable.StringTable.GetString2(180074)].Visible = false;
+            }
+
+            if (CostLevelSearch.Value.Length > 5 || (AccountSearch.Value.Length > 0 && DatabaseValues.AccountSonsCount(AccountSearch.Value) > 0))
+            {
+                if (c.Details.Cols.KeyExists(StringTable.StringTable.GetString2(12554)))
+                    c.Details.GroupObject.Add(StringTable.StringTable.GetString2(12554));
+            }
+            else
+            {
+                if (!ShowBalanceColumn)
+                    c.Details.GroupBox.Visible = true;
+            }
+
+            if (ShowBalanceColumn)
+            {
+                if (!c.Details.Cols.KeyExists(StringTable.StringTable.GetString2(12672)))
+                    c.AddCol(StringTable.StringTable.GetString2(12672), Translator.Term(StringTable.StringTable.GetString2(251490)), 200);
+                c.Details.GroupObject.Add(StringTable.StringTable.GetString2(12672));
+            }
+
+            if (CostLevelSearch.Value.Length > 5)
+            {
+
+                TBReader reader = Functions.GetTBReader(StringTable.StringTable.GetString2(778530) + CostLevelSearch.Value + StringTable.StringTable.GetString2(1378), DataAccessingType.Reader);
+                while (reader.Read())
+                    AddAccountRows(reader.GetString(StringTable.StringTable.GetString2(83526)), c, "", "");
+            }
+            else
+            {
+                AddAccountRows(Functions.NoText(AccountSearch.Value) ? SrhMainCost.Value : AccountSearch.Value, c, "", "");
+            }
+
+            c.Details.SetColsWidth();
+            c.Details.RecalcCol.Rate = (bool)ChoiceAdder[StringTable.StringTable.GetString2(631904)] == true ? 0.0 : ExchangeRateOption.Value;
+            c.Group();
+        }
+
+        private string GetCostCenterCondition()
+        {
+            string Cost = "";
+            if (SrhMainCost.Value.Length > 0)
+            {
+                Cost = DatabaseValues.CostCenterCondition(SrhMainCost.Value, StringTable.StringTable.GetString2(30210));
+            }
+            return Cost;
+        }
+
+        private string GetFilterCondition(bool ShowSon)
+        {
+            return BuildFilterCondition(ShowSon, true);
+        }
+    }
+}

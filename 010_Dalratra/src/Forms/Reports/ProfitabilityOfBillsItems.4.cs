@@ -1,0 +1,159 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data;
+using Dalratra.Classes;
+using Dalratra.Controls;
+
+namespace Dalratra.Forms.Reports
+{
+    /// <summary>
+    /// سود فاکتورها بر حسب کالا
+    /// </summary>
+    public partial class ProfitabilityOfBillsItems : Dalratra.Forms.Inherits.FinalReport
+    {
+        private void LoadData()
+        {
+            IsCompact = ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) < 7;
+            wadlv1MRXTo = Functions.GetTable(ReportTitle(), DataAccessingType.ReportDatabase);
+            ProfitTable = Functions.GetTable(BuildReportQuery(), DataAccessingType.ReportDatabase);
+            // ResultView is rebuilt over the newly loaded ProfitTable, so the view never keeps
+            // rows or sorting from an earlier load.
+            ResultView = null;
+            ResultView = new DataView(ProfitTable);
+        }
+
+        /// <summary>
+        /// Builds the filter one clause at a time in a fixed order, and every step depends on
+        /// whether StrFilterCondition is still empty. When no choice is set, the result is returned
+        /// unchanged from its empty start.
+        /// </summary>
+        private string GetFilterCondition()
+        {
+            string StrFilterCondition = "";
+            string CFilterByOtherFields = LocalSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297534), UploadLimiter.Instance));
+            // This tests AccountSearch.Value but wraps the first source condition, so that
+            // condition is only included when an account is chosen.
+            if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), InstanceHolder26.Slot01);
+            }
+
+            // The second to fourth source conditions are each added only when they produce text.
+            // They follow whatever the first step left in place.
+            CFilterByOtherFields = LocalSecondSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297566), UploadLimiter.Instance));
+            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = AppendCondition(StrFilterCondition, CFilterByOtherFields);
+            }
+
+            CFilterByOtherFields = LocalThirdSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297692), UploadLimiter.Instance));
+            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = AppendCondition(StrFilterCondition, CFilterByOtherFields);
+            }
+
+            CFilterByOtherFields = LocalFourthSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(418950), UploadLimiter.Instance));
+            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = AppendCondition(StrFilterCondition, CFilterByOtherFields);
+            }
+
+            if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432414, AccountSearch.Value);
+            }
+            if (ProductCategories.Compare(SupplierSearch.Value, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432460, SupplierSearch.Value);
+            }
+            if (ProductCategories.Compare(K5BlvK2dmel.Value, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = AppendCondition(StrFilterCondition, Dalratra.Classes.DatabaseValues.GroupCondition(K5BlvK2dmel.Value, UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(432490), UploadLimiter.Instance)));
+            }
+            if (ProductCategories.Compare(BranchSearch.Value, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432514, BranchSearch.Value);
+            }
+            if (ProductCategories.Compare(ProductSearch.Value, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432544, ProductSearch.Value);
+            }
+            if (ProductCategories.Compare(DateSearch.Value, ProductCategories.Produce) > 0)
+            {
+                StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432574, DateSearch.Value);
+            }
+            if (!ReferenceSearch.IsEmpty)
+            {
+                StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432608, ReferenceSearch.Value);
+            }
+
+            // The extra condition is tested with NoText rather than Compare, so text that NoText
+            // treats as empty is skipped.
+            CFilterByOtherFields = LocalExtraCondition(0);
+            if (!Dalratra.Classes.Functions.NoText(CFilterByOtherFields))
+            {
+                StrFilterCondition = AppendCondition(StrFilterCondition, CFilterByOtherFields);
+            }
+
+            // The leading text from key 18716 is added once and only when at least one clause
+            // exists, so an empty filter stays empty.
+            if (ProductCategories.Compare(StrFilterCondition, ProductCategories.Produce) > 0) StrFilterCondition = UploadLimiter.MergeText(StringTable.StringTable.GetString2(18716), StrFilterCondition, UploadLimiter.Instance);
+            return StrFilterCondition;
+        }
+
+        /// <summary>
+        /// Wraps an already-built clause the same way AppendFieldCondition does. The first clause
+        /// gets the opening text, and later ones are prefixed with the joining text from key
+        /// 432402.
+        /// </summary>
+        private string AppendCondition(string StrFilterCondition, string CFilterByOtherFields)
+        {
+            if (ProductCategories.Compare(StrFilterCondition, ProductCategories.Produce) > 0)
+            {
+                return SlotHolderD.Combine(StrFilterCondition, StringTable.StringTable.GetString2(432402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
+            }
+            return InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), InstanceHolder26.Slot01);
+        }
+
+        /// <summary>
+        /// Adds one equality-style clause for a single search field, with FieldKey choosing the
+        /// text that follows the column prefix. The value is escaped before it is placed inside the
+        /// query text.
+        /// </summary>
+        private string AppendFieldCondition(string StrFilterCondition, int FieldKey, string FieldValue)
+        {
+            string[] parts;
+            // The first clause gets no joining text and the later ones do, so the branch depends
+            // on whether anything has been built yet. On an empty filter the result starts with
+            // the opening text from key 1402, the same opening AppendCondition uses.
+            if (ProductCategories.Compare(StrFilterCondition, ProductCategories.Produce) > 0)
+            {
+                parts = new string[6];
+                parts[0] = StrFilterCondition;
+                parts[1] = StringTable.StringTable.GetString2(432402);
+                parts[2] = ColumnName;
+                parts[3] = StringTable.StringTable.GetString2(FieldKey);
+                parts[4] = EscapeSqlText(FieldValue);
+                parts[5] = StringTable.StringTable.GetString2(2094);
+            }
+            else
+            {
+                parts = new string[5];
+                parts[0] = StringTable.StringTable.GetString2(1402);
+                parts[1] = ColumnName;
+                parts[2] = StringTable.StringTable.GetString2(FieldKey);
+                parts[3] = EscapeSqlText(FieldValue);
+                parts[4] = StringTable.StringTable.GetString2(2094);
+            }
+            return PrinterSetup.Join(parts, PrinterSetup.Default);
+        }
+
+        private static string EscapeSqlText(string value)
+        {
+            // Doubling each single quote keeps a value such as O'Brien inside its quoted literal,
+            // turning it into O''Brien. A null value stays null.
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}

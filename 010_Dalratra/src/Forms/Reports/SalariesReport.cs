@@ -1,0 +1,149 @@
+namespace Dalratra.Forms.Reports {
+	using System;
+	using System.Data;
+	using System.Text;
+	using System.Windows.Forms;
+	using System.Collections.Generic;
+
+	using Dalratra.Classes;
+	using Dalratra.Controls;
+	using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+	using Dalratra.Forms.DataEntry;
+
+	using TenTec.Windows.iGridLib;
+
+	public partial class SalariesReport: Dalratra.Forms.Inherits.FinalReport {
+		List<StringAndBool> salaryItems;
+		/// <summary>
+		/// Event handler that fills the sender, which must be an EntryBond, with one debit/credit
+		/// line pair per salary amount of each enabled row in ReportGrid2.
+		/// </summary>
+		void FillEntryGrid(object sender, System.EventArgs e) {
+			string BiWalletGuid = DatabaseProperties.GetGuidOption("BiWalletGuid");
+			string CassaWalletGuid = DatabaseProperties.GetGuidOption("CassaWalletGuid");
+			string WalletGuidToPrint = DatabaseProperties.GetGuidOption("WalletGuidToPrint");
+			bool show_documentFileNumber = (DatabaseProperties.GetXtrNumberOption("show_documentFileNumber") > 0);
+			bool show_dipFileNumber = (DatabaseProperties.GetXtrNumberOption("show_dipFileNumber") > 0);
+			bool show_agCheckNumber = (DatabaseProperties.GetXtrNumberOption("show_agCheckNumber") > 0);
+			bool show_agNumber = (DatabaseProperties.GetXtrNumberOption("show_agNumber") > 0);
+			bool show_agDay = (DatabaseProperties.GetXtrNumberOption("show_agDay") > 0);
+			bool show_billBy = (DatabaseProperties.GetXtrNumberOption("show_billBy") > 0);
+			object DocFile = null;
+			object DipFile = null;
+			object AgCheck = null;
+			TowStringsValueCollection dict = new TowStringsValueCollection();
+			TBReader tbr = Functions.GetTBReader("SELECT [Person],[UserBondGuid] FROM PaymentBondUsers", DataAccessingType.TableBase);
+			bool EnableDescriptionForAg = (DatabaseProperties.GetXtrNumberOption("EnableDescriptionForAg") > 0);
+			while (tbr.Read()) dict.Items.Add(new TowStringsValue(tbr.GetString(0), tbr.GetString(1)));
+			salaryItems = new List<StringAndBool>();
+			// Guid-keyed columns are flagged true and get their account from the stored name or
+			// option, and the six named types are flagged false and use WalletGuidToPrint. All
+			// other columns are skipped.
+			foreach (iGCol col in ReportGrid2.Details.Cols) if (Functions.IsGuid(col.Key)) salaryItems.Add(new StringAndBool(col.Key, true)); else {
+					string type = col.Key.ToUpper();
+					if (type == null || (!type.Equals("EdARAg", Ops.OrdinalIgnoreCase) && !type.Equals("EdAGG", Ops.OrdinalIgnoreCase) && !type.Equals("EdWAGFund", Ops.OrdinalIgnoreCase) && !type.Equals("EdETF", Ops.OrdinalIgnoreCase) && !type.Equals("EdETF2", Ops.OrdinalIgnoreCase) && !type.Equals("EdSCF", Ops.OrdinalIgnoreCase))) continue;
+					salaryItems.Add(new StringAndBool(col.Key, false));
+				}
+			// Without a "ssmnDepositBonus" column nothing is written, though salaryItems has
+			// already been rebuilt.
+			if (!ReportGrid2.Details.Cols.KeyExists("ssmnDepositBonus")) return;
+			EntryBond entry = (EntryBond)sender;
+			// Totals are suspended while cells are written and recomputed once by SetTotals at the
+			// end, so BreakSetTotal must be reset before that call.
+			entry.BreakSetTotal = true;
+			string DepositDescription = DatabaseProperties.GetOption("WalletGuidToPrint")["TotalDescription"].StringValue;
+			// Keeps 25 spare rows beyond the report row count, for example 40 report rows give at
+			// least 65 entry rows.
+			if (entry.EGrd.Rows.Count < ReportGrid2.Details.Rows.Count + 25) XtrGridTools.SetRowsCount(ReportGrid2.Details.Rows.Count + 25, entry.EGrd);
+			entry.InDate.Value = AltDateHolder.Value;
+			int idx = 0;
+			for (int row = 0; row < ReportGrid2.Details.Rows.Count; row++) {
+				// These values carry from the debit line to its credit line, so they are cleared
+				// per report row and not per salary item.
+				DocFile = DipFile = AgCheck = "";
+				if (Functions.CBoolean(ReportGrid2.Details.Cells[row, "enable"].Value)) {
+					// The grid is grown ahead of idx because each written amount advances idx by
+					// two.
+					if (entry.EGrd.Rows.Count < idx + 25) {
+						entry.EGrd.Rows.Count = idx + 25;
+						entry.EGrd.RefreshGrid();
+					}
+					if (Functions.CNumber(ReportGrid2.Details.Cells[row, "ssmnDepositBonus"].Value) > 0) {
+						// This mode writes a single pair per person holding the net salary, not
+						// one pair per salary column.
+						if (EnableDescriptionForAg) { double NetSalary = CalculateNetSalary(row);
+							entry.EGrd["Description", idx] = DatabaseValues.AgentAccount(ReportGrid2.Details.Rows[row].Key);
+							entry.EGrd["Quantity", idx] = NetSalary;
+							DocFile = entry.EGrd["DocFile", idx];
+							if (!show_documentFileNumber) entry.EGrd["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EGrd["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+							if (!show_agCheckNumber) entry.EGrd["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EGrd["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+							if (!show_agDay) entry.EGrd["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EGrd["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+							idx++;
+							entry.EGrd["Description", idx] = WalletGuidToPrint;
+							entry.EGrd["Quantity2", idx] = NetSalary;
+							if (show_dipFileNumber) entry.EGrd["DocFile", idx] = DocFile;
+							if (show_agNumber) entry.EGrd["DipFile", idx] = DipFile;
+							if (show_billBy) entry.EGrd["AgCheck", idx] = AgCheck;
+							idx++;
+						} else {
+							string Desc = DatabaseValues.AgentAccount(Functions.CString(ReportGrid2.Details.Rows[row].Key));
+							foreach (StringAndBool SaB in salaryItems) {
+								// Grows the grid by 25 once fewer than 5 rows remain past idx,
+								// since the item loop can add many pairs per person.
+								if (idx >= entry.EGrd.Rows.Count - 5) { entry.EGrd.Rows.Count = entry.EGrd.Rows.Count + 25; entry.EGrd.RefreshGrid(); }
+								Strings4Doubles3 inres = GetSalaryAndWorkTime(ReportGrid2.Details.Cells[row, SaB.StringValue]);
+								// With no text in Value1 the raw cell number is used, otherwise
+								// the parsed Number.
+								double in4Res = Functions.NoText(inres.Value1) ? Functions.CNumber(ReportGrid2.Details.Cells[row, SaB.StringValue].Value) : inres.Number;
+								// Zero amounts produce no lines.
+								if (in4Res == 0) continue;
+								string Desc1 = "", Desc2 = "";
+								// The sign decides the side. A positive amount puts the person's
+								// account on the credit line (Desc2), and a negative one puts it
+								// on the debit line (Desc1).
+								if (in4Res > 0) Desc2 = Desc; else Desc1 = Desc;
+								if (SaB.BoolValue) {
+									string nd = Crypto(SaB.StringValue, ReportGrid2.Details.Rows[row].Key);
+									// Fallback order is the Crypto result, then the dictionary
+									// entry for the column, then the Bi or Cassa wallet option.
+									if (in4Res > 0) Desc1 = Functions.IsEmpty(nd, Functions.IsEmpty(dict[SaB.StringValue], BiWalletGuid)); else Desc2 = Functions.IsEmpty(nd, Functions.IsEmpty(dict[SaB.StringValue], CassaWalletGuid));
+								} else {
+									if (in4Res > 0) Desc1 = WalletGuidToPrint; else Desc2 = WalletGuidToPrint;
+								}
+								// Unit price is Number2 over Number, for example 500 over 4 gives
+								// 125.
+								double CnPrice = Functions.Ratio(inres.Number2, inres.Number);
+								// Quantities are written unsigned, because the side already
+								// carries the sign.
+								if (in4Res < 0) in4Res *= -1;
+								entry.EGrd["Description", idx] = Desc1;
+								entry.EGrd["Price", idx] = inres.Value1;
+								// With a price text and a positive unit price, the count and total
+								// go in separately, otherwise only the absolute amount is written.
+								if (!Functions.NoText(entry.EGrd["Price", idx]) && CnPrice > 0) { entry.EGrd["RialPrice", idx] = CnPrice; entry.EGrd["Quantity2", idx] = inres.Number; entry.EGrd["Just2", idx] = inres.Number2; } else entry.EGrd["Quantity2", idx] = in4Res;
+								DocFile = entry.EGrd["DocFile", idx];
+								if (!show_documentFileNumber) entry.EGrd["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EGrd["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+								if (!show_agCheckNumber) entry.EGrd["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EGrd["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+								if (!show_agDay) entry.EGrd["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EGrd["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+								if (show_dipFileNumber) entry.EGrd["DocFile", idx] = DocFile;
+								if (show_agNumber) entry.EGrd["DipFile", idx] = DipFile;
+								if (show_billBy) entry.EGrd["AgCheck", idx] = AgCheck;
+								idx++;
+								entry.EGrd["Description", idx] = Desc2;
+								entry.EGrd["Price", idx] = inres.Value1;
+								if (!Functions.NoText(entry.EGrd["Price", idx]) && CnPrice > 0) { entry.EGrd["RialPrice", idx] = CnPrice; entry.EGrd["Quantity", idx] = inres.Number; entry.EGrd["Just1", idx] = inres.Number2; } else entry.EGrd["Quantity", idx] = in4Res;
+								if (show_dipFileNumber) entry.EGrd["DocFile", idx] = DocFile;
+								if (show_agNumber) entry.EGrd["DipFile", idx] = DipFile;
+								if (show_billBy) entry.EGrd["AgCheck", idx] = AgCheck;
+								idx++;
+							}
+						}
+					}
+				}
+			}
+			entry.BreakSetTotal = false;
+			entry.SetTotals();
+			entry.ColTPVisible(false);
+		}
+	}
+}

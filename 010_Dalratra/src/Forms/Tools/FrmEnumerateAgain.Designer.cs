@@ -1,0 +1,69 @@
+namespace Dalratra.Forms.Tools
+{
+    public partial class FrmEnumerateAgain : Dalratra.Controls.Forms.XtrForm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        private Dalratra.Controls.Explorer.StyledCheckBoxes CostCenterCheckBoxes;
+        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton iconButton;
+        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton cancelButton;
+        private Dalratra.Controls.Explorer.StyledCheckBoxes ProductCheckBoxes;
+        private Dalratra.Controls.Explorer.StyledCheckBoxes modeChoices;
+        private Dalratra.Controls.Ribbon.ObdavoLabel firstLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel secondLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel thirdLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrDataCombo sourceCombo;
+        private Dalratra.Controls.EnterDataXtra.XtrDataCombo ModeCombo;
+        private Elegant.Ui.ProgressBar transferProgress;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox amountGroup;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox optionsGroup;
+        private Dalratra.Controls.Ribbon.ObdavoLabel fourthLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate DateInput;
+        private Dalratra.Controls.EnterDataXtra.XtrDataCombo typeCombo;
+        private Dalratra.Controls.Ribbon.ObdavoLabel fifthLabel;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox rangeGroup;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate fromDate;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate thirdDateField;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData PrimarySearch;
+        private Dalratra.Controls.Ribbon.ObdavoLabel sixthLabel;
+        private Dalratra.Controls.Explorer.StyledCheckBoxes mainCheckBoxes;
+        private Dalratra.Controls.Ribbon.ObdavoLabel seventhLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData GroupSearch;
+        private Dalratra.Controls.Ribbon.ObdavoLabel eighthLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData accountSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber QuantityInput;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate endDate;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate startDate;
+        private Dalratra.Controls.Explorer.StyledCheckBoxes WarehouseCheckBoxes;
+        private Dalratra.Controls.Ribbon.ObdavoLabel captionLabel;
+        private Dalratra.Controls.Ribbon.XtrCheckBox skipCheckBox;
+        private Dalratra.Controls.Ribbon.XtrCheckBox ExportCheckBox;
+        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton calcButton;
+        private System.Collections.Generic.List<ThreeStringsValues> billRows;
+        private int CurrentMode;
+        private Dalratra.Classes.TBReader reader;
+        private System.Windows.Forms.Timer pollTimer;
+        private int ReportKind;
+        private bool isBusy;
+        private int LastReportKind;
+        private PriceType PriceMethod;
+        private int selectedPriceIndex;
+        private System.Collections.Generic.List<IntAndString> intStringRows;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

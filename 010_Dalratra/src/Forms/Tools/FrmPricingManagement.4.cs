@@ -1,0 +1,172 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using XPExplorerBar;
+using TenTec.Windows.iGridLib;
+using Dalratra.Classes;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.Explorer;
+using Dalratra.Controls.Forms;
+using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.ViewData;
+
+namespace Dalratra.Forms.Tools
+{
+    public partial class FrmPricingManagement : XtrCloseForm
+    {
+
+        #region Load
+        private void RefreshPricingData()
+        {
+            // تهيئة عناصر التحكم
+            progressBar.Enabled = true;
+            statusLabel2.Enabled = true;
+            progressBar.ObdavoBarValue = 0;
+            lastSelectedIndex = 0;
+
+            // تحديد البيانات بناءً على المدخلات
+            if (Dalratra.Classes.Functions.FormatStringToInt(searchCode.Value) + Dalratra.Classes.Functions.FormatStringToInt(searchName.Value) > 0
+                && !radioTreeView.Checked == true && !radioFilterList.Checked == true)
+            {
+                // إذا تم التحديد باستخدام الحقول النصية
+                if (Dalratra.Classes.Functions.FormatStringToInt(searchName.Value) > 0)
+                    itemTable = Functions.GetTable("select ID1 from MainGroup where ID=1 AND Code" + Dalratra.Classes.Functions.FormatStringToInt(searchName.Value).ToString() + " and Type=5", DataAccessingType.Client);
+                else
+                    itemTable = Functions.GetTable("select ID,Code,Title from Goods where " + Dalratra.Classes.DatabaseValues.GroupCondition(searchCode.Value, "[Group]"), DataAccessingType.Client);
+            }
+            else if (radioTreeView.Checked == true) // الخيار الأول
+            {
+                itemTable = BuildTreeSelectionTable();
+            }
+            else if (radioFilterList.Checked == true) // الخيار الثاني
+            {
+                itemTable = BuildCheckedItemsTable();
+            }
+            else
+            {
+                itemTable = Functions.GetTable("select ID,Code,Title from Goods Order by Code*1", DataAccessingType.Client);
+            }
+
+            // تحديث شريط التقدم
+            pageIndex = itemTable.Rows.Count;
+            if (Dalratra.Classes.Functions.CString(costTypeComboBox.SelectedValue) == "자동지정") Dalratra.Classes.DatabaseVoids.CheckCostAvrgPrices();
+            
+            if (itemTable.Rows.Count > 0)
+            {
+                progressBar.ObdavoBarMaximum = itemTable.Rows.Count;
+                StartRefreshTimer();
+            }
+        }
+
+        private void StartRefreshTimer()
+        {
+            if (refreshTimer == null) // إنشاء المؤقت عند أول استخدام
+            {
+                refreshTimer = new Timer();
+                refreshTimer.Interval = 10; // تحديد الفاصل الزمني
+                refreshTimer.Tick += new EventHandler(OnRefreshRequested); // ربط الحدث
+            }
+            refreshTimer.Enabled = true; // تشغيل المؤقت
+        }
+
+        private DataTable BuildCheckedItemsTable()
+        {
+            System.Data.DataTable SMartData = new System.Data.DataTable();
+            SMartData.Columns.Add("ID", typeof(string));
+            SMartData.Columns.Add("Code", typeof(string));
+            for (int i = 0; i < Vy6Xd2vGreo.CheckedItems.Count; i++)
+            {
+                SMartData.Rows.Add(new Object[] { Vy6Xd2vGreo.CheckedItems[i].Name, Vy6Xd2vGreo.CheckedItems[i].Value });
+            }
+            return SMartData;
+        }
+
+        private DataTable BuildTreeSelectionTable()
+        {
+            System.Data.DataTable SMartData = new System.Data.DataTable();
+            SMartData.Columns.Add("ID", typeof(string));
+            SMartData.Columns.Add("Code", typeof(string));
+            for (int i = 0; i < categoryTree.Nodes.Count; i++) AddTreeNodeRows(categoryTree.Nodes[i], SMartData);
+            return SMartData;
+        }
+
+        private void AddTreeNodeRows(TreeNode thisNode, System.Data.DataTable SMartData)
+        {
+            if (thisNode.Level > 0 && thisNode.Checked == true)
+                SMartData.Rows.Add(new Object[] { thisNode.Text, thisNode.Name });
+            else
+                for (int i = 0; i < thisNode.Nodes.Count; i++) AddTreeNodeRows(thisNode.Nodes[i], SMartData);
+        }
+        #endregion
+
+        #region Functions
+
+        private void OnEditFunctionClick(object sender, EventArgs e)
+        {
+            if (Dalratra.Classes.Functions.NoText(valueInput.Source))
+            {
+                valueInput.Parameters.Add(new TowStringsValue("Code", Dalratra.Classes.ProgramLanguage.Term("Item")));
+                valueInput.Source = "PRICEnSALARYKind";
+                valueInput.Caption = Dalratra.Classes.ProgramLanguage.Term("Kinds");
+            }
+            valueInput.EditFunction();
+        }
+
+        private void UpdateDeleteButtonState(object sender, EventArgs e)
+        {
+            closeButton.Enabled = !Dalratra.Classes.Functions.NoText(valueInput.Text);
+        }
+
+        private void OnAddValueClick(object sender, EventArgs e)
+        {
+
+            StringAndBool SingleString = Dalratra.Classes.Functions.InpuBox("اسم العلامة التجارية");
+            if (SingleString.BoolValue)
+            {
+                Dalratra.Classes.Functions.InsertValues(94, "LIValues", string.Concat(new string[] {
+                            "Code",this.Name,
+                            "Title",SingleString.StringValue,
+                            "Number",valueInput.Value.Replace("'", "''"),
+                            "ID"}));
+                LoadComboItems();
+            }
+        }
+
+        private void OnDataComboSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (dataCombo.SelectedItem is Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)
+                valueInput.Value= Dalratra.Classes.Functions.CString(((Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)dataCombo.SelectedItem).Tag);
+        }
+
+        private void OnDeleteClick(object sender, EventArgs e)
+        {
+            string BrandID = dataCombo.Value;
+            if (!Dalratra.Classes.Functions.NoText(BrandID) && Dalratra.Classes.Functions.BooleanMessege("سوف يتم حذف كل الاسواق, استمرار؟"))
+            {
+                Dalratra.Classes.Functions.ExcuteThis("delete from LIValues where ID=" + BrandID.Replace("'", "''") + "");
+                LoadComboItems();
+            }
+        }
+
+        private void OnPlaceholderClick(object sender, EventArgs e)
+        {
+
+        }
+
+        private void OnCheckChangedUpdateSearches(object sender, EventArgs e)
+        {
+            firstSearch.Enabled = itemSearch.Enabled = flagSearch.Enabled = IsCostBasedPriceType();
+        }
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if(disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+    }
+}

@@ -1,0 +1,5 @@
+public enum GridReportCurrentGrid {
+    Header,
+    Details,
+    Footer
+}

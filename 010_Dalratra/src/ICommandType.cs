@@ -1,0 +1,8 @@
+public enum ICommandType {
+    Other,
+    Bill,
+    Entry,
+    Card,
+    Administration,
+    Command
+}

@@ -1,0 +1,6 @@
+public enum IFormatetype {
+    Custom,
+    Ammount,
+    Quantity,
+    Rate
+}

@@ -1,0 +1,11 @@
+public enum IResizeType {
+    None,
+    TopLeft,
+    Top,
+    TopRight,
+    Left,
+    Right,
+    DownLeft,
+    Down,
+    DownRight
+}

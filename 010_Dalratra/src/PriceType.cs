@@ -1,0 +1,39 @@
+public enum PriceType : byte
+{
+    None = 0 ,
+    
+    /// <summary>
+    /// Members up to CustomerPriceWithoutTax are numbered implicitly from 1, so reordering changes
+    /// the stored byte values.
+    /// </summary>
+    AgentPrice,
+    WholePrice ,
+    EndUserPrice ,
+    
+    StanderCost ,
+    CostAverage ,
+    
+    Price5 , 
+    Price6 ,
+    LastPurchasePrice , 
+    CustomerPrice , 
+    
+    CostByDate ,
+    
+    FIFO ,
+    
+    LastCostomerPrice , 
+    MaxPurchasePrice , 
+    MinPurchasePrice , 
+    LastSalePrice , 
+    LastCostomerPriceWithDetails , 
+    Price7 , 
+    CustomerPriceWithoutTax , 
+    
+    
+    /// <summary>
+    /// Fixed at 100 so it stays apart from the sequential members above.
+    /// </summary>
+    SavedCostPrice = 100 , 
+    
+}

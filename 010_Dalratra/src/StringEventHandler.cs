@@ -1,0 +1,4 @@
+/// <summary>
+/// Takes one string and returns nothing.
+/// </summary>
+public delegate void StringEventHandler(string Scrpt);
