@@ -31,7 +31,7 @@ static class Functions
     }
     return null;
   }
-  public static string BytesToImage64String(byte[] Vlu)
+  public static string BytesToImage64String(this byte[] Vlu)
   {
     if (Vlu != null && Vlu.Length > 0)
     return $"data:image/gif;base64,{Convert.ToBase64String(Vlu)}"; 
@@ -39,7 +39,7 @@ static class Functions
   }
   #endregion Image And Byte
   
-  public static string GetValueInStatement(object Vlu )
+  public static string GetValueInStatement(this object Vlu )
   {
     if (Vlu is int or double)
     {
@@ -244,7 +244,7 @@ static class Functions
       }
     return Rt;
   }
-  public static string CParam(object pTx)
+  public static string CParam(this object pTx)
   {
     string Tx = CString(pTx);
     string Rt = "";
@@ -255,7 +255,7 @@ static class Functions
     }
     return Rt;
   }
-  public static string FParam(string Tx)
+  public static string FParam(this string Tx)
   {
     string Rt = "";
     string[] pTx = Tx.Split(';');
@@ -279,7 +279,7 @@ static class Functions
     if (Vl == null) return 0;
     return Convert.ToDateTime(Vl).ToOADate();
   }
-  public static string CString(object Vl)
+  public static string CString(this object Vl)
   {
     if (Vl == null) return "";
     return Vl.ToString();
@@ -352,7 +352,7 @@ static class Functions
     }
     return AscVal;
   }
-  public static bool NoValue(object Vlu)
+  public static bool NoValue(this object Vlu)
   {
     if (Vlu == null) return true;
     return (Vlu.ToString().Trim().Length < 1);

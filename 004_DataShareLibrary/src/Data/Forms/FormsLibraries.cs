@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using InputINGLProtected.JSObjects;
 using DataShareLibrary.Public;
 using DataShareLibrary.Components;
 using DataShareLibrary.Tools;

@@ -6,7 +6,6 @@ using System.Text;
 using DataShareLibrary;
 using DataShareLibrary.Components;
 using DataShareLibrary.Public;
-using DataShareLibrary.Settings;
 using DataShareLibrary.Tools;
 using DataShareLibrary.Data.Forms;
 
@@ -596,7 +595,7 @@ namespace DataShareLibrary.Data.General
         }
 #endregion
 
-        public static String AddToString(String Stmnt)
+        public static String AddToString(this String Stmnt)
         {
             if(Stmnt.Length>0)
                 return "\r\n" + Stmnt + ";";
