@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using XPExplorerBar;
 using System;
-using Dalratra.Custom;
-using DALRATRA_Utilities.General;
 
 public class AccessLevelCollection
     {

@@ -2,7 +2,7 @@ using System.Data;
 using System.Management;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
- using StaticClasses; using RunningBill; using MachineData; using Report;namespace Dalratra.Classes {
+ using StaticClasses; namespace Dalratra.Classes {
     public partial class DatabaseOperations
     {
         /// <summary>

@@ -10,10 +10,8 @@ using ComponentFactory.Krypton.Toolkit;
 
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using Dalratra.Forms.Controls;
 using Dalratra.Forms.Reports;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
-using Dalratra.Forms.DataEntry.Assets.RelatedTools;
 
 namespace Dalratra
 {

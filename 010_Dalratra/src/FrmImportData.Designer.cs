@@ -1,10 +1,7 @@
 #pragma warning disable 1591
 
 #region Dalratra System References
-using Dalratra.Tools;
-using Dalratra.Docking;
 using Dalratra.Controls;
-using Dalratra.Win32;
 using Dalratra.Classes;
 using Dalratra;
 #endregion

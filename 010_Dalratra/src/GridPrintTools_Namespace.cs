@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using System.Drawing;using System.Windows.Forms;using System.ComponentModel;using Tester;namespace Dalratra.Controls.ViewData {public static class GridPrintTools {public static string GetFooterForPrint(ObdavoDocumentPrinter Tv){string footer=Tv.PageFooter;
+using System;using System.Collections.Generic;using System.Drawing;using System.Windows.Forms;using System.ComponentModel;namespace Dalratra.Controls.ViewData {public static class GridPrintTools {public static string GetFooterForPrint(ObdavoDocumentPrinter Tv){string footer=Tv.PageFooter;
 // Placeholders are resolved one at a time, always the first left in the footer. The key is the
 // text between the opening and closing marker.
 string key="";string value="";

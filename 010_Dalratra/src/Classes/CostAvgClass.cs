@@ -2,7 +2,6 @@ namespace Dalratra.Classes
 {
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
-    using XtraUI.Classes;
 
     /// <summary>
     /// Stock lots held in arrival order; Value1 is quantity and Value2 is unit price.

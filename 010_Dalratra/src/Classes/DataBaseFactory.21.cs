@@ -1,11 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MiniXtra.IRIS;
-using Xtra.Database;
-using Xtra.Extensions;
 using Dalratra.Properties;
-using Xtra.Utilities;
 using Res = StringTable.StringTable;
 
 namespace Dalratra.Classes

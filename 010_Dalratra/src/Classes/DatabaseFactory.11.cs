@@ -6,13 +6,8 @@ using System.Data.SqlClient;
 using System.Text;
 using Dalratra.Forms;
 using Dalratra.Forms.Tools;
-using eSecurity;
-using Dalratra.Classes.XtraIndicators;
-using Dalratra.Classes.XtraIndicators.Forms;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
-using Xtra.Services;
-using eSecurity.Classes;
 using System.Threading;
 namespace Dalratra.Classes
 {

@@ -2,26 +2,11 @@ namespace Dalratra.Classes {
     using System;
     using System.Data;
     using System.Data.SqlClient;
-    using Xtra.Banks.Account_Banks;
-    using Xtra.Banks.Account_Checkes;
-    using Xtra.Banks.Account_Document;
-    using Xtra.Clinic;
-    using Xtra.Clinic.Doctors;
-    using Xtra.Clinic.Patients;
-    using Xtra.Clinic.SpicHospital;
-    using Xtra.Clinic.SpicHospital.WorkSets;
-    using Dalratra.Controls.Classes;
-    using Dalratra.Controls.Tables.DetailTable;
     using Dalratra.Forms.Tools;
-    using Xtra.Main.DeleteModifyCustomFields;
-    using Xtra.Main.Did_You_Know_XtraProgram;
     using System.Linq;
     using System.Threading;
-    using Xtra.Details;
-    using Xtra.Main.Siemens;
     using ComponentFactory.Krypton.Toolkit;
     using Dalratra.Controls.Ribbon;
-    using Dalratra.Forms.Main;
     
     
     public partial class DatabaseFactory {

@@ -1,4 +1,3 @@
-using MiniDalratra.FeaturesClasses;
 using System;
 using System.Data.SqlClient;
 using System.Data;

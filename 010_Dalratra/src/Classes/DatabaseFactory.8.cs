@@ -5,9 +5,6 @@ namespace Dalratra.Classes
     using System.Windows.Forms;
     using System.Data.SqlClient;
     using Dalratra.Forms;
-    using Dalratra.Common;
-    using Dalratra.Functions.Reports;
-    using Dalratra.Forms.Reports.Financial;
     using Dalratra.Controls.Ribbon;
     public partial class DatabaseFactory
     {

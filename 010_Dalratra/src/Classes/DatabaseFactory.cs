@@ -5,7 +5,6 @@ using System.Threading;
 using Elegant.Ui;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls;
-using Dalratra.Forms.MiniXtra;
 using TBReader = Xtra.StaticClasses.TBReader;
 using SqlConnection = System.Data.SqlClient.SqlConnection;
 using SqlConnectionStringBuilder = System.Data.SqlClient.SqlConnectionStringBuilder;
@@ -21,11 +20,8 @@ using LogList = Dalratra.Classes.ArrayLists.LogList;
 using SpBoolean = Dalratra.Classes.ReferenceVariables.SpBoolean;
 using SpInt = Dalratra.Classes.ReferenceVariables.SpInt;
 using SpString = Dalratra.Classes.ReferenceVariables.SpString;
-using Dalratra.Classes.Basic;
-using Dalratra.Classes.Collections;
 using Dalratra.Forms.Reports;
 using Dalratra.Forms.Tools;
-using Xtra.StaticClasses;
 
 #pragma warning disable 109
 namespace Dalratra.Classes

@@ -4,7 +4,6 @@ using System.Data;
 using Launcher;
 using Dalratra;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Forms.DataAccessing;
 using Dalratra.Properties;
 using CommandType = Dalratra.Controls.Ribbon.CommandType;
 

@@ -9,8 +9,6 @@ using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms;
 using Dalratra.Forms.DataEntry;
-using Dalratra.Forms.DataSetup.SettingUp;
-using Dalratra.Forms.Sys;
 namespace Dalratra.Classes
 {
     public partial class DatabaseOperations

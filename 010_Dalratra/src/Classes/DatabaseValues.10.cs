@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using FastReport;
 using Dalratra.Classes;
-using Dalratra.Classes.DatabaseTables;
 
 namespace Dalratra.Classes
 {

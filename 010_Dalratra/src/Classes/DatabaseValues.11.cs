@@ -1,7 +1,6 @@
 using System.Data;
 using Microsoft.VisualBasic;
 
-using Dalratra.Clases;
 
 namespace Dalratra.Classes
 {

@@ -2,7 +2,6 @@ namespace Dalratra.Classes
 {
     using System;
     using System.Data;
-    using TaxTemplate;
     using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 
     public static class DatabaseValues

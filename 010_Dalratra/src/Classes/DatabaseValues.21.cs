@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using Dalratra.Classes.Database;
-using Dalratra.Functions.Database;
 
 namespace Dalratra.Classes
 {

@@ -1,5 +1,3 @@
-using CamraTester;
-using RegDetails;
 using Dalratra.Classes.Database;
 using Dalratra.Properties;
 using System;
@@ -8,11 +6,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using TenTec.Windows.iGridLib;
-using Dalratra.Forms.Maintenance;
-using Dalratra.Forms.Maintenance.Hr_Administration;
 using Dalratra.Forms;
-using Dalratra.Forms.Template_Designer;
-using Dalratra.Forms.Manufacturing;
 
 namespace Dalratra.Classes
 {

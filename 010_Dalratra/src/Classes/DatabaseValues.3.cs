@@ -7,21 +7,13 @@ using System.Text;
 using System.Data.OleDb;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using CCommon;
-using Dalratra.CLasses;
 using Dalratra.Classes;
 using Dalratra.Forms;
-using Dalratra.Forms.MainFormes;
 using Dalratra.Forms.Reports;
-using Dalratra.Forms.Reports.WorkOrders;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Forms.DataEntry.Restaurant;
 using Dalratra.Forms.DataEntry.Custumize;
-using Dalratra.Forms.DataEntry.Admins;
-using Dalratra.UserCntrls;
-using ModulesRules;
-using StaticFunctions;
 
 namespace Dalratra.Classes
 {

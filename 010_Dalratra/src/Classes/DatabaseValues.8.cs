@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using CamraTester;
 using System.Management;
 using System.Deployment.Application;
 using StaticClasses;

@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using StaticDvlp;
 using Elegant.Ui;
 using System.Windows.Forms;
-using Xtra.CalsClasses;
-using Xtra.Automation;
-using Xtra.Tools;
-using Xtra.SecurityClasses;
 using System.Data.SqlClient;
-using Xtra.EntryData;
 using Dalratra.Properties;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Dalratra.Controls.Forms;
-using Dalratra.Classes.Document;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Assets;
 using Dalratra.Forms.DataEntry.Custumize;

@@ -1,14 +1,6 @@
 using System;
-using Dalratra.Common;
-using Dalratra.Forms.General;
-using Dalratra.Forms.Users;
-using Dalratra.Classes.General;
 using System.Windows.Forms;
-using Dalratra.Classes.Users;
-using Dalratra.ClassesExtender;
-using Dalratra.Classes.Common;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Enums;
 using Xml = System.Xml;
 using System.Data;
 

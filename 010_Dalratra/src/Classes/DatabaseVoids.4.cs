@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Xtra.Enums;
 using KeyMng = Dalratra.Properties.Keys;
 using Strs = Dalratra.Properties.Resources;
 using DataBaseStrings = Xtra.Static.DataBaseStrings;

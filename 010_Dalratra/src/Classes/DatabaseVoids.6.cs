@@ -6,11 +6,7 @@ using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.Tools;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry.Custumize;
-using Dalratra.Forms.SqlForms;
 using Dalratra.Forms.Reports;
-using Xtra.Definitions.Enums;
-using Dalratra.Forms.Basics;
-using Dalratra.Forms.DataEntry.Stocks;
 
 namespace Dalratra.Classes
 {

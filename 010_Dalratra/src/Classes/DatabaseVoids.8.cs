@@ -40,11 +40,8 @@ using Dalratra.Forms.Reports.SP.Education;
 using Dalratra.Forms.Tools;
 using Dalratra.Forms.Tools.RelatedForms;
 using Dalratra.Forms.Tools.Tamplates;
-using Dalratra.Forms.Users;
 using Dalratra.Forms.ViewData;
 using Dalratra.Forms.ViewData.Restaurant;
-using Dalratra.Forms.Warehouse;
-using Dalratra.Forms.Warehouses.InventoryManagment;
 
 namespace Dalratra.Classes
 {

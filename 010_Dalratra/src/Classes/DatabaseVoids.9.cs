@@ -4,19 +4,12 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data;
 using FastReport;
-using Xtra.Misc;
 using Dalratra.Forms;
-using Dalratra.Forms.BackStage;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Accounting;
 using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
-using Dalratra.Forms.PrintDocuments;
-using Dalratra.Forms.PrintDocuments.Account;
-using Dalratra.Forms.PrintDocuments.Account.Common;
-using Dalratra.Forms.PrintDocuments.Account.Reports;
-using Dalratra.Controls.Charting;
 
 namespace Dalratra.Classes
 {

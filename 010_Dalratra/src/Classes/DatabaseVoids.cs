@@ -4,18 +4,13 @@ using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Dalratra.Forms.Programming;
 using Dalratra.Classes;
-using Dalratra.Classes.EndUsersFTP;
-using Dalratra.Classes.Thread;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Report;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrGrid;
-using Forms.Main;
-using Forms.Start;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 

@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using System.Data;
 
 
-using FMS.Classes;
 
 
-using UA.Classes;
 using System.Management;
 
 namespace Dalratra.Classes

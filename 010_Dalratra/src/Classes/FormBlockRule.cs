@@ -9,7 +9,6 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Xtra.Reports.Sql;
 using Dalratra.Classes;
 
 namespace Dalratra.Classes

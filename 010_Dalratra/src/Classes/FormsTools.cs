@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Xtra.Common;
 using Dalratra.Forms.InheritsXtra;
 using DataEntry = Dalratra.Forms.DataEntry;
 

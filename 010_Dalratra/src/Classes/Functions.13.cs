@@ -1,6 +1,4 @@
   using Dalratra.Classes.Database;
-using Dalratra.Classes.General;
-using Dalratra.Classes.HIObjects;
 using System;
 using System.Collections.Generic;
 using System.Data;

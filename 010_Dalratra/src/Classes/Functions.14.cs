@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Dalratra.classes;
 using Microsoft.Win32;
 using System.Media;
 using System.Data.SqlClient;

@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using Dalratra.Forms.DataEntry;
 using System.Data.SqlClient;
-using EncryptedConnection;
 using System.Resources;
 using System.Management;
 using System.Drawing;
-using Dalratra.Forms.DataEntry.UsersAdministration;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.DataEntry.Tools;
 using System.Windows.Forms;
-using Dalratra.Classes.DataAccessLayer;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Customize;
 

@@ -5,11 +5,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Dalratra.Classes.Database;
-using Dalratra.Forms.DataEntry.Custumize.Tools.Database;
 using System.Data.SqlClient;
 using System.Data;
-using Dalratra.Classes.Database.Tools;
-using Xtra.ApplicationForms.GeneralForms;
 
 namespace Dalratra.Classes
 {

@@ -1,6 +1,5 @@
 namespace Dalratra.Classes
 {
-    using CamraTester;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -10,11 +9,8 @@ namespace Dalratra.Classes
     using TenTec.Windows.iGridLib;
     using Dalratra.Controls.EnterData;
     using Dalratra.Controls.ForProgram;
-    using Xtra.Enums;
     using Dalratra.Forms.Settings;
     using Microsoft.Office.Interop;
-    using DataAccess;
-    using Dalratra.Classes.DBSet;
 
     public partial class Functions
     {

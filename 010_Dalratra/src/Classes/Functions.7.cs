@@ -4,20 +4,15 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ProjectXtraClasses;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.XtraControls.XtrGrid;
-using Dalratra.Controls.XtraControls.XtrTable;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
-using Dalratra.Forms.MainForm;
-using Dalratra.Forms.Sales.EntryModels.RealXtra;
-using Dalratra.Forms.Sales.EntryModels.RealXtra.Tools;
 using Encoding = System.Text.Encoding;
 
 #endregion

@@ -6,16 +6,9 @@ using System.Linq;
 using Elegant.Ui;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataXtra;
-using Xtra.User;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Classes;
-using Xtra.EnterData.FormClasses;
 using Dalratra.Forms;
-using Dalratra.Classes.Drivers;
-using Xtra.Models;
-using Dalratra.Forms.Desktop;
-using Xtra.Services;
-using Xtra.ContainerRepositories;
 namespace Dalratra.Classes
 {
     public partial class Functions

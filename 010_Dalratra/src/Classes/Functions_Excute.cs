@@ -1,11 +1,8 @@
-using Dalratra.Classes.Global;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms;
-using Dalratra.Classes.Functions.DocumentsCreation.Generators;
 using EnCoding = Dalratra.Classes.Global.EnCoding;
 using FileCuachInput = Xtra.Global.FileCuachInput;
 using vz = Xtra.Appz.StaticFunctions.Group.vz;
-using vd.Settings;
 using System;
 using System.Data.OleDb;
 using System.Data.Common;
@@ -15,27 +12,19 @@ using System.ComponentModel.Design;
 
 using System.Web;
 using System.Text.RegularExpressions;
-using Dalratra.Classes.Global.VbDefs;
 using Excel = Microsoft.Office.Interop.Excel;
 using Word = Microsoft.Office.Interop.Word;
 using Elegant.Ui;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Forms.Modify;
 using Dalratra.Controls;
-using Dalratra.Classes.Help;
-using Dalratra.Classes.Reports;
 using System.Management;
-using xVB;
 using Dalratra.Controls.SpControls;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
-using STAD.FacesServices;
-using STAD;
 using ComponentFactory.Krypton.Toolkit;
 using static Dalratra.Global.Functions;
 using static Dalratra.Classes.Generic.Extensions.ClassExtensions;
-using Xtra.Support;
 
 namespace Dalratra.Classes
 {

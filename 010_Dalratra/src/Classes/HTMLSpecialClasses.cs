@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Forms;
-using Xtra.Tools;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.HTMLPrint;
 

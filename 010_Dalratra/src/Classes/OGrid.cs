@@ -3,7 +3,6 @@ namespace Dalratra.Classes
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
-    using XtraUI.Classes;
 
     /// <summary>
     /// Grid of named columns and rows of cells; a cell is read or written through the private

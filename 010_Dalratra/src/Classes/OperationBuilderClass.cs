@@ -6,7 +6,6 @@ using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Forms.InheritsXtra;
-using Xtra.Functions.DatabaseAccess;
 
 namespace Dalratra.Classes
 {

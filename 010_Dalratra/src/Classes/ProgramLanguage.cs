@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 
 using Dalratra.Classes;
-using EntityStudio;
 
 namespace Dalratra.Classes
 {

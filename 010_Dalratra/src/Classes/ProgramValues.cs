@@ -5,19 +5,13 @@ using Microsoft.Win32;
 
 using System.Management;
 using System.Windows.Forms;
-using STD;
-using sTools;
 
-using xControl;
 
-using ctrDataGrid;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 
 using Dalratra.Forms.InheritsXtra;
 using FastColoredTextBoxNS;
-using dotnet;
-using KetabXtra;
 
 namespace Dalratra.Classes
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Dalratra.Classes;
-using Dalratra.Classes.Data;
-using Dalratra.Database;
 using Dalratra.Classes.Methods;
 using Dalratra.Controls.EnterDataDalratra;
 

@@ -7,10 +7,7 @@ namespace Dalratra.Classes
     using System.Windows.Forms;
     using Dalratra.Controls;
     using Dalratra.Controls.Forms;
-    using Dalratra.Forms.App;
-    using Dalratra.Forms.Setup;
     using Dalratra.Forms.Tools;
-    using XtraCode;
 
     /// <summary>
     /// Edition flags, session state, cached lookups and shared lists used across the program; all

@@ -4,13 +4,10 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
-using Dalratra.SuprimaBioMini;
 using System.Linq;
-using Dalratra.Controls.DataEntryGrid;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.InheritsDalratra;
-using Dalratra.Controls.DataPanelCamraTester;
 
 namespace Dalratra.Classes
 {

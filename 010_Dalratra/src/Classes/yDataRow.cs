@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dalratra.Database;
 using Dalratra.Classes.Methods;
 
 namespace Dalratra.Classes

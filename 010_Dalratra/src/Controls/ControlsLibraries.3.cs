@@ -8,7 +8,6 @@ using Dalratra.Classes;
 using System.Data.SqlTypes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms;
-using CamraTester;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Classes.Devices;

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Dalratra.Classes;
-using Dalratra.Classes.LabelComboBox;
-using Dalratra.Classes.MinixControl;
 
 using Dalratra.Controls.EnterDataXtra;
 

@@ -8,11 +8,8 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsDalratra;
-using Dalratra.Controls.DataViews;
-using Dalratra.Strings;
 using TenTec.Windows.iGridLib;
 using Dalratra.Forms.DataEntry;
-using Dalratra.Classes.Sets;
 
 namespace Dalratra.Controls
 {

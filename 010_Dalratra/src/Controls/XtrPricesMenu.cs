@@ -5,7 +5,6 @@ using System.Globalization;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrPopup;
 using Dalratra.Controls.EnterDataXtra;
-using Xtra.Reports.Designer;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Controls

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Dalratra.Classes.FormOperations;
 using System.Drawing;
 
 namespace Dalratra.Forms

@@ -8,11 +8,8 @@ using TenTec.Windows.iGridLib;
 
 using Dalratra.Forms;
 using Dalratra.Classes;
-using Dalratra.Classes.Parsers;
-using Dalratra.Classes.Dynamic;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Forms;
-using Xtra.St;
 
 namespace Dalratra.Forms
 {

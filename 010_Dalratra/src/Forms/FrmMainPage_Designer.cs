@@ -7,7 +7,6 @@ using TenTec.Windows.iGridLib;
 
 using ComponentFactory.Krypton.Toolkit;
 
-using Xtra.St;
 
 namespace Dalratra.Forms
 {

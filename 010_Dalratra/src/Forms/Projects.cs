@@ -7,7 +7,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using StaticClasses;
-using CardTypes;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
 

@@ -1,7 +1,6 @@
 using System.Collections;
 
 using Dalratra;
-using Xtra.Db;
 using Dalratra.Classes;
 using Dalratra.Forms;
 using Dalratra.Forms.Reports.Controls;

@@ -1,7 +1,6 @@
 namespace Barcodes.Code39
 {
     using System.Collections;
-    using vKQnoUP8v2WkmvQHQZ;
 
     internal class Code39Encoder : BarcodeBase, ItemContracts.IDocumentSource
     {

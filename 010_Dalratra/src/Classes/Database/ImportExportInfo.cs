@@ -5,12 +5,7 @@ using XPExplorerBar;
 using TenTec.Windows.iGridLib;
 using System.Data.OleDb;
 using Dalratra.Classes.Database;
-using Dalratra.Classes.ObjectUnits.Controls;
-using StaticClasses.ObjectUnits.Controls;
 using Elegant.Ui;
-using Dalratra.Classes.Reports;
-using Dalratra.Classes.Cash;
-using Dalratra.Classes.ObjectUnits.Controls.iPropertyGrid;
 namespace Dalratra.Classes.Database
 {
     /// <summary>

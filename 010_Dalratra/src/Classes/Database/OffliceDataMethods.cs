@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Xtra.Common;
 using System.Data;
 using System.Xml;
 using System.Drawing;
@@ -18,10 +17,8 @@ using Dalratra.Controls.SpControls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Xtra.Comp.TbReader;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls;
-using Dalratra.Controls.ModuleDataForm.Sql;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterData;
 

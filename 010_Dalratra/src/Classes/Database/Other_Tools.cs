@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using ExternalValues;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 
 namespace Dalratra.Classes.Database

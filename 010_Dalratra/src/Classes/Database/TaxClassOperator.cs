@@ -1,6 +1,5 @@
 using System;
 using Dalratra.Controls;
-using Dalratra.Classes.ProgramManagement;
 using System.Data;
 using Dalratra.Controls.SpControls;
 using Dalratra.Forms.Reports;

@@ -1,5 +1,4 @@
 using System;
-using CompStore;
 
 
 namespace Dalratra.Classes.Database

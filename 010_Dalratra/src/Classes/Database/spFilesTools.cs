@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Drawing;
 using Word = Microsoft.Office.Interop.Word;
 using Excel = Microsoft.Office.Interop.Excel;
-using ExternalValues;
 using Dalratra.Properties;
 using Dalratra.Forms.DataEntry;
 

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using Dalratra.Classes.General;
 using Dalratra.Controls.EnterData;
 using TestIris;
 using DatabaseFunctions = Dalratra.Classes.General.Statics;
 using iDataIrisAxLib;
 using System.Drawing;
-using Dalratra.Classes.Forms;
 using CameraControl;
 using CameraControl.Events;
 

@@ -1,4 +1,3 @@
-using Connects;
 using SignClient;
 using System.Collections.Generic;
 using System.Management;

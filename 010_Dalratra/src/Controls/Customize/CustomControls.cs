@@ -4,7 +4,6 @@ using Dalratra.Classes;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using System.Drawing;
-using Dalratra.Forms.Takasim.orders.Appears;
 using FastColoredTextBoxNS;
 
 

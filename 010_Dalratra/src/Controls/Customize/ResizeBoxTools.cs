@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Dalratra.Classes;
-using csColors;
 
 namespace Dalratra.Controls.Customize
 {

@@ -13,8 +13,6 @@ using Dalratra.Classes;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.ForProgram;
 using Dalratra.Controls.ViewData;
-using Dalratra.Controls.ChildFormTabs;
-using Dalratra.Controls.BaseCodes;
 
 
 

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Elegant.Ui;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Classes.Printing;
-using Dalratra.Classes.InheritsPrint;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 
 namespace Dalratra.Controls.EnterData

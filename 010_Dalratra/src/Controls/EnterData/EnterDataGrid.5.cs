@@ -6,12 +6,7 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.ForProgram;
-using Xtra.Tables;
-using UserData;
-using Xtra.Description;
 using Dalratra.Forms;
-using Dalratra.Classes.QueryMakers;
-using Dalratra.Controls.Enter2Value;
 namespace Dalratra.Controls.EnterData
 {
     public partial class EnterDataGrid : EGridAutoNumber

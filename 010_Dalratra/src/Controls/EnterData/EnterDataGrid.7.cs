@@ -2,14 +2,11 @@ using System;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 
-using ApplicationHelper;
 using System.Data.SqlClient;
 using System.Windows;
 using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls.ForProgram;
-using Dalratra.PublicObject;
-using Dalratra.Linqs;
 using System.Linq;
 
 

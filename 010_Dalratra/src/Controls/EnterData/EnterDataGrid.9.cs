@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using Dalratra.Classes;
-using Dalratra.Forms.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Controls.EnterData

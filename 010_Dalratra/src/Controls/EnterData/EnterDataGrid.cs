@@ -1,4 +1,3 @@
-using MiniXtra;
 using Dalratra.Classes;
 using System;
 using System.Collections.Generic;

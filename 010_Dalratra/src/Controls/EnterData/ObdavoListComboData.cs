@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Dalratra.Forms.Database;
 using Elegant.Ui;
 using Dalratra.Classes;
-using Dalratra.Controls.EnterData.Properties;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry;

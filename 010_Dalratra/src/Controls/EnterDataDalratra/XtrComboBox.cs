@@ -5,7 +5,6 @@ using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {
-    using Dalratra.iClasses;
     using Dalratra.Forms.Inherits;
 
     public class XtrComboBox : Elegant.Ui.ComboBox

@@ -1,7 +1,6 @@
 using System;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Classes;
-using Dalratra.Forms.InheritsDalratra.Reports;
 using System.Drawing;
 using Dalratra.Properties;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;

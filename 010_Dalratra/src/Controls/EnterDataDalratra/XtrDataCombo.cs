@@ -8,7 +8,6 @@ using Dalratra.Controls.Forms;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {
-    using Dalratra.iClasses;
     using Dalratra.Forms.Inherits;
 
     public class XtrDataCombo : XtrComboBox

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Controls.Enums;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Dalratra.Forms.Database;
 using Dalratra.Forms.DataEntry;
 using System.Drawing;
 using Dalratra.Controls.Forms;

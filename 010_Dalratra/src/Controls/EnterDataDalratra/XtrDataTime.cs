@@ -1,11 +1,9 @@
 using System;
 using Dalratra.Controls.EnterData.YXDateTime;
 using Dalratra.Classes;
-using Dalratra.Forms.InheritsDalratra.Reports;
 using Elegant.Ui;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
-using Dalratra.Forms.InheritsDalratra.Printing;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {

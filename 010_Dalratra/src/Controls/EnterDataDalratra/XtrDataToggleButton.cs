@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Elegant.Ui;
 using Dalratra.Classes;
-using Dalratra.Controls.EnterData.Properties;
-using Dalratra.Controls.Enums;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 

@@ -17,7 +17,6 @@ using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
-using Dalratra.Forms.MDIInherits;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {

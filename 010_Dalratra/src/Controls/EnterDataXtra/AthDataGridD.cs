@@ -5,9 +5,7 @@ namespace Dalratra.Controls.EnterDataXtra {
     using System.Windows.Forms;
     using TenTec.Windows.iGridLib;
     using Dalratra.Classes;
-    using Dalratra.Classes.Equipments;
     using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-    using Dalratra.Controls.EnterDataXtra.RelatedClasses.EventArgsClasses;
     using Dalratra.Forms.DataEntry.Tools.RelatedForm;
     using Dalratra.Forms.InheritsXtra;
     using Dalratra.Properties;

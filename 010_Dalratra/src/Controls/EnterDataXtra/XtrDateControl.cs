@@ -6,12 +6,8 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
 
-using BraroBex.Classes;
 using Dalratra.Classes;
 using StaticClasses;
-using Dalratra.Controls.FormXtra;
-using Dalratra.Controls.DBXtra;
-using Dalratra.Classes.DBQuery;
 
 #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using Dalratra.Classes;
-using Dalratra.Forms.CustomerManagement.Share;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;

@@ -5,7 +5,6 @@ using TenTec.Windows.iGridLib;
 using Elegant.Ui;
 using Dalratra.Properties;
 using System.ComponentModel;
-using Xtra.Booting;
 namespace Dalratra.Controls.Explorer
 {
     public class UpDownCheckboxes : System.Windows.Forms.Control

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Elegant.Ui;
-using Xtra.Booting;
 using Dalratra.Properties;
 
 namespace Dalratra.Controls.ForProgram

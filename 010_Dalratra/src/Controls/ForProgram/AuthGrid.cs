@@ -4,8 +4,6 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterData;
 using Dalratra.Classes;
 using Elegant.Ui;
-using Dalratra.Specific;
-using Dalratra.Controls.MyForm;
 using System.Windows.Forms;
 using System.ComponentModel;
 

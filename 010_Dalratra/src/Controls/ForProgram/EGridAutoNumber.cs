@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dalratra.Controls.EnterData;
 using Dalratra.Classes;
 using TenTec.Windows.iGridLib;
-using Dalratra.Controls.ForProgram.XGrids;
 
 namespace Dalratra.Controls.ForProgram
 {

@@ -1,7 +1,6 @@
 using Elegant.Ui;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Xtra.Interfaces;
 
 namespace Dalratra.Controls.Ribbon
 {

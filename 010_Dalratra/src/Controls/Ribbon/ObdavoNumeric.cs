@@ -1,5 +1,4 @@
 using Dalratra.Classes;
-using Dalratra.Controls.Validation;
 
 namespace Dalratra.Controls.Ribbon
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Xtra.Interfaces;
 using Dalratra;
-using Xtra.Libraries;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Classes;
 

@@ -1,7 +1,6 @@
 using Elegant.Ui;
 using System.Windows.Forms;
 using Dalratra;
-using Xtra.Interfaces;
 using Dalratra.Classes;
 
 namespace Dalratra.Controls.Ribbon

@@ -1,8 +1,6 @@
 using Elegant.Ui;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Classes.Printing;
-using Dalratra.Classes.InheritsPrint;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.Tools;
 using TenTec.Windows.iGridLib;

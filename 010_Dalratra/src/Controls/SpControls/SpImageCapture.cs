@@ -1,5 +1,4 @@
 using System;
-using Dalratra.Common;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.Ribbon;

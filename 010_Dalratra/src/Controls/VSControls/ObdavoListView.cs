@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Xtra.Logs;
 
 namespace Dalratra.Controls.VSControls
 {

@@ -5,7 +5,6 @@ using System.Collections;
 
 using Dalratra.Controls;
 using Dalratra.Classes;
-using Autocomplete;
 
 namespace Dalratra.Controls.VSControls
 {

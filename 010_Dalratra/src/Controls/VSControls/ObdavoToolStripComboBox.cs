@@ -4,7 +4,6 @@ using System.Data;
 
 using Dalratra.Controls;
 using Dalratra.Classes;
-using Autocomplete;
 
 namespace Dalratra.Controls.VSControls
 {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Dalratra.Controls;
 using Dalratra.Classes;
-using Autocomplete;
 
 namespace Dalratra.Controls.VSControls
 {

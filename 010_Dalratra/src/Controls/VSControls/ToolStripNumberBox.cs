@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Dalratra.Controls;
 using Dalratra.Classes;
-using Autocomplete;
 
 namespace Dalratra.Controls.VSControls
 {

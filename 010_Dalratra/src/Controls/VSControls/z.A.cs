@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Xtra.Enums;
 using Dalratra.Controls.SpControls;
 using Microsoft.Win32;
 

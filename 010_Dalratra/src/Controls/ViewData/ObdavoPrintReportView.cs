@@ -4,7 +4,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Dalratra.Forms.Reports;
 using Dalratra.Classes;
-using Xtra.Libraries;
 
 
 namespace Dalratra.Controls.ViewData

@@ -7,7 +7,6 @@ using TenTec.Windows.iGridLib;
 using System.Drawing;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.Controls;
 using Dalratra.Controls.VSControls;
 
 namespace Dalratra.Controls.ViewData

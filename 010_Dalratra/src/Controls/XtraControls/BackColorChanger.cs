@@ -1,5 +1,4 @@
 using System;
-using Dalratra.Controls.ParentClasses;
 using System.ComponentModel.Design;
 using System.Drawing;
 using Dalratra.Classes;

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
-using Xtra.Libraries;
 using Dalratra.Classes;
-using Xtra.Interfaces;
 namespace Dalratra.Controls.XtraControls
 {
     /// <summary>

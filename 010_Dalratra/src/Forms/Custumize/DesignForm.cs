@@ -7,7 +7,6 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterData.ViewData.Tree;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.VSControls;
-using Xtra.Data;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 

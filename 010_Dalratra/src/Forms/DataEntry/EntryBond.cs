@@ -13,7 +13,6 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
-using Dalratra.Forms.Ini.GroupOption;
 using Dalratra.Forms.DataEntry.Accounting;
 namespace Dalratra.Forms.DataEntry
 {

@@ -5,7 +5,6 @@ using FastReport;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Classes.Printing;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterData;
 

@@ -8,7 +8,6 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
-using Dalratra.Controls.DalratraControls.XtrTooltip;
 using Dalratra.Forms.InheritsDalratra;
 using XtrDataRadio = Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio;
 

@@ -1,12 +1,10 @@
 namespace Dalratra.Forms.DataEntry
 {
     using Classes;
-    using Classes.Properties;
     using Controls;
     using Controls.EnterData;
     using Controls.EnterDataXtra;
     using Controls.Ribbon;
-    using Controls.Security;
     using Controls.XtraControls.XtrRibbon;
     using InheritsXtra;
     using InheritsXtra.RelatedClasses;

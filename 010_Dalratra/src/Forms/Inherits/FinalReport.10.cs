@@ -11,12 +11,10 @@ using Dalratra.Classes;
 using Dalratra.Forms;
 using Dalratra.Forms.Inherits;
 using Dalratra.Forms.DataEntry.Custumize;
-using Xtra.InitialObjects;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterDataXtra.Automation;
 using Dalratra.Controls.Report.ForFastReport;
 
 using TenTec.Windows.iGridLib;

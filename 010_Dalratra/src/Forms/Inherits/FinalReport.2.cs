@@ -9,12 +9,9 @@ using Dalratra.Classes;
 using FastReport.Export.Pdf;
 using System.Drawing.Printing;
 using FastReport.Export.RTF;
-using NetAccess.GeneralPurpose;
 using FastReport.Export.OoXML;
 using FastReport.Export.Text;
 using Microsoft.Win32;
-using Dalratra.Controls.StandardXtra;
-using Peralatan.Production;
 
 namespace Dalratra.Forms.Inherits
 {

@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using System.Linq;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.FormOperations;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.ViewData;
-using Dalratra.Forms.Classes;
 using Dalratra.Forms.Reports;
 
 namespace Dalratra.Forms.Inherits

@@ -14,12 +14,8 @@ using Dalratra.Controls.Report;
 
 using Dalratra.Forms.Inherits;
 using Dalratra.Forms.InheritsDalratra.HTMLPrint;
-using Dalratra.Forms.Print;
 using Dalratra.Forms.Reports;
-using Dalratra.Forms.CenterReports;
 
-using Dalratra.General.Forms;
-using Dalratra.General.Forms.Storing;
 
 using Elegant.Ui;
 

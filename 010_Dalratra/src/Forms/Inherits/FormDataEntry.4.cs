@@ -9,8 +9,6 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Classes;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Forms;
-using Dalratra.Forms.Tables;
-using Dalratra.Classes.ReportsViewer;
 namespace Dalratra.Forms.Inherits
 {
 public partial class FormDataEntry : ObdavoRibbonForm

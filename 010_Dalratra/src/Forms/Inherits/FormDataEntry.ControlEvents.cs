@@ -6,11 +6,6 @@ using System.Windows.Forms.VisualStyles;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.Labels;
-using Dalratra.Enums;
-using Dalratra.Forms.Dialogs;
-using Dalratra.Interfaces;
-using Dalratra.Library;
 
 #endregion
 

@@ -13,11 +13,8 @@ using System.Data.OleDb;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
-using Dalratra.Controls.Ribbon.Themes;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.TableGrid;
 using Dalratra.Forms;
-using Dalratra.Forms.EnterData;
 using Dalratra.Forms.Reports;
 #endregion
 namespace Dalratra.Forms.Inherits

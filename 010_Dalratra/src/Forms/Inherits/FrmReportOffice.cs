@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using Dalratra.Classes;
-using Xtra.Data;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.VSControls;
-using Xtra.Data.Effects;
-using Xtra.Data.ViewData;
 using Dalratra.Controls.Ribbon;
 
 namespace Dalratra.Forms.Inherits

@@ -4,25 +4,18 @@ using System.Data;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using System.Windows.Forms;
-using Dalratra.Classes.Names;
 using System.ComponentModel;
 using Dalratra.Controls.ViewData;
 using Dalratra.Classes.Database;
-using Dalratra.Classes.FormOption;
 using System.Collections.Generic;
-using Dalratra.Classes.DataBaseSelector;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Report.DesignCard;
 using Dalratra.Controls.Explorer;
 using Elegant.Ui;
 using FastReport;
-using Dalratra.Forms.Views;
-using Xtra.Sp;
 using ComponentFactory.Krypton.Toolkit;
 using Dalratra.Controls.VSControls;
-using Dalratra.Classes.Enumeration;
 using Dalratra.Forms.Inherits;
-using Dalratra.Controls.SplitPanels;
 #endregion
 
 namespace Dalratra.Forms.Inherits

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Dalratra.Controls.ForExchangeOut;
 using Dalratra.Controls.ForProgram;
-using Dalratra.Controls.Methods;
 using Dalratra.Controls.ViewData;
 
 namespace Dalratra.Forms.Inherits

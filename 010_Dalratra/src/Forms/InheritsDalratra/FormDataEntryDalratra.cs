@@ -1,6 +1,5 @@
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
-using Dalratra.Classes.License;
 using System;
 using System.Collections.Generic;
 using System.Data;

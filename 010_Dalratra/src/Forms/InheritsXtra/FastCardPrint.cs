@@ -1,18 +1,14 @@
 using System;
 using System.Windows.Forms;
-using Dalratra.Forms.AccessoryXtra;
 using System.Data;
 using Dalratra.Classes;
 using System.Collections.Generic;
-using Xtra.RegisterServices;
 using F = Dalratra.Classes.Functions;
 using Dalratra.Controls.XtraControls.XtrToolStrip;
 using Dalratra.Controls.Report.ForFastReport;
-using Dalratra.Classes.XDebuger;
 using DL = MiniXtra.FormFunctions;
 using Dalratra.Controls.Forms;
 using TenTec.Windows.iGridLib;
-using MiniXtra;
 namespace Dalratra.Forms.InheritsXtra
 {
 	/// <summary>

@@ -6,7 +6,6 @@ namespace Dalratra.Forms.MainForms
 	using System.Data;
 	using System.Windows.Forms;
 	using Dalratra.Classes;
-	using Xtra.CardWindow;
 	using Dalratra.Controls;
 	using Dalratra.Controls.Ribbon;
 	using System.Drawing.Drawing2D;

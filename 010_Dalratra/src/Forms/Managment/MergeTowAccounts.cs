@@ -11,9 +11,7 @@ using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
-using Dalratra.Controls.DalratraControls.XtrDropDownControl;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
-using Dalratra.Controls.DalratraForms;
 using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Managment

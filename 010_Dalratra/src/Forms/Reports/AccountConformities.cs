@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Dalratra.Classes;
-using Xtra.Common;
 using TenTec.Windows.iGridLib;
 
 namespace Dalratra.Forms.Reports {

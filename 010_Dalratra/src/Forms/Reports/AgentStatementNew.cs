@@ -3,18 +3,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Xtra.AccountingTrigger;
-using Xtra.AccountingTrigger.Params;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.EnterData.Editors;
 using Dalratra.Controls.EnterData.ViewData;
-using Dalratra.Controls.FastReport;
 using Dalratra.Controls.Ribbon;
-using Xtra.DataStructure;
 using Dalratra.Forms.Inherits;
 using Dalratra.Properties;
-using Xtra.Report;
 
 namespace Dalratra.Forms.Reports
 {

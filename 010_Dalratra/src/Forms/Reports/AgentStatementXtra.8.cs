@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Xtra.Enums;
 using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports

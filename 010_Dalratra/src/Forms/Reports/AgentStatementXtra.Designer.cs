@@ -5,7 +5,6 @@ namespace Dalratra.Forms.Reports
     using System.Data;
     using Dalratra.Controls;
     using System.Text;
-    using Dalratra.Forms.Bases;
     using FastReport.Utils;
     using Dalratra.Forms.Inherits;
     using System.Windows.Forms;
@@ -16,7 +15,6 @@ namespace Dalratra.Forms.Reports
     using TenTec.Windows.iGridLib;
     using System.ComponentModel.Design;
     using ComponentFactory.Krypton.Toolkit;
-    using Dalratra.Controls.Navigation;
 
     public partial class AgentStatementXtra : FinalReport
     {

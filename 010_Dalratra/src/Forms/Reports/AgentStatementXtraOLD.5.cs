@@ -3,10 +3,8 @@ using System.Data;
 using System.Drawing;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.Read;
 using Dalratra.Controls;
 using Dalratra.Controls.ViewData;
-using Xtra.Data;
 using Dalratra.Forms.Inherits;
 namespace Dalratra.Forms.Reports
 {

@@ -9,7 +9,6 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Data;
 using Dalratra.Forms.Inherits;
 using Dalratra.Classes;
 #endregion

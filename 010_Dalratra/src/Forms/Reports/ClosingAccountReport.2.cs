@@ -4,8 +4,6 @@ using Dalratra.Classes;
 using Dalratra.Properties;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.ViewData;
-using SQL.Essentials;
-using Translations;
 
 namespace Dalratra.Forms.Reports
 {

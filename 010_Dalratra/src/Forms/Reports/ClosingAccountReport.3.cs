@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using Dalratra.Classes;
-using Dalratra.Classes.DataSetTableAdapters;
-using Dalratra.Controls.Base;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.Grid;
 using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports

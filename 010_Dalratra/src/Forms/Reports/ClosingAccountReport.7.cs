@@ -6,13 +6,7 @@ namespace Dalratra.Forms.Reports
 	using TenTec.Windows.iGridLib;
 
 	using Dalratra.Classes;
-	using Dalratra.Classes.Collections;
-	using Dalratra.Classes.GridFuctions;
-	using Xtra.DataAccess;
-	using Xtra.DataTypes;
 	using Dalratra.Forms.Inherits;
-	using Dalratra.Forms.Materials;
-	using Xtra.Logic;
 
 	public partial class ClosingAccountReport : FinalReport
 	{

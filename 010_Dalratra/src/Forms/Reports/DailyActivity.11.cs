@@ -3,15 +3,10 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
 using Dalratra;
-using Xtra.Base;
-using Xtra.Base.Logic;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
-using Xtra.Reports;
 using TenTec.Windows.iGridLib;
-using Dalratra.Controls.ReportsXtra;
-using Xtra.Reports.Logic;
 using ICardType = Xtra.Reports.Logic.ICardType;
 
 namespace Dalratra.Forms.Reports

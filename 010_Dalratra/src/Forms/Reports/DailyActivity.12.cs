@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Code.BackOffice;
 using Dalratra.Controls;
 using StaticClasses;
 using Dalratra.Controls.Ribbon;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Profiling;
 using Dalratra.Classes;
 using Strings = StringTable.StringTable;
 

@@ -2,7 +2,6 @@ using System.Data;
 
 using Dalratra.Classes;
 using R4nd;
-using ClassesManagement.classes;
 using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports {

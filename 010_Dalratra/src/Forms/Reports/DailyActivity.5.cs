@@ -1,10 +1,8 @@
 using TenTec.Windows.iGridLib;
 
-using Xtra.Interfaces;
 using Dalratra.Forms.Inherits;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
-using Xtra.Descriptors;
 
 using S = Xtra.Strings.DatabasePublicStrings;
 using Str = StringTable.StringTable;

@@ -9,7 +9,6 @@ using Dalratra;
 using System.Management;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Classes.ReadingWriting;
 
 namespace Dalratra.Forms.Reports
 {

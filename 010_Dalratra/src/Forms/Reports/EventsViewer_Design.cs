@@ -11,7 +11,6 @@ using Dalratra.Classes;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
-using Dalratra.NameSpace;
 
 namespace Dalratra.Forms.Reports
 {

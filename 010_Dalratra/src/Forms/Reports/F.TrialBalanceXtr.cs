@@ -1,22 +1,11 @@
 using System.Windows.Forms;
 using System.Data;
 using Dalratra.Classes;
-using Dalratra.MessageBoxes;
 
 using Dalratra.Controls;
-using Dalratra.Controls.System;
-using Dalratra.Controls.Panels;
-using Dalratra.Lists;
-using Dalratra.Controls.WinHandler;
-using Dalratra.Controls.DBHandler;
-using Dalratra.Controls.DataPanels;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.EnterDataDalratra.Lookups;
-using Dalratra.Controls.EnterDataDalratra.Panels;
-using GridPropertiesLib;
 
 using Dalratra.Forms.Inherits;
-using Dalratra.Strings;
 
 namespace Dalratra.Forms.Reports
 {

@@ -13,7 +13,6 @@ using System.Xml;
 using Dalratra.Forms.DataEntry.HR;
 using System.Drawing.Printing;
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.DataEntry.Requests;
 
 
 namespace Dalratra.Forms.Reports

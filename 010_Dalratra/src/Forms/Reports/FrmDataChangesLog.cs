@@ -7,13 +7,10 @@ using System.Data;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.Inherits;
 using Dalratra.Classes;
-using Dalratra.Forms.DataEntry.Entries;
 using Dalratra.Forms.DataEntry.DataEntryTools;
 using TenTec.Windows.iGridLib;
 using Dalratra.Forms.Settings;
-using Dalratra.DefaultSettings;
 using Dalratra.Forms.Reports;
-using Dalratra.Forms.DataAdding;
 
 namespace Dalratra.Forms.Reports
 {

@@ -3,29 +3,18 @@ using System.Data;
 using System.Drawing;
 using System.Collections.Generic;
 
-using Xtra.Enums;
 using Dalratra.Classes;
-using Dalratra.Classes.Core;
 
 using TenTec.Windows.iGridLib;
 
 using Dalratra.Forms.Reports;
 
 using Dalratra.Forms.Inherits;
-using Dalratra.Classes.TableSchemas;
-using Dalratra.Classes.DataAccessLayer;
-using Dalratra.Forms.DataEntry.Inherits;
 
-using Dalratra.Forms.Inherits.GeneralForms;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 
 using Dalratra.Controls;
 using Dalratra.Controls.ViewData;
-using Dalratra.Controls.BaseInput;
-using Dalratra.Controls.Ribbon.BaseTabControl;
-using Dalratra.Controls.Ribbon.BaseMenuControl;
-using Dalratra.Controls.Ribbon.BaseInputControl;
-using Dalratra.Controls.Ribbon.BaseListInputControl;
 using Dalratra.Controls.EnterDataXtra;
 
 using Strings = StringTable.StringTable;

@@ -7,10 +7,8 @@
   using Dalratra.Controls;
   using Dalratra.Controls.EnterData;
   using Dalratra.Controls.Ribbon;
-  using Dalratra.Controls.Themes;
   using System.Drawing.Drawing2D;
   using Dalratra.Controls.EnterDataDalratra;
-  using Dalratra.Settings;
   using TenTec.Windows.iGridLib;
 
   namespace Dalratra.Forms.Reports {

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using FastReport;
 using Dalratra.Classes;
-using Dalratra.Forms.Sub;
 using System.Data.SqlClient;
 using Dalratra.Forms.Inherits;
-using WinForms_Control_Library;
 
 namespace Dalratra.Forms.Reports
 {

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Classes.DatabaseAccess;
-using Dalratra.Classes.FileControl;
-using Dalratra.Classes.Login;
 namespace Dalratra.Forms.Reports
 {
     public partial class GeneralJournal : Dalratra.Forms.Inherits.FinalReport

@@ -6,20 +6,10 @@ namespace Dalratra.Forms.Reports
     using System.Drawing;
     using System.Drawing.Printing;
     using System.Windows.Forms;
-    using Xtra.Agents;
-    using Xtra.CostCenters;
-    using Xtra.Ribbon;
     using Dalratra.Controls.EnterData;
     using Dalratra.Controls.EnterDataXtra;
     using Dalratra.Controls.Ribbon;
-    using Dalratra.Controls.TabCntrl;
-    using Xtra.ExcelHelper;
     using Dalratra.Forms.Inherits;
-    using Xtra.GetBalanceLink;
-    using Xtra.PrintingLibrary;
-    using Xtra.Reports;
-    using Xtra.SerilosClasses;
-    using Xtra.wsAccounts;
     public partial class GeneralJournal : Dalratra.Forms.Inherits.FinalReport 
     {
         private void InitializeControls() 

@@ -1,6 +1,5 @@
 using R4ND_VS2005_Control;
 using R4ND_VS2005_Control.Help;
-using RuntimeBootstrap;
 using System;
 using System.ComponentModel;
 using System.Data;

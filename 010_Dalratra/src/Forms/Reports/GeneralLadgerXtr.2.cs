@@ -6,7 +6,6 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.ViewData;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
-using Xtra.GlobalReports;
 
 namespace Dalratra.Forms.Reports
 {

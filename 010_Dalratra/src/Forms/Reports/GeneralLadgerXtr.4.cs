@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Xtra.Crystal.Reports;
-using Dalratra.Forms.Classes;
 using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports

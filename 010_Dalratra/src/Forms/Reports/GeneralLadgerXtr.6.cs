@@ -4,8 +4,6 @@ using TenTec.Windows.iGridLib;
 using System;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.Sms;
-using Dalratra.Reports;
 using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Reports

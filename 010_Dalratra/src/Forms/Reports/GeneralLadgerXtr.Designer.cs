@@ -1,5 +1,4 @@
 using Dalratra.Controls;
-using Xtra.Utils;
 
 namespace Dalratra.Forms.Reports
 {

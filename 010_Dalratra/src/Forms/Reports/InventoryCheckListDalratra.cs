@@ -1,10 +1,7 @@
 using System;
-using Um.Dalratra;
 using Dalratra.Forms;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Data;
-using Dalratra.Tables;
 using System.Windows.Forms;
 using Dalratra.Controls;
 

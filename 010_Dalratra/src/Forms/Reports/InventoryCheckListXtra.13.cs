@@ -1,10 +1,8 @@
 using System;
 using Dalratra.Classes;
-using Dalratra.Classes.Arrays;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.Reports;
 using Dalratra.Forms.DataEntry.Warehouses;
 namespace Dalratra.Forms.Reports
 {

@@ -16,15 +16,11 @@ using System.Data.SqlTypes;
 using Dalratra.Forms.InheritsXtra;
 using FastColoredTextBoxNS;
 using System.Xml.Serialization;
-using StaticClasses.Controls.Office;
-using StaticClasses.Controls;
-using StaticClasses.Controls.Grid;
 using Dalratra;
 using Dalratra.Properties;
 using System.Data.Sql;
 using Elegant.Ui.Interop;
 using MEYER.SupremaBiomini;
-using Dalratra.Forms.RelatedClasses;
 using Dalratra.Forms.DataEntry.Warehouses;
 
 namespace Dalratra.Forms.Reports

@@ -7,9 +7,7 @@ using System.Data;
 using Dalratra.Classes;
 using System.Drawing.Drawing2D;
 using TenTec.Windows.iGridLib;
-using Xtra.Main;
 using System.Data.SqlClient;
-using Xtra.App;
 
 namespace Dalratra.Forms.Reports {
     public partial class InventoryCheckListXtra : FinalReport {

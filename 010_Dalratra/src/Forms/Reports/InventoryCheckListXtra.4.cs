@@ -2,9 +2,6 @@
 
 using System;
 using System.Windows.Forms;
-using Xtra.Common;
-using Xtra.Common.ReportClass;
-using Xtra.Common.StaticFunc;
 using Dalratra.Forms.Inherits;
 
 #endregion

@@ -8,11 +8,9 @@ using Dalratra.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls;
-using Dalratra.Classes.Bills;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Forms.Windows;
 
 namespace Dalratra.Forms.Reports
 {

@@ -7,7 +7,6 @@ using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Forms.Classes;
 using System.Data;
 
 namespace Dalratra.Forms.Reports

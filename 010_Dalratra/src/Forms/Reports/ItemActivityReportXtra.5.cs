@@ -6,7 +6,6 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.ViewData.ObdavoReportView;
-using Dalratra.Forms.Selectors;
 using TenTec.Windows.iGridLib;
 using Translator = Dalratra.Classes.ProgramLanguage;
 namespace Dalratra.Forms.Reports

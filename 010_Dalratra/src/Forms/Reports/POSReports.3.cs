@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
-using Dalratra.Param;
 using Dalratra.Controls.EnterData;
 
 namespace Dalratra.Forms.Reports

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
-using Dalratra.Forms.General;
 using Dalratra.Forms.Inherits;
 using Dalratra.Classes;
 using System.Drawing;
-using Dalratra.Classes.Properties;
 using Dalratra;
 
 namespace Dalratra.Forms.Reports {

@@ -3,12 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text;
-using Dalratra.Forms.ViewEditors;
 using Dalratra.Classes;
 using Dalratra.Controls.ViewData.ObdavoReportView;
-using Dalratra.Classes.Constants;
 using Dalratra.Forms.Inherits;
-using Dalratra.Classes.Lists;
 
 namespace Dalratra.Forms.Reports
 {

@@ -1,4 +1,3 @@
-using Xtra.Sys;
 using ProgramLanguage = Dalratra.Classes.ProgramLanguage;
 using Core = Dalratra.Classes.Core;
 using PathCore = Dalratra.Classes.PathCore;

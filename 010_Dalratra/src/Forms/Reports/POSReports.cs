@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using Dalratra.Classes;
-using Dalratra.Classes.Controllers;
-using Dalratra.Classes.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;

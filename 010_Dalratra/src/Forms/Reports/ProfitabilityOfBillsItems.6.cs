@@ -1,9 +1,6 @@
 using TenTec.Windows.iGridLib;
-using Dalratra.Controls.BoxesOperations;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.Xtr.Boxes;
-using Dalratra.Enums;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
 

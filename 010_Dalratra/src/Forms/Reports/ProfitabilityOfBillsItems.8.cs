@@ -6,12 +6,8 @@ using FastReport.Table;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.TapeControls;
 using Dalratra.Forms.Inherits;
-using Xtra.Translation;
 using FastReport.Utils;
-using Xtra.Export;
-using Dalratra.Forms.PrintPhases;
 
 namespace Dalratra.Forms.Reports
 {

@@ -7,11 +7,9 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.Reports;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
 using System.ComponentModel;
-using Dalratra.Enums;
 #endregion
 namespace Dalratra.Forms.Reports
 {

@@ -11,7 +11,6 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Forms.Inherits;
 using static Translators.TranslatorClass;
 using TenTec.Windows.iGridLib;
-using Dalratra.Util;
 
 namespace Dalratra.Forms.Reports
 {

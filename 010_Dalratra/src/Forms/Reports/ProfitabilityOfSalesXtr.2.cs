@@ -5,11 +5,8 @@ namespace Dalratra.Forms.Reports
     using System.Collections.Generic;
 
     using Dalratra.Classes;
-    using Xtra.Models;
     using Dalratra.Controls;
-    using Dalratra.Controls.Summary;
     using Dalratra.Controls.EnterDataXtra;
-    using Dalratra.Controls.Pedigree;
 
     using Dalratra.Forms.Inherits;
     using Dalratra.Controls.Report;

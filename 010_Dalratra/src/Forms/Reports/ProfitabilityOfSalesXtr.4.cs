@@ -5,7 +5,6 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Forms.Controls.EnterData;
 using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Dalratra.Controls.ControlHelpers;
 using Dalratra.Controls.ViewData.ObdavoReportView;
 using Dalratra.Forms.Inherits;
 

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.Helpers;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.Helpers;
 using Fnc = Dalratra.Classes.Functions;
 
 namespace Dalratra.Forms.Reports {

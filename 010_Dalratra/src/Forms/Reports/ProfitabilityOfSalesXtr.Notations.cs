@@ -1,18 +1,12 @@
 using System.Windows;
 using System.Windows.Forms;
 
-using CamraTester;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
 using Elegant.Ui;
 using Dalratra.Forms.Inherits;
-using Dalratra.Controls.GridXtra;
-using Dalratra.Controls.SearchXtra;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.PrintXtra;
-using Xtra.Models;
-using Xtra.InfoClasses;
 
 using Word = Microsoft.Office.Interop.Word;
 

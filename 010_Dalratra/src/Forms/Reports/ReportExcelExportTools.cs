@@ -8,13 +8,10 @@ using Dalratra.Controls.ViewData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra.HTMLPrint;
-using Xtra.Tools.CMPFIXTools.MyTools;
 using TenTec.Windows.iGridLib;
-using Dalratra.Classes.Database.DataRetrieval;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Elegant.Ui;
-using Xtra.Tools.MobileCMPFIXTools.MobileClasses;
 
 namespace Dalratra.Forms.Reports
 {

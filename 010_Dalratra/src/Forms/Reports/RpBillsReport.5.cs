@@ -3,9 +3,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Dalratra.Forms.Inherits;
 using Dalratra.Classes;
-using Dalratra.Classes.Structures;
-using Dalratra.Classes.CustomPrintDoc;
-using CustomControls;
 using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.Reports

@@ -5,7 +5,6 @@ namespace Dalratra.Forms.Reports
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
     using Dalratra.Controls.EnterDataXtra;
-    using Dalratra.Controls.General;
     using Dalratra.Controls.Ribbon;
     using Dalratra.Forms.Inherits;
 

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.HR;
 using Dalratra.Forms.Inherits;
-using Xtra.Repository;
-using Dalratra.Forms.Classes;
 
 
 namespace Dalratra.Forms.Reports

@@ -3,23 +3,14 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 
-using Dalratra.Forms.Forms;
-using Dalratra.Forms.Registers;
 using Dalratra.Forms.Settings;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.Resources;
-using Dalratra.Forms.Viewers.AlViewer;
 using Dalratra.Forms.DataEntry.Accounting;
-using Dalratra.Forms.DataEntry.General;
 using Dalratra.Forms.DataEntry.HR;
-using Dalratra.Forms.DataEntry.Shortages;
-using Dalratra.Forms.DataEntry.Profile;
 
-using Dalratra.Forms.Reports.Accounting;
 
 using Dalratra.Classes;
-using Xtra.Tablets;
 
 namespace Dalratra.Forms.Reports {
 	#region SalariesReport

@@ -8,12 +8,8 @@ using Elegant.Ui;
 using FastReport;
 
 using StaticClasses;
-using HrPayStatics;
-using CardTypesStatics;
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.PrintsControls;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Forms.InputsControls;
 using TenTec.Windows.iGridLib;
 
 namespace Dalratra.Forms.Reports

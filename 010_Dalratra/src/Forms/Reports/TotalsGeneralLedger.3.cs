@@ -1,8 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
-using Dalratra.Classes.Access;
 using Dalratra.Classes;
-using Dalratra.Classes.MemoryTables;
 namespace Dalratra.Forms.Reports
 {
     public partial class TotalsGeneralLedger : Dalratra.Forms.Inherits.FinalReport

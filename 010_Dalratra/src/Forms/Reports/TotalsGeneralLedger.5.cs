@@ -1,6 +1,5 @@
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
-using Xtra.Reports;
 using iGrid = TenTec.Windows.iGridLib.iGrid;
 using iGridHTMLStates = TenTec.Windows.iGridLib.iGridHTMLStates;
 using iGridColHdrBand = TenTec.Windows.iGridLib.iGridColHdrBand;

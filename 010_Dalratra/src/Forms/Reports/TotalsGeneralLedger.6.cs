@@ -1,7 +1,6 @@
 using System;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.GridXtra;
 using ComponentFactory.Krypton.Toolkit;
 using System.Windows.Forms;
 using System.Data;

@@ -1,14 +1,11 @@
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
-using Dalratra.Classes.Charts;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Forms.Inherits;
 using ComponentFactory.Krypton.Toolkit;
 using Elegant.Ui;
-using Dalratra.Forms.Basic;
-using Dalratra.Forms.Basic.Settings;
 using System.IO.Compression;
 
 namespace Dalratra.Forms.Reports

@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Classes.Reports;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.Objects.When;
 using StaticClasses;
 
 namespace Dalratra.Forms.Reports

@@ -4,12 +4,10 @@ using System.Windows.Forms;
 using Elegant.Ui;
 using TenTec.Windows.iGridLib;
 
-using Dalratra.Forms.Disjointed;
 using Dalratra.Forms.Inherits;
 
 using Dalratra.Classes;
 using System.Data;
-using Dalratra.Classes.PrintingValues;
 #endregion
 
 #pragma warning disable 1591

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using StaticClasses;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
-using Xtra.Data;
 using Dalratra.Classes.DatabaseValues;
 
 namespace Dalratra.Forms.Reports

@@ -5,14 +5,9 @@ using System.Windows.Forms;
 using System.Data;
 
 using Dalratra.Classes;
-using Dalratra.Classes.Accounts;
 using StaticClasses;
-using StaticClasses.XtraForms;
-using Dalratra.Forms.Reports.Tools;
-using Dalratra.Controls.XtraDesign;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Controls.Editor;
 
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.Inherits;
@@ -20,8 +15,6 @@ using Dalratra.Classes.Database;
 using Functions = Dalratra.Classes.Functions;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.ViewData;
-using Dalratra.Controls.Buttons;
-using StaticClasses.XtraForms.Inherits;
 
 namespace Dalratra.Forms.Reports
 {

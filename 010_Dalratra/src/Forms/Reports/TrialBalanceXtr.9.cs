@@ -15,9 +15,6 @@ using FastReport.Utils;
 using Dalratra.Forms;
 using Dalratra.Forms.Inherits;
 using Dalratra.Classes;
-using Dalratra.Classes.Objects;
-using Dalratra.Classes.Payroll;
-using Dalratra.Forms.Structs;
 namespace Dalratra.Forms.Reports
 {
     public partial class TrialBalanceXtr : FinalReport

@@ -9,8 +9,6 @@ using Elegant.Ui;
 using System.Data;
 using Dalratra.Properties;
 using System.Xml.Serialization;
-using Dalratra.Classes.Inherits;
-using Dalratra.Controls.Inherits;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls;

@@ -13,7 +13,6 @@ namespace Dalratra.Forms.Tools {
     using Dalratra.Controls.EnterData;
     using Dalratra.Controls.VSControls;
     using Dalratra.Controls.Forms;
-    using Dalratra.Controls.UserControls;
     using Dalratra.Controls.EnterDataDalratra;
     using Elegant.Ui;
 

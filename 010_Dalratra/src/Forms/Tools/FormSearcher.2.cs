@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.DataCounter;
 using iGrid = TenTec.Windows.iGridLib.iGrid;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.VSControls;

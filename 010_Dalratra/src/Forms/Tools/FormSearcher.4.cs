@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Elegant.Ui;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Classes.Ribbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.Reports;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;

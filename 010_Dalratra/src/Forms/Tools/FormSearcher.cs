@@ -4,22 +4,12 @@ using System.Data.SqlClient;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Forms.DataEntry;
-using Dalratra.Classes.Database.FormFields;
-using Dalratra.Classes.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Classes.Database;
 using ObjectValue = Dalratra.Classes.ObjectValue;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Dalratra.Classes.Database.EntryDefinitions;
-using Dalratra.Classes.Database.EntryDefinitions.PageDefine;
-using Dalratra.Forms.DataEntry.Functionalities;
-using Dalratra.Classes.Controls;
-using Dalratra.Classes.Database.User;
 using statics_Class = Dalratra.Classes.Statics;
 using static_Class = Dalratra.Classes.Static;
-using Dalratra.Classes.Database.UserProperties.Group;
-using DebugUtils;
-using Dalratra.Forms.DataEntry.Custumize.Panel;
 using Dalratra.Controls;
 namespace Dalratra.Forms.Tools
 {

@@ -7,17 +7,13 @@ using System.Data;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SharedProject1;
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Dalratra.Controls.BaseEntities;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Dalratra.Forms.Common;
-using Dalratra.Forms.Payroll;
 
 #endregion
 

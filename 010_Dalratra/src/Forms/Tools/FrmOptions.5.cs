@@ -3,18 +3,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CooperativeControls.OurValid;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.Reports;
-using Dalratra.Classes.SafeThread;
-using Dalratra.Classes.SyncData;
-using XCalendarPickers;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.VSControls;
-using Dalratra.Forms.PriceForms;
 using Control = System.Windows.Forms.Control;
-using Dalratra.Classes.WorksAreas;
 using Dalratra.Controls.Forms;
 
 #endregion

@@ -3,7 +3,6 @@ namespace Dalratra.Forms.Tools
 	using System;
 	using System.Windows.Forms;
 	using Classes;
-	using Classes.CardTypes;
 	using Classes.Devices;
 	using Controls.Ribbon;
 	using Controls.VSControls;

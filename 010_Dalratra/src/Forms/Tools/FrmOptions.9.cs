@@ -8,11 +8,9 @@ using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.Tools.Messages;
 using Dalratra.Forms.Tools.RelatedForms;
 using StaticClasses;
-using Dalratra.Forms.Tools.Options;
 using System.Data;
 using Dalratra.Classes.Database;
 using System.Collections.Generic;
-using Dalratra.Forms.DataEntry.DataEntryForms.Currencies;
 
 namespace Dalratra.Forms.Tools
 {

@@ -1,27 +1,16 @@
 using System;
 using System.Collections.Generic;
-using Dalratra.Controls.Base;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms;
-using Dalratra.Forms.Ignore;
-using Dalratra.Forms.XtraWizards;
 using Dalratra.Classes;
-using Dalratra.Classes.Sign;
 using Dalratra.Classes.Database;
-using Dalratra.Classes.Encryptions;
-using Dalratra.Classes.Meyer;
-using Dalratra.Classes.ComplexStrings;
-using Dalratra.Classes.Language;
-using Dalratra.Classes.Tools;
-using Dalratra.Controls.XtraControls.Docking;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls;
 using Dalratra.Controls.Explorer;
-using Dalratra.Controls.Galed;
 
 namespace Dalratra.Forms.Tools
 {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Devices;
 using Elegant.Ui;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes.Database;

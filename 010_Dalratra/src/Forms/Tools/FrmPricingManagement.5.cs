@@ -5,14 +5,10 @@ using Elegant.Ui;
 using BSE.Windows.Forms;
 using System.Collections.Generic;
 using StaticClasses;
-using Dalratra.Controls.NavigateArrows;
 using Dalratra.Controls.Explorer;
-using Dalratra.Controls.CatchingProblemClasses;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using Dalratra.Controls.ViewData;
 using System.Drawing;
-using Dalratra.Controls.CYDETOR.CompatibleWithProgram.Models;
-using AppliedCodeTablesFunctions.Models;
 
 namespace Dalratra.Forms.Tools
 {

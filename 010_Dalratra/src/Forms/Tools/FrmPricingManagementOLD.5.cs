@@ -12,16 +12,8 @@ using Dalratra.Controls.ViewData;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.EnterDataXtra;
-using Xtra.Programming;
-using Xtra.DataBase;
 using Dalratra.Controls.Ribbon;
-using Xtra.Tools.Helpers;
-using Dalratra.Controls.Enums;
-using Xtra.Excel.Files;
-using Xtra.Excel.Enums;
-using Xtra.Design;
 using Dalratra.Controls.EnterDataXtra;
-using WindowsFormsApp1;
 namespace Dalratra.Forms.Tools
 {
     public partial class FrmPricingManagementOLD : XtrForm

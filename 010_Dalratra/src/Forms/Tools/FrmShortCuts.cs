@@ -11,7 +11,6 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls;
-using Dalratra.Controls.DalratraControls.LookUp;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 
 namespace Dalratra.Forms.Tools

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Classes.Database.ExternalValues;
-using Dalratra.Forms.Databases.Edit;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using System.Data;
 using Dalratra.Controls.DalratraControls.XtrRibbon;

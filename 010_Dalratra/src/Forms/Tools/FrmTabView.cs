@@ -8,7 +8,6 @@ using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls.TransparentCrx;
 using Dalratra.Forms.Tools;
-using Dalratra.Forms.Hr;
 namespace Dalratra.Forms.Tools
 {
 	/// <summary>

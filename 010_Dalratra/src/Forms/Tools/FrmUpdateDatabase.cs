@@ -8,14 +8,11 @@ using System.Windows.Forms;
 using Elegant.Ui;
 
 using Dalratra.Classes;
-using Xtra.Tools;
 
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ForProgram;
-using Dalratra.Controls.SubForm;
-using Dalratra.Controls.ForTable;
 
 
 namespace Dalratra.Forms.Tools

@@ -5,14 +5,10 @@ using System.Collections.Generic;
 using System.Data;
 using Dalratra.Controls.VSControls;
 using Dalratra.Classes;
-using Dalratra.Classes.Printing.PrintArea;
 using ProgramLanguage = Dalratra.Classes.ProgramLanguage;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using TenTec.Windows.iGridLib;
-using Dalratra.Forms.DataEntry.Custumize.IGridTools;
-using Dalratra.Classes.Accounts;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Dalratra.Forms.DataEntry.RelatedTools;
 using Strings = Dalratra.Forms.Tools.StringResources.StringTable;
 
 namespace Dalratra.Forms.Tools

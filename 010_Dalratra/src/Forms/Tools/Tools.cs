@@ -14,9 +14,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 using Dalratra;
 using Dalratra.Classes;
-using Dalratra.Classes.DataSets;
-using Dalratra.Classes.FastReport;
-using Xtra.FastReport.Repositories;
 
 namespace Dalratra.Forms.Tools
 {

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 
 using Dalratra.Controls.EnterData;
 using Dalratra.Classes;
-using ImageInfo;
 using Dalratra.Forms.Inherits;
 using TenTec.Windows.iGridLib;
-using Dalratra.Forms.EGDataGrid;
 namespace Dalratra.Forms.ViewData
 {
     public class AgentsGuide : DataTreeView

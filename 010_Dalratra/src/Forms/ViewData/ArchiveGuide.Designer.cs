@@ -1,12 +1,8 @@
 using System.Drawing;
 using System.Management;
-using Xtra.AlterNames.SupremaModels;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls;
-using Xtra.DataCic;
-using Xtra.DataCic.DataIO;
-using Xtra.DataCic.IO;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.InheritsXtra;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms; 
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls; 
-using Xtra.DataCic;
-using Xtra.DataCic.DataIO; 
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.InheritsXtra;
 

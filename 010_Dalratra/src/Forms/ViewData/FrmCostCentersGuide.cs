@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using Dalratra.Controls.EnterData;
 using Dalratra.Classes;
-using ImageInfo;
-using Dalratra.Forms.EGDataGrid;
 using Dalratra.Forms.Inherits;
 namespace Dalratra.Forms.ViewData
 {

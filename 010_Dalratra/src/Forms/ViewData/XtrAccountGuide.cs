@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.TreeViewXtra.RelatedClasses;
 using Dalratra.Classes;
-using Dalratra.Classes.FormOperations;
 using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.ViewData

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.Reports;
-using Dalratra.Forms.Users;
 using Dalratra.Properties;
 
 #endregion

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Classes.DataMove;
-using Dalratra.Classes.FormOperations;
 
 namespace Dalratra.Forms.ViewData
 {

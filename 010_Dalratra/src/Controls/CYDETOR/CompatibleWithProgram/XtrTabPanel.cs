@@ -1,5 +1,4 @@
 using BSE.Windows.Forms;
-using Xtra.Interfaces;
 using Dalratra.Classes;
 
 namespace Dalratra.Controls.CYDETOR.CompatibleWithProgram

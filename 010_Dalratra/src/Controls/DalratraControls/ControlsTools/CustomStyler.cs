@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using ComponentFactory.Krypton.Toolkit;
-using Dalratra.Tools;
 using System.Drawing.Drawing2D;
 
 namespace Dalratra.Controls.DalratraControls.ControlsTools

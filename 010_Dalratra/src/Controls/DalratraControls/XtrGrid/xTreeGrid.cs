@@ -13,7 +13,6 @@ using System.Windows.Forms.Design;
 using TenTec.Windows.iGridLib;
 using Dalratra;
 
-using Dalratra.Controls.DalratraMessageBox;
 namespace Dalratra.Controls.DalratraControls.XtrGrid
 {
     public class xTreeGrid : xGrid

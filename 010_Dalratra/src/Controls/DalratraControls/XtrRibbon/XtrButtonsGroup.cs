@@ -3,8 +3,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using Dalratra.Common;
-using Dalratra.Common.Controls;
 using Dalratra.Classes;
 
 namespace Dalratra.Controls.DalratraControls.XtrRibbon

@@ -1,8 +1,6 @@
 using Elegant.Ui;
 using System;
 using System.Windows.Forms;
-using Dalratra.Common;
-using Dalratra.Common.Controls;
 
 namespace Dalratra.Controls.DalratraControls.XtrRibbon
 {

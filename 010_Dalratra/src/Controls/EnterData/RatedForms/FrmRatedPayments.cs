@@ -9,11 +9,8 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Controls.EnterData.EnterReal;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.ForProgram;
-using Xtra.Lib.Common;
-using Xtra.Reports;
 
 namespace Dalratra.Controls.EnterData.RatedForms
 {

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using StaticClasses;
 using Translator = Dalratra.Classes.Translator;
 using Dalratra.Classes;
-using Dalratra.Calculation;
 using Dalratra.Properties;
-using Dalratra.Classes.__Properties;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.LocalData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData.ViewData.Tree;
 

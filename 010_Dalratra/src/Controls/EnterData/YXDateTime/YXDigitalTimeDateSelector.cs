@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.Windows.Forms.Design;
-using ToolStripNumericUpDown.UpDownParts;
-using Dalratra.Controls.Design;
 using Dalratra.Controls.XtraControls.XtrPopup;
 namespace Dalratra.Controls.EnterData.YXDateTime
 {

@@ -9,15 +9,8 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 
-using E.XpLiveCore.Application.Classes;
 
 using Dalratra.Controls.EnterDataDalratra;
-using E.XpLiveCore.Application.Classes.XPEnterData;
-using Dalratra.Controls.Common.XtrGrid;
-using E.XpLiveCore.Application.Classes.EnterDataDalratraClasses;
-using Dalratra.Controls.DalratraControls.XtrGrid.XtrGridToolsMore;
-using Dalratra.Classes.Extentions;
-using Dalratra.Components.Visions.Classes;
 
 #endregion
 

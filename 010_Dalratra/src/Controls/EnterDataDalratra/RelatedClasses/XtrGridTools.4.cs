@@ -4,7 +4,6 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
     using Controls.EnterData;
     using Controls.SpControls;
     using Controls.DalratraControls.XtrGrid;
-    using Forms.SpForms;
     using System;
     using System.Collections;
     using System.Collections.Generic;

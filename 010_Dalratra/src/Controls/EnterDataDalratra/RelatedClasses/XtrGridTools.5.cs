@@ -1,11 +1,9 @@
 using System;
-using Dalratra.Interfaces;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Forms;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using RTLTextBoxDemo;
 using Dalratra.Controls.EnterDataDalratra;
 
 

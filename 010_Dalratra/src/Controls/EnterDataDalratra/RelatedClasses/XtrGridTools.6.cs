@@ -7,7 +7,6 @@ using TenTec.Windows.iGridLib;
 using XPExplorerBar;
 using ComponentFactory.Krypton.Toolkit;
 
-using Dalratra.Controls.PrintViewerDalratra.RelatedTools;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;

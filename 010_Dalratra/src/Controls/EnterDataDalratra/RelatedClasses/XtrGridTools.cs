@@ -1,18 +1,12 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MISAutomation.DalratraForms.AppClasses;
-using MISAutomation.DalratraForms.Main.NewUI;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Controls.DalratraControls.XtrPopup;
-using Dalratra.Controls.DalratraForms.FrmSetup;
 using Elegant.Ui;
-using Dalratra.Controls.DalratraForms.FrmUsers;
-using Dalratra.Controls.DalratraForms.FrmWindows;
-using Dalratra.Controls.DalratraForms.FrmAlerts;
 
 namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
 {

@@ -5,9 +5,7 @@ using System.Globalization;
 using System.Windows.Forms;
 using Elegant.Ui;
 using TenTec.Windows.iGridLib;
-using Dalratra.Controls.Single;
 using Dalratra.Classes;
-using QuadatoPartnersOnlineSoft;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

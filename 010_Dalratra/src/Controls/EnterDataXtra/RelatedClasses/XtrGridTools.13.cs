@@ -1,8 +1,6 @@
-using Xtra.Dialogues;
 using TenTec.Windows.iGridLib;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Classes;
-using Xtra.Definition;
 using System.Drawing;
 using System.Collections.Generic;
 using Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;

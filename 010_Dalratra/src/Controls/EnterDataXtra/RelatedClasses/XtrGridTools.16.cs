@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
-using InputManager;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrGrid;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses

@@ -7,7 +7,6 @@ using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Forms;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.PostVisits;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Dalratra.Controls.XtraControls.XtrGrid;
-using Dalratra.Controls.XtraControls.Extensions;
 using Dalratra.Classes.Database;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

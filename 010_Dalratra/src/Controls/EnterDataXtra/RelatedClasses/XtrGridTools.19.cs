@@ -3,7 +3,6 @@ using System.Data;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls;
-using Dalratra.Controls.EnterDataXtra.EnumSource;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
 

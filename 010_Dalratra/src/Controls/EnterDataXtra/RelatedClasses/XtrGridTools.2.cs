@@ -3,7 +3,6 @@ using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
-using Dalratra.Classes.Objects;
 using Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;
 using FastReport;

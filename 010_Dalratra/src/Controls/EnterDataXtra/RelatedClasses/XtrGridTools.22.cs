@@ -7,7 +7,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Controls.EnterDataXtra.XtraOperation;
 
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Forms;
-using Dalratra.Controls.Classes;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -6,16 +6,9 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrGrid;
-using Xtra.Data;
 using Dalratra.Forms;
-using Dalratra.Forms.Posts;
-using XtraControls.XtraForms;
-using XtraControls.XtraMenus;
-using XtraControls.XtraTabs;
-using XtendClas;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Custumize;
-using Dalratra.Forms.DataEntry.Explorer;
 using Dalratra.Controls.XtraControls;
 using Rect = Dalratra.Classes.Drawing.Rect;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses

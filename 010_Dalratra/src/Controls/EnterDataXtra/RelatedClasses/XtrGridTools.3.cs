@@ -8,9 +8,7 @@ using TenTec.Windows.iGridLib;
 using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls;
-using Dalratra.Controls.XtraControls.InputControls;
 using Dalratra.Controls.XtraControls.XtrGrid;
-using Dalratra.Controls.XtraControls.XtrGrid.Cells;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 

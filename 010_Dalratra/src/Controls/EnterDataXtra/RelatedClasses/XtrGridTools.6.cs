@@ -6,9 +6,6 @@ using Dalratra.Controls.XtraControls.XtrGrid;
 using static Dalratra.Classes.DatabaseValues;
 using static Dalratra.Classes.Functions;
 using static Dalratra.Classes.EnCoding;
-using Dalratra.Controls.ClassesHelpers;
-using Dalratra.Controls.ClassesHelpers.Readers;
-using Xtra.EArchive.Controls;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using System.Windows.Forms;
-using Dalratra.Controls.Functions;
 using Dalratra.Forms.Tools.Messages;
 using System.ComponentModel;
 using Dalratra.Controls.XtraControls.XtrGrid;

@@ -4,20 +4,12 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
     using System.Windows.Forms;
     using TenTec.Windows.iGridLib;
     using Dalratra.Classes;
-    using Dalratra.Classes.Forms;
-    using Dalratra.Classes.Vars;
     using Dalratra.Controls.XtraControls.XtrGrid;
     using Dalratra.Forms;
     using System;
     using System.Collections.Generic;
     using Dalratra.Forms.DataEntry.Custumize.Tools;
-    using XtrPrintDesigns;
-    using DataAccessingBorwerent;
     using XtraControls;
-    using XtraControls.XtrBtns;
-    using XtraControls.XtraTexts;
-    using PreOperation;
-    using Dalratra.Forms.UnitesEditor;
 
     public static partial class XtrGridTools
     {

@@ -4,11 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Controls.BaseControls;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Controls.Tables;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedDataControls

@@ -18,7 +18,6 @@ using FastReport.Export.Pdf;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterData;
 using FastReport.Data;
-using Dalratra.Controls.Report.QrCode;
 
 
 namespace Dalratra.Controls.Report.DesignCard

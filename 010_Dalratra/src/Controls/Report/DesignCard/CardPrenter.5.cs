@@ -11,14 +11,11 @@ using TenTec.Windows.iGridLib;
 
 using Dalratra;
 using Dalratra.Classes;
-using Dalratra.Classes.Accounting;
-using Dalratra.Classes.Warehouse.Inventory;
 using Dalratra.Properties;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.EnterDataXtra;
-using Xtra.Reports.DesignCard;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

@@ -7,19 +7,11 @@ using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.Grids;
 using System.Data;
 using System.Windows.Forms;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Dalratra.Classes.Improving.Interface;
 using System.IO;
-using Xtra.Improving;
-using Dalratra.Controls.Grids.Contol.KyoGridControl;
-using Dalratra.Controls.Grids.Contol.KyoGrid;
-using Dalratra.Controls.Grids.Datetime;
 using Dalratra.Forms;
-using System.Windows.Forms.BindingXtra.Moving;
-using Dalratra.Classes.Selection;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

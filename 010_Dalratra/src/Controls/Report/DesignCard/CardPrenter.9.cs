@@ -4,11 +4,9 @@ using System.Drawing.Printing;
 using System.Data;
 
 using StaticClasses;
-using QRCodeEncoderDecoderLibrary;
 using System.Windows.Forms;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
-using FMIS.BLL;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

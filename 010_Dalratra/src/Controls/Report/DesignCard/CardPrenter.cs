@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
-using Dalratra.Classes.Items;
 using Dalratra.Controls.Report;
 using Dalratra.Controls.ForProgram;
 using Dalratra.Controls.XtraControls.XtrGrid;

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Xtra.StaticClass;
 using Dalratra.Forms.Inherits;
-using Dalratra.Controls.Enums;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.Report.DesignCard.Data;
 using StaticClasses;
 
 namespace Dalratra.Controls.Report.DesignCard

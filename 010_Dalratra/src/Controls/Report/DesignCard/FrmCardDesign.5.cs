@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.Report.Classes;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

@@ -7,11 +7,6 @@ using System.IO;
 using ComponentFactory.Krypton.Toolkit;
 
 using Dalratra.Classes;
-using Dalratra.Colors;
-using Dalratra.Settings;
-using Dalratra.StaticClasses;
-using Dalratra.Loading;
-using Dalratra.Controls.Standard;
 using Dalratra.Controls.Forms;
 
 namespace Dalratra.Controls.Report.DesignCard

@@ -6,7 +6,6 @@ using System.Drawing.Text;
 using System.Text;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Consts.Strings;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.SpControls;
 

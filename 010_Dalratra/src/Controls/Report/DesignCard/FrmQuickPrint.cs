@@ -5,12 +5,10 @@ using System.ComponentModel;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Dalratra.Controls.XtraControls.XtraControls.XtrDataGridView;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.XtraControls.XtrAlert;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

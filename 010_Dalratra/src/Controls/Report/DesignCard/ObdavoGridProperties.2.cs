@@ -1,18 +1,10 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Xtra.Basic;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.EnterData.Grid;
 using Dalratra.Controls.ForProgram;
-using Dalratra.Controls.ForReport;
 using Dalratra.Controls.Report.DesignCard.GridProperties;
-using Dalratra.Controls.UserControls.NUnderControls;
-using Dalratra.Controls.UserControls.NUnderControls.DataControls;
-using Dalratra.Controls.UserControls.NUnderControls.DataControls.DataSelection;
-using Dalratra.Controls.UserControls.NUnderControls.DataControls.Grid;
-using Dalratra.Controls.UserControls.NUnderControls.DataControls.InfoClass;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

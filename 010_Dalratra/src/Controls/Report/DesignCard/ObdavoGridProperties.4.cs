@@ -2,13 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
-using Dalratra.Classes.Interface;
 using Dalratra.Classes;
-using Dalratra.Classes.Mini;
-using Dalratra.Classes.Variable;
-using Dalratra.Classes.ProgramDesignClient;
-using Dalratra.Windows;
-using Dalratra.Classes.Extras;
 
 
 namespace Dalratra.Controls.Report.DesignCard

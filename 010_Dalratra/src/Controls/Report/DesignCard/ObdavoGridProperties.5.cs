@@ -9,7 +9,6 @@ using Dalratra.Controls.ForProgram;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.Report.DesignCard.GridProperties;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.EnterData.Editors;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.ItemListManage;
 using Dalratra.Controls.ForProgram;
-using Dalratra.Controls.Report.ReportControls;
-using Xtra.DataHandler;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

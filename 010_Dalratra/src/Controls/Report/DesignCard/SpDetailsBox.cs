@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Dalratra.Classes;
 using Dalratra.Controls.SpControls;
-using Xtra.Library.SpLibrary;
-using Xtra.Library.SQlLibrary;
 using XPExplorerBar;
 
 namespace Dalratra.Controls.Report.DesignCard

@@ -3,7 +3,6 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Classes;
 using Dalratra.Controls.Report;
 using Dalratra.Controls.EnterData;
-using Dalratra.Classes.MainClasses;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;

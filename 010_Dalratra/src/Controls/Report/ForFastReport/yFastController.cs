@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Dalratra.Controls.Common;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.XtraControls;
-using Dalratra.Controls.XtraControls.XtraRender;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Web;

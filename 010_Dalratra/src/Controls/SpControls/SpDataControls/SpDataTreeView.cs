@@ -3,11 +3,9 @@ using System.Text;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Dalratra.Controls.VSControls.Contex;
 using Dalratra.Controls.Customize;
 using System.ComponentModel;
 using Dalratra.Controls.VSControls;
-using Dalratra.Controls.VSControls.ToolBars;
 
 namespace Dalratra.Controls.SpControls.SpDataControls
 {

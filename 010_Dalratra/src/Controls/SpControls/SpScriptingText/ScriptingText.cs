@@ -8,9 +8,6 @@ using System.Collections.Generic;
 using FastColoredTextBoxNS;
 using Dalratra.Classes;
 using System.Drawing.Design;
-using Dalratra.Models.General;
-using PatternCompletion;
-using BraceCompletion;
 
 namespace Dalratra.Controls.SpControls.SpScriptingText
 {

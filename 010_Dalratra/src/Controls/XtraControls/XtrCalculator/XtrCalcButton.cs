@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Forms.VisualStyles;
 
 using Dalratra.Controls;
-using Autocomplete;
 
 namespace Dalratra.Controls.XtraControls.XtrCalculator
 {

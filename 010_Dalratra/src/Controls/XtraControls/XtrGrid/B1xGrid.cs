@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Elegant.Ui;
-using Dalratra.Controls.GridPanel;
 using Dalratra.Classes;
 using System.ComponentModel.Design;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls;
-using Xtra.Models;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Controls.XtraControls.XtrGrid

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
-using Xtra.Commons;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Forms;

@@ -7,18 +7,14 @@ using System.ComponentModel;
 using TenTec.Windows.iGridLib;
 using Launcher;
 using Dalratra.Classes;
-using Dalratra.Classes.Language;
 using Dalratra.Controls.XtraControls.XtrPopup;
-using Dalratra.Forms.AccountViews.Tools;
-using Dalratra.Controls.XtraControls.ControlsTools;
+using Dalratra.Controls.DalratraControls.ControlsTools;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Controls.Forms;
 using System.Data.SqlClient;
 using Dalratra.Classes.Database;
-using Dalratra.Forms.DataEntry.Search;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterData.Filters;
 using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Controls.XtraControls.XtrGrid{

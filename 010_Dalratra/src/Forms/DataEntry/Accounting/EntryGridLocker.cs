@@ -7,7 +7,6 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Warehouses;
 using System.Windows.Forms;
-using Dalratra.Controls.VirtualGridDalratra;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

@@ -7,15 +7,8 @@ using System.Linq;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Enums;
-using Dalratra.CustomStatement;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
-using Dalratra.Classes.ConstTables;
-using Dalratra.Classes.Schemas;
-using Dalratra.Interfaces;
 using Dalratra.Forms.InheritsDalratra;
-using Dalratra.Classes.CardsDesigner;
-using Dalratra.Forms.DialogForms;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

@@ -12,8 +12,6 @@ namespace Dalratra.Forms.DataEntry.Accounting
     using Dalratra.Classes;
     using Dalratra.Controls;
     using Dalratra.Controls.EnterDataXtra;
-    using Dalratra.Forms.PrintDocumentsXtra.Accounting;
-    using Dalratra.Classes.Accounting;
 
     public partial class FrmDailyEntries : Dalratra.Forms.InheritsXtra.DataForm
     {

@@ -10,11 +10,8 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
-using Dalratra.Forms.MessageForm;
 
-using Dalratra.Forms.DataSearch;
 using Dalratra.Controls.VSControls;
-using Dalratra.Forms.DataEntry.Accounting.PrintHelpers;
 
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;

@@ -4,7 +4,6 @@ using System.Resources;
 using System.ComponentModel;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.VSControls.ImageLoader;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.Ribbon;

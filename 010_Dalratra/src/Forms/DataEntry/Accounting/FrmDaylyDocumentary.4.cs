@@ -7,14 +7,10 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Objects;
 using System.Windows.Forms;
-using Dalratra.Controls.DalratraControls.DialogForms;
 using System.Data.SqlClient;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
-using Dalratra.Lib;
 using TenTec.Windows.iGridLib;
-using Dalratra.Forms.DataEntry.Transactions;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 
 namespace Dalratra.Forms.DataEntry.Accounting

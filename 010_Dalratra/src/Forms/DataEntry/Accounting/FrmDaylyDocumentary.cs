@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using MiniXtra.Properties;
-using StaticClasses.Language;
 using Dalratra.Classes;
-using Dalratra.Classes.DataSetter;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.VSControls;
-using Dalratra.Controls.XtraControls.XtrInterface;
-using Dalratra.Controls.XtraControls.XtrMessage;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 

@@ -9,18 +9,11 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Dalratra.Forms.ExtendedForms;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Controls.HelpControls;
 using Dalratra.Controls.VSControls;
-using Dalratra.Forms.ReportsViewer;
 using System.ComponentModel;
-using Dalratra.Controls.ChildForms;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;
-using Dalratra.Controls.HelpControls.CardSetupControls;
-using Dalratra.Controls.Reports;
-using Dalratra.Controls.HelpControls.ReportsControls;
 using TenTec.Windows.iGridLib;
 #endregion
 

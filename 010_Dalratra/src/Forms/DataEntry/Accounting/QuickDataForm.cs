@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.Basics;
 using Dalratra.Controls;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;

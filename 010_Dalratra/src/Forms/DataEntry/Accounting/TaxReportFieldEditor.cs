@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.SpControls;
-using Dalratra.Forms.DataEntry.Common.Teachers;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

@@ -7,7 +7,6 @@ namespace Dalratra.Forms.DataEntry.Assets
 	using StaticClasses;
 	using System.ComponentModel;
 	using Dalratra.Classes;
-	using Dalratra.Classes.DatabaseProperties;
 	using Dalratra.Controls;
 	using Dalratra.Controls.Ribbon;
 	using Dalratra.Controls.EnterData;
@@ -16,16 +15,8 @@ namespace Dalratra.Forms.DataEntry.Assets
 	using TenTec.Windows.iGridLib;
 	using Dalratra.Controls.EnterDataXtra;
 	using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-	using Dalratra.Forms.DataEnter.HR.RelatedTools;
-	using Dalratra.Forms.Reports.ReportRun;
 	using Dalratra.Forms.InheritsXtra;
 	using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
-	using Dalratra.Forms.IgnoreCards;
-	using ImageLibrary;
-	using Dalratra.Controls.MediableData;
-	using Dalratra.Forms.DataEntry.Medieable;
-	using Xtra.Models.TFSClasses;
-	using Dalratra.Forms.Script.Manage;
 	/// <summary>
 	/// Asset card form. The header fields and three toggled panels (basic data, attachments grid,
 	/// picture) share one location, and only the panel whose toggle is on is shown.

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Dalratra.Controls.EnterDataXtra;
-using Xtra.FillType;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Classes;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.XtraControls.XtrToolStrip;
-using Dalratra.Controls.XtraPanels;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.InheritsXtra;
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Warehouses;
-using Dalratra.Forms.Others.MyExtras;
-using Dalratra.Controls.XtraControls.XtrGrids;
 using Dalratra.Controls.XtraControls.XtrPopup;
 
 namespace Dalratra.Forms.DataEntry.Assets

@@ -1,5 +1,4 @@
 using System;
-using Dalratra.Class;
 using Dalratra.Forms.DataEntry;
 using Elegant.Ui;
 using System.Windows.Forms;

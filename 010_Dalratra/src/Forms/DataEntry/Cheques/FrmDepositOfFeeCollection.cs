@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Dalratra.Class;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Elegant.Ui.Interop;
-using Dalratra.Common.Delegets;
 namespace Dalratra.Forms.DataEntry.Cheques
 {
     public partial class FrmDepositOfFeeCollection : FrmCheque

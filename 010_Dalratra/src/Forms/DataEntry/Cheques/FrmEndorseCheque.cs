@@ -2,7 +2,6 @@ using System;
 using Elegant.Ui;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
-using Dalratra.Models.Tables;
 
 
 namespace Dalratra.Forms.DataEntry.Cheques {

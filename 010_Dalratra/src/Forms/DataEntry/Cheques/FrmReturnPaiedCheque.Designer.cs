@@ -1,5 +1,3 @@
-using Dalratra.Controls.Panels;
-using Dalratra.Controls.Buttons;
 using Dalratra.Controls.EnterData;
 using Elegant.Ui;
 

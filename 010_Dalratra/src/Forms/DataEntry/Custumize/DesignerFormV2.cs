@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Controls.All;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using System.Drawing;

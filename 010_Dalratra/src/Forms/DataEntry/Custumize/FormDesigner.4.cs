@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Classes;
-using Dalratra.Forms.DataEntry.Tables;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Customize;

@@ -1,4 +1,3 @@
-using Dalratra.Controls.CardTypes.Dalratra;
 using Dalratra.Controls.Customize;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;

@@ -1,13 +1,8 @@
 #region Using
 
-using Dalratra.Common;
-using Dalratra.Controls.AdvancedControls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
-using Dalratra.DataEntry;
-using Dalratra.Database.Functions;
-using Dalratra.Forms.DesignFunctions;
 using Dalratra.Controls.Forms;
 using System;
 using System.Collections.Generic;
@@ -15,7 +10,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Dalratra.Forms.DataEntry.Backup;
 
 #endregion
 

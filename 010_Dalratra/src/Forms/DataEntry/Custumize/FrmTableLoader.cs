@@ -7,7 +7,6 @@ using Dalratra.Classes;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Xtra.Translator;
 
 namespace Dalratra.Forms.DataEntry.Custumize
 {

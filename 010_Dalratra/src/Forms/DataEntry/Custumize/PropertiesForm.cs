@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.DalratraControls.XtrGrid;
-using Dalratra.Forms.DataEntry.Custumize.Help;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls.EnterDataDalratra;

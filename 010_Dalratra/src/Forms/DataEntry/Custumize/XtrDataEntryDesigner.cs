@@ -4,14 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Dalratra.Classes;
-using Dalratra.Controls.Biomini;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.GridView;
 using Dalratra.Controls.Report.DesignCard;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Xtra.Data.Tables;
-using Xtra.Data.SQL;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Properties;

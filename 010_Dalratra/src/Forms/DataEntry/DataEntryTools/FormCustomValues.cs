@@ -3,11 +3,9 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Forms;
-using Dalratra.Forms.DataEntry.FormsResults;
 using Dalratra.Forms.InheritsDalratra;
 using System;
 using System.Windows.Forms;
-using Dalratra.Constants;
 
 namespace Dalratra.Forms.DataEntry.DataEntryTools
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Classes;
-using Dalratra.Controls.DalratraControls.XtrProperties;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Classes;
 using Dalratra.Controls.DalratraControls;
-using Dalratra.Controls.DalratraControls.XtrProperties;
 using Dalratra.Controls.Ribbon;
 using TenTec.Windows.iGridLib;
 using Dalratra.Forms.Reports;

@@ -2,15 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Dalratra.CardsList;
 using Dalratra.Classes;
-using Dalratra.Classes.Excel.CheatingMechanism;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra;
-using Dalratra.Classes.Reports;
-using Xp;
-using Dalratra.Classes.ProgramProp;
 namespace Dalratra.Forms.DataEntry.Gym
 {
     public partial class FrmSportCard : FormDataEntryDalratra

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
-using Dalratra.Languages;
 namespace Dalratra.Forms.DataEntry.Gym
 {
     public partial class FrmSubscriptionsReport : FinalReport

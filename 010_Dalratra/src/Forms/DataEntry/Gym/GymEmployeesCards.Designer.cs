@@ -1,9 +1,7 @@
-using Dalratra.Dalratra.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Dalratra.Forms.InheritsDalratra;
-using Dalratra.Forms.Foundation;
 using Dalratra.Controls.Ribbon;
 
 namespace Dalratra.Forms.DataEntry.Gym

@@ -10,7 +10,6 @@ using Dalratra.Controls.EnterData;
 using System.Data.SqlClient;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
-using CamraTester;
 namespace Dalratra.Forms.DataEntry.HR
 {
     public partial class EmployeesCards : FormDataEntryXtra

@@ -8,7 +8,6 @@ using Dalratra.Forms.InheritsXtra;
 
 
 using Dalratra.Controls.XtraControls;
-using Xtra.StaticClass;
 using Elegant.Ui;
 using System.Data.OleDb;
 using static Printing.Functions;

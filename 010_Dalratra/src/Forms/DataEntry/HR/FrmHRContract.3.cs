@@ -12,10 +12,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Classes;
-using Xtra.Commands;
 using TenTec.Windows.iGridLib;
-using Xtra.Menu.RelatedForms;
-using Xtra.ModalForms.InheritsModalForm; 
 using Elegant.Ui;
 
 

@@ -2,20 +2,10 @@ using System;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using StaticClasses;
-using Dalratra.StaticClasses;
-using Dalratra.StaticClasses.ClassReports;
-using Dalratra.StaticClasses.ClassComplex;
 using ComponentFactory.Krypton.Toolkit;
-using Dalratra.Controls.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.DataEntry;
-using Dalratra.Controls.ControlsDalratra;
-using Dalratra.Controls.ModelsDalratra;
-using Dalratra.Controls.SearchDalratra;
-using Dalratra.Controls.ToolStripButtonDalratra;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.VisualizeDalratra;
-using Dalratra.Controls.ReportsDalratra;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

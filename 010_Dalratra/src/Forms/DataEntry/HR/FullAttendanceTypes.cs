@@ -5,22 +5,14 @@ using System.Data.SqlClient;
 using FastReport;
 
 using SignClient;
-using QRCodeEncoderDecoderLibrary;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Controls.Grid;
 using Dalratra.Controls.Explorer;
-using Dalratra.Controls.OfExcel;
 using Dalratra.Controls.ViewData;
-using Dalratra.Controls.ForReport;
-using Dalratra.Controls.DateEntry;
-using Dalratra.Controls.CardViewer;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 
-using Dalratra.Forms.Maintenance;
-using Dalratra.Forms.PatchingTools;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

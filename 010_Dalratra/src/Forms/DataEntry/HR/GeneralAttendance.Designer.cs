@@ -8,7 +8,6 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Properties;
 using System.Windows.Forms;
 using Dalratra.Controls.DalratraControls.XtrGrid;
-using Dalratra.Controls.DalratraControls.XtrGrid.Enums;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls;
 using Dalratra.Controls.VSControls;

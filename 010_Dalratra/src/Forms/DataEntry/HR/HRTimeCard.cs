@@ -9,7 +9,6 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
 using Dalratra.Classes;
-using Dalratra.Forms.DataCenter;
 
 
 namespace Dalratra.Forms.DataEntry.HR

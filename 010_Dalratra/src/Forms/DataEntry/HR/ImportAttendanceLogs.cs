@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Devices;
 using Dalratra.Classes;
-using Dalratra.Controls.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Forms;
-using Dalratra.Classes.Reports;
 using Dalratra.Controls;
 
 

@@ -1,22 +1,9 @@
 using System.ComponentModel; 
 using System.Windows.Forms; 
-using Common; 
-using Common.Controls.Tables; 
 using Dalratra; 
-using Common.Enums; 
-using Common.Models; 
-using Common.Static; 
-using Common.Forms; 
-using Common.Controls; 
-using Common.InheritsForm; 
 using Dalratra.Controls; 
 using Dalratra.Forms.InheritsXtra; 
-using Common.Forms.SubForm; 
-using Common.Controls.FormTools; 
-using Common.Controls.Extentions; 
-using Common.Controls.Excel; 
 using System.ComponentModel; 
-using Common.Forms.SubForm.FormReports; 
 
 namespace Dalratra.Forms.DataEntry.HR {
     public partial class RefinementCards : FormDataEntryXtra

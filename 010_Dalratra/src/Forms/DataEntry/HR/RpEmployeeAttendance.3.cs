@@ -6,11 +6,8 @@ using ComponentFactory.Krypton.Toolkit;
 using Elegant.Ui;
 using FastColoredTextBoxNS;
 using StaticClasses;
-using TBGlobals.Users;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes._;
-using Xtra.Const;
 using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.DataEntry.HR

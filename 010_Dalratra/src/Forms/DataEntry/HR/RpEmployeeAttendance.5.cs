@@ -6,14 +6,8 @@ namespace Dalratra.Forms.DataEntry.HR
     using System.Windows.Forms;
     using TenTec.Windows.iGridLib;
     using Dalratra.Classes;
-    using Dalratra.Controls.EnterDataXtra.Others;
-    using Dalratra.Controls.EnterDataXtra.Others.Reports;
     using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-    using Dalratra.Controls.EnterDataXtra.RelatedForms;
-    using Dalratra.Controls.EnterDataXtra.RelatedForms.EntryBonds;
-    using Dalratra.Controls.EnterDataXtra.RelatedForms.EntryBonds.Bonds;
     using Dalratra.Forms.Inherits;
-    using Xtra.ReportClasses;
 
     public partial class RpEmployeeAttendance : FinalReport
     {

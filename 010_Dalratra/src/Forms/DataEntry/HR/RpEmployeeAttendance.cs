@@ -2,7 +2,6 @@ using Dalratra.Forms.Inherits;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Interfaces;
 using System;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;

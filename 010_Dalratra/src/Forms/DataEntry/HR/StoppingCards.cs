@@ -1,5 +1,4 @@
 using Dalratra.Classes;
-using Dalratra.Classes.HrStatics;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using System;

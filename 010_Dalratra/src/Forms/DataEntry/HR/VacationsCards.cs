@@ -8,24 +8,15 @@ using System.Data.SqlClient;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 
-using BAS;
 using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.EnterDataDalratra.XtrRadioButton;
-using Dalratra.Controls.EnterDataDalratra.XtrConditions;
-using Dalratra.Controls.EnterDataDalratra.XmlEquations.XmlTools;
-using Dalratra.Controls.EnterDataDalratra.XmlEquations;
-using Dalratra.Controls.EnterDataDalratra.XmlEquations.XmlClasses;
-using Dalratra.Controls.EnterDataDalratra.XmlEquations.HTMLTools;
-using Dalratra.Controls.EnterDataDalratra.XtrTreeView;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms;
 using Dalratra.Forms.InheritsDalratra;
-using Dalratra.Classes.FastReport;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

@@ -11,7 +11,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using TenTec.Windows.iGridLib;
 using Reg = System.Text.RegularExpressions;
 using Dalratra.Classes;
-using Dalratra.Forms.SecurityandConfiguration;
 using Dalratra.Forms.Reports;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;

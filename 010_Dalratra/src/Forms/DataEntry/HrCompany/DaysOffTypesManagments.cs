@@ -1,6 +1,5 @@
 using Dalratra;
 using Dalratra.Classes;
-using Dalratra.Classes.Inheritence;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Classes;
-using Xtra.Tools;
 
 namespace Dalratra.Forms.DataEntry.HrCompany
 {

@@ -9,8 +9,6 @@ using TenTec.Windows.iGridLib;
 using System.Drawing.Printing;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.FastReportDalratra;
-using Dalratra.Controls.EnterDataDalratra.XtrRadioButton;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.DataEntry.HR;
 

@@ -6,7 +6,6 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
-using Dalratra.Controls.Grid;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry.HR;
 using Dalratra.Forms.InheritsXtra;

@@ -3,7 +3,6 @@ namespace Dalratra.Forms.DataEntry.Manufacture
     using Dalratra.Classes;
     using Dalratra.Forms.InheritsXtra;
     using System.Collections.Generic;
-    using Xtra.Language;
     using System.ComponentModel;
     using Dalratra.Controls.EnterDataXtra;
     using Dalratra.Controls.EnterDataXtra.RelatedClasses;

@@ -1,12 +1,9 @@
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Warehouses;
-using Xtra.Data.SqlHelper;
-using Xtra.Data.DBHelper;
 using Dalratra.Controls.EnterDataXtra;
 using System.Data;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
-using Dalratra.Controls.EnterDataXtra.BuiltInsDataTypes;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Controls.DataBaseXtra;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
-using Xtra.Model;
 
 namespace Dalratra.Forms.DataEntry.Manufacture
 {

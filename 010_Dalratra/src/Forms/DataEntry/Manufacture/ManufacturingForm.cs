@@ -10,7 +10,6 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Classes;
-using Dalratra.Classes.DataObjects;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;

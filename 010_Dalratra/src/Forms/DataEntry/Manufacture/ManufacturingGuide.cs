@@ -66,16 +66,10 @@ namespace Dalratra.Forms.DataEntry.Manufacture
 
     using ComponentFactory.Krypton.Toolkit;
 
-    using Xtra.Core;
     using Dalratra.Controls;
-    using Dalratra.Controls.InheritsXtra;
-    using Dalratra.Controls.DataEntry;
     using Dalratra.Controls.EnterDataXtra;
-    using Dalratra.Controls.DataXtra;
     using Dalratra.Forms.InheritsXtra;
-    using Xtra.Models;
 
-    using StringLibrary;
     using StaticClasses;
 
     #endregion

@@ -6,13 +6,10 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 
 using Dalratra;
-using Dalratra.NoControl;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.XtrSearch;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Classes;
-using Dalratra.Controls.SpecificControls;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 

@@ -5,18 +5,12 @@ using System.Windows.Forms;
 using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls.Explorer;
-using Dalratra.Classes.Security;
-using Dalratra.Controls.Addresses;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Forms.InheritsDalratra;
-using Dalratra.Controls.INTCheckBox;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.SpControls;
-using Dalratra.Controls.Specific;
-using Dalratra.Controls.Tables;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Controls.Style;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 
 namespace Dalratra.Forms.DataEntry.Restaurant

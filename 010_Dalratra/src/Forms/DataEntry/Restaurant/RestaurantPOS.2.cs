@@ -20,10 +20,7 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls;
-using Dalratra.Controls.XtraControls.XtraTrees;
-using Xtra.Serialization.XSerialize;
 using System.Data.SqlClient;
-using Dalratra.Classes.Classes;
 
 namespace Dalratra.Forms.DataEntry.Restaurant
 {

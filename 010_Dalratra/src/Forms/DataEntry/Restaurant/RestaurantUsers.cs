@@ -4,16 +4,11 @@ using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
-using Dalratra.Classes.Reports;
-using Xtra.Reports.Restaurant;
 using Table = Xtra.Locale.LanguageTables.ChangingMessage;
 using System.Drawing;
-using StaticClasses.Forms.RelatedForms;
 using StaticClasses;
 using FastReport;
 using System.Windows.Forms;
-using StaticClasses.Device;
-using StaticClasses.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Restaurant
 {

@@ -8,8 +8,6 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Forms.DataEntry.Service.Inhirets;
 using Dalratra.Properties;
 using Dalratra.Controls.EnterData;
-using Dalratra.EnterData;
-using Dalratra.EnterData.EnterData;
 
 
 namespace Dalratra.Forms.DataEntry.Service

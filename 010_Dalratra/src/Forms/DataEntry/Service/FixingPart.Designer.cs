@@ -1,7 +1,5 @@
 namespace Dalratra.Forms.DataEntry.Service
 {
-    using Dalratra.Enumerates;
-    using Dalratra.ResourceLoader;
 
     partial class FixingPart
     {

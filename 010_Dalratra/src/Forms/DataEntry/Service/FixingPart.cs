@@ -2,9 +2,6 @@ namespace Dalratra.Forms.DataEntry.Service
 {
     using System;
     using System.Windows.Forms;
-    using Dalratra.ResourceLoader;
-	using Dalratra.CustomControls;
-	using Dalratra.Enumerates;
 	using Dalratra.Forms.DataEntry.Service.Inhirets;
 
     public partial class FixingPart : Frm3Grids

@@ -5,11 +5,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.Inherits;
 using Elegant.Ui;
-using Dalratra.Controls.Ribbon.Reports;
-using Dalratra.Classes.Jobs.Maintenance;
 using TenTec.Windows.iGridLib;
-using TypingIE;
-using Xtra.Resources.Common;
 
 namespace Dalratra.Forms.DataEntry.Service
 {

@@ -3,10 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
-using Dalratra.Forms.Essential;
-using Dalratra.Forms.DataEntry.Equipment;
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.Lists;
 
 namespace Dalratra.Forms.DataEntry.Service
 {

@@ -2,16 +2,10 @@ namespace Dalratra.Forms.DataEntry.Service {
     using System;
     using System.Data;
     using System.Windows.Forms;
-    using Translation;
     using Dalratra.Classes;
-    using Xtra.Module;
-    using Xtra.Report;
     using Dalratra.Controls.EnterDataXtra;
     using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-    using Dalratra.Forms.EditDataXtra;
     using Dalratra.Forms.InheritsXtra;
-    using Dalratra.Forms.SelectDataXtra;
-    using Dalratra.Forms.VoidsXtra;
     using TenTec.Windows.iGridLib;
  
     /// <summary>

@@ -10,7 +10,6 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.SearchControls;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Forms.InheritsXtra;
 

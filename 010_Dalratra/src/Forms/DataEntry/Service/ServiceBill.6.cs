@@ -1,6 +1,4 @@
 using Dalratra.Classes;
-using Dalratra.Classes.EnumTypes;
-using Dalratra.Controls.DrawControls.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.XtraControls.XtrRibbon;

@@ -6,7 +6,6 @@ namespace Dalratra.Forms.DataEntry.Service
     using System.Data.OleDb;
     using System.Windows.Forms;
     using Dalratra.Classes;
-    using Dalratra.Classes.BarCodes;
     using Dalratra.Controls.EnterDataXtra;
     using Dalratra.Forms.InheritsXtra;
     using Dalratra.Forms.InheritsXtra.RelatedClasses;

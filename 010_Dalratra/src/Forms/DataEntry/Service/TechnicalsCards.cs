@@ -1,16 +1,10 @@
 using System.Windows.Forms;
 using System.Data;
 using Dalratra.Classes;
-using Dalratra.Classes.Jobs;
 using Dalratra.Controls;
-using Dalratra.Controls.SimpleForm2Xtra;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.DataBase2Xtra;
-using Dalratra.Classes.Interfaces.DataBases;
-using Dalratra.Classes.Interfaces;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Classes.SecurityXtra;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 
 namespace Dalratra.Forms.DataEntry.Service

@@ -1,5 +1,4 @@
 using Dalratra.Classes;
-using Dalratra.Controls.Enums;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Dalratra.Commands;
-using Dalratra.Connections;
-using Dalratra.Forms.DataEntry.Bills;
-using MyExtentions;
-using Dalratra.ClassRelated.MyWriteExcel;
-using Dalratra.Forms.DataEntry.Store;
 
 
 namespace Dalratra.Forms.DataEntry.Tools

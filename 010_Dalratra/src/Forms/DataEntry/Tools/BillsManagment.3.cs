@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Explorer;
-using Dalratra.Controls.Grids;
 using Dalratra.Controls.ViewData;
-using Dalratra.Enumerations;
 using Dalratra.Forms.Inherits;
 using Dalratra.Forms.Tools.RelatedForms;
 

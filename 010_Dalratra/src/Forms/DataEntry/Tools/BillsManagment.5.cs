@@ -5,8 +5,6 @@ namespace Dalratra.Forms.DataEntry.Tools
     using Dalratra.Controls.Explorer;
     using System.Windows.Forms;
     using Dalratra.Controls.EnterData;
-    using Xtra.Data.Inherits;
-    using Dalratra.Controls.Items;
     using Dalratra.Forms.InheritsXtra.RelatedClasses;
     using Dalratra.Classes;
     using Dalratra.Forms.Tools;

@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
-using Dalratra.Controls.ConvertData;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
 using StaticClasses;
-using CamraTester;
 using System.Data.SqlClient;
 using Dalratra.Classes;
 using System.Drawing;
-using Dalratra.Classes.InputWin;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.FormOperations;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;

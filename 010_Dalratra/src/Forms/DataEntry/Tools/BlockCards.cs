@@ -6,8 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.FormOperations;
-using Dalratra.Classes.SpSecurity;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;

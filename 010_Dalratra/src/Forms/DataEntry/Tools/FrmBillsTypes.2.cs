@@ -12,9 +12,7 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using Dalratra.Forms.SearchIn.Queries;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Xtra.Features.Screen.Details.Slaes;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

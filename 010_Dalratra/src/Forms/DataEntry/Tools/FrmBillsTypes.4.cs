@@ -9,7 +9,6 @@ using Dalratra.Forms.InheritsDalratra;
 using System.Resources;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
-using Dalratra.Forms.DataEntry.Custom_Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Explorer;
 

@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 
 using System.Management;
 using TenTec.Windows.iGridLib;
-using ReadersClasses;
 using SupremaBiomini; 
 using MorphoSampleApp;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
@@ -24,19 +23,14 @@ using Dalratra.Controls.ViewData;
 using Dalratra.Controls.Ribbon;
 
 
-using Xtra.Reports.View;
-using Dalratra.Classes.BatchRelated;
 
 
 
-using DeviceManager.FingerPrints;
-
-
-using UseShellAlgorithms;
 
 
 
-using Dalratra.Forms.DataEntry.RelatedFormXtra;
+
+
 namespace Dalratra.Forms.DataEntry.Tools
 {
     public partial class FrmUsersGroupsAdministration : Dalratra.Forms.InheritsXtra.FormDataEntryXtra

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Dalratra.Code.MiniCode;
 using Dalratra.Controls;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Classes.Language;
 using Dalratra.Forms.DataEntry.HR;
 using iG= TenTec.Windows.iGridLib;
 

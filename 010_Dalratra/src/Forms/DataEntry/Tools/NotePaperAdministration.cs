@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
-using Dalratra.Controls.DataBases;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Ribbon;
-using Xtra.StaticMethods.Englishs;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Elegant.Ui;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.SearchControls;
-using Dalratra.Bunifu;
 using Dalratra.Controls.Explorer;
 using Dalratra.Classes;
 

@@ -1,4 +1,3 @@
-using Xtra.Defult;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.VSControls;

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 
 using FastReport;
 using Classes;
-using Classes.Reports;
-using InputINGFull;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -8,15 +8,12 @@ using System.Collections.Generic;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.DalratraControls.XtrGrid;
-using Dalratra.Controls.DalratraControls.XtrGrid.Xhandlers;
-using Dalratra.Controls.Extended.Grids;
 
 using TenTec.Windows.iGridLib;
 
 using ComboBox = Dalratra.Controls.EnterDataDalratra.XtrDataCombo;
 
 using Fast = FastReport;
-using Report;
 using System.Drawing.Imaging;
 
 

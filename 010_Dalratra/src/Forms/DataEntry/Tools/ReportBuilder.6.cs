@@ -1,21 +1,13 @@
 using System;
 using System.Data;
 using Dalratra.Classes;
-using Dalratra.Classes.Options;
-using Dalratra.Classes.ClassData;
-using Dalratra.Classes.ClassData.Rows;
-using Dalratra.Classes.StandardCtl.EnterClass;
 using Dalratra.Forms.Inherits;
 using Dalratra.Forms.InheritsXtra;
-using Xtra.Menu;
 using Dalratra.Controls;
-using Dalratra.Controls.XtraControls.DBNavigator;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterDataXtra.RelationClass;
-using Dalratra.Controls.EnterDataXtra.Datasources;
 using TenTec.Windows.iGridLib;
 namespace Dalratra.Forms.DataEntry.Tools
 {

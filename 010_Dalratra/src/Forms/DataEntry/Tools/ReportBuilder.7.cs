@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Dalratra.Classes;
-using Dalratra.Interface;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra;

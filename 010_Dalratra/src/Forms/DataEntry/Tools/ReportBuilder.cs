@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 
 using Dalratra.Properties;
-using Xtra.Common;
 using Dalratra.Controls;
-using Xtra.Language;
 
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterData;
@@ -17,14 +15,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.GenaralControls;
 using Dalratra.Controls.Dialogs;
-using Dalratra.Controls.IGridPopups;
 using Dalratra.Controls.VSControls;
-using Xtra.DataAccess;
-using Xtra.Views.Dialogs;
-using Xtra.Printing.Controls;
-using Xtra.PopUps;
-using Xtra.SqlMethods;
-using Xtra.Views.LanguageForms;
 using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.DataEntry.Tools

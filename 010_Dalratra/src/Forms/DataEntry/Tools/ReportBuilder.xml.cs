@@ -13,7 +13,6 @@ using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.HTMLPrint;
-using Dalratra.Modules.EmailManagement;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -8,12 +8,9 @@ using R4ND_VS2005_Control;
 using TenTec.Windows.iGridLib;
 using XPExplorerBar;
 using Dalratra.Classes;
-using Dalratra.Classes.Printers;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
-using Dalratra.Controls.Grids;
-using Xtra.Equips;
 using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.DataEntry.Tools

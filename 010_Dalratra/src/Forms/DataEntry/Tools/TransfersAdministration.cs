@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Dalratra.Controls;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
-using Dalratra.Controls.CYDETOR.DataEntry;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
@@ -9,10 +8,6 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Classes.Variables.SpecialVariables;
-using Dalratra.Classes.Variables.Variables;
-using Dalratra.Classes.Variables.StoredProcedures;
-using Dalratra.Classes.Variables.Messages;
 using System.ComponentModel;
 
 namespace Dalratra.Forms.DataEntry.Tools

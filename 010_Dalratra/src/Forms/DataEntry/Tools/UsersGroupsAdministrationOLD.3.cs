@@ -7,7 +7,6 @@ using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData.ViewData.Tree;
 
 using Dalratra.Classes;
-using Xtra.Clients;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

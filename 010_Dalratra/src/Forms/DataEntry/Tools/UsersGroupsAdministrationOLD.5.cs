@@ -7,7 +7,6 @@ using Dalratra.Controls.EnterData;
 using TenTec.Windows.iGridLib;
 using System.Data;
 using System.Windows.Forms;
-using Language.Structures;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -2,10 +2,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Communication;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
-using Dalratra.Modules;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -4,17 +4,11 @@ using System.Windows.Forms;
 using Dalratra.Forms.Tools.RelatedForms;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Classes;
-using Xtra.Statics.Classes;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
-using Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtraGrid;
 using Dalratra.Classes.Database;
-using Dalratra.Controls.DBView;
 using Dalratra.Controls.Explorer;
-using Xtra.Statics;
-using Xtra.Statics.Messages;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.ViewData;
-using Dalratra.Controls.SystemForms;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Tools

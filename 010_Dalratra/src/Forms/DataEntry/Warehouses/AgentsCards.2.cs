@@ -12,13 +12,10 @@ using Dalratra.Controls.EnterDataXtra;
 
 using Dalratra.Controls.Ribbon;
 
-using Dalratra.Controls.UnderControl;
 
-using Dalratra.Forms.DataManager.Tax.String_Basic;
 
 using Dalratra.Forms.InheritsXtra;
 
-using Dalratra.Forms.Utility.DefineFile;
 
 #endregion
 

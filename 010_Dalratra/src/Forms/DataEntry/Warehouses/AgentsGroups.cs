@@ -4,12 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterData;
-using Dalratra.Reports;
 using Dalratra.Forms.InheritsDalratra;
-using DataAccess.OleDb;
 using StaticClasses;
 using Dalratra.Classes;
-using Dalratra.Controls.UltraGrid;
 using Dalratra.Controls.Ribbon;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

@@ -9,10 +9,7 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.Properties;
-using Dalratra.Controls.Reports;
 using Dalratra.Controls.Ribbon;
-using Xtra.Datas.SqlDb;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Properties;
 

@@ -7,7 +7,6 @@ using System.Text;
 
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Dalratra.Controls.XtraExtends;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;

@@ -8,7 +8,6 @@ using Dalratra.Controls;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
-using Dalratra.Forms.Extra;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;

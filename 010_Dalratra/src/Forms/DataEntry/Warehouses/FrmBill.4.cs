@@ -10,13 +10,8 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Dalratra.Controls.XtraControls.XtrDialogForms;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
-using Dalratra.Classes.Enuminators;
-using Dalratra.Forms.Reportings;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using Dalratra.Forms.XtraDialogs;
-using Dalratra.Forms.XtraDialogs.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Classes;
-using Dalratra.Forms.DataEntry.CommonSearches;
 using ControlsLibraries = Dalratra.Controls.ControlsLibraries;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;

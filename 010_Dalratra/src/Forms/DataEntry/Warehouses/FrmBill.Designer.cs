@@ -6,27 +6,14 @@ using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.GenaralControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Xtra.DataAccessLayer.SystemForms;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Controls.EnterData;
 using TenTec.Windows.iGridLib;
-using Xtra.DataAccessLayer.Warehouses;
-using Dalratra.Classes.DB;
 using Dalratra.Classes;
-using Xtra.ExtendingControls;
-using Xtra.DataAccessLayer.DB;
-using Xtra.FileDataAccess;
-using Dalratra.Classes.Print;
-using Dalratra.Classes.XeArgument;
-using Xtra.DataAccessLayer.Classes;
-using Xtra.FileDataAccess.Acounting;
 using Microsoft.Office.Interop.Excel;
 using Dalratra.Controls;
-using Dalratra.Classes.XtraAccessors;
-using Dalratra.Classes.XtraAccessors.Const;
-using Xtra.Interfaces.Localization;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     public partial class FrmBill : FormDataEntryXtra

@@ -3,13 +3,9 @@ using System.Data;
 using System.Drawing;
 using System.Web;
 using System.Windows.Forms;
-using Raldevia.Processing.BasicControls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.VSControls;
-using Xtra.FieldControlData;
 using Dalratra.Forms.InheritsXtra;
-using LinqDbDal;
-using LinqDb2.TableDirect;
 
 
 namespace Dalratra.Forms.DataEntry.Warehouses

@@ -9,7 +9,6 @@ using Dalratra.Controls.EnterData;
 using System.Collections;
 using Dalratra.Forms.Inherits;
 using System.Data.SqlClient;
-using Dalratra.Forms.Links;
 
 
 namespace Dalratra.Forms.DataEntry.Warehouses

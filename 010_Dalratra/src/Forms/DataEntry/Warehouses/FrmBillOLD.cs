@@ -3,14 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.Filter;
 using Dalratra.Forms.DataEntry.Warehouses;
-using Dalratra.Forms.List.Warehouses;
 
-using Xtra.Class;
-using Xtra.Tools;
-using Xtra.View;
-using Xtra.App;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
@@ -19,9 +13,6 @@ using Dalratra.Controls.Explorer;
 using Run = Xtra.Tools.Run;
 using TenTec.Windows.iGridLib;
 using System.IO.Ports;
-using Kernel.Tools;
-using Xtra.Class.Admins.Error;
-using Xtra.Reports.JasperDesigner;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

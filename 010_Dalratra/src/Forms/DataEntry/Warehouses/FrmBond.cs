@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Dalratra.Controls.Dialog;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
@@ -12,10 +11,7 @@ using Dalratra.Forms.DataEntry.Accounting;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
-using Dalratra.Forms.Innerframes.Statements;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterDataXtra.XtrPopups;
-using Dalratra.Controls.XtraControls.XtrTab;
 
 namespace Dalratra.Forms.DataEntry.Warehouses {
 	public class FrmBond : FormDataEntryXtra {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.DataView.CustomeReports;
 using TenTec.Windows.iGridLib;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.VSControls;
-using Dalratra.Forms.DataEntry.Purchases;
-using Dalratra.Forms.DataEntry.Sales;
 using Dalratra.Forms.Inherits;
-using Xtra.Presentation.Outlook;
 using TenTec.Windows.iGridLib;
 
 namespace Dalratra.Forms.DataEntry.Warehouses {

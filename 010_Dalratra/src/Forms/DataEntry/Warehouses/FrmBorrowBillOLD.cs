@@ -1,22 +1,12 @@
-using Equipment;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Xtra.BaseLine;
-using Xtra.BaseLine.Control;
-using Xtra.BaseLine.Data;
-using Xtra.BaseLine.Permissions;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Explorer;
-using Dalratra.Controls.Income;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
-using Xtra.DataEntry;
-using Dalratra.Forms.Common;
-using Dalratra.Forms.Income;
 using Dalratra.Forms.Inherits;
-using Xtra.Models.Income;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -4,8 +4,6 @@ using Dalratra.Controls.EnterDataXtra;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.XtraControls.XtrGrid;
-using Dalratra.Controls.XtraControls.XtrGrid.CellTypes;
-using Dalratra.Classes.Accounts;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     public partial class FrmNotePapre

@@ -3,9 +3,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.VSControls;
-using Melroria_Tawliaa;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Melroria_TwliaaStatics;
 using TenTec.Windows.iGridLib;
 using System;
 using System.ComponentModel;
@@ -13,9 +11,6 @@ using System.Drawing;
 using System.Data;
 using System.Management;
 using System.Windows.Forms;
-using SystemPolicy;
-using XtraStatic;
-using ModularyStatics;
 
 namespace  Dalratra.Forms.DataEntry.Warehouses
 {

@@ -6,13 +6,8 @@ using System.Web.UI.WebControls;
 using TenTec.Windows.iGridLib;
 
 using Dalratra.Classes;
-using Dalratra.Classes.Dates;
-using Dalratra.Classes.Accounting.Customers;
-using Dalratra.Classes.Warehouses;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.PrintingXtra;
-using Dalratra.Controls.Sql;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Forms.InheritsXtra;
 

@@ -1,6 +1,5 @@
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.DalratraControls;
-using Dalratra.Common;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -7,7 +7,6 @@ using Dalratra.Forms.DataEntry.Warehouses.POS3Components;
 using Dalratra.Controls.VSControls;
 using System.ComponentModel;
 using System.Drawing;
-using Dalratra.Controls.ControlsAddinClasses;
 using Dalratra.Controls;
 using Dalratra.Controls.Winform;
 using Dalratra.Controls.SpControls;
@@ -15,7 +14,6 @@ using Dalratra.Classes;
 
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using LANGs.LANG_POS;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

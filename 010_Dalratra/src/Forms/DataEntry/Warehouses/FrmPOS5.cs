@@ -4,13 +4,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.GenaralControls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Xtra.Engine.Classes;
-using Xtra.Engine.Events;
-using Xtra.Engine.Properties;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.InheritsXtra.BaseData;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using Dalratra.Forms.KrDataEntry;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

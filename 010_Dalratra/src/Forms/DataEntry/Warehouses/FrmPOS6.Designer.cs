@@ -3,23 +3,13 @@ using Elegant.Ui;
 using System.ComponentModel;
 using System.Drawing;
 using System;
-using MenoXtra;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using TenTec.Windows.iGridLib;
-using Dalratra.Classes.Main;
-using Dalratra.Classes.Settings;
-using Dalratra.Classes.InternalClasses;
-using Dalratra.Classes.ExternalClasses;
-using Dalratra.Classes.Common;
-using Dalratra.Classes.ODBC;
 using MSWord = Microsoft.Office.Interop.Word;
 using Excel = Microsoft.Office.Interop.Excel;
-using ShLib32;
-using MenoXtra.Properties;
 using ComponentFactory.Krypton.Toolkit;
-using Dalratra.Controls.ExternalControls.DocViewer;
 using Random = System.Random;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

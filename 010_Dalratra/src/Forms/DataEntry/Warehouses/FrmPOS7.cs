@@ -3,15 +3,9 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using Xtra.GlobalVariables;
 using Dalratra.Classes;
-using Dalratra.Forms.DataEntry.Common;
-using Xtra.StaticClasses;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using Dalratra.Forms.DataEntry.Systems;
-using Xtra.StaticClasses.SystemProperties;
-using Xtra.StaticClasses.SystemCollections;
 using Elegant.Ui;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

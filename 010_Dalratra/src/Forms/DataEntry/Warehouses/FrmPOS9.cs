@@ -5,11 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.Automation;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterDataXtra.RelatedClasses.EnterData;
-using Dalratra.Controls.EnterDataXtra.RelatedClasses.RelatedTypes;
 using Dalratra.Controls.GenaralControls;
 using Dalratra.Controls.SpControls;
 

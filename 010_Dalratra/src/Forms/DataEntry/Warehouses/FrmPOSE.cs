@@ -1,15 +1,8 @@
 using Dalratra.Classes;
-using Dalratra.Classes.Configurations;
-using Dalratra.Classes.Configurations.Dalratra;
-using Dalratra.Classes.Structures;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.Winform;
-using Dalratra.Controls.XprGridControls;
-using Dalratra.Forms.DataLists;
-using Dalratra.Tables.SBORecords;
-using Dalratra.Tables.SBOTables;
 
 using System.Collections.Generic;
 using System.Drawing;

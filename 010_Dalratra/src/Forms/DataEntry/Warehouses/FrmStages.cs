@@ -1,10 +1,5 @@
-using InputComponent;
 using System;
-using ClassLibraryUC;
 using System.Windows.Forms;
-using Dalratra.Classes.Utils;
-using Dalratra.Forms.Struct;
-using Dalratra.Forms.DataEntry.Search;
 using System.ComponentModel;
 using StaticClasses;
 using Dalratra.Forms.InheritsDalratra;

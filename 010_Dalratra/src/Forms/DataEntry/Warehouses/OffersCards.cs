@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
-using TrueDatabase;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;

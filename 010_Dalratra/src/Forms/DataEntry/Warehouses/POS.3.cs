@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.XtraControls;
-using Dalratra.Controls.XtraControls.XtrForms;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 
 using Dalratra.Classes;
-using Dalratra.Classes.DataBase;
 using Dalratra.Classes.Database;
-using Dalratra.Classes.Reports;
-using Dalratra.Forms.DataEntry.Accounts;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

@@ -8,7 +8,6 @@ using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterDataXtra.RelatedTools;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 namespace Dalratra.Forms.DataEntry.Warehouses {

@@ -7,11 +7,8 @@ using Elegant.Ui;
 using Dalratra.Forms.Tools;
 using Dalratra.Forms.InheritsXtra;
 
-using Dalratra.Controls.Enums;
 
 using Dalratra.Classes;
-using Dalratra.Controls.Tools;
-using Dalratra.Classes.Forms;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 

@@ -12,22 +12,16 @@ using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Properties;
-using Dalratra.Classes.Querys;
 using StaticClasses;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Classes.Tools;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.DataEntry.Maintenance;
 using Dalratra.Controls.GenaralControls;
-using QRCodeEncoderDecoderLibrary;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Font = System.Drawing.Font;
-using Dalratra.Forms.ExtraForms;
-using StaticClasses.CustomExceptions;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -8,16 +8,8 @@ using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry;
-using Dalratra.Controls.AccountControls;
-using Dalratra.Forms.DataEntry.DisplayScreens;
-using Dalratra.Forms.DataEntry.Accounts;
-using Dalratra.Forms.InheritsDalratra.SubShowDataClasses;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Forms.DataEntry.POSInterfaces;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
-using Dalratra.Forms.DataEntry.Reports.Warehouses;
-using Dalratra.Forms.DataEntry.Transactions;
-using OfficialCardsControlsV2.CardsControlsV2;
 using System.Collections.Generic;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

@@ -4,7 +4,6 @@ using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData;
 using System.Data.SqlClient;
-using Xtra.Objects;
 using System.Security.Policy;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -7,7 +7,6 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.DalratraControls;
-using Dalratra.Organize_Settings;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.Ribbon;
 

@@ -14,11 +14,9 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
-using Dalratra.ExceptionLog;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
-using App.StaticData;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

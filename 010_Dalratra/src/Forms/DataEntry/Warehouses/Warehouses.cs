@@ -5,7 +5,6 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
-using Xtra.Enums;
 using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

@@ -4,24 +4,15 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Dalratra.Controls.Report.DesignCard;
-using Dalratra.Forms.DataEntry.EnterDataControls;
-using Dalratra.Forms.InheritsDalratra.Dialogs;
-using Dalratra.Forms.Messages;
 
 using TenTec.Windows.iGridLib;
-using Dalratra.Custumize;
 using Dalratra.Classes;
-using Dalratra.Forms.ComponentForms;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Dalratra.Forms.DataEntry.PrintTools;
-using Dalratra.Forms.IForms;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.Reports;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Forms.Reports.Tools;
 using static Dalratra.Classes.Functions;
-using Dalratra.Controls.Report.SmallTools;
 using TenTec.Windows.iGridLib.Implements;
 
 namespace Dalratra.Forms.InheritsDalratra.RelatedClasses

@@ -1,7 +1,6 @@
 using System;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.EnterDataDalratra.XtrRadioButton;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.SpControls.SpDataControls;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
-using Dalratra.Classes.Security;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.DataEntry.Tools;
 

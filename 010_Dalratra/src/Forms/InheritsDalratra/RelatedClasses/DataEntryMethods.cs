@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Functions;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;

@@ -4,10 +4,6 @@ using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.SpControls.SpScriptingText;
 using Dalratra.Controls.VSControls;
-using Dalratra.Controls.RelatedClasses;
-using Dalratra.Controls.Extensions;
-using Dalratra.Controls.ManagedObjects;
-using Dalratra.Common;
 
 namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 {

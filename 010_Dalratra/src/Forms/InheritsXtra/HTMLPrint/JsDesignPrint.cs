@@ -7,20 +7,14 @@ using Dalratra.Classes;
 using Dalratra.Forms.Tools.HTMLPrint;
 using Dalratra.Classes.Methods;
 using Dalratra.Controls.SpControls;
-using Dalratra.Controls.Tools;
 using System.Collections.Generic;
-using ElegantControls;
-using Dalratra.Controls.ControlsInterFaces;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
-using Xtra.HtmlParser;
-using Dalratra.Classes.Methods.File;
 using Dalratra.Classes.Barcode.BarcodeLib;
-using Xtra.Public.Tools;
 using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Forms.InheritsXtra.HTMLPrint

@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using Dalratra.Classes;
-using Dalratra.Classes.Tr;
-using Xtra.Frms;
 using Dalratra.Classes.Database;
 
-using Dalratra.Forms.InheritsXtra.ControlsInheritsXtra;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls;
 using Dalratra.Controls.Report.ForFastReport;

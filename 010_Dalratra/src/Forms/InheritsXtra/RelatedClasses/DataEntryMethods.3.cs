@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using StaticClasses;
-using StaticClasses.Accounting;
 using Dalratra.Classes;
 using Dalratra.Controls.Report.ForFastReport;
 using Dalratra.Controls.EnterDataXtra;

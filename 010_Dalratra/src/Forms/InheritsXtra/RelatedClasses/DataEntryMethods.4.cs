@@ -8,11 +8,9 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.SpControls;
-using Dalratra.Controls.SpControls.RelatedClasses;
 using Dalratra.Controls.SpControls.SpDataControls;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.Explorer.RelatedClasses;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {

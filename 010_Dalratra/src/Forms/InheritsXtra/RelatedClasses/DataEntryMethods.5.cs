@@ -7,14 +7,8 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Controls.VSControls;
-using Dalratra.Controls.WpfControls;
 using Dalratra.Controls.SpControls;
-using Dalratra.Forms.Dictionary;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.Parent;
-using Dalratra.Forms.ReportListBase;
-using Dalratra.Forms.ReportListBaseXtra;
-using Xtra.Quarries.Search;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
     /// <summary>

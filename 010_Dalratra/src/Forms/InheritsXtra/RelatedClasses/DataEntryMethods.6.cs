@@ -3,21 +3,12 @@ using System.Globalization;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
-using Dalratra.Classes.Web;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterGridXtra;
-using Dalratra.Controls.EnterImages;
-using Dalratra.Controls.EnterTextXtra;
 using Dalratra.Controls.SpControls;
-using Dalratra.Controls.SpControlsXtra;
-using Dalratra.Controls.SpReport;
-using Dalratra.Controls.TableControls.BarCode;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.QueryWindowsXtra;
-using Xtra.Objects.Responses;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.EnterDataXtra.XtraGrid;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.SpControls.SpDataControls;

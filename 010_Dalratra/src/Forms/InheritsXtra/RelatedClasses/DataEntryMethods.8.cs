@@ -6,7 +6,6 @@ using System.Management;
 using System.Windows.Forms;
 using Elegant.Ui;
 
-using Tools;
 using Dalratra.Classes;
 using Dalratra;
 using Dalratra.Forms;

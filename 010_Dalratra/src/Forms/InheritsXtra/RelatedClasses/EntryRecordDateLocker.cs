@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Classes;
-using SelnoNix.MWinForms.MCore.Objects.RelatedClasses;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SelnoNix.MWinForms.MCore.Objects.RelatedClasses;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses;

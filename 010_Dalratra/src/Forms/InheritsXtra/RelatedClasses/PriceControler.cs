@@ -5,13 +5,10 @@ using System.Data;
 
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
-using Dalratra.Classes.SConst;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.InDev;
 using TenTec.Windows.iGridLib;
-using Xtra.Frms.SignUp;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {

@@ -11,7 +11,6 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
-using Dalratra.Forms.Reports.Tools;
 using Dalratra.Forms.Tools.Messages;
 
 namespace Dalratra.Forms.Reports.DinamicReports

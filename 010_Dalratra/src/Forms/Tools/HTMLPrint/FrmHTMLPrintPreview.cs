@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.Reports;
 using Dalratra.Controls.CYDETOR;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using Dalratra.Controls.EnterDataDalratra;

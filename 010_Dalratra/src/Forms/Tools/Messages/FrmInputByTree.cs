@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Dalratra.Controls;
 using Dalratra.Classes;
-using Dalratra.Forms.CheckField;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.EnterDataXtra;

@@ -8,7 +8,6 @@ using Dalratra.Classes;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Classes.Data;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.Enums;
 using Dalratra.Controls.Forms;
-using Dalratra.Forms.Tools.QueryDesigner;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

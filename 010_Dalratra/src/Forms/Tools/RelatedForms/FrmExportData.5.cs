@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using Dalratra.Classes;
-using Dalratra.Classes.Setting;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Forms;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Classes.FormOperations;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;

@@ -9,13 +9,9 @@ using FastReport.Barcode;
 using Microsoft.Office.Interop.Excel;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.Custom_Arguments.DataListArguments;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls;
-using Dalratra.Controls.XtraControls.XtrGridComboBox;
-using Dalratra.Forms.Database;
-using Xtra.Models.BaseFiles;
 using DataTable = System.Data.DataTable;
 
 namespace Dalratra.Forms.Tools.RelatedForms

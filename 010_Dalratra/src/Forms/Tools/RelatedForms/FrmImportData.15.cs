@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.Panels;
-using Dalratra.Classes.Tools;
 using static Dalratra.Classes.Functions;
 
 using static StaticClasses.InputINGStatic;

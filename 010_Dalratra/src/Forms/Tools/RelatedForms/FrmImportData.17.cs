@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
-using Dalratra.StaticClasses;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

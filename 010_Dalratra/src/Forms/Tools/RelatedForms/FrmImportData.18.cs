@@ -5,7 +5,6 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
-using Dalratra.Localization;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

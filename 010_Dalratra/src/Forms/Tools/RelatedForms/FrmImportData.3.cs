@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Data;
 using TenTec.Windows.iGridLib;
-using Brirelia.Data;
 using System;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;

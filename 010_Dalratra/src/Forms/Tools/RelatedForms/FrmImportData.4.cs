@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.Forms;
-using Dalratra.Helper;
 namespace Dalratra.Forms.Tools.RelatedForms
 {
     public partial class FrmImportData : XtrForm

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using TenTec.Windows.iGridLib;
-using Xtra.Common;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Classes;

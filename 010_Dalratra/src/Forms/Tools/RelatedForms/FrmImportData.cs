@@ -9,13 +9,11 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.Dialog;
 using TenTec.Windows;
 using TenTec.Windows.iGridLib;
 using System.Data.OleDb;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 
-using Dalratra.Forms.Main;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.XtraControls;
-using Xtra.DataCic;
 using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.Tools.RelatedForms

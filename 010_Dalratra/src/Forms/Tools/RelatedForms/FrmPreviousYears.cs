@@ -1,4 +1,3 @@
-using Xtra.DataCic;
 using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.Tools.RelatedForms

@@ -5,10 +5,8 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Dalratra.Controls.Classes;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Dalratra.Controls.XtraControls.XtrTabControl;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

@@ -12,7 +12,6 @@ using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Warehouses.POSItems;
 using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Controls.Report.DesignCard;
-using Dalratra.Forms.ViewData.Restaurant.RatedControls;
 
 namespace Dalratra.Forms.ViewData.Restaurant
 {

@@ -5,12 +5,10 @@ using System.ComponentModel;
 using System.Data;
 
 using Dalratra.Classes;
-using Dalratra.Reservation;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ForProgram;
-using RTF;
 
 
 namespace Dalratra.Controls.Report.DesignCard.GridProperties

@@ -6,12 +6,9 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.CYDETOR.Sistema;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls;
-using Dalratra.Controls.CYDETOR.EventArguments;
 using Dalratra.Controls.CYDETOR;
-using Dalratra.Controls.Dispatcher;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Forms.InheritsXtra.ScreensAnalyser;
-using Dalratra.Forms.OtherForms.ToolsAndSpecial;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

@@ -4,19 +4,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using Dalratra.Controls.Input;
-using Dalratra.Controls.Grid;
-using Dalratra.Controls.Standard;
 using Dalratra;
 using Elegant.Ui;
-using Dalratra.Controls.ObjectListViewSuit;
-using Xtra.DataEntry.Utils;
 using Dalratra.Controls.Ribbon;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.VSControls;
-using Dalratra.Controls.Reports;
-using Dalratra.Controls.Glacial;
-using Dalratra.Controls.VSForms;
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     public class ControlDesignTools

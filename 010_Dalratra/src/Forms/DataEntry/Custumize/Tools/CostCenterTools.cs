@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Dalratra.Forms.DataEntry;
-using Xtra.General.Data;
 using Dalratra;
 
 

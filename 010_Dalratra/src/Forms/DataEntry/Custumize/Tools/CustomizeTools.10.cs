@@ -3,7 +3,6 @@ using System.Data;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterData;
-using Dalratra.Classes.DevExpress;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -7,13 +7,8 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.GenaralControls;
-using Dalratra.Controls.GeneralControls;
 using Dalratra.Controls.DalratraControls;
-using Dalratra.Controls.DalratraControls.IFBar;
-using Dalratra.Controls.DalratraControls.XtrMain;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
-using Dalratra.Forms.DataEntry.CusDocuments;
-using Dalratra.Tools;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

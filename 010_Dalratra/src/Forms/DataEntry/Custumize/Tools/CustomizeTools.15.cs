@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using R4MDataProvider.MDIControls;
 using Dalratra.Classes;
-using R4MDataProvider.Controls;
 using Dalratra.Controls;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

@@ -2,7 +2,6 @@ using ComponentFactory.Krypton.Toolkit;
 using Elegant.Ui;
 using FastColoredTextBoxNS;
 using Dalratra.Classes;
-using Dalratra.Forms.DataEntry.Custumize.Design.Controls;
 using Microsoft.Office.Interop.Word;
 using TenTec.Windows.iGridLib;
 using R4nD.ExtraWinControls;

@@ -5,13 +5,9 @@ using System.Text;
 using System.Windows.Forms;
 using Dalratra.Controls.Customize;
 using Dalratra.Classes;
-using Dalratra.Controls.HArcCode;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
-using Dalratra.Controls.DalratraControls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.Customize.Design;
-using Dalratra.Forms.Customize;
 using Dalratra.Forms;
 
 

@@ -11,7 +11,6 @@ using Dalratra.Classes;
 using Dalratra.Forms;
 using Dalratra.Controls;
 using Dalratra.Controls.Customize;
-using Cams;
 
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Forms.DataEntry.Custumize.Tools.FormData;
 using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

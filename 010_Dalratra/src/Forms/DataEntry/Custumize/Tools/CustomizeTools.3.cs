@@ -6,10 +6,7 @@ using Dalratra.Classes;
 using System.Drawing.Drawing2D;
 using Dalratra.Controls;
 using System.Drawing.Imaging;
-using Dalratra.Controls.ControlsDevX11;
 using Dalratra.Forms;
-using Xtra.Enums;
-using Dalratra.Forms.Common.Drawers;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

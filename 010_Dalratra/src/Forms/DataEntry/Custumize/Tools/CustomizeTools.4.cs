@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using System.Data;
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Dalratra.Enums;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.DataEntry.Custumize;
-using Dalratra.Classes.DataAccessing;
-using Dalratra.Forms.DataEntry.Custumize.Tools.AccountingCards;
-using Dalratra.Forms.DataEntry.Custumize.Tools.EntryAccountingBillsCards;
 using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

@@ -5,13 +5,8 @@ using System.Windows.Forms;
 
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Dalratra.Forms.General;
-using Dalratra.Forms.Mgm;
-using Xtra.DataEntry.XtraDataEntry;
-using Xtra.DataEntry.XtraDataEntry.Classes;
 
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Forms.DataEntry.Parts;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Dalratra.Classes;
-using Xtra.CustomControls;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -12,17 +12,11 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using R4ND_VS2005_Control;
 
-using BasicClasses;
 using Dalratra.Classes;
 using Elegant.Ui;
-using Dalratra.Controls.ElegantUi;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls;
-using Dalratra.Controls.KryptonControls;
-using Dalratra.Forms.DataEntry.Elements.Card;
-using Dalratra.Forms.DataEntry.Elements.Card.Bonds;
-using Dalratra.Forms.DataEntry.Elements.Card.Bills;
 using System.IO.Ports;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

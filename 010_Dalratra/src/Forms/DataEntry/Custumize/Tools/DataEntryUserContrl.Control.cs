@@ -24,11 +24,9 @@ using XPExplorerBar;
 using System.Data.SqlClient;
 
 using Dalratra.Forms;
-using Dalratra.Forms.Communications ;
 
 using Dalratra.Forms.DataEntry ;
 
-using Dalratra.Forms.Communications.RuningRquestesClasses;
 
 
 using MEYER.SupremaBiomini;

@@ -1,8 +1,5 @@
 using System;
-using MiniDalratra;
-using Dalratra.Forms.DataEntry.UI.Custumize;
 using Dalratra.Forms;
-using Dalratra.Forms.DataEntry.Custumize.My_Object;
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
 	/// <summary>

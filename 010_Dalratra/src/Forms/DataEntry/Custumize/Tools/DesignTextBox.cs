@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using MiniDalratra;
 using XPExplorerBar;
 using TenTec.Windows.iGridLib;
-using Dalratra.Forms.DataEntry.UI.Custumize;
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using Dalratra.Forms.DataEntry;
 using System.Windows.Forms;
-using Xtra.General.Data;
 using Dalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

@@ -10,7 +10,6 @@ using Dalratra.Controls.Customize;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
-using Xtra.Models;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

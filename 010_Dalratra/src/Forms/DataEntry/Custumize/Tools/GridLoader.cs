@@ -8,7 +8,6 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
-using Dalratra.Forms.InheritsDalratra.ReportForms;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Classes.Database;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Dalratra.Classes.Database.UserProperties.Group;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Classes;
 using Dalratra.Controls.Explorer;

@@ -1,21 +1,12 @@
 using System;
-using Dalratra.Controls.Customize.DataEntry;
-using Dalratra.Billing.Customize.DataEntry;
 using System.Text;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.EnterDataDalratra.Customize;
-using Dalratra.Forms.DataEntry.Customize;
 using System.Collections.Generic;
 using Elegant.Ui;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Customize;
-using Dalratra.Controls.Customize.GrpData;
-using Dalratra.Controls.Customize.Buttons;
 using Dalratra.Classes;
-using Dalratra.Classes.QueryManager;
-using Dalratra.Controls.Customize.Controls;
-using Dalratra.Controls.Customize.Images;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools {
     public partial class PropertiesGridControler : MultiChoicesPrepare {

@@ -4,10 +4,6 @@ using System.Management.Instrumentation;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Forms.Xtra;
-using XtraEx.Classes;
-using XtraEx.Classes.XMLHandler;
-using XtraEx.Forms;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

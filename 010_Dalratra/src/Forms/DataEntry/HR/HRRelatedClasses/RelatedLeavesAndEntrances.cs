@@ -3,8 +3,6 @@ using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
-using Dalratra.Tables;
-using Dalratra.Ui;
 
 namespace Dalratra.Forms.DataEntry.HR.HRRelatedClasses
 {

@@ -6,12 +6,7 @@ using System.Data;
 using System.ComponentModel;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Xtra.Sync;
-using Xtra.ServerClasses;
-using Xtra.Reports;
-using Xtra.Objects;
 using ElegantUi.General;
-using Methods;
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
     public class CourceAttendance : Dalratra.Forms.InheritsXtra.FormDataEntryXtra

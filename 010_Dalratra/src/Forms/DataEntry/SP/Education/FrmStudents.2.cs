@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Elegant.Ui;
-using Dalratra.Classes.Any;
-using Dalratra.Classes.DataSwitch;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
-using Dalratra.Controls.XtraMessages;
-using Xtra.DialogBox;
 using Dalratra.Forms.InheritsXtra;
-using Xtra.Localization;
-using Xtra.Scripting;
-using Xtra.Statics;
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
     public partial class FrmStudents : FormDataEntryXtra

@@ -2,14 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Elegant.Ui;
-using Dalratra.Communications;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.EnterDataDalratra.XtrRadioButton;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 

@@ -12,9 +12,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
     using Dalratra.Classes;
     using System;
     using Elegant.Ui;
-    using Dalratra.Controls.EnterDataDalratra.XtrRadioButton;
     using TenTec.Windows.iGridLib;
-    using Dalratra.Controls.Ribbon.SubRibbon;
 
     public partial class FrmTeachers : FormDataEntryDalratra
     {

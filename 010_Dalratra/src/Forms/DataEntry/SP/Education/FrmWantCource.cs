@@ -14,7 +14,6 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
-using Dalratra.Controls.DalratraControls.XtrRibbon.ParamtersTools;
 
 namespace Dalratra.Forms.DataEntry.SP.Education
 {

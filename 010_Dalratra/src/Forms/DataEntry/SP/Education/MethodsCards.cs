@@ -7,15 +7,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 
-using Xtra.XtraForms;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.Listing;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.Listing.RelatedClasses;
 
 using Dalratra.Classes;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
-using Xtra.Common;
 using Dalratra.Controls.Ribbon;
 using MEYER.SupremaBiomini;
-using Dalratra.Controls.CYDETOR.WControl;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;

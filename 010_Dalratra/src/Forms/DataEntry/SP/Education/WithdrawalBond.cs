@@ -1,15 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CamraTester;
 using Dalratra.Classes;
-using Dalratra.Classes.CardClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
-using Dalratra.Controls.EditGridDalratra;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 

@@ -1,4 +1,3 @@
-using Xtra.Core.API;
 namespace Dalratra.Forms.DataEntry.SP.Marketing
 {
     using System;

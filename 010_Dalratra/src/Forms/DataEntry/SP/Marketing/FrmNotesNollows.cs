@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 
 using Dalratra.Controls;
-using Dalratra.Controls.Hr.RasterHr;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.Options;
 
 namespace Dalratra.Forms.DataEntry.SP.Marketing
 {

@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using System.Data;
 using System.Globalization;
 
-using Dalratra.Enums;
 
-using Dalratra.Controls.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Classes;
-using Dalratra.Classes.DataAccess;
 
 namespace Dalratra.Forms.DataEntry.Service.Tools
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
-using Xtra.Enums;
 
 namespace Dalratra.Forms.DataEntry.Service.Tools
 {

@@ -6,8 +6,6 @@ using ComponentFactory.Krypton.Toolkit;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Forms;
-using Xtra.Data.SQL;
-using Xtra.Reports.Generic;
 using Encoding = System.Text.Encoding;
 using Elegant.Ui;
 using Binding=System.Windows.Forms.Binding;

@@ -9,11 +9,7 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.Forms;
-using Xtra.Data_Grid.Table;
 using Dalratra.Forms;
-using Xtra.IO;
-using Xtra.Models;
-using Xtra.Svg;
 
 #endregion
 

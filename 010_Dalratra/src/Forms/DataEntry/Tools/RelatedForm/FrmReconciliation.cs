@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Elegant.Ui;
 using TenTec.Windows.iGridLib;
-using Dalratra.Controls.Classes;
-using Dalratra.Controls.Enumuration;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.Forms;
-using Dalratra.Projects.DataEntryProject.MyForm;
 using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools.RelatedForm

@@ -1,21 +1,16 @@
-using CustomApp;
 using System;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Controls.Forms;
-using Dalratra.Model.Reactor;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Controls.Selection.Table;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataDalratra;
 using System.Collections.Generic;
 using System.Drawing;
 using Dalratra.Controls;
-using Dalratra.Classes.Paths;
-using Dalratra.Model.Watcher;
 
 namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
 {

@@ -8,7 +8,6 @@ using TenTec.Windows.iGridLib;
 
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.SubForms;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.XtraControls;
@@ -16,7 +15,6 @@ using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 
 using Dalratra.Classes;
-using Xtra.Enums;
 using System.Drawing;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.POSItems

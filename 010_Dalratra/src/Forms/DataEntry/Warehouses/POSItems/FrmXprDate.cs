@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
-using Dalratra.Classes.GDatabase;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Ribbon;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Xtra.Common;
 using Dalratra.Controls.Report;
 using Dalratra.Controls.Report.DesignCard;
 using Dalratra.Controls.Ribbon;

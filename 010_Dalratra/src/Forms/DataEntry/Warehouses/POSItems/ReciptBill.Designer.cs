@@ -1,5 +1,4 @@
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
-using Dalratra.Controls.EnterDataDalratra.RelatedClasses.Types;
 namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 {
     partial class ReciptBill

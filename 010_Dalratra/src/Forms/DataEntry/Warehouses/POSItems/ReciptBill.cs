@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
-using Dalratra.Controls.EnterDataDalratra.RelatedClasses.Types;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.POSItems

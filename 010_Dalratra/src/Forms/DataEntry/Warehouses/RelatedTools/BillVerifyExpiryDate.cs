@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
-using Xtra.CashReports;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 

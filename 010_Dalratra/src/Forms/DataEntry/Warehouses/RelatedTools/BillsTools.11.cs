@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using ConfigClass;
 using StaticClasses;
 
 using Dalratra.Classes;

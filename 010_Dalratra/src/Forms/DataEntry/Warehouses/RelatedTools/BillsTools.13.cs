@@ -8,21 +8,8 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Accounting;
 using TenTec.Windows.iGridLib;
-using Xtra.Description.CrossObjects.Accounting;
-using WinExp.Classes;
-using MiniXtra.Controls.NormalControls;
-using MiniXtra.Controls;
-using Dalratra.Forms.DataEntry.Warehouses.NormalBillController;
-using Dalratra.Classes.DataControllerClasses;
 using Dalratra.Controls.Forms;
-using Xtra.Description.Tables;
 using Dalratra.Forms.Reports;
-using Dalratra.Controls.EnterDataXtra.AccountingWin;
-using MiniXtra.Classes;
-using Dalratra.Forms.DataEntry.Warehouses.NormalBillController.CardViewers;
-using Dalratra.Classes.BlueSkyClasses;
-using Dalratra.Controls.EnterDataXtra.JobWin;
-using Dalratra.Controls.EnterDataXtra.SupplierBillWin;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -5,14 +5,8 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Accounting;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.Reports.RelatedClasses;
-using Dalratra.Forms.ShowData.RelatedClasses;
-using Dalratra.Forms.ShowData.Warehouses;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Xtra.Objects.InformationFlow;
-using Xtra.Reports.RelatedClasses;
-using Xtra.Reports.Types;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -6,15 +6,10 @@ using System.Drawing.Imaging;
 using System.Management;
 using System.Web;
 using System.Windows.Forms;
-using Dalratra.Classes.Dataside;
 using Dalratra.Classes;
-using Dalratra.Classes.GridLoader;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.LookUp;
-using Dalratra.Controls.Signals;
-using Dalratra.Controls.AdministrationTools;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -1,23 +1,10 @@
 using System.Windows.Forms;
-using ProgramControlDB;
-using RegularData;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Dalratra.Controls.ControlsLibrary;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.XtraControls.XtrGrid;
-using Xtra.CustomPaintForXtra;
-using Dalratra.Forms.DataEntry.Automize;
-using Dalratra.Forms.DataEntry.Finance.IncomeBills;
-using Dalratra.Forms.DataEntry.Sales;
-using Dalratra.Forms.RelatedForms.AutoMessages;
-using Dalratra.Forms.RelatedForms.CustomizeStores.CustomFiles.ForOfficeValue;
-using Dalratra.Forms.SystemForms.ProgramStartup;
-using Xtra.Tools;
-using Xtra.VisualX.Classes.FormsOperations.FormControls;
-using Xtra.VisualX.Classes.UserEntryMethods;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -12,18 +12,11 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Classes;
-using Xtra.Reports.AccountsReport;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using Dalratra.Forms.DataEntry.Vouch;
 using Dalratra.Forms.DataEntry.Accounting;
 using StaticClasses;
-using Dalratra.Forms.Setup;
-using Xtra.Objects;
-using StaticClasses.Objects;
-using Dalratra.Forms.DataEntry.Warehouses.ShowData;
 using FastReport;
-using DevInfoSetup;
 using Microsoft.CSharp;
 using System.Runtime.CompilerServices;
 

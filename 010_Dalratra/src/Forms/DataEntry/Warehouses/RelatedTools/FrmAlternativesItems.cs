@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Resources;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
-using Xtra.Reports;
 using Dalratra.Classes;
 using EnterData = Dalratra.Controls.EnterDataXtra;
 using TenTec.Windows.iGridLib;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
-using com.common.classes;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Common;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
 	/// <summary>

@@ -10,9 +10,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
     using Dalratra.Controls;
     using Dalratra.Controls.EnterDataDalratra;
     using Dalratra.Controls.Forms;
-    using Dalratra.Analyzer;
     using Dalratra.Controls.Ribbon;
-    using Dalratra.Common;
     #endregion
 
     public class FrmPricingDetails : FormOKCancel

@@ -1,5 +1,3 @@
-using Dalratra.Classes.PublicClasses;
-using Dalratra.CodeDescription;
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     public partial class FrmTaxMethods : Dalratra.Forms.InheritsDalratra.FrmAutoSaveGrid

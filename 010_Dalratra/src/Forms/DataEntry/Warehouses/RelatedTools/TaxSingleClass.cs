@@ -1,11 +1,6 @@
 using System.Text;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using Xtra.ClassesX;
-using Xtra.Tables;
-using Xtra.ClassesX.Payment;
-using Xtra.Commands;
-using Xtra.ClassesX.Warehouses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -1,15 +1,9 @@
 using System;
-using StaticClasses.Actions;
-using StaticClasses.Classes;
-using StaticClasses.Visual;
 using Elegant.Ui;
 using iGrid = TenTec.Windows.iGridLib.iGrid;
 using iGDisplayStyleWin = TenTec.Windows.iGridLib.iGDisplayStyleWin;
-using Xtra.BusinessLogic.Classes;
 using Dalratra.Classes;
-using Xtra.BusinessLogic.Classes.General;
 using Dalratra.Controls;
-using Dalratra.Controls.Classes;
 using Dalratra.Controls.SpControls;
 using Control = System.Windows.Forms.Control;
 

@@ -4,17 +4,13 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using Dalratra.Classes;
-using Dalratra.Classes.Controls;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.XtraControls;
-using Dalratra.Controls.XtraControls.NovaControls.Extends;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.XtraControls.NovaControls;
 using System.Drawing.Printing;
 using FastReport;
-using Dalratra.Controls.V2ReportsSource;
 #endregion -----------------------------------------------------------------------------------------------------------
 
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS

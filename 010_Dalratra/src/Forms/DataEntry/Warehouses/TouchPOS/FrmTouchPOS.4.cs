@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 
 using Dalratra.Classes;
-using Xtra.Init;
 
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.EnterDataXtra;
@@ -15,7 +14,6 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 
-using Dalratra.Classes.FormOperations;
 using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.Ribbon;

@@ -12,10 +12,7 @@ using Dalratra.Controls.SpControls;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Restaurant;
-using Dalratra.Forms.DataEntry.Restaurant.FrmOrdersView;
 using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
-using Dalratra.Forms.DataEntry.Sales_Invoice;
-using Dalratra.Forms.IntegratedSystems.Restaurant;
 using Dalratra.Forms.Tools.HTMLPrint;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS

@@ -4,16 +4,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 using System;
 using System.Windows.Forms;
     using Dalratra.Classes;
-    using Dalratra.Classes.DatabaseModles;
-    using Dalratra.Classes.Enums;
     using Dalratra.Controls.EnterDataDalratra;
     using Dalratra.Controls.SpControls;
-    using Dalratra.Controls.SpControls.Drawing;
     using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
     using Dalratra.Forms.DataEntry.Tools.RelatedForm;
     using Dalratra.Forms.InheritsDalratra;
     using Dalratra.Forms.Reports;
-    using Dalratra.Forms.Tools.ListView;
     using Dalratra.Forms.Tools.Messages;
 
     public partial class FrmTouchPOS : DataForm
