@@ -25,6 +25,7 @@ namespace PublicTools
     }
 
 
+#if SECOND_COPY // a second copy: the fuller one is in 009_PublicTools/src/PublicTools (README, "Left out of the build")
     public static class MyProperties
     {
 
@@ -408,7 +409,8 @@ namespace PublicTools
         private static string _hardDrive = "";
     }
 
-    public static class ServerFunctions
+#endif
+    public static partial class ServerFunctions
     {
 
         public static int ExcuteThis(string Qry)
@@ -426,6 +428,7 @@ namespace PublicTools
             }
             return (0);
         }
+#if SECOND_COPY // a second copy: the fuller one is in 009_PublicTools/src/PublicTools (README, "Left out of the build")
 
 
         public static bool CheckConnection()
@@ -609,14 +612,17 @@ namespace PublicTools
             }
             return Rt;
         }
+#endif
     }
 
+#if SECOND_COPY // a second copy: the fuller one is in Server.cs (README, "Left out of the build")
     public static class Statics
     {
         public static SqlConnection ServerConnection;
         public static SqlCommand ServerCommand;
     }
 
+#endif
     public delegate void CommandEventHandler(bool CommandCanceled);
     public delegate void MsgEventHandler(MsgClass Msg);
 

@@ -15,6 +15,7 @@ namespace PublicTools
         public static SqlConnection ServerConnection = null;
         public static SqlCommand ServerCommand = null;
     }
+#if SECOND_COPY // a second copy: the fuller one is in 009_PublicTools/src/PublicTools (README, "Left out of the build")
     #region connections
 
     public class SpConnection
@@ -685,4 +686,5 @@ namespace PublicTools
 
     }
     #endregion
+#endif
 }

@@ -5,7 +5,7 @@ using System.Management;
 
 namespace PublicTools
 {
-    public static class ServerFunctions
+    public static partial class ServerFunctions
     {
         public static bool CheckConnection()
         {

@@ -5,11 +5,13 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Resources;
 using System.Windows.Forms;
+using DataAccessing;
 
 namespace PublicTools
 {
     public class SpConnection
     {
+        public string ErrMsg = "";
         private SqlConnection _cnnSQL;
         private SqlCommand _cmdSQL;
         private OleDbConnection _cnnOLE;
@@ -49,6 +51,7 @@ namespace PublicTools
 
         public DataReader GetTable(string Qry)
         {
+            ErrMsg = "";
             if (CheckConnection())
             {
                 DataTable Db = new DataTable();
@@ -71,6 +74,7 @@ namespace PublicTools
                 }
                 catch (Exception ex)
                 {
+                    ErrMsg = ex.Message;
                     PublicTools.PublicCommands.SaveMessage(Qry, ex.Message);
                     Reporting.SaveReport("Command Error:" + Qry, ex.Message);
                 }

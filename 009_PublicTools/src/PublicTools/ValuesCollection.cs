@@ -67,6 +67,7 @@ namespace PublicTools
         }
     }
 
+#if SECOND_COPY // a second copy: the fuller one is TransactionsController.Classes.StringAndTypeCollection (012)
     public class StringAndTypeCollection
     {
         public List<StringAndType> Items;
@@ -97,4 +98,5 @@ namespace PublicTools
             Items.Add(Im);
         }
     }
+#endif
 }
