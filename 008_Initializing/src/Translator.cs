@@ -8,6 +8,7 @@ using System.Xml;
 using System.Diagnostics;
 using Initializing;
 using Initializing.Properties;
+using Dalratra.Classes.Methods;
 
 namespace Initializing
 {
@@ -383,10 +384,10 @@ namespace Initializing
                     try
                     {
                         if (NotTried) MyConnection = new SqlConnection("Password='<password>';Persist Security Info=True;User ID=<user-id>;"
-                                   + "Initial Catalog=Talreria;Data Source=203.0.113.10");
+                                   + "Initial Catalog=Talreria;Data Source=" + Settings.Default.UpdateServer);
                         else MyConnection = new SqlConnection("Password='<password>';"
                                    + "Persist Security Info=True;User "
-                                   + "ID=<user-id>;Initial Catalog=Talreria;Data Source=sql-server.example");
+                                   + "ID=<user-id>;Initial Catalog=Talreria;Data Source=" + Settings.Default.UpdateServerName);
                         MyConnection.Open();
                         return true;
                     }
