@@ -640,14 +640,15 @@ namespace DataAccessing
                 {
                     if (LocAcc.Length < 4)
                     {
-                        string strModuleName = @System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+                        // The program's folder (under Mono the process's main module is the runtime itself).
+                        string strModuleName = AppDomain.CurrentDomain.BaseDirectory;
 
                         LocAcc = System.IO.Path.GetDirectoryName(strModuleName);
 
                         if (!LocAcc.EndsWith(@"\")) { LocAcc += @"\"; }
 
 
-                        LocAcc += @"Reports\Data Accessing\";
+                        LocAcc += @"Reports\" + Folder + @"\";
                     }
                     if (!System.IO.Directory.Exists(LocAcc))
                     {
@@ -709,6 +710,13 @@ namespace DataAccessing
             sw.WriteLine(St + LCh);
             sw.Close();
         }
+        // The running service's folder under Reports, the one TransactionsController's event viewer reads.
+        public static string Folder
+        {
+            get { return _folder; }
+            set { _folder = value; LocAcc = ""; }
+        }
+        private static string _folder = "Data Accessing";
         private static string LocAcc = "";
         private static string TCh = "";
         private static string LCh = "";

@@ -154,7 +154,8 @@ namespace PublicTools
         {
             get
             {
-                string MainFile = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+                // The program's folder (under Mono the process's main module is the runtime itself).
+                string MainFile = AppDomain.CurrentDomain.BaseDirectory;
                 string Path = System.IO.Path.GetDirectoryName(MainFile);
                 string NtPth = Path;
                 if (!NtPth.EndsWith(@"\"))

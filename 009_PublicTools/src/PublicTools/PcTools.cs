@@ -12,6 +12,7 @@ namespace PublicTools
         public static string GetHardNumber()
         {
             if (_hardDrive.Length < 2)
+            try
             {
                 ManagementObjectSearcher moSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_DiskDrive");
                 List<ThreeStrings> Rt = new List<ThreeStrings>();
@@ -40,6 +41,11 @@ namespace PublicTools
 
                     I += 1;
                 }
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no WMI: the machine's id stands for the disk's serial number.
+                _hardDrive = System.IO.File.Exists("/etc/machine-id") ? System.IO.File.ReadAllText("/etc/machine-id").Trim() : Environment.MachineName;
             }
 
             return _hardDrive;

@@ -60,7 +60,14 @@ namespace PublicTools
 
         private static string MyConnectionString()
         {
-            return "Password='<password>';Persist Security Info=True;User ID=datareader;Initial Catalog=Talreria_Data;Data Source=203.0.113.10;Connection Timeout=20";
+            return "Password='<password>';Persist Security Info=True;User ID=datareader;Initial Catalog=Talreria_Data;Data Source=" + ServerAddress() + ";Connection Timeout=20";
+        }
+
+        // The central server's address: the value Server of the Connection key, else the address the program was built for.
+        private static string ServerAddress()
+        {
+            string Adr = Functions.CString(MyProperties.SingleGetFromRegestry("Connection", "Server"));
+            return Adr.Length > 0 ? Adr : "203.0.113.10";
         }
 
         public static DataReader GetTable(string Qry)
