@@ -28,9 +28,9 @@ namespace Help.Classes
                 if (_loc.Length < 3)
                 {
                     _loc = System.Windows.Forms.Application.StartupPath;
-                    // Always ends in a backslash so callers can append a file name directly, as
-                    // ProgramType does with "Xtra.exe".
-                    if (!_loc.EndsWith(@"\")) _loc += @"\";
+                    // Always ends in the directory separator so callers can append a file name
+                    // directly, as ProgramType does with "Xtra.exe".
+                    if (!_loc.EndsWith(Path.DirectorySeparatorChar.ToString())) _loc += Path.DirectorySeparatorChar;
                 }
                 return _loc;
             }
@@ -99,6 +99,26 @@ namespace Help.Classes
             set
             {
                 Translator.SetLanguege(value);
+            }
+        }
+
+        /// <summary>
+        /// The server that holds the help pages: HKCU SOFTWARE\AppName\Help, value HelpServer
+        /// (host, or host:port).
+        /// </summary>
+        public static string HelpServer
+        {
+            get
+            {
+                try
+                {
+                    RegistryKey rkHelp = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\" + AppName + @"\Help");
+                    return rkHelp.GetValue("HelpServer").ToString();
+                }
+                catch
+                {
+                    return "203.0.113.10";
+                }
             }
         }
 

@@ -111,7 +111,7 @@ namespace Help.SpForms
                 }
             }
             
-            Link = @"http://203.0.113.10/help/" + Link +@"/index.html";
+            Link = @"http://" + MyProperties.HelpServer + @"/help/" + Link +@"/index.html";
             return Link;
         }
 
