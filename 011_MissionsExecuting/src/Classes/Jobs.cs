@@ -7,7 +7,6 @@ using System.Data;
 using System.IO;
 
 using StaticClasses;
-using StaticClasses.SqlClasses;
 
 namespace MissionsExecuting.Classes
 {
@@ -300,7 +299,7 @@ namespace MissionsExecuting.Classes
 			{
 				strloc = loca[i];
 				fiFileloc = new FileInfo(strloc);
-				JobLists.AddJob(CommandType.ImportData, fiFileloc.Name, fl, fiFileloc.CreationTime.Ticks);
+				JobLists.AddJob(CommandType.ImportData, fiFileloc.FullName, fl, fiFileloc.CreationTime.Ticks);
 			}
 			
 			SortJobs();

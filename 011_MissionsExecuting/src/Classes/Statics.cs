@@ -363,6 +363,65 @@ namespace MissionsExecuting.Classes
         {
             return false;
         }
+
+        /// <summary>
+        /// Replaces the first occurrence of Find (case ignored) with Replacement, so a text such as
+        /// "exec Cdot; @ID=Cdot;SelectedFieldValue:IDCdot;=" keeps its later placeholders for the
+        /// next call.
+        /// </summary>
+        public static String ReplaceEx(String Source, String Find, String Replacement)
+        {
+            if (String.IsNullOrEmpty(Source) || String.IsNullOrEmpty(Find)) return Source;
+            int i = Source.IndexOf(Find, StringComparison.OrdinalIgnoreCase);
+            if (i < 0) return Source;
+            return Source.Substring(0, i) + Replacement + Source.Substring(i + Find.Length);
+        }
+
+        public static DateTime GetTimeStamp()
+        {
+            return DateTime.Now;
+        }
+
+        /// <summary>
+        /// The text of a value (null and DBNull give ""); Quoted wraps it as an SQL text literal.
+        /// </summary>
+        public static String ValueToChars(Object Value, Boolean Quoted)
+        {
+            String s = TS.ToString(Value);
+            return Quoted ? "'" + s.Replace("'", "''") + "'" : s;
+        }
+
+        /// <summary>
+        /// Reads a command file into a tree: each element is a TreeObject named after it; an element
+        /// with child elements holds them in Items, any other keeps its text in Value. A "Type"
+        /// attribute (a .NET type name such as System.Int32, or System.DBNull) gives the typed value
+        /// in Tag; without it Tag is the text.
+        /// </summary>
+        public static TreeObject LoadXMLCommandFile(String FileLocation)
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load(FileLocation);
+            TreeObject Read(System.Xml.XmlElement e)
+            {
+                TreeObject o = new TreeObject(e.LocalName);
+                foreach (System.Xml.XmlNode n in e.ChildNodes)
+                {
+                    if (n is System.Xml.XmlElement)
+                    {
+                        if (o.Items == null) o.Items = new List<TreeObject>();
+                        o.Items.Add(Read((System.Xml.XmlElement)n));
+                    }
+                }
+                if (o.Items != null) return o;
+                o.Value = e.InnerText;
+                String tp = e.GetAttribute("Type");
+                if (tp == "") o.Tag = o.Value;
+                else if (tp == "System.DBNull") o.Tag = DBNull.Value;
+                else o.Tag = Convert.ChangeType(o.Value, Type.GetType(tp, true), System.Globalization.CultureInfo.InvariantCulture);
+                return o;
+            }
+            return Read(doc.DocumentElement);
+        }
     }
 
     public static class MsgBoxTools
