@@ -3,6 +3,10 @@ using System.ServiceProcess;
 using System.Timers;
 using JobsExecutingService;
 using PublicTools;
+using JobRun = JobsExecutingService.JobRun;
+using JobsTools = TransactionsController.Classes.JobsTools;
+using RunningMethod = TransactionsController.Classes.RunningMethod;
+using SpJob = TransactionsController.Classes.SpJob;
 
 namespace JobsExecuting
 {
