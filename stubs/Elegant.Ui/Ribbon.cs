@@ -1,0 +1,307 @@
+// Stand-in for the Elegant.Ui library: the ribbon (tab pages of groups), the application menu and pop-up menus,
+// built on Windows Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using WF = System.Windows.Forms;
+
+namespace Elegant.Ui
+{
+    /// <summary>A menu of controls stacked from the top.</summary>
+    public class PopupMenu : Popup
+    {
+        public PopupMenu() { }
+        public PopupMenu(IContainer container) { }
+    }
+
+    /// <summary>Controls stacked from the top, shown as a pop-up.</summary>
+    public class Popup : ControlBase
+    {
+        ToolStripDropDown host;
+        public Popup() { Visible = false; SetStyle(ControlStyles.ContainerControl, true); BackColor = SystemColors.Menu; }
+        /// <summary>The controls of the menu.</summary>
+        public ControlCollection Items { get { return Controls; } }
+        public PopupPlacementMode PlacementMode { get; set; }
+        public PopupPlacementMode PopupPlacementMode { get { return PlacementMode; } set { PlacementMode = value; } }
+        public PopupPlacementMode PrimaryPlacementMode { get { return PlacementMode; } set { PlacementMode = value; } }
+        public PopupPlacementArea PlacementArea { get; set; }
+        public SizeToContentMode SizeToContentMode { get; set; } = SizeToContentMode.WidthAndHeight;
+        public AnimationKind AnimationKind { get; set; }
+        public PopupMenuImageBoxMeasurementMode ImageBoxMeasurementMode { get; set; }
+        public bool IsOpen { get { return host != null && host.Visible; } }
+        public event CancelEventHandler Opening;
+        public event EventHandler Opened;
+        public event EventHandler Closed;
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int y = 2, w = 0;
+            foreach (WF.Control c in Controls) if (c.Visible || host == null) w = Math.Max(w, c.PreferredSize.Width > c.Width ? c.Width : c.Width);
+            w = Math.Max(w, 120);
+            foreach (WF.Control c in Controls)
+            {
+                if (!c.Visible && host != null) continue;
+                c.SetBounds(2, y, SizeToContentMode == SizeToContentMode.None ? c.Width : w, c.Height);
+                y += c.Height;
+            }
+            if (SizeToContentMode != SizeToContentMode.None) Size = new Size(w + 4, y + 2);
+        }
+
+        /// <summary>Shows the menu at a point of the screen (the mouse by default).</summary>
+        public void Show() { Show(PlacementMode == PopupPlacementMode.ScreenCenter || PlacementMode == PopupPlacementMode.Center ? CenterOfScreen() : Cursor.Position); }
+        public void Show(int x, int y) { Show(new Point(x, y)); }
+        public void Show(WF.Control owner, Point location) { Show(owner == null ? location : owner.PointToScreen(location)); }
+        public virtual void Show(Point screenLocation)
+        {
+            CancelEventArgs c = new CancelEventArgs();
+            Opening?.Invoke(this, c);
+            if (c.Cancel) return;
+            Close();
+            Visible = true;
+            PerformLayout();
+            host = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true, RightToLeft = RightToLeft };
+            ToolStripControlHost h = new ToolStripControlHost(this) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = Size };
+            host.Items.Add(h);
+            host.Closed += (s, e) => { Closed?.Invoke(this, EventArgs.Empty); };
+            host.Show(screenLocation);
+            Opened?.Invoke(this, EventArgs.Empty);
+        }
+        /// <summary>Closes the menu if it is shown.</summary>
+        public void Close()
+        {
+            if (host == null) return;
+            ToolStripDropDown h = host;
+            host = null;
+            if (h.Items.Count > 0) ((ToolStripControlHost)h.Items[0]).Control.Parent = null;
+            h.Close();
+            h.Dispose();
+            Visible = false;
+        }
+        public new void Hide() { Close(); }
+
+        static Point CenterOfScreen()
+        {
+            Rectangle a = Screen.PrimaryScreen.WorkingArea;
+            return new Point(a.Left + a.Width / 3, a.Top + a.Height / 3);
+        }
+    }
+
+    public class ApplicationMenuRightPanePopupMenu : PopupMenu { }
+
+    /// <summary>The menu behind the ribbon's application button.</summary>
+    public class ApplicationMenu : PopupMenu
+    {
+                public ApplicationMenuRightPanePopupMenu RightPaneControl { get; set; }
+        public string ExitButtonText { get; set; } = "Exit";
+        public string OptionsButtonText { get; set; } = "Options";
+        public bool OptionsButtonVisible { get; set; }
+    }
+
+    public class MenuItem : Button { }
+
+    public class RecentDocumentsControlItemClickEventArgs : EventArgs
+    {
+        public RecentDocumentsControlItemClickEventArgs(object item) { Item = item; }
+        public object Item { get; private set; }
+    }
+
+    /// <summary>A list of recently opened documents; clicking one raises ItemClick.</summary>
+    public class RecentDocumentsControl : ControlBase
+    {
+        readonly ListBox list = new ListBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.None };
+        public RecentDocumentsControl() { Controls.Add(list); list.Click += (s, e) => { if (list.SelectedItem != null) ItemClick?.Invoke(this, new RecentDocumentsControlItemClickEventArgs(list.SelectedItem)); }; }
+        public ListBox.ObjectCollection Items { get { return list.Items; } }
+        public event EventHandler<RecentDocumentsControlItemClickEventArgs> ItemClick;
+    }
+
+    /// <summary>A group of a ribbon tab: its controls with the caption under them.</summary>
+    public class RibbonGroup : ControlBase
+    {
+        public FlowDirection FlowDirection { get; set; } = FlowDirection.TopDown;
+        public RibbonGroup() { SetStyle(ControlStyles.ContainerControl, true); Size = new Size(120, 90); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Rectangle r = ClientRectangle;
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(0, r.Height - 16, r.Width, 16), SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.EndEllipsis);
+            int x = RightToLeft == RightToLeft.Yes ? 0 : r.Width - 1;
+            e.Graphics.DrawLine(SystemPens.ControlDark, x, 3, x, r.Height - 3);
+            base.OnPaint(e);
+        }
+        /// <summary>Places the controls in columns from the leading side and sizes the group to them.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int areaH = Math.Max(20, Height - 18), x = 3, y = 3, colW = 0;
+            bool rtl = RightToLeft == RightToLeft.Yes;
+            List<WF.Control> shown = new List<WF.Control>();
+            foreach (WF.Control c in Controls) if (c.Visible) shown.Add(c);
+            shown.Sort((a, b) => a.Left != b.Left ? a.Left.CompareTo(b.Left) : a.Top.CompareTo(b.Top));
+            List<Rectangle> places = new List<Rectangle>();
+            foreach (WF.Control c in shown)
+            {
+                if (y + c.Height > areaH + 3 && y > 3) { x += colW + 2; y = 3; colW = 0; }
+                places.Add(new Rectangle(x, y, c.Width, c.Height));
+                y += c.Height + 1;
+                colW = Math.Max(colW, c.Width);
+            }
+            int w = Math.Max(TextRenderer.MeasureText(Text ?? "", Font).Width + 8, x + colW + 4);
+            for (int i = 0; i < shown.Count; i++)
+            {
+                Rectangle p = places[i];
+                shown[i].Location = new Point(rtl ? w - p.Right : p.X, p.Y);
+            }
+            if (Width != w) Width = w;
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); PerformLayout(); }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); e.Control.VisibleChanged += (s, a) => PerformLayout(); }
+    }
+
+    /// <summary>A page of the ribbon: groups side by side.</summary>
+    public class RibbonTabPage : ControlBase
+    {
+        public RibbonTabPage() { SetStyle(ControlStyles.ContainerControl, true); }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int x = 2;
+            bool rtl = RightToLeft == RightToLeft.Yes;
+            foreach (WF.Control c in Controls)
+            {
+                if (!c.Visible || c.Dock != DockStyle.None) continue;
+                c.SetBounds(rtl ? Width - x - c.Width : x, 1, c.Width, Math.Max(20, Height - 2));
+                x += c.Width + 2;
+            }
+        }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); e.Control.SizeChanged += (s, a) => PerformLayout(); e.Control.VisibleChanged += (s, a) => PerformLayout(); }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Parent?.Invalidate(); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); Parent?.PerformLayout(); }
+    }
+
+    public class RibbonContextualTabGroup : Component
+    {
+        public string Text { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public List<RibbonTabPage> TabPages { get; } = new List<RibbonTabPage>();
+        public List<RibbonTabPage> RibbonTabs { get { return TabPages; } }
+    }
+
+    /// <summary>The ribbon: the application button and the tab captions on top, the current page below.</summary>
+    public class Ribbon : ControlBase
+    {
+        const int TabStripHeight = 24;
+        RibbonTabPage current;
+        readonly List<Rectangle> tabRects = new List<Rectangle>();
+        public Ribbon()
+        {
+            SetStyle(ControlStyles.ContainerControl, true);
+            Dock = DockStyle.Top;
+            Height = 125;
+            TabPages = new RibbonTabPageCollection(this);
+        }
+        public RibbonTabPageCollection TabPages { get; private set; }
+        public RibbonTabPageCollection Tabs { get { return TabPages; } }
+        public ApplicationMenu ApplicationMenu { get; set; }
+        public RibbonApplicationButtonStyle ApplicationButtonStyle { get; set; }
+        public RibbonApplicationButtonStyle ApplicationMenuStyle { get { return ApplicationButtonStyle; } set { ApplicationButtonStyle = value; } }
+        public QuickAccessToolbarPlacementMode QuickAccessToolbarPlacementMode { get; set; }
+        public PopupMenu QuickAccessToolbarPopupContextMenu { get; set; }
+        public Image ApplicationButtonImage { get; set; }
+        public event EventHandler CurrentTabPageChanged;
+
+        public RibbonTabPage CurrentTabPage
+        {
+            get { return current; }
+            set
+            {
+                if (value == current) return;
+                current = value;
+                foreach (RibbonTabPage p in TabPages) p.Visible = p == value;
+                PerformLayout();
+                Invalidate();
+                CurrentTabPageChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        public RibbonTabPage SelectedTabPage { get { return CurrentTabPage; } set { CurrentTabPage = value; } }
+
+        int AppButtonWidth { get { return ApplicationMenu == null ? 0 : 44; } }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            RibbonTabPage p = e.Control as RibbonTabPage;
+            if (p == null) return;
+            p.Visible = current == null || p == current;
+            if (current == null) CurrentTabPage = p;
+            Invalidate();
+        }
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            if (e.Control == current) { current = null; foreach (RibbonTabPage p in TabPages) { CurrentTabPage = p; break; } }
+            Invalidate();
+        }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (current != null) current.SetBounds(0, TabStripHeight, Width, Math.Max(0, Height - TabStripHeight));
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            bool rtl = RightToLeft == RightToLeft.Yes;
+            tabRects.Clear();
+            if (ApplicationMenu != null)
+            {
+                Rectangle ab = new Rectangle(rtl ? Width - AppButtonWidth + 2 : 2, 2, AppButtonWidth - 4, TabStripHeight - 4);
+                if (ApplicationButtonImage != null) g.DrawImage(ApplicationButtonImage, ab);
+                else ButtonRenderer.DrawButton(g, ab, "\u2630", Font, false, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            }
+            int x = AppButtonWidth + 4;
+            foreach (RibbonTabPage p in TabPages)
+            {
+                int w = TextRenderer.MeasureText(p.Text ?? "", Font).Width + 16;
+                Rectangle r = new Rectangle(rtl ? Width - x - w : x, 2, w, TabStripHeight - 2);
+                tabRects.Add(r);
+                if (p == current) { g.FillRectangle(SystemBrushes.ControlLightLight, r); g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height); }
+                TextRenderer.DrawText(g, p.Text, Font, r, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                x += w + 2;
+            }
+            g.DrawLine(SystemPens.ControlDark, 0, TabStripHeight, Width, TabStripHeight);
+            base.OnPaint(e);
+        }
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Y >= TabStripHeight) return;
+            bool rtl = RightToLeft == RightToLeft.Yes;
+            if (ApplicationMenu != null && (rtl ? e.X > Width - AppButtonWidth : e.X < AppButtonWidth)) { ApplicationMenu.Show(this, new Point(rtl ? Width - 2 - ApplicationMenu.Width : 2, TabStripHeight)); return; }
+            int i = 0;
+            foreach (RibbonTabPage p in TabPages)
+            {
+                if (i >= tabRects.Count) break;
+                if (tabRects[i++].Contains(e.Location)) { CurrentTabPage = p; return; }
+            }
+        }
+
+        public class RibbonTabPageCollection : IEnumerable<RibbonTabPage>
+        {
+            readonly Ribbon owner;
+            internal RibbonTabPageCollection(Ribbon owner) { this.owner = owner; }
+            List<RibbonTabPage> Pages() { List<RibbonTabPage> l = new List<RibbonTabPage>(); foreach (WF.Control c in owner.Controls) if (c is RibbonTabPage) l.Add((RibbonTabPage)c); return l; }
+            public int Count { get { return Pages().Count; } }
+            public RibbonTabPage this[int index] { get { return Pages()[index]; } }
+            public void Add(RibbonTabPage page) { owner.Controls.Add(page); }
+            public void AddRange(RibbonTabPage[] pages) { foreach (RibbonTabPage p in pages) Add(p); }
+            public void Remove(RibbonTabPage page) { owner.Controls.Remove(page); }
+            public bool Contains(RibbonTabPage page) { return owner.Controls.Contains(page); }
+            public int IndexOf(RibbonTabPage page) { return Pages().IndexOf(page); }
+            public IEnumerator<RibbonTabPage> GetEnumerator() { return Pages().GetEnumerator(); }
+            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+        }
+    }
+}
