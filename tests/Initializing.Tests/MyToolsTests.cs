@@ -1,5 +1,8 @@
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Dalratra.Classes.Methods;
 using Initializing;
@@ -10,6 +13,12 @@ namespace Initializing.Tests
 {
     public class MyToolsTests
     {
+        // The program's folder (MyLocation, from Application.StartupPath) is the test host's: take the tests' own.
+        public MyToolsTests()
+        {
+            typeof(MyTools).GetField("_loc", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + @"\");
+        }
+
         // Runs the job and answers No to any message box it shows; gives the box's caption, or null.
         static string Answering(System.Action Job)
         {
@@ -17,7 +26,7 @@ namespace Initializing.Tests
             Timer Tm = new Timer { Interval = 300 };
             Tm.Tick += (s, e) =>
             {
-                foreach (Form F in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+                foreach (Form F in Application.OpenForms.Cast<Form>().Where(F => F.Visible && F.Modal).ToList())
                 {
                     Caption = F.Text;
                     F.DialogResult = DialogResult.No;
@@ -49,6 +58,31 @@ namespace Initializing.Tests
             {
                 InitializingTools.LocalUpdateLocation = "";
                 InitializingTools.StopAutoUpdate = false;
+            }
+        }
+
+        [Fact]
+        public void CentralServerTellsOfANewVersion()
+        {
+            // Talreria.sql on the SQL Server stand-in, with a version newer than this one for this edition.
+            Run("Drop Function If Exists dbo.Fun001");
+            Run("Drop Table If Exists Versions");
+            foreach (string Batch in Regex.Split(File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Talreria.sql")), @"^GO\s*$", RegexOptions.Multiline))
+                Run(Batch);
+            Run("Insert Into Versions(Program,Version)Values(@p0,@p1)", (int)MyTools.ProgramType, MyTools.MyVersion + 1);
+            InitializingTools.LocalUpdateLocation = "";
+            InitializingTools.StopAutoUpdate = false;
+            Assert.NotNull(Answering(MyTools.CheckForUpdate));
+        }
+
+        static void Run(string Sql, params object[] Prms)
+        {
+            using (SqlConnection Cn = new SqlConnection("Data Source=127.0.0.1,14330;Initial Catalog=Talreria;User ID=sa;Password=sa"))
+            using (SqlCommand Cm = new SqlCommand(Sql, Cn))
+            {
+                for (int i = 0; i < Prms.Length; i++) Cm.Parameters.AddWithValue("@p" + i, Prms[i]);
+                Cn.Open();
+                Cm.ExecuteNonQuery();
             }
         }
 

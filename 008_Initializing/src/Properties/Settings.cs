@@ -1,23 +1,22 @@
+using System.Configuration;
+
 namespace Initializing.Properties
 {
     /// <summary>
     /// The central update server (the Talreria database that holds dbo.Fun001): the address tried
-    /// first and the one tried next. The host program's .config sets them.
+    /// first and the one tried next, from appSettings UpdateServer and UpdateServerName of the host
+    /// program's .config.
     /// </summary>
     internal sealed partial class Settings
     {
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("203.0.113.10")]
         public string UpdateServer
         {
-            get { return ((string)(this["UpdateServer"])); }
+            get { return ConfigurationManager.AppSettings["UpdateServer"] ?? "203.0.113.10"; }
         }
 
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("sql-server.example")]
         public string UpdateServerName
         {
-            get { return ((string)(this["UpdateServerName"])); }
+            get { return ConfigurationManager.AppSettings["UpdateServerName"] ?? "sql-server.example"; }
         }
     }
 }
