@@ -50,7 +50,6 @@ namespace SqlServerStandIn
         {
             cn.CreateFunction("getdate", () => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture), false);
             cn.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
-            cn.CreateFunction("isnull", (object a, object b) => a ?? b, true);
             cn.CreateFunction("len", (string s) => s?.TrimEnd(' ').Length, true);
             cn.CreateFunction("db_name", () => dbName, true);
             cn.CreateFunction("object_id", (string s) => ObjectId(cn, s), false);
@@ -81,7 +80,7 @@ CREATE TEMP VIEW sysobjects AS SELECT rowid AS id, name COLLATE NOCASE AS name,
   (CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'TR' END) COLLATE NOCASE AS xtype,
   (CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'TR' END) COLLATE NOCASE AS type,
   1 AS uid, 0 AS parent_obj, NULL AS crdate
-  FROM main.sqlite_master WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite!_%' ESCAPE '!';
+  FROM main.sqlite_master WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite!_%' ESCAPE '!' AND name NOT LIKE '%!_identity!_%' ESCAPE '!';
 CREATE TEMP VIEW sys_objects AS SELECT id AS object_id, name, 1 AS schema_id, 0 AS parent_object_id, type,
   (CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'V' THEN 'VIEW' ELSE 'SQL_TRIGGER' END) AS type_desc, crdate AS create_date, crdate AS modify_date
   FROM sysobjects;

@@ -1,6 +1,6 @@
 // SQL Server stand-in: the few rewrites from the parts' SQL Server dialect to SQLite (TOP n, N'..', dbo., sys.x and
 // INFORMATION_SCHEMA.x catalogs, IDENTITY columns, CLUSTERED, ON [PRIMARY], (max), WITH (NOLOCK), case-insensitive text
-// columns). GETDATE, ISNULL, LEN, NEWID, DB_NAME and OBJECT_ID are SQLite functions (Database.cs).
+// columns, ISNULL). GETDATE, LEN, NEWID, DB_NAME and OBJECT_ID are SQLite functions (Database.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -86,7 +86,7 @@ namespace SqlServerStandIn
                 if ((t[i].Is("dbo") || t[i].Is("sys") || t[i].Is("INFORMATION_SCHEMA")) && AtP(t, n, '.') && !(i > 0 && t[i - 1].P('.')))
                 {
                     int m = Next(t, n);
-                    if (t[i].Is("dbo")) t.RemoveRange(i, m - i);
+                    if (t[i].Is("dbo")) { t.RemoveRange(i, m - i); i--; }
                     else if (m < t.Count) { t[i] = new Tok(K.Word, t[i].Name + "_" + t[m].Name); t.RemoveRange(i + 1, m - i); }
                 }
                 else if (t[i].Is("SELECT"))
@@ -95,10 +95,11 @@ namespace SqlServerStandIn
                     if (At(t, at, "TOP")) Top(t, at);
                 }
                 else if (t[i].Is("WITH") && AtP(t, n, '(') && At(t, Next(t, n), "NOLOCK") && AtP(t, Next(t, Next(t, n)), ')'))
-                    t.RemoveRange(i, Next(t, Next(t, n)) - i + 1);
+                { t.RemoveRange(i, Next(t, Next(t, n)) - i + 1); i--; }
+                else if (t[i].Is("ISNULL") && AtP(t, n, '(')) t[i] = new Tok(K.Word, "IFNULL"); // ISNULL is an operator in SQLite
                 else if (t[i].Is("CLUSTERED") || t[i].Is("NONCLUSTERED")) t[i] = new Tok(K.Space, " ");
                 else if ((t[i].Is("ON") || t[i].Is("TEXTIMAGE_ON")) && At(t, n, "PRIMARY") && !At(t, Next(t, n), "KEY"))
-                    t.RemoveRange(i, n - i + 1);
+                { t.RemoveRange(i, n - i + 1); i--; }
                 else if (t[i].P('(') && At(t, n, "max") && AtP(t, Next(t, n), ')')) { t.RemoveRange(i + 1, Next(t, n) - i - 1); t.Insert(i + 1, new Tok(K.Num, "-1")); }
                 else if (t[i].P(',') && AtP(t, n, ')')) t[i] = new Tok(K.Space, " ");
             }
@@ -177,6 +178,7 @@ namespace SqlServerStandIn
             if (t[name].Is("COLUMN")) name = Next(t, name);
             int type = Next(t, name);
             if (type >= end) return;
+            if (t[type].Kind == K.Ident) t[type] = new Tok(K.Word, t[type].Name); // SQLite keeps [type] (n) mangled
             int afterType = type;
             if (AtP(t, Next(t, type), '(')) { afterType = Next(t, type); while (afterType < end && !t[afterType].P(')')) afterType++; }
             int ident = -1;

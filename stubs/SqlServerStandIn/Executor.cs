@@ -90,7 +90,12 @@ namespace SqlServerStandIn
                 else if (m.Groups[1].Value.Equals("FMTONLY", StringComparison.OrdinalIgnoreCase)) db.FmtOnly = on;
                 w.Done(TokenWriter.DoneMore, 0, 0, DoneToken);
             }
-            else Run(Dialect.Rewrite(s));
+            else
+            {
+                string sql = Dialect.Rewrite(s);
+                if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") != null) Console.Error.WriteLine(sql);
+                Run(sql);
+            }
         }
 
         void Run(string sql)
@@ -189,6 +194,7 @@ namespace SqlServerStandIn
                 return new ColumnInfo { Kind = SqlKind.Int, Size = vals.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? 4 : 8 };
             if (vals.All(v => v is long || v is double)) return new ColumnInfo { Kind = SqlKind.Float, Size = 8 };
             if (vals.All(v => v is byte[])) return new ColumnInfo { Kind = SqlKind.VarBinary, Size = 8000 };
+            if (vals.Count > 0 && vals.All(v => v is string s && Regex.IsMatch(s, @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3}$"))) return new ColumnInfo { Kind = SqlKind.DateTime };
             return new ColumnInfo { Kind = SqlKind.NVarChar, Size = 4000 };
         }
 
