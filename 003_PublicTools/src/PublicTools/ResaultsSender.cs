@@ -26,7 +26,8 @@ namespace PublicTools
                 DataAccessing.Reporting.SaveReport("Command Received For Data : " + (MyC != null ? MyC.DatabaseName : ""), CmdT);
 
 
-                if (MyC != null && MyC.State == System.Data.ConnectionState.Open)
+                // SpConnection closes after each GetTable, so a database that served a command before opens again here.
+                if (MyC != null && (MyC.State == System.Data.ConnectionState.Open || MyC.SetConnection(MyC.MyType, MyC.ConnectionString).Length == 0))
                 {
 
                     View = MyC.GetTable(CmdT);
