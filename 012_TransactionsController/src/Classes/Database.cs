@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.Odbc;
-using Microsoft.SqlServer.Management.Smo;
 
 namespace TransactionsController.Classes
 {

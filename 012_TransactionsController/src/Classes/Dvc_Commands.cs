@@ -332,7 +332,7 @@ namespace TransactionsController.Classes
         {
             get
             {
-                string Lc = TransactionsController.ProgramProperties.Location;
+                string Lc = TransactionsController.Classes.ProgramProperties.Location;
                 if (!Lc.EndsWith("\\"))
                     Lc += "\\";
                 Lc += "Devices\\";

@@ -1,9 +1,7 @@
 using System;
 using FastReport;
-using FastReport.Export.Image;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
-using FastReport.Data;
 
 namespace TransactionsController.Classes
 {

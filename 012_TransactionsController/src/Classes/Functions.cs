@@ -37,7 +37,7 @@ namespace TransactionsController.Classes
 			while(Vlu.StartsWith("_"))Vlu=Vlu.Substring(1);
 			return Vlu;
 		}
-		public static bool NoValue(object j)
+		public static bool NoValue(this object j)
 		{
 			if(j!=null)
 			{
@@ -102,7 +102,7 @@ namespace TransactionsController.Classes
 			if(Vt==null)return 0;
 			else return Convert.ToInt32(Vt);
 		}
-		public static double CDouble(object Vt)
+		public static double CDouble(this object Vt)
 		{
 			if(Vt==null)return 0;
 			else if(Vt.ToString().Length==0)return 0;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using TransactionsController.Classes;
 using TransactionsController.Forms;
 using System.Diagnostics;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Data;
 using System.Threading;
 

@@ -80,6 +80,7 @@ namespace TransactionsController.Classes
     {
         GarlaTro = 0,
         Xtra = 1,
+        Transactions = 2,
         Mini_Xtra = 3
     }
 }

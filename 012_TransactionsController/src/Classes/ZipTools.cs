@@ -5,7 +5,6 @@ using System.Text;
 using TransactionsController.Classes;
 using System.Windows.Forms;
 using System.IO;
-using FastReport;
 using System.Drawing;
 
 namespace TransactionsController.Classes

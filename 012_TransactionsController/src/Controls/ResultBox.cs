@@ -1,4 +1,3 @@
-using FastColoredTextBoxNS;
 using System;
 using System.Collections.Generic;
 using System.Text;
