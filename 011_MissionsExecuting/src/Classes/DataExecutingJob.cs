@@ -41,7 +41,7 @@ namespace MissionsExecuting.Classes
                 ValueStr = tmpFields.GetValueString(to.Name, to.Tag);
                 if (to.ToString() != tmpGuide)
                 {
-                    if (ReturnValue.Length > 0) ReturnValue = ReturnValue + "\r\n";
+                    if (ReturnValue.Length > 0) ReturnValue = ReturnValue + ",\r\n";
                     ReturnValue = ReturnValue + "[" + to.Name + "] = " + ValueStr;
                 }
 

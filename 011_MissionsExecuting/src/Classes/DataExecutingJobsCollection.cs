@@ -86,7 +86,7 @@ namespace MissionsExecuting.Classes
                                     List<TreeObject> NameValue = null;
                                     for (i = 0; i < eee.Items.Count; i++)
                                     {
-                                        if (i == 0 && eee.Items[0].Name.ToLower() == "Properties") NameValue = eee.Items[0].Items;
+                                        if (i == 0 && eee.Items[0].Name.ToLower() == "properties") NameValue = eee.Items[0].Items;
                                         else if (eee.Items[i].Items != null)
                                         {
                                             Jobs.Add(new DataExecutingJob(this, eee.Items[i].Items, eee.Name, i, NameValue));

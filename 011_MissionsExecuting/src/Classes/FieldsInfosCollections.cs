@@ -15,7 +15,7 @@ namespace MissionsExecuting.Classes
 			this.TableName = TblName;
 			this._tableKey = TblName.ToUpper();
 			
-			System.Data.DataTable dtbl = Db.GetTable("SELECT so.object_id, so.name, sc.name as column_name, st.name as column_type FROM sys.objects so INNER JOIN sys.columns sc ON so.object_id = sc.object_id INNER JOIN sys.types st ON sc.system_type_id = st.system_type_id" + " WHERE so.name='" + TblName.Replace("'", "''") + "'");
+			System.Data.DataTable dtbl = Db.GetTable("SELECT sc.name as column_name, sc.system_type_id, sc.is_nullable FROM sys.objects so INNER JOIN sys.columns sc ON so.object_id = sc.object_id INNER JOIN sys.types st ON sc.system_type_id = st.system_type_id" + " WHERE so.name='" + TblName.Replace("'", "''") + "'");
 			foreach (System.Data.DataRow dr in dtbl.Rows)
 			{ // Reading fields in table from database
 				this.Add(new FieldInfo(dr[0].ToString(), Convert.ToInt32(dr[1]), !Convert.ToBoolean(dr[2])));
