@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using DataShareLibrary.Data.General;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace DataShareLibrary.Tests
+{
+    // Each job as the web host runs it: a user's session, then RunCommand, which returns JavaScript.
+    public class DataShareTests : IClassFixture<DataShareFixture>
+    {
+        const string Form = "3";
+        readonly DataShareFixture Db;
+        readonly UserRoles Admin, Clerk;
+        readonly ITestOutputHelper Out;
+
+        public DataShareTests(DataShareFixture Fx, ITestOutputHelper Output)
+        {
+            Db = Fx;
+            Out = Output;
+            Admin = Fx.Sessions[Fx.Admin].Class;
+            Clerk = Fx.Sessions[Fx.Clerk].Class;
+        }
+
+        // As the page sends a value: its character codes joined by ';'.
+        static string P(string Tx) { return string.Join(";", Tx.Select(C => ((int)C).ToString())); }
+
+        string Run(UserRoles Usr, int Cmd, int OnID, string Qry) { return Usr.RunCommand(Cmd, Db.FormID, OnID, Form, Qry); }
+
+        int AddAgent(string Name)
+        {
+            Db.Run("Insert Into TBL016(CardGuide,AgentName)Values(@p0,@p1)", Guid.NewGuid().ToString(), Name);
+            return Convert.ToInt32(Db.Scalar("Select Max(ID) From TBL016"));
+        }
+
+        // The README's example: the web host's part, printing the JavaScript of each command.
+        [Fact]
+        public void Example()
+        {
+            Users Sessions = new Users();
+            UserRoles Usr = Sessions[Sessions.AddUser(Admin.MyUser, 0)].Class;
+            string Form = Db.FormID;
+            Out.WriteLine(Usr.RunCommand(3, Form, 0, 3, ""));                            // open the designed form
+            Out.WriteLine(Usr.RunCommand(1000, Form, 0, 3, "TxName=" + P("Example")));    // insert
+            int Id = Convert.ToInt32(Db.Scalar("Select Max(ID) From TBL016"));
+            Out.WriteLine(Usr.RunCommand(1001, Form, Id, 3, "TxPhone=" + P("123")));      // update
+            Out.WriteLine(Usr.RunCommand(1006, Form, Id, 3, ""));                         // first record
+            Out.WriteLine(Usr.RunCommand(1004, Form, Db.Viewed, 3, ""));                  // next record
+            Out.WriteLine(Usr.RunCommand(1011, Form, 0, 3, "FbGroup=" + P("whole")));     // search
+            Out.WriteLine(Usr.RunCommand(1012, Form, Db.Wholesale, 3, "FbGroup"));        // take the found record
+            Out.WriteLine(Usr.RunCommand(1013, Form, 0, 3, ""));                          // view all
+            Out.WriteLine(Usr.RunCommand(1002, Form, Id, 3, ""));                         // delete
+        }
+
+        [Fact]
+        public void SessionKnowsTheUsersGroup()
+        {
+            Assert.True(Admin.IsAdminGroup);
+            Assert.False(Clerk.IsAdminGroup);
+            Assert.False(Clerk.DenyAll);
+            Assert.True(Db.Sessions["no such session"].Class.DenyAll);
+        }
+
+        [Fact]
+        public void DesignedFormOpens()
+        {
+            string Js = Run(Admin, 3, 0, "");
+            Assert.StartsWith("var Frm=DataEntryForm(400,300,3,FParam('" + P("Agents") + "'));", Js.Trim());
+            Assert.Contains("nCr=AddEmptyText(Frm,FParam('" + P("Agent Name") + "'),'TxName','TxName',200,20,10,40,null,null,1)", Js);
+            Assert.Contains("nCr=AddEmptyText(Frm,FParam('" + P("Group") + "'),'FbGroup','FbGroup',200,20,10,100,null,null,5)", Js);
+            Assert.Contains("ShowForm(Frm)", Js);
+            Assert.Contains("SetEnable(GetControl(Frm,'CommandDelete',0),false)", Js);
+        }
+
+        [Fact]
+        public void RecordIsInsertedUpdatedAndDeleted()
+        {
+            Run(Admin, 1000, 0, "TxName=" + P("Ali Baba") + "~TxPhone=" + P("555") + "~FbGroup=" + Db.Wholesale);
+            int Id = Convert.ToInt32(Db.Scalar("Select ID From TBL016 Where AgentName='Ali Baba' And Phone='555'"));
+            Assert.Equal(Db.Scalar("Select CardGuide From TBL015 Where ID=@p0", Db.Wholesale), Db.Scalar("Select GroupGuide From TBL016 Where ID=@p0", Id));
+
+            Assert.Equal("", Run(Admin, 1001, Id, "TxPhone=" + P("777")));
+            Assert.Equal("777", Db.Scalar("Select Phone From TBL016 Where ID=@p0", Id));
+
+            Assert.Contains("SetEnable(GetControl(Frm,'CommandUpdate',0),false)", Run(Admin, 1002, Id, ""));
+            Assert.Equal(0, Convert.ToInt32(Db.Scalar("Select Count(*) From TBL016 Where ID=@p0", Id)));
+            Assert.Equal(3, Convert.ToInt32(Db.Scalar("Select Count(*) From TBL091 Where ObjectID=16 And UserGuide=@p0", Admin.MyUser)));
+        }
+
+        [Fact]
+        public void RecordsAreBrowsed()
+        {
+            int A = AddAgent("First"), B = AddAgent("Second");
+            string Js = Run(Admin, 1005, B, "");
+            Assert.Contains("Frm.setAttribute('RecordID'," + A + ")", Js);
+            Assert.Contains("SetControlValue(GetControl(Frm,'TxName'),FParam('" + P("First") + "'))", Js);
+            Assert.Contains("Frm.setAttribute('RecordID'," + B + ")", Run(Admin, 1004, A, ""));
+            Assert.Contains("Frm.setAttribute('RecordID'," + B + ")", Run(Admin, 1007, 0, ""));
+            int Min = Convert.ToInt32(Db.Scalar("Select Min(ID) From TBL016"));
+            Assert.Contains("Frm.setAttribute('RecordID'," + Min + ")", Run(Admin, 1006, B, ""));
+        }
+
+        [Fact]
+        public void FindBoxSearchesAndTakesTheChosenRecord()
+        {
+            string Js = Run(Admin, 1011, 0, "FbGroup=" + P("whole"));
+            Assert.Contains("Frm=OKCancelForm(600,450,Term('Search')", Js);
+            Assert.Contains("Rw.setAttribute('name','" + Db.Wholesale + "')", Js);
+            Assert.DoesNotContain(P("Retail"), Js);
+            Assert.Equal("SetControlValue(GetControl(Frm,'FbGroup'),FParam('" + P("Wholesale") + "')," + Db.Wholesale + ")",
+                Run(Admin, 1012, Db.Wholesale, "FbGroup"));
+        }
+
+        [Fact]
+        public void AllRecordsAreViewed()
+        {
+            string Js = Run(Admin, 1013, 0, "");
+            Assert.StartsWith("var SFrm=WinForm(315,", Js);
+            Assert.Contains("Rw.setAttribute('Name','" + Db.Viewed + "')", Js);
+            Assert.Contains("CTx=document.createTextNode(FParam('" + P("Viewed") + "'))", Js);
+        }
+
+        [Fact]
+        public void GroupWithoutTheRightIsRefused()
+        {
+            Assert.Equal("Msg(Term('You Do Not Have Enough Permissions'),Term('Attention .......'),1);",
+                Run(Clerk, 1000, 0, "TxName=" + P("Refused")));
+            Assert.Equal(0, Convert.ToInt32(Db.Scalar("Select Count(*) From TBL016 Where AgentName='Refused'")));
+        }
+    }
+}
