@@ -1,6 +1,7 @@
 -- The central server that the Data Accessing Service polls, in its plainest form (a stand-in for a server that commands
 -- other machines), as the database Talreria_Data on the SQL Server stand-in: its users, the PCs by their disk numbers, the
 -- databases each PC shares, the commands put there for a PC and the rows posted back, and the objects the service calls.
+-- Batches are separated by GO lines.
 Create Table Users(ID int Identity(1,1) Primary Key, UserGuide nvarchar(50), UserName nvarchar(255), UserPass nvarchar(255));
 Create Table Pcs(ID int Identity(1,1) Primary Key, PcID nvarchar(50), HardNumber nvarchar(255), IPAddress nvarchar(50));
 Create Table SharedData(ID int Identity(1,1) Primary Key, CardGuide nvarchar(50), PcID nvarchar(50), Databasetype int, ConnectionText nvarchar(max));
@@ -30,7 +31,5 @@ Update Commands Set State = 1 Where ID = @ID;
 GO
 -- A row of the command's result; the last one closes the command
 Create Procedure dbo.Prc009 @ID int, @Closed int, @Data nvarchar(max) As
-Begin
 Insert Into Results(CommandID, Closed, Data) Values(@ID, @Closed, @Data);
-If @Closed = 1 Update Commands Set State = 2 Where ID = @ID;
-End;
+Update Commands Set State = 2 Where ID = @ID And @Closed = 1;

@@ -11,7 +11,7 @@ public class ServicesCollection { }
 // Databases on the SQL Server stand-in (README, "SQL Server stand-in") and the services' registry key.
 static class StandIn
 {
-    public static readonly string Server = Environment.GetEnvironmentVariable("STANDIN_SERVER") ?? "127.0.0.1,14330";
+    public static readonly string Server = "127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14330");
 
     public static string Connection(string Db)
     {
