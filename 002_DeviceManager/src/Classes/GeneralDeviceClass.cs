@@ -157,7 +157,7 @@ namespace DeviceManager.Classes
 
         public void SetSourceSQLData(string SrvName, string DbName, string UsName, string UsPass)
         {
-            SetSourceData(DbCommanderClass.Tools.yConnectionType.DbSQL, SrvName, DbName, UsName, UsPass);
+            SetSourceData(DbCommanderClass.Tools.yConnectionType.SQL, SrvName, DbName, UsName, UsPass);
         }
 
         public void SetSourceData(DbCommanderClass.Tools.yConnectionType _ConnectType, string Param1)

@@ -121,7 +121,6 @@ namespace DeviceManager.Classes
                 Tmr.Interval = 10;
                 Tmr.Elapsed += new ElapsedEventHandler(Tmr_Elapsed);
             }
-            Tmr.Start();
             System.Threading.Thread Th = new Thread(StartExternalJob);
             Th.Start();
             
