@@ -12,7 +12,8 @@ namespace DataShareLibrary.Tests
     public class DataShareFixture
     {
         public const string Database = "DataShare";
-        public const string Connection = "Data Source=127.0.0.1,14330;Initial Catalog=DataShare;User ID=sa;Password=sa";
+        public static readonly string Connection = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSTANDIN_PORT") ?? "14330") +
+            ";Initial Catalog=DataShare;User ID=sa;Password=sa";
         public readonly Users Sessions = new Users();
         public readonly string FormID = Guid.NewGuid().ToString();
         public readonly string Admin, Clerk;

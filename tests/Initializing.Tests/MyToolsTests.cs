@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -64,7 +65,7 @@ namespace Initializing.Tests
         [Fact]
         public void CentralServerTellsOfANewVersion()
         {
-            // Talreria.sql on the SQL Server stand-in, with a version newer than this one for this edition.
+            // Talreria.sql on the SQL Server stand-in (App.config's UpdateServer), with a version newer than this one for this edition.
             Run("Drop Function If Exists dbo.Fun001");
             Run("Drop Table If Exists Versions");
             foreach (string Batch in Regex.Split(File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Talreria.sql")), @"^GO\s*$", RegexOptions.Multiline))
@@ -77,7 +78,7 @@ namespace Initializing.Tests
 
         static void Run(string Sql, params object[] Prms)
         {
-            using (SqlConnection Cn = new SqlConnection("Data Source=127.0.0.1,14330;Initial Catalog=Talreria;User ID=sa;Password=sa"))
+            using (SqlConnection Cn = new SqlConnection("Data Source=" + ConfigurationManager.AppSettings["UpdateServer"] + ";Initial Catalog=Talreria;User ID=sa;Password=sa"))
             using (SqlCommand Cm = new SqlCommand(Sql, Cn))
             {
                 for (int i = 0; i < Prms.Length; i++) Cm.Parameters.AddWithValue("@p" + i, Prms[i]);
