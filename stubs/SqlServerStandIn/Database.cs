@@ -1,7 +1,9 @@
 // SQL Server stand-in: one SQLite file per database (<data folder>/<name>.db), with the functions and catalog
 // views (sysobjects, syscolumns, sys.objects, sys.columns, sys.types, INFORMATION_SCHEMA) that the parts' SQL reads.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.IO;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
@@ -16,9 +18,16 @@ namespace SqlServerStandIn
         public SqliteConnection Connection;
         public bool NoCount, FmtOnly;
 
-        public Database(string dataDir) { this.dataDir = dataDir; }
+        readonly int spid;
 
-        public string PathOf(string name) { return Path.Combine(dataDir, name.ToLowerInvariant() + ".db"); }
+        public Database(string dataDir, int spid) { this.dataDir = dataDir; this.spid = spid; }
+
+        // Database names compare case-insensitively; a new file keeps the name as given.
+        public string PathOf(string name)
+        {
+            string found = Directory.GetFiles(dataDir, "*.db").FirstOrDefault(f => string.Equals(Path.GetFileNameWithoutExtension(f), name, StringComparison.OrdinalIgnoreCase));
+            return found ?? Path.Combine(dataDir, name + ".db");
+        }
 
         public static bool ValidName(string name) { return Regex.IsMatch(name, @"^[\w\-. ]+$") && !name.Contains(".."); }
 
@@ -46,12 +55,14 @@ namespace SqlServerStandIn
 
         public void Dispose() { Connection?.Dispose(); }
 
-        static void Prepare(SqliteConnection cn, string dbName)
+        void Prepare(SqliteConnection cn, string dbName)
         {
             cn.CreateFunction("getdate", () => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture), false);
             cn.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
             cn.CreateFunction("len", (string s) => s?.TrimEnd(' ').Length, true);
             cn.CreateFunction("db_name", () => dbName, true);
+            cn.CreateFunction("scope_identity", () => SQLitePCL.raw.sqlite3_last_insert_rowid(cn.Handle), false);
+            cn.CreateFunction("sqlvar", (string name) => SystemValue(cn, name), false);
             cn.CreateFunction("object_id", (string s) => ObjectId(cn, s), false);
             cn.CreateFunction("sqltype", (string decl) => Types.BaseName(decl), true);
             cn.CreateFunction("sqltypeid", (string decl) => Types.TypeId(Types.BaseName(decl)), true);
@@ -62,6 +73,77 @@ namespace SqlServerStandIn
             using var cmd = cn.CreateCommand();
             cmd.CommandText = Catalog;
             cmd.ExecuteNonQuery();
+            functions.Clear();
+        }
+
+        readonly Dictionary<string, string> functions = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>T-SQL scalar functions that return one expression, kept in the database's standin_functions table,
+        /// become SQLite functions of this connection (the body runs as a SELECT with the arguments as parameters).</summary>
+        public void SyncFunctions()
+        {
+            var now = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
+            using (var cmd = Connection.CreateCommand())
+            {
+                cmd.CommandText = "SELECT name, params, body FROM main.standin_functions";
+                using var r = cmd.ExecuteReader();
+                while (r.Read()) now[r.GetString(0)] = new[] { r.GetString(1), r.GetString(2) };
+            }
+            var cn = Connection;
+            foreach (var gone in functions.Keys.Where(k => !now.ContainsKey(k)).ToList())
+            {
+                cn.CreateFunction<object>(gone, (Func<object[], object>)null);
+                functions.Remove(gone);
+            }
+            foreach (var f in now)
+            {
+                string key = f.Value[0] + "\n" + f.Value[1];
+                if (functions.TryGetValue(f.Key, out string old) && old == key) continue;
+                string[] prms = f.Value[0].Split(',', StringSplitOptions.RemoveEmptyEntries);
+                string body = f.Value[1];
+                cn.CreateFunction<object>(f.Key, (Func<object[], object>)(args =>
+                {
+                    using var c = cn.CreateCommand();
+                    c.CommandText = body;
+                    for (int i = 0; i < prms.Length; i++) c.Parameters.AddWithValue(prms[i], i < args.Length && args[i] != null ? args[i] : DBNull.Value);
+                    return c.ExecuteScalar();
+                }));
+                functions[f.Key] = key;
+            }
+        }
+
+        /// <summary>The database files of the data folder, as sysdatabases.</summary>
+        public void RefreshDatabases()
+        {
+            using var cmd = Connection.CreateCommand();
+            cmd.CommandText = "DELETE FROM temp.sysdatabases";
+            cmd.ExecuteNonQuery();
+            cmd.CommandText = "INSERT INTO temp.sysdatabases (name, dbid, filename) VALUES ($n, $i, $f)";
+            var pn = cmd.Parameters.Add("$n", SqliteType.Text);
+            var pi = cmd.Parameters.Add("$i", SqliteType.Integer);
+            var pf = cmd.Parameters.Add("$f", SqliteType.Text);
+            int id = 0;
+            foreach (var file in Directory.GetFiles(dataDir, "*.db").OrderBy(x => x))
+            {
+                pn.Value = Path.GetFileNameWithoutExtension(file); pi.Value = ++id; pf.Value = file;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        // @@VERSION, @@SPID, @@IDENTITY, @@ROWCOUNT, @@SERVERNAME, @@TRANCOUNT, @@ERROR; others are unknown.
+        object SystemValue(SqliteConnection cn, string name)
+        {
+            switch (name)
+            {
+                case "VERSION": return "SQL Server stand-in 14.0.1000 on SQLite " + SQLitePCL.raw.sqlite3_libversion().utf8_to_string();
+                case "SPID": return spid;
+                case "IDENTITY": return SQLitePCL.raw.sqlite3_last_insert_rowid(cn.Handle);
+                case "ROWCOUNT": return SQLitePCL.raw.sqlite3_changes(cn.Handle);
+                case "SERVERNAME": return Environment.MachineName;
+                case "TRANCOUNT": return SQLitePCL.raw.sqlite3_get_autocommit(cn.Handle) != 0 ? 0 : 1;
+                case "ERROR": return 0;
+                default: throw new InvalidOperationException("@@" + name + " is not served by the SQL Server stand-in");
+            }
         }
 
         static object ObjectId(SqliteConnection cn, string name)
@@ -76,13 +158,18 @@ namespace SqlServerStandIn
 
         // Catalog views over SQLite's own catalog, made per connection as TEMP views (sys.x is read as sys_x).
         const string Catalog = @"
+CREATE TABLE IF NOT EXISTS main.standin_functions (name TEXT PRIMARY KEY COLLATE NOCASE, params TEXT, body TEXT);
+CREATE TEMP TABLE sysdatabases (name TEXT COLLATE NOCASE, dbid INTEGER, filename TEXT);
+CREATE TEMP VIEW sys_databases AS SELECT name, dbid AS database_id FROM sysdatabases;
 CREATE TEMP VIEW sysobjects AS SELECT rowid AS id, name COLLATE NOCASE AS name,
   (CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'TR' END) COLLATE NOCASE AS xtype,
   (CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'TR' END) COLLATE NOCASE AS type,
   1 AS uid, 0 AS parent_obj, NULL AS crdate
-  FROM main.sqlite_master WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite!_%' ESCAPE '!' AND name NOT LIKE '%!_identity!_%' ESCAPE '!';
+  FROM main.sqlite_master WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite!_%' ESCAPE '!' AND name NOT LIKE '%!_identity!_%' ESCAPE '!'
+  AND name NOT LIKE 'standin!_%' ESCAPE '!'
+  UNION ALL SELECT 1000000 + rowid, name, 'FN', 'FN', 1, 0, NULL FROM main.standin_functions;
 CREATE TEMP VIEW sys_objects AS SELECT id AS object_id, name, 1 AS schema_id, 0 AS parent_object_id, type,
-  (CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'V' THEN 'VIEW' ELSE 'SQL_TRIGGER' END) AS type_desc, crdate AS create_date, crdate AS modify_date
+  (CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'V' THEN 'VIEW' WHEN 'FN' THEN 'SQL_SCALAR_FUNCTION' ELSE 'SQL_TRIGGER' END) AS type_desc, crdate AS create_date, crdate AS modify_date
   FROM sysobjects;
 CREATE TEMP VIEW sys_tables AS SELECT * FROM sys_objects WHERE type = 'U';
 CREATE TEMP VIEW sys_views AS SELECT * FROM sys_objects WHERE type = 'V';
@@ -90,7 +177,7 @@ CREATE TEMP VIEW sys_all_columns AS SELECT m.rowid AS object_id, p.name COLLATE 
   sqltypeid(p.type) AS system_type_id, sqltypeid(p.type) AS user_type_id, sqltypelen(p.type) AS max_length,
   sqlprec(p.type) AS precision, sqlscale(p.type) AS scale, (1 - p.""notnull"") AS is_nullable,
   sqlisident(m.sql, p.name) AS is_identity, p.dflt_value AS column_default, p.type AS decl, m.name AS table_name
-  FROM main.sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view') AND m.name NOT LIKE 'sqlite!_%' ESCAPE '!';
+  FROM main.sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view') AND m.name NOT LIKE 'sqlite!_%' ESCAPE '!' AND m.name NOT LIKE 'standin!_%' ESCAPE '!';
 CREATE TEMP VIEW sys_columns AS SELECT object_id, name, column_id, system_type_id, user_type_id, max_length, precision, scale, is_nullable, is_identity FROM sys_all_columns;
 CREATE TEMP VIEW syscolumns AS SELECT object_id AS id, name, column_id AS colid, system_type_id AS xtype, system_type_id AS type, user_type_id AS usertype,
   max_length AS length, precision AS prec, scale, is_nullable AS isnullable, (CASE is_identity WHEN 1 THEN 128 ELSE 0 END) AS status, (CASE is_identity WHEN 1 THEN 1 ELSE 0 END) AS colstat

@@ -1,6 +1,6 @@
 // SQL Server stand-in: the few rewrites from the parts' SQL Server dialect to SQLite (TOP n, N'..', dbo., sys.x and
 // INFORMATION_SCHEMA.x catalogs, IDENTITY columns, CLUSTERED, ON [PRIMARY], (max), WITH (NOLOCK), case-insensitive text
-// columns, ISNULL). GETDATE, LEN, NEWID, DB_NAME and OBJECT_ID are SQLite functions (Database.cs).
+// columns, ISNULL, @@VERSION and siblings). GETDATE, LEN, SCOPE_IDENTITY, NEWID, DB_NAME and OBJECT_ID are SQLite functions (Database.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -96,6 +96,7 @@ namespace SqlServerStandIn
                 }
                 else if (t[i].Is("WITH") && AtP(t, n, '(') && At(t, Next(t, n), "NOLOCK") && AtP(t, Next(t, Next(t, n)), ')'))
                 { t.RemoveRange(i, Next(t, Next(t, n)) - i + 1); i--; }
+                else if (t[i].Kind == K.Word && t[i].Text.StartsWith("@@")) t[i] = new Tok(K.Word, "sqlvar('" + t[i].Text.Substring(2).ToUpperInvariant() + "')");
                 else if (t[i].Is("ISNULL") && AtP(t, n, '(')) t[i] = new Tok(K.Word, "IFNULL"); // ISNULL is an operator in SQLite
                 else if (t[i].Is("CLUSTERED") || t[i].Is("NONCLUSTERED")) t[i] = new Tok(K.Space, " ");
                 else if ((t[i].Is("ON") || t[i].Is("TEXTIMAGE_ON")) && At(t, n, "PRIMARY") && !At(t, Next(t, n), "KEY"))

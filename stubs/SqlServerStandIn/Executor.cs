@@ -83,6 +83,17 @@ namespace SqlServerStandIn
                 using (var cn = new SqliteConnection("Data Source=" + db.PathOf(name) + ";Pooling=False")) cn.Open();
                 w.Done(TokenWriter.DoneMore, 0, 0, DoneToken);
             }
+            else if ((m = Regex.Match(s, @"^CREATE\s+FUNCTION\s+(?:\[?dbo\]?\s*\.\s*)?\[?(\w+)\]?\s*\((.*?)\)\s*RETURNS\s+[\w\[\]]+(?:\s*\([^)]*\))?\s*AS\s+BEGIN\s+RETURN\s*(.+?)\s*;?\s*END$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success)
+            {
+                string prms = string.Join(",", Regex.Matches(m.Groups[2].Value, @"@\w+").Select(x => x.Value));
+                Command("INSERT INTO main.standin_functions (name, params, body) SELECT $n, $p, $b WHERE NOT EXISTS (SELECT 1 FROM sysobjects WHERE name = $n)",
+                    m.Groups[1].Value, prms, Dialect.Rewrite("SELECT " + m.Groups[3].Value), 2714, "There is already an object named '" + m.Groups[1].Value + "' in the database.");
+            }
+            else if (Regex.IsMatch(s, @"^CREATE\s+FUNCTION\b", RegexOptions.IgnoreCase))
+                throw new SqlError(50000, "The SQL Server stand-in runs only functions whose body is one RETURN expression.");
+            else if ((m = Regex.Match(s, @"^DROP\s+FUNCTION\s+(IF\s+EXISTS\s+)?(?:\[?dbo\]?\s*\.\s*)?\[?(\w+)\]?$", RegexOptions.IgnoreCase)).Success)
+                Command("DELETE FROM main.standin_functions WHERE name = $n", m.Groups[2].Value, null, null, m.Groups[1].Success ? 0 : 3701,
+                    "Cannot drop the function '" + m.Groups[2].Value + "', because it does not exist or you do not have permission.");
             else if ((m = Regex.Match(s, @"^SET\s+([A-Za-z_]+)\b\s*(\S*)", RegexOptions.IgnoreCase)).Success)
             {
                 bool on = m.Groups[2].Value.Equals("ON", StringComparison.OrdinalIgnoreCase);
@@ -98,9 +109,22 @@ namespace SqlServerStandIn
             }
         }
 
+        // Runs one statement on the function table; no row changed is the given error.
+        void Command(string sql, string name, string prms, string body, int error, string message)
+        {
+            using var cmd = db.Connection.CreateCommand();
+            cmd.CommandText = sql;
+            cmd.Parameters.AddWithValue("$n", name);
+            if (prms != null) { cmd.Parameters.AddWithValue("$p", prms); cmd.Parameters.AddWithValue("$b", body); }
+            if (cmd.ExecuteNonQuery() == 0 && error != 0) throw new SqlError(error, message);
+            w.Done(TokenWriter.DoneMore, 0, 0, DoneToken);
+        }
+
         void Run(string sql)
         {
             sqlite3 h = db.Connection.Handle;
+            db.SyncFunctions();
+            if (sql.IndexOf("databases", StringComparison.OrdinalIgnoreCase) >= 0) db.RefreshDatabases();
             string tail = sql;
             while (!string.IsNullOrWhiteSpace(tail))
             {
@@ -179,6 +203,7 @@ namespace SqlServerStandIn
                 if (c == null || !rows.All(r => TryConvert(c, r[i], out _))) c = Infer(rows, i);
                 foreach (var r in rows) { TryConvert(c, r[i], out object v); r[i] = v; }
                 c.Name = raw.sqlite3_column_name(st, i).utf8_to_string();
+                if (c.Name != null && Regex.IsMatch(c.Name, @"[('""]|^[\d.\-]+$")) c.Name = ""; // an expression without a name
                 cols[i] = c;
             }
             w.ColMetadata(cols);

@@ -48,7 +48,7 @@ namespace SqlServerStandIn
             this.client = client;
             net = client.GetStream();
             this.spid = spid;
-            db = new Database(dataDir);
+            db = new Database(dataDir, spid);
         }
 
         public void Run()
