@@ -35,7 +35,7 @@ namespace Libraries.Tests
             Cmd.Execute("Create Table T (ID int, Name nvarchar(20))");
             Assert.Equal(1, Cmd.Execute("Insert Into T Values (7, N'Seven')"));
 
-            DbCommander Cmd2 = new DbCommander(yConnectionType.SQL, new SQLDbCommander(Server, db, "sa", "x").ConnectionString(Server, db, "sa", "x"));
+            DbCommander Cmd2 = new DbCommander(yConnectionType.SQL, "Data Source=" + Server + ";Initial Catalog=" + db + ";User ID=sa;Password=x");
             Assert.Equal(7, Convert.ToInt32(Cmd2.GetValue("Select ID From T")));
             Assert.Equal(7d, Cmd2.GetNumber("Select ID From T"));
             Assert.Equal("Seven", Cmd2.GetString("Select Name From T"));

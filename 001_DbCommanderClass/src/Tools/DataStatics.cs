@@ -65,7 +65,7 @@ namespace DbCommanderClass.Tools
             if (Vl is Boolean)
                 return ((Boolean)Vl) ? "1" : "0";
             if (Vl is DateTime)
-                return "'" + ((DateTime)Vl).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
+                return "'" + ((DateTime)Vl).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
             if (Vl is Byte || Vl is Int16 || Vl is Int32 || Vl is Int64 || Vl is Single || Vl is Double || Vl is Decimal)
                 return Convert.ToString(Vl, CultureInfo.InvariantCulture);
             return "N'" + Vl.ToString().Replace("'", "''") + "'";
