@@ -128,6 +128,21 @@ namespace MissionsExecuting.Tests
         }
 
         [Fact]
+        public void TaskFoldersSkipDisabledKeysAndReadPostingSubkeys()
+        {
+            string root = StaticClasses.GeneralProperties.RegGetLocation("TasksFolders");
+            Registry.CurrentUser.DeleteSubKeyTree(root, false);
+            var jobs = new yJobsClasses();
+            Assert.False(jobs.HasJobsFolders);
+            Registry.CurrentUser.CreateSubKey(root + @"\Shop").SetValue("EnableRegKey", "");
+            Registry.CurrentUser.CreateSubKey(root + @"\Shop2").SetValue("Script", "1");
+            Registry.CurrentUser.CreateSubKey(root + @"\Shop2\ExecuteNamedPipe\Row1").SetValue("API", "1");
+            Registry.CurrentUser.CreateSubKey(root + @"\Shop2\RePosting\Row1").SetValue("API", "1");
+            var found = jobs.LoadTasksFolder().Select(f => f.Name.ToLower() + ":" + string.Join(",", f.MyCommands)).OrderBy(x => x);
+            Assert.Equal(new[] { "shop2:ExecuteAPI", "shop2:ExecuteStatement", "shop2:ExecuteStatement" }, found);
+        }
+
+        [Fact]
         public void PausesAndResumesFromTheWindow()
         {
             string dir = NewDir();

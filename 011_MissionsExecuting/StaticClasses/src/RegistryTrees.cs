@@ -29,10 +29,9 @@ namespace StaticClasses
         public List<RegValue> Values = new List<RegValue>();
         public List<TreeSubKey> TreeKeys = null;
 
-        public TreeSubKey(RegistryKey _key)
+        public TreeSubKey(RegistryKey _key, string _name)
         {
-            string[] parts = _key.Name.Split('\\');
-            KeyName = parts[parts.Length - 1];
+            KeyName = _name;
             foreach (string n in _key.GetValueNames())
                 Values.Add(new RegValue(n, _key.GetValue(n)));
             foreach (string n in _key.GetSubKeyNames())
@@ -41,7 +40,7 @@ namespace StaticClasses
                 {
                     if (sub == null) continue;
                     if (TreeKeys == null) TreeKeys = new List<TreeSubKey>();
-                    TreeKeys.Add(new TreeSubKey(sub));
+                    TreeKeys.Add(new TreeSubKey(sub, n));
                 }
             }
         }
@@ -82,7 +81,8 @@ namespace StaticClasses
         {
             using (RegistryKey k = Root.OpenSubKey(Clean(_path)))
             {
-                return k == null ? null : new TreeSubKey(k);
+                string[] parts = Clean(_path).Split('\\');
+                return k == null ? null : new TreeSubKey(k, parts[parts.Length - 1]);
             }
         }
 
