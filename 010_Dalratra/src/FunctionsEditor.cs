@@ -1,13 +1,13 @@
 using System;using System.Windows.Forms;using System.Drawing;using Dalratra.Controls;using Dalratra.Controls.XtraControls.XtrRibbon;using Dalratra.Controls.VSControls; 
-using Dalratra.Controls.EnterData;using Dalratra.Controls.EnterDataXtra;using Dalratra.Classes;namespace Dalratra.Controls.SpControls{public class FunctionsEditor                       : Control{public  SpViewFunction FunctionView;
+using Dalratra.Controls.EnterData;using Dalratra.Controls.EnterDataXtra;using Dalratra.Classes; using Dalratra.Controls.DalratraControls.XtrRibbon; using Dalratra.Controls.EnterDataDalratra;namespace Dalratra.Controls.SpControls{public class FunctionsEditor                       : Control{public  SpViewFunction FunctionView;
 /// <summary>
 /// Lists, edits, saves and deletes functions stored with FormName and EventID. The list query
 /// filters on FormName, so set it first.
 /// </summary>
 public  XtrButton BtEdit,BtSaveFun,BtDeleteFun;public  XtrDataCombo FunctionCombo;public  ObdavoSplitContainer ButtonContainer;
 private Pen borderPen;private string formName;private int eventID;public FunctionsEditor():base(){borderPen=null;formName="";eventID=10;Size=new System.Drawing.Size(374,188);
-FunctionView=new Dalratra.Controls.EnterDataXtra.SpViewFunction();BtEdit=new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();BtSaveFun=new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-BtDeleteFun=new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();FunctionCombo=new Dalratra.Controls.EnterDataXtra.XtrDataCombo();ButtonContainer=new Dalratra.Controls.VSControls.ObdavoSplitContainer();
+FunctionView=new Dalratra.Controls.EnterDataXtra.SpViewFunction();BtEdit=new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();BtSaveFun=new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+BtDeleteFun=new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();FunctionCombo=new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();ButtonContainer=new Dalratra.Controls.VSControls.ObdavoSplitContainer();
 Paint+=new System.Windows.Forms.PaintEventHandler(OnBorderPaint);this.Controls.Add(FunctionView);this.Controls.Add(BtEdit);
 this.Controls.Add(FunctionCombo);this.Controls.Add(ButtonContainer);ButtonContainer.SplitterPanel1.Controls.Add(BtSaveFun);
 ButtonContainer.SplitterPanel2.Controls.Add(BtDeleteFun);ButtonContainer.Size=new System.Drawing.Size(360,27);ButtonContainer.Location=new System.Drawing.Point(7,153);

@@ -3,7 +3,7 @@ using System; using System.Collections.Generic; using System.Windows.Forms; usin
 /// <summary>
 /// هزینه اضافه کار قراردادی
 /// </summary>
-	public class HrContractedOvertime : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+	public class HrContractedOvertime : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
 	{ private TenTec.Windows.iGridLib.iGCellStyle gridDaysColCellStyle;
 	  private TenTec.Windows.iGridLib.iGColHdrStyle gridDaysColHdrStyle;
 	  private TenTec.Windows.iGridLib.iGCellStyle gridDaysRowCellStyle;
@@ -15,9 +15,9 @@ using System; using System.Collections.Generic; using System.Windows.Forms; usin
 	  /// </summary>
 	  private Dalratra.Controls.EnterDataXtra.XtrDataDate dateTo;
 	  private Dalratra.Controls.EnterDataXtra.SecurityComboBox cmbSecurity;
-	  private Dalratra.Controls.EnterDataXtra.XtrDataText txtTitle;
+	  private Dalratra.Controls.EnterDataDalratra.XtrDataText txtTitle;
 	  private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid gridDays;
-	  private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnLoadVacations;
+	  private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnLoadVacations;
 	  private Dalratra.Controls.Ribbon.ObdavoLabel lblDays;
 	  private Dalratra.Controls.Ribbon.ObdavoGroupBox grpFormula;
 	  private Dalratra.Controls.EnterDataXtra.DataScriptingText txtFormula;
@@ -38,7 +38,7 @@ using System; using System.Collections.Generic; using System.Windows.Forms; usin
 		        base.Dispose(disposing); }
 
 	  private void InitializeComponent() { this.numCode = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-	                               this.txtTitle = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+	                               this.txtTitle = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 	                               this.dateFrom = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
 	                               this.cmbSecurity = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
 	                               this.dateTo = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
@@ -46,7 +46,7 @@ using System; using System.Collections.Generic; using System.Windows.Forms; usin
 	                               this.gridDaysColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
 	                               this.gridDaysColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
 	                               this.gridDaysRowCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
-	                               this.btnLoadVacations = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+	                               this.btnLoadVacations = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 	                               this.lblDays = new Dalratra.Controls.Ribbon.ObdavoLabel();
 	                               this.grpFormula = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
 	                               this.txtFormula = new Dalratra.Controls.EnterDataXtra.DataScriptingText();

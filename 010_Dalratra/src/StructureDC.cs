@@ -12,6 +12,7 @@ using System.Linq;
 using System.Xml;
 
 using Dalratra.Classes;
+using TALNEVAN.EmployeeController;
 
 public struct Double10Values
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Dalratra.Classes;
+using TALNEVAN.EmployeeController;
 
 public struct StringAndBool
 {

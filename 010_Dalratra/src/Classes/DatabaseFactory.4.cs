@@ -4,7 +4,7 @@ using Dalratra.Forms.Tools;
 
 namespace Dalratra.Classes
 {
-    public class DatabaseFactory
+    public partial class DatabaseFactory
     {
         private BuildNewFinanceCycle financeCycle;
 

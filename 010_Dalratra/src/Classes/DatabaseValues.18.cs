@@ -4,7 +4,7 @@ namespace Dalratra.Classes
     using System.Data;
     using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 
-    public static class DatabaseValues
+    public static partial class DatabaseValues
     {
         public static void SaveBillPayments(TBReader Rd, string BillID)
         {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using TenTec.Windows.iGridLib;
 using Dalratra.Forms;
+using Dalratra.Controls.DalratraControls.XtrGrid;
 
 namespace Dalratra.Classes
 {

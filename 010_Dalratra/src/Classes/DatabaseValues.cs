@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using Dalratra.Properties;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
 
 
 namespace Dalratra.Classes

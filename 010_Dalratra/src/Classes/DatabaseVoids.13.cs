@@ -3,7 +3,7 @@ using System.Data;
 using System.Text;
 namespace Dalratra.Classes
 {
-    public static class DatabaseVoids
+    public static partial class DatabaseVoids
     {
         public static void NormalInsert(DataSet Ds, int Dx, DataTable TBL, int NewIDFun, string Prmtr, string IDFld, string ExpFld, string DnDate, int SlvTBL, string SvlMnFld, int SlvTBL2, string SvlMnFld2, bool ChckData)
         {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Xml = System.Xml;
 using System.Data;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Classes
 {

@@ -17,6 +17,10 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.DataEntry.SP.Education;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrToolStrip;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Classes
 {

@@ -126,7 +126,7 @@ namespace Dalratra.Classes
             TBReader TB = Functions.GetTBReader(QueryBuilder.Concatenate(Resources2.ResourceLookup.GetString2(472682), _mCommand, Resources2.ResourceLookup.GetString2(1378), QueryBuilder.DefaultFilter), DataAccessingType.ReadOnly);
             if (TB.Read())
             {
-                Forms.InheritsXtra.FormDataEntryXtra FC = (Forms.InheritsXtra.FormDataEntryXtra)OpenBond(Functions.CString(TB[Resources2.ResourceLookup.GetString2(994888)]), Launcher.ProgramEntry.MainForm, "", false, null);
+                Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra FC = (Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra)OpenBond(Functions.CString(TB[Resources2.ResourceLookup.GetString2(994888)]), Launcher.ProgramEntry.MainForm, "", false, null);
                 if (FC != null)
                 {
                     // The builder keeps both the command row and the opened form.

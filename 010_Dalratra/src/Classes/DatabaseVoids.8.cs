@@ -42,6 +42,7 @@ using Dalratra.Forms.Tools.RelatedForms;
 using Dalratra.Forms.Tools.Tamplates;
 using Dalratra.Forms.ViewData;
 using Dalratra.Forms.ViewData.Restaurant;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Classes
 {

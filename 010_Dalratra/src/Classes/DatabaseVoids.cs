@@ -13,6 +13,7 @@ using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Classes
 {

@@ -20,7 +20,7 @@ namespace Dalratra.Classes
         /// Kept across calls, so later exports add workbooks to the same Excel instance.
         /// </summary>
         public static Excel.Application Excl;
-        public static void ExportToExcel(Dalratra.Controls.DalratraControls.XtrGrid.xGrid Tv)
+        public static void ExportToExcel(Dalratra.Controls.XtraControls.XtrGrid.xGrid Tv)
         {
                 List<int> LstColInx = new List<int>();
                 List<IntAndInt> LstColIndexWidth = new List<IntAndInt>();

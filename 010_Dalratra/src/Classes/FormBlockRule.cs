@@ -10,6 +10,9 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Classes
 {
@@ -30,7 +33,7 @@ namespace Dalratra.Classes
             InSetValue = false;
             // DataForm stays null on other forms, so every handler that uses it is attached only
             // when the form is a DataForm.
-            if (_Frm is Dalratra.Forms.InheritsXtra.DataForm) DataForm = ((Dalratra.Forms.InheritsXtra.DataForm)_Frm);
+            if (_Frm is Dalratra.Forms.InheritsDalratra.DataForm) DataForm = ((Dalratra.Forms.InheritsDalratra.DataForm)_Frm);
 
             string[] CLR;
             XtrEnterDataGrid grd;
@@ -131,7 +134,7 @@ namespace Dalratra.Classes
 
                 // Required flags on plain controls are set only on a DataForm. On other forms only
                 // grid columns get required flags and column validation.
-                if (_Frm is Dalratra.Forms.InheritsXtra.DataForm)
+                if (_Frm is Dalratra.Forms.InheritsDalratra.DataForm)
                 {
                     if (cp.Needed)
                     {
@@ -190,7 +193,7 @@ namespace Dalratra.Classes
                 }
                 if (cp.Control != null)
                 {                    
-                    if (_Frm is Dalratra.Forms.InheritsXtra.DataForm)
+                    if (_Frm is Dalratra.Forms.InheritsDalratra.DataForm)
                     {                    
                         if (!Functions.NoText(cp.RowLockCondition))
                         {
@@ -208,7 +211,7 @@ namespace Dalratra.Classes
                         if (calculates == null)
                         {
                             calculates = new List<ControlBlockRule>();
-                            if (_Frm is Dalratra.Forms.InheritsXtra.DataForm)
+                            if (_Frm is Dalratra.Forms.InheritsDalratra.DataForm)
                             {
                                 ((DataForm)_Frm).ValueChanged += new EventHandler(FormBlockRule_ValueChanged);
                                 ((DataForm)_Frm).BeforeDataSave += new CancelEventHandler(FormBlockRule_BeforeDataSave);
@@ -226,7 +229,7 @@ namespace Dalratra.Classes
             }
             // Lock and hide are applied now and again after every new or loaded record.
             BlockRules();
-            if (_Frm is Dalratra.Forms.InheritsXtra.DataForm)
+            if (_Frm is Dalratra.Forms.InheritsDalratra.DataForm)
             {
                 DataForm.DataRecordLoaded += new EventHandler(DataForm_DataRecordLoaded);
                 DataForm.DataRecordNew += new EventHandler(DataForm_DataRecordNew);

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using Dalratra.Forms.InheritsXtra;
 using DataEntry = Dalratra.Forms.DataEntry;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Classes
 {
@@ -167,8 +168,8 @@ namespace Dalratra.Classes
         public void LoadBlockRules(System.Windows.Forms.Form Frm, List<TowStringsValue> ExtraParams, bool TypeIsBlockID)
         {
             int frmID = 0;
-            if (Frm is Dalratra.Forms.InheritsXtra.DataForm)
-                frmID = (int)GetFormType((Dalratra.Forms.InheritsXtra.DataForm)Frm);
+            if (Frm is Dalratra.Forms.InheritsDalratra.DataForm)
+                frmID = (int)GetFormType((Dalratra.Forms.InheritsDalratra.DataForm)Frm);
             else if (Frm is Dalratra.Forms.DataEntry.Custumize.Tools.MenuActionsFormLoader)
                 frmID = 100;
             string rx = Resources2.ResourceLookup.GetString2(734254) + frmID.ToString();
@@ -245,7 +246,7 @@ namespace Dalratra.Classes
         /// must stay above it, or it will be reported as its base type. Anything not listed maps to
         /// BasicWindows (0).
         /// </summary>
-        public EntryFormType GetFormType(Dalratra.Forms.InheritsXtra.DataForm Frm)
+        public EntryFormType GetFormType(Dalratra.Forms.InheritsDalratra.DataForm Frm)
         {
             if (Frm is DataEntry.Custumize.DataFormDesignLoader)
                 return EntryFormType.DesignedWindows;
@@ -380,7 +381,7 @@ namespace Dalratra.Classes
             {
                 if (item.ID == WinCatID) return;
             }
-            Dalratra.Forms.InheritsXtra.DataForm aForm = null;
+            Dalratra.Forms.InheritsDalratra.DataForm aForm = null;
             ListOfObjectAndTowStringClass Frms = new ListOfObjectAndTowStringClass();
             Frms.ID = WinCatID;
             TBReader _grs;

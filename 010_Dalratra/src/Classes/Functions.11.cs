@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Classes
 {

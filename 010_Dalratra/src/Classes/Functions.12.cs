@@ -9,6 +9,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Web;
 using System.Data.SqlClient;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Classes{
 
 public partial class Functions{
@@ -213,7 +214,7 @@ return Functions.ValueToSQLText(Oj, Functions.GetValueType(Oj));
 }
 #endregion
 #region OptionTypeToXtrColType
-public static Dalratra.Classes.XtrColType OptionTypeToXtrColType(Dalratra.Classes.OptionType Tp)
+public static TALNEVAN.EmployeeController.XtrColType OptionTypeToXtrColType(Dalratra.Classes.OptionType Tp)
 {
 switch (Tp)
 {
@@ -242,30 +243,30 @@ switch (Tp)
 }
 }
 #endregion
-public static string ValueToSQLText(object Oj, Dalratra.Classes.XtrColType Tp)
+public static string ValueToSQLText(object Oj, TALNEVAN.EmployeeController.XtrColType Tp)
 {
 while(true){
 switch(Tp)
 {
-case Dalratra.Classes.XtrColType.Number:{
+case TALNEVAN.EmployeeController.XtrColType.Number:{
         double Vd = Functions.CNumber(Oj);
     return Vd.ToString();}
-case Dalratra.Classes.XtrColType.CheckBox:
+case TALNEVAN.EmployeeController.XtrColType.CheckBox:
     {
         byte Vy = Convert.ToByte(Oj);
         return Vy.ToString();
 }
-case Dalratra.Classes.XtrColType.Date:
+case TALNEVAN.EmployeeController.XtrColType.Date:
     {
         double Vd = Functions.GetDateValue((DateTime)Oj);
         return Vd.ToString();
 }
-case Dalratra.Classes.XtrColType.Text:
+case TALNEVAN.EmployeeController.XtrColType.Text:
     return "N'" + Functions.CString(Oj).Replace("'", "''") + "'";
-case Dalratra.Classes.XtrColType.SearshData:
-case Dalratra.Classes.XtrColType.Como:
+case TALNEVAN.EmployeeController.XtrColType.SearshData:
+case TALNEVAN.EmployeeController.XtrColType.Como:
     return "'" + Functions.CString(Oj).Replace("'", "''") + "'";
-case Dalratra.Classes.XtrColType.None:
+case TALNEVAN.EmployeeController.XtrColType.None:
     {
     XtrColType Ast = Functions.GetValueType(Oj);
 if(Ast != Tp){ 
@@ -277,7 +278,7 @@ default: return "''";
 }
 }
 }
-public static Dalratra.Classes.XtrColType GetValueType(object Oj)
+public static TALNEVAN.EmployeeController.XtrColType GetValueType(object Oj)
 {
 if(Oj is double || Oj is System.Int32 || Oj is byte || Oj is float) return XtrColType.Number;
 if(Oj is DateTime) return XtrColType.Date;

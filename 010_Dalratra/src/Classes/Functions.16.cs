@@ -10,6 +10,7 @@ using Dalratra.Forms.DataEntry.Tools;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Customize;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Classes
 {

@@ -12,6 +12,8 @@ using Dalratra.Controls.ForProgram;
 using System.Management;
 using Dalratra;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
  
 
 

@@ -1,3 +1,4 @@
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Classes
 {
     using System;

@@ -14,6 +14,9 @@ using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Encoding = System.Text.Encoding;
+using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.EnterDataDalratra;
+using TALNEVAN.EmployeeController;
 
 #endregion
 

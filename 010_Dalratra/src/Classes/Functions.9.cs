@@ -15,6 +15,9 @@ using Dalratra.Forms.InheritsDalratra;
 using TenTec.Windows.iGridLib;
 
 using System.Collections.Generic;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Classes
 {

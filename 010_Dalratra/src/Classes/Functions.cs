@@ -9,6 +9,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Classes;
 using Dalratra.Forms;
+using Dalratra.Controls.EnterDataDalratra;
 namespace Dalratra.Classes
 {
     public partial class Functions

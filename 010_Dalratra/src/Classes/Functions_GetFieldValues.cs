@@ -10,6 +10,7 @@ using Dalratra.Controls;
 using FastReport;
 using FastReport.Preview;
 using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.EnterDataDalratra;
 
 
 

@@ -7,10 +7,10 @@ using Dalratra.Classes;
 using Dalratra.Forms;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.HTMLPrint;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Classes
 {
-	public enum SpElementType { Input, Image, Colgroup, Col, Font, Td, Tr, Tfoot, Thead, Item, Select, Br, Table, Div, Div1, Div2, Div3, Div4, Div5, Div6, Div7, Div8, Body, Head, Html, None }
 
 	public class SpHtmlDoc
 	{

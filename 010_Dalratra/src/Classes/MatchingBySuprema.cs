@@ -40,7 +40,7 @@ namespace Dalratra.Classes
                 TowStringsValues = new List<TowStringsValue>();
         }
 
-        private static void Create_Sensor_Load(string FormID, string ControlID, Forms.InheritsXtra.FormDataEntryXtra FormDataEntry, Controls.EnterData.EnterImageData Cr, string Field, string TemplateSizeField)
+        private static void Create_Sensor_Load(string FormID, string ControlID, Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra FormDataEntry, Controls.EnterData.EnterImageData Cr, string Field, string TemplateSizeField)
         {
             //First we need to find whether or not we read this data before, so we don't need to
             //read it from table anthor time
@@ -73,7 +73,7 @@ namespace Dalratra.Classes
         /// <param name="Cr">Caller's control</param>
         /// <param name="MatchField">Table field in where this finger should be matched to</param>
         /// <returns>String.Empty if a finger does not match, otherwise, card's ID</returns>
-        public static string MatchThis(Forms.InheritsXtra.FormDataEntryXtra Frm, Controls.EnterData.EnterImageData Cr, string MatchField, string TemplateSizeField)
+        public static string MatchThis(Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra Frm, Controls.EnterData.EnterImageData Cr, string MatchField, string TemplateSizeField)
         {
             byte[] TemplateCompare = (byte[])Cr.GetData();
             string FormID = Frm.ParentMenu.FuncID + Frm.Text + Frm.ID;

@@ -4,7 +4,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
-using DataEntryMethods = Dalratra.Forms.InheritsDalratra.RelatedClasses.DataEntryMethods;
+using DataEntryMethods = Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods;
 
 namespace Dalratra.Classes
 {

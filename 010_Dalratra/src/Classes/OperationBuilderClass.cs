@@ -6,13 +6,14 @@ using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Classes
 {
     public class OperationBuilderClass
     {
         #region Private Elements
-        FormDataEntryXtra formEntry;
+        FormDataEntryDalratra formEntry;
         DataRow opInfo;
         XtrSearchData srch_Account;
         XtrEnterDataGrid GRD;
@@ -23,7 +24,7 @@ namespace Dalratra.Classes
         byte frmType = 0;
         #endregion
         #region Constructor
-        public OperationBuilderClass(DataRow OpInfo, FormDataEntryXtra ForForm)
+        public OperationBuilderClass(DataRow OpInfo, FormDataEntryDalratra ForForm)
         {
             formEntry = ForForm;
             opInfo = OpInfo;

@@ -12,6 +12,7 @@ using System.Data.SqlClient;
 
 using Dalratra.Forms.InheritsXtra;
 using FastColoredTextBoxNS;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Classes
 {
@@ -55,7 +56,7 @@ namespace Dalratra.Classes
         public static string DownloadFile(string Src,string Txt)
         {
             // A new download window is created for every call.
-            Forms.InheritsXtra.FrmFileDownloader dl = new FrmFileDownloader();
+            Forms.InheritsDalratra.FrmFileDownloader dl = new FrmFileDownloader();
             return dl.DownloadThis(Src,Txt);
         }
     }

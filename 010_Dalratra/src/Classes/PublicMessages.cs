@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Dalratra.Classes;
 using Dalratra.Classes.Methods;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Classes
 {

@@ -308,9 +308,9 @@ namespace Dalratra.Classes
                         var C = itm.Split('.');
                         var Cr = Functions.FindControl(C[0], MainFrm);
 
-                        if (Cr is Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid && C.Length > 1 && C[1].Length > 0)
+                        if (Cr is Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid && C.Length > 1 && C[1].Length > 0)
                         {
-                            SetImageInGrid((Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid)Cr, FiN, C[1]);
+                            SetImageInGrid((Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)Cr, FiN, C[1]);
                         }
                         else
                             if (Cr is EnterImageData)
@@ -322,7 +322,7 @@ namespace Dalratra.Classes
             }
         }
 
-        void SetImageInGrid(Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid Cr, string FiN, string ClNm)
+        void SetImageInGrid(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid Cr, string FiN, string ClNm)
         {
             // When the grid has no current row, the image goes to row 0.
             int Row = 0;

@@ -342,7 +342,7 @@ namespace Dalratra.Classes
 			else if (CrType == StringTable.StringTable.GetString2(257692))
 				((Dalratra.Controls.VSControls.ObdavoToolStripLabel)Cr).Prepare();
 			else if (CrType == StringTable.StringTable.GetString2(257730))
-				((Dalratra.Controls.XtraControls.XtrToolStrip.SpToolStripSplitButton)Cr).PrepareMe();
+				((Dalratra.Controls.DalratraControls.XtrToolStrip.SpToolStripSplitButton)Cr).PrepareMe();
 			else if (CrType == StringTable.StringTable.GetString2(257778))
 				((Dalratra.Controls.VSControls.ToolStripCheckBox)Cr).PrepareMe();
 			else if (CrType == StringTable.StringTable.GetString2(257816))
@@ -477,7 +477,7 @@ namespace Dalratra.Classes
 					((Dalratra.Controls.XtraControls.XtrPopup.XtrButtonsSwitcher)Cr).PrepareMe();
 					break;
 				case 17:
-					((Dalratra.Controls.EnterDataXtra.XtrDataColor)Cr).PrepareMe();
+					((Dalratra.Controls.EnterDataDalratra.XtrDataColor)Cr).PrepareMe();
 					break;
 				case 18:
 					((Dalratra.Controls.Report.DesignCard.XtrSplitter)Cr).PrepareMe();
@@ -495,13 +495,13 @@ namespace Dalratra.Classes
 					((Dalratra.Forms.DataEntry.Warehouses.RelatedTools.TVAInvoice)Cr).PrepareMe();
 					break;
 				case 23:
-					((Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton)Cr).PrepareMe();
+					((Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton)Cr).PrepareMe();
 					break;
                 case 24:
-                    ((Dalratra.Controls.EnterDataXtra.XtrNumeric)Cr).PrepareMe();
+                    ((Dalratra.Controls.EnterDataDalratra.XtrNumeric)Cr).PrepareMe();
                     break;
 				case 25:
-					((Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup)Cr).PrepareMe();
+					((Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup)Cr).PrepareMe();
 					break;
 				case 26:
 					((Dalratra.Controls.Ribbon.ObdavoRibbon)Cr).PrepareMe();
@@ -534,7 +534,7 @@ namespace Dalratra.Classes
 					((Dalratra.Controls.EnterData.ObdavoEditRent)Cr).LocalLoad();
 					break;
 				case 33:
-					((Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStrip)Cr).PrepareMe();
+					((Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStrip)Cr).PrepareMe();
 					break;
 				case 34:
 				case 35:
@@ -548,10 +548,10 @@ namespace Dalratra.Classes
 					break;
 				case 38:
 				case 39:
-					((Dalratra.Controls.XtraControls.XtrRibbon.XtrButton)Cr).PrepareMe();
+					((Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton)Cr).PrepareMe();
 					break;
 				case 40:
-					((Dalratra.Controls.EnterDataXtra.SpDataButton)Cr).PrepareMe();
+					((Dalratra.Controls.EnterDataDalratra.SpDataButton)Cr).PrepareMe();
 					break;
 				case 41:
 				case 42:
@@ -571,10 +571,10 @@ namespace Dalratra.Classes
 					((Dalratra.Controls.Report.DesignCard.XtrImgButton)Cr).PrepareMe();
 					break;
 				case 48:
-					((Dalratra.Controls.EnterDataXtra.XtrComboBox)Cr).PrepareMe();
+					((Dalratra.Controls.EnterDataDalratra.XtrComboBox)Cr).PrepareMe();
 					break;
 				case 49:
-					((Dalratra.Controls.EnterDataXtra.XtrDataCombo)Cr).PrepareMe();
+					((Dalratra.Controls.EnterDataDalratra.XtrDataCombo)Cr).PrepareMe();
 					break;
 				case 50:
 					((Dalratra.Controls.Ribbon.ObdavoRibbonTabPage)Cr).Text = Translator.Term(((Dalratra.Controls.Ribbon.ObdavoRibbonTabPage)Cr).Word);
@@ -603,7 +603,7 @@ namespace Dalratra.Classes
 				case 56:
 				case 57:
 				case 58:
-					((Dalratra.Controls.XtraControls.DropDownColorSelector)Cr).PrepareMe();
+					((Dalratra.Controls.DalratraControls.DropDownColorSelector)Cr).PrepareMe();
 					break;
 				case 59:
 				case 60:
@@ -636,7 +636,7 @@ namespace Dalratra.Classes
 					break;
 				case 70:
 				case 71:
-					((Dalratra.Controls.EnterDataXtra.XtrDataText)Cr).PrepareMe();
+					((Dalratra.Controls.EnterDataDalratra.XtrDataText)Cr).PrepareMe();
 					break;
 				case 72:
 					((Dalratra.Controls.EnterDataXtra.XtrDataNumber)Cr).PrepareMe();
@@ -645,7 +645,7 @@ namespace Dalratra.Classes
 					((Dalratra.Controls.EnterDataXtra.SpViewFunction)Cr).PrepareMe();
 					break;
 				case 74:
-					((Dalratra.Controls.EnterDataXtra.AlromexTabPages)Cr).PrepareMe();
+					((Dalratra.Controls.EnterDataDalratra.AlromexTabPages)Cr).PrepareMe();
 					break;
 				case 75:
 					((Dalratra.Controls.Explorer.ObdavoUnderControl)Cr).PrepareMe();
@@ -696,13 +696,13 @@ namespace Dalratra.Classes
 					((Dalratra.Controls.XtraControls.XtrGrid.xGrid)Cr).PrepareMe();
 					break;
 				case 91:
-					((Dalratra.Controls.XtraControls.XtrGrid.xTreeGrid)Cr).PrepareMe();
+					((Dalratra.Controls.DalratraControls.XtrGrid.xTreeGrid)Cr).PrepareMe();
 					break;
 				case 92:
-					((Dalratra.Controls.XtraControls.XtrGrid.PropetiesGrid)Cr).PrepareMe();
+					((Dalratra.Controls.DalratraControls.XtrGrid.PropetiesGrid)Cr).PrepareMe();
 					break;
 				case 93:
-					((Dalratra.Controls.EnterDataXtra.XtrEditableGrid)Cr).PrepareMe();
+					((Dalratra.Controls.EnterDataDalratra.XtrEditableGrid)Cr).PrepareMe();
 					break;
 				case 94:
 					((Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid)Cr).PrepareMe();
@@ -770,7 +770,7 @@ namespace Dalratra.Classes
 					((Dalratra.Controls.EnterData.EnterRelatedForm)Cr).PrepareMe();
 					break;
 				case 119:
-					((Dalratra.Controls.EnterDataXtra.XtrCategorySelector)Cr).PrepareMe();
+					((Dalratra.Controls.EnterDataDalratra.XtrCategorySelector)Cr).PrepareMe();
 					break;
 				case 120:
 					foreach (Control Tlr in Cr.Controls)

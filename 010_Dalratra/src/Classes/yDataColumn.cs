@@ -1,4 +1,5 @@
 using System;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Classes
 {

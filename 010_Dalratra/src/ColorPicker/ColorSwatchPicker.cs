@@ -7,6 +7,7 @@ using System.Drawing.Drawing2D;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.KnownColorSelectorClasses;
 using Dalratra;
+using Dalratra.Controls.DalratraControls.KnownColorSelectorClasses;
 
 
 namespace ColorPicker

@@ -5,6 +5,7 @@ using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.EnterData;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Controls
 {

@@ -7,6 +7,8 @@ using Dalratra.Forms.InheritsDalratra;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using System.Windows.Forms;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Controls
 {

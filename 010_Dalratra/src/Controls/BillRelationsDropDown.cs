@@ -8,6 +8,8 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.SpControls;
+using Dalratra.Controls.EnterDataDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls
 {
@@ -17,7 +19,7 @@ namespace Dalratra.Controls
         private List<StringAndControl> m_BondsButtons = null;
         public bool CheckBillType = true;
 
-        private Dalratra.Forms.InheritsXtra.DataForm m_DataFrm;
+        private Dalratra.Forms.InheritsDalratra.DataForm m_DataFrm;
         private Dalratra.Controls.GenaralControls.SpDropDown MyDrp;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid MyGrid;
 
@@ -61,19 +63,19 @@ namespace Dalratra.Controls
         private bool m_CheckGroupPolicy = true;
 
         public BillRelationsDropDown(Dalratra.Controls.GenaralControls.SpDropDown DrpBtn,
-            Dalratra.Forms.InheritsXtra.DataForm DataFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid eTv, string _paymentBond, bool _importPrices)
+            Dalratra.Forms.InheritsDalratra.DataForm DataFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid eTv, string _paymentBond, bool _importPrices)
         {
             PrepareBillRelationsDropDown(DrpBtn, DataFrm, eTv, _paymentBond, _importPrices, true);
         }
 
         public BillRelationsDropDown(Dalratra.Controls.GenaralControls.SpDropDown DrpBtn,
-            Dalratra.Forms.InheritsXtra.DataForm DataFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid eTv, string _paymentBond, bool _importPrices,bool _checkGroupPolicy)
+            Dalratra.Forms.InheritsDalratra.DataForm DataFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid eTv, string _paymentBond, bool _importPrices,bool _checkGroupPolicy)
         {
             PrepareBillRelationsDropDown(DrpBtn, DataFrm, eTv, _paymentBond, _importPrices, _checkGroupPolicy);
         }
 
         public void PrepareBillRelationsDropDown(Dalratra.Controls.GenaralControls.SpDropDown DrpBtn,
-            Dalratra.Forms.InheritsXtra.DataForm DataFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid eTv, string _paymentBond, bool _importPrices, bool _checkGroupPolicy)
+            Dalratra.Forms.InheritsDalratra.DataForm DataFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid eTv, string _paymentBond, bool _importPrices, bool _checkGroupPolicy)
         {
             m_CheckGroupPolicy = _checkGroupPolicy;
             m_importPrices = _importPrices;

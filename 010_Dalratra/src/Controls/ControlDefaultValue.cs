@@ -6,6 +6,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Classes;
 using Dalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 namespace Dalratra.Controls
 {
     public class ControlDefaultValue
@@ -53,7 +54,7 @@ namespace Dalratra.Controls
             InCalculate = false;
             RelatedControls = null;
             MainControl = MainFld + ".";
-            Tv.AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(OnGridAfterCellValueChanged);
+            Tv.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(OnGridAfterCellValueChanged);
         }
 
         private void OnGridAfterCellValueChanged(XtrEnterDataGrid c, CellEventArgs e)

@@ -7,6 +7,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.EnterDataDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls
 {

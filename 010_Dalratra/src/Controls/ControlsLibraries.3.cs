@@ -13,6 +13,8 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Classes.Devices;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Controls
 {
     public static partial class ControlsLibraries

@@ -17,12 +17,14 @@ using Dalratra.Controls.EnterData;
 using System.Text;
 using Dalratra.Forms.DataEntry.Custumize;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Controls
 {
   public static partial class ControlsLibraries
   {
-    public static String GetStatement(String TmpQry, Int32 RowIndex, EnterDataDalratra.XtrEnterDataGrid sender)
+    public static String GetStatement(String TmpQry, Int32 RowIndex, EnterDataXtra.XtrEnterDataGrid sender)
     {
       if (RowIndex < 0) {
         if (sender.CurrentRow == null)
@@ -108,7 +110,7 @@ namespace Dalratra.Controls
     #endregion
 
     #region QuickTextList
-    public static void QuickTextList(iGCell Gw, EnterDataDalratra.XtrEnterDataGrid Gr)
+    public static void QuickTextList(iGCell Gw, EnterDataXtra.XtrEnterDataGrid Gr)
     {
       GridCellContext cellContext = new GridCellContext();
       cellContext.grid = Gr;

@@ -6,6 +6,8 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
 namespace Dalratra.Controls { public static partial class ControlsLibraries
 {
     #region '    Functions  
@@ -151,7 +153,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
         // O''Neil. A null value becomes an empty string.
         return (Value + "").Replace("'", "''");
     }
-    public static void LoadStyle(Controls.XtraControls.XtrToolStrip.XtrToolStrip Cr, string FormName, bool CustomsAreSame)
+    public static void LoadStyle(Controls.DalratraControls.XtrToolStrip.XtrToolStrip Cr, string FormName, bool CustomsAreSame)
     {
         foreach (ToolStripItem T in Cr.Items)
         {
@@ -165,8 +167,8 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
         {
             object O = Functions.GetObject("SELECT TOP 1 Value FROM SelectionStyle WHERE FormName='" + SqlText(FormName) + "' AND ControlName = '" + SqlText(Cr.Name) + "' " +
                  (CustomsAreSame ? "" : " AND UserCode = '" + SqlText(Statics.CurrentUser) + "'"), DataAccessingType.Menu);
-            if (Cr is XtraControls.XtrToolStrip.XtrToolStripCheckBox)
-                ((XtraControls.XtrToolStrip.XtrToolStripCheckBox)Cr).Checked = Functions.CBoolean(O);
+            if (Cr is DalratraControls.XtrToolStrip.XtrToolStripCheckBox)
+                ((DalratraControls.XtrToolStrip.XtrToolStripCheckBox)Cr).Checked = Functions.CBoolean(O);
         }
     }
     public static void LoadStyle(XtrToggleButton Cr, string FormName, bool CustomsAreSame)
@@ -187,7 +189,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
             }
         }
     }
-    public static void LoadStyle(EnterDataXtra.XtrComboBox Cr, string FormName, bool CustomsAreSame)
+    public static void LoadStyle(EnterDataDalratra.XtrComboBox Cr, string FormName, bool CustomsAreSame)
     {
         if (FormName.Length > 0)
         {
@@ -233,7 +235,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
             }
         }
     }
-    public static void SaveStyle(Controls.XtraControls.XtrToolStrip.XtrToolStrip Cr, string FormName, string ForUser, bool CustomsAreSame)
+    public static void SaveStyle(Controls.DalratraControls.XtrToolStrip.XtrToolStrip Cr, string FormName, string ForUser, bool CustomsAreSame)
     {
         foreach (ToolStripItem T in Cr.Items)
         {
@@ -248,7 +250,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
         // inserted again.
         Functions.ExcuteThis("DELETE FROM SelectionStyle WHERE FormName='" + SqlText(FormName) + "' AND ControlName = '" + SqlText(Cr.Name) + "' " +
              (CustomsAreSame ? "" : " AND UserCode = '" + SqlText(ForUser) + "'"));
-        if (Cr is XtraControls.XtrToolStrip.XtrToolStripCheckBox)
+        if (Cr is DalratraControls.XtrToolStrip.XtrToolStripCheckBox)
         {
             if (FormName.Length > 0)
             {
@@ -256,7 +258,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
                 string DV = "INSERT INTO SelectionStyle (ControlName,FormName" + (CustomsAreSame ? "" : ",UserCode") + ",Value,ActionCode)";
                 // Convert.ToByte turns Checked into 1 or 0, which LoadStyle reads back through
                 // CBoolean.
-                Functions.InsertValues(ActionCode, DV, "('" + SqlText(Cr.Name) + "','" + SqlText(FormName) + "'" + (CustomsAreSame ? "" : ",'" + SqlText(ForUser) + "'") + ",'" + Convert.ToByte(((XtraControls.XtrToolStrip.XtrToolStripCheckBox)Cr).Checked) + "',1)", true);
+                Functions.InsertValues(ActionCode, DV, "('" + SqlText(Cr.Name) + "','" + SqlText(FormName) + "'" + (CustomsAreSame ? "" : ",'" + SqlText(ForUser) + "'") + ",'" + Convert.ToByte(((DalratraControls.XtrToolStrip.XtrToolStripCheckBox)Cr).Checked) + "',1)", true);
             }
         }
     }

@@ -8,6 +8,7 @@ using Dalratra.Controls.XtraControls.XtrPopup;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Controls
 {
@@ -45,7 +46,7 @@ namespace Dalratra.Controls
                     "'" + SqlText(FormName) + "','" + SqlText(Cr.Name) + "','Checked'" + (CustomsAreSame ? "" : ",'" + SqlText(ForUser) + "'") + ",'" + (Cr.Checked ? "1" : "0") + "'", true);
             }
         }
-        public static void SaveStyle(Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton Cr, string FormName, string ForUser, bool CustomsAreSame)
+        public static void SaveStyle(Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton Cr, string FormName, string ForUser, bool CustomsAreSame)
         {
             if (FormName.Length > 0)
             {

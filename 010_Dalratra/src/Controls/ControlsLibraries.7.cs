@@ -13,6 +13,9 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataDalratra.RelatedDataControls;
 using Dalratra.Controls.VSControls;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedDataControls;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Controls
 {

@@ -12,6 +12,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra;
 
 using XPExplorerBar;
+using Dalratra.Forms.InheritsDalratra;
 
 #endregion
 
@@ -30,7 +31,7 @@ namespace Dalratra.Controls
         #region Temp9
 
         private static bool breakValuesEvents = false;
-        private static FormDataEntryXtra activeEntryForm;
+        private static FormDataEntryDalratra activeEntryForm;
         
         
         #endregion

@@ -10,7 +10,7 @@ namespace Dalratra.Controls
     {
         public
         ControlsNeededControler(
-                Dalratra.Forms.InheritsXtra.DataForm _frm,
+                Dalratra.Forms.InheritsDalratra.DataForm _frm,
                 Dalratra.Controls.EnterDataXtra.XtrSearchData _srh1,
                 Dalratra.Controls.EnterDataXtra.XtrSearchData _srh2
         )
@@ -53,6 +53,6 @@ namespace Dalratra.Controls
         }
         Dalratra.Controls.EnterDataXtra.XtrSearchData srh1;
         Dalratra.Controls.EnterDataXtra.XtrSearchData srh2;
-        Dalratra.Forms.InheritsXtra.DataForm frm;
+        Dalratra.Forms.InheritsDalratra.DataForm frm;
     }
 }

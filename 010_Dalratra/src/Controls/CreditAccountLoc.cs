@@ -10,7 +10,7 @@ namespace Dalratra.Controls
         private Dalratra.Controls.EnterDataXtra.XtrSearchData CreditSt;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData CreditAc;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData DebitAc;
-        private Dalratra.Forms.InheritsXtra.DataForm frm;
+        private Dalratra.Forms.InheritsDalratra.DataForm frm;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber NetTotal;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber Rate;
         private Boolean OutBill = false;
@@ -31,7 +31,7 @@ namespace Dalratra.Controls
             Dalratra.Controls.EnterDataXtra.XtrSearchData InCr,
             Dalratra.Controls.EnterDataXtra.XtrSearchData SrhCrr,
             Dalratra.Controls.EnterDataXtra.XtrSearchData AcCr,
-            Dalratra.Forms.InheritsXtra.DataForm InFrm,
+            Dalratra.Forms.InheritsDalratra.DataForm InFrm,
             Dalratra.Controls.EnterDataXtra.XtrDataNumber CrNetTotal,
             Dalratra.Controls.EnterDataXtra.XtrDataNumber CrRate,
             Boolean OutputBill

@@ -13,6 +13,8 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Classes.Devices;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls
 {
@@ -389,7 +391,7 @@ namespace Dalratra.Controls
             {
                 if (MyForm.NoText())
                 {
-                    FormDataEntryXtra MyForm_ = (FormDataEntryXtra)MyText.xPrepareData;
+                    FormDataEntryDalratra MyForm_ = (FormDataEntryDalratra)MyText.xPrepareData;
                     this.MyForm = new FormSearcher();
                     if (MyForm_.ExtraCndt != null && MyForm_.ExtraCndt.Count > 0)
                         MyForm.PrepareExtraCndt(MyForm_.ExtraCndt);

@@ -10,11 +10,11 @@ namespace Dalratra.Controls
     public class GridAutoValueFromSelection
     {
         private Dalratra.Forms.InheritsDalratra.DataForm _Frm;
-        private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid _Tv;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _Tv;
         private List<string> _Params;
         private string _AutoFillStatement = "";
 
-        public GridAutoValueFromSelection(Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid _Tv, Dalratra.Forms.InheritsDalratra.DataForm _Frm, List<string> _Params, string _AutoFillStatement)
+        public GridAutoValueFromSelection(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _Tv, Dalratra.Forms.InheritsDalratra.DataForm _Frm, List<string> _Params, string _AutoFillStatement)
         {
             this._Frm = _Frm;
             this._Tv = _Tv;
@@ -38,9 +38,9 @@ namespace Dalratra.Controls
                     if (s1.Length > 1)
                     {
                         System.Windows.Forms.Control c1 = Dalratra.Classes.Functions.FindControl(s1[0], _Frm);
-                        if (c1 is Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid)
+                        if (c1 is Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)
                         {
-                            ((Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid)c1).NewRow += _i_NewRow;
+                            ((Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)c1).NewRow += _i_NewRow;
                         }
                     }
                 }
@@ -52,8 +52,8 @@ namespace Dalratra.Controls
             // Rows added while the form loads data do not trigger the fill.
             if (_Frm.InShowData) return;
 
-            if (!(c is Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid)) return;
-            Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid _Grd = (Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid)c;
+            if (!(c is Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)) return;
+            Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _Grd = (Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)c;
             if (_Grd.Tag == null) return;
             string s = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.GetCommand(_AutoFillStatement, _Frm);
             // Only commands that start with the marker after upper-casing are applied. Any other

@@ -10,6 +10,9 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsDalratra;
 using TenTec.Windows.iGridLib;
 using Dalratra.Forms.DataEntry;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls
 {

@@ -6,6 +6,8 @@ using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using static Dalratra.Classes.DatabaseModule;
 using static Dalratra.Classes.DatabaseVoids;
 using static Dalratra.Classes.Functions;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Controls
 {

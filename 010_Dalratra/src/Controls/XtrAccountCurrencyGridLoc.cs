@@ -1,3 +1,4 @@
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Controls
 {
     /// <summary>
@@ -7,17 +8,17 @@ namespace Dalratra.Controls
     public class XtrAccountCurrencyGridLoc
     {
         private XtrColInformations RateCol;
-        private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid Grd;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid Grd;
 
         private int ColAccount;
         private int ColCurrency;
         private int ColValue;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData CrCont;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate CrdDate;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData CrCont;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate CrdDate;
         private Dalratra.Controls.VSControls.DateSelector _eDSCr;
         private Dalratra.Controls.Forms.XtrForm _frm;
 
-        public XtrAccountCurrencyGridLoc(Dalratra.Controls.Forms.XtrForm _frm, Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid Grd, string AccountCol, string CrrencyCol, string RateCol, Dalratra.Controls.EnterDataDalratra.XtrSearchData CurrencyControl, Dalratra.Controls.EnterDataDalratra.XtrDataDate _eDCr, Dalratra.Controls.VSControls.DateSelector _eDSCr)
+        public XtrAccountCurrencyGridLoc(Dalratra.Controls.Forms.XtrForm _frm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid Grd, string AccountCol, string CrrencyCol, string RateCol, Dalratra.Controls.EnterDataXtra.XtrSearchData CurrencyControl, Dalratra.Controls.EnterDataXtra.XtrDataDate _eDCr, Dalratra.Controls.VSControls.DateSelector _eDSCr)
         {
             ColAccount = 0;
             ColCurrency = 0;

@@ -10,6 +10,8 @@ using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls
 {
@@ -18,7 +20,7 @@ namespace Dalratra.Controls
 	public class XtrEntryButtonRelate
 	{
 		bool						isBill = false;
-		FormDataEntryXtra			frmMain;
+		FormDataEntryDalratra			frmMain;
 		XtrRelatedWindow			relatedWindowForm;
 		bool						HasRealtedWindow = false;
 		XtrButton					btn;
@@ -29,7 +31,7 @@ namespace Dalratra.Controls
 		int							OnRecord=1;
 		int							entryTypeID=0;
 
-		public XtrEntryButtonRelate(XtrButton Btn, FormDataEntryXtra Frm,bool IsBill)
+		public XtrEntryButtonRelate(XtrButton Btn, FormDataEntryDalratra Frm,bool IsBill)
 		{
 			frmMain = Frm;
 			btn = Btn;
@@ -44,7 +46,7 @@ namespace Dalratra.Controls
 			frmMain.DataUpdateSuccessfully +=new System.EventHandler(DataRecordLoaded);
 		}
 
-		public XtrEntryButtonRelate(XtrButton Btn,FormDataEntryXtra Frm, bool IsBill, int OnRecord)
+		public XtrEntryButtonRelate(XtrButton Btn,FormDataEntryDalratra Frm, bool IsBill, int OnRecord)
 		{
 			frmMain = Frm;
 			btn = Btn;
@@ -56,7 +58,7 @@ namespace Dalratra.Controls
 			btn.Click +=new System.EventHandler(EntryButtonClick); 
 			frmMain.DataUpdateSuccessfully +=new System.EventHandler(DataRecordLoaded);
 		}
-		public XtrEntryButtonRelate(XtrButton Btn,FormDataEntryXtra Frm, bool IsBill, XtrRelatedWindow Rtl, int _entryTypeID)
+		public XtrEntryButtonRelate(XtrButton Btn,FormDataEntryDalratra Frm, bool IsBill, XtrRelatedWindow Rtl, int _entryTypeID)
 		{
 			entryTypeID = _entryTypeID;
 			frmMain = Frm;
@@ -72,7 +74,7 @@ namespace Dalratra.Controls
 			btn.DoubleClick +=new System.EventHandler(btn_DoubleClick);
 		}
 		
-		public XtrEntryButtonRelate(XtrButton Btn, FormDataEntryXtra Frm, bool IsBill, int OnRecord, XtrRelatedWindow Rtl)
+		public XtrEntryButtonRelate(XtrButton Btn, FormDataEntryDalratra Frm, bool IsBill, int OnRecord, XtrRelatedWindow Rtl)
 		{
 			frmMain = Frm;
 			btn = Btn;

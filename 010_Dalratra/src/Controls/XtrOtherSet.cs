@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Controls
 {

@@ -14,6 +14,7 @@ using static Dalratra.Classes.DatabaseModule;
 using static Dalratra.Classes.DatabaseVoids;
 using static Dalratra.Classes.Functions;
 using static Dalratra.Classes.ProgramLanguage;
+using Dalratra.Controls.EnterDataXtra;
 
 #endregion
 

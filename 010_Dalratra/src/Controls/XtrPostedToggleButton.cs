@@ -7,6 +7,7 @@ using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 
 namespace Dalratra.Controls
@@ -133,7 +134,7 @@ namespace Dalratra.Controls
     /// </summary>
     public class NoPostMoreThanBalance
     {
-        private Controls.EnterDataDalratra.XtrEnterDataGrid EnterData;
+        private Controls.EnterDataXtra.XtrEnterDataGrid EnterData;
         private string qtyFieldName = "Qty";
         private string xQtyFieldName = "";
         private bool check_Qty = false;
@@ -147,7 +148,7 @@ namespace Dalratra.Controls
         /// <param name="ForGrid">EnterData Datagrid Control</param>
         /// <param name="FldQrt"> Quantity fields Name String</param>
         /// <param name="XQty">(Optional) X(multiple) Quantity field Name String</param>
-        public NoPostMoreThanBalance(Controls.EnterDataDalratra.XtrEnterDataGrid ForGrid, string FldQrt, string XQty)
+        public NoPostMoreThanBalance(Controls.EnterDataXtra.XtrEnterDataGrid ForGrid, string FldQrt, string XQty)
         {
             // check_Qty and check_XQty start false and are only set inside this block, so the
             // block is skipped: the grid is never subscribed and the field names keep their
@@ -168,7 +169,7 @@ namespace Dalratra.Controls
 
         }
 
-        private void EnterData_CellValueChanged(EnterDataDalratra.XtrEnterDataGrid c, EnterDataDalratra.RelatedClasses.CellEventArgs e)
+        private void EnterData_CellValueChanged(EnterDataXtra.XtrEnterDataGrid c, EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             string CellVal = Functions.CString((object)TextAccessor.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(EnterData, UpsilonStateHolder.Instance01), e.ColIndex, CalendarView.Month), TextAccessor.Slot13));
 

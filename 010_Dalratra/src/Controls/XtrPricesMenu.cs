@@ -6,6 +6,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrPopup;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls
 {
@@ -397,7 +398,7 @@ namespace Dalratra.Controls
             }
             // The column information comes from the Tag of PriceCol. The cast throws if that Tag
             // holds another type, and it gives null if the Tag is empty.
-            XtrColInformations XtrCol = (Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrColInformations)grid.Cols["PriceCol"].Tag;
+            XtrColInformations XtrCol = (TALNEVAN.EmployeeController.XtrColInformations)grid.Cols["PriceCol"].Tag;
             // Three cases: the selected rows, else the current row, else every row.
             if (grid.SelectedRows.Count > 0)
             {

@@ -4,7 +4,7 @@ namespace Dalratra.Forms
 {
     namespace DataEntry.Tools
     {
-        public partial class FrmBillsTypes : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+        public partial class FrmBillsTypes : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
         {
             private void PopulateChoices()
             {

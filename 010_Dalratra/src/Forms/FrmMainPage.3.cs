@@ -5,7 +5,7 @@ using Elegant.Ui;
 using Launcher;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using Dalratra.Classes.Voids;
+using static Dalratra.Classes.Voids;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.DataEntry.Warehouses;

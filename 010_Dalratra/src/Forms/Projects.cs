@@ -23,14 +23,14 @@ namespace Dalratra.Forms
     public class Projects : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData mainProject;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData mainProject;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText notes;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText projectName;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText projectCode;
          private Dalratra.Controls.Ribbon.ObdavoButton browseButton;
         private Dalratra.Controls.EnterData.EnterImageData projectImage;
-        private Dalratra.Controls.EnterDataDalratra.SecurityComboBox securityLevel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData account;
+        private Dalratra.Controls.EnterDataXtra.SecurityComboBox securityLevel;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData account;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText extraField1;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText extraField2;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText extraField3;
@@ -113,14 +113,14 @@ namespace Dalratra.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            mainProject = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            mainProject = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             notes = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             projectName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             projectCode = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             browseButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             projectImage = new Dalratra.Controls.EnterData.EnterImageData();
-            securityLevel = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
-            account = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            securityLevel = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
+            account = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             extraField1 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             extraField2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             extraField3 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();

@@ -14,7 +14,7 @@ namespace Dalratra.Forms
 		private System.ComponentModel.IContainer components;
 		private Dalratra.Controls.SpControls.SimpleChart.SpChartView chartView;
 		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnSetValue;
-		private Dalratra.Controls.EnterDataDalratra.XtrDataNumber inputNumber;
+		private Dalratra.Controls.EnterDataXtra.XtrDataNumber inputNumber;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText inputName;
 		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnEditScript;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText inputScript;
@@ -25,7 +25,7 @@ namespace Dalratra.Forms
 		private System.Windows.Forms.PictureBox pictureBox1;
 		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnQrCode;
 		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnGroups;
-		private Dalratra.Controls.DalratraControls.XtrGrid.xGrid grid;
+		private Dalratra.Controls.XtraControls.XtrGrid.xGrid grid;
 		private TenTec.Windows.iGridLib.iGCellStyle gridCellStyle;
 		private TenTec.Windows.iGridLib.iGColHdrStyle gridColHdrStyle;
 		private TenTec.Windows.iGridLib.iGCellStyle gridRowTextCellStyle;
@@ -43,7 +43,7 @@ namespace Dalratra.Forms
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ScoreBoard2.GetTypeByHandle(typeof(TestForm).TypeHandle, ScoreBoard2.Shared));
-			this.inputNumber = new Controls.EnterDataDalratra.XtrDataNumber();
+			this.inputNumber = new Controls.EnterDataXtra.XtrDataNumber();
 			this.btnSetValue = new Controls.DalratraControls.XtrRibbon.XtrButton();
 			this.chartView = new Controls.SpControls.SimpleChart.SpChartView();
 			this.inputName = new Controls.EnterDataDalratra.XtrDataText();
@@ -56,7 +56,7 @@ namespace Dalratra.Forms
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			this.btnQrCode = new Controls.DalratraControls.XtrRibbon.XtrButton();
 			this.btnGroups = new Controls.DalratraControls.XtrRibbon.XtrButton();
-			this.grid = new Controls.DalratraControls.XtrGrid.xGrid();
+			this.grid = new Controls.XtraControls.XtrGrid.xGrid();
 			this.gridCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.gridColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
 			this.gridRowTextCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);

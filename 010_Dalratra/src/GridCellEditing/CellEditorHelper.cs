@@ -11,6 +11,7 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
 
 using Elegant.Ui;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace GridCellEditing {
   /// <summary>

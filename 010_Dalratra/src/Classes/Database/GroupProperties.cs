@@ -137,7 +137,7 @@ namespace Dalratra.Classes.Database
                 return cardsCanBeSeparated;
                 }
             }
-        public bool HaveUserInfo(Dalratra.Forms.InheritsXtra.DataForm Frm)
+        public bool HaveUserInfo(Dalratra.Forms.InheritsDalratra.DataForm Frm)
             {
             // These data-entry forms count as having user info whatever their name.
             if (IsCorrectionTabelsForm(Frm))
@@ -153,7 +153,7 @@ namespace Dalratra.Classes.Database
                 }
             return false;
             }
-        bool IsCorrectionTabelsForm(Dalratra.Forms.InheritsXtra.DataForm c)
+        bool IsCorrectionTabelsForm(Dalratra.Forms.InheritsDalratra.DataForm c)
             {
             return
                 (c is Forms.DataEntry.Warehouses.FrmBill) ||
@@ -164,7 +164,7 @@ namespace Dalratra.Classes.Database
                 (c is Forms.DataEntry.SingleBond) ||
                 (c is Forms.DataEntry.Warehouses.SingleNotePaper);
             }
-        public bool IsSeparate(Dalratra.Forms.InheritsXtra.DataForm Frm)
+        public bool IsSeparate(Dalratra.Forms.InheritsDalratra.DataForm Frm)
             {
             // The listed forms are always treated as separate, even when this group is not
             // separated, because this check comes before the separateGroup test.

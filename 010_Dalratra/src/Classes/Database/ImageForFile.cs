@@ -7,6 +7,7 @@ using System.IO;
 using Dalratra.Controls.EnterData;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
+using TALNEVAN.EmployeeController;
 
 #endregion
 

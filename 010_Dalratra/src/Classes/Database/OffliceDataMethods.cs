@@ -15,12 +15,15 @@ using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 
 namespace Dalratra.Classes.Database

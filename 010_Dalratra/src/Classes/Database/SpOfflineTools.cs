@@ -10,6 +10,7 @@ using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Forms.InheritsXtra;
 using Microsoft.Win32;
 using StaticClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Classes.Database
 {

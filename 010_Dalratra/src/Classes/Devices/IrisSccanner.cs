@@ -10,6 +10,7 @@ using iDataIrisAxLib;
 using System.Drawing;
 using CameraControl;
 using CameraControl.Events;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Classes.Devices
 {
@@ -297,7 +298,7 @@ namespace Dalratra.Classes.Devices
             }
         }
 
-        private void GotoRecord(Dalratra.Forms.InheritsXtra.DataForm Frm, string Gde)
+        private void GotoRecord(Dalratra.Forms.InheritsDalratra.DataForm Frm, string Gde)
         {
             DataEntryMethods.GotoRecord(Gde, Frm, true);
         }

@@ -10,7 +10,7 @@ namespace Dalratra.Controls.DalratraControls
         #region private members
 
         private Boolean _IsNeeded;
-        public Dalratra.Controls.EnterDataDalratra.XtrDateControl _rtlDate;
+        public Dalratra.Controls.EnterDataXtra.XtrDateControl _rtlDate;
         private Int32 _minute;
         private Int32 _hour;
         private String _ShowNow;
@@ -34,7 +34,7 @@ namespace Dalratra.Controls.DalratraControls
             }
         }
 
-        public Dalratra.Controls.EnterDataDalratra.XtrDateControl RelatedDateValue
+        public Dalratra.Controls.EnterDataXtra.XtrDateControl RelatedDateValue
         {
             get
             {

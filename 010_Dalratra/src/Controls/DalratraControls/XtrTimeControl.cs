@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Controls.DalratraControls
 {

@@ -5,6 +5,7 @@ using Elegant.Ui;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.EnterData
 {

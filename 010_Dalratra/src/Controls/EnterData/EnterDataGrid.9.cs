@@ -8,7 +8,7 @@ using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Controls.EnterData
 {
-    public class EnterDataGrid : ForProgram.EGridAutoNumber
+    public partial class EnterDataGrid : ForProgram.EGridAutoNumber
     {
         public string IDField { get; set; }
         public event CancelEventHandler BeforePasteData;

@@ -457,7 +457,7 @@ namespace Dalratra.Controls.EnterData
         {
             if (OnClickDownload && Image != null)
             {
-                Dalratra.Forms.InheritsXtra.DataForm f = (Dalratra.Forms.InheritsXtra.DataForm) FindForm();
+                Dalratra.Forms.InheritsDalratra.DataForm f = (Dalratra.Forms.InheritsDalratra.DataForm) FindForm();
                 // The full picture is fetched by the form's current guide on the first click only.
                 // The flag is then cleared so later clicks keep the loaded picture.
                 Image = Dalratra.Classes.Functions.GetImage("Select  [" + SaveInField + "], [" + f.SaveInTable + "].[" + f.GuideField + "]=" + f.CurrentGuide);

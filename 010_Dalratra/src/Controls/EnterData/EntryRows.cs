@@ -3,6 +3,7 @@ using System;
 namespace Dalratra.Controls.EnterData
 {
 
+    public delegate void CancelRowEventHandler(object sender, CancelRowEventArgs e);
     /// <summary>
     /// Handlers write CancelMessage, ResetSave and Cancel into this shared instance, so the code
     /// that raised the event reads them back after the handlers return.
@@ -30,6 +31,7 @@ namespace Dalratra.Controls.EnterData
         }
     }
 
+    public delegate void RowEventHandler(object sender, RowEventArgs e);
     public class RowEventArgs : EventArgs
     {
         public int RowIndex;
@@ -44,6 +46,7 @@ namespace Dalratra.Controls.EnterData
         }
     }
 
+    public delegate void ColEventHandler(object sender, ColEventArgs e);
     public class ColEventArgs : EventArgs
     {
         public int ColIndex;
@@ -58,6 +61,7 @@ namespace Dalratra.Controls.EnterData
         }
     }
 
+    public delegate void RowDateChangedEventHandler(object sender, RowDateChangedEventArgs e);
     public class RowDateChangedEventArgs : EventArgs
     {
         public int RowIndex;

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {

@@ -6,6 +6,7 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.DataEntry;
 using System.Drawing;
 using Dalratra.Controls.Forms;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Controls.EnterDataDalratra
     {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {

@@ -17,6 +17,10 @@ using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra.RelatedDataControls;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {
@@ -747,7 +751,7 @@ namespace Dalratra.Controls.EnterDataDalratra
 
         private void InitializeComponent()
         {
-            this.xGrdSearch = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+            this.xGrdSearch = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             this.txSearchInFindText = new Dalratra.Controls.EnterData.XtrDataText();
             this.btCancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.btAccept = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
@@ -1037,6 +1041,6 @@ namespace Dalratra.Controls.EnterDataDalratra
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btNew;
         private Dalratra.Controls.EnterData.XtrComboBox cbSortedBy;
         private Dalratra.Controls.EnterData.XtrDataCombo drpSortedBy;
-        public Dalratra.Controls.DalratraControls.XtrGrid.xGrid xGrdSearch;
+        public Dalratra.Controls.XtraControls.XtrGrid.xGrid xGrdSearch;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using Dalratra.Controls.EnterDataDalratra;
 namespace Dalratra.Controls.EnterDataXtra
 {
     /// <summary>
@@ -10,9 +11,9 @@ namespace Dalratra.Controls.EnterDataXtra
         public event EventHandler TextChanged;
         public string Text { get { return _txt.Text; } set { _txt.Text = value; } }
         public bool HoldBack;
-        private Dalratra.Forms.InheritsXtra.DataForm _nfrm;
+        private Dalratra.Forms.InheritsDalratra.DataForm _nfrm;
         private XtrDataText _txt;
-        public EventsDataText(XtrDataText txt, Dalratra.Forms.InheritsXtra.DataForm _nfrm )
+        public EventsDataText(XtrDataText txt, Dalratra.Forms.InheritsDalratra.DataForm _nfrm )
         {
             this._nfrm = _nfrm;
             this._txt = txt;

@@ -46,6 +46,7 @@ namespace Dalratra.Controls.EnterDataXtra {
         }
     }
 
+    public delegate void ButtonEventHandler(NumberSingleButton sender, ButtonEventArgs e);
     public class ButtonEventArgs : EventArgs {
         public string Value = "";
         public ButtonEventArgs(string Vlu)

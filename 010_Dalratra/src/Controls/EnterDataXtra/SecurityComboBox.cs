@@ -5,6 +5,7 @@ using Dalratra.Properties;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.EnterDataXtra
 {

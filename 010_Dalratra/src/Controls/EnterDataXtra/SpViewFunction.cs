@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Controls.EnterDataXtra
 {

@@ -1,3 +1,4 @@
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Controls.EnterDataXtra
 {
 
@@ -71,7 +72,7 @@ namespace Dalratra.Controls.EnterDataXtra
         public void SetEvents()
         {
 
-            AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(HandleAfterCellValueChanged);
+            AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(HandleAfterCellValueChanged);
         }
         private bool isHandlingValueChange;
         public void PrepareMe()
@@ -93,7 +94,7 @@ namespace Dalratra.Controls.EnterDataXtra
             if (!ManualSetEvents) SetEvents();
         }
 
-        private void HandleAfterCellValueChanged(XtrEnterDataGrid grid, Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void HandleAfterCellValueChanged(XtrEnterDataGrid grid, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             if (isHandlingValueChange) return;
             isHandlingValueChange = true;
@@ -314,56 +315,56 @@ namespace Dalratra.Controls.EnterDataXtra
                 return cachedTableNumber;
             }
         }
-        private Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler rowWillBeInsertedToData;
+        private Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler rowWillBeInsertedToData;
 
-        public event Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler RowWillBeInsertedToData
+        public event Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler RowWillBeInsertedToData
         {
             add
             {
-                rowWillBeInsertedToData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowWillBeInsertedToData, value);
+                rowWillBeInsertedToData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowWillBeInsertedToData, value);
             }
             remove
             {
-                rowWillBeInsertedToData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Remove(rowWillBeInsertedToData, value);
+                rowWillBeInsertedToData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Remove(rowWillBeInsertedToData, value);
             }
         }
-        private Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler rowInsertedToData;
+        private Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler rowInsertedToData;
 
-        public event Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler RowInsertedToData
+        public event Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler RowInsertedToData
         {
             add
             {
-                rowInsertedToData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowInsertedToData, value);
+                rowInsertedToData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowInsertedToData, value);
             }
             remove
             {
-                rowInsertedToData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Remove(rowInsertedToData, value);
+                rowInsertedToData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Remove(rowInsertedToData, value);
             }
         }
-        private Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler rowUpdatedToData;
+        private Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler rowUpdatedToData;
 
-        public event Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler RowUpdatedToData
+        public event Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler RowUpdatedToData
         {
             add
             {
-                rowUpdatedToData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowUpdatedToData, value);
+                rowUpdatedToData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowUpdatedToData, value);
             }
             remove
             {
-                rowUpdatedToData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Remove(rowUpdatedToData, value);
+                rowUpdatedToData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Remove(rowUpdatedToData, value);
             }
         }
-        private Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler rowDeletedFromData;
+        private Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler rowDeletedFromData;
 
-        public event Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler RowDeletedFromData
+        public event Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler RowDeletedFromData
         {
             add
             {
-                rowDeletedFromData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowDeletedFromData, value);
+                rowDeletedFromData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowDeletedFromData, value);
             }
             remove
             {
-                rowDeletedFromData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Remove(rowDeletedFromData, value);
+                rowDeletedFromData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Remove(rowDeletedFromData, value);
             }
         }
         private bool withEvents;
@@ -433,7 +434,7 @@ namespace Dalratra.Controls.EnterDataXtra
 
 
 
-                        if (rowWillBeInsertedToData != null) rowWillBeInsertedToData(this, new Dalratra.Controls.EnterDataXtra.RelatedClasses.
+                        if (rowWillBeInsertedToData != null) rowWillBeInsertedToData(this, new Dalratra.Controls.EnterDataDalratra.RelatedClasses.
                             RowEventArgs(rowIndex, Dalratra.Classes.Functions.CString(Rows[rowIndex].Key)));
 
 
@@ -514,12 +515,12 @@ namespace Dalratra.Controls.EnterDataXtra
                                GetFormName());
                         if (XtrGridTools.AutoSaveEventID < 1)
                         {
-                            if (rowInsertedToData != null) rowInsertedToData(this, new Dalratra.Controls.EnterDataXtra.RelatedClasses.
+                            if (rowInsertedToData != null) rowInsertedToData(this, new Dalratra.Controls.EnterDataDalratra.RelatedClasses.
                                 RowEventArgs(rowIndex, Dalratra.Classes.Functions.CString(Rows[rowIndex].Key)));
                         }
                         else
                         {
-                            if (rowUpdatedToData != null) rowUpdatedToData(this, new Dalratra.Controls.EnterDataXtra.RelatedClasses.
+                            if (rowUpdatedToData != null) rowUpdatedToData(this, new Dalratra.Controls.EnterDataDalratra.RelatedClasses.
                                 RowEventArgs(rowIndex, Dalratra.Classes.Functions.CString(Rows[rowIndex].Key)));
                         }
 
@@ -613,17 +614,17 @@ namespace Dalratra.Controls.EnterDataXtra
 
         private void HandleBeforeNewRow(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            rowInsertedToData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowInsertedToData, new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(HandleRowDataChanged));
-            rowUpdatedToData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowUpdatedToData, new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(HandleRowDataChanged));
-            rowDeletedFromData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowDeletedFromData, new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(HandleRowDataChanged));
-            rowWillBeInsertedToData = (Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowWillBeInsertedToData, new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(HandleRowWillBeInserted));
+            rowInsertedToData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowInsertedToData, new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(HandleRowDataChanged));
+            rowUpdatedToData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowUpdatedToData, new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(HandleRowDataChanged));
+            rowDeletedFromData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowDeletedFromData, new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(HandleRowDataChanged));
+            rowWillBeInsertedToData = (Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler)System.Delegate.Combine(rowWillBeInsertedToData, new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(HandleRowWillBeInserted));
         }
-        private void HandleRowWillBeInserted(XtrEnterDataGrid grid, Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e)
+        private void HandleRowWillBeInserted(XtrEnterDataGrid grid, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
 
         {
         }
 
-        private void HandleRowDataChanged(XtrEnterDataGrid grid, Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e)
+        private void HandleRowDataChanged(XtrEnterDataGrid grid, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
         {
         }
     }

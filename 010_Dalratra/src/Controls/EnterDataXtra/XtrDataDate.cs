@@ -68,9 +68,9 @@ namespace Dalratra.Controls.EnterDataXtra
         {
             if (frm == null)
                 frm = this.FormOfControl();
-            if (frm is Dalratra.Forms.InheritsXtra.DataForm)
+            if (frm is Dalratra.Forms.InheritsDalratra.DataForm)
             {
-                ((Dalratra.Forms.InheritsXtra.DataForm)frm).SetPendingChange(true);
+                ((Dalratra.Forms.InheritsDalratra.DataForm)frm).SetPendingChange(true);
             }
         }
 

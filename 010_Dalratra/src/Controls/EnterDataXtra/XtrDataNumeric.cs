@@ -1,5 +1,6 @@
 using System;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Controls.EnterDataXtra
 {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using Dalratra.Classes;
 using StaticClasses;
+using Dalratra.Controls.EnterDataDalratra;
 
 #endregion
 

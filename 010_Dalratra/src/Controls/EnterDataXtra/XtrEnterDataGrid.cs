@@ -7,6 +7,9 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra
 {
@@ -215,7 +218,7 @@ namespace Dalratra.Controls.EnterDataXtra
                 // MyForm is null, which is not a DataForm, so the grid stays Properties for good.
                 if (m_InType == DataAccessingType.None)
                 {
-                    if (this.MyForm is Dalratra.Forms.InheritsXtra.DataForm) m_InType = DataAccessingType.ActivityData;
+                    if (this.MyForm is Dalratra.Forms.InheritsDalratra.DataForm) m_InType = DataAccessingType.ActivityData;
                     else m_InType = DataAccessingType.Properties;
                 }
                 return m_InType;
@@ -674,13 +677,13 @@ namespace Dalratra.Controls.EnterDataXtra
             InAfterChange = true;
             // On a DataForm, calculation is paused only while the AfterCellValueChanged handlers
             // run. Afterwards the form is marked as having a pending change.
-            bool Frm = MyForm is Dalratra.Forms.InheritsXtra.DataForm;
-            if (Frm) ((Dalratra.Forms.InheritsXtra.DataForm)MyForm).PauseCalculation = true;
+            bool Frm = MyForm is Dalratra.Forms.InheritsDalratra.DataForm;
+            if (Frm) ((Dalratra.Forms.InheritsDalratra.DataForm)MyForm).PauseCalculation = true;
             this.AfterCellValueChanged(this, new CellEventArgs(e.RowIndex, e.ColIndex));
             if (Frm)
             {
-                ((Dalratra.Forms.InheritsXtra.DataForm)MyForm).PauseCalculation = false;
-                ((Dalratra.Forms.InheritsXtra.DataForm)MyForm).SetPendingChange(true);
+                ((Dalratra.Forms.InheritsDalratra.DataForm)MyForm).PauseCalculation = false;
+                ((Dalratra.Forms.InheritsDalratra.DataForm)MyForm).SetPendingChange(true);
             }
             // The next cell is selected only when SetCellValue accepted the value, and only after
             // all handlers have run.

@@ -9,6 +9,9 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.EnterDataXtra
 {

@@ -1,3 +1,5 @@
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Controls.EnterDataXtra
 {
     using System;
@@ -592,9 +594,9 @@ namespace Dalratra.Controls.EnterDataXtra
         {
             if (MyForm != null)
             {
-                if (MyForm is FormDataEntryXtra)
+                if (MyForm is FormDataEntryDalratra)
                 {
-                    if (!((FormDataEntryXtra)MyForm).ReadyForEnterData)
+                    if (!((FormDataEntryDalratra)MyForm).ReadyForEnterData)
                         return;
                 }
                 Classes.DatabaseVoids.ShowInfo(this.Value, _SearchAutoType, MyForm);

@@ -324,7 +324,7 @@ namespace Dalratra.Controls.Explorer
           _tableQuery = "";
           return "";
         }
-        if (!(this.Parent is Dalratra.Forms.InheritsXtra.DataForm))
+        if (!(this.Parent is Dalratra.Forms.InheritsDalratra.DataForm))
         {
           _tableQuery = "";
           return "";
@@ -333,7 +333,7 @@ namespace Dalratra.Controls.Explorer
       string _str1 = _tableQuery;
       _nd = MyProperties.GetString("GuideColumn");
       _str1 += ",condition=" + _nd;
-      _nd = ((Dalratra.Forms.InheritsXtra.DataForm)this.Parent).CurrentGuide;
+      _nd = ((Dalratra.Forms.InheritsDalratra.DataForm)this.Parent).CurrentGuide;
       // With no current record there is nothing to load, and "" is returned.
       if (Functions.NoText(_nd))
         return "";

@@ -21,8 +21,8 @@ namespace Dalratra.Controls.Explorer
             set { _saveValue = value; }
         }
         FontDialog fdb = new FontDialog();
-        EnterDataDalratra.XtrDataNumeric numericFontSize;
-        EnterDataDalratra.XtrDataNumeric numericFontHeight;
+        EnterDataXtra.XtrDataNumeric numericFontSize;
+        EnterDataXtra.XtrDataNumeric numericFontHeight;
         XtrButton BChangeFont;
         /// <summary>
         /// Defaults are width 75 and height 52. LoadNew uses them, and so does loading when no size
@@ -33,8 +33,8 @@ namespace Dalratra.Controls.Explorer
         {
             _saveValue = "";
             BChangeFont = new XtrButton();
-            numericFontSize = new EnterDataDalratra.XtrDataNumeric();
-            numericFontHeight = new EnterDataDalratra.XtrDataNumeric();
+            numericFontSize = new EnterDataXtra.XtrDataNumeric();
+            numericFontHeight = new EnterDataXtra.XtrDataNumeric();
             numericFontSize.Value = _DefaultValueSize.Width;
             numericFontHeight.Value = _DefaultValueSize.Height;
             numericFontSize.Maximum = 500;

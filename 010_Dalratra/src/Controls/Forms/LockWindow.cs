@@ -9,9 +9,9 @@ namespace Dalratra.Controls.Forms
     public class LockWindow : Dalratra.Controls.Forms.EmptyMovingForm
     {
         private System.ComponentModel.IContainer components;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.ImageButton IBNo;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.ImageButton IBMax;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.ImageButton IBMin;
+        private Dalratra.Controls.XtraControls.XtrRibbon.ImageButton IBNo;
+        private Dalratra.Controls.XtraControls.XtrRibbon.ImageButton IBMax;
+        private Dalratra.Controls.XtraControls.XtrRibbon.ImageButton IBMin;
         private System.Windows.Forms.NotifyIcon myNotifyIcon;
         private bool LetClose;
         private Color mColor;
@@ -40,9 +40,9 @@ namespace Dalratra.Controls.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.IBNo = new Dalratra.Controls.DalratraControls.XtrRibbon.ImageButton();
-            this.IBMax = new Dalratra.Controls.DalratraControls.XtrRibbon.ImageButton();
-            this.IBMin = new Dalratra.Controls.DalratraControls.XtrRibbon.ImageButton();
+            this.IBNo = new Dalratra.Controls.XtraControls.XtrRibbon.ImageButton();
+            this.IBMax = new Dalratra.Controls.XtraControls.XtrRibbon.ImageButton();
+            this.IBMin = new Dalratra.Controls.XtraControls.XtrRibbon.ImageButton();
             this.myNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.Errp.BeginInit();
             this.IBNo.BeginInit();

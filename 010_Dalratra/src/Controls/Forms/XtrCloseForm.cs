@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Controls.Forms
 {

@@ -21,6 +21,10 @@ using Dalratra.Forms.DataEntry.DataEntryTools;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Properties;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrToolStrip;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 #endregion
 
@@ -554,7 +558,7 @@ namespace Dalratra.Controls.Forms
         {
             if (AutoSetColor) BackColor = ProgramProperties.StyleFormColor;
             Font = new Font(Font.Name, 8.25F);
-            Voids.QueckFindOn = this is FormDataEntryXtra;
+            Voids.QueckFindOn = this is FormDataEntryDalratra;
             switch (Statics.ProgramType)
             {
                 case TypeProgram.Xtra:

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.SpControls
 {

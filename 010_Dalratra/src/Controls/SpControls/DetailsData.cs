@@ -4,6 +4,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Dalratra.Classes;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.SpControls
 {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using Dalratra.Classes;
 using Dalratra.Classes.Methods;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.SpControls
 {

@@ -7,6 +7,7 @@ using Dalratra.Classes;
 using Dalratra.Controls; 
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Controls.TransparentCrx
 {

@@ -18,9 +18,9 @@ namespace Dalratra.Controls.ViewDataXtr
             AutoPrepareGroups = false;
         }
 
-        private Dalratra.Controls.DalratraControls.XtrGrid.xGrid TopGrid;
+        private Dalratra.Controls.XtraControls.XtrGrid.xGrid TopGrid;
         private XtrReportGrid RecalcGrid;
-        private Dalratra.Controls.DalratraControls.XtrGrid.xGrid RowGrid;
+        private Dalratra.Controls.XtraControls.XtrGrid.xGrid RowGrid;
         private SplitContainer PrSplit;
         public bool AutoPrepareGroups;
         public Control PutSumIn;
@@ -32,8 +32,8 @@ namespace Dalratra.Controls.ViewDataXtr
         {
             this.PrSplit = new System.Windows.Forms.SplitContainer();
             this.RecalcGrid = new Dalratra.Controls.ViewDataXtr.XtrReportGrid();
-            this.TopGrid = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
-            this.RowGrid = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+            this.TopGrid = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
+            this.RowGrid = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             this.PrSplit.Panel1.SuspendLayout();
             this.PrSplit.Panel2.SuspendLayout();
             this.PrSplit.SuspendLayout();
@@ -177,6 +177,6 @@ namespace Dalratra.Controls.ViewDataXtr
         public TenTec.Windows.iGridLib.iGCol AddCol(string CKey, string Txt, int Wd, string Frmt) { return AddCol(CKey, Txt, Wd, TenTec.Windows.iGridLib.iGContentAlignment.MiddleLeft, Frmt ); }
         public TenTec.Windows.iGridLib.iGCol AddCol(string CKey, string Txt, int Wd, TenTec.Windows.iGridLib.iGContentAlignment ClAl, string Frmt )
         { TenTec.Windows.iGridLib.iGCol c = RecalcGrid.AddColumn(CKey, Txt, Wd, Frmt); c.CellStyle.ContentAlignment = ClAl; return c; }
-        public Dalratra.Controls.DalratraControls.XtrPopup.XtrPopupItem AddMenu(string BName, string BText) { return RecalcGrid.AddMenuItem(BName, BText); }
+        public Dalratra.Controls.XtraControls.XtrPopup.XtrPopupItem AddMenu(string BName, string BText) { return RecalcGrid.AddMenuItem(BName, BText); }
     }
 }

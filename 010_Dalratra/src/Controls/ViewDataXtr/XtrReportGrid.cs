@@ -1,6 +1,7 @@
 using System;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Controls.ViewDataXtr
 {

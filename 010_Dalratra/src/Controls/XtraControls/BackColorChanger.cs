@@ -3,6 +3,7 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using Dalratra.Classes;
 using System.Windows.Forms;
+using Dalratra.Controls.DalratraControls;
 namespace Dalratra.Controls.XtraControls
 {
     /// <summary>

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
+using Dalratra.Controls.DalratraControls;
 
 namespace Dalratra.Controls.XtraControls
 {

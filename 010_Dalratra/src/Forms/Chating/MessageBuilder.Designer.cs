@@ -1,3 +1,4 @@
+using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Forms.Chating
 {
     using Dalratra.Controls.Ribbon;
@@ -41,9 +42,9 @@ namespace Dalratra.Forms.Chating
             this.YearXtr = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.PeriodicXtr = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.TextXtr = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.ItemsXtr = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.ItemsXtr = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.label1 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.PositionXtr = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.PositionXtr = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ItemsXtr)).BeginInit();
             this.SuspendLayout();

@@ -4,6 +4,7 @@ using Dalratra.Classes;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.Chating
 {

@@ -9,6 +9,7 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.Custumize
 {

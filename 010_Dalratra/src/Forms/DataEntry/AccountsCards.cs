@@ -12,14 +12,14 @@ using Strings = StringTable.StringTable;
 
 namespace Dalratra.Forms.DataEntry
 {
-    public class AccountsCards : InheritsXtra.FormDataEntryXtra
+    public class AccountsCards : InheritsDalratra.FormDataEntryDalratra
     {
-        private Controls.EnterDataXtra.XtrDataText TxtCode;
-        private Controls.EnterDataXtra.XtrDataText TxtName;
-        private Controls.EnterDataXtra.XtrDataText TxtOtherName;
+        private Controls.EnterDataDalratra.XtrDataText TxtCode;
+        private Controls.EnterDataDalratra.XtrDataText TxtName;
+        private Controls.EnterDataDalratra.XtrDataText TxtOtherName;
         private Controls.EnterDataXtra.XtrSearchData SrhParent;
         private Controls.EnterDataXtra.XtrSearchData SrhClosingAccount;
-        private Controls.EnterDataXtra.XtrDataText TxtComment;
+        private Controls.EnterDataDalratra.XtrDataText TxtComment;
         public Controls.EnterDataXtra.XtrSearchData SrhCurrency;
         private Controls.EnterDataXtra.XtrSearchData SrhCostCenter;
         private Controls.EnterDataXtra.XtrSearchData SrhProject;
@@ -32,7 +32,7 @@ namespace Dalratra.Forms.DataEntry
         private Controls.EnterDataXtra.XtrDataNumber NumCreditorSource;
         private Controls.EnterDataXtra.XtrDataNumber NumDebtorSource;
         private Controls.Ribbon.ObdavoGroupBox GrpOpeningBalance;
-        private Controls.EnterDataXtra.XtrDataText TxtTaxNumber;
+        private Controls.EnterDataDalratra.XtrDataText TxtTaxNumber;
         private Controls.EnterDataXtra.XtrDataNumber NumCreditorOrigin;
         private Controls.EnterDataXtra.XtrDataNumber NumDebtorOrigin;
 
@@ -130,12 +130,12 @@ namespace Dalratra.Forms.DataEntry
 
         private void InitializeComponent()
         {
-            this.TxtCode = new Controls.EnterDataXtra.XtrDataText();
-            this.TxtName = new Controls.EnterDataXtra.XtrDataText();
-            this.TxtOtherName = new Controls.EnterDataXtra.XtrDataText();
+            this.TxtCode = new Controls.EnterDataDalratra.XtrDataText();
+            this.TxtName = new Controls.EnterDataDalratra.XtrDataText();
+            this.TxtOtherName = new Controls.EnterDataDalratra.XtrDataText();
             this.SrhParent = new Controls.EnterDataXtra.XtrSearchData();
             this.SrhClosingAccount = new Controls.EnterDataXtra.XtrSearchData();
-            this.TxtComment = new Controls.EnterDataXtra.XtrDataText();
+            this.TxtComment = new Controls.EnterDataDalratra.XtrDataText();
             this.SrhCurrency = new Controls.EnterDataXtra.XtrSearchData();
             this.SrhCostCenter = new Controls.EnterDataXtra.XtrSearchData();
             this.SrhProject = new Controls.EnterDataXtra.XtrSearchData();
@@ -150,7 +150,7 @@ namespace Dalratra.Forms.DataEntry
             this.GrpOpeningBalance = new Controls.Ribbon.ObdavoGroupBox();
             this.NumCreditorOrigin = new Controls.EnterDataXtra.XtrDataNumber();
             this.NumDebtorOrigin = new Controls.EnterDataXtra.XtrDataNumber();
-            this.TxtTaxNumber = new Controls.EnterDataXtra.XtrDataText();
+            this.TxtTaxNumber = new Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ImgLogo)).BeginInit();
             this.GrpOpeningBalance.SuspendLayout();

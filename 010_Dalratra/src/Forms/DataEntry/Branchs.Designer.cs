@@ -3,6 +3,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry
 {
@@ -96,14 +97,14 @@ namespace Dalratra.Forms.DataEntry
         /// </summary>
         private void InitializeComponent()
         {
-            this.C = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.C = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.TheName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.TheCode = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.TheCode2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.C1 = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.ImageBrowser = new Dalratra.Controls.EnterData.EnterImageData();
-            this.BranchMaster = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
-            this.MainBox = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.BranchMaster = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
+            this.MainBox = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.TheNotes = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.Address = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.Mobile = new Dalratra.Controls.EnterDataDalratra.XtrDataText();

@@ -7,6 +7,7 @@ using Dalratra.Controls;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry
 {
@@ -53,15 +54,15 @@ namespace Dalratra.Forms.DataEntry
 			EngladePattern = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 			FrenchPattern = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 			PWhitLahjaKhass = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-			NormalDayCash = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			NormalDayCash = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			LinkPersonEng = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-			Direction = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
+			Direction = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
 			Year = new Dalratra.Controls.EnterData.EnterCheckBoxData();
 			DtFrom = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 			DtTo = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-			AccFinLot2 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			Word3 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			Serv_ID = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			AccFinLot2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			Word3 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			Serv_ID = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 			SuspendLayout();
 			// 

@@ -8,6 +8,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry
 {

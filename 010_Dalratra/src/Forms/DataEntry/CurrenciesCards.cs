@@ -8,10 +8,12 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry
 {
-    public class CurrenciesCards : FormDataEntryXtra
+    public class CurrenciesCards : FormDataEntryDalratra
     {
         private IContainer m_Reports;
         private XtrDataText XtrCardExpected;

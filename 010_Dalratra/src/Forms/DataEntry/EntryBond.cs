@@ -14,6 +14,10 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Accounting;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry
 {
     /// <summary>

@@ -9,6 +9,9 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry
 {
@@ -16,7 +19,7 @@ namespace Dalratra.Forms.DataEntry
 	/// Data-entry form for one contract. The installment schedule is generated from amount, rate,
 	/// period and count, and the end date is derived from the start date and the period.
 	/// </summary>
-	public class FrmContract : FormDataEntryXtra
+	public class FrmContract : FormDataEntryDalratra
 	{
 		private IContainer components;
 		private XtrSearchData txtAgent;
@@ -91,7 +94,7 @@ namespace Dalratra.Forms.DataEntry
 			grpMain = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
 			txtAmount = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
 			txtCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-			btnCalculate = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+			btnCalculate = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 			lblInstallments = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			gridInstallments = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
 			gridDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
@@ -99,7 +102,7 @@ namespace Dalratra.Forms.DataEntry
 			gridRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			txtContraAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			txtPeriodCount = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-			cmbPeriod = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+			cmbPeriod = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
 			separator2 = new Elegant.Ui.Separator();
 			tglDates = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
 			grpDates = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
@@ -112,7 +115,7 @@ namespace Dalratra.Forms.DataEntry
 			separator4 = new Elegant.Ui.Separator();
 			txtAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			dtpEndDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-			tglPosted = new Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton();
+			tglPosted = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton();
 			xtrSearchData2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			xtrSearchData3 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			xtrSearchData4 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -519,7 +522,7 @@ namespace Dalratra.Forms.DataEntry
 			gridInstallments.UseProgramStyle = true;
 			gridInstallments.WindowKey = "";
 			gridInstallments.Word = "";
-			gridInstallments.RowWillBeSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(GridInstallments_RowWillBeSaved);
+			gridInstallments.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(GridInstallments_RowWillBeSaved);
 			// 
 			// txtContraAccount
 			// 
@@ -1229,7 +1232,7 @@ namespace Dalratra.Forms.DataEntry
 		{
 			bondTypeReader = Dalratra.Classes.Functions.GetTBReader(StringTable.StringTable.GetString2(438468) + Name + StringTable.StringTable.GetString2(1378), DataAccessingType.Company);
 			bondTypeReader.Read();
-			Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(tglPosted, !Convert.ToBoolean(bondTypeReader[StringTable.StringTable.GetString2(438548)]), (Dalratra.Forms.InheritsXtra.DataForm)this, cmbSecurity);
+			Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(tglPosted, !Convert.ToBoolean(bondTypeReader[StringTable.StringTable.GetString2(438548)]), (Dalratra.Forms.InheritsDalratra.DataForm)this, cmbSecurity);
 			if (Dalratra.Classes.ProgramLanguage.IsSecondLang)
 			{
 				foreach (System.Data.DataRow row in Dalratra.Classes.Functions.GetTable(StringTable.StringTable.GetString2(345242), DataAccessingType.DataTable).Rows)
@@ -1295,7 +1298,7 @@ namespace Dalratra.Forms.DataEntry
 			e.Cancel = Dalratra.Classes.PublicMessages.LockDateNotValid(dtpEntryDate.Value);
 		}
 
-		private void GridInstallments_RowWillBeSaved(XtrEnterDataGrid grid, Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e)
+		private void GridInstallments_RowWillBeSaved(XtrEnterDataGrid grid, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
 		{
 		}
 	}

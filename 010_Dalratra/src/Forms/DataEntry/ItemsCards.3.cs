@@ -10,7 +10,7 @@ using Dalratra.Controls.EnterData;
 
 namespace Dalratra.Forms.DataEntry
 {
-    public partial class ItemsCards : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class ItemsCards : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private void EnableFirstCountFields(object sender, EventArgs e)
         {

@@ -9,7 +9,8 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.InheritsDalratra;
-using XtrDataRadio = Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio;
+using XtrDataRadio = Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry
 {

@@ -1,3 +1,7 @@
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry{
 using System;
 using System.ComponentModel;

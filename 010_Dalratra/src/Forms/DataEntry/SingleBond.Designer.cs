@@ -1,3 +1,4 @@
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry
 {
     using Classes;
@@ -13,7 +14,7 @@ namespace Dalratra.Forms.DataEntry
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class SingleBond : FormDataEntryXtra
+    public partial class SingleBond : FormDataEntryDalratra
     {
         // Form overrides dispose to clean up the component list.
         protected override void Dispose(bool disposing)

@@ -10,9 +10,10 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 namespace  Dalratra.Forms.DataEntry
 {
-    public partial class   SingleBond : Dalratra.Forms.InheritsXtra.FormDataEntryXtra 
+    public partial class   SingleBond : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra 
     {
         private Dalratra.Forms.InheritsXtra.RelatedClasses.ProjectLocker projectLocker;
         private bool isPayment = false; // دائن = True - مدين = False

@@ -20,6 +20,7 @@ using Dalratra.Controls.Report.ForFastReport;
 using TenTec.Windows.iGridLib;
 
 using ComponentFactory.Krypton.Toolkit;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.Inherits
 {

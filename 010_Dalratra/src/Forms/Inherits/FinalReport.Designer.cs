@@ -1,3 +1,5 @@
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 namespace Dalratra.Forms.Inherits
 {
     using System;
@@ -110,7 +112,7 @@ namespace Dalratra.Forms.Inherits
         private XtrSearchData SearchDataInput;
         private ObdavoButton FitButton;
         private XtrDataCombo DataCombo;
-        private TranparentPanel BackgroundPanel;
+        private ObdavoTranparentPanel BackgroundPanel;
         private ButtonElegant ConfirmButton;
         private ButtonElegant CancelButton;
         private EnterComboData ComboInput;
@@ -126,7 +128,7 @@ namespace Dalratra.Forms.Inherits
         private ObdavoNumeric PageNumber;
         private TextBoxElegant PageTextBox;
         internal XtrCheckBox LandscapeCheckBox;
-        private TranparentPanel BottomPanel;
+        private ObdavoTranparentPanel BottomPanel;
         private Dalratra.Classes.TowStringsValueCollection StringValueList;
         private TransparentButton HiddenButton;
         private ObdavoNumeric EndNumeric;
@@ -163,7 +165,7 @@ namespace Dalratra.Forms.Inherits
         private bool IsInitialized;
         internal GridTotalsClass GridTotals;
         private Dalratra.Forms.Tools.HTMLPrint.HTMLPreview HtmlPreview;
-        private InheritsXtra.HTMLPrint.PreparePreviewButtons PreviewButtons;
+        private InheritsDalratra.HTMLPrint.PreparePreviewButtons PreviewButtons;
         private ObdavoButton SaveSettingsButton;
         private ObdavoButton LoadSettingsButton;
         private bool AllowOfflineFiles = false;
@@ -188,8 +190,8 @@ namespace Dalratra.Forms.Inherits
         private XtrDataCombo OutputCombo;
         public List<string> DefaultNonCheckedBondsTypes;
         public List<string> DefaultNonCheckedBillsTypes;
-        private TranparentPanel LeftFillPanel;
-        private TranparentPanel RightFillPanel;
+        private ObdavoTranparentPanel LeftFillPanel;
+        private ObdavoTranparentPanel RightFillPanel;
         private ObdavoButton MailButton;
         private XtrDataCombo FieldCombo;
         private ObdavoButton OtherExportButton;
@@ -197,7 +199,7 @@ namespace Dalratra.Forms.Inherits
         private ObdavoButton WordButton;
         private ObdavoButton ExtraExportButton;
 
-        private TranparentPanel TopPanel;
+        private ObdavoTranparentPanel TopPanel;
         private XtrAnderControlList OptionsList;
         private ObdavoButton ShowButton;
         private ObdavoButton ApplyButton;
@@ -234,9 +236,9 @@ namespace Dalratra.Forms.Inherits
         private TenTec.Windows.iGridLib.iGCellStyle ExcelCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle ExcelHeaderStyle;
         private TenTec.Windows.iGridLib.iGCellStyle ExcelTotalStyle;
-        private TranparentPanel ExcelPanel;
-        private TranparentPanel ExcelFooterPanel;
-        private TranparentPanel ExcelHeaderPanel;
+        private ObdavoTranparentPanel ExcelPanel;
+        private ObdavoTranparentPanel ExcelFooterPanel;
+        private ObdavoTranparentPanel ExcelHeaderPanel;
         private ObdavoContexMenuStrip ContextMenu;
         private ObdavoToolStripItem ContextToolItem;
         private ObdavoButton ConditionsButton;

@@ -52,8 +52,8 @@ namespace Dalratra.Forms.Inherits
             FontColorPicker = new Dalratra.Controls.XtraControls.FontColorChanger();
             BackColorPicker = new Dalratra.Controls.XtraControls.BackColorChanger();
             obdavoRibbonGroup3 = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
-            ReportPanel = new Dalratra.Controls.ForProgram.TranparentPanel();
-            ReportCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            ReportPanel = new Dalratra.Controls.Ribbon.ObdavoTranparentPanel();
+            ReportCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             ReportButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             InsertButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             EditButton = new Dalratra.Controls.Ribbon.ObdavoButton();
@@ -71,7 +71,7 @@ namespace Dalratra.Forms.Inherits
             TabPanel = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrTabPanel();
             ControlList = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControlList();
             TbConsts = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl();
-            PeriodCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            PeriodCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             DateInput = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             RateInput = new Dalratra.Controls.EnterData.EnterNumberData();
             DateToInput = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
@@ -86,7 +86,7 @@ namespace Dalratra.Forms.Inherits
             PrintNewGroup = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
             NewReportButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             PrintOptionsGroup = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
-            PrintOptionsPanel = new Dalratra.Controls.ForProgram.TranparentPanel();
+            PrintOptionsPanel = new Dalratra.Controls.Ribbon.ObdavoTranparentPanel();
             ImageDownButton = new Elegant.Ui.Button();
             LeftButton = new Elegant.Ui.Button();
             RightButton = new Elegant.Ui.Button();

@@ -17,6 +17,8 @@ using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using System.Collections.Generic;
 using StaticClasses;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 namespace Dalratra.Forms.InheritsDalratra
 {
     public class DataForm : XtrForm

@@ -16,6 +16,7 @@ using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.Tools;
 using Dalratra.Forms.Tools.RelatedForms;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.InheritsDalratra
 {

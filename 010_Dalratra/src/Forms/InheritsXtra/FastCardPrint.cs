@@ -9,6 +9,7 @@ using Dalratra.Controls.Report.ForFastReport;
 using DL = MiniXtra.FormFunctions;
 using Dalratra.Controls.Forms;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.DalratraControls.XtrToolStrip;
 namespace Dalratra.Forms.InheritsXtra
 {
 	/// <summary>
@@ -32,19 +33,19 @@ namespace Dalratra.Forms.InheritsXtra
 		private void     InitializeComponent( )
 		{
 		    System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FastCardPrint));
-			this.toolStrip = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStrip();
-			this.btPrint = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripButton();
+			this.toolStrip = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStrip();
+			this.btPrint = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
 			this.separator1 = new System.Windows.Forms.ToolStripSeparator();
-			this.lblTemplate = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripLabel();
+			this.lblTemplate = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripLabel();
 			this.cbTemplates = new System.Windows.Forms.ToolStripComboBox();
-			this.btDatabaseFile = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripButton();
-			this.btSave = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripButton();
-			this.btSaveAs = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripButton();
+			this.btDatabaseFile = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
+			this.btSave = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
+			this.btSaveAs = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
 			this.separator2 = new System.Windows.Forms.ToolStripSeparator();
-			this.btDesign = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripButton();
-			this.btDeleteMenu = new Dalratra.Controls.XtraControls.XtrToolStrip.SpToolStripSplitButton();
-			this.btDelete = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripButton();
-			this.btClean = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripButton();
+			this.btDesign = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
+			this.btDeleteMenu = new Dalratra.Controls.DalratraControls.XtrToolStrip.SpToolStripSplitButton();
+			this.btDelete = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
+			this.btClean = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
 			this.fastPreview = new Dalratra.Controls.Report.ForFastReport.FastPreview();
 			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 			this.toolStrip.SuspendLayout();
@@ -219,8 +220,8 @@ namespace Dalratra.Forms.InheritsXtra
 
 		}
 		private System.ComponentModel.IContainer components;
-		private Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStrip			   toolStrip;
-		private Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripLabel			  lblTemplate;
+		private Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStrip			   toolStrip;
+		private Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripLabel			  lblTemplate;
 		private System.Windows.Forms.ToolStripComboBox					  cbTemplates;
 		private System.Windows.Forms.ToolStripSeparator separator1;
 		private XtrToolStripButton btSave;

@@ -10,6 +10,7 @@ using Dalratra.Controls.Forms;
 using FastReport;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 
 namespace Dalratra.Forms.InheritsXtra
@@ -22,10 +23,10 @@ namespace Dalratra.Forms.InheritsXtra
         private TenTec.Windows.iGridLib.iGCellStyle iGDefaultCellStyle1;
         private TenTec.Windows.iGridLib.iGColHdrStyle iGDefaultColHdrStyle1;
         private TenTec.Windows.iGridLib.iGCellStyle iGDefaultCellStyle2;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnQuickPrintAll;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnSingleQuickPrint;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnQuickPrintAll;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnSingleQuickPrint;
         private Dalratra.Controls.Ribbon.XtrCheckBox chkDontOpenResult;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnCustomize;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnCustomize;
         private DataForm DataFormSH;
         private string formTp;
         private string printID;
@@ -45,10 +46,10 @@ namespace Dalratra.Forms.InheritsXtra
             this.iGDefaultCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGDefaultColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGDefaultCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            this.btnQuickPrintAll = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.btnSingleQuickPrint = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btnQuickPrintAll = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.btnSingleQuickPrint = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.chkDontOpenResult = new Dalratra.Controls.Ribbon.XtrCheckBox();
-            this.btnCustomize = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btnCustomize = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xtrEnterDataGrid1)).BeginInit();
             this.SuspendLayout();

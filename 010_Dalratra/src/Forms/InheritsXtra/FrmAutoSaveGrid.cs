@@ -260,8 +260,8 @@ namespace Dalratra.Forms.InheritsXtra
 
         private void InitializeComponent()
         {
-            this.BtAccept = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.BtClose = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.BtAccept = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.BtClose = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.DataGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.DataGridDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.DataGridDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
@@ -362,8 +362,8 @@ namespace Dalratra.Forms.InheritsXtra
         private TenTec.Windows.iGridLib.iGColHdrStyle DataGridDefaultColHdrStyle;
         private TenTec.Windows.iGridLib.iGCellStyle DataGridRowTextColCellStyle;
         public Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid DataGrid;
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtAccept;
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtClose;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtAccept;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtClose;
 
         #endregion
     }

@@ -11,6 +11,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Explorer;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.InheritsXtra
 {

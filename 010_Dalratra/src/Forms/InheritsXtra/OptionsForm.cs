@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using Dalratra.Classes;
 
 using Dalratra.Properties;
+using Dalratra.Forms.InheritsDalratra;
 
 
 namespace Dalratra.Forms.InheritsXtra
@@ -20,8 +21,8 @@ namespace Dalratra.Forms.InheritsXtra
     public class OptionsForm : DataForm
     {
         System.ComponentModel.IContainer components;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton xtrButton1;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton xtrButton2;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton xtrButton1;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton xtrButton2;
 
         internal Dalratra.Controls.Explorer.ObdavoCheckboxesTabControls checkboxTabs;
         public Dalratra.Controls.Explorer.ObdavoUnderControl obdavoUnderControl1;
@@ -89,8 +90,8 @@ namespace Dalratra.Forms.InheritsXtra
         #region InitializeComponent();
             void InitializeComponent()
             {
-                xtrButton1 = new  Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-                xtrButton2 = new  Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+                xtrButton1 = new  Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+                xtrButton2 = new  Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
                 obdavoUnderControl1 = new  Dalratra.Controls.Explorer.ObdavoUnderControl();
                 checkboxTabs = new  Dalratra.Controls.Explorer.ObdavoCheckboxesTabControls();
                 ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();

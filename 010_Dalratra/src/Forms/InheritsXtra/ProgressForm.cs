@@ -11,7 +11,7 @@ namespace Dalratra.Forms.InheritsXtra
 	public class ProgressForm : Dalratra.Controls.Forms.XtrForm
 	{
 		private System.ComponentModel.IContainer components;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton XtrButton1;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton XtrButton1;
 		private Elegant.Ui.ProgressBar ProgressBar;
 		private Elegant.Ui.Label Label1;
 
@@ -129,7 +129,7 @@ namespace Dalratra.Forms.InheritsXtra
 
 		private void InitializeComponent() 
 		{
-			this.XtrButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+			this.XtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 			this.ProgressBar = new Elegant.Ui.ProgressBar();
 			this.Label1 = new Elegant.Ui.Label();
 			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();

@@ -31,6 +31,9 @@ using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.XtraControls.XtrToolStrip;
 
 using Dalratra.Forms.Tools.HTMLPrint;
+using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.DalratraControls.XtrToolStrip;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.InheritsXtra
 {
@@ -410,7 +413,7 @@ namespace Dalratra.Forms.InheritsXtra
             mainGrid.WindowKey = "";
             mainGrid.Word = "";
             mainGrid.SelectedRowsChanged += new EventHandler(xtrGrid1_SelectedRowsChanged);
-            mainGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(xtrGrid1_RowWillBeSaved);
+            mainGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(xtrGrid1_RowWillBeSaved);
             // 
             // xtrSmallIconList
             // 
@@ -720,7 +723,7 @@ namespace Dalratra.Forms.InheritsXtra
             Top = Launcher.ProgramEntry.MainForm.Top + 160;
             Height = Launcher.ProgramEntry.MainForm.Height - 170;
             treeGrid.SelectedRowChanged += new Dalratra.Controls.EnterData.RowEventHandler(xautoSaveGrid1_SelectedRowChanged);
-            mainGrid.NewRowAdded += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(xautoSaveGrid1_NewRowAdded);
+            mainGrid.NewRowAdded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(xautoSaveGrid1_NewRowAdded);
             // Keeps newCodeNeeded non-null for the unchecked Invoke in xautoSaveGrid1_NewRowAdded.
             newCodeNeeded = (IntAndStringEventHandler)Delegate.Combine(newCodeNeeded, new IntAndStringEventHandler(IntAndString4));
             mainGrid.ColVisibleChanged += new Dalratra.Controls.EnterData.ColEventHandler(xautoSaveGrid1_ColVisibleChanged);
@@ -906,7 +909,7 @@ namespace Dalratra.Forms.InheritsXtra
             return count;
         }
 
-        private void xautoSaveGrid1_NewRowAdded(XtrEnterDataGrid sender, Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e)
+        private void xautoSaveGrid1_NewRowAdded(XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
         {
             IntAndStringEventArgs isUpdate1 = new IntAndStringEventArgs(GetNumberOfNewRows(), "");
             newCodeNeeded.Invoke(isUpdate1);
@@ -1079,7 +1082,7 @@ namespace Dalratra.Forms.InheritsXtra
                 aggregateTimer.Stop();
         }
 
-        private void xtrGrid1_RowWillBeSaved(XtrEnterDataGrid sender, Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e)
+        private void xtrGrid1_RowWillBeSaved(XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
         {
             // The save is refused when the main field is filled and equals the row's own key.
             // e.Cancel keeps the row from being saved.

@@ -15,9 +15,9 @@ namespace Dalratra.Forms.Managment {
 		/// the contents of this method with the code editor.
 		/// </summary>
 		private void InitializeComponent() {
-			this.ekSearchData1 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.deSearchData1 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.ergInterestGrid1 = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+			this.ekSearchData1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.deSearchData1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.ergInterestGrid1 = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
 			this.iGridRowDetailsCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.iGridColHdrDetailsCellStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
 			this.iGridRowDetailsCellStyleProblemColumn = new TenTec.Windows.iGridLib.iGCellStyle(true);
@@ -180,9 +180,9 @@ namespace Dalratra.Forms.Managment {
 
 		}
 #endregion
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData ekSearchData1;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData deSearchData1;
-        private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid ergInterestGrid1;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData ekSearchData1;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData deSearchData1;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid ergInterestGrid1;
 		private TenTec.Windows.iGridLib.iGCellStyle iGridRowDetailsCellStyle;
 		private TenTec.Windows.iGridLib.iGColHdrStyle iGridColHdrDetailsCellStyle;
 		private TenTec.Windows.iGridLib.iGCellStyle iGridRowDetailsCellStyleProblemColumn;

@@ -13,6 +13,8 @@ using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.Managment
 {
@@ -49,14 +51,14 @@ namespace Dalratra.Forms.Managment
             this.ObdavoUnderControl1 = new Dalratra.Controls.Explorer.ObdavoUnderControl();
             this.ChkOptions = new Dalratra.Controls.Explorer.ObdavoCheckboxesTabControls();
             this.ChkReportSources = new Dalratra.Controls.Explorer.ObdavoCheckboxesTabControls();
-            this.XtrSearchData1 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.XtrSearchData2 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.XtrDateControl1 = new Dalratra.Controls.EnterDataDalratra.XtrDateControl();
-            this.XtrDateControl2 = new Dalratra.Controls.EnterDataDalratra.XtrDateControl();
+            this.XtrSearchData1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.XtrSearchData2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.XtrDateControl1 = new Dalratra.Controls.EnterDataXtra.XtrDateControl();
+            this.XtrDateControl2 = new Dalratra.Controls.EnterDataXtra.XtrDateControl();
             this.XtrTextButton5 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.XtrTextButton6 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
-            this.XtrSearchData4 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.XtrSearchData3 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.XtrSearchData4 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.XtrSearchData3 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ObdavoUnderControl1)).BeginInit();
             this.ObdavoUnderControl1.SuspendLayout();

@@ -8,14 +8,18 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.Manufacture
 {
-    public class ManufactureModel : FormDataEntryXtra
+    public class ManufactureModel : FormDataEntryDalratra
     {
         string CostCenter = "";
         private Size formSize = new Size(0, 0);
@@ -271,7 +275,7 @@ namespace Dalratra.Forms.Manufacture
             SearchCurrency.DefaultValue = DatabaseProperties.DefaultCurrency;
         }
 
-        private void x_CellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void x_CellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             // Wired only to the outputs grid. A named item with no percent gets 100.
             if (!Functions.NoText(xtrEnterDataGrid20["ItemName", e.RowIndex]) && Functions.NoNumber(xtrEnterDataGrid20["percent", e.RowIndex]))

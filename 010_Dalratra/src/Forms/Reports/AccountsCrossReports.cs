@@ -12,6 +12,7 @@ using Dalratra.Forms.Inherits;
 using Dalratra.Forms.Reports;
 using Dalratra.Classes;
 using System.Runtime.CompilerServices;
+using Dalratra.Controls.EnterDataXtra;
 
 
 namespace Dalratra.Forms.Reports

@@ -39,15 +39,15 @@ namespace Dalratra.Forms.Reports
             TotalAgents = false;
             InitializeComponent();
         }
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData AgentsGroupSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData AgentsGroupSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel AgentsGroupLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData CostCenterSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData CostCenterSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel CostCenterLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData AccountSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData AccountSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel AccountLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData DynamicAccountSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData DynamicAccountSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel DynamicAccountLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate AsOfDate;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate AsOfDate;
         string Year;
         string MyTableTotal;
         List<string> Sums = new List<string>();
@@ -74,15 +74,15 @@ namespace Dalratra.Forms.Reports
 
         private void InitializeComponent()
         {
-            AgentsGroupSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            AgentsGroupSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             AgentsGroupLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            AccountSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            AccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             AccountLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            CostCenterSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            CostCenterSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             CostCenterLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            DynamicAccountSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            DynamicAccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             DynamicAccountLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            AsOfDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            AsOfDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.TbConsts.SuspendLayout();
             this.TbReport.SuspendLayout();
             this.SuspendLayout();

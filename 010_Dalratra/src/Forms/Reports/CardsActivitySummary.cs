@@ -11,6 +11,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.Inherits;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
 #endregion
 
 namespace Dalratra.Forms.Reports
@@ -36,12 +37,12 @@ namespace Dalratra.Forms.Reports
 		}
 		private void InitializeLabels()
 		{
-			this.branchSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.projectSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.costCenterSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			this.branchSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.projectSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.costCenterSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.groupingKindCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
-			this.accountSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.dynamicAccountSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			this.accountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.dynamicAccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.accusationTypeLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			this.TbConsts.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.TbReport)).BeginInit();

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System;
 using System.Windows.Forms;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Reports
 {

@@ -6,6 +6,7 @@ using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Reports
 {

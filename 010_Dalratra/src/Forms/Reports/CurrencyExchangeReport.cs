@@ -22,10 +22,10 @@ namespace Dalratra.Forms.Reports
 
         private System.ComponentModel.IContainer components = null;
 
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData EdtCostCenter;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData EdtCostCenter;
         private Dalratra.Controls.Ribbon.ObdavoLabel ObdavoLabel4;
         private Dalratra.Controls.Ribbon.ObdavoLabel ObdavoLabel1;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData EdtAccountCode;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData EdtAccountCode;
 
         /// <summary>
         /// Re-entrancy guard shared by Details_ColVisibleChanged and ChkFields_ItemChecked. Setting
@@ -487,10 +487,10 @@ namespace Dalratra.Forms.Reports
         #region "Controls create"
         private void InitializeComponent()
         {
-            this.EdtCostCenter = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.EdtCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.ObdavoLabel4 = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.ObdavoLabel1 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.EdtAccountCode = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.EdtAccountCode = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 
             this.TbConsts.SuspendLayout();
             this.TbReport.SuspendLayout();

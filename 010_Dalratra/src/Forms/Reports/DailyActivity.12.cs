@@ -19,25 +19,25 @@ namespace Dalratra.Forms.Reports
 		private void InitializeControls()
 		{
 			typeCombo = new Dalratra.Controls.EnterData.EnterComboData();
-			ReferenceSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			GroupSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			DepartmentSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			FromCodeSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			AccountSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			ToCodeSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			MultiSearchFive = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			MultiSearchFour = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			MultiSearchThree = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			MultiSearchTwo = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			MultiSearchOne = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			ReferenceSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			GroupSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			DepartmentSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			FromCodeSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			AccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			ToCodeSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			MultiSearchFive = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			MultiSearchFour = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			MultiSearchThree = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			MultiSearchTwo = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			MultiSearchOne = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			categoryLabel = new ObdavoLabel();
 			costCenterLabel = new ObdavoLabel();
-			projectSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			branchSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			CostCenterSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			projectSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			branchSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			CostCenterSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			amountGroup = new ObdavoGroupBox();
-			SecondAmount = new Dalratra.Controls.EnterDataDalratra.XtrDataNumeric();
-			FirstAmount = new Dalratra.Controls.EnterDataDalratra.XtrDataNumeric();
+			SecondAmount = new Dalratra.Controls.EnterDataXtra.XtrDataNumeric();
+			FirstAmount = new Dalratra.Controls.EnterDataXtra.XtrDataNumeric();
 			countCombo = new Dalratra.Controls.EnterData.EnterComboData();
 
 			// These seven targets (TbConsts, TbReport, TbMoreOptions, amountGroup, both amount
@@ -472,7 +472,7 @@ namespace Dalratra.Forms.Reports
 		/// new, is not required and is not unique, holds at most 256 characters, uses normal search
 		/// and starts with empty Value and ValueEquation.
 		/// </summary>
-		private static void SetupSearchBox(Dalratra.Controls.EnterDataDalratra.XtrSearchData box, string theta, string sigma, string tau,
+		private static void SetupSearchBox(Dalratra.Controls.EnterDataXtra.XtrSearchData box, string theta, string sigma, string tau,
 			Point location, string name, ObdavoLabel relatedLabel, string saveInField, ICardType autoType,
 			Size size, int tabIndex, int textWidth, string word, Font font = null)
 		{

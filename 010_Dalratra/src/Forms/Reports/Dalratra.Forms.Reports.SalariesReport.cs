@@ -53,7 +53,7 @@ namespace Dalratra.Forms.Reports
 		
 		private Dalratra.Controls.Ribbon.ObdavoLabel thirdLabel;
 		
-		private Dalratra.Controls.EnterDataXtra.XtrDataCombo salaryPeriodCombo;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataCombo salaryPeriodCombo;
 		
 		private Dalratra.Controls.Ribbon.ObdavoLabel fourthLabel;
 		

@@ -10,6 +10,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.Inherits;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.Reports
 {
@@ -40,7 +41,7 @@ namespace Dalratra.Forms.Reports
 
         private void InitializeComponent()
         {
-            this.ctrFinishCard = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.ctrFinishCard = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.ObdavoLabel2 = new Dalratra.Controls.Ribbon.ObdavoLabel();
 
             this.TbConsts.SuspendLayout();

@@ -368,7 +368,7 @@ namespace Dalratra.Forms.Reports
 		
 		private void BtImportFromWeb_Click(object c, EventArgs e)
 		{
-			new Dalratra.Forms.InheritsXtra.HTMLPrint.ImportDesignFromWeb().ShowMe(FrmTypeID, ((Dalratra.Forms.InheritsXtra.DataForm)(sourceForm)).CardTypeName);
+			new Dalratra.Forms.InheritsXtra.HTMLPrint.ImportDesignFromWeb().ShowMe(FrmTypeID, ((Dalratra.Forms.InheritsDalratra.DataForm)(sourceForm)).CardTypeName);
 			LoadReports();
 		}
 		
@@ -634,7 +634,7 @@ namespace Dalratra.Forms.Reports
 			
 		}
 		
-		private void ApplyAccess(Dalratra.Forms.InheritsXtra.DataForm c)
+		private void ApplyAccess(Dalratra.Forms.InheritsDalratra.DataForm c)
 		{
 			// Admin groups keep every button as it is. Otherwise a button is enabled when the
 			// stored access value is at or below the form's matching level. New depends only on
@@ -686,7 +686,7 @@ namespace Dalratra.Forms.Reports
 				if (IsOldForm == false)
 				{
 					Dalratra.Controls.Forms.XtrForm Frm = (Dalratra.Controls.Forms.XtrForm)sourceForm;
-					ApplyAccess((Dalratra.Forms.InheritsXtra.DataForm)Frm);
+					ApplyAccess((Dalratra.Forms.InheritsDalratra.DataForm)Frm);
 				}
 				
 				LoadCardSettings();
@@ -776,16 +776,16 @@ namespace Dalratra.Forms.Reports
 		
 		private void BtPrint_Click(object c, EventArgs e)
 		{
-			if (sourceForm is Dalratra.Forms.InheritsXtra.DataForm)
+			if (sourceForm is Dalratra.Forms.InheritsDalratra.DataForm)
 			{
-				string EventName = ((Dalratra.Forms.InheritsXtra.DataForm)sourceForm).CardTypeName;
+				string EventName = ((Dalratra.Forms.InheritsDalratra.DataForm)sourceForm).CardTypeName;
 				
 				if (EventName.Length == 0)
 					EventName = Convert.ToString(sourceForm.Tag);
 				
 				// Logs a type-4 event for the current record before printing. The event name falls
 				// back to the form's Tag when CardTypeName is empty.
-				Dalratra.Classes.DatabaseVoids.AddEventToData(((Dalratra.Forms.InheritsXtra.DataForm)sourceForm).CurrentGuide, 4, ((Dalratra.Forms.InheritsXtra.DataForm)sourceForm).MyTable, EventName);
+				Dalratra.Classes.DatabaseVoids.AddEventToData(((Dalratra.Forms.InheritsDalratra.DataForm)sourceForm).CurrentGuide, 4, ((Dalratra.Forms.InheritsDalratra.DataForm)sourceForm).MyTable, EventName);
 				
 			}
 			
@@ -865,7 +865,7 @@ namespace Dalratra.Forms.Reports
 					return ((Dalratra.Forms.Inherits.FormDataEntry)sourceForm).MyType;
 			}
 			else
-				return ((Dalratra.Forms.InheritsXtra.DataForm)sourceForm).CardTypeName;
+				return ((Dalratra.Forms.InheritsDalratra.DataForm)sourceForm).CardTypeName;
 		}
 		
 		

@@ -3,7 +3,7 @@
   using System.Windows.Forms;
   using Dalratra.Forms.Inherits;
   using Dalratra.Classes;
-  using Dalratra.Classes.DatabaseValues;
+  using static Dalratra.Classes.DatabaseValues;
   using Dalratra.Controls;
   using Dalratra.Controls.EnterData;
   using Dalratra.Controls.Ribbon;

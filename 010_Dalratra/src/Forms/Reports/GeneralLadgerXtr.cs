@@ -12,6 +12,7 @@ using Dalratra.Forms.DataEntry.Tools;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Forms.Inherits;
 using static Dalratra.Classes.Functions;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.Reports;
 

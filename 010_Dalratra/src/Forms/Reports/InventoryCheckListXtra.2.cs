@@ -22,6 +22,7 @@ using System.Data.Sql;
 using Elegant.Ui.Interop;
 using MEYER.SupremaBiomini;
 using Dalratra.Forms.DataEntry.Warehouses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.Reports
 {

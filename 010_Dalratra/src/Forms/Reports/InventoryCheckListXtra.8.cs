@@ -9,7 +9,7 @@ namespace Dalratra.Forms.Reports
     /// <summary>
     /// Report that turns the fixed inventory check list into a single block of text.
     /// </summary>
-    public class InventoryCheckListXtra : FinalReport
+    public partial class InventoryCheckListXtra : FinalReport
     {
         /// <summary>
         /// Builds the check-list text as one string. Each item contributes a block in which its

@@ -6,6 +6,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
 using StaticClasses;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Reports
 {

@@ -14,6 +14,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
 
 using Strings = StringTable.StringTable;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.Reports
 {
@@ -811,14 +812,14 @@ namespace Dalratra.Forms.Reports
 
         private void InitializeComponent()
         {
-            this.mainCodeX = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.mainNameX = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.secondCodeX = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.mainCodeX = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.mainNameX = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.secondCodeX = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.lbSelectFields = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.rbtnPrintOption = new Dalratra.Controls.Ribbon.ObdavoDropDownButton();
             this.lbPrnTypes = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.lbEmployees = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.agentCardX = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.agentCardX = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.TbConsts.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TbReport)).BeginInit();
             this.TbMoreOptions.SuspendLayout();

@@ -14,6 +14,7 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.Report.DesignCard;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Properties;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.Reports
 {

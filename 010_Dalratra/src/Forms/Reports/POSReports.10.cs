@@ -15,8 +15,8 @@ namespace Dalratra.Forms.Reports
     /// </summary>
     public partial class POSReports : FinalReport
     {
-        private Dalratra.Controls.EnterDataXtra.XtrNumeric FromNumber;
-        private Dalratra.Controls.EnterDataXtra.XtrNumeric ToNumber;
+        private Dalratra.Controls.EnterDataDalratra.XtrNumeric FromNumber;
+        private Dalratra.Controls.EnterDataDalratra.XtrNumeric ToNumber;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData CostCenterSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel CostCenterLabel;
 
@@ -29,8 +29,8 @@ namespace Dalratra.Forms.Reports
         {
             this.FirstSearch = new Dalratra.Controls.EnterData.EnterBySearch();
             this.SecondSearch = new Dalratra.Controls.EnterData.EnterBySearch();
-            this.FromNumber = new Dalratra.Controls.EnterDataXtra.XtrNumeric();
-            this.ToNumber = new Dalratra.Controls.EnterDataXtra.XtrNumeric();
+            this.FromNumber = new Dalratra.Controls.EnterDataDalratra.XtrNumeric();
+            this.ToNumber = new Dalratra.Controls.EnterDataDalratra.XtrNumeric();
             this.ExtraSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.CostCenterSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.CostCenterLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();

@@ -5,6 +5,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Reports
 {

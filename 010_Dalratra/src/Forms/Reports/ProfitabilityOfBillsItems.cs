@@ -10,6 +10,7 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
 using System.ComponentModel;
+using Dalratra.Controls.EnterDataXtra;
 #endregion
 namespace Dalratra.Forms.Reports
 {

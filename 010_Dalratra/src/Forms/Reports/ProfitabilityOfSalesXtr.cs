@@ -2,6 +2,7 @@ using System.ComponentModel;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.Inherits;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Reports
 {

@@ -13,7 +13,7 @@ namespace Dalratra.Forms.Reports
         }
         private void InitializeComponent()
         {
-            this.cmbBalanceType = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.cmbBalanceType = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.srchCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.lblCostCenter = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.TbConsts.SuspendLayout();
@@ -229,7 +229,7 @@ namespace Dalratra.Forms.Reports
             this.ResumeLayout(false);
 
         }
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo cmbBalanceType;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbBalanceType;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData srchCostCenter;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblCostCenter;
     }

@@ -12,6 +12,7 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Elegant.Ui;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.Reports
 {

@@ -14,6 +14,7 @@ using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Elegant.Ui;
 using System.Drawing;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.Reports
 {

@@ -18,29 +18,29 @@ namespace Dalratra.Forms.Reports
 
         private void InitializeComponent()
         {
-            this.itemSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.itemSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.itemLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.itemGroupLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.itemGroupSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.storeSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.itemGroupSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.storeSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.storeLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.userSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.userSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.userLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.categoryLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.projectLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.categorySearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.categorySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.branchLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.projectSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.branchSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.projectSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.branchSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.costCenterLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.costCenterSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.firstCategorySearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.costCenterSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.firstCategorySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.firstCategoryLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.secondCategorySearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.thirdCategorySearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.secondCategorySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.thirdCategorySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.secondCategoryLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.thirdCategoryLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.fourthCategorySearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.fourthCategorySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.fourthCategoryLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.TbConsts.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TbReport)).BeginInit();
@@ -672,29 +672,29 @@ namespace Dalratra.Forms.Reports
 
         #endregion
 
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData itemSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData itemSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel itemLabel;
         private Dalratra.Controls.Ribbon.ObdavoLabel userLabel;
         private Dalratra.Controls.Ribbon.ObdavoLabel itemGroupLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData userSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData userSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel storeLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData itemGroupSearch;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData storeSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData itemGroupSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData storeSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel categoryLabel;
         private Dalratra.Controls.Ribbon.ObdavoLabel projectLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData categorySearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData categorySearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel branchLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData projectSearch;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData branchSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData projectSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData branchSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel costCenterLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData costCenterSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData costCenterSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel fourthCategoryLabel;
         private Dalratra.Controls.Ribbon.ObdavoLabel thirdCategoryLabel;
         private Dalratra.Controls.Ribbon.ObdavoLabel firstCategoryLabel;
         private Dalratra.Controls.Ribbon.ObdavoLabel secondCategoryLabel;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData fourthCategorySearch;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData thirdCategorySearch;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData secondCategorySearch;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData firstCategorySearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData fourthCategorySearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData thirdCategorySearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData secondCategorySearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData firstCategorySearch;
     }
 }

@@ -1,3 +1,4 @@
+using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Forms.Reports
 {
 	using System;
@@ -61,28 +62,28 @@ namespace Dalratra.Forms.Reports
         {
 			this.obdavoLabel1 = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			this.obdavoLabel2 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			this.SdUsersGroup = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			this.SdUsersGroup = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.obdavoLabel3 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			this.SdItemsGroup = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.SdStore = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			this.SdItemsGroup = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.SdStore = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.obdavoLabel4 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			this.SdItem = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			this.SdItem = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.obdavoLabel7 = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			this.obdavoLabel8 = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			this.obdavoLabel9 = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			this.obdavoLabel10 = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			this.obdavoLabel11 = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			this.obdavoLabel12 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			this.SdCategory5 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.SdCategory4 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.SdCategory3 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.SdCategory2 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.SdCategory1 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			this.SdCategory5 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.SdCategory4 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.SdCategory3 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.SdCategory2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.SdCategory1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.obdavoLabel5 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			this.SdProject = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-			this.SdBranch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			this.SdProject = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+			this.SdBranch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.obdavoLabel6 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			this.SdCostCenter = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+			this.SdCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.TbConsts.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.TbReport)).BeginInit();
 			this.TbMoreOptions.SuspendLayout();

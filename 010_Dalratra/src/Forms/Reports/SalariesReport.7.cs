@@ -29,7 +29,7 @@ namespace Dalratra.Forms.Reports
 			employeeLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			employeeSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			salaryPeriodLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			salaryPeriodCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+			salaryPeriodCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
 			costCenterLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
 			costCenterSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			projectLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using StaticClasses;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
-using Dalratra.Classes.DatabaseValues;
+using static Dalratra.Classes.DatabaseValues;
 
 namespace Dalratra.Forms.Reports
 {

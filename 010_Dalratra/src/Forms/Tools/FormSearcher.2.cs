@@ -12,6 +12,7 @@ using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.SpControls;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.Tools
 {

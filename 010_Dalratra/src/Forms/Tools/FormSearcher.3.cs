@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using TenTec.Windows.iGridLib;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.Tools
 {
     public partial class FormSearcher : Dalratra.Controls.Forms.XtrForm
@@ -26,7 +27,7 @@ namespace Dalratra.Forms.Tools
         private int resultCount = 0;
         private List<TowStringsValue> extraFields = new List<TowStringsValue>();
         private bool gotoOnSelect = false;
-        private FormDataEntryXtra sourceForm;
+        private FormDataEntryDalratra sourceForm;
         private string fullLoadStatement = "";
         #endregion
         #region public
@@ -77,7 +78,7 @@ namespace Dalratra.Forms.Tools
             // Moves made while isPositioningForm is set are not counted as user changes.
             if (!isPositioningForm) hasChanges = true;
         }
-        public void ShowMe(Dalratra.Forms.InheritsXtra.FormDataEntryXtra ForForm)
+        public void ShowMe(Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra ForForm)
         {
             // autoRefresh is the inverse of the "form searcher only record found" setting.
             autoRefresh = !DatabaseProperties.GeneralProperties.GetBoolean("form searcher only record found");

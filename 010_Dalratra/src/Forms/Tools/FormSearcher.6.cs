@@ -8,7 +8,7 @@ namespace Dalratra.Forms.Tools
         private void InitializeComponent()
         {
             this.TxSrh = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.resultGrid = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+            this.resultGrid = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             this.resultGridDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.resultGridDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.resultGridRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);

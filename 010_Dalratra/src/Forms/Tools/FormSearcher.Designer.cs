@@ -34,7 +34,7 @@ namespace Dalratra.Forms.Tools
 
         private bool gotoOnSelect;
 
-        private Dalratra.Forms.InheritsXtra.FormDataEntryXtra ownerForm;
+        private Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra ownerForm;
 
         private bool isBusy;
 
@@ -82,9 +82,9 @@ namespace Dalratra.Forms.Tools
         private ObdavoDropDownButton filterDropDown;
         private Elegant.Ui.PopupMenu sortMenu;
         private Dalratra.Controls.Explorer.StyledCheckBoxes fieldCheckList;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo dataCombo;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton applyButton;
-        public Dalratra.Controls.EnterDataXtra.XtrDataText searchBox;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo dataCombo;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton applyButton;
+        public Dalratra.Controls.EnterDataDalratra.XtrDataText searchBox;
         private XtrCheckBox extraCheckBox;
 
         protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e)

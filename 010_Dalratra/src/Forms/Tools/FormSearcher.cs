@@ -11,6 +11,7 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using statics_Class = Dalratra.Classes.Statics;
 using static_Class = Dalratra.Classes.Static;
 using Dalratra.Controls;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.Tools
 {
     /// <summary>

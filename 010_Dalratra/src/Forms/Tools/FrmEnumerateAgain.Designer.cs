@@ -8,21 +8,21 @@ namespace Dalratra.Forms.Tools
         private System.ComponentModel.IContainer components = null;
 
         private Dalratra.Controls.Explorer.StyledCheckBoxes CostCenterCheckBoxes;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton iconButton;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton cancelButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton iconButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton cancelButton;
         private Dalratra.Controls.Explorer.StyledCheckBoxes ProductCheckBoxes;
         private Dalratra.Controls.Explorer.StyledCheckBoxes modeChoices;
         private Dalratra.Controls.Ribbon.ObdavoLabel firstLabel;
         private Dalratra.Controls.Ribbon.ObdavoLabel secondLabel;
         private Dalratra.Controls.Ribbon.ObdavoLabel thirdLabel;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo sourceCombo;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo ModeCombo;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo sourceCombo;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo ModeCombo;
         private Elegant.Ui.ProgressBar transferProgress;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox amountGroup;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox optionsGroup;
         private Dalratra.Controls.Ribbon.ObdavoLabel fourthLabel;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate DateInput;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo typeCombo;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo typeCombo;
         private Dalratra.Controls.Ribbon.ObdavoLabel fifthLabel;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox rangeGroup;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate fromDate;
@@ -41,7 +41,7 @@ namespace Dalratra.Forms.Tools
         private Dalratra.Controls.Ribbon.ObdavoLabel captionLabel;
         private Dalratra.Controls.Ribbon.XtrCheckBox skipCheckBox;
         private Dalratra.Controls.Ribbon.XtrCheckBox ExportCheckBox;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton calcButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton calcButton;
         private System.Collections.Generic.List<ThreeStringsValues> billRows;
         private int CurrentMode;
         private Dalratra.Classes.TBReader reader;

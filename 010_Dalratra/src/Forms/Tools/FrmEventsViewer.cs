@@ -15,6 +15,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Classes;
 using Dalratra.Controls.Customize;
 using Dalratra.Controls.Forms;
+using Dalratra.Controls.DalratraControls.XtrToolStrip;
 
 namespace Dalratra.Forms.Tools
 {

@@ -19,8 +19,8 @@ namespace Dalratra.Forms.Tools
 		private Dalratra.Controls.EnterDataXtra.XtrRadioButton RadioOpenTarget;
 		private Dalratra.Controls.EnterDataXtra.XtrRadioButton RadioFloatClose;
 		private Dalratra.Controls.EnterDataXtra.XtrDataDate DatePeriodTo;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton MainCmd;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton CancelCmd;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton MainCmd;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton CancelCmd;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData SourceStore;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData SourceAccount;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData SourceCustomer;
@@ -29,7 +29,7 @@ namespace Dalratra.Forms.Tools
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData SourceBranch;
 		private Dalratra.Controls.Explorer.StyledCheckBoxes DocumentsTypes;
 		private Dalratra.Controls.EnterDataXtra.SecurityComboBox MergeCondition;
-		private Dalratra.Controls.EnterDataXtra.XtrDataCombo FilterBills;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataCombo FilterBills;
 
 		
 
@@ -56,8 +56,8 @@ namespace Dalratra.Forms.Tools
             this.HeddenBillsRB = new Dalratra.Controls.EnterDataXtra.XtrRadioButton();
             this.RadioOpenTarget = new Dalratra.Controls.EnterDataXtra.XtrRadioButton();
             this.RadioFloatClose = new Dalratra.Controls.EnterDataXtra.XtrRadioButton();
-            this.MainCmd = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.CancelCmd = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.MainCmd = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.CancelCmd = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.SourceStore = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.SourceAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.SourceCustomer = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -66,7 +66,7 @@ namespace Dalratra.Forms.Tools
             this.SourceBranch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.DocumentsTypes = new Dalratra.Controls.Explorer.StyledCheckBoxes();
             this.MergeCondition = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
-            this.FilterBills = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.FilterBills = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.obdavoGroupBox1.SuspendLayout();
             this.SuspendLayout();

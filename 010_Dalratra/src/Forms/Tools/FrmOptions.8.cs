@@ -14,6 +14,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry.Accounting;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.Tools
 {

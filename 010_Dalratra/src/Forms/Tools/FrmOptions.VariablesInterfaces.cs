@@ -11,6 +11,7 @@ using Dalratra.Classes.Database;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls;
 using Dalratra.Controls.Explorer;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.Tools
 {

@@ -35,8 +35,8 @@ namespace Dalratra.Forms.Tools
         private Dalratra.Controls.Ribbon.ObdavoGroupBox groupFilter;
         private Dalratra.Controls.Explorer.StyledCheckBoxes columnCheckBoxes;
         private Dalratra.Controls.Ribbon.ObdavoNumeric numericQuantity;
-        private Dalratra.Controls.EnterDataXtra.XtrComboBox comboPriceList;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo currencyCombo;
+        private Dalratra.Controls.EnterDataDalratra.XtrComboBox comboPriceList;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo currencyCombo;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton valueRadio;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox valueGroup;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton inputRadio;
@@ -45,7 +45,7 @@ namespace Dalratra.Forms.Tools
         private Dalratra.Controls.Ribbon.ObdavoProgressBar progressBar;
         private Dalratra.Controls.Ribbon.ObdavoButton buttonApply;
         private Dalratra.Controls.Ribbon.ObdavoNumeric numericPrice;
-        private Dalratra.Controls.EnterDataXtra.XtrComboBox comboLookup;
+        private Dalratra.Controls.EnterDataDalratra.XtrComboBox comboLookup;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber decimalPlaces;
         private Dalratra.Controls.Ribbon.ObdavoComboBox roundingMode;
         private Dalratra.Controls.Ribbon.ObdavoComboBox costTypeComboBox;
@@ -53,7 +53,7 @@ namespace Dalratra.Forms.Tools
         private Elegant.Ui.Label statusLabel;
         private Dalratra.Controls.EnterDataXtra.SpViewFunction valueInput;
         private Dalratra.Controls.Ribbon.ObdavoButton searchButton;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo dataCombo;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo dataCombo;
         private Dalratra.Controls.Ribbon.ObdavoButton editButton;
         private Dalratra.Controls.Ribbon.ObdavoButton closeButton;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData itemSearch;

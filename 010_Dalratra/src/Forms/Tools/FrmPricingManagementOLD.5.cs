@@ -36,7 +36,7 @@ namespace Dalratra.Forms.Tools
             this.valueTextBox = new EnterTextBox();
             this.pricingPanel = new System.Windows.Forms.Panel();
             this.AmountInput = new Dalratra.Controls.Ribbon.ObdavoNumeric();
-            this.FirstCombo = new Dalratra.Controls.EnterDataXtra.XtrComboBox();
+            this.FirstCombo = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
             this.valueNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.typeCombo = new Dalratra.Controls.Ribbon.ObdavoComboBox();
             this.titleLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
@@ -52,7 +52,7 @@ namespace Dalratra.Forms.Tools
             this.optionsGroupBox = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.ItemCheckList = new Dalratra.Controls.Explorer.StyledCheckBoxes();
             this.secondAmountInput = new Dalratra.Controls.Ribbon.ObdavoNumeric();
-            this.SecondCombo = new Dalratra.Controls.EnterDataXtra.XtrComboBox();
+            this.SecondCombo = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
             this.option1CheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();
             this.option2CheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();
             this.option3CheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();

@@ -12,6 +12,8 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.Tools
 {
@@ -396,7 +398,7 @@ namespace Dalratra.Forms.Tools
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmShortCuts));
-            this.xGrid1 = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+            this.xGrid1 = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             this.iGCellStyle_1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGColHdrStyle_1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGCellStyle_2 = new TenTec.Windows.iGridLib.iGCellStyle(true);
@@ -406,7 +408,7 @@ namespace Dalratra.Forms.Tools
             this.separator1 = new Elegant.Ui.Separator();
             this.obdavoToggleButton2 = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
             this.obdavoGroupBox2 = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.xtrEnterDataGrid1 = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.xtrEnterDataGrid1 = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.separator2 = new Elegant.Ui.Separator();
             this.XtrButton_Accept = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.XtrButton_Cancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
@@ -620,7 +622,7 @@ namespace Dalratra.Forms.Tools
         }
         #endregion Designer
 
-        private Dalratra.Controls.DalratraControls.XtrGrid.xGrid xGrid1;
+        private Dalratra.Controls.XtraControls.XtrGrid.xGrid xGrid1;
         private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle_1;
         private TenTec.Windows.iGridLib.iGColHdrStyle iGColHdrStyle_1;
         private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle_2;
@@ -633,6 +635,6 @@ namespace Dalratra.Forms.Tools
         private Elegant.Ui.Separator separator2;
         private Controls.Ribbon.ObdavoGroupBox obdavoGroupBox1;
         private Controls.Ribbon.ObdavoGroupBox obdavoGroupBox2;
-        private Controls.EnterDataDalratra.XtrEnterDataGrid xtrEnterDataGrid1;
+        private Controls.EnterDataXtra.XtrEnterDataGrid xtrEnterDataGrid1;
     }
 }

@@ -2,11 +2,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
-using Dalratra.Classes.Database.ExternalValues;
+using static Dalratra.Classes.Database.ExternalValues;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using System.Data;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.Forms;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Forms.Tools
 {

@@ -15,7 +15,7 @@ namespace Dalratra.Forms.Tools
 
         private Dalratra.Controls.VSControls.StyledIconTreeView typesTree;
         private Dalratra.Controls.VSControls.ObdavoSplitContainer mainSplitContainer;
-        private Dalratra.Controls.DalratraControls.XtrGrid.xGrid termsGrid;
+        private Dalratra.Controls.XtraControls.XtrGrid.xGrid termsGrid;
         private TenTec.Windows.iGridLib.iGCellStyle columnCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle columnHeaderStyle;
         private TenTec.Windows.iGridLib.iGCellStyle rowCellStyle;
@@ -41,7 +41,7 @@ namespace Dalratra.Forms.Tools
             this.components = new System.ComponentModel.Container();
             this.typesTree = new Dalratra.Controls.VSControls.StyledIconTreeView();
             this.mainSplitContainer = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
-            this.termsGrid = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+            this.termsGrid = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             this.columnCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.columnHeaderStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.rowCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);

@@ -9,7 +9,7 @@ namespace Dalratra.Forms.Tools
 	{
 		private System.ComponentModel.IContainer
 			components = null;
-		private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid cardsGrid;
+		private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid cardsGrid;
 		private iGCellStyle
 			cardsGridDefaultCellStyle;
 		private iGColHdrStyle cardsGridDefaultColHdrStyle;
@@ -30,7 +30,7 @@ namespace Dalratra.Forms.Tools
 		}
 		private void InitializeComponent()
 		{
-			this.cardsGrid = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+			this.cardsGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
 			this.cardsGridDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle( true );
 			this.cardsGridDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle( true );
 			this.cardsGridRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle( true );

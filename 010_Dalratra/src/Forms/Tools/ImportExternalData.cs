@@ -282,20 +282,20 @@ namespace Dalratra.Forms.Tools
         }
 		void InitializeComponent()
 		{
-			this.CmbTableFormats = new Dalratra.Controls.EnterDataXtra.XtrComboBox();
-			this.TxtLocation = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			this.BtnSearchLocation = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+			this.CmbTableFormats = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
+			this.TxtLocation = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			this.BtnSearchLocation = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 			this.GridData = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
 			this.iGCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.iGColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
 			this.iGCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.obdavoLabel1 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			this.BtnImport = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-			this.CmbSheetsNames = new Dalratra.Controls.EnterDataXtra.XtrComboBox();
+			this.BtnImport = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+			this.CmbSheetsNames = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
 			this.NumRows = new Dalratra.Controls.EnterDataXtra.XtrDataNumeric();
 			this.BarExecution = new Dalratra.Controls.Ribbon.ObdavoProgressBar();
 			this.LblStatus = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			this.CmbLocationFormats = new Dalratra.Controls.EnterDataXtra.XtrComboBox();
+			this.CmbLocationFormats = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
 			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.GridData)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.NumRows)).BeginInit();
@@ -563,17 +563,17 @@ namespace Dalratra.Forms.Tools
 		#endregion
 		#endregion
 		#region Variables
-		Dalratra.Controls.EnterDataXtra.XtrComboBox CmbTableFormats;
-		Dalratra.Controls.EnterDataXtra.XtrComboBox CmbLocationFormats;
-		Dalratra.Controls.EnterDataXtra.XtrDataText TxtLocation;
-		Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtnSearchLocation;
+		Dalratra.Controls.EnterDataDalratra.XtrComboBox CmbTableFormats;
+		Dalratra.Controls.EnterDataDalratra.XtrComboBox CmbLocationFormats;
+		Dalratra.Controls.EnterDataDalratra.XtrDataText TxtLocation;
+		Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtnSearchLocation;
 		Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid GridData;
 		TenTec.Windows.iGridLib.iGCellStyle iGCellStyle1;
 		TenTec.Windows.iGridLib.iGColHdrStyle iGColHdrStyle1;
 		TenTec.Windows.iGridLib.iGCellStyle iGCellStyle2;
 		Dalratra.Controls.Ribbon.ObdavoLabel obdavoLabel1;
-		Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtnImport;
-		Dalratra.Controls.EnterDataXtra.XtrComboBox CmbSheetsNames;
+		Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtnImport;
+		Dalratra.Controls.EnterDataDalratra.XtrComboBox CmbSheetsNames;
 		Dalratra.Controls.EnterDataXtra.XtrDataNumeric NumRows;
 		Dalratra.Controls.Ribbon.ObdavoProgressBar BarExecution;
 		Dalratra.Controls.Ribbon.ObdavoLabel LblStatus;

@@ -1,3 +1,5 @@
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
 namespace Dalratra.Forms.Tools
 {
     using System;

@@ -1,3 +1,4 @@
+using Dalratra.Controls.XtraControls.XtrPopup;
 namespace Dalratra.Forms.Tools
 {
     using System;

@@ -7,6 +7,7 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.ViewData
 {

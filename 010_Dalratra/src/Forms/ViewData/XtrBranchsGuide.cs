@@ -8,6 +8,7 @@ using Dalratra.Classes;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.Reports;
 using Dalratra.Properties;
+using Dalratra.Forms.InheritsXtra;
 
 #endregion
 

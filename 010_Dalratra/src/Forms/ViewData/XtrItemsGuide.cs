@@ -6,7 +6,7 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods;
+using static Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods;
 using TextTable = global::StringTable.StringTable;
 
 #endregion
@@ -20,8 +20,8 @@ namespace Dalratra.Forms.ViewData
     public class XtrItemsGuide : XtrDataTreeView
     {
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripCheckBox summaryFieldsCheck;
-        private Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripCheckBox showAllRowsCheck;
+        private Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripCheckBox summaryFieldsCheck;
+        private Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripCheckBox showAllRowsCheck;
         private GridColForceLeftToRight forceLeftToRight;
 
         #region Constractor
@@ -298,8 +298,8 @@ namespace Dalratra.Forms.ViewData
 
         private void InitializeComponent()
         {
-            summaryFieldsCheck = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripCheckBox();
-            showAllRowsCheck = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripCheckBox();
+            summaryFieldsCheck = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripCheckBox();
+            showAllRowsCheck = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripCheckBox();
             ((System.ComponentModel.ISupportInitialize)(Errp)).BeginInit();
             SuspendLayout();
             // 

@@ -8,6 +8,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.Forms;
 using Dalratra;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 namespace Dalratra.Classes.Database.ScriptsTools {
     /// <summary>
     /// Modal dialog that runs statements one at a time in the background and shows each step's

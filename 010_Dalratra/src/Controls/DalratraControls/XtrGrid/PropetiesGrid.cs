@@ -5,6 +5,7 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.Customize;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Controls.DalratraControls.XtrGrid
 {

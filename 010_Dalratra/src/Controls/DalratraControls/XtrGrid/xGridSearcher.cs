@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 
 namespace Dalratra.Controls.DalratraControls.XtrGrid

@@ -18,6 +18,12 @@ using ComboBox = Elegant.Ui.ComboBox;
 using Control = System.Windows.Forms.Control;
 using NumericUpDown = Elegant.Ui.NumericUpDown;
 using Timer = System.Windows.Forms.Timer;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.XtraControls;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.DalratraControls.XtrGrid
 {

@@ -12,6 +12,7 @@ using Dalratra.Controls.EnterData;
 using System.Windows.Forms.Design;
 using TenTec.Windows.iGridLib;
 using Dalratra;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Controls.DalratraControls.XtrGrid
 {

@@ -5,6 +5,7 @@ using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Classes;
 using Dalratra.Properties;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Controls.DalratraControls.XtrRibbon
 {

@@ -5,6 +5,8 @@ using System.Windows.Forms.Design;
 using System.Drawing;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using Dalratra.Controls.XtraControls.XtrToolStrip;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Controls.DalratraControls.XtrToolStrip
 {

@@ -9,6 +9,7 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.EnterDataDalratra;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Controls.EnterData.RatedForms
 {
@@ -38,7 +39,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
           System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SerialsForm));
           this.BtnOK = new Dalratra.Controls.Ribbon.ObdavoButton();
           this.BtnClose = new Dalratra.Controls.Ribbon.ObdavoButton();
-          this.GrdBills = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+          this.GrdBills = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
           this.iGridLibCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
           this.iGridLibColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
           this.iGridLibCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);
@@ -227,11 +228,11 @@ namespace Dalratra.Controls.EnterData.RatedForms
          }
       }
       
-      private void GrdBills_BeforeCellValueChange( Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid c , Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e )
+      private void GrdBills_BeforeCellValueChange( Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c , Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e )
       {
       }
 
-      private void GrdBills_CheckSerial( Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid c , Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e )
+      private void GrdBills_CheckSerial( Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c , Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e )
       {
          // IsInEvent comes from the owning grid in ShowSerials. While it is true, every duplicate
          // and stock check below is skipped.

@@ -6,6 +6,7 @@ using Dalratra.Controls;
 using System.Collections.Generic;
 using Dalratra.Controls.EnterDataDalratra;
 using StaticClasses;
+using Dalratra.Controls.EnterDataXtra;
 
 
 namespace Dalratra.Controls.EnterData.YXDateTime

@@ -8,7 +8,7 @@ namespace Dalratra.Controls.EnterData.YXDateTime
 {
 public class YxTimeControl : Elegant.Ui.TextBox
 {
-    public Dalratra.Controls.EnterDataDalratra.XtrDateControl _rtlDate;
+    public Dalratra.Controls.EnterDataXtra.XtrDateControl _rtlDate;
 
     System.Nullable<DateTime> mTimeValue;
 
@@ -29,7 +29,7 @@ public class YxTimeControl : Elegant.Ui.TextBox
     const string AmPm1 = "PM";
 
     public event EventHandler ValueChanged;
-    public Dalratra.Controls.EnterDataDalratra.XtrDateControl RelatedDateValue
+    public Dalratra.Controls.EnterDataXtra.XtrDateControl RelatedDateValue
     {
         get
         {

@@ -2,6 +2,7 @@ using System;
 
 namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
 {
+    public delegate void CellEventHandler(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, CellEventArgs e);
     /// <summary>
     /// Carries the row and column position of a cell event; both fields are public and can be
     /// changed by handlers.
@@ -18,6 +19,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
         }
     }
 
+    public delegate void CancelCellEventHandler(Dalratra.Controls.EnterDataDalratra.XtrEditableGrid sender, CancelCellEventArgs e);
     public class CancelCellEventArgs : EventArgs
     {
         /// <summary>

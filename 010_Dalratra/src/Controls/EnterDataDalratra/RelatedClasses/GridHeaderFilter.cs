@@ -10,6 +10,11 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.DalratraControls.XtrPopup;
 using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.XtraControls.XtrPopup;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 
 namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses

@@ -4,9 +4,9 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
 	/// changes.
 	/// </summary>
 	public class GridTotalSamry {
-		private Dalratra.Controls.DalratraControls.XtrGrid.xGrid grid;
+		private Dalratra.Controls.XtraControls.XtrGrid.xGrid grid;
 		public System.Windows.Forms.Control PutSumIn;
-		public GridTotalSamry(Dalratra.Controls.DalratraControls.XtrGrid.xGrid etv, System.Windows.Forms.Control Lp) {
+		public GridTotalSamry(Dalratra.Controls.XtraControls.XtrGrid.xGrid etv, System.Windows.Forms.Control Lp) {
 			StringTable.StringTable.InitializeStrings();RuntimeBootstrap.ModuleBootstrap.Initialize();
 			grid = etv;
 			PutSumIn = Lp;

@@ -1,3 +1,5 @@
+using Dalratra.Controls.EnterDataXtra;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
 	/// <summary>
 	/// Shows a tip with column statistics after the pointer has rested on a column header for the

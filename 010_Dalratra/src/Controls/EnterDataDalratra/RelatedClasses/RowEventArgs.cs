@@ -8,6 +8,7 @@ using TenTec.Windows.iGridLib;
 #endregion
 namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
 {
+    public delegate void RowEventHandler(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, RowEventArgs e);
     /// <summary>
     /// Row event data; Cancel starts false, and a handler sets it true to cancel the row action.
     /// </summary>

@@ -1,3 +1,4 @@
+using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
 {
     using System;

@@ -4,10 +4,10 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
 	/// wraps around to the top once.
 	/// </summary>
 	public class XtrGridSearcherClass {
-		private Dalratra.Controls.DalratraControls.XtrGrid.xGrid grid;
+		private Dalratra.Controls.XtraControls.XtrGrid.xGrid grid;
 		private int startRow;
 		private System.Collections.Generic.List<string> columnKeys;
-		public XtrGridSearcherClass(Dalratra.Controls.DalratraControls.XtrGrid.xGrid Grd) {
+		public XtrGridSearcherClass(Dalratra.Controls.XtraControls.XtrGrid.xGrid Grd) {
 			StringTable.StringTable.InitializeStrings();RuntimeBootstrap.ModuleBootstrap.Initialize();startRow = 0;
 			columnKeys = null;
 			grid = Grd;

@@ -3,13 +3,16 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using TALNEVAN.EmployeeController;
 
-namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
+namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     /// <summary>
     /// Static helpers that set up and restyle xGrid and XtrEnterDataGrid columns and rows.
     /// </summary>
-    public static class XtrGridTools
+    public static partial class XtrGridTools
     {
         /// <summary>
         /// Add Grid Toolbox.

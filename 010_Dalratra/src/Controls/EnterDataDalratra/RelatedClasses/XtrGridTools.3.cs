@@ -11,12 +11,17 @@ using Dalratra.Controls.DalratraControls.XtrGrid;
 
 
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 #endregion
 
-namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
+namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
-    public static class XtrGridTools
+    public static partial class XtrGridTools
     {
 
         /// <summary>

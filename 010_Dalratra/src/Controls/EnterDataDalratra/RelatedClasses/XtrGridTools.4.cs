@@ -1,4 +1,8 @@
-namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
+namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     using Classes;
     using Controls.EnterData;

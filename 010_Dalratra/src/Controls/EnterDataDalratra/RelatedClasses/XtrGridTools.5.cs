@@ -5,9 +5,11 @@ using Dalratra.Forms;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
+using TALNEVAN.EmployeeController;
 
 
-namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
+namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     public static partial class XtrGridTools
     {

@@ -11,8 +11,11 @@ using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
-namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
+namespace Dalratra.Controls.EnterDataXtra.RelatedClasses {
 	public static partial class XtrGridTools {
 		private static void CollectWarehouseCodes(ref string Codes, Dalratra.Classes.TBReader DataValues, List<string> Visited) {
 			if (DataValues.Read()) {
@@ -37,7 +40,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
 			}
 		}
 
-		public static void AddSerialsCol(Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid EGDetails, int BillSide, bool AlwaysShow, string SerialsSource) {
+		public static void AddSerialsCol(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid EGDetails, int BillSide, bool AlwaysShow, string SerialsSource) {
 			//serials col
 			iGCol igSerialsCol = EGDetails.Cols.Add("Serials", Translator.Term("Serials"), 50);
 			igSerialsCol.DefaultCellValue = BillSide;

@@ -4,8 +4,11 @@ using TenTec.Windows.iGridLib;
 using System.Windows.Forms;
 using MEYER.Virtual;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
-namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
+namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     public static partial class XtrGridTools
     {

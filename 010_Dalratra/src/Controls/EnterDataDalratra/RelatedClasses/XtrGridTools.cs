@@ -7,8 +7,12 @@ using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Controls.DalratraControls.XtrPopup;
 using Elegant.Ui;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.XtraControls.XtrPopup;
+using Dalratra.Controls.EnterDataDalratra;
 
-namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
+namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
    public static partial class XtrGridTools
    {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
 {
     /// <summary>

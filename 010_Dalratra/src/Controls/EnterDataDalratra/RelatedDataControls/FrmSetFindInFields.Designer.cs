@@ -1,3 +1,4 @@
+using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Controls.EnterDataDalratra.RelatedDataControls
 {
     partial class FrmSetFindInFields

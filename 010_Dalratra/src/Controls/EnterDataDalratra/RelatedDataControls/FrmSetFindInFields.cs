@@ -7,6 +7,8 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Classes;
 using Dalratra.Controls.Explorer;
+using Dalratra.Controls.EnterDataXtra.RelatedDataControls;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Controls.EnterDataDalratra.RelatedDataControls
 {

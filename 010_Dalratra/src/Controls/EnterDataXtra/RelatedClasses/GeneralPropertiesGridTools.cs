@@ -2,6 +2,7 @@
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrGrid;
+using TALNEVAN.EmployeeController;
 #endregion
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses

@@ -1,5 +1,6 @@
 using System;
 using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

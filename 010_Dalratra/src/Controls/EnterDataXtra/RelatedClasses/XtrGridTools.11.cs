@@ -10,6 +10,7 @@ using TenTec.Windows.iGridLib;
 
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
+using TALNEVAN.EmployeeController;
 
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses

@@ -3,8 +3,9 @@ using Dalratra.Forms.DataEntry;
 using Dalratra.Classes;
 using System.Drawing;
 using System.Collections.Generic;
-using Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
+using static Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
 using System;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using TenTec.Windows.iGridLib;
 using Exception = System.Exception;
+using Dalratra.Controls.EnterDataDalratra;
+using TALNEVAN.EmployeeController;
 
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using System.Windows.Forms.Design;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -7,6 +7,9 @@ using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Forms;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -1,12 +1,13 @@
 using System.Data.SqlClient;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Classes.Database;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     /// <summary>
     /// توابع محاسباتی و پردازشی جدول
     /// </summary>
-    public static class XtrGridTools
+    public static partial class XtrGridTools
     {
         public static void CheckClickedCell(Dalratra.Controls.XtraControls.XtrGrid.xGrid Tv,int Fw,int Rw)
         {

@@ -4,7 +4,9 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Forms.InheritsXtra;
-using Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
+using static Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
@@ -713,10 +715,10 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 			// The buttons are only disabled here. Nothing in this method enables them again.
 			if ( IsReadOnlyF )
 			{
-				if ( Tv.MyForm is FormDataEntryXtra )
+				if ( Tv.MyForm is FormDataEntryDalratra )
 				{
-					( ( FormDataEntryXtra )Tv.MyForm ).BtnUpdate.Enabled =
-						( ( FormDataEntryXtra )Tv.MyForm ).BtnDelete.Enabled = false;
+					( ( FormDataEntryDalratra )Tv.MyForm ).BtnUpdate.Enabled =
+						( ( FormDataEntryDalratra )Tv.MyForm ).BtnDelete.Enabled = false;
 				}
 			}
 

@@ -4,6 +4,7 @@ using System.Linq;
 using TenTec.Windows.iGridLib;
 
 using Dalratra.Classes;
+using TALNEVAN.EmployeeController;
 
 #region ((( Start Controls Dependent : CSLanguageConverter :)))
 
@@ -11,7 +12,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
-    public static class XtrGridTools
+    public static partial class XtrGridTools
     {
         #region Special Methods
         public static string CellStringValue(XtrEnterDataGrid Cr, int Rw, string Clu)

@@ -10,7 +10,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
     /// <summary>
     /// Static helpers that fill an XtrEnterDataGrid from an exported text file.
     /// </summary>
-    public static class XtrGridTools
+    public static partial class XtrGridTools
     {
         /// <summary>
         ///استوک‌های استان را از یک فایل متنی آماده خواهد کرد و در گرید می‌ریزد

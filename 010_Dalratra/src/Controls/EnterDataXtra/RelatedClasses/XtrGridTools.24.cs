@@ -11,6 +11,8 @@ using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Controls.XtraControls;
 using Rect = Dalratra.Classes.Drawing.Rect;
+using Dalratra.Controls.EnterDataDalratra;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     public static partial class XtrGridTools

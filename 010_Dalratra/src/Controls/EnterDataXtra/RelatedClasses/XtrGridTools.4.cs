@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     
@@ -9,7 +10,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
     /// Tag. That object holds the column's lookup, recalculation, required-check and default-value
     /// settings.
     /// </summary>
-    public static class XtrGridTools    
+    public static partial class XtrGridTools    
     {
         /// <summary>
         /// ValueFld is kept whole in StringParametr3 and also split on commas into ListParametr1.
@@ -257,7 +258,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         public static TenTec.Windows.iGridLib.iGCol AddColorCol(TenTec.Windows.iGridLib.iGrid Cr, string ColKey, string ColText, int Wdth)
         {
             TenTec.Windows.iGridLib.iGCol Fw = Cr.Cols.Add(ColKey, Translator.Term(ColText), Wdth);
-            Fw.CellStyle.DropDownControl = new Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrDropDownColor();
+            Fw.CellStyle.DropDownControl = new Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrDropDownColor();
             Fw.CellStyle.TypeFlags = (TenTec.Windows.iGridLib.iGCellTypeFlags) (4 + 8);
             XtrColInformations Prmnts = new XtrColInformations();
             Prmnts.ColType = XtrColType.Color;
@@ -273,7 +274,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         public static TenTec.Windows.iGridLib.iGCol AddFontCol(TenTec.Windows.iGridLib.iGrid Cr, string ColKey, string ColText, int Wdth)
         {
             TenTec.Windows.iGridLib.iGCol Fw = Cr.Cols.Add(ColKey, Translator.Term(ColText), Wdth);
-            Fw.CellStyle.DropDownControl = new Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrDropDownColor();
+            Fw.CellStyle.DropDownControl = new Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrDropDownColor();
             Fw.CellStyle.TypeFlags = (TenTec.Windows.iGridLib.iGCellTypeFlags) (4 + 16 + 32);
             XtrColInformations Prmnts = new XtrColInformations();
             Prmnts.ColType = XtrColType.Font;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using TenTec.Windows.iGridLib;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -6,6 +6,7 @@ using Dalratra.Controls.XtraControls.XtrGrid;
 using static Dalratra.Classes.DatabaseValues;
 using static Dalratra.Classes.Functions;
 using static Dalratra.Classes.EnCoding;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

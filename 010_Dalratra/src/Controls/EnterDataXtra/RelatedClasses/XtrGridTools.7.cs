@@ -8,6 +8,8 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

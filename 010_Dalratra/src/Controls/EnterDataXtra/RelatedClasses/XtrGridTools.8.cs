@@ -7,6 +7,9 @@ using Dalratra.Forms.Tools.Messages;
 using System.ComponentModel;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -5,7 +5,8 @@ using Dalratra.Classes;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using TenTec.Windows.iGridLib;
-using Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
+using static Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -1,3 +1,4 @@
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     using System.Data;

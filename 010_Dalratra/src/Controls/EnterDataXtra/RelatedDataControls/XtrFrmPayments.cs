@@ -8,6 +8,9 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedDataControls
 {

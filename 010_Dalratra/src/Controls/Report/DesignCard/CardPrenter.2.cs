@@ -18,6 +18,7 @@ using FastReport.Export.Pdf;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterData;
 using FastReport.Data;
+using TALNEVAN.EmployeeController;
 
 
 namespace Dalratra.Controls.Report.DesignCard

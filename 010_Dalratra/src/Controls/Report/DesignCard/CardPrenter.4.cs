@@ -11,6 +11,7 @@ using Dalratra.Controls.ForProgram;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Classes;
 using System.Linq;
+using Dalratra.Controls.XtraControls.XtrGrid;
 //
 namespace Dalratra.Controls.Report.DesignCard
 {
@@ -287,9 +288,9 @@ namespace Dalratra.Controls.Report.DesignCard
                         case ValueColType.Equation:
                         case ValueColType.EquationByParameter:
                             // Formula columns are measured only for XtrEnterDataGrid rows.
-                            if (row.Grid is Controls.EnterDataDalratra.XtrEnterDataGrid)
+                            if (row.Grid is Controls.EnterDataXtra.XtrEnterDataGrid)
                             {
-                                size = graphics.MeasureString(GetColumnText(col, row.Index, (Controls.EnterDataDalratra.XtrEnterDataGrid)row.Grid), bodyFont, col.ClWidth);
+                                size = graphics.MeasureString(GetColumnText(col, row.Index, (Controls.EnterDataXtra.XtrEnterDataGrid)row.Grid), bodyFont, col.ClWidth);
                                 l = (int)size.Height;
                                 m = l % bodyFont.Height;
                                 //

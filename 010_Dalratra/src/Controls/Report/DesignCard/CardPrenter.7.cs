@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using System.IO;
 using Dalratra.Forms;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.Report.DesignCard
 {
@@ -197,8 +198,8 @@ namespace Dalratra.Controls.Report.DesignCard
                             }
                             else
                             {
-                                if (((FormDataEntryXtra)MyForm).CardCurrency != null)
-                                    currency = ((FormDataEntryXtra)MyForm).CardCurrency.Value;
+                                if (((FormDataEntryDalratra)MyForm).CardCurrency != null)
+                                    currency = ((FormDataEntryDalratra)MyForm).CardCurrency.Value;
                             }
                         }
                         catch

@@ -8,6 +8,7 @@ using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.Forms;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

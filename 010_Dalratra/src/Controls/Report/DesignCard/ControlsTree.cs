@@ -12,6 +12,9 @@ using Dalratra.Controls.SpControls;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

@@ -9,6 +9,7 @@ using Dalratra.Forms.Tools.RelatedForms;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using StaticClasses;
 using System.Drawing.Printing;
+using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

@@ -99,7 +99,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     // Grid and details-view items take a 200 by 200 area and require the rated
                     // control to be of the cast type; any other type throws an invalid cast
                     // exception.
-                    cardCanvas.AddGridBox((Dalratra.Controls.DalratraControls.XtrGrid.xGrid)Main.RatedControl, X1, I, 200, 200);
+                    cardCanvas.AddGridBox((Dalratra.Controls.XtraControls.XtrGrid.xGrid)Main.RatedControl, X1, I, 200, 200);
                     break;
 
                 case ControlType.SpDetailsView:
@@ -107,7 +107,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     break;
 
                 case ControlType.XtrGrid:
-                    cardCanvas.AddGridBox((Dalratra.Controls.DalratraControls.XtrGrid.xGrid)Main.RatedControl, X1, I, 200, 200);
+                    cardCanvas.AddGridBox((Dalratra.Controls.XtraControls.XtrGrid.xGrid)Main.RatedControl, X1, I, 200, 200);
                     break;
 
                 case ControlType.Informations:

@@ -387,13 +387,13 @@ namespace Dalratra.Controls.Report.DesignCard
                                     case "xGrid":
                                     case "DalratraProGrid":
                                         {
-                                            BG.MyXtrGrid = (Dalratra.Controls.DalratraControls.XtrGrid.xGrid)UCtrl;
+                                            BG.MyXtrGrid = (Dalratra.Controls.XtraControls.XtrGrid.xGrid)UCtrl;
                                             break;
                                         }
 
                                     default:
                                         {
-                                            BG.MyXtrGrid = (Dalratra.Controls.DalratraControls.XtrGrid.xGrid)UCtrl;
+                                            BG.MyXtrGrid = (Dalratra.Controls.XtraControls.XtrGrid.xGrid)UCtrl;
                                             break;
                                         }
                                 }

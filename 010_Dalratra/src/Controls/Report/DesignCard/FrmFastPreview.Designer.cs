@@ -36,8 +36,8 @@ namespace Dalratra.Controls.Report.DesignCard
             this.previewTabPage = new Dalratra.Controls.Ribbon.ObdavoRibbonTabPage();
             this.previewGroup = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
             this.previewButton1 = new Dalratra.Controls.Ribbon.ObdavoButton();
-            this.transparentPanel = new Dalratra.Controls.ForProgram.TranparentPanel();
-            this.selectorCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.transparentPanel = new Dalratra.Controls.Ribbon.ObdavoTranparentPanel();
+            this.selectorCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.previewButton2 = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.previewButton3 = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.previewButton4 = new Dalratra.Controls.Ribbon.ObdavoButton();
@@ -56,8 +56,8 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginNumber3 = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.marginNumber2 = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.marginNumber1 = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.rightNumeric = new Dalratra.Controls.EnterDataXtra.XtrNumeric();
-            this.leftNumeric = new Dalratra.Controls.EnterDataXtra.XtrNumeric();
+            this.rightNumeric = new Dalratra.Controls.EnterDataDalratra.XtrNumeric();
+            this.leftNumeric = new Dalratra.Controls.EnterDataDalratra.XtrNumeric();
             this.fastPreview = new Dalratra.Controls.Report.ForFastReport.FastPreview();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.applicationMenu)).BeginInit();
@@ -704,8 +704,8 @@ namespace Dalratra.Controls.Report.DesignCard
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControlList settingsControlList;
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl settingsControl;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber marginNumber1;
-        private Dalratra.Controls.EnterDataXtra.XtrNumeric rightNumeric;
-        private Dalratra.Controls.EnterDataXtra.XtrNumeric leftNumeric;
+        private Dalratra.Controls.EnterDataDalratra.XtrNumeric rightNumeric;
+        private Dalratra.Controls.EnterDataDalratra.XtrNumeric leftNumeric;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox marginsGroupBox;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber marginNumber4;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber marginNumber3;
@@ -713,7 +713,7 @@ namespace Dalratra.Controls.Report.DesignCard
         private System.Windows.Forms.PropertyGrid propertyGrid;
         private Dalratra.Controls.Ribbon.ObdavoRibbonGroup previewGroup;
         private Dalratra.Controls.Ribbon.ObdavoButton previewButton1;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo selectorCombo;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo selectorCombo;
         private Dalratra.Controls.Ribbon.ObdavoButton previewButton2;
         private Dalratra.Controls.Ribbon.ObdavoButton previewButton3;
         private Dalratra.Controls.Ribbon.ObdavoButton previewButton4;
@@ -721,7 +721,7 @@ namespace Dalratra.Controls.Report.DesignCard
         private Dalratra.Controls.Ribbon.ObdavoButton previewButton6;
         private Dalratra.Controls.Ribbon.ObdavoButton previewButton7;
         private Dalratra.Controls.Ribbon.ObdavoButton previewButton8;
-        private Dalratra.Controls.ForProgram.TranparentPanel transparentPanel;
+        private Dalratra.Controls.Ribbon.ObdavoTranparentPanel transparentPanel;
         private Dalratra.Controls.Report.ForFastReport.FastPreview fastPreview;
 
         private Dalratra.Controls.Report.ForFastReport.FastPreviewControler previewController;

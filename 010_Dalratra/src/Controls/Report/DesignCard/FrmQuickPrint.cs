@@ -9,6 +9,7 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.Report.DesignCard
 {
@@ -118,13 +119,13 @@ namespace Dalratra.Controls.Report.DesignCard
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnPrint = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.btnCancel = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btnPrint = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.btnCancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.grid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.defaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.defaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.rowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            this.btnEdit = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btnEdit = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
             this.SuspendLayout();
@@ -217,16 +218,16 @@ namespace Dalratra.Controls.Report.DesignCard
 
         #region Variables
 
-        private Dalratra.Forms.InheritsXtra.DataForm dataForm;
+        private Dalratra.Forms.InheritsDalratra.DataForm dataForm;
 
         private System.ComponentModel.IContainer components;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnPrint;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnCancel;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnPrint;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnCancel;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid grid;
         private TenTec.Windows.iGridLib.iGCellStyle defaultCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle defaultColHdrStyle;
         private TenTec.Windows.iGridLib.iGCellStyle rowTextColCellStyle;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnEdit;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnEdit;
 
         #endregion
 

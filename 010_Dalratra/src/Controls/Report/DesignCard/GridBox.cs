@@ -14,6 +14,8 @@ using Dalratra.Forms.Tools;
 using Dalratra.Forms.Tools.Messages;
 using Dalratra.Controls.ForProgram;
 using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.Report.DesignCard
 {
@@ -224,7 +226,7 @@ namespace Dalratra.Controls.Report.DesignCard
         private void LoadMoreColinmf_Grp()
         {
             #region
-            Dalratra.Controls.DalratraControls.XtrGrid.xGrid ret = new xGrid();
+            Dalratra.Controls.XtraControls.XtrGrid.xGrid ret = new xGrid();
 
             ret.Header.BackColor = Color.FromArgb(93, 122, 160);
             ret.BackColor = Color.FromArgb(93, 122, 160);

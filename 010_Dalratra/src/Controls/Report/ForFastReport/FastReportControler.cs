@@ -6,6 +6,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Report.DesignCard;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Controls.Report.ForFastReport
 {

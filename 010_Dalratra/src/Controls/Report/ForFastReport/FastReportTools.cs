@@ -15,6 +15,10 @@ using Dalratra.Controls.EnterData;
 using System.IO;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Controls.Forms;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.Report.ForFastReport
 {

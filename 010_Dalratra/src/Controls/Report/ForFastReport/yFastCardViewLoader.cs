@@ -76,7 +76,7 @@ namespace Dalratra.Controls.Report.ForFastReport
         private int FormGetTable()
         {
             // Only a DataForm has a table number. Returning 0 skips the name lookup.
-            if (MyForm is Dalratra.Forms.InheritsXtra.DataForm) return ((Dalratra.Forms.InheritsXtra.DataForm)MyForm).MyTable;
+            if (MyForm is Dalratra.Forms.InheritsDalratra.DataForm) return ((Dalratra.Forms.InheritsDalratra.DataForm)MyForm).MyTable;
             else return 0;
         }
         public DataSet GetDataSource()

@@ -10,6 +10,7 @@ using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Forms.Inherits;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Controls.Report.ForFastReport
 {
@@ -410,8 +411,8 @@ namespace Dalratra.Controls.Report.ForFastReport
             Font f = new Font(Frm.Font.Name, 12);
             if (Frm.FromDate2.DateValue > 5.0 || Frm.ClosingDate.DateValue > 5.0)
             {
-                Controls.EnterDataDalratra.XtrDataDate DDF = ProgramLanguage.IsRightToLeft ? Frm.ClosingDate : Frm.FromDate2;
-                Controls.EnterDataDalratra.XtrDataDate DDT = ProgramLanguage.IsRightToLeft ? Frm.FromDate2 : Frm.ClosingDate;
+                Controls.EnterDataXtra.XtrDataDate DDF = ProgramLanguage.IsRightToLeft ? Frm.ClosingDate : Frm.FromDate2;
+                Controls.EnterDataXtra.XtrDataDate DDT = ProgramLanguage.IsRightToLeft ? Frm.FromDate2 : Frm.ClosingDate;
                 // Both dates share one row, at left 144 and 382, each 179 wide. H moves down only
                 // once. Right-to-left swaps which date comes first.
                 CreatTitleElement(FastCategoryObject.ReportTitle, DDF.DateText + " " + DDF.Text, f, ULeft + DWidth, H, (int)ReportWidth / 4);
@@ -454,10 +455,10 @@ namespace Dalratra.Controls.Report.ForFastReport
             if (c is Elegant.Ui.TextBox)
             {
                 Ret = ((Elegant.Ui.TextBox)c).Text;
-                if (Ret.NoText() && c is Controls.EnterDataDalratra.XtrSearchData)
+                if (Ret.NoText() && c is Controls.EnterDataXtra.XtrSearchData)
                 {
-                    if (((Controls.EnterDataDalratra.XtrSearchData)c).RelatedLabel != null)
-                        Ret = ((Controls.EnterDataDalratra.XtrSearchData)c).RelatedLabel.Text;
+                    if (((Controls.EnterDataXtra.XtrSearchData)c).RelatedLabel != null)
+                        Ret = ((Controls.EnterDataXtra.XtrSearchData)c).RelatedLabel.Text;
                 }
             }
             else if (c is Elegant.Ui.ComboBox)

@@ -14,6 +14,7 @@ using Dalratra.Classes;
 using Dalratra.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.SpControls.RelatedSpClasses
 {

@@ -6,6 +6,7 @@ using Dalratra.Controls;
 using Dalratra.Controls.Customize;
 using System.ComponentModel;
 using Dalratra.Controls.VSControls;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.SpControls.SpDataControls
 {

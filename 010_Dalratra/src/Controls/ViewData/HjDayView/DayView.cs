@@ -63,6 +63,7 @@ namespace Dalratra.Controls.ViewData.HjDayView
         public Appointment Appointment { get { return this.appointment; } }
     }
 
+    public delegate void ResolveAppointmentsEventHandler(object sender, ResolveAppointmentsEventArgs e);
     public class ResolveAppointmentsEventArgs : EventArgs
     {
         private DateTime startDate;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using Elegant.Ui;
+using Dalratra.Controls.DalratraControls;
 namespace Dalratra.Controls.XtraControls.XtrGrid
 {
     public partial class B1xGrid

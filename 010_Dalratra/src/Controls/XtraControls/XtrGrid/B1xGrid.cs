@@ -7,6 +7,7 @@ using System.ComponentModel.Design;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Controls.XtraControls.XtrGrid
 {

@@ -9,6 +9,7 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Controls.XtraControls.XtrGrid
 {

@@ -16,6 +16,9 @@ using Dalratra.Classes.Database;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.XtraControls.XtrGrid{
     public class xGrid : iGrid

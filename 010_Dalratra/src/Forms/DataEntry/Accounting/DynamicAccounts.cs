@@ -8,10 +8,12 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-	public class DynamicAccounts : FormDataEntryXtra
+	public class DynamicAccounts : FormDataEntryDalratra
 	{
 		#region FormControls
 

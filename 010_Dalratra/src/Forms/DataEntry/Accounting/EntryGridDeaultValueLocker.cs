@@ -7,6 +7,7 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Forms.InheritsXtra;
 using System.Windows.Forms;
+using Dalratra.Forms.InheritsDalratra;
 
 #endregion
 

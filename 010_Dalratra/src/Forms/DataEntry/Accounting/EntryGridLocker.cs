@@ -7,6 +7,9 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Warehouses;
 using System.Windows.Forms;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

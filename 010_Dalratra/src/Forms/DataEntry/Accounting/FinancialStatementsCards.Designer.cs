@@ -9,6 +9,9 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {
@@ -265,11 +268,11 @@ namespace Dalratra.Forms.DataEntry.Accounting
         /// </summary>
         private void InitializeComponent()
         {
-            this.SecurityProgramCombo = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
+            this.SecurityProgramCombo = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.textBoxStatementCode = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.textBoxStatementName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.numericUpDownLevelNumber = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.GridGroups = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.numericUpDownLevelNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.GridGroups = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.comboBoxAccountsStatementEntryParent = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.textBoxStatementExplainTerm = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.comboBoxFinStatementEntryType = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();

@@ -10,9 +10,11 @@ using Devart.Data.Linq.Sql;
 using Devart.Data.Linq.Types;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-    public partial class FrmDailyEntries : Dalratra.Forms.InheritsXtra.DataForm
+    public partial class FrmDailyEntries : Dalratra.Forms.InheritsDalratra.DataForm
     {
         public FrmDailyEntries()
         {
@@ -37,7 +39,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         {
             RefreshData();
         }
-        private void OnCellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void OnCellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             SetTotals();
         }

@@ -1,3 +1,4 @@
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry.Accounting
 {
     // Disable Most Warnings
@@ -13,7 +14,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
     using Dalratra.Controls;
     using Dalratra.Controls.EnterDataXtra;
 
-    public partial class FrmDailyEntries : Dalratra.Forms.InheritsXtra.DataForm
+    public partial class FrmDailyEntries : Dalratra.Forms.InheritsDalratra.DataForm
     {
         /// <summary>
         /// Builds the entry grid's columns in a fixed order. Read-only flags, captions and the
@@ -156,8 +157,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
             EntriesGrid.ExtraValuesToSave.Add(new ObjectValue(ValueType.Text, TextResources.StringTable.GetString2(13880), TextAccessor.ToUpperText(this, TextAccessor.Slot03)));
             // Rows are handled when loaded and again before saving. Both handlers are attached
             // after the columns exist.
-            EntriesGrid.RowLoaded += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(Grid_RowLoaded);
-            EntriesGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(Grid_RowBeforeSaving);
+            EntriesGrid.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(Grid_RowLoaded);
+            EntriesGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(Grid_RowBeforeSaving);
             SlotHolderAM.AttachHandler(EntriesGrid.AddMenuItem(TextResources.StringTable.GetString2(184428), ProgramLanguage.Term(TextResources.StringTable.GetString2(234682))), new System.EventHandler(this.viewTransList_Click), SlotHolderAM.MenuGroup);
             // Slots 1 to 4 are each built from a pair of card flags. Slot 0 is not set here.
             OptionTypes[1] = SetRowPropertiesDependsOnRowOperationType(

@@ -12,7 +12,7 @@ using Word = Microsoft.Office.Interop.Word;
 using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-    public partial class FrmDailyEntries : InheritsXtra.DataForm
+    public partial class FrmDailyEntries : InheritsDalratra.DataForm
     {
         private void SaveDailyEntryRow(int row)
         {

@@ -19,7 +19,7 @@ using Dalratra.Controls.EnterData;
 
 
 namespace Dalratra.Forms.DataEntry.Accounting {
-    public partial class FrmDailyEntries : Dalratra.Forms.InheritsXtra.DataForm {
+    public partial class FrmDailyEntries : Dalratra.Forms.InheritsDalratra.DataForm {
         private void OnValueChanged(object c, EventArgs e) {
             RefreshGridData();
         }

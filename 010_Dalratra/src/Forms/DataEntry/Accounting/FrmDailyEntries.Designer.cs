@@ -1,10 +1,11 @@
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-    public partial class FrmDailyEntries : Dalratra.Forms.InheritsXtra.DataForm
+    public partial class FrmDailyEntries : Dalratra.Forms.InheritsDalratra.DataForm
     {
         private System.ComponentModel.IContainer components = null;
         private Dalratra.Controls.Ribbon.XtrCheckBox AutoSaveCheckBox;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton SaveButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton SaveButton;
         private Dalratra.Controls.Ribbon.ObdavoLabel firstLabel;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber DebitNumber;
         private Dalratra.Controls.Ribbon.ObdavoLabel secondLabel;
@@ -18,8 +19,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
         private Dalratra.Controls.Ribbon.ObdavoLabel fifthLabel;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber BalanceTotal;
         private Dalratra.Controls.Ribbon.XtrCheckBox ShowBalanceCheckBox;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton RefreshButton;
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton xtrButton1;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton RefreshButton;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton xtrButton1;
         private Dalratra.Controls.Ribbon.ObdavoLabel StatusLabel;
         public Dalratra.Controls.VSControls.DateSelector eDate;
         private Dalratra.Classes.SpOptionTypeCollection OptionTypes;

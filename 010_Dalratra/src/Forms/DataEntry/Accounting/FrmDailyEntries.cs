@@ -7,13 +7,13 @@ using Dalratra.Controls.EnterData;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-    public partial class FrmDailyEntries: Dalratra.Forms.InheritsXtra.DataForm
+    public partial class FrmDailyEntries: Dalratra.Forms.InheritsDalratra.DataForm
     {
         private void InitializeControls()
         {
             components = new System.ComponentModel.Container();
             AutoSaveCheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();
-            SaveButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            SaveButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             DebitLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             DebitNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             CreditLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
@@ -28,8 +28,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
             BalanceLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             BalanceNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             AutoPostCheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();
-            RefreshButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            xtrButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            RefreshButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            xtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             StatusLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             ((System.ComponentModel.ISupportInitialize)Errp).BeginInit();
             ((System.ComponentModel.ISupportInitialize)EntriesGrid).BeginInit();

@@ -10,7 +10,7 @@ using Dalratra.Controls.Ribbon;
 using FastReport;
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-    public partial class FrmDaylyDocumentary : Dalratra.Forms.InheritsXtra.DataForm
+    public partial class FrmDaylyDocumentary : Dalratra.Forms.InheritsDalratra.DataForm
     {
         private void InitializeControls()
         {
@@ -21,10 +21,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.CurrencySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.CurrencyRate = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.DescriptionSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.ActionButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.ActionButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.FinancialCheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();
-            this.BtClose = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.xtrButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.BtClose = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.xtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.ReserveLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.ReserveNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.StatusBalanceLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
@@ -90,7 +90,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // Every row the grid saves raises RowSaved, and PostDocumentRow runs once for each
             // such row. Posting is therefore per row, not per document. Removing this line stops
             // posting while saving continues.
-            this.AutoSaveGrid.RowSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.PostDocumentRow);
+            this.AutoSaveGrid.RowSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.PostDocumentRow);
             // 
             // DocumentDate
             // 

@@ -11,9 +11,10 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-    public partial class FrmDaylyDocumentary : Dalratra.Forms.InheritsXtra.DataForm
+    public partial class FrmDaylyDocumentary : Dalratra.Forms.InheritsDalratra.DataForm
     {
         #region Constructor
         public FrmDaylyDocumentary()
@@ -37,7 +38,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
             base.SaveInTable = FieldsDocumentary.TableNameDocumentary;
             AutoSaveGrid.ManualSetEvents = true;
-            this.AutoSaveGrid.RowDeleted += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.OnRowDeleted);
+            this.AutoSaveGrid.RowDeleted += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.OnRowDeleted);
             CardSecurityType = global::CardSecurityType.Bond;
 
 
@@ -93,7 +94,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.Controls.Add(ObdavoB01);
             AttachedImage.BrowseButton = ObdavoB01;
             AutoSaveGrid.CurrentCellChanged += new EventHandler(OnCurrentCellChanged);
-            this.AutoSaveGrid.RowSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.OnRowSaved);
+            this.AutoSaveGrid.RowSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.OnRowSaved);
             AttachedImage.AfterImageSet += new EventHandler(OnImageSet);
             // The extra image column holds a text location when images live in a folder, and an
             // image field when they live in the table.

@@ -12,6 +12,8 @@ using System.Data.SqlClient;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.EnterDataXtra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

@@ -4,6 +4,8 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
 using System;
 using System.IO;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

@@ -9,6 +9,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

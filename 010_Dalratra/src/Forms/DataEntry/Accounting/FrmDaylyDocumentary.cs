@@ -5,6 +5,9 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

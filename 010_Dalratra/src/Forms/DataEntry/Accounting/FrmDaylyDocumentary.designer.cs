@@ -14,7 +14,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 {
 	public partial class FrmDaylyDocumentary : Dalratra.Forms.InheritsDalratra.DataForm
 	{
-		private void PostDocumentRow(Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
+		private void PostDocumentRow(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
 		{
 			string rowKey = e.RowKey;
 			if (Dalratra.Classes.Functions.CString(rowKey).Length > 5)

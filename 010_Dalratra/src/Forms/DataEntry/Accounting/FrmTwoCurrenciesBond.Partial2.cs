@@ -15,11 +15,16 @@ using System.ComponentModel;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 #endregion
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-    public class FrmTwoCurrenciesBond : FormDataEntryXtra
+    public class FrmTwoCurrenciesBond : FormDataEntryDalratra
     {
         private IContainer components;
         private SecurityComboBox ACM;

@@ -10,10 +10,13 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-    public class FrmTwoCurrenciesSingleBond : FormDataEntryXtra
+    public class FrmTwoCurrenciesSingleBond : FormDataEntryDalratra
     {
         TBReader _Record;
         /// <summary>

@@ -8,6 +8,7 @@ using Dalratra.Controls;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
+using TALNEVAN.EmployeeController;
 
 #endregion
 

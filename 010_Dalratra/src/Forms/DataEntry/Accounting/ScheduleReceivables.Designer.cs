@@ -12,10 +12,13 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Strings = global::StringTable.StringTable;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {
-	public partial class ScheduleReceivables: FormDataEntryXtra
+	public partial class ScheduleReceivables: FormDataEntryDalratra
 	{
         private System.ComponentModel.IContainer components = null;
         private XtrDataNumber NumBondNumber;
@@ -59,7 +62,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         {
             this.NumBondNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.CmbSecurity = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
-            this.TxtNotes = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TxtNotes = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.NumRate = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.SrhCurrency = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.MyJournalDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
@@ -69,16 +72,16 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.GridSchedule = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.YawmeeNumData = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.MyNumData = new Dalratra.Controls.EnterDataXtra.XtrDataNumeric();
-            this.BtnCalculate = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.BtnCalculate = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.idValueCount = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.SingleNumData = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.CmbSettlementType = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.CmbSettlementType = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.SrhAgent = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.SrhAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.TglPosted = new Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton();
+            this.TglPosted = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton();
             this.SingleDataCntrol = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.DDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.BtnShowEntry = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.BtnShowEntry = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.BtnBrowseImage = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.ImgAttachment = new Dalratra.Controls.EnterData.EnterImageData();
             this.SrhGuide = new Dalratra.Controls.EnterDataXtra.XtrSearchData();

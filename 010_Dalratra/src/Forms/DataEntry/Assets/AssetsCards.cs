@@ -21,13 +21,13 @@ namespace Dalratra.Forms.DataEntry.Assets
 	/// Asset card form. The header fields and three toggled panels (basic data, attachments grid,
 	/// picture) share one location, and only the panel whose toggle is on is shown.
 	/// </summary>
-	public class AssetsCards : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+	public class AssetsCards : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
 	{
 		private System.ComponentModel.IContainer components= null;
 		private Dalratra.Controls.EnterDataXtra.SecurityComboBox securityComboBox;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText codeText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText arabicTitleText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText englishTitleText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText codeText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText arabicTitleText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText englishTitleText;
 		private Dalratra.Controls.Ribbon.ObdavoNavigationBar navigationBar;
 		private Elegant.Ui.Separator separator1;
 		private Dalratra.Controls.Ribbon.ObdavoToggleButton basicDataToggle;
@@ -40,14 +40,14 @@ namespace Dalratra.Forms.DataEntry.Assets
 		private Dalratra.Controls.Ribbon.ObdavoButton browseButton;
 		private Dalratra.Controls.EnterData.EnterImageData pictureImage;
 		private Dalratra.Controls.Ribbon.ObdavoGroupBox basicDataGroup;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText inflationMethodText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText deprecationMethodText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText inflationExpressionText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText furnitureText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText descriptionText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText machineryText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText vehiclesText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText equipmentText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText inflationMethodText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText deprecationMethodText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText inflationExpressionText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText furnitureText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText descriptionText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText machineryText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText vehiclesText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText equipmentText;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData groupSearch;
 		private Dalratra.Controls.Ribbon.ObdavoGroupBox picturesGroup;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData expensesAccountSearch;
@@ -63,7 +63,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 		private TenTec.Windows.iGridLib.iGCellStyle gridCellStyle;
 		private TenTec.Windows.iGridLib.iGColHdrStyle gridColHdrStyle;
 		private TenTec.Windows.iGridLib.iGCellStyle gridRowTextCellStyle;
-		private Dalratra.Controls.EnterDataXtra.XtrDataCombo itemGroupCombo;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataCombo itemGroupCombo;
 		private Dalratra.Controls.EnterData.EnterCheckBoxData onHandCheckBox;
 		public string MainGroup;
 		private ItemAccountLocker accountLocker;
@@ -85,28 +85,28 @@ namespace Dalratra.Forms.DataEntry.Assets
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AssetsCards));
 			securityComboBox = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
-			codeText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			arabicTitleText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			englishTitleText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+			codeText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			arabicTitleText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			englishTitleText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 			navigationBar = new Dalratra.Controls.Ribbon.ObdavoNavigationBar();
 			separator1 = new Elegant.Ui.Separator();
 			basicDataToggle = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
 			basicDataGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-			itemGroupCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+			itemGroupCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
 			currencySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			mainAccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			accumulatedAccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			expirationAccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			facilityAccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			expensesAccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-			inflationMethodText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			deprecationMethodText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			inflationExpressionText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			furnitureText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			descriptionText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			machineryText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			vehiclesText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			equipmentText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+			inflationMethodText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			deprecationMethodText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			inflationExpressionText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			furnitureText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			descriptionText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			machineryText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			vehiclesText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			equipmentText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 			groupSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			separator2 = new Elegant.Ui.Separator();
 			picturesToggle = new Dalratra.Controls.Ribbon.ObdavoToggleButton();

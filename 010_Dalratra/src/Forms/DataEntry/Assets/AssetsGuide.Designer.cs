@@ -6,6 +6,7 @@ using Dalratra.Controls;
 using Dalratra.Controls.XtraControls.XtrToolStrip;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.DalratraControls.XtrToolStrip;
 
 namespace Dalratra.Forms.DataEntry.Assets
 {
@@ -21,7 +22,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 		}
 		private void InitializeComponent()
 		{
-            this.extendedSearchCheckBox = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStripCheckBox();
+            this.extendedSearchCheckBox = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripCheckBox();
             this.Errp.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -9,6 +9,7 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.DataEntry.Accounting;
 using Dalratra.Forms.InheritsDalratra;
 using static Dalratra.Classes.Str;
+using Dalratra.Controls.EnterDataXtra;
 
 #endregion
 
@@ -48,17 +49,17 @@ namespace Dalratra.Forms.DataEntry.Assets
 
         private void InitializeComponent()
         {
-            this.xtrDocNumber = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.xtrType = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
-            this.XtrCurrency = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.xtrDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-            this.xtrRate = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.xtrCardFrom = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.xtrCostCenter = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.xtrProject = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.xtrBranch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.xtrDocNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.xtrType = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
+            this.XtrCurrency = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.xtrDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.xtrRate = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.xtrCardFrom = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.xtrCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.xtrProject = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.xtrBranch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.xtrDetails = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.GridEntry = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.GridEntry = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.iGridCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGridColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGridCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Controls.XtraControls.XtrPopup;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Assets
 {

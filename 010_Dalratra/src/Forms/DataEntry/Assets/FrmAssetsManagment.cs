@@ -7,6 +7,8 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.DataEntry.Assets
 {
@@ -48,18 +50,18 @@ namespace Dalratra.Forms.DataEntry.Assets
         #region InitializeComponent
         private void InitializeComponent()
         {
-            this.FirstAccountNumFromXtrSearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.FirstAccountNameFromXtrSearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.TheFirstCCategorySearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.TheSecondCCategorySearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.TheThirdCCategorySearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.TheFourthCCategorySearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.TheFifthCCategorySearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.EndDescriptionNameData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.EndDecriptionFromXtrSearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.EndAccountNameFromXtrSearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.FirstAccountNumFromXtrSearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.FirstAccountNameFromXtrSearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.TheFirstCCategorySearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.TheSecondCCategorySearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.TheThirdCCategorySearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.TheFourthCCategorySearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.TheFifthCCategorySearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.EndDescriptionNameData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.EndDecriptionFromXtrSearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.EndAccountNameFromXtrSearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.IsCalcualteProfit = new Dalratra.Controls.EnterData.EnterCheckBoxData();
-            this.EndAccountNumberXtrSearchData = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.EndAccountNumberXtrSearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.IsFreezedAccount = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.Errp.BeginInit();
             this.SuspendLayout();

@@ -6,6 +6,7 @@ using System.Data;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Chating
 {
@@ -239,7 +240,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 else IsRunning = false;
             }
 
-            private bool SelectRowIfExists(int index, Dalratra.Controls.DalratraControls.XtrGrid.xGrid grid)
+            private bool SelectRowIfExists(int index, Dalratra.Controls.XtraControls.XtrGrid.xGrid grid)
             {
                 if (index < grid.Rows.Count)
                 {
@@ -249,7 +250,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 return false;
             }
 
-            private void HighlightRow(int index, Dalratra.Controls.DalratraControls.XtrGrid.xGrid grid)
+            private void HighlightRow(int index, Dalratra.Controls.XtraControls.XtrGrid.xGrid grid)
             {
                 #region Clear The Row Before
 
@@ -503,14 +504,14 @@ namespace Dalratra.Forms.DataEntry.Chating
                 this.obdavoRibbonGroup2 = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
                 this.scanButton = new Dalratra.Controls.Ribbon.ObdavoButton();
                 this.obdavoRibbonGroup3 = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
-                this.searchPanel = new Dalratra.Controls.ForProgram.TranparentPanel();
-                this.agentsGroupSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-                this.agentIdSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+                this.searchPanel = new Dalratra.Controls.Ribbon.ObdavoTranparentPanel();
+                this.agentsGroupSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+                this.agentIdSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
                 this.obdavoRibbonGroup4 = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
-                this.optionsPanel = new Dalratra.Controls.ForProgram.TranparentPanel();
+                this.optionsPanel = new Dalratra.Controls.Ribbon.ObdavoTranparentPanel();
                 this.closeAfterDoneCheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();
                 this.mainPanel = new Dalratra.Controls.Ribbon.ObdavoPanel();
-                this.stepsGrid = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+                this.stepsGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
                 this.stepsGridCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
                 this.stepsGridColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
                 this.stepsGridRowTextCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
@@ -525,7 +526,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 this.refreshButton = new Dalratra.Controls.Ribbon.ObdavoButton();
                 this.startStopButton = new Dalratra.Controls.Ribbon.ObdavoButton();
                 this.refreshPanel = new Dalratra.Controls.Ribbon.ObdavoPanel();
-                this.agentsGrid = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+                this.agentsGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
                 this.agentsGridCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
                 this.agentsGridColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
                 this.agentsGridRowTextCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
@@ -1208,7 +1209,7 @@ namespace Dalratra.Forms.DataEntry.Chating
             public Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl TbTree;
             public Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl TbMoreOptions;
             internal Dalratra.Controls.Explorer.StyledCheckBoxes optionsCheckBoxes;
-            private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid agentsGrid;
+            private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid agentsGrid;
             private TenTec.Windows.iGridLib.iGCellStyle agentsGridCellStyle;
             private TenTec.Windows.iGridLib.iGColHdrStyle agentsGridColHdrStyle;
             private TenTec.Windows.iGridLib.iGCellStyle agentsGridRowTextCellStyle;
@@ -1218,17 +1219,17 @@ namespace Dalratra.Forms.DataEntry.Chating
             public Dalratra.Controls.Ribbon.ObdavoRibbonGroup obdavoRibbonGroup2;
             internal Dalratra.Controls.Ribbon.ObdavoButton scanButton;
             private Dalratra.Controls.Ribbon.ObdavoPanel mainPanel;
-            private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid stepsGrid;
+            private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid stepsGrid;
             private TenTec.Windows.iGridLib.iGCellStyle stepsGridCellStyle;
             private TenTec.Windows.iGridLib.iGColHdrStyle stepsGridColHdrStyle;
             private TenTec.Windows.iGridLib.iGCellStyle stepsGridRowTextCellStyle;
             private Dalratra.Controls.EnterDataDalratra.XtrDataText urlText;
             public Dalratra.Controls.Ribbon.ObdavoRibbonGroup obdavoRibbonGroup3;
-            private Dalratra.Controls.EnterDataDalratra.XtrSearchData agentsGroupSearch;
-            private Dalratra.Controls.EnterDataDalratra.XtrSearchData agentIdSearch;
-            private Dalratra.Controls.ForProgram.TranparentPanel searchPanel;
+            private Dalratra.Controls.EnterDataXtra.XtrSearchData agentsGroupSearch;
+            private Dalratra.Controls.EnterDataXtra.XtrSearchData agentIdSearch;
+            private Dalratra.Controls.Ribbon.ObdavoTranparentPanel searchPanel;
             public Dalratra.Controls.Ribbon.ObdavoRibbonGroup obdavoRibbonGroup4;
-            private Dalratra.Controls.ForProgram.TranparentPanel optionsPanel;
+            private Dalratra.Controls.Ribbon.ObdavoTranparentPanel optionsPanel;
             private Dalratra.Controls.Ribbon.XtrCheckBox closeAfterDoneCheckBox;
         }
         }

@@ -7,7 +7,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private TenTec.Windows.iGridLib.iGCellStyle Style20PositiveGrid;
         private TenTec.Windows.iGridLib.iGColHdrStyle Header030Symbol;
         private TenTec.Windows.iGridLib.iGCellStyle Style70NiduGrid;
-        private Controls.XtraControls.XtrRibbon.XtrButton Btn32OK;
+        private Controls.DalratraControls.XtrRibbon.XtrButton Btn32OK;
 
         protected override void Dispose(bool disposing)
         {
@@ -28,7 +28,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.Style20PositiveGrid = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.Header030Symbol = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.Style70NiduGrid = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            this.Btn32OK = new Controls.XtraControls.XtrRibbon.XtrButton();
+            this.Btn32OK = new Controls.DalratraControls.XtrRibbon.XtrButton();
 
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.EnterTable)).BeginInit();
@@ -73,7 +73,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.EnterTable.UseProgramStyle = true;
             this.EnterTable.WindowKey = "";
             this.EnterTable.Word = "";
-            this.EnterTable.CellValueChanged += new Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.EnterTable_CellValueChanged);
+            this.EnterTable.CellValueChanged += new Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.EnterTable_CellValueChanged);
             this.EnterTable.CellDoubleClick += new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(this.EnterTable_CellDoubleClick);
 
             this.Btn32OK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;

@@ -162,7 +162,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
                 LoadFile(e.RowIndex);
         }
 
-        private void EnterTable_CellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void EnterTable_CellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             switch (e.ColIndex)
             {

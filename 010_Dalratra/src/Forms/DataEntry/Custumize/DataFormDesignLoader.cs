@@ -12,10 +12,11 @@ using System.Data.OleDb;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using System.Drawing.Printing;
 using System.Management;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize
 {
-    public class DataFormDesignLoader : FormDataEntryXtra
+    public class DataFormDesignLoader : FormDataEntryDalratra
     {
 
         public ICardType CardType;

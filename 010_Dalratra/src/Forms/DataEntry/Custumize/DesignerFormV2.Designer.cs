@@ -32,13 +32,13 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.ApplicationMenu = new Dalratra.Controls.Ribbon.ObdavoApplicationMenu();
             this.ObdavoRibbonTabPage1 = new Dalratra.Controls.Ribbon.ObdavoRibbonTabPage();
             this.ObdavoRibbonGroup1 = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
-            this.XtrButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.XtrButton2 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.BtViewTable = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.BtDeleteOnThisTab = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.XtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.XtrButton2 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.BtViewTable = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.BtDeleteOnThisTab = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.ObdavoRibbonGroup2 = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
             this.ObdavoRibbonGroup3 = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
-            this.TxName = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TxName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.FormFrameSkinner1 = new Elegant.Ui.FormFrameSkinner();
             this.PanCustumize = new Dalratra.Controls.Winform.YXScrollablePanel();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
@@ -239,14 +239,14 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private Elegant.Ui.FormFrameSkinner FormFrameSkinner1;
         private Dalratra.Controls.Ribbon.ObdavoApplicationMenu ApplicationMenu;
         private Dalratra.Controls.Ribbon.ObdavoRibbonGroup ObdavoRibbonGroup1;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton XtrButton1;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton XtrButton2;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtViewTable;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton XtrButton1;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton XtrButton2;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtViewTable;
         private Dalratra.Controls.Ribbon.ObdavoRibbonTabPage ObdavoRibbonTabPage1;
         private Dalratra.Controls.Winform.YXScrollablePanel PanCustumize;
         private Dalratra.Controls.Ribbon.ObdavoRibbonGroup ObdavoRibbonGroup2;
         private Dalratra.Controls.Ribbon.ObdavoRibbonGroup ObdavoRibbonGroup3;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText TxName;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtDeleteOnThisTab;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText TxName;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtDeleteOnThisTab;
     }
 }

@@ -6,17 +6,17 @@ namespace Dalratra.Forms.DataEntry.Custumize
     /// Editable grid of detail rows for one card; the card type and ID are set by ShowMe(ICardType,
     /// string, string) before the grid is shown.
     /// </summary>
-    public class DetailsDataEntry : Dalratra.Forms.InheritsXtra.DataForm
+    public class DetailsDataEntry : Dalratra.Forms.InheritsDalratra.DataForm
     {
         private ICardType CurrentCardType;
         private string CurrentCardID;
         private System.ComponentModel.IContainer components;
         internal Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid DetailsGrid;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtSaveAll;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtSaveAll;
         private Dalratra.Controls.Ribbon.XtrCheckBox ChkAutoSave;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtReloadData;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtClose;
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtPrint;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtReloadData;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtClose;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtPrint;
         public DetailsDataEntry()
         {
             CurrentCardType = ICardType.None;
@@ -198,11 +198,11 @@ namespace Dalratra.Forms.DataEntry.Custumize
         {
             components = new System.ComponentModel.Container();
             DetailsGrid = new Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid();
-            BtSaveAll = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            BtSaveAll = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ChkAutoSave = new Dalratra.Controls.Ribbon.XtrCheckBox();
-            BtReloadData = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            BtClose = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            BtPrint = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            BtReloadData = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            BtClose = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            BtPrint = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(DetailsGrid)).BeginInit();
             SuspendLayout();

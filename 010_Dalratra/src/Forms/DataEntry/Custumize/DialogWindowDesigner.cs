@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.DataEntry.Custumize
 {

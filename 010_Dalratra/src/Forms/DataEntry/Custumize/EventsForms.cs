@@ -12,6 +12,9 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
+using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize
 {

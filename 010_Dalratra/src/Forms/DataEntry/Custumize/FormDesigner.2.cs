@@ -10,6 +10,8 @@ using Dalratra.Controls.XtraControls;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Controls.Forms;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize
 {

@@ -8,6 +8,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
 namespace Dalratra.Forms.DataEntry.Custumize
 {
     public partial class FormDesigner : XtrForm

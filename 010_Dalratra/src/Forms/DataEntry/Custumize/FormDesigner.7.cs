@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.deleteSelectionButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 			this.designToggleButton = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
 			this.layoutGroup = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
-			this.layoutPanel = new Dalratra.Controls.ForProgram.TranparentPanel();
+			this.layoutPanel = new Dalratra.Controls.Ribbon.ObdavoTranparentPanel();
 			this.alignLeftButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 			this.widthUpButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 			this.widthDownButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();

@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton closeButton;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton renameButton;
         private ObdavoRibbonGroup alignGroup;
-        private Dalratra.Controls.ForProgram.TranparentPanel transparentPanel;
+        private Dalratra.Controls.Ribbon.ObdavoTranparentPanel transparentPanel;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton alignRightButton;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton widthUpButton;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton widthDownButton;

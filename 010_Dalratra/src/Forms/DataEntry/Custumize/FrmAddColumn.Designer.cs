@@ -6,9 +6,9 @@ namespace Dalratra.Forms.DataEntry.Custumize
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        public Dalratra.Controls.EnterDataXtra.XtrDataCombo CmbColType;
-        public Dalratra.Controls.EnterDataXtra.XtrDataText TName;
-        public Dalratra.Controls.EnterDataXtra.XtrDataCombo CmbCardTp;
+        public Dalratra.Controls.EnterDataDalratra.XtrDataCombo CmbColType;
+        public Dalratra.Controls.EnterDataDalratra.XtrDataText TName;
+        public Dalratra.Controls.EnterDataDalratra.XtrDataCombo CmbCardTp;
 
 
         /// <summary>
@@ -32,9 +32,9 @@ namespace Dalratra.Forms.DataEntry.Custumize
         /// </summary>
         private void InitializeComponent()
         {
-			this.CmbColType				= new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-			this.TName					= new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			this.CmbCardTp				= new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+			this.CmbColType				= new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+			this.TName					= new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			this.CmbCardTp				= new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
 			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 			this.SuspendLayout();
 			// 

@@ -1,3 +1,5 @@
+using Dalratra.Controls.EnterDataXtra;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry.Custumize
 {
    using Dalratra.Classes;

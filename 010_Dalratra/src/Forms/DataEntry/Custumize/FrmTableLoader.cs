@@ -7,6 +7,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.DataEntry.Custumize
 {

@@ -10,6 +10,7 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Properties;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Custumize
 {
@@ -23,14 +24,14 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private string GridStatments;
         private TowStringsValueCollection TsVal;
         IContainer components;
-        internal Dalratra.Controls.EnterDataDalratra.XtrAutoSaveGrid ItemsGrid;
+        internal Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid ItemsGrid;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtFreeSave;
         private Dalratra.Controls.Ribbon.XtrCheckBox ChkAutoSave;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtCopyExcel;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtCancel;
         public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtPrint;
         private Dalratra.Controls.VSControls.ObdavoSplitContainer SplitGrids;
-        internal Dalratra.Controls.EnterDataDalratra.XtrAutoSaveGrid DetailGrid;
+        internal Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid DetailGrid;
 
         public FrmTowTable()
         {
@@ -159,14 +160,14 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.ItemsGrid = new Dalratra.Controls.EnterDataDalratra.XtrAutoSaveGrid();
+            this.ItemsGrid = new Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid();
             this.BtFreeSave = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.ChkAutoSave = new Dalratra.Controls.Ribbon.XtrCheckBox();
             this.BtCopyExcel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.BtCancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.BtPrint = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.SplitGrids = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
-            this.DetailGrid = new Dalratra.Controls.EnterDataDalratra.XtrAutoSaveGrid();
+            this.DetailGrid = new Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ItemsGrid)).BeginInit();
             this.SplitGrids.Panel1.SuspendLayout();

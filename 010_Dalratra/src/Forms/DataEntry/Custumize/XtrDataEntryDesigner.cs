@@ -11,13 +11,15 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Properties;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize
 {
     /// <summary>
     /// XtrDataEntryDesigner class
     /// </summary>
-    public class XtrDataEntryDesigner : FormDataEntryXtra
+    public class XtrDataEntryDesigner : FormDataEntryDalratra
     {
         #region Private variables
         private IContainer components;

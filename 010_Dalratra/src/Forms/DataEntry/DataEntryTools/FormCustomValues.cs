@@ -6,6 +6,9 @@ using Dalratra.Controls.Forms;
 using Dalratra.Forms.InheritsDalratra;
 using System;
 using System.Windows.Forms;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.DataEntryTools
 {

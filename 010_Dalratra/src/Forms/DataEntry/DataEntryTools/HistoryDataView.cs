@@ -4,6 +4,8 @@ using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.DataEntryTools
 {
@@ -13,9 +15,9 @@ namespace Dalratra.Forms.DataEntry.DataEntryTools
     /// </summary>
     public class HistoryDataView
     {
-        FormDataEntryXtra FrmParent;
+        FormDataEntryDalratra FrmParent;
 
-        public HistoryDataView(FormDataEntryXtra xFrm)
+        public HistoryDataView(FormDataEntryDalratra xFrm)
         {
             // With no history ID, no handlers are attached and FrmParent stays null, so the form
             // behaves normally.
@@ -89,14 +91,14 @@ namespace Dalratra.Forms.DataEntry.DataEntryTools
                 xDt.SaveInTable = (FormCustomValues.GetSource(xDt.SaveInTable));
                 xDt.DataMainGuideField = xDt.DataMainGuideField;
             }
-            else if (c is Dalratra.Controls.XtraControls.XtrRibbon.XtrButton)
+            else if (c is Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton)
             {
-                Controls.XtraControls.XtrRibbon.XtrButton xBt = (Controls.XtraControls.XtrRibbon.XtrButton)c;
+                Controls.DalratraControls.XtrRibbon.XtrButton xBt = (Controls.DalratraControls.XtrRibbon.XtrButton)c;
                 // The close command is the only ribbon button left visible.
                 if (xBt.MyCommand != FormCommand.CloseForm)
                     c.Visible = false;
             }
-            else if (c is Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton)
+            else if (c is Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton)
             {
                 c.Visible = false;
                 return;

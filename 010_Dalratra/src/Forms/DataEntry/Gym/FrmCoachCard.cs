@@ -6,16 +6,18 @@ using Elegant.Ui;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Gym
 {
     /// <summary>
     /// Конструктор UI компонента - <see cref="FrmCoachCard"/>.
     /// </summary>
-    public class FrmCoachCard : FormDataEntryXtra
+    public class FrmCoachCard : FormDataEntryDalratra
     {
         /// <summary>
         /// Переменная-контейнер компонентов, используемых в экземпляре класса <see cref="T:FrmCoachCard" />
@@ -188,20 +190,20 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.txName = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.txGeoNameID = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.ID = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.OuterCode = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.OuterCode = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.obdavoGroupBox1 = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.btFAdd = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.imgPhoto = new Dalratra.Controls.EnterData.EnterImageData();
             this.dtOGRN = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.KPP = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.INN = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.OGRN = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.OKPO = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.DirectorName = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.Speciality = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.PerformerBase = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.Nature = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.TerifName = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.KPP = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.INN = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.OGRN = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.OKPO = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.DirectorName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.Speciality = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.PerformerBase = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.Nature = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.TerifName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.lbHeaders = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.grdDocs = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.iGF_Cell = new TenTec.Windows.iGridLib.iGCellStyle(true);
@@ -217,9 +219,9 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.denty = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.sm = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.responsible = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.SurName = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.eMail = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.reNo = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.SurName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.eMail = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.reNo = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.obdavoGroupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.imgPhoto)).BeginInit();

@@ -11,6 +11,8 @@ using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Properties;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Gym
 {

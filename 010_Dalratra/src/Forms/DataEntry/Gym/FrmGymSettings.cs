@@ -7,6 +7,7 @@ using Dalratra.Controls;
 using Dalratra.Properties;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Gym
 {
@@ -25,8 +26,8 @@ namespace Dalratra.Forms.DataEntry.Gym
         #region Control_Tools
         private System.ComponentModel.IContainer components = null;
 
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btAccept;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btCancel;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btAccept;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btCancel;
         
         private XtrSearchData wdFirstAccountName;
         private XtrSearchData wdPlayersGroup;
@@ -272,8 +273,8 @@ namespace Dalratra.Forms.DataEntry.Gym
 
         private void InitializeComponent()
         {
-            this.btCancel = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.btAccept = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btCancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.btAccept = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
            
             
             this.wdFirstAccountName = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -286,14 +287,14 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdMainSalaryAccount = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.wdCollectionAccount = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.wdTaxAccount = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.wdPlayerSmsText = new global::Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.wdAttendsSmsText = new global::Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.wdLatesSmsText = new global::Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.wdPlayerSmsText = new global::Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.wdAttendsSmsText = new global::Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.wdLatesSmsText = new global::Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.wdCoachesGroup = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.wdAttendanceBond = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.wdMainGroup = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.wdGymDefaultSport = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.wdSmsModem = new global::Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.wdSmsModem = new global::Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.wdAttendsCategory = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.wdTaxAccount0 = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.wdTaxAccount1 = new global::Dalratra.Controls.EnterDataXtra.XtrSearchData();

@@ -3,23 +3,23 @@ namespace Dalratra.Forms.DataEntry.Gym
     public partial class FrmSportCard
     {
         private System.ComponentModel.IContainer components = null;
-        Dalratra.Controls.EnterDataDalratra.SecurityComboBox Card_NumberType;
+        Dalratra.Controls.EnterDataXtra.SecurityComboBox Card_NumberType;
         Dalratra.Controls.Ribbon.ObdavoButton BtnFile;
         Dalratra.Controls.EnterData.EnterImageData Fld_Image;
         Dalratra.Controls.EnterDataDalratra.XtrDataText Fld_Code;
         Dalratra.Controls.EnterDataDalratra.XtrDataText Fld_Name;
         Dalratra.Controls.EnterDataDalratra.XtrDataText Fld_ID;
-        Dalratra.Controls.EnterDataDalratra.XtrSearchData Fld_Contact;
-        Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid GrdService;
+        Dalratra.Controls.EnterDataXtra.XtrSearchData Fld_Contact;
+        Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid GrdService;
         TenTec.Windows.iGridLib.iGCellStyle T201;
         TenTec.Windows.iGridLib.iGColHdrStyle T202;
         TenTec.Windows.iGridLib.iGCellStyle T203;
-        Dalratra.Controls.EnterDataDalratra.XtrDataNumber Fld_Price;
+        Dalratra.Controls.EnterDataXtra.XtrDataNumber Fld_Price;
         Dalratra.Controls.VSControls.ObdavoSplitContainer RezarvationsSplitContainer;
-        Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid GrdAttendances;
+        Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid GrdAttendances;
         Dalratra.Controls.Ribbon.ObdavoLabel L_L301;
         Dalratra.Controls.Ribbon.ObdavoLabel L_L301_Dalratra;
-        Dalratra.Controls.EnterDataDalratra.XtrSearchData Fld_Revenue_Account;
+        Dalratra.Controls.EnterDataXtra.XtrSearchData Fld_Revenue_Account;
         Dalratra.Controls.EnterDataDalratra.XtrDataCombo SearchTypeCombo;
 
         protected override void Dispose(bool disposing)
@@ -35,23 +35,23 @@ namespace Dalratra.Forms.DataEntry.Gym
 
         private void InitializeComponent()
         {
-            this.Card_NumberType = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
+            this.Card_NumberType = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.BtnFile = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.Fld_Image = new Dalratra.Controls.EnterData.EnterImageData();
             this.Fld_Code = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.Fld_Name = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.Fld_ID = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.Fld_Contact = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.GrdService = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.Fld_Contact = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.GrdService = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.T201 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.T202 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.T203 = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            this.Fld_Price = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.Fld_Price = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.RezarvationsSplitContainer = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
-            this.GrdAttendances = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.GrdAttendances = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.L_L301 = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.L_L301_Dalratra = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.Fld_Revenue_Account = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.Fld_Revenue_Account = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.SearchTypeCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Fld_Image)).BeginInit();

@@ -24,22 +24,22 @@ namespace Dalratra.Forms.DataEntry.Gym
 
         #region (0.1) IControlContainers
 
-        private EnterDataDalratra.XtrDataNumber   numericControl;
-        private EnterDataDalratra.XtrDataNumber   numericControl1;
+        private EnterDataXtra.XtrDataNumber   numericControl;
+        private EnterDataXtra.XtrDataNumber   numericControl1;
         private EnterDataDalratra.XtrDataCombo    comboBoxControl1;
-        private EnterDataDalratra.XtrDataDate     dataDateControl1;
-        private EnterDataDalratra.XtrDataDate     dataDateControl2;
-        private EnterDataDalratra.XtrSearchData   premierSearchControl;
-        private EnterDataDalratra.XtrSearchData   entrySearchControl;
-        private EnterDataDalratra.XtrDataNumber   numericControl2;
-        private EnterDataDalratra.XtrDataNumber   numericControl3;
-        private EnterDataDalratra.XtrSearchData   entrySearchControl4;
-        private EnterDataDalratra.XtrDataNumber   numericControl4;
+        private EnterDataXtra.XtrDataDate     dataDateControl1;
+        private EnterDataXtra.XtrDataDate     dataDateControl2;
+        private EnterDataXtra.XtrSearchData   premierSearchControl;
+        private EnterDataXtra.XtrSearchData   entrySearchControl;
+        private EnterDataXtra.XtrDataNumber   numericControl2;
+        private EnterDataXtra.XtrDataNumber   numericControl3;
+        private EnterDataXtra.XtrSearchData   entrySearchControl4;
+        private EnterDataXtra.XtrDataNumber   numericControl4;
         private EnterDataDalratra.XtrDataText     dataTextControl;
-        private EnterDataDalratra.XtrSearchData   entrySearchControl1;
-        private EnterDataDalratra.XtrSearchData   entrySearchControl2;
-        private EnterDataDalratra.XtrSearchData   entrySearchControl3;
-        private EnterDataDalratra.XtrDataDate     dataDateControl;
+        private EnterDataXtra.XtrSearchData   entrySearchControl1;
+        private EnterDataXtra.XtrSearchData   entrySearchControl2;
+        private EnterDataXtra.XtrSearchData   entrySearchControl3;
+        private EnterDataXtra.XtrDataDate     dataDateControl;
         private DalratraControls.XtrRibbon.XtrToggleButton packageDays;
         private DalratraControls.XtrRibbon.XtrButton dalratraButton1;
         #endregion
@@ -71,22 +71,22 @@ namespace Dalratra.Forms.DataEntry.Gym
 
         private void InitializeComponents()
         {
-            this.numericControl        = new EnterDataDalratra.XtrDataNumber();
-            this.numericControl1       = new EnterDataDalratra.XtrDataNumber();
+            this.numericControl        = new EnterDataXtra.XtrDataNumber();
+            this.numericControl1       = new EnterDataXtra.XtrDataNumber();
             this.comboBoxControl1      = new EnterDataDalratra.XtrDataCombo();
-            this.dataDateControl1      = new EnterDataDalratra.XtrDataDate();
-            this.dataDateControl2      = new EnterDataDalratra.XtrDataDate();
-            this.premierSearchControl  = new EnterDataDalratra.XtrSearchData();
-            this.entrySearchControl    = new EnterDataDalratra.XtrSearchData();
-            this.numericControl2       = new EnterDataDalratra.XtrDataNumber();
-            this.numericControl3       = new EnterDataDalratra.XtrDataNumber();
-            this.entrySearchControl4   = new EnterDataDalratra.XtrSearchData();
-            this.numericControl4       = new EnterDataDalratra.XtrDataNumber();
+            this.dataDateControl1      = new EnterDataXtra.XtrDataDate();
+            this.dataDateControl2      = new EnterDataXtra.XtrDataDate();
+            this.premierSearchControl  = new EnterDataXtra.XtrSearchData();
+            this.entrySearchControl    = new EnterDataXtra.XtrSearchData();
+            this.numericControl2       = new EnterDataXtra.XtrDataNumber();
+            this.numericControl3       = new EnterDataXtra.XtrDataNumber();
+            this.entrySearchControl4   = new EnterDataXtra.XtrSearchData();
+            this.numericControl4       = new EnterDataXtra.XtrDataNumber();
             this.dataTextControl       = new EnterDataDalratra.XtrDataText();
-            this.entrySearchControl1   = new EnterDataDalratra.XtrSearchData();
-            this.entrySearchControl2   = new EnterDataDalratra.XtrSearchData();
-            this.entrySearchControl3   = new EnterDataDalratra.XtrSearchData();
-            this.dataDateControl       = new EnterDataDalratra.XtrDataDate();
+            this.entrySearchControl1   = new EnterDataXtra.XtrSearchData();
+            this.entrySearchControl2   = new EnterDataXtra.XtrSearchData();
+            this.entrySearchControl3   = new EnterDataXtra.XtrSearchData();
+            this.dataDateControl       = new EnterDataXtra.XtrDataDate();
             this.packageDays           = new DalratraControls.XtrRibbon.XtrToggleButton();
             this.dalratraButton1           = new DalratraControls.XtrRibbon.XtrButton();
 

@@ -5,10 +5,11 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Gym
 {
-    public partial class GymEmployeesCards : FormDataEntryXtra
+    public partial class GymEmployeesCards : FormDataEntryDalratra
     {
         public GymEmployeesCards()
             : base()

@@ -8,11 +8,13 @@ using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
-    public class AdditionsAndDeductionsTypes : FormDataEntryXtra
+    public class AdditionsAndDeductionsTypes : FormDataEntryDalratra
     {
         private System.ComponentModel.IContainer components;
         private XtrDataText TitleAr;
@@ -46,10 +48,10 @@ namespace Dalratra.Forms.DataEntry.HR
         }
         private void InitializeComponent()
         {
-            this.TitleAr = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TitleAr = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.Rule = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.TitleEn = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.NameEn = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TitleEn = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.NameEn = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.gbFixedAmount = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.FixedAmountRule = new Dalratra.Controls.EnterDataXtra.DataScriptingText();
             this.FixedAmount = new Dalratra.Controls.EnterDataXtra.XtrDataNumeric();
@@ -59,7 +61,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.rFixedRule = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             this.IncludeInGroup = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.AccountId = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.OrderIndex = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.OrderIndex = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.gbFixedAmount.SuspendLayout();
             this.FixedAmount.BeginInit();

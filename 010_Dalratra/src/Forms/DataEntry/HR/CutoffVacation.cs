@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.HR
 { 
@@ -46,11 +47,11 @@ namespace Dalratra.Forms.DataEntry.HR
         private void InitializeComponent()
         {
             this.xtrDataText2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.xtrDataDate3 = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-            this.dtnAccTypeNumericNumber = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.xtrDataDate3 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.dtnAccTypeNumericNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.xtrDataText1 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.xtrDataDate2 = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-            this.SrhVacation = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.xtrDataDate2 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.SrhVacation = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.browseButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.xtrImageData1 = new Dalratra.Controls.EnterData.EnterImageData();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();

@@ -7,13 +7,14 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
     /// <summary>
     /// بطاقات الموظفين
     /// </summary>
-    public partial class EmployeesCards : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class EmployeesCards : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         void InitializeExtraColumns()
         {

@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
-    public partial class EmployeesCards : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class EmployeesCards : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         #region Events
 
@@ -164,7 +164,7 @@ namespace Dalratra.Forms.DataEntry.HR
                         return true;
             return false;
         }
-        private void OnDetailRowEvent(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e)
+        private void OnDetailRowEvent(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
         {
         }
 

@@ -10,9 +10,11 @@ using Dalratra.Controls.EnterData;
 using System.Data.SqlClient;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.HR
 {
-    public partial class EmployeesCards : FormDataEntryXtra
+    public partial class EmployeesCards : FormDataEntryDalratra
     {
         private IContainer components;
         private ObdavoNavigationBar navigationBar;

@@ -12,7 +12,7 @@ using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.HR
 {
     ///<summary>ملخص ادخال البيانات لـ مأموريات خارجية</summary>
-    public class ExternalMissions : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public class ExternalMissions : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private IContainer components = null;
         /// <summary>
@@ -21,7 +21,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber numIdNo;
         public Dalratra.Controls.Ribbon.ObdavoButton BtBrowse;
         public Dalratra.Controls.EnterData.EnterImageData enterImageData1;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo cmbMissionType;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbMissionType;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData searchProject;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData searchBranch;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData searchCostCenter;
@@ -42,14 +42,14 @@ namespace Dalratra.Forms.DataEntry.HR
         private Dalratra.Controls.Ribbon.ObdavoGroupBox grpTemporaryUntil;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblTime;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblDate;
-        private Dalratra.Controls.EnterDataXtra.XtrDataTime dtpUntilTime;
-        private Dalratra.Controls.EnterDataXtra.XtrDataTime dtpUntilDate;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtNotes;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataTime dtpUntilTime;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataTime dtpUntilDate;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtNotes;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate dateFrom;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate dateTo;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio rdoOfficial;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtAssignments;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtTransfers;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtAssignments;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtTransfers;
         private System.Collections.Generic.List<StringAndInt> missionTypes;
         protected override void Dispose(bool disposing)
         {
@@ -64,7 +64,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.numIdNo = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.BtBrowse = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.enterImageData1 = new Dalratra.Controls.EnterData.EnterImageData();
-            this.cmbMissionType = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.cmbMissionType = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.searchProject = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.searchBranch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.searchCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -85,14 +85,14 @@ namespace Dalratra.Forms.DataEntry.HR
             this.grpTemporaryUntil = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.lblTime = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.lblDate = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.dtpUntilTime = new Dalratra.Controls.EnterDataXtra.XtrDataTime();
-            this.dtpUntilDate = new Dalratra.Controls.EnterDataXtra.XtrDataTime();
-            this.txtNotes = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.dtpUntilTime = new Dalratra.Controls.EnterDataDalratra.XtrDataTime();
+            this.dtpUntilDate = new Dalratra.Controls.EnterDataDalratra.XtrDataTime();
+            this.txtNotes = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.dateFrom = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.dateTo = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.rdoOfficial = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
-            this.txtAssignments = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.txtTransfers = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.txtAssignments = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.txtTransfers = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.enterImageData1)).BeginInit();
             this.grpDeductions.SuspendLayout();

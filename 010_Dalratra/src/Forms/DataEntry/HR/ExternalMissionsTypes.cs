@@ -2,10 +2,11 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.Ribbon;
-using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.HR
 {
-    public class ExternalMissionsTypes : FormDataEntryXtra
+    public class ExternalMissionsTypes : FormDataEntryDalratra
     {
         public ExternalMissionsTypes()
         {
@@ -37,9 +38,9 @@ namespace Dalratra.Forms.DataEntry.HR
 
         #endregion
 
-        private Dalratra.Controls.EnterDataXtra.XtrDataText XtrDataText1;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText XtrDataText1;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber XtrDataNumber1;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText XtrDataText2;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText XtrDataText2;
         /// <summary>
         /// These three radios share SaveInField "Value": checking this one (the default) stores 0,
         /// XtrDataRadio1 stores 1 and XtrDataRadio9 stores 2.
@@ -48,18 +49,18 @@ namespace Dalratra.Forms.DataEntry.HR
         private XtrDataRadio XtrDataRadio1;
         private ObdavoGroupBox obdavoGroupBox1;
         private Dalratra.Controls.EnterDataXtra.DataScriptingText CmnScript;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText XtrDataText3;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText XtrDataText3;
         private XtrDataRadio XtrDataRadio9;
         private void InitializeComponent()
         {
-            this.XtrDataText1 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.XtrDataText1 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.XtrDataNumber1 = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.XtrDataText2 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.XtrDataText2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.XtrDataRadio2 = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             this.XtrDataRadio1 = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             this.obdavoGroupBox1 = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.CmnScript = new Dalratra.Controls.EnterDataXtra.DataScriptingText();
-            this.XtrDataText3 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.XtrDataText3 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.XtrDataRadio9 = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.obdavoGroupBox1.SuspendLayout();

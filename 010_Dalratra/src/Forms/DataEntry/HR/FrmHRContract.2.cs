@@ -11,22 +11,23 @@ using Dalratra.Controls.XtraControls;
 using Elegant.Ui;
 using System.Data.OleDb;
 using static Printing.Functions;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
-    public partial class FrmHRContract : FormDataEntryXtra
+    public partial class FrmHRContract : FormDataEntryDalratra
     {
         private void InitializeComponent()
         {
-            codeText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            codeText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             contractNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             codeSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             primarySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             secondarySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             tertiarySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            primaryNote = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            secondaryNote = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            tertiaryNote = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            primaryNote = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            secondaryNote = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            tertiaryNote = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             otherTotalCost = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             extraTotalCost = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             baseTotalCost = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
@@ -57,7 +58,7 @@ namespace Dalratra.Forms.DataEntry.HR
             otherCost = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             extraCost = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             costOptionCheck = new Dalratra.Controls.EnterData.EnterCheckBoxData();
-            applyButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            applyButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             discountPercent = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             thirdSeparator = new Elegant.Ui.Separator();
             imagesToggleButton = new Dalratra.Controls.Ribbon.ObdavoToggleButton();

@@ -14,11 +14,13 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Classes;
 using TenTec.Windows.iGridLib;
 using Elegant.Ui;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 
 
 namespace Dalratra.Forms.DataEntry.HR {
-	public partial class FrmHRContract : FormDataEntryXtra {
+	public partial class FrmHRContract : FormDataEntryDalratra {
 
 		public FrmHRContract() {
             StringTable.StringTable.InitializeStrings();

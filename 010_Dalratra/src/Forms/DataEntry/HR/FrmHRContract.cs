@@ -2,22 +2,22 @@ using System.Windows.Forms;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
-    public partial class FrmHRContract : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class FrmHRContract : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         /// <summary>
         /// Holds components that are not child controls, so they would not be released with the
         /// form's control tree. Dispose releases them here.
         /// </summary>
         private System.ComponentModel.IContainer components;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText xtrDataText1;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText1;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumber1;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData xtrSearchData1;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData xtrSearchData2;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData xtrSearchData3;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData xtrSearchData4;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText xtrDataText2;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText xtrDataText3;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText xtrDataText4;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText2;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText3;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText4;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumber2;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumber3;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumber4;
@@ -59,7 +59,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumber7;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumeric xtrDataNumeric1;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData xtrSearchData7;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton xtrButton1;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton xtrButton1;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumber8;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox obdavoGroupBox8;
         private Dalratra.Controls.EnterData.EnterCheckBoxData enterCheckBoxData8;

@@ -15,6 +15,8 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

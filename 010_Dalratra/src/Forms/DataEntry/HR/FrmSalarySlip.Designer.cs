@@ -14,12 +14,14 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry.Accounting;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Properties;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 #endregion
 
 namespace Dalratra.Forms.DataEntry.HR
 {
-	public class FrmSalarySlip : FormDataEntryXtra
+	public class FrmSalarySlip : FormDataEntryDalratra
 	{
         private TBReader ActiveDataReader;
         private EntryGridLocker cGridLocker;
@@ -137,7 +139,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.xtrDataNumber1 = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.xtrSearchData1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.xtrDataDate1 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.xtrDataText1 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.xtrDataText1 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.xtrEnterDataGrid1 = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.iGCellStyle_Default = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGColHdrStyle_Default = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
@@ -149,7 +151,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.TotalDepositsForSlipCard = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.obdavoLabel1 = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.FromDateControl = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.XtrDataCombo_DateType = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.XtrDataCombo_DateType = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xtrEnterDataGrid1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.enterImageData1)).BeginInit();

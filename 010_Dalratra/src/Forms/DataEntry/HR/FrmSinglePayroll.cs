@@ -6,6 +6,7 @@ using ComponentFactory.Krypton.Toolkit;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
@@ -65,19 +66,19 @@ namespace Dalratra.Forms.DataEntry.HR
         /// </summary>
         private void InitializeComponent()
         {
-            numCode = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            dtDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-            srchEmployee = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            numCode = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            dtDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            srchEmployee = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             txtDescription = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            grdDetails = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            grdDetails = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             grdDetailsDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             grdDetailsDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             grdDetailsRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            srchCurrency = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            numRate = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            srchCostCenter = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            srchProject = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            srchBranch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            srchCurrency = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            numRate = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            srchCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            srchProject = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            srchBranch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             ((System.ComponentModel.ISupportInitialize)(Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(grdDetails)).BeginInit();
             SuspendLayout();

@@ -17,14 +17,14 @@ namespace Dalratra.Forms.DataEntry.HR
 		{
 			this.NO_Slip_Type = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
 
-			this.SL_TP_Name = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			this.SL_TP_Name_L = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+			this.SL_TP_Name = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			this.SL_TP_Name_L = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 			this.AC_CardS = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.SL_TP_Show_In_Pay_Certificates = new Dalratra.Controls.EnterData.EnterCheckBoxData();
-			this.SL_TP_Description = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+			this.SL_TP_Description = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 			this.SP_CardS = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 			this.SL_TP_From_P_Off_ID = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-			this.BankAccounts_MG_Type = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+			this.BankAccounts_MG_Type = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
 			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 			this.SuspendLayout();
 			//
@@ -274,13 +274,13 @@ namespace Dalratra.Forms.DataEntry.HR
 		}
 
 		private global::Dalratra.Controls.EnterDataXtra.XtrDataNumber NO_Slip_Type;
-		private global::Dalratra.Controls.EnterDataXtra.XtrDataText SL_TP_Name;
-		private global::Dalratra.Controls.EnterDataXtra.XtrDataText SL_TP_Name_L;
+		private global::Dalratra.Controls.EnterDataDalratra.XtrDataText SL_TP_Name;
+		private global::Dalratra.Controls.EnterDataDalratra.XtrDataText SL_TP_Name_L;
 		private global::Dalratra.Controls.EnterDataXtra.XtrSearchData AC_CardS;
 		private global::Dalratra.Controls.EnterData.EnterCheckBoxData SL_TP_Show_In_Pay_Certificates;
-		private global::Dalratra.Controls.EnterDataXtra.XtrDataText SL_TP_Description;
+		private global::Dalratra.Controls.EnterDataDalratra.XtrDataText SL_TP_Description;
 		private global::Dalratra.Controls.EnterDataXtra.XtrSearchData SP_CardS;
 		private global::Dalratra.Controls.EnterDataXtra.XtrSearchData SL_TP_From_P_Off_ID;
-		private global::Dalratra.Controls.EnterDataXtra.XtrDataCombo BankAccounts_MG_Type;
+		private global::Dalratra.Controls.EnterDataDalratra.XtrDataCombo BankAccounts_MG_Type;
 	}
 }

@@ -10,7 +10,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
-	public partial class FrmSlipTypes : Forms.InheritsXtra.FormDataEntryXtra
+	public partial class FrmSlipTypes : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
 	{
 		public FrmSlipTypes()
 		{

@@ -34,8 +34,8 @@ namespace Dalratra.Forms.DataEntry.HR
 		private void InitializeComponent()
 		{
 			this.XTitle = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-			this.XCode = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-			this.XGrid1 = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+			this.XCode = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+			this.XGrid1 = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
 			this.iGCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.iGColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
 			this.iGCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);
@@ -211,8 +211,8 @@ namespace Dalratra.Forms.DataEntry.HR
 		#endregion
 		
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText XTitle;
-		private Dalratra.Controls.EnterDataDalratra.XtrDataNumber XCode;
-		private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid XGrid1;
+		private Dalratra.Controls.EnterDataXtra.XtrDataNumber XCode;
+		private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid XGrid1;
 		private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle1;
 		private TenTec.Windows.iGridLib.iGColHdrStyle iGColHdrStyle1;
 		private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle2;

@@ -1,5 +1,6 @@
 #pragma warning disable
 
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 namespace Dalratra.Forms.DataEntry.HR
 {
     using Dalratra.Controls.EnterDataDalratra.RelatedClasses;

@@ -16,21 +16,23 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Properties;
 using Strings = StringTable.StringTable;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
     /// <summary>
     /// کارت تردد ماهانه
     /// </summary>
-    public class FullAttendance : FormDataEntryXtra
+    public class FullAttendance : FormDataEntryDalratra
     {
         /// <summary>Required designer variable.</summary>
         private IContainer components;
 
-        private Dalratra.Controls.EnterDataXtra.XtrDataText OnumText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText OnumText;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber OnumX;
         private Dalratra.Controls.EnterDataXtra.SecurityComboBox OnumCombo;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton xtrDataDate1;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton xtrDataDate1;
         private Dalratra.Controls.VSControls.DataDateSelector xtrNumber2;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid OnumGrid;
         private Dalratra.Controls.Ribbon.ObdavoDropDownButton obdavoDropDownButton1;
@@ -118,10 +120,10 @@ namespace Dalratra.Forms.DataEntry.HR
         /// </summary>
         private void InitializeComponent()
         {
-            this.OnumText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.OnumText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.OnumX = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.OnumCombo = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
-            this.xtrDataDate1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.xtrDataDate1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.xtrNumber2 = new Dalratra.Controls.VSControls.DataDateSelector();
             this.OnumGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.obdavoDropDownButton1 = new Dalratra.Controls.Ribbon.ObdavoDropDownButton();

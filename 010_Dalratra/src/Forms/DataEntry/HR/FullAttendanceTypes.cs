@@ -12,6 +12,7 @@ using Dalratra.Controls.Explorer;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
+using Dalratra.Controls.EnterDataDalratra;
 
 
 namespace Dalratra.Forms.DataEntry.HR
@@ -19,7 +20,7 @@ namespace Dalratra.Forms.DataEntry.HR
     /// <summary>
     ///  واجهة إدارة بيانات أنواع الحضور والغياب الكاملة
     /// </summary>
-    public class FullAttendanceTypes : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public class FullAttendanceTypes : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -203,8 +204,8 @@ namespace Dalratra.Forms.DataEntry.HR
             choiceList = new Dalratra.Controls.Explorer.StyledCheckBoxes();
             moreInfoPanel = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl();
             treeView1 = new Dalratra.Controls.ViewData.CompleteTree();
-            mainText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            secondText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            mainText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            secondText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(Errp)).BeginInit();
             panel5.SuspendLayout();
             panel1.SuspendLayout();

@@ -13,6 +13,10 @@ using Dalratra.Controls;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

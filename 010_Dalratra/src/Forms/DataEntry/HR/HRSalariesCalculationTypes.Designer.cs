@@ -1,12 +1,12 @@
 namespace Dalratra.Forms.DataEntry.HR
 {
-	public partial class HRSalariesCalculationTypes : InheritsXtra.FormDataEntryXtra
+	public partial class HRSalariesCalculationTypes : InheritsDalratra.FormDataEntryDalratra
 	{
 		private System.ComponentModel.IContainer components;
 		private Controls.EnterDataXtra.XtrDataNumber Codes;
-		private Controls.EnterDataXtra.XtrDataText Title;
-		private Controls.EnterDataXtra.XtrDataText Comment;
-		private Controls.EnterDataXtra.XtrDataCombo SalaryCalculationCode;
+		private Controls.EnterDataDalratra.XtrDataText Title;
+		private Controls.EnterDataDalratra.XtrDataText Comment;
+		private Controls.EnterDataDalratra.XtrDataCombo SalaryCalculationCode;
 		private Controls.EnterDataXtra.XtrDataNumeric Degree;
 		private Controls.EnterDataXtra.XtrEnterDataGrid DetailGrid;
 		private TenTec.Windows.iGridLib.iGCellStyle iGridEnterDataColItem;
@@ -26,9 +26,9 @@ namespace Dalratra.Forms.DataEntry.HR
 		private void InitializeComponent()
 		{
 			Codes = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-			Title = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			Comment = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			SalaryCalculationCode = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+			Title = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			Comment = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			SalaryCalculationCode = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
 			Degree = new Dalratra.Controls.EnterDataXtra.XtrDataNumeric();
 			DetailGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
 			this.iGridEnterDataColItem = new TenTec.Windows.iGridLib.iGCellStyle(true);

@@ -7,7 +7,7 @@ using TenTec.Windows.iGridLib;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
-	public partial class HRSalariesCalculationTypes : InheritsXtra.FormDataEntryXtra
+	public partial class HRSalariesCalculationTypes : InheritsDalratra.FormDataEntryDalratra
 	{
 		#region CTOR
 

@@ -96,7 +96,7 @@ namespace Dalratra.Forms.DataEntry.HR
             Dalratra.Classes.Functions.ExcuteThis(string.Concat("$", SqlText(G), "'"));
         }
 
-        public static void PreparePeriodCombo(Dalratra.Controls.EnterDataXtra.XtrDataCombo Cmb, Form Frm, Dalratra.Controls.EnterDataXtra.XtrDataDate _eDFDate, Dalratra.Controls.EnterDataXtra.XtrDataDate _eDToDate)
+        public static void PreparePeriodCombo(Dalratra.Controls.EnterDataDalratra.XtrDataCombo Cmb, Form Frm, Dalratra.Controls.EnterDataXtra.XtrDataDate _eDFDate, Dalratra.Controls.EnterDataXtra.XtrDataDate _eDToDate)
         {
             new ReportPeriodClass(Cmb, Frm, _eDFDate, _eDToDate);
         }
@@ -845,12 +845,12 @@ namespace Dalratra.Forms.DataEntry.HR
             Dalratra.Classes.Functions.ExcuteThis("Update ExtraFields Set MemberType_bo = 1 Where GlobalIdentifier = 'AGENTS_SLRCRDFLD'");
         }
 
-        public static void AddDiscountsExtrasLock(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _tv, Dalratra.Forms.InheritsXtra.DataForm Frm)
+        public static void AddDiscountsExtrasLock(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _tv, Dalratra.Forms.InheritsDalratra.DataForm Frm)
         {
             new DiscountsExtras(_tv, Frm);
         }
 
-        public static void AddInsuranceLock(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _tv, Dalratra.Forms.InheritsXtra.DataForm Frm)
+        public static void AddInsuranceLock(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _tv, Dalratra.Forms.InheritsDalratra.DataForm Frm)
         {
             new DiscountsExtras(_tv, Frm).PrepareForInsurance();
         }

@@ -8,6 +8,8 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra;
 using System.Windows.Forms;
 using StaticClasses;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

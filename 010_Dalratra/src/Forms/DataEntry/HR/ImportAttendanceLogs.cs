@@ -6,6 +6,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls;
+using Dalratra.Controls.EnterDataXtra;
 
 
 namespace Dalratra.Forms.DataEntry.HR
@@ -46,8 +47,8 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             this.GroupBox2 = new Dalratra.Controls.SpControls.SpFlowLayoutPanel();
             this.ObdavoLabel7 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.FromDateEDit3 = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-            this.ToDateEDit3 = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            this.FromDateEDit3 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.ToDateEDit3 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.FingerCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.ObdavoButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.ObdavoButton2 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();

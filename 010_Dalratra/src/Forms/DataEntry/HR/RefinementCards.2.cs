@@ -54,7 +54,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // new record as changed.
             SetPendingChange(false);
         }
-        private void ConfigureGridColumns(Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid c, int e)
+        private void ConfigureGridColumns(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, int e)
         {
             c.AddTextColumn("t0", "الملف", 150, false);
             // The main grid adds its own t1 later, after its number columns.
@@ -92,7 +92,7 @@ namespace Dalratra.Forms.DataEntry.HR
             string guideCond = DatabaseProperties.GeneralProperties.GetText("AccountGuide02");
             if (guideCond.Length > 0)
                 guideSearch.SearchCondition = "$" + guideCond + "@0:";
-            new Dalratra.Forms.InheritsDalratra.RelatedClasses.AddNmbLocRate(negatedNetAmount, balanceInput, currencyRate, this);
+            new Dalratra.Forms.InheritsXtra.RelatedClasses.AddNmbLocRate(negatedNetAmount, balanceInput, currencyRate, this);
             SrhAccountGuide02.DefaultValue = DatabaseProperties.GeneralProperties.GetKey("AccountGuide02");
         }
         private void HandleCurrencyChanged(object c, System.EventArgs e)
@@ -322,7 +322,7 @@ namespace Dalratra.Forms.DataEntry.HR
             rowInfo.InfoType = RefinementRowType.LayOff;
             mainDataGrid.Rows[row].Tag = rowInfo;
         }
-        void HandleGridCellEvent(Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
+        void HandleGridCellEvent(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
         }
         void HandleRecordRefresh(object c, System.EventArgs e)

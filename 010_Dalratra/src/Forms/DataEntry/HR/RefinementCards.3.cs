@@ -2,10 +2,11 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.Reports;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
-    public partial class RefinementCards : FormDataEntryXtra
+    public partial class RefinementCards : FormDataEntryDalratra
     {
         #region Envets
         /// <summary>

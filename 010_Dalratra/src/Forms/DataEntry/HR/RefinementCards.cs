@@ -3,10 +3,11 @@ using System.Windows.Forms;
 using Dalratra; 
 using Dalratra.Controls; 
 using Dalratra.Forms.InheritsXtra; 
-using System.ComponentModel; 
+using System.ComponentModel;
+using Dalratra.Forms.InheritsDalratra; 
 
 namespace Dalratra.Forms.DataEntry.HR {
-    public partial class RefinementCards : FormDataEntryXtra
+    public partial class RefinementCards : FormDataEntryDalratra
     {
         /// <summary>
         /// Container for designer-created components that need disposing; Dispose releases
@@ -36,16 +37,16 @@ namespace Dalratra.Forms.DataEntry.HR {
         private TenTec.Windows.iGridLib.iGCellStyle secondaryCellStyle;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid optionsGrid;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid deductionsGrid;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText descriptionText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText descriptionText;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate documentDateInput;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText noteTextInput;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText noteTextInput;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber grossAmount;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate dueDateInput;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber netAmount;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData accountSearch;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData guideSearch;
         private Dalratra.Controls.EnterData.EnterCheckBoxData activeCheckBox;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton printButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton printButton;
         private Dalratra.Controls.Ribbon.ObdavoToggleButton fifthToggleButton;
         private Elegant.Ui.Separator sixthSeparator;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox fifthGroupBox;
@@ -67,7 +68,7 @@ namespace Dalratra.Forms.DataEntry.HR {
         public Dalratra.Controls.EnterDataXtra.XtrSearchData SrhCurrencyGuide02;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber balanceInput;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber currencyRate;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText descriptionInput;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText descriptionInput;
         /// <summary>
         /// Plain state fields rather than controls. As class fields they start at 0 until something
         /// assigns them.

@@ -10,7 +10,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             this.LblEmployee = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.SrhEmployee = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.CmbSetting = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.CmbSetting = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.LblSetting = new Dalratra.Controls.Ribbon.ObdavoLabel();
             // Layout is suspended on both panels and the form while controls are added and sized.
             // Every ResumeLayout at the end must pair with one of these calls.

@@ -6,6 +6,7 @@ using System;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using System.ComponentModel;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

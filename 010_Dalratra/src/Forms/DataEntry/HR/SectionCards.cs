@@ -8,6 +8,7 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
 using Excel = Microsoft.Office.Interop.Excel;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
@@ -109,17 +110,17 @@ namespace Dalratra.Forms.DataEntry.HR
         /// </summary>
         private void InitializeComponent()
         {
-            this.txtSearchAgentsGroups = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.txtComboAgentsGroupType = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
-            this.txtSearchAccount = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.txtSearchAgentsGroups = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.txtComboAgentsGroupType = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
+            this.txtSearchAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.txtName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.txtCodewrite = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.txtParentName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.txtiGridRows = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.txtiGridRows = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.iGridStyleToDay = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGridHeaderStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGridStyleNormal = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            this.txtSearchAgentsCards = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.txtSearchAgentsCards = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtiGridRows)).BeginInit();
             this.SuspendLayout();

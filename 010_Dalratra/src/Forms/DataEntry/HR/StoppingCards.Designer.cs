@@ -10,7 +10,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.LblPreviousStops = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.BtnBrowseImage = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.ImgCard = new Dalratra.Controls.EnterData.EnterImageData();
-            this.TxtReason = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TxtReason = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.DateEnd = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.DateStart = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.SrhCardNumber = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -313,7 +313,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private Dalratra.Controls.Ribbon.ObdavoLabel LblPreviousStops;
         private Dalratra.Controls.Ribbon.ObdavoButton BtnBrowseImage;
         private Dalratra.Controls.EnterData.EnterImageData ImgCard;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText TxtReason;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText TxtReason;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate DateEnd;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate DateStart;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData SrhCardNumber;

@@ -8,9 +8,10 @@ using System.Windows.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.HR
 {
-    public partial class StoppingCards : FormDataEntryXtra
+    public partial class StoppingCards : FormDataEntryDalratra
     {
         public StoppingCards()
         {

@@ -16,6 +16,9 @@ using Dalratra.Controls.DalratraControls.XtrToolStrip;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using DatabaseValues = Dalratra.Classes.DatabaseValues;
 using Functions = Dalratra.Classes.Functions;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.HR
 

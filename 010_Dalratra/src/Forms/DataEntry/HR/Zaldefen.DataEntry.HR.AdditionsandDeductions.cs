@@ -24,16 +24,16 @@ namespace Dalratra.Forms.DataEntry.HR
 	/// Data-entry form for payroll additions and deductions. The header is saved to
 	/// AdditionsandDeductions and the grid rows to AdditionsandDeductionsDetails.
 	/// </summary>
-	public class AdditionsandDeductions : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+	public class AdditionsandDeductions : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
 	{
 
 		private System.ComponentModel.IContainer components;
 
 		private Dalratra.Controls.EnterDataXtra.XtrDataNumber NumberNo;
 		private Dalratra.Controls.EnterDataXtra.SecurityComboBox ComboType;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText TextExplanation;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText TextExplanation;
 		private Dalratra.Controls.EnterDataXtra.XtrDataDate DateAddDed;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText TextPersonalCode;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText TextPersonalCode;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData SearchAgentExist;
 		private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid XAdditionsandDeductions;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData SearchProject;
@@ -47,10 +47,10 @@ namespace Dalratra.Forms.DataEntry.HR
 			private void InitializeComponent()
 			{
 				this.NumberNo = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-				this.TextExplanation = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+				this.TextExplanation = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 				this.ComboType = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
 				this.DateAddDed = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-				this.TextPersonalCode = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+				this.TextPersonalCode = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 				this.SearchAgentExist = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 				this.XAdditionsandDeductions = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
 				this.SearchProject = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -234,7 +234,7 @@ namespace Dalratra.Forms.DataEntry.HR
 				this.XAdditionsandDeductions.UseProgramStyle = true;
 				this.XAdditionsandDeductions.WindowKey = "";
 				this.XAdditionsandDeductions.Word = "";
-				this.XAdditionsandDeductions.AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.XAdditionsandDeductions1_AfterCellValueChanged);
+				this.XAdditionsandDeductions.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.XAdditionsandDeductions1_AfterCellValueChanged);
 				this.XAdditionsandDeductions.CellMouseEnter += new TenTec.Windows.iGridLib.iGCellMouseEnterLeaveEventHandler(this.XAdditionsandDeductions_CellMouseEnterLeave);
 				// 
 				// SearchProject
@@ -381,7 +381,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XAdditionsandDeductions.CellValueChanged += XAdditionsandDeductions1_CellValueChanged;
 		}
 
-		private void XAdditionsandDeductions1_CellValueChanged(XtrEnterDataGrid sender, Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+		private void XAdditionsandDeductions1_CellValueChanged(XtrEnterDataGrid sender, Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
 		{
 			this.XAdditionsandDeductions.Cols[e.ColIndex].AutoWidth();
 		}
@@ -484,7 +484,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.ShowTip(this.XAdditionsandDeductions, e.Bounds.Location, ProgramLanguage.Term("المبلغ") + ":" + D2.ToString(DatabaseProperties.ValuesFormat));
         }
 
-        private void XAdditionsandDeductions1_AfterCellValueChanged(XtrEnterDataGrid sender, Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void XAdditionsandDeductions1_AfterCellValueChanged(XtrEnterDataGrid sender, Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             // An edited cell can change the amount, so the cache is cleared to recompute on the
             // next hover.

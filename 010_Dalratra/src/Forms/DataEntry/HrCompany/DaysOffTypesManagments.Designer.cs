@@ -7,6 +7,7 @@ using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.HrCompany
 {
@@ -38,12 +39,12 @@ namespace Dalratra.Forms.DataEntry.HrCompany
         /// </summary>
         private void InitializeComponent()
         {
-            this.DayOffTypeName = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.DayOffTypeName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.FromDaysCount = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.DayOffTypeNotes = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.DayOffTypeAlert = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.xtrButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.RequestStatus = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.DayOffTypeNotes = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.DayOffTypeAlert = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.xtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.RequestStatus = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
             // 
@@ -256,7 +257,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
         private XtrDataNumber FromDaysCount;
         private XtrDataText DayOffTypeNotes;
         private XtrDataText DayOffTypeAlert;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton xtrButton1;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton xtrButton1;
         private XtrDataCombo RequestStatus;
     }
 }

@@ -3,9 +3,10 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.HrCompany
 {
-    public partial class DaysOffTypesManagments : FormDataEntryXtra
+    public partial class DaysOffTypesManagments : FormDataEntryDalratra
     {
         public DaysOffTypesManagments()
         {

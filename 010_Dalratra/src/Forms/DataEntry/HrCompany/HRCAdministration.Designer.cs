@@ -17,8 +17,8 @@ namespace Dalratra.Forms.DataEntry.HrCompany
 
         private void InitializeComponent()
         {
-            this.btnUpdateTypes = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.BtResetReportsSettings = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btnUpdateTypes = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.BtResetReportsSettings = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
             // 
@@ -77,7 +77,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
         }
 
         #endregion
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnUpdateTypes;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtResetReportsSettings;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnUpdateTypes;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtResetReportsSettings;
     }
 }

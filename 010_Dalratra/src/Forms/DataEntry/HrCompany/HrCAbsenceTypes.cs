@@ -11,6 +11,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.DataEntry.HR;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.HrCompany
 {

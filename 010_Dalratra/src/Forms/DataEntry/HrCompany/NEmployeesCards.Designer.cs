@@ -4,15 +4,15 @@ using System.Drawing;
 using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Forms.DataEntry.HrCompany
 {
-    public partial class NEmployeesCards : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class NEmployeesCards : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private void InitializeComponent()
         {
             this.CBNoNeedtoInsurance = new Dalratra.Controls.EnterData.EnterCheckBoxData(); 
             this.CBOrginName = new Dalratra.Controls.EnterDataXtra.SecurityComboBox(); 
-            this.TBName = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
+            this.TBName = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
             this.TBCode = new Dalratra.Controls.EnterDataXtra.XtrDataNumber(); 
-            this.TBOrginCode = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
+            this.TBOrginCode = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
             this.NavBarMenu = new Dalratra.Controls.Ribbon.ObdavoNavigationBar(); 
             this.separator1 = new Elegant.Ui.Separator(); 
             this.EMenuAccounts = new Dalratra.Controls.Ribbon.ObdavoToggleButton(); 
@@ -22,11 +22,11 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.TBAccounts = new Dalratra.Controls.EnterDataXtra.XtrSearchData(); 
             this.TBSubLidCombo = new Dalratra.Controls.EnterDataXtra.XtrSearchData(); 
             this.TBCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData(); 
-            this.TBSubLid = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBLid = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBTreasuryAccount = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBLidCombo = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBHrSectionsGuide = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
+            this.TBSubLid = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBLid = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBTreasuryAccount = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBLidCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBHrSectionsGuide = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
             this.obdavoLabel5 = new Dalratra.Controls.Ribbon.ObdavoLabel(); 
             this.BtnCopyForOrginAccountData = new Dalratra.Controls.Ribbon.ObdavoButton(); 
             this.PicOrginAccount = new Dalratra.Controls.EnterData.EnterImageData(); 
@@ -39,11 +39,11 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.ToRestOfWorkLicenseDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate(); 
             this.ToRestOfworkcardDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate(); 
             this.ToInsuranceStopDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate(); 
-            this.TBAddress = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBStreet = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBRegionalMunicipality = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBCity = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBCountry = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
+            this.TBAddress = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBStreet = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBRegionalMunicipality = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBCity = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBCountry = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
             this.TBCareerType = new Dalratra.Controls.EnterDataXtra.XtrSearchData(); 
             this.TBLivingPlace = new Dalratra.Controls.EnterDataXtra.XtrSearchData(); 
             this.TBMilitaryStatus = new Dalratra.Controls.EnterDataXtra.XtrSearchData(); 
@@ -54,22 +54,22 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.STAccountant = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio(); 
             this.STParentAccount = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio(); 
             this.obdavoLabel14 = new Dalratra.Controls.Ribbon.ObdavoLabel(); 
-            this.TBNumberOfSons = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBMaritalStatus = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
+            this.TBNumberOfSons = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBMaritalStatus = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
             this.BtnRelativePictureData = new Dalratra.Controls.Ribbon.ObdavoButton(); 
             this.PicRelative = new Dalratra.Controls.EnterData.EnterImageData(); 
             this.ToWorkDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate(); 
             this.ToWorkEndDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate(); 
             this.ToFirstWorkPermitDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate(); 
             this.ToLastWorkPermitDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate(); 
-            this.TBFirstWorkPermitNumber = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
+            this.TBFirstWorkPermitNumber = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
             this.TBEducationYear = new Dalratra.Controls.EnterDataXtra.XtrSearchData(); 
             this.TBEducationLibrary = new Dalratra.Controls.EnterDataXtra.XtrSearchData(); 
             this.TBCertificationType = new Dalratra.Controls.EnterDataXtra.XtrSearchData(); 
-            this.TBScientificDegree = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBIssueOfCertification = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBEducationGrade = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
-            this.TBSpecificAverage = new Dalratra.Controls.EnterDataXtra.XtrDataText(); 
+            this.TBScientificDegree = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBIssueOfCertification = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBEducationGrade = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
+            this.TBSpecificAverage = new Dalratra.Controls.EnterDataDalratra.XtrDataText(); 
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.NavBarMenu.SuspendLayout(); 
             this.GBGeneral.SuspendLayout(); 

@@ -5,16 +5,18 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry.HR;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.HrCompany
 {
 	#region NEmployeesCards
 
-	public partial class NEmployeesCards : FormDataEntryXtra
+	public partial class NEmployeesCards : FormDataEntryDalratra
 	{
 		#region << Controls >>
 

@@ -5,7 +5,7 @@ using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Manufacture
 
 {
-    public partial class ExpensesDistributionOperations : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class ExpensesDistributionOperations : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         /// <summary>
         /// Clearing components leaves Dispose with only the base disposal to run.

@@ -25,13 +25,13 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         private void InitializeComponent()
         {
             this.enterDataNumber1 = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.enterDataText1 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.enterDataText2 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.enterDataText1 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.enterDataText2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.enterSearchData1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.enterDataText3 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.enterDataText3 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.enterSearchData2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.enterDataCombo1 = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.enterDataCombo2 = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.enterDataCombo1 = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.enterDataCombo2 = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.enterSearchData3 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.enterCheckBoxData1 = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
@@ -343,16 +343,16 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         #endregion
 
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber enterDataNumber1;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText enterDataText1;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText enterDataText2;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText enterDataText1;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText enterDataText2;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData enterSearchData1;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText enterDataText3;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText enterDataText3;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData enterSearchData2;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo enterDataCombo1;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo enterDataCombo1;
         /// <summary>
         /// Cost basis combo; its handler toggles enterSearchData3.
         /// </summary>
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo enterDataCombo2;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo enterDataCombo2;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData enterSearchData3;
         private Dalratra.Controls.EnterData.EnterCheckBoxData enterCheckBoxData1;
     }

@@ -1,3 +1,6 @@
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Manufacture
 {
     using Dalratra.Classes;
@@ -10,7 +13,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
     /// <summary>
     /// Class for form Expenses Distribution on Production Processes
     /// </summary>
-    public class ExpensesDistributionProcesses : FormDataEntryXtra
+    public class ExpensesDistributionProcesses : FormDataEntryDalratra
     {
         private IContainer components;
         private Dalratra.Classes.TBReader DataTB;
@@ -23,8 +26,8 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         private Dalratra.Controls.VSControls.ObdavoSplitContainer ObdavoSplitContainer1;
         private XtrEnterDataGrid ExpensesGrid;
         private XtrEnterDataGrid ProcessesGrid;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton XtrButton1;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton XtrButton2;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton XtrButton1;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton XtrButton2;
         private XtrSearchData AccountCard;
         private XtrSearchData CurrencyCard;
         private XtrDataNumber TotalEx;
@@ -62,17 +65,17 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.iGCellStyle3 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.ObdavoSplitContainer1 = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
             this.ExpensesGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
-            this.XtrButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.XtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.TotalEx = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.ProcessesGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.TotalPr = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.XtrButton2 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.XtrButton2 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.AccountCard = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.CurrencyCard = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.Rate = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.Description = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.Description = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.BillDateTime = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.ProcessRef = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.ProcessRef = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.ProjectCard = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.CostCenterCard = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.BranchCard = new Dalratra.Controls.EnterDataXtra.XtrSearchData();

@@ -6,10 +6,12 @@ using System.Data;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Manufacture
 {
-    public partial class ManufacturingForm : FormDataEntryXtra
+    public partial class ManufacturingForm : FormDataEntryDalratra
     {
         /// <summary>
         /// Totals one grid pair and writes the result to the input or output box, then refreshes

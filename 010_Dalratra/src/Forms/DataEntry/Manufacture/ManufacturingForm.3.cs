@@ -6,10 +6,12 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Manufacture
 {
-    public partial class ManufacturingForm : FormDataEntryXtra
+    public partial class ManufacturingForm : FormDataEntryDalratra
     {
         private void PrepareNewRecord(bool confirmed)
         {

@@ -1,6 +1,6 @@
 namespace Dalratra.Forms.DataEntry.Manufacture
 {
-    public partial class ManufacturingForm : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class ManufacturingForm : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         #region Component Designer generated code
 
@@ -19,7 +19,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.GridSpliter1 = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
             this.productsGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.productsSummaryGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
-            this.BillCode = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.BillCode = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.BillNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.BillType = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.DestStore = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -28,9 +28,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.outputQuantityBox = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.TotalItems2Count = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.adjustmentBox = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.BtnDocuments = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.BtnOutOfInventory = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.MyManufacture = new Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton();
+            this.BtnDocuments = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.BtnOutOfInventory = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.MyManufacture = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton();
             this.OutStore = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.InStore = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.DelDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
@@ -38,16 +38,16 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.obdavoLabel2 = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.obdavoLabel1 = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.InDate2 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.BillDescription = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.BtnJournalEntry = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.BillDescription = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.BtnJournalEntry = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.CardCurrency2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.Card = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.UseProject2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.UseProject = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.CardCopartner2 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.CardBalance2 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.CardCopartner1 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.CardBalance = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.CardCopartner2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.CardBalance2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.CardCopartner1 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.CardBalance = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.Branch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.Branch2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.Stage = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -235,7 +235,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.materialsGrid.UseProgramStyle = true;
             this.materialsGrid.WindowKey = "";
             this.materialsGrid.Word = StringTable.StringTable.GetString2(30750);
-            this.materialsGrid.BeforeCellValueChange += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.UpdateMaterialRatio);
+            this.materialsGrid.BeforeCellValueChange += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.UpdateMaterialRatio);
             // 
             // materialsSummaryGrid
             // 
@@ -272,8 +272,8 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.materialsSummaryGrid.UseProgramStyle = true;
             this.materialsSummaryGrid.WindowKey = "";
             this.materialsSummaryGrid.Word = StringTable.StringTable.GetString2(163438);
-            this.materialsSummaryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.OnMaterialCellChanged);
-            this.materialsSummaryGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.GridItems2_RowWillBeSaved);
+            this.materialsSummaryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.OnMaterialCellChanged);
+            this.materialsSummaryGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.GridItems2_RowWillBeSaved);
             // 
             // GridSpliter1
             // 
@@ -331,7 +331,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.productsGrid.UseProgramStyle = true;
             this.productsGrid.WindowKey = "";
             this.productsGrid.Word = StringTable.StringTable.GetString2(30750);
-            this.productsGrid.BeforeCellValueChange += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.UpdateProductRatio);
+            this.productsGrid.BeforeCellValueChange += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.UpdateProductRatio);
             // 
             // productsSummaryGrid
             // 
@@ -368,8 +368,8 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.productsSummaryGrid.UseProgramStyle = true;
             this.productsSummaryGrid.WindowKey = "";
             this.productsSummaryGrid.Word = StringTable.StringTable.GetString2(163438);
-            this.productsSummaryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.OnProductCellEntered);
-            this.productsSummaryGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.GridItems2_RowWillBeSaved);
+            this.productsSummaryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.OnProductCellEntered);
+            this.productsSummaryGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.GridItems2_RowWillBeSaved);
             // 
             // BillCode
             // 

@@ -14,10 +14,15 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Controls;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Manufacture
 {
-    public partial class ManufacturingForm : FormDataEntryXtra
+    public partial class ManufacturingForm : FormDataEntryDalratra
     {
         #region Field Section
         // Variables
@@ -348,7 +353,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             }
             this.balanceBarcodePrefix = DatabaseProperties.BalanceBarcodeStartWith;
             Dalratra.Controls.ControlsLibraries.PrepareManufactureTowBillsButtons(this, this.firstBillButton, this.secondBillButton, this.BillDate, this.InDate2);
-            Dalratra.Forms.InheritsXtra.RelatedClasses.RelatedBillButtonLocker billButtonLocker = new RelatedBillButtonLocker((DataForm)this, this.relatedBillButton, this.searchBox, this.baseAmountBox, (XtrEnterDataGrid)null);
+            Dalratra.Forms.InheritsDalratra.RelatedClasses.RelatedBillButtonLocker billButtonLocker = new RelatedBillButtonLocker((DataForm)this, this.relatedBillButton, this.searchBox, this.baseAmountBox, (XtrEnterDataGrid)null);
         }
 
         /// <summary>

@@ -4,10 +4,13 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
 using System;
 using System.ComponentModel;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Manufacture
 {
-	public partial class ManufacturingForm : FormDataEntryXtra
+	public partial class ManufacturingForm : FormDataEntryDalratra
 	{
 		/// <summary>
 		/// Materials are balanced before products on each refresh.

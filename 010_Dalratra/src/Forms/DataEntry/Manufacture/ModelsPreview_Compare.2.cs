@@ -5,6 +5,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Manufacture;
 public partial class ModelsPreview_Compare : XtrCloseForm

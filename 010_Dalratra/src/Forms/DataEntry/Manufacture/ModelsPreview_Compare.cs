@@ -10,6 +10,8 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 namespace Dalratra.Forms.DataEntry.Manufacture
 {
     public partial class ModelsPreview_Compare : XtrCloseForm

@@ -4,10 +4,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 	{
 		private System.ComponentModel.IContainer components = null;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cMethod;
-		private Dalratra.Controls.EnterDataDalratra.XtrDataNumber cAmount;
+		private Dalratra.Controls.EnterDataXtra.XtrDataNumber cAmount;
 		private Elegant.Ui.Button elegantButton1;
-		private Dalratra.Controls.EnterDataDalratra.XtrSearchData cCredit;
-		private Dalratra.Controls.EnterDataDalratra.XtrSearchData cAccount;
+		private Dalratra.Controls.EnterDataXtra.XtrSearchData cCredit;
+		private Dalratra.Controls.EnterDataXtra.XtrSearchData cAccount;
 
 		/// <summary>
 		/// Designer desteği için gerekli metot - bu metodun 
@@ -16,10 +16,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 		private void InitializeComponent() 
 		{
 		    this.cMethod = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
-		    this.cAmount = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+		    this.cAmount = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
 		    this.elegantButton1 = new Elegant.Ui.Button();
-		    this.cCredit = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-		    this.cAccount = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+		    this.cCredit = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+		    this.cAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 		    ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 		    this.SuspendLayout();
 		    // 

@@ -12,6 +12,7 @@ using Dalratra.Forms.DataEntry;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Restaurant
 {

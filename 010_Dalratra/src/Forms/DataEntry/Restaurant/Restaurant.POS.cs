@@ -9,6 +9,8 @@ using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.Reports;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Forms.InheritsDalratra;
 
 #region Dalratra.Forms.DataEntry.Restaurant.RestaurantPOS
 

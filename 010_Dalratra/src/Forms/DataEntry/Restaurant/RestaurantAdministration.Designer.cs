@@ -12,6 +12,7 @@ using Dalratra.Controls.SpControls;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
+using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.DataEntry.Restaurant
 {

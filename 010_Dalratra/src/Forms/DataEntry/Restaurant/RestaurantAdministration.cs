@@ -28,15 +28,15 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         /// Holds the hotel number, and continueButton_Click will not open the user list while it is
         /// empty.
         /// </summary>
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData searchData1;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData searchData1;
 
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData searchData_C_43;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData searchData_C_43;
 
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData searchData_C_42;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData searchData_C_42;
 
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData searchData_C_22;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData searchData_C_22;
 
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData searchData_C_2;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData searchData_C_2;
 
         /// <summary>
         /// Both zone combos get a "0" item first, which FormLoaded then selects.
@@ -45,7 +45,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 
         private Dalratra.Controls.EnterDataDalratra.XtrDataCombo lookupDataCombo_C_5;
 
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumeric numericData_C_16;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumeric numericData_C_16;
 
         private Dalratra.Controls.Ribbon.ObdavoLabel myLabel37;
 
@@ -86,23 +86,23 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         /// </summary>
         private void InitializeComponent()
         {
-            this.searchData1 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.searchData1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.continueButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.xtrTabPanel1 = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrTabPanel();
             this.xtrAnderControlList1 = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControlList();
             this.xtrAnderControl1 = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl();
             this.myLabel37 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.numericData_C_16 = new Dalratra.Controls.EnterDataDalratra.XtrDataNumeric();
+            this.numericData_C_16 = new Dalratra.Controls.EnterDataXtra.XtrDataNumeric();
             this.xtrGroupBox_C_6 = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.lookupDataCombo_C_59 = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
-            this.searchData_C_43 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.searchData_C_43 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.xtrGroupBox_C_5 = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.lookupDataCombo_C_5 = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
-            this.searchData_C_42 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.searchData_C_42 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.textData_C_23 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.searchData_C_22 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.searchData_C_22 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.textData_C_8 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.searchData_C_2 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.searchData_C_2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.textData_C_1 = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.choseButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.xtrAnderControl2 = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl();

@@ -21,6 +21,8 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls;
 using System.Data.SqlClient;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Restaurant
 {

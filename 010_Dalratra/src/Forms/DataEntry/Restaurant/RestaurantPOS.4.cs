@@ -11,6 +11,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
+using Dalratra.Forms.InheritsDalratra;
 
 
 namespace Dalratra.Forms.DataEntry.Restaurant

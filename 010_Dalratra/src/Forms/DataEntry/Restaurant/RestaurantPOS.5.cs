@@ -16,7 +16,7 @@ using Strings = StringTable.StringTable;
 
 namespace Dalratra.Forms.DataEntry.Restaurant
 {
-    public partial class RestaurantPOS : Dalratra.Forms.InheritsXtra.DataForm
+    public partial class RestaurantPOS : Dalratra.Forms.InheritsDalratra.DataForm
     {
 
 

@@ -1,26 +1,26 @@
 #pragma warning disable 0109
 namespace Dalratra.Forms.DataEntry.Restaurant {
-    public partial class RestaurantPOS : Dalratra.Forms.InheritsXtra.DataForm {
+    public partial class RestaurantPOS : Dalratra.Forms.InheritsDalratra.DataForm {
         /// <summary>
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup TableButtonsGroup;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup TableButtonsGroup;
         private Dalratra.Controls.EnterDataXtra.NumberButtons NumberPad;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup ItemButtonsGroup;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup PaymentButtonsGroup;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup ItemButtonsGroup;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup PaymentButtonsGroup;
         private Dalratra.Controls.SpControls.DataListDetailsView itemsGrid;
         private Dalratra.Controls.SpControls.SpSearchData ItemSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel TotalLabel;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData CustomerSearch;
         private Elegant.Ui.Label StatusLabel;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton PrintButton;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton CancelButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton PrintButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton CancelButton;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber totalAmountBox;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox OptionsGroupBox;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton SaveButton;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton DeleteButton;
-        private Dalratra.Controls.EnterDataXtra.XtrDataTime readingTimeBox;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton SaveButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton DeleteButton;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataTime readingTimeBox;
         private Dalratra.Controls.Ribbon.ObdavoLabel InfoLabel;
         private Dalratra.Controls.VSControls.ObdavoSplitContainer MainSplitContainer;
         private Dalratra.Controls.VSControls.ObdavoSplitContainer SideSplitContainer;
@@ -31,20 +31,20 @@ namespace Dalratra.Forms.DataEntry.Restaurant {
         private Dalratra.Controls.EnterDataXtra.XtrDataDate readingDateBox;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber amountBox;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox PaymentGroupBox;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup ActionButtonsGroup;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup ActionButtonsGroup;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber TipInput;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox CustomerGroupBox;
         private Dalratra.Controls.SpControls.DataListDetailsView PaymentsView;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton ConfirmButton;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton RefreshButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton ConfirmButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton RefreshButton;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber AmountInput;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton mergeButton;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton SplitButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton mergeButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton SplitButton;
         public Dalratra.Controls.SpControls.SpSplitSearshButton TableSearch;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton TakeawayToggle;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton TakeawayToggle;
         private Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs.SplitTablePanel splitTables;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton HoldButton;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton ResumeButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton HoldButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton ResumeButton;
         private Dalratra.Classes.TBReader MenuReader;
         private Dalratra.Classes.TBReader reader;
         private Dalratra.Classes.TBReader PriceReader;

@@ -22,23 +22,23 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private void BuildLayout()
         {
             categoriesGroup = new XtrButtonsGroup();
-            numberPad = new Controls.EnterDataDalratra.NumberButtons();
+            numberPad = new Controls.EnterDataXtra.NumberButtons();
             productsGroup = new XtrButtonsGroup();
             optionsGroup = new XtrButtonsGroup();
             itemsGrid = new Controls.SpControls.DataListDetailsView();
             costCenterSearch = new Controls.SpControls.SpSearchData();
             costCenterLabel = new Controls.Ribbon.ObdavoLabel();
-            itemSearch = new Controls.EnterDataDalratra.XtrSearchData();
+            itemSearch = new Controls.EnterDataXtra.XtrSearchData();
             itemSearchLabel = new Label();
             confirmButton = new XtrButton();
             sideActionButton = new XtrButton();
-            totalAmountBox = new Controls.EnterDataDalratra.XtrDataNumber();
+            totalAmountBox = new Controls.EnterDataXtra.XtrDataNumber();
             paymentPanel = new Controls.Ribbon.ObdavoGroupBox();
-            amountBox = new Controls.EnterDataDalratra.XtrDataNumber();
+            amountBox = new Controls.EnterDataXtra.XtrDataNumber();
             paymentMethodsGroup = new Controls.Ribbon.ObdavoGroupBox();
-            remainingBox = new Controls.EnterDataDalratra.XtrDataNumber();
+            remainingBox = new Controls.EnterDataXtra.XtrDataNumber();
             paymentMethodsButtons = new XtrButtonsGroup();
-            agentSearch = new Controls.EnterDataDalratra.XtrSearchData();
+            agentSearch = new Controls.EnterDataXtra.XtrSearchData();
             TableSearch = new Controls.SpControls.SpSplitSearshButton();
             tableLabel = new Controls.Ribbon.ObdavoLabel();
             amountButton = new XtrButton();
@@ -49,12 +49,12 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             paymentSplit = new ObdavoSplitContainer();
             summaryList = new Controls.SpControls.DataListDetailsView();
             summaryLabel = new Controls.Ribbon.ObdavoLabel();
-            readingDateBox = new Controls.EnterDataDalratra.XtrDataDate();
+            readingDateBox = new Controls.EnterDataXtra.XtrDataDate();
             paymentsGroup = new Controls.Ribbon.ObdavoGroupBox();
             paymentsList = new Controls.SpControls.DataListDetailsView();
             addPaymentButton = new XtrButton();
             readOnlyToggleButton = new XtrButton();
-            documentNumberBox = new Controls.EnterDataDalratra.XtrDataNumber();
+            documentNumberBox = new Controls.EnterDataXtra.XtrDataNumber();
             mergeButton = new XtrButton();
             closeSplitButton = new XtrButton();
             optionToggle = new XtrToggleButton();

@@ -21,7 +21,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
     /// <summary>
     /// ملخص لـ RestaurantsTypesManagment
     /// </summary>
-    public partial class RestaurantsTypesManagment : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class RestaurantsTypesManagment : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
 	{
 		public RestaurantsTypesManagment():base()
 		{
@@ -204,10 +204,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RestaurantsTypesManagment));
-            this.txtParentMenu = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.txtWord = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.txtParentMenu = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.txtWord = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.gridProducts = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
-            this.btnBillPreview = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btnBillPreview = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.searchServer = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.tabMenus = new Dalratra.Controls.Customize.SpTabControl();
             this.lblSubMenus = new Dalratra.Controls.Ribbon.ObdavoLabel();
@@ -642,10 +642,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 
         #region Declares
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtParentMenu;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtWord;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtParentMenu;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtWord;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid gridProducts;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnBillPreview;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnBillPreview;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData searchServer;
         private Dalratra.Controls.Customize.SpTabControl tabMenus;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblSubMenus;

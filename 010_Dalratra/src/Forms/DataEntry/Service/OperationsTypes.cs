@@ -8,6 +8,7 @@ using Dalratra.Controls.Customize;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using Dalratra.Forms.InheritsDalratra;
 
 #endregion
 
@@ -18,7 +19,7 @@ namespace Dalratra.Forms.DataEntry.Service
     /// Data-entry form for operation types. Besides the bound controls, it stores a set of
     /// user-designed tabs per record in TablesLink, each tab holding a Details01Control.
     /// </summary>
-    public class OperationsTypes : FormDataEntryXtra
+    public class OperationsTypes : FormDataEntryDalratra
     {
         protected override void Dispose(bool disposing)
         {
@@ -32,9 +33,9 @@ namespace Dalratra.Forms.DataEntry.Service
         #region Windows Form Designer generated code
 
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtName;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtSecondName;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo cmbRule;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtName;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtSecondName;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbRule;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblDesign;
         private Dalratra.Controls.Customize.SpTabControl tabDesign;
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrTabPanel pnlOptions;
@@ -48,9 +49,9 @@ namespace Dalratra.Forms.DataEntry.Service
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl pnlCategories;
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl pnlSecondFields;
         internal Dalratra.Controls.Explorer.StyledCheckBoxes secondFieldChoices;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo cmbBill;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo cmbPriceTag;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo cmbCurrency;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbBill;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbPriceTag;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbCurrency;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblCategory5;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData srchCategory5;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblCategory3;
@@ -61,7 +62,7 @@ namespace Dalratra.Forms.DataEntry.Service
         private Dalratra.Controls.Ribbon.ObdavoLabel lblCategory2;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData srchCategory1;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData srchCategory2;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo cmbSecondBill;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbSecondBill;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblCurrency;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData srchCurrency;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblSecondStore;
@@ -72,18 +73,18 @@ namespace Dalratra.Forms.DataEntry.Service
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OperationsTypes));
-            this.txtName = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.txtSecondName = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.cmbRule = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.txtName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.txtSecondName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.cmbRule = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.lblDesign = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.tabDesign = new Dalratra.Controls.Customize.SpTabControl();
             this.pnlOptions = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrTabPanel();
             this.optionsList = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControlList();
             this.pnlBills = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl();
-            this.cmbSecondBill = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.cmbCurrency = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.cmbPriceTag = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.cmbBill = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.cmbSecondBill = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.cmbCurrency = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.cmbPriceTag = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.cmbBill = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.pnlAccounts = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl();
             this.lblCurrency = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.srchCurrency = new Dalratra.Controls.EnterDataXtra.XtrSearchData();

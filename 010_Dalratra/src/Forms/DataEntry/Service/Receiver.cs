@@ -5,10 +5,12 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Service
 {
-	public class Receiver : FormDataEntryXtra
+	public class Receiver : FormDataEntryDalratra
 	{
 		private IContainer components = null;
 		private XtrDataText txtNotes;

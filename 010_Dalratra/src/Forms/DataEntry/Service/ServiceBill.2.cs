@@ -1,3 +1,5 @@
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Service {
     using System;
     using System.Data;
@@ -11,7 +13,7 @@ namespace Dalratra.Forms.DataEntry.Service {
     /// <summary>
     /// ورود فاکتور خدمات
     /// </summary>
-    public partial class ServiceBill : FormDataEntryXtra {
+    public partial class ServiceBill : FormDataEntryDalratra {
         #region # ServiceBill
         public ServiceBill() {
             InitializeComponent();

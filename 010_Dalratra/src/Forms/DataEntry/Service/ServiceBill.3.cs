@@ -12,12 +12,13 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Service
 {
     using Strings = StringTable.StringTable;
 
-    public partial class ServiceBill : FormDataEntryXtra
+    public partial class ServiceBill : FormDataEntryDalratra
     {
         /// <summary>
         /// Builds the bill grid's item, pricing, costing, unit, store, category, serial and

@@ -1,3 +1,7 @@
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry.Service
 {
     using System;
@@ -10,7 +14,7 @@ namespace Dalratra.Forms.DataEntry.Service
     using Dalratra.Forms.InheritsXtra;
     
     
-    public partial class ServiceBill : FormDataEntryXtra
+    public partial class ServiceBill : FormDataEntryDalratra
     {
         /// <summary>
         /// Single quotes are doubled for embedding in SQL text, and null stays null.

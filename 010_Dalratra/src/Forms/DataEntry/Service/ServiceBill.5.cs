@@ -11,10 +11,14 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Service
 {
-    public partial class ServiceBill : FormDataEntryXtra
+    public partial class ServiceBill : FormDataEntryDalratra
     {
         /// <summary>
         /// Fills one bill line from the database for the service in that row, or zeroes the line
@@ -169,7 +173,7 @@ namespace Dalratra.Forms.DataEntry.Service
                 MnPrice = myPriceType;
                 myPriceType2 = DatabaseValues.GetPriceType(BillReader[StringTable.StringTable.GetString2(24694)]);
                 agentCode = Functions.CString(BillReader[StringTable.StringTable.GetString2(24718)]);
-                paymentButton.PrepareMe(actionButton, (Dalratra.Forms.InheritsXtra.DataForm)this, NetTotal, Balance, (XtrDateControl)InDate);
+                paymentButton.PrepareMe(actionButton, (Dalratra.Forms.InheritsDalratra.DataForm)this, NetTotal, Balance, (XtrDateControl)InDate);
                 balanceBarcodePrefix = DatabaseProperties.BalanceBarcodeStartWith;
                 if (ProductCategories.Compare(balanceBarcodePrefix, ProductCategories.Produce) > 0) balanceBarcodeProperties = DatabaseProperties.BalanceBarcodeProperties;
                 // The balance is read only when its controlling field has text. A positive balance
@@ -180,7 +184,7 @@ namespace Dalratra.Forms.DataEntry.Service
                 // the events fire.
                 DataUpdateSuccessfully += new System.EventHandler(OnPostClicked);
                 DataInsertedSuccessfully += new System.EventHandler(OnSaveClicked);
-                Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !SharedStateO.Evaluate(BillReader[StringTable.StringTable.GetString2(23154)], SharedStateO.EvaluateSlot), (Dalratra.Forms.InheritsXtra.DataForm)this, securityCombo);
+                Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !SharedStateO.Evaluate(BillReader[StringTable.StringTable.GetString2(23154)], SharedStateO.EvaluateSlot), (Dalratra.Forms.InheritsDalratra.DataForm)this, securityCombo);
                 SearchOnLoad = Functions.CBoolean(BillReader[StringTable.StringTable.GetString2(80492)]);
                 chequeFormCode = Functions.CString(BillReader[StringTable.StringTable.GetString2(24856)]);
                 isLocked = Functions.CBoolean(BillReader[StringTable.StringTable.GetString2(24890)]);

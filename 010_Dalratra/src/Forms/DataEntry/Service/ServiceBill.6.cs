@@ -9,10 +9,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Service;
 
-public partial class ServiceBill : FormDataEntryXtra
+public partial class ServiceBill : FormDataEntryDalratra
 {
     private void ShowPriceTipOnHover(object c, iGCellMouseEnterLeaveEventArgs e)
     {

@@ -1,3 +1,4 @@
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Service
 {
     using System;
@@ -10,7 +11,7 @@ namespace Dalratra.Forms.DataEntry.Service
     using Dalratra.Forms.InheritsXtra;
     using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
-    public partial class ServiceBill : FormDataEntryXtra
+    public partial class ServiceBill : FormDataEntryDalratra
     {
         /// <summary>
         /// Sums the bill grid and detail grid into gross, discount, extra and net totals, sets the

@@ -1,6 +1,6 @@
 namespace Dalratra.Forms.DataEntry.Service
 {
-  public partial class ServiceBill : InheritsXtra.FormDataEntryXtra
+  public partial class ServiceBill : InheritsDalratra.FormDataEntryDalratra
   {
     private bool ValidateRows()
     {
@@ -81,7 +81,7 @@ namespace Dalratra.Forms.DataEntry.Service
       if (ExchangeRate.Value > 0 && Classes.Functions.BooleanMessege("Do you want increase all grid prices"))
       {
         var newRate = ExchangeRate.Value;
-        var columnInfo = (Controls.EnterDataXtra.RelatedClasses.XtrColInformations)BillGrid.Cols["SellPrice"].Tag;
+        var columnInfo = (TALNEVAN.EmployeeController.XtrColInformations)BillGrid.Cols["SellPrice"].Tag;
         for (int row = 0; row < BillGrid.Rows.Count; row++)
         {
           if (Classes.Functions.CNumber(BillGrid.Cells[row, "SellPrice"].Value) > 0)
@@ -106,7 +106,7 @@ namespace Dalratra.Forms.DataEntry.Service
     {
       Classes.DatabaseValues.CheckDeletedBill(CurrentGuide);
     }
-    private void OnGridCellChanged(Controls.EnterDataXtra.XtrEnterDataGrid sender, Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+    private void OnGridCellChanged(Controls.EnterDataXtra.XtrEnterDataGrid sender, Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
     {
       // Totals are not recalculated while stored data is being shown.
       if (InShowData)
@@ -193,8 +193,8 @@ namespace Dalratra.Forms.DataEntry.Service
             if (BillGrid.Cols.KeyExists(property.Name))
             {
               BillGrid[property.Name, rowIndex] = property.Value;
-              if (BillGrid.Cols[property.Name].Tag is Controls.EnterDataXtra.RelatedClasses.XtrColInformations)
-                Controls.EnterDataXtra.RelatedClasses.XtrGridTools.RecalcRow(rowIndex, (Controls.EnterDataXtra.RelatedClasses.XtrColInformations)BillGrid.Cols[property.Name].Tag, BillGrid);
+              if (BillGrid.Cols[property.Name].Tag is TALNEVAN.EmployeeController.XtrColInformations)
+                Controls.EnterDataXtra.RelatedClasses.XtrGridTools.RecalcRow(rowIndex, (TALNEVAN.EmployeeController.XtrColInformations)BillGrid.Cols[property.Name].Tag, BillGrid);
             }
           }
 

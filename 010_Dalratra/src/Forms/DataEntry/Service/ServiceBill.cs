@@ -2,10 +2,11 @@ using System.Collections.Generic;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Service
 {
-	public partial class ServiceBill : FormDataEntryXtra
+	public partial class ServiceBill : FormDataEntryDalratra
 	{
 		/// <summary>
 		/// This container is owned by this form, and whatever is added to it is disposed together
@@ -20,7 +21,7 @@ namespace Dalratra.Forms.DataEntry.Service
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData storeSearch;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData locationSearch;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData personnelSearch;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText descriptionText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText descriptionText;
 		private Dalratra.Controls.VSControls.ObdavoSplitContainer mainSplitContainer;
 		/// <summary>
 		/// This field is public, so code outside this class can read or replace it directly.
@@ -44,16 +45,16 @@ namespace Dalratra.Forms.DataEntry.Service
 		private Dalratra.Controls.EnterDataXtra.XtrDataNumber payableNumber;
 		private Dalratra.Controls.Ribbon.ObdavoButton calculateButton;
 		private Dalratra.Controls.EnterData.EnterImageData itemImage;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton printButton;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton largePictureToggle;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton printButton;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton largePictureToggle;
 		public Dalratra.Controls.EnterDataXtra.XtrSearchData SrhAgAccount;
-		public Dalratra.Controls.EnterDataXtra.XtrDataCombo CmbPayMethod;
+		public Dalratra.Controls.EnterDataDalratra.XtrDataCombo CmbPayMethod;
 		public Dalratra.Controls.EnterDataXtra.XtrSearchData xtrSearchData2;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData agentSearch;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData projectSearch;
-		internal Dalratra.Controls.EnterDataXtra.XtrDataText noteText;
-		internal Dalratra.Controls.EnterDataXtra.XtrDataText referenceText;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton settingsButton;
+		internal Dalratra.Controls.EnterDataDalratra.XtrDataText noteText;
+		internal Dalratra.Controls.EnterDataDalratra.XtrDataText referenceText;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton settingsButton;
 		internal Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid BillGrid;
 		private Dalratra.Controls.GenaralControls.SpDropDown priceDropDown;
 		public Dalratra.Controls.EnterDataXtra.XtrDataDate xtrDataDate1;
@@ -65,7 +66,7 @@ namespace Dalratra.Forms.DataEntry.Service
 		private Dalratra.Controls.Ribbon.ObdavoToggleButton toggleButton2;
 		private Elegant.Ui.Separator separator3;
 		private Dalratra.Controls.Ribbon.ObdavoGroupBox groupBox2;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton servicesButton;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton servicesButton;
 		private Dalratra.Forms.DataEntry.Service.Components.ServicesViewer servicesViewer;
 		private Dalratra.Controls.EnterDataXtra.XtrDataNumber quantityNumber;
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData itemSearch;

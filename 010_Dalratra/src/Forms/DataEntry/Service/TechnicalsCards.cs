@@ -6,10 +6,12 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Service
 {
-    public class TechnicalsCards : FormDataEntryXtra
+    public class TechnicalsCards : FormDataEntryDalratra
     {
         private System.ComponentModel.IContainer components = null;
         SecurityComboBox comboBox1;
@@ -33,14 +35,14 @@ namespace Dalratra.Forms.DataEntry.Service
             this.comboBox1 = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.ChangeImage = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.enterImageData1 = new Dalratra.Controls.EnterData.EnterImageData();
-            this.ContractsGroup = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.Colores = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.Department = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.Name = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.Safi_Code = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.ContractsGroup = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.Colores = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.Department = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.Name = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.Safi_Code = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.CommercialCode = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.Address = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.Notes = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.Address = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.Notes = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.enterImageData1)).BeginInit();
             this.SuspendLayout();

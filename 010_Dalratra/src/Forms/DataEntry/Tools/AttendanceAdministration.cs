@@ -10,6 +10,8 @@ using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.HR;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

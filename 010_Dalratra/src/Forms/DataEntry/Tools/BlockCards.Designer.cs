@@ -9,6 +9,8 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.SpControls.SpDataControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Properties;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
@@ -304,8 +306,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.gridSections.UseProgramStyle = true;
             this.gridSections.WindowKey = "";
             this.gridSections.Word = "";
-            this.gridSections.RowSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.gridSections_RowSaved);
-            this.gridSections.RowLoaded += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.gridSections_RowLoaded);
+            this.gridSections.RowSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.gridSections_RowSaved);
+            this.gridSections.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.gridSections_RowLoaded);
             // 
             // separator2
             // 
@@ -494,8 +496,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.gridCards.UseProgramStyle = true;
             this.gridCards.WindowKey = "";
             this.gridCards.Word = "";
-            this.gridCards.RowSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.gridCards_RowSaved);
-            this.gridCards.RowLoaded += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.gridCards_RowLoaded);
+            this.gridCards.RowSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.gridCards_RowSaved);
+            this.gridCards.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.gridCards_RowLoaded);
             // 
             // separator4
             // 
@@ -688,8 +690,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.gridReports.UseProgramStyle = true;
             this.gridReports.WindowKey = "";
             this.gridReports.Word = "";
-            this.gridReports.RowSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.gridReports_RowSaved);
-            this.gridReports.RowLoaded += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.gridReports_RowLoaded);
+            this.gridReports.RowSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.gridReports_RowSaved);
+            this.gridReports.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.gridReports_RowLoaded);
             // 
             // separator6
             // 

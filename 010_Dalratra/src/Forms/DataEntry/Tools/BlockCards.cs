@@ -15,10 +15,11 @@ using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.Tools.Messages;
 using Dalratra.Properties;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class BlockCards : FormDataEntryXtra
+    public partial class BlockCards : FormDataEntryDalratra
     {
         public BlockCards()
         {
@@ -123,7 +124,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void gridSections_RowSaved(
             Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender,
-            Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e
+            Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e
         )
         {
             string query = "Update BlockCards Set " + " Parent=" + Functions.CString(gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value) + ", SectionID=" + Functions.CString(gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue) + ", Tag= " + Functions.CString(gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].Value) + ", CardID=" + Functions.CString(gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].AuxValue) + " Where ID=" + e.RowKey;
@@ -132,7 +133,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void gridSections_RowLoaded(
             Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender,
-            Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e
+            Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e
         )
         {
             var reader = Functions.GetTBReader("Select * From BlockCards Where ID=" + e.RowKey, DataAccessingType.News);
@@ -162,7 +163,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void gridCards_RowSaved(
             Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender,
-            Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e
+            Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e
         )
         {
             string query = "Update BlockCards Set " + " Parent=" + Functions.CString(gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value) + ", SectionID=" + Functions.CString(gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue) + " Where ID=" + e.RowKey;
@@ -171,7 +172,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void gridCards_RowLoaded(
             Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender,
-            Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e
+            Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e
         )
         {
             var reader = Functions.GetTBReader("Select * From BlockCards Where ID=" + e.RowKey, DataAccessingType.News);
@@ -217,7 +218,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void gridReports_RowSaved(
             Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender,
-            Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e
+            Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e
         )
         {
             string query = "Update BlockCards Set SectionID=" + Functions.CString(gridReports.Cells[e.RowIndex, "BlckCrd_ReportTitle"].AuxValue) + ", Tag= " + Functions.CString(gridReports.Cells[e.RowIndex, "BlckCrd_ReportTitle"].Value) + " Where ID=" + e.RowKey;
@@ -226,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void gridReports_RowLoaded(
             Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender,
-            Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e
+            Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e
         )
         {
         }

@@ -8,9 +8,12 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools {
-   public partial class BondsManagment : FormDataEntryXtra {
+   public partial class BondsManagment : FormDataEntryDalratra {
       //Required by the Windows Form Designer
       private IContainer components;
       private XtrTabPanel tabControl;

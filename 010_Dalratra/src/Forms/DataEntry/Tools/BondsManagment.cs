@@ -1,3 +1,4 @@
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Tools
 {
     using Classes;
@@ -12,7 +13,7 @@ namespace Dalratra.Forms.DataEntry.Tools
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Dalratra.Classes.Database.ExternalValues;
+    using static Dalratra.Classes.Database.ExternalValues;
     using Dalratra.Classes;
     using Dalratra.Classes.Database;
     using Dalratra.Classes.Devices;
@@ -24,7 +25,7 @@ namespace Dalratra.Forms.DataEntry.Tools
     using Dalratra.Forms.InheritsXtra;
     using Debug = System.Diagnostics.Debug;
 
-    public partial class BondsManagment : FormDataEntryXtra
+    public partial class BondsManagment : FormDataEntryDalratra
     {
         /// <summary>
         /// Initializes a new instance of the BondsManagment class.

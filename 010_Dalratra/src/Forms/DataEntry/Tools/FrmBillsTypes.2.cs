@@ -13,10 +13,11 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class FrmBillsTypes : FormDataEntryXtra
+    public partial class FrmBillsTypes : FormDataEntryDalratra
     {
         /// <summary>
         ///     Initializes a new instance of the <see cref="FrmBillsTypes" /> class.

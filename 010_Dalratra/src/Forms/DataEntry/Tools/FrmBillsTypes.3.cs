@@ -19,7 +19,7 @@ namespace Dalratra.Forms.DataEntry.Tools
     /// <summary>
     /// Window for Bills Types Entry 
     /// </summary>
-    public partial class FrmBillsTypes : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class FrmBillsTypes : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
 		#region  Event Methods 
 

@@ -4,17 +4,20 @@ using Dalratra.Classes;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class FrmBillsTypes : FormDataEntryXtra
+    public partial class FrmBillsTypes : FormDataEntryDalratra
     {
         /// <summary>
         /// Required designer variable.

@@ -1,10 +1,12 @@
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Tools
 {
     using Dalratra.Controls.EnterDataXtra;
     using Dalratra.Controls.Explorer;
     using Dalratra.Forms.InheritsXtra;
 
-    public class FrmContractAdministration : FormDataEntryXtra
+    public class FrmContractAdministration : FormDataEntryDalratra
     {
         private System.ComponentModel.IContainer components;
         private ObdavoUnderControl ExplorerPanel;

@@ -18,7 +18,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 	{
 		private System.ComponentModel.IContainer components;
 		private DataTable drw;
-		private Dalratra.Controls.DalratraControls.XtrGrid.xGrid XiGrids;
+		private Dalratra.Controls.XtraControls.XtrGrid.xGrid XiGrids;
 		private TenTec.Windows.iGridLib.iGCellStyle dblue;
 		private TenTec.Windows.iGridLib.iGColHdrStyle gh;
 		private TenTec.Windows.iGridLib.iGCellStyle pink;
@@ -56,7 +56,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.XiGrids = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+			this.XiGrids = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
 			this.pink = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.gh = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
 			this.dblue = new TenTec.Windows.iGridLib.iGCellStyle(true);

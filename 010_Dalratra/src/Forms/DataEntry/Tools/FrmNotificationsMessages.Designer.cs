@@ -24,15 +24,15 @@ namespace Dalratra.Forms.DataEntry.Tools
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.DataNumber18 = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.DataNumber18 = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.DataText28 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.DataDate1326 = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            this.DataDate1326 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.DataText2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.obdavoLabel2 = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.spDataTreeView21 = new Dalratra.Controls.SpControls.SpDataControls.SpDataTreeView();
             this.enterCheckBoxData11 = new Dalratra.Controls.EnterData.EnterCheckBoxData();
-            this.SearchData1326 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.securityComboBox2 = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
+            this.SearchData1326 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.securityComboBox2 = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
             // 
@@ -305,14 +305,14 @@ namespace Dalratra.Forms.DataEntry.Tools
         #endregion
 
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber DataNumber18;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber DataNumber18;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText DataText28;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate DataDate1326;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate DataDate1326;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText DataText2;
         private Controls.Ribbon.ObdavoLabel obdavoLabel2;
         private Controls.SpControls.SpDataControls.SpDataTreeView spDataTreeView21;
         private Controls.EnterData.EnterCheckBoxData enterCheckBoxData11;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData SearchData1326;
-        private Dalratra.Controls.EnterDataDalratra.SecurityComboBox securityComboBox2;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData SearchData1326;
+        private Dalratra.Controls.EnterDataXtra.SecurityComboBox securityComboBox2;
     }
 }

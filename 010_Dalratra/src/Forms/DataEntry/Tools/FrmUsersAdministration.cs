@@ -20,22 +20,22 @@ namespace Dalratra.Forms.DataEntry.Tools
     {
         private XtrDataColor xtrDataColor1;
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.EnterDataDalratra.SecurityComboBox txtAgent;
+        private Dalratra.Controls.EnterDataXtra.SecurityComboBox txtAgent;
         private Dalratra.Controls.EnterData.EnterCheckBoxData txtPass16;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText txtMail;
         private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbGroup;
         private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cbxLanguage;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData txtSearchGroups;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData txtSearchGroups;
         private Dalratra.Controls.EnterDataDalratra.SpXtrDataText txtPass;
         private Dalratra.Controls.EnterDataDalratra.SpXtrDataText txtPass18;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText txtShortRemarks;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData txtOptionCardSearch;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData txtPosCardSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData txtOptionCardSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData txtPosCardSearch;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText txtWorkPhone;
         private Dalratra.Controls.EnterData.EnterCheckBoxData txtPassValidity;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData txtErpCode;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData txtBranchesCardSearch;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData txtProjectCardSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData txtErpCode;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData txtBranchesCardSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData txtProjectCardSearch;
 
         #region Constructors
         public FrmUsersAdministration()
@@ -223,22 +223,22 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void InitializeComponent() 
         {
-            this.txtAgent = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
+            this.txtAgent = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.txtPass16 = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.txtMail = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.cmbGroup = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.cbxLanguage = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
-            this.txtSearchGroups = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.txtSearchGroups = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.txtPass = new Dalratra.Controls.EnterDataDalratra.SpXtrDataText();
             this.txtPass18 = new Dalratra.Controls.EnterDataDalratra.SpXtrDataText();
             this.txtShortRemarks = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.txtOptionCardSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.txtPosCardSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.txtOptionCardSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.txtPosCardSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.txtWorkPhone = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.txtPassValidity = new Dalratra.Controls.EnterData.EnterCheckBoxData();
-            this.txtErpCode = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.txtBranchesCardSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.txtProjectCardSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.txtErpCode = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.txtBranchesCardSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.txtProjectCardSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             ((System.ComponentModel.ISupportInitialize)(Errp)).BeginInit();
             this.SuspendLayout();
             // 

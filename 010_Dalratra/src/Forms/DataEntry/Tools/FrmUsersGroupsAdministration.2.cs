@@ -21,6 +21,8 @@ using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 
 
@@ -33,7 +35,7 @@ using Dalratra.Controls.Ribbon;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class FrmUsersGroupsAdministration : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class FrmUsersGroupsAdministration : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private CompleteTree[] GetAllTrees()
         {

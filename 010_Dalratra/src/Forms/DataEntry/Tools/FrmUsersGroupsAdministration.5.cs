@@ -6,6 +6,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterData.ViewData.Tree;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -1,6 +1,6 @@
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class FrmUsersGroupsAdministration : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class FrmUsersGroupsAdministration : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         internal Dalratra.Controls.Explorer.StyledCheckBoxes chkChoices;
 

@@ -9,10 +9,12 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ViewData;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class FrmUsersGroupsAdministration :  FormDataEntryXtra 
+    public partial class FrmUsersGroupsAdministration :  FormDataEntryDalratra 
     {
         #region Declaration
         /// <summary>

@@ -10,18 +10,18 @@ using iG= TenTec.Windows.iGridLib;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-	public class HRImportFilesTypes : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+	public class HRImportFilesTypes : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
 	{
 		private System.ComponentModel.IContainer components = null;
 		private Dalratra.Controls.EnterDataXtra.XtrDataNumber codeNumber;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText titleText;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText sampleFileText;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton browseButton;
-		private Dalratra.Controls.EnterDataXtra.XtrDataCombo statusOrderCombo;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText titleText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText sampleFileText;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton browseButton;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataCombo statusOrderCombo;
 		private Dalratra.Controls.XtraControls.XtrGrid.xGrid formatGrid;
 		private Dalratra.Controls.Ribbon.ObdavoLabel columnsLabel;
-		private Dalratra.Controls.EnterDataXtra.XtrDataCombo connectionKindCombo;
-		private Dalratra.Controls.EnterDataXtra.XtrDataText connectionScriptText;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataCombo connectionKindCombo;
+		private Dalratra.Controls.EnterDataDalratra.XtrDataText connectionScriptText;
 		private Dalratra.Controls.EnterDataXtra.XtrDataNumeric columnCountNumeric;
 
 		public HRImportFilesTypes()
@@ -46,14 +46,14 @@ namespace Dalratra.Forms.DataEntry.Tools
 		private void InitializeComponent()
 		{
 			codeNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-			titleText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			sampleFileText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-			browseButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-			statusOrderCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+			titleText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			sampleFileText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+			browseButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+			statusOrderCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
 			formatGrid = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
 			columnsLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-			connectionKindCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-			connectionScriptText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+			connectionKindCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+			connectionScriptText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 			columnCountNumeric = new Dalratra.Controls.EnterDataXtra.XtrDataNumeric();
 			((System.ComponentModel.ISupportInitialize)(Errp)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(formatGrid)).BeginInit();

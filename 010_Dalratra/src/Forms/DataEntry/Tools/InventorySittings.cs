@@ -6,6 +6,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
@@ -130,15 +131,15 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void InitializeComponent()
         {
-            this.cVisa = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.cMaster = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.cValuable = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.cVisa = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.cMaster = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.cValuable = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.cCards = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.groupUnderMoney = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.cNetTotal = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.cPayment = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.cAmex = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.cFixedDiscounts = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.cAmex = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.cFixedDiscounts = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.cMustGetMoney = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             ((System.ComponentModel.ISupportInitialize)(this.obdavoUnderControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();

@@ -8,10 +8,11 @@ using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-	public class ManufactureModelsManagment : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+	public class ManufactureModelsManagment : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
 	{
 		private System.ComponentModel.IContainer components;
 		private XtrSearchData txtName;

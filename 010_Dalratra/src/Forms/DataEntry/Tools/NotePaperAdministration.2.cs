@@ -4,11 +4,12 @@ using System.Data;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
 
-    public partial class NotePaperAdministration : FormDataEntryXtra
+    public partial class NotePaperAdministration : FormDataEntryDalratra
     {
 
         public NotePaperAdministration()

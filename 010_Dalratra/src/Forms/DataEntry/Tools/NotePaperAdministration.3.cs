@@ -5,7 +5,7 @@ using FORMS = Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class NotePaperAdministration : FORMS.FormDataEntryXtra
+    public partial class NotePaperAdministration : FORMS.FormDataEntryDalratra
     {
         /// <summary>
         /// Event handler; the details group turns on only when the item comparison result is

@@ -3,10 +3,11 @@ using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class NotePaperAdministration : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class NotePaperAdministration : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         /// <summary>
         /// Required designer variable.

@@ -8,6 +8,7 @@ using Dalratra.Classes.Database;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
@@ -149,7 +150,7 @@ namespace Dalratra.Forms.DataEntry.Tools
     /// <summary>
     /// تنظیم ستونهای گرید اصلی
     /// </summary>
-    void FillMainGridCols(Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid enterDataGrid,bool readonlybool)
+    void FillMainGridCols(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid enterDataGrid,bool readonlybool)
     {
       // The flag picks the folder column key: OpTargetFolder for the save grid and OpFileLocation
       // for the read grid.

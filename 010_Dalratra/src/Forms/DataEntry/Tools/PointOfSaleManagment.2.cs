@@ -8,10 +8,11 @@ using Dalratra.Controls.Explorer;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-	public partial class PointOfSaleManagment : FormDataEntryXtra
+	public partial class PointOfSaleManagment : FormDataEntryDalratra
 	{
         /// <summary>
         /// 初始化选项列表

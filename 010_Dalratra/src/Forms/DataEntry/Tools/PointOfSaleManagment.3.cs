@@ -14,6 +14,7 @@ using Dalratra.Forms.DataEntry.Warehouses.TouchPOS;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using Dalratra.Forms.Tools.HTMLPrint;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -12,10 +12,13 @@ using Dalratra.Controls.ViewData;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Warehouses.POSItems;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class PointOfSaleManagment : FormDataEntryXtra
+    public partial class PointOfSaleManagment : FormDataEntryDalratra
     {
         private XtrDataColor firstColorBox;
 

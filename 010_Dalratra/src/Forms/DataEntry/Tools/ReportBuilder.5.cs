@@ -4,7 +4,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class ReportBuilder : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class ReportBuilder : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private List<TowStringsValue> CreateColumnDefinitions(int RowIndex)
         {

@@ -11,7 +11,7 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
 namespace Dalratra.Forms.DataEntry.Tools
 {
-public partial class ReportBuilder:Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+public partial class ReportBuilder:Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
 {
 private void LoadRows(DataTable dtStr,int ParentIndex)
 {

@@ -7,6 +7,9 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra;
 
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -1,18 +1,18 @@
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class ReportBuilder : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class ReportBuilder : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         /// <summary>
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private Dalratra.Controls.XtraControls.XtrGrid.xTreeGrid ReportGrid;
+        private Dalratra.Controls.DalratraControls.XtrGrid.xTreeGrid ReportGrid;
         private TenTec.Windows.iGridLib.iGCellStyle cellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle columnHeaderStyle;
         private TenTec.Windows.iGridLib.iGCellStyle secondaryCellStyle;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText dataText;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText secondaryDataText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText dataText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText secondaryDataText;
         private Dalratra.Controls.EnterData.EnterCheckBoxData firstCheckBoxData;
         private Dalratra.Controls.EnterData.EnterCheckBoxData CheckBoxData;
         private Dalratra.Controls.VSControls.ObdavoSplitContainer splitContainer;
@@ -21,11 +21,11 @@ namespace Dalratra.Forms.DataEntry.Tools
         private TenTec.Windows.iGridLib.iGColHdrStyle headerStyle;
         private TenTec.Windows.iGridLib.iGCellStyle footerCellStyle;
         private Dalratra.Controls.Ribbon.ObdavoLabel StatusLabel;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo ModeCombo;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo ModeCombo;
         private Dalratra.Controls.EnterDataXtra.DataScriptingText ScriptEditor;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid ComboGrid;
         private Dalratra.Controls.VSControls.ObdavoSplitContainer MainSplitter;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton actionButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton actionButton;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid DetailGrid;
         private Dalratra.Controls.GenaralControls.SpDropDown ToolbarDropDown;
         private Dalratra.Controls.VSControls.ObdavoSplitContainer innerSplitter;
@@ -49,7 +49,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         private Elegant.Ui.Separator fifthSeparator;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox fourthGroupBox;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid linksGrid;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton printButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton printButton;
         private Dalratra.Forms.DataEntry.Custumize.Tools.CommandsGridloader commandsLoader;
         private Dalratra.Controls.EnterDataXtra.RelatedClasses.iGDragDropManager dragDropManager;
         private int lastRecordNumber;

@@ -17,10 +17,11 @@ using Dalratra.Controls.GenaralControls;
 using Dalratra.Controls.Dialogs;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class ReportBuilder : FormDataEntryXtra
+    public partial class ReportBuilder : FormDataEntryDalratra
     {
         /// <summary>
         /// Builds the whole form in one pass: creates every control, sets its properties, nests it
@@ -31,21 +32,21 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // Disposing the form disposes the components registered with this container.
             this.components = new System.ComponentModel.Container();
-            this.ReportGrid = new Dalratra.Controls.XtraControls.XtrGrid.xTreeGrid();
+            this.ReportGrid = new Dalratra.Controls.DalratraControls.XtrGrid.xTreeGrid();
             // These three style objects belong to ReportGrid alone. iGCellStyle3, iGColHdrStyle2
             // and iGCellStyle4 below are shared by every data-entry grid, so a change to one of
             // those restyles all six grids.
             iGCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             iGColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             iGCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            this.xtrDataText1 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.xtrDataText2 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.xtrDataText1 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.xtrDataText2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.sortingData = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.CheckBoxData = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.splitter3 = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
             this.MainSplitter = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
             this.ScriptEditor = new Dalratra.Controls.EnterDataXtra.DataScriptingText();
-            this.xtrDataButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.xtrDataButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.DetailGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             iGCellStyle3 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             iGColHdrStyle2 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
@@ -56,7 +57,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.StatusLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.summaryGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.effectiveTaskTitle = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.ModeCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.ModeCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.ToolbarDropDown = new Dalratra.Controls.GenaralControls.SpDropDown();
             this.funtionalNavBar = new Dalratra.Controls.Ribbon.ObdavoNavigationBar();
             this.separator2 = new Elegant.Ui.Separator();
@@ -74,7 +75,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.separator4 = new Elegant.Ui.Separator();
             this.xtrToggleButton4 = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
             this.xtrGroupBox5 = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.xtrButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.xtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.linksGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.separator5 = new Elegant.Ui.Separator();
 
@@ -487,8 +488,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.ComboGrid.WindowKey = "";
             this.ComboGrid.Word = "";
             // Loading a row and saving a row in ComboGrid go to different handlers.
-            this.ComboGrid.RowLoaded += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.OnGridRowEvent);
-            this.ComboGrid.RowSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.OnSearchRequested);
+            this.ComboGrid.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.OnGridRowEvent);
+            this.ComboGrid.RowSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.OnSearchRequested);
             // 
             // StatusLabel
             // 

@@ -13,6 +13,7 @@ using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.HTMLPrint;
+using Dalratra.Forms.InheritsXtra.HTMLPrint;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -11,7 +11,7 @@ namespace Dalratra.Forms.DataEntry.Tools
     public class SpFrmMainPageSetUp : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private System.ComponentModel.IContainer components;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber numberId;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber numberId;
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrTabPanel tabPanel;
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControlList panelList;
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl commandsPanel;
@@ -489,7 +489,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SpFrmMainPageSetUp));
-            numberId = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            numberId = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             tabPanel = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrTabPanel();
             panelList = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControlList();
             commandsPanel = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl();

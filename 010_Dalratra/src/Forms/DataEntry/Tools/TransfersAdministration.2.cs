@@ -6,10 +6,11 @@ using Dalratra.Controls.ViewData;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class TransfersAdministration : FormDataEntryXtra
+    public partial class TransfersAdministration : FormDataEntryDalratra
     {
         public TransfersAdministration()
         {

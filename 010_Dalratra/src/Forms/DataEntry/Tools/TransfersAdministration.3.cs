@@ -12,10 +12,11 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class TransfersAdministration : FormDataEntryXtra
+    public partial class TransfersAdministration : FormDataEntryDalratra
     {
         private void InitializeChoices()
         {

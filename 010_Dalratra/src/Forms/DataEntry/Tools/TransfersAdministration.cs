@@ -9,10 +9,13 @@ using Dalratra.Controls.ViewData;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 using System.ComponentModel;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class TransfersAdministration : FormDataEntryXtra
+    public partial class TransfersAdministration : FormDataEntryDalratra
     {
         /// <summary>
         /// Never assigned in this part, so it can still be null when the form is disposed; Dispose

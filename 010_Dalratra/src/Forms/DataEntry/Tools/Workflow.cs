@@ -16,6 +16,8 @@ using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Forms.Reports.Controls;
 using Dalratra.Properties;
 using Control = System.Windows.Forms.Control;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
@@ -78,14 +80,14 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.iGCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            this.xtrDataCombo3 = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.xtrDataCombo2 = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.xtrDataCombo1 = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.xtrDataCombo3 = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.xtrDataCombo2 = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.xtrDataCombo1 = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.xtrDataDate1 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.xtrButton3 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.xtrButton4 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.xtrButton2 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.xtrButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.xtrButton3 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.xtrButton4 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.xtrButton2 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.xtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.xtrDataDate2 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.separator2 = new Elegant.Ui.Separator();
             this.obdavoToggleButton2 = new Dalratra.Controls.Ribbon.ObdavoToggleButton();

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
@@ -41,15 +42,15 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             txtField1 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             txtField2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            rdoBillType = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
+            rdoBillType = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             grpBillType = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            srchBillType = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            rdoBond = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
+            srchBillType = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            rdoBond = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             grpBond = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            srchBond = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            rdoTransfer = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
+            srchBond = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            rdoTransfer = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             grpTransfer = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            srchTransfer = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            srchTransfer = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             Errp.BeginInit();
             grpBillType.SuspendLayout();
             grpBond.SuspendLayout();

@@ -13,7 +13,7 @@ using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
-    public partial class BondsManagment : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class BondsManagment : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private void OnViewModeChanged(object sender, System.EventArgs e)
         {

@@ -15,6 +15,7 @@ using Dalratra.Controls.Ribbon;
 
 
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 
 #endregion
@@ -23,7 +24,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 {
 
-    public partial class AgentsCards : FormDataEntryXtra
+    public partial class AgentsCards : FormDataEntryDalratra
 
     {
 

@@ -8,6 +8,7 @@ using Dalratra.Forms.InheritsDalratra;
 using StaticClasses;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
@@ -104,18 +105,18 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             TenTec.Windows.iGridLib.iGCellPattern iGCellPattern13 = new TenTec.Windows.iGridLib.iGCellPattern();
             TenTec.Windows.iGridLib.iGCellPattern iGCellPattern14 = new TenTec.Windows.iGridLib.iGCellPattern();
             TenTec.Windows.iGridLib.iGCellPattern iGCellPattern15 = new TenTec.Windows.iGridLib.iGCellPattern();
-            this.XtrSearchValue1 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.XtrSearchValue1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.ParentName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.EngName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.XtrSearchValue5 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.XtrSearchValue5 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.ArbName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.CmbGroups = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
+            this.CmbGroups = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.obdavoNavigationBar1 = new Dalratra.Controls.Ribbon.ObdavoNavigationBar();
             this.separatorV = new Elegant.Ui.Separator();
             this.obdavoForm = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
             this.obdavoFormGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.XtrDataCombo3 = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
-            this.XtrSearchValue2 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.XtrSearchValue2 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.separatorH2 = new Elegant.Ui.Separator();
             this.obdavoTable = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
             this.obdavoTableGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();

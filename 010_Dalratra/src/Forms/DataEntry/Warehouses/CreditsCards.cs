@@ -12,6 +12,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Properties;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 #endregion
 
@@ -21,7 +23,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
     /// Each bound control writes to the field named in its SaveInField. The form saves to table
     /// CreditsCards, and the line grid saves to CreditsCardsView.
     /// </summary>
-    public class CreditsCards : FormDataEntryXtra
+    public class CreditsCards : FormDataEntryDalratra
     {
         #region Attributes
 
@@ -84,11 +86,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         /// </summary>
         private void InitializeComponent()
         {
-            this.credCardNo = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.credCardNo = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.type = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.ObdavoButton1 = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.Image = new Dalratra.Controls.EnterData.EnterImageData();
-            this.description = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.description = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.expirationdate = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.Label = new Elegant.Ui.Label();
             this.accounttrancode = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -104,7 +106,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.account1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.Total = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.Label1 = new Elegant.Ui.Label();
-            this.note = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.note = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Image)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lineData)).BeginInit();

@@ -10,12 +10,16 @@ using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Accounting;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 #endregion
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class FrmNotePapre : FormDataEntryXtra
+    public partial class FrmNotePapre : FormDataEntryDalratra
     {
         /// <summary>
         /// This stays null until a component is registered with it, which is why Dispose checks it

@@ -13,9 +13,12 @@ using static Dalratra.Classes.DatabaseProperties;
 using static Dalratra.Classes.Functions;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses {
-public partial class SingleNotePaper : FormDataEntryXtra {
+public partial class SingleNotePaper : FormDataEntryDalratra {
 		public StringAndDouble TempValue;
 		private bool isPayment;
 		private TBReader _rd;

@@ -8,10 +8,11 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class EntryStockTransfer : FormDataEntryXtra
+    public partial class EntryStockTransfer : FormDataEntryDalratra
     {
         private void LoadSettings()
         {

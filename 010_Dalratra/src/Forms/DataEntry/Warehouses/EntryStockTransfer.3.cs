@@ -12,6 +12,9 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses {
     #region Stuff For Form Stand Alone
@@ -19,7 +22,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
     /// <summary>
     /// Form For فاتورة تحويل مخازن بين فروع
     /// </summary>
-    public partial class EntryStockTransfer : FormDataEntryXtra {
+    public partial class EntryStockTransfer : FormDataEntryDalratra {
         #region Form Initializing
 
         private void SetupBillControls() {

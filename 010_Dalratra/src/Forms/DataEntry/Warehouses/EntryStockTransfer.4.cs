@@ -7,7 +7,7 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class EntryStockTransfer : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class EntryStockTransfer : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private void InitializeControls()
         {
@@ -16,7 +16,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.relatedWindow = new Dalratra.Controls.EnterDataXtra.XtrRelatedWindow();
             this.useDefaultCheck = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.SrhAgAccountI = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.relateButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.relateButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.quantityFour = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.fourthLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.quantityFive = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
@@ -31,7 +31,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhCostCenterI = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.InDateI = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.detailsGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.showEntryButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.showEntryButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.SrhAgAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.quantityTwo = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.thirdLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
@@ -49,7 +49,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.cardDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.currencySearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.amountBox = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.postedToggle = new Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton();
+            this.postedToggle = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton();
             this.browseButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.attachmentImage = new Dalratra.Controls.EnterData.EnterImageData();
             this.countBox = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
@@ -57,10 +57,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.EGDetails = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.projectSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.SrhFromStore = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.noteText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.noteText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.processingDropDown = new Dalratra.Controls.GenaralControls.SpDropDown();
-            this.TxNote2 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.TxNote3 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TxNote2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.TxNote3 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.relatedWindow.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.relatedGrid)).BeginInit();
@@ -311,7 +311,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.relatedGrid.UseProgramStyle = true;
             this.relatedGrid.WindowKey = "";
             this.relatedGrid.Word = "Details";
-            this.relatedGrid.CellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.RelatedGrid_CellValueChanged);
+            this.relatedGrid.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.RelatedGrid_CellValueChanged);
             this.SrhBranchI.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhBranchI.ClearOnNew = true;
@@ -603,7 +603,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.itemsGrid.UseProgramStyle = true;
             this.itemsGrid.WindowKey = "";
             this.itemsGrid.Word = "Details";
-            this.itemsGrid.CellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.ItemsGrid_CellValueChanged);
+            this.itemsGrid.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.ItemsGrid_CellValueChanged);
             this.SrhBranch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhBranch.ClearOnNew = true;

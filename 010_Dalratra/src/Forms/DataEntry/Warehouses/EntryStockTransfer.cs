@@ -15,6 +15,10 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

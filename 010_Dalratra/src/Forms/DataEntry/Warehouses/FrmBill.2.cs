@@ -11,6 +11,10 @@ using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -13,10 +13,11 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Consts = Dalratra.Classes.Consts;
 using Math = System.Math;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class FrmBill : FormDataEntryXtra
+    public partial class FrmBill : FormDataEntryDalratra
     {
         /// <summary>
         /// Doubles single quotes so a value can be embedded inside a quoted SQL string literal;

@@ -12,10 +12,11 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-	public partial class FrmBill : FormDataEntryXtra
+	public partial class FrmBill : FormDataEntryDalratra
 	{
 		#region Form Methods
 		/// <summary>

@@ -7,6 +7,7 @@ using Dalratra.Classes;
 using ControlsLibraries = Dalratra.Controls.ControlsLibraries;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

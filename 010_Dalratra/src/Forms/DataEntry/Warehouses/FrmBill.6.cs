@@ -16,10 +16,11 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Properties;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class FrmBill : FormDataEntryXtra
+    public partial class FrmBill : FormDataEntryDalratra
     {
         private void OnFormLoad(object sender, EventArgs e)
         {

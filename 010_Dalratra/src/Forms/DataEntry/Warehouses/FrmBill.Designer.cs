@@ -14,9 +14,12 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Microsoft.Office.Interop.Excel;
 using Dalratra.Controls;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class FrmBill : FormDataEntryXtra
+    public partial class FrmBill : FormDataEntryDalratra
     {
         #region كنترولات
         private IContainer components;

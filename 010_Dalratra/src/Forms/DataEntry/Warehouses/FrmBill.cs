@@ -6,11 +6,13 @@ using System.Windows.Forms;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class FrmBill : FormDataEntryXtra
+    public partial class FrmBill : FormDataEntryDalratra
     {
         private void InitializeControls()
         {
@@ -61,9 +63,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             NbDiscRatio = new XtrDataText();
             BtBrowse = new Dalratra.Controls.Ribbon.ObdavoButton();
             enterImageData1 = new Dalratra.Controls.EnterData.EnterImageData();
-            BtnEdit = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            BtEntry = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            xtrToggleButton1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton();
+            BtnEdit = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            BtEntry = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            xtrToggleButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton();
             BtRBill = new Dalratra.Controls.GenaralControls.SpDropDown();
             BtPayment = new RelatedTools.PaymentsDetailsButton();
             NmbTax = new XtrDataNumber();

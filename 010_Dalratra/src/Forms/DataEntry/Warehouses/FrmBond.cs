@@ -12,9 +12,15 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses {
-	public class FrmBond : FormDataEntryXtra {
+	public class FrmBond : FormDataEntryDalratra {
 		private System.ComponentModel.IContainer components = null;
 		private SecurityComboBox cmbFormTypes;
 		private XtrDataDate xtrDataDate1;
@@ -23,8 +29,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 		private XtrDataNumber txtCurrencyRate;
 		public XtrDataDate InDate;
 		private XtrDataText txtExplain;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton toggleFinish;
-		private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton XBtnCopyFirstBond;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton toggleFinish;
+		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton XBtnCopyFirstBond;
 		private Dalratra.Controls.Ribbon.ObdavoButton btnBrowCard;
 		private EnterImageData xtrEnterImageData6;
 		public XtrEnterDataGrid EntryGrid;
@@ -364,8 +370,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 			this.EntryGrid.UseProgramStyle = true;
 			this.EntryGrid.WindowKey = "";
 			this.EntryGrid.Word = "xGrid1";
-			this.EntryGrid.BeforeCellValueChange += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.EntryGrid_BeforeCellValueChange);
-			this.EntryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.EntryGrid_AfterCellValueChanged);
+			this.EntryGrid.BeforeCellValueChange += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.EntryGrid_BeforeCellValueChange);
+			this.EntryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.EntryGrid_AfterCellValueChanged);
 			// 
 			// labKyd
 			// 

@@ -28,7 +28,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         /// </summary>
         private void InitializeComponent()
         {
-            this.XtrDataDate1 = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            this.XtrDataDate1 = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.EnterCheckBoxData1 = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
@@ -97,7 +97,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         }
         #endregion
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate XtrDataDate1;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate XtrDataDate1;
         private Dalratra.Controls.EnterData.EnterCheckBoxData EnterCheckBoxData1;
     }
 }

@@ -22,8 +22,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.grpOrders = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.cbxOrdersDuration = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.btnRacking = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
-            this.vdtShamsiDateTo = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-            this.vdtShamsiDateFrom = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            this.vdtShamsiDateTo = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.vdtShamsiDateFrom = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.pnlMenu = new Dalratra.Controls.VSControls.FlowGridPanel();
             this.separator2 = new Elegant.Ui.Separator();
             this.tbtnSettings = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
@@ -359,8 +359,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private Dalratra.Controls.Ribbon.ObdavoGroupBox grpOrders;
         private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cbxOrdersDuration;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnRacking;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate vdtShamsiDateTo;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate vdtShamsiDateFrom;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate vdtShamsiDateTo;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate vdtShamsiDateFrom;
         private Dalratra.Controls.VSControls.FlowGridPanel pnlMenu;
         private Elegant.Ui.Separator separator2;
         private Dalratra.Controls.Ribbon.ObdavoToggleButton tbtnSettings;

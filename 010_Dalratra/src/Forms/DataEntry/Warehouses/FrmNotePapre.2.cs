@@ -4,6 +4,7 @@ using Dalratra.Controls.EnterDataXtra;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.XtraControls.XtrGrid;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     public partial class FrmNotePapre

@@ -10,10 +10,14 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-	public partial class FrmNotePapre : FormDataEntryXtra
+	public partial class FrmNotePapre : FormDataEntryDalratra
 	{
 		private object ReadGridValue(int row, string column)
 		{

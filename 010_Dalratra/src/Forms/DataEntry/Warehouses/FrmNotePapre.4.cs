@@ -5,9 +5,9 @@ using System.Windows.Forms;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class FrmNotePapre : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class FrmNotePapre : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
-        private void GridCellChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void GridCellChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             string colnm = EntryGrid.Cols[e.ColIndex].Key;
             if (colnm != null)

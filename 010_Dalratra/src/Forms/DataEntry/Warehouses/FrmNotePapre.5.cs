@@ -7,10 +7,12 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class FrmNotePapre : FormDataEntryXtra
+    public partial class FrmNotePapre : FormDataEntryDalratra
     {
         private void InsertRecordsFromTable(DataTable pTable, String Story)
         {

@@ -11,10 +11,11 @@ using System.Drawing;
 using System.Data;
 using System.Management;
 using System.Windows.Forms;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace  Dalratra.Forms.DataEntry.Warehouses
 {
-	public partial class FrmNotePapre : FormDataEntryXtra
+	public partial class FrmNotePapre : FormDataEntryDalratra
     {
         #region  Windows Form Designer generated code
 
@@ -26,9 +27,9 @@ this.documentNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
 this.searchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 this.rateNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
 this.InDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-this.notesText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-this.toggleButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton();
-this.showEntryButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+this.notesText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+this.toggleButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton();
+this.showEntryButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 this.browseButton = new Dalratra.Controls.Ribbon.ObdavoButton();
 this.attachmentImage = new Dalratra.Controls.EnterData.EnterImageData();
 this.EntryGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
@@ -38,9 +39,9 @@ this.differenceLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
 this.differenceNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
 this.creditLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
 this.creditNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-this.infoText1 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-this.infoText2 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-this.infoText3 = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+this.infoText1 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+this.infoText2 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+this.infoText3 = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
 this.costCenterSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
 this.dataButton = new Dalratra.Controls.EnterDataXtra.XtrDataButton();
 this.branchSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
@@ -318,11 +319,11 @@ SlotHolderAC.Apply(SocketOptions.Apply(this.EntryGrid, SocketOptions.NoDelay), C
 this.EntryGrid.UseProgramStyle = true;
 this.EntryGrid.WindowKey = "";
 this.EntryGrid.Word = StringTable.StringTable.GetString2(68612);
-this.EntryGrid.BeforeCellValueChange += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.GridCellChanged);
-this.EntryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.AfterGridCellChanged);
+this.EntryGrid.BeforeCellValueChange += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.GridCellChanged);
+this.EntryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.AfterGridCellChanged);
 SlotHolderAM.Apply(this.EntryGrid, new System.EventHandler(this.OnFormLoad), SlotHolderAM.Slot18);
-this.EntryGrid.RowSaved += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.OnRowSelected);
-this.EntryGrid.RowLoaded += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.LoadRowDetails);
+this.EntryGrid.RowSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.OnRowSelected);
+this.EntryGrid.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.LoadRowDetails);
 // debitLabel
 this.debitLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 CommandHolder.Apply(this.debitLabel, StringTable.StringTable.GetString2(660996), CommandHolder.Theta);
@@ -669,7 +670,7 @@ SlotHolderAC.Apply(SocketOptions.Apply(this.eGXtras, SocketOptions.NoDelay), Col
 this.eGXtras.UseProgramStyle = true;
 this.eGXtras.WindowKey = "";
 this.eGXtras.Word = StringTable.StringTable.GetString2(68612);
-this.eGXtras.CellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.OnCellChanged);
+this.eGXtras.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.OnCellChanged);
 // netLabel
 this.netLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 CommandHolder.Apply(this.netLabel, StringTable.StringTable.GetString2(662190), CommandHolder.Theta);
@@ -832,20 +833,20 @@ Dalratra.Controls.VSControls.ObdavoSplitContainer gridSplitContainer;
         #region      XtraControls
 Dalratra.Controls.EnterDataXtra.SecurityComboBox securityCombo;
 Dalratra.Controls.EnterDataXtra.XtrDataDate lockDateBox;
-Dalratra.Controls.XtraControls.XtrRibbon.XtrButton showEntryButton;
-Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton toggleButton;
+Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton showEntryButton;
+Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton toggleButton;
 Dalratra.Controls.EnterDataXtra.XtrDataDate InDate;
 Dalratra.Controls.EnterDataXtra.XtrDataNumber documentNumber;
 Dalratra.Controls.EnterDataXtra.XtrDataNumber rateNumber;
 Dalratra.Controls.EnterDataXtra.XtrSearchData searchData;
-Dalratra.Controls.EnterDataXtra.XtrDataText notesText;
+Dalratra.Controls.EnterDataDalratra.XtrDataText notesText;
 Dalratra.Controls.EnterData.EnterImageData attachmentImage;
 Dalratra.Controls.Ribbon.ObdavoButton browseButton;
-Dalratra.Controls.EnterDataXtra.XtrDataText infoText2;
-Dalratra.Controls.EnterDataXtra.XtrDataText infoText3;
+Dalratra.Controls.EnterDataDalratra.XtrDataText infoText2;
+Dalratra.Controls.EnterDataDalratra.XtrDataText infoText3;
 Dalratra.Controls.EnterDataXtra.XtrDataNumber differenceNumber;
 Dalratra.Controls.EnterDataXtra.XtrDataNumber creditNumber;
-Dalratra.Controls.EnterDataXtra.XtrDataText infoText1;
+Dalratra.Controls.EnterDataDalratra.XtrDataText infoText1;
 Dalratra.Controls.EnterDataXtra.XtrDataNumber debitNumber;
 
 Dalratra.Controls.EnterDataXtra.XtrSearchData costCenterSearch;

@@ -10,12 +10,13 @@ using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
 	using Accounting;
 
-	public partial class FrmNotePapre : FormDataEntryXtra
+	public partial class FrmNotePapre : FormDataEntryDalratra
 	{
 		public FrmNotePapre()
 		{

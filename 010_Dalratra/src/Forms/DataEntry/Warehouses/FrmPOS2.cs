@@ -9,7 +9,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        internal Dalratra.Controls.EnterDataDalratra.NumberButtons KeypadButtons;
+        internal Dalratra.Controls.EnterDataXtra.NumberButtons KeypadButtons;
 
 
         protected override void Dispose( bool disposing )
@@ -90,7 +90,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             //
             // KeypadButtons
             //
-            this.KeypadButtons = new Dalratra.Controls.EnterDataDalratra.NumberButtons();
+            this.KeypadButtons = new Dalratra.Controls.EnterDataXtra.NumberButtons();
             CommandHolder.Apply(this.KeypadButtons, Localization.StringTable.GetString2(43636), CommandHolder.Alpha);
             this.Controls.Add(this.KeypadButtons);
 
@@ -249,7 +249,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         /// <summary>
         /// Any keypad press recalculates the totals, whichever button was pressed.
         /// </summary>
-        private void KeypadButtons_ButtonClicked(Dalratra.Controls.EnterDataDalratra.NumberSingleButton sender, Dalratra.Controls.EnterDataDalratra.ButtonEventArgs e)
+        private void KeypadButtons_ButtonClicked(Dalratra.Controls.EnterDataXtra.NumberSingleButton sender, Dalratra.Controls.EnterDataXtra.ButtonEventArgs e)
         {
             CalculateTotals();
         }
@@ -259,7 +259,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             // These handlers are attached only once the form has loaded, so changes made while the
             // constructor runs neither recalculate totals nor move the keypad.
-            KeypadButtons.ButtonClicked += new Dalratra.Controls.EnterDataDalratra.ButtonEventHandler(this.KeypadButtons_ButtonClicked);
+            KeypadButtons.ButtonClicked += new Dalratra.Controls.EnterDataXtra.ButtonEventHandler(this.KeypadButtons_ButtonClicked);
             CmbPayMethod.ValueChanged += new System.EventHandler(this.CmbPayMethod_ValueChanged);
             LoadUserStyles();
         }

@@ -14,6 +14,8 @@ using Dalratra.Classes;
 
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
@@ -116,7 +118,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.EGDetails.Location = new System.Drawing.Point(7, 75);
             this.EGDetails.Size = new System.Drawing.Size(272, 288);
             this.EGDetails.TreeLines.Color = System.Drawing.SystemColors.WindowText;
-            this.EGDetails.CellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.EGDetails_CellValueChanged);
+            this.EGDetails.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.EGDetails_CellValueChanged);
             // 
             // BtnPayments
             // 

@@ -232,7 +232,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             Diagnostics2.Bootstrap2.Initialize();
             components = null;
             InitializeComponent();
-            Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup printsGroup = GrPrints;
+            Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup printsGroup = GrPrints;
             GammaFourStateHolder.Apply(printsGroup, ProductCategories.Compare(printsGroup, ProductCategories.Stationery) - 30, GammaFourStateHolder.Instance09);
             Dalratra.Controls.GenaralControls.SpDropDown extraCommands = BtnExtraCommands;
             GammaFourStateHolder.Apply(extraCommands, ProductCategories.Compare(extraCommands, ProductCategories.Stationery) - 25, GammaFourStateHolder.Instance09);

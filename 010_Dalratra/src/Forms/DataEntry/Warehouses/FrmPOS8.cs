@@ -1,3 +1,5 @@
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     using System.Windows.Forms;

@@ -9,6 +9,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.GenaralControls;
 using Dalratra.Controls.SpControls;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

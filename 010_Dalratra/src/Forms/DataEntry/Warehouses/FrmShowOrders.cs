@@ -11,6 +11,7 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
@@ -26,9 +27,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         #endregion
 
         #region XtrControl Declaration
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate FromDateInput;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate FromDateInput;
 
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate ToDateInput;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate ToDateInput;
 
         private Dalratra.Controls.EnterDataDalratra.XtrDataCombo StoreName;
 
@@ -190,8 +191,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         #endregion
         private void InitializeComponent()
         {
-            FromDateInput = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-            ToDateInput = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            FromDateInput = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            ToDateInput = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             StoreName = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             DoneBtn = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             Dgr = new Dalratra.Controls.EnterDataDalratra.XtrEditableGrid();

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using StaticClasses;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsXtra;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     public class FrmStages : FrmAutoSaveGrid

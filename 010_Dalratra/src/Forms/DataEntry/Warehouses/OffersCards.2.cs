@@ -1,6 +1,7 @@
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

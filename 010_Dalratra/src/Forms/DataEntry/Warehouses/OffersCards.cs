@@ -7,7 +7,8 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsDalratra;
-using Dalratra.Forms.InheritsDalratra.RelatedClasses.DataEntryMethods;
+using static Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -9,6 +9,8 @@ using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsXtra;
 
 using C = Xtra.Constants.Enumerations;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 
 namespace Dalratra.Forms.DataEntry.Warehouses

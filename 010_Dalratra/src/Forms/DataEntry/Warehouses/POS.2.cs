@@ -7,13 +7,15 @@ using Dalratra.Forms.Tools;
 
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     /// <summary>
     /// نقطة البيع
     /// </summary>
-    public partial class POS : FormDataEntryXtra
+    public partial class POS : FormDataEntryDalratra
     {
         private void InitializeForm()
         {

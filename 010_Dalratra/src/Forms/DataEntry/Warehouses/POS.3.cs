@@ -11,10 +11,14 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class POS : FormDataEntryXtra
+    public partial class POS : FormDataEntryDalratra
     {
         #region " Grid "
 

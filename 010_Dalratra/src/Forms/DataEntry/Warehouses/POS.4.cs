@@ -10,8 +10,11 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry.Warehouses {
-	public partial class POS : FormDataEntryXtra {
+	public partial class POS : FormDataEntryDalratra {
 		/// <summary>
 		/// Returns the affected row index, or -1 when nothing was added. A negative ItmDx means
 		/// search: the first empty row is the target, but a later row with the same code, unit (any

@@ -14,7 +14,7 @@ using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-	public partial class POS : InheritsXtra.FormDataEntryXtra
+	public partial class POS : InheritsDalratra.FormDataEntryDalratra
 	{
 		public void SetNewCurCell()
 		{

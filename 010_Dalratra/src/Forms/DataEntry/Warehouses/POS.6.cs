@@ -7,7 +7,7 @@ using Dalratra.Forms.Tools.Messages;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class POS : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class POS : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         /// <summary>
         /// Doubles each single quote so a value can sit inside a quoted SQL literal; null passes

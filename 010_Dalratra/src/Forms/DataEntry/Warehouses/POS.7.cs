@@ -5,6 +5,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -3,13 +3,14 @@ using System.ComponentModel;
 using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Warehouses.POSItems;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     /// <summary>
     /// Cash bills in POS
     /// </summary>
-    public partial class POS : FormDataEntryXtra
+    public partial class POS : FormDataEntryDalratra
     {
         #region Events
 

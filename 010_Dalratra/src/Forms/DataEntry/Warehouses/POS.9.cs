@@ -22,13 +22,16 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.GenaralControls;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Font = System.Drawing.Font;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     /// <summary>
     /// Represents a POS form.
     /// </summary>
-    public partial class POS : FormDataEntryXtra
+    public partial class POS : FormDataEntryDalratra
     {
         /// <summary>
         /// Designer-built layout for the sale screen. The detail grid saves its rows to rt_POSDET
@@ -47,9 +50,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.InDate =  new XtrDataDate();
             this.SrhStore =  new XtrSearchData();
             this.BtnPayments =  new XtrButton();
-            this.TxNote3 =  new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.TxNote2 =  new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.TxNotes =  new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TxNote3 =  new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.TxNote2 =  new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.TxNotes =  new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.SrhAgAccount =  new XtrSearchData();
             this.SrhCreditCard =  new XtrSearchData();
             this.SrhCostCenter =  new XtrSearchData();

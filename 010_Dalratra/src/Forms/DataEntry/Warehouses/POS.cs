@@ -11,6 +11,8 @@ using Dalratra.Forms.DataEntry;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using System.Collections.Generic;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -12,10 +12,13 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.DataEntry.Warehouses.POSItems;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class POS : FormDataEntryXtra
+    public partial class POS : FormDataEntryDalratra
     {
         #region PartCreated
         #region Primery
@@ -25,30 +28,30 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         public Dalratra.Controls.VSControls.ObdavoSplitContainer POSButtonsPanel;
         #endregion
         #region Ribbon
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup GrItems;
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup GrGroups;  
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup GrPrints;  
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup GrItems;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup GrGroups;  
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup GrPrints;  
         #endregion
         #region Table
-        public Dalratra.Controls.EnterDataXtra.XtrDataCombo CmbTables;
+        public Dalratra.Controls.EnterDataDalratra.XtrDataCombo CmbTables;
         public Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid EGDetails;
         #endregion
         #region Bottom
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtnPayments;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtnPayments;
         public XtrDataText TxNote3;
         public XtrDataText TxNote2;
         public XtrDataText TxNotes;
         public XtrSearchData SrhAgAccount;
         public XtrSearchData SrhCreditCard;
         public XtrSearchData SrhCostCenter;
-        public Dalratra.Controls.EnterDataXtra.XtrDataCombo CmbPayMethod;
+        public Dalratra.Controls.EnterDataDalratra.XtrDataCombo CmbPayMethod;
         public XtrDataNumber NmbOrderNumber;
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton xtrToggleButton1;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton xtrToggleButton1;
         public XtrSearchData SrhAgent;
         #endregion
         #region Rigth Toolbar
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtAddQty;
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtDeleteQty;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtAddQty;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtDeleteQty;
         #endregion               
         #region Totals
         public Dalratra.Controls.Ribbon.ObdavoLabel LpNetTotal;
@@ -64,7 +67,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         public XtrDataNumber NmbRent;
         #endregion
         #region BottomLeft
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtOpenCash;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtOpenCash;
         public XtrDataNumber NmbDownPayment;
         internal XtrSearchData ReceiverSearch;
         internal XtrDataNumber ExtraNumber;
@@ -82,7 +85,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         #endregion
 
         #endregion
-        public Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtReturn;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtReturn;
         internal XtrSearchData ExtraSearchOne;
         internal XtrSearchData ExtraSearchTwo;
         public Dalratra.Forms.DataEntry.Warehouses.RelatedTools.PaymentsDetailsButton BtPayments;
@@ -272,7 +275,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         /// An edit level of exactly 1 for the bill's posted state leaves the row editable. Any
         /// other value disables all cells in the row.
         /// </summary>
-        private void UpdateRowAccess(XtrEnterDataGrid c, Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e)
+        private void UpdateRowAccess(XtrEnterDataGrid c, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
         {
             if (IsPosted && this.AccessLevel.EditItemsForPosted != 1)
             {

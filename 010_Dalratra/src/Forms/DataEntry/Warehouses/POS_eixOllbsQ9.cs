@@ -13,10 +13,11 @@ using Control = System.Windows.Forms.Control;
 using MessageBox = Dalratra.Classes.MessageBox;
 using MessageBoxButtons = Dalratra.Classes.MessageBoxButtons;
 using InputSpyKeyEventArgs = Elegant.Ui.InputSpyKeyEventArgs;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public partial class POS : FormDataEntryXtra
+    public partial class POS : FormDataEntryDalratra
     {
         internal void CalculateTotals()
         {

@@ -6,6 +6,9 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using System.Collections.Generic;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -8,10 +8,12 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-	public partial class SingleNotePaper : FormDataEntryXtra
+	public partial class SingleNotePaper : FormDataEntryDalratra
 	{
 		private void OnFormValidating(object c, CancelEventArgs e)
 		{

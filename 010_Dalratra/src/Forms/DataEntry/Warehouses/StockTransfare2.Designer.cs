@@ -8,6 +8,7 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.Ribbon;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
 	partial class StockTransfare2 : FormDataEntryDalratra

@@ -6,13 +6,15 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     /// <summary>
     /// Warehouse card; srcCategory is the main card control and drives txtCode.
     /// </summary>
-    public class Warehouses : FormDataEntryXtra
+    public class Warehouses : FormDataEntryDalratra
     {
         public Warehouses()
         {
@@ -72,16 +74,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void InitializeComponent()
         {
-            this.txtCode = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.txtName = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.txtLegend = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.txtCode = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.txtName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.txtLegend = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.srcCategory = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.btnBrowseImage = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.imgPicture = new Dalratra.Controls.EnterData.EnterImageData();
             this.cmbSecurity = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.srcCashier = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.srcStoreCashier = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.txtAddress = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.txtAddress = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.chkAllAddresses = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgPicture)).BeginInit();

@@ -1,3 +1,4 @@
+using Dalratra.Forms.InheritsXtra.HTMLPrint;
 namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
 {
     using System;

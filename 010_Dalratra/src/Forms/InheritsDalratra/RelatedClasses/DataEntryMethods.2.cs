@@ -14,8 +14,12 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using static Dalratra.Classes.Functions;
 using TenTec.Windows.iGridLib.Implements;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
-namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
+namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {
     public static partial class DataEntryMethods
     {

@@ -2,9 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using Dalratra.Classes;
+using Dalratra.Forms.InheritsDalratra;
 
 
-namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
+namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {
 	static public partial class DataEntryMethods
 	{

@@ -6,8 +6,10 @@ using Dalratra.Controls.SpControls;
 using Dalratra.Controls.SpControls.SpDataControls;
 using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Custumize;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsDalratra;
 
-namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
+namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {
     public static partial class DataEntryMethods
     {
@@ -274,7 +276,7 @@ namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
         /// paired by position. Entries are separated by two apostrophes, added only when the list
         /// is non-empty and does not already end with them.
         /// </summary>
-        private static void WriteDataStr(ref string F, ref string V, Dalratra.Controls.EnterDataDalratra.DataScriptingText mControl)
+        private static void WriteDataStr(ref string F, ref string V, Dalratra.Controls.EnterDataXtra.DataScriptingText mControl)
         {
             // Values without text are skipped here, while the XtrDataText overload also writes
             // empty values.

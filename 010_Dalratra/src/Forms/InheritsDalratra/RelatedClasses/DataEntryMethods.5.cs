@@ -5,8 +5,10 @@ using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.DataEntry.Tools;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsDalratra;
 
-namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
+namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {
     public static partial class DataEntryMethods
     {

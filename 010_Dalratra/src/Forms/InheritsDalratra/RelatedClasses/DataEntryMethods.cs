@@ -13,8 +13,11 @@ using Dalratra.Controls.Report.ForFastReport;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
-namespace Dalratra.Forms.InheritsDalratra.RelatedClasses {
+namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
     public static partial class DataEntryMethods {
 
         /// <summary>

@@ -1,3 +1,4 @@
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 {
     /// <summary>
@@ -7,17 +8,17 @@ namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
     /// </summary>
     public class DataEntryNumberMethods
     {
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber FNumber;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber FNumber;
         private DataForm FDataForm;
 
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData FCostSearch;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData FProjectSearch;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData FBranchSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData FCostSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData FProjectSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData FBranchSearch;
 
-        public DataEntryNumberMethods(Dalratra.Controls.EnterDataDalratra.XtrDataNumber _Cr, DataForm _Frm,
-            Dalratra.Controls.EnterDataDalratra.XtrSearchData _SrhJob,
-            Dalratra.Controls.EnterDataDalratra.XtrSearchData _SrhProject,
-            Dalratra.Controls.EnterDataDalratra.XtrSearchData _SrhBranch)
+        public DataEntryNumberMethods(Dalratra.Controls.EnterDataXtra.XtrDataNumber _Cr, DataForm _Frm,
+            Dalratra.Controls.EnterDataXtra.XtrSearchData _SrhJob,
+            Dalratra.Controls.EnterDataXtra.XtrSearchData _SrhProject,
+            Dalratra.Controls.EnterDataXtra.XtrSearchData _SrhBranch)
         {
             FNumber = null;
             FDataForm = null;

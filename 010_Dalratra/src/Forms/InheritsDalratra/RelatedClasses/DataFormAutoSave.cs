@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Dalratra.Classes.Database;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 {

@@ -2,6 +2,7 @@ using System;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 {

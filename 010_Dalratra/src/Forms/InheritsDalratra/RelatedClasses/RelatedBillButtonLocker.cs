@@ -3,8 +3,9 @@ using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.DataEntry.Accounting;
-using Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
+using static Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 {

@@ -1,4 +1,7 @@
 using System;
+using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsDalratra.HTMLPrint;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 {

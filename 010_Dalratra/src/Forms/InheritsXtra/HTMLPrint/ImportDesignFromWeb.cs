@@ -22,7 +22,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl xtrAnderControl1;
         internal Dalratra.Controls.Explorer.StyledCheckBoxes languageChoices;
         private Dalratra.Classes.Methods.Downloader m_Downloader;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton xtrButtonAdvanced1;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton xtrButtonAdvanced1;
         private string m_OnLocationName = "";
         /// <summary>
         /// Toda vez que um arquivo é baixado este evento é chamado.
@@ -59,7 +59,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
             this.xtrAnderControl1 = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl();
             languageChoices = new Dalratra.Controls.Explorer.StyledCheckBoxes();
             this.m_Downloader = new Dalratra.Classes.Methods.Downloader();
-            this.xtrButtonAdvanced1 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.xtrButtonAdvanced1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.xtrTabPanel1.SuspendLayout();
             this.xtrAnderControlList1.SuspendLayout();

@@ -16,6 +16,9 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Classes.Barcode.BarcodeLib;
 using Dalratra.Controls.XtraControls.XtrGrid;
+using Dalratra.Forms.InheritsDalratra.HTMLPrint;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 {
@@ -847,9 +850,9 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 					string Currency = "";
 					try
 					{
-						if (Frm is FormDataEntryXtra)
+						if (Frm is FormDataEntryDalratra)
 						{
-							if (((FormDataEntryXtra)Frm).CardCurrency != null) Currency = ((FormDataEntryXtra)Frm).CardCurrency.Value;
+							if (((FormDataEntryDalratra)Frm).CardCurrency != null) Currency = ((FormDataEntryDalratra)Frm).CardCurrency.Value;
 						}
 					}
 					catch

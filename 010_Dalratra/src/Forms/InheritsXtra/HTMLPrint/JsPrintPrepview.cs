@@ -16,14 +16,14 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
         #endregion
 
         #region Controls
-        private Controls.EnterDataXtra.XtrDataCombo cmbPaper;
-        private Controls.EnterDataXtra.XtrDataCombo cmbPrinter;
+        private Controls.EnterDataDalratra.XtrDataCombo cmbPaper;
+        private Controls.EnterDataDalratra.XtrDataCombo cmbPrinter;
         private Controls.EnterDataXtra.XtrRadioButton rb1;
         private Controls.EnterDataXtra.XtrRadioButton rb2;
         private Controls.EnterDataXtra.XtrRadioButton rb3;
-        private Controls.EnterDataXtra.XtrNumeric numFrom;
-        private Controls.EnterDataXtra.XtrNumeric numTo;
-        private Controls.EnterDataXtra.XtrDataText txtRange;
+        private Controls.EnterDataDalratra.XtrNumeric numFrom;
+        private Controls.EnterDataDalratra.XtrNumeric numTo;
+        private Controls.EnterDataDalratra.XtrDataText txtRange;
 
         #endregion
 
@@ -46,14 +46,14 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
         #region Control definition
         private void InitializeComponent()
         {
-            this.cmbPaper = new Controls.EnterDataXtra.XtrDataCombo();
-            this.cmbPrinter = new Controls.EnterDataXtra.XtrDataCombo();
+            this.cmbPaper = new Controls.EnterDataDalratra.XtrDataCombo();
+            this.cmbPrinter = new Controls.EnterDataDalratra.XtrDataCombo();
             this.rb1 = new Controls.EnterDataXtra.XtrRadioButton();
             this.rb2 = new Controls.EnterDataXtra.XtrRadioButton();
             this.rb3 = new Controls.EnterDataXtra.XtrRadioButton();
-            this.numFrom = new Controls.EnterDataXtra.XtrNumeric();
-            this.numTo = new Controls.EnterDataXtra.XtrNumeric();
-            this.txtRange = new Controls.EnterDataXtra.XtrDataText();
+            this.numFrom = new Controls.EnterDataDalratra.XtrNumeric();
+            this.numTo = new Controls.EnterDataDalratra.XtrNumeric();
+            this.txtRange = new Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numFrom)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numTo)).BeginInit();
@@ -296,7 +296,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
             DefPrinter = _DefPrinter;
             DefPage = _DefPage;
             rowsCount = _RwsCount;
-            Controls.EnterDataXtra.XtrNumeric _contr =
+            Controls.EnterDataDalratra.XtrNumeric _contr =
                 numTo;
             numFrom.MaxValue = rowsCount;
             _contr.MaxValue = rowsCount;

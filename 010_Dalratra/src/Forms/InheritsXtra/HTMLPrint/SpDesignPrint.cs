@@ -3,6 +3,7 @@ using System.Data;
 using System.ComponentModel;
 using System.Drawing.Printing;
 using Dalratra.Classes;
+using Dalratra.Forms.InheritsDalratra.HTMLPrint;
 
 namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 {

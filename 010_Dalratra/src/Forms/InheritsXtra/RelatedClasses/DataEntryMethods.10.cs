@@ -1,3 +1,5 @@
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {
     using Dalratra.Classes;

@@ -114,7 +114,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             }
         }
 
-        private static void LoadDataComboSelection(Dalratra.Controls.EnterDataXtra.XtrDataCombo c, DataTable dtData)
+        private static void LoadDataComboSelection(Dalratra.Controls.EnterDataDalratra.XtrDataCombo c, DataTable dtData)
         {
             DataView dataView = new DataView(dtData);
             dataView.RowFilter = StringTable.StringTable.GetString2(206796) + c.Name + StringTable.StringTable.GetString2(207100);
@@ -127,7 +127,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             }
         }
 
-        private static void LoadNumericValue(Dalratra.Controls.EnterDataXtra.XtrNumeric c, DataTable dtData)
+        private static void LoadNumericValue(Dalratra.Controls.EnterDataDalratra.XtrNumeric c, DataTable dtData)
         {
             DataView dataView = new DataView(dtData);
             dataView.RowFilter = StringTable.StringTable.GetString2(206796) + c.Name + StringTable.StringTable.GetString2(207154);
@@ -138,7 +138,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             }
         }
 
-        private static void LoadColorValue(Dalratra.Controls.EnterDataXtra.XtrDataColor c, DataTable dtData)
+        private static void LoadColorValue(Dalratra.Controls.EnterDataDalratra.XtrDataColor c, DataTable dtData)
         {
             DataView dataView = new DataView(dtData);
             dataView.RowFilter = StringTable.StringTable.GetString2(206796) + c.Name + StringTable.StringTable.GetString2(207154);

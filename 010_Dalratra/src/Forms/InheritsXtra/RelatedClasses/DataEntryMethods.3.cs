@@ -10,6 +10,9 @@ using Dalratra.Forms.DataEntry.Custumize.Tools;
 using System.Data;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.DataEntry.Accounting;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
@@ -197,9 +200,9 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             object lp = null;
             string ot = "";
             string pt = "";
-            if (Frm is FormDataEntryXtra)
+            if (Frm is FormDataEntryDalratra)
             {
-                lp = ((FormDataEntryXtra)Frm).BtnPrint.Tag;
+                lp = ((FormDataEntryDalratra)Frm).BtnPrint.Tag;
             }
             if (lp is List<ObjectAndInt>)
             {

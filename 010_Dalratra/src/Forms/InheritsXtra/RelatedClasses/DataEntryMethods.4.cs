@@ -5,12 +5,14 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.SpControls.SpDataControls;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {
@@ -170,7 +172,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 ThisControl.SetDataShown(MyReader);
             }
             else
-                RecordNew(ThisControl, (FormDataEntryXtra)MyForm);
+                RecordNew(ThisControl, (FormDataEntryDalratra)MyForm);
         }
 
         public static bool GotoRecord(string OnGuide, DataForm Frm, bool SetButtons)
@@ -203,8 +205,8 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     {
                         if (SetButtons)
                         {
-                            UpdateNavigationState((FormDataEntryXtra)Frm);
-                            CheckRecordSec((FormDataEntryXtra)Frm);
+                            UpdateNavigationState((FormDataEntryDalratra)Frm);
+                            CheckRecordSec((FormDataEntryDalratra)Frm);
                         }
                         return true;
                     }
@@ -234,13 +236,13 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             Frm.MyReader.TableName = Frm.SaveInTable;
             if (LoadRecordFromReader(Frm))
             {
-                if (Frm.IsXtrDataEntry && Frm is FormDataEntryXtra)
-                    UpdateNavigationState((FormDataEntryXtra)Frm);
+                if (Frm.IsXtrDataEntry && Frm is FormDataEntryDalratra)
+                    UpdateNavigationState((FormDataEntryDalratra)Frm);
             }
             InShowData = false;
         }
 
-        private static void UpdateNavigationState(FormDataEntryXtra ThisForm)
+        private static void UpdateNavigationState(FormDataEntryDalratra ThisForm)
         {
             string ExtraStatement = FormDataCondition(ThisForm);
             if (!ExtraStatement.NoText())

@@ -5,10 +5,12 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.EnterDataXtra.XtrRadioButton;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.SpControls;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
     /// <summary>

@@ -10,6 +10,8 @@ using Dalratra.Controls.VSControls;
 using Dalratra.Forms;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {

@@ -14,6 +14,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {

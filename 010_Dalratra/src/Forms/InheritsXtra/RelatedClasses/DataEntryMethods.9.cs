@@ -1,3 +1,4 @@
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
     public static partial class DataEntryMethods {
         private static string ReadEnterImageData(Dalratra.Controls.EnterData.EnterImageData c, DataForm e) {
@@ -8,7 +9,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
             } else return "";
         }
 
-        private static string BuildToggleButtonSaveClause(Dalratra.Controls.EnterDataXtra.XtrDataToggleButton c, DataForm e) {
+        private static string BuildToggleButtonSaveClause(Dalratra.Controls.EnterDataDalratra.XtrDataToggleButton c, DataForm e) {
             if (c.AllowSaveData && c.AllowEmptySave) return string.Concat(new string[]{ 
 StringTable.StringTable.GetString2(208586),                 c.SaveInField,                 StringTable.StringTable.GetString2(210270),                 c.Value,                 StringTable.StringTable.GetString2(1378)}); else return "";
         }
@@ -82,17 +83,17 @@ StringTable.StringTable.GetString2(210280),c.SaveInTable, StringTable.StringTabl
                 if (typeName == StringTable.StringTable.GetString2(208926)) return BuildRadioCondition((Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio)c, e);
                 if (typeName == StringTable.StringTable.GetString2(208954))
                     return BuildScriptingTextCondition((Dalratra.Controls.EnterDataXtra.DataScriptingText)c, e);
-                if (typeName == StringTable.StringTable.GetString2(19636)) return BuildTextCondition((Dalratra.Controls.EnterDataXtra.XtrDataText)c, e);
+                if (typeName == StringTable.StringTable.GetString2(19636)) return BuildTextCondition((Dalratra.Controls.EnterDataDalratra.XtrDataText)c, e);
                 if (typeName == StringTable.StringTable.GetString2(208992)) return BuildViewFunctionCondition((Dalratra.Controls.EnterDataXtra.SpViewFunction)c, e);
                 if (typeName == StringTable.StringTable.GetString2(159218)) 
 return BuildCheckBoxCondition((Dalratra.Controls.EnterData.EnterCheckBoxData)c, e);
-                if (typeName == StringTable.StringTable.GetString2(1736)) return BuildComboCondition((Dalratra.Controls.EnterDataXtra.XtrDataCombo)c, e);
+                if (typeName == StringTable.StringTable.GetString2(1736)) return BuildComboCondition((Dalratra.Controls.EnterDataDalratra.XtrDataCombo)c, e);
                 if (typeName == StringTable.StringTable.GetString2(19688)) return BuildNumberSaveClause((Dalratra.Controls.EnterDataXtra.XtrDataNumber)c, e);
-                if (typeName == StringTable.StringTable.GetString2(209024)) return BuildToggleButtonSaveClause((Dalratra.Controls.EnterDataXtra.XtrDataToggleButton)c, e);
+                if (typeName == StringTable.StringTable.GetString2(209024)) return BuildToggleButtonSaveClause((Dalratra.Controls.EnterDataDalratra.XtrDataToggleButton)c, e);
                 if (typeName == StringTable.StringTable.GetString2(2318)) return BuildSearchDataCondition((Dalratra.Controls.EnterDataXtra.XtrSearchData)c, e);
                 if (typeName == StringTable.StringTable.GetString2(1764)) return ReadEnterImageData((Dalratra.Controls.EnterData.EnterImageData)c, e);
                 if (typeName == StringTable.StringTable.GetString2(209096)) return "";
-                if (typeName == StringTable.StringTable.GetString2(208714)) { SaveGridButtonValue((Dalratra.Controls.EnterDataXtra.SpDataButton)c, e.CurrentGuide); return ""; }
+                if (typeName == StringTable.StringTable.GetString2(208714)) { SaveGridButtonValue((Dalratra.Controls.EnterDataDalratra.SpDataButton)c, e.CurrentGuide); return ""; }
                 if (typeName == StringTable.StringTable.GetString2(209066)) return BuildButtonSaveClause((Dalratra.Controls.EnterDataXtra.XtrDataButton)c, e);
                 if (typeName == StringTable.StringTable.GetString2(2378)) {
                     if (((Dalratra.Controls.EnterData.EnterDataGrid)c).AutoSaveWithForm) ((Dalratra.Controls.EnterData.EnterDataGrid)c).SaveData(e.CurrentGuide); return ""; }
@@ -101,10 +102,10 @@ return BuildCheckBoxCondition((Dalratra.Controls.EnterData.EnterCheckBoxData)c, 
                 if (typeName == StringTable.StringTable.GetString2(19600)) {
                     if(f) if(((Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)c).AutoSaveData)
                     {if(((Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)c).Parent is Dalratra.Controls.EnterDataXtra.XtrRelatedWindow)((Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)c).Save(((Dalratra.Controls.EnterDataXtra.XtrRelatedWindow)((Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)c).Parent).CurrentGuide);else ((Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)c).Save(e.CurrentGuide);}return ""; }
-                if (typeName == StringTable.StringTable.GetString2(19526)) { SaveCategorySelectorItems((Dalratra.Controls.EnterDataXtra.XtrCategorySelector)c, e.CurrentGuide); return ""; }
+                if (typeName == StringTable.StringTable.GetString2(19526)) { SaveCategorySelectorItems((Dalratra.Controls.EnterDataDalratra.XtrCategorySelector)c, e.CurrentGuide); return ""; }
                 if (typeName == StringTable.StringTable.GetString2(208812)) return ((Dalratra.Controls.Explorer.ObdavoCheckboxesTabControls)c).UpdateString();
-                if (typeName == StringTable.StringTable.GetString2(208900)) return BuildTimeCondition((Dalratra.Controls.EnterDataXtra.XtrDataTime)c, e);
-                if (typeName == StringTable.StringTable.GetString2(206212)) return BuildColorCondition((Dalratra.Controls.EnterDataXtra.XtrDataColor)c, e);
+                if (typeName == StringTable.StringTable.GetString2(208900)) return BuildTimeCondition((Dalratra.Controls.EnterDataDalratra.XtrDataTime)c, e);
+                if (typeName == StringTable.StringTable.GetString2(206212)) return BuildColorCondition((Dalratra.Controls.EnterDataDalratra.XtrDataColor)c, e);
             }
 
 			for(i = 0; i < c.Controls.Count; i++){part = BuildControlSaveClause(c.Controls[i], e, true); if(part.Length > 0){if(groupString.Length > 0 && !groupString.EndsWith(StringTable.StringTable.GetString2(5004)))groupString += StringTable.StringTable.GetString2(5004);groupString += part;}}

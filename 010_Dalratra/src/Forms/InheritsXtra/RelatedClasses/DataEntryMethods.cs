@@ -9,6 +9,7 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.GenaralControls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ViewData;
+using Dalratra.Controls.EnterDataDalratra;
 
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses

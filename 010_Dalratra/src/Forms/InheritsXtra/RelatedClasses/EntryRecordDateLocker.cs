@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Classes;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {

@@ -7,6 +7,8 @@ using Dalratra.Controls;
 using Dalratra.Controls.XtraControls;
 using System.Windows.Forms;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Warehouses;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {

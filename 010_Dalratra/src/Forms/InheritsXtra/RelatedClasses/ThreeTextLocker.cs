@@ -1,5 +1,6 @@
 using System;
 using Elegant.Ui;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses;
 

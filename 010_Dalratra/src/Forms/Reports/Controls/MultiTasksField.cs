@@ -7,6 +7,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
 using System.Collections.Generic;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.Reports.Controls
 {

@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using Dalratra.Controls.DalratraControls.XtrToolStrip;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using GridCellEditing;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.Reports.Controls
 {
@@ -27,7 +29,7 @@ namespace Dalratra.Forms.Reports.Controls
 
         public SpReportConditionBuilder()
         {
-            Grd = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            Grd = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             Grd.ShowNumbers = false;
             Grd.AfterCommitEdit += Grd_AfterCommitEdit;
             NewConditionMenI = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();

@@ -15,6 +15,8 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ForProgram;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsDalratra.HTMLPrint;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.HTMLPrint;
 namespace Dalratra.Forms.Tools.HTMLPrint
 {
     public class FrmHTMLPrintPreview : DalratraForm
@@ -52,7 +54,7 @@ namespace Dalratra.Forms.Tools.HTMLPrint
         private ObdavoButton btnStopWindows;
         private ObdavoButton btnFirstPage;
         private ObdavoButton xtrControlBox1;
-        private TranparentPanel tranparentPanel1;
+        private ObdavoTranparentPanel tranparentPanel1;
 
         public FrmHTMLPrintPreview(System.Windows.Forms.Form ForForm)
         {
@@ -67,7 +69,7 @@ namespace Dalratra.Forms.Tools.HTMLPrint
             {
                 // A null result from the settings dialog means it was left without printing, so
                 // nothing is sent.
-                StringAndObjectCollection nCol = new Forms.InheritsDalratra.HTMLPrint.JsPrintPrepview().ShowMe("", "", pwPrintView.PrintRows);
+                StringAndObjectCollection nCol = new Forms.InheritsXtra.HTMLPrint.JsPrintPrepview().ShowMe("", "", pwPrintView.PrintRows);
                 if (nCol != null) pwPrintView.Print(nCol);
             }
         }
@@ -122,7 +124,7 @@ namespace Dalratra.Forms.Tools.HTMLPrint
 
         private void btnPrint_Click(object c, System.EventArgs e)
         {
-            StringAndObjectCollection nCol = new Forms.InheritsDalratra.HTMLPrint.JsPrintPrepview().ShowMe("", "", pwPrintView.PrintRows);
+            StringAndObjectCollection nCol = new Forms.InheritsXtra.HTMLPrint.JsPrintPrepview().ShowMe("", "", pwPrintView.PrintRows);
             if (nCol != null) pwPrintView.Print(nCol);
         }
 
@@ -146,7 +148,7 @@ namespace Dalratra.Forms.Tools.HTMLPrint
             this.obdavoRibbonTabPage1 = new ObdavoRibbonTabPage();
             this.obdavoRibbonGroup1 = new ObdavoRibbonGroup();
             this.btnPrintPreview = new ObdavoButton();
-            this.tranparentPanel1 = new TranparentPanel();
+            this.tranparentPanel1 = new ObdavoTranparentPanel();
             this.cmbPrintFormat = new XtrDataCombo();
             this.btnNextPage = new ObdavoButton();
             this.btnLastPage = new ObdavoButton();

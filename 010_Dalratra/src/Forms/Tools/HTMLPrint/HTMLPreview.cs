@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Forms.InheritsXtra.HTMLPrint;
 using Dalratra.Classes;
+using Dalratra.Forms.InheritsDalratra.HTMLPrint;
 
 namespace Dalratra.Forms.Tools.HTMLPrint
 {

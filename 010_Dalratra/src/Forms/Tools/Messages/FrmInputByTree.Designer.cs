@@ -4,7 +4,7 @@ namespace Dalratra.Forms.Tools.Messages
     {
         private System.ComponentModel.IContainer components = null;
         private Dalratra.Controls.ViewData.CompleteTree VD_Provider;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText TxtProvider;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText TxtProvider;
 
         protected override void Dispose(bool disposing)
         {
@@ -19,7 +19,7 @@ namespace Dalratra.Forms.Tools.Messages
         {
             this.components = new System.ComponentModel.Container();
             this.VD_Provider = new Dalratra.Controls.ViewData.CompleteTree();
-            this.TxtProvider = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TxtProvider = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
             // 

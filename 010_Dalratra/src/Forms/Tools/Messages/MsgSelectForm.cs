@@ -13,6 +13,7 @@ using Dalratra.Controls.EnterDataXtra;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Tools.Messages {
     public class MsgSelectForm : XtrForm {

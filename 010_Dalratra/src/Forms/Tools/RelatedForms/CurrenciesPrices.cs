@@ -10,6 +10,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 namespace Dalratra.Forms.Tools.RelatedForms
 {
 public class CurrenciesPrices : XtrForm
@@ -86,13 +87,13 @@ public class CurrenciesPrices : XtrForm
 		//Call the calculations procedures
 		CallBack_DateValueChanged(null, null);
 		// Add handle to cell value changed
-		gridRates.AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(CallBack_CellValueChanged);
+		gridRates.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(CallBack_CellValueChanged);
 		
 	}
 	/// <summary>
 	/// The event on any change in rate
 	/// </summary>
-	private void CallBack_CellValueChanged(XtrEnterDataGrid Grid, Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+	private void CallBack_CellValueChanged(XtrEnterDataGrid Grid, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
 	{
 		if (e.ColIndex > 2 && e.RowIndex > 0)
 		{
@@ -207,7 +208,7 @@ public class CurrenciesPrices : XtrForm
 	/// <summary>
 	/// Grid row imported
 	/// </summary>
-	private void CallBack_RowImported(XtrEnterDataGrid Grid, Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventArgs e)
+	private void CallBack_RowImported(XtrEnterDataGrid Grid, Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e)
 	{
 		// Set New rate information
 		for (int i = NumberStart; i < gridRates.Cols.Count; i++)
@@ -235,9 +236,9 @@ public class CurrenciesPrices : XtrForm
 			this.iHeaderStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
 			this.iSelectedCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.txtDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-			this.btnSave = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-			this.btnCancel = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-			this.btnSearchCurrency = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+			this.btnSave = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+			this.btnCancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+			this.btnSearchCurrency = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.gridRates)).BeginInit();
 			this.SuspendLayout();
@@ -280,7 +281,7 @@ public class CurrenciesPrices : XtrForm
 			this.gridRates.UseProgramStyle = true;
 			this.gridRates.WindowKey = "";
 			this.gridRates.Word = "";
-			this.gridRates.RowLoaded += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.CallBack_RowImported);
+			this.gridRates.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.CallBack_RowImported);
 			// 
 			// txtDate
 			// 

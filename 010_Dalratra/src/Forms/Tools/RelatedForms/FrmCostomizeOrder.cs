@@ -43,11 +43,11 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
         private Dalratra.Controls.Ribbon.ObdavoLabel lblTitle;
 
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnNewGroup;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnNewGroup;
 
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnUngroup;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnUngroup;
 
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnReset;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnReset;
 
         private System.ComponentModel.IContainer components;
 
@@ -64,9 +64,9 @@ namespace Dalratra.Forms.Tools.RelatedForms
             components = new System.ComponentModel.Container();
             treeItems = new Dalratra.Controls.Customize.YXTreeView();
             lblTitle = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            btnNewGroup = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            btnUngroup = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            btnReset = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            btnNewGroup = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            btnUngroup = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            btnReset = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
 

@@ -1,4 +1,5 @@
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.Tools.RelatedForms {
     public partial class FrmExportData : Dalratra.Controls.Forms.XtrForm {
@@ -34,8 +35,8 @@ namespace Dalratra.Forms.Tools.RelatedForms {
             this.xtrRadioButton2 = new Dalratra.Controls.EnterDataXtra.XtrRadioButton();
             this.xtrRadioButton3 = new Dalratra.Controls.EnterDataXtra.XtrRadioButton();
             this.choiceList = new Dalratra.Controls.Explorer.StyledCheckBoxes();
-            this.saveButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.cancelButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.saveButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.cancelButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.billsGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.iGCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);

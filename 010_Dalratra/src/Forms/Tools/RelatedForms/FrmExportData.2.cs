@@ -3,6 +3,7 @@ using System.Data;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Forms;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

@@ -7,8 +7,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton radioSecondOption;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton radioThirdOption;
         private Dalratra.Controls.Explorer.StyledCheckBoxes choiceList;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton saveButton;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton cancelButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton saveButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton cancelButton;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid billsGrid;
         private TenTec.Windows.iGridLib.iGCellStyle cellStyleMain;
         private TenTec.Windows.iGridLib.iGColHdrStyle columnHeaderStyle;

@@ -4,12 +4,12 @@ namespace Dalratra.Forms.Tools.RelatedForms
     {
         private void InitializeComponent()
         {
-            this.ImportButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.CancelButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.LeftDataText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.RightDataText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.BrowseButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.ConfirmButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.ImportButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.CancelButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.LeftDataText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.RightDataText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.BrowseButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.ConfirmButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.grid = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             this.cellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.columnHeaderStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
@@ -196,12 +196,12 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.PerformLayout();
         }
 
-        private Controls.XtraControls.XtrRibbon.XtrButton ImportButton;
-        private Controls.XtraControls.XtrRibbon.XtrButton CancelButton;
-        private Controls.EnterDataXtra.XtrDataText LeftDataText;
-        private Controls.EnterDataXtra.XtrDataText RightDataText;
-        private Controls.XtraControls.XtrRibbon.XtrButton BrowseButton;
-        private Controls.XtraControls.XtrRibbon.XtrButton ConfirmButton;
+        private Controls.DalratraControls.XtrRibbon.XtrButton ImportButton;
+        private Controls.DalratraControls.XtrRibbon.XtrButton CancelButton;
+        private Controls.EnterDataDalratra.XtrDataText LeftDataText;
+        private Controls.EnterDataDalratra.XtrDataText RightDataText;
+        private Controls.DalratraControls.XtrRibbon.XtrButton BrowseButton;
+        private Controls.DalratraControls.XtrRibbon.XtrButton ConfirmButton;
         private Controls.XtraControls.XtrGrid.xGrid grid;
         private TenTec.Windows.iGridLib.iGCellStyle cellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle columnHeaderStyle;

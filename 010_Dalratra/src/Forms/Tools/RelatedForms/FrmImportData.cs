@@ -13,6 +13,7 @@ using TenTec.Windows;
 using TenTec.Windows.iGridLib;
 using System.Data.OleDb;
 using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 
 namespace Dalratra.Forms.Tools.RelatedForms

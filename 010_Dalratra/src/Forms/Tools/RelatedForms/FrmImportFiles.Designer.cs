@@ -4,6 +4,7 @@ using Dalratra.Controls.Explorer;
 using System.Windows.Forms;
 using System.Drawing;
 using System;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 namespace Dalratra.Forms.Tools.RelatedForms
 {
     partial class FrmImportFiles

@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 	{
 		private Dalratra.Classes.TBReader tbReader = null;
 		private System.ComponentModel.IContainer components = null;
-		private Dalratra.Controls.DalratraControls.ExtraTreeView extraTreeView1;
+		private Dalratra.Controls.XtraControls.ExtraTreeView extraTreeView1;
 		private Dalratra.Controls.Ribbon.ObdavoButton btnClose;
 		private Dalratra.Controls.Ribbon.ObdavoButton btnSave;
 		private Dalratra.Controls.Ribbon.ObdavoButton mnu_Add;
@@ -441,7 +441,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmInformationsCustomize));
-			this.extraTreeView1 = new Dalratra.Controls.DalratraControls.ExtraTreeView();
+			this.extraTreeView1 = new Dalratra.Controls.XtraControls.ExtraTreeView();
 			this.btnClose = new Dalratra.Controls.Ribbon.ObdavoButton();
 			this.btnSave = new Dalratra.Controls.Ribbon.ObdavoButton();
 			this.mnu_Add = new Dalratra.Controls.Ribbon.ObdavoButton();

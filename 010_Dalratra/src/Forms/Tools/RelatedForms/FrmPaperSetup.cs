@@ -41,15 +41,15 @@ namespace Dalratra.Forms.Tools.RelatedForms
 			this.rdoLandscape = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
 			this.picPortrait = new System.Windows.Forms.PictureBox();
 			this.picLandscape = new System.Windows.Forms.PictureBox();
-			this.cmbPrinter = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-			this.cmbPaperSize = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-			this.numLeft = new Dalratra.Controls.EnterDataXtra.XtrNumeric();
+			this.cmbPrinter = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+			this.cmbPaperSize = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+			this.numLeft = new Dalratra.Controls.EnterDataDalratra.XtrNumeric();
 			this.grpMargins = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-			this.numBottom = new Dalratra.Controls.EnterDataXtra.XtrNumeric();
-			this.numRight = new Dalratra.Controls.EnterDataXtra.XtrNumeric();
-			this.numTop = new Dalratra.Controls.EnterDataXtra.XtrNumeric();
-			this.btnAccept = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-			this.btnCancel = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+			this.numBottom = new Dalratra.Controls.EnterDataDalratra.XtrNumeric();
+			this.numRight = new Dalratra.Controls.EnterDataDalratra.XtrNumeric();
+			this.numTop = new Dalratra.Controls.EnterDataDalratra.XtrNumeric();
+			this.btnAccept = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+			this.btnCancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.picPortrait)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.picLandscape)).BeginInit();
@@ -301,17 +301,17 @@ namespace Dalratra.Forms.Tools.RelatedForms
 		PictureBox picPortrait;
 		PictureBox picLandscape;
 
-		Dalratra.Controls.EnterDataXtra.XtrDataCombo cmbPrinter;
-		Dalratra.Controls.EnterDataXtra.XtrDataCombo cmbPaperSize;
-		Dalratra.Controls.EnterDataXtra.XtrNumeric numLeft;
+		Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbPrinter;
+		Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbPaperSize;
+		Dalratra.Controls.EnterDataDalratra.XtrNumeric numLeft;
 
 		Dalratra.Controls.Ribbon.ObdavoGroupBox grpMargins;
-		Dalratra.Controls.EnterDataXtra.XtrNumeric numBottom;
-		Dalratra.Controls.EnterDataXtra.XtrNumeric numRight;
-		Dalratra.Controls.EnterDataXtra.XtrNumeric numTop;
+		Dalratra.Controls.EnterDataDalratra.XtrNumeric numBottom;
+		Dalratra.Controls.EnterDataDalratra.XtrNumeric numRight;
+		Dalratra.Controls.EnterDataDalratra.XtrNumeric numTop;
 
-		Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnAccept;
-		Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnCancel;
+		Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnAccept;
+		Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnCancel;
 		#endregion
 
 		#region  CLASS CONSTRUCTOR  

@@ -29,7 +29,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
         private void InitializeComponent()
         {
             this.uiLabel1 = new Elegant.Ui.Label();
-            this.CbPortName = new Dalratra.Controls.EnterDataXtra.XtrComboBox();
+            this.CbPortName = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
             this.NBaudRate = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.NDataBits = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.uiLabel2 = new Elegant.Ui.Label();
@@ -37,11 +37,11 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.uiLabel4 = new Elegant.Ui.Label();
             this.NumWriteIo = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.uiLabel5 = new Elegant.Ui.Label();
-            this.CbParity = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.CbParity = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.uiLabel6 = new Elegant.Ui.Label();
-            this.CbStopBits = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.BtnCancel = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.BtnOk = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.CbStopBits = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.BtnCancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.BtnOk = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
 
@@ -364,9 +364,9 @@ namespace Dalratra.Forms.Tools.RelatedForms
                         case ValueType.Text:
                         // Unknown item types fall back to a text field.
                         default:
-                            ctlEnter = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-                            ((Dalratra.Controls.EnterDataXtra.XtrDataText)ctlEnter).PrepareMe();
-                            ((Dalratra.Controls.EnterDataXtra.XtrDataText)ctlEnter).Text = L.Text;
+                            ctlEnter = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+                            ((Dalratra.Controls.EnterDataDalratra.XtrDataText)ctlEnter).PrepareMe();
+                            ((Dalratra.Controls.EnterDataDalratra.XtrDataText)ctlEnter).Text = L.Text;
                             break;
                     }
                     
@@ -375,7 +375,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     ctlEnter.Name = L.Name.ToString();
                     ctlEnter.Location = new Point(NBaudRate.Left, (i * 30) + 190);
                     ctlEnter.Size = NBaudRate.Size;
-                    ((Dalratra.Controls.EnterDataXtra.XtrDataText)ctlEnter).KeyTip = "";
+                    ((Dalratra.Controls.EnterDataDalratra.XtrDataText)ctlEnter).KeyTip = "";
                     
                     Controls.Add(uiLabel1);
                     // Ctls holds only the editors, not their labels, so the read-back loop sees
@@ -412,7 +412,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                         new Dalratra.Classes.Devices.ValueItem(
                             L.Name,
                             "",
-                            ((Dalratra.Controls.EnterDataXtra.XtrDataText)L).Text,
+                            ((Dalratra.Controls.EnterDataDalratra.XtrDataText)L).Text,
                             ValueType.Text
                             )
                         );
@@ -480,14 +480,14 @@ namespace Dalratra.Forms.Tools.RelatedForms
         private Elegant.Ui.Label uiLabel3;
         private Elegant.Ui.Label uiLabel4;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber NDataBits;
-        private  Dalratra.Controls.EnterDataXtra.XtrComboBox CbPortName;
+        private  Dalratra.Controls.EnterDataDalratra.XtrComboBox CbPortName;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber NBaudRate;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber NumWriteIo;
         private Elegant.Ui.Label uiLabel5;
-        private  Dalratra.Controls.EnterDataXtra.XtrDataCombo CbParity;
+        private  Dalratra.Controls.EnterDataDalratra.XtrDataCombo CbParity;
         private Elegant.Ui.Label uiLabel6;
-        private Dalratra.Controls.EnterDataXtra.XtrDataCombo CbStopBits;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtnCancel;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtnOk;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo CbStopBits;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtnCancel;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtnOk;
     }
 }

@@ -9,6 +9,8 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

@@ -13,7 +13,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
     #region ================= Designer X DA BE INA KHOD BE SERT EDITE KON ==================
 
     private System.ComponentModel.IContainer components = null; 
-    private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid xtrEnterDataGrid1;
+    private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid xtrEnterDataGrid1;
     private iGCellStyle iGCellStyle1;
     private iGColHdrStyle iGColHdrStyle1;
     private iGCellStyle iGCellStyle2;
@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
     }
 
     private void InitializeComponent() {
-      this.xtrEnterDataGrid1 = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+      this.xtrEnterDataGrid1 = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
       this.iGCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
       this.iGColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
       this.iGCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {
@@ -34,13 +35,13 @@ namespace Dalratra.Forms.Tools.RelatedForms
         private XtrButton BtSave2;
         private XtrButton BtCancel;
         private CompleteTree CompleteTree1;
-        private Controls.EnterDataXtra.XtrDataText Par1;
+        private Controls.EnterDataDalratra.XtrDataText Par1;
         private XtrButton BtFileSelect;
         private Controls.Ribbon.XtrCheckBox Chk1;
         private Controls.Ribbon.XtrCheckBox Chk2;
-        private Controls.EnterDataXtra.XtrDataCombo Par3;
+        private Controls.EnterDataDalratra.XtrDataCombo Par3;
         private Controls.Ribbon.XtrCheckBox Chk0;
-        private Controls.EnterDataXtra.XtrDataText Par2;
+        private Controls.EnterDataDalratra.XtrDataText Par2;
         private PictureBox Pic1;
         private DataTable gTable;
 
@@ -60,13 +61,13 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.BtSave2 = new XtrButton();
             this.BtCancel = new XtrButton();
             this.CompleteTree1 = new CompleteTree();
-            this.Par1 = new Controls.EnterDataXtra.XtrDataText();
+            this.Par1 = new Controls.EnterDataDalratra.XtrDataText();
             this.BtFileSelect = new XtrButton();
             this.Chk1 = new Controls.Ribbon.XtrCheckBox();
             this.Chk2 = new Controls.Ribbon.XtrCheckBox();
-            this.Par3 = new Controls.EnterDataXtra.XtrDataCombo();
+            this.Par3 = new Controls.EnterDataDalratra.XtrDataCombo();
             this.Chk0 = new Controls.Ribbon.XtrCheckBox();
-            this.Par2 = new Controls.EnterDataXtra.XtrDataText();
+            this.Par2 = new Controls.EnterDataDalratra.XtrDataText();
             this.Pic1 = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic1)).BeginInit();

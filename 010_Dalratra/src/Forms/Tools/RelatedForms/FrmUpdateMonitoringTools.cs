@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsXtra;
 
 
 namespace Dalratra.Forms.Tools.RelatedForms

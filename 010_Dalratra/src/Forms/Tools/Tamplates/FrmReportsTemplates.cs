@@ -35,12 +35,12 @@ namespace Dalratra.Forms.Tools.Tamplates
             this.components = new System.ComponentModel.Container();
             this.obdavoSplitContainer1 = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
             this.styledTreeView_Templates = new Dalratra.Controls.EnterData.ViewData.Tree.HjStyledTreeView();
-            this.btn_addCategory = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.btn_addTemplate = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.btn_TemplateReport = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.btn_Printing = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.btn_Content = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.xtrButton6 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btn_addCategory = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.btn_addTemplate = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.btn_TemplateReport = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.btn_Printing = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.btn_Content = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.xtrButton6 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.obdavoSplitContainer1.Panel1.SuspendLayout();
             this.obdavoSplitContainer1.Panel2.SuspendLayout();
@@ -195,11 +195,11 @@ namespace Dalratra.Forms.Tools.Tamplates
         /// </summary>
         private Dalratra.Controls.VSControls.ObdavoSplitContainer obdavoSplitContainer1;
         private Dalratra.Controls.EnterData.ViewData.Tree.HjStyledTreeView styledTreeView_Templates;
-        private Controls.XtraControls.XtrRibbon.XtrButton btn_addCategory;
-        private Controls.XtraControls.XtrRibbon.XtrButton btn_TemplateReport;
-        private Controls.XtraControls.XtrRibbon.XtrButton btn_Printing;
-        private Controls.XtraControls.XtrRibbon.XtrButton btn_Content;
-        private Controls.XtraControls.XtrRibbon.XtrButton btn_addTemplate;
-        private Controls.XtraControls.XtrRibbon.XtrButton xtrButton6;
+        private Controls.DalratraControls.XtrRibbon.XtrButton btn_addCategory;
+        private Controls.DalratraControls.XtrRibbon.XtrButton btn_TemplateReport;
+        private Controls.DalratraControls.XtrRibbon.XtrButton btn_Printing;
+        private Controls.DalratraControls.XtrRibbon.XtrButton btn_Content;
+        private Controls.DalratraControls.XtrRibbon.XtrButton btn_addTemplate;
+        private Controls.DalratraControls.XtrRibbon.XtrButton xtrButton6;
     }
 }

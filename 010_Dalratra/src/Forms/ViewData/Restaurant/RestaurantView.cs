@@ -12,6 +12,7 @@ using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Warehouses.POSItems;
 using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Controls.Report.DesignCard;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.ViewData.Restaurant
 {

@@ -9,6 +9,7 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ForProgram;
+using TALNEVAN.EmployeeController;
 
 
 namespace Dalratra.Controls.Report.DesignCard.GridProperties
@@ -223,10 +224,10 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
                         break;
                     }
                 }
-            else if(c  is Controls.EnterDataDalratra.XtrEnterDataGrid) 
+            else if(c  is Controls.EnterDataXtra.XtrEnterDataGrid) 
                 {
                 XtrColInformations ci = (XtrColInformations)
-                    ((Controls.EnterDataDalratra.XtrEnterDataGrid)c).Cols[
+                    ((Controls.EnterDataXtra.XtrEnterDataGrid)c).Cols[
                     controlsTree.SelectedNode.Text].Tag;
                 switch (ci.ColType)
                     {

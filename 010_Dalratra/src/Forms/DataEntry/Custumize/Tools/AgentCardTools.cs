@@ -5,6 +5,7 @@ using System.Data;
 using System.Text;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -7,6 +7,9 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

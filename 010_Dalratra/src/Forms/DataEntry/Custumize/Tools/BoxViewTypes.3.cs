@@ -4,6 +4,7 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Forms;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
@@ -14,10 +15,10 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
     /// </summary>
     public class CheckGridConditionsBeforeSave
     {
-        FormDataEntryXtra _FRM;
+        FormDataEntryDalratra _FRM;
         XtrEnterDataGrid _CR;
         List<string> UnqColNames;
-        public CheckGridConditionsBeforeSave(FormDataEntryXtra _frm, XtrEnterDataGrid _cr, List<string> _unqflds)
+        public CheckGridConditionsBeforeSave(FormDataEntryDalratra _frm, XtrEnterDataGrid _cr, List<string> _unqflds)
         {
             _FRM = null;
             _CR = null;
@@ -33,12 +34,12 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             // Read only at construction, so changing DirectlyCheckRules later does not add or
             // remove the per-cell check.
             if (_CR.DirectlyCheckRules == true)
-                _CR.AfterCellValueChanged += new Controls.EnterDataXtra.RelatedClasses.CellEventHandler(_CR_AfterCellValueChanged);
+                _CR.AfterCellValueChanged += new Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(_CR_AfterCellValueChanged);
 
 
         }
 
-        private void _CR_AfterCellValueChanged(XtrEnterDataGrid ctr, Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void _CR_AfterCellValueChanged(XtrEnterDataGrid ctr, Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             if (this.CheckConditions(e.RowIndex,e.ColIndex) == false)
             {

@@ -8,6 +8,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
@@ -60,14 +61,14 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             CaptionFld = _CaptionFld;
             OperationFld = _OperationFld;
             frm.FormWillBeLoad += new EventHandler(frm_FormWillBeLoad);
-            // Only FormDataEntryXtra gets load and save handling. Grid auto load and save are
+            // Only FormDataEntryDalratra gets load and save handling. Grid auto load and save are
             // turned off so the grid does not also read or write these rows on its own. Other
             // forms get only the columns.
-            if (frm is Dalratra.Forms.InheritsXtra.FormDataEntryXtra)
+            if (frm is Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra)
             {
                 gd.AutoLoadData = false;
                 gd.AutoSaveData = false;
-                Dalratra.Forms.InheritsXtra.FormDataEntryXtra f = (Dalratra.Forms.InheritsXtra.FormDataEntryXtra)frm;
+                Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra f = (Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra)frm;
                 f.DataRecordLoaded += new EventHandler(DataLoadMass_DataRecordLoaded);
                 f.DataUpdateSuccessfully += new EventHandler(DataLoadMass_DataUpdateSuccessfully);
                 f.DataInsertedSuccessfully += new EventHandler(f_DataInsertedSuccessfully);

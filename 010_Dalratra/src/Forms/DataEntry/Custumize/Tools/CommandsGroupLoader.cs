@@ -6,6 +6,7 @@ using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -3,6 +3,7 @@ using System.Data;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

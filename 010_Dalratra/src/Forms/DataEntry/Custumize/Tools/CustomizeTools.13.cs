@@ -12,6 +12,7 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

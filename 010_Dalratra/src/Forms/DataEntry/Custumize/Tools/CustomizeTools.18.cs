@@ -9,6 +9,7 @@ using Dalratra.Controls.DalratraControls;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms;
+using Dalratra.Controls.EnterDataXtra;
 
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

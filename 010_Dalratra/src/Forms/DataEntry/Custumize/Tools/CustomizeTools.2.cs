@@ -11,6 +11,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.InheritsXtra;
 using ComponentFactory.Krypton.Toolkit;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     public static partial class CustomizeTools

@@ -8,6 +8,7 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -11,6 +11,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

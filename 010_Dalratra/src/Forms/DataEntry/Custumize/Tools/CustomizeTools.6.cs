@@ -11,6 +11,8 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Control = System.Windows.Forms.Control;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
@@ -385,7 +387,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
         }
 
-        private static void AddExtraOption(Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid iCtrl, string ColName, object ColVal)
+        private static void AddExtraOption(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid iCtrl, string ColName, object ColVal)
         {
 
             // The list is created on first use. ConfigureDataGrid later reads these name/value

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -6,7 +6,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     public static partial class CustomizeTools
     {
-        private static void SetXtrDataComboSetting(Controls.EnterDataXtra.XtrDataCombo c, DataRow r, bool _)
+        private static void SetXtrDataComboSetting(Controls.EnterDataDalratra.XtrDataCombo c, DataRow r, bool _)
         {
             var userCode = "";
             switch (c.PropertyType)
@@ -94,12 +94,12 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             }
         }
 
-        public static void SetComboSource(Controls.EnterDataXtra.XtrDataCombo Cr)
+        public static void SetComboSource(Controls.EnterDataDalratra.XtrDataCombo Cr)
         {
             SetComboSource(Cr, "");
         }
 
-        public static void SetComboSource(Controls.EnterDataXtra.XtrDataCombo Cr, string LatinDisplay)
+        public static void SetComboSource(Controls.EnterDataDalratra.XtrDataCombo Cr, string LatinDisplay)
         {
             string _displayField = "";
             var _fieldsName = new TowStringsValue(Functions.IsEmpty(Cr.MyDisplayField, Cr.MyValueField),
@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             if (_dt.Rows.Count > 0) Cr.SetValue(_dt.Rows[0][Cr.MyValueField]);
         }
 
-        public static void SetXtrDataComboData(Controls.EnterDataXtra.XtrDataCombo Cr, string Cndt)
+        public static void SetXtrDataComboData(Controls.EnterDataDalratra.XtrDataCombo Cr, string Cndt)
         {
             Cr.SearchCondition = Cndt;
             var str = @"Select * From " + Cr.SourceStatement;
@@ -132,7 +132,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             Cr.Clear(false);
         }
 
-        private static void SetXtrDataTextSetting(Controls.EnterDataXtra.XtrDataText c, DataRow r, bool _)
+        private static void SetXtrDataTextSetting(Controls.EnterDataDalratra.XtrDataText c, DataRow r, bool _)
         {
             string inputMethodTypeName;
             var ccc = c.PropertyType;

@@ -18,6 +18,7 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls;
 using System.IO.Ports;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 { 

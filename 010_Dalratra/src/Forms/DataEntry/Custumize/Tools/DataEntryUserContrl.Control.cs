@@ -119,6 +119,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
     }
 
 //==================================================================================================================================
+    public delegate void DrawComplatedEventHandler(DrawComplatedEventArgs e);
     public class DrawComplatedEventArgs:EventArgs
     {
         /// <summary>

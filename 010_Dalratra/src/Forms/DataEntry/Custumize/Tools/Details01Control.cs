@@ -147,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             this.designButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.browseButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.ImageInput = new Dalratra.Controls.EnterData.EnterImageData();
-            this.TxName = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TxName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.ImageInput)).BeginInit();
             this.SuspendLayout();
             // 
@@ -238,7 +238,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
         }
         public Dalratra.Controls.EnterData.EnterImageData ImageInput;
-        public Dalratra.Controls.EnterDataXtra.XtrDataText TxName;
+        public Dalratra.Controls.EnterDataDalratra.XtrDataText TxName;
         protected override void Dispose(bool disposing)
         {
             // components is disposed only when the call comes from Dispose(), not from the

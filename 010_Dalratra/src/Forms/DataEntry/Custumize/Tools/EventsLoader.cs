@@ -6,6 +6,8 @@ using Dalratra.Controls.XtraControls;
 using Dalratra.Forms.InheritsXtra;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
+using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
@@ -76,14 +78,14 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             // Row names are the EventType names written by OnSelectionChanged, so StringToEvent
             // turns the edited row back into its dictionary key.
-            DataFormEvent evt = ((FormDataEntryXtra)CnD.SelectedControls[0]).MyEvents[Functions.StringToEvent(c.Name)];
+            DataFormEvent evt = ((FormDataEntryDalratra)CnD.SelectedControls[0]).MyEvents[Functions.StringToEvent(c.Name)];
             // The event is read, changed and stored again under the same key so that the edit
             // reaches the form even if DataFormEvent is a value type.
             evt.Statement = Functions.CString(c.Value);
-            ((FormDataEntryXtra)CnD.SelectedControls[0]).MyEvents[Functions.StringToEvent(c.Name)] = evt;
+            ((FormDataEntryDalratra)CnD.SelectedControls[0]).MyEvents[Functions.StringToEvent(c.Name)] = evt;
         }
 
-        private void AddEvent(ref List<DataFormEvent> c, EventType e, Dalratra.Forms.InheritsXtra.DataForm f)
+        private void AddEvent(ref List<DataFormEvent> c, EventType e, Dalratra.Forms.InheritsDalratra.DataForm f)
         {
             // A fresh DataFormEvent is copied from the form's entry, so grid rows do not share the
             // form's own instances.
@@ -95,15 +97,15 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
             Type dt = c.GetType();
 
-            // The match is on the exact runtime type name, so a subclass of FormDataEntryXtra gets
+            // The match is on the exact runtime type name, so a subclass of FormDataEntryDalratra gets
             // no rows at all, and any other selected control yields an empty list.
-            if (dt.Name == "FormDataEntryXtra")
+            if (dt.Name == "FormDataEntryDalratra")
             {
-                AddEvent(ref cs, EventType.AfterInsert, (FormDataEntryXtra)c);
-                AddEvent(ref cs, EventType.AfterUpdate, (FormDataEntryXtra)c);
-                AddEvent(ref cs, EventType.BeforeInsert, (FormDataEntryXtra)c);
-                AddEvent(ref cs, EventType.BeforeUpdate, (FormDataEntryXtra)c);
-                AddEvent(ref cs, EventType.BeforeDelete, (FormDataEntryXtra)c);
+                AddEvent(ref cs, EventType.AfterInsert, (FormDataEntryDalratra)c);
+                AddEvent(ref cs, EventType.AfterUpdate, (FormDataEntryDalratra)c);
+                AddEvent(ref cs, EventType.BeforeInsert, (FormDataEntryDalratra)c);
+                AddEvent(ref cs, EventType.BeforeUpdate, (FormDataEntryDalratra)c);
+                AddEvent(ref cs, EventType.BeforeDelete, (FormDataEntryDalratra)c);
                 // With no form type only the five insert, update and delete events are listed.
                 // Unknown type names add nothing more.
                 if(CnD.FormType != null)
@@ -112,13 +114,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                         case "GridEntry":
                         case "ListGrid":
                         case "Mix":
-                            AddEvent(ref cs, EventType.AfterEntryRecordBuilt, (FormDataEntryXtra)c);
-                            AddEvent(ref cs, EventType.AfterGenerateEntry, (FormDataEntryXtra)c);
+                            AddEvent(ref cs, EventType.AfterEntryRecordBuilt, (FormDataEntryDalratra)c);
+                            AddEvent(ref cs, EventType.AfterGenerateEntry, (FormDataEntryDalratra)c);
                             break;
                         case "RelationEntry":
-                            AddEvent(ref cs, EventType.AfterGenerateEntry, (FormDataEntryXtra)c);
-                            AddEvent(ref cs, EventType.BeforeSetRelation, (FormDataEntryXtra)c);
-                            AddEvent(ref cs, EventType.BeforeSaveRelation, (FormDataEntryXtra)c);
+                            AddEvent(ref cs, EventType.AfterGenerateEntry, (FormDataEntryDalratra)c);
+                            AddEvent(ref cs, EventType.BeforeSetRelation, (FormDataEntryDalratra)c);
+                            AddEvent(ref cs, EventType.BeforeSaveRelation, (FormDataEntryDalratra)c);
                             break;
                     }
             }

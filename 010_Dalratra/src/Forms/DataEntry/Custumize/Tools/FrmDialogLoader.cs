@@ -10,6 +10,7 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Forms.Tools.HTMLPrint;
 using Dalratra.Controls;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 { 
@@ -102,7 +103,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
         private void InitializeComponent()
         {
-            btnPrint = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            btnPrint = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(Errp)).BeginInit();
             SuspendLayout();
             // 

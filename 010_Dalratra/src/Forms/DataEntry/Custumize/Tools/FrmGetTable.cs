@@ -5,6 +5,7 @@ using Dalratra.Controls.Forms;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
@@ -15,7 +16,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
     public class FrmGetTable : FormOKCancel
     {
         private System.ComponentModel.IContainer components;
-        private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid xtrEnterDataGrid;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid xtrEnterDataGrid;
         private TenTec.Windows.iGridLib.iGCellStyle iCellStyle1;
         private TenTec.Windows.iGridLib.iGColHdrStyle iColHdrStyle1;
         private TenTec.Windows.iGridLib.iGCellStyle iCellStyle2;
@@ -43,7 +44,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         /// </summary>
         private void InitializeComponent()
         {
-            this.xtrEnterDataGrid = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.xtrEnterDataGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.iCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);

@@ -12,6 +12,9 @@ using Dalratra.Controls.Forms;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Classes.Database;
 using SignClient;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

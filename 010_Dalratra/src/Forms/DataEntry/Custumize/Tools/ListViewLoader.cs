@@ -10,6 +10,8 @@ using Dalratra.Controls.Explorer;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
@@ -17,7 +19,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
     {
         #region Variables
         private IContainer components;
-        private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid dtDalratra;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid dtDalratra;
         private iGCellStyle iGCellStyle1;
         private iGColHdrStyle iGSortColHdrStyle1;
         private iGCellStyle iGLikeSortCellStyle1;
@@ -50,7 +52,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         /// </summary>
         private void InitializeComponent()
         {
-            this.dtDalratra = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.dtDalratra = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.iGCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGSortColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGLikeSortCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);

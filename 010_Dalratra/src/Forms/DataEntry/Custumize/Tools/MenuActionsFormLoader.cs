@@ -18,6 +18,9 @@ using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.XtraControls.XtrRibbon;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -5,6 +5,7 @@ using Dalratra.Controls.Customize;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
+using Dalratra.Controls.DalratraControls.XtrGrid;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -33,6 +33,7 @@ using Dalratra.Forms;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.DataEntry.Service.Components;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

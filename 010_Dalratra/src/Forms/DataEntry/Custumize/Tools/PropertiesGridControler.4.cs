@@ -6,6 +6,7 @@ using Dalratra.Controls.Customize;
 using Dalratra.Controls.GenaralControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Custumize;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -7,6 +7,7 @@ using Elegant.Ui;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Customize;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools {
     public partial class PropertiesGridControler : MultiChoicesPrepare {

@@ -11,6 +11,7 @@ using Dalratra.Forms;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     public partial class PropertiesGridControler : MultiChoicesPrepare

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
+using TALNEVAN.EmployeeController;
 
 #endregion
 

@@ -3,6 +3,8 @@ using Dalratra.Controls;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.HR.HRRelatedClasses
 {
@@ -26,7 +28,7 @@ namespace Dalratra.Forms.DataEntry.HR.HRRelatedClasses
 
         private void InitializeComponent()
         {
-            this.GridData = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.GridData = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.iGridHeaderCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGridColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGridHeader_Style = new TenTec.Windows.iGridLib.iGCellStyle(true);

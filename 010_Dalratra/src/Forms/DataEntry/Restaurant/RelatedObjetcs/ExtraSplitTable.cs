@@ -6,6 +6,7 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Classes;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
 {

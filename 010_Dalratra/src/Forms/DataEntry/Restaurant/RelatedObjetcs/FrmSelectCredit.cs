@@ -14,7 +14,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
         private StringAndObjectCollection Result = null;
 
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup xtrButtonsGroup;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup xtrButtonsGroup;
         private Dalratra.Controls.EnterDataXtra.NumberButtons numberButtons1;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumberAmount;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData xtrSearchDataCrediOwner;
@@ -81,10 +81,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
                     savein = ((Dalratra.Controls.EnterDataXtra.XtrSearchData)c).SaveInField;
                 }
 
-                else if (c is Dalratra.Controls.EnterDataXtra.XtrDataCombo)
+                else if (c is Dalratra.Controls.EnterDataDalratra.XtrDataCombo)
                 {
-                    v = ((Dalratra.Controls.EnterDataXtra.XtrDataCombo)c).Value;
-                    savein = ((Dalratra.Controls.EnterDataXtra.XtrDataCombo)c).SaveInField;
+                    v = ((Dalratra.Controls.EnterDataDalratra.XtrDataCombo)c).Value;
+                    savein = ((Dalratra.Controls.EnterDataDalratra.XtrDataCombo)c).SaveInField;
                 }
                 // Null values are left out and the key is the control's SaveInField, so the amount
                 // goes under "Pay_Amount". Two controls with the same SaveInField overwrite each
@@ -137,7 +137,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
 
         private void InitializeComponent()
         {
-            this.xtrButtonsGroup = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup();
+            this.xtrButtonsGroup = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup();
             this.numberButtons1 = new Dalratra.Controls.EnterDataXtra.NumberButtons();
             this.xtrDataNumberAmount = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.xtrSearchDataCrediType = new Dalratra.Controls.EnterDataXtra.XtrSearchData();

@@ -13,6 +13,7 @@ using Dalratra.Controls.VSControls;
 using Dalratra.Controls.XtraControls.XtrToolStrip;
 using Dalratra.Forms.ViewData;
 using Dalratra.Forms.ViewData.Restaurant;
+using Dalratra.Controls.DalratraControls.XtrToolStrip;
 
 namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
 {
@@ -28,7 +29,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
         #region Designer Variables
         private System.ComponentModel.IContainer components = null;
         private RestaurantTablesView TablesView;
-        protected Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStrip xtrToolStrip1;
+        protected Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStrip xtrToolStrip1;
         private XtrToolStripButton btnRefresh;
         private XtrToolStripButton btnPOS;
         private XtrToolStripButton btnHT;
@@ -385,7 +386,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmTablesView));
             this.TablesView = new RestaurantTablesView();
-            this.xtrToolStrip1 = new Dalratra.Controls.XtraControls.XtrToolStrip.XtrToolStrip();
+            this.xtrToolStrip1 = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStrip();
             this.btnRefresh = new XtrToolStripButton();
             this.btnPOS = new XtrToolStripButton();
             this.splitBt_Bill = new SpToolStripSplitButton();

@@ -9,7 +9,7 @@ using Dalratra.Classes;
 using ElegantUi.General;
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
-    public class CourceAttendance : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public class CourceAttendance : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         public CourceAttendance()
         {
@@ -115,7 +115,7 @@ Dalratra.Controls.EnterDataXtra.DataAccessingType.FillSync));
         {
             this.SrhCource = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.CardDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.txtCaption = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.txtCaption = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.gridMembers = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.gridMembersDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.gridMembersDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
@@ -329,7 +329,7 @@ Dalratra.Controls.EnterDataXtra.DataAccessingType.FillSync));
             base.Dispose(disposing);
         }
         public Dalratra.Controls.EnterDataXtra.XtrSearchData SrhCource;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtCaption;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtCaption;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid gridMembers;
         private TenTec.Windows.iGridLib.iGCellStyle gridMembersDefaultCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle gridMembersDefaultColHdrStyle;

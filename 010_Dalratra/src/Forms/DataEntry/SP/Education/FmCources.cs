@@ -18,11 +18,14 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Forms;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 #endregion
 
 namespace Dalratra.Forms.DataEntry.SP.Education;
-public class FmCources : FormDataEntryXtra
+public class FmCources : FormDataEntryDalratra
 {
     private IContainer components;
     private SecurityComboBox CmbSecurity;

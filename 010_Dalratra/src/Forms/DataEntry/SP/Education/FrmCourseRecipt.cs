@@ -18,7 +18,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
     public class FrmCourseRecipt : FormDataEntryDalratra
     {
         private bool Credit = true;
-        private Dalratra.Forms.InheritsDalratra.RelatedClasses.AddAgentAccountLoc _aaal;
+        private Dalratra.Forms.InheritsXtra.RelatedClasses.AddAgentAccountLoc _aaal;
         private Dalratra.Classes.TBReader _vewCostCenter;
         private bool _changeByCode;
         private System.ComponentModel.IContainer components = null;
@@ -26,22 +26,22 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         private Dalratra.Controls.Ribbon.ObdavoButton btnAdd;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtnStudents;
         private Dalratra.Controls.EnterData.EnterImageData TBImage;
-        private Dalratra.Controls.EnterDataDalratra.SecurityComboBox CmbSecurity;
+        private Dalratra.Controls.EnterDataXtra.SecurityComboBox CmbSecurity;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText TxtDescription;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData SrhAgentAccount;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber datecta;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData SrhCurrency;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate DateOrder;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate date_con;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber numbCrat;
-        private Dalratra.Controls.EnterDataDalratra.XtrRelatedWindow AddAgentAccountLoc;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber NmbValueLoc;
-        public Dalratra.Controls.EnterDataDalratra.XtrDataNumber NmbValue;
-        public Dalratra.Controls.EnterDataDalratra.XtrSearchData SrhAccount;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData SrhCardTxt;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData SrhCostCenterTxt;
-        public Dalratra.Controls.EnterDataDalratra.XtrSearchData SrhCostCenter;
-        public Dalratra.Controls.EnterDataDalratra.XtrSearchData SrhCource;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData SrhAgentAccount;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber datecta;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData SrhCurrency;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate DateOrder;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate date_con;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber numbCrat;
+        private Dalratra.Controls.EnterDataXtra.XtrRelatedWindow AddAgentAccountLoc;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber NmbValueLoc;
+        public Dalratra.Controls.EnterDataXtra.XtrDataNumber NmbValue;
+        public Dalratra.Controls.EnterDataXtra.XtrSearchData SrhAccount;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData SrhCardTxt;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData SrhCostCenterTxt;
+        public Dalratra.Controls.EnterDataXtra.XtrSearchData SrhCostCenter;
+        public Dalratra.Controls.EnterDataXtra.XtrSearchData SrhCource;
 
         public FrmCourseRecipt()
         {
@@ -160,7 +160,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         private void FrmCourseRecipt_FormLoaded(object sender, EventArgs e)
         {
             SrhCurrency.DefaultValue = Dalratra.Classes.DatabaseValues.BondDefaultCurrency(ProgramCodeHolder.ToUpperText(this, ProgramCodeHolder.Slot03));
-            Dalratra.Forms.InheritsDalratra.RelatedClasses.AddNmbLocRate arawAnLoc = new Dalratra.Forms.InheritsDalratra.RelatedClasses.AddNmbLocRate(NmbValue, NmbValueLoc, datecta, this);
+            Dalratra.Forms.InheritsXtra.RelatedClasses.AddNmbLocRate arawAnLoc = new Dalratra.Forms.InheritsXtra.RelatedClasses.AddNmbLocRate(NmbValue, NmbValueLoc, datecta, this);
             NmbValue.SaveInField = Credit ? "column_182" : "column_204";
             NmbValueLoc.SaveInField = Credit ? "column_178" : "column_202";
             SrhCardTxt.SearchCondition = InstanceHolder26.Concatenate("Year_>=", Functions.GetString("<UserYear>", DataAccessingType.Settings), " ", InstanceHolder26.DefaultFilter);
@@ -187,7 +187,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             _vewCostCenter.Read();
             KeysToSave["column_470"] = ProgramCodeHolder.ToUpperText(this, ProgramCodeHolder.Slot03);
             ControlsLibraries.PrepareXtrPostedToggleButton(TgbPosted, !SharedStateO.ToBoolean(_vewCostCenter["substitute_document_column"], SharedStateO.BooleanField), this, CmbSecurity);
-            _aaal = new Dalratra.Forms.InheritsDalratra.RelatedClasses.AddAgentAccountLoc(SrhCardTxt, SrhAgentAccount, this, SrhCurrency, SrhCostCenterTxt, null);
+            _aaal = new Dalratra.Forms.InheritsXtra.RelatedClasses.AddAgentAccountLoc(SrhCardTxt, SrhAgentAccount, this, SrhCurrency, SrhCostCenterTxt, null);
         }
         private void SrhCostCenterTxt_ValueChanged(object sender, EventArgs e)
         {
@@ -220,22 +220,22 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.btnAdd = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.BtnStudents = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.TBImage = new Dalratra.Controls.EnterData.EnterImageData();
-            this.CmbSecurity = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
+            this.CmbSecurity = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.TxtDescription = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.SrhAgentAccount = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.datecta = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.SrhCurrency = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.DateOrder = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-            this.date_con = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-            this.numbCrat = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.AddAgentAccountLoc = new Dalratra.Controls.EnterDataDalratra.XtrRelatedWindow();
-            this.NmbValueLoc = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.NmbValue = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.SrhCostCenter = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.SrhAccount = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.SrhCardTxt = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.SrhCostCenterTxt = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.SrhCource = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.SrhAgentAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.datecta = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.SrhCurrency = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.DateOrder = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.date_con = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.numbCrat = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.AddAgentAccountLoc = new Dalratra.Controls.EnterDataXtra.XtrRelatedWindow();
+            this.NmbValueLoc = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.NmbValue = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.SrhCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.SrhAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.SrhCardTxt = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.SrhCostCenterTxt = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.SrhCource = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             LayoutActions.Apply(this.Errp, LayoutActions.LabelStyle);
             LayoutActions.Apply(this.TBImage, LayoutActions.LabelStyle);
             LayoutActions.Apply(this.AddAgentAccountLoc, LayoutActions.GroupStyle);

@@ -35,7 +35,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         }
 
 
-        public void ShowMe(Dalratra.Forms.InheritsXtra.DataForm Frm)
+        public void ShowMe(Dalratra.Forms.InheritsDalratra.DataForm Frm)
         {
             CurrentGuide = Frm.CurrentGuide;
             // Rows[0] below needs a school row for this guide, or the indexing throws.
@@ -98,7 +98,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         }
 
         private void MyCellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender,
-                                         Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+                                         Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             // Writing FromTime below raises CellValueChanged again; Started stops that recursion.
             if (Started == true) return;

@@ -9,6 +9,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
@@ -67,7 +68,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // Limits the teacher search to the teacher record linked to the current user.
             SrhTeacher.SearchCondition = "[ID]='" + Functions.GetString("SELECT [ID] FROM [Sub_Teachers] WHERE [UserRowID]=", DataAccessingType.NoEquation) + "'";
 
-            DataGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(DataGrid_AfterCellValueChanged);
+            DataGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(DataGrid_AfterCellValueChanged);
    
 
         }

@@ -10,7 +10,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
     /// Field controls are saved to the EDU_HALLS table, each into the column named by its
     /// SaveInField.
     /// </summary>
-    public class FrmHalls : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public class FrmHalls : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         public FrmHalls()
         {
@@ -35,10 +35,10 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         {
             this.btImg = new Controls.Ribbon.ObdavoButton();
             this.enterImageData1 = new Controls.EnterData.EnterImageData();
-            this.xtrDataText1 = new Controls.EnterDataXtra.XtrDataText();
+            this.xtrDataText1 = new Controls.EnterDataDalratra.XtrDataText();
             this.secCmbHallTyp = new Controls.EnterDataXtra.SecurityComboBox();
             this.xtrDataNumber1 = new Controls.EnterDataXtra.XtrDataNumber();
-            this.xtrDataText2 = new Controls.EnterDataXtra.XtrDataText();
+            this.xtrDataText2 = new Controls.EnterDataDalratra.XtrDataText();
             this.xtrDataNumber2 = new Controls.EnterDataXtra.XtrDataNumber();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.enterImageData1)).BeginInit();
@@ -262,10 +262,10 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 
         private Dalratra.Controls.Ribbon.ObdavoButton btImg;
         private Dalratra.Controls.EnterData.EnterImageData enterImageData1;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText xtrDataText1;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText1;
         private Dalratra.Controls.EnterDataXtra.SecurityComboBox secCmbHallTyp;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumber1;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText xtrDataText2;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText2;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumber2;
     }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.DalratraControls.XtrGrid;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
@@ -33,8 +34,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 		private xGrid ResultGrid;
 		private Dalratra.Controls.Ribbon.XtrCheckBox XsCheckState;
 		private Dalratra.Controls.Ribbon.ObdavoGroupBox XsGroupBox1;
-		private Dalratra.Controls.EnterDataDalratra.XtrDataDate XsEndDate;
-		private Dalratra.Controls.EnterDataDalratra.XtrDataDate XsStartDate;
+		private Dalratra.Controls.EnterDataXtra.XtrDataDate XsEndDate;
+		private Dalratra.Controls.EnterDataXtra.XtrDataDate XsStartDate;
 		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtBack;
 
 		#endregion خصوصیات
@@ -349,14 +350,14 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 		{
 			var resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmSetCource));
 			this.splitContainer1 = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
-			this.SetCourceGrid = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+			this.SetCourceGrid = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
 			this.iGCellStyle3 = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.iGColHdrStyle2 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
 			this.iGCellStyle4 = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.XsToolStrip1 = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStrip();
 			this.XsBEnd = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
 			this.XsLabel4 = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripLabel();
-			this.ResultGrid = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+			this.ResultGrid = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
 			this.XsToolStrip2 = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStrip();
 			this.XsBStart = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
 			this.XsLabel3 = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripLabel();
@@ -367,8 +368,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.iGCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.XsCheckState = new Dalratra.Controls.Ribbon.XtrCheckBox();
 			this.XsGroupBox1 = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-			this.XsEndDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
-			this.XsStartDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+			this.XsEndDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+			this.XsStartDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
 			this.BtBack = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 			this.splitContainer1.Panel1.SuspendLayout();

@@ -8,9 +8,10 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
-    public partial class FrmStudents : FormDataEntryXtra
+    public partial class FrmStudents : FormDataEntryDalratra
     {
         /// <summary>
         /// The three panels share one position and size; toggles in NavigationGroup pick one
@@ -19,42 +20,42 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         private void InitializeComponent()
         {
             this.nationalCodeNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.studentNameText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.studentNameText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.personalProfileGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.infoDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.addressText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.fatherNameText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.cNumberText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.birthdayText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.fatherNumberText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.homeNumberText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.workplaceNumberText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.livingProvinceText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.addressText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.fatherNameText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.cNumberText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.birthdayText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.fatherNumberText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.homeNumberText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.workplaceNumberText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.livingProvinceText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.educationStatusGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.officialSchoolText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.certificateLevelText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.specializedCoursesText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.finalExaminationYearText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.educationalMigreText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.courseText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.teachingFieldText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.itemText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.officialSchoolText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.certificateLevelText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.specializedCoursesText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.finalExaminationYearText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.educationalMigreText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.courseText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.teachingFieldText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.itemText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.educationTermCombo = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.browsePictureButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.pictureImage = new Dalratra.Controls.EnterData.EnterImageData();
             this.educationTypeSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.abilitiesGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.abilitiesSelector = new Dalratra.Controls.EnterDataXtra.XtrCategorySelector();
+            this.abilitiesSelector = new Dalratra.Controls.EnterDataDalratra.XtrCategorySelector();
             this.developmentGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.developmentSelector = new Dalratra.Controls.EnterDataXtra.XtrCategorySelector();
+            this.developmentSelector = new Dalratra.Controls.EnterDataDalratra.XtrCategorySelector();
             this.kindnessGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.kindnessSelector = new Dalratra.Controls.EnterDataXtra.XtrCategorySelector();
+            this.kindnessSelector = new Dalratra.Controls.EnterDataDalratra.XtrCategorySelector();
             this.requestsGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.requestsGrid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.requestsGridDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.requestsGridDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.requestsGridRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            this.operationButtons = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.operationButtons = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.activeRadio = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             this.inactiveRadio = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             this.activeLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
@@ -62,25 +63,25 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.studentsSeparator = new Elegant.Ui.Separator();
             this.studentsToggle = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
             this.studentsGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.studyPhoneText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.socketMobileText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.studentTelText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.fatherEmailText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.motherEmailText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.studyPhoneText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.socketMobileText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.studentTelText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.fatherEmailText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.motherEmailText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.motherDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.insertingSeparator = new Elegant.Ui.Separator();
             this.insertingToggle = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
             this.insertingGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.requestOptionsGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.commandWaysCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.instructionsManagementCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.educationalDevelopmentCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.developmentTransactionCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
-            this.eagernessCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
+            this.commandWaysCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.instructionsManagementCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.educationalDevelopmentCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.developmentTransactionCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.eagernessCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.requestingSeparator = new Elegant.Ui.Separator();
             this.requestsToggle = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
             this.socketListSeparator = new Elegant.Ui.Separator();
-            this.descriptionText = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.descriptionText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.personalProfileGroup.SuspendLayout();
             this.educationStatusGroup.SuspendLayout();

@@ -17,7 +17,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
   {
 		#region Designer
 		private System.ComponentModel.IContainer components = null;
-		private Dalratra.Controls.EnterDataDalratra.XtrDataNumber xtrDataNumber1;
+		private Dalratra.Controls.EnterDataXtra.XtrDataNumber xtrDataNumber1;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrAccountName;
 		private ObdavoGroupBox obdavoGroupBox3;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText1;
@@ -27,7 +27,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText3;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText XtrVisaNumberDatee;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText4;
-		private Dalratra.Controls.EnterDataDalratra.XtrDataDate XtrBirthDate;
+		private Dalratra.Controls.EnterDataXtra.XtrDataDate XtrBirthDate;
 		private ObdavoGroupBox obdavoGroupBox2;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText5;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText6;
@@ -38,10 +38,10 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText11;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText12;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrMail;
-		private Dalratra.Controls.EnterDataDalratra.SecurityComboBox securityComboBox1;
+		private Dalratra.Controls.EnterDataXtra.SecurityComboBox securityComboBox1;
 		private ObdavoButton obdavoButton1;
 		private EnterImageData enterImageData1;
-		private Dalratra.Controls.EnterDataDalratra.XtrSearchData xtrSearchData1;
+		private Dalratra.Controls.EnterDataXtra.XtrSearchData xtrSearchData1;
 		private ObdavoGroupBox obdavoGroupBox4;
 		private ObdavoGroupBox obdavoGroupBox5;
 		private ObdavoGroupBox obdavoGroupBox6;
@@ -49,13 +49,13 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 		private Dalratra.Controls.EnterDataDalratra.XtrCategorySelector xtrCategorySelector2;
 		private Dalratra.Controls.EnterDataDalratra.XtrCategorySelector xtrCategorySelector3;
 		private ObdavoGroupBox obdavoGroupBox7;
-		private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid xtrEnterDataGrid1;
+		private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid xtrEnterDataGrid1;
 		private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle1;
 		private TenTec.Windows.iGridLib.iGColHdrStyle iGColHdrStyle1;
 		private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle2;
 		private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton xtrButton1;
-		private Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio xtrDataRadio1;
-		private Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio xtrDataRadio2;
+		private Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio xtrDataRadio1;
+		private Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio xtrDataRadio2;
 		private ObdavoLabel obdavoLabel2;
 		private ObdavoNavigationBar obdavoNavigationBar1;
 		private Separator separator1;
@@ -73,7 +73,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 		private Dalratra.Controls.EnterDataDalratra.XtrDataCombo xtrDataCombo1;
 		private ObdavoToggleButton obdavoToggleButton3;
 		private Separator separator4;
-		private Dalratra.Controls.EnterDataDalratra.XtrDataDate XtrBookSubscribee;
+		private Dalratra.Controls.EnterDataXtra.XtrDataDate XtrBookSubscribee;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText13;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText14;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataText xtrDataText15;
@@ -212,7 +212,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             FormClosingBinder.Attach(form, new System.Windows.Forms.FormClosingEventHandler(Edit_DataSavedSucssefuly), FormClosingBinder.ClosingEvent);
             form.SrhAgent.DefaultValue = CurrentGuide;
             form.SrhContraAccount.DefaultValue = Dalratra.Classes.DatabaseValues.AgentAccount(CurrentGuide);
-            Dalratra.Controls.EnterDataDalratra.XtrSearchData agentSearch = form.SrhAgent;
+            Dalratra.Controls.EnterDataXtra.XtrSearchData agentSearch = form.SrhAgent;
             bool locked = ProductCategories.Compare(CurrentGuide, ProductCategories.Delimiter) > 2;
             MenuItems.SetFlag(form.SrhContraAccount, locked, MenuItems.SaveItem);
             MenuItems.SetFlag(agentSearch, locked, MenuItems.SaveItem);

@@ -72,9 +72,9 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 
         #region Designer
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData c_0AccountSearch;
-        private Dalratra.Controls.EnterDataDalratra.SecurityComboBox c_0SecurityCombo;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber c_0TeacherNumber;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData c_0AccountSearch;
+        private Dalratra.Controls.EnterDataXtra.SecurityComboBox c_0SecurityCombo;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber c_0TeacherNumber;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText c_0FullName;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox c_0General;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText c_0ResidenceAddress;
@@ -83,7 +83,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         private Dalratra.Controls.EnterDataDalratra.XtrDataText c_0AwardType;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText c_0Bank;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText c_0BankAccount;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate c_0AppointmentDate;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate c_0AppointmentDate;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText c_0AccountNumber;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText c_0BankBranch;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText c_0PhoneNumber;
@@ -92,23 +92,23 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         /// This grid's columns are added at load time, not here. Its rows are saved to
         /// ClassSubject, keyed by CreationKey.
         /// </summary>
-        private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid FrClasses;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid FrClasses;
         private TenTec.Windows.iGridLib.iGCellStyle normalValueCellStyleEx1;
         private TenTec.Windows.iGridLib.iGColHdrStyle iGridColHdrStyleEx1;
         private TenTec.Windows.iGridLib.iGCellStyle AlternateValueCellStyleEx1;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox c_0Residence;
         private Dalratra.Controls.Ribbon.ObdavoButton c_0SearchResidence;
         private Dalratra.Controls.EnterData.EnterImageData c_0EnterImageData1;
-        private Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio c_0Healthy;
-        private Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio c_0BabyGir;
-        private Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio c_0SendingHus;
+        private Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio c_0Healthy;
+        private Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio c_0BabyGir;
+        private Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio c_0SendingHus;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox c_0Career;
         private Elegant.Ui.Label c_0LblScientific;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber c_0YearsofService;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber c_0AnnualIncrease;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber c_0AdvancedTechResult;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber c_0YearsofService;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber c_0AnnualIncrease;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber c_0AdvancedTechResult;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText c_0AppointmentDecision;
-        private Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio c_0MaternityLeave;
+        private Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio c_0MaternityLeave;
         private Dalratra.Controls.Ribbon.ObdavoNavigationBar c_0NavigationBar;
         private Elegant.Ui.Separator c_0Separator1;
         private Dalratra.Controls.Ribbon.ObdavoToggleButton c_0GeneralButton;
@@ -119,15 +119,15 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 
         private void InitializeComponent()
         {
-            this.c_0AccountSearch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.c_0SecurityCombo = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
-            this.c_0TeacherNumber = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.c_0AccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.c_0SecurityCombo = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
+            this.c_0TeacherNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.c_0FullName = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.c_0General = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.c_0SearchResidence = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.c_0ResidenceAddress = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.c_0EnterImageData1 = new Dalratra.Controls.EnterData.EnterImageData();
-            this.c_0AppointmentDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            this.c_0AppointmentDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.c_0AccountNumber = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.c_0BankAccount = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.c_0Bank = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
@@ -137,20 +137,20 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.c_0BankBranch = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.c_0PhoneNumber = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.c_0EmailAddress = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.FrClasses = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.FrClasses = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.normalValueCellStyleEx1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGridColHdrStyleEx1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.AlternateValueCellStyleEx1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.c_0Career = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.c_0BabyGir = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
-            this.c_0SendingHus = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
-            this.c_0Healthy = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
+            this.c_0BabyGir = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
+            this.c_0SendingHus = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
+            this.c_0Healthy = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             this.c_0Residence = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.c_0MaternityLeave = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
+            this.c_0MaternityLeave = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             this.c_0LblScientific = new Elegant.Ui.Label();
-            this.c_0YearsofService = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.c_0AnnualIncrease = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.c_0AdvancedTechResult = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.c_0YearsofService = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.c_0AnnualIncrease = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.c_0AdvancedTechResult = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.c_0AppointmentDecision = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.c_0NavigationBar = new Dalratra.Controls.Ribbon.ObdavoNavigationBar();
             this.c_0Separator1 = new Elegant.Ui.Separator();

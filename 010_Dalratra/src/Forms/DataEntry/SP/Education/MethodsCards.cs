@@ -17,6 +17,8 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Classes;
 
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
@@ -24,18 +26,18 @@ namespace Dalratra.Forms.DataEntry.SP.Education
     /// Card for one teaching method: header fields, a read-only courses grid and an editable grid
     /// of method lines that drives the lesson count.
     /// </summary>
-    public class MethodsCards : FormDataEntryXtra
+    public class MethodsCards : FormDataEntryDalratra
     {
         #region Designer Fields
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtSecondTitle;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtSecondTitle;
         private Dalratra.Controls.EnterDataXtra.SecurityComboBox cmbSecurity;
         private Dalratra.Controls.Ribbon.ObdavoButton btnBrowseImage;
         private Dalratra.Controls.EnterData.EnterImageData imgPicture;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData srcCostCenter;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtMethod;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtTitle;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtCode;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtMethod;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtTitle;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtCode;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData srcAccount;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber numLessonsCount;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid grdMethods;
@@ -82,14 +84,14 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 
         private void InitializeComponent()
         {
-            this.txtSecondTitle = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.txtSecondTitle = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.cmbSecurity = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
             this.btnBrowseImage = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.imgPicture = new Dalratra.Controls.EnterData.EnterImageData();
             this.srcCostCenter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.txtMethod = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.txtTitle = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.txtCode = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.txtMethod = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.txtTitle = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.txtCode = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.srcAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.numLessonsCount = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.grdMethods = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
@@ -405,8 +407,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.grdMethods.UseProgramStyle = true;
             this.grdMethods.WindowKey = "";
             this.grdMethods.Word = "";
-            this.grdMethods.RowDeleted += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.grdMethods_RowDeleted);
-            this.grdMethods.CellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.grdMethods_CellValueChanged);
+            this.grdMethods.RowDeleted += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.grdMethods_RowDeleted);
+            this.grdMethods.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.grdMethods_CellValueChanged);
             // 
             // numAmount
             // 

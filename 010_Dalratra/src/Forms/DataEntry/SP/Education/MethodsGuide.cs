@@ -1,7 +1,7 @@
 using System;
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
-	public partial class MethodsGuide : Dalratra.Forms.InheritsDalratra.XtrDataTreeView
+	public partial class MethodsGuide : Dalratra.Forms.InheritsXtra.XtrDataTreeView
 	{
 		private Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripCheckBox printIt;
 		private int DaysandMethods;

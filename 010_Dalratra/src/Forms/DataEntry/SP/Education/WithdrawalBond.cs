@@ -9,6 +9,8 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.SP.Education
 {

@@ -35,10 +35,10 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.FooterDG = new Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid();
             this.lblFooter = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.chkAutoSave = new Dalratra.Controls.Ribbon.XtrCheckBox();
-            this.btnSave = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btnSave = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.grpHeader = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.btnShowFooter = new Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton();
-            this.c1Button_Cancel = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btnShowFooter = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton();
+            this.c1Button_Cancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SeperateBase.Panel1.SuspendLayout();
             this.SeperateBase.Panel2.SuspendLayout();
@@ -283,15 +283,15 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
         private Dalratra.Controls.EnterDataXtra.XtrDateControl dtpkCalling;
         private Dalratra.Controls.VSControls.ObdavoSplitContainer SeperateBase;
         private Dalratra.Controls.Ribbon.XtrCheckBox chkAutoSave;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton btnSave;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnSave;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox grpHeader;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton c1Button_Cancel;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton c1Button_Cancel;
         private Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid DG;
         private TenTec.Windows.iGridLib.iGCellStyle gridCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle gridColHdrStyle;
         private TenTec.Windows.iGridLib.iGCellStyle gridRowTextCellStyle;
         private Dalratra.Controls.EnterDataXtra.XtrAutoSaveGrid FooterDG;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton btnShowFooter;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton btnShowFooter;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblFooter;
 
     }

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.SP.Marketing
 {

@@ -7,6 +7,8 @@ using R4ND_VS2005.DatabeseDriver;
 using Dalratra;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
 
 
 namespace Dalratra.Forms.DataEntry.SP.Marketing
@@ -15,7 +17,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
     /// Each data control's SaveInField names its column in the media_manners table set in
     /// InitializeComponent.
     /// </summary>
-    public class FrmMediaManners : FormDataEntryXtra
+    public class FrmMediaManners : FormDataEntryDalratra
     {
         #region Deklarasi
         private IContainer components = null;
@@ -52,8 +54,8 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
         private void InitializeComponent()
         {
             this.CboCategory = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.TxtWeb = new Dalratra.Controls.EnterDataXtra.XtrDataText();
-            this.TxtNote = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.TxtWeb = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
+            this.TxtNote = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.TxtWeight = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();

@@ -8,7 +8,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
 	/// Edits the MdTyp table through the self-saving grid. Rows are keyed by ItemsNmbr on both the
 	/// grid and the form.
 	/// </summary>
-	public class FrmMediaTypes : Dalratra.Forms.InheritsDalratra.FrmAutoSaveGrid
+	public class FrmMediaTypes : Dalratra.Forms.InheritsXtra.FrmAutoSaveGrid
 	{
 		#region Clean up
 		/// <summary>

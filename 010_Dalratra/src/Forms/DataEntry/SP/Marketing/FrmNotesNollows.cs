@@ -70,10 +70,10 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             Tv.AddDateColumn("date_", "Date of Entry", 100, false, DatabaseProperties.ShortDateFormat);
             // The handler is attached only after the columns exist, because it reads the
             // "note_time" cell by name.
-            Tv.CellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(Tv_CellValueChanged);
+            Tv.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(Tv_CellValueChanged);
         }
         
-        private void Tv_CellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void Tv_CellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             // Any edit in a row stamps an empty Time cell with the current time. Later edits leave
             // an existing time unchanged, so it records the row's first edit.

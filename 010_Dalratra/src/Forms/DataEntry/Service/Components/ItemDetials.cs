@@ -12,6 +12,7 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
 using System.ComponentModel;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Service.Components
 {

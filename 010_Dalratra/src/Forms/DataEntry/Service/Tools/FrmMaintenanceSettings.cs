@@ -10,6 +10,7 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Service.Tools
 {
@@ -36,18 +37,18 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.navigationBar1 = new Dalratra.Controls.Ribbon.ObdavoNavigationBar();
             this.ribbonGroupSystem = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
             this.obdavoGroupBoxSystem = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.DefaultItemsStore = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.TechniciansGroup = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.ReceiversGroup = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.ProfitAccount = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.FeesAccount = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.DefaultCurrency1 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.CashAccount = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.DefaultItemsStore = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.TechniciansGroup = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.ReceiversGroup = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.ProfitAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.FeesAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.DefaultCurrency1 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.CashAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.DefaultReceiver = new Dalratra.Controls.EnterData.EnterBySearch();
             this.separator1 = new Elegant.Ui.Separator();
             this.ribbonGroupOperations = new Dalratra.Controls.Ribbon.ObdavoToggleButton();
             this.obdavoGroupBoxProcesses = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.OperationsTemplate = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.OperationsTemplate = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.BillOfFixingItems = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.GenerateEntry = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             this.AutoGenerateBill = new Dalratra.Controls.Ribbon.XtrCheckBox();

@@ -7,6 +7,7 @@ using System.Drawing;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
 {

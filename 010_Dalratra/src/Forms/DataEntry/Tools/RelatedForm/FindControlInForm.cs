@@ -14,6 +14,8 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry.Tools;
 using Dalratra.Forms.Inherits;
+using Dalratra.Controls.EnterDataXtra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
 {

@@ -11,6 +11,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
 {

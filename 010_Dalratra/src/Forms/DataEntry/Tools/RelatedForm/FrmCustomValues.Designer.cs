@@ -5,6 +5,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
 {
@@ -23,7 +24,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
 
         private void InitializeComponent()
         {
-            this.iGrd = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+            this.iGrd = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             this.iGCS_Default = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGridColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.MyGridCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);

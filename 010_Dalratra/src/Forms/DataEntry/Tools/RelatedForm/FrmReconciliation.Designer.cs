@@ -3,20 +3,20 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
     partial class FrmReconciliation
     {
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.DalratraControls.XtrGrid.xGrid gridView;
+        private Dalratra.Controls.XtraControls.XtrGrid.xGrid gridView;
         private TenTec.Windows.iGridLib.iGCellStyle gridViewDefaultCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle gridViewDefaultColHdrStyle;
         private TenTec.Windows.iGridLib.iGCellStyle gridViewRowTextColCellStyle;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText txtDescription;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataDate txtDate;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate txtDate;
         private Dalratra.Controls.EnterDataDalratra.XtrDataText txtEffect;
-        private Dalratra.Controls.EnterDataDalratra.XtrSearchData cmbSS_CODE;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData cmbSS_CODE;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnSave;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnClose;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnCancel;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox grpBalances;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnView;
-        private Dalratra.Controls.DalratraControls.XtrGrid.xGrid gridBalances;
+        private Dalratra.Controls.XtraControls.XtrGrid.xGrid gridBalances;
         private TenTec.Windows.iGridLib.iGCellStyle gridBalancesDefaultCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle gridBalancesDefaultColHdrStyle;
         private TenTec.Windows.iGridLib.iGCellStyle gridBalancesRowTextColCellStyle;
@@ -32,19 +32,19 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
 
         private void InitializeComponent()
         {
-            this.gridView = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+            this.gridView = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             this.gridViewDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.gridViewDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.gridViewRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.txtDescription = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.txtDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            this.txtDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.txtEffect = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.cmbSS_CODE = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.cmbSS_CODE = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.btnSave = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.btnClose = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.btnCancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.grpBalances = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.gridBalances = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+            this.gridBalances = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             this.gridBalancesDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.gridBalancesDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.gridBalancesRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);

@@ -9,6 +9,7 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 #endregion
 

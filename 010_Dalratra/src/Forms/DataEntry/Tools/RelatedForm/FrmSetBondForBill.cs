@@ -11,6 +11,8 @@ using Dalratra.Controls.EnterDataDalratra;
 using System.Collections.Generic;
 using System.Drawing;
 using Dalratra.Controls;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
 {

@@ -8,7 +8,7 @@ using Dalratra.Controls.Ribbon;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
 {
-    public partial class TransferPointsActions : Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+    public partial class TransferPointsActions : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         public TransferPointsActions()
         {

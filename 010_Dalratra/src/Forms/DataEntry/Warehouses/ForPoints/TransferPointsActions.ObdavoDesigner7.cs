@@ -1,6 +1,6 @@
 namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
 {
-  public partial class TransferPointsActions: Dalratra.Forms.InheritsXtra.FormDataEntryXtra
+  public partial class TransferPointsActions: Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
   {
     #region Class Members Definition
     #region System
@@ -11,7 +11,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
     private Dalratra.Controls.EnterDataXtra.SecurityComboBox CmbWard;
     public Dalratra.Controls.EnterDataXtra.XtrDataDate InDate;
     public Dalratra.Controls.EnterDataXtra.XtrSearchData SrhAgent;
-    private Dalratra.Controls.EnterDataXtra.XtrDataText TxtMemo;
+    private Dalratra.Controls.EnterDataDalratra.XtrDataText TxtMemo;
     public Dalratra.Controls.Ribbon.ObdavoButton BtBrowse;
     public Dalratra.Controls.EnterData.EnterImageData enterImageData1;
     private Dalratra.Controls.EnterDataXtra.XtrDataButton BtnEntryBill;
@@ -41,7 +41,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.CmbWard = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
       this.InDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
       this.SrhAgent = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-      this.TxtMemo = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+      this.TxtMemo = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
       this.BtBrowse = new Dalratra.Controls.Ribbon.ObdavoButton();
       this.enterImageData1 = new Dalratra.Controls.EnterData.EnterImageData();
       this.BtnEntryBill = new Dalratra.Controls.EnterDataXtra.XtrDataButton();

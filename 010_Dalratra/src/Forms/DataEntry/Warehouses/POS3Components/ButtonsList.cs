@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.SpControls;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.POS3Components
 {

@@ -16,6 +16,7 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 
 using Dalratra.Classes;
 using System.Drawing;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 {

@@ -16,7 +16,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 		#region Designer code
 
 		private System.ComponentModel.IContainer components;
-		private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid Entry;
+		private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid Entry;
 		private TenTec.Windows.iGridLib.iGCellStyle MovementStyle;
 		private TenTec.Windows.iGridLib.iGColHdrStyle iGColHdrStyle1;
 		private TenTec.Windows.iGridLib.iGCellStyle mmStyle;
@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 
 		private void InitializeComponent()
 		{
-			this.Entry = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+			this.Entry = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
 			this.MovementStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
 			this.iGColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
 			this.mmStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);

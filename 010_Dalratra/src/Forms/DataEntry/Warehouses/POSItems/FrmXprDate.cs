@@ -12,6 +12,8 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 {
@@ -30,15 +32,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
         private bool FileImported;
         private Timer RelatedTimer;
         private System.ComponentModel.IContainer components;
-        private Dalratra.Controls.DalratraControls.XtrGrid.xGrid grdDates;
+        private Dalratra.Controls.XtraControls.XtrGrid.xGrid grdDates;
         private TenTec.Windows.iGridLib.iGCellStyle grdDatesDefaultColCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle grdDatesDefaultColColHdrStyle;
         private TenTec.Windows.iGridLib.iGCellStyle grdDatesRowTextColCellStyle;
         private Dalratra.Controls.Ribbon.ObdavoLabel lblItemName;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnCancel;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnOK;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber txtCheckingAmount;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumeric numQuantity;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber txtCheckingAmount;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumeric numQuantity;
         private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cboPrice;
 
         /// <summary>
@@ -598,15 +600,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 
         private void InitializeComponent()
         {
-            grdDates                        = new Dalratra.Controls.DalratraControls.XtrGrid.xGrid();
+            grdDates                        = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
             grdDatesDefaultColCellStyle     = new TenTec.Windows.iGridLib.iGCellStyle(true);
             grdDatesDefaultColColHdrStyle   = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             grdDatesRowTextColCellStyle     = new TenTec.Windows.iGridLib.iGCellStyle(true);
             lblItemName     = new Dalratra.Controls.Ribbon.ObdavoLabel();
             btnCancel       = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             btnOK           = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
-            txtCheckingAmount = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            numQuantity     = new Dalratra.Controls.EnterDataDalratra.XtrDataNumeric();
+            txtCheckingAmount = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            numQuantity     = new Dalratra.Controls.EnterDataXtra.XtrDataNumeric();
             cboPrice        = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             ((System.ComponentModel.ISupportInitialize)Errp).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdDates)).BeginInit();

@@ -29,14 +29,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
         /// </summary>
         private void InitializeComponent()
         {
-            this.gridBills = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.gridBills = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.gridBillsDefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.gridBillsDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.gridBillsRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.btnApply = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
-            this.numPaid = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
-            this.numberButtons = new Dalratra.Controls.EnterDataDalratra.NumberButtons();
-            this.numRemaining = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.numPaid = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
+            this.numberButtons = new Dalratra.Controls.EnterDataXtra.NumberButtons();
+            this.numRemaining = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.chkInvoiceDocs = new Dalratra.Controls.Ribbon.XtrCheckBox();
             this.chkReceiptDocs = new Dalratra.Controls.Ribbon.XtrCheckBox();
             this.btnExit = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
@@ -245,14 +245,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 
         #endregion
 
-        private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid gridBills;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid gridBills;
         private TenTec.Windows.iGridLib.iGCellStyle gridBillsDefaultCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle gridBillsDefaultColHdrStyle;
         private TenTec.Windows.iGridLib.iGCellStyle gridBillsRowTextColCellStyle;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnApply;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber numPaid;
-        private Dalratra.Controls.EnterDataDalratra.NumberButtons numberButtons;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataNumber numRemaining;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber numPaid;
+        private Dalratra.Controls.EnterDataXtra.NumberButtons numberButtons;
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber numRemaining;
         private Dalratra.Controls.Ribbon.XtrCheckBox chkInvoiceDocs;
         private Dalratra.Controls.Ribbon.XtrCheckBox chkReceiptDocs;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnExit;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 {

@@ -21,11 +21,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
         private TenTec.Windows.iGridLib.iGCellStyle dgvItemsFromRowTextColCellStyle;
 
         private Controls.XtraControls.XtrGrid.xGrid dgvItemsTo;
-        private Controls.XtraControls.XtrRibbon.XtrButton btnMove;
-        private Controls.XtraControls.XtrRibbon.XtrButton btnCopy;
-        private Controls.XtraControls.XtrRibbon.XtrButton btnMoveTrans;
-        private Controls.EnterDataXtra.XtrDataCombo FromSection;
-        private Controls.EnterDataXtra.XtrDataCombo ToSection;
+        private Controls.DalratraControls.XtrRibbon.XtrButton btnMove;
+        private Controls.DalratraControls.XtrRibbon.XtrButton btnCopy;
+        private Controls.DalratraControls.XtrRibbon.XtrButton btnMoveTrans;
+        private Controls.EnterDataDalratra.XtrDataCombo FromSection;
+        private Controls.EnterDataDalratra.XtrDataCombo ToSection;
         private Controls.EnterDataXtra.XtrDataNumber TotalAmount;
         private Controls.EnterDataXtra.XtrDataNumber TotalNet;
         private void InitializeComponent()
@@ -35,11 +35,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             dgvItemsFromDefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             dgvItemsFromRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             dgvItemsTo = new Controls.XtraControls.XtrGrid.xGrid();
-            btnMove = new Controls.XtraControls.XtrRibbon.XtrButton();
-            btnCopy = new Controls.XtraControls.XtrRibbon.XtrButton();
-            btnMoveTrans = new Controls.XtraControls.XtrRibbon.XtrButton();
-            FromSection = new Controls.EnterDataXtra.XtrDataCombo();
-            ToSection = new Controls.EnterDataXtra.XtrDataCombo();
+            btnMove = new Controls.DalratraControls.XtrRibbon.XtrButton();
+            btnCopy = new Controls.DalratraControls.XtrRibbon.XtrButton();
+            btnMoveTrans = new Controls.DalratraControls.XtrRibbon.XtrButton();
+            FromSection = new Controls.EnterDataDalratra.XtrDataCombo();
+            ToSection = new Controls.EnterDataDalratra.XtrDataCombo();
             TotalAmount = new Controls.EnterDataXtra.XtrDataNumber();
             TotalNet = new Controls.EnterDataXtra.XtrDataNumber();
             ((System.ComponentModel.ISupportInitialize)Errp).BeginInit();

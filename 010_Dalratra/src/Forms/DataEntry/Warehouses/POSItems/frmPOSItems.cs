@@ -88,7 +88,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 
 		private void SetSectionPrperites()
 		{
-			Controls.EnterDataXtra.XtrDataCombo dtr = FromSection;
+			Controls.EnterDataDalratra.XtrDataCombo dtr = FromSection;
 			ToSection.TabStop = false;
 			dtr.TabStop = false;
 

@@ -2,6 +2,7 @@ using System;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -2,10 +2,11 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
 	public class AgentCardsPublicTools {
-		private FormDataEntryXtra CurrentDataEidtor;
-		public AgentCardsPublicTools(FormDataEntryXtra mFrm) {
+		private FormDataEntryDalratra CurrentDataEidtor;
+		public AgentCardsPublicTools(FormDataEntryDalratra mFrm) {
 			CurrentDataEidtor = mFrm;
 			CurrentDataEidtor.DataWillBeInserted += OnDataWillBeSaved;
 			CurrentDataEidtor.DataUpdateSuccessfully += OnDataSavedSuccessfully;

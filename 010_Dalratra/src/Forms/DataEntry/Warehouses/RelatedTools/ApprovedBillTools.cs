@@ -8,6 +8,8 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -2,6 +2,8 @@ using System;
 
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
@@ -12,10 +14,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
     public class BillExpiryDateMenu
     {
         private InheritsDalratra.DataForm frm;
-        private Controls.EnterDataDalratra.XtrEnterDataGrid tv;
-        private Controls.EnterDataDalratra.XtrSearchData store;
+        private Controls.EnterDataXtra.XtrEnterDataGrid tv;
+        private Controls.EnterDataXtra.XtrSearchData store;
 
-        public BillExpiryDateMenu(InheritsDalratra.DataForm _frm, Controls.EnterDataDalratra.XtrEnterDataGrid _tv, Controls.EnterDataDalratra.XtrSearchData _store)
+        public BillExpiryDateMenu(InheritsDalratra.DataForm _frm, Controls.EnterDataXtra.XtrEnterDataGrid _tv, Controls.EnterDataXtra.XtrSearchData _store)
         {
             frm = _frm;
             tv = _tv;

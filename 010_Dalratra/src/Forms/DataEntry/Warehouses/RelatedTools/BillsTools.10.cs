@@ -1,3 +1,4 @@
+using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     using System;

@@ -6,12 +6,14 @@ using StaticClasses;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     public partial class BillsTools
     {
-        private void HandleCellChanging(XtrEditableGrid parSender, Dalratra.Controls.EnterDataXtra.RelatedClasses.CancelCellEventArgs e)
+        private void HandleCellChanging(XtrEditableGrid parSender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CancelCellEventArgs e)
         {
             // ItemsReader is cleared first so that batch details from an earlier edit cannot leak
             // into this row.

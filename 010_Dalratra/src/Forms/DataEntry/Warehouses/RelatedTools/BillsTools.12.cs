@@ -227,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
         }
 
 
-        void OnGridCellChanged2(Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid grid, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
+        void OnGridCellChanged2(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid grid, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             int row = e.RowIndex;
             string column = EGDetails.AllowedColumns[e.ColIndex].Name.ToUpper();

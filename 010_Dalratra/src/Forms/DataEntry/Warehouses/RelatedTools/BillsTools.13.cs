@@ -10,6 +10,8 @@ using Dalratra.Forms.DataEntry.Accounting;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.Reports;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

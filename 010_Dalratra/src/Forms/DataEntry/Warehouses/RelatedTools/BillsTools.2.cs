@@ -165,7 +165,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 								// cell-changed handler runs for the key column as if the user had
 								// edited it.
 								RecalculateCell(i, num, false);
-								OnGridCellChanged2(EGDetails, new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs(i, num));
+								OnGridCellChanged2(EGDetails, new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs(i, num));
 							}
 						}
 						InitFlagOne = false;
@@ -199,7 +199,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 						if (!Dalratra.Classes.Functions.NoText(text))
 						{
 							RecalculateCell(i, num, false);
-							OnGridCellChanged2(EGDetails, new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs(i, num));
+							OnGridCellChanged2(EGDetails, new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs(i, num));
 						}
 					}
 					InitFlagOne = false;
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		/// The three constructors set the same defaults field by field. Keep the lists in step.
 		/// They differ only in the arguments passed to WireBillForm.
 		/// </summary>
-		public BillsTools(Dalratra.Forms.InheritsXtra.DataForm MyFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid iEGDetails, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhStore, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhAgent, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCostCenter, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhProject, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhBranch, Dalratra.Classes.TBReader OptionRd, Dalratra.Controls.EnterDataXtra.XtrDataNumber iNmbRate, Dalratra.Controls.EnterDataXtra.XtrDataCombo iCmbPayMethod, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCurrency, string PersonalQry, bool IsNormalBill)
+		public BillsTools(Dalratra.Forms.InheritsDalratra.DataForm MyFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid iEGDetails, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhStore, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhAgent, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCostCenter, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhProject, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhBranch, Dalratra.Classes.TBReader OptionRd, Dalratra.Controls.EnterDataXtra.XtrDataNumber iNmbRate, Dalratra.Controls.EnterDataDalratra.XtrDataCombo iCmbPayMethod, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCurrency, string PersonalQry, bool IsNormalBill)
 		{
 			// Runs before any other work in the constructor.
 			Localization.StringTable.InitializeStrings();
@@ -342,7 +342,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			WireBillForm(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, SpBoolean.NotSet, true, null, false, false, iSrhCostCenter, iSrhProject, iSrhBranch, iBillFeatures.None);
 		}
 
-		public BillsTools(Dalratra.Forms.InheritsXtra.DataForm MyFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid iEGDetails, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhStore, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhAgent, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCostCenter, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhProject, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhBranch, Dalratra.Classes.TBReader OptionRd, Dalratra.Controls.EnterDataXtra.XtrDataNumber iNmbRate, Dalratra.Controls.EnterDataXtra.XtrDataCombo iCmbPayMethod, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCurrency, string PersonalQry, bool IsNormalBill, SpBoolean IsAllowNegative)
+		public BillsTools(Dalratra.Forms.InheritsDalratra.DataForm MyFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid iEGDetails, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhStore, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhAgent, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCostCenter, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhProject, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhBranch, Dalratra.Classes.TBReader OptionRd, Dalratra.Controls.EnterDataXtra.XtrDataNumber iNmbRate, Dalratra.Controls.EnterDataDalratra.XtrDataCombo iCmbPayMethod, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCurrency, string PersonalQry, bool IsNormalBill, SpBoolean IsAllowNegative)
 		{
 			Localization.StringTable.InitializeStrings();
 			Taxing = null;
@@ -424,7 +424,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			WireBillForm(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, IsAllowNegative, true, null, false, false, iSrhCostCenter, iSrhProject, iSrhBranch, iBillFeatures.None);
 		}
 
-		public BillsTools(Dalratra.Forms.InheritsXtra.DataForm MyFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid iEGDetails, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhStore, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhAgent, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCostCenter, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhProject, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhBranch, Dalratra.Classes.TBReader OptionRd, Dalratra.Controls.EnterDataXtra.XtrDataNumber iNmbRate, Dalratra.Controls.EnterDataXtra.XtrDataCombo iCmbPayMethod, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCurrency, string PersonalQry, bool IsNormalBill, SpBoolean IsAllowNegative, bool CheckForQryName, Dalratra.Classes.TBReader BillOrd)
+		public BillsTools(Dalratra.Forms.InheritsDalratra.DataForm MyFrm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid iEGDetails, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhStore, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhAgent, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCostCenter, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhProject, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhBranch, Dalratra.Classes.TBReader OptionRd, Dalratra.Controls.EnterDataXtra.XtrDataNumber iNmbRate, Dalratra.Controls.EnterDataDalratra.XtrDataCombo iCmbPayMethod, Dalratra.Controls.EnterDataXtra.XtrSearchData iSrhCurrency, string PersonalQry, bool IsNormalBill, SpBoolean IsAllowNegative, bool CheckForQryName, Dalratra.Classes.TBReader BillOrd)
 		{
 			Localization.StringTable.InitializeStrings();
 			Taxing = null;

@@ -10,6 +10,7 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
 using static Dalratra.Classes.Functions;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

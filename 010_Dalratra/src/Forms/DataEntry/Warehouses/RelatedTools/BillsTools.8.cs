@@ -1,5 +1,6 @@
 using System;
 using Dalratra.Classes;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

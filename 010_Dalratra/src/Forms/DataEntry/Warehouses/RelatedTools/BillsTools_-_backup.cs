@@ -19,6 +19,9 @@ using StaticClasses;
 using FastReport;
 using Microsoft.CSharp;
 using System.Runtime.CompilerServices;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools

@@ -1,5 +1,6 @@
 using Dalratra.Forms;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsXtra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -12,6 +12,9 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 public class FrmCustomizPrices : DataForm
 {

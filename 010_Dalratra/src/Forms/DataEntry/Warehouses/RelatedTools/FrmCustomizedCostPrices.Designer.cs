@@ -27,12 +27,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         //NOTE: The following procedure is required by the Windows Form Designer
         //It can be modified using the Windows Form Designer.
         //Do not modify it using the code editor.
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtNewPrice;
-        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton BtEditPrice;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtNewPrice;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtEditPrice;
         private void InitializeComponent()
         {
-            this.BtNewPrice = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.BtEditPrice = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.BtNewPrice = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.BtEditPrice = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)this.DataGrid).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.Errp).BeginInit();
             this.SuspendLayout();

@@ -16,12 +16,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
 		private int mvFiltredUnit;							//Фильтруемая единица измерения
 		private IntAndDoubleCollection mvRates;	//коллекция значений возвращаемых цен и курсов
 		private System.ComponentModel.IContainer components;
-		private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid EMSPrG;
+		private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid EMSPrG;
 		private TenTec.Windows.iGridLib.iGCellStyle EMSPrGCellStyle;
 		private TenTec.Windows.iGridLib.iGColHdrStyle EMSPrGColHdrStyle;
 		private TenTec.Windows.iGridLib.iGCellStyle EMSPrGRowTextColCellStyle;
-		private Dalratra.Controls.EnterDataDalratra.XtrSearchData FSAgnt;
-		private Dalratra.Controls.EnterDataDalratra.XtrSearchData AkItm;
+		private Dalratra.Controls.EnterDataXtra.XtrSearchData FSAgnt;
+		private Dalratra.Controls.EnterDataXtra.XtrSearchData AkItm;
 		private Dalratra.Controls.EnterDataDalratra.XtrDataCombo FltUnt;
 
 		/// <summary>
@@ -201,12 +201,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
 
 		#region Windows Form Designer generated code
         private void InitializeComponent() {
-            this.EMSPrG = new Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid();
+            this.EMSPrG = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.EMSPrGCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.EMSPrGColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.EMSPrGRowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            this.FSAgnt = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
-            this.AkItm = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.FSAgnt = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.AkItm = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.FltUnt = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.EMSPrG)).BeginInit();

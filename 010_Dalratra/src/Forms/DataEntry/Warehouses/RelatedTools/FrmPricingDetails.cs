@@ -1,3 +1,4 @@
+using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     #region Using Directives

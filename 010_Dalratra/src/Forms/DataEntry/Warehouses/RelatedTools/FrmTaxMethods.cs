@@ -1,6 +1,6 @@
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
-    public partial class FrmTaxMethods : Dalratra.Forms.InheritsDalratra.FrmAutoSaveGrid
+    public partial class FrmTaxMethods : Dalratra.Forms.InheritsXtra.FrmAutoSaveGrid
     {
         public FrmTaxMethods()
         {

@@ -12,7 +12,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
     {
         private Dalratra.Forms.InheritsDalratra.DataForm _form;
 
-        private Dalratra.Controls.EnterDataDalratra.XtrEnterDataGrid E_G;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid E_G;
 
         private List<TowStringsValue> Vals;
 

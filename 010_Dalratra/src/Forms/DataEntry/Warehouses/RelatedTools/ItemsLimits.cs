@@ -6,6 +6,9 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
@@ -204,7 +207,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
     public class DistributeDiscountsAndExtras
     {
-        private FormDataEntryXtra frmParent;
+        private FormDataEntryDalratra frmParent;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid etvTable;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid atvTable;
         private System.Windows.Forms.Timer tmrXXX;
@@ -228,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         /// <summary>
         /// Number-box mode: the distributed total comes from _nmbDs instead of a receipts grid.
         /// </summary>
-        public DistributeDiscountsAndExtras(FormDataEntryXtra _frm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _etv, XtrDataNumber _nmbDs)
+        public DistributeDiscountsAndExtras(FormDataEntryDalratra _frm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _etv, XtrDataNumber _nmbDs)
         {
             this.tmrXXX = null;
             this.AcGridType = 0;
@@ -238,7 +241,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             Construct(_frm, _etv, null, _nmbDs);
         }
 
-        public DistributeDiscountsAndExtras(FormDataEntryXtra _frm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _etv, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _atv)
+        public DistributeDiscountsAndExtras(FormDataEntryDalratra _frm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _etv, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _atv)
         {
             this.tmrXXX = null;
             this.AcGridType = 0;
@@ -248,11 +251,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             Construct(_frm, _etv, _atv, null);
         }
 
-        private void Construct(FormDataEntryXtra _frm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _etv, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _atv, XtrDataNumber _nmbDs)
+        private void Construct(FormDataEntryDalratra _frm, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _etv, Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid _atv, XtrDataNumber _nmbDs)
         {
             this.frmParent = _frm;
             this.etvTable = _etv;
-            this.etvTable.RowDeleted += new Controls.EnterDataXtra.RelatedClasses.RowEventHandler(etvTable_RowDeleted);
+            this.etvTable.RowDeleted += new Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(etvTable_RowDeleted);
             this.atvTable = _atv;
             this.nmbDstrbTotalDiscountsAndExtras = _nmbDs;
             this.frmParent.FormClosed += new FormClosedEventHandler(this.frmParent_FormClosed);
@@ -260,12 +263,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // the number box.
             if (this.atvTable != null)
             {
-                this.atvTable.AfterCellValueChanged += new Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.atvTable_AfterCellValueChanged);
-                this.atvTable.RowDeleted += new Controls.EnterDataXtra.RelatedClasses.RowEventHandler(atvTable_RowDeleted);
+                this.atvTable.AfterCellValueChanged += new Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.atvTable_AfterCellValueChanged);
+                this.atvTable.RowDeleted += new Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(atvTable_RowDeleted);
             }
             else if (this.nmbDstrbTotalDiscountsAndExtras != null)
                 this.nmbDstrbTotalDiscountsAndExtras.ValueChanged += new EventHandler(XtrDataNumber_ValueChanged);
-            this.etvTable.AfterCellValueChanged += new Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.etvTable_AfterCellValueChanged);
+            this.etvTable.AfterCellValueChanged += new Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.etvTable_AfterCellValueChanged);
             this.moneyFields = new List<int>();
             // Only the DiscountAmnt column counts as a money field. Both DiscountAmnt and Cost
             // must exist in the grid, and the Cast of Cost's Tag throws if it holds another type.
@@ -282,7 +285,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.RecallValues();
         }
 
-        private void etvTable_AfterCellValueChanged(Controls.EnterDataXtra.XtrEnterDataGrid sender, Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void etvTable_AfterCellValueChanged(Controls.EnterDataXtra.XtrEnterDataGrid sender, Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             // A change to a money field recalculates that row's discount percent sum first, then
             // its discount sum.
@@ -303,7 +306,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 this.tmrXXX.Dispose();
         }
 
-        private void atvTable_AfterCellValueChanged(Controls.EnterDataXtra.XtrEnterDataGrid sender, Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        private void atvTable_AfterCellValueChanged(Controls.EnterDataXtra.XtrEnterDataGrid sender, Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             this.RecallValues();
         }

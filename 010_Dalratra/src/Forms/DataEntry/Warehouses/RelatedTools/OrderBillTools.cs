@@ -12,6 +12,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Properties;
 using TenTec.Windows.iGridLib;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -4,6 +4,8 @@ using System.Text;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
@@ -12,7 +14,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         #region Fields (10) 
 
         private XtrEnterDataGrid _gv;
-        private Dalratra.Forms.InheritsXtra.DataForm _frm;
+        private Dalratra.Forms.InheritsDalratra.DataForm _frm;
         private bool _sSetTimer = false;
         public bool TotalIncludeTax;
         private XtrSearchData  _costCr, _projectCr, _branchCr, _agentCr;
@@ -51,7 +53,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
         // Constructors (1) 
 
-        public SpOffersTools(XtrEnterDataGrid _gv, Dalratra.Forms.InheritsXtra.DataForm _frm, XtrSearchData _costCr, XtrSearchData _projectCr, XtrSearchData _branchCr, XtrSearchData _agentCr)
+        public SpOffersTools(XtrEnterDataGrid _gv, Dalratra.Forms.InheritsDalratra.DataForm _frm, XtrSearchData _costCr, XtrSearchData _projectCr, XtrSearchData _branchCr, XtrSearchData _agentCr)
         {
             this._gv = null;
             this._frm = null;

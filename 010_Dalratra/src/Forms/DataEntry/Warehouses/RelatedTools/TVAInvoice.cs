@@ -11,6 +11,7 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
@@ -125,7 +126,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // ==========> Form Events
 
             FrmM.ValueChanged += new EventHandler(FrmM_ValueChanged);
-            CellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(TVAInvoice_CellValueChanged);
+            CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(TVAInvoice_CellValueChanged);
             FrmM.DataRecordNew += new EventHandler(FrmM_DataRecordNew);
             this.BackColor = ProgramProperties.StyleFormColor;
             FrmM.DataUpdateSuccessfully += new EventHandler(FrmM_DataUpdateSuccessfully);
@@ -135,7 +136,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
             FrmM.Shown += new EventHandler(FrmM_Shown);
 
-            MyGrid.RowDeleted += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(MyGrid_RowDeleted);
+            MyGrid.RowDeleted += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(MyGrid_RowDeleted);
 
             FrmM.DataImpoted += FrmM_DataImpoted;
         }
@@ -149,7 +150,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         {
             // Attached only once the form is shown, so edits made to the main grid while the form
             // is set up start no timer.
-            MyGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(MyGrid_AfterCellValueChanged);
+            MyGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(MyGrid_AfterCellValueChanged);
         }
 
         /// <summary>
@@ -182,12 +183,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             Recalculate();
         }
 
-        void MyGrid_AfterCellValueChanged(XtrEnterDataGrid sender, Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        void MyGrid_AfterCellValueChanged(XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             StartRecalcTimer();
         }
 
-        void TVAInvoice_CellValueChanged(XtrEnterDataGrid sender, Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventArgs e)
+        void TVAInvoice_CellValueChanged(XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             // Ignores writes made by Recalculate or by loading.
             if (Calculating) return;

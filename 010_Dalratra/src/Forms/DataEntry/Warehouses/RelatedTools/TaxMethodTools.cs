@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -6,6 +6,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.Ribbon;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

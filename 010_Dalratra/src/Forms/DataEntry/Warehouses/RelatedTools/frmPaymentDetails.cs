@@ -17,6 +17,8 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.Ribbon;
 using System.Resources;
 using Dalratra.Forms;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
     /// <summary>
@@ -28,7 +30,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
         #region " Controls & Runtime Controls "
 
         private System.ComponentModel.IContainer components;
-        private Dalratra.Controls.EnterDataXtra.XtrDataText txtMemo;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtMemo;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox gbSand;
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid GDPayment;
         private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle1;
@@ -68,7 +70,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
         private void InitializeComponent() {
             this.SrhCashAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.NmbDownPayment = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.txtMemo = new Dalratra.Controls.EnterDataXtra.XtrDataText();
+            this.txtMemo = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.gbSand = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.GDPayment = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid();
             this.iGCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
@@ -78,7 +80,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbCurrentNetTotal = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.NmbDisValue = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.NmbDisRatio = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.btnRand = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.btnRand = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.NmbNetTotal = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.NmbNetAfterTax = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.NmbTaxRatio = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
@@ -215,8 +217,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.GDPayment.UseProgramStyle = true;
             this.GDPayment.WindowKey = "";
             this.GDPayment.Word = "";
-            this.GDPayment.RowDeleted += new Dalratra.Controls.EnterDataXtra.RelatedClasses.RowEventHandler(this.GDPayment_RowDeleted);
-            this.GDPayment.CellValueChanged += new Dalratra.Controls.EnterDataXtra.RelatedClasses.CellEventHandler(this.BoardGrid1_CellValueChanged);
+            this.GDPayment.RowDeleted += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.GDPayment_RowDeleted);
+            this.GDPayment.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.BoardGrid1_CellValueChanged);
             // 
             // NmbDue
             // 

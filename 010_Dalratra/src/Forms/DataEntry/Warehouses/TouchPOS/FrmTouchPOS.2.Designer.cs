@@ -9,7 +9,7 @@ using Elegant.Ui;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 {
-    public partial class FrmTouchPOS : Dalratra.Forms.InheritsXtra.DataForm
+    public partial class FrmTouchPOS : Dalratra.Forms.InheritsDalratra.DataForm
     {
 
 
@@ -19,29 +19,29 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 
 
 
-            this.LeftButtonsGroup = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup();
+            this.LeftButtonsGroup = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup();
             this.NumberPad = new Dalratra.Controls.EnterDataXtra.NumberButtons();
-            this.RightButtonsGroup = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup();
-            this.BottomButtonsGroup = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup();
+            this.RightButtonsGroup = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup();
+            this.BottomButtonsGroup = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup();
             this.DetailsList = new Dalratra.Controls.SpControls.DataListDetailsView();
             this.CustomerSearch = new Dalratra.Controls.SpControls.SpSearchData();
             this.CustomerLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.ItemSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.ReferenceLabel = new Elegant.Ui.Label();
-            this.SaveButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.CancelButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.SaveButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.CancelButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.TotalNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.ReplacementGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.QuantityInput = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.PriceGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.PriceNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.PriceButtonsGroup = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup();
+            this.PriceButtonsGroup = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup();
             this.AgentSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.TableSearch = new Dalratra.Controls.SpControls.SpSplitSearshButton();
             this.TableLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.ConfirmButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.PrintButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.TimeInput = new Dalratra.Controls.EnterDataXtra.XtrDataTime();
+            this.ConfirmButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.PrintButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.TimeInput = new Dalratra.Controls.EnterDataDalratra.XtrDataTime();
             this.DateLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.MainSplitContainer = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
             this.LowerSplitContainer = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
@@ -50,15 +50,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.DateInput = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.RightGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.OrderItems = new Dalratra.Controls.SpControls.DataListDetailsView();
-            this.RightAddButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.ExtraButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.RightAddButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.ExtraButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.TotalInput = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.AddSplitButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.SplitCountButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.ToggleButton2 = new Dalratra.Controls.XtraControls.XtrRibbon.XtrToggleButton();
+            this.AddSplitButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.SplitCountButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.ToggleButton2 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton();
             this.TablePanel = new Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs.SplitTablePanel();
-            this.HelpButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
-            this.CloseButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.HelpButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            this.CloseButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.ReplacementGroup.SuspendLayout();
             this.PriceGroup.SuspendLayout();

@@ -8,7 +8,7 @@ using Dalratra.Controls.SpControls;
 using Control = System.Windows.Forms.Control;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS;
-public partial class FrmTouchPOS : Dalratra.Forms.InheritsXtra.DataForm
+public partial class FrmTouchPOS : Dalratra.Forms.InheritsDalratra.DataForm
 {
 	void InitializeTouchPosColumns()
 	{

@@ -11,6 +11,7 @@ using Dalratra.Controls.SpControls;
 using Dalratra.Controls.EnterDataXtra;
 using System.Drawing.Printing;
 using FastReport;
+using Dalratra.Forms.InheritsDalratra;
 #endregion -----------------------------------------------------------------------------------------------------------
 
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS

@@ -17,7 +17,7 @@ using Dalratra.Forms.Tools.HTMLPrint;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 {
-	public partial class FrmTouchPOS : Dalratra.Forms.InheritsXtra.DataForm
+	public partial class FrmTouchPOS : Dalratra.Forms.InheritsDalratra.DataForm
 	{
 		#region AcceptToSave
 

@@ -1,6 +1,6 @@
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 {
-    public partial class FrmTouchPOS: Dalratra.Forms.InheritsXtra.DataForm
+    public partial class FrmTouchPOS: Dalratra.Forms.InheritsDalratra.DataForm
     {
         public FrmTouchPOS()
         {
@@ -156,7 +156,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             Dalratra.Classes.TBReader gridReader = Dalratra.Classes.Functions.GetTBReader("Select * from View_PrintBillGrids Where Company = " + Reader.GetString("Customers.Guide") + "", DataAccessingType.ViewStatic);
             while (gridReader.Read())
             {
-                Dalratra.Controls.XtraControls.XtrRibbon.XtrButtonsGroup buttons = null;
+                Dalratra.Controls.DalratraControls.XtrRibbon.XtrButtonsGroup buttons = null;
                 switch (gridReader.GetString("Number").Trim())
                 {
                     case PrintType.BillPrinter:

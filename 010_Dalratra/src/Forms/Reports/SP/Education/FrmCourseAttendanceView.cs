@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Reports.SP.Education
 {
