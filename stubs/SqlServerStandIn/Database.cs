@@ -78,14 +78,14 @@ namespace SqlServerStandIn
 
         readonly Dictionary<string, string> functions = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
-        /// <summary>T-SQL scalar functions that return one expression, kept in the database's standin_functions table,
+        /// <summary>T-SQL scalar functions that return one expression, kept in the database's standin_objects table,
         /// become SQLite functions of this connection (the body runs as a SELECT with the arguments as parameters).</summary>
         public void SyncFunctions()
         {
             var now = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
             using (var cmd = Connection.CreateCommand())
             {
-                cmd.CommandText = "SELECT name, params, body FROM main.standin_functions";
+                cmd.CommandText = "SELECT name, params, body FROM main.standin_objects WHERE kind = 'FN'";
                 using var r = cmd.ExecuteReader();
                 while (r.Read()) now[r.GetString(0)] = new[] { r.GetString(1), r.GetString(2) };
             }
@@ -110,6 +110,17 @@ namespace SqlServerStandIn
                 }));
                 functions[f.Key] = key;
             }
+        }
+
+        /// <summary>A stored procedure ('P') or inline table function ('IF'): its parameter names and body, or null.</summary>
+        public string[] Routine(string name, string kind)
+        {
+            using var cmd = Connection.CreateCommand();
+            cmd.CommandText = "SELECT params, body FROM main.standin_objects WHERE name = $n AND kind = $k";
+            cmd.Parameters.AddWithValue("$n", name);
+            cmd.Parameters.AddWithValue("$k", kind);
+            using var r = cmd.ExecuteReader();
+            return r.Read() ? new[] { r.GetString(0), r.GetString(1) } : null;
         }
 
         /// <summary>The database files of the data folder, as sysdatabases.</summary>
@@ -158,7 +169,7 @@ namespace SqlServerStandIn
 
         // Catalog views over SQLite's own catalog, made per connection as TEMP views (sys.x is read as sys_x).
         const string Catalog = @"
-CREATE TABLE IF NOT EXISTS main.standin_functions (name TEXT PRIMARY KEY COLLATE NOCASE, params TEXT, body TEXT);
+CREATE TABLE IF NOT EXISTS main.standin_objects (name TEXT PRIMARY KEY COLLATE NOCASE, kind TEXT, params TEXT, body TEXT);
 CREATE TEMP TABLE sysdatabases (name TEXT COLLATE NOCASE, dbid INTEGER, filename TEXT);
 CREATE TEMP VIEW sys_databases AS SELECT name, dbid AS database_id FROM sysdatabases;
 CREATE TEMP VIEW sysobjects AS SELECT rowid AS id, name COLLATE NOCASE AS name,
@@ -167,9 +178,9 @@ CREATE TEMP VIEW sysobjects AS SELECT rowid AS id, name COLLATE NOCASE AS name,
   1 AS uid, 0 AS parent_obj, NULL AS crdate
   FROM main.sqlite_master WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite!_%' ESCAPE '!' AND name NOT LIKE '%!_identity!_%' ESCAPE '!'
   AND name NOT LIKE 'standin!_%' ESCAPE '!'
-  UNION ALL SELECT 1000000 + rowid, name, 'FN', 'FN', 1, 0, NULL FROM main.standin_functions;
+  UNION ALL SELECT 1000000 + rowid, name, kind, kind, 1, 0, NULL FROM main.standin_objects;
 CREATE TEMP VIEW sys_objects AS SELECT id AS object_id, name, 1 AS schema_id, 0 AS parent_object_id, type,
-  (CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'V' THEN 'VIEW' WHEN 'FN' THEN 'SQL_SCALAR_FUNCTION' ELSE 'SQL_TRIGGER' END) AS type_desc, crdate AS create_date, crdate AS modify_date
+  (CASE type WHEN 'U' THEN 'USER_TABLE' WHEN 'V' THEN 'VIEW' WHEN 'FN' THEN 'SQL_SCALAR_FUNCTION' WHEN 'IF' THEN 'SQL_INLINE_TABLE_VALUED_FUNCTION' WHEN 'P' THEN 'SQL_STORED_PROCEDURE' ELSE 'SQL_TRIGGER' END) AS type_desc, crdate AS create_date, crdate AS modify_date
   FROM sysobjects;
 CREATE TEMP VIEW sys_tables AS SELECT * FROM sys_objects WHERE type = 'U';
 CREATE TEMP VIEW sys_views AS SELECT * FROM sys_objects WHERE type = 'V';

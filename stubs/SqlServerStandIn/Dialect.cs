@@ -66,6 +66,78 @@ namespace SqlServerStandIn
             return result;
         }
 
+        /// <summary>A batch's statements; CREATE PROCEDURE and CREATE FUNCTION take the whole batch, as in T-SQL.</summary>
+        public static List<string> Statements(string batch)
+        {
+            var t = Lex(batch);
+            int f = t.FindIndex(x => !x.Blank);
+            if (f >= 0 && t[f].Is("CREATE") && (At(t, Next(t, f), "PROC") || At(t, Next(t, f), "PROCEDURE") || At(t, Next(t, f), "FUNCTION")))
+                return new List<string> { Join(t.Skip(f)).Trim().TrimEnd(';').Trim() };
+            return Split(batch);
+        }
+
+        /// <summary>The comma-separated arguments of an EXEC.</summary>
+        public static List<string> SplitArgs(string args)
+        {
+            var result = new List<string>();
+            var cur = new List<Tok>();
+            int depth = 0;
+            foreach (var t in Lex(args))
+            {
+                if (t.P('(')) depth++;
+                else if (t.P(')')) depth--;
+                else if (t.P(',') && depth == 0) { Flush(result, cur); continue; }
+                cur.Add(t);
+            }
+            Flush(result, cur);
+            return result;
+        }
+
+        /// <summary>A query without the parentheses around it.</summary>
+        public static string Unwrap(string q)
+        {
+            var t = Lex(q.Trim());
+            if (t.Count < 2 || !t[0].P('(') || !t[t.Count - 1].P(')')) return q;
+            int depth = 0;
+            for (int i = 0; i < t.Count - 1; i++)
+            {
+                if (t[i].P('(')) depth++;
+                else if (t[i].P(')')) depth--;
+                if (depth == 0) return q;
+            }
+            return Join(t.GetRange(1, t.Count - 2));
+        }
+
+        // name(args) of an inline table function becomes its query, each @parameter replaced by its argument.
+        static void InlineTableFunctions(List<Tok> t, Func<string, string[]> tableFunction)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int open = Next(t, i);
+                if (!(t[i].Kind == K.Word || t[i].Kind == K.Ident) || !AtP(t, open, '(') || (i > 0 && t[i - 1].P('.') && !(i > 1 && t[i - 2].Is("dbo")))) continue;
+                string[] f = tableFunction(t[i].Name);
+                if (f == null) continue;
+                int close = open, depth = 0;
+                for (; close < t.Count; close++)
+                {
+                    if (t[close].P('(')) depth++;
+                    else if (t[close].P(')') && --depth == 0) break;
+                }
+                var args = SplitArgs(Join(t.GetRange(open + 1, close - open - 1)));
+                var names = f[0].Split(',', StringSplitOptions.RemoveEmptyEntries);
+                var body = Lex(f[1]);
+                for (int k = 0; k < body.Count; k++)
+                {
+                    int at = Array.FindIndex(names, n => body[k].Is(n));
+                    if (at >= 0) body[k] = new Tok(K.Word, "(" + (at < args.Count ? args[at] : "NULL") + ")");
+                }
+                body.Insert(0, new Tok(K.Punct, "("));
+                body.Add(new Tok(K.Punct, ")"));
+                t.RemoveRange(i, Math.Min(close, t.Count - 1) - i + 1);
+                t.InsertRange(i, body);
+            }
+        }
+
         static void Flush(List<string> result, List<Tok> cur)
         {
             if (cur.Any(t => !t.Blank)) result.Add(Join(cur).Trim());
@@ -77,9 +149,10 @@ namespace SqlServerStandIn
         static bool AtP(List<Tok> t, int i, char c) { return i < t.Count && t[i].P(c); }
 
         /// <summary>The statement in SQLite's dialect; may be followed by extra statements (identity triggers).</summary>
-        public static string Rewrite(string sql)
+        public static string Rewrite(string sql, Func<string, string[]> tableFunction = null)
         {
             var t = Lex(sql);
+            if (tableFunction != null) InlineTableFunctions(t, tableFunction);
             for (int i = 0; i < t.Count; i++)
             {
                 int n = Next(t, i);

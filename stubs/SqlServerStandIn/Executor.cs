@@ -30,7 +30,7 @@ namespace SqlServerStandIn
 
         public void RunBatch(string sql)
         {
-            try { foreach (var s in Dialect.Split(sql)) Statement(s); }
+            try { foreach (var s in Dialect.Statements(sql)) Statement(s); }
             catch (SqlError e) { Fail(e); return; }
             w.Done(0, 0, 0);
         }
@@ -42,14 +42,18 @@ namespace SqlServerStandIn
             {
                 r.ReadHeader();
                 if (!string.Equals(r.ProcName, "sp_executesql", StringComparison.OrdinalIgnoreCase) && !string.Equals(r.ProcName, "sys.sp_executesql", StringComparison.OrdinalIgnoreCase))
-                    throw new SqlError(2812, "Could not find stored procedure '" + r.ProcName + "'.");
-                for (int i = 0; r.More; i++)
+                {
+                    var args = new List<KeyValuePair<string, object>>();
+                    while (r.More) { object v = r.Next(out string name); args.Add(new KeyValuePair<string, object>(name, v)); }
+                    Procedure(r.ProcName, args);
+                }
+                else for (int i = 0; r.More; i++)
                 {
                     object v = r.Next(out string name);
                     if (i == 0) sql = v as string;
                     else if (i > 1 || !string.Equals(name, "@params", StringComparison.OrdinalIgnoreCase)) parameters[name] = v;
                 }
-                foreach (var s in Dialect.Split(sql ?? "")) Statement(s);
+                foreach (var s in Dialect.Statements(sql ?? "")) Statement(s);
             }
             catch (SqlError e) { Fail(e); return; }
             catch (NotSupportedException e) { Fail(new SqlError(8016, "The SQL Server stand-in does not read this RPC " + e.Message + ".")); return; }
@@ -83,17 +87,42 @@ namespace SqlServerStandIn
                 using (var cn = new SqliteConnection("Data Source=" + db.PathOf(name) + ";Pooling=False")) cn.Open();
                 w.Done(TokenWriter.DoneMore, 0, 0, DoneToken);
             }
-            else if ((m = Regex.Match(s, @"^CREATE\s+FUNCTION\s+(?:\[?dbo\]?\s*\.\s*)?\[?(\w+)\]?\s*\((.*?)\)\s*RETURNS\s+[\w\[\]]+(?:\s*\([^)]*\))?\s*AS\s+BEGIN\s+RETURN\s*(.+?)\s*;?\s*END$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success)
+            else if ((m = Regex.Match(s, Name(@"^CREATE\s+FUNCTION\s+") + @"\s*\((.*?)\)\s*RETURNS\s+(TABLE|[\w\[\]]+(?:\s*\([^)]*\))?)\s*AS\s+(?:BEGIN\s+)?RETURN\s*(.+?)\s*;?\s*(END)?$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success
+                && m.Groups[3].Value.Equals("TABLE", StringComparison.OrdinalIgnoreCase) != m.Groups[5].Success)
             {
-                string prms = string.Join(",", Regex.Matches(m.Groups[2].Value, @"@\w+").Select(x => x.Value));
-                Command("INSERT INTO main.standin_functions (name, params, body) SELECT $n, $p, $b WHERE NOT EXISTS (SELECT 1 FROM sysobjects WHERE name = $n)",
-                    m.Groups[1].Value, prms, Dialect.Rewrite("SELECT " + m.Groups[3].Value), 2714, "There is already an object named '" + m.Groups[1].Value + "' in the database.");
+                bool table = !m.Groups[5].Success;
+                string body = m.Groups[4].Value;
+                if (table) body = Dialect.Unwrap(body);
+                Create(m.Groups[1].Value, table ? "IF" : "FN", m.Groups[2].Value, table ? body : Dialect.Rewrite("SELECT " + body));
             }
-            else if (Regex.IsMatch(s, @"^CREATE\s+FUNCTION\b", RegexOptions.IgnoreCase))
-                throw new SqlError(50000, "The SQL Server stand-in runs only functions whose body is one RETURN expression.");
-            else if ((m = Regex.Match(s, @"^DROP\s+FUNCTION\s+(IF\s+EXISTS\s+)?(?:\[?dbo\]?\s*\.\s*)?\[?(\w+)\]?$", RegexOptions.IgnoreCase)).Success)
-                Command("DELETE FROM main.standin_functions WHERE name = $n", m.Groups[2].Value, null, null, m.Groups[1].Success ? 0 : 3701,
-                    "Cannot drop the function '" + m.Groups[2].Value + "', because it does not exist or you do not have permission.");
+            else if ((m = Regex.Match(s, Name(@"^CREATE\s+PROC(?:EDURE)?\s+") + @"(.*?)\bAS\b(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success)
+            {
+                string body = m.Groups[3].Value.Trim();
+                var be = Regex.Match(body, @"^BEGIN\b(?!\s+TRAN)(.*)\bEND$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+                Create(m.Groups[1].Value, "P", m.Groups[2].Value, be.Success ? be.Groups[1].Value : body);
+            }
+            else if (Regex.IsMatch(s, @"^CREATE\s+(FUNCTION|PROC)", RegexOptions.IgnoreCase))
+                throw new SqlError(50000, "The SQL Server stand-in runs only functions whose body is one RETURN expression or query.");
+            else if ((m = Regex.Match(s, @"^DROP\s+(FUNCTION|PROC(?:EDURE)?)\s+(IF\s+EXISTS\s+)?" + Name("") + "$", RegexOptions.IgnoreCase)).Success)
+            {
+                using var cmd = db.Connection.CreateCommand();
+                cmd.CommandText = "DELETE FROM main.standin_objects WHERE name = $n AND (kind = 'P') = $p";
+                cmd.Parameters.AddWithValue("$n", m.Groups[3].Value);
+                cmd.Parameters.AddWithValue("$p", m.Groups[1].Value.StartsWith("P", StringComparison.OrdinalIgnoreCase));
+                if (cmd.ExecuteNonQuery() == 0 && !m.Groups[2].Success)
+                    throw new SqlError(3701, "Cannot drop the " + m.Groups[1].Value.ToLowerInvariant() + " '" + m.Groups[3].Value + "', because it does not exist or you do not have permission.");
+                w.Done(TokenWriter.DoneMore, 0, 0, DoneToken);
+            }
+            else if ((m = Regex.Match(s, Name(@"^EXEC(?:UTE)?\s+") + @"\s*(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success)
+            {
+                var args = new List<KeyValuePair<string, object>>();
+                foreach (string a in Dialect.SplitArgs(m.Groups[2].Value))
+                {
+                    var named = Regex.Match(a, @"^(@\w+)\s*=\s*(.+)$", RegexOptions.Singleline);
+                    args.Add(new KeyValuePair<string, object>(named.Success ? named.Groups[1].Value : "", Value(named.Success ? named.Groups[2].Value : a)));
+                }
+                Procedure(m.Groups[1].Value, args);
+            }
             else if ((m = Regex.Match(s, @"^SET\s+([A-Za-z_]+)\b\s*(\S*)", RegexOptions.IgnoreCase)).Success)
             {
                 bool on = m.Groups[2].Value.Equals("ON", StringComparison.OrdinalIgnoreCase);
@@ -103,21 +132,64 @@ namespace SqlServerStandIn
             }
             else
             {
-                string sql = Dialect.Rewrite(s);
+                string sql = Dialect.Rewrite(s, n => db.Routine(n, "IF"));
                 if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") != null) Console.Error.WriteLine(sql);
                 Run(sql);
             }
         }
 
-        // Runs one statement on the function table; no row changed is the given error.
-        void Command(string sql, string name, string prms, string body, int error, string message)
+        // A routine's name, [dbo].[x] or x, after the given start.
+        static string Name(string start) { return start + @"(?:\[?dbo\]?\s*\.\s*)?\[?(\w+)\]?"; }
+
+        // Keeps a function or procedure (its parameter names and body) in the database's standin_objects table.
+        void Create(string name, string kind, string prms, string body)
         {
             using var cmd = db.Connection.CreateCommand();
-            cmd.CommandText = sql;
+            cmd.CommandText = "INSERT INTO main.standin_objects (name, kind, params, body) SELECT $n, $k, $p, $b WHERE NOT EXISTS (SELECT 1 FROM sysobjects WHERE name = $n)";
             cmd.Parameters.AddWithValue("$n", name);
-            if (prms != null) { cmd.Parameters.AddWithValue("$p", prms); cmd.Parameters.AddWithValue("$b", body); }
-            if (cmd.ExecuteNonQuery() == 0 && error != 0) throw new SqlError(error, message);
+            cmd.Parameters.AddWithValue("$k", kind);
+            cmd.Parameters.AddWithValue("$p", string.Join(",", Regex.Matches(prms, @"@\w+").Select(x => x.Value)));
+            cmd.Parameters.AddWithValue("$b", body);
+            if (cmd.ExecuteNonQuery() == 0) throw new SqlError(2714, "There is already an object named '" + name + "' in the database.");
             w.Done(TokenWriter.DoneMore, 0, 0, DoneToken);
+        }
+
+        // Runs a stored procedure's statements with its parameters (by name, else by position).
+        void Procedure(string name, List<KeyValuePair<string, object>> args)
+        {
+            string[] p = db.Routine(name.StartsWith("sys.", StringComparison.OrdinalIgnoreCase) ? name : Regex.Replace(name, @"^\[?dbo\]?\.", "", RegexOptions.IgnoreCase), "P");
+            if (p == null) throw new SqlError(2812, "Could not find stored procedure '" + name + "'.");
+            string[] names = p[0].Split(',', StringSplitOptions.RemoveEmptyEntries);
+            var saved = new Dictionary<string, object>(parameters, StringComparer.OrdinalIgnoreCase);
+            parameters.Clear();
+            for (int i = 0; i < args.Count; i++)
+            {
+                string n = args[i].Key.Length > 0 ? args[i].Key : i < names.Length ? names[i] : null;
+                if (n == null || !names.Contains(n, StringComparer.OrdinalIgnoreCase)) throw new SqlError(8144, "Procedure or function " + name + " has too many arguments specified.");
+                parameters[n] = args[i].Value;
+            }
+            try { foreach (var st in Dialect.Split(p[1])) Statement(st); }
+            finally { parameters.Clear(); foreach (var kv in saved) parameters[kv.Key] = kv.Value; }
+        }
+
+        // The value of an EXEC argument: a literal or an expression of the current parameters.
+        object Value(string expr)
+        {
+            sqlite3 h = db.Connection.Handle;
+            if (raw.sqlite3_prepare_v2(h, "SELECT " + Dialect.Rewrite(expr), out sqlite3_stmt st, out string _) != raw.SQLITE_OK) throw Error(h);
+            using (st)
+            {
+                Bind(st);
+                if (raw.sqlite3_step(st) != raw.SQLITE_ROW) throw Error(h);
+                switch (raw.sqlite3_column_type(st, 0))
+                {
+                    case raw.SQLITE_INTEGER: return raw.sqlite3_column_int64(st, 0);
+                    case raw.SQLITE_FLOAT: return raw.sqlite3_column_double(st, 0);
+                    case raw.SQLITE_TEXT: return raw.sqlite3_column_text(st, 0).utf8_to_string();
+                    case raw.SQLITE_BLOB: return raw.sqlite3_column_blob(st, 0).ToArray();
+                    default: return null;
+                }
+            }
         }
 
         void Run(string sql)
