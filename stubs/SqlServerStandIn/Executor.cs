@@ -63,6 +63,7 @@ namespace SqlServerStandIn
 
         void Fail(SqlError e)
         {
+            if (Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") != null) Console.Error.WriteLine("-- error " + e.Number + ": " + e.Message);
             w.Error(e.Number, e.Message, 16);
             if (rpc) { w.ReturnStatus(-6); w.Done(TokenWriter.DoneError, 0, 0, 0xFE); }
             else w.Done(TokenWriter.DoneError, 0, 0);
@@ -122,6 +123,12 @@ namespace SqlServerStandIn
                     args.Add(new KeyValuePair<string, object>(named.Success ? named.Groups[1].Value : "", Value(named.Success ? named.Groups[2].Value : a)));
                 }
                 Procedure(m.Groups[1].Value, args);
+            }
+            else if ((m = Regex.Match(s, @"^ALTER\s+TABLE\s+\S+\s+(?:ENABLE|DISABLE)\s+TRIGGER\s+(?:ALL\b|\[[^\]]*\]|\w+)(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success)
+            {
+                // SQLite's only triggers are the stand-in's own IDENTITY ones: they stay; a statement after it on the next line runs
+                w.Done(TokenWriter.DoneMore, 0, 0, DoneToken);
+                foreach (var st in Dialect.Statements(m.Groups[1].Value)) Statement(st);
             }
             else if ((m = Regex.Match(s, @"^SET\s+([A-Za-z_]+)\b\s*(\S*)", RegexOptions.IgnoreCase)).Success)
             {
