@@ -401,26 +401,27 @@ namespace MissionsExecuting.Classes
         {
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
             doc.Load(FileLocation);
-            TreeObject Read(System.Xml.XmlElement e)
+            return XmlToTreeObject(doc.DocumentElement);
+        }
+
+        private static TreeObject XmlToTreeObject(System.Xml.XmlElement e)
+        {
+            TreeObject o = new TreeObject(e.LocalName);
+            foreach (System.Xml.XmlNode n in e.ChildNodes)
             {
-                TreeObject o = new TreeObject(e.LocalName);
-                foreach (System.Xml.XmlNode n in e.ChildNodes)
+                if (n is System.Xml.XmlElement)
                 {
-                    if (n is System.Xml.XmlElement)
-                    {
-                        if (o.Items == null) o.Items = new List<TreeObject>();
-                        o.Items.Add(Read((System.Xml.XmlElement)n));
-                    }
+                    if (o.Items == null) o.Items = new List<TreeObject>();
+                    o.Items.Add(XmlToTreeObject((System.Xml.XmlElement)n));
                 }
-                if (o.Items != null) return o;
-                o.Value = e.InnerText;
-                String tp = e.GetAttribute("Type");
-                if (tp == "") o.Tag = o.Value;
-                else if (tp == "System.DBNull") o.Tag = DBNull.Value;
-                else o.Tag = Convert.ChangeType(o.Value, Type.GetType(tp, true), System.Globalization.CultureInfo.InvariantCulture);
-                return o;
             }
-            return Read(doc.DocumentElement);
+            if (o.Items != null) return o;
+            o.Value = e.InnerText;
+            String tp = e.GetAttribute("Type");
+            if (tp == "") o.Tag = o.Value;
+            else if (tp == "System.DBNull") o.Tag = DBNull.Value;
+            else o.Tag = Convert.ChangeType(o.Value, Type.GetType(tp, true), System.Globalization.CultureInfo.InvariantCulture);
+            return o;
         }
     }
 
