@@ -1,10 +1,11 @@
 // SQL Server stand-in: the few rewrites from the parts' SQL Server dialect to SQLite (TOP n, N'..', dbo., sys.x and
 // INFORMATION_SCHEMA.x catalogs, IDENTITY columns, CLUSTERED, ON [PRIMARY], (max), WITH (NOLOCK), case-insensitive text
-// columns, ISNULL, @@VERSION and siblings). GETDATE, LEN, SCOPE_IDENTITY, NEWID, DB_NAME and OBJECT_ID are SQLite functions (Database.cs).
+// columns, ISNULL, @@VERSION and siblings, CONVERT, + on strings). GETDATE, LEN, SCOPE_IDENTITY, NEWID, DB_NAME and OBJECT_ID are SQLite functions (Database.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn
 {
@@ -138,6 +139,66 @@ namespace SqlServerStandIn
             }
         }
 
+        static int Close(List<Tok> t, int open)
+        {
+            int depth = 0, i = open;
+            for (; i < t.Count; i++)
+            {
+                if (t[i].P('(')) depth++;
+                else if (t[i].P(')') && --depth == 0) break;
+            }
+            return i;
+        }
+
+        // CONVERT(type, expr[, style]) becomes CAST(expr AS type); gives the first tokens and closing parentheses of text casts.
+        static HashSet<Tok> Convert(List<Tok> t)
+        {
+            var text = new HashSet<Tok>();
+            for (int i = 0; i < t.Count; i++)
+            {
+                bool cast = t[i].Is("CAST");
+                if (!(t[i].Is("CONVERT") || cast) || !AtP(t, Next(t, i), '(')) continue;
+                int open = Next(t, i), close = Close(t, open);
+                if (close >= t.Count) break;
+                var parts = new List<List<Tok>> { new List<Tok>() };
+                int depth = 0;
+                for (int k = open + 1; k < close; k++)
+                {
+                    if (t[k].P('(')) depth++;
+                    else if (t[k].P(')')) depth--;
+                    if (t[k].P(',') && depth == 0 && !cast) parts.Add(new List<Tok>());
+                    else parts[parts.Count - 1].Add(t[k]);
+                }
+                string type = cast ? Join(parts[0].SkipWhile(x => !x.Is("AS"))) : Join(parts[0]);
+                if (Regex.IsMatch(type, "char|text|sysname", RegexOptions.IgnoreCase)) { text.Add(t[i]); text.Add(t[close]); }
+                if (cast || parts.Count < 2) continue;
+                var repl = new List<Tok> { new Tok(K.Word, "CAST"), new Tok(K.Punct, "(") };
+                repl.AddRange(parts[1]);
+                repl.Add(new Tok(K.Word, " AS "));
+                repl.AddRange(parts[0]);
+                repl.Add(t[close]);
+                text.Remove(t[i]);
+                if (text.Contains(t[close])) text.Add(repl[0]);
+                t.RemoveRange(i, close - i + 1);
+                t.InsertRange(i, repl);
+            }
+            return text;
+        }
+
+        // + between a text literal or a text cast and another value joins strings: SQLite's ||.
+        static void Concatenation(List<Tok> t, HashSet<Tok> text)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].P('+')) continue;
+                int p = i - 1;
+                while (p >= 0 && t[p].Blank) p--;
+                int n = Next(t, i);
+                if ((p >= 0 && (t[p].Kind == K.Str || text.Contains(t[p]))) || (n < t.Count && (t[n].Kind == K.Str || text.Contains(t[n]))))
+                    t[i] = new Tok(K.Punct, "||");
+            }
+        }
+
         static void Flush(List<string> result, List<Tok> cur)
         {
             if (cur.Any(t => !t.Blank)) result.Add(Join(cur).Trim());
@@ -153,6 +214,7 @@ namespace SqlServerStandIn
         {
             var t = Lex(sql);
             if (tableFunction != null) InlineTableFunctions(t, tableFunction);
+            Concatenation(t, Convert(t));
             for (int i = 0; i < t.Count; i++)
             {
                 int n = Next(t, i);
