@@ -64,8 +64,10 @@ public class DataAccessingTests
     public void PendingCommandRunsOnTheSharedDatabaseAndItsRowsArePostedBack()
     {
         int Id = Command(Card, "Select Name From Items Order By Name");
+        int Next = Command(Card, "Select Count(*) As N From Items");
         Started();
         Assert.Equal(new[] { "<Name>Bolt</Name>", "<Name>Nut</Name>", "Command Executed" }, Posted(Id));
+        Assert.Equal(new[] { "<N>2</N>", "Command Executed" }, Posted(Next));
         Assert.Equal(2, State(Id));
     }
 

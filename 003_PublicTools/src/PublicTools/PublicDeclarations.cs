@@ -641,9 +641,7 @@ namespace DataAccessing
                     if (LocAcc.Length < 4)
                     {
                         // The program's folder (under Mono the process's main module is the runtime itself).
-                        string strModuleName = AppDomain.CurrentDomain.BaseDirectory;
-
-                        LocAcc = System.IO.Path.GetDirectoryName(strModuleName);
+                        LocAcc = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
 
                         if (!LocAcc.EndsWith(@"\")) { LocAcc += @"\"; }
 

@@ -155,8 +155,7 @@ namespace PublicTools
             get
             {
                 // The program's folder (under Mono the process's main module is the runtime itself).
-                string MainFile = AppDomain.CurrentDomain.BaseDirectory;
-                string Path = System.IO.Path.GetDirectoryName(MainFile);
+                string Path = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
                 string NtPth = Path;
                 if (!NtPth.EndsWith(@"\"))
                 {
