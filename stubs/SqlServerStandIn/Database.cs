@@ -39,6 +39,7 @@ namespace SqlServerStandIn
             var cn = new SqliteConnection("Data Source=" + PathOf(name) + ";Pooling=False");
             cn.Open();
             SQLitePCL.raw.sqlite3_busy_timeout(cn.Handle, 10000);
+            using (var wal = cn.CreateCommand()) { wal.CommandText = "PRAGMA journal_mode=WAL"; wal.ExecuteNonQuery(); } // readers and a writer at once
             Prepare(cn, name);
             Connection?.Dispose();
             Connection = cn;

@@ -32,6 +32,7 @@ namespace SqlServerStandIn
         {
             try { foreach (var s in Dialect.Statements(sql)) Statement(s); }
             catch (SqlError e) { Fail(e); return; }
+            catch (Exception e) when (e is SqliteException || e is InvalidOperationException || e is FormatException) { Fail(new SqlError(50000, e.Message)); return; }
             w.Done(0, 0, 0);
         }
 
@@ -56,6 +57,7 @@ namespace SqlServerStandIn
                 foreach (var s in Dialect.Statements(sql ?? "")) Statement(s);
             }
             catch (SqlError e) { Fail(e); return; }
+            catch (Exception e) when (e is SqliteException || e is InvalidOperationException || e is FormatException) { Fail(new SqlError(50000, e.Message)); return; }
             catch (NotSupportedException e) { Fail(new SqlError(8016, "The SQL Server stand-in does not read this RPC " + e.Message + ".")); return; }
             w.ReturnStatus(0);
             w.Done(0, 0, 0, 0xFE);
