@@ -100,6 +100,8 @@ namespace JobsExecuting
 
         public void StartWork()
         {
+            // This service's report is Reports\Jobs Excuting\, the folder TransactionsController's event viewer reads.
+            DataAccessing.Reporting.Folder = "Jobs Excuting";
             ReadyTimer = new System.Timers.Timer();
             // 60000 ms is one heartbeat per minute; the first 1 is written only after the first
             // minute, not at start.

@@ -34,11 +34,6 @@ namespace JobsExecutingService
         public static List<JobRun> JobsToRun;
         private static bool InWork = false;
 
-        static JobsExcutingTools()
-        {
-            DataAccessing.Reporting.Folder = "Jobs Excuting";
-        }
-
         public static void ExecuteAll()
         {
             List<JobRun> Jobs = JobsToRun;
