@@ -351,7 +351,7 @@ namespace TenTec.Windows.iGridLib
                     }
                     catch (FormatException) { }
                 }
-                IiGDropDownControl dd = DropDownControl;
+                IiGDropDownControl dd = DropDown;
                 if (dd != null)
                 {
                     object item = dd.GetItemByValue(value, true);

@@ -595,14 +595,22 @@ namespace TenTec.Windows.iGridLib
             }
             int w = 0;
             foreach (iGCol c in Cols) if (c.Visible) w += c.Width;
+            int fullH = ClientSize.Height - (Header.Visible ? Header.Height : 0) - (Footer.Visible ? Footer.Height : 0);
+            int fullW = ClientSize.Width - (RowHeader.Visible ? RowHeader.Width : 0);
+            bool v = false, h = false;
+            for (int pass = 0; pass < 2; pass++)
+            {
+                v = y > fullH - (h ? hs.Height : 0);
+                h = w > fullW - (v ? vs.Width : 0);
+            }
+            if (vs.Visible != v) vs.Visible = v;
+            if (hs.Visible != h) hs.Visible = h;
             Rectangle area = DataArea();
             vs.Maximum = Math.Max(0, y);
             vs.LargeChange = Math.Max(1, area.Height);
             vs.SmallChange = DefaultRow.Height;
-            vs.Visible = y > area.Height;
             hs.Maximum = Math.Max(0, w);
             hs.LargeChange = Math.Max(1, area.Width);
-            hs.Visible = w > area.Width;
             if (vs.Value > Math.Max(0, y - area.Height)) vs.Value = Math.Max(0, y - area.Height);
         }
 
