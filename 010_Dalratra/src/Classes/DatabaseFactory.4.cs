@@ -6,7 +6,6 @@ namespace Dalratra.Classes
 {
     public partial class DatabaseFactory
     {
-        private BuildNewFinanceCycle financeCycle;
 
         /// <summary>
         /// Builds the selection condition for one price type, cut off at the cycle's end date; the

@@ -371,13 +371,5 @@ namespace Dalratra.Classes
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a quoted SQL literal, for example a'b
-        /// becomes a''b. Null is returned as null.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

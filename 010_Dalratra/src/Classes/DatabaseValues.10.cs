@@ -13,14 +13,6 @@ namespace Dalratra.Classes
     public static partial class DatabaseValues
     {
         /// <summary>
-        /// Doubles each single quote so the value can sit inside a quoted SQL literal. A null value
-        /// becomes an empty string, so Replace is never called on null.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-        /// <summary>
         /// Which return the Entry Name
         /// </summary>
         /// <param name="EntryGuide">The Entry Guid</param>

@@ -54,10 +54,6 @@ namespace Dalratra.Classes
         
             return "¿À" + Functions.CString(c).Replace("¿À", "ÀÀ") + "¿À";
         }
-        private static string SqlText(string Value)
-        {
-            return Value == null ? null : Value.Replace("'", "''");
-        }
 
         public static PaymentDetailsBox GetBillPayments(string BillGuide)
         {

@@ -7,14 +7,6 @@ namespace Dalratra.Classes
     public static partial class DatabaseValues
     {
         #region DB Values
-        /// <summary>
-        /// Doubles every single quote so the card number can sit inside a quoted SQL literal, e.g.
-        /// O'Neil becomes O''Neil. A null value is passed back as null.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// Builds the rights of the current group for one card. An empty card number gets a fixed

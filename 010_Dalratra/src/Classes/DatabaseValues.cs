@@ -279,12 +279,6 @@ namespace Dalratra.Classes
             if (BarcodeQTY(EnTxt) > 0) return EnTxt.Substring(0, EnTxt.Length - 7);
             else return EnTxt;
         }
-        static string EscapeSqlText(string Value)
-        {
-            // Doubles single quotes so the value stays inside one quoted SQL literal. A null value
-            // stays null.
-            return Value == null ? null : Value.Replace("'", "''");
-        }
         public static yDataTable GetBarcodeInfos(string Im, string brc, string code)
         {
             // When no barcode is passed, it is looked up from the item's ItmUKey.

@@ -13,10 +13,6 @@ namespace Dalratra.Classes
 {
     public static partial class DatabaseVoids
     {
-        static string EscapeSqlText(string Value)
-        {
-            return Value == null ? null : Value.Replace("'", "''");
-        }
 
         #region Create New Bills
         public static void BuildOperationBillsQry(string BGuide)

@@ -101,12 +101,6 @@ public static partial class DatabaseVoids
 		x.WriteEndElement();
 		x.Close();
 	}
-	private static string SqlValue(string value)
-	{
-		// Doubles single quotes so the value can sit inside a quoted SQL literal, e.g. a'b becomes
-		// a''b. Null is returned as null.
-		return value == null ? null : value.Replace("'", "''");
-	}
 	public static void SaveControl(Control Cr, string FrmKy, bool CustomsAreSame)
 	{
 		SaveControl(Cr, FrmKy, "", CustomsAreSame);

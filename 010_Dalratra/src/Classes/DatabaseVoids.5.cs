@@ -79,12 +79,6 @@ namespace Dalratra.Classes
             for (int i = 0; i < Cr.Controls.Count; i++) SaveControl(Cr.Controls[i], FrmKy, ForUser, CustomsAreSame);
         }
 
-        private static string EscapeSqlText(string Value)
-        {
-            // Doubles single quotes so text stays inside its SQL literal, for example O'Neil
-            // becomes O''Neil. Null stays null.
-            return Value == null ? null : Value.Replace("'", "''");
-        }
 
         private static string SqlNumber(string Value)
         {

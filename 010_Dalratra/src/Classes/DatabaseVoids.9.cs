@@ -15,10 +15,6 @@ namespace Dalratra.Classes
 {
     public static partial class DatabaseVoids
     {
-        /// <summary>
-        /// May be null, and CloseMainPage checks for that before closing each form in it.
-        /// </summary>
-        public static List<Form> TempForm;
 
         /// <summary>
         /// Reuses the first open sensor form instead of creating a second one. Its window state is

@@ -15,8 +15,6 @@ namespace Dalratra.Forms
 {
     public partial class FrmMainPage : ObdavoRibbonForm
     {
-        private string LocalCurrency;
-        private double CurrencyRate;
 
         private void OnRefreshClicked(object c, EventArgs e)
         {

@@ -12,8 +12,6 @@ namespace Dalratra.Forms
 {
     partial class FrmMainPage
     {
-        private System.ComponentModel.IContainer components = null;
-        public EnterDataGrid EntryGrid;
         
         protected override void Dispose(bool disposing)
         {

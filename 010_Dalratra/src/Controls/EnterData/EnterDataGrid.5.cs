@@ -245,11 +245,5 @@ namespace Dalratra.Controls.EnterData
             get { return numberingEnabled; }
             set { numberingEnabled = value; }
         }
-        static string EscapeSqlText(string value)
-        {
-            if (value == null)
-                return value;
-            return value.Replace("\\", "\\\\").Replace("'", "''");
-        }
     }
 }

@@ -94,7 +94,6 @@ namespace Dalratra.Controls.EnterData
             if (dataLoadedHandler != null) dataLoadedHandler(this, new EventArgs());
         }
 
-        public string IDField { set { fallbackText = value; } get { return fallbackText; } }
         public string FieldToReturn { set { DetailTableName = value; } get { return DetailTableName; } }
        
         public void ShowDataRow(System.Data.DataRow Dr, int Rw)

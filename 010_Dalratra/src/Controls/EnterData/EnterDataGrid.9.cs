@@ -117,8 +117,6 @@ namespace Dalratra.Controls.EnterData
             #endregion  
         }
         #region Setup
-        private System.Windows.Forms.ImageList gridImageList;
-        private System.ComponentModel.IContainer components;
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -13,8 +13,6 @@ namespace Dalratra.Forms.Reports
 {
     public partial class AgentStatementNew : FrmMainReport
     {
-        string agentAccount;
-        double runningTotal;
         /// <summary>
         /// Adds one grid row per movement of the bond in row and raises runningTotal by debit minus
         /// credit for each one. runningTotal is only added to here, so it carries over between

@@ -11,7 +11,6 @@ namespace Dalratra.Forms.Reports
 {
     public partial class AgentStatementXtraOLD : FinalReport
     {
-        private bool includeDetails;
         /// <summary>
         /// Builds one grid row from a statement row. It adds the line's net fee (fee minus tax) to
         /// Xtra_, which the caller keeps as a running total across rows. It returns the line

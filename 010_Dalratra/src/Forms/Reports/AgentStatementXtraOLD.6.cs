@@ -15,8 +15,6 @@ namespace Dalratra.Forms.Reports
 {
     public partial class AgentStatementXtraOLD : FinalReport
     {
-        private string ReportDateText;
-        private double accountBalance;
 
         private void FillStatementGrid(DataRow dr, ObdavoReportView.ReportGrid grid)
         {

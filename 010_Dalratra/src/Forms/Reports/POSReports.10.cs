@@ -17,7 +17,6 @@ namespace Dalratra.Forms.Reports
     {
         private Dalratra.Controls.EnterDataDalratra.XtrNumeric FromNumber;
         private Dalratra.Controls.EnterDataDalratra.XtrNumeric ToNumber;
-        private Dalratra.Controls.EnterDataXtra.XtrSearchData CostCenterSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel CostCenterLabel;
 
         /// <summary>

@@ -8,10 +8,6 @@ using Fnc = Dalratra.Classes.Functions;
 
 namespace Dalratra.Forms.Reports {
     public partial class ProfitabilityOfSalesXtr : FinalReport {
-        /// <summary>
-        /// This combo holds the comparison mode list filled in AddFieldChoices.
-        /// </summary>
-        private EnterComboData DataCombo;
 
         private void AddSummaryField(string item, string trm) {
             AddField(item, Translator.Term(trm), false);

@@ -13,7 +13,6 @@ namespace Dalratra.Forms.Reports {
 	using TenTec.Windows.iGridLib;
 
 	public partial class SalariesReport: Dalratra.Forms.Inherits.FinalReport {
-		List<StringAndBool> salaryItems;
 		/// <summary>
 		/// Event handler that fills the sender, which must be an EntryBond, with one debit/credit
 		/// line pair per salary amount of each enabled row in ReportGrid2.

@@ -8,9 +8,6 @@ namespace Dalratra.Forms.Reports
 {
     public partial class TotalsGeneralLedger : FinalReport
     {
-        private double DebitTotal;
-        private double CreditTotal;
-        private double ExchangeRate;
         private void FillLedgerRows(string reportId, DataTable details, ObdavoReportGrid grid, string accountCode, string accountName, double totalDebits, double totalCredits)
         {
             AccountConformities conformities = new AccountConformities(reportId, CurrencyOption.Value, DateSource.DateValue, AltDateHolder.DateValue, ReportGrid2.Details);

@@ -12,45 +12,12 @@ namespace Dalratra.Forms.Tools
     public partial class FormSearcher : Dalratra.Controls.Forms.XtrForm
     {
         #region Public
-        /// <summary>
-        /// Auto goto for record
-        /// </summary>
-        public bool AutoGotoRecord = true;
         #endregion
         #region Private
-        private List<string> SearchableColumns = new List<string>();
-        private bool isPositioningForm = false;
-        private bool hasChanges = false;
-        private int currentIndex = 0;
-        private string searchText = "";
-        private List<string> excludedColumns = new List<string>();
-        private int resultCount = 0;
-        private List<TowStringsValue> extraFields = new List<TowStringsValue>();
-        private bool gotoOnSelect = false;
         private FormDataEntryDalratra sourceForm;
-        private string fullLoadStatement = "";
         #endregion
         #region public
-        /// <summary>
-        /// Find Col by grid
-        /// </summary>
-        public string QFindCol = "";
-        /// <summary>
-        /// The Statement Loader
-        /// </summary>
-        public string LoadStatement = "";
         #endregion
-        private bool autoRefresh = true;
-        private Timer searchTimer = null;
-        private int lastRow = 0;
-        private string lastSearch = "";
-        private DataView recordView = null;
-        private int printMode = 0;
-        private int columnCount = 0;
-        private Timer delayTimer;
-        private bool isBusy = false;
-        private bool isFiltering = false;
-        private int activeRowIndex = -2;
         public FormSearcher()
             : base()
         {

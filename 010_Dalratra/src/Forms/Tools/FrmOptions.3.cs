@@ -12,61 +12,13 @@ namespace Dalratra.Forms.Tools;
 
 public partial class FrmOptions : XtrForm
 {
-    /// <summary>
-    /// Device whose settings are saved last under a fixed key by SaveDeviceOptions; this form must
-    /// assign it before that method runs.
-    /// </summary>
-    private SerialInfo CurrentDevice;
-private XtrCheckBox AllowItemsNameRepetitionBox;
-private Dalratra.Controls.EnterData.EnterTextData DatabaseFileNameText;
-private XtrCheckBox OpenWithoutDongleBox;
-private Dalratra.Controls.EnterData.EnterImageData FormImageData;
-private XtrDataDate CloseDateInput;
-private XtrDataDate StartDate;
-private XtrNumeric BarcodeLength;
-private XtrNumeric BarcodeStart;
-private XtrNumeric TotalPriceDecimal;
-private XtrNumeric TotalPriceLength;
-private XtrNumeric TotalPriceStart;
-private XtrNumeric PriceDecimal;
-private XtrNumeric PriceLength;
-private XtrNumeric PriceStart;
-private XtrNumeric QuantityDecimal;
-private XtrNumeric QuantityLength;
-private XtrNumeric QuantityStart;
-private XtrDataCombo DateFormatCombo;
 private XtrDataCombo ShortDateFormatCombo;
-private XtrDataCombo DateTypeCombo;
-private XtrDataDate LockDate;
-private XtrNumeric LockDaysCount;
 private XtrCheckBox LockEnabledBox;
-private XtrDataCombo MainLanguageCombo;
-private XtrDataCombo CardImageTypeCombo;
 private XtrDataCombo PrintingTypeImageTypeCombo;
-private XtrDataText FolderTextBox;
 private XtrDataCombo AgentFingerFieldCombo;
-private Dalratra.Controls.EnterData.EnterComboData CustomerInterfacePortInput;
 private Dalratra.Controls.EnterData.EnterComboData CashboxPortInput;
-private XtrEnterDataGrid DevicesGrid;
-private XtrCheckBox CollectRealValuesBox;
-private XtrDataText LocalUpdateLocationInput;
-private XtrCheckBox StopAutoUpdateBox;
-private XtrCheckBox ReportHeaderFirstPageCheck;
 private XtrCheckBox NotAutoSearchOnOpenBox;
-private XtrDataText GeneralTextFirst;
-private XtrCheckBox GeneralBoolFirstCheck;
-private XtrDataText DatabaseNameText;
-private XtrEnterDataGrid ExtraFieldsGridOne;
-private XtrEnterDataGrid ExtraFieldsGridTwo;
-private XtrNumeric DefaultRoundingInput;
-private XtrEnterDataGrid LanguageExceptionsGrid;
-private XtrCheckBox FinanceIsYearBox;
-private XtrDataText GeneralTextSecond;
-private XtrDataText GeneralTextThird;
-private XtrCheckBox GeneralBoolSecondCheck;
 private XtrCheckBox UseNetworkDongleBox;
-private XtrDataText NetworkDongleServerIpInput;
-private XtrDataCombo UnifiedCostPriceCombo;
 
     /// <summary>
     /// Writes every grid row that has a device type to the database, then stores in the registry

@@ -12,10 +12,6 @@ namespace Dalratra.Controls.Report.DesignCard
 {
     public partial class FrmCardDesign : XtrForm
     {
-        //---------------------
-        // Private Members
-        //---------------------
-        private nUnderControl cardCanvas;
 
         private RelatedObject FindObjectByType(ObjectType kls)
         {

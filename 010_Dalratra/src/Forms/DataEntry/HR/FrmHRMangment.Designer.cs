@@ -5,7 +5,6 @@ namespace Dalratra.Forms.DataEntry.HR
     partial class FrmHRMangment
     {
 
-        private System.ComponentModel.IContainer components = null;
 
         void ShowUpdatableTableClick(object sender, System.EventArgs e)
         {

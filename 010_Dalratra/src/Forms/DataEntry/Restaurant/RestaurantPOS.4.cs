@@ -18,10 +18,6 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 {
     public partial class RestaurantPOS : DataForm
     {
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a quoted SQL literal; null stays null.
-        /// </summary>
-        private static String SqlText(String value) { return value == null ? null : value.Replace("'", "''"); }
         private void LoadButtons(String c, Color e)
         {
             if (Statics.InDesignMode) return;

@@ -11,16 +11,6 @@ namespace Dalratra.Forms.DataEntry.Service
 
 	public partial class Receipt : FormDataEntry
 	{
-		private IContainer components;
-		private EnterDateData dateData;
-		private EnterDataGrid lineItemsGrid;
-		private EnterDataGrid itemGrid;
-		private EnterNumberData amountInput;
-		private EnterBySearch mainSearch;
-		private EnterCheckBoxData checkOne;
-		public EnterBySearch SrhAccount;
-		private EnterCheckBoxData activeCheck;
-		private EnterDateData dateInput;
 		private void PostReceiptEntries(string Receipt, string Date)
 		{
             string nowDateTimeValue = KeyGenerator.Next2(KeyGenerator.Slot1).ToString();

@@ -21,9 +21,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 	/// </summary>
 	public partial class FrmBillsTypes : FormDataEntryDalratra
     {
-        internal StyledCheckBoxes FlagCheckBoxes;
         private XtrDataCombo ChoiceCombo;
-        internal XtrDataCombo StateCombo;
         private EnterCheckBoxData OptionCheckBox;
         private XtrDataText ReferenceText;
         private bool defaultsApplied = false;

@@ -111,33 +111,6 @@ namespace Dalratra.Forms.DataEntry.Tools
             SecurityCardName = Translations.FormsStrings.TranslateInFormAspects.SecurityAdministration;
             this.SecurityType = SecurityType.ByAllow;
         }
-        private void OnFormLoad(object sender, EventArgs e)
-        {
-            
-            PopulateTreeNodes();
-
-            BuildMenuTree();
-
-            InitializeGrids();
-
-
-            // Index 0 and 1 are the values that OnTypeChanged switches on; the handler is attached
-            // only after SelectedIndex is set so this first selection does not trigger it.
-            typeCombo.AddItem(0, Translations.GroupsStrings.TranslateInFormAspects.AllGroups);
-            typeCombo.AddItem(1, Translations.GroupsStrings.TranslateInFormAspects.IndividualGroups);
-
-            typeCombo.Initialize(false);
-            typeCombo.SelectedIndex = 0;
-            typeCombo.SelectedIndexChanged += new System.EventHandler(OnTypeChanged);
-
-            
-            Dalratra.Forms.DataEntry.Tools.RelatedForm.PermissionsStaticTools.CheckSeparateBranchObtions(this);
-
-            // With a separate group, the form's records are limited by a condition built around
-            // the current group.
-            if (UserProperties.Group.SeparateGroup)
-                DataCondition = Translations.CommonValues.TranslateInFormAspects.FromAs + SaveInTable + Translations.CommonValues.TranslateInFormAspects.Equal + Statics.CurrentGroup + Translations.CommonValues.TranslateInFormAspects.AndAs + SaveInTable + Translations.CommonValues.TranslateInFormAspects.Not + Statics.CurrentGroup + Translations.CommonValues.TranslateInFormAspects.Pera;
-        }
 
         private void OnTypeChanged(object sender, EventArgs e)
         {

@@ -2,20 +2,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 {
     partial class FrmBillOLD
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = new System.ComponentModel.Container();
         private Controls.EnterData.EnterDateData InPayDate;
         private Controls.EnterData.EnterTextData TxtDetails;
-        private Controls.EnterData.EnterDateData InDate;
         private Controls.EnterData.EnterNumberData NmbBillNo;
         private Controls.EnterData.EnterBySearch SrhAgent;
-        private Controls.EnterData.EnterComboData CmbPayTerm;
         private Controls.EnterData.EnterDataGrid GridItems;
         private Controls.EnterData.EnterDataGrid GridExtras;
         private Controls.EnterData.EnterBySearch SrhStore;
-        private Controls.EnterData.EnterBySearch SrhAccount;
         private Controls.EnterData.EnterBySearch SrhNumber;
         private Dalratra.Controls.VSControls.ObdavoSplitContainer SplitGrids;
         private Controls.Ribbon.ObdavoLabel LblTax;
@@ -42,7 +35,6 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private Controls.EnterData.EnterBySearch SrhCostCenter;
         private Controls.EnterData.EnterTextData TxtHeader3;
         private Controls.EnterData.EnterTextData TxtHeader4;
-        private Controls.EnterData.EnterCheckButton rateCheckBox;
 
         #region Windows Form Designer generated code
 

@@ -810,9 +810,7 @@ this.PerformLayout();
 
         #region-----------------------------( **Defines** )
         #region      Grids
-Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid EntryGrid;
 
-Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid eGXtras;
         #endregion
 
         #region      Labels
@@ -832,29 +830,20 @@ Dalratra.Controls.VSControls.ObdavoSplitContainer gridSplitContainer;
 
         #region      XtraControls
 Dalratra.Controls.EnterDataXtra.SecurityComboBox securityCombo;
-Dalratra.Controls.EnterDataXtra.XtrDataDate lockDateBox;
-Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton showEntryButton;
 Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton toggleButton;
-Dalratra.Controls.EnterDataXtra.XtrDataDate InDate;
 Dalratra.Controls.EnterDataXtra.XtrDataNumber documentNumber;
 Dalratra.Controls.EnterDataXtra.XtrDataNumber rateNumber;
-Dalratra.Controls.EnterDataXtra.XtrSearchData searchData;
 Dalratra.Controls.EnterDataDalratra.XtrDataText notesText;
 Dalratra.Controls.EnterData.EnterImageData attachmentImage;
 Dalratra.Controls.Ribbon.ObdavoButton browseButton;
 Dalratra.Controls.EnterDataDalratra.XtrDataText infoText2;
 Dalratra.Controls.EnterDataDalratra.XtrDataText infoText3;
-Dalratra.Controls.EnterDataXtra.XtrDataNumber differenceNumber;
-Dalratra.Controls.EnterDataXtra.XtrDataNumber creditNumber;
 Dalratra.Controls.EnterDataDalratra.XtrDataText infoText1;
-Dalratra.Controls.EnterDataXtra.XtrDataNumber debitNumber;
 
 Dalratra.Controls.EnterDataXtra.XtrSearchData costCenterSearch;
 Dalratra.Controls.EnterDataXtra.XtrDataButton dataButton;
 Dalratra.Controls.EnterDataXtra.XtrSearchData branchSearch;
 Dalratra.Controls.EnterDataXtra.XtrSearchData projectSearch;
-Dalratra.Controls.EnterDataXtra.XtrSearchData SrhAccount;
-Dalratra.Controls.EnterDataXtra.XtrDataDate eDCollectDate;
 Dalratra.Controls.EnterDataXtra.XtrDataNumber netNumber;
 
         #endregion

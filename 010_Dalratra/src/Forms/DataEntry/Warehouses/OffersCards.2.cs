@@ -1088,7 +1088,6 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private ObdavoLabel ObdavoLabel1;
         private ObdavoLabel ObdavoLabel2;
         private XtrDataTime TxtTmStartIn;
-        private XtrDataTime TmEndIn;
         private XtrDataDate TxtDateResaidence;
         private XtrDataText TxtNote;
         private Controls.EnterData.EnterCheckBoxData EnterCheckBoxData2;

@@ -232,7 +232,6 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             Rp.ShowMe(this, "POS_Entry");
         }
 
-        private bool isDiscountApplied = false;
 
         /// <summary>
         /// The flag is read and cleared in one step, so one pending print is taken at most once.

@@ -3,14 +3,7 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 
 namespace Dalratra.Forms.Tools.RelatedForms {
     public partial class FrmExportData : Dalratra.Controls.Forms.XtrForm {
-        private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.VSControls.ObdavoSplitContainer splitContainer;
-        private Dalratra.Controls.Explorer.StyledCheckBoxes choiceList;
-        private XtrButton saveButton;
-        private XtrButton cancelButton;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox obdavoGroupBox1;
-        private Dalratra.Controls.Ribbon.ObdavoGroupBox optionsGroupBox;
-        private Dalratra.Controls.Ribbon.ObdavoGroupBox optionsGroupBox2;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton xtrRadioButton1;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton xtrRadioButton2;
         private Dalratra.Controls.Ribbon.ObdavoLabel obdavoLabel1;
@@ -18,18 +11,12 @@ namespace Dalratra.Forms.Tools.RelatedForms {
         private Dalratra.Controls.Ribbon.ObdavoLabel obdavoLabel3;
         private Dalratra.Controls.Ribbon.ObdavoLabel obdavoLabel4;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton xtrRadioButton3;
-        private Dalratra.Controls.EnterDataXtra.XtrRadioButton includeHeaderRadioButton;
-        private Dalratra.Controls.EnterDataXtra.XtrRadioButton radioSelection;
         private Dalratra.Controls.EnterDataXtra.XtrDateControl xtrDateControl11;
         private Dalratra.Controls.EnterDataXtra.XtrDateControl xtrDateControl12;
-        private Dalratra.Controls.Ribbon.XtrCheckBox selectAllCheckBox;
-        private Dalratra.Controls.Ribbon.XtrCheckBox selectNoneCheckBox;
         private Dalratra.Controls.XtraControls.XtrToolStrip.LogoControl logoControl1;
-        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid billsGrid;
         private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle1;
         private TenTec.Windows.iGridLib.iGColHdrStyle iGColHdrStyle1;
         private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle2;
-        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid bondsGrid;
         private void InitializeComponents() {
             this.xtrRadioButton1 = new Dalratra.Controls.EnterDataXtra.XtrRadioButton();
             this.xtrRadioButton2 = new Dalratra.Controls.EnterDataXtra.XtrRadioButton();

@@ -196,17 +196,5 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.PerformLayout();
         }
 
-        private Controls.DalratraControls.XtrRibbon.XtrButton ImportButton;
-        private Controls.DalratraControls.XtrRibbon.XtrButton CancelButton;
-        private Controls.EnterDataDalratra.XtrDataText LeftDataText;
-        private Controls.EnterDataDalratra.XtrDataText RightDataText;
-        private Controls.DalratraControls.XtrRibbon.XtrButton BrowseButton;
-        private Controls.DalratraControls.XtrRibbon.XtrButton ConfirmButton;
-        private Controls.XtraControls.XtrGrid.xGrid grid;
-        private TenTec.Windows.iGridLib.iGCellStyle cellStyle;
-        private TenTec.Windows.iGridLib.iGColHdrStyle columnHeaderStyle;
-        private TenTec.Windows.iGridLib.iGCellStyle altCellStyle;
-        private Controls.Ribbon.ObdavoProgressBar loadingProgressBar;
-        private Controls.Explorer.StyledCheckBoxes optionsListView;
     }
 }

@@ -23,10 +23,6 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             Functions.ExcuteThis(("update UserGroupForms set FormGuide = " + ((Frm.AccessibleDescription.ToUpper() == "TRUE") ?  Frm.CurrentGuide : Frm.AccessibleDescription)  + " , FormForeignKey = '" )); 
             SaveEvents(((Frm.AccessibleDescription.ToUpper() == "TRUE") ?  Frm.CurrentGuide : Frm.AccessibleDescription) , "" ,Frm); 
         }
-        static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         public static void LoadEvents(DataTable Dv, Control Cr)
         {
             string Cntrl=Cr.Tag as string;
