@@ -11,12 +11,14 @@ namespace AppKeyProtectionClass.Classes
         public static string PHPLocation {
             get {
                     if (Functions.NoValue(_p1)) {
-                        if (GetIntProperty("Without_https", "") > 0) _p1 = "http://203.0.113.10/keyapp/index.php";
-                        else _p1 = "https://203.0.113.10/keyapp/index.php"; 
+                        if (GetIntProperty("Without_https", "") > 0) _p1 = "http://" + Server + "/keyapp/index.php";
+                        else _p1 = "https://" + Server + "/keyapp/index.php"; 
                     } return _p1;
                 }
             set { _p1 = value; }
         }
+        // The activation server: SOFTWARE\SpActivation, value Server (host, or host:port).
+        private static string Server { get { string Sv = GetProperty("Server", ""); return Functions.NoValue(Sv) ? "203.0.113.10" : Sv; } }
         public static int GetIntProperty(String PrpName, string KyLoc){
             string Rt = GetProperty(PrpName, KyLoc);
             if (Functions.IsNumber(Rt)) return (int)Functions.CDouble(Rt); 
