@@ -56,7 +56,8 @@ public class DataAccessingTests
     {
         Service Sv = new Service();
         Sv.MyTimer.Enabled = false;
-        Sv.StartWork();
+        // ServerFunctions.GetTable retries a failing query for ever, as the service waits for its server.
+        Assert.True(System.Threading.Tasks.Task.Run(() => Sv.StartWork()).Wait(60000));
         return Sv;
     }
 
@@ -111,7 +112,7 @@ public class DataAccessingTests
         if (File.Exists(Report)) File.Delete(Report);
         Service Sv = new Service();
         Sv.MyTimer.Enabled = false;
-        Sv.RunStart();
+        Assert.True(System.Threading.Tasks.Task.Run(() => Sv.RunStart()).Wait(60000));
         Sv.RunStop();
         string Text = File.ReadAllText(Report);
         Assert.Matches(@"^\d\d:\d\d:\d\d\aSevice Started\x0f", Text);
