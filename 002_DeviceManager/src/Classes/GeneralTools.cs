@@ -32,6 +32,16 @@ namespace DeviceManager.Classes
         #region Manage Processes
 
         /// <summary>
+        /// Under Mono the name is read when asked, so a process that exited after the list was
+        /// taken gives "".
+        /// </summary>
+        private static string NameOf(Process Pro)
+        {
+            try { return Pro.ProcessName.ToLowerInvariant(); }
+            catch (InvalidOperationException) { return ""; }
+        }
+
+        /// <summary>
         /// Matches the name with or without ".exe", ignoring case. Returns -1 when no process
         /// matches.
         /// </summary>
@@ -42,7 +52,7 @@ namespace DeviceManager.Classes
             for(int i=0;i<Proccs.Length;i++)
             {
                 Process Pro=Proccs[i];
-                if (Pro.ProcessName.ToLowerInvariant() == Pn || Pro.ProcessName.ToLowerInvariant() + ".exe" == Pn)
+                if (NameOf(Pro) == Pn || NameOf(Pro) + ".exe" == Pn)
                     return Pro.Id;
             }
             return -1;
@@ -58,7 +68,7 @@ namespace DeviceManager.Classes
             for (int i = 0; i < Proccs.Length; i++)
             {
                 Process Pro = Proccs[i];
-                if (Pro.ProcessName.ToLowerInvariant() == Pn || Pro.ProcessName.ToLowerInvariant() + ".exe" == Pn)
+                if (NameOf(Pro) == Pn || NameOf(Pro) + ".exe" == Pn)
                 {
                     try
                     {
