@@ -39,21 +39,27 @@ namespace JobsExecutingService
             List<JobRun> Jobs = JobsToRun;
             if (Jobs == null || InWork) return;
             InWork = true;
-            DateTime Now = DateTime.Now;
-            for (int I = 0; I < Jobs.Count; I++)
+            try
             {
-                if (!IsDue(Jobs[I], Now)) continue;
-                Jobs[I] = new JobRun(Jobs[I].Job, Now);
-                RunJob(Jobs[I].Job);
+                DateTime Now = DateTime.Now;
+                for (int I = 0; I < Jobs.Count; I++)
+                {
+                    if (!IsDue(Jobs[I], Now)) continue;
+                    Jobs[I] = new JobRun(Jobs[I].Job, Now);
+                    RunJob(Jobs[I].Job);
+                }
             }
-            InWork = false;
+            finally
+            {
+                InWork = false;
+            }
         }
 
         /// <summary>
         /// StartAt and StopAt are seconds since midnight; the period is DurationLength days, hours or minutes since
         /// the last run, and a job with no period runs once.
         /// </summary>
-        public static bool IsDue(JobRun Jr, DateTime Now)
+        private static bool IsDue(JobRun Jr, DateTime Now)
         {
             SpJob Jb = Jr.Job;
             if (Jb.Stopped) return false;
