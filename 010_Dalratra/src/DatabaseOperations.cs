@@ -2,7 +2,7 @@ using System.Data;
 using System.Management;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
- using StaticClasses; namespace Dalratra.Classes {
+ namespace Dalratra.Classes {
     public partial class DatabaseOperations
     {
         /// <summary>

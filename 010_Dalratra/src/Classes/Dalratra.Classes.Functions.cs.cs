@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Xml;
-using StaticClasses;
 
 namespace Dalratra.Classes
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using Dalratra.Forms;
-using StaticClasses;
 
 namespace Dalratra.Classes
 {

@@ -1,7 +1,6 @@
 using Dalratra.Classes.Database;
 using Dalratra.Properties;
 using System;
-using StaticClasses;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Dalratra.Controls.XtraControls.XtrGrid;

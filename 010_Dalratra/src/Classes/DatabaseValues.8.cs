@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Management;
 using System.Deployment.Application;
-using StaticClasses;
 using Microsoft.VisualBasic;
 using TenTec.Windows.iGridLib;
 using ComponentFactory.Krypton.Toolkit;

@@ -50,15 +50,6 @@ namespace Dalratra.Classes
             DatabaseOperations.LoadContracts();
         }
 
-        /// <summary>
-        /// Doubling each single quote keeps the value inside its quoted SQL literal. For example,
-        /// O'Hara becomes O''Hara. Null comes back as null.
-        /// </summary>
-        private static String EscapeSqlText(String value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         public static Boolean AllowOpenReport(String ReportID)
         {
             // Shows the refusal message by default.

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using StaticClasses;
 
 namespace Dalratra.Classes
 {

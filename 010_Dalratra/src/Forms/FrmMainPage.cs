@@ -7,7 +7,6 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
-using StaticClasses;
 namespace Dalratra.Forms
 {
 	public partial class FrmMainPage:Dalratra.Controls.Forms.ObdavoRibbonForm

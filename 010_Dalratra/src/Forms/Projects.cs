@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using StaticClasses;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
 

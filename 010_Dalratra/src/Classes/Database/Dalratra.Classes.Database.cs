@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 using XPExplorerBar;
 using TenTec.Windows.iGridLib;
 using System.Security.Cryptography;
-using StaticClasses;
 using System.Drawing.Drawing2D;
 using System.Data.OleDb;
 using ComponentFactory.Krypton.Toolkit;

@@ -1,4 +1,3 @@
-using SignClient;
 using System.Collections.Generic;
 using System.Management;
 using System.Text;

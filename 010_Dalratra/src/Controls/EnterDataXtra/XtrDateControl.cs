@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using Dalratra.Classes;
-using StaticClasses;
 using Dalratra.Controls.EnterDataDalratra;
 
 #endregion

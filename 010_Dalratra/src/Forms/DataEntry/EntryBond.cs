@@ -18,6 +18,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using TALNEVAN.EmployeeController;
+using RowEventHandler = Dalratra.Controls.EnterData.RowEventHandler;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 namespace Dalratra.Forms.DataEntry
 {
     /// <summary>

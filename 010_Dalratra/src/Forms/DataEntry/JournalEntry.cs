@@ -19,6 +19,8 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Accounting;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using RowEventHandler = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 
 /// <summary>
 /// //!FormName:: نموذج قيد يومية

@@ -8,7 +8,6 @@ namespace Dalratra.Forms.Inherits
     using System.Data;
     using System.Windows.Forms;
 
-    using global::StaticClasses;
 
     using global::Dalratra.Controls.EnterData;
     using global::Dalratra.Controls.EnterDataXtra;

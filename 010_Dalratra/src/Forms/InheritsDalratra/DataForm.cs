@@ -15,7 +15,6 @@ using Dalratra.Controls.SpControls;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using System.Collections.Generic;
-using StaticClasses;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;

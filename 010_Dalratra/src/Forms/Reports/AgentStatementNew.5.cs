@@ -7,7 +7,6 @@ using Dalratra.Classes;
 using System.Data;
 using FastReport;
 using TenTec.Windows.iGridLib;
-using StaticClasses;
 using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports

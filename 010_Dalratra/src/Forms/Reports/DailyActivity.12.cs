@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls;
-using StaticClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
 

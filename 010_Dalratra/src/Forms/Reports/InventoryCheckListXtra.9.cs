@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.Forms;
-using StaticClasses;
 
 namespace Dalratra.Forms.Reports
 {

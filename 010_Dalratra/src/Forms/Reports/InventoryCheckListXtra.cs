@@ -5,7 +5,6 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
-using StaticClasses;
 using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Reports

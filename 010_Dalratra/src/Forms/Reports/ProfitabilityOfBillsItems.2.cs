@@ -4,7 +4,6 @@ using Dalratra.Controls.EnterDataDalratra;
 using TenTec.Windows.iGridLib;
 using Dalratra.Forms.Inherits;
 using System.Data;
-using StaticClasses;
 using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports

@@ -1,5 +1,4 @@
 using System;
-using StaticClasses;
 using System.Web;
 using System.Data.SqlClient;
 using System.Windows.Forms;

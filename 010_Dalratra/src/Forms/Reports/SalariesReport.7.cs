@@ -7,7 +7,6 @@ using System.Management;
 using Elegant.Ui;
 using FastReport;
 
-using StaticClasses;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterDataXtra;
 using TenTec.Windows.iGridLib;

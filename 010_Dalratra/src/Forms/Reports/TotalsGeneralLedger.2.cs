@@ -7,7 +7,6 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.ViewData;
 using Dalratra.Forms.Inherits;
 using TenTec.Windows.iGridLib;
-using StaticClasses;
 
 namespace Dalratra.Forms.Reports
 {

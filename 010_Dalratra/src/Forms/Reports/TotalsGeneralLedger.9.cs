@@ -6,7 +6,6 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
-using StaticClasses;
 
 namespace Dalratra.Forms.Reports
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using StaticClasses;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
 using static Dalratra.Classes.DatabaseValues;

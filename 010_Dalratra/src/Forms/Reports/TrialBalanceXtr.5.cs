@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using Dalratra.Classes;
-using StaticClasses;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Dalratra.Classes;
-using StaticClasses;
 using TenTec.Windows.iGridLib;
 using System.Data;
 

@@ -7,7 +7,6 @@ using Dalratra.Controls.SpControls;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.Tools.Messages;
 using Dalratra.Forms.Tools.RelatedForms;
-using StaticClasses;
 using System.Data;
 using Dalratra.Classes.Database;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Data;
 using Elegant.Ui;
 using BSE.Windows.Forms;
 using System.Collections.Generic;
-using StaticClasses;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using Dalratra.Controls.ViewData;

@@ -14,6 +14,7 @@ using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 
 #endregion
 

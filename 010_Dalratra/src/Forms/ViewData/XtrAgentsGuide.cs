@@ -8,6 +8,7 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 
 namespace Dalratra.Forms.ViewData
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using StaticClasses;
 using Translator = Dalratra.Classes.Translator;
 using Dalratra.Classes;
 using Dalratra.Properties;

@@ -5,7 +5,6 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using System.Collections.Generic;
 using Dalratra.Controls.EnterDataDalratra;
-using StaticClasses;
 using Dalratra.Controls.EnterDataXtra;
 
 

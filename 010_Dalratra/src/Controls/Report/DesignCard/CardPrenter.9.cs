@@ -3,7 +3,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Data;
 
-using StaticClasses;
 using System.Windows.Forms;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;

@@ -7,7 +7,6 @@ using Dalratra.Controls.VSControls;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.Tools.RelatedForms;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using StaticClasses;
 using System.Drawing.Printing;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 

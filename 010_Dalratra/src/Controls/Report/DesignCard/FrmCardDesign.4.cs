@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData;
-using StaticClasses;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

@@ -20,6 +20,7 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra;
 using TALNEVAN.EmployeeController;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 #endregion
 
 namespace Dalratra.Forms.DataEntry.Accounting

@@ -4,7 +4,6 @@ namespace Dalratra.Forms.DataEntry.Assets
 	using System.Data;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using StaticClasses;
 	using System.ComponentModel;
 	using Dalratra.Classes;
 	using Dalratra.Controls;

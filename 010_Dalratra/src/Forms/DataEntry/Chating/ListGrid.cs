@@ -1,6 +1,5 @@
 namespace Dalratra.Forms.DataEntry.Chating
 {
-	using StringTable;
 	using System;
 	using System.Collections.Generic;
 	using System.Windows.Forms;

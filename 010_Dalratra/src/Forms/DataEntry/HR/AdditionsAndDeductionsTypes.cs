@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using StaticClasses;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;

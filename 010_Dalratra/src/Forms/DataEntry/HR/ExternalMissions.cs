@@ -1,5 +1,4 @@
 using Elegant.Ui;
-using StaticClasses;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using MEYER;
-using StaticClasses;
 using Dalratra.Classes;
 using Dalratra.Classes.Database;
 using Dalratra.Controls.EnterDataXtra;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TenTec.Windows.iGridLib;
-using StaticClasses;
 using ComponentFactory.Krypton.Toolkit;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.DataEntry;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using FastReport;
 
-using SignClient;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;

@@ -7,7 +7,6 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra;
 using System.Windows.Forms;
-using StaticClasses;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
 

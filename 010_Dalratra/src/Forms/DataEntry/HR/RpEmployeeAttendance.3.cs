@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Elegant.Ui;
 using FastColoredTextBoxNS;
-using StaticClasses;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;

@@ -70,7 +70,6 @@ namespace Dalratra.Forms.DataEntry.Manufacture
     using Dalratra.Controls.EnterDataXtra;
     using Dalratra.Forms.InheritsXtra;
 
-    using StaticClasses;
 
     #endregion
 

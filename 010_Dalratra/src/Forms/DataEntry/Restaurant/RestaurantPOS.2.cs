@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using Elegant.Ui;
-using SignClient;
 
 using System.Drawing;
 

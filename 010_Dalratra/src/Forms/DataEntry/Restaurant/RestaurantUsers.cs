@@ -6,7 +6,6 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Table = Xtra.Locale.LanguageTables.ChangingMessage;
 using System.Drawing;
-using StaticClasses;
 using FastReport;
 using System.Windows.Forms;
 

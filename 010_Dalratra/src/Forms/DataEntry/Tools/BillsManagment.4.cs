@@ -1,5 +1,4 @@
 using Dalratra.Classes;
-using StaticClasses;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Inherits;
-using StaticClasses;
 using System.Data.SqlClient;
 using Dalratra.Classes;
 using System.Drawing;

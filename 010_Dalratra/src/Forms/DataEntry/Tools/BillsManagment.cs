@@ -4,7 +4,6 @@ namespace Dalratra.Forms.DataEntry.Tools
 
     using System.ComponentModel;
     using System.Windows;
-    using SignClient;
     using Dalratra.Forms.Inherits;
     using Dalratra.Controls.Explorer;
     using Dalratra.Controls.Ribbon;

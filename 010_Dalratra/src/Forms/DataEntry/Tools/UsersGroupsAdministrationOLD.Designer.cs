@@ -1,5 +1,4 @@
 using Dalratra.Controls;
-using StaticClasses;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.ForProgram;

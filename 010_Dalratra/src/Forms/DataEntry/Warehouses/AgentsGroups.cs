@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.InheritsDalratra;
-using StaticClasses;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra;

@@ -8,7 +8,6 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using StaticClasses;
 using static Dalratra.Classes.DatabaseProperties;
 using static Dalratra.Classes.Functions;
 using Dalratra.Controls.EnterDataXtra;

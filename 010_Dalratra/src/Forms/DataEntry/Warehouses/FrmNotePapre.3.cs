@@ -14,6 +14,7 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using StaticClasses;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsXtra;
 namespace Dalratra.Forms.DataEntry.Warehouses

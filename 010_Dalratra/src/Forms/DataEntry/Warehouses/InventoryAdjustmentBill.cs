@@ -18,6 +18,7 @@ using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using TALNEVAN.EmployeeController;
+using RowEventHandler = Dalratra.Controls.EnterData.RowEventHandler;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

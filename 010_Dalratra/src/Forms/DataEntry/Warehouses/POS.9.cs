@@ -12,7 +12,6 @@ using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Properties;
-using StaticClasses;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls;

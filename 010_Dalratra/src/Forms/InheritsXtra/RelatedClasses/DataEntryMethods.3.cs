@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using StaticClasses;
 using Dalratra.Classes;
 using Dalratra.Controls.Report.ForFastReport;
 using Dalratra.Controls.EnterDataXtra;

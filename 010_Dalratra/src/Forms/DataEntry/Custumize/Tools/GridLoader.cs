@@ -11,7 +11,6 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Controls.Forms;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Classes.Database;
-using SignClient;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using TALNEVAN.EmployeeController;

@@ -6,7 +6,6 @@ namespace Dalratra.Forms.DataEntry.Service.Components
     using System.Drawing;
     using System.Windows.Forms;
 
-    using global::StaticClasses;
 
     using global::Dalratra.Forms.DataEntry.Service;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using StaticClasses;
 
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;

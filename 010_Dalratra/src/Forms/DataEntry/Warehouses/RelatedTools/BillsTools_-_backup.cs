@@ -15,7 +15,6 @@ using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Forms.DataEntry.Accounting;
-using StaticClasses;
 using FastReport;
 using Microsoft.CSharp;
 using System.Runtime.CompilerServices;
