@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 4 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ActionInvoker
+{
+    public static readonly CallSlot<object> DisposeAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> StartAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> StopAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

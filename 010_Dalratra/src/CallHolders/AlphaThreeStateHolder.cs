@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class AlphaThreeStateHolder
+{
+    public static readonly CallSlot<byte> ByteConverter = CallSlot<byte>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R ToByte<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 2 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class BannerSlot
+{
+    public static readonly CallSlot<object> Primary = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetTreeButton<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,12 @@
+// Call holder of 010, written from its 20 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class BetaStateHolder
+{
+    public static readonly CallSlot<bool> Instance03 = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Instance06 = CallSlot<bool>.Get("Checked");
+    public static readonly CallSlot<bool> Instance15 = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static R Advance<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Evaluate<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Matches<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Read<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,12 @@
+// Call holder of 010, written from its 32 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class BillingPlan
+{
+    public static readonly CallSlot<object> AccountColumn = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Primary = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Get<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R GetSelected<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R GetValue<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Read<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

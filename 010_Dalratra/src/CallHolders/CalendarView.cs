@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 24 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class CalendarView
+{
+    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGCol> HeaderCellIndex = CallSlot<global::TenTec.Windows.iGridLib.iGCol>.Get("Item");
+    public static readonly CallSlot<object> Month = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R GetCell<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R GetItem<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

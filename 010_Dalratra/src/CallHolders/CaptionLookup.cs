@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class CaptionLookup
+{
+    public static readonly CallSlot<object> Default = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> Slot01 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
+    public static R Get<R>(CallSlot<R> slot) { return slot.Run(); }
+    public static R GetCaption<R>(CallSlot<R> slot) { return slot.Run(); }
+}

@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 15 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class CellValueHolder
+{
+    public static readonly CallSlot<object> Animations = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Timezone = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R SetCellValue2<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

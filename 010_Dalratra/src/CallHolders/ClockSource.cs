@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ClockSource
+{
+    public static readonly CallSlot<global::System.DateTime> Provider = CallSlot<global::System.DateTime>.None(); // nothing at its call sites identifies the member
+    public static R GetNow<R>(CallSlot<R> slot) { return slot.Run(); }
+}

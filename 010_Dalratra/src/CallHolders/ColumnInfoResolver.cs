@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 4 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ColumnInfoResolver
+{
+    public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot05 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot10 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R ReadCurrent<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 16 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class CommentThread
+{
+    public static readonly CallSlot<int> Primary = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R ToLevel<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R ToStyleValue<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,33 @@
+// Call holder of 010, written from its 50 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ControlInitializer
+{
+    public static readonly CallSlot<object> ApplyMethod = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> ClearField = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> ClearSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> ColumnsSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Default = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> DefaultMode = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> FirstAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Handler = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> InitializeMethod = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Layout = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> LayoutField = CallSlot<object>.Call("PerformLayout");
+    public static readonly CallSlot<object> LayoutMode = CallSlot<object>.Call("PerformLayout");
+    public static readonly CallSlot<object> LayoutSlot = CallSlot<object>.Call("PerformLayout");
+    public static readonly CallSlot<object> Primary = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Redraw = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> ResetAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> ResumeAction = CallSlot<object>.Call("PerformLayout");
+    public static readonly CallSlot<object> RowsSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> SecondAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> X9NwpK7a5g = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Call<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Clear<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Run<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,11 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ControlLayoutHelper
+{
+    public static readonly CallSlot<object> ComboValue = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance07 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance08 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance09 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance18 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 10 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ControlTextReader
+{
+    public static readonly CallSlot<object> Slot02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot07 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 19 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DataSetTables
+{
+    public static readonly CallSlot<object> o3n4U8kiGb = CallSlot<object>.Get("Tables");
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

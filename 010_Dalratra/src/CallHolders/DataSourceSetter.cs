@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DataSourceSetter
+{
+    public static readonly CallSlot<object> Primary = CallSlot<object>.Set("FormatInfo");
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DateFormat2
+{
+    public static readonly CallSlot<string> Default = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static R E5RaJq8Tr<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+    public static R Invoke<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+}

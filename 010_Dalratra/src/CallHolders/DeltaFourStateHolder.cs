@@ -1,0 +1,13 @@
+// Call holder of 010, written from its 27 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DeltaFourStateHolder
+{
+    public static readonly CallSlot<object> DefaultBool = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance02 = CallSlot<object>.Set("ReadOnly");
+    public static readonly CallSlot<object> Instance03 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Assign<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetBool<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetValue<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

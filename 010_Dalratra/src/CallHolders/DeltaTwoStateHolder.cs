@@ -1,0 +1,15 @@
+// Call holder of 010, written from its 7 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DeltaTwoStateHolder
+{
+    public static readonly CallSlot<object> EventMode = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Instance04 = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Instance05 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance06 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance09 = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Instance11 = CallSlot<object>.Set("Tag");
+    public static R AddValueChanged<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Attach<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Bind<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

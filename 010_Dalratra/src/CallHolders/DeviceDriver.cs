@@ -1,0 +1,12 @@
+// Call holder of 010, written from its 33 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DeviceDriver
+{
+    public static readonly CallSlot<object> CellList = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Open = CallSlot<object>.Get("CellStyle");
+    public static R GetCells<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R GetStyle<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R GetValue<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Resolve<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 2 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DisposeHolder
+{
+    public static readonly CallSlot<object> DisposeAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> OpenPrice = CallSlot<object>.Call("Dispose");
+    public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Dispose<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

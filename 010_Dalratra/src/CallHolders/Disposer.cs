@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class Disposer
+{
+    public static readonly CallSlot<object> OpenPrice = CallSlot<object>.Call("Dispose");
+    public static R Dispose<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

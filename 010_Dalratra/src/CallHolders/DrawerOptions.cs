@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DrawerOptions
+{
+    public static readonly CallSlot<object> Default = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R GetColumn<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R GetItem<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 2 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class FormClosingBinder
+{
+    public static readonly CallSlot<object> ClosingEvent = CallSlot<object>.Set("Tag");
+    public static R Attach<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

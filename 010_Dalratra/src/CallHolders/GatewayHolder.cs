@@ -1,0 +1,16 @@
+// Call holder of 010, written from its 22 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class GatewayHolder
+{
+    public static readonly CallSlot<bool> Beta = CallSlot<bool>.Call("MoveNext");
+    public static readonly CallSlot<object> Eta = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<double> Gamma = CallSlot<double>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Iota = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Kappa = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Upsilon = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Zeta = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static R Count<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Read<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 109 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class GridAccess
+{
+    public static readonly CallSlot<object> CellsKey = CallSlot<object>.Get("Cells");
+    public static readonly CallSlot<object> CellsSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R GetGridCells<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

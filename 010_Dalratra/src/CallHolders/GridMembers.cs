@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 4 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class GridMembers
+{
+    public static readonly CallSlot<object> Cells = CallSlot<object>.Get("Rows");
+    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGRowCollection> Slot01 = CallSlot<global::TenTec.Windows.iGridLib.iGRowCollection>.None(); // nothing at its call sites identifies the member
+    public static R GetRows<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

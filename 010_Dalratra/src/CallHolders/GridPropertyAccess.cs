@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 5 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class GridPropertyAccess
+{
+    public static readonly CallSlot<object> Cells = CallSlot<object>.Get("Rows");
+    public static R GetRows<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

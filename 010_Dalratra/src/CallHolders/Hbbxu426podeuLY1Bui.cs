@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 2 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class Hbbxu426podeuLY1Bui
+{
+    public static readonly CallSlot<global::System.Drawing.Color> Slot1 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 17 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class InstanceHolder09
+{
+    public static readonly CallSlot<global::System.Data.DataTable> Slot01 = CallSlot<global::System.Data.DataTable>.Get("Item");
+    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

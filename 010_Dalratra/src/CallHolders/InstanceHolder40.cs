@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class InstanceHolder40
+{
+    public static readonly CallSlot<object> Slot02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> TypeFlags = CallSlot<object>.Set("TypeFlags");
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetFlags<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetTypeFlags<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 2 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class InstanceHolder41
+{
+    public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R SetDropDownControl<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetEditor<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

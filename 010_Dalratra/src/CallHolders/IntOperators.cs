@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class IntOperators
+{
+    public static readonly CallSlot<int> Instance01 = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> MaxColumns = CallSlot<int>.Get("Count");
+    public static R GetCount<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 34 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class IntPropertySetter
+{
+    public static readonly CallSlot<object> DistanceModeB = CallSlot<object>.Set("TabIndex");
+    public static readonly CallSlot<object> Instance15 = CallSlot<object>.Set("TextEditorWidth");
+    public static readonly CallSlot<object> TabGroupField = CallSlot<object>.Set("TextEditorWidth");
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class InventoryGrid
+{
+    public static readonly CallSlot<object> ItemQuantity = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Brush> ItemSize = CallSlot<global::System.Drawing.Brush>.None(); // nothing at its call sites identifies the member
+    public static R Get<R>(CallSlot<R> slot) { return slot.Run(); }
+}

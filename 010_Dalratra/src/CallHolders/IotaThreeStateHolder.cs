@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 4 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class IotaThreeStateHolder
+{
+    public static readonly CallSlot<string> Instance01 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> ListFormat = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static R JoinValues<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

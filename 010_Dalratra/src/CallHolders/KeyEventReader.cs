@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 5 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class KeyEventReader
+{
+    public static readonly CallSlot<global::System.Windows.Forms.Keys> KeyCodeKey = CallSlot<global::System.Windows.Forms.Keys>.None(); // nothing at its call sites identifies the member
+    public static R GetKeyCode<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class LayoutHolder
+{
+    public static readonly CallSlot<object> AskPrice = CallSlot<object>.Call("SuspendLayout");
+    public static readonly CallSlot<object> AskSize = CallSlot<object>.Of("ISupportInitialize.EndInit", a => { ((global::System.ComponentModel.ISupportInitialize)a[0]).EndInit(); return null; });
+    public static readonly CallSlot<object> BidPrice = CallSlot<object>.Of("ISupportInitialize.BeginInit", a => { ((global::System.ComponentModel.ISupportInitialize)a[0]).BeginInit(); return null; });
+    public static readonly CallSlot<object> BidSize = CallSlot<object>.Call("SuspendLayout");
+    public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

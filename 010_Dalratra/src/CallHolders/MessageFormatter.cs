@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class MessageFormatter
+{
+    public static readonly CallSlot<string> DefaultFormat = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> feYisGNJZs = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Format<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

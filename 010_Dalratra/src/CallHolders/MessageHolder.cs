@@ -1,0 +1,11 @@
+// Call holder of 010, written from its 31 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class MessageHolder
+{
+    public static readonly CallSlot<object> ColumnField = CallSlot<object>.Call("Add");
+    public static readonly CallSlot<object> ColumnSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGCol> Slot01 = CallSlot<global::TenTec.Windows.iGridLib.iGCol>.None(); // nothing at its call sites identifies the member
+    public static R CreateColumn<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+    public static R Invoke<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+}

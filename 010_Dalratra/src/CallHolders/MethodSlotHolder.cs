@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class MethodSlotHolder
+{
+    public static readonly CallSlot<object> ClosePrice = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> OpenPrice = CallSlot<object>.Call("Dispose");
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

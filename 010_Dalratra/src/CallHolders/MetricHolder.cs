@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 8 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class MetricHolder
+{
+    public static readonly CallSlot<object> KeyDownEventKey = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Primary = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Quaternary = CallSlot<object>.Set("Tag");
+    public static R Bind<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

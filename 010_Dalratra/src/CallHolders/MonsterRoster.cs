@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 18 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class MonsterRoster
+{
+    public static readonly CallSlot<object> Goblin = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Troll = CallSlot<object>.Call("RemoveByKey");
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Remove<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

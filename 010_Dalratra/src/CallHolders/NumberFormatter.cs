@@ -1,0 +1,22 @@
+// Call holder of 010, written from its 42 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class NumberFormatter
+{
+    public static readonly CallSlot<string> Culture = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Current = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> DecimalPattern = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> DefaultStyle = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> FormatField = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> FormatHandler = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> FormatSlot = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Invariant = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Shared = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Target = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static R Format<T0, R>(ref T0 a0, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
+    public static R Format<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
+    public static R Invoke<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
+}

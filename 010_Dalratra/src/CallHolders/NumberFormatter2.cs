@@ -1,0 +1,24 @@
+// Call holder of 010, written from its 32 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal abstract class NumberFormatter2Calls
+{
+    public static R E5RaJq8Tr<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
+    public static R Format<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
+    public static R Invoke<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
+}
+
+internal abstract class NumberFormatter2 : NumberFormatter2Calls
+{
+    public static readonly CallSlot<string> DefaultMode = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Format = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> FormatField = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Formatter = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Instance = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Target = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static readonly CallSlot<object> Token = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> fQoOovo1DI = CallSlot<object>.None(); // nothing at its call sites identifies the member
+}

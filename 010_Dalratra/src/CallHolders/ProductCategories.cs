@@ -1,0 +1,30 @@
+// Call holder of 010, written from its 397 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ProductCategories
+{
+    public static readonly CallSlot<object> Cleaning = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> ClientExtent = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Delimiter = CallSlot<int>.Get("Length");
+    public static readonly CallSlot<int> Footwear = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<double> Frozen = CallSlot<double>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Hardware = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> HeightProperty = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> IndexProperty = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Jewelry = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<double> MZtaGegsTs = CallSlot<double>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Meat = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> One = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Other = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> OwnerValue = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Pharmacy = CallSlot<int>.Get("SelectedIndex");
+    public static readonly CallSlot<int> Position = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Produce = CallSlot<int>.Get("Length");
+    public static readonly CallSlot<int> Snacks = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Stationery = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Toys = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Two = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Zero = CallSlot<int>.Get("Index");
+    public static readonly CallSlot<int> ZeroValue = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static R Compare<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 205 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ProductReview
+{
+    public static readonly CallSlot<object> OrderMode = CallSlot<object>.Call("SetChildIndex");
+    public static readonly CallSlot<object> Shared = CallSlot<object>.Call("SetChildIndex");
+    public static R AddOrdered<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+    public static R Apply<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+    public static R Invoke<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+}

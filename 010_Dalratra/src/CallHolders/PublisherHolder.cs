@@ -1,0 +1,22 @@
+// Call holder of 010, written from its 34 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class PublisherHolder
+{
+    public static readonly CallSlot<string> Default = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> FormatMethod = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Handler = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Method = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> QuoteMode = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> ReplaceCall = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> ReplaceMethod = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> ReplaceMode = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Replacement = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Replacer = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> TextFormat = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> exva8QAYZ4 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R E5RaJq8Tr<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+    public static R FormatText<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+    public static R Invoke<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+    public static R Replace<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+    public static R ReplaceText<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 2 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ReportHeaders
+{
+    public static readonly CallSlot<string[]> Default = CallSlot<string[]>.None(); // nothing at its call sites identifies the member
+    public static R Get<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Split<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 33 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class RowFactory
+{
+    public static readonly CallSlot<object> ColumnIndex = CallSlot<object>.Get("Row");
+    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGRow> DefaultColumn = CallSlot<global::TenTec.Windows.iGridLib.iGRow>.Call("Add");
+    public static R GetGridRow<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,11 @@
+// Call holder of 010, written from its 31 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ScoreBoard
+{
+    public static readonly CallSlot<object> Draws = CallSlot<object>.Set("Value");
+    public static readonly CallSlot<object> Losses = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Wins = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetValue<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 10 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ScoreBoard2
+{
+    public static readonly CallSlot<object> Shared = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> TypeHandleKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Call<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R GetTypeByHandle<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SearchTextReader
+{
+    public static readonly CallSlot<object> LabelText = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> SearchText = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

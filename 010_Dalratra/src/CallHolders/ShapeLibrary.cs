@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 25 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ShapeLibrary
+{
+    public static readonly CallSlot<bool> Circle = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Line = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Square = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Triangle = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static R HasFlag<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

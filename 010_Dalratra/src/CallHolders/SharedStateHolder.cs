@@ -1,0 +1,11 @@
+// Call holder of 010, written from its 25 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SharedStateHolder
+{
+    public static readonly CallSlot<object> Panel1Member = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Panel2Member = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Primary = CallSlot<object>.Get("Panel1");
+    public static readonly CallSlot<object> Secondary = CallSlot<object>.Get("Panel2");
+    public static R GetPanel<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

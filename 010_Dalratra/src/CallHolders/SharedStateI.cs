@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 4 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SharedStateI
+{
+    public static readonly CallSlot<object> Mode = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> tTlLzQOXNL = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

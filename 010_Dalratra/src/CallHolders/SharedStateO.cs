@@ -1,0 +1,16 @@
+// Call holder of 010, written from its 7 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SharedStateO
+{
+    public static readonly CallSlot<bool> BooleanField = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Checker = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Converter = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Default = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> EvaluateSlot = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> PostedRule = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Token = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static R Evaluate<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Test<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R ToBoolean<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

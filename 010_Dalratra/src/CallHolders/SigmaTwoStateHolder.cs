@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 20 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SigmaTwoStateHolder
+{
+    public static readonly CallSlot<object> Instance01 = CallSlot<object>.Call("Add");
+    public static R Add<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,11 @@
+// Call holder of 010, written from its 13 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolder01
+{
+    public static readonly CallSlot<global::System.Windows.Forms.Form> Slot2 = CallSlot<global::System.Windows.Forms.Form>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Windows.Forms.Form> Slot3 = CallSlot<global::System.Windows.Forms.Form>.None(); // nothing at its call sites identifies the member
+    public static R Get<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R GetForm<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Read<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 29 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolder02
+{
+    public static readonly CallSlot<global::System.Data.DataRowCollection> RowsName = CallSlot<global::System.Data.DataRowCollection>.Get("Rows");
+    public static readonly CallSlot<global::System.Collections.IEnumerable> Slot1 = CallSlot<global::System.Collections.IEnumerable>.Get("Rows");
+    public static R GetRows<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,12 @@
+// Call holder of 010, written from its 15 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolder06
+{
+    public static readonly CallSlot<object> DefaultView = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Data.DataTable> Slot1 = CallSlot<global::System.Data.DataTable>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Data.DataTable> Slot4 = CallSlot<global::System.Data.DataTable>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot5 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R GetTable2<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

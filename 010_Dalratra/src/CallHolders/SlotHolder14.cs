@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolder14
+{
+    public static readonly CallSlot<object> Slot1 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot2 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot3 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Get<R>(CallSlot<R> slot) { return slot.Run(); }
+    public static R Invoke<R>(CallSlot<R> slot) { return slot.Run(); }
+}

@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 14 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolder63
+{
+    public static readonly CallSlot<object> Slot1 = CallSlot<object>.Set("DrawMode");
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetDrawMode<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

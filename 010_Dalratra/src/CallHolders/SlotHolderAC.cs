@@ -1,0 +1,21 @@
+// Call holder of 010, written from its 95 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolderAC
+{
+    public static readonly CallSlot<object> BackColorProperty = CallSlot<object>.Set("BackColor");
+    public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot03 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot04 = CallSlot<object>.Set("BackColor");
+    public static readonly CallSlot<object> Slot05 = CallSlot<object>.Set("ForeColor");
+    public static readonly CallSlot<object> Slot06 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot10 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot20 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Target = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static R AddControl<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R ApplyColor<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 10 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolderBJ
+{
+    public static readonly CallSlot<string> Primary = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static R FormatDate<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
+    public static R Invoke<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
+}

@@ -1,0 +1,15 @@
+// Call holder of 010, written from its 148 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolderD
+{
+    public static readonly CallSlot<string> FilterOptions = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static readonly CallSlot<string> Primary = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static R Append<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+    public static R AppendValue<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+    public static R Combine<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+    public static R Concat<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+    public static R Concatenate<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+    public static R E5RaJq8Tr<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+    public static R Format<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+    public static R Invoke<R>(object a0, object a1, object a2, object a3, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 19 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder04
+{
+    public static readonly CallSlot<object> Value01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

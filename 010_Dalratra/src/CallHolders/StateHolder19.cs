@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 46 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder19
+{
+    public static readonly CallSlot<object> Value01 = CallSlot<object>.Get("Item");
+    public static R GetCell<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+    public static R Invoke<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+}

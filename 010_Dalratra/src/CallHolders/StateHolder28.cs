@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 51 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder28
+{
+    public static readonly CallSlot<object> SelectedRowKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value03 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Get<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R GetValue<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 16 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder30
+{
+    public static readonly CallSlot<decimal> Value01 = CallSlot<decimal>.Of("Convert.ToDecimal", a => global::System.Convert.ToDecimal(a[0], global::System.Globalization.CultureInfo.InvariantCulture));
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R ToDecimal<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R ToValue<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

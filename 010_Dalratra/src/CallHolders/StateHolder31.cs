@@ -1,0 +1,11 @@
+// Call holder of 010, written from its 7 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder31
+{
+    public static readonly CallSlot<object> Value04 = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Value07 = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Value09 = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Value18 = CallSlot<object>.Set("Tag");
+    public static R Attach<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

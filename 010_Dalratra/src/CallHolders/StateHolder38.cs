@@ -1,0 +1,12 @@
+// Call holder of 010, written from its 20 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder38
+{
+    public static readonly CallSlot<object> FontPropertyName = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value04 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Get<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R GetValue<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R ReadFont<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

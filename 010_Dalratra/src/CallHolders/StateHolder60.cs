@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder60
+{
+    public static readonly CallSlot<double> NumberFormat = CallSlot<double>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<double> Value01 = CallSlot<double>.None(); // nothing at its call sites identifies the member
+    public static R Convert<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

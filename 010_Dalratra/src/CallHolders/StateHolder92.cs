@@ -1,0 +1,18 @@
+// Call holder of 010, written from its 45 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder92
+{
+    public static readonly CallSlot<object> Value03 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value04 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value06 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value10 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value14 = CallSlot<object>.Set("SpanRows");
+    public static readonly CallSlot<object> Value15 = CallSlot<object>.Set("SpanCols");
+    public static readonly CallSlot<object> Value16 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value19 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Set<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetSpan<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

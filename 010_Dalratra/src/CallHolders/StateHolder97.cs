@@ -1,0 +1,12 @@
+// Call holder of 010, written from its 13 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder97
+{
+    public static readonly CallSlot<object> DockMode = CallSlot<object>.Set("Dock");
+    public static readonly CallSlot<object> DockModeFill = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetDock<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder99
+{
+    public static readonly CallSlot<object> Attached = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Value01 = CallSlot<object>.Set("Tag");
+    public static R Attach<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 7 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StockLocations
+{
+    public static readonly CallSlot<object> Main = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetHeaderStyle<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,12 @@
+// Call holder of 010, written from its 9 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StreamHolder
+{
+    public static readonly CallSlot<object> Beta = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Delta = CallSlot<object>.Set("Name");
+    public static readonly CallSlot<object> Epsilon = CallSlot<object>.Set("Text");
+    public static readonly CallSlot<object> Gamma = CallSlot<object>.Set("Tag");
+    public static R Bind<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

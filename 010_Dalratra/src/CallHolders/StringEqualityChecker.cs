@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 2 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StringEqualityChecker
+{
+    public static readonly CallSlot<bool> Matcher = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Mode = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static R Check<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,11 @@
+// Call holder of 010, written from its 286 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class TauThreeStateHolder
+{
+    public static readonly CallSlot<object> Instance01 = CallSlot<object>.Set("Location");
+    public static readonly CallSlot<object> LocationMode = CallSlot<object>.Set("Location");
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetLocation<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetPoint<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

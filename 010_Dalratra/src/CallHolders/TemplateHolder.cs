@@ -1,0 +1,14 @@
+// Call holder of 010, written from its 17 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class TemplateHolder
+{
+    public static readonly CallSlot<object> Alpha = CallSlot<object>.Set("Name");
+    public static readonly CallSlot<object> Beta = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Delta = CallSlot<object>.Set("Name");
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetAlignment<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetImageAlign<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetTextAlign<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 34 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class TextCaseHelper
+{
+    public static readonly CallSlot<object> IgnoreCase = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot05 = CallSlot<string>.Call("ToUpper");
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

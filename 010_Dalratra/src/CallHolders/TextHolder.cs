@@ -1,0 +1,17 @@
+// Call holder of 010, written from its 45 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class TextHolder
+{
+    public static readonly CallSlot<string> LabelText = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot03 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot05 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot06 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot07 = CallSlot<string>.Get("Text");
+    public static readonly CallSlot<object> Slot10 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot11 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot13 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot16 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot17 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

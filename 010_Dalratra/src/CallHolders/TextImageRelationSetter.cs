@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class TextImageRelationSetter
+{
+    public static readonly CallSlot<object> RelationSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> TextImageRelationProperty = CallSlot<object>.Set("TextImageRelation");
+    public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R SetTextImageRelation<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 5 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class TextNormalizer
+{
+    public static readonly CallSlot<object> DefaultPrefix = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> IgnoreCase = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot11 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

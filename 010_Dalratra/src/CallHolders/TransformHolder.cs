@@ -1,0 +1,12 @@
+// Call holder of 010, written from its 220 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class TransformHolder
+{
+    public static readonly CallSlot<object> Add2 = CallSlot<object>.Call("Add");
+    public static readonly CallSlot<object> Primary = CallSlot<object>.Call("Add");
+    public static readonly CallSlot<object> Secondary = CallSlot<object>.Call("Add");
+    public static R AddChild<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Remove<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 222 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class UpsilonStateHolder
+{
+    public static readonly CallSlot<object> Instance01 = CallSlot<object>.Get("Cols");
+    public static readonly CallSlot<global::System.Collections.IEnumerable> Rows = CallSlot<global::System.Collections.IEnumerable>.Get("Rows");
+    public static R GetColumns<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ValueAccessor
+{
+    public static readonly CallSlot<string> Slot07 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot13 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

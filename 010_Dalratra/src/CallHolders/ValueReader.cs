@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 12 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ValueReader
+{
+    public static readonly CallSlot<object> DefaultPrefix = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> DesignerForm = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> LabelText = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot03 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,12 @@
+// Call holder of 010, written from its 65 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ValueSetter
+{
+    public static readonly CallSlot<object> AutoSave = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Brightness = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Contrast = CallSlot<object>.Set("Value");
+    public static readonly CallSlot<object> DefaultStyle2 = CallSlot<object>.Set("Value");
+    public static readonly CallSlot<object> Language = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Theme = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R SetCellValue2<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 4 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class XiStateHolder
+{
+    public static readonly CallSlot<object> Instance01 = CallSlot<object>.Set("DialogResult");
+    public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}
