@@ -3,7 +3,7 @@
 internal static class CalendarView
 {
     public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGCol> HeaderCellIndex = CallSlot<global::TenTec.Windows.iGridLib.iGCol>.Get("Item");
-    public static readonly CallSlot<object> Month = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Month = CallSlot<object>.Get("Item");
     public static R GetCell<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R GetItem<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

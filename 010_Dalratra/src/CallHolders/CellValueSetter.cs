@@ -2,9 +2,9 @@
 
 internal static class CellValueSetter
 {
-    public static readonly CallSlot<object> Animations = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Animations = CallSlot<object>.Set("Value");
     public static readonly CallSlot<object> Contrast = CallSlot<object>.Set("Value");
     public static readonly CallSlot<object> DefaultStyle2 = CallSlot<object>.Set("Value");
-    public static readonly CallSlot<object> NullValue = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> NullValue = CallSlot<object>.Set("Tag");
     public static R SetCellValue2<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

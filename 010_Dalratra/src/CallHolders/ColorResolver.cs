@@ -2,86 +2,86 @@
 
 internal static class ColorResolver
 {
-    public static readonly CallSlot<global::System.Drawing.Color> AlternateRowColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> AlternateRowColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> AnchorValue = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<object> BackColorKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> BackTone = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Background = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> BackgroundColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> BorderShade = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> BackColorKey = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Control", a => global::System.Drawing.SystemColors.Control);
+    public static readonly CallSlot<global::System.Drawing.Color> BackTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Background = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> BackgroundColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> BorderShade = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> ButtonBackValue = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Control", a => global::System.Drawing.SystemColors.Control);
-    public static readonly CallSlot<object> ButtonColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> CaptionEndColorKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> ButtonColor = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Control", a => global::System.Drawing.SystemColors.Control);
+    public static readonly CallSlot<global::System.Drawing.Color> CaptionEndColorKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> CaptionFore = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ActiveCaptionText", a => global::System.Drawing.SystemColors.ActiveCaptionText);
-    public static readonly CallSlot<object> CaptionGradientEndColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> CaptionGradientEndColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> CaptionTextColor = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ActiveCaptionText", a => global::System.Drawing.SystemColors.ActiveCaptionText);
-    public static readonly CallSlot<object> ChildRowColorKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Color01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Color02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Color03 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> ChildRowColorKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Color01 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Color02 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Color03 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Color04 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<object> Color05 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Color06 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Color07 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> ColorA = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> ColorB = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> ControlBack = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> Color05 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Color06 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Color07 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> ColorA = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> ColorB = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> ControlBack = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Control", a => global::System.Drawing.SystemColors.Control);
     public static readonly CallSlot<global::System.Drawing.Color> ControlColorKey = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Control", a => global::System.Drawing.SystemColors.Control);
-    public static readonly CallSlot<object> CreditColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> DebitColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> DefaultColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> DefaultRowColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> FooterSetting = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> CreditColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> DebitColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> DefaultColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> DefaultRowColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> FooterSetting = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Foreground = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
-    public static readonly CallSlot<object> GradientColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> GradientEnd = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> GradientEndColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> GradientEndKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> GradientShade = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> GradientTone = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> GridBack = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> GradientColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> GradientEnd = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> GradientEndColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> GradientEndKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> GradientShade = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> GradientTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> GridBack = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Window", a => global::System.Drawing.SystemColors.Window);
     public static readonly CallSlot<global::System.Drawing.Color> GridBackValue = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Window", a => global::System.Drawing.SystemColors.Window);
-    public static readonly CallSlot<object> GridColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> GridFore = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> GroupBack = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> GroupColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> GroupTone = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> HeaderColorKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> HeaderSetting = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Highlight = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> InnerBorder = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> InnerBorderColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> InnerBorderColorKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> InnerBorderKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> InnerBorderTone = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> GridColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> GridFore = CallSlot<global::System.Drawing.Color>.Of("SystemColors.WindowText", a => global::System.Drawing.SystemColors.WindowText);
+    public static readonly CallSlot<global::System.Drawing.Color> GroupBack = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> GroupColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> GroupTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> HeaderColorKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> HeaderSetting = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Highlight = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Highlight", a => global::System.Drawing.SystemColors.Highlight);
+    public static readonly CallSlot<global::System.Drawing.Color> InnerBorder = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> InnerBorderColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> InnerBorderColorKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> InnerBorderKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> InnerBorderTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> LinkColorKey = CallSlot<global::System.Drawing.Color>.Of("SystemColors.HotTrack", a => global::System.Drawing.SystemColors.HotTrack);
-    public static readonly CallSlot<object> Negative = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> PanelBack = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> PanelBackColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> PanelShade = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> PanelValue = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> ParentRowColorKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Positive = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> PositiveColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Primary = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> Slot01 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> SwitcherColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> Negative = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> PanelBack = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> PanelBackColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> PanelShade = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> PanelValue = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> ParentRowColorKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Positive = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> PositiveColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Primary = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Slot = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Slot01 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> SwitcherColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Text = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
     public static readonly CallSlot<global::System.Drawing.Color> TextColor = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
     public static readonly CallSlot<global::System.Drawing.Color> TextColorKey = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
-    public static readonly CallSlot<object> TextTone = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<global::System.Drawing.Color> TextValue = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Tone1 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Tone2 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Tone3 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Tone4 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Tone5 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Tone6 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Tone7 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> WindowColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> ZeroColor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> uh5GPQnj0a = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.Color> TextTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> TextValue = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
+    public static readonly CallSlot<global::System.Drawing.Color> Tone1 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Tone2 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Tone3 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Tone4 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Tone5 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Tone6 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> Tone7 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> WindowColor = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Window", a => global::System.Drawing.SystemColors.Window);
+    public static readonly CallSlot<global::System.Drawing.Color> ZeroColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
+    public static readonly CallSlot<global::System.Drawing.Color> uh5GPQnj0a = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static R Apply<R>(CallSlot<R> slot) { return slot.Run(); }
     public static R Call<R>(CallSlot<R> slot) { return slot.Run(); }
     public static R E5RaJq8Tr<R>(CallSlot<R> slot) { return slot.Run(); }

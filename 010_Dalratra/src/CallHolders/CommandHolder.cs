@@ -3,7 +3,7 @@
 internal static class CommandHolder
 {
     public static readonly CallSlot<object> Alpha = CallSlot<object>.Set("Name");
-    public static readonly CallSlot<object> Beta = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Beta = CallSlot<object>.Set("TextAlign");
     public static readonly CallSlot<object> CaptionProperty = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> DefaultRowStyle = CallSlot<object>.Set("Name");
     public static readonly CallSlot<object> Delta = CallSlot<object>.Set("Name");
@@ -14,7 +14,7 @@ internal static class CommandHolder
     public static readonly CallSlot<object> LabelField = CallSlot<object>.Set("Id");
     public static readonly CallSlot<object> Lambda = CallSlot<object>.Set("FormatString");
     public static readonly CallSlot<object> Member = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Omicron = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Omicron = CallSlot<object>.Set("ValueMember");
     public static readonly CallSlot<object> Pi = CallSlot<object>.Set("DisplayMember");
     public static readonly CallSlot<object> ResourceTextProperty = CallSlot<object>.Set("Text");
     public static readonly CallSlot<object> Rho = CallSlot<object>.Set("Key");

@@ -7,7 +7,7 @@ internal static class ComponentActions
     public static readonly CallSlot<object> BidPrice = CallSlot<object>.Of("ISupportInitialize.BeginInit", a => { ((global::System.ComponentModel.ISupportInitialize)a[0]).BeginInit(); return null; });
     public static readonly CallSlot<object> BidSize = CallSlot<object>.Call("SuspendLayout");
     public static readonly CallSlot<object> ControlAction = CallSlot<object>.Call("SuspendLayout");
-    public static readonly CallSlot<object> DisposeAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> DisposeAction = CallSlot<object>.Call("Dispose");
     public static readonly CallSlot<object> EnabledState = CallSlot<object>.Of("ISupportInitialize.EndInit", a => { ((global::System.ComponentModel.ISupportInitialize)a[0]).EndInit(); return null; });
     public static readonly CallSlot<object> FormReadyState = CallSlot<object>.Call("PerformLayout");
     public static readonly CallSlot<object> GroupStyle = CallSlot<object>.Call("SuspendLayout");

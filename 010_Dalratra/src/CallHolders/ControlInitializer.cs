@@ -12,11 +12,11 @@ internal static class ControlInitializer
     public static readonly CallSlot<object> Handler = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> InitializeMethod = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Instance = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Layout = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Layout = CallSlot<object>.Call("PerformLayout");
     public static readonly CallSlot<object> LayoutField = CallSlot<object>.Call("PerformLayout");
     public static readonly CallSlot<object> LayoutMode = CallSlot<object>.Call("PerformLayout");
     public static readonly CallSlot<object> LayoutSlot = CallSlot<object>.Call("PerformLayout");
-    public static readonly CallSlot<object> Primary = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Primary = CallSlot<object>.Call("PerformLayout");
     public static readonly CallSlot<object> Redraw = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> ResetAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> ResumeAction = CallSlot<object>.Call("PerformLayout");

@@ -3,8 +3,8 @@
 internal static class FieldHolder
 {
     public static readonly CallSlot<object> Accessor = CallSlot<object>.Get("Item");
-    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGCol> ByKey = CallSlot<global::TenTec.Windows.iGridLib.iGCol>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> ColumnSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGCol> ByKey = CallSlot<global::TenTec.Windows.iGridLib.iGCol>.Get("Item");
+    public static readonly CallSlot<object> ColumnSlot = CallSlot<object>.Get("Item");
     public static readonly CallSlot<object> Default = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Getter = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Handler = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
@@ -12,7 +12,7 @@ internal static class FieldHolder
     public static readonly CallSlot<object> ItemByKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> KeyAccessor = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> KeyField = CallSlot<object>.Get("Item");
-    public static readonly CallSlot<object> Secondary = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Secondary = CallSlot<object>.Call("Add");
     public static readonly CallSlot<object> Selector = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Token = CallSlot<object>.None(); // nothing at its call sites identifies the member

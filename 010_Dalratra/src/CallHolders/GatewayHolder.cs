@@ -4,7 +4,7 @@ internal static class GatewayHolder
 {
     public static readonly CallSlot<bool> Beta = CallSlot<bool>.Call("MoveNext");
     public static readonly CallSlot<object> Eta = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<double> Gamma = CallSlot<double>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Gamma = CallSlot<bool>.Get("Cancel");
     public static readonly CallSlot<int> Iota = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Kappa = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Upsilon = CallSlot<object>.None(); // nothing at its call sites identifies the member

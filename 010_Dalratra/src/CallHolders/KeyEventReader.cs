@@ -2,6 +2,6 @@
 
 internal static class KeyEventReader
 {
-    public static readonly CallSlot<global::System.Windows.Forms.Keys> KeyCodeKey = CallSlot<global::System.Windows.Forms.Keys>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Windows.Forms.Keys> KeyCodeKey = CallSlot<global::System.Windows.Forms.Keys>.Get("KeyCode");
     public static R GetKeyCode<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

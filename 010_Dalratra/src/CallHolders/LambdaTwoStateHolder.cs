@@ -4,14 +4,14 @@ internal static class LambdaTwoStateHolder
 {
     public static readonly CallSlot<int> ColumnName = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Getter = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<int> Instance01 = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Instance01 = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> Instance02 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance10 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance11 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance12 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance15 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance17 = CallSlot<int>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<int> Instance19 = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Instance19 = CallSlot<int>.Get("ColIndex");
     public static readonly CallSlot<int> MaxColumns = CallSlot<int>.Get("Count");
     public static readonly CallSlot<object> SizeGetter = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }

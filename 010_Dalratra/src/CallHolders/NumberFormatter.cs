@@ -4,9 +4,9 @@ internal static class NumberFormatter
 {
     public static readonly CallSlot<string> Culture = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Current = CallSlot<string>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<string> DecimalPattern = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> DecimalPattern = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<object> DefaultStyle = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> FormatField = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> FormatField = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<object> FormatHandler = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> FormatSlot = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Invariant = CallSlot<object>.None(); // nothing at its call sites identifies the member

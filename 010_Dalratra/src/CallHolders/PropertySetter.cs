@@ -8,7 +8,7 @@ internal static class PropertySetter
     public static readonly CallSlot<object> LabelField = CallSlot<object>.Set("Id");
     public static readonly CallSlot<object> Lambda = CallSlot<object>.Set("FormatString");
     public static readonly CallSlot<object> Notifications = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> NullValue = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> NullValue = CallSlot<object>.Set("Tag");
     public static readonly CallSlot<object> Sigma = CallSlot<object>.Set("KeyTip");
     public static readonly CallSlot<object> Tau = CallSlot<object>.Set("LabelText");
     public static readonly CallSlot<object> Theta = CallSlot<object>.Set("Id");

@@ -2,11 +2,11 @@
 
 internal static class PublisherHolder
 {
-    public static readonly CallSlot<string> Default = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Default = CallSlot<string>.Call("Replace");
     public static readonly CallSlot<string> FormatMethod = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Handler = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Method = CallSlot<string>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<string> QuoteMode = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> QuoteMode = CallSlot<string>.Call("Replace");
     public static readonly CallSlot<string> ReplaceCall = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> ReplaceMethod = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> ReplaceMode = CallSlot<string>.None(); // nothing at its call sites identifies the member

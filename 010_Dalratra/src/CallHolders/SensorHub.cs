@@ -2,6 +2,6 @@
 
 internal static class SensorHub
 {
-    public static readonly CallSlot<object> Temperature = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Temperature = CallSlot<object>.Get("Grid");
     public static R GetGrid<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

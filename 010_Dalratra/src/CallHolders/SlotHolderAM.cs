@@ -2,7 +2,7 @@
 
 internal static class SlotHolderAM
 {
-    public static readonly CallSlot<object> ChangedEvent = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> ChangedEvent = CallSlot<object>.Event("SelectedValueChanged");
     public static readonly CallSlot<object> LoadEvent = CallSlot<object>.Event("Load");
     public static readonly CallSlot<object> LoadEvent2 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> MenuGroup = CallSlot<object>.Event("Click");
@@ -16,7 +16,7 @@ internal static class SlotHolderAM
     public static readonly CallSlot<object> Slot12 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot13 = CallSlot<object>.Set("Tag");
     public static readonly CallSlot<object> Slot14 = CallSlot<object>.Set("Tag");
-    public static readonly CallSlot<object> Slot17 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot17 = CallSlot<object>.Event("Resize");
     public static readonly CallSlot<object> Slot18 = CallSlot<object>.Set("AllStates");
     public static readonly CallSlot<object> Tick = CallSlot<object>.Event("Tick");
     public static readonly CallSlot<object> TickEvent = CallSlot<object>.Event("Tick");

@@ -2,7 +2,7 @@
 
 internal static class StateHolder04
 {
-    public static readonly CallSlot<object> Value01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Value02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value01 = CallSlot<object>.Get("Nodes");
+    public static readonly CallSlot<object> Value02 = CallSlot<object>.Get("Nodes");
     public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -4,7 +4,7 @@ internal static class StateHolder72
 {
     public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGRow> CellFormat = CallSlot<global::TenTec.Windows.iGridLib.iGRow>.Get("Item");
     public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGRow> Value01 = CallSlot<global::TenTec.Windows.iGridLib.iGRow>.Get("Item");
-    public static readonly CallSlot<object> Value02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value02 = CallSlot<object>.Get("Item");
     public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGRow> Value03 = CallSlot<global::TenTec.Windows.iGridLib.iGRow>.None(); // nothing at its call sites identifies the member
     public static R GetCell<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R GetPath<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

@@ -2,7 +2,7 @@
 
 internal static class StreamHolder
 {
-    public static readonly CallSlot<object> Beta = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Beta = CallSlot<object>.Set("TextAlign");
     public static readonly CallSlot<object> Delta = CallSlot<object>.Set("Name");
     public static readonly CallSlot<object> Epsilon = CallSlot<object>.Set("Text");
     public static readonly CallSlot<object> Gamma = CallSlot<object>.Set("Tag");

@@ -2,6 +2,6 @@
 
 internal static class StringJoiner
 {
-    public static readonly CallSlot<string> DefaultJoiner = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> DefaultJoiner = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
     public static R MergeText<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -2,7 +2,7 @@
 
 internal static class TextCaseHelper
 {
-    public static readonly CallSlot<object> IgnoreCase = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> IgnoreCase = CallSlot<string>.Call("ToUpper");
     public static readonly CallSlot<string> Slot05 = CallSlot<string>.Call("ToUpper");
     public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -2,7 +2,7 @@
 
 internal static class TextHolder
 {
-    public static readonly CallSlot<string> LabelText = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> LabelText = CallSlot<string>.Get("Text");
     public static readonly CallSlot<string> Slot03 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot05 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot06 = CallSlot<object>.None(); // nothing at its call sites identifies the member

@@ -5,7 +5,7 @@ internal static class TextProxy
     public static readonly CallSlot<object> DefaultFamilyName = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> DefaultPrefix = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> KeySlot = CallSlot<string>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<string> LabelText = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> LabelText = CallSlot<string>.Get("Text");
     public static readonly CallSlot<object> RowKeyText = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> SearchText = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot05 = CallSlot<object>.None(); // nothing at its call sites identifies the member

@@ -5,11 +5,11 @@ internal static class WorkbookHolder
     public static readonly CallSlot<bool> Beta = CallSlot<bool>.Call("MoveNext");
     public static readonly CallSlot<bool> Delta = CallSlot<bool>.Get("Checked");
     public static readonly CallSlot<bool> Epsilon = CallSlot<bool>.Get("Checked");
-    public static readonly CallSlot<bool> Gamma = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> Gamma = CallSlot<bool>.Get("Cancel");
     public static readonly CallSlot<bool> Iota = CallSlot<bool>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<bool> Kappa = CallSlot<bool>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<bool> Lambda = CallSlot<bool>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<bool> MoveNextMethod = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<bool> MoveNextMethod = CallSlot<bool>.Call("MoveNext");
     public static readonly CallSlot<bool> Nu = CallSlot<bool>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<bool> Omicron = CallSlot<bool>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<bool> Visible2 = CallSlot<bool>.None(); // nothing at its call sites identifies the member
