@@ -1,19 +1,12 @@
-using System.Drawing;
-using System.Windows.Forms;
+using FastColoredTextBoxNS;
 
 namespace TransactionsController.Controls
 {
     /// <summary>
-    /// The console's script editor, in the smallest form of 010's ScriptingText (which can't be
-    /// referenced while 010 doesn't build): a plain text editor in a fixed-width font.
+    /// The console's script editor, in the smallest form of 010's ScriptingText (a FastColoredTextBox),
+    /// which can't be referenced while 010 doesn't build.
     /// </summary>
-    public class ScriptingText : RichTextBox
+    public class ScriptingText : FastColoredTextBox
     {
-        public ScriptingText()
-        {
-            Font = new Font(FontFamily.GenericMonospace, 10);
-            AcceptsTab = true;
-            WordWrap = false;
-        }
     }
 }

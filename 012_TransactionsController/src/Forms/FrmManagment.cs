@@ -27,6 +27,7 @@ namespace TransactionsController.Forms
         private SbComboBox CmbDuration;
         private SpNumberBox TxLength;
         private SbCheckBox ChStopped, ChFolder;
+        private SbButton BtSaveJob;
         private SbComboBox CmbServer;
         private EditingControl Ed;
         private List<SpJob> Jobs = new List<SpJob>();
@@ -115,6 +116,7 @@ namespace TransactionsController.Forms
             NewButton(TpServices, "View Events", 10, 180, 200, delegate { Voids.RunCommand(5); });
             NewButton(TpServices, "Options", 215, 180, 200, delegate { Voids.RunCommand(7); });
             NewButton(TpServices, "About", 420, 180, 200, delegate { new FrmAbout().ShowMe(true); });
+            NewButton(TpServices, "Share Database", 10, 210, 200, delegate { new FrmShareData().ShowMe(PcTools.GetHardNumber()); });
         }
 
         private void ShowStates()
@@ -176,6 +178,7 @@ namespace TransactionsController.Forms
         private void PrepareJobs()
         {
             LvJobs = new SpListView();
+            LvJobs.Name = "LvJobs";
             LvJobs.Location = new Point(5, 5);
             LvJobs.Size = new Size(250, 370);
             LvJobs.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
@@ -185,6 +188,7 @@ namespace TransactionsController.Forms
             int X = 265;
             NewLabel(TpJobs, "Job Name", X, 5, 100);
             TxJobName = new SbTextBox();
+            TxJobName.Name = "TxJobName";
             TxJobName.Location = new Point(X + 105, 5);
             TxJobName.Size = new Size(250, 20);
             TpJobs.Controls.Add(TxJobName);
@@ -219,6 +223,7 @@ namespace TransactionsController.Forms
             TpJobs.Controls.Add(TxFolder);
             NewLabel(TpJobs, "Command", X, 125, 100);
             TxCommand = new SbTextBox();
+            TxCommand.Name = "TxCommand";
             TxCommand.Multiline = true;
             TxCommand.ScrollBars = ScrollBars.Both;
             TxCommand.Location = new Point(X, 150);
@@ -233,9 +238,10 @@ namespace TransactionsController.Forms
             TpJobs.Controls.Add(ChStopped);
             foreach (SbButton B in new SbButton[] {
                 NewButton(TpJobs, "New", X, 350, 80, delegate { ShowJob(new SpJob()); }),
-                NewButton(TpJobs, "Save", X + 90, 350, 80, BtSaveJob_Click),
+                (BtSaveJob = NewButton(TpJobs, "Save", X + 90, 350, 80, BtSaveJob_Click)),
                 NewButton(TpJobs, "Delete", X + 180, 350, 80, BtDeleteJob_Click) })
                 B.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            BtSaveJob.Name = "BtSaveJob";
         }
 
         private void LoadJobs()
