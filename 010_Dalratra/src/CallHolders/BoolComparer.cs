@@ -2,6 +2,6 @@
 
 internal static class BoolComparer
 {
-    public static readonly CallSlot<object> Accessor = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGBool> Accessor = CallSlot<global::TenTec.Windows.iGridLib.iGBool>.Get("ReadOnly");
     public static R GetValue<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -3,11 +3,11 @@
 internal static class GatewayHolder
 {
     public static readonly CallSlot<bool> Beta = CallSlot<bool>.Call("MoveNext");
-    public static readonly CallSlot<object> Eta = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Eta = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<bool> Gamma = CallSlot<bool>.Get("Cancel");
     public static readonly CallSlot<int> Iota = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Kappa = CallSlot<int>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Upsilon = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Upsilon = CallSlot<int>.Get("Index");
     public static readonly CallSlot<int> Zeta = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static R Count<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }

@@ -13,7 +13,7 @@ internal static class ProductCategories
     public static readonly CallSlot<int> Jewelry = CallSlot<int>.Get("Index");
     public static readonly CallSlot<double> MZtaGegsTs = CallSlot<double>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Meat = CallSlot<int>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<int> One = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> One = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> Other = CallSlot<int>.Get("Count");
     public static readonly CallSlot<object> OwnerValue = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Pharmacy = CallSlot<int>.Get("SelectedIndex");

@@ -2,7 +2,7 @@
 
 internal static class SlotHolderA
 {
-    public static readonly CallSlot<object> Culture = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Culture = CallSlot<object>.Get("Value");
     public static readonly CallSlot<object> CurrentProperty = CallSlot<object>.Get("Current");
     public static readonly CallSlot<object> Slot01 = CallSlot<object>.Get("Current");
     public static readonly CallSlot<object> Slot03 = CallSlot<object>.None(); // nothing at its call sites identifies the member
@@ -10,7 +10,7 @@ internal static class SlotHolderA
     public static readonly CallSlot<object> Slot05 = CallSlot<object>.Get("Tag");
     public static readonly CallSlot<object> Slot06 = CallSlot<object>.Get("Value");
     public static readonly CallSlot<object> Slot07 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot09 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot09 = CallSlot<object>.Get("Text");
     public static readonly CallSlot<object> Slot10 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot13 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot15 = CallSlot<object>.None(); // nothing at its call sites identifies the member

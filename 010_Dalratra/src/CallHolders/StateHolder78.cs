@@ -2,7 +2,7 @@
 
 internal static class StateHolder78
 {
-    public static readonly CallSlot<object> CellIndex = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> CellIndex = CallSlot<object>.Get("Item");
     public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGCell> Value01 = CallSlot<global::TenTec.Windows.iGridLib.iGCell>.Get("Item");
     public static readonly CallSlot<object> Value03 = CallSlot<object>.Get("Item");
     public static R Get<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

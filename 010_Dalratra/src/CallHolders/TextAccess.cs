@@ -5,7 +5,7 @@ internal static class TextAccess
     public static readonly CallSlot<string> IgnoreCase = CallSlot<string>.Call("ToUpper");
     public static readonly CallSlot<string> NameSlot = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Reader = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot01 = CallSlot<string>.Get("Name");
     public static readonly CallSlot<string> Slot02 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot05 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot07 = CallSlot<string>.Get("Text");

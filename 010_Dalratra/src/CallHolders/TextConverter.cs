@@ -2,7 +2,7 @@
 
 internal static class TextConverter
 {
-    public static readonly CallSlot<string> DefaultFontStyle = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> DefaultFontStyle = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> DefaultPrefix = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> IgnoreCase = CallSlot<string>.Call("ToUpper");
     public static readonly CallSlot<string> NameSlot = CallSlot<string>.None(); // nothing at its call sites identifies the member

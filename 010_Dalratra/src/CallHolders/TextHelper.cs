@@ -3,10 +3,10 @@
 internal static class TextHelper
 {
     public static readonly CallSlot<string> DefaultPrefix = CallSlot<string>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<string> EmptyValue = CallSlot<string>.Of("Key, upper-cased", a => global::System.Convert.ToString(CallMembers.GetValue(a[0], "Key", new object[0])).ToUpper());
+    public static readonly CallSlot<string> EmptyValue = CallSlot<string>.Get("Key");
     public static readonly CallSlot<string> IgnoreCase = CallSlot<string>.Call("ToUpper");
     public static readonly CallSlot<string> LabelText = CallSlot<string>.Get("Text");
-    public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot01 = CallSlot<string>.Get("Name");
     public static readonly CallSlot<string> Slot02 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot05 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot10 = CallSlot<object>.None(); // nothing at its call sites identifies the member

@@ -2,17 +2,17 @@
 
 internal static class TextProxy
 {
-    public static readonly CallSlot<object> DefaultFamilyName = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Drawing.FontFamily> DefaultFamilyName = CallSlot<global::System.Drawing.FontFamily>.Get("FontFamily");
     public static readonly CallSlot<object> DefaultPrefix = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> KeySlot = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> LabelText = CallSlot<string>.Get("Text");
     public static readonly CallSlot<object> RowKeyText = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> SearchText = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> SearchText = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot05 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot06 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot07 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot11 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot19 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot11 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot19 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> ValueKind = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ColorMembers
+{
+    public static readonly CallSlot<global::System.Drawing.Color> Foreground = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
+    public static R LookupSetting<R>(CallSlot<R> slot) { return slot.Run(); }
+}
