@@ -5,6 +5,9 @@ using System;
 using System.Globalization;
 using System.Reflection;
 
+// The holders are internal to Dalratra; their tests reach them too.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("CallHolders.Tests")]
+
 /// <summary>
 /// One slot of a call holder: what a holder call does with its arguments. The first argument is the target of a
 /// member slot (Set, Get, Call, Event); an operation slot (Of) gets all the arguments. R is what the call gives back.

@@ -1,0 +1,70 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+// 010's call holders as its designer code and its jobs call them: properties set on a real control, layout,
+// events, text joined and compared; and the hidden-string stand-in keeping distinct ids distinct.
+public class CallHolderTests
+{
+    [Fact]
+    public void DesignerCodeSetsTheControlsProperties()
+    {
+        var panel = new Panel();
+        var first = new Button();
+        var second = new Button();
+        TransformHolder.AddChild(panel.Controls, first, TransformHolder.Add2);
+        TransformHolder.AddChild(panel.Controls, second, TransformHolder.Add2);
+        TauThreeStateHolder.SetLocation(second, new Point(12, 34), TauThreeStateHolder.LocationMode);
+        TemplateEngine.SetSize(second, new Size(75, 23), TemplateEngine.SizeMode);
+        GammaFourStateHolder.Apply(second, 3, GammaFourStateHolder.DistanceModeB);
+        CommandHolder.Apply(second, "Save", CommandHolder.TextProperty);
+        CommandHolder.Apply(second, "BtnSave", CommandHolder.DefaultRowStyle);
+        AnchorSetter.SetAnchor(second, AnchorStyles.Top | AnchorStyles.Right, AnchorSetter.AnchorProperty);
+        ProductReview.AddOrdered(panel.Controls, second, 0, ProductReview.OrderMode);
+
+        Assert.Equal(new Point(12, 34), second.Location);
+        Assert.Equal(new Size(75, 23), second.Size);
+        Assert.Equal(3, second.TabIndex);
+        Assert.Equal("Save", second.Text);
+        Assert.Equal("BtnSave", second.Name);
+        Assert.Equal(AnchorStyles.Top | AnchorStyles.Right, second.Anchor);
+        Assert.Equal(0, panel.Controls.GetChildIndex(second));
+        Assert.Same(panel, first.Parent);
+    }
+
+    [Fact]
+    public void AttachedHandlerRunsOnClick()
+    {
+        var button = new Button();
+        int clicks = 0;
+        SlotHolderAM.AttachHandler(button, new EventHandler((s, e) => clicks++), SlotHolderAM.Slot05);
+        button.PerformClick();
+        Assert.Equal(1, clicks);
+    }
+
+    [Fact]
+    public void TextIsJoinedInOrder()
+    {
+        Assert.Equal("a-b-c", InstanceHolder26.Concatenate("a", "-b-", "c", InstanceHolder26.Slot01));
+        Assert.Equal("where id = 7", PrinterSetup.Join(new[] { "where ", "id = ", "7" }, PrinterSetup.Default));
+        Assert.Equal("ab", UploadLimiter.MergeText("a", "b", UploadLimiter.Default));
+    }
+
+    [Fact]
+    public void TextComparesOrdinally()
+    {
+        Assert.True(StringMatcher.MatchesText("Cash", "Cash", StringMatcher.Ordinal));
+        Assert.False(StringMatcher.MatchesText("Cash", "CASH", StringMatcher.Ordinal));
+        Assert.False(StringMatcher.MatchesText(null, "Cash", StringMatcher.Ordinal));
+        Assert.Equal(4, ProductCategories.Compare("Cash", ProductCategories.Produce));
+    }
+
+    [Fact]
+    public void HiddenStringIdsStayDistinctKeys()
+    {
+        Assert.Equal(StringTable.StringTable.GetString2(1378), StringTable.StringTable.GetString2(1378));
+        Assert.NotEqual(StringTable.StringTable.GetString2(1378), StringTable.StringTable.GetString2(13780));
+        Assert.NotEqual(Localization.StringTable.GetString2(12), Localization.StringTable.GetString2(21));
+    }
+}
