@@ -217,7 +217,7 @@ namespace Elegant.Ui
             editor.Validated += (s, e) => OnValidated(e);
             Size = new Size(150, 21);
         }
-        public string LabelText { get { return caption.Text; } set { caption.Text = value; caption.Visible = !string.IsNullOrEmpty(value); PerformLayout(); } }
+        public virtual string LabelText { get { return caption.Text; } set { caption.Text = value; caption.Visible = !string.IsNullOrEmpty(value); PerformLayout(); } }
         public string Caption { get { return LabelText; } set { LabelText = value; } }
         public int TextEditorWidth { get { return editorWidth; } set { editorWidth = value; PerformLayout(); } }
         public override string Text { get { return editor.Text; } set { editor.Text = value; } }

@@ -93,6 +93,7 @@ namespace FastReport
         }
         public bool Prepare() { return true; }
         /// <summary>The template is edited as text: no designer comes with this stand-in, so it shows the template.</summary>
+        public void Design(bool modal) { Design(); }
         public void Design()
         {
             using (Form f = new Form { Text = Name, Width = 800, Height = 600 })

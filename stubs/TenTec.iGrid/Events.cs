@@ -15,6 +15,7 @@ namespace TenTec.Windows.iGridLib
     public class iGAfterCommitEditEventArgs : iGCellEventArgs
     {
         public iGAfterCommitEditEventArgs(int rowIndex, int colIndex) : base(rowIndex, colIndex) { }
+        public iGAfterCommitEditEventArgs(iGRow row, iGCol col) : base(row.Index, col.Index) { }
     }
     public delegate void iGAfterCommitEditEventHandler(object sender, iGAfterCommitEditEventArgs e);
 

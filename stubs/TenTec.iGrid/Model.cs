@@ -269,7 +269,7 @@ namespace TenTec.Windows.iGridLib
             }
         }
         public iGRowType Type { get; set; }
-        public iGRowType RowType { get { return Type; } }
+        public iGRowType RowType { get { return Type; } set { Type = value; } }
         public iGTreeButtonState TreeButton { get; set; }
         public bool Sortable { get; set; }
         public iGCellStyle CellStyle { get; set; }
@@ -361,7 +361,7 @@ namespace TenTec.Windows.iGridLib
             }
             set { Value = value; }
         }
-        public string ValueText { get { return Text; } }
+        public string ValueText { get { return Text; } set { Value = value; } }
         public object Tag { get; set; }
         public object AuxValue { get; set; }
         public iGCellStyle Style { get; set; }
@@ -439,7 +439,12 @@ namespace TenTec.Windows.iGridLib
         readonly List<iGCol> list = new List<iGCol>();
         internal iGColCollection(iGrid grid) { this.grid = grid; }
 
-        public int Count { get { return list.Count; } }
+        /// <summary>The number of columns; setting it adds columns at the end or removes the last ones.</summary>
+        public int Count
+        {
+            get { return list.Count; }
+            set { while (list.Count < value) Add(); while (list.Count > Math.Max(0, value)) RemoveAt(list.Count - 1); }
+        }
         public iGCol this[int index] { get { return list[index]; } }
         public iGCol this[string key]
         {
@@ -461,7 +466,7 @@ namespace TenTec.Windows.iGridLib
         }
         public iGCol Add(iGColPattern pattern)
         {
-            if (pattern.Key != null && IndexOf(pattern.Key) >= 0) throw new ArgumentException("A column with the key " + pattern.Key + " already exists.");
+            if (!string.IsNullOrEmpty(pattern.Key) && IndexOf(pattern.Key) >= 0) throw new ArgumentException("A column with the key " + pattern.Key + " already exists.");
             iGCol c = new iGCol(grid, pattern);
             if (pattern.CellStyle == null) c.CellStyle = new iGCellStyle();
             if (pattern.ColHdrStyle == null) c.ColHdrStyle = new iGColHdrStyle();
@@ -471,9 +476,9 @@ namespace TenTec.Windows.iGridLib
             return c;
         }
         public void AddRange(iGColPattern[] patterns) { foreach (iGColPattern p in patterns) Add(p); }
-        public iGCol Insert(int index, string key, object text, int width)
+        public iGCol Insert(int index, string key = null, object text = null, int width = -1)
         {
-            iGCol c = Add(key, text, width);
+            iGCol c = Add(key, text, width < 0 ? grid.DefaultCol.Width : width);
             list.Remove(c);
             list.Insert(index, c);
             return c;
@@ -537,7 +542,12 @@ namespace TenTec.Windows.iGridLib
         internal readonly List<iGRow> list = new List<iGRow>();
         internal iGRowCollection(iGrid grid) { this.grid = grid; }
 
-        public int Count { get { return list.Count; } }
+        /// <summary>The number of rows; setting it adds rows at the end or removes the last ones.</summary>
+        public int Count
+        {
+            get { return list.Count; }
+            set { while (list.Count < value) Add(); while (list.Count > Math.Max(0, value)) RemoveAt(list.Count - 1); }
+        }
         public iGRow this[int index] { get { return list[index]; } }
         public iGRow this[string key]
         {

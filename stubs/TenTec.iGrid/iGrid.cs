@@ -188,6 +188,8 @@ namespace TenTec.Windows.iGridLib
         public iGSortObject SortObject { get; private set; }
         public iGSortObject GroupObject { get; private set; }
         public iGCellStyle[] GroupRowLevelStyles { get; set; }
+        /// <summary>An object the owner keeps with the grid (the grid never reads it).</summary>
+        public object AllStates { get; set; }
         public ImageList ImageList { get; set; }
         public bool ReadOnly { get; set; }
         public bool RowMode { get; set; }
