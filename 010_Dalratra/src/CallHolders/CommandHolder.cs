@@ -3,7 +3,7 @@
 internal static class CommandHolder
 {
     public static readonly CallSlot<object> Alpha = CallSlot<object>.Set("Name");
-    public static readonly CallSlot<object> Beta = CallSlot<object>.Set("TextAlign");
+    public static readonly CallSlot<object> Beta = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> CaptionProperty = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> DefaultRowStyle = CallSlot<object>.Set("Name");
     public static readonly CallSlot<object> Delta = CallSlot<object>.Set("Name");

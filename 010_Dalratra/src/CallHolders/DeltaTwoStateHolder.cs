@@ -4,7 +4,7 @@ internal static class DeltaTwoStateHolder
 {
     public static readonly CallSlot<object> EventMode = CallSlot<object>.Set("Tag");
     public static readonly CallSlot<object> Instance04 = CallSlot<object>.Set("Tag");
-    public static readonly CallSlot<object> Instance05 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance05 = CallSlot<object>.Event("VisibleChanged");
     public static readonly CallSlot<object> Instance06 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Instance09 = CallSlot<object>.Set("Tag");
     public static readonly CallSlot<object> Instance11 = CallSlot<object>.Set("Tag");

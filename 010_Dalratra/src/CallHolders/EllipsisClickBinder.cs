@@ -2,6 +2,6 @@
 
 internal static class EllipsisClickBinder
 {
-    public static readonly CallSlot<string> Handler = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static readonly CallSlot<object> Handler = CallSlot<object>.Event("EllipsisButtonClick");
     public static R Bind<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -3,8 +3,8 @@
 internal static class FontStyleSetter
 {
     public static readonly CallSlot<object> FontStyleMode = CallSlot<object>.Set("FontStyle");
-    public static readonly CallSlot<object> Primary = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Style = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Primary = CallSlot<object>.Set("FontStyle");
+    public static readonly CallSlot<object> Style = CallSlot<object>.Set("FontStyle");
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R SetFontStyle<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

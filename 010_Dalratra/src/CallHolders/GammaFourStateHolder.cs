@@ -17,7 +17,7 @@ internal static class GammaFourStateHolder
     public static readonly CallSlot<object> Instance16 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Instance17 = CallSlot<object>.Set("SelectedIndex");
     public static readonly CallSlot<object> Instance18 = CallSlot<object>.Set("Height");
-    public static readonly CallSlot<object> Instance19 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Instance19 = CallSlot<object>.Set("Value");
     public static readonly CallSlot<object> Instance20 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> PanelValueField = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> SplitterDistanceSlot = CallSlot<object>.Set("SplitterDistance");

@@ -2,9 +2,9 @@
 
 internal static class GatewayHolder
 {
-    public static readonly CallSlot<bool> Beta = CallSlot<bool>.Call("MoveNext");
+    public static readonly CallSlot<int> Beta = CallSlot<int>.Get("X");
     public static readonly CallSlot<int> Eta = CallSlot<int>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<bool> Gamma = CallSlot<bool>.Get("Cancel");
+    public static readonly CallSlot<int> Gamma = CallSlot<int>.Get("Y");
     public static readonly CallSlot<int> Iota = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Kappa = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Upsilon = CallSlot<int>.Get("Index");

@@ -5,7 +5,7 @@ internal static class LambdaTwoStateHolder
     public static readonly CallSlot<int> ColumnName = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Getter = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance01 = CallSlot<int>.Get("Count");
-    public static readonly CallSlot<int> Instance02 = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Instance02 = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> Instance10 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance11 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance12 = CallSlot<int>.None(); // nothing at its call sites identifies the member

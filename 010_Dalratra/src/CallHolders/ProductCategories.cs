@@ -10,9 +10,9 @@ internal static class ProductCategories
     public static readonly CallSlot<int> Hardware = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> HeightProperty = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> IndexProperty = CallSlot<int>.Get("SelectedIndex");
-    public static readonly CallSlot<int> Jewelry = CallSlot<int>.Get("Index");
-    public static readonly CallSlot<double> MZtaGegsTs = CallSlot<double>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<int> Meat = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Jewelry = CallSlot<int>.Get("RowIndex");
+    public static readonly CallSlot<int> MZtaGegsTs = CallSlot<int>.Get("Width");
+    public static readonly CallSlot<int> Meat = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> One = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> Other = CallSlot<int>.Get("Count");
     public static readonly CallSlot<object> OwnerValue = CallSlot<object>.None(); // nothing at its call sites identifies the member
@@ -24,7 +24,7 @@ internal static class ProductCategories
     public static readonly CallSlot<int> Toys = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> Two = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> Zero = CallSlot<int>.Get("Index");
-    public static readonly CallSlot<int> ZeroValue = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> ZeroValue = CallSlot<int>.Get("Count");
     public static R Compare<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

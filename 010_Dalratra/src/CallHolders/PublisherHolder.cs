@@ -9,7 +9,7 @@ internal static class PublisherHolder
     public static readonly CallSlot<string> QuoteMode = CallSlot<string>.Call("Replace");
     public static readonly CallSlot<string> ReplaceCall = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> ReplaceMethod = CallSlot<string>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<string> ReplaceMode = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> ReplaceMode = CallSlot<string>.Call("Replace");
     public static readonly CallSlot<string> Replacement = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Replacer = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> TextFormat = CallSlot<object>.None(); // nothing at its call sites identifies the member

@@ -2,7 +2,7 @@
 
 internal static class SharedStateAw
 {
-    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGBool> Accessor = CallSlot<global::TenTec.Windows.iGridLib.iGBool>.Get("ReadOnly");
+    public static readonly CallSlot<object> Accessor = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> DefaultColSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> DefaultColumnGetter = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> DefaultStylesSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member

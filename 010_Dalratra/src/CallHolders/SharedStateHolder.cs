@@ -2,7 +2,7 @@
 
 internal static class SharedStateHolder
 {
-    public static readonly CallSlot<object> Panel1Member = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Windows.Forms.Control> Panel1Member = CallSlot<global::System.Windows.Forms.Control>.Get("Panel1");
     public static readonly CallSlot<global::System.Windows.Forms.Control> Panel2Member = CallSlot<global::System.Windows.Forms.Control>.Get("Panel2");
     public static readonly CallSlot<object> Primary = CallSlot<object>.Get("Panel1");
     public static readonly CallSlot<object> Secondary = CallSlot<object>.Get("Panel2");

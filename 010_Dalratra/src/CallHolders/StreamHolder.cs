@@ -2,9 +2,9 @@
 
 internal static class StreamHolder
 {
-    public static readonly CallSlot<object> Beta = CallSlot<object>.Set("TextAlign");
-    public static readonly CallSlot<object> Delta = CallSlot<object>.Set("Name");
-    public static readonly CallSlot<object> Epsilon = CallSlot<object>.Set("Text");
+    public static readonly CallSlot<object> Beta = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Delta = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Epsilon = CallSlot<object>.Set("Tag");
     public static readonly CallSlot<object> Gamma = CallSlot<object>.Set("Tag");
     public static R Bind<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

@@ -2,7 +2,7 @@
 
 internal static class VideoEncoder
 {
-    public static readonly CallSlot<object> Bitrate = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Bitrate = CallSlot<object>.Event("CellDoubleClick");
     public static R Attach<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R AttachDoubleClick<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
