@@ -9,6 +9,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Settings;
 using Dalratra.Forms.Tools;
 using Dalratra.Properties;
+using Launcher;
 
 namespace Dalratra
 {

@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 public struct GeneralCondition
 {
 	public string Field;

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Dalratra.Classes;
 
 /// <summary>
 /// Describes one control loaded into the designer, with its kind and whether it comes from outside

@@ -100,17 +100,17 @@ namespace Dalratra.Classes {
         private void ProcessObjectByIndex(int index) {
             string command = "";
             switch (this.objectType) {
-                case Dalratra.Classes.SQLxType.Table:
+                case SQLxType.Table:
                     command = "EXEC SP_SpaceUsed \'";
                     break;
-                case Dalratra.Classes.SQLxType.View:
+                case SQLxType.View:
                     command = "sp_helptext \'";
                     break;
-                case Dalratra.Classes.SQLxType.Procedure:
+                case SQLxType.Procedure:
                     command = "sp_helptext \'";
                     break;
-                case Dalratra.Classes.SQLxType.TableFunction:
-                case Dalratra.Classes.SQLxType.Function:
+                case SQLxType.TableFunction:
+                case SQLxType.Function:
                     command = "sp_helptext \'";
                     break;
             }
@@ -139,20 +139,20 @@ namespace Dalratra.Classes {
             string typeFilter = "";
             string objectKind = "";
             switch (this.objectType) {
-                case Dalratra.Classes.SQLxType.Table:
+                case SQLxType.Table:
                     objectKind = "TABLES";
                     typeFilter = " And type ='U' ";
                     break;
-                case Dalratra.Classes.SQLxType.View:
+                case SQLxType.View:
                     objectKind = "View";
                     break;
-                case Dalratra.Classes.SQLxType.Function:
+                case SQLxType.Function:
                     objectKind = "Function";
                     break;
-                case Dalratra.Classes.SQLxType.TableFunction:
+                case SQLxType.TableFunction:
                     objectKind = "Table Function";
                     break;
-                case Dalratra.Classes.SQLxType.Procedure:
+                case SQLxType.Procedure:
                     objectKind = "Procedures";
                     typeFilter = " AND type='P' ";
                     break;
@@ -188,7 +188,7 @@ WHERE o.type = '" + objectKind + "'" + typeFilter + "";
                             }
                             // Only objects whose recorded Row_Count is below 1 are processed.
                             if ((this.ExecuteScalarNumber(string.Concat("SELECT Row_Count FROM FinanceCycleData WHERE System_Name=\'", QuoteText(systemName), "\'")) < 1d)) {
-                                if ((this.objectType == Dalratra.Classes.SQLxType.Table)) {
+                                if ((this.objectType == SQLxType.Table)) {
                                     this.ExecuteCommand(Functions.GetString(string.Concat("SELECT Column_Order FROM SysColumnIntegrity WHERE Table_Code=\'", QuoteText(systemName), "\'"), DataAccessingType.None));
                                 }
                                 else {
@@ -209,7 +209,7 @@ WHERE o.type = '" + objectKind + "'" + typeFilter + "";
         }
         
         private void ProcessAllTables() {
-            this.objectType = Dalratra.Classes.SQLxType.Table;
+            this.objectType = SQLxType.Table;
             this.LoadObjectList();
             for (int index = 0; (index < this.TablesCount); index = (index + 1)) {
                 this.ExecuteStatement(index, false);

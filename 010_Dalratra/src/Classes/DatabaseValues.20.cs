@@ -139,7 +139,7 @@ namespace Dalratra.Classes
                 return Functions.GetBoolean("SELECT AllowChangeItemServicePrice FROM SystemSecurity where GroupKey =" + Statics.CurrentGroup + " and BillID=" + SqlNumber(BillID) + "", DataAccessingType.Tajmeeat);                
         }
 
-        public static int SecurityLevel(Classes.SearchControlType Tp, string CiD)
+        public static int SecurityLevel(SearchControlType Tp, string CiD)
         {
             switch (Tp)
             {
@@ -153,7 +153,7 @@ namespace Dalratra.Classes
 
 
 
-        public static int SecurityInsertLevel(Classes.SearchControlType Tp)
+        public static int SecurityInsertLevel(SearchControlType Tp)
         {
             if (IsAdminGroup)
                 return 5;
@@ -184,7 +184,7 @@ namespace Dalratra.Classes
             }
         }
 
-        public static int SecurityInsertLevel(Classes.SearchControlType Tp, string CiD)
+        public static int SecurityInsertLevel(SearchControlType Tp, string CiD)
         {
             if (Convert.ToInt32(CiD) > 0)
             {
@@ -209,12 +209,12 @@ namespace Dalratra.Classes
         public static bool AllowInsertInAccount(string AcID)
         {
             if (Convert.ToInt32(AcID) > 0)
-                return SecurityInsertLevel(Classes.SearchControlType.Accounts) >= Functions.GetNumber("Select AccTypeId from Acc where AccID=" + SqlNumber(AcID) + "", DataAccessingType.DirectAccess);
+                return SecurityInsertLevel(SearchControlType.Accounts) >= Functions.GetNumber("Select AccTypeId from Acc where AccID=" + SqlNumber(AcID) + "", DataAccessingType.DirectAccess);
             else
                 return false;
         }
 
-        public static int SecurityLevelForPrice(Classes.PriceType Tp)
+        public static int SecurityLevelForPrice(PriceType Tp)
         {
             if (Statics.IsAdminGroup)
                 return 10;
@@ -254,7 +254,7 @@ namespace Dalratra.Classes
             }
 
         }
-        public static string SecurityCardName(Classes.ICardType Tp)
+        public static string SecurityCardName(ICardType Tp)
         {
             switch (Tp)
             {

@@ -26,25 +26,25 @@ namespace Dalratra.Classes
                 case ICardType.AllBills:
                     switch (C)
                     {
-                        case Classes.PermissionsCommand.Posting: return "#ثبت_تعدیل_قیود";
-                        case Classes.PermissionsCommand.BrowsePosted: return "#ثبت_قیود_مشاهده";
-                        case Classes.PermissionsCommand.BrowseUnPosted: return "#قیود_تدوین_مشاهده";
-                        case Classes.PermissionsCommand.DeletePosted: return "#ثبت_قیود_حذف";
-                        case Classes.PermissionsCommand.DeleteUnPosted: return "#قیود_تدوین_حذف";
-                        case Classes.PermissionsCommand.InsertPosted: return "#ثبت_قیود_درج";
-                        case Classes.PermissionsCommand.InsertUnPosted: return "#قیود_تدوین_درج";
-                        case Classes.PermissionsCommand.UpdatePosted: return "#ثبت_قیود_ویرایش";
-                        case Classes.PermissionsCommand.UpdateUnPosted: return "#قیود_تدوین_ویرایش";
+                        case PermissionsCommand.Posting: return "#ثبت_تعدیل_قیود";
+                        case PermissionsCommand.BrowsePosted: return "#ثبت_قیود_مشاهده";
+                        case PermissionsCommand.BrowseUnPosted: return "#قیود_تدوین_مشاهده";
+                        case PermissionsCommand.DeletePosted: return "#ثبت_قیود_حذف";
+                        case PermissionsCommand.DeleteUnPosted: return "#قیود_تدوین_حذف";
+                        case PermissionsCommand.InsertPosted: return "#ثبت_قیود_درج";
+                        case PermissionsCommand.InsertUnPosted: return "#قیود_تدوین_درج";
+                        case PermissionsCommand.UpdatePosted: return "#ثبت_قیود_ویرایش";
+                        case PermissionsCommand.UpdateUnPosted: return "#قیود_تدوین_ویرایش";
                         default: return "";
                     }
                     default:
                     switch (C)
                     {
-                        case Classes.PermissionsCommand.BrowsePosted: return "#کارت_ها_مشاهده";
-                        case Classes.PermissionsCommand.DeletePosted: return "#کارت_ها_حذف";
-                        case Classes.PermissionsCommand.InsertPosted: return "#کارت_ها_درج";
-                        case Classes.PermissionsCommand.UpdatePosted: return "#کارت_ها_ویرایش";
-                        case Classes.PermissionsCommand.ViewBalance: return "#موازنه_کارت_ها_دیدن";
+                        case PermissionsCommand.BrowsePosted: return "#کارت_ها_مشاهده";
+                        case PermissionsCommand.DeletePosted: return "#کارت_ها_حذف";
+                        case PermissionsCommand.InsertPosted: return "#کارت_ها_درج";
+                        case PermissionsCommand.UpdatePosted: return "#کارت_ها_ویرایش";
+                        case PermissionsCommand.ViewBalance: return "#موازنه_کارت_ها_دیدن";
                         default: return "";
                     }
             }

@@ -24,7 +24,7 @@ namespace Dalratra.Classes
 		public static  List<ThreeStringsAndType> TempPrintValues;
 		public static  event  EventHandler AfterDataPast;
 		
-		public static  void AddTempPrintValues(String Trm, String SourceFunction, String RelatedControl, Dalratra.Controls.Report.DesignCard.ControlType Tp)
+		public static  void AddTempPrintValues(String Trm, String SourceFunction, String RelatedControl, Dalratra.Classes.ControlType Tp)
 		{
 			// The list is created on first use.
 			if ((TempPrintValues == null)) TempPrintValues = new List<ThreeStringsAndType>();

@@ -9,6 +9,7 @@ using System.Data;
 
 
 using System.Management;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Classes
 {

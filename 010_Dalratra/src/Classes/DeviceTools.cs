@@ -2,6 +2,7 @@ using System;
 using zkemkeeper;
 using System.Windows.Forms;
 using Suprema;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Classes
 {

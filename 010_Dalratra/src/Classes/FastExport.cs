@@ -7,6 +7,7 @@ using System.Data;
 using Dalratra.Classes;
 using Dalratra.Controls.DalratraControls;
 using Excel = Microsoft.Office.Interop.Excel;
+using Dalratra.Controls.XtraControls.XtrGrid;
 
 namespace Dalratra.Classes
 {

@@ -978,7 +978,7 @@ namespace Dalratra.Classes
                     }
                     else
                     {
-                        Frm = Dalratra.DatabaseVoids.OpenDesignedForm(Name, "");
+                        Frm = Dalratra.Classes.DatabaseVoids.OpenDesignedForm(Name, "");
                         Frm.PrepareForm();
                     }
                     break;

@@ -196,7 +196,7 @@ switch(Functions.GetValueType(Oj))
     case XtrColType.Date:
         {
         DateTime VCl = ((DateTime)(Oj));
-            return VCl.ToString(Dalratra.Classes.DatabaseProperties.ShortDateFormat);
+            return VCl.ToString(Dalratra.DatabaseProperties.ShortDateFormat);
         }
     case XtrColType.Number:
     {
@@ -214,7 +214,7 @@ return Functions.ValueToSQLText(Oj, Functions.GetValueType(Oj));
 }
 #endregion
 #region OptionTypeToXtrColType
-public static TALNEVAN.EmployeeController.XtrColType OptionTypeToXtrColType(Dalratra.Classes.OptionType Tp)
+public static TALNEVAN.EmployeeController.XtrColType OptionTypeToXtrColType(OptionType Tp)
 {
 switch (Tp)
 {

@@ -274,7 +274,7 @@ namespace Dalratra.Classes
         /// </summary>
         public static Exception XtrExceptionOfConnection()
         {
-            Exception e = new Exception(Classes.Translator.Term("IncorrectStatementSyntax"));
+            Exception e = new Exception(Dalratra.Translator.Term("IncorrectStatementSyntax"));
             return e;
         }
     }

@@ -23,7 +23,7 @@ namespace Dalratra.Classes
 
         public static HtmlDocument CoppedHtmlDocument;
 
-        private static List<Dalratra.TowStringsValue> P_adicts = null;
+        private static List<TowStringsValue> P_adicts = null;
 
         static WebBrowser WB1
         {
@@ -43,14 +43,14 @@ namespace Dalratra.Classes
         /// and Value2 the character; both conversion methods read the same pairs in opposite
         /// directions.
         /// </summary>
-        public static List<Dalratra.TowStringsValue> GetArCharCode
+        public static List<TowStringsValue> GetArCharCode
         {
             get
             {
                 if (P_adicts == null)
                 {
 
-                    P_adicts = new List<Dalratra.TowStringsValue>();
+                    P_adicts = new List<TowStringsValue>();
                     P_adicts.Add(new TowStringsValue("&#aacute", "·"));
                     P_adicts.Add(new TowStringsValue("&#Aacute", "¡"));
                     P_adicts.Add(new TowStringsValue("&#eacute", "È"));

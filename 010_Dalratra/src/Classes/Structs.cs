@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Elegant.Ui;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Classes;
 

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Text;
+using Dalratra.Classes;
 
 namespace Dalratra.Controls
 {

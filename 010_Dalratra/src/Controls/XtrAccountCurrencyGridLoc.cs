@@ -91,7 +91,7 @@ namespace Dalratra.Controls
                         bool OldInRecalc = Grd.InRecalcRow;
                         Grd.InRecalcRow = false;
 
-                        Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.RecalcRow(e.RowIndex, RateCol, Grd);
+                        Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.RecalcRow(e.RowIndex, RateCol, Grd);
                         Grd.InRecalcRow = OldInRecalc;
                     }
                 }

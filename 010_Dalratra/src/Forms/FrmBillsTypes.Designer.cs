@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+using Dalratra.Classes;
 namespace Dalratra.Forms
 {
     namespace DataEntry.Tools

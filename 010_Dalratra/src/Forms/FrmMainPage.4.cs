@@ -7,6 +7,7 @@ using Launcher;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
+using Dalratra.Forms.DataEntry;
 
 namespace Dalratra.Forms
 {

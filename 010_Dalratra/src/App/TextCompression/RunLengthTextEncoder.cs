@@ -1,4 +1,5 @@
 using System;
+using Dalratra.Errors;
 namespace App.TextCompression
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using Dalratra.Errors;
 namespace Barcodes.Code39
 {
     using System.Collections;

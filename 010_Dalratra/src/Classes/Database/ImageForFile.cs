@@ -105,7 +105,7 @@ namespace Dalratra.Classes.Database
             if (System.IO.File.Exists(FN))
             {
                 _Grid.Cells[R, _NameFld].ValueType = ExternalValues.FileTools.GetFileViewText(_FileType);
-                _Grid.Cells[R, _NameFld].Value = Dalratra.Classes.ExternalValues.FileTools.FileToByteArrey(FN);
+                _Grid.Cells[R, _NameFld].Value = Dalratra.Classes.Database.ExternalValues.FileTools.FileToByteArrey(FN);
             }
         }
 
@@ -173,7 +173,7 @@ namespace Dalratra.Classes.Database
             {
                 if (System.IO.File.Exists(OpenDialog.FileName))
                 {
-                    enterImageData.RelatedValue = Dalratra.Classes.ExternalValues.FileTools.FileToByteArrey(OpenDialog.FileName);
+                    enterImageData.RelatedValue = Dalratra.Classes.Database.ExternalValues.FileTools.FileToByteArrey(OpenDialog.FileName);
                     enterImageData.Image = ExternalValues.FileTools.GetFileTypeImage((spFileType)(byte)enterImageData.FileType);
                 }
             }

@@ -60,7 +60,7 @@ namespace Dalratra.Classes.Devices
         }
         public static void SaveDevice(string DvID, SerialInfo Inf)
         {
-            string DatabaseName = Dalratra.Classes.DatabaseProperties.DatabaseName;
+            string DatabaseName = Dalratra.DatabaseProperties.DatabaseName;
             if (Functions.NoText(DatabaseName)) return;
 
             ValuesCollection vl = new ValuesCollection();
@@ -99,7 +99,7 @@ namespace Dalratra.Classes.Devices
             SerialInfo SF;
             SF = new SerialInfo();
             SF.Name = DvID;
-            string DatabaseName = Dalratra.Classes.DatabaseProperties.DatabaseName;
+            string DatabaseName = Dalratra.DatabaseProperties.DatabaseName;
             if (Functions.NoText(DatabaseName)) return SF;
 
             ValuesCollection vl = ProgramProperties.GetFromRegestry(@"Other\CommunicationPorts", DvID, "SerialInfo", DatabaseName, false);

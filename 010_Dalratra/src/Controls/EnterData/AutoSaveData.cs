@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Dalratra.Classes;
 
 namespace Dalratra.Controls.EnterData
 {

@@ -143,7 +143,7 @@ namespace Dalratra.Controls.EnterData
         /// <param name="SaveInField">The relative DB field</param>
         public void AddText(string SaveInField)
         {
-            AddText(SaveInField, Dalratra.Controls.Translator.Term(SaveInField), 150, false);
+            AddText(SaveInField, Dalratra.Translator.Term(SaveInField), 150, false);
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace Dalratra.Controls.EnterData
         {
             // The header goes through Translator.Term, unlike the text overload whose HeaderText
             // is used as given.
-            iGCol Col = Cols.Add(cKy, Dalratra.Controls.Translator.Term(cTrm), 125);
+            iGCol Col = Cols.Add(cKy, Dalratra.Translator.Term(cTrm), 125);
             Col.CellStyle.DropDownControl = new DropDownCalendar();
             // Text entry is blocked, so a date can only come from the dropdown calendar.
             Col.CellStyle.TypeFlags = iGCellTypeFlags.NoTextEdit;
@@ -177,7 +177,7 @@ namespace Dalratra.Controls.EnterData
         /// <returns>The grid column</returns>
         public iGCol AddText(string SaveInField, bool Needed)
         {
-            return AddText(SaveInField, Dalratra.Controls.Translator.Term(SaveInField), 150, Needed);
+            return AddText(SaveInField, Dalratra.Translator.Term(SaveInField), 150, Needed);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace Dalratra.Controls.EnterData
         /// <param name="ClTrm">Header text</param>
         public iGCol AddTextViewOnly(string ClKey, string ClTrm)
         {
-            iGCol Col = Cols.Add(ClKey, Dalratra.Controls.Translator.Term(ClTrm), 150);
+            iGCol Col = Cols.Add(ClKey, Dalratra.Translator.Term(ClTrm), 150);
             ColInfo FInfo = new ColInfo();
             // ColType.None plus a read-only style and exclusion from selection make this column
             // display-only.
@@ -270,7 +270,7 @@ namespace Dalratra.Controls.EnterData
         {
             // The first field is the column key. The second is kept only in IDField. This column
             // is never required.
-            iGCol Col = Cols.Add(SaveInField1, Dalratra.Controls.Translator.Term(Trm), 200);
+            iGCol Col = Cols.Add(SaveInField1, Dalratra.Translator.Term(Trm), 200);
             ColInfo FInfo = new ColInfo();
             FInfo.Needed = false;
             FInfo.IDField = SaveInField2;

@@ -19,7 +19,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             ButtonsGroup.DefaultButtonSize = new System.Drawing.Size(120, 100);
         }
 
-        public string[] ShowMe(Classes.ICardType Ctp, string GID, object _rtlOpj)
+        public string[] ShowMe(ICardType Ctp, string GID, object _rtlOpj)
         {
             string LL = "";
             ClickitPriceType = _rtlOpj;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
+using Dalratra.Classes;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {

@@ -86,9 +86,9 @@ namespace Dalratra.Controls.EnterDataDalratra
             // up only when numbers are shown, and before the base preparation runs.
             if (_showNumbers)
             {
-                Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.SetNumberCol(this);
+                Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetNumberCol(this);
                 this.CellChanged += new EventHandler(OnCellChanged);
-                Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.ResetGridState(this);
+                Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ResetGridState(this);
             }
             base.PrepareMe();
             this.Load += new EventHandler(OnGridLoad);
@@ -154,7 +154,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             i = Rows.TopValidCount - 1;
             if (i > -1)
             {
-                if (!Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.IsNewRow(this, i))
+                if (!Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.IsNewRow(this, i))
                 {
                     Cells[i, 0].Caption = Rows.TopValidCount.ToString();
                     if (_showNumbers)
@@ -180,7 +180,7 @@ namespace Dalratra.Controls.EnterDataDalratra
                 BeforeNewRowEvent(null, c);
                 if (c.Cancel) return;
             }
-            RelatedClasses.XtrGridTools.CheckNewRow(this);
+            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.CheckNewRow(this);
         }
 
         public XtrEditableGrid()

@@ -752,12 +752,12 @@ namespace Dalratra.Controls.EnterDataDalratra
         private void InitializeComponent()
         {
             this.xGrdSearch = new Dalratra.Controls.XtraControls.XtrGrid.xGrid();
-            this.txSearchInFindText = new Dalratra.Controls.EnterData.XtrDataText();
+            this.txSearchInFindText = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.btCancel = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.btAccept = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.btNew = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
-            this.cbSortedBy = new Dalratra.Controls.EnterData.XtrComboBox();
-            this.drpSortedBy = new Dalratra.Controls.EnterData.XtrDataCombo();
+            this.cbSortedBy = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
+            this.drpSortedBy = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xGrdSearch)).BeginInit();
             this.SuspendLayout();
@@ -1037,10 +1037,10 @@ namespace Dalratra.Controls.EnterDataDalratra
 
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btCancel;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btAccept;
-        private Dalratra.Controls.EnterData.XtrDataText txSearchInFindText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txSearchInFindText;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btNew;
-        private Dalratra.Controls.EnterData.XtrComboBox cbSortedBy;
-        private Dalratra.Controls.EnterData.XtrDataCombo drpSortedBy;
+        private Dalratra.Controls.EnterDataDalratra.XtrComboBox cbSortedBy;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo drpSortedBy;
         public Dalratra.Controls.XtraControls.XtrGrid.xGrid xGrdSearch;
     }
 }

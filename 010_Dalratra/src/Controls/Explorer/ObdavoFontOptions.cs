@@ -63,7 +63,7 @@ namespace Dalratra.Controls.Explorer
         private void CreatNumberControl(ref EnterNumberData NumText, int Lct, string Term)
         {
             NumText.NumberCustomFormat = "0";
-            NumText.Formatetype = Classes.IFormatetype.Custom;
+            NumText.Formatetype = IFormatetype.Custom;
             Elegant.Ui.Label LLhs = new Elegant.Ui.Label();
 
             LLhs.TextAlign = ContentAlignment.MiddleCenter;

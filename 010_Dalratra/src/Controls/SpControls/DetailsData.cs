@@ -274,27 +274,27 @@ namespace Dalratra.Controls.SpControls
                 p.AddProperty("DisplayField", DisplayField);
             return p;
         }
-        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, Dalratra.Classes.ICardType CardTp)
+        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, ICardType CardTp)
         {
             return AddSearchCol(ColKey, ColTerm, IsNeeded, CardTp, "");
         }
-        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, Dalratra.Classes.ICardType CardTp,string RecalcCols)
+        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, ICardType CardTp,string RecalcCols)
         {
             return AddSearchCol(ColKey, ColTerm, IsNeeded, CardTp, RecalcCols,"");
         }
-        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, Dalratra.Classes.ICardType CardTp, string RecalcCols,string NameInShowStatement)
+        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, ICardType CardTp, string RecalcCols,string NameInShowStatement)
         {
             return AddSearchCol(ColKey, ColTerm, IsNeeded, CardTp, RecalcCols, NameInShowStatement, "");
         }
-        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, Dalratra.Classes.ICardType CardTp, string RecalcCols, string NameInShowStatement, string SearchSource)
+        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, ICardType CardTp, string RecalcCols, string NameInShowStatement, string SearchSource)
         {
             return AddSearchCol(ColKey, ColTerm, IsNeeded, CardTp, RecalcCols, NameInShowStatement, SearchSource, "");
         }
-        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, Dalratra.Classes.ICardType CardTp,string RecalcCols,string NameInShowStatement,string SearchSource,string SrhCndt)
+        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, ICardType CardTp,string RecalcCols,string NameInShowStatement,string SearchSource,string SrhCndt)
         {
             return AddSearchCol(ColKey, ColTerm, IsNeeded, CardTp, RecalcCols, NameInShowStatement, SearchSource, SrhCndt, null);
         }
-        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, Dalratra.Classes.ICardType CardTp, string RecalcCols, string NameInShowStatement, string SearchSource, string SrhCndt, System.Windows.Forms.Control DefaultValueControl)
+        public SpDetailsCol AddSearchCol(string ColKey, string ColTerm, bool IsNeeded, ICardType CardTp, string RecalcCols, string NameInShowStatement, string SearchSource, string SrhCndt, System.Windows.Forms.Control DefaultValueControl)
         {
             // CardTp is stored as an int, so readers must cast it back to ICardType.
             SpDetailsCol p = AddCol(ColKey, ColTerm, XtrColType.SearshData);

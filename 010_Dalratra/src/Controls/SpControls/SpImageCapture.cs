@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Camera_NET;
 using DirectShowLib;
+using Dalratra.Classes;
 
 namespace Dalratra.Controls.SpControls
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Drawing;
 using System.Collections.Generic;
+using Dalratra.Classes;
 
 namespace Dalratra.Controls.VSControls
 {

@@ -21,7 +21,7 @@ namespace Dalratra.Controls.VSControls
 
         public void SetTerm()
         {
-            this.Text = Dalratra.Classes.Translator.Term(this.sWord);
+            this.Text = Dalratra.Translator.Term(this.sWord);
             foreach (ToolStripItem tsi in this.DropDownItems)
             {
                 string t_nm = tsi.GetType().Name;

@@ -106,7 +106,7 @@ namespace Dalratra.Forms.DataEntry
 
         private void BtnRelatedBalances_Click(object c, EventArgs e)
         {
-            new FrmReconciliation().ShowMe(Classes.ICardType.NormalAccounts, CurrentGuide);
+            new FrmReconciliation().ShowMe(ICardType.NormalAccounts, CurrentGuide);
         }
 
         private void OnDataRecordLoaded(object c, EventArgs e)
@@ -285,7 +285,7 @@ namespace Dalratra.Forms.DataEntry
             this.SrhParent.Name = Strings.GetString2(111852);
             this.SrhParent.RelatedLabel = null;
             this.SrhParent.SaveInField = "PARENTGUIDE";
-            this.SrhParent.SearchAutoType = Classes.ICardType.MainAccounts;
+            this.SrhParent.SearchAutoType = ICardType.MainAccounts;
             this.SrhParent.SearchCondition = "";
             this.SrhParent.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhParent.Size = new System.Drawing.Size(415, 21);
@@ -314,7 +314,7 @@ namespace Dalratra.Forms.DataEntry
             this.SrhClosingAccount.Name = Strings.GetString2(1002854);
             this.SrhClosingAccount.RelatedLabel = null;
             this.SrhClosingAccount.SaveInField = "MainClosingAccount";
-            this.SrhClosingAccount.SearchAutoType = Classes.ICardType.ClosingAccounts;
+            this.SrhClosingAccount.SearchAutoType = ICardType.ClosingAccounts;
             this.SrhClosingAccount.SearchCondition = "";
             this.SrhClosingAccount.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhClosingAccount.Size = new System.Drawing.Size(415, 21);
@@ -369,7 +369,7 @@ namespace Dalratra.Forms.DataEntry
             this.SrhCurrency.Name = Strings.GetString2(30880);
             this.SrhCurrency.RelatedLabel = null;
             this.SrhCurrency.SaveInField = "Coin";
-            this.SrhCurrency.SearchAutoType = Classes.ICardType.Currency;
+            this.SrhCurrency.SearchAutoType = ICardType.Currency;
             this.SrhCurrency.SearchCondition = "";
             this.SrhCurrency.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhCurrency.Size = new System.Drawing.Size(415, 21);
@@ -397,7 +397,7 @@ namespace Dalratra.Forms.DataEntry
             this.SrhCostCenter.Name = Strings.GetString2(236400);
             this.SrhCostCenter.RelatedLabel = null;
             this.SrhCostCenter.SaveInField = "COST_CENTER";
-            this.SrhCostCenter.SearchAutoType = Classes.ICardType.CostCenters;
+            this.SrhCostCenter.SearchAutoType = ICardType.CostCenters;
             this.SrhCostCenter.SearchCondition = "";
             this.SrhCostCenter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhCostCenter.Size = new System.Drawing.Size(415, 21);
@@ -425,7 +425,7 @@ namespace Dalratra.Forms.DataEntry
             this.SrhProject.Name = Strings.GetString2(784988);
             this.SrhProject.RelatedLabel = null;
             this.SrhProject.SaveInField = "PROJECT";
-            this.SrhProject.SearchAutoType = Classes.ICardType.Projects;
+            this.SrhProject.SearchAutoType = ICardType.Projects;
             this.SrhProject.SearchCondition = "";
             this.SrhProject.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhProject.Size = new System.Drawing.Size(415, 21);
@@ -453,7 +453,7 @@ namespace Dalratra.Forms.DataEntry
             this.SrhBranch.Name = Strings.GetString2(784880);
             this.SrhBranch.RelatedLabel = null;
             this.SrhBranch.SaveInField = "BRANCH";
-            this.SrhBranch.SearchAutoType = Classes.ICardType.Branches;
+            this.SrhBranch.SearchAutoType = ICardType.Branches;
             this.SrhBranch.SearchCondition = "";
             this.SrhBranch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhBranch.Size = new System.Drawing.Size(415, 21);
@@ -556,7 +556,7 @@ namespace Dalratra.Forms.DataEntry
             this.NumCreditorSource.ClearOnNew = true;
             this.NumCreditorSource.DefaultValue = ((double)(0));
             this.NumCreditorSource.FormatCostom = "n2";
-            this.NumCreditorSource.FormatType = Classes.IFormatetype.Ammount;
+            this.NumCreditorSource.FormatType = IFormatetype.Ammount;
             this.NumCreditorSource.Guide = Strings.GetString2(1003544);
             this.NumCreditorSource.IsNeeded = false;
             this.NumCreditorSource.IsUnique = false;
@@ -586,7 +586,7 @@ namespace Dalratra.Forms.DataEntry
             this.NumDebtorSource.ClearOnNew = true;
             this.NumDebtorSource.DefaultValue = ((double)(0));
             this.NumDebtorSource.FormatCostom = "n2";
-            this.NumDebtorSource.FormatType = Classes.IFormatetype.Ammount;
+            this.NumDebtorSource.FormatType = IFormatetype.Ammount;
             this.NumDebtorSource.Guide = Strings.GetString2(1003640);
             this.NumDebtorSource.IsNeeded = false;
             this.NumDebtorSource.IsUnique = false;
@@ -633,7 +633,7 @@ namespace Dalratra.Forms.DataEntry
             this.NumCreditorOrigin.ClearOnNew = true;
             this.NumCreditorOrigin.DefaultValue = ((double)(0));
             this.NumCreditorOrigin.FormatCostom = "n2";
-            this.NumCreditorOrigin.FormatType = Classes.IFormatetype.Ammount;
+            this.NumCreditorOrigin.FormatType = IFormatetype.Ammount;
             this.NumCreditorOrigin.Guide = Strings.GetString2(1003756);
             this.NumCreditorOrigin.IsNeeded = false;
             this.NumCreditorOrigin.IsUnique = false;
@@ -663,7 +663,7 @@ namespace Dalratra.Forms.DataEntry
             this.NumDebtorOrigin.ClearOnNew = true;
             this.NumDebtorOrigin.DefaultValue = ((double)(0));
             this.NumDebtorOrigin.FormatCostom = "n2";
-            this.NumDebtorOrigin.FormatType = Classes.IFormatetype.Ammount;
+            this.NumDebtorOrigin.FormatType = IFormatetype.Ammount;
             this.NumDebtorOrigin.Guide = Strings.GetString2(1003940);
             this.NumDebtorOrigin.IsNeeded = false;
             this.NumDebtorOrigin.IsUnique = false;

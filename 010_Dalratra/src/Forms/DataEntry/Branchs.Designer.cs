@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry
             {
                 decimal DecCode = Globals.ConvertStringToDecimal(C.Value);
                 if (DecCode > 0)
-                    TheCode.Text = DatabaseValues.NewCode(Dalratra.Classes.ICardType.Branches, C.Value, 1);
+                    TheCode.Text = DatabaseValues.NewCode(ICardType.Branches, C.Value, 1);
                 else
                     TheCode.Text = "";
             }
@@ -162,7 +162,7 @@ namespace Dalratra.Forms.DataEntry
             this.C.Name = "C";
             this.C.RelatedLabel = null;
             this.C.SaveInField = "AutoNumber";
-            this.C.SearchAutoType = Dalratra.Classes.ICardType.BranchesAllWithMain;
+            this.C.SearchAutoType = ICardType.BranchesAllWithMain;
             this.C.SearchCondition = "";
             this.C.Size = new System.Drawing.Size(314, 21);
             this.C.TabIndex = 4;
@@ -302,7 +302,7 @@ namespace Dalratra.Forms.DataEntry
             this.MainBox.Name = "MainBox";
             this.MainBox.RelatedLabel = null;
             this.MainBox.SaveInField = "MyAccountID";
-            this.MainBox.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.MainBox.SearchAutoType = ICardType.NormalAccounts;
             this.MainBox.SearchCondition = "";
             this.MainBox.Size = new System.Drawing.Size(314, 21);
             this.MainBox.TabIndex = 5;

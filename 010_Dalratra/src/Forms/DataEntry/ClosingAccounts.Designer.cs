@@ -179,7 +179,7 @@ namespace Dalratra.Forms.DataEntry
 			this.NormalDayCash.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right);
 			this.NormalDayCash.ClearOnNew = false;
-			this.NormalDayCash.CostomFilter = Dalratra.Controls.EnterDataDalratra.CustomSecurityFilter.NeedToSet;
+			this.NormalDayCash.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.NormalDayCash.DefaultValue = "";
 			this.NormalDayCash.Id = "NormalDayCash1";
 			this.NormalDayCash.IsNeeded = false;
@@ -191,7 +191,7 @@ namespace Dalratra.Forms.DataEntry
 			this.NormalDayCash.Name = "NormalDayCash";
 			this.NormalDayCash.RelatedLabel = null;
 			this.NormalDayCash.SaveInField = "NormalDayCash1";
-			this.NormalDayCash.SearchAutoType = Dalratra.Controls.ICardType.ClosingAccounts;
+			this.NormalDayCash.SearchAutoType = ICardType.ClosingAccounts;
 			this.NormalDayCash.SearchCondition = "";
 			this.NormalDayCash.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.NormalDayCash.Size = new System.Drawing.Size(365, 21);
@@ -319,7 +319,7 @@ namespace Dalratra.Forms.DataEntry
 			this.AccFinLot2.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right);
 			this.AccFinLot2.ClearOnNew = false;
-			this.AccFinLot2.CostomFilter = Dalratra.Controls.EnterDataDalratra.CustomSecurityFilter.NeedToSet;
+			this.AccFinLot2.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.AccFinLot2.DefaultValue = "";
 			this.AccFinLot2.Id = "Class";
 			this.AccFinLot2.IsNeeded = false;
@@ -330,7 +330,7 @@ namespace Dalratra.Forms.DataEntry
 			this.AccFinLot2.Name = "AccFinLot2";
 			this.AccFinLot2.RelatedLabel = null;
 			this.AccFinLot2.SaveInField = "AccFinLot";
-			this.AccFinLot2.SearchAutoType = Dalratra.Controls.ICardType.NormalAccounts;
+			this.AccFinLot2.SearchAutoType = ICardType.NormalAccounts;
 			this.AccFinLot2.SearchCondition = "";
 			this.AccFinLot2.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.AccFinLot2.Size = new System.Drawing.Size(416, 21);
@@ -346,7 +346,7 @@ namespace Dalratra.Forms.DataEntry
 			this.Word3.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right);
 			this.Word3.ClearOnNew = false;
-			this.Word3.CostomFilter = Dalratra.Controls.EnterDataDalratra.CustomSecurityFilter.NeedToSet;
+			this.Word3.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.Word3.DefaultValue = "";
 			this.Word3.Id = "Class";
 			this.Word3.IsNeeded = false;
@@ -357,7 +357,7 @@ namespace Dalratra.Forms.DataEntry
 			this.Word3.Name = "Word3";
 			this.Word3.RelatedLabel = null;
 			this.Word3.SaveInField = "PWher";
-			this.Word3.SearchAutoType = Dalratra.Controls.ICardType.NormalAccounts;
+			this.Word3.SearchAutoType = ICardType.NormalAccounts;
 			this.Word3.SearchCondition = "";
 			this.Word3.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.Word3.Size = new System.Drawing.Size(416, 21);
@@ -373,7 +373,7 @@ namespace Dalratra.Forms.DataEntry
 			this.Serv_ID.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right);
 			this.Serv_ID.ClearOnNew = false;
-			this.Serv_ID.CostomFilter = Dalratra.Controls.EnterDataDalratra.CustomSecurityFilter.NeedToSet;
+			this.Serv_ID.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.Serv_ID.DefaultValue = "";
 			this.Serv_ID.Id = "Class";
 			this.Serv_ID.IsNeeded = false;
@@ -384,7 +384,7 @@ namespace Dalratra.Forms.DataEntry
 			this.Serv_ID.Name = "Serv_ID";
 			this.Serv_ID.RelatedLabel = null;
 			this.Serv_ID.SaveInField = "POfle";
-			this.Serv_ID.SearchAutoType = Dalratra.Controls.ICardType.NormalAccounts;
+			this.Serv_ID.SearchAutoType = ICardType.NormalAccounts;
 			this.Serv_ID.SearchCondition = "";
 			this.Serv_ID.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.Serv_ID.Size = new System.Drawing.Size(416, 21);

@@ -404,7 +404,7 @@ namespace Dalratra.Forms.DataEntry
             CntctPrsn.DefaultValue = 0;
             CntctPrsn.FieldName = "CntctPrsn";
             CntctPrsn.FormatCostom = "";
-            CntctPrsn.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Ammount;
+            CntctPrsn.FormatType = IFormatetype.Ammount;
             CntctPrsn.IsNeeded = false;
             CntctPrsn.IsUnique = false;
             CntctPrsn.IsUpdateField = true;

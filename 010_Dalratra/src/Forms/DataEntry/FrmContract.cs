@@ -12,6 +12,7 @@ using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry
 {

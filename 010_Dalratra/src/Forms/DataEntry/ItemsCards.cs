@@ -275,8 +275,8 @@ namespace Dalratra.Forms.DataEntry
             if (DatabaseProperties.GeneralProperties.GetBoolean(Enums.GeneralProperty.AllowDuplicateItemCodes))
                 textData07.IsUnique = textData06.IsUnique = textData08.IsUnique = false;
             // Both calls use the items card type and differ only in the last argument, 1 versus 2.
-            InheritsDalratra.RelatedClasses.DataEntryMethods.ControlsAdjustment.ResitGeneralConditions(searchData04, ICardType.Items, 1);
-            InheritsDalratra.RelatedClasses.DataEntryMethods.ControlsAdjustment.ResitGeneralConditions(searchData03, ICardType.Items, 2);
+            InheritsXtra.RelatedClasses.DataEntryMethods.ControlsAdjustment.ResitGeneralConditions(searchData04, ICardType.Items, 1);
+            InheritsXtra.RelatedClasses.DataEntryMethods.ControlsAdjustment.ResitGeneralConditions(searchData03, ICardType.Items, 2);
         }
 
         /// <summary>

@@ -89,14 +89,14 @@ namespace Dalratra.Forms.DataEntry
             this.Entries.AddNumber(StringTable.StringTable.GetString2(12492), Translator.Term(StringTable.StringTable.GetString2(12478)), true, 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(255172), StringTable.StringTable.GetString2(176080), StringTable.StringTable.GetString2(255210));
             this.Entries.AddNumber(StringTable.StringTable.GetString2(12530), Translator.Term(StringTable.StringTable.GetString2(12514)), true, 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(255252), StringTable.StringTable.GetString2(176104), StringTable.StringTable.GetString2(255286));
 
-            this.Entries.AddSearchColumn(StringTable.StringTable.GetString2(83526), Translator.Term(StringTable.StringTable.GetString2(12554)), StringTable.StringTable.GetString2(183438), StringTable.StringTable.GetString2(183454), StringTable.StringTable.GetString2(180144), true, StringTable.StringTable.GetString2(6330), (Control)null, 200, Classes.SearchControlType.Accounts);
+            this.Entries.AddSearchColumn(StringTable.StringTable.GetString2(83526), Translator.Term(StringTable.StringTable.GetString2(12554)), StringTable.StringTable.GetString2(183438), StringTable.StringTable.GetString2(183454), StringTable.StringTable.GetString2(180144), true, StringTable.StringTable.GetString2(6330), (Control)null, 200, SearchControlType.Accounts);
             this.Entries.AddText(StringTable.StringTable.GetString2(12624));
-            this.Entries.AddSearchColumn(StringTable.StringTable.GetString2(11784), Translator.Term(StringTable.StringTable.GetString2(30860)), StringTable.StringTable.GetString2(180188), StringTable.StringTable.GetString2(12672), StringTable.StringTable.GetString2(12672), true, StringTable.StringTable.GetString2(6330), SCurrency, (string)null, 150, Classes.SearchControlType.Currencies);
+            this.Entries.AddSearchColumn(StringTable.StringTable.GetString2(11784), Translator.Term(StringTable.StringTable.GetString2(30860)), StringTable.StringTable.GetString2(180188), StringTable.StringTable.GetString2(12672), StringTable.StringTable.GetString2(12672), true, StringTable.StringTable.GetString2(6330), SCurrency, (string)null, 150, SearchControlType.Currencies);
             this.Entries.AddNumberViewOnly(StringTable.StringTable.GetString2(31012), Translator.Term(StringTable.StringTable.GetString2(31012)), 125, DatabaseProperties.RateFormat, StringTable.StringTable.GetString2(255330), StringTable.StringTable.GetString2(255400), StringTable.StringTable.GetString2(34266), StringTable.StringTable.GetString2(255428), SAmoutCurr, false);
             this.Entries.AddNumber(StringTable.StringTable.GetString2(12478), Translator.Term(StringTable.StringTable.GetString2(176228)), true, 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(255462), StringTable.StringTable.GetString2(176252), StringTable.StringTable.GetString2(237716));
             this.Entries.AddNumber(StringTable.StringTable.GetString2(12514), Translator.Term(StringTable.StringTable.GetString2(176284)), true, 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(255428), StringTable.StringTable.GetString2(176310), StringTable.StringTable.GetString2(237716));
-            this.Entries.AddSearchColumn(StringTable.StringTable.GetString2(30210), Translator.Term(StringTable.StringTable.GetString2(32698)), StringTable.StringTable.GetString2(180244), StringTable.StringTable.GetString2(180260), StringTable.StringTable.GetString2(180260), false, StringTable.StringTable.GetString2(6330), (Control)null, 150, Classes.SearchControlType.CostCenters);
-            this.Entries.AddSearchColumn(StringTable.StringTable.GetString2(169074), Translator.Term(StringTable.StringTable.GetString2(65976)), StringTable.StringTable.GetString2(183438), StringTable.StringTable.GetString2(183454), StringTable.StringTable.GetString2(180144), false, StringTable.StringTable.GetString2(6330), (Control)null, 200, Classes.SearchControlType.Accounts);
+            this.Entries.AddSearchColumn(StringTable.StringTable.GetString2(30210), Translator.Term(StringTable.StringTable.GetString2(32698)), StringTable.StringTable.GetString2(180244), StringTable.StringTable.GetString2(180260), StringTable.StringTable.GetString2(180260), false, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.CostCenters);
+            this.Entries.AddSearchColumn(StringTable.StringTable.GetString2(169074), Translator.Term(StringTable.StringTable.GetString2(65976)), StringTable.StringTable.GetString2(183438), StringTable.StringTable.GetString2(183454), StringTable.StringTable.GetString2(180144), false, StringTable.StringTable.GetString2(6330), (Control)null, 200, SearchControlType.Accounts);
             this.BeforeDataInsert += new System.ComponentModel.CancelEventHandler(JournalEntry_BeforeDataInsert);
             this.BeforeDataUpdate += new System.ComponentModel.CancelEventHandler(JournalEntry_BeforeDataInsert);
             this.AddCalc(DebitFC);
@@ -471,7 +471,7 @@ namespace Dalratra.Forms.DataEntry
             this.enterNumberData1.CaptionLenght = 18;
             this.enterNumberData1.CaptionWidth = 125;
             this.enterNumberData1.ClearOnNew = false;
-            this.enterNumberData1.Formatetype = Dalratra.Classes.IFormatetype.Custom;
+            this.enterNumberData1.Formatetype = IFormatetype.Custom;
             this.enterNumberData1.Header = StringTable.StringTable.GetString2(651366);
             this.enterNumberData1.IsNeeded = false;
             this.enterNumberData1.IsUnique = false;
@@ -614,7 +614,7 @@ namespace Dalratra.Forms.DataEntry
             this.SCurrency.RelatedLabel = null;
             this.SCurrency.ReturnFields = StringTable.StringTable.GetString2(12672);
             this.SCurrency.SaveInField = StringTable.StringTable.GetString2(11784);
-            this.SCurrency.SearchFor = Classes.SearchControlType.Currencies;
+            this.SCurrency.SearchFor = SearchControlType.Currencies;
             this.SCurrency.SearchIDField = StringTable.StringTable.GetString2(6330);
             this.SCurrency.SearchinFields = StringTable.StringTable.GetString2(12672);
             this.SCurrency.SearchSource = StringTable.StringTable.GetString2(180188);
@@ -632,7 +632,7 @@ namespace Dalratra.Forms.DataEntry
             this.SAmoutCurr.CaptionLenght = 18;
             this.SAmoutCurr.CaptionWidth = 125;
             this.SAmoutCurr.ClearOnNew = false;
-            this.SAmoutCurr.Formatetype = Dalratra.Classes.IFormatetype.Rate;
+            this.SAmoutCurr.Formatetype = IFormatetype.Rate;
             this.SAmoutCurr.Header = StringTable.StringTable.GetString2(651730);
             this.SAmoutCurr.IsNeeded = true;
             this.SAmoutCurr.IsUnique = false;
@@ -681,7 +681,7 @@ namespace Dalratra.Forms.DataEntry
             // 
             this.Credit.AllowPart = true;
             this.Credit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Credit.Formatetype = Dalratra.Classes.IFormatetype.Ammount;
+            this.Credit.Formatetype = IFormatetype.Ammount;
             this.Credit.Header = StringTable.StringTable.GetString2(651882);
             this.Credit.Location = new System.Drawing.Point(13, 438);
             this.Credit.MaximumSize = new System.Drawing.Size(165, 21);
@@ -706,7 +706,7 @@ namespace Dalratra.Forms.DataEntry
             // 
             this.Debit.AllowPart = true;
             this.Debit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.Debit.Formatetype = Dalratra.Classes.IFormatetype.Ammount;
+            this.Debit.Formatetype = IFormatetype.Ammount;
             this.Debit.Header = StringTable.StringTable.GetString2(651978);
             this.Debit.Location = new System.Drawing.Point(13, 483);
             this.Debit.MaximumSize = new System.Drawing.Size(165, 21);
@@ -731,7 +731,7 @@ namespace Dalratra.Forms.DataEntry
             // 
             this.DebitFC.AllowPart = true;
             this.DebitFC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.DebitFC.Formatetype = Dalratra.Classes.IFormatetype.Ammount;
+            this.DebitFC.Formatetype = IFormatetype.Ammount;
             this.DebitFC.Header = StringTable.StringTable.GetString2(652084);
             this.DebitFC.Location = new System.Drawing.Point(193, 438);
             this.DebitFC.MaximumSize = new System.Drawing.Size(165, 21);
@@ -852,7 +852,7 @@ namespace Dalratra.Forms.DataEntry
             this.SCostCenters.RelatedLabel = null;
             this.SCostCenters.ReturnFields = StringTable.StringTable.GetString2(180260);
             this.SCostCenters.SaveInField = StringTable.StringTable.GetString2(30210);
-            this.SCostCenters.SearchFor = Classes.SearchControlType.CostCenters;
+            this.SCostCenters.SearchFor = SearchControlType.CostCenters;
             this.SCostCenters.SearchIDField = StringTable.StringTable.GetString2(6330);
             this.SCostCenters.SearchinFields = StringTable.StringTable.GetString2(180260);
             this.SCostCenters.SearchSource = StringTable.StringTable.GetString2(182182);

@@ -1,4 +1,6 @@
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Controls.EnterDataDalratra;
 namespace Dalratra.Forms.DataEntry
 {
     using Classes;

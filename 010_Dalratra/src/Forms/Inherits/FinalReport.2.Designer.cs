@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Dalratra.Classes;
 namespace Dalratra.Forms.Inherits
 {
     public partial class FinalReport : Dalratra.Controls.Forms.XtraForm
@@ -92,14 +93,14 @@ namespace Dalratra.Forms.Inherits
         #region AddConditons
         internal void AddField2( string FieldName , string Title , ValueType V )
         {
-            AddFieldWithCardType( FieldName , Title , V , 0 , Dalratra.Controls.Report.DesignCard.ICardType.None );
+            AddFieldWithCardType( FieldName , Title , V , 0 , ICardType.None );
         }
         internal void AddFieldWithFlag( string FieldName , string Title , ValueType V , byte ThisCardType )
         {
-            AddFieldWithCardType( FieldName , Title , V , ThisCardType , Dalratra.Controls.Report.DesignCard.ICardType.None );
+            AddFieldWithCardType( FieldName , Title , V , ThisCardType , ICardType.None );
         }
 
-        internal void AddFieldWithCardType( string FieldName , string Title , ValueType V , byte ThisCardType , Dalratra.Controls.Report.DesignCard.ICardType CardType )
+        internal void AddFieldWithCardType( string FieldName , string Title , ValueType V , byte ThisCardType , ICardType CardType )
         {
             ConditionBuilder.AddField( FieldName , Classes.ProgramLanguage.Term( Title ) , V , ThisCardType , CardType);
         }

@@ -204,12 +204,12 @@ namespace Dalratra.Forms.Inherits
         public Dalratra.Controls.Ribbon.ObdavoButton AddRpButton(string Trm)
         {
             // The button name is the term without spaces, e.g. "Sales Report" gives "SalesReport".
-            return AddRpButton(Trm.Replace(" ", ""), Trm, Dalratra.Forms.Reports.Resources.ReportsResource.RpShow, Dalratra.Forms.Reports.Resources.ReportsResource.ShowRpS);
+            return AddRpButton(Trm.Replace(" ", ""), Trm, Dalratra.Properties.Resources.ReportsResource.RpShow, Dalratra.Properties.Resources.ReportsResource.ShowRpS);
         }
 
         public Dalratra.Controls.Ribbon.ObdavoButton AddRpButton(string BtName, string Trm)
         {
-            return AddRpButton(BtName, Trm, Dalratra.Forms.Reports.Resources.ReportsResource.RpShow, Dalratra.Forms.Reports.Resources.ReportsResource.ShowRpS);
+            return AddRpButton(BtName, Trm, Dalratra.Properties.Resources.ReportsResource.RpShow, Dalratra.Properties.Resources.ReportsResource.ShowRpS);
         }
 
         public Dalratra.Controls.Ribbon.ObdavoButton AddRpButton(string BtName, string Trm, System.Drawing.Image BtImg)

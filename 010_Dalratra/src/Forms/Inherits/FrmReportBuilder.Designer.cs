@@ -139,7 +139,7 @@ namespace Dalratra.Forms.Inherits
 			this.NmbRate.CaptionLenght = 18;
 			this.NmbRate.CaptionWidth = 125;
 			this.NmbRate.ClearOnNew = false;
-			this.NmbRate.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Rate;
+			this.NmbRate.Formatetype = IFormatetype.Rate;
 			this.NmbRate.Id = StringTable.StringTable.GetString2(644254);
 			this.NmbRate.IsNeeded = true;
 			this.NmbRate.IsUnique = false;

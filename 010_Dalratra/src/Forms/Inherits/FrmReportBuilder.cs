@@ -219,14 +219,14 @@ namespace Dalratra.Forms.Inherits
 				TenTec.Windows.iGridLib.iGCell Ccs = Tv.Cells[0, CLIndx];
 				string PreText = EDFDate.GetString + StringTable.StringTable.GetString2(12032);
 				System.DateTime AfterDate = EDFDate.Deneme.Value;
-				Ccs.Value = PreText + AfterDate.ToString(Dalratra.Classes.DatabaseProperties.DateFormat);
+				Ccs.Value = PreText + AfterDate.ToString(Dalratra.DatabaseProperties.DateFormat);
 			}
 			if (EDToDate.DateValue > 0.0)
 			{
 				TenTec.Windows.iGridLib.iGCell Ccs = Tv.Cells[1, CLIndx];
 				string PreText = EDToDate.GetString + StringTable.StringTable.GetString2(12032);
 				System.DateTime AfterDate = EDToDate.Deneme.Value;
-				Ccs.Value = PreText + AfterDate.ToString(Dalratra.Classes.DatabaseProperties.DateFormat);
+				Ccs.Value = PreText + AfterDate.ToString(Dalratra.DatabaseProperties.DateFormat);
 			}
 		}
 
@@ -254,7 +254,7 @@ namespace Dalratra.Forms.Inherits
 		public void PrepareThis()
 		{
 			// An empty currency falls back to the database default.
-			if (_CurrencyField.Length == 0) _CurrencyField = Dalratra.Classes.DatabaseProperties.DefaultCurrency;
+			if (_CurrencyField.Length == 0) _CurrencyField = Dalratra.DatabaseProperties.DefaultCurrency;
 			// Each call adds another ValueChanged subscription. It is attached before ShowCurrency
 			// so the value assigned there can reach CurrencyEventHandler.
 			SearchInput.ValueChanged += new System.EventHandler(CurrencyEventHandler);

@@ -66,12 +66,12 @@ namespace Dalratra.Forms.Inherits
 			if( !SpMain.Panel1Collapsed )
 			{
 				SpMain.Panel1Collapsed = true;
-				BtnToggleSections.Text = Dalratra.Classes.Translator.Term("ShowAppSections") + "This button collapse the reportSources, reportOptions sections and ychanges in the closed position.";
+				BtnToggleSections.Text = Dalratra.Translator.Term("ShowAppSections") + "This button collapse the reportSources, reportOptions sections and ychanges in the closed position.";
 			}
 			else
 			{
 				SpMain.Panel1Collapsed = false;
-				BtnToggleSections.Text = Dalratra.Classes.Translator.Term("HideAppSection") + "This button collapse the reportSources, reportOptions sections and ychanges in the opend position.";
+				BtnToggleSections.Text = Dalratra.Translator.Term("HideAppSection") + "This button collapse the reportSources, reportOptions sections and ychanges in the opend position.";
 			}
 		}
 		private void InitializeComponent()

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.InheritsXtra
 {

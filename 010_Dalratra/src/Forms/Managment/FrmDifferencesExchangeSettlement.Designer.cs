@@ -31,7 +31,7 @@ namespace Dalratra.Forms.Managment {
 			// ekSearchData1
 			// 
 			this.ekSearchData1.ClearOnNew = true;
-			this.ekSearchData1.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+			this.ekSearchData1.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.ekSearchData1.DefaultValue = "";
 			this.ekSearchData1.Id = "ekSearchData1";
 			this.ekSearchData1.IsNeeded = false;
@@ -42,7 +42,7 @@ namespace Dalratra.Forms.Managment {
 			this.ekSearchData1.Name = "ekSearchData1";
 			this.ekSearchData1.RelatedLabel = null;
 			this.ekSearchData1.SaveInField = "";
-			this.ekSearchData1.SearchAutoType = Dalratra.Controls.ICardType.NormalAccounts;
+			this.ekSearchData1.SearchAutoType = ICardType.NormalAccounts;
 			this.ekSearchData1.SearchCondition = "";
 			this.ekSearchData1.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.ekSearchData1.Size = new System.Drawing.Size(291, 21);
@@ -56,7 +56,7 @@ namespace Dalratra.Forms.Managment {
 			// deSearchData1
 			// 
 			this.deSearchData1.ClearOnNew = true;
-			this.deSearchData1.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+			this.deSearchData1.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.deSearchData1.DefaultValue = "";
 			this.deSearchData1.Id = "deSearchData1";
 			this.deSearchData1.IsNeeded = false;
@@ -67,7 +67,7 @@ namespace Dalratra.Forms.Managment {
 			this.deSearchData1.Name = "deSearchData1";
 			this.deSearchData1.RelatedLabel = null;
 			this.deSearchData1.SaveInField = "";
-			this.deSearchData1.SearchAutoType = Dalratra.Controls.ICardType.NormalAccounts;
+			this.deSearchData1.SearchAutoType = ICardType.NormalAccounts;
 			this.deSearchData1.SearchCondition = "";
 			this.deSearchData1.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.deSearchData1.Size = new System.Drawing.Size(291, 21);
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.Managment {
 			this.DalratraButton3.Id = "DalratraButton3";
 			this.DalratraButton3.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.DalratraButton3.Location = new System.Drawing.Point(499, 293);
-			this.DalratraButton3.MyCommand = Dalratra.Controls.DalratraControls.XtrRibbon.FormCommand.None;
+			this.DalratraButton3.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.DalratraButton3.Name = "DalratraButton3";
 			this.DalratraButton3.Size = new System.Drawing.Size(107, 30);
 			this.DalratraButton3.TabIndex = 6;
@@ -139,7 +139,7 @@ namespace Dalratra.Forms.Managment {
             this.xtrButton1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.xtrButton1.Id = "xtrButton1";
             this.xtrButton1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.xtrButton1.MyCommand = Dalratra.Controls.DalratraControls.XtrRibbon.FormCommand.CloseForm;
+            this.xtrButton1.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
             this.xtrButton1.Name = "xtrButton1";
             this.xtrButton1.Location = new System.Drawing.Point(383, 293);
             this.xtrButton1.Size = new System.Drawing.Size(107, 30);

@@ -132,7 +132,7 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData1.Name = "AccountName1";
             this.XtrSearchData1.RelatedLabel = null;
             this.XtrSearchData1.SaveInField = "AccId";
-            this.XtrSearchData1.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.XtrSearchData1.SearchAutoType = ICardType.NormalAccounts;
             this.XtrSearchData1.SearchCondition = "";
             this.XtrSearchData1.Size = new System.Drawing.Size(326, 21);
             this.XtrSearchData1.TabIndex = 3;
@@ -156,7 +156,7 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData2.Name = "AccountName2";
             this.XtrSearchData2.RelatedLabel = null;
             this.XtrSearchData2.SaveInField = "AccId";
-            this.XtrSearchData2.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.XtrSearchData2.SearchAutoType = ICardType.NormalAccounts;
             this.XtrSearchData2.SearchCondition = "";
             this.XtrSearchData2.Size = new System.Drawing.Size(326, 21);
             this.XtrSearchData2.TabIndex = 4;
@@ -169,7 +169,7 @@ namespace Dalratra.Forms.Managment
             // XtrDateControl1
             // 
             this.XtrDateControl1.AllowNullValues = true;
-            this.XtrDateControl1.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            this.XtrDateControl1.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.XtrDateControl1.DateType = Dalratra.Controls.EnterDataDalratra.Classes.IDateType.Miladi;
             this.XtrDateControl1.DateValue = 42592D;
             this.XtrDateControl1.DefaultValue = new System.DateTime(0L);
@@ -191,7 +191,7 @@ namespace Dalratra.Forms.Managment
             // XtrDateControl2
             // 
             this.XtrDateControl2.AllowNullValues = true;
-            this.XtrDateControl2.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            this.XtrDateControl2.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.XtrDateControl2.DateType = Dalratra.Controls.EnterDataDalratra.Classes.IDateType.Miladi;
             this.XtrDateControl2.DateValue = 42592D;
             this.XtrDateControl2.DefaultValue = new System.DateTime(0L);
@@ -253,7 +253,7 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData4.Name = "AgnAccount";
             this.XtrSearchData4.RelatedLabel = null;
             this.XtrSearchData4.SaveInField = "AccId";
-            this.XtrSearchData4.SearchAutoType = Dalratra.Classes.ICardType.AgentsCards;
+            this.XtrSearchData4.SearchAutoType = ICardType.AgentsCards;
             this.XtrSearchData4.SearchCondition = "";
             this.XtrSearchData4.Size = new System.Drawing.Size(326, 21);
             this.XtrSearchData4.TabIndex = 12;
@@ -277,7 +277,7 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData3.Name = "AccName";
             this.XtrSearchData3.RelatedLabel = null;
             this.XtrSearchData3.SaveInField = "AccId";
-            this.XtrSearchData3.SearchAutoType = Dalratra.Classes.ICardType.AgentsCards;
+            this.XtrSearchData3.SearchAutoType = ICardType.AgentsCards;
             this.XtrSearchData3.SearchCondition = "";
             this.XtrSearchData3.Size = new System.Drawing.Size(326, 21);
             this.XtrSearchData3.TabIndex = 11;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Elegant.Ui;
 using TenTec.Windows.iGridLib;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Rated
 {

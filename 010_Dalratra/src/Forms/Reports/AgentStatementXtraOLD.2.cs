@@ -192,7 +192,7 @@ namespace Dalratra.Forms.Reports
 			DataTable dataTbXish = Functions.GetTable(query);
 			return dataTbXish;
 		}
-		private void FillBalanceRow(Controls.ViewData.ObdavoReportView.ReportGrid view)
+		private void FillBalanceRow(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid view)
 		{
 			// The balance is taken for ReportDateText in the chosen currency and exchange rate, up
 			// to the DateSource date, so it covers what lies before the listed entries.

@@ -61,13 +61,13 @@ namespace Dalratra.Forms.Reports
         {
             switch (TypeObject)
             {
-                case Dalratra.Classes.SourceType.Bill:
+                case SourceType.Bill:
                     DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(234884), 0, SourceType, SourceID);
                     break;
-                case Dalratra.Classes.SourceType.Bond:
+                case SourceType.Bond:
                     DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(27440), 0, SourceType, SourceID);
                     break;
-                case Dalratra.Classes.SourceType.Entry:
+                case SourceType.Entry:
                     // Entries pass only the source id and an empty second argument, while bills
                     // and bonds pass the source type guide first and the id second.
                     DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0, SourceID, "");

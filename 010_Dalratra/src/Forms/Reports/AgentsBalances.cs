@@ -344,7 +344,7 @@ namespace Dalratra.Forms.Reports
             #region "EDTimePicker"
             AsOfDate.AllowNullValues = true;
             AsOfDate.DateFormat = DateFormats.MinusShort;
-            AsOfDate.DateType = Dalratra.Classes.IDateType.Miladi;
+            AsOfDate.DateType = IDateType.Miladi;
             AsOfDate.DateValue = 44233d;
             AsOfDate.DefaultValue = new DateTime(0L);
             AsOfDate.FieldsProperties = Str.GetString2(1527906);

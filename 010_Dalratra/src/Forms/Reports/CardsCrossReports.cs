@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports
 {

@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System;
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports
 {

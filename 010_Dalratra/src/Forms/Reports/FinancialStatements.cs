@@ -95,7 +95,7 @@ namespace Dalratra.Forms.Reports
             this.ctrFinishCard.Name = StringTable.StringTable.GetString2(1219520);
             this.ctrFinishCard.RelatedLabel = null;
             this.ctrFinishCard.SaveInField = "";
-            this.ctrFinishCard.SearchAutoType = Dalratra.Classes.ICardType.FinancialStatementsCards;
+            this.ctrFinishCard.SearchAutoType = ICardType.FinancialStatementsCards;
             this.ctrFinishCard.SearchCondition = "";
             this.ctrFinishCard.SearchType = Dalratra.Controls.SearchType.Normal;
             this.ctrFinishCard.Size = new System.Drawing.Size(222, 21);

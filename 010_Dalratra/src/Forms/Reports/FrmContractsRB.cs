@@ -97,7 +97,7 @@ namespace Dalratra.Forms.Reports
             this.enterBySearch2.RelatedLabel = null;
             this.enterBySearch2.ReturnFields = "Name";
             this.enterBySearch2.SaveInField = "AC";
-            this.enterBySearch2.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Accounts;
+            this.enterBySearch2.SearchFor = SearchControlType.Accounts;
             this.enterBySearch2.SearchIDField = "ID";
             this.enterBySearch2.SearchinFields = "Name";
             this.enterBySearch2.SearchSource = "Accounts";
@@ -124,7 +124,7 @@ namespace Dalratra.Forms.Reports
             this.enterBySearch3.RelatedLabel = null;
             this.enterBySearch3.ReturnFields = "Title";
             this.enterBySearch3.SaveInField = "AX";
-            this.enterBySearch3.SearchFor = Dalratra.Controls.EnterData.SearchControlType.CostCenters;
+            this.enterBySearch3.SearchFor = SearchControlType.CostCenters;
             this.enterBySearch3.SearchIDField = "ID";
             this.enterBySearch3.SearchinFields = "Title";
             this.enterBySearch3.SearchSource = "CostCenters";
@@ -151,7 +151,7 @@ namespace Dalratra.Forms.Reports
             this.enterBySearch1.RelatedLabel = null;
             this.enterBySearch1.ReturnFields = "Title";
             this.enterBySearch1.SaveInField = "AS";
-            this.enterBySearch1.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Agents;
+            this.enterBySearch1.SearchFor = SearchControlType.Agents;
             this.enterBySearch1.SearchIDField = "ID";
             this.enterBySearch1.SearchinFields = "Title";
             this.enterBySearch1.SearchSource = "Agents";

@@ -229,7 +229,7 @@ namespace Dalratra.Forms.Reports
 			this.CostCenterSearch.Name = "CostCenterValue5";
 			this.CostCenterSearch.RelatedLabel = null;
 			this.CostCenterSearch.SaveInField = "";
-			this.CostCenterSearch.SearchAutoType = Dalratra.Classes.ICardType.CostCenters;
+			this.CostCenterSearch.SearchAutoType = ICardType.CostCenters;
 			this.CostCenterSearch.SearchCondition = "";
 			this.CostCenterSearch.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.CostCenterSearch.Size = new System.Drawing.Size( 222, 21 );
@@ -274,7 +274,7 @@ namespace Dalratra.Forms.Reports
 			this.ProjectSearch.Name = "ProjectSearch";
 			this.ProjectSearch.RelatedLabel = null;
 			this.ProjectSearch.SaveInField = "";
-			this.ProjectSearch.SearchAutoType = Dalratra.Classes.ICardType.Projects;
+			this.ProjectSearch.SearchAutoType = ICardType.Projects;
 			this.ProjectSearch.SearchCondition = "";
 			this.ProjectSearch.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.ProjectSearch.Size = new System.Drawing.Size( 222, 21 );
@@ -309,7 +309,7 @@ namespace Dalratra.Forms.Reports
 			this.BranchSearch.Name = "BranchSearch";
 			this.BranchSearch.RelatedLabel = null;
 			this.BranchSearch.SaveInField = "";
-			this.BranchSearch.SearchAutoType = Dalratra.Classes.ICardType.Branches;
+			this.BranchSearch.SearchAutoType = ICardType.Branches;
 			this.BranchSearch.SearchCondition = "";
 			this.BranchSearch.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.BranchSearch.Size = new System.Drawing.Size( 222, 21 );
@@ -336,7 +336,7 @@ namespace Dalratra.Forms.Reports
 			this.AccountSearch.Name = "AccountFilterValue";
 			this.AccountSearch.RelatedLabel = null;
 			this.AccountSearch.SaveInField = "";
-			this.AccountSearch.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+			this.AccountSearch.SearchAutoType = ICardType.NormalAccounts;
 			this.AccountSearch.SearchCondition = "";
 			this.AccountSearch.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.AccountSearch.Size = new System.Drawing.Size( 222, 21 );
@@ -443,7 +443,7 @@ namespace Dalratra.Forms.Reports
 			this.AddReportField( "AccountName" , "AccountName" , false );
 			this.AddReportField( "FactorsTreeNo" , "FactorsTreeNo" , false );
 			this.AddReportField( "FactorsTreeName" , "FactorsTreeName" , false );
-			this.AddReportField( "Date" , "DateValueWord" , false , Dalratra.Classes.DatabaseProperties.ShortDateFormat );
+			this.AddReportField( "Date" , "DateValueWord" , false , Dalratra.DatabaseProperties.ShortDateFormat );
 			this.AddReportField( "VoucherNo" , "Word" , false );
 			this.AddReportField( Strings.GetString2( 30210 ) , "CostCenterValue5" , false );
 			this.AddReportField( "ProjetName" , "ProjetName" , false );
@@ -453,13 +453,13 @@ namespace Dalratra.Forms.Reports
 			this.AddReportField( "Term" , Term( Strings.GetString2( 69944 ) ) + Strings.GetString2( 1357912 ) , false );
 			this.AddReportField( "TaxName" , "TaxName" , false );
 
-			this.AddField( "Debit" , Term( "BalanceWord" ) + Strings.GetString2( 15652 ) + Term( "Debit" ) + Strings.GetString2( 15662 ) , true , false , Dalratra.Classes.DatabaseProperties.ValuesFormat );
-			this.AddField( "Credit" , Term( "CreditWord" ) + Strings.GetString2( 15652 ) + Term( "Debit" ) + Strings.GetString2( 15662 ) , true , false , Dalratra.Classes.DatabaseProperties.ValuesFormat );
-			this.AddField( "Balance" , Term( Strings.GetString2( 11838 ) ) + Strings.GetString2( 15652 ) + Term( "Debit" ) + Strings.GetString2( 15662 ) , true , false , Dalratra.Classes.DatabaseProperties.ValuesFormat );
+			this.AddField( "Debit" , Term( "BalanceWord" ) + Strings.GetString2( 15652 ) + Term( "Debit" ) + Strings.GetString2( 15662 ) , true , false , Dalratra.DatabaseProperties.ValuesFormat );
+			this.AddField( "Credit" , Term( "CreditWord" ) + Strings.GetString2( 15652 ) + Term( "Debit" ) + Strings.GetString2( 15662 ) , true , false , Dalratra.DatabaseProperties.ValuesFormat );
+			this.AddField( "Balance" , Term( Strings.GetString2( 11838 ) ) + Strings.GetString2( 15652 ) + Term( "Debit" ) + Strings.GetString2( 15662 ) , true , false , Dalratra.DatabaseProperties.ValuesFormat );
 
-			this.AddField( "Taxes_Debit" , Term( "BalanceWord" ) , true , false , Dalratra.Classes.DatabaseProperties.ValuesFormat );
-			this.AddField( "Taxes_Credit" , Term( "CreditWord" ) , true , false , Dalratra.Classes.DatabaseProperties.ValuesFormat );
-			this.AddField( "Taxes_Balance" , Term( Strings.GetString2( 11838 ) ) , true , false , Dalratra.Classes.DatabaseProperties.ValuesFormat );
+			this.AddField( "Taxes_Debit" , Term( "BalanceWord" ) , true , false , Dalratra.DatabaseProperties.ValuesFormat );
+			this.AddField( "Taxes_Credit" , Term( "CreditWord" ) , true , false , Dalratra.DatabaseProperties.ValuesFormat );
+			this.AddField( "Taxes_Balance" , Term( Strings.GetString2( 11838 ) ) , true , false , Dalratra.DatabaseProperties.ValuesFormat );
 
 			// Each tax method gets three columns named by its CardID plus a fixed suffix.
 			// FrmTaxReport_ReportWillBeLoad finds the target cells by the same names. If there are
@@ -472,9 +472,9 @@ namespace Dalratra.Forms.Reports
 
 				// In right-to-left mode the name and the term are joined with no space between
 				// them.
-				this.AddField( taxMethod.CardID + "Taxes_Balance" , taxMethod.CardName + ( Dalratra.Classes.ProgramLanguage.IsRightToLeft ? "" : " " ) + Term( Strings.GetString2( 11838 ) ) , true , false , Dalratra.Classes.DatabaseProperties.ValuesFormat );
-				this.AddField( taxMethod.CardID + "Taxes_Credit" , taxMethod.CardName + ( Dalratra.Classes.ProgramLanguage.IsRightToLeft ? "" : " " ) + Term( "CreditWord" ) , true , false , Dalratra.Classes.DatabaseProperties.ValuesFormat );
-				this.AddField( taxMethod.CardID + "Taxes_Debit" , taxMethod.CardName + ( Dalratra.Classes.ProgramLanguage.IsRightToLeft ? "" : " " ) + Term( "BalanceWord" ) , true , false , Dalratra.Classes.DatabaseProperties.ValuesFormat );
+				this.AddField( taxMethod.CardID + "Taxes_Balance" , taxMethod.CardName + ( Dalratra.Classes.ProgramLanguage.IsRightToLeft ? "" : " " ) + Term( Strings.GetString2( 11838 ) ) , true , false , Dalratra.DatabaseProperties.ValuesFormat );
+				this.AddField( taxMethod.CardID + "Taxes_Credit" , taxMethod.CardName + ( Dalratra.Classes.ProgramLanguage.IsRightToLeft ? "" : " " ) + Term( "CreditWord" ) , true , false , Dalratra.DatabaseProperties.ValuesFormat );
+				this.AddField( taxMethod.CardID + "Taxes_Debit" , taxMethod.CardName + ( Dalratra.Classes.ProgramLanguage.IsRightToLeft ? "" : " " ) + Term( "BalanceWord" ) , true , false , Dalratra.DatabaseProperties.ValuesFormat );
 			} 
 
 			this.CheckBoxes.AddChoice( "UseInnerTax" , "TaxType" , false );

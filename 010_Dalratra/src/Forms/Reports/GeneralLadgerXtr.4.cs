@@ -50,7 +50,7 @@ namespace Dalratra.Forms.Reports
           Row1.Cells[colaccount.Index].Value = Dalratra.Classes.DatabaseValues.AccountCodeandName(Account);
           iGCell cell2 = Row1.Cells[collanguage.Index];
           iGCell cell3 = Row1.Cells[collanguageheader.Index];
-          string value = Dalratra.Classes.Translator.Term(Translator.Iterms.Debit);
+          string value = Dalratra.Translator.Term(Translator.Iterms.Debit);
           cell3.Value = value;
           cell2.Value = value;
           Row1.Cells[collastupdate.Index].Value = CCode;

@@ -24,6 +24,7 @@ using iGSorting = TenTec.Windows.iGridLib.iGSorting;
 using iGStringTrimming = TenTec.Windows.iGridLib.iGStringTrimming;
 using iGTextType = TenTec.Windows.iGridLib.iGTextType;
 using iGVScrollBarMode = TenTec.Windows.iGridLib.iGVScrollBarMode;
+using Dalratra.Properties;
 
 #endregion
 

@@ -1,4 +1,5 @@
 using Dalratra.Controls;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports
 {

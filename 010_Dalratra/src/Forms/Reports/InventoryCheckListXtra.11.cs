@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using Strings = StringTable.StringTable;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports
 {

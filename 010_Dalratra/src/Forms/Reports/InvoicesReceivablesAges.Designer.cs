@@ -182,7 +182,7 @@ namespace Dalratra.Forms.Reports
             CommandHolder.Apply(this.SRCustomer, Strings.GetString2(33536), CommandHolder.DefaultRowStyle);
             this.SRCustomer.RelatedLabel = null;
             this.SRCustomer.SaveInField = "";
-            this.SRCustomer.SearchAutoType = Dalratra.Classes.ICardType.AgentsCards;
+            this.SRCustomer.SearchAutoType = ICardType.AgentsCards;
             this.SRCustomer.SearchCondition = "";
             TemplateEngine.SetSize(this.SRCustomer, new System.Drawing.Size(213, 21), TemplateEngine.SizeMode);
             GammaFourStateHolder.Apply(this.SRCustomer, 32, GammaFourStateHolder.DistanceModeB);
@@ -203,7 +203,7 @@ namespace Dalratra.Forms.Reports
             CommandHolder.Apply(this.SRAcs, Strings.GetString2(173652), CommandHolder.DefaultRowStyle);
             this.SRAcs.RelatedLabel = null;
             this.SRAcs.SaveInField = "";
-            this.SRAcs.SearchAutoType = Dalratra.Classes.ICardType.AgentsGroups;
+            this.SRAcs.SearchAutoType = ICardType.AgentsGroups;
             this.SRAcs.SearchCondition = "";
             TemplateEngine.SetSize(this.SRAcs, new System.Drawing.Size(213, 21), TemplateEngine.SizeMode);
             GammaFourStateHolder.Apply(this.SRAcs, 32, GammaFourStateHolder.DistanceModeB);
@@ -239,7 +239,7 @@ namespace Dalratra.Forms.Reports
             CommandHolder.Apply(this.SRcosts, Strings.GetString2(32724), CommandHolder.DefaultRowStyle);
             this.SRcosts.RelatedLabel = null;
             this.SRcosts.SaveInField = "";
-            this.SRcosts.SearchAutoType = Dalratra.Classes.ICardType.CostCenters;
+            this.SRcosts.SearchAutoType = ICardType.CostCenters;
             this.SRcosts.SearchCondition = "";
             TemplateEngine.SetSize(this.SRcosts, new System.Drawing.Size(228, 21), TemplateEngine.SizeMode);
             GammaFourStateHolder.Apply(this.SRcosts, 32, GammaFourStateHolder.DistanceModeB);
@@ -261,7 +261,7 @@ namespace Dalratra.Forms.Reports
             CommandHolder.Apply(this.SRProject, Strings.GetString2(48308), CommandHolder.DefaultRowStyle);
             this.SRProject.RelatedLabel = null;
             this.SRProject.SaveInField = "";
-            this.SRProject.SearchAutoType = Dalratra.Classes.ICardType.Projects;
+            this.SRProject.SearchAutoType = ICardType.Projects;
             this.SRProject.SearchCondition = "";
             TemplateEngine.SetSize(this.SRProject, new System.Drawing.Size(228, 21), TemplateEngine.SizeMode);
             GammaFourStateHolder.Apply(this.SRProject, 32, GammaFourStateHolder.DistanceModeB);
@@ -283,7 +283,7 @@ namespace Dalratra.Forms.Reports
             CommandHolder.Apply(this.SRBranch, Strings.GetString2(48210), CommandHolder.DefaultRowStyle);
             this.SRBranch.RelatedLabel = null;
             this.SRBranch.SaveInField = "";
-            this.SRBranch.SearchAutoType = Dalratra.Classes.ICardType.Branches;
+            this.SRBranch.SearchAutoType = ICardType.Branches;
             this.SRBranch.SearchCondition = "";
             TemplateEngine.SetSize(this.SRBranch, new System.Drawing.Size(228, 21), TemplateEngine.SizeMode);
             GammaFourStateHolder.Apply(this.SRBranch, 32, GammaFourStateHolder.DistanceModeB);
@@ -312,7 +312,7 @@ namespace Dalratra.Forms.Reports
             CommandHolder.Apply(this.pnlPrint, Strings.GetString2(116806), CommandHolder.TextProperty);
             this.eLprTDate.AllowNullValues = true;
             this.eLprTDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.eLprTDate.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.eLprTDate.DateType = IDateType.Miladi;
             this.eLprTDate.DateValue = 44008D;
             this.eLprTDate.DefaultValue = new System.DateTime(0);
             CommandHolder.Apply(this.eLprTDate, Strings.GetString2(1579372), CommandHolder.LabelField);
@@ -332,7 +332,7 @@ namespace Dalratra.Forms.Reports
             this.eLprTDate.Word = Strings.GetString2(118146);
             this.eLprFDate.AllowNullValues = true;
             this.eLprFDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.eLprFDate.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.eLprFDate.DateType = IDateType.Miladi;
             this.eLprFDate.DateValue = 44008D;
             this.eLprFDate.DefaultValue = new System.DateTime(0);
             CommandHolder.Apply(this.eLprFDate, Strings.GetString2(1579470), CommandHolder.LabelField);

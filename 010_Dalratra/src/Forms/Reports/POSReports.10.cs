@@ -6,6 +6,7 @@ using FastReport;
 using ComponentFactory.Krypton.Toolkit;
 using Dalratra.Controls;
 using Dalratra.Forms.Inherits;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports
 {

@@ -87,8 +87,8 @@ namespace Dalratra.Forms.Reports
 			ReportGrid2.AddCol(StringTable.StringTable.GetString2(90058), StringTable.StringTable.GetString2(90058).Term(), 200).Visible = false;
 			ReportGrid2.AddCol(StringTable.StringTable.GetString2(380986), StringTable.StringTable.GetString2(381008).Term(), 200).Visible = false;
 			ReportGrid2.AddCol(StringTable.StringTable.GetString2(45230), StringTable.StringTable.GetString2(381032).Term(), 200);
-			ReportGrid2.AddCol(StringTable.StringTable.GetString2(22378), StringTable.StringTable.GetString2(22378).Term(), 150, Dalratra.Classes.DatabaseProperties.QuantityFormat);
-			ReportGrid2.AddCol(StringTable.StringTable.GetString2(12134), StringTable.StringTable.GetString2(12134).Term(), 150, Dalratra.Classes.DatabaseProperties.ValuesFormat);
+			ReportGrid2.AddCol(StringTable.StringTable.GetString2(22378), StringTable.StringTable.GetString2(22378).Term(), 150, Dalratra.DatabaseProperties.QuantityFormat);
+			ReportGrid2.AddCol(StringTable.StringTable.GetString2(12134), StringTable.StringTable.GetString2(12134).Term(), 150, Dalratra.DatabaseProperties.ValuesFormat);
 			ReportGrid2.AddCol(StringTable.StringTable.GetString2(19232), StringTable.StringTable.GetString2(19254).Term(), 200);
 
 			// The columns must be added before the rows are built, so the cells set while loading

@@ -183,11 +183,11 @@ namespace Dalratra.Forms.Reports
             this.srchCostCenter.Name = "srchCostCenter";
             this.srchCostCenter.RelatedLabel = null;
             this.srchCostCenter.SaveInField = "";
-            this.srchCostCenter.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.srchCostCenter.SearchAutoType = ICardType.NormalAccounts;
             this.srchCostCenter.SearchCondition = "";
             this.srchCostCenter.Size = new System.Drawing.Size(230, 21);
             this.srchCostCenter.TabIndex = 33;
-            this.srchCostCenter.Type = Dalratra.Classes.ICardType.NormalAccounts;
+            this.srchCostCenter.Type = ICardType.NormalAccounts;
             this.srchCostCenter.Value = "";
             this.srchCostCenter.ValueEquation = "";
             this.srchCostCenter.Visible = false;

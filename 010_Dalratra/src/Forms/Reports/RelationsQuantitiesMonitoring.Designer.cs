@@ -1,4 +1,5 @@
 using Strings = StringTable.StringTable;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports
 {

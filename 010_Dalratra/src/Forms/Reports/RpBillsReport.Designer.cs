@@ -205,7 +205,7 @@ namespace Dalratra.Forms.Reports
             // XtrSearchData22
             // 
             this.XtrSearchData22.ClearOnNew = true;
-            this.XtrSearchData22.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.XtrSearchData22.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.XtrSearchData22.DefaultValue = "";
             this.XtrSearchData22.DropDwonName = "قيم البحث";
             this.XtrSearchData22.IsNeeded = false;
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.Reports
             // groupFilter
             // 
             this.groupFilter.ClearOnNew = true;
-            this.groupFilter.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.groupFilter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.groupFilter.DefaultValue = "";
             this.groupFilter.DropDwonName = "قيم البحث";
             this.groupFilter.IsNeeded = false;
@@ -269,7 +269,7 @@ namespace Dalratra.Forms.Reports
             // storeFilter
             // 
             this.storeFilter.ClearOnNew = true;
-            this.storeFilter.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.storeFilter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.storeFilter.DefaultValue = "";
             this.storeFilter.DropDwonName = "قيم البحث";
             this.storeFilter.IsNeeded = false;
@@ -301,7 +301,7 @@ namespace Dalratra.Forms.Reports
             // agentsGroupFilter
             // 
             this.agentsGroupFilter.ClearOnNew = true;
-            this.agentsGroupFilter.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.agentsGroupFilter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.agentsGroupFilter.DefaultValue = "";
             this.agentsGroupFilter.DropDwonName = "قيم البحث";
             this.agentsGroupFilter.IsNeeded = false;
@@ -333,7 +333,7 @@ namespace Dalratra.Forms.Reports
             // branchFilter
             // 
             this.branchFilter.ClearOnNew = true;
-            this.branchFilter.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.branchFilter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.branchFilter.DefaultValue = "";
             this.branchFilter.IsNeeded = false;
             this.branchFilter.IsUnique = false;
@@ -364,7 +364,7 @@ namespace Dalratra.Forms.Reports
             // projectFilter
             // 
             this.projectFilter.ClearOnNew = true;
-            this.projectFilter.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.projectFilter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.projectFilter.DefaultValue = "";
             this.projectFilter.IsNeeded = false;
             this.projectFilter.IsUnique = false;
@@ -395,7 +395,7 @@ namespace Dalratra.Forms.Reports
             // costCenterFilter
             // 
             this.costCenterFilter.ClearOnNew = true;
-            this.costCenterFilter.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.costCenterFilter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.costCenterFilter.DefaultValue = "";
             this.costCenterFilter.IsNeeded = false;
             this.costCenterFilter.IsUnique = false;
@@ -426,7 +426,7 @@ namespace Dalratra.Forms.Reports
             // nameFilter
             // 
             this.nameFilter.ClearOnNew = true;
-            this.nameFilter.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.nameFilter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.nameFilter.DefaultValue = "";
             this.nameFilter.IsNeeded = false;
             this.nameFilter.IsUnique = false;
@@ -448,7 +448,7 @@ namespace Dalratra.Forms.Reports
             // codeFilter
             // 
             this.codeFilter.ClearOnNew = true;
-            this.codeFilter.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.codeFilter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.codeFilter.DefaultValue = "";
             this.codeFilter.DropDwonName = "قيم البحث";
             this.codeFilter.IsNeeded = false;

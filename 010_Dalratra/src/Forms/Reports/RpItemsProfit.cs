@@ -26,25 +26,25 @@ namespace Dalratra.Forms.Reports
         /// Each search control below adds its own condition in BuildConditions. An empty control
         /// adds nothing. XSrhCategory is set to search ICardType.AgentsGroups.
         /// </summary>
-        private Controls.EnterDataXtra.XtrSearchData XSrhCategory;
-        private Controls.EnterDataXtra.XtrSearchData XSrhCategories;
-        private Controls.EnterDataXtra.XtrSearchData XSrhItems;
-        private Controls.EnterDataXtra.XtrSearchData XsrhCostCenter;
-        private Controls.EnterDataXtra.XtrSearchData XSrhStore;
-        private Controls.EnterDataXtra.XtrSearchData XSrhProject;
-        private Controls.EnterDataXtra.XtrSearchData XSrhBranch;
-        private Controls.EnterDataXtra.XtrSearchData XSrhAgentCard;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhCategory;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhCategories;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhItems;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XsrhCostCenter;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhStore;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhProject;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhBranch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhAgentCard;
         /// <summary>
         /// Both combos get their rows in InitFields, not in the designer code, so they are empty
         /// until FormReady has run.
         /// </summary>
-        private Controls.EnterData.EnterComboData EnrPriceType;
-        private Controls.EnterData.EnterComboData EnrPaymentType;
-        private Controls.EnterDataXtra.XtrSearchData XSrhCategory1;
-        private Controls.EnterDataXtra.XtrSearchData XSrhCategory2;
-        private Controls.EnterDataXtra.XtrSearchData XSrhCategory3;
-        private Controls.EnterDataXtra.XtrSearchData XSrhCategory4;
-        private Controls.EnterDataXtra.XtrSearchData XSrhCategory5;
+        private Dalratra.Controls.EnterData.EnterComboData EnrPriceType;
+        private Dalratra.Controls.EnterData.EnterComboData EnrPaymentType;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhCategory1;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhCategory2;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhCategory3;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhCategory4;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData XSrhCategory5;
         /// <summary>
         /// These labels are the RelatedLabel of XSrhCategory and XSrhCategory1 to XSrhCategory5.
         /// </summary>

@@ -212,7 +212,7 @@ namespace Dalratra.Forms.Reports
             // itemSearch
             // 
             this.itemSearch.ClearOnNew = true;
-            this.itemSearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.itemSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.itemSearch.DefaultValue = "";
             this.itemSearch.Description = "Enter First Item Code";
             this.itemSearch.IsNeeded = false;
@@ -223,7 +223,7 @@ namespace Dalratra.Forms.Reports
             this.itemSearch.Name = "FromItem";
             this.itemSearch.RelatedLabel = null;
             this.itemSearch.SaveInField = "";
-            this.itemSearch.SearchAutoType = Dalratra.Controls.ICardType.Items;
+            this.itemSearch.SearchAutoType = ICardType.Items;
             this.itemSearch.SearchCondition = ""; 
             this.itemSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.itemSearch.Size = new System.Drawing.Size(229, 21);
@@ -259,7 +259,7 @@ namespace Dalratra.Forms.Reports
             // itemGroupSearch
             // 
             this.itemGroupSearch.ClearOnNew = true;
-            this.itemGroupSearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.itemGroupSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.itemGroupSearch.DefaultValue = "";
             this.itemGroupSearch.Description = "Enter First Item Group Code";
             this.itemGroupSearch.IsNeeded = false;
@@ -270,7 +270,7 @@ namespace Dalratra.Forms.Reports
             this.itemGroupSearch.Name = "itemGroup";
             this.itemGroupSearch.RelatedLabel = null;
             this.itemGroupSearch.SaveInField = "";
-            this.itemGroupSearch.SearchAutoType = Dalratra.Controls.ICardType.ItemsGroups;
+            this.itemGroupSearch.SearchAutoType = ICardType.ItemsGroups;
             this.itemGroupSearch.SearchCondition = ""; 
             this.itemGroupSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.itemGroupSearch.Size = new System.Drawing.Size(229, 21);
@@ -284,7 +284,7 @@ namespace Dalratra.Forms.Reports
             // storeSearch
             // 
             this.storeSearch.ClearOnNew = true;
-            this.storeSearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.storeSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.storeSearch.DefaultValue = "";
             this.storeSearch.Description = "Enter Store Code";
             this.storeSearch.IsNeeded = false;
@@ -295,7 +295,7 @@ namespace Dalratra.Forms.Reports
             this.storeSearch.Name = "itemGroup";
             this.storeSearch.RelatedLabel = null;
             this.storeSearch.SaveInField = "";
-            this.storeSearch.SearchAutoType = Dalratra.Controls.ICardType.Stores;
+            this.storeSearch.SearchAutoType = ICardType.Stores;
             this.storeSearch.SearchCondition = ""; 
             this.storeSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.storeSearch.Size = new System.Drawing.Size(229, 21);
@@ -320,7 +320,7 @@ namespace Dalratra.Forms.Reports
             // userSearch
             // 
             this.userSearch.ClearOnNew = true;
-            this.userSearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.userSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.userSearch.DefaultValue = "";
             this.userSearch.Description = "Enter First User";
             this.userSearch.IsNeeded = false;
@@ -331,7 +331,7 @@ namespace Dalratra.Forms.Reports
             this.userSearch.Name = "itemGroup";
             this.userSearch.RelatedLabel = null;
             this.userSearch.SaveInField = "";
-            this.userSearch.SearchAutoType = Dalratra.Controls.ICardType.UsersGroups;
+            this.userSearch.SearchAutoType = ICardType.UsersGroups;
             this.userSearch.SearchCondition = "";
             this.userSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.userSearch.Size = new System.Drawing.Size(229, 21);
@@ -378,7 +378,7 @@ namespace Dalratra.Forms.Reports
             // categorySearch
             // 
             this.categorySearch.ClearOnNew = true;
-            this.categorySearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.categorySearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.categorySearch.DefaultValue = "";
             this.categorySearch.Description = "Enter First Item Category Code";
             this.categorySearch.IsNeeded = false;
@@ -389,7 +389,7 @@ namespace Dalratra.Forms.Reports
             this.categorySearch.Name = "itemCategory";
             this.categorySearch.RelatedLabel = null;
             this.categorySearch.SaveInField = "";
-            this.categorySearch.SearchAutoType = Dalratra.Controls.ICardType.Category;
+            this.categorySearch.SearchAutoType = ICardType.Category;
             this.categorySearch.SearchCondition = "";
             this.categorySearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.categorySearch.Size = new System.Drawing.Size(229, 21);
@@ -414,7 +414,7 @@ namespace Dalratra.Forms.Reports
             // projectSearch
             // 
             this.projectSearch.ClearOnNew = true;
-            this.projectSearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.projectSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.projectSearch.DefaultValue = "";
             this.projectSearch.Description = " Enter Project Code ";
             this.projectSearch.IsNeeded = false;
@@ -425,7 +425,7 @@ namespace Dalratra.Forms.Reports
             this.projectSearch.Name = "firstProject";
             this.projectSearch.RelatedLabel = null;
             this.projectSearch.SaveInField = "";
-            this.projectSearch.SearchAutoType = Dalratra.Controls.ICardType.Projects;
+            this.projectSearch.SearchAutoType = ICardType.Projects;
             this.projectSearch.SearchCondition = "";
             this.projectSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.projectSearch.Size = new System.Drawing.Size(229, 21);
@@ -439,7 +439,7 @@ namespace Dalratra.Forms.Reports
             // branchSearch
             // 
             this.branchSearch.ClearOnNew = true;
-            this.branchSearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.branchSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.branchSearch.DefaultValue = "";
             this.branchSearch.Description = "Enter First Branch";
             this.branchSearch.IsNeeded = false;
@@ -450,7 +450,7 @@ namespace Dalratra.Forms.Reports
             this.branchSearch.Name = "firstBranch";
             this.branchSearch.RelatedLabel = null;
             this.branchSearch.SaveInField = "";
-            this.branchSearch.SearchAutoType = Dalratra.Controls.ICardType.Branches;
+            this.branchSearch.SearchAutoType = ICardType.Branches;
             this.branchSearch.SearchCondition = "";
             this.branchSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.branchSearch.Size = new System.Drawing.Size(229, 21);
@@ -475,7 +475,7 @@ namespace Dalratra.Forms.Reports
             // costCenterSearch
             // 
             this.costCenterSearch.ClearOnNew = true;
-            this.costCenterSearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.costCenterSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.costCenterSearch.DefaultValue = "";
             this.costCenterSearch.Description = "Enter First Cost Center Code";
             this.costCenterSearch.IsNeeded = false;
@@ -486,7 +486,7 @@ namespace Dalratra.Forms.Reports
             this.costCenterSearch.Name = "costCenter";
             this.costCenterSearch.RelatedLabel = null;
             this.costCenterSearch.SaveInField = "";
-            this.costCenterSearch.SearchAutoType = Dalratra.Controls.ICardType.CostCenters;
+            this.costCenterSearch.SearchAutoType = ICardType.CostCenters;
             this.costCenterSearch.SearchCondition = "";
             this.costCenterSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.costCenterSearch.Size = new System.Drawing.Size(229, 21);
@@ -500,7 +500,7 @@ namespace Dalratra.Forms.Reports
             // firstCategorySearch
             // 
             this.firstCategorySearch.ClearOnNew = true;
-            this.firstCategorySearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet; 
+            this.firstCategorySearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet; 
             this.firstCategorySearch.DefaultValue = "";
             this.firstCategorySearch.Description = "Enter First Item Category Code";
             this.firstCategorySearch.IsNeeded = false;
@@ -511,7 +511,7 @@ namespace Dalratra.Forms.Reports
             this.firstCategorySearch.Name = "fItemCategory";
             this.firstCategorySearch.RelatedLabel = null;
             this.firstCategorySearch.SaveInField = "";
-            this.firstCategorySearch.SearchAutoType = Dalratra.Controls.ICardType.Category;
+            this.firstCategorySearch.SearchAutoType = ICardType.Category;
             this.firstCategorySearch.SearchCondition = "";
             this.firstCategorySearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.firstCategorySearch.Size = new System.Drawing.Size(229, 21);
@@ -536,7 +536,7 @@ namespace Dalratra.Forms.Reports
             // secondCategorySearch
             // 
             this.secondCategorySearch.ClearOnNew = true;
-            this.secondCategorySearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.secondCategorySearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.secondCategorySearch.DefaultValue = "";
             this.secondCategorySearch.Description = "Enter Second Item Category Code";
             this.secondCategorySearch.IsNeeded = false;
@@ -547,7 +547,7 @@ namespace Dalratra.Forms.Reports
             this.secondCategorySearch.Name = "sItemCategory";
             this.secondCategorySearch.RelatedLabel = null;
             this.secondCategorySearch.SaveInField = "";
-            this.secondCategorySearch.SearchAutoType = Dalratra.Controls.ICardType.Category;
+            this.secondCategorySearch.SearchAutoType = ICardType.Category;
             this.secondCategorySearch.SearchCondition = "";
             this.secondCategorySearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.secondCategorySearch.Size = new System.Drawing.Size(229, 21);
@@ -561,7 +561,7 @@ namespace Dalratra.Forms.Reports
             // thirdCategorySearch
             // 
             this.thirdCategorySearch.ClearOnNew = true;
-            this.thirdCategorySearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.thirdCategorySearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.thirdCategorySearch.DefaultValue = "";
             this.thirdCategorySearch.Description = "Enter Third Item Category Code";
             this.thirdCategorySearch.IsNeeded = false;
@@ -572,7 +572,7 @@ namespace Dalratra.Forms.Reports
             this.thirdCategorySearch.Name = "tItemCategory";
             this.thirdCategorySearch.RelatedLabel = null;
             this.thirdCategorySearch.SaveInField = "";
-            this.thirdCategorySearch.SearchAutoType = Dalratra.Controls.ICardType.Category;
+            this.thirdCategorySearch.SearchAutoType = ICardType.Category;
             this.thirdCategorySearch.SearchCondition = "";
             this.thirdCategorySearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.thirdCategorySearch.Size = new System.Drawing.Size(229, 21);
@@ -608,7 +608,7 @@ namespace Dalratra.Forms.Reports
             // fourthCategorySearch
             // 
             this.fourthCategorySearch.ClearOnNew = true;
-            this.fourthCategorySearch.CostomFilter = Dalratra.Forms.Inherits.CustomSecurityFilter.NeedToSet;
+            this.fourthCategorySearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.fourthCategorySearch.DefaultValue = "";
             this.fourthCategorySearch.Description = "Enter Firth Item Category Code";
             this.fourthCategorySearch.IsNeeded = false;
@@ -619,7 +619,7 @@ namespace Dalratra.Forms.Reports
             this.fourthCategorySearch.Name = "fhItemCategory";
             this.fourthCategorySearch.RelatedLabel = null;
             this.fourthCategorySearch.SaveInField = "";
-            this.fourthCategorySearch.SearchAutoType = Dalratra.Controls.ICardType.Category;
+            this.fourthCategorySearch.SearchAutoType = ICardType.Category;
             this.fourthCategorySearch.SearchCondition = "";
             this.fourthCategorySearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.fourthCategorySearch.Size = new System.Drawing.Size(229, 21);

@@ -60,14 +60,14 @@ namespace Dalratra.Forms.Reports
         {
             // The bool chooses whether the column shows by default. A format is given only for
             // date and quantity columns.
-            AddField("dCreatedTime", "Date", true, Classes.DatabaseProperties.ShortDateFormat);
+            AddField("dCreatedTime", "Date", true, Dalratra.DatabaseProperties.ShortDateFormat);
             AddField("cNotes", "Notes", true);
             AddField("Y5R2kRuWHB", "Y5R2kRuWHB", true);
             AddField("i3XLu9qJ81", "i3XLu9qJ81", true);
             AddField("zQ32vIqbSX", "zQ32vIqbSX", true);
-            AddField("iCredit", "iCredit", true, Classes.DatabaseProperties.QuantityFormat);
+            AddField("iCredit", "iCredit", true, Dalratra.DatabaseProperties.QuantityFormat);
             AddField("cBarcode", "cBarcode", true);
-            AddField("iQuantity", "iQuantity", true, Classes.DatabaseProperties.QuantityFormat);
+            AddField("iQuantity", "iQuantity", true, Dalratra.DatabaseProperties.QuantityFormat);
 
             AddField("iLocalNo", "iLocalNo", false);
             AddField("cLocalArName", "XH8i7oBLbY", true);

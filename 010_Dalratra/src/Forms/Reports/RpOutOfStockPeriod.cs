@@ -289,7 +289,7 @@ namespace Dalratra.Forms.Reports
 			this.SdUsersGroup.Name = "SdUsersGroup";
 			this.SdUsersGroup.RelatedLabel = null;
 			this.SdUsersGroup.SaveInField = "";
-			this.SdUsersGroup.SearchAutoType = Dalratra.Controls.ICardType.UsersGroups;
+			this.SdUsersGroup.SearchAutoType = ICardType.UsersGroups;
 			this.SdUsersGroup.SearchCondition = "";
 			this.SdUsersGroup.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdUsersGroup.Size = new System.Drawing.Size(229, 21);
@@ -325,7 +325,7 @@ namespace Dalratra.Forms.Reports
 			this.SdItemsGroup.Name = "SdItemsGroup";
 			this.SdItemsGroup.RelatedLabel = null;
 			this.SdItemsGroup.SaveInField = "";
-			this.SdItemsGroup.SearchAutoType = Dalratra.Controls.ICardType.ItemsGroups;
+			this.SdItemsGroup.SearchAutoType = ICardType.ItemsGroups;
 			this.SdItemsGroup.SearchCondition = "";
 			this.SdItemsGroup.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdItemsGroup.Size = new System.Drawing.Size(229, 21);
@@ -350,7 +350,7 @@ namespace Dalratra.Forms.Reports
 			this.SdStore.Name = "SdStore";
 			this.SdStore.RelatedLabel = null;
 			this.SdStore.SaveInField = "";
-			this.SdStore.SearchAutoType = Dalratra.Controls.ICardType.Stores;
+			this.SdStore.SearchAutoType = ICardType.Stores;
 			this.SdStore.SearchCondition = "";
 			this.SdStore.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdStore.Size = new System.Drawing.Size(229, 21);
@@ -386,7 +386,7 @@ namespace Dalratra.Forms.Reports
 			this.SdItem.Name = "SdItem";
 			this.SdItem.RelatedLabel = null;
 			this.SdItem.SaveInField = "";
-			this.SdItem.SearchAutoType = Dalratra.Controls.ICardType.Items;
+			this.SdItem.SearchAutoType = ICardType.Items;
 			this.SdItem.SearchCondition = "";
 			this.SdItem.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdItem.Size = new System.Drawing.Size(229, 21);
@@ -477,7 +477,7 @@ namespace Dalratra.Forms.Reports
 			this.SdCategory5.Name = "SdCategory5";
 			this.SdCategory5.RelatedLabel = null;
 			this.SdCategory5.SaveInField = "";
-			this.SdCategory5.SearchAutoType = Dalratra.Controls.ICardType.Category;
+			this.SdCategory5.SearchAutoType = ICardType.Category;
 			this.SdCategory5.SearchCondition = "";
 			this.SdCategory5.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdCategory5.Size = new System.Drawing.Size(229, 21);
@@ -502,7 +502,7 @@ namespace Dalratra.Forms.Reports
 			this.SdCategory4.Name = "SdCategory4";
 			this.SdCategory4.RelatedLabel = null;
 			this.SdCategory4.SaveInField = "";
-			this.SdCategory4.SearchAutoType = Dalratra.Controls.ICardType.Category;
+			this.SdCategory4.SearchAutoType = ICardType.Category;
 			this.SdCategory4.SearchCondition = "";
 			this.SdCategory4.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdCategory4.Size = new System.Drawing.Size(229, 21);
@@ -527,7 +527,7 @@ namespace Dalratra.Forms.Reports
 			this.SdCategory3.Name = "SdCategory3";
 			this.SdCategory3.RelatedLabel = null;
 			this.SdCategory3.SaveInField = "";
-			this.SdCategory3.SearchAutoType = Dalratra.Controls.ICardType.Category;
+			this.SdCategory3.SearchAutoType = ICardType.Category;
 			this.SdCategory3.SearchCondition = "";
 			this.SdCategory3.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdCategory3.Size = new System.Drawing.Size(229, 21);
@@ -552,7 +552,7 @@ namespace Dalratra.Forms.Reports
 			this.SdCategory2.Name = "SdCategory2";
 			this.SdCategory2.RelatedLabel = null;
 			this.SdCategory2.SaveInField = "";
-			this.SdCategory2.SearchAutoType = Dalratra.Controls.ICardType.Category;
+			this.SdCategory2.SearchAutoType = ICardType.Category;
 			this.SdCategory2.SearchCondition = "";
 			this.SdCategory2.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdCategory2.Size = new System.Drawing.Size(229, 21);
@@ -577,7 +577,7 @@ namespace Dalratra.Forms.Reports
 			this.SdCategory1.Name = "SdCategory1";
 			this.SdCategory1.RelatedLabel = null;
 			this.SdCategory1.SaveInField = "";
-			this.SdCategory1.SearchAutoType = Dalratra.Controls.ICardType.Category;
+			this.SdCategory1.SearchAutoType = ICardType.Category;
 			this.SdCategory1.SearchCondition = "";
 			this.SdCategory1.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdCategory1.Size = new System.Drawing.Size(229, 21);
@@ -613,7 +613,7 @@ namespace Dalratra.Forms.Reports
 			this.SdProject.Name = "SdProject";
 			this.SdProject.RelatedLabel = null;
 			this.SdProject.SaveInField = "";
-			this.SdProject.SearchAutoType = Dalratra.Controls.ICardType.Projects;
+			this.SdProject.SearchAutoType = ICardType.Projects;
 			this.SdProject.SearchCondition = "";
 			this.SdProject.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdProject.Size = new System.Drawing.Size(229, 21);
@@ -638,7 +638,7 @@ namespace Dalratra.Forms.Reports
 			this.SdBranch.Name = "SdBranch";
 			this.SdBranch.RelatedLabel = null;
 			this.SdBranch.SaveInField = "";
-			this.SdBranch.SearchAutoType = Dalratra.Controls.ICardType.Branches;
+			this.SdBranch.SearchAutoType = ICardType.Branches;
 			this.SdBranch.SearchCondition = "";
 			this.SdBranch.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdBranch.Size = new System.Drawing.Size(229, 21);
@@ -674,7 +674,7 @@ namespace Dalratra.Forms.Reports
 			this.SdCostCenter.Name = "SdCostCenter";
 			this.SdCostCenter.RelatedLabel = null;
 			this.SdCostCenter.SaveInField = "";
-			this.SdCostCenter.SearchAutoType = Dalratra.Controls.ICardType.CostCenters;
+			this.SdCostCenter.SearchAutoType = ICardType.CostCenters;
 			this.SdCostCenter.SearchCondition = "";
 			this.SdCostCenter.SearchType = Dalratra.Controls.SearchType.Normal;
 			this.SdCostCenter.Size = new System.Drawing.Size(229, 21);

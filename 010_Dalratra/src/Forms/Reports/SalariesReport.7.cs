@@ -10,6 +10,7 @@ using FastReport;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterDataXtra;
 using TenTec.Windows.iGridLib;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports
 {

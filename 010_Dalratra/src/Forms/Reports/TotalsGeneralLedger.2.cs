@@ -48,7 +48,7 @@ namespace Dalratra.Forms.Reports
             footer.Cells[StringTable.StringTable.GetString2(12492)].Value = Term(StringTable.StringTable.GetString2(12478));
             footer.Cells[StringTable.StringTable.GetString2(12530)].Value = Term(StringTable.StringTable.GetString2(12514));
             
-            foreach (Classes.String2Double6 s in ns)
+            foreach (String2Double6 s in ns)
             {
                 // Rows follow the enumeration order of the collection.
                 footer = ReportGrid2.Footer.Rows.Add();

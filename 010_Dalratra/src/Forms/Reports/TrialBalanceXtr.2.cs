@@ -221,7 +221,7 @@ namespace Dalratra.Forms.Reports {
             this.FirstSearch.Name = StringTable.StringTable.GetString2(89806);
             this.FirstSearch.RelatedLabel = null;
             this.FirstSearch.SaveInField = StringTable.StringTable.GetString2(32436);
-            this.FirstSearch.SearchAutoType = Dalratra.Controls.ICardType.AllAccounts;
+            this.FirstSearch.SearchAutoType = ICardType.AllAccounts;
             this.FirstSearch.SearchCondition = "";
             this.FirstSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.FirstSearch.Size = new System.Drawing.Size(201, 21);
@@ -267,7 +267,7 @@ namespace Dalratra.Forms.Reports {
             // CostCenterSearch, BranchSearch and CategorySearch share the same SaveInField string
             // id.
             this.CostCenterSearch.SaveInField = StringTable.StringTable.GetString2(30210);
-            this.CostCenterSearch.SearchAutoType = Dalratra.Controls.ICardType.CostCentersAllWithMain;
+            this.CostCenterSearch.SearchAutoType = ICardType.CostCentersAllWithMain;
             this.CostCenterSearch.SearchCondition = "";
             this.CostCenterSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.CostCenterSearch.Size = new System.Drawing.Size(201, 21);
@@ -314,7 +314,7 @@ namespace Dalratra.Forms.Reports {
             this.fromCodeSearch.RelatedLabel = this.ThirdLabel;
             // An empty SaveInField means this search maps to no field, unlike the other searches.
             this.fromCodeSearch.SaveInField = "";
-            this.fromCodeSearch.SearchAutoType = Dalratra.Controls.ICardType.DynamicAccounts;
+            this.fromCodeSearch.SearchAutoType = ICardType.DynamicAccounts;
             this.fromCodeSearch.SearchCondition = "";
             this.fromCodeSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.fromCodeSearch.Size = new System.Drawing.Size(201, 21);
@@ -342,7 +342,7 @@ namespace Dalratra.Forms.Reports {
             this.AgentsGroupSearch.Name = StringTable.StringTable.GetString2(435906);
             this.AgentsGroupSearch.RelatedLabel = null;
             this.AgentsGroupSearch.SaveInField = StringTable.StringTable.GetString2(24532);
-            this.AgentsGroupSearch.SearchAutoType = Dalratra.Controls.ICardType.AgentsGroups;
+            this.AgentsGroupSearch.SearchAutoType = ICardType.AgentsGroups;
             this.AgentsGroupSearch.SearchCondition = "";
             this.AgentsGroupSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.AgentsGroupSearch.Size = new System.Drawing.Size(222, 21);
@@ -446,7 +446,7 @@ namespace Dalratra.Forms.Reports {
             this.BranchSearch.Name = StringTable.StringTable.GetString2(48210);
             this.BranchSearch.RelatedLabel = null;
             this.BranchSearch.SaveInField = StringTable.StringTable.GetString2(30210);
-            this.BranchSearch.SearchAutoType = Dalratra.Controls.ICardType.BranchesAllWithMain;
+            this.BranchSearch.SearchAutoType = ICardType.BranchesAllWithMain;
             this.BranchSearch.SearchCondition = "";
             this.BranchSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.BranchSearch.Size = new System.Drawing.Size(232, 21);
@@ -476,7 +476,7 @@ namespace Dalratra.Forms.Reports {
             this.CategorySearch.RelatedLabel = null;
             this.CategorySearch.SaveInField = StringTable.StringTable.GetString2(30210);
             // CategorySearch searches projects, so it is the project filter despite its name.
-            this.CategorySearch.SearchAutoType = Dalratra.Controls.ICardType.ProjectsAllWithMain;
+            this.CategorySearch.SearchAutoType = ICardType.ProjectsAllWithMain;
             this.CategorySearch.SearchCondition = "";
             this.CategorySearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.CategorySearch.Size = new System.Drawing.Size(232, 21);

@@ -13,6 +13,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.SpControls;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.Cells2;
 
 namespace Dalratra.Forms.Tools
 {

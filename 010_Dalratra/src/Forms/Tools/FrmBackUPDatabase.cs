@@ -1,6 +1,7 @@
 #region <==> Using Regions <==>
 #endregion //NameSpace
 using System;
+using Dalratra.Classes;
 namespace Dalratra.Forms.Tools
 {
     #region <==> Class Region <==>

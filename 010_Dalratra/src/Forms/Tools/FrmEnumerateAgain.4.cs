@@ -20,7 +20,7 @@ using DialogResult = System.Windows.Forms.DialogResult;
 using Font = System.Drawing.Font;
 using ListViewItem = System.Windows.Forms.ListViewItem;
 using ResourceManager = System.Resources.ResourceManager;
-using Translator = Dalratra.Classes.Translator;
+using Translator = Dalratra.Translator;
 
 namespace Dalratra.Forms.Tools
 {

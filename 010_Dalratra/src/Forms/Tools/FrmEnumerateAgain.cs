@@ -21,6 +21,7 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.DalratraControls;
 using Dalratra.Forms;
 using Dalratra.Forms.Tools;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Tools
 {

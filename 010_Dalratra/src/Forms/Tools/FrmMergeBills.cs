@@ -110,8 +110,8 @@ namespace Dalratra.Forms.Tools
             this.DatePeriodTo.AllowNullValues = true;
             this.DatePeriodTo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.DatePeriodTo.DateFormat = Dalratra.Controls.EnterDataXtra.DateFormats.MinusShort;
-            this.DatePeriodTo.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.DatePeriodTo.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.DatePeriodTo.DateType = IDateType.Miladi;
             this.DatePeriodTo.DateValue = 43689D;
             this.DatePeriodTo.DefaultValue = new System.DateTime(((long)(0)));
             this.DatePeriodTo.JalaliFormat = "";
@@ -131,8 +131,8 @@ namespace Dalratra.Forms.Tools
             this.DatePeriodFrom.AllowNullValues = true;
             this.DatePeriodFrom.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.DatePeriodFrom.DateFormat = Dalratra.Controls.EnterDataXtra.DateFormats.MinusShort;
-            this.DatePeriodFrom.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.DatePeriodFrom.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.DatePeriodFrom.DateType = IDateType.Miladi;
             this.DatePeriodFrom.DateValue = 43689D;
             this.DatePeriodFrom.DefaultValue = new System.DateTime(((long)(0)));
             this.DatePeriodFrom.JalaliFormat = "";
@@ -217,7 +217,7 @@ namespace Dalratra.Forms.Tools
             this.SourceStore.Name = "SourceStore";
             this.SourceStore.RelatedLabel = null;
             this.SourceStore.SaveInField = "";
-            this.SourceStore.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Stores;
+            this.SourceStore.SearchAutoType = ICardType.Stores;
             this.SourceStore.SearchCondition = "";
             this.SourceStore.Size = new System.Drawing.Size(261, 21);
             this.SourceStore.TabIndex = 14;
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.Tools
             this.SourceAccount.Name = "SourceAccount";
             this.SourceAccount.RelatedLabel = null;
             this.SourceAccount.SaveInField = "";
-            this.SourceAccount.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.NormalAccounts;
+            this.SourceAccount.SearchAutoType = ICardType.NormalAccounts;
             this.SourceAccount.SearchCondition = "";
             this.SourceAccount.Size = new System.Drawing.Size(261, 21);
             this.SourceAccount.TabIndex = 15;
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.Tools
             this.SourceCustomer.Name = "SourceCustomer";
             this.SourceCustomer.RelatedLabel = null;
             this.SourceCustomer.SaveInField = "";
-            this.SourceCustomer.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.AgentsCards;
+            this.SourceCustomer.SearchAutoType = ICardType.AgentsCards;
             this.SourceCustomer.SearchCondition = "";
             this.SourceCustomer.Size = new System.Drawing.Size(261, 21);
             this.SourceCustomer.TabIndex = 16;
@@ -277,7 +277,7 @@ namespace Dalratra.Forms.Tools
             this.SourceCostCenter.Name = "SourceCostCenter";
             this.SourceCostCenter.RelatedLabel = null;
             this.SourceCostCenter.SaveInField = "";
-            this.SourceCostCenter.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.CostCenters;
+            this.SourceCostCenter.SearchAutoType = ICardType.CostCenters;
             this.SourceCostCenter.SearchCondition = "";
             this.SourceCostCenter.Size = new System.Drawing.Size(261, 21);
             this.SourceCostCenter.TabIndex = 17;
@@ -297,7 +297,7 @@ namespace Dalratra.Forms.Tools
             this.SourceProject.Name = "SourceProject";
             this.SourceProject.RelatedLabel = null;
             this.SourceProject.SaveInField = "";
-            this.SourceProject.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Projects;
+            this.SourceProject.SearchAutoType = ICardType.Projects;
             this.SourceProject.SearchCondition = "";
             this.SourceProject.Size = new System.Drawing.Size(261, 21);
             this.SourceProject.TabIndex = 18;
@@ -317,7 +317,7 @@ namespace Dalratra.Forms.Tools
             this.SourceBranch.Name = "SourceBranch";
             this.SourceBranch.RelatedLabel = null;
             this.SourceBranch.SaveInField = "";
-            this.SourceBranch.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Branches;
+            this.SourceBranch.SearchAutoType = ICardType.Branches;
             this.SourceBranch.SearchCondition = "";
             this.SourceBranch.Size = new System.Drawing.Size(261, 21);
             this.SourceBranch.TabIndex = 19;

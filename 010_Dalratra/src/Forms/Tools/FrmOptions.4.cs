@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Forms.Tools {
     public partial class FrmOptions : Dalratra.Controls.Forms.XtrForm {
         /// <summary>

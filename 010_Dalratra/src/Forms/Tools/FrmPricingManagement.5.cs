@@ -8,6 +8,7 @@ using Dalratra.Controls.Explorer;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using Dalratra.Controls.ViewData;
 using System.Drawing;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Tools
 {

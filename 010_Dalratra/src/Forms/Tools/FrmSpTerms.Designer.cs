@@ -155,7 +155,7 @@ namespace Dalratra.Forms.Tools
             this.saveButton.Id = "XtrButton";
             this.saveButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.saveButton.Location = new System.Drawing.Point(480, 328);
-            this.saveButton.MyCommand = Dalratra.Controls.DalratraControls.XtrRibbon.FormCommand.None;
+            this.saveButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(139, 30);
             this.saveButton.TabIndex = 14;
@@ -170,7 +170,7 @@ namespace Dalratra.Forms.Tools
             this.cancelButton.Id = "XtrButton";
             this.cancelButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.cancelButton.Location = new System.Drawing.Point(628, 328);
-            this.cancelButton.MyCommand = Dalratra.Controls.DalratraControls.XtrRibbon.FormCommand.CloseForm;
+            this.cancelButton.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(139, 30);
             this.cancelButton.TabIndex = 15;
@@ -183,7 +183,7 @@ namespace Dalratra.Forms.Tools
             this.resetTermsButton.Id = "XtrButton";
             this.resetTermsButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.resetTermsButton.Location = new System.Drawing.Point(12, 328);
-            this.resetTermsButton.MyCommand = Dalratra.Controls.DalratraControls.XtrRibbon.FormCommand.None;
+            this.resetTermsButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.resetTermsButton.Name = "resetTermsButton";
             this.resetTermsButton.Size = new System.Drawing.Size(139, 30);
             this.resetTermsButton.TabIndex = 14;

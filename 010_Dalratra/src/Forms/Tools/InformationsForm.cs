@@ -27,10 +27,10 @@ namespace Dalratra.Forms.Tools
         public List<string> VariableUnitsInfo = new List<string>();
         public List<string> ClosingAccountsInfo = new List<string>();
         int ReShowSwithch = 0;
-        Dalratra.SearchControlType lastSearchType = Dalratra.SearchControlType.None;
+        SearchControlType lastSearchType = SearchControlType.None;
         string LastCardID = "";
         System.Windows.Forms.Timer ConnectedTimer = null;
-        Dalratra.Classes.ICardType LastCardType = Dalratra.Classes.ICardType.None;
+        ICardType LastCardType = ICardType.None;
         iCardInfo autoLoadCr = new iCardInfo("", ICardType.None);
         List<TowStringsAndInt> statmentsDT;
         System.ComponentModel.IContainer components = null;
@@ -191,7 +191,7 @@ namespace Dalratra.Forms.Tools
             this.ReShowSwithch = 1;
             InitializeConnectedTimer();
         }
-        private void OnReShowedPr(string c, Dalratra.SearchControlType e)
+        private void OnReShowedPr(string c, SearchControlType e)
         {
             Dalratra.Classes.Statics.SetInfoWillShow();
             if (c is null) return;
@@ -203,34 +203,34 @@ namespace Dalratra.Forms.Tools
             {
                 switch (e)
                 {
-                    case Dalratra.SearchControlType.VariableUnits:
+                    case SearchControlType.VariableUnits:
                         this.RefreshVariableUnitsInfo(c);
                         break;
-                    case Dalratra.SearchControlType.Accounts:
+                    case SearchControlType.Accounts:
                         this.RefreshAccountsInfo(c);
                         break;
-                    case Dalratra.SearchControlType.Items:
+                    case SearchControlType.Items:
                         this.RefreshItemsInfo(c);
                         break;
-                    case Dalratra.SearchControlType.Agents:
+                    case SearchControlType.Agents:
                         this.RefreshAgentsInfo(c);
                         break;
-                    case Dalratra.SearchControlType.Branches:
+                    case SearchControlType.Branches:
                         this.RefreshBranchesInfo(c);
                         break;
-                    case Dalratra.SearchControlType.CostCenters:
+                    case SearchControlType.CostCenters:
                         this.RefreshCostCentersInfo(c);
                         break;
-                    case Dalratra.SearchControlType.Groups:
+                    case SearchControlType.Groups:
                         this.RefreshGroupsInfo(c);
                         break;
-                    case Dalratra.SearchControlType.Projects:
+                    case SearchControlType.Projects:
                         this.RefreshProjectsInfo(c);
                         break;
-                    case Dalratra.SearchControlType.Stors:
+                    case SearchControlType.Stors:
                         this.RefreshStoresInfo(c);
                         break;
-                    case Dalratra.SearchControlType.ClosingAccounts:
+                    case SearchControlType.ClosingAccounts:
                         break;
                 }
 
@@ -245,7 +245,7 @@ namespace Dalratra.Forms.Tools
             InitializeConnectedTimer();
         }
 
-        private void ReShowedPr(string c, Dalratra.Classes.ICardType e)
+        private void ReShowedPr(string c, ICardType e)
         {
             Dalratra.Classes.Statics.SetInfoWillShow(); 
             if (c is null) return;
@@ -258,35 +258,35 @@ namespace Dalratra.Forms.Tools
             {
                 switch (e)
                 {
-                    case Dalratra.Classes.ICardType.NormalAccounts:
-                    case Dalratra.Classes.ICardType.MainAccounts:
+                    case ICardType.NormalAccounts:
+                    case ICardType.MainAccounts:
                         this.RefreshAccountsInfo(c);
                         break;
-                    case Dalratra.Classes.ICardType.VariableUnits:
+                    case ICardType.VariableUnits:
                         this.RefreshVariableUnitsInfo(c);
                         break;
-                    case Dalratra.Classes.ICardType.Items:
+                    case ICardType.Items:
                         this.RefreshItemsInfo(c);
                         break;
-                    case Dalratra.Classes.ICardType.AgentsCards:
+                    case ICardType.AgentsCards:
                         this.RefreshAgentsInfo(c);
                         break;
-                    case Dalratra.Classes.ICardType.Branches:
+                    case ICardType.Branches:
                         this.RefreshBranchesInfo(c);
                         break;
-                    case Dalratra.Classes.ICardType.CostCenters:                        
+                    case ICardType.CostCenters:                        
                         this.RefreshCostCentersInfo(c);
                         break;
-                    case Dalratra.Classes.ICardType.ItemsGroups:
+                    case ICardType.ItemsGroups:
                         this.RefreshGroupsInfo(c);
                         break;
-                    case Dalratra.Classes.ICardType.Projects:
+                    case ICardType.Projects:
                         this.RefreshProjectsInfo(c);
                         break;
-                    case Dalratra.Classes.ICardType.Stores:
+                    case ICardType.Stores:
                         this.RefreshStoresInfo(c);
                         break;
-                    case Dalratra.Classes.ICardType.AgentsGroups:
+                    case ICardType.AgentsGroups:
                         break;
                 }
                 RefreshOtherInfo(c, e);
@@ -297,12 +297,12 @@ namespace Dalratra.Forms.Tools
         {
             switch (e)
             {
-                case Dalratra.Classes.ICardType.NormalAccounts:
-                case Dalratra.Classes.ICardType.MainAccounts:
-                    e = Dalratra.Classes.ICardType.AllAccounts;
+                case ICardType.NormalAccounts:
+                case ICardType.MainAccounts:
+                    e = ICardType.AllAccounts;
                     break;
-                case Dalratra.Classes.ICardType.AllAgents:
-                    e = Dalratra.Classes.ICardType.AgentsCards;
+                case ICardType.AllAgents:
+                    e = ICardType.AgentsCards;
                     break;
             }
             int ide = (int)e;
@@ -382,7 +382,7 @@ namespace Dalratra.Forms.Tools
                             break;
                         case 6:
                             if (!Dalratra.Classes.DatabaseValues.AllowAction(PermissionsCommand.ViewBalance, c, LastCardType)) return;
-                            if (Dalratra.Classes.DatabaseValues.AllowShowCardBalance(Dalratra.Classes.ICardType.NormalAccounts, c))
+                            if (Dalratra.Classes.DatabaseValues.AllowShowCardBalance(ICardType.NormalAccounts, c))
                                 AddElementSW(Strings.GetString2(33276),
                                     Dalratra.Classes.DatabaseValues.AccountBalance(c, DatabaseProperties.DefaultCurrency, 1, 0, 0).ToString(DatabaseProperties.ValuesFormat));
                             break;
@@ -663,7 +663,7 @@ namespace Dalratra.Forms.Tools
                             }
                             break;
                         case 8:
-                            if (!Dalratra.Classes.DatabaseValues.AllowAction(Dalratra.Classes.PermissionsCommand.ViewBalance, c, this.LastCardType)) return;
+                            if (!Dalratra.Classes.DatabaseValues.AllowAction(PermissionsCommand.ViewBalance, c, this.LastCardType)) return;
                             {
                                 double defCollect = 0;
                                 Dalratra.Classes.TBReader r = Dalratra.Classes.DatabaseValues.ItemBalances(c);
@@ -1034,25 +1034,25 @@ namespace Dalratra.Forms.Tools
                             ShowImageSW(Functions.CImage(agent.Rows[0][Strings.GetString2(7304)]));
                             break;
                         case 8:
-                            if (!Dalratra.Classes.DatabaseValues.AllowAction(Dalratra.Classes.PermissionsCommand.ViewBalance, c, LastCardType)) return;
+                            if (!Dalratra.Classes.DatabaseValues.AllowAction(PermissionsCommand.ViewBalance, c, LastCardType)) return;
 
-                            if (Dalratra.Classes.DatabaseValues.AllowShowCardBalance(Dalratra.Classes.ICardType.NormalAccounts, c))
+                            if (Dalratra.Classes.DatabaseValues.AllowShowCardBalance(ICardType.NormalAccounts, c))
                                 AddElementSW(Strings.GetString2(33276),
                                     Dalratra.Classes.DatabaseValues.AccountBalance(Dalratra.Classes.DatabaseValues.AgentAccount(c), DatabaseProperties.DefaultCurrency, 1, 0, 0).ToString(DatabaseProperties.ValuesFormat));
                             break;
                         case 9:
                             Agentacc = Dalratra.Classes.DatabaseValues.AgentAccount(c);
-                            if (Dalratra.Classes.DatabaseValues.AllowAction(Dalratra.Classes.PermissionsCommand.BrowsePosted, Agentacc, Dalratra.Classes.ICardType.AllAccounts))
+                            if (Dalratra.Classes.DatabaseValues.AllowAction(PermissionsCommand.BrowsePosted, Agentacc, ICardType.AllAccounts))
                                 AddElementSW(Strings.GetString2(12572), Dalratra.Classes.DatabaseValues.AccountCode(Agentacc));
                             break;
                         case 10:
                             Agentacc = Dalratra.Classes.DatabaseValues.AgentAccount(c);
-                            if (Dalratra.Classes.DatabaseValues.AllowAction(Dalratra.Classes.PermissionsCommand.BrowsePosted, Agentacc, Dalratra.Classes.ICardType.AllAccounts))
+                            if (Dalratra.Classes.DatabaseValues.AllowAction(PermissionsCommand.BrowsePosted, Agentacc, ICardType.AllAccounts))
                                 AddElementSW(Strings.GetString2(190146), Functions.GetNumber(string.Concat(Strings.GetString2(190180), Agentacc, Strings.GetString2(1378)), Dalratra.Classes.DataAccessingType.Direct).ToString(DatabaseProperties.ValuesFormat));
                             break;
                         case 11:
                             Agentacc = Dalratra.Classes.DatabaseValues.AgentAccount(c);
-                            if (Dalratra.Classes.DatabaseValues.AllowAction(Dalratra.Classes.PermissionsCommand.BrowsePosted, Agentacc, Dalratra.Classes.ICardType.AllAccounts))
+                            if (Dalratra.Classes.DatabaseValues.AllowAction(PermissionsCommand.BrowsePosted, Agentacc, ICardType.AllAccounts))
                                 AddElementSW(Strings.GetString2(190274), Functions.GetNumber(string.Concat(Strings.GetString2(190310), Agentacc, Strings.GetString2(1378)), Dalratra.Classes.DataAccessingType.Direct).ToString(DatabaseProperties.ValuesFormat));
                             break;
                     }

@@ -35,7 +35,7 @@ namespace Dalratra.Forms.ViewData
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CardType = Dalratra.Classes.ICardType.AllAccounts;
+            this.CardType = ICardType.AllAccounts;
             this.ClientSize = new System.Drawing.Size(782, 469);
             this.MinimumSize = new System.Drawing.Size(600, 450);
             this.Name = "FrmAccount";

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Drawing.Design;
+using Dalratra.Errors;
 
 namespace Records.CheckDigit {
     class RecordCheckCalculator : BarcodeBase, ItemContracts.IDocumentSource {

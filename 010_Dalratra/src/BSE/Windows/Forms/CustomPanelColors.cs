@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Elegant.Ui;
+using Dalratra.Controls.DalratraControls.KnownColorSelectorClasses;
 
 namespace BSE.Windows.Forms
 {

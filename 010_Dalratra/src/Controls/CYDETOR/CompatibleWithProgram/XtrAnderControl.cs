@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BSE.Windows.Forms;
 using Dalratra.Classes;
+using Dalratra.Controls.DalratraControls.KnownColorSelectorClasses;
 
 namespace Dalratra.Controls.CYDETOR.CompatibleWithProgram
 {

@@ -1,5 +1,6 @@
 using BSE.Windows.Forms;
 using Dalratra.Classes;
+using Dalratra.Controls.DalratraControls.KnownColorSelectorClasses;
 
 namespace Dalratra.Controls.CYDETOR.CompatibleWithProgram
 {

@@ -67,7 +67,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
             TenTec.Windows.iGridLib.iGCellPattern iGCellPattern7 = new TenTec.Windows.iGridLib.iGCellPattern();
             this.BtCancel = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.BTOK = new Dalratra.Controls.ForProgram.ObdavoOKButton();
-            this.DataGrid = new Dalratra.Controls.EnterData.RatedForms.EnterDataGrid();
+            this.DataGrid = new Dalratra.Controls.EnterData.EnterDataGrid();
             this.iGridCellReadOnly = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGridColHdrStyleLess = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGridCellStyleZeroRed = new TenTec.Windows.iGridLib.iGCellStyle(true);

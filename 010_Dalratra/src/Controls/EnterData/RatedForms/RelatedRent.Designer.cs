@@ -43,14 +43,14 @@ namespace Dalratra.Controls.EnterData.RatedForms
             TenTec.Windows.iGridLib.iGCellPattern iGCellPattern5 = new TenTec.Windows.iGridLib.iGCellPattern();
             this.BTCancel = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.BTOK = new Dalratra.Controls.ForProgram.ObdavoOKButton();
-            this.Tv = new Dalratra.Controls.EnterData.RatedForms.EnterDataGrid();
+            this.Tv = new Dalratra.Controls.EnterData.EnterDataGrid();
             this.iGCellStyle1 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.iGColHdrStyle1 = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGCellStyle2 = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.obdavoLabel1 = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.CBKind = new Dalratra.Controls.EnterData.RatedForms.EnterComboData();
+            this.CBKind = new Dalratra.Controls.EnterData.EnterComboData();
             this.ObdavoButton1 = new Dalratra.Controls.Ribbon.ObdavoButton();
-            this.NMPay = new Dalratra.Controls.EnterData.RatedForms.EnterNumberData();
+            this.NMPay = new Dalratra.Controls.EnterData.EnterNumberData();
             this.NMCount = new Dalratra.Controls.Ribbon.ObdavoNumeric();
             this.obdavoPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
@@ -265,7 +265,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
         private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle1;
         private TenTec.Windows.iGridLib.iGColHdrStyle iGColHdrStyle1;
         private TenTec.Windows.iGridLib.iGCellStyle iGCellStyle2;
-        public Dalratra.Controls.EnterData.RatedForms.EnterDataGrid Tv;
+        public Dalratra.Controls.EnterData.EnterDataGrid Tv;
         private Dalratra.Controls.Ribbon.ObdavoLabel obdavoLabel1;
         private Dalratra.Controls.Ribbon.ObdavoNumeric NMCount;
         private EnterNumberData NMPay;

@@ -132,7 +132,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
           this.XtrButton2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
           this.XtrButton2.EnglishText = "4313";
           this.XtrButton2.Location = new System.Drawing.Point(22, 282);
-          this.XtrButton2.MyCommand = Dalratra.Controls.DalratraControls.XtrRibbon.FormCommand.None;
+          this.XtrButton2.MyCommand = Dalratra.Classes.FormCommand.None;
           this.XtrButton2.Name = "XtrButton2";
           this.XtrButton2.Size = new System.Drawing.Size(122, 29);
           this.XtrButton2.TabIndex = 6;
@@ -145,7 +145,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
           this.XtrButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
           this.XtrButton1.EnglishText = "4314";
           this.XtrButton1.Location = new System.Drawing.Point(153, 282);
-          this.XtrButton1.MyCommand = Dalratra.Controls.DalratraControls.XtrRibbon.FormCommand.None;
+          this.XtrButton1.MyCommand = Dalratra.Classes.FormCommand.None;
           this.XtrButton1.Name = "XtrButton1";
           this.XtrButton1.Size = new System.Drawing.Size(180, 29);
           this.XtrButton1.TabIndex = 6;

@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Controls.EnterData.ViewData
 {
     partial class FrmShowPic

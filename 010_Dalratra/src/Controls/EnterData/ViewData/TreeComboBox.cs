@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Translator = Dalratra.Classes.Translator;
+using Translator = Dalratra.Translator;
 using Dalratra.Classes;
 using Dalratra.Properties;
 using Dalratra.Controls.Forms;

@@ -2,6 +2,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using TALNEVAN.EmployeeController;
+using Dalratra.Controls.XtraControls.XtrGrid;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     using Classes;

@@ -28,7 +28,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             // becomes a fixed name. From here TTbl is how row columns are qualified, while TvTbl
             // keeps the caller's value and is still used for the record guide, security, balance
             // and formula references.
-            if (Forms.DataEntry.Custumize.Tools.StatementsTools.IsSelectStatement(TTbl))
+            if (Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.IsSelectStatement(TTbl))
             {
                 PAddJoin = string.Concat(StringTable.StringTable.GetString2(1402), TTbl,
                     StringTable.StringTable.GetString2(858094));
@@ -527,7 +527,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                             {
                                 foreach (TowStringsValue Crt in Dalratra.Classes.Database.UserProperties.Group.CurrenctUserData.Items)
                                 {
-                                    FormulaStatemants = Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(
+                                    FormulaStatemants = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(
                                         FormulaStatemants,
                                         string.Concat(StringTable.StringTable.GetString2(749864), Crt.Value1,
                                             StringTable.StringTable.GetString2(6358)),
@@ -541,7 +541,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                             {
                                 // This placeholder is replaced by the main field qualified with
                                 // TvTbl before the column placeholders are replaced.
-                                FormulaStatemants = Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(
+                                FormulaStatemants = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(
                                     FormulaStatemants, StringTable.StringTable.GetString2(6388),
                                     string.Concat(TvTbl, StringTable.StringTable.GetString2(8414), Cr.MainField));
                                 var noo = Cr.Cols.GetEnumerator();
@@ -566,7 +566,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                                 case XtrColType.Como:
                                                 case XtrColType.TimeAndDate:
                                                 case XtrColType.TimeOnly:
-                                                    FormulaStatemants = Forms.DataEntry.Custumize.Tools.StatementsTools
+                                                    FormulaStatemants = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools
                                                         .Replace(FormulaStatemants,
                                                             string.Concat(StringTable.StringTable.GetString2(208586),
                                                                 fgc.Key, StringTable.StringTable.GetString2(485798)),

@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Controls.EnterDataDalratra.RelatedDataControls
 {
     partial class GridExporter

@@ -68,14 +68,14 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             ResultGrid.Cols.Add("sid", _Form.Term("sid"), 150);
             ResultGrid.Cols.Add("sidnm", _Form.Term("sidnm"), 150);
             ResultGrid.Cols.Add("Quantity_per_Unit", _Form.Term("Quantity_per_Unit"), 150);
-            ResultGrid.AddColumn("sum(total)", _Form.Term("sum(total)"), 100, Dalratra.Properties.DatabaseProperties.QuantityFormat);
-            ResultGrid.AddColumn("xdt", _Form.Term("unit"), 100, Dalratra.Properties.DatabaseProperties.QuantityFormat);
-            ResultGrid.AddColumn("multiplied", _Form.Term("defunit"), 100, Dalratra.Properties.DatabaseProperties.ValuesFormat);
-            ResultGrid.AddColumn("divided", _Form.Term("Fixed_Cost"), 100, Dalratra.Properties.DatabaseProperties.ValuesFormat);
-            ResultGrid.AddColumn("total", _Form.Term("FixCost"), 100, Dalratra.Properties.DatabaseProperties.ValuesFormat);
-            ResultGrid.AddColumn("Fixed_Cost", _Form.Term("CostPerUnit"), 100, Dalratra.Properties.DatabaseProperties.ValuesFormat);
-            ResultGrid.AddColumn("FixCost", _Form.Term("Sum Cost"), 100, Dalratra.Properties.DatabaseProperties.ValuesFormat);
-            ResultGrid.AddColumn("CostPerUnit", _Form.Term("CostPerUnit"), 100, Dalratra.Properties.DatabaseProperties.ValuesFormat);
+            ResultGrid.AddColumn("sum(total)", _Form.Term("sum(total)"), 100, Dalratra.DatabaseProperties.QuantityFormat);
+            ResultGrid.AddColumn("xdt", _Form.Term("unit"), 100, Dalratra.DatabaseProperties.QuantityFormat);
+            ResultGrid.AddColumn("multiplied", _Form.Term("defunit"), 100, Dalratra.DatabaseProperties.ValuesFormat);
+            ResultGrid.AddColumn("divided", _Form.Term("Fixed_Cost"), 100, Dalratra.DatabaseProperties.ValuesFormat);
+            ResultGrid.AddColumn("total", _Form.Term("FixCost"), 100, Dalratra.DatabaseProperties.ValuesFormat);
+            ResultGrid.AddColumn("Fixed_Cost", _Form.Term("CostPerUnit"), 100, Dalratra.DatabaseProperties.ValuesFormat);
+            ResultGrid.AddColumn("FixCost", _Form.Term("Sum Cost"), 100, Dalratra.DatabaseProperties.ValuesFormat);
+            ResultGrid.AddColumn("CostPerUnit", _Form.Term("CostPerUnit"), 100, Dalratra.DatabaseProperties.ValuesFormat);
             ResultGrid.ShowColumnHeaders = true;
 
             /* add event handlers */

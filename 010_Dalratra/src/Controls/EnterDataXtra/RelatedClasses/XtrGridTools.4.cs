@@ -18,7 +18,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// entry. A null ValueFld throws at the split. Term keeps the untranslated ColText, while
         /// the header shows the translated text.
         /// </summary>
-        public static TenTec.Windows.iGridLib.iGCol AddSearchOnlyCol(Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrEnterDataGrid Cr, string ColKey, string ColName, string ColText, string ValueFld, ICardType CardTp, int Wdth, string RecalcCols, string SrhCndt)
+        public static TenTec.Windows.iGridLib.iGCol AddSearchOnlyCol(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid Cr, string ColKey, string ColName, string ColText, string ValueFld, ICardType CardTp, int Wdth, string RecalcCols, string SrhCndt)
         {
             TenTec.Windows.iGridLib.iGCol Fw = Cr.Cols.Add(ColKey, Translator.Term(ColText), Wdth);
             Fw.CellStyle.TypeFlags = (TenTec.Windows.iGridLib.iGCellTypeFlags) (16);

@@ -73,9 +73,9 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                 // Grids outside FrmBill count as sales; inside a bill, only a
                                 // negative MySide counts as a sale.
                                 Boolean isSale = true;
-                                if (XtrGrid.MyForm is Forms.DataEntry.Warehouses.FrmBill)
+                                if (XtrGrid.MyForm is Dalratra.Forms.DataEntry.Warehouses.FrmBill)
                                 {
-                                    isSale = ((Forms.DataEntry.Warehouses.FrmBill)XtrGrid.MyForm).MyBillsTools.MySide < 0;
+                                    isSale = ((Dalratra.Forms.DataEntry.Warehouses.FrmBill)XtrGrid.MyForm).MyBillsTools.MySide < 0;
                                 }
                                 // The cost fill needs all four: an InvLookUp column, a sale, the
                                 // Show_Price_Buy_Last extra property set, and a non-empty lookup

@@ -250,7 +250,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                     // query. Grid parameters are substituted into it, and the query result becomes
                     // the popup content.
                     if ( xmlContent.ToLower().IndexOf("#select") >= 0 )
-                        xmlContent = Functions.GetString( Classes.ControlsLibraries.
+                        xmlContent = Functions.GetString( Controls.ControlsLibraries.
                                         ReplaceParams( xmlContent ,  Cr ) , DataAccessingType.Query );
 
                     if ( !Functions.NoText(xmlContent) )

@@ -54,7 +54,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             else
             {
                 Form l02 = Cr.MyForm;
-                Dalratra.Forms.Tools.Messages.XtrSearchClass l2 = new Dalratra.Forms.Tools.Messages.XtrSearchClass(l02, Tef.CardType, l02.Name + Cr.Name, "",
+                Dalratra.Controls.EnterDataDalratra.XtrSearchClass l2 = new Dalratra.Controls.EnterDataDalratra.XtrSearchClass(l02, Tef.CardType, l02.Name + Cr.Name, "",
                     Dalratra.Forms.Interface.CustomSecurityFilter.CardUsing);
                 l2.SearchForID = Dalratra.Classes.Functions.CString(Cr[Tef.Parametrs, Rw]);
                 if (SearchAnyWay)
@@ -199,7 +199,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             List<string> l4 = new List<string>();
             // Parameters naming a grid column take that row's cell value; the names collected in
             // l4 are left for GetCommand.
-            foreach (Dalratra.Classes.TowStringsValue l01 in StatementsTools.GetParams(Qr))
+            foreach (TowStringsValue l01 in StatementsTools.GetParams(Qr))
             {
                 if (Tv.Cols.KeyExists(l01.Value2))
                     Qr = StatementsTools.Replace(Qr, l01.Value1, CellStringValue(Tv, Rw, l01.Value2));

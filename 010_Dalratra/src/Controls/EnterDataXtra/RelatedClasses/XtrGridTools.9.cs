@@ -7,6 +7,7 @@ using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using TenTec.Windows.iGridLib;
 using static Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools;
 using TALNEVAN.EmployeeController;
+using Dalratra.Forms.DataEntry.Custumize.Tools;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

@@ -9,6 +9,7 @@ using Dalratra.Forms.Tools.RelatedForms;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using System.Drawing.Printing;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

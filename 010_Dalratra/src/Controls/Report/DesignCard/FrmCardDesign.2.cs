@@ -12,6 +12,7 @@ using Dalratra.Forms.Inherits;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
 using Dalratra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.Report.DesignCard { 
     public partial class FrmCardDesign : XtrForm

@@ -17,6 +17,7 @@ using Panel = Elegant.Ui.Panel;
 using PopupMenu = Elegant.Ui.PopupMenu;
 using Separator = Elegant.Ui.Separator;
 using TextBox = Elegant.Ui.TextBox;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.Report.DesignCard
 {

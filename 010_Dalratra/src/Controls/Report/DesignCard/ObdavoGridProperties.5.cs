@@ -114,7 +114,7 @@ namespace Dalratra.Controls.Report.DesignCard
                         Functions.CString(this[Rw]), PrpInf.CardType,Bl1,PrpInf.String4,CustomSecurityFilter.All);
                     break;
                 case OptionType.Script:
-                    StringAndBool BlStr = new Forms.DataEntry.Custumize.FormScriptEditor(BuildColumnList()).ShowMe(Functions.CString(this.Cells[Rw, 0].Value),
+                    StringAndBool BlStr = new Dalratra.Forms.DataEntry.Custumize.FormScriptEditor(BuildColumnList()).ShowMe(Functions.CString(this.Cells[Rw, 0].Value),
                         Functions.CString(this.Cells[Rw, 0].Value), Functions.CString(this[Rw]), Functions.CString(this.Rows[Rw].Key), GetSaveTable());
                     // Only an accepted script replaces the cell value.
                     if (BlStr.BoolValue) this[Rw] = BlStr.StringValue;

@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using Dalratra.Classes.Database;
+using Dalratra.Classes;
 
 namespace Dalratra.Controls.Report.ForFastReport
 {

@@ -38,7 +38,7 @@ namespace Dalratra.Controls.Report.ReportsExtraControls
           
             this.eDTDate.AllowNullValues = true;
             this.eDTDate.DateFormat = Elegant.Ui.DateFormats.MinusShort;
-            this.eDTDate.DateType = EnterDataXtra.IDateType.Miladi;
+            this.eDTDate.DateType = IDateType.Miladi;
             this.eDTDate.DateValue = 41265D;
             this.eDTDate.DefaultValue = new System.DateTime(((long)(0)));
             this.eDTDate.Description = "ت";
@@ -56,7 +56,7 @@ namespace Dalratra.Controls.Report.ReportsExtraControls
           
             this.eDFDate.AllowNullValues = true;
             this.eDFDate.DateFormat = Elegant.Ui.DateFormats.MinusShort;
-            this.eDFDate.DateType = EnterDataXtra.IDateType.Miladi;
+            this.eDFDate.DateType = IDateType.Miladi;
             this.eDFDate.DateValue = 41265D;
             this.eDFDate.DefaultValue = new System.DateTime(((long)(0)));
             this.eDFDate.Description = "ح";

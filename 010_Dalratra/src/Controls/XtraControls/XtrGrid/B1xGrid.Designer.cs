@@ -36,8 +36,8 @@ namespace Dalratra.Controls.XtraControls.XtrGrid
         /// </summary>
         private void InitializeComponent()
         {
-            this.btn_color4 = new Dalratra.Controls.XtraControls.XtrGrid.DropDownColorSelector();
-            this.button4 = new Dalratra.Controls.XtraControls.XtrGrid.DropDownColorSelector();
+            this.btn_color4 = new Dalratra.Controls.DalratraControls.DropDownColorSelector();
+            this.button4 = new Dalratra.Controls.DalratraControls.DropDownColorSelector();
             this.butn_BtnClick = new Elegant.Ui.Button();
             this.SuspendLayout();
             // 

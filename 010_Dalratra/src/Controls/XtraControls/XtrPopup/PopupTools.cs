@@ -4,6 +4,7 @@ using Dalratra.Classes;
 using Elegant.Ui;
 using System.Drawing;
 using System.ComponentModel;
+using BSE.Windows.Forms;
 
 namespace Dalratra.Controls.XtraControls.XtrPopup
 {

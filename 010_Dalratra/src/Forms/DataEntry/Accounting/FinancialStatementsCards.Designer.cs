@@ -377,7 +377,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.numericUpDownLevelNumber.ClearOnNew = true;
             this.numericUpDownLevelNumber.DefaultValue = 0D;
             this.numericUpDownLevelNumber.FormatCostom = "";
-            this.numericUpDownLevelNumber.FormatType = Dalratra.Classes.IFormatetype.Custom;
+            this.numericUpDownLevelNumber.FormatType = IFormatetype.Custom;
             this.numericUpDownLevelNumber.Guid = "00000000-0000-0000-0000-000000000004";
             this.numericUpDownLevelNumber.IsNeeded = true;
             this.numericUpDownLevelNumber.IsUnique = true;

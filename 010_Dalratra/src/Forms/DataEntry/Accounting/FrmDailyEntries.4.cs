@@ -1,3 +1,4 @@
+using Dalratra.Forms.InheritsDalratra;
 namespace Dalratra.Forms.DataEntry.Accounting
 {
     using System;

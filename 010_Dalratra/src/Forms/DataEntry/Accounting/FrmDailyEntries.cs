@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

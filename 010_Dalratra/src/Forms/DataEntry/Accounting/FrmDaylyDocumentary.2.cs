@@ -8,6 +8,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.Ribbon;
 using FastReport;
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Accounting
 {
     public partial class FrmDaylyDocumentary : Dalratra.Forms.InheritsDalratra.DataForm

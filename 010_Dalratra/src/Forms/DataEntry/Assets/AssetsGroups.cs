@@ -80,7 +80,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 			this.ParentAccountSearch.Name = "ParentAccountSearch";
 			this.ParentAccountSearch.RelatedLabel = null;
 			this.ParentAccountSearch.SaveInField = "parent_account";
-			this.ParentAccountSearch.SearchAutoType = Dalratra.Forms.ICardType.MainAccounts;
+			this.ParentAccountSearch.SearchAutoType = ICardType.MainAccounts;
 			this.ParentAccountSearch.SearchCondition = "";
 			this.ParentAccountSearch.Size = new System.Drawing.Size(255, 21);
 			this.ParentAccountSearch.TabIndex = 36;

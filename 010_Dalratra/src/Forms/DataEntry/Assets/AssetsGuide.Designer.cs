@@ -39,7 +39,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CardType = Dalratra.Classes.ICardType.AssetsGroups;
+            this.CardType = ICardType.AssetsGroups;
             this.MinimumSize = new System.Drawing.Size(600, 450);
             this.Name = StringTable.StringTable.GetString2(609222);
             this.Size = new System.Drawing.Size(672, 469);
@@ -62,7 +62,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 		private void OpenItems_Click(Object c, EventArgs e)
 		{
 			Dalratra.Classes.Statics.TmpGuid = GetCurrentKey();
-			Dalratra.Classes.DatabaseVoids.RunCommand(Dalratra.Classes.ICardType.Items, "");
+			Dalratra.Classes.DatabaseVoids.RunCommand(ICardType.Items, "");
 		}
 		private void ShowGroupReport_Click(Object c, EventArgs e)
 		{
@@ -88,18 +88,18 @@ namespace Dalratra.Forms.DataEntry.Assets
 			mainGrid.AddTextColumn(StringTable.StringTable.GetString2(172742), StringTable.StringTable.GetString2(172676), 100, false);
 			mainGrid.AddTextColumn(StringTable.StringTable.GetString2(172582), StringTable.StringTable.GetString2(172516), 100, false);
 			string categoryKey = DatabaseProperties.GeneralProperties.GetKey(StringTable.StringTable.GetString2(160180));
-			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(11760), StringTable.StringTable.GetString2(160144), false, Dalratra.Classes.ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
+			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(11760), StringTable.StringTable.GetString2(160144), false, ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
 			categoryKey = DatabaseProperties.GeneralProperties.GetKey(StringTable.StringTable.GetString2(160328));
-			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(30010), StringTable.StringTable.GetString2(160292), false, Dalratra.Classes.ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
+			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(30010), StringTable.StringTable.GetString2(160292), false, ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
 			categoryKey = DatabaseProperties.GeneralProperties.GetKey(StringTable.StringTable.GetString2(160476));
-			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(160440), false, Dalratra.Classes.ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
+			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(160440), false, ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
 			categoryKey = DatabaseProperties.GeneralProperties.GetKey(StringTable.StringTable.GetString2(160624));
-			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(160588), false, Dalratra.Classes.ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
+			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(160588), false, ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
 			categoryKey = DatabaseProperties.GeneralProperties.GetKey(StringTable.StringTable.GetString2(160772));
-			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(160736), false, Dalratra.Classes.ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
+			mainGrid.AddSearchColumn(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(160736), false, ICardType.Category, 120, "", (System.Windows.Forms.Control)null, "", "", Dalratra.Classes.Functions.NoText(categoryKey) ? "" : StringTable.StringTable.GetString2(150212) + categoryKey + StringTable.StringTable.GetString2(1378)).Visible = false;
 			mainGrid.AddTextColumn(StringTable.StringTable.GetString2(173546), StringTable.StringTable.GetString2(173546), 100, false);
             this.mainGrid.AddShowCardMenu = false;
-            this.NewCodeNeeded += new Dalratra.Classes.IntAndStringEventHandler(this.AssetsGuide_NewCodeNeeded);
+            this.NewCodeNeeded += new IntAndStringEventHandler(this.AssetsGuide_NewCodeNeeded);
             this.extendedSearchCheckBox.CheckedChanged += new System.EventHandler(this.extendedSearchCheckBox_CheckedChanged);
 		}
 		private void extendedSearchCheckBox_CheckedChanged(Object c, EventArgs e)
@@ -112,7 +112,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 			else
 				RefreshSearchFields();
 		}
-		private void AssetsGuide_NewCodeNeeded(Dalratra.Classes.IntAndStringEventArgs c)
+		private void AssetsGuide_NewCodeNeeded(IntAndStringEventArgs c)
 		{
 			c.ForText = Dalratra.Classes.DatabaseValues.NewProductCode(GetCurrentKey(), c.ForInt);
 		}

@@ -100,7 +100,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.xtrDocNumber.ClearOnNew = true;
             this.xtrDocNumber.DefaultValue = 0;
             this.xtrDocNumber.FormatCostom = "#,##0.00##";
-            this.xtrDocNumber.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Custom;            
+            this.xtrDocNumber.FormatType = IFormatetype.Custom;            
             this.xtrDocNumber.IsNeeded = true;
             this.xtrDocNumber.IsUnique = true;
             this.xtrDocNumber.LabelWordValue = "DocNumber";
@@ -140,7 +140,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.XtrCurrency.Name = "XtrCurrency";
             this.XtrCurrency.RelatedLabel = null;
             this.XtrCurrency.SaveInField = "Currency";
-            this.XtrCurrency.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Currency;
+            this.XtrCurrency.SearchAutoType = ICardType.Currency;
             this.XtrCurrency.SearchCondition = "";
             this.XtrCurrency.Size = new System.Drawing.Size(225, 21);
             this.XtrCurrency.TabIndex = 6;
@@ -152,8 +152,8 @@ namespace Dalratra.Forms.DataEntry.Assets
             // xtrDate
             // 
             this.xtrDate.AllowNullValues = false;
-            this.xtrDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;            
-            this.xtrDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
+            this.xtrDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;            
+            this.xtrDate.DateType = IDateType.Miladi;
             this.xtrDate.DateValue = 43832;
             this.xtrDate.DefaultValue = new System.DateTime(0, DateTimeKind.Unspecified);
             this.xtrDate.LabelWordValue = "Date";
@@ -178,7 +178,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.xtrRate.ClearOnNew = true;
             this.xtrRate.DefaultValue = 0;
             this.xtrRate.FormatCostom = "#,##0.00##";
-            this.xtrRate.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Rate;            
+            this.xtrRate.FormatType = IFormatetype.Rate;            
             this.xtrRate.IsNeeded = true;
             this.xtrRate.IsUnique = false;
             this.xtrRate.LabelWordValue = "CurrencyRate";
@@ -206,7 +206,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.xtrCardFrom.Name = "xtrCardFrom";
             this.xtrCardFrom.RelatedLabel = null;
             this.xtrCardFrom.SaveInField = "Account";
-            this.xtrCardFrom.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
+            this.xtrCardFrom.SearchAutoType = ICardType.NormalAccounts;
             this.xtrCardFrom.SearchCondition = "";
             this.xtrCardFrom.Size = new System.Drawing.Size(300, 21);
             this.xtrCardFrom.TabIndex = 6;
@@ -227,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.xtrCostCenter.Name = "xtrCostCenter";
             this.xtrCostCenter.RelatedLabel = null;
             this.xtrCostCenter.SaveInField = LastWords.Key(30210);
-            this.xtrCostCenter.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.CostCenters;
+            this.xtrCostCenter.SearchAutoType = ICardType.CostCenters;
             this.xtrCostCenter.SearchCondition = "";
             this.xtrCostCenter.Size = new System.Drawing.Size(300, 21);
             this.xtrCostCenter.TabIndex = 6;
@@ -248,7 +248,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.xtrProject.Name = "xtrProject";
             this.xtrProject.RelatedLabel = null;
             this.xtrProject.SaveInField = "Project";
-            this.xtrProject.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Projects;
+            this.xtrProject.SearchAutoType = ICardType.Projects;
             this.xtrProject.SearchCondition = "";
             this.xtrProject.Size = new System.Drawing.Size(300, 21);
             this.xtrProject.TabIndex = 10;
@@ -269,7 +269,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.xtrBranch.Name = "xtrBranch";
             this.xtrBranch.RelatedLabel = null;
             this.xtrBranch.SaveInField = "Branch";
-            this.xtrBranch.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Branches;
+            this.xtrBranch.SearchAutoType = ICardType.Branches;
             this.xtrBranch.SearchCondition = "";
             this.xtrBranch.Size = new System.Drawing.Size(300, 21);
             this.xtrBranch.TabIndex = 9;

@@ -671,7 +671,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 this.agentsGroupSearch.Name = "agentsGroupSearch";
                 this.agentsGroupSearch.RelatedLabel = null;
                 this.agentsGroupSearch.SaveInField = "";
-                this.agentsGroupSearch.SearchAutoType = Dalratra.Classes.ICardType.AgentsGroups;
+                this.agentsGroupSearch.SearchAutoType = ICardType.AgentsGroups;
                 this.agentsGroupSearch.SearchCondition = "";
                 this.agentsGroupSearch.Size = new System.Drawing.Size(274, 21);
                 this.agentsGroupSearch.TabIndex = 2;
@@ -694,7 +694,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 this.agentIdSearch.Name = "agentIdSearch";
                 this.agentIdSearch.RelatedLabel = null;
                 this.agentIdSearch.SaveInField = "";
-                this.agentIdSearch.SearchAutoType = Dalratra.Classes.ICardType.AgentsCards;
+                this.agentIdSearch.SearchAutoType = ICardType.AgentsCards;
                 this.agentIdSearch.SearchCondition = "";
                 this.agentIdSearch.Size = new System.Drawing.Size(274, 21);
                 this.agentIdSearch.TabIndex = 3;

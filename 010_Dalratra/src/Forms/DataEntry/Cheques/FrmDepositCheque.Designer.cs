@@ -54,7 +54,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.EnterBySearch1.ReturnFields = "ID,AccountsSetup.AccountName,CashFlowType,AccountNumber,CardHolderName,CardNumb" +
     "er,CustomerName";
             this.EnterBySearch1.SaveInField = "EntryType";
-            this.EnterBySearch1.SearchFor = Dalratra.Classes.SearchControlType.EntriesPosted;
+            this.EnterBySearch1.SearchFor = SearchControlType.EntriesPosted;
             this.EnterBySearch1.SearchIDField = "Accounts.ID";
             this.EnterBySearch1.SearchinFields = ",,AccountNumber";
             this.EnterBySearch1.SearchSource = ",,AccountsSetup On Accounts.AccountNumber=AccountsSetup.AccountCode";

@@ -59,7 +59,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.EnMyCentersAccount.OrderByColumn = "";
             this.EnMyCentersAccount.ReturnFields = "القيمة";
             this.EnMyCentersAccount.SaveInField = "المبلغ";
-            this.EnMyCentersAccount.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Accounts;
+            this.EnMyCentersAccount.SearchFor = SearchControlType.Accounts;
             this.EnMyCentersAccount.SearchIDField = "الحساب";
             this.EnMyCentersAccount.SearchinFields = "القيمة";
             this.EnMyCentersAccount.SearchSource = "دليل الحسابات";

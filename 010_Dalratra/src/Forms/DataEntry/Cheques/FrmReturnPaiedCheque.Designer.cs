@@ -1,5 +1,6 @@
 using Dalratra.Controls.EnterData;
 using Elegant.Ui;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Cheques
 {

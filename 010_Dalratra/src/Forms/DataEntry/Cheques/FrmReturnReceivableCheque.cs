@@ -163,7 +163,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhDebitedAccount.OrderByColumn = "";
             this.SrhDebitedAccount.ReturnFields = "joft_code";
             this.SrhDebitedAccount.SaveInField = "cgl_accnt";
-            this.SrhDebitedAccount.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Accounts;
+            this.SrhDebitedAccount.SearchFor = SearchControlType.Accounts;
             this.SrhDebitedAccount.SearchIDField = "joft_code";
             this.SrhDebitedAccount.SearchinFields = "joft_code";
             this.SrhDebitedAccount.SearchSource = "view_cgjoft";
@@ -187,7 +187,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhReturnedCheque.OrderByColumn = "";
             this.SrhReturnedCheque.ReturnFields = "cchqnmbr";
             this.SrhReturnedCheque.SaveInField = "center_pymnt";
-            this.SrhReturnedCheque.SearchFor = Dalratra.Controls.EnterData.SearchControlType.EntriesPosted;
+            this.SrhReturnedCheque.SearchFor = SearchControlType.EntriesPosted;
             this.SrhReturnedCheque.SearchIDField = "cpymnt_nmbr";
             this.SrhReturnedCheque.SearchinFields = "cchqnmbr";
             this.SrhReturnedCheque.SearchSource = "StandardView";

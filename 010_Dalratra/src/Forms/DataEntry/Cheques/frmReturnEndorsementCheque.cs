@@ -95,7 +95,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
 			this.SrhReturnAccount.RelatedLabel = null;
 			this.SrhReturnAccount.ReturnFields = "#NameAcc#";
 			this.SrhReturnAccount.SaveInField = "FK_Account";
-			this.SrhReturnAccount.SearchFor = Dalratra.Controls.EnterData.SearchControlType.EntriesPosted;
+			this.SrhReturnAccount.SearchFor = SearchControlType.EntriesPosted;
 			this.SrhReturnAccount.SearchIDField = "IDAccount";
 			this.SrhReturnAccount.SearchinFields = "NameAcc";
 			this.SrhReturnAccount.SearchSource = "~Account";

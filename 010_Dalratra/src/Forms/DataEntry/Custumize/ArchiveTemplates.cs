@@ -32,24 +32,24 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
             Return = new List<ArchiveTemplatesValue>();
 
-            List<Controls.EnterDataXtra.RelatedClasses.TowStringsValue> Temp = new List<Controls.EnterDataXtra.RelatedClasses.TowStringsValue>();
+            List<TowStringsValue> Temp = new List<TowStringsValue>();
 
             TBReader Read = Functions.GetTBReader(StringTable.StringTable.GetString2(1384522), DataAccessingType.TBReader);
 
             // The same field supplies both the stored value and the displayed text of each choice.
             while (Read.Read())
-                Temp.Add(new Controls.EnterDataXtra.RelatedClasses.TowStringsValue(Read.GetString(StringTable.StringTable.GetString2(628166)), Read.GetString(StringTable.StringTable.GetString2(628166))));
+                Temp.Add(new TowStringsValue(Read.GetString(StringTable.StringTable.GetString2(628166)), Read.GetString(StringTable.StringTable.GetString2(628166))));
             XtrGridTools.AddComo(EnterTable, StringTable.StringTable.GetString2(15324), StringTable.StringTable.GetString2(15324), 125, Temp,
                                  false);
 
             Temp.Clear();
-            Temp.Add(new Controls.EnterDataXtra.RelatedClasses.TowStringsValue(StringTable.StringTable.GetString2(10162),
+            Temp.Add(new TowStringsValue(StringTable.StringTable.GetString2(10162),
                                                                                ProgramLanguage.Term(StringTable.StringTable.GetString2(150364))));
-            Temp.Add(new Controls.EnterDataXtra.RelatedClasses.TowStringsValue(StringTable.StringTable.GetString2(31510),
+            Temp.Add(new TowStringsValue(StringTable.StringTable.GetString2(31510),
                                                                                ProgramLanguage.Term(StringTable.StringTable.GetString2(1384756))));
-            Temp.Add(new Controls.EnterDataXtra.RelatedClasses.TowStringsValue(StringTable.StringTable.GetString2(74660),
+            Temp.Add(new TowStringsValue(StringTable.StringTable.GetString2(74660),
                                                                                ProgramLanguage.Term(StringTable.StringTable.GetString2(1384774))));
-            Temp.Add(new Controls.EnterDataXtra.RelatedClasses.TowStringsValue(StringTable.StringTable.GetString2(3104),
+            Temp.Add(new TowStringsValue(StringTable.StringTable.GetString2(3104),
                                                                                ProgramLanguage.Term(StringTable.StringTable.GetString2(1384794))));
             XtrGridTools.AddComo(EnterTable, StringTable.StringTable.GetString2(6924),
                                  StringTable.StringTable.GetString2(6924),

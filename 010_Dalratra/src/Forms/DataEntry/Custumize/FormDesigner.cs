@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Custumize
 {

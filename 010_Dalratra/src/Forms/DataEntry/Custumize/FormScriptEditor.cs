@@ -23,15 +23,15 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private string WrnmsgColumnNamesWarn;
         #region formSComposer
         private IContainer components = null;
-        private XtrRibbon.XtrButton XtrButton1;
-        private XtrRibbon.XtrButton XtrButton2;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton XtrButton1;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton XtrButton2;
         private System.Windows.Forms.RichTextBox RichTextBoxEditor;
         private Label WarningsLbl;
         private Label LabelLinesCntMsg;
         private Label DocHlpLbl;
         private void InitializeComponent() {
-            XtrButton1 = new XtrRibbon.XtrButton();
-            XtrButton2 = new XtrRibbon.XtrButton();
+            XtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            XtrButton2 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.RichTextBoxEditor = new System.Windows.Forms.RichTextBox();
             this.WarningsLbl = new Elegant.Ui.Label();
             this.LabelLinesCntMsg = new Elegant.Ui.Label();

@@ -20,7 +20,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
             CmbColType.Value = 0;
 
-            foreach (Classes.IntAndString Ias in  Classes.DatabaseValues.CardTypes())
+            foreach (IntAndString Ias in  Classes.DatabaseValues.CardTypes())
                 CmbCardTp.AddItem(Ias.IntValue, Ias.StringValue);
 
             CmbCardTp.Value = 0;

@@ -154,7 +154,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // 
             this.btnLock.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnLock.Location = new System.Drawing.Point(8, 441);
-            this.btnLock.MyCommand = Dalratra.Controls.DalratraControls.FormCommand.None;
+            this.btnLock.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btnLock.Name = "btnLock";
             this.btnLock.Size = new System.Drawing.Size(186, 23);
             this.btnLock.TabIndex = 9;
@@ -212,7 +212,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.srhPlayer.Name = "srhPlayer";
             this.srhPlayer.RelatedLabel = null;
             this.srhPlayer.SaveInField = "Attendant";
-            this.srhPlayer.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.srhPlayer.SearchAutoType = ICardType.NormalAccounts;
             this.srhPlayer.SearchCondition = "";
             this.srhPlayer.Size = new System.Drawing.Size(345, 21);
             this.srhPlayer.TabIndex = 7;
@@ -229,7 +229,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numMainRate.ClearOnNew = false;
             this.numMainRate.DefaultValue = 0D;
             this.numMainRate.FormatCostom = "0.00 {EDpOffPer}";
-            this.numMainRate.FormatType = Dalratra.Classes.IFormatetype.Rate;
+            this.numMainRate.FormatType = IFormatetype.Rate;
             this.numMainRate.IsNeeded = false;
             this.numMainRate.IsUnique = false;
             this.numMainRate.Location = new System.Drawing.Point(255, 63);
@@ -255,7 +255,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.srhCurrency.Name = "srhCurrency";
             this.srhCurrency.RelatedLabel = null;
             this.srhCurrency.SaveInField = "Currency";
-            this.srhCurrency.SearchAutoType = Dalratra.Classes.ICardType.Currency;
+            this.srhCurrency.SearchAutoType = ICardType.Currency;
             this.srhCurrency.SearchCondition = "";
             this.srhCurrency.Size = new System.Drawing.Size(198, 21);
             this.srhCurrency.TabIndex = 2;
@@ -277,7 +277,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.ctrlBondDate.Word = "BondDate";
             this.ctrlBondDate.AllowNullValues = false;
             this.ctrlBondDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.ctrlBondDate.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.ctrlBondDate.DateType = IDateType.Miladi;
             this.ctrlBondDate.OnlyDate = false;
             this.ctrlBondDate.SaveInField = "BondDate";
             // 
@@ -295,7 +295,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.ctrlDataDate.Word = "DataDate";
             this.ctrlDataDate.AllowNullValues = false;
             this.ctrlDataDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.ctrlDataDate.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.ctrlDataDate.DateType = IDateType.Miladi;
             this.ctrlDataDate.OnlyDate = false;
             this.ctrlDataDate.SaveInField = "DataDate";
             // 
@@ -308,7 +308,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.ctrlPostN.ClearOnNew = true;
             this.ctrlPostN.DefaultValue = 0D;
             this.ctrlPostN.FormatCostom = "0000";
-            this.ctrlPostN.FormatType = Dalratra.Classes.IFormatetype.Custom;
+            this.ctrlPostN.FormatType = IFormatetype.Custom;
             this.ctrlPostN.IsNeeded = true;
             this.ctrlPostN.IsUnique = true;
             this.ctrlPostN.Location = new System.Drawing.Point(7, 6);
@@ -353,7 +353,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numCashCredit.ClearOnNew = true;
             this.numCashCredit.DefaultValue = 0D;
             this.numCashCredit.FormatCostom = "0.00 {EDpOffPer}";
-            this.numCashCredit.FormatType = Dalratra.Classes.IFormatetype.Ammount;
+            this.numCashCredit.FormatType = IFormatetype.Ammount;
             this.numCashCredit.IsNeeded = false;
             this.numCashCredit.IsUnique = false;
             this.numCashCredit.Location = new System.Drawing.Point(8, 43);
@@ -377,7 +377,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numAddedCredit.ClearOnNew = true;
             this.numAddedCredit.DefaultValue = 0D;
             this.numAddedCredit.FormatCostom = "0000";
-            this.numAddedCredit.FormatType = Dalratra.Classes.IFormatetype.Ammount;
+            this.numAddedCredit.FormatType = IFormatetype.Ammount;
             this.numAddedCredit.IsNeeded = false;
             this.numAddedCredit.IsUnique = false;
             this.numAddedCredit.Location = new System.Drawing.Point(323, 43);
@@ -403,7 +403,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.SrhAccount.Name = "srhAccount";
             this.SrhAccount.RelatedLabel = null;
             this.SrhAccount.SaveInField = "AccountNumber";
-            this.SrhAccount.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.SrhAccount.SearchAutoType = ICardType.NormalAccounts;
             this.SrhAccount.SearchCondition = "";
             this.SrhAccount.Size = new System.Drawing.Size(335, 21);
             this.SrhAccount.TabIndex = 2;
@@ -421,7 +421,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.SrhCashAcc.Name = "srhCashAccount";
             this.SrhCashAcc.RelatedLabel = null;
             this.SrhCashAcc.SaveInField = "CashAccount";
-            this.SrhCashAcc.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.SrhCashAcc.SearchAutoType = ICardType.NormalAccounts;
             this.SrhCashAcc.SearchCondition = "";
             this.SrhCashAcc.Size = new System.Drawing.Size(300, 21);
             this.SrhCashAcc.TabIndex = 2;
@@ -440,7 +440,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.SrhCostCenter.Name = "srhCostCenter";
             this.SrhCostCenter.RelatedLabel = null;
             this.SrhCostCenter.SaveInField = "CostCenter";
-            this.SrhCostCenter.SearchAutoType = Dalratra.Classes.ICardType.CostCenters;
+            this.SrhCostCenter.SearchAutoType = ICardType.CostCenters;
             this.SrhCostCenter.SearchCondition = "ccType =7 and ccCoustomer >0";
             this.SrhCostCenter.Size = new System.Drawing.Size(362, 21);
             this.SrhCostCenter.TabIndex = 0;
@@ -459,7 +459,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.srhAgent.Name = "srhAgent";
             this.srhAgent.RelatedLabel = null;
             this.srhAgent.SaveInField = "Agent";
-            this.srhAgent.SearchAutoType = Dalratra.Classes.ICardType.AgentsCards;
+            this.srhAgent.SearchAutoType = ICardType.AgentsCards;
             this.srhAgent.SearchCondition = "";
             this.srhAgent.Size = new System.Drawing.Size(362, 21);
             this.srhAgent.TabIndex = 4;
@@ -542,7 +542,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NmbValue.ClearOnNew = true;
             this.NmbValue.DefaultValue = 0D;
             this.NmbValue.FormatCostom = "0000";
-            this.NmbValue.FormatType = Dalratra.Classes.IFormatetype.Ammount;
+            this.NmbValue.FormatType = IFormatetype.Ammount;
             this.NmbValue.IsNeeded = true;
             this.NmbValue.IsUnique = false;
             this.NmbValue.Location = new System.Drawing.Point(8, 16);
@@ -566,7 +566,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numSessionCount.ClearOnNew = true;
             this.numSessionCount.DefaultValue = 0D;
             this.numSessionCount.FormatCostom = "0000";
-            this.numSessionCount.FormatType = Dalratra.Classes.IFormatetype.Ammount;
+            this.numSessionCount.FormatType = IFormatetype.Ammount;
             this.numSessionCount.IsNeeded = true;
             this.numSessionCount.IsUnique = false;
             this.numSessionCount.Location = new System.Drawing.Point(323, 16);
@@ -592,7 +592,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.srhEndDate.Name = "srhEndDate";
             this.srhEndDate.RelatedLabel = null;
             this.srhEndDate.SaveInField = "Summary";
-            this.srhEndDate.SearchAutoType = Dalratra.Classes.ICardType.AgentsCards;
+            this.srhEndDate.SearchAutoType = ICardType.AgentsCards;
             this.srhEndDate.SearchCondition = "";
             this.srhEndDate.Size = new System.Drawing.Size(362, 21);
             this.srhEndDate.TabIndex = 4;
@@ -614,7 +614,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.ctrlDateEnd.Word = "DateEnd";
             this.ctrlDateEnd.AllowNullValues = false;
             this.ctrlDateEnd.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.ctrlDateEnd.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.ctrlDateEnd.DateType = IDateType.Miladi;
             this.ctrlDateEnd.OnlyDate = false;
             this.ctrlDateEnd.SaveInField = "DateEnd";
             // 
@@ -629,7 +629,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.srhBranch.Name = "srhBranch";
             this.srhBranch.RelatedLabel = null;
             this.srhBranch.SaveInField = "Summary";
-            this.srhBranch.SearchAutoType = Dalratra.Classes.ICardType.Projects;
+            this.srhBranch.SearchAutoType = ICardType.Projects;
             this.srhBranch.SearchCondition = "";
             this.srhBranch.Size = new System.Drawing.Size(310, 21);
             this.srhBranch.TabIndex = 75;
@@ -648,7 +648,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.srhProduct.Name = "srhProduct";
             this.srhProduct.RelatedLabel = null;
             this.srhProduct.SaveInField = "Branch";
-            this.srhProduct.SearchAutoType = Dalratra.Classes.ICardType.Branches;
+            this.srhProduct.SearchAutoType = ICardType.Branches;
             this.srhProduct.SearchCondition = "";
             this.srhProduct.Size = new System.Drawing.Size(310, 21);
             this.srhProduct.TabIndex = 75;

@@ -342,7 +342,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdFirstAccountName.Name = "wdFirstAccountName";
             this.wdFirstAccountName.RelatedLabel = null;
             this.wdFirstAccountName.SaveInField = "";
-            this.wdFirstAccountName.SearchAutoType = Dalratra.Classes.ICardType.MainAccounts;
+            this.wdFirstAccountName.SearchAutoType = ICardType.MainAccounts;
             this.wdFirstAccountName.SearchCondition = "";
             this.wdFirstAccountName.Size = new System.Drawing.Size(334, 21);
             this.wdFirstAccountName.TabIndex = 12;
@@ -363,7 +363,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdPlayersGroup.Name = "wdPlayersGroup";
             this.wdPlayersGroup.RelatedLabel = null;
             this.wdPlayersGroup.SaveInField = "";
-            this.wdPlayersGroup.SearchAutoType = Dalratra.Classes.ICardType.Contracts;
+            this.wdPlayersGroup.SearchAutoType = ICardType.Contracts;
             this.wdPlayersGroup.SearchCondition = "";
             this.wdPlayersGroup.Size = new System.Drawing.Size(334, 21);
             this.wdPlayersGroup.TabIndex = 13;
@@ -384,7 +384,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdContractPlayer.Name = "wdContractPlayer";
             this.wdContractPlayer.RelatedLabel = null;
             this.wdContractPlayer.SaveInField = "";
-            this.wdContractPlayer.SearchAutoType = Dalratra.Classes.ICardType.MainAccounts;
+            this.wdContractPlayer.SearchAutoType = ICardType.MainAccounts;
             this.wdContractPlayer.SearchCondition = "";
             this.wdContractPlayer.Size = new System.Drawing.Size(334, 21);
             this.wdContractPlayer.TabIndex = 12;
@@ -405,7 +405,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdSalaryAccount.Name = "wdSalaryAccount";
             this.wdSalaryAccount.RelatedLabel = null;
             this.wdSalaryAccount.SaveInField = "";
-            this.wdSalaryAccount.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.wdSalaryAccount.SearchAutoType = ICardType.NormalAccounts;
             this.wdSalaryAccount.SearchCondition = "";
             this.wdSalaryAccount.Size = new System.Drawing.Size(334, 21);
             this.wdSalaryAccount.TabIndex = 12;
@@ -426,7 +426,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdMainSalaryAccount.Name = "wdMainSalaryAccount";
             this.wdMainSalaryAccount.RelatedLabel = null;
             this.wdMainSalaryAccount.SaveInField = "";
-            this.wdMainSalaryAccount.SearchAutoType = Dalratra.Classes.ICardType.CategoriesTypes;
+            this.wdMainSalaryAccount.SearchAutoType = ICardType.CategoriesTypes;
             this.wdMainSalaryAccount.SearchCondition = "";
             this.wdMainSalaryAccount.Size = new System.Drawing.Size(286, 21);
             this.wdMainSalaryAccount.TabIndex = 12;
@@ -447,7 +447,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdCollectionAccount.Name = "wdCollectionAccount";
             this.wdCollectionAccount.RelatedLabel = null;
             this.wdCollectionAccount.SaveInField = "";
-            this.wdCollectionAccount.SearchAutoType = Dalratra.Classes.ICardType.CategoriesTypes;
+            this.wdCollectionAccount.SearchAutoType = ICardType.CategoriesTypes;
             this.wdCollectionAccount.SearchCondition = "";
             this.wdCollectionAccount.Size = new System.Drawing.Size(286, 21);
             this.wdCollectionAccount.TabIndex = 12;
@@ -468,7 +468,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdTaxAccount.Name = "wdTaxAccount";
             this.wdTaxAccount.RelatedLabel = null;
             this.wdTaxAccount.SaveInField = "";
-            this.wdTaxAccount.SearchAutoType = Dalratra.Classes.ICardType.CategoriesTypes;
+            this.wdTaxAccount.SearchAutoType = ICardType.CategoriesTypes;
             this.wdTaxAccount.SearchCondition = "";
             this.wdTaxAccount.Size = new System.Drawing.Size(286, 21);
             this.wdTaxAccount.TabIndex = 12;
@@ -543,7 +543,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdCoachesGroup.Name = "wdCoachesGroup";
             this.wdCoachesGroup.RelatedLabel = null;
             this.wdCoachesGroup.SaveInField = "GymCoachGroup";
-            this.wdCoachesGroup.SearchAutoType = Dalratra.Classes.ICardType.AgentsGroups;
+            this.wdCoachesGroup.SearchAutoType = ICardType.AgentsGroups;
             this.wdCoachesGroup.SearchCondition = "";
             this.wdCoachesGroup.Size = new System.Drawing.Size(334, 21);
             this.wdCoachesGroup.TabIndex = 17;
@@ -564,7 +564,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdAttendanceBond.Name = "wdAttendanceBond";
             this.wdAttendanceBond.RelatedLabel = null;
             this.wdAttendanceBond.SaveInField = "EmployeesAttendanceBond";
-            this.wdAttendanceBond.SearchAutoType = Dalratra.Classes.ICardType.NormalBonds;
+            this.wdAttendanceBond.SearchAutoType = ICardType.NormalBonds;
             this.wdAttendanceBond.SearchCondition = "";
             this.wdAttendanceBond.Size = new System.Drawing.Size(334, 21);
             this.wdAttendanceBond.TabIndex = 18;
@@ -585,7 +585,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdMainGroup.Name = "wdMainGroup";
             this.wdMainGroup.RelatedLabel = null;
             this.wdMainGroup.SaveInField = "GymMainGroup";
-            this.wdMainGroup.SearchAutoType = Dalratra.Classes.ICardType.AgentsGroups;
+            this.wdMainGroup.SearchAutoType = ICardType.AgentsGroups;
             this.wdMainGroup.SearchCondition = "";
             this.wdMainGroup.Size = new System.Drawing.Size(334, 21);
             this.wdMainGroup.TabIndex = 19;
@@ -606,7 +606,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdGymDefaultSport.Name = "wdGymDefaultSport";
             this.wdGymDefaultSport.RelatedLabel = null;
             this.wdGymDefaultSport.SaveInField = "GymDefaultSport";
-            this.wdGymDefaultSport.SearchAutoType = Dalratra.Classes.ICardType.CostCenters;
+            this.wdGymDefaultSport.SearchAutoType = ICardType.CostCenters;
             this.wdGymDefaultSport.SearchCondition = "COST.TYPE <> 3";
             this.wdGymDefaultSport.Size = new System.Drawing.Size(334, 21);
             this.wdGymDefaultSport.TabIndex = 20;
@@ -654,7 +654,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdAttendsCategory.Name = "wdAttendsCategory";
             this.wdAttendsCategory.RelatedLabel = null;
             this.wdAttendsCategory.SaveInField = "";
-            this.wdAttendsCategory.SearchAutoType = Dalratra.Classes.ICardType.CategoriesTypes;
+            this.wdAttendsCategory.SearchAutoType = ICardType.CategoriesTypes;
             this.wdAttendsCategory.SearchCondition = "";
             this.wdAttendsCategory.Size = new System.Drawing.Size(334, 21);
             this.wdAttendsCategory.TabIndex = 22;
@@ -675,7 +675,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdTaxAccount0.Name = "wdTaxAccount0";
             this.wdTaxAccount0.RelatedLabel = null;
             this.wdTaxAccount0.SaveInField = "GymPaiedAcingOn";
-            this.wdTaxAccount0.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.wdTaxAccount0.SearchAutoType = ICardType.NormalAccounts;
             this.wdTaxAccount0.SearchCondition = "";
             this.wdTaxAccount0.Size = new System.Drawing.Size(334, 21);
             this.wdTaxAccount0.TabIndex = 22;
@@ -696,7 +696,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdTaxAccount1.Name = "wdTaxAccount1";
             this.wdTaxAccount1.RelatedLabel = null;
             this.wdTaxAccount1.SaveInField = "GymTaxPrepaidIn";
-            this.wdTaxAccount1.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.wdTaxAccount1.SearchAutoType = ICardType.NormalAccounts;
             this.wdTaxAccount1.SearchCondition = "";
             this.wdTaxAccount1.Size = new System.Drawing.Size(334, 21);
             this.wdTaxAccount1.TabIndex = 22;
@@ -717,7 +717,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdTaxAccount2.Name = "wdTaxAccount2";
             this.wdTaxAccount2.RelatedLabel = null;
             this.wdTaxAccount2.SaveInField = "GymTaxAccount";
-            this.wdTaxAccount2.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.wdTaxAccount2.SearchAutoType = ICardType.NormalAccounts;
             this.wdTaxAccount2.SearchCondition = "";
             this.wdTaxAccount2.Size = new System.Drawing.Size(286, 21);
             this.wdTaxAccount2.TabIndex = 12;
@@ -734,7 +734,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdGymTaxRatio.ClearOnNew = true;
             this.wdGymTaxRatio.DefaultValue = ((double)(0));
             this.wdGymTaxRatio.FormatCostom = null;
-            this.wdGymTaxRatio.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.wdGymTaxRatio.FormatType = IFormatetype.Custom;
             this.wdGymTaxRatio.HeaderText = "نسبة الضريبة";
             this.wdGymTaxRatio.IsNeeded = false;
             this.wdGymTaxRatio.IsUnique = false;

@@ -160,7 +160,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			this.nmrLastName.ClearOnNew = true;
 			this.nmrLastName.DefaultValue = 0D;
 			this.nmrLastName.FormatCostom = "$";
-			this.nmrLastName.FormatType = Dalratra.Classes.IFormatetype.Custom;
+			this.nmrLastName.FormatType = IFormatetype.Custom;
 			this.nmrLastName.IsNeeded = false;
 			this.nmrLastName.IsUnique = false;
 			this.nmrLastName.Location = new System.Drawing.Point(321, 188);
@@ -202,7 +202,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			this.nmrActivitiesType.ClearOnNew = true;
 			this.nmrActivitiesType.DefaultValue = 0D;
 			this.nmrActivitiesType.FormatCostom = "$";
-			this.nmrActivitiesType.FormatType = Dalratra.Classes.IFormatetype.Custom;
+			this.nmrActivitiesType.FormatType = IFormatetype.Custom;
 			this.nmrActivitiesType.IsNeeded = false;
 			this.nmrActivitiesType.IsUnique = false;
 			this.nmrActivitiesType.Location = new System.Drawing.Point(264, 96);
@@ -226,7 +226,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			this.nmrAmount.ClearOnNew = true;
 			this.nmrAmount.DefaultValue = 0D;
 			this.nmrAmount.FormatCostom = "$";
-			this.nmrAmount.FormatType = Dalratra.Classes.IFormatetype.Custom;
+			this.nmrAmount.FormatType = IFormatetype.Custom;
 			this.nmrAmount.IsNeeded = false;
 			this.nmrAmount.IsUnique = false;
 			this.nmrAmount.Location = new System.Drawing.Point(264, 126);
@@ -364,7 +364,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			this.trkRecord.Name = "trkRecord";
 			this.trkRecord.RelatedLabel = null;
 			this.trkRecord.SaveInField = "Member";
-			this.trkRecord.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+			this.trkRecord.SearchAutoType = ICardType.NormalAccounts;
 			this.trkRecord.SearchCondition = "";
 			this.trkRecord.Size = new System.Drawing.Size(293, 21);
 			this.trkRecord.TabIndex = 17;
@@ -410,7 +410,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			this.nmrID.ClearOnNew = true;
 			this.nmrID.DefaultValue = 0D;
 			this.nmrID.FormatCostom = "$";
-			this.nmrID.FormatType = Dalratra.Classes.IFormatetype.Custom;
+			this.nmrID.FormatType = IFormatetype.Custom;
 			this.nmrID.IsNeeded = true;
 			this.nmrID.IsUnique = true;
 			this.nmrID.Location = new System.Drawing.Point(10, 9);
@@ -501,7 +501,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			// 
 			this.dtpSubscriptionDate.AllowNullValues = true;
 			this.dtpSubscriptionDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-			this.dtpSubscriptionDate.DateType = Dalratra.Classes.IDateType.Miladi;
+			this.dtpSubscriptionDate.DateType = IDateType.Miladi;
 			this.dtpSubscriptionDate.DateValue = 44252D;
 			this.dtpSubscriptionDate.DefaultValue = new System.DateTime(((long)(0)));
 			this.dtpSubscriptionDate.Location = new System.Drawing.Point(264, 65);

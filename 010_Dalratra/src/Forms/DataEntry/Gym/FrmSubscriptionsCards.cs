@@ -9,6 +9,7 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using System.Data;
 using EnterDataDalratra = Dalratra.Controls.EnterDataDalratra;
+using EnterDataXtra = Dalratra.Controls.EnterDataXtra;
 using DalratraControls = Dalratra.Controls.DalratraControls;
 
 #endregion

@@ -6,6 +6,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Properties;
 
 namespace Dalratra.Forms.DataEntry.Gym
 {

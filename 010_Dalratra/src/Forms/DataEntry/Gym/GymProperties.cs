@@ -7,6 +7,7 @@ using Microsoft.Win32;
 using Dalratra.Classes;
 using DeviceManager;
 using DeviceManager.Classes;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Gym
 {

@@ -123,7 +123,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.Rule.ClearOnNew = true;
             this.Rule.DefaultValue = 0D;
             this.Rule.FormatCostom = "0.00; (0.00); ";
-            this.Rule.FormatType = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.Rule.FormatType = IFormatetype.Custom;
             this.Rule.Id = "";
             this.Rule.IsNeeded = true;
             this.Rule.IsUnique = true;
@@ -326,7 +326,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // AccountId
             // 
             this.AccountId.ClearOnNew = true;
-            this.AccountId.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.AccountId.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.AccountId.DefaultValue = "";
             this.AccountId.Id = "";
             this.AccountId.IsNeeded = false;

@@ -101,8 +101,8 @@ namespace Dalratra.Forms.DataEntry.HR
             // xtrDataDate3
             // 
             this.xtrDataDate3.AllowNullValues = false;
-            this.xtrDataDate3.DateFormat = ((Dalratra.Controls.EnterDataDalratra.DateFormats)(Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort));
-            this.xtrDataDate3.DateType = ((Dalratra.Controls.EnterDataDalratra.IDateType)(Dalratra.Controls.EnterDataDalratra.IDateType.Miladi));
+            this.xtrDataDate3.DateFormat = ((Dalratra.Classes.DateFormats)(Dalratra.Classes.DateFormats.MinusShort));
+            this.xtrDataDate3.DateType = ((IDateType)(IDateType.Miladi));
             this.xtrDataDate3.DateValue = 43056D;
             this.xtrDataDate3.DefaultValue = new System.DateTime(((long)(0)));
             this.xtrDataDate3.Location = new System.Drawing.Point(10, 128);
@@ -156,8 +156,8 @@ namespace Dalratra.Forms.DataEntry.HR
             // xtrDataDate2
             // 
             this.xtrDataDate2.AllowNullValues = false;
-            this.xtrDataDate2.DateFormat = ((Dalratra.Controls.EnterDataDalratra.DateFormats)(Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort));
-            this.xtrDataDate2.DateType = ((Dalratra.Controls.EnterDataDalratra.IDateType)(Dalratra.Controls.EnterDataDalratra.IDateType.Miladi));
+            this.xtrDataDate2.DateFormat = ((Dalratra.Classes.DateFormats)(Dalratra.Classes.DateFormats.MinusShort));
+            this.xtrDataDate2.DateType = ((IDateType)(IDateType.Miladi));
             this.xtrDataDate2.DateValue = 43056D;
             this.xtrDataDate2.DefaultValue = new System.DateTime(((long)(0)));
             this.xtrDataDate2.Location = new System.Drawing.Point(10, 41);
@@ -181,7 +181,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.SrhVacation.Name = "SrhVacation";
             this.SrhVacation.RelatedLabel = null;
             this.SrhVacation.SaveInField = "OrganTo";
-            this.SrhVacation.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.HRVacation;
+            this.SrhVacation.SearchAutoType = ICardType.HRVacation;
             this.SrhVacation.SearchCondition = "";
             this.SrhVacation.Size = new System.Drawing.Size(298, 21);
             this.SrhVacation.TabIndex = 81;

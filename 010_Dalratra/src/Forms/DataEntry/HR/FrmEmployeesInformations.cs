@@ -199,7 +199,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchCharacteristic.Name = "F_100094060";
             srchCharacteristic.RelatedLabel = null;
             srchCharacteristic.SaveInField = "";
-            srchCharacteristic.SearchAutoType = Dalratra.Classes.ICardType.AgentsCards;
+            srchCharacteristic.SearchAutoType = ICardType.AgentsCards;
             srchCharacteristic.SearchCondition = "";
             srchCharacteristic.Size = new System.Drawing.Size(220, 21);
             srchCharacteristic.TabIndex = 38;
@@ -227,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchSection.Name = "F_100094371";
             srchSection.RelatedLabel = null;
             srchSection.SaveInField = "";
-            srchSection.SearchAutoType = Dalratra.Classes.ICardType.HRSectionsGuide;
+            srchSection.SearchAutoType = ICardType.HRSectionsGuide;
             srchSection.SearchCondition = "";
             srchSection.Size = new System.Drawing.Size(220, 21);
             srchSection.TabIndex = 36;

@@ -12,6 +12,7 @@ using Elegant.Ui;
 using System.Data.OleDb;
 using static Printing.Functions;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

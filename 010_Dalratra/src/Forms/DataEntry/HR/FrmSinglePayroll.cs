@@ -137,7 +137,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // dtDate
             // 
             dtDate.AllowNullValues = false;
-            dtDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            dtDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             dtDate.DateType = IDateType.Miladi;
             dtDate.DateValue = 43157D;
             dtDate.DefaultValue = new System.DateTime(0L);

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Classes;
+using Dalratra.Classes.Database;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

@@ -79,7 +79,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			Codes.ClearOnNew = true;
 			Codes.DefaultValue = 0D;
 			Codes.FormatCostom = "#0";
-			Codes.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+			Codes.FormatType = IFormatetype.Custom;
 			Codes.InvalidMessage = "";
 			Codes.IsNeeded = true;
 			Codes.IsUnique = true;
@@ -228,8 +228,8 @@ namespace Dalratra.Forms.DataEntry.HR
 			// Date
 			// 
 			Date.AllowNullValues = false;
-			Date.DateFormat = Dalratra.Controls.DateFormats.MinusShort;
-			Date.DateType = Dalratra.Controls.IDateType.Miladi;
+			Date.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+			Date.DateType = IDateType.Miladi;
 			Date.DateValue = 43618D;
 			Date.DefaultValue = new System.DateTime(((long)(0)));
 			Date.InvalidMessage = "";

@@ -146,7 +146,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.FingerCombo.Word = "select";
             this.ObdavoButton1.IDLocation = "";
             this.ObdavoButton1.Location = new System.Drawing.Point(278, 214);
-            this.ObdavoButton1.MyCommand = Dalratra.Controls.Functions.FormCommand.None;
+            this.ObdavoButton1.MyCommand = Dalratra.Classes.Functions.FormCommand.None;
             this.ObdavoButton1.Name = "ObdavoButton1";
             this.ObdavoButton1.Size = new System.Drawing.Size(297, 23);
             this.ObdavoButton1.TabIndex = 4;
@@ -155,7 +155,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.ObdavoButton1.Click += new System.EventHandler(this.ObdavoButton1_Click);
             this.ObdavoButton2.IDLocation = "";
             this.ObdavoButton2.Location = new System.Drawing.Point(278, 315);
-            this.ObdavoButton2.MyCommand = Dalratra.Controls.Functions.FormCommand.None;
+            this.ObdavoButton2.MyCommand = Dalratra.Classes.Functions.FormCommand.None;
             this.ObdavoButton2.Name = "ObdavoButton2";
             this.ObdavoButton2.Size = new System.Drawing.Size(297, 23);
             this.ObdavoButton2.TabIndex = 4;
@@ -188,7 +188,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.ChkInsertOnMOved1.Word = "Clear old attendance field";
             this.FindDeviceBtn.IDLocation = "";
             this.FindDeviceBtn.Location = new System.Drawing.Point(460, 117);
-            this.FindDeviceBtn.MyCommand = Dalratra.Controls.Functions.FormCommand.None;
+            this.FindDeviceBtn.MyCommand = Dalratra.Classes.Functions.FormCommand.None;
             this.FindDeviceBtn.Name = "FindDeviceBtn";
             this.FindDeviceBtn.Size = new System.Drawing.Size(115, 23);
             this.FindDeviceBtn.TabIndex = 4;

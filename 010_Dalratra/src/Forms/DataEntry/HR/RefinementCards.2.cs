@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.HR
 {
     public partial class RefinementCards : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra

@@ -160,7 +160,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // SrhEmployee
             // 
             this.SrhEmployee.ClearOnNew = true;
-            this.SrhEmployee.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.SrhEmployee.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhEmployee.DefaultValue = "";
             CommandHolder.Apply(this.SrhEmployee, StringTable.StringTable.GetString2(144632), CommandHolder.Theta);
             // IsNeeded is true, so the employee is required; the setting combo is not.
@@ -175,7 +175,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // RelatedLabel ties this box to LblEmployee.
             this.SrhEmployee.RelatedLabel = this.LblEmployee;
             this.SrhEmployee.SaveInField = "";
-            this.SrhEmployee.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.AllAgents;
+            this.SrhEmployee.SearchAutoType = ICardType.AllAgents;
             this.SrhEmployee.SearchCondition = StringTable.StringTable.GetString2(112356);
             this.SrhEmployee.Size = new System.Drawing.Size(233, 21);
             this.SrhEmployee.TabIndex = 38;

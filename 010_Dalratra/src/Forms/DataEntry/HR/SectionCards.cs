@@ -9,6 +9,7 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
 using Excel = Microsoft.Office.Interop.Excel;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Properties;
 
 namespace Dalratra.Forms.DataEntry.HR
 {

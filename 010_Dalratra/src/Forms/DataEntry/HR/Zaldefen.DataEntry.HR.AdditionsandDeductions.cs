@@ -93,7 +93,7 @@ namespace Dalratra.Forms.DataEntry.HR
 				this.NumberNo.ClearOnNew = true;
 				this.NumberNo.DefaultValue = 0;
 				this.NumberNo.FormatCostom = "0";
-				this.NumberNo.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+				this.NumberNo.FormatType = IFormatetype.Custom;
 				this.NumberNo.IsNeeded = true;
 				this.NumberNo.IsUnique = true;
 				this.NumberNo.LabelTextS = "رقم الإضافات والخصومات";
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.HR
 				// 
 				this.DateAddDed.AllowNullValues = false;
 				this.DateAddDed.DateFormat = Classes.DateFormats.MinusShort;
-				this.DateAddDed.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+				this.DateAddDed.DateType = IDateType.Miladi;
 				this.DateAddDed.DateValue = 43600D;
 				this.DateAddDed.DefaultValue = new System.DateTime(((long)(0)));
 				this.DateAddDed.LabelTextS = "التاريخ";
@@ -193,7 +193,7 @@ namespace Dalratra.Forms.DataEntry.HR
 				this.SearchAgentExist.Name = "SearchAgentExist";
 				this.SearchAgentExist.RelatedLabel = null;
 				this.SearchAgentExist.SaveInField = "SearchAgentExist";
-				this.SearchAgentExist.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.HRAddition_Deduction;
+				this.SearchAgentExist.SearchAutoType = ICardType.HRAddition_Deduction;
 				this.SearchAgentExist.SearchCondition = "";
 				this.SearchAgentExist.Size = new System.Drawing.Size(299, 21);
 				this.SearchAgentExist.Startcolumn = 80;
@@ -249,7 +249,7 @@ namespace Dalratra.Forms.DataEntry.HR
 				this.SearchProject.Name = "SearchProject";
 				this.SearchProject.RelatedLabel = null;
 				this.SearchProject.SaveInField = "ProjectID";
-				this.SearchProject.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Category;
+				this.SearchProject.SearchAutoType = ICardType.Category;
 				this.SearchProject.SearchCondition = "";
 				this.SearchProject.Size = new System.Drawing.Size(283, 21);
 				this.SearchProject.Startcolumn = 83;
@@ -270,7 +270,7 @@ namespace Dalratra.Forms.DataEntry.HR
 				this.SearchBudget.Name = "SearchBudget";
 				this.SearchBudget.RelatedLabel = null;
 				this.SearchBudget.SaveInField = "CostCenterID";
-				this.SearchBudget.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Category;
+				this.SearchBudget.SearchAutoType = ICardType.Category;
 				this.SearchBudget.SearchCondition = "";
 				this.SearchBudget.Size = new System.Drawing.Size(283, 21);
 				this.SearchBudget.Startcolumn = 82;

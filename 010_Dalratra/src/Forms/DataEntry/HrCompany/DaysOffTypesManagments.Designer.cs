@@ -103,7 +103,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.FromDaysCount.CueBanner = " من عدد أيام ";
             this.FromDaysCount.DefaultValue = 0;
             this.FromDaysCount.FormatCostom = "n0";
-            this.FromDaysCount.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.FromDaysCount.FormatType = IFormatetype.Custom;
             this.FromDaysCount.IsNeeded = false;
             this.FromDaysCount.IsUnique = false;
             this.FromDaysCount.KeyboardLayout = "Default";

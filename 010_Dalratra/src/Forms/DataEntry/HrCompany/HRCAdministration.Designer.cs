@@ -34,7 +34,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             // 
             this.btnUpdateTypes.ImagesStream = "btnUpdateTypes.iconImages.ImagesStream";
             this.btnUpdateTypes.Location = new System.Drawing.Point(9, 9);
-            this.btnUpdateTypes.MyCommand = Dalratra.Controls.XtraControls.XtrRibbon.FormCommand.None;
+            this.btnUpdateTypes.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btnUpdateTypes.Name = "btnUpdateTypes";
             this.btnUpdateTypes.Size = new System.Drawing.Size(418, 26);
             this.btnUpdateTypes.TabIndex = 9;
@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             // 
             this.BtResetReportsSettings.ImagesStream = "BtResetReportsSettings.iconImages.ImagesStream";
             this.BtResetReportsSettings.Location = new System.Drawing.Point(9, 45);
-            this.BtResetReportsSettings.MyCommand = Dalratra.Controls.XtraControls.XtrRibbon.FormCommand.None;
+            this.BtResetReportsSettings.MyCommand = Dalratra.Classes.FormCommand.None;
             this.BtResetReportsSettings.Name = "BtResetReportsSettings";
             this.BtResetReportsSettings.Size = new System.Drawing.Size(418, 26);
             this.BtResetReportsSettings.TabIndex = 10;

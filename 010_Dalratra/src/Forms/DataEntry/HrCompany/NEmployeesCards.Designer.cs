@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.HrCompany
 {
     public partial class NEmployeesCards : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra

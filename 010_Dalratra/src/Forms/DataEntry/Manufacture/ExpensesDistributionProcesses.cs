@@ -106,7 +106,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillID.ClearOnNew = true;
             this.BillID.DefaultValue = 0D;
             this.BillID.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.BillID.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.BillID.FormatType = IFormatetype.Custom;
             CommandHolder.Apply(this.BillID, StringTable.StringTable.GetString2(960686), CommandHolder.LabelField);
             this.BillID.IsNeeded = true;
             this.BillID.IsUnique = true;
@@ -129,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.BillDate.AllowNullValues = false;
             this.BillDate.DateFormat = DateFormats.MinusShort;
-            this.BillDate.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.BillDate.DateType = IDateType.Miladi;
             this.BillDate.DateValue = 43867D;
             this.BillDate.DefaultValue = new System.DateTime(0L);
             CommandHolder.Apply(this.BillDate, StringTable.StringTable.GetString2(960762), CommandHolder.LabelField);
@@ -152,7 +152,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.DueDate.AllowNullValues = false;
             this.DueDate.DateFormat = DateFormats.MinusShort;
-            this.DueDate.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.DueDate.DateType = IDateType.Miladi;
             this.DueDate.DateValue = 43867D;
             this.DueDate.DefaultValue = new System.DateTime(0L);
             CommandHolder.Apply(this.DueDate, StringTable.StringTable.GetString2(960860), CommandHolder.LabelField);
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.XtrButton1.Dock = System.Windows.Forms.DockStyle.Top;
             CommandHolder.Apply(this.XtrButton1, StringTable.StringTable.GetString2(960950), CommandHolder.LabelField);
             this.XtrButton1.Location = new System.Drawing.Point(0, 0);
-            this.XtrButton1.MyCommand = Dalratra.Forms.FormCommand.None;
+            this.XtrButton1.MyCommand = Dalratra.Classes.FormCommand.None;
             this.XtrButton1.Name = "XtrButton1";
             this.XtrButton1.Size = new System.Drawing.Size(374, 23);
             this.XtrButton1.TabIndex = 16;
@@ -255,7 +255,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.TotalEx.DefaultValue = 0D;
             this.TotalEx.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.TotalEx.FormatCostom = "#,###,###,###,###,#";
-            this.TotalEx.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.TotalEx.FormatType = IFormatetype.Custom;
             CommandHolder.Apply(this.TotalEx, StringTable.StringTable.GetString2(961026), CommandHolder.LabelField);
             this.TotalEx.IsNeeded = false;
             this.TotalEx.IsUnique = false;
@@ -320,7 +320,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.TotalPr.DefaultValue = 0D;
             this.TotalPr.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.TotalPr.FormatCostom = "#,###,###,###,###,#";
-            this.TotalPr.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.TotalPr.FormatType = IFormatetype.Custom;
             CommandHolder.Apply(this.TotalPr, StringTable.StringTable.GetString2(961128), CommandHolder.LabelField);
             this.TotalPr.IsNeeded = false;
             this.TotalPr.IsUnique = false;
@@ -344,7 +344,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.XtrButton2.Dock = System.Windows.Forms.DockStyle.Top;
             CommandHolder.Apply(this.XtrButton2, StringTable.StringTable.GetString2(961232), CommandHolder.LabelField);
             this.XtrButton2.Location = new System.Drawing.Point(0, 0);
-            this.XtrButton2.MyCommand = Dalratra.Forms.FormCommand.None;
+            this.XtrButton2.MyCommand = Dalratra.Classes.FormCommand.None;
             this.XtrButton2.Name = "XtrButton2";
             this.XtrButton2.Size = new System.Drawing.Size(370, 23);
             this.XtrButton2.TabIndex = 16;
@@ -366,7 +366,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.AccountCard.Name = "AccountCard";
             this.AccountCard.RelatedLabel = null;
             this.AccountCard.SaveInField = "CardID";
-            this.AccountCard.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.AccountCard.SearchAutoType = ICardType.NormalAccounts;
             this.AccountCard.SearchCondition = "";
             this.AccountCard.Size = new System.Drawing.Size(370, 21);
             this.AccountCard.TabIndex = 16;
@@ -390,7 +390,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CurrencyCard.Name = "CurrencyCard";
             this.CurrencyCard.RelatedLabel = null;
             this.CurrencyCard.SaveInField = "Currency";
-            this.CurrencyCard.SearchAutoType = Dalratra.Classes.ICardType.Currency;
+            this.CurrencyCard.SearchAutoType = ICardType.Currency;
             this.CurrencyCard.SearchCondition = "";
             this.CurrencyCard.Size = new System.Drawing.Size(280, 21);
             this.CurrencyCard.TabIndex = 16;
@@ -409,7 +409,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Rate.ClearOnNew = false;
             this.Rate.DefaultValue = 0D;
             this.Rate.FormatCostom = "#,###,###,###,###,#";
-            this.Rate.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Rate;
+            this.Rate.FormatType = IFormatetype.Rate;
             CommandHolder.Apply(this.Rate, StringTable.StringTable.GetString2(961460), CommandHolder.LabelField);
             this.Rate.IsNeeded = true;
             this.Rate.IsUnique = false;
@@ -453,7 +453,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.BillDateTime.AllowNullValues = false;
             this.BillDateTime.DateFormat = DateFormats.MinusShort;
-            this.BillDateTime.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.BillDateTime.DateType = IDateType.Miladi;
             this.BillDateTime.DateValue = 43867D;
             this.BillDateTime.DefaultValue = new System.DateTime(0L);
             ProductFields.Apply(this.BillDateTime, false, ProductFields.Manufacturer);
@@ -520,7 +520,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CostCenterCard.Name = "CostCenterCard";
             this.CostCenterCard.RelatedLabel = null;
             this.CostCenterCard.SaveInField = "CostCenterRef";
-            this.CostCenterCard.SearchAutoType = Dalratra.Classes.ICardType.Projects;
+            this.CostCenterCard.SearchAutoType = ICardType.Projects;
             this.CostCenterCard.SearchCondition = "";
             this.CostCenterCard.Size = new System.Drawing.Size(294, 21);
             this.CostCenterCard.TabIndex = 16;
@@ -544,7 +544,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.ProjectCard.Name = "ProjectCard";
             this.ProjectCard.RelatedLabel = null;
             this.ProjectCard.SaveInField = "ProjectName";
-            this.ProjectCard.SearchAutoType = Dalratra.Classes.ICardType.Branches;
+            this.ProjectCard.SearchAutoType = ICardType.Branches;
             this.ProjectCard.SearchCondition = "";
             this.ProjectCard.Size = new System.Drawing.Size(294, 21);
             this.ProjectCard.TabIndex = 16;
@@ -568,7 +568,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BranchCard.Name = "BranchCard";
             this.BranchCard.RelatedLabel = null;
             this.BranchCard.SaveInField = "BranchName";
-            this.BranchCard.SearchAutoType = Dalratra.Classes.ICardType.CostCenters;
+            this.BranchCard.SearchAutoType = ICardType.CostCenters;
             this.BranchCard.SearchCondition = "";
             this.BranchCard.Size = new System.Drawing.Size(294, 21);
             this.BranchCard.TabIndex = 16;
@@ -708,7 +708,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
 
         private void AddColumnsToGrid()
         {
-            ExpensesGrid.AddSearchColumn("CardID", "العملية - حساب", true, Dalratra.Classes.ICardType.NormalAccounts);
+            ExpensesGrid.AddSearchColumn("CardID", "العملية - حساب", true, ICardType.NormalAccounts);
             ExpensesGrid.AddNumber("MainValue", "MainValue", true, "", "", DatabaseProperties.ValuesFormat);
             var Expenses = ExpensesGrid.AddNumber("QuentityPart", "القيمة", true, "", "", DatabaseProperties.ValuesFormat);
             Expenses.Enabled = false;
@@ -731,12 +731,12 @@ namespace Dalratra.Forms.DataEntry.Manufacture
                     if (!Functions.NoText(Search)) Search += " AND ";
                     Search += StringTable.StringTable.GetString2(962226);
                 }
-                ProcessesGrid.AddSearchColumn(SearchName, "أذن إستلام", true, Dalratra.Classes.ICardType.EntryBills, 200, "", null, "", "", Search);
+                ProcessesGrid.AddSearchColumn(SearchName, "أذن إستلام", true, ICardType.EntryBills, 200, "", null, "", "", Search);
             }
             else
             {
                 SearchName = "OutByPeriod";
-                ProcessesGrid.AddSearchColumn(SearchName, "أذن إستلام", true, Dalratra.Classes.ICardType.AllOperationsBills, 200, "", null, "", "", " AND ProfitOrLoss<-2024 AND auto<3 ");
+                ProcessesGrid.AddSearchColumn(SearchName, "أذن إستلام", true, ICardType.AllOperationsBills, 200, "", null, "", "", " AND ProfitOrLoss<-2024 AND auto<3 ");
             }
 
             ProcessesGrid.AddNumber("MainValue", "MainValue", true, "", "", DatabaseProperties.ValuesFormat);

@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.searchBox.Name = StringTable.StringTable.GetString2(30880);
             this.searchBox.RelatedLabel = null;
             this.searchBox.SaveInField = StringTable.StringTable.GetString2(470912);
-            this.searchBox.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Currency;
+            this.searchBox.SearchAutoType = ICardType.Currency;
             this.searchBox.SearchCondition = "";
             this.searchBox.Size = new System.Drawing.Size(211, 21);
             this.searchBox.TabIndex = 4;
@@ -136,7 +136,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.baseAmountBox.ClearOnNew = false;
             this.baseAmountBox.DefaultValue = 0D;
             this.baseAmountBox.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.baseAmountBox.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Rate;
+            this.baseAmountBox.FormatType = IFormatetype.Rate;
             this.baseAmountBox.Guid = StringTable.StringTable.GetString2(1398504);
             this.baseAmountBox.IsNeeded = true;
             this.baseAmountBox.IsUnique = false;
@@ -403,7 +403,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillNumber.ClearOnNew = true;
             this.BillNumber.DefaultValue = 0D;
             this.BillNumber.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.BillNumber.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.BillNumber.FormatType = IFormatetype.Custom;
             this.BillNumber.Guid = StringTable.StringTable.GetString2(1398736);
             this.BillNumber.IsNeeded = true;
             this.BillNumber.IsUnique = true;
@@ -459,7 +459,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.DestStore.Name = StringTable.StringTable.GetString2(1398964);
             this.DestStore.RelatedLabel = null;
             this.DestStore.SaveInField = StringTable.StringTable.GetString2(1071316);
-            this.DestStore.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.MunefactureMethod;
+            this.DestStore.SearchAutoType = ICardType.MunefactureMethod;
             this.DestStore.SearchCondition = StringTable.StringTable.GetString2(1398996);
             this.DestStore.Size = new System.Drawing.Size(280, 21);
             this.DestStore.TabIndex = 3;
@@ -485,7 +485,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.DestBranch.Name = StringTable.StringTable.GetString2(470402);
             this.DestBranch.RelatedLabel = null;
             this.DestBranch.SaveInField = StringTable.StringTable.GetString2(452284);
-            this.DestBranch.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.AgentsCards;
+            this.DestBranch.SearchAutoType = ICardType.AgentsCards;
             this.DestBranch.SearchCondition = "";
             this.DestBranch.Size = new System.Drawing.Size(322, 21);
             this.DestBranch.TabIndex = 6;
@@ -511,7 +511,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.SourceBranch.Name = StringTable.StringTable.GetString2(1399176);
             this.SourceBranch.RelatedLabel = null;
             this.SourceBranch.SaveInField = StringTable.StringTable.GetString2(87630);
-            this.SourceBranch.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.AgentsCards;
+            this.SourceBranch.SearchAutoType = ICardType.AgentsCards;
             this.SourceBranch.SearchCondition = "";
             this.SourceBranch.Size = new System.Drawing.Size(322, 21);
             this.SourceBranch.TabIndex = 10;
@@ -531,7 +531,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.outputQuantityBox.ClearOnNew = true;
             this.outputQuantityBox.DefaultValue = 0D;
             this.outputQuantityBox.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.outputQuantityBox.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Ammount;
+            this.outputQuantityBox.FormatType = IFormatetype.Ammount;
             this.outputQuantityBox.Guid = StringTable.StringTable.GetString2(1399198);
             this.outputQuantityBox.IsNeeded = false;
             this.outputQuantityBox.IsUnique = false;
@@ -563,7 +563,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.TotalItems2Count.ClearOnNew = true;
             this.TotalItems2Count.DefaultValue = 0D;
             this.TotalItems2Count.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.TotalItems2Count.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Ammount;
+            this.TotalItems2Count.FormatType = IFormatetype.Ammount;
             this.TotalItems2Count.Guid = StringTable.StringTable.GetString2(1399290);
             this.TotalItems2Count.IsNeeded = false;
             this.TotalItems2Count.IsUnique = false;
@@ -595,7 +595,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.adjustmentBox.ClearOnNew = true;
             this.adjustmentBox.DefaultValue = 0D;
             this.adjustmentBox.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.adjustmentBox.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Ammount;
+            this.adjustmentBox.FormatType = IFormatetype.Ammount;
             this.adjustmentBox.Guid = StringTable.StringTable.GetString2(1399380);
             this.adjustmentBox.IsNeeded = false;
             this.adjustmentBox.IsUnique = false;
@@ -665,7 +665,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.OutStore.Name = StringTable.StringTable.GetString2(1399760);
             this.OutStore.RelatedLabel = null;
             this.OutStore.SaveInField = StringTable.StringTable.GetString2(514362);
-            this.OutStore.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Stores;
+            this.OutStore.SearchAutoType = ICardType.Stores;
             this.OutStore.SearchCondition = "";
             this.OutStore.Size = new System.Drawing.Size(322, 21);
             this.OutStore.TabIndex = 11;
@@ -690,7 +690,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.InStore.Name = StringTable.StringTable.GetString2(470228);
             this.InStore.RelatedLabel = null;
             this.InStore.SaveInField = StringTable.StringTable.GetString2(454094);
-            this.InStore.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Stores;
+            this.InStore.SearchAutoType = ICardType.Stores;
             this.InStore.SearchCondition = "";
             this.InStore.Size = new System.Drawing.Size(322, 21);
             this.InStore.TabIndex = 7;
@@ -704,7 +704,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.DelDate.AllowNullValues = false;
             this.DelDate.DateFormat = Haanilib.Data.Formats.DateFormats.MinusShort;
-            this.DelDate.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.DelDate.DateType = IDateType.Miladi;
             this.DelDate.DateValue = 44154D;
             this.DelDate.DefaultValue = new System.DateTime(((long)(0)));
             this.DelDate.EnterAsTab = false;
@@ -729,7 +729,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.BillDate.AllowNullValues = false;
             this.BillDate.DateFormat = Haanilib.Data.Formats.DateFormats.MinusShort;
-            this.BillDate.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.BillDate.DateType = IDateType.Miladi;
             this.BillDate.DateValue = 44154D;
             this.BillDate.DefaultValue = new System.DateTime(((long)(0)));
             this.BillDate.Guid = StringTable.StringTable.GetString2(1399934);
@@ -777,7 +777,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.InDate2.AllowNullValues = true;
             this.InDate2.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.InDate2.DateFormat = Haanilib.Data.Formats.DateFormats.MinusShort;
-            this.InDate2.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.InDate2.DateType = IDateType.Miladi;
             this.InDate2.DateValue = 44154D;
             this.InDate2.DefaultValue = new System.DateTime(((long)(0)));
             this.InDate2.Guid = StringTable.StringTable.GetString2(1400192);
@@ -847,7 +847,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardCurrency2.Name = StringTable.StringTable.GetString2(1400556);
             this.CardCurrency2.RelatedLabel = null;
             this.CardCurrency2.SaveInField = StringTable.StringTable.GetString2(471626);
-            this.CardCurrency2.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.CostCenters;
+            this.CardCurrency2.SearchAutoType = ICardType.CostCenters;
             this.CardCurrency2.SearchCondition = "";
             this.CardCurrency2.Size = new System.Drawing.Size(322, 21);
             this.CardCurrency2.TabIndex = 7;
@@ -873,7 +873,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Card.Name = StringTable.StringTable.GetString2(1400652);
             this.Card.RelatedLabel = null;
             this.Card.SaveInField = StringTable.StringTable.GetString2(147000);
-            this.Card.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.CostCenters;
+            this.Card.SearchAutoType = ICardType.CostCenters;
             this.Card.SearchCondition = "";
             this.Card.Size = new System.Drawing.Size(322, 21);
             this.Card.TabIndex = 11;
@@ -898,7 +898,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.UseProject2.Name = StringTable.StringTable.GetString2(1400748);
             this.UseProject2.RelatedLabel = null;
             this.UseProject2.SaveInField = StringTable.StringTable.GetString2(472024);
-            this.UseProject2.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Projects;
+            this.UseProject2.SearchAutoType = ICardType.Projects;
             this.UseProject2.SearchCondition = "";
             this.UseProject2.Size = new System.Drawing.Size(322, 21);
             this.UseProject2.TabIndex = 7;
@@ -924,7 +924,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.UseProject.Name = StringTable.StringTable.GetString2(1400850);
             this.UseProject.RelatedLabel = null;
             this.UseProject.SaveInField = StringTable.StringTable.GetString2(1400876);
-            this.UseProject.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Projects;
+            this.UseProject.SearchAutoType = ICardType.Projects;
             this.UseProject.SearchCondition = "";
             this.UseProject.Size = new System.Drawing.Size(322, 21);
             this.UseProject.TabIndex = 11;
@@ -1038,7 +1038,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Branch.Name = StringTable.StringTable.GetString2(1401310);
             this.Branch.RelatedLabel = null;
             this.Branch.SaveInField = StringTable.StringTable.GetString2(1401334);
-            this.Branch.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Branches;
+            this.Branch.SearchAutoType = ICardType.Branches;
             this.Branch.SearchCondition = "";
             this.Branch.Size = new System.Drawing.Size(322, 21);
             this.Branch.TabIndex = 52;
@@ -1063,7 +1063,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Branch2.Name = StringTable.StringTable.GetString2(1401428);
             this.Branch2.RelatedLabel = null;
             this.Branch2.SaveInField = StringTable.StringTable.GetString2(471930);
-            this.Branch2.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Branches;
+            this.Branch2.SearchAutoType = ICardType.Branches;
             this.Branch2.SearchCondition = "";
             this.Branch2.Size = new System.Drawing.Size(322, 21);
             this.Branch2.TabIndex = 51;
@@ -1088,7 +1088,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Stage.Name = StringTable.StringTable.GetString2(55168);
             this.Stage.RelatedLabel = null;
             this.Stage.SaveInField = StringTable.StringTable.GetString2(165990);
-            this.Stage.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Stages;
+            this.Stage.SearchAutoType = ICardType.Stages;
             this.Stage.SearchCondition = "";
             this.Stage.Size = new System.Drawing.Size(261, 21);
             this.Stage.TabIndex = 17;
@@ -1128,7 +1128,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.XtraButton1.Location = new System.Drawing.Point(533, 503);
             this.XtraButton1.Name = StringTable.StringTable.GetString2(443644);
             this.XtraButton1.SaveInField = StringTable.StringTable.GetString2(764016);
-            this.XtraButton1.SearshAutoType = Dalratra.Controls.EnterDataXtra.ICardType.AllBills;
+            this.XtraButton1.SearshAutoType = ICardType.AllBills;
             this.XtraButton1.Size = new System.Drawing.Size(153, 23);
             this.XtraButton1.TabIndex = 60;
             this.XtraButton1.Value = "";

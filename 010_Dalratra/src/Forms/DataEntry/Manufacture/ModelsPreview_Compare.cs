@@ -75,7 +75,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // second. The combo filled in RefreshPricesTable uses the same 1 and 2 as its keys.
             FillTablesPrices(JBPigUhs8L, 1);
             FillTablesPrices(eZSivjkTNm, 2);
-            Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.ShowGridData(oqeicKWplo, Functions.GetTable(GetShowStatement(), DataAccessingType.StaticSQL));
+            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ShowGridData(oqeicKWplo, Functions.GetTable(GetShowStatement(), DataAccessingType.StaticSQL));
             // FindSelected reads the columns of the freshly shown table, so it has to run after
             // ShowGridData.
             FindSelected();

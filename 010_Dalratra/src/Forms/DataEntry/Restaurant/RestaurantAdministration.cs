@@ -139,7 +139,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData1.Name = "searchData1";
             this.searchData1.RelatedLabel = null;
             this.searchData1.SaveInField = "HOTEL_NO";
-            this.searchData1.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.CostCenters;
+            this.searchData1.SearchAutoType = ICardType.CostCenters;
             this.searchData1.SearchCondition = "";
             this.searchData1.Size = new System.Drawing.Size(231, 21);
             this.searchData1.TabIndex = 9;
@@ -154,7 +154,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.continueButton.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right);
             this.continueButton.Location = new System.Drawing.Point(299, 13);
-            this.continueButton.MyCommand = Dalratra.Controls.DalratraControls.XtrRibbon.FormCommand.None;
+            this.continueButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.continueButton.Name = "continueButton";
             this.continueButton.Size = new System.Drawing.Size(327, 21);
             this.continueButton.TabIndex = 10;
@@ -376,7 +376,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData_C_43.Name = "searchData_C_43";
             this.searchData_C_43.RelatedLabel = null;
             this.searchData_C_43.SaveInField = "ROOT_BACK_ZONE_NO";
-            this.searchData_C_43.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.CategoriesTypes;
+            this.searchData_C_43.SearchAutoType = ICardType.CategoriesTypes;
             this.searchData_C_43.SearchCondition = "";
             this.searchData_C_43.Size = new System.Drawing.Size(221, 21);
             this.searchData_C_43.TabIndex = 14;
@@ -451,7 +451,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData_C_42.Name = "searchData_C_42";
             this.searchData_C_42.RelatedLabel = null;
             this.searchData_C_42.SaveInField = "ROOT_ZONE_NO";
-            this.searchData_C_42.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.CategoriesTypes;
+            this.searchData_C_42.SearchAutoType = ICardType.CategoriesTypes;
             this.searchData_C_42.SearchCondition = "";
             this.searchData_C_42.Size = new System.Drawing.Size(221, 21);
             this.searchData_C_42.TabIndex = 14;
@@ -487,7 +487,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData_C_22.Name = "searchData_C_22";
             this.searchData_C_22.RelatedLabel = null;
             this.searchData_C_22.SaveInField = "CURRENCY_NO";
-            this.searchData_C_22.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Projects;
+            this.searchData_C_22.SearchAutoType = ICardType.Projects;
             this.searchData_C_22.SearchCondition = "";
             this.searchData_C_22.Size = new System.Drawing.Size(231, 21);
             this.searchData_C_22.TabIndex = 14;
@@ -523,7 +523,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData_C_2.Name = "searchData_C_2";
             this.searchData_C_2.RelatedLabel = null;
             this.searchData_C_2.SaveInField = "PROJECT_NO";
-            this.searchData_C_2.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Projects;
+            this.searchData_C_2.SearchAutoType = ICardType.Projects;
             this.searchData_C_2.SearchCondition = "";
             this.searchData_C_2.Size = new System.Drawing.Size(231, 21);
             this.searchData_C_2.TabIndex = 12;
@@ -549,7 +549,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             // 
             this.choseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.choseButton.Location = new System.Drawing.Point(10, 423);
-            this.choseButton.MyCommand = Dalratra.Controls.DalratraControls.XtrRibbon.FormCommand.None;
+            this.choseButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.choseButton.Name = "choseButton";
             this.choseButton.Size = new System.Drawing.Size(265, 21);
             this.choseButton.TabIndex = 10;

@@ -233,7 +233,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             confirmButton.Font = new System.Drawing.Font(_Text.GetString2(1246), 20F);
             confirmButton.Id = _Text.GetString2(511428);
             confirmButton.Location = new System.Drawing.Point(551, 472);
-            confirmButton.MyCommand = Forms.FormCommand.None;
+            confirmButton.MyCommand = Classes.FormCommand.None;
             confirmButton.Name = _Text.GetString2(112728);
             confirmButton.Size = new System.Drawing.Size(224, 80);
             confirmButton.TabIndex = 73;
@@ -247,7 +247,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             sideActionButton.Font = new System.Drawing.Font(_Text.GetString2(1246), 12F);
             sideActionButton.Id = _Text.GetString2(511504);
             sideActionButton.Location = new System.Drawing.Point(443, 472);
-            sideActionButton.MyCommand = Forms.FormCommand.None;
+            sideActionButton.MyCommand = Classes.FormCommand.None;
             sideActionButton.Name = _Text.GetString2(126180);
             sideActionButton.Size = new System.Drawing.Size(100, 80);
             sideActionButton.TabIndex = 73;
@@ -484,7 +484,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             amountButton.Font = new System.Drawing.Font(_Text.GetString2(1246), 12F);
             amountButton.Id = _Text.GetString2(512338);
             amountButton.Location = new System.Drawing.Point(191, 472);
-            amountButton.MyCommand = Forms.FormCommand.None;
+            amountButton.MyCommand = Classes.FormCommand.None;
             amountButton.Name = _Text.GetString2(512414);
             amountButton.Size = new System.Drawing.Size(105, 80);
             amountButton.TabIndex = 73;
@@ -505,7 +505,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             printPreviewButton.LargeImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
                 new Elegant.Ui.ControlImage(_Text.GetString2(6034), Properties.Resources.Pic088)});
             printPreviewButton.Location = new System.Drawing.Point(302, 515);
-            printPreviewButton.MyCommand = Forms.FormCommand.None;
+            printPreviewButton.MyCommand = Classes.FormCommand.None;
             printPreviewButton.Name = _Text.GetString2(122572);
             printPreviewButton.Size = new System.Drawing.Size(135, 37);
             printPreviewButton.SmallImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
@@ -702,7 +702,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             addPaymentButton.Font = new System.Drawing.Font(_Text.GetString2(1246), 12F);
             addPaymentButton.Id = _Text.GetString2(512936);
             addPaymentButton.Location = new System.Drawing.Point(252, 23);
-            addPaymentButton.MyCommand = Forms.FormCommand.None;
+            addPaymentButton.MyCommand = Classes.FormCommand.None;
             addPaymentButton.Name = _Text.GetString2(315066);
             addPaymentButton.Size = new System.Drawing.Size(100, 109);
             addPaymentButton.TabIndex = 73;
@@ -720,7 +720,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             readOnlyToggleButton.Font = new System.Drawing.Font(_Text.GetString2(1246), 12F);
             readOnlyToggleButton.Id = _Text.GetString2(513012);
             readOnlyToggleButton.Location = new System.Drawing.Point(550, 368);
-            readOnlyToggleButton.MyCommand = Forms.FormCommand.None;
+            readOnlyToggleButton.MyCommand = Classes.FormCommand.None;
             readOnlyToggleButton.Name = _Text.GetString2(513088);
             readOnlyToggleButton.Size = new System.Drawing.Size(227, 50);
             readOnlyToggleButton.TabIndex = 73;
@@ -767,7 +767,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             mergeButton.Font = new System.Drawing.Font(_Text.GetString2(1246), 12F);
             mergeButton.Id = _Text.GetString2(513226);
             mergeButton.Location = new System.Drawing.Point(550, 422);
-            mergeButton.MyCommand = Forms.FormCommand.None;
+            mergeButton.MyCommand = Classes.FormCommand.None;
             mergeButton.Name = _Text.GetString2(513302);
             mergeButton.Size = new System.Drawing.Size(227, 46);
             mergeButton.TabIndex = 80;
@@ -784,7 +784,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             closeSplitButton.Font = new System.Drawing.Font(_Text.GetString2(1246), 12F);
             closeSplitButton.Id = _Text.GetString2(513344);
             closeSplitButton.Location = new System.Drawing.Point(550, 368);
-            closeSplitButton.MyCommand = Forms.FormCommand.None;
+            closeSplitButton.MyCommand = Classes.FormCommand.None;
             closeSplitButton.Name = _Text.GetString2(513420);
             closeSplitButton.Size = new System.Drawing.Size(227, 50);
             closeSplitButton.TabIndex = 80;
@@ -826,7 +826,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             processButton.Font = new System.Drawing.Font(_Text.GetString2(1246), 10F);
             processButton.Id = _Text.GetString2(513600);
             processButton.Location = new System.Drawing.Point(94, 520);
-            processButton.MyCommand = Forms.FormCommand.None;
+            processButton.MyCommand = Classes.FormCommand.None;
             processButton.Name = _Text.GetString2(22772);
             processButton.Size = new System.Drawing.Size(92, 32);
             processButton.TabIndex = 82;
@@ -843,7 +843,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             closeButton.Location = new System.Drawing.Point(7, 520);
             // Only closeButton carries a FormCommand, CloseForm. Every other button uses None and
             // acts through its Click handler.
-            closeButton.MyCommand = Forms.FormCommand.CloseForm;
+            closeButton.MyCommand = Classes.FormCommand.CloseForm;
             closeButton.Name = _Text.GetString2(19022);
             closeButton.Size = new System.Drawing.Size(84, 32);
             closeButton.TabIndex = 82;

@@ -217,7 +217,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srhReceiver.RelatedLabel = null;
             this.srhReceiver.ReturnFields = "Name";
             this.srhReceiver.SaveInField = "Account";
-            this.srhReceiver.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Receivers;
+            this.srhReceiver.SearchFor = SearchControlType.Receivers;
             this.srhReceiver.SearchIDField = "ID";
             this.srhReceiver.SearchinFields = "Name";
             this.srhReceiver.SearchSource = "Receivers";
@@ -235,7 +235,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.numRated.CaptionLenght = 18;
             this.numRated.CaptionWidth = 125;
             this.numRated.ClearOnNew = false;
-            this.numRated.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.numRated.Formatetype = IFormatetype.Custom;
             this.numRated.IsNeeded = false;
             this.numRated.IsUnique = false;
             this.numRated.Location = new System.Drawing.Point(342, 72);
@@ -410,7 +410,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.numExchangeRate.CaptionLenght = 18;
             this.numExchangeRate.CaptionWidth = 125;
             this.numExchangeRate.ClearOnNew = false;
-            this.numExchangeRate.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.numExchangeRate.Formatetype = IFormatetype.Custom;
             this.numExchangeRate.IsNeeded = true;
             this.numExchangeRate.IsUnique = false;
             this.numExchangeRate.Location = new System.Drawing.Point(342, 47);
@@ -598,7 +598,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.nvJournalTotal.AllowPart = true;
             this.nvJournalTotal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.nvJournalTotal.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.nvJournalTotal.Formatetype = IFormatetype.Custom;
             this.nvJournalTotal.Location = new System.Drawing.Point(106, 3);
             this.nvJournalTotal.MyControl1 = this.grdJournalDetails;
             this.nvJournalTotal.MyControl2 = null;
@@ -708,7 +708,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srhStore.RelatedLabel = null;
             this.srhStore.ReturnFields = "Name";
             this.srhStore.SaveInField = "Account";
-            this.srhStore.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Stors;
+            this.srhStore.SearchFor = SearchControlType.Stors;
             this.srhStore.SearchIDField = "ID";
             this.srhStore.SearchinFields = "Name";
             this.srhStore.SearchSource = "Stors";
@@ -722,7 +722,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.nvItemsCount.AllowPart = true;
             this.nvItemsCount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.nvItemsCount.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.nvItemsCount.Formatetype = IFormatetype.Custom;
             this.nvItemsCount.Location = new System.Drawing.Point(106, 5);
             this.nvItemsCount.MyControl1 = this.grdJournalItems;
             this.nvItemsCount.MyControl2 = null;
@@ -840,7 +840,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.SrhAccount.RelatedLabel = null;
             this.SrhAccount.ReturnFields = "AccName";
             this.SrhAccount.SaveInField = "Account";
-            this.SrhAccount.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Accounts;
+            this.SrhAccount.SearchFor = SearchControlType.Accounts;
             this.SrhAccount.SearchIDField = "ID";
             this.SrhAccount.SearchinFields = "AccName";
             this.SrhAccount.SearchSource = "Accounts";
@@ -886,7 +886,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.numTaxValue.CaptionLenght = 18;
             this.numTaxValue.CaptionWidth = 125;
             this.numTaxValue.ClearOnNew = false;
-            this.numTaxValue.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.numTaxValue.Formatetype = IFormatetype.Custom;
             this.numTaxValue.IsNeeded = false;
             this.numTaxValue.IsUnique = false;
             this.numTaxValue.Location = new System.Drawing.Point(17, 203);
@@ -947,7 +947,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srhForms.RelatedLabel = null;
             this.srhForms.ReturnFields = "RecID,DBName";
             this.srhForms.SaveInField = "Number";
-            this.srhForms.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Others;
+            this.srhForms.SearchFor = SearchControlType.Others;
             this.srhForms.SearchIDField = "ID";
             this.srhForms.SearchinFields = "RecID,DBName";
             this.srhForms.SearchSource = "Forms";
@@ -1007,7 +1007,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.numReceiptNumber.CaptionLenght = 18;
             this.numReceiptNumber.CaptionWidth = 125;
             this.numReceiptNumber.ClearOnNew = false;
-            this.numReceiptNumber.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.numReceiptNumber.Formatetype = IFormatetype.Custom;
             this.numReceiptNumber.IsNeeded = false;
             this.numReceiptNumber.IsUnique = false;
             this.numReceiptNumber.Location = new System.Drawing.Point(15, 9);

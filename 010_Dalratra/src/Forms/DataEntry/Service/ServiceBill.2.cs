@@ -25,8 +25,8 @@ namespace Dalratra.Forms.DataEntry.Service {
                 this.CardSecurityType = CardSecurityType.OperationBill;
                 
                 BtnPrint.ChangeCaption(ProgramResource.BTPrint1);
-                BillGrid.AddMenuItem("خالی کردن سطر در شماره انبارهای دیگر", global::Dalratra.Resources.ResIt.AsVoidRows2, true).Click += new EventHandler(RunPrintCommand);
-                BillGrid.AddMenuItem("جابجایی کالاها بر اساس شماره انبار", global::Dalratra.Resources.ResCt.SameName, true).Click += new EventHandler(RunRowCommand);
+                BillGrid.AddMenuItem("خالی کردن سطر در شماره انبارهای دیگر", global::Dalratra.Properties.Resources.ResIt.AsVoidRows2, true).Click += new EventHandler(RunPrintCommand);
+                BillGrid.AddMenuItem("جابجایی کالاها بر اساس شماره انبار", global::Dalratra.Properties.Resources.ResCt.SameName, true).Click += new EventHandler(RunRowCommand);
                 BillGrid.AddMenuItem("صدور خودکار کالاهای برگشتی مشتری", ProgramTextColor.Blue, true).Click += new EventHandler(ExportItems);
                 BillGrid.AddMenuItem("ارسال کالاها به فاکتور دیگر بر اساس شمارنده", ProgramTextColor.Blue, true).Click += new EventHandler(ImportItems);
                 // Deleting a row in either grid changes the totals, so both grids share one

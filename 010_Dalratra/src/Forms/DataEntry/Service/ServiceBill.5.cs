@@ -15,6 +15,7 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using Dalratra.Forms.InheritsDalratra;
 using TALNEVAN.EmployeeController;
+using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 
 namespace Dalratra.Forms.DataEntry.Service
 {

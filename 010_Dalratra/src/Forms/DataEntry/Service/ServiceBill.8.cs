@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Service
 {
   public partial class ServiceBill : InheritsDalratra.FormDataEntryDalratra

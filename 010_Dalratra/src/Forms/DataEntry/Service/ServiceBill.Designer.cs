@@ -1,4 +1,5 @@
 using System;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Service
 {

@@ -92,7 +92,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 			this.pushButton2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom 
 				| System.Windows.Forms.AnchorStyles.Right)));
 			this.pushButton2.Location = new System.Drawing.Point(201, 346);
-			this.pushButton2.MyCommand = Dalratra.Controls.Ribbon.FormCommand.CloseForm;
+			this.pushButton2.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
 			this.pushButton2.Name = "pushButton2";
 			this.pushButton2.Size = new System.Drawing.Size(143, 23);
 			this.pushButton2.TabIndex = 2;

@@ -184,7 +184,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchAccount.RelatedLabel = null;
             this.srchAccount.ReturnFields = "AccountName";
             this.srchAccount.SaveInField = "AccountGUID";
-            this.srchAccount.SearchFor = Dalratra.Classes.SearchControlType.Accounts;
+            this.srchAccount.SearchFor = SearchControlType.Accounts;
             this.srchAccount.SearchIDField = "GUID";
             this.srchAccount.SearchinFields = "AccountName";
             this.srchAccount.SearchSource = "Account";
@@ -212,7 +212,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchCurrency.RelatedLabel = null;
             this.srchCurrency.ReturnFields = "CurrencyName";
             this.srchCurrency.SaveInField = "CurrencyGUID";
-            this.srchCurrency.SearchFor = Dalratra.Classes.SearchControlType.Currencies;
+            this.srchCurrency.SearchFor = SearchControlType.Currencies;
             this.srchCurrency.SearchIDField = "GUID";
             this.srchCurrency.SearchinFields = "CurrencyName";
             this.srchCurrency.SearchSource = "Currency";
@@ -359,7 +359,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchDefaultHand.RelatedLabel = null;
             this.srchDefaultHand.ReturnFields = "AccountName";
             this.srchDefaultHand.SaveInField = "DefHand";
-            this.srchDefaultHand.SearchFor = Dalratra.Classes.SearchControlType.Accounts;
+            this.srchDefaultHand.SearchFor = SearchControlType.Accounts;
             this.srchDefaultHand.SearchIDField = "GUID";
             this.srchDefaultHand.SearchinFields = "AccountName";
             this.srchDefaultHand.SearchSource = "Account";
@@ -387,7 +387,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchSaveAs.RelatedLabel = null;
             this.srchSaveAs.ReturnFields = "AccountName";
             this.srchSaveAs.SaveInField = "SaveAs";
-            this.srchSaveAs.SearchFor = Dalratra.Classes.SearchControlType.Accounts;
+            this.srchSaveAs.SearchFor = SearchControlType.Accounts;
             this.srchSaveAs.SearchIDField = "GUID";
             this.srchSaveAs.SearchinFields = "AccountName";
             this.srchSaveAs.SearchSource = "Account";
@@ -404,7 +404,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.numCircleNumberCount.CaptionLenght = 18;
             this.numCircleNumberCount.CaptionWidth = 125;
             this.numCircleNumberCount.ClearOnNew = false;
-            this.numCircleNumberCount.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.numCircleNumberCount.Formatetype = IFormatetype.Custom;
             CommandHolder.Apply(this.numCircleNumberCount, StringTable.StringTable.GetString2(1564606), CommandHolder.Theta);
             this.numCircleNumberCount.IsNeeded = false;
             this.numCircleNumberCount.IsUnique = false;
@@ -549,7 +549,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(765, 459);
             this.MyDataSource = "NotePaper";
-            this.MySecurityType = Dalratra.Classes.SecurityType.ByAllow;
+            this.MySecurityType = SecurityType.ByAllow;
             this.Name = "FrmNotePaperAdministration";
             this.Text = StringTable.StringTable.GetString2(1565164);
             this.Word = "rscFrmNotePaperAdmin";

@@ -70,7 +70,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.DataNumber18.ClearOnNew = true;
             this.DataNumber18.DefaultValue = 0D;
             this.DataNumber18.FormatCostom = "#00";
-            this.DataNumber18.FormatType = Dalratra.Forms.IFormatetype.Custom;
+            this.DataNumber18.FormatType = IFormatetype.Custom;
             this.DataNumber18.Header = "کد";
             this.DataNumber18.IsNeeded = true;
             this.DataNumber18.IsUnique = true;
@@ -114,7 +114,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             this.DataDate1326.AllowNullValues = false;
             this.DataDate1326.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.DataDate1326.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.DataDate1326.DateType = IDateType.Miladi;
             this.DataDate1326.DateValue = 43496D;
             this.DataDate1326.DefaultValue = new System.DateTime(((long)(0)));
             this.DataDate1326.Header = "تاریخ";

@@ -393,7 +393,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // txtSearchGroups
             // 
             this.txtSearchGroups.ClearOnNew = true;
-            this.txtSearchGroups.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.txtSearchGroups.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.txtSearchGroups.DefaultValue = "";
             this.txtSearchGroups.Id = StringLookup.StringPool.GetString2(84780);
             this.txtSearchGroups.IsNeeded = false;
@@ -490,7 +490,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // txtOptionCardSearch
             // 
             this.txtOptionCardSearch.ClearOnNew = true;
-            this.txtOptionCardSearch.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.txtOptionCardSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.txtOptionCardSearch.DefaultValue = "";
             this.txtOptionCardSearch.Id = StringLookup.StringPool.GetString2(85084);
             this.txtOptionCardSearch.IsNeeded = false;
@@ -516,7 +516,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // txtPosCardSearch
             // 
             this.txtPosCardSearch.ClearOnNew = true;
-            this.txtPosCardSearch.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.txtPosCardSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.txtPosCardSearch.DefaultValue = "";
             this.txtPosCardSearch.Id = StringLookup.StringPool.GetString2(85184);
             this.txtPosCardSearch.IsNeeded = false;
@@ -578,7 +578,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // txtErpCode
             // 
             this.txtErpCode.ClearOnNew = true;
-            this.txtErpCode.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.txtErpCode.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.txtErpCode.DefaultValue = "";
             this.txtErpCode.Id = StringLookup.StringPool.GetString2(85536);
             this.txtErpCode.IsNeeded = false;
@@ -604,7 +604,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // txtBranchesCardSearch
             // 
             this.txtBranchesCardSearch.ClearOnNew = true;
-            this.txtBranchesCardSearch.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.txtBranchesCardSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.txtBranchesCardSearch.DefaultValue = "";
             this.txtBranchesCardSearch.Id = StringLookup.StringPool.GetString2(85646);
             this.txtBranchesCardSearch.IsNeeded = false;
@@ -630,7 +630,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // txtProjectCardSearch
             // 
             this.txtProjectCardSearch.ClearOnNew = true;
-            this.txtProjectCardSearch.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.txtProjectCardSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.txtProjectCardSearch.DefaultValue = "";
             this.txtProjectCardSearch.Id = StringLookup.StringPool.GetString2(85748);
             this.txtProjectCardSearch.IsNeeded = false;

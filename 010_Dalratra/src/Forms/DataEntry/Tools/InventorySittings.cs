@@ -246,7 +246,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cCards.Name = "cTitle";
             this.cCards.RelatedLabel = null;
             this.cCards.SaveInField = "ArgumentCard";
-            this.cCards.SearchAutoType = Dalratra.Classes.ICardType.Stores;
+            this.cCards.SearchAutoType = ICardType.Stores;
             this.cCards.SearchCondition = "";
             this.cCards.SearchType = Dalratra.Controls.SearchType.Normal;
             this.cCards.Size = new System.Drawing.Size(266, 21);
@@ -283,7 +283,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cNetTotal.ClearOnNew = true;
             this.cNetTotal.DefaultValue = 0D;
             this.cNetTotal.FormatCostom = "0.##";
-            this.cNetTotal.FormatType = Dalratra.Classes.IFormatetype.Custom;
+            this.cNetTotal.FormatType = IFormatetype.Custom;
             this.cNetTotal.IsNeeded = false;
             this.cNetTotal.IsUnique = false;
             this.cNetTotal.Location = new System.Drawing.Point(237, 47);
@@ -309,7 +309,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cPayment.ClearOnNew = true;
             this.cPayment.DefaultValue = 0D;
             this.cPayment.FormatCostom = "0.##";
-            this.cPayment.FormatType = Dalratra.Classes.IFormatetype.Custom;
+            this.cPayment.FormatType = IFormatetype.Custom;
             this.cPayment.IsNeeded = false;
             this.cPayment.IsUnique = false;
             this.cPayment.Location = new System.Drawing.Point(237, 17);

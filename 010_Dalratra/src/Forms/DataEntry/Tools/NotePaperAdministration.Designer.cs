@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Tools
 {
     public partial class NotePaperAdministration : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra

@@ -944,7 +944,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.ClientSize = new System.Drawing.Size(843, 588);
             this.MyDataSource = "POS_VIEW";
             this.MyDataSourceCondition = "1=2";
-            this.MySecurityType = Dalratra.Controls.Explorer.SecurityType.ByAllow;
+            this.MySecurityType = SecurityType.ByAllow;
             this.Name = "POS";
             this.Text = "POS";
             this.Word = "POS";

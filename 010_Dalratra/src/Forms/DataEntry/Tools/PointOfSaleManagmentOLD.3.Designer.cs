@@ -140,7 +140,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             Dalratra.Forms.DataEntry.Warehouses.POS fm = new Dalratra.Forms.DataEntry.Warehouses.POS();
             fm.KeysToSave[StringLookup.StringPool.GetString2(23290)] = CurrentGuide;
             fm.LoadRecord();
-            Dalratra.Forms.InheritsDalratra.RelatedClasses.DataEntryMethods.RunFormCommand(fm, FormCommand.RecordPrint);
+            Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods.RunFormCommand(fm, FormCommand.RecordPrint);
             return;
         }
 

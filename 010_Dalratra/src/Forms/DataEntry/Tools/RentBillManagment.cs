@@ -6,6 +6,7 @@ using System.Collections.Generic;
 
 using FastReport;
 using Classes;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

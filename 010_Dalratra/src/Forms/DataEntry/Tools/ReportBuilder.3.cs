@@ -229,7 +229,7 @@ new TenTec.Windows.iGridLib.iGEllipsisButtonClickEventHandler(OnEllipsisButtonCl
                 case ICardType .Custom :
                     // For Custom, the default cell is prepared with an empty option list before it
                     // is enabled.
-                    Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.PrepareSecriptCell(ComboGrid.Cells[rowIndex ,StringLookup.StringPool.GetString2(8426)],new List<StringAndObject >());
+                    Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.PrepareSecriptCell(ComboGrid.Cells[rowIndex ,StringLookup.StringPool.GetString2(8426)],new List<StringAndObject >());
                     ComboGrid.Cells[rowIndex ,StringLookup.StringPool.GetString2(8426)].Enabled =iGBool.True ;
                     break ;
                 case ICardType.None:

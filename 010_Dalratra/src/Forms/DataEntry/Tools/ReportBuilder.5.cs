@@ -68,7 +68,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                 if (Tree.Items == null || Tree.Items.Count < 1) return null;
             }
             Classes.StringAndObjectCollection stringAndObjectCollection = (Classes.StringAndObjectCollection)ReportGrid.Rows[Col].Tag;
-            foreach (Classes.StringAndObject Item in stringAndObjectCollection.Items) Tree.Properties[Item.Name] = Item.Value;
+            foreach (StringAndObject Item in stringAndObjectCollection.Items) Tree.Properties[Item.Name] = Item.Value;
             return Tree;
         }
 
@@ -113,7 +113,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             if (Db.Properties != null && Db.Properties.Count > 0)
             {
                 string sql1 = StringTable.StringTable.GetString2(1128706), sql2 = StringTable.StringTable.GetString2(1378) + CurrentGuide + StringTable.StringTable.GetString2(4984) + MID;
-                foreach (Classes.StringAndObject x in Db.Properties.Items)
+                foreach (StringAndObject x in Db.Properties.Items)
                 {
                     xv = x.Value;
                     if (xv is TenTec.Windows.iGridLib.iGDropDownListItem) xv = ((TenTec.Windows.iGridLib.iGDropDownListItem)xv).Value;

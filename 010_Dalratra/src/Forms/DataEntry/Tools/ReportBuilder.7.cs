@@ -124,7 +124,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             if (!Text.NoText())    Classes.DatabaseValues.InsertAdministrationData("", Text);
 
             int LastRecord = (int)(Classes.Functions.GetNumber ( "select Max(TheCREATIONDATE) from Administration ", (DataAccessingType)1));
-            if (LastRecord > lastRecordNumber) Dalratra.Forms.InheritsDalratra.RelatedClasses.DataEntryMethods.GotoRecord(LastRecord, this);
+            if (LastRecord > lastRecordNumber) Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods.GotoRecord(LastRecord, this);
          }
     }
 }

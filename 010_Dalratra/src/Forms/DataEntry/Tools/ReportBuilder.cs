@@ -18,6 +18,7 @@ using Dalratra.Controls.Dialogs;
 using Dalratra.Controls.VSControls;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

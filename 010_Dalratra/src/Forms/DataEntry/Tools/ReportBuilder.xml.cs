@@ -14,6 +14,7 @@ using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.HTMLPrint;
 using Dalratra.Forms.InheritsXtra.HTMLPrint;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
@@ -173,7 +174,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                 return;
             }
             SetEditMode(false);
-            Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.ResitComboList(ReportGrid.Cols[StringLookup.StringPool.GetString2(8320)], GetTableList(), false);
+            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ResitComboList(ReportGrid.Cols[StringLookup.StringPool.GetString2(8320)], GetTableList(), false);
         }
 
         private bool IsScriptReady()

@@ -265,7 +265,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         private void OnDataUpdated(object c, System.EventArgs e)
         {
             SaveCheckedNodes();
-            Dalratra.Forms.InheritsDalratra.RelatedClasses.DataEntryMethods.GotoRecord(CurrentGuide, (Dalratra.Forms.InheritsDalratra.DataForm)this, true);
+            Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods.GotoRecord(CurrentGuide, (Dalratra.Forms.InheritsDalratra.DataForm)this, true);
         }
 
         private void OnDataInserted(object c, System.EventArgs e)

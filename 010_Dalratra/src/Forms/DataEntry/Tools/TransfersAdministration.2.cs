@@ -23,7 +23,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.KeysToSave["BillType"] = "41";
             this.dataCombo.SetText(false, "");
             this.SecurityType = global::SecurityType.ByAllow;
-            this.searchData.DefaultValue = Dalratra.Classes.DatabaseProperties.DefaultCurrency;
+            this.searchData.DefaultValue = Dalratra.DatabaseProperties.DefaultCurrency;
             this.guideTree.MainOrderBy = this.guideTree.TreeOrderBy = "CREATION_DATE DESC";
         }
 

@@ -164,7 +164,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // XtrSearchValue1
             // 
             this.XtrSearchValue1.ClearOnNew = false;
-            this.XtrSearchValue1.CostomFilter = Dalratra.Controls.EnterDataDalratra.CustomSecurityFilter.NeedToSet;
+            this.XtrSearchValue1.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.XtrSearchValue1.DefaultValue = "";
             this.XtrSearchValue1.Id = "";
             this.XtrSearchValue1.IsNeeded = false;
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.XtrSearchValue1.Name = "XtrSearchValue1";
             this.XtrSearchValue1.RelatedLabel = null;
             this.XtrSearchValue1.SaveInField = "GroupCode";
-            this.XtrSearchValue1.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.AgentsGroups;
+            this.XtrSearchValue1.SearchAutoType = ICardType.AgentsGroups;
             this.XtrSearchValue1.SearchCondition = "";
             this.XtrSearchValue1.SearchType = Dalratra.Controls.SearchType.Normal;
             this.XtrSearchValue1.Size = new System.Drawing.Size(368, 21);
@@ -240,7 +240,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // XtrSearchValue5
             // 
             this.XtrSearchValue5.ClearOnNew = false;
-            this.XtrSearchValue5.CostomFilter = Dalratra.Controls.EnterDataDalratra.CustomSecurityFilter.NeedToSet;
+            this.XtrSearchValue5.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.XtrSearchValue5.DefaultValue = "";
             this.XtrSearchValue5.Id = "";
             this.XtrSearchValue5.IsNeeded = true;
@@ -252,7 +252,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.XtrSearchValue5.Name = "XtrSearchValue5";
             this.XtrSearchValue5.RelatedLabel = null;
             this.XtrSearchValue5.SaveInField = "AccNo";
-            this.XtrSearchValue5.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.MainAccounts;
+            this.XtrSearchValue5.SearchAutoType = ICardType.MainAccounts;
             this.XtrSearchValue5.SearchCondition = "";
             this.XtrSearchValue5.SearchType = Dalratra.Controls.SearchType.Normal;
             this.XtrSearchValue5.Size = new System.Drawing.Size(368, 21);
@@ -407,7 +407,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // XtrSearchValue2
             // 
             this.XtrSearchValue2.ClearOnNew = false;
-            this.XtrSearchValue2.CostomFilter = Dalratra.Controls.EnterDataDalratra.CustomSecurityFilter.NeedToSet;
+            this.XtrSearchValue2.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.XtrSearchValue2.DefaultValue = "";
             this.XtrSearchValue2.Id = "";
             this.XtrSearchValue2.IsNeeded = false;
@@ -419,7 +419,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.XtrSearchValue2.Name = "XtrSearchValue2";
             this.XtrSearchValue2.RelatedLabel = null;
             this.XtrSearchValue2.SaveInField = "ElementNum";
-            this.XtrSearchValue2.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.MainAccounts;
+            this.XtrSearchValue2.SearchAutoType = ICardType.MainAccounts;
             this.XtrSearchValue2.SearchCondition = "";
             this.XtrSearchValue2.SearchType = Dalratra.Controls.SearchType.Normal;
             this.XtrSearchValue2.Size = new System.Drawing.Size(368, 21);

@@ -8,7 +8,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using static Dalratra.Classes.DatabaseProperties;
+using static Dalratra.DatabaseProperties;
 using static Dalratra.Classes.Functions;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterData;

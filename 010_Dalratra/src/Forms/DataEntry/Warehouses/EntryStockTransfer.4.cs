@@ -159,7 +159,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhAgAccountI.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhAgAccountI.ClearOnNew = true;
-            this.SrhAgAccountI.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhAgAccountI.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhAgAccountI.DefaultValue = "";
             this.SrhAgAccountI.IsNeeded = false;
             this.SrhAgAccountI.IsUnique = false;
@@ -179,7 +179,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.relateButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.relateButton.Location = new System.Drawing.Point(166, 16);
-            this.relateButton.MyCommand = Dalratra.Controls.XtraControls.FormCommand.None;
+            this.relateButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.relateButton.Size = new System.Drawing.Size(111, 21);
             this.relateButton.TabIndex = 40;
             this.relateButton.Word = "";
@@ -315,7 +315,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhBranchI.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhBranchI.ClearOnNew = true;
-            this.SrhBranchI.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhBranchI.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhBranchI.DefaultValue = "";
             this.SrhBranchI.IsNeeded = false;
             this.SrhBranchI.IsUnique = false;
@@ -335,7 +335,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhProductsAccountI.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhProductsAccountI.ClearOnNew = true;
-            this.SrhProductsAccountI.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhProductsAccountI.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhProductsAccountI.DefaultValue = "";
             this.SrhProductsAccountI.IsNeeded = false;
             this.SrhProductsAccountI.IsUnique = false;
@@ -355,7 +355,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhProjectI.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhProjectI.ClearOnNew = true;
-            this.SrhProjectI.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhProjectI.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhProjectI.DefaultValue = "";
             this.SrhProjectI.IsNeeded = false;
             this.SrhProjectI.IsUnique = false;
@@ -375,7 +375,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.productSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.productSearch.ClearOnNew = true;
-            this.productSearch.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.productSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.productSearch.DefaultValue = "";
             this.productSearch.IsNeeded = false;
             this.productSearch.IsUnique = false;
@@ -395,7 +395,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhCostCenterI.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhCostCenterI.ClearOnNew = true;
-            this.SrhCostCenterI.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhCostCenterI.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhCostCenterI.DefaultValue = "";
             this.SrhCostCenterI.IsNeeded = false;
             this.SrhCostCenterI.IsUnique = false;
@@ -451,14 +451,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.detailsGroup.Text = "UpperWindow";
             this.detailsGroup.Word = "UpperWindow";
             this.showEntryButton.Location = new System.Drawing.Point(73, 13);
-            this.showEntryButton.MyCommand = Dalratra.Controls.XtraControls.FormCommand.None;
+            this.showEntryButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.showEntryButton.Size = new System.Drawing.Size(178, 22);
             this.showEntryButton.TabIndex = 46;
             this.showEntryButton.Word = "";
             this.SrhAgAccount.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhAgAccount.ClearOnNew = true;
-            this.SrhAgAccount.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhAgAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhAgAccount.DefaultValue = "";
             this.SrhAgAccount.IsNeeded = false;
             this.SrhAgAccount.IsUnique = false;
@@ -607,7 +607,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhBranch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhBranch.ClearOnNew = true;
-            this.SrhBranch.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhBranch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhBranch.DefaultValue = "";
             this.SrhBranch.IsNeeded = false;
             this.SrhBranch.IsUnique = false;
@@ -627,7 +627,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhProject.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhProject.ClearOnNew = true;
-            this.SrhProject.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhProject.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhProject.DefaultValue = "";
             this.SrhProject.IsNeeded = false;
             this.SrhProject.IsUnique = false;
@@ -647,7 +647,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhProductsAccount.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhProductsAccount.ClearOnNew = true;
-            this.SrhProductsAccount.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhProductsAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhProductsAccount.DefaultValue = "";
             this.SrhProductsAccount.IsNeeded = false;
             this.SrhProductsAccount.IsUnique = false;
@@ -667,7 +667,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.storeSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.storeSearch.ClearOnNew = true;
-            this.storeSearch.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.storeSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.storeSearch.DefaultValue = "";
             this.storeSearch.IsNeeded = false;
             this.storeSearch.IsUnique = false;
@@ -687,7 +687,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhCostCenter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhCostCenter.ClearOnNew = true;
-            this.SrhCostCenter.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhCostCenter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhCostCenter.DefaultValue = "";
             this.SrhCostCenter.IsNeeded = false;
             this.SrhCostCenter.IsUnique = false;
@@ -734,7 +734,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.cardDate.Word = "";
             this.currencySearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.currencySearch.ClearOnNew = true;
-            this.currencySearch.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.currencySearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.currencySearch.DefaultValue = "";
             this.currencySearch.IsNeeded = true;
             this.currencySearch.IsUnique = false;
@@ -868,7 +868,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.EGDetails.WindowKey = "";
             this.EGDetails.Word = "Details";
             this.projectSearch.ClearOnNew = true;
-            this.projectSearch.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.projectSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.projectSearch.DefaultValue = "";
             this.projectSearch.IsNeeded = true;
             this.projectSearch.IsUnique = false;
@@ -886,7 +886,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.projectSearch.ValueEquation = "";
             this.projectSearch.Word = "TransToStore";
             this.SrhFromStore.ClearOnNew = true;
-            this.SrhFromStore.CostomFilter = Dalratra.Controls.CustomSecurityFilter.NeedToSet;
+            this.SrhFromStore.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhFromStore.DefaultValue = "";
             this.SrhFromStore.IsNeeded = true;
             this.SrhFromStore.IsUnique = false;

@@ -14,6 +14,7 @@ using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Consts = Dalratra.Classes.Consts;
 using Math = System.Math;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -8,6 +8,7 @@ using Dalratra.Controls.VSControls;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Classes;
 
 
 namespace Dalratra.Forms.DataEntry.Warehouses

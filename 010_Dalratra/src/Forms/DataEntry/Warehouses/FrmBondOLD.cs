@@ -84,14 +84,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.EntryGrid.AddNumber("Credit1", Translator.Term("Credit"), false, 125, DatabaseProperties.ValuesFormat, "0.00", "1", "0");
             this.EntryGrid.AddSearchColumn("AccountGuid", Translator.Term("Account"), "customers", 
                 dr1["AccountField"].ToString(),
-                "customerName", true, "IDField", null, 200, Dalratra.Controls.EnterData.SearchControlType.Accounts);
+                "customerName", true, "IDField", null, 200, SearchControlType.Accounts);
             this.EntryGrid.AddText("Note");
             this.EntryGrid.AddSearchColumn("CurrencyGuid", Translator.Term("Currency"), "currencies", "CurrencyName",
-                "CurrencyName", true, "IDField", this.CurrencySearch, null, 150, Dalratra.Controls.EnterData.SearchControlType.Currencies);
+                "CurrencyName", true, "IDField", this.CurrencySearch, null, 150, SearchControlType.Currencies);
             this.EntryGrid.AddNumberViewOnly("CurrencyRate", Translator.Term("CurrencyRate"), 125, DatabaseProperties.RateFormat, "0.00", "1", "0", "0.00", this.RateNumber, false);
             this.EntryGrid.AddNumber("Debit", Translator.Term("DebitEquivalent"), false, 125, DatabaseProperties.ValuesFormat, "0.00", "1", "0");
             this.EntryGrid.AddNumber("Credit", Translator.Term("CreditEquivalent"), false, 125, DatabaseProperties.ValuesFormat, "0.00", "1", "0");
-            this.EntryGrid.AddSearchColumn("CostCenterGuid", Translator.Term("CostCenter"), "CostCenters", "CostCenterName", "CostCenterName", false, "IDField", null, 150, Dalratra.Controls.EnterData.SearchControlType.CostCenters);
+            this.EntryGrid.AddSearchColumn("CostCenterGuid", Translator.Term("CostCenter"), "CostCenters", "CostCenterName", "CostCenterName", false, "IDField", null, 150, SearchControlType.CostCenters);
 
             // VisibleColumns is a comma-separated list of column keys, e.g. "Debit1,Credit1".
             string[] cdNoFields = dr1["VisibleColumns"].ToString().Split(new char[] { ',' });
@@ -181,9 +181,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // The unlock button works only for a positive LockVal, and its caption shows that
             // value, e.g. 12.5 shows as "Unlock : 12.50".
             this.btsComb.Enabled = i > 0;
-            if (i > 0) { this.btsComb.Text = Dalratra.Classes.Translator.Term("Unlock") +
+            if (i > 0) { this.btsComb.Text = Dalratra.Translator.Term("Unlock") +
                 " : " + i.ToString("0.00"); }
-            else this.btsComb.Text = Dalratra.Classes.Translator.Term("Unlock");
+            else this.btsComb.Text = Dalratra.Translator.Term("Unlock");
             this.IsChanging = false;
         }
 
@@ -269,14 +269,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 if (strCurrency.Length > 0)
                 {
                     dblRt = Dalratra.Classes.DatabaseValues.CurrencyRate(strCurrency);
-                    this.EntryGrid["CurrencyRate", RowIndex] = dblRt.ToString(Dalratra.Classes.DatabaseProperties.RateFormat);
+                    this.EntryGrid["CurrencyRate", RowIndex] = dblRt.ToString(Dalratra.DatabaseProperties.RateFormat);
                 }
             }
             dblRt = Convert.ToDouble(this.EntryGrid["CurrencyRate", this.EntryGrid.CurRow.Index]);
             // This is the reverse of the keyboard balancing: local amount = currency amount times
             // rate, e.g. 200 * 1.5 = 300.
-            this.EntryGrid["Debit", this.EntryGrid.CurRow.Index] = (Dalratra.Classes.EnCoding.Val(this.EntryGrid["Debit1", this.EntryGrid.CurRow.Index]) * dblRt).ToString(Dalratra.Classes.DatabaseProperties.ValuesFormat);
-            this.EntryGrid["Credit", this.EntryGrid.CurRow.Index] = (Dalratra.Classes.EnCoding.Val(this.EntryGrid["Credit1", this.EntryGrid.CurRow.Index]) * dblRt).ToString(Dalratra.Classes.DatabaseProperties.ValuesFormat); 
+            this.EntryGrid["Debit", this.EntryGrid.CurRow.Index] = (Dalratra.Classes.EnCoding.Val(this.EntryGrid["Debit1", this.EntryGrid.CurRow.Index]) * dblRt).ToString(Dalratra.DatabaseProperties.ValuesFormat);
+            this.EntryGrid["Credit", this.EntryGrid.CurRow.Index] = (Dalratra.Classes.EnCoding.Val(this.EntryGrid["Credit1", this.EntryGrid.CurRow.Index]) * dblRt).ToString(Dalratra.DatabaseProperties.ValuesFormat); 
             #endregion
         }
 
@@ -467,7 +467,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.eipLab.AllowPart = true;
             this.eipLab.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.eipLab.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Ammount;
+            this.eipLab.Formatetype = IFormatetype.Ammount;
             this.eipLab.Id = "bond-eiplab";
             this.eipLab.Location = new System.Drawing.Point(11, 482);
             this.eipLab.MaximumSize = new System.Drawing.Size(165, 21);
@@ -492,7 +492,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.EWk1.AllowPart = true;
             this.EWk1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.EWk1.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Ammount;
+            this.EWk1.Formatetype = IFormatetype.Ammount;
             this.EWk1.Id = "bond-ewk1";
             this.EWk1.Location = new System.Drawing.Point(11, 437);
             this.EWk1.MaximumSize = new System.Drawing.Size(165, 21);
@@ -586,7 +586,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.RateNumber.CaptionLenght = 18;
             this.RateNumber.CaptionWidth = 125;
             this.RateNumber.ClearOnNew = false;
-            this.RateNumber.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Rate;
+            this.RateNumber.Formatetype = IFormatetype.Rate;
             this.RateNumber.Id = "bond-ratenumber";
             this.RateNumber.IsNeeded = true;
             this.RateNumber.IsUnique = false;
@@ -612,7 +612,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.EWk2.AllowPart = true;
             this.EWk2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.EWk2.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Ammount;
+            this.EWk2.Formatetype = IFormatetype.Ammount;
             this.EWk2.Id = "bond-ewk2";
             this.EWk2.Location = new System.Drawing.Point(191, 437);
             this.EWk2.MaximumSize = new System.Drawing.Size(165, 21);
@@ -695,7 +695,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.CurrencySearch.RelatedLabel = null;
             this.CurrencySearch.ReturnFields = "CurrencyName";
             this.CurrencySearch.SaveInField = "CurrencyGuid";
-            this.CurrencySearch.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Currencies;
+            this.CurrencySearch.SearchFor = SearchControlType.Currencies;
             this.CurrencySearch.SearchIDField = "IDField";
             this.CurrencySearch.SearchinFields = "CurrencyName";
             this.CurrencySearch.SearchSource = "currencies";
@@ -759,7 +759,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.eipCySearch.CaptionLenght = 13;
             this.eipCySearch.CaptionWidth = 100;
             this.eipCySearch.ClearOnNew = false;
-            this.eipCySearch.Formatetype = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.eipCySearch.Formatetype = IFormatetype.Custom;
             this.eipCySearch.Id = "bond-eipcysearch";
             this.eipCySearch.IsNeeded = false;
             this.eipCySearch.IsUnique = false;
@@ -798,7 +798,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.advanceAcc.RelatedLabel = null;
             this.advanceAcc.ReturnFields = "customerName";
             this.advanceAcc.SaveInField = "AccountGuid";
-            this.advanceAcc.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Accounts;
+            this.advanceAcc.SearchFor = SearchControlType.Accounts;
             this.advanceAcc.SearchIDField = "IDField";
             this.advanceAcc.SearchinFields = "customerName";
             this.advanceAcc.SearchSource = "customers";
@@ -823,7 +823,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.btsSec.RelatedLabel = null;
             this.btsSec.ReturnFields = "ValInTotal";
             this.btsSec.SaveInField = "Notes";
-            this.btsSec.SearchFor = Dalratra.Controls.EnterData.SearchControlType.None;
+            this.btsSec.SearchFor = SearchControlType.None;
             this.btsSec.SearchIDField = "IDField";
             this.btsSec.SearchinFields = "ValInTotal";
             this.btsSec.SearchSource = "accounts";
@@ -913,7 +913,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.CostCenterSearch.RelatedLabel = null;
             this.CostCenterSearch.ReturnFields = "CostCenterName";
             this.CostCenterSearch.SaveInField = "CostCenterGuid";
-            this.CostCenterSearch.SearchFor = Dalratra.Controls.EnterData.SearchControlType.CostCenters;
+            this.CostCenterSearch.SearchFor = SearchControlType.CostCenters;
             this.CostCenterSearch.SearchIDField = "IDField";
             this.CostCenterSearch.SearchinFields = "CostCenterName";
             this.CostCenterSearch.SearchSource = "costcenter";
@@ -1023,13 +1023,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Card_SecurityType = Dalratra.Controls.EnterData.CardSecurityType.Bond;
+            this.Card_SecurityType = CardSecurityType.Bond;
             this.CardCurrency = this.CurrencySearch;
             this.CardCurrencyRate = this.RateNumber;
             this.CardDate = this.eipCyc;
             this.ClientSize = new System.Drawing.Size(775, 513);
             this.MyDataSource = "[dataAccessingData.sourceType]";
-            this.MySecurityType = Dalratra.Controls.EnterData.SecurityType.ByLevel;
+            this.MySecurityType = SecurityType.ByLevel;
             this.Name = " Bond";
             this.Text = " Bond";
             this.TypeField = "Notes";

@@ -182,7 +182,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.SrhCurrency.OrderByColumn = "";
             this.SrhCurrency.ReturnFields = StringTable.StringTable.GetString2(12672);
             this.SrhCurrency.SaveInField = StringTable.StringTable.GetString2(11784);
-            this.SrhCurrency.SearchFor = Dalratra.Controls.EnterData.SearchControlType.None;
+            this.SrhCurrency.SearchFor = SearchControlType.None;
             this.SrhCurrency.SearchIDField = StringTable.StringTable.GetString2(6330);
             this.SrhCurrency.SearchinFields = StringTable.StringTable.GetString2(12672);
             this.SrhCurrency.SearchSource = StringTable.StringTable.GetString2(180188);
@@ -278,7 +278,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.SrhAgent.OrderByColumn = "";
             this.SrhAgent.ReturnFields = StringTable.StringTable.GetString2(145942);
             this.SrhAgent.SaveInField = StringTable.StringTable.GetString2(29764);
-            this.SrhAgent.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Agents;
+            this.SrhAgent.SearchFor = SearchControlType.Agents;
             this.SrhAgent.SearchIDField = StringTable.StringTable.GetString2(6330);
             this.SrhAgent.SearchinFields = StringTable.StringTable.GetString2(145942);
             this.SrhAgent.SearchSource = StringTable.StringTable.GetString2(145828);
@@ -429,7 +429,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.StoreSearch.OrderByColumn = "";
             this.StoreSearch.ReturnFields = StringTable.StringTable.GetString2(183350);
             this.StoreSearch.SaveInField = StringTable.StringTable.GetString2(31776);
-            this.StoreSearch.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Stors;
+            this.StoreSearch.SearchFor = SearchControlType.Stors;
             this.StoreSearch.SearchIDField = StringTable.StringTable.GetString2(6330);
             this.StoreSearch.SearchinFields = StringTable.StringTable.GetString2(183350);
             this.StoreSearch.SearchSource = StringTable.StringTable.GetString2(183194);
@@ -453,7 +453,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.SrhAccount.OrderByColumn = "";
             this.SrhAccount.ReturnFields = StringTable.StringTable.GetString2(180144);
             this.SrhAccount.SaveInField = StringTable.StringTable.GetString2(32436);
-            this.SrhAccount.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Accounts;
+            this.SrhAccount.SearchFor = SearchControlType.Accounts;
             this.SrhAccount.SearchIDField = StringTable.StringTable.GetString2(6330);
             this.SrhAccount.SearchinFields = StringTable.StringTable.GetString2(180144);
             this.SrhAccount.SearchSource = StringTable.StringTable.GetString2(183438);
@@ -477,7 +477,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.BillSearch.OrderByColumn = "";
             this.BillSearch.ReturnFields = StringTable.StringTable.GetString2(66242);
             this.BillSearch.SaveInField = StringTable.StringTable.GetString2(13880);
-            this.BillSearch.SearchFor = Dalratra.Controls.EnterData.SearchControlType.None;
+            this.BillSearch.SearchFor = SearchControlType.None;
             this.BillSearch.SearchIDField = StringTable.StringTable.GetString2(6330);
             this.BillSearch.SearchinFields = StringTable.StringTable.GetString2(66242);
             this.BillSearch.SearchSource = StringTable.StringTable.GetString2(78700);

@@ -37,7 +37,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.XtrDataDate1.AllowNullValues = true;
             this.XtrDataDate1.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.XtrDataDate1.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.XtrDataDate1.DateType = IDateType.Miladi;
             this.XtrDataDate1.DateValue = 42324D;
             this.XtrDataDate1.DefaultValue = new System.DateTime(((long)(0)));
             CommandHolder.Apply(this.XtrDataDate1, "Fld1392100", CommandHolder.LabelField);

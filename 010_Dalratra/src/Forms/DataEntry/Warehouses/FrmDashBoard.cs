@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Forms.DataEntry.Warehouses.POSItems;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

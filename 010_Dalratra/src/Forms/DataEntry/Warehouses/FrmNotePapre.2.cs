@@ -20,37 +20,37 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // further down. Rename both sides of a pair together.
             EntryGrid.AddNumber("CDacmt", "Cdebt", true, 125, "CD", "Cdebt", null, DatabaseProperties.ValuesFormat, 0, "VCmt");
             EntryGrid.AddNumber("VCmt", "VDebt", true, 125, "VD", "VDebt", null, DatabaseProperties.ValuesFormat, 0, "CDacmt");
-            EntryGrid.AddSearchColumn("Coid", "XBAc", true, Dalratra.Classes.ICardType.NormalAccounts);
+            EntryGrid.AddSearchColumn("Coid", "XBAc", true, ICardType.NormalAccounts);
             EntryGrid.AddTextColumn("Notes");
             EntryGrid.AddDateColumn("DocDate", Translator.Term("DC"), 125, false, DatabaseProperties.ShortDateFormat);
             EntryGrid.AddBoolean("CD", Translator.Term("CD"));
             EntryGrid.AddDateColumn("Idate", Translator.Term("ET"), 125, false, DatabaseProperties.ShortDateFormat);
             EntryGrid.AddDateColumn("ChequeDueDate", Translator.Term("CDT"), 125, false, DatabaseProperties.ShortDateFormat);
-            EntryGrid.AddSearchColumn("BankCheckId", Translator.Term("BN"), false, Dalratra.Classes.ICardType.NormalAccounts);
+            EntryGrid.AddSearchColumn("BankCheckId", Translator.Term("BN"), false, ICardType.NormalAccounts);
             EntryGrid.AddTextColumn("BankNo", "رقم الحساب في البنك", 150, false);
             EntryGrid.AddTextColumn("BankName", "اسم البنك", 150, false);
-            EntryGrid.AddSearchColumn("Curid", "C", true, Dalratra.Classes.ICardType.Currency, 150, "", searchData);
+            EntryGrid.AddSearchColumn("Curid", "C", true, ICardType.Currency, 150, "", searchData);
             EntryGrid.AddNumberView("Rate", "Rate", 125, "Rate", "Rate", DatabaseProperties.RateFormat, "", rateNumber, true);
             EntryGrid.AddNumber("Cdebt", "CD", false, 125, "FC", "CDacmt", null, DatabaseProperties.ValuesFormat, 0, "VDebt");
             EntryGrid.AddNumber("VDebt", "VD", false, 125, "FV", "VCmt", null, DatabaseProperties.ValuesFormat, 0, "Cdebt");
-            EntryGrid.AddSearchColumn("ECid", "CC", false, Dalratra.Classes.ICardType.CostCenters);
-            EntryGrid.AddSearchColumn("OppAcId", "OA", false, Dalratra.Classes.ICardType.NormalAccounts);
+            EntryGrid.AddSearchColumn("ECid", "CC", false, ICardType.CostCenters);
+            EntryGrid.AddSearchColumn("OppAcId", "OA", false, ICardType.NormalAccounts);
             EntryGrid.AddNumber("ValueAfterDiscount", "ValueAfterDiscount", false, 125, "Reduce FC", "AccountValue", null, DatabaseProperties.ValuesFormat, 0, "");
             EntryGrid.AddNumber("AccountValue", "AccountValue", false, 125, "Reduce FV", "ValueAfterDiscount", null, DatabaseProperties.ValuesFormat, 0, "");
-            EntryGrid.AddSearchColumn("VisaId", "VisaId", false, Dalratra.Classes.ICardType.NormalAccounts);
+            EntryGrid.AddSearchColumn("VisaId", "VisaId", false, ICardType.NormalAccounts);
             EntryGrid.AddTextColumn("VisaNo", "VisaNo", 150, false);
             EntryGrid.AddTextColumn("VisaName", "VisaName", 150, false);
-            EntryGrid.AddSearchColumn("MarketerId", "MK", false, Dalratra.Classes.ICardType.AgentsCards);
-            EntryGrid.AddSearchColumn("Dld", "DLd", false, Dalratra.Classes.ICardType.EntryBills, 120, "", null, "", "", "PrevId");
+            EntryGrid.AddSearchColumn("MarketerId", "MK", false, ICardType.AgentsCards);
+            EntryGrid.AddSearchColumn("Dld", "DLd", false, ICardType.EntryBills, 120, "", null, "", "", "PrevId");
             EntryGrid.AddBoolean("Issettled", "IsSelt");
             EntryGrid.AddBoolean("PrevSt", "PrvSt");
             EntryGrid.AddBoolean("Certify", "IsCert");
             EntryGrid.AddDateColumn("Certifydate", "CDT", 100, false, DatabaseProperties.ShortDateFormat);
-            EntryGrid.AddSearchColumn("Certifyacc", "CACC", false, Dalratra.Classes.ICardType.NormalAccounts);
+            EntryGrid.AddSearchColumn("Certifyacc", "CACC", false, ICardType.NormalAccounts);
             EntryGrid.AddTextColumn("Required");
-            EntryGrid.AddSearchColumn("Branchid", "Branchid", false, Dalratra.Classes.ICardType.Branches);
-            EntryGrid.AddSearchColumn("Productid", "Productid", false, Dalratra.Classes.ICardType.Projects);
-            EntryGrid.AddSearchColumn("Plnatid", "Platid", false, Dalratra.Classes.ICardType.NormalAccounts);
+            EntryGrid.AddSearchColumn("Branchid", "Branchid", false, ICardType.Branches);
+            EntryGrid.AddSearchColumn("Productid", "Productid", false, ICardType.Projects);
+            EntryGrid.AddSearchColumn("Plnatid", "Platid", false, ICardType.NormalAccounts);
             EntryGrid.AddDateColumn("Plandate", "Plantanzim", 100, false, DatabaseProperties.ShortDateFormat);
             // colid must be added before AddExtraCol, which uses it as the key column for Coa and
             // NCoa.
@@ -80,9 +80,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             "Cdebt", null, DatabaseProperties.ValuesFormat, 0, "VCmt");
             eGXtras.AddNumber("VCmt", "VDebt", true, 125, "VD", "VDebt", null,
             DatabaseProperties.ValuesFormat, 0, "CDacmt");
-            eGXtras.AddSearchColumn("Coid", "XBAc", true, Dalratra.Classes.ICardType.NormalAccounts);
+            eGXtras.AddSearchColumn("Coid", "XBAc", true, ICardType.NormalAccounts);
             eGXtras.AddDateColumn("Idate", Translator.Term("Date"), 125, false, DatabaseProperties.ShortDateFormat);
-            eGXtras.AddSearchColumn("Curid", "C", true, Dalratra.Classes.ICardType.Currency, 150, "", searchData);
+            eGXtras.AddSearchColumn("Curid", "C", true, ICardType.Currency, 150, "", searchData);
             eGXtras.AddNumberView("Rate", "Rate", 125, "Rate", "Rate", DatabaseProperties.RateFormat, "", rateNumber, true);
             eGXtras.AddNumber("Cdebt", "CD", false, 125, "FC", "CDacmt", null, DatabaseProperties.ValuesFormat, 0, "VDebt");
             eGXtras.AddNumber("VDebt", "VD", false, 125, "FV", "VCmt", null, DatabaseProperties.ValuesFormat, 0, "Cdebt");

@@ -12,6 +12,7 @@ using System.Data;
 using System.Management;
 using System.Windows.Forms;
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Classes;
 
 namespace  Dalratra.Forms.DataEntry.Warehouses
 {

@@ -272,7 +272,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // DoneBtn
             // 
             this.DoneBtn.Location = new System.Drawing.Point(584, 9);
-            this.DoneBtn.MyCommand = Dalratra.Controls.DalratraControls.FormCommand.None;
+            this.DoneBtn.MyCommand = Dalratra.Classes.FormCommand.None;
             this.DoneBtn.Name = "DoneBtn";
             this.DoneBtn.Size = new System.Drawing.Size(75, 21);
             this.DoneBtn.TabIndex = 12;

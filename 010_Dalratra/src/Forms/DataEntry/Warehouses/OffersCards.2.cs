@@ -2,6 +2,7 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

@@ -121,7 +121,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.EdCode.ClearOnNew = true;
             this.EdCode.DefaultValue = 0D;
             this.EdCode.FormatCostom = "#;#";
-            this.EdCode.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Custom;
+            this.EdCode.FormatType = IFormatetype.Custom;
             this.Errp.SetGlobalValidation(this.EdCode, "");
             this.EdCode.IsNeeded = true;
             this.EdCode.IsUnique = true;
@@ -151,7 +151,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.EdDocNum.ClearOnNew = true;
             this.EdDocNum.DefaultValue = 0D;
             this.EdDocNum.FormatCostom = "#;#";
-            this.EdDocNum.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Custom;
+            this.EdDocNum.FormatType = IFormatetype.Custom;
             this.Errp.SetGlobalValidation(this.EdDocNum, "");
             this.EdDocNum.IsNeeded = false;
             this.EdDocNum.IsUnique = true;
@@ -181,7 +181,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbValue.ClearOnNew = true;
             this.NmbValue.DefaultValue = 0D;
             this.NmbValue.FormatCostom = "#;#";
-            this.NmbValue.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Ammount;
+            this.NmbValue.FormatType = IFormatetype.Ammount;
             this.Errp.SetGlobalValidation(this.NmbValue, "");
             this.NmbValue.IsNeeded = true;
             this.NmbValue.IsUnique = false;
@@ -204,8 +204,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdDate
             // 
             this.EdDate.AllowNullValues = false;
-            this.EdDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
-            this.EdDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
+            this.EdDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.EdDate.DateType = IDateType.Miladi;
             this.EdDate.DateValue = 44477D;
             this.EdDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdDate, "");
@@ -227,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhCurrency
             // 
             this.SrhCurrency.ClearOnNew = true;
-            this.SrhCurrency.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhCurrency.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhCurrency.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhCurrency, "");
             this.SrhCurrency.IsNeeded = false;
@@ -239,7 +239,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhCurrency, "");
             this.SrhCurrency.RelatedLabel = null;
             this.SrhCurrency.SaveInField = "Currency";
-            this.SrhCurrency.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Currency;
+            this.SrhCurrency.SearchAutoType = ICardType.Currency;
             this.SrhCurrency.SearchCondition = "";
             this.SrhCurrency.Size = new System.Drawing.Size(204, 21);
             this.SrhCurrency.TabIndex = 3;
@@ -258,7 +258,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbCurPrice.ClearOnNew = false;
             this.NmbCurPrice.DefaultValue = 0D;
             this.NmbCurPrice.FormatCostom = "#.##";
-            this.NmbCurPrice.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Rate;
+            this.NmbCurPrice.FormatType = IFormatetype.Rate;
             this.Errp.SetGlobalValidation(this.NmbCurPrice, "");
             this.NmbCurPrice.IsNeeded = false;
             this.NmbCurPrice.IsUnique = false;
@@ -327,7 +327,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.Errp.SetGlobalValidation(this.BtnNotesOption, "");
             this.BtnNotesOption.Location = new System.Drawing.Point(587, 62);
-            this.BtnNotesOption.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.BtnNotesOption.MyCommand = Dalratra.Classes.FormCommand.None;
             this.Errp.SetPre(this.BtnNotesOption, "");
             this.BtnNotesOption.Size = new System.Drawing.Size(129, 23);
             this.BtnNotesOption.TabIndex = 19;
@@ -337,8 +337,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdIssueDate
             // 
             this.EdIssueDate.AllowNullValues = true;
-            this.EdIssueDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
-            this.EdIssueDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
+            this.EdIssueDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.EdIssueDate.DateType = IDateType.Miladi;
             this.EdIssueDate.DateValue = 44477D;
             this.EdIssueDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdIssueDate, "");
@@ -549,7 +549,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbRate.ClearOnNew = true;
             this.NmbRate.DefaultValue = 0D;
             this.NmbRate.FormatCostom = "#;#";
-            this.NmbRate.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Ammount;
+            this.NmbRate.FormatType = IFormatetype.Ammount;
             this.Errp.SetGlobalValidation(this.NmbRate, "");
             this.NmbRate.IsNeeded = true;
             this.NmbRate.IsUnique = false;
@@ -572,7 +572,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhAgentCard
             // 
             this.SrhAgentCard.ClearOnNew = true;
-            this.SrhAgentCard.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhAgentCard.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhAgentCard.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhAgentCard, "");
             this.SrhAgentCard.IsNeeded = false;
@@ -584,7 +584,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhAgentCard, "");
             this.SrhAgentCard.RelatedLabel = null;
             this.SrhAgentCard.SaveInField = "AgentCardGuid";
-            this.SrhAgentCard.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
+            this.SrhAgentCard.SearchAutoType = ICardType.NormalAccounts;
             this.SrhAgentCard.SearchCondition = "";
             this.SrhAgentCard.Size = new System.Drawing.Size(301, 21);
             this.SrhAgentCard.TabIndex = 5;
@@ -598,7 +598,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhProjectCard
             // 
             this.SrhProjectCard.ClearOnNew = true;
-            this.SrhProjectCard.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhProjectCard.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhProjectCard.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhProjectCard, "");
             this.SrhProjectCard.IsNeeded = false;
@@ -610,7 +610,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhProjectCard, "");
             this.SrhProjectCard.RelatedLabel = null;
             this.SrhProjectCard.SaveInField = "ProjectCardGuid";
-            this.SrhProjectCard.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Projects;
+            this.SrhProjectCard.SearchAutoType = ICardType.Projects;
             this.SrhProjectCard.SearchCondition = "";
             this.SrhProjectCard.Size = new System.Drawing.Size(301, 21);
             this.SrhProjectCard.TabIndex = 5;
@@ -623,7 +623,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhBranchCard
             // 
             this.SrhBranchCard.ClearOnNew = true;
-            this.SrhBranchCard.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhBranchCard.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhBranchCard.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhBranchCard, "");
             this.SrhBranchCard.IsNeeded = false;
@@ -635,7 +635,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhBranchCard, "");
             this.SrhBranchCard.RelatedLabel = null;
             this.SrhBranchCard.SaveInField = "BranchCardGuid";
-            this.SrhBranchCard.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Branches;
+            this.SrhBranchCard.SearchAutoType = ICardType.Branches;
             this.SrhBranchCard.SearchCondition = "";
             this.SrhBranchCard.Size = new System.Drawing.Size(301, 21);
             this.SrhBranchCard.TabIndex = 5;
@@ -648,7 +648,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhCostCentre
             // 
             this.SrhCostCentre.ClearOnNew = true;
-            this.SrhCostCentre.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhCostCentre.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhCostCentre.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhCostCentre, "");
             this.SrhCostCentre.IsNeeded = false;
@@ -660,7 +660,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhCostCentre, "");
             this.SrhCostCentre.RelatedLabel = null;
             this.SrhCostCentre.SaveInField = "CostCentreGuid";
-            this.SrhCostCentre.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.CostCenters;
+            this.SrhCostCentre.SearchAutoType = ICardType.CostCenters;
             this.SrhCostCentre.SearchCondition = "";
             this.SrhCostCentre.Size = new System.Drawing.Size(301, 21);
             this.SrhCostCentre.TabIndex = 5;
@@ -673,7 +673,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhAgent
             // 
             this.SrhAgent.ClearOnNew = true;
-            this.SrhAgent.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhAgent.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhAgent.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhAgent, "");
             this.SrhAgent.IsNeeded = false;
@@ -685,7 +685,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhAgent, "");
             this.SrhAgent.RelatedLabel = null;
             this.SrhAgent.SaveInField = "AgentCardGuid";
-            this.SrhAgent.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.AgentsCards;
+            this.SrhAgent.SearchAutoType = ICardType.AgentsCards;
             this.SrhAgent.SearchCondition = "";
             this.SrhAgent.Size = new System.Drawing.Size(301, 21);
             this.SrhAgent.TabIndex = 3;
@@ -699,7 +699,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhSetoffAcc
             // 
             this.SrhSetoffAcc.ClearOnNew = true;
-            this.SrhSetoffAcc.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhSetoffAcc.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhSetoffAcc.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhSetoffAcc, "");
             this.SrhSetoffAcc.IsNeeded = false;
@@ -711,7 +711,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhSetoffAcc, "");
             this.SrhSetoffAcc.RelatedLabel = null;
             this.SrhSetoffAcc.SaveInField = "StoreCardGuid";
-            this.SrhSetoffAcc.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
+            this.SrhSetoffAcc.SearchAutoType = ICardType.NormalAccounts;
             this.SrhSetoffAcc.SearchCondition = "";
             this.SrhSetoffAcc.Size = new System.Drawing.Size(301, 21);
             this.SrhSetoffAcc.TabIndex = 3;
@@ -725,7 +725,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhAccount
             // 
             this.SrhAccount.ClearOnNew = true;
-            this.SrhAccount.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhAccount.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhAccount, "");
             this.SrhAccount.IsNeeded = true;
@@ -737,7 +737,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhAccount, "");
             this.SrhAccount.RelatedLabel = null;
             this.SrhAccount.SaveInField = "BankCardGuid";
-            this.SrhAccount.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
+            this.SrhAccount.SearchAutoType = ICardType.NormalAccounts;
             this.SrhAccount.SearchCondition = "";
             this.SrhAccount.Size = new System.Drawing.Size(301, 21);
             this.SrhAccount.TabIndex = 3;
@@ -750,8 +750,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdCreateByDate
             // 
             this.EdCreateByDate.AllowNullValues = false;
-            this.EdCreateByDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
-            this.EdCreateByDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
+            this.EdCreateByDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.EdCreateByDate.DateType = IDateType.Miladi;
             this.EdCreateByDate.DateValue = 44477D;
             this.EdCreateByDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdCreateByDate, "");
@@ -790,7 +790,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // xtrSearchData5
             // 
             this.xtrSearchData5.ClearOnNew = true;
-            this.xtrSearchData5.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.xtrSearchData5.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.xtrSearchData5.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.xtrSearchData5, "");
             this.xtrSearchData5.IsNeeded = false;
@@ -802,7 +802,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.xtrSearchData5, "");
             this.xtrSearchData5.RelatedLabel = null;
             this.xtrSearchData5.SaveInField = "AttachByGuid";
-            this.xtrSearchData5.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
+            this.xtrSearchData5.SearchAutoType = ICardType.NormalAccounts;
             this.xtrSearchData5.SearchCondition = "";
             this.xtrSearchData5.Size = new System.Drawing.Size(293, 21);
             this.xtrSearchData5.TabIndex = 21;
@@ -816,7 +816,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.Errp.SetGlobalValidation(this.BtnCreateInfo, "");
             this.BtnCreateInfo.Location = new System.Drawing.Point(387, 44);
-            this.BtnCreateInfo.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.BtnCreateInfo.MyCommand = Dalratra.Classes.FormCommand.None;
             this.Errp.SetPre(this.BtnCreateInfo, "");
             this.BtnCreateInfo.Size = new System.Drawing.Size(159, 21);
             this.BtnCreateInfo.TabIndex = 20;
@@ -826,8 +826,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdCreatePCDate
             // 
             this.EdCreatePCDate.AllowNullValues = true;
-            this.EdCreatePCDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
-            this.EdCreatePCDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
+            this.EdCreatePCDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.EdCreatePCDate.DateType = IDateType.Miladi;
             this.EdCreatePCDate.DateValue = 44477D;
             this.EdCreatePCDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdCreatePCDate, "");
@@ -885,7 +885,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhEditBy
             // 
             this.SrhEditBy.ClearOnNew = true;
-            this.SrhEditBy.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhEditBy.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhEditBy.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhEditBy, "");
             this.SrhEditBy.IsNeeded = false;
@@ -897,7 +897,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhEditBy, "");
             this.SrhEditBy.RelatedLabel = null;
             this.SrhEditBy.SaveInField = "EditByGuid";
-            this.SrhEditBy.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
+            this.SrhEditBy.SearchAutoType = ICardType.NormalAccounts;
             this.SrhEditBy.SearchCondition = "";
             this.SrhEditBy.Size = new System.Drawing.Size(274, 21);
             this.SrhEditBy.TabIndex = 1;
@@ -910,8 +910,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdEditPCDate
             // 
             this.EdEditPCDate.AllowNullValues = true;
-            this.EdEditPCDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
-            this.EdEditPCDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
+            this.EdEditPCDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.EdEditPCDate.DateType = IDateType.Miladi;
             this.EdEditPCDate.DateValue = 44477D;
             this.EdEditPCDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdEditPCDate, "");
@@ -949,7 +949,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.Errp.SetGlobalValidation(this.BtnIssueInfo, "");
             this.BtnIssueInfo.Location = new System.Drawing.Point(10, 44);
-            this.BtnIssueInfo.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.BtnIssueInfo.MyCommand = Dalratra.Classes.FormCommand.None;
             this.Errp.SetPre(this.BtnIssueInfo, "");
             this.BtnIssueInfo.Size = new System.Drawing.Size(307, 23);
             this.BtnIssueInfo.TabIndex = 18;
@@ -958,8 +958,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdIssueByDate
             // 
             this.EdIssueByDate.AllowNullValues = true;
-            this.EdIssueByDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
-            this.EdIssueByDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
+            this.EdIssueByDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.EdIssueByDate.DateType = IDateType.Miladi;
             this.EdIssueByDate.DateValue = 44477D;
             this.EdIssueByDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdIssueByDate, "");
@@ -1034,7 +1034,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhDocCostCentre
             // 
             this.SrhDocCostCentre.ClearOnNew = true;
-            this.SrhDocCostCentre.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhDocCostCentre.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhDocCostCentre.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhDocCostCentre, "");
             this.SrhDocCostCentre.IsNeeded = false;
@@ -1046,7 +1046,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhDocCostCentre, "");
             this.SrhDocCostCentre.RelatedLabel = null;
             this.SrhDocCostCentre.SaveInField = "CostCentreGuid";
-            this.SrhDocCostCentre.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.CostCenters;
+            this.SrhDocCostCentre.SearchAutoType = ICardType.CostCenters;
             this.SrhDocCostCentre.SearchCondition = "";
             this.SrhDocCostCentre.Size = new System.Drawing.Size(306, 21);
             this.SrhDocCostCentre.TabIndex = 8;
@@ -1059,7 +1059,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhCardAccount
             // 
             this.SrhCardAccount.ClearOnNew = true;
-            this.SrhCardAccount.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhCardAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhCardAccount.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhCardAccount, "");
             this.SrhCardAccount.IsNeeded = true;
@@ -1071,7 +1071,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhCardAccount, "");
             this.SrhCardAccount.RelatedLabel = null;
             this.SrhCardAccount.SaveInField = "BankCardGuid";
-            this.SrhCardAccount.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
+            this.SrhCardAccount.SearchAutoType = ICardType.NormalAccounts;
             this.SrhCardAccount.SearchCondition = "";
             this.SrhCardAccount.Size = new System.Drawing.Size(306, 21);
             this.SrhCardAccount.TabIndex = 6;
@@ -1084,8 +1084,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdRecordDate
             // 
             this.EdRecordDate.AllowNullValues = false;
-            this.EdRecordDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
-            this.EdRecordDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
+            this.EdRecordDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.EdRecordDate.DateType = IDateType.Miladi;
             this.EdRecordDate.DateValue = 44477D;
             this.EdRecordDate.DefaultValue = new System.DateTime(((long)(0)));
             this.EdRecordDate.Enabled = false;
@@ -1131,7 +1131,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.BtnSaveCopy.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.Errp.SetGlobalValidation(this.BtnSaveCopy, "");
             this.BtnSaveCopy.Location = new System.Drawing.Point(372, 546);
-            this.BtnSaveCopy.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.BtnSaveCopy.MyCommand = Dalratra.Classes.FormCommand.None;
             this.Errp.SetPre(this.BtnSaveCopy, "");
             this.BtnSaveCopy.Size = new System.Drawing.Size(133, 23);
             this.BtnSaveCopy.TabIndex = 17;
@@ -1183,7 +1183,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhBranch
             // 
             this.SrhBranch.ClearOnNew = true;
-            this.SrhBranch.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhBranch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhBranch.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhBranch, "");
             this.SrhBranch.IsNeeded = false;
@@ -1195,7 +1195,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhBranch, "");
             this.SrhBranch.RelatedLabel = null;
             this.SrhBranch.SaveInField = "BranchCardGuid";
-            this.SrhBranch.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Branches;
+            this.SrhBranch.SearchAutoType = ICardType.Branches;
             this.SrhBranch.SearchCondition = "";
             this.SrhBranch.Size = new System.Drawing.Size(306, 21);
             this.SrhBranch.TabIndex = 57;
@@ -1211,7 +1211,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.BtnDataProject.Location = new System.Drawing.Point(511, 546);
             this.Errp.SetPre(this.BtnDataProject, "");
             this.BtnDataProject.SaveInField = "ProjectGuid";
-            this.BtnDataProject.SearshAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.None;
+            this.BtnDataProject.SearshAutoType = ICardType.None;
             this.BtnDataProject.Size = new System.Drawing.Size(137, 23);
             this.BtnDataProject.TabIndex = 61;
             this.BtnDataProject.Value = "";
@@ -1219,7 +1219,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhProject
             // 
             this.SrhProject.ClearOnNew = true;
-            this.SrhProject.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
+            this.SrhProject.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhProject.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhProject, "");
             this.SrhProject.IsNeeded = false;
@@ -1231,7 +1231,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhProject, "");
             this.SrhProject.RelatedLabel = null;
             this.SrhProject.SaveInField = "ProjectCardGuid";
-            this.SrhProject.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Projects;
+            this.SrhProject.SearchAutoType = ICardType.Projects;
             this.SrhProject.SearchCondition = "";
             this.SrhProject.Size = new System.Drawing.Size(301, 21);
             this.SrhProject.TabIndex = 62;

@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     public class StockTransferOLD : Dalratra.Forms.Inherits.FormDataEntry

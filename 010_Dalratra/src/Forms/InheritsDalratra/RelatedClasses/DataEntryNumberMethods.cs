@@ -1,4 +1,5 @@
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Classes;
 namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 {
     /// <summary>

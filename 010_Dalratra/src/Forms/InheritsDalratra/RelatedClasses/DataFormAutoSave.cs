@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Dalratra.Classes.Database;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 {

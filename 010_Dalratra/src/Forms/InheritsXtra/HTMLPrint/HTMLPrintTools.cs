@@ -2,6 +2,7 @@ using System;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.HTMLPrint;
 using TALNEVAN.EmployeeController;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 {

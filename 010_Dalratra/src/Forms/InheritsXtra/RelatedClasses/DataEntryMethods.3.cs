@@ -162,7 +162,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 
         public static void POSLoadButtonsShow(POS Frm, string DefaultGroup, bool WithPrices,bool _StopRightClick)
         {
-            Dalratra.Forms.DataEntry.Custumize.Tools.POSButtonsWatcher PBW = new POSButtonsWatcher(Frm, DefaultGroup, WithPrices);
+            Dalratra.Forms.InheritsXtra.RelatedClasses.POSButtonsWatcher PBW = new POSButtonsWatcher(Frm, DefaultGroup, WithPrices);
             PBW.StopRightClickAction = _StopRightClick;
             if (Frm.ShowPrintingButtons)
             {

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses;
 

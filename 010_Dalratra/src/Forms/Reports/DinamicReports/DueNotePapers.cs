@@ -210,7 +210,7 @@ namespace Dalratra.Forms.Reports.DinamicReports
             this.CustomerNumb.Name = "CustomerNumb";
             this.CustomerNumb.RelatedLabel = null;
             this.CustomerNumb.SaveInField = "NoteAccountGuid";
-            this.CustomerNumb.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.CustomerNumb.SearchAutoType = ICardType.NormalAccounts;
             this.CustomerNumb.SearchCondition = "";
             this.CustomerNumb.Size = new System.Drawing.Size(222, 21);
             this.CustomerNumb.TabIndex = 79;
@@ -233,7 +233,7 @@ namespace Dalratra.Forms.Reports.DinamicReports
             this.CostCenter.Name = "CostCenter";
             this.CostCenter.RelatedLabel = null;
             this.CostCenter.SaveInField = "CostCenterGuid";
-            this.CostCenter.SearchAutoType = Dalratra.Classes.ICardType.CostCentersAllWithMain;
+            this.CostCenter.SearchAutoType = ICardType.CostCentersAllWithMain;
             this.CostCenter.SearchCondition = "";
             this.CostCenter.Size = new System.Drawing.Size(222, 21);
             this.CostCenter.TabIndex = 78;
@@ -256,7 +256,7 @@ namespace Dalratra.Forms.Reports.DinamicReports
             this.ReportKind.Name = "ReportKind";
             this.ReportKind.RelatedLabel = null;
             this.ReportKind.SaveInField = "";
-            this.ReportKind.SearchAutoType = Dalratra.Classes.ICardType.NormalAccounts;
+            this.ReportKind.SearchAutoType = ICardType.NormalAccounts;
             this.ReportKind.SearchCondition = "";
             this.ReportKind.Size = new System.Drawing.Size(222, 21);
             this.ReportKind.TabIndex = 79;
@@ -282,7 +282,7 @@ namespace Dalratra.Forms.Reports.DinamicReports
             // 
             this.FromDate.AllowNullValues = true;
             this.FromDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.FromDate.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.FromDate.DateType = IDateType.Miladi;
             this.FromDate.DateValue = 0D;
             this.FromDate.DefaultValue = new System.DateTime(((long)(0)));
             this.FromDate.LabelSize = new System.Drawing.Size(50, 21);
@@ -300,7 +300,7 @@ namespace Dalratra.Forms.Reports.DinamicReports
             // 
             this.ToDate.AllowNullValues = true;
             this.ToDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.ToDate.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.ToDate.DateType = IDateType.Miladi;
             this.ToDate.DateValue = 0D;
             this.ToDate.DefaultValue = new System.DateTime(((long)(0)));
             this.ToDate.LabelSize = new System.Drawing.Size(50, 21);

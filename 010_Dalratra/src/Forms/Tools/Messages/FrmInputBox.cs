@@ -284,7 +284,7 @@ namespace Dalratra.Forms.Tools.Messages
             // 
             this.btnAtt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnAtt.Location = new System.Drawing.Point(429, 62);
-            this.btnAtt.MyCommand = Dalratra.Controls.Ribbon.FormCommand.None;
+            this.btnAtt.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btnAtt.Name = "btnAtt";
             this.btnAtt.Size = new System.Drawing.Size(75, 23);
             this.btnAtt.TabIndex = 9;

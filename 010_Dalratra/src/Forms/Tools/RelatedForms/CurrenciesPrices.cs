@@ -164,7 +164,7 @@ public class CurrenciesPrices : XtrForm
 	private void CallBack_FormWillLoad(object sender, System.EventArgs e)
 	{
 		// Add Column for Base Rate
-		gridRates.AddSearchColumn("Code", Translator.Term("Code"), true, Dalratra.Classes.ICardType.Currency).CellStyle.Enabled = iGBool.False;
+		gridRates.AddSearchColumn("Code", Translator.Term("Code"), true, ICardType.Currency).CellStyle.Enabled = iGBool.False;
 		// Add Column for Rate against base
 		gridRates.AddNumber("BaseRate", Translator.Term("BaseRate"), true, "BaseRate", "RateBiBase", DatabaseProperties.RateFormat);
 		
@@ -287,7 +287,7 @@ public class CurrenciesPrices : XtrForm
 			// 
 			this.txtDate.AllowNullValues = false;
 			this.txtDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-			this.txtDate.DateType = Dalratra.Classes.IDateType.Miladi;
+			this.txtDate.DateType = IDateType.Miladi;
 			this.txtDate.DateValue = 43992D;
 			this.txtDate.DefaultValue = new System.DateTime(((long)(0)));
 			this.txtDate.Location = new System.Drawing.Point(10, 12);

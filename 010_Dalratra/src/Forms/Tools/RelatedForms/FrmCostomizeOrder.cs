@@ -246,7 +246,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             // delete, rows would be duplicated. For users who are not programmers, only their own
             // rows are deleted.
             string m = "Delete From " + Functions.Decoder("zCUkgiH^x_|") + " WHERE " + Functions.Decoder("{TQ`") + "=" + ixKey.ToString();
-            if(!Dalratra.Classes.DatabaseProperties.GeneralProperties.GetBoolean("برنامه نویس است")) m += " AND " + Functions.Decoder("{y^hfstOV") + "='" + SqlText(Dalratra.Classes.Statics.CurrentUser) + "'";
+            if(!Dalratra.DatabaseProperties.GeneralProperties.GetBoolean("برنامه نویس است")) m += " AND " + Functions.Decoder("{y^hfstOV") + "='" + SqlText(Dalratra.Classes.Statics.CurrentUser) + "'";
             Functions.ExcuteThis(m);
             for(int g = 0 ; g < treeItems.Nodes.Count ; g++) SaveNode(treeItems.Nodes[g]);
             saved = true;

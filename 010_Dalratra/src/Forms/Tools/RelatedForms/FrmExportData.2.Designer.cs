@@ -1,5 +1,6 @@
 using Dalratra.Controls.XtraControls.XtrRibbon;
 using Dalratra.Controls.DalratraControls.XtrRibbon;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.Tools.RelatedForms {
     public partial class FrmExportData : Dalratra.Controls.Forms.XtrForm {

@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Forms.Tools.RelatedForms
 {
     public partial class FrmImportData : Dalratra.Controls.Forms.XtrForm

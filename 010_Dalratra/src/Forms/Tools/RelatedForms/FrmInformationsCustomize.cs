@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Forms.Tools.RelatedForms
 {
 	using System;
@@ -347,8 +348,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
 				if (this.extraTreeView1.SelectedNode.Tag is StringAndInt)
 					x.StringValue = ((StringAndInt)this.extraTreeView1.SelectedNode.Tag).Txt;
 			}
-			List < Dalratra.Classes.TowStringsValue > lst = new List<Dalratra.Classes.TowStringsValue>();
-			lst.Add(new Dalratra.Classes.TowStringsValue(Strings.GetString2(6388), Strings.GetString2(347572)));
+			List < TowStringsValue > lst = new List<TowStringsValue>();
+			lst.Add(new TowStringsValue(Strings.GetString2(6388), Strings.GetString2(347572)));
 			x = new Dalratra.Forms.DataEntry.Custumize.FormScriptEditor(lst)
 			             .ShowMe(Term(Strings.GetString2(174862)),
 			                     Dalratra.Classes.ProgramLanguage.Term(Strings.GetString2(347596)),

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
+using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

@@ -74,7 +74,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.NBaudRate.ClearOnNew = false;
             this.NBaudRate.DefaultValue = 0;
             this.NBaudRate.FormatCostom = "#,##0";
-            this.NBaudRate.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.NBaudRate.FormatType = IFormatetype.Custom;
             this.NBaudRate.Id = "NumWriteIo.Name1";
             this.NBaudRate.IsNeeded = false;
             this.NBaudRate.IsUnique = false;
@@ -99,7 +99,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.NDataBits.ClearOnNew = false;
             this.NDataBits.DefaultValue = 0;
             this.NDataBits.FormatCostom = "#,##0";
-            this.NDataBits.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.NDataBits.FormatType = IFormatetype.Custom;
             this.NDataBits.Id = "NumRead1.Name1";
             this.NDataBits.IsNeeded = false;
             this.NDataBits.IsUnique = false;
@@ -151,7 +151,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.NumWriteIo.ClearOnNew = false;
             this.NumWriteIo.DefaultValue = 0;
             this.NumWriteIo.FormatCostom = "#,##0";
-            this.NumWriteIo.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.NumWriteIo.FormatType = IFormatetype.Custom;
             this.NumWriteIo.Id = "NumRead2.Name2";
             this.NumWriteIo.IsNeeded = false;
             this.NumWriteIo.IsUnique = false;
@@ -245,7 +245,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.BtnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.BtnCancel.Id = "SgmmConnection.NetInfoGroup_2262";
             this.BtnCancel.Location = new Point(248, 199);
-            this.BtnCancel.MyCommand = Dalratra.Controls.XtraControls.XtrRibbon.FormCommand.None;
+            this.BtnCancel.MyCommand = Dalratra.Classes.FormCommand.None;
             this.BtnCancel.Name = "Caption";
             this.BtnCancel.Size = new Size(87, 28);
             this.BtnCancel.TabIndex = 15;
@@ -256,7 +256,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.BtnOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.BtnOk.Id = "QueryControls.cancel";
             this.BtnOk.Location = new Point(153, 199);
-            this.BtnOk.MyCommand = Dalratra.Controls.XtraControls.XtrRibbon.FormCommand.CloseForm;
+            this.BtnOk.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
             this.BtnOk.Name = "online";
             this.BtnOk.Size = new Size(87, 28);
             this.BtnOk.TabIndex = 15;
@@ -399,7 +399,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 if (L is Dalratra.Controls.EnterDataXtra.XtrDataNumber )
                     Dalratra.Classes.Devices.DevicesLibraries.AddToDevice(
                         nPrt,
-                        new Dalratra.Classes.Devices.ValueItem(
+                        new ValueItem(
                             L.Name,
                             "",
                             ((Dalratra.Controls.EnterDataXtra.XtrDataNumber)L).Value,
@@ -409,7 +409,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 else
                     Dalratra.Classes.Devices.DevicesLibraries.AddToDevice(
                         nPrt,
-                        new Dalratra.Classes.Devices.ValueItem(
+                        new ValueItem(
                             L.Name,
                             "",
                             ((Dalratra.Controls.EnterDataDalratra.XtrDataText)L).Text,

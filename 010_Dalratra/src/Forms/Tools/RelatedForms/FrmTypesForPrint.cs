@@ -121,7 +121,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
     /// the accept keeps the dialog open.
     /// </summary>
     void FrmCountryPic_Accepted(object sender, System.ComponentModel.CancelEventArgs e) {
-      if (Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.AllowToSaveGrid(xtrEnterDataGrid1)) {
+      if (Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AllowToSaveGrid(xtrEnterDataGrid1)) {
         List<string> Itmms = new List<string>();
         for (int i = 0; i < xtrEnterDataGrid1.Rows.Count; i++) {
           if (!Dalratra.Classes.Functions.NoText(xtrEnterDataGrid1[E(6924), i]))

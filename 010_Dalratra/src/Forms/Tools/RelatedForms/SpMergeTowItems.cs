@@ -369,7 +369,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             //
             this.fromDate.AllowNullValues = true;
             this.fromDate.DateFormat = BSE.Windows.Forms.DateFormats.MinusShort;
-            this.fromDate.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.fromDate.DateType = IDateType.Miladi;
             this.fromDate.DateValue = 43720D;
             this.fromDate.DefaultValue = new System.DateTime(0L);
             this.fromDate.HelpText = StringTable.StringTable.GetString2(1336838);
@@ -392,7 +392,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             //
             this.toDate.AllowNullValues = true;
             this.toDate.DateFormat = BSE.Windows.Forms.DateFormats.MinusShort;
-            this.toDate.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.toDate.DateType = IDateType.Miladi;
             this.toDate.DateValue = 43720D;
             this.toDate.DefaultValue = new System.DateTime(0L);
             this.toDate.HelpText = StringTable.StringTable.GetString2(1336934);

@@ -90,7 +90,7 @@ namespace Dalratra.Forms.Tools.Tamplates
             this.btn_addCategory.ButtonId = "805694";
             this.btn_addCategory.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_addCategory.Location = new System.Drawing.Point(11, 68);
-            this.btn_addCategory.MyCommand = Dalratra.Controls.Forms.FormCommand.None;
+            this.btn_addCategory.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btn_addCategory.Name = "2452";
             this.btn_addCategory.Size = new System.Drawing.Size(222, 47);
             this.btn_addCategory.TabIndex = 4;
@@ -104,7 +104,7 @@ namespace Dalratra.Forms.Tools.Tamplates
             this.btn_addTemplate.ButtonId = "805770";
             this.btn_addTemplate.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_addTemplate.Location = new System.Drawing.Point(11, 239);
-            this.btn_addTemplate.MyCommand = Dalratra.Controls.Forms.FormCommand.None;
+            this.btn_addTemplate.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btn_addTemplate.Name = "2528";
             this.btn_addTemplate.OnHoverButtonImage = false;
             this.btn_addTemplate.Size = new System.Drawing.Size(222, 47);
@@ -119,7 +119,7 @@ namespace Dalratra.Forms.Tools.Tamplates
             this.btn_TemplateReport.ButtonId = "805846";
             this.btn_TemplateReport.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_TemplateReport.Location = new System.Drawing.Point(11, 182);
-            this.btn_TemplateReport.MyCommand = Dalratra.Controls.Forms.FormCommand.None;
+            this.btn_TemplateReport.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btn_TemplateReport.Name = "2398";
             this.btn_TemplateReport.OnHoverButtonImage = false;
             this.btn_TemplateReport.Size = new System.Drawing.Size(222, 47);
@@ -134,7 +134,7 @@ namespace Dalratra.Forms.Tools.Tamplates
             this.btn_Printing.ButtonId = "805922";
             this.btn_Printing.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_Printing.Location = new System.Drawing.Point(11, 125);
-            this.btn_Printing.MyCommand = Dalratra.Controls.Forms.FormCommand.None;
+            this.btn_Printing.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btn_Printing.Name = "2306";
             this.btn_Printing.OnHoverButtonImage = false;
             this.btn_Printing.Size = new System.Drawing.Size(222, 47);
@@ -149,7 +149,7 @@ namespace Dalratra.Forms.Tools.Tamplates
             this.btn_Content.ButtonId = "805998";
             this.btn_Content.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_Content.Location = new System.Drawing.Point(11, 11);
-            this.btn_Content.MyCommand = Dalratra.Controls.Forms.FormCommand.None;
+            this.btn_Content.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btn_Content.Name = "2214";
             this.btn_Content.Size = new System.Drawing.Size(222, 47);
             this.btn_Content.TabIndex = 0;
@@ -162,7 +162,7 @@ namespace Dalratra.Forms.Tools.Tamplates
             this.xtrButton6.ButtonId = "806074";
             this.xtrButton6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.xtrButton6.Location = new System.Drawing.Point(357, 307);
-            this.xtrButton6.MyCommand = Dalratra.Controls.Forms.FormCommand.CloseForm;
+            this.xtrButton6.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
             this.xtrButton6.Name = "927270";
             this.xtrButton6.Size = new System.Drawing.Size(200, 47);
             this.xtrButton6.TabIndex = 3;

@@ -5,6 +5,7 @@ using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Forms;
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     public partial class BoxViewTypes : FormOKCancel

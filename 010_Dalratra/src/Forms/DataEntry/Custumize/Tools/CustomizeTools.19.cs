@@ -100,7 +100,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 retval.Control = new DesignGridBox();
                 break;
                 case ControlType.SpToolDynamic:
-                retval.Control = new Dalratra.Controls.Customize.SpDinamicTool();
+                retval.Control = new Dalratra.Forms.DataEntry.Custumize.Tools.SpDinamicTool();
                 break;
             } // End Select
             return retval;
@@ -160,7 +160,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             } // Next
         }
 
-        private static void ApplyPropertyValue(System.Windows.Forms.Control ctrl, Dalratra.Controls.PropertyValue property)
+        private static void ApplyPropertyValue(System.Windows.Forms.Control ctrl, PropertyValue property)
         {
             // An empty value is skipped. No property name has a case yet, so nothing is applied.
             if (!Functions.NoText(property.Value))
@@ -192,7 +192,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         /// Applies one stored property row to the designer. Most names go into KeysToSave under a
         /// key that differs from the property name, and unknown names are ignored.
         /// </summary>
-        private static void ApplyDesignerSettings(Dalratra.Controls.Customize.XtrDataEntryDesigner designer, System.Data.DataRow row)
+        private static void ApplyDesignerSettings(Dalratra.Forms.DataEntry.Custumize.XtrDataEntryDesigner designer, System.Data.DataRow row)
         {
             string prpNmae;
             prpNmae = Functions.CString(row["PropertyName"]);
@@ -314,7 +314,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         /// Sets the tool type from ActionType and copies SaveImageTo1 to SaveImageTo10 onto the
         /// matching properties. Any other name is ignored.
         /// </summary>
-        private static void ApplyDynamicToolSettings(Dalratra.Controls.Customize.SpDinamicTool tool, System.Data.DataRow row)
+        private static void ApplyDynamicToolSettings(Dalratra.Forms.DataEntry.Custumize.Tools.SpDinamicTool tool, System.Data.DataRow row)
         {
             string prpNmae;
             prpNmae = Functions.CString(row["PropertyName"]);

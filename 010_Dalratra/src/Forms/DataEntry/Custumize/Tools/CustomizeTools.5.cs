@@ -12,6 +12,7 @@ using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -254,7 +254,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             // columns exist.
             if (_imageFunctions != null && _imageFunctions.Count > 0)
             { 
-                GridCustomValueBuilder gcv = new GridCustomValueBuilder(this,new List<Dalratra.Controls.EnterDataDalratra.TowStringsValue>(),xtrEnterDataGrid,_imageFunctions,"");
+                GridCustomValueBuilder gcv = new GridCustomValueBuilder(this,new List<TowStringsValue>(),xtrEnterDataGrid,_imageFunctions,"");
             }
         }
     }

@@ -72,7 +72,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             if (Grid.Rows[rowIndex].Tag != null)
             {
-                Dalratra.Classes.CellValueInformation e = (Dalratra.Classes.CellValueInformation)Grid.Rows[rowIndex].Tag;
+                CellValueInformation e = (CellValueInformation)Grid.Rows[rowIndex].Tag;
                 // Only MultiText and Script rows open the script editor here. The other ellipsis
                 // row types (folder, image, table, data search, internal design, equation) do
                 // nothing in this method.

@@ -23,8 +23,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         private void CourceAttendance_FormWillBeLoad(object c, System.EventArgs e)
         {
 
-            gridMembers.AddSearchColumn("AsgnTo", Dalratra.Classes.Translator.Term("AgentCode"), true, ICardType.AgentsCards).CellStyle.ReadOnly = iGBool.True;
-            gridMembers.AddBoolean("ExamPresence", Dalratra.Classes.Translator.Term("ExamPresence"));
+            gridMembers.AddSearchColumn("AsgnTo", Dalratra.Translator.Term("AgentCode"), true, ICardType.AgentsCards).CellStyle.ReadOnly = iGBool.True;
+            gridMembers.AddBoolean("ExamPresence", Dalratra.Translator.Term("ExamPresence"));
             gridMembers.AddTextColumn("Grade");
             DataRecordLoaded += new System.EventHandler(CourceAttendance_DataRecordLoaded);
             Dalratra.Classes.Education.AddLocMethodsWithCourses(SrhCource, SrhMethod, this);
@@ -45,7 +45,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         private void SrhCource_ValueChanged(object c, System.EventArgs e)        
         {
             InSet = true;
-            if (SrhCource.Value.Length>0)  SrhMethod.Value = Dalratra.Classes.Functions.GetString(string.Concat("SELECT Method FROM [cCoursesCards] WHERE KCard='", SrhCource.Value.Replace("'", "''"), "'"), Dalratra.Controls.EnterDataXtra.DataAccessingType.FillSync);
+            if (SrhCource.Value.Length>0)  SrhMethod.Value = Dalratra.Classes.Functions.GetString(string.Concat("SELECT Method FROM [cCoursesCards] WHERE KCard='", SrhCource.Value.Replace("'", "''"), "'"), Dalratra.Classes.DataAccessingType.FillSync);
             InSet = false;
             LoadMembers();
         }
@@ -72,7 +72,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ShowGridData(gridMembers,
 Dalratra.Classes.Functions.GetTable(string.Concat(new string[] { 
 "SELECT TS_AM.Name, TS_AM.Surname, TC.KCard AgentCode FROM (", memberCountriesTable, " TC INNER JOIN ", membersTable, " TS_AM ON TC.Col08 = TS_AM.FatherName AND TC.Col05 = TS_AM.IDNumber) INNER JOIN TB_CoursesMembers IM ON IM.AsgnTo=TC.KCard where IM.AsgnFrom=@CourseCode and (TS_AM.LayoffDate IS NULL OR TS_AM.LayoffDate <= GETDATE()) and TC.KCard IN (select Distinct AsgnTo From TB_CoursesMembers where AsgnFrom='", SrhCource.Value.Replace("'", "''"), "') Order By TC.KCard"}),
-Dalratra.Controls.EnterDataXtra.DataAccessingType.FillSync));         
+Dalratra.Classes.DataAccessingType.FillSync));         
             HighlightRows();
             }}}        
         private void HighlightRows()       
@@ -138,7 +138,7 @@ Dalratra.Controls.EnterDataXtra.DataAccessingType.FillSync));
             this.BtnPrint.Location = new System.Drawing.Point(58, 416);
             this.BtnPrint.TabIndex = 6;
             this.SrhCource.ClearOnNew = true;
-            this.SrhCource.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.SrhCource.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhCource.DefaultValue = "";
             CommandHolder.Apply(this.SrhCource, StringTable.StringTable.GetString2(1070814), CommandHolder.LabelField);
             this.SrhCource.IsNeeded = false;
@@ -264,7 +264,7 @@ Dalratra.Controls.EnterDataXtra.DataAccessingType.FillSync));
             this.numCardNumber.ValueEquation = "";
             this.numCardNumber.Word = "CardDate"  ;
             this.SrhMethod.ClearOnNew = true;
-            this.SrhMethod.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.SrhMethod.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhMethod.DefaultValue = "";
             CommandHolder.Apply(this.SrhMethod, StringTable.StringTable.GetString2(1071144), CommandHolder.LabelField);
             this.SrhMethod.IsNeeded = true;

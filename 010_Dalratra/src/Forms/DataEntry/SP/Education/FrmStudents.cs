@@ -120,7 +120,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
                 ProductFields.Apply(xtrAccountName, true, ProductFields.Manufacturer);
                 MenuItems.SetFlag(xtrAccountName, false, MenuItems.SaveItem);
             }
-            else Dalratra.Forms.InheritsDalratra.RelatedClasses.DataEntryMethods.AddThreeTextLocker(this, XtrFirstInCountryDatee, XtrVisaNumberDatee, XtrBooBirthDescriptione, xtrAccountName);
+            else Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods.AddThreeTextLocker(this, XtrFirstInCountryDatee, XtrVisaNumberDatee, XtrBooBirthDescriptione, xtrAccountName);
         }
 
         private void FillOptionCombo(Dalratra.Controls.EnterDataDalratra.XtrDataCombo comboContainer, int d)
@@ -224,7 +224,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         /// </summary>
         void Edit_DataSavedSucssefuly(object c, System.Windows.Forms.FormClosingEventArgs e)
         {
-            Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.ShowGridData(xtrEnterDataGrid1, CurrentGuide);
+            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ShowGridData(xtrEnterDataGrid1, CurrentGuide);
         }
 
         private void MenuRun_Click(object c, System.EventArgs e)

@@ -249,7 +249,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.c_0TeacherNumber.ClearOnNew = true;
             this.c_0TeacherNumber.DefaultValue = 0D;
             this.c_0TeacherNumber.FormatCostom = "";
-            this.c_0TeacherNumber.FormatType = Dalratra.Controls.EnterData.IFormatetype.Custom;
+            this.c_0TeacherNumber.FormatType = IFormatetype.Custom;
             this.c_0TeacherNumber.IsNeeded = false;
             this.c_0TeacherNumber.IsUnique = false;
             this.c_0TeacherNumber.LabelText = "الرقم الوظيفي";
@@ -370,8 +370,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // c_0AppointmentDate
             // 
             this.c_0AppointmentDate.AllowNullValues = true;
-            this.c_0AppointmentDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
-            this.c_0AppointmentDate.DateType = Dalratra.Classes.IDateType.Miladi;
+            this.c_0AppointmentDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.c_0AppointmentDate.DateType = IDateType.Miladi;
             this.c_0AppointmentDate.DateValue = 44136D;
             this.c_0AppointmentDate.DefaultValue = new System.DateTime(((long)(0)));
             this.c_0AppointmentDate.LabelText = "تاريخ التعيين";
@@ -715,7 +715,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.c_0YearsofService.ClearOnNew = true;
             this.c_0YearsofService.DefaultValue = 0D;
             this.c_0YearsofService.FormatCostom = "";
-            this.c_0YearsofService.FormatType = Dalratra.Controls.EnterData.IFormatetype.Ammount;
+            this.c_0YearsofService.FormatType = IFormatetype.Ammount;
             this.c_0YearsofService.IsNeeded = false;
             this.c_0YearsofService.IsUnique = false;
             this.c_0YearsofService.Location = new System.Drawing.Point(301, 37);
@@ -741,7 +741,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.c_0AnnualIncrease.ClearOnNew = true;
             this.c_0AnnualIncrease.DefaultValue = 0D;
             this.c_0AnnualIncrease.FormatCostom = "";
-            this.c_0AnnualIncrease.FormatType = Dalratra.Controls.EnterData.IFormatetype.Ammount;
+            this.c_0AnnualIncrease.FormatType = IFormatetype.Ammount;
             this.c_0AnnualIncrease.IsNeeded = false;
             this.c_0AnnualIncrease.IsUnique = false;
             this.c_0AnnualIncrease.Location = new System.Drawing.Point(158, 37);
@@ -767,7 +767,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.c_0AdvancedTechResult.ClearOnNew = true;
             this.c_0AdvancedTechResult.DefaultValue = 0D;
             this.c_0AdvancedTechResult.FormatCostom = "";
-            this.c_0AdvancedTechResult.FormatType = Dalratra.Controls.EnterData.IFormatetype.Ammount;
+            this.c_0AdvancedTechResult.FormatType = IFormatetype.Ammount;
             this.c_0AdvancedTechResult.IsNeeded = false;
             this.c_0AdvancedTechResult.IsUnique = false;
             this.c_0AdvancedTechResult.Location = new System.Drawing.Point(14, 37);

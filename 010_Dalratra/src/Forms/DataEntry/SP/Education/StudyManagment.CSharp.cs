@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Dalratra.Controls.CYDETOR.CompatibleWithProgram;
 using TenTec.Windows.iGridLib;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.SP.Education
 {

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.SP.Marketing
 {

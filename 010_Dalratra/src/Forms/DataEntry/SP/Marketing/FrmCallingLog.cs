@@ -9,6 +9,7 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.SP.Marketing
 {
@@ -126,7 +127,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
 
             //FOOTER
             this.FooterDG.AddDateColumn("CallingDT", Translator.Term("Date"), 100, true, "dd-mm-yyyy").CellStyle.ReadOnly = iGBool.True;
-            this.FooterDG.AddDateColumn("NextCallDT", Translator.Term("Next Call"), 100, false, Dalratra.Classes.DatabaseProperties.ShortDateFormat);
+            this.FooterDG.AddDateColumn("NextCallDT", Translator.Term("Next Call"), 100, false, Dalratra.DatabaseProperties.ShortDateFormat);
             this.FooterDG.AddTextColumn("CallingLogID", Translator.Term("Card No"), 150, false);
             this.FooterDG.AddTextColumn("AgentID", Translator.Term("Card ID"), 150, false);
             this.FooterDG.AddTextColumn("CustomerID", Translator.Term("Customer ID"), 150, false);

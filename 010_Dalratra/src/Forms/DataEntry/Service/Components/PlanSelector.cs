@@ -101,7 +101,7 @@ namespace Dalratra.Forms.DataEntry.Service.Components
             this.acceptButton.AggressiveSizing = false;
             this.acceptButton.Image = Dalratra.Classes.ProgramResource.BtAccept;
             this.acceptButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.acceptButton.MyCommand = Dalratra.Controls.FormCommand.None;
+            this.acceptButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.acceptButton.Name = "acceptButton";
             this.acceptButton.Size = new System.Drawing.Size(100, 32);
             this.acceptButton.Text = "كمال";
@@ -118,7 +118,7 @@ namespace Dalratra.Forms.DataEntry.Service.Components
             this.cancelButton.AggressiveSizing = false;
             this.cancelButton.Image = Dalratra.Properties.Resources.BtDelete;
             this.cancelButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cancelButton.MyCommand = Dalratra.Controls.FormCommand.None;
+            this.cancelButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(100, 32);
             this.cancelButton.Text = "إلغاء";

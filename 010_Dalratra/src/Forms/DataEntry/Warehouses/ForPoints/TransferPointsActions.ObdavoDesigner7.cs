@@ -85,7 +85,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumCode.ClearOnNew = true;
       this.NumCode.DefaultValue = 0D;
       this.NumCode.FormatCostom = "d";
-      this.NumCode.FormatType = Dalratra.Controls.IFormatetype.Custom;
+      this.NumCode.FormatType = IFormatetype.Custom;
       this.NumCode.Grouping = "VariableName:{FPeirockZK5};FPeirockZK5#,0.00;";
       this.NumCode.IsNeeded = true;
       this.NumCode.IsUnique = true;
@@ -127,8 +127,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       // InDate
       // 
       this.InDate.AllowNullValues = false;
-      this.InDate.DateFormat = Dalratra.Controls.DateFormats.MinusShort;
-      this.InDate.DateType = Dalratra.Controls.IDateType.Miladi;
+      this.InDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+      this.InDate.DateType = IDateType.Miladi;
       this.InDate.DateValue = 43780D;
       this.InDate.DefaultValue = new System.DateTime(((long)(0)));
       this.InDate.Grouping = "VariableName:{InDate};InDate:Value";
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.SrhAgent.Name = "Py6f4sqSZrG";
       this.SrhAgent.RelatedLabel = null;
       this.SrhAgent.SaveInField = "xeAgent";
-      this.SrhAgent.SearchAutoType = Dalratra.Controls.ICardType.AgentsCards;
+      this.SrhAgent.SearchAutoType = ICardType.AgentsCards;
       this.SrhAgent.SearchCondition = "";
       this.SrhAgent.Size = new System.Drawing.Size(350, 21);
       this.SrhAgent.TabIndex = 7;
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.BtnEntryBill.Location = new System.Drawing.Point(130, 160);
       this.BtnEntryBill.Name = "JFo9b3x7";
       this.BtnEntryBill.SaveInField = "fnCode";
-      this.BtnEntryBill.SearshAutoType = Dalratra.Controls.ICardType.EntryBills;
+      this.BtnEntryBill.SearshAutoType = ICardType.EntryBills;
       this.BtnEntryBill.Size = new System.Drawing.Size(186, 33);
       this.BtnEntryBill.TabIndex = 61;
       this.BtnEntryBill.Value = "";
@@ -247,7 +247,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumSoldPoint.ClearOnNew = true;
       this.NumSoldPoint.DefaultValue = 0D;
       this.NumSoldPoint.FormatCostom = "d";
-      this.NumSoldPoint.FormatType = Dalratra.Controls.IFormatetype.Custom;
+      this.NumSoldPoint.FormatType = IFormatetype.Custom;
       this.NumSoldPoint.Grouping = "VariableName:{Wy80P1OXY};Wy80P1OXY#,0.00;";
       this.NumSoldPoint.IsNeeded = false;
       this.NumSoldPoint.IsUnique = false;
@@ -277,7 +277,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumSoldPriceAverage.ClearOnNew = true;
       this.NumSoldPriceAverage.DefaultValue = 0D;
       this.NumSoldPriceAverage.FormatCostom = "d";
-      this.NumSoldPriceAverage.FormatType = Dalratra.Controls.IFormatetype.Custom;
+      this.NumSoldPriceAverage.FormatType = IFormatetype.Custom;
       this.NumSoldPriceAverage.Grouping = "VariableName:{Ye23h2NsC};Ye23h2NsC#,0.00;";
       this.NumSoldPriceAverage.IsNeeded = false;
       this.NumSoldPriceAverage.IsUnique = false;

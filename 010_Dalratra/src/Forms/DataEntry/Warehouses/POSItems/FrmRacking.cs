@@ -186,9 +186,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 			// An option of five characters or fewer is passed on unchanged rather than wrapped as
 			// a Where clause.
 			if (str.Length > 5) str = "Select " + "Name" + " From " + "Store" + " Where " + str;
-			Entry.AddSearchColumn("Document", Dalratra.Classes.MainTables.EntryBills, true, Dalratra.Classes.ICardType.EntryBills, 200, "", (Control)null, "", "", str);
-			Entry.AddSearchColumn("Store", Dalratra.Classes.MainTables.Stores, false, Dalratra.Classes.ICardType.Stores);
-			Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.SetRowsCount(1000, Entry);
+			Entry.AddSearchColumn("Document", Dalratra.Classes.MainTables.EntryBills, true, ICardType.EntryBills, 200, "", (Control)null, "", "", str);
+			Entry.AddSearchColumn("Store", Dalratra.Classes.MainTables.Stores, false, ICardType.Stores);
+			Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetRowsCount(1000, Entry);
 		}
 
 		private void Do_SourceAvail(object sender, System.EventArgs e)

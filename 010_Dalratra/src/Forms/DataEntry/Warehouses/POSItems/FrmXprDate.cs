@@ -693,7 +693,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.txtCheckingAmount.ClearOnNew = true;
             this.txtCheckingAmount.DefaultValue = 0D;
             this.txtCheckingAmount.FormatCostom = "#,0.000";
-            this.txtCheckingAmount.FormatType = Dalratra.Classes.IFormatetype.Custom;
+            this.txtCheckingAmount.FormatType = IFormatetype.Custom;
             this.txtCheckingAmount.TermName = "CheckingAmount";
             this.txtCheckingAmount.IsNeeded = false;
             this.txtCheckingAmount.IsUnique = false;

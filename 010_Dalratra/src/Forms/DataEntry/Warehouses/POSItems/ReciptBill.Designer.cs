@@ -1,4 +1,5 @@
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 {
     partial class ReciptBill

@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
     public partial class BillsTools {
 
@@ -354,7 +355,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
                 int row;
                 for (row = 0; row < EGDetails.RowsCount; row++)
                 {
-                    if (Dalratra.Controls.EnterDataDalratra.RelatedClasses.XtrGridTools.IsNotEmptyRow(row, EGDetails))
+                    if (Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.IsNotEmptyRow(row, EGDetails))
                     {
                         // Counts rows that have an item code and a price that is not above zero,
                         // so zero, negative and blank prices all count.

@@ -154,7 +154,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.Search_alter.Name = "Search_alter";
             this.Search_alter.RelatedLabel = null;
             this.Search_alter.SaveInField = "";
-            this.Search_alter.SearchAutoType = EnterData.ICardType.Items;
+            this.Search_alter.SearchAutoType = ICardType.Items;
             this.Search_alter.SearchCondition = "";
             this.Search_alter.Size = new System.Drawing.Size(357, 21);
             this.Search_alter.TabIndex = 4;

@@ -1,4 +1,5 @@
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     #region Using Directives

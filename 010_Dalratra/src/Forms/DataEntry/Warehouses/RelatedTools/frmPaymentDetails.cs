@@ -97,7 +97,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             // SrhCashAccount
             // 
             this.SrhCashAccount.ClearOnNew = true;
-            this.SrhCashAccount.CostomFilter = Dalratra.Controls.EnterDataXtra.CustomSecurityFilter.NeedToSet;
+            this.SrhCashAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhCashAccount.DefaultValue = "";
             this.SrhCashAccount.IsNeeded = false;
             this.SrhCashAccount.IsUnique = false;
@@ -106,7 +106,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.SrhCashAccount.Name = "SrhCashAccount";
             this.SrhCashAccount.RelatedLabel = null;
             this.SrhCashAccount.SaveInField = "";
-            this.SrhCashAccount.SearchAutoType = Dalratra.Controls.EnterDataXtra.RelatedClasses.ICardType.NormalAccounts;
+            this.SrhCashAccount.SearchAutoType = ICardType.NormalAccounts;
             this.SrhCashAccount.SearchCondition = "";
             this.SrhCashAccount.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhCashAccount.Size = new System.Drawing.Size(280, 21);

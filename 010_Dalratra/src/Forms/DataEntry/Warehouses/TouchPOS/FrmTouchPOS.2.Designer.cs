@@ -152,7 +152,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.CustomerSearch.Location = new System.Drawing.Point(76, 7);
             this.CustomerSearch.Name = StringTable.StringTable.GetString2(32724);
             this.CustomerSearch.SaveInField = "TableID";
-            this.CustomerSearch.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.CostCenters;
+            this.CustomerSearch.SearchAutoType = ICardType.CostCenters;
             this.CustomerSearch.Size = new System.Drawing.Size(147, 26);
             this.CustomerSearch.TabIndex = 69;
             this.CustomerSearch.Value = "";
@@ -184,7 +184,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.ItemSearch.Name = "xtrSearchData1";
             this.ItemSearch.RelatedLabel = null;
             this.ItemSearch.SaveInField = "";
-            this.ItemSearch.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Items;
+            this.ItemSearch.SearchAutoType = ICardType.Items;
             this.ItemSearch.SearchCondition = "";
             this.ItemSearch.Size = new System.Drawing.Size(193, 27);
             this.ItemSearch.TabIndex = 71;
@@ -213,7 +213,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.SaveButton.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 20F);
             this.SaveButton.Id = StringTable.StringTable.GetString2(511428);
             this.SaveButton.Location = new System.Drawing.Point(551, 472);
-            this.SaveButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.SaveButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.SaveButton.Name = "xtrButton1";
             this.SaveButton.Size = new System.Drawing.Size(224, 80);
             this.SaveButton.TabIndex = 73;
@@ -227,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.CancelButton.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F);
             this.CancelButton.Id = StringTable.StringTable.GetString2(511504);
             this.CancelButton.Location = new System.Drawing.Point(443, 472);
-            this.CancelButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.CancelButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.CancelButton.Name = "xtrButton2";
             this.CancelButton.Size = new System.Drawing.Size(100, 80);
             this.CancelButton.TabIndex = 73;
@@ -246,7 +246,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.TotalNumber.DefaultValue = 0D;
             this.TotalNumber.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(3868), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TotalNumber.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.TotalNumber.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.TotalNumber.FormatType = IFormatetype.Custom;
             this.TotalNumber.Id = StringTable.StringTable.GetString2(511580);
             this.TotalNumber.IsNeeded = true;
             this.TotalNumber.IsUnique = false;
@@ -293,7 +293,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.QuantityInput.DefaultValue = 0D;
             this.QuantityInput.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F);
             this.QuantityInput.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.QuantityInput.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Ammount;
+            this.QuantityInput.FormatType = IFormatetype.Ammount;
             this.QuantityInput.Id = StringTable.StringTable.GetString2(511698);
             this.QuantityInput.IsNeeded = false;
             this.QuantityInput.IsUnique = false;
@@ -346,7 +346,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.PriceNumber.DefaultValue = 0D;
             this.PriceNumber.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F);
             this.PriceNumber.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.PriceNumber.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Ammount;
+            this.PriceNumber.FormatType = IFormatetype.Ammount;
             this.PriceNumber.Id = StringTable.StringTable.GetString2(511874);
             this.PriceNumber.IsNeeded = false;
             this.PriceNumber.IsUnique = false;
@@ -396,7 +396,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.AgentSearch.Name = "xtrSearchData2";
             this.AgentSearch.RelatedLabel = null;
             this.AgentSearch.SaveInField = "RegionID";
-            this.AgentSearch.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.AgentsCards;
+            this.AgentSearch.SearchAutoType = ICardType.AgentsCards;
             this.AgentSearch.SearchCondition = "";
             this.AgentSearch.Size = new System.Drawing.Size(287, 27);
             this.AgentSearch.TabIndex = 74;
@@ -418,7 +418,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.TableSearch.SaveInField1 = "ProjectCostCenter";
             this.TableSearch.SaveInField2 = "ProjectID";
             this.TableSearch.SaveTypeField = "ProjectType";
-            this.TableSearch.SearchAutoType = Dalratra.Controls.EnterDataXtra.ICardType.Projects;
+            this.TableSearch.SearchAutoType = ICardType.Projects;
             this.TableSearch.Size = new System.Drawing.Size(452, 31);
             this.TableSearch.TabIndex = 77;
             this.TableSearch.Text = StringTable.StringTable.GetString2(512112);
@@ -450,7 +450,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.ConfirmButton.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F);
             this.ConfirmButton.Id = StringTable.StringTable.GetString2(512338);
             this.ConfirmButton.Location = new System.Drawing.Point(191, 472);
-            this.ConfirmButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.ConfirmButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.ConfirmButton.Name = "xtrButton3";
             this.ConfirmButton.Size = new System.Drawing.Size(105, 80);
             this.ConfirmButton.TabIndex = 73;
@@ -467,7 +467,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.PrintButton.LargeImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
             new Elegant.Ui.ControlImage(StringTable.StringTable.GetString2(6034), global::Dalratra.Properties.Resources.Pic088)});
             this.PrintButton.Location = new System.Drawing.Point(302, 515);
-            this.PrintButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.PrintButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.PrintButton.Name = "xtrButton4";
             this.PrintButton.Size = new System.Drawing.Size(135, 37);
             this.PrintButton.SmallImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
@@ -601,7 +601,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.DateInput.AllowNullValues = false;
             this.DateInput.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.DateInput.DateFormat = Dalratra.Controls.EnterEdit.DateFormats.MinusShort;
-            this.DateInput.DateType = Dalratra.Controls.EnterDataXtra.IDateType.Miladi;
+            this.DateInput.DateType = IDateType.Miladi;
             this.DateInput.DateValue = 43788D;
             this.DateInput.DefaultValue = new System.DateTime(((long)(0)));
             this.DateInput.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F);
@@ -667,7 +667,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.RightAddButton.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F);
             this.RightAddButton.Id = StringTable.StringTable.GetString2(512936);
             this.RightAddButton.Location = new System.Drawing.Point(252, 23);
-            this.RightAddButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.RightAddButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.RightAddButton.Name = "xtrButton5";
             this.RightAddButton.Size = new System.Drawing.Size(100, 109);
             this.RightAddButton.TabIndex = 73;
@@ -683,7 +683,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.ExtraButton.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F);
             this.ExtraButton.Id = StringTable.StringTable.GetString2(513012);
             this.ExtraButton.Location = new System.Drawing.Point(550, 368);
-            this.ExtraButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.ExtraButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.ExtraButton.Name = "xtrButton6";
             this.ExtraButton.Size = new System.Drawing.Size(227, 50);
             this.ExtraButton.TabIndex = 73;
@@ -702,7 +702,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.TotalInput.DefaultValue = 0D;
             this.TotalInput.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(3868), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TotalInput.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.TotalInput.FormatType = Dalratra.Controls.EnterDataXtra.IFormatetype.Custom;
+            this.TotalInput.FormatType = IFormatetype.Custom;
             this.TotalInput.Id = StringTable.StringTable.GetString2(513150);
             this.TotalInput.IsNeeded = true;
             this.TotalInput.IsUnique = true;
@@ -728,7 +728,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.AddSplitButton.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F);
             this.AddSplitButton.Id = StringTable.StringTable.GetString2(513226);
             this.AddSplitButton.Location = new System.Drawing.Point(550, 422);
-            this.AddSplitButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.AddSplitButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.AddSplitButton.Name = "xtrButton7";
             this.AddSplitButton.Size = new System.Drawing.Size(227, 46);
             this.AddSplitButton.TabIndex = 80;
@@ -743,7 +743,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.SplitCountButton.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F);
             this.SplitCountButton.Id = StringTable.StringTable.GetString2(513344);
             this.SplitCountButton.Location = new System.Drawing.Point(550, 368);
-            this.SplitCountButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.SplitCountButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.SplitCountButton.Name = "xtrButton8";
             this.SplitCountButton.Size = new System.Drawing.Size(227, 50);
             this.SplitCountButton.TabIndex = 80;
@@ -783,7 +783,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.HelpButton.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 10F);
             this.HelpButton.Id = StringTable.StringTable.GetString2(513600);
             this.HelpButton.Location = new System.Drawing.Point(94, 520);
-            this.HelpButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
+            this.HelpButton.MyCommand = Dalratra.Classes.FormCommand.None;
             this.HelpButton.Name = "xtrButton9";
             this.HelpButton.Size = new System.Drawing.Size(92, 32);
             this.HelpButton.TabIndex = 82;
@@ -797,7 +797,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.CloseButton.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 10F);
             this.CloseButton.Id = StringTable.StringTable.GetString2(513676);
             this.CloseButton.Location = new System.Drawing.Point(7, 520);
-            this.CloseButton.MyCommand = Dalratra.Forms.DataEntry.FormCommand.CloseForm;
+            this.CloseButton.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
             this.CloseButton.Name = "xtrButton12";
             this.CloseButton.Size = new System.Drawing.Size(84, 32);
             this.CloseButton.TabIndex = 82;
@@ -840,7 +840,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.PostedField = StringTable.StringTable.GetString2(36914);
             this.SaveInTable = "SpEntryType";
             this.Text = StringTable.StringTable.GetString2(513778);
-            this.DataWillBeInserted += new Dalratra.Forms.InheritsXtra.BooleanEventHandler(this.OnTotalRefreshRequested);
+            this.DataWillBeInserted += new BooleanEventHandler(this.OnTotalRefreshRequested);
             this.Load += new System.EventHandler(this.POSTouch_Load);
             this.DataWillBeUpdated += new System.EventHandler(this.OnRefreshClick);
             this.DataRecordLoaded += new System.EventHandler(this.OnDateInputReady);

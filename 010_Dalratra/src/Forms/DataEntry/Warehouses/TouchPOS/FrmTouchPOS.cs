@@ -1,3 +1,4 @@
+using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 {
     public partial class FrmTouchPOS: Dalratra.Forms.InheritsDalratra.DataForm

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using Dalratra.Classes;
 namespace Dalratra.Forms.Reports.SP.Education
 {
      /// <summary>
