@@ -7,7 +7,7 @@ internal static class FieldHolder
     public static readonly CallSlot<object> ColumnSlot = CallSlot<object>.Get("Item");
     public static readonly CallSlot<object> Default = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Getter = CallSlot<object>.Get("Item");
-    public static readonly CallSlot<object> Handler = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Handler = CallSlot<object>.Get("Item");
     public static readonly CallSlot<string> Instance = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
     public static readonly CallSlot<object> ItemByKey = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> KeyAccessor = CallSlot<object>.None(); // nothing at its call sites identifies the member

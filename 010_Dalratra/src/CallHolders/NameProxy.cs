@@ -2,6 +2,6 @@
 
 internal static class NameProxy
 {
-    public static readonly CallSlot<object> Slot02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot02 = CallSlot<string>.Get("Name");
     public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

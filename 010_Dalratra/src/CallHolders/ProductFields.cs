@@ -8,7 +8,7 @@ internal static class ProductFields
     public static readonly CallSlot<object> Ean = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> FormFlagSlot = CallSlot<object>.Set("MaximizeBox");
     public static readonly CallSlot<object> FormOptionSlot = CallSlot<object>.Set("MinimizeBox");
-    public static readonly CallSlot<object> Image = CallSlot<object>.Set("ReadOnly");
+    public static readonly CallSlot<object> Image = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Manufacturer = CallSlot<object>.Set("Enabled");
     public static readonly CallSlot<object> Model = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> SalePrice = CallSlot<object>.None(); // nothing at its call sites identifies the member

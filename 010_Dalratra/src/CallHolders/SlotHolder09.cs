@@ -2,6 +2,6 @@
 
 internal static class SlotHolder09
 {
-    public static readonly CallSlot<object> Slot1 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot1 = CallSlot<object>.Set("Format");
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }
