@@ -67,6 +67,9 @@ namespace Elegant.Ui
         public bool DrawFocusRectangle { get; set; } = true;
         public DialogResult DialogResult { get; set; }
         public bool UseVisualStyleBackColor { get; set; } = true;
+        /// <summary>Raised when the button is pressed and then again and again while it is held down.</summary>
+        public event EventHandler ClickContinue;
+        Timer repeat;
         public void SetSmallResource(Image image) { SmallImage = image; }
         public void SetLargeResource(Image image) { LargeImage = image; }
         public void NotifyDefault(bool value) { }
@@ -119,8 +122,23 @@ namespace Elegant.Ui
         internal virtual bool BorderAlways { get { return !(Parent is RibbonGroup) && !(Parent is Popup); } }
         protected override void OnMouseEnter(EventArgs e) { hot = true; Invalidate(); base.OnMouseEnter(e); }
         protected override void OnMouseLeave(EventArgs e) { hot = pressed = false; Invalidate(); base.OnMouseLeave(e); }
-        protected override void OnMouseDown(MouseEventArgs e) { if (e.Button == MouseButtons.Left) { pressed = true; Invalidate(); } base.OnMouseDown(e); }
-        protected override void OnMouseUp(MouseEventArgs e) { pressed = false; Invalidate(); base.OnMouseUp(e); }
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                pressed = true;
+                Invalidate();
+                if (ClickContinue != null && Enabled)
+                {
+                    ClickContinue(this, EventArgs.Empty);
+                    if (repeat == null) { repeat = new Timer(); repeat.Tick += (s, a) => { repeat.Interval = 80; if (pressed && Enabled) ClickContinue?.Invoke(this, EventArgs.Empty); else repeat.Stop(); }; }
+                    repeat.Interval = 400;
+                    repeat.Start();
+                }
+            }
+            base.OnMouseDown(e);
+        }
+        protected override void OnMouseUp(MouseEventArgs e) { pressed = false; repeat?.Stop(); Invalidate(); base.OnMouseUp(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter) PerformClick(); }
@@ -178,6 +196,9 @@ namespace Elegant.Ui
         ContentAlignment align = ContentAlignment.MiddleLeft;
         public Label() { SetStyle(ControlStyles.Selectable, false); TabStop = false; Size = new Size(100, 20); }
         public ContentAlignment TextAlign { get { return align; } set { align = value; Invalidate(); } }
+        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
+        public ContentAlignment Alignment { get { return TextAlign; } set { TextAlign = value; } }
+        public void SetAlignment(ContentAlignment alignment) { TextAlign = alignment; }
         public bool UseMnemonic { get; set; } = true;
         public bool AutoEllipsis { get; set; }
         protected override void OnPaint(PaintEventArgs e)
@@ -254,6 +275,8 @@ namespace Elegant.Ui
         public AutoCompleteMode AutoCompleteMode { get { return editor.AutoCompleteMode; } set { editor.AutoCompleteMode = value; } }
         public AutoCompleteSource AutoCompleteSource { get { return editor.AutoCompleteSource; } set { editor.AutoCompleteSource = value; } }
         public AutoCompleteStringCollection AutoCompleteCustomSource { get { return editor.AutoCompleteCustomSource; } set { editor.AutoCompleteCustomSource = value; } }
+        /// <summary>The box's check state when it is used as an option (kept with the box).</summary>
+        public bool Checked { get; set; }
         /// <summary>When set, only digits, one decimal point and a leading minus can be typed.</summary>
         public bool JustNumbers { get; set; }
         public void SelectAll() { editor.SelectAll(); }
@@ -421,6 +444,8 @@ namespace Elegant.Ui
         public int MaxValue { get { return Maximum; } set { Maximum = value; } }
         public int Value { get { return value; } set { this.value = Math.Max(minimum, Math.Min(maximum, value)); Invalidate(); Update(); } }
         public int DesiredWidth { get { return Width; } set { Width = value; } }
+        /// <summary>The look's number in the theme; kept, the bar is drawn the same.</summary>
+        public int Appearance { get; set; }
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle r = ClientRectangle;

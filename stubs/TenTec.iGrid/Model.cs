@@ -160,6 +160,9 @@ namespace TenTec.Windows.iGridLib
         public bool IncludeInSelect { get; set; } = true;
         public iGColCellCollection Cells { get; private set; }
         public iGColHdrStyle HdrStyle { get { return ColHdrStyle; } set { ColHdrStyle = value; } }
+        public object DefaultValue { get { return DefaultCellValue; } set { DefaultCellValue = value; } }
+        public int Position { get { return Order; } set { Order = value; } }
+        public string Name { get { return Key; } set { Key = value; } }
         public int Int32Width { get { return Width; } }
         public string Id { get; set; } = "";
         public object UserData { get; set; }
@@ -203,6 +206,8 @@ namespace TenTec.Windows.iGridLib
         public int ColIndex { get { return col.Index; } }
         public int RowIndex { get { return 0; } }
         public object Value { get { return col.Text; } set { col.Text = value; } }
+        public string Text { get { return Convert.ToString(col.Text, CultureInfo.CurrentCulture) ?? ""; } set { col.Text = value; } }
+        public Rectangle Bounds { get { return col.grid == null ? Rectangle.Empty : col.grid.HeaderBounds(col); } }
         public int SpanCols { get; set; } = 1;
         public int SpanRows { get; set; } = 1;
         public iGContentAlignment TextAlign { get { return col.ColHdrStyle.ContentAlignment; } set { col.ColHdrStyle.ContentAlignment = value; } }
@@ -340,7 +345,7 @@ namespace TenTec.Windows.iGridLib
             get
             {
                 if (value == null || value is DBNull) return "";
-                string fmt = EffectiveStyle(s => s.FormatString);
+                string fmt = FormatString ?? EffectiveStyle(s => s.FormatString);
                 IFormattable f = value as IFormattable;
                 if (!string.IsNullOrEmpty(fmt) && f != null)
                 {
@@ -385,6 +390,8 @@ namespace TenTec.Windows.iGridLib
         public IiGDropDownControl DropDownControl { get; set; }
         public Type ValueType { get; set; }
         public iGCol Column { get { return col; } }
+        /// <summary>Format of this cell's value (null: the style's).</summary>
+        public string FormatString { get; set; }
         public object GetValue() { return value; }
         public iGContentAlignment TextAlign { get { return TextAlignment; } set { TextAlignment = value; } }
         public iGStringFormatFlags FormatFlags { get; set; }
@@ -503,6 +510,14 @@ namespace TenTec.Windows.iGridLib
         }
         public bool KeyExists(string key) { return IndexOf(key) >= 0; }
         public bool Contains(string key) { return KeyExists(key); }
+        /// <summary>A key (string) that names a column, or an index (number) within the columns.</summary>
+        public bool ContainsKey(object key)
+        {
+            if (key is string) return KeyExists((string)key);
+            int i = Convert.ToInt32(key);
+            return i >= 0 && i < list.Count;
+        }
+        public void RemoveRange(int index, int count) { for (int i = 0; i < count; i++) RemoveAt(index); }
         public int IndexOf(iGCol col) { return list.IndexOf(col); }
         public int IndexOf(string key)
         {
@@ -613,6 +628,15 @@ namespace TenTec.Windows.iGridLib
             grid.RowRemoved(null);
         }
         public bool KeyExists(string key) { foreach (iGRow r in list) if (r.Key == key) return true; return false; }
+        /// <summary>The first row shown (visible and not under a collapsed row); null when none.</summary>
+        public iGRow FirstVisible { get { return FindVisibleRow(0, true, iGFindVisibleRowMode.Visible); } }
+        /// <summary>The first row shown from index on, forwards or backwards; null when none.</summary>
+        public iGRow FindVisibleRow(int index, bool forward, iGFindVisibleRowMode mode)
+        {
+            for (int i = index; i >= 0 && i < list.Count; i += forward ? 1 : -1)
+                if (grid.IsShown(list[i])) return list[i];
+            return null;
+        }
         public int IndexOf(iGRow row) { return list.IndexOf(row); }
 
         public IEnumerator<iGRow> GetEnumerator() { return list.GetEnumerator(); }

@@ -57,12 +57,35 @@ namespace TenTec.Windows.iGridLib
         public iGCellStyle CellStyle { get; set; } = new iGCellStyle();
     }
 
+    /// <summary>A cell of the footer row, under a column.</summary>
+    public class iGFooterCell
+    {
+        internal iGFooterCell(iGCol col) { Col = col; }
+        public iGCol Col { get; private set; }
+        public object Value { get; set; }
+        public string Text { get { return Convert.ToString(Value, CultureInfo.CurrentCulture) ?? ""; } set { Value = value; } }
+        public iGContentAlignment TextAlign { get; set; }
+    }
+
+    /// <summary>The footer's cells: one row, a cell under each column.</summary>
+    public class iGFooterCellCollection
+    {
+        readonly iGrid grid;
+        internal readonly Dictionary<iGCol, iGFooterCell> cells = new Dictionary<iGCol, iGFooterCell>();
+        internal iGFooterCellCollection(iGrid grid) { this.grid = grid; }
+        public int Count { get { return grid.Footer.Visible ? grid.Cols.Count : 0; } }
+        public iGFooterCell this[int rowIndex, int colIndex] { get { return Of(grid.Cols[colIndex]); } }
+        public iGFooterCell this[int rowIndex, string colKey] { get { return Of(grid.Cols[colKey]); } }
+        internal iGFooterCell Of(iGCol col) { iGFooterCell c; if (!cells.TryGetValue(col, out c)) cells[col] = c = new iGFooterCell(col); return c; }
+    }
+
     public class iGFooter
     {
         readonly iGrid grid;
         bool visible;
         int height = 20;
-        internal iGFooter(iGrid grid) { this.grid = grid; }
+        internal iGFooter(iGrid grid) { this.grid = grid; Cells = new iGFooterCellCollection(grid); }
+        public iGFooterCellCollection Cells { get; private set; }
         public bool Visible { get { return visible; } set { visible = value; grid.Relayout(); } }
         public int Height { get { return height; } set { height = value; grid.Relayout(); } }
         public Color BackColor { get; set; } = SystemColors.Control;
@@ -625,6 +648,15 @@ namespace TenTec.Windows.iGridLib
             return new Rectangle(left, top, Math.Max(0, ClientSize.Width - left - right), Math.Max(0, ClientSize.Height - top - bottom));
         }
 
+        internal bool IsShown(iGRow row) { Layout2(); return shown.Contains(row); }
+
+        internal Rectangle HeaderBounds(iGCol col)
+        {
+            if (!Header.Visible || !col.Visible) return Rectangle.Empty;
+            Rectangle a = DataArea();
+            return new Rectangle(a.Left + ColLeft(col) - hs.Value, 0, col.Width, Header.Height);
+        }
+
         internal int ColLeft(iGCol col)
         {
             int x = 0;
@@ -720,6 +752,7 @@ namespace TenTec.Windows.iGridLib
                 g.ResetClip();
             }
             if (Header.Visible) PaintHeader(g, cols, a);
+            if (Footer.Visible) PaintFooter(g, cols, a);
             if (RowHeader.Visible) PaintRowHeader(g, a);
             if (BorderStyle != iGBorderStyle.None) ControlPaint.DrawBorder3D(g, ClientRectangle, BorderStyle == iGBorderStyle.Flat || BorderStyle == iGBorderStyle.FixedSingle ? Border3DStyle.Flat : Border3DStyle.SunkenOuter);
             base.OnPaint(e);
@@ -742,6 +775,24 @@ namespace TenTec.Windows.iGridLib
                 string t = Convert.ToString(c.Text, CultureInfo.CurrentCulture);
                 if (c.SortOrder != iGSortOrder.NotSet) t += c.SortOrder == iGSortOrder.Ascending ? " \u25B2" : " \u25BC";
                 DrawText(g, t, c.ColHdrStyle.Font ?? Header.Font ?? Font, c.ColHdrStyle.ForeColor.IsEmpty ? Header.ForeColor : c.ColHdrStyle.ForeColor, cb, c.ColHdrStyle.ContentAlignment == iGContentAlignment.NotSet ? iGContentAlignment.MiddleCenter : c.ColHdrStyle.ContentAlignment);
+                x += c.Width;
+            }
+            g.ResetClip();
+        }
+
+        void PaintFooter(Graphics g, List<iGCol> cols, Rectangle a)
+        {
+            Rectangle fb = new Rectangle(a.Left, a.Bottom, a.Width, Footer.Height);
+            g.SetClip(fb);
+            using (Brush b = new SolidBrush(Footer.BackColor)) g.FillRectangle(b, fb);
+            int x = a.Left - hs.Value;
+            foreach (iGCol c in cols)
+            {
+                Rectangle cb = new Rectangle(x, fb.Top, c.Width, fb.Height);
+                iGFooterCell fc;
+                if (Footer.Cells.cells.TryGetValue(c, out fc))
+                    DrawText(g, fc.Text, Footer.Font ?? Font, ForeColor, cb, fc.TextAlign == iGContentAlignment.NotSet ? iGContentAlignment.MiddleRight : fc.TextAlign);
+                g.DrawLine(SystemPens.ControlDark, cb.Right - 1, cb.Top, cb.Right - 1, cb.Bottom);
                 x += c.Width;
             }
             g.ResetClip();
