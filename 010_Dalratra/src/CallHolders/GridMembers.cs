@@ -3,6 +3,6 @@
 internal static class GridMembers
 {
     public static readonly CallSlot<object> Cells = CallSlot<object>.Get("Rows");
-    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGRowCollection> Slot01 = CallSlot<global::TenTec.Windows.iGridLib.iGRowCollection>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::TenTec.Windows.iGridLib.iGRowCollection> Slot01 = CallSlot<global::TenTec.Windows.iGridLib.iGRowCollection>.Get("Rows");
     public static R GetRows<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

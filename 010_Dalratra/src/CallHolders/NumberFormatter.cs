@@ -11,7 +11,7 @@ internal static class NumberFormatter
     public static readonly CallSlot<string> FormatSlot = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Invariant = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Shared = CallSlot<string>.Call("ToString");
-    public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot01 = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<object> Target = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static R Format<T0, R>(ref T0 a0, CallSlot<R> slot)
     { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }

@@ -12,7 +12,7 @@ internal static class PublisherHolder
     public static readonly CallSlot<string> ReplaceMode = CallSlot<string>.Call("Replace");
     public static readonly CallSlot<string> Replacement = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Replacer = CallSlot<string>.Call("Replace");
-    public static readonly CallSlot<object> TextFormat = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> TextFormat = CallSlot<string>.Call("Replace");
     public static readonly CallSlot<object> exva8QAYZ4 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static R E5RaJq8Tr<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
     public static R FormatText<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
