@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Elegant.Ui;
 using System.Data;
 using System.Reflection;
+using Registry = Microsoft.Win32.Registry;
 
 namespace Dalratra.Classes
 {

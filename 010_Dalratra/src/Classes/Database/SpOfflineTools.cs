@@ -11,6 +11,7 @@ using Dalratra.Forms.InheritsXtra;
 using Microsoft.Win32;
 using StaticClasses;
 using Dalratra.Forms.InheritsDalratra;
+using Registry = Microsoft.Win32.Registry;
 
 namespace Dalratra.Classes.Database
 {

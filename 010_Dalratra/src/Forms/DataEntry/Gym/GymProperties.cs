@@ -8,6 +8,8 @@ using Dalratra.Classes;
 using DeviceManager;
 using DeviceManager.Classes;
 using TALNEVAN.EmployeeController;
+using Functions = Dalratra.Classes.Functions;
+using DeviceType = Dalratra.Classes.DeviceType;
 
 namespace Dalratra.Forms.DataEntry.Gym
 {

@@ -168,7 +168,7 @@ namespace Dalratra.Forms.DataEntry.Service
             }
         }
 
-        private void OnNewRecord(object sender, EventArgs e)
+        private void OnDataRecordNew(object sender, EventArgs e)
         {
             this.BillGrid.AddRow();
             // Focus goes to column 1 of the first row. This relies on AddRow having just created
