@@ -9,7 +9,7 @@ internal static class InstanceHolder67
     public static readonly CallSlot<object> Slot08 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot09 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot11 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot13 = CallSlot<object>.Set("ReadOnly");
+    public static readonly CallSlot<object> Slot13 = CallSlot<object>.Set("Visible");
     public static readonly CallSlot<object> Slot14 = CallSlot<object>.Set("Visible");
     public static readonly CallSlot<object> Slot18 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
