@@ -2,6 +2,6 @@
 
 internal static class ClockSource
 {
-    public static readonly CallSlot<global::System.DateTime> Provider = CallSlot<global::System.DateTime>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.DateTime> Provider = CallSlot<global::System.DateTime>.Of("DateTime.Now", a => global::System.DateTime.Now);
     public static R GetNow<R>(CallSlot<R> slot) { return slot.Run(); }
 }

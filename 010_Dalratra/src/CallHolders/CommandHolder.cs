@@ -3,13 +3,13 @@
 internal static class CommandHolder
 {
     public static readonly CallSlot<object> Alpha = CallSlot<object>.Set("Name");
-    public static readonly CallSlot<object> Beta = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Beta = CallSlot<object>.Set("Name");
     public static readonly CallSlot<object> CaptionProperty = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> DefaultRowStyle = CallSlot<object>.Set("Name");
     public static readonly CallSlot<object> Delta = CallSlot<object>.Set("Name");
     public static readonly CallSlot<object> EmptyField = CallSlot<object>.Set("FormatString");
     public static readonly CallSlot<object> Epsilon = CallSlot<object>.Set("Text");
-    public static readonly CallSlot<object> Gamma = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Gamma = CallSlot<object>.Set("Text");
     public static readonly CallSlot<object> HintField = CallSlot<object>.Set("LabelText");
     public static readonly CallSlot<object> LabelField = CallSlot<object>.Set("Id");
     public static readonly CallSlot<object> Lambda = CallSlot<object>.Set("FormatString");

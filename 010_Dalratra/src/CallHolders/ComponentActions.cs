@@ -13,7 +13,7 @@ internal static class ComponentActions
     public static readonly CallSlot<object> GroupStyle = CallSlot<object>.Call("SuspendLayout");
     public static readonly CallSlot<object> LabelStyle = CallSlot<object>.Of("ISupportInitialize.BeginInit", a => { ((global::System.ComponentModel.ISupportInitialize)a[0]).BeginInit(); return null; });
     public static readonly CallSlot<object> OpenPrice = CallSlot<object>.Call("Dispose");
-    public static readonly CallSlot<object> StartAction = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> StartAction = CallSlot<object>.Call("Start");
     public static readonly CallSlot<object> StopAction = CallSlot<object>.Call("Stop");
     public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

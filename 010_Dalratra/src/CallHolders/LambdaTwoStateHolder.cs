@@ -10,7 +10,7 @@ internal static class LambdaTwoStateHolder
     public static readonly CallSlot<int> Instance11 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance12 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance15 = CallSlot<int>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<int> Instance17 = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Instance17 = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> Instance19 = CallSlot<int>.Get("ColIndex");
     public static readonly CallSlot<int> MaxColumns = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> SizeGetter = CallSlot<int>.Get("Height");

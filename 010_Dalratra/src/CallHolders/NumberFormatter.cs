@@ -2,14 +2,14 @@
 
 internal static class NumberFormatter
 {
-    public static readonly CallSlot<string> Culture = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Culture = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> Current = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> DecimalPattern = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> DefaultStyle = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> FormatField = CallSlot<string>.Call("ToString");
-    public static readonly CallSlot<object> FormatHandler = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<string> FormatSlot = CallSlot<string>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Invariant = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> FormatHandler = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> FormatSlot = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> Invariant = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> Shared = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> Slot01 = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<object> Target = CallSlot<object>.None(); // nothing at its call sites identifies the member

@@ -19,6 +19,6 @@ internal abstract class NumberFormatter2 : NumberFormatter2Calls
     public static readonly CallSlot<string> Instance = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
     public static readonly CallSlot<string> Slot01 = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> Target = CallSlot<string>.Call("ToString");
-    public static readonly CallSlot<object> Token = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Token = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> fQoOovo1DI = CallSlot<string>.Call("ToString");
 }

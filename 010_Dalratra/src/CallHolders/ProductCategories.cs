@@ -3,7 +3,7 @@
 internal static class ProductCategories
 {
     public static readonly CallSlot<int> Cleaning = CallSlot<int>.Get("Left");
-    public static readonly CallSlot<int> ClientExtent = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> ClientExtent = CallSlot<int>.Of("ClientSize.Width", a => ((global::System.Windows.Forms.Control)a[0]).ClientSize.Width);
     public static readonly CallSlot<int> Delimiter = CallSlot<int>.Get("Length");
     public static readonly CallSlot<int> Footwear = CallSlot<int>.Get("Count");
     public static readonly CallSlot<double> Frozen = CallSlot<double>.None(); // nothing at its call sites identifies the member

@@ -3,8 +3,8 @@
 internal static class SharedStateAw
 {
     public static readonly CallSlot<object> Accessor = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> DefaultColSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> DefaultColumnGetter = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> DefaultColSlot = CallSlot<object>.Get("DefaultCol");
+    public static readonly CallSlot<object> DefaultColumnGetter = CallSlot<object>.Get("DefaultCol");
     public static readonly CallSlot<object> DefaultStylesSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> HeaderField = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Primary = CallSlot<object>.Get("DefaultCol");

@@ -13,7 +13,7 @@ internal static class SlotHolderA
     public static readonly CallSlot<object> Slot09 = CallSlot<object>.Get("Text");
     public static readonly CallSlot<object> Slot10 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot13 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot15 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot15 = CallSlot<object>.Get("Value");
     public static readonly CallSlot<object> Slot20 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Text2 = CallSlot<object>.Get("Text");
     public static R ReadCurrent<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }

@@ -4,7 +4,7 @@ internal static class SlotHolderAD
 {
     public static readonly CallSlot<global::System.Collections.IEnumerator> EnumeratorKind = CallSlot<global::System.Collections.IEnumerator>.Call("GetEnumerator");
     public static readonly CallSlot<global::System.Collections.IEnumerator> GetEnumerator = CallSlot<global::System.Collections.IEnumerator>.Call("GetEnumerator");
-    public static readonly CallSlot<global::System.Collections.IEnumerator> SW2adsubfS = CallSlot<global::System.Collections.IEnumerator>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<global::System.Collections.IEnumerator> SW2adsubfS = CallSlot<global::System.Collections.IEnumerator>.Call("GetEnumerator");
     public static readonly CallSlot<global::System.Collections.IEnumerator> Slot04 = CallSlot<global::System.Collections.IEnumerator>.Call("GetEnumerator");
     public static readonly CallSlot<global::System.Collections.IEnumerator> Slot06 = CallSlot<global::System.Collections.IEnumerator>.Call("GetEnumerator");
     public static readonly CallSlot<global::System.Collections.IEnumerator> Slot09 = CallSlot<global::System.Collections.IEnumerator>.Call("GetEnumerator");

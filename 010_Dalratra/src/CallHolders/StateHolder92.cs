@@ -2,8 +2,8 @@
 
 internal static class StateHolder92
 {
-    public static readonly CallSlot<object> Value03 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Value04 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Value03 = CallSlot<object>.Set("SelectionLength");
+    public static readonly CallSlot<object> Value04 = CallSlot<object>.Set("SelectionStart");
     public static readonly CallSlot<object> Value06 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Value10 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Value14 = CallSlot<object>.Set("SpanRows");

@@ -8,11 +8,11 @@ internal static class TemplateEngine
     public static readonly CallSlot<object> FormSize = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> FormSizeSlot = CallSlot<object>.Set("ClientSize");
     public static readonly CallSlot<object> FormSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Layout = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Layout = CallSlot<object>.Set("ClientSize");
     public static readonly CallSlot<object> SizeMode = CallSlot<object>.Set("Size");
     public static readonly CallSlot<object> Slot1 = CallSlot<object>.Set("Size");
     public static readonly CallSlot<object> Slot14 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot2 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot2 = CallSlot<object>.Set("ClientSize");
     public static readonly CallSlot<object> Slot4 = CallSlot<object>.Set("MinimumSize");
     public static readonly CallSlot<object> Slot8 = CallSlot<object>.Set("MaximumSize");
     public static readonly CallSlot<object> Slot9 = CallSlot<object>.None(); // nothing at its call sites identifies the member

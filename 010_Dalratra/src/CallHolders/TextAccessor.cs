@@ -11,7 +11,7 @@ internal static class TextAccessor
     public static readonly CallSlot<string> Slot02 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot03 = CallSlot<string>.Get("Text");
     public static readonly CallSlot<string> Slot05 = CallSlot<string>.Call("ToString");
-    public static readonly CallSlot<string> Slot06 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot06 = CallSlot<string>.Get("Text");
     public static readonly CallSlot<string> Slot07 = CallSlot<string>.Get("Text");
     public static readonly CallSlot<string> Slot11 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot12 = CallSlot<string>.Get("Text");
