@@ -158,13 +158,30 @@ namespace Elegant.Ui
         public bool Checked
         {
             get { return isChecked; }
-            set { if (isChecked == value) return; isChecked = value; Invalidate(); OnCheckedChanged(EventArgs.Empty); }
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                // Pressing one button of a radio group releases the others of the group under the same parent.
+                if (value && !string.IsNullOrEmpty(RadioGroupName) && Parent != null)
+                    foreach (WF.Control c in Parent.Controls)
+                    {
+                        ToggleButton t = c as ToggleButton;
+                        if (t != null && t != this && t.RadioGroupName == RadioGroupName) t.Checked = false;
+                    }
+                Invalidate();
+                OnCheckedChanged(EventArgs.Empty);
+            }
         }
         public event EventHandler CheckedChanged;
+        public event EventHandler PressedChanged { add { CheckedChanged += value; } remove { CheckedChanged -= value; } }
+        public string RadioGroupName { get; set; }
+        public string RadioButtonGroupName { get { return RadioGroupName; } set { RadioGroupName = value; } }
+        public bool Pushed { get { return Checked; } set { Checked = value; } }
         protected virtual void OnCheckedChanged(EventArgs e) { CheckedChanged?.Invoke(this, e); }
         public bool Pressed { get { return Checked; } set { Checked = value; } }
         internal override bool IsChecked { get { return isChecked; } }
-        protected override void OnClick(EventArgs e) { Checked = !Checked; base.OnClick(e); }
+        protected override void OnClick(EventArgs e) { Checked = string.IsNullOrEmpty(RadioGroupName) ? !Checked : true; base.OnClick(e); }
     }
 
     /// <summary>A button that opens a pop-up menu below itself.</summary>
@@ -526,7 +543,27 @@ namespace Elegant.Ui
     }
 
     /// <summary>A bar of links or buttons stacked from the top.</summary>
-    public class NavigationBar : Panel { }
+    public class NavigationBar : Panel
+    {
+        // Appearance switches the designer sets; kept, the bar is drawn plainly.
+        public bool ShowCaption { get; set; }
+        public bool ShowPanelOnClick { get; set; }
+        public bool TextShadowVisible { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public bool UseAnimation { get; set; }
+        public bool UseCustomBackground { get; set; }
+        public bool UseExtendedControls { get; set; }
+        public bool UseRightBorder { get; set; }
+        public bool UseSeparatorsInMenus { get; set; }
+        public bool UseSmoothScroll { get; set; }
+        public bool UseTopBorder { get; set; }
+        public bool UseVisualStyle { get; set; }
+        public bool UseVisualStyleBackColor { get; set; }
+        public bool UseVisualThemeForBackground { get; set; }
+        public bool UseVisualThemeForBorder { get; set; }
+        public bool UseVisualThemeForForeground { get; set; }
+        public bool UseWaterMark { get; set; }
+    }
 
     public class TabPage : Panel { }
 

@@ -35,6 +35,10 @@ namespace Elegant.Ui
         public event CancelEventHandler Opening;
         public event EventHandler Opened;
         public event EventHandler Closed;
+        /// <summary>Raised just before the pop-up shows, after it has shown, and after it has closed.</summary>
+        public event EventHandler Showing;
+        public event EventHandler PopupOpened;
+        public event EventHandler Hidden;
 
         protected override void OnLayout(LayoutEventArgs e)
         {
@@ -61,14 +65,16 @@ namespace Elegant.Ui
             Opening?.Invoke(this, c);
             if (c.Cancel) return;
             Close();
+            Showing?.Invoke(this, EventArgs.Empty);
             Visible = true;
             PerformLayout();
             host = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true, RightToLeft = RightToLeft };
             ToolStripControlHost h = new ToolStripControlHost(this) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = Size };
             host.Items.Add(h);
-            host.Closed += (s, e) => { Closed?.Invoke(this, EventArgs.Empty); };
+            host.Closed += (s, e) => { Closed?.Invoke(this, EventArgs.Empty); Hidden?.Invoke(this, EventArgs.Empty); };
             host.Show(screenLocation);
             Opened?.Invoke(this, EventArgs.Empty);
+            PopupOpened?.Invoke(this, EventArgs.Empty);
         }
         /// <summary>Closes the menu if it is shown.</summary>
         public void Close()
@@ -99,6 +105,23 @@ namespace Elegant.Ui
         public string ExitButtonText { get; set; } = "Exit";
         public string OptionsButtonText { get; set; } = "Options";
         public bool OptionsButtonVisible { get; set; }
+        /// <summary>Controls shown on the menu's left, above its items.</summary>
+        public ControlCollection LeftPaneControls { get { return Controls; } }
+        // Sizes, key tips, tool tips and accessibility texts the designer sets; kept, not drawn.
+        public int AnimationDuration { get; set; }
+        public int BottomPaneHeight { get; set; }
+        public int ContentPaneWidth { get; set; }
+        public bool KeepPopupsWithOffsetPlacementWithinPlacementArea { get; set; }
+        public string ButtonsPaneAccessibleDescription { get; set; }
+        public string ButtonsPaneAccessibleName { get; set; }
+        public string ButtonsPaneKeyTip { get; set; }
+        public string ExitButtonAccessibleDescription { get; set; }
+        public string ExitButtonAccessibleName { get; set; }
+        public string ExitButtonKeyTip { get; set; }
+        public string OptionsButtonAccessibleDescription { get; set; }
+        public string OptionsButtonAccessibleName { get; set; }
+        public string OptionsButtonKeyTip { get; set; }
+        public string OptionsButtonToolTip { get; set; }
     }
 
     public class MenuItem : Button { }
@@ -122,6 +145,8 @@ namespace Elegant.Ui
     public class RibbonGroup : ControlBase
     {
         public FlowDirection FlowDirection { get; set; } = FlowDirection.TopDown;
+        /// <summary>When true the group takes the width its controls need; when false it keeps the width it was given.</summary>
+        public bool AutoSizeToContent { get; set; } = true;
         public RibbonGroup() { SetStyle(ControlStyles.ContainerControl, true); Size = new Size(120, 90); }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -154,7 +179,7 @@ namespace Elegant.Ui
                 Rectangle p = places[i];
                 shown[i].Location = new Point(rtl ? w - p.Right : p.X, p.Y);
             }
-            if (Width != w) Width = w;
+            if (AutoSizeToContent && Width != w) Width = w;
         }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); PerformLayout(); }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); e.Control.VisibleChanged += (s, a) => PerformLayout(); }
@@ -176,7 +201,20 @@ namespace Elegant.Ui
                 x += c.Width + 2;
             }
         }
-        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); e.Control.SizeChanged += (s, a) => PerformLayout(); e.Control.VisibleChanged += (s, a) => PerformLayout(); }
+        /// <summary>Raised when a control of the page's groups is clicked; the sender is that control.</summary>
+        public event EventHandler ItemClick;
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            e.Control.SizeChanged += (s, a) => PerformLayout();
+            e.Control.VisibleChanged += (s, a) => PerformLayout();
+            HookClicks(e.Control);
+        }
+        void HookClicks(WF.Control c)
+        {
+            if (c is RibbonGroup) { foreach (WF.Control x in c.Controls) HookClicks(x); c.ControlAdded += (s, a) => HookClicks(a.Control); }
+            else c.Click += (s, a) => ItemClick?.Invoke(s, a);
+        }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Parent?.Invalidate(); }
         protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); Parent?.PerformLayout(); }
     }
@@ -212,6 +250,46 @@ namespace Elegant.Ui
         public PopupMenu QuickAccessToolbarPopupContextMenu { get; set; }
         public Image ApplicationButtonImage { get; set; }
         public event EventHandler CurrentTabPageChanged;
+        /// <summary>The pop-up of the application button (the application menu when none is set).</summary>
+        public Popup ApplicationButtonPopup { get; set; }
+        public bool ApplicationButtonEnabled { get; set; } = true;
+        /// <summary>When true, double-clicking a tab caption folds the ribbon down to its captions and back.</summary>
+        public bool AllowMinimize { get; set; } = true;
+        bool minimized;
+        int fullHeight;
+        public bool Minimized
+        {
+            get { return minimized; }
+            set
+            {
+                if (minimized == value) return;
+                minimized = value;
+                if (value) { fullHeight = Height; Height = TabStripHeight + 2; } else Height = fullHeight;
+                MinimizedChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        public event EventHandler MinimizedChanged;
+        public Popup PopupContextMenu { get; set; }
+        public Popup ApplicationPopupContextMenu { get; set; }
+        // Texts, key tips and appearance switches the designer sets; kept, not drawn.
+        public string ApplicationText { get; set; }
+        public string ButtonCaption { get; set; }
+        public string ApplicationButtonDescription { get; set; }
+        public string ApplicationButtonHeader { get; set; }
+        public string ApplicationButtonKeyTip { get; set; }
+        public string ApplicationButtonAccessibleDescription { get; set; }
+        public string ApplicationButtonAccessibleName { get; set; }
+        public string HelpButtonAccessibleDescription { get; set; }
+        public string HelpButtonAccessibleName { get; set; }
+        public string HelpButtonKeyTip { get; set; }
+        public string HelpButtonToolTip { get; set; }
+        public string MinimizeButtonAccessibleDescription { get; set; }
+        public string MinimizeButtonAccessibleName { get; set; }
+        public string MinimizeButtonKeyTip { get; set; }
+        public string MinimizeButtonToolTip { get; set; }
+        public bool ActiveCommandsPreview { get; set; }
+        public bool ApplicationButtonAutoSize { get; set; }
+        public bool CustomizeQuickAccessToolbarButtonVisible { get; set; }
 
         public RibbonTabPage CurrentTabPage
         {
@@ -228,7 +306,8 @@ namespace Elegant.Ui
         }
         public RibbonTabPage SelectedTabPage { get { return CurrentTabPage; } set { CurrentTabPage = value; } }
 
-        int AppButtonWidth { get { return ApplicationMenu == null ? 0 : 44; } }
+        Popup AppPopup { get { return (Popup)ApplicationMenu ?? ApplicationButtonPopup; } }
+        int AppButtonWidth { get { return AppPopup == null ? 0 : 44; } }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -255,7 +334,7 @@ namespace Elegant.Ui
             Graphics g = e.Graphics;
             bool rtl = RightToLeft == RightToLeft.Yes;
             tabRects.Clear();
-            if (ApplicationMenu != null)
+            if (AppPopup != null)
             {
                 Rectangle ab = new Rectangle(rtl ? Width - AppButtonWidth + 2 : 2, 2, AppButtonWidth - 4, TabStripHeight - 4);
                 if (ApplicationButtonImage != null) g.DrawImage(ApplicationButtonImage, ab);
@@ -279,13 +358,23 @@ namespace Elegant.Ui
             base.OnMouseDown(e);
             if (e.Y >= TabStripHeight) return;
             bool rtl = RightToLeft == RightToLeft.Yes;
-            if (ApplicationMenu != null && (rtl ? e.X > Width - AppButtonWidth : e.X < AppButtonWidth)) { ApplicationMenu.Show(this, new Point(rtl ? Width - 2 - ApplicationMenu.Width : 2, TabStripHeight)); return; }
+            if (AppPopup != null && (rtl ? e.X > Width - AppButtonWidth : e.X < AppButtonWidth))
+            {
+                if (ApplicationButtonEnabled) AppPopup.Show(this, new Point(rtl ? Width - 2 - AppPopup.Width : 2, TabStripHeight));
+                return;
+            }
             int i = 0;
             foreach (RibbonTabPage p in TabPages)
             {
                 if (i >= tabRects.Count) break;
                 if (tabRects[i++].Contains(e.Location)) { CurrentTabPage = p; return; }
             }
+        }
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            if (AllowMinimize && e.Y < TabStripHeight && e.X >= AppButtonWidth) Minimized = !Minimized;
         }
 
         public class RibbonTabPageCollection : IEnumerable<RibbonTabPage>
