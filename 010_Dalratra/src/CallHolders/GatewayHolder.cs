@@ -3,7 +3,7 @@
 internal static class GatewayHolder
 {
     public static readonly CallSlot<int> Beta = CallSlot<int>.Get("X");
-    public static readonly CallSlot<int> Eta = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<int> Eta = CallSlot<int>.Get("Height");
     public static readonly CallSlot<int> Gamma = CallSlot<int>.Get("Y");
     public static readonly CallSlot<int> Iota = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Kappa = CallSlot<int>.Get("Height");
