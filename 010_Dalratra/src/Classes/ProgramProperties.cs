@@ -9,6 +9,7 @@ using Elegant.Ui;
 using System.Data;
 using System.Reflection;
 using Registry = Microsoft.Win32.Registry;
+using Dalratra.Classes.Database;
 
 namespace Dalratra.Classes
 {

@@ -691,7 +691,7 @@ namespace Dalratra.Classes
             switch (Parent.GetType().ToString())
             {
                 case "Xtra.Controls.EnterDataXtra.XtrComboboxItem":
-                    return ((Dalratra.Controls.EnterDataXtra.XtrComboboxItem)Parent).Text;
+                    return ((Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)Parent).Text;
                 case "System.Data.DataRow":
                     return Functions.CString(((DataRow)Parent)[Item]);
                 case "System.Data.DataRowView":

@@ -1,3 +1,4 @@
+using Connects;
 using System.Collections.Generic;
 using System.Management;
 using System.Text;

@@ -910,8 +910,8 @@ namespace Dalratra.Controls.EnterDataDalratra
             this.drpSortedBy.SourceStatement = "";
             this.drpSortedBy.TabIndex = 5;
             this.drpSortedBy.TextWidth = 150;
-            this.drpSortedBy.ValueMemberType = Dalratra.Controls.EnterData.XtrValueMemberType.String;
-            this.drpSortedBy.ValueType = Dalratra.Controls.EnterData.XtrComboValueType.ValueMember;
+            this.drpSortedBy.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.drpSortedBy.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.drpSortedBy.Word = "RECORD_SEARCH_WORD";
             this.drpSortedBy.SelectedIndexChanged += new System.EventHandler(this.SortedBy_SelectedIndexChanged);
             // 

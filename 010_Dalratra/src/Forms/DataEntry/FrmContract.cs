@@ -603,8 +603,8 @@ namespace Dalratra.Forms.DataEntry
 			cmbPeriod.SourceStatement = "";
 			cmbPeriod.TabIndex = 1;
 			cmbPeriod.TextEditorWidth = 114;
-			cmbPeriod.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-			cmbPeriod.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			cmbPeriod.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+			cmbPeriod.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			cmbPeriod.Word = StringTable.StringTable.GetString2(242332);
 			cmbPeriod.SelectedValueChanged += new System.EventHandler(CmbPeriod_SelectedValueChanged);
 			// 

@@ -7,6 +7,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.EnterData;
+using Dalratra.Classes.Database;
 
 namespace Dalratra.Forms.DataEntry
 {

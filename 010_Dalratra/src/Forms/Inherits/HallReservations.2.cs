@@ -410,8 +410,8 @@ namespace Dalratra.Forms.Inherits
             ReportCombo.Sorted = false;
             ReportCombo.TabIndex = 1;
             ReportCombo.TextBoxWidth = 166;
-            ReportCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            ReportCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            ReportCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            ReportCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             ReportCombo.Word = "";
             // 
             // ReportButton
@@ -722,8 +722,8 @@ namespace Dalratra.Forms.Inherits
             PeriodCombo.Sorted = false;
             PeriodCombo.TabIndex = 31;
             PeriodCombo.TextBoxWidth = 238;
-            PeriodCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            PeriodCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+            PeriodCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            PeriodCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
             PeriodCombo.Visible = false;
             PeriodCombo.Word = StringTable.StringTable.GetString2(117812);
             // 

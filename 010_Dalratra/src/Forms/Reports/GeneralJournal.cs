@@ -1,5 +1,6 @@
 using R4ND_VS2005_Control;
 using R4ND_VS2005_Control.Help;
+using RuntimeBootstrap;
 using System;
 using System.ComponentModel;
 using System.Data;

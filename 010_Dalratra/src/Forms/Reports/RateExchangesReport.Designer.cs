@@ -167,8 +167,8 @@ namespace Dalratra.Forms.Reports
             this.cmbBalanceType.Sorted = false;
             this.cmbBalanceType.SourceStatement = "";
             this.cmbBalanceType.TabIndex = 32;
-            this.cmbBalanceType.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.cmbBalanceType.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cmbBalanceType.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.cmbBalanceType.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbBalanceType.Word = "";
             // 
             // srchCostCenter

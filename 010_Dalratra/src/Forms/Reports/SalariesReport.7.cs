@@ -296,8 +296,8 @@ namespace Dalratra.Forms.Reports
 			salaryPeriodCombo.SourceStatement = "";
 			salaryPeriodCombo.TabIndex = 42;
 			salaryPeriodCombo.TextWidth = 201;
-			salaryPeriodCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-			salaryPeriodCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+			salaryPeriodCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+			salaryPeriodCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
 			salaryPeriodCombo.Word = "";
 			// 
 			// costCenterLabel

@@ -89,8 +89,8 @@ namespace Dalratra.Forms.Tools
             if (one.Count > 0)
             {
                 dataCombo.Enabled = (applyButton.Enabled = true);
-                dataCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
-                dataCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
+                dataCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
+                dataCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
                 while (one.Read()) this.dataCombo.AddItem(one["Value1"], one.GetString("Pos1"), (Image)null);
                 // Index 0 exists here because the reader returned at least one row.
                 this.dataCombo.SelectedIndex = 0;

@@ -379,8 +379,8 @@ namespace Dalratra.Forms.Tools
             this.FilterBills.Size = new System.Drawing.Size(262, 21);
             this.FilterBills.SourceStatement = "";
             this.FilterBills.TabIndex = 22;
-            this.FilterBills.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.FilterBills.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+            this.FilterBills.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.FilterBills.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
             this.FilterBills.Word = "FilterMergeBills";
             // 
             // FrmMergeBills

@@ -244,8 +244,8 @@ namespace Dalratra.Forms.Tools
             this.XtrBranches.SourceStatement = "";
             this.XtrBranches.TabIndex = 24;
             this.XtrBranches.ValueMemberFieldName = 223;
-            this.XtrBranches.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.XtrBranches.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.XtrBranches.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.XtrBranches.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.XtrBranches.Word = "";
             // 
             // PostAndRebuildEntries

@@ -165,8 +165,8 @@ namespace Dalratra.Forms.Tools
 			this.CmbPrintType.SourceStatement = "";
 			this.CmbPrintType.TabIndex = 48;
 			this.CmbPrintType.UseColorAsBackground = false;
-			this.CmbPrintType.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-			this.CmbPrintType.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			this.CmbPrintType.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+			this.CmbPrintType.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			this.CmbPrintType.Word = "CmbPrintType";
 			// 
 			// chkReversFontColor
@@ -221,8 +221,8 @@ namespace Dalratra.Forms.Tools
 			this.CmbCountPerItem.SourceStatement = "";
 			this.CmbCountPerItem.TabIndex = 17;
 			this.CmbCountPerItem.UseColorAsBackground = false;
-			this.CmbCountPerItem.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-			this.CmbCountPerItem.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			this.CmbCountPerItem.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+			this.CmbCountPerItem.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			this.CmbCountPerItem.Word = "CmbCountPerItem";
 			this.CmbCountPerItem.Size = new System.Drawing.Size(283, 21);
 			this.CmbCountPerItem.ValueChanged += new System.EventHandler(this.CmbCountPerItem_ValueChanged);
@@ -413,8 +413,8 @@ namespace Dalratra.Forms.Tools
 			this.CmbPrintLabelType.SourceStatement = "";
 			this.CmbPrintLabelType.TabIndex = 4;
 			this.CmbPrintLabelType.UseColorAsBackground = false;
-			this.CmbPrintLabelType.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-			this.CmbPrintLabelType.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+			this.CmbPrintLabelType.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+			this.CmbPrintLabelType.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
 			this.CmbPrintLabelType.Word = "";
 			// 
 			// btnNewLabel

@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 
 using TALNEVAN.EmployeeController;
+using Dalratra.Classes.Database;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     

@@ -238,8 +238,8 @@ namespace Dalratra.Controls.Report.DesignCard
             this.selectorCombo.SourceStatement = "";
             this.selectorCombo.TabIndex = 9;
             GammaFourStateHolder.Apply(this.selectorCombo, 229, GammaFourStateHolder.Instance15);
-            this.selectorCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.selectorCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.selectorCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.selectorCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.selectorCombo.Word = "";
             // 
             // previewButton2

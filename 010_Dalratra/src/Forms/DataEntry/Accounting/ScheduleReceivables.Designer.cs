@@ -523,8 +523,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.CmbSettlementType.SourceStatement = "";
             this.CmbSettlementType.TabIndex = 66;
             this.CmbSettlementType.TextEditorWidth = 197;
-            this.CmbSettlementType.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.CmbSettlementType.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.CmbSettlementType.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.CmbSettlementType.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.CmbSettlementType.Word = Strings.GetString2(489430);
             // 
             // SrhAgent

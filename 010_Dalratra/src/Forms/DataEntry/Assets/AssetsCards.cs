@@ -335,8 +335,8 @@ namespace Dalratra.Forms.DataEntry.Assets
 			itemGroupCombo.SpicialColor = false;
 			itemGroupCombo.SourceStatement = "";
 			itemGroupCombo.TabIndex = 15;
-			itemGroupCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-			itemGroupCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			itemGroupCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+			itemGroupCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			itemGroupCombo.Word = "Item group";
 			// 
 			// currencySearch

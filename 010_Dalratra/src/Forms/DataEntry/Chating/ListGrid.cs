@@ -1,5 +1,6 @@
 namespace Dalratra.Forms.DataEntry.Chating
 {
+	using StringTable;
 	using System;
 	using System.Collections.Generic;
 	using System.Windows.Forms;

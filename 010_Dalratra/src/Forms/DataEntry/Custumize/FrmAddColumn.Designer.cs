@@ -65,8 +65,8 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.CmbColType.SourceStatement			= "";
 			this.CmbColType.TabIndex				= 1;
 			this.CmbColType.ValueMemberField		= 248;
-			this.CmbColType.ValueMemberType			= Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-			this.CmbColType.ValueType				= Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			this.CmbColType.ValueMemberType			= Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+			this.CmbColType.ValueType				= Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			this.CmbColType.Word					= "CardType";
 			this.CmbColType.SelectedValueChanged    += new System.EventHandler(this.CmbCardTp_SelectedValueChanged);
 			// 
@@ -118,8 +118,8 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.CmbCardTp.SourceStatement			= "";
 			this.CmbCardTp.TabIndex					= 2;
 			this.CmbCardTp.ValueMemberField			= 248;
-			this.CmbCardTp.ValueMemberType			= Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-			this.CmbCardTp.ValueType				= Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			this.CmbCardTp.ValueMemberType			= Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+			this.CmbCardTp.ValueType				= Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			this.CmbCardTp.Visible					= false;
 			this.CmbCardTp.Word						= "Card Type";
             // 

@@ -637,8 +637,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.wdSmsModem.Sorted = false;
             this.wdSmsModem.SourceStatement = "";
             this.wdSmsModem.TabIndex = 21;
-            this.wdSmsModem.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.wdSmsModem.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.wdSmsModem.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.wdSmsModem.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.wdSmsModem.Word = "Port";
             // 
             // wdAttendsCategory

@@ -375,8 +375,8 @@ namespace Dalratra.Forms.DataEntry.HR
             this.OrderIndex.SourceStatement = "";
             this.OrderIndex.TabIndex = 87;
             this.OrderIndex.TextEditorWidth = 269;
-            this.OrderIndex.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.OrderIndex.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.OrderIndex.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.OrderIndex.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.OrderIndex.Word = "OrderIndex";
             // 
             // AdditionsAndDeductionsTypes

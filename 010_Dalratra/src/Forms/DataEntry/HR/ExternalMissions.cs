@@ -202,8 +202,8 @@ namespace Dalratra.Forms.DataEntry.HR
             this.cmbMissionType.SourceStatement = "";
             this.cmbMissionType.TabIndex = 71;
             this.cmbMissionType.TextEditorWidth = 272;
-            this.cmbMissionType.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.cmbMissionType.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cmbMissionType.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.cmbMissionType.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbMissionType.Word = "الموظف";
             // 
             // searchProject

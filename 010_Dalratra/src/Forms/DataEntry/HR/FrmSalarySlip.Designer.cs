@@ -500,8 +500,8 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrDataCombo_DateType.TabIndex = 5;
             this.XtrDataCombo_DateType.Text = StringTable.StringTable.GetString2(8186);
             GammaFourStateHolder.Apply(this.XtrDataCombo_DateType, 198, GammaFourStateHolder.Instance15);
-            this.XtrDataCombo_DateType.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.XtrDataCombo_DateType.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+            this.XtrDataCombo_DateType.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.XtrDataCombo_DateType.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
             this.XtrDataCombo_DateType.Word = StringTable.StringTable.GetString2(144908);
             // 
             // FrmSalarySlip

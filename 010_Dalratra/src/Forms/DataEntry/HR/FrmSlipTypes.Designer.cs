@@ -227,8 +227,8 @@ namespace Dalratra.Forms.DataEntry.HR
 			this.BankAccounts_MG_Type.SourceStatement = "";
 			this.BankAccounts_MG_Type.TabIndex = 87;
 			this.BankAccounts_MG_Type.TopIndex = 153;
-			this.BankAccounts_MG_Type.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-			this.BankAccounts_MG_Type.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			this.BankAccounts_MG_Type.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+			this.BankAccounts_MG_Type.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			this.BankAccounts_MG_Type.Word ="BankAccounts_MG_Type";
 			// 
 			//FrmSlipTypes

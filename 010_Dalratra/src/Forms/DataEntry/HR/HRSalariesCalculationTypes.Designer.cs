@@ -166,8 +166,8 @@ namespace Dalratra.Forms.DataEntry.HR
 			SalaryCalculationCode.SourceStatement = "";
 			SalaryCalculationCode.TabIndex = 9;
 			SalaryCalculationCode.TextWidth = 336;
-			SalaryCalculationCode.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-			SalaryCalculationCode.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+			SalaryCalculationCode.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+			SalaryCalculationCode.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
 			SalaryCalculationCode.Word = "نوع محاسبه حقوق";
 			this.SalaryCalculationCode.SelectedIndexChanged += new System.EventHandler(this.SalaryCalculationCode_SelectedIndexChanged);
 			// 

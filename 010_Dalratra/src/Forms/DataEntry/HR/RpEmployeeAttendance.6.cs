@@ -212,8 +212,8 @@ namespace Dalratra.Forms.DataEntry.HR
             this.CmbSetting.TabIndex = 40;
             GammaFourStateHolder.Apply(this.CmbSetting, 214, GammaFourStateHolder.Instance15);
             // The value is handled as a string, both for the member type and the combo value type.
-            this.CmbSetting.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.CmbSetting.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+            this.CmbSetting.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.CmbSetting.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
             this.CmbSetting.Word = "";
             //
             // LblSetting

@@ -213,8 +213,8 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.RequestStatus.TabIndex = 51;
             this.RequestStatus.TextBoxWidth = 319;
             this.RequestStatus.Word = "RequestStatus";
-            this.RequestStatus.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.RequestStatus.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.RequestStatus.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.RequestStatus.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             // 
             // DaysOffTypesManagments
             // 

@@ -224,8 +224,8 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.enterDataCombo1.SourceStatement = "";
             this.enterDataCombo1.TabIndex = 7;
             this.enterDataCombo1.Tag2 = 175;
-            this.enterDataCombo1.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.enterDataCombo1.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.enterDataCombo1.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.enterDataCombo1.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.enterDataCombo1.Word = "typeofratioallocation";
             // 
             // enterDataCombo2
@@ -254,8 +254,8 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.enterDataCombo2.TabIndex = 7;
             this.enterDataCombo2.TabStop = false;
             this.enterDataCombo2.Tag2 = 190;
-            this.enterDataCombo2.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.enterDataCombo2.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.enterDataCombo2.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.enterDataCombo2.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.enterDataCombo2.Word = "unitofmeasurefeeproductionordered";
             this.enterDataCombo2.SelectedValueChanged += new System.EventHandler(this.enterDataCombo2_SelectedValueChanged);
             // 

@@ -501,8 +501,8 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.ProcessRef.SourceStatement = "";
             this.ProcessRef.TabIndex = 20;
             this.ProcessRef.TitleWidth2 = 118;
-            this.ProcessRef.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.ProcessRef.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.ProcessRef.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.ProcessRef.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.ProcessRef.Visible = false;
             this.ProcessRef.Word = StringTable.StringTable.GetString2(961764);
             // 

@@ -210,8 +210,8 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbRule.SourceStatement = "";
             this.cmbRule.TabIndex = 13;
             this.cmbRule.TextBoxWidth = 213;
-            this.cmbRule.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.cmbRule.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cmbRule.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.cmbRule.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbRule.Word = StringTable.StringTable.GetString2(734508);
             // 
             // lblDesign
@@ -369,8 +369,8 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbSecondBill.SourceStatement = "";
             this.cmbSecondBill.TabIndex = 63;
             this.cmbSecondBill.TextBoxWidth = 148;
-            this.cmbSecondBill.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.cmbSecondBill.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cmbSecondBill.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.cmbSecondBill.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbSecondBill.Word = StringTable.StringTable.GetString2(734818);
             // 
             // cmbCurrency
@@ -400,8 +400,8 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbCurrency.SourceStatement = "";
             this.cmbCurrency.TabIndex = 13;
             this.cmbCurrency.TextBoxWidth = 148;
-            this.cmbCurrency.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.cmbCurrency.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cmbCurrency.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.cmbCurrency.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbCurrency.Word = StringTable.StringTable.GetString2(59262);
             // 
             // cmbPriceTag
@@ -431,8 +431,8 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbPriceTag.SourceStatement = "";
             this.cmbPriceTag.TabIndex = 13;
             this.cmbPriceTag.TextBoxWidth = 148;
-            this.cmbPriceTag.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.cmbPriceTag.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cmbPriceTag.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.cmbPriceTag.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbPriceTag.Word = StringTable.StringTable.GetString2(75024);
             // 
             // cmbBill
@@ -462,8 +462,8 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbBill.SourceStatement = "";
             this.cmbBill.TabIndex = 13;
             this.cmbBill.TextBoxWidth = 148;
-            this.cmbBill.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.cmbBill.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cmbBill.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.cmbBill.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbBill.Word = StringTable.StringTable.GetString2(735108);
             // 
             // pnlAccounts

@@ -211,8 +211,8 @@ namespace Dalratra.Forms.DataEntry.Service
             this.CmbPayMethod.SourceStatement = "";
             this.CmbPayMethod.TabIndex = 7;
             this.CmbPayMethod.TextEditorWidth = 115;
-            this.CmbPayMethod.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.CmbPayMethod.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.CmbPayMethod.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.CmbPayMethod.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.CmbPayMethod.Word = "";
             this.AccountSearch.ClearOnNew = true;
             this.AccountSearch.DefaultValue = "";

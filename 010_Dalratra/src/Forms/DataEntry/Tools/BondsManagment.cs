@@ -8,6 +8,7 @@ namespace Dalratra.Forms.DataEntry.Tools
     using Controls.EnterDataXtra;
     using Controls.Explorer;
     using Controls.ViewData;
+    using StringTable;
     using Forms.InheritsXtra;
     using System;
     using System.ComponentModel;

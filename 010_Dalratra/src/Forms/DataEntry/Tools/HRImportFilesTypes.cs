@@ -179,8 +179,8 @@ namespace Dalratra.Forms.DataEntry.Tools
 			statusOrderCombo.SourceStatement = "";
 			statusOrderCombo.TabIndex = 57;
 			statusOrderCombo.TextBoxWidth = 283;
-			statusOrderCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-			statusOrderCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			statusOrderCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+			statusOrderCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			statusOrderCombo.Word = StringLookup.StringPool.GetString2(733292);
 			// 
 			// formatGrid
@@ -242,8 +242,8 @@ namespace Dalratra.Forms.DataEntry.Tools
 			connectionKindCombo.SourceStatement = "";
 			connectionKindCombo.TabIndex = 57;
 			connectionKindCombo.TextBoxWidth = 79;
-			connectionKindCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-			connectionKindCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			connectionKindCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+			connectionKindCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			connectionKindCombo.Word = StringLookup.StringPool.GetString2(733500);
 			connectionKindCombo.SelectedIndexChanged += new System.EventHandler(connectionKindCombo_SelectedIndexChanged);
 			// 

@@ -174,8 +174,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cVisa.SmallChanges = false;
             this.cVisa.SourceStatement = "";
             this.cVisa.TabIndex = 7;
-            this.cVisa.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.cVisa.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cVisa.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.cVisa.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cVisa.Word = "TreasuryID";
             // 
             // cgrd_Prices1
@@ -202,8 +202,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cMaster.SmallChanges = false;
             this.cMaster.SourceStatement = "";
             this.cMaster.TabIndex = 7;
-            this.cMaster.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.cMaster.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cMaster.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.cMaster.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cMaster.Word = "MasterCard";
             // 
             // cgrd_Prices2
@@ -230,8 +230,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cValuable.SmallChanges = false;
             this.cValuable.SourceStatement = "";
             this.cValuable.TabIndex = 16;
-            this.cValuable.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.cValuable.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cValuable.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.cValuable.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cValuable.Word = "PriceType";
             // 
             // cTitle
@@ -349,8 +349,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cAmex.SmallChanges = false;
             this.cAmex.SourceStatement = "";
             this.cAmex.TabIndex = 18;
-            this.cAmex.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.cAmex.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cAmex.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.cAmex.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cAmex.Word = "AmericaEx";
             // 
             // cgrd_Discounts
@@ -377,8 +377,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cFixedDiscounts.SmallChanges = false;
             this.cFixedDiscounts.SourceStatement = "";
             this.cFixedDiscounts.TabIndex = 17;
-            this.cFixedDiscounts.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.cFixedDiscounts.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cFixedDiscounts.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.cFixedDiscounts.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cFixedDiscounts.Word = "ArgumentCashBack";
             // 
             // cCashBoxCounting

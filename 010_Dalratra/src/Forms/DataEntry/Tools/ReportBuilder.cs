@@ -593,8 +593,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.ModeCombo.TabIndex = 21;
             this.ModeCombo.TextBoxWidth = 208;
             // The stored value is the numeric value member, not the display text.
-            this.ModeCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.ModeCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.ModeCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.ModeCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.ModeCombo.Word = "موضوع المعاملة";
             // 
             // ToolbarDropDown

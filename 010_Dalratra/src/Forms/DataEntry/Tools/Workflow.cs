@@ -212,8 +212,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrDataCombo3.SuppressSearchMessage = false;
             this.xtrDataCombo3.SourceStatement = "";
             this.xtrDataCombo3.TabIndex = 73;
-            this.xtrDataCombo3.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.xtrDataCombo3.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.xtrDataCombo3.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.xtrDataCombo3.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.xtrDataCombo3.Word = "تمامی اشخاص";
             this.xtrDataCombo2.ClearOnNew = false;
             this.xtrDataCombo2.DataValue = null;
@@ -236,8 +236,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrDataCombo2.SuppressSearchMessage = false;
             this.xtrDataCombo2.SourceStatement = "";
             this.xtrDataCombo2.TabIndex = 73;
-            this.xtrDataCombo2.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.xtrDataCombo2.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.xtrDataCombo2.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.xtrDataCombo2.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.xtrDataCombo2.Word = StringLookup.StringPool.GetString2(1123220);
             this.xtrDataCombo1.ClearOnNew = false;
             this.xtrDataCombo1.DataValue = null;
@@ -261,8 +261,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrDataCombo1.SuppressSearchMessage = false;
             this.xtrDataCombo1.SourceStatement = "";
             this.xtrDataCombo1.TabIndex = 73;
-            this.xtrDataCombo1.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.xtrDataCombo1.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.xtrDataCombo1.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.xtrDataCombo1.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.xtrDataCombo1.Word = "تسویه با اشخاص";
             this.xtrDataCombo1.OnNewValue += new System.EventHandler(this.xtrDataBox1_OnNewValue);
             this.xtrDataDate1.AllowNullValues = true;

@@ -523,8 +523,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             for (int i = 0; i < CmbPayMethod.Items.Count; i++)
             {
-                Dalratra.Controls.EnterDataXtra.XtrComboboxItem item =
-                    (Dalratra.Controls.EnterDataXtra.XtrComboboxItem)CmbPayMethod.Items[i];
+                Dalratra.Controls.EnterDataDalratra.XtrComboboxItem item =
+                    (Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)CmbPayMethod.Items[i];
                 if (!Functions.IsEqualString(item.Value, 4))
                     payMethodButtons.AddButton("AddSaveTaskBarButton" + i.ToString(), item.Text, item.Value);
             }

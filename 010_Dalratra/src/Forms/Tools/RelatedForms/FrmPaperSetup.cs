@@ -130,8 +130,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
 			this.cmbPrinter.Size = new System.Drawing.Size(351, 21);
 			this.cmbPrinter.SourceStatement = "";
 			this.cmbPrinter.TabIndex = 7;
-			this.cmbPrinter.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-			this.cmbPrinter.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+			this.cmbPrinter.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+			this.cmbPrinter.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
 			this.cmbPrinter.Word = Dalratra.Classes.ProgramResource.Printer;
 			// 
 			// cmbPaperSize
@@ -153,8 +153,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
 			this.cmbPaperSize.Size = new System.Drawing.Size(351, 21);
 			this.cmbPaperSize.SourceStatement = "";
 			this.cmbPaperSize.TabIndex = 8;
-			this.cmbPaperSize.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.Number;
-			this.cmbPaperSize.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+			this.cmbPaperSize.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+			this.cmbPaperSize.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 			this.cmbPaperSize.Word = Dalratra.Classes.ProgramResource.PageType;
 			// 
 			// numLeft

@@ -202,8 +202,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.CbParity.SourceStatement = "";
             this.CbParity.TabIndex = 11;
             this.CbParity.TextEditorWidth = 201;
-            this.CbParity.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.CbParity.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.CbParity.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.CbParity.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.CbParity.Word = "";
             
             this.uiLabel6.AutoSize = false;
@@ -238,8 +238,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.CbStopBits.SourceStatement = "";
             this.CbStopBits.TabIndex = 13;
             this.CbStopBits.TextEditorWidth = 201;
-            this.CbStopBits.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.CbStopBits.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.CbStopBits.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.CbStopBits.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.CbStopBits.Word = "";
             
             this.BtnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;

@@ -201,8 +201,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.Par3.Sorted = false;
             this.Par3.TabIndex = 20;
             this.Par3.TextBoxWidth = 241;
-            this.Par3.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.Par3.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+            this.Par3.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.Par3.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
             this.Par3.Word = "تعداد کاراکتر انتهایی  قیمت دار بودن بارکد";
             // 
             // Chk0
@@ -372,7 +372,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
             // The selected price item's value is used as a column name of ss, so it must name a
             // column returned by the product query.
-            var s = ((Dalratra.Controls.EnterDataXtra.XtrComboboxItem)Par3.SelectedItem).Value.ToString();
+            var s = ((Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)Par3.SelectedItem).Value.ToString();
             var o1 = Chk0.Checked;
             var n1 = Chk1.Checked;
             var m1 = Chk2.Checked;

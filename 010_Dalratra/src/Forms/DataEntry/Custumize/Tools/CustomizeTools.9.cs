@@ -31,7 +31,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     c.SourceStatement = DatabaseValues.DefaultSearchSource(
                         (ICardType)Functions.CInt(r["PropertyValue"]));
                     c.ValueType =
-                        Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+                        Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
 
                     var ts = Functions.GetSearchInformation((ICardType)Functions.CInt(r["PropertyValue"]));
 

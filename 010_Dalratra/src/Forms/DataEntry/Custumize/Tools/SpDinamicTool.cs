@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Design;
 using System.Design;
+using Dalratra.Controls;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

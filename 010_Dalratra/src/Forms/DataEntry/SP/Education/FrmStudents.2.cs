@@ -1194,8 +1194,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.commandWaysCombo.SourceStatement = "";
             this.commandWaysCombo.TabIndex = 4;
             this.commandWaysCombo.TextEditorWidth = 206;
-            this.commandWaysCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.commandWaysCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.commandWaysCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.commandWaysCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.commandWaysCombo.Visible = false;
             this.commandWaysCombo.Word = "";
             // 
@@ -1224,8 +1224,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.instructionsManagementCombo.SourceStatement = "";
             this.instructionsManagementCombo.TabIndex = 3;
             this.instructionsManagementCombo.TextEditorWidth = 206;
-            this.instructionsManagementCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.instructionsManagementCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.instructionsManagementCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.instructionsManagementCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.instructionsManagementCombo.Visible = false;
             this.instructionsManagementCombo.Word = "";
             // 
@@ -1254,8 +1254,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.educationalDevelopmentCombo.SourceStatement = "";
             this.educationalDevelopmentCombo.TabIndex = 2;
             this.educationalDevelopmentCombo.TextEditorWidth = 206;
-            this.educationalDevelopmentCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.educationalDevelopmentCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.educationalDevelopmentCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.educationalDevelopmentCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.educationalDevelopmentCombo.Visible = false;
             this.educationalDevelopmentCombo.Word = "";
             // 
@@ -1284,8 +1284,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.developmentTransactionCombo.SourceStatement = "";
             this.developmentTransactionCombo.TabIndex = 1;
             this.developmentTransactionCombo.TextEditorWidth = 206;
-            this.developmentTransactionCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.developmentTransactionCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.developmentTransactionCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.developmentTransactionCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.developmentTransactionCombo.Visible = false;
             this.developmentTransactionCombo.Word = "";
             // 
@@ -1314,8 +1314,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.eagernessCombo.SourceStatement = "";
             this.eagernessCombo.TabIndex = 0;
             this.eagernessCombo.TextEditorWidth = 206;
-            this.eagernessCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.eagernessCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.eagernessCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.eagernessCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.eagernessCombo.Visible = false;
             this.eagernessCombo.Word = "";
             // 

@@ -157,8 +157,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             FromSection.SourceStatement = "";
             FromSection.TabIndex = 5;
             FromSection.TextEditorWidth = 212;
-            FromSection.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            FromSection.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+            FromSection.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            FromSection.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
             FromSection.Word = "8";
             // 
             // ToSection
@@ -188,8 +188,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             ToSection.SourceStatement = "";
             ToSection.TabIndex = 6;
             ToSection.TextEditorWidth = 212;
-            ToSection.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
-            ToSection.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
+            ToSection.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            ToSection.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
             ToSection.Word = "8";
             // 
             // TotalAmount
