@@ -283,7 +283,8 @@ namespace TenTec.Windows.iGridLib
         public iGCell RowTextCell { get; private set; }
         public iGBool Selectable { get; set; }
         public iGBool ReadOnly { get; set; }
-        public bool Enabled { get; set; } = true;
+        /// <summary>False greys the row's cells and makes them read-only.</summary>
+        public iGBool Enabled { get; set; }
         public Color BackColor { get; set; } = Color.Empty;
         public Color ForeColor { get; set; } = Color.Empty;
         public Font Font { get; set; }
@@ -433,7 +434,7 @@ namespace TenTec.Windows.iGridLib
             {
                 if (ReadOnly != iGBool.NotSet) return ReadOnly == iGBool.True;
                 if (row.ReadOnly != iGBool.NotSet) return row.ReadOnly == iGBool.True;
-                if (Enabled == iGBool.False || EffectiveStyle(s => s.Enabled) == iGBool.False || !row.Enabled) return true;
+                if (Enabled == iGBool.False || EffectiveStyle(s => s.Enabled) == iGBool.False || row.Enabled == iGBool.False) return true;
                 iGBool r = EffectiveStyle(s => s.ReadOnly);
                 return r == iGBool.True || (r == iGBool.NotSet && row.grid != null && row.grid.ReadOnly);
             }
