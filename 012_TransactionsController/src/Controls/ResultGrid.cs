@@ -40,7 +40,7 @@ namespace TransactionsController.Controls
                 {
                 Rows[i].HeaderCell.ValueType = typeof(string);
                 // Numbers are one-based, so the row at index 0 shows 1.
-                Rows[i].HeaderCell.Value = i + 1;
+                Rows[i].HeaderCell.Value = (i + 1).ToString();
                 }
             }
 

@@ -146,7 +146,7 @@ namespace TransactionsController.Controls
 
     /// <summary>
     /// A combo whose items carry a value beside their text: Value (and SelectedValue) give the
-    /// selected item's value.
+    /// selected item's value. The first item added is selected.
     /// </summary>
     public class SbComboBox : ComboBox
     {
@@ -169,6 +169,8 @@ namespace TransactionsController.Controls
             ComboItem Im = new ComboItem();
             Im.Value = Vlu; Im.Text = Txt;
             Items.Add(Im);
+            if (SelectedIndex < 0)
+                SelectedIndex = 0;
         }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

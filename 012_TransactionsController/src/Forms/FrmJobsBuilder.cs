@@ -256,7 +256,7 @@ namespace TransactionsController.Forms
             {
                 e = ""; ar = "";
                 rw = VObs.Rows.Add();
-                VObs.Rows[rw].HeaderCell.Value = rw + 1;
+                VObs.Rows[rw].HeaderCell.Value = (rw + 1).ToString();
                 VObs["ID", rw].Value = x.Name;
                 foreach (XmlNode c in x.ChildNodes)
                 {

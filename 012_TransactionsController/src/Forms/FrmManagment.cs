@@ -37,6 +37,7 @@ namespace TransactionsController.Forms
         public FrmManagment()
         {
             Tb = new SbTabControl();
+            Tb.Name = "Tb";
             Tb.Dock = DockStyle.Fill;
             TpServices = AddPage("Services");
             TpAccount = AddPage("Account");

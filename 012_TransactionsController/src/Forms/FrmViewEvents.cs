@@ -30,7 +30,7 @@ namespace TransactionsController.Forms
                 return;
             foreach (string File in Directory.GetFiles(DirPath))
             {
-                string[] Ps = File.Remove(File.IndexOf(".")).Split(new char[] { '-' });
+                string[] Ps = Path.GetFileNameWithoutExtension(File).Split(new char[] { '-' });
                 if (Ps.Length > 2)
                 {
                     DateTime ST = new DateTime((int)Functions.Val(Ps[0]),
