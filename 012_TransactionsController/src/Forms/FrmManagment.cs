@@ -36,6 +36,7 @@ namespace TransactionsController.Forms
 
         public FrmManagment()
         {
+            ClientSize = new Size(640, 430);
             Tb = new SbTabControl();
             Tb.Name = "Tb";
             Tb.Dock = DockStyle.Fill;
@@ -44,8 +45,8 @@ namespace TransactionsController.Forms
             TpJobs = AddPage("Jobs");
             TpConsole = AddPage("Console");
             Controls.Add(Tb);
-            ClientSize = new Size(640, 430);
-            MinimumSize = new Size(600, 400);
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            MaximizeBox = false;
             Name = "FrmManagment";
             Word = "Services Managment";
             PrepareServices();
@@ -182,7 +183,6 @@ namespace TransactionsController.Forms
             LvJobs.Name = "LvJobs";
             LvJobs.Location = new Point(5, 5);
             LvJobs.Size = new Size(250, 370);
-            LvJobs.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
             LvJobs.AddColumn("Name", "Job Name");
             LvJobs.SelectedIndexChanged += new EventHandler(LvJobs_SelectedIndexChanged);
             TpJobs.Controls.Add(LvJobs);
@@ -229,19 +229,15 @@ namespace TransactionsController.Forms
             TxCommand.ScrollBars = ScrollBars.Both;
             TxCommand.Location = new Point(X, 150);
             TxCommand.Size = new Size(355, 160);
-            TxCommand.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             TpJobs.Controls.Add(TxCommand);
             ChStopped = new SbCheckBox();
             ChStopped.Location = new Point(X, 320);
             ChStopped.Size = new Size(100, 20);
             ChStopped.Word = "Stopped";
-            ChStopped.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             TpJobs.Controls.Add(ChStopped);
-            foreach (SbButton B in new SbButton[] {
-                NewButton(TpJobs, "New", X, 350, 80, delegate { ShowJob(new SpJob()); }),
-                (BtSaveJob = NewButton(TpJobs, "Save", X + 90, 350, 80, BtSaveJob_Click)),
-                NewButton(TpJobs, "Delete", X + 180, 350, 80, BtDeleteJob_Click) })
-                B.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            NewButton(TpJobs, "New", X, 350, 80, delegate { ShowJob(new SpJob()); });
+            BtSaveJob = NewButton(TpJobs, "Save", X + 90, 350, 80, BtSaveJob_Click);
+            NewButton(TpJobs, "Delete", X + 180, 350, 80, BtDeleteJob_Click);
             BtSaveJob.Name = "BtSaveJob";
         }
 
@@ -340,7 +336,6 @@ namespace TransactionsController.Forms
             Ed = new EditingControl();
             Ed.Location = new Point(5, 35);
             Ed.Size = new Size(620, 340);
-            Ed.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             TpConsole.Controls.Add(Ed);
         }
 
