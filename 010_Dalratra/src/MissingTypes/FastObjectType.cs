@@ -1,5 +1,5 @@
-// Missing enum of 010, written from its call sites. FastCategoryObject (beside it) is cast straight to it, so the bands share their numbers;
-// FReportItem counts a number under 10 as a band.
+// Missing enums of 010, written from their call sites. FastCategoryObject is cast straight to FastObjectType, so the bands share
+// their numbers; FReportItem counts a number under 10 as a band.
 namespace Dalratra.Controls.Report.ForFastReport
 {
     public enum FastObjectType
@@ -19,7 +19,6 @@ namespace Dalratra.Controls.Report.ForFastReport
         TableColumn = 15,
         TableRow = 14,
     }
-}
 
     public enum FastCategoryObject
     {

@@ -1,0 +1,10 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites; a value that the code does not show is the member's own name.
+namespace Dalratra.Forms.DataEntry.Restaurant
+{
+    public static class ConstantValues
+    {
+        public const string Captions = "Captions";
+        public const string BondEntry = "BondEntry";
+        public const string Connector = "'";
+    }
+}

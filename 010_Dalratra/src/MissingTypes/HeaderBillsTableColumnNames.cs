@@ -1,0 +1,17 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites; a value that the code does not show is the member's own name.
+namespace Dalratra.Forms.DataEntry.Manufacture
+{
+    public static class HeaderBillsTableColumnNames
+    {
+        public const string Cost = "Cost";
+        public const string AllowedDiscount = "AllowedDiscount";
+        public const string AllowedVat = "AllowedVat";
+        public const string AllowedTax = "AllowedTax";
+        public const string ItemCode = "ItemCode";
+        public const string ItemsRatio = "ItemsRatio";
+        public const string ItemPrice = "ItemPrice";
+        public const string ItemsTotalPrice = "ItemsTotalPrice";
+        public const string ItemsDetailsOperationType = "ItemsDetailsOperationType";
+        public const string ConfirmNumber = "ConfirmNumber";
+    }
+}
