@@ -261,6 +261,22 @@ public class ControllerTests
     [Fact]
     public void ActivationProxyOptionsAreSavedForTheActivation()
     {
+        try
+        {
+            ProxyOptions();
+        }
+        finally
+        {
+            using (RegistryKey K = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\SpActivation\ProxyServer"))
+            {
+                K.DeleteValue("Address", false);
+                K.DeleteValue("Port", false);
+            }
+        }
+    }
+
+    static void ProxyOptions()
+    {
         using (FrmOptions F = new FrmOptions())
         {
             F.ShowMe();
@@ -303,5 +319,21 @@ public class ControllerTests
             F.Show();
             Assert.Equal("Download New Version", Ui.Find<LinkLabel>(F, "Lnk").Text);
         }
+    }
+
+    [Fact]
+    public void DevicesAreSavedForTheConsolesDeviceCommands()
+    {
+        Ui.Folder("Devices");
+        Ui.Run(() => new FrmConnectToDevice().ShowMe(""), Ui.On("FrmConnectToDevice", F =>
+        {
+            TextBox[] Tx = F.Controls.OfType<TextBox>().ToArray();
+            Tx[0].Text = "Clock";
+            Tx[1].Text = "127.0.0.1";
+            ((SpNumberBox)Tx[2]).Value = 4370;
+            ((FrmOKCancel)F).BtOK.PerformClick();
+        }));
+        DeviceInfo Dv = DevicesStatics.GetSavedDevices("clock.xml").Single();
+        Assert.Equal(new object[] { DeviceManager.Classes.DeviceType.ZKTFingerPrint, "127.0.0.1", 4370 }, new object[] { Dv.DeviceType, Dv.Details1, Dv.Port });
     }
 }

@@ -37,11 +37,15 @@ public class Central : IDisposable
         foreach (string F in new[] { "sql/Central003.sql", "sql/Central012.sql" })
             foreach (string Batch in Regex.Split(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, F)), @"^GO\s*$", RegexOptions.Multiline))
                 if (Batch.Trim().Length > 0) Run("Talreria_Data", Batch);
+        OldServer = ProgramProperties.SingleGetFromRegestry("Connection", "Server");
         ProgramProperties.SingleSetFromRegestry("Connection", new StringAndObject("Server", Server));
     }
 
+    readonly object OldServer;
+
     public void Dispose()
     {
+        ProgramProperties.SingleSetFromRegestry("Connection", new StringAndObject("Server", OldServer ?? ""));
         try { P.Kill(); } catch { }
         try { Directory.Delete(Data, true); } catch { }
     }
