@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Forms.Tools.RelatedForms;
 using CommandType = Dalratra.Controls.Ribbon.CommandType;
-using Functions = StaticClasses.Functions;
+using Functions = Dalratra.Classes.Functions;
 
 namespace Dalratra.Classes
 {

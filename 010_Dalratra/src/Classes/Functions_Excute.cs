@@ -1,6 +1,6 @@
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms;
-using EnCoding = Dalratra.Classes.Global.EnCoding;
+using EnCoding = Dalratra.Classes.EnCoding;
 using FileCuachInput = Xtra.Global.FileCuachInput;
 using vz = Xtra.Appz.StaticFunctions.Group.vz;
 using System;

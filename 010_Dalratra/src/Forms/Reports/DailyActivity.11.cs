@@ -7,7 +7,6 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using TenTec.Windows.iGridLib;
-using ICardType = Xtra.Reports.Logic.ICardType;
 
 namespace Dalratra.Forms.Reports
 {

@@ -15,6 +15,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Forms;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.EnterDataXtra;

@@ -10,6 +10,7 @@ using System.Drawing.Printing;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.VSControls;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Forms.DataEntry.HR;
 using Dalratra.Controls.EnterDataXtra;
 

@@ -1,6 +1,7 @@
 using System;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterDataDalratra;
+using static Dalratra.Controls.EnterDataXtra.XtrRadioButton;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.SpControls;
 using Dalratra.Controls.SpControls.SpDataControls;
