@@ -1,0 +1,15 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites; a value that the code does not show is the member's own name.
+namespace Dalratra.Forms.DataEntry.Warehouses
+{
+    public static class BillColumns
+    {
+        public const string CardID = "CardID";
+        public const string Unit = "Unit";
+        public const string Gifts = "Gifts";
+        public const string Quantity = "Quantity";
+        public const string Amount = "Amount";
+        public const string UnitPrice = "UnitPrice";
+        public const string DiscountValue = "DiscountValue";
+        public const string DiscountPercent = "DiscountPercent";
+    }
+}
