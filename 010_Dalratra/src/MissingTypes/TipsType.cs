@@ -1,0 +1,11 @@
+namespace Dalratra.Forms.DataEntry.Gym
+{
+    /// <summary>
+    /// Kind of tool tip a settings button gets.
+    /// </summary>
+    public enum TipsType
+    {
+        Save,
+        Cancel
+    }
+}
