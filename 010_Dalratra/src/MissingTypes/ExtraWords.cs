@@ -1,0 +1,15 @@
+// Missing enum of 010 (declared nowhere in the tree), written from its call sites: the members used; numbers only where the code shows them.
+namespace Dalratra.Forms.DataEntry.Cheques
+{
+    public enum ExtraWords
+    {
+        حسابdالعمل,
+        etendorsementacceptedfrom,
+        amountofmoney,
+        extractfromaccount,
+        with,
+        alegordeacceptedfrom,
+        summofmony,
+        deductedfromthebankaccount,
+    }
+}

@@ -1,0 +1,12 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites: the item tools build SQL with a text value as
+// _Forms.StringField(value), a quoted literal.
+namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
+{
+    internal static class _Forms
+    {
+        public static string StringField(string value)
+        {
+            return "N'" + (value ?? "").Replace("'", "''") + "'";
+        }
+    }
+}
