@@ -1,0 +1,19 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites: a text that ObdavoDocumentPrinter prints in a
+// page's header or footer (AddHeaderText, AddFooterText, PrintControls).
+using System.Drawing;
+
+namespace Dalratra.Controls.ViewData
+{
+    public class ControlInPrint
+    {
+        public string ControlForPrint = "";
+        public bool ForAllPages;
+        public SideControl ControlSide;
+        public Font PrintFont;
+        public Color ForColor;
+        public bool DrawLines;
+        public Pen RcPen;
+        public Brush BackColor;
+        public StringFormat TxtFormat;
+    }
+}

@@ -1,0 +1,13 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites; a value that the code does not show is the member's own name.
+namespace Dalratra.Classes.Database
+{
+    public static class DatabaseTableDescription
+    {
+        public const string BondHead = "BondHead";
+        public const string TerminalLocalDatabase = "TerminalLocalDatabase";
+        public const string AccountCard = "AccountCard";
+        public const string BankCard = "BankCard";
+        public const string FundCard = "FundCard";
+        public const string FinNote = "FinNote";
+    }
+}
