@@ -122,6 +122,8 @@ namespace Dalratra.Controls.Customize
             ControlsSelected(c, e);
         }
     }
+    public delegate void GroupAddedEventHandler(Dalratra.Controls.Ribbon.ObdavoGroupBox Group);
+    public delegate void TabEventHandler(SpToggleButton Tab);
     /// <summary>
     /// Tab panel: a navigation bar of toggle buttons and one group per button filling the rest of
     /// the width.

@@ -6,6 +6,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Controls.Customize
 {
+    public delegate void ControlEventHandler(System.Collections.Generic.List<System.Windows.Forms.Control> Controls);
     public class ResizeBoxTools
     {
         private List<ResizeableBox> LstRB;

@@ -12,6 +12,7 @@ using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {
+    public delegate void BeforeChangeClickEventHandler(System.Collections.Generic.List<Dalratra.Controls.CustomFieldFunction> Functions);
     [DefaultEvent("BeforeChangeClickEventHandler")]
     public class SpDataButton : XtrButton
     {

@@ -5,6 +5,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Controls.EnterDataXtra
 {
+    public delegate void FindEventHandler(Dalratra.Classes.ValuesCollection Values);
     public class FindExtraTools
     {
         private BalanceProperties _BarcodeProp;

@@ -13,6 +13,7 @@ using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.EnterDataXtra
 {
+    public delegate void TableDataLoadedEventHandler(XtrEnterDataGrid sender, System.Data.DataTable Dt);
     /// <summary>
     /// Data-entry grid with typed columns. It raises events before and after each edit, load and
     /// save, and keeps per-edit state in the public flags below.

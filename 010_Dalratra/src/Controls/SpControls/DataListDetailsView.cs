@@ -8,6 +8,7 @@ using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Controls.SpControls
 {
+  public delegate void DvRowChangedEventHandler(string RowsKey, int Cll);
   public class DataListDetailsView : UserControl
   {
     public event EventHandler ValueChanged;

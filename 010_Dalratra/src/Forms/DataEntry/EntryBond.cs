@@ -18,7 +18,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using TALNEVAN.EmployeeController;
-using RowEventHandler = Dalratra.Controls.EnterData.RowEventHandler;
+using RowEventHandler = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler;
 using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 namespace Dalratra.Forms.DataEntry
 {

@@ -4,6 +4,7 @@ using System.IO.Ports;
 using Dalratra.Classes;
 namespace Dalratra.Controls.Forms.FormRelatedControls
 {
+    public delegate void CallRecivedEventHandler(PhoneInfoEventArg e);
     public class PhoneControl : Control
     {
         public SerialPort Port;

@@ -19,8 +19,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using TALNEVAN.EmployeeController;
-using RowEventHandler = Dalratra.Controls.EnterData.RowEventHandler;
-using RowEventArgs = Dalratra.Controls.EnterData.RowEventArgs;
+using RowEventHandler = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 
 namespace Dalratra.Controls.XtraControls.XtrGrid{
     public class xGrid : iGrid

@@ -1,4 +1,5 @@
 using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 namespace Dalratra.Forms.DataEntry.Accounting
 {
     using System;

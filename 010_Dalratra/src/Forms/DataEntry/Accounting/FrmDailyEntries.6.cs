@@ -16,6 +16,7 @@ using Dalratra.Controls.VSControls;
 using Dalratra.Controls;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterData;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 
 
 namespace Dalratra.Forms.DataEntry.Accounting {

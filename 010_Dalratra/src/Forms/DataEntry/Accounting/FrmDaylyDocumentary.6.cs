@@ -11,6 +11,8 @@ using Dalratra.Controls.VSControls;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
+using RowEventHandler = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler;
 
 namespace Dalratra.Forms.DataEntry.Accounting
 {

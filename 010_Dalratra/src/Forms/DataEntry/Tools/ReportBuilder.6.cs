@@ -9,6 +9,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using TenTec.Windows.iGridLib;
+using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 namespace Dalratra.Forms.DataEntry.Tools
 {
 public partial class ReportBuilder:Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra

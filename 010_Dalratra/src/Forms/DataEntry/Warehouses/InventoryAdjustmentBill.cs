@@ -18,7 +18,7 @@ using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using TALNEVAN.EmployeeController;
-using RowEventHandler = Dalratra.Controls.EnterData.RowEventHandler;
+using RowEventHandler = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

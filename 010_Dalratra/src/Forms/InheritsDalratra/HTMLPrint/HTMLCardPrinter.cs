@@ -1,5 +1,6 @@
 namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
 {
+    public delegate void HTMLPrintEventHandler(Dalratra.Classes.SpHtmlElement Element, BooleanEventArgs e);
     public class HTMLCardPrinter
     {
         public string MinusText = "";

@@ -7,6 +7,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
     using System.Drawing;
     using Dalratra.Properties;
 
+    public delegate void ExtraSplitTableEventHandler(ExtraSplitTable Table);
     /// <summary>
     /// Row of side-by-side tiles: each split tile hosts a clone of CloneGrid, plus one add-new
     /// tile. PrepareMe must run before splits are added.
