@@ -6,7 +6,6 @@ using Dalratra.Classes;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Classes.Database;
-using ObjectValue = ObjectValue;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using statics_Class = Dalratra.Classes.Statics;
 using static_Class = Dalratra.Classes.Static;
