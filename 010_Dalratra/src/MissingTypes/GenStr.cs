@@ -1,0 +1,9 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites; a value that the code does not show is the member's own name.
+namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
+{
+    public static class GenStr
+    {
+        public const string CompanyStatesId = "CompanyStatesId";
+        public const string CustomerGuide = "CustomerGuide";
+    }
+}

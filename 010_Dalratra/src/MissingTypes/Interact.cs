@@ -1,0 +1,14 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites: PropertiesGridControler reads a value as text.
+using System;
+using System.Globalization;
+
+namespace Dalratra.Forms.DataEntry.Custumize.Tools
+{
+    internal static class Interact
+    {
+        public static string CString(object value)
+        {
+            return value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+    }
+}
