@@ -1,0 +1,12 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites: ProfitabilityOfBillsItems colours a row's
+// text blue or red.
+using System.Drawing;
+
+namespace Dalratra.Forms.Reports
+{
+    public static class EnumColors
+    {
+        public static readonly Color Blue = Color.Blue;
+        public static readonly Color Red = Color.Red;
+    }
+}

@@ -1,0 +1,9 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites; a value that the code does not show is the member's own name.
+namespace Dalratra.Forms.DataEntry.SP.Education
+{
+    public static class IField
+    {
+        public const string AccountCardRef = "AccountCardRef";
+        public const string IDEntry = "IDEntry";
+    }
+}
