@@ -1,4 +1,4 @@
-// Stand-in for the Camera_NET DirectShow camera control (and the DirectShowLib device entry it lists). This
+// Stand-in for the Camera_NET DirectShow camera control (and the DirectShowLib device entry and area it uses). This
 // machine has no camera: the device list is empty, a camera never starts (the source is never ready), and
 // there is never a frame to take. The control itself shows its overlay on a black area.
 using System;
@@ -16,6 +16,16 @@ namespace DirectShowLib
         public string Name { get; internal set; }
         public IMoniker Mon { get; internal set; }
         public string DevicePath { get; internal set; }
+    }
+
+    /// <summary>An area given as fractions (0..1) of a video frame's width and height.</summary>
+    public class NormalizedRect
+    {
+        public float left;
+        public float top;
+        public float right;
+        public float bottom;
+        public NormalizedRect(float l, float t, float r, float b) { left = l; top = t; right = r; bottom = b; }
     }
 }
 

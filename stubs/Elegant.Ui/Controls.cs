@@ -345,6 +345,9 @@ namespace Elegant.Ui
         public bool DroppedDown { get { return editor.DroppedDown; } set { editor.DroppedDown = value; } }
         public int DropDownWidth { get { return editor.DropDownWidth; } set { editor.DropDownWidth = value; } }
         public int DropDownHeight { get { return editor.DropDownHeight; } set { editor.DropDownHeight = value; } }
+        // The size of the drop-down button and of the items' large images in the ribbon's theme; kept, the box is drawn plainly.
+        public Size ButtonSize { get; set; }
+        public int LargeImageSize { get; set; }
         /// <summary>Fills the list with the lines stored under a key (by SaveStoredItems) in the user's settings.</summary>
         public void LoadStoredItems(string key)
         {

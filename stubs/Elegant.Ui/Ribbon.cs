@@ -122,6 +122,28 @@ namespace Elegant.Ui
         public string OptionsButtonAccessibleName { get; set; }
         public string OptionsButtonKeyTip { get; set; }
         public string OptionsButtonToolTip { get; set; }
+        /// <summary>Set true once the program has opened its data; kept, the menu is drawn the same.</summary>
+        public bool DrawImage { get; set; }
+
+        WF.Control bottomPane;
+        /// <summary>The control shown at the bottom of the menu, under its items; setting it replaces the one before.</summary>
+        public WF.Control BottomPane
+        {
+            get { return bottomPane; }
+            set
+            {
+                if (bottomPane != null) Controls.Remove(bottomPane);
+                bottomPane = value;
+                if (value == null) return;
+                if (BottomPaneHeight > 0) value.Height = BottomPaneHeight;
+                Controls.Add(value);
+            }
+        }
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (bottomPane != null && e.Control != bottomPane) Controls.SetChildIndex(bottomPane, Controls.Count - 1);
+        }
     }
 
     public class MenuItem : Button { }
@@ -189,6 +211,8 @@ namespace Elegant.Ui
     public class RibbonTabPage : ControlBase
     {
         public RibbonTabPage() { SetStyle(ControlStyles.ContainerControl, true); }
+        /// <summary>Whether the page shows a button for the groups that do not fit; kept, the page is drawn without it.</summary>
+        public bool OverflowButtonVisible { get; set; } = true;
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
@@ -243,6 +267,7 @@ namespace Elegant.Ui
         }
         public RibbonTabPageCollection TabPages { get; private set; }
         public RibbonTabPageCollection Tabs { get { return TabPages; } }
+        public RibbonTabPageCollection Items { get { return TabPages; } }
         public ApplicationMenu ApplicationMenu { get; set; }
         public RibbonApplicationButtonStyle ApplicationButtonStyle { get; set; }
         public RibbonApplicationButtonStyle ApplicationMenuStyle { get { return ApplicationButtonStyle; } set { ApplicationButtonStyle = value; } }
@@ -290,6 +315,22 @@ namespace Elegant.Ui
         public bool ActiveCommandsPreview { get; set; }
         public bool ApplicationButtonAutoSize { get; set; }
         public bool CustomizeQuickAccessToolbarButtonVisible { get; set; }
+        public string Caption { get; set; }
+        public MenuStrip MenuStrip { get; set; }
+
+        /// <summary>The ribbon's colours: its background runs from the ribbon's back colour.</summary>
+        public RibbonColorScheme ColorScheme { get { return new RibbonColorScheme(this); } }
+        public class RibbonColorScheme
+        {
+            readonly Ribbon owner;
+            internal RibbonColorScheme(Ribbon owner) { this.owner = owner; }
+            public Gradient BackGround1 { get { return new Gradient(owner.BackColor); } }
+        }
+        public class Gradient
+        {
+            internal Gradient(Color start) { StartColor = start; }
+            public Color StartColor { get; private set; }
+        }
 
         public RibbonTabPage CurrentTabPage
         {
@@ -305,6 +346,7 @@ namespace Elegant.Ui
             }
         }
         public RibbonTabPage SelectedTabPage { get { return CurrentTabPage; } set { CurrentTabPage = value; } }
+        public RibbonTabPage ActiveTab { get { return CurrentTabPage; } set { CurrentTabPage = value; } }
 
         Popup AppPopup { get { return (Popup)ApplicationMenu ?? ApplicationButtonPopup; } }
         int AppButtonWidth { get { return AppPopup == null ? 0 : 44; } }
@@ -386,6 +428,14 @@ namespace Elegant.Ui
             public RibbonTabPage this[int index] { get { return Pages()[index]; } }
             public void Add(RibbonTabPage page) { owner.Controls.Add(page); }
             public void AddRange(RibbonTabPage[] pages) { foreach (RibbonTabPage p in pages) Add(p); }
+            /// <summary>Adds the page so that it stands at the index among the pages (the end when the index is past them).</summary>
+            public void Insert(int index, RibbonTabPage page)
+            {
+                List<RibbonTabPage> l = Pages();
+                owner.Controls.Add(page);
+                if (index >= 0 && index < l.Count) owner.Controls.SetChildIndex(page, owner.Controls.GetChildIndex(l[index]));
+                owner.Invalidate();
+            }
             public void Remove(RibbonTabPage page) { owner.Controls.Remove(page); }
             public bool Contains(RibbonTabPage page) { return owner.Controls.Contains(page); }
             public int IndexOf(RibbonTabPage page) { return Pages().IndexOf(page); }
