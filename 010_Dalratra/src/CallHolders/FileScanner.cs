@@ -1,4 +1,4 @@
-// Call holder of 010, written from its 54 call sites (see CallSlot.cs and README, "010 Dalratra").
+// Call holder of 010, written from its 58 call sites (see CallSlot.cs and README, "010 Dalratra").
 
 internal static class FileScanner
 {

@@ -1,7 +1,11 @@
-// Call holder of 010, written from its 2 call sites (see CallSlot.cs and README, "010 Dalratra").
+// Call holder of 010, written from its 22 call sites (see CallSlot.cs and README, "010 Dalratra").
 
-internal static class StringJoiner
+namespace Dalratra.Classes
 {
-    public static readonly CallSlot<string> DefaultJoiner = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
-    public static R MergeText<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    internal static class StringJoiner
+    {
+        public static readonly CallSlot<string> DefaultJoiner = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+        public static readonly CallSlot<string> Handler = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+        public static R MergeText<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    }
 }

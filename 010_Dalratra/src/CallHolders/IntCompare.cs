@@ -1,0 +1,10 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+namespace Dalratra.Classes
+{
+    internal static class IntCompare
+    {
+        public static readonly CallSlot<int> Delimiter = CallSlot<int>.Get("Length");
+        public static R Compare<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    }
+}

@@ -1,8 +1,0 @@
-// Call holder of 010, written from its 4 call sites (see CallSlot.cs and README, "010 Dalratra").
-
-internal static class MIC
-{
-    public static readonly CallSlot<string> Index2 = CallSlot<string>.Call("ToString");
-    public static R Reference<T0, R>(ref T0 a0, CallSlot<R> slot)
-    { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
-}

@@ -1,7 +1,0 @@
-// Call holder of 010, written from its 20 call sites (see CallSlot.cs and README, "010 Dalratra").
-
-internal static class MTC
-{
-    public static readonly CallSlot<string> Handler = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
-    public static R MergeText<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
-}

@@ -1,7 +1,0 @@
-// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
-
-internal static class MTI
-{
-    public static readonly CallSlot<bool> Ordinal = CallSlot<bool>.Of("String.Equals", a => string.Equals(a[0] as string, a[1] as string, global::System.StringComparison.Ordinal));
-    public static R MatchesText<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
-}

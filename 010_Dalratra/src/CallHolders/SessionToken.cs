@@ -1,0 +1,15 @@
+// Call holder of 010, written from its 30 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SessionToken
+{
+    public static readonly CallSlot<string> Current = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> DecimalPattern = CallSlot<string>.Call("ToString");
+    public static R Format<T0, R>(ref T0 a0, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
+    public static R FormatDate<T0, R>(ref T0 a0, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
+    public static R Invoke<T0, R>(ref T0 a0, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
+    public static R ToText<T0, R>(ref T0 a0, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
+}

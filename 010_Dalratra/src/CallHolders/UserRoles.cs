@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 12 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class UserRoles
+{
+    public static readonly CallSlot<object> Admin = CallSlot<object>.Get("SelectedRows");
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}
