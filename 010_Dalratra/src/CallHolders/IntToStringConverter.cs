@@ -1,10 +1,13 @@
-// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+// Call holder of 010, written from its 2 call sites (see CallSlot.cs and README, "010 Dalratra").
 
 namespace Dalratra.Classes
 {
     internal static class IntToStringConverter
     {
+        public static readonly CallSlot<string> DefaultConverter = CallSlot<string>.Call("ToString");
         public static readonly CallSlot<string> Handler = CallSlot<string>.Call("ToString");
+        public static R Convert<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
+        { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
         public static R Format<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
         { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
     }
