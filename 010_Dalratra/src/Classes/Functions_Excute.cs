@@ -23,7 +23,7 @@ using Dalratra.Controls.SpControls;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using ComponentFactory.Krypton.Toolkit;
-using static Dalratra.Global.Functions;
+using static Dalratra.Classes.Functions;
 using static Dalratra.Classes.Generic.Extensions.ClassExtensions;
 
 namespace Dalratra.Classes

@@ -5,7 +5,7 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Controls.EnterData;
 using TestIris;
-using DatabaseFunctions = Dalratra.Classes.General.Statics;
+using DatabaseFunctions = Dalratra.Classes.Statics;
 using iDataIrisAxLib;
 using System.Drawing;
 using CameraControl;

@@ -45,7 +45,7 @@ namespace Dalratra.Forms.Inherits
 		private System.ComponentModel.IContainer components = null;
 		public string NumberToShow(double Nmb)
 		{
-			return Nmb.ToString( Dalratra.Data.DatabaseProperties.ValuesFormat );
+			return Nmb.ToString( Dalratra.DatabaseProperties.ValuesFormat );
 		}
 		private void DefaultReportWillLoad(object sender, EventArgs e) { }
 		/// <summary>
@@ -55,7 +55,7 @@ namespace Dalratra.Forms.Inherits
 		public void PrepareThis()
 		{
 			if( currencyId.Length == 0 )
-				currencyId = Dalratra.Data.DatabaseProperties.DefaultCurrency;
+				currencyId = Dalratra.DatabaseProperties.DefaultCurrency;
 			SrhCurrency.ValueChanged += new EventHandler( this.SrhCurrency_ValueChanged );
 			ShowDefaultCurrency();
 			EDFDate.Value = null;

@@ -216,7 +216,7 @@ namespace Dalratra.Forms.Managment
             this.XtrTextButton5.FieldName = StringTable.StringTable.GetString2(908964);
             this.XtrTextButton5.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.XtrTextButton5.Location = new System.Drawing.Point(536, 359);
-            this.XtrTextButton5.MyCommand = Dalratra.Controls.DalratraForms.FormCommand.None;
+            this.XtrTextButton5.MyCommand = Dalratra.Classes.FormCommand.None;
             this.XtrTextButton5.Name = "XtrTextButton5";
             this.XtrTextButton5.Size = new System.Drawing.Size(107, 30);
             this.XtrTextButton5.TabIndex = 9;
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.Managment
             this.XtrTextButton6.FieldName = StringTable.StringTable.GetString2(909040);
             this.XtrTextButton6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.XtrTextButton6.Location = new System.Drawing.Point(420, 359);
-            this.XtrTextButton6.MyCommand = Dalratra.Controls.DalratraForms.FormCommand.CloseForm;
+            this.XtrTextButton6.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
             this.XtrTextButton6.Name = "XtrTextButton6";
             this.XtrTextButton6.Size = new System.Drawing.Size(107, 30);
             this.XtrTextButton6.TabIndex = 10;

@@ -229,7 +229,7 @@ namespace Dalratra.Forms.Reports
 			// ClearOnNew is true only for the account, agent and dynamic-detail searches. The cost
 			// centre, project and branch searches keep their values when a new report is started.
 			this.accountSearch.ClearOnNew = true;
-			this.accountSearch.CostomFilter = Dalratra.Enums.CustomSecurityFilter.NeedToSet;
+			this.accountSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.accountSearch.DefaultValue = "";
 			this.accountSearch.ObdavoTextFont = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.accountSearch.FieldName = StringTable.StringTable.GetString2(300004);
@@ -247,7 +247,7 @@ namespace Dalratra.Forms.Reports
 			// can reach the label through this link.
 			this.accountSearch.RelatedLabel = this.accountLabel;
 			this.accountSearch.SaveInField = StringTable.StringTable.GetString2(32436);
-			this.accountSearch.SearchAutoType = Dalratra.Enums.ICardType.NormalAccounts;
+			this.accountSearch.SearchAutoType = ICardType.NormalAccounts;
 			this.accountSearch.SearchCondition = "";
 			this.accountSearch.Size = new System.Drawing.Size(227, 21);
 			this.accountSearch.TabIndex = 1;
@@ -276,7 +276,7 @@ namespace Dalratra.Forms.Reports
 			// 
 			this.accountSearch2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.accountSearch2.ClearOnNew = true;
-			this.accountSearch2.CostomFilter = Dalratra.Enums.CustomSecurityFilter.NeedToSet;
+			this.accountSearch2.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.accountSearch2.DefaultValue = "";
 			this.accountSearch2.ObdavoTextFont = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.accountSearch2.FieldName = StringTable.StringTable.GetString2(300156);
@@ -291,7 +291,7 @@ namespace Dalratra.Forms.Reports
 			// The selected agent is stored in the AgentCode column. This name must match a column
 			// of the vAgentStatement data source.
 			this.accountSearch2.SaveInField = "AgentCode";
-			this.accountSearch2.SearchAutoType = Dalratra.Enums.ICardType.AgentsCards;
+			this.accountSearch2.SearchAutoType = ICardType.AgentsCards;
 			this.accountSearch2.SearchCondition = "";
 			this.accountSearch2.Size = new System.Drawing.Size(226, 21);
 			// TabIndex 0 makes the agent the first stop, ahead of the account (1), cost centre
@@ -310,7 +310,7 @@ namespace Dalratra.Forms.Reports
 			this.startDateSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right));
 			this.startDateSearch.ClearOnNew = false;
-			this.startDateSearch.CostomFilter = Dalratra.Enums.CustomSecurityFilter.NeedToSet;
+			this.startDateSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.startDateSearch.DefaultValue = "";
 			this.startDateSearch.ObdavoTextFont = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.startDateSearch.FieldName = StringTable.StringTable.GetString2(300232);
@@ -331,7 +331,7 @@ namespace Dalratra.Forms.Reports
 			// branches, and categorySearch stores ProjectCode and searches projects. Go by
 			// SaveInField and SearchAutoType, not by the field name.
 			this.startDateSearch.SaveInField = "SectionCode";
-			this.startDateSearch.SearchAutoType = Dalratra.Enums.ICardType.CostCentersAllWithMain;
+			this.startDateSearch.SearchAutoType = ICardType.CostCentersAllWithMain;
 			this.startDateSearch.SearchCondition = "";
 			this.startDateSearch.Size = new System.Drawing.Size(227, 21);
 			this.startDateSearch.TabIndex = 2;
@@ -349,7 +349,7 @@ namespace Dalratra.Forms.Reports
 			this.endDateSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right));
 			this.endDateSearch.ClearOnNew = false;
-			this.endDateSearch.CostomFilter = Dalratra.Enums.CustomSecurityFilter.NeedToSet;
+			this.endDateSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.endDateSearch.DefaultValue = "";
 			this.endDateSearch.ObdavoTextFont = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.endDateSearch.FieldName = StringTable.StringTable.GetString2(300308);
@@ -362,7 +362,7 @@ namespace Dalratra.Forms.Reports
 			this.endDateSearch.Name = StringTable.StringTable.GetString2(48210);
 			this.endDateSearch.RelatedLabel = null;
 			this.endDateSearch.SaveInField = "BranchCode";
-			this.endDateSearch.SearchAutoType = Dalratra.Enums.ICardType.BranchesAllWithMain;
+			this.endDateSearch.SearchAutoType = ICardType.BranchesAllWithMain;
 			this.endDateSearch.SearchCondition = "";
 			this.endDateSearch.Size = new System.Drawing.Size(227, 21);
 			this.endDateSearch.TabIndex = 4;
@@ -377,7 +377,7 @@ namespace Dalratra.Forms.Reports
 			this.categorySearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 				| System.Windows.Forms.AnchorStyles.Right));
 			this.categorySearch.ClearOnNew = false;
-			this.categorySearch.CostomFilter = Dalratra.Enums.CustomSecurityFilter.NeedToSet;
+			this.categorySearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.categorySearch.DefaultValue = "";
 			this.categorySearch.ObdavoTextFont = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.categorySearch.FieldName = StringTable.StringTable.GetString2(300384);
@@ -390,7 +390,7 @@ namespace Dalratra.Forms.Reports
 			this.categorySearch.Name = StringTable.StringTable.GetString2(48308);
 			this.categorySearch.RelatedLabel = null;
 			this.categorySearch.SaveInField = "ProjectCode";
-			this.categorySearch.SearchAutoType = Dalratra.Enums.ICardType.ProjectsAllWithMain;
+			this.categorySearch.SearchAutoType = ICardType.ProjectsAllWithMain;
 			this.categorySearch.SearchCondition = "";
 			this.categorySearch.Size = new System.Drawing.Size(227, 21);
 			this.categorySearch.TabIndex = 3;
@@ -431,7 +431,7 @@ namespace Dalratra.Forms.Reports
 			// branchSearch
 			// 
 			this.branchSearch.ClearOnNew = true;
-			this.branchSearch.CostomFilter = Dalratra.Enums.CustomSecurityFilter.NeedToSet;
+			this.branchSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.branchSearch.DefaultValue = "";
 			this.branchSearch.FieldName = StringTable.StringTable.GetString2(300588);
 			this.branchSearch.IsNeeded = false;
@@ -445,7 +445,7 @@ namespace Dalratra.Forms.Reports
 			// The dynamic-detail search and its label both start hidden, with Visible set to
 			// false. Something must set Visible to true on both of them before the user can reach
 			// them.
-			this.branchSearch.SearchAutoType = Dalratra.Enums.ICardType.DynamicAccounts;
+			this.branchSearch.SearchAutoType = ICardType.DynamicAccounts;
 			this.branchSearch.SearchCondition = "";
 			this.branchSearch.Size = new System.Drawing.Size(227, 21);
 			this.branchSearch.TabIndex = 72;

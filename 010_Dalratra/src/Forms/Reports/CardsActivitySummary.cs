@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Reports
 			this.branchSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.branchSearch.ClearOnNew = false;
-			this.branchSearch.CostomFilter = Dalratra.Data.CustomSecurityFilter.NeedToSet;
+			this.branchSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.branchSearch.DefaultValue = "";
 			this.branchSearch.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.branchSearch.HelpText = ReportsMessages.TBranch;
@@ -90,7 +90,7 @@ namespace Dalratra.Forms.Reports
 			this.branchSearch.Name = "BranchNumber";
 			this.branchSearch.RelatedLabel = null;
 			this.branchSearch.SaveInField = DLinqResource.CBranchCode;
-			this.branchSearch.SearchAutoType = Dalratra.Data.ICardType.Branches;
+			this.branchSearch.SearchAutoType = ICardType.Branches;
 			this.branchSearch.SearchCondition = "";
 			this.branchSearch.Size = new System.Drawing.Size(238, 21);
 			this.branchSearch.TabIndex = 36;
@@ -102,7 +102,7 @@ namespace Dalratra.Forms.Reports
 			this.projectSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.projectSearch.ClearOnNew = false;
-			this.projectSearch.CostomFilter = Dalratra.Data.CustomSecurityFilter.NeedToSet;
+			this.projectSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.projectSearch.DefaultValue = "";
 			this.projectSearch.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.projectSearch.HelpText = ReportsMessages.Projects;
@@ -115,7 +115,7 @@ namespace Dalratra.Forms.Reports
 			this.projectSearch.Name = "ProjectNumber";
 			this.projectSearch.RelatedLabel = null;
 			this.projectSearch.SaveInField = DLinqResource.CProjectCode;
-			this.projectSearch.SearchAutoType = Dalratra.Data.ICardType.Projects;
+			this.projectSearch.SearchAutoType = ICardType.Projects;
 			this.projectSearch.SearchCondition = "";
 			this.projectSearch.Size = new System.Drawing.Size(238, 21);
 			this.projectSearch.TabIndex = 35;
@@ -127,7 +127,7 @@ namespace Dalratra.Forms.Reports
 			this.costCenterSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.costCenterSearch.ClearOnNew = false;
-			this.costCenterSearch.CostomFilter = Dalratra.Data.CustomSecurityFilter.NeedToSet;
+			this.costCenterSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.costCenterSearch.DefaultValue = "";
 			this.costCenterSearch.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.costCenterSearch.HelpText = ReportsMessages.CostCenter;
@@ -140,7 +140,7 @@ namespace Dalratra.Forms.Reports
 			this.costCenterSearch.Name = "CostCenterNumber";
 			this.costCenterSearch.RelatedLabel = null;
 			this.costCenterSearch.SaveInField = DLinqResource.CCostCenter;
-			this.costCenterSearch.SearchAutoType = Dalratra.Data.ICardType.CostCenters;
+			this.costCenterSearch.SearchAutoType = ICardType.CostCenters;
 			this.costCenterSearch.SearchCondition = "";
 			this.costCenterSearch.Size = new System.Drawing.Size(238, 21);
 			this.costCenterSearch.TabIndex = 34;
@@ -180,7 +180,7 @@ namespace Dalratra.Forms.Reports
 			this.accountSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.accountSearch.ClearOnNew = false;
-			this.accountSearch.CostomFilter = Dalratra.Data.CustomSecurityFilter.NeedToSet;
+			this.accountSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.accountSearch.DefaultValue = "";
 			this.accountSearch.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.accountSearch.HelpText = ReportsMessages.Account;
@@ -193,7 +193,7 @@ namespace Dalratra.Forms.Reports
 			this.accountSearch.Name = "AccountNumber";
 			this.accountSearch.RelatedLabel = null;
 			this.accountSearch.SaveInField = DLinqResource.CCostCenter;
-			this.accountSearch.SearchAutoType = Dalratra.Data.ICardType.AllAccounts;
+			this.accountSearch.SearchAutoType = ICardType.AllAccounts;
 			this.accountSearch.SearchCondition = "";
 			this.accountSearch.Size = new System.Drawing.Size(238, 21);
 			this.accountSearch.TabIndex = 34;
@@ -206,7 +206,7 @@ namespace Dalratra.Forms.Reports
 			this.dynamicAccountSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.dynamicAccountSearch.ClearOnNew = false;
-			this.dynamicAccountSearch.CostomFilter = Dalratra.Data.CustomSecurityFilter.NeedToSet;
+			this.dynamicAccountSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.dynamicAccountSearch.DefaultValue = "";
 			this.dynamicAccountSearch.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.dynamicAccountSearch.HelpText = ReportsMessages.TBranch;
@@ -218,7 +218,7 @@ namespace Dalratra.Forms.Reports
 			this.dynamicAccountSearch.Name = "DynamicAccount";
 			this.dynamicAccountSearch.RelatedLabel = null;
 			this.dynamicAccountSearch.SaveInField = DLinqResource.flexnumber;
-			this.dynamicAccountSearch.SearchAutoType = Dalratra.Data.ICardType.DynamicAccounts;
+			this.dynamicAccountSearch.SearchAutoType = ICardType.DynamicAccounts;
 			this.dynamicAccountSearch.SearchCondition = "";
 			this.dynamicAccountSearch.Size = new System.Drawing.Size(226, 21);
 			this.dynamicAccountSearch.TabIndex = 35;

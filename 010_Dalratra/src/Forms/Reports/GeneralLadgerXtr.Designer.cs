@@ -205,7 +205,7 @@ namespace Dalratra.Forms.Reports
             this.AccountSearch.Name = "AccountSearch";
             this.AccountSearch.RelatedLabel = this.accountLabel;
             this.AccountSearch.SaveInField = StringTable.GetString2(32436);
-            this.AccountSearch.SearchAutoType = Dalratra.Utils.ICardType.AllAccounts;
+            this.AccountSearch.SearchAutoType = ICardType.AllAccounts;
             this.AccountSearch.SearchCondition = "";
             this.AccountSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.AccountSearch.Size = new System.Drawing.Size(222, 21);
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.Reports
             this.SrhMainCost.Name = "SrhMainCost";
             this.SrhMainCost.RelatedLabel = this.mainCostLabel;
             this.SrhMainCost.SaveInField = StringTable.GetString2(30210);
-            this.SrhMainCost.SearchAutoType = Dalratra.Utils.ICardType.CostCentersAllWithMain;
+            this.SrhMainCost.SearchAutoType = ICardType.CostCentersAllWithMain;
             this.SrhMainCost.SearchCondition = "";
             this.SrhMainCost.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhMainCost.Size = new System.Drawing.Size(222, 21);
@@ -288,7 +288,7 @@ namespace Dalratra.Forms.Reports
             this.SrhBranch.Name = "SrhBranch";
             this.SrhBranch.RelatedLabel = null;
             this.SrhBranch.SaveInField = StringTable.GetString2(30210);
-            this.SrhBranch.SearchAutoType = Dalratra.Utils.ICardType.BranchesAllWithMain;
+            this.SrhBranch.SearchAutoType = ICardType.BranchesAllWithMain;
             this.SrhBranch.SearchCondition = "";
             this.SrhBranch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhBranch.Size = new System.Drawing.Size(224, 21);
@@ -319,7 +319,7 @@ namespace Dalratra.Forms.Reports
             this.SrhProject.Name = "SrhProject";
             this.SrhProject.RelatedLabel = null;
             this.SrhProject.SaveInField = "";
-            this.SrhProject.SearchAutoType = Dalratra.Utils.ICardType.ProjectsAllWithMain;
+            this.SrhProject.SearchAutoType = ICardType.ProjectsAllWithMain;
             this.SrhProject.SearchCondition = "";
             this.SrhProject.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhProject.Size = new System.Drawing.Size(224, 21);
@@ -345,7 +345,7 @@ namespace Dalratra.Forms.Reports
             this.searchAccount.Name = "searchAccount";
             this.searchAccount.RelatedLabel = this.searchAccountLabel;
             this.searchAccount.SaveInField = "";
-            this.searchAccount.SearchAutoType = Dalratra.Utils.ICardType.Category;
+            this.searchAccount.SearchAutoType = ICardType.Category;
             this.searchAccount.SearchCondition = "";
             this.searchAccount.SearchType = Dalratra.Controls.SearchType.Normal;
             this.searchAccount.Size = new System.Drawing.Size(205, 21);
@@ -391,7 +391,7 @@ namespace Dalratra.Forms.Reports
             this.searchDescription.Name = "searchDescription";
             this.searchDescription.RelatedLabel = this.descriptionLabel;
             this.searchDescription.SaveInField = "";
-            this.searchDescription.SearchAutoType = Dalratra.Utils.ICardType.Category;
+            this.searchDescription.SearchAutoType = ICardType.Category;
             this.searchDescription.SearchCondition = "";
             this.searchDescription.SearchType = Dalratra.Controls.SearchType.Normal;
             this.searchDescription.Size = new System.Drawing.Size(205, 21);
@@ -427,7 +427,7 @@ namespace Dalratra.Forms.Reports
             this.searchVoucher.Name = "searchVoucher";
             this.searchVoucher.RelatedLabel = this.voucherLabel;
             this.searchVoucher.SaveInField = "";
-            this.searchVoucher.SearchAutoType = Dalratra.Utils.ICardType.Category;
+            this.searchVoucher.SearchAutoType = ICardType.Category;
             this.searchVoucher.SearchCondition = "";
             this.searchVoucher.SearchType = Dalratra.Controls.SearchType.Normal;
             this.searchVoucher.Size = new System.Drawing.Size(205, 21);
@@ -463,7 +463,7 @@ namespace Dalratra.Forms.Reports
             this.searchCurrency.Name = "searchCurrency";
             this.searchCurrency.RelatedLabel = this.currencyLabel;
             this.searchCurrency.SaveInField = "";
-            this.searchCurrency.SearchAutoType = Dalratra.Utils.ICardType.Category;
+            this.searchCurrency.SearchAutoType = ICardType.Category;
             this.searchCurrency.SearchCondition = "";
             this.searchCurrency.SearchType = Dalratra.Controls.SearchType.Normal;
             this.searchCurrency.Size = new System.Drawing.Size(205, 21);
@@ -499,7 +499,7 @@ namespace Dalratra.Forms.Reports
             this.searchCostCenter.Name = "searchCostCenter";
             this.searchCostCenter.RelatedLabel = this.costCenterLabel;
             this.searchCostCenter.SaveInField = "";
-            this.searchCostCenter.SearchAutoType = Dalratra.Utils.ICardType.Category;
+            this.searchCostCenter.SearchAutoType = ICardType.Category;
             this.searchCostCenter.SearchCondition = "";
             this.searchCostCenter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.searchCostCenter.Size = new System.Drawing.Size(205, 21);
@@ -535,7 +535,7 @@ namespace Dalratra.Forms.Reports
             this.CostLevelSearch.Name = "CostLevelSearch";
             this.CostLevelSearch.RelatedLabel = this.costLevelLabel;
             this.CostLevelSearch.SaveInField = "";
-            this.CostLevelSearch.SearchAutoType = Dalratra.Utils.ICardType.DynamicAccounts;
+            this.CostLevelSearch.SearchAutoType = ICardType.DynamicAccounts;
             this.CostLevelSearch.SearchCondition = "";
             this.CostLevelSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.CostLevelSearch.Size = new System.Drawing.Size(205, 21);
@@ -571,7 +571,7 @@ namespace Dalratra.Forms.Reports
             this.searchCustomer.Name = "searchCustomer";
             this.searchCustomer.RelatedLabel = this.customerLabel;
             this.searchCustomer.SaveInField = "";
-            this.searchCustomer.SearchAutoType = Dalratra.Utils.ICardType.AgentsCards;
+            this.searchCustomer.SearchAutoType = ICardType.AgentsCards;
             this.searchCustomer.SearchCondition = "";
             this.searchCustomer.SearchType = Dalratra.Controls.SearchType.Normal;
             this.searchCustomer.Size = new System.Drawing.Size(205, 21);

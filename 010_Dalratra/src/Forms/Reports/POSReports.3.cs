@@ -29,7 +29,7 @@ namespace Dalratra.Forms.Reports
             }
             else
             {
-                string voucherTableName = Functions.GetString("select VoucherTable from Vouchers where Voucher =(select Voucher from POSInvoicesBills where InvoiceID=" + AccountFilter + "", Dalratra.Param.DataAccessingType.DBLibrary);
+                string voucherTableName = Functions.GetString("select VoucherTable from Vouchers where Voucher =(select Voucher from POSInvoicesBills where InvoiceID=" + AccountFilter + "", Dalratra.Classes.DataAccessingType.DBLibrary);
                 double endTime;
                 if (Functions.NoText(FirstSearch.Value))
                 {
@@ -43,7 +43,7 @@ namespace Dalratra.Forms.Reports
                         ErrorFocused(FirstSearch);
                         return;
                     }
-                    endTime = Functions.GetNumber("select submitDate(certC) from POSInvoices where BillID=" + firstBillId.ToString(CultureInfo.InvariantCulture) + "", Dalratra.Param.DataAccessingType.DBLibrary);
+                    endTime = Functions.GetNumber("select submitDate(certC) from POSInvoices where BillID=" + firstBillId.ToString(CultureInfo.InvariantCulture) + "", Dalratra.Classes.DataAccessingType.DBLibrary);
                 }
                 endTime += 0.00001;
 
@@ -87,7 +87,7 @@ namespace Dalratra.Forms.Reports
                         ErrorFocused(SecondSearch);
                         return;
                     }
-                    lastTime = Functions.GetNumber("select submitDate(certC) from POSInvoices where BillID=" + lastBillId.ToString(CultureInfo.InvariantCulture) + "", Dalratra.Param.DataAccessingType.DBLibrary);
+                    lastTime = Functions.GetNumber("select submitDate(certC) from POSInvoices where BillID=" + lastBillId.ToString(CultureInfo.InvariantCulture) + "", Dalratra.Classes.DataAccessingType.DBLibrary);
                 }
                 else if (AltDateHolder.DateValue < 3)
                     lastTime = AltDateHolder.DateValue;
@@ -96,7 +96,7 @@ namespace Dalratra.Forms.Reports
                 if (lastTime > 1) lastTime += 0.00002;
 
                 string currency;
-                foreach (DataRow typeRow in Functions.GetTable(StringTable.StringTable.GetString2(24292), Dalratra.Param.DataAccessingType.DBSystem).Rows)
+                foreach (DataRow typeRow in Functions.GetTable(StringTable.StringTable.GetString2(24292), Dalratra.Classes.DataAccessingType.DBSystem).Rows)
                 {
                     int typeId = Functions.CInt(typeRow[StringTable.StringTable.GetString2(5704)]);
                     MainCurName = ProgramLanguage.Term(Functions.CString(typeRow[StringTable.StringTable.GetString2(24382)]));

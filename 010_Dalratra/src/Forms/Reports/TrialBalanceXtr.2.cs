@@ -210,7 +210,7 @@ namespace Dalratra.Forms.Reports {
             // their values when a new selection starts.
             this.FirstSearch.ClearOnNew = true;
             // Every search filter uses CustomSecurityFilter.NeedToSet.
-            this.FirstSearch.CostomFilter = Dalratra.Controls.Arraydepiturs.CustomSecurityFilter.NeedToSet;
+            this.FirstSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.FirstSearch.DefaultValue = "";
             this.FirstSearch.GridType = StringTable.StringTable.GetString2(1255324);
             this.FirstSearch.IsNeeded = false;
@@ -246,7 +246,7 @@ namespace Dalratra.Forms.Reports {
             // 
             this.CostCenterSearch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.CostCenterSearch.ClearOnNew = false;
-            this.CostCenterSearch.CostomFilter = Dalratra.Controls.Arraydepiturs.CustomSecurityFilter.NeedToSet;
+            this.CostCenterSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.CostCenterSearch.DefaultValue = "";
             // CostCenterSearch, BranchSearch and CategorySearch set the same 8.5 pt font
             // explicitly. The other controls inherit theirs.
@@ -301,7 +301,7 @@ namespace Dalratra.Forms.Reports {
             // fromCodeSearch
             // 
             this.fromCodeSearch.ClearOnNew = true;
-            this.fromCodeSearch.CostomFilter = Dalratra.Controls.Arraydepiturs.CustomSecurityFilter.NeedToSet;
+            this.fromCodeSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.fromCodeSearch.DefaultValue = "";
             this.fromCodeSearch.GridType = StringTable.StringTable.GetString2(1255704);
             this.fromCodeSearch.IsNeeded = false;
@@ -330,7 +330,7 @@ namespace Dalratra.Forms.Reports {
             // 
             this.AgentsGroupSearch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.AgentsGroupSearch.ClearOnNew = false;
-            this.AgentsGroupSearch.CostomFilter = Dalratra.Controls.Arraydepiturs.CustomSecurityFilter.NeedToSet;
+            this.AgentsGroupSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.AgentsGroupSearch.DefaultValue = "";
             this.AgentsGroupSearch.GridType = StringTable.StringTable.GetString2(1255780);
             this.AgentsGroupSearch.IsNeeded = false;
@@ -430,7 +430,7 @@ namespace Dalratra.Forms.Reports {
             // 
             this.BranchSearch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.BranchSearch.ClearOnNew = false;
-            this.BranchSearch.CostomFilter = Dalratra.Controls.Arraydepiturs.CustomSecurityFilter.NeedToSet;
+            this.BranchSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.BranchSearch.DefaultValue = "";
             this.BranchSearch.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BranchSearch.GridType = StringTable.StringTable.GetString2(1256100);
@@ -461,7 +461,7 @@ namespace Dalratra.Forms.Reports {
             // 
             this.CategorySearch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.CategorySearch.ClearOnNew = false;
-            this.CategorySearch.CostomFilter = Dalratra.Controls.Arraydepiturs.CustomSecurityFilter.NeedToSet;
+            this.CategorySearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.CategorySearch.DefaultValue = "";
             this.CategorySearch.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.CategorySearch.GridType = StringTable.StringTable.GetString2(1256176);

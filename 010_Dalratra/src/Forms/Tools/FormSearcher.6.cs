@@ -279,7 +279,7 @@ namespace Dalratra.Forms.Tools
             // 
             this.btnSelectionList.Id = "f2c8e7b1-0a4d-4e36-8c9f-1d5b6a3e2c10";
             this.btnSelectionList.Location = new System.Drawing.Point(507, 3);
-            this.btnSelectionList.MyCommand = Dalratra.Controls.DalratraControls.BaseClasses.FormCommand.None;
+            this.btnSelectionList.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btnSelectionList.Name = "btnSelectionList";
             this.btnSelectionList.Size = new System.Drawing.Size(168, 27);
             this.btnSelectionList.TabIndex = 15;

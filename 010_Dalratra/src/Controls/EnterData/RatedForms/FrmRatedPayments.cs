@@ -72,10 +72,10 @@ namespace Dalratra.Controls.EnterData.RatedForms
             this.iGridColHdrStyleLess = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
             this.iGridCellStyleZeroRed = new TenTec.Windows.iGridLib.iGCellStyle(true);
             this.InvCurrency = new Dalratra.Controls.Ribbon.ObdavoLabel();
-            this.CmbCurrency = new Dalratra.Controls.EnterData.EnterReal.EnterComboData();
-            this.TheFirstPayment = new Dalratra.Controls.EnterData.EnterReal.EnterNumberData();
+            this.CmbCurrency = new Dalratra.Controls.EnterData.EnterComboData();
+            this.TheFirstPayment = new Dalratra.Controls.EnterData.EnterNumberData();
             this.bSetAll = new Dalratra.Controls.Ribbon.ObdavoButton();
-            this.TheFinalPayments = new Dalratra.Controls.EnterData.EnterReal.EnterNumberData();
+            this.TheFinalPayments = new Dalratra.Controls.EnterData.EnterNumberData();
             this.UdZoom = new Dalratra.Controls.Ribbon.ObdavoNumeric();
             this.TheRatePayments = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.obdavoPanel1.SuspendLayout();
@@ -247,7 +247,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
             this.TheFirstPayment.CaptionLenght = 18;
             this.TheFirstPayment.CaptionWidth = 125;
             this.TheFirstPayment.ClearOnNew = false;
-            this.TheFirstPayment.Formatetype = Dalratra.Controls.EnterData.EnterReal.IFormatetype.Custom;
+            this.TheFirstPayment.Formatetype = IFormatetype.Custom;
             this.TheFirstPayment.Id = "00000000-0000-0000-0000-000000000005";
             this.TheFirstPayment.IsNeeded = false;
             this.TheFirstPayment.IsUnique = false;
@@ -291,7 +291,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
             this.TheFinalPayments.CaptionLenght = 18;
             this.TheFinalPayments.CaptionWidth = 125;
             this.TheFinalPayments.ClearOnNew = false;
-            this.TheFinalPayments.Formatetype = Dalratra.Controls.EnterData.EnterReal.IFormatetype.Ammount;
+            this.TheFinalPayments.Formatetype = IFormatetype.Ammount;
             this.TheFinalPayments.Id = "00000000-0000-0000-0000-000000000007";
             this.TheFinalPayments.IsNeeded = false;
             this.TheFinalPayments.IsUnique = false;
@@ -350,7 +350,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
             this.TheRatePayments.ClearOnNew = true;
             this.TheRatePayments.DefaultValue = 0D;
             this.TheRatePayments.FormatCostom = "0.00";
-            this.TheRatePayments.FormatType = Dalratra.Controls.EnterData.EnterReal.IFormatetype.Custom;
+            this.TheRatePayments.FormatType = IFormatetype.Custom;
             this.TheRatePayments.Id = "00000000-0000-0000-0000-000000000009";
             this.TheRatePayments.IsNeeded = false;
             this.TheRatePayments.IsUnique = false;

@@ -55,7 +55,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             {
                 Form l02 = Cr.MyForm;
                 Dalratra.Controls.EnterDataDalratra.XtrSearchClass l2 = new Dalratra.Controls.EnterDataDalratra.XtrSearchClass(l02, Tef.CardType, l02.Name + Cr.Name, "",
-                    Dalratra.Forms.Interface.CustomSecurityFilter.CardUsing);
+                    Dalratra.Classes.CustomSecurityFilter.CardUsing);
                 l2.SearchForID = Dalratra.Classes.Functions.CString(Cr[Tef.Parametrs, Rw]);
                 if (SearchAnyWay)
                     l1 = l2.SearchThisAnyWay("", false, Cr.WindowKey);
@@ -86,7 +86,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             Form l2 = Cr.MyForm;
             if (Dalratra.Classes.DatabaseValues.GetDefultSearchType(Tef.CardType) == SearchType.Tree)
             {
-                Dalratra.Forms.Tools.Messages.FrmInputByTree frmInputByTree = new Dalratra.Forms.Tools.Messages.FrmInputByTree(l2, Tef.CardType, l2.Name, "", Dalratra.Forms.Interface.CustomSecurityFilter.None);
+                Dalratra.Forms.Tools.Messages.FrmInputByTree frmInputByTree = new Dalratra.Forms.Tools.Messages.FrmInputByTree(l2, Tef.CardType, l2.Name, "", Dalratra.Classes.CustomSecurityFilter.None);
                 if (SearchAnyWay)
                     l1 = frmInputByTree.SearchThisAnyWay("", false);
                 else
@@ -95,7 +95,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             else
             {
                 XtrSearchClass l01 = new XtrSearchClass(l2, Tef.CardType,
-                    l2.Name + Cr.Name, ControlsLibraries.ReplaceParams(Tef.StringParametr4, Cr), Dalratra.Forms.Interface.CustomSecurityFilter.CardUsing);
+                    l2.Name + Cr.Name, ControlsLibraries.ReplaceParams(Tef.StringParametr4, Cr), Dalratra.Classes.CustomSecurityFilter.CardUsing);
                 l01.SrcGrid = Cr;
                 l01.BeforeStartSearch += new CancelEventHandler(OnBeforeStartSearch);
                 if (Tef.BoolParametr1)

@@ -70,7 +70,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 			// ParentAccountSearch
 			// 
 			this.ParentAccountSearch.ClearOnNew = true;
-			this.ParentAccountSearch.CostomFilter = Dalratra.FillType.CustomSecurityFilter.NeedToSet;
+			this.ParentAccountSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
 			this.ParentAccountSearch.DefaultValue = "";
 			this.ParentAccountSearch.IsNeeded = false;
 			this.ParentAccountSearch.IsUnique = false;

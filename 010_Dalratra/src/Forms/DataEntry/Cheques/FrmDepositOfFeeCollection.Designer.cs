@@ -51,7 +51,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhSupplier.OrderByColumn = "";
             this.SrhSupplier.ReturnFields = "کوڈ|Code C10,نام|Name C35,اصل خانہ|Main Branch";
             this.SrhSupplier.SaveInField = "Cost";
-            this.SrhSupplier.SearchFor = Dalratra.Common.Delegets.SearchControlType.EntriesPosted;
+            this.SrhSupplier.SearchFor = SearchControlType.EntriesPosted;
             this.SrhSupplier.SearchIDField = "ID";
             this.SrhSupplier.SearchinFields = "Code,Name,MainBranch,بنیشن,Nationality";
             this.SrhSupplier.SearchSource = "Trades";
@@ -75,7 +75,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhCustomer.OrderByColumn = "";
             this.SrhCustomer.ReturnFields = "ID,Code C8,Name C200,Father,CNIC C15,Mobile C35";
             this.SrhCustomer.SaveInField = "ID";
-            this.SrhCustomer.SearchFor = Dalratra.Common.Delegets.SearchControlType.Accounts;
+            this.SrhCustomer.SearchFor = SearchControlType.Accounts;
             this.SrhCustomer.SearchIDField = "ID";
             this.SrhCustomer.SearchinFields = "ID,Code C8,Name C200,Father,CNIC C15,Mobile C35";
             this.SrhCustomer.SearchSource = "Account";

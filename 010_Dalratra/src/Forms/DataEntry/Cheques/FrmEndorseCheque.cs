@@ -50,7 +50,7 @@ namespace Dalratra.Forms.DataEntry.Cheques {
             this.SearchEntryNo.OrderByColumn = "";
             this.SearchEntryNo.ReturnFields = "EntryID,AccNumber,Description";
             this.SearchEntryNo.SaveInField = "DocNo";
-            this.SearchEntryNo.SearchFor = Dalratra.Convertor.SearchControlType.EntriesPosted;
+            this.SearchEntryNo.SearchFor = SearchControlType.EntriesPosted;
             this.SearchEntryNo.SearchIDField = "EntryID";
             this.SearchEntryNo.SearchinFields = "AccNumber,Description";
             this.SearchEntryNo.SearchSource = "AccountEntries";

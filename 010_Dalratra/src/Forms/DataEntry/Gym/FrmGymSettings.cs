@@ -309,7 +309,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.btCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btCancel.Location = new System.Drawing.Point(523, 320);
-            this.btCancel.MyCommand = Dalratra.Controls.Keys.FormCommand.CloseForm;
+            this.btCancel.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
             this.btCancel.Name = "btCancel";
             this.btCancel.Size = new System.Drawing.Size(107, 30);
             this.btCancel.TabIndex = 10;
@@ -321,7 +321,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.btAccept.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btAccept.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btAccept.Location = new System.Drawing.Point(639, 320);
-            this.btAccept.MyCommand = Dalratra.Controls.Keys.FormCommand.None;
+            this.btAccept.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btAccept.Name = "btAccept";
             this.btAccept.Size = new System.Drawing.Size(107, 30);
             this.btAccept.TabIndex = 9;
@@ -332,7 +332,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdFirstAccountName
             // 
             this.wdFirstAccountName.ClearOnNew = true;
-            this.wdFirstAccountName.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdFirstAccountName.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdFirstAccountName.DefaultValue = "";
             this.wdFirstAccountName.HeaderText = "أسم أول حساب ";
             this.wdFirstAccountName.IsNeeded = false;
@@ -353,7 +353,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdPlayersGroup
             // 
             this.wdPlayersGroup.ClearOnNew = true;
-            this.wdPlayersGroup.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdPlayersGroup.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdPlayersGroup.DefaultValue = "";
             this.wdPlayersGroup.HeaderText = "أسم عقد الإشتراك ال";
             this.wdPlayersGroup.IsNeeded = false;
@@ -374,7 +374,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdContractPlayer
             // 
             this.wdContractPlayer.ClearOnNew = true;
-            this.wdContractPlayer.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdContractPlayer.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdContractPlayer.DefaultValue = "";
             this.wdContractPlayer.HeaderText = "أسم حساب لاعبي عقود المستمر ال";
             this.wdContractPlayer.IsNeeded = false;
@@ -395,7 +395,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdSalaryAccount
             // 
             this.wdSalaryAccount.ClearOnNew = true;
-            this.wdSalaryAccount.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdSalaryAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdSalaryAccount.DefaultValue = "";
             this.wdSalaryAccount.HeaderText = "أسم حساب الخزينة ال";
             this.wdSalaryAccount.IsNeeded = false;
@@ -416,7 +416,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdMainSalaryAccount
             // 
             this.wdMainSalaryAccount.ClearOnNew = true;
-            this.wdMainSalaryAccount.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdMainSalaryAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdMainSalaryAccount.DefaultValue = "";
             this.wdMainSalaryAccount.HeaderText = "كود الصنف الخاص برسوم اللعب";
             this.wdMainSalaryAccount.IsNeeded = false;
@@ -437,7 +437,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdCollectionAccount
             // 
             this.wdCollectionAccount.ClearOnNew = true;
-            this.wdCollectionAccount.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdCollectionAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdCollectionAccount.DefaultValue = "";
             this.wdCollectionAccount.HeaderText = "كود الصنف الخاص بالحوافز والخصومات";
             this.wdCollectionAccount.IsNeeded = false;
@@ -458,7 +458,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdTaxAccount
             // 
             this.wdTaxAccount.ClearOnNew = true;
-            this.wdTaxAccount.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdTaxAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdTaxAccount.DefaultValue = "";
             this.wdTaxAccount.HeaderText = "كود الصنف الخاص بضرائب الضيف";
             this.wdTaxAccount.IsNeeded = false;
@@ -533,7 +533,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdCoachesGroup
             // 
             this.wdCoachesGroup.ClearOnNew = true;
-            this.wdCoachesGroup.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdCoachesGroup.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdCoachesGroup.DefaultValue = "";
             this.wdCoachesGroup.HeaderText = "مجموعة التدريب";
             this.wdCoachesGroup.IsNeeded = true;
@@ -554,7 +554,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdAttendanceBond
             // 
             this.wdAttendanceBond.ClearOnNew = true;
-            this.wdAttendanceBond.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdAttendanceBond.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdAttendanceBond.DefaultValue = "";
             this.wdAttendanceBond.HeaderText = "سند حضور موظفي جيم";
             this.wdAttendanceBond.IsNeeded = true;
@@ -575,7 +575,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdMainGroup
             // 
             this.wdMainGroup.ClearOnNew = true;
-            this.wdMainGroup.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdMainGroup.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdMainGroup.DefaultValue = "";
             this.wdMainGroup.HeaderText = "مجموعة موظفي اللعب";
             this.wdMainGroup.IsNeeded = true;
@@ -596,7 +596,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdGymDefaultSport
             // 
             this.wdGymDefaultSport.ClearOnNew = true;
-            this.wdGymDefaultSport.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdGymDefaultSport.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdGymDefaultSport.DefaultValue = "";
             this.wdGymDefaultSport.HeaderText = "الرياضة الافتراضية للجيم";
             this.wdGymDefaultSport.IsNeeded = true;
@@ -644,7 +644,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdAttendsCategory
             // 
             this.wdAttendsCategory.ClearOnNew = true;
-            this.wdAttendsCategory.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdAttendsCategory.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdAttendsCategory.DefaultValue = "";
             this.wdAttendsCategory.HeaderText = "فئة اشتراكات الحضور اليومي";
             this.wdAttendsCategory.IsNeeded = false;
@@ -665,7 +665,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdTaxAccount0
             // 
             this.wdTaxAccount0.ClearOnNew = true;
-            this.wdTaxAccount0.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdTaxAccount0.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdTaxAccount0.DefaultValue = "";
             this.wdTaxAccount0.HeaderText = "حساب التحصيلات";
             this.wdTaxAccount0.IsNeeded = false;
@@ -686,7 +686,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdTaxAccount1
             // 
             this.wdTaxAccount1.ClearOnNew = true;
-            this.wdTaxAccount1.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdTaxAccount1.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdTaxAccount1.DefaultValue = "";
             this.wdTaxAccount1.HeaderText = "حساب المقدمات";
             this.wdTaxAccount1.IsNeeded = false;
@@ -707,7 +707,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // wdTaxAccount2
             // 
             this.wdTaxAccount2.ClearOnNew = true;
-            this.wdTaxAccount2.CostomFilter = Dalratra.Controls.SecurityFilterClass.CustomSecurityFilter.NeedToSet;
+            this.wdTaxAccount2.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.wdTaxAccount2.DefaultValue = "";
             this.wdTaxAccount2.HeaderText = "حساب الضرائب";
             this.wdTaxAccount2.IsNeeded = false;

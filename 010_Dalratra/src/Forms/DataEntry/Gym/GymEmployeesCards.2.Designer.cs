@@ -126,7 +126,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtCodeNas.ClearOnNew = true;
             this.TxtCodeNas.DefaultValue = 0D;
             this.TxtCodeNas.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.TxtCodeNas.FormatType = Dalratra.CS.Enums.IFormatetype.Custom;
+            this.TxtCodeNas.FormatType = IFormatetype.Custom;
             this.TxtCodeNas.Guid = StringTable.StringTable.GetString2(4285666);
             this.TxtCodeNas.IsNeeded = true;
             this.TxtCodeNas.IsUnique = true;
@@ -214,7 +214,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.mainAccountSearch.ReadOnly = true;
             this.mainAccountSearch.RelatedLabel = null;
             this.mainAccountSearch.SaveInField = "";
-            this.mainAccountSearch.SearchAutoType = Dalratra.CS.Enums.ICardType.MainAccounts;
+            this.mainAccountSearch.SearchAutoType = ICardType.MainAccounts;
             this.mainAccountSearch.Size = new System.Drawing.Size(189, 21);
             this.mainAccountSearch.TabIndex = 53;
             this.mainAccountSearch.TabStop = false;
@@ -281,7 +281,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.subAccountSearch.ReadOnly = true;
             this.subAccountSearch.RelatedLabel = null;
             this.subAccountSearch.SaveInField = StringTable.StringTable.GetString2(147080);
-            this.subAccountSearch.SearchAutoType = Dalratra.CS.Enums.ICardType.NormalAccounts;
+            this.subAccountSearch.SearchAutoType = ICardType.NormalAccounts;
             this.subAccountSearch.Size = new System.Drawing.Size(217, 21);
             this.subAccountSearch.TabIndex = 51;
             this.subAccountSearch.TabStop = false;
@@ -524,8 +524,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             // DatTakhfifBeName
             // 
             this.DatTakhfifBeName.AllowNullValues = true;
-            this.DatTakhfifBeName.DateFormat = Dalratra.CS.Enums.DateFormats.MinusShort;
-            this.DatTakhfifBeName.DateType = Dalratra.CS.Enums.IDateType.Miladi;
+            this.DatTakhfifBeName.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.DatTakhfifBeName.DateType = IDateType.Miladi;
             this.DatTakhfifBeName.DateValue = 41215D;
             this.DatTakhfifBeName.Guid = StringTable.StringTable.GetString2(4287282);
             this.DatTakhfifBeName.Key = StringTable.StringTable.GetString2(32290);
@@ -627,8 +627,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             // DatTarikhDaryaft
             // 
             this.DatTarikhDaryaft.AllowNullValues = true;
-            this.DatTarikhDaryaft.DateFormat = Dalratra.CS.Enums.DateFormats.MinusShort;
-            this.DatTarikhDaryaft.DateType = Dalratra.CS.Enums.IDateType.Miladi;
+            this.DatTarikhDaryaft.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.DatTarikhDaryaft.DateType = IDateType.Miladi;
             this.DatTarikhDaryaft.DateValue = 41215D;
             this.DatTarikhDaryaft.Guid = StringTable.StringTable.GetString2(4287710);
             this.DatTarikhDaryaft.Key = StringTable.StringTable.GetString2(32290);
@@ -646,8 +646,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             // DatEstekhdam
             // 
             this.DatEstekhdam.AllowNullValues = true;
-            this.DatEstekhdam.DateFormat = Dalratra.CS.Enums.DateFormats.MinusShort;
-            this.DatEstekhdam.DateType = Dalratra.CS.Enums.IDateType.Miladi;
+            this.DatEstekhdam.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.DatEstekhdam.DateType = IDateType.Miladi;
             this.DatEstekhdam.DateValue = 41215D;
             this.DatEstekhdam.Guid = StringTable.StringTable.GetString2(4287810);
             this.DatEstekhdam.Key = StringTable.StringTable.GetString2(32290);
@@ -706,8 +706,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             // DatTarikhBorodJameMostamar
             // 
             this.DatTarikhBorodJameMostamar.AllowNullValues = true;
-            this.DatTarikhBorodJameMostamar.DateFormat = Dalratra.CS.Enums.DateFormats.MinusShort;
-            this.DatTarikhBorodJameMostamar.DateType = Dalratra.CS.Enums.IDateType.Miladi;
+            this.DatTarikhBorodJameMostamar.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.DatTarikhBorodJameMostamar.DateType = IDateType.Miladi;
             this.DatTarikhBorodJameMostamar.DateValue = 41215D;
             this.DatTarikhBorodJameMostamar.Guid = StringTable.StringTable.GetString2(4288168);
             this.DatTarikhBorodJameMostamar.Key = StringTable.StringTable.GetString2(32290);
@@ -725,8 +725,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             // DatSHForsat
             // 
             this.DatSHForsat.AllowNullValues = true;
-            this.DatSHForsat.DateFormat = Dalratra.CS.Enums.DateFormats.MinusShort;
-            this.DatSHForsat.DateType = Dalratra.CS.Enums.IDateType.Miladi;
+            this.DatSHForsat.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.DatSHForsat.DateType = IDateType.Miladi;
             this.DatSHForsat.DateValue = 41215D;
             this.DatSHForsat.Guid = StringTable.StringTable.GetString2(4288244);
             this.DatSHForsat.Key = StringTable.StringTable.GetString2(32290);
@@ -768,7 +768,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumFRezayatMandi.ClearOnNew = true;
             this.NumFRezayatMandi.DefaultValue = 0D;
             this.NumFRezayatMandi.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.NumFRezayatMandi.FormatType = Dalratra.CS.Enums.IFormatetype.Ammount;
+            this.NumFRezayatMandi.FormatType = IFormatetype.Ammount;
             this.NumFRezayatMandi.Guid = StringTable.StringTable.GetString2(4288426);
             this.NumFRezayatMandi.IsNeeded = false;
             this.NumFRezayatMandi.IsUnique = false;
@@ -841,8 +841,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             // DatTaeridForsat
             // 
             this.DatTaeridForsat.AllowNullValues = true;
-            this.DatTaeridForsat.DateFormat = Dalratra.CS.Enums.DateFormats.MinusShort;
-            this.DatTaeridForsat.DateType = Dalratra.CS.Enums.IDateType.Miladi;
+            this.DatTaeridForsat.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.DatTaeridForsat.DateType = IDateType.Miladi;
             this.DatTaeridForsat.DateValue = 41215D;
             this.DatTaeridForsat.Guid = StringTable.StringTable.GetString2(4288796);
             this.DatTaeridForsat.Key = StringTable.StringTable.GetString2(32290);
@@ -871,8 +871,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             // DatNextJash
             // 
             this.DatNextJash.AllowNullValues = true;
-            this.DatNextJash.DateFormat = Dalratra.CS.Enums.DateFormats.MinusShort;
-            this.DatNextJash.DateType = Dalratra.CS.Enums.IDateType.Miladi;
+            this.DatNextJash.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.DatNextJash.DateType = IDateType.Miladi;
             this.DatNextJash.DateValue = 41215D;
             this.DatNextJash.Guid = StringTable.StringTable.GetString2(4289004);
             this.DatNextJash.Key = StringTable.StringTable.GetString2(32290);
@@ -894,7 +894,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumMabnaMamuriat.ClearOnNew = true;
             this.NumMabnaMamuriat.DefaultValue = 0D;
             this.NumMabnaMamuriat.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.NumMabnaMamuriat.FormatType = Dalratra.CS.Enums.IFormatetype.Custom;
+            this.NumMabnaMamuriat.FormatType = IFormatetype.Custom;
             this.NumMabnaMamuriat.Guid = StringTable.StringTable.GetString2(4289080);
             this.NumMabnaMamuriat.IsNeeded = false;
             this.NumMabnaMamuriat.IsUnique = false;
@@ -920,7 +920,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumHaqeNemayandegi.ClearOnNew = true;
             this.NumHaqeNemayandegi.DefaultValue = 0D;
             this.NumHaqeNemayandegi.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.NumHaqeNemayandegi.FormatType = Dalratra.CS.Enums.IFormatetype.Custom;
+            this.NumHaqeNemayandegi.FormatType = IFormatetype.Custom;
             this.NumHaqeNemayandegi.Guid = StringTable.StringTable.GetString2(4289156);
             this.NumHaqeNemayandegi.IsNeeded = false;
             this.NumHaqeNemayandegi.IsUnique = false;
@@ -1035,7 +1035,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumCommutingMonthly.ClearOnNew = true;
             this.NumCommutingMonthly.DefaultValue = 0D;
             this.NumCommutingMonthly.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.NumCommutingMonthly.FormatType = Dalratra.CS.Enums.IFormatetype.Custom;
+            this.NumCommutingMonthly.FormatType = IFormatetype.Custom;
             this.NumCommutingMonthly.Guid = StringTable.StringTable.GetString2(4289692);
             this.NumCommutingMonthly.IsNeeded = false;
             this.NumCommutingMonthly.IsUnique = false;
@@ -1061,7 +1061,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumCommutingDuration.ClearOnNew = true;
             this.NumCommutingDuration.DefaultValue = 0D;
             this.NumCommutingDuration.FormatCostom = StringTable.StringTable.GetString2(10162);
-            this.NumCommutingDuration.FormatType = Dalratra.CS.Enums.IFormatetype.Custom;
+            this.NumCommutingDuration.FormatType = IFormatetype.Custom;
             this.NumCommutingDuration.Guid = StringTable.StringTable.GetString2(4289768);
             this.NumCommutingDuration.IsNeeded = false;
             this.NumCommutingDuration.IsUnique = false;
@@ -1087,7 +1087,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.firstAmount.ClearOnNew = true;
             this.firstAmount.DefaultValue = 0D;
             this.firstAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.firstAmount.FormatType = Dalratra.CS.Enums.IFormatetype.Ammount;
+            this.firstAmount.FormatType = IFormatetype.Ammount;
             this.firstAmount.Guid = StringTable.StringTable.GetString2(4289844);
             this.firstAmount.IsNeeded = false;
             this.firstAmount.IsUnique = false;
@@ -1114,7 +1114,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.secondAmount.ClearOnNew = true;
             this.secondAmount.DefaultValue = 0D;
             this.secondAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.secondAmount.FormatType = Dalratra.CS.Enums.IFormatetype.Ammount;
+            this.secondAmount.FormatType = IFormatetype.Ammount;
             this.secondAmount.Guid = StringTable.StringTable.GetString2(4289964);
             this.secondAmount.IsNeeded = false;
             this.secondAmount.IsUnique = false;
@@ -1141,7 +1141,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.thirdAmount.ClearOnNew = true;
             this.thirdAmount.DefaultValue = 0D;
             this.thirdAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.thirdAmount.FormatType = Dalratra.CS.Enums.IFormatetype.Ammount;
+            this.thirdAmount.FormatType = IFormatetype.Ammount;
             this.thirdAmount.Guid = StringTable.StringTable.GetString2(4290074);
             this.thirdAmount.IsNeeded = false;
             this.thirdAmount.IsUnique = false;
@@ -1168,7 +1168,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.fourthAmount.ClearOnNew = true;
             this.fourthAmount.DefaultValue = 0D;
             this.fourthAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.fourthAmount.FormatType = Dalratra.CS.Enums.IFormatetype.Ammount;
+            this.fourthAmount.FormatType = IFormatetype.Ammount;
             this.fourthAmount.Guid = StringTable.StringTable.GetString2(4290198);
             this.fourthAmount.IsNeeded = false;
             this.fourthAmount.IsUnique = false;
@@ -1215,7 +1215,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.totalAmount.ClearOnNew = true;
             this.totalAmount.DefaultValue = 0D;
             this.totalAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
-            this.totalAmount.FormatType = Dalratra.CS.Enums.IFormatetype.Ammount;
+            this.totalAmount.FormatType = IFormatetype.Ammount;
             this.totalAmount.Guid = StringTable.StringTable.GetString2(4290450);
             this.totalAmount.IsNeeded = false;
             this.totalAmount.IsUnique = false;

@@ -122,7 +122,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.dtnAccTypeNumericNumber.ClearOnNew = true;
             this.dtnAccTypeNumericNumber.DefaultValue = 0D;
             this.dtnAccTypeNumericNumber.FormatCostom = "{0:N0}";
-            this.dtnAccTypeNumericNumber.FormatType = ((Forms.Base.IFormatetype)(Forms.Base.IFormatetype.Custom));
+            this.dtnAccTypeNumericNumber.FormatType = ((IFormatetype)(IFormatetype.Custom));
             this.dtnAccTypeNumericNumber.IsNeeded = true;
             this.dtnAccTypeNumericNumber.IsUnique = true;
             this.dtnAccTypeNumericNumber.Location = new System.Drawing.Point(10, 9);

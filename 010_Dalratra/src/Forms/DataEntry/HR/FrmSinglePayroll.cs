@@ -171,7 +171,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchEmployee.Name = "srchEmployee";
             srchEmployee.RelatedLabel = null;
             srchEmployee.SaveInField = "";
-            srchEmployee.SearchAutoType = Dalratra.StaticClasses.ICardType.Employees;
+            srchEmployee.SearchAutoType = ICardType.Employees;
             srchEmployee.SearchCondition = "";
             srchEmployee.Size = new System.Drawing.Size(392, 21);
             srchEmployee.TabIndex = 6;
@@ -256,7 +256,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchCurrency.Name = "srchCurrency";
             srchCurrency.RelatedLabel = null;
             srchCurrency.SaveInField = "";
-            srchCurrency.SearchAutoType = Dalratra.StaticClasses.ICardType.Currency;
+            srchCurrency.SearchAutoType = ICardType.Currency;
             srchCurrency.SearchCondition = "";
             srchCurrency.Size = new System.Drawing.Size(239, 21);
             srchCurrency.TabIndex = 6;
@@ -308,7 +308,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchCostCenter.Name = "srchCostCenter";
             srchCostCenter.RelatedLabel = null;
             srchCostCenter.SaveInField = "";
-            srchCostCenter.SearchAutoType = Dalratra.StaticClasses.ICardType.CostCenters;
+            srchCostCenter.SearchAutoType = ICardType.CostCenters;
             srchCostCenter.SearchCondition = "";
             srchCostCenter.Size = new System.Drawing.Size(303, 21);
             srchCostCenter.TabIndex = 6;
@@ -332,7 +332,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchProject.Name = "srchProject";
             srchProject.RelatedLabel = null;
             srchProject.SaveInField = "";
-            srchProject.SearchAutoType = Dalratra.StaticClasses.ICardType.Projects;
+            srchProject.SearchAutoType = ICardType.Projects;
             srchProject.SearchCondition = "";
             srchProject.Size = new System.Drawing.Size(303, 21);
             srchProject.TabIndex = 6;
@@ -356,7 +356,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchBranch.Name = "srchBranch";
             srchBranch.RelatedLabel = null;
             srchBranch.SaveInField = "";
-            srchBranch.SearchAutoType = Dalratra.StaticClasses.ICardType.Branches;
+            srchBranch.SearchAutoType = ICardType.Branches;
             srchBranch.SearchCondition = "";
             srchBranch.Size = new System.Drawing.Size(305, 21);
             srchBranch.TabIndex = 6;

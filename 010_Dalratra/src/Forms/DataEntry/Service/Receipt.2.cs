@@ -1031,10 +1031,10 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Card_SecurityType = Dalratra.Controls.Security.CardSecurityType.Card;
+            this.Card_SecurityType = CardSecurityType.Card;
             this.ClientSize = new System.Drawing.Size(812, 593);
             this.MyDataSource = "SInvoice";
-            this.MySecurityType = Dalratra.Controls.Security.SecurityType.ByLevel;
+            this.MySecurityType = SecurityType.ByLevel;
             this.Name = "Receipt";
             this.Text = "Attendance";
             this.Word = "Attendance";

@@ -206,7 +206,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.CommercialCode.ClearOnNew = true;
             this.CommercialCode.DefaultValue = 0;
             this.CommercialCode.FormatCostom = "";
-            this.CommercialCode.FormatType = Dalratra.Controls.DataBase2Xtra.IFormatetype.Custom;
+            this.CommercialCode.FormatType = IFormatetype.Custom;
             this.CommercialCode.Id = ((string) (resources.GetObject("resource.Id6")));
             this.CommercialCode.IsNeeded = false;
             this.CommercialCode.IsUnique = false;

@@ -232,7 +232,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.SearchData1326.ReadOnly = true;
             this.SearchData1326.RelatedLabel = null;
             this.SearchData1326.SaveInField = "Sender";
-            this.SearchData1326.SearchAutoType = Dalratra.Classes.Cards.ICardType.Users;
+            this.SearchData1326.SearchAutoType = ICardType.Users;
             this.SearchData1326.SearchCondition = "";
             this.SearchData1326.Size = new System.Drawing.Size(275, 21);
             this.SearchData1326.TabIndex = 10;

@@ -234,7 +234,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.expirationdate.ClearOnNew = true;
             this.expirationdate.DefaultValue = ((double)(0));
             this.expirationdate.FormatCostom = "0";
-            this.expirationdate.FormatType = Dalratra.Datas.IFormatetype.Custom;
+            this.expirationdate.FormatType = IFormatetype.Custom;
             this.expirationdate.IsNeeded = false;
             this.expirationdate.IsUnique = false;
             this.expirationdate.LabelText = "ExpirationDate";
@@ -264,7 +264,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // accounttrancode
             // 
             this.accounttrancode.ClearOnNew = true;
-            this.accounttrancode.CostomFilter = Dalratra.Datas.SqlDb.CustomSecurityFilter.NeedToSet;
+            this.accounttrancode.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.accounttrancode.DefaultValue = "";
             this.accounttrancode.IsNeeded = false;
             this.accounttrancode.IsUnique = false;
@@ -274,7 +274,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.accounttrancode.Name = "accounttrancode";
             this.accounttrancode.RelatedLabel = null;
             this.accounttrancode.SaveInField = "Account";
-            this.accounttrancode.SearchAutoType = Dalratra.Datas.Enumerators.ICardType.NormalAccounts;
+            this.accounttrancode.SearchAutoType = ICardType.NormalAccounts;
             this.accounttrancode.SearchCondition = "";
             this.accounttrancode.Size = new System.Drawing.Size(354, 21);
             this.accounttrancode.TabIndex = 4;
@@ -286,7 +286,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // account
             // 
             this.account.ClearOnNew = true;
-            this.account.CostomFilter = Dalratra.Datas.SqlDb.CustomSecurityFilter.NeedToSet;
+            this.account.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.account.DefaultValue = "";
             this.account.IsNeeded = false;
             this.account.IsUnique = false;
@@ -296,7 +296,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.account.Name = "account";
             this.account.RelatedLabel = null;
             this.account.SaveInField = "Issuer";
-            this.account.SearchAutoType = Dalratra.Datas.Enumerators.ICardType.CostCenters;
+            this.account.SearchAutoType = ICardType.CostCenters;
             this.account.SearchCondition = "";
             this.account.Size = new System.Drawing.Size(354, 21);
             this.account.TabIndex = 4;
@@ -308,7 +308,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // project
             // 
             this.project.ClearOnNew = true;
-            this.project.CostomFilter = Dalratra.Datas.SqlDb.CustomSecurityFilter.NeedToSet;
+            this.project.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.project.DefaultValue = "";
             this.project.IsNeeded = false;
             this.project.IsUnique = false;
@@ -318,7 +318,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.project.Name = "project";
             this.project.RelatedLabel = null;
             this.project.SaveInField = "Customers";
-            this.project.SearchAutoType = Dalratra.Datas.Enumerators.ICardType.Projects;
+            this.project.SearchAutoType = ICardType.Projects;
             this.project.SearchCondition = "";
             this.project.Size = new System.Drawing.Size(354, 21);
             this.project.TabIndex = 4;
@@ -330,7 +330,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // branch
             // 
             this.branch.ClearOnNew = true;
-            this.branch.CostomFilter = Dalratra.Datas.SqlDb.CustomSecurityFilter.NeedToSet;
+            this.branch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.branch.DefaultValue = "";
             this.branch.IsNeeded = false;
             this.branch.IsUnique = false;
@@ -340,7 +340,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.branch.Name = "branch";
             this.branch.RelatedLabel = null;
             this.branch.SaveInField = "Warehouse";
-            this.branch.SearchAutoType = Dalratra.Datas.Enumerators.ICardType.Branches;
+            this.branch.SearchAutoType = ICardType.Branches;
             this.branch.SearchCondition = "";
             this.branch.Size = new System.Drawing.Size(354, 21);
             this.branch.TabIndex = 4;
@@ -352,7 +352,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // currency
             // 
             this.currency.ClearOnNew = true;
-            this.currency.CostomFilter = Dalratra.Datas.SqlDb.CustomSecurityFilter.NeedToSet;
+            this.currency.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.currency.DefaultValue = "";
             this.currency.IsNeeded = false;
             this.currency.IsUnique = false;
@@ -362,7 +362,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.currency.Name = "currency";
             this.currency.RelatedLabel = null;
             this.currency.SaveInField = "Currency";
-            this.currency.SearchAutoType = Dalratra.Datas.Enumerators.ICardType.Currency;
+            this.currency.SearchAutoType = ICardType.Currency;
             this.currency.SearchCondition = "";
             this.currency.Size = new System.Drawing.Size(354, 21);
             this.currency.TabIndex = 36;
@@ -423,7 +423,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // account1
             // 
             this.account1.ClearOnNew = true;
-            this.account1.CostomFilter = Dalratra.Datas.SqlDb.CustomSecurityFilter.NeedToSet;
+            this.account1.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.account1.DefaultValue = "";
             this.account1.IsNeeded = false;
             this.account1.IsUnique = false;
@@ -433,7 +433,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.account1.Name = "account1";
             this.account1.RelatedLabel = null;
             this.account1.SaveInField = "AccountingTransitAccount";
-            this.account1.SearchAutoType = Dalratra.Datas.Enumerators.ICardType.NormalAccounts;
+            this.account1.SearchAutoType = ICardType.NormalAccounts;
             this.account1.SearchCondition = "";
             this.account1.Size = new System.Drawing.Size(354, 21);
             this.account1.TabIndex = 4;
@@ -451,7 +451,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Total.ClearOnNew = true;
             this.Total.DefaultValue = ((double)(0));
             this.Total.FormatCostom = "0";
-            this.Total.FormatType = Dalratra.Datas.IFormatetype.Custom;
+            this.Total.FormatType = IFormatetype.Custom;
             this.Total.IsNeeded = false;
             this.Total.IsUnique = false;
             this.Total.LabelText = "deferrablecreditcard";

@@ -84,7 +84,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.totalAmount.ClearOnNew = true;
             this.totalAmount.DefaultValue = 0D;
             this.totalAmount.FormatCostom = "0";
-            this.totalAmount.FormatType = Dalratra.StaticData.IFormatetype.Custom;
+            this.totalAmount.FormatType = IFormatetype.Custom;
             this.totalAmount.IsNeeded = true;
             this.totalAmount.IsUnique = true;
             this.totalAmount.Location = new System.Drawing.Point(10, 9);
@@ -102,8 +102,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.totalAmount.ValueEquation = "";
             this.totalAmount.Word = "Code";
             this.InDate.AllowNullValues = false;
-            this.InDate.DateFormat = Dalratra.StaticData.DateFormats.MinusShort;
-            this.InDate.DateType = Dalratra.StaticData.IDateType.Miladi;
+            this.InDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.InDate.DateType = IDateType.Miladi;
             this.InDate.DateValue = 44608D;
             this.InDate.DefaultValue = new DateTime(((long)(0)));
             this.InDate.Location = new System.Drawing.Point(9, 63);
@@ -167,7 +167,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhAgAccountI.MaxLength = 256;
             this.SrhAgAccountI.RelatedLabel = null;
             this.SrhAgAccountI.SaveInField = "ReciverAgentId";
-            this.SrhAgAccountI.SearchAutoType = Dalratra.StaticData.ICardType.NormalAccounts;
+            this.SrhAgAccountI.SearchAutoType = ICardType.NormalAccounts;
             this.SrhAgAccountI.SearchCondition = "";
             this.SrhAgAccountI.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhAgAccountI.Size = new System.Drawing.Size(241, 21);
@@ -192,7 +192,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.quantityFour.ClearOnNew = true;
             this.quantityFour.DefaultValue = 0D;
             this.quantityFour.FormatCostom = "#,##0.###";
-            this.quantityFour.FormatType = Dalratra.StaticData.IFormatetype.Ammount;
+            this.quantityFour.FormatType = IFormatetype.Ammount;
             this.quantityFour.IsNeeded = false;
             this.quantityFour.IsUnique = false;
             this.quantityFour.Location = new System.Drawing.Point(281, 107);
@@ -225,7 +225,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.quantityFive.ClearOnNew = true;
             this.quantityFive.DefaultValue = 0D;
             this.quantityFive.FormatCostom = "#,##0.###";
-            this.quantityFive.FormatType = Dalratra.StaticData.IFormatetype.Ammount;
+            this.quantityFive.FormatType = IFormatetype.Ammount;
             this.quantityFive.IsNeeded = false;
             this.quantityFive.IsUnique = false;
             this.quantityFive.Location = new System.Drawing.Point(281, 67);
@@ -258,7 +258,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.quantitySix.ClearOnNew = true;
             this.quantitySix.DefaultValue = 0D;
             this.quantitySix.FormatCostom = "#,##0.###";
-            this.quantitySix.FormatType = Dalratra.StaticData.IFormatetype.Ammount;
+            this.quantitySix.FormatType = IFormatetype.Ammount;
             this.quantitySix.IsNeeded = false;
             this.quantitySix.IsUnique = false;
             this.quantitySix.Location = new System.Drawing.Point(281, 27);
@@ -323,7 +323,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhBranchI.MaxLength = 256;
             this.SrhBranchI.RelatedLabel = null;
             this.SrhBranchI.SaveInField = "BranchCode";
-            this.SrhBranchI.SearchAutoType = Dalratra.StaticData.ICardType.Branches;
+            this.SrhBranchI.SearchAutoType = ICardType.Branches;
             this.SrhBranchI.SearchCondition = "";
             this.SrhBranchI.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhBranchI.Size = new System.Drawing.Size(319, 21);
@@ -343,7 +343,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhProductsAccountI.MaxLength = 256;
             this.SrhProductsAccountI.RelatedLabel = null;
             this.SrhProductsAccountI.SaveInField = "AccountCode";
-            this.SrhProductsAccountI.SearchAutoType = Dalratra.StaticData.ICardType.NormalAccounts;
+            this.SrhProductsAccountI.SearchAutoType = ICardType.NormalAccounts;
             this.SrhProductsAccountI.SearchCondition = "";
             this.SrhProductsAccountI.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhProductsAccountI.Size = new System.Drawing.Size(241, 21);
@@ -363,7 +363,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhProjectI.MaxLength = 256;
             this.SrhProjectI.RelatedLabel = null;
             this.SrhProjectI.SaveInField = "ProCenterId";
-            this.SrhProjectI.SearchAutoType = Dalratra.StaticData.ICardType.Projects;
+            this.SrhProjectI.SearchAutoType = ICardType.Projects;
             this.SrhProjectI.SearchCondition = "";
             this.SrhProjectI.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhProjectI.Size = new System.Drawing.Size(241, 21);
@@ -383,7 +383,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.productSearch.MaxLength = 256;
             this.productSearch.RelatedLabel = null;
             this.productSearch.SaveInField = "AgentCode";
-            this.productSearch.SearchAutoType = Dalratra.StaticData.ICardType.AgentsCards;
+            this.productSearch.SearchAutoType = ICardType.AgentsCards;
             this.productSearch.SearchCondition = "";
             this.productSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.productSearch.Size = new System.Drawing.Size(241, 21);
@@ -403,7 +403,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhCostCenterI.MaxLength = 256;
             this.SrhCostCenterI.RelatedLabel = null;
             this.SrhCostCenterI.SaveInField = "CostCenterId";
-            this.SrhCostCenterI.SearchAutoType = Dalratra.StaticData.ICardType.CostCenters;
+            this.SrhCostCenterI.SearchAutoType = ICardType.CostCenters;
             this.SrhCostCenterI.SearchCondition = "";
             this.SrhCostCenterI.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhCostCenterI.Size = new System.Drawing.Size(241, 21);
@@ -413,8 +413,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhCostCenterI.ValueEquation = "";
             this.SrhCostCenterI.Word = "CostCenterId";
             this.InDateI.AllowNullValues = false;
-            this.InDateI.DateFormat = Dalratra.StaticData.DateFormats.MinusShort;
-            this.InDateI.DateType = Dalratra.StaticData.IDateType.Miladi;
+            this.InDateI.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.InDateI.DateType = IDateType.Miladi;
             this.InDateI.DateValue = 44608D;
             this.InDateI.DefaultValue = new DateTime(((long)(0)));
             this.InDateI.Location = new System.Drawing.Point(10, 16);
@@ -466,7 +466,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhAgAccount.MaxLength = 256;
             this.SrhAgAccount.RelatedLabel = null;
             this.SrhAgAccount.SaveInField = "ReciverAgentId";
-            this.SrhAgAccount.SearchAutoType = Dalratra.StaticData.ICardType.NormalAccounts;
+            this.SrhAgAccount.SearchAutoType = ICardType.NormalAccounts;
             this.SrhAgAccount.SearchCondition = "";
             this.SrhAgAccount.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhAgAccount.Size = new System.Drawing.Size(241, 21);
@@ -484,7 +484,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.quantityTwo.ClearOnNew = true;
             this.quantityTwo.DefaultValue = 0D;
             this.quantityTwo.FormatCostom = "#,##0.###";
-            this.quantityTwo.FormatType = Dalratra.StaticData.IFormatetype.Ammount;
+            this.quantityTwo.FormatType = IFormatetype.Ammount;
             this.quantityTwo.IsNeeded = false;
             this.quantityTwo.IsUnique = false;
             this.quantityTwo.Location = new System.Drawing.Point(281, 112);
@@ -517,7 +517,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.quantityThree.ClearOnNew = true;
             this.quantityThree.DefaultValue = 0D;
             this.quantityThree.FormatCostom = "#,##0.###";
-            this.quantityThree.FormatType = Dalratra.StaticData.IFormatetype.Ammount;
+            this.quantityThree.FormatType = IFormatetype.Ammount;
             this.quantityThree.IsNeeded = false;
             this.quantityThree.IsUnique = false;
             this.quantityThree.Location = new System.Drawing.Point(281, 72);
@@ -550,7 +550,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.quantityOne.ClearOnNew = true;
             this.quantityOne.DefaultValue = 0D;
             this.quantityOne.FormatCostom = "#,##0.###";
-            this.quantityOne.FormatType = Dalratra.StaticData.IFormatetype.Ammount;
+            this.quantityOne.FormatType = IFormatetype.Ammount;
             this.quantityOne.IsNeeded = false;
             this.quantityOne.IsUnique = false;
             this.quantityOne.Location = new System.Drawing.Point(281, 32);
@@ -615,7 +615,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhBranch.MaxLength = 256;
             this.SrhBranch.RelatedLabel = null;
             this.SrhBranch.SaveInField = "BranchCode";
-            this.SrhBranch.SearchAutoType = Dalratra.StaticData.ICardType.Branches;
+            this.SrhBranch.SearchAutoType = ICardType.Branches;
             this.SrhBranch.SearchCondition = "";
             this.SrhBranch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhBranch.Size = new System.Drawing.Size(319, 21);
@@ -635,7 +635,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhProject.MaxLength = 256;
             this.SrhProject.RelatedLabel = null;
             this.SrhProject.SaveInField = "ProCenterId";
-            this.SrhProject.SearchAutoType = Dalratra.StaticData.ICardType.Projects;
+            this.SrhProject.SearchAutoType = ICardType.Projects;
             this.SrhProject.SearchCondition = "";
             this.SrhProject.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhProject.Size = new System.Drawing.Size(319, 21);
@@ -655,7 +655,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhProductsAccount.MaxLength = 256;
             this.SrhProductsAccount.RelatedLabel = null;
             this.SrhProductsAccount.SaveInField = "AccountCode";
-            this.SrhProductsAccount.SearchAutoType = Dalratra.StaticData.ICardType.NormalAccounts;
+            this.SrhProductsAccount.SearchAutoType = ICardType.NormalAccounts;
             this.SrhProductsAccount.SearchCondition = "";
             this.SrhProductsAccount.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhProductsAccount.Size = new System.Drawing.Size(241, 21);
@@ -675,7 +675,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.storeSearch.MaxLength = 256;
             this.storeSearch.RelatedLabel = null;
             this.storeSearch.SaveInField = "AgentCode";
-            this.storeSearch.SearchAutoType = Dalratra.StaticData.ICardType.AgentsCards;
+            this.storeSearch.SearchAutoType = ICardType.AgentsCards;
             this.storeSearch.SearchCondition = "";
             this.storeSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.storeSearch.Size = new System.Drawing.Size(241, 21);
@@ -695,7 +695,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhCostCenter.MaxLength = 256;
             this.SrhCostCenter.RelatedLabel = null;
             this.SrhCostCenter.SaveInField = "CostCenterId";
-            this.SrhCostCenter.SearchAutoType = Dalratra.StaticData.ICardType.CostCenters;
+            this.SrhCostCenter.SearchAutoType = ICardType.CostCenters;
             this.SrhCostCenter.SearchCondition = "";
             this.SrhCostCenter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhCostCenter.Size = new System.Drawing.Size(241, 21);
@@ -715,8 +715,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.securityCombo.TabStop = false;
             this.securityCombo.TaskedCalendarId = 91;
             this.cardDate.AllowNullValues = false;
-            this.cardDate.DateFormat = Dalratra.StaticData.DateFormats.MinusShort;
-            this.cardDate.DateType = Dalratra.StaticData.IDateType.Miladi;
+            this.cardDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.cardDate.DateType = IDateType.Miladi;
             this.cardDate.DateValue = 44608D;
             this.cardDate.DefaultValue = new DateTime(((long)(0)));
             this.cardDate.Enabled = false;
@@ -742,7 +742,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.currencySearch.MaxLength = 256;
             this.currencySearch.RelatedLabel = null;
             this.currencySearch.SaveInField = "Currancy_Name";
-            this.currencySearch.SearchAutoType = Dalratra.StaticData.ICardType.Currency;
+            this.currencySearch.SearchAutoType = ICardType.Currency;
             this.currencySearch.SearchCondition = "";
             this.currencySearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.currencySearch.Size = new System.Drawing.Size(188, 21);
@@ -760,7 +760,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.amountBox.ClearOnNew = false;
             this.amountBox.DefaultValue = 0D;
             this.amountBox.FormatCostom = "#,##0.###";
-            this.amountBox.FormatType = Dalratra.StaticData.IFormatetype.Rate;
+            this.amountBox.FormatType = IFormatetype.Rate;
             this.amountBox.IsNeeded = true;
             this.amountBox.IsUnique = false;
             this.amountBox.Location = new System.Drawing.Point(643, 63);
@@ -812,7 +812,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.countBox.DefaultValue = 0D;
             this.countBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F);
             this.countBox.FormatCostom = "#,##0.###";
-            this.countBox.FormatType = Dalratra.StaticData.IFormatetype.Ammount;
+            this.countBox.FormatType = IFormatetype.Ammount;
             this.countBox.IsNeeded = false;
             this.countBox.IsUnique = false;
             this.countBox.Location = new System.Drawing.Point(9, 579);
@@ -876,7 +876,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.projectSearch.MaxLength = 256;
             this.projectSearch.RelatedLabel = null;
             this.projectSearch.SaveInField = "ToStoreCode";
-            this.projectSearch.SearchAutoType = Dalratra.StaticData.ICardType.Stores;
+            this.projectSearch.SearchAutoType = ICardType.Stores;
             this.projectSearch.SearchCondition = "";
             this.projectSearch.SearchType = Dalratra.Controls.SearchType.Normal;
             this.projectSearch.Size = new System.Drawing.Size(245, 21);
@@ -894,7 +894,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhFromStore.MaxLength = 256;
             this.SrhFromStore.RelatedLabel = null;
             this.SrhFromStore.SaveInField = "FromStoreCode";
-            this.SrhFromStore.SearchAutoType = Dalratra.StaticData.ICardType.Stores;
+            this.SrhFromStore.SearchAutoType = ICardType.Stores;
             this.SrhFromStore.SearchCondition = "";
             this.SrhFromStore.SearchType = Dalratra.Controls.SearchType.Normal;
             this.SrhFromStore.Size = new System.Drawing.Size(245, 21);

@@ -374,7 +374,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.ItemSearchButton.SaveInField1 = "poOptions";
             this.ItemSearchButton.SaveInField2 = "poOptions";
             this.ItemSearchButton.SaveTypeField = "poSaveType";
-            this.ItemSearchButton.SearchAutoType = Dalratra.GlobalVariables.ICardType.Projects;
+            this.ItemSearchButton.SearchAutoType = ICardType.Projects;
             this.ItemSearchButton.Size = new System.Drawing.Size(280, 24);
             this.ItemSearchButton.TabIndex = 78;
             this.ItemSearchButton.Text = "xtraSearch1";

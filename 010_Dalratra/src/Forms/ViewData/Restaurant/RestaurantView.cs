@@ -13,6 +13,7 @@ using Dalratra.Forms.DataEntry.Warehouses.POSItems;
 using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Controls.Report.DesignCard;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
+using Dalratra.Forms.ViewData.Restaurant.RatedControls;
 
 namespace Dalratra.Forms.ViewData.Restaurant
 {

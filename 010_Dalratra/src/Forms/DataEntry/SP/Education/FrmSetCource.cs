@@ -128,7 +128,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			// ones.
 			SetCourceGrid.Rows.Clear();
 			ResultGrid.Rows.Clear();
-			TBReader MyReader = Functions.GetTBReader("String1619042", Dalratra.Enums.DataAccessingType.ReadOnly);
+			TBReader MyReader = Functions.GetTBReader("String1619042", Dalratra.Classes.DataAccessingType.ReadOnly);
 			// Rows are created up front, so each reader row is written at CurrentRowIndex. This
 			// count must match the rows the reader returns.
 			SetCourceGrid.Rows.Count = MyReader.Rows.Count;
@@ -150,7 +150,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 				SetCourceGrid.Rows[MyReader.CurrentRowIndex].Visible = true;
 			}
 
-			MyReader = Functions.GetTBReader(string.Concat("String1620170", InGetCondition()), Dalratra.Enums.DataAccessingType.ReadOnly);
+			MyReader = Functions.GetTBReader(string.Concat("String1620170", InGetCondition()), Dalratra.Classes.DataAccessingType.ReadOnly);
 			while (MyReader.Read())
 			{
 				MyRow = ResultGrid.Rows.Add();
@@ -450,7 +450,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.XsBEnd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
 			this.XsBEnd.Image = ((System.Drawing.Image)(resources.GetObject("XsBEnd.Image")));
 			this.XsBEnd.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.XsBEnd.MyCommand = Dalratra.Enums.FormCommand.None;
+			this.XsBEnd.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.XsBEnd.Name = "XsBEnd";
 			this.XsBEnd.Size = new System.Drawing.Size(32, 24);
 			this.XsBEnd.Text = "xToolStripButton1";
@@ -508,7 +508,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.XsBStart.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
 			this.XsBStart.Image = ((System.Drawing.Image)(resources.GetObject("XsBStart.Image")));
 			this.XsBStart.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.XsBStart.MyCommand = Dalratra.Enums.FormCommand.None;
+			this.XsBStart.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.XsBStart.Name = "XsBStart";
 			this.XsBStart.Size = new System.Drawing.Size(32, 24);
 			this.XsBStart.Text = "xToolStripButton1";
@@ -529,7 +529,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.BtAccept.Id = "String1621516";
 			this.BtAccept.ContentAlignment = System.Drawing.ContentAlignment.MiddleLeft;
 			this.BtAccept.Location = new System.Drawing.Point(668, 423);
-			this.BtAccept.MyCommand = Dalratra.Enums.FormCommand.None;
+			this.BtAccept.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.BtAccept.Name = "BtAccept";
 			this.BtAccept.Size = new System.Drawing.Size(107, 30);
 			this.BtAccept.TabIndex = 8;
@@ -544,7 +544,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.BtCancel.Id = "String1621592";
 			this.BtCancel.ContentAlignment = System.Drawing.ContentAlignment.MiddleLeft;
 			this.BtCancel.Location = new System.Drawing.Point(552, 423);
-			this.BtCancel.MyCommand = Dalratra.Enums.FormCommand.CloseForm;
+			this.BtCancel.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
 			this.BtCancel.Name = "BtCancel";
 			this.BtCancel.Size = new System.Drawing.Size(107, 30);
 			this.BtCancel.TabIndex = 9;
@@ -583,8 +583,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			// XsEndDate
 			// 
 			this.XsEndDate.AllowNullValues = true;
-			this.XsEndDate.DateFormat = Dalratra.Enums.DateFormats.MinusShort;
-			this.XsEndDate.DateType = Dalratra.Enums.IDateType.Miladi;
+			this.XsEndDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+			this.XsEndDate.DateType = IDateType.Miladi;
 			this.XsEndDate.DateValue = 42318D;
 			this.XsEndDate.DefaultValue = new DateTime(((long)(0)));
 			this.XsEndDate.Id = "String1621788";
@@ -604,8 +604,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			// XsStartDate
 			// 
 			this.XsStartDate.AllowNullValues = true;
-			this.XsStartDate.DateFormat = Dalratra.Enums.DateFormats.MinusShort;
-			this.XsStartDate.DateType = Dalratra.Enums.IDateType.Miladi;
+			this.XsStartDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+			this.XsStartDate.DateType = IDateType.Miladi;
 			this.XsStartDate.DateValue = 42318D;
 			this.XsStartDate.DefaultValue = new DateTime(((long)(0)));
 			this.XsStartDate.Id = "String1621898";
@@ -626,7 +626,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			// 
 			this.BtBack.Id = "String1621984";
 			this.BtBack.Location = new System.Drawing.Point(544, 18);
-			this.BtBack.MyCommand = Dalratra.Enums.FormCommand.None;
+			this.BtBack.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.BtBack.Name = "BtBack";
 			this.BtBack.Size = new System.Drawing.Size(115, 23);
 			this.BtBack.TabIndex = 12;

@@ -138,7 +138,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.nationalCodeNumber.ClearOnNew = true;
             this.nationalCodeNumber.DefaultValue = 0D;
             this.nationalCodeNumber.FormatCostom = "#,##0d";
-            this.nationalCodeNumber.FormatType = Dalratra.Scripting.IFormatetype.Custom;
+            this.nationalCodeNumber.FormatType = IFormatetype.Custom;
             this.nationalCodeNumber.Id = "nationalCodeNumber";
             this.nationalCodeNumber.IsNeeded = false;
             this.nationalCodeNumber.IsUnique = false;
@@ -207,8 +207,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // infoDate
             // 
             this.infoDate.AllowNullValues = true;
-            this.infoDate.DateFormat = Dalratra.Classes.DataSwitch.DateFormats.MinusShort;
-            this.infoDate.DateType = Dalratra.Scripting.IDateType.Miladi;
+            this.infoDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.infoDate.DateType = IDateType.Miladi;
             this.infoDate.DateValue = 44387D;
             this.infoDate.DefaultValue = new System.DateTime(((long)(0)));
             this.infoDate.Id = "infoDate";
@@ -656,7 +656,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // educationTypeSearch
             // 
             this.educationTypeSearch.ClearOnNew = true;
-            this.educationTypeSearch.CostomFilter = Dalratra.Classes.DataSwitch.CustomSecurityFilter.NeedToSet;
+            this.educationTypeSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.educationTypeSearch.DefaultValue = "";
             this.educationTypeSearch.Id = "educationTypeSearch";
             this.educationTypeSearch.IsNeeded = false;
@@ -670,7 +670,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.educationTypeSearch.ReadOnly = true;
             this.educationTypeSearch.RelatedLabel = null;
             this.educationTypeSearch.SaveInField = "Education_type_code";
-            this.educationTypeSearch.SearchAutoType = Dalratra.Scripting.ICardType.NormalAccounts;
+            this.educationTypeSearch.SearchAutoType = ICardType.NormalAccounts;
             this.educationTypeSearch.SearchCondition = "";
             this.educationTypeSearch.Size = new System.Drawing.Size(302, 21);
             this.educationTypeSearch.TabIndex = 3;
@@ -838,7 +838,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             | System.Windows.Forms.AnchorStyles.Right)));
             this.operationButtons.Id = "operationButtons";
             this.operationButtons.Location = new System.Drawing.Point(67, 540);
-            this.operationButtons.MyCommand = Dalratra.Scripting.FormCommand.None;
+            this.operationButtons.MyCommand = Dalratra.Classes.FormCommand.None;
             this.operationButtons.Name = "operationButtons";
             this.operationButtons.Size = new System.Drawing.Size(224, 23);
             this.operationButtons.TabIndex = 40;
@@ -1082,8 +1082,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // motherDate
             // 
             this.motherDate.AllowNullValues = true;
-            this.motherDate.DateFormat = Dalratra.Classes.DataSwitch.DateFormats.MinusShort;
-            this.motherDate.DateType = Dalratra.Scripting.IDateType.Miladi;
+            this.motherDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            this.motherDate.DateType = IDateType.Miladi;
             this.motherDate.DateValue = 44387D;
             this.motherDate.DefaultValue = new System.DateTime(((long)(0)));
             this.motherDate.Id = "motherDate";

@@ -137,7 +137,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.DefaultItemsStore.Name = "DefaultItemsStore";
             this.DefaultItemsStore.RelatedLabel = null;
             this.DefaultItemsStore.SaveInField = "";
-            this.DefaultItemsStore.SearchAutoType = Dalratra.Enums.ICardType.Stores;
+            this.DefaultItemsStore.SearchAutoType = ICardType.Stores;
             this.DefaultItemsStore.SearchCondition = "";
             this.DefaultItemsStore.Size = new System.Drawing.Size(339, 21);
             this.DefaultItemsStore.TabIndex = 25;
@@ -155,7 +155,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.TechniciansGroup.Name = "TechniciansGroup";
             this.TechniciansGroup.RelatedLabel = null;
             this.TechniciansGroup.SaveInField = "";
-            this.TechniciansGroup.SearchAutoType = Dalratra.Enums.ICardType.AgentsGroups;
+            this.TechniciansGroup.SearchAutoType = ICardType.AgentsGroups;
             this.TechniciansGroup.SearchCondition = "";
             this.TechniciansGroup.Size = new System.Drawing.Size(339, 21);
             this.TechniciansGroup.TabIndex = 30;
@@ -173,7 +173,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.ReceiversGroup.Name = "ReceiversGroup";
             this.ReceiversGroup.RelatedLabel = null;
             this.ReceiversGroup.SaveInField = "";
-            this.ReceiversGroup.SearchAutoType = Dalratra.Enums.ICardType.AgentsGroups;
+            this.ReceiversGroup.SearchAutoType = ICardType.AgentsGroups;
             this.ReceiversGroup.SearchCondition = "";
             this.ReceiversGroup.Size = new System.Drawing.Size(339, 21);
             this.ReceiversGroup.TabIndex = 29;
@@ -191,7 +191,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.ProfitAccount.Name = "ProfitAccount";
             this.ProfitAccount.RelatedLabel = null;
             this.ProfitAccount.SaveInField = "";
-            this.ProfitAccount.SearchAutoType = Dalratra.Enums.ICardType.NormalAccounts;
+            this.ProfitAccount.SearchAutoType = ICardType.NormalAccounts;
             this.ProfitAccount.SearchCondition = "";
             this.ProfitAccount.Size = new System.Drawing.Size(339, 21);
             this.ProfitAccount.TabIndex = 27;
@@ -209,7 +209,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.FeesAccount.Name = "FeesAccount";
             this.FeesAccount.RelatedLabel = null;
             this.FeesAccount.SaveInField = "";
-            this.FeesAccount.SearchAutoType = Dalratra.Enums.ICardType.NormalAccounts;
+            this.FeesAccount.SearchAutoType = ICardType.NormalAccounts;
             this.FeesAccount.SearchCondition = "";
             this.FeesAccount.Size = new System.Drawing.Size(339, 21);
             this.FeesAccount.TabIndex = 26;
@@ -227,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.DefaultCurrency1.Name = "DefaultCurrency1";
             this.DefaultCurrency1.RelatedLabel = null;
             this.DefaultCurrency1.SaveInField = "";
-            this.DefaultCurrency1.SearchAutoType = Dalratra.Enums.ICardType.Currency;
+            this.DefaultCurrency1.SearchAutoType = ICardType.Currency;
             this.DefaultCurrency1.SearchCondition = "";
             this.DefaultCurrency1.Size = new System.Drawing.Size(339, 21);
             this.DefaultCurrency1.TabIndex = 25;
@@ -245,7 +245,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.CashAccount.Name = "CashAccount";
             this.CashAccount.RelatedLabel = null;
             this.CashAccount.SaveInField = "";
-            this.CashAccount.SearchAutoType = Dalratra.Enums.ICardType.NormalAccounts;
+            this.CashAccount.SearchAutoType = ICardType.NormalAccounts;
             this.CashAccount.SearchCondition = "";
             this.CashAccount.Size = new System.Drawing.Size(339, 21);
             this.CashAccount.TabIndex = 24;
@@ -267,7 +267,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.DefaultReceiver.RelatedLabel = null;
             this.DefaultReceiver.ReturnFields = "fid_kind";
             this.DefaultReceiver.SaveInField = "";
-            this.DefaultReceiver.SearchFor = Dalratra.Enums.SearchControlType.Receivers;
+            this.DefaultReceiver.SearchFor = SearchControlType.Receivers;
             this.DefaultReceiver.SearchIDField = "fst_stkcode";
             this.DefaultReceiver.SearchinFields = "fid_kind";
             this.DefaultReceiver.SearchSource = "";
@@ -325,7 +325,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.OperationsTemplate.Name = "OperationsTemplate";
             this.OperationsTemplate.RelatedLabel = null;
             this.OperationsTemplate.SaveInField = "";
-            this.OperationsTemplate.SearchAutoType = Dalratra.Enums.ICardType.CategoriesTypes;
+            this.OperationsTemplate.SearchAutoType = ICardType.CategoriesTypes;
             this.OperationsTemplate.SearchCondition = "";
             this.OperationsTemplate.Size = new System.Drawing.Size(339, 21);
             this.OperationsTemplate.TabIndex = 28;

@@ -266,7 +266,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.FSAgnt.Name = "FSAgnt";
             this.FSAgnt.RelatedLabel = null;
             this.FSAgnt.SaveInField = "";
-            this.FSAgnt.SearchAutoType = Dalratra.Helpers.ICardType.AgentsCards;
+            this.FSAgnt.SearchAutoType = ICardType.AgentsCards;
             this.FSAgnt.SearchCondition = "";
             this.FSAgnt.Size = new System.Drawing.Size(259, 21);
             this.FSAgnt.TabIndex = 4;
@@ -289,7 +289,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.AkItm.Name = "AkItm";
             this.AkItm.RelatedLabel = null;
             this.AkItm.SaveInField = "";
-            this.AkItm.SearchAutoType = Dalratra.Helpers.ICardType.Items;
+            this.AkItm.SearchAutoType = ICardType.Items;
             this.AkItm.SearchCondition = "";
             this.AkItm.Size = new System.Drawing.Size(259, 21);
             this.AkItm.TabIndex = 4;

@@ -338,7 +338,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             // btnRand
             // 
             this.btnRand.Location = new System.Drawing.Point(296, 8);
-            this.btnRand.MyCommand = Dalratra.Codes.FormCommand.None;
+            this.btnRand.MyCommand = Dalratra.Classes.FormCommand.None;
             this.btnRand.Name = "btnRand";
             this.btnRand.Size = new System.Drawing.Size(252, 25);
             this.btnRand.TabIndex = 6;

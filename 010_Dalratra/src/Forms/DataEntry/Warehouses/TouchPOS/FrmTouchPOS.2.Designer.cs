@@ -600,7 +600,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             // 
             this.DateInput.AllowNullValues = false;
             this.DateInput.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.DateInput.DateFormat = Dalratra.Controls.EnterEdit.DateFormats.MinusShort;
+            this.DateInput.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.DateInput.DateType = IDateType.Miladi;
             this.DateInput.DateValue = 43788D;
             this.DateInput.DefaultValue = new System.DateTime(((long)(0)));
