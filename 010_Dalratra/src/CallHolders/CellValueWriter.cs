@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 93 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class CellValueWriter
+{
+    public static readonly CallSlot<object> DefaultStyle2 = CallSlot<object>.Set("Value");
+    public static readonly CallSlot<object> Language = CallSlot<object>.Set("RowData");
+    public static readonly CallSlot<object> WriteOptions = CallSlot<object>.Set("Value");
+    public static R SetCellValue2<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ColumnWidthCalculator
+{
+    public static readonly CallSlot<int> Slot01 = CallSlot<int>.Get("Height");
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

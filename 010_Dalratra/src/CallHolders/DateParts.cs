@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DateParts
+{
+    public static readonly CallSlot<int> Part = CallSlot<int>.None(); // nothing at its call sites identifies the member
+    public static R Get<T0, R>(ref T0 a0, CallSlot<R> slot)
+    { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
+}

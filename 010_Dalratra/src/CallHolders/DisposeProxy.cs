@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class DisposeProxy
+{
+    public static readonly CallSlot<object> OpenPrice = CallSlot<object>.Call("Dispose");
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 6 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ExpandoFlagSetter
+{
+    public static readonly CallSlot<object> Slot04 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Slot05 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

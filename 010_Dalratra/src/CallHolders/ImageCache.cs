@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ImageCache
+{
+    public static readonly CallSlot<int> Primary = CallSlot<int>.Of("Convert.ToInt32", a => global::System.Convert.ToInt32(a[0], global::System.Globalization.CultureInfo.InvariantCulture));
+    public static R ToInt<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

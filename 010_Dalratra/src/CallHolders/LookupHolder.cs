@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class LookupHolder
+{
+    public static readonly CallSlot<double> Default = CallSlot<double>.Of("Math.Round", a => global::System.Math.Round(global::System.Convert.ToDouble(a[0]), global::System.Convert.ToInt32(a[1])));
+    public static R RoundValue<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolder03
+{
+    public static readonly CallSlot<string> Slot4 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static R Get<R>(CallSlot<R> slot) { return slot.Run(); }
+}

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class StateHolder12
+{
+    public static readonly CallSlot<object> Value01 = CallSlot<object>.Event("CellMouseUp");
+    public static R AttachMouseUp<R>(object a0, global::TenTec.Windows.iGridLib.iGCellMouseUpEventHandler a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ValueSource
+{
+    public static readonly CallSlot<object> Slot1 = CallSlot<object>.Of("Guid.NewGuid", a => global::System.Guid.NewGuid());
+    public static R Fetch<R>(CallSlot<R> slot) { return slot.Run(); }
+}

@@ -1,0 +1,18 @@
+// Call holder of 010, written from its 54 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class xbgNkmatjTunc4v73Pe
+{
+    public static readonly CallSlot<string> DefaultFontStyle = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> DefaultPrefix = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> IgnoreCase = CallSlot<string>.Call("ToUpper");
+    public static readonly CallSlot<string> Slot02 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot03 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot05 = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> Slot06 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot07 = CallSlot<string>.Get("Text");
+    public static readonly CallSlot<string> Slot10 = CallSlot<string>.Call("ToUpper");
+    public static readonly CallSlot<string> Slot11 = CallSlot<string>.Call("Trim");
+    public static readonly CallSlot<string> Slot17 = CallSlot<string>.Get("LabelText");
+    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}
