@@ -76,6 +76,14 @@ namespace TenTec.Windows.iGridLib
         public bool AllowSizing { get; set; } = true;
         public bool AllowMoving { get; set; } = true;
         public iGSortType SortType { get; set; } = iGSortType.ByText;
+        /// <summary>False: new columns do nothing when their header is clicked.</summary>
+        public bool AllowClickEvent { get; set; } = true;
+        /// <summary>False: new columns are not sorted by a header click.</summary>
+        public bool AllowUserSort { get; set; } = true;
+        // Clipboard, formatting and grid-line switches for new columns; kept, the stand-in's cells copy, format and draw the same.
+        public bool AllowCutCopy { get; set; } = true;
+        public bool AllowFormatting { get; set; } = true;
+        public iGGridLinesMode GridLinesMode { get; set; } = iGGridLinesMode.Both;
     }
 
     /// <summary>Values a new row starts with (the grid's DefaultRow and Rows.AddRange patterns).</summary>
@@ -83,6 +91,7 @@ namespace TenTec.Windows.iGridLib
     {
         public string Key { get; set; }
         public int Height { get; set; } = 18;
+        public int NormalCellHeight { get { return Height; } set { Height = value; } }
         public bool Visible { get; set; } = true;
         public bool Sortable { get; set; } = true;
         public int Level { get; set; }
@@ -120,7 +129,8 @@ namespace TenTec.Windows.iGridLib
             ColHdrStyle = p.ColHdrStyle ?? new iGColHdrStyle();
             AllowSizing = p.AllowSizing;
             AllowMoving = p.AllowMoving;
-            SortType = p.SortType;
+            SortType = p.AllowUserSort ? p.SortType : iGSortType.None;
+            AllowClick = p.AllowClickEvent;
             Cells = new iGColCellCollection(this);
         }
 
@@ -149,6 +159,9 @@ namespace TenTec.Windows.iGridLib
             set { grid?.Cols.Move(this, value); }
         }
         public object Tag { get; set; }
+        /// <summary>The column's information object: its Tag.</summary>
+        public object ColInformation { get { return Tag; } set { Tag = value; } }
+        public object AdditionalParameters { get { return Tag; } set { Tag = value; } }
         public iGCellStyle CellStyle { get; set; }
         public iGColHdrStyle ColHdrStyle { get; set; }
         public bool AllowSizing { get; set; }
@@ -177,7 +190,14 @@ namespace TenTec.Windows.iGridLib
             get { return CellStyle.ReadOnly != iGBool.True; }
             set { CellStyle.ReadOnly = value ? iGBool.NotSet : iGBool.True; }
         }
+        public bool Editable { get { return AllowEdit; } set { AllowEdit = value; } }
         public bool CanEdit { get { return AllowEdit && Enabled && (grid == null || !grid.ReadOnly); } }
+        // Switches the code sets on new columns and nothing reads; kept.
+        public bool Action { get; set; } = true;
+        public bool Remove { get; set; } = true;
+        public bool IsVirtual { get; set; }
+        public bool Dynamic { get; set; } = true;
+        public bool DropDownStyle { get; set; } = true;
         public bool Sortable
         {
             get { return SortType != iGSortType.None; }
@@ -195,6 +215,16 @@ namespace TenTec.Windows.iGridLib
         public Color BackColor { get { return CellStyle.BackColor; } set { CellStyle.BackColor = value; } }
         /// <summary>Left edge in the grid's scrolled area.</summary>
         public int Left { get { return grid == null ? 0 : grid.ColLeft(this); } }
+        /// <summary>Left edge in the grid's client area, after scrolling.</summary>
+        public int X { get { return grid == null ? 0 : grid.ColX(this); } }
+        /// <summary>Makes the column as wide as its header text and the widest text of its cells.</summary>
+        public void AutoWidth()
+        {
+            if (grid == null) return;
+            int w = TextRenderer.MeasureText(Convert.ToString(Text) ?? "", grid.Font).Width;
+            foreach (iGRow r in grid.Rows) w = Math.Max(w, TextRenderer.MeasureText(r.Cells[Index].Text, r.Font ?? grid.Font).Width);
+            Width = w + 8;
+        }
         public iGColHdr ColHdr { get { return new iGColHdr(this); } }
     }
 
@@ -283,6 +313,16 @@ namespace TenTec.Windows.iGridLib
         public iGCell RowTextCell { get; private set; }
         public iGBool Selectable { get; set; }
         public iGBool ReadOnly { get; set; }
+        /// <summary>Top edge in the grid's client area, after scrolling (0 when the row is not shown).</summary>
+        public int Y { get { return grid == null ? 0 : grid.RowY(this); } }
+        /// <summary>Makes the row as high as the tallest text of its cells.</summary>
+        public void AutoHeight()
+        {
+            if (grid == null) return;
+            int h = 0;
+            foreach (iGCol c in grid.Cols) if (c.Visible) h = Math.Max(h, TextRenderer.MeasureText(Cells[c].Text, Font ?? grid.Font, new Size(Math.Max(1, c.Width), 0), TextFormatFlags.WordBreak).Height);
+            Height = h + 4;
+        }
         /// <summary>False greys the row's cells and makes them read-only.</summary>
         public iGBool Enabled { get; set; }
         public Color BackColor { get; set; } = Color.Empty;
@@ -340,6 +380,8 @@ namespace TenTec.Windows.iGridLib
             get { return value; }
             set { this.value = value; row.grid?.Invalidate(); }
         }
+        /// <summary>The text shown in the cell; setting it stores the text as the value.</summary>
+        public string Caption { get { return Text; } set { Value = value; } }
         /// <summary>The value as shown: formatted by the effective style's FormatString.</summary>
         public string Text
         {
@@ -446,6 +488,9 @@ namespace TenTec.Windows.iGridLib
         readonly iGrid grid;
         readonly List<iGCol> list = new List<iGCol>();
         internal iGColCollection(iGrid grid) { this.grid = grid; }
+        /// <summary>The style the cells and headers of every column fall back to (the grid's DefaultCol styles).</summary>
+        public iGCellStyle DefaultCellStyle { get { return grid.DefaultCol.CellStyle; } set { grid.DefaultCol.CellStyle = value; grid.Invalidate(); } }
+        public iGColHdrStyle DefaultColHdrStyle { get { return grid.DefaultCol.ColHdrStyle; } set { grid.DefaultCol.ColHdrStyle = value; grid.Invalidate(); } }
 
         /// <summary>The number of columns; setting it adds columns at the end or removes the last ones.</summary>
         public int Count
@@ -472,6 +517,8 @@ namespace TenTec.Windows.iGridLib
         {
             return Add(new iGColPattern { Key = key, Text = text, Width = width, CellStyle = null, ColHdrStyle = null });
         }
+        /// <summary>The column's kind: Default, the only one the code names, is a plain column.</summary>
+        public iGCol Add(string key, object text, int width, iGColType type) { return Add(key, text, width); }
         public iGCol Add(iGColPattern pattern)
         {
             if (!string.IsNullOrEmpty(pattern.Key) && IndexOf(pattern.Key) >= 0) throw new ArgumentException("A column with the key " + pattern.Key + " already exists.");
@@ -557,6 +604,8 @@ namespace TenTec.Windows.iGridLib
         readonly iGrid grid;
         internal readonly List<iGRow> list = new List<iGRow>();
         internal iGRowCollection(iGrid grid) { this.grid = grid; }
+        /// <summary>The cell style new rows start with (the grid's DefaultRow style).</summary>
+        public iGCellStyle DefaultCellStyle { get { return grid.DefaultRow.CellStyle; } set { grid.DefaultRow.CellStyle = value; } }
 
         /// <summary>The number of rows; setting it adds rows at the end or removes the last ones.</summary>
         public int Count

@@ -26,7 +26,7 @@ namespace TenTec.Windows.iGridLib
         public bool UseXPStyles { get; set; } = true;
         public iGHdrAutoHeightFlags AutoHeightFlags { get; set; }
         public iGControlPaintAppearance Appearance { get; set; }
-        public bool AutoHeightEvents { get; set; }
+        public iGHdrAutoHeightFlags AutoHeightEvents { get; set; }
         /// <summary>The header cell of a column (header row 0).</summary>
         public iGColHdr this[int rowIndex, int colIndex] { get { return grid.Cols[colIndex].ColHdr; } }
         public iGColHdr this[int rowIndex, string colKey] { get { return grid.Cols[colKey].ColHdr; } }
@@ -130,6 +130,8 @@ namespace TenTec.Windows.iGridLib
         public iGPenStyle HorizontalLastRow { get; set; } = new iGPenStyle();
         public iGPenStyle VerticalLastCol { get; set; } = new iGPenStyle();
         public iGPenStyle GroupRows { get; set; } = new iGPenStyle();
+        public iGPenStyle HorizontalExtended { get; set; } = new iGPenStyle();
+        public iGPenStyle VerticalExtended { get; set; } = new iGPenStyle();
     }
 
     public class iGSearchAsType
@@ -662,6 +664,15 @@ namespace TenTec.Windows.iGridLib
             int x = 0;
             foreach (iGCol c in Cols.InOrder()) { if (c == col) return x; if (c.Visible) x += c.Width; }
             return x;
+        }
+
+        internal int ColX(iGCol col) { return DataArea().Left + ColLeft(col) - hs.Value; }
+
+        internal int RowY(iGRow row)
+        {
+            Layout2();
+            int i = shown.IndexOf(row);
+            return i < 0 ? 0 : DataArea().Top + tops[i] - vs.Value;
         }
 
         internal Rectangle CellBounds(iGRow row, iGCol col)
