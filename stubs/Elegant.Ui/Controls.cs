@@ -62,11 +62,15 @@ namespace Elegant.Ui
         public Image LargeImage { get { return largeImage; } set { largeImage = value; Invalidate(); } }
         public Image Image { get { return SmallImage; } set { SmallImage = value; } }
         public ContentAlignment TextAlign { get; set; } = ContentAlignment.MiddleCenter;
+        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; Invalidate(); } }
+        public string ToolTipText { get { return ToolTip; } set { ToolTip = value; } }
         public ContentAlignment ImageAlign { get; set; } = ContentAlignment.MiddleLeft;
         public TextImageRelation TextImageRelation { get; set; } = TextImageRelation.ImageBeforeText;
         public bool DrawFocusRectangle { get; set; } = true;
         public DialogResult DialogResult { get; set; }
         public bool UseVisualStyleBackColor { get; set; } = true;
+        /// <summary>False: the button at rest shows its own back colour instead of the theme's button face.</summary>
+        public bool UseVisualThemeForBackground { get; set; } = true;
         /// <summary>Raised when the button is pressed and then again and again while it is held down.</summary>
         public event EventHandler ClickContinue;
         Timer repeat;
@@ -86,7 +90,7 @@ namespace Elegant.Ui
             Graphics g = e.Graphics;
             Rectangle r = ClientRectangle;
             if (pressed || hot || IsChecked) ButtonRenderer.DrawButton(g, r, pressed || IsChecked ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed : System.Windows.Forms.VisualStyles.PushButtonState.Hot);
-            else if (BorderAlways) ButtonRenderer.DrawButton(g, r, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            else if (BorderAlways && UseVisualThemeForBackground) ButtonRenderer.DrawButton(g, r, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
             bool large = Height >= 50 && Width < Height * 2;
             Image img = ShownImage(large);
             Rectangle tr = Rectangle.Inflate(r, -3, -2);
@@ -345,6 +349,11 @@ namespace Elegant.Ui
         public bool DroppedDown { get { return editor.DroppedDown; } set { editor.DroppedDown = value; } }
         public int DropDownWidth { get { return editor.DropDownWidth; } set { editor.DropDownWidth = value; } }
         public int DropDownHeight { get { return editor.DropDownHeight; } set { editor.DropDownHeight = value; } }
+        public int MaxDropDownItems { get { return editor.MaxDropDownItems; } set { editor.MaxDropDownItems = value; } }
+        public IFormatProvider FormatProvider { get { return FormatInfo; } set { FormatInfo = value; } }
+        // Whether the open list keeps the focus and can be resized by its corner; kept, the list is the plain Windows one.
+        public bool DropDownHoldsFocus { get; set; }
+        public bool DropDownResizable { get; set; }
         // The size of the drop-down button and of the items' large images in the ribbon's theme; kept, the box is drawn plainly.
         public Size ButtonSize { get; set; }
         public int LargeImageSize { get; set; }
@@ -422,6 +431,10 @@ namespace Elegant.Ui
         public decimal MinValue { get { return Minimum; } set { Minimum = value; } }
         public int DecimalPlaces { get { return editor.DecimalPlaces; } set { editor.DecimalPlaces = value; } }
         public IFormatProvider FormatProvider { get; set; }
+        public HorizontalAlignment TextAlign { get { return editor.TextAlign; } set { editor.TextAlign = value; } }
+        public bool ReadOnly { get { return editor.ReadOnly; } set { editor.ReadOnly = value; } }
+        /// <summary>A format for the shown value; kept, the box shows the value with its decimal places.</summary>
+        public string FormatString { get; set; }
         public FontStyle FontStyle { get { return Font.Style; } set { Font = new Font(Font, value); } }
     }
 
@@ -466,13 +479,40 @@ namespace Elegant.Ui
         public int DesiredWidth { get { return Width; } set { Width = value; } }
         /// <summary>The look's number in the theme; kept, the bar is drawn the same.</summary>
         public int Appearance { get; set; }
+        /// <summary>False: the bar's ground is its own back colour instead of the theme's.</summary>
+        public bool UseVisualStyleBackColor { get; set; } = true;
+        ProgressBarStyle style = ProgressBarStyle.Blocks;
+        Timer marquee;
+        int marqueeLeft;
+        /// <summary>Marquee: a block runs along the bar over and over, whatever the value.</summary>
+        public ProgressBarStyle Style
+        {
+            get { return style; }
+            set
+            {
+                style = value;
+                if (value == ProgressBarStyle.Marquee)
+                {
+                    if (marquee == null)
+                    {
+                        marquee = new Timer { Interval = 50 };
+                        marquee.Tick += (s, e) => { marqueeLeft = (marqueeLeft + 4) % Math.Max(1, Width); Invalidate(); };
+                    }
+                    marquee.Start();
+                }
+                else marquee?.Stop();
+                Invalidate();
+            }
+        }
+        protected override void Dispose(bool disposing) { if (disposing) marquee?.Dispose(); base.Dispose(disposing); }
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle r = ClientRectangle;
-            if (ProgressBarRenderer.IsSupported) ProgressBarRenderer.DrawHorizontalBar(e.Graphics, r);
-            else { e.Graphics.FillRectangle(SystemBrushes.Window, r); ControlPaint.DrawBorder(e.Graphics, r, SystemColors.ControlDark, ButtonBorderStyle.Solid); }
+            if (ProgressBarRenderer.IsSupported && UseVisualStyleBackColor) ProgressBarRenderer.DrawHorizontalBar(e.Graphics, r);
+            else { using (SolidBrush b = new SolidBrush(UseVisualStyleBackColor ? SystemColors.Window : BackColor)) e.Graphics.FillRectangle(b, r); ControlPaint.DrawBorder(e.Graphics, r, SystemColors.ControlDark, ButtonBorderStyle.Solid); }
             int span = Math.Max(1, maximum - minimum);
-            Rectangle f = new Rectangle(r.X + 1, r.Y + 1, (int)((long)(r.Width - 2) * (value - minimum) / span), r.Height - 2);
+            Rectangle f = style == ProgressBarStyle.Marquee ? new Rectangle(r.X + 1 + marqueeLeft, r.Y + 1, Math.Min(r.Width / 4, r.Width - 2 - marqueeLeft), r.Height - 2)
+                : new Rectangle(r.X + 1, r.Y + 1, (int)((long)(r.Width - 2) * (value - minimum) / span), r.Height - 2);
             if (f.Width > 0) e.Graphics.FillRectangle(SystemBrushes.Highlight, f);
             if (!string.IsNullOrEmpty(Text)) TextRenderer.DrawText(e.Graphics, Text, Font, r, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             base.OnPaint(e);
