@@ -2,9 +2,9 @@
 
 internal static class SortOrder2
 {
-    public static readonly CallSlot<object> Handler = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> RowsField = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<object> Handler = CallSlot<object>.Get("Rows");
+    public static readonly CallSlot<object> RowsField = CallSlot<object>.Get("Rows");
+    public static readonly CallSlot<object> Slot = CallSlot<object>.Get("Rows");
     public static R Get<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

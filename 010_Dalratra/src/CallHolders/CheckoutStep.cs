@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class CheckoutStep
+{
+    public static readonly CallSlot<global::System.ComponentModel.IComponent> Primary = CallSlot<global::System.ComponentModel.IComponent>.Get("Component");
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 5 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ColumnLookup
+{
+    public static readonly CallSlot<object> ByKey = CallSlot<object>.Get("Item");
+    public static R Find<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R GetColumn<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class InvoiceLayout
+{
+    public static readonly CallSlot<global::System.Reflection.PropertyInfo[]> Default = CallSlot<global::System.Reflection.PropertyInfo[]>.Call("GetProperties");
+    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class LanguageOptions
+{
+    public static readonly CallSlot<int> Instance = CallSlot<int>.Call("IndexOf");
+    public static R IndexOf<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}

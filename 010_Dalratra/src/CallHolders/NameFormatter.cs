@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class NameFormatter
+{
+    public static readonly CallSlot<string> Slot03 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}

@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class SlotHolderBA
+{
+    public static readonly CallSlot<double> Primary = CallSlot<double>.Of("Convert.ToDouble", a => global::System.Convert.ToDouble(a[0], global::System.Globalization.CultureInfo.InvariantCulture));
+    public static R ToNumber<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}
