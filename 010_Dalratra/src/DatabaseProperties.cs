@@ -86,7 +86,7 @@ namespace Dalratra
         }
         public static void ResetUser()
         {
-            Database.UserProperties.Clear();
+            Dalratra.Classes.Database.UserProperties.Clear();
             __UserInfo = null;
         }
 

@@ -12,8 +12,8 @@ namespace Dalratra.Controls.Forms
     {
 
         #region منابع محلی
-        internal XtrRibbon.XtrButton acceptButton;
-        internal XtrRibbon.XtrButton cancelButton;
+        internal Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton acceptButton;
+        internal Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton cancelButton;
         #endregion
         #region رویداد ها
         public event System.ComponentModel.CancelEventHandler Accepted;
@@ -25,8 +25,8 @@ namespace Dalratra.Controls.Forms
         internal bool canRepositionButtons = true;
         public FormOKCancel()
         {
-            acceptButton = new XtrRibbon.XtrButton();
-            cancelButton = new XtrRibbon.XtrButton();
+            acceptButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            cancelButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             cancelButton.Click += BtCansel_Click;
             acceptButton.Click += BtAccept_Click;
 

@@ -179,7 +179,7 @@ namespace  Dalratra.Forms.DataEntry
             NmbTrnct.Visible = NmbTrnctRate.Visible = !Functions.NoText(designReader["AccURAcc"]);
             // حماية البطاقة عن طريق المجموعة
             NmbBondNo.AllowSaveData = designReader.GetBoolean("EnableGroupEntriesSecurity");
-            if (Database.UserProperties.Group.SeparateGroup == true)
+            if (Dalratra.Classes.Database.UserProperties.Group.SeparateGroup == true)
                 DataEntryMethods.PrepareFormWithGroupRules(this, SrhContraCostCenter, SrhContraProject, SrhContraBranch, null, SrhContraAccount);
             // Called after the contra defaults and group rules above, which supply the cost
             // centre, project and branch it uses.

@@ -370,7 +370,7 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         private void AddTheme(string strText, string strTooltip, Image image)
         {
-            ControlsSample.Theme item = new ControlsSample.Theme(Translator.Term(strText), strTooltip, image);
+            Elegant.Ui.Samples.ControlsSample.Theme item = new Elegant.Ui.Samples.ControlsSample.Theme(Translator.Term(strText), strTooltip, image);
             MySec.Add(item);
         }
         #region PrepareMe

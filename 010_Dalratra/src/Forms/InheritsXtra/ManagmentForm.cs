@@ -18,8 +18,8 @@ namespace Dalratra.Forms.InheritsXtra
     public class ManagmentForm : XtrForm
     {
         private IContainer components;
-        public XtrRibbon.XtrButton BtAccept;
-        public XtrRibbon.XtrButton BtClose;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtAccept;
+        public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtClose;
         internal TowStringsValueCollection StringValues;
         private CancelEventHandler closingHandler;
 
@@ -45,8 +45,8 @@ namespace Dalratra.Forms.InheritsXtra
 
         private void InitializeComponent()
         {
-            BtAccept = new XtrRibbon.XtrButton();
-            BtClose = new XtrRibbon.XtrButton();
+            BtAccept = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            BtClose = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             ((ISupportInitialize)(Errp)).BeginInit();
             SuspendLayout();
 

@@ -15,7 +15,7 @@ namespace Dalratra.Forms.Reports
         /// currency-difference sub-rows at level 1. Updates the form-level accountBalance as it
         /// goes, so entries must be added in statement order for the running balance to be right.
         /// </summary>
-        private void AddStatementRow(DataRow o, ObdavoReportView.ReportGrid gGrid)
+        private void AddStatementRow(DataRow o, Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid gGrid)
         {
             MvInfo ROI = new MvInfo();
             iGRow r = gGrid.Rows.Add();

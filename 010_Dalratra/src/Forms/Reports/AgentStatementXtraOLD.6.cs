@@ -16,7 +16,7 @@ namespace Dalratra.Forms.Reports
     public partial class AgentStatementXtraOLD : FinalReport
     {
 
-        private void FillStatementGrid(DataRow dr, ObdavoReportView.ReportGrid grid)
+        private void FillStatementGrid(DataRow dr, Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid grid)
         {
             //Payments
             var Sql = "Cash Br.ID,Price,ID";

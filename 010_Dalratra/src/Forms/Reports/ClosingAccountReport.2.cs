@@ -13,7 +13,7 @@ namespace Dalratra.Forms.Reports
         /// Rebuilds the report grid's columns from the current options, so it can run again each
         /// time the options change.
         /// </summary>
-        private void ConfigureColumns(ObdavoReportView.ReportGrid g)
+        private void ConfigureColumns(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid g)
         {
             GridClosingAccountProps(g.Grid);
             ReportGrid2.ClearCols();

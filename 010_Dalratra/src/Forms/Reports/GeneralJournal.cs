@@ -140,7 +140,7 @@ namespace Dalratra.Forms.Reports
                                 VideoEncoder.Bitrate);
             // Group rules are applied only when the user's group has SeparateFinancialReports set.
             // Only the account, branch and supplier filters are passed here, not customerSearch.
-            if (Database.UserProperties.Group.SeparateFinancialReports)
+            if (Dalratra.Classes.Database.UserProperties.Group.SeparateFinancialReports)
                 ReportsTools.PrepareReportWithGroupRules(this, accountFilter, branchSearch, supplierSearch);
         }
 

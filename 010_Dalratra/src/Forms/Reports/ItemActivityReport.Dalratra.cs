@@ -108,7 +108,7 @@ namespace Dalratra.Forms.Reports
 			}
 		}
 
-		private void PrepareGrid( ObdavoReportView.ReportGrid grid )
+		private void PrepareGrid( Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid grid )
 		{
 			mln9bTfliJ0 = DetailsEnabled && ( grid.Cols[ "unit_key" ].Visible ||
 			 grid.Cols[ "unit_name" ].Visible ||
@@ -152,7 +152,7 @@ namespace Dalratra.Forms.Reports
 			}
 		}
 
-		private void AddItemsRecursive( ObdavoReportView.ReportGrid grid, string parentKey )
+		private void AddItemsRecursive( Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid grid, string parentKey )
 		{
 			DataTable table = null;
 			if( !Functions.NoText( parentKey ) )

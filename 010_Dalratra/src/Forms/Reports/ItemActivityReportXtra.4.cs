@@ -20,7 +20,7 @@ namespace Dalratra.Forms.Reports
             return mln9bTfliJ0 && !IsDefaultCurrency();
         }
 
-        void AddItem(ObdavoReportView.ReportGrid Tv, string ItemID)
+        void AddItem(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid Tv, string ItemID)
         {
             string QtyValue = VNr9b75Monu.GetFieldStatament(0, BillFieldPrefix, CurrencySearch2.Value, GetAmount(), RateByDate);
 

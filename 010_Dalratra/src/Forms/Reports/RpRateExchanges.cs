@@ -121,7 +121,7 @@ namespace Dalratra.Forms.Reports
                 while (reader.Read())
                     list4.Add(new StringAndObject(reader.GetString(StringTable.StringTable.GetString2(133820)), reader.GetString(StringTable.StringTable.GetString2(6330))));
 
-                StringAndBool resultBox = Functions.InpuBox(StringTable.StringTable.GetString2(1016372), StringTable.StringTable.GetString2(1016394), "", Messages.ValueType.Combo, list4);
+                StringAndBool resultBox = Functions.InpuBox(StringTable.StringTable.GetString2(1016372), StringTable.StringTable.GetString2(1016394), "", Dalratra.Forms.Tools.Messages.ValueType.Combo, list4);
                 // Nothing happens if the choice box is cancelled or the command returns anything
                 // other than an EntryBond form.
                 if (resultBox.BoolValue)

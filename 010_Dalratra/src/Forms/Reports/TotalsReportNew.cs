@@ -578,7 +578,7 @@ namespace Dalratra.Forms.Reports
 
         #region GetData
 
-        private void LoadRows(ObdavoReportView.ReportGrid Grid)
+        private void LoadRows(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid Grid)
         {
             // Clearing first and starting the balance at 0 means every reload recomputes the
             // running total from the first row returned.

@@ -96,7 +96,7 @@ namespace Dalratra.Forms.ViewData
         void ArchiveGuide_MenuOpening(object c, System.EventArgs e)
         {
             /* If there is no selected item in the tree. Disable these two Actions */
-            XtrPopup.XtrPopupItem menuEdit = this.treeGrid.MenuItems["#res-1091728"];
+            Dalratra.Controls.XtraControls.XtrPopup.XtrPopupItem menuEdit = this.treeGrid.MenuItems["#res-1091728"];
             // A key of five characters or fewer counts as no selection, so Edit and Delete are
             // disabled; keys of new nodes are GUID strings of 36 characters.
             bool allowSetSelected = GetCurrentKey().Length > 5;

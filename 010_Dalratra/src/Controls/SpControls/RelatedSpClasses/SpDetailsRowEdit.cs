@@ -83,7 +83,7 @@ namespace Dalratra.Controls.SpControls.RelatedSpClasses
                 {
                     case XtrColType.Number:
                     case XtrColType.NumberView:
-                        Dr[Col.Name] = Methods.SpMath.CalcThis(value);
+                        Dr[Col.Name] = Dalratra.Classes.Methods.SpMath.CalcThis(value);
                         break;
                     case XtrColType.SearshData:
                         if (!Functions.NoText(value))

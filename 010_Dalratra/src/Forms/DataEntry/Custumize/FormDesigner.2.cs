@@ -181,7 +181,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             {
                 // Every control in toolsGroup that is not an XtrButton is cast to ObdavoToggleButton.
                 // Any other control type there throws InvalidCastException.
-                if (!(ctrl is XtrRibbon.XtrButton)) ((ObdavoToggleButton)ctrl).IsChecked = false;
+                if (!(ctrl is Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton)) ((ObdavoToggleButton)ctrl).IsChecked = false;
             }
         }
         /// <summary>
@@ -228,7 +228,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
                 controlList.Add(ctrl);
                 HookMouseDown(ctrl);
 
-                if (ctrl is XtrRibbon.XtrButton)
+                if (ctrl is Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton)
                 {
                     if (!ctrl.Visible) ctrl.Visible = true;
                 }
@@ -238,7 +238,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             // name, when one exists.
             foreach (Control ctrl in ForFrm.Controls)
             {
-                if (ctrl is XtrRibbon.XtrButton)
+                if (ctrl is Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton)
                 {
                     if (!Functions.NoText(ctrl.Tag))
                     {

@@ -149,7 +149,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             SetFormToFillData(Paramts);
             // These user entries are added after SetFormToFillData has sorted the list, so they
             // are not part of that sort.
-            foreach (TowStringsValue x in Database.UserProperties.Group.CurrenctUserData.Items) Paramts.Add(new TowStringsValue($"$User_{x.Value1}$",string.Concat("User ", x.Value1)));
+            foreach (TowStringsValue x in Dalratra.Classes.Database.UserProperties.Group.CurrenctUserData.Items) Paramts.Add(new TowStringsValue($"$User_{x.Value1}$",string.Concat("User ", x.Value1)));
         }
 
         public FormScriptEditor() 

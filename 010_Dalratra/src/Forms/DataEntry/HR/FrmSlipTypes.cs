@@ -45,9 +45,9 @@ namespace Dalratra.Forms.DataEntry.HR
 						e.Cancel=true;
 						return;
 					}	
-						Database.AdministrationsPropertis.Properties[Database.AdministrationsType.BondsManagment,AC_CardS.Value,"MG_One_Card"]="0";		
+						Dalratra.Classes.Database.AdministrationsPropertis.Properties[Database.AdministrationsType.BondsManagment,AC_CardS.Value,"MG_One_Card"]="0";		
 				}
-					  Database.AdministrationsPropertis.Properties[Database.AdministrationsType.BondsManagment,AC_CardS.Value,"MG_One_Card"]=1;			 	
+					  Dalratra.Classes.Database.AdministrationsPropertis.Properties[Database.AdministrationsType.BondsManagment,AC_CardS.Value,"MG_One_Card"]=1;			 	
 			}
 		}
 

@@ -109,7 +109,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             PaymentsDetailsButton btPayment = this.BtPayment;
             // A cash account set on the user's group takes precedence over the bill type's
             // CashAcc. The same value is given to the payment button so both stay in agreement.
-            this.CashAccount = str1 = Functions.IsEmpty(Database.UserProperties.Group.CashAcID, Functions.CString(this.Reader["CashAcc"]));
+            this.CashAccount = str1 = Functions.IsEmpty(Dalratra.Classes.Database.UserProperties.Group.CashAcID, Functions.CString(this.Reader["CashAcc"]));
             btPayment.CashAcc = str1;
             this.BillCode = Functions.CString(this.Reader["B_Code"]);
             this.AgentAccountLoc = new AddAgentAccountLoc(this.SrhAgent, this.SrhAgAccount, this, this.SearchText, this.SrhCostCenter, this.CmbPayMethod);

@@ -884,7 +884,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 				EntryGrid.Cols["curr"].CellStyle.Enabled = iGBool.False;
 			}
 			else Dalratra.Controls.ControlsLibraries.AddAccountCurrencyGridLoc(this, EntryGrid, "paracnt", "curr", "currate", txtCurrency, DataDateControl);
-			if (Database.UserProperties.Group.SeparateGroup) DataEntryMethods.PrepareFormWithGroupRules(this, SrhCostCenter, xtrSearchData1, xtrSearchData3, null, SrhAccount);
+			if (Dalratra.Classes.Database.UserProperties.Group.SeparateGroup) DataEntryMethods.PrepareFormWithGroupRules(this, SrhCostCenter, xtrSearchData1, xtrSearchData3, null, SrhAccount);
 			DataEntryMethods.DataRecordDateAdjustment(this, EntryGrid, "prices");
 			DataEntryMethods.CheckAndPrepareDataNumber(txtBondNo, this, SrhCostCenter, xtrSearchData1, xtrSearchData3);
 			// The bond number is saved only if the user may change card numbers and B10 is set.

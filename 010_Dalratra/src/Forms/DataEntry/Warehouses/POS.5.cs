@@ -90,7 +90,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		}
 		void RecordCashIn()
 		{
-			string TheAmino = Functions.InpuBox(Localization.StringTable.GetString2(28212), "", Localization.StringTable.GetString2(10162), Messages.ValueType.Number).StringValue;
+			string TheAmino = Functions.InpuBox(Localization.StringTable.GetString2(28212), "", Localization.StringTable.GetString2(10162), Dalratra.Forms.Tools.Messages.ValueType.Number).StringValue;
 			double Amount = EnCoding.Val(TheAmino);
 			// Zero or a negative amount writes nothing.
 			if (Amount > 0)
@@ -138,7 +138,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		}
 		void RecordAccountPayment()
 		{
-			string TheAmino = Functions.InpuBox(Localization.StringTable.GetString2(28830), "", Localization.StringTable.GetString2(10162), Messages.ValueType.Number).StringValue;
+			string TheAmino = Functions.InpuBox(Localization.StringTable.GetString2(28830), "", Localization.StringTable.GetString2(10162), Dalratra.Forms.Tools.Messages.ValueType.Number).StringValue;
 			if (TheAmino.Length > 0)
 			{
 				double Diff = EnCoding.Val(TheAmino);
