@@ -126,14 +126,15 @@ namespace TenTec.Windows.iGridLib
         iGrid grid;
         int from = -1;
         public bool AllowMoveWithinOneGrid { get; set; } = true;
-        public void Manage(iGrid grid)
+        /// <summary>Rows of the grid can be dragged away when allowDrag is true, and dropped on it when allowDrop is true.</summary>
+        public void Manage(iGrid grid, bool allowDrag, bool allowDrop)
         {
             this.grid = grid;
-            grid.MouseDown += (s, e) => { from = e.Button == MouseButtons.Left ? grid.RowAt(e.Location) : -1; };
+            grid.MouseDown += (s, e) => { from = allowDrag && e.Button == MouseButtons.Left ? grid.RowAt(e.Location) : -1; };
             grid.MouseUp += (s, e) =>
             {
                 int to = grid.RowAt(e.Location);
-                if (AllowMoveWithinOneGrid && from >= 0 && to >= 0 && to != from) grid.MoveRow(from, to);
+                if (allowDrop && AllowMoveWithinOneGrid && from >= 0 && to >= 0 && to != from) grid.MoveRow(from, to);
                 from = -1;
             };
         }

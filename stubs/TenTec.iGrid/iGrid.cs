@@ -266,7 +266,6 @@ namespace TenTec.Windows.iGridLib
         public event EventHandler CurRowChanged;
         public event EventHandler AfterContentsSorted;
         public event EventHandler AfterContentsGrouped;
-        public event EventHandler EditorHide;
         public event EventHandler SelectionChanged;
         #endregion
 
@@ -502,8 +501,11 @@ namespace TenTec.Windows.iGridLib
             Control ed = editor;
             editing = null;
             editor = null;
-            if (ed != null) { Controls.Remove(ed); ed.Dispose(); EditorHide?.Invoke(this, EventArgs.Empty); }
+            if (ed != null) { Controls.Remove(ed); ed.Dispose(); }
         }
+
+        /// <summary>Hides the cell's drop-down or text editor without committing: the cell keeps the value it holds.</summary>
+        public void EditorHide() { CloseDropDown(false); CloseEditor(); }
 
         void Commit(iGCell c, string text, object value)
         {
