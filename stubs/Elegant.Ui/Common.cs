@@ -64,6 +64,12 @@ namespace Elegant.Ui
         public static void LoadEmbeddedTheme(EmbeddedTheme theme) { CurrentTheme = theme; ThemeChanged?.Invoke(null, EventArgs.Empty); }
     }
 
+    /// <summary>The colours the current theme gives a control: the system colours, as under every theme here.</summary>
+    public class ControlSkin
+    {
+        public Color ForeColor { get { return SystemColors.ControlText; } }
+    }
+
     /// <summary>Draws a form's frame in the theme; here the form keeps its system frame.</summary>
     public class FormFrameSkinner : Component
     {

@@ -326,7 +326,7 @@ namespace Elegant.Ui
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         protected virtual void OnSelectedIndexChanged(EventArgs e) { SelectedIndexChanged?.Invoke(this, e); }
-        public WF.ComboBox.ObjectCollection Items { get { return editor.Items; } }
+        public ComboBoxItemCollection Items { get { return new ComboBoxItemCollection(editor.Items); } }
         public object DataSource { get { return editor.DataSource; } set { editor.DataSource = value; } }
         public string DisplayMember { get { return editor.DisplayMember; } set { editor.DisplayMember = value; } }
         public string ValueMember { get { return editor.ValueMember; } set { editor.ValueMember = value; } }
@@ -370,6 +370,30 @@ namespace Elegant.Ui
             foreach (object o in Items) b.Append(editor.GetItemText(o)).Append('\n');
             Microsoft.Win32.Registry.SetValue(@"HKEY_CURRENT_USER\Software\Elegant.Ui\StoredItems", key, b.ToString());
         }
+    }
+
+    /// <summary>The items of a ComboBox: the list of its Windows combo box.</summary>
+    public class ComboBoxItemCollection : IList
+    {
+        readonly WF.ComboBox.ObjectCollection items;
+        internal ComboBoxItemCollection(WF.ComboBox.ObjectCollection items) { this.items = items; }
+        public int Count { get { return items.Count; } }
+        public bool IsReadOnly { get { return items.IsReadOnly; } }
+        public object this[int index] { get { return items[index]; } set { items[index] = value; } }
+        public int Add(object item) { return items.Add(item); }
+        public void AddRange(object[] newItems) { items.AddRange(newItems); }
+        public void Clear() { items.Clear(); }
+        public bool Contains(object value) { return items.Contains(value); }
+        public void CopyTo(object[] destination, int arrayIndex) { items.CopyTo(destination, arrayIndex); }
+        public int IndexOf(object value) { return items.IndexOf(value); }
+        public void Insert(int index, object item) { items.Insert(index, item); }
+        public void Remove(object value) { items.Remove(value); }
+        public void RemoveAt(int index) { items.RemoveAt(index); }
+        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+        bool IList.IsFixedSize { get { return false; } }
+        object ICollection.SyncRoot { get { return ((ICollection)items).SyncRoot; } }
+        bool ICollection.IsSynchronized { get { return false; } }
+        void ICollection.CopyTo(Array array, int index) { ((ICollection)items).CopyTo(array, index); }
     }
 
     public class CheckBox : ControlBase
