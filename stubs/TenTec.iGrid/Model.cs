@@ -549,6 +549,7 @@ namespace TenTec.Windows.iGridLib
         }
         public void Remove(iGCol col) { RemoveAt(list.IndexOf(col)); }
         public void Remove(string key) { RemoveAt(IndexOf(key)); }
+        public void RemoveAt(string key) { Remove(key); }
         public void Clear()
         {
             grid.Rows.Clear();
@@ -756,10 +757,14 @@ namespace TenTec.Windows.iGridLib
     public class iGSortObject
     {
         internal readonly List<KeyValuePair<int, iGSortOrder>> items = new List<KeyValuePair<int, iGSortOrder>>();
+        internal iGrid grid;
         public int Count { get { return items.Count; } }
         public iGSortItem this[int index] { get { return new iGSortItem(items[index].Key, items[index].Value); } }
         public void Add(int colIndex) { Add(colIndex, iGSortOrder.Ascending); }
         public void Add(int colIndex, iGSortOrder order) { items.Add(new KeyValuePair<int, iGSortOrder>(colIndex, order)); }
+        /// <summary>Adds the column of the key (an unknown key throws, as the grid's column lookup does).</summary>
+        public void Add(string colKey) { Add(colKey, iGSortOrder.Ascending); }
+        public void Add(string colKey, iGSortOrder order) { Add(grid.Cols[colKey].Index, order); }
         public void Clear() { items.Clear(); }
     }
 

@@ -180,8 +180,8 @@ namespace TenTec.Windows.iGridLib
             TreeLines = new iGTreeLines();
             GridLines = new iGGridLines();
             SearchAsType = new iGSearchAsType();
-            SortObject = new iGSortObject();
-            GroupObject = new iGSortObject();
+            SortObject = new iGSortObject { grid = this };
+            GroupObject = new iGSortObject { grid = this };
             vs.Dock = DockStyle.Right;
             hs.Dock = DockStyle.Bottom;
             vs.Scroll += (s, e) => Invalidate();
