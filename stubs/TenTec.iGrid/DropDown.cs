@@ -110,6 +110,8 @@ namespace TenTec.Windows.iGridLib
             /// <summary>Adds an item whose value and text are the given object.</summary>
             public iGDropDownListItem Add(object value) { return Add(new iGDropDownListItem(value, Convert.ToString(value))); }
             public iGDropDownListItem Add(object value, string text) { return Add(new iGDropDownListItem(value, text)); }
+            /// <summary>Adds an item shown as its value's text beside the list's image of that index.</summary>
+            public iGDropDownListItem Add(object value, int imageIndex) { return Add(new iGDropDownListItem(value, Convert.ToString(value), imageIndex)); }
             public iGDropDownListItem Add(object value, string text, int imageIndex) { return Add(new iGDropDownListItem(value, text, imageIndex)); }
             public void AddRange(iGDropDownListItem[] items) { list.AddRange(items); }
             public void Remove(iGDropDownListItem item) { list.Remove(item); }

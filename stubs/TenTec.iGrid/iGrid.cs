@@ -111,7 +111,8 @@ namespace TenTec.Windows.iGridLib
         public iGControlPaintAppearance Appearance { get; set; }
         public bool UseXPStyles { get; set; } = true;
         public bool ThumbTrack { get; set; } = true;
-        public int Opacity { get; set; } = 255;
+        /// <summary>How opaque the bars are, from 0 to 1; kept, the bars are the plain Windows ones.</summary>
+        public double Opacity { get; set; } = 1;
         public iGScrollBarVisibility Vertical { get; set; }
         public iGScrollBarVisibility Horizontal { get; set; }
     }
