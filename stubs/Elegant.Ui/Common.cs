@@ -77,7 +77,8 @@ namespace Elegant.Ui
         public FormFrameSkinner(IContainer container) { container?.Add(this); }
         public Form Form { get; set; }
         public bool AllowGlass { get; set; }
-        public bool ApplicationFrame { get; set; }
+        /// <summary>The form whose frame is drawn (the Form).</summary>
+        public Form ApplicationFrame { get { return Form; } set { Form = value; } }
     }
 
     /// <summary>Gives controls a context menu.</summary>

@@ -121,7 +121,7 @@ namespace TenTec.Windows.iGridLib
         {
             this.grid = grid;
             key = p.Key;
-            Text = p.Text;
+            Text = Convert.ToString(p.Text, CultureInfo.CurrentCulture);
             width = p.Width;
             visible = p.Visible;
             Tag = p.Tag;
@@ -141,7 +141,7 @@ namespace TenTec.Windows.iGridLib
             get { return key; }
             set { key = value; }
         }
-        public object Text { get; set; }
+        public string Text { get; set; }
         public int Width
         {
             get { return width; }
@@ -235,7 +235,7 @@ namespace TenTec.Windows.iGridLib
         internal iGColHdr(iGCol col) { this.col = col; }
         public int ColIndex { get { return col.Index; } }
         public int RowIndex { get { return 0; } }
-        public object Value { get { return col.Text; } set { col.Text = value; } }
+        public object Value { get { return col.Text; } set { col.Text = Convert.ToString(value, CultureInfo.CurrentCulture); } }
         public string Text { get { return Convert.ToString(col.Text, CultureInfo.CurrentCulture) ?? ""; } set { col.Text = value; } }
         public Rectangle Bounds { get { return col.grid == null ? Rectangle.Empty : col.grid.HeaderBounds(col); } }
         public int SpanCols { get; set; } = 1;
