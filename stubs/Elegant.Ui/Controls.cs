@@ -89,7 +89,7 @@ namespace Elegant.Ui
         {
             Graphics g = e.Graphics;
             Rectangle r = ClientRectangle;
-            if (pressed || hot || IsChecked) ButtonRenderer.DrawButton(g, r, pressed || IsChecked ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed : System.Windows.Forms.VisualStyles.PushButtonState.Hot);
+            if (pressed || hot || ShownPressed) ButtonRenderer.DrawButton(g, r, pressed || ShownPressed ? System.Windows.Forms.VisualStyles.PushButtonState.Pressed : System.Windows.Forms.VisualStyles.PushButtonState.Hot);
             else if (BorderAlways && UseVisualThemeForBackground) ButtonRenderer.DrawButton(g, r, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
             bool large = Height >= 50 && Width < Height * 2;
             Image img = ShownImage(large);
@@ -122,7 +122,7 @@ namespace Elegant.Ui
             else ControlPaint.DrawImageDisabled(g, new Bitmap(img, r.Size), r.X, r.Y, BackColor);
         }
 
-        internal virtual bool IsChecked { get { return false; } }
+        internal virtual bool ShownPressed { get { return false; } }
         internal virtual bool BorderAlways { get { return !(Parent is RibbonGroup) && !(Parent is Popup); } }
         protected override void OnMouseEnter(EventArgs e) { hot = true; Invalidate(); base.OnMouseEnter(e); }
         protected override void OnMouseLeave(EventArgs e) { hot = pressed = false; Invalidate(); base.OnMouseLeave(e); }
@@ -184,7 +184,9 @@ namespace Elegant.Ui
         public bool Pushed { get { return Checked; } set { Checked = value; } }
         protected virtual void OnCheckedChanged(EventArgs e) { CheckedChanged?.Invoke(this, e); }
         public bool Pressed { get { return Checked; } set { Checked = value; } }
-        internal override bool IsChecked { get { return isChecked; } }
+        internal override bool ShownPressed { get { return isChecked; } }
+        public bool IsChecked { get { return Checked; } set { Checked = value; } }
+        public bool IsPressed { get { return Checked; } set { Checked = value; } }
         protected override void OnClick(EventArgs e) { Checked = string.IsNullOrEmpty(RadioGroupName) ? !Checked : true; base.OnClick(e); }
     }
 
@@ -409,6 +411,7 @@ namespace Elegant.Ui
         public event EventHandler CheckedChanged;
         protected virtual void OnCheckedChanged(EventArgs e) { CheckedChanged?.Invoke(this, e); }
         public bool Checked { get { return box.Checked; } set { box.Checked = value; } }
+        public bool IsChecked { get { return Checked; } set { Checked = value; } }
         public CheckState CheckState { get { return box.CheckState; } set { box.CheckState = value; } }
         public override string Text { get { return box.Text; } set { box.Text = value; } }
         public override Font Font { get { return base.Font; } set { base.Font = value; box.Font = value; } }
@@ -435,6 +438,7 @@ namespace Elegant.Ui
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
+        public bool IsChecked { get { return Checked; } set { Checked = value; } }
         public override string Text { get { return box.Text; } set { box.Text = value; } }
     }
 
