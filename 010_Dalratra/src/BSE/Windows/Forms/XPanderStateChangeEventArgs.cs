@@ -1,0 +1,22 @@
+// Missing class of the project's BSE.Windows.Forms, written from its callers: the data of an XPanderPanel's
+// PanelExpanding/PanelCollapsing events.
+using System;
+
+namespace BSE.Windows.Forms
+{
+    public class XPanderStateChangeEventArgs : EventArgs
+    {
+        private readonly bool expand;
+
+        /// <summary>The state the panel is changing to (true: expanded).</summary>
+        public bool Expand
+        {
+            get { return expand; }
+        }
+
+        public XPanderStateChangeEventArgs(bool expand)
+        {
+            this.expand = expand;
+        }
+    }
+}
