@@ -347,7 +347,7 @@ namespace Dalratra
                 }
 
                 //-----------------------------------------------------------------------
-                public void ShowError(Elegant.Ui.Control Fr)
+                public void ShowError(Elegant.Ui.ControlBase Fr)
                 {
                     this.Errp.SetError(Fr, "5224");
                     //-----------------

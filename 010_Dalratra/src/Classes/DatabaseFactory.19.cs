@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace Dalratra.Classes
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class DatabaseFactory
     {
         private void BuildAccountRows()

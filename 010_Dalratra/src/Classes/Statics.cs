@@ -17,6 +17,8 @@ namespace Dalratra.Classes
     {
         public const string DesignCardDescription = "Form Design";
         public const string SupportInfo = "fsl hggi hgvpdl";
+        /// <summary>Hidden-string stand-in: decodes nothing and hands the key back unchanged.</summary>
+        public static string CryEncKey3Times(string key) { return key; }
         public static SpBoolean isSpecialVersion = SpBoolean.NotSet;
         public static string TempKeyForInformations = string.Empty;
         /// <summary>

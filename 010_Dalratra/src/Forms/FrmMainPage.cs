@@ -9,6 +9,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Ribbon;
 namespace Dalratra.Forms
 {
+	using StringTable = global::StringTable.StringTable;
 	public partial class FrmMainPage:Dalratra.Controls.Forms.ObdavoRibbonForm
 	{
 		private DateTime SelectedDate;

@@ -9,6 +9,7 @@ using Dalratra.Forms.DataEntry;
 
 namespace Dalratra.Controls.EnterData
     {
+    using StringTable = global::StringTable.StringTable;
     /// <summary>
     /// Combo box whose hint is translated from PWord when PrepareMe runs.
     /// </summary>

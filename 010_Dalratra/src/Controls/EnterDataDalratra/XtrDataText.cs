@@ -10,6 +10,7 @@ using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Controls.EnterDataDalratra
     {
+    using StringTable = global::StringTable.StringTable;
     /// <summary>
     /// Text field loaded from SaveInField or computed from ValueEquation, with an optional link
     /// mode and key filtering.

@@ -1099,7 +1099,7 @@ namespace Dalratra.Controls.Forms
         ///     Show error and set focus on control.
         /// </summary>
         /// <param name="Fr">Error control.</param>
-        public void ShowError(Elegant.Ui.Control Fr)
+        public void ShowError(Elegant.Ui.ControlBase Fr)
         {
             // Focus moves before the error is set. A background thread clears the errors after
             // five seconds.

@@ -12,7 +12,7 @@ namespace Dalratra.Controls.Ribbon
     {
       this.AddLanguageReference(Translator.Term("Hilfe"));
       this.AddLanguageReference(Translator.Term("Datums-Rechner"));
-      foreach (Elegant.Ui.Control c in this.Controls)
+      foreach (Elegant.Ui.ControlBase c in this.Controls)
       {
 
         c.PrepareForLanguage();

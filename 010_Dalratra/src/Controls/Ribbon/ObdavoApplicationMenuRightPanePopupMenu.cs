@@ -7,7 +7,7 @@ namespace Dalratra.Controls.Ribbon
     {
         public void PrepareThis()
         {
-            foreach (Elegant.Ui.Control c in this.Controls)
+            foreach (Elegant.Ui.ControlBase c in this.Controls)
             {
                 Voids.PrepareForLanguage(c);
             }

@@ -12,7 +12,7 @@ namespace Dalratra.Controls.Ribbon
         /// </summary>
         public void PrepareMe()
         {
-            foreach (Elegant.Ui.Control c in Controls)
+            foreach (Elegant.Ui.ControlBase c in Controls)
             {
                 Voids.PrepareForLanguage(c);
             }

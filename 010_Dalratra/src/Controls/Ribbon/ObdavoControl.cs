@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dalratra.Controls.Ribbon
 {
-    public class ObdavoControl : Elegant.Ui.Control
+    public class ObdavoControl : Elegant.Ui.ControlBase
     {
         public ObdavoControl()
         {
@@ -19,7 +19,7 @@ namespace Dalratra.Controls.Ribbon
             this.BackColor = Color.Transparent;
         }
     }
-    public class EmptyTranparentPanel : Elegant.Ui.Control
+    public class EmptyTranparentPanel : Elegant.Ui.ControlBase
     {
         public EmptyTranparentPanel()
         {

@@ -6,7 +6,7 @@ namespace Dalratra.Controls.Ribbon
 {
     public class ObdavoGroupBox: GroupBox
     {
-        private Elegant.Ui.Control FRelatedControl;
+        private Elegant.Ui.ControlBase FRelatedControl;
 
         protected override void OnContextMenuStripChanged(EventArgs e)
         {
@@ -27,7 +27,7 @@ namespace Dalratra.Controls.Ribbon
         /// في حال تحديد نص مصاحب للزر
         /// </summary>
 
-        public Elegant.Ui.Control RelatedControl
+        public Elegant.Ui.ControlBase RelatedControl
         {
             get { return FRelatedControl; }
             set { FRelatedControl = value; }

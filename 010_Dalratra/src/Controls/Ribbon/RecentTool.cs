@@ -7,6 +7,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Controls.Ribbon
 {
+	using StringTable = global::StringTable.StringTable;
 	public class RecentTool : RecentDocumentsControl
 	{
 		/// <summary>

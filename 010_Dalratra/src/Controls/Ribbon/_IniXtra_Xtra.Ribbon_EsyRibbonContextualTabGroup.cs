@@ -24,7 +24,7 @@ namespace Dalratra.Controls.Ribbon
 		{
 			// Word must be set before this call, since the caption is its translation.
 			this.Text=Translator.Term(_Word);
-			foreach(Elegant.Ui.Control ctrl in this.RibbonTabs)
+			foreach(Elegant.Ui.ControlBase ctrl in this.RibbonTabs)
 				Voids.PrepareForLanguage(ctrl);
 		}
 

@@ -11,6 +11,7 @@ using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry
 {
+	using StringTable = global::StringTable.StringTable;
 	public class ClosingAccounts: FormDataEntryDalratra
 	{
 		IContainer components;

@@ -8,6 +8,7 @@ using Dalratra.Controls.EnterData;
 
 namespace Dalratra.Forms.Inherits
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class FormDataEntry : Dalratra.Controls.Forms.ObdavoRibbonForm
     { 
         /// <summary>

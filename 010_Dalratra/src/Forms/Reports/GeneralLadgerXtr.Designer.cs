@@ -3,6 +3,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class GeneralLadgerXtr : Dalratra.Forms.Inherits.FinalReport
     {
         private void BuildFormControls()

@@ -4,6 +4,7 @@ using Dalratra.Forms.Cells2;
 
 namespace Dalratra.Forms.Reports
 {
+	using StringTable = global::StringTable.StringTable;
 	public class GridTotalsClass
 	{
 		private iGrid GrdMain;

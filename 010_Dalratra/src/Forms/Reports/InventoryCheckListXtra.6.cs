@@ -5,6 +5,7 @@ using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class InventoryCheckListXtra : FinalReport
     {
         private string BuildValuationText()

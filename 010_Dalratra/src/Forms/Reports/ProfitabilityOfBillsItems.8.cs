@@ -11,6 +11,7 @@ using FastReport.Utils;
 
 namespace Dalratra.Forms.Reports
 {
+    using StringTable = global::StringTable.StringTable;
     /// <summary>
     /// تقرير ربحية بنود الفواتير
     /// </summary>

@@ -10,6 +10,7 @@ using ComponentFactory.Krypton.Toolkit;
 
 namespace Dalratra.Forms.Reports
 {
+	using StringTable = global::StringTable.StringTable;
 	public partial class ProfitabilityOfSalesXtr : FinalReport
 	{
 /// <summary>

@@ -1,5 +1,6 @@
 namespace Dalratra.Forms.Reports
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class RpBillsReport : Dalratra.Forms.Inherits.FinalReport
     {
         #region Windows Form Designer generated code

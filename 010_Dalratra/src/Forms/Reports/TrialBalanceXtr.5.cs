@@ -17,6 +17,7 @@ using Dalratra.Controls.ViewData;
 
 namespace Dalratra.Forms.Reports
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class TrialBalanceXtr : FinalReport
     {
         public TrialBalanceXtr()

@@ -84,7 +84,7 @@ namespace Dalratra.Forms.Settings
       // Only the server name is required; user and password may be empty.
       if (cbxServer.Text.Trim().Length == 0)
       {
-        ShowError((Elegant.Ui.Control)cbxServer);
+        ShowError((Elegant.Ui.ControlBase)cbxServer);
         return false;
       }
       return true;

@@ -132,7 +132,7 @@ namespace Dalratra.Forms.Tools
         {
             if (currencyCombo.SelectedIndex < 0)
             {
-                ShowError((Elegant.Ui.Control)currencyCombo);
+                ShowError((Elegant.Ui.ControlBase)currencyCombo);
                 return false;
             }
 

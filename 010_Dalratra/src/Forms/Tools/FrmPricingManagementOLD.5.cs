@@ -16,6 +16,7 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Forms.Tools
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class FrmPricingManagementOLD : XtrForm
     {
         /// <summary>

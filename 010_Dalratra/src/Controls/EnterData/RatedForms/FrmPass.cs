@@ -6,6 +6,7 @@ using Dalratra.Controls.Forms;
 
 namespace Dalratra.Controls.EnterData.RatedForms
 {
+    using StringTable = global::StringTable.StringTable;
     public class FrmPass : XtrForm
 	{
 		private PassRt RowData;

@@ -37,7 +37,7 @@ namespace Dalratra.Controls.Report.ReportsExtraControls
             this.SuspendLayout();
           
             this.eDTDate.AllowNullValues = true;
-            this.eDTDate.DateFormat = Elegant.Ui.DateFormats.MinusShort;
+            this.eDTDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.eDTDate.DateType = IDateType.Miladi;
             this.eDTDate.DateValue = 41265D;
             this.eDTDate.DefaultValue = new System.DateTime(((long)(0)));
@@ -55,7 +55,7 @@ namespace Dalratra.Controls.Report.ReportsExtraControls
             this.eDTDate.Word = "tt";
           
             this.eDFDate.AllowNullValues = true;
-            this.eDFDate.DateFormat = Elegant.Ui.DateFormats.MinusShort;
+            this.eDFDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.eDFDate.DateType = IDateType.Miladi;
             this.eDFDate.DateValue = 41265D;
             this.eDFDate.DefaultValue = new System.DateTime(((long)(0)));

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Custumize{
+    using StringTable = global::StringTable.StringTable;
     public partial class FormDesigner:Dalratra.Controls.Forms.XtrForm{
         #region "private void ConfigureTextBoxItem(DesignTextBox c,ListViewItem e)"
         private void ConfigureTextBoxItem(Dalratra.Forms.DataEntry.Custumize.Tools.DesignTextBox c,System.Windows.Forms.ListViewItem e){

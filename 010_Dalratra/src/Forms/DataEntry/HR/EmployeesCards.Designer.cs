@@ -18,7 +18,7 @@ namespace Dalratra.Forms.DataEntry.HR
                     primaryText.Text += StringTable.StringTable.GetString2(6458);
                     primaryText.Select();
                     primaryText.SelectionStart = primaryText.Text.Length;
-                    ShowError((Elegant.Ui.Control)primaryText);
+                    ShowError((Elegant.Ui.ControlBase)primaryText);
                 }
                 else if (primaryText.Text.EndsWith(StringTable.StringTable.GetString2(6458)))
                 {

@@ -5,6 +5,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.HrCompany
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class NEmployeesCards : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         private void InitializeComponent()

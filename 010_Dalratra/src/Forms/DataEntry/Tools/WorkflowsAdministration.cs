@@ -8,6 +8,7 @@ using Dalratra.Controls.EnterDataXtra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {
+    using StringTable = global::StringTable.StringTable;
     /// <summary>
     /// The three radio buttons share one SaveInField and store 34, 35 or 43, so each record keeps
     /// one workflow kind.

@@ -13,6 +13,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class FrmBill : FormDataEntryDalratra
     {
         private void InitializeControls()

@@ -12,6 +12,7 @@ using Dalratra.Controls.Ribbon;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
+    using StringTable = global::StringTable.StringTable;
     public partial class SingleNotePaper : FormDataEntryDalratra
     {
         private void InitializeComponent()

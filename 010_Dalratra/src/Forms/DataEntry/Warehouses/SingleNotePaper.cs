@@ -19,7 +19,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		{
 			// When the confirm box is set and the due date value is below 5, only the due-date
 			// error is shown. The extra values are not stored, and none of the later checks run.
-			if (WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Delta) && dueDate.DateValue < 5) ShowError((Elegant.Ui.Control)dueDate);
+			if (WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Delta) && dueDate.DateValue < 5) ShowError((Elegant.Ui.ControlBase)dueDate);
 			else
 			{
 				// These values are stored before the checks below, so they are set even when a

@@ -19,6 +19,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra.HTMLPrint;
 namespace Dalratra.Forms.Tools.HTMLPrint
 {
+    using StringTable = global::StringTable.StringTable;
     public class FrmHTMLPrintPreview : DalratraForm
     {
         PreparePreviewButtons pPButtons;

@@ -469,7 +469,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
         private bool Validating()
         {
-            if (Dalratra.Classes.Functions.NoText(CbPortName.Text)) { ShowError((Elegant.Ui.Control)CbPortName); return false; }
+            if (Dalratra.Classes.Functions.NoText(CbPortName.Text)) { ShowError((Elegant.Ui.ControlBase)CbPortName); return false; }
             return true;
         }
 

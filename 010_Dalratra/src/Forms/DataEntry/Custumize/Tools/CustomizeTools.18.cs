@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 Frm.EnName = Dalratra.Classes.Functions.GetString("Select Comnt From " + Lll1 + "_0", DataAccessingType.Reader);
         }
 
-        private static void ApplyControlMargin(Elegant.Ui.Control Ctl, int Wdd)
+        private static void ApplyControlMargin(Elegant.Ui.ControlBase Ctl, int Wdd)
         {
             // Zero leaves both the margin and the context menu untouched. Any other value also
             // disables the context menu, so ApplyControlMargin(ctl, 4) gives 4px on every side.
@@ -130,7 +130,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                         if (Ctl is DesignTextBox)
                             Ctl.Margin = new Padding((int)Functions.CNumber(DRR[ValueColumn]));
                         else
-                            ApplyControlMargin((Elegant.Ui.Control)Ctl, (int)Functions.CNumber(DRR[ValueColumn]));
+                            ApplyControlMargin((Elegant.Ui.ControlBase)Ctl, (int)Functions.CNumber(DRR[ValueColumn]));
                     }
                     continue;
                 }
