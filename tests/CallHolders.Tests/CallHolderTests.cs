@@ -61,6 +61,14 @@ public class CallHolderTests
     }
 
     [Fact]
+    public void RefFormTextsTheValueAndHandsItBack()
+    {
+        int number = 42;
+        Assert.Equal("42", SessionToken.Format(ref number, SessionToken.Current));
+        Assert.Equal(42, number);
+    }
+
+    [Fact]
     public void HiddenStringIdsStayDistinctKeys()
     {
         Assert.Equal(StringTable.StringTable.GetString2(1378), StringTable.StringTable.GetString2(1378));
