@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 3 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class TextFormatter
+{
+    public static readonly CallSlot<string> DefaultFilter = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static R Concatenate<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+}
