@@ -10,6 +10,8 @@ namespace Dalratra.Controls.EnterDataXtra
     /// </summary>
     public class XtrDataNumber : XtrDataText 
     {
+        /// <summary>When set, Return does not move to the next control (nothing in the tree sets it).</summary>
+        public bool ReadOnlyEnter { get; set; }
 
         #region Properties
         /// <summary>

@@ -52,6 +52,8 @@ namespace Dalratra.Controls.EnterDataXtra
         private bool _NewIniti;
         public string OLDValue;
         public bool AutoSetEnable;
+        /// <summary>Set while the text is filled from a value, cleared when the card may not be shown; nothing reads it.</summary>
+        private bool SetAuto;
         private string _LastSearchInForm;
         private bool SetText;
         private bool _PreventAnchPut;
