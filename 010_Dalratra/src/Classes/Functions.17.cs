@@ -5,7 +5,6 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Text;
-using SupremaBiomini;
 using Microsoft.Office.Interop.Word;
 using Dalratra.Classes.Database;
 using Dalratra.Forms.Tools.Messages;

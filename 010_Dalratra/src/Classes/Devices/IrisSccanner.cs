@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Dalratra.Controls.EnterData;
-using TestIris;
 using DatabaseFunctions = Dalratra.Classes.Statics;
 using iDataIrisAxLib;
 using System.Drawing;

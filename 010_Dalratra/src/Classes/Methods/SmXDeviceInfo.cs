@@ -9,7 +9,6 @@ using FastReport.Utils;
 using System;
 using System.Media;
 using System.Windows.Forms;
-using R4ND_VS2005_Control;
 using Dalratra.Classes.Methods;
 namespace Dalratra.Classes.Methods
 {

@@ -11,7 +11,6 @@ using Dalratra.Forms.Inherits;
 using System.Management;
 using Dalratra.Classes;
 using System.Windows.Forms;
-using R4nd;
 using System.Drawing;
 
 #endregion

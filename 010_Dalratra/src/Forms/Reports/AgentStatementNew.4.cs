@@ -8,7 +8,6 @@ using Dalratra.Controls.ViewData;
 using Dalratra.Forms.Inherits;
 
 using FastReport;
-using FastReport.Data;
 
 using TenTec.Windows.iGridLib;
 

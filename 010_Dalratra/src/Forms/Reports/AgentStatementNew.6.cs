@@ -7,7 +7,6 @@ using Dalratra.Forms.Inherits;
 using Dalratra.Properties;
 using TenTec.Windows.iGridLib;
 using CheckBox = System.Windows.Forms.CheckBox;
-using Localization = Dalratra.Forms.Inherits.Localization;
 
 namespace Dalratra.Forms.Reports
 {

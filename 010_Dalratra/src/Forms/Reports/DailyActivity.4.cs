@@ -1,7 +1,6 @@
 using System.Data;
 
 using Dalratra.Classes;
-using R4nd;
 using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports {

@@ -19,7 +19,6 @@ using System.Xml.Serialization;
 using Dalratra;
 using Dalratra.Properties;
 using System.Data.Sql;
-using Elegant.Ui.Interop;
 using MEYER.SupremaBiomini;
 using Dalratra.Forms.DataEntry.Warehouses;
 using TALNEVAN.EmployeeController;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FastReport;
 using FastReport.Code;
-using FastReport.Data;
 using FastReport.Export.OoXML;
 using Microsoft.Office.Interop.Excel;
 using Dalratra.Classes;

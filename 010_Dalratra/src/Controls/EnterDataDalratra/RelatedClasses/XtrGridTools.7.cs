@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TenTec.Windows.iGridLib;
 using System.Windows.Forms;
-using MEYER.Virtual;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterDataDalratra;

@@ -17,7 +17,6 @@ using FastReport;
 using FastReport.Export.Pdf;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterData;
-using FastReport.Data;
 using TALNEVAN.EmployeeController;
 
 

@@ -5,7 +5,6 @@ using System.Runtime;
 using System.Windows.Forms;
 using Elegant.Ui;
 using Elegant.Ui.Ribbon;
-using Elegant.Ui.ToolTip;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;

@@ -1,4 +1,3 @@
-using R4ND_VS2005_Control;
 using System.Data.SqlClient;
 using TenTec.Windows.iGridLib;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls;
-using Elegant.Ui.Interop;
 namespace Dalratra.Forms.DataEntry.Cheques
 {
     public partial class FrmDepositOfFeeCollection : FrmCheque

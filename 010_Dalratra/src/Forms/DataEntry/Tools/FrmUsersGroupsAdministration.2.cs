@@ -7,8 +7,6 @@ using System.Drawing.Imaging;
 
 using System.Management;
 using TenTec.Windows.iGridLib;
-using SupremaBiomini; 
-using MorphoSampleApp;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 
 using Dalratra.Forms.InheritsXtra;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using DeviceManager;
 using MEYER.SupremaBiomini;
-using R4ND_VS2005_Control;
 using TenTec.Windows.iGridLib;
 using XPExplorerBar;
 using Dalratra.Classes;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using FastReport;
-using FastReport.Data;
 using FastReport.Utils;
 using Elegant.Ui;
 using TenTec.Windows.iGridLib;

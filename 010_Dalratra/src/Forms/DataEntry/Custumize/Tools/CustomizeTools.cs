@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using FastColoredTextBoxNS;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using R4ND_VS2005_Control;
 
 using Dalratra.Classes;
 using Elegant.Ui;
