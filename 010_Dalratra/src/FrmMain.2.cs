@@ -42,7 +42,7 @@ namespace Dalratra
                     case TypeProgram.GarlaTro_Mini:
                     Icon = Resources.Icon05;
                     break;
-                    case TypeProgram.Quadaren:
+                    case TypeProgram.Qawi:
                     Icon = Resources.Icon06;
                     break;
                 // Every edition not listed here gets Icon03.

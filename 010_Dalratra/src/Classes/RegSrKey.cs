@@ -58,7 +58,7 @@ namespace Dalratra.Classes
                     case TypeProgram.GarlaTro_Mini:
                         Actv = new KeyActivationDemo.KeyActivation("GarlaTro_Mini", "GarlaTro_Mini28_01_2008_10_46", "", ProgramProperties.ProgramVersion.ToString());
                         break;
-                    case TypeProgram.Quadaren:
+                    case TypeProgram.Qawi:
                         Actv = new KeyActivationDemo.KeyActivation("Quadaren", "Quadaren28_01_2008_15_52", "", ProgramProperties.ProgramVersion.ToString());
                         break;
                     default:

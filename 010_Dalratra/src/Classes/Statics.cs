@@ -80,7 +80,7 @@ namespace Dalratra.Classes
                 {
                     case TypeProgram.Mini_Xtra:
                     case TypeProgram.GarlaTro_Mini:
-                    case TypeProgram.Quadaren:
+                    case TypeProgram.Qawi:
                         return true;
                 }
                 return false;
@@ -187,7 +187,7 @@ namespace Dalratra.Classes
             {
                 switch (ProgramType)
                 {
-                    case TypeProgram.Quadaren:
+                    case TypeProgram.Qawi:
                         return "quadaren egaei";
                     case TypeProgram.Xtra:
                         return "gjk`dak";

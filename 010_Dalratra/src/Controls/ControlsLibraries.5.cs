@@ -153,7 +153,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
         // O''Neil. A null value becomes an empty string.
         return (Value + "").Replace("'", "''");
     }
-    public static void LoadStyle(Controls.DalratraControls.XtrToolStrip.XtrToolStrip Cr, string FormName, bool CustomsAreSame)
+    public static void LoadStyle(this Controls.DalratraControls.XtrToolStrip.XtrToolStrip Cr, string FormName, bool CustomsAreSame)
     {
         foreach (ToolStripItem T in Cr.Items)
         {
@@ -171,7 +171,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
                 ((DalratraControls.XtrToolStrip.XtrToolStripCheckBox)Cr).Checked = Functions.CBoolean(O);
         }
     }
-    public static void LoadStyle(XtrToggleButton Cr, string FormName, bool CustomsAreSame)
+    public static void LoadStyle(this XtrToggleButton Cr, string FormName, bool CustomsAreSame)
     {
         if (FormName.Length > 0)
         {
@@ -189,7 +189,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
             }
         }
     }
-    public static void LoadStyle(EnterDataDalratra.XtrComboBox Cr, string FormName, bool CustomsAreSame)
+    public static void LoadStyle(this EnterDataDalratra.XtrComboBox Cr, string FormName, bool CustomsAreSame)
     {
         if (FormName.Length > 0)
         {
@@ -201,7 +201,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
                 Cr.SelectedIndex = SelectedIndex;
         }
     }
-    public static void LoadStyle(XtrCheckBox Cr, string FormName, bool CustomsAreSame)
+    public static void LoadStyle(this XtrCheckBox Cr, string FormName, bool CustomsAreSame)
     {
         if (FormName.Length > 0)
         {
@@ -213,7 +213,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
         }
     }
 
-    public static void LoadStyle(EnterData.EnterImageData Cr, string FormName, bool CustomsAreSame)
+    public static void LoadStyle(this EnterData.EnterImageData Cr, string FormName, bool CustomsAreSame)
     {
         if (FormName.Length > 0)
         {

@@ -570,7 +570,7 @@ namespace Dalratra.Controls.Forms
                 case TypeProgram.GarlaTro_Mini:
                     Icon = Resources.Icon05;
                     break;
-                case TypeProgram.Quadaren:
+                case TypeProgram.Qawi:
                     Icon = Resources.Icon06;
                     break;
                 default:

@@ -304,7 +304,7 @@ namespace Dalratra.Forms.MainForms
                 case TypeProgram.GarlaTro_Mini:
                     Img = Dalratra.Classes.ProgramResource.GarlaTroMiniTitle;
                     break;
-                case TypeProgram.Quadaren:
+                case TypeProgram.Qawi:
                     Img = Dalratra.Classes.ProgramResource.QuadarenTitle;
                     break;
                 default:

@@ -64,7 +64,7 @@ namespace Dalratra.Forms.Tools
                         }
                         break;
                     }
-                case TypeProgram.Quadaren:
+                case TypeProgram.Qawi:
                     {
                         if (ProgramProperties.SpecialVersion)
                         {
@@ -120,7 +120,7 @@ namespace Dalratra.Forms.Tools
         {
             // The label is hidden for this variant, but this return also stops a click from
             // opening the site.
-            if (Dalratra.Classes.Statics.ProgramType == TypeProgram.Quadaren)
+            if (Dalratra.Classes.Statics.ProgramType == TypeProgram.Qawi)
                 return;
             System.Diagnostics.Process.Start("http://www.program-site.example");
         }
