@@ -71,6 +71,8 @@ namespace Elegant.Ui
         public bool UseVisualStyleBackColor { get; set; } = true;
         /// <summary>False: the button at rest shows its own back colour instead of the theme's button face.</summary>
         public bool UseVisualThemeForBackground { get; set; } = true;
+        /// <summary>The image list the button takes over from its context menu strip; kept, not drawn.</summary>
+        public ImageList ImageList { get; set; }
         /// <summary>Raised when the button is pressed and then again and again while it is held down.</summary>
         public event EventHandler ClickContinue;
         Timer repeat;
@@ -285,7 +287,41 @@ namespace Elegant.Ui
 
     public class TextBox : LabeledControl<WF.TextBox>
     {
-        public TextBox() { }
+        WF.Label banner;
+        PopupMenu contextMenu;
+        public TextBox()
+        {
+            editor.ReadOnlyChanged += (s, e) => ReadOnlyChanged?.Invoke(this, e);
+            editor.TextChanged += (s, e) => ShowBanner();
+            editor.GotFocus += (s, e) => ShowBanner();
+            editor.LostFocus += (s, e) => ShowBanner();
+            editor.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right && contextMenu != null && ContextMenuEnabled) contextMenu.Show(editor, e.Location); };
+        }
+        public event EventHandler ReadOnlyChanged;
+        /// <summary>The grey hint shown in the box while it is empty and not focused.</summary>
+        public string BannerText
+        {
+            get { return banner == null ? "" : banner.Text; }
+            set
+            {
+                if (banner == null)
+                {
+                    banner = new WF.Label { AutoSize = false, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ForeColor = SystemColors.GrayText, UseMnemonic = false };
+                    banner.Click += (s, e) => editor.Focus();
+                    editor.Controls.Add(banner);
+                }
+                banner.Text = value;
+                ShowBanner();
+            }
+        }
+        void ShowBanner()
+        {
+            if (banner == null) return;
+            banner.BackColor = editor.BackColor;
+            banner.Visible = editor.Text.Length == 0 && !editor.Focused && !string.IsNullOrEmpty(banner.Text);
+        }
+        /// <summary>The library's pop-up menu, shown where the box is right-clicked.</summary>
+        public new PopupMenu ContextMenu { get { return contextMenu; } set { contextMenu = value; } }
         public bool ReadOnly { get { return editor.ReadOnly; } set { editor.ReadOnly = value; } }
         public bool Multiline { get { return editor.Multiline; } set { editor.Multiline = value; PerformLayout(); } }
         public int MaxLength { get { return editor.MaxLength; } set { editor.MaxLength = value; } }
