@@ -15,6 +15,13 @@ namespace Dalratra.Classes
 {
 	public partial class Functions
 	{
+        public static DataTable GetTableFromXML(string Xml)
+        {
+            XmlDocument Doc = new XmlDocument();
+            Doc.LoadXml(Xml);
+            return GetTableFromXML(Doc.ChildNodes);
+        }
+
         public static DataTable GetTableFromXML(XmlNodeList Xr)
         {
             DataTable Tb = new DataTable();

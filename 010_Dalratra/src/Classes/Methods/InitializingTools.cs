@@ -5,6 +5,7 @@ namespace Dalratra.Classes.Methods
     using Microsoft.Win32;
     using Dalratra.Forms;
     using System;
+    using ValueType = global::ValueType;
 
     public static class InitializingTools
     {
