@@ -278,7 +278,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.costCenterSearch.RelatedLabel = null;
             this.costCenterSearch.ReturnFields = "Name";
             this.costCenterSearch.SaveInField = "CostCenter";
-            this.costCenterSearch.SearchFor = Dalratra.Commands.SearchControlType.Others;
+            this.costCenterSearch.SearchFor = global::SearchControlType.Others;
             this.costCenterSearch.SearchIDField = "ID";              
             this.costCenterSearch.SearchinFields = "Name";
             this.costCenterSearch.SearchSource = "CostCenters";
@@ -302,7 +302,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.addStoreSearch.RelatedLabel = null;
             this.addStoreSearch.ReturnFields = "Name";
             this.addStoreSearch.SaveInField = "AddStore";
-            this.addStoreSearch.SearchFor = Dalratra.Commands.SearchControlType.Stors;
+            this.addStoreSearch.SearchFor = global::SearchControlType.Stors;
             this.addStoreSearch.SearchIDField = "ID";              
             this.addStoreSearch.SearchinFields = "Name";
             this.addStoreSearch.SearchSource = "Stores";
@@ -326,7 +326,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.opponentAccountSearch.RelatedLabel = null;
             this.opponentAccountSearch.ReturnFields = "Name";
             this.opponentAccountSearch.SaveInField = "OpponentAccount";
-            this.opponentAccountSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.opponentAccountSearch.SearchFor = global::SearchControlType.Accounts;
             this.opponentAccountSearch.SearchIDField = "ID";              
             this.opponentAccountSearch.SearchinFields = "Name";
             this.opponentAccountSearch.SearchSource = "Accounts";
@@ -350,7 +350,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.otherAccountSearch.RelatedLabel = null;
             this.otherAccountSearch.ReturnFields = "Name";
             this.otherAccountSearch.SaveInField = "OtherAccount";
-            this.otherAccountSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.otherAccountSearch.SearchFor = global::SearchControlType.Accounts;
             this.otherAccountSearch.SearchIDField = "ID";              
             this.otherAccountSearch.SearchinFields = "Name";
             this.otherAccountSearch.SearchSource = "Accounts";
@@ -374,7 +374,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.otherAccountDueSearch.RelatedLabel = null;
             this.otherAccountDueSearch.ReturnFields = "Name";
             this.otherAccountDueSearch.SaveInField = "OtherAccountDue";
-            this.otherAccountDueSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.otherAccountDueSearch.SearchFor = global::SearchControlType.Accounts;
             this.otherAccountDueSearch.SearchIDField = "ID";              
             this.otherAccountDueSearch.SearchinFields = "Name";
             this.otherAccountDueSearch.SearchSource = "Accounts";
@@ -398,7 +398,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cashAccountSearch.RelatedLabel = null;
             this.cashAccountSearch.ReturnFields = "Name";
             this.cashAccountSearch.SaveInField = "CachAccount";
-            this.cashAccountSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.cashAccountSearch.SearchFor = global::SearchControlType.Accounts;
             this.cashAccountSearch.SearchIDField = "ID";              
             this.cashAccountSearch.SearchinFields = "Name";
             this.cashAccountSearch.SearchSource = "Accounts";
@@ -422,7 +422,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cashIncomeSearch.RelatedLabel = null;
             this.cashIncomeSearch.ReturnFields = "Name";
             this.cashIncomeSearch.SaveInField = "CashIncome";
-            this.cashIncomeSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.cashIncomeSearch.SearchFor = global::SearchControlType.Accounts;
             this.cashIncomeSearch.SearchIDField = "ID";              
             this.cashIncomeSearch.SearchinFields = "Name";
             this.cashIncomeSearch.SearchSource = "Accounts";
@@ -446,7 +446,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cashOutcomeSearch.RelatedLabel = null;
             this.cashOutcomeSearch.ReturnFields = "Name";
             this.cashOutcomeSearch.SaveInField = "CashOutcome";
-            this.cashOutcomeSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.cashOutcomeSearch.SearchFor = global::SearchControlType.Accounts;
             this.cashOutcomeSearch.SearchIDField = "ID";              
             this.cashOutcomeSearch.SearchinFields = "Name";
             this.cashOutcomeSearch.SearchSource = "Accounts";
@@ -488,7 +488,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.supplierAccountSearch.RelatedLabel = null;
             this.supplierAccountSearch.ReturnFields = "Name";
             this.supplierAccountSearch.SaveInField = "SupplierAccount";
-            this.supplierAccountSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.supplierAccountSearch.SearchFor = global::SearchControlType.Accounts;
             this.supplierAccountSearch.SearchIDField = "ID";              
             this.supplierAccountSearch.SearchinFields = "Name";
             this.supplierAccountSearch.SearchSource = "Accounts";
@@ -512,7 +512,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.notesSearch.RelatedLabel = null;
             this.notesSearch.ReturnFields = "Notes";
             this.notesSearch.SaveInField = "Notes";
-            this.notesSearch.SearchFor = Dalratra.Commands.SearchControlType.Others;
+            this.notesSearch.SearchFor = global::SearchControlType.Others;
             this.notesSearch.SearchIDField = "ID";              
             this.notesSearch.SearchinFields = "Notes";
             this.notesSearch.SearchSource = "People";
@@ -554,7 +554,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.customerAccountSearch.RelatedLabel = null;
             this.customerAccountSearch.ReturnFields = "Name";
             this.customerAccountSearch.SaveInField = "CustomerAccount";
-            this.customerAccountSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.customerAccountSearch.SearchFor = global::SearchControlType.Accounts;
             this.customerAccountSearch.SearchIDField = "ID";              
             this.customerAccountSearch.SearchinFields = "Name";
             this.customerAccountSearch.SearchSource = "Accounts";
@@ -570,7 +570,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.amountInput.CaptionLenght = 18;
             this.amountInput.CaptionWidth = 125;
             this.amountInput.ClearOnNew = true;
-            this.amountInput.Formatetype = Dalratra.Commands.IFormatetype.Custom;
+            this.amountInput.Formatetype = global::IFormatetype.Custom;
             this.amountInput.IsNeeded = false;
             this.amountInput.IsUnique = false;
             this.amountInput.Location = new System.Drawing.Point(222, 430);
@@ -626,7 +626,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.collectionCenterSearch.RelatedLabel = null;
             this.collectionCenterSearch.ReturnFields = "Name";
             this.collectionCenterSearch.SaveInField = "CollectionCenter";
-            this.collectionCenterSearch.SearchFor = Dalratra.Commands.SearchControlType.CostCenters;
+            this.collectionCenterSearch.SearchFor = global::SearchControlType.CostCenters;
             this.collectionCenterSearch.SearchIDField = "ID";              
             this.collectionCenterSearch.SearchinFields = "Name";
             this.collectionCenterSearch.SearchSource = "CostCenters";
@@ -691,7 +691,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.expNoteSearch.RelatedLabel = null;
             this.expNoteSearch.ReturnFields = "Notes";
             this.expNoteSearch.SaveInField = "ExpANote";
-            this.expNoteSearch.SearchFor = Dalratra.Commands.SearchControlType.Others;
+            this.expNoteSearch.SearchFor = global::SearchControlType.Others;
             this.expNoteSearch.SearchIDField = "ID";              
             this.expNoteSearch.SearchinFields = "Notes";
             this.expNoteSearch.SearchSource = "ExpAccounts";
@@ -715,7 +715,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.searchInput.RelatedLabel = null;
             this.searchInput.ReturnFields = "Name";
             this.searchInput.SaveInField = "CIRate";
-            this.searchInput.SearchFor = Dalratra.Commands.SearchControlType.Others;
+            this.searchInput.SearchFor = global::SearchControlType.Others;
             this.searchInput.SearchIDField = "ID";              
             this.searchInput.SearchinFields = "Name";
             this.searchInput.SearchSource = "";
@@ -772,7 +772,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.secondSearch.RelatedLabel = null;
             this.secondSearch.ReturnFields = "Name";
             this.secondSearch.SaveInField = "AccountID";
-            this.secondSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.secondSearch.SearchFor = global::SearchControlType.Accounts;
             this.secondSearch.SearchIDField = "ID";              
             this.secondSearch.SearchinFields = "Name";
             this.secondSearch.SearchSource = "Accounts";
@@ -798,7 +798,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.firstSearch.RelatedLabel = null;
             this.firstSearch.ReturnFields = "Name";
             this.firstSearch.SaveInField = "StoreID";
-            this.firstSearch.SearchFor = Dalratra.Commands.SearchControlType.Accounts;
+            this.firstSearch.SearchFor = global::SearchControlType.Accounts;
             this.firstSearch.SearchIDField = "ID";              
             this.firstSearch.SearchinFields = "Name";
             this.firstSearch.SearchSource = "Accounts";
@@ -836,7 +836,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.ciAccountSearch.RelatedLabel = null;
             this.ciAccountSearch.ReturnFields = "Name";
             this.ciAccountSearch.SaveInField = "CIAccount";
-            this.ciAccountSearch.SearchFor = Dalratra.Commands.SearchControlType.Others;
+            this.ciAccountSearch.SearchFor = global::SearchControlType.Others;
             this.ciAccountSearch.SearchIDField = "ID";              
             this.ciAccountSearch.SearchinFields = "Name";
             this.ciAccountSearch.SearchSource = "Items";
@@ -860,7 +860,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cdAccountSearch.RelatedLabel = null;
             this.cdAccountSearch.ReturnFields = "Name";
             this.cdAccountSearch.SaveInField = "CDAccount";
-            this.cdAccountSearch.SearchFor = Dalratra.Commands.SearchControlType.Others;
+            this.cdAccountSearch.SearchFor = global::SearchControlType.Others;
             this.cdAccountSearch.SearchIDField = "ID";              
             this.cdAccountSearch.SearchinFields = "Name";
             this.cdAccountSearch.SearchSource = "Items";
@@ -884,7 +884,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cdAccountRLSearch.RelatedLabel = null;
             this.cdAccountRLSearch.ReturnFields = "Name";
             this.cdAccountRLSearch.SaveInField = "CDAccountRL";
-            this.cdAccountRLSearch.SearchFor = Dalratra.Commands.SearchControlType.Others;
+            this.cdAccountRLSearch.SearchFor = global::SearchControlType.Others;
             this.cdAccountRLSearch.SearchIDField = "ID";              
             this.cdAccountRLSearch.SearchinFields = "Name";
             this.cdAccountRLSearch.SearchSource = "Items";
@@ -908,7 +908,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.rdAccountSearch.RelatedLabel = null;
             this.rdAccountSearch.ReturnFields = "Name";
             this.rdAccountSearch.SaveInField = "RDAccount";
-            this.rdAccountSearch.SearchFor = Dalratra.Commands.SearchControlType.Others;
+            this.rdAccountSearch.SearchFor = global::SearchControlType.Others;
             this.rdAccountSearch.SearchIDField = "ID";              
             this.rdAccountSearch.SearchinFields = "Name";
             this.rdAccountSearch.SearchSource = "Items";
@@ -932,7 +932,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.rdAccountRLSearch.RelatedLabel = null;
             this.rdAccountRLSearch.ReturnFields = "Name";
             this.rdAccountRLSearch.SaveInField = "RDAccountRL";
-            this.rdAccountRLSearch.SearchFor = Dalratra.Commands.SearchControlType.Others;
+            this.rdAccountRLSearch.SearchFor = global::SearchControlType.Others;
             this.rdAccountRLSearch.SearchIDField = "ID";              
             this.rdAccountRLSearch.SearchinFields = "Name";
             this.rdAccountRLSearch.SearchSource = "Items";
@@ -967,7 +967,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.FormTop = false;
             this.MyDataSource = "BillsTypes";
-            this.MySecurityType = Dalratra.Commands.SecurityType.ByAllow;
+            this.MySecurityType = global::SecurityType.ByAllow;
             this.Name = "BillsManagment";
             this.Text = "أنواع الفواتير";
             this.Word = "BillsTypes";

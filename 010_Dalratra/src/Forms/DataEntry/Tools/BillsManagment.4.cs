@@ -35,11 +35,11 @@ namespace Dalratra.Forms.DataEntry.Tools {
 			ProviderCombo.ValueMember = "Id";
 			ProviderCombo.DataSource = tt;
 			ServiceCombo.LoadData("Accounts_ProductsAndDishes_GetAllItemsInRegsLookup", "Id", "DisplayName");
-			wPB1HODHoou.DisplayMember = "Description";
-			wPB1HODHoou.ValueMember = "Id";
+			priceDiscountTypeCombo.DisplayMember = "Description";
+			priceDiscountTypeCombo.ValueMember = "Id";
 			// Each combo gets its own copy of the table, because combos bound to the same
 			// DataTable share one binding position, and selecting in one would move the others.
-			wPB1HODHoou.DataSource = Classes.Functions.CopyFromTable(tt);
+			priceDiscountTypeCombo.DataSource = Classes.Functions.CopyFromTable(tt);
 			DataTable types = new DataTable();
 			types.Columns.Add("Id", typeof(int));
 			types.Columns.Add("Description", typeof(string));

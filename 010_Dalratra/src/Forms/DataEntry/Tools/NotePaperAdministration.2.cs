@@ -20,7 +20,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             KeysToSave["722702846"] = "5B85B590-6533-488D-9A3F-526AC5105C72";
             SecurityType = SecurityType.ByAllow;
             searchTo.ValueChanged += OnSearchToChanged;
-            JjY1leobT33.ValueChanged += OnSearchFromChanged;
+            accountSearch.ValueChanged += OnSearchFromChanged;
             BeforeDataUpdate += OnBeforeDataUpdate;
             FormLoaded += OnFormLoaded;
             this.Load += WireFeatureChoices;
@@ -74,15 +74,15 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // Filling an empty "from" with the current "to" keeps the range from having a blank
             // end. Assigning Value here can raise this control's ValueChanged again.
-            if (Convert.ToString(JjY1leobT33.Value).Length == 0)
-                JjY1leobT33.Value = searchTo.Value;
+            if (Convert.ToString(accountSearch.Value).Length == 0)
+                accountSearch.Value = searchTo.Value;
         }
 
         private void OnSearchToChanged(object sender, EventArgs e)
         {
             // Mirror of OnSearchFromChanged. An empty "to" takes the current "from" value.
             if (Convert.ToString(searchTo.Value).Length == 0)
-                searchTo.Value = JjY1leobT33.Value;
+                searchTo.Value = accountSearch.Value;
         }
 
         private void OnFeatureItemChecked(object sender, ItemCheckedEventArgs e)
@@ -104,7 +104,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // The "from" end is required only for manual serials (CellNo) when ShowControlsUnder
             // is off. For example, with CellNo checked and ShowControlsUnder unchecked, this field
             // is required, while searchTo still depends on ShowControlsAbove.
-            JjY1leobT33.IsNeeded = FeatureChoices["CellNo"].Checked && !FeatureChoices["ShowControlsUnder"].Checked;
+            accountSearch.IsNeeded = FeatureChoices["CellNo"].Checked && !FeatureChoices["ShowControlsUnder"].Checked;
             searchTo.IsNeeded = FeatureChoices["CellNo"].Checked && !FeatureChoices["ShowControlsAbove"].Checked;
         }
 
@@ -187,13 +187,13 @@ namespace Dalratra.Forms.DataEntry.Tools
             outputRows.Add(1, Translator.Term("ConversionOutputCategory"));
             outputRows = outputTable.Rows;
             outputRows.Add(2, Translator.Term("RFIDCode"));
-            YSj1l5Inso8.DataSource = outputTable;
+            branchCombo.DataSource = outputTable;
             // Each combo gets its own table instance, so the two lists are bound to separate data
             // sources with the same rows and IDs.
             detailCombo.DataSource = outputTable.Copy();
-            YSj1l5Inso8.DataValueField = "ID";
+            branchCombo.DataValueField = "ID";
             detailCombo.DataValueField = "ID";
-            YSj1l5Inso8.DataNameField = "Category";
+            branchCombo.DataNameField = "Category";
             detailCombo.DataNameField = "Category";
             // The panel starts expanded once all lists are filled.
             expandPanel.IsExpand = true;

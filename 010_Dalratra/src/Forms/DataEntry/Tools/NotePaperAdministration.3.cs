@@ -1,7 +1,7 @@
 using System;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.EnterDataXtra;
-using FORMS = Dalratra.Forms.InheritsXtra;
+using FORMS = Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -36,55 +36,55 @@ namespace Dalratra.Forms.DataEntry.Tools
         /// None of these fields has an initializer, so each one is null until it is assigned. Using
         /// one before that throws NullReferenceException.
         /// </summary>
-        XtrDataCombo cmdGroup;
-        XtrDataText txtDescription;
-        XtrDataNumber txtSeqSet;
-        XtrDataText txtSetCode;
-        XtrTabPanel tabPanelMain;
-        XtrAnderControlList anderControlList;
-        XtrAnderControl anderControlConditions;
-        XtrSearchData cmdQuestionLevelSet;
-        ObdavoLabel lblQuestionLevelSet;
-        XtrSearchData cmdHistoryType2;
-        ObdavoLabel lblHistoryType2;
-        XtrSearchData cmdSexSet;
-        ObdavoLabel lblSexSet;
-        XtrSearchData cmdMemberType1;
-        ObdavoLabel lblMemberType1;
-        XtrSearchData cmdRatingSet;
-        ObdavoLabel lblRatingSet;
-        XtrAnderControl anderControlMode;
+        XtrDataCombo TypeCombo;
+        XtrDataText reasonTemplateText;
+        XtrDataNumber periodNumber;
+        XtrDataText notePaperText;
+        XtrTabPanel sidePanel;
+        XtrAnderControlList sidePanelList;
+        XtrAnderControl searchPanel;
+        XtrSearchData currencyIdSearch;
+        ObdavoLabel currencyLabel;
+        XtrSearchData branchSearch;
+        ObdavoLabel branchLabel;
+        XtrSearchData balanceAccountSearch;
+        ObdavoLabel balanceAccountLabel;
+        XtrSearchData treasuryAccountSearch;
+        ObdavoLabel treasuryAccountLabel;
+        XtrSearchData currencySearch;
+        ObdavoLabel beneficiaryCurrencyLabel;
+        XtrAnderControl modePanel;
         /// <summary>
         /// ModeChoices and FeatureChoices are internal, so other code in the same assembly can
         /// reach them. Every other field here is private.
         /// </summary>
         internal StyledCheckBoxes ModeChoices;
-        XtrAnderControl anderControlFeature;
+        XtrAnderControl filterPanel;
         internal StyledCheckBoxes FeatureChoices;
-        XtrDataCombo cmdAddictiveType;
-        XtrDataCombo cmdQuestionActiveType;
-        XtrDataCombo cmdSubQuestionActiveType;
-        ObdavoGroupBox groupBoxOptions;
-        XtrDataCombo cmdActiveType;
-        XtrAnderControl anderControlOther;
-        ObdavoLabel lblHistoryType1;
-        XtrSearchData cmdHistoryType1;
-        ObdavoLabel lblDegreeSet;
-        XtrSearchData cmdDegreeSet;
-        ObdavoLabel lblMemberType2;
-        ObdavoLabel lblSearch1;
-        XtrSearchData cmdMemberType2;
-        XtrSearchData cmdSearch1;
-        ObdavoLabel lblSearch2;
-        ObdavoLabel lblSearch3;
-        XtrSearchData cmdSearch2;
-        XtrSearchData cmdSearch3;
-        ObdavoLabel lblSearch4;
-        XtrSearchData cmdSearch4;
-        XtrDataText txtRemark1;
-        XtrDataText txtRemark2;
-        XtrSearchData cmdSearch5;
-        ObdavoLabel lblSearch5;
+        XtrDataCombo ItemCombo;
+        XtrDataCombo branchCombo;
+        XtrDataCombo detailCombo;
+        ObdavoGroupBox DetailsGroup;
+        XtrDataCombo CategoryCombo;
+        XtrAnderControl expandPanel;
+        ObdavoLabel bankAccountLabel;
+        XtrSearchData searchTo;
+        ObdavoLabel accountLabel;
+        XtrSearchData accountSearch;
+        ObdavoLabel templateLabel;
+        ObdavoLabel responsibleLabel;
+        XtrSearchData templateSearch;
+        XtrSearchData responsibleSearch;
+        ObdavoLabel departmentLabel;
+        ObdavoLabel taskTypeLabel;
+        XtrSearchData departmentSearch;
+        XtrSearchData taskTypeSearch;
+        ObdavoLabel notePaperLabel;
+        XtrSearchData notePaperSearch;
+        XtrDataText branchInfoText;
+        XtrDataText currencyInfoText;
+        XtrSearchData companySearch;
+        ObdavoLabel sourceDocumentLabel;
 
         #endregion
 

@@ -13,7 +13,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         private void LoadGuideData(object c, System.EventArgs e)
         {
             ProductFields.SetState(CategoryCombo, false, ProductFields.Weight);
-            TcO9PijBWEX.NewRecord();
+            XtrrGrTablesSystemWord.NewRecord();
             DetailsGrid.NewRecord();
             SecondaryGrid.NewRecord();
             TertiaryGrid.NewRecord();
@@ -30,7 +30,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                         {
                             case -1:
                                 CategoryCombo.SetValue(g[StringTable.StringTable.GetString2(14228)]);
-                                Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ShowGridData(TcO9PijBWEX, Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(863832), CurrentGuide, StringTable.StringTable.GetString2(864190), InstanceHolder26.Slot01), DataAccessingType.Current));
+                                Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ShowGridData(XtrrGrTablesSystemWord, Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(863832), CurrentGuide, StringTable.StringTable.GetString2(864190), InstanceHolder26.Slot01), DataAccessingType.Current));
                                 break;
                             case 0:
                                 Dalratra.Classes.TBReader i = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(7326), g.GetString(StringTable.StringTable.GetString2(5704)), StringTable.StringTable.GetString2(7398), InstanceHolder26.Slot01), DataAccessingType.Current);

@@ -33,32 +33,32 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 				Functions.ExcuteThis(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(210948), CurrentGuide, Localization.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
 				Functions.InsertValues(34, Localization.StringTable.GetString2(864816), PrinterSetup.Join(new string[] { Localization.StringTable.GetString2(1378), CurrentGuide, Localization.StringTable.GetString2(864900), QuoteText(CategoryCombo.Value), Localization.StringTable.GetString2(1378) }, PrinterSetup.Separator2), true);
 				int num = (int)Functions.GetNumber(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(14906), CurrentGuide, Localization.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.Query);
-				for (int i = 0; i < LambdaTwoStateHolder.CountRows(GridPropertyAccess.GetRows(ValuesGrid, GridPropertyAccess.Cells), LambdaTwoStateHolder.MaxColumns); i++)
+				for (int i = 0; i < LambdaTwoStateHolder.CountRows(GridPropertyAccess.GetRows(XtrrGrTablesSystemWord, GridPropertyAccess.Cells), LambdaTwoStateHolder.MaxColumns); i++)
 				{
-					if (XtrGridTools.IsNotEmptyRow(i, ValuesGrid))
+					if (XtrGridTools.IsNotEmptyRow(i, XtrrGrTablesSystemWord))
 					{
 						string text = Localization.StringTable.GetString2(8296);
 						string text2 = FileScanner.Reference(ref num, FileScanner.Index2);
-						if (!Functions.NoText(ValuesGrid[Localization.StringTable.GetString2(195810), i]))
+						if (!Functions.NoText(XtrrGrTablesSystemWord[Localization.StringTable.GetString2(195810), i]))
 						{
 							text = UploadLimiter.MergeText(text, Localization.StringTable.GetString2(864930), UploadLimiter.Separator);
-							text2 = SlotHolderD.AppendValue(text2, Localization.StringTable.GetString2(5010), QuoteText(ValuesGrid.GetString(i, Localization.StringTable.GetString2(195810))), Localization.StringTable.GetString2(1378), SlotHolderD.FilterOptions);
+							text2 = SlotHolderD.AppendValue(text2, Localization.StringTable.GetString2(5010), QuoteText(XtrrGrTablesSystemWord.GetString(i, Localization.StringTable.GetString2(195810))), Localization.StringTable.GetString2(1378), SlotHolderD.FilterOptions);
 						}
-						if (!Functions.NoText(ValuesGrid[Localization.StringTable.GetString2(158142), i]))
+						if (!Functions.NoText(XtrrGrTablesSystemWord[Localization.StringTable.GetString2(158142), i]))
 						{
 							text = UploadLimiter.MergeText(text, Localization.StringTable.GetString2(864960), UploadLimiter.Separator);
-							text2 = SlotHolderD.AppendValue(text2, Localization.StringTable.GetString2(5010), PublisherHolder.FormatText(ValuesGrid.GetString(i, Localization.StringTable.GetString2(158142)), Localization.StringTable.GetString2(1378), Localization.StringTable.GetString2(8178), PublisherHolder.QuoteMode), Localization.StringTable.GetString2(1378), SlotHolderD.FilterOptions);
+							text2 = SlotHolderD.AppendValue(text2, Localization.StringTable.GetString2(5010), PublisherHolder.FormatText(XtrrGrTablesSystemWord.GetString(i, Localization.StringTable.GetString2(158142)), Localization.StringTable.GetString2(1378), Localization.StringTable.GetString2(8178), PublisherHolder.QuoteMode), Localization.StringTable.GetString2(1378), SlotHolderD.FilterOptions);
 						}
-						if (!Functions.NoColor(ValuesGrid[Localization.StringTable.GetString2(52264), i]))
+						if (!Functions.NoColor(XtrrGrTablesSystemWord[Localization.StringTable.GetString2(52264), i]))
 						{
 							text = UploadLimiter.MergeText(text, Localization.StringTable.GetString2(864992), UploadLimiter.Separator);
-							int colorValue = Functions.GetColorValue(ValuesGrid[Localization.StringTable.GetString2(52264), i]);
+							int colorValue = Functions.GetColorValue(XtrrGrTablesSystemWord[Localization.StringTable.GetString2(52264), i]);
 							text2 = InstanceHolder26.Concatenate(text2, Localization.StringTable.GetString2(5004), FileScanner.Reference(ref colorValue, FileScanner.Index2), InstanceHolder26.DefaultFilter);
 						}
-						if (!Functions.NoText(ValuesGrid[Localization.StringTable.GetString2(13206), i]))
+						if (!Functions.NoText(XtrrGrTablesSystemWord[Localization.StringTable.GetString2(13206), i]))
 						{
 							text = UploadLimiter.MergeText(text, Localization.StringTable.GetString2(865036), UploadLimiter.Separator);
-							text2 = SlotHolderD.AppendValue(text2, Localization.StringTable.GetString2(5010), PublisherHolder.FormatText(ValuesGrid.GetString(i, Localization.StringTable.GetString2(13206)), Localization.StringTable.GetString2(1378), Localization.StringTable.GetString2(8178), PublisherHolder.QuoteMode), Localization.StringTable.GetString2(1378), SlotHolderD.FilterOptions);
+							text2 = SlotHolderD.AppendValue(text2, Localization.StringTable.GetString2(5010), PublisherHolder.FormatText(XtrrGrTablesSystemWord.GetString(i, Localization.StringTable.GetString2(13206)), Localization.StringTable.GetString2(1378), Localization.StringTable.GetString2(8178), PublisherHolder.QuoteMode), Localization.StringTable.GetString2(1378), SlotHolderD.FilterOptions);
 						}
 						Functions.InsertValues(35, text, text2, true);
 					}

@@ -50,9 +50,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 		{
 			// The list is cleared before the source check, so an empty source leaves it empty.
 			lookupCombo.Items.Clear();
-			functionView.Source = GetSearchSource();
-			if (Functions.NoText(functionView.Source)) return;
-			TBReader tBReader = Functions.GetTBReader(string.Concat("SELECT [Name] FROM [BoxSuggestions] WHERE [TypeID]=", functionView.Source, ""), DataAccessingType.Reader);
+			XtrrFulFunction.Source = GetSearchSource();
+			if (Functions.NoText(XtrrFulFunction.Source)) return;
+			TBReader tBReader = Functions.GetTBReader(string.Concat("SELECT [Name] FROM [BoxSuggestions] WHERE [TypeID]=", XtrrFulFunction.Source, ""), DataAccessingType.Reader);
 			while (tBReader.Read()) lookupCombo.AddItem((object)tBReader.GetString(0), tBReader.GetString(0), (Image)null);
 			lookupCombo.SetValue((object)"");
 		}
@@ -60,13 +60,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 		{
 			if (CategoryCombo.SelectedIndex < 0) return;
 			// Parameter, source and caption are set only while no source is present.
-			if (Functions.NoText(functionView.Source))
+			if (Functions.NoText(XtrrFulFunction.Source))
 			{
-				functionView.Parameters.Add(new TowStringsValue("", ProgramLanguage.Term("")));
-				functionView.Source = GetSearchSource();
-				functionView.Caption = ProgramLanguage.Term("");
+				XtrrFulFunction.Parameters.Add(new TowStringsValue("", ProgramLanguage.Term("")));
+				XtrrFulFunction.Source = GetSearchSource();
+				XtrrFulFunction.Caption = ProgramLanguage.Term("");
 			}
-			functionView.EditFunction();
+			XtrrFulFunction.EditFunction();
 		}
 		protected override void Dispose(bool disposing)
 		{

@@ -28,33 +28,33 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         private CommandsGridloader gridLoader;
 
         private IContainer components;
-        private iGCellStyle cellStyle;
-        private iGColHdrStyle headerStyle;
-        private iGCellStyle altCellStyle;
-        private ObdavoSplitContainer splitContainer;
-        private ObdavoLabel headerLabel;
-        private ObdavoLabel infoLabel;
-        private XtrAnderControlList controlList;
+        private iGCellStyle cellStyle1;
+        private iGColHdrStyle colHdrStyle1;
+        private iGCellStyle cellStyle2;
+        private ObdavoSplitContainer XtrrSplitterSystemGr;
+        private ObdavoLabel XlblRerEviewOpcFun;
+        private ObdavoLabel XlblConstsTablesSystem;
+        private XtrAnderControlList XtrrEnNavBoxTabs;
         private XtrAnderControl guideExpander;
         internal StyledCheckBoxes CheckBoxes;
         private XtrDataNumeric secondaryNumeric;
         private XtrDataNumeric primaryNumeric;
-        private ObdavoLabel statusLabel;
-        internal XtrTabPanel tabPanel;
+        private ObdavoLabel Xlblvb;
+        internal XtrTabPanel XtrrEnNavBoxsViewTypes;
         internal XtrDataText NameText;
         internal XtrDataCombo CategoryCombo;
-        internal XtrEnterDataGrid CommandsGrid;
+        internal XtrEnterDataGrid XtrrGrTablesSystemWord;
         internal XtrEnterDataGrid DetailsGrid;
         public XtrAnderControl TbConsts;
-        internal ObdavoSplitContainer detailSplitter;
+        internal ObdavoSplitContainer XttexttVlistProgram;
         internal XtrEnterDataGrid SecondaryGrid;
-        private XtrAnderControl filterControl;
+        private XtrAnderControl XtrrEnNavBoxDrillDown;
         internal XtrEnterDataGrid TertiaryGrid;
-        internal ObdavoGroupBox mainGroupBox;
-        private ObdavoGroupBox secondaryGroupBox;
-        private ObdavoButton applyButton;
-        private SpViewFunction functionView;
-        private XtrCheckBox enableCheckBox;
+        internal ObdavoGroupBox XgrBoxFunciones;
+        private ObdavoGroupBox GrBoxTablesFilters;
+        private ObdavoButton XbtFunEngFunctions;
+        private SpViewFunction XtrrFulFunction;
+        private XtrCheckBox XcbEnExplorerService;
         private XtrDataCombo lookupCombo;
 
         public event EventHandler DataSaving
@@ -104,7 +104,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         private void OnDataSaving(object sender, EventArgs e)
         {
             // Convert.ToByte turns the checkbox into 1 or 0, so Flags is always "1" or "0".
-            string Flags = Convert.ToByte(enableCheckBox.Checked).ToString();
+            string Flags = Convert.ToByte(XcbEnExplorerService.Checked).ToString();
             // The BoxFlags row is written on every save, whether or not a lookup or a function is
             // set. With guide "G1", Flags "1" and category "C" the string is
             // "DsnIDG1BoxFlags1CCDsnID".
@@ -114,17 +114,17 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             // The DbCommand row is only written when a lookup command has been chosen.
             if (!Functions.NoText(this.lookupCombo.Value))
             {
-                Flags = Convert.ToByte(enableCheckBox.Checked).ToString();
+                Flags = Convert.ToByte(XcbEnExplorerService.Checked).ToString();
                 Functions.InsertValues(34, "TableTitle", string.Concat(new string[] { "DsnID", CurrentGuide,
                     "DbCommand", Flags, "", CategoryCombo.Value, "", lookupCombo.Value, "DsnID" }));
             }
 
             // The script row is only written when it has text. Every "DsnID" in the script is
             // removed so it cannot appear inside the "DsnID" markers around the value.
-            if (!Functions.NoText(this.functionView.Value))
+            if (!Functions.NoText(this.XtrrFulFunction.Value))
             Functions.InsertValues(34, "TableTitle", string.Concat(new string[] { "DsnID", CurrentGuide,
                 "LuaCommand", CategoryCombo.Value, "",
-                functionView.Value.Replace("DsnID", ""), "DsnID" }));
+                XtrrFulFunction.Value.Replace("DsnID", ""), "DsnID" }));
         }
 
         private void OnDataLoading(object sender, EventArgs e)
@@ -140,10 +140,10 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 { 
                     case -50:
                         lookupCombo.SetValue(R["DbCommand"]);
-                        enableCheckBox.Checked = R.GetBoolean("BoxFlags");
+                        XcbEnExplorerService.Checked = R.GetBoolean("BoxFlags");
                         break;
                     case -51:
-                        functionView.Value = R.GetString("DbCommand");
+                        XtrrFulFunction.Value = R.GetString("DbCommand");
                         break;
                 }
             }
@@ -221,17 +221,17 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             // With an empty ControlTypes table, nothing is selected.
             if(this.CategoryCombo.Items.Count>0)
             this.CategoryCombo.SelectedIndex = 0;
-            CommandsGrid.AddTextColumn("Name", "Name", 125, false);
+            XtrrGrTablesSystemWord.AddTextColumn("Name", "Name", 125, false);
             List<TowStringsValue> CmdList3 = new List<TowStringsValue>();
             CmdList3.Add(new TowStringsValue("DsnName", ProgramLanguage.Term("Caption")));
-            XtrGridTools.AddScriptCol(this.CommandsGrid, "Commands", "Commands", "", 150, true, CmdList3);
-            XtrGridTools.AddColorCol(this.CommandsGrid, "CommandValue", "CommandValue", 100);
+            XtrGridTools.AddScriptCol(this.XtrrGrTablesSystemWord, "Commands", "Commands", "", 150, true, CmdList3);
+            XtrGridTools.AddColorCol(this.XtrrGrTablesSystemWord, "CommandValue", "CommandValue", 100);
             List<TowStringsValue> CmdList = new List<TowStringsValue>();
             // Stored CommandType values 0, 1 and 2 stand for Caption, Format and Message.
             CmdList.Add(new TowStringsValue("0", ProgramLanguage.Term("Caption")));
             CmdList.Add(new TowStringsValue("1", ProgramLanguage.Term("Format")));
             CmdList.Add(new TowStringsValue("2", ProgramLanguage.Term("Message")));
-            XtrGridTools.AddScriptCol(this.CommandsGrid, "CommandType", "CommandType", "", 150, true, CmdList);
+            XtrGridTools.AddScriptCol(this.XtrrGrTablesSystemWord, "CommandType", "CommandType", "", 150, true, CmdList);
             // Message tools are attached after the CommandType column exists.
             this.gridLoader.AddMessageTools("CommandType", "", this);
            
