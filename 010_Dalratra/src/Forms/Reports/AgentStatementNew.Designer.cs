@@ -85,7 +85,7 @@ namespace Dalratra.Forms.Reports
             // 
             // Tv
             // 
-            this.Tv.WootermarkText = "A R E N A";
+            this.PrintView.WootermarkText = "A R E N A";
             // 
             // eGrd
             // 

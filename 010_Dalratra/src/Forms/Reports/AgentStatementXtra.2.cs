@@ -32,9 +32,9 @@ namespace Dalratra.Forms.Reports
 
                 sql = PrinterSetup.Join(new string[]{
 					GetString2(286414),
-					CurrencyOption.Value,
+					CurrencySearch2.Value,
 					GetString2(286484),
-					CurrencyOption.Value,
+					CurrencySearch2.Value,
 					GetString2(286684),
 					sql,
 					GetString2(286848)					
@@ -55,17 +55,17 @@ namespace Dalratra.Forms.Reports
             if (UseFixedRate() || !RateByDate)
                 sqlR = PrinterSetup.Join(new string[]{
 					GetString2(286946),
-					CurrencyOption.Value,
+					CurrencySearch2.Value,
 					GetString2(287004),
-					CurrencyOption.Value,
+					CurrencySearch2.Value,
 					GetString2(287098)
 				}, PrinterSetup.Default);
             else
                 sqlR = PrinterSetup.Join(new string[]{
 					GetString2(286946),
-					CurrencyOption.Value,
+					CurrencySearch2.Value,
 					GetString2(287162),
-					CurrencyOption.Value,
+					CurrencySearch2.Value,
 					GetString2(287228)
 				}, PrinterSetup.Default);
             sqlE = sqlR;
@@ -104,14 +104,14 @@ namespace Dalratra.Forms.Reports
         }
         private string BuildMainQuery()
         {
-            dateColumn = WorkbookHolder.MoveNext(ChoiceAdder[GetString2(285846)], WorkbookHolder.Epsilon) ? GetString2(292450) : GetString2(292434);
+            dateColumn = WorkbookHolder.MoveNext(CheckBoxes[GetString2(285846)], WorkbookHolder.Epsilon) ? GetString2(292450) : GetString2(292434);
             string sqlAct;
             if (UseFixedRate() || !RateByDate)
             {
                 double rate = GetFixedRate();
                 sqlAct = PrinterSetup.Join(new string[]{
 					GetString2(286946),
-					CurrencyOption.Value,
+					CurrencySearch2.Value,
 					GetString2(15772),
 					dateColumn,
 					GetString2(292466),
@@ -122,11 +122,11 @@ namespace Dalratra.Forms.Reports
             else
                 sqlAct = PrinterSetup.Join(new string[]{
 					GetString2(286946),
-					CurrencyOption.Value,
+					CurrencySearch2.Value,
 					GetString2(15772),
 					dateColumn,
 					GetString2(292492),
-					CurrencyOption.Value,
+					CurrencySearch2.Value,
 					GetString2(292542)
 				}, PrinterSetup.Default);
             string sqlE = sqlAct;
@@ -193,12 +193,12 @@ namespace Dalratra.Forms.Reports
 
             community = UploadLimiter.MergeText(community, WrapAndClause(BuildDynamicCondition()), UploadLimiter.Default);
 
-            if (!WorkbookHolder.MoveNext(ChoiceAdder[GetString2(285642)], WorkbookHolder.Epsilon))
+            if (!WorkbookHolder.MoveNext(CheckBoxes[GetString2(285642)], WorkbookHolder.Epsilon))
                 community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(298108)), UploadLimiter.Default);
 
-            if (!(WorkbookHolder.MoveNext(ChoiceAdder[GetString2(285298)], WorkbookHolder.Epsilon) == WorkbookHolder.MoveNext(ChoiceAdder[GetString2(285412)], WorkbookHolder.Epsilon)))
+            if (!(WorkbookHolder.MoveNext(CheckBoxes[GetString2(285298)], WorkbookHolder.Epsilon) == WorkbookHolder.MoveNext(CheckBoxes[GetString2(285412)], WorkbookHolder.Epsilon)))
             {
-                if (!WorkbookHolder.MoveNext(ChoiceAdder[GetString2(285298)], WorkbookHolder.Epsilon))
+                if (!WorkbookHolder.MoveNext(CheckBoxes[GetString2(285298)], WorkbookHolder.Epsilon))
                     community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(298320)), UploadLimiter.Default);
                 else
                     community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(298376)), UploadLimiter.Default);
@@ -247,11 +247,11 @@ namespace Dalratra.Forms.Reports
             else Totals.Clear();
             for (int i = 0; i < 4; i++)
                 Totals.Add(0.0);
-            isDetailed = WorkbookHolder.MoveNext(ChoiceAdder[GetString2(285992)], WorkbookHolder.Epsilon);
-            if (ShapeLibrary.HasFlag(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), GetString2(284340), ShapeLibrary.Triangle))
-                SlotHolderBB.Apply(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), GetString2(284340), FieldHolder.Default), 200, SlotHolderBB.Slot13);
-            InstanceHolder67.Set(ValidatorHolder.Get(ReportGrid2.Details, ValidatorHolder.Primary), true, InstanceHolder67.Slot01);
-            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Slot01), ControlInitializer.Default);
+            isDetailed = WorkbookHolder.MoveNext(CheckBoxes[GetString2(285992)], WorkbookHolder.Epsilon);
+            if (ShapeLibrary.HasFlag(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), GetString2(284340), ShapeLibrary.Triangle))
+                SlotHolderBB.Apply(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), GetString2(284340), FieldHolder.Default), 200, SlotHolderBB.Slot13);
+            InstanceHolder67.Set(ValidatorHolder.Get(ReportGrid.Details, ValidatorHolder.Primary), true, InstanceHolder67.Slot01);
+            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), ControlInitializer.Default);
             PrepareGrid(true);
             LoadReportData();
         }

@@ -25,7 +25,7 @@ namespace Dalratra.Forms.Reports
                 iGRow Row = Grid.Rows.Add();
                 SlotHolderAC.E5RaJq8Tr(Row, ThemeSlotRegistry.E5RaJq8Tr(ThemeSlotRegistry.Hover), SlotHolderAC.Slot03);
                 iGCell Cell = Row.Cells[StringTable.StringTable.GetString2(31618)];
-                DateTime startDate = DateSource.Value;
+                DateTime startDate = FromDate2.Value;
                 Cell.Value = startDate.ToString(DatabaseProperties.DateFormat);
 
                 if (!isfirst)
@@ -59,8 +59,8 @@ namespace Dalratra.Forms.Reports
         private void LoadReportData()
         {
             RunningDifference = 0;
-            QJul1rburLM = ChoiceAdder["UseStartDate"].AsBoolean;
-            includeCarryOver = ChoiceAdder["BalanceInLine"].AsBoolean;
+            QJul1rburLM = CheckBoxes["UseStartDate"].AsBoolean;
+            includeCarryOver = CheckBoxes["BalanceInLine"].AsBoolean;
             agentAccount = accountSearch.Value;
             // An account value below 5 together with a second account above 5 makes the agent
             // account come from the second account instead.
@@ -76,11 +76,11 @@ namespace Dalratra.Forms.Reports
             {
                 // Single quotes in the currency value are doubled before it is placed inside the
                 // quoted SQL literal. A null currency becomes an empty literal.
-                strquery = ">,<=,>,<=, '" + (CurrencyOption.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298504) + AkxjkG8N4W().ToString() + StringTable.StringTable.GetString2(15814);
+                strquery = ">,<=,>,<=, '" + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298504) + AkxjkG8N4W().ToString() + StringTable.StringTable.GetString2(15814);
             }
             else
             {
-                strquery = ">,<=,>,<=, '" + (CurrencyOption.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298542) + (CurrencyOption.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(292542);
+                strquery = ">,<=,>,<=, '" + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298542) + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(292542);
             }
             entryTable = Functions.GetTable("sp_AgentHistory " + strquery + StringTable.StringTable.GetString2(298816), DataAccessingType.SqlQuery);
             entryView = new DataView(entryTable);
@@ -90,12 +90,12 @@ namespace Dalratra.Forms.Reports
                 pS7snAAqxv(0, madl1zTF2ef.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
             if (Conversions.ToInteger(branchSearch.Value) > 0)
                 pS7snAAqxv(0, branchLabel.Text + StringTable.StringTable.GetString2(236232) + branchSearch.Text);
-            pS7snAAqxv(1, CurrencyOption.Caption + StringTable.StringTable.GetString2(236232) + CurrencyOption.Text);
+            pS7snAAqxv(1, CurrencySearch2.Caption + StringTable.StringTable.GetString2(236232) + CurrencySearch2.Text);
             hideZeroRows = !this[StringTable.StringTable.GetString2(286056)];
             // The opening-balance row is written before any movement rows, so it must come first.
             // It needs the start-date option, a start date and a positive agent account.
-            if (QJul1rburLM && DateSource.DateValue > 0 && Conversions.ToInteger(agentAccount) > 0)
-                WriteAmountRow(ReportGrid2.Details);
+            if (QJul1rburLM && FromDate2.DateValue > 0 && Conversions.ToInteger(agentAccount) > 0)
+                WriteAmountRow(ReportGrid.Details);
             // The reader is stored in a field because OnReadTick keeps consuming it after this
             // method returns.
             reader = Functions.GetTBReader(BuildStatementQuery(0), DataAccessingType.SqlQuery);
@@ -143,16 +143,16 @@ namespace Dalratra.Forms.Reports
                     switch (reader.GetInt("SourceType"))
                     {
                         case 3:
-                            AddMovementRow(reader, ReportGrid2.Details, SourceType.Bill);
+                            AddMovementRow(reader, ReportGrid.Details, SourceType.Bill);
                             break;
                         case 2:
-                            FillStatementRow(reader, ReportGrid2.Details);
+                            FillStatementRow(reader, ReportGrid.Details);
                             break;
                         case 1:
-                            AddMovementRow(reader, ReportGrid2.Details, SourceType.Bond);
+                            AddMovementRow(reader, ReportGrid.Details, SourceType.Bond);
                             break;
                         default:
-                            AddMovementRow(reader, ReportGrid2.Details, SourceType.Entry);
+                            AddMovementRow(reader, ReportGrid.Details, SourceType.Entry);
                             break;
                     }
                     
@@ -177,8 +177,8 @@ namespace Dalratra.Forms.Reports
         private void LoadReportGrid(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid Grid)
         {
             RunningDifference = 0;
-            QJul1rburLM = ChoiceAdder["UseStartDate"].AsBoolean;
-            includeCarryOver = ChoiceAdder["BalanceInLine"].AsBoolean;
+            QJul1rburLM = CheckBoxes["UseStartDate"].AsBoolean;
+            includeCarryOver = CheckBoxes["BalanceInLine"].AsBoolean;
             agentAccount = accountSearch.Value;
             if (Conversions.ToInteger(agentAccount) < 5 && Conversions.ToInteger(accountSearch2.Value) > 5)
                 agentAccount = DatabaseValues.AgentAccount(accountSearch2.Value);
@@ -188,11 +188,11 @@ namespace Dalratra.Forms.Reports
             string strquery;
             if (YoKjtQMGWb() || !RateByDate)
             {
-                strquery = ">,<=,>,<=, '" + (CurrencyOption.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298504) + AkxjkG8N4W().ToString() + StringTable.StringTable.GetString2(15814);
+                strquery = ">,<=,>,<=, '" + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298504) + AkxjkG8N4W().ToString() + StringTable.StringTable.GetString2(15814);
             }
             else
             {
-                strquery = ">,<=,>,<=, '" + (CurrencyOption.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298542) + (CurrencyOption.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(292542);
+                strquery = ">,<=,>,<=, '" + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298542) + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(292542);
             }
             entryTable = Functions.GetTable("sp_AgentHistory " + strquery + StringTable.StringTable.GetString2(298816), DataAccessingType.SqlQuery);
             entryView = new DataView(entryTable);
@@ -202,9 +202,9 @@ namespace Dalratra.Forms.Reports
                 pS7snAAqxv(0, madl1zTF2ef.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
             if (Conversions.ToInteger(branchSearch.Value) > 0)
                 pS7snAAqxv(0, branchLabel.Text + StringTable.StringTable.GetString2(236232) + branchSearch.Text);
-            pS7snAAqxv(1, CurrencyOption.Caption + StringTable.StringTable.GetString2(236232) + CurrencyOption.Text);
+            pS7snAAqxv(1, CurrencySearch2.Caption + StringTable.StringTable.GetString2(236232) + CurrencySearch2.Text);
             hideZeroRows = !this[StringTable.StringTable.GetString2(286056)];
-            if (QJul1rburLM && DateSource.DateValue > 0 && Conversions.ToInteger(agentAccount) > 0)
+            if (QJul1rburLM && FromDate2.DateValue > 0 && Conversions.ToInteger(agentAccount) > 0)
                 WriteAmountRow(Grid);
             TBReader gridReader = Functions.GetTBReader(BuildStatementQuery(0), DataAccessingType.SqlQuery);
             // Unlike LoadReportData, an empty result returns without calling nvbl12Admaj.

@@ -83,7 +83,7 @@ namespace Dalratra.Forms.Reports
                 // Entries already in the selected currency add their amounts directly; others are
                 // divided by oTempTotal, so 50 converted at a rate of 2 adds 25. A zero oTempTotal
                 // gives infinity or NaN rather than an exception, since these are doubles.
-                if (Functions.CString(row[StringTable.StringTable.GetString2(11784)]) == CurrencyOption.Value) Debit = Debit + (Functions.CNumber(row[StringTable.StringTable.GetString2(299438)]) - Functions.CNumber(row[StringTable.StringTable.GetString2(299484)]));
+                if (Functions.CString(row[StringTable.StringTable.GetString2(11784)]) == CurrencySearch2.Value) Debit = Debit + (Functions.CNumber(row[StringTable.StringTable.GetString2(299438)]) - Functions.CNumber(row[StringTable.StringTable.GetString2(299484)]));
                 else Debit = Debit + (Functions.CNumber(row[StringTable.StringTable.GetString2(299524)]) - Functions.CNumber(row[StringTable.StringTable.GetString2(299562)])) / oTempTotal;
                 // With carry-over included, every row adds the same column to Total, and only
                 // non-carry-over rows add to Credit. Without it, Total adds the amount cell chosen

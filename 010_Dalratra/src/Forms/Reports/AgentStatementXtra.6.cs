@@ -119,24 +119,24 @@ namespace Dalratra.Forms.Reports {
         oRow.Level = 1;
         if (minus > 0) {
           oRow.Cells["Plus"].Value = totalExpenses;
-          if (R.GetString("B_PayCurrency") == CurrencyOption.Value) {
+          if (R.GetString("B_PayCurrency") == CurrencySearch2.Value) {
             Totals[0] = Totals[0] + totalExpenses;
             RunningDifference += totalExpenses;
           } else {
             // A bill paid in another currency is converted by its own rate, then divided by the
             // current exchange rate option, so a 10 expense at rate 1500 against an option of 1000
             // adds 15.
-            Totals[0] = Totals[0] + (totalExpenses * R.GetDouble("B_Rate")) / ExchangeRateOption.Value;
-            RunningDifference += totalExpenses * R.GetDouble("B_Rate") / ExchangeRateOption.Value;
+            Totals[0] = Totals[0] + (totalExpenses * R.GetDouble("B_Rate")) / AmountField.Value;
+            RunningDifference += totalExpenses * R.GetDouble("B_Rate") / AmountField.Value;
           }
         } else {
           oRow.Cells["Minus"].Value = totalExpenses;
-          if (R.GetString("B_PayCurrency") == CurrencyOption.Value) {
+          if (R.GetString("B_PayCurrency") == CurrencySearch2.Value) {
             Totals[1] = Totals[1] + totalExpenses;
             RunningDifference -= totalExpenses;
           } else {
-            Totals[1] = Totals[1] + (totalExpenses * R.GetDouble("B_Rate")) / ExchangeRateOption.Value;
-            RunningDifference -= (totalExpenses * R.GetDouble("B_Rate")) / ExchangeRateOption.Value;
+            Totals[1] = Totals[1] + (totalExpenses * R.GetDouble("B_Rate")) / AmountField.Value;
+            RunningDifference -= (totalExpenses * R.GetDouble("B_Rate")) / AmountField.Value;
           }
         }
         oRow.Cells["NoCheck"].Value = oRow.Cells["Note"].Value = GetTranslatedLabel();

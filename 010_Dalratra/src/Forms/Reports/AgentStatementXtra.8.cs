@@ -96,7 +96,7 @@ namespace Dalratra.Forms.Reports
 			// 
 			// Tv
 			// 
-			this.Tv.Size = new System.Drawing.Size(868, 588);
+			this.PrintView.Size = new System.Drawing.Size(868, 588);
 			// 
 			// TbReport
 			// 
@@ -132,13 +132,13 @@ namespace Dalratra.Forms.Reports
 			// reached, even though the dynamic-detail pair starts hidden.
 			this.TbMoreOptions.Visible = true; 			
             // 
-            // GBx
+            // OptionsGroup
             // 
-            this.GBx.Location = new System.Drawing.Point(0, 151);
-            // The location and size line up with Fv below. GBx starts at y=151 with height 629, so
-            // it ends at 780, which is the form's client height. Fv starts at y=159 with height
+            this.OptionsGroup.Location = new System.Drawing.Point(0, 151);
+            // The location and size line up with Preview below. OptionsGroup starts at y=151 with height 629, so
+            // it ends at 780, which is the form's client height. Preview starts at y=159 with height
             // 619, so it ends at 778. Change these together with ClientSize.
-            this.GBx.Size = new System.Drawing.Size(868, 629);
+            this.OptionsGroup.Size = new System.Drawing.Size(868, 629);
 			// 
 			// TbConditions
 			// 			
@@ -200,10 +200,10 @@ namespace Dalratra.Forms.Reports
 			// 
 			this.GrpCustomize.Size = new System.Drawing.Size(848, 512);
 			// 
-			// Fv
+			// Preview
 			// 
-			this.Fv.Location = new System.Drawing.Point(4, 159);
-			this.Fv.Size = new System.Drawing.Size(860, 619);
+			this.Preview.Location = new System.Drawing.Point(4, 159);
+			this.Preview.Size = new System.Drawing.Size(860, 619);
 			// 
 			// GrExlExport
 			// 
@@ -499,12 +499,12 @@ namespace Dalratra.Forms.Reports
 			this.FormReady += new System.EventHandler(this.HandleFormReady);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.HandleFormClosed);
 			this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.HandleClosing);
-			// Each form-level SetChildIndex moves its control to index 0, so GBx ends up frontmost
+			// Each form-level SetChildIndex moves its control to index 0, so OptionsGroup ends up frontmost
 			// and GrpCustomize ends up furthest back.
 			this.Controls.SetChildIndex(this.GrpCustomize, 0);
-			this.Controls.SetChildIndex(this.Fv, 0);
+			this.Controls.SetChildIndex(this.Preview, 0);
 			this.Controls.SetChildIndex(this.GrExlExport, 0);
-			this.Controls.SetChildIndex(this.GBx, 0);
+			this.Controls.SetChildIndex(this.OptionsGroup, 0);
 			this.Load += new System.EventHandler(this.HandleLoad);
 			this.TbConsts.ResumeLayout(false);
 			this.TbConsts.PerformLayout();

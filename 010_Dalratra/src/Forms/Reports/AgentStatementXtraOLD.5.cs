@@ -160,19 +160,19 @@ namespace Dalratra.Forms.Reports
                 {
                     if (gGrid.Cols.KeyExists(DatabaseProperties.Debit))
                         RL2.Cells[DatabaseProperties.Debit].Value = Credit.ToString(DatabaseProperties.ValuesFormat);
-                    if (o["curcur.guid"].ToString() == CurrencyOption.Value)
+                    if (o["curcur.guid"].ToString() == CurrencySearch2.Value)
                         accountBalance += Credit;
                     else
-                        accountBalance += Credit * Functions.CNumber(o["curcur.rate"]) / ExchangeRateOption.Value;
+                        accountBalance += Credit * Functions.CNumber(o["curcur.rate"]) / AmountField.Value;
                 }
                 else
                 {
                     if (gGrid.Cols.KeyExists(DatabaseProperties.Credit))
                         RL2.Cells[DatabaseProperties.Credit].Value = Credit.ToString(DatabaseProperties.ValuesFormat);
-                    if (o["curcur.guid"].ToString() == CurrencyOption.Value)
+                    if (o["curcur.guid"].ToString() == CurrencySearch2.Value)
                         accountBalance -= Credit;
                     else
-                        accountBalance -= Credit * Functions.CNumber(o["curcur.rate"]) / ExchangeRateOption.Value;
+                        accountBalance -= Credit * Functions.CNumber(o["curcur.rate"]) / AmountField.Value;
                 }
                 RL2.Cells[DatabaseProperties.Vchr].Value = Translator.Term("Currency Difference");
                 RL2.Cells["Brought Forwad"].Value = accountBalance.ToString(DatabaseProperties.ValuesFormat);

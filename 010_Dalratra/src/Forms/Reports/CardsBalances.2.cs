@@ -309,7 +309,7 @@ namespace Dalratra.Forms.Reports
                 + StringTable.StringTable.GetString2(1369630)
                 + BuildAgentCondition()
                 + StringTable.StringTable.GetString2(1369838)
-                + CurrencyOption.Value
+                + CurrencySearch2.Value
                 + StringTable.StringTable.GetString2(13018)
                 + agentFilter
                 + BuildGroupFilter(group)
@@ -322,7 +322,7 @@ namespace Dalratra.Forms.Reports
                 + StringTable.StringTable.GetString2(1369630)
                 + BuildAgentCondition()
                 + StringTable.StringTable.GetString2(1370216)
-                + CurrencyOption.Value
+                + CurrencySearch2.Value
                 + StringTable.StringTable.GetString2(13018)
                 + agentFilter
                 + BuildGroupFilter(group)

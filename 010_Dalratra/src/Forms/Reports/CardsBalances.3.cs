@@ -41,7 +41,7 @@ namespace Dalratra.Forms.Reports
                 case 1:
                     // The date value plus one day is the next day, so the bound on this level
                     // takes in the whole chosen date.
-                    double NextDate = DateSource.DateValue + 1d;
+                    double NextDate = FromDate2.DateValue + 1d;
                     cns = Strings.GetString2(1370694) + NextDate.ToString();
                     break;
                 default:
@@ -185,7 +185,7 @@ namespace Dalratra.Forms.Reports
             Double4Values result = new Double4Values(0d);
             string Aggregation = Functions.CString(BaseRow["NAME"]);
             DataTable ChildRows = MainReader.GetTable(Strings.GetString2(186942) + (Aggregation ?? "").Replace("'", "''") + Strings.GetString2(1378));
-            iGRow Tn = ReportGrid2.Details.Rows.Add();
+            iGRow Tn = ReportGrid.Details.Rows.Add();
             // A positive ISP_CODE_ACODE marks a group row. Its tree button is shown and it starts
             // expanded.
             if (Functions.CInt(BaseRow["ISP_CODE_ACODE"]) > 0)

@@ -34,7 +34,7 @@ namespace Dalratra.Forms.Reports
             }
 
             // A null grow means a new row is appended to the details grid.
-            if (grow == null) grow = ReportGrid2.Details.Rows.Add();
+            if (grow == null) grow = ReportGrid.Details.Rows.Add();
 
             grow.Level = index;
 
@@ -118,7 +118,7 @@ namespace Dalratra.Forms.Reports
         private string BuildFilterClause()
         {
             // The spaces around the currency value keep it apart from the surrounding words.
-            string currency = " " + CurrencyOption.Value + " ";
+            string currency = " " + CurrencySearch2.Value + " ";
             string rateText, clause;
             double rate = GetCurDecodeNumber();
             rateText = rate.ToString();

@@ -18,14 +18,14 @@ namespace Dalratra.Forms.Reports
 		private void LoadCardBalances()
 		{
 			DetailMode = this["cmbOptions"];
-			ReportGrid2.Details.Header.Visible = !Convert.ToBoolean(ChoiceAdder["cmbOptions"]);
+			ReportGrid.Details.Header.Visible = !Convert.ToBoolean(CheckBoxes["cmbOptions"]);
 
 			// A second source is queried only when the grid layout has one of its columns, so
 			// hiding those columns also skips the extra database reads.
-			UseSourceOne = ReportGrid2.Details.Cols.KeyExists("Debit0") ||
-			               ReportGrid2.Details.Cols.KeyExists("Credit0");
-			UseSourceTwo = ReportGrid2.Details.Cols.KeyExists("Debit2") ||
-			               ReportGrid2.Details.Cols.KeyExists("Credit2");
+			UseSourceOne = ReportGrid.Details.Cols.KeyExists("Debit0") ||
+			               ReportGrid.Details.Cols.KeyExists("Credit0");
+			UseSourceTwo = ReportGrid.Details.Cols.KeyExists("Debit2") ||
+			               ReportGrid.Details.Cols.KeyExists("Credit2");
 			MainReader =
 				Functions.GetTBReader(
 					BuildReportQuery(0),
@@ -63,7 +63,7 @@ namespace Dalratra.Forms.Reports
 			{
 				// Rows are sized up front from the reader count because cells are addressed by
 				// CurrentRowIndex; a read past that count would fall outside the grid.
-				ReportGrid2.Details.Rows.Count = MainReader.Count;
+				ReportGrid.Details.Rows.Count = MainReader.Count;
 				while (MainReader.Read())
 				{
 					foreach (var fld in TvExFields)
@@ -72,49 +72,49 @@ namespace Dalratra.Forms.Reports
 						// also the value used to match rows in the other sources.
 						if (fld == "AccountTypeID")
 						{
-							ReportGrid2.Details.Rows[MainReader.CurrentRowIndex].Key =
+							ReportGrid.Details.Rows[MainReader.CurrentRowIndex].Key =
 								MainReader.GetString("AccountTypeID");
 							continue;
 						}
 
-						ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, fld].Value =
+						ReportGrid.Details.Cells[MainReader.CurrentRowIndex, fld].Value =
 							MainReader[fld];
 					}
 
-					ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "Balance"].Value =
+					ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "Balance"].Value =
 						MainReader["Balance"];
-					ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "BalanceFrom"].Value =
+					ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "BalanceFrom"].Value =
 						MainReader["BalanceFrom"];
-					ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "BalanceTo"].Value =
+					ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "BalanceTo"].Value =
 						MainReader["BalanceTo"];
-					ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "BalanceTo1"].Value =
+					ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "BalanceTo1"].Value =
 						MainReader["BalanceTo1"];
 					// Exactly one of Debit or Credit gets a value; equal balances land in Debit as
 					// zero.
 					if (MainReader.GetDouble("Balance") >=
 					    MainReader.GetDouble("BalanceFrom"))
-						ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "Debit"].Value =
+						ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "Debit"].Value =
 							MainReader.GetDouble("Balance") -
 							MainReader.GetDouble("BalanceFrom");
 					else
-						ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "Credit"].Value =
+						ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "Credit"].Value =
 							MainReader.GetDouble("BalanceFrom") -
 							MainReader.GetDouble("Balance");
 					if (MainReader.GetDouble("BalanceTo") >=
 					    MainReader.GetDouble("BalanceTo1"))
-						ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "Debit1"].Value =
+						ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "Debit1"].Value =
 							MainReader.GetDouble("BalanceTo") -
 							MainReader.GetDouble("BalanceTo1");
 					else
-						ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "Credit1"].Value =
+						ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "Credit1"].Value =
 							MainReader.GetDouble("BalanceTo1") -
 							MainReader.GetDouble("BalanceTo");
 					// Unlike Debit/Credit, FDebit keeps the sign, so a falling balance shows here
 					// as a negative amount.
-					ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "FDebit"].Value =
+					ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "FDebit"].Value =
 						MainReader.GetDouble("Balance") -
 						MainReader.GetDouble("BalanceFrom");
-					ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "TDebit"].Value =
+					ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "TDebit"].Value =
 						MainReader.GetDouble("BalanceTo") -
 						MainReader.GetDouble("BalanceTo1");
 					if (UseSourceOne)
@@ -138,12 +138,12 @@ namespace Dalratra.Forms.Reports
 							// neither Debit0 nor Credit0 is written and both cells stay empty.
 							if (Totals.Value1 >
 							    Totals.Value2)
-								ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "Debit0"].Value =
+								ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "Debit0"].Value =
 									Totals.Value1 -
 									Totals.Value2;
 							if (Totals.Value2 >
 							    Totals.Value1)
-								ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "Credit0"].Value =
+								ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "Credit0"].Value =
 									Totals.Value2 -
 									Totals.Value1;
 						}
@@ -166,12 +166,12 @@ namespace Dalratra.Forms.Reports
 								Functions.CNumber(SourceTable.Rows[0]["BalanceTo1"]));
 							if (Totals.Value1 >
 							    Totals.Value2)
-								ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "Debit2"].Value =
+								ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "Debit2"].Value =
 									Totals.Value1 -
 									Totals.Value2;
 							if (Totals.Value2 >
 							    Totals.Value1)
-								ReportGrid2.Details.Cells[MainReader.CurrentRowIndex, "Credit2"].Value =
+								ReportGrid.Details.Cells[MainReader.CurrentRowIndex, "Credit2"].Value =
 									Totals.Value2 -
 									Totals.Value1;
 						}
@@ -180,7 +180,7 @@ namespace Dalratra.Forms.Reports
 					// The summary row is fed the raw reader row, not the grid cells computed
 					// above.
 					if (ShowSummary)
-						SetRow(ReportGrid2.Details.Rows[MainReader.CurrentRowIndex],
+						SetRow(ReportGrid.Details.Rows[MainReader.CurrentRowIndex],
 							MainReader.CurrentRow);
 				}
 			}

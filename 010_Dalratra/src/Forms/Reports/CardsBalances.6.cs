@@ -23,7 +23,7 @@ namespace Dalratra.Forms.Reports
             var cardType = GetCardType();
             if (cardType == ICardType.AgentsCards)
             {
-                agentsMenu = ReportGrid2.AddMenu(Descriptions.Excel, Resources.Download_from_database_blue_24x24);
+                agentsMenu = ReportGrid.AddMenu(Descriptions.Excel, Resources.Download_from_database_blue_24x24);
                 agentsMenu.Click += OnAgentsMenuClick;
             }
             // Each non-empty search adds one filter line, joining its search text and label.
@@ -36,13 +36,13 @@ namespace Dalratra.Forms.Reports
         private void OnAgentsMenuClick(object c, EventArgs e)
         {
             // Both an empty selection and an empty grid end the handler without sending anything.
-            if (ReportGrid2.Details.SelectedRows.Count <= 0) return;
-            if (ReportGrid2.Details.Rows.Count <= 0) return;
-            if (!Functions.NoText(ReportGrid2.Details.Cells[ReportGrid2.Details.SelectedRows[0].Index].Text))
+            if (ReportGrid.Details.SelectedRows.Count <= 0) return;
+            if (ReportGrid.Details.Rows.Count <= 0) return;
+            if (!Functions.NoText(ReportGrid.Details.Cells[ReportGrid.Details.SelectedRows[0].Index].Text))
             {
                 // The account is looked up from the selected row's key, so the report goes to that
                 // row's agent.
-                DatabaseVoids.RunCommand(Descriptions.ReportSent, 0, DatabaseValues.AgentAccount(Functions.CString(ReportGrid2.Details.SelectedRows[0].Key)), "");
+                DatabaseVoids.RunCommand(Descriptions.ReportSent, 0, DatabaseValues.AgentAccount(Functions.CString(ReportGrid.Details.SelectedRows[0].Key)), "");
             }
         }
     }

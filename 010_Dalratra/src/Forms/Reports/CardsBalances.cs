@@ -27,7 +27,7 @@ namespace Dalratra.Forms.Reports
             InitializeComponents();
             // The details menu item is added to the grid's menu here, once per form instance,
             // rather than on load.
-            SlotHolderAM.AddHandler(ReportGrid2.AddMenu(StringTable.StringTable.GetString2(700848), StringTable.StringTable.GetString2(145542)), new System.EventHandler(OnDetailsClicked), SlotHolderAM.Slot05);
+            SlotHolderAM.AddHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(700848), StringTable.StringTable.GetString2(145542)), new System.EventHandler(OnDetailsClicked), SlotHolderAM.Slot05);
             // Group report rules are applied only when the user's group keeps financial reports
             // separate. Otherwise the search controls keep their defaults.
             if (Dalratra.Classes.Database.UserProperties.Group.SeparateFinancialReports) ReportsTools.PrepareReportWithGroupRules(this, BalanceSearch, AgentSearch, CardSearch);
@@ -40,8 +40,8 @@ namespace Dalratra.Forms.Reports
         private void OnDetailsClicked(object sender, System.EventArgs e)
         {
             // Nothing happens unless the selection check returns at least 1.
-            if (ProductCategories.Compare(BillingPlan.GetSelected(ReportGrid2.Details, BillingPlan.Primary), ProductCategories.Footwear) < 1) return;
-            Dalratra.Classes.DatabaseVoids.RunCommand(GetCardType(), TextConverter.ToUpperText(StateHolder78.GetItem(BillingPlan.GetSelected(ReportGrid2.Details, BillingPlan.Primary), 0, StateHolder78.Value03), TextConverter.Slot19));
+            if (ProductCategories.Compare(BillingPlan.GetSelected(ReportGrid.Details, BillingPlan.Primary), ProductCategories.Footwear) < 1) return;
+            Dalratra.Classes.DatabaseVoids.RunCommand(GetCardType(), TextConverter.ToUpperText(StateHolder78.GetItem(BillingPlan.GetSelected(ReportGrid.Details, BillingPlan.Primary), 0, StateHolder78.Value03), TextConverter.Slot19));
         }
 
         private void LoadCardTypes()
@@ -65,8 +65,8 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void OnCardTypeChanged(object sender, System.EventArgs e)
         {
-            ControlInitializer.Clear(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Slot01), ControlInitializer.ColumnsSlot);
-            ControlInitializer.Clear(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), ControlInitializer.RowsSlot);
+            ControlInitializer.Clear(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), ControlInitializer.ColumnsSlot);
+            ControlInitializer.Clear(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), ControlInitializer.RowsSlot);
             ItemsHelper.Reset(ChkFields.Items, ItemsHelper.Depth);
             AddField(StringTable.StringTable.GetString2(129500), StringTable.StringTable.GetString2(129500), false);
             // The agents group filter is disabled and emptied for every type. Only the agents case
@@ -77,15 +77,15 @@ namespace Dalratra.Forms.Reports
             // This choice is added only in the agents case. Removing it first keeps it from
             // appearing twice when the user switches back to agents, and removes it for the other
             // types.
-            if (GridLayout.IndexOf(ChoiceAdder.Items, StringTable.StringTable.GetString2(1365156), GridLayout.Toolbar) > -1) MonsterRoster.Remove(ChoiceAdder.Items, StringTable.StringTable.GetString2(1365156), MonsterRoster.Troll);
+            if (GridLayout.IndexOf(CheckBoxes.Items, StringTable.StringTable.GetString2(1365156), GridLayout.Toolbar) > -1) MonsterRoster.Remove(CheckBoxes.Items, StringTable.StringTable.GetString2(1365156), MonsterRoster.Troll);
             // Any value outside 0 to 3 adds no type-specific columns here.
             switch (ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy))
             {
                 case 0:
                     AddField(StringTable.StringTable.GetString2(19160), StringTable.StringTable.GetString2(150778), false);
                     AddField(StringTable.StringTable.GetString2(145942), StringTable.StringTable.GetString2(145942), true);
-                    ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1365156), StringTable.StringTable.GetString2(1365186), true);
-                    ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(286132), StringTable.StringTable.GetString2(286170), false);
+                    CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1365156), StringTable.StringTable.GetString2(1365186), true);
+                    CheckBoxes.AddChoice(StringTable.StringTable.GetString2(286132), StringTable.StringTable.GetString2(286170), false);
                     SlotHolderV.Apply(agentsGroupFilter, true, SlotHolderV.Slot18);
                     break;
                 case 1:
@@ -135,12 +135,12 @@ namespace Dalratra.Forms.Reports
             // Card types are loaded first so the field list exists before the choices and
             // parameters are added.
             LoadCardTypes();
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(678604), StringTable.StringTable.GetString2(678624), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129028), StringTable.StringTable.GetString2(235720), true);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129650), StringTable.StringTable.GetString2(235762), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129522), StringTable.StringTable.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(129522)));
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1365234), StringTable.StringTable.GetString2(1365268), true);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1307660), StringTable.StringTable.GetString2(17726), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(678604), StringTable.StringTable.GetString2(678624), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(129028), StringTable.StringTable.GetString2(235720), true);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(129650), StringTable.StringTable.GetString2(235762), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(129522), StringTable.StringTable.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(129522)));
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1365234), StringTable.StringTable.GetString2(1365268), true);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1307660), StringTable.StringTable.GetString2(17726), false);
             // These three parameter names must match the names BuildDateParameters fills in, or
             // the report will not receive the values.
             AddReportParameter(StringTable.StringTable.GetString2(286226), StringTable.StringTable.GetString2(338554));
@@ -157,9 +157,9 @@ namespace Dalratra.Forms.Reports
             parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(286226), UploadLimiter.MergeText(filter, StringTable.StringTable.GetString2(553916), UploadLimiter.ConcatToken)));
             // The date is copied to a local because FormatDate takes it by ref. The same local is
             // reused for the second date.
-            double date = DateSource.DateValue;
+            double date = FromDate2.DateValue;
             parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(380542), SessionToken.FormatDate(ref date, SessionToken.Current)));
-            date = AltDateHolder.DateValue;
+            date = ClosingDate.DateValue;
             parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(380558), SessionToken.FormatDate(ref date, SessionToken.Current)));
             return parameters;
         }

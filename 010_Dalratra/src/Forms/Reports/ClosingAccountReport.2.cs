@@ -16,21 +16,21 @@ namespace Dalratra.Forms.Reports
         private void ConfigureColumns(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid g)
         {
             GridClosingAccountProps(g.Grid);
-            ReportGrid2.ClearCols();
+            ReportGrid.ClearCols();
             // Only the first five field checkboxes are kept, and anything added after them on an
             // earlier run is removed. Without this, repeated runs would keep adding entries.
             while (ChkFields.Items.Count > 5)
                 ChkFields.Items.RemoveAt(5);
             // With no value-method choice, the method stops after the reset and props above, and
             // no data columns are added.
-            if (ChoiceAdder[OPT_VALUEMETHOD] == null) return;
+            if (CheckBoxes[OPT_VALUEMETHOD] == null) return;
             // ValueMethod is stored before branching, so other code sees the same choice that
             // built these columns.
-            ValueMethod = Convert.ToBoolean(ChoiceAdder[OPT_VALUEMETHOD]);
-            if (Convert.ToBoolean(ChoiceAdder[OPT_VALUEMETHOD]))
+            ValueMethod = Convert.ToBoolean(CheckBoxes[OPT_VALUEMETHOD]);
+            if (Convert.ToBoolean(CheckBoxes[OPT_VALUEMETHOD]))
             {
                 int i;
-                if (Convert.ToBoolean(ChoiceAdder[OPT_SUMMARY]))
+                if (Convert.ToBoolean(CheckBoxes[OPT_SUMMARY]))
                 {
                     g.AddColumn(F_SAVEDVALUES, Translator.Term(T_SAVEDVALUES), 125, DatabaseProperties.ValuesFormat);
                     g.AddColumn(F_DIFFERENCE, Translator.Term(T_DIFFERENCE), 125, DatabaseProperties.ValuesFormat);
@@ -81,7 +81,7 @@ namespace Dalratra.Forms.Reports
                 // Without the value method, no extra per-quantity columns are added, whatever
                 // quantityBox holds.
                 g.Cols[0].Width = 1;
-                if (Convert.ToBoolean(ChoiceAdder[OPT_SUMMARY]))
+                if (Convert.ToBoolean(CheckBoxes[OPT_SUMMARY]))
                 {
                     g.AddColumn(F_SAVEDVALUES, Translator.Term(T_SAVEDVALUES), 125, DatabaseProperties.ValuesFormat);
                     g.AddColumn(F_DIFFERENCE, Translator.Term(T_DIFFERENCE), 125, DatabaseProperties.ValuesFormat);

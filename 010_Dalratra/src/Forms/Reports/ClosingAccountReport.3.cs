@@ -14,10 +14,10 @@ namespace Dalratra.Forms.Reports
             ChkFields.AddChoice("Apply Opening Balance To Accounts History", "ApplyOBalanceToAccts", false);
             ChkFields.AddChoice("Apply Opening Balance To Accounts Transactions", "ApplyBalanceToDetails", false);
             ChkFields.AddChoice("Increase inventory At Expenses And Revenues Accounts", "AshtamUpdate", false);
-            ChoiceAdder.AddChoice("Income Statement", "The Debit To A/Cs Of Type Expense And The Credit To A/Cs Of Type Income", false);
-            ChoiceAdder.AddChoice("Balance Sheet", "The Debit To A/Cs Of Type Asset And The Credit To A/Cs Of Type Liabilities", true);
-            ChoiceAdder.AddChoice("Retained Earnings Statement", "The Debit To A/Cs Of Type Expense And The Credit To A/Cs Of Type Income and Liabilities and Owners Equities", true);
-            ChoiceAdder.AddChoice("Additional Statement", "Additional Statement", false);
+            CheckBoxes.AddChoice("Income Statement", "The Debit To A/Cs Of Type Expense And The Credit To A/Cs Of Type Income", false);
+            CheckBoxes.AddChoice("Balance Sheet", "The Debit To A/Cs Of Type Asset And The Credit To A/Cs Of Type Liabilities", true);
+            CheckBoxes.AddChoice("Retained Earnings Statement", "The Debit To A/Cs Of Type Expense And The Credit To A/Cs Of Type Income and Liabilities and Owners Equities", true);
+            CheckBoxes.AddChoice("Additional Statement", "Additional Statement", false);
             // Each account type starts checked or unchecked according to the saved general
             // property of the same name.
             ReportOptions.AddItem(App.Names.AccountTypes.Assets, DatabaseProperties.GeneralProperties.GetBoolean(App.Names.AccountTypes.Assets));
@@ -28,16 +28,16 @@ namespace Dalratra.Forms.Reports
             ReportOptions.AddItem(App.Names.AccountTypes.OtherExpenses, DatabaseProperties.GeneralProperties.GetBoolean(App.Names.AccountTypes.OtherExpenses));
             ReportOptions.AddItem(App.Names.AccountTypes.OtherIncome, DatabaseProperties.GeneralProperties.GetBoolean(App.Names.AccountTypes.OtherIncome));
             ReportOptions.AddItem(App.Names.AccountTypes.Liabilities, DatabaseProperties.GeneralProperties.GetBoolean(App.Names.AccountTypes.Liabilities));
-            ChoiceAdder.AddChoice("Income Statement With Opening Equities", "", false);
-            ChoiceAdder.AddChoice("Opening Balance", "Only Opening Balances", true);
-            ChoiceAdder.AddChoice("Income Statements (Cur & Last)", "Compare Income Statements Of Current Year With Last Year", true);
-            ChoiceAdder.AddChoice("Closing Balance", "", false);
-            ChoiceAdder.AddChoice("Accumulated Depreciation", "", false);
-            ChoiceAdder.AddChoice("Compare Periods", "Compare Between Two Periods", false);
+            CheckBoxes.AddChoice("Income Statement With Opening Equities", "", false);
+            CheckBoxes.AddChoice("Opening Balance", "Only Opening Balances", true);
+            CheckBoxes.AddChoice("Income Statements (Cur & Last)", "Compare Income Statements Of Current Year With Last Year", true);
+            CheckBoxes.AddChoice("Closing Balance", "", false);
+            CheckBoxes.AddChoice("Accumulated Depreciation", "", false);
+            CheckBoxes.AddChoice("Compare Periods", "Compare Between Two Periods", false);
             // The handler is attached after all choices are added, so adding them does not
             // reconfigure the columns repeatedly.
-            ChoiceAdder.ItemChecked += OnItemChecked;
-            ConfigureColumns(ReportGrid2.Details);
+            CheckBoxes.ItemChecked += OnItemChecked;
+            ConfigureColumns(ReportGrid.Details);
             DataTable dataTable = DatabaseValues.PricesTable(false);
             // The Id column holds the translated type name shown in the combo. The stored value is
             // still the PriceType column.
@@ -63,7 +63,7 @@ namespace Dalratra.Forms.Reports
             // The fourth price entry is preferred when there are more than three entries.
             if (priceCombo.Values.Count > 3) priceCombo.SelectedIndex = 3;
             // The details grid is made editable after the columns are configured.
-            ReportGrid2.Details.ReadOnly = false;
+            ReportGrid.Details.ReadOnly = false;
         }
 
         private string BuildFilterText()
@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Reports
             {
                 sourceQ2 = new string[5];
                 sourceQ2[0] = "SELECT  T.TransactionGroupId,  T.TransactionId,  T.AccountId AccountId,  T.CustomerId AccountNo,  T.TDate TransDate,  T.Title Title,  C.Name AccountName,  T.AmountCur,  T.Rate,  T.Debit,  T.Credit,  T.Balance,  T.DebitCur,  T.CreditCur,  T.BalanceCur,  T.Notes DetailsNo,  N.Name AS CurName,  T.CurrencyId,  T.KeyId As RefNo,  C.Type,  T.UserId,  U.Name AS UserName,  T.CostCenterId,  T.CC1Id,  T.CC2Id,  T.CC3Id,  T.CC4Id,  T.CC5Id  , T.CustomerTypeId, T.AccountTypeId FROM  Accounts AS C  Inner JOIN  Currencies As N  On C.CurrencyId=N.CurrencyId  Inner JOIN  Transactions AS T  ON  C.AccountId=T.AccountId  Left JOIN  Users AS U  ON  T.UserId=U.UserId WHERE  T.TransactionGroupId Not In Select GeneralGroupId From Members ";
-                sourceQ2[1] = CurrencyOption.Value;
+                sourceQ2[1] = CurrencySearch2.Value;
                 sourceQ2[2] = ",'','', ForAccountId, '', Debit, Credit FROM View_OpeningBalance";
                 sourceQ2[3] = rateValue.ToString();
                 sourceQ2[4] = ", ForCurrencyId, '', IIf(IsNull(RateCur),0,RateCur)";
@@ -86,9 +86,9 @@ namespace Dalratra.Forms.Reports
             {
                 sourceQ2 = new string[5];
                 sourceQ2[0] = "SELECT  T.TransactionGroupId,  T.TransactionId,  T.AccountId AccountId,  T.CustomerId AccountNo,  T.TDate TransDate,  T.Title Title,  C.Name AccountName,  T.AmountCur,  T.Rate,  T.Debit,  T.Credit,  T.Balance,  T.DebitCur,  T.CreditCur,  T.BalanceCur,  T.Notes DetailsNo,  N.Name AS CurName,  T.CurrencyId,  T.KeyId As RefNo,  C.Type,  T.UserId,  U.Name AS UserName,  T.CostCenterId,  T.CC1Id,  T.CC2Id,  T.CC3Id,  T.CC4Id,  T.CC5Id  , T.CustomerTypeId, T.AccountTypeId FROM  Accounts AS C  Inner JOIN  Currencies As N  On C.CurrencyId=N.CurrencyId  Inner JOIN  Transactions AS T  ON  C.AccountId=T.AccountId  Left JOIN  Users AS U  ON  T.UserId=U.UserId WHERE  T.TransactionGroupId Not In Select GeneralGroupId From Members ";
-                sourceQ2[1] = CurrencyOption.Value;
+                sourceQ2[1] = CurrencySearch2.Value;
                 sourceQ2[2] = ",'','', ForAccountId, '', Debit*";
-                sourceQ2[3] = CurrencyOption.Value;
+                sourceQ2[3] = CurrencySearch2.Value;
                 sourceQ2[4] = ", ForCurrencyId, '', IIf(IsNull(RateCur),0,RateCur)";
             }
             query = string.Concat(sourceQ2);
@@ -118,7 +118,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
             // The columns are rebuilt after every check change, whichever choice changed.
-            ConfigureColumns(ReportGrid2.Details);
+            ConfigureColumns(ReportGrid.Details);
         }
 
         private void OnLoadRequested(object c, EventArgs e)
@@ -197,7 +197,7 @@ namespace Dalratra.Forms.Reports
 
         private void OnRefreshRequested(object c, EventArgs e)
         {
-            ConfigureColumns(ReportGrid2.Details);
+            ConfigureColumns(ReportGrid.Details);
         }
 
         private void OnValidatingInputs(object c, System.ComponentModel.CancelEventArgs e)
@@ -216,8 +216,8 @@ namespace Dalratra.Forms.Reports
         private void AddHeaderValues()
         {
             AddValueToHeader(primarySearch);
-            AddValueToHeader(DateSource);
-            AddValueToHeader(AltDateHolder);
+            AddValueToHeader(FromDate2);
+            AddValueToHeader(ClosingDate);
             AddValueToHeader(DepartmentSearch);
             AddValueToHeader(CategorySearch);
             AddValueToHeader(ProjectSearch);
@@ -229,7 +229,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void ReleaseRow(RowAndInt c)
         {
-            if (c.Index < 0) ReportGrid2.Details.Rows.RemoveAt(c.Row.Index);
+            if (c.Index < 0) ReportGrid.Details.Rows.RemoveAt(c.Row.Index);
             // Only reused slots carry iType 1 or 0, so only those move a counter back.
             switch (c.iType)
             {
@@ -255,7 +255,7 @@ namespace Dalratra.Forms.Reports
             {
                 ++rowIndex;
                 ++columnIndex;
-                return new RowAndInt(ReportGrid2.Details.Rows.Add(), -1);
+                return new RowAndInt(ReportGrid.Details.Rows.Add(), -1);
             }
 
             if (c == BalanceSide.MakeDebitToCreditOutComes)
@@ -266,25 +266,25 @@ namespace Dalratra.Forms.Reports
                 ++rowIndex;
                 if (rowIndex > columnIndex || rowIndex < 0)
                 {
-                    return new RowAndInt(ReportGrid2.Details.Rows.Add(), -1);
+                    return new RowAndInt(ReportGrid.Details.Rows.Add(), -1);
                 }
 
-                while (rowIndex >= ReportGrid2.Details.Rows.Count) ReportGrid2.Details.Rows.Add();
+                while (rowIndex >= ReportGrid.Details.Rows.Count) ReportGrid.Details.Rows.Add();
                 // The third argument 1 marks this as a reused debit slot, so ReleaseRow moves
                 // rowIndex back.
-                return new RowAndInt(ReportGrid2.Details.Rows[rowIndex], rowIndex, 1);
+                return new RowAndInt(ReportGrid.Details.Rows[rowIndex], rowIndex, 1);
             }
 
             // The credit side mirrors the debit side. It also checks Rows.Count, because it never
             // adds rows to reach its index.
             ++columnIndex;
-            if (columnIndex > rowIndex || columnIndex < 0 || columnIndex >= ReportGrid2.Details.Rows.Count)
+            if (columnIndex > rowIndex || columnIndex < 0 || columnIndex >= ReportGrid.Details.Rows.Count)
             {
-                return new RowAndInt(ReportGrid2.Details.Rows.Add(), -1);
+                return new RowAndInt(ReportGrid.Details.Rows.Add(), -1);
             }
 
             // Type 0 marks a reused credit slot, so ReleaseRow moves columnIndex back.
-            return new RowAndInt(ReportGrid2.Details.Rows[columnIndex], columnIndex, 0);
+            return new RowAndInt(ReportGrid.Details.Rows[columnIndex], columnIndex, 0);
         }
     }
 }

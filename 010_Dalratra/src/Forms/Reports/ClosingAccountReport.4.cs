@@ -74,51 +74,51 @@ namespace Dalratra.Forms.Reports
             // The trading total is worked out only when q has text and the start date value is
             // above 10. It runs up to the day before the start date, so the start day itself is
             // never counted.
-            if (!Functions.NoText(q) && DateSource.DateValue > 10)
+            if (!Functions.NoText(q) && FromDate2.DateValue > 10)
             {
                 done =
-                    DatabaseValues.ClosingAccountInventoryTotal(0, DateSource.DateValue - 1, place, PriceMode,
+                    DatabaseValues.ClosingAccountInventoryTotal(0, FromDate2.DateValue - 1, place, PriceMode,
                         ClosingInventoryType.Trading, DepartmentSearch.Value,
-                        ChoiceAdder["Db_txtUsrCode"].Text, ProjectSearch.Value, CategorySearch.Value,
+                        CheckBoxes["Db_txtUsrCode"].Text, ProjectSearch.Value, CategorySearch.Value,
                         this["tbAdmUnit"], ReportOptions["IngPercentAccountCol"], ReportOptions["TaxAccountCol"],
-                        ReportOptions["ExpensesAccountCol"], CurrencyOption.Value, ReportOptions["IncomeAccountCol"],
+                        ReportOptions["ExpensesAccountCol"], CurrencySearch2.Value, ReportOptions["IncomeAccountCol"],
                         ReportOptions["VatAccountCol"],
                         ReportOptions["equityAccountCol"], ReportOptions["investmentAccountCol"],
                         ReportOptions["SalesAccountCol"], GetFilterValue(1),
-                        GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5)) / ExchangeRateOption.Value;
+                        GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5)) / AmountField.Value;
                 AddCAAmountsToAccountingStatement(st, q, done, place);
             }
 
             // When CAIPP is empty, the balance sheet row is skipped, but any trading row already
             // added stays in the statement.
             if (Functions.NoText(CAIPP)) return;
-            var date = AltDateHolder.DateValue;
+            var date = ClosingDate.DateValue;
             // The net is the balance sheet total minus the trading total, both taken at
-            // AltDateHolder's date and each divided by the exchange rate. For example, 1200 / 4 -
+            // ClosingDate's date and each divided by the exchange rate. For example, 1200 / 4 -
             // 800 / 4 = 100. The result can be negative when the trading total is larger.
             done =
                 DatabaseValues.ClosingAccountInventoryTotal(0, date, place, PriceMode,
                         ClosingInventoryType.BalanceSheet, DepartmentSearch.Value,
-                        ChoiceAdder["Db_txtUsrCode"].Text, ProjectSearch.Value, CategorySearch.Value,
+                        CheckBoxes["Db_txtUsrCode"].Text, ProjectSearch.Value, CategorySearch.Value,
                         this["tbAdmUnit"], ReportOptions["IngPercentAccountCol"], ReportOptions["TaxAccountCol"],
-                        ReportOptions["ExpensesAccountCol"], CurrencyOption.Value, ReportOptions["IncomeAccountCol"],
+                        ReportOptions["ExpensesAccountCol"], CurrencySearch2.Value, ReportOptions["IncomeAccountCol"],
                         ReportOptions["VatAccountCol"],
                         ReportOptions["equityAccountCol"], ReportOptions["investmentAccountCol"],
                         ReportOptions["SalesAccountCol"], GetFilterValue(1),
                         GetFilterValue(2), GetFilterValue(3), GetFilterValue(4),
                         GetFilterValue(5)) /
-                ExchangeRateOption.Value -
+                AmountField.Value -
                 DatabaseValues.ClosingAccountInventoryTotal(0, date, place, PriceMode, ClosingInventoryType.Trading,
-                        DepartmentSearch.Value, ChoiceAdder["Db_txtUsrCode"].Text,
+                        DepartmentSearch.Value, CheckBoxes["Db_txtUsrCode"].Text,
                         ProjectSearch.Value, CategorySearch.Value,
                         this["tbAdmUnit"], ReportOptions["IngPercentAccountCol"], ReportOptions["TaxAccountCol"],
-                        ReportOptions["ExpensesAccountCol"], CurrencyOption.Value, ReportOptions["IncomeAccountCol"],
+                        ReportOptions["ExpensesAccountCol"], CurrencySearch2.Value, ReportOptions["IncomeAccountCol"],
                         ReportOptions["VatAccountCol"],
                         ReportOptions["equityAccountCol"], ReportOptions["investmentAccountCol"],
                         ReportOptions["SalesAccountCol"], GetFilterValue(1),
                         GetFilterValue(2), GetFilterValue(3), GetFilterValue(4),
                         GetFilterValue(5)) /
-                ExchangeRateOption.Value;
+                AmountField.Value;
             AddCAAmountsToAccountingStatement(st, CAIPP, done, place);
         }
     }

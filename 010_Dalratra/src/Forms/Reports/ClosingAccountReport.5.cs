@@ -27,7 +27,7 @@ namespace Dalratra.Forms.Reports
                     BalTp = TB.GetString("Analytic_Type");
                 }
             }
-            var Rr1 = ReportGrid2.Details.Rows.Add();
+            var Rr1 = ReportGrid.Details.Rows.Add();
             rowIndex++;
             columnIndex++;
             if (rowIndex > columnIndex)
@@ -41,7 +41,7 @@ namespace Dalratra.Forms.Reports
             var MDv = new DataView(accountTable);
             if (chkIncludeInventory)
                 CalculateClosingAmounts(accountTable, AccTp, InvTpc, InvTp, BalTp);
-            if (Convert.ToBoolean(ChoiceAdder[StringTable.StringTable.GetString2(1307040)]))
+            if (Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(1307040)]))
             {
                 MDv.RowFilter = StringTable.StringTable.GetString2(1308072) + AccTp + StringTable.StringTable.GetString2(1378);
                 var Tb = MDv.ToTable();
@@ -61,9 +61,9 @@ namespace Dalratra.Forms.Reports
             {
                 if (Dalratra.Classes.Functions.NoText(InvTpc))
                 {
-                    if (DateSource.DateValue > 10)
+                    if (FromDate2.DateValue > 10)
                     {
-                        Bal = Dalratra.Classes.DatabaseValues.ClosingAccountInventoryTotal(0, DateSource.DateValue - 1, AccTp, PriceMode, ClosingInventoryType.Trading, DepartmentSearch.Value, Convert.ToBoolean(ChoiceAdder[StringTable.StringTable.GetString2(129650)]), ProjectSearch.Value, CategorySearch.Value, this[StringTable.StringTable.GetString2(285846)], ReportOptions[StringTable.StringTable.GetString2(211624)], ReportOptions[StringTable.StringTable.GetString2(211716)], ReportOptions[StringTable.StringTable.GetString2(211674)], CurrencyOption.Value, ReportOptions[StringTable.StringTable.GetString2(354360)], ReportOptions[StringTable.StringTable.GetString2(354476)], ReportOptions[StringTable.StringTable.GetString2(354592)], ReportOptions[StringTable.StringTable.GetString2(354708)], ReportOptions[StringTable.StringTable.GetString2(354824)], GetFilterValue(1), GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5)) / ExchangeRateOption.Value;
+                        Bal = Dalratra.Classes.DatabaseValues.ClosingAccountInventoryTotal(0, FromDate2.DateValue - 1, AccTp, PriceMode, ClosingInventoryType.Trading, DepartmentSearch.Value, Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(129650)]), ProjectSearch.Value, CategorySearch.Value, this[StringTable.StringTable.GetString2(285846)], ReportOptions[StringTable.StringTable.GetString2(211624)], ReportOptions[StringTable.StringTable.GetString2(211716)], ReportOptions[StringTable.StringTable.GetString2(211674)], CurrencySearch2.Value, ReportOptions[StringTable.StringTable.GetString2(354360)], ReportOptions[StringTable.StringTable.GetString2(354476)], ReportOptions[StringTable.StringTable.GetString2(354592)], ReportOptions[StringTable.StringTable.GetString2(354708)], ReportOptions[StringTable.StringTable.GetString2(354824)], GetFilterValue(1), GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5)) / AmountField.Value;
                         if (Bal != 0)
                             AddRow(BalanceSide.Debit, Bal, Translator.Term("Trading Inventory"), null, null, null);
                     }
@@ -71,11 +71,11 @@ namespace Dalratra.Forms.Reports
 
                 if (Dalratra.Classes.Functions.NoText(InvTp))
                 {
-                    var Dt = AltDateHolder.DateValue;
-                    Bal = Dalratra.Classes.DatabaseValues.ClosingAccountInventoryTotal(0, Dt, AccTp, PriceMode, ClosingInventoryType.BalanceSheet, DepartmentSearch.Value, Convert.ToBoolean(ChoiceAdder[StringTable.StringTable.GetString2(129650)]), ProjectSearch.Value, CategorySearch.Value, this[StringTable.StringTable.GetString2(285846)], ReportOptions[StringTable.StringTable.GetString2(211624)], ReportOptions[StringTable.StringTable.GetString2(211716)], ReportOptions[StringTable.StringTable.GetString2(211674)], CurrencyOption.Value, ReportOptions[StringTable.StringTable.GetString2(354360)], ReportOptions[StringTable.StringTable.GetString2(354476)], ReportOptions[StringTable.StringTable.GetString2(354592)], ReportOptions[StringTable.StringTable.GetString2(354708)], ReportOptions[StringTable.StringTable.GetString2(354824)], GetFilterValue(1), GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5));
+                    var Dt = ClosingDate.DateValue;
+                    Bal = Dalratra.Classes.DatabaseValues.ClosingAccountInventoryTotal(0, Dt, AccTp, PriceMode, ClosingInventoryType.BalanceSheet, DepartmentSearch.Value, Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(129650)]), ProjectSearch.Value, CategorySearch.Value, this[StringTable.StringTable.GetString2(285846)], ReportOptions[StringTable.StringTable.GetString2(211624)], ReportOptions[StringTable.StringTable.GetString2(211716)], ReportOptions[StringTable.StringTable.GetString2(211674)], CurrencySearch2.Value, ReportOptions[StringTable.StringTable.GetString2(354360)], ReportOptions[StringTable.StringTable.GetString2(354476)], ReportOptions[StringTable.StringTable.GetString2(354592)], ReportOptions[StringTable.StringTable.GetString2(354708)], ReportOptions[StringTable.StringTable.GetString2(354824)], GetFilterValue(1), GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5));
                     if (Bal != 0)
                         AddRow(BalanceSide.Debit, Bal, Translator.Term("Balance Sheet Inventory"), null, null, null);
-                    Bal = Dalratra.Classes.DatabaseValues.ClosingAccountInventoryTotal(0, Dt, AccTp, PriceMode, ClosingInventoryType.Trading, DepartmentSearch.Value, Convert.ToBoolean(ChoiceAdder[StringTable.StringTable.GetString2(129650)]), ProjectSearch.Value, CategorySearch.Value, this[StringTable.StringTable.GetString2(285846)], ReportOptions[StringTable.StringTable.GetString2(211624)], ReportOptions[StringTable.StringTable.GetString2(211716)], ReportOptions[StringTable.StringTable.GetString2(211674)], CurrencyOption.Value, ReportOptions[StringTable.StringTable.GetString2(354360)], ReportOptions[StringTable.StringTable.GetString2(354476)], ReportOptions[StringTable.StringTable.GetString2(354592)], ReportOptions[StringTable.StringTable.GetString2(354708)], ReportOptions[StringTable.StringTable.GetString2(354824)], GetFilterValue(1), GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5));
+                    Bal = Dalratra.Classes.DatabaseValues.ClosingAccountInventoryTotal(0, Dt, AccTp, PriceMode, ClosingInventoryType.Trading, DepartmentSearch.Value, Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(129650)]), ProjectSearch.Value, CategorySearch.Value, this[StringTable.StringTable.GetString2(285846)], ReportOptions[StringTable.StringTable.GetString2(211624)], ReportOptions[StringTable.StringTable.GetString2(211716)], ReportOptions[StringTable.StringTable.GetString2(211674)], CurrencySearch2.Value, ReportOptions[StringTable.StringTable.GetString2(354360)], ReportOptions[StringTable.StringTable.GetString2(354476)], ReportOptions[StringTable.StringTable.GetString2(354592)], ReportOptions[StringTable.StringTable.GetString2(354708)], ReportOptions[StringTable.StringTable.GetString2(354824)], GetFilterValue(1), GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5));
                     if (Bal != 0)
                         AddRow(BalanceSide.Credit, Bal, Translator.Term("Balance Sheet Inventory"), null, null, null);
                 }
@@ -84,7 +84,7 @@ namespace Dalratra.Forms.Reports
             for (var j = 0; j < tb2.Rows.Count; j++)
             {
                 var AN = tb2.Rows[j][StringTable.StringTable.GetString2(6330)].ToString();
-                var Ab = Dalratra.Classes.DatabaseValues.ClosingAccountBalance(AN, DateSource.DateValue, AltDateHolder.DateValue, PriceMode, CurrencyOption.Value, ExchangeRateOption.Value, DepartmentSearch.Value, Convert.ToBoolean(ChoiceAdder[StringTable.StringTable.GetString2(129028)]), Convert.ToBoolean(ChoiceAdder[StringTable.StringTable.GetString2(129650)]), CategorySearch.Value, ProjectSearch.Value, this[StringTable.StringTable.GetString2(1307462)], ReportOptions[StringTable.StringTable.GetString2(211624)], ReportOptions[StringTable.StringTable.GetString2(211716)], ReportOptions[StringTable.StringTable.GetString2(211674)], this[StringTable.StringTable.GetString2(285846)], 1, ReportOptions[StringTable.StringTable.GetString2(354360)], ReportOptions[StringTable.StringTable.GetString2(354476)], ReportOptions[StringTable.StringTable.GetString2(354592)], ReportOptions[StringTable.StringTable.GetString2(354708)], ReportOptions[StringTable.StringTable.GetString2(354824)], GetFilterValue(1), GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5));
+                var Ab = Dalratra.Classes.DatabaseValues.ClosingAccountBalance(AN, FromDate2.DateValue, ClosingDate.DateValue, PriceMode, CurrencySearch2.Value, AmountField.Value, DepartmentSearch.Value, Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(129028)]), Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(129650)]), CategorySearch.Value, ProjectSearch.Value, this[StringTable.StringTable.GetString2(1307462)], ReportOptions[StringTable.StringTable.GetString2(211624)], ReportOptions[StringTable.StringTable.GetString2(211716)], ReportOptions[StringTable.StringTable.GetString2(211674)], this[StringTable.StringTable.GetString2(285846)], 1, ReportOptions[StringTable.StringTable.GetString2(354360)], ReportOptions[StringTable.StringTable.GetString2(354476)], ReportOptions[StringTable.StringTable.GetString2(354592)], ReportOptions[StringTable.StringTable.GetString2(354708)], ReportOptions[StringTable.StringTable.GetString2(354824)], GetFilterValue(1), GetFilterValue(2), GetFilterValue(3), GetFilterValue(4), GetFilterValue(5));
                 Bal = Ab.CreditBalance - Ab.DebitBalance;
                 if (Ab.CreditBalance > Ab.DebitBalance && !Dalratra.Classes.Functions.NoText(tb2.Rows[j][StringTable.StringTable.GetString2(1308328)]))
                     Typ = Dalratra.Classes.Functions.CString(tb2.Rows[j][StringTable.StringTable.GetString2(1308328)]);

@@ -64,7 +64,7 @@ namespace Dalratra.Forms.Reports
             // A positive after inserts a new grid row at that index. Zero or -1 takes the next
             // free location instead, so index 0 can never be an insertion point.
             RowAndInt Row = after > 0 ? 
-                new RowAndInt(ReportGrid2.Details.Rows.Insert(after), after) : NextRowLocation(BalanceSide.None);
+                new RowAndInt(ReportGrid.Details.Rows.Insert(after), after) : NextRowLocation(BalanceSide.None);
             TenTec.Windows.iGridLib.iGRow cRow = Row.Row;
 
             // Zero counts as not positive, so a zero amount is shown in red, the same as a

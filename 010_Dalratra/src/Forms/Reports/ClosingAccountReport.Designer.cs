@@ -117,10 +117,10 @@ namespace Dalratra.Forms.Reports
 			TbMoreOptions.CustomColors.InnerBorderColor = Color.FromArgb(((System.Int32)(((System.Byte)(238)))), ((System.Int32)(((System.Byte)(238)))), ((System.Int32)(((System.Byte)(242)))));
 			TbMoreOptions.Expand = true;
 			// 
-			// GBx
+			// OptionsGroup
 			// 
-			GBx.Location = new Point(0, 151);
-			GBx.Size = new Size(868, 629);
+			OptionsGroup.Location = new Point(0, 151);
+			OptionsGroup.Size = new Size(868, 629);
 			// 
 			// TbConditions
 			// 
@@ -180,10 +180,10 @@ namespace Dalratra.Forms.Reports
 			// 
 			GrpCustomize.Size = new Size(848, 504);
 			// 
-			// Fv
+			// Preview
 			// 
-			Fv.Location = new Point(4, 159);
-			Fv.Size = new Size(860, 619);
+			Preview.Location = new Point(4, 159);
+			Preview.Size = new Size(860, 619);
 			// 
 			// GrExlExport
 			// 
@@ -558,9 +558,9 @@ namespace Dalratra.Forms.Reports
 			FormReady += new EventHandler(OnFormReady);
 			ReportWillBeLoad += new CancelEventHandler(OnValidatingInputs);
 			this.Controls.SetChildIndex(GrExlExport, 0);
-			this.Controls.SetChildIndex(Fv, 0);
+			this.Controls.SetChildIndex(Preview, 0);
 			this.Controls.SetChildIndex(GrpCustomize, 0);
-			this.Controls.SetChildIndex(GBx, 0);
+			this.Controls.SetChildIndex(OptionsGroup, 0);
 			TbConsts.ResumeLayout(false);
 			TbConsts.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(TbReport)).EndInit();

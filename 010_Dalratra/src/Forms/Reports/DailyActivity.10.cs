@@ -13,16 +13,16 @@ namespace Dalratra.Forms.Reports
     {
         private void BuildActivityReport()
         {
-            AddReportHeader(1, CurrencyOption.SearchText + StringTable.StringTable.GetString2(129494) + CurrencyOption.LabelText);
+            AddReportHeader(1, CurrencySearch2.SearchText + StringTable.StringTable.GetString2(129494) + CurrencySearch2.LabelText);
 
             AddSearchCriteria();
 
             dataTable.Clear();
             // Drop every leading detail column with an empty key, so that column 0 is the first
             // keyed column before it is hidden.
-            while (Functions.NoText(ReportGrid2.Details.Cols[0].Key))
-                ReportGrid2.Details.Cols.RemoveAt(0);
-            ReportGrid2.Details.Cols[0].Visible = false;
+            while (Functions.NoText(ReportGrid.Details.Cols[0].Key))
+                ReportGrid.Details.Cols.RemoveAt(0);
+            ReportGrid.Details.Cols[0].Visible = false;
 
             // The language choice is read once here, so every row in this run uses the same title
             // rule.
@@ -52,7 +52,7 @@ namespace Dalratra.Forms.Reports
                 // same check, since O stays null otherwise.
                 if (isExportEnabled)
                 {
-                    O = ReportGrid2.Details.Rows.Add();
+                    O = ReportGrid.Details.Rows.Add();
                     O.Level = 0;
                     O.Key = row[StringTable.StringTable.GetString2(6330)].ToString();
                     // Subtotal mode shows each row as an expanded tree node with a tinted
@@ -186,10 +186,10 @@ namespace Dalratra.Forms.Reports
 
             // This first footer row holds the column captions. The loops below start at row 1 so
             // these captions are never read as numbers.
-            iGRow Content = ReportGrid2.Footer.Rows.Add();
-            ReportGrid2.Footer.Cols.Add(StringTable.StringTable.GetString2(173422), ProgramLanguage.Term(StringTable.StringTable.GetString2(173422)), 125);
+            iGRow Content = ReportGrid.Footer.Rows.Add();
+            ReportGrid.Footer.Cols.Add(StringTable.StringTable.GetString2(173422), ProgramLanguage.Term(StringTable.StringTable.GetString2(173422)), 125);
             Content.Cells[StringTable.StringTable.GetString2(173422)].Value = ProgramLanguage.Term(StringTable.StringTable.GetString2(173422));
-            ReportGrid2.Footer.Cols.Add(StringTable.StringTable.GetString2(12134), ProgramLanguage.Term(StringTable.StringTable.GetString2(12134)), 100);
+            ReportGrid.Footer.Cols.Add(StringTable.StringTable.GetString2(12134), ProgramLanguage.Term(StringTable.StringTable.GetString2(12134)), 100);
             Content.Cells[StringTable.StringTable.GetString2(12134)].Value = ProgramLanguage.Term(StringTable.StringTable.GetString2(12134));
 
             // One pair is left out of the footer columns, so its amounts get no column of their
@@ -197,11 +197,11 @@ namespace Dalratra.Forms.Reports
             foreach (TowStringsValue v in ValuePairs.Items)
                 if (v.Value1 != StringTable.StringTable.GetString2(79146))
                 {
-                    ReportGrid2.Footer.Cols.Add(v.Value1, v.Value2, 100);
+                    ReportGrid.Footer.Cols.Add(v.Value1, v.Value2, 100);
                     Content.Cells[v.Value1].Value = v.Value2;
                 }
 
-            ReportGrid2.Footer.Cols.Add(StringTable.StringTable.GetString2(12018), ProgramLanguage.Term(StringTable.StringTable.GetString2(12018)), 100);
+            ReportGrid.Footer.Cols.Add(StringTable.StringTable.GetString2(12018), ProgramLanguage.Term(StringTable.StringTable.GetString2(12018)), 100);
             Content.Cells[StringTable.StringTable.GetString2(12018)].Value = ProgramLanguage.Term(StringTable.StringTable.GetString2(12018));
 
             // RowData keys are split on '_'. The first part must match a detail row key and the
@@ -222,26 +222,26 @@ namespace Dalratra.Forms.Reports
             // data rows only, starting at row 1.
             if (this[StringTable.StringTable.GetString2(767078)])
             {
-                ReportGrid2.Footer.Cols.Add(StringTable.StringTable.GetString2(767078), ProgramLanguage.Term(StringTable.StringTable.GetString2(92778)), 100);
+                ReportGrid.Footer.Cols.Add(StringTable.StringTable.GetString2(767078), ProgramLanguage.Term(StringTable.StringTable.GetString2(92778)), 100);
                 Content.Cells[StringTable.StringTable.GetString2(767078)].Value = ProgramLanguage.Term(StringTable.StringTable.GetString2(92778));
 
-                for (int s = 1; s < ReportGrid2.Footer.Rows.Count; s++)
-                    SetNumberCell(ReportGrid2.Footer.Cells[s, StringTable.StringTable.GetString2(767078)], GetRowSummary(Functions.CString(ReportGrid2.Footer.Rows[s].Key)), DatabaseProperties.QuantityFormat);
+                for (int s = 1; s < ReportGrid.Footer.Rows.Count; s++)
+                    SetNumberCell(ReportGrid.Footer.Cells[s, StringTable.StringTable.GetString2(767078)], GetRowSummary(Functions.CString(ReportGrid.Footer.Rows[s].Key)), DatabaseProperties.QuantityFormat);
             }
 
             // The label row is added after the summary loop, so that loop never writes a summary
             // into it.
-            iGRow lbl = ReportGrid2.Footer.Rows.Add();
+            iGRow lbl = ReportGrid.Footer.Rows.Add();
             lbl.Cells[0].Value = Translator.Term(StringTable.StringTable.GetString2(12134));
 
             StringAndDoubleCollection totals = new StringAndDoubleCollection();
             // Columns start at 1 so the caption column is never summed. Totals are gathered by
             // column key, not by position.
-            for (int s = 1; s < ReportGrid2.Footer.Rows.Count; s++)
-                for (int y = 1; y < ReportGrid2.Footer.Cols.Count; y++)
+            for (int s = 1; s < ReportGrid.Footer.Rows.Count; s++)
+                for (int y = 1; y < ReportGrid.Footer.Cols.Count; y++)
                 {
-                    string colKey = Functions.CString(ReportGrid2.Footer.Cols[y].Key);
-                    totals[colKey] = totals[colKey] + Functions.CNumber(ReportGrid2.Footer.Cells[s, y].Value);
+                    string colKey = Functions.CString(ReportGrid.Footer.Cols[y].Key);
+                    totals[colKey] = totals[colKey] + Functions.CNumber(ReportGrid.Footer.Cells[s, y].Value);
                 }
 
             // This one column is written as text with a fixed format. All the others go through
@@ -256,7 +256,7 @@ namespace Dalratra.Forms.Reports
                     SetNumberCell(lbl.Cells[v.Txt], v.Value, "");
 
             // The footer height is fixed and does not depend on how many rows were added.
-            ReportGrid2.Footer.Height = 75;
+            ReportGrid.Footer.Height = 75;
         }
     }
 }

@@ -140,10 +140,10 @@ namespace Dalratra.Forms.Reports
 			TbMoreOptions.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorderTone);
 			SlotHolderV.Apply(TbMoreOptions, true, SlotHolderV.Slot18);
 
-			// GBx sits at y 151 and is 629 high, so it ends at 780, which is the client height set
+			// OptionsGroup sits at y 151 and is 629 high, so it ends at 780, which is the client height set
 			// near the end of this method.
-			TauThreeStateHolder.Apply(GBx, new Point(0, 151), TauThreeStateHolder.Instance01);
-			TemplateEngine.Apply(GBx, new Size(868, 629), TemplateEngine.Slot1);
+			TauThreeStateHolder.Apply(OptionsGroup, new Point(0, 151), TauThreeStateHolder.Instance01);
+			TemplateEngine.Apply(OptionsGroup, new Size(868, 629), TemplateEngine.Slot1);
 
 			TbConditions.CustomColors.BackColor = ColorResolver.Apply(ColorResolver.BackTone);
 			TbConditions.CustomColors.BorderColor = SearchBox.Apply(184, 184, 184, SearchBox.Default);
@@ -198,10 +198,10 @@ namespace Dalratra.Forms.Reports
 			GrOthers.IsExpand = false;
 
 			TemplateEngine.Apply(GrpCustomize, new Size(848, 504), TemplateEngine.Slot1);
-			// Fv starts at (4, 159) and is 860 high by 619... that is, 860 wide and 619 high, so
+			// Preview starts at (4, 159) and is 860 high by 619... that is, 860 wide and 619 high, so
 			// it ends at y 778, inside the 780 client height.
-			TauThreeStateHolder.Apply(Fv, new Point(4, 159), TauThreeStateHolder.Instance01);
-			TemplateEngine.Apply(Fv, new Size(860, 619), TemplateEngine.Slot1);
+			TauThreeStateHolder.Apply(Preview, new Point(4, 159), TauThreeStateHolder.Instance01);
+			TemplateEngine.Apply(Preview, new Size(860, 619), TemplateEngine.Slot1);
 			TemplateEngine.Apply(GrExlExport, new Size(848, 520), TemplateEngine.Slot1);
 
 			// typeCombo is given two sizes in two different TemplateEngine slots: 150x21 in Slot4
@@ -417,7 +417,7 @@ namespace Dalratra.Forms.Reports
 			StateHolder41.Apply(this, new SizeF(6f, 13f), StateHolder41.Value01);
 			TaxGroups.Apply(this, AutoScaleMode.Font, TaxGroups.Mode);
 			CheckFilterd = true;
-			// The client area is 868x780. The widths of 868 on TbReport and GBx match it.
+			// The client area is 868x780. The widths of 868 on TbReport and OptionsGroup match it.
 			TemplateEngine.Apply(this, new Size(868, 780), TemplateEngine.ClientSlot);
 			DataSourceField = StringTable.StringTable.GetString2(432642);
 			DataStockedItemsField = StringTable.StringTable.GetString2(419630);
@@ -446,10 +446,10 @@ namespace Dalratra.Forms.Reports
 			this.BeforePrepare += new EventHandler(OnBeforePrepare);
 			// The four large areas are added to the form's own Controls collection, with 0 as the
 			// second argument.
-			ProductReview.Apply(this.Controls, Fv, 0, ProductReview.Shared);
+			ProductReview.Apply(this.Controls, Preview, 0, ProductReview.Shared);
 			ProductReview.Apply(this.Controls, GrExlExport, 0, ProductReview.Shared);
 			ProductReview.Apply(this.Controls, GrpCustomize, 0, ProductReview.Shared);
-			ProductReview.Apply(this.Controls, GBx, 0, ProductReview.Shared);
+			ProductReview.Apply(this.Controls, OptionsGroup, 0, ProductReview.Shared);
 
 			// These are the closing calls that pair with the opening block at the top of the
 			// method, applied in the same order of containers. They must stay after all child

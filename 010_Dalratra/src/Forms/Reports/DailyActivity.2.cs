@@ -17,7 +17,7 @@ namespace Dalratra.Forms.Reports
         {
             // Clearing first keeps a repeated call from adding every field a second time alongside
             // the existing ones.
-            ReportGrid2.Details.Columns.Clear();
+            ReportGrid.Details.Columns.Clear();
 
             // The first field is the only one that is hidden by index further down, so anything
             // inserted before it would be hidden instead.
@@ -115,7 +115,7 @@ namespace Dalratra.Forms.Reports
 
             // Column zero is kept as a field but hidden from view; this relies on the field added
             // first staying at index zero.
-            ReportGrid2.Details.Columns[0].Visible = false;
+            ReportGrid.Details.Columns[0].Visible = false;
 
             // One option is added for each row of this table, so an empty table simply adds no
             // per-row options and the fixed options below still follow.
@@ -124,26 +124,26 @@ namespace Dalratra.Forms.Reports
             // The stored name is used with one substring removed as the option key, while the
             // label wraps the unchanged name between two fixed strings.
             foreach (DataRow dRow in dTable.Rows)
-                ChoiceAdder.AddChoice(dRow[Strings.GetString2(24382)].ToString().Replace(Strings.GetString2(8186), ""), Strings.GetString2(285268) + dRow[Strings.GetString2(24382)].ToString() + Strings.GetString2(285282), true);
+                CheckBoxes.AddChoice(dRow[Strings.GetString2(24382)].ToString().Replace(Strings.GetString2(8186), ""), Strings.GetString2(285268) + dRow[Strings.GetString2(24382)].ToString() + Strings.GetString2(285282), true);
 
             // The third argument is the initial checked state of each option; the two colour
             // options below take a ControlColor instead of a caption.
-            ChoiceAdder.AddChoice(Strings.GetString2(129028), Translator.Term(Strings.GetString2(382268)), true);
-            ChoiceAdder.AddChoice(Strings.GetString2(129650), Translator.Term(Strings.GetString2(382306)), false);
-            ChoiceAdder.AddChoice(Strings.GetString2(129608), false, new ControlColor(Term(Strings.GetString2(382348)), Strings.GetString2(15652), Term(Strings.GetString2(36914)), Strings.GetString2(15662)));
-            ChoiceAdder.AddChoice(Strings.GetString2(129562), false, new ControlColor(Term(Strings.GetString2(382348)), Strings.GetString2(15652), Term(Strings.GetString2(62836)), Strings.GetString2(15662)));
+            CheckBoxes.AddChoice(Strings.GetString2(129028), Translator.Term(Strings.GetString2(382268)), true);
+            CheckBoxes.AddChoice(Strings.GetString2(129650), Translator.Term(Strings.GetString2(382306)), false);
+            CheckBoxes.AddChoice(Strings.GetString2(129608), false, new ControlColor(Term(Strings.GetString2(382348)), Strings.GetString2(15652), Term(Strings.GetString2(36914)), Strings.GetString2(15662)));
+            CheckBoxes.AddChoice(Strings.GetString2(129562), false, new ControlColor(Term(Strings.GetString2(382348)), Strings.GetString2(15652), Term(Strings.GetString2(62836)), Strings.GetString2(15662)));
             // This option starts from a stored general setting read under the same key, so its
             // default follows the database rather than a fixed value.
-            ChoiceAdder.AddChoice(Strings.GetString2(129522), Strings.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(Strings.GetString2(129522)));
-            ChoiceAdder.AddChoice(Strings.GetString2(285412), Strings.GetString2(285446), true);
-            ChoiceAdder.AddChoice(Strings.GetString2(285298), Strings.GetString2(285336), true);
-            ChoiceAdder.AddChoice(Strings.GetString2(285846), Strings.GetString2(285914), false);
-            ChoiceAdder.AddChoice(Strings.GetString2(130946), Strings.GetString2(381502), true);
-            ChoiceAdder.AddChoice(Strings.GetString2(130980), Strings.GetString2(381538), true);
-            ChoiceAdder.AddChoice(Strings.GetString2(285992), Strings.GetString2(286022), true);
-            ChoiceAdder.AddChoice(Strings.GetString2(1283590), Strings.GetString2(376774), true);
-            ChoiceAdder.AddChoice(Strings.GetString2(1283616), Strings.GetString2(1283660), false);
-            ChoiceAdder.AddChoice(Strings.GetString2(767078), Strings.GetString2(92778), false);
+            CheckBoxes.AddChoice(Strings.GetString2(129522), Strings.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(Strings.GetString2(129522)));
+            CheckBoxes.AddChoice(Strings.GetString2(285412), Strings.GetString2(285446), true);
+            CheckBoxes.AddChoice(Strings.GetString2(285298), Strings.GetString2(285336), true);
+            CheckBoxes.AddChoice(Strings.GetString2(285846), Strings.GetString2(285914), false);
+            CheckBoxes.AddChoice(Strings.GetString2(130946), Strings.GetString2(381502), true);
+            CheckBoxes.AddChoice(Strings.GetString2(130980), Strings.GetString2(381538), true);
+            CheckBoxes.AddChoice(Strings.GetString2(285992), Strings.GetString2(286022), true);
+            CheckBoxes.AddChoice(Strings.GetString2(1283590), Strings.GetString2(376774), true);
+            CheckBoxes.AddChoice(Strings.GetString2(1283616), Strings.GetString2(1283660), false);
+            CheckBoxes.AddChoice(Strings.GetString2(767078), Strings.GetString2(92778), false);
 
             // Lookup for the grouping choice, mapping the integers 0 to 3 to translated captions;
             // the integer is the value stored, the caption is what is shown.

@@ -141,14 +141,14 @@ namespace Dalratra.Forms.Reports
                     {
                         double accountLength = GetAccountLength();
                         SubstringAcc = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1284228)
-                            , CurrencyOption.Value
+                            , CurrencySearch2.Value
                             , StringTable.StringTable.GetString2(1284298), SessionToken.Invoke(ref accountLength, SessionToken.Current), StringTable.StringTable.GetString2(701296) }, PrinterSetup.Default);
                     }
                     else
                     {
                         SubstringAcc = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1284228)
-                            , CurrencyOption.Value
-                            , StringTable.StringTable.GetString2(1284350), CurrencyOption.Value, StringTable.StringTable.GetString2(1284426) }, PrinterSetup.Default);
+                            , CurrencySearch2.Value
+                            , StringTable.StringTable.GetString2(1284350), CurrencySearch2.Value, StringTable.StringTable.GetString2(1284426) }, PrinterSetup.Default);
                     }
 
                     // AccountConditions is always replaced here, so its empty starting value is
@@ -243,8 +243,8 @@ namespace Dalratra.Forms.Reports
                 /// </summary>
                 private bool HasFieldDetail(string str)
                 {
-                    return WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), str, FieldHolder.Handler), WorkbookHolder.Xi) 
-                        && GatewayHolder.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), str, FieldHolder.Handler), GatewayHolder.Iota) > 1;
+                    return WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), str, FieldHolder.Handler), WorkbookHolder.Xi) 
+                        && GatewayHolder.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), str, FieldHolder.Handler), GatewayHolder.Iota) > 1;
                 }
 
                 /// <summary>
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.Reports
                 {
                     // Built before the join because it is the only field statement that also needs
                     // the currency option, the account length and RateByDate.
-                    string statment = reportFields.GetFieldStatament(0, TableAlias, CurrencyOption.Value, GetAccountLength(), RateByDate);
+                    string statment = reportFields.GetFieldStatament(0, TableAlias, CurrencySearch2.Value, GetAccountLength(), RateByDate);
 
                     string complitQ1 = PrinterSetup.Join(new string[] {
                         StringTable.StringTable.GetString2(1299028), TableAlias, StringTable.StringTable.GetString2(1300326), TableAlias, StringTable.StringTable.GetString2(1300366),

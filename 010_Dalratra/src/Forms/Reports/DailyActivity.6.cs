@@ -230,7 +230,7 @@ namespace Dalratra.Forms.Reports
 			this.RowData.Clear();
 			this.LoadActivityData();
 			// The detail footer is shown only when this option converts to false.
-			this.ReportGrid2.Details.Footer.Visible = !Convert.ToBoolean(ChoiceAdder[StringTable.StringTable.GetString2(285992)]);
+			this.ReportGrid.Details.Footer.Visible = !Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(285992)]);
 			this.LoadReport();
 			this.LoadDailyActivityForms();
 		}

@@ -12,15 +12,15 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void LoadReport()
         {
-            SetHeader(1, string.Concat(CurrencyOption.SearchText, StringTable.StringTable.GetString2(129494), CurrencyOption.LabelText));
+            SetHeader(1, string.Concat(CurrencySearch2.SearchText, StringTable.StringTable.GetString2(129494), CurrencySearch2.LabelText));
             AddSearchCriteria();
             selectedCount = Classes.Functions.CInt(countCombo.EditValue);
             // A count of zero means no count was chosen.
             hasCount = selectedCount != 0;
             {
                 dataTable.Clear();
-                while (Classes.Functions.NoText(ReportGrid2.Details.Rows[0].Text)) ReportGrid2.Details.Rows.RemoveAt(0);
-                ReportGrid2.Details.Rows[0].Visible = false;
+                while (Classes.Functions.NoText(ReportGrid.Details.Rows[0].Text)) ReportGrid.Details.Rows.RemoveAt(0);
+                ReportGrid.Details.Rows[0].Visible = false;
             }
             languageIndex = (byte)x8HX2UiungO.SelectedIndex;
             savedLanguageIndex = languageIndex;

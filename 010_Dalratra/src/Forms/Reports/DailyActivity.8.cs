@@ -51,7 +51,7 @@ namespace Dalratra.Forms.Reports
                     // every later use of grNew must sit inside an isExportEnabled check.
                     if (isExportEnabled)
                     {
-                        grNew = ReportGrid2.Details.Rows.Add();
+                        grNew = ReportGrid.Details.Rows.Add();
                         SlotHolderBB.Invoke(grNew, 0, SlotHolderBB.Slot07);
                         
                         CommandHolder.Invoke(grNew, primaryReader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Rho);

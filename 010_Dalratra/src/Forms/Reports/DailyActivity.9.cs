@@ -18,24 +18,24 @@ namespace Dalratra.Forms.Reports
 
         private void BuildFooter()
         {
-            TenTec.Windows.iGridLib.iGRow HeaderRow1 = ReportGrid2.Footer.Rows.Add();
+            TenTec.Windows.iGridLib.iGRow HeaderRow1 = ReportGrid.Footer.Rows.Add();
 
-            ReportGrid2.Footer.Cols.Add("Equipments", ProgramLanguage.Term("Equipments"), 125);
+            ReportGrid.Footer.Cols.Add("Equipments", ProgramLanguage.Term("Equipments"), 125);
             HeaderRow1.Cells["Equipments"].Value = ProgramLanguage.Term("Equipments");
 
-            ReportGrid2.Footer.Cols.Add("Maximum", ProgramLanguage.Term("Maximum"), 100);
+            ReportGrid.Footer.Cols.Add("Maximum", ProgramLanguage.Term("Maximum"), 100);
             HeaderRow1.Cells["Maximum"].Value = ProgramLanguage.Term("Maximum");
 
             foreach (TowStringsValue i in ValuePairs.Items)
             {
                 if (i.Value1 != "")
                 {
-                    ReportGrid2.Footer.Cols.Add(i.Value1, i.Value2, 100);
+                    ReportGrid.Footer.Cols.Add(i.Value1, i.Value2, 100);
                     HeaderRow1.Cells[i.Value1].Value = i.Value2;
                 }
             }
 
-            ReportGrid2.Footer.Cols.Add("Material", ProgramLanguage.Term("Material"), 100);
+            ReportGrid.Footer.Cols.Add("Material", ProgramLanguage.Term("Material"), 100);
             HeaderRow1.Cells["Material"].Value = ProgramLanguage.Term("Material");
 
             StringAndDoubleCollection attend = new StringAndDoubleCollection();
@@ -57,50 +57,50 @@ namespace Dalratra.Forms.Reports
 
             if (this["ForestryCheckBox"])
             {
-                ReportGrid2.Footer.Cols.Add("Feed Tank 6-4-2", ProgramLanguage.Term("GK Tank Feed"), 100);
+                ReportGrid.Footer.Cols.Add("Feed Tank 6-4-2", ProgramLanguage.Term("GK Tank Feed"), 100);
                 HeaderRow1.Cells["Feed Tank 6-4-2"].Value = ProgramLanguage.Term("GK Tank Feed");
-                ReportGrid2.Footer.Cols.Add("gBoPallet Fed", ProgramLanguage.Term("DH Tank Feed"), 100);
+                ReportGrid.Footer.Cols.Add("gBoPallet Fed", ProgramLanguage.Term("DH Tank Feed"), 100);
                 HeaderRow1.Cells["gBoPallet Fed"].Value = ProgramLanguage.Term("DH Tank Feed");
 
                 // Starts at 1 to skip the header row; group rows are matched to RowData by their
                 // row key.
-                for (int i = 1; i < ReportGrid2.Footer.Rows.Count; i++)
+                for (int i = 1; i < ReportGrid.Footer.Rows.Count; i++)
                 {
-                    SetCellValue(ReportGrid2.Footer.Cells[i, "Feed Tank 6-4-2"], RowData[ReportGrid2.Footer.Rows[i].Key, 2], DatabaseProperties.ValuesFormat);
-                    SetCellValue(ReportGrid2.Footer.Cells[i, "gBoPallet Fed"], RowData[ReportGrid2.Footer.Rows[i].Key, 3], DatabaseProperties.ValuesFormat);
+                    SetCellValue(ReportGrid.Footer.Cells[i, "Feed Tank 6-4-2"], RowData[ReportGrid.Footer.Rows[i].Key, 2], DatabaseProperties.ValuesFormat);
+                    SetCellValue(ReportGrid.Footer.Cells[i, "gBoPallet Fed"], RowData[ReportGrid.Footer.Rows[i].Key, 3], DatabaseProperties.ValuesFormat);
                 }
             }
 
             if (this["Consumables"])
             {
-                ReportGrid2.Footer.Cols.Add("Consumables", ProgramLanguage.Term("Consumables"), 100);
+                ReportGrid.Footer.Cols.Add("Consumables", ProgramLanguage.Term("Consumables"), 100);
                 HeaderRow1.Cells["Consumables"].Value = ProgramLanguage.Term("Consumables");
 
-                for (int i = 1; i < ReportGrid2.Footer.Rows.Count; i++)
+                for (int i = 1; i < ReportGrid.Footer.Rows.Count; i++)
                 {
-                    SetCellValue(ReportGrid2.Footer.Cells[i, "Consumables"], GetConsumableValue(Functions.CString(ReportGrid2.Footer.Rows[i].Key)), DatabaseProperties.QuantityFormat);
+                    SetCellValue(ReportGrid.Footer.Cells[i, "Consumables"], GetConsumableValue(Functions.CString(ReportGrid.Footer.Rows[i].Key)), DatabaseProperties.QuantityFormat);
                 }
             }
 
             // The totals row is added only after every group row has its values, so the sum loop
             // below can stop one short of the row count and skip it.
-            HeaderRow1 = ReportGrid2.Footer.Rows.Add();
+            HeaderRow1 = ReportGrid.Footer.Rows.Add();
             HeaderRow1.Cells[0].Value = Translator.Term("Maximum");
 
             StringAndDoubleCollection coll = new StringAndDoubleCollection();
             // Row 0 is the header row and the last row is the totals row; both stay out of the
             // sums.
-            for (int i = 1; i < ReportGrid2.Footer.Rows.Count - 1; i++)
+            for (int i = 1; i < ReportGrid.Footer.Rows.Count - 1; i++)
             {
                 // Column 0 holds the equipment label, so summing starts at column 1.
-                for (int j = 1; j < ReportGrid2.Footer.Cols.Count; j++)
+                for (int j = 1; j < ReportGrid.Footer.Cols.Count; j++)
                 {
-                    string value = ReportGrid2.Footer.Cols[j].Key;
+                    string value = ReportGrid.Footer.Cols[j].Key;
                     // Feed-tank columns are left out of the totals, so the totals row shows
                     // nothing under them.
                     if (value == "Feed Tank 6-4-2" || value == "gBoPallet Fed")
                         continue;
-                    coll[Functions.CString(ReportGrid2.Footer.Cols[j].Key)] += Functions.CNumber(ReportGrid2.Footer.Cells[i, j].Value);
+                    coll[Functions.CString(ReportGrid.Footer.Cols[j].Key)] += Functions.CNumber(ReportGrid.Footer.Cells[i, j].Value);
                 }
             }
 
@@ -118,7 +118,7 @@ namespace Dalratra.Forms.Reports
                     SetCellValue(HeaderRow1.Cells[i.Txt], i.Value, "");
             }
             // Fixed footer height, independent of how many group rows were added.
-            ReportGrid2.Footer.Height = 75;
+            ReportGrid.Footer.Height = 75;
 
         }
         #endregion

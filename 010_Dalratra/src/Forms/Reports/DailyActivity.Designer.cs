@@ -31,7 +31,7 @@ namespace Dalratra.Forms.Reports {
                         if (Functions.CNumber(dataRow[StringTable.StringTable.GetString2(180686)]) > 0) savedLanguageIndex = 2;
                         else savedLanguageIndex = 1;
                     }
-                    gridRow = ReportGrid2.Details.Rows.Add();
+                    gridRow = ReportGrid.Details.Rows.Add();
                     SlotHolderBB.Apply(gridRow, 1, SlotHolderBB.Slot07);
                     SlotHolderAC.Apply(gridRow, rowColor, SlotHolderAC.Slot03);
                     gridRow.Cells[StringTable.StringTable.GetString2(284868)].Value = dataRow[StringTable.StringTable.GetString2(299324)];

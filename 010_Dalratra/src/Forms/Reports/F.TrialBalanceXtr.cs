@@ -16,7 +16,7 @@ namespace Dalratra.Forms.Reports
         {
             // The header state is reset before the fields are added, so the choices below begin
             // from a known state.
-            SlotHolderV.Apply(ReportGrid2.Header, false, SlotHolderV.CheckedProperty);
+            SlotHolderV.Apply(ReportGrid.Header, false, SlotHolderV.CheckedProperty);
 
             //--------------------------------------
             //reports list - fields to display
@@ -58,20 +58,20 @@ namespace Dalratra.Forms.Reports
             AddField(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(303206), false);
             AddField(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(303286), false);
 
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(899908), StringTable.StringTable.GetString2(899942), true);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(778054), StringTable.StringTable.GetString2(778094), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(700672), StringTable.StringTable.GetString2(700710), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129028), StringTable.StringTable.GetString2(235720), true);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129650), StringTable.StringTable.GetString2(235762), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(899908), StringTable.StringTable.GetString2(899942), true);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(778054), StringTable.StringTable.GetString2(778094), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(700672), StringTable.StringTable.GetString2(700710), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(129028), StringTable.StringTable.GetString2(235720), true);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(129650), StringTable.StringTable.GetString2(235762), false);
             // This one choice starts from a stored general property instead of a fixed value, so
             // its default follows the database settings. The property key and the choice key are
             // the same string.
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129522), StringTable.StringTable.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(129522)));
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(700588), StringTable.StringTable.GetString2(700628), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(631904), StringTable.StringTable.GetString2(631946), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1016048), StringTable.StringTable.GetString2(1257100), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(129522), StringTable.StringTable.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(129522)));
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(700588), StringTable.StringTable.GetString2(700628), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(631904), StringTable.StringTable.GetString2(631946), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1016048), StringTable.StringTable.GetString2(1257100), false);
 
-            (ChoiceAdder).ItemCheckedEvent += OnDetailsItemChecked;
+            (CheckBoxes).ItemCheckedEvent += OnDetailsItemChecked;
 
             // Handlers are attached before the manual call below, so later ticks by the user
             // follow the same path as the initial call.
@@ -79,14 +79,14 @@ namespace Dalratra.Forms.Reports
 
             // Automatic grouping is turned off, so the groups come only from the clauses this form
             // builds from the ticked fields.
-            ReportGrid2.AutoPrepareGroups = false;
+            ReportGrid.AutoPrepareGroups = false;
 
             // Called once by hand with null sender and arguments, so the handler must accept
             // nulls. This applies the initial state of the detail choices before the grid is first
             // shown.
             OnDetailsItemChecked(null, null);
 
-            InstanceHolder67.Invoke(ReportGrid2, false, InstanceHolder67.Slot04);
+            InstanceHolder67.Invoke(ReportGrid, false, InstanceHolder67.Slot04);
 
             //------------------------
             // Controls

@@ -103,7 +103,7 @@
             if (DatabaseProperties.CurrentUser.LockAccounts)
                 extraQuery = ("[CSBRA00]." + DatabaseValues.GroupOperations.GetViewName(3) + " As CSBRA00,");
             string extraQuery1 = DatabaseProperties.CurrentUser.LockAccounts ? " And [TRANSDT].[ACBRAN_NU] = CSBRA00.[CSBRAN_NU]" : "";
-            string currency = (CurrencyOption.Value ?? "").Replace("'", "''");
+            string currency = (CurrencySearch2.Value ?? "").Replace("'", "''");
             string SQL;
             if (IsLocalCurrency() || !RateByDate)
                 SQL = StringTable.StringTable.GetString2(286946) + currency + StringTable.StringTable.GetString2(1193160) + CurrencyRate().ToString() + StringTable.StringTable.GetString2(15814);
@@ -120,7 +120,7 @@
         }
 
         private void RefreshView() {
-            ReportGrid2.Details.Cols[0].Visible = false;
+            ReportGrid.Details.Cols[0].Visible = false;
             dataView = new DataView(dataReader2.Data); debitTotal = 0; creditTotal = 0;
             if (dataReader.Count < 1)
                 return;

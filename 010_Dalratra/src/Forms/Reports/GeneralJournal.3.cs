@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Reports
 				debitTotal = 0;
 				creditTotal = 0;
 				
-				iGRow row = ReportGrid2.Details.Rows.Add();
+				iGRow row = ReportGrid.Details.Rows.Add();
 				
 				row.Key = this.dataReader.GetString("GeneralJournalID");
 				row.Level = 0;
@@ -98,7 +98,7 @@ namespace Dalratra.Forms.Reports
 				
 				// The header row is added before its details are known, so an entry whose detail
 				// filter produced no rows is removed again here.
-				if (!hasRows) ReportGrid2.Details.Rows.RemoveAt(row.Index);
+				if (!hasRows) ReportGrid.Details.Rows.RemoveAt(row.Index);
 				
 				// Advances once for every entry read, including removed ones.
 				Progress.Value = Progress.Value + 1;
@@ -108,7 +108,7 @@ namespace Dalratra.Forms.Reports
 				readTimer.Stop();
 				Progress.Visible = false;
 				// Grouping is offered only after every entry has loaded.
-				ReportGrid2.Details.GroupBox.Visible = !this["HideGroupBox"];
+				ReportGrid.Details.GroupBox.Visible = !this["HideGroupBox"];
 			}
 		}
 	}

@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
 		/// </summary>
 		private void PopulateJournal()
 		{
-			ReportGrid2.Details.Cols[0].Visible = false;
+			ReportGrid.Details.Cols[0].Visible = false;
 			DataView dv = new DataView(dataReader2.Data);
 			double TotalDebit = 0;
 			double TotalCredit = 0;
@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Reports
 				// entries.
 				TotalDebit = 0;
 				TotalCredit = 0;
-				iGRow Grow = ReportGrid2.Details.Rows.Add();
+				iGRow Grow = ReportGrid.Details.Rows.Add();
 				DataRow row = this.dataReader.Rows[i];
 
 				// The same key column is used again for the detail filter, so the header key and

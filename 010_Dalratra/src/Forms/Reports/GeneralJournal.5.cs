@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Reports
                 CrAmt = CrAmt + NumberValue(dtJnlz.Rows[intCnt]["CRAMT"]);
                 DrAmt = DrAmt + NumberValue(dtJnlz.Rows[intCnt]["DRAMT"]);
 
-                iGRow dr = ReportGrid2.Details.Rows.Add();
+                iGRow dr = ReportGrid.Details.Rows.Add();
                 dr.Level = 1;
 
                 // When hasRows is false, each detail row copies the tag and five identifying cells

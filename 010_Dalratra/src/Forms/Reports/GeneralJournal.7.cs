@@ -93,8 +93,8 @@ namespace Dalratra.Forms.Reports
             this.TbMoreOptions.IsExpand = true;
             this.TbMoreOptions.Size = new System.Drawing.Size(286, 438);
             SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Slot18);
-            TauThreeStateHolder.Apply(this.GBx, new System.Drawing.Point(0, 151), TauThreeStateHolder.Instance01);
-            TemplateEngine.Apply(this.GBx, new System.Drawing.Size(868, 629), TemplateEngine.Slot1);
+            TauThreeStateHolder.Apply(this.OptionsGroup, new System.Drawing.Point(0, 151), TauThreeStateHolder.Instance01);
+            TemplateEngine.Apply(this.OptionsGroup, new System.Drawing.Size(868, 629), TemplateEngine.Slot1);
             this.TbConditions.CustomColors.BackColor = ColorResolver.Apply(ColorResolver.Background);
             this.TbConditions.CustomColors.BorderColor = SearchBox.Apply(184, 184, 184, SearchBox.Default);
             this.TbConditions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
@@ -142,8 +142,8 @@ namespace Dalratra.Forms.Reports
             this.GrOthers.Expand = false;
             this.GrOthers.IsExpand = false;
             TemplateEngine.Apply(this.GrpCustomize, new System.Drawing.Size(848, 504), TemplateEngine.Slot1);
-            TauThreeStateHolder.Apply(this.Fv, new System.Drawing.Point(4, 159), TauThreeStateHolder.Instance01);
-            TemplateEngine.Apply(this.Fv, new System.Drawing.Size(860, 619), TemplateEngine.Slot1);
+            TauThreeStateHolder.Apply(this.Preview, new System.Drawing.Point(4, 159), TauThreeStateHolder.Instance01);
+            TemplateEngine.Apply(this.Preview, new System.Drawing.Size(860, 619), TemplateEngine.Slot1);
             TemplateEngine.Apply(this.GrExlExport, new System.Drawing.Size(848, 520), TemplateEngine.Slot1);
             SlotHolderAC.Apply(this.numberRangeGroup, ColorResolver.Apply(ColorResolver.GroupBack), SlotHolderAC.Slot01);
             TransformHolder.Apply(this.numberRangeGroup.Controls, this.maxNumber, TransformHolder.Primary);
@@ -363,10 +363,10 @@ namespace Dalratra.Forms.Reports
             SlotHolderAT.Apply(this, new System.Windows.Forms.FormClosedEventHandler(this.GeneralJournal_FormClosed), SlotHolderAT.Primary);
             this.ReportWillBeLoadInThread += new System.EventHandler(this.GeneralJournal_ReportWillBeLoadInThread);
             this.FormReady += new System.EventHandler(this.GeneralJournal_FormReady);
-            ProductReview.Apply(this.Controls, this.Fv, 0, ProductReview.Shared);
+            ProductReview.Apply(this.Controls, this.Preview, 0, ProductReview.Shared);
             ProductReview.Apply(this.Controls, this.GrExlExport, 0, ProductReview.Shared);
             ProductReview.Apply(this.Controls, this.GrpCustomize, 0, ProductReview.Shared);
-            ProductReview.Apply(this.Controls, this.GBx, 0, ProductReview.Shared);
+            ProductReview.Apply(this.Controls, this.OptionsGroup, 0, ProductReview.Shared);
             SlotHolderV.Apply(this.TbConsts, false, SlotHolderV.Slot05);
             ControlInitializer.Apply(this.TbConsts, ControlInitializer.Layout);
             LayoutHolder.Apply(this.TbReport, LayoutHolder.AskSize);

@@ -13,11 +13,11 @@ namespace Dalratra.Forms.Reports
     {
         private void OnSaveClick(object c, EventArgs e)
         {
-            if (ReportGrid2.Details.SelectedRows.Count > 0)
+            if (ReportGrid.Details.SelectedRows.Count > 0)
             {
-                if (ReportGrid2.Details.Cols.Count > 0)
+                if (ReportGrid.Details.Cols.Count > 0)
                 {
-                    if (!Functions.NoText(ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedRows[0].Index].Key))
+                    if (!Functions.NoText(ReportGrid.Details.Rows[ReportGrid.Details.SelectedRows[0].Index].Key))
                     {
                         string sql = GetSelectedCostCode();
                         string res = "";
@@ -50,16 +50,16 @@ namespace Dalratra.Forms.Reports
 
         private string GetSelectedCostCode()
         {
-            return Functions.GetString(StringTable.StringTable.GetString2(778392) + Functions.CString((object)ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedRows[0].Index].Key), DataAccessingType.Scalar);
+            return Functions.GetString(StringTable.StringTable.GetString2(778392) + Functions.CString((object)ReportGrid.Details.Rows[ReportGrid.Details.SelectedRows[0].Index].Key), DataAccessingType.Scalar);
         }
 
         private void OnDeleteClick(object c, EventArgs e)
         {
-            if (ReportGrid2.Details.SelectedRows.Count > 0)
+            if (ReportGrid.Details.SelectedRows.Count > 0)
             {
-                if (ReportGrid2.Details.Cols.Count > 0)
+                if (ReportGrid.Details.Cols.Count > 0)
                 {
-                    if (!Functions.NoText(ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedRows[0].Index].Key))
+                    if (!Functions.NoText(ReportGrid.Details.Rows[ReportGrid.Details.SelectedRows[0].Index].Key))
                     {
                         DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0, GetSelectedCostCode(), "");
                     }
@@ -70,7 +70,7 @@ namespace Dalratra.Forms.Reports
         private void OnFormLoad(object c, EventArgs e)
         {
             AddRpButton(StringTable.StringTable.GetString2(778472), StringTable.StringTable.GetString2(778486), ProgramIcons.CardsAccount).Click += OnAccountCardClick;
-            ReportGrid2.AutoPrepareGroups = true;
+            ReportGrid.AutoPrepareGroups = true;
             SetTotals();
         }
 
@@ -79,8 +79,8 @@ namespace Dalratra.Forms.Reports
             if (LoadCurrentGuide.Length > 0)
             {
                 AccountSearch.Value = LoadCurrentGuide;
-                ReportGrid2.Details.LoadStyle();
-                ReportGrid2.Footer.Cols.Clear();
+                ReportGrid.Details.LoadStyle();
+                ReportGrid.Footer.Cols.Clear();
                 RefreshFooter(null, null);
             }
             else
@@ -91,56 +91,56 @@ namespace Dalratra.Forms.Reports
 
         private void RefreshFooter(object c, CancelEventArgs e)
         {
-            ReportGrid2.ShowTotals = this[StringTable.StringTable.GetString2(778196)];
+            ReportGrid.ShowTotals = this[StringTable.StringTable.GetString2(778196)];
             CreditTotal = DebitTotal = BalanceDifference = 0.0;
             CalcCol c1 = new CalcCol();
             c1.PosetiveCol = StringTable.StringTable.GetString2(12492);
             c1.Necative = StringTable.StringTable.GetString2(12530);
             c1.BalanceCol = StringTable.StringTable.GetString2(33276);
-            c1.Rate = ExchangeRateOption.Value;
-            ReportGrid2.Details.RecalcCol = c1;
-            ReportGrid2.Details.ReadRateField = false;
+            c1.Rate = AmountField.Value;
+            ReportGrid.Details.RecalcCol = c1;
+            ReportGrid.Details.ReadRateField = false;
 
             FilterText = DatabaseValues.IsAdminGroup ? StringTable.StringTable.GetString2(503124) : StringTable.StringTable.GetString2(503108);
-            PrepareReport(ReportGrid2);
-            ReportGrid2.ShowBalance = ShowBalanceColumn;
+            PrepareReport(ReportGrid);
+            ReportGrid.ShowBalance = ShowBalanceColumn;
 
-            ReportGrid2.Footer.Cols.Clear();
-            ReportGrid2.Footer.Rows.Clear();
+            ReportGrid.Footer.Cols.Clear();
+            ReportGrid.Footer.Rows.Clear();
 
             if (this[StringTable.StringTable.GetString2(778054)])
             {
 
-                ReportGrid2.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
+                ReportGrid.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
                 PopulateFooterTotals();
             }
             else
             {
-                ReportGrid2.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
+                ReportGrid.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
 
                 if (this[StringTable.StringTable.GetString2(285180)] && BalanceDifference != 0.0)
                 {
                     if (BalanceDifference > 0.0)
-                        ReportGrid2.AddFooterValue(DebitTotal - BalanceDifference, Term(StringTable.StringTable.GetString2(12478)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
+                        ReportGrid.AddFooterValue(DebitTotal - BalanceDifference, Term(StringTable.StringTable.GetString2(12478)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
                     else
-                        ReportGrid2.AddFooterValue(DebitTotal, Term(StringTable.StringTable.GetString2(12478)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
+                        ReportGrid.AddFooterValue(DebitTotal, Term(StringTable.StringTable.GetString2(12478)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
                     if (BalanceDifference < 0.0)
-                        ReportGrid2.AddFooterValue(CreditTotal - BalanceDifference * -1, Term(StringTable.StringTable.GetString2(12514)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
+                        ReportGrid.AddFooterValue(CreditTotal - BalanceDifference * -1, Term(StringTable.StringTable.GetString2(12514)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
                     else
-                        ReportGrid2.AddFooterValue(CreditTotal, Term(StringTable.StringTable.GetString2(12514)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
+                        ReportGrid.AddFooterValue(CreditTotal, Term(StringTable.StringTable.GetString2(12514)) + StringTable.StringTable.GetString2(129678) + Term(StringTable.StringTable.GetString2(144908)) + StringTable.StringTable.GetString2(8254), DatabaseProperties.ValuesFormat);
                 }
 
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(12478), DebitTotal, DatabaseProperties.ValuesFormat);
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(12514), CreditTotal, DatabaseProperties.ValuesFormat);
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(33276), DebitTotal - CreditTotal, DatabaseProperties.ValuesFormat);
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(12478), DebitTotal, DatabaseProperties.ValuesFormat);
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(12514), CreditTotal, DatabaseProperties.ValuesFormat);
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(33276), DebitTotal - CreditTotal, DatabaseProperties.ValuesFormat);
 
-                ReportGrid2.Footer.Height = 50;
-                ReportGrid2.Footer.SetColsWidth(); // prepei na ginei pali giati allazoun ta column pio panw
+                ReportGrid.Footer.Height = 50;
+                ReportGrid.Footer.SetColsWidth(); // prepei na ginei pali giati allazoun ta column pio panw
                 // Summery Text
-                iGRow g = ReportGrid2.Footer.Rows.Add();
+                iGRow g = ReportGrid.Footer.Rows.Add();
                 g.Type = iGRowType.AutoGroupRow;
                 g.RowTextCell.Value = (DebitTotal > CreditTotal ? Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(12478)) : Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(12514))) + StringTable.StringTable.GetString2(129494)
-                        + Dalratra.Classes.NumberToString.GetNumberStringForCurrency(Math.Round(DebitTotal - CreditTotal, 4), CurrencyOption.Value, DatabaseProperties.ValuesFormat, true);
+                        + Dalratra.Classes.NumberToString.GetNumberStringForCurrency(Math.Round(DebitTotal - CreditTotal, 4), CurrencySearch2.Value, DatabaseProperties.ValuesFormat, true);
                 // End summary Text
                 AddPreviewFooterValue(Term(StringTable.StringTable.GetString2(299894)), g.RowTextCell.Text, g.CellStyle, -1);
             }
@@ -150,7 +150,7 @@ namespace Dalratra.Forms.Reports
         {
             // clear myself for old if exist
             c.Details.Rows.Clear();
-            ShowBalanceColumn = (bool)ChoiceAdder[StringTable.StringTable.GetString2(631904)];
+            ShowBalanceColumn = (bool)CheckBoxes[StringTable.StringTable.GetString2(631904)];
             if (!c.Details.Cols.KeyExists(StringTable.StringTable.GetString2(180074)))
             {
                 c.Details.Cols.Add(StringTable.StringTable.GetString2(180074), "");
@@ -188,7 +188,7 @@ namespace Dalratra.Forms.Reports
             }
 
             c.Details.SetColsWidth();
-            c.Details.RecalcCol.Rate = (bool)ChoiceAdder[StringTable.StringTable.GetString2(631904)] == true ? 0.0 : ExchangeRateOption.Value;
+            c.Details.RecalcCol.Rate = (bool)CheckBoxes[StringTable.StringTable.GetString2(631904)] == true ? 0.0 : AmountField.Value;
             c.Group();
         }
 

@@ -17,7 +17,7 @@ namespace Dalratra.Forms.Reports
             g = GetCostCenterCondition();
             if (g.Length > 0)
             {
-                if (AccountSearch.Value.Length > 5 || WorkbookHolder.MoveNext(ChoiceAdder[StringTable.StringTable.GetString2(631904)], WorkbookHolder.Epsilon))
+                if (AccountSearch.Value.Length > 5 || WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(631904)], WorkbookHolder.Epsilon))
                     f = f + StringTable.StringTable.GetString2(8702);
                 f = f + StringTable.StringTable.GetString2(129678) + g + StringTable.StringTable.GetString2(8254);
             }
@@ -141,13 +141,13 @@ namespace Dalratra.Forms.Reports
 
             if (!ShowBalanceColumn) 
                 if (UseConversionRate || !IncludeClosingBalance)
-                    j = StringTable.StringTable.GetString2(286946) + CurrencyOption.Value + StringTable.StringTable.GetString2(298504) + ConversionRate + StringTable.StringTable.GetString2(15814);
+                    j = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) + ConversionRate + StringTable.StringTable.GetString2(15814);
                 else
-                    j = StringTable.StringTable.GetString2(286946) + CurrencyOption.Value + StringTable.StringTable.GetString2(298542) + CurrencyOption.Value + StringTable.StringTable.GetString2(503140);
+                    j = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) + CurrencySearch2.Value + StringTable.StringTable.GetString2(503140);
             else
                 j = StringTable.StringTable.GetString2(778992);
 
-            l = StringTable.StringTable.GetString2(779038) + j + StringTable.StringTable.GetString2(157600) + FilterText + StringTable.StringTable.GetString2(779316) + c + StringTable.StringTable.GetString2(779362) + DateSource.DateValue + i + StringTable.StringTable.GetString2(8222) + BuildConditions(true, false) + StringTable.StringTable.GetString2(779398);
+            l = StringTable.StringTable.GetString2(779038) + j + StringTable.StringTable.GetString2(157600) + FilterText + StringTable.StringTable.GetString2(779316) + c + StringTable.StringTable.GetString2(779362) + FromDate2.DateValue + i + StringTable.StringTable.GetString2(8222) + BuildConditions(true, false) + StringTable.StringTable.GetString2(779398);
             l = PreparePreviusBalanceStatement(l, FilterText);
             m = Dalratra.Classes.Functions.GetTBReader(l, DataAccessingType.Read);
             n = new TowDoubleValues(0, 0);

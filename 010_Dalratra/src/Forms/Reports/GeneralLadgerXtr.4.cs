@@ -24,7 +24,7 @@ namespace Dalratra.Forms.Reports
 
       // Only runs when a start date is set and the all-items choice is checked; otherwise no row
       // is added and no total changes.
-      if (DateSource.DateValue > 0 && ChoiceAdder[AllText].Checked)
+      if (FromDate2.DateValue > 0 && CheckBoxes[AllText].Checked)
       {
         TowDoubleValues Value = new TowDoubleValues(0, 0);
         // An account code takes precedence; the cost-center balance is read only when no account
@@ -32,18 +32,18 @@ namespace Dalratra.Forms.Reports
         if (Account.Length > 0)
           Value = GetPreviousBalance(Account, Currency, ExchangeRate, Normal);
         else if (SrhMainCost.Value.Length > 5)
-          Value = Dalratra.Classes.DatabaseValues.CostCenterBalance(Account, Currency, ExchangeRateOption.Value, 0, DateSource.DateValue);
+          Value = Dalratra.Classes.DatabaseValues.CostCenterBalance(Account, Currency, AmountField.Value, 0, FromDate2.DateValue);
 
         // Value1 is the balance in the base amount and Value2 the currency amount; the rate comes
         // from both.
         if (Value.Value1 > 0)
         {
-          iGRow Row1 = ReportGrid2.Details.Rows.Add();
+          iGRow Row1 = ReportGrid.Details.Rows.Add();
           Row1.Cells[coldebit.Index].Value = Value.Value1;
           Row1.Cells[coltotal.Index].Value = Row1.Cells[coldebitcurrency.Index].Value;
           Row1.Cells[colrate.Index].Value = Dalratra.Classes.Functions.Ratio(Value.Value2, Value.Value1);
           iGCell cell = Row1.Cells[coldate.Index];
-          DateTime date = DateSource.Value;
+          DateTime date = FromDate2.Value;
           // The row is dated the day before the start date, so a start of the 10th shows the 9th.
           cell.Value = date.AddDays(-1);
           Row1.Cells[colcurrency.Index].Value = Dalratra.Classes.DatabaseValues.CurrencyName(Currency);
@@ -60,14 +60,14 @@ namespace Dalratra.Forms.Reports
         }
         else if (Value.Value1 < 0)
         {
-          iGRow Row1 = ReportGrid2.Details.Rows.Add();
+          iGRow Row1 = ReportGrid.Details.Rows.Add();
           // Credit cells hold the amount as a positive number, so -150 is shown as 150 while the
           // total column keeps -150.
           Row1.Cells[colcredit.Index].Value = -Value.Value1;
           Row1.Cells[colcreditcurrency.Index].Value = -Value.Value2;
           Row1.Cells[coltotal.Index].Value = Value.Value1;
           Row1.Cells[colrate.Index].Value = Dalratra.Classes.Functions.Ratio(Value.Value2, Value.Value1);
-          Row1.Cells[coldate.Index].Value = DateSource.Value.AddDays(-1);
+          Row1.Cells[coldate.Index].Value = FromDate2.Value.AddDays(-1);
           Row1.Cells[colcurrency.Index].Value = Dalratra.Classes.DatabaseValues.CurrencyName(Currency);
           Row1.Cells[colaccount.Index].Value = Dalratra.Classes.DatabaseValues.AccountCodeandName(Account);
           iGCell cell4 = Row1.Cells[collanguage.Index];

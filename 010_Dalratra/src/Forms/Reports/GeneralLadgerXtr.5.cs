@@ -51,7 +51,7 @@ public partial class GeneralLadgerXtr : FinalReport
 						cond2 = string.Concat(new string[]
 						{
 							StringTable.StringTable.GetString2(286946),
-							this.CurrencyOption.Value,
+							this.CurrencySearch2.Value,
 							StringTable.StringTable.GetString2(298504),
 							this.ConversionRate.ToString(),
 							StringTable.StringTable.GetString2(15814)
@@ -62,9 +62,9 @@ public partial class GeneralLadgerXtr : FinalReport
 						cond2 = string.Concat(new string[]
 						{
 							StringTable.StringTable.GetString2(286946),
-							this.CurrencyOption.Value,
+							this.CurrencySearch2.Value,
 							StringTable.StringTable.GetString2(298542),
-							this.CurrencyOption.Value,
+							this.CurrencySearch2.Value,
 							StringTable.StringTable.GetString2(503140)
 						});
 					}
@@ -125,7 +125,7 @@ public partial class GeneralLadgerXtr : FinalReport
 						}
 					}
 				}
-				this.FillLedgerRow(c, this.CurrencyOption.Value, this.ExchangeRateOption.Value, false, ref amount, ref amountB, f);
+				this.FillLedgerRow(c, this.CurrencySearch2.Value, this.AmountField.Value, false, ref amount, ref amountB, f);
 				if (flag && c.Length > 0)
 				{
 					cond = string.Concat(StringTable.StringTable.GetString2(779550), c, StringTable.StringTable.GetString2(13018));

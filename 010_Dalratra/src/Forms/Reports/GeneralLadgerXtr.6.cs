@@ -19,7 +19,7 @@ namespace Dalratra.Forms.Reports
             string accStatement;
             if (AccParCode.ToNumber() == 0 || Classes.Functions.GetNumber(StringTable.StringTable.GetString2(779456) + AccParCode + StringTable.StringTable.GetString2(1378), (DataAccessingType) 2) <= Classes.DatabaseValues.SecurityLevel(SearchControlType.Accounts) || Classes.DatabaseValues.IsAdminGroup)
             {
-                accStatement = !ShowBalanceColumn ? (!ParSearch && IncludeClosingBalance ? StringTable.StringTable.GetString2(286946) + CurrencyOption.Value + StringTable.StringTable.GetString2(298542) + CurrencyOption.Value + StringTable.StringTable.GetString2(503140) : StringTable.StringTable.GetString2(286946) + CurrencyOption.Value + StringTable.StringTable.GetString2(298504) + ConversionRate.ToString() + StringTable.StringTable.GetString2(15814)) : StringTable.StringTable.GetString2(778992);
+                accStatement = !ShowBalanceColumn ? (!ParSearch && IncludeClosingBalance ? StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) + CurrencySearch2.Value + StringTable.StringTable.GetString2(503140) : StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) + ConversionRate.ToString() + StringTable.StringTable.GetString2(15814)) : StringTable.StringTable.GetString2(778992);
                 if (ShowBalanceColumn)
                 {
                     foreach (DataRow row2 in GetLedgerTable(AccParCode).Rows)
@@ -71,12 +71,12 @@ namespace Dalratra.Forms.Reports
                     innerSQLStatement = StringTable.StringTable.GetString2(90890) + accStatement + ExtraColumns + StringTable.StringTable.GetString2(779994) + Translator.Term(StringTable.StringTable.GetString2(592436)) + StringTable.StringTable.GetString2(780160) + FilterText + StringTable.StringTable.GetString2(779972) + innerSQLStatement;
                 }
             }
-            innerSQLStatement = StringTable.StringTable.GetString2(286414) + CurrencyOption.Value + StringTable.StringTable.GetString2(286484) + CurrencyOption.Value + StringTable.StringTable.GetString2(286684) + innerSQLStatement + StringTable.StringTable.GetString2(286848);
+            innerSQLStatement = StringTable.StringTable.GetString2(286414) + CurrencySearch2.Value + StringTable.StringTable.GetString2(286484) + CurrencySearch2.Value + StringTable.StringTable.GetString2(286684) + innerSQLStatement + StringTable.StringTable.GetString2(286848);
             return innerSQLStatement;
         }
         private string AppendPreviousYears(string statement, string accParCode)
         {
-            statement = StringTable.StringTable.GetString2(286414) + CurrencyOption.Value + StringTable.StringTable.GetString2(286484) + CurrencyOption.Value + StringTable.StringTable.GetString2(286684) + statement + StringTable.StringTable.GetString2(286848);
+            statement = StringTable.StringTable.GetString2(286414) + CurrencySearch2.Value + StringTable.StringTable.GetString2(286484) + CurrencySearch2.Value + StringTable.StringTable.GetString2(286684) + statement + StringTable.StringTable.GetString2(286848);
             if(LoadPreviusYears)
             {
                 string replacedStatement = "";

@@ -36,20 +36,20 @@ namespace Dalratra.Forms.Reports
         {
             var ToFill = new String2Double6Collection();
 
-            foreach (iGRow r in ReportGrid2.Details.Rows)
+            foreach (iGRow r in ReportGrid.Details.Rows)
             {
                 ToFill.AddValues(r.Cells[AccInquiryCols.Col1].Value, r.Cells[AccInquiryCols.Col2].Value, r.Cells[AccInquiryCols.Col3].Value,
                                  r.Cells[AccInquiryCols.Col4].Value, r.Cells[AccInquiryCols.Col5].Value, r.Cells[AccInquiryCols.Col6].Value, 0, 0);
             }
 
-            ReportGrid2.Footer.AddColumn(Resources.ColumnText1, Resources.ColumnText1, 120);
-            ReportGrid2.Footer.AddColumn(Resources.ColumnText2, Resources.ColumnText2, 120);
-            ReportGrid2.Footer.AddColumn(AccInquiryCols.Col5, Resources.Number181, 120, DatabaseProperties.ValuesFormat);
-            ReportGrid2.Footer.AddColumn(AccInquiryCols.Col6, Resources.Number182, 120, DatabaseProperties.ValuesFormat);
-            ReportGrid2.Footer.AddColumn(AccInquiryCols.Col3, AccInquiryCols.Col3, 120, DatabaseProperties.ValuesFormat);
-            ReportGrid2.Footer.AddColumn(AccInquiryCols.Col4, AccInquiryCols.Col4, 120, DatabaseProperties.ValuesFormat);
+            ReportGrid.Footer.AddColumn(Resources.ColumnText1, Resources.ColumnText1, 120);
+            ReportGrid.Footer.AddColumn(Resources.ColumnText2, Resources.ColumnText2, 120);
+            ReportGrid.Footer.AddColumn(AccInquiryCols.Col5, Resources.Number181, 120, DatabaseProperties.ValuesFormat);
+            ReportGrid.Footer.AddColumn(AccInquiryCols.Col6, Resources.Number182, 120, DatabaseProperties.ValuesFormat);
+            ReportGrid.Footer.AddColumn(AccInquiryCols.Col3, AccInquiryCols.Col3, 120, DatabaseProperties.ValuesFormat);
+            ReportGrid.Footer.AddColumn(AccInquiryCols.Col4, AccInquiryCols.Col4, 120, DatabaseProperties.ValuesFormat);
 
-            var Row = ReportGrid2.Footer.Rows.Add();
+            var Row = ReportGrid.Footer.Rows.Add();
 
             Row.Cells[Resources.ColumnText1].Value = Term(Resources.ColumnText1);
             Row.Cells[Resources.ColumnText2].Value = Term(Resources.ColumnText2);
@@ -60,7 +60,7 @@ namespace Dalratra.Forms.Reports
 
             foreach (String2Double6 sc in ToFill)
             {
-                Row = ReportGrid2.Footer.Rows.Add();
+                Row = ReportGrid.Footer.Rows.Add();
 
                 Row.Cells[Resources.ColumnText1].Value = sc.Text1;
                 Row.Cells[Resources.ColumnText2].Value = sc.Text2;

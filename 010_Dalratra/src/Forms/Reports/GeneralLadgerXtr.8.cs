@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
     {
         private void BuildLedgerReport(string accCode, DataTable data1, ObdavoReportGrid grid, string name, string address, double OB,double ClosingBalance )
         {
-            AccountConformities C = new AccountConformities(accCode, CurrencyOption.Value, DateSource.DateValue, AltDateHolder.DateValue, ReportGrid2.Details);
+            AccountConformities C = new AccountConformities(accCode, CurrencySearch2.Value, FromDate2.DateValue, ClosingDate.DateValue, ReportGrid.Details);
             C.ExtraValuesToLoad.Add(new TowStringsValue(StringTable.StringTable.GetString2(180074), name));
 
             iGRow harow;
@@ -34,7 +34,7 @@ namespace Dalratra.Forms.Reports
             // used for DebitTotal and CreditTotal differs, NumberValue or Functions.CNumber.
             foreach (DataRow r1 in data1.Rows)
             {
-                if (r1[StringTable.StringTable.GetString2(11784)].ToString() == CurrencyOption.Value)
+                if (r1[StringTable.StringTable.GetString2(11784)].ToString() == CurrencySearch2.Value)
                 {
                     ClosingBalance += NumberValue(r1[StringTable.StringTable.GetString2(780962)]);
                     OB += NumberValue(r1[StringTable.StringTable.GetString2(780990)]);
@@ -73,9 +73,9 @@ namespace Dalratra.Forms.Reports
 
             // The totals row copies its descriptive cells from data1.Rows[0], so it is added only
             // when at least one row exists.
-            if (WorkbookHolder.MoveNext(ChoiceAdder[StringTable.StringTable.GetString2(24972)], WorkbookHolder.Epsilon) && data1.Rows.Count > 0)
+            if (WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(24972)], WorkbookHolder.Epsilon) && data1.Rows.Count > 0)
             {
-                harow = ReportGrid2.Details.Rows.Add();
+                harow = ReportGrid.Details.Rows.Add();
                 CommandHolder.Invoke(harow, StringTable.StringTable.GetString2(488390), CommandHolder.Rho);
                 ProductFields.Invoke(harow, false, ProductFields.SalePrice);
                 foreach (iGCell tcell in harow.Cells) SlotHolderAC.Invoke(tcell, Dalratra.Classes.ProgramProperties.StyleFormColor, SlotHolderAC.Target);

@@ -115,10 +115,10 @@ namespace Dalratra.Forms.Reports
             this.TbMoreOptions.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
             SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Slot18);
             // 
-            // GBx
+            // OptionsGroup
             // 
-            this.GBx.Location = new System.Drawing.Point(0, 151);
-            this.GBx.Size = new System.Drawing.Size(852, 629);
+            this.OptionsGroup.Location = new System.Drawing.Point(0, 151);
+            this.OptionsGroup.Size = new System.Drawing.Size(852, 629);
             // 
             // TbConditions
             // 
@@ -180,10 +180,10 @@ namespace Dalratra.Forms.Reports
             // 
             this.GrpCustomize.Size = new System.Drawing.Size(848, 479);
             // 
-            // Fv
+            // Preview
             // 
-            this.Fv.Location = new System.Drawing.Point(4, 159);
-            this.Fv.Size = new System.Drawing.Size(844, 619);
+            this.Preview.Location = new System.Drawing.Point(4, 159);
+            this.Preview.Size = new System.Drawing.Size(844, 619);
             // 
             // GrExlExport
             // 
@@ -609,9 +609,9 @@ namespace Dalratra.Forms.Reports
             this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.RefreshFooter);
             this.BeforePrepare += new System.EventHandler(this.OnBeforePrepare);
             this.Controls.SetChildIndex(this.GrExlExport, 0);
-            this.Controls.SetChildIndex(this.Fv, 0);
+            this.Controls.SetChildIndex(this.Preview, 0);
             this.Controls.SetChildIndex(this.GrpCustomize, 0);
-            this.Controls.SetChildIndex(this.GBx, 0);
+            this.Controls.SetChildIndex(this.OptionsGroup, 0);
             this.TbConsts.ResumeLayout(false);
             this.TbConsts.PerformLayout();
             this.TbReport.ResumeLayout();

@@ -8,7 +8,7 @@ using TenTec.Windows.iGridLib;
 
 namespace Dalratra.Forms.Reports
 {
-	public partial class InventoryCheckListDalratra : FinalReport
+	public partial class InventoryCheckListXtra : FinalReport
 	{
 		/// <summary>
 		/// Builds the whole layout of the checklist report in a fixed order. First the grid
@@ -22,61 +22,61 @@ namespace Dalratra.Forms.Reports
 			// Field names loaded for item cards. They decide which columns below are forced to
 			// left-to-right layout.
 			List<string> _etFields = DatabaseValues.GetLangExeptionsFields(ICardType.Items);
-			InstanceHolder67.Invoke(ValidatorHolder.Invoke(ReportGrid2.Details, ValidatorHolder.Primary), true, InstanceHolder67.Slot01);
-			InstanceHolder80.Invoke(ScrollState.Invoke(SharedStateAw.Invoke(ReportGrid2.Details, SharedStateAw.Accessor), ScrollState.Horizontal), iGContentAlignment.MiddleCenter, InstanceHolder80.Slot02);
+			InstanceHolder67.Invoke(ValidatorHolder.Invoke(ReportGrid.Details, ValidatorHolder.Primary), true, InstanceHolder67.Slot01);
+			InstanceHolder80.Invoke(ScrollState.Invoke(SharedStateAw.Invoke(ReportGrid.Details, SharedStateAw.Accessor), ScrollState.Horizontal), iGContentAlignment.MiddleCenter, InstanceHolder80.Slot02);
 			// Each AddCol takes a key, a translated caption and a width, and quantity or value
 			// columns also take a number format. The key is what later lookups, checklist entries
 			// and totals use. It must stay unique and identical wherever it appears.
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(90058), Translator.Term(StringTable.StringTable.GetString2(90058)), 200), true, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(380986), Translator.Term(StringTable.StringTable.GetString2(381008)), 100), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(45230), Translator.Term(StringTable.StringTable.GetString2(381032)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(25644), Translator.Term(StringTable.StringTable.GetString2(25644)), 200), true, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), 100), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(381056), Translator.Term(StringTable.StringTable.GetString2(19254)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(31742), Translator.Term(StringTable.StringTable.GetString2(31742)), 200), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(190856), Translator.Term(StringTable.StringTable.GetString2(381086)), 100), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(190878), Translator.Term(StringTable.StringTable.GetString2(381110)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(30260), Translator.Term(StringTable.StringTable.GetString2(61904)), 200), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(61930), Translator.Term(StringTable.StringTable.GetString2(61952)), 200), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), 120), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(381134), Translator.Term(StringTable.StringTable.GetString2(173422)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(90058), Translator.Term(StringTable.StringTable.GetString2(90058)), 200), true, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(380986), Translator.Term(StringTable.StringTable.GetString2(381008)), 100), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(45230), Translator.Term(StringTable.StringTable.GetString2(381032)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(25644), Translator.Term(StringTable.StringTable.GetString2(25644)), 200), true, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), 100), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(381056), Translator.Term(StringTable.StringTable.GetString2(19254)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(31742), Translator.Term(StringTable.StringTable.GetString2(31742)), 200), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(190856), Translator.Term(StringTable.StringTable.GetString2(381086)), 100), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(190878), Translator.Term(StringTable.StringTable.GetString2(381110)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(30260), Translator.Term(StringTable.StringTable.GetString2(61904)), 200), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(61930), Translator.Term(StringTable.StringTable.GetString2(61952)), 200), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), 120), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(381134), Translator.Term(StringTable.StringTable.GetString2(173422)), 125), false, InstanceHolder67.Slot13);
 			// Quantity columns carry the quantity format so they display the same way as the
 			// quantity totals and fields.
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(380914), Translator.Term(StringTable.StringTable.GetString2(76874)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(380952), Translator.Term(StringTable.StringTable.GetString2(298468)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(381158), Translator.Term(StringTable.StringTable.GetString2(65866)), 100, DatabaseProperties.QuantityFormat), true, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(381172), Translator.Term(StringTable.StringTable.GetString2(65880)), 100, DatabaseProperties.QuantityFormat), true, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(33276)), 100, DatabaseProperties.QuantityFormat), true, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), 100), true, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(380914), Translator.Term(StringTable.StringTable.GetString2(76874)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(380952), Translator.Term(StringTable.StringTable.GetString2(298468)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(381158), Translator.Term(StringTable.StringTable.GetString2(65866)), 100, DatabaseProperties.QuantityFormat), true, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(381172), Translator.Term(StringTable.StringTable.GetString2(65880)), 100, DatabaseProperties.QuantityFormat), true, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(33276)), 100, DatabaseProperties.QuantityFormat), true, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), 100), true, InstanceHolder67.Slot13);
 			// From here the value columns use the values format, unlike the quantity columns
 			// above.
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), 100, DatabaseProperties.ValuesFormat), true, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(12134), Translator.Term(StringTable.StringTable.GetString2(12134)), 100, DatabaseProperties.ValuesFormat), true, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(145942), Translator.Term(StringTable.StringTable.GetString2(145964)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(302802), Translator.Term(StringTable.StringTable.GetString2(302834)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(302734), Translator.Term(StringTable.StringTable.GetString2(302766)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(182958), Translator.Term(StringTable.StringTable.GetString2(182984)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(302870), Translator.Term(StringTable.StringTable.GetString2(302896)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(302974), Translator.Term(StringTable.StringTable.GetString2(183124)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(302924), Translator.Term(StringTable.StringTable.GetString2(302948)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(11760), Translator.Term(StringTable.StringTable.GetString2(60344)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(30010), Translator.Term(StringTable.StringTable.GetString2(60188)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(30060), Translator.Term(StringTable.StringTable.GetString2(60032)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(30110), Translator.Term(StringTable.StringTable.GetString2(59876)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(30160), Translator.Term(StringTable.StringTable.GetString2(59720)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(381188), Translator.Term(StringTable.StringTable.GetString2(220770)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(381220), Translator.Term(StringTable.StringTable.GetString2(220606)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(223794), Translator.Term(StringTable.StringTable.GetString2(223794)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), 100, DatabaseProperties.ValuesFormat), true, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(12134), Translator.Term(StringTable.StringTable.GetString2(12134)), 100, DatabaseProperties.ValuesFormat), true, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(145942), Translator.Term(StringTable.StringTable.GetString2(145964)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(302802), Translator.Term(StringTable.StringTable.GetString2(302834)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(302734), Translator.Term(StringTable.StringTable.GetString2(302766)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(182958), Translator.Term(StringTable.StringTable.GetString2(182984)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(302870), Translator.Term(StringTable.StringTable.GetString2(302896)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(302974), Translator.Term(StringTable.StringTable.GetString2(183124)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(302924), Translator.Term(StringTable.StringTable.GetString2(302948)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(11760), Translator.Term(StringTable.StringTable.GetString2(60344)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(30010), Translator.Term(StringTable.StringTable.GetString2(60188)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(30060), Translator.Term(StringTable.StringTable.GetString2(60032)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(30110), Translator.Term(StringTable.StringTable.GetString2(59876)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(30160), Translator.Term(StringTable.StringTable.GetString2(59720)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(381188), Translator.Term(StringTable.StringTable.GetString2(220770)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(381220), Translator.Term(StringTable.StringTable.GetString2(220606)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(223794), Translator.Term(StringTable.StringTable.GetString2(223794)), 125), false, InstanceHolder67.Slot13);
 			// The caption joins two translated terms with a separator. The same caption is built
 			// again where the matching optional field is added, so both places must change
 			// together.
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(381252), InstanceHolder26.Concatenate(Translator.Term(StringTable.StringTable.GetString2(223794)), StringTable.StringTable.GetString2(15314), Term(StringTable.StringTable.GetString2(381272)), InstanceHolder26.Slot01), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(173330), Translator.Term(StringTable.StringTable.GetString2(181910)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(173062), Translator.Term(StringTable.StringTable.GetString2(181936)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(172902), Translator.Term(StringTable.StringTable.GetString2(181966)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(172742), Translator.Term(StringTable.StringTable.GetString2(181996)), 125), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(172582), Translator.Term(StringTable.StringTable.GetString2(182026)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(381252), InstanceHolder26.Concatenate(Translator.Term(StringTable.StringTable.GetString2(223794)), StringTable.StringTable.GetString2(15314), Term(StringTable.StringTable.GetString2(381272)), InstanceHolder26.Slot01), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(173330), Translator.Term(StringTable.StringTable.GetString2(181910)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(173062), Translator.Term(StringTable.StringTable.GetString2(181936)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(172902), Translator.Term(StringTable.StringTable.GetString2(181966)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(172742), Translator.Term(StringTable.StringTable.GetString2(181996)), 125), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(172582), Translator.Term(StringTable.StringTable.GetString2(182026)), 125), false, InstanceHolder67.Slot13);
 
 			// Each pair holds a grid column key (Value1) and a field name (Value2). The field name
 			// is matched against the exception list loaded at the top. For some pairs the two keys
@@ -93,7 +93,7 @@ namespace Dalratra.Forms.Reports
 				// Only the columns whose field is in the exception list are forced to
 				// left-to-right. An empty list leaves every column with its default direction. The
 				// lookup is exact and case-sensitive, as List<string>.IndexOf is.
-				if (_etFields.IndexOf(col.Value2) >= 0) ReportGrid2.Details.SetColForceLeftToRight(col.Value1);
+				if (_etFields.IndexOf(col.Value2) >= 0) ReportGrid.Details.SetColForceLeftToRight(col.Value1);
 			}
 
 			// Added before the report options, so it appears ahead of them in the field list.
@@ -101,51 +101,51 @@ namespace Dalratra.Forms.Reports
 
 			// The report options are listed with their default checked state. Only the entries
 			// passed true, plus the one read from settings, start switched on.
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(381342), StringTable.StringTable.GetString2(381372), false);
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(381404), StringTable.StringTable.GetString2(381450), false);
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(130946), StringTable.StringTable.GetString2(381502), true);
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(130980), StringTable.StringTable.GetString2(381538), false);
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(381576), StringTable.StringTable.GetString2(381608), false);
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(285846), StringTable.StringTable.GetString2(285914), false);
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(381642), StringTable.StringTable.GetString2(381670), false);
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(130926), StringTable.StringTable.GetString2(343872), false);
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(140616), StringTable.StringTable.GetString2(140642), true);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(381342), StringTable.StringTable.GetString2(381372), false);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(381404), StringTable.StringTable.GetString2(381450), false);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(130946), StringTable.StringTable.GetString2(381502), true);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(130980), StringTable.StringTable.GetString2(381538), false);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(381576), StringTable.StringTable.GetString2(381608), false);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(285846), StringTable.StringTable.GetString2(285914), false);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(381642), StringTable.StringTable.GetString2(381670), false);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(130926), StringTable.StringTable.GetString2(343872), false);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(140616), StringTable.StringTable.GetString2(140642), true);
 			// The default for this option comes from a stored general setting rather than a fixed
 			// value. It therefore differs between installations.
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(381702), StringTable.StringTable.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(129522)));
-			ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(381726), StringTable.StringTable.GetString2(381774), false);
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(381702), StringTable.StringTable.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(129522)));
+			CheckBoxes.AddChoice(StringTable.StringTable.GetString2(381726), StringTable.StringTable.GetString2(381774), false);
 
 			// Both handlers are attached before most checklist entries are added. Any event raised
 			// by adding those entries is therefore already routed to them.
 			StateHolder99.Invoke(ChkFields, new ItemCheckedEventHandler(HandleChecklistItemChecked), StateHolder99.Value01);
 			// Switching a report option is handled separately from switching a displayed field.
-			StateHolder99.Invoke(ChoiceAdder, new ItemCheckedEventHandler(ApplyReportOption), StateHolder99.Value01);
+			StateHolder99.Invoke(CheckBoxes, new ItemCheckedEventHandler(ApplyReportOption), StateHolder99.Value01);
 
 			// The totals are computed on the column keys also used for two AddCol calls above. The
 			// format here is the same one that column was created with. Changing a column's key or
 			// format means changing the matching value here too.
-			ReportGrid2.CalcCol1 = Functions.GetTowStringsValues(StringTable.StringTable.GetString2(22378), DatabaseProperties.QuantityFormat);
+			ReportGrid.CalcCol1 = Functions.GetTowStringsValues(StringTable.StringTable.GetString2(22378), DatabaseProperties.QuantityFormat);
 			// The second total uses the values format, matching the column added with the same key
 			// above.
-			ReportGrid2.CalcCol2 = Functions.GetTowStringsValues(StringTable.StringTable.GetString2(12134), DatabaseProperties.ValuesFormat);
+			ReportGrid.CalcCol2 = Functions.GetTowStringsValues(StringTable.StringTable.GetString2(12134), DatabaseProperties.ValuesFormat);
 
 			// Each checklist entry reads its initial checked state from the grid column with the
 			// same key. That column must already have been added above, so keep every AddCol call
 			// ahead of these lookups. A key that no longer matches a column's key here breaks that
 			// link.
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(25644), Translator.Term(StringTable.StringTable.GetString2(25644)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(25644), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(49400), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(49440), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(381056), Translator.Term(StringTable.StringTable.GetString2(19254)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381056), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(381134), Translator.Term(StringTable.StringTable.GetString2(173422)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381134), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(380914), Translator.Term(StringTable.StringTable.GetString2(76874)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(380914), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(380952), Translator.Term(StringTable.StringTable.GetString2(298468)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(380952), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(381158), Translator.Term(StringTable.StringTable.GetString2(65866)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381158), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(381172), Translator.Term(StringTable.StringTable.GetString2(65880)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381172), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(22378)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(22378), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(26258), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(27558), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(12134), Translator.Term(StringTable.StringTable.GetString2(12134)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(12134), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(25644), Translator.Term(StringTable.StringTable.GetString2(25644)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(25644), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(49400), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(49440), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(381056), Translator.Term(StringTable.StringTable.GetString2(19254)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381056), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(381134), Translator.Term(StringTable.StringTable.GetString2(173422)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381134), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(380914), Translator.Term(StringTable.StringTable.GetString2(76874)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(380914), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(380952), Translator.Term(StringTable.StringTable.GetString2(298468)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(380952), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(381158), Translator.Term(StringTable.StringTable.GetString2(65866)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381158), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(381172), Translator.Term(StringTable.StringTable.GetString2(65880)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381172), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(22378)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(22378), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(26258), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(27558), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(12134), Translator.Term(StringTable.StringTable.GetString2(12134)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(12134), FieldHolder.Accessor), WorkbookHolder.Xi));
 
 			// The plain field added here supplies the shared term that the composed captions below
 			// start with.
@@ -165,45 +165,45 @@ namespace Dalratra.Forms.Reports
 			// Translator.Term.
 			AddField(StringTable.StringTable.GetString2(79876), Term(StringTable.StringTable.GetString2(79876)), false);
 
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(90058), Translator.Term(StringTable.StringTable.GetString2(90058)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(90058), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(380986), Translator.Term(StringTable.StringTable.GetString2(381008)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(380986), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(45230), Translator.Term(StringTable.StringTable.GetString2(381032)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(45230), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(31742), Translator.Term(StringTable.StringTable.GetString2(31742)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(31742), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(30260), Translator.Term(StringTable.StringTable.GetString2(61904)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30260), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(61930), Translator.Term(StringTable.StringTable.GetString2(61952)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(61930), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(146286), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(190856), Translator.Term(StringTable.StringTable.GetString2(381086)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(190856), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(190878), Translator.Term(StringTable.StringTable.GetString2(381110)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(190878), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(90058), Translator.Term(StringTable.StringTable.GetString2(90058)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(90058), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(380986), Translator.Term(StringTable.StringTable.GetString2(381008)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(380986), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(45230), Translator.Term(StringTable.StringTable.GetString2(381032)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(45230), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(31742), Translator.Term(StringTable.StringTable.GetString2(31742)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(31742), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(30260), Translator.Term(StringTable.StringTable.GetString2(61904)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30260), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(61930), Translator.Term(StringTable.StringTable.GetString2(61952)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(61930), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(146286), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(190856), Translator.Term(StringTable.StringTable.GetString2(381086)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(190856), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(190878), Translator.Term(StringTable.StringTable.GetString2(381110)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(190878), FieldHolder.Accessor), WorkbookHolder.Xi));
 
 			// These columns are offered as optional fields rather than checklist entries. Their
 			// initial state is still read from the grid column with the same key, so the columns
 			// must exist first.
-			AddField(StringTable.StringTable.GetString2(145942), Translator.Term(StringTable.StringTable.GetString2(145964)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(145942), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(302802), Translator.Term(StringTable.StringTable.GetString2(302834)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302802), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(302734), Translator.Term(StringTable.StringTable.GetString2(302766)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302734), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(182958), Translator.Term(StringTable.StringTable.GetString2(182984)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(182958), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(302870), Translator.Term(StringTable.StringTable.GetString2(302896)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302870), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(302974), Translator.Term(StringTable.StringTable.GetString2(183124)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302974), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(302924), Translator.Term(StringTable.StringTable.GetString2(302948)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302924), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(11760), Translator.Term(StringTable.StringTable.GetString2(60344)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(11760), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(30010), Translator.Term(StringTable.StringTable.GetString2(60188)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30010), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(30060), Translator.Term(StringTable.StringTable.GetString2(60032)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30060), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(30110), Translator.Term(StringTable.StringTable.GetString2(59876)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30110), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(30160), Translator.Term(StringTable.StringTable.GetString2(59720)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30160), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(381188), Translator.Term(StringTable.StringTable.GetString2(220770)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381188), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(381220), Translator.Term(StringTable.StringTable.GetString2(220606)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381220), FieldHolder.Accessor), WorkbookHolder.Xi));
-			AddField(StringTable.StringTable.GetString2(223794), Translator.Term(StringTable.StringTable.GetString2(223794)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(223794), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(145942), Translator.Term(StringTable.StringTable.GetString2(145964)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(145942), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(302802), Translator.Term(StringTable.StringTable.GetString2(302834)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302802), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(302734), Translator.Term(StringTable.StringTable.GetString2(302766)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302734), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(182958), Translator.Term(StringTable.StringTable.GetString2(182984)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(182958), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(302870), Translator.Term(StringTable.StringTable.GetString2(302896)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302870), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(302974), Translator.Term(StringTable.StringTable.GetString2(183124)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302974), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(302924), Translator.Term(StringTable.StringTable.GetString2(302948)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(302924), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(11760), Translator.Term(StringTable.StringTable.GetString2(60344)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(11760), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(30010), Translator.Term(StringTable.StringTable.GetString2(60188)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30010), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(30060), Translator.Term(StringTable.StringTable.GetString2(60032)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30060), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(30110), Translator.Term(StringTable.StringTable.GetString2(59876)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30110), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(30160), Translator.Term(StringTable.StringTable.GetString2(59720)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30160), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(381188), Translator.Term(StringTable.StringTable.GetString2(220770)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381188), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(381220), Translator.Term(StringTable.StringTable.GetString2(220606)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381220), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(223794), Translator.Term(StringTable.StringTable.GetString2(223794)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(223794), FieldHolder.Accessor), WorkbookHolder.Xi));
 			// Same composed caption as the grid column with this key. Keep the two expressions
 			// identical so the field and the column show the same text.
-			AddField(StringTable.StringTable.GetString2(381252), InstanceHolder26.Concatenate(Translator.Term(StringTable.StringTable.GetString2(223794)), StringTable.StringTable.GetString2(15314), Term(StringTable.StringTable.GetString2(381272)), InstanceHolder26.Slot01), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381252), FieldHolder.Accessor), WorkbookHolder.Xi));
+			AddField(StringTable.StringTable.GetString2(381252), InstanceHolder26.Concatenate(Translator.Term(StringTable.StringTable.GetString2(223794)), StringTable.StringTable.GetString2(15314), Term(StringTable.StringTable.GetString2(381272)), InstanceHolder26.Slot01), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(381252), FieldHolder.Accessor), WorkbookHolder.Xi));
 
 			// These entries follow the optional fields, so they appear after them in the
 			// checklist.
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(173330), Translator.Term(StringTable.StringTable.GetString2(181910)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(173330), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(173062), Translator.Term(StringTable.StringTable.GetString2(181936)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(173062), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(172902), Translator.Term(StringTable.StringTable.GetString2(181966)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(172902), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(172742), Translator.Term(StringTable.StringTable.GetString2(181996)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(172742), FieldHolder.Accessor), WorkbookHolder.Xi));
-			ChkFields.AddChoice(StringTable.StringTable.GetString2(172582), Translator.Term(StringTable.StringTable.GetString2(182026)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(172582), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(173330), Translator.Term(StringTable.StringTable.GetString2(181910)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(173330), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(173062), Translator.Term(StringTable.StringTable.GetString2(181936)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(173062), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(172902), Translator.Term(StringTable.StringTable.GetString2(181966)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(172902), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(172742), Translator.Term(StringTable.StringTable.GetString2(181996)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(172742), FieldHolder.Accessor), WorkbookHolder.Xi));
+			ChkFields.AddChoice(StringTable.StringTable.GetString2(172582), Translator.Term(StringTable.StringTable.GetString2(182026)), WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(172582), FieldHolder.Accessor), WorkbookHolder.Xi));
 
 			// These two entries start unchecked with a literal false instead of reading the grid.
 			// Their columns are only added after this point, so no column exists yet to read from.
@@ -212,8 +212,8 @@ namespace Dalratra.Forms.Reports
 
 			// These two columns are added after their checklist entries. If they are moved above
 			// those entries, the entries could read their state from the grid like the others.
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(181020), Translator.Term(StringTable.StringTable.GetString2(181040)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
-			InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(180978), Translator.Term(StringTable.StringTable.GetString2(180998)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(181020), Translator.Term(StringTable.StringTable.GetString2(181040)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
+			InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(180978), Translator.Term(StringTable.StringTable.GetString2(180998)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
 
 			// The last field is added just before the grid is configured, after all columns exist.
 			AddField(StringTable.StringTable.GetString2(381974), StringTable.StringTable.GetString2(174332), false);

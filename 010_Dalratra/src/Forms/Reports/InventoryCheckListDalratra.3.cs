@@ -6,13 +6,13 @@ using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports
 {
-    public partial class InventoryCheckListDalratra : FinalReport
+    public partial class InventoryCheckListXtra : FinalReport
     {
         private void AddInventoryColumns()
         {
             // Each flag is read before the removal loop below deletes these columns, so a column
             // the user had hidden stays hidden once it is rebuilt.
-            var columns = UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01);
+            var columns = UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01);
             bool quantityFlag = WorkbookHolder.MoveNext(FieldHolder.Invoke(columns, StringTable.StringTable.GetString2(22378), FieldHolder.Handler), WorkbookHolder.Xi);
             bool secondQuantityFlag = WorkbookHolder.MoveNext(FieldHolder.Invoke(columns, StringTable.StringTable.GetString2(381158), FieldHolder.Handler), WorkbookHolder.Xi);
             bool thirdQuantityFlag = WorkbookHolder.MoveNext(FieldHolder.Invoke(columns, StringTable.StringTable.GetString2(381172), FieldHolder.Handler), WorkbookHolder.Xi);
@@ -59,19 +59,19 @@ namespace Dalratra.Forms.Reports
                 // right. The columns therefore end up in the reverse order of these calls, from
                 // position 4: text, value, then the three quantity columns in key order 22378,
                 // 381158, 381172.
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(381172), Translator.Term(StringTable.StringTable.GetString2(381172)), 100, DatabaseProperties.QuantityFormat), thirdQuantityFlag, InstanceHolder67.Slot13);
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(381158), Translator.Term(StringTable.StringTable.GetString2(381158)), 100, DatabaseProperties.QuantityFormat), secondQuantityFlag, InstanceHolder67.Slot13);
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(22378)), 100, DatabaseProperties.QuantityFormat), quantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(381172), Translator.Term(StringTable.StringTable.GetString2(381172)), 100, DatabaseProperties.QuantityFormat), thirdQuantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(381158), Translator.Term(StringTable.StringTable.GetString2(381158)), 100, DatabaseProperties.QuantityFormat), secondQuantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(22378)), 100, DatabaseProperties.QuantityFormat), quantityFlag, InstanceHolder67.Slot13);
                 // The value column keeps key 27558 but takes its caption from term 61658. The
                 // summary branch uses the same caption for its value group.
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), 100, DatabaseProperties.ValuesFormat), valueFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), 100, DatabaseProperties.ValuesFormat), valueFlag, InstanceHolder67.Slot13);
                 InstanceHolder67.Invoke(DiscountRule.Invoke(columns, 4, StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), 100, DiscountRule.Shared), textFlag, InstanceHolder67.Slot13);
-                var rows = SortOrder2.Invoke(ZipArchive.Invoke(ReportGrid2.Details, ZipArchive.Handler), SortOrder2.Handler);
+                var rows = SortOrder2.Invoke(ZipArchive.Invoke(ReportGrid.Details, ZipArchive.Handler), SortOrder2.Handler);
                 // The row adjustments below only run when there is more than one row. The row at
                 // count - 2 is the second to last.
                 if (LambdaTwoStateHolder.Invoke(rows, LambdaTwoStateHolder.Instance02) > 1)
                 {
-                    var cells = RuleScope.Invoke(ZipArchive.Invoke(ReportGrid2.Details, ZipArchive.Handler), RuleScope.Handler);
+                    var cells = RuleScope.Invoke(ZipArchive.Invoke(ReportGrid.Details, ZipArchive.Handler), RuleScope.Handler);
                     // Unlike the pass above, this loop covers every column, including the last
                     // one.
                     for (index = 0; index < ProductCategories.Compare(columns, ProductCategories.Other); index++)
@@ -83,10 +83,10 @@ namespace Dalratra.Forms.Reports
             {
                 // The summary header is laid out across the existing rows, so the row count is
                 // taken after the call above and reused for every header cell below.
-                var rows = SortOrder2.Invoke(ZipArchive.Invoke(ReportGrid2.Details, ZipArchive.Handler), SortOrder2.Handler);
+                var rows = SortOrder2.Invoke(ZipArchive.Invoke(ReportGrid.Details, ZipArchive.Handler), SortOrder2.Handler);
                 SlotHolder17.Invoke(rows, SlotHolder17.Slot1);
                 count = LambdaTwoStateHolder.Invoke(rows, LambdaTwoStateHolder.Instance02);
-                var cells = RuleScope.Invoke(ZipArchive.Invoke(ReportGrid2.Details, ZipArchive.Handler), RuleScope.Handler);
+                var cells = RuleScope.Invoke(ZipArchive.Invoke(ReportGrid.Details, ZipArchive.Handler), RuleScope.Handler);
                 // The first four columns come before the insertion point and are not shifted by
                 // the inserts below, so they get the row-count setting here.
                 for (int column = 0; column < 4; column++)
@@ -95,9 +95,9 @@ namespace Dalratra.Forms.Reports
                 // Each group is inserted in reverse. The total (139896) and average (90050)
                 // columns come first, then the base column, then a separator at position 4. The
                 // group therefore reads separator, base, average, total from position 4.
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(382570), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(61658)), StringTable.StringTable.GetString2(139896), UploadLimiter.Handler), 100, DatabaseProperties.ValuesFormat), valueFlag, InstanceHolder67.Slot13);
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(61708), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(61658)), StringTable.StringTable.GetString2(90050), UploadLimiter.Handler), 100, DatabaseProperties.ValuesFormat), valueFlag, InstanceHolder67.Slot13);
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), 100, DatabaseProperties.ValuesFormat), valueFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(382570), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(61658)), StringTable.StringTable.GetString2(139896), UploadLimiter.Handler), 100, DatabaseProperties.ValuesFormat), valueFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(61708), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(61658)), StringTable.StringTable.GetString2(90050), UploadLimiter.Handler), 100, DatabaseProperties.ValuesFormat), valueFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), 100, DatabaseProperties.ValuesFormat), valueFlag, InstanceHolder67.Slot13);
                 // Separator columns are always inserted hidden-flag false, whatever the user's
                 // choice. They carry no data of their own and only hold the group caption.
                 InstanceHolder67.Invoke(DiscountRule.Invoke(columns, 4, StringTable.StringTable.GetString2(235398), StringTable.StringTable.GetString2(235398), 100, DiscountRule.Shared), false, InstanceHolder67.Slot13);
@@ -121,28 +121,28 @@ namespace Dalratra.Forms.Reports
                 // Groups are inserted value, text, quantity, third quantity, second quantity.
                 // Because each group goes in at position 4, the finished header reads from left to
                 // right: second quantity, third quantity, quantity, text, value.
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(382480), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(22378)), StringTable.StringTable.GetString2(139896), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), quantityFlag, InstanceHolder67.Slot13);
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(62106), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(22378)), StringTable.StringTable.GetString2(90050), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), quantityFlag, InstanceHolder67.Slot13);
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(22378)), 100, DatabaseProperties.QuantityFormat), quantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(382480), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(22378)), StringTable.StringTable.GetString2(139896), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), quantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(62106), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(22378)), StringTable.StringTable.GetString2(90050), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), quantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(22378)), 100, DatabaseProperties.QuantityFormat), quantityFlag, InstanceHolder67.Slot13);
                 // Each separator key appears only once and is listed in removableKeys, so a
                 // rebuild can remove it.
                 InstanceHolder67.Invoke(DiscountRule.Invoke(columns, 4, StringTable.StringTable.GetString2(235238), StringTable.StringTable.GetString2(235238), 100, DiscountRule.Shared), false, InstanceHolder67.Slot13);
                 StateHolder92.Invoke(StateHolder19.Invoke(cells, count - 1, 4, StateHolder19.Value01), 4, StateHolder92.Value15);
                 CellTextHolder.SetCellValue2(StateHolder19.Invoke(cells, count - 1, 4, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(22378)), CellTextHolder.Animations);
 
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(382552), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(381172)), StringTable.StringTable.GetString2(139896), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), thirdQuantityFlag, InstanceHolder67.Slot13);
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(382534), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(381172)), StringTable.StringTable.GetString2(90050), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), thirdQuantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(382552), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(381172)), StringTable.StringTable.GetString2(139896), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), thirdQuantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(382534), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(381172)), StringTable.StringTable.GetString2(90050), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), thirdQuantityFlag, InstanceHolder67.Slot13);
                 // The third-quantity group uses the flag read from key 381172 for all three of its
                 // columns, so they are shown or hidden together.
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(381172), Translator.Term(StringTable.StringTable.GetString2(381172)), 100, DatabaseProperties.QuantityFormat), thirdQuantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(381172), Translator.Term(StringTable.StringTable.GetString2(381172)), 100, DatabaseProperties.QuantityFormat), thirdQuantityFlag, InstanceHolder67.Slot13);
                 InstanceHolder67.Invoke(DiscountRule.Invoke(columns, 4, StringTable.StringTable.GetString2(235178), StringTable.StringTable.GetString2(235178), 100, DiscountRule.Shared), false, InstanceHolder67.Slot13);
                 StateHolder92.Invoke(StateHolder19.Invoke(cells, count - 1, 4, StateHolder19.Value01), 4, StateHolder92.Value15);
                 CellTextHolder.SetCellValue2(StateHolder19.Invoke(cells, count - 1, 4, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(381172)), CellTextHolder.Animations);
 
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(382518), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(381158)), StringTable.StringTable.GetString2(139896), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), secondQuantityFlag, InstanceHolder67.Slot13);
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(382502), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(381158)), StringTable.StringTable.GetString2(90050), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), secondQuantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(382518), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(381158)), StringTable.StringTable.GetString2(139896), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), secondQuantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(382502), UploadLimiter.MergeText(Translator.Term(StringTable.StringTable.GetString2(381158)), StringTable.StringTable.GetString2(90050), UploadLimiter.Handler), 100, DatabaseProperties.QuantityFormat), secondQuantityFlag, InstanceHolder67.Slot13);
                 // All three second-quantity columns follow the single secondQuantityFlag.
-                InstanceHolder67.Invoke(ReportGrid2.Details.InsertColumn(4, StringTable.StringTable.GetString2(381158), Translator.Term(StringTable.StringTable.GetString2(381158)), 100, DatabaseProperties.QuantityFormat), secondQuantityFlag, InstanceHolder67.Slot13);
+                InstanceHolder67.Invoke(ReportGrid.Details.InsertColumn(4, StringTable.StringTable.GetString2(381158), Translator.Term(StringTable.StringTable.GetString2(381158)), 100, DatabaseProperties.QuantityFormat), secondQuantityFlag, InstanceHolder67.Slot13);
                 InstanceHolder67.Invoke(DiscountRule.Invoke(columns, 4, StringTable.StringTable.GetString2(112480), StringTable.StringTable.GetString2(112480), 100, DiscountRule.Shared), false, InstanceHolder67.Slot13);
                 StateHolder92.Invoke(StateHolder19.Invoke(cells, count - 1, 4, StateHolder19.Value01), 4, StateHolder92.Value15);
                 CellTextHolder.SetCellValue2(StateHolder19.Invoke(cells, count - 1, 4, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(381158)), CellTextHolder.Animations);

@@ -5,7 +5,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Forms.Reports
 {
-    public partial class InventoryCheckListDalratra : Dalratra.Forms.Inherits.FinalReport
+    public partial class InventoryCheckListXtra : Dalratra.Forms.Inherits.FinalReport
     {
         /// <summary>
         /// Builds the filter for the count sheet by appending one fragment per chosen criterion, in
@@ -120,14 +120,14 @@ namespace Dalratra.Forms.Reports
             }
 
             // Any Type above -5 uses the form's DateCondition. Only -10 builds the condition from
-            // DateSource against searchText.
+            // FromDate2 against searchText.
             if (Type > -5)
             {
                 var = DateCondition;
             }
             else if (Type == -10)
             {
-                var = searchText + StringTable.StringTable.GetString2(418870) + DateSource.DateValue.ToString();
+                var = searchText + StringTable.StringTable.GetString2(418870) + FromDate2.DateValue.ToString();
             }
 
             if (var.Length > 0)

@@ -8,7 +8,7 @@ using Dalratra.Controls;
 using Dalratra.Classes;
 namespace Dalratra.Forms.Reports
 {
-    public partial class InventoryCheckListDalratra : Dalratra.Forms.Inherits.FinalReport
+    public partial class InventoryCheckListXtra : Dalratra.Forms.Inherits.FinalReport
     {
          private void InitializeLayout()
             {
@@ -36,7 +36,7 @@ namespace Dalratra.Forms.Reports
                 PriceQuote.Apply(this.TbConsts, PriceQuote.AskPrice);
                 PriceQuote.Apply(this.TbReport, PriceQuote.BidPrice);
                 PriceQuote.Apply(this.TbMoreOptions, PriceQuote.AskPrice);
-                PriceQuote.Apply(this.GBx, PriceQuote.AskPrice);
+                PriceQuote.Apply(this.OptionsGroup, PriceQuote.AskPrice);
                 PriceQuote.Apply(this.dateGroupBox, PriceQuote.AskPrice);
                 PriceQuote.Apply(this.entryGrid, PriceQuote.BidPrice);
                 PriceQuote.Apply(this.gridGroupBox, PriceQuote.AskPrice);
@@ -114,9 +114,9 @@ namespace Dalratra.Forms.Reports
                 this.TbMoreOptions.CustomColors.FlatCaptionGradientEnd = SearchBox.Get(252, 252, 252, SearchBox.Default);
                 this.TbMoreOptions.CustomColors.InnerBorderColor = ColorResolver.Resolve(ColorResolver.Tone4);
                 SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Slot18);
-                TransformHolder.Apply(this.GBx.Controls, this.gridGroupBox, TransformHolder.Primary);
-                TauThreeStateHolder.Apply(this.GBx, new System.Drawing.Point(0, 151), TauThreeStateHolder.Instance01);
-                TemplateEngine.Apply(this.GBx, new System.Drawing.Size(868, 629), TemplateEngine.Slot1);
+                TransformHolder.Apply(this.OptionsGroup.Controls, this.gridGroupBox, TransformHolder.Primary);
+                TauThreeStateHolder.Apply(this.OptionsGroup, new System.Drawing.Point(0, 151), TauThreeStateHolder.Instance01);
+                TemplateEngine.Apply(this.OptionsGroup, new System.Drawing.Size(868, 629), TemplateEngine.Slot1);
                 this.TbConditions.CustomColors.BackColor = ColorResolver.Resolve(ColorResolver.Tone1);
                 this.TbConditions.CustomColors.BorderColor = SearchBox.Get(184, 184, 184, SearchBox.Default);
                 this.TbConditions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
@@ -165,9 +165,9 @@ namespace Dalratra.Forms.Reports
                 this.GrOthers.Expand = false;
                 this.GrOthers.IsExpand = false;
                 TemplateEngine.Apply(this.GrpCustomize, new System.Drawing.Size(848, 504), TemplateEngine.Slot1);
-                TauThreeStateHolder.Apply(this.Fv, new System.Drawing.Point(4, 159), TauThreeStateHolder.Instance01);
-                this.Fv.ReadyForLoad = true;
-                TemplateEngine.Apply(this.Fv, new System.Drawing.Size(860, 619), TemplateEngine.Slot1);
+                TauThreeStateHolder.Apply(this.Preview, new System.Drawing.Point(4, 159), TauThreeStateHolder.Instance01);
+                this.Preview.ReadyForLoad = true;
+                TemplateEngine.Apply(this.Preview, new System.Drawing.Size(860, 619), TemplateEngine.Slot1);
                 TemplateEngine.Apply(this.GrExlExport, new System.Drawing.Size(848, 520), TemplateEngine.Slot1);
                 TemplateEngine.Apply(this.ChkFields, new System.Drawing.Size(284, 0), TemplateEngine.Slot1);
                 AnchorSetter.Apply(this.priceCombo, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right, AnchorSetter.Primary);
@@ -672,16 +672,16 @@ namespace Dalratra.Forms.Reports
                 SlotHolderAM.Apply(this, new System.EventHandler(this.OnExpandConditions), SlotHolderAM.Slot07);
                 this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.OnReportWillBeLoad);
                 this.BeforePrepare += new System.EventHandler(this.ConfigureSearchFields);
-                ProductReview.Apply(this.Controls, this.Fv, 0, ProductReview.Shared);
+                ProductReview.Apply(this.Controls, this.Preview, 0, ProductReview.Shared);
                 ProductReview.Apply(this.Controls, this.GrExlExport, 0, ProductReview.Shared);
                 ProductReview.Apply(this.Controls, this.GrpCustomize, 0, ProductReview.Shared);
-                ProductReview.Apply(this.Controls, this.GBx, 0, ProductReview.Shared);
+                ProductReview.Apply(this.Controls, this.OptionsGroup, 0, ProductReview.Shared);
                 SlotHolderV.Apply(this.TbConsts, false, SlotHolderV.Slot05);
                 ControlInitializer.Apply(this.TbConsts, ControlInitializer.Primary);
                 PriceQuote.Apply(this.TbReport, PriceQuote.AskSize);
                 SlotHolderV.Apply(this.TbMoreOptions, false, SlotHolderV.Slot05);
                 ControlInitializer.Apply(this.TbMoreOptions, ControlInitializer.Primary);
-                SlotHolderV.Apply(this.GBx, false, SlotHolderV.Slot05);
+                SlotHolderV.Apply(this.OptionsGroup, false, SlotHolderV.Slot05);
                 SlotHolderV.Apply(this.dateGroupBox, false, SlotHolderV.Slot05);
                 ControlInitializer.Apply(this.dateGroupBox, ControlInitializer.Primary);
                 PriceQuote.Apply(this.entryGrid, PriceQuote.AskSize);

@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Reports
                     string[] parts;
                     // Both summary and footer read the same QtyAbove choice, so the SQL condition
                     // and the printed footer line always agree in direction.
-                    if (Convert.ToBoolean(ChoiceAdder["QtyAbove"]))
+                    if (Convert.ToBoolean(CheckBoxes["QtyAbove"]))
                     {
                         parts = new string[5];
                         // This is a HAVING clause, so it only works when appended after a GROUP BY
@@ -124,7 +124,7 @@ namespace Dalratra.Forms.Reports
                 var text = "";
                 if (hasSelection && quantityEntry.Value.Length > 0)
                 {
-                    if (Convert.ToBoolean(ChoiceAdder["QtyAbove"]))
+                    if (Convert.ToBoolean(CheckBoxes["QtyAbove"]))
                         text = "Quantity above: " + quantityEntry.Value + " ";
                     else
                         text = "Quantity below: " + quantityEntry.Value + "";
@@ -140,7 +140,7 @@ namespace Dalratra.Forms.Reports
         {
             if (!Functions.NoText(reader["currencyCode"]))
                 return Functions.CNumber(value);
-            return Functions.Ratio(value, (object)ExchangeRateOption.Value);
+            return Functions.Ratio(value, (object)AmountField.Value);
         }
     }
 }

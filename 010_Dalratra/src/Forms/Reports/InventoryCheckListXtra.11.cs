@@ -21,7 +21,7 @@ namespace Dalratra.Forms.Reports
             SpecificTypeName = "";
             ForceValuation = DatabaseProperties.GeneralProperties.GetBoolean(Strings.GetString2(381702));
 
-            if (WorkbookHolder.MoveNext(ChoiceAdder[Strings.GetString2(285846)], WorkbookHolder.Epsilon))
+            if (WorkbookHolder.MoveNext(CheckBoxes[Strings.GetString2(285846)], WorkbookHolder.Epsilon))
             {
                 if (hasSelection)
                     FilterValue = Strings.GetString2(419598);
@@ -65,7 +65,7 @@ namespace Dalratra.Forms.Reports
 
             // When this choice is set, items whose rounded balance is zero still get a row (see
             // line 113).
-            bool showAllBalances = WorkbookHolder.MoveNext(ChoiceAdder[Strings.GetString2(381576)], WorkbookHolder.Epsilon);
+            bool showAllBalances = WorkbookHolder.MoveNext(CheckBoxes[Strings.GetString2(381576)], WorkbookHolder.Epsilon);
 
             // This is evaluated while SpecificTypeName is still empty. The price column name
             // therefore comes from the price combo's current value, or is empty when no price is
@@ -100,13 +100,13 @@ namespace Dalratra.Forms.Reports
 
             // The detail rows are reset before filling, so rebuilding the report does not add to
             // rows left from a previous run.
-            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Cells), ControlInitializer.DefaultMode);
+            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), ControlInitializer.DefaultMode);
 
             double spuFactor = 0;
             double packFactor = 0;
             // Prices read from the reader are divided by this value. It stays 1 when valuation is
             // forced, so forced prices are used as they are stored.
-            double zXQuan = ForceValuation ? 1 : ExchangeRateOption.Value;
+            double zXQuan = ForceValuation ? 1 : AmountField.Value;
 
             // These price kinds also bypass the exchange value, so their prices are never divided.
             if (InventoryPriceKind == PriceType.LastPurchasePrice || InventoryPriceKind == PriceType.CostByDate
@@ -157,7 +157,7 @@ namespace Dalratra.Forms.Reports
                     if (LookupHolder.RoundValue(SFtQuan, zQuanLen, LookupHolder.Default) != 0 || showAllBalances)
                     {
                         TenTec.Windows.iGridLib.iGRow row = RowFactory.GetGridRow(
-                            InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Cells), RowFactory.DefaultColumn);
+                            InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), RowFactory.DefaultColumn);
                         var cells = InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty);
 
                         // This cell joins two reader columns with a separator. The same two
@@ -682,16 +682,16 @@ namespace Dalratra.Forms.Reports
             }
             // The price combo's entry is added with a value of 0, and its label is then written
             // into footer cell (1, 0).
-            ReportGrid2.AddFooterValue(priceCombo.Word, 0, DatabaseProperties.ValuesFormat);
-            CellValueWriter.SetCellValue2(SupplierOptions.GetCellAt(GridAccess.GetGridCells(ReportGrid2.Footer, GridAccess.CellsKey),
+            ReportGrid.AddFooterValue(priceCombo.Word, 0, DatabaseProperties.ValuesFormat);
+            CellValueWriter.SetCellValue2(SupplierOptions.GetCellAt(GridAccess.GetGridCells(ReportGrid.Footer, GridAccess.CellsKey),
                 1, 0, SupplierOptions.TextStyle), ComboTextReader.ToUpperText(priceCombo, ComboTextReader.LabelText), CellValueWriter.DefaultStyle2);
             // Money totals use ValuesFormat and quantity totals use QuantityFormat, to match the
             // detail columns.
-            ReportGrid2.AddFooterValue(Strings.GetString2(12134), zAllPrice, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddFooterValue(Strings.GetString2(65866), zTotalFirst, DatabaseProperties.QuantityFormat);
-            ReportGrid2.AddFooterValue(Strings.GetString2(65880), zTotalSecond, DatabaseProperties.QuantityFormat);
-            ReportGrid2.AddFooterValue(Strings.GetString2(22378), zTotalBalance, DatabaseProperties.QuantityFormat);
-            ReportGrid2.Footer.SetColsWidth();
+            ReportGrid.AddFooterValue(Strings.GetString2(12134), zAllPrice, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddFooterValue(Strings.GetString2(65866), zTotalFirst, DatabaseProperties.QuantityFormat);
+            ReportGrid.AddFooterValue(Strings.GetString2(65880), zTotalSecond, DatabaseProperties.QuantityFormat);
+            ReportGrid.AddFooterValue(Strings.GetString2(22378), zTotalBalance, DatabaseProperties.QuantityFormat);
+            ReportGrid.Footer.SetColsWidth();
             // The state is initialized after the footer widths are set, so it runs on a grid that
             // is fully built.
             InitializeReportState();

@@ -41,16 +41,16 @@ namespace Dalratra.Forms.Reports
             Dalratra.Classes.Functions.ExcuteThis("IsPriceDetailed", 600);
             // searchText becomes "S" or "G" from the InvItemType choice, and it is set before
             // BuildInventoryReport runs.
-            this.searchText = WorkbookHolder.MoveNext(ChoiceAdder["InvItemType"], WorkbookHolder.Epsilon) ? "S" : "G";
+            this.searchText = WorkbookHolder.MoveNext(CheckBoxes["InvItemType"], WorkbookHolder.Epsilon) ? "S" : "G";
             // Only for the Produce category and above, the SerialNum field and the ItemType choice
             // are refreshed, and the SerialNum column is toggled on the detail grid.
             if (ProductCategories.Compare(TextAccess.ToUpperText(this.quantityEntry, TextAccess.Slot07), ProductCategories.Produce) > 0)
             {
                 MenuItems.Invoke(this.ChkFields["SerialNum"], true, MenuItems.RefreshItem);
-                MenuItems.Invoke(ChoiceAdder["ItemType"], true, MenuItems.RefreshItem);
-                InstanceHolder67.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), "SerialNum", FieldHolder.Accessor), true, InstanceHolder67.Slot13);
+                MenuItems.Invoke(CheckBoxes["ItemType"], true, MenuItems.RefreshItem);
+                InstanceHolder67.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), "SerialNum", FieldHolder.Accessor), true, InstanceHolder67.Slot13);
             }
-            this.isEnabled = WorkbookHolder.MoveNext(ChoiceAdder["IsPriceDetailed"], WorkbookHolder.Epsilon);
+            this.isEnabled = WorkbookHolder.MoveNext(CheckBoxes["IsPriceDetailed"], WorkbookHolder.Epsilon);
             this.hasSelection = WorkbookHolder.MoveNext(this.ChkFields["SerialNum"], WorkbookHolder.Epsilon);
             this.BuildInventoryReport();
             // Any existing "Print&Preview" control is removed first, so reloading the report never
@@ -81,7 +81,7 @@ namespace Dalratra.Forms.Reports
         private void OnBillNew(object c, System.EventArgs e)
         {
             this.currentBill = (Dalratra.Forms.DataEntry.Warehouses.InventoryAdjustmentBill)c;
-            var detailRows = InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Slot01);
+            var detailRows = InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01);
             // Sizes the bill's item grid to the report's detail row count plus 100, so every
             // report row has a matching bill row at the same index and spare rows are left for
             // manual entry.
@@ -89,13 +89,13 @@ namespace Dalratra.Forms.Reports
             this.currentBill.EGBill2Items.RefreshGrid();
             // Serial numbers are copied only when the report's SerialNum column exists and passes
             // the WorkbookHolder.Xi test; the flag is computed once per bill, not per row.
-            this.isRefreshing = ShapeLibrary.HasFlag(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), "SerialNum", ShapeLibrary.Triangle)
-                && WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), "SerialNum", FieldHolder.Accessor), WorkbookHolder.Xi);
+            this.isRefreshing = ShapeLibrary.HasFlag(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), "SerialNum", ShapeLibrary.Triangle)
+                && WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), "SerialNum", FieldHolder.Accessor), WorkbookHolder.Xi);
             this.progressDialog = new Dalratra.Forms.InheritsXtra.ProgressForm();
             this.progressDialog.CurrentStepChanged += new System.EventHandler(this.serial_CurrentStepChanged);
             // The progress window runs one step per report detail row, and each step fills the
             // bill row with the same index in serial_CurrentStepChanged.
-            this.progressDialog.StartProgress("Please Wait ...", LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01));
+            this.progressDialog.StartProgress("Please Wait ...", LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01));
             this.progressDialog.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnProgressClosed);
             // The store is set after the progress window starts, so the bill gets the same store
             // the report was filtered on.
@@ -107,7 +107,7 @@ namespace Dalratra.Forms.Reports
             // The current progress value is used as the row index into both the report's detail
             // rows and the bill's item rows, so both grids must keep the same row order.
             int a = this.progressDialog.ProgressValue();
-            var detailRows = InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Slot01);
+            var detailRows = InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01);
             // Guards against a step past the last detail row, for example value 10 when the report
             // has 10 rows (indexes 0 to 9).
             if (a >= LambdaTwoStateHolder.Invoke(detailRows, LambdaTwoStateHolder.Instance01)) return;
@@ -134,7 +134,7 @@ namespace Dalratra.Forms.Reports
             CellWriter.SetCellValue2(PropertyHolder.ReadCell(billCells, a, "Ob", PropertyHolder.Default), b, CellWriter.AutoSave);
             CellWriter.SetCellValue2(PropertyHolder.ReadCell(billCells, a, "Ob", PropertyHolder.Default), NumberFormatter2.Invoke(ref b, DatabaseProperties.ValuesFormat, NumberFormatter2.Format), CellWriter.Contrast);
 
-            var detailCells = GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey);
+            var detailCells = GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey);
             System.Collections.Generic.List<Dalratra.Forms.DataEntry.Warehouses.RelatedTools.SerialDetails> serials;
             // A serial is written only when the report row actually holds one, so rows without a
             // serial keep the bill's default.

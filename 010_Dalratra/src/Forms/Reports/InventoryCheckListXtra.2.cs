@@ -55,21 +55,21 @@ namespace Dalratra.Forms.Reports
 
 			pendingCodes = new List<string>();
 
-			ReportGrid2.AddMenu("ItemCard", "ShowItemCard").Click += new EventHandler(ViewSelectedItem);
-			ReportGrid2.AddMenu("ReleaseSelectedBills", "ReleaseSelectedBills").Click += new EventHandler(EditSelectedItem);
+			ReportGrid.AddMenu("ItemCard", "ShowItemCard").Click += new EventHandler(ViewSelectedItem);
+			ReportGrid.AddMenu("ReleaseSelectedBills", "ReleaseSelectedBills").Click += new EventHandler(EditSelectedItem);
 
-			ReportGrid2.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
-			ReportGrid2.Footer.GridLines.Mode = iGGridLinesMode.Both;
-			ReportGrid2.Footer.GridLines.ModeForGroupRows = iGGridLinesMode.Both;
-			ReportGrid2.Footer.GridLines.Horizontal.Color = SystemColors.ControlDark;
-			ReportGrid2.Footer.GridLines.Vertical.Color = SystemColors.ControlDark;
+			ReportGrid.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
+			ReportGrid.Footer.GridLines.Mode = iGGridLinesMode.Both;
+			ReportGrid.Footer.GridLines.ModeForGroupRows = iGGridLinesMode.Both;
+			ReportGrid.Footer.GridLines.Horizontal.Color = SystemColors.ControlDark;
+			ReportGrid.Footer.GridLines.Vertical.Color = SystemColors.ControlDark;
 
 			AddMenuItems();
 			entryGrid.Rows.Count = 10;
 
 			SaveSettings += new System.EventHandler(SaveGridValues);
-			Tv.RecordGuideType = ICardType.Items;
-			ReportGrid2.Details.CellDoubleClick += new iGCellDoubleClickEventHandler(OnDetailsDoubleClick);
+			PrintView.RecordGuideType = ICardType.Items;
+			ReportGrid.Details.CellDoubleClick += new iGCellDoubleClickEventHandler(OnDetailsDoubleClick);
 
 			ReportsTools.PrepareReportWithGroupRules(this, ItemCodeSearch, LocationSearch, ZoneSearch);
 		}
@@ -110,8 +110,8 @@ namespace Dalratra.Forms.Reports
 		{
 			List<TowStringsValue> Pitems = new List<TowStringsValue>();
 			Pitems.Add(new TowStringsValue("FieldsGroups", "AllPocess"));
-			Pitems.Add(new TowStringsValue("Date1", DateSource.DateValue.ToString()));
-			Pitems.Add(new TowStringsValue("Date2", AltDateHolder.DateValue.ToString()));
+			Pitems.Add(new TowStringsValue("Date1", FromDate2.DateValue.ToString()));
+			Pitems.Add(new TowStringsValue("Date2", ClosingDate.DateValue.ToString()));
 			Pitems.Add(new TowStringsValue("Actions", "PrintPurchaseBill"));
 			return Pitems;
 		}
@@ -167,15 +167,15 @@ namespace Dalratra.Forms.Reports
 			{
 				string CCode = "";
 				CurrentBill.DataRecordNew += new System.EventHandler(OnBillRecordNew);
-				if (CurrentBill.GridItems.Rows.Count < ReportGrid2.Details.Rows.Count)
+				if (CurrentBill.GridItems.Rows.Count < ReportGrid.Details.Rows.Count)
 				{
-					CurrentBill.GridItems.Rows.Count = ReportGrid2.Details.Rows.Count + 1;
+					CurrentBill.GridItems.Rows.Count = ReportGrid.Details.Rows.Count + 1;
 					CurrentBill.GridItems.SetRowsNumbers();
 				}
 
-				for (int i = 0; i < ReportGrid2.Details.Rows.Count; i++)
+				for (int i = 0; i < ReportGrid.Details.Rows.Count; i++)
 				{
-					CCode = Functions.CString(ReportGrid2.Details.Rows[i].Key);
+					CCode = Functions.CString(ReportGrid.Details.Rows[i].Key);
 					CurrentBill.GridItems["Checkbox", i] = CCode;
 					CurrentBill.GridItems["ItemCd", i] = GetNumber(strsTag.Value2, i);
 					CurrentBill.GridItems["StoreQty", i] = 1;
@@ -195,30 +195,30 @@ namespace Dalratra.Forms.Reports
 
 		private void EditSelectedItem(object sender, EventArgs e)
 		{
-			if (ReportGrid2.Details.CurrentRow != null)
+			if (ReportGrid.Details.CurrentRow != null)
 			{
-				DatabaseVoids.RunCommand("IMC", 0, Functions.CString(ReportGrid2.Details.Rows[ReportGrid2.Details.CurrentRow.Index].Key), "");
+				DatabaseVoids.RunCommand("IMC", 0, Functions.CString(ReportGrid.Details.Rows[ReportGrid.Details.CurrentRow.Index].Key), "");
 			}
 		}
 
 		private void ViewSelectedItem(object sender, EventArgs e)
 		{
-			if (ReportGrid2.Details.CurrentRow != null)
+			if (ReportGrid.Details.CurrentRow != null)
 			{
-				DatabaseVoids.RunCommand("SP", 0, Functions.CString(ReportGrid2.Details.Rows[ReportGrid2.Details.CurrentRow.Index].Key), "");
+				DatabaseVoids.RunCommand("SP", 0, Functions.CString(ReportGrid.Details.Rows[ReportGrid.Details.CurrentRow.Index].Key), "");
 			}
 		}
 
 		private bool HasSelectedDetail()
 		{
-			return ReportGrid2.Details.Cols["Selected"].Visible;
+			return ReportGrid.Details.Cols["Selected"].Visible;
 		}
 
 		private bool ShowPreviousBalance
 		{
 			get
 			{
-				return DateSource.DateValue > 10d && ReportGrid2.Details.Cols["PreviousBalance"].Visible;
+				return FromDate2.DateValue > 10d && ReportGrid.Details.Cols["PreviousBalance"].Visible;
 			}
 		}
 	}

@@ -24,7 +24,7 @@ namespace Dalratra.Forms.Reports {
             string tag = e.Item.Name.ToLower();
 
             if (tag == "groupname") {
-                ChoiceAdder["mastergroupId"].Checked = e.Item.Checked;
+                CheckBoxes["mastergroupId"].Checked = e.Item.Checked;
                 if (e.Item.Checked) {
                     // Checking the group name forces the load mode to index 2, the third row in
                     // the option list.
@@ -55,10 +55,10 @@ namespace Dalratra.Forms.Reports {
             if (e.Item.Name == "mastergroupId") {
                 ChkFields["groupId"].Checked = e.Item.Checked;
             } else if (e.Item.Name == "gsuppliergroupName") {
-                ReportGrid2.ShowFooter = e.Item.Checked;
+                ReportGrid.ShowFooter = e.Item.Checked;
                 // The footer is set before the grid is handed to Tv, so Tv receives it with the
                 // new footer state.
-                Tv.MyReportGrid = ReportGrid2;
+                PrintView.MyReportGrid = ReportGrid;
             } else if (e.Item.Name == "gbillingdetails") {
                 ApplyFieldPermissions();
             }
@@ -110,11 +110,11 @@ namespace Dalratra.Forms.Reports {
             // AddInventoryColumns.
             statusCombo.SelectedIndex = 1;
 
-            ChoiceAdder.AddChoice("costcenterName", Translator.Term("Cost center name"), true);
-            ChoiceAdder.AddChoice("costcenterColor", Translator.Term("Cost center color"), false);
-            ChoiceAdder.AddChoice("costcenterNameLetin", false, Term("Big letters") + " (" + Term("No") + ")");
-            ChoiceAdder.AddChoice("costcenterNameLetout", false, Term("Big letters") + " (" + Term("Yes") + ")");
-            ChoiceAdder.ItemChecked += new ItemCheckedEventHandler(HandleChoiceChecked);
+            CheckBoxes.AddChoice("costcenterName", Translator.Term("Cost center name"), true);
+            CheckBoxes.AddChoice("costcenterColor", Translator.Term("Cost center color"), false);
+            CheckBoxes.AddChoice("costcenterNameLetin", false, Term("Big letters") + " (" + Term("No") + ")");
+            CheckBoxes.AddChoice("costcenterNameLetout", false, Term("Big letters") + " (" + Term("Yes") + ")");
+            CheckBoxes.ItemChecked += new ItemCheckedEventHandler(HandleChoiceChecked);
             statusCombo.EditValueChanged += new EventHandler(OnStatusChanged);
 
             groupCombo.AddItem(0, "None");
@@ -142,12 +142,12 @@ namespace Dalratra.Forms.Reports {
             string name = e.Item.Name;
             if (name == "ShowAll") {
                 if (e.Item.Checked) {
-                    ChoiceAdder["ItemCode"].Checked = true;
-                    ChoiceAdder["ItemCode"].Checked = true;
-                    ChoiceAdder["ItemName"].Checked = true;
-                    ChoiceAdder["Quantity"].Checked = true;
-                    ChoiceAdder["costcenterName"].Checked = true;
-                    ChoiceAdder["costcenterColor"].Checked = true;
+                    CheckBoxes["ItemCode"].Checked = true;
+                    CheckBoxes["ItemCode"].Checked = true;
+                    CheckBoxes["ItemName"].Checked = true;
+                    CheckBoxes["Quantity"].Checked = true;
+                    CheckBoxes["costcenterName"].Checked = true;
+                    CheckBoxes["costcenterColor"].Checked = true;
                 }
             }
         }

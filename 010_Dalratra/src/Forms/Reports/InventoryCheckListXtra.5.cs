@@ -52,14 +52,14 @@ namespace Dalratra.Forms.Reports
 			{
 				// Any other item must name a grid column exactly, since this lookup has no
 				// Contains check.
-				ReportGrid2.Details.Cols[e.Item.Name].Visible = e.Item.Checked;
+				ReportGrid.Details.Cols[e.Item.Name].Visible = e.Item.Checked;
 				return;
 			}
 			foreach (string Key in Keys)
 			{
-				if (ReportGrid2.Details.Cols.Contains(Key))
+				if (ReportGrid.Details.Cols.Contains(Key))
 				{
-					ReportGrid2.Details.Cols[Key].Visible = e.Item.Checked;
+					ReportGrid.Details.Cols[Key].Visible = e.Item.Checked;
 				}
 			}
 		}
@@ -76,8 +76,8 @@ namespace Dalratra.Forms.Reports
 			string Ret = "";
 			// Both flags need the column visible and wider than zero, so a column shrunk to no
 			// width counts as hidden.
-			HasFilterValue = ReportGrid2.Details.Cols[StringTable.StringTable.GetString2(30260)].Visible && ReportGrid2.Details.Cols[StringTable.StringTable.GetString2(30260)].Width > 0;
-			HasSecondFilter = ReportGrid2.Details.Cols[StringTable.StringTable.GetString2(61930)].Visible && ReportGrid2.Details.Cols[StringTable.StringTable.GetString2(61930)].Width > 0;
+			HasFilterValue = ReportGrid.Details.Cols[StringTable.StringTable.GetString2(30260)].Visible && ReportGrid.Details.Cols[StringTable.StringTable.GetString2(30260)].Width > 0;
+			HasSecondFilter = ReportGrid.Details.Cols[StringTable.StringTable.GetString2(61930)].Visible && ReportGrid.Details.Cols[StringTable.StringTable.GetString2(61930)].Width > 0;
 			if (HasFilterValue)
 			{
 				Ret = StringTable.StringTable.GetString2(5004) + FilterValue + StringTable.StringTable.GetString2(385008);
@@ -112,7 +112,7 @@ namespace Dalratra.Forms.Reports
 			switch (ID)
 			{
 				case 1:
-					Ret = CurrencyOption.Value;
+					Ret = CurrencySearch2.Value;
 					break;
 				case 2:
 					if (this[StringTable.StringTable.GetString2(211624)])

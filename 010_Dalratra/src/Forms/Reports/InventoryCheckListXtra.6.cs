@@ -25,7 +25,7 @@ namespace Dalratra.Forms.Reports
                     case PriceType.LastPurchasePrice:
                     case PriceType.CostByDate:
                     case PriceType.FIFO:
-                        double lgTo = AltDateHolder.DateValue;
+                        double lgTo = ClosingDate.DateValue;
                         // A date value above 5 is pushed to the end of its day, so a value of
                         // 45000 becomes 45000.9999 and balances dated any time that day pass the
                         // <= test.

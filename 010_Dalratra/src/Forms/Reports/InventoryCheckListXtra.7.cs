@@ -16,7 +16,7 @@ namespace Dalratra.Forms.Reports
 		private string BuildPriceReport(int c)
 		{
 			isInitialized = ExtraFields.Length > 0;
-			var costColumn = WorkbookHolder.MoveNext(ChoiceAdder[Piece(381642)], WorkbookHolder.Epsilon) ? Piece(385810) : Piece(178062);
+			var costColumn = WorkbookHolder.MoveNext(CheckBoxes[Piece(381642)], WorkbookHolder.Epsilon) ? Piece(385810) : Piece(178062);
 			var reportSql = "";
 			selectedIndex = DatabaseValues.SecurityLevelForPrice(DatabaseValues.GetPriceType(CString(SlotHolderA.ReadCurrent(priceCombo, SlotHolderA.Slot07))));
 			string priceName = CString(SlotHolderA.ReadCurrent(priceCombo, SlotHolderA.Slot07));
@@ -44,11 +44,11 @@ namespace Dalratra.Forms.Reports
 					string rangeText;
 					// A date value of 5 or less leaves rangeText empty, so the sub-query is built
 					// with no date range at all.
-					if (AltDateHolder.DateValue > 5d)
+					if (ClosingDate.DateValue > 5d)
 					{
 						string rangeStart = Piece(394884);
 						// The date passed on is one past the held value, e.g. 45000 becomes 45001.
-						double nextValue = AltDateHolder.DateValue + 1d;
+						double nextValue = ClosingDate.DateValue + 1d;
 						rangeText = UploadLimiter.MergeText(rangeStart, SessionToken.ToText(ref nextValue, SessionToken.Current), UploadLimiter.TextSlot);
 					}
 					else

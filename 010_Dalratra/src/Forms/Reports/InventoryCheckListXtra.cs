@@ -19,11 +19,11 @@ namespace Dalratra.Forms.Reports
         private EnterTextData quantityEntry;
         private XtrSearchData ItemCodeSearch;
         private XtrDataCombo groupCombo;
-        private ObdavoGroupBox groupFilter2;
+        private ObdavoGroupBox dateGroupBox;
         public XtrDataDate eXprTDate;
         public XtrDataDate eXprFDate;
         private XtrEnterDataGrid entryGrid;
-        private ObdavoGroupBox groupDetails;
+        private ObdavoGroupBox gridGroupBox;
         private XtrSearchData SupplierSearch;
         private XtrSearchData StockSearch;
         private XtrSearchData SizeSearch;
@@ -32,7 +32,7 @@ namespace Dalratra.Forms.Reports
         private XtrSearchData ZoneSearch;
         private XtrSearchData LocationSearch;
         internal XtrSearchData groupFilter;
-        private XtrNumeric numericQuantity;
+        private XtrNumeric numericEntry;
         /// <summary>
         /// Starts as an empty list rather than null.
         /// </summary>

@@ -40,7 +40,7 @@ namespace Dalratra.Forms.Reports
 				return;
 			IsUpdatingItems = true;
 			if( e.Item.Name == "Location" )
-				ChoiceAdder[ "From" ].Checked = e.Item.Checked;
+				CheckBoxes[ "From" ].Checked = e.Item.Checked;
 			IsUpdatingItems = false;
 		}
 
@@ -79,14 +79,14 @@ namespace Dalratra.Forms.Reports
 				AddHeaderLine( 0, SupplierSearch.SearchText + ".Name" + SupplierSearch.LabelText );
 			if( StoreSearch.Value.Length > 0 )
 				AddHeaderLine( 0, StoreSearch.SearchText + ".Name" + StoreSearch.LabelText );
-			ReportGrid2.Footer.Cols.Clear();
+			ReportGrid.Footer.Cols.Clear();
 			if( CustomerSearch.Value.Length > 0 )
 			{
 				if( this[ StringTable.StringTable.GetString2( 767078 ) ] )
 				{
 					for( int index = 0; index < FooterItems.Count; ++index )
 					{
-						ReportGrid2.AddFooterValue( FooterItems[ index ].Value2,
+						ReportGrid.AddFooterValue( FooterItems[ index ].Value2,
 									FooterItems[ index ].Number.ToString(
 									 DatabaseProperties.QuantityFormat ) );
 					}
@@ -95,15 +95,15 @@ namespace Dalratra.Forms.Reports
 				{
 					if( PositiveCount > 0 )
 					{
-						ReportGrid2.AddFooterValue( "Avg Rate", PositiveSum / PositiveCount, DatabaseProperties.ValuesFormat );
+						ReportGrid.AddFooterValue( "Avg Rate", PositiveSum / PositiveCount, DatabaseProperties.ValuesFormat );
 					}	
 					if( ThirdCount > 0 )
 					{
-						ReportGrid2.AddFooterValue( "Income", SecondTotal, DatabaseProperties.ValuesFormat );
-						ReportGrid2.AddFooterValue( "Expence", FirstTotal, DatabaseProperties.ValuesFormat );
-						ReportGrid2.AddFooterValue( "Overall Profit Rate", ThirdTotal / ThirdCount, DatabaseProperties.ValuesFormat );
+						ReportGrid.AddFooterValue( "Income", SecondTotal, DatabaseProperties.ValuesFormat );
+						ReportGrid.AddFooterValue( "Expence", FirstTotal, DatabaseProperties.ValuesFormat );
+						ReportGrid.AddFooterValue( "Overall Profit Rate", ThirdTotal / ThirdCount, DatabaseProperties.ValuesFormat );
 					}
-					ReportGrid2.Footer.SetColsWidth();
+					ReportGrid.Footer.SetColsWidth();
 				}
 			}
 		}
@@ -125,7 +125,7 @@ namespace Dalratra.Forms.Reports
 			PositiveCount = 0;
 			PositiveSum = 0;
 			IsNegativeColumn = ChkFields[ "Location" ].Checked;
-			if( ChoiceAdder[ StringTable.StringTable.GetString2( 285846 ) ].Checked )
+			if( CheckBoxes[ StringTable.StringTable.GetString2( 285846 ) ].Checked )
 				BillFieldPrefix = IsNegativeColumn ? StringTable.StringTable.GetString2( 419598 ) :
 				 StringTable.StringTable.GetString2( 292450 );
 			else

@@ -123,37 +123,37 @@ namespace Dalratra.Forms.Reports
                 AddField("@@FifoBeginValue", Term("@@FifoInValue") + " , " + Term("BeginValue") + StringTable.StringTable.GetString2(15662), false, false, DatabaseProperties.ValuesFormat);
             }
 
-            ChoiceAdder.AddChoice("TYPE_NONE", Translator.Term("None"), false);
+            CheckBoxes.AddChoice("TYPE_NONE", Translator.Term("None"), false);
             // Period grouping is the only grouping choice checked by default.
-            ChoiceAdder.AddChoice("TYPE_PERIOD", Translator.Term("Period"), true);
-            ChoiceAdder.AddChoice("TYPE_ITEMS", Translator.Term("Item(s)"), false);
-            ChoiceAdder.AddChoice("TYPE_STORES", false, Term("Store") + " , " + Term("Major") + StringTable.StringTable.GetString2(15662));
-            ChoiceAdder.AddChoice("TYPE_MINORS", false, Term("Store") + " , " + Term("Sub Minor") + StringTable.StringTable.GetString2(15662));
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(285846), StringTable.StringTable.GetString2(285914), false);
+            CheckBoxes.AddChoice("TYPE_PERIOD", Translator.Term("Period"), true);
+            CheckBoxes.AddChoice("TYPE_ITEMS", Translator.Term("Item(s)"), false);
+            CheckBoxes.AddChoice("TYPE_STORES", false, Term("Store") + " , " + Term("Major") + StringTable.StringTable.GetString2(15662));
+            CheckBoxes.AddChoice("TYPE_MINORS", false, Term("Store") + " , " + Term("Sub Minor") + StringTable.StringTable.GetString2(15662));
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(285846), StringTable.StringTable.GetString2(285914), false);
             // Whether location grouping starts checked comes from the general database property of
             // the same key.
-            ChoiceAdder.AddChoice("TYPE_LOCATIONS", "Allow_Location", DatabaseProperties.GeneralProperties.GetBoolean("TYPE_LOCATIONS"));
-            ChoiceAdder.AddChoice("TYPE_OUTBOUND", Translator.Term("Outbound"), false);
-            ChoiceAdder.AddChoice("TYPE_INBOUND", Translator.Term("Inbound"), false);
-            ChoiceAdder.AddChoice("TYPE_ALL", Translator.Term("All"), false);
+            CheckBoxes.AddChoice("TYPE_LOCATIONS", "Allow_Location", DatabaseProperties.GeneralProperties.GetBoolean("TYPE_LOCATIONS"));
+            CheckBoxes.AddChoice("TYPE_OUTBOUND", Translator.Term("Outbound"), false);
+            CheckBoxes.AddChoice("TYPE_INBOUND", Translator.Term("Inbound"), false);
+            CheckBoxes.AddChoice("TYPE_ALL", Translator.Term("All"), false);
             // This choice is offered only when report prices may be shown.
             if (DatabaseValues.AllowShowReportPrices())
-                ChoiceAdder.AddChoice("TYPE_ALLOCATED_SUM", Translator.Term(StringTable.StringTable.GetString2(767052)), false);
+                CheckBoxes.AddChoice("TYPE_ALLOCATED_SUM", Translator.Term(StringTable.StringTable.GetString2(767052)), false);
             // The activity choice also starts checked, alongside Period.
-            ChoiceAdder.AddChoice("TYPE_ACTIIVTY", Translator.Term("Activity"), true);
+            CheckBoxes.AddChoice("TYPE_ACTIIVTY", Translator.Term("Activity"), true);
 
             // The handlers are attached only after both lists are filled, so they see the complete
             // set of fields and choices.
             ChkFields.ItemChecked += OnSecondaryItemChecked;
-            ChoiceAdder.ItemChecked += OnPrimaryItemChecked;
+            CheckBoxes.ItemChecked += OnPrimaryItemChecked;
 
             // The calculated grid columns use the same names and quantity format as the ItemCost
             // and @@y1 fields registered above. They must be changed together with those fields.
-            ReportGrid2.CalcCol1 = Functions.GetTowStringsValues("ItemCost", DatabaseProperties.QuantityFormat);
-            ReportGrid2.CalcCol2 = Functions.GetTowStringsValues("@@y1", DatabaseProperties.QuantityFormat);
+            ReportGrid.CalcCol1 = Functions.GetTowStringsValues("ItemCost", DatabaseProperties.QuantityFormat);
+            ReportGrid.CalcCol2 = Functions.GetTowStringsValues("@@y1", DatabaseProperties.QuantityFormat);
 
-            ReportGrid2.AddFooterCol(StringTable.StringTable.GetString2(767112));
-            ReportGrid2.AddFooterCol(StringTable.StringTable.GetString2(767128));
+            ReportGrid.AddFooterCol(StringTable.StringTable.GetString2(767112));
+            ReportGrid.AddFooterCol(StringTable.StringTable.GetString2(767128));
 
             // Two from/to tag pairs are registered, one under plain names and one under @@ names,
             // so either spelling can be resolved.

@@ -206,7 +206,7 @@ namespace Dalratra.Forms.Reports
                         // Other incoming rows have no cost of their own and take the average from
                         // the row above. This reads the details grid at row.Index - 1, so it
                         // relies on that grid being the one this row was added to.
-                        RowAmount = Functions.CNumber(ReportGrid2.Details.Rows[row.Index - 1].Cells[Strings.GetString2(191494)].Value);
+                        RowAmount = Functions.CNumber(ReportGrid.Details.Rows[row.Index - 1].Cells[Strings.GetString2(191494)].Value);
                         RunningStock.Value2 = RowAmount * RunningStock.Value1;
                         row.Cells[Strings.GetString2(191494)].Value = RowAmount;
                         row.Cells[Strings.GetString2(235282)].Value = RowAmount * Functions.CNumber(row.Cells[Strings.GetString2(33276)].Value);

@@ -132,12 +132,12 @@ namespace Dalratra.Forms.Reports
             // follow.
             SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Slot18);
             // 
-            // GBx
+            // OptionsGroup
             // 
-            this.GBx.Location = new System.Drawing.Point(0, 151);
-            // The bottom edge of GBx is 151 + 629 = 780, exactly the client height set on the
+            this.OptionsGroup.Location = new System.Drawing.Point(0, 151);
+            // The bottom edge of OptionsGroup is 151 + 629 = 780, exactly the client height set on the
             // form.
-            this.GBx.Size = new System.Drawing.Size(868, 629);
+            this.OptionsGroup.Size = new System.Drawing.Size(868, 629);
             // 
             // TbConditions
             // 
@@ -196,13 +196,13 @@ namespace Dalratra.Forms.Reports
             // 
             this.GrpCustomize.Size = new System.Drawing.Size(848, 504);
             // 
-            // Fv
+            // Preview
             // 
-            this.Fv.Location = new System.Drawing.Point(4, 159);
-            // Fv is inset 4 pixels on the left and top of the report area: 4 + 860 = 864 leaves 4
+            this.Preview.Location = new System.Drawing.Point(4, 159);
+            // Preview is inset 4 pixels on the left and top of the report area: 4 + 860 = 864 leaves 4
             // pixels on the right of the 868-wide client area, and 159 + 619 = 778 leaves 2 pixels
             // at the bottom.
-            this.Fv.Size = new System.Drawing.Size(860, 619);
+            this.Preview.Size = new System.Drawing.Size(860, 619);
             // 
             // ChkFields
             // 
@@ -389,7 +389,7 @@ namespace Dalratra.Forms.Reports
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            // The client area is sized to the panels below. GBx starts at y = 151 and is 629 high,
+            // The client area is sized to the panels below. OptionsGroup starts at y = 151 and is 629 high,
             // so 151 + 629 = 780, and its width of 868 matches TbReport. If this size changes,
             // those panels need to change with it.
             this.ClientSize = new System.Drawing.Size(868, 780);
@@ -411,13 +411,13 @@ namespace Dalratra.Forms.Reports
             // loads and raises its events. Calling this method twice would attach them twice.
             this.FormReady += new System.EventHandler(this.OnFormReady);
             this.Load += new System.EventHandler(this.OnFormLoad);
-            // Same pattern for the form: each call brings its control to the front, so GBx, set
-            // last, ends at index 0 and is drawn above Fv, GrExlExport and GrpCustomize where they
+            // Same pattern for the form: each call brings its control to the front, so OptionsGroup, set
+            // last, ends at index 0 and is drawn above Preview, GrExlExport and GrpCustomize where they
             // overlap.
-            this.Controls.SetChildIndex(this.Fv, 0);
+            this.Controls.SetChildIndex(this.Preview, 0);
             this.Controls.SetChildIndex(this.GrExlExport, 0);
             this.Controls.SetChildIndex(this.GrpCustomize, 0);
-            this.Controls.SetChildIndex(this.GBx, 0);
+            this.Controls.SetChildIndex(this.OptionsGroup, 0);
             // Each panel resumes layout without an immediate pass, then PerformLayout applies all
             // the deferred changes in one go.
             this.TbConsts.ResumeLayout(false);

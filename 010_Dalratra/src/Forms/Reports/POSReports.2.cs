@@ -33,17 +33,17 @@ namespace Dalratra.Forms.Reports
 
             // The row count is set before reading because each record is written at
             // db.CurrentRowIndex; the rows must already exist for those cell indexes to resolve.
-            ReportGrid2.Details.Rows.Count = db.Count;
+            ReportGrid.Details.Rows.Count = db.Count;
 
             while (db.Read())
             {
-                ReportGrid2.Details.Cells[db.CurrentRowIndex, TBStructure.CODE].Value = db[TBStructure.CODE];
+                ReportGrid.Details.Cells[db.CurrentRowIndex, TBStructure.CODE].Value = db[TBStructure.CODE];
                 
-                ReportGrid2.Details.Cells[db.CurrentRowIndex, TBStructure.NAME].Value = db[TBStructure.NAME];
+                ReportGrid.Details.Cells[db.CurrentRowIndex, TBStructure.NAME].Value = db[TBStructure.NAME];
 
-                ReportGrid2.Details.Cells[db.CurrentRowIndex, "WHname"].Value = db["WHname"];
-                ReportGrid2.Details.Cells[db.CurrentRowIndex, "WHCode"].Value = db["WHCode"];
-                ReportGrid2.Details.Cells[db.CurrentRowIndex, "TableNO"].Value = db["TableNO"];
+                ReportGrid.Details.Cells[db.CurrentRowIndex, "WHname"].Value = db["WHname"];
+                ReportGrid.Details.Cells[db.CurrentRowIndex, "WHCode"].Value = db["WHCode"];
+                ReportGrid.Details.Cells[db.CurrentRowIndex, "TableNO"].Value = db["TableNO"];
             }
         }
 
@@ -95,7 +95,7 @@ namespace Dalratra.Forms.Reports
                 // OFFER, SERST and TAX are constant zero, so tblOffer, tblServiceTax and tblTax
                 // always total 0.
                 OffStr = "(SELECT List_TB_HR_RESTINVOICERECEIPT.AMOUNT AS AMOUNT, SERIAL_NO AS SERIAL_NO, 0.00 AS OFFER, 0.00 AS SERST, 0.00 AS TAX, ROUNDDIGIT(List_TB_HR_RESTINVOICERECEIPT.AMOUNT, "
-                            + CurrencyOption.Value
+                            + CurrencySearch2.Value
                             + ") AS AMOUNT_L, List_TB_HR_RESTINVOICERECEIPT.AMOUNT * "
                             + GetExchangeRate().ToString("0.##########")
                             + " AS AMOUNT_F FROM List_TB_HR_RESTINVOICERECEIPT JOIN TotalList_TB_HR_RESTINVOICERECEIPT ON List_TB_HR_RESTINVOICERECEIPT.RESTRECNO = TotalList_TB_HR_RESTINVOICERECEIPT.RESTRECNO"
@@ -108,9 +108,9 @@ namespace Dalratra.Forms.Reports
                 // other receipts are dropped. A receipt inside several windows is summed once per
                 // window.
                 OffStr = "(SELECT List_TB_HR_RESTINVOICERECEIPT.AMOUNT AS AMOUNT, SERIAL_NO AS SERIAL_NO, 0.00 AS OFFER, 0.00 AS SERST, 0.00 AS TAX, ROUNDDIGIT(List_TB_HR_RESTINVOICERECEIPT.AMOUNT, "
-                            + CurrencyOption.Value
+                            + CurrencySearch2.Value
                             + ") AS AMOUNT_L, ROUNDDIGIT(List_TB_HR_RESTINVOICERECEIPT.AMOUNT, "
-                            + CurrencyOption.Value
+                            + CurrencySearch2.Value
                             + ") AS AMOUNT_F FROM List_TB_HR_RESTINVOICERECEIPT INNER JOIN TotalList_TB_HR_RESTINVOICERECEIPT ON List_TB_HR_RESTINVOICERECEIPT.RESTRECNO = TotalList_TB_HR_RESTINVOICERECEIPT.RESTRECNO "
                             + " INNER JOIN TB_HR_POSDAYFINISHED ON List_TB_HR_RESTINVOICERECEIPT.DOCUMENT_DATE BETWEEN TB_HR_POSDAYFINISHED.POSDAYFINISHED_DATE AND TB_HR_POSDAYFINISHED.POSDAYFINISHED_DATE + STRTIME"
                             + " WHERE List_TB_HR_RESTINVOICERECEIPT.RESTRECNO > 0) AS TA";
@@ -158,7 +158,7 @@ namespace Dalratra.Forms.Reports
         private void ScanRowCells()
         {
             // The separator row is appended after any existing rows.
-            iGRow RootRow = ReportGrid2.Details.Rows.Add();
+            iGRow RootRow = ReportGrid.Details.Rows.Add();
 
             // The height of 10 makes this a thin divider rather than a data row.
             RootRow.Height = 10;

@@ -22,7 +22,7 @@ namespace Dalratra.Forms.Reports
             Functions.ExcuteThis("SELECT ReportName from MSGroups WHERE ID=" + AccountFilter + "", 60 * 60);
             LoadChildControls(((Control)sender).Name);
 
-            if (Functions.NoText(FirstSearch.Value) && DateSource.DateValue < 3)
+            if (Functions.NoText(FirstSearch.Value) && FromDate2.DateValue < 3)
             {
                 ErrorFocused(FirstSearch);
                 return;
@@ -33,7 +33,7 @@ namespace Dalratra.Forms.Reports
                 double endTime;
                 if (Functions.NoText(FirstSearch.Value))
                 {
-                    endTime = DateSource.DateValue;
+                    endTime = FromDate2.DateValue;
                 }
                 else
                 {
@@ -47,16 +47,16 @@ namespace Dalratra.Forms.Reports
                 }
                 endTime += 0.00001;
 
-                double rate = ExchangeRateOption.Value;
+                double rate = AmountField.Value;
                 if (rate == 0) rate = 1;
-                double value = DatabaseValues.AccountBalance(voucherTableName, CurrencyOption.Value, ExchangeRateOption.Value, 0, endTime, false);
+                double value = DatabaseValues.AccountBalance(voucherTableName, CurrencySearch2.Value, AmountField.Value, 0, endTime, false);
 
-                ReportGrid2.Details.AddColumn("No", ProgramLanguage.Term("No"));
-                ReportGrid2.Details.AddColumn("AccountName", ProgramLanguage.Term("AccountName"));
-                ReportGrid2.Details.AddColumn("creditValue", ProgramLanguage.Term("creditValue"), 125, DatabaseProperties.ValuesFormat);
-                ReportGrid2.Details.AddColumn("debitValue", ProgramLanguage.Term("debitValue"), 125, DatabaseProperties.ValuesFormat);
-                ReportGrid2.Details.AddColumn("rateval", ProgramLanguage.Term("rateval"), 125, DatabaseProperties.ValuesFormat);
-                ReportGrid2.Details.AddColumn("Notes", ProgramLanguage.Term("Notes"));
+                ReportGrid.Details.AddColumn("No", ProgramLanguage.Term("No"));
+                ReportGrid.Details.AddColumn("AccountName", ProgramLanguage.Term("AccountName"));
+                ReportGrid.Details.AddColumn("creditValue", ProgramLanguage.Term("creditValue"), 125, DatabaseProperties.ValuesFormat);
+                ReportGrid.Details.AddColumn("debitValue", ProgramLanguage.Term("debitValue"), 125, DatabaseProperties.ValuesFormat);
+                ReportGrid.Details.AddColumn("rateval", ProgramLanguage.Term("rateval"), 125, DatabaseProperties.ValuesFormat);
+                ReportGrid.Details.AddColumn("Notes", ProgramLanguage.Term("Notes"));
 
                 iGRow row;
                 string MainCurName = ProgramLanguage.Term("العملة الرئيسية");
@@ -65,7 +65,7 @@ namespace Dalratra.Forms.Reports
                 StringAndDoubleCollection CurValues = new StringAndDoubleCollection();
                 while (tb2.Read())
                 {
-                    row = ReportGrid2.Details.Rows.Add();
+                    row = ReportGrid.Details.Rows.Add();
                     row.Cells["No"].Value = MainCurName;
                     row.Cells["AccountName"].Value = tb2.GetString("CurrencyName");
 
@@ -89,10 +89,10 @@ namespace Dalratra.Forms.Reports
                     }
                     lastTime = Functions.GetNumber("select submitDate(certC) from POSInvoices where BillID=" + lastBillId.ToString(CultureInfo.InvariantCulture) + "", Dalratra.Classes.DataAccessingType.DBLibrary);
                 }
-                else if (AltDateHolder.DateValue < 3)
-                    lastTime = AltDateHolder.DateValue;
+                else if (ClosingDate.DateValue < 3)
+                    lastTime = ClosingDate.DateValue;
                 else
-                    lastTime = AltDateHolder.DateValue;
+                    lastTime = ClosingDate.DateValue;
                 if (lastTime > 1) lastTime += 0.00002;
 
                 string currency;
@@ -104,7 +104,7 @@ namespace Dalratra.Forms.Reports
                     while (tb2.Read())
                     {
                         value = tb2.GetDouble("CreditTotal");
-                        row = ReportGrid2.Details.Rows.Add();
+                        row = ReportGrid.Details.Rows.Add();
                         row.Cells["No"].Value = string.Concat(new string[]
                         {
                             Functions.IsSecondLanguage(tb2["CAccountSecondName"], tb2["CAccountName"]),
@@ -135,7 +135,7 @@ namespace Dalratra.Forms.Reports
                 tb2 = BuildSummaryReader(voucherTableName, endTime, lastTime);
                 while (tb2.Read())
                 {
-                    row = ReportGrid2.Details.Rows.Add();
+                    row = ReportGrid.Details.Rows.Add();
                     row.Cells["No"].Value = string.Concat(new string[]
                     {
                         Functions.IsSecondLanguage(tb2[StringTable.StringTable.GetString2(133820)], tb2[StringTable.StringTable.GetString2(133788)]),
@@ -162,7 +162,7 @@ namespace Dalratra.Forms.Reports
                 {
                     if (!Functions.NoText(total.Txt))
                     {
-                        row = ReportGrid2.Details.Rows.Add();
+                        row = ReportGrid.Details.Rows.Add();
                         row.Cells["No"].Value = MainCurName;
                         row.Cells["AccountName"].Value = DatabaseValues.CurrencyName(total.Txt);
                         if (total.Value > 0) row.Cells["creditValue"].Value = total.Value;

@@ -18,7 +18,7 @@ namespace Dalratra.Forms.Reports
             if (this.OverMyBranchActions() || !this.RateByDate)
             {
                 string prefix = StringTable.StringTable.GetString2(1174144);
-                string currency = this.CurrencyOption.Value;
+                string currency = this.CurrencySearch2.Value;
                 string middle = StringTable.StringTable.GetString2(1174216);
                 double periodValue = this.GetPeriodValue();
                 periodFilter = string.Concat(new string[]
@@ -35,9 +35,9 @@ namespace Dalratra.Forms.Reports
                 periodFilter = string.Concat(new string[]
                 {
                     StringTable.StringTable.GetString2(1174144),
-                    this.CurrencyOption.Value,
+                    this.CurrencySearch2.Value,
                     StringTable.StringTable.GetString2(1174268),
-                    this.CurrencyOption.Value,
+                    this.CurrencySearch2.Value,
                     StringTable.StringTable.GetString2(1174344)
                 });
             }
@@ -47,7 +47,7 @@ namespace Dalratra.Forms.Reports
                 1800);
             this.WithBillType = "";
             this.CurrentSection = StringTable.StringTable.GetString2(380092);
-            InstanceHolder67.SetFlag(ValidatorHolder.GetTarget(this.ReportGrid2.Details, ValidatorHolder.Primary), false, InstanceHolder67.Slot01);
+            InstanceHolder67.SetFlag(ValidatorHolder.GetTarget(this.ReportGrid.Details, ValidatorHolder.Primary), false, InstanceHolder67.Slot01);
             this.ClearSummaryColumns(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07));
             this.SetPeriod(StringTable.StringTable.GetString2(292434));
             columnFilter = this.GetColumnFilter(StringTable.StringTable.GetString2(32882));
@@ -66,29 +66,29 @@ namespace Dalratra.Forms.Reports
                 StringTable.StringTable.GetString2(1177620)
             });
             _reader = Functions.GetTBReader(query, DataAccessingType.Client);
-            this.ReportGrid2.Details.AddColumn(
+            this.ReportGrid.Details.AddColumn(
                 StringTable.StringTable.GetString2(31606),
                 ProgramLanguage.Term(StringTable.StringTable.GetString2(31606)),
                 150,
                 DatabaseProperties.ShortDateFormat + StringTable.StringTable.GetString2(1139512));
-            this.ReportGrid2.Details.AddColumn(
+            this.ReportGrid.Details.AddColumn(
                 StringTable.StringTable.GetString2(12134),
                 ProgramLanguage.Term(StringTable.StringTable.GetString2(11838)),
                 150,
                 DatabaseProperties.ValuesFormat);
-            SlotHolderBB.SetCount(InstanceHolder59.GetRows(this.ReportGrid2.Details, InstanceHolder59.Slot01), _reader.Count, SlotHolderBB.Slot06);
+            SlotHolderBB.SetCount(InstanceHolder59.GetRows(this.ReportGrid.Details, InstanceHolder59.Slot01), _reader.Count, SlotHolderBB.Slot06);
             while (_reader.Read())
             {
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid2.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(31606), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(31606), PropertyHolder.Default),
                     _reader[StringTable.StringTable.GetString2(1177696)],
                     CellWriter.Contrast);
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid2.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(12134), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(12134), PropertyHolder.Default),
                     _reader[StringTable.StringTable.GetString2(12134)],
                     CellWriter.Contrast);
             }
-            SlotHolderBB.SetCount(MapMarker.GetTarget(this.ReportGrid2.Details, MapMarker.Primary), 1, SlotHolderBB.Slot11);
+            SlotHolderBB.SetCount(MapMarker.GetTarget(this.ReportGrid.Details, MapMarker.Primary), 1, SlotHolderBB.Slot11);
             this.FillFooter();
         }
 
@@ -134,7 +134,7 @@ namespace Dalratra.Forms.Reports
             if (this.OverMyBranchActions() || !this.RateByDate)
             {
                 string prefix = StringTable.StringTable.GetString2(286946);
-                string currency = this.CurrencyOption.Value;
+                string currency = this.CurrencySearch2.Value;
                 string middle = StringTable.StringTable.GetString2(298504);
                 double periodValue = this.GetPeriodValue();
                 periodFilter = string.Concat(new string[]
@@ -151,16 +151,16 @@ namespace Dalratra.Forms.Reports
                 periodFilter = string.Concat(new string[]
                 {
                     StringTable.StringTable.GetString2(286946),
-                    this.CurrencyOption.Value,
+                    this.CurrencySearch2.Value,
                     StringTable.StringTable.GetString2(298542),
-                    this.CurrencyOption.Value,
+                    this.CurrencySearch2.Value,
                     StringTable.StringTable.GetString2(503140)
                 });
             }
             Functions.ExcuteThis(StringTable.StringTable.GetString2(420082));
             this.WithBillType = "";
             this.CurrentSection = StringTable.StringTable.GetString2(380092);
-            InstanceHolder67.SetFlag(ValidatorHolder.GetTarget(this.ReportGrid2.Details, ValidatorHolder.Primary), false, InstanceHolder67.Slot01);
+            InstanceHolder67.SetFlag(ValidatorHolder.GetTarget(this.ReportGrid.Details, ValidatorHolder.Primary), false, InstanceHolder67.Slot01);
             this.ClearSummaryColumns(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07));
             this.SetPeriod(StringTable.StringTable.GetString2(292434));
             columnFilter = this.GetColumnFilter(StringTable.StringTable.GetString2(32882));
@@ -187,45 +187,45 @@ namespace Dalratra.Forms.Reports
                 StringTable.StringTable.GetString2(1178778)
             });
             _reader = Functions.GetTBReader(query, DataAccessingType.Client);
-            this.ReportGrid2.Details.AddColumn(
+            this.ReportGrid.Details.AddColumn(
                 StringTable.StringTable.GetString2(31606),
                 ProgramLanguage.Term(StringTable.StringTable.GetString2(31606)),
                 150,
                 DatabaseProperties.ShortDateFormat);
-            this.ReportGrid2.Details.AddColumn(
+            this.ReportGrid.Details.AddColumn(
                 StringTable.StringTable.GetString2(12134),
                 ProgramLanguage.Term(StringTable.StringTable.GetString2(11838)),
                 150,
                 DatabaseProperties.ValuesFormat);
-            this.ReportGrid2.Details.AddColumn(
+            this.ReportGrid.Details.AddColumn(
                 StringTable.StringTable.GetString2(32882),
                 ProgramLanguage.Term(StringTable.StringTable.GetString2(32830)));
-            this.ReportGrid2.Details.AddColumn(
+            this.ReportGrid.Details.AddColumn(
                 StringTable.StringTable.GetString2(35348),
                 ProgramLanguage.Term(StringTable.StringTable.GetString2(35304)),
                 150,
                 DatabaseProperties.ValuesFormat);
-            SlotHolderBB.SetCount(InstanceHolder59.GetRows(this.ReportGrid2.Details, InstanceHolder59.Slot01), _reader.Count, SlotHolderBB.Slot06);
+            SlotHolderBB.SetCount(InstanceHolder59.GetRows(this.ReportGrid.Details, InstanceHolder59.Slot01), _reader.Count, SlotHolderBB.Slot06);
             while (_reader.Read())
             {
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid2.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(31606), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(31606), PropertyHolder.Default),
                     _reader[StringTable.StringTable.GetString2(31634)],
                     CellWriter.Contrast);
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid2.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(12134), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(12134), PropertyHolder.Default),
                     _reader[StringTable.StringTable.GetString2(12134)],
                     CellWriter.Contrast);
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid2.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(32882), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(32882), PropertyHolder.Default),
                     _reader[StringTable.StringTable.GetString2(89256)],
                     CellWriter.Contrast);
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid2.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(35348), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(35348), PropertyHolder.Default),
                     _reader[StringTable.StringTable.GetString2(35348)],
                     CellWriter.Contrast);
             }
-            SlotHolderBB.SetCount(MapMarker.GetTarget(this.ReportGrid2.Details, MapMarker.Primary), 1, SlotHolderBB.Slot11);
+            SlotHolderBB.SetCount(MapMarker.GetTarget(this.ReportGrid.Details, MapMarker.Primary), 1, SlotHolderBB.Slot11);
             this.FillFooter();
         }
 

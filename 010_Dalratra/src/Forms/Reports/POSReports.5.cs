@@ -17,20 +17,20 @@ namespace Dalratra.Forms.Reports {
         private void mnSI_Click(object sender, EventArgs e) {
             CurrentSection = StringTable.StringTable.GetString2(380092);
             WithBillType = StringTable.StringTable.GetString2(32882);
-            ReportGrid2.Details.SearchOn = true;
+            ReportGrid.Details.SearchOn = true;
             CBY(((Control)sender).Text);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(31484), Translator.Term(StringTable.StringTable.GetString2(150778)), 150);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(25270), Translator.Term(StringTable.StringTable.GetString2(31426)), 150, false);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(31634), Translator.Term(StringTable.StringTable.GetString2(31606)), 150, DatabaseProperties.DateFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(12134), Translator.Term(StringTable.StringTable.GetString2(34040)), 150, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(34864), Translator.Term(StringTable.StringTable.GetString2(34864)), 150, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(33312), Translator.Term(StringTable.StringTable.GetString2(33312)), 150, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(1178978), Translator.Term(StringTable.StringTable.GetString2(12134)), 150, DatabaseProperties.ValuesFormat);
-            ReportGrid2.Details.AddColumn(StringTable.StringTable.GetString2(32882), Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(32830)));
-            ReportGrid2.Details.AddColumn(StringTable.StringTable.GetString2(18236), Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(18236)));
-            ReportGrid2.Details.AddColumn(StringTable.StringTable.GetString2(35348), Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(35304)), 150, DatabaseProperties.ValuesFormat);
-            ReportGrid2.Details.AddColumn(StringTable.StringTable.GetString2(35076), Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(35076)), 150, DatabaseProperties.ValuesFormat);
-            if (ShowPlaceColumn) ReportGrid2.Details.AddColumn(StringTable.StringTable.GetString2(22266), PlaceTerm);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(31484), Translator.Term(StringTable.StringTable.GetString2(150778)), 150);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(25270), Translator.Term(StringTable.StringTable.GetString2(31426)), 150, false);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(31634), Translator.Term(StringTable.StringTable.GetString2(31606)), 150, DatabaseProperties.DateFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(12134), Translator.Term(StringTable.StringTable.GetString2(34040)), 150, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(34864), Translator.Term(StringTable.StringTable.GetString2(34864)), 150, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(33312), Translator.Term(StringTable.StringTable.GetString2(33312)), 150, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(1178978), Translator.Term(StringTable.StringTable.GetString2(12134)), 150, DatabaseProperties.ValuesFormat);
+            ReportGrid.Details.AddColumn(StringTable.StringTable.GetString2(32882), Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(32830)));
+            ReportGrid.Details.AddColumn(StringTable.StringTable.GetString2(18236), Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(18236)));
+            ReportGrid.Details.AddColumn(StringTable.StringTable.GetString2(35348), Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(35304)), 150, DatabaseProperties.ValuesFormat);
+            ReportGrid.Details.AddColumn(StringTable.StringTable.GetString2(35076), Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(35076)), 150, DatabaseProperties.ValuesFormat);
+            if (ShowPlaceColumn) ReportGrid.Details.AddColumn(StringTable.StringTable.GetString2(22266), PlaceTerm);
             SetPeriod(StringTable.StringTable.GetString2(292434));
             string Quy;
             // When bills not on the office are excluded, or rates are not taken by date, a single
@@ -38,10 +38,10 @@ namespace Dalratra.Forms.Reports {
             // appears twice so that each row is converted inside the query.
             if (ExcludeBillsNotOnOffice() || !RateByDate) {
                 double rateDate = GetRateDate();
-                Quy = StringTable.StringTable.GetString2(286946) + CurrencyOption.Value + StringTable.StringTable.GetString2(298504) + rateDate.ToString(StringTable.StringTable.GetString2(166756)) + StringTable.StringTable.GetString2(15814);
+                Quy = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) + rateDate.ToString(StringTable.StringTable.GetString2(166756)) + StringTable.StringTable.GetString2(15814);
             }
             else {
-                Quy = StringTable.StringTable.GetString2(286946) + CurrencyOption.Value + StringTable.StringTable.GetString2(298542) + CurrencyOption.Value + StringTable.StringTable.GetString2(503140);
+                Quy = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) + CurrencySearch2.Value + StringTable.StringTable.GetString2(503140);
             }
             string Cond = StringTable.StringTable.GetString2(1179006) + Quy + StringTable.StringTable.GetString2(1178302);
             string Filter = GetFormattedFilter();
@@ -50,7 +50,7 @@ namespace Dalratra.Forms.Reports {
             Cond = Cond + Filter + StringTable.StringTable.GetString2(1181830) + BuildBillTypeList() + StringTable.StringTable.GetString2(1182090);
             TBReader Data = Functions.GetTBReader(Cond, DataAccessingType.Partial);
             while (Data.Read()) {
-                iGRow gw = ReportGrid2.Details.Rows.Add();
+                iGRow gw = ReportGrid.Details.Rows.Add();
                 // Rows whose count field is above zero get a pink background. Any value of zero or
                 // below leaves the default color.
                 if (Data.GetInt(StringTable.StringTable.GetString2(24814)) > 0) gw.BackColor = Color.FromArgb(255, 235, 255);
@@ -65,7 +65,7 @@ namespace Dalratra.Forms.Reports {
                 // otherwise. For example, with amounts 500, 120 and 20 and an exchange rate of 4,
                 // the cell holds Ratio(500 - 120 + 20, 4), i.e. Ratio(400, 4).
                 gw.Cells[StringTable.StringTable.GetString2(33312)].Value = Data.GetDouble(StringTable.StringTable.GetString2(1182206)) > 0d
-                    ? Functions.Ratio(Data.GetDouble(StringTable.StringTable.GetString2(1182206)) - Data.GetDouble(StringTable.StringTable.GetString2(1182254)) + Data.GetDouble(StringTable.StringTable.GetString2(1182288)), ExchangeRateOption.Value)
+                    ? Functions.Ratio(Data.GetDouble(StringTable.StringTable.GetString2(1182206)) - Data.GetDouble(StringTable.StringTable.GetString2(1182254)) + Data.GetDouble(StringTable.StringTable.GetString2(1182288)), AmountField.Value)
                     : 0d;
                 // This must match the condition that added the place column above, otherwise the
                 // cell lookup targets a column that does not exist.
@@ -93,22 +93,22 @@ namespace Dalratra.Forms.Reports {
         private void mnSI2_Click(object sender, EventArgs e) {
             WithBillType = "";
             CurrentSection = StringTable.StringTable.GetString2(380092);
-            ReportGrid2.Details.SearchOn = true;
+            ReportGrid.Details.SearchOn = true;
             CBY(((Control)sender).Text);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(25644), Translator.Term(StringTable.StringTable.GetString2(25644)), 200, false);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), 200, false);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), 200);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(381056), Translator.Term(StringTable.StringTable.GetString2(420740)), 200);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(22378)), 150, DatabaseProperties.QuantityFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(12134), Translator.Term(StringTable.StringTable.GetString2(12134)), 150, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), 200, false);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(90058), Translator.Term(StringTable.StringTable.GetString2(90058)), 200, false);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(380986), Translator.Term(StringTable.StringTable.GetString2(381008)), 200, false);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(45230), Translator.Term(StringTable.StringTable.GetString2(381032)), 200);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(561464), Translator.Term(StringTable.StringTable.GetString2(1182478)), 200);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(25644), Translator.Term(StringTable.StringTable.GetString2(25644)), 200, false);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), 200, false);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), 200);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(381056), Translator.Term(StringTable.StringTable.GetString2(420740)), 200);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(22378), Translator.Term(StringTable.StringTable.GetString2(22378)), 150, DatabaseProperties.QuantityFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(12134), Translator.Term(StringTable.StringTable.GetString2(12134)), 150, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), 200, false);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(90058), Translator.Term(StringTable.StringTable.GetString2(90058)), 200, false);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(380986), Translator.Term(StringTable.StringTable.GetString2(381008)), 200, false);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(45230), Translator.Term(StringTable.StringTable.GetString2(381032)), 200);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(561464), Translator.Term(StringTable.StringTable.GetString2(1182478)), 200);
             // HPromCom runs last, after all columns are defined, so that it sees the complete
             // column set of the details grid.
-            HPromCom(ReportGrid2.Details);
+            HPromCom(ReportGrid.Details);
         }
     }
 }

@@ -20,9 +20,9 @@ namespace Dalratra.Forms.Reports
         {
             string where = "", sql;
             if (IsPeriodReport() || !RateByDate)
-                where = "WHERE DayEnd BETWEEN " + CurrencyOption.Value + " AND " + GetPeriodValue().ToString(StringTable.StringTable.GetString2(166756)) + " ";
+                where = "WHERE DayEnd BETWEEN " + CurrencySearch2.Value + " AND " + GetPeriodValue().ToString(StringTable.StringTable.GetString2(166756)) + " ";
             else
-                where = "WHERE DayEnd BETWEEN " + CurrencyOption.Value + StringTable.StringTable.GetString2(298542) + CurrencyOption.Value + StringTable.StringTable.GetString2(503140);
+                where = "WHERE DayEnd BETWEEN " + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) + CurrencySearch2.Value + StringTable.StringTable.GetString2(503140);
             SetPeriod("POSGrid");
             sql = "SELECT *,dbo.fnc_get_FirstPosDayEndPayMeth(DayEnd) as FirstPayMeth FROM POSDayEndView " + where + StringTable.StringTable.GetString2(1185094) + GetFormattedFilter() + StringTable.StringTable.GetString2(1185130);
             SetPeriod("QueryTime");
@@ -83,9 +83,9 @@ namespace Dalratra.Forms.Reports
             
             // Rows and columns are cleared first so that repeated loads do not stack footer
             // entries.
-            ReportGrid2.Footer.Rows.Clear();
-            ReportGrid2.Footer.Cols.Clear();
-            ReportGrid2.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
+            ReportGrid.Footer.Rows.Clear();
+            ReportGrid.Footer.Cols.Clear();
+            ReportGrid.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
             string sql2 = StringTable.StringTable.GetString2(1185752);
             SetPeriod(StringTable.StringTable.GetString2(638646));
             string filter = GetFormattedFilter();
@@ -97,11 +97,11 @@ namespace Dalratra.Forms.Reports
                 // Net per channel is the first two columns added, minus the third, e.g. 200 + 50 -
                 // 30 = 220.
                 amount = tbr2.GetDouble(StringTable.StringTable.GetString2(1186382)) + tbr2.GetDouble(StringTable.StringTable.GetString2(1182254)) - tbr2.GetDouble(StringTable.StringTable.GetString2(1186420));
-                ReportGrid2.AddFooterValue(amount, tbr2.GetString("Title"), DatabaseProperties.ValuesFormat);
+                ReportGrid.AddFooterValue(amount, tbr2.GetString("Title"), DatabaseProperties.ValuesFormat);
                 sum += amount;
             }
             // The grand total goes last, after every channel has been added to sum.
-            ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(12134), sum, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(12134), sum, DatabaseProperties.ValuesFormat);
         }
     }
 }

@@ -16,9 +16,9 @@ namespace Dalratra.Forms.Reports
         private void FillFooter()
         {
             double Value = 0;
-            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid2.Footer, InstanceHolder59.Cells), ControlInitializer.FirstAction);
-            ControlInitializer.Apply(UpsilonStateHolder.GetColumns(ReportGrid2.Footer, UpsilonStateHolder.Rows), ControlInitializer.SecondAction);
-            ReportGrid2.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
+            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Footer, InstanceHolder59.Cells), ControlInitializer.FirstAction);
+            ControlInitializer.Apply(UpsilonStateHolder.GetColumns(ReportGrid.Footer, UpsilonStateHolder.Rows), ControlInitializer.SecondAction);
+            ReportGrid.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
             double Sales = 0;
             string savedSection;
             TBReader tb, itb, tb2;
@@ -28,20 +28,20 @@ namespace Dalratra.Forms.Reports
                 CurrentSection = StringTable.StringTable.GetString2(13880);
                 Sales = Functions.GetNumber(StringTable.StringTable.GetString2(1186460) + AccountFilter + StringTable.StringTable.GetString2(13018) + GetFormattedBranch() + StringTable.StringTable.GetString2(8254), DataAccessingType.DataCore);
                 Sales += Functions.GetNumber(StringTable.StringTable.GetString2(1186776) + AccountFilter + StringTable.StringTable.GetString2(13018) + GetFormattedBranch(), DataAccessingType.DataCore);
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(34864), Sales, DatabaseProperties.ValuesFormat);
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(34864), Sales, DatabaseProperties.ValuesFormat);
                 Value += Sales;
             }
             if (this[StringTable.StringTable.GetString2(1169336)])
             {
                 Sales = Functions.GetNumber(StringTable.StringTable.GetString2(1186906) + AccountFilter + StringTable.StringTable.GetString2(13018) + GetFormattedBranch() + StringTable.StringTable.GetString2(8254), DataAccessingType.DataCore);
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(164718), Sales, DatabaseProperties.ValuesFormat);
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(1187162), Value, DatabaseProperties.ValuesFormat);
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(164718), Sales, DatabaseProperties.ValuesFormat);
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1187162), Value, DatabaseProperties.ValuesFormat);
                 Value += Sales;
             }
             if (this[StringTable.StringTable.GetString2(534450)])
             {
                 Sales = DatabaseValues.AccountBalance(DatabaseValues.BillCachAccount(Functions.GetString(StringTable.StringTable.GetString2(1187184) + AccountFilter + StringTable.StringTable.GetString2(1378), DataAccessingType.DataCore)), false);
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(1187278), Sales, DatabaseProperties.ValuesFormat);
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1187278), Sales, DatabaseProperties.ValuesFormat);
             }
             if (this[StringTable.StringTable.GetString2(1169492)] && SecondSearch.Value.Length > 5)
             {
@@ -49,11 +49,11 @@ namespace Dalratra.Forms.Reports
                 OpeningBalance2 = Functions.GetNumber(StringTable.StringTable.GetString2(1187306) + SecondSearch.Value + StringTable.StringTable.GetString2(1378), DataAccessingType.DataCore);
                 if (OpeningBalance2 > 0)
                 {
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(1169522), DatabaseValues.AccountBalance(DatabaseValues.BillCachAccount(Functions.GetString(StringTable.StringTable.GetString2(1187184) + AccountFilter + StringTable.StringTable.GetString2(1378), DataAccessingType.DataCore)), DatabaseProperties.DefaultCurrency, DatabaseValues.CurrencyRate(DatabaseProperties.DefaultCurrency), 0, OpeningBalance2), DatabaseProperties.ValuesFormat);
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1169522), DatabaseValues.AccountBalance(DatabaseValues.BillCachAccount(Functions.GetString(StringTable.StringTable.GetString2(1187184) + AccountFilter + StringTable.StringTable.GetString2(1378), DataAccessingType.DataCore)), DatabaseProperties.DefaultCurrency, DatabaseValues.CurrencyRate(DatabaseProperties.DefaultCurrency), 0, OpeningBalance2), DatabaseProperties.ValuesFormat);
                 }
             }
             SetPeriod(StringTable.StringTable.GetString2(292434));
-            if (this[StringTable.StringTable.GetString2(22378)]) ReportGrid2.AddFooterValue(Translator.Term(StringTable.StringTable.GetString2(22378)), FirstColumnTotal, DatabaseProperties.QuantityFormat);
+            if (this[StringTable.StringTable.GetString2(22378)]) ReportGrid.AddFooterValue(Translator.Term(StringTable.StringTable.GetString2(22378)), FirstColumnTotal, DatabaseProperties.QuantityFormat);
             savedSection = CurrentSection;
             CurrentSection = StringTable.StringTable.GetString2(380092);
             tb = Functions.GetTBReader(StringTable.StringTable.GetString2(1187414) + GetFormattedFilter() + StringTable.StringTable.GetString2(1188554) + GetFormattedFilter() + StringTable.StringTable.GetString2(1189146), DataAccessingType.DataCore);
@@ -62,10 +62,10 @@ namespace Dalratra.Forms.Reports
             while (tb.Read())
             {
                 GrandTotal += tb.GetDouble(StringTable.StringTable.GetString2(1189406));
-                ReportGrid2.AddFooterValue(Term(tb.GetString(StringTable.StringTable.GetString2(24382))), tb.GetDouble(StringTable.StringTable.GetString2(1189406)) / ExchangeRateOption.Value, DatabaseProperties.ValuesFormat);
+                ReportGrid.AddFooterValue(Term(tb.GetString(StringTable.StringTable.GetString2(24382))), tb.GetDouble(StringTable.StringTable.GetString2(1189406)) / AmountField.Value, DatabaseProperties.ValuesFormat);
             }
-            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid2.Header, InstanceHolder59.Cells), ControlInitializer.FirstAction);
-            if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid2.Header, UpsilonStateHolder.Rows), ProductCategories.Two) > 0) CellValueSetter.SetCellValue2(CalendarView.GetItem(UpsilonStateHolder.GetColumns(ReportGrid2.Header, UpsilonStateHolder.Rows), 0, CalendarView.HeaderCellIndex), null, CellValueSetter.NullValue);
+            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Header, InstanceHolder59.Cells), ControlInitializer.FirstAction);
+            if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), ProductCategories.Two) > 0) CellValueSetter.SetCellValue2(CalendarView.GetItem(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), 0, CalendarView.HeaderCellIndex), null, CellValueSetter.NullValue);
             if (SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.LabelText).Length > 0) FlushCash(0, SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.SearchText) + StringTable.StringTable.GetString2(12032) + SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.LabelText));
             if (SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.LabelText).Length > 0) FlushCash(0, SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.SearchText) + StringTable.StringTable.GetString2(12032) + SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.LabelText));
             CurrentSection = StringTable.StringTable.GetString2(380092);
@@ -79,12 +79,12 @@ namespace Dalratra.Forms.Reports
                     GrandTotal = 0;
                     while (tb2.Read())
                     {
-                        ReportGrid2.AddFooterValue(ProgramLanguage.Term(tb2.GetString(StringTable.StringTable.GetString2(24382))) + StringTable.StringTable.GetString2(129494) + tb2.GetString(StringTable.StringTable.GetString2(32436)), tb2.GetDouble(StringTable.StringTable.GetString2(22416)), DatabaseProperties.ValuesFormat);
+                        ReportGrid.AddFooterValue(ProgramLanguage.Term(tb2.GetString(StringTable.StringTable.GetString2(24382))) + StringTable.StringTable.GetString2(129494) + tb2.GetString(StringTable.StringTable.GetString2(32436)), tb2.GetDouble(StringTable.StringTable.GetString2(22416)), DatabaseProperties.ValuesFormat);
                     }
                 }
             }
-            ReportGrid2.AddFooterValue(Translator.Term(StringTable.StringTable.GetString2(12134)), GrandTotal / ExchangeRateOption.Value, DatabaseProperties.ValuesFormat);
-            SlotHolderBB.Apply(MapMarker.GetItem(ReportGrid2.Details, MapMarker.Primary), 1, SlotHolderBB.Slot11);
+            ReportGrid.AddFooterValue(Translator.Term(StringTable.StringTable.GetString2(12134)), GrandTotal / AmountField.Value, DatabaseProperties.ValuesFormat);
+            SlotHolderBB.Apply(MapMarker.GetItem(ReportGrid.Details, MapMarker.Primary), 1, SlotHolderBB.Slot11);
         }
 
         private System.DateTime GetReportDate()

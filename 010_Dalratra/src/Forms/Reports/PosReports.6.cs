@@ -13,11 +13,11 @@ namespace Dalratra.Forms.Reports
 			// The currency expression depends on whether a fixed rate applies or the rate is taken
 			// by date.
 			if (IsMainCurrency() || !RateByDate)
-				tq = StringTable.StringTable.GetString2(286946) + CurrencyOption.Value + StringTable.StringTable.GetString2(298504) +
+				tq = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) +
 					GetCurrencyRate().ToString(StringTable.StringTable.GetString2(166756)) + StringTable.StringTable.GetString2(15814);
 			else
-				tq = StringTable.StringTable.GetString2(286946) + CurrencyOption.Value + StringTable.StringTable.GetString2(298542) +
-					CurrencyOption.Value + StringTable.StringTable.GetString2(503140);
+				tq = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) +
+					CurrencySearch2.Value + StringTable.StringTable.GetString2(503140);
 
 			string Q = StringTable.StringTable.GetString2(1182514) + tq + StringTable.StringTable.GetString2(1183844) +
 				GetFormattedFilter() + StringTable.StringTable.GetString2(1183902);
@@ -78,22 +78,22 @@ namespace Dalratra.Forms.Reports
 			WithBillType = ""; 
 			CurrentSection = StringTable.StringTable.GetString2(380092);
 			
-			ReportGrid2.Details.GroupBox.Visible = false;
+			ReportGrid.Details.GroupBox.Visible = false;
 			
 			Log(((System.Windows.Forms.Control)c).Text);
 			
 		   // Setup grid 
 
-			ReportGrid2.AddCol(StringTable.StringTable.GetString2(90058), StringTable.StringTable.GetString2(90058).Term(), 200).Visible = false;
-			ReportGrid2.AddCol(StringTable.StringTable.GetString2(380986), StringTable.StringTable.GetString2(381008).Term(), 200).Visible = false;
-			ReportGrid2.AddCol(StringTable.StringTable.GetString2(45230), StringTable.StringTable.GetString2(381032).Term(), 200);
-			ReportGrid2.AddCol(StringTable.StringTable.GetString2(22378), StringTable.StringTable.GetString2(22378).Term(), 150, Dalratra.DatabaseProperties.QuantityFormat);
-			ReportGrid2.AddCol(StringTable.StringTable.GetString2(12134), StringTable.StringTable.GetString2(12134).Term(), 150, Dalratra.DatabaseProperties.ValuesFormat);
-			ReportGrid2.AddCol(StringTable.StringTable.GetString2(19232), StringTable.StringTable.GetString2(19254).Term(), 200);
+			ReportGrid.AddCol(StringTable.StringTable.GetString2(90058), StringTable.StringTable.GetString2(90058).Term(), 200).Visible = false;
+			ReportGrid.AddCol(StringTable.StringTable.GetString2(380986), StringTable.StringTable.GetString2(381008).Term(), 200).Visible = false;
+			ReportGrid.AddCol(StringTable.StringTable.GetString2(45230), StringTable.StringTable.GetString2(381032).Term(), 200);
+			ReportGrid.AddCol(StringTable.StringTable.GetString2(22378), StringTable.StringTable.GetString2(22378).Term(), 150, Dalratra.DatabaseProperties.QuantityFormat);
+			ReportGrid.AddCol(StringTable.StringTable.GetString2(12134), StringTable.StringTable.GetString2(12134).Term(), 150, Dalratra.DatabaseProperties.ValuesFormat);
+			ReportGrid.AddCol(StringTable.StringTable.GetString2(19232), StringTable.StringTable.GetString2(19254).Term(), 200);
 
 			// The columns must be added before the rows are built, so the cells set while loading
 			// have columns to go into.
-			BuildReportRows(ReportGrid2.Details);
+			BuildReportRows(ReportGrid.Details);
 		}
 	}
 }

@@ -80,7 +80,7 @@ namespace Dalratra.Forms.Reports
                 // setting, so the selected values depend on those inputs at the time the query is
                 // built.
                 string str = (UplljVH2aMs.GetFieldStatament(0, ColumnName,
-                    CurrencyOption.Value, GetDateTo(), RateByDate
+                    CurrencySearch2.Value, GetDateTo(), RateByDate
                     ));
 
                 // The tail statement always starts with the same separator fragment that is placed

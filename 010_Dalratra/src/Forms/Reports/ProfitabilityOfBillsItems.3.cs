@@ -20,7 +20,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private static string FormattedRate()
         {
-            double rate = ExchangeRateOption.Value;
+            double rate = AmountField.Value;
             return NumberFormatter2.Format(ref rate, Sql(31042), NumberFormatter2.DefaultMode);
         }
 

@@ -16,7 +16,7 @@ namespace Dalratra.Forms.Reports
         {
             double totalFromClass = 0;
             double totalToClass = 0;
-            ReportGrid2.Details.Rows[0].Selected = false;
+            ReportGrid.Details.Rows[0].Selected = false;
             selectedOption = (byte)optionCombo.SelectedIndex;
             lastOption = selectedOption;
             isSecondLang = ProgramLanguage.IsSecondLang;
@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Reports
                 // group; otherwise one group's figures would carry into the next.
                 rowAmount = 0;
                 rowAltAmount = 0;
-                iGRow tRow = ReportGrid2.Details.Rows.Add();
+                iGRow tRow = ReportGrid.Details.Rows.Add();
                 tRow.Level = 0;
                 tRow.Key = wadlv1MRXTo.Rows[rowIndex]["SerialNo"].ToString();
                 // Any FromAccount above zero colours the group blue; zero, negative or unreadable
@@ -70,10 +70,10 @@ namespace Dalratra.Forms.Reports
             }
             // Both totals are shown negated; the result is period minus receipts, so 300 and 500
             // give 200.
-            ReportGrid2.AddFooterValue(Translator.Term("ReceiptsClass"), -totalFromClass, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddFooterValue(PeriodCombo.Text, -totalToClass, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddFooterValue(Translator.Term("TheResult"), totalToClass - totalFromClass, DatabaseProperties.ValuesFormat);
-            ReportGrid2.Footer.SetColsWidth();
+            ReportGrid.AddFooterValue(Translator.Term("ReceiptsClass"), -totalFromClass, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddFooterValue(PeriodCombo.Text, -totalToClass, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddFooterValue(Translator.Term("TheResult"), totalToClass - totalFromClass, DatabaseProperties.ValuesFormat);
+            ReportGrid.Footer.SetColsWidth();
         }
     }
 }

@@ -47,7 +47,7 @@ namespace Dalratra.Forms.Reports
                         else
                             lastOption = 1;
 
-                iGRow gridRow = ReportGrid2.Details.Rows.Add();
+                iGRow gridRow = ReportGrid.Details.Rows.Add();
 
                 gridRow.Level = 1;
                 gridRow.CellForeColor = rowColor;

@@ -28,13 +28,13 @@ namespace Dalratra.Forms.Reports
             // controls it creates.
             InitializeControls();
 
-            ReportGrid2.AddMenu("چاپ توسط نرم افزارهای دیگر", "").Click += new EventHandler(OnDetailsRunReport);
-            ReportGrid2.AddMenu("ارسال به نرم افزارهای دیگر", "").Click += new EventHandler(OnDetailsRunReportAlt);
+            ReportGrid.AddMenu("چاپ توسط نرم افزارهای دیگر", "").Click += new EventHandler(OnDetailsRunReport);
+            ReportGrid.AddMenu("ارسال به نرم افزارهای دیگر", "").Click += new EventHandler(OnDetailsRunReportAlt);
 
             AddMenuItems();
             BeforePrepare += new EventHandler(AddSearchParameters);
-            ReportGrid2.Details.CellDoubleClick += new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(OnDetailsCellDoubleClick);
-            ChoiceAdder.ItemChecked += new ItemCheckedEventHandler(OnItemChecked2);
+            ReportGrid.Details.CellDoubleClick += new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(OnDetailsCellDoubleClick);
+            CheckBoxes.ItemChecked += new ItemCheckedEventHandler(OnItemChecked2);
 
             hxOpwuf2b6 = FastFooterType.CrossData;
 
@@ -53,10 +53,10 @@ namespace Dalratra.Forms.Reports
             if (text == null) return;
             if (text != "SHOWFOOTER") return;
 
-            ReportGrid2.ShowFooter = e.Item.Checked;
+            ReportGrid.ShowFooter = e.Item.Checked;
             // The grid is handed over again after the footer change so Tv works with the grid in
             // its current footer state.
-            Tv.MyReportGrid = ReportGrid2;
+            PrintView.MyReportGrid = ReportGrid;
         }
 
         private void OnDetailsCellDoubleClick(object sender, TenTec.Windows.iGridLib.iGCellDoubleClickEventArgs e)
@@ -70,17 +70,17 @@ namespace Dalratra.Forms.Reports
         {
             // With no current row nothing is sent; the row key is converted to a string, falling
             // back to "".
-            if (ReportGrid2.Details.CurRow != null)
+            if (ReportGrid.Details.CurRow != null)
             {
-                DatabaseVoids.RunCommand("[dbo].RptClbPrnPrc", 0, Functions.CString((object)ReportGrid2.Details.Rows[ReportGrid2.Details.CurRow.Index].Key, ""));
+                DatabaseVoids.RunCommand("[dbo].RptClbPrnPrc", 0, Functions.CString((object)ReportGrid.Details.Rows[ReportGrid.Details.CurRow.Index].Key, ""));
             }
         }
 
         private void OnDetailsRunReportAlt(object sender, EventArgs e)
         {
-            if (ReportGrid2.Details.CurRow != null)
+            if (ReportGrid.Details.CurRow != null)
             {
-                DatabaseVoids.RunCommand("[dbo].RptClbPrnDllPrc", 0, Functions.CString((object)ReportGrid2.Details.Rows[ReportGrid2.Details.CurRow.Index].Key, ""));
+                DatabaseVoids.RunCommand("[dbo].RptClbPrnDllPrc", 0, Functions.CString((object)ReportGrid.Details.Rows[ReportGrid.Details.CurRow.Index].Key, ""));
             }
         }
 
@@ -89,8 +89,8 @@ namespace Dalratra.Forms.Reports
             return new List<TowStringsValue>()
             {
                 new TowStringsValue("@Include", Include),
-                new TowStringsValue("@FDate", DateSource.DateValue.ToString()),
-                new TowStringsValue("@TDate", AltDateHolder.DateValue.ToString()),
+                new TowStringsValue("@FDate", FromDate2.DateValue.ToString()),
+                new TowStringsValue("@TDate", ClosingDate.DateValue.ToString()),
                 new TowStringsValue("@FigCode", Functions.NoText(eyblVR12Hcc.Value)?"":"%"+eyblVR12Hcc.Value+"%")
             };
         }

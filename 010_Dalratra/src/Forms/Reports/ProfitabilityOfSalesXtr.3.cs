@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private bool IsColumnSelected(string key)
         {
-            return WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01), key, FieldHolder.Accessor), WorkbookHolder.Xi);
+            return WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), key, FieldHolder.Accessor), WorkbookHolder.Xi);
         }
 
         /// <summary>

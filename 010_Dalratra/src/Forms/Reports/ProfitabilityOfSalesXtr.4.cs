@@ -22,7 +22,7 @@ namespace Dalratra.Forms.Reports
         {
             Func<int, string> text = StringTable.StringTable.GetString2;
             SuffixText = ValueProvider.Invoke(ValueProvider.Slot1).ToString();
-            var DropPercent = WorkbookHolder.MoveNext(ChoiceAdder[text(381642)], WorkbookHolder.Epsilon);
+            var DropPercent = WorkbookHolder.MoveNext(CheckBoxes[text(381642)], WorkbookHolder.Epsilon);
 
             HasExtraFields = ExtraFields.Length > 0;
             var _extra_fields = GetExtraFielsStatement(BuildHeaderValues());

@@ -15,7 +15,7 @@ namespace Dalratra.Forms.Reports
 		private void OnItemChecked(object c, ItemCheckedEventArgs e)
 		{
 			// The option's Name is used directly as the column key, so each list item's Name must
-			// match a column in ReportGrid2.Details.
+			// match a column in ReportGrid.Details.
 			string name = e.Item.Name;
 			if (name != null)
 			{
@@ -24,31 +24,31 @@ namespace Dalratra.Forms.Reports
 				switch (name)
 				{
 					case "GorillaSales":
-						ReportGrid2.Details.Columns["GorillaSales"].Visible = e.Item.Checked;
-						ReportGrid2.Details.Columns["GorillaSales_2"].Visible = e.Item.Checked;
-						ReportGrid2.Details.Columns["GorillaSales_3"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["GorillaSales"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["GorillaSales_2"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["GorillaSales_3"].Visible = e.Item.Checked;
 						return;
 					case "Machinetrak":
-						ReportGrid2.Details.Columns["Machinetrak"].Visible = e.Item.Checked;
-						ReportGrid2.Details.Columns["Machinetrak_2"].Visible = e.Item.Checked;
-						ReportGrid2.Details.Columns["Machinetrak_3"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["Machinetrak"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["Machinetrak_2"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["Machinetrak_3"].Visible = e.Item.Checked;
 						return;
 					case "Plantstrak":
-						ReportGrid2.Details.Columns["Plantstrak"].Visible = e.Item.Checked;
-						ReportGrid2.Details.Columns["Plantstrak_2"].Visible = e.Item.Checked;
-						ReportGrid2.Details.Columns["Plantstrak_3"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["Plantstrak"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["Plantstrak_2"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["Plantstrak_3"].Visible = e.Item.Checked;
 						return;
 					case "Option4":
-						ReportGrid2.Details.Columns["Option4"].Visible = e.Item.Checked;
-						ReportGrid2.Details.Columns["Option4_2"].Visible = e.Item.Checked;
-						ReportGrid2.Details.Columns["Option4_3"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["Option4"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["Option4_2"].Visible = e.Item.Checked;
+						ReportGrid.Details.Columns["Option4_3"].Visible = e.Item.Checked;
 						return;
 				}
 			}
 
 			// Any other option, including one with a null Name, reaches this line and toggles only
 			// the column whose key equals its Name.
-			ReportGrid2.Details.Columns[e.Item.Name].Visible = e.Item.Checked;
+			ReportGrid.Details.Columns[e.Item.Name].Visible = e.Item.Checked;
 		}
 	}
 }

@@ -12,16 +12,16 @@ namespace Dalratra.Forms.Reports
         {
             // Both settings are applied to the detail grid before ClearCols and the column adds
             // that follow.
-            InstanceHolder67.Invoke(ValidatorHolder.Invoke(ReportGrid2.Details, ValidatorHolder.Primary), true, InstanceHolder67.Slot01);
-            InstanceHolder80.Invoke(ScrollState.Invoke(SharedStateAw.Invoke(ReportGrid2.Details, SharedStateAw.Slot), ScrollState.Horizontal), iGContentAlignment.MiddleCenter, InstanceHolder80.Slot02);
+            InstanceHolder67.Invoke(ValidatorHolder.Invoke(ReportGrid.Details, ValidatorHolder.Primary), true, InstanceHolder67.Slot01);
+            InstanceHolder80.Invoke(ScrollState.Invoke(SharedStateAw.Invoke(ReportGrid.Details, SharedStateAw.Slot), ScrollState.Horizontal), iGContentAlignment.MiddleCenter, InstanceHolder80.Slot02);
 
             // Clears existing columns first, so calling this again rebuilds the grid rather than
             // appending a second set of columns.
-            ReportGrid2.ClearCols();
+            ReportGrid.ClearCols();
             // The columns collection is fetched once and reused for every MessageHolder and
             // SlotHolder22 add below, so those columns keep their order alongside the
-            // ReportGrid2.AddCol calls.
-            var columns = UpsilonStateHolder.GetColumns(ReportGrid2.Details, UpsilonStateHolder.Instance01);
+            // ReportGrid.AddCol calls.
+            var columns = UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01);
 
             // The first eight columns hold product and sale details, taking indices 0 to 7. Those
             // passed to InstanceHolder67 with false and Slot13 get that flag, like the helper
@@ -39,67 +39,67 @@ namespace Dalratra.Forms.Reports
 
             // The first cost group is quantity, amount and one more value column. Quantity uses
             // QuantityFormat and the others use ValuesFormat, so every group's formats line up.
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(560554), Translator.Term(StringTable.StringTable.GetString2(22378)), 100, DatabaseProperties.QuantityFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(560584), Translator.Term(StringTable.StringTable.GetString2(12098)), 100, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(235154), Translator.Term(StringTable.StringTable.GetString2(12134)), 100, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(560554), Translator.Term(StringTable.StringTable.GetString2(22378)), 100, DatabaseProperties.QuantityFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(560584), Translator.Term(StringTable.StringTable.GetString2(12098)), 100, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(235154), Translator.Term(StringTable.StringTable.GetString2(12134)), 100, DatabaseProperties.ValuesFormat);
             // Each SlotHolder22 column uses the same string for key and caption. It is passed to
             // InstanceHolder67 with false and Slot13 like the other helper columns, and it closes
             // off its group.
             InstanceHolder67.Invoke(SlotHolder22.Invoke(columns, StringTable.StringTable.GetString2(112480), StringTable.StringTable.GetString2(112480), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
 
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(560612), Translator.Term(StringTable.StringTable.GetString2(22378)), 100, DatabaseProperties.QuantityFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(560644), Translator.Term(StringTable.StringTable.GetString2(12098)), 100, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(235212), Translator.Term(StringTable.StringTable.GetString2(12134)), 100, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(560612), Translator.Term(StringTable.StringTable.GetString2(22378)), 100, DatabaseProperties.QuantityFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(560644), Translator.Term(StringTable.StringTable.GetString2(12098)), 100, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(235212), Translator.Term(StringTable.StringTable.GetString2(12134)), 100, DatabaseProperties.ValuesFormat);
             InstanceHolder67.Invoke(SlotHolder22.Invoke(columns, StringTable.StringTable.GetString2(560674), StringTable.StringTable.GetString2(560674), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
 
             // This group has four visible-format columns, one more than the previous groups. The
             // second one goes through InstanceHolder67 with false and Slot13 like the helper
             // columns.
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(560684), Translator.Term(StringTable.StringTable.GetString2(33276)), 100, DatabaseProperties.QuantityFormat);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560718), Translator.Term(StringTable.StringTable.GetString2(12098)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(560750), Translator.Term(StringTable.StringTable.GetString2(560776)), 100, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(560804), Translator.Term(StringTable.StringTable.GetString2(12134)), 100, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(560684), Translator.Term(StringTable.StringTable.GetString2(33276)), 100, DatabaseProperties.QuantityFormat);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560718), Translator.Term(StringTable.StringTable.GetString2(12098)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(560750), Translator.Term(StringTable.StringTable.GetString2(560776)), 100, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(560804), Translator.Term(StringTable.StringTable.GetString2(12134)), 100, DatabaseProperties.ValuesFormat);
             InstanceHolder67.Invoke(SlotHolder22.Invoke(columns, StringTable.StringTable.GetString2(235178), StringTable.StringTable.GetString2(235178), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
 
             // This group adds four value columns and then a SlotHolder22 column. Its last AddCol
             // also goes through InstanceHolder67 with false and Slot13.
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(235318), Translator.Term(StringTable.StringTable.GetString2(560832)), 100, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(560858), Translator.Term(StringTable.StringTable.GetString2(551888)), 100, DatabaseProperties.ValuesFormat);
-            ReportGrid2.AddCol(StringTable.StringTable.GetString2(420928), Translator.Term(StringTable.StringTable.GetString2(420954)), 100, DatabaseProperties.ValuesFormat);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560882), Translator.Term(StringTable.StringTable.GetString2(34266)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(235318), Translator.Term(StringTable.StringTable.GetString2(560832)), 100, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(560858), Translator.Term(StringTable.StringTable.GetString2(551888)), 100, DatabaseProperties.ValuesFormat);
+            ReportGrid.AddCol(StringTable.StringTable.GetString2(420928), Translator.Term(StringTable.StringTable.GetString2(420954)), 100, DatabaseProperties.ValuesFormat);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560882), Translator.Term(StringTable.StringTable.GetString2(34266)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
             InstanceHolder67.Invoke(SlotHolder22.Invoke(columns, StringTable.StringTable.GetString2(235238), StringTable.StringTable.GetString2(235238), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
 
             // From here every column in each group goes through InstanceHolder67 with false and
             // Slot13. Only the first group of this run uses QuantityFormat for its first column.
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(61854), Translator.Term(StringTable.StringTable.GetString2(90522)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560070), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560128), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(61854), Translator.Term(StringTable.StringTable.GetString2(90522)), 100, DatabaseProperties.QuantityFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560070), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560128), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
             InstanceHolder67.Invoke(SlotHolder22.Invoke(columns, StringTable.StringTable.GetString2(235334), StringTable.StringTable.GetString2(235334), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
 
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(181390), Translator.Term(StringTable.StringTable.GetString2(90522)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560188), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560246), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(181390), Translator.Term(StringTable.StringTable.GetString2(90522)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560188), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560246), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
             InstanceHolder67.Invoke(SlotHolder22.Invoke(columns, StringTable.StringTable.GetString2(235398), StringTable.StringTable.GetString2(235398), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
 
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(181256), Translator.Term(StringTable.StringTable.GetString2(90522)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560306), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560368), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(181256), Translator.Term(StringTable.StringTable.GetString2(90522)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560306), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560368), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
             InstanceHolder67.Invoke(SlotHolder22.Invoke(columns, StringTable.StringTable.GetString2(235462), StringTable.StringTable.GetString2(235462), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
 
             // The last group adds three columns and, unlike the groups before it, has no trailing
             // SlotHolder22 column.
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(181062), Translator.Term(StringTable.StringTable.GetString2(90522)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560432), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Invoke(ReportGrid2.AddCol(StringTable.StringTable.GetString2(560492), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(181062), Translator.Term(StringTable.StringTable.GetString2(90522)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560432), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Invoke(ReportGrid.AddCol(StringTable.StringTable.GetString2(560492), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
 
             // This must run after all columns exist, because the header cells addressed below are
             // looked up by column index.
-            SlotHolder17.Invoke(SortOrder2.Invoke(ZipArchive.Invoke(ReportGrid2.Details, ZipArchive.Slot), SortOrder2.Slot), SlotHolder17.Slot1);
+            SlotHolder17.Invoke(SortOrder2.Invoke(ZipArchive.Invoke(ReportGrid.Details, ZipArchive.Slot), SortOrder2.Slot), SlotHolder17.Slot1);
 
             // All header cells are set by fixed row and column numbers. Inserting, removing or
             // reordering any column above shifts these positions, so the numbers in this block
             // must be updated too.
-            var headerCells = RuleScope.Invoke(ZipArchive.Invoke(ReportGrid2.Details, ZipArchive.Slot), RuleScope.Slot);
+            var headerCells = RuleScope.Invoke(ZipArchive.Invoke(ReportGrid.Details, ZipArchive.Slot), RuleScope.Slot);
             // Row 0 cells for columns 0 to 8 all get the value 2 through StateHolder92.Value14.
             // The bound is inclusive, so nine columns are affected.
             for (int col = 0; col <= 8; col++)

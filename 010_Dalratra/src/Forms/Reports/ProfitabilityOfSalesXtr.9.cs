@@ -61,7 +61,7 @@ namespace Dalratra.Forms.Reports
         private void AddReportHeader(object sender, EventArgs e)
         {
             Font fnt=new Font(this.Font.Name,12,FontStyle.Bold);
-            Tv.AddHeaderText(this.Text,Dalratra.Controls.ViewData.SideControl.Middle,fnt,Color.Black);
+            PrintView.AddHeaderText(this.Text,Dalratra.Controls.ViewData.SideControl.Middle,fnt,Color.Black);
         }
 
         private void OnFormClosing(object sender,CancelEventArgs e)
@@ -87,13 +87,13 @@ namespace Dalratra.Forms.Reports
 
         private void OnPrintClick(object sender,EventArgs e)
         {
-            ReportGrid2.Details.Header.Height=44;
+            ReportGrid.Details.Header.Height=44;
         }
         
         private void OnRefreshClick(object sender,EventArgs e)
         {
             Classes.Functions.ExcuteThis(STR.GetString2(420082));
-            PrefixText=ChoiceAdder[STR.GetString2(285846)].Checked?STR.GetString2(292450):STR.GetString2(292434);
+            PrefixText=CheckBoxes[STR.GetString2(285846)].Checked?STR.GetString2(292450):STR.GetString2(292434);
             LoadReportData();
         }
         
@@ -103,37 +103,37 @@ namespace Dalratra.Forms.Reports
             // second refresh would otherwise double them.
             totalQuantity=0;
             totalProfit=0;
-            ReportGrid2.Details.Rows.Clear();
+            ReportGrid.Details.Rows.Clear();
             SqlDataReader dr=BuildReportReader();
             // A null reader leaves the grid empty and adds no footer values.
             if (dr==null) return;
-            while (dr.Read()) FillProfitabilityRow(dr,ReportGrid2.Details);
+            while (dr.Read()) FillProfitabilityRow(dr,ReportGrid.Details);
             double f1=0;
             double f2=0;
             double f3=0;
             // The footer sums are taken from the filled grid cells, so they match what is shown
             // rather than a separate query.
-            foreach (iGRow row in ReportGrid2.Details.Rows)
+            foreach (iGRow row in ReportGrid.Details.Rows)
             {
                 f1+=EnCoding.Val(row.Cells[STR.GetString2(420928)].Value);
                 f2+=EnCoding.Val(row.Cells[STR.GetString2(235154)].Value);
                 f3+=EnCoding.Val(row.Cells[STR.GetString2(235212)].Value);
             }
             dr.Close();
-            ReportGrid2.AddFooterValue(STR.GetString2(381158),totalQuantity,DatabaseProperties.QuantityFormat).Width=150;
-            ReportGrid2.AddFooterValue(STR.GetString2(562656),f2,DatabaseProperties.ValuesFormat).Width=150;
-            ReportGrid2.AddFooterValue(STR.GetString2(381172),totalProfit,DatabaseProperties.QuantityFormat).Width=150;
-            ReportGrid2.AddFooterValue(STR.GetString2(562682),f3,DatabaseProperties.ValuesFormat).Width=150;
+            ReportGrid.AddFooterValue(STR.GetString2(381158),totalQuantity,DatabaseProperties.QuantityFormat).Width=150;
+            ReportGrid.AddFooterValue(STR.GetString2(562656),f2,DatabaseProperties.ValuesFormat).Width=150;
+            ReportGrid.AddFooterValue(STR.GetString2(381172),totalProfit,DatabaseProperties.QuantityFormat).Width=150;
+            ReportGrid.AddFooterValue(STR.GetString2(562682),f3,DatabaseProperties.ValuesFormat).Width=150;
             // The net figures are the quantity total minus the profit total and the second column
             // sum minus the third. For example, 120 and 20 give 100.
-            ReportGrid2.AddFooterValue(STR.GetString2(92778),totalQuantity-totalProfit,DatabaseProperties.QuantityFormat).Width=150;
-            ReportGrid2.AddFooterValue(STR.GetString2(562710),f2-f3,DatabaseProperties.ValuesFormat).Width=150;
-            ReportGrid2.AddFooterValue(STR.GetString2(235318),f1,DatabaseProperties.ValuesFormat).Width=150;
+            ReportGrid.AddFooterValue(STR.GetString2(92778),totalQuantity-totalProfit,DatabaseProperties.QuantityFormat).Width=150;
+            ReportGrid.AddFooterValue(STR.GetString2(562710),f2-f3,DatabaseProperties.ValuesFormat).Width=150;
+            ReportGrid.AddFooterValue(STR.GetString2(235318),f1,DatabaseProperties.ValuesFormat).Width=150;
             // This footer value comes from a separate scalar query that uses the current filter
             // condition, so it follows the same filters as the rows.
-            ReportGrid2.AddFooterValue(STR.GetString2(562748),Functions.GetNumber(string.Concat(STR.GetString2(562774),BuildFilterCondition(),STR.GetString2(562884)),DataAccessingType.Scalar),STR.GetString2(10162)).Width=150;
+            ReportGrid.AddFooterValue(STR.GetString2(562748),Functions.GetNumber(string.Concat(STR.GetString2(562774),BuildFilterCondition(),STR.GetString2(562884)),DataAccessingType.Scalar),STR.GetString2(10162)).Width=150;
             // Extra field header cells span two rows so they line up with the two-row header.
-            if (fsil49k8Apl) foreach (TowStringsValue tsv in ExtraFields) ReportGrid2.Details.Header.Cells[0,tsv.Value1].SpanRows=2;
+            if (fsil49k8Apl) foreach (TowStringsValue tsv in ExtraFields) ReportGrid.Details.Header.Cells[0,tsv.Value1].SpanRows=2;
         }
 
         private void AddSearchParameters(object sender,EventArgs e)

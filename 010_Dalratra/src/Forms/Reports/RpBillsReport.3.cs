@@ -129,15 +129,15 @@ namespace Dalratra.Forms.Reports
             // These fixed options are added before the ones read from the settings table, so they
             // are always listed first. Two overloads are used: a label with a value, or a label
             // with a flag and an expression.
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129028), StringTable.StringTable.GetString2(285516), true);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(129650), StringTable.StringTable.GetString2(285554), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(129028), StringTable.StringTable.GetString2(285516), true);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(129650), StringTable.StringTable.GetString2(285554), false);
             // This option is built from an expression that combines two terms between an opening
             // and a closing fixed piece, rather than from a plain value string.
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1024528), false, string.Concat(Term(StringTable.StringTable.GetString2(1024578)), StringTable.StringTable.GetString2(1402), Term(StringTable.StringTable.GetString2(83672)), StringTable.StringTable.GetString2(8254)));
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1024624), true, string.Concat(Term(StringTable.StringTable.GetString2(1024578)), StringTable.StringTable.GetString2(1402), Term(StringTable.StringTable.GetString2(1024670)), StringTable.StringTable.GetString2(8254)));
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1024718), true, string.Concat(Term(StringTable.StringTable.GetString2(95084)), StringTable.StringTable.GetString2(1402), Term(StringTable.StringTable.GetString2(34864)), StringTable.StringTable.GetString2(8254)));
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1024746), StringTable.StringTable.GetString2(1024776), true);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(1024808), StringTable.StringTable.GetString2(1024842), true);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1024528), false, string.Concat(Term(StringTable.StringTable.GetString2(1024578)), StringTable.StringTable.GetString2(1402), Term(StringTable.StringTable.GetString2(83672)), StringTable.StringTable.GetString2(8254)));
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1024624), true, string.Concat(Term(StringTable.StringTable.GetString2(1024578)), StringTable.StringTable.GetString2(1402), Term(StringTable.StringTable.GetString2(1024670)), StringTable.StringTable.GetString2(8254)));
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1024718), true, string.Concat(Term(StringTable.StringTable.GetString2(95084)), StringTable.StringTable.GetString2(1402), Term(StringTable.StringTable.GetString2(34864)), StringTable.StringTable.GetString2(8254)));
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1024746), StringTable.StringTable.GetString2(1024776), true);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1024808), StringTable.StringTable.GetString2(1024842), true);
 
             // The settings table is opened read-only because it is only used to drive captions and
             // options here. If it has no rows, fieldSpecs is left empty and no extra options are
@@ -160,7 +160,7 @@ namespace Dalratra.Forms.Reports
                 // The option label is the cleaned caption, but the expression wraps the raw row
                 // value between two fixed pieces. Two rows that differ only in the removed
                 // substring will give options with the same label and different expressions.
-                ChoiceAdder.AddChoice(caption, string.Concat(StringTable.StringTable.GetString2(285268), row[StringTable.StringTable.GetString2(24382)].ToString(), StringTable.StringTable.GetString2(285282)), true);
+                CheckBoxes.AddChoice(caption, string.Concat(StringTable.StringTable.GetString2(285268), row[StringTable.StringTable.GetString2(24382)].ToString(), StringTable.StringTable.GetString2(285282)), true);
             }
         }
     }

@@ -212,9 +212,9 @@ namespace Dalratra.Forms.Reports
                 + StringTable.StringTable.GetString2(1054818)
                 + BuildSummaryText()
                 + StringTable.StringTable.GetString2(5020)
-                + CurrencyOption.Value
+                + CurrencySearch2.Value
                 + StringTable.StringTable.GetString2(4984)
-                + ExchangeRateOption.Text
+                + AmountField.Text
                 + StringTable.StringTable.GetString2(1055226)
                 + BuildFilterText()
                 + StringTable.StringTable.GetString2(1055382)

@@ -116,10 +116,10 @@ namespace Dalratra.Forms.Reports
             this.TbMoreOptions.CustomColors.InnerBorderColor = System.Drawing.Color.White;
             this.TbMoreOptions.Visible = true;
             // 
-            // GBx
+            // OptionsGroup
             // 
-            this.GBx.Location = new System.Drawing.Point(0, 151);
-            this.GBx.Size = new System.Drawing.Size(852, 629);
+            this.OptionsGroup.Location = new System.Drawing.Point(0, 151);
+            this.OptionsGroup.Size = new System.Drawing.Size(852, 629);
             // 
             // TbConditions
             // 
@@ -181,10 +181,10 @@ namespace Dalratra.Forms.Reports
             // 
             this.GrpCustomize.Size = new System.Drawing.Size(848, 607);
             // 
-            // Fv
+            // Preview
             // 
-            this.Fv.Location = new System.Drawing.Point(4, 159);
-            this.Fv.Size = new System.Drawing.Size(844, 619);
+            this.Preview.Location = new System.Drawing.Point(4, 159);
+            this.Preview.Size = new System.Drawing.Size(844, 619);
             // 
             // GrExlExport
             // 
@@ -495,9 +495,9 @@ namespace Dalratra.Forms.Reports
             this.FormReady += new System.EventHandler(this.RpBillsReport_FormReady);
             this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.LoadRows);
             this.BeforePrepare += new System.EventHandler(this.RpBillsReport_BeforePrepare);
-            this.Controls.SetChildIndex(this.Fv, 0);
+            this.Controls.SetChildIndex(this.Preview, 0);
             this.Controls.SetChildIndex(this.GrExlExport, 0);
-            this.Controls.SetChildIndex(this.GBx, 0);
+            this.Controls.SetChildIndex(this.OptionsGroup, 0);
             this.Controls.SetChildIndex(this.GrpCustomize, 0);
             this.TbConsts.ResumeLayout(false);
             this.TbConsts.PerformLayout();

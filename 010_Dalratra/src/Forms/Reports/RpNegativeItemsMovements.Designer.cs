@@ -87,10 +87,10 @@ namespace Dalratra.Forms.Reports
             this.TbConsts.Controls.SetChildIndex(this.itemGroupLabel, 0);
             this.TbConsts.Controls.SetChildIndex(this.userLabel, 0);
             // 
-            // GBx
+            // OptionsGroup
             // 
-            this.GBx.Location = new System.Drawing.Point(0, 151);
-            this.GBx.Size = new System.Drawing.Size(804, 629);
+            this.OptionsGroup.Location = new System.Drawing.Point(0, 151);
+            this.OptionsGroup.Size = new System.Drawing.Size(804, 629);
             // 
             // TbMoreOptions
             // 
@@ -196,10 +196,10 @@ namespace Dalratra.Forms.Reports
             // 
             this.GrpCustomize.Size = new System.Drawing.Size(804, 607);
             // 
-            // Fv
+            // Preview
             // 
-            this.Fv.Location = new System.Drawing.Point(4, 159);
-            this.Fv.Size = new System.Drawing.Size(796, 619);
+            this.Preview.Location = new System.Drawing.Point(4, 159);
+            this.Preview.Size = new System.Drawing.Size(796, 619);
             // 
             // GrExlExport
             // 
@@ -657,9 +657,9 @@ namespace Dalratra.Forms.Reports
             this.Word = "Negative Items Movements";
             this.FormReady += new System.EventHandler(this.RpNegativeItemsMovements_FormReady);
             this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.RpNegativeItemsMovements_ReportWillBeLoad);
-            this.Controls.SetChildIndex(this.Fv, 0);
+            this.Controls.SetChildIndex(this.Preview, 0);
             this.Controls.SetChildIndex(this.GrExlExport, 0);
-            this.Controls.SetChildIndex(this.GBx, 0);
+            this.Controls.SetChildIndex(this.OptionsGroup, 0);
             this.Controls.SetChildIndex(this.GrpCustomize, 0);
             this.TbConsts.ResumeLayout(false);
             this.TbConsts.PerformLayout();

@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
         {
             InitializeComponent();
             // Shows the grid's group box so users can group rows by dragging column headers.
-            ReportGrid2.Details.GroupBox.Visible = true;
+            ReportGrid.Details.GroupBox.Visible = true;
         }
 
         private void RpNegativeItemsMovements_ReportWillBeLoad(object sender, System.ComponentModel.CancelEventArgs e)
@@ -27,7 +27,7 @@ namespace Dalratra.Forms.Reports
                 return;
             // Rows are created up front so that tb.CurrentRowIndex can index them directly while
             // reading.
-            ReportGrid2.Details.Rows.Count = tb.Count; 
+            ReportGrid.Details.Rows.Count = tb.Count; 
             string[] fieldsNames = new string[] { "dCreatedTime", "cNotes", "Y5R2kRuWHB", "i3XLu9qJ81", "zQ32vIqbSX", 
             "iLocalNo", "cLocalArName", "iLocalNo2", "cLocalArName2",
             "cArName", "cBraName", "cprojName", "cVariant1Name", "cVariant2Name", "cVariant3Name", "cUD",
@@ -37,15 +37,15 @@ namespace Dalratra.Forms.Reports
             {
                 // The row key is what OpenBill_Click opens, so a row with an empty key opens
                 // nothing.
-                ReportGrid2.Details.Rows[tb.CurrentRowIndex].Key = tb.GetString("");
+                ReportGrid.Details.Rows[tb.CurrentRowIndex].Key = tb.GetString("");
                 // Value1 holds the transaction head id that the row menus pass on. The other two
                 // values are unused here.
-                ReportGrid2.Details.Rows[tb.CurrentRowIndex].Tag = new ThreeStringsValues(tb.GetString ("iTransMatch_Head_ID"), "", "");
+                ReportGrid.Details.Rows[tb.CurrentRowIndex].Tag = new ThreeStringsValues(tb.GetString ("iTransMatch_Head_ID"), "", "");
 
                 // Every name here needs a matching column from AddField in LocalLoad, which runs
                 // on FormReady before any load.
                 foreach (string fieldName in fieldsNames)
-                    ReportGrid2.Details.Cells[tb.CurrentRowIndex, fieldName].Value = tb[fieldName];
+                    ReportGrid.Details.Cells[tb.CurrentRowIndex, fieldName].Value = tb[fieldName];
             }
         }
 
@@ -89,32 +89,32 @@ namespace Dalratra.Forms.Reports
             
             // Choice keys must match the list in BuildTitleExpression. Only the first choice
             // starts checked.
-            ChoiceAdder.AddChoice("cTransNo", true, Term("Document Numer") + " + ' ' + " + Term("Store"));
-            ChoiceAdder.AddChoice("cBarcode", false, Term("Document Numer") + " + ' ' + " + Term("Project"));
-            ChoiceAdder.AddChoice("cItemCode", false, Term("Document Numer") + " + ' ' + " + Term("Item Group"));
-            ChoiceAdder.AddChoice("cArName", false, Term("Document Numer") + " + ' ' + " + Term("Branch"));
-            ChoiceAdder.AddChoice("cIcCode", false, Term("Document Numer") + " + ' ' + " + Term("Transaction Code"));
-            ChoiceAdder.AddChoice("cIcName", false, Term("Document Numer") + " + ' ' + " + Term("Item Category"));
-            ChoiceAdder.AddChoice("cStoreName", false, Term("Document Numer") + " + ' ' + " + Term("Item MC. Second"));
-            ChoiceAdder.AddChoice("cVariant1Name", false, Term("Document Numer") + " + ' ' + " + Term("Item MC. Third"));
-            ChoiceAdder.AddChoice("cVariant2Name", false, Term("Document Numer") + " + ' ' + " + Term("Item MC. Fourth"));
+            CheckBoxes.AddChoice("cTransNo", true, Term("Document Numer") + " + ' ' + " + Term("Store"));
+            CheckBoxes.AddChoice("cBarcode", false, Term("Document Numer") + " + ' ' + " + Term("Project"));
+            CheckBoxes.AddChoice("cItemCode", false, Term("Document Numer") + " + ' ' + " + Term("Item Group"));
+            CheckBoxes.AddChoice("cArName", false, Term("Document Numer") + " + ' ' + " + Term("Branch"));
+            CheckBoxes.AddChoice("cIcCode", false, Term("Document Numer") + " + ' ' + " + Term("Transaction Code"));
+            CheckBoxes.AddChoice("cIcName", false, Term("Document Numer") + " + ' ' + " + Term("Item Category"));
+            CheckBoxes.AddChoice("cStoreName", false, Term("Document Numer") + " + ' ' + " + Term("Item MC. Second"));
+            CheckBoxes.AddChoice("cVariant1Name", false, Term("Document Numer") + " + ' ' + " + Term("Item MC. Third"));
+            CheckBoxes.AddChoice("cVariant2Name", false, Term("Document Numer") + " + ' ' + " + Term("Item MC. Fourth"));
 
             // The toolbar button and the first menu item share one handler, which opens the row's
             // source document.
             AddRpButton("").Click += new EventHandler(OpenBill_Click);
-            ReportGrid2.AddMenu("r665LjgJBG", "").Click += new EventHandler(OpenBill_Click);
+            ReportGrid.AddMenu("r665LjgJBG", "").Click += new EventHandler(OpenBill_Click);
             // The menu items for item movement and transaction list both pass the row's Tag
             // Value1.
-            ReportGrid2.AddMenu("lrGZ7KsSeQ", "cTime").Click += new EventHandler(ItemMovement_Click);
-            ReportGrid2.AddMenu("EyzuzKmsK8", "cTransNo").Click += new EventHandler(TransactionsList_Click);
+            ReportGrid.AddMenu("lrGZ7KsSeQ", "cTime").Click += new EventHandler(ItemMovement_Click);
+            ReportGrid.AddMenu("EyzuzKmsK8", "cTransNo").Click += new EventHandler(TransactionsList_Click);
         }
 
         void TransactionsList_Click(object sender, System.EventArgs e)
         {
-            if (ReportGrid2.Details.CurCell == null)
+            if (ReportGrid.Details.CurCell == null)
                 return;
 
-            ThreeStringsValues obj = ReportGrid2.Details.CurCell.Row.Tag as ThreeStringsValues;
+            ThreeStringsValues obj = ReportGrid.Details.CurCell.Row.Tag as ThreeStringsValues;
             if (obj == null)
                 return;
 
@@ -127,10 +127,10 @@ namespace Dalratra.Forms.Reports
 
         void ItemMovement_Click(object sender, System.EventArgs e)
         {
-            if (ReportGrid2.Details.CurCell == null)
+            if (ReportGrid.Details.CurCell == null)
                 return;
 
-            ThreeStringsValues obj = ReportGrid2.Details.CurCell.Row.Tag as ThreeStringsValues;
+            ThreeStringsValues obj = ReportGrid.Details.CurCell.Row.Tag as ThreeStringsValues;
             if (obj == null)
                 return;
 
@@ -142,11 +142,11 @@ namespace Dalratra.Forms.Reports
 
         void OpenBill_Click(object sender, System.EventArgs e)
         {
-            if (ReportGrid2.Details.CurCell == null)
+            if (ReportGrid.Details.CurCell == null)
                 return;
 
             // RowKey is the value stored from the reader's unnamed column during load.
-            string str = ReportGrid2.Details.CurCell.RowKey;
+            string str = ReportGrid.Details.CurCell.RowKey;
             if (Functions.NoText(str))
                 return;
 

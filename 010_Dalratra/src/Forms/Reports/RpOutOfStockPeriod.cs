@@ -177,10 +177,10 @@ namespace Dalratra.Forms.Reports
 			this.TbMoreOptions.Size = new System.Drawing.Size(286, 472);
 			this.TbMoreOptions.Visible = true;
 			// 
-			// GBx
+			// OptionsGroup
 			// 
-			this.GBx.Location = new System.Drawing.Point(0, 151);
-			this.GBx.Size = new System.Drawing.Size(804, 629);
+			this.OptionsGroup.Location = new System.Drawing.Point(0, 151);
+			this.OptionsGroup.Size = new System.Drawing.Size(804, 629);
 			// 
 			// TbConditions.CustomColors
 			// 
@@ -240,10 +240,10 @@ namespace Dalratra.Forms.Reports
 			// 
 			this.GrpCustomize.Size = new System.Drawing.Size(804, 607);
 			// 
-			// Fv
+			// Preview
 			// 
-			this.Fv.Location = new System.Drawing.Point(4, 159);
-			this.Fv.Size = new System.Drawing.Size(796, 619);
+			this.Preview.Location = new System.Drawing.Point(4, 159);
+			this.Preview.Size = new System.Drawing.Size(796, 619);
 			// 
 			// GrExlExport
 			// 
@@ -702,9 +702,9 @@ namespace Dalratra.Forms.Reports
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_Closed);
 			this.FormReady += new System.EventHandler(this.FormReady_Event);
 			this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.ReportWillBeLoad_Event);
-			this.Controls.SetChildIndex(this.Fv, 0);
+			this.Controls.SetChildIndex(this.Preview, 0);
 			this.Controls.SetChildIndex(this.GrExlExport, 0);
-			this.Controls.SetChildIndex(this.GBx, 0);
+			this.Controls.SetChildIndex(this.OptionsGroup, 0);
 			this.Controls.SetChildIndex(this.GrpCustomize, 0);
 			this.TbConsts.ResumeLayout(false);
 			this.TbConsts.PerformLayout();
@@ -751,25 +751,25 @@ namespace Dalratra.Forms.Reports
 			AddField(StringTable.StringTable.GetString2(380986), "U_LSCM_LikesNo", false);
 			AddField(StringTable.StringTable.GetString2(45230), "U_LSCM_FirstCard", true);
 			
-			ChoiceAdder.AddChoice("PuestoOperacion", true, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("Almacén") + StringTable.StringTable.GetString2(15662));
-			ChoiceAdder.AddChoice("Whs", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("Puesto Operación") + StringTable.StringTable.GetString2(15662));
-			ChoiceAdder.AddChoice("ItemCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnVentas") + StringTable.StringTable.GetString2(15662));
-			ChoiceAdder.AddChoice("GroupCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("Proyecto") + StringTable.StringTable.GetString2(15662));
-			ChoiceAdder.AddChoice("JrnlMemo", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnInventario") + StringTable.StringTable.GetString2(15662));
-			ChoiceAdder.AddChoice("BranchId", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnCompras") + StringTable.StringTable.GetString2(15662));
-			ChoiceAdder.AddChoice("ProjCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnFabricacion") + StringTable.StringTable.GetString2(15662));
-			ChoiceAdder.AddChoice("AcctCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnAbastecimiento") + StringTable.StringTable.GetString2(15662));
-			ChoiceAdder.AddChoice("OcrCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParámetroDeArtículoEtapaDeVida") + StringTable.StringTable.GetString2(15662));
+			CheckBoxes.AddChoice("PuestoOperacion", true, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("Almacén") + StringTable.StringTable.GetString2(15662));
+			CheckBoxes.AddChoice("Whs", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("Puesto Operación") + StringTable.StringTable.GetString2(15662));
+			CheckBoxes.AddChoice("ItemCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnVentas") + StringTable.StringTable.GetString2(15662));
+			CheckBoxes.AddChoice("GroupCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("Proyecto") + StringTable.StringTable.GetString2(15662));
+			CheckBoxes.AddChoice("JrnlMemo", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnInventario") + StringTable.StringTable.GetString2(15662));
+			CheckBoxes.AddChoice("BranchId", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnCompras") + StringTable.StringTable.GetString2(15662));
+			CheckBoxes.AddChoice("ProjCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnFabricacion") + StringTable.StringTable.GetString2(15662));
+			CheckBoxes.AddChoice("AcctCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParametroDeArticuloEnAbastecimiento") + StringTable.StringTable.GetString2(15662));
+			CheckBoxes.AddChoice("OcrCode", false, Term(StringTable.StringTable.GetString2(524014)) + StringTable.StringTable.GetString2(15652) + Term("ParámetroDeArtículoEtapaDeVida") + StringTable.StringTable.GetString2(15662));
 			
-			// The currency button is removed first, through CurrencyOption.Parent, while
-			// CurrencyOption is still attached. After CurrencyOption itself is removed, its Parent
+			// The currency button is removed first, through CurrencySearch2.Parent, while
+			// CurrencySearch2 is still attached. After CurrencySearch2 itself is removed, its Parent
 			// is no longer that container.
-			CurrencyOption.Parent.Controls.Remove(CurrencyOption.mBt);
-			CurrencyOption.Parent.Controls.Remove(CurrencyOption);
-			ExchangeRateOption.Parent.Controls.Remove(ExchangeRateOption);
+			CurrencySearch2.Parent.Controls.Remove(CurrencySearch2.mBt);
+			CurrencySearch2.Parent.Controls.Remove(CurrencySearch2);
+			AmountField.Parent.Controls.Remove(AmountField);
 			
-			ReportGrid2.Details.AddMenuItem(StringTable.StringTable.GetString2(569518), Term(StringTable.StringTable.GetString2(272484))).Click += new System.EventHandler(OpenItem_Click);
-			ReportGrid2.Details.AddMenuItem(StringTable.StringTable.GetString2(569526), Term(StringTable.StringTable.GetString2(344004))).Click += new System.EventHandler(OpenCommand_Click);
+			ReportGrid.Details.AddMenuItem(StringTable.StringTable.GetString2(569518), Term(StringTable.StringTable.GetString2(272484))).Click += new System.EventHandler(OpenItem_Click);
+			ReportGrid.Details.AddMenuItem(StringTable.StringTable.GetString2(569526), Term(StringTable.StringTable.GetString2(344004))).Click += new System.EventHandler(OpenCommand_Click);
 		}
 		#endregion
 		#region Get and Set Filter
@@ -778,8 +778,8 @@ namespace Dalratra.Forms.Reports
 		/// </summary>
 		private string GetSelectedRowKey()
 		{
-			if(ReportGrid2.Details.CurRow == null) return "";
-			return ReportGrid2.Details.CurRow.Key;
+			if(ReportGrid.Details.CurRow == null) return "";
+			return ReportGrid.Details.CurRow.Key;
 		}
 		
 		private void OpenCommand_Click(object c, System.EventArgs e)
@@ -948,10 +948,10 @@ namespace Dalratra.Forms.Reports
 		{
 			// At least one grouping choice must be checked. If none is, the tip is shown and
 			// nothing is queried.
-			if(ChoiceAdder.CheckedItems.Count == 0)
+			if(CheckBoxes.CheckedItems.Count == 0)
 			{
 				TipExpander.IsExpand = true;
-				ShowTip(ChoiceAdder, Term("MsgErrorSelectChoiceToShow"));
+				ShowTip(CheckBoxes, Term("MsgErrorSelectChoiceToShow"));
 			}
 			else
 			{
@@ -965,14 +965,14 @@ namespace Dalratra.Forms.Reports
 				string caller;
 				// Walks the columns backwards so RemoveAt does not shift columns not yet visited.
 				// Column 0 and the four category columns are kept.
-				for(int i = ReportGrid2.Details.Cols.Count - 1; i > 0; i--)
+				for(int i = ReportGrid.Details.Cols.Count - 1; i > 0; i--)
 				{
-					string det = ReportGrid2.Details.Cols[i].Key.Trim();
+					string det = ReportGrid.Details.Cols[i].Key.Trim();
 					if(det == "category" || det == "categoryB" || det == "categoryC" || det == "categoryD")
 					{
 						continue;
 					}
-					ReportGrid2.Details.Cols.RemoveAt(i);
+					ReportGrid.Details.Cols.RemoveAt(i);
 				}
 				caller = BuildQuery();
 				reader = Functions.ThreadGetTbReader(caller);
@@ -1006,22 +1006,22 @@ namespace Dalratra.Forms.Reports
 			if(addedCategories.IndexOf(category) < 0)
 			{
 				addedCategories.Add(category);
-				ReportGrid2.Details.Cols.Add(category, SortArt);
+				ReportGrid.Details.Cols.Add(category, SortArt);
 			}
 			i = addedGroups.IndexOf(SortGru);
 			if(i < 0)
 			{
 				// The row key is SortGru. GetSelectedRowKey passes this key to the context menu
 				// commands.
-				i = ReportGrid2.Details.Rows.Add().Index;
+				i = ReportGrid.Details.Rows.Add().Index;
 				addedGroups.Add(SortGru);
-				ReportGrid2.Details.Rows[i].Key = SortGru;
-				ReportGrid2.Details.Cells[i, "Código Proveedor"].Value = reader["Código Proveedor"];
-				ReportGrid2.Details.Cells[i, "Nombre"].Value = reader["Nombre"];
-				ReportGrid2.Details.Cells[i, StringTable.StringTable.GetString2(380986)].Value = reader[StringTable.StringTable.GetString2(380986)];
-				ReportGrid2.Details.Cells[i, StringTable.StringTable.GetString2(45230)].Value = reader[StringTable.StringTable.GetString2(45230)];
+				ReportGrid.Details.Rows[i].Key = SortGru;
+				ReportGrid.Details.Cells[i, "Código Proveedor"].Value = reader["Código Proveedor"];
+				ReportGrid.Details.Cells[i, "Nombre"].Value = reader["Nombre"];
+				ReportGrid.Details.Cells[i, StringTable.StringTable.GetString2(380986)].Value = reader[StringTable.StringTable.GetString2(380986)];
+				ReportGrid.Details.Cells[i, StringTable.StringTable.GetString2(45230)].Value = reader[StringTable.StringTable.GetString2(45230)];
 			}
-			ReportGrid2.Details.Cells[i, category].Value = reader[StringTable.StringTable.GetString2(1152650)];
+			ReportGrid.Details.Cells[i, category].Value = reader[StringTable.StringTable.GetString2(1152650)];
 		}
 		/// <summary>
 		/// Loads the result in batches of 20 rows per tick so the grid stays responsive. A tick

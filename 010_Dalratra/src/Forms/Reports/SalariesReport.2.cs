@@ -17,10 +17,10 @@ namespace Dalratra.Forms.Reports
             // stays 0.0 and NetSalary is given zero.
             foreach (StringAndBool Sb in salaryItems)
             {
-                Strings4Doubles3 d = FindCalculationTypeAndValue(ReportGrid2.Details.Cells[Row, Sb.StringValue]);
+                Strings4Doubles3 d = FindCalculationTypeAndValue(ReportGrid.Details.Cells[Row, Sb.StringValue]);
                 // When FindCalculationTypeAndValue gives no text in Value1, the raw cell value is
                 // used; otherwise its computed Number replaces the cell value for this item.
-                double CurrentSalary = Functions.NoText(d.Value1) ? Functions.CNumber(ReportGrid2.Details.Cells[Row, Sb.StringValue].Value) : d.Number;
+                double CurrentSalary = Functions.NoText(d.Value1) ? Functions.CNumber(ReportGrid.Details.Cells[Row, Sb.StringValue].Value) : d.Number;
 
                 S += CurrentSalary;
             }
@@ -45,11 +45,11 @@ namespace Dalratra.Forms.Reports
         private void OnFormLoad(object sender, System.EventArgs e)
         {
             // The button, the exchange rate option and the currency option itself are taken out of
-            // their shared parent. The CurrencyOption reference is still read here, so it is
+            // their shared parent. The CurrencySearch2 reference is still read here, so it is
             // removed last.
-            this.CurrencyOption.Parent.Controls.Remove(this.CurrencyOption.mBt);
-            this.CurrencyOption.Parent.Controls.Remove(this.ExchangeRateOption);
-            this.CurrencyOption.Parent.Controls.Remove(this.CurrencyOption);
+            this.CurrencySearch2.Parent.Controls.Remove(this.CurrencySearch2.mBt);
+            this.CurrencySearch2.Parent.Controls.Remove(this.AmountField);
+            this.CurrencySearch2.Parent.Controls.Remove(this.CurrencySearch2);
             CustomizeReport();
         }
 
@@ -57,7 +57,7 @@ namespace Dalratra.Forms.Reports
         {
             // The column key is upper-cased before it is compared, so the check column is matched
             // whatever the case of its key. Only a mouse-up on that column toggles the row.
-            if (Functions.CString(ReportGrid2.Details.Cols[e.ColIndex].Key).ToUpper() == StringTable.StringTable.GetString2(10288))
+            if (Functions.CString(ReportGrid.Details.Cols[e.ColIndex].Key).ToUpper() == StringTable.StringTable.GetString2(10288))
                 ToggleRowCheck(e.RowIndex);
         }
 
@@ -65,28 +65,28 @@ namespace Dalratra.Forms.Reports
         {
             // With no current cell, the lookup of its column and row below would fail, so the key
             // is ignored.
-            if (ReportGrid2.Details.CurCell == null) return;
+            if (ReportGrid.Details.CurCell == null) return;
 
             // The space bar only toggles when the current cell is in the check column; other keys
             // and columns keep their normal grid behaviour.
-            if (e.KeyCode == System.Windows.Forms.Keys.Space && Functions.CString(ReportGrid2.Details.CurCell.Col.Key).ToUpper() == StringTable.StringTable.GetString2(10288))
-                ToggleRowCheck(ReportGrid2.Details.CurCell.RowIndex);
+            if (e.KeyCode == System.Windows.Forms.Keys.Space && Functions.CString(ReportGrid.Details.CurCell.Col.Key).ToUpper() == StringTable.StringTable.GetString2(10288))
+                ToggleRowCheck(ReportGrid.Details.CurCell.RowIndex);
         }
 
 
         void ToggleRowCheck(int Row)
         {
-            int Minus = Functions.CInt(this.ReportGrid2.Details.Cells[Row, StringTable.StringTable.GetString2(6306)].Value);
+            int Minus = Functions.CInt(this.ReportGrid.Details.Cells[Row, StringTable.StringTable.GetString2(6306)].Value);
             // Flips the check cell between 0 and 1: (0-1)*-1 = 1 and (1-1)*-1 = 0. A value other
             // than 0 or 1 does not land on 0 or 1, for example 2 becomes -1.
             Minus = (Minus - 1) * -1;
-            this.ReportGrid2.Details.Cells[Row, StringTable.StringTable.GetString2(6306)].Value = Minus;
+            this.ReportGrid.Details.Cells[Row, StringTable.StringTable.GetString2(6306)].Value = Minus;
         }
 
         void CustomizeReport()
         {
             this.AddField(StringTable.StringTable.GetString2(6306), true);
-            TenTec.Windows.iGridLib.iGCol newCell7 = this.ReportGrid2.Details.Cols[StringTable.StringTable.GetString2(6306)];
+            TenTec.Windows.iGridLib.iGCol newCell7 = this.ReportGrid.Details.Cols[StringTable.StringTable.GetString2(6306)];
 
             // The column is read-only, so the grid never toggles it by itself. Clicks and the
             // space bar reach the value only through ToggleRowCheck.
@@ -96,9 +96,9 @@ namespace Dalratra.Forms.Reports
             newCell7.Width = 50;
             // The handlers are attached once here; calling CustomizeReport again would attach them
             // twice, and each click would then toggle twice and leave the value unchanged.
-            this.ReportGrid2.Details.CellMouseUp += new TenTec.Windows.iGridLib.iGCellMouseUpEventHandler(OnGridCellMouseUp);
+            this.ReportGrid.Details.CellMouseUp += new TenTec.Windows.iGridLib.iGCellMouseUpEventHandler(OnGridCellMouseUp);
 
-            this.ReportGrid2.Details.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+            this.ReportGrid.Details.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
 
             this.AddField(StringTable.StringTable.GetString2(19160), StringTable.StringTable.GetString2(150778), false, StringTable.StringTable.GetString2(10162));
             AddField(StringTable.StringTable.GetString2(145942), StringTable.StringTable.GetString2(112104), true);
@@ -123,16 +123,16 @@ namespace Dalratra.Forms.Reports
             AddField(StringTable.StringTable.GetString2(147366), StringTable.StringTable.GetString2(147366), false);
             AddField(StringTable.StringTable.GetString2(147264), StringTable.StringTable.GetString2(147264), false);
 
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(140670), StringTable.StringTable.GetString2(140670), true);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(140698), StringTable.StringTable.GetString2(140730), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(494048), StringTable.StringTable.GetString2(494084), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(140830), StringTable.StringTable.GetString2(140870), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(140962), StringTable.StringTable.GetString2(141024), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(141132), StringTable.StringTable.GetString2(141166), false);
-            ChoiceAdder.AddChoice(StringTable.StringTable.GetString2(24972), StringTable.StringTable.GetString2(63316), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(140670), StringTable.StringTable.GetString2(140670), true);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(140698), StringTable.StringTable.GetString2(140730), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(494048), StringTable.StringTable.GetString2(494084), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(140830), StringTable.StringTable.GetString2(140870), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(140962), StringTable.StringTable.GetString2(141024), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(141132), StringTable.StringTable.GetString2(141166), false);
+            CheckBoxes.AddChoice(StringTable.StringTable.GetString2(24972), StringTable.StringTable.GetString2(63316), false);
             // Subscribed after all choices are added, so the AddChoice calls above cannot trigger
             // the dependency handler.
-            ChoiceAdder.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(OnChoiceItemChecked);
+            CheckBoxes.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(OnChoiceItemChecked);
 
 
 
@@ -148,9 +148,9 @@ namespace Dalratra.Forms.Reports
             // choice then unchecks this one, so the dependent choice is never left checked on its
             // own.
             if (e.Item.Text == StringTable.StringTable.GetString2(140962) && e.Item.Checked)
-                ChoiceAdder[StringTable.StringTable.GetString2(140830)].Checked = true;
-            else if (ChoiceAdder.Items.IndexOfKey(StringTable.StringTable.GetString2(140962)) > 0 && e.Item.Text == StringTable.StringTable.GetString2(140830) && !e.Item.Checked)
-                ChoiceAdder[StringTable.StringTable.GetString2(140962)].Checked = false;
+                CheckBoxes[StringTable.StringTable.GetString2(140830)].Checked = true;
+            else if (CheckBoxes.Items.IndexOfKey(StringTable.StringTable.GetString2(140962)) > 0 && e.Item.Text == StringTable.StringTable.GetString2(140830) && !e.Item.Checked)
+                CheckBoxes[StringTable.StringTable.GetString2(140962)].Checked = false;
         }
 
         bool GetExpenses(string lkp)

@@ -99,7 +99,7 @@ namespace Dalratra.Forms.Reports
 
             // The column is created only on first use. Later rows reuse it, so the heading and
             // format are fixed by the first call for that key.
-            if (!ReportGrid2.Details.Cols.KeyExists(n))
+            if (!ReportGrid.Details.Cols.KeyExists(n))
             {
                 if (dbl)
                 {
@@ -132,11 +132,11 @@ namespace Dalratra.Forms.Reports
             // FormatDateTime instead of the raw value. A non-DateTime value there becomes an empty
             // cell.
             if (FieldIsRTL(n))
-                ReportGrid2.Details.Cells[gr, n].Value = FormatDateTime(v);
+                ReportGrid.Details.Cells[gr, n].Value = FormatDateTime(v);
             else
-                ReportGrid2.Details.Cells[gr, n].Value = v;
+                ReportGrid.Details.Cells[gr, n].Value = v;
 
-            return ReportGrid2.Details.Cells[gr, n];
+            return ReportGrid.Details.Cells[gr, n];
         }
         private void OnOpeningInitializeButtons(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -182,9 +182,9 @@ namespace Dalratra.Forms.Reports
             if (c == null)
                 return;
             // With no current row, the stopping cards form stays open without a preset agent.
-            if (ReportGrid2.Details.CurRow == null)
+            if (ReportGrid.Details.CurRow == null)
                 return;
-            c.SrhAgent.DefaultValue = ReportGrid2.Details.CurRow.Key;
+            c.SrhAgent.DefaultValue = ReportGrid.Details.CurRow.Key;
         }
 
 

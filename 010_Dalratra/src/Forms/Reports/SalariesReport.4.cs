@@ -17,14 +17,14 @@ namespace Dalratra.Forms.Reports
             int SC = 0;
             string EC = (sender as Control).downTag(EmployeesColumnsNames.EmpID);
             if (!Functions.NoText(EC))
-                foreach (iGRow row in ReportGrid2.Details.Rows)
+                foreach (iGRow row in ReportGrid.Details.Rows)
                     if (Functions.CBoolean(row.Cells["Slip"].Value) == true)
                     {
                         string CC = "";
                         int D1 = 0, D2 = 0;
                         double NU = 0;
                         List<Strings4Doubles3> SL = new List<Strings4Doubles3>();
-                        foreach (iGCol col in ReportGrid2.Details.Cols)
+                        foreach (iGCol col in ReportGrid.Details.Cols)
                         {
                             // Inside the switch, continue moves on to the next column, so these
                             // special columns never reach the slip item list below.
@@ -125,8 +125,8 @@ namespace Dalratra.Forms.Reports
                 if (!jobSearch.IsEmpty)
                     _Conds = _Conds + " AND a.Sympos = " + SqlText(jobSearch.Value);
                 // A date value of 10 or less is taken as unset and adds no date filter.
-                if (AltDateHolder.DateValue > 10)
-                    _Conds = _Conds + " AND (t.New_Date < " + AltDateHolder.DateValue.ToString() + ")";
+                if (ClosingDate.DateValue > 10)
+                    _Conds = _Conds + " AND (t.New_Date < " + ClosingDate.DateValue.ToString() + ")";
                 reader = Functions.GetTBReader("SELECT DISTINCT t.Data_No_,a.AgentName,t.Date_Work FROM agents_timesheet t INNER JOIN agents a ON t.Data_No_ = a.No WHERE TRUE " + _Conds, DataAccessingType.Query);
                 if (reader != null)
                     if (reader.Count > 0)
@@ -138,8 +138,8 @@ namespace Dalratra.Forms.Reports
                         refreshTimer.Start();
                     }
             }
-            AddValueToHeader(DateSource);
-            AddValueToHeader(AltDateHolder);
+            AddValueToHeader(FromDate2);
+            AddValueToHeader(ClosingDate);
             AddValueToHeader(agentSearch);
             #endregion
         }
@@ -171,10 +171,10 @@ namespace Dalratra.Forms.Reports
         {
             if (!this["HWideQude"])
                 return;
-            iGRow HT = ReportGrid2.Details.Rows.Add();
+            iGRow HT = ReportGrid.Details.Rows.Add();
             HT.Cells[DesignerRowKeys.Header].Value = Term("خطوات الترقى");
             HT.Font = new Font(Font, FontStyle.Bold);
-            foreach (iGCol col in ReportGrid2.Details.Cols)
+            foreach (iGCol col in ReportGrid.Details.Cols)
             {
                 bool IsVS = EIildY2k2DF.IndexOf(col.Key) >= 0;
                 // Only columns after index 21, or those named in EIildY2k2DF, get a total; earlier
@@ -182,7 +182,7 @@ namespace Dalratra.Forms.Reports
                 if (col.Index > 21 || IsVS)
                 {
                     string Q1 = col.Key;
-                    if (ReportGrid2.Details.Cols.KeyExists(Q1))
+                    if (ReportGrid.Details.Cols.KeyExists(Q1))
                     {
                         // The employee number column is numeric but is never totalled.
                         if (Q1 == DatabaseValues.AgentNo)
@@ -195,9 +195,9 @@ namespace Dalratra.Forms.Reports
                             // Columns outside the listed set stop summing at the first non-numeric
                             // cell, so their total covers only the leading run of numeric rows;
                             // listed columns sum all rows, with non-numbers read through CNumber.
-                            if (!IsVS && !Functions.IsNumber(ReportGrid2.Details.Cells[j, Q1].Value))
+                            if (!IsVS && !Functions.IsNumber(ReportGrid.Details.Cells[j, Q1].Value))
                                 break;
-                            Total += Functions.CNumber(ReportGrid2.Details.Cells[j, Q1].Value);
+                            Total += Functions.CNumber(ReportGrid.Details.Cells[j, Q1].Value);
                         }
                         HT.Cells[Q1].Value = Total.ToString(DatabaseProperties.ValuesFormat);
                         HT.Cells[Q1].AuxValue = Total;

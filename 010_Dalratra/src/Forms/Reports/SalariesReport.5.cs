@@ -34,35 +34,35 @@ namespace Dalratra.Forms.Reports {
 		void AddEmployeeRow() {
             // Index is the grid row that every later Fill and SetCellValue2 call writes into, so
             // it must be taken before any cell is touched.
-            int Index = LambdaTwoStateHolder.GetIndex(RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Cells), RowFactory.DefaultColumn), LambdaTwoStateHolder.ColumnName);
+            int Index = LambdaTwoStateHolder.GetIndex(RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), RowFactory.DefaultColumn), LambdaTwoStateHolder.ColumnName);
             ValuesCollection Fields = new ValuesCollection();
             string Currency = reader.GetString(StringTable.StringTable.GetString2(24432));
             // Rate stays 1.0 when the employee has no currency, so foreign extra values then count
             // at face value.
             double Rate = 1.0;
             if (ProductCategories.Compare(Currency, ProductCategories.Delimiter) > 0) Rate = DatabaseValues.CurrencyRate(Currency);
-            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), reader.GetString(StringTable.StringTable.GetString2(147080)), CommandHolder.Rho);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(6306), PropertyHolder.CellOptions), true, ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(19160), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(19160)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(145942), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(145942)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(146286), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(146286)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(45230), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(45230)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(85490), PropertyHolder.CellOptions), Functions.CBoolean(reader[StringTable.StringTable.GetString2(85490)]) ? Term(StringTable.StringTable.GetString2(248898)) : Term(StringTable.StringTable.GetString2(249018)), ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493756), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493756)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493806), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493806)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493838), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493838)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493864), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493864)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493888), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493888)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493920), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493920)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493952), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493952)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493984), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493984)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(494016), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(494016)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147102), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147102)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147136), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147136)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147354), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147354)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147366), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147366)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147264), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147264)], ValueSetter.DefaultStyle2);
-            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Rho);
+            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), reader.GetString(StringTable.StringTable.GetString2(147080)), CommandHolder.Rho);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(6306), PropertyHolder.CellOptions), true, ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(19160), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(19160)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(145942), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(145942)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(146286), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(146286)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(45230), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(45230)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(85490), PropertyHolder.CellOptions), Functions.CBoolean(reader[StringTable.StringTable.GetString2(85490)]) ? Term(StringTable.StringTable.GetString2(248898)) : Term(StringTable.StringTable.GetString2(249018)), ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493756), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493756)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493806), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493806)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493838), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493838)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493864), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493864)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493888), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493888)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493920), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493920)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493952), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493952)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493984), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493984)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(494016), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(494016)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147102), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147102)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147136), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147136)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147354), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147354)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147366), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147366)], ValueSetter.DefaultStyle2);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147264), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147264)], ValueSetter.DefaultStyle2);
+            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Rho);
             string Query = GetSalariesReportQueryWithExtraValues(reader.GetString(StringTable.StringTable.GetString2(6330)), Index);
             // LastRowTime carries a date across salary rows. It is passed to
             // GetExtraValuesOfEmployee and written into the kind-17 column.
@@ -85,9 +85,9 @@ namespace Dalratra.Forms.Reports {
                     }
                     // The first row whose key matches LastID only records its time and the key.
                     // Later rows merge their date with the stored one.
-                    if (StringMatcher.MatchesText(LastID, TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), TextConverter.RowKey), StringMatcher.TextComparer)) {
+                    if (StringMatcher.MatchesText(LastID, TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), TextConverter.RowKey), StringMatcher.TextComparer)) {
                         LastRowTime = R[StringTable.StringTable.GetString2(138786)];
-                        LastID = TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), TextConverter.RowKey);
+                        LastID = TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), TextConverter.RowKey);
                     } else if (R[StringTable.StringTable.GetString2(138786)] is DateTime) {
                         if (LastRowTime is DateTime) {
                             DateTime Date = (DateTime)LastRowTime;
@@ -111,13 +111,13 @@ namespace Dalratra.Forms.Reports {
 
                     // Proration needs the option on and both period dates set. Otherwise the
                     // stored net salary is used unchanged.
-                    if (this[StringTable.StringTable.GetString2(140830)] && DateSource.DateValue > 5 && AltDateHolder.DateValue > 5) {
+                    if (this[StringTable.StringTable.GetString2(140830)] && FromDate2.DateValue > 5 && ClosingDate.DateValue > 5) {
                         // Only the part that gets prorated is scaled. The remainder (first column
                         // minus prorated part) and the column added in the next lines are kept
                         // whole.
                         double IntervalBaseSalary = R.GetDouble(StringTable.StringTable.GetString2(141674)) - R.GetDouble(StringTable.StringTable.GetString2(141734));
                         NetSalary = R.GetDouble(StringTable.StringTable.GetString2(141734));
-                        double Days = AltDateHolder.DateValue - DateSource.DateValue + 1;
+                        double Days = ClosingDate.DateValue - FromDate2.DateValue + 1;
                         // Casting toDate to int drops any time of day before the inclusive day
                         // count.
                         double JFV = (int)toDate - fromDate + 1;
@@ -215,8 +215,8 @@ namespace Dalratra.Forms.Reports {
                                             // the same three conditions hold, so the shown base
                                             // stays in step with the prorated net.
                                             double BaseValue = R.GetDouble(Name);
-                                            if (this[StringTable.StringTable.GetString2(140830)] && DateSource.DateValue > 5 && AltDateHolder.DateValue > 5) {
-                                                double Days = AltDateHolder.DateValue - DateSource.DateValue + 1;
+                                            if (this[StringTable.StringTable.GetString2(140830)] && FromDate2.DateValue > 5 && ClosingDate.DateValue > 5) {
+                                                double Days = ClosingDate.DateValue - FromDate2.DateValue + 1;
                                                 double JFV = (int)toDate - fromDate + 1;
                                                 BaseValue *= JFV / Days;
                                             }
@@ -279,7 +279,7 @@ namespace Dalratra.Forms.Reports {
                 string V4 = "", V5 = SessionToken.Format(ref NetSalary, SessionToken.Current);
                 foreach (string s in InstanceHolder73.Split(V5, new char[] { '.' }, InstanceHolder73.Slot01))
                     if (Functions.NoText(V4)) V4 = NumberToString.GetNumberString((long)EnCoding.Val(s), "", false);
-                ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493730), PropertyHolder.CellOptions), V4, ValueSetter.DefaultStyle2);
+                ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493730), PropertyHolder.CellOptions), V4, ValueSetter.DefaultStyle2);
             }
             if (hasExtraFields) {
 
@@ -296,12 +296,12 @@ namespace Dalratra.Forms.Reports {
                             else
                                 Query2 = PublisherHolder.Replace(Query2, Gr.Value1, InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1378), SqlText(reader.GetString(Gr.Value2)), StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), PublisherHolder.ReplaceCall);
                         }
-                        ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid2.Details, GridAccess.CellsKey), Index, Field.Value1, PropertyHolder.CellOptions), Functions.GetObject(Query2, DataAccessingType.Full), ValueSetter.DefaultStyle2);
+                        ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, Field.Value1, PropertyHolder.CellOptions), Functions.GetObject(Query2, DataAccessingType.Full), ValueSetter.DefaultStyle2);
                     }
                 }
             }
             // Stores the collected Fields on the row last, after all cells are filled.
-            ValueSetter.SetCellValue2(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid2.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), Fields, ValueSetter.Language);
+            ValueSetter.SetCellValue2(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), Fields, ValueSetter.Language);
         }
     }
 	#endregion

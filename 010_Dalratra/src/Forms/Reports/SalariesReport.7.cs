@@ -88,7 +88,7 @@ namespace Dalratra.Forms.Reports
 			// 
 			// Tv
 			// 
-			Tv.Size = new System.Drawing.Size(868, 499);
+			PrintView.Size = new System.Drawing.Size(868, 499);
 			// 
 			// TbMoreOptions
 			// 
@@ -127,10 +127,10 @@ namespace Dalratra.Forms.Reports
 			TbMoreOptions.Size = new System.Drawing.Size(286, 26);
 			TbMoreOptions.Visible = true;
 			// 
-			// GBx
+			// OptionsGroup
 			// 
-			GBx.Location = new System.Drawing.Point(0, 151);
-			GBx.Size = new System.Drawing.Size(852, 629);
+			OptionsGroup.Location = new System.Drawing.Point(0, 151);
+			OptionsGroup.Size = new System.Drawing.Size(852, 629);
 			// 
 			// TbConditions
 			// 
@@ -187,10 +187,10 @@ namespace Dalratra.Forms.Reports
 			// 
 			GrpCustomize.Size = new System.Drawing.Size(848, 504);
 			// 
-			// Fv
+			// Preview
 			// 
-			Fv.Location = new System.Drawing.Point(4, 159);
-			Fv.Size = new System.Drawing.Size(844, 619);
+			Preview.Location = new System.Drawing.Point(4, 159);
+			Preview.Size = new System.Drawing.Size(844, 619);
 			// 
 			// agentSearch
 			// 
@@ -547,9 +547,9 @@ namespace Dalratra.Forms.Reports
 			ViewRefreshButton = true;
 			Word = StringTable.StringTable.GetString2(501190);
 			ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(OnOpeningInitializeButtons);
-			this.Controls.SetChildIndex(Fv, 0);
+			this.Controls.SetChildIndex(Preview, 0);
 			this.Controls.SetChildIndex(GrpCustomize, 0);
-			this.Controls.SetChildIndex(GBx, 0);
+			this.Controls.SetChildIndex(OptionsGroup, 0);
 			TbConsts.ResumeLayout(false);
 			TbConsts.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(TbReport)).EndInit();

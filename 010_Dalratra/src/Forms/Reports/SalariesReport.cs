@@ -15,7 +15,7 @@ namespace Dalratra.Forms.Reports {
 	public partial class SalariesReport: Dalratra.Forms.Inherits.FinalReport {
 		/// <summary>
 		/// Event handler that fills the sender, which must be an EntryBond, with one debit/credit
-		/// line pair per salary amount of each enabled row in ReportGrid2.
+		/// line pair per salary amount of each enabled row in ReportGrid.
 		/// </summary>
 		void FillEntryGrid(object sender, System.EventArgs e) {
 			string BiWalletGuid = DatabaseProperties.GetGuidOption("BiWalletGuid");
@@ -38,14 +38,14 @@ namespace Dalratra.Forms.Reports {
 			// Guid-keyed columns are flagged true and get their account from the stored name or
 			// option, and the six named types are flagged false and use WalletGuidToPrint. All
 			// other columns are skipped.
-			foreach (iGCol col in ReportGrid2.Details.Cols) if (Functions.IsGuid(col.Key)) salaryItems.Add(new StringAndBool(col.Key, true)); else {
+			foreach (iGCol col in ReportGrid.Details.Cols) if (Functions.IsGuid(col.Key)) salaryItems.Add(new StringAndBool(col.Key, true)); else {
 					string type = col.Key.ToUpper();
 					if (type == null || (!type.Equals("EdARAg", Ops.OrdinalIgnoreCase) && !type.Equals("EdAGG", Ops.OrdinalIgnoreCase) && !type.Equals("EdWAGFund", Ops.OrdinalIgnoreCase) && !type.Equals("EdETF", Ops.OrdinalIgnoreCase) && !type.Equals("EdETF2", Ops.OrdinalIgnoreCase) && !type.Equals("EdSCF", Ops.OrdinalIgnoreCase))) continue;
 					salaryItems.Add(new StringAndBool(col.Key, false));
 				}
 			// Without a "ssmnDepositBonus" column nothing is written, though salaryItems has
 			// already been rebuilt.
-			if (!ReportGrid2.Details.Cols.KeyExists("ssmnDepositBonus")) return;
+			if (!ReportGrid.Details.Cols.KeyExists("ssmnDepositBonus")) return;
 			EntryBond entry = (EntryBond)sender;
 			// Totals are suspended while cells are written and recomputed once by SetTotals at the
 			// end, so BreakSetTotal must be reset before that call.
@@ -53,30 +53,30 @@ namespace Dalratra.Forms.Reports {
 			string DepositDescription = DatabaseProperties.GetOption("WalletGuidToPrint")["TotalDescription"].StringValue;
 			// Keeps 25 spare rows beyond the report row count, for example 40 report rows give at
 			// least 65 entry rows.
-			if (entry.EGrd.Rows.Count < ReportGrid2.Details.Rows.Count + 25) XtrGridTools.SetRowsCount(ReportGrid2.Details.Rows.Count + 25, entry.EGrd);
-			entry.InDate.Value = AltDateHolder.Value;
+			if (entry.EGrd.Rows.Count < ReportGrid.Details.Rows.Count + 25) XtrGridTools.SetRowsCount(ReportGrid.Details.Rows.Count + 25, entry.EGrd);
+			entry.InDate.Value = ClosingDate.Value;
 			int idx = 0;
-			for (int row = 0; row < ReportGrid2.Details.Rows.Count; row++) {
+			for (int row = 0; row < ReportGrid.Details.Rows.Count; row++) {
 				// These values carry from the debit line to its credit line, so they are cleared
 				// per report row and not per salary item.
 				DocFile = DipFile = AgCheck = "";
-				if (Functions.CBoolean(ReportGrid2.Details.Cells[row, "enable"].Value)) {
+				if (Functions.CBoolean(ReportGrid.Details.Cells[row, "enable"].Value)) {
 					// The grid is grown ahead of idx because each written amount advances idx by
 					// two.
 					if (entry.EGrd.Rows.Count < idx + 25) {
 						entry.EGrd.Rows.Count = idx + 25;
 						entry.EGrd.RefreshGrid();
 					}
-					if (Functions.CNumber(ReportGrid2.Details.Cells[row, "ssmnDepositBonus"].Value) > 0) {
+					if (Functions.CNumber(ReportGrid.Details.Cells[row, "ssmnDepositBonus"].Value) > 0) {
 						// This mode writes a single pair per person holding the net salary, not
 						// one pair per salary column.
 						if (EnableDescriptionForAg) { double NetSalary = CalculateNetSalary(row);
-							entry.EGrd["Description", idx] = DatabaseValues.AgentAccount(ReportGrid2.Details.Rows[row].Key);
+							entry.EGrd["Description", idx] = DatabaseValues.AgentAccount(ReportGrid.Details.Rows[row].Key);
 							entry.EGrd["Quantity", idx] = NetSalary;
 							DocFile = entry.EGrd["DocFile", idx];
-							if (!show_documentFileNumber) entry.EGrd["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EGrd["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
-							if (!show_agCheckNumber) entry.EGrd["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EGrd["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
-							if (!show_agDay) entry.EGrd["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EGrd["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+							if (!show_documentFileNumber) entry.EGrd["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EGrd["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+							if (!show_agCheckNumber) entry.EGrd["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EGrd["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+							if (!show_agDay) entry.EGrd["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EGrd["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
 							idx++;
 							entry.EGrd["Description", idx] = WalletGuidToPrint;
 							entry.EGrd["Quantity2", idx] = NetSalary;
@@ -85,15 +85,15 @@ namespace Dalratra.Forms.Reports {
 							if (show_billBy) entry.EGrd["AgCheck", idx] = AgCheck;
 							idx++;
 						} else {
-							string Desc = DatabaseValues.AgentAccount(Functions.CString(ReportGrid2.Details.Rows[row].Key));
+							string Desc = DatabaseValues.AgentAccount(Functions.CString(ReportGrid.Details.Rows[row].Key));
 							foreach (StringAndBool SaB in salaryItems) {
 								// Grows the grid by 25 once fewer than 5 rows remain past idx,
 								// since the item loop can add many pairs per person.
 								if (idx >= entry.EGrd.Rows.Count - 5) { entry.EGrd.Rows.Count = entry.EGrd.Rows.Count + 25; entry.EGrd.RefreshGrid(); }
-								Strings4Doubles3 inres = GetSalaryAndWorkTime(ReportGrid2.Details.Cells[row, SaB.StringValue]);
+								Strings4Doubles3 inres = GetSalaryAndWorkTime(ReportGrid.Details.Cells[row, SaB.StringValue]);
 								// With no text in Value1 the raw cell number is used, otherwise
 								// the parsed Number.
-								double in4Res = Functions.NoText(inres.Value1) ? Functions.CNumber(ReportGrid2.Details.Cells[row, SaB.StringValue].Value) : inres.Number;
+								double in4Res = Functions.NoText(inres.Value1) ? Functions.CNumber(ReportGrid.Details.Cells[row, SaB.StringValue].Value) : inres.Number;
 								// Zero amounts produce no lines.
 								if (in4Res == 0) continue;
 								string Desc1 = "", Desc2 = "";
@@ -102,7 +102,7 @@ namespace Dalratra.Forms.Reports {
 								// on the debit line (Desc1).
 								if (in4Res > 0) Desc2 = Desc; else Desc1 = Desc;
 								if (SaB.BoolValue) {
-									string nd = Crypto(SaB.StringValue, ReportGrid2.Details.Rows[row].Key);
+									string nd = Crypto(SaB.StringValue, ReportGrid.Details.Rows[row].Key);
 									// Fallback order is the Crypto result, then the dictionary
 									// entry for the column, then the Bi or Cassa wallet option.
 									if (in4Res > 0) Desc1 = Functions.IsEmpty(nd, Functions.IsEmpty(dict[SaB.StringValue], BiWalletGuid)); else Desc2 = Functions.IsEmpty(nd, Functions.IsEmpty(dict[SaB.StringValue], CassaWalletGuid));
@@ -121,9 +121,9 @@ namespace Dalratra.Forms.Reports {
 								// go in separately, otherwise only the absolute amount is written.
 								if (!Functions.NoText(entry.EGrd["Price", idx]) && CnPrice > 0) { entry.EGrd["RialPrice", idx] = CnPrice; entry.EGrd["Quantity2", idx] = inres.Number; entry.EGrd["Just2", idx] = inres.Number2; } else entry.EGrd["Quantity2", idx] = in4Res;
 								DocFile = entry.EGrd["DocFile", idx];
-								if (!show_documentFileNumber) entry.EGrd["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EGrd["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
-								if (!show_agCheckNumber) entry.EGrd["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EGrd["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
-								if (!show_agDay) entry.EGrd["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EGrd["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid2.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+								if (!show_documentFileNumber) entry.EGrd["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EGrd["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+								if (!show_agCheckNumber) entry.EGrd["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EGrd["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+								if (!show_agDay) entry.EGrd["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EGrd["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
 								if (show_dipFileNumber) entry.EGrd["DocFile", idx] = DocFile;
 								if (show_agNumber) entry.EGrd["DipFile", idx] = DipFile;
 								if (show_billBy) entry.EGrd["AgCheck", idx] = AgCheck;

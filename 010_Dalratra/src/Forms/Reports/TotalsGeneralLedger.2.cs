@@ -22,7 +22,7 @@ namespace Dalratra.Forms.Reports
             // Each row passes two texts and four numbers. The last two numbers are always zero
             // here.
             var ns = new Classes.String2Double6Collection();
-            foreach (iGRow row in ReportGrid2.Details.Rows)
+            foreach (iGRow row in ReportGrid.Details.Rows)
             {
                 ns.AddValues(row.Cells[StringTable.StringTable.GetString2(777784)].Value, row.Cells[StringTable.StringTable.GetString2(12672)].Value,
                     row.Cells[StringTable.StringTable.GetString2(12478)].Value, row.Cells[StringTable.StringTable.GetString2(12514)].Value,
@@ -31,15 +31,15 @@ namespace Dalratra.Forms.Reports
 
             // Footer columns are added on every call. The caller has to keep this to one call per
             // footer.
-            ReportGrid2.Footer.AddColumn(StringTable.StringTable.GetString2(502740), StringTable.StringTable.GetString2(502740), 120);
-            ReportGrid2.Footer.AddColumn(StringTable.StringTable.GetString2(30860), StringTable.StringTable.GetString2(30860), 120);
-            ReportGrid2.Footer.AddColumn(StringTable.StringTable.GetString2(12492), StringTable.StringTable.GetString2(176228), 120, DatabaseProperties.ValuesFormat);
-            ReportGrid2.Footer.AddColumn(StringTable.StringTable.GetString2(12530), StringTable.StringTable.GetString2(176284), 120, DatabaseProperties.ValuesFormat);
-            ReportGrid2.Footer.AddColumn(StringTable.StringTable.GetString2(12478), StringTable.StringTable.GetString2(12478), 120, DatabaseProperties.ValuesFormat);
-            ReportGrid2.Footer.AddColumn(StringTable.StringTable.GetString2(12514), StringTable.StringTable.GetString2(12514), 120, DatabaseProperties.ValuesFormat);
+            ReportGrid.Footer.AddColumn(StringTable.StringTable.GetString2(502740), StringTable.StringTable.GetString2(502740), 120);
+            ReportGrid.Footer.AddColumn(StringTable.StringTable.GetString2(30860), StringTable.StringTable.GetString2(30860), 120);
+            ReportGrid.Footer.AddColumn(StringTable.StringTable.GetString2(12492), StringTable.StringTable.GetString2(176228), 120, DatabaseProperties.ValuesFormat);
+            ReportGrid.Footer.AddColumn(StringTable.StringTable.GetString2(12530), StringTable.StringTable.GetString2(176284), 120, DatabaseProperties.ValuesFormat);
+            ReportGrid.Footer.AddColumn(StringTable.StringTable.GetString2(12478), StringTable.StringTable.GetString2(12478), 120, DatabaseProperties.ValuesFormat);
+            ReportGrid.Footer.AddColumn(StringTable.StringTable.GetString2(12514), StringTable.StringTable.GetString2(12514), 120, DatabaseProperties.ValuesFormat);
 
             // The first footer row holds translated captions, not amounts.
-            TenTec.Windows.iGridLib.iGRow footer = ReportGrid2.Footer.Rows.Add();
+            TenTec.Windows.iGridLib.iGRow footer = ReportGrid.Footer.Rows.Add();
 
             footer.Cells[StringTable.StringTable.GetString2(502740)].Value = Term(StringTable.StringTable.GetString2(502740));
             footer.Cells[StringTable.StringTable.GetString2(30860)].Value = Term(StringTable.StringTable.GetString2(30860));
@@ -51,7 +51,7 @@ namespace Dalratra.Forms.Reports
             foreach (String2Double6 s in ns)
             {
                 // Rows follow the enumeration order of the collection.
-                footer = ReportGrid2.Footer.Rows.Add();
+                footer = ReportGrid.Footer.Rows.Add();
                 footer.Cells[StringTable.StringTable.GetString2(502740)].Value = s.Text1;
                 footer.Cells[StringTable.StringTable.GetString2(30860)].Value = s.Text2;
                 footer.Cells[StringTable.StringTable.GetString2(12478)].Value = s.Number1;
@@ -85,18 +85,18 @@ namespace Dalratra.Forms.Reports
         {
             // Opening balances are included only when the chosen currency equals the default one.
             // ToUpper makes the comparison ignore case.
-            IncludeOpenBalances = CurrencyOption.Value.ToUpper() == DatabaseProperties.DefaultCurrency.ToUpper();
-            zlI9APGIoio = ChoiceAdder[StringTable.StringTable.GetString2(129522)].Checked;
+            IncludeOpenBalances = CurrencySearch2.Value.ToUpper() == DatabaseProperties.DefaultCurrency.ToUpper();
+            zlI9APGIoio = CheckBoxes[StringTable.StringTable.GetString2(129522)].Checked;
             // Filter lines are set before the columns and rows are built.
             AddFilterConditions();
-            ExchangeRate = Classes.EnCoding.Val(ExchangeRateOption.Text);
+            ExchangeRate = Classes.EnCoding.Val(AmountField.Text);
             BuildColumns(report);
         }
         private void BuildColumns(ObdavoReportGrid report)
         {
             // Rows are cleared so a reload does not append to the previous result.
             report.Details.Rows.Clear();
-            IsSummaryOnly = ChoiceAdder[StringTable.StringTable.GetString2(631904)].Checked;
+            IsSummaryOnly = CheckBoxes[StringTable.StringTable.GetString2(631904)].Checked;
 
             // The hidden column is added only once. The KeyExists guard avoids a duplicate key
             // when the report is loaded again.
@@ -132,7 +132,7 @@ namespace Dalratra.Forms.Reports
 
             // The rate is zero in summary mode, otherwise the chosen exchange rate. Group runs
             // last, after the widths and rate are set.
-            report.Details.SetColsWidth(); report.Details.RecalcCol.Rate = ChoiceAdder[StringTable.StringTable.GetString2(631904)].Checked ? 0d : ExchangeRateOption.Value; report.Group();
+            report.Details.SetColsWidth(); report.Details.RecalcCol.Rate = CheckBoxes[StringTable.StringTable.GetString2(631904)].Checked ? 0d : AmountField.Value; report.Group();
         }
         private string GetTitle(bool value) {
           return BuildFilter(value, true); }

@@ -10,7 +10,7 @@ namespace Dalratra.Forms.Reports
     {
         private void FillLedgerRows(string reportId, DataTable details, ObdavoReportGrid grid, string accountCode, string accountName, double totalDebits, double totalCredits)
         {
-            AccountConformities conformities = new AccountConformities(reportId, CurrencyOption.Value, DateSource.DateValue, AltDateHolder.DateValue, ReportGrid2.Details);
+            AccountConformities conformities = new AccountConformities(reportId, CurrencySearch2.Value, FromDate2.DateValue, ClosingDate.DateValue, ReportGrid.Details);
             conformities.ExtraValuesToLoad.Add(new TowStringsValue("AccountCode", accountCode));
 
             // Totals for this account
@@ -29,7 +29,7 @@ namespace Dalratra.Forms.Reports
             {
                 // Both branches add the same local amounts to the running and field totals; only
                 // the conversion routine differs.
-                if (entry["currency_type"].ToString() == CurrencyOption.Value)
+                if (entry["currency_type"].ToString() == CurrencySearch2.Value)
                 {
                     totalCredits += NumberValue(entry["credit_lc"]);
                     totalDebits += NumberValue(entry["debit_lc"]);
@@ -69,11 +69,11 @@ namespace Dalratra.Forms.Reports
 
             // If user wants to view total, add it
 
-            if (ChoiceAdder["ShowTotals"].Checked &&
+            if (CheckBoxes["ShowTotals"].Checked &&
                 details.Rows.Count > 0)
             {
-                // The totals row goes to ReportGrid2, not the grid parameter, and starts hidden.
-                dr = ReportGrid2.Details.Rows.Add();
+                // The totals row goes to ReportGrid, not the grid parameter, and starts hidden.
+                dr = ReportGrid.Details.Rows.Add();
                 dr.Key = "Total ";
                 dr.Visible = false;
                 foreach (iGCell dc in dr.Cells) dc.BackColor = ProgramProperties.StyleFormColor;

@@ -18,7 +18,7 @@ namespace Dalratra.Forms.Reports
             string lb = CostCenterFilter();
             if (ProductCategories.Compare(lb, ProductCategories.Produce) > 0)
             {
-                if (ProductCategories.Compare(LevelSearch.Value, ProductCategories.Produce) > 5 || WorkbookHolder.MoveNext(ChoiceAdder[StringTable.StringTable.GetString2(631904)], WorkbookHolder.Epsilon)) cond = UploadLimiter.MergeText(cond, StringTable.StringTable.GetString2(8702), UploadLimiter.NlEnnipY2c);
+                if (ProductCategories.Compare(LevelSearch.Value, ProductCategories.Produce) > 5 || WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(631904)], WorkbookHolder.Epsilon)) cond = UploadLimiter.MergeText(cond, StringTable.StringTable.GetString2(8702), UploadLimiter.NlEnnipY2c);
                 cond = SlotHolderD.E5RaJq8Tr(cond, StringTable.StringTable.GetString2(129678), lb, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
             }
             if (withComment)

@@ -110,7 +110,7 @@ namespace Dalratra.Forms.Reports
 				" FROM journalentry AS a "+
 				"INNER JOIN financialaccounts AS b ON `a`.`Account`=`b`.`ID` "+
 				"INNER JOIN systemusers AS c ON `a`.`User`=`c`.`ID` "+
-                "WHERE (`a`.`SubCompany`="+CurrencyOption.Value+" AND `a`.`Company`="+CurrencyOption.Value+")"+
+                "WHERE (`a`.`SubCompany`="+CurrencySearch2.Value+" AND `a`.`Company`="+CurrencySearch2.Value+")"+
                 c+
 				" "+f+
                 " ORDER BY `a`.`PostDate`, `a`.`Date`";
@@ -156,8 +156,8 @@ namespace Dalratra.Forms.Reports
 			if(g) i="AND `b`.`HashTag`='"+EscapeSql(e)+"' ";
 			string j;
 			if(!IsSummaryOnly)
-				if(IncludeOpenBalances || !zlI9APGIoio) j= "AND `a`.`Company`="+CurrencyOption.Value+" AND `a`.`PostDate` < "+ExchangeRate.ToString()+" ";
-				else j= "AND `a`.`Company`="+CurrencyOption.Value+" AND `a`.`SubCompany`="+CurrencyOption.Value+" ";
+				if(IncludeOpenBalances || !zlI9APGIoio) j= "AND `a`.`Company`="+CurrencySearch2.Value+" AND `a`.`PostDate` < "+ExchangeRate.ToString()+" ";
+				else j= "AND `a`.`Company`="+CurrencySearch2.Value+" AND `a`.`SubCompany`="+CurrencySearch2.Value+" ";
 			else j="";
 			string l;
 			l=
@@ -169,7 +169,7 @@ namespace Dalratra.Forms.Reports
 			"WHERE 1 "+j+
 			" AND `a`.`Account` IN (SELECT `ID` FROM `financialaccounts` WHERE `HashTag`='"+EscapeSql(SelectedAccount)+"'"+
 			(HasBalanceSearch() ? Dalratra.Classes.DatabaseValues.DynamicAccountCondition(c, "") : " AND `ID` IN ("+c+")")+
-			") AND `a`.`PostDate` < "+DateSource.DateValue.ToString()+" "+i+
+			") AND `a`.`PostDate` < "+FromDate2.DateValue.ToString()+" "+i+
 			" "+BuildFilter(true, false)+
 			") AS t";
 			Dalratra.Classes.TBReader m=Dalratra.Classes.Functions.GetTBReader(l, DataAccessingType.ReadOnly);

@@ -20,7 +20,7 @@ namespace Dalratra.Forms.Reports
         {
             // Does nothing unless a start date is set and the database licence is at least
             // Professional, so the totals stay untouched.
-            if (DateSource.DateValue > 0 && Initiation.DBLicenceLevel >= Initiation.LogicalLevel.Professional)
+            if (FromDate2.DateValue > 0 && Initiation.DBLicenceLevel >= Initiation.LogicalLevel.Professional)
             {
                 TowDoubleValues generalledgervalues = new TowDoubleValues(0, 0);
 
@@ -30,18 +30,18 @@ namespace Dalratra.Forms.Reports
                 if (_accountcode.ToRealDouble() > 0)
                     generalledgervalues = SumTotals(_accountcode, _currencycode, _ratio, _includepreno);
                 else if (AccountSearch.Value.ToRealDouble() > 5)
-                    generalledgervalues = Dalratra.Classes.DatabaseValues.CostCenterBalance(_accountcode, _currencycode, ExchangeRateOption.Value, 0, DateSource.DateValue);
+                    generalledgervalues = Dalratra.Classes.DatabaseValues.CostCenterBalance(_accountcode, _currencycode, AmountField.Value, 0, FromDate2.DateValue);
 
                 // A positive Value1 is a debit; a negative one is a credit, stored positive in the
                 // out columns and in the credit totals.
                 if (generalledgervalues.Value1 > 0)
                 {
-                    iGRow newrow = ReportGrid2.Details.Rows.Add();
+                    iGRow newrow = ReportGrid.Details.Rows.Add();
                     newrow.Cells["goinUSD"].Value = generalledgervalues.Value1;
                     newrow.Cells["goInCurrency"].Value = newrow.Cells["goinAmount"].Value;
                     newrow.Cells["goinrate"].Value = Functions.Ratio(generalledgervalues.Value2, generalledgervalues.Value1);
                     // The carried-in balance is dated the day before the start date.
-                    newrow.Cells["goINLRate"].Value = DateSource.Value.AddDays(-1);
+                    newrow.Cells["goINLRate"].Value = FromDate2.Value.AddDays(-1);
                     newrow.Cells["goINlocal"].Value = DatabaseValues.CurrencyName(_currencycode);
                     newrow.Cells["goINaccount"].Value = DatabaseValues.AccountCodeandName(_accountcode);
                     newrow.Cells["goINdes"].Value = Translator.Term(1);
@@ -53,12 +53,12 @@ namespace Dalratra.Forms.Reports
                 }
                 else if (generalledgervalues.Value1 < 0)
                 {
-                    iGRow newrow = ReportGrid2.Details.Rows.Add();
+                    iGRow newrow = ReportGrid.Details.Rows.Add();
                     newrow.Cells["gooutUSD"].Value = -generalledgervalues.Value1;
                     newrow.Cells["goOutCurrency"].Value = -generalledgervalues.Value2;
                     newrow.Cells["goInCurrency"].Value = generalledgervalues.Value1;
                     newrow.Cells["goinrate"].Value = Functions.Ratio(generalledgervalues.Value2, generalledgervalues.Value1);
-                    newrow.Cells["goINLRate"].Value = DateSource.Value.AddDays(-1);
+                    newrow.Cells["goINLRate"].Value = FromDate2.Value.AddDays(-1);
                     newrow.Cells["goINlocal"].Value = DatabaseValues.CurrencyName(_currencycode);
                     newrow.Cells["goINaccount"].Value = DatabaseValues.AccountCodeandName(_accountcode);
                     newrow.Cells["goINdes"].Value = Translator.Term(1);

@@ -153,10 +153,10 @@ this.TbMoreOptions.Size = new System.Drawing.Size(286, 438);
 // This call is made for TbMoreOptions and again for TbConditions, with the same arguments.
 SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Slot18);
 // 
-// GBx
+// OptionsGroup
 // 
-this.GBx.Location = new System.Drawing.Point(0, 151);
-this.GBx.Size = new System.Drawing.Size(852, 629);
+this.OptionsGroup.Location = new System.Drawing.Point(0, 151);
+this.OptionsGroup.Size = new System.Drawing.Size(852, 629);
 // 
 // TbConditions.CustomColors
 // 
@@ -221,10 +221,10 @@ this.GrOthers.IsExpand = false;
 // 
 this.GrpCustomize.Size = new System.Drawing.Size(848, 607);
 // 
-// Fv
+// Preview
 // 
-this.Fv.Location = new System.Drawing.Point(4, 159);
-this.Fv.Size = new System.Drawing.Size(844, 619);
+this.Preview.Location = new System.Drawing.Point(4, 159);
+this.Preview.Size = new System.Drawing.Size(844, 619);
 // 
 // GrExlExport
 // 
@@ -663,10 +663,10 @@ this.FormReady += new System.EventHandler(this.OnRun);
 this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.OnDocumentAnalize);
 this.BeforePrepare += new System.EventHandler(this.OnBeforeReport);
 // Each call moves one inherited panel to the front. GrExlExport is moved last, so it ends up in
-// front of Fv, GrpCustomize and GBx.
-this.Controls.SetChildIndex(this.GBx, 0);
+// front of Preview, GrpCustomize and OptionsGroup.
+this.Controls.SetChildIndex(this.OptionsGroup, 0);
 this.Controls.SetChildIndex(this.GrpCustomize, 0);
-this.Controls.SetChildIndex(this.Fv, 0);
+this.Controls.SetChildIndex(this.Preview, 0);
 this.Controls.SetChildIndex(this.GrExlExport, 0);
 // Resumes layout in the reverse order of the suspends at the top. ResumeLayout(false) defers the
 // layout pass, and PerformLayout then runs it once for each panel.

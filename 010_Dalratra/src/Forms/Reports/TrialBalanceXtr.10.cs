@@ -22,9 +22,9 @@ namespace Dalratra.Forms.Reports
             iGRow row;
 
             if (colIndex > -1)
-                row = ReportGrid2.Details.Rows.Insert(colIndex);
+                row = ReportGrid.Details.Rows.Insert(colIndex);
             else
-                row = ReportGrid2.Details.Rows.Add();
+                row = ReportGrid.Details.Rows.Add();
 
             // A positive value in the drSub field checked here marks a row with sub-accounts and
             // shows it in blue. Otherwise the row is red when subtot exceeds subtot2, and black

@@ -23,14 +23,14 @@ namespace Dalratra.Forms.Reports
 			AccountBalanceValue Account = DatabaseValues.ClosingAccountBalance
 				(
 					Functions.CString(r["AccountCode"])
-					,DateSource.DateValue
-					,AltDateHolder.DateValue
+					,FromDate2.DateValue
+					,ClosingDate.DateValue
 					,PriceType.CostPrice
-					,CurrencyOption.Value
-					,ExchangeRateOption.Value
+					,CurrencySearch2.Value
+					,AmountField.Value
 					,CostCenterSearch.Value
-					,ChoiceAdder["VoucherType"].Checked
-					,ChoiceAdder["VoucherBook"].Checked
+					,CheckBoxes["VoucherType"].Checked
+					,CheckBoxes["VoucherBook"].Checked
 					,CategorySearch.Value
 					,BranchSearch.Value
 					,false
@@ -46,8 +46,8 @@ namespace Dalratra.Forms.Reports
 			CurrentRow.Cells["AccountNo"].Value = Functions.CString(r["AccountNo"]);
 			CurrentRow.Cells["AccountName"].Value = Functions.CString(r["AccountName"]);
 					
-			CurrentRow.Cells["DRAmt1"].Value = Account.DebitBalance / ExchangeRateOption.Value ;
-			CurrentRow.Cells["CRAmt1"].Value = Account.CreditBalance / ExchangeRateOption.Value ;
+			CurrentRow.Cells["DRAmt1"].Value = Account.DebitBalance / AmountField.Value ;
+			CurrentRow.Cells["CRAmt1"].Value = Account.CreditBalance / AmountField.Value ;
 			if(NetBalance>0) 
                 CurrentRow.Cells["DebitBalance1"].Value = NetBalance;
 			else 

@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Reports
             isSorted = this[StringTable.StringTable.GetString2(700588)];
             hasChanges = this[StringTable.StringTable.GetString2(631904)];
             // True only when the chosen currency matches the database default currency.
-            includeSubAccounts = Functions.IsEqualString(DatabaseProperties.DefaultCurrency, CurrencyOption.Value);
+            includeSubAccounts = Functions.IsEqualString(DatabaseProperties.DefaultCurrency, CurrencySearch2.Value);
             isDetailed = this[StringTable.StringTable.GetString2(129522)];
             ShowDetails = (ChkFields[StringTable.StringTable.GetString2(169074)] || ChkFields[StringTable.StringTable.GetString2(302520)] || ChkFields[StringTable.StringTable.GetString2(302600)]);
             //
@@ -35,27 +35,27 @@ namespace Dalratra.Forms.Reports
             hasSecondaryColumns = (IsColumnEnabled(StringTable.StringTable.GetString2(1256576)) || IsColumnEnabled(StringTable.StringTable.GetString2(1256668)) || IsColumnEnabled(StringTable.StringTable.GetString2(1256448)) || IsColumnEnabled(StringTable.StringTable.GetString2(1256510)));
             hasTertiaryColumns = IsColumnEnabled(StringTable.StringTable.GetString2(1257008)) || IsColumnEnabled(StringTable.StringTable.GetString2(1256920));
             //
-            PrintRows = ChoiceAdder[StringTable.StringTable.GetString2(899908)];
-            IsHierarchical = ChoiceAdder[StringTable.StringTable.GetString2(631904)];
-            UseDescriptionText = ChoiceAdder[StringTable.StringTable.GetString2(700588)];
-            ShowZeroBalances = ChoiceAdder[StringTable.StringTable.GetString2(700672)];
+            PrintRows = CheckBoxes[StringTable.StringTable.GetString2(899908)];
+            IsHierarchical = CheckBoxes[StringTable.StringTable.GetString2(631904)];
+            UseDescriptionText = CheckBoxes[StringTable.StringTable.GetString2(700588)];
+            ShowZeroBalances = CheckBoxes[StringTable.StringTable.GetString2(700672)];
             //
             string viewName = DatabaseValues.GroupOperations.GetViewName(1);
             SourceTable = Functions.GetTable(string.Concat(StringTable.StringTable.GetString2(1280584), viewName, StringTable.StringTable.GetString2(1280856)), DataAccessingType.DAT_DataReader);
             //
-            DefaultLabel = CurrencyOption.Value;
+            DefaultLabel = CurrencySearch2.Value;
             // An empty currency option falls back to the database default, so the label is never
             // left empty.
             if (DefaultLabel == "")
             {
                 DefaultLabel = DatabaseProperties.DefaultCurrency;
             }
-            ExchangeRate = EnCoding.Val(ExchangeRateOption.Text);
+            ExchangeRate = EnCoding.Val(AmountField.Text);
             //
             accountView = new DataView(SourceTable);
             historyView = new DataView(Functions.GetTable(StringTable.StringTable.GetString2(938382),
                 DataAccessingType.DAT_ADO));
-            IsHierarchical = ChoiceAdder[StringTable.StringTable.GetString2(631904)];
+            IsHierarchical = CheckBoxes[StringTable.StringTable.GetString2(631904)];
             //
             SelectedCodes.Clear();
             DataTable codesTable = Functions.GetTable(StringTable.StringTable.GetString2(900838), DataAccessingType.DAT_DataAdapter);
@@ -93,28 +93,28 @@ namespace Dalratra.Forms.Reports
                 this.previousReader = Functions.GetTBReader(BuildReportHeader(2), DataAccessingType.DAT_DataReader);
             }
             //====================================================
-            this.SetGrid(this.ReportGrid2);
+            this.SetGrid(this.ReportGrid);
             //====================================================
             if (this[StringTable.StringTable.GetString2(700588)])
             {
-                this.ReportGrid2.FooterVisible = false;
+                this.ReportGrid.FooterVisible = false;
             }
             else
             {
-                this.ReportGrid2.FooterVisible = true;
+                this.ReportGrid.FooterVisible = true;
                 if (this[StringTable.StringTable.GetString2(778054)])
                 {
                     // The summary footer is taller than the totals footer: 100 against 50.
-                    this.ReportGrid2.Footer.Height = 100;
+                    this.ReportGrid.Footer.Height = 100;
                     FillTrialBalance(footerTemplate + securityFilter);
                 }
                 else
                 {
-                    this.ReportGrid2.Footer.Height = 50;
+                    this.ReportGrid.Footer.Height = 50;
                     // Existing footer rows and columns are cleared before the totals are added, so
                     // repeated runs do not stack old footer values.
-                    this.ReportGrid2.Footer.Rows.Clear();
-                    this.ReportGrid2.Footer.Cols.Clear();
+                    this.ReportGrid.Footer.Rows.Clear();
+                    this.ReportGrid.Footer.Cols.Clear();
                     ComputeFooterTotals();
                 }
             }
@@ -124,7 +124,7 @@ namespace Dalratra.Forms.Reports
                 // A row stays visible when either balance column is nonzero to three places, so
                 // only rows with both balances zero are hidden. This runs after the footer, so the
                 // totals still include the hidden rows.
-                foreach (iGRow grdr in ReportGrid2.Details.Rows)
+                foreach (iGRow grdr in ReportGrid.Details.Rows)
                 {
                     grdr.Visible = !Functions.NoNumber(grdr.Cells[StringTable.StringTable.GetString2(12478)].Value, 3) || !Functions.NoNumber(grdr.Cells[StringTable.StringTable.GetString2(12514)].Value, 3);
                 }
@@ -142,7 +142,7 @@ namespace Dalratra.Forms.Reports
             #region Set
             Double10Values fb = new Double10Values(0d);
             //
-            foreach (iGRow dr in ReportGrid2.Details.Rows)
+            foreach (iGRow dr in ReportGrid.Details.Rows)
             {
                 if (dr.TreeButton != iGTreeButtonState.Hidden)
                 {
@@ -182,18 +182,18 @@ namespace Dalratra.Forms.Reports
             #region Footer values
             // Footer entries are added in the order they should appear: secondary, balance, the
             // two 12492/12530 columns, the 899734/899792 columns, then tertiary.
-            ReportGrid2.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
+            ReportGrid.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
             if (hasSecondaryColumns)
             {
                 if (ChkFields[StringTable.StringTable.GetString2(1256576)])
                 {
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(1256620),
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1256620),
                                 fb.Value4,
                                 DatabaseProperties.ValuesFormat);
                 }
                 if (ChkFields[StringTable.StringTable.GetString2(1256668)])
                 {
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(1256714),
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1256714),
                                 fb.Value5,
                                 DatabaseProperties.ValuesFormat);
                 }
@@ -201,13 +201,13 @@ namespace Dalratra.Forms.Reports
             //--------
             if (ChkFields[StringTable.StringTable.GetString2(12478)])
             {
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(12478),
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(12478),
                             fb.Value0,
                             DatabaseProperties.ValuesFormat);
             }
             if (ChkFields[StringTable.StringTable.GetString2(12514)])
             {
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(12514),
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(12514),
                             fb.Value1,
                             DatabaseProperties.ValuesFormat);
             }
@@ -216,26 +216,26 @@ namespace Dalratra.Forms.Reports
                 // The caption key differs from the checked column key here and in the other footer
                 // entries below, so the footer label is chosen separately from the column it
                 // totals.
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(176228),
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(176228),
                             fb.Value2,
                             DatabaseProperties.ValuesFormat);
             }
             if (ChkFields[StringTable.StringTable.GetString2(12530)])
             {
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(176284),
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(176284),
                             fb.Value3,
                             DatabaseProperties.ValuesFormat);
             }
             //--------
             if (ChkFields[StringTable.StringTable.GetString2(899734)])
             {
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(899762),
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(899762),
                             fb.Value8,
                             DatabaseProperties.ValuesFormat);
             }
             if (ChkFields[StringTable.StringTable.GetString2(899792)])
             {
-                ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(899822),
+                ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(899822),
                             fb.Value9,
                             DatabaseProperties.ValuesFormat);
             }
@@ -244,13 +244,13 @@ namespace Dalratra.Forms.Reports
             {
                 if (ChkFields[StringTable.StringTable.GetString2(1256920)])
                 {
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(1256962),
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1256962),
                                 fb.Value6,
                                 DatabaseProperties.ValuesFormat);
                 }
                 if (ChkFields[StringTable.StringTable.GetString2(1257008)])
                 {
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(1257052),
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1257052),
                                 fb.Value7,
                                 DatabaseProperties.ValuesFormat);
                 }

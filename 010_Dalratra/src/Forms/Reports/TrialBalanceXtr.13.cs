@@ -18,8 +18,8 @@ namespace Dalratra.Forms.Reports
     public partial class TrialBalanceXtr : Dalratra.Forms.Inherits.FinalReport
     {
         /// <summary>
-        /// Builds the report query from the filters. Status 1 reads DateSource, Status 2 reads
-        /// AltDateHolder, and any other value uses the default period condition. Only Status below
+        /// Builds the report query from the filters. Status 1 reads FromDate2, Status 2 reads
+        /// ClosingDate, and any other value uses the default period condition. Only Status below
         /// 1 stores the result in footerTemplate.
         /// </summary>
         private string BuildReportHeader(int Status)
@@ -27,13 +27,13 @@ namespace Dalratra.Forms.Reports
             string sqlCommand = "";
             string sqlConditionGrep = "";
             if (Status == 1)
-                sqlCommand = Strings.GetString2(1281124) + DateSource.DateValue.ToString();
+                sqlCommand = Strings.GetString2(1281124) + FromDate2.DateValue.ToString();
             else if (Status == 2)
             {
                 // A zero alternate date means no date was chosen, so the date condition stays
                 // empty. A chosen date is moved forward by one whole day before use.
-                if (AltDateHolder.DateValue > 0.0)
-                    sqlCommand = Strings.GetString2(1281124) + (AltDateHolder.DateValue + 1.0).ToString();
+                if (ClosingDate.DateValue > 0.0)
+                    sqlCommand = Strings.GetString2(1281124) + (ClosingDate.DateValue + 1.0).ToString();
             }
             else
                 sqlCommand = DefaultPeriodCondition(Strings.GetString2(1219656));

@@ -126,10 +126,10 @@ namespace Dalratra.Forms.Reports {
             // The more-options panel is made visible explicitly for this report.
             this.TbMoreOptions.Visible = true;
             // 
-            // GBx
+            // OptionsGroup
             // 
-            this.GBx.Location = new System.Drawing.Point(0, 151);
-            this.GBx.Size = new System.Drawing.Size(868, 629);
+            this.OptionsGroup.Location = new System.Drawing.Point(0, 151);
+            this.OptionsGroup.Size = new System.Drawing.Size(868, 629);
             // 
             // TbConditions
             // 
@@ -190,10 +190,10 @@ namespace Dalratra.Forms.Reports {
             // 
             this.GrpCustomize.Size = new System.Drawing.Size(848, 504);
             // 
-            // Fv
+            // Preview
             // 
-            this.Fv.Location = new System.Drawing.Point(4, 159);
-            this.Fv.Size = new System.Drawing.Size(860, 619);
+            this.Preview.Location = new System.Drawing.Point(4, 159);
+            this.Preview.Size = new System.Drawing.Size(860, 619);
             // 
             // GrExlExport
             // 
@@ -494,7 +494,7 @@ namespace Dalratra.Forms.Reports {
             // them when the form's font differs.
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            // The client width of 868 matches the widths given to TbReport and GBx.
+            // The client width of 868 matches the widths given to TbReport and OptionsGroup.
             this.ClientSize = new System.Drawing.Size(868, 780);
             this.DataSourceField = StringTable.StringTable.GetString2(236654);
             this.DateField = StringTable.StringTable.GetString2(12650);
@@ -523,12 +523,12 @@ namespace Dalratra.Forms.Reports {
             // ReportWillBeLoad takes a CancelEventHandler, so this handler can set Cancel and stop
             // the report from loading.
             this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.OnPeriodValidating);
-            // The same front-most ordering applies to the inherited form panels, and GBx ends at
+            // The same front-most ordering applies to the inherited form panels, and OptionsGroup ends at
             // index 0.
             this.Controls.SetChildIndex(this.GrpCustomize, 0);
-            this.Controls.SetChildIndex(this.Fv, 0);
+            this.Controls.SetChildIndex(this.Preview, 0);
             this.Controls.SetChildIndex(this.GrExlExport, 0);
-            this.Controls.SetChildIndex(this.GBx, 0);
+            this.Controls.SetChildIndex(this.OptionsGroup, 0);
             // ResumeLayout(false) skips the pending layout pass, and PerformLayout then runs one
             // layout pass for this panel with every child already in place.
             this.TbConsts.ResumeLayout(false);

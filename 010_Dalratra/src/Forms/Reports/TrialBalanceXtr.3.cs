@@ -123,8 +123,8 @@ namespace Dalratra.Forms.Reports
         {
             bool currencyMode = this[StringTable.StringTable.GetString2(700588)];
             string currency = currencyMode
-                ? StringTable.StringTable.GetString2(700880) + CurrencyOption.Value + StringTable.StringTable.GetString2(2094)
-                : StringTable.StringTable.GetString2(1378) + CurrencyOption.Value + StringTable.StringTable.GetString2(1378);
+                ? StringTable.StringTable.GetString2(700880) + CurrencySearch2.Value + StringTable.StringTable.GetString2(2094)
+                : StringTable.StringTable.GetString2(1378) + CurrencySearch2.Value + StringTable.StringTable.GetString2(1378);
             string rate = currencyMode
                 ? StringTable.StringTable.GetString2(700946) + currency + StringTable.StringTable.GetString2(700972)
                 : ExchangeRate.ToString();

@@ -18,7 +18,7 @@ namespace Dalratra.Forms.Reports
             string descriptionField = DatabaseProperties.CurrentUser.LockAccounts ? StringTable.StringTable.GetString2(1263292) : "";
             cardSecurityLevel = DatabaseValues.CardSecurityLevel(ICardType.AllAccounts);
             string[] parts;
-            if (WorkbookHolder.MoveNext(ChoiceAdder[StringTable.StringTable.GetString2(631904)], WorkbookHolder.Epsilon))
+            if (WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(631904)], WorkbookHolder.Epsilon))
             {
                 parts = new string[]
                 {
@@ -39,11 +39,11 @@ namespace Dalratra.Forms.Reports
             {
                 string currencyCondition;
                 if (!this[StringTable.StringTable.GetString2(700588)])
-                    currencyCondition = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1378), CurrencyOption.Value, StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter);
+                    currencyCondition = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1378), CurrencySearch2.Value, StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter);
                 else
-                    currencyCondition = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(129142), reportLabel, StringTable.StringTable.GetString2(1266026), CurrencyOption.Value, StringTable.StringTable.GetString2(2094) }, PrinterSetup.Default);
+                    currencyCondition = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(129142), reportLabel, StringTable.StringTable.GetString2(1266026), CurrencySearch2.Value, StringTable.StringTable.GetString2(2094) }, PrinterSetup.Default);
                 string branchJoin = !this[StringTable.StringTable.GetString2(700588)] ? ""
-                    : PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(552054), reportLabel, StringTable.StringTable.GetString2(1266026), CurrencyOption.Value, StringTable.StringTable.GetString2(2094) }, PrinterSetup.Default);
+                    : PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(552054), reportLabel, StringTable.StringTable.GetString2(1266026), CurrencySearch2.Value, StringTable.StringTable.GetString2(2094) }, PrinterSetup.Default);
                 parts = new string[]
                 {
                     ViewFilterText(), StringTable.StringTable.GetString2(90890), extraFieldsStatement, StringTable.StringTable.GetString2(1266066),
@@ -130,7 +130,7 @@ namespace Dalratra.Forms.Reports
 
         private void OnDetailsItemChecked(object sender, System.Windows.Forms.ItemCheckedEventArgs e)
         {
-            InstanceHolder67.E5RaJq8Tr(ValidatorHolder.E5RaJq8Tr(ReportGrid2.Details, ValidatorHolder.Primary), !WorkbookHolder.MoveNext(ChoiceAdder[StringTable.StringTable.GetString2(899908)], WorkbookHolder.Epsilon), InstanceHolder67.Slot01);
+            InstanceHolder67.E5RaJq8Tr(ValidatorHolder.E5RaJq8Tr(ReportGrid.Details, ValidatorHolder.Primary), !WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(899908)], WorkbookHolder.Epsilon), InstanceHolder67.Slot01);
         }
 
         private void OnAccountItemChecked(object sender, System.Windows.Forms.ItemCheckedEventArgs e)
@@ -139,7 +139,7 @@ namespace Dalratra.Forms.Reports
             isUpdating = true;
             if (StringMatcher.MatchesText(xbgNkmatjTunc4v73Pe.ToUpperText(L7SlIrGBPralJSamOak.E5RaJq8Tr(e, L7SlIrGBPralJSamOak.BDoGriPCLb), xbgNkmatjTunc4v73Pe.Slot06), StringTable.StringTable.GetString2(381302), StringMatcher.Ordinal))
             {
-                MenuItems.E5RaJq8Tr(ChoiceAdder[StringTable.StringTable.GetString2(381342)], WorkbookHolder.MoveNext(L7SlIrGBPralJSamOak.E5RaJq8Tr(e, L7SlIrGBPralJSamOak.BDoGriPCLb), WorkbookHolder.Epsilon), MenuItems.RefreshItem);
+                MenuItems.E5RaJq8Tr(CheckBoxes[StringTable.StringTable.GetString2(381342)], WorkbookHolder.MoveNext(L7SlIrGBPralJSamOak.E5RaJq8Tr(e, L7SlIrGBPralJSamOak.BDoGriPCLb), WorkbookHolder.Epsilon), MenuItems.RefreshItem);
             }
             isUpdating = false;
         }

@@ -35,21 +35,21 @@ namespace Dalratra.Forms.Reports
             InitializeControls();
 
             // Create Custom Button on Right Menu
-            ReportGrid2.AddMenu(StringTable.GetString2(234662), StringTable.GetString2(343724)).Click += new EventHandler(RunDrillDownCommand);
-            ReportGrid2.AddMenu(StringTable.GetString2(486850), StringTable.GetString2(300878)).Click += new EventHandler(RunAccountCommand);
-            ReportGrid2.AddMenu(StringTable.GetString2(700848), StringTable.GetString2(145542)).Click += new EventHandler(RunAllAccountsCommand);
+            ReportGrid.AddMenu(StringTable.GetString2(234662), StringTable.GetString2(343724)).Click += new EventHandler(RunDrillDownCommand);
+            ReportGrid.AddMenu(StringTable.GetString2(486850), StringTable.GetString2(300878)).Click += new EventHandler(RunAccountCommand);
+            ReportGrid.AddMenu(StringTable.GetString2(700848), StringTable.GetString2(145542)).Click += new EventHandler(RunAllAccountsCommand);
 
             AddMenuItems();
 
-            ReportGrid2.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
-            ReportGrid2.CalcCol1 = Functions.GetTowStringsValues(StringTable.GetString2(12478), DatabaseProperties.ValuesFormat);
-            ReportGrid2.CalcCol2 = Functions.GetTowStringsValues(StringTable.GetString2(12514), DatabaseProperties.ValuesFormat);
-            ReportGrid2.WithBalance = true;
-            ReportGrid2.FooterHeight = 100;
+            ReportGrid.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
+            ReportGrid.CalcCol1 = Functions.GetTowStringsValues(StringTable.GetString2(12478), DatabaseProperties.ValuesFormat);
+            ReportGrid.CalcCol2 = Functions.GetTowStringsValues(StringTable.GetString2(12514), DatabaseProperties.ValuesFormat);
+            ReportGrid.WithBalance = true;
+            ReportGrid.FooterHeight = 100;
 
             // Group rows do not calculate totals; the footer shows the totals instead.
             GroupOptions.CalculateGoupRow = false;
-            ReportGrid2.Details.SelectionChanged += new EventHandler(OnDetailsSelectionChanged);
+            ReportGrid.Details.SelectionChanged += new EventHandler(OnDetailsSelectionChanged);
 
             // With separate financial reports, the group rules are applied to the cost center,
             // category and branch filters after the grid is set up.
@@ -61,27 +61,27 @@ namespace Dalratra.Forms.Reports
         {
             // Selection can change to no current cell, for example while the grid is cleared, so
             // nothing is passed then.
-            if (ReportGrid2.Details.CurCell == null) return;
+            if (ReportGrid.Details.CurCell == null) return;
 
-            int LineX = ReportGrid2.Details.CurCell.RowIndex;
+            int LineX = ReportGrid.Details.CurCell.RowIndex;
 
             // Only rows without a visible tree button, meaning leaf rows rather than group
             // parents, pass their figures to external reports.
-            if (ReportGrid2.Details.CurCell.Row.TreeButton != iGTreeButtonState.Visible)
+            if (ReportGrid.Details.CurCell.Row.TreeButton != iGTreeButtonState.Visible)
             {
-                AddTempValueForExternalReport(StringTable.GetString2(89806), ReportGrid2.Details.CurCell.Text);
+                AddTempValueForExternalReport(StringTable.GetString2(89806), ReportGrid.Details.CurCell.Text);
                 // When the row has no cost center, category or branch value, the value chosen in
                 // the matching search filter is passed instead.
-                AddTempValueForExternalReport(StringTable.GetString2(236400), Functions.IsNull(ReportGrid2.Details.Cells[LineX, StringTable.GetString2(30210)].Value, CostCenterSearch.Value));
-                AddTempValueForExternalReport(StringTable.GetString2(48308), Functions.IsNull(ReportGrid2.Details.Cells[LineX, StringTable.GetString2(36596)].Value, CategorySearch.Value));
-                AddTempValueForExternalReport(StringTable.GetString2(48210), Functions.IsNull(ReportGrid2.Details.Cells[LineX, StringTable.GetString2(36484)].Value, BranchSearch.Value));
+                AddTempValueForExternalReport(StringTable.GetString2(236400), Functions.IsNull(ReportGrid.Details.Cells[LineX, StringTable.GetString2(30210)].Value, CostCenterSearch.Value));
+                AddTempValueForExternalReport(StringTable.GetString2(48308), Functions.IsNull(ReportGrid.Details.Cells[LineX, StringTable.GetString2(36596)].Value, CategorySearch.Value));
+                AddTempValueForExternalReport(StringTable.GetString2(48210), Functions.IsNull(ReportGrid.Details.Cells[LineX, StringTable.GetString2(36484)].Value, BranchSearch.Value));
 
-                AddTempValueForExternalReport(StringTable.GetString2(33536), ReportGrid2.Details.Cells[LineX, StringTable.GetString2(33522)].Value);
-                AddTempValueForExternalReport(StringTable.GetString2(781548), ReportGrid2.Details.Cells[LineX, StringTable.GetString2(11760)].Value);
-                AddTempValueForExternalReport(StringTable.GetString2(781796), ReportGrid2.Details.Cells[LineX, StringTable.GetString2(30010)].Value);
-                AddTempValueForExternalReport(StringTable.GetString2(781968), ReportGrid2.Details.Cells[LineX, StringTable.GetString2(30060)].Value);
-                AddTempValueForExternalReport(StringTable.GetString2(782140), ReportGrid2.Details.Cells[LineX, StringTable.GetString2(30110)].Value);
-                AddTempValueForExternalReport(StringTable.GetString2(782312), ReportGrid2.Details.Cells[LineX, StringTable.GetString2(30160)].Value);
+                AddTempValueForExternalReport(StringTable.GetString2(33536), ReportGrid.Details.Cells[LineX, StringTable.GetString2(33522)].Value);
+                AddTempValueForExternalReport(StringTable.GetString2(781548), ReportGrid.Details.Cells[LineX, StringTable.GetString2(11760)].Value);
+                AddTempValueForExternalReport(StringTable.GetString2(781796), ReportGrid.Details.Cells[LineX, StringTable.GetString2(30010)].Value);
+                AddTempValueForExternalReport(StringTable.GetString2(781968), ReportGrid.Details.Cells[LineX, StringTable.GetString2(30060)].Value);
+                AddTempValueForExternalReport(StringTable.GetString2(782140), ReportGrid.Details.Cells[LineX, StringTable.GetString2(30110)].Value);
+                AddTempValueForExternalReport(StringTable.GetString2(782312), ReportGrid.Details.Cells[LineX, StringTable.GetString2(30160)].Value);
             }
         }
 
@@ -89,31 +89,31 @@ namespace Dalratra.Forms.Reports
         {
             // The three menu handlers all act on the row of the first selected cell and stop when
             // there is no selection or no column.
-            if (ReportGrid2.Details.SelectedCells.Count <= 0) return;
+            if (ReportGrid.Details.SelectedCells.Count <= 0) return;
 
-            if (ReportGrid2.Details.Cols.Count <= 0) return;
+            if (ReportGrid.Details.Cols.Count <= 0) return;
             // Rows with an empty key carry no account, so no command is run for them.
-            if (Functions.NoText(ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedCells[0].RowIndex].Key)) return;
+            if (Functions.NoText(ReportGrid.Details.Rows[ReportGrid.Details.SelectedCells[0].RowIndex].Key)) return;
 
-            DatabaseVoids.RunCommand(ICardType.AllAccounts, Functions.CString(ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedCells[0].RowIndex].Key));
+            DatabaseVoids.RunCommand(ICardType.AllAccounts, Functions.CString(ReportGrid.Details.Rows[ReportGrid.Details.SelectedCells[0].RowIndex].Key));
         }
 
         void RunAccountCommand(object sender, EventArgs e)
         {
-            if (ReportGrid2.Details.SelectedCells.Count <= 0) return;
+            if (ReportGrid.Details.SelectedCells.Count <= 0) return;
 
-            if (ReportGrid2.Details.Cols.Count <= 0) return;
-            if (Functions.NoText(ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedCells[0].RowIndex].Key)) return;
+            if (ReportGrid.Details.Cols.Count <= 0) return;
+            if (Functions.NoText(ReportGrid.Details.Rows[ReportGrid.Details.SelectedCells[0].RowIndex].Key)) return;
 
-            DatabaseVoids.RunCommand(StringTable.GetString2(486850), 0, Functions.CString(ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedCells[0].RowIndex].Key), "");
+            DatabaseVoids.RunCommand(StringTable.GetString2(486850), 0, Functions.CString(ReportGrid.Details.Rows[ReportGrid.Details.SelectedCells[0].RowIndex].Key), "");
         }
 
         void RunDrillDownCommand(object sender, EventArgs e)
         {
-            if (ReportGrid2.Details.SelectedCells.Count <= 0) return;
+            if (ReportGrid.Details.SelectedCells.Count <= 0) return;
 
-            if (ReportGrid2.Details.Cols.Count <= 0) return;
-            if (Functions.NoText(ReportGrid2.Details.Rows[ReportGrid2.Details.SelectedCells[0].RowIndex].Key)) return;
+            if (ReportGrid.Details.Cols.Count <= 0) return;
+            if (Functions.NoText(ReportGrid.Details.Rows[ReportGrid.Details.SelectedCells[0].RowIndex].Key)) return;
 
             // Unlike the other two commands, this one passes no account key, although it still
             // needs a keyed row to be selected.
@@ -130,8 +130,8 @@ namespace Dalratra.Forms.Reports
             // The first option is a fixed pair; the other two take the dates currently set in the
             // two date holders when the list is built.
             return new List<TowStringsValue>() { new TowStringsValue(StringTable.GetString2(286226), StringTable.GetString2(286274)),
-                                                 new TowStringsValue(StringTable.GetString2(380542), DateSource.DateValue.ToString()),
-                                                 new TowStringsValue(StringTable.GetString2(380558), AltDateHolder.DateValue.ToString())};
+                                                 new TowStringsValue(StringTable.GetString2(380542), FromDate2.DateValue.ToString()),
+                                                 new TowStringsValue(StringTable.GetString2(380558), ClosingDate.DateValue.ToString())};
         }
 
         #region AddSearchFilters
@@ -150,23 +150,23 @@ namespace Dalratra.Forms.Reports
             // The column Tag stores how many header rows this level has filled; a null Tag counts
             // as zero, so the first text lands in row 0. Example: Tag 2 gives Last 3, writing row
             // index 2.
-            int Last = (int)Functions.CNumber(ReportGrid2.Header.Cols[Level].Tag) + 1;
+            int Last = (int)Functions.CNumber(ReportGrid.Header.Cols[Level].Tag) + 1;
             // Header rows are shared by all levels, so a row is added only when this level runs
             // past the current row count; a shorter level reuses existing rows.
-            if (Last > ReportGrid2.Header.Rows.Count) ReportGrid2.Header.Rows.Add();
-            ReportGrid2.Header.Cells[Last - 1, Level].Value = X;
+            if (Last > ReportGrid.Header.Rows.Count) ReportGrid.Header.Rows.Add();
+            ReportGrid.Header.Cells[Last - 1, Level].Value = X;
             // Saving the new count makes the next call for this level write one row lower.
-            ReportGrid2.Header.Cols[Level].Tag = Last;
+            ReportGrid.Header.Cols[Level].Tag = Last;
         }
 
         private void EnsureColumnCount(int Level)
         {
             // Adding columns up to Level lets a deeper level be used before shallower ones exist;
             // widths are reset after each added column.
-            while (ReportGrid2.Header.Cols.Count < Level + 1)
+            while (ReportGrid.Header.Cols.Count < Level + 1)
             {
-                ReportGrid2.Header.Cols.Add();
-                ReportGrid2.Header.SetColsWidth();
+                ReportGrid.Header.Cols.Add();
+                ReportGrid.Header.SetColsWidth();
             }
         }
         #endregion
@@ -179,7 +179,7 @@ namespace Dalratra.Forms.Reports
             LoadBalanceRows();
             // The header is shown only when some filter or balance line was added, so an empty
             // header takes no space.
-            ReportGrid2.Header.Visible = ReportGrid2.Header.Rows.Count > 0;
+            ReportGrid.Header.Visible = ReportGrid.Header.Rows.Count > 0;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
             this.extraFieldsStatement = GetExtraFielsStatement(BuildPeriodOptions());
             this.balanceTable = Functions.GetTable(BuildReportQuery(), DataAccessingType.EBase);
             // Detail data is needed when either of the two detail columns is visible.
-            this.LoadDetailTable = ReportGrid2.Details.Cols[StringTable.StringTable.GetString2(189714)].Visible || ReportGrid2.Details.Cols[StringTable.StringTable.GetString2(189748)].Visible;
+            this.LoadDetailTable = ReportGrid.Details.Cols[StringTable.StringTable.GetString2(189714)].Visible || ReportGrid.Details.Cols[StringTable.StringTable.GetString2(189748)].Visible;
             TBReader tbr;
             // Only one source is used, checked in order: a positive from-code first, then a
             // non-empty account group, then the single account in FirstSearch.
@@ -25,7 +25,7 @@ namespace Dalratra.Forms.Reports
                 tbr = Functions.GetTBReader("SELECT ID,Name," + this.extraFieldsStatement +
                                         "(CASE WHEN (debitsum-creditsum)>0 THEN 0 ELSE 1 END) as etgad " +
                                         "FROM Accounts " +
-                        (this["MainOnly"] ? StringTable.StringTable.GetString2(700880) + SqlText(CurrencyOption.Value) + StringTable.StringTable.GetString2(2094) : StringTable.StringTable.GetString2(1378) + SqlText(CurrencyOption.Value) + StringTable.StringTable.GetString2(1378)) +
+                        (this["MainOnly"] ? StringTable.StringTable.GetString2(700880) + SqlText(CurrencySearch2.Value) + StringTable.StringTable.GetString2(2094) : StringTable.StringTable.GetString2(1378) + SqlText(CurrencySearch2.Value) + StringTable.StringTable.GetString2(1378)) +
                                         StringTable.StringTable.GetString2(1273444) + SqlText(fromCodeSearch.Value) +
                                         StringTable.StringTable.GetString2(1274090), DataAccessingType.EBase);
                 while (tbr.Read())
@@ -37,7 +37,7 @@ namespace Dalratra.Forms.Reports
                 tbr = Functions.GetTBReader("SELECT ID,Name," + this.extraFieldsStatement +
                                         "(CASE WHEN (debitsum-creditsum)>0 THEN 0 ELSE 1 END) as etgad " +
                                         "FROM Accounts " +
-                        (this["MainOnly"] ? StringTable.StringTable.GetString2(700880) + SqlText(CurrencyOption.Value) + StringTable.StringTable.GetString2(2094) : StringTable.StringTable.GetString2(1378) + SqlText(CurrencyOption.Value) + StringTable.StringTable.GetString2(1378)) +
+                        (this["MainOnly"] ? StringTable.StringTable.GetString2(700880) + SqlText(CurrencySearch2.Value) + StringTable.StringTable.GetString2(2094) : StringTable.StringTable.GetString2(1378) + SqlText(CurrencySearch2.Value) + StringTable.StringTable.GetString2(1378)) +
                                         StringTable.StringTable.GetString2(1274230) + SqlText(AgentsGroupSearch.Value) +
                                         StringTable.StringTable.GetString2(1274452), DataAccessingType.EBase);
                 while (tbr.Read())
@@ -108,7 +108,7 @@ namespace Dalratra.Forms.Reports
             {
                 // Each matching balance row adds exactly one grid row, and its returned values are
                 // summed into the running totals.
-                var Asd = FillAccountRow(Level, ReportGrid2.Details.Rows.Add(), x);
+                var Asd = FillAccountRow(Level, ReportGrid.Details.Rows.Add(), x);
                 ADRamount += Asd.Value1;
                 ADRRamount += Asd.Value2;
                 DLamount += Asd.Value3;

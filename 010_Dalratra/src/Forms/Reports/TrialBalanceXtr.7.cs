@@ -71,7 +71,7 @@ namespace Dalratra.Forms.Reports
             // tolerance test near the end.
             if (!ShowZeroBalances && (totalA + totalB + totalC + totalD + visibleCount == 0))
             {
-                ReportGrid2.Details.Rows.RemoveAt(e.Index);
+                ReportGrid.Details.Rows.RemoveAt(e.Index);
             }
             else
             {
@@ -100,7 +100,7 @@ namespace Dalratra.Forms.Reports
                         // zero yields infinity or NaN, because this is double arithmetic.
                         e.Cells[StringTable.StringTable.GetString2(189748)].Value = (totalsReader.GetString(StringTable.StringTable.GetString2(11784)) == currencyCode)
                             ? totalsReader.GetDouble(StringTable.StringTable.GetString2(12492)) + totalsReader.GetDouble(StringTable.StringTable.GetString2(12530))
-                            : (totalsReader.GetDouble(StringTable.StringTable.GetString2(12478)) + totalsReader.GetDouble(StringTable.StringTable.GetString2(12514))) / ExchangeRateOption.Value;
+                            : (totalsReader.GetDouble(StringTable.StringTable.GetString2(12478)) + totalsReader.GetDouble(StringTable.StringTable.GetString2(12514))) / AmountField.Value;
                     }
                 }
 
@@ -160,7 +160,7 @@ namespace Dalratra.Forms.Reports
                             // The currency match ignores case. Rows in the selected currency use
                             // their plain amounts, and all other rows use the alternate amount
                             // columns.
-                            if (Functions.CString(row[StringTable.StringTable.GetString2(11784)]).ToUpper() == CurrencyOption.Value.ToUpper())
+                            if (Functions.CString(row[StringTable.StringTable.GetString2(11784)]).ToUpper() == CurrencySearch2.Value.ToUpper())
                             {
                                 secondaryDebit += Functions.CNumber(row[StringTable.StringTable.GetString2(12492)]);
                                 secondaryCredit += Functions.CNumber(row[StringTable.StringTable.GetString2(12530)]);
@@ -212,7 +212,7 @@ namespace Dalratra.Forms.Reports
                         previousTable = previousReader.GetTable(StringTable.StringTable.GetString2(779550) + accountKey + StringTable.StringTable.GetString2(1378));
                         foreach (System.Data.DataRow row in previousTable.Rows)
                         {
-                            if (Functions.CString(row[StringTable.StringTable.GetString2(11784)]).ToUpper() == CurrencyOption.Value.ToUpper())
+                            if (Functions.CString(row[StringTable.StringTable.GetString2(11784)]).ToUpper() == CurrencySearch2.Value.ToUpper())
                             {
                                 tertiaryDebit += Functions.CNumber(row[StringTable.StringTable.GetString2(12492)]);
                                 tertiaryCredit += Functions.CNumber(row[StringTable.StringTable.GetString2(12530)]);
@@ -245,7 +245,7 @@ namespace Dalratra.Forms.Reports
                 // visibleCount <= 1 means no descendant row was kept, so only a childless,
                 // near-zero row is removed. Its totals are still returned to the parent.
                 if (!ShowZeroBalances && visibleCount <= 1 && isZeroBalance)
-                    ReportGrid2.Details.Rows.RemoveAt(e.Index);
+                    ReportGrid.Details.Rows.RemoveAt(e.Index);
             }
             // Slot order must match what the parent reads: Value1 to Value4 are the main totals, 5
             // to 8 are the secondary and tertiary pairs, and 9 is the visible count. The first

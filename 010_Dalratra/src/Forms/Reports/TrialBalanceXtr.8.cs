@@ -65,61 +65,61 @@ namespace Dalratra.Forms.Reports
 			double dTotalDeb2 = 0;
 			double dDebtTB = 0;
 			double dCreditTB = 0;
-			string sExRate = CurrencyOption.Value;
+			string sExRate = CurrencySearch2.Value;
 			string sCRDB = "";
 			// With no currency or a zero exchange rate nothing is drawn and the old footer stays;
 			// the zero check also keeps the division further down from producing infinity.
-			if (sExRate.Length == 0 || ExchangeRateOption.Value == 0) return;
+			if (sExRate.Length == 0 || AmountField.Value == 0) return;
 			// FOOTER
-			ReportGrid2.Footer.Cols.Clear();
-			ReportGrid2.Footer.Rows.Clear();
+			ReportGrid.Footer.Cols.Clear();
+			ReportGrid.Footer.Rows.Clear();
 			// Row 0 holds the column titles, so data row x10 is written at x10 + 1; the totals row
 			// is appended later by Rows.Add, which leaves one blank row between the last group and
 			// the totals.
-			ReportGrid2.Footer.Rows.Count = PostedRows.Rows.Count + 1;
-			ReportGrid2.Footer.Cols.Count = 7;
+			ReportGrid.Footer.Rows.Count = PostedRows.Rows.Count + 1;
+			ReportGrid.Footer.Cols.Count = 7;
 
 			string SubTitle1;
-			TenTec.Windows.iGridLib.iGCell TempCellLeft = ReportGrid2.Footer.Cells[0, 0];
-			TenTec.Windows.iGridLib.iGCol TempColLeft = ReportGrid2.Footer.Cols[0];
+			TenTec.Windows.iGridLib.iGCell TempCellLeft = ReportGrid.Footer.Cells[0, 0];
+			TenTec.Windows.iGridLib.iGCol TempColLeft = ReportGrid.Footer.Cols[0];
 			SubTitle1 = Translator.Term(StringTable.StringTable.GetString2(502740));
-			ReportGrid2.Footer.Cols[0].Key = SubTitle1;
+			ReportGrid.Footer.Cols[0].Key = SubTitle1;
 			TempColLeft.Text = SubTitle1;
 			TempCellLeft.Value = SubTitle1;
-			TempCellLeft = ReportGrid2.Footer.Cells[0, 1];
-			TempColLeft = ReportGrid2.Footer.Cols[1];
+			TempCellLeft = ReportGrid.Footer.Cells[0, 1];
+			TempColLeft = ReportGrid.Footer.Cols[1];
 			SubTitle1 = Translator.Term(StringTable.StringTable.GetString2(12478));
-			ReportGrid2.Footer.Cols[1].Key = SubTitle1;
+			ReportGrid.Footer.Cols[1].Key = SubTitle1;
 			TempColLeft.Text = SubTitle1;
 			TempCellLeft.Value = SubTitle1;
-			TempCellLeft = ReportGrid2.Footer.Cells[0, 2];
-			TempColLeft = ReportGrid2.Footer.Cols[2];
+			TempCellLeft = ReportGrid.Footer.Cells[0, 2];
+			TempColLeft = ReportGrid.Footer.Cols[2];
 			SubTitle1 = Translator.Term(StringTable.StringTable.GetString2(12514));
-			ReportGrid2.Footer.Cols[2].Key = SubTitle1;
+			ReportGrid.Footer.Cols[2].Key = SubTitle1;
 			TempColLeft.Text = SubTitle1;
 			TempCellLeft.Value = SubTitle1;
-			TempCellLeft = ReportGrid2.Footer.Cells[0, 3];
-			TempColLeft = ReportGrid2.Footer.Cols[3];
+			TempCellLeft = ReportGrid.Footer.Cells[0, 3];
+			TempColLeft = ReportGrid.Footer.Cols[3];
 			SubTitle1 = Translator.Term("gEntries");
-			ReportGrid2.Footer.Cols[3].Key = SubTitle1;
+			ReportGrid.Footer.Cols[3].Key = SubTitle1;
 			TempColLeft.Text = SubTitle1;
 			TempCellLeft.Value = SubTitle1;
-			TempCellLeft = ReportGrid2.Footer.Cells[0, 4];
-			TempColLeft = ReportGrid2.Footer.Cols[4];
+			TempCellLeft = ReportGrid.Footer.Cells[0, 4];
+			TempColLeft = ReportGrid.Footer.Cols[4];
 			SubTitle1 = Translator.Term("gFinBalance");
-			ReportGrid2.Footer.Cols[4].Key = SubTitle1;
+			ReportGrid.Footer.Cols[4].Key = SubTitle1;
 			TempColLeft.Text = SubTitle1;
 			TempCellLeft.Value = SubTitle1;
-			TempCellLeft = ReportGrid2.Footer.Cells[0, 5];
-			TempColLeft = ReportGrid2.Footer.Cols[5];
+			TempCellLeft = ReportGrid.Footer.Cells[0, 5];
+			TempColLeft = ReportGrid.Footer.Cols[5];
 			SubTitle1 = Translator.Term("gRBalanceDebit");
-			ReportGrid2.Footer.Cols[5].Key = SubTitle1;
+			ReportGrid.Footer.Cols[5].Key = SubTitle1;
 			TempColLeft.Text = SubTitle1;
 			TempCellLeft.Value = SubTitle1;
-			TempCellLeft = ReportGrid2.Footer.Cells[0, 6];
-			TempColLeft = ReportGrid2.Footer.Cols[6];
+			TempCellLeft = ReportGrid.Footer.Cells[0, 6];
+			TempColLeft = ReportGrid.Footer.Cols[6];
 			SubTitle1 = Translator.Term("gRBalanceCredit");
-			ReportGrid2.Footer.Cols[6].Key = SubTitle1;
+			ReportGrid.Footer.Cols[6].Key = SubTitle1;
 			TempColLeft.Text = SubTitle1;
 			TempCellLeft.Value = SubTitle1;
 			//rows
@@ -149,8 +149,8 @@ namespace Dalratra.Forms.Reports
 					}
 					else
 					{
-						dCreditTB += Functions.CNumber(Row[StringTable.StringTable.GetString2(12478)]) / ExchangeRateOption.Value;
-						dDebtTB += Functions.CNumber(Row[StringTable.StringTable.GetString2(12514)]) / ExchangeRateOption.Value;
+						dCreditTB += Functions.CNumber(Row[StringTable.StringTable.GetString2(12478)]) / AmountField.Value;
+						dDebtTB += Functions.CNumber(Row[StringTable.StringTable.GetString2(12514)]) / AmountField.Value;
 					}
 				}
 				sCRDB = "";
@@ -183,22 +183,22 @@ namespace Dalratra.Forms.Reports
 					else
 						sCRDB = Translator.Term("gNoTrans");
 				}
-				ReportGrid2.Footer.Cells[x10+1, 0].Value = sCRDB;
-				ReportGrid2.Footer.Cells[x10+1, 1].Value = dCRedit.ToString(DatabaseProperties.ValuesFormat);
-				ReportGrid2.Footer.Cells[x10+1, 2].Value = dDebt.ToString(DatabaseProperties.ValuesFormat);
-				ReportGrid2.Footer.Cells[x10+1, 3].Value = dCreditTB.ToString(DatabaseProperties.ValuesFormat);
-				ReportGrid2.Footer.Cells[x10+1, 4].Value = dDebtTB.ToString(DatabaseProperties.ValuesFormat);
+				ReportGrid.Footer.Cells[x10+1, 0].Value = sCRDB;
+				ReportGrid.Footer.Cells[x10+1, 1].Value = dCRedit.ToString(DatabaseProperties.ValuesFormat);
+				ReportGrid.Footer.Cells[x10+1, 2].Value = dDebt.ToString(DatabaseProperties.ValuesFormat);
+				ReportGrid.Footer.Cells[x10+1, 3].Value = dCreditTB.ToString(DatabaseProperties.ValuesFormat);
+				ReportGrid.Footer.Cells[x10+1, 4].Value = dDebtTB.ToString(DatabaseProperties.ValuesFormat);
 				// Only one side of the net balance is filled and the other shows zero. For
 				// example, credit 300 and debit 120 put 180 in column 5 and 0 in column 6; equal
 				// sums put 0 in both.
 				if (dCreditTB > dDebtTB)
-					ReportGrid2.Footer.Cells[x10+1, 5].Value = (dCreditTB - dDebtTB).ToString(DatabaseProperties.ValuesFormat);
+					ReportGrid.Footer.Cells[x10+1, 5].Value = (dCreditTB - dDebtTB).ToString(DatabaseProperties.ValuesFormat);
 				else
-					ReportGrid2.Footer.Cells[x10+1, 5].Value = (0).ToString(DatabaseProperties.ValuesFormat);
+					ReportGrid.Footer.Cells[x10+1, 5].Value = (0).ToString(DatabaseProperties.ValuesFormat);
 				if (dDebtTB > dCreditTB)
-					ReportGrid2.Footer.Cells[x10+1, 6].Value = (dDebtTB-dCreditTB).ToString(DatabaseProperties.ValuesFormat);
+					ReportGrid.Footer.Cells[x10+1, 6].Value = (dDebtTB-dCreditTB).ToString(DatabaseProperties.ValuesFormat);
 				else
-					ReportGrid2.Footer.Cells[x10+1, 6].Value = (0).ToString(DatabaseProperties.ValuesFormat);
+					ReportGrid.Footer.Cells[x10+1, 6].Value = (0).ToString(DatabaseProperties.ValuesFormat);
 				// The totals add the per-group sums as they are, so column 1 and 2 totals stay in
 				// base amounts and column 3 and 4 totals in the selected currency.
 				dTotalCred2 += dCRedit;
@@ -206,24 +206,24 @@ namespace Dalratra.Forms.Reports
 				dTotalCred += dCreditTB;
 				dTotalDeb += dDebtTB;
 			}
-			ReportGrid2.Footer.Rows.Add();
-			ReportGrid2.Footer.Cells[ReportGrid2.Footer.Rows.Count - 1, 0].Value = Translator.Term("lTotal");
-			ReportGrid2.Footer.Cells[ReportGrid2.Footer.Rows.Count - 1, 1].Value = dTotalCred2.ToString(DatabaseProperties.ValuesFormat);
-			ReportGrid2.Footer.Cells[ReportGrid2.Footer.Rows.Count - 1, 2].Value = dTotalDeb2.ToString(DatabaseProperties.ValuesFormat);
-			ReportGrid2.Footer.Cells[ReportGrid2.Footer.Rows.Count - 1, 3].Value = dTotalCred.ToString(DatabaseProperties.ValuesFormat);
-			ReportGrid2.Footer.Cells[ReportGrid2.Footer.Rows.Count - 1, 4].Value = dTotalDeb.ToString(DatabaseProperties.ValuesFormat);
+			ReportGrid.Footer.Rows.Add();
+			ReportGrid.Footer.Cells[ReportGrid.Footer.Rows.Count - 1, 0].Value = Translator.Term("lTotal");
+			ReportGrid.Footer.Cells[ReportGrid.Footer.Rows.Count - 1, 1].Value = dTotalCred2.ToString(DatabaseProperties.ValuesFormat);
+			ReportGrid.Footer.Cells[ReportGrid.Footer.Rows.Count - 1, 2].Value = dTotalDeb2.ToString(DatabaseProperties.ValuesFormat);
+			ReportGrid.Footer.Cells[ReportGrid.Footer.Rows.Count - 1, 3].Value = dTotalCred.ToString(DatabaseProperties.ValuesFormat);
+			ReportGrid.Footer.Cells[ReportGrid.Footer.Rows.Count - 1, 4].Value = dTotalDeb.ToString(DatabaseProperties.ValuesFormat);
 			// The total net balance comes from the overall sums, not from adding the group net
 			// columns, so debit-side and credit-side groups offset one another.
 			if (dTotalCred > dTotalDeb)
-				ReportGrid2.Footer.Cells[ReportGrid2.Footer.Rows.Count - 1, 5].Value = (dTotalCred - dTotalDeb).ToString(DatabaseProperties.ValuesFormat);
+				ReportGrid.Footer.Cells[ReportGrid.Footer.Rows.Count - 1, 5].Value = (dTotalCred - dTotalDeb).ToString(DatabaseProperties.ValuesFormat);
 			else
-				ReportGrid2.Footer.Cells[ReportGrid2.Footer.Rows.Count - 1, 5].Value = (0).ToString(DatabaseProperties.ValuesFormat);
+				ReportGrid.Footer.Cells[ReportGrid.Footer.Rows.Count - 1, 5].Value = (0).ToString(DatabaseProperties.ValuesFormat);
 			if (dTotalDeb > dTotalCred)
-				ReportGrid2.Footer.Cells[ReportGrid2.Footer.Rows.Count - 1, 6].Value = (dTotalDeb - dTotalCred).ToString(DatabaseProperties.ValuesFormat);
+				ReportGrid.Footer.Cells[ReportGrid.Footer.Rows.Count - 1, 6].Value = (dTotalDeb - dTotalCred).ToString(DatabaseProperties.ValuesFormat);
 			else
-				ReportGrid2.Footer.Cells[ReportGrid2.Footer.Rows.Count - 1, 6].Value = (0).ToString(DatabaseProperties.ValuesFormat);
+				ReportGrid.Footer.Cells[ReportGrid.Footer.Rows.Count - 1, 6].Value = (0).ToString(DatabaseProperties.ValuesFormat);
 			// Widths are set after every cell is filled so they fit the longest value.
-			ReportGrid2.Footer.SetColsWidth();
+			ReportGrid.Footer.SetColsWidth();
 		}
 	}
 }

@@ -45,7 +45,7 @@ namespace Dalratra.Forms.Reports
             //if this is a code node,
             if(Convert.ToInt32(Node[StringTable.StringTable.GetString2(803824)]) > 0)
             {
-                int lLocleftMargin = ReportGrid2.Details.Rows.Count;
+                int lLocleftMargin = ReportGrid.Details.Rows.Count;
                 System.Data.DataView btempSmallLoop = new DataView(SourceTable);
                 btempSmallLoop.RowFilter = StringTable.StringTable.GetString2(920290) + lLoc_Spl_Code + StringTable.StringTable.GetString2(1378);
                 //this is used to retrieve all nodes under the current.
