@@ -19,18 +19,18 @@ namespace Dalratra.Forms.DataEntry.Custumize
     {
         private void InitializeButtonImages()
         {
-            SbAdd(saveButton, Dalratra.Classes.ProgramResource.BtLoad, false);
-            SbAdd(newButton, Dalratra.Classes.ProgramResource.BtSave, false);
+            SbAdd(importButton, Dalratra.Classes.ProgramResource.BtLoad, false);
+            SbAdd(exportXmlButton, Dalratra.Classes.ProgramResource.BtSave, false);
             SbAdd(closeButton, Dalratra.Classes.ProgramResource.BtSave, false);
-            SbAdd(renameButton, Dalratra.Classes.ProgramIcons.ToolsFileOptions, false);
-            SbAdd(gridToggle, Dalratra.Classes.ProgramResource.BtAddTextbox, false);
+            SbAdd(propertiesButton, Dalratra.Classes.ProgramIcons.ToolsFileOptions, false);
+            SbAdd(textBoxButton, Dalratra.Classes.ProgramResource.BtAddTextbox, false);
             SbAdd(tabButton, Dalratra.Classes.ProgramResource.TabControl, false);
-            SbAdd(previewButton, Dalratra.Classes.ProgramIcons.Events, false);
-            SbAdd(sizeGroupButton, Dalratra.Classes.ProgramIcons.BtDelete, false);
-            SbAdd(spacingButton, Dalratra.Classes.ProgramIcons.Picture008, false);
-            SbAdd(tabOrderButton, Dalratra.Properties.Resources.Pic024, false);
-            SbAdd(copyButton, Dalratra.Properties.Resources.Pic025, false);
-            copyButton.Enabled = DatabaseVoids.CanPastControl;
+            SbAdd(showDesignerButton, Dalratra.Classes.ProgramIcons.Events, false);
+            SbAdd(deleteSelectionButton, Dalratra.Classes.ProgramIcons.BtDelete, false);
+            SbAdd(applyDesignButton, Dalratra.Classes.ProgramIcons.Picture008, false);
+            SbAdd(alignButton, Dalratra.Properties.Resources.Pic024, false);
+            SbAdd(pasteButton, Dalratra.Properties.Resources.Pic025, false);
+            pasteButton.Enabled = DatabaseVoids.CanPastControl;
             SbAdd(designToggleButton, Dalratra.Properties.Resources.Pic075, true);
             SbAdd(designToggleButton, Dalratra.Properties.Resources.Pic075, false);
         }
@@ -66,7 +66,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             // Until this point cardType is AgentsCards, including while the ribbon is initialised.
             cardType = ForCardType;
             
-            SbAdd(gridToggle, Dalratra.Classes.ProgramResource.BtAddTextbox, false);
+            SbAdd(textBoxButton, Dalratra.Classes.ProgramResource.BtAddTextbox, false);
             SbAdd(labelButton, Dalratra.Classes.ProgramResource.BtLabel, false);
             // Keeps ArName and this form's caption in step with the surface's Text.
             add.TextChanged += new EventHandler(SyncArName);
@@ -90,7 +90,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             widthUpButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage(XtrComponents.XtrRibbonBarGroup.ImageDir, Dalratra.Classes.ProgramResource.SizeWidthUp));
             widthDownButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage(XtrComponents.XtrRibbonBarGroup.ImageDir, Dalratra.Classes.ProgramResource.SizeWidthDown));
            
-            SbAdd(viewTableButton, Dalratra.Classes.ProgramResource.ViewTable, false);
+            SbAdd(loadTableButton, Dalratra.Classes.ProgramResource.ViewTable, false);
         }
 
         private void SyncArName(object sender, EventArgs e)
@@ -177,9 +177,9 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
         void UnCheckAll()
         {
-            foreach (Control ctrl in toolsGroup.Controls)
+            foreach (Control ctrl in controlsGroup.Controls)
             {
-                // Every control in toolsGroup that is not an XtrButton is cast to ObdavoToggleButton.
+                // Every control in controlsGroup that is not an XtrButton is cast to ObdavoToggleButton.
                 // Any other control type there throws InvalidCastException.
                 if (!(ctrl is Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton)) ((ObdavoToggleButton)ctrl).IsChecked = false;
             }

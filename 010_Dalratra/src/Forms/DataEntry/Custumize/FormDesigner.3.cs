@@ -106,9 +106,9 @@ namespace Dalratra.Forms.DataEntry.Custumize
             // margin. For example, a form width of 1000 and a control width of 300 give x = 1000 -
             // 320 = 680.
             if (ProgramLanguage.IsRightToLeft != false)
-                add10eZOgWg.Location = new Point((this.Width - (add10eZOgWg.Width + 20)), 0);
+                add.Location = new Point((this.Width - (add.Width + 20)), 0);
             else
-                add10eZOgWg.Location = new Point(0, 0);
+                add.Location = new Point(0, 0);
         }
         private void OnActivateDesigner(object sender, EventArgs e)
         {
@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         {
             // An empty FormName leaves the current text unchanged.
             if (FormName.Length > 0)
-                add10eZOgWg.Text = add10eZOgWg.ArName = FormName;
+                add.Text = add.ArName = FormName;
         }
 
         void OnPropertiesClicked(object sender, EventArgs e)
@@ -140,7 +140,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
                     this.RightToLeft == System.Windows.Forms.RightToLeft.Yes ?
                     this.Width - (PropertiesWindow.Width + 20) : 20, 100);
                 PropertiesWindow.ShowMe(this);
-                PropertiesWindow.LoadConreols(add10eZOgWg);
+                PropertiesWindow.LoadConreols(add);
                 PropertiesWindow.SelectedControlChanged += new EventHandler(OnSelectedControlChanged);
             }
             else
@@ -172,7 +172,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
                     EventsWindow = new EventsForms(DesignTools);
                     EventsWindow.Tv.SetFormEvents(DesignTools);
                     EventsWindow.ShowMe(this);
-                    DesignTools.SetSelControl(add10eZOgWg);
+                    DesignTools.SetSelControl(add);
                     break;
                 }
                 else
@@ -189,18 +189,18 @@ namespace Dalratra.Forms.DataEntry.Custumize
         {
             // The design-mode flag is set before the template is opened and the design is loaded.
             Statics.InDesignMode = true;
-            add10eZOgWg.ArName = add10eZOgWg.Text = OpenPTemplate();
+            add.ArName = add.Text = OpenPTemplate();
             EditCompChanged();
             // The handler is attached before LoadDesign, so tab controls created while loading
             // also get the tab context menu.
             CustomizeTools.TabControlAdded += new EventHandler(OnTabControlAdded);
-            CustomizeTools.LoadDesign(add10eZOgWg, DesignTools);
+            CustomizeTools.LoadDesign(add, DesignTools);
             CustomizeTools.LoadEvents(Functions.GetTable(
                 string.Concat(StringTable.StringTable.GetString2(750984),
-                string.Equals(add10eZOgWg.Name.ToUpper(), StringTable.StringTable.GetString2(921504)) ?
-                add10eZOgWg.CurrentGuide : add10eZOgWg.Name,
+                string.Equals(add.Name.ToUpper(), StringTable.StringTable.GetString2(921504)) ?
+                add.CurrentGuide : add.Name,
                 StringTable.StringTable.GetString2(1378)),
-                DataAccessingType.MsSql), add10eZOgWg);
+                DataAccessingType.MsSql), add);
         }
 
         void OnTabControlAdded(object sender, EventArgs e)
@@ -213,10 +213,10 @@ namespace Dalratra.Forms.DataEntry.Custumize
             // parent links are computed, and only then is the layout written to DesignPath and
             // passed on to the external save.
             StringControls = new List<StringAndControl>();
-            SaveStringController(add10eZOgWg);
-            ControlsMnm(add10eZOgWg);
-            CreateParentControl(add10eZOgWg, new List<string>());
-            CustomizeTools.SaveDesign(add10eZOgWg, DesignPath);
+            SaveStringController(add);
+            ControlsMnm(add);
+            CreateParentControl(add, new List<string>());
+            CustomizeTools.SaveDesign(add, DesignPath);
             Dalratra.Classes.Database.ExternalValues.ExternalSaveFormDesign(DesignPath, UserName);
         }
         private Control GetPendingControl()
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         {
             // A text box is queued only while the toggle is checked. The queued control is used
             // once the next drawing finishes.
-            if (Fpn10xbnuit.Checked)
+            if (textBoxButton.Checked)
             {
                 SetPendingControl(new Tools.DesignTextBox());
                 DesignTools.StartDarwControl();
@@ -240,7 +240,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         void OnExtraTopChanged(object sender, EventArgs e)
         {
             // An extra top offset of 80 applies only while the ribbon is expanded.
-            DesignTools.ExtraTop = WNJ1058qsM9.Minimized ? 0 : 80;
+            DesignTools.ExtraTop = ribbon.Minimized ? 0 : 80;
         }
         void OnAlignLeftClick(object sender, EventArgs e)
         {
@@ -294,7 +294,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
                 if (Classes.Functions.NoText(tableLoader))
                 {
                     tableLoader = new FrmTableLoader();
-                    tableLoader.CurrentGuide = add10eZOgWg.CurrentGuide;
+                    tableLoader.CurrentGuide = add.CurrentGuide;
                     tableLoader.FromTable = DatabaseValues.GetCardSourceTable(cardType);
                     tableLoader.Tv.ItemDrag += new ItemDragEventHandler(OnToolListItemDrag);
                     tableLoader.Tv.MouseDoubleClick += new MouseEventHandler(OnToolListMouseUp);
@@ -302,8 +302,8 @@ namespace Dalratra.Forms.DataEntry.Custumize
                     tableLoader.Tv.Columns.Add("", tableLoader.Tv.Width - 25);
                     tableLoader.Tv.VisualStylesMode = GetGridVisualStylesMode();
                     tableLoader.TableLoaded += new EventHandler(OnReportMenuClick);
-                    tableLoader.ReloadFields(add10eZOgWg);
-                    add10eZOgWg.MouseDoubleClick += new MouseEventHandler(OnToolboxMouseDown);
+                    tableLoader.ReloadFields(add);
+                    add.MouseDoubleClick += new MouseEventHandler(OnToolboxMouseDown);
                 }
                 // If ShowMe throws, the loader is simply made visible instead.
                 try { tableLoader.ShowMe(this); }

@@ -39,7 +39,7 @@ namespace Dalratra.Forms.DataEntry.Custumize{
                 // The cursor shows a drag is in progress on both the design surface and the table
                 // tree. OnToolListMouseUp resets it.
                 System.Windows.Forms.Cursor cursor=isDragging?System.Windows.Forms.Cursors.Hand:System.Windows.Forms.Cursors.Default;
-                add10eZOgWg.Cursor=cursor;
+                add.Cursor=cursor;
                 tableLoader.Tv.Cursor=cursor;
             }
         }
@@ -185,12 +185,12 @@ namespace Dalratra.Forms.DataEntry.Custumize{
         #endregion
         #region "private void RefreshPropertiesForm()"
         private void RefreshPropertiesForm(){
-            if (PropertiesWindow != null){PropertiesWindow.LoadConreols(add10eZOgWg);}
+            if (PropertiesWindow != null){PropertiesWindow.LoadConreols(add);}
         }
         #endregion
         #region "private void OnApplyDesignClick(object c,EventArgs e)"
         private void OnApplyDesignClick(object c,System.EventArgs e){
-            AssignFieldNamesRecursive(add10eZOgWg);
+            AssignFieldNamesRecursive(add);
             Dalratra.Classes.Functions.MsgBox(StringTable.GetString2(93550));
         }
         #endregion

@@ -35,19 +35,19 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private int nameCounter = 10;
         private IContainer components = null;
         private ObdavoRibbon ribbon;
-        private ObdavoRibbonTabPage homeTab;
-        private Elegant.Ui.FormFrameSkinner formFrameSkinner;
+        private ObdavoRibbonTabPage homeTabPage;
+        private Elegant.Ui.FormFrameSkinner frameSkinner;
         private ObdavoApplicationMenu applicationMenu;
-        private ObdavoButton newButton;
-        private ObdavoButton saveButton;
-        private ObdavoToggleButton gridToggle;
-        private ObdavoRibbonTabPage designTab;
-        private ObdavoRibbonGroup toolsGroup;
+        private ObdavoButton exportXmlButton;
+        private ObdavoButton importButton;
+        private ObdavoToggleButton textBoxButton;
+        private ObdavoRibbonTabPage secondTabPage;
+        private ObdavoRibbonGroup controlsGroup;
         private ObdavoRibbonGroup layoutGroup;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton closeButton;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton renameButton;
-        private ObdavoRibbonGroup alignGroup;
-        private Dalratra.Controls.Ribbon.ObdavoTranparentPanel transparentPanel;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton propertiesButton;
+        private ObdavoRibbonGroup editGroup;
+        private Dalratra.Controls.Ribbon.ObdavoTranparentPanel layoutPanel;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton alignRightButton;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton widthUpButton;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton widthDownButton;
@@ -56,16 +56,16 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton alignBottomButton;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton alignTopButton;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton alignLeftButton;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton viewTableButton;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton previewButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton loadTableButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton showDesignerButton;
         private ObdavoToggleButton labelButton;
         private ObdavoToggleButton tabButton;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton sizeGroupButton;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton spacingButton;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton tabOrderButton;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton copyButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton deleteSelectionButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton applyDesignButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton alignButton;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton pasteButton;
         private ObdavoToggleButton designToggleButton;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton closeButton2;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton prepareFieldsButton;
 
         public ObdavoButton AddButtonToMenu(String BtID, String Trm, Image SmallImage, Image LargeImage)
         {
@@ -336,7 +336,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             heightDownButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeHeightDown));
             widthUpButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeWidthUp));
             widthDownButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeWidthDown));
-            viewTableButton.LargeImage = Dalratra.Classes.ProgramResource.ViewTable;
+            loadTableButton.LargeImage = Dalratra.Classes.ProgramResource.ViewTable;
         }
  
    
@@ -352,7 +352,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
                 sl.Add(CrH);
 
             // The copy button is enabled only when CopyControls reports success.
-            copyButton.Enabled = Dalratra.Classes.DatabaseVoids.CopyControls(sl);
+            pasteButton.Enabled = Dalratra.Classes.DatabaseVoids.CopyControls(sl);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
     {
         public EventsLoader(PropetiesGrid Grd, ControlDesignTools Dns)
         {
-            grdEvents = Grd;
+            Grid = Grd;
             CnD = Dns;
 
             initialize();

@@ -12,8 +12,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
     public class MultiChoicesPrepare
     {
         internal PropetiesGrid Grid;
-        public ControlDesignTools ControlDesigner = null;
-        public ResizeBoxTools ResizeBox = null;
+        public ControlDesignTools CnD = null;
+        public ResizeBoxTools CndV2 = null;
 
 
         #region event definition part
@@ -24,7 +24,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         public event SelectionChangedEventHandler SelectionChanged;
         #endregion event definition part
         /// <summary>
-        /// Grid and ControlDesigner must be set before this runs. It should run once, because a
+        /// Grid and CnD must be set before this runs. It should run once, because a
         /// second call adds every handler again and each commit then raises ValueChanged twice.
         /// </summary>
         internal void WireEvents()
@@ -32,7 +32,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             ValueChanged += RecData;
             Grid.AfterCommitEdit +=new iGAfterCommitEditEventHandler(grid_AfterCommitEdit);
             Grid.EllipsisButtonClick += new iGEllipsisButtonClickEventHandler(grid_EllipsisButtonClick);
-            ControlDesigner.SelectionChanged += new EventHandler(CnD_SelectionChanged);
+            CnD.SelectionChanged += new EventHandler(CnD_SelectionChanged);
             SelectionChanged += new SelectionChangedEventHandler(MultiChoicesPrepare_SelectionChanged);
         }
 
@@ -53,7 +53,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             // Raising this needs at least one subscriber, which WireEvents guarantees; before
             // WireEvents runs, invoking the null event throws.
-            SelectionChanged(ControlDesigner.SelectedControls);
+            SelectionChanged(CnD.SelectedControls);
         }
         void grid_EllipsisButtonClick(object sender, iGEllipsisButtonClickEventArgs e)
         {
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     CellValueInformation tmp = new CellValueInformation( opType);
                     // Script and equation rows keep the designer's SaveInTable in String1. That
                     // value becomes the last argument to the script editor.
-                    tmp.String1 = ControlDesigner.SaveInTable;//savedIn
+                    tmp.String1 = CnD.SaveInTable;//savedIn
                     newRow.Tag = tmp;
                     newRow.Cells[1].TypeFlags = iGCellTypeFlags.HasEllipsisButton;
                     break;

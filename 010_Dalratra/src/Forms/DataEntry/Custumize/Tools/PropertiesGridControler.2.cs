@@ -43,19 +43,19 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 		/// Applies the value in row Rw of the grid in three stages. First an editor or
 		/// normalisation step runs, chosen by the row's option type. Then settings keyed by
 		/// property name are pushed to the selected controls. Last, the typed Apply method runs for
-		/// the first selected control. Each stage reads wbvD9WaYWMk[Rw] again, so an earlier
+		/// the first selected control. Each stage reads Grid[Rw] again, so an earlier
 		/// stage's change is what the later ones see.
 		/// </summary>
 		public void SetValue(int Rw, bool Bl1)
 		{
-			CellValueInformation e = (CellValueInformation) SlotHolderA.ReadCurrent(StateHolder72.Invoke(InstanceHolder59.GetRows(wbvD9WaYWMk, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), SlotHolderA.Slot04);
+			CellValueInformation e = (CellValueInformation) SlotHolderA.ReadCurrent(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), SlotHolderA.Slot04);
 			switch (e.OpetionType)
 			{
 				case OptionType.FolderSelector:
 					string path = Functions.GetFolderLocation();
 					// An empty path leaves the cell as it was, so cancelling the folder dialog
 					// changes nothing.
-					if (!Dalratra.Classes.Functions.NoText(path)) wbvD9WaYWMk[Rw] = path;
+					if (!Dalratra.Classes.Functions.NoText(path)) Grid[Rw] = path;
 					break;
 				case OptionType.InternalDesign:
 					ShowInternalDesigner(Rw);
@@ -66,46 +66,46 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 				case OptionType.Number:
 					// Rewrites the cell through EnCoding.Val so later stages get a number rather
 					// than the text typed into the grid.
-					wbvD9WaYWMk[Rw] = EnCoding.Val(wbvD9WaYWMk[Rw]);
+					Grid[Rw] = EnCoding.Val(Grid[Rw]);
 					break;
 				case OptionType.Text:
-					wbvD9WaYWMk[Rw] = Dalratra.Classes.Functions.NetText(Dalratra.Classes.Functions.CString(wbvD9WaYWMk[Rw]));
+					Grid[Rw] = Dalratra.Classes.Functions.NetText(Dalratra.Classes.Functions.CString(Grid[Rw]));
 					break;
 				case OptionType.DataSearch:
-					wbvD9WaYWMk[Rw] = DatabaseValues.GetRandomSearch(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(wbvD9WaYWMk, GridAccess.CellsKey), Rw, 1, SupplierOptions.TextStyle), SlotHolderA.Slot06)), TextAccess.ToUpperText(SlotHolder01.Invoke(wbvD9WaYWMk, SlotHolder01.Slot2), TextAccess.Slot02), e.CardType, Bl1, e.String4, CustomSecurityFilter.None);
+					Grid[Rw] = DatabaseValues.GetRandomSearch(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 1, SupplierOptions.TextStyle), SlotHolderA.Slot06)), TextAccess.ToUpperText(SlotHolder01.Invoke(Grid, SlotHolder01.Slot2), TextAccess.Slot02), e.CardType, Bl1, e.String4, CustomSecurityFilter.None);
 					break;
 				case OptionType.Equation:
 					List<TowStringsValue> d = new List<TowStringsValue>();
 					d.Add(new TowStringsValue("MainID", ProgramLanguage.Term("ID الرئيسي")));
-					StringAndBool r = new FormScriptEditor(d).ShowMe(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(wbvD9WaYWMk, GridAccess.CellsKey), Rw, 0, SupplierOptions.TextStyle), SlotHolderA.Slot06)), Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(wbvD9WaYWMk, GridAccess.CellsKey), Rw, 0, SupplierOptions.TextStyle), SlotHolderA.Slot06)), Dalratra.Classes.Functions.CString(wbvD9WaYWMk[Rw]), Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(wbvD9WaYWMk, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)), e.String1);
+					StringAndBool r = new FormScriptEditor(d).ShowMe(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 0, SupplierOptions.TextStyle), SlotHolderA.Slot06)), Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 0, SupplierOptions.TextStyle), SlotHolderA.Slot06)), Dalratra.Classes.Functions.CString(Grid[Rw]), Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)), e.String1);
 					// The cell and the control are updated only when the script editor reports
 					// acceptance; otherwise the old formula stays.
 					if (r.BoolValue)
 					{
-						wbvD9WaYWMk[Rw] = r.StringValue;
+						Grid[Rw] = r.StringValue;
 						// Only the first selected control receives the formula, even when several
 						// are selected.
-						rE2DDs033Za(r.StringValue, CnD.SelectedControls[0], Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(wbvD9WaYWMk, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)));
+						rE2DDs033Za(r.StringValue, CnD.SelectedControls[0], Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)));
 					}
 					break;
 				case OptionType.Table:
-				DataTable de = new FrmGetTable().ShowMe(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(wbvD9WaYWMk, GridAccess.CellsKey), Rw, 0, SupplierOptions.TextStyle), SlotHolderA.Slot06)), (DataTable) wbvD9WaYWMk[Rw]);
+				DataTable de = new FrmGetTable().ShowMe(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 0, SupplierOptions.TextStyle), SlotHolderA.Slot06)), (DataTable) Grid[Rw]);
 					// The edited table replaces the cell only when it is flagged as needing a
 					// save.
-					if (de.NeedToSave) wbvD9WaYWMk[Rw] = de;
+					if (de.NeedToSave) Grid[Rw] = de;
 					break;
 			}
 			// The row name is read after the first switch, so cases below always see the value
 			// already edited or normalised above.
-			string name = TextAccess.ToUpperText(Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(wbvD9WaYWMk, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)), TextAccess.IgnoreCase);
+			string name = TextAccess.ToUpperText(Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)), TextAccess.IgnoreCase);
 			switch (name)
 			{
 				case "BooNeeded":
 					foreach (Control iContrl in CnD.SelectedControls)
 					{
-						if (iContrl is XtrDataText) ((XtrDataText) iContrl).IsNeeded = Functions.CBoolean(wbvD9WaYWMk[Rw]);
-						else if (iContrl is XtrSearchData) ((XtrSearchData) iContrl).IsNeeded = Functions.CBoolean(wbvD9WaYWMk[Rw]);
-						else if (iContrl is DesignGridBox) ((DesignGridBox) iContrl).IsNeeded = Functions.CBoolean(wbvD9WaYWMk[Rw]);
+						if (iContrl is XtrDataText) ((XtrDataText) iContrl).IsNeeded = Functions.CBoolean(Grid[Rw]);
+						else if (iContrl is XtrSearchData) ((XtrSearchData) iContrl).IsNeeded = Functions.CBoolean(Grid[Rw]);
+						else if (iContrl is DesignGridBox) ((DesignGridBox) iContrl).IsNeeded = Functions.CBoolean(Grid[Rw]);
 					}
 					ReLoad();
 					break;
@@ -114,48 +114,48 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					// The typed foreach variable casts every selected control, so this branch
 					// expects all of them to be DesignFindBox; any other type throws here, outside
 					// the try below.
-					foreach (DesignFindBox DFindBox in CnD.SelectedControls) DFindBox.Condition = Functions.CString(wbvD9WaYWMk[Rw]);
+					foreach (DesignFindBox DFindBox in CnD.SelectedControls) DFindBox.Condition = Functions.CString(Grid[Rw]);
 					ReLoad();
 					break;
 				// DesignTextBox
 				case "TextLength":
 					// As above, every selected control must be a DesignTextBox.
-					foreach (DesignTextBox iContrl in CnD.SelectedControls) iContrl.TextLength = Functions.CInt(wbvD9WaYWMk[Rw]);
+					foreach (DesignTextBox iContrl in CnD.SelectedControls) iContrl.TextLength = Functions.CInt(Grid[Rw]);
 					ReLoad();
 					break;
 				case "MultiLine":
-					foreach (DesignTextBox iContrl in CnD.SelectedControls) iContrl.MultiLine = Functions.CBoolean(wbvD9WaYWMk[Rw]);
+					foreach (DesignTextBox iContrl in CnD.SelectedControls) iContrl.MultiLine = Functions.CBoolean(Grid[Rw]);
 					ReLoad();
 					break;
 				case "CntrlLeft":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(wbvD9WaYWMk[Rw]), GammaFourStateHolder.Instance07);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance07);
 					ReLoad();
 					break;
 				case "MinLabelWidth":
 					foreach (Control iContrl in CnD.SelectedControls)
 					{
-						((DesignTextBox) iContrl).LabelWidth = Functions.CInt(wbvD9WaYWMk[Rw]);
+						((DesignTextBox) iContrl).LabelWidth = Functions.CInt(Grid[Rw]);
 					}
 					ReLoad();
 					break;
 				case "LabelLeft":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(wbvD9WaYWMk[Rw]), GammaFourStateHolder.Instance18);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance18);
 					ReLoad();
 					break;
 				case "LabelRight":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(wbvD9WaYWMk[Rw]), GammaFourStateHolder.Instance08);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance08);
 					ReLoad();
 					break;
 				case "LabelHeight":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(wbvD9WaYWMk[Rw]), GammaFourStateHolder.Instance09);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance09);
 					ReLoad();
 					break;
 				case "LabelAlign":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(wbvD9WaYWMk[Rw]), GammaFourStateHolder.Instance05);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance05);
 					ReLoad();
 					break;
 				case "LabelVisibility":
-					foreach (Control iContrl in CnD.SelectedControls) MenuItems.Invoke(iContrl, Functions.CBoolean(wbvD9WaYWMk[Rw]), MenuItems.OpenItem);
+					foreach (Control iContrl in CnD.SelectedControls) MenuItems.Invoke(iContrl, Functions.CBoolean(Grid[Rw]), MenuItems.OpenItem);
 					ReLoad();
 					break;
 				case "LabelFont":
@@ -163,16 +163,16 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					{
 						// Builds a new Font that keeps the control's current family and takes its
 						// size from the cell as a float, for example 9.5.
-						ColorPalette3.Invoke(iContrl, new Font(TextAccess.ToUpperText(StateHolder38.Invoke(iContrl, StateHolder38.Value01), TextAccess.Slot01), (float) Functions.CNumber(wbvD9WaYWMk[Rw])), ColorPalette3.FontSlot);
+						ColorPalette3.Invoke(iContrl, new Font(TextAccess.ToUpperText(StateHolder38.Invoke(iContrl, StateHolder38.Value01), TextAccess.Slot01), (float) Functions.CNumber(Grid[Rw])), ColorPalette3.FontSlot);
 					}
 					ReLoad();
 					break;
 				case "Label":
 					foreach (Control iContrl in GetSelectedControls())
 					{
-						if (iContrl is GlassPanel) ((GlassPanel) iContrl).SetText(Functions.CString(wbvD9WaYWMk[Rw]));
-						else if (iContrl is TranspCtrl) CommandHolder.Invoke(iContrl, Functions.CString(wbvD9WaYWMk[Rw]), CommandHolder.Epsilon);
-						else CommandHolder.Invoke(iContrl, Functions.CString(wbvD9WaYWMk[Rw]), CommandHolder.Epsilon);
+						if (iContrl is GlassPanel) ((GlassPanel) iContrl).SetText(Functions.CString(Grid[Rw]));
+						else if (iContrl is TranspCtrl) CommandHolder.Invoke(iContrl, Functions.CString(Grid[Rw]), CommandHolder.Epsilon);
+						else CommandHolder.Invoke(iContrl, Functions.CString(Grid[Rw]), CommandHolder.Epsilon);
 					}
 					ReLoad();
 					break;
@@ -183,7 +183,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					{
 						if (iContrl is DesignTextBox)
 						{
-							((DesignTextBox) iContrl).Format = Functions.CString(wbvD9WaYWMk[Rw]);
+							((DesignTextBox) iContrl).Format = Functions.CString(Grid[Rw]);
 						}
 					}
 					break;
@@ -192,7 +192,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					{
 						if (iContrl is XtrSearchData)
 						{
-							((XtrSearchData) iContrl).DefaultValue = Functions.CString(wbvD9WaYWMk[Rw]);
+							((XtrSearchData) iContrl).DefaultValue = Functions.CString(Grid[Rw]);
 						}
 					}
 					break;
@@ -201,7 +201,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					{
 						if (iContrl is DesignTextBox)
 						{
-							((DesignTextBox) iContrl).LanguageExceptions = Functions.CBoolean(wbvD9WaYWMk[Rw]);
+							((DesignTextBox) iContrl).LanguageExceptions = Functions.CBoolean(Grid[Rw]);
 						}
 					}
 					break;
@@ -210,7 +210,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					{
 						if (iContrl is DesignFindBox)
 						{
-							((DesignFindBox) iContrl).MainID = Functions.CString(wbvD9WaYWMk[Rw]);
+							((DesignFindBox) iContrl).MainID = Functions.CString(Grid[Rw]);
 						}
 					}
 					break;
@@ -219,7 +219,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					{
 						if (iContrl is DesignTextBox)
 						{
-							((DesignTextBox) iContrl).AllowUpdateData = Functions.CBoolean(wbvD9WaYWMk[Rw]);
+							((DesignTextBox) iContrl).AllowUpdateData = Functions.CBoolean(Grid[Rw]);
 						}
 					}
 					break;
@@ -228,19 +228,19 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					{
 						if (iContrl is DesignImageBox)
 						{
-							((DesignImageBox) iContrl).FileType = Functions.CInt(wbvD9WaYWMk[Rw]);
+							((DesignImageBox) iContrl).FileType = Functions.CInt(Grid[Rw]);
 						}
 					}
 					break;
 				case "ClearOnNew":
-					foreach (Control iContrl in GetSelectedControls()) if (iContrl is DesignTextBox) ((DesignTextBox) iContrl).ClearOnNew = Functions.CBoolean(wbvD9WaYWMk[Rw]);
+					foreach (Control iContrl in GetSelectedControls()) if (iContrl is DesignTextBox) ((DesignTextBox) iContrl).ClearOnNew = Functions.CBoolean(Grid[Rw]);
 					break;
 				case "RecalcAllValuesInForm":
 					foreach (Control iContrl in GetSelectedControls())
 					{
 						if (iContrl is FormDataEntryDalratra)
 						{
-							((FormDataEntryDalratra) iContrl).RecalcAllValuesInForm = Functions.CBoolean(wbvD9WaYWMk[Rw]);
+							((FormDataEntryDalratra) iContrl).RecalcAllValuesInForm = Functions.CBoolean(Grid[Rw]);
 						}
 					}
 					break;			
@@ -254,45 +254,45 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					case ControlType.Form:
 						// The typed settings reach only the first selected control, while
 						// SetPropertyChanged below records the value on every selected control.
-						ApplyDataEntryDesignerSetting((XtrDataEntryDesigner) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyDataEntryDesignerSetting((XtrDataEntryDesigner) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.TextBox:
-						ApplyTextBoxSetting((DesignTextBox) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyTextBoxSetting((DesignTextBox) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.Label:
-						ApplyLabelSetting((DesignLabel) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyLabelSetting((DesignLabel) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.CheckBox:
-						ApplyCheckBoxSetting((DesignCheckBox) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyCheckBoxSetting((DesignCheckBox) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.Custom:
-						ApplyControlSetting(CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyControlSetting(CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.Search:
-						ApplyFindBoxSetting((DesignFindBox) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyFindBoxSetting((DesignFindBox) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.GroupBox:
-						ApplyGroupBoxSetting((DsnObdavoGroupBox) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyGroupBoxSetting((DsnObdavoGroupBox) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.Grid:
-						ApplyGridBoxProperty((DesignGridBox) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyGridBoxProperty((DesignGridBox) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.SpToolDynamic:
-						ApplyDynamicToolSetting((SpDinamicTool) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyDynamicToolSetting((SpDinamicTool) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.Image:
-						ApplyImageBoxProperty((DesignImageBox) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyImageBoxProperty((DesignImageBox) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 					case ControlType.DropDown:
-						ApplyDropDownProperty((SpDropDown) CnD.SelectedControls[0], name, wbvD9WaYWMk[Rw]);
+						ApplyDropDownProperty((SpDropDown) CnD.SelectedControls[0], name, Grid[Rw]);
 						break;
 				}
 				// ExtraValue -1 means no indexed slot, so nothing is stored.
 				if (e.ExtraValue > -1)
 				{
-					StoreIndexedValue(CnD.SelectedControls[0], e.ExtraValue, wbvD9WaYWMk[Rw]);
+					StoreIndexedValue(CnD.SelectedControls[0], e.ExtraValue, Grid[Rw]);
 				}
-				foreach (Control iContrl in GetSelectedControls()) SetPropertyChanged(iContrl, TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(wbvD9WaYWMk, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot), wbvD9WaYWMk[Rw]);
+				foreach (Control iContrl in GetSelectedControls()) SetPropertyChanged(iContrl, TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot), Grid[Rw]);
 			}
 			catch
 			{

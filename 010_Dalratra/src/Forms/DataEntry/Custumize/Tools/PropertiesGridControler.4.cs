@@ -57,39 +57,39 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 switch (name)
                 {
                     case "TheDescription":
-                        AddCategory(0, "TheDescription", "TheDescription", OptionType.Text, "");
-                        AddCategory(1, "Description", "Description1", OptionType.Color, selectedC.BackColor);
+                        CreateRow(0, "TheDescription", "TheDescription", OptionType.Text, "");
+                        CreateRow(1, "Description", "Description1", OptionType.Color, selectedC.BackColor);
                         continue;
                     case "BackColor":
-                        AddCategory(0, "BackColor", "BackColor", OptionType.Category,
+                        CreateRow(0, "BackColor", "BackColor", OptionType.Category,
                             string.Concat(new[] { "D", selectedC.Font.Name, " , ", selectedC.Font.Size.ToString(), " " }));
-                        AddCategory(1, "ForeColor", "ForeColor", OptionType.Number, selectedC.Font.Size);
+                        CreateRow(1, "ForeColor", "ForeColor", OptionType.Number, selectedC.Font.Size);
                         continue;
                     case "Font":
-                        AddCategory(0, "Font", "Font", OptionType.Category, string.Concat("D", selectedC.TabIndex.ToString(), " "));
-                        AddCategory(1, "TabStop", "TabStop", OptionType.Boolean, selectedC.TabStop);
-                        AddCategory(1, "ForeColor", "ForeColor", OptionType.Number, selectedC.TabIndex);
+                        CreateRow(0, "Font", "Font", OptionType.Category, string.Concat("D", selectedC.TabIndex.ToString(), " "));
+                        CreateRow(1, "TabStop", "TabStop", OptionType.Boolean, selectedC.TabStop);
+                        CreateRow(1, "ForeColor", "ForeColor", OptionType.Number, selectedC.TabIndex);
                         continue;
                     case "ForeColor":
-                        AddCategory(0, "ForeColor", "ForeColor", OptionType.Category,
+                        CreateRow(0, "ForeColor", "ForeColor", OptionType.Category,
                             string.Concat(new[] { "D", selectedC.Left.ToString(), " , ", selectedC.Top.ToString(), " " }));
-                        AddCategory(1, "Location.X", "Location.X", OptionType.Number, selectedC.Left);
-                        AddCategory(1, "Location.Y", "Location.Y", OptionType.Number, selectedC.Top);
+                        CreateRow(1, "Location.X", "Location.X", OptionType.Number, selectedC.Left);
+                        CreateRow(1, "Location.Y", "Location.Y", OptionType.Number, selectedC.Top);
                         continue;
                     case "Location":
-                        AddCategory(0, "Location", "Location", OptionType.Category,
+                        CreateRow(0, "Location", "Location", OptionType.Category,
                             string.Concat(new[] { "D", selectedC.Width.ToString(), " , ", selectedC.Height.ToString(), " " }));
-                        AddCategory(1, "Size.Width", "Size.Width", OptionType.Number, selectedC.Width);
-                        AddCategory(1, "Size.Height", "Size.Height", OptionType.Number, selectedC.Height);
+                        CreateRow(1, "Size.Width", "Size.Width", OptionType.Number, selectedC.Width);
+                        CreateRow(1, "Size.Height", "Size.Height", OptionType.Number, selectedC.Height);
                         continue;
                     case "Text":
-                        AddCategory(0, "Text", "Text", OptionType.Text, "");
-                        AddCategory(1, "Text", "Text", OptionType.Text, selectedC.Text);
+                        CreateRow(0, "Text", "Text", OptionType.Text, "");
+                        CreateRow(1, "Text", "Text", OptionType.Text, selectedC.Text);
                         // This cast throws InvalidCastException unless the selected control is a
                         // DesignTreeImages, so every control whose property list contains "Text"
                         // must derive from it.
-                        AddCategory(1, "Text", "Text", OptionType.InternalDesign, ((DesignTreeImages)selectedC).InternalControls);
-                        AddCategory(1, "Image", "Image", OptionType.Image, CusArticle.Image(selectedC));
+                        CreateRow(1, "Text", "Text", OptionType.InternalDesign, ((DesignTreeImages)selectedC).InternalControls);
+                        CreateRow(1, "Image", "Image", OptionType.Image, CusArticle.Image(selectedC));
                         continue;
                 }
                 // Type-specific rows are added only for a single selection; with several controls
@@ -160,8 +160,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 if (text != "Visible") return;
                 // The same value is added twice, once as the category header (level 0) and once as
                 // its editable row (level 1).
-                AddCategory(0, "IsVisible", "IsVisible", OptionType.Boolean, c.IsVisible);
-                AddCategory(1, "IsVisible", "IsVisible", OptionType.Boolean, c.IsVisible);
+                CreateRow(0, "IsVisible", "IsVisible", OptionType.Boolean, c.IsVisible);
+                CreateRow(1, "IsVisible", "IsVisible", OptionType.Boolean, c.IsVisible);
             }
         }
         private void AddImageBoxProperties(DesignImageBox c, string e)
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 {
                     c.Name = string.Concat("Control", DateTime.Now.Ticks.ToString());
                 }
-                AddCategory(0, "TheDescription", "TheDescription", OptionType.Text, c.Name);
+                CreateRow(0, "TheDescription", "TheDescription", OptionType.Text, c.Name);
                 return;
             }
             if (text == "Location")
@@ -185,26 +185,26 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 // a DesignGridBox.
                 if (c.Parent == null || c.Parent is DesignGridBox)
                 {
-                    AddCategory(0, "Text", "Text", OptionType.Text, c.Text);
+                    CreateRow(0, "Text", "Text", OptionType.Text, c.Text);
                 }
                 return;
             }
             if (text != "SaveInField") return;
 
-            AddCategory(0, "SaveInField", "SaveInField", OptionType.Text, c.SaveInField);
-            AddCategory(1, "Picture", "SaveInField", OptionType.Text, c.SaveInField);
-            AddCategory(1, "Get from scanner", "GetFromScanner", OptionType.Boolean, c.GetFromScanner);
-            AddCategory(1, "Allow Duplicate", "AllowDuplicate", OptionType.Boolean, c.AllowDuplicate);
-            AddCategory(1, "DefaultLocation", "DefaultLocation", OptionType.FolderSelector, c.DefaultLocation);
+            CreateRow(0, "SaveInField", "SaveInField", OptionType.Text, c.SaveInField);
+            CreateRow(1, "Picture", "SaveInField", OptionType.Text, c.SaveInField);
+            CreateRow(1, "Get from scanner", "GetFromScanner", OptionType.Boolean, c.GetFromScanner);
+            CreateRow(1, "Allow Duplicate", "AllowDuplicate", OptionType.Boolean, c.AllowDuplicate);
+            CreateRow(1, "DefaultLocation", "DefaultLocation", OptionType.FolderSelector, c.DefaultLocation);
 
             List<IntAndString> list = new List<IntAndString>();
             list.Add(new IntAndString(0, "Keep existing file"));
             list.Add(new IntAndString(1, "Overwrite with new"));
             // SaveMethod is stored as 0 to keep the existing file and 1 to overwrite it; the list
             // indices must stay in step with those stored values.
-            AddCategory(1, "SaveMethod", "SaveMethod", OptionType.ListIntAndString, c.SaveMethod, ICardType.None, list);
+            CreateRowWithList(1, "SaveMethod", "SaveMethod", OptionType.ListIntAndString, c.SaveMethod, ICardType.None, list);
 
-            AddCategory(1, "MyFunction", "MyFunction", OptionType.Equation, c.MyFunction, ICardType.None, null, "", 2);
+            CreateRowCore(1, "MyFunction", "MyFunction", OptionType.Equation, c.MyFunction, ICardType.None, null, "", 2);
 
             list = new List<IntAndString>();
             foreach (Dalratra.Classes.Database.spSupportedFile supportedFile in Dalratra.Classes.Database.ExternalValues.FileTools.SupportedFiles)
@@ -213,7 +213,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 // Terms are translated only when the entry asks for it.
                 list.Add(new IntAndString((byte)supportedFile.FileType, supportedFile.NeedTranslate ? ProgramLanguage.Term(supportedFile.FileTerm) : supportedFile.FileTerm));
             }
-            AddCategory(1, "FileType", "FileType", OptionType.ListIntAndString, c.FileType, ICardType.None, list);
+            CreateRowWithList(1, "FileType", "FileType", OptionType.ListIntAndString, c.FileType, ICardType.None, list);
         }
         private void AddLabelProperties(DesignLabel c, string e)
         {
@@ -224,15 +224,15 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 {
                     c.Name = string.Concat("Control", DateTime.Now.Ticks.ToString());
                 }
-                AddCategory(0, "TheDescription", "TheDescription", OptionType.Text, c.Name);
+                CreateRow(0, "TheDescription", "TheDescription", OptionType.Text, c.Name);
                 return;
             }
             if (text != "LatinText") return;
 
             // Both rows are added at level 0, so each one appears as its own top-level entry
             // rather than under a category.
-            AddCategory(0, "Text", "Text", OptionType.Text, c.Text);
-            AddCategory(0, "LatinText", "LatinText", OptionType.Text, c.LatinText);
+            CreateRow(0, "Text", "Text", OptionType.Text, c.Text);
+            CreateRow(0, "LatinText", "LatinText", OptionType.Text, c.LatinText);
         }
         #endregion
     }

@@ -21,21 +21,21 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
                         c.Name = StaticClasses.TowStr.IDGridBox + DateTime.Now.Ticks.ToString();
                     // Rows with level 0 carry the element's identity, while level-1 rows are the
                     // settings that can be edited.
-                    UpdateText(0, "IDGridBox", "IDGridBox", OptionType.Text, c.Name);
+                    CreateRow(0, "IDGridBox", "IDGridBox", OptionType.Text, c.Name);
                     break;
                 case "/IDGridBox#":
-                    UpdateText(0, "/IDGridBox#", "/IDGridBox#", OptionType.Text, c.Text);
+                    CreateRow(0, "/IDGridBox#", "/IDGridBox#", OptionType.Text, c.Text);
                     // Each saved key field adds one data-search row keyed "Gb" plus its Value1,
                     // labelled with the translated card name for its ICardType and holding Value2
                     // as its current value.
                     foreach (TowStringsAndInt Col in c.KeysToSave) {
                         UpdateList(1, "Gb" + Col.Value1, Translator.Term(Functions.GetString(string.Concat(StaticClasses.TowStr.ICards, ((ICardType)Col.Number).ToString(), StaticClasses.TowStr.ICardsEnd), DataAccessingType.Match_With_Equel)), OptionType.DataSearch, Col.Value2, (ICardType)Col.Number);
                     }
-                    UpdateText(1, "IsReadOnly", Translator.Term(UpdatesData.IsReadOnly), OptionType.Boolean, c.IsReadOnly);
-                    UpdateText(1, "DirectlyCheckRules", Translator.Term(UpdatesData.IsDirectlyCk), OptionType.Boolean, c.DirectlyCheckRules);
-                    UpdateText(1, UpdatesData.IsNeeded, Translator.Term(UpdatesData.IsNeed), OptionType.Boolean, c.IsNeeded);
+                    CreateRow(1, "IsReadOnly", Translator.Term(UpdatesData.IsReadOnly), OptionType.Boolean, c.IsReadOnly);
+                    CreateRow(1, "DirectlyCheckRules", Translator.Term(UpdatesData.IsDirectlyCk), OptionType.Boolean, c.DirectlyCheckRules);
+                    CreateRow(1, UpdatesData.IsNeeded, Translator.Term(UpdatesData.IsNeed), OptionType.Boolean, c.IsNeeded);
                     UpdateList(1, "MainField", Translator.Term(UpdatesData.MainField), OptionType.Text, c.MainField, ICardType.None);
-                    UpdateText(1, "SaveInTable", Dalratra.Classes.ProgramLanguage.Term(StaticClasses.TowStr.F), OptionType.Text, c.SaveInTable);
+                    CreateRow(1, "SaveInTable", Dalratra.Classes.ProgramLanguage.Term(StaticClasses.TowStr.F), OptionType.Text, c.SaveInTable);
                     List<IntAndString> ListIntAndString = new List<IntAndString>();
                     ListIntAndString.Add(new IntAndString(-1, Classes.ProgramLanguage.Term(UpdatesData.AllRecords)));
                     // The filter list holds -1 for all records, followed by indexes 0 through 30,
@@ -43,7 +43,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
                     for (int i = 0; i < 31; i++)
                         ListIntAndString.Add(new IntAndString(i, i.ToString()));
                     UpdateList(1, "FilterIndex", UpdatesData.Filter, OptionType.ListIntAndString, c.FilterIndex, ICardType.None, ListIntAndString);
-                    UpdateText(1, "DefaultValue", UpdatesData.DefaultValue, OptionType.Equation, c.DefaultValue);
+                    CreateRow(1, "DefaultValue", UpdatesData.DefaultValue, OptionType.Equation, c.DefaultValue);
                     break;
             }
 
@@ -55,14 +55,14 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
                     // prefix and the tick count.
                     if (Functions.NoText(c.Name))
                         c.Name = StaticClasses.TowStr.IDGridBox + DateTime.Now.Ticks.ToString();
-                    UpdateText(0, "IDGridBox", "IDGridBox", OptionType.Text, c.Name);
+                    CreateRow(0, "IDGridBox", "IDGridBox", OptionType.Text, c.Name);
                     break;
                 case "GridXText":
-                    UpdateText(0, "GridXText", "GridXText", OptionType.Text, c.Text);
+                    CreateRow(0, "GridXText", "GridXText", OptionType.Text, c.Text);
                     // The caption is added both as the level-0 identity row and as an editable
                     // level-1 row, next to its latin counterpart.
-                    UpdateText(1, "GridXText", "GridXText", OptionType.Text, c.Text);
-                    UpdateText(1, "GridXTextLatin", StaticClasses.TowStr.GridXTextLatin, OptionType.Text, c.LatinText);
+                    CreateRow(1, "GridXText", "GridXText", OptionType.Text, c.Text);
+                    CreateRow(1, "GridXTextLatin", StaticClasses.TowStr.GridXTextLatin, OptionType.Text, c.LatinText);
                     break;
             }
         }
@@ -75,19 +75,19 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
         private void FillControlProperties(Control c, string Type, object CheckPropertyObject) {
             switch (Type) {
                 case "IDGridBox":
-                    UpdateText(0, "IDGridBox", "IDGridBox", OptionType.Text, c.Name);
+                    CreateRow(0, "IDGridBox", "IDGridBox", OptionType.Text, c.Name);
                     string GridType = c.GetType().Name;
                     // GetType().Name is never null, so the type-name comparison inside is the only
                     // real test.
                     if (GridType != null) {
                         if (GridType == StaticClasses.TowStr.XGridEnterDataGrid)
-                            UpdateText(1, StaticClasses.TowStr.AllowUserToSortData, StaticClasses.TowStr.AllowSortData, OptionType.Boolean, ((XtrEnterDataGrid)c).AllowUserToSortData);
+                            CreateRow(1, StaticClasses.TowStr.AllowUserToSortData, StaticClasses.TowStr.AllowSortData, OptionType.Boolean, ((XtrEnterDataGrid)c).AllowUserToSortData);
                     }
                     break;
                 case "/IDGridBox#":
                     // The header row for control settings always has empty text, whatever the
                     // control shows.
-                    UpdateText(0, "/IDGridBox#", "/IDGridBox#", OptionType.Text, "");
+                    CreateRow(0, "/IDGridBox#", "/IDGridBox#", OptionType.Text, "");
                     string XGrid = c.GetType().Name;
                     if (XGrid != null) {
                         // These five type names are compared as strings, and the block below casts
@@ -98,20 +98,20 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
                             XGrid == StaticClasses.TowStr.XGridDalratraDataText ||
                             XGrid == StaticClasses.TowStr.XGridDalratraDataImage ||
                             XGrid == StaticClasses.TowStr.XGridDalratraDataDate) {
-                            UpdateText(1, "IsReadOnly", UpdatesData.IsReadOnly, OptionType.Boolean, ((Elegant.Ui.TextBox)c).ReadOnly);
+                            CreateRow(1, "IsReadOnly", UpdatesData.IsReadOnly, OptionType.Boolean, ((Elegant.Ui.TextBox)c).ReadOnly);
                             if (c is XtrSearchData) {
                                 UpdateList(1, "DefaultValue", UpdatesData.DefaultValue, OptionType.DataSearch, ((XtrSearchData)c).DefaultValue, ((XtrSearchData)c).SearchAutoType);
-                                UpdateText(1, StaticClasses.TowStr.SearchCondition, Classes.ProgramLanguage.Term(StaticClasses.TowStr.SearchConditionRules), OptionType.Text, ((XtrSearchData)c).SearchCondition);
+                                CreateRow(1, StaticClasses.TowStr.SearchCondition, Classes.ProgramLanguage.Term(StaticClasses.TowStr.SearchConditionRules), OptionType.Text, ((XtrSearchData)c).SearchCondition);
                             } else if (!(c is XtrDataDate))
-                                UpdateText(1, "DefaultValue", UpdatesData.DefaultValue, OptionType.Text, ((XtrDataText)c).DefaultText);
+                                CreateRow(1, "DefaultValue", UpdatesData.DefaultValue, OptionType.Text, ((XtrDataText)c).DefaultText);
                         } else if (XGrid == StaticClasses.TowStr.XGridImage) {
-                            UpdateText(1, StaticClasses.TowStr.IImagefromScanner, StaticClasses.TowStr.ImagefromScanner, OptionType.Boolean, ((EnterImageData)c).GetFromScanner);
+                            CreateRow(1, StaticClasses.TowStr.IImagefromScanner, StaticClasses.TowStr.ImagefromScanner, OptionType.Boolean, ((EnterImageData)c).GetFromScanner);
                         }
                     }
                     break;
                 case StaticClasses.TowStr.IXGridCheckControl:
-                    UpdateText(0, "IDGridBox", "IDGridBox", OptionType.Text, c.Name);
-                    UpdateText(1, StaticClasses.TowStr.IXGridCheckControl, StaticClasses.TowStr.IXGridCheckControl, OptionType.Boolean, Classes.Functions.CBoolean(CheckPropertyObject));
+                    CreateRow(0, "IDGridBox", "IDGridBox", OptionType.Text, c.Name);
+                    CreateRow(1, StaticClasses.TowStr.IXGridCheckControl, StaticClasses.TowStr.IXGridCheckControl, OptionType.Boolean, Classes.Functions.CBoolean(CheckPropertyObject));
                     break;
                 case UpdatesData.IsNeeded:
                     string X = c.GetType().Name;
@@ -119,9 +119,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
                     // from the control itself as XtrSearchData; otherwise it comes from
                     // CheckPropertyObject.
                     if (X != null && X == StaticClasses.TowStr.XGridDalratraEnterData) {
-                        UpdateText(1, UpdatesData.IsNeeded, UpdatesData.IsNeed, OptionType.Boolean, ((XtrSearchData)c).IsNeeded);
+                        CreateRow(1, UpdatesData.IsNeeded, UpdatesData.IsNeed, OptionType.Boolean, ((XtrSearchData)c).IsNeeded);
                     } else {
-                        UpdateText(1, UpdatesData.IsNeeded, UpdatesData.IsNeed, OptionType.Boolean, Classes.Functions.CBoolean(CheckPropertyObject));
+                        CreateRow(1, UpdatesData.IsNeeded, UpdatesData.IsNeed, OptionType.Boolean, Classes.Functions.CBoolean(CheckPropertyObject));
                     }
 
                     break;

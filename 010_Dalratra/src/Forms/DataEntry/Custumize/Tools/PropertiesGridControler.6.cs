@@ -25,7 +25,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         // or empty.
         object Key = GetIndexedValue(button, 0);
         if (Functions.NoText(Key)) Key = button.Text;
-        FillCard(0, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
+        CreateRow(0, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
           OptionType.Text, Key.ToString());
 
         // The last argument is the same index read above (0 here, 3 and 2 and 1 below), so each
@@ -171,21 +171,21 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         if (Functions.NoText(dtb.Name))
           dtb.Name = "" + DateTime.Now.ToFileTimeUtc();
 
-        FillCard(0, "_oOPnLf84JEYdKc7vPD", "_oOPnLf84JEYdKc7vPD",
+        CreateRow(0, "_oOPnLf84JEYdKc7vPD", "_oOPnLf84JEYdKc7vPD",
           OptionType.Text, dtb.Name);
       }
       else if (CardTag == "_QEYGSFqd0xokmRLSN0")
       {
-        FillCard(0, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
+        CreateRow(0, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
           OptionType.Text, dtb.Text);
         // The same text goes to both the level 0 and the level 1 card.
-        FillCard(1, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
+        CreateRow(1, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
           OptionType.Text, dtb.Text);
 
-        FillCard(1, "_lBIFhJVENrh5L2bjvo", "_Pq7RzW3nVkB5yXe2Lt",
+        CreateRow(1, "_lBIFhJVENrh5L2bjvo", "_Pq7RzW3nVkB5yXe2Lt",
           OptionType.Text, dtb.EnCaption);
 
-        FillCard(1, "_B9XG59BgcZEdNMb9Jz", "_MFbv9GwgHGZhZB1EC2",
+        CreateRow(1, "_B9XG59BgcZEdNMb9Jz", "_MFbv9GwgHGZhZB1EC2",
           OptionType.Number, dtb.LabelWidth);
       }
     }
@@ -197,36 +197,36 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         if (Functions.NoText(dtb.Name))
           dtb.Name = "" + DateTime.Now.ToFileTimeUtc();
 
-        FillCard(0, "_oOPnLf84JEYdKc7vPD", "_oOPnLf84JEYdKc7vPD",
+        CreateRow(0, "_oOPnLf84JEYdKc7vPD", "_oOPnLf84JEYdKc7vPD",
           OptionType.Text, dtb.Name);
       }
       else if (CardTag == "_QEYGSFqd0xokmRLSN0")
       {
-        FillCard(0, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
+        CreateRow(0, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
           OptionType.Text, dtb.Text);
-        FillCard(1, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
+        CreateRow(1, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
           OptionType.Text, dtb.Text);
 
-        FillCard(1, "_lBIFhJVENrh5L2bjvo", "_Pq7RzW3nVkB5yXe2Lt",
+        CreateRow(1, "_lBIFhJVENrh5L2bjvo", "_Pq7RzW3nVkB5yXe2Lt",
           OptionType.Text, dtb.LatinCaption);
       }
       else if (CardTag == "_e2DAgk4s5kODe3tRea")
       {
         // The level 0 card for this tag always starts empty, whatever the check box holds.
-        FillCard(0, "_e2DAgk4s5kODe3tRea", "_e2DAgk4s5kODe3tRea",
+        CreateRow(0, "_e2DAgk4s5kODe3tRea", "_e2DAgk4s5kODe3tRea",
           OptionType.Text, "");
-        FillCard(1, "_MNBTLpYRMqMuMFvcDZ", "_z2ttxjPFu1LqMNbiM2",
+        CreateRow(1, "_MNBTLpYRMqMuMFvcDZ", "_z2ttxjPFu1LqMNbiM2",
           OptionType.Text, dtb.SaveInField);
-        FillCard(1, "_7cQAxM4nF2BgpYhuYN", "_b6ihIvvCxwjgj3FH1Z",
+        CreateRow(1, "_7cQAxM4nF2BgpYhuYN", "_b6ihIvvCxwjgj3FH1Z",
           OptionType.Boolean, dtb.DefValue);
-        FillCard(1, "_z37k9hSl1pVqOt5pJi", "_a8wRJEJyulL5nanhjm",
+        CreateRow(1, "_z37k9hSl1pVqOt5pJi", "_a8wRJEJyulL5nanhjm",
           OptionType.Text, dtb.ShowControlOnCheck);
-        FillCard(1, "_nNhKQ28L9LsVqH9wyN", "_跋芅帹࿀萀",
+        CreateRow(1, "_nNhKQ28L9LsVqH9wyN", "_跋芅帹࿀萀",
           OptionType.Text, dtb.HideControlOnCheck);
         // The card shows visibility, so it holds the inverse of IsHide.
-        FillCard(1, "_A7cgs3aJwIEvnV98M7", "_zz8miyIbhUXkGrJQTy",
+        CreateRow(1, "_A7cgs3aJwIEvnV98M7", "_zz8miyIbhUXkGrJQTy",
           OptionType.Boolean, !dtb.IsHide);
-        FillCard(1, "_UvzkpH3SG9cSR6uUj9", "_UvzkpH3SG9cSR6uUj9",
+        CreateRow(1, "_UvzkpH3SG9cSR6uUj9", "_UvzkpH3SG9cSR6uUj9",
           OptionType.Equation, dtb.ValueEquation);
       }
     }

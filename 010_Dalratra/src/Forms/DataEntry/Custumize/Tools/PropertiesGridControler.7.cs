@@ -14,17 +14,17 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             switch (columName)
             {
                 case "img":
-                    AddOption(0, "img", "img", OptionType.Text, "");
-                    AddOption(1, "SaveImageTo1", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 1", OptionType.Text, currentControl.SaveImageTo1);
-                    AddOption(1, "SaveImageTo2", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 2", OptionType.Text, currentControl.SaveImageTo2);
-                    AddOption(1, "SaveImageTo3", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 3", OptionType.Text, currentControl.SaveImageTo3);
-                    AddOption(1, "SaveImageTo4", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 4", OptionType.Text, currentControl.SaveImageTo4);
-                    AddOption(1, "SaveImageTo5", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 5", OptionType.Text, currentControl.SaveImageTo5);
-                    AddOption(1, "SaveImageTo6", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 6", OptionType.Text, currentControl.SaveImageTo6);
-                    AddOption(1, "SaveImageTo7", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 7", OptionType.Text, currentControl.SaveImageTo7);
-                    AddOption(1, "SaveImageTo8", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 8", OptionType.Text, currentControl.SaveImageTo8);
-                    AddOption(1, "SaveImageTo9", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 9", OptionType.Text, currentControl.SaveImageTo9);
-                    AddOption(1, "SaveImageTo10", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 10", OptionType.Text, currentControl.SaveImageTo10);
+                    CreateRow(0, "img", "img", OptionType.Text, "");
+                    CreateRow(1, "SaveImageTo1", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 1", OptionType.Text, currentControl.SaveImageTo1);
+                    CreateRow(1, "SaveImageTo2", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 2", OptionType.Text, currentControl.SaveImageTo2);
+                    CreateRow(1, "SaveImageTo3", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 3", OptionType.Text, currentControl.SaveImageTo3);
+                    CreateRow(1, "SaveImageTo4", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 4", OptionType.Text, currentControl.SaveImageTo4);
+                    CreateRow(1, "SaveImageTo5", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 5", OptionType.Text, currentControl.SaveImageTo5);
+                    CreateRow(1, "SaveImageTo6", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 6", OptionType.Text, currentControl.SaveImageTo6);
+                    CreateRow(1, "SaveImageTo7", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 7", OptionType.Text, currentControl.SaveImageTo7);
+                    CreateRow(1, "SaveImageTo8", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 8", OptionType.Text, currentControl.SaveImageTo8);
+                    CreateRow(1, "SaveImageTo9", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 9", OptionType.Text, currentControl.SaveImageTo9);
+                    CreateRow(1, "SaveImageTo10", Dalratra.Classes.ProgramLanguage.Term("ScaneTo") + " 10", OptionType.Text, currentControl.SaveImageTo10);
                     break;
             }
         }
@@ -34,30 +34,30 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             switch (columName)
             {
                 case "img":
-                    AddOption(0, "img", "img", OptionType.Text, "");
-                    AddOption(1, "Field", "Field", OptionType.Text, currentControl.SaveInField);
+                    CreateRow(0, "img", "img", OptionType.Text, "");
+                    CreateRow(1, "Field", "Field", OptionType.Text, currentControl.SaveInField);
                     switch (currentControl.ValueType)
                     {
                         case ValueType.Number:
-                            AddOption(1, "AllowNegative", "AllowNegative", OptionType.Boolean, currentControl.AllowMinus);
-                            AddOption(1, "Format", "Format", OptionType.Text, currentControl.Format);
+                            CreateRow(1, "AllowNegative", "AllowNegative", OptionType.Boolean, currentControl.AllowMinus);
+                            CreateRow(1, "Format", "Format", OptionType.Text, currentControl.Format);
                             break;
                         case ValueType.Date:
-                            AddOption(1, "Format", "Format", OptionType.Text, currentControl.Format);
+                            CreateRow(1, "Format", "Format", OptionType.Text, currentControl.Format);
                             break;
                         case ValueType.Text:
                             if (MyNumber.ToInt(currentControl.SaveInField) > 0)
-                            AddOption(1, "AutoCompleat", "AutoCompleat", OptionType.Boolean, currentControl.AutoFind);
+                            CreateRow(1, "AutoCompleat", "AutoCompleat", OptionType.Boolean, currentControl.AutoFind);
                             break;
                         case ValueType.ItemUnit:
-                            AddOption(1, "Numbers", "Numbers", OptionType.Text, currentControl.KeyValue01);
+                            CreateRow(1, "Numbers", "Numbers", OptionType.Text, currentControl.KeyValue01);
                             break;
                     }
-                    AddOption(1, "Equation", "Equation", OptionType.Equation, currentControl.ValueEquation);
-                    AddOption(1, "Needed", "Needed", OptionType.Boolean, currentControl.Needed);
-                    AddOption(1, "AllowDuplication", "AllowDuplication", OptionType.Boolean, currentControl.DuplicateAllowed);
-                    AddOption(1, "NotEditable", "NotEditable", OptionType.Boolean, currentControl.NotEditable);
-                    AddOption(1, "Visible", "Visible", OptionType.Boolean, currentControl.IsVisible);
+                    CreateRow(1, "Equation", "Equation", OptionType.Equation, currentControl.ValueEquation);
+                    CreateRow(1, "Needed", "Needed", OptionType.Boolean, currentControl.Needed);
+                    CreateRow(1, "AllowDuplication", "AllowDuplication", OptionType.Boolean, currentControl.DuplicateAllowed);
+                    CreateRow(1, "NotEditable", "NotEditable", OptionType.Boolean, currentControl.NotEditable);
+                    CreateRow(1, "Visible", "Visible", OptionType.Boolean, currentControl.IsVisible);
 
                     /// Building list
                     List<IntAndString> sources = new List<IntAndString>();
@@ -69,28 +69,28 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     sources.Add(new IntAndString(27, Translator.Term("ScaneAddStamp")));
 
                     /// Add List
-                    AddOption(1, "SampleMode", "SampleMode", OptionType.ListIntAndString, currentControl.ValueType, ICardType.None, sources);
+                    CreateRowWithList(1, "SampleMode", "SampleMode", OptionType.ListIntAndString, currentControl.ValueType, ICardType.None, sources);
 
-                    AddOption(1, "AutoValue", "AutoValue", OptionType.Boolean, currentControl.AutoValue);
+                    CreateRow(1, "AutoValue", "AutoValue", OptionType.Boolean, currentControl.AutoValue);
                     switch (currentControl.ValueType)
                     {
                         case ValueType.Text:
-                            AddOption(1, "DefaultValue", "DefaultValue", OptionType.Text, currentControl.DefaultValue);
-                            AddOption(1, "Multilines", "Multilines", OptionType.Boolean, currentControl.MultiLine);
-                            AddOption(1, "MaximumStringLength", "MaximumStringLength", OptionType.Number, currentControl.TextLength);
+                            CreateRow(1, "DefaultValue", "DefaultValue", OptionType.Text, currentControl.DefaultValue);
+                            CreateRow(1, "Multilines", "Multilines", OptionType.Boolean, currentControl.MultiLine);
+                            CreateRow(1, "MaximumStringLength", "MaximumStringLength", OptionType.Number, currentControl.TextLength);
                             break;
                         case ValueType.Number:
-                            AddOption(1, "DefaultValue", "DefaultValue", OptionType.Text, currentControl.DefaultValue);
+                            CreateRow(1, "DefaultValue", "DefaultValue", OptionType.Text, currentControl.DefaultValue);
                             break;
                         case ValueType.POPUPWindow:
-                            AddOption(1, "DialogScript", "DialogScript", OptionType.Equation, currentControl.DialogScript);
+                            CreateRow(1, "DialogScript", "DialogScript", OptionType.Equation, currentControl.DialogScript);
                             break;
                     }
 
-                    AddOption(1, "Clear", "Clear", OptionType.Boolean, currentControl.ClearOnNew);
-                    AddOption(1, "AllowModifyValues", "AllowModifyValues", OptionType.Boolean, currentControl.AllowUpdateData);
-                    AddOption(1, "AutoComplate", "AutoComplate", OptionType.Equation, currentControl.AutoComplateStatement);
-                    AddOption(1, "UseProjectLanguageExceptions", "UseProjectLanguageExceptions", OptionType.Boolean, currentControl.LanguageExceptions);
+                    CreateRow(1, "Clear", "Clear", OptionType.Boolean, currentControl.ClearOnNew);
+                    CreateRow(1, "AllowModifyValues", "AllowModifyValues", OptionType.Boolean, currentControl.AllowUpdateData);
+                    CreateRow(1, "AutoComplate", "AutoComplate", OptionType.Equation, currentControl.AutoComplateStatement);
+                    CreateRow(1, "UseProjectLanguageExceptions", "UseProjectLanguageExceptions", OptionType.Boolean, currentControl.LanguageExceptions);
 
                     break;
 

@@ -19,16 +19,16 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             ForceAddCaption = false;
             Grid = Grd;
-            ControlDesigner = Dns;
+            CnD = Dns;
             Grid.AfterCommitEdit += new iGAfterCommitEditEventHandler(HandleAfterCommitEdit);
             Grid.KeyDown += new KeyEventHandler(_Grd_KeyDown);
 
             Grid.EllipsisButtonClick += new iGEllipsisButtonClickEventHandler(_Grd_EllipsisButtonClick);
             Grid.BeforeCommitEdit += new iGBeforeCommitEditEventHandler(_Grd_BeforeCommitEdit);
 
-            ControlDesigner.SelectionChanged += new EventHandler(_CndControler_SelectionChanged);
-            ControlDesigner.ControlsAdded += new EventHandler(_CndControler_ControlsAdded);
-            ControlDesigner.ControlsDeleted += new EventHandler(_CndControler_ControlsDeleted);
+            CnD.SelectionChanged += new EventHandler(_CndControler_SelectionChanged);
+            CnD.ControlsAdded += new EventHandler(_CndControler_ControlsAdded);
+            CnD.ControlsDeleted += new EventHandler(_CndControler_ControlsDeleted);
 
            // Empty handlers are attached here so the Set methods find a subscriber when they raise
            // these events.
@@ -69,7 +69,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                         // cast throws.
                         case Keys.F8:
                             Grid[Grid.CurCell.RowIndex]
-                            = ((DesignTextBox)ControlDesigner.SelectedControls[0]).DefaultValue = "$NOW";
+                            = ((DesignTextBox)CnD.SelectedControls[0]).DefaultValue = "$NOW";
                             break;
                     }
 
@@ -116,7 +116,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             ForceAddCaption = false;
             Grid = Grd;
-            ResizeBox = Dns;
+            CndV2 = Dns;
             Grid.AfterCommitEdit += new iGAfterCommitEditEventHandler(HandleAfterCommitEdit);
             Grid.EllipsisButtonClick += new iGEllipsisButtonClickEventHandler(_Grd_EllipsisButtonClick);
             Grid.BeforeCommitEdit += new iGBeforeCommitEditEventHandler(_Grd_BeforeCommitEdit);
@@ -144,15 +144,15 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         void _Grd_BeforeCommitEdit(object c, iGBeforeCommitEditEventArgs e)
         {
             // The designer selection is cleared before the edited value is committed.
-            if (ControlDesigner != null)
-                ControlDesigner.CleanSellection();
+            if (CnD != null)
+                CnD.CleanSellection();
         }
         private void SelectionCleaner()
         {
-            if (ControlDesigner != null)
-                ControlDesigner.CleanSellection();
-            if (ResizeBox != null)
-                ResizeBox.ClearSelections();
+            if (CnD != null)
+                CnD.CleanSellection();
+            if (CndV2 != null)
+                CndV2.ClearSelections();
         }
         void _CndControler_SelectionChanged(object c, EventArgs e)
         {
