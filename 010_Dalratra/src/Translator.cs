@@ -4,7 +4,7 @@ using System.Resources;
 
 namespace Dalratra
 {
-    public static class Translator
+    public static partial class Translator
     {
         /// <summary>
         /// Only an exact match of the whole string hits a case, with no trimming. Any other term,

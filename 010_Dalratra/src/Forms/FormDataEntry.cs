@@ -104,7 +104,7 @@ namespace Dalratra.Forms
                 Functions.ExcuteThis(StringTable.StringTable.GetString2(209574) + TableName + StringTable.StringTable.GetString2(1402) + RelatedFieldMasterValue + StringTable.StringTable.GetString2(209602) + RelatedFieldValue + StringTable.StringTable.GetString2(8254));
                 s = Functions.GetString(StringTable.StringTable.GetString2(6482) + GuideField + StringTable.StringTable.GetString2(157600) + TableName + StringTable.StringTable.GetString2(213160) + TableName + StringTable.StringTable.GetString2(8254), DataAccessingType.FullRun);
 
-                SetInitValue(s);
+                ExcuteThis(s);
 
             if (this.PaymentControl != null)
             {

@@ -56,6 +56,10 @@ namespace Dalratra.Forms.Inherits
         /// A default key already set on the control takes precedence. DefaultCurrncy fills the
         /// value only when that key is empty.
         /// </summary>
+        // The card's currency box (CardCurrency), under the name SetDefaultCurrency and the rate handler read it by.
+        private EnterBySearch Tleh4TpWLK { get { return cardCurrency; } }
+        // Writes the record's pictures under its guide once the record is written (TrySaveRecord calls it so).
+        private void u1gROngyRI(string guide) { ExcuteThis(guide); }
         void SetDefaultCurrency()
         {
             if (Tleh4TpWLK != null && Tleh4TpWLK.DefaultKey.Length == 0)
@@ -243,9 +247,9 @@ namespace Dalratra.Forms.Inherits
         {
             // Fixed pixel margins. For example, a form 1000 wide and 600 high gives a toolStrip
             // 812 wide and a bottomPanel 558 by 527.
-            toolStrip.Width = this.Width - 188;
-            bottomPanel.Width = this.Width - 442;
-            bottomPanel.Height = this.Height - 73;
+            toolStrip1.Width = this.Width - 188;
+            obdavoPanel2.Width = this.Width - 442;
+            obdavoPanel2.Height = this.Height - 73;
         }
         void OnRefreshRequested2(object sender, EventArgs e)
         {

@@ -235,37 +235,37 @@ namespace Dalratra.Forms.Inherits
                 if (SearchCriteria.Length > 0) MyDs = MyDs + " AND " + SearchCriteria;
                 if (Functions.GetNumber("SELECT COUNT(*) FROM " + TableName + " WHERE " + IdField + " > " + CurrentID + MyDs, DataAccessingType.Odbc) > 0)
                 {
-                    copyButton.Enabled = true;
-                    pasteButton.Enabled = true;
+                    nextButton.Enabled = true;
+                    nextButton2.Enabled = true;
                 }
                 else
                 {
-                    copyButton.Enabled = false;
-                    pasteButton.Enabled = false;
+                    nextButton.Enabled = false;
+                    nextButton2.Enabled = false;
                 }
                 if (Functions.GetNumber("SELECT COUNT(*) FROM " + TableName + " WHERE " + IdField + " < " + CurrentID + MyDs, DataAccessingType.Odbc) > 0)
                 {
-                    deleteButton.Enabled = true;
+                    previousButton.Enabled = true;
                     firstButton.Enabled = true;
                 }
                 else
                 {
-                    deleteButton.Enabled = false;
+                    previousButton.Enabled = false;
                     firstButton.Enabled = false;
                 }
             }
             else
             {
                 firstButton.Enabled = false;
-                copyButton.Enabled = false;
-                pasteButton.Enabled = false;
-                deleteButton.Enabled = false;
+                nextButton.Enabled = false;
+                nextButton2.Enabled = false;
+                previousButton.Enabled = false;
             }
             if (SearchCriteria.Length > 0) MyDs = " AND " + SearchCriteria;
             MyDs = MyDs + SubCondition;
             int MyNumber = (int)Functions.GetNumber("SELECT COUNT(*) FROM " + TableName + " WHERE " + IdField + " < " + CurrentID + MyDs, DataAccessingType.Odbc);
             MyNumber++;
-            numberTextBox.Text = MyNumber.ToString(Translator.GlobalDecimalNumber);
+            positionTextBox.Text = MyNumber.ToString(Translator.GlobalDecimalNumber);
         }
 
         internal void BeginNewRecord()

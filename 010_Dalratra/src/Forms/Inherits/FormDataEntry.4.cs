@@ -146,7 +146,7 @@ public partial class FormDataEntry : ObdavoRibbonForm
 			}
 			FillControls(this, r);
 		}
-		UpdateButtons();
+		UpdateButtonStates();
 		RecordLoaded.Invoke(this, new EventArgs());
 		InShowRecord = false;
 		IsChanging = false;
@@ -329,7 +329,7 @@ public partial class FormDataEntry : ObdavoRibbonForm
 	private void SetCurrentRecord(string c)
 	{
 		 CurrentID = (int)Functions.GetNumber( "Select " + IdField + " From [" + TableName + "] Where [" + GuideField + "]=" + c, DataAccessingType.ReadOnly);
-		 ClearForm();
+		 ResetControls(this);
 		 LoadRecord();
 	}
 }

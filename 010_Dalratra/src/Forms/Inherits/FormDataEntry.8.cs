@@ -41,7 +41,7 @@ namespace Dalratra.Forms.Inherits
             this.firstButton2 = new System.Windows.Forms.ToolStripButton();
             this.lastButton2 = new System.Windows.Forms.ToolStripButton();
             this.obdavoPanel2 = new Dalratra.Controls.Ribbon.ObdavoPanel();
-            this.actionButton = new Dalratra.Controls.Ribbon.ObdavoButton();
+            this.addButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.CntxMv = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -65,7 +65,7 @@ namespace Dalratra.Forms.Inherits
             // obdavoPanel1
             //
             this.obdavoPanel1.Controls.Add(this.MySec);
-            this.obdavoPanel1.Controls.Add(this.actionButton);
+            this.obdavoPanel1.Controls.Add(this.addButton);
             this.obdavoPanel1.Controls.Add(this.obdavoPanel2);
             this.obdavoPanel1.Controls.Add(this.toolStrip1);
             this.obdavoPanel1.Size = new System.Drawing.Size(451, 293);
@@ -119,7 +119,7 @@ namespace Dalratra.Forms.Inherits
             this.OkBt.TabStop = false;
             this.OkBt.Text = "OkBt";
             this.OkBt.Word = "OkBt";
-            this.OkBt.Click += new System.EventHandler(this.OkBt_Click);
+            this.OkBt.Click += new System.EventHandler(this.OnPlaceholderEvent);
             //
             // BtDelete
             //
@@ -135,7 +135,7 @@ namespace Dalratra.Forms.Inherits
             this.BtDelete.TabStop = false;
             this.BtDelete.Text = "BtDelete";
             this.BtDelete.Word = "BtDelete";
-            this.BtDelete.Click += new System.EventHandler(this.buDelete_Click);
+            this.BtDelete.Click += new System.EventHandler(this.MyDeleteButton_Click);
             //
             // LockButton
             //
@@ -151,7 +151,7 @@ namespace Dalratra.Forms.Inherits
             this.LockButton.TabStop = false;
             this.LockButton.Text = "btSaveAsNew";
             this.LockButton.Word = "btSaveAsNew";
-            this.LockButton.Click += new System.EventHandler(this.btSaveAsNew_Click);
+            this.LockButton.Click += new System.EventHandler(this.OnUpdateClicked);
             //
             // btReset
             //
@@ -167,7 +167,7 @@ namespace Dalratra.Forms.Inherits
             this.btReset.TabStop = false;
             this.btReset.Text = "btReset";
             this.btReset.Word = "btReset";
-            this.btReset.Click += new System.EventHandler(this.btReset_Click);
+            this.btReset.Click += new System.EventHandler(this.OnFormClosing);
             //
             // buSave
             //
@@ -183,7 +183,7 @@ namespace Dalratra.Forms.Inherits
             this.buSave.TabStop = false;
             this.buSave.Text = "buSave";
             this.buSave.Word = "buSave";
-            this.buSave.Click += new System.EventHandler(this.buSave_Click);
+            this.buSave.Click += new System.EventHandler(this.OnInsertClicked);
             //
             // toolStrip1
             //
@@ -221,7 +221,7 @@ namespace Dalratra.Forms.Inherits
             this.firstButton.RightToLeftAutoMirrorImage = true;
             this.firstButton.Size = new System.Drawing.Size(26, 26);
             this.firstButton.Text = StringTable.GetString2(214104);
-            this.firstButton.Click += new System.EventHandler(this.NewToolStripButton_Click);
+            this.firstButton.Click += new System.EventHandler(this.OnActionZeroClick);
             //
             // previousButton
             //
@@ -234,7 +234,7 @@ namespace Dalratra.Forms.Inherits
             this.previousButton.RightToLeftAutoMirrorImage = true;
             this.previousButton.Size = new System.Drawing.Size(26, 26);
             this.previousButton.Text = StringTable.GetString2(214154);
-            this.previousButton.Click += new System.EventHandler(this.lb_New2_Click);
+            this.previousButton.Click += new System.EventHandler(this.OnActionThreeClick);
             //
             // positionTextBox
             //
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.Inherits
             this.nextButton.RightToLeftAutoMirrorImage = true;
             this.nextButton.Size = new System.Drawing.Size(26, 26);
             this.nextButton.Text = StringTable.GetString2(214266);
-            this.nextButton.Click += new System.EventHandler(this.lb_New1_Click);
+            this.nextButton.Click += new System.EventHandler(this.OnActionTwoClick);
             //
             // lastButton
             //
@@ -270,7 +270,7 @@ namespace Dalratra.Forms.Inherits
             this.lastButton.RightToLeftAutoMirrorImage = true;
             this.lastButton.Size = new System.Drawing.Size(26, 26);
             this.lastButton.Text = StringTable.GetString2(214314);
-            this.lastButton.Click += new System.EventHandler(this.lb_New9_Click);
+            this.lastButton.Click += new System.EventHandler(this.OnActionOneClick);
             //
             // nextButton2
             //
@@ -329,20 +329,20 @@ namespace Dalratra.Forms.Inherits
             //
             // actionButton
             //
-            this.actionButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
-            this.actionButton.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            this.actionButton.Id = StringTable.GetString2(214630);
-            this.actionButton.Location = new System.Drawing.Point(359, 235);
-            this.actionButton.MyCommand = "";
-            this.actionButton.Name = StringTable.GetString2(122572);
-            this.actionButton.Size = new System.Drawing.Size(83, 23);
-            this.actionButton.StartLocation = new System.Drawing.Point(0, 0);
-            this.actionButton.TabIndex = 10;
-            this.actionButton.TabStop = false;
-            this.actionButton.Text = StringTable.GetString2(21040);
-            this.actionButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.actionButton.Word = StringTable.GetString2(21040);
-            this.actionButton.Click += new System.EventHandler(this.actionButton_Click);
+            this.addButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
+            this.addButton.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
+            this.addButton.Id = StringTable.GetString2(214630);
+            this.addButton.Location = new System.Drawing.Point(359, 235);
+            this.addButton.MyCommand = "";
+            this.addButton.Name = StringTable.GetString2(122572);
+            this.addButton.Size = new System.Drawing.Size(83, 23);
+            this.addButton.StartLocation = new System.Drawing.Point(0, 0);
+            this.addButton.TabIndex = 10;
+            this.addButton.TabStop = false;
+            this.addButton.Text = StringTable.GetString2(21040);
+            this.addButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.addButton.Word = StringTable.GetString2(21040);
+            this.addButton.Click += new System.EventHandler(this.OnPrintClicked);
             //
             // CntxMv
             //
@@ -369,7 +369,7 @@ namespace Dalratra.Forms.Inherits
             this.toolStripMenuItem1.Size = new System.Drawing.Size(203, 22);
             this.toolStripMenuItem1.Text = StringTable.GetString2(214770);
             this.toolStripMenuItem1.Visible = false;
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.lb_New1_Click);
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.OnActionTwoClick);
             //
             // toolStripMenuItem2
             //
@@ -378,7 +378,7 @@ namespace Dalratra.Forms.Inherits
             this.toolStripMenuItem2.Size = new System.Drawing.Size(203, 22);
             this.toolStripMenuItem2.Text = StringTable.GetString2(214834);
             this.toolStripMenuItem2.Visible = false;
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.lb_New2_Click);
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.OnActionThreeClick);
             //
             // toolStripMenuItem3
             //
@@ -388,7 +388,7 @@ namespace Dalratra.Forms.Inherits
             this.toolStripMenuItem3.Size = new System.Drawing.Size(203, 22);
             this.toolStripMenuItem3.Text = StringTable.GetString2(214898);
             this.toolStripMenuItem3.Visible = false;
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.lb_New9_Click);
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.OnActionOneClick);
             //
             // toolStripMenuItem4
             //
@@ -398,7 +398,7 @@ namespace Dalratra.Forms.Inherits
             this.toolStripMenuItem4.Size = new System.Drawing.Size(203, 22);
             this.toolStripMenuItem4.Text = StringTable.GetString2(214962);
             this.toolStripMenuItem4.Visible = false;
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.NewToolStripButton_Click);
+            this.toolStripMenuItem4.Click += new System.EventHandler(this.OnActionZeroClick);
             //
             // toolStripMenuItem5
             //
@@ -407,7 +407,7 @@ namespace Dalratra.Forms.Inherits
             this.toolStripMenuItem5.Size = new System.Drawing.Size(203, 22);
             this.toolStripMenuItem5.Text = StringTable.GetString2(215026);
             this.toolStripMenuItem5.Visible = false;
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.buDelete_Click);
+            this.toolStripMenuItem5.Click += new System.EventHandler(this.MyDeleteButton_Click);
             //
             // toolStripMenuItem6
             //
@@ -416,7 +416,7 @@ namespace Dalratra.Forms.Inherits
             this.toolStripMenuItem6.Size = new System.Drawing.Size(203, 22);
             this.toolStripMenuItem6.Text = StringTable.GetString2(215092);
             this.toolStripMenuItem6.Visible = false;
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.buSave_Click);
+            this.toolStripMenuItem6.Click += new System.EventHandler(this.OnInsertClicked);
             //
             // toolStripMenuItem7
             //
@@ -425,7 +425,7 @@ namespace Dalratra.Forms.Inherits
             this.toolStripMenuItem7.Size = new System.Drawing.Size(203, 22);
             this.toolStripMenuItem7.Text = StringTable.GetString2(21214);
             this.toolStripMenuItem7.Visible = false;
-            this.toolStripMenuItem7.Click += new System.EventHandler(this.btSaveAsNew_Click);
+            this.toolStripMenuItem7.Click += new System.EventHandler(this.OnUpdateClicked);
             //
             // toolStripMenuItem8
             //
@@ -434,7 +434,7 @@ namespace Dalratra.Forms.Inherits
             this.toolStripMenuItem8.Size = new System.Drawing.Size(203, 22);
             this.toolStripMenuItem8.Text = StringTable.GetString2(21200);
             this.toolStripMenuItem8.Visible = false;
-            this.toolStripMenuItem8.Click += new System.EventHandler(this.btReset_Click);
+            this.toolStripMenuItem8.Click += new System.EventHandler(this.OnFormClosing);
             //
             // F1HiToolStripMenuItem1
             //
@@ -443,7 +443,7 @@ namespace Dalratra.Forms.Inherits
             this.F1HiToolStripMenuItem1.Size = new System.Drawing.Size(203, 22);
             this.F1HiToolStripMenuItem1.Visible = false;
             this.F1HiToolStripMenuItem1.Word = "";
-            this.F1HiToolStripMenuItem1.Click += new System.EventHandler(this.F1HiToolStripMenuItem1_Click);
+            this.F1HiToolStripMenuItem1.Click += new System.EventHandler(this.OnOpenCashBoxClick);
             //
             // F3ToolStripMenuItem1
             //
@@ -452,7 +452,7 @@ namespace Dalratra.Forms.Inherits
             this.F3ToolStripMenuItem1.Size = new System.Drawing.Size(203, 22);
             this.F3ToolStripMenuItem1.Visible = false;
             this.F3ToolStripMenuItem1.Word = "";
-            this.F3ToolStripMenuItem1.Click += new System.EventHandler(this.F3ToolStripMenuItem1_Click);
+            this.F3ToolStripMenuItem1.Click += new System.EventHandler(this.OnRunCommandClick);
             //
             // F8ToolStripMenuItem1
             //
@@ -461,7 +461,7 @@ namespace Dalratra.Forms.Inherits
             this.F8ToolStripMenuItem1.Size = new System.Drawing.Size(203, 22);
             this.F8ToolStripMenuItem1.Visible = false;
             this.F8ToolStripMenuItem1.Word = "";
-            this.F8ToolStripMenuItem1.Click += new System.EventHandler(this.F12ToolStripMenuItem1_Click);
+            this.F8ToolStripMenuItem1.Click += new System.EventHandler(this.OnShowTabViewClick);
             //
             // MySec
             //
@@ -497,7 +497,7 @@ namespace Dalratra.Forms.Inherits
             this.Text = StringTable.GetString2(215364);
             this.Load += new System.EventHandler(this.FormDataEntry_Load);
             this.Shown += new System.EventHandler(this.FormDataEntry_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormDataEntry_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.Controls.SetChildIndex(this.obdavoPanel1, 0);
             this.obdavoPanel1.ResumeLayout(false);
             this.obdavoPanel1.PerformLayout();

@@ -173,42 +173,42 @@ namespace Dalratra.Forms.Inherits
 
         #region Controls
         private System.ComponentModel.IContainer components = null;
-        private Elegant.Ui.Button payButton;
-        private ToolStripButton newButton;
-        private ToolStripButton editButton;
-        private ToolStripTextBox searchBox;
-        private ToolStripButton printButton;
-        private ToolStripButton saveButton;
-        private ObdavoButton paymentButton;
+        private Elegant.Ui.Button button1;
+        private ToolStripButton toolStripButton1;
+        private ToolStripButton toolStripButton2;
+        private ToolStripTextBox toolStripTextBox1;
+        private ToolStripButton toolStripButton3;
+        private ToolStripButton toolStripButton4;
+        private ObdavoButton btReset;
         private ObdavoButton LockButton;
-        private ObdavoButton cancelButton;
-        internal ObdavoButton cardActionButton;
-        private ObdavoToolStrip toolStrip;
+        private ObdavoButton OkBt;
+        internal ObdavoButton buSave;
+        private ObdavoToolStrip toolStrip1;
         private ToolStripButton firstButton;
-        private ToolStripButton deleteButton;
-        private ToolStripTextBox numberTextBox;
-        private ToolStripButton copyButton;
+        private ToolStripButton previousButton;
+        private ToolStripTextBox positionTextBox;
+        private ToolStripButton nextButton;
         private ToolStripButton lastButton;
-        private ObdavoPanel bottomPanel;
-        private ToolStripButton pasteButton;
-        private ToolStripButton exportButton;
-        private ToolStripButton refreshButton;
-        private ToolStripButton closeButton;
-        private ToolStripMenuItem fileMenu;
-        private ToolStripMenuItem editMenu;
-        private ToolStripMenuItem viewMenu;
-        private ToolStripMenuItem toolsMenu;
-        private ToolStripMenuItem helpMenu;
-        private ToolStripMenuItem reportsMenu;
-        private ToolStripMenuItem windowMenu;
-        private ToolStripMenuItem exitMenu;
+        private ObdavoPanel obdavoPanel2;
+        private ToolStripButton nextButton2;
+        private ToolStripButton previousButton2;
+        private ToolStripButton firstButton2;
+        private ToolStripButton lastButton2;
+        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem toolStripMenuItem2;
+        private ToolStripMenuItem toolStripMenuItem3;
+        private ToolStripMenuItem toolStripMenuItem4;
+        private ToolStripMenuItem toolStripMenuItem5;
+        private ToolStripMenuItem toolStripMenuItem6;
+        private ToolStripMenuItem toolStripMenuItem7;
+        private ToolStripMenuItem toolStripMenuItem8;
         public EnterComboData MySec;
         public ObdavoButton BtDelete;
-        public new ContextMenuStrip ContextMenu;
-        private ObdavoToolStripItem statusItem;
+        public ContextMenuStrip CntxMv;
+        private ObdavoToolStripItem F1HiToolStripMenuItem1;
         internal ObdavoButton addButton;
-        private ObdavoToolStripItem toolbarItem;
-        private ObdavoToolStripItem separatorItem;
+        private ObdavoToolStripItem F3ToolStripMenuItem1;
+        private ObdavoToolStripItem F8ToolStripMenuItem1;
         #endregion
 
         #region Form New
@@ -381,8 +381,8 @@ namespace Dalratra.Forms.Inherits
             // own.
             if (!ProgramProperties.ProgramLoaded) return;
             #endregion
-            PrepareRibbon(this);
-            ServeEvent();
+            Form_NeedToChangeData(this);
+            AttachEventHandlers();
             #region DateData
             if (CardCurrency != null)
             {
@@ -417,48 +417,48 @@ namespace Dalratra.Forms.Inherits
             if (Card_SecurityType == CardSecurityType.ExternalSource)
                 myType = ExternalType;
             MyAccessLevel = DatabaseValues.CardAccessLevel(myType, Card_SecurityType, MySecurityType);
-            cardActionButton.Enabled = MyAccessLevel.Inserting > 0 || MyAccessLevel.InsertingUnPosted > 0;
+            buSave.Enabled = MyAccessLevel.Inserting > 0 || MyAccessLevel.InsertingUnPosted > 0;
         }
         #endregion
 
         internal void ArrangeButtons()
         {
-            obdavoPanel1.Controls.Add(cancelButton);
-            obdavoPanel1.Controls.Add(paymentButton);
-            obdavoPanel1.Controls.Add(cardActionButton);
+            obdavoPanel1.Controls.Add(OkBt);
+            obdavoPanel1.Controls.Add(btReset);
+            obdavoPanel1.Controls.Add(buSave);
             obdavoPanel1.Controls.Add(BtDelete);
             obdavoPanel1.Controls.Add(LockButton);
             // Adding the buttons to obdavoPanel1 takes them off their previous parent, so bottomPanel
             // is hidden once they have moved.
-            bottomPanel.Visible = false;
+            obdavoPanel2.Visible = false;
 
             // Keeps the button's font family and only enlarges it to 24 points.
-            cardActionButton.Font = new System.Drawing.Font(cardActionButton.Font.Name, 24f);
-            cardActionButton.ForeColor = SystemColors.HotTrack;
-            cardActionButton.Size = new System.Drawing.Size(200, 90);
+            buSave.Font = new System.Drawing.Font(buSave.Font.Name, 24f);
+            buSave.ForeColor = SystemColors.HotTrack;
+            buSave.Size = new System.Drawing.Size(200, 90);
             // Positions are taken from Width and Height at the moment of the call and are not
             // recomputed on Resize. For a 1000 x 700 form the 200 x 90 action button sits at (770,
             // 500) and ends 30 px short of the right edge.
-            cardActionButton.Location = new Point(Width - 230, Height - 200);
+            buSave.Location = new Point(Width - 230, Height - 200);
             LockButton.Location = new Point(Width - 230, Height - 105);
             BtDelete.Location = new Point(Width - 105, Height - 105);
-            paymentButton.Width = 95;
-            paymentButton.Location = new Point(Width - 125, Height - 75);
-            cancelButton.Width = 95;
-            cancelButton.Location = new Point(Width - 230, Height - 75);
+            btReset.Width = 95;
+            btReset.Location = new Point(Width - 125, Height - 75);
+            OkBt.Width = 95;
+            OkBt.Location = new Point(Width - 230, Height - 75);
         }
         private void RefreshPanelLayout()
         {
             // Keeps bottomPanel 75 px above the form's bottom edge. This runs on every Resize and
             // when the form is ready after a new record.
-            bottomPanel.Top = Height - 75;
+            obdavoPanel2.Top = Height - 75;
         }
         #region SetSave
         internal void SetSaveEnabled(bool c)
         {
             // This is the same button LoadCardAth enables from the access level, so the later call
             // decides its state.
-            cardActionButton.Enabled = c;
+            buSave.Enabled = c;
         }
         #endregion
 
@@ -466,7 +466,7 @@ namespace Dalratra.Forms.Inherits
         {
             // Only the action and lock buttons are hidden. Delete, payment and cancel stay
             // visible.
-            cardActionButton.Hide();
+            buSave.Hide();
             LockButton.Hide();
         }
     }

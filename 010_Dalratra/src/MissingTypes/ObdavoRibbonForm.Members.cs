@@ -1,0 +1,16 @@
+// ObdavoRibbonForm.ShowTip(control, text, icon): the tip with an icon that FormDataEntry shows beside a field that fails its check (FormDataEntry.3.cs).
+using System.Windows.Forms;
+
+namespace Dalratra.Controls.Forms
+{
+    public partial class ObdavoRibbonForm
+    {
+        public void ShowTip(Control Cr, string Stmnt, ToolTipIcon Icon)
+        {
+            ToolTip tip = new ToolTip();
+            tip.ToolTipIcon = Icon;
+            // Three seconds, as ObdavoForm.ShowTip shows its tips.
+            tip.Show(Stmnt, Cr, 3000);
+        }
+    }
+}
