@@ -42,13 +42,13 @@ namespace Dalratra.Forms.Reports
         private ObdavoLabel accountLabel;
         private XtrSearchData accountSearch;
         private XtrSearchData accountSearch2;
-        private ObdavoLabel dateLabel;
+        private ObdavoLabel agentLabel;
         private XtrSearchData startDateSearch;
         private XtrSearchData endDateSearch;
         private XtrSearchData categorySearch;
         private ObdavoLabel branchLabel;
         private XtrSearchData branchSearch;
-        private EnterTextData commentText;
+        private EnterTextData currencyText;
 
         #region Methods
         /// <summary>

@@ -169,7 +169,7 @@ namespace Dalratra.Forms.Reports
 			}
 			if (DepartmentSearch.Value.Length > 0)
 			{
-				AddHeaderText2(0, CostCenterLabel.Text + ": " + DepartmentSearch.Text);
+				AddHeaderText2(0, costCenterLabel.Text + ": " + DepartmentSearch.Text);
 			}
 			ReportGrid.AddFooterValue("البيان", creditTotal, DatabaseProperties.ValuesFormat);
 			ReportGrid.AddFooterValue("خاص بالمبالغ:", debitTotal, DatabaseProperties.ValuesFormat);

@@ -43,27 +43,27 @@ namespace Dalratra.Forms.Reports
 		
 		private System.ComponentModel.IContainer components;
 		
-		private Dalratra.Controls.Ribbon.ObdavoLabel firstLabel;
+		private Dalratra.Controls.Ribbon.ObdavoLabel agentLabel;
 		
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData employeeSearch;
 		
-		private Dalratra.Controls.Ribbon.ObdavoLabel secondLabel;
+		private Dalratra.Controls.Ribbon.ObdavoLabel employeeLabel;
 		
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData agentSearch;
 		
-		private Dalratra.Controls.Ribbon.ObdavoLabel thirdLabel;
+		private Dalratra.Controls.Ribbon.ObdavoLabel salaryPeriodLabel;
 		
 		private Dalratra.Controls.EnterDataDalratra.XtrDataCombo salaryPeriodCombo;
 		
-		private Dalratra.Controls.Ribbon.ObdavoLabel fourthLabel;
+		private Dalratra.Controls.Ribbon.ObdavoLabel costCenterLabel;
 		
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData branchSearch;
 		
-		private Dalratra.Controls.Ribbon.ObdavoLabel fifthLabel;
+		private Dalratra.Controls.Ribbon.ObdavoLabel projectLabel;
 		
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData projectSearch;
 		
-		private Dalratra.Controls.Ribbon.ObdavoLabel sixthLabel;
+		private Dalratra.Controls.Ribbon.ObdavoLabel branchLabel;
 		
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData costCenterSearch;
 		

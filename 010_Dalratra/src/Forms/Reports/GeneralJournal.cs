@@ -24,17 +24,17 @@ namespace Dalratra.Forms.Reports
         private Boolean showNotes;
         private IContainer components;
         private XtrCheckBox filterCheckBox;
-        private ObdavoGroupBox groupBox;
+        private ObdavoGroupBox numberRangeGroup;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData accountFilter;
-        private ObdavoLabel groupLabel;
+        private ObdavoLabel accountFilterLabel;
         private Dalratra.Controls.EnterData.EnterNumberData maxNumber;
         private Dalratra.Controls.EnterData.EnterNumberData minNumber;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData customerSearch;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData supplierSearch;
-        private ObdavoLabel startLabel;
-        private ObdavoLabel endLabel;
+        private ObdavoLabel branchLabel;
+        private ObdavoLabel supplierLabel;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData branchSearch;
-        private ObdavoLabel numberLabel;
+        private ObdavoLabel customerLabel;
 
         /// <summary>
         /// This adds report columns and check-box choices in a fixed order. Columns with a format
@@ -322,7 +322,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void OnGroupCheckChanged(Object c, EventArgs e)
         {
-            ProductFields.Apply(groupBox,
+            ProductFields.Apply(numberRangeGroup,
                                 WorkbookHolder.MoveNext(filterCheckBox,
                                                         WorkbookHolder.Delta),
                                 ProductFields.Manufacturer);

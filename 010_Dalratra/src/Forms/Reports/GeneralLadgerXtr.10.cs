@@ -13,7 +13,7 @@ namespace Dalratra.Forms.Reports
             // Each filter adds a header line to group 0 only when its value passes this check.
             // Lines appear in the order of these tests, so reordering them reorders the header.
             if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(AccountLabel, xbgNkmatjTunc4v73Pe.Slot07), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(AccountSearch, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
+                AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(accountLabel, xbgNkmatjTunc4v73Pe.Slot07), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(AccountSearch, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
             if (ProductCategories.Compare(SrhMainCost.Value, ProductCategories.Produce) > 0)
                 AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(mMO9Iilod5A, xbgNkmatjTunc4v73Pe.Slot07), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(SrhMainCost, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
             if (ProductCategories.Compare(SrhProject.Value, ProductCategories.Produce) > 0)

@@ -44,37 +44,37 @@ public partial class GeneralLadgerXtr : FinalReport
 
     private System.ComponentModel.IContainer components;
 
-    private ObdavoLabel AccountLabel;
+    private ObdavoLabel accountLabel;
 
     private XtrSearchData AccountSearch;
 
-    private ObdavoLabel labelCaption;
+    private ObdavoLabel mainCostLabel;
 
-    private ObdavoLabel labelAccount;
+    private ObdavoLabel searchAccountLabel;
 
     private XtrSearchData searchAccount;
 
-    private ObdavoLabel labelProject;
+    private ObdavoLabel costCenterLabel;
 
     private XtrSearchData searchCostCenter;
 
-    private ObdavoLabel labelBranch;
+    private ObdavoLabel currencyLabel;
 
     private XtrSearchData searchCurrency;
 
-    private ObdavoLabel labelGroup;
+    private ObdavoLabel voucherLabel;
 
     private XtrSearchData searchVoucher;
 
-    private ObdavoLabel labelReference;
+    private ObdavoLabel descriptionLabel;
 
     private XtrSearchData searchDescription;
 
-    private ObdavoLabel labelDescription;
+    private ObdavoLabel costLevelLabel;
 
     private XtrSearchData CostLevelSearch;
 
-    private ObdavoLabel labelStatus;
+    private ObdavoLabel customerLabel;
 
     private XtrSearchData searchCustomer;
 

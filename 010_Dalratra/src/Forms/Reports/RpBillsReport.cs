@@ -11,23 +11,23 @@ namespace Dalratra.Forms.Reports
     public partial class RpBillsReport : FinalReport
     {
         private IContainer components;
-        private ObdavoLabel criteriaLabel1;
-        private XtrSearchData criteriaSearch1;
-        private ObdavoLabel criteriaLabel2;
+        private ObdavoLabel ObdavoLabel49;
+        private XtrSearchData XtrSearchData22;
+        private ObdavoLabel ObdavoLabel47;
         private XtrSearchData agentsGroupFilter;
-        private ObdavoLabel criteriaLabel3;
+        private ObdavoLabel ObdavoLabel53;
         private XtrSearchData storeFilter;
-        private ObdavoLabel criteriaLabel4;
+        private ObdavoLabel ObdavoLabel51;
         private XtrSearchData groupFilter;
-        private ObdavoLabel criteriaLabel5;
+        private ObdavoLabel branchLabel;
         private XtrSearchData branchFilter;
-        private ObdavoLabel criteriaLabel6;
+        private ObdavoLabel projectLabel;
         private XtrSearchData projectFilter;
-        private ObdavoLabel criteriaLabel7;
+        private ObdavoLabel costCenterLabel;
         private XtrSearchData costCenterFilter;
-        private ObdavoLabel criteriaLabel8;
+        private ObdavoLabel nameLabel;
         private XtrSearchData codeFilter;
-        private ObdavoLabel criteriaLabel9;
+        private ObdavoLabel ObdavoLabel63;
         private XtrSearchData nameFilter;
 
         /// <summary>

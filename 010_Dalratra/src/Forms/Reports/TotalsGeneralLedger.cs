@@ -23,19 +23,19 @@ namespace Dalratra.Forms.Reports
         private Dalratra.Controls.Ribbon.ObdavoLabel costCenterLabel;
         private Dalratra.Controls.Ribbon.ObdavoLabel accountLabel;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData LevelSearch;
-        private Dalratra.Controls.Ribbon.ObdavoLabel fromDateLabel;
-        private Dalratra.Controls.EnterDataXtra.XtrSearchData GroupSearch;
-        private Dalratra.Controls.Ribbon.ObdavoLabel fromGroupLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel agentLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData agentSearch;
+        private Dalratra.Controls.Ribbon.ObdavoLabel category5Label;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData balanceSearch;
-        private Dalratra.Controls.Ribbon.ObdavoLabel reconciliationLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel category4Label;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData CustomerSearch;
         private Dalratra.Controls.Ribbon.ObdavoLabel balanceLabel;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData SupplierSearch;
-        private Dalratra.Controls.Ribbon.ObdavoLabel statusLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel category3Label;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData CurrencySearch;
-        private Dalratra.Controls.Ribbon.ObdavoLabel amountLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel category2Label;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData ReferenceSearch;
-        private Dalratra.Controls.Ribbon.ObdavoLabel typeLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel category1Label;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData CostCentreSearch;
 
         public TotalsGeneralLedger()

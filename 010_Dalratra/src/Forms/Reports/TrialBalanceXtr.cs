@@ -23,19 +23,19 @@ namespace Dalratra.Forms.Reports
         /// Owns the components added to it and is disposed with the form in Dispose below.
         /// </summary>
         private System.ComponentModel.IContainer components;
-        private ObdavoLabel lblBatchNo;
-        private XtrSearchData txtBatchNo;
-        private XtrSearchData txtProperty;
-        private ObdavoLabel lblGateway;
-        private ObdavoLabel lblAdminLand;
-        private XtrSearchData txtGateway;
-        private XtrSearchData txtAdminLand;
-        private XtrDataNumeric numIndexNo;
-        private ObdavoGroupBox grbBatchNo;
-        private XtrDataNumeric numTotalUnits;
-        private XtrDataNumeric numTotalST;
-        private XtrSearchData cboFinistUnitNo;
-        private XtrSearchData txtfinistunitno;
+        private ObdavoLabel FirstLabel;
+        private XtrSearchData FirstSearch;
+        private XtrSearchData CostCenterSearch;
+        private ObdavoLabel SecondLabel;
+        private ObdavoLabel ThirdLabel;
+        private XtrSearchData fromCodeSearch;
+        private XtrSearchData AgentsGroupSearch;
+        private XtrDataNumeric PeriodNumeric;
+        private ObdavoGroupBox OptionsGroupBox;
+        private XtrDataNumeric MaxLevelNumeric;
+        private XtrDataNumeric AmountNumeric;
+        private XtrSearchData BranchSearch;
+        private XtrSearchData CategorySearch;
         private bool m_NotClearControls = false;
         private int TotalSTNo = 0;
         private string ofilter;
