@@ -57,9 +57,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
               UploadLimiter.Handler);
             ColumnTagSetter.SetCellValue2(ColumnLookup.GetColumn(GridColumns.GetColumns(EGDetails,
               GridColumns.Rows), Localization.StringTable.GetString2(22378), ColumnLookup.ByKey), ci, ColumnTagSetter.NullValue);
-            // Both account grids are tied to the same detailsTotal box.
-            billsTools.AddAccountsGrid(itemsGrid, detailsTotal);
-            billsTools.AddAccountsGrid(secondaryAccountsGrid, detailsTotal);
+            // Both account grids are tied to the same countBox box.
+            billsTools.AddAccountsGrid(itemsGrid, countBox);
+            billsTools.AddAccountsGrid(relatedGrid, countBox);
 
             billsTools.NeedToRecalc += OnNeedToRecalc;
             billsTools.AddItemsGeneralMenues();
@@ -110,7 +110,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             foreach (var dr in billItemRecords)
                 if (IsAgentMatch(storeSearch.Value, dr.Value1) && IsAgentMatch(productSearch.Value, dr.Value2))
                     if (dr.Number1 > 1) AddAccountRow(itemsGrid, dr);
-                    else AddAccountRow(secondaryAccountsGrid, dr);
+                    else AddAccountRow(relatedGrid, dr);
         }
 
         private void AddAccountRow(XtrEnterDataGrid Gr, Strings6Int3 cds)
@@ -131,7 +131,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             var Stp = Functions.GetNumber(UploadLimiter.MergeText(Localization.StringTable.GetString2(1063902),
              cds.Value3, UploadLimiter.Handler), DataAccessingType.Query);
             // Number1 picks the value column and also the grid, so the value is summed as Value2
-            // of itemsGrid or as Value1 of secondaryAccountsGrid.
+            // of itemsGrid or as Value1 of relatedGrid.
             if (cds.Number1 > 1) Gr[Localization.StringTable.GetString2(83554), r] = Stp;
             else Gr[Localization.StringTable.GetString2(29788), r] = Stp;
             Gr[Localization.StringTable.GetString2(169074), r] = cds.Value6;
@@ -186,11 +186,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             // start from the same item total.
             double BAmnt = showPosted
             ? EGDetails.GetTotal(Localization.StringTable.GetString2(1063712)) : Amnt;
-            detailsTotal.Value = Amnt;
+            countBox.Value = Amnt;
 
             var t2 = CalculateGridTotals(itemsGrid);
             quantityOne.Value = t2.Value1; quantityThree.Value = t2.Value2;
-            t2 = CalculateGridTotals(secondaryAccountsGrid);
+            t2 = CalculateGridTotals(relatedGrid);
             quantitySix.Value = t2.Value1; quantityFive.Value = t2.Value2;
             // The net is the item total plus the second column total minus the first; e.g. 1000 +
             // 50 - 20 = 1030. quantityFour does the same with BAmnt and the second account grid.

@@ -66,7 +66,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private XtrRelatedWindow relatedWindow;
         private ObdavoGroupBox detailsGroup;
         private SecurityComboBox securityCombo;
-        private XtrDataDate DueDate;
+        private XtrDataDate cardDate;
         private XtrSearchData currencySearch;
         private XtrDataNumber amountBox;
         public XtrSearchData SrhProductsAccount;
@@ -87,20 +87,20 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private ObdavoLabel fifthLabel;
         private XtrDataNumber quantitySix;
         private ObdavoLabel sixthLabel;
-        private XtrEnterDataGrid secondaryAccountsGrid;
+        private XtrEnterDataGrid relatedGrid;
         public XtrSearchData SrhProductsAccountI;
         private XtrSearchData productSearch;
         public XtrDataDate InDateI;
         private XtrToggleButton postedToggle;
         private XtrButton showEntryButton;
-        private ObdavoButton actionBarButton;
-        private EnterImageData itemImage;
-        private XtrDataNumber detailsTotal;
-        private ObdavoLabel extraLabel;
+        private ObdavoButton browseButton;
+        private EnterImageData attachmentImage;
+        private XtrDataNumber countBox;
+        private ObdavoLabel countLabel;
         public XtrEnterDataGrid EGDetails;
         private XtrSearchData projectSearch;
         private XtrDataText noteText;
-        private SpDropDown relationsDropDown;
+        private SpDropDown processingDropDown;
         public XtrSearchData SrhBranch;
         public XtrSearchData SrhProject;
         public XtrSearchData SrhBranchI;
@@ -207,7 +207,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 SrhProject, SrhBranch, SrhFromStore);
 
 
-            BillRelationsDropDown billRelations = new BillRelationsDropDown(relationsDropDown,
+            BillRelationsDropDown billRelations = new BillRelationsDropDown(processingDropDown,
                 (DataForm)this, EGDetails, "", false, false);
             billRelations.IsOperationBill = true;
 

@@ -131,7 +131,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 			if (IsCreditLimited == false && RW > -1)
 				ControlsLibraries.PrepareButtonForShowEntry(BtEntry, this, true);
-			CreditAccount = ControlsLibraries.AddCreditAccountLoc(SrhChequeAccount, SearchText, SrhAgAccount, this, this.NmbNetTotal, this.NmbRate, Reader.GetInt("ORD2_OR_13") < 0);
+			CreditAccount = ControlsLibraries.AddCreditAccountLoc(SrhCreditCard, SearchText, SrhAgAccount, this, this.NmbNetTotal, this.NmbRate, Reader.GetInt("ORD2_OR_13") < 0);
 			CreditAccount.SideEmp = SideSign * -1;
 			// The entry button shows only when credit is not limited and OrNumber is -1 or more.
 			BtEntry.Visible = (IsCreditLimited == false && RW > -1);
@@ -154,7 +154,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			// adjusts them.
 			AgentAccountLoc.Active = CmbPayMethod.SelectedIndex == 1;
 			SrhAgent.IsNeeded = AgentAccountLoc.Active;
-			SrhChequeAccount.Visible = false;
+			SrhCreditCard.Visible = false;
 			BtnEdit.Visible = IsCreditLimited;
 			SrhAgAccount.Enabled = sRbIy6nore;
 			BtPayment.Visible = true;
@@ -181,7 +181,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 				case 2:
 					if (InShowData == false)
 						SrhAgAccount.Value = CreditAccountDefault;
-					SrhChequeAccount.Visible = true;
+					SrhCreditCard.Visible = true;
 					break;
 				case 3:
 					SrhAgent.IsNeeded = AgentAccountLoc.Active = true;
@@ -204,7 +204,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 					break;
 			}
 
-			SrhChequeAccount.IsNeeded = SrhChequeAccount.Visible;
+			SrhCreditCard.IsNeeded = SrhCreditCard.Visible;
 		}
 
 		/// <summary>

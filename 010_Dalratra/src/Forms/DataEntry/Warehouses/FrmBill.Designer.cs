@@ -24,18 +24,18 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         #region كنترولات
         private IContainer components;
         private XtrDataNumber CardNumber;
-        private SecurityComboBox securityCombo;
+        private SecurityComboBox CmbSecurity;
         private XtrDataDate DueDate;
         private XtrSearchData SearchText;
         private XtrDataText TxReference;
         public XtrDataDate InDate;
-        private iGCellStyle cellStyleDefault;
-        private iGColHdrStyle columnHeaderStyle;
-        private iGCellStyle cellStyleSecondary;
-        private iGCellStyle cellStyleHighlight;
-        private iGColHdrStyle headerStyleSecondary;
-        private iGCellStyle cellStyleFooter;
-        private XtrSearchData SrhChequeAccount;
+        private iGCellStyle GridItemsDefaultCellStyle;
+        private iGColHdrStyle GridItemsDefaultColHdrStyle;
+        private iGCellStyle GridItemsRowTextColCellStyle;
+        private iGCellStyle EGOthersDefaultCellStyle;
+        private iGColHdrStyle EGOthersDefaultColHdrStyle;
+        private iGCellStyle EGOthersRowTextColCellStyle;
+        private XtrSearchData SrhCreditCard;
         public XtrSearchData SrhAgAccount;
         public XtrDataCombo CmbPayMethod;
         public XtrSearchData SrhProductAc;
@@ -75,7 +75,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         public XtrDataNumber NmbPointOfSale;
         public XtrSearchData SrhAgent;
         public XtrSearchData SrhCurrentStage;
-        private EnterCheckBoxData chkActive;
+        private EnterCheckBoxData ChkOption;
         public XtrDataNumber NmbRate;
         public XtrSearchData SrhProject;
         public XtrSearchData SrhBranch;

@@ -1249,7 +1249,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             SaveInTable = StringTable.GetString2(36930);
             Text = "";
             AfterRecordLoad += new EventHandler(OnBlockEditingIfLocked);
-            FormWillBeLoad += new EventHandler(OnFormWillBeLoad);
+            FormWillBeLoad += new EventHandler(OnDataShown);
             Load += new EventHandler(OnAccountChanged);
             BeforeDataDelete += new System.ComponentModel.CancelEventHandler(ValidateAccountChanges);
             DataDeletedSuccessfully += new EventHandler(OnAfterDeleteBillCheck);
@@ -1259,7 +1259,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             DataDeleteFailed += new EventHandler(OnAfterDeleteBillRecheck);
             BeforeDataInsert += new System.ComponentModel.CancelEventHandler(OnValidatingNoop);
             BeforeDataSave += new System.ComponentModel.CancelEventHandler(ValidateBeforeSave);
-            DataRecordLoaded += new EventHandler(OnDataRecordLoaded);
+            DataRecordLoaded += new EventHandler(OnDataLoaded);
             FormClosed += new FormClosedEventHandler(OnFormClosedStopTimer);
             FormLoaded += new EventHandler(OpenBillRelations);
             Controls.SetChildIndex(NmbLcTax, 0);

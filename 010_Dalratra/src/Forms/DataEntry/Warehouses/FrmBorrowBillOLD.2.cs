@@ -46,17 +46,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             BillGrid.AddExtraCol("*23482", Translator.Term("*23651"), "*23482", "*2");
 
-            accountsGrid.AddSearchColumn("*23664", Translator.Term("*23662"), "*23706", "*23674", "*23674", true, "", null, 150, SearchControlType.Accounts);
-            accountsGrid.AddNumber("*23702", Translator.Term("*23715"), true, 125, DatabaseProperties.ValuesFormat, "*23688", "*23773", "*23677");
-            accountsGrid.AddNumber("*23688", Translator.Term("*23657"), true, 125, DatabaseProperties.ValuesFormat, "*23702", "*23774", "*23676");
-            accountsGrid.AddSearchColumn("*23666", Translator.Term("*23625"),
+            LowerGrid.AddSearchColumn("*23664", Translator.Term("*23662"), "*23706", "*23674", "*23674", true, "", null, 150, SearchControlType.Accounts);
+            LowerGrid.AddNumber("*23702", Translator.Term("*23715"), true, 125, DatabaseProperties.ValuesFormat, "*23688", "*23773", "*23677");
+            LowerGrid.AddNumber("*23688", Translator.Term("*23657"), true, 125, DatabaseProperties.ValuesFormat, "*23702", "*23774", "*23676");
+            LowerGrid.AddSearchColumn("*23666", Translator.Term("*23625"),
                 "*23706", "*23674", "*23674", false, "", null, 150, SearchControlType.Accounts);
-            accountsGrid.AddText("*23682");
+            LowerGrid.AddText("*23682");
 
-            accountsGrid.AddSearchColumn("*23646", Translator.Term("*23678"), "*23590", "*23642", "*23642", true, "", SrhCurrency, (string)null, 150, "", SearchControlType.Currencies);
-            accountsGrid.AddNumberViewOnly("*23734", Translator.Term("*23734"), 125, DatabaseProperties.RateFormat, "*23675", "*23784", "*23712", "*23751", NmbRate, false);
-            accountsGrid.AddNumber("*23628", Translator.Term("*23783"), true, 125, DatabaseProperties.ValuesFormat, "*23626", "*23784", "*23700");
-            accountsGrid.AddNumber("*23626", Translator.Term("*23732"), true, 125, DatabaseProperties.ValuesFormat, "*23628", "*23732", "*23694");
+            LowerGrid.AddSearchColumn("*23646", Translator.Term("*23678"), "*23590", "*23642", "*23642", true, "", SrhCurrency, (string)null, 150, "", SearchControlType.Currencies);
+            LowerGrid.AddNumberViewOnly("*23734", Translator.Term("*23734"), 125, DatabaseProperties.RateFormat, "*23675", "*23784", "*23712", "*23751", NmbRate, false);
+            LowerGrid.AddNumber("*23628", Translator.Term("*23783"), true, 125, DatabaseProperties.ValuesFormat, "*23626", "*23784", "*23700");
+            LowerGrid.AddNumber("*23626", Translator.Term("*23732"), true, 125, DatabaseProperties.ValuesFormat, "*23628", "*23732", "*23694");
 
             // Comma-separated list of column keys that drives the column order applied below.
             string[] Ax = Rw["*58064"].ToString().Split(',');
@@ -70,7 +70,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // Stored for SetItemsCost, so prices follow the price type in the settings row.
             myPriceType = DatabaseValues.GetPriceType(Rw["PriceType"]);
             BillGrid.LoadStyle();
-            accountsGrid.LoadStyle();
+            LowerGrid.LoadStyle();
             BillGrid.MoodChangeExtra += OnGridRowChanged;
             BillGrid.EntersColumns = Functions.CString(Rw["*23692"]).Split(',');
         }

@@ -70,7 +70,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			{
 				// Tax is looked up only for agents allowed tax, or for a cash bill (term 0) with
 				// no agent.
-				if (Dalratra.Classes.DatabaseValues.AllowTaxForAgent(this.agentSearch.Value) || (this.CmbPayTerm.SelectedIndex == 0 && string.IsNullOrEmpty(this.agentSearch.Value)))
+				if (Dalratra.Classes.DatabaseValues.AllowTaxForAgent(this.SrhAgent.Value) || (this.CmbPayTerm.SelectedIndex == 0 && string.IsNullOrEmpty(this.SrhAgent.Value)))
 				{
 					double number = Dalratra.Classes.Functions.GetNumber("SELECT TOP 1 GwidHe7LtbK FROM iQ2idH4Hv5u WHERE IID='" + SqlText(this.BillGrid["bObdHj0sYHq", e.RowIndex].ToString()) + "' ORDER BY y8EkJP20N9shPGLovlS DESC", DataAccessingType.OnlineThenWaitConnection);
 					this.BillGrid["wCidHg5l67t", e.RowIndex] = number;
@@ -88,22 +88,22 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		public void SetTotals()
 		{
-			this.balanceView.Number = this.BillGrid.Total("bOndHZarqTp");
-			this.discountView2.Number = this.BillGrid.Total("bOCdHiBc8Xh") + this.accountsGrid.Total("WMgdHGy5xKD");
-			this.discountView.Number = this.BillGrid.Total("bOOdHXFuj9Y") + this.accountsGrid.Total("tONdHbqGESe") + this.BillGrid.Total("y4JdH3H0QCF");
+			this.NvCost.Number = this.BillGrid.Total("bOndHZarqTp");
+			this.NvEquivalent.Number = this.BillGrid.Total("bOCdHiBc8Xh") + this.LowerGrid.Total("WMgdHGy5xKD");
+			this.NvSummation.Number = this.BillGrid.Total("bOOdHXFuj9Y") + this.LowerGrid.Total("tONdHbqGESe") + this.BillGrid.Total("y4JdH3H0QCF");
 			// Net is balance minus the discount total plus the extras and tax total: 1000 - 50 +
 			// 150 = 1100.
-			this.netTotalView.Number = this.balanceView.Number - this.discountView2.Number + this.discountView.Number;
+			this.NvTotal.Number = this.NvCost.Number - this.NvEquivalent.Number + this.NvSummation.Number;
 		}
 
 		private void ResetForm(object sender, CancelEventArgs e)
 		{
-			this.balanceView.Number = 0.0;
-			this.discountView2.Number = 0.0;
-			this.netTotalView.Number = 0.0;
+			this.NvCost.Number = 0.0;
+			this.NvEquivalent.Number = 0.0;
+			this.NvTotal.Number = 0.0;
 			this.CmbPayTerm.SelectedIndex = 0;
 			this.SetDefaultAccounts();
-			this.guideButton.IsEnabled = false;
+			this.BtnExecute.IsEnabled = false;
 		}
 
 		/// <summary>
@@ -112,13 +112,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		/// </summary>
 		private void SetDefaultAccounts()
 		{
-			if (Dalratra.Classes.Functions.NoText(this.accountsGrid["dCqdHOzUwtY", 0]))
+			if (Dalratra.Classes.Functions.NoText(this.LowerGrid["dCqdHOzUwtY", 0]))
 			{
-				this.accountsGrid["dCqdHOzUwtY", 0] = Dalratra.Classes.DatabaseValues.BillDefaultDiscountAccount(this.Name);
+				this.LowerGrid["dCqdHOzUwtY", 0] = Dalratra.Classes.DatabaseValues.BillDefaultDiscountAccount(this.Name);
 			}
-			if (Dalratra.Classes.Functions.NoText(this.accountsGrid["dCqdHOzUwtY", 1]))
+			if (Dalratra.Classes.Functions.NoText(this.LowerGrid["dCqdHOzUwtY", 1]))
 			{
-				this.accountsGrid["dCqdHOzUwtY", 1] = Dalratra.Classes.DatabaseValues.BillDefaultExtraAccount(this.Name);
+				this.LowerGrid["dCqdHOzUwtY", 1] = Dalratra.Classes.DatabaseValues.BillDefaultExtraAccount(this.Name);
 			}
 		}
 
@@ -137,14 +137,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			{
 				guideCount = (int)Dalratra.Classes.Functions.GetNumber("SELECT TOP 1 ulHHHyn8frj FROM HqkGvy7BfVk WHERE iFudReS5ZdPlEzfpo8='" + SqlText(this.CurrentGuide) + "' ORDER BY y8EkJP20N9shPGLovlS DESC", DataAccessingType.OnlineThenWaitConnection);
 			}
-			this.guideButton.IsEnabled = (guideCount > 0);
+			this.BtnExecute.IsEnabled = (guideCount > 0);
 			if (guideCount > 0)
 			{
-				this.guideButton.Text = Translator.Term("ABCVB3GFLAXVJ2NIKRY23LYW") + "ggkdHpevRqK" + guideCount.ToString("0");
+				this.BtnExecute.Text = Translator.Term("ABCVB3GFLAXVJ2NIKRY23LYW") + "ggkdHpevRqK" + guideCount.ToString("0");
 			}
 			else
 			{
-				this.guideButton.Text = Translator.Term("ABCVB3GFLAXVJ2NIKRY23LYW");
+				this.BtnExecute.Text = Translator.Term("ABCVB3GFLAXVJ2NIKRY23LYW");
 			}
 			this.IsChanging = false;
 		}
@@ -164,8 +164,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			}
 			// Term 0 uses the cash account, 1 the customer's account, 2 the bank account. Only
 			// term 1 requires a customer.
-			this.agentSearch.IsNeeded = (this.CmbPayTerm.SelectedIndex == 1);
-			this.agentNumber.IsNeeded = false;
+			this.SrhAgent.IsNeeded = (this.CmbPayTerm.SelectedIndex == 1);
+			this.NmbDiscount.IsNeeded = false;
 			switch (this.CmbPayTerm.SelectedIndex)
 			{
 				case 0:
@@ -181,21 +181,21 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 					}
 					break;
 				case 1:
-					if (!string.IsNullOrEmpty(this.agentSearch.Value))
+					if (!string.IsNullOrEmpty(this.SrhAgent.Value))
 					{
 						// While SetCustomer is running, the account it is reading from is not
 						// overwritten.
 						if (!this.isInitialized)
 						{
-							this.SrhAccount.Value = Dalratra.Classes.DatabaseValues.AgentAccount(this.agentSearch.Value);
+							this.SrhAccount.Value = Dalratra.Classes.DatabaseValues.AgentAccount(this.SrhAgent.Value);
 						}
 					}
 					else
 					{
 						this.SrhAccount.Value = "";
-						this.ShowError(this.agentSearch);
+						this.ShowError(this.SrhAgent);
 					}
-					this.agentNumber.IsNeeded = true;
+					this.NmbDiscount.IsNeeded = true;
 					break;
 				case 2:
 					try
@@ -216,7 +216,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		/// </summary>
 		private void ApplyTaxToItems()
 		{
-			bool subjectToTax = Dalratra.Classes.DatabaseValues.AgentSubjectToTax(this.agentSearch.Value);
+			bool subjectToTax = Dalratra.Classes.DatabaseValues.AgentSubjectToTax(this.SrhAgent.Value);
 			for (int row = 0; row < this.BillGrid.Rows.Count; row++)
 			{
 				if (!Dalratra.Classes.Functions.NoText(this.BillGrid["bObdHj0sYHq", row]))
@@ -241,16 +241,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			}
 			if (this.CmbPayTerm.SelectedIndex == 1)
 			{
-				if (!string.IsNullOrEmpty(this.agentSearch.Value))
+				if (!string.IsNullOrEmpty(this.SrhAgent.Value))
 				{
-					this.SrhAccount.Value = Dalratra.Classes.DatabaseValues.AgentAccount(this.agentSearch.Value);
+					this.SrhAccount.Value = Dalratra.Classes.DatabaseValues.AgentAccount(this.SrhAgent.Value);
 				}
 				else
 				{
 					this.SrhAccount.Value = "";
 				}
 			}
-			if (!string.IsNullOrEmpty(this.agentSearch.Value))
+			if (!string.IsNullOrEmpty(this.SrhAgent.Value))
 			{
 				this.ApplyTaxToItems();
 			}
@@ -282,7 +282,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			this.isInitialized = true;
 			if (!string.IsNullOrEmpty(this.SrhAccount.Value) && this.CmbPayTerm.SelectedIndex == 1)
 			{
-				this.agentSearch.Value = Dalratra.Classes.DatabaseValues.FirstAccountCustomer(this.SrhAccount.Value);
+				this.SrhAgent.Value = Dalratra.Classes.DatabaseValues.FirstAccountCustomer(this.SrhAccount.Value);
 			}
 			this.isInitialized = false;
 		}
@@ -305,21 +305,21 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		{
 			if (updateRate)
 			{
-				string currency = Dalratra.Classes.Functions.CString(this.accountsGrid["klIdHwkCGeg", row]);
+				string currency = Dalratra.Classes.Functions.CString(this.LowerGrid["klIdHwkCGeg", row]);
 				if (!string.IsNullOrEmpty(currency))
 				{
-					this.accountsGrid["X8RdHeUyOqW", row] = Dalratra.Classes.DatabaseValues.CurrencyRate(currency).ToString(DatabaseProperties.RateFormat);
+					this.LowerGrid["X8RdHeUyOqW", row] = Dalratra.Classes.DatabaseValues.CurrencyRate(currency).ToString(DatabaseProperties.RateFormat);
 				}
 			}
 			// Amounts are converted at the row's rate: 20 at rate 3.75 gives 75.
-			double rate = Dalratra.Classes.EnCoding.Val(this.accountsGrid["X8RdHeUyOqW", this.accountsGrid.CurrentCell.RowIndex]);
-			this.accountsGrid["fQPdHtI4bx3", this.accountsGrid.CurrentCell.RowIndex] = (Dalratra.Classes.EnCoding.Val(this.accountsGrid["WMgdHGy5xKD", this.accountsGrid.CurrentCell.RowIndex]) * rate).ToString(DatabaseProperties.ValuesFormat);
-			this.accountsGrid["Bn8dH8KWNMo", this.accountsGrid.CurrentCell.RowIndex] = (Dalratra.Classes.EnCoding.Val(this.accountsGrid["tONdHbqGESe", this.accountsGrid.CurrentCell.RowIndex]) * rate).ToString(DatabaseProperties.ValuesFormat);
+			double rate = Dalratra.Classes.EnCoding.Val(this.LowerGrid["X8RdHeUyOqW", this.LowerGrid.CurrentCell.RowIndex]);
+			this.LowerGrid["fQPdHtI4bx3", this.LowerGrid.CurrentCell.RowIndex] = (Dalratra.Classes.EnCoding.Val(this.LowerGrid["WMgdHGy5xKD", this.LowerGrid.CurrentCell.RowIndex]) * rate).ToString(DatabaseProperties.ValuesFormat);
+			this.LowerGrid["Bn8dH8KWNMo", this.LowerGrid.CurrentCell.RowIndex] = (Dalratra.Classes.EnCoding.Val(this.LowerGrid["tONdHbqGESe", this.LowerGrid.CurrentCell.RowIndex]) * rate).ToString(DatabaseProperties.ValuesFormat);
 		}
 
 		private void OnCurrencyCellCommitted(object sender, iGAfterCommitEditEventArgs e)
 		{
-			string columnKey = this.accountsGrid.Cols[e.ColIndex].Key;
+			string columnKey = this.LowerGrid.Cols[e.ColIndex].Key;
 			if (columnKey == "klIdHwkCGeg")
 			{
 				this.RecalculateLine(e.RowIndex, true);
@@ -328,7 +328,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		private void ValidateBeforeSave(object sender, CancelEventArgs e)
 		{
-			double total = this.rentEditor.MyGrid.Total("x8ydHBYPaoz");
+			double total = this.EditRent.MyGrid.Total("x8ydHBYPaoz");
 			if (total <= 0.0)
 			{
 				Dalratra.Classes.Functions.MsgBox("No items were added to the rent.");
@@ -340,7 +340,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		private void ValidateBeforeClose(object sender, CancelEventArgs e)
 		{
-			double total = this.rentEditor.MyGrid.Total("x8ydHBYPaoz");
+			double total = this.EditRent.MyGrid.Total("x8ydHBYPaoz");
 			if (total <= 0.0)
 			{
 				Dalratra.Classes.Functions.MsgBox("No items were added to the rent.");
@@ -356,7 +356,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		private void UpdateReturnDate(object sender, EventArgs e)
 		{
-			DateTime dateTime = this.rentEditor.LastAddedDate();
+			DateTime dateTime = this.EditRent.LastAddedDate();
 			// ToOADate is 0 for DateTime.MinValue and not positive for dates at or before the OLE
 			// Automation base date. Such a date leaves the return date unchanged.
 			if (dateTime.ToOADate() > 0.0)
@@ -367,7 +367,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		private bool AllowDiscountsAndExtras()
 		{
-			return Dalratra.Classes.DatabaseValues.AllowDescountsAndExtras(this.balanceView.Number, this.netTotalView.Number, this.Name, this.IsSecuredCard);
+			return Dalratra.Classes.DatabaseValues.AllowDescountsAndExtras(this.NvCost.Number, this.NvTotal.Number, this.Name, this.IsSecuredCard);
 		}
 	}
 }

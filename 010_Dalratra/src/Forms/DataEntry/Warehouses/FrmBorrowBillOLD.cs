@@ -17,37 +17,37 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		/// </summary>
 		private IContainer components;
 
-		private EnterDateData dateData;
+		private EnterDateData EdDate;
 
-		private EnterNumberData quantityData;
+		private EnterNumberData NmbSerial;
 
-		private EnterTextData textData;
+		private EnterTextData TxtNotes;
 
-		private EnterBySearch agentSearch;
+		private EnterBySearch SrhAgent;
 
 		private ObdavoSplitContainer SplitContainer;
 
 		private EnterDataGrid BillGrid;
 
-		private EnterDataGrid accountsGrid;
+		private EnterDataGrid LowerGrid;
 
 		private EnterBySearch StoreSearch;
 
 		private EnterBySearch BillSearch;
 
-		private ObdavoLabel titleLabel;
+		private ObdavoLabel LblTotal;
 
-		private NumberView netTotalView;
+		private NumberView NvTotal;
 
-		private NumberView balanceView;
+		private NumberView NvCost;
 
-		private NumberView discountView2;
+		private NumberView NvEquivalent;
 
-		private ObdavoLabel rateLabel;
+		private ObdavoLabel LblEquivalent;
 
-		private ObdavoLabel noteLabel;
+		private ObdavoLabel LblCost;
 
-		private EnterNumberData agentNumber;
+		private EnterNumberData NmbDiscount;
 
 		public EnterBySearch SrhAccount;
 
@@ -57,21 +57,21 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		public EnterComboData CmbPayTerm;
 
-		private BtSearchInFastItemList fastItemSearch;
+		private BtSearchInFastItemList BtnFastItems;
 
-		private ObdavoLabel dueLabel;
+		private ObdavoLabel LblSummation;
 
-		private NumberView discountView;
+		private NumberView NvSummation;
 
-		private ObdavoButton guideButton;
+		private ObdavoButton BtnExecute;
 
 		public EnterDateData InDate;
 
-		private ObdavoButton printButton;
+		private ObdavoButton BtnBrowseImage;
 
-		private EnterImageData imageData;
+		private EnterImageData ImgData;
 
-		private ObdavoEditRent rentEditor;
+		private ObdavoEditRent EditRent;
 
 		public EnterDateData EdReturnDate;
 

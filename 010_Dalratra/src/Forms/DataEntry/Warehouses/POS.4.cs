@@ -147,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 			InDate.RefreshTime();
 			e.Cancel = !billsTools.AllowSave();
 			// The locked-period check uses the earlier of the due date and the bill date.
-			if (!e.Cancel) e.Cancel = PublicMessages.LockDateNotValid(dueDate.DateValue > InDate.DateValue ? InDate.Value : dueDate.Value);
+			if (!e.Cancel) e.Cancel = PublicMessages.LockDateNotValid(DtPrintDate.DateValue > InDate.DateValue ? InDate.Value : DtPrintDate.Value);
 			BreakDateChange = false;
 			if (!e.Cancel) e.Cancel = !PublicMessages.ChangesAllowedForAccount(SrhAgAccount.Value, NmbNetTotal.Value, InDate.Value);
 		}

@@ -32,7 +32,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 RelatedTools.BillStaticTools.AddItemsInputRules(this);
             }
             postedToggleButton = ControlsLibraries.PrepareXtrPostedToggleButton(
-                xtrToggleButton1, !Functions.CBoolean(MyOrder["Posted"]), this, securityCombo);
+                xtrToggleButton1, !Functions.CBoolean(MyOrder["Posted"]), this, CmbForVat);
             // AutoPost is on only when the bill allows posting and the order is not yet posted.
             if (BillOrd.GetBoolean("CanPostBill")) postedToggleButton.SetOfficialBill(this).AutoPost = !MyOrder.GetBoolean("Posted");
         }
@@ -141,7 +141,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             }
             ShowPrintingButtons = Functions.CBoolean(MyOrder[Localization.StringTable.GetString2(24018)]);
             billFilter = Functions.CString(MyOrder[Localization.StringTable.GetString2(24060)]);
-            toggleFirst.Value = billFilter;
+            TgPrint.Value = billFilter;
             EventID = billFilter;
             if (MyOrder.GetBoolean(Localization.StringTable.GetString2(22148)))
             {
@@ -178,8 +178,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 CmbPayMethod.AddItem(row[Localization.StringTable.GetString2(5704)], Translator.Term(Functions.CString(row[Localization.StringTable.GetString2(24382)])));
             }
             // Each toggle is registered with the other, in both directions.
-            toggleFirst.AddToList(CardTypeToggle);
-            CardTypeToggle.AddToList(toggleFirst);
+            TgPrint.AddToList(CardTypeToggle);
+            CardTypeToggle.AddToList(TgPrint);
             // A value of -1 or less in MyOrder means the bill's own payment method is used. Zero
             // is kept as a real choice.
             CmbPayMethod.DefaultValue = MyOrder.GetInt(Localization.StringTable.GetString2(24400)) > -1 ? (object)MyOrder.GetInt(Localization.StringTable.GetString2(24400)) : BillOrd[Localization.StringTable.GetString2(24400)];
@@ -199,11 +199,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // The restaurant type gets the toggle button with two extra captions.
             if (currentPosType == POSType.Retaurant)
             {
-                ControlsLibraries.PrepareXtrPostedToggleButton(xtrToggleButton1, !Functions.CBoolean(MyOrder["Posted"]), this, Localization.StringTable.GetString2(24656), Localization.StringTable.GetString2(24670), securityCombo);
+                ControlsLibraries.PrepareXtrPostedToggleButton(xtrToggleButton1, !Functions.CBoolean(MyOrder["Posted"]), this, Localization.StringTable.GetString2(24656), Localization.StringTable.GetString2(24670), CmbForVat);
             }
             else
             {
-                ControlsLibraries.PrepareXtrPostedToggleButton(xtrToggleButton1, !Functions.CBoolean(MyOrder["Posted"]), this, securityCombo);
+                ControlsLibraries.PrepareXtrPostedToggleButton(xtrToggleButton1, !Functions.CBoolean(MyOrder["Posted"]), this, CmbForVat);
             }
             MultiPOS = Functions.CBoolean(MyOrder[Localization.StringTable.GetString2(22148)]);
             // An update raises OnPostClicked, and an insert raises OnSaveClicked.

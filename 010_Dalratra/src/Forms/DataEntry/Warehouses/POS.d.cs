@@ -71,17 +71,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         public XtrDataNumber NmbDownPayment;
         internal XtrSearchData ReceiverSearch;
         internal XtrDataNumber ExtraNumber;
-        internal XtrDataToggleButton toggleFirst;
+        internal XtrDataToggleButton TgPrint;
         internal XtrDataToggleButton CardTypeToggle;
         public XtrDataNumber xtrDataNumber1;
         public XtrSearchData SrhStore;
         public XtrDataNumber TxBlnce;
         public XtrDataDate xtrDataDate1;
-        internal XtrDataDate dueDate;
-        internal SecurityComboBox securityCombo;
+        internal XtrDataDate DtPrintDate;
+        internal SecurityComboBox CmbForVat;
         public XtrDataNumber NmbRound;
-        private XtrSearchData searchPayee;
-        internal Dalratra.Controls.GenaralControls.SpDropDown dropDownCommands;
+        private XtrSearchData SrhList;
+        internal Dalratra.Controls.GenaralControls.SpDropDown BtnContactUs;
         #endregion
 
         #endregion
@@ -245,7 +245,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 if (Functions.CBoolean(MyOrder["E2373T6bgW"]))
                     this.WindowState = FormWindowState.Maximized;
 
-            toggleFirst.Enabled = CardTypeToggle.Enabled = MyOrder.GetBoolean("C1373aPI7n");
+            TgPrint.Enabled = CardTypeToggle.Enabled = MyOrder.GetBoolean("C1373aPI7n");
             reopenOnLoad = MyOrder.GetBoolean("AHP-60_UseRetailPrice");
             // The posted button is shown only when the security category, account code and
             // sub-account code are all non-empty.
@@ -262,7 +262,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             // Both toggles holding the same value is treated as one choice. The second is cleared
             // and disabled.
-            if (toggleFirst.Value.ToString() == CardTypeToggle.Value.ToString())
+            if (TgPrint.Value.ToString() == CardTypeToggle.Value.ToString())
             {
                 CardTypeToggle.Value = "";
                 CardTypeToggle.Enabled = false;

@@ -124,7 +124,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private void InitializeForm(object sender, EventArgs e)
         {
             fallbackTarget = Text;
-            Controls.BillRelationsDropDown dd = new Controls.BillRelationsDropDown(dropDownCommands, this, EGDetails, BillOrd.GetString("BillTypeRefFiled"),
+            Controls.BillRelationsDropDown dd = new Controls.BillRelationsDropDown(BtnContactUs, this, EGDetails, BillOrd.GetString("BillTypeRefFiled"),
                 !BillOrd.GetBoolean("AvailableForAnyBill"));
 
             dd.AddControl(SrhAgent);
@@ -146,11 +146,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (Functions.NoText(lastGroupCode))
             {
                 CardTypeToggle.Checked = false;
-                toggleFirst.Checked = false;
+                TgPrint.Checked = false;
             }
             else
             {
-                toggleFirst.Text = DatabaseValues.BillName(billFilter);
+                TgPrint.Text = DatabaseValues.BillName(billFilter);
                 CardTypeToggle.Text = DatabaseValues.BillName(lastGroupCode);
                 CardTypeToggle.PresedColor = Functions.CColor(MyOrder["CustomerAccountColor"]);
             }

@@ -30,8 +30,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 				// the rest and only one message is shown. The lock date is checked first. Then
 				// both accounts are checked against each of the three values in turn.
 				if (e.Cancel == false) SlotHolderV.Apply(e, PublicMessages.LockDateNotValid(fourthDate.Value), SlotHolderV.Slot08);
-				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, KIPlORG5gns.Value), SlotHolderV.Slot08);
-				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, KIPlORG5gns.Value), SlotHolderV.Slot08);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, DteBondDate.Value), SlotHolderV.Slot08);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, DteBondDate.Value), SlotHolderV.Slot08);
 				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, secondDate.Value), SlotHolderV.Slot08);
 				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, secondDate.Value), SlotHolderV.Slot08);
 				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, thirdDate.Value), SlotHolderV.Slot08);
@@ -61,12 +61,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		private void OnFormLoad(object c, EventArgs e)
 		{
-			qg8lO7uedm9 = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(438468), NameFormatter.ToUpperText(this, NameFormatter.Slot03), Localization.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.ReadOnly);
+			_rd = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(438468), NameFormatter.ToUpperText(this, NameFormatter.Slot03), Localization.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.ReadOnly);
 			// The posted state and file type below are read from this first row.
-			qg8lO7uedm9.Read();
-			ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !SharedStateO.Evaluate(qg8lO7uedm9[Localization.StringTable.GetString2(438548)], SharedStateO.PostedRule), (DataForm)this, securityCombo);
+			_rd.Read();
+			ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !SharedStateO.Evaluate(_rd[Localization.StringTable.GetString2(438548)], SharedStateO.PostedRule), (DataForm)this, securityCombo);
 			RelatedBillButtonLocker f = new RelatedBillButtonLocker((DataForm)this, dataButton, referenceSearch, numberField, NmbValue, SrhAccount);
-			imageData.FileType = qg8lO7uedm9.GetInt(Localization.StringTable.GetString2(77048));
+			imageData.FileType = _rd.GetInt(Localization.StringTable.GetString2(77048));
 		}
 
 		private void OnAgentChanged(object c, EventArgs e)

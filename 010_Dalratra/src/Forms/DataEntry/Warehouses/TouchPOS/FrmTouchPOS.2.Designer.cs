@@ -45,7 +45,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.DateLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.MainSplitContainer = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
             this.LowerSplitContainer = new Dalratra.Controls.VSControls.ObdavoSplitContainer();
-            this.LeftItemsList = new Dalratra.Controls.SpControls.DataListDetailsView();
+            this.itemsList = new Dalratra.Controls.SpControls.DataListDetailsView();
             this.LeftTitleLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.DateInput = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             this.RightGroup = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
@@ -554,7 +554,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             // 
             // LowerSplitContainer.Panel2
             // 
-            this.LowerSplitContainer.Panel2.Controls.Add(this.LeftItemsList);
+            this.LowerSplitContainer.Panel2.Controls.Add(this.itemsList);
             this.LowerSplitContainer.Panel2.Controls.Add(this.LeftTitleLabel);
             this.LowerSplitContainer.Panel2.Controls.Add(this.DateInput);
             this.LowerSplitContainer.Panel2Word = "";
@@ -563,24 +563,24 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.LowerSplitContainer.TabIndex = 78;
             this.LowerSplitContainer.Visible = false;
             // 
-            // LeftItemsList
+            // itemsList
             // 
-            this.LeftItemsList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.itemsList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.LeftItemsList.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.LeftItemsList.ClearType = Dalratra.Controls.SpControls.CleatType.ClearNumber;
-            this.LeftItemsList.IsNedded = false;
-            this.LeftItemsList.Location = new System.Drawing.Point(4, 66);
-            this.LeftItemsList.MainField = StringTable.StringTable.GetString2(13880);
-            this.LeftItemsList.Name = "dataListDetailsView2";
-            this.LeftItemsList.QtyField = "";
-            this.LeftItemsList.ReadOnly = true;
-            this.LeftItemsList.SaveInTable = "";
-            this.LeftItemsList.SelectableRow = false;
-            this.LeftItemsList.Size = new System.Drawing.Size(188, 182);
-            this.LeftItemsList.TabIndex = 6;
-            this.LeftItemsList.Word = "Printers";
+            this.itemsList.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.itemsList.ClearType = Dalratra.Controls.SpControls.CleatType.ClearNumber;
+            this.itemsList.IsNedded = false;
+            this.itemsList.Location = new System.Drawing.Point(4, 66);
+            this.itemsList.MainField = StringTable.StringTable.GetString2(13880);
+            this.itemsList.Name = "dataListDetailsView2";
+            this.itemsList.QtyField = "";
+            this.itemsList.ReadOnly = true;
+            this.itemsList.SaveInTable = "";
+            this.itemsList.SelectableRow = false;
+            this.itemsList.Size = new System.Drawing.Size(188, 182);
+            this.itemsList.TabIndex = 6;
+            this.itemsList.Word = "Printers";
             // 
             // LeftTitleLabel
             // 

@@ -109,7 +109,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         private void RefreshTaxVisible()
         {
             // This button is shown only while DetailsList holds at least one control.
-            buttonSixth.Visible = DetailsList.Controls.Count > 0;
+            ExtraButton.Visible = DetailsList.Controls.Count > 0;
         }
         #endregion
         #endregion
@@ -175,7 +175,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             if (RightToLeft == RightToLeft.Yes)
             {
                 // In right-to-left layout the number pad is shifted 3 pixels.
-                numberButtons.Left = numberButtons.Left - 3;
+                NumberPad.Left = NumberPad.Left - 3;
             }
             SubscribeEvents();
             BuildRibbonButtons("");
@@ -199,15 +199,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             SQL = Txt(SQL, " ORDER BY CdNm "); 
             // The buttons are cleared first, so each call replaces the set rather than appending
             // to it.
-            buttonsGroupPrimary.Controls.Clear();
+            LeftButtonsGroup.Controls.Clear();
             bool IsArabicLang = ProgramLanguage.IsSecondLang && !Functions.GetBoolean(Txt("SELECT * FROM _Tg1ProgramPermissionsNew Where GroupID=#GroupID AND Level_no = 5 AND AccessName = 'IsNeedArbName", SqlText(CurrentGuide), QtSpc), DataAccessingType.GeneralTypes);
             TBReader DBR = Functions.GetTBReader(SQL, DataAccessingType.GeneralTypes);
             // ArbName is used as the caption only when the second language is active and the
             // permission check returns false. The key is always CodeName.
             if (IsArabicLang)
-                while (DBR.Read()) buttonsGroupPrimary.AddButton(DBR["CodeName"].TXT(), DBR["ArbName"].TXT(), DBR["ColorCat"].TXT().ToColor()).Click += new EventHandler(OnCategoryButtonClick);
+                while (DBR.Read()) LeftButtonsGroup.AddButton(DBR["CodeName"].TXT(), DBR["ArbName"].TXT(), DBR["ColorCat"].TXT().ToColor()).Click += new EventHandler(OnCategoryButtonClick);
             else
-                while (DBR.Read()) buttonsGroupPrimary.AddButton(DBR["CodeName"].TXT(), DBR["CodeName"].TXT(), DBR["ColorCat"].TXT().ToColor()).Click += new EventHandler(OnCategoryButtonClick);
+                while (DBR.Read()) LeftButtonsGroup.AddButton(DBR["CodeName"].TXT(), DBR["CodeName"].TXT(), DBR["ColorCat"].TXT().ToColor()).Click += new EventHandler(OnCategoryButtonClick);
             
             // For a sub-category, the back button is added after the sorted categories in the
             // parent group's colour. Clicking it returns to the top level.
@@ -215,7 +215,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             {
                 System.Drawing.Color BColor = Functions.GetGroupColor(Cat, DataAccessingType.GeneralTypes);
                 ShowBackButton(Cat, BColor);
-                buttonsGroupPrimary.AddButton("*", Translator.Term("Back"), BColor).Click += new EventHandler(OnRefreshButtonClick);
+                LeftButtonsGroup.AddButton("*", Translator.Term("Back"), BColor).Click += new EventHandler(OnRefreshButtonClick);
             }
         }
 

@@ -29,7 +29,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         {
             if (Statics.InDesignMode)
                 return;
-            ControlInitializer.E5RaJq8Tr(ItemButtonsGroup.Controls, ControlInitializer.X9NwpK7a5g);
+            ControlInitializer.E5RaJq8Tr(RightButtonsGroup.Controls, ControlInitializer.X9NwpK7a5g);
             string query;
             bool useSecondLanguage;
             TBReader reader;
@@ -41,7 +41,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             {
                 while (reader.Read())
                 {
-                    XtrButtonsGroup group = this.ItemButtonsGroup;
+                    XtrButtonsGroup group = this.RightButtonsGroup;
                     string code = xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(6330)], xbgNkmatjTunc4v73Pe.Slot05);
                     string caption = Functions.IsEmpty(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(45174)], xbgNkmatjTunc4v73Pe.Slot05), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(46156)], xbgNkmatjTunc4v73Pe.Slot05));
                     string priceText;
@@ -62,7 +62,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             {
                 while (reader.Read())
                 {
-                    XtrButtonsGroup group = this.ItemButtonsGroup;
+                    XtrButtonsGroup group = this.RightButtonsGroup;
                     string code = xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(6330)], xbgNkmatjTunc4v73Pe.Slot05);
                     string caption = Functions.IsEmpty(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(46156)], xbgNkmatjTunc4v73Pe.Slot05), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(45174)], xbgNkmatjTunc4v73Pe.Slot05));
                     string priceText;
@@ -94,7 +94,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         }
         private void AttachNumberButtons(object sender, EventArgs e)
         {
-            numberButtons.ButtonClicked += new ButtonEventHandler(NumberButtons_ButtonClicked);
+            NumberPad.ButtonClicked += new ButtonEventHandler(NumberButtons_ButtonClicked);
         }
         private void NumberButtons_ButtonClicked(NumberSingleButton sender, ButtonEventArgs e)
         {
@@ -149,10 +149,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             set
             {
                 this.guestCount = value;
-                CommandHolder.E5RaJq8Tr(GuestsGroupBox, Term(Localization.StringTable.SL01wrY8xuP(511832)), CommandHolder.Epsilon);
+                CommandHolder.E5RaJq8Tr(PriceGroup, Term(Localization.StringTable.SL01wrY8xuP(511832)), CommandHolder.Epsilon);
                 if (this.guestCount > 0)
                 {
-                    ObdavoGroupBox groupBox = GuestsGroupBox;
+                    ObdavoGroupBox groupBox = PriceGroup;
                     CommandHolder.E5RaJq8Tr(groupBox, TextBuilder.E5RaJq8Tr(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(groupBox, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.E5RaJq8Tr(ref this.guestCount, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
                 }
             }
@@ -166,23 +166,23 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             set
             {
                 quantityValue = value;
-                CommandHolder.E5RaJq8Tr(QuantityLabel, Term(Localization.StringTable.SL01wrY8xuP(22378)), CommandHolder.Epsilon);
+                CommandHolder.E5RaJq8Tr(ReferenceLabel, Term(Localization.StringTable.SL01wrY8xuP(22378)), CommandHolder.Epsilon);
                 if (this.quantityValue > 0)
                 {
-                    Elegant.Ui.Label countLabel = QuantityLabel;
+                    Elegant.Ui.Label countLabel = ReferenceLabel;
                     CommandHolder.E5RaJq8Tr(countLabel, TextBuilder.E5RaJq8Tr(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(countLabel, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.E5RaJq8Tr(ref this.quantityValue, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
                 }
                 if (ProgramProperties.RightToLeft == RightToLeft.Yes)
                 {
-                    Elegant.Ui.Label rightLabel = QuantityLabel;
+                    Elegant.Ui.Label rightLabel = ReferenceLabel;
                     CommandHolder.E5RaJq8Tr(rightLabel, string.Concat(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(rightLabel, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(17498)), CommandHolder.Epsilon);
                 }
                 else
                 {
-                    Elegant.Ui.Label leftLabel = QuantityLabel;
+                    Elegant.Ui.Label leftLabel = ReferenceLabel;
                     CommandHolder.E5RaJq8Tr(leftLabel, string.Concat(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(leftLabel, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(518608)), CommandHolder.Epsilon);
                 }
-                Elegant.Ui.Label termLabel = QuantityLabel;
+                Elegant.Ui.Label termLabel = ReferenceLabel;
                 CommandHolder.E5RaJq8Tr(termLabel, string.Concat(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(termLabel, xbgNkmatjTunc4v73Pe.Slot07), Term(Localization.StringTable.SL01wrY8xuP(25644))), CommandHolder.Epsilon);
             }
         }
@@ -262,7 +262,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         {
             SetPendingChange(false);
             DataEntryMethods.GotoRecordForNormalForm(FormCommand.RecordNew, this);
-            SearchData.Value = DatabaseProperties.GeneralProperties.GetText(Localization.StringTable.SL01wrY8xuP(518644));
+            CustomerSearch.Value = DatabaseProperties.GeneralProperties.GetText(Localization.StringTable.SL01wrY8xuP(518644));
             DateInput.Value = Dalratra.Classes.Functions.Now();
             TimeInput.Value = new DateTime?(DateInput.Value);
             if (this.isDirty)

@@ -39,9 +39,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             accentColor = System.Drawing.Color.White;
             IsNotArchiveColor = System.Drawing.Color.Gainsboro;
             termCache = new Dalratra.Classes.TowStringsValueCollection();
-            buttonsGroupQuick.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            PriceButtonsGroup.BorderStyle = System.Windows.Forms.BorderStyle.None;
             if (Dalratra.Classes.ProgramLanguage.IsRightToLeft)
-                buttonFifth.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+                RightAddButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             tagValues = new Dalratra.Classes.StringAndObjectCollection();
             this.SecurityType = SecurityType.ByLevel;
             DataInsertedSuccessfully += new System.EventHandler(OnDataInserted);
@@ -119,11 +119,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             while (currencyReader.Read())
             {
                 currency = new StringAndDouble(currencyReader.GetString("Guide"), currencyReader.GetDouble("IsMain"));
-                button = buttonsGroupQuick.AddButton(System.Guid.NewGuid().ToString(), currencyReader.GetString("Name"), System.Drawing.Color.Empty);
+                button = PriceButtonsGroup.AddButton(System.Guid.NewGuid().ToString(), currencyReader.GetString("Name"), System.Drawing.Color.Empty);
                 button.Tag = currency;
                 button.Click += new System.EventHandler(OnCurrencyButtonClicked);
             }
-            System.Windows.Forms.Control creditButton = CreateTermButton("BeginningBalance", buttonsGroupQuick, System.Drawing.Color.White);
+            System.Windows.Forms.Control creditButton = CreateTermButton("BeginningBalance", PriceButtonsGroup, System.Drawing.Color.White);
             creditButton.Click += new System.EventHandler(ShowCreditSelector);
             ExtraToSave["PriceTable.Guide"] = ExtraToSave["PriceTable.Guide" + MyModify.Equal] = Dalratra.Classes.Functions.CString(Dalratra.Classes.Functions.IsNull(Reader["PricesTableGuide"], readerTertiary["PricesTableGuide"]));
             ExtraToSave["Contracts.Guide"] = ExtraToSave["Contracts.Guide" + MyModify.Equal] = Dalratra.Classes.Functions.CString(Dalratra.Classes.Functions.IsNull(Reader["ContractGuide"], readerTertiary["ContractGuide"]));
@@ -131,7 +131,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             if (Dalratra.Classes.Functions.NoText(ExtraToSave["PriceTable.Guide" + MyModify.Equal]) || Dalratra.Classes.Functions.NoText(ExtraToSave["Contracts.Guide" + MyModify.Equal]) || Dalratra.Classes.Functions.NoText(ExtraToSave["Customers.Guide"]))
             {
                 Dalratra.Classes.Functions.MsgBox("228");
-                buttonFirst.Enabled = false;
+                SaveButton.Enabled = false;
             }
             else
             {
@@ -148,7 +148,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             option = DatabaseProperties.GetGuidOption(DatabaseXtraProperties.PrintBillGuide2);
             printerName = DatabaseProperties.GetXtrStrinOption(DatabaseXtraProperties.PrintBillPrinterName2);
             if (!Dalratra.Classes.Functions.NoText(option) && !Dalratra.Classes.Functions.NoText(printerName)) threeStringRows.Add(new ThreeStringsValues(printerName, option, ""));
-            Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(toggleButton, !Reader.GetBoolean("Default"), this, "LostObjects.Posted", "View_Tracking.Proc_TracingObjectPrint", (Dalratra.Controls.EnterDataXtra.SecurityComboBox)null);
+            Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(ToggleButton2, !Reader.GetBoolean("Default"), this, "LostObjects.Posted", "View_Tracking.Proc_TracingObjectPrint", (Dalratra.Controls.EnterDataXtra.SecurityComboBox)null);
             dealerCode = Dalratra.Classes.Functions.CString(Reader["PriceTable.Guide"]);
             accountCode = Dalratra.Classes.Functions.CString(Reader["Guide"]);
             bondNumber = Dalratra.Classes.Functions.GetString("Select Number From Customers Where Guide = " + Reader.GetString("Customers.Guide") + "", DataAccessingType.New);
@@ -161,10 +161,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 switch (gridReader.GetString("Number").Trim())
                 {
                     case PrintType.BillPrinter:
-                        buttons = buttonsGroupPrimary;
+                        buttons = LeftButtonsGroup;
                         break;
                     default:
-                        buttons = ItemButtonsGroup;
+                        buttons = RightButtonsGroup;
                         break;
                 }
                 string[] parts = new string[] { };
@@ -214,7 +214,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         }
         private System.Windows.Forms.Control CreateTermButton(string term, System.Windows.Forms.Control parent, System.Drawing.Color color)
         {
-            return buttonsGroupQuick.AddButton(System.Guid.NewGuid().ToString(), Term(term), color);
+            return PriceButtonsGroup.AddButton(System.Guid.NewGuid().ToString(), Term(term), color);
         }
         private double Amount
         {
@@ -227,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         }
         private void UpdateDifference()
         {
-            discountInput.Value = QuantityInput.Value - Dalratra.Classes.Functions.CNumber(itemsList["_Balance"]["IsMain"]);
+            PriceNumber.Value = QuantityInput.Value - Dalratra.Classes.Functions.CNumber(itemsList["_Balance"]["IsMain"]);
         }
         private double UnitRate
         {
