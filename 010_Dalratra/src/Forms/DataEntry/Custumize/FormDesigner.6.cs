@@ -30,7 +30,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 						Functions.InsertValues(
 							33, 
 							StringTable.StringTable.GetString2(4341032), 
-							String.Concat(StringTable.StringTable.GetString2(1378), cardID, StringTable.StringTable.GetString2(4984), FormatNumberValue(r, StringTable.StringTable.GetString2(14018)), StringTable.StringTable.GetString2(5020), EscapeQuotes(DesignPath), StringTable.StringTable.GetString2(4984), FormatNumberValue(r, StringTable.StringTable.GetString2(14058)), StringTable.StringTable.GetString2(5020), EscapeQuotes(_Designer.Text), StringTable.StringTable.GetString2(1378)));
+							String.Concat(StringTable.StringTable.GetString2(1378), cardID, StringTable.StringTable.GetString2(4984), FormatNumberValue(r, StringTable.StringTable.GetString2(14018)), StringTable.StringTable.GetString2(5020), EscapeQuotes(DesignPath), StringTable.StringTable.GetString2(4984), FormatNumberValue(r, StringTable.StringTable.GetString2(14058)), StringTable.StringTable.GetString2(5020), EscapeQuotes(add.Text), StringTable.StringTable.GetString2(1378)));
 
 						System.Data.DataView propertyDV = new System.Data.DataView(ds.Tables[StringTable.StringTable.GetString2(13660)]);
 						propertyDV.RowFilter = String.Concat(StringTable.StringTable.GetString2(166876), EscapeQuotes(Functions.CString(ds.Tables[StringTable.StringTable.GetString2(13644)].Rows[0][StringTable.StringTable.GetString2(6330)])), StringTable.StringTable.GetString2(1378));
@@ -40,7 +40,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 							if (Functions.CInt(prop["ControlType"]) == -1)
 							{
 								Functions.InsertValues(34, StringTable.StringTable.GetString2(14102), String.Concat(StringTable.StringTable.GetString2(1378), cardID, StringTable.StringTable.GetString2(4984),
-									Functions.CInt(prop["ControlType"]) == -1 ? String.Concat(StringTable.StringTable.GetString2(1378), EscapeQuotes(_Designer.Name), StringTable.StringTable.GetString2(1378)) : FormatTextValue(prop, StringTable.StringTable.GetString2(7278)),
+									Functions.CInt(prop["ControlType"]) == -1 ? String.Concat(StringTable.StringTable.GetString2(1378), EscapeQuotes(add.Name), StringTable.StringTable.GetString2(1378)) : FormatTextValue(prop, StringTable.StringTable.GetString2(7278)),
 									StringTable.StringTable.GetString2(5004), FormatNumberValue(prop, "ControlType"),
 									StringTable.StringTable.GetString2(5004), FormatNumberValue(prop, StringTable.StringTable.GetString2(8452)),
 									StringTable.StringTable.GetString2(5004), FormatTextValue(prop, StringTable.StringTable.GetString2(14228)),
@@ -122,8 +122,8 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
         private void ValidateAndAddFields()
         {
-            List<ThreeStringsTowInt> list = Functions.GetFieldsFor(_Designer);
-            string dbName = Functions.IsEmpty(DatabaseValues.GetCardSourceTable(_Designer.CardType), _Designer.SaveInTable);
+            List<ThreeStringsTowInt> list = Functions.GetFieldsFor(add);
+            string dbName = Functions.IsEmpty(DatabaseValues.GetCardSourceTable(add.CardType), add.SaveInTable);
             TBReader card = Functions.GetTBReader(String.Concat(StringTable.StringTable.GetString2(4341130), dbName, StringTable.StringTable.GetString2(4341286)), DataAccessingType.Text);
 
             for (int i = list.Count - 1; i >= 0; i--)

@@ -100,7 +100,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             optionsPanel.Visible = false;
             firstSearch.QuickLeft = secondSearch.QuickLeft = 35;
             editColumnsButton.Size = new System.Drawing.Size(135, 23);
-            editColumnsButton.Location = new System.Drawing.Point(this.txbName.Left + 314, this.Height - 68);
+            editColumnsButton.Location = new System.Drawing.Point(this.nameInput.Left + 314, this.Height - 68);
             // Anchored bottom-right so the button keeps its offset from those edges when the form
             // is resized.
             editColumnsButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;

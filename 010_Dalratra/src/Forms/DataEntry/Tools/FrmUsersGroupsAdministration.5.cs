@@ -52,7 +52,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // A group with at least one user cannot be deleted; cancelling the event stops the
             // delete and the message tells the operator why.
-            if (Dalratra.Classes.Functions.GetNumber("select count(*) from Users where UserGroup=" + CurrentGuide + "", Dalratra.Classes.Constants.Invariant.DataAccessingType.DataBase) > 0)
+            if (Dalratra.Classes.Functions.GetNumber("select count(*) from Users where UserGroup=" + CurrentGuide + "", DataAccessingType.DataBase) > 0)
             {
                 evvs.Cancel = true;
                 Dalratra.Classes.Functions.MsgBox("No se puede eliminar, hay usuarios en este grupo");
@@ -208,7 +208,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                         StringLookup.StringPool.GetString2(541520), SQLCode.ToString(StringLookup.StringPool.GetString2(3008)),
                         StringLookup.StringPool.GetString2(18716), Column, StringLookup.StringPool.GetString2(18708), FormAccessCode, ""
                     }),
-                    Dalratra.Classes.Constants.Invariant.DataAccessingType.LocalCache);
+                    DataAccessingType.LocalCache);
             foreach (TreeNode nodo in tvAccesos.Nodes)
             {
                 ApplyNodeCheck(nodo, SQLCode, Column, Condition, Table, FormAccessCode, codigos);
@@ -306,7 +306,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                 string contrasenen = Dalratra.Classes.Database.UserProperties.NewUser.ID.ToString();
                 // Single quotes are doubled so the name cannot end the SQL string literal early.
                 Functions.InsertValues("Users", StringLookup.StringPool.GetString2(542060), "" + contrasenen + StringLookup.StringPool.GetString2(4972) + (userNameBox.Text ?? string.Empty).Replace("'", "''") + "");
-                DataTable tbl = Functions.GetTable(StringLookup.StringPool.GetString2(52406) + contrasenen + "", Dalratra.Classes.Constants.Invariant.DataAccessingType.DataBase);
+                DataTable tbl = Functions.GetTable(StringLookup.StringPool.GetString2(52406) + contrasenen + "", DataAccessingType.DataBase);
                 // tbl.Rows[0] throws if the newly inserted user cannot be read back.
                 DateTime fechaCaduca = Convert.ToDateTime(tbl.Rows[0][StringLookup.StringPool.GetString2(52482)]);
                 // ToOADate turns the date into days since 30 December 1899 with the time as the
@@ -321,7 +321,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                 }));
                 // The expiry is read again after the password update, and that value, not the one
                 // used for the password, is used for the group code.
-                fechaCaduca = Convert.ToDateTime(Functions.GetObject(StringLookup.StringPool.GetString2(52608) + contrasenen + "", Dalratra.Classes.Constants.Invariant.DataAccessingType.DataBase));
+                fechaCaduca = Convert.ToDateTime(Functions.GetObject(StringLookup.StringPool.GetString2(52608) + contrasenen + "", DataAccessingType.DataBase));
                 numeroFecha = fechaCaduca.ToOADate();
                 UpdateGroupPassword(contrasenen, numeroFecha.ToString());
             }

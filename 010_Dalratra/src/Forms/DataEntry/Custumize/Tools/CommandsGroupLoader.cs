@@ -13,6 +13,10 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
     public partial class CommandsGroupLoader
     {
         private Control Group;
+        // Placeholders in a command's text; their values are not in the tree, so each holds its own
+        // name, upper-cased because the text is matched after ToUpper().
+        private const string DocParams = "DOCPARAMS";
+        private const string DocParams_all = "DOCPARAMS_ALL";
 
         public event StringAndBoolEventHandler ValueCalled;
         public event StringAndBoolEventHandler ParamsCalled;

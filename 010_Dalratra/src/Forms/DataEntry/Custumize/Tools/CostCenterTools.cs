@@ -10,9 +10,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
     /// </summary>
     public class CostCenterTools : DesignedCardTools {
         public CostCenterTools(DataFormDesignLoader ForFrm) : base(ForFrm) {
-            this.mCardName = "Cost Centers_Details";
+            this.cardTitle = "Cost Centers_Details";
             this.mCounterMasterForm = "Cost Centers_List";
-            CardType = ICardType.CostCenters;
+            cardType = ICardType.CostCenters;
             ForFrm.CardSecurityType = CardSecurityType.Card;
             ForFrm.SecurityCardName = "CostCenters";
         }

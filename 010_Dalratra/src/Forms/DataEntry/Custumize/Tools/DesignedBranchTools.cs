@@ -13,9 +13,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         public DesignedBranchTools(DataFormDesignLoader ForFrm)
             : base(ForFrm)
         {
-            this.mCardName = "Branches_Details";
+            this.cardTitle = "Branches_Details";
             this.mCounterMasterForm = "Branches_List";
-            CardType = ICardType.Branches;
+            cardType = ICardType.Branches;
             ForFrm.CardSecurityType = CardSecurityType.Card;
             ForFrm.SecurityCardName = "Branches";
 	}

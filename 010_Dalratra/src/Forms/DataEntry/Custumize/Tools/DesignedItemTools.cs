@@ -9,9 +9,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         public DesignedItemTools(DataFormDesignLoader ForFrm)
             : base(ForFrm)
         {
-            this.mCardName = "Items_Details";
+            this.cardTitle = "Items_Details";
             this.mCounterMasterForm = "Items_List";
-            CardType = ICardType.Items;
+            cardType = ICardType.Items;
             ForFrm.CardSecurityType = CardSecurityType.Card;
             // Security is checked under "Store Items", not "Items" like the form names, so
             // renaming either one must keep both sides matching.

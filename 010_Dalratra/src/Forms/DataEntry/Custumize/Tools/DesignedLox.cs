@@ -15,6 +15,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         internal ICardType cardType = ICardType.None;
         private DataFormDesignLoader FForm;
         internal string cardTitle, keyField;
+        // Name of the card's list form, set by the derived card tools; nothing reads it here.
+        internal string mCounterMasterForm;
 
         private XtrDataText fxtrTarget;
 

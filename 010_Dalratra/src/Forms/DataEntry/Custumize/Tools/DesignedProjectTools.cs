@@ -13,9 +13,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         public DesignedProjectTools(DataFormDesignLoader ForFrm)
             : base(ForFrm)
         {
-            this.mCardName = "Projects_Details";
+            this.cardTitle = "Projects_Details";
             this.mCounterMasterForm = "Projects_List";
-            CardType = ICardType.Projects;
+            cardType = ICardType.Projects;
             ForFrm.CardSecurityType = CardSecurityType.Card;
             ForFrm.SecurityCardName = "Projects";
 	}

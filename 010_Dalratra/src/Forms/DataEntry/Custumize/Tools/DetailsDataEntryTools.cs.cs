@@ -36,13 +36,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
         internal void EnableRowSaveHandling()
         {
-            _Grd.xtrGrd.AfectRowSaveEvent = true;
-            _Grd.xtrGrd.RowWillBeSaved += new RowEventHandler(xtrGrd_RowWillBeSaved);
+            _Grd.DetailsGrid.AfectRowSaveEvent = true;
+            _Grd.DetailsGrid.RowWillBeSaved += new RowEventHandler(xtrGrd_RowWillBeSaved);
         }
 
         internal string FindSaveValue(string Field)
         {
-            foreach (TowStringsValue item in _Grd.xtrGrd.KeysToSave)
+            foreach (TowStringsValue item in _Grd.DetailsGrid.KeysToSave)
             {
                 if (Functions.IsEqualString(Field, item.Value1))
                     return item.Value2;
@@ -70,27 +70,27 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             foreach (string Field in ManagedFieldNames)
             {
-                if (_Grd.xtrGrd.KeysToSave.Contains(Field, Ext.EqualToIC))
+                if (_Grd.DetailsGrid.KeysToSave.Contains(Field, Ext.EqualToIC))
                 {
-                    if (Functions.NoText(_Grd.xtrGrd[Field, e.RowIndex]))
-                        _Grd.xtrGrd[Field, e.RowIndex] = _GetFieldValue(Field, e.RowIndex);
+                    if (Functions.NoText(_Grd.DetailsGrid[Field, e.RowIndex]))
+                        _Grd.DetailsGrid[Field, e.RowIndex] = _GetFieldValue(Field, e.RowIndex);
                 }
                 else
                 {
                     bool found = false;
-                    for (int i = 0; i < _Grd.xtrGrd.ExtraValuesToSave.Count; i++)
+                    for (int i = 0; i < _Grd.DetailsGrid.ExtraValuesToSave.Count; i++)
                     {
-                        if (Field.SEqual(_Grd.xtrGrd.ExtraValuesToSave[i].Name, Ext.IEqual))
+                        if (Field.SEqual(_Grd.DetailsGrid.ExtraValuesToSave[i].Name, Ext.IEqual))
                         {
                             // Replacing the matched entry keeps one value per name; the match
                             // ignores case.
-                            _Grd.xtrGrd.ExtraValuesToSave[i] = new ObjectValue(ValueType.Text, Field, _GetFieldValue(Field, e.RowIndex));
+                            _Grd.DetailsGrid.ExtraValuesToSave[i] = new ObjectValue(ValueType.Text, Field, _GetFieldValue(Field, e.RowIndex));
                             found = true;
                             break;
                         }
                     }
                     if (!found)
-                        _Grd.xtrGrd.ExtraValuesToSave.Add(new ObjectValue(ValueType.Text, Field, _GetFieldValue(Field, e.RowIndex)));
+                        _Grd.DetailsGrid.ExtraValuesToSave.Add(new ObjectValue(ValueType.Text, Field, _GetFieldValue(Field, e.RowIndex)));
                 }
 
             }

@@ -11,16 +11,16 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         public DetailsDataEntryToolsForAgents(DetailsDataEntry _frm)
             : base(_frm)
         {
-            dataEntry.Load += new EventHandler(DataEntry_Load);
+            _Grd.Load += new EventHandler(DataEntry_Load);
         }
 
         void DataEntry_Load(object sender, EventArgs e)
         {
             // The handler is attached only on load, and only when the grid has an IdAgent column,
             // so forms without agents never run the save hook.
-            if (dataEntry.cGrid.Cols.KeyExists("IdAgent"))
+            if (_Grd.DetailsGrid.Cols.KeyExists("IdAgent"))
             {
-                dataEntry.cGrid.RowWillBeSaved += new RowEventHandler(Grid_RowWillBeSaved);
+                _Grd.DetailsGrid.RowWillBeSaved += new RowEventHandler(Grid_RowWillBeSaved);
             }
         }
 
@@ -36,13 +36,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
         private void SaveAgentAccount(int Location)
         {
-            string AgentNo = Functions.CString(dataEntry.cGrid["IdAgent", Location]);
+            string AgentNo = Functions.CString(_Grd.DetailsGrid["IdAgent", Location]);
 
             // A row with no agent number gets no account.
             if (Functions.NoText(AgentNo)) return;
 
-            if (Functions.NoText(dataEntry.cGrid["IdAgent", Location]))
-                dataEntry.cGrid["IdAgent", Location] = DatabaseValues.AddAgentAccount(AgentNo, "", Functions.CString(dataEntry.cGrid.ExtraValuesToSave[0].Value));
+            if (Functions.NoText(_Grd.DetailsGrid["IdAgent", Location]))
+                _Grd.DetailsGrid["IdAgent", Location] = DatabaseValues.AddAgentAccount(AgentNo, "", Functions.CString(_Grd.DetailsGrid.ExtraValuesToSave[0].Value));
         }
     }
 }

@@ -12,10 +12,10 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         public DetailsDataEntryToolsForItems(DetailsDataEntry _frm)
             : base(_frm)
         {
-            filters.Add("%%itself%%");
+            ManagedFieldNames.Add("%%itself%%");
 
             // Lets the form ask this class for a field value while a row is being edited.
-            AddDataEntryFieldValueNeeded(new DetailsDataEntryFieldValueNeeded(ProductCodeNeeded));
+            FieldValueNeeded += new DetailsDataEntryFieldValueNeeded(ProductCodeNeeded);
         }
 
         void ProductCodeNeeded(StringValueType pos, string Value, int Location)

@@ -18,7 +18,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             Grid = Grd;
             CnD = Dns;
 
-            initialize();
+            WireEvents();
             base.ValueChanged += new MultiChoicesPrepare.ValueChangedEventHandler(OnValueChanged);
             base.SelectionChanged += new MultiChoicesPrepare.SelectionChangedEventHandler(OnSelectionChanged);
         }
@@ -36,7 +36,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             {
                 // The row name holds the raw EventType text while the visible title is translated;
                 // column 0 holds the editable script.
-                iGRow evRow = NewNonDynamicRow(0, evt.EventType.ToString(), EventTypeText(evt.EventType.ToString()), OptionType.Script, evt.Statement);
+                iGRow evRow = CreateRow(0, evt.EventType.ToString(), EventTypeText(evt.EventType.ToString()), OptionType.Script, evt.Statement);
                 evRow.CellByIndex(1).Value = evt.Message;
                 evRow.CellByIndex(2).Value = evt.MessageType;
             }

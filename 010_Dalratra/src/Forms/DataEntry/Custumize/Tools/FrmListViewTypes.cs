@@ -11,10 +11,10 @@ public class FrmListViewTypes : BoxViewTypes
     public FrmListViewTypes()
     {
         InitControls();
-        // mainGroupBox must already have a parent here, or this line throws. Adding a control to
+        // XgrBoxFunciones must already have a parent here, or this line throws. Adding a control to
         // the parent that already holds it does not duplicate it; it only changes its place in
         // that collection.
-        mainGroupBox.Parent.Controls.Add(mainGroupBox);
+        XgrBoxFunciones.Parent.Controls.Add(XgrBoxFunciones);
         // Marks this form as the list display mode for the shared view-types base form.
         CardType = ICardType.ListView;
     }

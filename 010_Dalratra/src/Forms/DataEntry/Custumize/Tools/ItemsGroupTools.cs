@@ -12,9 +12,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         public ItemsGroupTools(DataFormDesignLoader ForFrm)
             : base(ForFrm)
         {
-            this.mCardName = "ItemsGroups_Details";
+            this.cardTitle = "ItemsGroups_Details";
             this.mCounterMasterForm = "ItemsGroups_List";
-            CardType = ICardType.ItemsGroups;
+            cardType = ICardType.ItemsGroups;
             ForFrm.CardSecurityType = CardSecurityType.Card;
             ForFrm.SecurityCardName = "ItemsGroups";
 	}

@@ -9,9 +9,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
     /// </summary>
     public class StoresTools :DesignedCardTools {
         public StoresTools(DataFormDesignLoader ForFrm): base(ForFrm) {
-            this.mCardName = "Stores_Details";
+            this.cardTitle = "Stores_Details";
             this.mCounterMasterForm = "Stores_List";
-            CardType = ICardType.Stores;
+            cardType = ICardType.Stores;
             ForFrm.CardSecurityType = CardSecurityType.Card;
             ForFrm.SecurityCardName = "Stores";
 	}
