@@ -39,7 +39,7 @@ namespace Dalratra.Controls.Forms
     ///     </para>
     /// </summary>
     [DefaultEvent("FormLoaded")]
-    public class XtrForm : Form
+    public partial class XtrForm : Form
     {
         private IContainer components;
         private ObdavoToolStripItem CloseMenuItem;

@@ -966,7 +966,7 @@ namespace Dalratra.Forms.InheritsDalratra
 
         void report1_Click(object sender, EventArgs e)
         {
-            new Dalratra.Forms.Tools.HTMLPrint.FrmHTMLPrintPreview(this).ShowMe(this);
+            new Dalratra.Forms.Tools.HTMLPrint.FrmHTMLPrintPreview(this).ShowMe(this, Text, null);
         }
 
         void rama_Click(object sender, EventArgs e)

@@ -20,6 +20,8 @@ namespace Dalratra.Forms.InheritsXtra
 		string ProgressText;
 		bool InCurrStep;
 		bool Succes;
+		// set by the constructor; nothing else reads it
+		bool OkButton;
 
 		internal string detailText ;   // mesaj de eroare/confirmare
 

@@ -68,7 +68,7 @@ namespace Dalratra.Forms.Tools
                     img = (EnterImageData)controlInUse;
                     if (img.AutoLoadData && !Functions.NoText(img.SaveInField))
                     {
-                        searchGrid.Cols.Add(img.Name, Functions.IsEmpty(ProgramLanguage.Term(img.Word), img.SaveInField), 150).Tag = ValueType.Image;
+                        resultGrid.Cols.Add(img.Name, Functions.IsEmpty(ProgramLanguage.Term(img.Word), img.SaveInField), 150).Tag = ValueType.Image;
                         // Image contents are never selected; the column only reports, in the
                         // current language, whether the stored field is null.
                         selectList = selectList + ", case when " + tableAlias + "." + img.SaveInField + " is null then '" + Translator.Term("No") + "' else '" + Translator.Term("Yes") + "' end as " + img.Name;
@@ -121,7 +121,7 @@ namespace Dalratra.Forms.Tools
                                 }
                                 if (bAny)
                                 {
-                                    searchGrid.Cols.Add(namePrefix + controlInUse.Name, cb.Text, 150);
+                                    resultGrid.Cols.Add(namePrefix + controlInUse.Name, cb.Text, 150);
                                     str = str + ") as " + sTemp + "(Value, Text)";
                                     selectList = selectList + "," + sTemp + ".Text as " + namePrefix + controlInUse.Name;
                                     fromClause = fromClause + " left join " + str + " on " + tableAlias + "." + cb.SaveInField + " = " + sTemp + ".Value";
@@ -134,7 +134,7 @@ namespace Dalratra.Forms.Tools
 
                             else
                             {
-                                searchGrid.Cols.Add(namePrefix + controlInUse.Name, cb.Text, 150);
+                                resultGrid.Cols.Add(namePrefix + controlInUse.Name, cb.Text, 150);
                                 sTemp1 = "";
                                 sTemp = "ss" + namePrefix + controlInUse.Name;
                                 if (selectList.Length > 0) selectList = selectList + ",";
@@ -190,7 +190,7 @@ namespace Dalratra.Forms.Tools
                         {
                             // Text-valued combos keep the stored field under its own name, with no
                             // alias prefix and no join.
-                            searchGrid.Cols.Add(cb.SaveInField, cb.Text, 150).Tag = ValueType.Search;
+                            resultGrid.Cols.Add(cb.SaveInField, cb.Text, 150).Tag = ValueType.Search;
                             selectList = selectList + "," + tableAlias + "." + cb.SaveInField;
                         }
                     }
@@ -201,7 +201,7 @@ namespace Dalratra.Forms.Tools
                     txt = (XtrSearchData)controlInUse;
                     if (txt.SaveInField.Length > 0 && txt.Text.Length > 0)
                     {
-                        searchGrid.Cols.Add(namePrefix + controlInUse.Name, txt.Text, 150).Tag = ValueType.Search;
+                        resultGrid.Cols.Add(namePrefix + controlInUse.Name, txt.Text, 150).Tag = ValueType.Search;
                         sTemp = "ss" + namePrefix + controlInUse.Name;
                         if (selectList.Length > 0) selectList = selectList + ",";
                         selectList = selectList + tableAlias + "." + txt.SaveInField + " as " + namePrefix + txt.SaveInField;
@@ -241,7 +241,7 @@ namespace Dalratra.Forms.Tools
                     nbrats = null;
                     if (nbr.SaveInField.Length > 0 && nbr.Text.Length > 0)
                     {
-                        nbrats = searchGrid.Cols.Add(namePrefix + controlInUse.Name, nbr.Text, 150);
+                        nbrats = resultGrid.Cols.Add(namePrefix + controlInUse.Name, nbr.Text, 150);
                         if (selectList.Length > 0) selectList = selectList + ",";
                         // Each number is selected twice: as varchar text for display and raw under
                         // "<name>_Value", which is passed back so that rows can sort by the real
@@ -251,7 +251,7 @@ namespace Dalratra.Forms.Tools
                     }
                     else if (checkNullFields && nbr.ValueEquation.Length > 0 && nbr.Text.Length > 0)
                     {
-                        nbrats = searchGrid.Cols.Add(namePrefix + controlInUse.Name, nbr.Text, 150);
+                        nbrats = resultGrid.Cols.Add(namePrefix + controlInUse.Name, nbr.Text, 150);
                         if (selectList.Length > 0) selectList = selectList + ",";
                         selectList = selectList + "convert(varchar(50), (" + Functions.ToSQLSelect(nbr.ValueEquation, tableAlias) + ")) as " + namePrefix + controlInUse.Name
                             + "," + Functions.ToSQLSelect(nbr.ValueEquation, tableAlias) + " as " + namePrefix + controlInUse.Name + "_Value";
@@ -269,13 +269,13 @@ namespace Dalratra.Forms.Tools
                     txt1 = (XtrDataText)controlInUse;
                     if (txt1.SaveInField.Length > 0 && txt1.Text.Length > 0)
                     {
-                        searchGrid.Cols.Add(namePrefix + controlInUse.Name, txt1.Text, 150).Tag = txcall;
+                        resultGrid.Cols.Add(namePrefix + controlInUse.Name, txt1.Text, 150).Tag = txcall;
                         if (selectList.Length > 0) selectList = selectList + ",";
                         selectList = selectList + tableAlias + "." + txt1.SaveInField + " as " + namePrefix + controlInUse.Name;
                     }
                     else if (checkNullFields && txt1.ValueEquation.Length > 0 && txt1.Text.Length > 0)
                     {
-                        searchGrid.Cols.Add(namePrefix + controlInUse.Name, txt1.Text, 150).Tag = txcall;
+                        resultGrid.Cols.Add(namePrefix + controlInUse.Name, txt1.Text, 150).Tag = txcall;
                         if (selectList.Length > 0) selectList = selectList + ",";
                         selectList = selectList + "(" + Functions.ToSQLSelect(txt1.ValueEquation, tableAlias) + ") as " + namePrefix + controlInUse.Name;
                     }
@@ -287,7 +287,7 @@ namespace Dalratra.Forms.Tools
                     dd1 = (DataDateSelector)controlInUse;
                     if (dd1.SaveInField.Length > 0)
                     {
-                        dd1ats = searchGrid.Cols.Add(namePrefix + controlInUse.Name, ProgramLanguage.Term("Date"), 150);
+                        dd1ats = resultGrid.Cols.Add(namePrefix + controlInUse.Name, ProgramLanguage.Term("Date"), 150);
                         dd1ats.Tag = ValueType.Date;
                         dd1ats.SortType = iGSortType.ByValue;
                         if (selectList.Length > 0) selectList = selectList + ",";
@@ -307,7 +307,7 @@ namespace Dalratra.Forms.Tools
                     asd = (XtrDataDate)controlInUse;
                     if (asd.SaveInField.Length > 0 && asd.Text.Length > 0)
                     {
-                        dd1ats = searchGrid.Cols.Add(namePrefix + controlInUse.Name, asd.Text, 150);
+                        dd1ats = resultGrid.Cols.Add(namePrefix + controlInUse.Name, asd.Text, 150);
                         dd1ats.SortType = iGSortType.ByValue;
                         if (selectList.Length > 0) selectList = selectList + ",";
                         selectList = selectList + "convert(varchar(10), " + tableAlias + "." + asd.SaveInField + ", 103) as " + namePrefix + controlInUse.Name
@@ -317,7 +317,7 @@ namespace Dalratra.Forms.Tools
                     }
                     else if (checkNullFields && asd.ValueEquation.Length > 0 && asd.Text.Length > 0)
                     {
-                        searchGrid.Cols.Add(namePrefix + controlInUse.Name, asd.Text, 150).Tag = dtcll;
+                        resultGrid.Cols.Add(namePrefix + controlInUse.Name, asd.Text, 150).Tag = dtcll;
                         if (selectList.Length > 0) selectList = selectList + ",";
                         selectList = selectList + "convert(varchar(10), (" + Functions.ToSQLSelect(asd.ValueEquation, tableAlias) + "), 103) as " + namePrefix + controlInUse.Name
                             + ", (" + Functions.ToSQLSelect(asd.ValueEquation, tableAlias) + ") as " + namePrefix + controlInUse.Name + "_Value";
@@ -371,7 +371,7 @@ namespace Dalratra.Forms.Tools
                     {
                         // The time is selected as varchar(5) with style 108, which gives hh:mm
                         // text.
-                        searchGrid.Cols.Add(namePrefix + controlInUse.Name, tim.Text, 150).CellStyle.FormatString = "{0:HH:mm}";
+                        resultGrid.Cols.Add(namePrefix + controlInUse.Name, tim.Text, 150).CellStyle.FormatString = "{0:HH:mm}";
                         if (selectList.Length > 0) selectList = selectList + ",";
                         selectList = selectList + "convert(varchar(5), " + tableAlias + "." + tim.SaveInField + ", 108) as " + namePrefix + controlInUse.Name;
                     }
@@ -381,7 +381,7 @@ namespace Dalratra.Forms.Tools
                     {
                         if (tim.RelatedDateValue.Text.Length > 0)
                         {
-                            searchGrid.Cols.Add(namePrefix + controlInUse.Name + "_Date", tim.RelatedDateValue.Text, 150).CellStyle.FormatString = "{0:" + DatabaseProperties.ShortDateFormat + "}";
+                            resultGrid.Cols.Add(namePrefix + controlInUse.Name + "_Date", tim.RelatedDateValue.Text, 150).CellStyle.FormatString = "{0:" + DatabaseProperties.ShortDateFormat + "}";
 
                             if (selectList.Length > 0) selectList = selectList + ",";
                             selectList = selectList + "convert(varchar(10), " + tableAlias + "." + tim.SaveInField + ", 103) as "
@@ -394,7 +394,7 @@ namespace Dalratra.Forms.Tools
                     ecb = (EnterCheckBoxData)controlInUse;
                     if (ecb.SaveInField.Length > 0 && ecb.CheckBoxText.Length > 0)
                     {
-                        searchGrid.Cols.Add(namePrefix + controlInUse.Name, ecb.CheckBoxText, 150).CellStyle.Type = iGCellType.Check;
+                        resultGrid.Cols.Add(namePrefix + controlInUse.Name, ecb.CheckBoxText, 150).CellStyle.Type = iGCellType.Check;
                         if (selectList.Length > 0) selectList = selectList + ",";
                         selectList = selectList + tableAlias + "." + ecb.SaveInField + " as " + namePrefix + controlInUse.Name;
                     }
@@ -425,7 +425,7 @@ namespace Dalratra.Forms.Tools
                     sTemp1 = Statics.GetTypeFields(sp.SearchAutoType);
                     if (sp.SaveInField1.Length > 0 && sp.Word1.Length > 0)
                     {
-                        searchGrid.Cols.Add(namePrefix + controlInUse.Name, Term(sp.Word1), 150).Tag = ValueType.Search;
+                        resultGrid.Cols.Add(namePrefix + controlInUse.Name, Term(sp.Word1), 150).Tag = ValueType.Search;
                         sTemp = "ss" + namePrefix + controlInUse.Name;
                         if (selectList.Length > 0) selectList = selectList + ",";
                         selectList = selectList + tableAlias + "." + sp.SaveInField1 + " as " + namePrefix + sp.SaveInField1;

@@ -51,7 +51,7 @@ namespace Dalratra.Forms.Tools
             autoRefresh = !DatabaseProperties.GeneralProperties.GetBoolean("form searcher only record found");
             sourceForm = ForForm; this.Text = sourceForm.Text + "   ..."; resultGrid.Header.Visible = true;
             resultGrid.CurRowChanged += new EventHandler(OnRecordChanged); fullLoadStatement = GetShowStatementOfForm();
-            sourceForm.NoRecordFound += new EventHandler(OnFormDeactivate); sourceForm.MyRecordChanged += new EventHandler(OnFormActivated);
+            sourceForm.DataRecordNew += new EventHandler(OnFormDeactivate); sourceForm.DataRecordLoaded += new EventHandler(OnFormActivated);
             this.FormName = sourceForm.FormName;
             sourceForm.FormClosed += new FormClosedEventHandler(OnFormClosed2); this.GotFocus += new EventHandler(OnFormLoad);
             for (int i = 0; i < resultGrid.Cols.Count; i++)
@@ -75,11 +75,11 @@ namespace Dalratra.Forms.Tools
             {
                 if (sourceForm.ExtraFieldsFunctions.Count > 0)
                 {
-                    filterDropDown.Enabled = true;
-                    foreach (TowStringsValue TVal in sourceForm.ExtraFieldsFunctions) fieldCheckList.Items.Add(TVal.Value1, TVal.Value2, 0).Checked = false;
+                    ddbFilter3.Enabled = true;
+                    foreach (TowStringsValue TVal in sourceForm.ExtraFieldsFunctions) lstFilter3.Items.Add(TVal.Value1, TVal.Value2, 0).Checked = false;
                     // Attached after the items are added and unchecked, so filling the list
                     // triggers no lookups.
-                    fieldCheckList.ItemChecked += new ItemCheckedEventHandler(OnFieldItemChecked);
+                    lstFilter3.ItemChecked += new ItemCheckedEventHandler(OnFieldItemChecked);
                 }
             }
             resultGrid.DefaultRow.Height = 22;
@@ -88,14 +88,14 @@ namespace Dalratra.Forms.Tools
             TBReader one = Functions.GetTBReader("Records Statement" + sourceForm.Text.Replace("'", "''") + "RecId=", DataAccessingType.Reader);
             if (one.Count > 0)
             {
-                dataCombo.Enabled = (applyButton.Enabled = true);
-                dataCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
-                dataCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
-                while (one.Read()) this.dataCombo.AddItem(one["Value1"], one.GetString("Pos1"), (Image)null);
+                cmbSelection.Enabled = (btnSelectionList.Enabled = true);
+                cmbSelection.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
+                cmbSelection.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+                while (one.Read()) this.cmbSelection.AddItem(one["Value1"], one.GetString("Pos1"), (Image)null);
                 // Index 0 exists here because the reader returned at least one row.
-                this.dataCombo.SelectedIndex = 0;
-                this.dataCombo.AutoSearch = false;
-                applyButton.Click += new EventHandler(StartPolling);
+                this.cmbSelection.SelectedIndex = 0;
+                this.cmbSelection.AutoSearch = false;
+                btnSelectionList.Click += new EventHandler(StartPolling);
             }
             ShowMe();
             // Attached after ShowMe(), so moves made during the initial setup never set
@@ -120,7 +120,7 @@ namespace Dalratra.Forms.Tools
                 }
                 // With exactMatchBox checked, the last row is not filled: 10 rows fill rows 0 to
                 // 8.
-                int s = CCol.Index; int f = resultGrid.Rows.Count; if (exactMatchBox.Checked)
+                int s = CCol.Index; int f = resultGrid.Rows.Count; if (chkTaskOrders.Checked)
                     f--;
                 for (int i = 0; i < f; i++)
                 {

@@ -31,7 +31,7 @@ namespace Dalratra.Forms.Tools
             resultGrid.Rows.Clear();
             resultGrid.Rows.Count = TableView.Rows.Count;
             int RowCount = TableView.Rows.Count;
-            string GuideField = StringResources.StringTable.GetString2(1566388) + MainPar.GuideField;
+            string GuideField = StringResources.StringTable.GetString2(1566388) + sourceForm.GuideField;
             string FiltirText = "";
             try
             {
@@ -70,7 +70,7 @@ namespace Dalratra.Forms.Tools
             }
             catch (Exception) { }
 
-            if (exactMatchBox.Checked && gridTotals != null)
+            if (chkTaskOrders.Checked && gridTotals != null)
             {
                 gridTotals.Visible = true;
                 gridTotals.ReloadTotals();
@@ -108,7 +108,7 @@ namespace Dalratra.Forms.Tools
             {
                 case 0:
                     if (gotoOnSelect)
-                        DataEntryMethods.GotoRecord(Functions.CString(resultGrid.Rows[0].Key), MainPar, true);
+                        DataEntryMethods.GotoRecord(Functions.CString(resultGrid.Rows[0].Key), sourceForm, true);
                     break;
                 case 1:
                     RunSearch();
@@ -120,11 +120,11 @@ namespace Dalratra.Forms.Tools
         {
             foreach (TowStringsIntBoolean towBool in ExtraCndt)
             {
-                choiceList.AddChoice(towBool.Value1, towBool.Value2, towBool.BoolValue);
+                lstFilter2.AddChoice(towBool.Value1, towBool.Value2, towBool.BoolValue);
             }
             // The extra-conditions button is shown only when at least one condition was supplied.
-            extraChoicesButton.Visible = (ExtraCndt.Count > 0);
-            choiceList.ItemChecked += new ItemCheckedEventHandler(OnChoiceChecked);
+            ddbFilter2.Visible = (ExtraCndt.Count > 0);
+            lstFilter2.ItemChecked += new ItemCheckedEventHandler(OnChoiceChecked);
         }
 
         private void OnChoiceChecked(object sender, ItemCheckedEventArgs e)
@@ -135,26 +135,26 @@ namespace Dalratra.Forms.Tools
         private void OnFormLoad(object sender, EventArgs e)
         {
             PositionForm();
-            Height = MainPar.Height;
+            Height = sourceForm.Height;
             TxSrh.TextChanged += new EventHandler(OnSearchTextChanged);
             gridTotals = new GridTotalsClass(resultGrid);
             LogLoadEvent();
 
             if (!DatabaseProperties.NotAutoSearchOnOpen)
             {
-                if (choiceList.Items.Count > 0) RunSearch();
+                if (lstFilter2.Items.Count > 0) RunSearch();
                 else RefreshGrid();
             }
-            gridTotals.Visible = exactMatchBox.Checked;
+            gridTotals.Visible = chkTaskOrders.Checked;
         }
 
         private void LogLoadEvent()
         {
             string guide = "";
-            if (Functions.IsGuid(MainPar.Data_ID))
-                guide = MainPar.Data_ID;
-            int myTable = Functions.CInt(MainPar.MyTable);
-            DatabaseVoids.AddEventToData(LoadCurrentGuide, "", EventToDataOperationType.FormSearcher, myTable, MainPar.MyType, guide);
+            if (Functions.IsGuid(sourceForm.CurrentGuide))
+                guide = sourceForm.CurrentGuide;
+            int myTable = Functions.CInt(sourceForm.MyTable);
+            DatabaseVoids.AddEventToData(LoadCurrentGuide, "", EventToDataOperationType.FormSearcher, myTable, sourceForm.MyType, guide);
         }
 
         private string SearchCondition(string Txt)
@@ -171,7 +171,7 @@ namespace Dalratra.Forms.Tools
             string andCondition = "";
             // Ticked conditions are joined in list order, using each item's Tag as the filter
             // fragment.
-            foreach (ListViewItem item in choiceList.CheckedItems)
+            foreach (ListViewItem item in lstFilter2.CheckedItems)
             {
                 if (andCondition.Length > 0)
                     andCondition += StringResources.StringTable.GetString2(130158);
@@ -193,7 +193,7 @@ namespace Dalratra.Forms.Tools
 
         private void OnSearchTextChanged(object sender, EventArgs e)
         {
-            if (liveSearchCheckBox.Checked)
+            if (chkContracts.Checked)
             {
                 ScheduleAction(1);
             }
@@ -224,7 +224,7 @@ namespace Dalratra.Forms.Tools
         private void OnFormActivated(object sender, EventArgs e)
         {
             if (!hasChanges)
-                Height = MainPar.Height;
+                Height = sourceForm.Height;
         }
 
         private void OnFormDeactivate(object sender, EventArgs e)
@@ -240,9 +240,9 @@ namespace Dalratra.Forms.Tools
             // There is a 5-pixel gap beside the parent. For example, in left-to-right mode with
             // the parent at Left 400 and this form 300 wide, Left becomes 400 - 305 = 95.
             if (ProgramLanguage.IsRightToLeft)
-                Location = new Point(MainPar.Left + MainPar.Width + 5, MainPar.Top);
+                Location = new Point(sourceForm.Left + sourceForm.Width + 5, sourceForm.Top);
             else
-                Location = new Point(MainPar.Left - (this.Width + 5), MainPar.Top);
+                Location = new Point(sourceForm.Left - (this.Width + 5), sourceForm.Top);
             isPositioningForm = false;
         }
 
@@ -253,7 +253,7 @@ namespace Dalratra.Forms.Tools
             {
                 if (Functions.NoText(LoadStatement))
                 {
-                    LoadStatement = StringResources.StringTable.GetString2(1566388) + MainPar.GuideField + StringResources.StringTable.GetString2(1566434);
+                    LoadStatement = StringResources.StringTable.GetString2(1566388) + sourceForm.GuideField + StringResources.StringTable.GetString2(1566434);
                     // Starts at column 1, so the first grid column never adds a field to the load
                     // list.
                     for (int I = 1; I < resultGrid.Cols.Count; I++)
@@ -292,7 +292,7 @@ namespace Dalratra.Forms.Tools
 
         private void OnRecordChanged(object sender, EventArgs e)
         {
-            MainPar.GetPendingChange();
+            sourceForm.GetPendingChange();
             if (gotoOnSelect && resultGrid.CurRow != null)
             {
                 // Cancels a pending jump to the first row so it cannot override the row the user
@@ -300,7 +300,7 @@ namespace Dalratra.Forms.Tools
                 if (searchTimer != null)
                     searchTimer.Stop();
                 currentIndex = resultGrid.CurRow.Index;
-                DataEntryMethods.GotoRecord(Functions.CString(resultGrid.Rows[resultGrid.CurRow.Index].Key), MainPar, true);
+                DataEntryMethods.GotoRecord(Functions.CString(resultGrid.Rows[resultGrid.CurRow.Index].Key), sourceForm, true);
             }
         }
     }

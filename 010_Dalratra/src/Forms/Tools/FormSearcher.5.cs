@@ -22,14 +22,14 @@ namespace Dalratra.Forms.Tools
         {
             if ((this.gridTotals != null))
             {
-                this.gridTotals.Visible = this.exactMatchBox.Checked;
+                this.gridTotals.Visible = this.chkTaskOrders.Checked;
             }
-            this.caseSensitiveCheck.Visible = (this.exactMatchBox.Checked == true);
+            this.chkOrderCards.Visible = (this.chkTaskOrders.Checked == true);
         }
 
         private void LabelsCheckChanged(object c, EventArgs e)
         {
-            this.gridTotals.ShowLabels = this.caseSensitiveCheck.Checked;
+            this.gridTotals.ShowLabels = this.chkOrderCards.Checked;
         }
 
         private void OnSearchKeyDown(object c, KeyEventArgs e)
@@ -53,7 +53,7 @@ namespace Dalratra.Forms.Tools
                 {
                     if (this.IsSearchableColumn(v))
                     {
-                        this.choiceList2.AddChoice(Functions.CString((object)v.Key), v.Visible, Functions.CString(v.Tag));
+                        this.lstFilter1.AddChoice(Functions.CString((object)v.Key), v.Visible, Functions.CString(v.Tag));
                     }
                 }
             }
@@ -111,7 +111,7 @@ namespace Dalratra.Forms.Tools
         private string[] GetCheckedColumns()
         {
             List<string> x = new List<string>();
-            foreach (ListViewItem v in this.choiceList2.CheckedItems)
+            foreach (ListViewItem v in this.lstFilter1.CheckedItems)
             {
                 if ((this.resultGrid.Cols.KeyExists(v.Text) 
                             && this.resultGrid.Cols[v.Text].Visible))
@@ -151,7 +151,7 @@ namespace Dalratra.Forms.Tools
                 int mode = this.printMode;
                 if ((mode == 0))
                 {
-                    DataEntryMethods.QuickPrint((DataForm)this.SOWXVmitiGL, this.dataCombo.Value, "");
+                    DataEntryMethods.QuickPrint((DataForm)this.SOWXVmitiGL, this.cmbSelection.Value, "");
                 }
             }
             if ((this.columnCount > this.FindLastMatchIndex()))
@@ -217,9 +217,9 @@ namespace Dalratra.Forms.Tools
                             StringResources.StringTable.GetString2(1824), 
                             this.SOWXVmitiGL.Text, 
                             StringResources.StringTable.GetString2(179350), 
-                            this.choiceList2.Text, 
+                            this.lstFilter1.Text, 
                             StringResources.StringTable.GetString2(1378)}));
-            foreach (ListViewItem v in this.choiceList2.CheckedItems)
+            foreach (ListViewItem v in this.lstFilter1.CheckedItems)
             {
                 string Q = StringResources.StringTable.GetString2(487166);
                 string[] t = new string[]
@@ -227,7 +227,7 @@ namespace Dalratra.Forms.Tools
                     StringResources.StringTable.GetString2(1378),
                     this.SOWXVmitiGL.Text,
                     StringResources.StringTable.GetString2(3056),
-                    this.choiceList2.Text,
+                    this.lstFilter1.Text,
                     StringResources.StringTable.GetString2(1566496),
                     U,
                     StringResources.StringTable.GetString2(3056),
@@ -248,11 +248,11 @@ namespace Dalratra.Forms.Tools
                             StringResources.StringTable.GetString2(1008888), 
                             this.SOWXVmitiGL.Text, 
                             StringResources.StringTable.GetString2(179350), 
-                            this.choiceList2.Text, 
+                            this.lstFilter1.Text, 
                             StringResources.StringTable.GetString2(1378)}), DataAccessingType.LocalServer);
             if (reader.Count > 0)
             {
-                foreach (ListViewItem v in this.choiceList2.Items)
+                foreach (ListViewItem v in this.lstFilter1.Items)
                 {
                     v.Checked = false;
                 }
@@ -260,9 +260,9 @@ namespace Dalratra.Forms.Tools
                 while (reader.Read())
                 {
                     name = reader.GetString(StringResources.StringTable.GetString2(1496));
-                    if (this.choiceList2.Items.IndexOfKey(name) > -1)
+                    if (this.lstFilter1.Items.IndexOfKey(name) > -1)
                     {
-                        this.choiceList2[name].Checked = true;
+                        this.lstFilter1[name].Checked = true;
                     }
                 }
             }

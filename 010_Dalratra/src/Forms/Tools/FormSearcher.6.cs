@@ -53,7 +53,7 @@ namespace Dalratra.Forms.Tools
             this.TxSrh.TextEditorWidth = 232;
             this.TxSrh.ValueEquation = "";
             this.TxSrh.Word = "Search";
-            this.TxSrh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxSrh_KeyDown);
+            this.TxSrh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
             // 
             // resultGrid
             // 
@@ -90,7 +90,7 @@ namespace Dalratra.Forms.Tools
             this.chkTaskOrders.TabIndex = 8;
             this.chkTaskOrders.Text = "Task Orders";
             this.chkTaskOrders.Word = "Task Orders";
-            this.chkTaskOrders.CheckedChanged += new System.EventHandler(this.SearchOption_CheckedChanged);
+            this.chkTaskOrders.CheckedChanged += new System.EventHandler(this.TotalsCheckChanged);
             // 
             // chkOrderCards
             // 
@@ -102,7 +102,7 @@ namespace Dalratra.Forms.Tools
             this.chkOrderCards.TabIndex = 9;
             this.chkOrderCards.Text = "Order Cards";
             this.chkOrderCards.Word = "Order Cards";
-            this.chkOrderCards.CheckedChanged += new System.EventHandler(this.chkOrderCards_CheckedChanged);
+            this.chkOrderCards.CheckedChanged += new System.EventHandler(this.LabelsCheckChanged);
             // 
             // chkContracts
             // 
@@ -115,7 +115,7 @@ namespace Dalratra.Forms.Tools
             this.chkContracts.TabIndex = 8;
             this.chkContracts.Text = "Contracts";
             this.chkContracts.Word = "Contracts";
-            this.chkContracts.CheckedChanged += new System.EventHandler(this.SearchOption_CheckedChanged);
+            this.chkContracts.CheckedChanged += new System.EventHandler(this.TotalsCheckChanged);
             // 
             // btnPreview
             // 
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.Tools
             this.btnPreview.SmallImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
             new Elegant.Ui.ControlImage("Default", ((System.Drawing.Image)(Dalratra.Properties.Resources.Preview)))});
             this.btnPreview.TabIndex = 10;
-            this.btnPreview.Click += new System.EventHandler(this.btnPreview_Click);
+            this.btnPreview.Click += new System.EventHandler(this.SearchClicked);
             // 
             // ddbFilter1
             // 
@@ -297,7 +297,7 @@ namespace Dalratra.Forms.Tools
             this.chkIncludeDescription.Text = "IncludeDescription";
             this.chkIncludeDescription.Visible = false;
             this.chkIncludeDescription.Word = "IncludeDescription";
-            this.chkIncludeDescription.CheckedChanged += new System.EventHandler(this.SearchOption_CheckedChanged);
+            this.chkIncludeDescription.CheckedChanged += new System.EventHandler(this.TotalsCheckChanged);
             // 
             // FormSearcher
             // 
@@ -319,10 +319,10 @@ namespace Dalratra.Forms.Tools
             this.Name = "FormSearcher";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "FormSearcher";
-            this.CustomizeStyleSaved += new System.EventHandler(this.FormSearcher_CustomizeStyleSaved);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormSearcher_FormClosed);
-            this.Load += new System.EventHandler(this.FormSearcher_Load);
-            this.CustomizeStyleLoaded += new System.EventHandler(this.FormSearcher_CustomizeStyleLoaded);
+            this.CustomizeStyleSaved += new System.EventHandler(this.SaveSelection);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);
+            this.Load += new System.EventHandler(this.LoadChoices);
+            this.CustomizeStyleLoaded += new System.EventHandler(this.EmptyHandler);
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.resultGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupFilter1)).EndInit();

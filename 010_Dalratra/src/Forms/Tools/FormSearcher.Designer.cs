@@ -66,27 +66,36 @@ namespace Dalratra.Forms.Tools
 
         private int printMode;
 
+        // Columns of computed fields left empty are added only when it is set; nothing sets it.
+        private bool checkNullFields;
+
+        // Counts the joined relations, so each gets its own alias (tt1, tt2, ...).
+        private int relationCounter;
+
+        // The searched form, under the name the print and saved-choices code reads it by.
+        private Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra SOWXVmitiGL { get { return sourceForm; } }
+
         private Dalratra.Controls.XtraControls.XtrGrid.xGrid resultGrid;
-        private TenTec.Windows.iGridLib.iGCellStyle cellStyle;
-        private TenTec.Windows.iGridLib.iGColHdrStyle headerStyle;
-        private TenTec.Windows.iGridLib.iGCellStyle selectedCellStyle;
-        private XtrCheckBox exactMatchBox;
-        private XtrCheckBox caseSensitiveCheck;
-        private XtrCheckBox liveSearchCheckBox;
-        private Elegant.Ui.Button searchButton;
-        private ObdavoDropDownButton columnsDropDown;
-        private Elegant.Ui.PopupMenu columnsMenu;
-        private Dalratra.Controls.Explorer.StyledCheckBoxes choiceList2;
-        private ObdavoDropDownButton extraChoicesButton;
-        private Elegant.Ui.PopupMenu operatorsMenu;
-        private Dalratra.Controls.Explorer.StyledCheckBoxes choiceList;
-        private ObdavoDropDownButton filterDropDown;
-        private Elegant.Ui.PopupMenu sortMenu;
-        private Dalratra.Controls.Explorer.StyledCheckBoxes fieldCheckList;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo dataCombo;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton applyButton;
-        public Dalratra.Controls.EnterDataDalratra.XtrDataText searchBox;
-        private XtrCheckBox extraCheckBox;
+        private TenTec.Windows.iGridLib.iGCellStyle resultGridDefaultCellStyle;
+        private TenTec.Windows.iGridLib.iGColHdrStyle resultGridDefaultColHdrStyle;
+        private TenTec.Windows.iGridLib.iGCellStyle resultGridRowTextColCellStyle;
+        private XtrCheckBox chkTaskOrders;
+        private XtrCheckBox chkOrderCards;
+        private XtrCheckBox chkContracts;
+        private Elegant.Ui.Button btnPreview;
+        private ObdavoDropDownButton ddbFilter1;
+        private Elegant.Ui.PopupMenu popupFilter1;
+        private Dalratra.Controls.Explorer.StyledCheckBoxes lstFilter1;
+        private ObdavoDropDownButton ddbFilter2;
+        private Elegant.Ui.PopupMenu popupFilter2;
+        private Dalratra.Controls.Explorer.StyledCheckBoxes lstFilter2;
+        private ObdavoDropDownButton ddbFilter3;
+        private Elegant.Ui.PopupMenu popupFilter3;
+        private Dalratra.Controls.Explorer.StyledCheckBoxes lstFilter3;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo cmbSelection;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton btnSelectionList;
+        public Dalratra.Controls.EnterDataDalratra.XtrDataText TxSrh;
+        private XtrCheckBox chkIncludeDescription;
 
         protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e)
         {

@@ -8,7 +8,6 @@ using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Classes.Database;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using statics_Class = Dalratra.Classes.Statics;
-using static_Class = Dalratra.Classes.Static;
 using Dalratra.Controls;
 using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.Tools
@@ -67,7 +66,7 @@ namespace Dalratra.Forms.Tools
                 bool GoToNext = true;
                 if (StaticVariable.ToUpper().IndexOf("{") >= 0)
                 {
-                    foreach (TowStringsValue userData in CurrenctUserData.Items)
+                    foreach (TowStringsValue userData in Dalratra.Classes.Database.UserProperties.Group.CurrenctUserData.Items)
                     {
                         TowStringsValue sv = userData;
                         StaticVariable = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(StaticVariable, "User." + sv.Value1 + StringResources.StringTable.GetString2(6358), Functions.IsEmpty(sv.Value2, StringResources.StringTable.GetString2(4992)));
@@ -135,7 +134,7 @@ namespace Dalratra.Forms.Tools
                             keys += ", ";
                         switch (OValue.ValueType)
                         {
-                            case Dalratra.Classes.ValueType.Number:
+                            case global::ValueType.Number:
                                 keys += JoinGrid.SaveinTable + "." + OValue.Name + "= " + Functions.CString(OValue.Value) + "";
                                 break;
                             default:

@@ -6,6 +6,7 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms.InheritsXtra;
+using Dalratra.Controls.XtraControls.XtrGrid;
 using static Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods;
 using TextTable = global::StringTable.StringTable;
 

@@ -13,7 +13,7 @@ namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
         {
             sv = false;
             Frm = _frm;
-            Frm.FormInitialized += new System.EventHandler(Frm_FormInitialized);
+            Frm.FormLoaded += new System.EventHandler(Frm_FormInitialized);
         }
         void Frm_FormInitialized(object c, System.EventArgs e)
         {
