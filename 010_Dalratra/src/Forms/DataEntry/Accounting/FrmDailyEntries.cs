@@ -421,5 +421,14 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ResumeLayout(false);
             PerformLayout();
         }
+
+        // The names InitializeControls gives the controls that FrmDailyEntries.Designer.cs declares (same types, same places)
+        // under the names the other pieces read: each stands for its declared field.
+        private Dalratra.Controls.Ribbon.ObdavoLabel DebitLabel { get { return firstLabel; } set { firstLabel = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel CreditLabel { get { return secondLabel; } set { secondLabel = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel AmountLabel { get { return thirdLabel; } set { thirdLabel = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel BalanceLabel { get { return fifthLabel; } set { fifthLabel = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber BalanceNumber { get { return BalanceTotal; } set { BalanceTotal = value; } }
+        private Dalratra.Controls.Ribbon.XtrCheckBox AutoPostCheckBox { get { return ShowBalanceCheckBox; } set { ShowBalanceCheckBox = value; } }
     }
 }

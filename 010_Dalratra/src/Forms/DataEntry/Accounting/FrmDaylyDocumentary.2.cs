@@ -500,5 +500,19 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.PerformLayout();
 
         }
+
+        // The designer's names of the controls that FrmDaylyDocumentary.cs declares, in the same order and of the same types,
+        // under the names the code reads: each stands for its declared field.
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData CurrencySearch { get { return lcDelegate; } set { lcDelegate = value; } }
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton ActionButton { get { return actionButton; } set { actionButton = value; } }
+        private Dalratra.Controls.Ribbon.XtrCheckBox FinancialCheckBox { get { return autoSaveCheckBox; } set { autoSaveCheckBox = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel ReserveLabel { get { return labelOne; } set { labelOne = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber ReserveNumber { get { return netDifference; } set { netDifference = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel StatusBalanceLabel { get { return SecondNumberLabel; } set { SecondNumberLabel = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber StatusBalanceNumber { get { return SecondNumber; } set { SecondNumber = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel BalancedLabel { get { return FirstNumberLabel; } set { FirstNumberLabel = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber BalancedNumber { get { return FirstNumber; } set { FirstNumber = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel BenefitLabel { get { return ThirdNumberLabel; } set { ThirdNumberLabel = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber BenefitNumber { get { return ThirdNumber; } set { ThirdNumber = value; } }
     }
 }

@@ -1272,5 +1272,42 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         }
 
         #endregion
+
+        // The designer's names of the controls that ManufacturingForm.cs declares, in the same order and of the same types,
+        // under the names the code reads: each stands for its declared field.
+        private Dalratra.Controls.VSControls.ObdavoSplitContainer ListSpliter { get { return mainSplitContainer; } set { mainSplitContainer = value; } }
+        private Dalratra.Controls.VSControls.ObdavoSplitContainer GridSpliter { get { return detailSplitContainer; } set { detailSplitContainer = value; } }
+        private Dalratra.Controls.VSControls.ObdavoSplitContainer GridSpliter1 { get { return secondarySplitContainer; } set { secondarySplitContainer = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText BillCode { get { return referenceText; } set { referenceText = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber BillNumber { get { return checkNumber; } set { checkNumber = value; } }
+        private Dalratra.Controls.EnterDataXtra.SecurityComboBox BillType { get { return securityComboBox; } set { securityComboBox = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData DestStore { get { return clientSearch; } set { clientSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData DestBranch { get { return agentSearch; } set { agentSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData SourceBranch { get { return warehouseSearch; } set { warehouseSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber TotalItems2Count { get { return quantityNumber; } set { quantityNumber = value; } }
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtnDocuments { get { return firstBillButton; } set { firstBillButton = value; } }
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtnOutOfInventory { get { return secondBillButton; } set { secondBillButton = value; } }
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton MyManufacture { get { return postedToggleButton; } set { postedToggleButton = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData OutStore { get { return storeSearch; } set { storeSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData InStore { get { return itemSearch; } set { itemSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate DelDate { get { return billDateField; } set { billDateField = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel obdavoLabel2 { get { return billNumberLabel; } set { billNumberLabel = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel obdavoLabel1 { get { return dateLabel; } set { dateLabel = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText BillDescription { get { return noteText; } set { noteText = value; } }
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtnJournalEntry { get { return lockButton; } set { lockButton = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData CardCurrency2 { get { return departmentSearch; } set { departmentSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData Card { get { return employeeSearch; } set { employeeSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData UseProject2 { get { return projectSearch; } set { projectSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData UseProject { get { return categorySearch; } set { categorySearch = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText CardCopartner2 { get { return remarkText; } set { remarkText = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText CardBalance2 { get { return commentText; } set { commentText = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText CardCopartner1 { get { return nameText; } set { nameText = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText CardBalance { get { return descriptionText; } set { descriptionText = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData Branch { get { return statusSearch; } set { statusSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData Branch2 { get { return typeSearch; } set { typeSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData Stage { get { return unitSearch; } set { unitSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumeric CardRate2 { get { return amountNumeric; } set { amountNumeric = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataButton XtraButton1 { get { return relatedBillButton; } set { relatedBillButton = value; } }
+        private Dalratra.Controls.GenaralControls.SpDropDown Print { get { return relationsDropDown; } set { relationsDropDown = value; } }
     }
 }

@@ -935,5 +935,39 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             ResumeLayout(false);
             PerformLayout();
         }
+
+        // The controls BuildLayout creates.
+        private XtrButtonsGroup categoriesGroup;
+        private Controls.EnterDataXtra.NumberButtons numberPad;
+        private XtrButtonsGroup productsGroup;
+        private XtrButtonsGroup optionsGroup;
+        private Controls.SpControls.SpSearchData costCenterSearch;
+        private Controls.Ribbon.ObdavoLabel costCenterLabel;
+        private Controls.EnterDataXtra.XtrSearchData itemSearch;
+        private Label itemSearchLabel;
+        private XtrButton confirmButton;
+        private XtrButton sideActionButton;
+        private Controls.Ribbon.ObdavoGroupBox paymentPanel;
+        private Controls.Ribbon.ObdavoGroupBox paymentMethodsGroup;
+        private Controls.EnterDataXtra.XtrDataNumber remainingBox;
+        private XtrButtonsGroup paymentMethodsButtons;
+        private Controls.EnterDataXtra.XtrSearchData agentSearch;
+        private Controls.Ribbon.ObdavoLabel tableLabel;
+        private XtrButton amountButton;
+        private XtrButton printPreviewButton;
+        private Controls.Ribbon.ObdavoLabel timeLabel;
+        private ObdavoSplitContainer itemsSplit;
+        private ObdavoSplitContainer paymentSplit;
+        private Controls.SpControls.DataListDetailsView summaryList;
+        private Controls.Ribbon.ObdavoLabel summaryLabel;
+        private Controls.Ribbon.ObdavoGroupBox paymentsGroup;
+        private Controls.SpControls.DataListDetailsView paymentsList;
+        private XtrButton addPaymentButton;
+        private XtrButton readOnlyToggleButton;
+        private Controls.EnterDataXtra.XtrDataNumber documentNumberBox;
+        private XtrButton closeSplitButton;
+        private XtrToggleButton optionToggle;
+        private XtrButton processButton;
+        private XtrButton closeButton;
     }
 }

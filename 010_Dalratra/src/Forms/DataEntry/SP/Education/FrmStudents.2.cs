@@ -844,7 +844,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.operationButtons.TabIndex = 40;
             this.operationButtons.Text = "کلیدهای عملیاتی";
             this.operationButtons.Word = "کلیدهای عملیاتی";
-            this.operationButtons.Click += new System.EventHandler(this.OperationButtons_Click);
+            this.operationButtons.Click += new System.EventHandler(this.ButtonRun_Click);
             // 
             // activeRadio
             // 
@@ -1402,12 +1402,12 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.SaveInTable = "Students";
             this.Text = "FrmStudents";
             this.Word = "FrmStudents";
-            this.FormWillBeLoad += new System.EventHandler(this.FrmStudents_FormWillBeLoad);
-            this.DataDeletedSuccessfully += new System.EventHandler(this.FrmStudents_DataDeletedSuccessfully);
-            this.DataWillBeDeleted += new System.EventHandler(this.FrmStudents_DataWillBeDeleted);
-            this.DataUpdateSuccessfully += new System.EventHandler(this.FrmStudents_DataUpdateSuccessfully);
-            this.DataInsertedSuccessfully += new System.EventHandler(this.FrmStudents_DataInsertedSuccessfully);
-            this.FormLoaded += new System.EventHandler(this.FrmStudents_FormLoaded);
+            this.FormWillBeLoad += new System.EventHandler(this.FrmStudent_Load);
+            this.DataDeletedSuccessfully += new System.EventHandler(this.NoAction_Click);
+            this.DataWillBeDeleted += new System.EventHandler(this.DeleteImage_Click);
+            this.DataUpdateSuccessfully += new System.EventHandler(this.MenuRun_Click);
+            this.DataInsertedSuccessfully += new System.EventHandler(this.AddCourseRequest_Click);
+            this.FormLoaded += new System.EventHandler(this.FrmStudent_Shown);
             this.Controls.SetChildIndex(this.requestsGroup, 0);
             this.Controls.SetChildIndex(this.insertingGroup, 0);
             this.Controls.SetChildIndex(this.studentsGroup, 0);
@@ -1450,5 +1450,73 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.PerformLayout();
 
         }
+
+        // The fields of InitializeComponent. FrmStudents.cs declares an older set of the form's controls under other names
+        // and reads a few of them; those stand for the controls created here: the account name is the student name, the grid
+        // is the requests grid, option combos 1 to 5 are the five option combos in TabIndex order, and the three text boxes tied
+        // to the account name are the three other required ones (father name, birthday, home number, in TabIndex order).
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber nationalCodeNumber;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText studentNameText { get { return xtrAccountName; } set { xtrAccountName = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox personalProfileGroup;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate infoDate;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText addressText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText fatherNameText { get { return XtrFirstInCountryDatee; } set { XtrFirstInCountryDatee = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText cNumberText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText birthdayText { get { return XtrBooBirthDescriptione; } set { XtrBooBirthDescriptione = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText fatherNumberText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText homeNumberText { get { return XtrVisaNumberDatee; } set { XtrVisaNumberDatee = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText workplaceNumberText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText livingProvinceText;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox educationStatusGroup;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText officialSchoolText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText certificateLevelText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText specializedCoursesText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText finalExaminationYearText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText educationalMigreText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText courseText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText teachingFieldText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText itemText;
+        private Dalratra.Controls.EnterDataXtra.SecurityComboBox educationTermCombo;
+        private Dalratra.Controls.Ribbon.ObdavoButton browsePictureButton;
+        private Dalratra.Controls.EnterData.EnterImageData pictureImage;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData educationTypeSearch;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox abilitiesGroup;
+        private Dalratra.Controls.EnterDataDalratra.XtrCategorySelector abilitiesSelector;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox developmentGroup;
+        private Dalratra.Controls.EnterDataDalratra.XtrCategorySelector developmentSelector;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox kindnessGroup;
+        private Dalratra.Controls.EnterDataDalratra.XtrCategorySelector kindnessSelector;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox requestsGroup;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid requestsGrid { get { return xtrEnterDataGrid1; } set { xtrEnterDataGrid1 = value; } }
+        private TenTec.Windows.iGridLib.iGCellStyle requestsGridDefaultCellStyle;
+        private TenTec.Windows.iGridLib.iGColHdrStyle requestsGridDefaultColHdrStyle;
+        private TenTec.Windows.iGridLib.iGCellStyle requestsGridRowTextColCellStyle;
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton operationButtons;
+        private Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio activeRadio;
+        private Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio inactiveRadio;
+        private Dalratra.Controls.Ribbon.ObdavoLabel activeLabel;
+        private Dalratra.Controls.Ribbon.ObdavoNavigationBar commandsBar;
+        private Elegant.Ui.Separator studentsSeparator;
+        private Dalratra.Controls.Ribbon.ObdavoToggleButton studentsToggle;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox studentsGroup;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText studyPhoneText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText socketMobileText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText studentTelText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText fatherEmailText;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText motherEmailText;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate motherDate;
+        private Elegant.Ui.Separator insertingSeparator;
+        private Dalratra.Controls.Ribbon.ObdavoToggleButton insertingToggle;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox insertingGroup;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox requestOptionsGroup;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo commandWaysCombo { get { return xtrDataCombo5; } set { xtrDataCombo5 = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo instructionsManagementCombo { get { return xtrDataCombo4; } set { xtrDataCombo4 = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo educationalDevelopmentCombo { get { return xtrDataCombo3; } set { xtrDataCombo3 = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo developmentTransactionCombo { get { return xtrDataCombo2; } set { xtrDataCombo2 = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo eagernessCombo { get { return xtrDataCombo1; } set { xtrDataCombo1 = value; } }
+        private Elegant.Ui.Separator requestingSeparator;
+        private Dalratra.Controls.Ribbon.ObdavoToggleButton requestsToggle;
+        private Elegant.Ui.Separator socketListSeparator;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText descriptionText;
     }
 }

@@ -86,7 +86,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // Strings must be ready before the GetString2 calls that follow in this constructor.
             StringTable.StringTable.InitializeStrings();
             this.components = null;
-            InitializeControls();
+            InitializeComponent();
             this.CardSecurityType = global::CardSecurityType.Card;
             SecurityCardName = StringTable.StringTable.GetString2(150138);
             SlotHolderAM.AttachHandler(xtrMail, new System.EventHandler(Dalratra.Classes.FormOperations.TxMail_LostFocus), SlotHolderAM.Slot13);
