@@ -16,44 +16,44 @@ namespace Dalratra.Forms.DataEntry.Warehouses
     {
         private void LoadSettings()
         {
-            priceType = (PriceType)l0rDb8ZNaly.GetInt(StringTable.StringTable.GetString2(59620));
+            priceType = (PriceType)DBCard.GetInt(StringTable.StringTable.GetString2(59620));
             // Both this form and the related window save under the same key name, each with its
             // own key value.
             KeysToSave[StringTable.StringTable.GetString2(13880)] = mainKeyValue;
             relatedWindow.KeysToSave[StringTable.StringTable.GetString2(13880)] = relatedKeyValue;
             Resize += OnResizeLayout;
-            Text = Dalratra.Classes.DatabaseValues.StockTransfareName(l0rDb8ZNaly);
-            HCVDQPh0Al0();
-            useDefaultCheck.DefaultValue = !l0rDb8ZNaly.GetBoolean(StringTable.StringTable.GetString2(62256));
-            currencySearch.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(59128));
-            SrhFromStore.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(55630));
-            projectSearch.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(57978));
-            storeSearch.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(54644));
-            productSearch.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(57106));
-            SrhAgAccount.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(55200));
-            SrhAgAccountI.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(57588));
-            SrhCostCenter.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(54920));
-            SrhCostCenterI.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(57342));
-            SrhProject.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(53676));
-            SrhProjectI.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(56194));
-            SrhBranch.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(53424));
-            SrhBranchI.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(55952));
-            SrhProductsAccount.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(55486));
-            SrhProductsAccountI.DefaultValue = l0rDb8ZNaly.GetString(StringTable.StringTable.GetString2(57832));
+            Text = Dalratra.Classes.DatabaseValues.StockTransfareName(DBCard);
+            SetupBillControls();
+            useDefaultCheck.DefaultValue = !DBCard.GetBoolean(StringTable.StringTable.GetString2(62256));
+            currencySearch.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(59128));
+            SrhFromStore.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(55630));
+            projectSearch.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(57978));
+            storeSearch.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(54644));
+            productSearch.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(57106));
+            SrhAgAccount.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(55200));
+            SrhAgAccountI.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(57588));
+            SrhCostCenter.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(54920));
+            SrhCostCenterI.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(57342));
+            SrhProject.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(53676));
+            SrhProjectI.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(56194));
+            SrhBranch.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(53424));
+            SrhBranchI.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(55952));
+            SrhProductsAccount.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(55486));
+            SrhProductsAccountI.DefaultValue = DBCard.GetString(StringTable.StringTable.GetString2(57832));
             // A stored currency shorter than five characters, including an empty one, is replaced
             // by the database default currency.
             if(currencySearch.DefaultValue.Length < 5) currencySearch.DefaultValue = DatabaseProperties.DefaultCurrency;
-            Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !Convert.ToBoolean(l0rDb8ZNaly[StringTable.StringTable.GetString2(23154)]), this, securityCombo);
+            Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !Convert.ToBoolean(DBCard[StringTable.StringTable.GetString2(23154)]), this, securityCombo);
             // The layout depends on the transfer type. Type 5 hides the items grid and the
             // quantity fields and makes the details grid narrower and taller. Type 10 hides the
             // details, related window, currency and amount, and widens the details grid to the
             // related window's width.
-            switch (l0rDb8ZNaly.GetInt(StringTable.StringTable.GetString2(8452)))
+            switch (DBCard.GetInt(StringTable.StringTable.GetString2(8452)))
             {
                 case 5:
                     detailsGroup.Height = relatedWindow.Height = 184;
                     itemsGrid.Visible = false;
-                    firstLabel.Visible = secondLabel.Visible = thirdLabel.Visible = fourthLabel.Visible = fifthLabel.Visible = gf0DHoAswow.Visible = false;
+                    firstLabel.Visible = secondLabel.Visible = thirdLabel.Visible = fourthLabel.Visible = fifthLabel.Visible = sixthLabel.Visible = false;
                     quantityOne.Visible = quantitySix.Visible = quantityThree.Visible = quantityFive.Visible = quantityTwo.Visible = quantityFour.Visible = false;
                     EGDetails.Width = EGDetails.Width - 100;
                     EGDetails.Height = EGDetails.Height + 100;
@@ -65,29 +65,29 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     EGDetails.Height = EGDetails.Height + 240;
                     break;
             }
-            showPosted = l0rDb8ZNaly.GetBoolean(StringTable.StringTable.GetString2(22148));
+            showPosted = DBCard.GetBoolean(StringTable.StringTable.GetString2(22148));
             BeforeDataSave += OnBeforeDataSave;
             // The date-sync handlers are attached and the second date is shown only when this
             // setting is enabled; otherwise the two dates stay independent.
-            if (l0rDb8ZNaly.GetBoolean(StringTable.StringTable.GetString2(25942)))
+            if (DBCard.GetBoolean(StringTable.StringTable.GetString2(25942)))
             {
                 BeforeDataUpdate += OnBeforeDataUpdate;
                 InDate.ValueChanged += OnTransferDateChanged;
                 InDateI.Visible = true;
             }
-            enableTotals = l0rDb8ZNaly.GetBoolean(StringTable.StringTable.GetString2(46470));
+            enableTotals = DBCard.GetBoolean(StringTable.StringTable.GetString2(46470));
             // The show-entry and relate buttons are prepared only for types below 10, so type 10
             // has neither.
-            if (l0rDb8ZNaly.GetInt(StringTable.StringTable.GetString2(8452)) < 10)
+            if (DBCard.GetInt(StringTable.StringTable.GetString2(8452)) < 10)
             {
-                Dalratra.Controls.ControlsLibraries.PrepareButtonForShowEntry(showEntryButton, this, l0rDb8ZNaly.GetInt(StringTable.StringTable.GetString2(8452)) < 10);
-                new XtrEntryButtonRelate(relateButton, this, l0rDb8ZNaly.GetInt(StringTable.StringTable.GetString2(8452)) < 10, 1, relatedWindow);
+                Dalratra.Controls.ControlsLibraries.PrepareButtonForShowEntry(showEntryButton, this, DBCard.GetInt(StringTable.StringTable.GetString2(8452)) < 10);
+                new XtrEntryButtonRelate(relateButton, this, DBCard.GetInt(StringTable.StringTable.GetString2(8452)) < 10, 1, relatedWindow);
             }
         }
 
         private void HandleDataRefresh(object c, EventArgs e)
         {
-            TfRDb9JVya0();
+            RecalculateTotals();
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private PropertiesCollection GetExtraProperties()
         {
             Dalratra.Classes.PropertiesCollection Df2zk = new Dalratra.Classes.PropertiesCollection();
-            Df2zk[StringTable.StringTable.GetString2(46502)] = !l0rDb8ZNaly.GetBoolean(StringTable.StringTable.GetString2(25910));
+            Df2zk[StringTable.StringTable.GetString2(46502)] = !DBCard.GetBoolean(StringTable.StringTable.GetString2(25910));
             return Df2zk;
         }
     }

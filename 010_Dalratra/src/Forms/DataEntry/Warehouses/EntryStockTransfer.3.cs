@@ -30,10 +30,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             outputAccount = Translator.Term(Localization.StringTable.GetString2(22378));
 
             billsTools = new BillsTools(this, EGDetails, SrhFromStore, storeSearch, SrhCostCenter, SrhProject, SrhBranch,
-                    options, amountBox, null, currencySearch, Localization.StringTable.GetString2(1063516), false, SpBoolean.NotSet, true, null, true, GetExtraProperties(), false, -1);
-            billsTools.SerachInVariableUnits = options.GetBoolean(Localization.StringTable.GetString2(64596));
+                    DBCard, amountBox, null, currencySearch, Localization.StringTable.GetString2(1063516), false, SpBoolean.NotSet, true, null, true, GetExtraProperties(), false, -1);
+            billsTools.SerachInVariableUnits = DBCard.GetBoolean(Localization.StringTable.GetString2(64596));
             billsTools.AffectCustomPrice = billsTools.ForceSetCustomPrice =
-                options.GetBoolean(Localization.StringTable.GetString2(64520));
+                DBCard.GetBoolean(Localization.StringTable.GetString2(64520));
             billsTools.BillOptionName = mainKeyValue;
 
             // Set only after every option above has been assigned to billsTools.
@@ -66,9 +66,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             billsTools.PrepareValueBuilder();
             billsTools.LoadItemsStyle();
             billsTools.AgntLocker = AgentAccountLinkerSecond;
-            billsTools.SearchInPatchCode = options[Localization.StringTable.GetString2(26008)].CBoolean();
-            EGDetails.SetExtraProperties(Localization.StringTable.GetString2(26086), options.GetBoolean(Localization.StringTable.GetString2(63454)));
-            billsTools.CheckForPatchCode = options[Localization.StringTable.GetString2(64764)].CBoolean();
+            billsTools.SearchInPatchCode = DBCard[Localization.StringTable.GetString2(26008)].CBoolean();
+            EGDetails.SetExtraProperties(Localization.StringTable.GetString2(26086), DBCard.GetBoolean(Localization.StringTable.GetString2(63454)));
+            billsTools.CheckForPatchCode = DBCard[Localization.StringTable.GetString2(64764)].CBoolean();
             // The expiry date menu is created only when this column check succeeds.
             if (WorkbookHolder.MoveNext(ColumnLookup.GetColumn(GridColumns.GetColumns(EGDetails,
               GridColumns.Rows), Localization.StringTable.GetString2(30260), ColumnLookup.ByKey), WorkbookHolder.Xi))
@@ -245,13 +245,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
         /// </summary>
         private void PrintIfRequested(object c, EventArgs e)
         {
-            if (options.GetBoolean(Localization.StringTable.GetString2(62868))) DataEntryMethods.BQuickPrint(this, options.GetString(Localization.StringTable.GetString2(22688)));
+            if (DBCard.GetBoolean(Localization.StringTable.GetString2(62868))) DataEntryMethods.BQuickPrint(this, DBCard.GetString(Localization.StringTable.GetString2(22688)));
         }
 
         private void PrintIfRequestedAfterSave(object c, EventArgs e)
         {
-            if (options.GetBoolean(Localization.StringTable.GetString2(62944)))
-                DataEntryMethods.BQuickPrint(this, options.GetString(Localization.StringTable.GetString2(22688)));
+            if (DBCard.GetBoolean(Localization.StringTable.GetString2(62944)))
+                DataEntryMethods.BQuickPrint(this, DBCard.GetString(Localization.StringTable.GetString2(22688)));
         }
 
         private void PrintReport(object c, EventArgs e)

@@ -311,7 +311,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.relatedGrid.UseProgramStyle = true;
             this.relatedGrid.WindowKey = "";
             this.relatedGrid.Word = "Details";
-            this.relatedGrid.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.RelatedGrid_CellValueChanged);
+            this.relatedGrid.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.OnGridCellChanged);
             this.SrhBranchI.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhBranchI.ClearOnNew = true;
@@ -603,7 +603,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.itemsGrid.UseProgramStyle = true;
             this.itemsGrid.WindowKey = "";
             this.itemsGrid.Word = "Details";
-            this.itemsGrid.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.ItemsGrid_CellValueChanged);
+            this.itemsGrid.CellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.OnGridCellEdited);
             this.SrhBranch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SrhBranch.ClearOnNew = true;
@@ -993,13 +993,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.PostedField = "Inactive";
             this.SaveInTable = "Main";
             this.Text = "EntryStockTransfer";
-            this.FormWillBeLoad += new System.EventHandler(this.EntryStockTransfer_FormWillBeLoad);
-            this.Load += new System.EventHandler(this.EntryStockTransfer_Load);
-            this.DataRecordNew += new System.EventHandler(this.EntryStockTransfer_DataRecordNew);
-            this.BeforeDataInsert += new System.ComponentModel.CancelEventHandler(this.EntryStockTransfer_BeforeDataInsert);
-            this.DataUpdateSuccessfully += new System.EventHandler(this.EntryStockTransfer_DataUpdateSuccessfully);
-            this.DataRecordLoaded += new System.EventHandler(this.EntryStockTransfer_DataRecordLoaded);
-            this.DataInsertedSuccessfully += new System.EventHandler(this.EntryStockTransfer_DataInsertedSuccessfully);
+            this.FormWillBeLoad += new System.EventHandler(this.PrintReport);
+            this.Load += new System.EventHandler(this.InitializePatchFlag);
+            this.DataRecordNew += new System.EventHandler(this.SetInDateToNow);
+            this.BeforeDataInsert += new System.ComponentModel.CancelEventHandler(this.OnFormClosing);
+            this.DataUpdateSuccessfully += new System.EventHandler(this.PrintIfRequestedAfterSave);
+            this.DataRecordLoaded += new System.EventHandler(this.HandleDataRefresh);
+            this.DataInsertedSuccessfully += new System.EventHandler(this.PrintIfRequested);
             this.Controls.SetChildIndex(this.BtnClose, 0);
             this.Controls.SetChildIndex(this.BtnPrint, 0);
             this.Controls.SetChildIndex(this.BtnDelete, 0);

@@ -75,10 +75,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             ExtraNumber.Location = new System.Drawing.Point(220, ReceiverSearch.Top);
             ExtraNumber.Width = 150;
             CmbPayMethod.Location = new System.Drawing.Point(310, SrhAgent.Top);
-            toggleFirst.Location = new System.Drawing.Point(860, ReceiverSearch.Top);
+            TgPrint.Location = new System.Drawing.Point(860, ReceiverSearch.Top);
             System.Drawing.Size toggleSize = new System.Drawing.Size(140, 21);
             CardTypeToggle.Size = toggleSize;
-            toggleFirst.Size = toggleSize;
+            TgPrint.Size = toggleSize;
             SrhAgAccount.Location = new System.Drawing.Point(482, SrhAgent.Top);
             CmbPayMethod.Width = 158;
             CommandHolder.Apply(SrhAgAccount, Localization.StringTable.GetString2(315242), CommandHolder.Sigma);

@@ -50,12 +50,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			SrhAgAccount.Width = 300;
 			SrhAgAccount.Left = TxNotes.Width + TxNotes.Left + 5;
 
-			toggleFirst.Width = CardTypeToggle.Width = 100;
+			TgPrint.Width = CardTypeToggle.Width = 100;
 			// With the notes at left 10 and width 450, the account starts at 465, this toggle at
 			// 795 and CardTypeToggle at 900.
-			toggleFirst.Left = SrhAgAccount.Left + SrhAgAccount.Width + 30;
-			CardTypeToggle.Left = toggleFirst.Width + toggleFirst.Left + 5;
-			toggleFirst.Top = CardTypeToggle.Top = SrhAgAccount.Top;
+			TgPrint.Left = SrhAgAccount.Left + SrhAgAccount.Width + 30;
+			CardTypeToggle.Left = TgPrint.Width + TgPrint.Left + 5;
+			TgPrint.Top = CardTypeToggle.Top = SrhAgAccount.Top;
 			BtnPayments.Top = CmbPayMethod.Top = SrhAgent.Top = SrhCostCenter.Top;
 
 			NmbDownPayment.Font = NmbRent.Font = EGDetails.Font = new System.Drawing.Font(EGDetails.Font.FontFamily, 11f);
@@ -81,7 +81,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			GrPrints.Top = BtnInsert.Top = LpNetTotal.Top;
 			BtnUpdate.Top = BtnPrint.Top = BtnDelete.Top = BtnInsert.Top + BtnInsert.Height + 5;
 			BtnNew.Top = BtnClose.Top = BtnUpdate.Top + BtnUpdate.Height + 5;
-			TxBlnce.Top = BtPayments.Top = BtnExtraCommands.Top = dropDownCommands.Top = NmbRent.Top + NmbRent.Height + 5;
+			TxBlnce.Top = BtPayments.Top = BtnExtraCommands.Top = BtnContactUs.Top = NmbRent.Top + NmbRent.Height + 5;
 		}
 
 		public void InitializeView()

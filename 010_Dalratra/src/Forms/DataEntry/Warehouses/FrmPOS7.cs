@@ -470,7 +470,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // Sets button position
             this.POSButtonsPanel.Panel1.Controls.Add(this.GrGroups);
             this.POSButtonsPanel.Panel2.Controls.Add(this.GrItems);
-            securityCombo.Location = SrhStore.Location;
+            CmbForVat.Location = SrhStore.Location;
             // SrhAgent takes ReceiverSearch's place; ReceiverSearch is hidden later in
             // ViewOtherData.
             SrhAgent.Location = ReceiverSearch.Location;
@@ -478,8 +478,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             SrhAgent.Size = new Size(SrhAgent.Size.Width - 50, SrhAgent.Size.Height);
             SrhAgent.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 
-            dueDate.Size = new Size(dueDate.Size.Width - 50, dueDate.Size.Height);
-            toggleFirst.Size = new Size(toggleFirst.Size.Width - 80, toggleFirst.Size.Height);
+            DtPrintDate.Size = new Size(DtPrintDate.Size.Width - 50, DtPrintDate.Size.Height);
+            TgPrint.Size = new Size(TgPrint.Size.Width - 80, TgPrint.Size.Height);
             CardTypeToggle.Size = new Size(CardTypeToggle.Size.Width - 80, CardTypeToggle.Size.Height);
 
             // Sets Remember Description
@@ -490,13 +490,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NeedToLoadView += new System.EventHandler(POSView);
             GrPrints.Location = new Point(350, 415);
             GrPrints.Size = new Size(GrPrints.Size.Width - 30, GrPrints.Size.Height);
-            this.dueDate.Visible = false;
-            // This must come after securityCombo is moved to SrhStore's place, since the order
+            this.DtPrintDate.Visible = false;
+            // This must come after CmbForVat is moved to SrhStore's place, since the order
             // number takes that same spot.
-            NmbOrderNumber.Location = securityCombo.Location;
+            NmbOrderNumber.Location = CmbForVat.Location;
             NmbOrderNumber.Visible = true;
             NmbOrderNumber.Size = new Size(NmbOrderNumber.Size.Width - 20, NmbOrderNumber.Size.Height);
-            securityCombo.Size = new Size(securityCombo.Size.Width + 140, securityCombo.Size.Height);
+            CmbForVat.Size = new Size(CmbForVat.Size.Width + 140, CmbForVat.Size.Height);
             CmbPayMethod.ValueChanged += new System.EventHandler(CmbPayMethodChanged);
 
         }

@@ -99,25 +99,25 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             this.POSButtonsPanel.Panel1.Controls.Add(GrGroups);
             this.POSButtonsPanel.Panel2.Controls.Add(GrItems);
-            securityCombo.Location = SrhStore.Location;
+            CmbForVat.Location = SrhStore.Location;
             SrhAgent.Location = ReceiverSearch.Location;
             SrhAgent.Size = new Size(SrhAgent.Width - 50, SrhAgent.Height);
             SrhAgent.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-            dueDate.Left -= 50;
-            toggleFirst.Left -= 80;
+            DtPrintDate.Left -= 50;
+            TgPrint.Left -= 80;
             CardTypeToggle.Left -= 80;
             SrhCreditCard.Word = SrhCreditCard.Hint = "";
             SrhCreditCard.HiddenData = "";
             NeedToLoadView += FrmPOS8_NeedToLoadView;
             GrPrints.Location = new Point(350, 415);
             GrPrints.Width -= 30;
-            dueDate.Visible = false;
-            // This takes the spot securityCombo has just taken from SrhStore. securityCombo then
+            DtPrintDate.Visible = false;
+            // This takes the spot CmbForVat has just taken from SrhStore. CmbForVat then
             // moves 140 px right.
-            NmbOrderNumber.Location = securityCombo.Location;
+            NmbOrderNumber.Location = CmbForVat.Location;
             NmbOrderNumber.Visible = true;
             NmbOrderNumber.Width -= 20;
-            securityCombo.Left += 140;
+            CmbForVat.Left += 140;
             GrPrints.Visible = false;
         }
 

@@ -342,8 +342,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             EGDetails.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             EGDetails.Size = new Size(POSButtonsPanel.Width, 570);
 
-            SrhAgAccount.TabIndex = dueDate.TabIndex = xtrToggleButton1.TabIndex = securityCombo.TabIndex = 0;
-            SrhAgAccount.Visible = dueDate.Visible = xtrToggleButton1.Visible = securityCombo.Visible = false;
+            SrhAgAccount.TabIndex = DtPrintDate.TabIndex = xtrToggleButton1.TabIndex = CmbForVat.TabIndex = 0;
+            SrhAgAccount.Visible = DtPrintDate.Visible = xtrToggleButton1.Visible = CmbForVat.Visible = false;
             EGDetails.DisplayImagesInStrip = true;
             EGDetails.CellMouseDown += new TenTec.Windows.iGridLib.iGCellMouseDownEventHandler(EGDetails_CellMouseDown);
 
@@ -370,8 +370,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // This reads SrhStore's designer position before SrhStore is moved below the grid.
             NmbOrderNumber.Location = SrhStore.Location;
             NmbOrderNumber.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            toggleFirst.Location = new Point(NmbOrderNumber.Left + NmbOrderNumber.Width + 5, NmbOrderNumber.Top);
-            CardTypeToggle.Location = new Point(toggleFirst.Left + toggleFirst.Width + 5, toggleFirst.Top);
+            TgPrint.Location = new Point(NmbOrderNumber.Left + NmbOrderNumber.Width + 5, NmbOrderNumber.Top);
+            CardTypeToggle.Location = new Point(TgPrint.Left + TgPrint.Width + 5, TgPrint.Top);
 
             numberButtons = new NumberButtons();
             this.Controls.Add(numberButtons);

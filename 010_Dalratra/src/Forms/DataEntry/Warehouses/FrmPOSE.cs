@@ -29,9 +29,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // title through the string table.
             Localization.StringTable.InitializeStrings();
             InitializeComponent();
-            dueDate.Visible = false;
-            securityCombo.Visible = false;
-            toggleFirst.Visible = CardTypeToggle.Visible = false;
+            DtPrintDate.Visible = false;
+            CmbForVat.Visible = false;
+            TgPrint.Visible = CardTypeToggle.Visible = false;
             // Removing only detaches these from the form without disposing them, so the controls
             // still exist.
             this.Controls.Remove(POSButtonsPanel);

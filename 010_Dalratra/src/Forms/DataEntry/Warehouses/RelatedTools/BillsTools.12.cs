@@ -28,7 +28,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             return false;
         }
 
-        double GetDocumentDate() => NBtDdW6Chwe.DataDateControl.DateValue;
+        double GetDocumentDate() => BillWForm.DataDateControl.DateValue;
         public bool CheckInnerStores
         {
             get
@@ -37,13 +37,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
                 // so the value is re-evaluated on each call and always returns false.
                 if (CustomerCheckState == SpBoolean.NotSet)
                 {
-                    if (NBtDdW6Chwe is FrmBill)
+                    if (BillWForm is FrmBill)
                     {
-                        if (((FrmBill)NBtDdW6Chwe).Reader.GetBoolean(Localization.StringTable.GetString2(62944))) CustomerCheckState = SpBoolean.True; else CustomerCheckState = SpBoolean.False;
+                        if (((FrmBill)BillWForm).Reader.GetBoolean(Localization.StringTable.GetString2(62944))) CustomerCheckState = SpBoolean.True; else CustomerCheckState = SpBoolean.False;
                     }
-                    else if (NBtDdW6Chwe is POS)
+                    else if (BillWForm is POS)
                     {
-                        if (((POS)NBtDdW6Chwe).BillOrd.GetBoolean(Localization.StringTable.GetString2(62944))) CustomerCheckState = SpBoolean.True; else CustomerCheckState = SpBoolean.False;
+                        if (((POS)BillWForm).BillOrd.GetBoolean(Localization.StringTable.GetString2(62944))) CustomerCheckState = SpBoolean.True; else CustomerCheckState = SpBoolean.False;
                     }
                 }
                 return CustomerCheckState == SpBoolean.True;
@@ -141,7 +141,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
                     // A total of 0 is sent as 1. The balance check is forced when the user lacks
                     // MinusOut permission. No document guide is passed while inserting a new
                     // record.
-                    if (Dalratra.Classes.DatabaseVoids.CheckItmQuantity(MySide, Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(21854), row]), totalQuantity > 0 ? totalQuantity : 1, CheckForBalance || NBtDdW6Chwe.AccessLevel.MinusOut < 1, CheckForMinLimit, Dalratra.Classes.Functions.CString(Dalratra.Classes.Functions.IsNull(EGDetails[Localization.StringTable.GetString2(29916), row], LocationSearch.Value)), 1, NBtDdW6Chwe.RunningCommand == FormCommand.RecordInsert ? "" : NBtDdW6Chwe.CurrentGuide, CheckInnerStores, CheckReserveGoods, rowDate, ShowUnpostedAlerts, Dalratra.Classes.Functions.IsEmpty(EGDetails[Localization.StringTable.GetString2(30210), row], UnitSearch != null ? UnitSearch.Value : ""), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(11760), row]), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(30010), row]), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(30060), row]), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(30110), row]), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(30160), row]), out error, interactive, (int)eDate.DateValue))
+                    if (Dalratra.Classes.DatabaseVoids.CheckItmQuantity(MySide, Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(21854), row]), totalQuantity > 0 ? totalQuantity : 1, CheckForBalance || BillWForm.AccessLevel.MinusOut < 1, CheckForMinLimit, Dalratra.Classes.Functions.CString(Dalratra.Classes.Functions.IsNull(EGDetails[Localization.StringTable.GetString2(29916), row], LocationSearch.Value)), 1, BillWForm.RunningCommand == FormCommand.RecordInsert ? "" : BillWForm.CurrentGuide, CheckInnerStores, CheckReserveGoods, rowDate, ShowUnpostedAlerts, Dalratra.Classes.Functions.IsEmpty(EGDetails[Localization.StringTable.GetString2(30210), row], UnitSearch != null ? UnitSearch.Value : ""), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(11760), row]), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(30010), row]), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(30060), row]), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(30110), row]), Dalratra.Classes.Functions.CString(EGDetails[Localization.StringTable.GetString2(30160), row]), out error, interactive, (int)eDate.DateValue))
                     {
                         // The result is shown on the row even on success, so an empty error clears
                         // the row's marker at level 0.
@@ -251,7 +251,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
                                 // A rejected item row is removed only when price conditions are
                                 // not held at invoice level and either the balance is enforced or
                                 // the user lacks MinusOut permission.
-                                if (CheckForBalance || NBtDdW6Chwe.AccessLevel.MinusOut < 1) EGDetails.RemoveRow(row);
+                                if (CheckForBalance || BillWForm.AccessLevel.MinusOut < 1) EGDetails.RemoveRow(row);
                             }
                         }
                     }
@@ -265,7 +265,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
                     if (!CheckRowQuantity(row, true))
                     {
                         // Without MinusOut permission, a unit that fails the check is reset to 1.
-                        if (NBtDdW6Chwe.AccessLevel.MinusOut < 1) EGDetails[e.ColIndex, row] = 1;
+                        if (BillWForm.AccessLevel.MinusOut < 1) EGDetails[e.ColIndex, row] = 1;
                     }
                 }
             }
@@ -277,7 +277,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
                     {
                         // On a posted document that forbids changing quantities, a failed check
                         // clears both quantity cells.
-                        if (!AllowChangedQuantity && NBtDdW6Chwe.IsPosted && (NBtDdW6Chwe.AccessLevel.MinusOut < 1 || CheckForBalance || CheckForMinLimit))
+                        if (!AllowChangedQuantity && BillWForm.IsPosted && (BillWForm.AccessLevel.MinusOut < 1 || CheckForBalance || CheckForMinLimit))
                         {
                             EGDetails[Localization.StringTable.GetString2(79680), row] = null;
                             EGDetails[Localization.StringTable.GetString2(22378), row] = null;
@@ -301,7 +301,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
                 {
                     if (!CheckRowQuantity(row, true))
                     {
-                        if (!AllowChangedQuantity && NBtDdW6Chwe.IsPosted && (NBtDdW6Chwe.AccessLevel.MinusOut < 1 || CheckForBalance || CheckForMinLimit))
+                        if (!AllowChangedQuantity && BillWForm.IsPosted && (BillWForm.AccessLevel.MinusOut < 1 || CheckForBalance || CheckForMinLimit))
                         {
                             EGDetails[e.ColIndex, row] = null;
                             EGDetails[Localization.StringTable.GetString2(79680), row] = null;
@@ -324,9 +324,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             // Cached once. Only a FrmBill containing the named control yields true.
             if (PriceCheckState == SpBoolean.NotSet)
             {
-                if (NBtDdW6Chwe is FrmBill)
+                if (BillWForm is FrmBill)
                 {
-                    if (Dalratra.Classes.Functions.FindControl(Localization.StringTable.GetString2(78620), NBtDdW6Chwe) != null) PriceCheckState = SpBoolean.True; else PriceCheckState = SpBoolean.False;
+                    if (Dalratra.Classes.Functions.FindControl(Localization.StringTable.GetString2(78620), BillWForm) != null) PriceCheckState = SpBoolean.True; else PriceCheckState = SpBoolean.False;
                 }
                 else PriceCheckState = SpBoolean.False;
             }
@@ -393,10 +393,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             if (Dalratra.Classes.Statics.InDesignMode) return;
             // The rate is applied to details only when the form is not showing stored data and
             // HoyDdsrrtxC returns false.
-            if (!NBtDdW6Chwe.InShowData && !HoyDdsrrtxC()) ApplyRateToDetails();
+            if (!BillWForm.InShowData && !HoyDdsrrtxC()) ApplyRateToDetails();
             // LastRate is recorded on every load outside design mode, whether or not the rate was
             // applied.
-            NBtDdW6Chwe.LastRate = AlternateTotal.Value;
+            BillWForm.LastRate = AlternateTotal.Value;
         }
     }
 }

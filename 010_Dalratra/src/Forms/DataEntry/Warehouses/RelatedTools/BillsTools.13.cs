@@ -18,8 +18,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
     public partial class BillsTools
     {
         /// <summary>
-        /// Converts every detail value by NBtDdW6Chwe.LastRate divided by the current
-        /// AlternateTotal rate, after the user confirms. With NBtDdW6Chwe.LastRate 2 and a rate of
+        /// Converts every detail value by BillWForm.LastRate divided by the current
+        /// AlternateTotal rate, after the user confirms. With BillWForm.LastRate 2 and a rate of
         /// 4, a value of 1000 becomes 500. Nothing runs while past data is being loaded, not even
         /// the recalculation at the end.
         /// </summary>
@@ -30,7 +30,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // the user declines, no rows change but totals are still recalculated.
             if (AlternateTotal.Value > 0 && Functions.BooleanMessegeYesNo(Localization.StringTable.GetString2(450256)) == true)
             {
-                // This local LastRate holds the current rate; NBtDdW6Chwe.LastRate is a different
+                // This local LastRate holds the current rate; BillWForm.LastRate is a different
                 // value.
                 double LastRate = AlternateTotal.Value;
                 string valueKey = Localization.StringTable.GetString2(27558);
@@ -41,7 +41,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                     if (Functions.CNumber(EGDetails.Cells[i, valueKey].Value) > 0)
                     {
                         EGDetails.InRecalcRow = false;
-                        EGDetails[valueKey, i] = (Functions.CNumber(EGDetails.Cells[i, valueKey].Value) * (NBtDdW6Chwe.LastRate / LastRate));
+                        EGDetails[valueKey, i] = (Functions.CNumber(EGDetails.Cells[i, valueKey].Value) * (BillWForm.LastRate / LastRate));
                         // The change is passed on to dependent cells before the row is
                         // recalculated, so RecalcRow sees the converted value.
                         EGDetails.AffectAfterValueChanged(i, EGDetails.Cols[valueKey].Index);
@@ -197,12 +197,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             EGOthers.AfterCellValueChanged += new CellEventHandler(OnGridCellChanged);
             EGOthers.AfterDataPast += new EventHandler(OnAfterDataPaste);
             AccountGrids.Add(EGOthers);
-            NBtDdW6Chwe.DataRecordLoaded += new EventHandler(OnDataRecordLoaded);
+            BillWForm.DataRecordLoaded += new EventHandler(OnDataRecordLoaded);
             AgentSearch.ValueChanged += new EventHandler(OnSearchValueChanged);
             // The Tag is overwritten on each call, so agent changes refill only the grid added
             // last. Record loads refill every grid.
             AgentSearch.Tag = EGOthers;
-            NBtDdW6Chwe.afterLoad += new EventHandler(InitAccountGridLockers);
+            BillWForm.afterLoad += new EventHandler(InitAccountGridLockers);
             // Default agent accounts are collected only when AutoCalculate is on, and empty reader
             // values are skipped.
             if (AutoCalculate)
@@ -213,17 +213,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         }
 
         /// <summary>
-        /// Runs after NBtDdW6Chwe has loaded and builds one locker per account grid. The GridLocker
+        /// Runs after BillWForm has loaded and builds one locker per account grid. The GridLocker
         /// field keeps only the last one, but every locker has its own recalculation handler.
         /// </summary>
         void InitAccountGridLockers(object sender, EventArgs e)
         {
             foreach (XtrEnterDataGrid g in AccountGrids)
             {
-                GridLocker = new EntryGridLocker(NBtDdW6Chwe, g, Localization.StringTable.GetString2(168728), Localization.StringTable.GetString2(29788), Localization.StringTable.GetString2(168760), Localization.StringTable.GetString2(83554), "", "", x30DdenVdTR, AlternateTotal);
+                GridLocker = new EntryGridLocker(BillWForm, g, Localization.StringTable.GetString2(168728), Localization.StringTable.GetString2(29788), Localization.StringTable.GetString2(168760), Localization.StringTable.GetString2(83554), "", "", x30DdenVdTR, AlternateTotal);
                 GridLocker.NeedRecalcTotals += new EventHandler(OnNeedRecalcTotals);
                 GridLocker.ForceExactCardCurrency = true;
-                ControlsLibraries.AddAccountCurrencyGridLoc(NBtDdW6Chwe, g, Localization.StringTable.GetString2(147080), Localization.StringTable.GetString2(11784), Localization.StringTable.GetString2(31012), x30DdenVdTR, NBtDdW6Chwe.DataDateControl);
+                ControlsLibraries.AddAccountCurrencyGridLoc(BillWForm, g, Localization.StringTable.GetString2(147080), Localization.StringTable.GetString2(11784), Localization.StringTable.GetString2(31012), x30DdenVdTR, BillWForm.DataDateControl);
             }
         }
 

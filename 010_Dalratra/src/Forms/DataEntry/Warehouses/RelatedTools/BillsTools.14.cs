@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             var nonCashDiscount = Functions.CString(gr[GridCells.Kind, e.RowIndex]).ToUpper() == xEditAccount.Value.ToUpper();
 
             if (nonCashDiscount)
-                _dataForm.ShowTip(gr, e.Bounds.Location
+                BillWForm.ShowTip(gr, e.Bounds.Location
                  , MForms.FormOthers.Strings.DebitShareIn_Total_LineSalesNet + (Functions.Ratio(numbers, xSalesNetPrice.Value) * 100).ToString("#."));
             else
             {
@@ -56,7 +56,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 // AlternateTotal and that ratio is then divided again by the net sales price, so
                 // the result is a ratio of a ratio.
                 numbers = Functions.Ratio((gr[MForms.FormOthers.Strings.TotalDebit, e.RowIndex] + "").cNumber() + (gr[MForms.FormOthers.Strings.Sum_BeforeDebit_and_NewCredit, e.RowIndex] + "").cNumber(), AlternateTotal.Value);
-                _dataForm.ShowTip(gr, e.Bounds.Location
+                BillWForm.ShowTip(gr, e.Bounds.Location
                  , MForms.FormOthers.Strings.DebitShareIn_Total_LineSalesNet + (Functions.Ratio(numbers, xSalesNetPrice.Value) * 100).ToString("#."));
             }
         }
@@ -64,7 +64,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         private void OnGridCellChanged(XtrEnterDataGrid c, CellEventArgs e)
         {
             ClearTempObjects();
-            if (GridLocker.InWork || !_dataForm.InShowData) EditChanged();
+            if (GridLocker.InWork || !BillWForm.InShowData) EditChanged();
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         private void ClearTempObjects()
         {
             XtrEnterDataGrid gr = null;
-            if (_dataForm is FrmBill) gr = ((FrmBill)_dataForm).EGOthers;
+            if (BillWForm is FrmBill) gr = ((FrmBill)BillWForm).EGOthers;
             if (gr == null) return;
             if (gr.TempObject != null)
             {

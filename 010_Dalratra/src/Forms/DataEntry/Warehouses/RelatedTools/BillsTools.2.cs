@@ -106,11 +106,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			// already held.
 			if (DatabaseProperties.GeneralProperties.GetBoolean(Localization.StringTable.GetString2(356944)))
 			{
-				OffersProperties.CheckAndPrepareOffersSQL(EGDetails, MyForm, UnitSearch, BatchSearch, ExpirySearch, AgentSearch);
+				OffersProperties.CheckAndPrepareOffersSQL(EGDetails, BillWForm, UnitSearch, BatchSearch, ExpirySearch, AgentSearch);
 			}
 			else
 			{
-				offerTools = OffersProperties.CheckAndPrepareOffers(EGDetails, MyForm, UnitSearch, BatchSearch, ExpirySearch, AgentSearch);
+				offerTools = OffersProperties.CheckAndPrepareOffers(EGDetails, BillWForm, UnitSearch, BatchSearch, ExpirySearch, AgentSearch);
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			{
 				// Skipped while the form loads a record or sets up a new one, so loading never
 				// marks the bill as changed.
-				if (!MyForm.InShowData && !MyForm.InSetNewRecord)
+				if (!BillWForm.InShowData && !BillWForm.InSetNewRecord)
 				{
 					string text = "";
 					checked
@@ -171,7 +171,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 						InitFlagOne = false;
 						// Totals are raised once after all lines, not per line.
 						RaiseRecalculate();
-						MyForm.SetPendingChange(true);
+						BillWForm.SetPendingChange(true);
 					}
 				}
 			}
@@ -183,7 +183,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		/// </summary>
 		public void CheckTaxMethod(string TxID)
 		{
-			if (!MyForm.InShowData && !MyForm.InSetNewRecord)
+			if (!BillWForm.InShowData && !BillWForm.InSetNewRecord)
 			{
 				// Loaded before the loop so every line is recalculated under the new method.
 				Taxing.LoadID(TxID);
@@ -204,7 +204,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 					}
 					InitFlagOne = false;
 					RaiseRecalculate();
-					MyForm.SetPendingChange(true);
+					BillWForm.SetPendingChange(true);
 				}
 			}
 		}
@@ -249,7 +249,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		{
 			get
 			{
-				return MyForm.IsPosted;
+				return BillWForm.IsPosted;
 			}
 		}
 

@@ -29,11 +29,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             AfterCellRowCalculatedHandler += OnGridCellEditEnded;
             SecondaryReader = secondaryReader;
             AutoCalculate = autoCalculate;
-            myFormAsDataForm = form;
+            BillWForm = form;
             // Only FrmBill and POS supply a tax ratio. Other forms leave PendingAmount unchanged.
-            if (myFormAsDataForm is FrmBill) {PendingAmount = ((FrmBill)myFormAsDataForm).TaxRatio;}
-            else if (myFormAsDataForm is POS) {PendingAmount = ((POS)myFormAsDataForm).TaxRatio;}
-            myFormAsDataForm.BeforeDataSave += ValidateBeforeFormClose;
+            if (BillWForm is FrmBill) {PendingAmount = ((FrmBill)BillWForm).TaxRatio;}
+            else if (BillWForm is POS) {PendingAmount = ((POS)BillWForm).TaxRatio;}
+            BillWForm.BeforeDataSave += ValidateBeforeFormClose;
             EGDetails = grid;
             EGDetails.SaveMsgInTag = false;
             LocationSearch = locationSearch;
@@ -94,7 +94,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             RecalcTotalsHandler += HandleEmptyEvent;
             myPriceType = DatabaseValues.GetPriceType(BillReader["PriceType"]);
             MnPrice = myPriceType;
-            myFormAsDataForm.FormLoaded += InitializeControls;
+            BillWForm.FormLoaded += InitializeControls;
             if (AutoCalculate)
             {
                 // The ID comes from the secondary reader when one is given, otherwise from the
@@ -106,7 +106,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             }
             // This has to come after CheckForBalance and CheckForMinLimit are set, because their
             // current values are passed in here.
-            agentItems = new AgentCustomItems(myFormAsDataForm, MySide, AgentSearch, EGDetails, CheckForBalance, CheckForMinLimit, LocationSearch, myFormAsDataForm.AccessLevel);
+            agentItems = new AgentCustomItems(BillWForm, MySide, AgentSearch, EGDetails, CheckForBalance, CheckForMinLimit, LocationSearch, BillWForm.AccessLevel);
             BillKey = DatabaseProperties.BalanceBarcodeStartWith;
             if (BillKey.Length > 0)
                 ColumnLayout = DatabaseProperties.BalanceBarcodeProperties;
@@ -117,11 +117,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             CurrentLineIndex = BillReader.GetInt("Status");
             // Columns are built only when requested and the form's AccessLevel string is longer
             // than 15 characters.
-            BuildBillColumns(buildColumns && myFormAsDataForm.AccessLevel.Length > 15, showExtra);
+            BuildBillColumns(buildColumns && BillWForm.AccessLevel.Length > 15, showExtra);
             EGDetails.BeforeCellValueChange += ClearGridHighlight;
             agentItems.RowLoaded += OnAgentRowLoaded;
             EGDetails.RowDeleted += HandleRecalculate;
-            myFormAsDataForm.DataRecordLoaded += OnRateChanged;
+            BillWForm.DataRecordLoaded += OnRateChanged;
             if (AgentSearch != null)
                 AgentSearch.ValueChanged += OnAgentSearchChanged;
             EGDetails.ColVisibleChanged += ReadShowName;
@@ -137,7 +137,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                     HMine.OnSaveHot += SetLastRateOnRateChanged;
                 }
             }
-            myFormAsDataForm.DataRecordWillBeLoad += HidePricesIfRestricted;
+            BillWForm.DataRecordWillBeLoad += HidePricesIfRestricted;
             if (DatabaseProperties.GeneralProperties.GetBoolean(VarWords.BillComputerLoad))
                 EGDetails.AddMenuItem(Word.LoadItems, Word.LoadItemsHint, true).Click += OnAlternativesRequested;
             EGDetails.RowCalculate += SetLastRateFromRateField;
@@ -145,8 +145,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // cost-price auto-recalculation is on.
             if (DatabaseProperties.TaxMethod > 0 || DatabaseProperties.AutoRecalculateCostPrice)
             {
-                myFormAsDataForm.DataInsertedSuccessfully += OnBillInsertedCheckApi;
-                myFormAsDataForm.DataUpdateSuccessfully += OnBalanceUpdatedCheckApi;
+                BillWForm.DataInsertedSuccessfully += OnBillInsertedCheckApi;
+                BillWForm.DataUpdateSuccessfully += OnBalanceUpdatedCheckApi;
             }
             if (AgentCombo != null)
                 AgentCombo.ComboBoxCreated += OnAgentComboCreated;
@@ -185,17 +185,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         private void SetLastRateFromRateField(object sender, EventArgs e)
         {
             if (AlternateTotal != null)
-                myFormAsDataForm.LastRate = AlternateTotal.Value;
+                BillWForm.LastRate = AlternateTotal.Value;
         }
 
         private void SetLastRateOnRateChanged(object sender, EventArgs e)
         {
-            myFormAsDataForm.LastRate = AlternateTotal.Value;
+            BillWForm.LastRate = AlternateTotal.Value;
         }
 
         private void SetLastRateOnFieldLoaded(object sender, EventArgs e)
         {
-            myFormAsDataForm.LastRate = AlternateTotal.Value;
+            BillWForm.LastRate = AlternateTotal.Value;
         }
 
         /// <summary>

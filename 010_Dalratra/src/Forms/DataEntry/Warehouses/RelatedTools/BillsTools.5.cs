@@ -58,7 +58,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
 		bool ValidateInvoiceLevelPrices()
 		{
-			if (!NBtDdW6Chwe.IsPosted && !ShowUnpostedAlerts) { return true; }
+			if (!BillWForm.IsPosted && !ShowUnpostedAlerts) { return true; }
 			if (!BillStaticTools.PricesConditionsAtInvoiceLevel) { return true; }
 
 			bool reslt = true;
@@ -129,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		void OnCellValidated(XtrEnterDataGrid sender, CellEventArgs e)
 		{
 			if (!DatabaseProperties.GeneralProperties.GetBoolean("UsePatchBatches"))
-				ValidateRow(sender, e.RowIndex, !Functions.NoText(NBtDdW6Chwe.CurrentGuide), true);
+				ValidateRow(sender, e.RowIndex, !Functions.NoText(BillWForm.CurrentGuide), true);
 		}
 
 		static string EscapeSqlText(string value)
@@ -203,7 +203,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
 			string sql = string.Concat(new string[] {
 				Localization.StringTable.GetString2(1102520),
-				BillStaticTools.LinkedBillStatement(NBtDdW6Chwe.CurrentGuide),
+				BillStaticTools.LinkedBillStatement(BillWForm.CurrentGuide),
 				Localization.StringTable.GetString2(1102956),
 				EscapeSqlText(itemCode),
 				Localization.StringTable.GetString2(1378),
@@ -224,7 +224,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 					Localization.StringTable.GetString2(1103000),
 					guid2,
 					Localization.StringTable.GetString2(1103046),
-					NBtDdW6Chwe.CurrentGuide,
+					BillWForm.CurrentGuide,
 					Localization.StringTable.GetString2(1103410),
 					guid2 });
 
@@ -307,7 +307,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		{
 			if (!CheckForPrices || Statics.IsAdminGroup) { return; }
 
-			string paramtrs = NBtDdW6Chwe.AccessLevel.BrowsePrices < NBtDdW6Chwe.MyReader.GetInt("TID") ? dhoDALKffa0 : "";
+			string paramtrs = BillWForm.AccessLevel.BrowsePrices < BillWForm.MyReader.GetInt("TID") ? dhoDALKffa0 : "";
 			SetColumnReplaceValue(paramtrs, Localization.StringTable.GetString2(27558));
 			SetColumnReplaceValue(paramtrs, "Vat");
 			SetColumnReplaceValue(paramtrs, "WhouseNo");
@@ -335,7 +335,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
 		public void PrepareValueBuilder(string KID)
 		{
-			PrepareValueBuilder(Functions.IsEmpty(KID, NBtDdW6Chwe.Name), null);
+			PrepareValueBuilder(Functions.IsEmpty(KID, BillWForm.Name), null);
 		}
 
 		public void PrepareValueBuilder(string TypeName, TBReader CstmOrd)
@@ -348,7 +348,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
 		public bool ShowUnpostedAlerts
 		{
-			get { return HasPendingChanges || NBtDdW6Chwe.IsPosted; }
+			get { return HasPendingChanges || BillWForm.IsPosted; }
 			set { HasPendingChanges = value; }
 		}
 

@@ -29,12 +29,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             {
                 // CNumber turns the bill-code property into a double because
                 // NumberFormatter2.Invoke takes the value by reference.
-                double billCode = Functions.CNumber(this.BillProperties[StringTable.StringTable.GetString2(5704)]);
+                double billCode = Functions.CNumber(this.BillReader[StringTable.StringTable.GetString2(5704)]);
                 this.QryName = UploadLimiter.MergeText(this.QryName, NumberFormatter2.Invoke(ref billCode, StringTable.StringTable.GetString2(3008), NumberFormatter2.Instance), UploadLimiter.Instance);
                 // If the per-bill query returns a count of zero, the bill's groups and items are
                 // set up in the database so the search column below has something to query.
                 if ((int)Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1103678), this.QryName, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.CmpScaler) == 0)
-                    DatabaseVoids.SetBillGroupsAndItems(FormConverter.ToUpperText(this.DocForm, FormConverter.Slot02));
+                    DatabaseVoids.SetBillGroupsAndItems(FormConverter.ToUpperText(this.BillWForm, FormConverter.Slot02));
             }
             // The sales-only branch also needs a positive GenScaler result for the merged query;
             // otherwise the search column falls back to the unrestricted item list.
@@ -43,7 +43,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 // The extra filter argument is passed only when the extra option is set, or when
                 // auto-calculation is on and the property read by GetInt is zero or below; the
                 // plain search is used in every other case.
-                if (this.GetExtraBoolOption(StringTable.StringTable.GetString2(46502)) != SpBoolean.True && (!this.AutoCalculate || this.BillProperties.GetInt(StringTable.StringTable.GetString2(80436)) > 0))
+                if (this.GetExtraBoolOption(StringTable.StringTable.GetString2(46502)) != SpBoolean.True && (!this.AutoCalculate || this.BillReader.GetInt(StringTable.StringTable.GetString2(80436)) > 0))
                     this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(25644), true, ICardType.Items, 175, StringTable.StringTable.GetString2(26258), (Control)null, "", this.QryName);
                 else
                     this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(25644), true, ICardType.Items, 175, StringTable.StringTable.GetString2(26258), (Control)null, "", this.QryName, StringTable.StringTable.GetString2(514902));
@@ -55,7 +55,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             {
                 // Same condition as the sales branch, but without QryName, so the search is not
                 // tied to the per-bill query.
-                if (this.GetExtraBoolOption(StringTable.StringTable.GetString2(46502)) != SpBoolean.True && (!this.AutoCalculate || this.BillProperties.GetInt(StringTable.StringTable.GetString2(80436)) > 0))
+                if (this.GetExtraBoolOption(StringTable.StringTable.GetString2(46502)) != SpBoolean.True && (!this.AutoCalculate || this.BillReader.GetInt(StringTable.StringTable.GetString2(80436)) > 0))
                     this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(25644), true, ICardType.Items, 175, StringTable.StringTable.GetString2(26258));
                 else
                     this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(25644), true, ICardType.Items, 175, StringTable.StringTable.GetString2(26258), (Control)null, "", StringTable.StringTable.GetString2(514926));
@@ -114,7 +114,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // With auto-calculation and a positive value for that bill property, the quantity
             // column gets an extra expression; both calls otherwise share the same default factor
             // and lock state.
-            if (this.AutoCalculate && Functions.CNumber(this.BillProperties[StringTable.StringTable.GetString2(80618)]) > 0.0)
+            if (this.AutoCalculate && Functions.CNumber(this.BillReader[StringTable.StringTable.GetString2(80618)]) > 0.0)
                 this.EGDetails.AddNumber(StringTable.StringTable.GetString2(22378), StringTable.StringTable.GetString2(22378), true, 100, StringTable.StringTable.GetString2(447222), StringTable.StringTable.GetString2(1105616), (Control)null, DatabaseProperties.QuantityFormat, emptyFactor, EmptyUnitName, this.PricesLocked, false);
             else
                 this.EGDetails.AddNumber(StringTable.StringTable.GetString2(22378), StringTable.StringTable.GetString2(22378), true, 100, "", StringTable.StringTable.GetString2(1105616), (Control)null, DatabaseProperties.QuantityFormat, emptyFactor, EmptyUnitName, this.PricesLocked, false);
@@ -129,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(937522), this.EGDetails.SaveinTable, StringTable.StringTable.GetString2(1106102), this.EGDetails.SaveinTable, StringTable.StringTable.GetString2(1106240) }, PrinterSetup.Default));
             // Same test as the quantity column. In this case the price is computed rather than
             // typed, so IsEditable is cleared.
-            if (this.AutoCalculate && Functions.CNumber(this.BillProperties[StringTable.StringTable.GetString2(80618)]) > 0.0)
+            if (this.AutoCalculate && Functions.CNumber(this.BillReader[StringTable.StringTable.GetString2(80618)]) > 0.0)
             {
                 this.EGDetails.AddNumber(StringTable.StringTable.GetString2(22354), StringTable.StringTable.GetString2(61682), false, 125, StringTable.StringTable.GetString2(447626), StringTable.StringTable.GetString2(1106272), (Control)null, DatabaseProperties.ValuesFormat, 0.0, "", this.PricesLocked, true);
                 this.IsEditable = false;
@@ -139,7 +139,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // The price expression takes the alternate form only on FrmBill or POS, and only when
             // the secondary reader or the bill properties set the flag. SecondaryReader is checked
             // for null first because it may be absent.
-            string expression = (this.DocForm is FrmBill || this.DocForm is POS) && ((this.SecondaryReader != null && this.SecondaryReader.GetBoolean(StringTable.StringTable.GetString2(26194))) || this.BillProperties.GetBoolean(StringTable.StringTable.GetString2(26194))) ? StringTable.StringTable.GetString2(1106578) : StringTable.StringTable.GetString2(22044);
+            string expression = (this.BillWForm is FrmBill || this.BillWForm is POS) && ((this.SecondaryReader != null && this.SecondaryReader.GetBoolean(StringTable.StringTable.GetString2(26194))) || this.BillReader.GetBoolean(StringTable.StringTable.GetString2(26194))) ? StringTable.StringTable.GetString2(1106578) : StringTable.StringTable.GetString2(22044);
             // The two discount columns name each other as partners, so editing one recalculates
             // the other.
             this.EGDetails.AddNumber(StringTable.StringTable.GetString2(22044), StringTable.StringTable.GetString2(79292), false, 125, StringTable.StringTable.GetString2(447704), StringTable.StringTable.GetString2(1106632), (Control)null, DatabaseProperties.ValuesFormat, 0.0, StringTable.StringTable.GetString2(22074), this.PricesLocked);
@@ -219,11 +219,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.EGDetails.AddTextColumn(StringTable.StringTable.GetString2(29954), StringTable.StringTable.GetString2(61816), 150, false);
             // Each category search is restricted to the category set in the bill properties; when
             // none is set, the filter is empty and all categories are offered.
-            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(11760), StringTable.StringTable.GetString2(60344), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillProperties[StringTable.StringTable.GetString2(11760)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillProperties.GetString(StringTable.StringTable.GetString2(11760)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
-            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(30010), StringTable.StringTable.GetString2(60188), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillProperties[StringTable.StringTable.GetString2(30010)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillProperties.GetString(StringTable.StringTable.GetString2(30010)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
-            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(60032), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillProperties[StringTable.StringTable.GetString2(30060)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillProperties.GetString(StringTable.StringTable.GetString2(30060)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
-            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(59876), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillProperties[StringTable.StringTable.GetString2(30110)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillProperties.GetString(StringTable.StringTable.GetString2(30110)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
-            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(59720), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillProperties[StringTable.StringTable.GetString2(30160)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillProperties.GetString(StringTable.StringTable.GetString2(30160)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
+            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(11760), StringTable.StringTable.GetString2(60344), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillReader[StringTable.StringTable.GetString2(11760)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillReader.GetString(StringTable.StringTable.GetString2(11760)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
+            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(30010), StringTable.StringTable.GetString2(60188), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillReader[StringTable.StringTable.GetString2(30010)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillReader.GetString(StringTable.StringTable.GetString2(30010)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
+            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(60032), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillReader[StringTable.StringTable.GetString2(30060)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillReader.GetString(StringTable.StringTable.GetString2(30060)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
+            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(59876), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillReader[StringTable.StringTable.GetString2(30110)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillReader.GetString(StringTable.StringTable.GetString2(30110)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
+            this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(59720), false, ICardType.Category, 125, "", (Control)null, "", "", Functions.NoText(this.BillReader[StringTable.StringTable.GetString2(30160)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), this.BillReader.GetString(StringTable.StringTable.GetString2(30160)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
             this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(30210), StringTable.StringTable.GetString2(32698), false, ICardType.CostCenters);
             this.EGDetails.AddDateColumn(StringTable.StringTable.GetString2(30284), StringTable.StringTable.GetString2(79554), 125, false, DatabaseProperties.ShortDateFormat);
             this.EGDetails.AddDateColumn(StringTable.StringTable.GetString2(79206), StringTable.StringTable.GetString2(79232), 125, false, DatabaseProperties.ShortDateFormat);
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             if (this.AutoCalculate)
             {
                 this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(70448), StringTable.StringTable.GetString2(55418), false, ICardType.NormalAccounts);
-                if (this.BillProperties.GetBoolean(StringTable.StringTable.GetString2(64254)))
+                if (this.BillReader.GetBoolean(StringTable.StringTable.GetString2(64254)))
                 {
                     DeltaFourStateHolder.Invoke(DeviceDriver.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(this.EGDetails, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(21854), FieldHolder.Instance), DeviceDriver.Open), iGBool.NotSet, DeltaFourStateHolder.Instance02);
                     DeltaFourStateHolder.Invoke(DeviceDriver.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(this.EGDetails, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30376), FieldHolder.Instance), DeviceDriver.Open), iGBool.NotSet, DeltaFourStateHolder.Instance02);
@@ -271,7 +271,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 this.EGDetails.AddSearchColumn(StringTable.StringTable.GetString2(79848), StringTable.StringTable.GetString2(79876), false, ICardType.AgentsCards);
             // User-defined extra fields are loaded last, so they follow every built-in column in
             // the grid.
-            ControlsLibraries.LoadExtraFields(this.EGDetails, this.EGDetails.SaveinTable, FormConverter.ToUpperText(this.DocForm, FormConverter.Slot02));
+            ControlsLibraries.LoadExtraFields(this.EGDetails, this.EGDetails.SaveinTable, FormConverter.ToUpperText(this.BillWForm, FormConverter.Slot02));
         }
     }
 }

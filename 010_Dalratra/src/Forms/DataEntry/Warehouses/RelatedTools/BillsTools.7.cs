@@ -152,7 +152,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		{
             // Skipped while a record is being shown or created, so loading a saved bill raises no
             // message.
-            if (DForm.InShowData || DForm.InSetNewRecord)
+            if (BillWForm.InShowData || BillWForm.InSetNewRecord)
                 return;
 			if(AgentCombo!=null && SelectedRowIds!=null)
             {
@@ -170,7 +170,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		{
 			RefreshAgentDiscount();
             if (AlternateTotal != null)
-                DForm.LastRate = AlternateTotal.Value;
+                BillWForm.LastRate = AlternateTotal.Value;
         }
         double GetTotalDiscount()
         {
@@ -200,7 +200,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 // The secondary reader, when present, overrides the bill reader for this option.
                 AffectCustomPrice = (SecondaryReader == null ? BillReader : SecondaryReader).GetBoolean(Col.AffectCustomPrice);
             }
-            priceController= new PriceControler(IsEmpty(BillOptionName,DForm.BillsTable), ForceSetCustomPrice || (AutoCalculate && AffectCustomPrice), EGDetails, AgentSearch
+            priceController= new PriceControler(IsEmpty(BillOptionName,BillWForm.BillsTable), ForceSetCustomPrice || (AutoCalculate && AffectCustomPrice), EGDetails, AgentSearch
                     , ItemSearch, AlternateTotal, UnitSearch, BatchSearch, ExpirySearch, LocationSearch);
             ShowNameB = EGDetails.Cols[DataIndexEnum.Name].Visible;
             if(SearchFilter.Length>0)
@@ -211,17 +211,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // without a null check.
             allItemsChanged +=BillsTools_AllItemsChanged;
             if(AgentSearch!=null && ItemSearch!=null) ControlsLibraries.AddPricesMenu(EGDetails, AlternateTotal, AgentSearch, ItemSearch, UnitSearch, BatchSearch, ExpirySearch, LocationSearch, eDate).PriceChanged += new EventHandler(OnPriceChanged);
-            DForm.BeforeDataUpdate +=new System.ComponentModel.CancelEventHandler(OnBeforeDataUpdate);
-            DForm.BeforeDataInsert +=new System.ComponentModel.CancelEventHandler(OnBeforeDataInsert);
+            BillWForm.BeforeDataUpdate +=new System.ComponentModel.CancelEventHandler(OnBeforeDataUpdate);
+            BillWForm.BeforeDataInsert +=new System.ComponentModel.CancelEventHandler(OnBeforeDataInsert);
            // The guide lock is checked on both update and delete, but only when RelatedNum3 is 0.
-           if(DForm.AccessLevel.RelatedNum3==0)
+           if(BillWForm.AccessLevel.RelatedNum3==0)
             {
-                DForm.BeforeDataUpdate +=new System.ComponentModel.CancelEventHandler(CheckGuideLock);
-                DForm.BeforeDataDelete +=new System.ComponentModel.CancelEventHandler(CheckGuideLock);
+                BillWForm.BeforeDataUpdate +=new System.ComponentModel.CancelEventHandler(CheckGuideLock);
+                BillWForm.BeforeDataDelete +=new System.ComponentModel.CancelEventHandler(CheckGuideLock);
             }
             if(AffectCustomPrice)
             {
-                DForm.ValueChanged +=new EventHandler(OnFormValueChanged);
+                BillWForm.ValueChanged +=new EventHandler(OnFormValueChanged);
             }
         }
         private void OnBeforeDataInsert(object sender, System.ComponentModel.CancelEventArgs e)
@@ -243,13 +243,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         {
             get
             {
-                return DForm.DataDateControl;
+                return BillWForm.DataDateControl;
             }
         }
 
 		void OnFormValueChanged(object sender, EventArgs e)
 		{
-            if (DForm.InShowData || DForm.InSetNewRecord || BillStaticTools.BreakChangePrice || !DForm.ReadyForData)
+            if (BillWForm.InShowData || BillWForm.InSetNewRecord || BillStaticTools.BreakChangePrice || !BillWForm.ReadyForData)
                 return;
             // This general setting turns off recalculating rows on form changes.
             if (DatabaseProperties.GeneralProperties.GetBoolean("AffectChangePriceToBefore"))
@@ -269,8 +269,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		
 		bool IsGuideLocked()
 		{
-			if(NoText(DForm.CurrentGuide)) return false;
-            TBReader R = GetTBReader(PublicSentences.ClientsFilesSender + DForm.CurrentGuide + Columns.SenderTable, DataAccessingType.FilesAccess);
+			if(NoText(BillWForm.CurrentGuide)) return false;
+            TBReader R = GetTBReader(PublicSentences.ClientsFilesSender + BillWForm.CurrentGuide + Columns.SenderTable, DataAccessingType.FilesAccess);
 			if(R.Read())
 			{
                 // Users are compared case-insensitively. A guide with no sender row is never

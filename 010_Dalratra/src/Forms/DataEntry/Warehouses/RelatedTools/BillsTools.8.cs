@@ -17,7 +17,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 // RelatedNum1 is a floor price type and RelatedNum2 a ceiling price type. When
                 // either is set, the fixed-limit checks below apply and the store/service change
                 // rights are not consulted.
-                if (NBtDdW6Chwe.AccessLevel.RelatedNum1 > 0 || NBtDdW6Chwe.AccessLevel.RelatedNum2 > 0)
+                if (BillWForm.AccessLevel.RelatedNum1 > 0 || BillWForm.AccessLevel.RelatedNum2 > 0)
                 {
                     double _31, p;
                     _31 = 0d;
@@ -37,9 +37,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                         _31 -= Functions.Ratio(T9jDUj4VZfI(), Functions.CNumber(EGDetails[DalratraEnterDataGrid._.Quan, c])) * Functions.Ratio(Functions.CNumber(EGDetails[DalratraEnterDataGrid._.LiTotal, c]), EGDetails.GetTotal(DalratraEnterDataGrid._.LiTotal));
                         EGDetails.BreakForInternalTasks = false;
                     }
-                    if (NBtDdW6Chwe.AccessLevel.RelatedNum1 > 0)
+                    if (BillWForm.AccessLevel.RelatedNum1 > 0)
                     {
-                        p = Functions.CNumber(Dalratra.Classes.DatabaseValues.ItemPrice(EGDetails[DalratraEnterDataGrid._.GoodNumber, c].ToString(), EGDetails.GetInt(c, DalratraEnterDataGrid._.ItemUnitType), (PriceType)NBtDdW6Chwe.AccessLevel.RelatedNum1, false));
+                        p = Functions.CNumber(Dalratra.Classes.DatabaseValues.ItemPrice(EGDetails[DalratraEnterDataGrid._.GoodNumber, c].ToString(), EGDetails.GetInt(c, DalratraEnterDataGrid._.ItemUnitType), (PriceType)BillWForm.AccessLevel.RelatedNum1, false));
                         if (_31 < p)
                         {
                             Functions.MsgBox("قيمة البيع أقل من قيمة محددة مسبقا." + "\r\n" + "Unit price must not be less than specified.");
@@ -49,9 +49,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                                 return false;
                         }
                     }
-                    if (NBtDdW6Chwe.AccessLevel.RelatedNum2 > 0)
+                    if (BillWForm.AccessLevel.RelatedNum2 > 0)
                     {
-                        p = Functions.CNumber(DatabaseValues.ItemPrice(EGDetails[DalratraEnterDataGrid._.GoodNumber, c].ToString(), EGDetails.GetInt(c, DalratraEnterDataGrid._.ItemUnitType), (PriceType)NBtDdW6Chwe.AccessLevel.RelatedNum2, false));
+                        p = Functions.CNumber(DatabaseValues.ItemPrice(EGDetails[DalratraEnterDataGrid._.GoodNumber, c].ToString(), EGDetails.GetInt(c, DalratraEnterDataGrid._.ItemUnitType), (PriceType)BillWForm.AccessLevel.RelatedNum2, false));
                         if (_31 > p)
                         {
                             Functions.MsgBox("قيمة البيع أكثر من قيمة محددة مسبقا." + "\r\n" + "Unit price must not be more than specified.");
@@ -63,7 +63,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 else
                 {
                     {
-                        var switchExpr3601 = NBtDdW6Chwe.AccessLevel.ChangePricesStoreItems;
+                        var switchExpr3601 = BillWForm.AccessLevel.ChangePricesStoreItems;
                         if (ItemIsStore && switchExpr3601 == 2)
                         {
                             // During an after-change pass, the result of the last supervisor
@@ -78,7 +78,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                         }
                         else if (ItemIsStore && switchExpr3601 == 1)
                             return CheckPriceDeviation(c);
-                        else if (ItemIsStore == false && NBtDdW6Chwe.AccessLevel.ChangePricesServiceItems > 0)
+                        else if (ItemIsStore == false && BillWForm.AccessLevel.ChangePricesServiceItems > 0)
                             return CheckPriceDeviation(c);
                         else
                         {
@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                         return true;
                     int t = (int)Functions.GetNumber("SELECT Isn FROM ItemsCard WHERE ItemNum = '" + Functions.CString(EGDetails[DalratraEnterDataGrid._.GoodNumber, c]).Replace("'", "''") + @"'", DataAccessingType.Text);
                     string qTypeORf = t > 0 ? "LocalPriceTypes_A4D" : "LocalPriceTypes_A4C";
-                    if ((int)Functions.GetNumber("SELECT LPT_BasicKey FROM " + qTypeORf + @" WHERE Isn = " + Functions.CString(NBtDdW6Chwe.AccessLevel.RelatedNum2) + "SELECT * FROM Users" + " WHERE UsrPw='" + Functions.CString(j).Replace("'", "''") + "'", DataAccessingType.Batch) == 1)
+                    if ((int)Functions.GetNumber("SELECT LPT_BasicKey FROM " + qTypeORf + @" WHERE Isn = " + Functions.CString(BillWForm.AccessLevel.RelatedNum2) + "SELECT * FROM Users" + " WHERE UsrPw='" + Functions.CString(j).Replace("'", "''") + "'", DataAccessingType.Batch) == 1)
                         return true;
                 }
 
@@ -218,11 +218,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 {
                     if (!EGDetails.BreakForInternalTasks)
                     {
-                        if (NBtDdW6Chwe.AccessLevel.RelatedNum2 > 0)
+                        if (BillWForm.AccessLevel.RelatedNum2 > 0)
                         {
                             // The ceiling price is divided by AlternateTotal to bring it to the
                             // same currency scale as the row values.
-                            if (_IV > priceController.GetPrice(c, (PriceType)NBtDdW6Chwe.AccessLevel.RelatedNum2).Value1 / AlternateTotal.Value)
+                            if (_IV > priceController.GetPrice(c, (PriceType)BillWForm.AccessLevel.RelatedNum2).Value1 / AlternateTotal.Value)
                             {
                                 Functions.MsgBox("لن تفيد أي محاولات! سعر الوحدة في هذه الفاتورة لديك صلاحية التعديل فقط مادام مسموحا به تجاريا! \r\n" + "You are not allowed to set the unit price currently, you have just change privilege!");
                                 return false;
@@ -233,7 +233,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                             // Allowed upward deviation = ratio percent of the reference, with
                             // separate ratios for posted and unposted documents. For example, a 5%
                             // ratio on 200 gives 10.
-                            r = (IsPosted ? NBtDdW6Chwe.AccessLevel.ExtraRatio * _31 : NBtDdW6Chwe.AccessLevel.UnPostedExtraRatio * _31) / 100d;
+                            r = (IsPosted ? BillWForm.AccessLevel.ExtraRatio * _31 : BillWForm.AccessLevel.UnPostedExtraRatio * _31) / 100d;
                             if (r < 0d)
                                 r *= -1d;
                             double IntValNoRounding = Math.Round(_IV - _31, 3);
@@ -243,16 +243,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                             // of 10.04 against an allowance of 10 counts as 10.1 > 10 and is
                             // rejected. The unlimited-extras right for the current posting state
                             // skips this check.
-                            if (((NBtDdW6Chwe.AccessLevel.UnlimitedExtrasPosted > 0 && NBtDdW6Chwe.IsPosted) || (NBtDdW6Chwe.AccessLevel.UnlimitedExtrasUnPosted > 0 && NBtDdW6Chwe.IsPosted == false)) == false && Dalratra.Classes.Methods.SpMath.CEILING(IntValNoRounding, 0.1) > Dalratra.Classes.Methods.SpMath.CEILING(r, 0.1))
+                            if (((BillWForm.AccessLevel.UnlimitedExtrasPosted > 0 && BillWForm.IsPosted) || (BillWForm.AccessLevel.UnlimitedExtrasUnPosted > 0 && BillWForm.IsPosted == false)) == false && Dalratra.Classes.Methods.SpMath.CEILING(IntValNoRounding, 0.1) > Dalratra.Classes.Methods.SpMath.CEILING(r, 0.1))
                             {
                                 Functions.MsgBox("لن تفيد أي محاولات! سعر الوحدة في هذه الفاتورة لديك صلاحية التعديل فقط مادام مسموحا به تجاريا! \r\n" + "You are not allowed to set the unit price currently, you have just change privilege!");
                                 return false;
                             }
                         }
 
-                        if (NBtDdW6Chwe.AccessLevel.RelatedNum1 > 0)
+                        if (BillWForm.AccessLevel.RelatedNum1 > 0)
                         {
-                            if (_IV < priceController.GetPrice(c, (PriceType)NBtDdW6Chwe.AccessLevel.RelatedNum1).Value1 / AlternateTotal.Value)
+                            if (_IV < priceController.GetPrice(c, (PriceType)BillWForm.AccessLevel.RelatedNum1).Value1 / AlternateTotal.Value)
                             {
                                 Functions.MsgBox("لن تفيد أي محاولات! سعر الوحدة في هذه الفاتورة لديك صلاحية التعديل فقط مادام مسموحا به تجاريا! \r\n" + "You are not allowed to set the unit price currently, you have just change privilege!");
                                 return false;
@@ -263,7 +263,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                             // Allowed downward deviation works the same way with the discount
                             // ratios. The difference is signed here, so a higher price never fails
                             // this check.
-                            r = (IsPosted ? NBtDdW6Chwe.AccessLevel.DiscountRatio * _31 : NBtDdW6Chwe.AccessLevel.UnPostedDiscountRatio * _31) / 100d;
+                            r = (IsPosted ? BillWForm.AccessLevel.DiscountRatio * _31 : BillWForm.AccessLevel.UnPostedDiscountRatio * _31) / 100d;
                             if (Math.Round(_31 - _IV, 4) > r)
                             {
                                 Functions.MsgBox("لن تفيد أي محاولات! إن سعر الوحدة في هذه الفاتورة أقل من الحد المسموح به تجاريا" + "\r\n" + "Unit price exceids permitted range Try this again after changing its value!");

@@ -248,7 +248,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             }
 
             InSet = false;
-            if (!NBtDdW6Chwe.InShowData)
+            if (!BillWForm.InShowData)
             {
                 RaiseRecalculate();
             }

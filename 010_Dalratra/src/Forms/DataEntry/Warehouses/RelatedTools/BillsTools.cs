@@ -25,7 +25,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // Untaxed bills always use a zero ratio.
             if (!Taxing.BillTax) NewTaxRatio = 0;
             // GenTotalIn keeps the pre-recalculation total as the base for spreading.
-            LinkedForm.ExtraToSave["TaxRatio"] = null; double GenTotalVal = BillBeforeTaxTotal, GenTotalIn = GenTotalVal;
+            BillWForm.ExtraToSave["TaxRatio"] = null; double GenTotalVal = BillBeforeTaxTotal, GenTotalIn = GenTotalVal;
             double AuxDol = EGDetails.GetTotal("SAppDiscountValueCell"), BillDiscountVal = 0;
             if (ManualSetTotal)
                 if (TaxInludeInValue)
@@ -123,32 +123,32 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             switch (BillFeatures)
             {
                 case iBillFeatures.Short:
-                    if (LinkedForm is FrmBill)
+                    if (BillWForm is FrmBill)
                     {
                         // Suppresses value-changed handlers while the three totals are written.
                         // Handlers must be re-enabled after the last write.
-                        FrmBill SalesForm = (FrmBill)LinkedForm; ControlsLibraries.BreakValuesEvents = true;
+                        FrmBill SalesForm = (FrmBill)BillWForm; ControlsLibraries.BreakValuesEvents = true;
                         SalesForm.NmbDisc.Value = aftbill;
                         SalesForm.NmbTotal.Value = BillBeforeTaxTotalWithItemsTax(false);
                         SalesForm.NmbNetTotal.Value = TaxInludeInValue ? SalesForm.NmbTotal.Value - aftbill : SalesForm.NmbTotal.Value + SalesForm.NmbTax.Value - aftbill; ControlsLibraries.BreakValuesEvents = false;
-                        LinkedForm.ExtraToSave["TaxRatio"] = BillTax.Value2.ToString(DatabaseProperties.QuantityFormat);
+                        BillWForm.ExtraToSave["TaxRatio"] = BillTax.Value2.ToString(DatabaseProperties.QuantityFormat);
                     } break;
                 case iBillFeatures.POS:
-                    // In this case LinkedForm must be a POS, or the cast throws.
-                    POS ViewPOS = (POS)LinkedForm; ControlsLibraries.BreakValuesEvents = true;
+                    // In this case BillWForm must be a POS, or the cast throws.
+                    POS ViewPOS = (POS)BillWForm; ControlsLibraries.BreakValuesEvents = true;
                     ViewPOS.NmbDisc.Value = aftbill;
                     ViewPOS.NmbTotal.Value = BillBeforeTaxTotalWithItemsTax(false);
                     ViewPOS.NmbNetTotal.Value = TaxInludeInValue ? ViewPOS.NmbTotal.Value - aftbill : ViewPOS.NmbTotal.Value + ViewPOS.NmbLcTax.Value - aftbill; ControlsLibraries.BreakValuesEvents = false;
-                    LinkedForm.ExtraToSave["TaxRatio"] = BillTax.Value2.ToString(DatabaseProperties.QuantityFormat);
+                    BillWForm.ExtraToSave["TaxRatio"] = BillTax.Value2.ToString(DatabaseProperties.QuantityFormat);
                     break;
                 case iBillFeatures.Normal:
-                    if (LinkedForm is FrmBill)
+                    if (BillWForm is FrmBill)
                     {
                         // Nothing is written to the extra lines while a record is being shown or
                         // reset.
-                        if (!LinkedForm.InShowData && !LinkedForm.InSetNewRecord)
+                        if (!BillWForm.InShowData && !BillWForm.InSetNewRecord)
                         {
-                            FrmBill SalesForm = (FrmBill)LinkedForm; int Rw;
+                            FrmBill SalesForm = (FrmBill)BillWForm; int Rw;
                             SalesForm.ExtraToSave["TaxRatio"] = BillTax.Value2.ToString(DatabaseProperties.QuantityFormat);
                             Rw = GetRow(SalesForm.EGOthers, BillReader.GetString("BillDiscount"), aftbill != 0);
                             // The line is also written when it already holds an amount, so an
@@ -175,7 +175,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             if (ItemDisc)
             {
                 // Local totals are refreshed before others are told to recalculate.
-                if (LinkedForm is FrmBill) ((FrmBill)LinkedForm).ResitLocalTotals(false);
+                if (BillWForm is FrmBill) ((FrmBill)BillWForm).ResitLocalTotals(false);
                 RaiseRecalculate();
             }
         }

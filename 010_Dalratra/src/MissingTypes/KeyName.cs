@@ -1,0 +1,19 @@
+// Missing class of 010 (declared nowhere in the tree): the column names BillsTools (BillsTools.4.cs) reads as KeyName.X, written from its call sites; each holds its own name, as the code does not show the value.
+namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
+{
+    internal static class KeyName
+    {
+        public const string ID = "ID";
+        public const string Item = "Item";
+        public const string JadwalA = "JadwalA";
+        public const string Message = "Message";
+        public const string PriceType = "PriceType";
+        public const string Quantity = "Quantity";
+        public const string Store = "Store";
+        public const string StoreCondition = "StoreCondition";
+        public const string TaxBranch = "TaxBranch";
+        public const string TotalQuantity = "TotalQuantity";
+        public const string VariableItem = "VariableItem";
+        public const string VariableQuantity = "VariableQuantity";
+    }
+}
