@@ -226,7 +226,7 @@ namespace Dalratra.Forms.Reports
         }
         private string GetAccountsCrossReports()
         {
-            string FCondition = GetSelectedValues(StringTable.StringTable.GetString2(701746));
+            string FCondition = GetCheckedCondition(StringTable.StringTable.GetString2(701746));
             string MCondition = "";
             if (!Functions.NoText(FCondition))
                 MCondition = SlotHolderD.Append(MCondition, StringTable.StringTable.GetString2(19388), FCondition, StringTable.StringTable.GetString2(8254), SlotHolderD.FilterOptions);

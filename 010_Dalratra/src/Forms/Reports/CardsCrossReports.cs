@@ -889,7 +889,7 @@ namespace Dalratra.Forms.Reports
         string CrossCondition()
         {
             string Q = StringTable.StringTable.GetString2(19388) + JoinCheckedItems(StringTable.StringTable.GetString2(380092)) + StringTable.StringTable.GetString2(8254);
-            string s = GetSelectedCondition(StringTable.StringTable.GetString2(31634));
+            string s = GetCheckedCondition(StringTable.StringTable.GetString2(31634));
             if (!Dalratra.Classes.Functions.NoText(s))
                 Q = Q + StringTable.StringTable.GetString2(19388) + s + StringTable.StringTable.GetString2(8254);
             if (!From.IsEmpty)

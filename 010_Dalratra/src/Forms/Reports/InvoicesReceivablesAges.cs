@@ -123,7 +123,7 @@ namespace Dalratra.Forms.Reports
                 code = JoinCheckedItems(Strings.GetString2(380092));
             if (!Dalratra.Classes.Functions.NoText(code))
                 result = SlotHolderD.Concat(result, Strings.GetString2(19388), code, Strings.GetString2(8254), SlotHolderD.FilterOptions);
-            code = GetSelectedValues(Strings.GetString2(31634));
+            code = GetCheckedCondition(Strings.GetString2(31634));
             if (!Dalratra.Classes.Functions.NoText(code))
                 result = SlotHolderD.Concat(result, Strings.GetString2(19388), code, Strings.GetString2(8254), SlotHolderD.FilterOptions);
             if (!SRCustomer.IsEmpty)

@@ -346,7 +346,7 @@ namespace Dalratra.Forms.Reports
                     }
                     break;
                 case 4:
-                    _Return = GetCheckedValuesCondition(Strings.GetString2(811644));
+                    _Return = GetCheckedCondition(Strings.GetString2(811644));
                     break;
             }
 

@@ -1,0 +1,11 @@
+// Members of Dalratra.Classes.Statics that no file declares, asked for by Forms/Reports/Forms.Reports.cs (ExportToFile):
+// the package file's extension (with its point) and the File-Type written for a card design. The code shows neither value,
+// so each holds its own name.
+namespace Dalratra.Classes
+{
+    public static partial class Statics
+    {
+        public const string DatabasePackageExtentionAndPoint = "DatabasePackageExtentionAndPoint";
+        public const string XMLFileType_CardDesign = "XMLFileType_CardDesign";
+    }
+}

@@ -1,0 +1,96 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites: the helpers that the code calls on a
+// value (`Eq.UCase()`, `Tx.Mid(i, 1)`, `Stmnt.SqlCoated()`, `TBL.TrueId()`, `Ctl.Is(typeof(...))`, ...). A null string counts
+// as empty; positions start at 0, as in string.Substring.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+
+namespace Dalratra
+{
+    public static class StringHelpers
+    {
+        /// <summary>The text, or "" for null.</summary>
+        public static string NoNull(this string value) { return value ?? ""; }
+
+        public static string UCase(this string value) { return (value ?? "").ToUpper(); }
+
+        public static string LCase(this string value) { return (value ?? "").ToLower(); }
+
+        public static int Len(this string value) { return value == null ? 0 : value.Length; }
+
+        /// <summary>The length of the text (SLen, "string length"); 0 for null.</summary>
+        public static int SLen(this string value) { return value == null ? 0 : value.Length; }
+
+        /// <summary>The part from start, length long; null when start is outside the text (callers test for null).</summary>
+        public static string Mid(this string value, int start, int length)
+        {
+            if (value == null || start < 0 || start >= value.Length || length < 0) return null;
+            return value.Substring(start, Math.Min(length, value.Length - start));
+        }
+
+        /// <summary>Substring where it fits: the rest of the text from start, "" when start is past the end.</summary>
+        public static string SubstringIf(this string value, int start)
+        {
+            if (value == null || start >= value.Length) return "";
+            return value.Substring(Math.Max(start, 0));
+        }
+
+        /// <summary>Substring where it fits: the part from start, cut at the end of the text; "" when nothing is left.</summary>
+        public static string SubstringIf(this string value, int start, int length)
+        {
+            if (value == null) return "";
+            if (start < 0) start = 0;
+            if (start >= value.Length || length <= 0) return "";
+            return value.Substring(start, Math.Min(length, value.Length - start));
+        }
+
+        /// <summary>EnCoding.Substring called on the text.</summary>
+        public static string EnCodingSubstring(this string value, int start, int length)
+        {
+            return Dalratra.Classes.EnCoding.Substring(value, start, length);
+        }
+
+        /// <summary>The text made fit for a quoted SQL literal: each ' doubled.</summary>
+        public static string SqlCoated(this string value) { return (value ?? "").Replace("'", "''"); }
+
+        /// <summary>
+        /// The name that a table's reference id stands for in a statement (INSERT INTO, ALTER TABLE, MTB=). No file of the tree
+        /// lists the names of the ids, so the id's own digits are the name.
+        /// </summary>
+        public static string TrueId(this int id) { return id.ToString(CultureInfo.InvariantCulture); }
+
+        /// <summary>True when the value is one of the type (or derives from it); false for null.</summary>
+        public static bool Is(this object value, Type type) { return value != null && type.IsInstanceOfType(value); }
+
+        /// <summary>The same text, upper-cased on both sides by the callers: plain equality.</summary>
+        public static bool CmpDews(this string value, string other) { return string.Equals(value, other); }
+
+        /// <summary>The comparison of Functions.IsEqualString: trimmed, case ignored; null counts as empty.</summary>
+        public static bool IsEqualTo(this string value, string other) { return (value ?? "").Trim().ToLower() == (other ?? "").Trim().ToLower(); }
+
+        /// <summary>The text upper-cased by English rules (the invariant culture), whatever the current culture.</summary>
+        public static string ToUpperEnglish(this string value) { return (value ?? "").ToUpperInvariant(); }
+
+        /// <summary>True when the text equals any of the given ones.</summary>
+        public static bool CmpAnyS(this string value, params string[] others) { return others.Contains(value); }
+
+        /// <summary>Appends each part, in order, and hands the builder back.</summary>
+        public static StringBuilder App(this StringBuilder builder, params object[] parts)
+        {
+            foreach (object part in parts) builder.Append(part);
+            return builder;
+        }
+
+        public static string ToStr(this StringBuilder builder) { return builder.ToString(); }
+
+        public static DateTime GetDateOnly(this DateTime value) { return value.Date; }
+
+        /// <summary>The value standing at key's place in keys; dflt when key is not among them.</summary>
+        public static V CValue<K, V>(this V[] values, K[] keys, K key, V dflt)
+        {
+            int i = Array.IndexOf(keys, key);
+            return i < 0 || i >= values.Length ? dflt : values[i];
+        }
+    }
+}
