@@ -157,7 +157,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.credCardNo.SaveInField = "CardNumber";
             this.credCardNo.Size = new System.Drawing.Size(398, 21);
             this.credCardNo.TabIndex = 1;
-            this.credCardNo.TextBoxWidth = 305;
+            this.credCardNo.TextEditorWidth = 305;
             this.credCardNo.ValueEquation = "";
             this.credCardNo.Word = "CardNumber";
             // 
@@ -171,7 +171,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.type.Name = "type";
             this.type.Size = new System.Drawing.Size(186, 21);
             this.type.TabIndex = 0;
-            this.type.TextBoxWidth = 104;
+            this.type.TextEditorWidth = 104;
             // 
             // ObdavoButton1
             // 
@@ -221,7 +221,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.description.SaveInField = "Description";
             this.description.Size = new System.Drawing.Size(462, 43);
             this.description.TabIndex = 3;
-            this.description.TextBoxWidth = 369;
+            this.description.TextEditorWidth = 369;
             this.description.ValueEquation = "";
             this.description.Word = "Description";
             // 
@@ -246,7 +246,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.expirationdate.SaveInField = "ExpirationDate";
             this.expirationdate.Size = new System.Drawing.Size(247, 21);
             this.expirationdate.TabIndex = 2;
-            this.expirationdate.TextBoxWidth = 154;
+            this.expirationdate.TextEditorWidth = 154;
             this.expirationdate.UseGroupStartNumber = false;
             this.expirationdate.Value = ((double)(0));
             this.expirationdate.ValueEquation = "";
@@ -278,7 +278,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.accounttrancode.SearchCondition = "";
             this.accounttrancode.Size = new System.Drawing.Size(354, 21);
             this.accounttrancode.TabIndex = 4;
-            this.accounttrancode.TextBoxWidth = 261;
+            this.accounttrancode.TextEditorWidth = 261;
             this.accounttrancode.Value = "";
             this.accounttrancode.ValueEquation = "";
             this.accounttrancode.Word = "Account";
@@ -300,7 +300,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.account.SearchCondition = "";
             this.account.Size = new System.Drawing.Size(354, 21);
             this.account.TabIndex = 4;
-            this.account.TextBoxWidth = 261;
+            this.account.TextEditorWidth = 261;
             this.account.Value = "";
             this.account.ValueEquation = "";
             this.account.Word = "Issuer";
@@ -322,7 +322,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.project.SearchCondition = "";
             this.project.Size = new System.Drawing.Size(354, 21);
             this.project.TabIndex = 4;
-            this.project.TextBoxWidth = 261;
+            this.project.TextEditorWidth = 261;
             this.project.Value = "";
             this.project.ValueEquation = "";
             this.project.Word = "Customers";
@@ -344,7 +344,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.branch.SearchCondition = "";
             this.branch.Size = new System.Drawing.Size(354, 21);
             this.branch.TabIndex = 4;
-            this.branch.TextBoxWidth = 261;
+            this.branch.TextEditorWidth = 261;
             this.branch.Value = "";
             this.branch.ValueEquation = "";
             this.branch.Word = "Warehouse";
@@ -366,7 +366,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.currency.SearchCondition = "";
             this.currency.Size = new System.Drawing.Size(354, 21);
             this.currency.TabIndex = 36;
-            this.currency.TextBoxWidth = 261;
+            this.currency.TextEditorWidth = 261;
             this.currency.Value = "";
             this.currency.ValueEquation = "";
             this.currency.Word = "Currency";
@@ -437,7 +437,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.account1.SearchCondition = "";
             this.account1.Size = new System.Drawing.Size(354, 21);
             this.account1.TabIndex = 4;
-            this.account1.TextBoxWidth = 261;
+            this.account1.TextEditorWidth = 261;
             this.account1.Value = "";
             this.account1.ValueEquation = "";
             this.account1.Word = "AccountingTransitAccount";
@@ -463,7 +463,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Total.SaveInField = "deferrablecreditcard";
             this.Total.Size = new System.Drawing.Size(247, 21);
             this.Total.TabIndex = 2;
-            this.Total.TextBoxWidth = 154;
+            this.Total.TextEditorWidth = 154;
             this.Total.UseGroupStartNumber = false;
             this.Total.Value = ((double)(0));
             this.Total.ValueEquation = "";
@@ -495,7 +495,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.note.SaveInField = "remarks";
             this.note.Size = new System.Drawing.Size(437, 21);
             this.note.TabIndex = 3;
-            this.note.TextBoxWidth = 368;
+            this.note.TextEditorWidth = 368;
             this.note.ValueEquation = "";
             this.note.Word = "Description";
             // 

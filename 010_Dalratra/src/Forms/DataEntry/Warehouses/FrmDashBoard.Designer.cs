@@ -134,7 +134,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.cbxOrdersDuration.Sorted = false;
             this.cbxOrdersDuration.SourceStatement = "";
             this.cbxOrdersDuration.TabIndex = 68;
-            this.cbxOrdersDuration.TextBoxWidth = 398;
+            this.cbxOrdersDuration.TextEditorWidth = 398;
             this.cbxOrdersDuration.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.cbxOrdersDuration.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cbxOrdersDuration.Word = "Period";
@@ -169,7 +169,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.vdtShamsiDateTo.Size = new System.Drawing.Size(194, 21);
             this.vdtShamsiDateTo.TabIndex = 67;
             this.vdtShamsiDateTo.Text = "Date";
-            this.vdtShamsiDateTo.TextBoxWidth = 143;
+            this.vdtShamsiDateTo.TextEditorWidth = 143;
             this.vdtShamsiDateTo.Value = new System.DateTime(2018, 3, 20, 0, 0, 0, 0);
             this.vdtShamsiDateTo.ValueEquation = "";
             this.vdtShamsiDateTo.Word = "To date";
@@ -192,7 +192,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.vdtShamsiDateFrom.Size = new System.Drawing.Size(194, 21);
             this.vdtShamsiDateFrom.TabIndex = 66;
             this.vdtShamsiDateFrom.Text = "Date";
-            this.vdtShamsiDateFrom.TextBoxWidth = 143;
+            this.vdtShamsiDateFrom.TextEditorWidth = 143;
             this.vdtShamsiDateFrom.Value = new System.DateTime(2018, 3, 20, 0, 0, 0, 0);
             this.vdtShamsiDateFrom.ValueEquation = "";
             this.vdtShamsiDateFrom.Word = "From date";
@@ -283,7 +283,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.cbxShowOrderKind.Sorted = false;
             this.cbxShowOrderKind.SourceStatement = "";
             this.cbxShowOrderKind.TabIndex = 1;
-            this.cbxShowOrderKind.TextBoxWidth = 256;
+            this.cbxShowOrderKind.TextEditorWidth = 256;
             this.cbxShowOrderKind.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             this.cbxShowOrderKind.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cbxShowOrderKind.Word = "Order kind";
@@ -313,7 +313,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.cbxMainTransfare.Sorted = false;
             this.cbxMainTransfare.SourceStatement = "";
             this.cbxMainTransfare.TabIndex = 0;
-            this.cbxMainTransfare.TextBoxWidth = 256;
+            this.cbxMainTransfare.TextEditorWidth = 256;
             this.cbxMainTransfare.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             this.cbxMainTransfare.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cbxMainTransfare.Word = "Main transfer";

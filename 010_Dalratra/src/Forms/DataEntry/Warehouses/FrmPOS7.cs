@@ -86,20 +86,20 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.TxNotes.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.TxNotes.Location = new System.Drawing.Point(10, 62);
             this.TxNotes.Size = new System.Drawing.Size(333, 21);
-            this.TxNotes.TextWidth = 264;
+            this.TxNotes.TextEditorWidth = 264;
             // 
             // SrhAgAccount
             // 
             this.SrhAgAccount.Location = new System.Drawing.Point(350, 215);
             this.SrhAgAccount.Size = new System.Drawing.Size(219, 21);
-            this.SrhAgAccount.TextWidth = 150;
+            this.SrhAgAccount.TextEditorWidth = 150;
             this.SrhAgAccount.Visible = false;
             // 
             // SrhCreditCard
             // 
             this.SrhCreditCard.Location = new System.Drawing.Point(564, 189);
             this.SrhCreditCard.Size = new System.Drawing.Size(115, 21);
-            this.SrhCreditCard.TextWidth = 46;
+            this.SrhCreditCard.TextEditorWidth = 46;
             // 
             // SrhCostCenter
             // 
@@ -213,7 +213,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbNetTotal.Font = new System.Drawing.Font("Tahoma", 22F, System.Drawing.FontStyle.Bold);
             this.NmbNetTotal.Location = new System.Drawing.Point(562, 393);
             this.NmbNetTotal.Size = new System.Drawing.Size(217, 43);
-            this.NmbNetTotal.TextWidth = 211;
+            this.NmbNetTotal.TextEditorWidth = 211;
             // 
             // LpDiscRatio
             // 
@@ -232,13 +232,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.NmbDisc.Location = new System.Drawing.Point(562, 286);
             this.NmbDisc.Size = new System.Drawing.Size(125, 21);
-            this.NmbDisc.TextWidth = 119;
+            this.NmbDisc.TextEditorWidth = 119;
             // 
             // NmbDs
             // 
             this.NmbDs.Location = new System.Drawing.Point(562, 139);
             this.NmbDs.Size = new System.Drawing.Size(217, 21);
-            this.NmbDs.TextWidth = 132;
+            this.NmbDs.TextEditorWidth = 132;
             this.NmbDs.Visible = false;
             // 
             // NmbTotal
@@ -246,28 +246,28 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbTotal.Font = new System.Drawing.Font("Tahoma", 8.5F, System.Drawing.FontStyle.Bold);
             this.NmbTotal.Location = new System.Drawing.Point(562, 222);
             this.NmbTotal.Size = new System.Drawing.Size(217, 21);
-            this.NmbTotal.TextWidth = 166;
+            this.NmbTotal.TextEditorWidth = 166;
             // 
             // NmbLcTax
             // 
             this.NmbLcTax.Font = new System.Drawing.Font("Tahoma", 8.5F, System.Drawing.FontStyle.Bold);
             this.NmbLcTax.Location = new System.Drawing.Point(562, 247);
             this.NmbLcTax.Size = new System.Drawing.Size(217, 21);
-            this.NmbLcTax.TextWidth = 166;
+            this.NmbLcTax.TextEditorWidth = 166;
             // 
             // NmbEx
             // 
             this.NmbEx.Font = new System.Drawing.Font("Tahoma", 8.5F, System.Drawing.FontStyle.Bold);
             this.NmbEx.Location = new System.Drawing.Point(342, 457);
             this.NmbEx.Size = new System.Drawing.Size(217, 21);
-            this.NmbEx.TextWidth = 166;
+            this.NmbEx.TextEditorWidth = 166;
             this.NmbEx.Visible = false;
             // 
             // NmbRent
             // 
             this.NmbRent.Location = new System.Drawing.Point(562, 338);
             this.NmbRent.Size = new System.Drawing.Size(217, 21);
-            this.NmbRent.TextWidth = 166;
+            this.NmbRent.TextEditorWidth = 166;
             // 
             // BtOpenCash
             // 
@@ -278,7 +278,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.NmbDownPayment.Location = new System.Drawing.Point(562, 312);
             this.NmbDownPayment.Size = new System.Drawing.Size(217, 21);
-            this.NmbDownPayment.TextWidth = 166;
+            this.NmbDownPayment.TextEditorWidth = 166;
             // 
             // TxBlnce
             // 

@@ -107,7 +107,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             txtName.Size = new Size(295, 21);
             txtName.TabIndex = 12;
             txtName.Text = Localization.StringTable.GetString2(215796);
-            txtName.TextBoxWidth = 289;
+            txtName.TextEditorWidth = 289;
             txtName.Value = Localization.StringTable.GetString2(215796);
             txtName.Word = Localization.StringTable.GetString2(19210);
             //
@@ -127,7 +127,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             txtEName.Size = new Size(295, 21);
             txtEName.TabIndex = 13;
             txtEName.Text = Localization.StringTable.GetString2(156646);
-            txtEName.TextBoxWidth = 289;
+            txtEName.TextEditorWidth = 289;
             txtEName.Value = Localization.StringTable.GetString2(156646);
             txtEName.Word = Localization.StringTable.GetString2(19254);
             //
@@ -149,7 +149,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             txtNotes.SaveInField = Localization.StringTable.GetString2(13206);
             txtNotes.Size = new Size(432, 60);
             txtNotes.TabIndex = 14;
-            txtNotes.TextBoxWidth = 315;
+            txtNotes.TextEditorWidth = 315;
             txtNotes.Value = "";
             txtNotes.Word = Localization.StringTable.GetString2(13206);
             //
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             numPeriod.Size = new Size(199, 21);
             numPeriod.TabIndex = 15;
             numPeriod.TextAlign = HorizontalAlignment.Center;
-            numPeriod.TextBoxWidth = 193;
+            numPeriod.TextEditorWidth = 193;
             numPeriod.Value = "";
             numPeriod.Word = Localization.StringTable.GetString2(144908);
             //

@@ -193,7 +193,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.ReceiverSearch.TabIndex = 8;
             this.ReceiverSearch.TabStop = false;
             this.ReceiverSearch.Text = "";
-            this.ReceiverSearch.TextBoxWidth = 108;
+            this.ReceiverSearch.TextEditorWidth = 108;
             this.ReceiverSearch.Value = "";
             this.ReceiverSearch.ValueEquation = "";
             this.ReceiverSearch.Word = "Currency";
@@ -225,7 +225,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.ExtraNumber.Size =  new System.Drawing.Size(123, 21);
             this.ExtraNumber.TabIndex = 9;
             this.ExtraNumber.TabStop = false;
-            this.ExtraNumber.TextBoxWidth = 72;
+            this.ExtraNumber.TextEditorWidth = 72;
             this.ExtraNumber.UseGroupStartNumber = false;
             this.ExtraNumber.Value = 0d;
             this.ExtraNumber.ValueEquation = "";
@@ -249,7 +249,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.CmbForVat.Sorted = false;
             this.CmbForVat.TabIndex = 6;
             this.CmbForVat.TabStop = false;
-            this.CmbForVat.TextBoxWidth = 70;
+            this.CmbForVat.TextEditorWidth = 70;
             // 
             // DtPrintDate
             // 
@@ -272,7 +272,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.DtPrintDate.TabIndex = 7;
             this.DtPrintDate.TabStop = false;
             this.DtPrintDate.Text = "";
-            this.DtPrintDate.TextBoxWidth = 86;
+            this.DtPrintDate.TextEditorWidth = 86;
             this.DtPrintDate.Value =  new System.DateTime(2022, 7, 18, 0, 0, 0, 0);
             this.DtPrintDate.ValueEquation = "";
             this.DtPrintDate.Word = "Date";
@@ -303,7 +303,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.xtrDataNumber1.TabIndex = 10;
             this.xtrDataNumber1.TabStop = false;
             this.xtrDataNumber1.Text = "";
-            this.xtrDataNumber1.TextBoxWidth = 84;
+            this.xtrDataNumber1.TextEditorWidth = 84;
             this.xtrDataNumber1.UseGroupStartNumber = true;
             this.xtrDataNumber1.Value = 1d;
             this.xtrDataNumber1.ValueEquation = "";
@@ -329,7 +329,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.InDate.TabIndex = 11;
             this.InDate.TabStop = false;
             this.InDate.Text = "";
-            this.InDate.TextBoxWidth = 79;
+            this.InDate.TextEditorWidth = 79;
             this.InDate.Value =  new System.DateTime(2022, 7, 18, 0, 0, 0, 0);
             this.InDate.ValueEquation = "";
             this.InDate.Word = "InDate";
@@ -356,7 +356,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhStore.TabIndex = 13;
             this.SrhStore.TabStop = false;
             this.SrhStore.Text = "";
-            this.SrhStore.TextBoxWidth = 125;
+            this.SrhStore.TextEditorWidth = 125;
             this.SrhStore.Value = "";
             this.SrhStore.ValueEquation = "";
             this.SrhStore.Word = "INSTORE";
@@ -395,7 +395,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.TxNote3.Size =  new System.Drawing.Size(204, 21);
             this.TxNote3.TabIndex = 25;
             this.TxNote3.TabStop = false;
-            this.TxNote3.TextBoxWidth = 143;
+            this.TxNote3.TextEditorWidth = 143;
             this.TxNote3.ValueEquation = "";
             this.TxNote3.Visible = false;
             this.TxNote3.Word = "Note3";
@@ -420,7 +420,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.TxNote2.SaveInField = "TRADNAME2";
             this.TxNote2.Size =  new System.Drawing.Size(220, 21);
             this.TxNote2.TabIndex = 23;
-            this.TxNote2.TextBoxWidth = 159;
+            this.TxNote2.TextEditorWidth = 159;
             this.TxNote2.ValueEquation = "";
             this.TxNote2.Visible = false;
             this.TxNote2.Word = "Note2";
@@ -446,7 +446,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.TxNotes.Size =  new System.Drawing.Size(425, 21);
             this.TxNotes.TabIndex = 7;
             this.TxNotes.TabStop = false;
-            this.TxNotes.TextBoxWidth = 359;
+            this.TxNotes.TextEditorWidth = 359;
             this.TxNotes.ValueEquation = "";
             this.TxNotes.Word = "Notes";
             // 
@@ -473,7 +473,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhAgAccount.TabIndex = 6;
             this.SrhAgAccount.TabStop = false;
             this.SrhAgAccount.Text = "";
-            this.SrhAgAccount.TextBoxWidth = 198;
+            this.SrhAgAccount.TextEditorWidth = 198;
             this.SrhAgAccount.Value = "";
             this.SrhAgAccount.ValueEquation = "";
             this.SrhAgAccount.Word = "AgAccount";
@@ -500,7 +500,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhCreditCard.Size =  new System.Drawing.Size(184, 21);
             this.SrhCreditCard.TabIndex = 5;
             this.SrhCreditCard.Text = "";
-            this.SrhCreditCard.TextBoxWidth = 115;
+            this.SrhCreditCard.TextEditorWidth = 115;
             this.SrhCreditCard.Value = "";
             this.SrhCreditCard.ValueEquation = "";
             this.SrhCreditCard.Word = "Card2";
@@ -528,7 +528,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhCostCenter.TabIndex = 2;
             this.SrhCostCenter.TabStop = false;
             this.SrhCostCenter.Text = "";
-            this.SrhCostCenter.TextBoxWidth = 176;
+            this.SrhCostCenter.TextEditorWidth = 176;
             this.SrhCostCenter.Value = "";
             this.SrhCostCenter.ValueEquation = "";
             this.SrhCostCenter.Word = "CostCenter";
@@ -562,7 +562,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.CmbPayMethod.SourceStatement = "";
             this.CmbPayMethod.TabIndex = 4;
             this.CmbPayMethod.TabStop = false;
-            this.CmbPayMethod.TextBoxWidth = 98;
+            this.CmbPayMethod.TextEditorWidth = 98;
             this.CmbPayMethod.ValueMemberType =  XtrValueMemberType.Number;
             this.CmbPayMethod.ValueType =  XtrComboValueType.ValueMember;
             this.CmbPayMethod.Word = "PayCondition";
@@ -595,7 +595,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbOrderNumber.TabIndex = 1;
             this.NmbOrderNumber.TabStop = false;
             this.NmbOrderNumber.Text = "";
-            this.NmbOrderNumber.TextBoxWidth = 79;
+            this.NmbOrderNumber.TextEditorWidth = 79;
             this.NmbOrderNumber.UseGroupStartNumber = false;
             this.NmbOrderNumber.Value = 1d;
             this.NmbOrderNumber.ValueEquation = "";
@@ -629,7 +629,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.CmbTables.SourceStatement = "";
             this.CmbTables.TabIndex = 2;
             this.CmbTables.TabStop = false;
-            this.CmbTables.TextBoxWidth = 126;
+            this.CmbTables.TextEditorWidth = 126;
             this.CmbTables.ValueMemberType =  XtrValueMemberType.String;
             this.CmbTables.ValueType =  XtrComboValueType.Text;
             this.CmbTables.Visible = false;
@@ -663,7 +663,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.TxBlnce.TabIndex = 31;
             this.TxBlnce.TabStop = false;
             this.TxBlnce.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.TxBlnce.TextBoxWidth = 116;
+            this.TxBlnce.TextEditorWidth = 116;
             this.TxBlnce.UseGroupStartNumber = false;
             this.TxBlnce.Value = 0d;
             this.TxBlnce.ValueEquation = "";
@@ -703,7 +703,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhAgent.Size =  new System.Drawing.Size(267, 21);
             this.SrhAgent.TabIndex = 3;
             this.SrhAgent.Text = "";
-            this.SrhAgent.TextBoxWidth = 198;
+            this.SrhAgent.TextEditorWidth = 198;
             this.SrhAgent.Value = "";
             this.SrhAgent.ValueEquation = "";
             this.SrhAgent.Word = "AGENT";
@@ -783,7 +783,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbNetTotal.TabIndex = 21;
             this.NmbNetTotal.TabStop = false;
             this.NmbNetTotal.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbNetTotal.TextBoxWidth = 215;
+            this.NmbNetTotal.TextEditorWidth = 215;
             this.NmbNetTotal.UseGroupStartNumber = false;
             this.NmbNetTotal.Value = 0d;
             this.NmbNetTotal.ValueEquation = "";
@@ -827,7 +827,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NbDiscRatio.Size =  new System.Drawing.Size(89, 21);
             this.NbDiscRatio.TabIndex = 20;
             this.NbDiscRatio.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NbDiscRatio.TextBoxWidth = 83;
+            this.NbDiscRatio.TextEditorWidth = 83;
             this.NbDiscRatio.UseGroupStartNumber = false;
             this.NbDiscRatio.Value = 0d;
             this.NbDiscRatio.ValueEquation = "";
@@ -872,7 +872,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbDisc.Size =  new System.Drawing.Size(109, 21);
             this.NmbDisc.TabIndex = 19;
             this.NmbDisc.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbDisc.TextBoxWidth = 103;
+            this.NmbDisc.TextEditorWidth = 103;
             this.NmbDisc.UseGroupStartNumber = false;
             this.NmbDisc.Value = 0d;
             this.NmbDisc.ValueEquation = "";
@@ -909,7 +909,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbDs.TabIndex = 17;
             this.NmbDs.TabStop = false;
             this.NmbDs.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbDs.TextBoxWidth = 147;
+            this.NmbDs.TextEditorWidth = 147;
             this.NmbDs.UseGroupStartNumber = false;
             this.NmbDs.Value = 0d;
             this.NmbDs.ValueEquation = "";
@@ -943,7 +943,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbTotal.TabIndex = 8;
             this.NmbTotal.TabStop = false;
             this.NmbTotal.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbTotal.TextBoxWidth = 151;
+            this.NmbTotal.TextEditorWidth = 151;
             this.NmbTotal.UseGroupStartNumber = false;
             this.NmbTotal.Value = 0d;
             this.NmbTotal.ValueEquation = "";
@@ -977,7 +977,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbLcTax.TabIndex = 16;
             this.NmbLcTax.TabStop = false;
             this.NmbLcTax.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbLcTax.TextBoxWidth = 93;
+            this.NmbLcTax.TextEditorWidth = 93;
             this.NmbLcTax.UseGroupStartNumber = false;
             this.NmbLcTax.Value = 0d;
             this.NmbLcTax.ValueEquation = "";
@@ -1011,7 +1011,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbEx.TabIndex = 15;
             this.NmbEx.TabStop = false;
             this.NmbEx.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbEx.TextBoxWidth = 151;
+            this.NmbEx.TextEditorWidth = 151;
             this.NmbEx.UseGroupStartNumber = false;
             this.NmbEx.Value = 0d;
             this.NmbEx.ValueEquation = "";
@@ -1045,7 +1045,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbRent.TabIndex = 24;
             this.NmbRent.TabStop = false;
             this.NmbRent.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbRent.TextBoxWidth = 172;
+            this.NmbRent.TextEditorWidth = 172;
             this.NmbRent.UseGroupStartNumber = false;
             this.NmbRent.Value = 0d;
             this.NmbRent.ValueEquation = "";
@@ -1090,7 +1090,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbDownPayment.Size =  new System.Drawing.Size(202, 21);
             this.NmbDownPayment.TabIndex = 1;
             this.NmbDownPayment.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbDownPayment.TextBoxWidth = 173;
+            this.NmbDownPayment.TextEditorWidth = 173;
             this.NmbDownPayment.UseGroupStartNumber = false;
             this.NmbDownPayment.Value = 0d;
             this.NmbDownPayment.ValueEquation = "";
@@ -1194,7 +1194,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.xtrDataDate1.Size =  new System.Drawing.Size(244, 21);
             this.xtrDataDate1.TabIndex = 50;
             this.xtrDataDate1.Text = "";
-            this.xtrDataDate1.TextBoxWidth = 159;
+            this.xtrDataDate1.TextEditorWidth = 159;
             this.xtrDataDate1.Value =  new System.DateTime(2022, 7, 18, 0, 0, 0, 0);
             this.xtrDataDate1.ValueEquation = "";
             this.xtrDataDate1.Visible = false;
@@ -1227,7 +1227,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbRound.TabIndex = 51;
             this.NmbRound.TabStop = false;
             this.NmbRound.TextAlign =  System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbRound.TextBoxWidth = 173;
+            this.NmbRound.TextEditorWidth = 173;
             this.NmbRound.UseGroupStartNumber = false;
             this.NmbRound.Value = 0d;
             this.NmbRound.ValueEquation = "";
@@ -1256,7 +1256,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.SrhList.TabIndex = 52;
             this.SrhList.TabStop = false;
             this.SrhList.Text = "";
-            this.SrhList.TextBoxWidth = 104;
+            this.SrhList.TextEditorWidth = 104;
             this.SrhList.Value = "";
             this.SrhList.ValueEquation = "";
             this.SrhList.Visible = false;
@@ -1316,7 +1316,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.ExtraSearchOne.Size =  new System.Drawing.Size(179, 21);
             this.ExtraSearchOne.TabIndex = 56;
             this.ExtraSearchOne.Text = "";
-            this.ExtraSearchOne.TextBoxWidth = 110;
+            this.ExtraSearchOne.TextEditorWidth = 110;
             this.ExtraSearchOne.Value = "";
             this.ExtraSearchOne.ValueEquation = "";
             this.ExtraSearchOne.Visible = false;
@@ -1343,7 +1343,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.ExtraSearchTwo.Size =  new System.Drawing.Size(179, 21);
             this.ExtraSearchTwo.TabIndex = 55;
             this.ExtraSearchTwo.Text = "";
-            this.ExtraSearchTwo.TextBoxWidth = 110;
+            this.ExtraSearchTwo.TextEditorWidth = 110;
             this.ExtraSearchTwo.Value = "";
             this.ExtraSearchTwo.ValueEquation = "";
             this.ExtraSearchTwo.Visible = false;

@@ -707,7 +707,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.txtCheckingAmount.SaveInField = "";
             this.txtCheckingAmount.Size = new System.Drawing.Size(264, 21);
             this.txtCheckingAmount.TabIndex = 3;
-            this.txtCheckingAmount.TextBoxWidth = 201;
+            this.txtCheckingAmount.TextEditorWidth = 201;
             this.txtCheckingAmount.UseGroupStartNumber = false;
             this.txtCheckingAmount.Value = 0D;
             this.txtCheckingAmount.ValueEquation = "";
@@ -728,7 +728,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.numQuantity.SaveInField = "";
             this.numQuantity.Size = new System.Drawing.Size(264, 21);
             this.numQuantity.TabIndex = 4;
-            this.numQuantity.TextBoxWidth = 201;
+            this.numQuantity.TextEditorWidth = 201;
             this.numQuantity.Word = "Amount";
             this.numQuantity.ValueChanged += new System.EventHandler(this.numQuantity_ValueChanged);
             // 
@@ -758,7 +758,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.cboPrice.Sorted = false;
             this.cboPrice.SourceStatement = "";
             this.cboPrice.TabIndex = 5;
-            this.cboPrice.TextBoxWidth = 224;
+            this.cboPrice.TextEditorWidth = 224;
             this.cboPrice.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.cboPrice.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cboPrice.Word = "NumPrice";

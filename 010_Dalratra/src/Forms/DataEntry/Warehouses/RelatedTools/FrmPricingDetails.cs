@@ -135,7 +135,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             qryFILCOD.Size = new Size(344, 21);
             qryFILCOD.TabIndex = 3;
             qryFILCOD.Text = "";
-            qryFILCOD.TextWidth = 227;
+            qryFILCOD.TextEditorWidth = 227;
             qryFILCOD.Value = "";
             qryFILCOD.ValueEquation = "";
             qryFILCOD.Word = "";
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             qropry_DocType.Size = new Size(344, 21);
             qropry_DocType.TabIndex = 4;
             qropry_DocType.Text = "";
-            qropry_DocType.TextWidth = 227;
+            qropry_DocType.TextEditorWidth = 227;
             qropry_DocType.Value = "";
             qropry_DocType.ValueEquation = "";
             qropry_DocType.Word = "";
@@ -187,7 +187,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             qropry_BranchId.Size = new Size(344, 21);
             qropry_BranchId.TabIndex = 5;
             qropry_BranchId.Text = "";
-            qropry_BranchId.TextWidth = 227;
+            qropry_BranchId.TextEditorWidth = 227;
             qropry_BranchId.Value = "";
             qropry_BranchId.ValueEquation = "";
             qropry_BranchId.Word = "";
@@ -253,7 +253,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             qropry_code.Size = new Size(344, 21);
             qropry_code.TabIndex = 9;
             qropry_code.Text = "";
-            qropry_code.TextWidth = 227;
+            qropry_code.TextEditorWidth = 227;
             qropry_code.Value = "";
             qropry_code.ValueEquation = "";
             qropry_code.Word = "";

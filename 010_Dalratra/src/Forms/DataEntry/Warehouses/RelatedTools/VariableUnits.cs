@@ -132,7 +132,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.ContTo.DefaultValue = 0D;
             this.ContTo.FormatCostom = "V";
             this.ContTo.FormatType = IFormatetype.Custom;
-            this.ContTo.Guide = "shad";
+            this.ContTo.Id = "shad";
             this.ContTo.IsNeeded = true;
             this.ContTo.IsUnique = true;
             this.ContTo.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -145,7 +145,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.ContTo.SaveInField = "TTID";
             this.ContTo.Size = new System.Drawing.Size(234, 21);
             this.ContTo.TabIndex = 4;
-            this.ContTo.TextBoxWidth = 165;
+            this.ContTo.TextEditorWidth = 165;
             this.ContTo.UseGroupStartNumber = false;
             this.ContTo.Value = 0D;
             this.ContTo.ValueEquation = "";
@@ -156,7 +156,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.NameUnit.ActivateAltAction = false;
             this.NameUnit.CharsList = "";
             this.NameUnit.ClearOnNew = true;
-            this.NameUnit.Guide = "dboy";
+            this.NameUnit.Id = "dboy";
             this.NameUnit.IsNeeded = true;
             this.NameUnit.IsUnique = false;
             this.NameUnit.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -169,7 +169,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.NameUnit.SaveInField = "ModelName";
             this.NameUnit.Size = new System.Drawing.Size(359, 21);
             this.NameUnit.TabIndex = 5;
-            this.NameUnit.TextBoxWidth = 290;
+            this.NameUnit.TextEditorWidth = 290;
             this.NameUnit.ValueEquation = "";
             this.NameUnit.Word = "ModelName";
             //////////
@@ -185,7 +185,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.AlterNative.FormToOpen = null;
             this.AlterNative.FormToOpenKey = "";
             this.AlterNative.FullSearch = false;
-            this.AlterNative.Guide = "";
+            this.AlterNative.Id = "";
             this.AlterNative.IsNeeded = true;
             this.AlterNative.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
             this.AlterNative.LabelWord = "UnitAlterNativeID";
@@ -199,7 +199,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.AlterNative.SortColumns = false;
             this.AlterNative.SourceStatement = "";
             this.AlterNative.TabIndex = 6;
-            this.AlterNative.TextBoxWidth = 185;
+            this.AlterNative.TextEditorWidth = 185;
             this.AlterNative.ValueMemberType = XtrValueMemberType.Number;
             this.AlterNative.ValueType = XtrComboValueType.ValueMember;
             this.AlterNative.Word = "UnitAlterNativeID";
@@ -209,7 +209,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.CodeUnitAlter.ActivateAltAction = false;
             this.CodeUnitAlter.CharsList = "";
             this.CodeUnitAlter.ClearOnNew = true;
-            this.CodeUnitAlter.Guide = "CAC";
+            this.CodeUnitAlter.Id = "CAC";
             this.CodeUnitAlter.IsNeeded = false;
             this.CodeUnitAlter.IsUnique = false;
             this.CodeUnitAlter.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -222,7 +222,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.CodeUnitAlter.SaveInField = "CodUnitAlter";
             this.CodeUnitAlter.Size = new System.Drawing.Size(359, 21);
             this.CodeUnitAlter.TabIndex = 5;
-            this.CodeUnitAlter.TextBoxWidth = 290;
+            this.CodeUnitAlter.TextEditorWidth = 290;
             this.CodeUnitAlter.ValueEquation = "";
             this.CodeUnitAlter.Word = "CodUnitAlter";
             //////////
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.CodeUnit.ActivateAltAction = false;
             this.CodeUnit.CharsList = "";
             this.CodeUnit.ClearOnNew = true;
-            this.CodeUnit.Guide = "code";
+            this.CodeUnit.Id = "code";
             this.CodeUnit.IsNeeded = false;
             this.CodeUnit.IsUnique = false;
             this.CodeUnit.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -244,7 +244,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.CodeUnit.SaveInField = "codeScan";
             this.CodeUnit.Size = new System.Drawing.Size(359, 21);
             this.CodeUnit.TabIndex = 5;
-            this.CodeUnit.TextBoxWidth = 290;
+            this.CodeUnit.TextEditorWidth = 290;
             this.CodeUnit.ValueEquation = "";
             this.CodeUnit.Word = "codeScan";
             //////////
@@ -259,7 +259,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.CoefUnit.DefaultValue = 1D;
             this.CoefUnit.FormatCostom = "V";
             this.CoefUnit.FormatType = IFormatetype.Quantity;
-            this.CoefUnit.Guide = "AAC";
+            this.CoefUnit.Id = "AAC";
             this.CoefUnit.IsNeeded = true;
             this.CoefUnit.IsUnique = false;
             this.CoefUnit.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -272,7 +272,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.CoefUnit.SaveInField = "CoefUnit";
             this.CoefUnit.Size = new System.Drawing.Size(267, 21);
             this.CoefUnit.TabIndex = 4;
-            this.CoefUnit.TextBoxWidth = 198;
+            this.CoefUnit.TextEditorWidth = 198;
             this.CoefUnit.UseGroupStartNumber = false;
             this.CoefUnit.Value = 0D;
             this.CoefUnit.ValueEquation = "";
@@ -283,7 +283,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.Extra.ActivateAltAction = false;
             this.Extra.CharsList = "";
             this.Extra.ClearOnNew = true;
-            this.Extra.Guide = "highr";
+            this.Extra.Id = "highr";
             this.Extra.IsNeeded = false;
             this.Extra.IsUnique = false;
             this.Extra.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -297,7 +297,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.Extra.SaveInField = "Extra";
             this.Extra.Size = new System.Drawing.Size(422, 54);
             this.Extra.TabIndex = 5;
-            this.Extra.TextBoxWidth = 353;
+            this.Extra.TextEditorWidth = 353;
             this.Extra.ValueEquation = "";
             this.Extra.Word = "Extra";
             //////////
@@ -312,7 +312,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.LengthUnit.DefaultValue = 0D;
             this.LengthUnit.FormatCostom = "V";
             this.LengthUnit.FormatType = IFormatetype.Quantity;
-            this.LengthUnit.Guide = "alsk";
+            this.LengthUnit.Id = "alsk";
             this.LengthUnit.IsNeeded = false;
             this.LengthUnit.IsUnique = false;
             this.LengthUnit.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -325,7 +325,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.LengthUnit.SaveInField = "LengthUnit";
             this.LengthUnit.Size = new System.Drawing.Size(267, 21);
             this.LengthUnit.TabIndex = 4;
-            this.LengthUnit.TextBoxWidth = 198;
+            this.LengthUnit.TextEditorWidth = 198;
             this.LengthUnit.UseGroupStartNumber = false;
             this.LengthUnit.Value = 0D;
             this.LengthUnit.ValueEquation = "";
@@ -342,7 +342,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.HeightySize.DefaultValue = 0D;
             this.HeightySize.FormatCostom = "V";
             this.HeightySize.FormatType = IFormatetype.Quantity;
-            this.HeightySize.Guide = "sdds";
+            this.HeightySize.Id = "sdds";
             this.HeightySize.IsNeeded = false;
             this.HeightySize.IsUnique = false;
             this.HeightySize.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -355,7 +355,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.HeightySize.SaveInField = "HeightySize";
             this.HeightySize.Size = new System.Drawing.Size(230, 21);
             this.HeightySize.TabIndex = 7;
-            this.HeightySize.TextBoxWidth = 161;
+            this.HeightySize.TextEditorWidth = 161;
             this.HeightySize.UseGroupStartNumber = false;
             this.HeightySize.Value = 0D;
             this.HeightySize.ValueEquation = "";
@@ -372,7 +372,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.WidhthSize.DefaultValue = 0D;
             this.WidhthSize.FormatCostom = "V";
             this.WidhthSize.FormatType = IFormatetype.Quantity;
-            this.WidhthSize.Guide = "EFED";
+            this.WidhthSize.Id = "EFED";
             this.WidhthSize.IsNeeded = false;
             this.WidhthSize.IsUnique = false;
             this.WidhthSize.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -385,7 +385,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.WidhthSize.SaveInField = "WidhthSize";
             this.WidhthSize.Size = new System.Drawing.Size(230, 21);
             this.WidhthSize.TabIndex = 8;
-            this.WidhthSize.TextBoxWidth = 161;
+            this.WidhthSize.TextEditorWidth = 161;
             this.WidhthSize.UseGroupStartNumber = false;
             this.WidhthSize.Value = 0D;
             this.WidhthSize.ValueEquation = "";
@@ -402,7 +402,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.WeightSize.DefaultValue = 0D;
             this.WeightSize.FormatCostom = "V";
             this.WeightSize.FormatType = IFormatetype.Quantity;
-            this.WeightSize.Guide = "ssff";
+            this.WeightSize.Id = "ssff";
             this.WeightSize.IsNeeded = false;
             this.WeightSize.IsUnique = false;
             this.WeightSize.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -415,7 +415,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.WeightSize.SaveInField = "WeightSize";
             this.WeightSize.Size = new System.Drawing.Size(230, 21);
             this.WeightSize.TabIndex = 9;
-            this.WeightSize.TextBoxWidth = 155;
+            this.WeightSize.TextEditorWidth = 155;
             this.WeightSize.UseGroupStartNumber = false;
             this.WeightSize.Value = 0D;
             this.WeightSize.ValueEquation = "";
@@ -432,7 +432,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.HighLevel.DefaultValue = 0D;
             this.HighLevel.FormatCostom = "V";
             this.HighLevel.FormatType = IFormatetype.Quantity;
-            this.HighLevel.Guide = "gghn";
+            this.HighLevel.Id = "gghn";
             this.HighLevel.IsNeeded = false;
             this.HighLevel.IsUnique = false;
             this.HighLevel.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -445,7 +445,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.HighLevel.SaveInField = "HighLevel";
             this.HighLevel.Size = new System.Drawing.Size(230, 21);
             this.HighLevel.TabIndex = 10;
-            this.HighLevel.TextBoxWidth = 161;
+            this.HighLevel.TextEditorWidth = 161;
             this.HighLevel.UseGroupStartNumber = false;
             this.HighLevel.Value = 0D;
             this.HighLevel.ValueEquation = "";
@@ -462,7 +462,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.MiddleLevel.DefaultValue = 0D;
             this.MiddleLevel.FormatCostom = "V";
             this.MiddleLevel.FormatType = IFormatetype.Quantity;
-            this.MiddleLevel.Guide = "ssas";
+            this.MiddleLevel.Id = "ssas";
             this.MiddleLevel.IsNeeded = false;
             this.MiddleLevel.IsUnique = false;
             this.MiddleLevel.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -475,7 +475,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.MiddleLevel.SaveInField = "MiddleLevel";
             this.MiddleLevel.Size = new System.Drawing.Size(230, 21);
             this.MiddleLevel.TabIndex = 11;
-            this.MiddleLevel.TextBoxWidth = 161;
+            this.MiddleLevel.TextEditorWidth = 161;
             this.MiddleLevel.UseGroupStartNumber = false;
             this.MiddleLevel.Value = 0D;
             this.MiddleLevel.ValueEquation = "";
@@ -492,7 +492,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.ZimmerLevel.DefaultValue = 0D;
             this.ZimmerLevel.FormatCostom = "V";
             this.ZimmerLevel.FormatType = IFormatetype.Quantity;
-            this.ZimmerLevel.Guide = "iki";
+            this.ZimmerLevel.Id = "iki";
             this.ZimmerLevel.IsNeeded = false;
             this.ZimmerLevel.IsUnique = false;
             this.ZimmerLevel.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -505,7 +505,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.ZimmerLevel.SaveInField = "ZimmerLevel";
             this.ZimmerLevel.Size = new System.Drawing.Size(230, 21);
             this.ZimmerLevel.TabIndex = 12;
-            this.ZimmerLevel.TextBoxWidth = 161;
+            this.ZimmerLevel.TextEditorWidth = 161;
             this.ZimmerLevel.UseGroupStartNumber = false;
             this.ZimmerLevel.Value = 0D;
             this.ZimmerLevel.ValueEquation = "";
@@ -522,7 +522,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.NLevels.DefaultValue = 0D;
             this.NLevels.FormatCostom = "V";
             this.NLevels.FormatType = IFormatetype.Quantity;
-            this.NLevels.Guide = "wqjgg";
+            this.NLevels.Id = "wqjgg";
             this.NLevels.IsNeeded = false;
             this.NLevels.IsUnique = false;
             this.NLevels.Keyboard = KeyboardOptions.Numbers_AutoCodeSpecial;
@@ -535,7 +535,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.NLevels.SaveInField = "NLevels";
             this.NLevels.Size = new System.Drawing.Size(230, 21);
             this.NLevels.TabIndex = 13;
-            this.NLevels.TextBoxWidth = 158;
+            this.NLevels.TextEditorWidth = 158;
             this.NLevels.UseGroupStartNumber = false;
             this.NLevels.Value = 0D;
             this.NLevels.ValueEquation = "";
@@ -543,7 +543,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             //////////
             // LenghtLabel
             //////////
-            this.LenghtLabel.Guide = "";
+            this.LenghtLabel.Id = "";
             this.LenghtLabel.Location = new System.Drawing.Point(455, 41);
             this.LenghtLabel.Name = "LenghtLabel";
             this.LenghtLabel.Size = new System.Drawing.Size(231, 21);
@@ -556,7 +556,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             //////////
             this.UnitSample.CommandKey = "";
             this.UnitSample.DefaultValue = false;
-            this.UnitSample.Guide = "19fbe";
+            this.UnitSample.Id = "19fbe";
             this.UnitSample.Location = new System.Drawing.Point(295, 165);
             this.UnitSample.Name = "UnitSample";
             this.UnitSample.SaveInField = "IsSample";
