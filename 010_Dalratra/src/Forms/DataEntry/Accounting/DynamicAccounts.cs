@@ -107,7 +107,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 			this.txtName.SaveInField = "Name";
 			this.txtName.Size = new System.Drawing.Size(503, 21);
 			this.txtName.TabIndex = 4;
-			this.txtName.TextWidth = 364;
+			this.txtName.TextEditorWidth = 364;
 			this.txtName.ValueEquation = "";
 			this.txtName.Word = "Name";
 			// 
@@ -129,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 			this.cmbXDepartments.Sorted = false;
 			this.cmbXDepartments.TabIndex = 0;
 			this.cmbXDepartments.TabStop = false;
-			this.cmbXDepartments.TextWidth = 120;
+			this.cmbXDepartments.TextEditorWidth = 120;
 			// 
 			// txtParentAccountName
 			// 
@@ -151,7 +151,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 			this.txtParentAccountName.SaveInField = "ParentAccount";
 			this.txtParentAccountName.Size = new System.Drawing.Size(503, 21);
 			this.txtParentAccountName.TabIndex = 3;
-			this.txtParentAccountName.TextWidth = 364;
+			this.txtParentAccountName.TextEditorWidth = 364;
 			this.txtParentAccountName.ValueEquation = "";
 			this.txtParentAccountName.Word = "ParentAccount";
 			// 
@@ -173,7 +173,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 			this.txtCode.SaveInField = "Code";
 			this.txtCode.Size = new System.Drawing.Size(250, 21);
 			this.txtCode.TabIndex = 1;
-			this.txtCode.TextWidth = 133;
+			this.txtCode.TextEditorWidth = 133;
 			this.txtCode.ValueEquation = "";
 			this.txtCode.Word = "Code";
 			// 
@@ -203,7 +203,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 			this.CmbAcType.Sorted = false;
 			this.CmbAcType.SourceStatement = "";
 			this.CmbAcType.TabIndex = 2;
-			this.CmbAcType.TextWidth = 149;
+			this.CmbAcType.TextEditorWidth = 149;
 			this.CmbAcType.ValueMemberType = XtrValueMemberType.Number;
 			this.CmbAcType.ValueType = XtrComboValueType.ValueMember;
 			this.CmbAcType.Word = "Purpose";

@@ -314,27 +314,27 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.SecurityProgramCombo.FormatInfo = null;
             this.SecurityProgramCombo.FormatString = "";
             this.SecurityProgramCombo.FormattingEnabled = false;
-            this.SecurityProgramCombo.Guid = "00000000-0000-0000-0000-000000000001";
+            this.SecurityProgramCombo.Id = "00000000-0000-0000-0000-000000000001";
             this.SecurityProgramCombo.ItemHeight = 23;
             this.SecurityProgramCombo.KeyField = "SecurityKey";
-            this.SecurityProgramCombo.LabelWord = "SecurityProgram";
+            this.SecurityProgramCombo.LabelText = "SecurityProgram";
             this.SecurityProgramCombo.Location = new System.Drawing.Point(241, 9);
             this.SecurityProgramCombo.Name = "SecurityProgramCombo";
             this.SecurityProgramCombo.Size = new System.Drawing.Size(169, 21);
             this.SecurityProgramCombo.Sorted = false;
             this.SecurityProgramCombo.TabIndex = 46;
             this.SecurityProgramCombo.TabStop = false;
-            this.SecurityProgramCombo.TextWidth = 87;
+            this.SecurityProgramCombo.TextEditorWidth = 87;
             // 
             // textBoxStatementCode
             // 
             this.textBoxStatementCode.CharsList = "";
             this.textBoxStatementCode.ClearOnNew = true;
-            this.textBoxStatementCode.Guid = "00000000-0000-0000-0000-000000000002";
+            this.textBoxStatementCode.Id = "00000000-0000-0000-0000-000000000002";
             this.textBoxStatementCode.IsNeeded = false;
             this.textBoxStatementCode.IsUnique = true;
             this.textBoxStatementCode.KeyField = "Key";
-            this.textBoxStatementCode.LabelWord = "StatementCode";
+            this.textBoxStatementCode.LabelText = "StatementCode";
             this.textBoxStatementCode.Location = new System.Drawing.Point(392, 39);
             this.textBoxStatementCode.MaxLength = 256;
             this.textBoxStatementCode.Name = "textBoxStatementCode";
@@ -343,7 +343,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.textBoxStatementCode.SaveInField = "StatementCode";
             this.textBoxStatementCode.Size = new System.Drawing.Size(365, 21);
             this.textBoxStatementCode.TabIndex = 44;
-            this.textBoxStatementCode.TextWidth = 290;
+            this.textBoxStatementCode.TextEditorWidth = 290;
             this.textBoxStatementCode.ValueEquation = "";
             this.textBoxStatementCode.Word = "StatementCode";
             // 
@@ -351,11 +351,11 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             this.textBoxStatementName.CharsList = "";
             this.textBoxStatementName.ClearOnNew = true;
-            this.textBoxStatementName.Guid = "00000000-0000-0000-0000-000000000003";
+            this.textBoxStatementName.Id = "00000000-0000-0000-0000-000000000003";
             this.textBoxStatementName.IsNeeded = true;
             this.textBoxStatementName.IsUnique = true;
             this.textBoxStatementName.KeyField = "Key";
-            this.textBoxStatementName.LabelWord = "StatementName";
+            this.textBoxStatementName.LabelText = "StatementName";
             this.textBoxStatementName.Location = new System.Drawing.Point(7, 39);
             this.textBoxStatementName.MaxLength = 256;
             this.textBoxStatementName.Name = "textBoxStatementName";
@@ -364,7 +364,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.textBoxStatementName.SaveInField = "StatementName";
             this.textBoxStatementName.Size = new System.Drawing.Size(365, 21);
             this.textBoxStatementName.TabIndex = 45;
-            this.textBoxStatementName.TextWidth = 290;
+            this.textBoxStatementName.TextEditorWidth = 290;
             this.textBoxStatementName.ValueEquation = "";
             this.textBoxStatementName.Word = "StatementName";
             // 
@@ -378,11 +378,11 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.numericUpDownLevelNumber.DefaultValue = 0D;
             this.numericUpDownLevelNumber.FormatCostom = "";
             this.numericUpDownLevelNumber.FormatType = IFormatetype.Custom;
-            this.numericUpDownLevelNumber.Guid = "00000000-0000-0000-0000-000000000004";
+            this.numericUpDownLevelNumber.Id = "00000000-0000-0000-0000-000000000004";
             this.numericUpDownLevelNumber.IsNeeded = true;
             this.numericUpDownLevelNumber.IsUnique = true;
             this.numericUpDownLevelNumber.KeyField = "Key";
-            this.numericUpDownLevelNumber.LabelWord = "LevelNumber";
+            this.numericUpDownLevelNumber.LabelText = "LevelNumber";
             this.numericUpDownLevelNumber.Location = new System.Drawing.Point(7, 9);
             this.numericUpDownLevelNumber.MaxLength = 256;
             this.numericUpDownLevelNumber.Name = "numericUpDownLevelNumber";
@@ -393,7 +393,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.numericUpDownLevelNumber.TabIndex = 43;
             this.numericUpDownLevelNumber.TabStop = false;
             this.numericUpDownLevelNumber.Text = "Or Select From";
-            this.numericUpDownLevelNumber.TextWidth = 153;
+            this.numericUpDownLevelNumber.TextEditorWidth = 153;
             this.numericUpDownLevelNumber.UseGroupStartNumber = false;
             this.numericUpDownLevelNumber.Value = 1D;
             this.numericUpDownLevelNumber.ValueEquation = "";
@@ -449,10 +449,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.comboBoxAccountsStatementEntryParent.FormatInfo = null;
             this.comboBoxAccountsStatementEntryParent.FormatString = "";
             this.comboBoxAccountsStatementEntryParent.FormattingEnabled = false;
-            this.comboBoxAccountsStatementEntryParent.Guid = "00000000-0000-0000-0000-000000000005";
+            this.comboBoxAccountsStatementEntryParent.Id = "00000000-0000-0000-0000-000000000005";
             this.comboBoxAccountsStatementEntryParent.IsNeeded = false;
             this.comboBoxAccountsStatementEntryParent.KeyField = "Key";
-            this.comboBoxAccountsStatementEntryParent.LabelWord = "ParentCode";
+            this.comboBoxAccountsStatementEntryParent.LabelText = "ParentCode";
             this.comboBoxAccountsStatementEntryParent.Location = new System.Drawing.Point(7, 69);
             this.comboBoxAccountsStatementEntryParent.Name = "comboBoxAccountsStatementEntryParent";
             this.comboBoxAccountsStatementEntryParent.OrderField = "SortNo";
@@ -463,7 +463,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.comboBoxAccountsStatementEntryParent.Sorted = false;
             this.comboBoxAccountsStatementEntryParent.SourceStatement = "";
             this.comboBoxAccountsStatementEntryParent.TabIndex = 48;
-            this.comboBoxAccountsStatementEntryParent.TextWidth = 257;
+            this.comboBoxAccountsStatementEntryParent.TextEditorWidth = 257;
             this.comboBoxAccountsStatementEntryParent.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.comboBoxAccountsStatementEntryParent.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.comboBoxAccountsStatementEntryParent.Word = "ParentCode";
@@ -472,11 +472,11 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             this.textBoxStatementExplainTerm.CharsList = "";
             this.textBoxStatementExplainTerm.ClearOnNew = true;
-            this.textBoxStatementExplainTerm.Guid = "00000000-0000-0000-0000-000000000006";
+            this.textBoxStatementExplainTerm.Id = "00000000-0000-0000-0000-000000000006";
             this.textBoxStatementExplainTerm.IsNeeded = false;
             this.textBoxStatementExplainTerm.IsUnique = false;
             this.textBoxStatementExplainTerm.KeyField = "Key";
-            this.textBoxStatementExplainTerm.LabelWord = "StatementExplainTerm";
+            this.textBoxStatementExplainTerm.LabelText = "StatementExplainTerm";
             this.textBoxStatementExplainTerm.Location = new System.Drawing.Point(10, 129);
             this.textBoxStatementExplainTerm.MaxLength = 256;
             this.textBoxStatementExplainTerm.Name = "textBoxStatementExplainTerm";
@@ -485,7 +485,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.textBoxStatementExplainTerm.SaveInField = "StatementExplainTerm";
             this.textBoxStatementExplainTerm.Size = new System.Drawing.Size(747, 21);
             this.textBoxStatementExplainTerm.TabIndex = 49;
-            this.textBoxStatementExplainTerm.TextWidth = 672;
+            this.textBoxStatementExplainTerm.TextEditorWidth = 672;
             this.textBoxStatementExplainTerm.ValueEquation = "";
             this.textBoxStatementExplainTerm.Word = "StatementExplainTerm";
             // 
@@ -501,10 +501,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.comboBoxFinStatementEntryType.FormatInfo = null;
             this.comboBoxFinStatementEntryType.FormatString = "";
             this.comboBoxFinStatementEntryType.FormattingEnabled = false;
-            this.comboBoxFinStatementEntryType.Guid = "00000000-0000-0000-0000-000000000007";
+            this.comboBoxFinStatementEntryType.Id = "00000000-0000-0000-0000-000000000007";
             this.comboBoxFinStatementEntryType.IsNeeded = false;
             this.comboBoxFinStatementEntryType.KeyField = "Key";
-            this.comboBoxFinStatementEntryType.LabelWord = "FinStatementEntryType";
+            this.comboBoxFinStatementEntryType.LabelText = "FinStatementEntryType";
             this.comboBoxFinStatementEntryType.Location = new System.Drawing.Point(392, 69);
             this.comboBoxFinStatementEntryType.Name = "comboBoxFinStatementEntryType";
             this.comboBoxFinStatementEntryType.OrderField = "SortNo";
@@ -515,7 +515,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.comboBoxFinStatementEntryType.Sorted = false;
             this.comboBoxFinStatementEntryType.SourceStatement = "";
             this.comboBoxFinStatementEntryType.TabIndex = 48;
-            this.comboBoxFinStatementEntryType.TextWidth = 225;
+            this.comboBoxFinStatementEntryType.TextEditorWidth = 225;
             this.comboBoxFinStatementEntryType.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.comboBoxFinStatementEntryType.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.comboBoxFinStatementEntryType.Word = "FinStatementEntryType";
@@ -532,10 +532,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.comboBoxInvoiceSide.FormatInfo = null;
             this.comboBoxInvoiceSide.FormatString = "";
             this.comboBoxInvoiceSide.FormattingEnabled = false;
-            this.comboBoxInvoiceSide.Guid = "00000000-0000-0000-0000-000000000008";
+            this.comboBoxInvoiceSide.Id = "00000000-0000-0000-0000-000000000008";
             this.comboBoxInvoiceSide.IsNeeded = false;
             this.comboBoxInvoiceSide.KeyField = "Key";
-            this.comboBoxInvoiceSide.LabelWord = "InvoiceSide";
+            this.comboBoxInvoiceSide.LabelText = "InvoiceSide";
             this.comboBoxInvoiceSide.Location = new System.Drawing.Point(7, 99);
             this.comboBoxInvoiceSide.Name = "comboBoxInvoiceSide";
             this.comboBoxInvoiceSide.OrderField = "SortNo";
@@ -546,7 +546,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.comboBoxInvoiceSide.Sorted = false;
             this.comboBoxInvoiceSide.SourceStatement = "";
             this.comboBoxInvoiceSide.TabIndex = 50;
-            this.comboBoxInvoiceSide.TextWidth = 257;
+            this.comboBoxInvoiceSide.TextEditorWidth = 257;
             this.comboBoxInvoiceSide.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.comboBoxInvoiceSide.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.comboBoxInvoiceSide.Word = "InvoiceSide";
@@ -563,10 +563,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.comboBoxFinStatementEntryShowOption.FormatInfo = null;
             this.comboBoxFinStatementEntryShowOption.FormatString = "";
             this.comboBoxFinStatementEntryShowOption.FormattingEnabled = false;
-            this.comboBoxFinStatementEntryShowOption.Guid = "00000000-0000-0000-0000-000000000009";
+            this.comboBoxFinStatementEntryShowOption.Id = "00000000-0000-0000-0000-000000000009";
             this.comboBoxFinStatementEntryShowOption.IsNeeded = false;
             this.comboBoxFinStatementEntryShowOption.KeyField = "Key";
-            this.comboBoxFinStatementEntryShowOption.LabelWord = "FinStatementEntryShowOption";
+            this.comboBoxFinStatementEntryShowOption.LabelText = "FinStatementEntryShowOption";
             this.comboBoxFinStatementEntryShowOption.Location = new System.Drawing.Point(392, 99);
             this.comboBoxFinStatementEntryShowOption.Name = "comboBoxFinStatementEntryShowOption";
             this.comboBoxFinStatementEntryShowOption.OrderField = "SortNo";
@@ -577,7 +577,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.comboBoxFinStatementEntryShowOption.Sorted = false;
             this.comboBoxFinStatementEntryShowOption.SourceStatement = "";
             this.comboBoxFinStatementEntryShowOption.TabIndex = 51;
-            this.comboBoxFinStatementEntryShowOption.TextWidth = 206;
+            this.comboBoxFinStatementEntryShowOption.TextEditorWidth = 206;
             this.comboBoxFinStatementEntryShowOption.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.comboBoxFinStatementEntryShowOption.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.comboBoxFinStatementEntryShowOption.Word = "FinStatementEntryShowOption";

@@ -38,7 +38,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
             AutoSaveCheckBox.Checked = true;
             AutoSaveCheckBox.CheckState = CheckState.Checked;
-            AutoSaveCheckBox.Guid = StringTable.StringTable.GetString2(1076000);
+            AutoSaveCheckBox.Id = StringTable.StringTable.GetString2(1076000);
             AutoSaveCheckBox.Location = new Point(541, 11);
             AutoSaveCheckBox.Name = StringTable.StringTable.GetString2(145168);
             AutoSaveCheckBox.Size = new Size(108, 23);
@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             AutoSaveCheckBox.Text = StringTable.StringTable.GetString2(145186);
             AutoSaveCheckBox.Word = StringTable.StringTable.GetString2(145186);
 
-            SaveButton.Guid = StringTable.StringTable.GetString2(1076076);
+            SaveButton.Id = StringTable.StringTable.GetString2(1076076);
             SaveButton.Location = new Point(711, 11);
             SaveButton.MyCommand = FormCommand.None;
             SaveButton.Name = StringTable.StringTable.GetString2(112728);
@@ -57,7 +57,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             SaveButton.Click += new EventHandler(OnSaveClicked);
 
             DebitLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            DebitLabel.Guid = StringTable.StringTable.GetString2(1076152);
+            DebitLabel.Id = StringTable.StringTable.GetString2(1076152);
             DebitLabel.Location = new Point(160, 437);
             DebitLabel.Name = StringTable.StringTable.GetString2(661388);
             DebitLabel.Size = new Size(140, 16);
@@ -76,7 +76,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebitNumber.DefaultValue = 0d;
             DebitNumber.FormatCostom = StringTable.StringTable.GetString2(30906);
             DebitNumber.FormatType = IFormatetype.Ammount;
-            DebitNumber.Guid = StringTable.StringTable.GetString2(1076228);
+            DebitNumber.Id = StringTable.StringTable.GetString2(1076228);
             DebitNumber.IsNeeded = false;
             DebitNumber.IsUnique = false;
             DebitNumber.LinkTable = "";
@@ -98,7 +98,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebitNumber.Word = "";
 
             CreditLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            CreditLabel.Guid = StringTable.StringTable.GetString2(1076304);
+            CreditLabel.Id = StringTable.StringTable.GetString2(1076304);
             CreditLabel.Location = new Point(12, 437);
             CreditLabel.Name = StringTable.StringTable.GetString2(661072);
             CreditLabel.Size = new Size(140, 16);
@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CreditNumber.DefaultValue = 0d;
             CreditNumber.FormatCostom = StringTable.StringTable.GetString2(30906);
             CreditNumber.FormatType = IFormatetype.Ammount;
-            CreditNumber.Guid = StringTable.StringTable.GetString2(1076380);
+            CreditNumber.Id = StringTable.StringTable.GetString2(1076380);
             CreditNumber.IsNeeded = false;
             CreditNumber.IsUnique = false;
             CreditNumber.LinkTable = "";
@@ -139,7 +139,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CreditNumber.Word = "";
 
             AmountLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            AmountLabel.Guid = StringTable.StringTable.GetString2(1076456);
+            AmountLabel.Id = StringTable.StringTable.GetString2(1076456);
             AmountLabel.Location = new Point(308, 437);
             AmountLabel.Name = StringTable.StringTable.GetString2(164220);
             AmountLabel.Size = new Size(140, 16);
@@ -158,7 +158,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             AmountNumber.DefaultValue = 0d;
             AmountNumber.FormatCostom = StringTable.StringTable.GetString2(30906);
             AmountNumber.FormatType = IFormatetype.Ammount;
-            AmountNumber.Guid = StringTable.StringTable.GetString2(1076532);
+            AmountNumber.Id = StringTable.StringTable.GetString2(1076532);
             AmountNumber.IsNeeded = false;
             AmountNumber.IsUnique = false;
             AmountNumber.LinkTable = "";
@@ -182,7 +182,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CurrencySearch.ClearOnNew = true;
             CurrencySearch.CostomFilter = CustomSecurityFilter.NeedToSet;
             CurrencySearch.DefaultValue = "";
-            CurrencySearch.Guid = StringTable.StringTable.GetString2(1076608);
+            CurrencySearch.Id = StringTable.StringTable.GetString2(1076608);
             CurrencySearch.IsNeeded = true;
             CurrencySearch.IsUnique = false;
             CurrencySearch.LinkTable = StringTable.StringTable.GetString2(31404);
@@ -212,7 +212,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             RateNumber.DefaultValue = 0d;
             RateNumber.FormatCostom = StringTable.StringTable.GetString2(30906);
             RateNumber.FormatType = IFormatetype.Rate;
-            RateNumber.Guid = StringTable.StringTable.GetString2(1076684);
+            RateNumber.Id = StringTable.StringTable.GetString2(1076684);
             RateNumber.IsNeeded = true;
             RateNumber.IsUnique = false;
             RateNumber.LinkTable = StringTable.StringTable.GetString2(31404);
@@ -235,7 +235,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             AccountSearch.ClearOnNew = true;
             AccountSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
             AccountSearch.DefaultValue = "";
-            AccountSearch.Guid = StringTable.StringTable.GetString2(1076760);
+            AccountSearch.Id = StringTable.StringTable.GetString2(1076760);
             AccountSearch.IsNeeded = false;
             AccountSearch.IsUnique = false;
             AccountSearch.LinkTable = StringTable.StringTable.GetString2(30994);
@@ -309,7 +309,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             EntriesGrid.BeforeRowDeleted += new Dalratra.Controls.EnterData.CancelRowEventHandler(EntriesGrid_BeforeRowDeleted);
 
             BalanceLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            BalanceLabel.Guid = StringTable.StringTable.GetString2(1076902);
+            BalanceLabel.Id = StringTable.StringTable.GetString2(1076902);
             BalanceLabel.Location = new Point(456, 437);
             BalanceLabel.Name = StringTable.StringTable.GetString2(3590);
             BalanceLabel.Size = new Size(140, 16);
@@ -328,7 +328,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             BalanceNumber.DefaultValue = 0d;
             BalanceNumber.FormatCostom = StringTable.StringTable.GetString2(30906);
             BalanceNumber.FormatType = IFormatetype.Ammount;
-            BalanceNumber.Guid = StringTable.StringTable.GetString2(1076978);
+            BalanceNumber.Id = StringTable.StringTable.GetString2(1076978);
             BalanceNumber.IsNeeded = false;
             BalanceNumber.IsUnique = false;
             BalanceNumber.LinkTable = "";
@@ -351,7 +351,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
             AutoPostCheckBox.Checked = true;
             AutoPostCheckBox.CheckState = CheckState.Checked;
-            AutoPostCheckBox.Guid = StringTable.StringTable.GetString2(1077054);
+            AutoPostCheckBox.Id = StringTable.StringTable.GetString2(1077054);
             AutoPostCheckBox.Location = new Point(541, 38);
             AutoPostCheckBox.Name = StringTable.StringTable.GetString2(1077130);
             AutoPostCheckBox.Size = new Size(108, 23);
@@ -360,7 +360,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             AutoPostCheckBox.Word = StringTable.StringTable.GetString2(298468);
             AutoPostCheckBox.CheckedChanged += new EventHandler(AutoPostCheckBox_CheckedChanged);
 
-            RefreshButton.Guid = StringTable.StringTable.GetString2(1077164);
+            RefreshButton.Id = StringTable.StringTable.GetString2(1077164);
             RefreshButton.Location = new Point(653, 11);
             RefreshButton.MyCommand = FormCommand.None;
             RefreshButton.Name = StringTable.StringTable.GetString2(329448);
@@ -371,7 +371,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
             xtrButton1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             xtrButton1.DialogResult = DialogResult.Cancel;
-            xtrButton1.Guid = StringTable.StringTable.GetString2(1077240);
+            xtrButton1.Id = StringTable.StringTable.GetString2(1077240);
             xtrButton1.ImageAlign = ContentAlignment.MiddleLeft;
             xtrButton1.Location = new Point(623, 448);
             xtrButton1.MyCommand = FormCommand.RecordPrint;
@@ -382,7 +382,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             xtrButton1.Word = StringTable.StringTable.GetString2(17746);
 
             StatusLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            StatusLabel.Guid = StringTable.StringTable.GetString2(1077316);
+            StatusLabel.Id = StringTable.StringTable.GetString2(1077316);
             StatusLabel.Location = new Point(623, 429);
             StatusLabel.Name = StringTable.StringTable.GetString2(1077392);
             StatusLabel.Size = new Size(157, 16);

@@ -111,10 +111,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             this.ReferenceSearch.ClearOnNew = true;
             this.ReferenceSearch.DefaultValue = "";
-            this.ReferenceSearch.Guid = StringTable.StringTable.GetString2(1137280);
+            this.ReferenceSearch.Id = StringTable.StringTable.GetString2(1137280);
             this.ReferenceSearch.IsNeeded = false;
             this.ReferenceSearch.IsUnique = false;
-            this.ReferenceSearch.LabelWord = StringTable.StringTable.GetString2(30994);
+            this.ReferenceSearch.LabelText = StringTable.StringTable.GetString2(30994);
             this.ReferenceSearch.LanguageWord = "NumCode";
             this.ReferenceSearch.Location = new System.Drawing.Point(10, 40);
             this.ReferenceSearch.MaxLength = 256;
@@ -128,7 +128,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.ReferenceSearch.Size = new System.Drawing.Size(240, 21);
             this.ReferenceSearch.TabIndex = 12;
             this.ReferenceSearch.Text = StringTable.StringTable.GetString2(8186);
-            this.ReferenceSearch.TextWidth = 189;
+            this.ReferenceSearch.TextEditorWidth = 189;
             this.ReferenceSearch.Value = "";
             this.ReferenceSearch.Word = "NumCode";
             // 
@@ -136,12 +136,12 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             this.CurrencySearch.ClearOnNew = true;
             this.CurrencySearch.DefaultValue = "";
-            this.CurrencySearch.Guid = StringTable.StringTable.GetString2(1137356);
+            this.CurrencySearch.Id = StringTable.StringTable.GetString2(1137356);
             // The currency is required and is stored in the field PettyCurr. The reference account
             // and the cost center are optional.
             this.CurrencySearch.IsNeeded = true;
             this.CurrencySearch.IsUnique = false;
-            this.CurrencySearch.LabelWord = StringTable.StringTable.GetString2(30994);
+            this.CurrencySearch.LabelText = StringTable.StringTable.GetString2(30994);
             this.CurrencySearch.LanguageWord = "TypeCurr";
             this.CurrencySearch.Location = new System.Drawing.Point(308, 11);
             this.CurrencySearch.MaxLength = 256;
@@ -153,7 +153,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.CurrencySearch.Size = new System.Drawing.Size(184, 21);
             this.CurrencySearch.TabIndex = 13;
             this.CurrencySearch.Text = StringTable.StringTable.GetString2(8186);
-            this.CurrencySearch.TextWidth = 131;
+            this.CurrencySearch.TextEditorWidth = 131;
             this.CurrencySearch.Value = "";
             this.CurrencySearch.Word = "TypeCurr";
             // 
@@ -172,10 +172,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // "0.123457", and 0 shows as "0".
             this.CurrencyRate.FormatCostom = "#0.######";
             this.CurrencyRate.FormatType = IFormatetype.Rate;
-            this.CurrencyRate.Guid = StringTable.StringTable.GetString2(1137432);
+            this.CurrencyRate.Id = StringTable.StringTable.GetString2(1137432);
             this.CurrencyRate.IsNeeded = true;
             this.CurrencyRate.IsUnique = false;
-            this.CurrencyRate.LabelWord = StringTable.StringTable.GetString2(30994);
+            this.CurrencyRate.LabelText = StringTable.StringTable.GetString2(30994);
             this.CurrencyRate.LanguageWord = "CurrPrice";
             this.CurrencyRate.Location = new System.Drawing.Point(524, 11);
             this.CurrencyRate.MaxLength = 256;
@@ -185,7 +185,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.CurrencyRate.SaveInField = "CurrPrice";
             this.CurrencyRate.Size = new System.Drawing.Size(138, 21);
             this.CurrencyRate.TabIndex = 14;
-            this.CurrencyRate.TextWidth = 87;
+            this.CurrencyRate.TextEditorWidth = 87;
             this.CurrencyRate.Value = 0D;
             this.CurrencyRate.ValueEquation = "";
             this.CurrencyRate.Word = "CurrPrice";
@@ -194,10 +194,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             this.DescriptionSearch.ClearOnNew = true;
             this.DescriptionSearch.DefaultValue = "";
-            this.DescriptionSearch.Guid = StringTable.StringTable.GetString2(1137508);
+            this.DescriptionSearch.Id = StringTable.StringTable.GetString2(1137508);
             this.DescriptionSearch.IsNeeded = false;
             this.DescriptionSearch.IsUnique = false;
-            this.DescriptionSearch.LabelWord = StringTable.StringTable.GetString2(32290);
+            this.DescriptionSearch.LabelText = StringTable.StringTable.GetString2(32290);
             this.DescriptionSearch.LanguageWord = "CostCtrTitle";
             this.DescriptionSearch.Location = new System.Drawing.Point(308, 40);
             this.DescriptionSearch.MaxLength = 256;
@@ -210,13 +210,13 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.DescriptionSearch.Size = new System.Drawing.Size(240, 21);
             this.DescriptionSearch.TabIndex = 65;
             this.DescriptionSearch.Text = StringTable.StringTable.GetString2(8186);
-            this.DescriptionSearch.TextWidth = 171;
+            this.DescriptionSearch.TextEditorWidth = 171;
             this.DescriptionSearch.Value = "";
             this.DescriptionSearch.Word = "CostCtrTitle";
             // 
             // ActionButton
             // 
-            this.ActionButton.Guid = StringTable.StringTable.GetString2(1137584);
+            this.ActionButton.Id = StringTable.StringTable.GetString2(1137584);
             this.ActionButton.Location = new System.Drawing.Point(700, 11);
             this.ActionButton.MyCommand = FormCommand.None;
             this.ActionButton.Name = "ActionButton";
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             this.FinancialCheckBox.Checked = true;
             this.FinancialCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.FinancialCheckBox.Guid = StringTable.StringTable.GetString2(1137660);
+            this.FinancialCheckBox.Id = StringTable.StringTable.GetString2(1137660);
             this.FinancialCheckBox.Location = new System.Drawing.Point(587, 40);
             this.FinancialCheckBox.Name = "FinancialCheckBox";
             this.FinancialCheckBox.Size = new System.Drawing.Size(91, 23);
@@ -243,7 +243,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             this.BtClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.BtClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.BtClose.Guid = StringTable.StringTable.GetString2(1137736);
+            this.BtClose.Id = StringTable.StringTable.GetString2(1137736);
             this.BtClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtClose.Location = new System.Drawing.Point(670, 473);
             // The button's behavior comes from MyCommand = CloseForm.
@@ -258,7 +258,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             this.xtrButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.xtrButton1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.xtrButton1.Guid = StringTable.StringTable.GetString2(1137812);
+            this.xtrButton1.Id = StringTable.StringTable.GetString2(1137812);
             this.xtrButton1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // Print spans x 555 to 662, leaving an 8 px gap before Close at 670.
             this.xtrButton1.Location = new System.Drawing.Point(555, 473);
@@ -273,7 +273,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // ReserveLabel
             // 
             this.ReserveLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.ReserveLabel.Guid = StringTable.StringTable.GetString2(1137888);
+            this.ReserveLabel.Id = StringTable.StringTable.GetString2(1137888);
             this.ReserveLabel.Location = new System.Drawing.Point(413, 468);
             this.ReserveLabel.Name = "ReserveLabel";
             this.ReserveLabel.Size = new System.Drawing.Size(132, 16);
@@ -294,10 +294,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.ReserveNumber.DefaultValue = 0D;
             this.ReserveNumber.FormatCostom = "#0.######";
             this.ReserveNumber.FormatType = IFormatetype.Ammount;
-            this.ReserveNumber.Guid = StringTable.StringTable.GetString2(1137964);
+            this.ReserveNumber.Id = StringTable.StringTable.GetString2(1137964);
             this.ReserveNumber.IsNeeded = false;
             this.ReserveNumber.IsUnique = false;
-            this.ReserveNumber.LabelWord = "";
+            this.ReserveNumber.LabelText = "";
             this.ReserveNumber.Location = new System.Drawing.Point(413, 488);
             this.ReserveNumber.MaxLength = 256;
             this.ReserveNumber.Name = "ReserveNumber";
@@ -315,7 +315,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // hidden read-outs.
             this.ReserveNumber.TabStop = false;
             this.ReserveNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.ReserveNumber.TextWidth = 126;
+            this.ReserveNumber.TextEditorWidth = 126;
             this.ReserveNumber.Value = 0D;
             this.ReserveNumber.ValueEquation = "";
             this.ReserveNumber.Visible = false;
@@ -324,7 +324,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // StatusBalanceLabel
             // 
             this.StatusBalanceLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.StatusBalanceLabel.Guid = StringTable.StringTable.GetString2(1138040);
+            this.StatusBalanceLabel.Id = StringTable.StringTable.GetString2(1138040);
             this.StatusBalanceLabel.Location = new System.Drawing.Point(143, 468);
             this.StatusBalanceLabel.Name = "StatusBalanceLabel";
             this.StatusBalanceLabel.Size = new System.Drawing.Size(132, 16);
@@ -344,10 +344,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.StatusBalanceNumber.DefaultValue = 0D;
             this.StatusBalanceNumber.FormatCostom = "#0.######";
             this.StatusBalanceNumber.FormatType = IFormatetype.Ammount;
-            this.StatusBalanceNumber.Guid = StringTable.StringTable.GetString2(1138116);
+            this.StatusBalanceNumber.Id = StringTable.StringTable.GetString2(1138116);
             this.StatusBalanceNumber.IsNeeded = false;
             this.StatusBalanceNumber.IsUnique = false;
-            this.StatusBalanceNumber.LabelWord = "";
+            this.StatusBalanceNumber.LabelText = "";
             this.StatusBalanceNumber.Location = new System.Drawing.Point(143, 488);
             this.StatusBalanceNumber.MaxLength = 256;
             this.StatusBalanceNumber.Name = "StatusBalanceNumber";
@@ -361,7 +361,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.StatusBalanceNumber.TabIndex = 88;
             this.StatusBalanceNumber.TabStop = false;
             this.StatusBalanceNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.StatusBalanceNumber.TextWidth = 126;
+            this.StatusBalanceNumber.TextEditorWidth = 126;
             this.StatusBalanceNumber.Value = 0D;
             this.StatusBalanceNumber.ValueEquation = "";
             this.StatusBalanceNumber.Visible = false;
@@ -370,7 +370,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // BalancedLabel
             // 
             this.BalancedLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.BalancedLabel.Guid = StringTable.StringTable.GetString2(1138192);
+            this.BalancedLabel.Id = StringTable.StringTable.GetString2(1138192);
             this.BalancedLabel.Location = new System.Drawing.Point(7, 468);
             this.BalancedLabel.Name = "BalancedLabel";
             this.BalancedLabel.Size = new System.Drawing.Size(132, 16);
@@ -390,10 +390,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.BalancedNumber.DefaultValue = 0D;
             this.BalancedNumber.FormatCostom = "#0.######";
             this.BalancedNumber.FormatType = IFormatetype.Ammount;
-            this.BalancedNumber.Guid = StringTable.StringTable.GetString2(1138268);
+            this.BalancedNumber.Id = StringTable.StringTable.GetString2(1138268);
             this.BalancedNumber.IsNeeded = false;
             this.BalancedNumber.IsUnique = false;
-            this.BalancedNumber.LabelWord = "";
+            this.BalancedNumber.LabelText = "";
             this.BalancedNumber.Location = new System.Drawing.Point(7, 488);
             this.BalancedNumber.MaxLength = 256;
             this.BalancedNumber.Name = "BalancedNumber";
@@ -406,7 +406,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.BalancedNumber.TabIndex = 86;
             this.BalancedNumber.TabStop = false;
             this.BalancedNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.BalancedNumber.TextWidth = 126;
+            this.BalancedNumber.TextEditorWidth = 126;
             this.BalancedNumber.Value = 0D;
             this.BalancedNumber.ValueEquation = "";
             this.BalancedNumber.Visible = false;
@@ -415,7 +415,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // BenefitLabel
             // 
             this.BenefitLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.BenefitLabel.Guid = StringTable.StringTable.GetString2(1138344);
+            this.BenefitLabel.Id = StringTable.StringTable.GetString2(1138344);
             this.BenefitLabel.Location = new System.Drawing.Point(278, 468);
             this.BenefitLabel.Name = "BenefitLabel";
             this.BenefitLabel.Size = new System.Drawing.Size(132, 16);
@@ -435,10 +435,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.BenefitNumber.DefaultValue = 0D;
             this.BenefitNumber.FormatCostom = "#0.######";
             this.BenefitNumber.FormatType = IFormatetype.Ammount;
-            this.BenefitNumber.Guid = StringTable.StringTable.GetString2(1138420);
+            this.BenefitNumber.Id = StringTable.StringTable.GetString2(1138420);
             this.BenefitNumber.IsNeeded = false;
             this.BenefitNumber.IsUnique = false;
-            this.BenefitNumber.LabelWord = "";
+            this.BenefitNumber.LabelText = "";
             this.BenefitNumber.Location = new System.Drawing.Point(278, 488);
             this.BenefitNumber.MaxLength = 256;
             this.BenefitNumber.Name = "BenefitNumber";
@@ -450,7 +450,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.BenefitNumber.TabIndex = 84;
             this.BenefitNumber.TabStop = false;
             this.BenefitNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.BenefitNumber.TextWidth = 126;
+            this.BenefitNumber.TextEditorWidth = 126;
             this.BenefitNumber.Value = 0D;
             this.BenefitNumber.ValueEquation = "";
             this.BenefitNumber.Visible = false;

@@ -145,7 +145,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ACM.DataSource = null;
             ACM.DisplayMember = "";
             ACM.CausesValidation = false;
-            ACM.Guid = StringTable.StringTable.GetString2(1332736);
+            ACM.Id = StringTable.StringTable.GetString2(1332736);
             ACM.ItemHeight = 23;
             ACM.HelpKey = StringTable.StringTable.GetString2(32290);
             ACM.LabelText = StringTable.StringTable.GetString2(19754);
@@ -155,7 +155,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ACM.Sorted = false;
             ACM.TabIndex = 1;
             ACM.TabStop = false;
-            ACM.TextWidth = 87;
+            ACM.TextEditorWidth = 87;
             // 
             // CardDate
             // 
@@ -165,7 +165,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CardDate.DateValue = 41284D;
             CardDate.DefaultValue = new DateTime(0L);
             CardDate.ShowCheckBox = false;
-            CardDate.Guid = StringTable.StringTable.GetString2(1332812);
+            CardDate.Id = StringTable.StringTable.GetString2(1332812);
             CardDate.HelpKey = StringTable.StringTable.GetString2(30840);
             CardDate.LabelText = StringTable.StringTable.GetString2(31268);
             CardDate.Location = new System.Drawing.Point(380, 5);
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CardDate.TabIndex = 2;
             CardDate.TabStop = false;
             CardDate.Text = StringTable.StringTable.GetString2(657906);
-            CardDate.TextWidth = 108;
+            CardDate.TextEditorWidth = 108;
             CardDate.Value = new DateTime(2013, 1, 12, 0, 0, 0, 0);
             CardDate.Word = StringTable.StringTable.GetString2(31268);
             // 
@@ -189,7 +189,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             EntryNumber.DefaultValue = 0D;
             EntryNumber.FormatCostom = StringTable.StringTable.GetString2(10162);
             EntryNumber.FormatType = IFormatetype.Custom;
-            EntryNumber.Guid = StringTable.StringTable.GetString2(1332888);
+            EntryNumber.Id = StringTable.StringTable.GetString2(1332888);
             EntryNumber.IsNeeded = true;
             EntryNumber.IsUnique = true;
             EntryNumber.HelpKey = StringTable.StringTable.GetString2(32290);
@@ -204,7 +204,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             EntryNumber.TabIndex = 0;
             EntryNumber.TabStop = false;
             EntryNumber.Text = StringTable.StringTable.GetString2(31510);
-            EntryNumber.TextWidth = 116;
+            EntryNumber.TextEditorWidth = 116;
             EntryNumber.Value = 1D;
             EntryNumber.Word = StringTable.StringTable.GetString2(150778);
             // 
@@ -212,7 +212,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             CurrencyControl.ClearOnNew = true;
             CurrencyControl.DefaultValue = "";
-            CurrencyControl.Guid = StringTable.StringTable.GetString2(1332964);
+            CurrencyControl.Id = StringTable.StringTable.GetString2(1332964);
             CurrencyControl.IsNeeded = true;
             CurrencyControl.HelpKey = StringTable.StringTable.GetString2(32290);
             CurrencyControl.LabelText = "CurrRN";
@@ -225,7 +225,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CurrencyControl.Size = new System.Drawing.Size(295, 21);
             CurrencyControl.TabIndex = 4;
             CurrencyControl.Text = StringTable.StringTable.GetString2(8186);
-            CurrencyControl.TextWidth = 226;
+            CurrencyControl.TextEditorWidth = 226;
             CurrencyControl.Value = "";
             CurrencyControl.Word = "CurrRN";
             // 
@@ -238,7 +238,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             RateControl.DefaultValue = 0D;
             RateControl.FormatCostom = StringTable.StringTable.GetString2(30906);
             RateControl.FormatType = IFormatetype.Rate;
-            RateControl.Guid = StringTable.StringTable.GetString2(1333040);
+            RateControl.Id = StringTable.StringTable.GetString2(1333040);
             RateControl.IsNeeded = true;
             RateControl.IsUnique = false;
             RateControl.HelpKey = StringTable.StringTable.GetString2(32290);
@@ -251,7 +251,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             RateControl.SaveInField = "CurrRate";
             RateControl.Size = new System.Drawing.Size(193, 21);
             RateControl.TabIndex = 5;
-            RateControl.TextWidth = 124;
+            RateControl.TextEditorWidth = 124;
             RateControl.Value = 0D;
             RateControl.Word = "CurrRate";
             // 
@@ -262,7 +262,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             InDate.DateType = IDateType.Miladi;
             InDate.DateValue = 41284D;
             InDate.DefaultValue = new DateTime(0L);
-            InDate.Guid = StringTable.StringTable.GetString2(1333116);
+            InDate.Id = StringTable.StringTable.GetString2(1333116);
             InDate.HelpKey = StringTable.StringTable.GetString2(32290);
             InDate.LabelText = StringTable.StringTable.GetString2(31606);
             InDate.Location = new System.Drawing.Point(10, 32);
@@ -272,14 +272,14 @@ namespace Dalratra.Forms.DataEntry.Accounting
             InDate.Size = new System.Drawing.Size(185, 21);
             InDate.TabIndex = 3;
             InDate.Text = StringTable.StringTable.GetString2(657906);
-            InDate.TextWidth = 116;
+            InDate.TextEditorWidth = 116;
             InDate.Value = new DateTime(2013, 1, 12, 0, 0, 0, 0);
             InDate.Word = StringTable.StringTable.GetString2(31606);
             // 
             // TafseelText
             // 
             TafseelText.ClearOnNew = true;
-            TafseelText.Guid = StringTable.StringTable.GetString2(1333192);
+            TafseelText.Id = StringTable.StringTable.GetString2(1333192);
             TafseelText.IsNeeded = false;
             TafseelText.IsUnique = false;
             TafseelText.HelpKey = StringTable.StringTable.GetString2(32290);
@@ -292,13 +292,13 @@ namespace Dalratra.Forms.DataEntry.Accounting
             TafseelText.SaveInField = "Tafseel";
             TafseelText.Size = new System.Drawing.Size(494, 21);
             TafseelText.TabIndex = 8;
-            TafseelText.TextWidth = 425;
+            TafseelText.TextEditorWidth = 425;
             TafseelText.Word = "Tafseel";
             // 
             // TempB
             // 
             TempB.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            TempB.Guid = StringTable.StringTable.GetString2(1333268);
+            TempB.Id = StringTable.StringTable.GetString2(1333268);
             TempB.Location = new System.Drawing.Point(285, 442);
             TempB.Name = StringTable.StringTable.GetString2(33410);
             TempB.Size = new System.Drawing.Size(173, 33);
@@ -308,7 +308,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // BtnShowEntry
             // 
             BtnShowEntry.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            BtnShowEntry.Guid = StringTable.StringTable.GetString2(1333344);
+            BtnShowEntry.Id = StringTable.StringTable.GetString2(1333344);
             BtnShowEntry.Location = new System.Drawing.Point(506, 414);
             BtnShowEntry.MyCommand = FormCommand.None;
             BtnShowEntry.Name = StringTable.StringTable.GetString2(165374);
@@ -321,7 +321,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             BtnBrowseImage.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             BtnBrowseImage.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            BtnBrowseImage.Guid = StringTable.StringTable.GetString2(1333420);
+            BtnBrowseImage.Id = StringTable.StringTable.GetString2(1333420);
             BtnBrowseImage.Location = new System.Drawing.Point(506, 442);
             BtnBrowseImage.MyCommand = "";
             BtnBrowseImage.Name = StringTable.StringTable.GetString2(47468);
@@ -383,7 +383,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // LblTafseel1
             // 
             LblTafseel1.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            LblTafseel1.Guid = StringTable.StringTable.GetString2(1333514);
+            LblTafseel1.Id = StringTable.StringTable.GetString2(1333514);
             LblTafseel1.Location = new System.Drawing.Point(12, 417);
             LblTafseel1.Name = StringTable.StringTable.GetString2(661072);
             LblTafseel1.Size = new System.Drawing.Size(125, 16);
@@ -402,7 +402,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ControlInvisDebt2.DefaultValue = 0D;
             ControlInvisDebt2.FormatCostom = StringTable.StringTable.GetString2(30906);
             ControlInvisDebt2.FormatType = IFormatetype.Ammount;
-            ControlInvisDebt2.Guid = StringTable.StringTable.GetString2(1333590);
+            ControlInvisDebt2.Id = StringTable.StringTable.GetString2(1333590);
             ControlInvisDebt2.IsNeeded = false;
             ControlInvisDebt2.IsUnique = false;
             ControlInvisDebt2.HelpKey = "";
@@ -417,14 +417,14 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ControlInvisDebt2.TabIndex = 23;
             ControlInvisDebt2.TabStop = false;
             ControlInvisDebt2.TextAlign = HorizontalAlignment.Center;
-            ControlInvisDebt2.TextWidth = 123;
+            ControlInvisDebt2.TextEditorWidth = 123;
             ControlInvisDebt2.Value = 0D;
             ControlInvisDebt2.Word = "";
             // 
             // LblAcceptDiff
             // 
             LblAcceptDiff.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            LblAcceptDiff.Guid = StringTable.StringTable.GetString2(1333666);
+            LblAcceptDiff.Id = StringTable.StringTable.GetString2(1333666);
             LblAcceptDiff.Location = new System.Drawing.Point(10, 461);
             LblAcceptDiff.Name = StringTable.StringTable.GetString2(164220);
             LblAcceptDiff.Size = new System.Drawing.Size(266, 16);
@@ -443,7 +443,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ControlAcceptDiff.DefaultValue = 0D;
             ControlAcceptDiff.FormatCostom = StringTable.StringTable.GetString2(30906);
             ControlAcceptDiff.FormatType = IFormatetype.Ammount;
-            ControlAcceptDiff.Guid = StringTable.StringTable.GetString2(1333742);
+            ControlAcceptDiff.Id = StringTable.StringTable.GetString2(1333742);
             ControlAcceptDiff.IsNeeded = false;
             ControlAcceptDiff.IsUnique = false;
             ControlAcceptDiff.HelpKey = "";
@@ -458,14 +458,14 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ControlAcceptDiff.TabIndex = 25;
             ControlAcceptDiff.TabStop = false;
             ControlAcceptDiff.TextAlign = HorizontalAlignment.Center;
-            ControlAcceptDiff.TextWidth = 260;
+            ControlAcceptDiff.TextEditorWidth = 260;
             ControlAcceptDiff.Value = 0D;
             ControlAcceptDiff.Word = "";
             // 
             // LblTafseel2
             // 
             LblTafseel2.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            LblTafseel2.Guid = StringTable.StringTable.GetString2(1333818);
+            LblTafseel2.Id = StringTable.StringTable.GetString2(1333818);
             LblTafseel2.Location = new System.Drawing.Point(149, 417);
             LblTafseel2.Name = StringTable.StringTable.GetString2(661388);
             LblTafseel2.Size = new System.Drawing.Size(125, 16);
@@ -484,7 +484,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ControlInvisCrdt2.DefaultValue = 0D;
             ControlInvisCrdt2.FormatCostom = StringTable.StringTable.GetString2(30906);
             ControlInvisCrdt2.FormatType = IFormatetype.Ammount;
-            ControlInvisCrdt2.Guid = StringTable.StringTable.GetString2(1333894);
+            ControlInvisCrdt2.Id = StringTable.StringTable.GetString2(1333894);
             ControlInvisCrdt2.IsNeeded = false;
             ControlInvisCrdt2.IsUnique = false;
             ControlInvisCrdt2.HelpKey = "";
@@ -499,14 +499,14 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ControlInvisCrdt2.TabIndex = 24;
             ControlInvisCrdt2.TabStop = false;
             ControlInvisCrdt2.TextAlign = HorizontalAlignment.Center;
-            ControlInvisCrdt2.TextWidth = 123;
+            ControlInvisCrdt2.TextEditorWidth = 123;
             ControlInvisCrdt2.Value = 0D;
             ControlInvisCrdt2.Word = "";
             // 
             // InfoText1
             // 
             InfoText1.ClearOnNew = true;
-            InfoText1.Guid = StringTable.StringTable.GetString2(1333970);
+            InfoText1.Id = StringTable.StringTable.GetString2(1333970);
             InfoText1.IsNeeded = false;
             InfoText1.IsUnique = false;
             InfoText1.HelpKey = StringTable.StringTable.GetString2(32290);
@@ -519,13 +519,13 @@ namespace Dalratra.Forms.DataEntry.Accounting
             InfoText1.SaveInField = StringTable.StringTable.GetString2(254824);
             InfoText1.Size = new System.Drawing.Size(245, 21);
             InfoText1.TabIndex = 9;
-            InfoText1.TextWidth = 172;
+            InfoText1.TextEditorWidth = 172;
             InfoText1.Word = StringTable.StringTable.GetString2(647950);
             // 
             // InfoText2
             // 
             InfoText2.ClearOnNew = true;
-            InfoText2.Guid = StringTable.StringTable.GetString2(1334046);
+            InfoText2.Id = StringTable.StringTable.GetString2(1334046);
             InfoText2.IsNeeded = false;
             InfoText2.IsUnique = false;
             InfoText2.HelpKey = StringTable.StringTable.GetString2(32290);
@@ -538,13 +538,13 @@ namespace Dalratra.Forms.DataEntry.Accounting
             InfoText2.SaveInField = StringTable.StringTable.GetString2(647978);
             InfoText2.Size = new System.Drawing.Size(245, 21);
             InfoText2.TabIndex = 10;
-            InfoText2.TextWidth = 172;
+            InfoText2.TextEditorWidth = 172;
             InfoText2.Word = StringTable.StringTable.GetString2(648002);
             // 
             // InfoText3
             // 
             InfoText3.ClearOnNew = true;
-            InfoText3.Guid = StringTable.StringTable.GetString2(1334122);
+            InfoText3.Id = StringTable.StringTable.GetString2(1334122);
             InfoText3.IsNeeded = false;
             InfoText3.IsUnique = false;
             InfoText3.HelpKey = StringTable.StringTable.GetString2(32290);
@@ -557,13 +557,13 @@ namespace Dalratra.Forms.DataEntry.Accounting
             InfoText3.SaveInField = StringTable.StringTable.GetString2(648030);
             InfoText3.Size = new System.Drawing.Size(245, 21);
             InfoText3.TabIndex = 11;
-            InfoText3.TextWidth = 172;
+            InfoText3.TextEditorWidth = 172;
             InfoText3.Word = StringTable.StringTable.GetString2(648054);
             // 
             // InfoText4
             // 
             InfoText4.ClearOnNew = true;
-            InfoText4.Guid = StringTable.StringTable.GetString2(1334198);
+            InfoText4.Id = StringTable.StringTable.GetString2(1334198);
             InfoText4.IsNeeded = false;
             InfoText4.IsUnique = false;
             InfoText4.HelpKey = StringTable.StringTable.GetString2(32290);
@@ -576,14 +576,14 @@ namespace Dalratra.Forms.DataEntry.Accounting
             InfoText4.SaveInField = StringTable.StringTable.GetString2(648082);
             InfoText4.Size = new System.Drawing.Size(245, 21);
             InfoText4.TabIndex = 12;
-            InfoText4.TextWidth = 172;
+            InfoText4.TextEditorWidth = 172;
             InfoText4.Word = StringTable.StringTable.GetString2(648106);
             // 
             // AccountControl
             // 
             AccountControl.ClearOnNew = true;
             AccountControl.DefaultValue = "";
-            AccountControl.Guid = StringTable.StringTable.GetString2(1334274);
+            AccountControl.Id = StringTable.StringTable.GetString2(1334274);
             AccountControl.IsNeeded = true;
             AccountControl.HelpKey = StringTable.StringTable.GetString2(32290);
             AccountControl.LabelText = "AccountRN";
@@ -596,7 +596,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             AccountControl.Size = new System.Drawing.Size(363, 21);
             AccountControl.TabIndex = 6;
             AccountControl.Text = StringTable.StringTable.GetString2(8186);
-            AccountControl.TextWidth = 294;
+            AccountControl.TextEditorWidth = 294;
             AccountControl.Value = "";
             AccountControl.Word = "AccountRN";
             // 
@@ -604,7 +604,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // 
             CostCenterControl.ClearOnNew = true;
             CostCenterControl.DefaultValue = "";
-            CostCenterControl.Guid = StringTable.StringTable.GetString2(1334350);
+            CostCenterControl.Id = StringTable.StringTable.GetString2(1334350);
             CostCenterControl.IsNeeded = false;
             CostCenterControl.HelpKey = StringTable.StringTable.GetString2(32290);
             CostCenterControl.LabelText = "CCRN";
@@ -617,7 +617,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CostCenterControl.Size = new System.Drawing.Size(273, 21);
             CostCenterControl.TabIndex = 7;
             CostCenterControl.Text = StringTable.StringTable.GetString2(8186);
-            CostCenterControl.TextWidth = 204;
+            CostCenterControl.TextEditorWidth = 204;
             CostCenterControl.Value = "";
             CostCenterControl.Word = "CCRN";
             // 

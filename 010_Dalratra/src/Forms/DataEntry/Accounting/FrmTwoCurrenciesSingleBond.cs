@@ -426,7 +426,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CodeControl.TabIndex = 0;
             CodeControl.TabStop = false;
             CodeControl.Text = StringTable.StringTable.GetString2(31510);
-            CodeControl.TextBoxWidth = 129;
+            CodeControl.TextEditorWidth = 129;
             CodeControl.Value = 1.0;
             CodeControl.ValueEquation = "";
             CodeControl.Word = StringTable.StringTable.GetString2(150778);
@@ -453,7 +453,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             NmbDbtValue.SaveInField = StringTable.StringTable.GetString2(12492);
             NmbDbtValue.Size = new Size(273, 21);
             NmbDbtValue.TabIndex = 1;
-            NmbDbtValue.TextBoxWidth = 192;
+            NmbDbtValue.TextEditorWidth = 192;
             NmbDbtValue.Value = 0.0;
             NmbDbtValue.ValueEquation = "";
             NmbDbtValue.Word = StringTable.StringTable.GetString2(11838);
@@ -477,7 +477,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DateControl.Size = new Size(234, 21);
             DateControl.TabIndex = 5;
             DateControl.Text = StringTable.StringTable.GetString2(364506);
-            DateControl.TextBoxWidth = 228;
+            DateControl.TextEditorWidth = 228;
             DateControl.Value = new DateTime(2015, 11, 19, 0, 0, 0, 0);
             DateControl.ValueEquation = "";
             DateControl.Word = StringTable.StringTable.GetString2(31606);
@@ -501,7 +501,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CurrencyControl.Size = new Size(163, 21);
             CurrencyControl.TabIndex = 2;
             CurrencyControl.Text = StringTable.StringTable.GetString2(8186);
-            CurrencyControl.TextBoxWidth = 110;
+            CurrencyControl.TextEditorWidth = 110;
             CurrencyControl.Value = "";
             CurrencyControl.Visible = false;
             CurrencyControl.Word = StringTable.StringTable.GetString2(30860);
@@ -529,7 +529,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             RateControl.Size = new Size(107, 21);
             RateControl.TabIndex = 3;
             RateControl.Text = StringTable.StringTable.GetString2(252120);
-            RateControl.TextBoxWidth = 62;
+            RateControl.TextEditorWidth = 62;
             RateControl.Value = 1.0;
             RateControl.ValueEquation = "";
             RateControl.Visible = false;
@@ -583,7 +583,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             XtrDiscountReason.Size = new Size(301, 21);
             XtrDiscountReason.TabIndex = 7;
             XtrDiscountReason.Text = StringTable.StringTable.GetString2(8186);
-            XtrDiscountReason.TextBoxWidth = 181;
+            XtrDiscountReason.TextEditorWidth = 181;
             XtrDiscountReason.Value = "";
             XtrDiscountReason.Word = StringTable.StringTable.GetString2(649098);
             // 
@@ -606,7 +606,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             XtrSource.Size = new Size(301, 21);
             XtrSource.TabIndex = 6;
             XtrSource.Text = StringTable.StringTable.GetString2(8186);
-            XtrSource.TextBoxWidth = 181;
+            XtrSource.TextEditorWidth = 181;
             XtrSource.Value = "";
             XtrSource.Word = StringTable.StringTable.GetString2(649052);
             // 
@@ -633,7 +633,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebitRate.Size = new Size(134, 21);
             DebitRate.TabIndex = 2;
             DebitRate.Text = StringTable.StringTable.GetString2(252120);
-            DebitRate.TextBoxWidth = 95;
+            DebitRate.TextEditorWidth = 95;
             DebitRate.Value = 1.0;
             DebitRate.ValueEquation = "";
             DebitRate.Word = StringTable.StringTable.GetString2(31012);
@@ -658,7 +658,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebitCurrency.Size = new Size(301, 21);
             DebitCurrency.TabIndex = 0;
             DebitCurrency.Text = StringTable.StringTable.GetString2(8186);
-            DebitCurrency.TextBoxWidth = 232;
+            DebitCurrency.TextEditorWidth = 232;
             DebitCurrency.Value = "";
             DebitCurrency.Word = StringTable.StringTable.GetString2(30860);
             DebitCurrency.ValueChanged += new EventHandler(DebitCurrency_ValueChanged);
@@ -685,7 +685,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebitExtraLocal.SaveInField = StringTable.StringTable.GetString2(648826);
             DebitExtraLocal.Size = new Size(273, 21);
             DebitExtraLocal.TabIndex = 3;
-            DebitExtraLocal.TextBoxWidth = 156;
+            DebitExtraLocal.TextEditorWidth = 156;
             DebitExtraLocal.Value = 0.0;
             DebitExtraLocal.ValueEquation = "";
             DebitExtraLocal.Word = StringTable.StringTable.GetString2(648858);
@@ -713,7 +713,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebitExtraValue.SaveInField = StringTable.StringTable.GetString2(648752);
             DebitExtraValue.Size = new Size(273, 21);
             DebitExtraValue.TabIndex = 3;
-            DebitExtraValue.TextBoxWidth = 186;
+            DebitExtraValue.TextEditorWidth = 186;
             DebitExtraValue.Value = 0.0;
             DebitExtraValue.ValueEquation = "";
             DebitExtraValue.Word = StringTable.StringTable.GetString2(648792);
@@ -741,7 +741,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebitLocalValue.SaveInField = StringTable.StringTable.GetString2(12478);
             DebitLocalValue.Size = new Size(202, 21);
             DebitLocalValue.TabIndex = 3;
-            DebitLocalValue.TextBoxWidth = 133;
+            DebitLocalValue.TextEditorWidth = 133;
             DebitLocalValue.Value = 0.0;
             DebitLocalValue.ValueEquation = "";
             DebitLocalValue.Word = StringTable.StringTable.GetString2(254550);
@@ -766,7 +766,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebitCostCenter.Size = new Size(301, 21);
             DebitCostCenter.TabIndex = 5;
             DebitCostCenter.Text = StringTable.StringTable.GetString2(8186);
-            DebitCostCenter.TextBoxWidth = 232;
+            DebitCostCenter.TextEditorWidth = 232;
             DebitCostCenter.Value = "";
             DebitCostCenter.Word = StringTable.StringTable.GetString2(32698);
             // 
@@ -789,7 +789,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             xtrSearchData3.Size = new Size(301, 21);
             xtrSearchData3.TabIndex = 4;
             xtrSearchData3.Text = StringTable.StringTable.GetString2(8186);
-            xtrSearchData3.TextBoxWidth = 201;
+            xtrSearchData3.TextEditorWidth = 201;
             xtrSearchData3.Value = "";
             xtrSearchData3.Word = StringTable.StringTable.GetString2(648948);
             // 
@@ -812,7 +812,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             SrhAccount.Size = new Size(301, 21);
             SrhAccount.TabIndex = 4;
             SrhAccount.Text = StringTable.StringTable.GetString2(8186);
-            SrhAccount.TextBoxWidth = 232;
+            SrhAccount.TextEditorWidth = 232;
             SrhAccount.Value = "";
             SrhAccount.Word = StringTable.StringTable.GetString2(12554);
             // 
@@ -832,7 +832,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DescriptionControl.SaveInField = StringTable.StringTable.GetString2(13206);
             DescriptionControl.Size = new Size(739, 21);
             DescriptionControl.TabIndex = 6;
-            DescriptionControl.TextBoxWidth = 640;
+            DescriptionControl.TextEditorWidth = 640;
             DescriptionControl.ValueEquation = "";
             DescriptionControl.Word = StringTable.StringTable.GetString2(13206);
             // 
@@ -855,7 +855,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CostCenterControl.Size = new Size(230, 21);
             CostCenterControl.TabIndex = 14;
             CostCenterControl.Text = StringTable.StringTable.GetString2(8186);
-            CostCenterControl.TextBoxWidth = 131;
+            CostCenterControl.TextEditorWidth = 131;
             CostCenterControl.Value = "";
             CostCenterControl.Word = StringTable.StringTable.GetString2(32698);
             // 
@@ -878,7 +878,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebtAccount.Size = new Size(232, 21);
             DebtAccount.TabIndex = 13;
             DebtAccount.Text = StringTable.StringTable.GetString2(8186);
-            DebtAccount.TextBoxWidth = 133;
+            DebtAccount.TextEditorWidth = 133;
             DebtAccount.Value = "";
             DebtAccount.Word = StringTable.StringTable.GetString2(65976);
             // 
@@ -902,7 +902,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             XtrEntryDate.TabIndex = 4;
             XtrEntryDate.TabStop = false;
             XtrEntryDate.Text = StringTable.StringTable.GetString2(364506);
-            XtrEntryDate.TextBoxWidth = 110;
+            XtrEntryDate.TextEditorWidth = 110;
             XtrEntryDate.Value = new DateTime(2015, 11, 19, 0, 0, 0, 0);
             XtrEntryDate.ValueEquation = "";
             XtrEntryDate.Word = StringTable.StringTable.GetString2(31268);
@@ -925,7 +925,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             StatusControl.Sorted = false;
             StatusControl.TabIndex = 1;
             StatusControl.TabStop = false;
-            StatusControl.TextBoxWidth = 96;
+            StatusControl.TextEditorWidth = 96;
             // 
             // button
             // 
@@ -984,7 +984,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             XtrCurrencyOne.SaveInField = StringTable.StringTable.GetString2(254824);
             XtrCurrencyOne.Size = new Size(306, 21);
             XtrCurrencyOne.TabIndex = 9;
-            XtrCurrencyOne.TextBoxWidth = 233;
+            XtrCurrencyOne.TextEditorWidth = 233;
             XtrCurrencyOne.ValueEquation = "";
             XtrCurrencyOne.Word = StringTable.StringTable.GetString2(647950);
             // 
@@ -1004,7 +1004,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             XtrCurrencyTwo.SaveInField = StringTable.StringTable.GetString2(648030);
             XtrCurrencyTwo.Size = new Size(305, 21);
             XtrCurrencyTwo.TabIndex = 11;
-            XtrCurrencyTwo.TextBoxWidth = 232;
+            XtrCurrencyTwo.TextEditorWidth = 232;
             XtrCurrencyTwo.ValueEquation = "";
             XtrCurrencyTwo.Word = StringTable.StringTable.GetString2(648054);
             // 
@@ -1024,7 +1024,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             UserControl.SaveInField = StringTable.StringTable.GetString2(648082);
             UserControl.Size = new Size(305, 21);
             UserControl.TabIndex = 12;
-            UserControl.TextBoxWidth = 232;
+            UserControl.TextEditorWidth = 232;
             UserControl.ValueEquation = "";
             UserControl.Word = StringTable.StringTable.GetString2(648106);
             // 
@@ -1044,7 +1044,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             ExtraTextControl.SaveInField = StringTable.StringTable.GetString2(647978);
             ExtraTextControl.Size = new Size(306, 21);
             ExtraTextControl.TabIndex = 10;
-            ExtraTextControl.TextBoxWidth = 233;
+            ExtraTextControl.TextEditorWidth = 233;
             ExtraTextControl.ValueEquation = "";
             ExtraTextControl.Word = StringTable.StringTable.GetString2(648002);
             // 
@@ -1106,7 +1106,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             XtrDiscountReason1.Size = new Size(301, 21);
             XtrDiscountReason1.TabIndex = 12;
             XtrDiscountReason1.Text = StringTable.StringTable.GetString2(8186);
-            XtrDiscountReason1.TextBoxWidth = 181;
+            XtrDiscountReason1.TextEditorWidth = 181;
             XtrDiscountReason1.Value = "";
             XtrDiscountReason1.Word = StringTable.StringTable.GetString2(649098);
             // 
@@ -1129,7 +1129,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             XtrSource1.Size = new Size(301, 21);
             XtrSource1.TabIndex = 11;
             XtrSource1.Text = StringTable.StringTable.GetString2(8186);
-            XtrSource1.TextBoxWidth = 181;
+            XtrSource1.TextEditorWidth = 181;
             XtrSource1.Value = "";
             XtrSource1.Word = StringTable.StringTable.GetString2(649052);
             // 
@@ -1155,7 +1155,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CreditExtraLocal.SaveInField = StringTable.StringTable.GetString2(648826);
             CreditExtraLocal.Size = new Size(273, 21);
             CreditExtraLocal.TabIndex = 9;
-            CreditExtraLocal.TextBoxWidth = 156;
+            CreditExtraLocal.TextEditorWidth = 156;
             CreditExtraLocal.Value = 0.0;
             CreditExtraLocal.ValueEquation = "";
             CreditExtraLocal.Word = StringTable.StringTable.GetString2(648858);
@@ -1182,7 +1182,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CreditExtraValue.SaveInField = StringTable.StringTable.GetString2(648752);
             CreditExtraValue.Size = new Size(273, 21);
             CreditExtraValue.TabIndex = 8;
-            CreditExtraValue.TextBoxWidth = 186;
+            CreditExtraValue.TextEditorWidth = 186;
             CreditExtraValue.Value = 0.0;
             CreditExtraValue.ValueEquation = "";
             CreditExtraValue.Word = StringTable.StringTable.GetString2(648792);
@@ -1206,7 +1206,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             xtrSearchData6.Size = new Size(301, 21);
             xtrSearchData6.TabIndex = 10;
             xtrSearchData6.Text = StringTable.StringTable.GetString2(8186);
-            xtrSearchData6.TextBoxWidth = 201;
+            xtrSearchData6.TextEditorWidth = 201;
             xtrSearchData6.Value = "";
             xtrSearchData6.Word = StringTable.StringTable.GetString2(648948);
             // 
@@ -1233,7 +1233,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CreditRate.Size = new Size(134, 21);
             CreditRate.TabIndex = 2;
             CreditRate.Text = StringTable.StringTable.GetString2(252120);
-            CreditRate.TextBoxWidth = 95;
+            CreditRate.TextEditorWidth = 95;
             CreditRate.Value = 1.0;
             CreditRate.ValueEquation = "";
             CreditRate.Word = StringTable.StringTable.GetString2(31012);
@@ -1258,7 +1258,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CreditCurrency.Size = new Size(301, 21);
             CreditCurrency.TabIndex = 0;
             CreditCurrency.Text = StringTable.StringTable.GetString2(8186);
-            CreditCurrency.TextBoxWidth = 232;
+            CreditCurrency.TextEditorWidth = 232;
             CreditCurrency.Value = "";
             CreditCurrency.Word = StringTable.StringTable.GetString2(30860);
             CreditCurrency.ValueChanged += new EventHandler(CreditCurrency_ValueChanged);
@@ -1285,7 +1285,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CreditLocalValue.SaveInField = StringTable.StringTable.GetString2(12514);
             CreditLocalValue.Size = new Size(202, 21);
             CreditLocalValue.TabIndex = 3;
-            CreditLocalValue.TextBoxWidth = 133;
+            CreditLocalValue.TextEditorWidth = 133;
             CreditLocalValue.Value = 0.0;
             CreditLocalValue.ValueEquation = "";
             CreditLocalValue.Word = StringTable.StringTable.GetString2(254550);
@@ -1313,7 +1313,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             NmbCrtValue.SaveInField = StringTable.StringTable.GetString2(12530);
             NmbCrtValue.Size = new Size(273, 21);
             NmbCrtValue.TabIndex = 1;
-            NmbCrtValue.TextBoxWidth = 204;
+            NmbCrtValue.TextEditorWidth = 204;
             NmbCrtValue.Value = 0.0;
             NmbCrtValue.ValueEquation = "";
             NmbCrtValue.Word = StringTable.StringTable.GetString2(11838);
@@ -1338,7 +1338,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CreditCostCenter.Size = new Size(301, 21);
             CreditCostCenter.TabIndex = 5;
             CreditCostCenter.Text = StringTable.StringTable.GetString2(8186);
-            CreditCostCenter.TextBoxWidth = 232;
+            CreditCostCenter.TextEditorWidth = 232;
             CreditCostCenter.Value = "";
             CreditCostCenter.Word = StringTable.StringTable.GetString2(32698);
             // 
@@ -1361,7 +1361,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             SrhRateAccount.Size = new Size(301, 21);
             SrhRateAccount.TabIndex = 4;
             SrhRateAccount.Text = StringTable.StringTable.GetString2(8186);
-            SrhRateAccount.TextBoxWidth = 232;
+            SrhRateAccount.TextEditorWidth = 232;
             SrhRateAccount.Value = "";
             SrhRateAccount.Word = StringTable.StringTable.GetString2(12554);
             // 

@@ -57,7 +57,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhSupplier.SearchSource = "Trades";
             this.SrhSupplier.Size = new System.Drawing.Size(260, 21);
             this.SrhSupplier.TabIndex = 68;
-            this.SrhSupplier.TextWidth = 155;
+            this.SrhSupplier.TextEditorWidth = 155;
             this.SrhSupplier.Value = "";
             this.SrhSupplier.Word = "سپلائر";
             // 
@@ -81,7 +81,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhCustomer.SearchSource = "Account";
             this.SrhCustomer.Size = new System.Drawing.Size(260, 21);
             this.SrhCustomer.TabIndex = 69;
-            this.SrhCustomer.TextWidth = 155;
+            this.SrhCustomer.TextEditorWidth = 155;
             this.SrhCustomer.Value = "";
             this.SrhCustomer.Word = "کسٹمر";
             // 
@@ -100,7 +100,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.ReferenceText2.SaveInField = "Number";
             this.ReferenceText2.Size = new System.Drawing.Size(260, 21);
             this.ReferenceText2.TabIndex = 70;
-            this.ReferenceText2.TextWidth = 155;
+            this.ReferenceText2.TextEditorWidth = 155;
             this.ReferenceText2.Value = "";
             this.ReferenceText2.Word = "نمبر";
             //

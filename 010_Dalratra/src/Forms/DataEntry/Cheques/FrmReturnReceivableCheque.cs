@@ -136,7 +136,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.TxCheqNbr.EntryCode = "";
             this.TxCheqNbr.IsNeeded = false;
             this.TxCheqNbr.IsUnique = false;
-            this.TxCheqNbr.Key = "";
+            this.TxCheqNbr.KeyTip = "";
             this.TxCheqNbr.Location = new System.Drawing.Point(330, 181);
             this.TxCheqNbr.MinimumSize = new System.Drawing.Size(100, 21);
             this.TxCheqNbr.Name = "TxCheqNbr";
@@ -144,7 +144,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.TxCheqNbr.SaveInField = "cchq_rcpt";
             this.TxCheqNbr.Size = new System.Drawing.Size(260, 21);
             this.TxCheqNbr.TabIndex = 73;
-            this.TxCheqNbr.TextWidth = 155;
+            this.TxCheqNbr.TextEditorWidth = 155;
             this.TxCheqNbr.Value = "";
             this.TxCheqNbr.Word = "Cheque Number";
             // 
@@ -157,7 +157,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhDebitedAccount.Enabled = false;
             this.SrhDebitedAccount.EntryCode = "";
             this.SrhDebitedAccount.IsNeeded = true;
-            this.SrhDebitedAccount.Key = "";
+            this.SrhDebitedAccount.KeyTip = "";
             this.SrhDebitedAccount.Location = new System.Drawing.Point(25, 181);
             this.SrhDebitedAccount.Name = "SrhCntrAccount";
             this.SrhDebitedAccount.OrderByColumn = "";
@@ -169,7 +169,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhDebitedAccount.SearchSource = "view_cgjoft";
             this.SrhDebitedAccount.Size = new System.Drawing.Size(260, 21);
             this.SrhDebitedAccount.TabIndex = 72;
-            this.SrhDebitedAccount.TextWidth = 155;
+            this.SrhDebitedAccount.TextEditorWidth = 155;
             this.SrhDebitedAccount.Value = "";
             this.SrhDebitedAccount.Word = "Debited";
             // 
@@ -181,7 +181,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhReturnedCheque.DefaultKey = "";
             this.SrhReturnedCheque.EntryCode = "";
             this.SrhReturnedCheque.IsNeeded = false;
-            this.SrhReturnedCheque.Key = "";
+            this.SrhReturnedCheque.KeyTip = "";
             this.SrhReturnedCheque.Location = new System.Drawing.Point(25, 154);
             this.SrhReturnedCheque.Name = "SrhReturnedCheque";
             this.SrhReturnedCheque.OrderByColumn = "";
@@ -193,7 +193,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhReturnedCheque.SearchSource = "StandardView";
             this.SrhReturnedCheque.Size = new System.Drawing.Size(260, 21);
             this.SrhReturnedCheque.TabIndex = 71;
-            this.SrhReturnedCheque.TextWidth = 155;
+            this.SrhReturnedCheque.TextEditorWidth = 155;
             this.SrhReturnedCheque.Value = "";
             this.SrhReturnedCheque.Word = "Returned Cheque";
             // 

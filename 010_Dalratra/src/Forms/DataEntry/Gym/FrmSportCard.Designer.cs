@@ -112,7 +112,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Card_NumberType.Sorted = false;
             this.Card_NumberType.TabIndex = 0;
             this.Card_NumberType.TabStop = false;
-            this.Card_NumberType.TextBoxWidth = 131;
+            this.Card_NumberType.TextEditorWidth = 131;
             // 
             // BtnFile
             // 
@@ -165,7 +165,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Fld_Code.SaveInField = "Description";
             this.Fld_Code.Size = new System.Drawing.Size(689, 21);
             this.Fld_Code.TabIndex = 9;
-            this.Fld_Code.TextBoxWidth = 496;
+            this.Fld_Code.TextEditorWidth = 496;
             this.Fld_Code.ValueEquation = "";
             this.Fld_Code.Word = "Description";
             // 
@@ -188,7 +188,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Fld_Name.SaveInField = "SportCard";
             this.Fld_Name.Size = new System.Drawing.Size(462, 21);
             this.Fld_Name.TabIndex = 3;
-            this.Fld_Name.TextBoxWidth = 280;
+            this.Fld_Name.TextEditorWidth = 280;
             this.Fld_Name.ValueEquation = "";
             this.Fld_Name.Word = "Fld_Name";
             // 
@@ -210,7 +210,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Fld_ID.SaveInField = "ID";
             this.Fld_ID.Size = new System.Drawing.Size(291, 21);
             this.Fld_ID.TabIndex = 2;
-            this.Fld_ID.TextBoxWidth = 174;
+            this.Fld_ID.TextEditorWidth = 174;
             this.Fld_ID.ValueEquation = "";
             this.Fld_ID.Word = "Fld_ID";
             // 
@@ -234,7 +234,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Fld_Contact.Size = new System.Drawing.Size(375, 21);
             this.Fld_Contact.TabIndex = 6;
             this.Fld_Contact.Text = "";
-            this.Fld_Contact.TextBoxWidth = 282;
+            this.Fld_Contact.TextEditorWidth = 282;
             this.Fld_Contact.Value = "";
             this.Fld_Contact.ValueEquation = "";
             this.Fld_Contact.Word = "Fld_Contact";
@@ -303,7 +303,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Fld_Price.SaveInField = "Price";
             this.Fld_Price.Size = new System.Drawing.Size(261, 21);
             this.Fld_Price.TabIndex = 5;
-            this.Fld_Price.TextBoxWidth = 168;
+            this.Fld_Price.TextEditorWidth = 168;
             this.Fld_Price.Value = 0D;
             this.Fld_Price.ValueEquation = "";
             this.Fld_Price.Word = "Fld_Price";
@@ -418,7 +418,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Fld_Revenue_Account.Size = new System.Drawing.Size(375, 21);
             this.Fld_Revenue_Account.TabIndex = 7;
             this.Fld_Revenue_Account.Text = "";
-            this.Fld_Revenue_Account.TextBoxWidth = 282;
+            this.Fld_Revenue_Account.TextEditorWidth = 282;
             this.Fld_Revenue_Account.Value = "";
             this.Fld_Revenue_Account.ValueEquation = "";
             this.Fld_Revenue_Account.Word = "RevenueAccount";
@@ -449,7 +449,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.SearchTypeCombo.Sorted = false;
             this.SearchTypeCombo.SourceStatement = "";
             this.SearchTypeCombo.TabIndex = 56;
-            this.SearchTypeCombo.TextBoxWidth = 242;
+            this.SearchTypeCombo.TextEditorWidth = 242;
             this.SearchTypeCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.SearchTypeCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.SearchTypeCombo.Word = "L_L293_L";

@@ -101,11 +101,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             // 
             this.TxtCode.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtCode.ClearOnNew = true;
-            this.TxtCode.Guid = StringTable.StringTable.GetString2(4285590);
+            this.TxtCode.Id = StringTable.StringTable.GetString2(4285590);
             this.TxtCode.IsNeeded = false;
             this.TxtCode.IsUnique = true;
-            this.TxtCode.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtCode.LabelField = StringTable.StringTable.GetString2(19254);
+            this.TxtCode.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtCode.LabelText = StringTable.StringTable.GetString2(19254);
             this.TxtCode.Location = new System.Drawing.Point(336, 36);
             this.TxtCode.MaximumSize = new System.Drawing.Size(338, 21);
             this.TxtCode.MaxLength = 256;
@@ -116,7 +116,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtCode.SaveInField = StringTable.StringTable.GetString2(19232);
             this.TxtCode.Size = new System.Drawing.Size(331, 21);
             this.TxtCode.TabIndex = 2;
-            this.TxtCode.TextBoxWidth = 262;
+            this.TxtCode.TextEditorWidth = 262;
             this.TxtCode.Word = StringTable.StringTable.GetString2(19254);
             // 
             // TxtCodeNas
@@ -127,11 +127,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtCodeNas.DefaultValue = 0D;
             this.TxtCodeNas.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.TxtCodeNas.FormatType = IFormatetype.Custom;
-            this.TxtCodeNas.Guid = StringTable.StringTable.GetString2(4285666);
+            this.TxtCodeNas.Id = StringTable.StringTable.GetString2(4285666);
             this.TxtCodeNas.IsNeeded = true;
             this.TxtCodeNas.IsUnique = true;
-            this.TxtCodeNas.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtCodeNas.LabelField = StringTable.StringTable.GetString2(150778);
+            this.TxtCodeNas.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtCodeNas.LabelText = StringTable.StringTable.GetString2(150778);
             this.TxtCodeNas.Location = new System.Drawing.Point(10, 9);
             this.TxtCodeNas.MaxLength = 256;
             this.TxtCodeNas.Name = StringTable.StringTable.GetString2(31452);
@@ -141,18 +141,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtCodeNas.Size = new System.Drawing.Size(225, 21);
             this.TxtCodeNas.TabIndex = 0;
             this.TxtCodeNas.Text = StringTable.StringTable.GetString2(31510);
-            this.TxtCodeNas.TextBoxWidth = 120;
+            this.TxtCodeNas.TextEditorWidth = 120;
             this.TxtCodeNas.Value = 1D;
             this.TxtCodeNas.Word = StringTable.StringTable.GetString2(150778);
             // 
             // employeeNameText
             // 
             this.employeeNameText.ClearOnNew = true;
-            this.employeeNameText.Guid = StringTable.StringTable.GetString2(4285742);
+            this.employeeNameText.Id = StringTable.StringTable.GetString2(4285742);
             this.employeeNameText.IsNeeded = true;
             this.employeeNameText.IsUnique = true;
-            this.employeeNameText.Key = StringTable.StringTable.GetString2(32290);
-            this.employeeNameText.LabelField = StringTable.StringTable.GetString2(112104);
+            this.employeeNameText.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.employeeNameText.LabelText = StringTable.StringTable.GetString2(112104);
             this.employeeNameText.Location = new System.Drawing.Point(10, 36);
             this.employeeNameText.MaxLength = 256;
             this.employeeNameText.Name = StringTable.StringTable.GetString2(112116);
@@ -161,18 +161,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.employeeNameText.SaveInField = StringTable.StringTable.GetString2(145942);
             this.employeeNameText.Size = new System.Drawing.Size(306, 21);
             this.employeeNameText.TabIndex = 1;
-            this.employeeNameText.TextBoxWidth = 237;
+            this.employeeNameText.TextEditorWidth = 237;
             this.employeeNameText.Word = StringTable.StringTable.GetString2(112104);
             // 
             // TxtFamily
             // 
             this.TxtFamily.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtFamily.ClearOnNew = true;
-            this.TxtFamily.Guid = StringTable.StringTable.GetString2(4285818);
+            this.TxtFamily.Id = StringTable.StringTable.GetString2(4285818);
             this.TxtFamily.IsNeeded = false;
             this.TxtFamily.IsUnique = false;
-            this.TxtFamily.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtFamily.LabelField = StringTable.StringTable.GetString2(12624);
+            this.TxtFamily.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtFamily.LabelText = StringTable.StringTable.GetString2(12624);
             this.TxtFamily.Location = new System.Drawing.Point(452, 320);
             this.TxtFamily.MaximumSize = new System.Drawing.Size(338, 21);
             this.TxtFamily.MaxLength = 256;
@@ -183,7 +183,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtFamily.SaveInField = StringTable.StringTable.GetString2(2081382);
             this.TxtFamily.Size = new System.Drawing.Size(215, 21);
             this.TxtFamily.TabIndex = 27;
-            this.TxtFamily.TextBoxWidth = 146;
+            this.TxtFamily.TextEditorWidth = 146;
             this.TxtFamily.Word = StringTable.StringTable.GetString2(12624);
             // 
             // mainAccountCheckBox
@@ -191,7 +191,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.mainAccountCheckBox.Checked = true;
             this.mainAccountCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
             this.mainAccountCheckBox.ClearOnNew = false;
-            this.mainAccountCheckBox.Guid = StringTable.StringTable.GetString2(4285894);
+            this.mainAccountCheckBox.Id = StringTable.StringTable.GetString2(4285894);
             this.mainAccountCheckBox.Location = new System.Drawing.Point(8, 516);
             this.mainAccountCheckBox.Name = StringTable.StringTable.GetString2(216274);
             this.mainAccountCheckBox.Size = new System.Drawing.Size(127, 23);
@@ -205,9 +205,9 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.mainAccountSearch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.mainAccountSearch.ClearOnNew = false;
             this.mainAccountSearch.DefaultValue = "";
-            this.mainAccountSearch.Guid = StringTable.StringTable.GetString2(4285970);
+            this.mainAccountSearch.Id = StringTable.StringTable.GetString2(4285970);
             this.mainAccountSearch.IsNeeded = false;
-            this.mainAccountSearch.Key = StringTable.StringTable.GetString2(32290);
+            this.mainAccountSearch.KeyTip = StringTable.StringTable.GetString2(32290);
             this.mainAccountSearch.Location = new System.Drawing.Point(154, 516);
             this.mainAccountSearch.MaximumSize = new System.Drawing.Size(250, 21);
             this.mainAccountSearch.Name = StringTable.StringTable.GetString2(216434);
@@ -219,7 +219,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.mainAccountSearch.TabIndex = 53;
             this.mainAccountSearch.TabStop = false;
             this.mainAccountSearch.Text = StringTable.StringTable.GetString2(8186);
-            this.mainAccountSearch.TextBoxWidth = 120;
+            this.mainAccountSearch.TextEditorWidth = 120;
             this.mainAccountSearch.Value = "";
             this.mainAccountSearch.Word = "";
             // 
@@ -227,11 +227,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             // 
             this.TxtMah.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtMah.ClearOnNew = true;
-            this.TxtMah.Guid = StringTable.StringTable.GetString2(4286046);
+            this.TxtMah.Id = StringTable.StringTable.GetString2(4286046);
             this.TxtMah.IsNeeded = false;
             this.TxtMah.IsUnique = false;
-            this.TxtMah.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtMah.LabelField = StringTable.StringTable.GetString2(4286122);
+            this.TxtMah.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtMah.LabelText = StringTable.StringTable.GetString2(4286122);
             this.TxtMah.Location = new System.Drawing.Point(9, 345);
             this.TxtMah.MaxLength = 256;
             this.TxtMah.MinimumSize = new System.Drawing.Size(100, 21);
@@ -241,18 +241,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtMah.SaveInField = StringTable.StringTable.GetString2(146318);
             this.TxtMah.Size = new System.Drawing.Size(437, 21);
             this.TxtMah.TabIndex = 28;
-            this.TxtMah.TextBoxWidth = 355;
+            this.TxtMah.TextEditorWidth = 355;
             this.TxtMah.Word = StringTable.StringTable.GetString2(4286122);
             // 
             // cardNumberText
             // 
             this.cardNumberText.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.cardNumberText.ClearOnNew = true;
-            this.cardNumberText.Guid = StringTable.StringTable.GetString2(4286152);
+            this.cardNumberText.Id = StringTable.StringTable.GetString2(4286152);
             this.cardNumberText.IsNeeded = false;
             this.cardNumberText.IsUnique = false;
-            this.cardNumberText.Key = StringTable.StringTable.GetString2(32290);
-            this.cardNumberText.LabelField = StringTable.StringTable.GetString2(146432);
+            this.cardNumberText.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.cardNumberText.LabelText = StringTable.StringTable.GetString2(146432);
             this.cardNumberText.Location = new System.Drawing.Point(385, 225);
             this.cardNumberText.MaximumSize = new System.Drawing.Size(338, 21);
             this.cardNumberText.MaxLength = 256;
@@ -263,7 +263,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.cardNumberText.SaveInField = StringTable.StringTable.GetString2(146418);
             this.cardNumberText.Size = new System.Drawing.Size(282, 21);
             this.cardNumberText.TabIndex = 19;
-            this.cardNumberText.TextBoxWidth = 213;
+            this.cardNumberText.TextEditorWidth = 213;
             this.cardNumberText.Word = StringTable.StringTable.GetString2(146432);
             // 
             // subAccountSearch
@@ -271,10 +271,10 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.subAccountSearch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.subAccountSearch.ClearOnNew = true;
             this.subAccountSearch.DefaultValue = "";
-            this.subAccountSearch.Guid = StringTable.StringTable.GetString2(4286228);
+            this.subAccountSearch.Id = StringTable.StringTable.GetString2(4286228);
             this.subAccountSearch.IsNeeded = false;
-            this.subAccountSearch.Key = StringTable.StringTable.GetString2(32290);
-            this.subAccountSearch.LabelField = StringTable.StringTable.GetString2(216532);
+            this.subAccountSearch.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.subAccountSearch.LabelText = StringTable.StringTable.GetString2(216532);
             this.subAccountSearch.Location = new System.Drawing.Point(8, 488);
             this.subAccountSearch.MaximumSize = new System.Drawing.Size(302, 21);
             this.subAccountSearch.Name = StringTable.StringTable.GetString2(156296);
@@ -286,7 +286,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.subAccountSearch.TabIndex = 51;
             this.subAccountSearch.TabStop = false;
             this.subAccountSearch.Text = StringTable.StringTable.GetString2(8186);
-            this.subAccountSearch.TextBoxWidth = 137;
+            this.subAccountSearch.TextEditorWidth = 137;
             this.subAccountSearch.Value = "";
             this.subAccountSearch.Word = StringTable.StringTable.GetString2(216532);
             // 
@@ -294,11 +294,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             // 
             this.TxtCodPosti.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtCodPosti.ClearOnNew = true;
-            this.TxtCodPosti.Guid = StringTable.StringTable.GetString2(4286304);
+            this.TxtCodPosti.Id = StringTable.StringTable.GetString2(4286304);
             this.TxtCodPosti.IsNeeded = false;
             this.TxtCodPosti.IsUnique = false;
-            this.TxtCodPosti.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtCodPosti.LabelField = StringTable.StringTable.GetString2(4286380);
+            this.TxtCodPosti.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtCodPosti.LabelText = StringTable.StringTable.GetString2(4286380);
             this.TxtCodPosti.Location = new System.Drawing.Point(181, 252);
             this.TxtCodPosti.MaxLength = 256;
             this.TxtCodPosti.MinimumSize = new System.Drawing.Size(100, 21);
@@ -308,17 +308,17 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtCodPosti.SaveInField = StringTable.StringTable.GetString2(146368);
             this.TxtCodPosti.Size = new System.Drawing.Size(486, 21);
             this.TxtCodPosti.TabIndex = 21;
-            this.TxtCodPosti.TextBoxWidth = 377;
+            this.TxtCodPosti.TextEditorWidth = 377;
             this.TxtCodPosti.Word = StringTable.StringTable.GetString2(4286380);
             // 
             // TxtTelSelf
             // 
             this.TxtTelSelf.ClearOnNew = true;
-            this.TxtTelSelf.Guid = StringTable.StringTable.GetString2(4286420);
+            this.TxtTelSelf.Id = StringTable.StringTable.GetString2(4286420);
             this.TxtTelSelf.IsNeeded = false;
             this.TxtTelSelf.IsUnique = false;
-            this.TxtTelSelf.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtTelSelf.LabelField = StringTable.StringTable.GetString2(4286496);
+            this.TxtTelSelf.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtTelSelf.LabelText = StringTable.StringTable.GetString2(4286496);
             this.TxtTelSelf.Location = new System.Drawing.Point(451, 345);
             this.TxtTelSelf.MaxLength = 256;
             this.TxtTelSelf.MinimumSize = new System.Drawing.Size(100, 21);
@@ -328,17 +328,17 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtTelSelf.SaveInField = StringTable.StringTable.GetString2(148750);
             this.TxtTelSelf.Size = new System.Drawing.Size(216, 21);
             this.TxtTelSelf.TabIndex = 29;
-            this.TxtTelSelf.TextBoxWidth = 147;
+            this.TxtTelSelf.TextEditorWidth = 147;
             this.TxtTelSelf.Word = StringTable.StringTable.GetString2(4286496);
             // 
             // TxtNoeSalamat
             // 
             this.TxtNoeSalamat.ClearOnNew = true;
-            this.TxtNoeSalamat.Guid = StringTable.StringTable.GetString2(4286522);
+            this.TxtNoeSalamat.Id = StringTable.StringTable.GetString2(4286522);
             this.TxtNoeSalamat.IsNeeded = false;
             this.TxtNoeSalamat.IsUnique = false;
-            this.TxtNoeSalamat.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtNoeSalamat.LabelField = StringTable.StringTable.GetString2(146352);
+            this.TxtNoeSalamat.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtNoeSalamat.LabelText = StringTable.StringTable.GetString2(146352);
             this.TxtNoeSalamat.Location = new System.Drawing.Point(353, 198);
             this.TxtNoeSalamat.MaxLength = 256;
             this.TxtNoeSalamat.MinimumSize = new System.Drawing.Size(100, 21);
@@ -348,17 +348,17 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtNoeSalamat.SaveInField = StringTable.StringTable.GetString2(146352);
             this.TxtNoeSalamat.Size = new System.Drawing.Size(314, 21);
             this.TxtNoeSalamat.TabIndex = 17;
-            this.TxtNoeSalamat.TextBoxWidth = 245;
+            this.TxtNoeSalamat.TextEditorWidth = 245;
             this.TxtNoeSalamat.Word = StringTable.StringTable.GetString2(146352);
             // 
             // TxtMob
             // 
             this.TxtMob.ClearOnNew = true;
-            this.TxtMob.Guid = StringTable.StringTable.GetString2(4286598);
+            this.TxtMob.Id = StringTable.StringTable.GetString2(4286598);
             this.TxtMob.IsNeeded = false;
             this.TxtMob.IsUnique = false;
-            this.TxtMob.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtMob.LabelField = StringTable.StringTable.GetString2(4286674);
+            this.TxtMob.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtMob.LabelText = StringTable.StringTable.GetString2(4286674);
             this.TxtMob.Location = new System.Drawing.Point(9, 320);
             this.TxtMob.MaxLength = 256;
             this.TxtMob.MinimumSize = new System.Drawing.Size(100, 21);
@@ -368,17 +368,17 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtMob.SaveInField = StringTable.StringTable.GetString2(2081356);
             this.TxtMob.Size = new System.Drawing.Size(215, 21);
             this.TxtMob.TabIndex = 25;
-            this.TxtMob.TextBoxWidth = 146;
+            this.TxtMob.TextEditorWidth = 146;
             this.TxtMob.Word = StringTable.StringTable.GetString2(4286674);
             // 
             // TxtNameShoghl
             // 
             this.TxtNameShoghl.ClearOnNew = true;
-            this.TxtNameShoghl.Guid = StringTable.StringTable.GetString2(4286692);
+            this.TxtNameShoghl.Id = StringTable.StringTable.GetString2(4286692);
             this.TxtNameShoghl.IsNeeded = false;
             this.TxtNameShoghl.IsUnique = false;
-            this.TxtNameShoghl.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtNameShoghl.LabelField = StringTable.StringTable.GetString2(146304);
+            this.TxtNameShoghl.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtNameShoghl.LabelText = StringTable.StringTable.GetString2(146304);
             this.TxtNameShoghl.Location = new System.Drawing.Point(9, 198);
             this.TxtNameShoghl.MaxLength = 256;
             this.TxtNameShoghl.MinimumSize = new System.Drawing.Size(100, 21);
@@ -388,17 +388,17 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtNameShoghl.SaveInField = StringTable.StringTable.GetString2(146304);
             this.TxtNameShoghl.Size = new System.Drawing.Size(324, 21);
             this.TxtNameShoghl.TabIndex = 16;
-            this.TxtNameShoghl.TextBoxWidth = 255;
+            this.TxtNameShoghl.TextEditorWidth = 255;
             this.TxtNameShoghl.Word = StringTable.StringTable.GetString2(146304);
             // 
             // TxtNameSherkat
             // 
             this.TxtNameSherkat.ClearOnNew = true;
-            this.TxtNameSherkat.Guid = StringTable.StringTable.GetString2(4286768);
+            this.TxtNameSherkat.Id = StringTable.StringTable.GetString2(4286768);
             this.TxtNameSherkat.IsNeeded = false;
             this.TxtNameSherkat.IsUnique = false;
-            this.TxtNameSherkat.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtNameSherkat.LabelField = StringTable.StringTable.GetString2(147160);
+            this.TxtNameSherkat.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtNameSherkat.LabelText = StringTable.StringTable.GetString2(147160);
             this.TxtNameSherkat.Location = new System.Drawing.Point(452, 117);
             this.TxtNameSherkat.MaxLength = 256;
             this.TxtNameSherkat.MinimumSize = new System.Drawing.Size(100, 21);
@@ -408,18 +408,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtNameSherkat.SaveInField = StringTable.StringTable.GetString2(148526);
             this.TxtNameSherkat.Size = new System.Drawing.Size(215, 21);
             this.TxtNameSherkat.TabIndex = 11;
-            this.TxtNameSherkat.TextBoxWidth = 146;
+            this.TxtNameSherkat.TextEditorWidth = 146;
             this.TxtNameSherkat.Word = StringTable.StringTable.GetString2(147160);
             // 
             // TxtCodMeli
             // 
             this.TxtCodMeli.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtCodMeli.ClearOnNew = true;
-            this.TxtCodMeli.Guid = StringTable.StringTable.GetString2(4286844);
+            this.TxtCodMeli.Id = StringTable.StringTable.GetString2(4286844);
             this.TxtCodMeli.IsNeeded = false;
             this.TxtCodMeli.IsUnique = false;
-            this.TxtCodMeli.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtCodMeli.LabelField = StringTable.StringTable.GetString2(4286920);
+            this.TxtCodMeli.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtCodMeli.LabelText = StringTable.StringTable.GetString2(4286920);
             this.TxtCodMeli.Location = new System.Drawing.Point(10, 63);
             this.TxtCodMeli.MaximumSize = new System.Drawing.Size(338, 21);
             this.TxtCodMeli.MaxLength = 256;
@@ -430,18 +430,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtCodMeli.SaveInField = StringTable.StringTable.GetString2(148414);
             this.TxtCodMeli.Size = new System.Drawing.Size(215, 21);
             this.TxtCodMeli.TabIndex = 3;
-            this.TxtCodMeli.TextBoxWidth = 146;
+            this.TxtCodMeli.TextEditorWidth = 146;
             this.TxtCodMeli.Word = StringTable.StringTable.GetString2(4286920);
             // 
             // TxtCodMezaj
             // 
             this.TxtCodMezaj.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtCodMezaj.ClearOnNew = true;
-            this.TxtCodMezaj.Guid = StringTable.StringTable.GetString2(4286942);
+            this.TxtCodMezaj.Id = StringTable.StringTable.GetString2(4286942);
             this.TxtCodMezaj.IsNeeded = false;
             this.TxtCodMezaj.IsUnique = false;
-            this.TxtCodMezaj.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtCodMezaj.LabelField = StringTable.StringTable.GetString2(155982);
+            this.TxtCodMezaj.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtCodMezaj.LabelText = StringTable.StringTable.GetString2(155982);
             this.TxtCodMezaj.Location = new System.Drawing.Point(231, 63);
             this.TxtCodMezaj.MaximumSize = new System.Drawing.Size(338, 21);
             this.TxtCodMezaj.MaxLength = 256;
@@ -452,18 +452,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtCodMezaj.SaveInField = StringTable.StringTable.GetString2(148470);
             this.TxtCodMezaj.Size = new System.Drawing.Size(215, 21);
             this.TxtCodMezaj.TabIndex = 4;
-            this.TxtCodMezaj.TextBoxWidth = 146;
+            this.TxtCodMezaj.TextEditorWidth = 146;
             this.TxtCodMezaj.Word = StringTable.StringTable.GetString2(155982);
             // 
             // TxtTelAncestral
             // 
             this.TxtTelAncestral.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtTelAncestral.ClearOnNew = true;
-            this.TxtTelAncestral.Guid = StringTable.StringTable.GetString2(4287018);
+            this.TxtTelAncestral.Id = StringTable.StringTable.GetString2(4287018);
             this.TxtTelAncestral.IsNeeded = false;
             this.TxtTelAncestral.IsUnique = false;
-            this.TxtTelAncestral.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtTelAncestral.LabelField = StringTable.StringTable.GetString2(4287094);
+            this.TxtTelAncestral.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtTelAncestral.LabelText = StringTable.StringTable.GetString2(4287094);
             this.TxtTelAncestral.Location = new System.Drawing.Point(10, 117);
             this.TxtTelAncestral.MaximumSize = new System.Drawing.Size(338, 21);
             this.TxtTelAncestral.MaxLength = 256;
@@ -474,18 +474,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtTelAncestral.SaveInField = StringTable.StringTable.GetString2(147202);
             this.TxtTelAncestral.Size = new System.Drawing.Size(215, 21);
             this.TxtTelAncestral.TabIndex = 5;
-            this.TxtTelAncestral.TextBoxWidth = 127;
+            this.TxtTelAncestral.TextEditorWidth = 127;
             this.TxtTelAncestral.Word = StringTable.StringTable.GetString2(4287094);
             // 
             // TxtTelLastJo
             // 
             this.TxtTelLastJo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtTelLastJo.ClearOnNew = true;
-            this.TxtTelLastJo.Guid = StringTable.StringTable.GetString2(4287130);
+            this.TxtTelLastJo.Id = StringTable.StringTable.GetString2(4287130);
             this.TxtTelLastJo.IsNeeded = false;
             this.TxtTelLastJo.IsUnique = false;
-            this.TxtTelLastJo.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtTelLastJo.LabelField = StringTable.StringTable.GetString2(147244);
+            this.TxtTelLastJo.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtTelLastJo.LabelText = StringTable.StringTable.GetString2(147244);
             this.TxtTelLastJo.Location = new System.Drawing.Point(231, 117);
             this.TxtTelLastJo.MaximumSize = new System.Drawing.Size(338, 21);
             this.TxtTelLastJo.MaxLength = 256;
@@ -496,18 +496,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtTelLastJo.SaveInField = StringTable.StringTable.GetString2(147244);
             this.TxtTelLastJo.Size = new System.Drawing.Size(215, 21);
             this.TxtTelLastJo.TabIndex = 7;
-            this.TxtTelLastJo.TextBoxWidth = 146;
+            this.TxtTelLastJo.TextEditorWidth = 146;
             this.TxtTelLastJo.Word = StringTable.StringTable.GetString2(147244);
             // 
             // TxtNamePedar
             // 
             this.TxtNamePedar.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtNamePedar.ClearOnNew = true;
-            this.TxtNamePedar.Guid = StringTable.StringTable.GetString2(4287206);
+            this.TxtNamePedar.Id = StringTable.StringTable.GetString2(4287206);
             this.TxtNamePedar.IsNeeded = false;
             this.TxtNamePedar.IsUnique = false;
-            this.TxtNamePedar.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtNamePedar.LabelField = StringTable.StringTable.GetString2(147264);
+            this.TxtNamePedar.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtNamePedar.LabelText = StringTable.StringTable.GetString2(147264);
             this.TxtNamePedar.Location = new System.Drawing.Point(452, 63);
             this.TxtNamePedar.MaximumSize = new System.Drawing.Size(338, 21);
             this.TxtNamePedar.MaxLength = 256;
@@ -518,7 +518,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtNamePedar.SaveInField = StringTable.StringTable.GetString2(147264);
             this.TxtNamePedar.Size = new System.Drawing.Size(215, 21);
             this.TxtNamePedar.TabIndex = 9;
-            this.TxtNamePedar.TextBoxWidth = 146;
+            this.TxtNamePedar.TextEditorWidth = 146;
             this.TxtNamePedar.Word = StringTable.StringTable.GetString2(147264);
             // 
             // DatTakhfifBeName
@@ -527,27 +527,27 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.DatTakhfifBeName.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.DatTakhfifBeName.DateType = IDateType.Miladi;
             this.DatTakhfifBeName.DateValue = 41215D;
-            this.DatTakhfifBeName.Guid = StringTable.StringTable.GetString2(4287282);
-            this.DatTakhfifBeName.Key = StringTable.StringTable.GetString2(32290);
-            this.DatTakhfifBeName.LabelField = StringTable.StringTable.GetString2(147548);
+            this.DatTakhfifBeName.Id = StringTable.StringTable.GetString2(4287282);
+            this.DatTakhfifBeName.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.DatTakhfifBeName.LabelText = StringTable.StringTable.GetString2(147548);
             this.DatTakhfifBeName.Location = new System.Drawing.Point(452, 90);
             this.DatTakhfifBeName.Name = StringTable.StringTable.GetString2(35862);
             this.DatTakhfifBeName.SaveInField = StringTable.StringTable.GetString2(147526);
             this.DatTakhfifBeName.Size = new System.Drawing.Size(215, 21);
             this.DatTakhfifBeName.TabIndex = 10;
             this.DatTakhfifBeName.Text = StringTable.StringTable.GetString2(4287358);
-            this.DatTakhfifBeName.TextBoxWidth = 209;
+            this.DatTakhfifBeName.TextEditorWidth = 209;
             this.DatTakhfifBeName.Value = new System.DateTime(2012, 11, 4, 0, 0, 0, 0);
             this.DatTakhfifBeName.Word = StringTable.StringTable.GetString2(147548);
             // 
             // TxtNoePardakht
             // 
             this.TxtNoePardakht.ClearOnNew = true;
-            this.TxtNoePardakht.Guid = StringTable.StringTable.GetString2(4287380);
+            this.TxtNoePardakht.Id = StringTable.StringTable.GetString2(4287380);
             this.TxtNoePardakht.IsNeeded = false;
             this.TxtNoePardakht.IsUnique = false;
-            this.TxtNoePardakht.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtNoePardakht.LabelField = StringTable.StringTable.GetString2(147572);
+            this.TxtNoePardakht.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtNoePardakht.LabelText = StringTable.StringTable.GetString2(147572);
             this.TxtNoePardakht.Location = new System.Drawing.Point(452, 144);
             this.TxtNoePardakht.MaxLength = 256;
             this.TxtNoePardakht.MinimumSize = new System.Drawing.Size(100, 21);
@@ -557,17 +557,17 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtNoePardakht.SaveInField = StringTable.StringTable.GetString2(147572);
             this.TxtNoePardakht.Size = new System.Drawing.Size(215, 21);
             this.TxtNoePardakht.TabIndex = 12;
-            this.TxtNoePardakht.TextBoxWidth = 146;
+            this.TxtNoePardakht.TextEditorWidth = 146;
             this.TxtNoePardakht.Word = StringTable.StringTable.GetString2(147572);
             // 
             // TxtSho
             // 
             this.TxtSho.ClearOnNew = true;
-            this.TxtSho.Guid = StringTable.StringTable.GetString2(4287456);
+            this.TxtSho.Id = StringTable.StringTable.GetString2(4287456);
             this.TxtSho.IsNeeded = false;
             this.TxtSho.IsUnique = false;
-            this.TxtSho.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtSho.LabelField = StringTable.StringTable.GetString2(147592);
+            this.TxtSho.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtSho.LabelText = StringTable.StringTable.GetString2(147592);
             this.TxtSho.Location = new System.Drawing.Point(452, 171);
             this.TxtSho.MaxLength = 256;
             this.TxtSho.MinimumSize = new System.Drawing.Size(100, 21);
@@ -577,18 +577,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtSho.SaveInField = StringTable.StringTable.GetString2(147592);
             this.TxtSho.Size = new System.Drawing.Size(215, 21);
             this.TxtSho.TabIndex = 15;
-            this.TxtSho.TextBoxWidth = 146;
+            this.TxtSho.TextEditorWidth = 146;
             this.TxtSho.Word = StringTable.StringTable.GetString2(147592);
             // 
             // TxtNoeEstekhdam
             // 
             this.TxtNoeEstekhdam.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtNoeEstekhdam.ClearOnNew = true;
-            this.TxtNoeEstekhdam.Guid = StringTable.StringTable.GetString2(4287532);
+            this.TxtNoeEstekhdam.Id = StringTable.StringTable.GetString2(4287532);
             this.TxtNoeEstekhdam.IsNeeded = false;
             this.TxtNoeEstekhdam.IsUnique = false;
-            this.TxtNoeEstekhdam.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtNoeEstekhdam.LabelField = StringTable.StringTable.GetString2(4287608);
+            this.TxtNoeEstekhdam.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtNoeEstekhdam.LabelText = StringTable.StringTable.GetString2(4287608);
             this.TxtNoeEstekhdam.Location = new System.Drawing.Point(231, 144);
             this.TxtNoeEstekhdam.MaximumSize = new System.Drawing.Size(338, 21);
             this.TxtNoeEstekhdam.MaxLength = 256;
@@ -599,18 +599,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtNoeEstekhdam.SaveInField = StringTable.StringTable.GetString2(148638);
             this.TxtNoeEstekhdam.Size = new System.Drawing.Size(215, 21);
             this.TxtNoeEstekhdam.TabIndex = 8;
-            this.TxtNoeEstekhdam.TextBoxWidth = 146;
+            this.TxtNoeEstekhdam.TextEditorWidth = 146;
             this.TxtNoeEstekhdam.Word = StringTable.StringTable.GetString2(4287608);
             // 
             // TxtChartQaza
             // 
             this.TxtChartQaza.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.TxtChartQaza.ClearOnNew = true;
-            this.TxtChartQaza.Guid = StringTable.StringTable.GetString2(4287634);
+            this.TxtChartQaza.Id = StringTable.StringTable.GetString2(4287634);
             this.TxtChartQaza.IsNeeded = false;
             this.TxtChartQaza.IsUnique = false;
-            this.TxtChartQaza.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtChartQaza.LabelField = StringTable.StringTable.GetString2(4287608);
+            this.TxtChartQaza.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtChartQaza.LabelText = StringTable.StringTable.GetString2(4287608);
             this.TxtChartQaza.Location = new System.Drawing.Point(10, 144);
             this.TxtChartQaza.MaximumSize = new System.Drawing.Size(338, 21);
             this.TxtChartQaza.MaxLength = 256;
@@ -621,7 +621,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtChartQaza.SaveInField = StringTable.StringTable.GetString2(148582);
             this.TxtChartQaza.Size = new System.Drawing.Size(215, 21);
             this.TxtChartQaza.TabIndex = 6;
-            this.TxtChartQaza.TextBoxWidth = 127;
+            this.TxtChartQaza.TextEditorWidth = 127;
             this.TxtChartQaza.Word = StringTable.StringTable.GetString2(4287608);
             // 
             // DatTarikhDaryaft
@@ -630,16 +630,16 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.DatTarikhDaryaft.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.DatTarikhDaryaft.DateType = IDateType.Miladi;
             this.DatTarikhDaryaft.DateValue = 41215D;
-            this.DatTarikhDaryaft.Guid = StringTable.StringTable.GetString2(4287710);
-            this.DatTarikhDaryaft.Key = StringTable.StringTable.GetString2(32290);
-            this.DatTarikhDaryaft.LabelField = StringTable.StringTable.GetString2(4287786);
+            this.DatTarikhDaryaft.Id = StringTable.StringTable.GetString2(4287710);
+            this.DatTarikhDaryaft.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.DatTarikhDaryaft.LabelText = StringTable.StringTable.GetString2(4287786);
             this.DatTarikhDaryaft.Location = new System.Drawing.Point(10, 171);
             this.DatTarikhDaryaft.Name = StringTable.StringTable.GetString2(153324);
             this.DatTarikhDaryaft.SaveInField = StringTable.StringTable.GetString2(146444);
             this.DatTarikhDaryaft.Size = new System.Drawing.Size(215, 21);
             this.DatTarikhDaryaft.TabIndex = 13;
             this.DatTarikhDaryaft.Text = StringTable.StringTable.GetString2(4287358);
-            this.DatTarikhDaryaft.TextBoxWidth = 209;
+            this.DatTarikhDaryaft.TextEditorWidth = 209;
             this.DatTarikhDaryaft.Value = new System.DateTime(2012, 11, 4, 0, 0, 0, 0);
             this.DatTarikhDaryaft.Word = StringTable.StringTable.GetString2(4287786);
             // 
@@ -649,22 +649,22 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.DatEstekhdam.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.DatEstekhdam.DateType = IDateType.Miladi;
             this.DatEstekhdam.DateValue = 41215D;
-            this.DatEstekhdam.Guid = StringTable.StringTable.GetString2(4287810);
-            this.DatEstekhdam.Key = StringTable.StringTable.GetString2(32290);
-            this.DatEstekhdam.LabelField = StringTable.StringTable.GetString2(4287786);
+            this.DatEstekhdam.Id = StringTable.StringTable.GetString2(4287810);
+            this.DatEstekhdam.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.DatEstekhdam.LabelText = StringTable.StringTable.GetString2(4287786);
             this.DatEstekhdam.Location = new System.Drawing.Point(231, 171);
             this.DatEstekhdam.Name = StringTable.StringTable.GetString2(155434);
             this.DatEstekhdam.SaveInField = StringTable.StringTable.GetString2(135706);
             this.DatEstekhdam.Size = new System.Drawing.Size(215, 21);
             this.DatEstekhdam.TabIndex = 14;
             this.DatEstekhdam.Text = StringTable.StringTable.GetString2(4287358);
-            this.DatEstekhdam.TextBoxWidth = 209;
+            this.DatEstekhdam.TextEditorWidth = 209;
             this.DatEstekhdam.Value = new System.DateTime(2012, 11, 4, 0, 0, 0, 0);
             this.DatEstekhdam.Word = StringTable.StringTable.GetString2(4287786);
             // 
             // ChkMojazAztatil
             // 
-            this.ChkMojazAztatil.Guid = StringTable.StringTable.GetString2(4287886);
+            this.ChkMojazAztatil.Id = StringTable.StringTable.GetString2(4287886);
             this.ChkMojazAztatil.Location = new System.Drawing.Point(10, 252);
             this.ChkMojazAztatil.Name = StringTable.StringTable.GetString2(74076);
             this.ChkMojazAztatil.Size = new System.Drawing.Size(142, 21);
@@ -675,11 +675,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             // TxtErjSanvat
             // 
             this.TxtErjSanvat.ClearOnNew = true;
-            this.TxtErjSanvat.Guid = StringTable.StringTable.GetString2(4287996);
+            this.TxtErjSanvat.Id = StringTable.StringTable.GetString2(4287996);
             this.TxtErjSanvat.IsNeeded = false;
             this.TxtErjSanvat.IsUnique = false;
-            this.TxtErjSanvat.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtErjSanvat.LabelField = StringTable.StringTable.GetString2(215904);
+            this.TxtErjSanvat.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtErjSanvat.LabelText = StringTable.StringTable.GetString2(215904);
             this.TxtErjSanvat.Location = new System.Drawing.Point(9, 225);
             this.TxtErjSanvat.MaxLength = 256;
             this.TxtErjSanvat.MinimumSize = new System.Drawing.Size(100, 21);
@@ -689,12 +689,12 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtErjSanvat.SaveInField = StringTable.StringTable.GetString2(147366);
             this.TxtErjSanvat.Size = new System.Drawing.Size(355, 21);
             this.TxtErjSanvat.TabIndex = 18;
-            this.TxtErjSanvat.TextBoxWidth = 286;
+            this.TxtErjSanvat.TextEditorWidth = 286;
             this.TxtErjSanvat.Word = StringTable.StringTable.GetString2(215904);
             // 
             // TxtNameDarajeSherkat
             // 
-            this.TxtNameDarajeSherkat.Guid = StringTable.StringTable.GetString2(4288072);
+            this.TxtNameDarajeSherkat.Id = StringTable.StringTable.GetString2(4288072);
             this.TxtNameDarajeSherkat.Location = new System.Drawing.Point(9, 277);
             this.TxtNameDarajeSherkat.Name = StringTable.StringTable.GetString2(3590);
             this.TxtNameDarajeSherkat.Size = new System.Drawing.Size(658, 14);
@@ -709,16 +709,16 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.DatTarikhBorodJameMostamar.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.DatTarikhBorodJameMostamar.DateType = IDateType.Miladi;
             this.DatTarikhBorodJameMostamar.DateValue = 41215D;
-            this.DatTarikhBorodJameMostamar.Guid = StringTable.StringTable.GetString2(4288168);
-            this.DatTarikhBorodJameMostamar.Key = StringTable.StringTable.GetString2(32290);
-            this.DatTarikhBorodJameMostamar.LabelField = StringTable.StringTable.GetString2(117932);
+            this.DatTarikhBorodJameMostamar.Id = StringTable.StringTable.GetString2(4288168);
+            this.DatTarikhBorodJameMostamar.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.DatTarikhBorodJameMostamar.LabelText = StringTable.StringTable.GetString2(117932);
             this.DatTarikhBorodJameMostamar.Location = new System.Drawing.Point(9, 295);
             this.DatTarikhBorodJameMostamar.Name = StringTable.StringTable.GetString2(155556);
             this.DatTarikhBorodJameMostamar.SaveInField = StringTable.StringTable.GetString2(146522);
             this.DatTarikhBorodJameMostamar.Size = new System.Drawing.Size(215, 21);
             this.DatTarikhBorodJameMostamar.TabIndex = 22;
             this.DatTarikhBorodJameMostamar.Text = StringTable.StringTable.GetString2(4287358);
-            this.DatTarikhBorodJameMostamar.TextBoxWidth = 209;
+            this.DatTarikhBorodJameMostamar.TextEditorWidth = 209;
             this.DatTarikhBorodJameMostamar.Value = new System.DateTime(2012, 11, 4, 0, 0, 0, 0);
             this.DatTarikhBorodJameMostamar.Word = StringTable.StringTable.GetString2(117932);
             // 
@@ -728,27 +728,27 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.DatSHForsat.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.DatSHForsat.DateType = IDateType.Miladi;
             this.DatSHForsat.DateValue = 41215D;
-            this.DatSHForsat.Guid = StringTable.StringTable.GetString2(4288244);
-            this.DatSHForsat.Key = StringTable.StringTable.GetString2(32290);
-            this.DatSHForsat.LabelField = StringTable.StringTable.GetString2(118146);
+            this.DatSHForsat.Id = StringTable.StringTable.GetString2(4288244);
+            this.DatSHForsat.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.DatSHForsat.LabelText = StringTable.StringTable.GetString2(118146);
             this.DatSHForsat.Location = new System.Drawing.Point(231, 295);
             this.DatSHForsat.Name = StringTable.StringTable.GetString2(153186);
             this.DatSHForsat.SaveInField = StringTable.StringTable.GetString2(147686);
             this.DatSHForsat.Size = new System.Drawing.Size(215, 21);
             this.DatSHForsat.TabIndex = 23;
             this.DatSHForsat.Text = StringTable.StringTable.GetString2(4287358);
-            this.DatSHForsat.TextBoxWidth = 209;
+            this.DatSHForsat.TextEditorWidth = 209;
             this.DatSHForsat.Value = new System.DateTime(2012, 11, 4, 0, 0, 0, 0);
             this.DatSHForsat.Word = StringTable.StringTable.GetString2(118146);
             // 
             // TxtTedadAyalSarparast
             // 
             this.TxtTedadAyalSarparast.ClearOnNew = true;
-            this.TxtTedadAyalSarparast.Guid = StringTable.StringTable.GetString2(4288320);
+            this.TxtTedadAyalSarparast.Id = StringTable.StringTable.GetString2(4288320);
             this.TxtTedadAyalSarparast.IsNeeded = false;
             this.TxtTedadAyalSarparast.IsUnique = false;
-            this.TxtTedadAyalSarparast.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtTedadAyalSarparast.LabelField = StringTable.StringTable.GetString2(4286920);
+            this.TxtTedadAyalSarparast.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtTedadAyalSarparast.LabelText = StringTable.StringTable.GetString2(4286920);
             this.TxtTedadAyalSarparast.Location = new System.Drawing.Point(231, 320);
             this.TxtTedadAyalSarparast.MaxLength = 256;
             this.TxtTedadAyalSarparast.MinimumSize = new System.Drawing.Size(100, 21);
@@ -758,7 +758,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtTedadAyalSarparast.SaveInField = StringTable.StringTable.GetString2(148694);
             this.TxtTedadAyalSarparast.Size = new System.Drawing.Size(215, 21);
             this.TxtTedadAyalSarparast.TabIndex = 26;
-            this.TxtTedadAyalSarparast.TextBoxWidth = 146;
+            this.TxtTedadAyalSarparast.TextEditorWidth = 146;
             this.TxtTedadAyalSarparast.Word = StringTable.StringTable.GetString2(4286920);
             // 
             // NumFRezayatMandi
@@ -769,11 +769,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumFRezayatMandi.DefaultValue = 0D;
             this.NumFRezayatMandi.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.NumFRezayatMandi.FormatType = IFormatetype.Ammount;
-            this.NumFRezayatMandi.Guid = StringTable.StringTable.GetString2(4288426);
+            this.NumFRezayatMandi.Id = StringTable.StringTable.GetString2(4288426);
             this.NumFRezayatMandi.IsNeeded = false;
             this.NumFRezayatMandi.IsUnique = false;
-            this.NumFRezayatMandi.Key = StringTable.StringTable.GetString2(32290);
-            this.NumFRezayatMandi.LabelField = StringTable.StringTable.GetString2(335040);
+            this.NumFRezayatMandi.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.NumFRezayatMandi.LabelText = StringTable.StringTable.GetString2(335040);
             this.NumFRezayatMandi.Location = new System.Drawing.Point(451, 295);
             this.NumFRezayatMandi.MaxLength = 256;
             this.NumFRezayatMandi.Name = StringTable.StringTable.GetString2(70604);
@@ -783,13 +783,13 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumFRezayatMandi.Size = new System.Drawing.Size(216, 21);
             this.NumFRezayatMandi.TabIndex = 24;
             this.NumFRezayatMandi.Text = StringTable.StringTable.GetString2(10162);
-            this.NumFRezayatMandi.TextBoxWidth = 111;
+            this.NumFRezayatMandi.TextEditorWidth = 111;
             this.NumFRezayatMandi.Value = 0D;
             this.NumFRezayatMandi.Word = StringTable.StringTable.GetString2(335040);
             // 
             // TxtNameAchar
             // 
-            this.TxtNameAchar.Guid = StringTable.StringTable.GetString2(4288502);
+            this.TxtNameAchar.Id = StringTable.StringTable.GetString2(4288502);
             this.TxtNameAchar.Location = new System.Drawing.Point(9, 370);
             this.TxtNameAchar.Name = StringTable.StringTable.GetString2(44392);
             this.TxtNameAchar.Size = new System.Drawing.Size(658, 14);
@@ -801,11 +801,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             // TxtCodeNaghsh
             // 
             this.TxtCodeNaghsh.ClearOnNew = true;
-            this.TxtCodeNaghsh.Guid = StringTable.StringTable.GetString2(4288614);
+            this.TxtCodeNaghsh.Id = StringTable.StringTable.GetString2(4288614);
             this.TxtCodeNaghsh.IsNeeded = false;
             this.TxtCodeNaghsh.IsUnique = false;
-            this.TxtCodeNaghsh.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtCodeNaghsh.LabelField = StringTable.StringTable.GetString2(6924);
+            this.TxtCodeNaghsh.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtCodeNaghsh.LabelText = StringTable.StringTable.GetString2(6924);
             this.TxtCodeNaghsh.Location = new System.Drawing.Point(8, 384);
             this.TxtCodeNaghsh.MaxLength = 256;
             this.TxtCodeNaghsh.MinimumSize = new System.Drawing.Size(100, 21);
@@ -815,17 +815,17 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtCodeNaghsh.SaveInField = StringTable.StringTable.GetString2(148806);
             this.TxtCodeNaghsh.Size = new System.Drawing.Size(216, 21);
             this.TxtCodeNaghsh.TabIndex = 30;
-            this.TxtCodeNaghsh.TextBoxWidth = 147;
+            this.TxtCodeNaghsh.TextEditorWidth = 147;
             this.TxtCodeNaghsh.Word = StringTable.StringTable.GetString2(6924);
             // 
             // TxtCodeMali
             // 
             this.TxtCodeMali.ClearOnNew = true;
-            this.TxtCodeMali.Guid = StringTable.StringTable.GetString2(4288690);
+            this.TxtCodeMali.Id = StringTable.StringTable.GetString2(4288690);
             this.TxtCodeMali.IsNeeded = false;
             this.TxtCodeMali.IsUnique = false;
-            this.TxtCodeMali.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtCodeMali.LabelField = StringTable.StringTable.GetString2(150778);
+            this.TxtCodeMali.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtCodeMali.LabelText = StringTable.StringTable.GetString2(150778);
             this.TxtCodeMali.Location = new System.Drawing.Point(231, 384);
             this.TxtCodeMali.MaxLength = 256;
             this.TxtCodeMali.MinimumSize = new System.Drawing.Size(100, 21);
@@ -835,7 +835,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtCodeMali.SaveInField = StringTable.StringTable.GetString2(148862);
             this.TxtCodeMali.Size = new System.Drawing.Size(216, 21);
             this.TxtCodeMali.TabIndex = 31;
-            this.TxtCodeMali.TextBoxWidth = 147;
+            this.TxtCodeMali.TextEditorWidth = 147;
             this.TxtCodeMali.Word = StringTable.StringTable.GetString2(150778);
             // 
             // DatTaeridForsat
@@ -844,22 +844,22 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.DatTaeridForsat.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.DatTaeridForsat.DateType = IDateType.Miladi;
             this.DatTaeridForsat.DateValue = 41215D;
-            this.DatTaeridForsat.Guid = StringTable.StringTable.GetString2(4288796);
-            this.DatTaeridForsat.Key = StringTable.StringTable.GetString2(32290);
-            this.DatTaeridForsat.LabelField = StringTable.StringTable.GetString2(4287786);
+            this.DatTaeridForsat.Id = StringTable.StringTable.GetString2(4288796);
+            this.DatTaeridForsat.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.DatTaeridForsat.LabelText = StringTable.StringTable.GetString2(4287786);
             this.DatTaeridForsat.Location = new System.Drawing.Point(452, 384);
             this.DatTaeridForsat.Name = StringTable.StringTable.GetString2(153048);
             this.DatTaeridForsat.SaveInField = StringTable.StringTable.GetString2(147750);
             this.DatTaeridForsat.Size = new System.Drawing.Size(215, 21);
             this.DatTaeridForsat.TabIndex = 32;
             this.DatTaeridForsat.Text = StringTable.StringTable.GetString2(4287358);
-            this.DatTaeridForsat.TextBoxWidth = 209;
+            this.DatTaeridForsat.TextEditorWidth = 209;
             this.DatTaeridForsat.Value = new System.DateTime(2012, 11, 4, 0, 0, 0, 0);
             this.DatTaeridForsat.Word = StringTable.StringTable.GetString2(4287786);
             // 
             // TxtNameHazineOmumi
             // 
-            this.TxtNameHazineOmumi.Guid = StringTable.StringTable.GetString2(4288872);
+            this.TxtNameHazineOmumi.Id = StringTable.StringTable.GetString2(4288872);
             this.TxtNameHazineOmumi.Location = new System.Drawing.Point(8, 409);
             this.TxtNameHazineOmumi.Name = StringTable.StringTable.GetString2(54748);
             this.TxtNameHazineOmumi.Size = new System.Drawing.Size(658, 14);
@@ -874,16 +874,16 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.DatNextJash.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.DatNextJash.DateType = IDateType.Miladi;
             this.DatNextJash.DateValue = 41215D;
-            this.DatNextJash.Guid = StringTable.StringTable.GetString2(4289004);
-            this.DatNextJash.Key = StringTable.StringTable.GetString2(32290);
-            this.DatNextJash.LabelField = StringTable.StringTable.GetString2(4287786);
+            this.DatNextJash.Id = StringTable.StringTable.GetString2(4289004);
+            this.DatNextJash.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.DatNextJash.LabelText = StringTable.StringTable.GetString2(4287786);
             this.DatNextJash.Location = new System.Drawing.Point(451, 423);
             this.DatNextJash.Name = StringTable.StringTable.GetString2(152910);
             this.DatNextJash.SaveInField = StringTable.StringTable.GetString2(147814);
             this.DatNextJash.Size = new System.Drawing.Size(215, 21);
             this.DatNextJash.TabIndex = 35;
             this.DatNextJash.Text = StringTable.StringTable.GetString2(4287358);
-            this.DatNextJash.TextBoxWidth = 209;
+            this.DatNextJash.TextEditorWidth = 209;
             this.DatNextJash.Value = new System.DateTime(2012, 11, 4, 0, 0, 0, 0);
             this.DatNextJash.Word = StringTable.StringTable.GetString2(4287786);
             // 
@@ -895,11 +895,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumMabnaMamuriat.DefaultValue = 0D;
             this.NumMabnaMamuriat.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.NumMabnaMamuriat.FormatType = IFormatetype.Custom;
-            this.NumMabnaMamuriat.Guid = StringTable.StringTable.GetString2(4289080);
+            this.NumMabnaMamuriat.Id = StringTable.StringTable.GetString2(4289080);
             this.NumMabnaMamuriat.IsNeeded = false;
             this.NumMabnaMamuriat.IsUnique = false;
-            this.NumMabnaMamuriat.Key = StringTable.StringTable.GetString2(32290);
-            this.NumMabnaMamuriat.LabelField = StringTable.StringTable.GetString2(144612);
+            this.NumMabnaMamuriat.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.NumMabnaMamuriat.LabelText = StringTable.StringTable.GetString2(144612);
             this.NumMabnaMamuriat.Location = new System.Drawing.Point(8, 423);
             this.NumMabnaMamuriat.MaxLength = 256;
             this.NumMabnaMamuriat.Name = StringTable.StringTable.GetString2(69966);
@@ -909,7 +909,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumMabnaMamuriat.Size = new System.Drawing.Size(216, 21);
             this.NumMabnaMamuriat.TabIndex = 33;
             this.NumMabnaMamuriat.Text = StringTable.StringTable.GetString2(10162);
-            this.NumMabnaMamuriat.TextBoxWidth = 111;
+            this.NumMabnaMamuriat.TextEditorWidth = 111;
             this.NumMabnaMamuriat.Value = 0D;
             this.NumMabnaMamuriat.Word = StringTable.StringTable.GetString2(144612);
             // 
@@ -921,11 +921,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumHaqeNemayandegi.DefaultValue = 0D;
             this.NumHaqeNemayandegi.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.NumHaqeNemayandegi.FormatType = IFormatetype.Custom;
-            this.NumHaqeNemayandegi.Guid = StringTable.StringTable.GetString2(4289156);
+            this.NumHaqeNemayandegi.Id = StringTable.StringTable.GetString2(4289156);
             this.NumHaqeNemayandegi.IsNeeded = false;
             this.NumHaqeNemayandegi.IsUnique = false;
-            this.NumHaqeNemayandegi.Key = StringTable.StringTable.GetString2(32290);
-            this.NumHaqeNemayandegi.LabelField = StringTable.StringTable.GetString2(4289232);
+            this.NumHaqeNemayandegi.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.NumHaqeNemayandegi.LabelText = StringTable.StringTable.GetString2(4289232);
             this.NumHaqeNemayandegi.Location = new System.Drawing.Point(231, 423);
             this.NumHaqeNemayandegi.MaxLength = 256;
             this.NumHaqeNemayandegi.Name = StringTable.StringTable.GetString2(72942);
@@ -935,7 +935,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumHaqeNemayandegi.Size = new System.Drawing.Size(216, 21);
             this.NumHaqeNemayandegi.TabIndex = 34;
             this.NumHaqeNemayandegi.Text = StringTable.StringTable.GetString2(10162);
-            this.NumHaqeNemayandegi.TextBoxWidth = 111;
+            this.NumHaqeNemayandegi.TextEditorWidth = 111;
             this.NumHaqeNemayandegi.Value = 0D;
             this.NumHaqeNemayandegi.Word = StringTable.StringTable.GetString2(4289232);
             // 
@@ -943,7 +943,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // 
             this.BtnLoadPic.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.BtnLoadPic.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            this.BtnLoadPic.Guid = StringTable.StringTable.GetString2(4289242);
+            this.BtnLoadPic.Id = StringTable.StringTable.GetString2(4289242);
             this.BtnLoadPic.Location = new System.Drawing.Point(680, 220);
             this.BtnLoadPic.MyCommand = "";
             this.BtnLoadPic.Name = StringTable.StringTable.GetString2(47468);
@@ -971,11 +971,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             // Txt_SH_FMonePre
             // 
             this.Txt_SH_FMonePre.ClearOnNew = true;
-            this.Txt_SH_FMonePre.Guid = StringTable.StringTable.GetString2(4289318);
+            this.Txt_SH_FMonePre.Id = StringTable.StringTable.GetString2(4289318);
             this.Txt_SH_FMonePre.IsNeeded = false;
             this.Txt_SH_FMonePre.IsUnique = false;
-            this.Txt_SH_FMonePre.Key = StringTable.StringTable.GetString2(32290);
-            this.Txt_SH_FMonePre.LabelField = StringTable.StringTable.GetString2(4289394);
+            this.Txt_SH_FMonePre.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.Txt_SH_FMonePre.LabelText = StringTable.StringTable.GetString2(4289394);
             this.Txt_SH_FMonePre.Location = new System.Drawing.Point(8, 451);
             this.Txt_SH_FMonePre.MaxLength = 256;
             this.Txt_SH_FMonePre.MinimumSize = new System.Drawing.Size(100, 21);
@@ -985,17 +985,17 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Txt_SH_FMonePre.SaveInField = StringTable.StringTable.GetString2(2081408);
             this.Txt_SH_FMonePre.Size = new System.Drawing.Size(216, 21);
             this.Txt_SH_FMonePre.TabIndex = 36;
-            this.Txt_SH_FMonePre.TextBoxWidth = 147;
+            this.Txt_SH_FMonePre.TextEditorWidth = 147;
             this.Txt_SH_FMonePre.Word = StringTable.StringTable.GetString2(4289394);
             // 
             // Txt_Daram_FMonePre
             // 
             this.Txt_Daram_FMonePre.ClearOnNew = true;
-            this.Txt_Daram_FMonePre.Guid = StringTable.StringTable.GetString2(4289464);
+            this.Txt_Daram_FMonePre.Id = StringTable.StringTable.GetString2(4289464);
             this.Txt_Daram_FMonePre.IsNeeded = false;
             this.Txt_Daram_FMonePre.IsUnique = false;
-            this.Txt_Daram_FMonePre.Key = StringTable.StringTable.GetString2(32290);
-            this.Txt_Daram_FMonePre.LabelField = StringTable.StringTable.GetString2(4289540);
+            this.Txt_Daram_FMonePre.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.Txt_Daram_FMonePre.LabelText = StringTable.StringTable.GetString2(4289540);
             this.Txt_Daram_FMonePre.Location = new System.Drawing.Point(231, 451);
             this.Txt_Daram_FMonePre.MaxLength = 256;
             this.Txt_Daram_FMonePre.MinimumSize = new System.Drawing.Size(100, 21);
@@ -1005,17 +1005,17 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Txt_Daram_FMonePre.SaveInField = StringTable.StringTable.GetString2(148918);
             this.Txt_Daram_FMonePre.Size = new System.Drawing.Size(216, 21);
             this.Txt_Daram_FMonePre.TabIndex = 37;
-            this.Txt_Daram_FMonePre.TextBoxWidth = 147;
+            this.Txt_Daram_FMonePre.TextEditorWidth = 147;
             this.Txt_Daram_FMonePre.Word = StringTable.StringTable.GetString2(4289540);
             // 
             // Txt_CardNo
             // 
             this.Txt_CardNo.ClearOnNew = true;
-            this.Txt_CardNo.Guid = StringTable.StringTable.GetString2(4289586);
+            this.Txt_CardNo.Id = StringTable.StringTable.GetString2(4289586);
             this.Txt_CardNo.IsNeeded = false;
             this.Txt_CardNo.IsUnique = false;
-            this.Txt_CardNo.Key = StringTable.StringTable.GetString2(32290);
-            this.Txt_CardNo.LabelField = StringTable.StringTable.GetString2(147354);
+            this.Txt_CardNo.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.Txt_CardNo.LabelText = StringTable.StringTable.GetString2(147354);
             this.Txt_CardNo.Location = new System.Drawing.Point(451, 451);
             this.Txt_CardNo.MaxLength = 256;
             this.Txt_CardNo.MinimumSize = new System.Drawing.Size(100, 21);
@@ -1025,7 +1025,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Txt_CardNo.SaveInField = StringTable.StringTable.GetString2(147354);
             this.Txt_CardNo.Size = new System.Drawing.Size(216, 21);
             this.Txt_CardNo.TabIndex = 38;
-            this.Txt_CardNo.TextBoxWidth = 147;
+            this.Txt_CardNo.TextEditorWidth = 147;
             this.Txt_CardNo.Word = StringTable.StringTable.GetString2(147354);
             // 
             // NumCommutingMonthly
@@ -1036,11 +1036,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumCommutingMonthly.DefaultValue = 0D;
             this.NumCommutingMonthly.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.NumCommutingMonthly.FormatType = IFormatetype.Custom;
-            this.NumCommutingMonthly.Guid = StringTable.StringTable.GetString2(4289692);
+            this.NumCommutingMonthly.Id = StringTable.StringTable.GetString2(4289692);
             this.NumCommutingMonthly.IsNeeded = false;
             this.NumCommutingMonthly.IsUnique = false;
-            this.NumCommutingMonthly.Key = StringTable.StringTable.GetString2(32290);
-            this.NumCommutingMonthly.LabelField = StringTable.StringTable.GetString2(379398);
+            this.NumCommutingMonthly.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.NumCommutingMonthly.LabelText = StringTable.StringTable.GetString2(379398);
             this.NumCommutingMonthly.Location = new System.Drawing.Point(267, 474);
             this.NumCommutingMonthly.MaxLength = 256;
             this.NumCommutingMonthly.Name = StringTable.StringTable.GetString2(72804);
@@ -1050,7 +1050,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumCommutingMonthly.Size = new System.Drawing.Size(180, 21);
             this.NumCommutingMonthly.TabIndex = 39;
             this.NumCommutingMonthly.Text = StringTable.StringTable.GetString2(10162);
-            this.NumCommutingMonthly.TextBoxWidth = 111;
+            this.NumCommutingMonthly.TextEditorWidth = 111;
             this.NumCommutingMonthly.Value = 0D;
             this.NumCommutingMonthly.Word = StringTable.StringTable.GetString2(379398);
             // 
@@ -1062,11 +1062,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumCommutingDuration.DefaultValue = 0D;
             this.NumCommutingDuration.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.NumCommutingDuration.FormatType = IFormatetype.Custom;
-            this.NumCommutingDuration.Guid = StringTable.StringTable.GetString2(4289768);
+            this.NumCommutingDuration.Id = StringTable.StringTable.GetString2(4289768);
             this.NumCommutingDuration.IsNeeded = false;
             this.NumCommutingDuration.IsUnique = false;
-            this.NumCommutingDuration.Key = StringTable.StringTable.GetString2(32290);
-            this.NumCommutingDuration.LabelField = StringTable.StringTable.GetString2(379268);
+            this.NumCommutingDuration.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.NumCommutingDuration.LabelText = StringTable.StringTable.GetString2(379268);
             this.NumCommutingDuration.Location = new System.Drawing.Point(451, 474);
             this.NumCommutingDuration.MaxLength = 256;
             this.NumCommutingDuration.Name = StringTable.StringTable.GetString2(956878);
@@ -1076,7 +1076,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.NumCommutingDuration.Size = new System.Drawing.Size(180, 21);
             this.NumCommutingDuration.TabIndex = 40;
             this.NumCommutingDuration.Text = StringTable.StringTable.GetString2(10162);
-            this.NumCommutingDuration.TextBoxWidth = 111;
+            this.NumCommutingDuration.TextEditorWidth = 111;
             this.NumCommutingDuration.Value = 0D;
             this.NumCommutingDuration.Word = StringTable.StringTable.GetString2(379268);
             // 
@@ -1088,11 +1088,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.firstAmount.DefaultValue = 0D;
             this.firstAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.firstAmount.FormatType = IFormatetype.Ammount;
-            this.firstAmount.Guid = StringTable.StringTable.GetString2(4289844);
+            this.firstAmount.Id = StringTable.StringTable.GetString2(4289844);
             this.firstAmount.IsNeeded = false;
             this.firstAmount.IsUnique = false;
-            this.firstAmount.Key = StringTable.StringTable.GetString2(32290);
-            this.firstAmount.LabelField = StringTable.StringTable.GetString2(4289920);
+            this.firstAmount.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.firstAmount.LabelText = StringTable.StringTable.GetString2(4289920);
             this.firstAmount.Location = new System.Drawing.Point(673, 277);
             this.firstAmount.MaxLength = 256;
             this.firstAmount.Name = StringTable.StringTable.GetString2(548754);
@@ -1102,7 +1102,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.firstAmount.Size = new System.Drawing.Size(192, 21);
             this.firstAmount.TabIndex = 41;
             this.firstAmount.Text = StringTable.StringTable.GetString2(10162);
-            this.firstAmount.TextBoxWidth = 86;
+            this.firstAmount.TextEditorWidth = 86;
             this.firstAmount.Value = 0D;
             this.firstAmount.Word = StringTable.StringTable.GetString2(4289920);
             this.firstAmount.ValueChanged += new System.EventHandler(this.OnFirstAmountChanged);
@@ -1115,11 +1115,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.secondAmount.DefaultValue = 0D;
             this.secondAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.secondAmount.FormatType = IFormatetype.Ammount;
-            this.secondAmount.Guid = StringTable.StringTable.GetString2(4289964);
+            this.secondAmount.Id = StringTable.StringTable.GetString2(4289964);
             this.secondAmount.IsNeeded = false;
             this.secondAmount.IsUnique = false;
-            this.secondAmount.Key = StringTable.StringTable.GetString2(32290);
-            this.secondAmount.LabelField = StringTable.StringTable.GetString2(4290040);
+            this.secondAmount.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.secondAmount.LabelText = StringTable.StringTable.GetString2(4290040);
             this.secondAmount.Location = new System.Drawing.Point(673, 303);
             this.secondAmount.MaxLength = 256;
             this.secondAmount.Name = StringTable.StringTable.GetString2(548644);
@@ -1129,7 +1129,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.secondAmount.Size = new System.Drawing.Size(192, 21);
             this.secondAmount.TabIndex = 42;
             this.secondAmount.Text = StringTable.StringTable.GetString2(10162);
-            this.secondAmount.TextBoxWidth = 105;
+            this.secondAmount.TextEditorWidth = 105;
             this.secondAmount.Value = 0D;
             this.secondAmount.Word = StringTable.StringTable.GetString2(4290040);
             this.secondAmount.ValueChanged += new System.EventHandler(this.OnSecondAmountChanged);
@@ -1142,11 +1142,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.thirdAmount.DefaultValue = 0D;
             this.thirdAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.thirdAmount.FormatType = IFormatetype.Ammount;
-            this.thirdAmount.Guid = StringTable.StringTable.GetString2(4290074);
+            this.thirdAmount.Id = StringTable.StringTable.GetString2(4290074);
             this.thirdAmount.IsNeeded = false;
             this.thirdAmount.IsUnique = false;
-            this.thirdAmount.Key = StringTable.StringTable.GetString2(32290);
-            this.thirdAmount.LabelField = StringTable.StringTable.GetString2(4290150);
+            this.thirdAmount.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.thirdAmount.LabelText = StringTable.StringTable.GetString2(4290150);
             this.thirdAmount.Location = new System.Drawing.Point(673, 329);
             this.thirdAmount.MaxLength = 256;
             this.thirdAmount.Name = StringTable.StringTable.GetString2(548524);
@@ -1156,7 +1156,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.thirdAmount.Size = new System.Drawing.Size(192, 21);
             this.thirdAmount.TabIndex = 43;
             this.thirdAmount.Text = StringTable.StringTable.GetString2(10162);
-            this.thirdAmount.TextBoxWidth = 123;
+            this.thirdAmount.TextEditorWidth = 123;
             this.thirdAmount.Value = 0D;
             this.thirdAmount.Word = StringTable.StringTable.GetString2(4290150);
             this.thirdAmount.ValueChanged += new System.EventHandler(this.OnThirdAmountChanged);
@@ -1169,11 +1169,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.fourthAmount.DefaultValue = 0D;
             this.fourthAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.fourthAmount.FormatType = IFormatetype.Ammount;
-            this.fourthAmount.Guid = StringTable.StringTable.GetString2(4290198);
+            this.fourthAmount.Id = StringTable.StringTable.GetString2(4290198);
             this.fourthAmount.IsNeeded = false;
             this.fourthAmount.IsUnique = false;
-            this.fourthAmount.Key = StringTable.StringTable.GetString2(32290);
-            this.fourthAmount.LabelField = StringTable.StringTable.GetString2(4290274);
+            this.fourthAmount.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.fourthAmount.LabelText = StringTable.StringTable.GetString2(4290274);
             this.fourthAmount.Location = new System.Drawing.Point(673, 355);
             this.fourthAmount.MaxLength = 256;
             this.fourthAmount.Name = StringTable.StringTable.GetString2(4290308);
@@ -1183,7 +1183,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.fourthAmount.Size = new System.Drawing.Size(192, 21);
             this.fourthAmount.TabIndex = 44;
             this.fourthAmount.Text = StringTable.StringTable.GetString2(10162);
-            this.fourthAmount.TextBoxWidth = 123;
+            this.fourthAmount.TextEditorWidth = 123;
             this.fourthAmount.Value = 0D;
             this.fourthAmount.Word = StringTable.StringTable.GetString2(4290274);
             this.fourthAmount.ValueChanged += new System.EventHandler(this.OnFourthAmountChanged);
@@ -1191,11 +1191,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             // TxtEzafeKari
             // 
             this.TxtEzafeKari.ClearOnNew = true;
-            this.TxtEzafeKari.Guid = StringTable.StringTable.GetString2(4290320);
+            this.TxtEzafeKari.Id = StringTable.StringTable.GetString2(4290320);
             this.TxtEzafeKari.IsNeeded = false;
             this.TxtEzafeKari.IsUnique = false;
-            this.TxtEzafeKari.Key = StringTable.StringTable.GetString2(32290);
-            this.TxtEzafeKari.LabelField = StringTable.StringTable.GetString2(4290396);
+            this.TxtEzafeKari.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.TxtEzafeKari.LabelText = StringTable.StringTable.GetString2(4290396);
             this.TxtEzafeKari.Location = new System.Drawing.Point(669, 451);
             this.TxtEzafeKari.MaxLength = 256;
             this.TxtEzafeKari.MinimumSize = new System.Drawing.Size(100, 21);
@@ -1205,7 +1205,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.TxtEzafeKari.SaveInField = StringTable.StringTable.GetString2(2081330);
             this.TxtEzafeKari.Size = new System.Drawing.Size(196, 21);
             this.TxtEzafeKari.TabIndex = 45;
-            this.TxtEzafeKari.TextBoxWidth = 127;
+            this.TxtEzafeKari.TextEditorWidth = 127;
             this.TxtEzafeKari.Word = StringTable.StringTable.GetString2(4290396);
             // 
             // totalAmount
@@ -1216,11 +1216,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.totalAmount.DefaultValue = 0D;
             this.totalAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.totalAmount.FormatType = IFormatetype.Ammount;
-            this.totalAmount.Guid = StringTable.StringTable.GetString2(4290450);
+            this.totalAmount.Id = StringTable.StringTable.GetString2(4290450);
             this.totalAmount.IsNeeded = false;
             this.totalAmount.IsUnique = false;
-            this.totalAmount.Key = StringTable.StringTable.GetString2(32290);
-            this.totalAmount.LabelField = StringTable.StringTable.GetString2(12134);
+            this.totalAmount.KeyTip = StringTable.StringTable.GetString2(32290);
+            this.totalAmount.LabelText = StringTable.StringTable.GetString2(12134);
             this.totalAmount.Location = new System.Drawing.Point(673, 380);
             this.totalAmount.MaxLength = 256;
             this.totalAmount.Name = StringTable.StringTable.GetString2(4290526);
@@ -1232,7 +1232,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.totalAmount.TabIndex = 78;
             this.totalAmount.TabStop = false;
             this.totalAmount.Text = StringTable.StringTable.GetString2(10162);
-            this.totalAmount.TextBoxWidth = 123;
+            this.totalAmount.TextEditorWidth = 123;
             this.totalAmount.Value = 0D;
             this.totalAmount.Word = StringTable.StringTable.GetString2(12134);
             // 

@@ -107,11 +107,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.searchBox.ClearOnNew = true;
             this.searchBox.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.searchBox.DefaultValue = "";
-            this.searchBox.Guid = StringTable.StringTable.GetString2(1398428);
+            this.searchBox.Id = StringTable.StringTable.GetString2(1398428);
             this.searchBox.IsNeeded = true;
             this.searchBox.IsUnique = false;
             this.searchBox.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.searchBox.LabelWord = StringTable.StringTable.GetString2(30860);
+            this.searchBox.LabelText = StringTable.StringTable.GetString2(30860);
             this.searchBox.Location = new System.Drawing.Point(349, 30);
             this.searchBox.MaxLength = 256;
             this.searchBox.Name = StringTable.StringTable.GetString2(30880);
@@ -122,7 +122,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.searchBox.Size = new System.Drawing.Size(211, 21);
             this.searchBox.TabIndex = 4;
             this.searchBox.Text = StringTable.StringTable.GetString2(8186);
-            this.searchBox.TextWidth = 142;
+            this.searchBox.TextEditorWidth = 142;
             this.searchBox.Value = "";
             this.searchBox.ValueEquation = "";
             this.searchBox.Word = StringTable.StringTable.GetString2(30860);
@@ -137,11 +137,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.baseAmountBox.DefaultValue = 0D;
             this.baseAmountBox.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.baseAmountBox.FormatType = IFormatetype.Rate;
-            this.baseAmountBox.Guid = StringTable.StringTable.GetString2(1398504);
+            this.baseAmountBox.Id = StringTable.StringTable.GetString2(1398504);
             this.baseAmountBox.IsNeeded = true;
             this.baseAmountBox.IsUnique = false;
             this.baseAmountBox.LabelKey = StringTable.StringTable.GetString2(31592);
-            this.baseAmountBox.LabelWord = StringTable.StringTable.GetString2(31012);
+            this.baseAmountBox.LabelText = StringTable.StringTable.GetString2(31012);
             this.baseAmountBox.Location = new System.Drawing.Point(619, 30);
             this.baseAmountBox.MaxLength = 256;
             this.baseAmountBox.Name = StringTable.StringTable.GetString2(31024);
@@ -150,7 +150,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.baseAmountBox.SaveInField = StringTable.StringTable.GetString2(470500);
             this.baseAmountBox.Size = new System.Drawing.Size(154, 21);
             this.baseAmountBox.TabIndex = 5;
-            this.baseAmountBox.TextWidth = 85;
+            this.baseAmountBox.TextEditorWidth = 85;
             this.baseAmountBox.Value = 0D;
             this.baseAmountBox.ValueEquation = "";
             this.baseAmountBox.Word = StringTable.StringTable.GetString2(31012);
@@ -377,11 +377,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             | System.Windows.Forms.AnchorStyles.Right)));
             this.BillCode.CharsList = "";
             this.BillCode.ClearOnNew = true;
-            this.BillCode.Guid = StringTable.StringTable.GetString2(1398660);
+            this.BillCode.Id = StringTable.StringTable.GetString2(1398660);
             this.BillCode.IsNeeded = false;
             this.BillCode.IsUnique = false;
             this.BillCode.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.BillCode.LabelWord = StringTable.StringTable.GetString2(13206);
+            this.BillCode.LabelText = StringTable.StringTable.GetString2(13206);
             this.BillCode.Location = new System.Drawing.Point(14, 147);
             this.BillCode.MaxLength = 256;
             this.BillCode.Name = StringTable.StringTable.GetString2(32314);
@@ -390,7 +390,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillCode.SaveInField = StringTable.StringTable.GetString2(217152);
             this.BillCode.Size = new System.Drawing.Size(420, 21);
             this.BillCode.TabIndex = 9;
-            this.BillCode.TextWidth = 351;
+            this.BillCode.TextEditorWidth = 351;
             this.BillCode.ValueEquation = "";
             this.BillCode.Word = StringTable.StringTable.GetString2(13206);
             // 
@@ -404,11 +404,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillNumber.DefaultValue = 0D;
             this.BillNumber.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.BillNumber.FormatType = IFormatetype.Custom;
-            this.BillNumber.Guid = StringTable.StringTable.GetString2(1398736);
+            this.BillNumber.Id = StringTable.StringTable.GetString2(1398736);
             this.BillNumber.IsNeeded = true;
             this.BillNumber.IsUnique = true;
             this.BillNumber.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.BillNumber.LabelWord = StringTable.StringTable.GetString2(31426);
+            this.BillNumber.LabelText = StringTable.StringTable.GetString2(31426);
             this.BillNumber.Location = new System.Drawing.Point(9, 6);
             this.BillNumber.MaxLength = 256;
             this.BillNumber.Name = StringTable.StringTable.GetString2(31452);
@@ -419,7 +419,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillNumber.TabIndex = 0;
             this.BillNumber.TabStop = false;
             this.BillNumber.Text = StringTable.StringTable.GetString2(31510);
-            this.BillNumber.TextWidth = 112;
+            this.BillNumber.TextEditorWidth = 112;
             this.BillNumber.Value = 1D;
             this.BillNumber.ValueEquation = "";
             this.BillNumber.Word = StringTable.StringTable.GetString2(31426);
@@ -432,28 +432,28 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillType.FormatInfo = null;
             this.BillType.FormatString = "";
             this.BillType.FormattingEnabled = false;
-            this.BillType.Guid = StringTable.StringTable.GetString2(1398812);
+            this.BillType.Id = StringTable.StringTable.GetString2(1398812);
             this.BillType.ItemHeight = 23;
             this.BillType.LabelKey = StringTable.StringTable.GetString2(31404);
-            this.BillType.LabelWord = StringTable.StringTable.GetString2(19754);
+            this.BillType.LabelText = StringTable.StringTable.GetString2(19754);
             this.BillType.Location = new System.Drawing.Point(197, 6);
             this.BillType.Name = StringTable.StringTable.GetString2(31138);
             this.BillType.Size = new System.Drawing.Size(179, 21);
             this.BillType.SSave = false;
             this.BillType.TabIndex = 1;
             this.BillType.TabStop = false;
-            this.BillType.TextWidth = 109;
+            this.BillType.TextEditorWidth = 109;
             // 
             // DestStore
             // 
             this.DestStore.ClearOnNew = true;
             this.DestStore.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.DestStore.DefaultValue = "";
-            this.DestStore.Guid = StringTable.StringTable.GetString2(1398888);
+            this.DestStore.Id = StringTable.StringTable.GetString2(1398888);
             this.DestStore.IsNeeded = false;
             this.DestStore.IsUnique = false;
             this.DestStore.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.DestStore.LabelWord = StringTable.StringTable.GetString2(90012);
+            this.DestStore.LabelText = StringTable.StringTable.GetString2(90012);
             this.DestStore.Location = new System.Drawing.Point(9, 30);
             this.DestStore.MaxLength = 256;
             this.DestStore.Name = StringTable.StringTable.GetString2(1398964);
@@ -464,7 +464,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.DestStore.Size = new System.Drawing.Size(280, 21);
             this.DestStore.TabIndex = 3;
             this.DestStore.Text = StringTable.StringTable.GetString2(8186);
-            this.DestStore.TextWidth = 179;
+            this.DestStore.TextEditorWidth = 179;
             this.DestStore.Value = "";
             this.DestStore.ValueEquation = "";
             this.DestStore.Word = StringTable.StringTable.GetString2(90012);
@@ -475,11 +475,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.DestBranch.ClearOnNew = true;
             this.DestBranch.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.DestBranch.DefaultValue = "";
-            this.DestBranch.Guid = StringTable.StringTable.GetString2(1399024);
+            this.DestBranch.Id = StringTable.StringTable.GetString2(1399024);
             this.DestBranch.IsNeeded = true;
             this.DestBranch.IsUnique = false;
             this.DestBranch.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.DestBranch.LabelWord = StringTable.StringTable.GetString2(33522);
+            this.DestBranch.LabelText = StringTable.StringTable.GetString2(33522);
             this.DestBranch.Location = new System.Drawing.Point(14, 75);
             this.DestBranch.MaxLength = 256;
             this.DestBranch.Name = StringTable.StringTable.GetString2(470402);
@@ -490,7 +490,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.DestBranch.Size = new System.Drawing.Size(322, 21);
             this.DestBranch.TabIndex = 6;
             this.DestBranch.Text = StringTable.StringTable.GetString2(8186);
-            this.DestBranch.TextWidth = 253;
+            this.DestBranch.TextEditorWidth = 253;
             this.DestBranch.Value = "";
             this.DestBranch.ValueEquation = "";
             this.DestBranch.Word = StringTable.StringTable.GetString2(33522);
@@ -501,11 +501,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.SourceBranch.ClearOnNew = true;
             this.SourceBranch.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.SourceBranch.DefaultValue = "";
-            this.SourceBranch.Guid = StringTable.StringTable.GetString2(1399100);
+            this.SourceBranch.Id = StringTable.StringTable.GetString2(1399100);
             this.SourceBranch.IsNeeded = true;
             this.SourceBranch.IsUnique = false;
             this.SourceBranch.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.SourceBranch.LabelWord = StringTable.StringTable.GetString2(33522);
+            this.SourceBranch.LabelText = StringTable.StringTable.GetString2(33522);
             this.SourceBranch.Location = new System.Drawing.Point(449, 75);
             this.SourceBranch.MaxLength = 256;
             this.SourceBranch.Name = StringTable.StringTable.GetString2(1399176);
@@ -516,7 +516,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.SourceBranch.Size = new System.Drawing.Size(322, 21);
             this.SourceBranch.TabIndex = 10;
             this.SourceBranch.Text = StringTable.StringTable.GetString2(8186);
-            this.SourceBranch.TextWidth = 253;
+            this.SourceBranch.TextEditorWidth = 253;
             this.SourceBranch.Value = "";
             this.SourceBranch.ValueEquation = "";
             this.SourceBranch.Word = StringTable.StringTable.GetString2(33522);
@@ -532,11 +532,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.outputQuantityBox.DefaultValue = 0D;
             this.outputQuantityBox.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.outputQuantityBox.FormatType = IFormatetype.Ammount;
-            this.outputQuantityBox.Guid = StringTable.StringTable.GetString2(1399198);
+            this.outputQuantityBox.Id = StringTable.StringTable.GetString2(1399198);
             this.outputQuantityBox.IsNeeded = false;
             this.outputQuantityBox.IsUnique = false;
             this.outputQuantityBox.LabelKey = StringTable.StringTable.GetString2(150870);
-            this.outputQuantityBox.LabelWord = StringTable.StringTable.GetString2(238846);
+            this.outputQuantityBox.LabelText = StringTable.StringTable.GetString2(238846);
             this.outputQuantityBox.Location = new System.Drawing.Point(9, 504);
             this.outputQuantityBox.MaxLength = 256;
             this.outputQuantityBox.Name = StringTable.StringTable.GetString2(1399274);
@@ -548,7 +548,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.outputQuantityBox.TabIndex = 17;
             this.outputQuantityBox.TabStop = false;
             this.outputQuantityBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.outputQuantityBox.TextWidth = 158;
+            this.outputQuantityBox.TextEditorWidth = 158;
             this.outputQuantityBox.Value = 0D;
             this.outputQuantityBox.ValueEquation = "";
             this.outputQuantityBox.Word = StringTable.StringTable.GetString2(238846);
@@ -564,11 +564,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.TotalItems2Count.DefaultValue = 0D;
             this.TotalItems2Count.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.TotalItems2Count.FormatType = IFormatetype.Ammount;
-            this.TotalItems2Count.Guid = StringTable.StringTable.GetString2(1399290);
+            this.TotalItems2Count.Id = StringTable.StringTable.GetString2(1399290);
             this.TotalItems2Count.IsNeeded = false;
             this.TotalItems2Count.IsUnique = false;
             this.TotalItems2Count.LabelKey = StringTable.StringTable.GetString2(150870);
-            this.TotalItems2Count.LabelWord = StringTable.StringTable.GetString2(239086);
+            this.TotalItems2Count.LabelText = StringTable.StringTable.GetString2(239086);
             this.TotalItems2Count.Location = new System.Drawing.Point(275, 504);
             this.TotalItems2Count.MaxLength = 256;
             this.TotalItems2Count.Name = StringTable.StringTable.GetString2(1399366);
@@ -580,7 +580,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.TotalItems2Count.TabIndex = 18;
             this.TotalItems2Count.TabStop = false;
             this.TotalItems2Count.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.TotalItems2Count.TextWidth = 158;
+            this.TotalItems2Count.TextEditorWidth = 158;
             this.TotalItems2Count.Value = 0D;
             this.TotalItems2Count.ValueEquation = "";
             this.TotalItems2Count.Word = StringTable.StringTable.GetString2(239086);
@@ -596,11 +596,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.adjustmentBox.DefaultValue = 0D;
             this.adjustmentBox.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.adjustmentBox.FormatType = IFormatetype.Ammount;
-            this.adjustmentBox.Guid = StringTable.StringTable.GetString2(1399380);
+            this.adjustmentBox.Id = StringTable.StringTable.GetString2(1399380);
             this.adjustmentBox.IsNeeded = false;
             this.adjustmentBox.IsUnique = false;
             this.adjustmentBox.LabelKey = StringTable.StringTable.GetString2(150870);
-            this.adjustmentBox.LabelWord = StringTable.StringTable.GetString2(90186);
+            this.adjustmentBox.LabelText = StringTable.StringTable.GetString2(90186);
             this.adjustmentBox.Location = new System.Drawing.Point(9, 534);
             this.adjustmentBox.MaxLength = 256;
             this.adjustmentBox.Name = StringTable.StringTable.GetString2(652054);
@@ -612,7 +612,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.adjustmentBox.TabIndex = 19;
             this.adjustmentBox.TabStop = false;
             this.adjustmentBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.adjustmentBox.TextWidth = 158;
+            this.adjustmentBox.TextEditorWidth = 158;
             this.adjustmentBox.Value = 0D;
             this.adjustmentBox.ValueEquation = "";
             this.adjustmentBox.Word = StringTable.StringTable.GetString2(90186);
@@ -620,7 +620,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // BtnDocuments
             // 
             this.BtnDocuments.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.BtnDocuments.Guid = StringTable.StringTable.GetString2(1399456);
+            this.BtnDocuments.Id = StringTable.StringTable.GetString2(1399456);
             this.BtnDocuments.Location = new System.Drawing.Point(9, 477);
             this.BtnDocuments.MyCommand = VeltalinXtra.FormCommand.None;
             this.BtnDocuments.Name = StringTable.StringTable.GetString2(471436);
@@ -631,7 +631,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // BtnOutOfInventory
             // 
             this.BtnOutOfInventory.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.BtnOutOfInventory.Guid = StringTable.StringTable.GetString2(1399532);
+            this.BtnOutOfInventory.Id = StringTable.StringTable.GetString2(1399532);
             this.BtnOutOfInventory.Location = new System.Drawing.Point(448, 477);
             this.BtnOutOfInventory.MyCommand = VeltalinXtra.FormCommand.None;
             this.BtnOutOfInventory.Name = StringTable.StringTable.GetString2(471342);
@@ -642,7 +642,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // MyManufacture
             // 
             this.MyManufacture.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.MyManufacture.Guid = StringTable.StringTable.GetString2(1399608);
+            this.MyManufacture.Id = StringTable.StringTable.GetString2(1399608);
             this.MyManufacture.Location = new System.Drawing.Point(692, 503);
             this.MyManufacture.Name = StringTable.StringTable.GetString2(471530);
             this.MyManufacture.Size = new System.Drawing.Size(88, 23);
@@ -655,11 +655,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.OutStore.ClearOnNew = true;
             this.OutStore.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.OutStore.DefaultValue = "";
-            this.OutStore.Guid = StringTable.StringTable.GetString2(1399684);
+            this.OutStore.Id = StringTable.StringTable.GetString2(1399684);
             this.OutStore.IsNeeded = true;
             this.OutStore.IsUnique = false;
             this.OutStore.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.OutStore.LabelWord = StringTable.StringTable.GetString2(31742);
+            this.OutStore.LabelText = StringTable.StringTable.GetString2(31742);
             this.OutStore.Location = new System.Drawing.Point(449, 99);
             this.OutStore.MaxLength = 256;
             this.OutStore.Name = StringTable.StringTable.GetString2(1399760);
@@ -670,7 +670,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.OutStore.Size = new System.Drawing.Size(322, 21);
             this.OutStore.TabIndex = 11;
             this.OutStore.Text = StringTable.StringTable.GetString2(8186);
-            this.OutStore.TextWidth = 253;
+            this.OutStore.TextEditorWidth = 253;
             this.OutStore.Value = "";
             this.OutStore.ValueEquation = "";
             this.OutStore.Word = StringTable.StringTable.GetString2(31742);
@@ -680,11 +680,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.InStore.ClearOnNew = true;
             this.InStore.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.InStore.DefaultValue = "";
-            this.InStore.Guid = StringTable.StringTable.GetString2(1399782);
+            this.InStore.Id = StringTable.StringTable.GetString2(1399782);
             this.InStore.IsNeeded = true;
             this.InStore.IsUnique = false;
             this.InStore.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.InStore.LabelWord = StringTable.StringTable.GetString2(31742);
+            this.InStore.LabelText = StringTable.StringTable.GetString2(31742);
             this.InStore.Location = new System.Drawing.Point(14, 99);
             this.InStore.MaxLength = 256;
             this.InStore.Name = StringTable.StringTable.GetString2(470228);
@@ -695,7 +695,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.InStore.Size = new System.Drawing.Size(322, 21);
             this.InStore.TabIndex = 7;
             this.InStore.Text = StringTable.StringTable.GetString2(8186);
-            this.InStore.TextWidth = 253;
+            this.InStore.TextEditorWidth = 253;
             this.InStore.Value = "";
             this.InStore.ValueEquation = "";
             this.InStore.Word = StringTable.StringTable.GetString2(31742);
@@ -708,9 +708,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.DelDate.DateValue = 44154D;
             this.DelDate.DefaultValue = new System.DateTime(((long)(0)));
             this.DelDate.EnterAsTab = false;
-            this.DelDate.Guid = StringTable.StringTable.GetString2(1399858);
+            this.DelDate.Id = StringTable.StringTable.GetString2(1399858);
             this.DelDate.LabelKey = StringTable.StringTable.GetString2(30994);
-            this.DelDate.LabelWord = StringTable.StringTable.GetString2(31268);
+            this.DelDate.LabelText = StringTable.StringTable.GetString2(31268);
             this.DelDate.Location = new System.Drawing.Point(388, 6);
             this.DelDate.MinimumSize = new System.Drawing.Size(50, 21);
             this.DelDate.Name = StringTable.StringTable.GetString2(31286);
@@ -720,7 +720,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.DelDate.TabIndex = 2;
             this.DelDate.TabStop = false;
             this.DelDate.Text = StringTable.StringTable.GetString2(35916);
-            this.DelDate.TextWidth = 115;
+            this.DelDate.TextEditorWidth = 115;
             this.DelDate.Value = new System.DateTime(2020, 11, 21, 0, 0, 0, 0);
             this.DelDate.ValueEquation = "";
             this.DelDate.Word = StringTable.StringTable.GetString2(31268);
@@ -732,9 +732,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillDate.DateType = IDateType.Miladi;
             this.BillDate.DateValue = 44154D;
             this.BillDate.DefaultValue = new System.DateTime(((long)(0)));
-            this.BillDate.Guid = StringTable.StringTable.GetString2(1399934);
+            this.BillDate.Id = StringTable.StringTable.GetString2(1399934);
             this.BillDate.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.BillDate.LabelWord = StringTable.StringTable.GetString2(31606);
+            this.BillDate.LabelText = StringTable.StringTable.GetString2(31606);
             this.BillDate.Location = new System.Drawing.Point(14, 123);
             this.BillDate.MinimumSize = new System.Drawing.Size(50, 21);
             this.BillDate.Name = StringTable.StringTable.GetString2(31634);
@@ -743,7 +743,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillDate.Size = new System.Drawing.Size(219, 21);
             this.BillDate.TabIndex = 8;
             this.BillDate.Text = StringTable.StringTable.GetString2(35916);
-            this.BillDate.TextWidth = 150;
+            this.BillDate.TextEditorWidth = 150;
             this.BillDate.Value = new System.DateTime(2020, 11, 21, 0, 0, 0, 0);
             this.BillDate.ValueEquation = "";
             this.BillDate.Word = StringTable.StringTable.GetString2(31606);
@@ -751,7 +751,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // obdavoLabel2
             // 
             this.obdavoLabel2.AutoSize = false;
-            this.obdavoLabel2.Guid = StringTable.StringTable.GetString2(1400010);
+            this.obdavoLabel2.Id = StringTable.StringTable.GetString2(1400010);
             this.obdavoLabel2.Location = new System.Drawing.Point(396, 54);
             this.obdavoLabel2.Name = StringTable.StringTable.GetString2(1400086);
             this.obdavoLabel2.Size = new System.Drawing.Size(377, 17);
@@ -763,7 +763,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // obdavoLabel1
             // 
             this.obdavoLabel1.AutoSize = false;
-            this.obdavoLabel1.Guid = StringTable.StringTable.GetString2(1400100);
+            this.obdavoLabel1.Id = StringTable.StringTable.GetString2(1400100);
             this.obdavoLabel1.Location = new System.Drawing.Point(10, 54);
             this.obdavoLabel1.Name = StringTable.StringTable.GetString2(1400176);
             this.obdavoLabel1.Size = new System.Drawing.Size(382, 17);
@@ -780,9 +780,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.InDate2.DateType = IDateType.Miladi;
             this.InDate2.DateValue = 44154D;
             this.InDate2.DefaultValue = new System.DateTime(((long)(0)));
-            this.InDate2.Guid = StringTable.StringTable.GetString2(1400192);
+            this.InDate2.Id = StringTable.StringTable.GetString2(1400192);
             this.InDate2.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.InDate2.LabelWord = StringTable.StringTable.GetString2(31606);
+            this.InDate2.LabelText = StringTable.StringTable.GetString2(31606);
             this.InDate2.Location = new System.Drawing.Point(449, 123);
             this.InDate2.MinimumSize = new System.Drawing.Size(50, 21);
             this.InDate2.Name = StringTable.StringTable.GetString2(454638);
@@ -791,7 +791,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.InDate2.Size = new System.Drawing.Size(219, 21);
             this.InDate2.TabIndex = 12;
             this.InDate2.Text = StringTable.StringTable.GetString2(35916);
-            this.InDate2.TextWidth = 150;
+            this.InDate2.TextEditorWidth = 150;
             this.InDate2.Value = new System.DateTime(2020, 11, 21, 0, 0, 0, 0);
             this.InDate2.ValueEquation = "";
             this.InDate2.Word = StringTable.StringTable.GetString2(31606);
@@ -802,11 +802,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             | System.Windows.Forms.AnchorStyles.Right)));
             this.BillDescription.CharsList = "";
             this.BillDescription.ClearOnNew = true;
-            this.BillDescription.Guid = StringTable.StringTable.GetString2(1400268);
+            this.BillDescription.Id = StringTable.StringTable.GetString2(1400268);
             this.BillDescription.IsNeeded = false;
             this.BillDescription.IsUnique = false;
             this.BillDescription.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.BillDescription.LabelWord = StringTable.StringTable.GetString2(13206);
+            this.BillDescription.LabelText = StringTable.StringTable.GetString2(13206);
             this.BillDescription.Location = new System.Drawing.Point(449, 147);
             this.BillDescription.MaxLength = 256;
             this.BillDescription.Name = StringTable.StringTable.GetString2(251214);
@@ -815,14 +815,14 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillDescription.SaveInField = StringTable.StringTable.GetString2(452814);
             this.BillDescription.Size = new System.Drawing.Size(415, 21);
             this.BillDescription.TabIndex = 13;
-            this.BillDescription.TextWidth = 346;
+            this.BillDescription.TextEditorWidth = 346;
             this.BillDescription.ValueEquation = "";
             this.BillDescription.Word = StringTable.StringTable.GetString2(13206);
             // 
             // BtnJournalEntry
             // 
             this.BtnJournalEntry.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.BtnJournalEntry.Guid = StringTable.StringTable.GetString2(1400344);
+            this.BtnJournalEntry.Id = StringTable.StringTable.GetString2(1400344);
             this.BtnJournalEntry.Location = new System.Drawing.Point(689, 123);
             this.BtnJournalEntry.MyCommand = VeltalinXtra.FormCommand.None;
             this.BtnJournalEntry.Name = StringTable.StringTable.GetString2(1400420);
@@ -837,11 +837,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardCurrency2.ClearOnNew = true;
             this.CardCurrency2.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.CardCurrency2.DefaultValue = "";
-            this.CardCurrency2.Guid = StringTable.StringTable.GetString2(1400480);
+            this.CardCurrency2.Id = StringTable.StringTable.GetString2(1400480);
             this.CardCurrency2.IsNeeded = false;
             this.CardCurrency2.IsUnique = false;
             this.CardCurrency2.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.CardCurrency2.LabelWord = StringTable.StringTable.GetString2(32698);
+            this.CardCurrency2.LabelText = StringTable.StringTable.GetString2(32698);
             this.CardCurrency2.Location = new System.Drawing.Point(14, 171);
             this.CardCurrency2.MaxLength = 256;
             this.CardCurrency2.Name = StringTable.StringTable.GetString2(1400556);
@@ -852,7 +852,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardCurrency2.Size = new System.Drawing.Size(322, 21);
             this.CardCurrency2.TabIndex = 7;
             this.CardCurrency2.Text = StringTable.StringTable.GetString2(8186);
-            this.CardCurrency2.TextWidth = 253;
+            this.CardCurrency2.TextEditorWidth = 253;
             this.CardCurrency2.Value = "";
             this.CardCurrency2.ValueEquation = "";
             this.CardCurrency2.Word = StringTable.StringTable.GetString2(32698);
@@ -863,11 +863,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Card.ClearOnNew = true;
             this.Card.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.Card.DefaultValue = "";
-            this.Card.Guid = StringTable.StringTable.GetString2(1400576);
+            this.Card.Id = StringTable.StringTable.GetString2(1400576);
             this.Card.IsNeeded = false;
             this.Card.IsUnique = false;
             this.Card.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.Card.LabelWord = StringTable.StringTable.GetString2(32698);
+            this.Card.LabelText = StringTable.StringTable.GetString2(32698);
             this.Card.Location = new System.Drawing.Point(449, 171);
             this.Card.MaxLength = 256;
             this.Card.Name = StringTable.StringTable.GetString2(1400652);
@@ -878,7 +878,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Card.Size = new System.Drawing.Size(322, 21);
             this.Card.TabIndex = 11;
             this.Card.Text = StringTable.StringTable.GetString2(8186);
-            this.Card.TextWidth = 253;
+            this.Card.TextEditorWidth = 253;
             this.Card.Value = "";
             this.Card.ValueEquation = "";
             this.Card.Word = StringTable.StringTable.GetString2(32698);
@@ -888,11 +888,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.UseProject2.ClearOnNew = true;
             this.UseProject2.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.UseProject2.DefaultValue = "";
-            this.UseProject2.Guid = StringTable.StringTable.GetString2(1400672);
+            this.UseProject2.Id = StringTable.StringTable.GetString2(1400672);
             this.UseProject2.IsNeeded = false;
             this.UseProject2.IsUnique = false;
             this.UseProject2.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.UseProject2.LabelWord = StringTable.StringTable.GetString2(36596);
+            this.UseProject2.LabelText = StringTable.StringTable.GetString2(36596);
             this.UseProject2.Location = new System.Drawing.Point(14, 195);
             this.UseProject2.MaxLength = 256;
             this.UseProject2.Name = StringTable.StringTable.GetString2(1400748);
@@ -903,7 +903,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.UseProject2.Size = new System.Drawing.Size(322, 21);
             this.UseProject2.TabIndex = 7;
             this.UseProject2.Text = StringTable.StringTable.GetString2(8186);
-            this.UseProject2.TextWidth = 253;
+            this.UseProject2.TextEditorWidth = 253;
             this.UseProject2.Value = "";
             this.UseProject2.ValueEquation = "";
             this.UseProject2.Word = StringTable.StringTable.GetString2(36596);
@@ -914,11 +914,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.UseProject.ClearOnNew = true;
             this.UseProject.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.UseProject.DefaultValue = "";
-            this.UseProject.Guid = StringTable.StringTable.GetString2(1400774);
+            this.UseProject.Id = StringTable.StringTable.GetString2(1400774);
             this.UseProject.IsNeeded = false;
             this.UseProject.IsUnique = false;
             this.UseProject.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.UseProject.LabelWord = StringTable.StringTable.GetString2(36596);
+            this.UseProject.LabelText = StringTable.StringTable.GetString2(36596);
             this.UseProject.Location = new System.Drawing.Point(449, 195);
             this.UseProject.MaxLength = 256;
             this.UseProject.Name = StringTable.StringTable.GetString2(1400850);
@@ -929,7 +929,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.UseProject.Size = new System.Drawing.Size(322, 21);
             this.UseProject.TabIndex = 11;
             this.UseProject.Text = StringTable.StringTable.GetString2(8186);
-            this.UseProject.TextWidth = 253;
+            this.UseProject.TextEditorWidth = 253;
             this.UseProject.Value = "";
             this.UseProject.ValueEquation = "";
             this.UseProject.Word = StringTable.StringTable.GetString2(36596);
@@ -938,11 +938,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.CardCopartner2.CharsList = "";
             this.CardCopartner2.ClearOnNew = true;
-            this.CardCopartner2.Guid = StringTable.StringTable.GetString2(1400896);
+            this.CardCopartner2.Id = StringTable.StringTable.GetString2(1400896);
             this.CardCopartner2.IsNeeded = false;
             this.CardCopartner2.IsUnique = false;
             this.CardCopartner2.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.CardCopartner2.LabelWord = StringTable.StringTable.GetString2(32144);
+            this.CardCopartner2.LabelText = StringTable.StringTable.GetString2(32144);
             this.CardCopartner2.Location = new System.Drawing.Point(14, 242);
             this.CardCopartner2.MaxLength = 256;
             this.CardCopartner2.Name = StringTable.StringTable.GetString2(46938);
@@ -951,7 +951,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardCopartner2.SaveInField = StringTable.StringTable.GetString2(217186);
             this.CardCopartner2.Size = new System.Drawing.Size(322, 21);
             this.CardCopartner2.TabIndex = 47;
-            this.CardCopartner2.TextWidth = 253;
+            this.CardCopartner2.TextEditorWidth = 253;
             this.CardCopartner2.ValueEquation = "";
             this.CardCopartner2.Visible = false;
             this.CardCopartner2.Word = StringTable.StringTable.GetString2(32144);
@@ -960,11 +960,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.CardBalance2.CharsList = "";
             this.CardBalance2.ClearOnNew = true;
-            this.CardBalance2.Guid = StringTable.StringTable.GetString2(1400972);
+            this.CardBalance2.Id = StringTable.StringTable.GetString2(1400972);
             this.CardBalance2.IsNeeded = false;
             this.CardBalance2.IsUnique = false;
             this.CardBalance2.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.CardBalance2.LabelWord = StringTable.StringTable.GetString2(31998);
+            this.CardBalance2.LabelText = StringTable.StringTable.GetString2(31998);
             this.CardBalance2.Location = new System.Drawing.Point(14, 266);
             this.CardBalance2.MaxLength = 256;
             this.CardBalance2.Name = StringTable.StringTable.GetString2(58958);
@@ -973,7 +973,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardBalance2.SaveInField = StringTable.StringTable.GetString2(217232);
             this.CardBalance2.Size = new System.Drawing.Size(322, 21);
             this.CardBalance2.TabIndex = 48;
-            this.CardBalance2.TextWidth = 253;
+            this.CardBalance2.TextEditorWidth = 253;
             this.CardBalance2.ValueEquation = "";
             this.CardBalance2.Visible = false;
             this.CardBalance2.Word = StringTable.StringTable.GetString2(31998);
@@ -982,11 +982,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.CardCopartner1.CharsList = "";
             this.CardCopartner1.ClearOnNew = true;
-            this.CardCopartner1.Guid = StringTable.StringTable.GetString2(1401048);
+            this.CardCopartner1.Id = StringTable.StringTable.GetString2(1401048);
             this.CardCopartner1.IsNeeded = false;
             this.CardCopartner1.IsUnique = false;
             this.CardCopartner1.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.CardCopartner1.LabelWord = StringTable.StringTable.GetString2(32144);
+            this.CardCopartner1.LabelText = StringTable.StringTable.GetString2(32144);
             this.CardCopartner1.Location = new System.Drawing.Point(449, 242);
             this.CardCopartner1.MaxLength = 256;
             this.CardCopartner1.Name = StringTable.StringTable.GetString2(50854);
@@ -995,7 +995,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardCopartner1.SaveInField = StringTable.StringTable.GetString2(217280);
             this.CardCopartner1.Size = new System.Drawing.Size(322, 21);
             this.CardCopartner1.TabIndex = 49;
-            this.CardCopartner1.TextWidth = 253;
+            this.CardCopartner1.TextEditorWidth = 253;
             this.CardCopartner1.ValueEquation = "";
             this.CardCopartner1.Visible = false;
             this.CardCopartner1.Word = StringTable.StringTable.GetString2(32144);
@@ -1004,11 +1004,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.CardBalance.CharsList = "";
             this.CardBalance.ClearOnNew = true;
-            this.CardBalance.Guid = StringTable.StringTable.GetString2(1401124);
+            this.CardBalance.Id = StringTable.StringTable.GetString2(1401124);
             this.CardBalance.IsNeeded = false;
             this.CardBalance.IsUnique = false;
             this.CardBalance.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.CardBalance.LabelWord = StringTable.StringTable.GetString2(31998);
+            this.CardBalance.LabelText = StringTable.StringTable.GetString2(31998);
             this.CardBalance.Location = new System.Drawing.Point(449, 266);
             this.CardBalance.MaxLength = 256;
             this.CardBalance.Name = StringTable.StringTable.GetString2(50730);
@@ -1017,7 +1017,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardBalance.SaveInField = StringTable.StringTable.GetString2(1401200);
             this.CardBalance.Size = new System.Drawing.Size(322, 21);
             this.CardBalance.TabIndex = 50;
-            this.CardBalance.TextWidth = 253;
+            this.CardBalance.TextEditorWidth = 253;
             this.CardBalance.ValueEquation = "";
             this.CardBalance.Visible = false;
             this.CardBalance.Word = StringTable.StringTable.GetString2(31998);
@@ -1028,11 +1028,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Branch.ClearOnNew = true;
             this.Branch.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.Branch.DefaultValue = "";
-            this.Branch.Guid = StringTable.StringTable.GetString2(1401234);
+            this.Branch.Id = StringTable.StringTable.GetString2(1401234);
             this.Branch.IsNeeded = false;
             this.Branch.IsUnique = false;
             this.Branch.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.Branch.LabelWord = StringTable.StringTable.GetString2(36484);
+            this.Branch.LabelText = StringTable.StringTable.GetString2(36484);
             this.Branch.Location = new System.Drawing.Point(449, 219);
             this.Branch.MaxLength = 256;
             this.Branch.Name = StringTable.StringTable.GetString2(1401310);
@@ -1043,7 +1043,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Branch.Size = new System.Drawing.Size(322, 21);
             this.Branch.TabIndex = 52;
             this.Branch.Text = StringTable.StringTable.GetString2(8186);
-            this.Branch.TextWidth = 253;
+            this.Branch.TextEditorWidth = 253;
             this.Branch.Value = "";
             this.Branch.ValueEquation = "";
             this.Branch.Word = StringTable.StringTable.GetString2(36484);
@@ -1053,11 +1053,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Branch2.ClearOnNew = true;
             this.Branch2.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.Branch2.DefaultValue = "";
-            this.Branch2.Guid = StringTable.StringTable.GetString2(1401352);
+            this.Branch2.Id = StringTable.StringTable.GetString2(1401352);
             this.Branch2.IsNeeded = false;
             this.Branch2.IsUnique = false;
             this.Branch2.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.Branch2.LabelWord = StringTable.StringTable.GetString2(36484);
+            this.Branch2.LabelText = StringTable.StringTable.GetString2(36484);
             this.Branch2.Location = new System.Drawing.Point(14, 219);
             this.Branch2.MaxLength = 256;
             this.Branch2.Name = StringTable.StringTable.GetString2(1401428);
@@ -1068,7 +1068,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Branch2.Size = new System.Drawing.Size(322, 21);
             this.Branch2.TabIndex = 51;
             this.Branch2.Text = StringTable.StringTable.GetString2(8186);
-            this.Branch2.TextWidth = 253;
+            this.Branch2.TextEditorWidth = 253;
             this.Branch2.Value = "";
             this.Branch2.ValueEquation = "";
             this.Branch2.Word = StringTable.StringTable.GetString2(36484);
@@ -1078,11 +1078,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Stage.ClearOnNew = true;
             this.Stage.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
             this.Stage.DefaultValue = "";
-            this.Stage.Guid = StringTable.StringTable.GetString2(1401452);
+            this.Stage.Id = StringTable.StringTable.GetString2(1401452);
             this.Stage.IsNeeded = false;
             this.Stage.IsUnique = false;
             this.Stage.LabelKey = StringTable.StringTable.GetString2(32290);
-            this.Stage.LabelWord = StringTable.StringTable.GetString2(165926);
+            this.Stage.LabelText = StringTable.StringTable.GetString2(165926);
             this.Stage.Location = new System.Drawing.Point(14, 291);
             this.Stage.MaxLength = 256;
             this.Stage.Name = StringTable.StringTable.GetString2(55168);
@@ -1093,7 +1093,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Stage.Size = new System.Drawing.Size(261, 21);
             this.Stage.TabIndex = 17;
             this.Stage.Text = StringTable.StringTable.GetString2(8186);
-            this.Stage.TextWidth = 192;
+            this.Stage.TextEditorWidth = 192;
             this.Stage.Value = "";
             this.Stage.ValueEquation = "";
             this.Stage.Visible = false;
@@ -1104,9 +1104,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardRate2.FontStyle = System.Drawing.FontStyle.Regular;
             this.CardRate2.DefaultValue = 1;
             this.CardRate2.RelatedLabel = null;
-            this.CardRate2.Guid = StringTable.StringTable.GetString2(1401528);
+            this.CardRate2.Id = StringTable.StringTable.GetString2(1401528);
             this.CardRate2.LabelKey = StringTable.StringTable.GetString2(30994);
-            this.CardRate2.LabelWord = StringTable.StringTable.GetString2(22378);
+            this.CardRate2.LabelText = StringTable.StringTable.GetString2(22378);
             this.CardRate2.Location = new System.Drawing.Point(238, 123);
             this.CardRate2.Maximum = new decimal(new int[] {
             100000,
@@ -1117,14 +1117,14 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardRate2.SaveInField = StringTable.StringTable.GetString2(8452);
             this.CardRate2.Size = new System.Drawing.Size(196, 21);
             this.CardRate2.TabIndex = 54;
-            this.CardRate2.TextWidth = 128;
+            this.CardRate2.TextEditorWidth = 128;
             this.CardRate2.Word = StringTable.StringTable.GetString2(22378);
             this.CardRate2.ValueChanged += new System.EventHandler(this.CardRate2_ValueChanged);
             // 
             // XtraButton1
             // 
             this.XtraButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.XtraButton1.Guid = StringTable.StringTable.GetString2(1401604);
+            this.XtraButton1.Id = StringTable.StringTable.GetString2(1401604);
             this.XtraButton1.Location = new System.Drawing.Point(533, 503);
             this.XtraButton1.Name = StringTable.StringTable.GetString2(443644);
             this.XtraButton1.SaveInField = StringTable.StringTable.GetString2(764016);
@@ -1138,7 +1138,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.Print.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.Print.EnterAsTab = false;
-            this.Print.Guid = StringTable.StringTable.GetString2(1401680);
+            this.Print.Id = StringTable.StringTable.GetString2(1401680);
             this.Print.Location = new System.Drawing.Point(275, 532);
             this.Print.Name = StringTable.StringTable.GetString2(36266);
             this.Print.PrepareChildItems = false;

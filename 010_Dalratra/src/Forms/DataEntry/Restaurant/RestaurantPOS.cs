@@ -209,7 +209,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             itemSearch.Size = new System.Drawing.Size(193, 27);
             itemSearch.TabIndex = 71;
             itemSearch.Text = _Text.GetString2(8186);
-            itemSearch.TextBoxWidth = 187;
+            itemSearch.TextEditorWidth = 187;
             itemSearch.Value = "";
             itemSearch.ValueEquation = "";
             itemSearch.Word = "";
@@ -282,7 +282,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             totalAmountBox.SaveInField = _Text.GetString2(8452);
             totalAmountBox.Size = new System.Drawing.Size(187, 26);
             totalAmountBox.TabIndex = 74;
-            totalAmountBox.TextBoxWidth = 83;
+            totalAmountBox.TextEditorWidth = 83;
             totalAmountBox.Value = ((object)(0D));
             totalAmountBox.ValueEquation = "";
             totalAmountBox.Word = _Text.GetString2(32980);
@@ -330,7 +330,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             amountBox.SaveInField = _Text.GetString2(511792);
             amountBox.Size = new System.Drawing.Size(324, 27);
             amountBox.TabIndex = 74;
-            amountBox.TextBoxWidth = 243;
+            amountBox.TextEditorWidth = 243;
             amountBox.Value = ((object)(0D));
             amountBox.ValueEquation = "";
             amountBox.Word = _Text.GetString2(511774);
@@ -389,7 +389,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             remainingBox.SaveInField = _Text.GetString2(511968);
             remainingBox.Size = new System.Drawing.Size(317, 27);
             remainingBox.TabIndex = 74;
-            remainingBox.TextBoxWidth = 201;
+            remainingBox.TextEditorWidth = 201;
             remainingBox.Value = ((object)(0D));
             remainingBox.ValueEquation = "";
             remainingBox.Word = _Text.GetString2(35076);
@@ -426,7 +426,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             agentSearch.Size = new System.Drawing.Size(287, 27);
             agentSearch.TabIndex = 74;
             agentSearch.Text = _Text.GetString2(8186);
-            agentSearch.TextBoxWidth = 206;
+            agentSearch.TextEditorWidth = 206;
             agentSearch.Value = "";
             agentSearch.ValueEquation = "";
             agentSearch.Word = _Text.GetString2(33522);
@@ -537,7 +537,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             readingTimeBox.SaveInField = "";
             readingTimeBox.Size = new System.Drawing.Size(94, 26);
             readingTimeBox.TabIndex = 76;
-            readingTimeBox.TextBoxWidth = 88;
+            readingTimeBox.TextEditorWidth = 88;
             readingTimeBox.Value = default(System.DateTime?);
             readingTimeBox.ValueEquation = "";
             readingTimeBox.ValueNumber = ((object)(0D));
@@ -650,7 +650,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             readingDateBox.Size = new System.Drawing.Size(185, 27);
             readingDateBox.TabIndex = 71;
             readingDateBox.Text = _Text.GetString2(512880);
-            readingDateBox.TextBoxWidth = 131;
+            readingDateBox.TextEditorWidth = 131;
             readingDateBox.Value = new System.DateTime(2019, 11, 18, 0, 0, 0, 0);
             readingDateBox.ValueEquation = "";
             readingDateBox.Word = _Text.GetString2(31606);
@@ -755,7 +755,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             documentNumberBox.SaveInField = _Text.GetString2(19160);
             documentNumberBox.Size = new System.Drawing.Size(211, 26);
             documentNumberBox.TabIndex = 74;
-            documentNumberBox.TextBoxWidth = 122;
+            documentNumberBox.TextEditorWidth = 122;
             documentNumberBox.Value = ((object)(0D));
             documentNumberBox.ValueEquation = "";
             documentNumberBox.Word = _Text.GetString2(31426);

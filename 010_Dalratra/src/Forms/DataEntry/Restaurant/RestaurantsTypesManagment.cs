@@ -259,7 +259,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.txtParentMenu.IsNeeded = true;
             this.txtParentMenu.IsUnique = true;
             this.txtParentMenu.LabelText = "";
-            this.txtParentMenu.LabelWord = "حفظ القائمة تحت";
+            this.txtParentMenu.LabelText = "حفظ القائمة تحت";
             this.txtParentMenu.Location = new System.Drawing.Point(297, 39);
             this.txtParentMenu.MaxLength = 256;
             this.txtParentMenu.Name = "txtParentMenu";
@@ -268,7 +268,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.txtParentMenu.SaveInField = "Superiority";
             this.txtParentMenu.Size = new System.Drawing.Size(377, 21);
             this.txtParentMenu.TabIndex = 38;
-            this.txtParentMenu.TextBoxWidth = 278;
+            this.txtParentMenu.TextEditorWidth = 278;
             this.txtParentMenu.ValueEquation = "";
             this.txtParentMenu.Word = "حفظ القائمة تحت";
             // 
@@ -288,7 +288,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.txtWord.SaveInField = "Word";
             this.txtWord.Size = new System.Drawing.Size(251, 21);
             this.txtWord.TabIndex = 39;
-            this.txtWord.TextBoxWidth = 245;
+            this.txtWord.TextEditorWidth = 245;
             this.txtWord.ValueEquation = "";
             this.txtWord.Word = "";
             // 
@@ -360,7 +360,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchServer.Size = new System.Drawing.Size(223, 21);
             this.searchServer.TabIndex = 43;
             this.searchServer.Text = "Serv";
-            this.searchServer.TextBoxWidth = 217;
+            this.searchServer.TextEditorWidth = 217;
             this.searchServer.Value = "";
             this.searchServer.ValueEquation = "";
             this.searchServer.Word = "";
@@ -546,7 +546,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchProject.Size = new System.Drawing.Size(223, 21);
             this.searchProject.TabIndex = 43;
             this.searchProject.Text = "Serv";
-            this.searchProject.TextBoxWidth = 217;
+            this.searchProject.TextEditorWidth = 217;
             this.searchProject.Value = "";
             this.searchProject.ValueEquation = "";
             this.searchProject.Word = "";

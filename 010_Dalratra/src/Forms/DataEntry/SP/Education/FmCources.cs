@@ -186,7 +186,7 @@ public class FmCources : FormDataEntryDalratra
         CmbSecurity.FormatInfo = null;
         CmbSecurity.FormatString = "";
         CmbSecurity.FormattingEnabled = false;
-        CmbSecurity.GUID = Str(1392232);
+        CmbSecurity.Id = Str(1392232);
         CmbSecurity.ItemHeight = 23;
         CmbSecurity.KeyName = Str(30994);
         CmbSecurity.LabelText = Str(19754);
@@ -196,7 +196,7 @@ public class FmCources : FormDataEntryDalratra
         CmbSecurity.Sorted = false;
         CmbSecurity.TabIndex = 47;
         CmbSecurity.TabStop = false;
-        CmbSecurity.TextWidth = 127;
+        CmbSecurity.TextEditorWidth = 127;
         // 
         // NmbNumber
         // 
@@ -208,7 +208,7 @@ public class FmCources : FormDataEntryDalratra
         NmbNumber.DefaultValue = 0d;
         NmbNumber.FormatCostom = Str(10162);
         NmbNumber.FormatType = IFormatetype.Custom;
-        NmbNumber.GUID = Str(1392308);
+        NmbNumber.Id = Str(1392308);
         NmbNumber.IsNeeded = true;
         NmbNumber.IsUnique = true;
         NmbNumber.KeyName = Str(49756);
@@ -221,7 +221,7 @@ public class FmCources : FormDataEntryDalratra
         NmbNumber.SaveInField = Str(19160);
         NmbNumber.Size = new Size(183, 21);
         NmbNumber.TabIndex = 0;
-        NmbNumber.TextWidth = 108;
+        NmbNumber.TextEditorWidth = 108;
         NmbNumber.UseGroupStartNumber = false;
         NmbNumber.Value = 0d;
         NmbNumber.ValueEquation = "";
@@ -232,7 +232,7 @@ public class FmCources : FormDataEntryDalratra
         TxCap.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         TxCap.CharsList = "";
         TxCap.ClearOnNew = true;
-        TxCap.GUID = Str(1392384);
+        TxCap.Id = Str(1392384);
         TxCap.IsNeeded = false;
         TxCap.IsUnique = false;
         TxCap.KeyName = Str(49756);
@@ -246,7 +246,7 @@ public class FmCources : FormDataEntryDalratra
         TxCap.SaveInField = Str(7012);
         TxCap.Size = new Size(783, 21);
         TxCap.TabIndex = 11;
-        TxCap.TextWidth = 606;
+        TxCap.TextEditorWidth = 606;
         TxCap.ValueEquation = "";
         TxCap.Word = Str(13148);
         // 
@@ -257,7 +257,7 @@ public class FmCources : FormDataEntryDalratra
         EDFDate.DateType = IDateType.Miladi;
         EDFDate.DateValue = 44274d;
         EDFDate.DefaultValue = new DateTime(0L);
-        EDFDate.GUID = Str(1392460);
+        EDFDate.Id = Str(1392460);
         EDFDate.KeyName = Str(49756);
         EDFDate.LabelText = Str(146546);
         EDFDate.Location = new Point(9, 75);
@@ -268,7 +268,7 @@ public class FmCources : FormDataEntryDalratra
         EDFDate.Size = new Size(184, 21);
         EDFDate.TabIndex = 2;
         EDFDate.Text = Str(1392536);
-        EDFDate.TextWidth = 109;
+        EDFDate.TextEditorWidth = 109;
         EDFDate.Value = new DateTime(2021, 3, 21, 0, 0, 0, 0);
         EDFDate.ValueEquation = "";
         EDFDate.Word = Str(146546);
@@ -297,7 +297,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         DayCheck1.CommandKey = "";
         DayCheck1.DefaultValue = false;
-        DayCheck1.GUID = Str(1392558);
+        DayCheck1.Id = Str(1392558);
         DayCheck1.Location = new Point(105, 16);
         DayCheck1.Name = Str(740336);
         DayCheck1.SaveInField = Str(1069662);
@@ -312,7 +312,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         DayCheck5.CommandKey = "";
         DayCheck5.DefaultValue = false;
-        DayCheck5.GUID = Str(1392634);
+        DayCheck5.Id = Str(1392634);
         DayCheck5.Location = new Point(292, 16);
         DayCheck5.Name = Str(740424);
         DayCheck5.SaveInField = Str(1215620);
@@ -327,7 +327,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         DayCheck6.CommandKey = "";
         DayCheck6.DefaultValue = false;
-        DayCheck6.GUID = Str(1392710);
+        DayCheck6.Id = Str(1392710);
         DayCheck6.Location = new Point(24, 16);
         DayCheck6.Name = Str(740512);
         DayCheck6.SaveInField = Str(1215460);
@@ -342,7 +342,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         DayCheck4.CommandKey = "";
         DayCheck4.DefaultValue = false;
-        DayCheck4.GUID = Str(1392786);
+        DayCheck4.Id = Str(1392786);
         DayCheck4.Location = new Point(198, 54);
         DayCheck4.Name = Str(740600);
         DayCheck4.SaveInField = Str(1215588);
@@ -357,7 +357,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         DayCheck3.CommandKey = "";
         DayCheck3.DefaultValue = false;
-        DayCheck3.GUID = Str(1392862);
+        DayCheck3.Id = Str(1392862);
         DayCheck3.Location = new Point(198, 16);
         DayCheck3.Name = Str(740688);
         DayCheck3.SaveInField = Str(1215556);
@@ -372,7 +372,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         DayCheck2.CommandKey = "";
         DayCheck2.DefaultValue = false;
-        DayCheck2.GUID = Str(1392938);
+        DayCheck2.Id = Str(1392938);
         DayCheck2.Location = new Point(105, 54);
         DayCheck2.Name = Str(740776);
         DayCheck2.SaveInField = Str(1215524);
@@ -387,7 +387,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         DayCheck0.CommandKey = "";
         DayCheck0.DefaultValue = false;
-        DayCheck0.GUID = Str(1393014);
+        DayCheck0.Id = Str(1393014);
         DayCheck0.Location = new Point(24, 54);
         DayCheck0.Name = Str(740864);
         DayCheck0.SaveInField = Str(1215492);
@@ -403,7 +403,7 @@ public class FmCources : FormDataEntryDalratra
         SrhCourseCenter.ClearOnNew = true;
         SrhCourseCenter.CostomFilter = CustomSecurityFilter.NeedToSet;
         SrhCourseCenter.DefaultValue = "";
-        SrhCourseCenter.GUID = Str(1393090);
+        SrhCourseCenter.Id = Str(1393090);
         SrhCourseCenter.IsNeeded = true;
         SrhCourseCenter.IsUnique = false;
         SrhCourseCenter.KeyName = Str(49756);
@@ -418,7 +418,7 @@ public class FmCources : FormDataEntryDalratra
         SrhCourseCenter.Size = new Size(370, 21);
         SrhCourseCenter.TabIndex = 1;
         SrhCourseCenter.Text = Str(8186);
-        SrhCourseCenter.TextWidth = 295;
+        SrhCourseCenter.TextEditorWidth = 295;
         SrhCourseCenter.Value = "";
         SrhCourseCenter.ValueEquation = "";
         SrhCourseCenter.Word = Str(87694);
@@ -428,7 +428,7 @@ public class FmCources : FormDataEntryDalratra
         SrhHall.ClearOnNew = true;
         SrhHall.CostomFilter = CustomSecurityFilter.NeedToSet;
         SrhHall.DefaultValue = "";
-        SrhHall.GUID = Str(1393166);
+        SrhHall.Id = Str(1393166);
         SrhHall.IsNeeded = true;
         SrhHall.IsUnique = false;
         SrhHall.KeyName = Str(49756);
@@ -443,7 +443,7 @@ public class FmCources : FormDataEntryDalratra
         SrhHall.Size = new Size(370, 21);
         SrhHall.TabIndex = 4;
         SrhHall.Text = Str(8186);
-        SrhHall.TextWidth = 295;
+        SrhHall.TextEditorWidth = 295;
         SrhHall.Value = "";
         SrhHall.ValueEquation = "";
         SrhHall.Word = Str(1212152);
@@ -551,7 +551,7 @@ public class FmCources : FormDataEntryDalratra
         EDTDate.DateType = IDateType.Miladi;
         EDTDate.DateValue = 44274d;
         EDTDate.DefaultValue = new DateTime(0L);
-        EDTDate.GUID = Str(1393296);
+        EDTDate.Id = Str(1393296);
         EDTDate.KeyName = Str(49756);
         EDTDate.LabelText = Str(333448);
         EDTDate.Location = new Point(222, 75);
@@ -562,7 +562,7 @@ public class FmCources : FormDataEntryDalratra
         EDTDate.Size = new Size(184, 21);
         EDTDate.TabIndex = 6;
         EDTDate.Text = Str(1392536);
-        EDTDate.TextWidth = 109;
+        EDTDate.TextEditorWidth = 109;
         EDTDate.Value = new DateTime(2021, 3, 21, 0, 0, 0, 0);
         EDTDate.ValueEquation = "";
         EDTDate.Word = Str(333448);
@@ -571,7 +571,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         TmFTime.AllowNull = true;
         TmFTime.DateValue = 2.31482e-06;
-        TmFTime.GUID = Str(1393372);
+        TmFTime.Id = Str(1393372);
         TmFTime.IsNeeded = true;
         TmFTime.LabelText = "";
         TmFTime.Location = new Point(506, 140);
@@ -581,7 +581,7 @@ public class FmCources : FormDataEntryDalratra
         TmFTime.SaveInField = Str(325182);
         TmFTime.Size = new Size(107, 21);
         TmFTime.TabIndex = 10;
-        TmFTime.TextWidth = 101;
+        TmFTime.TextEditorWidth = 101;
         TmFTime.Value = null;
         TmFTime.ValueEquation = "";
         TmFTime.ValueNumber = 0d;
@@ -591,7 +591,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         // LblFromTime
         // 
-        LblFromTime.GUID = Str(1393448);
+        LblFromTime.Id = Str(1393448);
         LblFromTime.Location = new Point(428, 142);
         LblFromTime.Name = Str(44392);
         LblFromTime.Size = new Size(77, 18);
@@ -603,7 +603,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         TmTTime.AllowNull = true;
         TmTTime.DateValue = 2.31482e-06;
-        TmTTime.GUID = Str(1393548);
+        TmTTime.Id = Str(1393548);
         TmTTime.IsNeeded = true;
         TmTTime.LabelText = "";
         TmTTime.Location = new Point(283, 140);
@@ -614,7 +614,7 @@ public class FmCources : FormDataEntryDalratra
         TmTTime.SaveInField = Str(86222);
         TmTTime.Size = new Size(123, 21);
         TmTTime.TabIndex = 8;
-        TmTTime.TextWidth = 117;
+        TmTTime.TextEditorWidth = 117;
         TmTTime.Value = null;
         TmTTime.ValueEquation = "";
         TmTTime.ValueNumber = 0d;
@@ -624,7 +624,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         // LblToTime
         // 
-        LblToTime.GUID = Str(1393624);
+        LblToTime.Id = Str(1393624);
         LblToTime.Location = new Point(204, 142);
         LblToTime.Name = Str(3590);
         LblToTime.Size = new Size(69, 17);
@@ -642,7 +642,7 @@ public class FmCources : FormDataEntryDalratra
         NmbLessonsCount.DefaultValue = 0d;
         NmbLessonsCount.FormatCostom = Str(10162);
         NmbLessonsCount.FormatType = IFormatetype.Custom;
-        NmbLessonsCount.GUID = Str(1393726);
+        NmbLessonsCount.Id = Str(1393726);
         NmbLessonsCount.IsNeeded = false;
         NmbLessonsCount.IsUnique = false;
         NmbLessonsCount.KeyName = Str(49756);
@@ -655,7 +655,7 @@ public class FmCources : FormDataEntryDalratra
         NmbLessonsCount.SaveInField = Str(8452);
         NmbLessonsCount.Size = new Size(183, 21);
         NmbLessonsCount.TabIndex = 3;
-        NmbLessonsCount.TextWidth = 108;
+        NmbLessonsCount.TextEditorWidth = 108;
         NmbLessonsCount.UseGroupStartNumber = false;
         NmbLessonsCount.Value = 0d;
         NmbLessonsCount.ValueEquation = "";
@@ -666,7 +666,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         ChkInPrepare.CommandKey = "";
         ChkInPrepare.DefaultValue = false;
-        ChkInPrepare.GUID = Str(1393830);
+        ChkInPrepare.Id = Str(1393830);
         ChkInPrepare.Location = new Point(224, 9);
         ChkInPrepare.Name = Str(1393906);
         ChkInPrepare.SaveInField = Str(1214972);
@@ -678,7 +678,7 @@ public class FmCources : FormDataEntryDalratra
         // 
         // BtnCustomizeLessons
         // 
-        BtnCustomizeLessons.GUID = Str(1393934);
+        BtnCustomizeLessons.Id = Str(1393934);
         BtnCustomizeLessons.ImageAlign = ContentAlignment.MiddleLeft;
         BtnCustomizeLessons.Location = new Point(618, 140);
         BtnCustomizeLessons.MyCommand = FormCommand.None;
@@ -693,7 +693,7 @@ public class FmCources : FormDataEntryDalratra
         // BtnAttendanceView
         // 
         BtnAttendanceView.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-        BtnAttendanceView.GUID = Str(1394068);
+        BtnAttendanceView.Id = Str(1394068);
         BtnAttendanceView.ImageAlign = ContentAlignment.MiddleLeft;
         BtnAttendanceView.Location = new Point(9, 501);
         BtnAttendanceView.MyCommand = FormCommand.None;
@@ -710,7 +710,7 @@ public class FmCources : FormDataEntryDalratra
         SrhProject.ClearOnNew = true;
         SrhProject.CostomFilter = CustomSecurityFilter.NeedToSet;
         SrhProject.DefaultValue = "";
-        SrhProject.GUID = Str(1394180);
+        SrhProject.Id = Str(1394180);
         SrhProject.IsNeeded = false;
         SrhProject.IsUnique = false;
         SrhProject.KeyName = Str(49756);
@@ -725,7 +725,7 @@ public class FmCources : FormDataEntryDalratra
         SrhProject.Size = new Size(242, 21);
         SrhProject.TabIndex = 1;
         SrhProject.Text = Str(8186);
-        SrhProject.TextWidth = 167;
+        SrhProject.TextEditorWidth = 167;
         SrhProject.Value = "";
         SrhProject.ValueEquation = "";
         SrhProject.Word = Str(36596);
@@ -735,7 +735,7 @@ public class FmCources : FormDataEntryDalratra
         SrhBranch.ClearOnNew = true;
         SrhBranch.CostomFilter = CustomSecurityFilter.NeedToSet;
         SrhBranch.DefaultValue = "";
-        SrhBranch.GUID = Str(1394256);
+        SrhBranch.Id = Str(1394256);
         SrhBranch.IsNeeded = false;
         SrhBranch.IsUnique = false;
         SrhBranch.KeyName = Str(49756);
@@ -750,7 +750,7 @@ public class FmCources : FormDataEntryDalratra
         SrhBranch.Size = new Size(242, 21);
         SrhBranch.TabIndex = 1;
         SrhBranch.Text = Str(8186);
-        SrhBranch.TextWidth = 167;
+        SrhBranch.TextEditorWidth = 167;
         SrhBranch.Value = "";
         SrhBranch.ValueEquation = "";
         SrhBranch.Word = Str(36484);

@@ -371,7 +371,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             SrhStudent.Size = new Size(287, 21);
             SrhStudent.TabIndex = 8;
             SrhStudent.Text = "Search";
-            SrhStudent.TextWidth = 170;
+            SrhStudent.TextEditorWidth = 170;
             SrhStudent.Value = "";
             SrhStudent.ValueEquation = "";
             SrhStudent.Word = "Stndt";
@@ -396,7 +396,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             SrhTeacher.Size = new Size(287, 21);
             SrhTeacher.TabIndex = 10;
             SrhTeacher.Text = "Search";
-            SrhTeacher.TextWidth = 170;
+            SrhTeacher.TextEditorWidth = 170;
             SrhTeacher.Value = "";
             SrhTeacher.ValueEquation = "";
             SrhTeacher.Word = "Teacher";
@@ -421,7 +421,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             SrhCource.Size = new Size(287, 21);
             SrhCource.TabIndex = 11;
             SrhCource.Text = "Search";
-            SrhCource.TextWidth = 188;
+            SrhCource.TextEditorWidth = 188;
             SrhCource.Value = "";
             SrhCource.ValueEquation = "";
             SrhCource.Word = "Course";
@@ -447,7 +447,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             SrhCostCenter.Size = new Size(287, 21);
             SrhCostCenter.TabIndex = 12;
             SrhCostCenter.Text = "Search";
-            SrhCostCenter.TextWidth = 194;
+            SrhCostCenter.TextEditorWidth = 194;
             SrhCostCenter.Value = "";
             SrhCostCenter.ValueEquation = "";
             SrhCostCenter.Word = "Month";

@@ -123,7 +123,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.xtrDataText1.ReserveWord = "";
             this.xtrDataText1.SaveInField = "HALL_NAME";
             this.xtrDataText1.Size = new System.Drawing.Size(439, 21);
-            this.xtrDataText1.TextWidth = 226;
+            this.xtrDataText1.TextEditorWidth = 226;
             this.xtrDataText1.Word = "ad";
             // 
             // secCmbHallTyp
@@ -144,7 +144,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.secCmbHallTyp.InputType = "50";
             this.secCmbHallTyp.TabIndex = 44;
             this.secCmbHallTyp.TabStop = false;
-            this.secCmbHallTyp.TextWidth = 106;
+            this.secCmbHallTyp.TextEditorWidth = 106;
             // 
             // xtrDataNumber1
             // 
@@ -169,7 +169,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.xtrDataNumber1.SaveInField = "HALL_ID";
             this.xtrDataNumber1.Size = new System.Drawing.Size(184, 21);
             this.xtrDataNumber1.Text = "0000";
-            this.xtrDataNumber1.TextWidth = 112;
+            this.xtrDataNumber1.TextEditorWidth = 112;
             this.xtrDataNumber1.Value = 0;
             this.xtrDataNumber1.Word = "id";
             // 
@@ -193,7 +193,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.xtrDataText2.ReserveWord = "";
             this.xtrDataText2.SaveInField = "COMMENTS";
             this.xtrDataText2.Size = new System.Drawing.Size(439, 71);
-            this.xtrDataText2.TextWidth = 370;
+            this.xtrDataText2.TextEditorWidth = 370;
             this.xtrDataText2.Word = "COMMENTS";
             // 
             // xtrDataNumber2
@@ -219,7 +219,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.xtrDataNumber2.SaveInField = "HALL_CAPSTY";
             this.xtrDataNumber2.Size = new System.Drawing.Size(226, 21);
             this.xtrDataNumber2.Text = "0000";
-            this.xtrDataNumber2.TextWidth = 121;
+            this.xtrDataNumber2.TextEditorWidth = 121;
             this.xtrDataNumber2.Value = 0;
             this.xtrDataNumber2.Word = "hallCapsty";
             // 

@@ -150,11 +150,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.txtSecondTitle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtSecondTitle.CharsList = "";
             this.txtSecondTitle.ClearOnNew = true;
-            this.txtSecondTitle.Guid = StringTable.StringTable.GetString2(1326034);
+            this.txtSecondTitle.Id = StringTable.StringTable.GetString2(1326034);
             this.txtSecondTitle.IsNeeded = false;
             this.txtSecondTitle.IsUnique = true;
             this.txtSecondTitle.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.txtSecondTitle.LabelWord = StringTable.StringTable.GetString2(19254);
+            this.txtSecondTitle.LabelText = StringTable.StringTable.GetString2(19254);
             this.txtSecondTitle.Location = new System.Drawing.Point(8, 127);
             this.txtSecondTitle.MaxLength = 256;
             this.txtSecondTitle.MinimumSize = new System.Drawing.Size(100, 21);
@@ -164,7 +164,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.txtSecondTitle.SaveInField = StringTable.StringTable.GetString2(19232);
             this.txtSecondTitle.Size = new System.Drawing.Size(462, 21);
             this.txtSecondTitle.TabIndex = 4;
-            this.txtSecondTitle.TextWidth = 280;
+            this.txtSecondTitle.TextEditorWidth = 280;
             this.txtSecondTitle.ValueEquation = "";
             this.txtSecondTitle.Word = StringTable.StringTable.GetString2(19254);
             // 
@@ -176,23 +176,23 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.cmbSecurity.FilterControl = null;
             this.cmbSecurity.FilterField = "";
             this.cmbSecurity.FixedValues = false;
-            this.cmbSecurity.Guid = StringTable.StringTable.GetString2(1326110);
+            this.cmbSecurity.Id = StringTable.StringTable.GetString2(1326110);
             this.cmbSecurity.ItemHeight = 23;
             this.cmbSecurity.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.cmbSecurity.LabelWord = StringTable.StringTable.GetString2(19754);
+            this.cmbSecurity.LabelText = StringTable.StringTable.GetString2(19754);
             this.cmbSecurity.Location = new System.Drawing.Point(8, 11);
             this.cmbSecurity.Name = StringTable.StringTable.GetString2(31138);
             this.cmbSecurity.Size = new System.Drawing.Size(261, 21);
             this.cmbSecurity.Sorted = false;
             this.cmbSecurity.TabIndex = 0;
             this.cmbSecurity.TabStop = false;
-            this.cmbSecurity.TextWidth = 131;
+            this.cmbSecurity.TextEditorWidth = 131;
             // 
             // btnBrowseImage
             // 
             this.btnBrowseImage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnBrowseImage.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            this.btnBrowseImage.Guid = StringTable.StringTable.GetString2(1326186);
+            this.btnBrowseImage.Id = StringTable.StringTable.GetString2(1326186);
             this.btnBrowseImage.Location = new System.Drawing.Point(497, 212);
             this.btnBrowseImage.MyCommand = "";
             this.btnBrowseImage.Name = StringTable.StringTable.GetString2(47468);
@@ -226,11 +226,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.srcCostCenter.ClearOnNew = false;
             this.srcCostCenter.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.srcCostCenter.DefaultValue = "";
-            this.srcCostCenter.Guid = StringTable.StringTable.GetString2(1326262);
+            this.srcCostCenter.Id = StringTable.StringTable.GetString2(1326262);
             this.srcCostCenter.IsNeeded = false;
             this.srcCostCenter.IsUnique = false;
             this.srcCostCenter.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.srcCostCenter.LabelWord = StringTable.StringTable.GetString2(1326338);
+            this.srcCostCenter.LabelText = StringTable.StringTable.GetString2(1326338);
             this.srcCostCenter.Location = new System.Drawing.Point(8, 40);
             this.srcCostCenter.MaxLength = 256;
             this.srcCostCenter.Name = StringTable.StringTable.GetString2(236400);
@@ -241,7 +241,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.srcCostCenter.Size = new System.Drawing.Size(349, 21);
             this.srcCostCenter.TabIndex = 1;
             this.srcCostCenter.Text = StringTable.StringTable.GetString2(8186);
-            this.srcCostCenter.TextWidth = 167;
+            this.srcCostCenter.TextEditorWidth = 167;
             this.srcCostCenter.Value = "";
             this.srcCostCenter.ValueEquation = "";
             this.srcCostCenter.Word = StringTable.StringTable.GetString2(1326338);
@@ -252,11 +252,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.txtMethod.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtMethod.CharsList = "";
             this.txtMethod.ClearOnNew = true;
-            this.txtMethod.Guid = StringTable.StringTable.GetString2(1326364);
+            this.txtMethod.Id = StringTable.StringTable.GetString2(1326364);
             this.txtMethod.IsNeeded = false;
             this.txtMethod.IsUnique = false;
             this.txtMethod.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.txtMethod.LabelWord = "Method";
+            this.txtMethod.LabelText = "Method";
             this.txtMethod.Location = new System.Drawing.Point(8, 272);
             this.txtMethod.MaxLength = 256;
             this.txtMethod.MinimumSize = new System.Drawing.Size(100, 21);
@@ -266,7 +266,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.txtMethod.SaveInField = "Method";
             this.txtMethod.Size = new System.Drawing.Size(689, 21);
             this.txtMethod.TabIndex = 9;
-            this.txtMethod.TextWidth = 496;
+            this.txtMethod.TextEditorWidth = 496;
             this.txtMethod.ValueEquation = "";
             this.txtMethod.Word = "Method";
             // 
@@ -275,11 +275,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.txtTitle.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtTitle.CharsList = "";
             this.txtTitle.ClearOnNew = true;
-            this.txtTitle.Guid = StringTable.StringTable.GetString2(1326440);
+            this.txtTitle.Id = StringTable.StringTable.GetString2(1326440);
             this.txtTitle.IsNeeded = true;
             this.txtTitle.IsUnique = true;
             this.txtTitle.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.txtTitle.LabelWord = StringTable.StringTable.GetString2(112104);
+            this.txtTitle.LabelText = StringTable.StringTable.GetString2(112104);
             this.txtTitle.Location = new System.Drawing.Point(8, 98);
             this.txtTitle.MaxLength = 256;
             this.txtTitle.MinimumSize = new System.Drawing.Size(100, 21);
@@ -289,7 +289,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.txtTitle.SaveInField = StringTable.StringTable.GetString2(30210);
             this.txtTitle.Size = new System.Drawing.Size(462, 21);
             this.txtTitle.TabIndex = 3;
-            this.txtTitle.TextWidth = 280;
+            this.txtTitle.TextEditorWidth = 280;
             this.txtTitle.ValueEquation = "";
             this.txtTitle.Word = StringTable.StringTable.GetString2(112104);
             // 
@@ -297,11 +297,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // 
             this.txtCode.CharsList = "";
             this.txtCode.ClearOnNew = true;
-            this.txtCode.Guid = StringTable.StringTable.GetString2(1326516);
+            this.txtCode.Id = StringTable.StringTable.GetString2(1326516);
             this.txtCode.IsNeeded = true;
             this.txtCode.IsUnique = true;
             this.txtCode.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.txtCode.LabelWord = StringTable.StringTable.GetString2(85392);
+            this.txtCode.LabelText = StringTable.StringTable.GetString2(85392);
             this.txtCode.Location = new System.Drawing.Point(8, 69);
             this.txtCode.MaxLength = 256;
             this.txtCode.MinimumSize = new System.Drawing.Size(100, 21);
@@ -311,7 +311,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.txtCode.SaveInField = StringTable.StringTable.GetString2(49420);
             this.txtCode.Size = new System.Drawing.Size(291, 21);
             this.txtCode.TabIndex = 2;
-            this.txtCode.TextWidth = 174;
+            this.txtCode.TextEditorWidth = 174;
             this.txtCode.ValueEquation = "";
             this.txtCode.Word = StringTable.StringTable.GetString2(85392);
             // 
@@ -320,11 +320,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.srcAccount.ClearOnNew = false;
             this.srcAccount.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.srcAccount.DefaultValue = "";
-            this.srcAccount.Guid = StringTable.StringTable.GetString2(1326592);
+            this.srcAccount.Id = StringTable.StringTable.GetString2(1326592);
             this.srcAccount.IsNeeded = true;
             this.srcAccount.IsUnique = false;
             this.srcAccount.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.srcAccount.LabelWord = StringTable.StringTable.GetString2(827486);
+            this.srcAccount.LabelText = StringTable.StringTable.GetString2(827486);
             this.srcAccount.Location = new System.Drawing.Point(8, 185);
             this.srcAccount.MaxLength = 256;
             this.srcAccount.Name = StringTable.StringTable.GetString2(55598);
@@ -335,7 +335,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.srcAccount.Size = new System.Drawing.Size(375, 21);
             this.srcAccount.TabIndex = 6;
             this.srcAccount.Text = StringTable.StringTable.GetString2(8186);
-            this.srcAccount.TextWidth = 282;
+            this.srcAccount.TextEditorWidth = 282;
             this.srcAccount.Value = "";
             this.srcAccount.ValueEquation = "";
             this.srcAccount.Word = StringTable.StringTable.GetString2(827486);
@@ -350,11 +350,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.numLessonsCount.DefaultValue = 0d;
             this.numLessonsCount.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.numLessonsCount.FormatType = IFormatetype.Custom;
-            this.numLessonsCount.Guid = StringTable.StringTable.GetString2(1326668);
+            this.numLessonsCount.Id = StringTable.StringTable.GetString2(1326668);
             this.numLessonsCount.IsNeeded = false;
             this.numLessonsCount.IsUnique = false;
             this.numLessonsCount.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.numLessonsCount.LabelWord = StringTable.StringTable.GetString2(1326744);
+            this.numLessonsCount.LabelText = StringTable.StringTable.GetString2(1326744);
             this.numLessonsCount.Location = new System.Drawing.Point(438, 243);
             this.numLessonsCount.MaxLength = 256;
             this.numLessonsCount.Name = StringTable.StringTable.GetString2(1326762);
@@ -364,7 +364,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.numLessonsCount.SaveInField = "";
             this.numLessonsCount.Size = new System.Drawing.Size(261, 21);
             this.numLessonsCount.TabIndex = 8;
-            this.numLessonsCount.TextWidth = 156;
+            this.numLessonsCount.TextEditorWidth = 156;
             this.numLessonsCount.Value = 0d;
             this.numLessonsCount.ValueEquation = "";
             this.numLessonsCount.Word = StringTable.StringTable.GetString2(1326744);
@@ -420,11 +420,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.numAmount.DefaultValue = 0d;
             this.numAmount.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.numAmount.FormatType = IFormatetype.Ammount;
-            this.numAmount.Guid = StringTable.StringTable.GetString2(1326780);
+            this.numAmount.Id = StringTable.StringTable.GetString2(1326780);
             this.numAmount.IsNeeded = false;
             this.numAmount.IsUnique = false;
             this.numAmount.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.numAmount.LabelWord = StringTable.StringTable.GetString2(450774);
+            this.numAmount.LabelText = StringTable.StringTable.GetString2(450774);
             this.numAmount.Location = new System.Drawing.Point(8, 156);
             this.numAmount.MaxLength = 256;
             this.numAmount.Name = StringTable.StringTable.GetString2(70604);
@@ -433,7 +433,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.numAmount.SaveInField = StringTable.StringTable.GetString2(827458);
             this.numAmount.Size = new System.Drawing.Size(266, 21);
             this.numAmount.TabIndex = 5;
-            this.numAmount.TextWidth = 161;
+            this.numAmount.TextEditorWidth = 161;
             this.numAmount.Value = 0d;
             this.numAmount.ValueEquation = "";
             this.numAmount.Word = StringTable.StringTable.GetString2(450774);
@@ -504,7 +504,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // 
             this.lblCourses.AutoSize = false;
             this.lblCourses.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblCourses.Guid = StringTable.StringTable.GetString2(1326856);
+            this.lblCourses.Id = StringTable.StringTable.GetString2(1326856);
             this.lblCourses.Location = new System.Drawing.Point(0, 0);
             this.lblCourses.Name = StringTable.StringTable.GetString2(44392);
             this.lblCourses.Size = new System.Drawing.Size(351, 19);
@@ -517,7 +517,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // 
             this.lblMethods.AutoSize = false;
             this.lblMethods.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblMethods.Guid = StringTable.StringTable.GetString2(1326952);
+            this.lblMethods.Id = StringTable.StringTable.GetString2(1326952);
             this.lblMethods.Location = new System.Drawing.Point(0, 0);
             this.lblMethods.Name = StringTable.StringTable.GetString2(3590);
             this.lblMethods.Size = new System.Drawing.Size(334, 19);
@@ -531,11 +531,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.srcSecondAccount.ClearOnNew = false;
             this.srcSecondAccount.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.srcSecondAccount.DefaultValue = "";
-            this.srcSecondAccount.Guid = StringTable.StringTable.GetString2(1327028);
+            this.srcSecondAccount.Id = StringTable.StringTable.GetString2(1327028);
             this.srcSecondAccount.IsNeeded = true;
             this.srcSecondAccount.IsUnique = false;
             this.srcSecondAccount.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.srcSecondAccount.LabelWord = StringTable.StringTable.GetString2(827554);
+            this.srcSecondAccount.LabelText = StringTable.StringTable.GetString2(827554);
             this.srcSecondAccount.Location = new System.Drawing.Point(8, 214);
             this.srcSecondAccount.MaxLength = 256;
             this.srcSecondAccount.Name = StringTable.StringTable.GetString2(55454);
@@ -546,7 +546,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.srcSecondAccount.Size = new System.Drawing.Size(375, 21);
             this.srcSecondAccount.TabIndex = 7;
             this.srcSecondAccount.Text = StringTable.StringTable.GetString2(8186);
-            this.srcSecondAccount.TextWidth = 282;
+            this.srcSecondAccount.TextEditorWidth = 282;
             this.srcSecondAccount.Value = "";
             this.srcSecondAccount.ValueEquation = "";
             this.srcSecondAccount.Word = StringTable.StringTable.GetString2(827554);
@@ -556,11 +556,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.srcThirdAccount.ClearOnNew = false;
             this.srcThirdAccount.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.srcThirdAccount.DefaultValue = "";
-            this.srcThirdAccount.Guid = StringTable.StringTable.GetString2(1327104);
+            this.srcThirdAccount.Id = StringTable.StringTable.GetString2(1327104);
             this.srcThirdAccount.IsNeeded = true;
             this.srcThirdAccount.IsUnique = false;
             this.srcThirdAccount.KeyboardLayout = StringTable.StringTable.GetString2(50304);
-            this.srcThirdAccount.LabelWord = StringTable.StringTable.GetString2(54300);
+            this.srcThirdAccount.LabelText = StringTable.StringTable.GetString2(54300);
             this.srcThirdAccount.Location = new System.Drawing.Point(8, 243);
             this.srcThirdAccount.MaxLength = 256;
             this.srcThirdAccount.Name = StringTable.StringTable.GetString2(54888);
@@ -571,7 +571,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.srcThirdAccount.Size = new System.Drawing.Size(375, 21);
             this.srcThirdAccount.TabIndex = 7;
             this.srcThirdAccount.Text = StringTable.StringTable.GetString2(8186);
-            this.srcThirdAccount.TextWidth = 282;
+            this.srcThirdAccount.TextEditorWidth = 282;
             this.srcThirdAccount.Value = "";
             this.srcThirdAccount.ValueEquation = "";
             this.srcThirdAccount.Word = StringTable.StringTable.GetString2(54300);

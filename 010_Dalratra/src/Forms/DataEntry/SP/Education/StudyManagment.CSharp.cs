@@ -138,7 +138,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.edtFather.IsNeeded = true;
 			this.edtFather.IsUnique = false;
 			this.edtFather.KeyWord = "";
-			this.edtFather.LabelWord = "GPFather";
+			this.edtFather.LabelText = "GPFather";
 			this.edtFather.Location = new System.Drawing.Point(296, 9);
 			this.edtFather.MaxLength = 256;
 			this.edtFather.Name = "edtFather";
@@ -189,7 +189,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.edtSecondParty.IsNeeded = true;
 			this.edtSecondParty.IsUnique = false;
 			this.edtSecondParty.KeyWord = "";
-			this.edtSecondParty.LabelWord = "GPSCostCenter";
+			this.edtSecondParty.LabelText = "GPSCostCenter";
 			this.edtSecondParty.Location = new System.Drawing.Point(296, 39);
 			this.edtSecondParty.MaxLength = 256;
 			this.edtSecondParty.Name = "edtSecondParty";
@@ -215,7 +215,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.edtThirdParty.IsNeeded = false;
 			this.edtThirdParty.IsUnique = false;
 			this.edtThirdParty.KeyWord = "";
-			this.edtThirdParty.LabelWord = "TPCostCenter";
+			this.edtThirdParty.LabelText = "TPCostCenter";
 			this.edtThirdParty.Location = new System.Drawing.Point(296, 99);
 			this.edtThirdParty.MaxLength = 256;
 			this.edtThirdParty.Name = "edtThirdParty";
@@ -241,7 +241,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.edtSecondFather.IsNeeded = true;
 			this.edtSecondFather.IsUnique = false;
 			this.edtSecondFather.KeyWord = "";
-			this.edtSecondFather.LabelWord = "GPFCostCenter";
+			this.edtSecondFather.LabelText = "GPFCostCenter";
 			this.edtSecondFather.Location = new System.Drawing.Point(296, 69);
 			this.edtSecondFather.MaxLength = 256;
 			this.edtSecondFather.Name = "edtSecondFather";
@@ -267,7 +267,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.edtFatherThirdParty.IsNeeded = true;
 			this.edtFatherThirdParty.IsUnique = false;
 			this.edtFatherThirdParty.KeyWord = "";
-			this.edtFatherThirdParty.LabelWord = "GPFTPCostCenter";
+			this.edtFatherThirdParty.LabelText = "GPFTPCostCenter";
 			this.edtFatherThirdParty.Location = new System.Drawing.Point(296, 129);
 			this.edtFatherThirdParty.MaxLength = 256;
 			this.edtFatherThirdParty.Name = "edtFatherThirdParty";
@@ -307,7 +307,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.edtValue.IsNeeded = false;
 			this.edtValue.IsUnique = false;
 			this.edtValue.KeyWord = "";
-			this.edtValue.LabelWord = "GPFValue";
+			this.edtValue.LabelText = "GPFValue";
 			this.edtValue.Location = new System.Drawing.Point(296, 159);
 			this.edtValue.MaxLength = 256;
 			this.edtValue.Name = "edtValue";
@@ -547,7 +547,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.EdtCategory1.IsNeeded = false;
 			this.EdtCategory1.IsUnique = false;
 			this.EdtCategory1.KeyWord = "";
-			this.EdtCategory1.LabelWord = "Category1";
+			this.EdtCategory1.LabelText = "Category1";
 			this.EdtCategory1.Location = new System.Drawing.Point(12, 170);
 			this.EdtCategory1.MaxLength = 256;
 			this.EdtCategory1.Name = "EdtCategory1";
@@ -573,7 +573,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.EdtCategory2.IsNeeded = false;
 			this.EdtCategory2.IsUnique = false;
 			this.EdtCategory2.KeyWord = "";
-			this.EdtCategory2.LabelWord = "Category2";
+			this.EdtCategory2.LabelText = "Category2";
 			this.EdtCategory2.Location = new System.Drawing.Point(12, 136);
 			this.EdtCategory2.MaxLength = 256;
 			this.EdtCategory2.Name = "EdtCategory2";
@@ -599,7 +599,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.EdtCategory3.IsNeeded = false;
 			this.EdtCategory3.IsUnique = false;
 			this.EdtCategory3.KeyWord = "";
-			this.EdtCategory3.LabelWord = "Category3";
+			this.EdtCategory3.LabelText = "Category3";
 			this.EdtCategory3.Location = new System.Drawing.Point(12, 102);
 			this.EdtCategory3.MaxLength = 256;
 			this.EdtCategory3.Name = "EdtCategory3";
@@ -625,7 +625,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.EdtCategory4.IsNeeded = false;
 			this.EdtCategory4.IsUnique = false;
 			this.EdtCategory4.KeyWord = "";
-			this.EdtCategory4.LabelWord = "Category4";
+			this.EdtCategory4.LabelText = "Category4";
 			this.EdtCategory4.Location = new System.Drawing.Point(12, 68);
 			this.EdtCategory4.MaxLength = 256;
 			this.EdtCategory4.Name = "EdtCategory4";
@@ -651,7 +651,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.EdtCategory5.IsNeeded = false;
 			this.EdtCategory5.IsUnique = false;
 			this.EdtCategory5.KeyWord = "";
-			this.EdtCategory5.LabelWord = "Category5";
+			this.EdtCategory5.LabelText = "Category5";
 			this.EdtCategory5.Location = new System.Drawing.Point(12, 36);
 			this.EdtCategory5.MaxLength = 256;
 			this.EdtCategory5.Name = "EdtCategory5";
@@ -705,7 +705,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			this.edtAccount.IsNeeded = false;
 			this.edtAccount.IsUnique = false;
 			this.edtAccount.KeyWord = "";
-			this.edtAccount.LabelWord = "GPFTPAValue";
+			this.edtAccount.LabelText = "GPFTPAValue";
 			this.edtAccount.Location = new System.Drawing.Point(296, 189);
 			this.edtAccount.MaxLength = 256;
 			this.edtAccount.Name = "edtAccount";

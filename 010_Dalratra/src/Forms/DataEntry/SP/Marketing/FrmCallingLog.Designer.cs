@@ -65,7 +65,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.dtpkCalling.Size = new System.Drawing.Size(275, 21);
             this.dtpkCalling.TabIndex = 1;
             this.dtpkCalling.Text = "";
-            this.dtpkCalling.TextWidth = 170;
+            this.dtpkCalling.TextEditorWidth = 170;
             this.dtpkCalling.Value = new System.DateTime(2014, 1, 26, 0, 0, 0, 0);
             this.dtpkCalling.Word = "SBT_DATE";
             // 

@@ -105,7 +105,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.CboCategory.TabIndex = 2;
             this.CboCategory.Title = "";
             this.CboCategory.Text = "";
-            this.CboCategory.TextWidth = 223;
+            this.CboCategory.TextEditorWidth = 223;
             this.CboCategory.Value = "";
             this.CboCategory.Word = "NAMEFIELD";
             // 
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.TxtWeb.TabIndex = 1;
             this.TxtWeb.Title = "Web site";
             this.TxtWeb.Text = "";
-            this.TxtWeb.TextWidth = 235;
+            this.TxtWeb.TextEditorWidth = 235;
             this.TxtWeb.Word = "namecategory_065";
             // 
             // TxtNote
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.TxtNote.TabIndex = 3;
             this.TxtNote.Title = "Note";
             this.TxtNote.Text = "";
-            this.TxtNote.TextWidth = 441;
+            this.TxtNote.TextEditorWidth = 441;
             this.TxtNote.Word = "note_065";
             // 
             // TxtWeight
@@ -174,7 +174,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.TxtWeight.TabStop = false;
             this.TxtWeight.Title = "Key ID";
             this.TxtWeight.Text = "";
-            this.TxtWeight.TextWidth = 112;
+            this.TxtWeight.TextEditorWidth = 112;
             this.TxtWeight.Value = ((double)(1));
             this.TxtWeight.Word = "number_065";
             // 
