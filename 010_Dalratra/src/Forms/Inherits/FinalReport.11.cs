@@ -11,7 +11,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Forms.Inherits
 {
-    public partial class FinalReport : Dalratra.Controls.Forms.DalratraForm
+    public partial class FinalReport : Dalratra.Controls.Forms.XtraForm
     {
         private void ExportPreview()
         { 
@@ -107,10 +107,10 @@ namespace Dalratra.Forms.Inherits
 
         private struct FieldDescriptor
         { 
-            public string Subject;
-            public string Message;
-            public string ForeColor;
-            public string BackColor;
+            public string KeyField;
+            public string Properties;
+            public string HelpItem;
+            public string TempVal;
         }
 
         

@@ -15,7 +15,6 @@ using Microsoft.Win32;
 
 namespace Dalratra.Forms.Inherits
 {
-    [DefaultEvent("FormReady")]
     public partial class FinalReport : Dalratra.Controls.Forms.XtraForm
     {
 

@@ -170,7 +170,7 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         private void OnPrintRequested(object sender, EventArgs @e)
         {
-            AddPrintHeaders();
+            createTextHeaders();
         }
 
         /// <summary>

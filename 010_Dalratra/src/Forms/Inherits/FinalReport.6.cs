@@ -252,7 +252,7 @@ namespace Dalratra.Forms.Inherits
                 ColumnsButton.Enabled = AddButton.Enabled;
             if (IP4vUIseqs.ValueAsInt > 0)
             {
-                LoadOptionPrintFields(IP4vUIseqs.Value.ToString());
+                LoadReportOptions(IP4vUIseqs.Value.ToString());
                 // The grid style is loaded for the selected option, or the default style when none
                 // is selected.
                 ReportGrid.Details.LoadStyle(IP4vUIseqs.Value);
@@ -289,7 +289,7 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         private void HandleRefreshRequest(object c, EventArgs e)
         {
-            LeaveForm();
+            Close();
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         private void HandleReloadRequest(object c, EventArgs e)
         {
-            LeaveForm();
+            Close();
         }
 
         /// <summary>

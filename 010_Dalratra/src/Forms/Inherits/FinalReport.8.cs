@@ -59,8 +59,8 @@ namespace Dalratra.Forms.Inherits
                 Tv.AddHeaderText(this.Text, Dalratra.Controls.ViewData.SideControl.Middle, newFont, Color.Black);
             // An index above zero is required, so the first entry in the style list never prints
             // as a title.
-            if (StyleCombo.SelectedIndex > 0 && ChkPrintOptions["PrintTitle"].Checked)
-                Tv.AddHeaderText(StyleCombo.Text, Dalratra.Controls.ViewData.SideControl.Middle, newFont, Color.Black);
+            if (SelectionCombo.SelectedIndex > 0 && ChkPrintOptions["PrintTitle"].Checked)
+                Tv.AddHeaderText(SelectionCombo.Text, Dalratra.Controls.ViewData.SideControl.Middle, newFont, Color.Black);
 
             ShowPageCalcs.Invoke(Tv, null);
 
@@ -72,8 +72,8 @@ namespace Dalratra.Forms.Inherits
 
         private void FormLoading(object sender, EventArgs e)
         {
-            if (PreviewThread.ThreadState == System.Threading.ThreadState.Running)
-                PreviewThread.Abort();
+            if (LoadThread.ThreadState == System.Threading.ThreadState.Running)
+                LoadThread.Abort();
         }
 
         internal void AddMenuItems()
@@ -130,7 +130,7 @@ namespace Dalratra.Forms.Inherits
             ReportGrid2.Footer.LoadStyle();
             ReportGrid2.Header.LoadStyle();
             CurrencyOption.Value = CurrencyOption.Value;
-            VariableStart.Visible = ShowVariableStart;
+            SortCombo.Visible = ShowStartFromCombo;
             string strStyle;
             bool AssignedStatus;
             // The AmDDTable column is hidden and its entry in the field list is unchecked, so the
@@ -142,26 +142,26 @@ namespace Dalratra.Forms.Inherits
                 fieldItem.Checked = AssignedStatus;
             }
 
-            strStyle = DatabaseProperties.GetFormControlProperty(this.ReportName, StyleCombo.Name, "Style");
+            strStyle = DatabaseProperties.GetFormControlProperty(this.CurrentReportName, SelectionCombo.Name, "Style");
             // A stored value of five characters or fewer is not applied as a saved style.
             if (strStyle.Length > 5)
             {
                 // The handler is attached before SetValue, so restoring the saved style raises
                 // StyleCombo_Changed.
-                StyleCombo.ValueChanged += new EventHandler(StyleCombo_Changed);
-                StyleCombo.SetValue(strStyle);
+                SelectionCombo.ValueChanged += new EventHandler(ApplyAccessRules);
+                SelectionCombo.SetValue(strStyle);
             }
             else
-                if (StyleCombo.Items.Count > 0)
+                if (SelectionCombo.Items.Count > 0)
                 {
-                    StyleCombo.SelectedIndex = 0;
+                    SelectionCombo.SelectedIndex = 0;
                     // Here the handler is attached only after index 0 is selected, so the default
                     // choice does not raise StyleCombo_Changed.
-                    StyleCombo.ValueChanged += new EventHandler(StyleCombo_Changed);
+                    SelectionCombo.ValueChanged += new EventHandler(ApplyAccessRules);
                 }
             TbConsts.Expand = false;    // Needed to refresh the control
             TbConsts.Expand = true;
-            VariableStart.Visible = ShowStartFromCombo;
+            SortCombo.Visible = ShowStartFromCombo;
             Dalratra.Controls.Ribbon.ObdavoButton manualButton = ReportManual;
             ReportOptions.Visible = AssignedStatus = ShowReportButtons;
             manualButton.Visible = AssignedStatus;
@@ -171,7 +171,7 @@ namespace Dalratra.Forms.Inherits
             // column layout.
             ReportGrid2.Details.ColOrderChanged += new TenTec.Windows.iGridLib.iGColOrderChangedEventHandler(Details_ColOrderChanged);
             ResetFooterTree();
-            DataHandler.Refresh(this.ReportName);
+            PreviewButtons.Refresh(this.CurrentReportName);
             // The default detail style is loaded after the data refresh, then any saved style is
             // applied over it.
             ReportGrid2.Details.LoadStyle();
@@ -190,7 +190,7 @@ namespace Dalratra.Forms.Inherits
             // is collapsed.
             if (Dalratra.Forms.Reports.ReportsTools.SetConstsValues(this))
             {
-                TbConsts_TreeNodesExpanded(null, null);
+                TbConstsExpandChanged(null, null);
                 ExpanderPanel.IsExpand = false;
             }
         }
@@ -208,7 +208,7 @@ namespace Dalratra.Forms.Inherits
 
         private void button1_Click(object sender, EventArgs e)
         {
-            TbConsts_TreeNodesExpanded(sender, e);
+            TbConstsExpandChanged(sender, e);
         }
 
         private void PreviewPage3_Layout(object sender, EventArgs e)
@@ -219,12 +219,12 @@ namespace Dalratra.Forms.Inherits
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            RunReport(null);
+            RunReport();
         }
 
         private void ExportToExcel(object sender, EventArgs e)
         {
-            Dalratra.Classes.ReportExporter exporter = new Dalratra.Classes.ReportExporter(ReportGrid2, FormatCell, this.Text);
+            Dalratra.Classes.ReportExporter exporter = new Dalratra.Classes.ReportExporter(ReportGrid2, LoadingProgressBar, this.Text);
             exporter.Headers = Tv.myView.HeaderControls;
             exporter.ExportToExcel();
             CompleteWork(5);

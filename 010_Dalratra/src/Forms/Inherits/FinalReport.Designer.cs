@@ -219,8 +219,8 @@ namespace Dalratra.Forms.Inherits
         private Dalratra.Controls.Report.DesignCard.XtrImgButton ImageButton;
         private ButtonElegant SaveButton;
         private ButtonElegant ClearButton;
-        private ButtonElegant PreviewButton;
-        private ButtonElegant PrintButton;
+        private ObdavoButton PreviewButton;
+        private ObdavoButton PrintButton;
         private ButtonElegant CloseButton;
         private XtrCheckBox BondsCheckBox;
         private XtrCheckBox ExtraCheckBox;

@@ -21,8 +21,7 @@ using Elegant.Ui;
 
 namespace Dalratra.Forms.Inherits
 {
-    [DefaultEvent("FormReady")]
-    public partial class FinalReport : DalratraForm
+    public partial class FinalReport : XtraForm
     {
         /// <summary>
         /// Исключить источник из отмеченных по умолчанию
@@ -94,7 +93,7 @@ namespace Dalratra.Forms.Inherits
         /// unchecked; with every source checked and no forced filter it is false.
         /// </summary>
         internal bool AllItemsAccounted()
-            { return this.SourcesFilter == SpBoolean.True || this.BillSourceCheckBoxes.CheckedItems.Count < this.BillSourceCheckBoxes.Items.Count; }
+            { return this.BooleanOption == SpBoolean.True || this.BillSourceCheckBoxes.CheckedItems.Count < this.BillSourceCheckBoxes.Items.Count; }
 
         /// <summary>
         /// True while option S129028 is unchecked.
@@ -255,7 +254,7 @@ namespace Dalratra.Forms.Inherits
             this.DefaultNonCheckedBondsTypes = null;
             this.DefaultNonCheckedBillsTypes = null;
             this.CurrentReportName = "";
-            this.SourcesFilter = SpBoolean.NotSet;
+            this.BooleanOption = SpBoolean.NotSet;
             this.LoadCurrenId = 0;
             this.LoadCurrentGuide = "";
             this.LoadThread = null;
@@ -285,7 +284,7 @@ namespace Dalratra.Forms.Inherits
             this.CustomerName = "";
             this.BillNumber = "";
             this.MovementType = BillMovementType.All;
-            this.StartFromIndex = 0;
+            this.OptionIndex = 0;
             this.ReportFileName = "";
             this.IsHtmlPreview = false;
             this.IsPreviewVisible = false;
@@ -318,7 +317,7 @@ namespace Dalratra.Forms.Inherits
             {
                 this.ReportGrid.Details.RefereshCurrent += new EventHandler(this.OnDetailsChangedClearTemp);
                 this.HtmlPreview.MyForm = this;
-                this.ExtraValues = new List<TowStringsValue>();
+                this.StringValues = new List<TowStringsValue>();
                 this.ReportLoaded += new EventHandler(this.OnIdleEvent);
                 this.FromDate2.DateValue = 0;
                 this.ClosingDate.DateValue = 0;
@@ -334,7 +333,7 @@ namespace Dalratra.Forms.Inherits
                 this.PrintView.PrintStart += new EventHandler(this.OnPrintRequested);
                 if (ProgramProperties.ProgramLoaded)
                 {
-                    this.Load += new EventHandler(this.InitializeReport);
+                    this.Load += new EventHandler(this.FinalReport_ChanegconnectionClicked);
                     this.PageNumber.ChangeDates += new EventHandler(this.OnPageLayoutChanged);
                 }
                 // Setting this to false also places the date pickers at their left-hand positions,
