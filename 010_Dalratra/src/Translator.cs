@@ -111,6 +111,11 @@ namespace Dalratra
         {
             return ProgramLanguage.Term(mWord);
         }
+        /// <summary>A term asked for by its hidden-string id (the stand-in gives the id's digits), looked up like any term.</summary>
+        public static string Term(int mWord)
+        {
+            return ProgramLanguage.Term(mWord);
+        }
         public static string FileTranslateForArabic(string mWord)
         {
             return TranslateForArabic(mWord);

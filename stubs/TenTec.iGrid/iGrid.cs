@@ -301,7 +301,8 @@ namespace TenTec.Windows.iGridLib
                 if (col != null) CurCell = value.Cell(col);
             }
         }
-        public object CurDataRow { get { return CurRow == null ? null : CurRow.RowData; } }
+        /// <summary>The current row, as GetCurrentColValue reads it (its Index, null with no current row).</summary>
+        public iGRow CurDataRow { get { return CurRow; } }
 
         iGCol FirstVisibleCol() { foreach (iGCol c in Cols.InOrder()) if (c.Visible) return c; return null; }
 

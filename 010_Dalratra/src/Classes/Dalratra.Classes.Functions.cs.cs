@@ -29,9 +29,9 @@ namespace Dalratra.Classes
 			}
 			string PathName = (XFileName.IndexOf(Resources2.ResourceLookup.GetString2(8414)) > 1) ? Functions.GetDirectoryFromPath(XFileName) : XFileName;
 			StringAndBool CreateDirectory = VoicesClasses.Create(PathName);
-			if (!CreateDirectory.Boolean)
+			if (!CreateDirectory.BoolValue)
 			{
-				Functions.MsgBox(CreateDirectory.Text);
+				Functions.MsgBox(CreateDirectory.StringValue);
 				return false;
 			}
 			XmlWriter XmlDc = XmlWriter.Create(XFileName);

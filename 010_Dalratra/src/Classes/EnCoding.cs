@@ -5,7 +5,7 @@ using System.Net.NetworkInformation;
 using Microsoft.Win32;
 namespace Dalratra.Classes
 {
-    public class EnCoding
+    public partial class EnCoding
     {
         public static int Asc(string String)
         {

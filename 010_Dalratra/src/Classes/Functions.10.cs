@@ -81,7 +81,7 @@ namespace Dalratra.Classes
                 Col = Eq.Substring(A, I);
                 if (Col.IndexOf(Global.SmnDBType.Html) > 0)
                 {
-                    object HCol = Forms.DataEntry.Custumize.Tools.StatementsTools.GetCrValue(Col, nCr);
+                    object HCol = Forms.DataEntry.Custumize.Tools.StatementsTools.GetCrValue(Col, nCr, 0);
                     if(HCol==null)
                     {
                         if (Eq.IndexOf("<img") > -1) Eq = Eq.Replace(Global.DCLCODE + Col + Global.DCLCODEE, "");

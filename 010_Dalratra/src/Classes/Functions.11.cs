@@ -271,7 +271,7 @@ namespace Dalratra.Classes
             { 
                 // A single term is read from the reader when a column of that name exists,
                 // otherwise it is parsed as a number.
-                if (Reader.Columns.IndexOf(Expression, 0) > -1) return Reader.GetDouble(Expression); else return EnCoding.Val(Expression);
+                if (Reader.Columns.IndexOf(Expression) > -1) return Reader.GetDouble(Expression); else return EnCoding.Val(Expression);
             }
             return Result;
         }

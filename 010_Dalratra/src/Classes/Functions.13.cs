@@ -93,7 +93,7 @@ namespace Dalratra.Classes
             bool ret = true;
             for (int i = 0; i <= Tx.Length - 1; i++)
             {
-                var c = Tx.Mid(i+1, 1);
+                var c = Tx.Mid(i, 1);
                 if (c == null) return false;
 				switch(c)
 				{

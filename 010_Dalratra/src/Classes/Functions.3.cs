@@ -79,7 +79,7 @@ namespace Dalratra.Classes
                     switch (ReplaceType)
                     {
                         case TypeReplace.Escape: return false;
-                        case TypeReplace.AskForReplace: if (BooleanMessege(261166)==false) return false; break;
+                        case TypeReplace.AskForReplace: if (BooleanMessege(StringTable.StringTable.GetString2(261166))==false) return false; break;
                         
                     }
                     System.IO.File.Delete(Trgt);
@@ -91,7 +91,7 @@ namespace Dalratra.Classes
             {
                 // Any failure in the delete or copy ends up here: the user sees a message and the
                 // method returns false.
-                MsgBox(364270);
+                MsgBox(StringTable.StringTable.GetString2(364270));
                 return false;
             }
             
@@ -168,7 +168,7 @@ namespace Dalratra.Classes
             DataSet Ds = new DataSet();
             // Ordered by ID, so the first row, whose first column becomes FileID, is the lowest ID
             // for this type.
-            DataTable Dt = GetTable("SELECT * FROM XSFX_Designs C WHERE C.Type1 = " + CDbl(TypeTpSave) + " ORDER BY ID", DataAccessingType.Usual);
+            DataTable Dt = GetTable("SELECT * FROM XSFX_Designs C WHERE C.Type1 = " + CNumber(TypeTpSave) + " ORDER BY ID", DataAccessingType.Usual);
             if (CInt(Dt.Rows.Count) > 0)
             {
                 Dt.TableName = "FilesDesign";
@@ -186,7 +186,7 @@ namespace Dalratra.Classes
                     Ds.Tables.Add(Dt3);
                     // This runs the same query as FilesDesign, kept as a separate table under the
                     // name Forms.
-                    DataTable Dt4 = GetTable("SELECT * FROM XSFX_Designs C WHERE C.Type1 = " + CDbl(TypeTpSave) + " ORDER BY ID", DataAccessingType.Usual);
+                    DataTable Dt4 = GetTable("SELECT * FROM XSFX_Designs C WHERE C.Type1 = " + CNumber(TypeTpSave) + " ORDER BY ID", DataAccessingType.Usual);
                     Dt4.TableName = "Forms";
                     Ds.Tables.Add(Dt4);
                  }  

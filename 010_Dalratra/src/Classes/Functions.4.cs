@@ -107,7 +107,7 @@ namespace Dalratra.Classes
             string sFile = "";
             try
             {
-                string cnstr = Statics.DataConnection.ToUpper();
+                string cnstr = Statics.DataConnection.ConnectionString.ToUpper();
                 DataTable dt = GetTable(Resources2.ResourceLookup.GetString2(1628936), DataAccessingType.StoredProcsure);
 
                 DatabaseOperations.CloseCurrentDatabase();

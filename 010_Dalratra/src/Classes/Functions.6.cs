@@ -32,7 +32,7 @@ namespace Dalratra.Classes
                 {
                     if (!DatabaseOperations.IsNotMyData(Convert.ToString(row["name"]), false))
                     {
-                        dataTable.Rows.Add(new object[] { Functions.GetString(0x18c7ca, Convert.ToString(row["name"])), Convert.ToString(row["name"]) });
+                        dataTable.Rows.Add(new object[] { Functions.GetString(StringTable.StringTable.GetString2(0x18c7ca), Convert.ToString(row["name"])), Convert.ToString(row["name"]) });
                     }
                 }
             }

@@ -180,7 +180,7 @@ namespace Dalratra.Classes
                     // With AsValue the date part is fixed and the text is quoted, so only the time
                     // of day varies: 14:05:09 becomes '1970-01-01 14:05:09'.
                     string TmpFrmt = "1970-01-01";
-                    DateTime TmpDt = ((XtrDataTime)Cr).DateValue;
+                    DateTime TmpDt = DateTime.FromOADate(((XtrDataTime)Cr).DateValue);
                     Rt = "'" + TmpFrmt + " " + TmpDt.ToString("HH:mm:ss") + "'";
 
                 }
@@ -201,7 +201,7 @@ namespace Dalratra.Classes
             {
                 if (AsValue)
                 {
-                    DateTime TmpDtTime = ((XtrDataDate)Cr).DateValue;
+                    DateTime TmpDtTime = DateTime.FromOADate(((XtrDataDate)Cr).DateValue);
                     // With AsValue, Frmt is ignored and the date is always yyyy-MM-dd, without
                     // quotes, unlike the time value above.
                     Rt = TmpDtTime.ToString("yyyy-MM-dd");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Dalratra.Classes.Barcode;
+using BarcodeLib = Dalratra.Classes.Barcode.BarcodeLib;
 
 
 namespace Dalratra.Classes

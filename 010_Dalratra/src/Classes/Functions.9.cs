@@ -391,7 +391,7 @@ namespace Dalratra.Classes
             while (Rw != null)
             {
                bool Kep = false;
-               foreach (DataField fDat in Cols)
+               foreach (SpDetailsCol fDat in Cols)
                   if (!Convert.ToString(Rw.Cells[fDat.Name].Value).NoNull().Trim().NoText()) { Kep = true; break; }
                if (!Kep) Rw.Visible = false;
                // The search starts after the current row, so hiding it does not stop the walk.

@@ -1,8 +1,6 @@
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Forms;
 using EnCoding = Dalratra.Classes.EnCoding;
-using FileCuachInput = Xtra.Global.FileCuachInput;
-using vz = Xtra.Appz.StaticFunctions.Group.vz;
 using System;
 using System.Data.OleDb;
 using System.Data.Common;
@@ -24,7 +22,6 @@ using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using ComponentFactory.Krypton.Toolkit;
 using static Dalratra.Classes.Functions;
-using static Dalratra.Classes.Generic.Extensions.ClassExtensions;
 
 namespace Dalratra.Classes
 {

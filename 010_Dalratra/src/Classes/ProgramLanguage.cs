@@ -196,6 +196,13 @@ namespace Dalratra.Classes
             return Items[0][Trm];
         }
 
+        /// <summary>A term asked for by its hidden-string id: the id's text from the string table (the stand-in gives the id's
+        /// digits) is looked up like any term.</summary>
+        public static string Term(int Trm)
+        {
+            return Term(StringTable.StringTable.GetString2(Trm));
+        }
+
         public static void ReLoad()
         {
             Items.Clear();

@@ -13,10 +13,13 @@ namespace Dalratra.Classes
     /// Edition flags, session state, cached lookups and shared lists used across the program; all
     /// state is static and process-wide.
     /// </summary>
-    public static class Statics
+    public static partial class Statics
     {
         public const string DesignCardDescription = "Form Design";
         public const string SupportInfo = "fsl hggi hgvpdl";
+        /// <summary>The product name and version that InitializingTools keys its registry folder with; no file shows them, so each holds its own name.</summary>
+        public const string ProductName = "ProductName";
+        public const string ProductVersion = "ProductVersion";
         /// <summary>Hidden-string stand-in: decodes nothing and hands the key back unchanged.</summary>
         public static string CryEncKey3Times(string key) { return key; }
         public static SpBoolean isSpecialVersion = SpBoolean.NotSet;
@@ -214,7 +217,7 @@ namespace Dalratra.Classes
             {
                 case TypeProgram.Xtra:
                 case TypeProgram.Mini_Xtra:
-                    return new FromXtraAbout();
+                    return new FromDalratraAbout();
                 default:
                     return new FormGarlaTroAbout();
             }

@@ -374,7 +374,7 @@ namespace Dalratra.Classes
 		/// With no extension the filter holds only the all-files entry. Otherwise the translated
 		/// term and extension come first and the all-files entry follows.
 		/// </summary>
-		public static void PrepareFileDialog(FileDialog Fd, string FltrTrm, string FltrEx)
+		public static void PrepareFileDialog(System.Windows.Forms.FileDialog Fd, string FltrTrm, string FltrEx)
 		{
 			if (Functions.NoText(FltrEx))
 				Fd.Filter = Translator.Term(StringTable.StringTable.GetString2(257894)) +

@@ -45,10 +45,10 @@ namespace Dalratra
             return value.Substring(start, Math.Min(length, value.Length - start));
         }
 
-        /// <summary>EnCoding.Substring called on the text.</summary>
+        /// <summary>EnCoding.Substring called on the text: the part from start, cut at the end of the text; "" when nothing is left.</summary>
         public static string EnCodingSubstring(this string value, int start, int length)
         {
-            return Dalratra.Classes.EnCoding.Substring(value, start, length);
+            return SubstringIf(value, start, length);
         }
 
         /// <summary>The text made fit for a quoted SQL literal: each ' doubled.</summary>

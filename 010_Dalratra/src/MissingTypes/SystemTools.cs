@@ -40,6 +40,17 @@ namespace Dalratra
             return image;
         }
 
+        /// <summary>The window's image drawn at the given size (Functions.DrawToImage), or null when no control owns it.</summary>
+        public static Image CaptureWindow(IntPtr handle, Size size)
+        {
+            Image image = CaptureWindow(handle);
+            if (image == null || size.Width <= 0 || size.Height <= 0) return image;
+            Bitmap scaled = new Bitmap(size.Width, size.Height);
+            using (Graphics g = Graphics.FromImage(scaled)) g.DrawImage(image, new Rectangle(Point.Empty, size));
+            image.Dispose();
+            return scaled;
+        }
+
         /// <summary>Runs the command line through cmd without a window and does not wait.</summary>
         public static void RunCmd(string command)
         {

@@ -1,0 +1,20 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call sites: the marks that Functions.10.cs looks for
+// in a statement or equation (a control's name, a column's code, a statement to run, the record's id column); a value that
+// the code does not show is the member's own name.
+namespace Dalratra
+{
+    public static class Global
+    {
+        public const string DCLCTRL = "DCLCTRL";
+        public const string DCLCTRLE = "DCLCTRLE";
+        public const string DCLCODE = "DCLCODE";
+        public const string DCLCODEE = "DCLCODEE";
+        public const string STMNT = "STMNT";
+        public const string CON_RECID_STRING = "CON_RECID_STRING";
+
+        public static class SmnDBType
+        {
+            public const string Html = "Html";
+        }
+    }
+}
