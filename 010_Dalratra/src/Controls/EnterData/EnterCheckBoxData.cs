@@ -9,7 +9,7 @@ using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.EnterData
 {
-    public class EnterCheckBoxData : Ribbon.XtrCheckBox
+    public partial class EnterCheckBoxData : Ribbon.XtrCheckBox
     {
         public EnterCheckBoxData()
             : base()

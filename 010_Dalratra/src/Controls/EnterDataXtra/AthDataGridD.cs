@@ -14,7 +14,7 @@ namespace Dalratra.Controls.EnterDataXtra {
     /// group's access level for that row. Administrator groups are never loaded from or saved to
     /// the table.
     /// </summary>
-    public class AthDataGridD : XtrEnterDataGrid {
+    public partial class AthDataGridD : XtrEnterDataGrid {
         private ImageList imageList1;
         private iGDropDownList levelDrpList;
         private List<string> chkLst;

@@ -8,7 +8,7 @@ namespace Dalratra.Controls.EnterDataXtra
     /// Numeric text field that formats by FormatType, evaluates typed expressions on Enter or focus
     /// loss, and can hide record values by security level.
     /// </summary>
-    public class XtrDataNumber : XtrDataText 
+    public partial class XtrDataNumber : XtrDataText 
     {
         /// <summary>When set, Return does not move to the next control (nothing in the tree sets it).</summary>
         public bool ReadOnlyEnter { get; set; }
