@@ -149,10 +149,10 @@ namespace Dalratra.Forms.DataEntry.Tools
             groupGrid.PrepareIDField(Dalratra.Classes.Functions.GetTBReader(Translations.CommonValues.TranslateInFormAspects.Select + Translations.CommonValues.TranslateInFormAspects.AFrom + ProgramLanguage.Term(Translations.CommonValues.TranslateInFormAspects.SubjecGrouping) + Translations.CommonValues.TranslateInFormAspects.ContainedOn + ProgramLanguage.Term(Translations.CommonValues.TranslateInFormAspects.SubjecGrouping, 0) + Translations.CommonValues.TranslateInFormAspects.BookableCardNames + Translations.CommonValues.TranslateInFormAspects.GroupEntryName + Translations.CommonValues.TranslateInFormAspects.Where + Statics.CurrentGroup + Translations.CommonValues.TranslateInFormAspects.OrderBy8 + Translations.CommonValues.TranslateInFormAspects.NumberOder + Translations.CommonValues.TranslateInFormAspects.End, DataAccessingType.Default), Translations.CommonValues.TranslateInFormAspects.Id, Translations.CommonValues.TranslateInFormAspects.OrderNumber, Translations.CommonValues.TranslateInFormAspects.GroupEntryName, false, false, ICardType.EntryBills, "");
             billGrid.PrepareIDField(Dalratra.Classes.Functions.GetTBReader(Translations.CommonValues.TranslateInFormAspects.Select + Translations.CommonValues.TranslateInFormAspects.AFrom + ProgramLanguage.Term(Translations.CommonValues.TranslateInFormAspects.SubjecGrouping) + Translations.CommonValues.TranslateInFormAspects.ContainedOn + ProgramLanguage.Term(Translations.CommonValues.TranslateInFormAspects.SubjecGrouping, 0) + Translations.CommonValues.TranslateInFormAspects.CashCardNames + Translations.CommonValues.TranslateInFormAspects.TypeOfCash + Translations.CommonValues.TranslateInFormAspects.OrderBy8 + Translations.CommonValues.TranslateInFormAspects.NumberOder + Translations.CommonValues.TranslateInFormAspects.End, DataAccessingType.Persian), Translations.CommonValues.TranslateInFormAspects.Id, Translations.CommonValues.TranslateInFormAspects.OrderNumber, Translations.CommonValues.TranslateInFormAspects.GroupEntryName, false, false, ICardType.EntryBills, "");
             dataAccessGrid.PrepareIDField(Dalratra.Classes.Functions.GetTBReader(Translations.CommonValues.TranslateInFormAspects.Select + Translations.CommonValues.TranslateInFormAspects.AFrom + "[" + Translations.CommonValues.TranslateInFormAspects.GroupUnknown + "]" + Translations.CommonValues.TranslateInFormAspects.Where + Translations.WorkingPositionsStrings.TranslateInFormAspects.Post + Translations.CommonValues.TranslateInFormAspects.OrderBy7 + Translations.PersonalTitle.TranslateInFormAspects.Title + Translations.CommonValues.TranslateInFormAspects.End, DataAccessingType.Persian), Translations.CommonValues.TranslateInFormAspects.Id, Translations.PersonnelStrings.TranslateInFormAspects.ShowTitle, Translations.PersonnelStrings.TranslateInFormAspects.ShowTitle, false, false, ICardType.None, "");
-            jCElhl0Uqut.PrepareIDField(Dalratra.Classes.Functions.GetTBReader(Translations.CheckingStrings.TranslateInFormAspects.TheBank, DataAccessingType.Provider), Translations.CommonValues.TranslateInFormAspects.Id, Translations.CommonValues.TranslateInFormAspects.Name, "", true, false, ICardType.None, "");
+            permissionsGrid.PrepareIDField(Dalratra.Classes.Functions.GetTBReader(Translations.CheckingStrings.TranslateInFormAspects.TheBank, DataAccessingType.Provider), Translations.CommonValues.TranslateInFormAspects.Id, Translations.CommonValues.TranslateInFormAspects.Name, "", true, false, ICardType.None, "");
             // Display column widths are set right after preparing the grid, since the column
             // information only exists once PrepareIDField has run.
-            jCElhl0Uqut.GetDisplayColumnsInformations().Width = 100;
+            permissionsGrid.GetDisplayColumnsInformations().Width = 100;
             dateGrid.PrepareIDField(Dalratra.Classes.Functions.GetTBReader(Translations.SettingsStrings.TranslateInFormAspects.Context, DataAccessingType.Provider), Translations.CommonValues.TranslateInFormAspects.Id, Translations.CommonValues.TranslateInFormAspects.Name, "", true, false, ICardType.None, "");
             balanceGrid.PrepareIDField(Dalratra.Classes.Functions.GetTBReader(Translations.CommonValues.TranslateInFormAspects.Limiting, DataAccessingType.Provider), Translations.CommonValues.TranslateInFormAspects.Id, Translations.CommonValues.TranslateInFormAspects.Name, "", true, false, ICardType.None, "");
 
@@ -165,7 +165,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             groupGrid.SetAllLevel(1000);
             billGrid.SetAllLevel(1000);
             dataAccessGrid.SetAllLevel(1000);
-            jCElhl0Uqut.SetAllLevel(1000);
+            permissionsGrid.SetAllLevel(1000);
             dateGrid.SetAllLevel(1000);
             balanceGrid.SetAllLevel(1000);
         }
@@ -185,7 +185,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                     // Columns tagged as SearshData hold the looked-up key and name of the row, so
                     // they are kept; zeroing them would lose which item the row refers to.
                     if (grid.Cols[j].Tag is XtrColInformations)
-                        if ((grid.Cols[j].Tag as XtrColInformations).ColType == XtrColType.SearshData)
+                        if (((XtrColInformations)grid.Cols[j].Tag).ColType == XtrColType.SearshData)
                             continue;
 
                     // Every remaining column is set to 0, e.g. a row with Ready plus three

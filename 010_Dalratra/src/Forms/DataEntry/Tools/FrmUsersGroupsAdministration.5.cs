@@ -74,7 +74,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             groupGrid.LoadData(CurrentGuide);
             billGrid.LoadData(CurrentGuide);
             dataAccessGrid.LoadData(CurrentGuide);
-            jCElhl0Uqut.LoadData(CurrentGuide);
+            permissionsGrid.LoadData(CurrentGuide);
             dateGrid.LoadData(CurrentGuide);
             balanceGrid.LoadData(CurrentGuide);
 
@@ -266,7 +266,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             groupGrid.SaveData(CurrentGuide, StringLookup.StringPool.GetString2(541558) + CurrentGuide + "");
             billGrid.SaveData(CurrentGuide, StringLookup.StringPool.GetString2(541778) + CurrentGuide + "");
             dataAccessGrid.SaveData(CurrentGuide);
-            jCElhl0Uqut.SaveData(CurrentGuide);
+            permissionsGrid.SaveData(CurrentGuide);
             dateGrid.SaveData(CurrentGuide);
             balanceGrid.SaveData(CurrentGuide);
             SaveTrees();

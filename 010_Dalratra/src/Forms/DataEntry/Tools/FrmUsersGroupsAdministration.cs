@@ -22,10 +22,10 @@ namespace Dalratra.Forms.DataEntry.Tools
         /// checks it before use.
         /// </summary>
         private System.ComponentModel.IContainer components;
-        private XtrDataText txtUserName;
+        private XtrDataText userNameBox;
         private SecurityComboBox cmbSecurity;
         private XtrDataText txtPassword;
-        private EnterCheckBoxData chkActive;
+        private EnterCheckBoxData resetPasswordCheckBox;
         private ObdavoNavigationBar navigationBarMain;
         private ObdavoToggleButton btnUsers;
         private Elegant.Ui.Separator separator1;
@@ -33,49 +33,49 @@ namespace Dalratra.Forms.DataEntry.Tools
         private Elegant.Ui.Separator separator2;
         private ObdavoToggleButton btnPermissions;
         private Elegant.Ui.Separator separator3;
-        private ObdavoGroupBox grpUsers;
-        private ObdavoGroupBox grpGroups;
+        private ObdavoGroupBox groupBoxOne;
+        private ObdavoGroupBox groupBoxTwo;
         private ObdavoSplitContainer splitMain;
-        private HjStyledTreeView treeGroups;
+        private HjStyledTreeView permissionsTree;
         private ObdavoLabel lblGroups;
-        private HjStyledTreeView treeUsers;
+        private HjStyledTreeView ribbonTabsTree;
         private ObdavoLabel lblUsers;
-        private AthDataGridD gridUsers;
+        private AthDataGridD billGrid;
         private iGCellStyle gridCellStyle1;
         private iGColHdrStyle gridColHdrStyle1;
         private iGCellStyle gridCellStyle2;
-        private ObdavoGroupBox grpScreens;
-        private AthDataGridD gridScreens;
+        private ObdavoGroupBox groupBoxThree;
+        private AthDataGridD groupGrid;
         private ObdavoToggleButton btnScreens;
         private Elegant.Ui.Separator separator4;
         private ObdavoGroupBox grpReports;
-        private AthDataGridD gridReports;
+        private AthDataGridD dataAccessGrid;
         private ObdavoSplitContainer splitDetails;
-        private AthDataGridD gridGroupUsers;
+        private AthDataGridD bondGrid;
         private ObdavoToggleButton btnReports;
         private Elegant.Ui.Separator separator5;
         private ObdavoGroupBox grpAccounts;
-        private AthDataGridD gridAccounts;
+        private AthDataGridD generalSettingsGrid;
         private ObdavoToggleButton btnAccounts;
         private Elegant.Ui.Separator separator6;
         private ObdavoGroupBox grpStores;
-        private AthDataGridD gridStores;
+        private AthDataGridD balanceGrid;
         private ObdavoGroupBox grpBranches;
-        private AthDataGridD gridBranches;
+        private AthDataGridD permissionsGrid;
         private ObdavoToggleButton btnStores;
         private Elegant.Ui.Separator separator7;
         private ObdavoToggleButton btnBranches;
         private Elegant.Ui.Separator separator8;
         private ObdavoGroupBox grpCostCenters;
-        private AthDataGridD gridCostCenters;
-        private XtrDataCombo cmbGroup;
+        private AthDataGridD dateGrid;
+        private XtrDataCombo typeCombo;
         private ObdavoGroupBox grpUserData;
         private ObdavoGroupBox grpGroupData;
         private ObdavoNavigationBar navigationBarSettings;
         private ObdavoToggleButton btnDocuments;
         private Elegant.Ui.Separator separator9;
         private ObdavoGroupBox grpDocuments;
-        private CompleteTree treeDocuments;
+        private CompleteTree treeUsers;
         private ObdavoToggleButton btnProjects;
         private Elegant.Ui.Separator separator10;
         private ObdavoToggleButton btnCostCenters;
@@ -83,16 +83,16 @@ namespace Dalratra.Forms.DataEntry.Tools
         private ObdavoToggleButton btnCashAccounts;
         private Elegant.Ui.Separator separator12;
         private ObdavoGroupBox grpProjects;
-        private CompleteTree treeProjects;
+        private CompleteTree treeFunctions;
         private ObdavoGroupBox grpCashAccounts;
-        private CompleteTree treeCashAccounts;
+        private CompleteTree treeRights;
         private ObdavoGroupBox grpPaymentTypes;
-        private CompleteTree treePaymentTypes;
+        private CompleteTree treeBranches;
         private ObdavoToggleButton btnPaymentTypes;
         private Elegant.Ui.Separator separator13;
         private ObdavoGroupBox grpPriceLists;
-        private CompleteTree treePriceLists;
-        private EnterCheckBoxData chkOption1;
+        private CompleteTree treeRoles;
+        private EnterCheckBoxData separateCardsCheckBox;
         private EnterCheckBoxData chkOption2;
         private EnterCheckBoxData chkOption3;
         private EnterCheckBoxData chkOption4;
@@ -101,31 +101,31 @@ namespace Dalratra.Forms.DataEntry.Tools
         private Elegant.Ui.Separator separator14;
         private ObdavoGroupBox grpCustomers;
         private EnterCheckBoxData chkAllCustomers;
-        private CompleteTree treeCustomers;
+        private CompleteTree treeGroups;
         private ObdavoToggleButton btnCustomers;
         private Elegant.Ui.Separator separator15;
         private ObdavoGroupBox grpSuppliers;
-        private CompleteTree treeSuppliers;
+        private CompleteTree treeMenus;
         private EnterCheckBoxData chkAllSuppliers;
         private EnterCheckBoxData chkAllowDiscount;
         private ObdavoToggleButton btnDiscount;
         private Elegant.Ui.Separator separator16;
         private ObdavoGroupBox grpDiscount;
-        private XtrDataNumber numMaxDiscount;
+        private XtrDataNumber resultLimitNumber;
         private ObdavoGroupBox grpDiscountLimit;
         private ObdavoNavigationBar navigationBarOptions;
         private ObdavoToggleButton btnOptions;
         private Elegant.Ui.Separator separator17;
         private ObdavoGroupBox grpOptions;
         private ObdavoGroupBox grpItems;
-        private CompleteTree treeItems;
+        private CompleteTree separableCardsTree;
         private ObdavoGroupBox grpDefaults;
         /// <summary>
         /// Internal rather than private, so code elsewhere in this assembly can reach these option
         /// checkboxes.
         /// </summary>
         internal StyledCheckBoxes chkOptions;
-        private XtrSearchData srhDefaultUser;
+        private XtrSearchData searchFilter;
         /// <summary>
         /// Public, so these default-selection controls can be reached from outside the form. Each
         /// search box pairs with the checkbox of the same suffix: branch, project, cost center,
