@@ -315,5 +315,74 @@ namespace Dalratra.Forms.Reports
             }
             return fields;
         }
+            // The designer part of the form, missing from the tree, in its plainest form: the search boxes and the period
+        // combo that the other pieces read, created and placed on the constants panel.
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData AccountSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData BalanceSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData AgentSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData CardSearch;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData agentsGroupFilter;
+        private Dalratra.Controls.EnterDataDalratra.XtrComboBox PeriodCombo;
+        private System.Windows.Forms.Control agentsMenu;
+        private Dalratra.Classes.TBReader MainReader;
+        private Dalratra.Classes.TBReader ReaderOne;
+        private Dalratra.Classes.TBReader ReaderTwo;
+        private System.Data.DataTable SourceTable;
+        private System.Data.DataTable CardTable;
+        private Double4Values Totals;
+        private bool UseSourceOne;
+        private bool UseSourceTwo;
+        private bool ShowSummary;
+        private bool DetailMode;
+
+        private void InitializeComponents()
+        {
+            this.AccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.BalanceSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.AgentSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.CardSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.agentsGroupFilter = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.PeriodCombo = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
+            this.TbConsts.SuspendLayout();
+            this.SuspendLayout();
+            this.PeriodCombo.Location = new System.Drawing.Point(13, 37);
+            this.PeriodCombo.Name = "PeriodCombo";
+            this.PeriodCombo.Size = new System.Drawing.Size(222, 21);
+            this.PeriodCombo.TabIndex = 0;
+            this.AccountSearch.Location = new System.Drawing.Point(13, 68);
+            this.AccountSearch.Name = "AccountSearch";
+            this.AccountSearch.Size = new System.Drawing.Size(222, 21);
+            this.AccountSearch.TabIndex = 1;
+            this.AccountSearch.SearchAutoType = ICardType.AgentsCards;
+            this.agentsGroupFilter.Location = new System.Drawing.Point(13, 99);
+            this.agentsGroupFilter.Name = "agentsGroupFilter";
+            this.agentsGroupFilter.Size = new System.Drawing.Size(222, 21);
+            this.agentsGroupFilter.TabIndex = 2;
+            this.agentsGroupFilter.SearchAutoType = ICardType.AgentsGroups;
+            this.BalanceSearch.Location = new System.Drawing.Point(13, 130);
+            this.BalanceSearch.Name = "BalanceSearch";
+            this.BalanceSearch.Size = new System.Drawing.Size(222, 21);
+            this.BalanceSearch.TabIndex = 3;
+            this.BalanceSearch.SearchAutoType = ICardType.CostCenters;
+            this.AgentSearch.Location = new System.Drawing.Point(13, 161);
+            this.AgentSearch.Name = "AgentSearch";
+            this.AgentSearch.Size = new System.Drawing.Size(222, 21);
+            this.AgentSearch.TabIndex = 4;
+            this.AgentSearch.SearchAutoType = ICardType.Projects;
+            this.CardSearch.Location = new System.Drawing.Point(13, 192);
+            this.CardSearch.Name = "CardSearch";
+            this.CardSearch.Size = new System.Drawing.Size(222, 21);
+            this.CardSearch.TabIndex = 5;
+            this.CardSearch.SearchAutoType = ICardType.Branches;
+            this.TbConsts.Controls.Add(this.PeriodCombo);
+            this.TbConsts.Controls.Add(this.AccountSearch);
+            this.TbConsts.Controls.Add(this.agentsGroupFilter);
+            this.TbConsts.Controls.Add(this.BalanceSearch);
+            this.TbConsts.Controls.Add(this.AgentSearch);
+            this.TbConsts.Controls.Add(this.CardSearch);
+            this.Name = "CardsBalances";
+            this.TbConsts.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
     }
 }

@@ -28,17 +28,17 @@ namespace Dalratra.Forms.Reports
             // True only when the chosen currency matches the database default currency.
             includeSubAccounts = Functions.IsEqualString(DatabaseProperties.DefaultCurrency, CurrencySearch2.Value);
             isDetailed = this[StringTable.StringTable.GetString2(129522)];
-            ShowDetails = (ChkFields[StringTable.StringTable.GetString2(169074)] || ChkFields[StringTable.StringTable.GetString2(302520)] || ChkFields[StringTable.StringTable.GetString2(302600)]);
+            ShowDetails = (ChkFields[StringTable.StringTable.GetString2(169074)].Checked || ChkFields[StringTable.StringTable.GetString2(302520)].Checked || ChkFields[StringTable.StringTable.GetString2(302600)].Checked);
             //
             currentReader = null;
             previousReader = null;
             hasSecondaryColumns = (IsColumnEnabled(StringTable.StringTable.GetString2(1256576)) || IsColumnEnabled(StringTable.StringTable.GetString2(1256668)) || IsColumnEnabled(StringTable.StringTable.GetString2(1256448)) || IsColumnEnabled(StringTable.StringTable.GetString2(1256510)));
             hasTertiaryColumns = IsColumnEnabled(StringTable.StringTable.GetString2(1257008)) || IsColumnEnabled(StringTable.StringTable.GetString2(1256920));
             //
-            PrintRows = CheckBoxes[StringTable.StringTable.GetString2(899908)];
-            IsHierarchical = CheckBoxes[StringTable.StringTable.GetString2(631904)];
-            UseDescriptionText = CheckBoxes[StringTable.StringTable.GetString2(700588)];
-            ShowZeroBalances = CheckBoxes[StringTable.StringTable.GetString2(700672)];
+            PrintRows = CheckBoxes[StringTable.StringTable.GetString2(899908)].Checked;
+            IsHierarchical = CheckBoxes[StringTable.StringTable.GetString2(631904)].Checked;
+            UseDescriptionText = CheckBoxes[StringTable.StringTable.GetString2(700588)].Checked;
+            ShowZeroBalances = CheckBoxes[StringTable.StringTable.GetString2(700672)].Checked;
             //
             string viewName = DatabaseValues.GroupOperations.GetViewName(1);
             SourceTable = Functions.GetTable(string.Concat(StringTable.StringTable.GetString2(1280584), viewName, StringTable.StringTable.GetString2(1280856)), DataAccessingType.DAT_DataReader);
@@ -55,7 +55,7 @@ namespace Dalratra.Forms.Reports
             accountView = new DataView(SourceTable);
             historyView = new DataView(Functions.GetTable(StringTable.StringTable.GetString2(938382),
                 DataAccessingType.DAT_ADO));
-            IsHierarchical = CheckBoxes[StringTable.StringTable.GetString2(631904)];
+            IsHierarchical = CheckBoxes[StringTable.StringTable.GetString2(631904)].Checked;
             //
             SelectedCodes.Clear();
             DataTable codesTable = Functions.GetTable(StringTable.StringTable.GetString2(900838), DataAccessingType.DAT_DataAdapter);

@@ -70,6 +70,40 @@ namespace Dalratra.Forms.Reports
         private bool isLoaded;
         private bool isChanged;
         private bool isClosing;
+        // Members the other pieces read and set; declared nowhere.
+        private string reportLabel;
+        private bool PrintRows;
+        private bool ShowZeroBalances;
+        private bool IsHierarchical;
+        private bool UseDescriptionText;
+        private bool ShowDetails;
+        private bool hasSecondaryColumns;
+        private bool hasTertiaryColumns;
+        private bool hasChanges;
+        private bool hasExtraFields;
+        private bool isUpdating;
+        private bool isSorted;
+        private bool isDetailed;
+        private bool includeSubAccounts;
+        private string DefaultLabel;
+        private double ExchangeRate;
+        private string PositiveBalanceText;
+        private string NegativeBalanceText;
+        private string extraFieldsStatement;
+        private string footerTemplate;
+        private byte cardSecurityLevel;
+        private TBReader totalsReader;
+        private TBReader currentReader;
+        private TBReader previousReader;
+        private List<string> SelectedCodes;
+        private DataTable SourceTable;
+        private DataTable readerData;
+        private DataTable balanceTable;
+        private DataView accountView;
+        private DataView historyView;
+        private DataView RootView;
+        private TowStringsValue? cachedFilter;
+        private bool LoadDetailTable;
 
         protected override void Dispose(bool disposing)
         {
