@@ -248,8 +248,8 @@ namespace Dalratra.Forms.Reports
         {
             get
             {
-                string field = "";
-                return field;
+                string @field = "";
+                return @field;
             }
         }
 

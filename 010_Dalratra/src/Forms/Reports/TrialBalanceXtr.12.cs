@@ -185,13 +185,13 @@ namespace Dalratra.Forms.Reports
             ReportGrid.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
             if (hasSecondaryColumns)
             {
-                if (ChkFields[StringTable.StringTable.GetString2(1256576)])
+                if (ChkFields[StringTable.StringTable.GetString2(1256576)].Checked)
                 {
                     ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1256620),
                                 fb.Value4,
                                 DatabaseProperties.ValuesFormat);
                 }
-                if (ChkFields[StringTable.StringTable.GetString2(1256668)])
+                if (ChkFields[StringTable.StringTable.GetString2(1256668)].Checked)
                 {
                     ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1256714),
                                 fb.Value5,
@@ -199,19 +199,19 @@ namespace Dalratra.Forms.Reports
                 }
             }
             //--------
-            if (ChkFields[StringTable.StringTable.GetString2(12478)])
+            if (ChkFields[StringTable.StringTable.GetString2(12478)].Checked)
             {
                 ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(12478),
                             fb.Value0,
                             DatabaseProperties.ValuesFormat);
             }
-            if (ChkFields[StringTable.StringTable.GetString2(12514)])
+            if (ChkFields[StringTable.StringTable.GetString2(12514)].Checked)
             {
                 ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(12514),
                             fb.Value1,
                             DatabaseProperties.ValuesFormat);
             }
-            if (ChkFields[StringTable.StringTable.GetString2(12492)])
+            if (ChkFields[StringTable.StringTable.GetString2(12492)].Checked)
             {
                 // The caption key differs from the checked column key here and in the other footer
                 // entries below, so the footer label is chosen separately from the column it
@@ -220,20 +220,20 @@ namespace Dalratra.Forms.Reports
                             fb.Value2,
                             DatabaseProperties.ValuesFormat);
             }
-            if (ChkFields[StringTable.StringTable.GetString2(12530)])
+            if (ChkFields[StringTable.StringTable.GetString2(12530)].Checked)
             {
                 ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(176284),
                             fb.Value3,
                             DatabaseProperties.ValuesFormat);
             }
             //--------
-            if (ChkFields[StringTable.StringTable.GetString2(899734)])
+            if (ChkFields[StringTable.StringTable.GetString2(899734)].Checked)
             {
                 ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(899762),
                             fb.Value8,
                             DatabaseProperties.ValuesFormat);
             }
-            if (ChkFields[StringTable.StringTable.GetString2(899792)])
+            if (ChkFields[StringTable.StringTable.GetString2(899792)].Checked)
             {
                 ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(899822),
                             fb.Value9,
@@ -242,13 +242,13 @@ namespace Dalratra.Forms.Reports
             //--------
             if (hasTertiaryColumns)
             {
-                if (ChkFields[StringTable.StringTable.GetString2(1256920)])
+                if (ChkFields[StringTable.StringTable.GetString2(1256920)].Checked)
                 {
                     ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1256962),
                                 fb.Value6,
                                 DatabaseProperties.ValuesFormat);
                 }
-                if (ChkFields[StringTable.StringTable.GetString2(1257008)])
+                if (ChkFields[StringTable.StringTable.GetString2(1257008)].Checked)
                 {
                     ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1257052),
                                 fb.Value7,
