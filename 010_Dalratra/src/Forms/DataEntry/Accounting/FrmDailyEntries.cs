@@ -91,7 +91,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             DebitNumber.TabIndex = 77;
             DebitNumber.TabStop = false;
             DebitNumber.TextAlign = HorizontalAlignment.Center;
-            DebitNumber.TitleWidth = 134;
+            DebitNumber.TextEditorWidth = 134;
             DebitNumber.UseGroupStartNumber = false;
             DebitNumber.Value = 0d;
             DebitNumber.ValueEquation = "";
@@ -132,7 +132,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CreditNumber.TabIndex = 75;
             CreditNumber.TabStop = false;
             CreditNumber.TextAlign = HorizontalAlignment.Center;
-            CreditNumber.TitleWidth = 134;
+            CreditNumber.TextEditorWidth = 134;
             CreditNumber.UseGroupStartNumber = false;
             CreditNumber.Value = 0d;
             CreditNumber.ValueEquation = "";
@@ -173,7 +173,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             AmountNumber.TabIndex = 73;
             AmountNumber.TabStop = false;
             AmountNumber.TextAlign = HorizontalAlignment.Center;
-            AmountNumber.TitleWidth = 134;
+            AmountNumber.TextEditorWidth = 134;
             AmountNumber.UseGroupStartNumber = false;
             AmountNumber.Value = 0d;
             AmountNumber.ValueEquation = "";
@@ -198,7 +198,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             CurrencySearch.Size = new Size(192, 21);
             CurrencySearch.TabIndex = 71;
             CurrencySearch.Text = StringTable.StringTable.GetString2(8186);
-            CurrencySearch.TitleWidth = 129;
+            CurrencySearch.TextEditorWidth = 129;
             CurrencySearch.Value = "";
             CurrencySearch.ValueEquation = "";
             CurrencySearch.Word = StringTable.StringTable.GetString2(30860);
@@ -226,7 +226,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             RateNumber.Settings.Field = StringTable.StringTable.GetString2(31042);
             RateNumber.Size = new Size(146, 21);
             RateNumber.TabIndex = 72;
-            RateNumber.TitleWidth = 83;
+            RateNumber.TextEditorWidth = 83;
             RateNumber.UseGroupStartNumber = false;
             RateNumber.Value = 0d;
             RateNumber.ValueEquation = "";
@@ -251,7 +251,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             AccountSearch.Size = new Size(240, 21);
             AccountSearch.TabIndex = 70;
             AccountSearch.Text = StringTable.StringTable.GetString2(8186);
-            AccountSearch.TitleWidth = 189;
+            AccountSearch.TextEditorWidth = 189;
             AccountSearch.Value = "";
             AccountSearch.ValueEquation = "";
             AccountSearch.Word = StringTable.StringTable.GetString2(12554);
@@ -343,7 +343,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             BalanceNumber.TabIndex = 82;
             BalanceNumber.TabStop = false;
             BalanceNumber.TextAlign = HorizontalAlignment.Center;
-            BalanceNumber.TitleWidth = 134;
+            BalanceNumber.TextEditorWidth = 134;
             BalanceNumber.UseGroupStartNumber = false;
             BalanceNumber.Value = 0d;
             BalanceNumber.ValueEquation = "";

@@ -62,7 +62,7 @@ namespace Dalratra.Forms.DataEntry.Chating
             {
                 // A key that is not a GUID is dropped, so onKey stays empty and OnFormLoad does
                 // nothing with it.
-                if (OnKey.IsGuid()) onKey = OnKey;
+                if (Functions.IsGuid(OnKey)) onKey = OnKey;
 
                 missionKey = BTp;
                 Dalratra.Controls.ControlsLibraries.AddControlsNeededLocker(null, agentIdSearch, agentsGroupSearch);
@@ -661,7 +661,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 // agentsGroupSearch
                 // 
                 this.agentsGroupSearch.ClearOnNew = true;
-                this.agentsGroupSearch.CostomFilter = Dalratra.Classes.Functions.CustomSecurityFilter.NeedToSet;
+                this.agentsGroupSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
                 this.agentsGroupSearch.DefaultValue = "";
                 this.agentsGroupSearch.IsNeeded = false;
                 this.agentsGroupSearch.IsUnique = false;
@@ -675,8 +675,8 @@ namespace Dalratra.Forms.DataEntry.Chating
                 this.agentsGroupSearch.SearchCondition = "";
                 this.agentsGroupSearch.Size = new System.Drawing.Size(274, 21);
                 this.agentsGroupSearch.TabIndex = 2;
-                this.agentsGroupSearch.Title = "Agents Group";
-                this.agentsGroupSearch.TitleWidth = 199;
+                this.agentsGroupSearch.LabelText = "Agents Group";
+                this.agentsGroupSearch.TextEditorWidth = 199;
                 this.agentsGroupSearch.Value = "";
                 this.agentsGroupSearch.ValueEquation = "";
                 this.agentsGroupSearch.Word = "Agents Group";
@@ -684,7 +684,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 // agentIdSearch
                 // 
                 this.agentIdSearch.ClearOnNew = true;
-                this.agentIdSearch.CostomFilter = Dalratra.Classes.Functions.CustomSecurityFilter.NeedToSet;
+                this.agentIdSearch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
                 this.agentIdSearch.DefaultValue = "";
                 this.agentIdSearch.IsNeeded = false;
                 this.agentIdSearch.IsUnique = false;
@@ -698,8 +698,8 @@ namespace Dalratra.Forms.DataEntry.Chating
                 this.agentIdSearch.SearchCondition = "";
                 this.agentIdSearch.Size = new System.Drawing.Size(274, 21);
                 this.agentIdSearch.TabIndex = 3;
-                this.agentIdSearch.Title = "Agent ID";
-                this.agentIdSearch.TitleWidth = 199;
+                this.agentIdSearch.LabelText = "Agent ID";
+                this.agentIdSearch.TextEditorWidth = 199;
                 this.agentIdSearch.Value = "";
                 this.agentIdSearch.ValueEquation = "";
                 this.agentIdSearch.Word = "Agent ID";
@@ -841,8 +841,8 @@ namespace Dalratra.Forms.DataEntry.Chating
                 this.urlText.SaveInField = "";
                 this.urlText.Size = new System.Drawing.Size(334, 22);
                 this.urlText.TabIndex = 1;
-                this.urlText.Title = "URL";
-                this.urlText.TitleWidth = 229;
+                this.urlText.LabelText = "URL";
+                this.urlText.TextEditorWidth = 229;
                 this.urlText.ValueEquation = "";
                 this.urlText.Word = "URL";
                 // 

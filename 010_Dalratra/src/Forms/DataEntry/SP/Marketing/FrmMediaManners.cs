@@ -103,7 +103,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.CboCategory.SearchCondition = "";
             this.CboCategory.Size = new System.Drawing.Size(340, 21);
             this.CboCategory.TabIndex = 2;
-            this.CboCategory.Title = "";
+            this.CboCategory.LabelText = "";
             this.CboCategory.Text = "";
             this.CboCategory.TextEditorWidth = 223;
             this.CboCategory.Value = "";
@@ -124,7 +124,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.TxtWeb.SaveInField = "namecategory_065";
             this.TxtWeb.Size = new System.Drawing.Size(340, 21);
             this.TxtWeb.TabIndex = 1;
-            this.TxtWeb.Title = "Web site";
+            this.TxtWeb.LabelText = "Web site";
             this.TxtWeb.Text = "";
             this.TxtWeb.TextEditorWidth = 235;
             this.TxtWeb.Word = "namecategory_065";
@@ -145,7 +145,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.TxtNote.SaveInField = "note_065";
             this.TxtNote.Size = new System.Drawing.Size(516, 65);
             this.TxtNote.TabIndex = 3;
-            this.TxtNote.Title = "Note";
+            this.TxtNote.LabelText = "Note";
             this.TxtNote.Text = "";
             this.TxtNote.TextEditorWidth = 441;
             this.TxtNote.Word = "note_065";
@@ -172,7 +172,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.TxtWeight.Size = new System.Drawing.Size(181, 21);
             this.TxtWeight.TabIndex = 0;
             this.TxtWeight.TabStop = false;
-            this.TxtWeight.Title = "Key ID";
+            this.TxtWeight.LabelText = "Key ID";
             this.TxtWeight.Text = "";
             this.TxtWeight.TextEditorWidth = 112;
             this.TxtWeight.Value = ((double)(1));
