@@ -443,6 +443,11 @@ namespace Dalratra.Forms.InheritsDalratra
         private string securityCardName;
 
         /// <summary>
+        /// The form's key (a designer sets it); the security card name and the event id fall back to it.
+        /// </summary>
+        public string MyKey = "";
+
+        /// <summary>
         /// The getter falls back to MyKey while nothing is stored. The setter ignores empty values
         /// and MyKey itself, so once a name is stored it cannot be reset to the fallback.
         /// </summary>

@@ -294,7 +294,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 
                     break;
                 case FormCommand.CloseForm:
-                    if (CheckCommitId(Frm))
+                    if (SureUpdate_Delete(Frm))
                         Frm.Close();
                     break;
                 case FormCommand.RecordInsert:

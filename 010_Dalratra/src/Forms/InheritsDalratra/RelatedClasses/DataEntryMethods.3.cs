@@ -142,7 +142,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 
 		static public bool GotoRecordForNormalForm(FormCommand OnRecord,DataForm Frm)
 		{
-			if(CanLeaveCurrentRecord(Frm)==false)
+			if(SureUpdate_Delete(Frm)==false)
 				return false;
  
 
@@ -167,7 +167,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		}
 		static public bool GotoRecord(FormCommand OnRecord,FormDataEntryDalratra Frm)
 		{
-			if(CanLeaveCurrentRecord(Frm)==false)
+			if(SureUpdate_Delete(Frm)==false)
 				return false;
  
 

@@ -22,7 +22,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             XtrEnterDataGrid g = (XtrEnterDataGrid) c.Controls["dgn"];
 
             bool isResave = false;
-            if (!SaveData4Check(c)) 
+            if (!CheckInsertSecurity(c)) 
                 return false; 
 
             if (pendingEntries != null) pendingEntries.Clear();

@@ -181,7 +181,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                         return ValidateSearchField((XtrSearchData) c, frm);
 
                     case "combo":
-                        return AllowUpdateWhenControlComboChange((XtrDataCombo) c, frm);
+                        return ValidateComboField((XtrDataCombo) c, frm);
 
                     case "grid":
                         return AllowUpdateWhenControlGridChange((XtrEnterDataGrid) c, frm);
