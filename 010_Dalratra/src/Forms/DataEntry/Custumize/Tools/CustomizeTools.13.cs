@@ -113,7 +113,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     AddLabelSettings(code.ToString(), (DesignLabel)c);
                     break;
                 case ControlType.Form:
-                    InsertFormSettings(code.ToString(), (XtrDataEntryDesigner)c);
+                    SaveMainValueFormSettings(code.ToString(), (XtrDataEntryDesigner)c);
                     break;
                 case ControlType.TextBox:
                     AddTextBoxSettings(code.ToString(), (DesignTextBox)c);
@@ -213,9 +213,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     switch (c.GetType().Name)
                     {
                         case "Panel": foreach (Control o in ((ObdavoSplitContainer)c).Panel1.Controls)
-                            CustomizeChildControl(o, rname, sp, isedit);
+                            CustomizeControl(o, rname, sp, isedit, false);
                         foreach (Control o in ((ObdavoSplitContainer)c).Panel2.Controls)
-                            CustomizeChildControl(o, rname, sp, isedit); break;
+                            CustomizeControl(o, rname, sp, isedit, false); break;
                         // Sorting is stored only when it is off, so "on" is the default when no
                         // row exists.
                         case "XtrEnterDataGrid": if (!((XtrEnterDataGrid)c).AllowUserToSortData)
@@ -275,13 +275,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                             // Unrecognised custom containers still have their children saved, so
                             // nested controls inside them are not lost.
                             foreach (Control o in c.Controls)
-                                CustomizeChildControl(o, rname, sp, isedit);
+                                CustomizeControl(o, rname, sp, isedit, false);
                             break;
                     }
                     break;
                 case ControlType.Form:
                     foreach (Control o in c.Controls)
-                        CustomizeChildControl(o, rname, sp, isedit);
+                        CustomizeControl(o, rname, sp, isedit, false);
                     break;
                 case ControlType.Label:
                     break;

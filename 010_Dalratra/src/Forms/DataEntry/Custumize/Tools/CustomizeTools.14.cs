@@ -105,7 +105,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 // the tab are skipped.
                 if (ctr is DsnObdavoGroupBox)
                 {
-                    getCustomizeSettingForSpecificControl(ctr, sn, TableName, false);
+                    CustomizeControl(ctr, sn, TableName, false, false);
                 }
             }
         }
@@ -155,7 +155,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             if (img.InternalControls != null)
                 foreach (System.Windows.Forms.Control ctr in img.InternalControls)
                 {
-                    getCustomizeSettingForSpecificControl(ctr, sn, TableName, false);
+                    CustomizeControl(ctr, sn, TableName, false, false);
                 }
         }
         //دالة حفظ خصائص الاداة

@@ -214,10 +214,10 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                                 ApplyDateData((XtrDataDate)Ctl, DRR, ProgramLanguage.IsRightToLeft);
                                 break;
                             case "Sch":
-                                ApplySearchData((XtrSearchData)Ctl, DRR, ProgramLanguage.IsRightToLeft);
+                                SetAttributeSetting((XtrSearchData)Ctl, DRR, ProgramLanguage.IsRightToLeft);
                                 break;
                             case "Bin":
-                                ApplyComboData((XtrDataCombo)Ctl, DRR, ProgramLanguage.IsRightToLeft);
+                                SetXtrDataComboSetting((XtrDataCombo)Ctl, DRR, ProgramLanguage.IsRightToLeft);
                                 break;
                         }
                         break;

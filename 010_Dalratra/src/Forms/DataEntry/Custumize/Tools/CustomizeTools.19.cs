@@ -128,7 +128,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         private static void RaiseTabControlCreated(Dalratra.Controls.Customize.SpTabControl tab)
         {
             // Raises the event with a null EventArgs. With no handler attached, Invoke throws.
-            tabControlCreated.Invoke(tab, null);
+            TabControlAdded.Invoke(tab, null);
         }
         /// <summary>
         /// Copies the first matching PropertyValue from the source onto each property with the same

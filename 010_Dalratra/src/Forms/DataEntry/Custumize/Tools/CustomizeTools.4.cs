@@ -54,22 +54,22 @@ from AccAccSetups T where T.AccSetupType = '" + c.Name.Replace("'", "''") + "'",
                 switch (Functions.CString(r["ScriptName"]))
                 {
                     case "btnClose":
-                        LoadItemFormDec(c.BtnClose, r);
+                        ApplyRowToControl(c.BtnClose, r);
                         break;
                     case "btnInsrt":
-                        LoadItemFormDec(c.BtnInsert, r);
+                        ApplyRowToControl(c.BtnInsert, r);
                         break;
                     case "btnUpdate":
-                        LoadItemFormDec(c.BtnUpdate, r);
+                        ApplyRowToControl(c.BtnUpdate, r);
                         break;
                     case "btnNew":
-                        LoadItemFormDec(c.BtnNew, r);
+                        ApplyRowToControl(c.BtnNew, r);
                         break;
                     case "btnDelete":
-                        LoadItemFormDec(c.BtnDelete, r);
+                        ApplyRowToControl(c.BtnDelete, r);
                         break;
                     case "btnPrnt":
-                        LoadItemFormDec(c.BtnPrint, r);
+                        ApplyRowToControl(c.BtnPrint, r);
                         break;
                     default:
                         break;

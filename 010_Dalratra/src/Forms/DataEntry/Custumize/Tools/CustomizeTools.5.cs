@@ -146,7 +146,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     string sCtp = Cr.GetType().ToString();
                     if (sCtp != null)
                         if (sCtp.Contains(Dalratra.Classes.Functions.CString(ControlType.Search)))
-                            ApplySearchData((XtrSearchData)Cr, r, ArLan);
+                            SetAttributeSetting((XtrSearchData)Cr, r, ArLan);
                 }
                 else if(Ctp == ControlType.Image)
                     ApplyImageSetting((EnterImageData)Cr, r, ArLan, MainCr);
@@ -158,16 +158,16 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     ApplyButtonState((Elegant.Ui.Button)Cr, r, ArLan);
 
                 else if (Ctp == ControlType.TextBox)
-                    ApplyTextData((XtrDataText)Cr, r, ArLan);
+                    SetXtrDataTextSetting((XtrDataText)Cr, r, ArLan);
 
                 else if (Ctp == ControlType.Search)
                 {
                     // This is an exact type check, so a subclass of XtrDataCombo goes the search
                     // path.
                     if (Cr.GetType() == typeof(XtrDataCombo))
-                        ApplyComboData((XtrDataCombo)Cr, r, ArLan);
+                        SetXtrDataComboSetting((XtrDataCombo)Cr, r, ArLan);
                     else
-                        ApplySearchData((XtrSearchData)Cr, r, ArLan);
+                        SetAttributeSetting((XtrSearchData)Cr, r, ArLan);
                 }
                 else if (Ctp == ControlType.NumberBox)
                     ApplyNumberData((XtrDataNumber)Cr, r, ArLan);

@@ -29,12 +29,12 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
                     // labelled with the translated card name for its ICardType and holding Value2
                     // as its current value.
                     foreach (TowStringsAndInt Col in c.KeysToSave) {
-                        UpdateList(1, "Gb" + Col.Value1, Translator.Term(Functions.GetString(string.Concat(StaticClasses.TowStr.ICards, ((ICardType)Col.Number).ToString(), StaticClasses.TowStr.ICardsEnd), DataAccessingType.Match_With_Equel)), OptionType.DataSearch, Col.Value2, (ICardType)Col.Number);
+                        CreateRowWithCard(1, "Gb" + Col.Value1, Translator.Term(Functions.GetString(string.Concat(StaticClasses.TowStr.ICards, ((ICardType)Col.Number).ToString(), StaticClasses.TowStr.ICardsEnd), DataAccessingType.Match_With_Equel)), OptionType.DataSearch, Col.Value2, (ICardType)Col.Number);
                     }
                     CreateRow(1, "IsReadOnly", Translator.Term(UpdatesData.IsReadOnly), OptionType.Boolean, c.IsReadOnly);
                     CreateRow(1, "DirectlyCheckRules", Translator.Term(UpdatesData.IsDirectlyCk), OptionType.Boolean, c.DirectlyCheckRules);
                     CreateRow(1, UpdatesData.IsNeeded, Translator.Term(UpdatesData.IsNeed), OptionType.Boolean, c.IsNeeded);
-                    UpdateList(1, "MainField", Translator.Term(UpdatesData.MainField), OptionType.Text, c.MainField, ICardType.None);
+                    CreateRowWithCard(1, "MainField", Translator.Term(UpdatesData.MainField), OptionType.Text, c.MainField, ICardType.None);
                     CreateRow(1, "SaveInTable", Dalratra.Classes.ProgramLanguage.Term(StaticClasses.TowStr.F), OptionType.Text, c.SaveInTable);
                     List<IntAndString> ListIntAndString = new List<IntAndString>();
                     ListIntAndString.Add(new IntAndString(-1, Classes.ProgramLanguage.Term(UpdatesData.AllRecords)));
@@ -42,7 +42,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
                     // making 32 choices in total.
                     for (int i = 0; i < 31; i++)
                         ListIntAndString.Add(new IntAndString(i, i.ToString()));
-                    UpdateList(1, "FilterIndex", UpdatesData.Filter, OptionType.ListIntAndString, c.FilterIndex, ICardType.None, ListIntAndString);
+                    CreateRowWithList(1, "FilterIndex", UpdatesData.Filter, OptionType.ListIntAndString, c.FilterIndex, ICardType.None, ListIntAndString);
                     CreateRow(1, "DefaultValue", UpdatesData.DefaultValue, OptionType.Equation, c.DefaultValue);
                     break;
             }
@@ -100,7 +100,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools {
                             XGrid == StaticClasses.TowStr.XGridDalratraDataDate) {
                             CreateRow(1, "IsReadOnly", UpdatesData.IsReadOnly, OptionType.Boolean, ((Elegant.Ui.TextBox)c).ReadOnly);
                             if (c is XtrSearchData) {
-                                UpdateList(1, "DefaultValue", UpdatesData.DefaultValue, OptionType.DataSearch, ((XtrSearchData)c).DefaultValue, ((XtrSearchData)c).SearchAutoType);
+                                CreateRowWithCard(1, "DefaultValue", UpdatesData.DefaultValue, OptionType.DataSearch, ((XtrSearchData)c).DefaultValue, ((XtrSearchData)c).SearchAutoType);
                                 CreateRow(1, StaticClasses.TowStr.SearchCondition, Classes.ProgramLanguage.Term(StaticClasses.TowStr.SearchConditionRules), OptionType.Text, ((XtrSearchData)c).SearchCondition);
                             } else if (!(c is XtrDataDate))
                                 CreateRow(1, "DefaultValue", UpdatesData.DefaultValue, OptionType.Text, ((XtrDataText)c).DefaultText);
