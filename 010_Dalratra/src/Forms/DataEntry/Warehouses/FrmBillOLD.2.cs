@@ -84,18 +84,18 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             addButton.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             addButton.Image = Resources.BTPrint;
             addButton.BackgroundImage = Resources.BTPrint;
-            grBil.AddMenuItem("PrintItem", "چاپ برچسب").Click += new System.EventHandler(RunDefaultCommand);
-            grBil.AddMenuItem("PrintBarcodesStanderd", "چاپ برچسب کالا").Click += new System.EventHandler(RunCellCommand);
-            grBil.AddMenuItem("ShowCart", "نمایش کارت").Click += new System.EventHandler(MnShowCard);
-            grBil.AddMenuItem("HistoryCount", "تاریخچه").Click += new System.EventHandler(OnDeleteClick);
-            grBil.EllipsisButtonClick += new TenTec.Windows.iGridLib.iGEllipsisButtonClickEventHandler(OnEllipsisButtonClick);
-            grBil.SearchStart = new DataGridViewCellEventHandler(HandleSearchStart);
-            grBil.SearshWillBeStart += new System.ComponentModel.CancelEventHandler(OnSearchWillBeStart);
+            GridItems.AddMenuItem("PrintItem", "چاپ برچسب").Click += new System.EventHandler(RunDefaultCommand);
+            GridItems.AddMenuItem("PrintBarcodesStanderd", "چاپ برچسب کالا").Click += new System.EventHandler(RunCellCommand);
+            GridItems.AddMenuItem("ShowCart", "نمایش کارت").Click += new System.EventHandler(MnShowCard);
+            GridItems.AddMenuItem("HistoryCount", "تاریخچه").Click += new System.EventHandler(OnDeleteClick);
+            GridItems.EllipsisButtonClick += new TenTec.Windows.iGridLib.iGEllipsisButtonClickEventHandler(OnEllipsisButtonClick);
+            GridItems.SearchStart = new DataGridViewCellEventHandler(HandleSearchStart);
+            GridItems.SearshWillBeStart += new System.ComponentModel.CancelEventHandler(OnSearchWillBeStart);
         }
 
         private void OnSearchWillBeStart(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (grBil.CurrentCell == null) return;
+            if (GridItems.CurrentCell == null) return;
             string LastBarCode = Functions.CString(sender).Trim();
             if (LastBarCode.Length > 0)
             {
@@ -109,9 +109,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 if (LastSerial.Length > 5)
                 {
                     e.Cancel = true;
-                    grBil.CancelAll = true;
+                    GridItems.CancelAll = true;
                     LastOpNo = 2;
-                    grBil[IndexPBarcode, grBil.CurrentCell.RowIndex] = LastSerial;
+                    GridItems[IndexPBarcode, GridItems.CurrentCell.RowIndex] = LastSerial;
                 }
                 else
                 {
@@ -120,9 +120,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     if (LastSerial.Length > 5)
                     {
                         e.Cancel = true;
-                        grBil.CancelAll = true;
+                        GridItems.CancelAll = true;
                         LastOpNo = 3;
-                        grBil[IndexPBarcode, grBil.CurrentCell.RowIndex] = LastSerial;
+                        GridItems[IndexPBarcode, GridItems.CurrentCell.RowIndex] = LastSerial;
                     }
                 }
             }
@@ -131,14 +131,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private void HandleSearchStart(object sender, DataGridViewCellEventArgs e)
         {
             string tmp;
-            string rText = Functions.CString((object)grBil.Cols[e.ColumnIndex].Key);
+            string rText = Functions.CString((object)GridItems.Cols[e.ColumnIndex].Key);
             if (rText != null)
             {
                 // Only the barcode column is unpacked.
                 if (!rText.Equals(IndexPBarcode)) return;
-                if (LastScanCmd.Length > 0 && Functions.CString(grBil.Cells[e.RowIndex, IndexPBarcode].Value).StartsWith(LastScanCmd))
+                if (LastScanCmd.Length > 0 && Functions.CString(GridItems.Cells[e.RowIndex, IndexPBarcode].Value).StartsWith(LastScanCmd))
                 {
-                    tmp = Functions.CString(grBil.Cells[e.RowIndex, IndexPBarcode].Value);
+                    tmp = Functions.CString(GridItems.Cells[e.RowIndex, IndexPBarcode].Value);
                     // The length must exceed 6 plus the prefix length, so at least one character
                     // of item code is left.
                     if (tmp.Length > 6 + LastScanCmd.Length)
@@ -148,7 +148,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                         // "21123456001250", pendingRate is Val("001250") / 1000 and the cell keeps
                         // "123456".
                         pendingRate = EnCoding.Val(tmp.Substring(tmp.Length - 6)) / 1000;
-                        grBil.Cells[e.RowIndex, IndexPBarcode].Value = tmp.Substring(LastScanCmd.Length, tmp.Length - (LastScanCmd.Length + 6));
+                        GridItems.Cells[e.RowIndex, IndexPBarcode].Value = tmp.Substring(LastScanCmd.Length, tmp.Length - (LastScanCmd.Length + 6));
                     }
                 }
             }
@@ -156,9 +156,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void RunCellCommand(object sender, EventArgs e)
         {
-            if (grBil.CurrentCell != null)
+            if (GridItems.CurrentCell != null)
             {
-                string barCode = Functions.CString(grBil[IndexPBarcode, grBil.CurrentCell.RowIndex]);
+                string barCode = Functions.CString(GridItems[IndexPBarcode, GridItems.CurrentCell.RowIndex]);
                 // The command runs only when the row has a barcode.
                 if (barCode.Length > 0) DatabaseVoids.RunCommand("TblPs.BackHis", 0, barCode, "");
             }
@@ -166,22 +166,22 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void OnDeleteClick(object sender, EventArgs e)
         {
-            if (grBil.CurrentCell != null) grBil.DeleteRow(grBil.CurrentCell.RowIndex);
+            if (GridItems.CurrentCell != null) GridItems.DeleteRow(GridItems.CurrentCell.RowIndex);
         }
 
         private void MnShowCard(object sender, System.EventArgs e)
         {
-            if (grBil.CurrentCell == null) return;
-            if (Functions.NoText(grBil[IndexPBarcode, grBil.CurrentCell.RowIndex])) return;
-            DatabaseVoids.RunCommand(FixedCommand.ShowPBarcodeCard, 0, grBil[IndexPBarcode, grBil.CurrentCell.RowIndex].ToString(), "");
+            if (GridItems.CurrentCell == null) return;
+            if (Functions.NoText(GridItems[IndexPBarcode, GridItems.CurrentCell.RowIndex])) return;
+            DatabaseVoids.RunCommand(FixedCommand.ShowPBarcodeCard, 0, GridItems[IndexPBarcode, GridItems.CurrentCell.RowIndex].ToString(), "");
         }
 
         private void OnEllipsisButtonClick(object c, TenTec.Windows.iGridLib.iGEllipsisButtonClickEventArgs e)
         {
             // An ellipsis in the amount column processes the row. In any other column it runs the
             // after-commit path for that cell.
-            if (Functions.CString((object)grBil.Cols[e.ColIndex].Key).Equals(IndexAmount))
-                ProcessEditedRow(grBil.Rows[e.RowIndex]);
+            if (Functions.CString((object)GridItems.Cols[e.ColIndex].Key).Equals(IndexAmount))
+                ProcessEditedRow(GridItems.Rows[e.RowIndex]);
             else
                 OnItemsGridAfterCommit(c, new TenTec.Windows.iGridLib.iGAfterCommitEditEventArgs(e.RowIndex, e.ColIndex));
         }

@@ -41,15 +41,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 // Both branches add the same item column key with width 175 and
                 // SearchControlType.Items. Only the data source and join text differ, so later
                 // code can find the column the same way either way.
-                itemsGrid.AddSearchColumn(StringTable.StringTable.GetString2(21854), Translator.Term(StringTable.StringTable.GetString2(25644)), docTableName, TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(446892), RhoTwoStateHolder.Instance02), TextConverter.Slot05), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), (Control)null, "", "", PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(446924), docTableName, StringTable.StringTable.GetString2(446938), docTableName, StringTable.StringTable.GetString2(344974) }, PrinterSetup.Default), "", "", "", 175, false, StringTable.StringTable.GetString2(46156), SearchControlType.Items);
-                itemsGrid.AddSearchOnly(UploadLimiter.MergeText(docTableName, StringTable.StringTable.GetString2(446964), UploadLimiter.Token), StringTable.StringTable.GetString2(19232), Translator.Term(StringTable.StringTable.GetString2(19254)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(446988), StringTable.StringTable.GetString2(174516), 150);
-                itemsGrid.AddSearchOnly(UploadLimiter.MergeText(docTableName, StringTable.StringTable.GetString2(344974), UploadLimiter.Token), StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(447004), StringTable.StringTable.GetString2(174516), 150);
+                GridItems.AddSearchColumn(StringTable.StringTable.GetString2(21854), Translator.Term(StringTable.StringTable.GetString2(25644)), docTableName, TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(446892), RhoTwoStateHolder.Instance02), TextConverter.Slot05), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), (Control)null, "", "", PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(446924), docTableName, StringTable.StringTable.GetString2(446938), docTableName, StringTable.StringTable.GetString2(344974) }, PrinterSetup.Default), "", "", "", 175, false, StringTable.StringTable.GetString2(46156), SearchControlType.Items);
+                GridItems.AddSearchOnly(UploadLimiter.MergeText(docTableName, StringTable.StringTable.GetString2(446964), UploadLimiter.Token), StringTable.StringTable.GetString2(19232), Translator.Term(StringTable.StringTable.GetString2(19254)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(446988), StringTable.StringTable.GetString2(174516), 150);
+                GridItems.AddSearchOnly(UploadLimiter.MergeText(docTableName, StringTable.StringTable.GetString2(344974), UploadLimiter.Token), StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(447004), StringTable.StringTable.GetString2(174516), 150);
             }
             else
             {
-                itemsGrid.AddSearchColumn(StringTable.StringTable.GetString2(21854), Translator.Term(StringTable.StringTable.GetString2(25644)), StringTable.StringTable.GetString2(218394), TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(446892), RhoTwoStateHolder.Instance02), TextConverter.Slot05), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), (Control)null, "", "", StringTable.StringTable.GetString2(447020), "", "", "", 175, false, StringTable.StringTable.GetString2(46156), SearchControlType.Items);
-                itemsGrid.AddSearchOnly(StringTable.StringTable.GetString2(447096), StringTable.StringTable.GetString2(19232), Translator.Term(StringTable.StringTable.GetString2(19254)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(446988), StringTable.StringTable.GetString2(174516), 150);
-                itemsGrid.AddSearchOnly(StringTable.StringTable.GetString2(447132), StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(447004), StringTable.StringTable.GetString2(174516), 150);
+                GridItems.AddSearchColumn(StringTable.StringTable.GetString2(21854), Translator.Term(StringTable.StringTable.GetString2(25644)), StringTable.StringTable.GetString2(218394), TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(446892), RhoTwoStateHolder.Instance02), TextConverter.Slot05), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), (Control)null, "", "", StringTable.StringTable.GetString2(447020), "", "", "", 175, false, StringTable.StringTable.GetString2(46156), SearchControlType.Items);
+                GridItems.AddSearchOnly(StringTable.StringTable.GetString2(447096), StringTable.StringTable.GetString2(19232), Translator.Term(StringTable.StringTable.GetString2(19254)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(446988), StringTable.StringTable.GetString2(174516), 150);
+                GridItems.AddSearchOnly(StringTable.StringTable.GetString2(447132), StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(447004), StringTable.StringTable.GetString2(174516), 150);
             }
             // The checkbox default is the negation of the stored flag, so a true setting leaves
             // the rate box unchecked by default.
@@ -63,76 +63,76 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             PreviewAfterInsert = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24890), RhoTwoStateHolder.Instance02)) > 0;
             PreviewAfterUpdate = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24930), RhoTwoStateHolder.Instance02)) > 0;
 
-            itemsGrid.AddExtraCol(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), StringTable.StringTable.GetString2(447164), StringTable.StringTable.GetString2(21854));
-            itemsGrid.AddExtraCol(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), StringTable.StringTable.GetString2(447180), StringTable.StringTable.GetString2(21854));
-            itemsGrid.AddExtraCol(StringTable.StringTable.GetString2(447196), Translator.Term(StringTable.StringTable.GetString2(146286)), StringTable.StringTable.GetString2(447004), StringTable.StringTable.GetString2(21854));
-            itemsGrid.AddExtraCol(StringTable.StringTable.GetString2(19232), Translator.Term(StringTable.StringTable.GetString2(19254)), StringTable.StringTable.GetString2(446988), StringTable.StringTable.GetString2(21854));
-            itemsGrid.AddExtraCol(StringTable.StringTable.GetString2(7304), Translator.Term(StringTable.StringTable.GetString2(150364)), StringTable.StringTable.GetString2(174516), StringTable.StringTable.GetString2(21854), ValueColType.NoSign);
+            GridItems.AddExtraCol(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), StringTable.StringTable.GetString2(447164), StringTable.StringTable.GetString2(21854));
+            GridItems.AddExtraCol(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), StringTable.StringTable.GetString2(447180), StringTable.StringTable.GetString2(21854));
+            GridItems.AddExtraCol(StringTable.StringTable.GetString2(447196), Translator.Term(StringTable.StringTable.GetString2(146286)), StringTable.StringTable.GetString2(447004), StringTable.StringTable.GetString2(21854));
+            GridItems.AddExtraCol(StringTable.StringTable.GetString2(19232), Translator.Term(StringTable.StringTable.GetString2(19254)), StringTable.StringTable.GetString2(446988), StringTable.StringTable.GetString2(21854));
+            GridItems.AddExtraCol(StringTable.StringTable.GetString2(7304), Translator.Term(StringTable.StringTable.GetString2(150364)), StringTable.StringTable.GetString2(174516), StringTable.StringTable.GetString2(21854), ValueColType.NoSign);
 
             // The quantity columns use the database quantity format. The price, discount and total
             // columns below use the values format, so changing one format does not affect the
             // other group.
-            itemsGrid.AddNumber(StringTable.StringTable.GetString2(22378), true, DatabaseProperties.QuantityFormat, "", StringTable.StringTable.GetString2(447222), StringTable.StringTable.GetString2(447266));
+            GridItems.AddNumber(StringTable.StringTable.GetString2(22378), true, DatabaseProperties.QuantityFormat, "", StringTable.StringTable.GetString2(447222), StringTable.StringTable.GetString2(447266));
 
-            itemsGrid.AddNumber(StringTable.StringTable.GetString2(26228), StringTable.StringTable.GetString2(61626), DatabaseProperties.QuantityFormat, "", "");
-            itemsGrid.AddSearchColumn(StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), StringTable.StringTable.GetString2(447308), StringTable.StringTable.GetString2(190836), StringTable.StringTable.GetString2(190836), false, StringTable.StringTable.GetString2(5704), (Control)null, StringTable.StringTable.GetString2(447324), StringTable.StringTable.GetString2(447380), StringTable.StringTable.GetString2(447418), StringTable.StringTable.GetString2(447458), "", StringTable.StringTable.GetString2(21854), 100, false, "", SearchControlType.None);
-            itemsGrid.AddNumberViewOnly(StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(447474), StringTable.StringTable.GetString2(447516), "", "");
+            GridItems.AddNumber(StringTable.StringTable.GetString2(26228), StringTable.StringTable.GetString2(61626), DatabaseProperties.QuantityFormat, "", "");
+            GridItems.AddSearchColumn(StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), StringTable.StringTable.GetString2(447308), StringTable.StringTable.GetString2(190836), StringTable.StringTable.GetString2(190836), false, StringTable.StringTable.GetString2(5704), (Control)null, StringTable.StringTable.GetString2(447324), StringTable.StringTable.GetString2(447380), StringTable.StringTable.GetString2(447418), StringTable.StringTable.GetString2(447458), "", StringTable.StringTable.GetString2(21854), 100, false, "", SearchControlType.None);
+            GridItems.AddNumberViewOnly(StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(447474), StringTable.StringTable.GetString2(447516), "", "");
 
             balanceBarcodeStart = DatabaseProperties.BalanceBarcodeStartWith;
             // A positive setting gives the price column a different last expression argument. In
             // both cases the price column is added, and it keeps the same key and width.
             if (Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(80618), RhoTwoStateHolder.Instance02)) > 0)
-                itemsGrid.AddNumber(StringTable.StringTable.GetString2(22354), Translator.Term(StringTable.StringTable.GetString2(61682)), false, 125, DatabaseProperties.ValuesFormat, "", StringTable.StringTable.GetString2(447626), StringTable.StringTable.GetString2(447666));
+                GridItems.AddNumber(StringTable.StringTable.GetString2(22354), Translator.Term(StringTable.StringTable.GetString2(61682)), false, 125, DatabaseProperties.ValuesFormat, "", StringTable.StringTable.GetString2(447626), StringTable.StringTable.GetString2(447666));
             else
-                itemsGrid.AddNumber(StringTable.StringTable.GetString2(22354), Translator.Term(StringTable.StringTable.GetString2(61682)), false, 125, DatabaseProperties.ValuesFormat, "", StringTable.StringTable.GetString2(447626), StringTable.StringTable.GetString2(447418));
+                GridItems.AddNumber(StringTable.StringTable.GetString2(22354), Translator.Term(StringTable.StringTable.GetString2(61682)), false, 125, DatabaseProperties.ValuesFormat, "", StringTable.StringTable.GetString2(447626), StringTable.StringTable.GetString2(447418));
             // These two discount columns name each other as their partner (22044 and 22074). If
             // one key changes, the other's partner argument must change with it.
-            itemsGrid.AddNumber(StringTable.StringTable.GetString2(22044), Translator.Term(StringTable.StringTable.GetString2(79292)), false, 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(22074), StringTable.StringTable.GetString2(447704), StringTable.StringTable.GetString2(447764));
-            itemsGrid.AddNumber(StringTable.StringTable.GetString2(22074), Translator.Term(StringTable.StringTable.GetString2(79350)), false, 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(22044), StringTable.StringTable.GetString2(447812), StringTable.StringTable.GetString2(447866));
-            itemsGrid.AddNumber(StringTable.StringTable.GetString2(22098), Translator.Term(StringTable.StringTable.GetString2(79376)), false, 100, DatabaseProperties.ValuesFormat, "", StringTable.StringTable.GetString2(447908), StringTable.StringTable.GetString2(447958));
+            GridItems.AddNumber(StringTable.StringTable.GetString2(22044), Translator.Term(StringTable.StringTable.GetString2(79292)), false, 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(22074), StringTable.StringTable.GetString2(447704), StringTable.StringTable.GetString2(447764));
+            GridItems.AddNumber(StringTable.StringTable.GetString2(22074), Translator.Term(StringTable.StringTable.GetString2(79350)), false, 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(22044), StringTable.StringTable.GetString2(447812), StringTable.StringTable.GetString2(447866));
+            GridItems.AddNumber(StringTable.StringTable.GetString2(22098), Translator.Term(StringTable.StringTable.GetString2(79376)), false, 100, DatabaseProperties.ValuesFormat, "", StringTable.StringTable.GetString2(447908), StringTable.StringTable.GetString2(447958));
 
             // The ratio columns are view-only and use the ratio format. The third one refers back
             // to the discount column key 22098 added above.
-            itemsGrid.AddRatioViewOnly(StringTable.StringTable.GetString2(21970), Translator.Term(StringTable.StringTable.GetString2(79260)), 100, DatabaseProperties.RatioFormat, StringTable.StringTable.GetString2(447996), StringTable.StringTable.GetString2(448056), StringTable.StringTable.GetString2(34266), StringTable.StringTable.GetString2(448108));
-            itemsGrid.AddRatioViewOnly(StringTable.StringTable.GetString2(22000), Translator.Term(StringTable.StringTable.GetString2(79324)), 100, DatabaseProperties.RatioFormat, StringTable.StringTable.GetString2(448160), StringTable.StringTable.GetString2(448214), StringTable.StringTable.GetString2(34266), StringTable.StringTable.GetString2(448266));
-            itemsGrid.AddRatioViewOnly(StringTable.StringTable.GetString2(22024), Translator.Term(StringTable.StringTable.GetString2(69944)), 100, DatabaseProperties.RatioFormat, StringTable.StringTable.GetString2(448312), StringTable.StringTable.GetString2(22098), StringTable.StringTable.GetString2(448362), StringTable.StringTable.GetString2(448388));
+            GridItems.AddRatioViewOnly(StringTable.StringTable.GetString2(21970), Translator.Term(StringTable.StringTable.GetString2(79260)), 100, DatabaseProperties.RatioFormat, StringTable.StringTable.GetString2(447996), StringTable.StringTable.GetString2(448056), StringTable.StringTable.GetString2(34266), StringTable.StringTable.GetString2(448108));
+            GridItems.AddRatioViewOnly(StringTable.StringTable.GetString2(22000), Translator.Term(StringTable.StringTable.GetString2(79324)), 100, DatabaseProperties.RatioFormat, StringTable.StringTable.GetString2(448160), StringTable.StringTable.GetString2(448214), StringTable.StringTable.GetString2(34266), StringTable.StringTable.GetString2(448266));
+            GridItems.AddRatioViewOnly(StringTable.StringTable.GetString2(22024), Translator.Term(StringTable.StringTable.GetString2(69944)), 100, DatabaseProperties.RatioFormat, StringTable.StringTable.GetString2(448312), StringTable.StringTable.GetString2(22098), StringTable.StringTable.GetString2(448362), StringTable.StringTable.GetString2(448388));
 
-            itemsGrid.AddNumberViewOnly(StringTable.StringTable.GetString2(22416), Translator.Term(StringTable.StringTable.GetString2(34040)), 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(448430), "", StringTable.StringTable.GetString2(448430), "");
+            GridItems.AddNumberViewOnly(StringTable.StringTable.GetString2(22416), Translator.Term(StringTable.StringTable.GetString2(34040)), 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(448430), "", StringTable.StringTable.GetString2(448430), "");
 
-            itemsGrid.AddSearchColumn(StringTable.StringTable.GetString2(29916), Translator.Term(StringTable.StringTable.GetString2(31742)), StringTable.StringTable.GetString2(183194), StringTable.StringTable.GetString2(183350), StringTable.StringTable.GetString2(183350), false, StringTable.StringTable.GetString2(6330), (Control)storeControl, 125, SearchControlType.Stors);
-            itemsGrid.AddText(StringTable.StringTable.GetString2(12624));
-            itemsGrid.AddText(StringTable.StringTable.GetString2(29954), Translator.Term(StringTable.StringTable.GetString2(61816)), 150, false);
-            itemsGrid.AddSearchColumn(StringTable.StringTable.GetString2(30210), Translator.Term(StringTable.StringTable.GetString2(32698)), StringTable.StringTable.GetString2(180244), StringTable.StringTable.GetString2(180260), StringTable.StringTable.GetString2(180260), false, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.CostCenters);
-            itemsGrid.AddDate(StringTable.StringTable.GetString2(30284), StringTable.StringTable.GetString2(79554), false);
-            itemsGrid.AddDate(StringTable.StringTable.GetString2(30260), StringTable.StringTable.GetString2(61904), false);
+            GridItems.AddSearchColumn(StringTable.StringTable.GetString2(29916), Translator.Term(StringTable.StringTable.GetString2(31742)), StringTable.StringTable.GetString2(183194), StringTable.StringTable.GetString2(183350), StringTable.StringTable.GetString2(183350), false, StringTable.StringTable.GetString2(6330), (Control)storeControl, 125, SearchControlType.Stors);
+            GridItems.AddText(StringTable.StringTable.GetString2(12624));
+            GridItems.AddText(StringTable.StringTable.GetString2(29954), Translator.Term(StringTable.StringTable.GetString2(61816)), 150, false);
+            GridItems.AddSearchColumn(StringTable.StringTable.GetString2(30210), Translator.Term(StringTable.StringTable.GetString2(32698)), StringTable.StringTable.GetString2(180244), StringTable.StringTable.GetString2(180260), StringTable.StringTable.GetString2(180260), false, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.CostCenters);
+            GridItems.AddDate(StringTable.StringTable.GetString2(30284), StringTable.StringTable.GetString2(79554), false);
+            GridItems.AddDate(StringTable.StringTable.GetString2(30260), StringTable.StringTable.GetString2(61904), false);
 
-            itemsGrid.AddText(StringTable.StringTable.GetString2(61976));
-            itemsGrid.AddText(StringTable.StringTable.GetString2(62002));
-            itemsGrid.AddText(StringTable.StringTable.GetString2(62028));
-            itemsGrid.AddText(StringTable.StringTable.GetString2(62054));
-            itemsGrid.AddText(StringTable.StringTable.GetString2(62080));
+            GridItems.AddText(StringTable.StringTable.GetString2(61976));
+            GridItems.AddText(StringTable.StringTable.GetString2(62002));
+            GridItems.AddText(StringTable.StringTable.GetString2(62028));
+            GridItems.AddText(StringTable.StringTable.GetString2(62054));
+            GridItems.AddText(StringTable.StringTable.GetString2(62080));
 
-            itemsGrid.AddExtraCol(StringTable.StringTable.GetString2(448522), Translator.Term(StringTable.StringTable.GetString2(192466)), StringTable.StringTable.GetString2(448550), StringTable.StringTable.GetString2(21854));
+            GridItems.AddExtraCol(StringTable.StringTable.GetString2(448522), Translator.Term(StringTable.StringTable.GetString2(192466)), StringTable.StringTable.GetString2(448550), StringTable.StringTable.GetString2(21854));
 
             // The flags column is added with show-only options, and its cell type flags are then
             // set to the raw value 20. That value is a combination of iGrid cell type flags.
-            iGCol flagsColumn = itemsGrid.AddNumber(StringTable.StringTable.GetString2(62152), Translator.Term(StringTable.StringTable.GetString2(62152)), false, 50, StringTable.StringTable.GetString2(10162), "", "", "", true);
+            iGCol flagsColumn = GridItems.AddNumber(StringTable.StringTable.GetString2(62152), Translator.Term(StringTable.StringTable.GetString2(62152)), false, 50, StringTable.StringTable.GetString2(10162), "", "", "", true);
             InstanceHolder40.Invoke(DeviceDriver.Invoke(flagsColumn, DeviceDriver.Open), (iGCellTypeFlags)20, InstanceHolder40.Slot02);
 
-            accountsGrid.AddSearchColumn(StringTable.StringTable.GetString2(147080), Translator.Term(StringTable.StringTable.GetString2(12554)), StringTable.StringTable.GetString2(183438), StringTable.StringTable.GetString2(180144), StringTable.StringTable.GetString2(180144), true, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.Accounts);
+            GridExtras.AddSearchColumn(StringTable.StringTable.GetString2(147080), Translator.Term(StringTable.StringTable.GetString2(12554)), StringTable.StringTable.GetString2(183438), StringTable.StringTable.GetString2(180144), StringTable.StringTable.GetString2(180144), true, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.Accounts);
             // The debit and credit amount columns point to each other as partners, as the two
             // local-currency amount columns do further down.
-            accountsGrid.AddNumber(StringTable.StringTable.GetString2(29788), Translator.Term(StringTable.StringTable.GetString2(33312)), true, 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(83554), StringTable.StringTable.GetString2(237434), StringTable.StringTable.GetString2(448566));
-            accountsGrid.AddNumber(StringTable.StringTable.GetString2(83554), Translator.Term(StringTable.StringTable.GetString2(34970)), true, 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(29788), StringTable.StringTable.GetString2(237476), StringTable.StringTable.GetString2(448626));
-            accountsGrid.AddSearchColumn(StringTable.StringTable.GetString2(169074), Translator.Term(StringTable.StringTable.GetString2(65976)), StringTable.StringTable.GetString2(180058), StringTable.StringTable.GetString2(180144), StringTable.StringTable.GetString2(180144), false, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.Accounts);
-            accountsGrid.AddSearchColumn(StringTable.StringTable.GetString2(30210), Translator.Term(StringTable.StringTable.GetString2(32698)), StringTable.StringTable.GetString2(180244), StringTable.StringTable.GetString2(180260), StringTable.StringTable.GetString2(180260), false, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.CostCenters);
-            accountsGrid.AddText(StringTable.StringTable.GetString2(12624));
+            GridExtras.AddNumber(StringTable.StringTable.GetString2(29788), Translator.Term(StringTable.StringTable.GetString2(33312)), true, 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(83554), StringTable.StringTable.GetString2(237434), StringTable.StringTable.GetString2(448566));
+            GridExtras.AddNumber(StringTable.StringTable.GetString2(83554), Translator.Term(StringTable.StringTable.GetString2(34970)), true, 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(29788), StringTable.StringTable.GetString2(237476), StringTable.StringTable.GetString2(448626));
+            GridExtras.AddSearchColumn(StringTable.StringTable.GetString2(169074), Translator.Term(StringTable.StringTable.GetString2(65976)), StringTable.StringTable.GetString2(180058), StringTable.StringTable.GetString2(180144), StringTable.StringTable.GetString2(180144), false, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.Accounts);
+            GridExtras.AddSearchColumn(StringTable.StringTable.GetString2(30210), Translator.Term(StringTable.StringTable.GetString2(32698)), StringTable.StringTable.GetString2(180244), StringTable.StringTable.GetString2(180260), StringTable.StringTable.GetString2(180260), false, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.CostCenters);
+            GridExtras.AddText(StringTable.StringTable.GetString2(12624));
             // The currency search is bound to SrhCurrency, and the view-only rate column is bound
             // to NmbRate. The grid columns and the header controls therefore share their values.
-            accountsGrid.AddSearchColumn(StringTable.StringTable.GetString2(11784), Translator.Term(StringTable.StringTable.GetString2(30860)), StringTable.StringTable.GetString2(180188), StringTable.StringTable.GetString2(12672), StringTable.StringTable.GetString2(12672), true, StringTable.StringTable.GetString2(6330), (Control)SrhCurrency, (string)null, 150, SearchControlType.Currencies);
-            accountsGrid.AddNumberViewOnly(StringTable.StringTable.GetString2(31012), Translator.Term(StringTable.StringTable.GetString2(31012)), 125, DatabaseProperties.RateFormat, StringTable.StringTable.GetString2(448680), StringTable.StringTable.GetString2(237598), StringTable.StringTable.GetString2(34266), StringTable.StringTable.GetString2(448766), (Control)NmbRate, false);
-            accountsGrid.AddNumber(StringTable.StringTable.GetString2(168728), Translator.Term(StringTable.StringTable.GetString2(237654)), true, 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(168760), StringTable.StringTable.GetString2(237686), StringTable.StringTable.GetString2(237716));
-            accountsGrid.AddNumber(StringTable.StringTable.GetString2(168760), Translator.Term(StringTable.StringTable.GetString2(237756)), true, 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(168728), StringTable.StringTable.GetString2(237782), StringTable.StringTable.GetString2(237716));
+            GridExtras.AddSearchColumn(StringTable.StringTable.GetString2(11784), Translator.Term(StringTable.StringTable.GetString2(30860)), StringTable.StringTable.GetString2(180188), StringTable.StringTable.GetString2(12672), StringTable.StringTable.GetString2(12672), true, StringTable.StringTable.GetString2(6330), (Control)SrhCurrency, (string)null, 150, SearchControlType.Currencies);
+            GridExtras.AddNumberViewOnly(StringTable.StringTable.GetString2(31012), Translator.Term(StringTable.StringTable.GetString2(31012)), 125, DatabaseProperties.RateFormat, StringTable.StringTable.GetString2(448680), StringTable.StringTable.GetString2(237598), StringTable.StringTable.GetString2(34266), StringTable.StringTable.GetString2(448766), (Control)NmbRate, false);
+            GridExtras.AddNumber(StringTable.StringTable.GetString2(168728), Translator.Term(StringTable.StringTable.GetString2(237654)), true, 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(168760), StringTable.StringTable.GetString2(237686), StringTable.StringTable.GetString2(237716));
+            GridExtras.AddNumber(StringTable.StringTable.GetString2(168760), Translator.Term(StringTable.StringTable.GetString2(237756)), true, 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(168728), StringTable.StringTable.GetString2(237782), StringTable.StringTable.GetString2(237716));
 
             // The comma-separated list of document columns comes from the settings row. Each item
             // column whose upper-cased key matches the pattern below gets its visibility from
@@ -142,7 +142,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             // The enumerator is disposed in finally when it implements IDisposable, as a foreach
             // loop would do, so it is released even if a column update throws.
-            IEnumerator columns = SlotHolderAD.GetEnumerator2(UpsilonStateHolder.GetColumns(itemsGrid, UpsilonStateHolder.Instance01), SlotHolderAD.Slot09);
+            IEnumerator columns = SlotHolderAD.GetEnumerator2(UpsilonStateHolder.GetColumns(GridItems, UpsilonStateHolder.Instance01), SlotHolderAD.Slot09);
             try
             {
                 while (WorkbookHolder.MoveNext(columns, WorkbookHolder.Beta))
@@ -163,7 +163,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             // True only when a column with key 30260 exists and the stored setting is negative.
             // Zero or a positive value leaves editing-for-document off.
-            EditingForDoc = WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(itemsGrid, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30260), FieldHolder.Token), WorkbookHolder.Xi) && Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24814), RhoTwoStateHolder.Instance02)) < 0;
+            EditingForDoc = WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(GridItems, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30260), FieldHolder.Token), WorkbookHolder.Xi) && Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24814), RhoTwoStateHolder.Instance02)) < 0;
 
             // A custom decimal format replaces the format of both format columns only when the
             // comparison returns a positive result. Otherwise both columns keep their default
@@ -189,12 +189,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             // Styles load after SetupGrid, and the change handler is attached only afterwards, so
             // the setup steps do not raise ItemsGridChanged.
-            this.itemsGrid.LoadStyle();
-            this.accountsGrid.LoadStyle();
-            SlotHolderAM.Invoke(itemsGrid, new EventHandler(ItemsGridChanged), SlotHolderAM.Slot18);
+            this.GridItems.LoadStyle();
+            this.GridExtras.LoadStyle();
+            SlotHolderAM.Invoke(GridItems, new EventHandler(ItemsGridChanged), SlotHolderAM.Slot18);
             // The list of columns the Enter key moves through comes from a comma-separated
             // setting. It must name keys that were added above.
-            itemsGrid.EntersColumns = InstanceHolder73.Invoke(Functions.CString(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(448882), RhoTwoStateHolder.Instance02)), new char[] { ',' }, InstanceHolder73.Slot01);
+            GridItems.EntersColumns = InstanceHolder73.Invoke(Functions.CString(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(448882), RhoTwoStateHolder.Instance02)), new char[] { ',' }, InstanceHolder73.Slot01);
 
             // The local tax part is added only for a positive tax value. Zero or a negative value
             // leaves the screen without it.

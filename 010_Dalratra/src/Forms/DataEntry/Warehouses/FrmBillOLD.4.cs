@@ -18,64 +18,64 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             if ( IsCompact )
             {
-                SubtotalView.Width = SubtotalView.Left - TaxAmount.Left;
-                TaxAmount.Left = 430;
-                TaxAmount.Size = new Size(180 , 21);
-                TaxAmount.Width = 300;
-                TaxAmount.Top = 430;
-                TaxAmount.Caption = Translator.Term("التحصيل:");
+                NmvItemsTotal.Width = NmvItemsTotal.Left - NmbRounding.Left;
+                NmbRounding.Left = 430;
+                NmbRounding.Size = new Size(180 , 21);
+                NmbRounding.Width = 300;
+                NmbRounding.Top = 430;
+                NmbRounding.Caption = Translator.Term("التحصيل:");
             }
             else
             {
-                SubtotalView.Width = SubtotalView.Left - TaxAmount.Left;
-                TaxAmount.Left = SubtotalView.Left + SubtotalView.Width;
+                NmvItemsTotal.Width = NmvItemsTotal.Left - NmbRounding.Left;
+                NmbRounding.Left = NmvItemsTotal.Left + NmvItemsTotal.Width;
             }
-            TaxAmount.Visible = true;
-            TaxAmount.MouseEnter += new EventHandler(ShowTotalTip);
+            NmbRounding.Visible = true;
+            NmbRounding.MouseEnter += new EventHandler(ShowTotalTip);
         }
         private void ShowTotalTip(object sender, EventArgs e)
         {
-            ShowTip(TaxAmount, Translator.Term("التحصيل:"));
+            ShowTip(NmbRounding, Translator.Term("التحصيل:"));
         }
         private void LayoutControls()
         {
-            splitContainer.IsSplitterFixed = true;
-            splitContainer.SplitterDistance = 270;
-            TaxLabel.Visible = true;
-            ExtraLabel.Visible = true;
-            DiscountAmount.Visible = true;
-            TaxPercentBox.Visible = true;
-            TaxPercentBox.Leave += new EventHandler(OnTaxLeave);
-            TaxPercentBox.KeyDown += new System.Windows.Forms.KeyEventHandler(OnTaxKeyDown);
-            AmountLabel.BringToFront();
-            SoalFW7iZOr.BringToFront();
-            SubtotalLabel.BringToFront();
-            SubtotalView.BringToFront();
-            DiscountLabel.Location = TitleLabel.Location;
-            DiscountView.Location = NetTotal.Location;
-            NetTotal.Size = new Size(0 , 0);
+            SplitGrids.IsSplitterFixed = true;
+            SplitGrids.SplitterDistance = 270;
+            LblDiscount.Visible = true;
+            LblDiscountValue.Visible = true;
+            NmbDiscount.Visible = true;
+            TxtDiscountValue.Visible = true;
+            TxtDiscountValue.Leave += new EventHandler(OnTaxLeave);
+            TxtDiscountValue.KeyDown += new System.Windows.Forms.KeyEventHandler(OnTaxKeyDown);
+            LblTotal.BringToFront();
+            NmvNet.BringToFront();
+            LblItemsTotal.BringToFront();
+            NmvItemsTotal.BringToFront();
+            LblNet.Location = LblTax.Location;
+            NmvTax.Location = NmvTotal.Location;
+            NmvTotal.Size = new Size(0 , 0);
             if (RightToLeft == System.Windows.Forms.RightToLeft.Yes)
             {
-                TitleLabel.Location = new System.Drawing.Point(SubtotalLabel.Location.X + 50 , AmountLabel.Location.Y + 15);
-                NetTotal.Location = new System.Drawing.Point(SubtotalView.Location.X + 30 , SubtotalLabel.Location.Y);
+                LblTax.Location = new System.Drawing.Point(LblItemsTotal.Location.X + 50 , LblTotal.Location.Y + 15);
+                NmvTotal.Location = new System.Drawing.Point(NmvItemsTotal.Location.X + 30 , LblItemsTotal.Location.Y);
             }
             else
             {
-                TitleLabel.Location = new System.Drawing.Point(SubtotalLabel.Location.X + 50 , AmountLabel.Location.Y + 15);
-                NetTotal.Location = new System.Drawing.Point(SubtotalView.Location.X + 30 , SubtotalLabel.Location.Y);
+                LblTax.Location = new System.Drawing.Point(LblItemsTotal.Location.X + 50 , LblTotal.Location.Y + 15);
+                NmvTotal.Location = new System.Drawing.Point(NmvItemsTotal.Location.X + 30 , LblItemsTotal.Location.Y);
             }
-            TitleLabel.Font = new System.Drawing.Font(TitleLabel.Font.Name , 14f);
-            NetTotal.Font = new System.Drawing.Font(TitleLabel.Font.Name , 20f);
-            NetTotal.Width = 200;
+            LblTax.Font = new System.Drawing.Font(LblTax.Font.Name , 14f);
+            NmvTotal.Font = new System.Drawing.Font(LblTax.Font.Name , 20f);
+            NmvTotal.Width = 200;
         }
         void CalculateTax()
         {
-            SoalFW7iZOr.Number = 0;
-            DiscountAmount.Number = 0;
+            NmvNet.Number = 0;
+            NmbDiscount.Number = 0;
             SetTotals();
-            double Per = EnCoding.Val(TaxPercentBox.Text);
-            DiscountAmount.Number = NetTotal.Number * Per / 100;
-            TaxPercentBox.Text = "";
+            double Per = EnCoding.Val(TxtDiscountValue.Text);
+            NmbDiscount.Number = NmvTotal.Number * Per / 100;
+            TxtDiscountValue.Text = "";
             SetTotals();
             TaxCalculated = true;
         }
@@ -92,15 +92,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private void SetCurrencies(object sender, EventArgs e)
         {
             BillsMethods MyMethods = new BillsMethods(TblName, this);
-            MyMethods.PrepareMethods(NetTotal, CmbPayTerm, OtslF0bc58k, SrhCurrency, NmbRate);
+            MyMethods.PrepareMethods(NmvTotal, CmbPayTerm, SrhAgent, SrhCurrency, NmbRate);
         }
         private void OnGridKeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete && this.xialFruXmDE.CurCell != null)
+            if (e.KeyCode == Keys.Delete && this.GridItems.CurCell != null)
             {
-                if (Functions.NoText(this.xialFruXmDE["ItemId", this.xialFruXmDE.CurCell.RowIndex]))
+                if (Functions.NoText(this.GridItems["ItemId", this.GridItems.CurCell.RowIndex]))
                 {
-                    foreach (iGCell Cell in this.xialFruXmDE.Rows[this.xialFruXmDE.CurCell.RowIndex].Cells)
+                    foreach (iGCell Cell in this.GridItems.Rows[this.GridItems.CurCell.RowIndex].Cells)
                     {
                         if (Cell.ColIndex > 0) Cell.Value = null;
                     }
@@ -108,19 +108,19 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             }
             else if (e.KeyCode == Keys.F3)
             {
-                if (this.xialFruXmDE.CurCell != null )
+                if (this.GridItems.CurCell != null )
                 {
-                    if (this.xialFruXmDE.CurCell.ColKey == "ExpireDate")
-                        PickRowDate(this.xialFruXmDE.CurCell.RowIndex);
+                    if (this.GridItems.CurCell.ColKey == "ExpireDate")
+                        PickRowDate(this.GridItems.CurCell.RowIndex);
                     else
-                        OnEllipsisButtonClick(sender, new iGEllipsisButtonClickEventArgs(this.xialFruXmDE.CurCell.RowIndex, this.xialFruXmDE.Cols["ExpireDate"].Index));
+                        OnEllipsisButtonClick(sender, new iGEllipsisButtonClickEventArgs(this.GridItems.CurCell.RowIndex, this.GridItems.Cols["ExpireDate"].Index));
                 }
             }
         }
         private void UpdatePayTermState()
         {
-            PaymentsEditor.Visible = Convert.ToInt32(Functions.GetString("Select Count(AccountNumber) from POSPayments where AccountNumber is not null and AccountNumber <>'0' and BillType=" + TblName + " and BillGuide=", DataAccessingType.Scalar)) > 5 && CmbPayTerm.SelectedIndex == 1;
-            AgentAmount.Visible = CmbPayTerm.SelectedIndex == 1 ;
+            EditPayments.Visible = Convert.ToInt32(Functions.GetString("Select Count(AccountNumber) from POSPayments where AccountNumber is not null and AccountNumber <>'0' and BillType=" + TblName + " and BillGuide=", DataAccessingType.Scalar)) > 5 && CmbPayTerm.SelectedIndex == 1;
+            NmbFirstPay.Visible = CmbPayTerm.SelectedIndex == 1 ;
         }
         private void OnTotalsChanged(object sender, EventArgs e)
         {
@@ -129,17 +129,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void RunRowScripts (string c)
         {
-            for (int Ry = 0 ; Ry < xialFruXmDE.Rows.Count; Ry++ )
+            for (int Ry = 0 ; Ry < GridItems.Rows.Count; Ry++ )
             {
-                if (!Functions.NoText(xialFruXmDE.Rows[Ry].Key))
+                if (!Functions.NoText(GridItems.Rows[Ry].Key))
                 {
-                    if (!Functions.NoText(xialFruXmDE.Rows[Ry].Tag))
+                    if (!Functions.NoText(GridItems.Rows[Ry].Tag))
                     {
-                        List<string> Data = (List<string>)xialFruXmDE.Rows[Ry].Tag;
+                        List<string> Data = (List<string>)GridItems.Rows[Ry].Tag;
                         for (int I = 0 ; I < Data.Count ; I ++ )
                         {
                             if (!Functions.NoText(Data[I]))
-                                Functions.ExcuteThis("Insert Into BillsWithImei (WarehouseId , TblName , ItemId , imei , PartitionId) values (" + xialFruXmDE.Rows[Ry].Key.ToString() + ",'" + Data[I].Replace("'", "''") + "','");
+                                Functions.ExcuteThis("Insert Into BillsWithImei (WarehouseId , TblName , ItemId , imei , PartitionId) values (" + GridItems.Rows[Ry].Key.ToString() + ",'" + Data[I].Replace("'", "''") + "','");
                         }
                     }
                 }
@@ -166,23 +166,23 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         public void SetItemsCost(int Rx)
         {
-            double Price = DatabaseValues.ItemPrice(this.xialFruXmDE["ItemId", Rx].ToString(), OtslF0bc58k.Value, (int)EnCoding.Val(this.xialFruXmDE["Unit", Rx]), myPriceType, "", 0);
+            double Price = DatabaseValues.ItemPrice(this.GridItems["ItemId", Rx].ToString(), SrhAgent.Value, (int)EnCoding.Val(this.GridItems["Unit", Rx]), myPriceType, "", 0);
             if (Price == 0 && myPriceType2 != PriceType.None)
             {
-                Price = DatabaseValues.ItemPrice(this.xialFruXmDE["ItemId", Rx].ToString(), OtslF0bc58k.Value, (int)EnCoding.Val(this.xialFruXmDE["Unit", Rx]), myPriceType2, "", 0);
+                Price = DatabaseValues.ItemPrice(this.GridItems["ItemId", Rx].ToString(), SrhAgent.Value, (int)EnCoding.Val(this.GridItems["Unit", Rx]), myPriceType2, "", 0);
             }
-            this.xialFruXmDE["ItemPrice", Rx] = Price;
-            this.xialFruXmDE["Total", Rx] = EnCoding.Val(this.xialFruXmDE["ItemPrice", Rx]) * EnCoding.Val(this.xialFruXmDE["Quantity", Rx]);
+            this.GridItems["ItemPrice", Rx] = Price;
+            this.GridItems["Total", Rx] = EnCoding.Val(this.GridItems["ItemPrice", Rx]) * EnCoding.Val(this.GridItems["Quantity", Rx]);
             if (G9PlcyI1AiW > 0)
             {
-                this.xialFruXmDE["GrossPrice", Rx] = G9PlcyI1AiW;
-                this.xialFruXmDE.RecalcAll("GrossPrice", Rx, false, false);
+                this.GridItems["GrossPrice", Rx] = G9PlcyI1AiW;
+                this.GridItems.RecalcAll("GrossPrice", Rx, false, false);
             }
         }
         private void PickRowDate(int Rx)
         {
             if (CanPickDate)
-                this.xialFruXmDE["ExpireDate", Rx] = new Dalratra.Forms.DataEntry.Warehouses.POSItems.FrmXprDate(true, false).GetDate_Patch(this.xialFruXmDE["ItemId", Rx].ToString() , DateSearch.Value, false, 0, Functions.CNumber(this.xialFruXmDE["Quantity", Rx]) + Functions.CNumber(this.xialFruXmDE["FreeQuantity", Rx]), 0);
+                this.GridItems["ExpireDate", Rx] = new Dalratra.Forms.DataEntry.Warehouses.POSItems.FrmXprDate(true, false).GetDate_Patch(this.GridItems["ItemId", Rx].ToString() , SrhStore.Value, false, 0, Functions.CNumber(this.GridItems["Quantity", Rx]) + Functions.CNumber(this.GridItems["FreeQuantity", Rx]), 0);
         }
     }
 }

@@ -19,26 +19,26 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private void OnItemsGridAfterCommit(object c, iGAfterCommitEditEventArgs e)
         {
             // An empty item code blanks the whole row and skips every recalculation below.
-            if (Functions.NoText(xialFruXmDE[Cols.ItemCode, e.RowIndex]))
+            if (Functions.NoText(GridItems[Cols.ItemCode, e.RowIndex]))
             {
-                foreach (iGCell k in xialFruXmDE.Rows[e.RowIndex].Cells)
+                foreach (iGCell k in GridItems.Rows[e.RowIndex].Cells)
                 {
                     k.Value = null;
                 }
                 return;
             }
             // A zero base amount becomes 1 so the row never starts from zero.
-            if (EnCoding.Val(xialFruXmDE[Cols.BaseAmount, e.RowIndex]) == 0)
+            if (EnCoding.Val(GridItems[Cols.BaseAmount, e.RowIndex]) == 0)
             {
-                xialFruXmDE[Cols.BaseAmount, e.RowIndex] = 1;
+                GridItems[Cols.BaseAmount, e.RowIndex] = 1;
             }
-            if (xialFruXmDE.Cols[e.ColIndex].Key == Cols.ItemCode || xialFruXmDE.Cols[e.ColIndex].Key == Cols.ItemUnitID)
+            if (GridItems.Cols[e.ColIndex].Key == Cols.ItemCode || GridItems.Cols[e.ColIndex].Key == Cols.ItemUnitID)
             { // Change at code or unit
                 // A pending unit above zero is written before SetItemsCost runs for the row, then
                 // reset to 0 so it is used for one commit only.
                 if (RWWlctiSprY > 0) 
                 {
-                    xialFruXmDE[Cols.ItemUnitID, e.RowIndex] = RWWlctiSprY;
+                    GridItems[Cols.ItemUnitID, e.RowIndex] = RWWlctiSprY;
                     RWWlctiSprY = 0;
                 }
                 SetItemsCost(e.RowIndex);
@@ -46,33 +46,33 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 // Price, then reset to 0 so it applies once.
                 if (pendingRate > 0)
                 {
-                    xialFruXmDE[Cols.Price, e.RowIndex] = pendingRate;
+                    GridItems[Cols.Price, e.RowIndex] = pendingRate;
                     pendingRate = 0;
                 }
             }
-            if (xialFruXmDE.Cols[e.ColIndex].Key == Cols.ItemCode)
+            if (GridItems.Cols[e.ColIndex].Key == Cols.ItemCode)
             { // change at code
                 UpdateItemStatement(e.RowIndex);
                 // Check for taxes
-                if (DatabaseValues.AllowTaxForAgent(OtslF0bc58k.Value) || Convert.ToInt32(CmbPayTerm) == 0 && EnCoding.Val(OtslF0bc58k.Value) == 0)
+                if (DatabaseValues.AllowTaxForAgent(SrhAgent.Value) || Convert.ToInt32(CmbPayTerm) == 0 && EnCoding.Val(SrhAgent.Value) == 0)
                 {
                     // Tax is percent times price over 100, e.g. 15 percent of 200 gives 30.
-                    double tvTax = Functions.GetNumber(string.Concat(Tables.Catalogs.ItemStatement.Name, SqlText(xialFruXmDE[Cols.ItemCode, e.RowIndex]), Cols.CID), DataAccessingType._ExpertMode);
-                    xialFruXmDE[Cols.TaxPercent, e.RowIndex] = tvTax;
-                    xialFruXmDE[Cols.Tax, e.RowIndex] = tvTax * Functions.CNumber(xialFruXmDE[Cols.Price, e.RowIndex]) / 100;
+                    double tvTax = Functions.GetNumber(string.Concat(Tables.Catalogs.ItemStatement.Name, SqlText(GridItems[Cols.ItemCode, e.RowIndex]), Cols.CID), DataAccessingType._ExpertMode);
+                    GridItems[Cols.TaxPercent, e.RowIndex] = tvTax;
+                    GridItems[Cols.Tax, e.RowIndex] = tvTax * Functions.CNumber(GridItems[Cols.Price, e.RowIndex]) / 100;
                 }
                 PickRowDate(e.RowIndex);
             }
-            xialFruXmDE.RecalcAll(Cols.Price, e.RowIndex, false, false);
-            string vKey = xialFruXmDE.Cols[e.ColIndex].Key;
+            GridItems.RecalcAll(Cols.Price, e.RowIndex, false, false);
+            string vKey = GridItems.Cols[e.ColIndex].Key;
             if (vKey == Cols.BaseAmount || vKey == Cols.ItemCode)
             {
                 ResetRowTotals(e.RowIndex);
             }
-            // TaxAmount is the tax column total scaled by grossTotal as a percentage, and it is
+            // NmbRounding is the tax column total scaled by grossTotal as a percentage, and it is
             // refreshed on every commit, whichever column was edited.
-            TaxAmount.Number = xialFruXmDE.Total(Cols.Tax) * grossTotal / 100;
-            SendMessageLines(Functions.CString(xialFruXmDE[Cols.Price, e.RowIndex]), NetTotal.N());
+            NmbRounding.Number = GridItems.Total(Cols.Tax) * grossTotal / 100;
+            SendMessageLines(Functions.CString(GridItems[Cols.Price, e.RowIndex]), NmvTotal.N());
         }
         /// <summary>
         /// Doubles single quotes before the value is joined into query text, e.g. a'b becomes a''b.
@@ -83,13 +83,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private void UpdateItemStatement(int c)
         {
-            if (!xialFruXmDE.Cols[Cols.ItemDescription].Visible) return;
-            string vItem = Functions.CString(xialFruXmDE[Cols.ItemCode, c]);
+            if (!GridItems.Cols[Cols.ItemDescription].Visible) return;
+            string vItem = Functions.CString(GridItems[Cols.ItemCode, c]);
             // Only codes whose numeric value is above zero get a description.
             if (EnCoding.Val(vItem) > 0)
             {
                 string vTitle = DatabaseValues.ItemStatementName(vItem);
-                xialFruXmDE[Cols.ItemDescription, c] = vTitle;
+                GridItems[Cols.ItemDescription, c] = vTitle;
             }
         }
         private void ResetRowTotals(int c)
@@ -98,34 +98,34 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         public void SetTotals()
         {
             if (IsCompact)
-                DiscountView.Number = xialFruXmDE.Total(Cols.UnitTotalPrice);
+                NmvTax.Number = GridItems.Total(Cols.UnitTotalPrice);
             else
-                DiscountView.Number = xialFruXmDE.Total(Cols.Price);
-            SoalFW7iZOr.Number = xialFruXmDE.Total(Cols.UnitTotalDiscount) + DiscountGrid.Total(Cols.Amount);
-            SubtotalView.Number = xialFruXmDE.Total(Cols.UnitTotalTax) + DiscountGrid.Total(Cols.TaxablePrice) + xialFruXmDE.Total(Cols.Tax);
+                NmvTax.Number = GridItems.Total(Cols.Price);
+            NmvNet.Number = GridItems.Total(Cols.UnitTotalDiscount) + GridExtras.Total(Cols.Amount);
+            NmvItemsTotal.Number = GridItems.Total(Cols.UnitTotalTax) + GridExtras.Total(Cols.TaxablePrice) + GridItems.Total(Cols.Tax);
             // Calculate footer
-            if (DiscountAmount.Number > 0)
+            if (NmbDiscount.Number > 0)
             {
-                NetTotal.Number = EnCoding.Val(DiscountView.N()) + EnCoding.Val(SubtotalView.Number) - EnCoding.Val(DiscountAmount.Number) + EnCoding.Val(TaxAmount.Number);
+                NmvTotal.Number = EnCoding.Val(NmvTax.N()) + EnCoding.Val(NmvItemsTotal.Number) - EnCoding.Val(NmbDiscount.Number) + EnCoding.Val(NmbRounding.Number);
             }
             else
             {
                 // In compact mode the footer is only the line prices plus tax.
                 if (IsCompact)
-                    NetTotal.Number = EnCoding.Val(DiscountView.Number) + EnCoding.Val(TaxAmount.Number);
+                    NmvTotal.Number = EnCoding.Val(NmvTax.Number) + EnCoding.Val(NmbRounding.Number);
                 else
-                    NetTotal.Number = EnCoding.Val(DiscountView.Number) - EnCoding.Val(SoalFW7iZOr.Number) + EnCoding.Val(SubtotalView.Number) + EnCoding.Val(TaxAmount.Number);
+                    NmvTotal.Number = EnCoding.Val(NmvTax.Number) - EnCoding.Val(NmvNet.Number) + EnCoding.Val(NmvItemsTotal.Number) + EnCoding.Val(NmbRounding.Number);
             }
 
         }
         private void OnBeforeNew(object c, CancelEventArgs e)
         {
             // Clear all totals
-            DiscountView.Number = 0;
-            SoalFW7iZOr.Number = 0;
-            NetTotal.Number = 0;
+            NmvTax.Number = 0;
+            NmvNet.Number = 0;
+            NmvTotal.Number = 0;
             SetDefaultAccounts();
-            GuideButton.SetEnabled(false);
+            BtnAction.SetEnabled(false);
             ResetPayTerm();
             UpdatePayTermState();
             myPriceType = MnPrice;
@@ -146,7 +146,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // from BillShowSearchOnNew.
             if (isRecalculating)
             {
-                OtslF0bc58k.StartSearch(SpBoolean.NotSet);
+                SrhAgent.StartSearch(SpBoolean.NotSet);
             }
         }
 
@@ -154,10 +154,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             // Row 0 holds the discount account and row 1 the extra-charge account; each is filled
             // only when empty, so loaded values are kept.
-            if (Functions.NoText(DiscountGrid[Cols.Services, 0]))
-                DiscountGrid[Cols.Services, 0] = DatabaseValues.BillDefaultDiscountAccount(Name);
-            if (Functions.NoText(DiscountGrid[Cols.Services, 1]))
-                DiscountGrid[Cols.Services, 1] = DatabaseValues.BillDefaultExtraAccount(Name);
+            if (Functions.NoText(GridExtras[Cols.Services, 0]))
+                GridExtras[Cols.Services, 0] = DatabaseValues.BillDefaultDiscountAccount(Name);
+            if (Functions.NoText(GridExtras[Cols.Services, 1]))
+                GridExtras[Cols.Services, 1] = DatabaseValues.BillDefaultExtraAccount(Name);
         }
 
         private void OnRecordLoaded(object c, EventArgs e)
@@ -174,32 +174,32 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (EnCoding.Val(CurrentGuide) > 0)
             {
                 // Enable Collection menu:
-                GuideButton.Enabled = true;
+                BtnAction.Enabled = true;
                 vx = (int)Functions.GetNumber(string.Concat(TheTitle, SqlText(CurrentGuide), Cols.CID), DataAccessingType._ExpertMode);
                 // A count above zero means a collection exists and can be shown; otherwise adding
                 // one depends on the access level compared with MySec plus one.
                 if (vx > 0)
                 {
                     // set as collection
-                    GuideButton.CommandState = CommandState.Case1;
-                    GuideButton.SetEnabled(true);
-                    GuideButton.Text = Translator.Term(Terms.ShowCollection) + "(" + vx.ToString();
+                    BtnAction.CommandState = CommandState.Case1;
+                    BtnAction.SetEnabled(true);
+                    BtnAction.Text = Translator.Term(Terms.ShowCollection) + "(" + vx.ToString();
                 }
                 else
                 {
                     if (IsSecuredCard)
-                        GuideButton.SetEnabled(MyAccessLevel.Updating > Convert.ToInt32(MySec) + 1);
+                        BtnAction.SetEnabled(MyAccessLevel.Updating > Convert.ToInt32(MySec) + 1);
                     else
-                        GuideButton.SetEnabled(MyAccessLevel.UpdatingUnPosted > Convert.ToInt32(MySec) + 1);
-                    GuideButton.CommandState = CommandState.Case2;
+                        BtnAction.SetEnabled(MyAccessLevel.UpdatingUnPosted > Convert.ToInt32(MySec) + 1);
+                    BtnAction.CommandState = CommandState.Case2;
                     // This record has value so I am going to add a collection
-                    GuideButton.Text = Translator.Term(Terms.AddCollection);
+                    BtnAction.Text = Translator.Term(Terms.AddCollection);
                 }
                 IsChanging = false;
             }
             else
             {
-                GuideButton.Enabled = false; // Disable Collection menu:
+                BtnAction.Enabled = false; // Disable Collection menu:
             }
         }
 
@@ -214,12 +214,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // changes made during setup are ignored.
             if (!gridEditEnabled) return;
             // An agent is required only for pay term 1.
-            OtslF0bc58k.IsNeeded = (Convert.ToInt32(CmbPayTerm) == 1);
+            SrhAgent.IsNeeded = (Convert.ToInt32(CmbPayTerm) == 1);
             UpdatePayTermState();
             // Payment rows apply only to pay term 1 and are cleared for any other term.
             if (Convert.ToInt32(CmbPayTerm) != 1)
-                PaymentsEditor.MyGrid.Rows.Clear();
-            AgentAmount.Enabled = false;
+                EditPayments.MyGrid.Rows.Clear();
+            NmbFirstPay.Enabled = false;
 
             switch (Convert.ToInt32(CmbPayTerm))
             {
@@ -238,22 +238,22 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 case 1:
                     if (!InShowRecord)
                     {
-                        if (EnCoding.Val(OtslF0bc58k.Value) > 0)
+                        if (EnCoding.Val(SrhAgent.Value) > 0)
                         {
                             // isLoading stays true during the assignment, so OnAgentChanged
                             // returns at once if it runs meanwhile.
                             isLoading = true;
                             if (!customerUpdating)
-                                SrhAccount.Value = DatabaseValues.AgentAccount(OtslF0bc58k.Value);
+                                SrhAccount.Value = DatabaseValues.AgentAccount(SrhAgent.Value);
                             isLoading = false;
                         }
                         else
                         {
                             SrhAccount.Value = "";
-                            ShowError(OtslF0bc58k);
+                            ShowError(SrhAgent);
                         }
                     }
-                    AgentAmount.Enabled = true;
+                    NmbFirstPay.Enabled = true;
                     break;
                 case 2:
                     if (InShowRecord) break;
@@ -268,8 +268,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     break;
                 case 3:
                     if (!customerUpdating && !InShowRecord)
-                        if (EnCoding.Val(OtslF0bc58k.Value) > 0)
-                            SrhAccount.Value = DatabaseValues.AgentAccount(OtslF0bc58k.Value);
+                        if (EnCoding.Val(SrhAgent.Value) > 0)
+                            SrhAccount.Value = DatabaseValues.AgentAccount(SrhAgent.Value);
                     break;
             }
         }
@@ -278,36 +278,36 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (InShowRecord) return;
             // When the agent is not subject to tax, every filled line gets a tax percent and tax
             // of 0.
-            bool tvTax = DatabaseValues.AgentSubjectToTax(OtslF0bc58k.Value);
+            bool tvTax = DatabaseValues.AgentSubjectToTax(SrhAgent.Value);
             // Verify all details items for adding services
-            for (int p0 = 0; p0 < xialFruXmDE.Rows.Count; p0++)
+            for (int p0 = 0; p0 < GridItems.Rows.Count; p0++)
             {
-                if (Functions.NoText(xialFruXmDE[Cols.ItemCode, p0])) continue;
+                if (Functions.NoText(GridItems[Cols.ItemCode, p0])) continue;
 
                 double tv = 0; // Tax Percent
                 if (tvTax)
                 {
-                    tv = DatabaseValues.ItemTax(Functions.CString(xialFruXmDE[Cols.ItemCode, p0]));
+                    tv = DatabaseValues.ItemTax(Functions.CString(GridItems[Cols.ItemCode, p0]));
                 }
-                xialFruXmDE[Cols.TaxPercent, p0] = tv.ToString(DatabaseProperties.ValuesFormat);
+                GridItems[Cols.TaxPercent, p0] = tv.ToString(DatabaseProperties.ValuesFormat);
                 // Tax equal price * tax / 100 ... Percent ofcourse
-                xialFruXmDE[Cols.Tax, p0] = (EnCoding.Val(xialFruXmDE[Cols.Price, p0]) * tv / 100).ToString(DatabaseProperties.ValuesFormat);
+                GridItems[Cols.Tax, p0] = (EnCoding.Val(GridItems[Cols.Price, p0]) * tv / 100).ToString(DatabaseProperties.ValuesFormat);
             }
         }
         private void LoadAgentDiscounts()
         {
             // Cleared first so services from the previous agent do not remain.
-            DiscountGrid.Clear();
+            GridExtras.Clear();
             // Verify agent has service extra
-            string vU = Functions.GetString(string.Concat(FTables.AgentServices.Product.Name, SqlText(OtslF0bc58k.Value), Cols.CID), DataAccessingType._ExpertMode);
+            string vU = Functions.GetString(string.Concat(FTables.AgentServices.Product.Name, SqlText(SrhAgent.Value), Cols.CID), DataAccessingType._ExpertMode);
             if (EnCoding.Val(vU) > 0)
             {
                 DataTable vC = Functions.GetTable(string.Concat(FTables.AgentServices.ExtraServices.Name, SqlText(vU), Cols.CID), DataAccessingType._ManyToMany);
-                // Each result row fills DiscountGrid row p0 from its first column.
+                // Each result row fills GridExtras row p0 from its first column.
                 for (int p0 = 0; p0 < vC.Rows.Count; p0++)
                 {
                     // Result fetch into totals table as rows
-                    DiscountGrid[Cols.Services, p0] = vC.Rows[p0].ItemArray[0];
+                    GridExtras[Cols.Services, p0] = vC.Rows[p0].ItemArray[0];
                 }
             }
         }
@@ -321,16 +321,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (Convert.ToInt32(CmbPayTerm) == 1
                 || Convert.ToInt32(CmbPayTerm) == 3)
             {
-                if (EnCoding.Val(OtslF0bc58k.Value) > 0)
-                    SrhAccount.Value = DatabaseValues.AgentAccount(OtslF0bc58k.Value);
+                if (EnCoding.Val(SrhAgent.Value) > 0)
+                    SrhAccount.Value = DatabaseValues.AgentAccount(SrhAgent.Value);
                 else SrhAccount.Value = "";
             }
-            if (EnCoding.Val(OtslF0bc58k.Value) > 0)
+            if (EnCoding.Val(SrhAgent.Value) > 0)
             {
                 ApplyAgentTax(); // Check and apply
                 LoadAgentDiscounts();
                 // Add agent Paying percentage here
-                G9PlcyI1AiW = DatabaseValues.AgentItemsDiscount(OtslF0bc58k.Value);
+                G9PlcyI1AiW = DatabaseValues.AgentItemsDiscount(SrhAgent.Value);
             }
             else G9PlcyI1AiW = 0;
             isLoading = false;
@@ -342,10 +342,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (EnCoding.Val(CurrentGuide) == 0) SetCustomer(); // While new document need to set Customer Default
             // Loaded is false while the current cell moves to row 0, column 1, and is set back to
             // true right after.
-            xialFruXmDE.Loaded = false;
+            GridItems.Loaded = false;
 
-            xialFruXmDE.CurCell = xialFruXmDE.Cells[0, 1];
-            xialFruXmDE.Loaded = true;
+            GridItems.CurCell = GridItems.Cells[0, 1];
+            GridItems.Loaded = true;
             // Verify that new action will make the SrhAccount to start new search :
             InitializeDefaults();
         }
@@ -360,9 +360,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     if (EnCoding.Val(SrhAccount.Value) == 0) SrhAccount.Value = DatabaseValues.BillCachAccount(Name);
             }
             // ClearOnNew is on only when the currency code is a number above zero.
-            iSalcufr4cN.ClearOnNew = EnCoding.Val(currencyCode) > 0;
-            iSalcufr4cN.DefaultKey = currencyCode;
-            iSalcufr4cN.Value = currencyCode;
+            SrhCurrency.ClearOnNew = EnCoding.Val(currencyCode) > 0;
+            SrhCurrency.DefaultKey = currencyCode;
+            SrhCurrency.Value = currencyCode;
             UpdatePayTermState();
             isRecalculating = DatabaseValues.BillShowSearchOnNew(Name);
             if (EnCoding.Val(CurrentGuide) == 0) StartAccountSearch();

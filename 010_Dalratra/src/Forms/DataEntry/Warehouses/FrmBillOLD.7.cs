@@ -31,23 +31,23 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 					else
 						fctrFrdrdt = 1/NmbRate.Number;
 
-					for (var i = 0; i < xialFruXmDE.RowCount; i++)
+					for (var i = 0; i < GridItems.RowCount; i++)
 					{
-						if (xialFruXmDE[@"AMOUNT", i] != null)
+						if (GridItems[@"AMOUNT", i] != null)
 						{
-							cnvrtdV = Functions.CNumber(xialFruXmDE[@"AMOUNT", i].ToString());
+							cnvrtdV = Functions.CNumber(GridItems[@"AMOUNT", i].ToString());
 							// Zero, negative or unparsable amounts stay as they are, and their
 							// unit price is not recomputed.
 							if (cnvrtdV > 0)
 							{
 								cnvrtdV = cnvrtdV*fctrFrdrdt;
-								xialFruXmDE[@"AMOUNT", i] = cnvrtdV;
+								GridItems[@"AMOUNT", i] = cnvrtdV;
 
-								totalAmntFrdrdt = Functions.CNumber(xialFruXmDE[@"TOTAL", i].ToString());
+								totalAmntFrdrdt = Functions.CNumber(GridItems[@"TOTAL", i].ToString());
 								// PAKE is amount divided by TOTAL; a zero TOTAL leaves the old
 								// PAKE to avoid dividing by zero.
 								if (totalAmntFrdrdt > 0)
-									xialFruXmDE[@"PAKE", i] = cnvrtdV/totalAmntFrdrdt;
+									GridItems[@"PAKE", i] = cnvrtdV/totalAmntFrdrdt;
 							}
 						}
 					}

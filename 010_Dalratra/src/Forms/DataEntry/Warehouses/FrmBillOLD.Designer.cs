@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             NmbRate.Value = "";
             NmbRate.Word = StringTable.StringTable.GetString2(31012);
             NmbRate.NumberChanged += OnAutoRecalc;
-            NmbRate.BeforeNumberChange += NmbRate_BeforeNumberChange;
+            NmbRate.BeforeNumberChange += OnRateChanged;
             // 
             // SrhCurrency
             // 
@@ -357,7 +357,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             SrhAgent.TextEditorWidth = 180;
             SrhAgent.Value = "";
             SrhAgent.Word = StringTable.StringTable.GetString2(216532);
-            SrhAgent.ValueChanged += SrhAgent_ValueChanged;
+            SrhAgent.ValueChanged += OnAgentChanged;
             // 
             // CmbPayTerm
             // 
@@ -385,7 +385,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             CmbPayTerm.ValueText = "";
             CmbPayTerm.ValueType = Dalratra.Controls.EnterData.ComboValueType.ValueMember;
             CmbPayTerm.Word = StringTable.StringTable.GetString2(32830);
-            CmbPayTerm.SelectedIndexChanged += CmbPayTerm_SelectedIndexChanged;
+            CmbPayTerm.SelectedIndexChanged += OnPayTermChanged;
             // 
             // SplitGrids
             // 
@@ -447,8 +447,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             GridItems.UseProgramStyle = true;
             GridItems.UseUltraColors = true;
             GridItems.Word = StringTable.StringTable.GetString2(30750);
-            GridItems.AfterCommitEdit += AddNewRowRetal;
-            GridItems.RowLoaded += GridItems_RowLoaded;
+            GridItems.AfterCommitEdit += OnItemsGridAfterCommit;
+            GridItems.RowLoaded += OnAfterCellKeyDown;
             // 
             // GridExtras
             // 
@@ -489,7 +489,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             GridExtras.UseProgramStyle = true;
             GridExtras.UseUltraColors = true;
             GridExtras.Word = StringTable.StringTable.GetString2(163438);
-            GridExtras.AfterCommitEdit += FixTot;
+            GridExtras.AfterCommitEdit += OnAfterCommitEdit;
             // 
             // SrhStore
             // 
@@ -542,7 +542,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             SrhAccount.TextEditorWidth = 155;
             SrhAccount.Value = "";
             SrhAccount.Word = StringTable.StringTable.GetString2(12554);
-            SrhAccount.ValueChanged += SrhAccount_ValueChanged;
+            SrhAccount.ValueChanged += OnCustomerChanged;
             // 
             // SrhNumber
             // 
@@ -777,7 +777,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             BtnAction.TabIndex = 37;
             BtnAction.Text = StringTable.StringTable.GetString2(165392);
             BtnAction.Word = StringTable.StringTable.GetString2(165392);
-            BtnAction.Click += BtnAction_Click;
+            BtnAction.Click += OnRibbonCommand;
             // 
             // BtnBrowseImage
             // 
@@ -880,8 +880,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             NmbDiscount.Value = "";
             NmbDiscount.Visible = false;
             NmbDiscount.Word = "";
-            NmbDiscount.Leave += CalcBillTotal;
-            NmbDiscount.KeyDown += NmbDiscount_KeyDown;
+            NmbDiscount.Leave += OnGridRecalc;
+            NmbDiscount.KeyDown += OnGridKeyUp;
             // 
             // LblDiscount
             // 
@@ -1071,16 +1071,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             PaymentControl = EditPayments;
             Text = StringTable.StringTable.GetString2(166362);
             TypeField = StringTable.StringTable.GetString2(13880);
-            Load += FrmBillOLD_Load;
-            DataInsertSuccessfuly += CardForm_DataInsertSuccessfuly;
-            Shown += FrmBillOLD_Shown;
-            RecordShown += CardForm_RecordShown;
-            DataDeleted += CardForm_DataDeleted;
-            DataUpdatedSuccessfuly += CardForm_DataUpdatedSuccessfuly;
-            BeforeDataUpdate += CardForm_BeforeDataUpdate;
-            DataRecordNew += CardForm_DataRecordNew;
-            BeforeDataInsert += CardForm_BeforeDataInsert;
-            FormLoaded += CardForm_FormLoaded;
+            Load += OnFormLoad;
+            DataInsertSuccessfuly += OnAfterInsert;
+            Shown += OnFormShown;
+            RecordShown += OnRecordLoaded;
+            DataDeleted += OnExecuteGuide;
+            DataUpdatedSuccessfuly += OnAfterUpdate;
+            BeforeDataUpdate += OnSaveValidating;
+            DataRecordNew += OnBeforeNew;
+            BeforeDataInsert += OnPaymentsValidating;
+            FormLoaded += SetCurrencies;
             Controls.SetChildIndex(obdavoPanel1, 0);
             obdavoPanel1.ResumeLayout(false);
             obdavoPanel1.PerformLayout();

@@ -46,17 +46,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.MySec.KeyTip = StringTable.StringTable.GetString2(49756);
             this.MySec.Location = new System.Drawing.Point(378, 39);
             this.MySec.Size = new System.Drawing.Size(166, 21);
-            this.MySec.txtWidth = 78;
+            this.MySec.TextEditorWidth = 78;
             // 
-            // BtnPrint
+            // addButton
             // 
-            this.BtnPrint.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.BtnPrint.Location = new System.Drawing.Point(365, 454);
-            this.BtnPrint.Size = new System.Drawing.Size(187, 32);
-            this.BtnPrint.LargeImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
+            this.addButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.addButton.Location = new System.Drawing.Point(365, 454);
+            this.addButton.Size = new System.Drawing.Size(187, 32);
+            this.addButton.LargeImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
             new Elegant.Ui.ControlImage(StringTable.StringTable.GetString2(6034), ((System.Drawing.Image)(Dalratra.Properties.Resources.BTPrint)))});
-            this.BtnPrint.StartLocation = new System.Drawing.Point(365, 454);
-            this.BtnPrint.Visible = true;
+            this.addButton.StartLocation = new System.Drawing.Point(365, 454);
+            this.addButton.Visible = true;
             // 
             // obdavoPanel1
             // 
@@ -97,7 +97,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.obdavoPanel1.Controls.SetChildIndex(this.SrhCurrency, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.NmbRate, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.EdDate, 0);
-            this.obdavoPanel1.Controls.SetChildIndex(this.BtnPrint, 0);
+            this.obdavoPanel1.Controls.SetChildIndex(this.addButton, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.SrhAgent, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.CmbPayTerm, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.SplitContainer, 0);
@@ -134,7 +134,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.EdDate.SaveInField = StringTable.StringTable.GetString2(13190);
             this.EdDate.Size = new System.Drawing.Size(211, 21);
             this.EdDate.TabIndex = 21;
-            this.EdDate.txtWidth = 81;
+            this.EdDate.TextEditorWidth = 81;
             this.EdDate.UseDefaultDate = false;
             this.EdDate.Value = new System.DateTime(2011, 3, 14, 17, 16, 10, 120);
             this.EdDate.Word = StringTable.StringTable.GetString2(31268);
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NmbRate.CaptionLenght = 18;
             this.NmbRate.CaptionWidth = 125;
             this.NmbRate.ClearOnNew = false;
-            this.NmbRate.Formatetype = Elegant.Ui.Inherits.IFormatetype.Rate;
+            this.NmbRate.Formatetype = IFormatetype.Rate;
             this.NmbRate.Id = StringTable.StringTable.GetString2(461802);
             this.NmbRate.IsNeeded = true;
             this.NmbRate.IsUnique = false;
@@ -164,7 +164,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NmbRate.Size = new System.Drawing.Size(175, 21);
             this.NmbRate.TabIndex = 20;
             this.NmbRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbRate.txtWidth = 106;
+            this.NmbRate.TextEditorWidth = 106;
             this.NmbRate.Value = "";
             this.NmbRate.Word = StringTable.StringTable.GetString2(31012);
             // 
@@ -188,7 +188,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.SrhCurrency.SearchSource = StringTable.StringTable.GetString2(180188);
             this.SrhCurrency.Size = new System.Drawing.Size(185, 21);
             this.SrhCurrency.TabIndex = 19;
-            this.SrhCurrency.txtWidth = 116;
+            this.SrhCurrency.TextEditorWidth = 116;
             this.SrhCurrency.Value = "";
             this.SrhCurrency.Word = StringTable.StringTable.GetString2(30860);
             // 
@@ -210,7 +210,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.TxtNotes.SaveInField = StringTable.StringTable.GetString2(13206);
             this.TxtNotes.Size = new System.Drawing.Size(713, 21);
             this.TxtNotes.TabIndex = 18;
-            this.TxtNotes.txtWidth = 518;
+            this.TxtNotes.TextEditorWidth = 518;
             this.TxtNotes.Value = "";
             this.TxtNotes.Word = StringTable.StringTable.GetString2(13206);
             // 
@@ -229,7 +229,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.InDate.SaveInField = StringTable.StringTable.GetString2(31634);
             this.InDate.Size = new System.Drawing.Size(228, 21);
             this.InDate.TabIndex = 17;
-            this.InDate.txtWidth = 116;
+            this.InDate.TextEditorWidth = 116;
             this.InDate.UseDefaultDate = false;
             this.InDate.Value = new System.DateTime(2011, 3, 14, 17, 16, 10, 120);
             this.InDate.Word = StringTable.StringTable.GetString2(31606);
@@ -241,7 +241,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NmbSerial.CaptionLenght = 18;
             this.NmbSerial.CaptionWidth = 125;
             this.NmbSerial.ClearOnNew = false;
-            this.NmbSerial.Formatetype = Elegant.Ui.Inherits.IFormatetype.Custom;
+            this.NmbSerial.Formatetype = IFormatetype.Custom;
             this.NmbSerial.Id = StringTable.StringTable.GetString2(462106);
             this.NmbSerial.IsNeeded = false;
             this.NmbSerial.IsUnique = false;
@@ -258,7 +258,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NmbSerial.Size = new System.Drawing.Size(246, 21);
             this.NmbSerial.TabIndex = 16;
             this.NmbSerial.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbSerial.txtWidth = 147;
+            this.NmbSerial.TextEditorWidth = 147;
             this.NmbSerial.Value = "";
             this.NmbSerial.Word = StringTable.StringTable.GetString2(31426);
             // 
@@ -284,10 +284,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.SrhAgent.SearchSource = StringTable.StringTable.GetString2(145828);
             this.SrhAgent.Size = new System.Drawing.Size(289, 21);
             this.SrhAgent.TabIndex = 23;
-            this.SrhAgent.txtWidth = 190;
+            this.SrhAgent.TextEditorWidth = 190;
             this.SrhAgent.Value = "";
             this.SrhAgent.Word = StringTable.StringTable.GetString2(216532);
-            this.SrhAgent.ValueChanged += new System.EventHandler(this.SrhAgent_ValueChanged);
+            this.SrhAgent.ValueChanged += new System.EventHandler(this.OnCustomerChanged);
             // 
             // CmbPayTerm
             // 
@@ -310,12 +310,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.CmbPayTerm.Sorted = false;
             this.CmbPayTerm.TabIndex = 24;
             this.CmbPayTerm.TermValueMember = StringTable.StringTable.GetString2(24382);
-            this.CmbPayTerm.txtWidth = 116;
+            this.CmbPayTerm.TextEditorWidth = 116;
             this.CmbPayTerm.ValueMember = StringTable.StringTable.GetString2(5704);
             this.CmbPayTerm.ValueText = "";
             this.CmbPayTerm.ValueType = Dalratra.Controls.EnterData.ComboValueType.ValueMember;
             this.CmbPayTerm.Word = StringTable.StringTable.GetString2(32830);
-            this.CmbPayTerm.SelectedIndexChanged += new System.EventHandler(this.CmbPayTerm_SelectedIndexChanged);
+            this.CmbPayTerm.SelectedIndexChanged += new System.EventHandler(this.OnPayTermChanged);
             // 
             // SplitContainer
             // 
@@ -377,7 +377,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.BillGrid.TreeLines.Color = System.Drawing.Color.MidnightBlue;
             this.BillGrid.UseUltraColors = true;
             this.BillGrid.Word = StringTable.StringTable.GetString2(30750);
-            this.BillGrid.AfterCommitEdit += new TenTec.Windows.iGridLib.iGAfterCommitEditEventHandler(this.BillGrid_AfterCommitEdit);
+            this.BillGrid.AfterCommitEdit += new TenTec.Windows.iGridLib.iGAfterCommitEditEventHandler(this.OnItemCellCommitted);
             // 
             // LowerGrid
             // 
@@ -413,7 +413,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.LowerGrid.TreeLines.Color = System.Drawing.Color.MidnightBlue;
             this.LowerGrid.UseUltraColors = true;
             this.LowerGrid.Word = StringTable.StringTable.GetString2(163438);
-            this.LowerGrid.AfterCommitEdit += new TenTec.Windows.iGridLib.iGAfterCommitEditEventHandler(this.LowerGrid_AfterCommitEdit);
+            this.LowerGrid.AfterCommitEdit += new TenTec.Windows.iGridLib.iGAfterCommitEditEventHandler(this.OnCurrencyCellCommitted);
             // 
             // StoreSearch
             // 
@@ -435,7 +435,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.StoreSearch.SearchSource = StringTable.StringTable.GetString2(183194);
             this.StoreSearch.Size = new System.Drawing.Size(289, 21);
             this.StoreSearch.TabIndex = 26;
-            this.StoreSearch.txtWidth = 172;
+            this.StoreSearch.TextEditorWidth = 172;
             this.StoreSearch.Value = "";
             this.StoreSearch.Word = StringTable.StringTable.GetString2(31742);
             // 
@@ -459,10 +459,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.SrhAccount.SearchSource = StringTable.StringTable.GetString2(183438);
             this.SrhAccount.Size = new System.Drawing.Size(289, 21);
             this.SrhAccount.TabIndex = 27;
-            this.SrhAccount.txtWidth = 172;
+            this.SrhAccount.TextEditorWidth = 172;
             this.SrhAccount.Value = "";
             this.SrhAccount.Word = StringTable.StringTable.GetString2(12554);
-            this.SrhAccount.ValueChanged += new System.EventHandler(this.SrhAccount_ValueChanged);
+            this.SrhAccount.ValueChanged += new System.EventHandler(this.OnAccountChanged);
             // 
             // BillSearch
             // 
@@ -483,7 +483,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.BillSearch.SearchSource = StringTable.StringTable.GetString2(78700);
             this.BillSearch.Size = new System.Drawing.Size(179, 21);
             this.BillSearch.TabIndex = 28;
-            this.BillSearch.txtWidth = 62;
+            this.BillSearch.TextEditorWidth = 62;
             this.BillSearch.Value = "";
             this.BillSearch.Visible = false;
             this.BillSearch.Word = StringTable.StringTable.GetString2(58806);
@@ -504,7 +504,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             // 
             this.NvTotal.AllowPart = true;
             this.NvTotal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.NvTotal.Formatetype = Elegant.Ui.Inherits.IFormatetype.Ammount;
+            this.NvTotal.Formatetype = IFormatetype.Ammount;
             this.NvTotal.Id = StringTable.StringTable.GetString2(462638);
             this.NvTotal.Location = new System.Drawing.Point(16, 494);
             this.NvTotal.MaximumSize = new System.Drawing.Size(165, 21);
@@ -522,13 +522,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NvTotal.TabIndex = 33;
             this.NvTotal.Text = StringTable.StringTable.GetString2(30906);
             this.NvTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.NvTotal.txtWidth = 159;
+            this.NvTotal.TextEditorWidth = 159;
             // 
             // NvCost
             // 
             this.NvCost.AllowPart = true;
             this.NvCost.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.NvCost.Formatetype = Elegant.Ui.Inherits.IFormatetype.Ammount;
+            this.NvCost.Formatetype = IFormatetype.Ammount;
             this.NvCost.Id = StringTable.StringTable.GetString2(462714);
             this.NvCost.Location = new System.Drawing.Point(16, 449);
             this.NvCost.MaximumSize = new System.Drawing.Size(165, 21);
@@ -546,13 +546,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NvCost.TabIndex = 29;
             this.NvCost.Text = StringTable.StringTable.GetString2(30906);
             this.NvCost.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.NvCost.txtWidth = 159;
+            this.NvCost.TextEditorWidth = 159;
             // 
             // NvEquivalent
             // 
             this.NvEquivalent.AllowPart = true;
             this.NvEquivalent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.NvEquivalent.Formatetype = Elegant.Ui.Inherits.IFormatetype.Ammount;
+            this.NvEquivalent.Formatetype = IFormatetype.Ammount;
             this.NvEquivalent.Id = StringTable.StringTable.GetString2(462790);
             this.NvEquivalent.Location = new System.Drawing.Point(196, 449);
             this.NvEquivalent.MaximumSize = new System.Drawing.Size(165, 21);
@@ -570,7 +570,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NvEquivalent.TabIndex = 31;
             this.NvEquivalent.Text = StringTable.StringTable.GetString2(30906);
             this.NvEquivalent.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.NvEquivalent.txtWidth = 159;
+            this.NvEquivalent.TextEditorWidth = 159;
             // 
             // LblEquivalent
             // 
@@ -604,7 +604,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NmbDiscount.CaptionLenght = 18;
             this.NmbDiscount.CaptionWidth = 125;
             this.NmbDiscount.ClearOnNew = true;
-            this.NmbDiscount.Formatetype = Elegant.Ui.Inherits.IFormatetype.Ammount;
+            this.NmbDiscount.Formatetype = IFormatetype.Ammount;
             this.NmbDiscount.Id = StringTable.StringTable.GetString2(463018);
             this.NmbDiscount.IsNeeded = false;
             this.NmbDiscount.IsUnique = false;
@@ -620,7 +620,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NmbDiscount.Size = new System.Drawing.Size(245, 21);
             this.NmbDiscount.TabIndex = 35;
             this.NmbDiscount.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.NmbDiscount.txtWidth = 239;
+            this.NmbDiscount.TextEditorWidth = 239;
             this.NmbDiscount.Value = "";
             this.NmbDiscount.Visible = false;
             this.NmbDiscount.Word = StringTable.StringTable.GetString2(71766);
@@ -645,7 +645,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             // 
             this.NvSummation.AllowPart = true;
             this.NvSummation.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.NvSummation.Formatetype = Elegant.Ui.Inherits.IFormatetype.Ammount;
+            this.NvSummation.Formatetype = IFormatetype.Ammount;
             this.NvSummation.Id = StringTable.StringTable.GetString2(463170);
             this.NvSummation.Location = new System.Drawing.Point(196, 494);
             this.NvSummation.MaximumSize = new System.Drawing.Size(165, 21);
@@ -663,7 +663,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.NvSummation.TabIndex = 31;
             this.NvSummation.Text = StringTable.StringTable.GetString2(30906);
             this.NvSummation.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.NvSummation.txtWidth = 159;
+            this.NvSummation.TextEditorWidth = 159;
             // 
             // LblSummation
             // 
@@ -691,7 +691,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.BtnExecute.TabIndex = 37;
             this.BtnExecute.Text = StringTable.StringTable.GetString2(123606);
             this.BtnExecute.Word = StringTable.StringTable.GetString2(165392);
-            this.BtnExecute.Click += new System.EventHandler(this.BtnExecute_Click);
+            this.BtnExecute.Click += new System.EventHandler(this.RunGuide);
             // 
             // BtnBrowseImage
             // 
@@ -735,7 +735,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.EditRent.Text = StringTable.StringTable.GetString2(445958);
             this.EditRent.TotalControl = this.NvTotal;
             this.EditRent.Word = StringTable.StringTable.GetString2(31902);
-            this.EditRent.Click += new System.EventHandler(this.EditRent_Click);
+            this.EditRent.Click += new System.EventHandler(this.UpdateReturnDate);
             // 
             // EdReturnDate
             // 
@@ -753,7 +753,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             this.EdReturnDate.SaveInField = StringTable.StringTable.GetString2(438420);
             this.EdReturnDate.Size = new System.Drawing.Size(211, 21);
             this.EdReturnDate.TabIndex = 17;
-            this.EdReturnDate.txtWidth = 99;
+            this.EdReturnDate.TextEditorWidth = 99;
             this.EdReturnDate.UseDefaultDate = false;
             this.EdReturnDate.Value = new System.DateTime(2011, 3, 14, 17, 16, 10, 120);
             this.EdReturnDate.Word = StringTable.StringTable.GetString2(463654);
@@ -762,25 +762,25 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Card_SecurityType = Dalratra.Controls.Inherits.CardSecurityType.Bill;
+            this.Card_SecurityType = CardSecurityType.Bill;
             this.CardCurrency = this.SrhCurrency;
             this.CardCurrencyRate = this.NmbRate;
             this.ClientSize = new System.Drawing.Size(911, 528);
             this.MyDataSource = StringTable.StringTable.GetString2(36930);
-            this.MySecurityType = Dalratra.Controls.Inherits.SecurityType.ByLevel;
+            this.MySecurityType = SecurityType.ByLevel;
             this.MyTabModuleTitle = StringTable.StringTable.GetString2(463680);
             this.PaymentControl = this.EditRent;
             this.Text = StringTable.StringTable.GetString2(166362);
             this.TypeField = StringTable.StringTable.GetString2(13880);
-            this.Load += new System.EventHandler(this.FrmBorrowBillOLD_Load);
-            this.DataInsertSuccessfuly += new System.EventHandler(this.FrmBorrowBillOLD_DataInsertSuccessfuly);
-            this.Shown += new System.EventHandler(this.FrmBorrowBillOLD_Shown);
-            this.RecordShown += new System.EventHandler(this.FrmBorrowBillOLD_RecordShown);
-            this.DataDeleted += new System.EventHandler(this.FrmBorrowBillOLD_DataDeleted);
-            this.DataUpdatedSuccessfuly += new System.EventHandler(this.FrmBorrowBillOLD_DataUpdatedSuccessfuly);
-            this.BeforeDataUpdate += new System.ComponentModel.CancelEventHandler(this.FrmBorrowBillOLD_BeforeDataUpdate);
-            this.DataRecordNew += new System.ComponentModel.CancelEventHandler(this.FrmBorrowBillOLD_DataRecordNew);
-            this.BeforeDataInsert += new System.ComponentModel.CancelEventHandler(this.FrmBorrowBillOLD_BeforeDataInsert);
+            this.Load += new System.EventHandler(this.OnActivated);
+            this.DataInsertSuccessfuly += new System.EventHandler(this.ValidateAndSaveBill);
+            this.Shown += new System.EventHandler(this.OnFormEnter);
+            this.RecordShown += new System.EventHandler(this.RecalculateTotals);
+            this.DataDeleted += new System.EventHandler(this.RunGuideCommand);
+            this.DataUpdatedSuccessfuly += new System.EventHandler(this.ValidateBill);
+            this.BeforeDataUpdate += new System.ComponentModel.CancelEventHandler(this.ValidateBeforeSave);
+            this.DataRecordNew += new System.ComponentModel.CancelEventHandler(this.ResetForm);
+            this.BeforeDataInsert += new System.ComponentModel.CancelEventHandler(this.ValidateBeforeClose);
             this.FormLoaded += new System.EventHandler(this.OnFormLoad);
             this.Controls.SetChildIndex(this.obdavoPanel1, 0);
             this.obdavoPanel1.ResumeLayout(false);

@@ -10,8 +10,6 @@ using Dalratra.Forms;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Font = System.Drawing.Font;
 using Control = System.Windows.Forms.Control;
-using MessageBox = Dalratra.Classes.MessageBox;
-using MessageBoxButtons = Dalratra.Classes.MessageBoxButtons;
 using InputSpyKeyEventArgs = Elegant.Ui.InputSpyKeyEventArgs;
 using Dalratra.Forms.InheritsDalratra;
 

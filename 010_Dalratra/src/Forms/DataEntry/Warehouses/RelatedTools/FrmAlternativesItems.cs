@@ -144,7 +144,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // Search_alter
             // 
             this.Search_alter.ClearOnNew = true;
-            this.Search_alter.CostomFilter = EnterData.CustomSecurityFilter.NeedToSet;
+            this.Search_alter.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.Search_alter.DefaultValue = "";
             this.Search_alter.FieldTitle = "ITEM";
             this.Search_alter.IsNeeded = false;
