@@ -25,13 +25,13 @@ namespace Dalratra.Forms.DataEntry.Cheques
             {
                 string str = "";
                 if (ProgramLanguage.IsSecondLang)
-                    str = Convert.ToDouble(NmbCheque.Number) + ", ,"
+                    str = Convert.ToDouble(numericControl3.Number) + ", ,"
                     + Convert.ToDouble(NmbValue.Number) + ",,"
                     + DatabaseValues.AccountName(SrhAccount.Value) + "\r\n"
                     + ",," + DatabaseValues.AccountName(SrhCntrAccount.Value) + ",,"
                     + TxBnkName.Text;
                 else
-                    str = Convert.ToDouble(NmbCheque.Number) + ",,"
+                    str = Convert.ToDouble(numericControl3.Number) + ",,"
                     + Convert.ToDouble(NmbValue.Number) + ", , "
                     + DatabaseValues.AccountName(SrhAccount.Value) + "\r\n"
                     + ",,, " + DatabaseValues.AccountName(SrhCntrAccount.Value) + ",,"

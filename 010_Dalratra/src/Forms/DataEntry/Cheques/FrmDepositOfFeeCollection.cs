@@ -47,7 +47,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             {
                 narration = string.Concat(new string[] {
                     "", TxBnkName.Text,
-                    "", NmbChequeNo.Number.ToString(),
+                    "", numericControl3.Number.ToString(),
                     "", NmbValue.Number.ToString(),
                     "", DatabaseValues.AccountName(SrhAccount.Value),
                     "" });
@@ -56,7 +56,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             {
                 narration = string.Concat(new string[] {
                     "", TxBnkName.Text,
-                    "", NmbChequeNo.Number.ToString(),
+                    "", numericControl3.Number.ToString(),
                     "", NmbValue.Number.ToString(),
                     "", DatabaseValues.AccountName(SrhAccount.Value),
                     "" });

@@ -101,11 +101,11 @@ namespace Dalratra.Forms.DataEntry.Cheques {
             {
                 string s = "";
                 if (ProgramLanguage.IsSecondLang)
-                    s = "Mobalg bl " + NmbChequeNo.Number + " llvfa lsndwq " + NmbValue.Number +
+                    s = "Mobalg bl " + numericControl3.Number + " llvfa lsndwq " + NmbValue.Number +
                         " alsd " + DatabaseValues.AccountName(this.SrhAccount.Value) + " al " +
                         DatabaseValues.AccountName(this.SrhCntrAccount.Value);
                 else
-                    s = "A check no. " + NmbChequeNo.Number + " is wrttien for " + NmbValue.Number +
+                    s = "A check no. " + numericControl3.Number + " is wrttien for " + NmbValue.Number +
                         " in the name of the " + DatabaseValues.AccountName(this.SrhAccount.Value) +
                         " from the " + DatabaseValues.AccountName(this.SrhCntrAccount.Value);
 

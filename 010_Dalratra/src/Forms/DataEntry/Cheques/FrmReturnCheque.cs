@@ -42,11 +42,11 @@ namespace Dalratra.Forms.DataEntry.Cheques
                 string Narr = "";
                 if (ProgramLanguage.IsSecondLang)
                 {
-                    Narr = string.Concat(new string[] { "تم استرجاع الشيك ", NmbNumber.Number.ToString(), " الى حساب ", NmbValue.Number.ToString(), " خصم من حساب: ", DatabaseValues.AccountName(SrhAccount.Value), " الى حساب: ", DatabaseValues.AccountName(SrhCntrAccount.Value), " من بنك: ", TxBnkName.Text });
+                    Narr = string.Concat(new string[] { "تم استرجاع الشيك ", numericControl3.Number.ToString(), " الى حساب ", NmbValue.Number.ToString(), " خصم من حساب: ", DatabaseValues.AccountName(SrhAccount.Value), " الى حساب: ", DatabaseValues.AccountName(SrhCntrAccount.Value), " من بنك: ", TxBnkName.Text });
                 }
                 else
                 {
-                    Narr = string.Concat(new string[] { "Returned Check ", NmbNumber.Number.ToString(), " In Account: ", NmbValue.Number.ToString(), " Debited From Account: ", DatabaseValues.AccountName(SrhAccount.Value), " 2 Account: ", DatabaseValues.AccountName(SrhCntrAccount.Value), " From Bank: ", TxBnkName.Text });
+                    Narr = string.Concat(new string[] { "Returned Check ", numericControl3.Number.ToString(), " In Account: ", NmbValue.Number.ToString(), " Debited From Account: ", DatabaseValues.AccountName(SrhAccount.Value), " 2 Account: ", DatabaseValues.AccountName(SrhCntrAccount.Value), " From Bank: ", TxBnkName.Text });
                 }
                 sender.Text = Narr;
             }

@@ -119,11 +119,11 @@ namespace Dalratra.Forms.DataEntry.Cheques
                 string vals = "";
                 if (Dalratra.Classes.ProgramLanguage.IsSecondLang)
                 {
-                    vals = ("تسليم شيك " + (NmbNumber.Number + ("\r\nالمبلغ " + (NmbValue.Number + ("\r\nتخصم من حساب " + (Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value) + ("\r\nلحساب" + Dalratra.Classes.DatabaseValues.AccountName(SrhCntrAccount.Value))))))));
+                    vals = ("تسليم شيك " + (numericControl3.Number + ("\r\nالمبلغ " + (NmbValue.Number + ("\r\nتخصم من حساب " + (Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value) + ("\r\nلحساب" + Dalratra.Classes.DatabaseValues.AccountName(SrhCntrAccount.Value))))))));
                 }
                 else
                 {
-                    vals = ("Return Cheque " + (NmbNumber.Number + ("\r\nAmount " + (NmbValue.Number + ("\r\nFrom Account " + (Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value) + ("\r\nFor Account " + Dalratra.Classes.DatabaseValues.AccountName(SrhCntrAccount.Value))))))));
+                    vals = ("Return Cheque " + (numericControl3.Number + ("\r\nAmount " + (NmbValue.Number + ("\r\nFrom Account " + (Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value) + ("\r\nFor Account " + Dalratra.Classes.DatabaseValues.AccountName(SrhCntrAccount.Value))))))));
                 }
                 c.Text = vals;
             }

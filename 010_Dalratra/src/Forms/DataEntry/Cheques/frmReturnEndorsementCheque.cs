@@ -44,11 +44,11 @@ namespace Dalratra.Forms.DataEntry.Cheques
 				// come from the looked-up texts.
 				if(ProgramLanguage.IsSecondLang)
 				{
-					MyNote = string.Concat(new string[]{ProgramLanguage.GetText((int)ExtraWords.etendorsementacceptedfrom), ((double)NmbNumber.Number).ToString(), ProgramLanguage.GetText((int)ExtraWords.amountofmoney), ((double)NmbValue.Number).ToString(), ProgramLanguage.GetText((int)ExtraWords.extractfromaccount), DatabaseValues.AccountName(SrhAccount.Value), ProgramLanguage.GetText((int)ExtraWords.with), DatabaseValues.AccountName(SrhCntrAccount.Value), " ", this.TxBnkName.Text});
+					MyNote = string.Concat(new string[]{ProgramLanguage.GetText((int)ExtraWords.etendorsementacceptedfrom), ((double)numericControl3.Number).ToString(), ProgramLanguage.GetText((int)ExtraWords.amountofmoney), ((double)NmbValue.Number).ToString(), ProgramLanguage.GetText((int)ExtraWords.extractfromaccount), DatabaseValues.AccountName(SrhAccount.Value), ProgramLanguage.GetText((int)ExtraWords.with), DatabaseValues.AccountName(SrhCntrAccount.Value), " ", this.TxBnkName.Text});
 				}
 				else
 				{
-					MyNote = string.Concat(new string[]{ProgramLanguage.GetText((int)ExtraWords.alegordeacceptedfrom), ((double)NmbNumber.Number).ToString(), ProgramLanguage.GetText((int)ExtraWords.summofmony), ((double)NmbValue.Number).ToString(), ProgramLanguage.GetText((int)ExtraWords.deductedfromthebankaccount), DatabaseValues.AccountName(SrhAccount.Value), ProgramLanguage.GetText((int)ExtraWords.with), DatabaseValues.AccountName(SrhCntrAccount.Value), " ", this.TxBnkName.Text});
+					MyNote = string.Concat(new string[]{ProgramLanguage.GetText((int)ExtraWords.alegordeacceptedfrom), ((double)numericControl3.Number).ToString(), ProgramLanguage.GetText((int)ExtraWords.summofmony), ((double)NmbValue.Number).ToString(), ProgramLanguage.GetText((int)ExtraWords.deductedfromthebankaccount), DatabaseValues.AccountName(SrhAccount.Value), ProgramLanguage.GetText((int)ExtraWords.with), DatabaseValues.AccountName(SrhCntrAccount.Value), " ", this.TxBnkName.Text});
 				}
 				notes.Text=MyNote;
 			}
