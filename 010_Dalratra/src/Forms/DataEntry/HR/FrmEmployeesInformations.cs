@@ -90,7 +90,7 @@ namespace Dalratra.Forms.DataEntry.HR
             TbConsts.Controls.SetChildIndex(lblSection, 0);
             TbConsts.Controls.SetChildIndex(srchCharacteristic, 0);
             TbConsts.Controls.SetChildIndex(lblCharacteristic, 0);
-            Tv.Size = new System.Drawing.Size(868, 499);
+            PrintView.Size = new System.Drawing.Size(868, 499);
             
             // TbMoreOptions
             
@@ -118,8 +118,8 @@ namespace Dalratra.Forms.DataEntry.HR
             TbMoreOptions.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(((System.Int32)(((System.Byte)(248)))), ((System.Int32)(((System.Byte)(248)))), ((System.Int32)(((System.Byte)(248)))), ((System.Int32)(((System.Byte)(255)))));
             TbMoreOptions.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(((System.Int32)(((System.Byte)(252)))), ((System.Int32)(((System.Byte)(252)))), ((System.Int32)(((System.Byte)(252)))), ((System.Int32)(((System.Byte)(255)))));
             TbMoreOptions.CustomColors.InnerBorderColor = System.Drawing.Color.FromArgb(((System.Int32)(((System.Byte)(249)))), ((System.Int32)(((System.Byte)(249)))), ((System.Int32)(((System.Byte)(249)))), ((System.Int32)(((System.Byte)(255)))));
-            GBx.Location = new System.Drawing.Point(0, 154);
-            GBx.Size = new System.Drawing.Size(852, 626);
+            OptionsGroup.Location = new System.Drawing.Point(0, 154);
+            OptionsGroup.Size = new System.Drawing.Size(852, 626);
             
             // TbConditions
             
@@ -256,7 +256,7 @@ namespace Dalratra.Forms.DataEntry.HR
             FormReady += new System.EventHandler(FrmEmployeesInformations_FormReady);
             ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(FrmEmployeesInformations_ReportWillBeLoad);
             Controls.SetChildIndex(GrpCustomize, 0);
-            Controls.SetChildIndex(GBx, 0);
+            Controls.SetChildIndex(OptionsGroup, 0);
             TbConsts.ResumeLayout(false);
             TbConsts.PerformLayout();
             TbReport.ResumeLayout();
@@ -279,8 +279,8 @@ namespace Dalratra.Forms.DataEntry.HR
             {
                 List<TowStringsValue> values = new List<TowStringsValue>();
                 values.Add(new TowStringsValue("member", "F_94578696"));
-                values.Add(new TowStringsValue("date", DateSource.DateValue.ToString()));
-                values.Add(new TowStringsValue("closedate", AltDateHolder.DateValue.ToString()));
+                values.Add(new TowStringsValue("date", FromDate2.DateValue.ToString()));
+                values.Add(new TowStringsValue("closedate", ClosingDate.DateValue.ToString()));
                 return values;
             }
         }
@@ -311,12 +311,12 @@ namespace Dalratra.Forms.DataEntry.HR
 
         private void AddEmployeeRow()
         {
-            iGRow row = ReportGrid2.Details.Rows.Add();
+            iGRow row = ReportGrid.Details.Rows.Add();
             TBReader employeeReader = Dalratra.Classes.Functions.GetTBReader(
                 string.Concat("EMPLOYEES", employeesReader.GetString("ID"), "ID,NAME"),
                 DataAccessingType.Data);
 
-            foreach (iGCol column in ReportGrid2.Details.Cols)
+            foreach (iGCol column in ReportGrid.Details.Cols)
             {
                 if (column.Key.ToUpper() == "ID" || column.Key.ToUpper() == "NAME") continue;
                 else if (ic.IsGuid(column.Key))
@@ -344,7 +344,7 @@ namespace Dalratra.Forms.DataEntry.HR
 
             if (ChkFields["F_100094060"])
             {
-                int attendanceDate = (int)AltDateHolder.DateValue;
+                int attendanceDate = (int)ClosingDate.DateValue;
                 if (attendanceDate < 5) attendanceDate = (int)ic.GetDateValue(ic.Today());
 
                 string attendanceStatement = HRStaticsTools.GeneralAttendanceStatement(attendanceDate, attendanceDate, null,
@@ -370,8 +370,8 @@ namespace Dalratra.Forms.DataEntry.HR
                     {
                         string itemQuery = ReportsTools.GetEmpQry(itemsReader.GetString("ID")
                             , employeesReader.GetString("ID"),
-                            (int)DateSource.DateValue
-                            , (int)AltDateHolder.DateValue
+                            (int)FromDate2.DateValue
+                            , (int)ClosingDate.DateValue
                             , null
                             );
                         itemValue = Dalratra.Classes.Functions.GetObject(itemQuery,
@@ -389,7 +389,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private void SetExtraValue(string key, string nameKey
             , iGRow row, object value, ValueType valueType)
         {
-            if (!ReportGrid2.Details.Cols.KeyExists(key))
+            if (!ReportGrid.Details.Cols.KeyExists(key))
             {
                 string caption = Dalratra.Classes.Functions.GetString(
                     string.Concat("pr_name_cur", nameKey, "id,name"), DataAccessingType.Data
@@ -461,7 +461,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 }
             }
 
-            ChoiceAdder.AddChoice("F_100094060", "Attendance", false);
+            CheckBoxes.AddChoice("F_100094060", "Attendance", false);
 
             Db4NcrIsdc("member", "HumanCondition");
             Db4NcrIsdc("date", "DateSelector");

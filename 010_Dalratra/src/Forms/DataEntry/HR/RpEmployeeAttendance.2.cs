@@ -21,17 +21,17 @@ namespace Dalratra.Forms.DataEntry.HR
 			ListViewItem item = AddField(name, caption, flag, syntax);
 			item.Text = item.Text + suffix;
 			// The column tag gets the same suffix as the list item text, so both stay matched.
-			ReportGrid2.Details.Columns[name].Tag = Functions.CString(ReportGrid2.Details.Columns[name].Tag) + suffix;
+			ReportGrid.Details.Columns[name].Tag = Functions.CString(ReportGrid.Details.Columns[name].Tag) + suffix;
 		}
 
 		private void OnExpanderStateChanged(object sender, XPanderStateChangeEventArgs e)
 		{
-			XtrSearchData searchControl = CurrencyOption;
-			Elegant.Ui.Button searchButton = CurrencyOption.mBt;
+			XtrSearchData searchControl = CurrencySearch2;
+			Elegant.Ui.Button searchButton = CurrencySearch2.mBt;
 			bool visible;
 			// The exchange rate option and both parts of the currency search are always hidden
 			// together.
-			ExchangeRateOption.Visible = visible = false;
+			AmountField.Visible = visible = false;
 			searchButton.Visible = visible;
 			searchControl.Visible = visible;
 		}
@@ -39,7 +39,7 @@ namespace Dalratra.Forms.DataEntry.HR
 		private void OnExpandedLoad(object sender, System.EventArgs e)
 		{
 			FormatReport();
-			ReportGrid2.Footer.Height = 100;
+			ReportGrid.Footer.Height = 100;
 			ExpanderPanel.IsExpand = true;
 		}
 
@@ -60,9 +60,9 @@ namespace Dalratra.Forms.DataEntry.HR
 			// Checking "Opcional" forces "Null" on; unchecking "Null" keeps it off, and other
 			// items are left alone.
 			if (string.Equals(e.Item.Text, "Opcional", StringComparison.Ordinal) && e.Item.Checked)
-				ChoiceAdder["Null"].Checked = true;
+				CheckBoxes["Null"].Checked = true;
 			else if (string.Equals(e.Item.Text, "Null", StringComparison.Ordinal) && !e.Item.Checked)
-				ChoiceAdder["Null"].Checked = false;
+				CheckBoxes["Null"].Checked = false;
 		}
 
 		void OpenRefinementCards(object sender, EventArgs e)

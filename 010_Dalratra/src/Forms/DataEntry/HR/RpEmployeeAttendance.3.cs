@@ -33,7 +33,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // DateCurrency falls back to the database default when the employee has none.
             // CurrencyOption shows the same fallback.
             DateCurrency=DatabaseValues.AgentDefaultCurrency(SrhEmployee.Value);
-            CurrencyOption.Value = Functions.IsEmpty(DateCurrency, DatabaseProperties.DefaultCurrency);
+            CurrencySearch2.Value = Functions.IsEmpty(DateCurrency, DatabaseProperties.DefaultCurrency);
             if(DateCurrency.NoText())
                 DateCurrency=DatabaseProperties.DefaultCurrency;
             HRStaticsTools.PrepareForCalcReport();
@@ -44,28 +44,28 @@ namespace Dalratra.Forms.DataEntry.HR
             MissingPoints.Items.Clear();
             // The first two footer rows are kept. Everything from index 2 on is rebuilt below,
             // which is why currentRow restarts at 2.
-            while (ReportGrid2.Footer.Rows.Count > 2)
-                ReportGrid2.Footer.Rows.RemoveAt(2);
+            while (ReportGrid.Footer.Rows.Count > 2)
+                ReportGrid.Footer.Rows.RemoveAt(2);
 
             DateTime date;
             // A zero DateValue prints the computed range start in the export header. FromDate and
             // ToDate both get the same +2 before CDate, so keep the two conversions matched.
-            if (DateSource.DateValue == 0)
+            if (FromDate2.DateValue == 0)
             {
                 date = Functions.CDate(FromDate + 2);
-                ExcelAddString(0, DateSource.SearchText + StringTable.StringTable.GetString2(129494) + date.ToString(DatabaseProperties.DateFormat));
+                ExcelAddString(0, FromDate2.SearchText + StringTable.StringTable.GetString2(129494) + date.ToString(DatabaseProperties.DateFormat));
             }
-            if (AltDateHolder.DateValue == 0)
+            if (ClosingDate.DateValue == 0)
             {
                 date = Functions.CDate(ToDate + 2);
-                ExcelAddString(0, AltDateHolder.SearchText + StringTable.StringTable.GetString2(129494) + date.ToString(DatabaseProperties.DateFormat));
+                ExcelAddString(0, ClosingDate.SearchText + StringTable.StringTable.GetString2(129494) + date.ToString(DatabaseProperties.DateFormat));
             }
             ExcelAddString(1, EmployeeCaption.Text + StringTable.StringTable.GetString2(129494) + SrhEmployee.Text);
             TBReader reader=Functions.ThreadGetTbReader(BuildCheckedAttendanceStatement());
             if (reader==null) return;
             // Rows are allocated up front so that reader.CurrentRowIndex addresses an existing
             // detail row on every Read.
-            ReportGrid2.Details.Rows.Count = reader.Count;
+            ReportGrid.Details.Rows.Count = reader.Count;
             // The detail count is taken before the totals loop appends rows. The footer line below
             // must show only the daily records.
             int count = reader.Count;
@@ -77,36 +77,36 @@ namespace Dalratra.Forms.DataEntry.HR
                 Color color = GetStatusColor(reader.GetInt(StringTable.StringTable.GetString2(141408)));
                 if (color != Color.White)
                     SetRowColor(reader.CurrentRowIndex, color);
-                ReportGrid2.Details.Rows[reader.CurrentRowIndex].Key = reader.GetString(StringTable.StringTable.GetString2(6330));
+                ReportGrid.Details.Rows[reader.CurrentRowIndex].Key = reader.GetString(StringTable.StringTable.GetString2(6330));
                 // The row Tag keeps the attendance type as an enum so later handlers can read it
                 // without going back to the reader.
-                ReportGrid2.Details.Rows[reader.CurrentRowIndex].Tag = (AttendanceType)Functions.CInt(reader[StringTable.StringTable.GetString2(141408)]);
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138472)].Value = reader[StringTable.StringTable.GetString2(31618)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138512)].Value = reader[StringTable.StringTable.GetString2(138512)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138548)].Value = reader[StringTable.StringTable.GetString2(138548)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138622)].Value = reader[StringTable.StringTable.GetString2(141440)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138668)].Value = reader[StringTable.StringTable.GetString2(141456)];
+                ReportGrid.Details.Rows[reader.CurrentRowIndex].Tag = (AttendanceType)Functions.CInt(reader[StringTable.StringTable.GetString2(141408)]);
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138472)].Value = reader[StringTable.StringTable.GetString2(31618)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138512)].Value = reader[StringTable.StringTable.GetString2(138512)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138548)].Value = reader[StringTable.StringTable.GetString2(138548)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138622)].Value = reader[StringTable.StringTable.GetString2(141440)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138668)].Value = reader[StringTable.StringTable.GetString2(141456)];
                 // Two grid columns take the same source field on purpose.
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138740)].Value = reader[StringTable.StringTable.GetString2(141456)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139172)].Value = reader[StringTable.StringTable.GetString2(139172)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139244)].Value = reader[StringTable.StringTable.GetString2(139244)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(141202)].Value = reader[StringTable.StringTable.GetString2(141202)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(141262)].Value = reader[StringTable.StringTable.GetString2(141262)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138786)].Value = reader[StringTable.StringTable.GetString2(138786)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138848)].Value = reader[StringTable.StringTable.GetString2(138848)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138740)].Value = reader[StringTable.StringTable.GetString2(141456)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139172)].Value = reader[StringTable.StringTable.GetString2(139172)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139244)].Value = reader[StringTable.StringTable.GetString2(139244)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(141202)].Value = reader[StringTable.StringTable.GetString2(141202)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(141262)].Value = reader[StringTable.StringTable.GetString2(141262)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138786)].Value = reader[StringTable.StringTable.GetString2(138786)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138848)].Value = reader[StringTable.StringTable.GetString2(138848)];
                 // A negative value in this field marks the row for UpdateTreeNode.
                 if (reader.GetInt(StringTable.StringTable.GetString2(141474)) < 0)
                     UpdateTreeNode(reader.CurrentRowIndex);
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138898)].Value = reader[StringTable.StringTable.GetString2(138898)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138960)].Value = reader[StringTable.StringTable.GetString2(138960)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139010)].Value = reader[StringTable.StringTable.GetString2(139010)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139068)].Value = reader[StringTable.StringTable.GetString2(139068)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139114)].Value = reader[StringTable.StringTable.GetString2(139114)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139316)].Value = reader[StringTable.StringTable.GetString2(139316)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139394)].Value = reader[StringTable.StringTable.GetString2(139394)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139444)].Value = reader[StringTable.StringTable.GetString2(139444)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139490)].Value = reader[StringTable.StringTable.GetString2(139490)];
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139534)].Value = reader[StringTable.StringTable.GetString2(139534)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138898)].Value = reader[StringTable.StringTable.GetString2(138898)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138960)].Value = reader[StringTable.StringTable.GetString2(138960)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139010)].Value = reader[StringTable.StringTable.GetString2(139010)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139068)].Value = reader[StringTable.StringTable.GetString2(139068)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139114)].Value = reader[StringTable.StringTable.GetString2(139114)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139316)].Value = reader[StringTable.StringTable.GetString2(139316)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139394)].Value = reader[StringTable.StringTable.GetString2(139394)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139444)].Value = reader[StringTable.StringTable.GetString2(139444)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139490)].Value = reader[StringTable.StringTable.GetString2(139490)];
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(139534)].Value = reader[StringTable.StringTable.GetString2(139534)];
 
                 // Five base column names, each with three slots. Slot 1 uses the bare name plus
                 // its suffix. Slots 2 and 3 append the formatted index to both names. For example,
@@ -123,8 +123,8 @@ namespace Dalratra.Forms.DataEntry.HR
                             s = s + i.ToString(StringTable.StringTable.GetString2(10162));
                             s2 = s2 + i.ToString(StringTable.StringTable.GetString2(10162));
                         }
-                        ReportGrid2.Details.Cells[reader.CurrentRowIndex, s].Value = reader[s];
-                        ReportGrid2.Details.Cells[reader.CurrentRowIndex, s2].Value = reader[s2];
+                        ReportGrid.Details.Cells[reader.CurrentRowIndex, s].Value = reader[s];
+                        ReportGrid.Details.Cells[reader.CurrentRowIndex, s2].Value = reader[s2];
                     }
                 }
                 // The completion text is appended to the description, and the row turns blue when
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.HR
                         break;
                 }
 
-                ReportGrid2.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138496)].Value = descr;
+                ReportGrid.Details.Cells[reader.CurrentRowIndex, StringTable.StringTable.GetString2(138496)].Value = descr;
                 int attendanceType = reader.GetInt(StringTable.StringTable.GetString2(141408));
                 // Increments the per-type counter. The footer later lists these counts, and it
                 // turns type 10 into deducted hours.
@@ -161,9 +161,9 @@ namespace Dalratra.Forms.DataEntry.HR
             double zeroFactor = 1;
             if (this[StringTable.StringTable.GetString2(140616)])
             {
-                ReportGrid2.FooterVisible = true;
-                ReportGrid2.Footer.GridLines.Mode = iGGridLinesMode.Both;
-                ReportGrid2.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
+                ReportGrid.FooterVisible = true;
+                ReportGrid.Footer.GridLines.Mode = iGGridLinesMode.Both;
+                ReportGrid.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
                 reader = Functions.GetTBReader(BuildAttendanceTotals(), DataAccessingType.ThreadedClassButInMain);
                 int RequestType = 0;
                 String RequestTerm = "";
@@ -175,7 +175,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 {
                     RequestType = reader.GetInt("att_Request");
                     RequestTerm = reader.GetString("att_Term");
-                    iGRow row = ReportGrid2.Details.Rows.Add();
+                    iGRow row = ReportGrid.Details.Rows.Add();
                     foreach (iGCell cell in row.Cells)
                         cell.BackColor = Color.LightGray;
                     if (lastDay.Number == 0)
@@ -237,23 +237,23 @@ namespace Dalratra.Forms.DataEntry.HR
                     // top of the overall totals added later.
                     if (countCB19ZeroIsZero)
                     {
-                        ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(141644), Functions.CString(row.Cells[StringTable.StringTable.GetString2(138786)].Value));
-                        ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(138928), Functions.CString(row.Cells[StringTable.StringTable.GetString2(138898)].Value));
-                        ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(138984), Functions.CString(row.Cells[StringTable.StringTable.GetString2(138960)].Value));
-                        ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(139038), Functions.CString(row.Cells[StringTable.StringTable.GetString2(139010)].Value));
-                        ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(139090), Functions.CString(row.Cells[StringTable.StringTable.GetString2(139068)].Value));
-                        ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(139142), Functions.CString(row.Cells[StringTable.StringTable.GetString2(139114)].Value));
+                        ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(141644), Functions.CString(row.Cells[StringTable.StringTable.GetString2(138786)].Value));
+                        ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(138928), Functions.CString(row.Cells[StringTable.StringTable.GetString2(138898)].Value));
+                        ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(138984), Functions.CString(row.Cells[StringTable.StringTable.GetString2(138960)].Value));
+                        ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(139038), Functions.CString(row.Cells[StringTable.StringTable.GetString2(139010)].Value));
+                        ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(139090), Functions.CString(row.Cells[StringTable.StringTable.GetString2(139068)].Value));
+                        ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(139142), Functions.CString(row.Cells[StringTable.StringTable.GetString2(139114)].Value));
                     }
                     // Proration applies only when the option is set and both date holders carry a
                     // value above 5. Example: a full range of 30 days and a report period of 15
                     // days gives zeroFactor = 0.5. The base of 1000 becomes 500, and then
                     // deduction and difference are added. Each row overwrites bondThreshold, so
                     // the last totals row wins.
-                    if (this[StringTable.StringTable.GetString2(140830)] && DateSource.DateValue > 5 && AltDateHolder.DateValue > 5)
+                    if (this[StringTable.StringTable.GetString2(140830)] && FromDate2.DateValue > 5 && ClosingDate.DateValue > 5)
                     {
                         double difference = reader.GetDouble(StringTable.StringTable.GetString2(141674)) - reader.GetDouble(StringTable.StringTable.GetString2(141734));
                         bondThreshold = reader.GetDouble(StringTable.StringTable.GetString2(141734));
-                        double fullDays = AltDateHolder.DateValue - DateSource.DateValue + 1;
+                        double fullDays = ClosingDate.DateValue - FromDate2.DateValue + 1;
                         double periodDays = (int)ToDate - FromDate + 1;
                         zeroFactor = periodDays / fullDays;
                         bondThreshold *= zeroFactor;
@@ -266,7 +266,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 // totals row up to the row just before this one.
                 if (lastDay.Bool)
                 {
-                    iGRow row = ReportGrid2.Details.Rows.Add();
+                    iGRow row = ReportGrid.Details.Rows.Add();
                     foreach (iGCell cell in row.Cells)
                         cell.BackColor = Color.LightGray;
                     row.Cells[StringTable.StringTable.GetString2(138472)].Value = Term(StringTable.StringTable.GetString2(141618)) + StringTable.StringTable.GetString2(15652) + Term(StringTable.StringTable.GetString2(12134)) + StringTable.StringTable.GetString2(15662);
@@ -288,34 +288,34 @@ namespace Dalratra.Forms.DataEntry.HR
                 double TotalDeduct = reader.Total(StringTable.StringTable.GetString2(140670));
                 // Normal monthly days get the same period ratio as bondThreshold, so both figures
                 // describe the same span.
-                if (this[StringTable.StringTable.GetString2(140830)] && DateSource.DateValue > 5 && AltDateHolder.DateValue > 5)
+                if (this[StringTable.StringTable.GetString2(140830)] && FromDate2.DateValue > 5 && ClosingDate.DateValue > 5)
                 {
-                    double fullDays = AltDateHolder.DateValue - DateSource.DateValue + 1;
+                    double fullDays = ClosingDate.DateValue - FromDate2.DateValue + 1;
                     double periodDays = (int)ToDate - FromDate + 1;
                     NormalMonthlyDays *= periodDays / fullDays;
                 }
                 if (NormalMonthlyDays > 0)
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(142064), NormalMonthlyDays.ToString(DatabaseProperties.ValuesFormat));
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(142064), NormalMonthlyDays.ToString(DatabaseProperties.ValuesFormat));
                 // RequestType comes from the last totals row. Type 2 reports request hours and a
                 // card value instead of the five hour totals.
                 if (RequestType == 2)
                 {
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(138816), FormatHourDate(currItem));
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(138816), FormatHourDate(currItem));
                     double requestHours = VetStr(currItem);
                     TBReader cardReader = Functions.GetTBReader(String.Concat(StringTable.StringTable.GetString2(142092), (RequestTerm ?? "").Replace("'", "''"), StringTable.StringTable.GetString2(142244), requestHours.ToString(StringTable.StringTable.GetString2(10162)), StringTable.StringTable.GetString2(8254)), DataAccessingType.ThreadedClassButInMain);
                     double cardValue = 0;
                     // If no administration card row matches, the card value footer shows 0.
                     if (cardReader.Read())
                         cardValue = HRStaticsTools.GetValueFromAdministrationCard(SrhEmployee.Value, cardReader);
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(142310), cardValue.ToString(DatabaseProperties.ValuesFormat));
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(142310), cardValue.ToString(DatabaseProperties.ValuesFormat));
                 }
                 else
                 {
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(138928), TotalTot.ToString(DatabaseProperties.ValuesFormat));
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(138984), TotalPlus.ToString(DatabaseProperties.ValuesFormat));
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(139038), TotalWorkingHours.ToString(DatabaseProperties.ValuesFormat));
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(139090), TotalLate.ToString(DatabaseProperties.ValuesFormat));
-                    ReportGrid2.AddFooterValue(StringTable.StringTable.GetString2(139142), TotalEarly.ToString(DatabaseProperties.ValuesFormat));
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(138928), TotalTot.ToString(DatabaseProperties.ValuesFormat));
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(138984), TotalPlus.ToString(DatabaseProperties.ValuesFormat));
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(139038), TotalWorkingHours.ToString(DatabaseProperties.ValuesFormat));
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(139090), TotalLate.ToString(DatabaseProperties.ValuesFormat));
+                    ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(139142), TotalEarly.ToString(DatabaseProperties.ValuesFormat));
                 }
                 // The footer layout restarts after the two preserved rows.
                 lineNumber = 0; currentRow = 2;
@@ -374,9 +374,9 @@ namespace Dalratra.Forms.DataEntry.HR
                     {
                         if (extraValue.Number != 0 ||  (this[StringTable.StringTable.GetString2(140766)]))
                         {
-                            AddFooterLine(extraValue.Value2, extraValue.Value1, extraValue.Number/ExchangeRateOption.Value);
+                            AddFooterLine(extraValue.Value2, extraValue.Value1, extraValue.Number/AmountField.Value);
                         }
-                        bondThreshold += extraValue.Number/ExchangeRateOption.Value;
+                        bondThreshold += extraValue.Number/AmountField.Value;
                     }
                 }
                 // Yearly refinements are added unchanged, without proration or currency
@@ -399,7 +399,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 AddFooterLine("", "Net salary  + ", bondThreshold);
                 AddExtraInfoRows(false, bondThreshold); }
             else
-                ReportGrid2.FooterVisible = false;
+                ReportGrid.FooterVisible = false;
         }
         #endregion
     }

@@ -23,7 +23,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // grid.
             for (int i = from; i <= max; i++)
             {
-                string text2 = ReportGrid2.Details.Cells[i, text].Text;
+                string text2 = ReportGrid.Details.Cells[i, text].Text;
                 if (!text2.NoText())
                 {
                     Times = text2.Split(':');
@@ -104,8 +104,8 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             // The footer keeps at least four rows, which is two title and value pairs, before any
             // cell is written.
-            while (ReportGrid2.Footer.Rows.Count < 4)
-                ReportGrid2.Footer.Rows.Add();
+            while (ReportGrid.Footer.Rows.Count < 4)
+                ReportGrid.Footer.Rows.Add();
         }
 
         private void AddFooterLine(string TitleE, string Title, double Value)
@@ -123,20 +123,20 @@ namespace Dalratra.Forms.DataEntry.HR
                 LDsFZ1othd.Items.Add(new StringAndDouble(TitleE, Value));
             // Once a row pair fills every footer column, writing wraps to column 0 of the next
             // pair and two more footer rows are added for the new title and value.
-            if (lmWFArfiOV >= ReportGrid2.Footer.Cols.Count)
+            if (lmWFArfiOV >= ReportGrid.Footer.Cols.Count)
             {
                 lmWFArfiOV = 0;
                 currentRow = currentRow + 2;
                 int C2;
-                C2 = ReportGrid2.Footer.Rows.Count; C2 = C2 + 2;
-                while (ReportGrid2.Footer.Rows.Count < C2)
-                    ReportGrid2.Footer.Rows.Add();
+                C2 = ReportGrid.Footer.Rows.Count; C2 = C2 + 2;
+                while (ReportGrid.Footer.Rows.Count < C2)
+                    ReportGrid.Footer.Rows.Add();
             }
             PadFooterRows();
             // Each entry takes two rows, the title at currentRow and its value at currentRow + 1,
             // so currentRow always moves in steps of two.
-            ReportGrid2.Footer.Cells[currentRow, lmWFArfiOV].Value = Title;
-            iGCell FooterTemp = ReportGrid2.Footer.Cells[currentRow + 1, lmWFArfiOV];
+            ReportGrid.Footer.Cells[currentRow, lmWFArfiOV].Value = Title;
+            iGCell FooterTemp = ReportGrid.Footer.Cells[currentRow + 1, lmWFArfiOV];
             FooterTemp.Value = Value.ToString(DatabaseProperties.ValuesFormat);
             AddPreviewFooterValue(Term(Title), Value, FooterTemp.ColIndex, FooterTemp.RowIndex);
             lmWFArfiOV++;
@@ -159,14 +159,14 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             object StartDateObj = null;
             StartDateObj = Functions.GetObject("Select Min([StartDate]) From [Attendances] Where [UserCode] = '" + SqlText(SrhEmployee.Value) + "' And [LeaverDate] is null", DataAccessingType.Recorded);
-            FromDate = DateSource.DateValue;
-            ToDate = AltDateHolder.DateValue;
+            FromDate = FromDate2.DateValue;
+            ToDate = ClosingDate.DateValue;
             if (StartDateObj is DateTime)
             {
                 if (((DateTime) StartDateObj).GetDateValue() > FromDate)
                 {
                     FromDate = ((DateTime) StartDateObj).GetDateValue();
-                    if (DateSource.DateValue > AltDateHolder.DateValue)
+                    if (FromDate2.DateValue > ClosingDate.DateValue)
                     {
                         return false;
                     }
@@ -206,16 +206,16 @@ namespace Dalratra.Forms.DataEntry.HR
 
         private void UpdateTreeNode(int row)
         {
-            foreach (iGCell Cell in ReportGrid2.Details.Rows[row].Cells)
+            foreach (iGCell Cell in ReportGrid.Details.Rows[row].Cells)
             {
                 Cell.BackColor = Color.MistyRose;
             }
-            ReportGrid2.Details.Rows[row].Level = 1;
+            ReportGrid.Details.Rows[row].Level = 1;
             // This expects row to be at least 1, since it reads the row above. A top-level parent
             // gets an expanded tree button so the missing-day child under it stays visible.
-            if (ReportGrid2.Details.Rows[row - 1].Level < 1 && ReportGrid2.Details.Rows[row - 1].TreeButton != iGTreeButtonState.Expanded)
-                ReportGrid2.Details.Rows[row - 1].TreeButton = iGTreeButtonState.Expanded;
-            ReportGrid2.Details.Cells[row, "Comments"].Value = "Missing";
+            if (ReportGrid.Details.Rows[row - 1].Level < 1 && ReportGrid.Details.Rows[row - 1].TreeButton != iGTreeButtonState.Expanded)
+                ReportGrid.Details.Rows[row - 1].TreeButton = iGTreeButtonState.Expanded;
+            ReportGrid.Details.Cells[row, "Comments"].Value = "Missing";
         }
 
         private void SetTimeCell(iGCell cell, string column, int from, int max)

@@ -88,8 +88,8 @@ namespace Dalratra.Forms.DataEntry.HR
             this.TbMoreOptions.CustomColors.InnerBorderColor = SystemColors.Control;
             // GBx starts at 151 and is 629 high, so it ends at 780, the client height. Resize both
             // together.
-            this.GBx.Location = new System.Drawing.Point(0, 151);
-            this.GBx.Size = new System.Drawing.Size(868, 629);
+            this.OptionsGroup.Location = new System.Drawing.Point(0, 151);
+            this.OptionsGroup.Size = new System.Drawing.Size(868, 629);
             this.TbConditions.CustomColors.BackColor = Color.White;
             this.TbConditions.CustomColors.BorderColor = Color.FromArgb(184, 184, 184);
             this.TbConditions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
@@ -140,8 +140,8 @@ namespace Dalratra.Forms.DataEntry.HR
             // Fv sits 4 px inside the form on the left and 8 px below GBx's top. At 860 wide it
             // ends at 864, and at 619 high it ends at 778, leaving a small margin inside the 868
             // by 780 client area.
-            this.Fv.Location = new System.Drawing.Point(4, 159);
-            this.Fv.Size = new System.Drawing.Size(860, 619);
+            this.Preview.Location = new System.Drawing.Point(4, 159);
+            this.Preview.Size = new System.Drawing.Size(860, 619);
             //
             // LblEmployee
             //
@@ -253,10 +253,10 @@ namespace Dalratra.Forms.DataEntry.HR
             // These calls also run in sequence to index 0, so GBx ends up frontmost, then
             // GrpCustomize, GrExlExport and Fv. Z-order decides docking priority and overlap, so
             // keep this order.
-            this.Controls.SetChildIndex(this.Fv, 0);
+            this.Controls.SetChildIndex(this.Preview, 0);
             this.Controls.SetChildIndex(this.GrExlExport, 0);
             this.Controls.SetChildIndex(this.GrpCustomize, 0);
-            this.Controls.SetChildIndex(this.GBx, 0);
+            this.Controls.SetChildIndex(this.OptionsGroup, 0);
             // ResumeLayout(false) skips the pending layout pass, so PerformLayout runs it once
             // here after all four children are in place.
             this.TbConsts.ResumeLayout(false);

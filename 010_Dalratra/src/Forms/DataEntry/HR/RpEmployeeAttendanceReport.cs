@@ -57,20 +57,20 @@ namespace Dalratra.Forms.DataEntry.HR
                         string.Concat(text(1402), Term(text(11838)), text(140456)));
 
             // The true or false passed here sets each choice's starting state.
-            ChoiceAdder.AddChoice(text(140616), text(140642), true);
-            ChoiceAdder.AddChoice(text(140670), text(140670), true);
-            ChoiceAdder.AddChoice(text(140698), text(140730), false);
-            ChoiceAdder.AddChoice(text(140766), text(140796), false);
-            ChoiceAdder.AddChoice(text(140830), text(140870), false);
-            ChoiceAdder.AddChoice(text(140962), text(141024), false);
-            ChoiceAdder.AddChoice(text(141132), text(141166), false);
+            CheckBoxes.AddChoice(text(140616), text(140642), true);
+            CheckBoxes.AddChoice(text(140670), text(140670), true);
+            CheckBoxes.AddChoice(text(140698), text(140730), false);
+            CheckBoxes.AddChoice(text(140766), text(140796), false);
+            CheckBoxes.AddChoice(text(140830), text(140870), false);
+            CheckBoxes.AddChoice(text(140962), text(141024), false);
+            CheckBoxes.AddChoice(text(141132), text(141166), false);
 
             AddField(text(141202), text(141226), false, numberFormat);
             AddField(text(141262), text(141288), false, text(138704));
 
             // Subscribed only after every choice is added, so ticks set while building the list
             // never reach OnItemChecked; only later changes run it.
-            this.ChoiceAdder.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.OnItemChecked);
+            this.CheckBoxes.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.OnItemChecked);
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace Dalratra.Forms.DataEntry.HR
             TbConsts.Controls.SetChildIndex(this.LblSection, 0);
             TbConsts.Controls.SetChildIndex(this.SrchEmployee, 0);
             TbConsts.Controls.SetChildIndex(this.LblEmployee, 0);
-            Tv.Size = new System.Drawing.Size(868, 499);
+            PrintView.Size = new System.Drawing.Size(868, 499);
             TbMoreOptions.CustomColors.BackColor = Color.White;
             TbMoreOptions.CustomColors.BorderColor = Color.FromArgb(184, 184, 184);
             TbMoreOptions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
@@ -99,8 +99,8 @@ namespace Dalratra.Forms.DataEntry.HR
             TbMoreOptions.CustomColors.FlatCaptionGradientBegin = Color.FromArgb(248, 248, 248);
             TbMoreOptions.CustomColors.FlatCaptionGradientEnd = Color.FromArgb(252, 252, 252);
             TbMoreOptions.CustomColors.InnerBorderColor = Color.FromArgb(215, 215, 215);
-            GBx.Location = new System.Drawing.Point(0, 154);
-            GBx.Size = new System.Drawing.Size(852, 626);
+            OptionsGroup.Location = new System.Drawing.Point(0, 154);
+            OptionsGroup.Size = new System.Drawing.Size(852, 626);
             TbConditions.CustomColors.BackColor = Color.White;
             TbConditions.CustomColors.BorderColor = Color.FromArgb(184, 184, 184);
             TbConditions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
@@ -248,7 +248,7 @@ namespace Dalratra.Forms.DataEntry.HR
             Word = StringTable.StringTable.GetString2(323696);
             FormReady += new EventHandler(SalariesSlipReport_FormReady);
             ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(SalariesSlipReport_ReportWillBeLoad);
-            Controls.SetChildIndex(this.GBx, 0);
+            Controls.SetChildIndex(this.OptionsGroup, 0);
             Controls.SetChildIndex(this.GrpCustomize, 0);
             TbConsts.ResumeLayout(false);
             TbConsts.PerformLayout();
@@ -266,7 +266,7 @@ namespace Dalratra.Forms.DataEntry.HR
             FormPrepared = true;
             // This runs after InitializeComponent so that CmbPeriod already exists when it is
             // filled.
-            HRStaticsTools.PreparePeriodCombo(CmbPeriod, this, DateSource, AltDateHolder);
+            HRStaticsTools.PreparePeriodCombo(CmbPeriod, this, FromDate2, ClosingDate);
         }
 
         /// <summary>
@@ -295,9 +295,9 @@ namespace Dalratra.Forms.DataEntry.HR
             // them before each load keeps items from an earlier filter from lingering as empty
             // columns. If fixed columns are added or removed in FormReady, this 8 must change with
             // them.
-            while (ReportGrid2.Details.Cols.Count > 8)
+            while (ReportGrid.Details.Cols.Count > 8)
             {
-                ReportGrid2.Details.Cols.RemoveAt(8);
+                ReportGrid.Details.Cols.RemoveAt(8);
             }
             LoadSalaries();
         }
@@ -312,16 +312,16 @@ namespace Dalratra.Forms.DataEntry.HR
             TBReader cFields = Functions.GetTBReader(StringTable.StringTable.GetString2(324636) + BuildCondition() + StringTable.StringTable.GetString2(325146), DataAccessingType.Reader);
             // All rows are sized up front, so each row is written by the reader's CurrentRowIndex
             // rather than appended.
-            ReportGrid2.Details.Rows.Count = cAgents.Count;
+            ReportGrid.Details.Rows.Count = cAgents.Count;
             while (cAgents.Read())
             {
-                ReportGrid2.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(19160)].Value = cAgents[StringTable.StringTable.GetString2(19160)];
-                ReportGrid2.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(144612)].Value = cAgents[StringTable.StringTable.GetString2(145942)];
-                ReportGrid2.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(155982)].Value = cAgents[StringTable.StringTable.GetString2(45230)];
-                ReportGrid2.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(323740)].Value = cAgents[StringTable.StringTable.GetString2(86222)];
-                ReportGrid2.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(323760)].Value = cAgents[StringTable.StringTable.GetString2(325182)];
-                ReportGrid2.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(144908)].Value = cAgents[StringTable.StringTable.GetString2(144908)];
-                ReportGrid2.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(233384)].Value = cAgents[StringTable.StringTable.GetString2(233384)];
+                ReportGrid.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(19160)].Value = cAgents[StringTable.StringTable.GetString2(19160)];
+                ReportGrid.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(144612)].Value = cAgents[StringTable.StringTable.GetString2(145942)];
+                ReportGrid.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(155982)].Value = cAgents[StringTable.StringTable.GetString2(45230)];
+                ReportGrid.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(323740)].Value = cAgents[StringTable.StringTable.GetString2(86222)];
+                ReportGrid.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(323760)].Value = cAgents[StringTable.StringTable.GetString2(325182)];
+                ReportGrid.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(144908)].Value = cAgents[StringTable.StringTable.GetString2(144908)];
+                ReportGrid.Details.Cells[cAgents.CurrentRowIndex, StringTable.StringTable.GetString2(233384)].Value = cAgents[StringTable.StringTable.GetString2(233384)];
 
                 // The salary items for all employees come from one query, and each employee's rows
                 // are filtered out of it here. This avoids a query per employee.
@@ -340,9 +340,9 @@ namespace Dalratra.Forms.DataEntry.HR
             // A column is created the first time any employee has that item, so the column order
             // follows first appearance. The key also serves as the caption. Employees without an
             // item keep an empty cell there.
-            if (!ReportGrid2.Details.Cols.KeyExists(columnKey))
-                ReportGrid2.Details.Cols.Add(columnKey, columnKey);
-            ReportGrid2.Details.Cells[rowIndex, columnKey].Value = value;
+            if (!ReportGrid.Details.Cols.KeyExists(columnKey))
+                ReportGrid.Details.Cols.Add(columnKey, columnKey);
+            ReportGrid.Details.Cells[rowIndex, columnKey].Value = value;
         }
 
         /// <summary>
