@@ -40,10 +40,10 @@ namespace Dalratra.Forms.Reports
                 refreshTimer.Tick += LoadReportBatch;
             }
             isRunning = false;
-            pbbLoading.Minimum = 0;
+            LoadingProgressBar.Minimum = 0;
             // The progress bar runs from zero to the reader's row count.
-            pbbLoading.Maximum = primaryReader.Count;
-            pbbLoading.Visible = true;
+            LoadingProgressBar.Maximum = primaryReader.Count;
+            LoadingProgressBar.Visible = true;
             refreshTimer.Enabled = true;
             refreshTimer.Start();
         }

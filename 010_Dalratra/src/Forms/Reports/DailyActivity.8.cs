@@ -189,14 +189,14 @@ namespace Dalratra.Forms.Reports
                     
                     // This assumes the progress bar maximum is at least the record count. Setting
                     // Value past Maximum throws.
-                    prbMain.Value = prbMain.Value + 1;
+                    LoadingProgressBar.Value = LoadingProgressBar.Value + 1;
                 }
                 else
                 {
                     // The timer is stopped before the footer is built, so the footer sees the
                     // final sums and no further batches run.
                     refreshTimer.Enabled = false;
-                    prbMain.Visible = false;
+                    LoadingProgressBar.Visible = false;
                     BuildFooter();
                     break;
                 }

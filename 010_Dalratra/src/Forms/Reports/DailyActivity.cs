@@ -49,13 +49,13 @@ namespace Dalratra.Forms.Reports
 
 
 
-        Double7Values dailyTotals = null;
+        Double7Values activityTotals = new Double7Values();
 
         bool isRunning = false;
         System.Windows.Forms.Timer refreshTimer = null;
         System.ComponentModel.IContainer components = null;
 
-        EnterComboData optionCombo;
+        EnterComboData typeCombo;
         XtrSearchData ReferenceSearch;
         XtrSearchData GroupSearch;
         XtrSearchData DepartmentSearch;
@@ -67,15 +67,25 @@ namespace Dalratra.Forms.Reports
         XtrSearchData MultiSearchThree;
         XtrSearchData MultiSearchTwo;
         XtrSearchData MultiSearchOne;
-        ObdavoLabel titleLabel;
-        ObdavoLabel dateLabel;
+        ObdavoLabel categoryLabel;
+        ObdavoLabel costCenterLabel;
         XtrSearchData projectSearch;
         XtrSearchData branchSearch;
         XtrSearchData CostCenterSearch;
-        ObdavoGroupBox filterGroup;
+        ObdavoGroupBox amountGroup;
         XtrDataNumeric SecondAmount;
         XtrDataNumeric FirstAmount;
         EnterComboData countCombo;
+        // Members the other pieces read and set; declared nowhere.
+        double priceFactor;
+        string currentTitle = "";
+        string PosName = "";
+        System.Drawing.Color iColor;
+        System.Drawing.Color OtherUnion;
+        // The space and the comparison that BuildReportFilter closes each condition with; the code does not show the
+        // comparison, so it holds its own name.
+        const string EqualString = "EqualString";
+        static class General { public const string SpaceChar = " "; }
 
 
 
@@ -117,7 +127,7 @@ namespace Dalratra.Forms.Reports
 
 
 
-            this.dailyTotals = null;
+            this.activityTotals = new Double7Values();
 
             this.isRunning = false;
             this.refreshTimer = null;

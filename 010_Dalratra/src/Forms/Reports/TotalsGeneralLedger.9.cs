@@ -458,7 +458,7 @@ this.balanceSearch.ValueEquation = "";
 this.balanceSearch.Word = "";
 // DynamicValueChanged runs on every change of balanceSearch, including a reset to empty when
 // ClearOnNew applies.
-this.balanceSearch.ValueChanged += new System.EventHandler(this.DynamicValueChanged);
+this.balanceSearch.ValueChanged += new System.EventHandler(this.OnAccountChanged);
 // 
 // category5Label
 // 
@@ -659,9 +659,9 @@ this.Word = StringTable.StringTable.GetString2(569662);
 // FormReady runs OnRun, ReportWillBeLoad runs OnDocumentAnalize, and BeforePrepare runs
 // OnBeforeReport. ReportWillBeLoad uses a CancelEventHandler, so OnDocumentAnalize can stop the
 // load by setting Cancel.
-this.FormReady += new System.EventHandler(this.OnRun);
-this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.OnDocumentAnalize);
-this.BeforePrepare += new System.EventHandler(this.OnBeforeReport);
+this.FormReady += new System.EventHandler(this.OnLoadAddRpButton);
+this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.OnGridOpening);
+this.BeforePrepare += new System.EventHandler(this.SetupColumns);
 // Each call moves one inherited panel to the front. GrExlExport is moved last, so it ends up in
 // front of Preview, GrpCustomize and OptionsGroup.
 this.Controls.SetChildIndex(this.OptionsGroup, 0);

@@ -15,6 +15,34 @@ namespace Dalratra.Forms.Reports
         private bool _show_totals;
         private bool hasExtraFields;
         private string title = "";
+        // The grid column keys of the report; the code does not show their values, so each holds its own name.
+        private const string CurrDate = "CurrDate";
+        private const string AccountNameCol = "AccountNameCol";
+        private const string AccountNumberCol = "AccountNumberCol";
+        private const string ModyukNumberCol = "ModyukNumberCol";
+        private const string DebitCol = "DebitCol";
+        private const string CreditCol = "CreditCol";
+        private const string NotesCol = "NotesCol";
+        private const string AttachCol = "AttachCol";
+        private const string BalanceCol = "BalanceCol";
+        private const string CurrencyCol = "CurrencyCol";
+        private const string RefCol = "RefCol";
+        private const string NoCol = "NoCol";
+        private const string DescriptionCol = "DescriptionCol";
+        private const string AccountCodeCol = "AccountCodeCol";
+        private const string RateCol = "RateCol";
+        private const string DebitCurrCol = "DebitCurrCol";
+        private const string CreditCurrCol = "CreditCurrCol";
+        private const string DebitOrgnCol = "DebitOrgnCol";
+        private const string CreditOrgnCol = "CreditOrgnCol";
+        private const string ChequeCol = "ChequeCol";
+        private const string AccountDataCol = "AccountDataCol";
+        private const string DebitTermCol = "DebitTermCol";
+        private const string CreditTermCol = "CreditTermCol";
+        private const string DebitReferCol = "DebitReferCol";
+        private const string CreditReferCol = "CreditReferCol";
+        private const string DebitChkCol = "DebitChkCol";
+        private const string CreditChkCol = "CreditChkCol";
 
         private System.ComponentModel.IContainer components;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData ProjectSearch;
