@@ -86,6 +86,51 @@ namespace Dalratra
 
         public static DateTime GetDateOnly(this DateTime value) { return value.Date; }
 
+        /// <summary>The key form of a term, as a language stores and looks it up: trimmed and lower-cased.</summary>
+        public static string GetK(this string value) { return (value ?? "").Trim().ToLower(); }
+
+        /// <summary>The compare form of a text (command names, guides): lower-cased, same length; "" for null.</summary>
+        public static string C(this string value) { return (value ?? "").ToLower(); }
+
+        /// <summary>The text trimmed; "" for null.</summary>
+        public static string Tx(this string value) { return (value ?? "").Trim(); }
+
+        public static string DSTrim(this string value) { return (value ?? "").Trim(); }
+
+        public static string DSToLower(this string value) { return (value ?? "").ToLower(); }
+
+        public static string TrimD(this string value) { return (value ?? "").Trim(); }
+
+        /// <summary>Trims the text ("" when nothing is left), as GetTextAsStart/SetProperty read it.</summary>
+        public static string TrimHijriSeparator(this string value) { return (value ?? "").Trim(); }
+
+        public static string TrimHijriSeparator(this object value) { return Convert.ToString(value, CultureInfo.InvariantCulture).Trim(); }
+
+        /// <summary>string.TrimStart with the characters given as one text (TrimStart(" ")).</summary>
+        public static string TrimStart(this string value, string trimChars) { return (value ?? "").TrimStart((trimChars ?? "").ToCharArray()); }
+
+        public static int LenInt(this string value) { return value == null ? 0 : value.Length; }
+
+        public static int CLen(this string value) { return value == null ? 0 : value.Length; }
+
+        /// <summary>Where the cursor stands at the end of the text: its length (callers test an id for "> 0").</summary>
+        public static int CursorPos(this string value) { return value == null ? 0 : value.Length; }
+
+        /// <summary>Ordinal equality of two names.</summary>
+        public static bool OEquals(this string value, string other) { return string.Equals(value, other, StringComparison.Ordinal); }
+
+        /// <summary>The same text, whitespace around and case ignored.</summary>
+        public static bool IsEqual(this string value, string other) { return (value ?? "").Trim().ToLower() == (other ?? "").Trim().ToLower(); }
+
+        /// <summary>Lower-cased, with the Arabic yeh and kaf written as the Persian ones, so both spellings of a name compare equal.</summary>
+        public static string LowerPersian(this string value) { return (value ?? "").ToLower().Replace('\u064A', '\u06CC').Replace('\u0643', '\u06A9'); }
+
+        /// <summary>The text as a quoted SQL literal ('' for each ').</summary>
+        public static string ToSqlValue(this string value) { return "'" + (value ?? "").Replace("'", "''") + "'"; }
+
+        /// <summary>1 for true, 0 for false.</summary>
+        public static byte ToByte(this bool value) { return value ? (byte)1 : (byte)0; }
+
         /// <summary>The value standing at key's place in keys; dflt when key is not among them.</summary>
         public static V CValue<K, V>(this V[] values, K[] keys, K key, V dflt)
         {
