@@ -18,12 +18,12 @@ namespace Dalratra.Forms.DataEntry.Custumize
             CmbColType.AddItem(7, "Memo");
             CmbColType.AddItem(14, "Enumeration");
 
-            CmbColType.Value = 0;
+            CmbColType.SetValue(0);
 
             foreach (IntAndString Ias in  Classes.DatabaseValues.CardTypes())
                 CmbCardTp.AddItem(Ias.IntValue, Ias.StringValue);
 
-            CmbCardTp.Value = 0;
+            CmbCardTp.SetValue(0);
 
         }
 

@@ -19,7 +19,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
         private void InitializeComponent()
         {
-            Errp.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             SuspendLayout();
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -30,7 +30,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             Word = StringTable.StringTable.GetString2(272506);
             FormWillBeLoad += new System.EventHandler(FrmCategoriesTypes_FormWillBeLoad);
             FormLoaded += new System.EventHandler(FrmCategoriesTypes_FormLoaded);
-            Errp.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             ResumeLayout(false);
         }
 

@@ -175,7 +175,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             case 2:
             case 3:
                this.loader = ReportsTools.GetStatementFromListObjectsTree(
-                  Functions.GetObjectsTree("_rCo" + SqlText(this.tb.GetString("V2078")) + "navrep"), "V184", "V1650", true);
+                  Functions.GetObjectsTree("_rCo" + SqlText(this.tb.GetString("V2078")) + "navrep", "V184", "V1650", true));
 
                TBReader dtFilds = Functions.GetTBReader("_rCo" + SqlText(this.tb.GetString("V2078")) + "filds", DataAccessingType.LocalMemory);
                this.loader.ExtraFields = new List<ThreeStringsValues>();

@@ -52,7 +52,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             BtnOk = new XtrButton();
 
             #region Events
-            Errp.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             SuspendLayout();
 
             // 
@@ -91,7 +91,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             Name = "FrmTableLoader";
             Text = "FrmTableLoader";
             Word = "FrmTableLoader";
-            Errp.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             ShowInTaskbar = false;
             #endregion
         }

@@ -38,7 +38,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrCalc2 = new Dalratra.Controls.XtraControls.XtrCalculator.XtrCalc();
             // Errp layout is suspended here and must be resumed before returning; keep both calls
             // paired.
-            this.Errp.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
             // 
             // xtrCalc2
@@ -62,7 +62,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.Name = "DataSearching";
             this.Text = "Calculatrice";
             this.Word = "Calculatrice";
-            this.Errp.ResumeLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             this.ResumeLayout(false);
         }
     }

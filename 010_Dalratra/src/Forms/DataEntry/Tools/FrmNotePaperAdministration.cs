@@ -36,7 +36,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         }
         private void chkOnly_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            var text = TextConverter.ToUpperText(ItemReader.Read(e, ItemReader.CheckedItem), TextConverter.Slot06);
+            var text = TextConverter.ToUpperText(CheckedItemReader.GetItem(e, CheckedItemReader.ItemProperty), TextConverter.Slot06);
             // ToUpperText can yield null. The digital-method sync is then skipped, but the
             // required-field rules below still run.
             if (text != null)
@@ -45,7 +45,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                 // FrmNotePaperAdministration_CheckBeforeUpdate reads. Ticking that item drives
                 // cmbDigitalMethod, which the designer keeps hidden.
                 if (StringMatcher.MatchesText(text, StringTable.StringTable.GetString2(646672), StringMatcher.Ordinal))
-                    SlotHolderV.Apply(cmbDigitalMethod, WorkbookHolder.MoveNext(ItemReader.Read(e, ItemReader.CheckedItem), WorkbookHolder.Epsilon), SlotHolderV.Slot18);
+                    SlotHolderV.Apply(cmbDigitalMethod, WorkbookHolder.MoveNext(CheckedItemReader.GetItem(e, CheckedItemReader.ItemProperty), WorkbookHolder.Epsilon), SlotHolderV.Slot18);
             }
             // IsNeeded is recomputed on every check change. Each account becomes required only
             // while the item checked by default at line 92 is on and that account's own item,

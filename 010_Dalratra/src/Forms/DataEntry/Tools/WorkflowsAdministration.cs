@@ -52,7 +52,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             rdoTransfer = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
             grpTransfer = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             srchTransfer = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            Errp.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             grpBillType.SuspendLayout();
             grpBond.SuspendLayout();
             grpTransfer.SuspendLayout();
@@ -318,7 +318,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             Controls.SetChildIndex(rdoBillType, 0);
             Controls.SetChildIndex(rdoTransfer, 0);
             Controls.SetChildIndex(rdoBond, 0);
-            Errp.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             grpBillType.ResumeLayout(false);
             grpBillType.PerformLayout();
             grpBond.ResumeLayout(false);
