@@ -58,7 +58,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             zlCardType = new XtrDataCombo();
 
             #region Events
-            Errp.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             SuspendLayout();
 
             #endregion
@@ -110,7 +110,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             Controls.SetChildIndex(BtnUpdate, 0);
             Controls.SetChildIndex(BtnNew, 0);
             Controls.SetChildIndex(BtnInsert, 0);
-            Errp.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             ShowInTaskbar = false;
             ResumeLayout(false);
 
@@ -134,12 +134,12 @@ namespace Dalratra.Forms.DataEntry.Custumize
             Text = "XtrDataEntryDesigner";
 
             // BtnInsert carries the Save command, and BtnPrint has no command.
-            BtnClose.MyCommand = FormCommand.Close;
-            BtnNew.MyCommand = FormCommand.New;
-            BtnDelete.MyCommand = FormCommand.Delete;
-            BtnInsert.MyCommand = FormCommand.Save;
+            BtnClose.MyCommand = FormCommand.CloseForm;
+            BtnNew.MyCommand = FormCommand.RecordNew;
+            BtnDelete.MyCommand = FormCommand.RecordDelete;
+            BtnInsert.MyCommand = FormCommand.RecordInsert;
             BtnPrint.MyCommand = FormCommand.None;
-            BtnUpdate.MyCommand = FormCommand.Edit;
+            BtnUpdate.MyCommand = FormCommand.RecordUpdate;
 
             AllowPrinting = true;
             Localizer = false;

@@ -56,7 +56,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             get
             {
-                return ((XtrDataEntryDesigner)MainControl.ParentForm).SaveInTable;
+                return ((XtrDataEntryDesigner)MainControl.FindForm()).SaveInTable;
             }
         }
         public ControlDesignTools(Control ForCr)
@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             selectionChanged += OnSelectionChanged;
 
             {
-                Form f = MainControl.ParentForm;
+                Form f = MainControl.FindForm();
                 if (f != null)
                 {
                     f.Closed += OnFormClosed;
@@ -148,7 +148,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 if (Dalratra.Classes.Functions.NoText(SelectedControls[0].Parent))
                     rightToLeft = SelectedControls[0].RightToLeft == RightToLeft.Yes;
                 else
-                    rightToLeft = SelectedControls[0].Parent.Name == SelectedControls[0].ParentForm.Name && SelectedControls[0].RightToLeft == RightToLeft.Yes;
+                    rightToLeft = SelectedControls[0].Parent.Name == SelectedControls[0].FindForm().Name && SelectedControls[0].RightToLeft == RightToLeft.Yes;
             }
         }
         void OnControlsDeleted(object sender, EventArgs e)
@@ -746,7 +746,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         }
         void MoveIntoGroup(Control control)
         {
-            List<Control> groups = FindGroupBoxes(control.ParentForm);
+            List<Control> groups = FindGroupBoxes(control.FindForm());
             Point controlOrigin = control.PointToScreen(new Point(0, 0));
             Point groupOrigin;
             foreach (Control group in groups)
@@ -1010,53 +1010,53 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 {
                     resizeType = IResizeType.TopLeft;
                     if (rightToLeft)
-                        MainControl.Cursor = Cursors.NESWResize;
+                        MainControl.Cursor = Cursors.SizeNESW;
                     else
-                        MainControl.Cursor = Cursors.NWSEResize;
+                        MainControl.Cursor = Cursors.SizeNWSE;
                 }
                 else if (f >= 0 && f <= 10 && c.Y <= e.Top + 5)
                 {
                     resizeType = IResizeType.Top;
-                    MainControl.Cursor = Cursors.NSResize;
+                    MainControl.Cursor = Cursors.SizeNS;
                 }
                 else if (c.X >= e.Left + e.Width - 10 && c.Y <= e.Top + 5)
                 {
                     resizeType = IResizeType.TopRight;
                     if (rightToLeft)
-                        MainControl.Cursor = Cursors.NWSEResize;
+                        MainControl.Cursor = Cursors.SizeNWSE;
                     else
-                        MainControl.Cursor = Cursors.NESWResize;
+                        MainControl.Cursor = Cursors.SizeNESW;
                 }
                 else if (g >= 0 && g <= 10 && c.X <= e.Left + 5)
                 {
                     resizeType = IResizeType.Left;
-                    MainControl.Cursor = Cursors.WEResize;
+                    MainControl.Cursor = Cursors.SizeWE;
                 }
                 else if (g >= 0 && g <= 10 && c.X <= e.Left + e.Width)
                 {
                     resizeType = IResizeType.Right;
-                    MainControl.Cursor = Cursors.WEResize;
+                    MainControl.Cursor = Cursors.SizeWE;
                 }
                 else if (c.X <= e.Left + 5 && c.Y <= e.Top + e.Height && c.Y >= e.Top + e.Height - 10)
                 {
                     resizeType = IResizeType.DownLeft;
                     if (rightToLeft)
-                        MainControl.Cursor = Cursors.NWSEResize;
+                        MainControl.Cursor = Cursors.SizeNWSE;
                     else
-					    MainControl.Cursor = Cursors.NESWResize;
+					    MainControl.Cursor = Cursors.SizeNESW;
                 }
                 else if (f >= 0 && f <= 10 && c.Y >= e.Top + e.Height - 5)
                 {
                     resizeType = IResizeType.Down;
-                    MainControl.Cursor = Cursors.NSResize;
+                    MainControl.Cursor = Cursors.SizeNS;
                 }
                 else if (c.X >= e.Left + e.Width - 10 && c.Y >= e.Top + e.Height - 5)
                 {
                     resizeType = IResizeType.DownRight;
                     if (rightToLeft)
-                        MainControl.Cursor = Cursors.NESWResize;
+                        MainControl.Cursor = Cursors.SizeNESW;
                     else
-                        MainControl.Cursor = Cursors.NWSEResize;
+                        MainControl.Cursor = Cursors.SizeNWSE;
                 }
                 return true;
             }

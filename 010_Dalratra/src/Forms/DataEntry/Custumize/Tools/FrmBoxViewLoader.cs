@@ -31,7 +31,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             BoxPanel = new YxBoxFlowLayoutPanel();
             TbTools.SuspendLayout();
-            Errp.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             SuspendLayout();
             // 
             // TabMain
@@ -97,7 +97,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             Controls.SetChildIndex(TabMain, 0);
             Controls.SetChildIndex(BoxPanel, 0);
             TbTools.ResumeLayout();
-            Errp.ResumeLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             ResumeLayout(false);
 
         }

@@ -28,7 +28,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 if (f.Cancel)
                     return;
 
-                var col = frmL.TName.Trim();
+                var col = frmL.TName.Text.Trim();
 
                 if (col.Length <= 0)
                     return;
@@ -84,7 +84,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 if (f.Cancel)
                     return;
 
-                var col = frmL.TName.Trim();
+                var col = frmL.TName.Text.Trim();
                 if (col.Length <= 0)
                     return;
 
