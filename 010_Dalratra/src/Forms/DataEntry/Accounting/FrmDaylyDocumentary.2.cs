@@ -489,8 +489,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // FormWillBeLoad and FormLoaded are wired at the end, after every child control exists
             // and is configured. Their handlers can then read any field without meeting an unset
             // control.
-            this.FormWillBeLoad += new System.EventHandler(this.OnFormWillBeLoad);
-            this.FormLoaded += new System.EventHandler(this.OnFormLoaded);
+            this.FormWillBeLoad += new System.EventHandler(this.OnRefreshClick);
+            this.FormLoaded += new System.EventHandler(this.OnShown);
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.AutoSaveGrid)).EndInit();
             // ResumeLayout(false) skips an immediate layout, and PerformLayout then runs it
@@ -514,5 +514,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber BalancedNumber { get { return FirstNumber; } set { FirstNumber = value; } }
         private Dalratra.Controls.Ribbon.ObdavoLabel BenefitLabel { get { return ThirdNumberLabel; } set { ThirdNumberLabel = value; } }
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber BenefitNumber { get { return ThirdNumber; } set { ThirdNumber = value; } }
+        // The pieces read the currency box (the one CurrencyRateLocker pairs with CurrencyRate) under this name too.
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData nTUDS9VIIKK { get { return lcDelegate; } set { lcDelegate = value; } }
     }
 }
