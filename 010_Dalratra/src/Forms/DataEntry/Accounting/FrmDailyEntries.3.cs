@@ -157,9 +157,9 @@ namespace Dalratra.Forms.DataEntry.Accounting
             EntriesGrid.ExtraValuesToSave.Add(new ObjectValue(ValueType.Text, TextResources.StringTable.GetString2(13880), TextAccessor.ToUpperText(this, TextAccessor.Slot03)));
             // Rows are handled when loaded and again before saving. Both handlers are attached
             // after the columns exist.
-            EntriesGrid.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(Grid_RowLoaded);
-            EntriesGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(Grid_RowBeforeSaving);
-            SlotHolderAM.AttachHandler(EntriesGrid.AddMenuItem(TextResources.StringTable.GetString2(184428), ProgramLanguage.Term(TextResources.StringTable.GetString2(234682))), new System.EventHandler(this.viewTransList_Click), SlotHolderAM.MenuGroup);
+            EntriesGrid.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(EgrData_AfterLoadData);
+            EntriesGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(EgrData_BeforeChangeRow);
+            SlotHolderAM.AttachHandler(EntriesGrid.AddMenuItem(TextResources.StringTable.GetString2(184428), ProgramLanguage.Term(TextResources.StringTable.GetString2(234682))), new System.EventHandler(this.DatabasePanel1_DeleteRow), SlotHolderAM.MenuGroup);
             // Slots 1 to 4 are each built from a pair of card flags. Slot 0 is not set here.
             OptionTypes[1] = SetRowPropertiesDependsOnRowOperationType(
                 DataReader.GetBoolean(TextResources.StringTable.GetString2(80766)), DataReader.GetBoolean(TextResources.StringTable.GetString2(80732)));
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             gridLocker.CardProperties = DataReader;
             // When the locker reports that totals need recalculating, the same handler runs as for
             // a rate change.
-            gridLocker.NeedRecalcTotals += new System.EventHandler(this.RateChanged);
+            gridLocker.NeedRecalcTotals += new System.EventHandler(this.DateSelector1_DateChanged);
             gridLocker.NmbCredit = DebitNumber;
             gridLocker.NmbDebit = CreditNumber;
             gridLocker.NmbDifference = AmountNumber;

@@ -21,7 +21,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         /// Maps the two option check boxes to one filter value, both checked giving All and neither
         /// giving Neither.
         /// </summary>
-        private SpOptionType GetSum(bool chk1, bool chk2)
+        private SpOptionType SetRowPropertiesDependsOnRowOperationType(bool chk1, bool chk2)
         {
             if (chk1 && chk2)
             {
@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         /// asks for Option1 or Option2. An All filter matches only All rows, and Neither matches
         /// only Neither rows.
         /// </summary>
-        private bool CheckSum(int intRow, SpOptionType filter)
+        private bool IsSpOptionEnabled(int intRow, SpOptionType filter)
         {
             var rowSum = OptionTypes[intRow];
             if (filter == rowSum)

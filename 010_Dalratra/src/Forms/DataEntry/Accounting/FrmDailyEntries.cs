@@ -304,9 +304,9 @@ namespace Dalratra.Forms.DataEntry.Accounting
             EntriesGrid.WindowKey = "";
             EntriesGrid.WithEvents = true;
             EntriesGrid.Word = "";
-            EntriesGrid.AfterRowSaved += new EventHandler(EntriesGrid_AfterRowSaved);
-            EntriesGrid.BeforeCommitEdit += new TenTec.Windows.iGridLib.iGBeforeCommitEditEventHandler(EntriesGrid_BeforeCommitEdit);
-            EntriesGrid.BeforeRowDeleted += new Dalratra.Controls.EnterData.CancelRowEventHandler(EntriesGrid_BeforeRowDeleted);
+            EntriesGrid.AfterRowSaved += new EventHandler(UpdateSelectionStatus);
+            EntriesGrid.BeforeCommitEdit += new TenTec.Windows.iGridLib.iGBeforeCommitEditEventHandler(OnBeforeCommitEdit);
+            EntriesGrid.BeforeRowDeleted += new Dalratra.Controls.EnterData.CancelRowEventHandler(OnBeforeRowCancel);
 
             BalanceLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             BalanceLabel.Id = StringTable.StringTable.GetString2(1076902);
@@ -358,7 +358,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             AutoPostCheckBox.TabIndex = 81;
             AutoPostCheckBox.Text = StringTable.StringTable.GetString2(298468);
             AutoPostCheckBox.Word = StringTable.StringTable.GetString2(298468);
-            AutoPostCheckBox.CheckedChanged += new EventHandler(AutoPostCheckBox_CheckedChanged);
+            AutoPostCheckBox.CheckedChanged += new EventHandler(OnRefreshClick);
 
             RefreshButton.Id = StringTable.StringTable.GetString2(1077164);
             RefreshButton.Location = new Point(653, 11);
@@ -414,8 +414,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
             Controls.Add(EntriesGrid);
             Name = StringTable.StringTable.GetString2(1077406);
             Text = StringTable.StringTable.GetString2(1077406);
-            FormWillBeLoad += new EventHandler(FrmDailyEntries_FormWillBeLoad);
-            FormLoaded += new EventHandler(FrmDailyEntries_FormLoaded);
+            FormWillBeLoad += new EventHandler(OnFormShown);
+            FormLoaded += new EventHandler(OnFormLoad);
             ((System.ComponentModel.ISupportInitialize)Errp).EndInit();
             ((System.ComponentModel.ISupportInitialize)EntriesGrid).EndInit();
             ResumeLayout(false);

@@ -60,18 +60,18 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.LocalLoad(Functions.GetTable("SELECT * FROM Tax_Report_Fields_Setup", DataAccessingType.ADO));
 
             // Columns 1 and 2 are widened after loading, since LocalLoad builds the grid columns.
-            Tv.Columns[1].Width = 180;
-            Tv.Columns[2].Width = 180;
+            DataGrid.Columns[1].Width = 180;
+            DataGrid.Columns[2].Width = 180;
         }
 
         private void Ugrd_Grid_ClickCell_Cancel_Null(object sender, System.EventArgs e)
         {
             // No current row means there is no source type to filter by.
-            if (Tv.CurrentRow == null) return;
+            if (DataGrid.CurrentRow == null) return;
             // Reads the current row's source type so the dropdown only offers fields of that type;
             // CInt turns the cell value into the type number used for the lookup.
-            int SourceTypeInt = Functions.CInt(Tv["Source_Type", Tv.CurrentRow.Index]);
-            XtrGridTools.SetComboDropDownList(Tv.Columns["SourceField_Name"], DatabaseValues.GetTaxFieldsByType(SourceTypeInt));
+            int SourceTypeInt = Functions.CInt(DataGrid["Source_Type", DataGrid.CurrentRow.Index]);
+            XtrGridTools.SetComboDropDownList(DataGrid.Columns["SourceField_Name"], DatabaseValues.GetTaxFieldsByType(SourceTypeInt));
         }
     }
 }

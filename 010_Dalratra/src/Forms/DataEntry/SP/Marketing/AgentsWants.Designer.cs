@@ -17,13 +17,13 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
 		}
 		private void InitializeComponent()
 		{
-			QuoteHolder.Apply(Tv, QuoteHolder.BidPrice);
+			QuoteHolder.Apply(DataGrid, QuoteHolder.BidPrice);
 			QuoteHolder.Apply(Errp, QuoteHolder.BidPrice);
 			QuoteHolder.Apply(this, QuoteHolder.BidSize);
-			SlotHolderBB.Apply(ZipArchive.Apply(Tv, ZipArchive.Entry), 19, SlotHolderBB.Slot03);
-			Tv.MainField = StringTable.StringTable.GetString2(279892);
-			Tv.SaveinTable = StringTable.StringTable.GetString2(249468);
-			SlotHolderAC.Apply(SocketOptions.Apply(Tv, SocketOptions.NoDelay), ColorResolver.Apply(ColorResolver.Primary), SlotHolderAC.Slot06);
+			SlotHolderBB.Apply(ZipArchive.Apply(DataGrid, ZipArchive.Entry), 19, SlotHolderBB.Slot03);
+			DataGrid.MainField = StringTable.StringTable.GetString2(279892);
+			DataGrid.SaveinTable = StringTable.StringTable.GetString2(249468);
+			SlotHolderAC.Apply(SocketOptions.Apply(DataGrid, SocketOptions.NoDelay), ColorResolver.Apply(ColorResolver.Primary), SlotHolderAC.Slot06);
 			StateHolder41.Apply(this, new System.Drawing.SizeF(6f, 13f), StateHolder41.Value01);
 			TaxGroups.Apply(this, System.Windows.Forms.AutoScaleMode.Font, TaxGroups.Standard);
 			TemplateEngine.Apply(this, new System.Drawing.Size(341, 344), TemplateEngine.Layout);
@@ -33,8 +33,8 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
 			CommandHolder.Apply(this, StringTable.StringTable.GetString2(995006), CommandHolder.Epsilon);
 			Word = StringTable.StringTable.GetString2(995006);
 			this.FormWillBeLoad += new System.EventHandler(FormWillBeLoad_Load);
-			ProductReview.Apply(this.Controls, Tv, 0, ProductReview.Shared);
-			QuoteHolder.Apply(Tv, QuoteHolder.AskSize);
+			ProductReview.Apply(this.Controls, DataGrid, 0, ProductReview.Shared);
+			QuoteHolder.Apply(DataGrid, QuoteHolder.AskSize);
 			QuoteHolder.Apply(Errp, QuoteHolder.AskSize);
 			SlotHolderV.Apply(this, false, SlotHolderV.Slot06);
 		}
@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
 		}
 		private void FormWillBeLoad_Load(object c, EventArgs e)
 		{
-			Tv.AddTextColumn(StringTable.StringTable.GetString2(7012), StringTable.StringTable.GetString2(112104), 230, true);
+			DataGrid.AddTextColumn(StringTable.StringTable.GetString2(7012), StringTable.StringTable.GetString2(112104), 230, true);
 		}
 	}
 }
