@@ -260,7 +260,7 @@ namespace Dalratra.Forms.Reports
 			this.accountSearch.Word = "";
 			// OnAccountChanged is wired only to the account field. The agent and project fields
 			// share OnAgentChanged instead.
-			this.accountSearch.ValueChanged += new System.EventHandler(this.OnAccountChanged);
+			this.accountSearch.ValueChanged += new System.EventHandler(this.OnSecondarySearchChanged);
 			// 
 			// agentLabel
 			// 
@@ -342,7 +342,7 @@ namespace Dalratra.Forms.Reports
 			this.startDateSearch.Word = StringTable.StringTable.GetString2(32698);
 			// OnSectionChanged is wired only to this cost centre search. The branch search below
 			// has no ValueChanged handler.
-			this.startDateSearch.ValueChanged += new System.EventHandler(this.OnSectionChanged);
+			this.startDateSearch.ValueChanged += new System.EventHandler(this.UpdateNeededFlags2);
 			// 
 			// endDateSearch
 			// 
@@ -496,8 +496,8 @@ namespace Dalratra.Forms.Reports
 			// plain EventHandler, and the second uses a CancelEventHandler, so HandleClosing can
 			// cancel a report load.
 			this.ReportWillBeLoadInThread += new System.EventHandler(this.OnReportLoad);
-			this.FormReady += new System.EventHandler(this.HandleFormReady);
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.HandleFormClosed);
+			this.FormReady += new System.EventHandler(this.InitializeFields);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);
 			this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.HandleClosing);
 			// Each form-level SetChildIndex moves its control to index 0, so OptionsGroup ends up frontmost
 			// and GrpCustomize ends up furthest back.
@@ -505,7 +505,7 @@ namespace Dalratra.Forms.Reports
 			this.Controls.SetChildIndex(this.Preview, 0);
 			this.Controls.SetChildIndex(this.GrExlExport, 0);
 			this.Controls.SetChildIndex(this.OptionsGroup, 0);
-			this.Load += new System.EventHandler(this.HandleLoad);
+			this.Load += new System.EventHandler(this.OnGuideChanged);
 			this.TbConsts.ResumeLayout(false);
 			this.TbConsts.PerformLayout();
 			// TbReport resumes with the default behaviour and no explicit PerformLayout. The other

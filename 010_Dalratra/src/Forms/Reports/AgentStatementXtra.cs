@@ -64,7 +64,7 @@ namespace Dalratra.Forms.Reports
             VideoEncoder.Attach(ReportGrid.Details, new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(OnDetailsDoubleClick), VideoEncoder.Bitrate);
             // The BeforePrepare handler runs each time the report is prepared, not only once at
             // construction.
-            BeforePrepare += new EventHandler(AgentStatementXtra_BeforePrepare);
+            BeforePrepare += new EventHandler(Report_Load);
             // Group rules are applied to the date and category pickers only for groups with
             // separate financial reports. Other groups keep the default pickers.
             if (UserProperties.Group.SeparateFinancialReports)

@@ -300,7 +300,7 @@ namespace Dalratra.Forms.Reports
 			optionCheckBox.TabIndex = 51;
 			optionCheckBox.Text = "مرحل لكل  اصول هذا النوع";
 			optionCheckBox.Word = "مرحل لكل  اصول هذا النوع";
-			optionCheckBox.CheckedChanged += new EventHandler(OnOptionCheckedChanged);
+			optionCheckBox.CheckedChanged += new EventHandler(OnRoundCheckChanged);
 			// 
 			// colorPicker
 			// 
@@ -555,7 +555,7 @@ namespace Dalratra.Forms.Reports
 			ViewOptionsTab = true;
 			ViewRefreshButton = true;
 			Word = "قيد سند عهده";
-			FormReady += new EventHandler(OnFormReady);
+			FormReady += new EventHandler(OnLoadRequested);
 			ReportWillBeLoad += new CancelEventHandler(OnValidatingInputs);
 			this.Controls.SetChildIndex(GrExlExport, 0);
 			this.Controls.SetChildIndex(Preview, 0);

@@ -442,8 +442,8 @@ namespace Dalratra.Forms.Reports
 			SlotHolderAT.Apply(this, new FormClosedEventHandler(OnFormClosed), SlotHolderAT.Primary);
 			this.ReportWillBeLoadInThread += new EventHandler(OnReportLoad);
 			this.FormReady += new EventHandler(OnFormLoad);
-			SlotHolderAM.Apply(this, new EventHandler(OnViewReport), SlotHolderAM.Slot07);
-			this.BeforePrepare += new EventHandler(OnBeforePrepare);
+			SlotHolderAM.Apply(this, new EventHandler(ConfigureGridOnLoad), SlotHolderAM.Slot07);
+			this.BeforePrepare += new EventHandler(AddSearchFields);
 			// The four large areas are added to the form's own Controls collection, with 0 as the
 			// second argument.
 			ProductReview.Apply(this.Controls, Preview, 0, ProductReview.Shared);

@@ -220,7 +220,7 @@ namespace Dalratra.Forms.Reports
             GammaFourStateHolder.Apply(this.filterCheckBox, 32, GammaFourStateHolder.Instance05);
             CommandHolder.Apply(this.filterCheckBox, StringTable.StringTable.GetString2(1197294), CommandHolder.Epsilon);
             this.filterCheckBox.Word = StringTable.StringTable.GetString2(1197294);
-            SlotHolderAM.Apply(this.filterCheckBox, new System.EventHandler(this.FilterCheckBox_CheckedChanged), SlotHolderAM.Slot08);
+            SlotHolderAM.Apply(this.filterCheckBox, new System.EventHandler(this.OnGroupCheckChanged), SlotHolderAM.Slot08);
             AnchorSetter.Apply(this.accountFilter, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right, AnchorSetter.Anchor);
             this.accountFilter.ClearOnNew = false;
             this.accountFilter.CostomFilter = CustomSecurityFilter.NeedToSet;
@@ -360,9 +360,9 @@ namespace Dalratra.Forms.Reports
             this.ViewOptionsTab = true;
             this.ViewRefreshButton = true;
             this.Word = StringTable.StringTable.GetString2(596412);
-            SlotHolderAT.Apply(this, new System.Windows.Forms.FormClosedEventHandler(this.GeneralJournal_FormClosed), SlotHolderAT.Primary);
-            this.ReportWillBeLoadInThread += new System.EventHandler(this.GeneralJournal_ReportWillBeLoadInThread);
-            this.FormReady += new System.EventHandler(this.GeneralJournal_FormReady);
+            SlotHolderAT.Apply(this, new System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed), SlotHolderAT.Primary);
+            this.ReportWillBeLoadInThread += new System.EventHandler(this.OnFormLoad);
+            this.FormReady += new System.EventHandler(this.OnRefreshFields);
             ProductReview.Apply(this.Controls, this.Preview, 0, ProductReview.Shared);
             ProductReview.Apply(this.Controls, this.GrExlExport, 0, ProductReview.Shared);
             ProductReview.Apply(this.Controls, this.GrpCustomize, 0, ProductReview.Shared);

@@ -69,7 +69,7 @@ namespace Dalratra.Forms.Reports
 
         private void OnFormLoad(object c, EventArgs e)
         {
-            AddRpButton(StringTable.StringTable.GetString2(778472), StringTable.StringTable.GetString2(778486), ProgramIcons.CardsAccount).Click += OnAccountCardClick;
+            AddRpButton(StringTable.StringTable.GetString2(778472), StringTable.StringTable.GetString2(778486), ProgramIcons.CardsAccount).Click += OnReconciliationClick;
             ReportGrid.AutoPrepareGroups = true;
             SetTotals();
         }

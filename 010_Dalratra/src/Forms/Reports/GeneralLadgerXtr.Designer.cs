@@ -216,7 +216,7 @@ namespace Dalratra.Forms.Reports
             this.AccountSearch.Value = "";
             this.AccountSearch.ValueEquation = "";
             this.AccountSearch.Word = "";
-            this.AccountSearch.ValueChanged += new System.EventHandler(this.OnAccountSearchChanged);
+            this.AccountSearch.ValueChanged += new System.EventHandler(this.CheckCurrency);
             // 
             // accountLabel
             // 
@@ -268,7 +268,7 @@ namespace Dalratra.Forms.Reports
             this.SrhMainCost.Value = "";
             this.SrhMainCost.ValueEquation = "";
             this.SrhMainCost.Word = "";
-            this.SrhMainCost.ValueChanged += new System.EventHandler(this.OnFilterChanged);
+            this.SrhMainCost.ValueChanged += new System.EventHandler(this.OnSearchChanged);
             // 
             // SrhBranch
             // 
@@ -299,7 +299,7 @@ namespace Dalratra.Forms.Reports
             this.SrhBranch.Value = "";
             this.SrhBranch.ValueEquation = "";
             this.SrhBranch.Word = StringTable.GetString2(36484);
-            this.SrhBranch.ValueChanged += new System.EventHandler(this.OnBranchChanged);
+            this.SrhBranch.ValueChanged += new System.EventHandler(this.OnFieldsRefreshed);
             // 
             // SrhProject
             // 
@@ -356,7 +356,7 @@ namespace Dalratra.Forms.Reports
             this.searchAccount.Value = "";
             this.searchAccount.ValueEquation = "";
             this.searchAccount.Word = "";
-            this.searchAccount.ValueChanged += new System.EventHandler(this.OnFilterChanged);
+            this.searchAccount.ValueChanged += new System.EventHandler(this.OnSearchChanged);
             // 
             // searchAccountLabel
             // 
@@ -402,7 +402,7 @@ namespace Dalratra.Forms.Reports
             this.searchDescription.Value = "";
             this.searchDescription.ValueEquation = "";
             this.searchDescription.Word = "";
-            this.searchDescription.ValueChanged += new System.EventHandler(this.OnFilterChanged);
+            this.searchDescription.ValueChanged += new System.EventHandler(this.OnSearchChanged);
             // 
             // voucherLabel
             // 
@@ -438,7 +438,7 @@ namespace Dalratra.Forms.Reports
             this.searchVoucher.Value = "";
             this.searchVoucher.ValueEquation = "";
             this.searchVoucher.Word = "";
-            this.searchVoucher.ValueChanged += new System.EventHandler(this.OnFilterChanged);
+            this.searchVoucher.ValueChanged += new System.EventHandler(this.OnSearchChanged);
             // 
             // currencyLabel
             // 
@@ -474,7 +474,7 @@ namespace Dalratra.Forms.Reports
             this.searchCurrency.Value = "";
             this.searchCurrency.ValueEquation = "";
             this.searchCurrency.Word = "";
-            this.searchCurrency.ValueChanged += new System.EventHandler(this.OnFilterChanged);
+            this.searchCurrency.ValueChanged += new System.EventHandler(this.OnSearchChanged);
             // 
             // costCenterLabel
             // 
@@ -510,7 +510,7 @@ namespace Dalratra.Forms.Reports
             this.searchCostCenter.Value = "";
             this.searchCostCenter.ValueEquation = "";
             this.searchCostCenter.Word = "";
-            this.searchCostCenter.ValueChanged += new System.EventHandler(this.OnFilterChanged);
+            this.searchCostCenter.ValueChanged += new System.EventHandler(this.OnSearchChanged);
             // 
             // costLevelLabel
             // 
@@ -546,7 +546,7 @@ namespace Dalratra.Forms.Reports
             this.CostLevelSearch.Value = "";
             this.CostLevelSearch.ValueEquation = "";
             this.CostLevelSearch.Word = "";
-            this.CostLevelSearch.ValueChanged += new System.EventHandler(this.OnCostLevelChanged);
+            this.CostLevelSearch.ValueChanged += new System.EventHandler(this.OnCurrencyChanged);
             // 
             // customerLabel
             // 
@@ -604,10 +604,10 @@ namespace Dalratra.Forms.Reports
             this.Word = StringTable.GetString2(343724);
             this.FormReady += new System.EventHandler(this.OnFormLoad);
             SlotHolderAM.Apply(this, new System.EventHandler(this.OnAccountChanged), SlotHolderAM.Slot07);
-            this.ReportWillBeView += new System.EventHandler(this.OnReportWillBeView);
-            this.BeforeReportLoad += new System.ComponentModel.CancelEventHandler(this.OnBeforeReportLoad);
+            this.ReportWillBeView += new System.EventHandler(this.HandleEmptyClick);
+            this.BeforeReportLoad += new System.ComponentModel.CancelEventHandler(this.OnFormClosing);
             this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.RefreshFooter);
-            this.BeforePrepare += new System.EventHandler(this.OnBeforePrepare);
+            this.BeforePrepare += new System.EventHandler(this.RegisterReportFields);
             this.Controls.SetChildIndex(this.GrExlExport, 0);
             this.Controls.SetChildIndex(this.Preview, 0);
             this.Controls.SetChildIndex(this.GrpCustomize, 0);

@@ -670,7 +670,7 @@ namespace Dalratra.Forms.Reports
                 this.ReportWillBeLoadInThread += new System.EventHandler(this.OnReportLoad3);
                 this.FormReady += new System.EventHandler(this.OnReportLoad);
                 SlotHolderAM.Apply(this, new System.EventHandler(this.OnExpandConditions), SlotHolderAM.Slot07);
-                this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.OnReportWillBeLoad);
+                this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.FinalReport_Closing);
                 this.BeforePrepare += new System.EventHandler(this.ConfigureSearchFields);
                 ProductReview.Apply(this.Controls, this.Preview, 0, ProductReview.Shared);
                 ProductReview.Apply(this.Controls, this.GrExlExport, 0, ProductReview.Shared);

@@ -96,7 +96,7 @@ namespace Dalratra.Forms.Reports
             // The progress window runs one step per report detail row, and each step fills the
             // bill row with the same index in serial_CurrentStepChanged.
             this.progressDialog.StartProgress("Please Wait ...", LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01));
-            this.progressDialog.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnProgressClosed);
+            this.progressDialog.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnCheckListClosed);
             // The store is set after the progress window starts, so the bill gets the same store
             // the report was filtered on.
             this.currentBill.SrhStore1.Value = this.CategorySearch.Value;

@@ -409,8 +409,8 @@ namespace Dalratra.Forms.Reports
             this.ViewRefreshButton = true;
             // The handlers are attached inside this method, so they are registered before the form
             // loads and raises its events. Calling this method twice would attach them twice.
-            this.FormReady += new System.EventHandler(this.OnFormReady);
-            this.Load += new System.EventHandler(this.OnFormLoad);
+            this.FormReady += new System.EventHandler(this.OnReportLoad2);
+            this.Load += new System.EventHandler(this.OnExpandClicked);
             // Same pattern for the form: each call brings its control to the front, so OptionsGroup, set
             // last, ends at index 0 and is drawn above Preview, GrExlExport and GrpCustomize where they
             // overlap.

@@ -154,9 +154,9 @@ namespace Dalratra.Forms.Reports
 
         private void OnReportLoad2(object c, EventArgs e)
         {
-            AddRpButton(StringTable.StringTable.GetString2(1169774)).Click += OnReportButton1Click;
-            AddRpButton(StringTable.StringTable.GetString2(1169816)).Click += OnReportButton2Click;
-            AddRpButton(StringTable.StringTable.GetString2(434072)).Click += OnReportButton3Click;
+            AddRpButton(StringTable.StringTable.GetString2(1169774)).Click += mnSI_Click;
+            AddRpButton(StringTable.StringTable.GetString2(1169816)).Click += mnSI2_Click;
+            AddRpButton(StringTable.StringTable.GetString2(434072)).Click += PosSalesReportButton_Click;
             AddRpButton(StringTable.StringTable.GetString2(763166)).Click += OnGenerateSummaryReport;
             AddRpButton(StringTable.StringTable.GetString2(1169856)).Click += OnGenerateBillReport;
             AddRpButton(StringTable.StringTable.GetString2(1169908)).Click += BuildAccountReport;

@@ -492,9 +492,9 @@ namespace Dalratra.Forms.Reports
             this.ViewOptionsTab = true;
             this.ViewRefreshButton = true;
             this.Word = "ردود الفعل";
-            this.FormReady += new System.EventHandler(this.RpBillsReport_FormReady);
+            this.FormReady += new System.EventHandler(this.OnPrintClicked);
             this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.LoadRows);
-            this.BeforePrepare += new System.EventHandler(this.RpBillsReport_BeforePrepare);
+            this.BeforePrepare += new System.EventHandler(this.RpBillsReport_Load);
             this.Controls.SetChildIndex(this.Preview, 0);
             this.Controls.SetChildIndex(this.GrExlExport, 0);
             this.Controls.SetChildIndex(this.OptionsGroup, 0);
