@@ -14,6 +14,9 @@ namespace Dalratra.Controls.Customize
     /// </summary>
     public class ResizeableBox:TranspCtrl
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool ShowBox { get; set; }
+
         int _index = 0;
         int BorderThickness = 2;
         Brush BorderBrush = new SolidBrush(Color.Black);

@@ -12,6 +12,9 @@ namespace Dalratra.Controls.Customize
 {
     public class YXTreeView : TreeView
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool ShowCheckBoxes { get; set; }
+
         private ImageList basicImageList;
         private bool checkAllChilds;
         private bool isUpdatingCheckedStatus;

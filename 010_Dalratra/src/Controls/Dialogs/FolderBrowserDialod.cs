@@ -23,6 +23,9 @@ namespace Dalratra.Controls.Dialogs
     /// </summary>
     public class FolderBrowserDialod : Dalratra.Controls.Forms.XtrForm
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool TitleBar { get; set; }
+
         #region Variables Initialization
 
         private System.ComponentModel.IContainer components;

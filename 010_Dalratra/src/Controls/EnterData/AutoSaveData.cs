@@ -8,6 +8,16 @@ namespace Dalratra.Controls.EnterData
 {
     public class AutoSaveData : EnterDataGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool B6198MxPRAO { get; set; }
+        public int DefaultRowHeight { get; set; }
+        public bool HasChanges { get; set; }
+        public bool PermissionStyle { get; set; }
+        public bool ReadFromTableOnly { get; set; }
+        public bool RowHeaderWidth_Auto { get; set; }
+        public bool SearchAsFilter { get; set; }
+        public bool ShowRowsInAddingMode { get; set; }
+
         private List<string> NonSaveChangeeddData = new List<string>();
         int MinRowDataChanged = -1;
         int MaxRowDataChanged = -1;

@@ -14,6 +14,18 @@ namespace Dalratra.Controls.EnterData
     [DefaultEvent("ValueChanged")]
     public class EnterBySearch : ObdavoTextBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string DefaultValue { get; set; }
+        public string FilterString { get; set; }
+        public string IsNeededMessage { get; set; }
+        public string MTitle { get; set; }
+        public int MarginLeft { get; set; }
+        public int MarginRight { get; set; }
+        public int MyLeft { get; set; }
+        public int SplitterDistance { get; set; }
+        public int TextBoxLeft { get; set; }
+        public int TitleWidth { get; set; }
+
         private bool _AutoSave;
         private bool _AlwaysSearch;
         private int _SecurityLevel;

@@ -6,6 +6,10 @@ namespace Dalratra.Controls.EnterData
 {
     public class EnterCheckButton : ObdavoToggleButton
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool BoolValue { get; set; }
+        public string Header { get; set; }
+
         string _SaveInField;
 
         public string SaveInField

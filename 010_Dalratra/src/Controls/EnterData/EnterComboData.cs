@@ -10,6 +10,49 @@ namespace Dalratra.Controls.EnterData
 {
     public class EnterComboData : ObdavoComboBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool CbFormattingEnabled { get; set; }
+        public bool CbIntegralHeight { get; set; }
+        public string CbSetCustomValue { get; set; }
+        public bool CbSetCustomValueFirst { get; set; }
+        public bool ClearOnNew { get; set; }
+        public string ColumnName { get; set; }
+        public bool Elegant { get; set; }
+        public bool EmptyIsValid { get; set; }
+        public bool EnableAdd { get; set; }
+        public bool EnableEdit { get; set; }
+        public bool EnableEmpty { get; set; }
+        public bool EnableTranslate { get; set; }
+        public string ErrorText { get; set; }
+        public string ExMsgEn { get; set; }
+        public bool ExceptionBoundNames { get; set; }
+        public string ExplaneText { get; set; }
+        public string ExtraFilter { get; set; }
+        public bool FastSearch { get; set; }
+        public string FieldDefaultValue { get; set; }
+        public bool FillOnLoad { get; set; }
+        public string HeaderText { get; set; }
+        public string HelpText { get; set; }
+        public System.Drawing.Size ImageSize { get; set; }
+        public bool InternalChange { get; set; }
+        public bool IsUnique { get; set; }
+        public string KeyField { get; set; }
+        public string Label { get { return LabelText; } set { LabelText = value; } }
+        public string LabelKey { get; set; }
+        public string Language { get; set; }
+        public string RelatedId { get; set; }
+        public bool SortList { get; set; }
+        public bool Status { get; set; }
+        public int TabNumber1 { get; set; }
+        public int TextBoxWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public int TitleWidth { get; set; }
+        public int To { get; set; }
+        public bool ToContainsRelatedItems { get; set; }
+        public int TxtWidth { get; set; }
+        public string ValueDisplay { get; set; }
+        public string heClass { get; set; }
+
         #region Types
         private ComboValueType _ValueType = ComboValueType.Text;
         /// <summary>

@@ -11,6 +11,24 @@ namespace Dalratra.Controls.EnterData
     /// </summary>
     public class EnterDateData : ObdavoDateTimePicker
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AllowKeyEnter { get; set; }
+        public bool AllowKeyboard { get; set; }
+        public bool AllowNull { get; set; }
+        public bool Editable { get; set; }
+        public string EditorTitle { get; set; }
+        public bool Elegant { get; set; }
+        public string Eng { get; set; }
+        public string FieldName { get; set; }
+        public string Header { get; set; }
+        public string ID { get; set; }
+        public string Language { get; set; }
+        public string LinkGroup { get; set; }
+        public int TextBoxWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public int TitleWidth { get; set; }
+        public int WidthLenght { get; set; }
+
         #region Properties
         private string FSaveInField;
         public string SaveInField

@@ -16,6 +16,17 @@ namespace Dalratra.Controls.EnterData
     /// </summary>
     public partial class EnterImageData : PictureBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool ForeReadOnly { get; set; }
+        public string MyName { get; set; }
+        public int StopLocation { get; set; }
+        public bool ThrowBackOnClose { get; set; }
+        public int To { get; set; }
+        public int Tw { get; set; }
+        public bool UpdateSecurity { get; set; }
+        public bool UseFastMode { get; set; }
+        public bool WaterSign { get; set; }
+
         /// <summary>
         ///     FFormula value related to the value that will be assigned to this value
         /// </summary>

@@ -8,6 +8,9 @@ namespace Dalratra.Controls.EnterData
 {
     public class EnterTextData:ObdavoTextBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool More { get; set; }
+
         int lminLenght;
         bool IStluPice;
         string lscinf;

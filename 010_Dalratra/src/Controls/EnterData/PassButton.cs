@@ -10,6 +10,9 @@ namespace Dalratra.Controls.EnterData
 {
     public class PassButton : ObdavoButton
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string heClass { get; set; }
+
         FrmPass frmPass;
         public string MyCoding = "";
         public string Value = "";

@@ -9,6 +9,27 @@ namespace Dalratra.Controls.EnterDataDalratra
 
     public class XtrComboBox : Elegant.Ui.ComboBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string CharsList { get; set; }
+        public bool ClearOnNew { get; set; }
+        public bool DropDownOnFocus { get; set; }
+        public bool EditAble { get; set; }
+        public string EditText { get; set; }
+        public bool EnableAutoComplete { get; set; }
+        public bool EnableFilter { get; set; }
+        public string Field { get; set; }
+        public string Filter { get; set; }
+        public string Guid { get; set; }
+        public bool IsUniCode { get; set; }
+        public string KeyPress_Word { get; set; }
+        public string LabelFormat { get; set; }
+        public string LabelStyle { get; set; }
+        public string LabelWord { get; set; }
+        public string LinkedField { get; set; }
+        public string ListWord { get; set; }
+        public bool MustGetInFocus { get; set; }
+        public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+
         #region "Properties"
         private string _text;
         /// <summary>

@@ -10,6 +10,9 @@ namespace Dalratra.Controls.EnterDataDalratra
 {
     public class XtrDataColor : DropDownColorSelector
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string ExMsgEn { get; set; }
+
         string _SaveInField;
         string _Word;
         public void SetValue(TBReader Ord)

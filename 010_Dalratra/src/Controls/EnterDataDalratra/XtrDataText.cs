@@ -17,6 +17,27 @@ namespace Dalratra.Controls.EnterDataDalratra
     /// </summary>
     public class XtrDataText : ObdavoTextBox
         {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Drawing.Color BackDisableColor { get; set; }
+        public string DataJoint { get; set; }
+        public string Field { get; set; }
+        public System.Drawing.Color ForeDisableColor { get; set; }
+        public string InfoField { get; set; }
+        public string KeyBuffer { get; set; }
+        public string LabelDisplayWord { get; set; }
+        public string LabelName { get; set; }
+        public bool MultiLine { get; set; }
+        public bool MultiLines { get; set; }
+        public string MyName { get; set; }
+        public bool NeedRowValue { get; set; }
+        public string RecordInfoField { get; set; }
+        public string RecordOrderField { get; set; }
+        public int StartLocation { get; set; }
+        public int StopLocation { get; set; }
+        public global::Dalratra.Forms.DataEntry.DalratraDataTypes TypeOfData { get; set; }
+        public int ValueMemberField { get; set; }
+        public bool multiline { get; set; }
+
         public XtrDataText()
             {
             AllowSaveData = true;

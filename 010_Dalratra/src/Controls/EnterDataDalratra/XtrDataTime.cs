@@ -9,6 +9,9 @@ namespace Dalratra.Controls.EnterDataDalratra
 {
     public class XtrDataTime : YxTimeControl
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string FieldGuid { get; set; }
+
         string _ValueEquation;
         Label _MyLabel;
         bool _Needed;

@@ -16,6 +16,9 @@ namespace Dalratra.Controls.EnterDataDalratra
     /// </summary>
     public class XtrDataToggleButton : ToggleButton
         {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string FieldName { get; set; }
+
         public string Value;
 
         bool PDefaultValue = false;
@@ -93,6 +96,13 @@ namespace Dalratra.Controls.EnterDataDalratra
         }
     public class XtrNumeric : Elegant.Ui.NumericUpDown
         {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string ExMsgEn { get; set; }
+        public string Guid { get; set; }
+        public string LabelWord { get; set; }
+        public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public int TitleWidth { get; set; }
+
         string PWord;
         public string Word
             {

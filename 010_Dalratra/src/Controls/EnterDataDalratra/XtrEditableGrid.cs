@@ -11,6 +11,9 @@ namespace Dalratra.Controls.EnterDataDalratra
 {
     public class XtrEditableGrid : xGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool Ordered { get; set; }
+
         public RelatedClasses.GridEditingMode EditingMode = RelatedClasses.GridEditingMode.UserEditingMode;
         public bool ActiveNotFoundEventWhenPosting = false;
         public bool BreakAddRow = false;

@@ -13,6 +13,9 @@ namespace Dalratra.Controls.EnterDataXtra
     /// </summary>
     public class DataScriptingText:RichTextBox 
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AutoCompleteBrackets { get; set; }
+
         private Dalratra.Forms.DataEntry.Custumize.Tools.ScriptingControlSet _ScriptingControlSet;
         private String _saveinField;
         private bool _autoloadfromsource;

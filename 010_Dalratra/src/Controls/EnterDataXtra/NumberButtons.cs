@@ -11,6 +11,9 @@ namespace Dalratra.Controls.EnterDataXtra
     /// </summary>
     public class NumberButtons : Control
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Drawing.Font ButtonFont { get; set; }
+
         public event EventHandler ButtonWillClick;
 
         public event ButtonEventHandler ButtonClicked;

@@ -11,6 +11,109 @@ namespace Dalratra.Controls.EnterDataXtra
 {
     public class SecurityComboBox : Elegant.Ui.ComboBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AllowAdd { get; set; }
+        public bool AllowEdit { get; set; }
+        public string Condition { get; set; }
+        public string Discription { get; set; }
+        public bool DropDownOnEnter { get; set; }
+        public bool DropDownOnFocus { get; set; }
+        public bool EditHandler { get; set; }
+        public bool EmptyValue { get; set; }
+        public bool EnableFilter { get; set; }
+        public bool EnableSecurity { get; set; }
+        public bool EnaterDataMode { get; set; }
+        public bool EnterAsTab { get; set; }
+        public bool ErrorPain { get; set; }
+        public string ExecludedItems { get; set; }
+        public bool FillOnLoad { get; set; }
+        public string FilterCondition { get; set; }
+        public string FilterField { get; set; }
+        public bool FilterOnlyOnEnter { get; set; }
+        public string FilterText { get; set; }
+        public bool FixedValues { get; set; }
+        public bool ForceEnabled { get; set; }
+        public bool ForeReadOnly { get; set; }
+        public string FormID { get; set; }
+        public string FormTitle { get; set; }
+        public bool FormatingEnabled { get; set; }
+        public string Grouping { get; set; }
+        public string GuideField { get; set; }
+        public bool HasExtraCondition { get; set; }
+        public string Header { get; set; }
+        public string HelpKey { get; set; }
+        public string HelpText { get; set; }
+        public string ID { get; set; }
+        public bool IncreaseWidthByTheBiggestItem { get; set; }
+        public bool IncreaseWidthByTheBiggestItemd { get; set; }
+        public string InfoField { get; set; }
+        public string InputType { get; set; }
+        public bool IsCheckKeyEnabled { get; set; }
+        public bool IsEnter { get; set; }
+        public bool IsExtra { get; set; }
+        public bool IsFlat { get; set; }
+        public bool IsHided { get; set; }
+        public bool IsLocked { get; set; }
+        public bool IsLookUp { get; set; }
+        public bool IsNeed { get; set; }
+        public bool IsNeeded { get; set; }
+        public bool IsRecord { get; set; }
+        public bool IsSearch { get; set; }
+        public bool IsSearchMenu { get; set; }
+        public bool IsUnique { get; set; }
+        public string IsUniqueField { get; set; }
+        public bool IsUpdateField { get; set; }
+        public bool IsUpperCase { get; set; }
+        public bool IsUrlColumn { get; set; }
+        public string KeyField { get; set; }
+        public string KeyName { get; set; }
+        public string KeyboardLayout { get; set; }
+        public string Label { get { return LabelText; } set { LabelText = value; } }
+        public string LabelEnglish { get; set; }
+        public string LabelFormat { get; set; }
+        public string LabelGroup { get; set; }
+        public string LabelSeparator { get; set; }
+        public string LabelStyle { get; set; }
+        public string LabelTextS { get { return LabelText; } set { LabelText = value; } }
+        public string Labelfield { get; set; }
+        public string LanguageWord { get; set; }
+        public string LikeWord { get; set; }
+        public string Line { get; set; }
+        public string LinkField { get; set; }
+        public string LinkedList { get; set; }
+        public string LocationEquation { get; set; }
+        public bool NeedToCheckUniqueValue { get; set; }
+        public string NeedToSearch { get; set; }
+        public string NextControl { get; set; }
+        public bool NotShowInNew { get; set; }
+        public int PaintHeight { get; set; }
+        public string ParentName { get; set; }
+        public bool Pinned { get; set; }
+        public bool PreSecurityTable { get; set; }
+        public bool QueryInterface { get; set; }
+        public string RecordInfoField { get; set; }
+        public string RecordOrderField { get; set; }
+        public string ReserveWord { get; set; }
+        public string Security { get; set; }
+        public int SecurityLevel { get; set; }
+        public bool SecurityText { get; set; }
+        public bool ShowAll { get; set; }
+        public bool SortEnable { get; set; }
+        public bool SortWhenAppendingDataItems { get; set; }
+        public bool SpecialPaint { get; set; }
+        public bool SpicialClass { get; set; }
+        public bool SpicialColor { get; set; }
+        public int Startcolumn { get; set; }
+        public bool Started { get; set; }
+        public int TaskedCalendarId { get; set; }
+        public bool TryToSetStandard { get; set; }
+        public int Tw { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public global::Dalratra.Forms.DataEntry.DalratraDataTypes TypeOfData { get; set; }
+        public bool UseProgramStyle { get; set; }
+        public bool UseToDatabase { get; set; }
+        public string displayOrderAllert { get; set; }
+        public int startDataRow { get; set; }
+
         private DataForm DFrm;
         public bool IsVisible = true;
 

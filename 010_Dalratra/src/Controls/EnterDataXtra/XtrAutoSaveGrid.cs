@@ -15,6 +15,20 @@ namespace Dalratra.Controls.EnterDataXtra
     #endregion
     public class XtrAutoSaveGrid : XtrEnterDataGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool GridUseFont { get; set; }
+        public int HeaderMaxHeight { get; set; }
+        public bool NewVersionStyle { get; set; }
+        public bool OnlySelect { get; set; }
+        public bool PreExpandedGroup { get; set; }
+        public bool ResetDataOnLoad { get; set; }
+        public bool ResetDataOnSave { get; set; }
+        public bool ShowDeletingWindow { get; set; }
+        public bool ShowDetailsRows { get; set; }
+        public bool ShowGetDocType { get; set; }
+        public bool StaticSaveEvent { get; set; }
+        public System.Drawing.Color TextFilterColor { get; set; }
+
 
         #region Class Variables
 

@@ -10,6 +10,10 @@ namespace Dalratra.Controls.EnterDataXtra
     [DefaultEvent("ValueChanged")]
     public class XtrDataButton:Elegant.Ui.Button
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string Grouping { get; set; }
+        public string Guide { get; set; }
+
         public new event EventHandler ValueChanged;
         private ICardType _SearchTyp = ICardType.None;
         public ICardType SearshAutoType 

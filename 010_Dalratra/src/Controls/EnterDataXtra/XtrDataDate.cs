@@ -7,6 +7,52 @@ namespace Dalratra.Controls.EnterDataXtra
 {
     public class XtrDataDate: XtrDateControl
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string Description { get; set; }
+        public bool DisplayAsNumbers { get; set; }
+        public string FieldGuid { get; set; }
+        public string FieldX { get; set; }
+        public string FieldsProperties { get; set; }
+        public string Filter { get; set; }
+        public bool ForeReadOnly { get; set; }
+        public string FormTitle { get; set; }
+        public string FormatStr { get; set; }
+        public string Grouping { get; set; }
+        public string GuideField { get; set; }
+        public string Header { get; set; }
+        public string HelpKey { get; set; }
+        public string HelpText { get; set; }
+        public string IDLocation { get; set; }
+        public string InvalidMessage { get; set; }
+        public bool IsNeeded { get; set; }
+        public string IsUniqueMessage { get; set; }
+        public string ItemTag { get; set; }
+        public string JalaliFormat { get; set; }
+        public string KeyField { get; set; }
+        public string KeyName { get; set; }
+        public string KeyboardLanguage { get; set; }
+        public string LabelFont { get; set; }
+        public string LabelFormat { get; set; }
+        public string LabelGroup { get; set; }
+        public string LabelKey { get; set; }
+        public string LabelPosition { get; set; }
+        public System.Drawing.Size LabelSize { get; set; }
+        public string LabelStyle { get; set; }
+        public string LabelTextS { get { return LabelText; } set { LabelText = value; } }
+        public string LabelWordValue { get; set; }
+        public string LocationEquation { get; set; }
+        public string RadialValue { get; set; }
+        public string RadialValueField { get; set; }
+        public bool ShowCheckBox { get; set; }
+        public System.Drawing.Size SizeHijry { get; set; }
+        public int Startcolumn { get; set; }
+        public int TabGroupField { get; set; }
+        public int TaskedCalendarId { get; set; }
+        public int TextLeft { get; set; }
+        public int TitleWidth { get; set; }
+        public int TitleWidth2 { get; set; }
+        public int startDataRow { get; set; }
+
 
         private string fSaveInField;
 

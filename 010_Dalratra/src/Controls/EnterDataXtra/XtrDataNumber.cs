@@ -10,6 +10,15 @@ namespace Dalratra.Controls.EnterDataXtra
     /// </summary>
     public partial class XtrDataNumber : XtrDataText 
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string DataField { get; set; }
+        public string IsUniqueMessageOnload { get; set; }
+        public bool NumbersOnly { get; set; }
+        public bool ProgrammerManage { get; set; }
+        public string SaveInRow { get; set; }
+        public string TermName { get; set; }
+        public int TotalAmount { get; set; }
+
         /// <summary>When set, Return does not move to the next control (nothing in the tree sets it).</summary>
         public bool ReadOnlyEnter { get; set; }
 

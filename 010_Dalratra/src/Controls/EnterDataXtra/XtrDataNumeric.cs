@@ -6,6 +6,24 @@ namespace Dalratra.Controls.EnterDataXtra
 {
     public class XtrDataNumeric : XtrNumeric
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AllowNegative { get; set; }
+        public bool AllowPart { get; set; }
+        public bool ClearOnNew { get; set; }
+        public int Curve { get; set; }
+        public System.Drawing.Font FontB { get; set; }
+        public string FontFormat { get; set; }
+        public string HelpText { get; set; }
+        public string InvalidMessage { get; set; }
+        public bool IsUnique { get; set; }
+        public string IsUniqueMessage { get; set; }
+        public string KeyboardLanguage { get; set; }
+        public string LabelFormat { get; set; }
+        public string Language { get; set; }
+        public string LanguageWord { get; set; }
+        public int MaxLength { get; set; }
+        public string TermName { get; set; }
+
         #region Properties
 
         private int _defaultvalue;

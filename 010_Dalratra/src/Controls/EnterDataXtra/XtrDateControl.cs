@@ -16,6 +16,15 @@ namespace Dalratra.Controls.EnterDataXtra
     [DefaultEvent("ValueChanged")]
     public class XtrDateControl : Elegant.Ui.TextBox //TextBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string DFWord { get; set; }
+        public string FieldName { get; set; }
+        public string FillSPName { get; set; }
+        public string HintField { get; set; }
+        public string InfoData { get; set; }
+        public int TextBoxWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public string ValidationField { get; set; }
+
         #region Initial Variables
 
         private XtrDataTime relatedTimeControl;

@@ -7,6 +7,11 @@ namespace Dalratra.Controls.EnterDataXtra
 {
     public class XtrRadioButton : Elegant.Ui.RadioButton
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool CheckWithSelect { get; set; }
+        public string FillSPName { get; set; }
+        public string Guid { get; set; }
+
         private string word = "";
         private bool prepared;
         private System.Windows.Forms.Control myControl;

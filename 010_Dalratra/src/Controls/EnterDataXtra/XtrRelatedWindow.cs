@@ -18,6 +18,9 @@ namespace Dalratra.Controls.EnterDataXtra
     [DefaultEvent("ValueChanged")]
     public class XtrRelatedWindow : ObdavoGroupBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool UseInherits { get; set; }
+
         public event EventHandler DataRecordShown;
         public bool AutoSave;
         public List<Control> ExtraControlsForSave;

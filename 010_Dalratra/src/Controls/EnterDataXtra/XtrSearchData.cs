@@ -19,6 +19,36 @@ namespace Dalratra.Controls.EnterDataXtra
     [DefaultEvent("ValueChanged")]
     public class XtrSearchData : ObdavoTextBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool CanEmpty { get; set; }
+        public bool CodesOnly { get; set; }
+        public string DropDwonName { get; set; }
+        public string ExMsgEn { get; set; }
+        public string ExplaneText { get; set; }
+        public string FieldGuid { get; set; }
+        public string FieldTitle { get; set; }
+        public string FieldToRequired { get; set; }
+        public string FieldX { get; set; }
+        public string FieldsProperties { get; set; }
+        public string FromTable { get; set; }
+        public string GuidField { get; set; }
+        public string HelpTopicId { get; set; }
+        public string HintField { get; set; }
+        public string JalaliFormat { get; set; }
+        public string Key { get; set; }
+        public string KeyTermField { get; set; }
+        public string Lable { get { return LabelText; } set { LabelText = value; } }
+        public string LayoutCssClass { get; set; }
+        public bool NeedUpdateRelated { get; set; }
+        public System.Drawing.Font ObdavoTextFont { get; set; }
+        public int SecondLabelWidth { get; set; }
+        public int Styles { get; set; }
+        public bool TabStopAdvanced { get; set; }
+        public int TextLeft { get; set; }
+        public string ToolbarText { get; set; }
+        public string ValidationField { get; set; }
+        public string ValuesFormat { get; set; }
+
         private SearchType searchType;
         public bool PreventSearchMainCards;
         private string _ValueEquation;

@@ -1,5 +1,9 @@
 namespace Dalratra.Controls.Explorer {
     public class ObdavoCheckboxesTabControls : ObdavoExpando {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public int GridHeight { get; set; }
+        public System.Drawing.Font GridSize { get; set; }
+
         #region DesignerFields
         public ObdavoCheckBoxes MyView;
         #endregion

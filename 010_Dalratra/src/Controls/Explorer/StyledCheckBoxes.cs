@@ -13,6 +13,26 @@ namespace Dalratra.Controls.Explorer
 {
   public class StyledCheckBoxes : System.Windows.Forms.ListView
   {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AllowChecking { get; set; }
+        public bool AllowSelectedAllName { get; set; }
+        public bool AutoCheck { get; set; }
+        public bool AutoScroll { get; set; }
+        public bool ChangeOnMouseDown { get; set; }
+        public int ItemHeight { get; set; }
+        public bool NoneSelected { get; set; }
+        public bool OrderByText { get; set; }
+        public bool ReadOnly { get; set; }
+        public bool ReloadItemsAfterCheck { get; set; }
+        public bool ReportViewer { get; set; }
+        public bool Revised { get; set; }
+        public bool SaveEnabled { get; set; }
+        public bool SaveInCaptionEquation { get; set; }
+        public bool TreatAllRowsAsAny { get; set; }
+        public bool TreeMode { get; set; }
+        public bool UseCompatibleStateImage { get; set; }
+        public bool UseRightStyle { get; set; }
+
     public StringAndObjectCollection MyProperties;
 
     public new bool Visible

@@ -15,6 +15,11 @@ namespace Dalratra.Controls.ForProgram
 {
     public class EGrid : iGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AutoScroll { get; set; }
+        public bool NormalCols { get; set; }
+        public bool StayInEditMode { get; set; }
+
         private EventHandler EvDataFilteredCode;
         public CustomStyler myStyler;
         public ObdavoRibbonContexMenu CntxGrid;

@@ -14,6 +14,9 @@ namespace Dalratra.Controls.Forms
 
     public class FrmPhoneCallSensor : EmptyMovingForm
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool IsShowMarquee { get; set; }
+
         public FrmPhoneCallSensor()
             : base()
         {

@@ -12,6 +12,10 @@ namespace Dalratra.Controls.GenaralControls{
     /// it again.
     /// </summary>
     public class SpDropDown : DropDown{
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string FieldName { get; set; }
+        public string GuideField { get; set; }
+
         public bool IsVisible;
         string _Word;
         bool _PrepareChildItems;

@@ -11,6 +11,29 @@ namespace Dalratra.Controls.Ribbon
     /// </summary>
     public class ObdavoButton : Elegant.Ui.Button
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string BackImage { get; set; }
+        public string ButDarkImg { get; set; }
+        public string ButLightImg { get; set; }
+        public string ColumnName { get; set; }
+        public string CommandKey { get; set; }
+        public string CommandOnSave { get; set; }
+        public string DataField { get; set; }
+        public string Discription { get; set; }
+        public bool Elegant { get; set; }
+        public string EnglishText { get; set; }
+        public string Field { get; set; }
+        public string FieldName { get; set; }
+        public string FormTitle { get; set; }
+        public string GUID { get; set; }
+        public string Grouping { get; set; }
+        public string Guide { get; set; }
+        public string GuideField { get; set; }
+        public string Header { get; set; }
+        public string ID { get; set; }
+        public string MyName { get; set; }
+        public int StopLocation { get; set; }
+
         public CommandState CommandState;
         public object RelatedObject;
         string word;

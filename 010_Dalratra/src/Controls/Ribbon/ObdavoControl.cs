@@ -9,7 +9,7 @@ namespace Dalratra.Controls.Ribbon
         {
         }
     }
-    public class ObdavoTranparentPanel : ObdavoPanel
+    public partial class ObdavoTranparentPanel : ObdavoPanel
     {
         public ObdavoTranparentPanel()
         {

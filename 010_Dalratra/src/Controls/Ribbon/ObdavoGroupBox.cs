@@ -6,6 +6,16 @@ namespace Dalratra.Controls.Ribbon
 {
     public class ObdavoGroupBox: GroupBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Drawing.Color BorderLineColor { get; set; }
+        public System.Drawing.Color Color { get; set; }
+        public bool UnderlineLabel { get; set; }
+        public bool UseProgramStyle { get; set; }
+        public bool UseTheControlAsColumn { get; set; }
+        public bool UseVisualStyleBackColor { get; set; }
+        public bool UsesBackground { get; set; }
+        public bool WholeBackGround { get; set; }
+
         private Elegant.Ui.ControlBase FRelatedControl;
 
         protected override void OnContextMenuStripChanged(EventArgs e)

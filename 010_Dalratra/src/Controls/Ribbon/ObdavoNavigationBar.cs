@@ -8,6 +8,10 @@ namespace Dalratra.Controls.Ribbon
 {
     public class ObdavoNavigationBar : Elegant.Ui.NavigationBar 
    {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool UseProgramStyle { get; set; }
+        public bool UseUltraColors { get; set; }
+
        public ObdavoNavigationBar()
        {
            this.AutoSize = false;
@@ -28,6 +32,9 @@ namespace Dalratra.Controls.Ribbon
 
     public class ObdavoToggleButton : Elegant.Ui.ToggleButton
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string SelectMeText { get; set; }
+
         private string WordField;
         private EventHandler OnCheckedChanged;
         /// <summary>
@@ -103,6 +110,10 @@ namespace Dalratra.Controls.Ribbon
 
     public class ObdavoDropDownButton : Elegant.Ui.DropDown
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string DblAction { get; set; }
+        public string Identifier { get; set; }
+
         private string WordField;
         public Elegant.Ui.PopupMenu MyPopup;
         public ObdavoDropDownButton()

@@ -4,7 +4,7 @@ namespace Dalratra.Controls.Ribbon
     /// ObdavoProgressBar contains the properties and methods of progress bar that is
     /// displayed on the ribbon and is shown only while updating.
     /// </summary>
-    public class ObdavoProgressBar : Elegant.Ui.ProgressBar
+    public partial class ObdavoProgressBar : Elegant.Ui.ProgressBar
     {
         #region Constructor methods
         /// <summary>

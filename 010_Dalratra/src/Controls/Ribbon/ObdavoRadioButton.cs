@@ -7,6 +7,14 @@ namespace Dalratra.Controls.Ribbon
 {
     public class ObdavoRadioButton : RadioButton
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string Id { get; set; }
+        public System.Drawing.Point Location { get; set; }
+        public string Name { get; set; }
+        public int TabIndex { get; set; }
+        public string Text { get; set; }
+        public bool UseVisualStyleBackColor { get; set; }
+
         private string _Word;
         private int _CheckedValue;
         private string _SaveInField;

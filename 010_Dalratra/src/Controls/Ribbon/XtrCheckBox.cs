@@ -12,6 +12,16 @@ namespace Dalratra.Controls.Ribbon
     /// </summary>
     public class XtrCheckBox : Elegant.Ui.CheckBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string CommandKey { get; set; }
+        public string CommandOnSave { get; set; }
+        public string DFWord { get; set; }
+        public string DesigningState { get; set; }
+        public string ExMsgEn { get; set; }
+        public string FillSPName { get; set; }
+        public string IDLocation { get; set; }
+        public bool IsSearchable { get; set; }
+
         public XtrCheckBox():base()
         {
             strWord = "";

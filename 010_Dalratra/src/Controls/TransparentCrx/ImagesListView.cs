@@ -16,6 +16,9 @@ namespace Dalratra.Controls.TransparentCrx
     /// </summary>
     public class ImagesListView : System.Windows.Forms.ListView
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool FitItemsToWidth { get; set; }
+
         private ImageList myImageList;
         private bool AutoBackColor;
         private XtrButton Btn;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dalratra.Controls.TransparentCrx
 {
-    public class TrListView : ListView
+    public partial class TrListView : ListView
     {
         public TrListView()
         {

@@ -6,6 +6,9 @@ namespace Dalratra.Controls.VSControls
 {
     public class ObdavoList : ListBox
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool UseVisualStyleBackColor { get; set; }
+
         public List<string> Values;
 
         public void Add(String Itm)

@@ -10,6 +10,11 @@ namespace Dalratra.Controls.VSControls
 {
     public class ObdavoSplitContainer : System.Windows.Forms.SplitContainer
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool NotCollapsed { get; set; }
+        public int SpliterSize { get; set; }
+        public int SplitterPosition { get; set; }
+
         private string panel1Word;
         private string panel2Word;
 

@@ -4,6 +4,12 @@ namespace Dalratra.Controls.ViewData
 {
     public class CostCentersTree : TreeGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string FilterField { get; set; }
+        public string ImgField { get; set; }
+        public string TreeField { get; set; }
+        public int ViewStyle { get; set; }
+
         public CostCentersTree()
         {
             InitializeComponent();

@@ -14,6 +14,9 @@ namespace Dalratra.Controls.ViewData
    /// </summary>
    public class ObdavoPrintReportView:PrintPreviewControl
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AutoScroll { get; set; }
+
        public ObdavoDocumentPrinter myView;
        public PageSetupDialog    MySittings;
 

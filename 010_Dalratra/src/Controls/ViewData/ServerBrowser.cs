@@ -12,6 +12,10 @@ namespace Dalratra.Controls.ViewData
 {
     public class ServerBrowser : TreeGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool SmallLabel { get; set; }
+        public bool ThemesEnabled { get; set; }
+
         private bool show_files = false;
         /// <summary>
         /// Takes effect only on the next Reload, because the constructor has already loaded the

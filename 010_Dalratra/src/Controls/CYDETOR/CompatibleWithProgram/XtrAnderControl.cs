@@ -9,6 +9,10 @@ namespace Dalratra.Controls.CYDETOR.CompatibleWithProgram
 {
     public class XtrAnderControl : XPanderPanel
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool Checked { get; set; }
+        public bool Value { get; set; }
+
         #region Properties
 
         public bool SetControlsToRight = true;

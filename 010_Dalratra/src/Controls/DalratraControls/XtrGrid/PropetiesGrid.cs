@@ -15,6 +15,9 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
     /// </summary>
     public class PropetiesGrid : xGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public int LevelIndent { get; set; }
+
         public PropertiesGridControler Controller;
         public void Reload()
         {

@@ -11,6 +11,31 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
 {
     public class XtrButton : Elegant.Ui.Button
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AutoEllipsis { get; set; }
+        public string ButtonId { get; set; }
+        public string CaptionKey { get; set; }
+        public bool Checked { get; set; }
+        public string CueBanner { get; set; }
+        public string DFWord { get; set; }
+        public string DesigningState { get; set; }
+        public string EnglishText { get; set; }
+        public string Field { get; set; }
+        public string FillSPName { get; set; }
+        public string FormTitle { get; set; }
+        public string GuideKey { get; set; }
+        public string HelpText { get; set; }
+        public string IDLocation { get; set; }
+        public string ImageKey { get; set; }
+        public string ImagesStream { get; set; }
+        public bool IsVisible { get; set; }
+        public string LoseMethodName { get; set; }
+        public string NormalImage { get; set; }
+        public bool OnHoverButtonImage { get; set; }
+        public string TermName { get; set; }
+        public bool UseFormStyle { get; set; }
+        public string id { get; set; }
+
         public CommandState CommandState = CommandState.Case1;
         string _Word;
         FormCommand _MyCommand;

@@ -9,6 +9,9 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
 {
     public class XtrButtonsGroup:FlowLayoutPanel
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public global::Dalratra.Forms.InheritsXtra.HTMLPrint.BorderStyle Style { get; set; }
+
         public Size DefaultButtonSize = new Size(100, 75);
         public Font DefaultButtonFont;
         private string sValue;

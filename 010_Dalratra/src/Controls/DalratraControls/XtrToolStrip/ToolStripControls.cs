@@ -12,6 +12,9 @@ namespace Dalratra.Controls.DalratraControls.XtrToolStrip
 {
     public class XtrToolStrip : ToolStrip
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool Designable { get; set; }
+
         bool _AutoPrepareSystemMode;
 
         public bool AutoPrepareSystemMode
@@ -148,6 +151,9 @@ namespace Dalratra.Controls.DalratraControls.XtrToolStrip
 
     public class XtrToolStripButton : ToolStripButton
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AggressiveSizing { get; set; }
+
         FormCommand _MyCommand;
         public FormCommand MyCommand
         {

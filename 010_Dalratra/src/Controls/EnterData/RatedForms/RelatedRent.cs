@@ -7,6 +7,9 @@ namespace Dalratra.Controls.EnterData.RatedForms
 {
     public partial class RelatedRent : Dalratra.Controls.Forms.ObdavoRibbonForm
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string CommandToExecute { get; set; }
+
         public ObdavoEditRent MyBtn { get; set; }
         public RelatedRent()
         {

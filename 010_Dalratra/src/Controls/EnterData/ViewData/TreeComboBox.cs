@@ -13,6 +13,14 @@ namespace Dalratra.Controls.EnterData.ViewData
 {
     public class TreeComboBox : EnterTextData
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string DblAction { get; set; }
+        public string Ext { get; set; }
+        public string Lang { get; set; }
+        public string LbMessage { get; set; }
+        public string LinkField { get; set; }
+        public int TakeOnlySelectedValues { get; set; }
+
 
         private SearchControlType controlsType = SearchControlType.Accounts;
         public SearchControlType ControlsType

@@ -14,6 +14,11 @@ namespace Dalratra.Controls.Report.DesignCard
 {
     public partial class CardPrenter : PrintDocument
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public int ColsCount { get; set; }
+        public int OverOnLeft { get; set; }
+        public int RowsCount { get; set; }
+
         void DrawSegmentedLine(Rectangle rec, Graphics g, int unit, Pen Pen)
         {
             if (unit > 7)

@@ -20,6 +20,9 @@ namespace Dalratra.Controls.SpControls.RelatedSpClasses
 {
     public class SpDetailsRowEdit : Dalratra.Controls.Forms.FormOKCancel
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string ReferenceCode { get; set; }
+
         private IContainer components;
         private xGrid Gr;
         private yDataRow Dr;

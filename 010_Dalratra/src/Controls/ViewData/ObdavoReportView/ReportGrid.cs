@@ -8,6 +8,10 @@ namespace Dalratra.Controls.ViewData.ObdavoReportView
 {
     public class ReportGrid : xGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool DrawXPGridLines { get; set; }
+        public bool EnableHdrHoverStyle { get; set; }
+
         bool _recalcNegative=false; 
         bool _recalcPosetive = false;
         bool _recalcBalance = false;

@@ -2,6 +2,9 @@ namespace Dalratra.Controls.ViewData.ObdavoReportView
 {
     public class ReportHeader : InheritsReportGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AutoPrepareGroups { get; set; }
+
         public ReportHeader()
         {
             this.Header.Visible = false;

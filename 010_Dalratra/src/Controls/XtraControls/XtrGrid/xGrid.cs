@@ -25,6 +25,19 @@ using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEvent
 namespace Dalratra.Controls.XtraControls.XtrGrid{
     public class xGrid : iGrid
     {
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AutoScroll { get; set; }
+        public bool EnableFilter { get; set; }
+        public bool EnableSort { get; set; }
+        public bool RowColorsAlternate { get; set; }
+        public bool RowFilterVisible { get; set; }
+        public bool ShowAutoNewRow { get; set; }
+        public bool ShowColumnHeaders { get; set; }
+        public bool ShowFilterRow { get; set; }
+        public bool ShowRowNumber { get; set; }
+        public bool ShowSearchBox { get; set; }
+        public bool StayInEditMode { get; set; }
+
         #region UserDefined(Method,Variable)
 
         #region In Updating

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Dalratra.Controls.XtraControls.XtrRibbon
 {
-    public class ImageButton : PictureBox
+    public partial class ImageButton : PictureBox
     {
         public ImageButton()
         {
