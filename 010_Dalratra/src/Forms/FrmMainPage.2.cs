@@ -197,7 +197,7 @@ namespace Dalratra.Forms
             }
             // Totals are recalculated only after every row has been added, since they are worked
             // out from the grid contents.
-            CalculateTotals();
+            RefreshTotals();
             EntryGrid.RefreshLayout();
             // Called after the layout refresh so that any extra row is added to a grid that has
             // already been refilled.

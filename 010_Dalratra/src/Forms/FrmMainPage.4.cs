@@ -116,7 +116,7 @@ namespace Dalratra.Forms
 
 				col = EntryGrid.Cols.Add(Details, Translator.Term(Details), 50);
 				col.CellStyle.TypeFlags = iGCellTypeFlags.HasEllipsisButton | iGCellTypeFlags.NoTextEdit;
-				EntryGrid.NewRowAdded += XnewRowAdded;
+				EntryGrid.NewRowAdded += OnGridRowChanged;
 
 				// With strict hierarchy the filter is empty. Otherwise it starts from the control
 				// code.
@@ -133,7 +133,7 @@ namespace Dalratra.Forms
 
 				// The form subscribes to the main form's Resize event, so it stays referenced for
 				// as long as the main form lives.
-				ProgramEntry.MainForm.Resize += OnMainFormResize;
+				ProgramEntry.MainForm.Resize += OnRefreshClicked;
 				EntryGrid.EllipsisButtonClick += OnEllipsisButtonClick;
 				EntryGrid.KeyDown += OnGridKeyDown;
 				EntryGrid.AfterCommitEdit += OnGridAfterCommitEdit;

@@ -16,7 +16,7 @@ namespace Dalratra.Forms
         /// </summary>
         private void OnGridAfterCommitEdit(object sender, iGAfterCommitEditEventArgs e)
         {
-            if (EntryGrid.Cols[e.ColIndex].Key == DataHeaders.Type) RefreshRow(EntryGrid.Rows[e.RowIndex]);
+            if (EntryGrid.Cols[e.ColIndex].Key == DataHeaders.Type) LoadRowState(EntryGrid.Rows[e.RowIndex]);
 
             if (EntryGrid.Cols[e.ColIndex].Key == DataHeaders.Acc)
             {
@@ -54,7 +54,7 @@ namespace Dalratra.Forms
             // This runs after the edit state is applied, so any committed edit on a row with an
             // Event tag marks that selection dirty.
             CancelRowEdit(e.RowIndex);
-            GetAmount(e.RowIndex);
+            SaveRow(e.RowIndex);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 // XtrForm.FormName: the name a form is known by in its saved settings; FrmGuidesFields sets its own, FormSearcher takes the searched form's.
+// FormTextCentered and Classes_AddCommandsToTheMenu: what PtPrintBarcode's constructor sets and calls on its form.
 namespace Dalratra.Controls.Forms
 {
     public partial class XtrForm
@@ -9,6 +10,14 @@ namespace Dalratra.Controls.Forms
         {
             get { return formName; }
             set { formName = value; }
+        }
+
+        /// <summary>Whether the caption text is centred; PtPrintBarcode turns it off.</summary>
+        public bool FormTextCentered { get; set; }
+
+        // Nothing at its call site tells which commands go to which menu; it does nothing.
+        public void Classes_AddCommandsToTheMenu()
+        {
         }
     }
 }

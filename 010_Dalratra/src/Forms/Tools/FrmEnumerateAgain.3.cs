@@ -31,7 +31,7 @@ namespace Dalratra.Forms.Tools
                     // does nothing.
                     int ID = ModeCombo.SelectedIndex;
                     if (ID != 3) continue;
-                    BillDividerStringsKinds(item);
+                    LoadBillEntries(item);
                 }
                 // The date filter text is built once and appended to every statement in the loop
                 // below.
@@ -68,7 +68,7 @@ namespace Dalratra.Forms.Tools
                     switch (ModeCombo.SelectedIndex)
                     {
                         case 0:
-                            BackAssistant(item.Name);
+                            RunOwnerCommand(item.Name);
                             break;
                         case 1:
                             // One special item name gets its own statement with its own date

@@ -63,18 +63,18 @@ namespace Dalratra.Forms.Tools
             {
                 case 4:
                 case 5:
-                    if (!accountSearch.IsEmpty)
+                    if (!AgentSearch.IsEmpty)
                     {
                         switch (value.ToUpper())
                         {
                             // Warehouse-out rows match the account on either SI2 or SI3 and
                             // compare against OP2 instead of OP.
                             case "WAREHOUSEOUT":
-                                returnValue = returnValue + "(" + value + ".SI2 = '" + EscapeSql(accountSearch.Value) +
-                                              "' OR " + value + ".SI3 = '" + EscapeSql(accountSearch.Value) + "')";
+                                returnValue = returnValue + "(" + value + ".SI2 = '" + EscapeSql(AgentSearch.Value) +
+                                              "' OR " + value + ".SI3 = '" + EscapeSql(AgentSearch.Value) + "')";
                                 break;
                             default:
-                                returnValue = returnValue + " " + value + ".SI2 = '" + EscapeSql(accountSearch.Value) + "'";
+                                returnValue = returnValue + " " + value + ".SI2 = '" + EscapeSql(AgentSearch.Value) + "'";
                                 break;
                         }
                     }
@@ -98,15 +98,15 @@ namespace Dalratra.Forms.Tools
         private string getChekedDates(string value)
         {
             string returnValue = "";
-            if (fromDate.DateValue > 0)
-                returnValue = value + ".VDate >= " + Functions.GetDateValue(fromDate.Value.Date);
-            if (thirdDateField.DateValue > 0)
+            if (rangeStartDate.DateValue > 0)
+                returnValue = value + ".VDate >= " + Functions.GetDateValue(rangeStartDate.Value.Date);
+            if (rangeEndDate.DateValue > 0)
             {
                 if (returnValue.Length > 1)
                     returnValue = returnValue + " AND ";
                 // Each bound is added only when its DateValue is positive. An empty result means
                 // no date filter.
-                returnValue = returnValue + value + ".VDate <= " + (Functions.GetDateValue(thirdDateField.Value.Date) + 1);
+                returnValue = returnValue + value + ".VDate <= " + (Functions.GetDateValue(rangeEndDate.Value.Date) + 1);
             }
             return returnValue;
         }
@@ -213,7 +213,7 @@ namespace Dalratra.Forms.Tools
         }
         private void OnSectionCheckChanged(object sender, EventArgs e)
         {
-            firstLabel.Visible = ProductCheckBoxes.Visible;
+            productsLabel.Visible = ProductCheckBoxes.Visible;
         }
         private void LoadConstants(object sender, EventArgs e)
         {

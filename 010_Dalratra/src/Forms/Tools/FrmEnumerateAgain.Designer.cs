@@ -12,28 +12,28 @@ namespace Dalratra.Forms.Tools
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton cancelButton;
         private Dalratra.Controls.Explorer.StyledCheckBoxes ProductCheckBoxes;
         private Dalratra.Controls.Explorer.StyledCheckBoxes modeChoices;
-        private Dalratra.Controls.Ribbon.ObdavoLabel firstLabel;
-        private Dalratra.Controls.Ribbon.ObdavoLabel secondLabel;
-        private Dalratra.Controls.Ribbon.ObdavoLabel thirdLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel productsLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel costCenterLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel modeLabel;
         private Dalratra.Controls.EnterDataDalratra.XtrDataCombo sourceCombo;
         private Dalratra.Controls.EnterDataDalratra.XtrDataCombo ModeCombo;
         private Elegant.Ui.ProgressBar transferProgress;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox amountGroup;
-        private Dalratra.Controls.Ribbon.ObdavoGroupBox optionsGroup;
-        private Dalratra.Controls.Ribbon.ObdavoLabel fourthLabel;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox dateGroup;
+        private Dalratra.Controls.Ribbon.ObdavoLabel amountLabel;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate DateInput;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo typeCombo;
-        private Dalratra.Controls.Ribbon.ObdavoLabel fifthLabel;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo amountCombo;
+        private Dalratra.Controls.Ribbon.ObdavoLabel dateLabel;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox rangeGroup;
-        private Dalratra.Controls.EnterDataXtra.XtrDataDate fromDate;
-        private Dalratra.Controls.EnterDataXtra.XtrDataDate thirdDateField;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate rangeStartDate;
+        private Dalratra.Controls.EnterDataXtra.XtrDataDate rangeEndDate;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData PrimarySearch;
-        private Dalratra.Controls.Ribbon.ObdavoLabel sixthLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel agentLabel;
         private Dalratra.Controls.Explorer.StyledCheckBoxes mainCheckBoxes;
-        private Dalratra.Controls.Ribbon.ObdavoLabel seventhLabel;
+        private Dalratra.Controls.Ribbon.ObdavoLabel groupLabel;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData GroupSearch;
-        private Dalratra.Controls.Ribbon.ObdavoLabel eighthLabel;
-        private Dalratra.Controls.EnterDataXtra.XtrSearchData accountSearch;
+        private Dalratra.Controls.Ribbon.ObdavoLabel itemLabel;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData AgentSearch;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber QuantityInput;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate endDate;
         private Dalratra.Controls.EnterDataXtra.XtrDataDate startDate;
@@ -52,6 +52,10 @@ namespace Dalratra.Forms.Tools
         private PriceType PriceMethod;
         private int selectedPriceIndex;
         private System.Collections.Generic.List<IntAndString> intStringRows;
+        // The price method combo, the cost-center label and the date group, under the names the mode code reads them by.
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo P01XF8XIFFA { get { return amountCombo; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel js8XFDiPopU { get { return costCenterLabel; } }
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox XG5XFfmo0rF { get { return dateGroup; } }
 
         /// <summary>
         /// Clean up any resources being used.

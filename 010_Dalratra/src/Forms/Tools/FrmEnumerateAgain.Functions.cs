@@ -37,13 +37,13 @@ namespace Dalratra.Forms.Tools
                             if (PriceMethod == PriceType.FIFO) {
                                 dblA1 = DatabaseValues.ItemPrice(tbReader.GetString(StringTable.StringTable.GetString2(21854)), reader.GetString("Stores_Code"),
                                     tbReader.GetInt(StringTable.StringTable.GetString2(26258)), PriceMethod, reader.GetString("RowExport"), reader.GetDouble("Quntity"), Functions.GetDateValue(reader.GetDate("DocumentDate")),
-                                    IsOptionChecked(11) ? reader.GetString("ProductionDate") : OptionDefault(1), IsOptionChecked(12) ? reader.GetString("Ex_Date") : OptionDefault(2),
-                                    IsOptionChecked(13) ? reader.GetString("NumOfLot") : OptionDefault(3), IsOptionChecked(14) ? reader.GetString("NumOfPallet") : OptionDefault(4), false) * tbReader.GetDouble(StringTable.StringTable.GetString2(22378));
+                                    HasConstant(11) ? reader.GetString("ProductionDate") : GetConstantText(1), HasConstant(12) ? reader.GetString("Ex_Date") : GetConstantText(2),
+                                    HasConstant(13) ? reader.GetString("NumOfLot") : GetConstantText(3), HasConstant(14) ? reader.GetString("NumOfPallet") : GetConstantText(4), false) * tbReader.GetDouble(StringTable.StringTable.GetString2(22378));
                             } else {
                                 dblA1 = DatabaseValues.ItemPrice(tbReader.GetString(StringTable.StringTable.GetString2(21854)), reader.GetString("Stores_Code"),
                                     tbReader.GetInt(StringTable.StringTable.GetString2(26258)), PriceMethod, reader.GetString("RowExport"), reader.GetDouble("Quntity"), Functions.GetDateValue(reader.GetDate("DocumentDate")),
-                                    IsOptionChecked(11) ? reader.GetString("ProductionDate") : OptionDefault(1), IsOptionChecked(12) ? reader.GetString("Ex_Date") : OptionDefault(2),
-                                    IsOptionChecked(13) ? reader.GetString("NumOfLot") : OptionDefault(3), IsOptionChecked(14) ? reader.GetString("NumOfPallet") : OptionDefault(4), false) * tbReader.GetDouble(StringTable.StringTable.GetString2(22378));
+                                    HasConstant(11) ? reader.GetString("ProductionDate") : GetConstantText(1), HasConstant(12) ? reader.GetString("Ex_Date") : GetConstantText(2),
+                                    HasConstant(13) ? reader.GetString("NumOfLot") : GetConstantText(3), HasConstant(14) ? reader.GetString("NumOfPallet") : GetConstantText(4), false) * tbReader.GetDouble(StringTable.StringTable.GetString2(22378));
                             }
                         }
                         switch (ReportKind) {
@@ -124,16 +124,16 @@ namespace Dalratra.Forms.Tools
             }
             str2 = StringTable.StringTable.GetString2(6482) + tableName + StringTable.StringTable.GetString2(1129816) + tableName
                 + StringTable.StringTable.GetString2(8414) + filed + selectText + StringTable.StringTable.GetString2(157600) + str2 + joinText;
-            string str3 = BuildCondition(tableName + StringTable.StringTable.GetString2(8414) + cond, type);
+            string str3 = BuildCheckedItemsFilter(tableName + StringTable.StringTable.GetString2(8414) + cond, type);
             if (Functions.NoText(str3.Length)) {
                 str3 = StringTable.StringTable.GetString2(1402) + str3 + StringTable.StringTable.GetString2(8254);
             }
-            string part = DateCondition(tableName + StringTable.StringTable.GetString2(8414) + filed);
+            string part = getChekedDates(tableName + StringTable.StringTable.GetString2(8414) + filed);
             if (!Functions.NoText(part)) {
                 if (!Functions.NoText(str3)) str3 = StringTable.StringTable.GetString2(1402) + str3 + StringTable.StringTable.GetString2(1351080);
                 str3 = str3 + StringTable.StringTable.GetString2(1402) + part + StringTable.StringTable.GetString2(8254);
             }
-            part = ExtraCondition(tableName);
+            part = BuildSearchFilter(tableName);
             if (!Functions.NoText(part)) {
                 if (!Functions.NoText(str3)) str3 = StringTable.StringTable.GetString2(1402) + str3 + StringTable.StringTable.GetString2(1351080);
                 str3 = str3 + StringTable.StringTable.GetString2(1402) + part + StringTable.StringTable.GetString2(8254);
@@ -166,7 +166,7 @@ namespace Dalratra.Forms.Tools
                 switch (CurrentMode)
                 {
                     case 4:
-                        PriceMethod = (PriceType)Functions.CInt(PriceTypeCombo.Value);
+                        PriceMethod = (PriceType)Functions.CInt(amountCombo.Value);
                         LoadReport(22, "DocumentDate", StringTable.StringTable.GetString2(13880));
                         return true;
                     case 5:

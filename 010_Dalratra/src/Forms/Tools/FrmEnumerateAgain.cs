@@ -121,7 +121,7 @@ namespace Dalratra.Forms.Tools
 			this.ProductCheckBoxes.Value = "";
 			this.ProductCheckBoxes.ValueType = Dalratra.Controls.Explorer.IValueType.String;
 			this.ProductCheckBoxes.View = System.Windows.Forms.View.Details;
-			this.ProductCheckBoxes.CheckedOrUnchecked += new System.EventHandler(this.ProductCheckBoxesCheckedOrUnchecked);
+			this.ProductCheckBoxes.CheckedOrUnchecked += new System.EventHandler(this.OnSectionCheckChanged);
 			this.modeChoices.AllowDrop = true;
 			this.modeChoices.DefaultValue = new string[0];
 			this.modeChoices.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
@@ -254,7 +254,7 @@ namespace Dalratra.Forms.Tools
 			this.calcButton.Text = StringTable.StringTable.GetString2(49100);
 			this.calcButton.Visible = false;
 			this.calcButton.Word = StringTable.StringTable.GetString2(49100);
-			this.calcButton.Click += new System.EventHandler(this.CalcButtonClick);
+			this.calcButton.Click += new System.EventHandler(this.LoadConstants);
 			this.ExportCheckBox.Id = StringTable.StringTable.GetString2(1339816);
 			this.ExportCheckBox.Location = new System.Drawing.Point(0, 123);
 			this.ExportCheckBox.Name = StringTable.StringTable.GetString2(1339892);
