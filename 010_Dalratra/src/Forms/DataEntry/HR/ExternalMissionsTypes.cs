@@ -107,7 +107,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrDataText1.SaveInField = "Notes";
             this.XtrDataText1.Size = new System.Drawing.Size(339, 21);
             this.XtrDataText1.TabIndex = 4;
-            this.XtrDataText1.TextBoxWidth = 270;
+            this.XtrDataText1.TextEditorWidth = 270;
             this.XtrDataText1.ValueEquation = "";
             this.XtrDataText1.Word = "Notes";
             // 
@@ -134,7 +134,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrDataNumber1.SaveInField = "Amount";
             this.XtrDataNumber1.Size = new System.Drawing.Size(234, 21);
             this.XtrDataNumber1.TabIndex = 5;
-            this.XtrDataNumber1.TextBoxWidth = 162;
+            this.XtrDataNumber1.TextEditorWidth = 162;
             this.XtrDataNumber1.Value = 0;
             this.XtrDataNumber1.ValueEquation = "";
             this.XtrDataNumber1.Word = "Amount";
@@ -156,7 +156,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrDataText2.SaveInField = "ExternalMissionName";
             this.XtrDataText2.Size = new System.Drawing.Size(339, 21);
             this.XtrDataText2.TabIndex = 4;
-            this.XtrDataText2.TextBoxWidth = 270;
+            this.XtrDataText2.TextEditorWidth = 270;
             this.XtrDataText2.ValueEquation = "";
             this.XtrDataText2.Word = "ExternalMissionName";
             // 
@@ -242,7 +242,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrDataText3.SaveInField = "VacationTypeName";
             this.XtrDataText3.Size = new System.Drawing.Size(516, 21);
             this.XtrDataText3.TabIndex = 4;
-            this.XtrDataText3.TextBoxWidth = 429;
+            this.XtrDataText3.TextEditorWidth = 429;
             this.XtrDataText3.ValueEquation = "";
             this.XtrDataText3.Word = "VacationTypeName";
             // 

@@ -135,7 +135,7 @@ namespace Dalratra.Forms.DataEntry.HR
             codeText.SaveInField = StringTable.StringTable.GetString2(7012);
             codeText.Size = new System.Drawing.Size(256, 21);
             codeText.TabIndex = 12;
-            codeText.TextBoxWidth = 151;
+            codeText.TextEditorWidth = 151;
             codeText.ValueEquation = "";
             codeText.Word = StringTable.StringTable.GetString2(331972);
             contractNumber.AllowNegative = false;
@@ -159,7 +159,7 @@ namespace Dalratra.Forms.DataEntry.HR
             contractNumber.SaveInField = StringTable.StringTable.GetString2(8452);
             contractNumber.Size = new System.Drawing.Size(256, 21);
             contractNumber.TabIndex = 0;
-            contractNumber.TextBoxWidth = 151;
+            contractNumber.TextEditorWidth = 151;
             contractNumber.UseGroupStartNumber = false;
             contractNumber.Value = 0d;
             contractNumber.ValueEquation = "";
@@ -182,7 +182,7 @@ namespace Dalratra.Forms.DataEntry.HR
             codeSearch.Size = new System.Drawing.Size(310, 21);
             codeSearch.TabIndex = 1;
             codeSearch.Text = StringTable.StringTable.GetString2(8186);
-            codeSearch.TextBoxWidth = 193;
+            codeSearch.TextEditorWidth = 193;
             codeSearch.Value = "";
             codeSearch.ValueEquation = "";
             codeSearch.Word = StringTable.StringTable.GetString2(144612);
@@ -205,7 +205,7 @@ namespace Dalratra.Forms.DataEntry.HR
             primarySearch.Size = new System.Drawing.Size(256, 21);
             primarySearch.TabIndex = 2;
             primarySearch.Text = StringTable.StringTable.GetString2(8186);
-            primarySearch.TextBoxWidth = 151;
+            primarySearch.TextEditorWidth = 151;
             primarySearch.Value = "";
             primarySearch.ValueEquation = "";
             primarySearch.Word = StringTable.StringTable.GetString2(332304);
@@ -227,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.HR
             secondarySearch.Size = new System.Drawing.Size(256, 21);
             secondarySearch.TabIndex = 3;
             secondarySearch.Text = StringTable.StringTable.GetString2(8186);
-            secondarySearch.TextBoxWidth = 151;
+            secondarySearch.TextEditorWidth = 151;
             secondarySearch.Value = "";
             secondarySearch.ValueEquation = "";
             secondarySearch.Word = StringTable.StringTable.GetString2(332444);
@@ -249,7 +249,7 @@ namespace Dalratra.Forms.DataEntry.HR
             tertiarySearch.Size = new System.Drawing.Size(256, 21);
             tertiarySearch.TabIndex = 4;
             tertiarySearch.Text = StringTable.StringTable.GetString2(8186);
-            tertiarySearch.TextBoxWidth = 151;
+            tertiarySearch.TextEditorWidth = 151;
             tertiarySearch.Value = "";
             tertiarySearch.ValueEquation = "";
             tertiarySearch.Word = StringTable.StringTable.GetString2(332584);
@@ -268,7 +268,7 @@ namespace Dalratra.Forms.DataEntry.HR
             primaryNote.SaveInField = StringTable.StringTable.GetString2(8320);
             primaryNote.Size = new System.Drawing.Size(484, 21);
             primaryNote.TabIndex = 13;
-            primaryNote.TextBoxWidth = 415;
+            primaryNote.TextEditorWidth = 415;
             primaryNote.ValueEquation = "";
             primaryNote.Word = StringTable.StringTable.GetString2(12624);
             secondaryNote.CharsList = "";
@@ -286,7 +286,7 @@ namespace Dalratra.Forms.DataEntry.HR
             secondaryNote.SaveInField = StringTable.StringTable.GetString2(8426);
             secondaryNote.Size = new System.Drawing.Size(484, 21);
             secondaryNote.TabIndex = 14;
-            secondaryNote.TextBoxWidth = 415;
+            secondaryNote.TextEditorWidth = 415;
             secondaryNote.ValueEquation = "";
             secondaryNote.Word = StringTable.StringTable.GetString2(12624);
             tertiaryNote.CharsList = "";
@@ -304,7 +304,7 @@ namespace Dalratra.Forms.DataEntry.HR
             tertiaryNote.SaveInField = StringTable.StringTable.GetString2(8346);
             tertiaryNote.Size = new System.Drawing.Size(484, 21);
             tertiaryNote.TabIndex = 15;
-            tertiaryNote.TextBoxWidth = 415;
+            tertiaryNote.TextEditorWidth = 415;
             tertiaryNote.ValueEquation = "";
             tertiaryNote.Word = StringTable.StringTable.GetString2(12624);
             otherTotalCost.AllowNegative = true;
@@ -328,7 +328,7 @@ namespace Dalratra.Forms.DataEntry.HR
             otherTotalCost.SaveInField = StringTable.StringTable.GetString2(328522);
             otherTotalCost.Size = new System.Drawing.Size(265, 21);
             otherTotalCost.TabIndex = 10;
-            otherTotalCost.TextBoxWidth = 144;
+            otherTotalCost.TextEditorWidth = 144;
             otherTotalCost.UseGroupStartNumber = false;
             otherTotalCost.Value = 0d;
             otherTotalCost.ValueEquation = "";
@@ -354,7 +354,7 @@ namespace Dalratra.Forms.DataEntry.HR
             extraTotalCost.SaveInField = StringTable.StringTable.GetString2(328920);
             extraTotalCost.Size = new System.Drawing.Size(265, 21);
             extraTotalCost.TabIndex = 9;
-            extraTotalCost.TextBoxWidth = 153;
+            extraTotalCost.TextEditorWidth = 153;
             extraTotalCost.UseGroupStartNumber = false;
             extraTotalCost.Value = 0d;
             extraTotalCost.ValueEquation = "";
@@ -380,7 +380,7 @@ namespace Dalratra.Forms.DataEntry.HR
             baseTotalCost.SaveInField = StringTable.StringTable.GetString2(150334);
             baseTotalCost.Size = new System.Drawing.Size(265, 21);
             baseTotalCost.TabIndex = 8;
-            baseTotalCost.TextBoxWidth = 172;
+            baseTotalCost.TextEditorWidth = 172;
             baseTotalCost.UseGroupStartNumber = false;
             baseTotalCost.Value = 0d;
             baseTotalCost.ValueEquation = "";
@@ -446,7 +446,7 @@ namespace Dalratra.Forms.DataEntry.HR
             startDate.Size = new System.Drawing.Size(296, 21);
             startDate.TabIndex = 5;
             startDate.Text = StringTable.StringTable.GetString2(327754);
-            startDate.TextBoxWidth = 203;
+            startDate.TextEditorWidth = 203;
             startDate.Value = new System.DateTime(2021, 3, 21, 0, 0, 0, 0);
             startDate.ValueEquation = "";
             startDate.Word = StringTable.StringTable.GetString2(146546);
@@ -466,7 +466,7 @@ namespace Dalratra.Forms.DataEntry.HR
             endDate.Size = new System.Drawing.Size(296, 21);
             endDate.TabIndex = 6;
             endDate.Text = StringTable.StringTable.GetString2(327754);
-            endDate.TextBoxWidth = 203;
+            endDate.TextEditorWidth = 203;
             endDate.Value = new System.DateTime(2021, 3, 21, 0, 0, 0, 0);
             endDate.ValueEquation = "";
             endDate.Word = StringTable.StringTable.GetString2(333448);
@@ -488,7 +488,7 @@ namespace Dalratra.Forms.DataEntry.HR
             searchName.Size = new System.Drawing.Size(299, 21);
             searchName.TabIndex = 7;
             searchName.Text = StringTable.StringTable.GetString2(8186);
-            searchName.TextBoxWidth = 194;
+            searchName.TextEditorWidth = 194;
             searchName.Value = "";
             searchName.ValueEquation = "";
             searchName.Word = StringTable.StringTable.GetString2(138534);
@@ -615,7 +615,7 @@ namespace Dalratra.Forms.DataEntry.HR
             contractSearch.Size = new System.Drawing.Size(299, 21);
             contractSearch.TabIndex = 83;
             contractSearch.Text = StringTable.StringTable.GetString2(8186);
-            contractSearch.TextBoxWidth = 194;
+            contractSearch.TextEditorWidth = 194;
             contractSearch.Value = "";
             contractSearch.ValueEquation = "";
             contractSearch.Word = StringTable.StringTable.GetString2(334214);
@@ -780,7 +780,7 @@ namespace Dalratra.Forms.DataEntry.HR
             otherCost.SaveInField = StringTable.StringTable.GetString2(335200);
             otherCost.Size = new System.Drawing.Size(286, 21);
             otherCost.TabIndex = 47;
-            otherCost.TextBoxWidth = 165;
+            otherCost.TextEditorWidth = 165;
             otherCost.UseGroupStartNumber = false;
             otherCost.Value = 0d;
             otherCost.ValueEquation = "";
@@ -806,7 +806,7 @@ namespace Dalratra.Forms.DataEntry.HR
             extraCost.SaveInField = StringTable.StringTable.GetString2(328178);
             extraCost.Size = new System.Drawing.Size(286, 21);
             extraCost.TabIndex = 45;
-            extraCost.TextBoxWidth = 137;
+            extraCost.TextEditorWidth = 137;
             extraCost.UseGroupStartNumber = false;
             extraCost.Value = 0d;
             extraCost.ValueEquation = "";
@@ -855,7 +855,7 @@ namespace Dalratra.Forms.DataEntry.HR
             discountPercent.SaveInField = StringTable.StringTable.GetString2(328284);
             discountPercent.Size = new System.Drawing.Size(315, 21);
             discountPercent.TabIndex = 8;
-            discountPercent.TextBoxWidth = 103;
+            discountPercent.TextEditorWidth = 103;
             discountPercent.UseGroupStartNumber = false;
             discountPercent.Value = 0d;
             discountPercent.ValueEquation = "";
@@ -1022,7 +1022,7 @@ namespace Dalratra.Forms.DataEntry.HR
             optionsPrimarySearch.Size = new System.Drawing.Size(299, 21);
             optionsPrimarySearch.TabIndex = 83;
             optionsPrimarySearch.Text = StringTable.StringTable.GetString2(8186);
-            optionsPrimarySearch.TextBoxWidth = 205;
+            optionsPrimarySearch.TextEditorWidth = 205;
             optionsPrimarySearch.Value = "";
             optionsPrimarySearch.ValueEquation = "";
             optionsPrimarySearch.Word = StringTable.StringTable.GetString2(332304);
@@ -1046,7 +1046,7 @@ namespace Dalratra.Forms.DataEntry.HR
             optionsCategorySearch.Size = new System.Drawing.Size(299, 21);
             optionsCategorySearch.TabIndex = 84;
             optionsCategorySearch.Text = StringTable.StringTable.GetString2(8186);
-            optionsCategorySearch.TextBoxWidth = 185;
+            optionsCategorySearch.TextEditorWidth = 185;
             optionsCategorySearch.Value = "";
             optionsCategorySearch.ValueEquation = "";
             optionsCategorySearch.Word = StringTable.StringTable.GetString2(336514);
@@ -1067,7 +1067,7 @@ namespace Dalratra.Forms.DataEntry.HR
             optionsEndDate.Size = new System.Drawing.Size(218, 21);
             optionsEndDate.TabIndex = 87;
             optionsEndDate.Text = StringTable.StringTable.GetString2(327754);
-            optionsEndDate.TextBoxWidth = 125;
+            optionsEndDate.TextEditorWidth = 125;
             optionsEndDate.Value = new System.DateTime(2021, 3, 21, 0, 0, 0, 0);
             optionsEndDate.ValueEquation = "";
             optionsEndDate.Word = StringTable.StringTable.GetString2(333448);
@@ -1091,7 +1091,7 @@ namespace Dalratra.Forms.DataEntry.HR
             optionsTertiarySearch.Size = new System.Drawing.Size(299, 21);
             optionsTertiarySearch.TabIndex = 85;
             optionsTertiarySearch.Text = StringTable.StringTable.GetString2(8186);
-            optionsTertiarySearch.TextBoxWidth = 206;
+            optionsTertiarySearch.TextEditorWidth = 206;
             optionsTertiarySearch.Value = "";
             optionsTertiarySearch.ValueEquation = "";
             optionsTertiarySearch.Word = StringTable.StringTable.GetString2(332584);
@@ -1112,7 +1112,7 @@ namespace Dalratra.Forms.DataEntry.HR
             optionsStartDate.Size = new System.Drawing.Size(218, 21);
             optionsStartDate.TabIndex = 86;
             optionsStartDate.Text = StringTable.StringTable.GetString2(327754);
-            optionsStartDate.TextBoxWidth = 125;
+            optionsStartDate.TextEditorWidth = 125;
             optionsStartDate.Value = new System.DateTime(2021, 3, 21, 0, 0, 0, 0);
             optionsStartDate.ValueEquation = "";
             optionsStartDate.Word = StringTable.StringTable.GetString2(146546);
@@ -1135,7 +1135,7 @@ namespace Dalratra.Forms.DataEntry.HR
             optionsSearchName.Size = new System.Drawing.Size(299, 21);
             optionsSearchName.TabIndex = 7;
             optionsSearchName.Text = StringTable.StringTable.GetString2(8186);
-            optionsSearchName.TextBoxWidth = 206;
+            optionsSearchName.TextEditorWidth = 206;
             optionsSearchName.Value = "";
             optionsSearchName.ValueEquation = "";
             optionsSearchName.Word = StringTable.StringTable.GetString2(138534);
@@ -1161,7 +1161,7 @@ namespace Dalratra.Forms.DataEntry.HR
             baseCost.SaveInField = "";
             baseCost.Size = new System.Drawing.Size(299, 21);
             baseCost.TabIndex = 8;
-            baseCost.TextBoxWidth = 206;
+            baseCost.TextEditorWidth = 206;
             baseCost.UseGroupStartNumber = false;
             baseCost.Value = 0d;
             baseCost.ValueEquation = "";
@@ -1188,7 +1188,7 @@ namespace Dalratra.Forms.DataEntry.HR
             baseExtraCost.SaveInField = "";
             baseExtraCost.Size = new System.Drawing.Size(218, 21);
             baseExtraCost.TabIndex = 9;
-            baseExtraCost.TextBoxWidth = 106;
+            baseExtraCost.TextEditorWidth = 106;
             baseExtraCost.UseGroupStartNumber = false;
             baseExtraCost.Value = 0d;
             baseExtraCost.ValueEquation = "";
@@ -1215,7 +1215,7 @@ namespace Dalratra.Forms.DataEntry.HR
             baseOtherCost.SaveInField = "";
             baseOtherCost.Size = new System.Drawing.Size(218, 21);
             baseOtherCost.TabIndex = 10;
-            baseOtherCost.TextBoxWidth = 97;
+            baseOtherCost.TextEditorWidth = 97;
             baseOtherCost.UseGroupStartNumber = false;
             baseOtherCost.Value = 0d;
             baseOtherCost.ValueEquation = "";
@@ -1234,7 +1234,7 @@ namespace Dalratra.Forms.DataEntry.HR
             daysCount.SaveInField = "";
             daysCount.Size = new System.Drawing.Size(218, 21);
             daysCount.TabIndex = 11;
-            daysCount.TextBoxWidth = 108;
+            daysCount.TextEditorWidth = 108;
             daysCount.Value = new decimal(new int[] { 12, 0, 0, 0 });
             daysCount.Word = StringTable.StringTable.GetString2(337408);
             scriptsGroup.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1405,7 +1405,7 @@ namespace Dalratra.Forms.DataEntry.HR
             vacationTypeSearch.Size = new System.Drawing.Size(299, 21);
             vacationTypeSearch.TabIndex = 80;
             vacationTypeSearch.Text = StringTable.StringTable.GetString2(8186);
-            vacationTypeSearch.TextBoxWidth = 194;
+            vacationTypeSearch.TextEditorWidth = 194;
             vacationTypeSearch.Value = "";
             vacationTypeSearch.ValueEquation = "";
             vacationTypeSearch.Word = StringTable.StringTable.GetString2(146674);

@@ -116,7 +116,7 @@ namespace Dalratra.Forms.DataEntry.HR
             numCode.DefaultValue = 0D;
             numCode.FormatCostom = "#,0.#";
             numCode.FormatType = IFormatetype.Custom;
-            numCode.Guid = "";
+            numCode.Id = "";
             numCode.IsNeeded = true;
             numCode.IsUnique = true;
             numCode.LabelFont = "";
@@ -129,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.HR
             numCode.SaveInField = "";
             numCode.Size = new System.Drawing.Size(280, 21);
             numCode.TabIndex = 4;
-            numCode.TextWidth = 175;
+            numCode.TextEditorWidth = 175;
             numCode.Value = 0D;
             numCode.ValueEquation = "";
             numCode.Word = "";
@@ -141,7 +141,7 @@ namespace Dalratra.Forms.DataEntry.HR
             dtDate.DateType = IDateType.Miladi;
             dtDate.DateValue = 43157D;
             dtDate.DefaultValue = new System.DateTime(0L);
-            dtDate.Guid = "";
+            dtDate.Id = "";
             dtDate.LabelFont = "";
             dtDate.LabelText = "";
             dtDate.Location = new System.Drawing.Point(10, 63);
@@ -152,7 +152,7 @@ namespace Dalratra.Forms.DataEntry.HR
             dtDate.Size = new System.Drawing.Size(204, 21);
             dtDate.TabIndex = 5;
             dtDate.Text = "";
-            dtDate.TextWidth = 99;
+            dtDate.TextEditorWidth = 99;
             dtDate.Value = new System.DateTime(2018, 2, 28, 0, 0, 0, 0);
             dtDate.ValueEquation = "";
             dtDate.Word = "";
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // 
             srchEmployee.ClearOnNew = true;
             srchEmployee.DefaultValue = "";
-            srchEmployee.Guid = "";
+            srchEmployee.Id = "";
             srchEmployee.IsNeeded = false;
             srchEmployee.IsUnique = false;
             srchEmployee.LabelFont = "";
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchEmployee.Size = new System.Drawing.Size(392, 21);
             srchEmployee.TabIndex = 6;
             srchEmployee.Text = "";
-            srchEmployee.TextWidth = 317;
+            srchEmployee.TextEditorWidth = 317;
             srchEmployee.Value = "";
             srchEmployee.ValueEquation = "";
             srchEmployee.Word = "";
@@ -185,7 +185,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // 
             txtDescription.CharsList = "";
             txtDescription.ClearOnNew = true;
-            txtDescription.Guid = "";
+            txtDescription.Id = "";
             txtDescription.IsNeeded = false;
             txtDescription.IsUnique = false;
             txtDescription.LabelFont = "";
@@ -198,7 +198,7 @@ namespace Dalratra.Forms.DataEntry.HR
             txtDescription.SaveInField = "";
             txtDescription.Size = new System.Drawing.Size(702, 21);
             txtDescription.TabIndex = 7;
-            txtDescription.TextWidth = 627;
+            txtDescription.TextEditorWidth = 627;
             txtDescription.ValueEquation = "";
             txtDescription.Word = "";
             // 
@@ -246,7 +246,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // 
             srchCurrency.ClearOnNew = true;
             srchCurrency.DefaultValue = "";
-            srchCurrency.Guid = "";
+            srchCurrency.Id = "";
             srchCurrency.IsNeeded = false;
             srchCurrency.IsUnique = false;
             srchCurrency.LabelFont = "";
@@ -261,7 +261,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchCurrency.Size = new System.Drawing.Size(239, 21);
             srchCurrency.TabIndex = 6;
             srchCurrency.Text = "";
-            srchCurrency.TextWidth = 164;
+            srchCurrency.TextEditorWidth = 164;
             srchCurrency.Value = "";
             srchCurrency.ValueEquation = "";
             srchCurrency.Word = "";
@@ -276,7 +276,7 @@ namespace Dalratra.Forms.DataEntry.HR
             numRate.DefaultValue = 0D;
             numRate.FormatCostom = "#,0.####";
             numRate.FormatType = IFormatetype.Custom;
-            numRate.Guid = "";
+            numRate.Id = "";
             numRate.IsNeeded = false;
             numRate.IsUnique = false;
             numRate.LabelFont = "";
@@ -289,7 +289,7 @@ namespace Dalratra.Forms.DataEntry.HR
             numRate.SaveInField = "";
             numRate.Size = new System.Drawing.Size(176, 21);
             numRate.TabIndex = 9;
-            numRate.TextWidth = 107;
+            numRate.TextEditorWidth = 107;
             numRate.Value = 0D;
             numRate.ValueEquation = "";
             numRate.Word = "";
@@ -298,7 +298,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // 
             srchCostCenter.ClearOnNew = true;
             srchCostCenter.DefaultValue = "";
-            srchCostCenter.Guid = "";
+            srchCostCenter.Id = "";
             srchCostCenter.IsNeeded = false;
             srchCostCenter.IsUnique = false;
             srchCostCenter.LabelFont = "";
@@ -313,7 +313,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchCostCenter.Size = new System.Drawing.Size(303, 21);
             srchCostCenter.TabIndex = 6;
             srchCostCenter.Text = "";
-            srchCostCenter.TextWidth = 228;
+            srchCostCenter.TextEditorWidth = 228;
             srchCostCenter.Value = "";
             srchCostCenter.ValueEquation = "";
             srchCostCenter.Word = "";
@@ -322,7 +322,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // 
             srchProject.ClearOnNew = true;
             srchProject.DefaultValue = "";
-            srchProject.Guid = "";
+            srchProject.Id = "";
             srchProject.IsNeeded = false;
             srchProject.IsUnique = false;
             srchProject.LabelFont = "";
@@ -337,7 +337,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchProject.Size = new System.Drawing.Size(303, 21);
             srchProject.TabIndex = 6;
             srchProject.Text = "";
-            srchProject.TextWidth = 228;
+            srchProject.TextEditorWidth = 228;
             srchProject.Value = "";
             srchProject.ValueEquation = "";
             srchProject.Word = "";
@@ -346,7 +346,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // 
             srchBranch.ClearOnNew = true;
             srchBranch.DefaultValue = "";
-            srchBranch.Guid = "";
+            srchBranch.Id = "";
             srchBranch.IsNeeded = false;
             srchBranch.IsUnique = false;
             srchBranch.LabelFont = "";
@@ -361,7 +361,7 @@ namespace Dalratra.Forms.DataEntry.HR
             srchBranch.Size = new System.Drawing.Size(305, 21);
             srchBranch.TabIndex = 6;
             srchBranch.Text = "";
-            srchBranch.TextWidth = 230;
+            srchBranch.TextEditorWidth = 230;
             srchBranch.Value = "";
             srchBranch.ValueEquation = "";
             srchBranch.Word = "";

@@ -109,7 +109,7 @@ namespace Dalratra.Forms.DataEntry.HR
             WordText.IsNeeded = false;
             WordText.IsUnique = false;
             WordText.LabelStyle = "";
-            WordText.LabelWord = "Word";
+            WordText.LabelText = "Word";
             WordText.Location = new System.Drawing.Point(204, 37);
             WordText.MaxLength = 256;
             WordText.Name = "";
@@ -135,7 +135,7 @@ namespace Dalratra.Forms.DataEntry.HR
             NumberData.IsNeeded = true;
             NumberData.IsUnique = true;
             NumberData.LabelStyle = "";
-            NumberData.LabelWord = "term.Employees";
+            NumberData.LabelText = "term.Employees";
             NumberData.Location = new System.Drawing.Point(6, 37);
             NumberData.MaxLength = 256;
             NumberData.Name = "";
@@ -204,7 +204,7 @@ namespace Dalratra.Forms.DataEntry.HR
             SecurityCombo.Id = "";
             SecurityCombo.ItemHeight = 23;
             SecurityCombo.LabelStyle = "";
-            SecurityCombo.LabelWord = "";
+            SecurityCombo.LabelText = "";
             SecurityCombo.Location = new System.Drawing.Point(308, 8);
             SecurityCombo.Name = "";
             SecurityCombo.Size = new System.Drawing.Size(196, 21);
@@ -235,7 +235,7 @@ namespace Dalratra.Forms.DataEntry.HR
             CSMasterGuid.IsNeeded = false;
             CSMasterGuid.IsUnique = false;
             CSMasterGuid.LabelStyle = "";
-            CSMasterGuid.LabelWord = "CSMasterGuidName";
+            CSMasterGuid.LabelText = "CSMasterGuidName";
             CSMasterGuid.Location = new System.Drawing.Point(6, 65);
             CSMasterGuid.MaxLength = 256;
             CSMasterGuid.Name = "";
@@ -260,7 +260,7 @@ namespace Dalratra.Forms.DataEntry.HR
             CCMasterGuid.IsNeeded = false;
             CCMasterGuid.IsUnique = false;
             CCMasterGuid.LabelStyle = "";
-            CCMasterGuid.LabelWord = "CCMasterGuidName";
+            CCMasterGuid.LabelText = "CCMasterGuidName";
             CCMasterGuid.Location = new System.Drawing.Point(389, 65);
             CCMasterGuid.MaxLength = 256;
             CCMasterGuid.Name = "";
@@ -285,7 +285,7 @@ namespace Dalratra.Forms.DataEntry.HR
             CCMasterGuidB.IsNeeded = false;
             CCMasterGuidB.IsUnique = false;
             CCMasterGuidB.LabelStyle = "";
-            CCMasterGuidB.LabelWord = "CCMasterGuidName";
+            CCMasterGuidB.LabelText = "CCMasterGuidName";
             CCMasterGuidB.Location = new System.Drawing.Point(389, 65);
             CCMasterGuidB.MaxLength = 256;
             CCMasterGuidB.Name = "";
@@ -310,7 +310,7 @@ namespace Dalratra.Forms.DataEntry.HR
             DCMasterGuid.IsNeeded = false;
             DCMasterGuid.IsUnique = false;
             DCMasterGuid.LabelStyle = "";
-            DCMasterGuid.LabelWord = "DCMasterGuidName";
+            DCMasterGuid.LabelText = "DCMasterGuidName";
             DCMasterGuid.Location = new System.Drawing.Point(389, 95);
             DCMasterGuid.MaxLength = 256;
             DCMasterGuid.Name = "";
@@ -335,7 +335,7 @@ namespace Dalratra.Forms.DataEntry.HR
             CAMasterGuid.IsNeeded = false;
             CAMasterGuid.IsUnique = false;
             CAMasterGuid.LabelStyle = "";
-            CAMasterGuid.LabelWord = "CAMasterGuidName";
+            CAMasterGuid.LabelText = "CAMasterGuidName";
             CAMasterGuid.Location = new System.Drawing.Point(6, 95);
             CAMasterGuid.MaxLength = 256;
             CAMasterGuid.Name = "";
@@ -360,7 +360,7 @@ namespace Dalratra.Forms.DataEntry.HR
             ECMasterGuid.IsNeeded = false;
             ECMasterGuid.IsUnique = false;
             ECMasterGuid.LabelStyle = "";
-            ECMasterGuid.LabelWord = "ECMasterGuidName";
+            ECMasterGuid.LabelText = "ECMasterGuidName";
             ECMasterGuid.Location = new System.Drawing.Point(6, 125);
             ECMasterGuid.MaxLength = 256;
             ECMasterGuid.Name = "";
@@ -385,7 +385,7 @@ namespace Dalratra.Forms.DataEntry.HR
             CCMasterGuidC.IsNeeded = false;
             CCMasterGuidC.IsUnique = false;
             CCMasterGuidC.LabelStyle = "";
-            CCMasterGuidC.LabelWord = "CCMasterGuidName";
+            CCMasterGuidC.LabelText = "CCMasterGuidName";
             CCMasterGuidC.Location = new System.Drawing.Point(389, 95);
             CCMasterGuidC.MaxLength = 256;
             CCMasterGuidC.Name = "";
@@ -410,7 +410,7 @@ namespace Dalratra.Forms.DataEntry.HR
             CSMasterGuidB.IsNeeded = false;
             CSMasterGuidB.IsUnique = false;
             CSMasterGuidB.LabelStyle = "";
-            CSMasterGuidB.LabelWord = "CSMasterGuidName";
+            CSMasterGuidB.LabelText = "CSMasterGuidName";
             CSMasterGuidB.Location = new System.Drawing.Point(6, 125);
             CSMasterGuidB.MaxLength = 256;
             CSMasterGuidB.Name = "";
@@ -455,7 +455,7 @@ namespace Dalratra.Forms.DataEntry.HR
             SOSMemoText.IsNeeded = false;
             SOSMemoText.IsUnique = false;
             SOSMemoText.LabelStyle = "";
-            SOSMemoText.LabelWord = "SOSMemoName";
+            SOSMemoText.LabelText = "SOSMemoName";
             SOSMemoText.Location = new System.Drawing.Point(309, 125);
             SOSMemoText.MaxLength = 256;
             SOSMemoText.Name = "";
@@ -477,7 +477,7 @@ namespace Dalratra.Forms.DataEntry.HR
             SAnounesMailText.IsNeeded = false;
             SAnounesMailText.IsUnique = false;
             SAnounesMailText.LabelStyle = "";
-            SAnounesMailText.LabelWord = "SAnounesMailName";
+            SAnounesMailText.LabelText = "SAnounesMailName";
             SAnounesMailText.Location = new System.Drawing.Point(308, 155);
             SAnounesMailText.MaxLength = 256;
             SAnounesMailText.Name = "";

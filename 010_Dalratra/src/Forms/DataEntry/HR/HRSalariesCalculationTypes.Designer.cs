@@ -93,7 +93,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			Codes.SaveInField = "Codes";
 			Codes.Size = new System.Drawing.Size(219, 21);
 			Codes.TabIndex = 6;
-			Codes.TextWidth = 144;
+			Codes.TextEditorWidth = 144;
 			Codes.Value = 0D;
 			Codes.ValueEquation = "";
 			Codes.Word = "کد";
@@ -115,7 +115,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			Title.SaveInField = "Title";
 			Title.Size = new System.Drawing.Size(355, 21);
 			Title.TabIndex = 8;
-			Title.TextWidth = 250;
+			Title.TextEditorWidth = 250;
 			Title.ValueEquation = "";
 			Title.Word = "عنوان";
 			// 
@@ -136,7 +136,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			Comment.SaveInField = "Comment";
 			Comment.Size = new System.Drawing.Size(355, 21);
 			Comment.TabIndex = 7;
-			Comment.TextWidth = 250;
+			Comment.TextEditorWidth = 250;
 			Comment.ValueEquation = "";
 			Comment.Word = "شرح";
 			// 
@@ -165,7 +165,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			SalaryCalculationCode.SorceOnlyWords = false;
 			SalaryCalculationCode.SourceStatement = "";
 			SalaryCalculationCode.TabIndex = 9;
-			SalaryCalculationCode.TextWidth = 336;
+			SalaryCalculationCode.TextEditorWidth = 336;
 			SalaryCalculationCode.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
 			SalaryCalculationCode.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
 			SalaryCalculationCode.Word = "نوع محاسبه حقوق";
@@ -184,7 +184,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			Degree.SaveInField = "Degree";
 			Degree.Size = new System.Drawing.Size(189, 21);
 			Degree.TabIndex = 10;
-			Degree.TextWidth = 121;
+			Degree.TextEditorWidth = 121;
 			Degree.Word = "پایه";
 			this.Degree.ValueChanged += new System.EventHandler(this.Degree_ValueChanged);
 			// 
@@ -243,7 +243,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			Date.Size = new System.Drawing.Size(189, 21);
 			Date.TabIndex = 12;
 			Date.Text = "تاریخ سند:";
-			Date.TextWidth = 84;
+			Date.TextEditorWidth = 84;
 			Date.Value = new System.DateTime(2019, 6, 4, 0, 0, 0, 0);
 			Date.ValueEquation = "";
 			Date.Word = "تاریخ سند";

@@ -145,7 +145,7 @@ namespace Dalratra.Forms.DataEntry.HR
             GrOthers.CustomColors.FlatCaptionGradientEnd = Color.FromArgb(252, 252, 252);
             GrOthers.CustomColors.InnerBorderColor = Color.FromArgb(215, 215, 215);
             GrpCustomize.Size = new System.Drawing.Size(848, 607);
-            LblPeriod.Guid = StringTable.StringTable.GetString2(323200);
+            LblPeriod.Id = StringTable.StringTable.GetString2(323200);
             LblPeriod.Location = new System.Drawing.Point(10, 37);
             LblPeriod.Name = StringTable.StringTable.GetString2(44392);
             LblPeriod.Size = new System.Drawing.Size(222, 18);
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.DataEntry.HR
             CmbPeriod.DropDownSource = null;
             CmbPeriod.Filter = "";
             CmbPeriod.FormattingEnabled = false;
-            CmbPeriod.Guid = StringTable.StringTable.GetString2(323276);
+            CmbPeriod.Id = StringTable.StringTable.GetString2(323276);
             CmbPeriod.IsNeeded = false;
             CmbPeriod.Location = new System.Drawing.Point(18, 55);
             CmbPeriod.Name = StringTable.StringTable.GetString2(144810);
@@ -173,11 +173,11 @@ namespace Dalratra.Forms.DataEntry.HR
             CmbPeriod.Sorted = false;
             CmbPeriod.SourceStatement = "";
             CmbPeriod.TabIndex = 42;
-            CmbPeriod.TextBoxWidth = 201;
+            CmbPeriod.TextEditorWidth = 201;
             CmbPeriod.ValueMemberType = XtrValueMemberType.String;
             CmbPeriod.ValueType = XtrComboValueType.Text;
             CmbPeriod.Word = "";
-            LblEmployee.Guid = StringTable.StringTable.GetString2(323352);
+            LblEmployee.Id = StringTable.StringTable.GetString2(323352);
             LblEmployee.Location = new System.Drawing.Point(10, 123);
             LblEmployee.Name = StringTable.StringTable.GetString2(3590);
             LblEmployee.Size = new System.Drawing.Size(222, 18);
@@ -187,7 +187,7 @@ namespace Dalratra.Forms.DataEntry.HR
             LblEmployee.Word = StringTable.StringTable.GetString2(144612);
             SrchEmployee.ClearOnNew = true;
             SrchEmployee.DefaultValue = "";
-            SrchEmployee.Guid = StringTable.StringTable.GetString2(323428);
+            SrchEmployee.Id = StringTable.StringTable.GetString2(323428);
             SrchEmployee.IsNeeded = false;
             SrchEmployee.IsUnique = false;
             SrchEmployee.KeyField = "";
@@ -201,11 +201,11 @@ namespace Dalratra.Forms.DataEntry.HR
             SrchEmployee.Size = new System.Drawing.Size(220, 21);
             SrchEmployee.TabIndex = 46;
             SrchEmployee.Text = StringTable.StringTable.GetString2(8186);
-            SrchEmployee.TextBoxWidth = 214;
+            SrchEmployee.TextEditorWidth = 214;
             SrchEmployee.Value = "";
             SrchEmployee.ValueEquation = "";
             SrchEmployee.Word = "";
-            LblSection.Guid = StringTable.StringTable.GetString2(323504);
+            LblSection.Id = StringTable.StringTable.GetString2(323504);
             LblSection.Location = new System.Drawing.Point(10, 78);
             LblSection.Name = StringTable.StringTable.GetString2(54748);
             LblSection.Size = new System.Drawing.Size(222, 18);
@@ -215,7 +215,7 @@ namespace Dalratra.Forms.DataEntry.HR
             LblSection.Word = StringTable.StringTable.GetString2(155982);
             SrchSection.ClearOnNew = true;
             SrchSection.DefaultValue = "";
-            SrchSection.Guid = StringTable.StringTable.GetString2(323580);
+            SrchSection.Id = StringTable.StringTable.GetString2(323580);
             SrchSection.IsNeeded = false;
             SrchSection.IsUnique = false;
             SrchSection.KeyField = "";
@@ -229,7 +229,7 @@ namespace Dalratra.Forms.DataEntry.HR
             SrchSection.Size = new System.Drawing.Size(220, 21);
             SrchSection.TabIndex = 44;
             SrchSection.Text = StringTable.StringTable.GetString2(8186);
-            SrchSection.TextBoxWidth = 214;
+            SrchSection.TextEditorWidth = 214;
             SrchSection.Value = "";
             SrchSection.ValueEquation = "";
             SrchSection.Word = "";

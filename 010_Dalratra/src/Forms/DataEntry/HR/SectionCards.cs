@@ -159,7 +159,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtSearchAgentsGroups.IsNeeded = false;
             this.txtSearchAgentsGroups.IsUnique = false;
             this.txtSearchAgentsGroups.IsUniqueField = Resources.CodeIsRepeated;
-            this.txtSearchAgentsGroups.Labelfield = "Cost Name";
+            this.txtSearchAgentsGroups.LabelText = "Cost Name";
             this.txtSearchAgentsGroups.Location = new System.Drawing.Point(9, 96);
             this.txtSearchAgentsGroups.MaxLength = 256;
             this.txtSearchAgentsGroups.Name = "txtSearchAgentsGroups";
@@ -171,7 +171,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtSearchAgentsGroups.Size = new System.Drawing.Size(368, 21);
             this.txtSearchAgentsGroups.TabIndex = 8;
             this.txtSearchAgentsGroups.Text = Resources.Managerialgroup;
-            this.txtSearchAgentsGroups.TextWidth = 293;
+            this.txtSearchAgentsGroups.TextEditorWidth = 293;
             this.txtSearchAgentsGroups.Value = "";
             this.txtSearchAgentsGroups.ValueEquation = "";
             this.txtSearchAgentsGroups.Word = "Cost Name";
@@ -188,14 +188,14 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtComboAgentsGroupType.displayOrderAllert = Resources.CodeIsRepeated;
             this.txtComboAgentsGroupType.MaxDropDownItems = 23;
             this.txtComboAgentsGroupType.IsUniqueField = Resources.CodeIsRepeated;
-            this.txtComboAgentsGroupType.Labelfield = "";
+            this.txtComboAgentsGroupType.LabelText = "";
             this.txtComboAgentsGroupType.Location = new System.Drawing.Point(9, 9);
             this.txtComboAgentsGroupType.Name = "txtCombocost";
             this.txtComboAgentsGroupType.Size = new System.Drawing.Size(280, 21);
             this.txtComboAgentsGroupType.SortEnable = false;
             this.txtComboAgentsGroupType.TabIndex = 11;
             this.txtComboAgentsGroupType.UseProgramStyle = false;
-            this.txtComboAgentsGroupType.TextWidth = 192;
+            this.txtComboAgentsGroupType.TextEditorWidth = 192;
             // 
             // txtSearchAccount
             // 
@@ -206,7 +206,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtSearchAccount.IsNeeded = true;
             this.txtSearchAccount.IsUnique = false;
             this.txtSearchAccount.IsUniqueField = Resources.CodeIsRepeated;
-            this.txtSearchAccount.Labelfield = "MainAccount";
+            this.txtSearchAccount.LabelText = "MainAccount";
             this.txtSearchAccount.Location = new System.Drawing.Point(9, 125);
             this.txtSearchAccount.MaxLength = 256;
             this.txtSearchAccount.Name = "txtSearchAccount";
@@ -218,7 +218,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtSearchAccount.Size = new System.Drawing.Size(368, 21);
             this.txtSearchAccount.TabIndex = 9;
             this.txtSearchAccount.Text = Resources.MainAccount;
-            this.txtSearchAccount.TextWidth = 300;
+            this.txtSearchAccount.TextEditorWidth = 300;
             this.txtSearchAccount.Value = "";
             this.txtSearchAccount.ValueEquation = "";
             this.txtSearchAccount.Word = "MainAccount";
@@ -232,7 +232,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtName.IsNeeded = false;
             this.txtName.IsUnique = true;
             this.txtName.IsUniqueField = Resources.CodeIsRepeated;
-            this.txtName.Labelfield = "Free Name";
+            this.txtName.LabelText = "Free Name";
             this.txtName.Location = new System.Drawing.Point(9, 67);
             this.txtName.MaxLength = 256;
             this.txtName.MinimumSize = new System.Drawing.Size(100, 21);
@@ -242,7 +242,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtName.SaveInField = "FreeName";
             this.txtName.Size = new System.Drawing.Size(408, 21);
             this.txtName.TabIndex = 7;
-            this.txtName.TextWidth = 293;
+            this.txtName.TextEditorWidth = 293;
             this.txtName.ValueEquation = "";
             this.txtName.Word = "Free Name";
             // 
@@ -255,7 +255,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtCodewrite.IsNeeded = true;
             this.txtCodewrite.IsUnique = true;
             this.txtCodewrite.IsUniqueField = Resources.CodeIsRepeated;
-            this.txtCodewrite.Labelfield = "Code Write";
+            this.txtCodewrite.LabelText = "Code Write";
             this.txtCodewrite.Location = new System.Drawing.Point(9, 38);
             this.txtCodewrite.MaxLength = 256;
             this.txtCodewrite.MinimumSize = new System.Drawing.Size(100, 21);
@@ -265,7 +265,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtCodewrite.SaveInField = "ExportName";
             this.txtCodewrite.Size = new System.Drawing.Size(408, 21);
             this.txtCodewrite.TabIndex = 6;
-            this.txtCodewrite.TextWidth = 293;
+            this.txtCodewrite.TextEditorWidth = 293;
             this.txtCodewrite.ValueEquation = "";
             this.txtCodewrite.Word = "Code Write";
             // 
@@ -280,7 +280,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtParentName.IsNeeded = false;
             this.txtParentName.IsUnique = false;
             this.txtParentName.IsUniqueField = Resources.CodeIsRepeated;
-            this.txtParentName.Labelfield = "Remarks";
+            this.txtParentName.LabelText = "Remarks";
             this.txtParentName.Location = new System.Drawing.Point(9, 183);
             this.txtParentName.MaxLength = 256;
             this.txtParentName.MinimumSize = new System.Drawing.Size(100, 21);
@@ -291,7 +291,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtParentName.SaveInField = "Remarks";
             this.txtParentName.Size = new System.Drawing.Size(564, 44);
             this.txtParentName.TabIndex = 10;
-            this.txtParentName.TextWidth = 489;
+            this.txtParentName.TextEditorWidth = 489;
             this.txtParentName.ValueEquation = "";
             this.txtParentName.Word = "Remarks";
             // 
@@ -345,7 +345,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtSearchAgentsCards.IsNeeded = false;
             this.txtSearchAgentsCards.IsUnique = false;
             this.txtSearchAgentsCards.IsUniqueField = Resources.CodeIsRepeated;
-            this.txtSearchAgentsCards.Labelfield = "Manager";
+            this.txtSearchAgentsCards.LabelText = "Manager";
             this.txtSearchAgentsCards.Location = new System.Drawing.Point(9, 154);
             this.txtSearchAgentsCards.MaxLength = 256;
             this.txtSearchAgentsCards.Name = "txtSearchAgentsCards";
@@ -357,7 +357,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.txtSearchAgentsCards.Size = new System.Drawing.Size(368, 21);
             this.txtSearchAgentsCards.TabIndex = 13;
             this.txtSearchAgentsCards.Text = Resources.Manager;
-            this.txtSearchAgentsCards.TextWidth = 300;
+            this.txtSearchAgentsCards.TextEditorWidth = 300;
             this.txtSearchAgentsCards.Value = "";
             this.txtSearchAgentsCards.ValueEquation = "";
             this.txtSearchAgentsCards.Word = "Manager";

@@ -129,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.TxtReason.SaveInField = "سبب التوقيف";
             this.TxtReason.Size = new System.Drawing.Size(350, 87);
             this.TxtReason.TabIndex = 105;
-            this.TxtReason.TextWidth = 275;
+            this.TxtReason.TextEditorWidth = 275;
             this.TxtReason.ValueEquation = "";
             this.TxtReason.Word = "سبب التوقيف";
             // 
@@ -149,7 +149,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.DateEnd.SaveInField = "تاريخ نهاية التوقيف";
             this.DateEnd.Size = new System.Drawing.Size(305, 21);
             this.DateEnd.TabIndex = 101;
-            this.DateEnd.TextWidth = 151;
+            this.DateEnd.TextEditorWidth = 151;
             this.DateEnd.Value = new System.DateTime(2019, 10, 7, 0, 0, 0, 0);
             this.DateEnd.ValueEquation = "";
             this.DateEnd.Word = "تاريخ نهاية التوقيف";
@@ -169,7 +169,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.DateStart.SaveInField = "تاريخ بداية التوقيف";
             this.DateStart.Size = new System.Drawing.Size(189, 21);
             this.DateStart.TabIndex = 102;
-            this.DateStart.TextWidth = 114;
+            this.DateStart.TextEditorWidth = 114;
             this.DateStart.Value = new System.DateTime(2019, 10, 7, 0, 0, 0, 0);
             this.DateStart.ValueEquation = "";
             this.DateStart.Word = "تاريخ بداية التوقيف";
@@ -190,7 +190,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.SrhCardNumber.SearchCondition = "";
             this.SrhCardNumber.Size = new System.Drawing.Size(305, 21);
             this.SrhCardNumber.TabIndex = 104;
-            this.SrhCardNumber.TextWidth = 230;
+            this.SrhCardNumber.TextEditorWidth = 230;
             this.SrhCardNumber.Value = "";
             this.SrhCardNumber.ValueEquation = "";
             this.SrhCardNumber.Word = "رقم بطاقة التوقيف";
@@ -211,7 +211,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.CmbBranch.Sorted = false;
             this.CmbBranch.TabIndex = 100;
             this.CmbBranch.TabStop = false;
-            this.CmbBranch.TextWidth = 127;
+            this.CmbBranch.TextEditorWidth = 127;
             // 
             // SrhAgent
             // 
@@ -229,7 +229,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.SrhAgent.SearchCondition = "All";
             this.SrhAgent.Size = new System.Drawing.Size(305, 21);
             this.SrhAgent.TabIndex = 103;
-            this.SrhAgent.TextWidth = 230;
+            this.SrhAgent.TextEditorWidth = 230;
             this.SrhAgent.Value = "";
             this.SrhAgent.ValueEquation = "";
             this.SrhAgent.Word = "كود الموظف";
@@ -256,7 +256,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.NumSerial.Size = new System.Drawing.Size(189, 21);
             this.NumSerial.TabIndex = 99;
             this.NumSerial.TabStop = false;
-            this.NumSerial.TextWidth = 114;
+            this.NumSerial.TextEditorWidth = 114;
             this.NumSerial.Value = 0D;
             this.NumSerial.ValueEquation = "";
             this.NumSerial.Word = "الرقم التسلسلي";

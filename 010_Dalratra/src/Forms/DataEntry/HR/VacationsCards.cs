@@ -540,7 +540,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.ScTimeEndDate.SaveInField = "StartTime";
             this.ScTimeEndDate.Size = new System.Drawing.Size(133, 21);
             this.ScTimeEndDate.TabIndex = 7;
-            this.ScTimeEndDate.TextBoxWidth = 127;
+            this.ScTimeEndDate.TextEditorWidth = 127;
             this.ScTimeEndDate.Value = null;
             this.ScTimeEndDate.ValueEquation = "";
             this.ScTimeEndDate.ValueNumber = 0D;
@@ -565,7 +565,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrScheduleTimeFinished.SaveInField = "EndTime";
             this.XtrScheduleTimeFinished.Size = new System.Drawing.Size(133, 21);
             this.XtrScheduleTimeFinished.TabIndex = 7;
-            this.XtrScheduleTimeFinished.TextBoxWidth = 127;
+            this.XtrScheduleTimeFinished.TextEditorWidth = 127;
             this.XtrScheduleTimeFinished.Value = null;
             this.XtrScheduleTimeFinished.ValueEquation = "";
             this.XtrScheduleTimeFinished.ValueNumber = 0D;
@@ -591,7 +591,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrLocation.SaveInField = "VacationName";
             this.XtrLocation.Size = new System.Drawing.Size(274, 21);
             this.XtrLocation.TabIndex = 5;
-            this.XtrLocation.TextBoxWidth = 205;
+            this.XtrLocation.TextEditorWidth = 205;
             this.XtrLocation.ValueEquation = "";
             this.XtrLocation.Word = "Title";
             // 
@@ -613,7 +613,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrStarteDate.Size = new System.Drawing.Size(233, 21);
             this.XtrStarteDate.TabIndex = 6;
             this.XtrStarteDate.Text = "30-1-2022";
-            this.XtrStarteDate.TextBoxWidth = 164;
+            this.XtrStarteDate.TextEditorWidth = 164;
             this.XtrStarteDate.Value = new System.DateTime(2022, 1, 30, 0, 0, 0, 0);
             this.XtrStarteDate.ValueEquation = "";
             this.XtrStarteDate.Word = "Start date";
@@ -636,7 +636,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrEndDate.Size = new System.Drawing.Size(233, 21);
             this.XtrEndDate.TabIndex = 6;
             this.XtrEndDate.Text = "30-1-2022";
-            this.XtrEndDate.TextBoxWidth = 164;
+            this.XtrEndDate.TextEditorWidth = 164;
             this.XtrEndDate.Value = new System.DateTime(2022, 1, 30, 0, 0, 0, 0);
             this.XtrEndDate.ValueEquation = "";
             this.XtrEndDate.Word = "End date";
@@ -796,7 +796,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrEmployee.Size = new System.Drawing.Size(336, 21);
             this.XtrEmployee.TabIndex = 45;
             this.XtrEmployee.Text = "-";
-            this.XtrEmployee.TextBoxWidth = 267;
+            this.XtrEmployee.TextEditorWidth = 267;
             this.XtrEmployee.Value = "";
             this.XtrEmployee.ValueEquation = "";
             this.XtrEmployee.Word = "Employee";
@@ -823,7 +823,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrSearchSection.Size = new System.Drawing.Size(274, 21);
             this.XtrSearchSection.TabIndex = 44;
             this.XtrSearchSection.Text = "-";
-            this.XtrSearchSection.TextBoxWidth = 205;
+            this.XtrSearchSection.TextEditorWidth = 205;
             this.XtrSearchSection.Value = "";
             this.XtrSearchSection.ValueEquation = "";
             this.XtrSearchSection.Word = "Section";
@@ -854,7 +854,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrGuideVacationTypes.Sorted = false;
             this.XtrGuideVacationTypes.SourceStatement = "";
             this.XtrGuideVacationTypes.TabIndex = 46;
-            this.XtrGuideVacationTypes.TextBoxWidth = 255;
+            this.XtrGuideVacationTypes.TextEditorWidth = 255;
             this.XtrGuideVacationTypes.ValueMemberType = XtrValueMemberType.String;
             this.XtrGuideVacationTypes.ValueType = XtrComboValueType.ValueMember;
             this.XtrGuideVacationTypes.Word = "Vacation type";
@@ -878,7 +878,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrSubject.SaveInField = "Subject";
             this.XtrSubject.Size = new System.Drawing.Size(430, 21);
             this.XtrSubject.TabIndex = 47;
-            this.XtrSubject.TextBoxWidth = 361;
+            this.XtrSubject.TextEditorWidth = 361;
             this.XtrSubject.ValueEquation = "";
             this.XtrSubject.Word = "Subject";
             // 
@@ -899,7 +899,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrSecurityCombo.Sorted = false;
             this.XtrSecurityCombo.TabIndex = 48;
             this.XtrSecurityCombo.TabStop = false;
-            this.XtrSecurityCombo.TextBoxWidth = 95;
+            this.XtrSecurityCombo.TextEditorWidth = 95;
             // 
             // XtrNotes
             // 
@@ -919,7 +919,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrNotes.SaveInField = "Notes";
             this.XtrNotes.Size = new System.Drawing.Size(430, 21);
             this.XtrNotes.TabIndex = 47;
-            this.XtrNotes.TextBoxWidth = 361;
+            this.XtrNotes.TextEditorWidth = 361;
             this.XtrNotes.ValueEquation = "";
             this.XtrNotes.Word = "Notes";
             // 
@@ -941,7 +941,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrRemarks.SaveInField = "Remarks";
             this.XtrRemarks.Size = new System.Drawing.Size(430, 21);
             this.XtrRemarks.TabIndex = 47;
-            this.XtrRemarks.TextBoxWidth = 361;
+            this.XtrRemarks.TextEditorWidth = 361;
             this.XtrRemarks.ValueEquation = "";
             this.XtrRemarks.Word = "Remarks";
             // 
@@ -966,7 +966,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrSearchProject.Size = new System.Drawing.Size(274, 21);
             this.XtrSearchProject.TabIndex = 45;
             this.XtrSearchProject.Text = "-";
-            this.XtrSearchProject.TextBoxWidth = 205;
+            this.XtrSearchProject.TextEditorWidth = 205;
             this.XtrSearchProject.Value = "";
             this.XtrSearchProject.ValueEquation = "";
             this.XtrSearchProject.Word = "Category";
@@ -992,7 +992,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrSearchBranch.Size = new System.Drawing.Size(274, 21);
             this.XtrSearchBranch.TabIndex = 45;
             this.XtrSearchBranch.Text = "-";
-            this.XtrSearchBranch.TextBoxWidth = 205;
+            this.XtrSearchBranch.TextEditorWidth = 205;
             this.XtrSearchBranch.Value = "";
             this.XtrSearchBranch.ValueEquation = "";
             this.XtrSearchBranch.Word = "Sub category";
@@ -1036,7 +1036,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrRecordNumber.SaveInField = "Number";
             this.XtrRecordNumber.Size = new System.Drawing.Size(233, 21);
             this.XtrRecordNumber.TabIndex = 53;
-            this.XtrRecordNumber.TextBoxWidth = 158;
+            this.XtrRecordNumber.TextEditorWidth = 158;
             this.XtrRecordNumber.UseGroupStartNumber = false;
             this.XtrRecordNumber.Value = 0D;
             this.XtrRecordNumber.ValueEquation = "";
@@ -1063,7 +1063,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrSearchCostCenter.Size = new System.Drawing.Size(274, 21);
             this.XtrSearchCostCenter.TabIndex = 45;
             this.XtrSearchCostCenter.Text = "-";
-            this.XtrSearchCostCenter.TextBoxWidth = 205;
+            this.XtrSearchCostCenter.TextEditorWidth = 205;
             this.XtrSearchCostCenter.Value = "";
             this.XtrSearchCostCenter.ValueEquation = "";
             this.XtrSearchCostCenter.Word = "Cost center";
@@ -1089,7 +1089,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrSearchProjectID.Size = new System.Drawing.Size(274, 21);
             this.XtrSearchProjectID.TabIndex = 45;
             this.XtrSearchProjectID.Text = "-";
-            this.XtrSearchProjectID.TextBoxWidth = 205;
+            this.XtrSearchProjectID.TextEditorWidth = 205;
             this.XtrSearchProjectID.Value = "";
             this.XtrSearchProjectID.ValueEquation = "";
             this.XtrSearchProjectID.Word = "ProjectID";
@@ -1115,7 +1115,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrSearchBranchID.Size = new System.Drawing.Size(274, 21);
             this.XtrSearchBranchID.TabIndex = 45;
             this.XtrSearchBranchID.Text = "-";
-            this.XtrSearchBranchID.TextBoxWidth = 205;
+            this.XtrSearchBranchID.TextEditorWidth = 205;
             this.XtrSearchBranchID.Value = "";
             this.XtrSearchBranchID.ValueEquation = "";
             this.XtrSearchBranchID.Word = "BranchID";
@@ -1254,7 +1254,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrDaysCount.SaveInField = "DaysCount";
             this.XtrDaysCount.Size = new System.Drawing.Size(198, 21);
             this.XtrDaysCount.TabIndex = 53;
-            this.XtrDaysCount.TextBoxWidth = 123;
+            this.XtrDaysCount.TextEditorWidth = 123;
             this.XtrDaysCount.UseGroupStartNumber = false;
             this.XtrDaysCount.Value = 0D;
             this.XtrDaysCount.ValueEquation = "";
@@ -1278,7 +1278,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrDate.Size = new System.Drawing.Size(233, 21);
             this.XtrDate.TabIndex = 6;
             this.XtrDate.Text = "30-1-2022";
-            this.XtrDate.TextBoxWidth = 164;
+            this.XtrDate.TextEditorWidth = 164;
             this.XtrDate.Value = new System.DateTime(2022, 1, 30, 0, 0, 0, 0);
             this.XtrDate.ValueEquation = "";
             this.XtrDate.Word = "Date";
@@ -1304,7 +1304,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrSearchAlternate.Size = new System.Drawing.Size(280, 21);
             this.XtrSearchAlternate.TabIndex = 45;
             this.XtrSearchAlternate.Text = "-";
-            this.XtrSearchAlternate.TextBoxWidth = 211;
+            this.XtrSearchAlternate.TextEditorWidth = 211;
             this.XtrSearchAlternate.Value = "";
             this.XtrSearchAlternate.ValueEquation = "";
             this.XtrSearchAlternate.Word = "Alternate";

@@ -152,7 +152,7 @@ namespace Dalratra.Forms.DataEntry.HR
             agentSearch.Size = new Size(233, 21);
             agentSearch.TabIndex = 1;
             agentSearch.Text = StringTable.StringTable.GetString2(8186);
-            agentSearch.TextBoxWidth = 227;
+            agentSearch.TextEditorWidth = 227;
             agentSearch.Value = "";
             agentSearch.ValueEquation = "";
             agentSearch.Word = "";
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.HR
             departmentSearch.Size = new Size(233, 21);
             departmentSearch.TabIndex = 1;
             departmentSearch.Text = StringTable.StringTable.GetString2(8186);
-            departmentSearch.TextBoxWidth = 227;
+            departmentSearch.TextEditorWidth = 227;
             departmentSearch.Value = "";
             departmentSearch.ValueEquation = "";
             departmentSearch.Word = "";
@@ -311,7 +311,7 @@ namespace Dalratra.Forms.DataEntry.HR
             toDate.Size = new Size(233, 21);
             toDate.TabIndex = 49;
             toDate.Text = StringTable.StringTable.GetString2(1541872);
-            toDate.TextBoxWidth = 128;
+            toDate.TextEditorWidth = 128;
             toDate.Value = new DateTime(2021, 5, 4, 0, 0, 0, 0);
             toDate.ValueEquation = "";
             toDate.Word = StringTable.StringTable.GetString2(118146);
@@ -334,7 +334,7 @@ namespace Dalratra.Forms.DataEntry.HR
             fromDate.Size = new Size(233, 21);
             fromDate.TabIndex = 48;
             fromDate.Text = StringTable.StringTable.GetString2(1541872);
-            fromDate.TextBoxWidth = 128;
+            fromDate.TextEditorWidth = 128;
             fromDate.Value = new DateTime(2021, 5, 4, 0, 0, 0, 0);
             fromDate.ValueEquation = "";
             fromDate.Word = StringTable.StringTable.GetString2(117932);
@@ -358,7 +358,7 @@ namespace Dalratra.Forms.DataEntry.HR
             sectionSearch.Size = new Size(233, 21);
             sectionSearch.TabIndex = 47;
             sectionSearch.Text = StringTable.StringTable.GetString2(8186);
-            sectionSearch.TextBoxWidth = 227;
+            sectionSearch.TextEditorWidth = 227;
             sectionSearch.Value = "";
             sectionSearch.ValueEquation = "";
             sectionSearch.Word = "";
@@ -382,7 +382,7 @@ namespace Dalratra.Forms.DataEntry.HR
             categorySearch.Size = new Size(233, 21);
             categorySearch.TabIndex = 46;
             categorySearch.Text = StringTable.StringTable.GetString2(8186);
-            categorySearch.TextBoxWidth = 227;
+            categorySearch.TextEditorWidth = 227;
             categorySearch.Value = "";
             categorySearch.ValueEquation = "";
             categorySearch.Word = "";

@@ -80,7 +80,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.DayOffTypeName.IsNeeded = true;
             this.DayOffTypeName.IsUnique = true;
             this.DayOffTypeName.KeyboardLayout = "Default";
-            this.DayOffTypeName.LabelWord = "DayOffTypeName";
+            this.DayOffTypeName.LabelText = "DayOffTypeName";
             this.DayOffTypeName.Location = new System.Drawing.Point(10, 39);
             this.DayOffTypeName.MaxLength = 256;
             this.DayOffTypeName.Name = "DayOffTypeName";
@@ -89,7 +89,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.DayOffTypeName.SaveInField = "DayOffTypeName";
             this.DayOffTypeName.Size = new System.Drawing.Size(414, 21);
             this.DayOffTypeName.TabIndex = 48;
-            this.DayOffTypeName.TextBoxWidth = 309;
+            this.DayOffTypeName.TextEditorWidth = 309;
             this.DayOffTypeName.Word = "DayOffTypeName";
             this.DayOffTypeName.ValueEquation = "";
             // 
@@ -107,7 +107,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.FromDaysCount.IsNeeded = false;
             this.FromDaysCount.IsUnique = false;
             this.FromDaysCount.KeyboardLayout = "Default";
-            this.FromDaysCount.LabelWord = "FromDaysCount";
+            this.FromDaysCount.LabelText = "FromDaysCount";
             this.FromDaysCount.Location = new System.Drawing.Point(10, 9);
             this.FromDaysCount.MaxLength = 256;
             this.FromDaysCount.Name = "FromDaysCount";
@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.FromDaysCount.Size = new System.Drawing.Size(225, 21);
             this.FromDaysCount.TabIndex = 47;
             this.FromDaysCount.Text = "0";
-            this.FromDaysCount.TextBoxWidth = 120;
+            this.FromDaysCount.TextEditorWidth = 120;
             this.FromDaysCount.Value = 1;
             this.FromDaysCount.ValueEquation = "";
             this.FromDaysCount.Word = "FromDaysCount";
@@ -132,7 +132,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.DayOffTypeNotes.IsNeeded = false;
             this.DayOffTypeNotes.IsUnique = true;
             this.DayOffTypeNotes.KeyboardLayout = "Default";
-            this.DayOffTypeNotes.LabelWord = "DayOffTypeNotes";
+            this.DayOffTypeNotes.LabelText = "DayOffTypeNotes";
             this.DayOffTypeNotes.Location = new System.Drawing.Point(10, 69);
             this.DayOffTypeNotes.MaximumSize = new System.Drawing.Size(338, 21);
             this.DayOffTypeNotes.MaxLength = 256;
@@ -143,7 +143,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.DayOffTypeNotes.SaveInField = "DayOffTypeNotes";
             this.DayOffTypeNotes.Size = new System.Drawing.Size(338, 21);
             this.DayOffTypeNotes.TabIndex = 49;
-            this.DayOffTypeNotes.TextBoxWidth = 184;
+            this.DayOffTypeNotes.TextEditorWidth = 184;
             this.DayOffTypeNotes.Word = "DayOffTypeNotes";
             this.DayOffTypeNotes.ValueEquation = "";
             // 
@@ -157,7 +157,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.DayOffTypeAlert.IsNeeded = false;
             this.DayOffTypeAlert.IsUnique = false;
             this.DayOffTypeAlert.KeyboardLayout = "Default";
-            this.DayOffTypeAlert.LabelWord = "DayOffTypeAlert";
+            this.DayOffTypeAlert.LabelText = "DayOffTypeAlert";
             this.DayOffTypeAlert.Location = new System.Drawing.Point(10, 129);
             this.DayOffTypeAlert.MaxLength = 256;
             this.DayOffTypeAlert.MinimumSize = new System.Drawing.Size(100, 21);
@@ -168,7 +168,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.DayOffTypeAlert.SaveInField = "DayOffTypeAlert";
             this.DayOffTypeAlert.Size = new System.Drawing.Size(516, 68);
             this.DayOffTypeAlert.TabIndex = 49;
-            this.DayOffTypeAlert.TextBoxWidth = 429;
+            this.DayOffTypeAlert.TextEditorWidth = 429;
             this.DayOffTypeAlert.Word = "DayOffTypeAlert";
             this.DayOffTypeAlert.ValueEquation = "";
             // 
@@ -200,7 +200,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.RequestStatus.IsMenu = false;
             this.RequestStatus.IsNeeded = true;
             this.RequestStatus.KeyboardLayout = "Default";
-            this.RequestStatus.LabelWord = "RequestStatus";
+            this.RequestStatus.LabelText = "RequestStatus";
             this.RequestStatus.Location = new System.Drawing.Point(10, 99);
             this.RequestStatus.Name = "RequestStatus";
             this.RequestStatus.OrderField = "RequestStatusOrder";
@@ -211,7 +211,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.RequestStatus.SortComboItems = false;
             this.RequestStatus.SourceStatement = "";
             this.RequestStatus.TabIndex = 51;
-            this.RequestStatus.TextBoxWidth = 319;
+            this.RequestStatus.TextEditorWidth = 319;
             this.RequestStatus.Word = "RequestStatus";
             this.RequestStatus.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.RequestStatus.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;

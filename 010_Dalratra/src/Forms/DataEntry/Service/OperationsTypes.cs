@@ -146,7 +146,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // txtName
             // 
             this.txtName.ClearOnNew = true;
-            this.txtName.Guide = StringTable.StringTable.GetString2(734280);
+            this.txtName.Id = StringTable.StringTable.GetString2(734280);
             this.txtName.IsNeeded = true;
             this.txtName.IsUnique = true;
             this.txtName.LabelGroup = StringTable.StringTable.GetString2(150870);
@@ -159,14 +159,14 @@ namespace Dalratra.Forms.DataEntry.Service
             this.txtName.SaveInField = StringTable.StringTable.GetString2(58828);
             this.txtName.Size = new System.Drawing.Size(377, 21);
             this.txtName.TabIndex = 8;
-            this.txtName.TextBoxWidth = 278;
+            this.txtName.TextEditorWidth = 278;
             this.txtName.ValueEquation = "";
             this.txtName.Word = StringTable.StringTable.GetString2(66196);
             // 
             // txtSecondName
             // 
             this.txtSecondName.ClearOnNew = true;
-            this.txtSecondName.Guide = StringTable.StringTable.GetString2(734356);
+            this.txtSecondName.Id = StringTable.StringTable.GetString2(734356);
             this.txtSecondName.IsNeeded = false;
             this.txtSecondName.IsUnique = true;
             this.txtSecondName.LabelGroup = StringTable.StringTable.GetString2(150870);
@@ -179,7 +179,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.txtSecondName.SaveInField = StringTable.StringTable.GetString2(58986);
             this.txtSecondName.Size = new System.Drawing.Size(325, 21);
             this.txtSecondName.TabIndex = 8;
-            this.txtSecondName.TextBoxWidth = 226;
+            this.txtSecondName.TextEditorWidth = 226;
             this.txtSecondName.ValueEquation = "";
             this.txtSecondName.Word = StringTable.StringTable.GetString2(19254);
             // 
@@ -195,7 +195,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbRule.FieldImage = null;
             this.cmbRule.FilterText = "";
             this.cmbRule.FormattingEnabled = false;
-            this.cmbRule.Guide = StringTable.StringTable.GetString2(734432);
+            this.cmbRule.Id = StringTable.StringTable.GetString2(734432);
             this.cmbRule.IsNeeded = false;
             this.cmbRule.LabelGroup = StringTable.StringTable.GetString2(150870);
             this.cmbRule.LabelText = StringTable.StringTable.GetString2(734508);
@@ -209,7 +209,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbRule.Sorted = false;
             this.cmbRule.SourceStatement = "";
             this.cmbRule.TabIndex = 13;
-            this.cmbRule.TextBoxWidth = 213;
+            this.cmbRule.TextEditorWidth = 213;
             this.cmbRule.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.cmbRule.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbRule.Word = StringTable.StringTable.GetString2(734508);
@@ -217,7 +217,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // lblDesign
             // 
             this.lblDesign.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDesign.Guide = StringTable.StringTable.GetString2(734558);
+            this.lblDesign.Id = StringTable.StringTable.GetString2(734558);
             this.lblDesign.Location = new System.Drawing.Point(290, 115);
             this.lblDesign.Name = StringTable.StringTable.GetString2(3590);
             this.lblDesign.Size = new System.Drawing.Size(195, 22);
@@ -354,7 +354,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbSecondBill.FieldImage = null;
             this.cmbSecondBill.FilterText = "";
             this.cmbSecondBill.FormattingEnabled = false;
-            this.cmbSecondBill.Guide = StringTable.StringTable.GetString2(734742);
+            this.cmbSecondBill.Id = StringTable.StringTable.GetString2(734742);
             this.cmbSecondBill.IsNeeded = false;
             this.cmbSecondBill.LabelGroup = StringTable.StringTable.GetString2(150870);
             this.cmbSecondBill.LabelText = StringTable.StringTable.GetString2(734818);
@@ -368,7 +368,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbSecondBill.Sorted = false;
             this.cmbSecondBill.SourceStatement = "";
             this.cmbSecondBill.TabIndex = 63;
-            this.cmbSecondBill.TextBoxWidth = 148;
+            this.cmbSecondBill.TextEditorWidth = 148;
             this.cmbSecondBill.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             this.cmbSecondBill.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbSecondBill.Word = StringTable.StringTable.GetString2(734818);
@@ -385,7 +385,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbCurrency.FieldImage = null;
             this.cmbCurrency.FilterText = "";
             this.cmbCurrency.FormattingEnabled = false;
-            this.cmbCurrency.Guide = StringTable.StringTable.GetString2(734880);
+            this.cmbCurrency.Id = StringTable.StringTable.GetString2(734880);
             this.cmbCurrency.IsNeeded = false;
             this.cmbCurrency.LabelGroup = StringTable.StringTable.GetString2(150870);
             this.cmbCurrency.LabelText = StringTable.StringTable.GetString2(59262);
@@ -399,7 +399,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbCurrency.Sorted = false;
             this.cmbCurrency.SourceStatement = "";
             this.cmbCurrency.TabIndex = 13;
-            this.cmbCurrency.TextBoxWidth = 148;
+            this.cmbCurrency.TextEditorWidth = 148;
             this.cmbCurrency.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.cmbCurrency.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbCurrency.Word = StringTable.StringTable.GetString2(59262);
@@ -416,7 +416,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbPriceTag.FieldImage = null;
             this.cmbPriceTag.FilterText = "";
             this.cmbPriceTag.FormattingEnabled = false;
-            this.cmbPriceTag.Guide = StringTable.StringTable.GetString2(734956);
+            this.cmbPriceTag.Id = StringTable.StringTable.GetString2(734956);
             this.cmbPriceTag.IsNeeded = false;
             this.cmbPriceTag.LabelGroup = StringTable.StringTable.GetString2(150870);
             this.cmbPriceTag.LabelText = StringTable.StringTable.GetString2(75024);
@@ -430,7 +430,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbPriceTag.Sorted = false;
             this.cmbPriceTag.SourceStatement = "";
             this.cmbPriceTag.TabIndex = 13;
-            this.cmbPriceTag.TextBoxWidth = 148;
+            this.cmbPriceTag.TextEditorWidth = 148;
             this.cmbPriceTag.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.cmbPriceTag.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbPriceTag.Word = StringTable.StringTable.GetString2(75024);
@@ -447,7 +447,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbBill.FieldImage = null;
             this.cmbBill.FilterText = "";
             this.cmbBill.FormattingEnabled = false;
-            this.cmbBill.Guide = StringTable.StringTable.GetString2(735032);
+            this.cmbBill.Id = StringTable.StringTable.GetString2(735032);
             this.cmbBill.IsNeeded = false;
             this.cmbBill.LabelGroup = StringTable.StringTable.GetString2(150870);
             this.cmbBill.LabelText = StringTable.StringTable.GetString2(735108);
@@ -461,7 +461,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.cmbBill.Sorted = false;
             this.cmbBill.SourceStatement = "";
             this.cmbBill.TabIndex = 13;
-            this.cmbBill.TextBoxWidth = 148;
+            this.cmbBill.TextEditorWidth = 148;
             this.cmbBill.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             this.cmbBill.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbBill.Word = StringTable.StringTable.GetString2(735108);
@@ -518,7 +518,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             // lblCurrency
             // 
-            this.lblCurrency.Guide = StringTable.StringTable.GetString2(735184);
+            this.lblCurrency.Id = StringTable.StringTable.GetString2(735184);
             this.lblCurrency.Location = new System.Drawing.Point(10, 127);
             this.lblCurrency.Name = StringTable.StringTable.GetString2(44392);
             this.lblCurrency.Size = new System.Drawing.Size(232, 15);
@@ -530,7 +530,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.srchCurrency.ClearOnNew = true;
             this.srchCurrency.DefaultValue = "";
-            this.srchCurrency.Guide = StringTable.StringTable.GetString2(735260);
+            this.srchCurrency.Id = StringTable.StringTable.GetString2(735260);
             this.srchCurrency.IsNeeded = false;
             this.srchCurrency.IsUnique = false;
             this.srchCurrency.LabelGroup = "";
@@ -544,13 +544,13 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srchCurrency.Size = new System.Drawing.Size(223, 21);
             this.srchCurrency.TabIndex = 67;
             this.srchCurrency.Text = StringTable.StringTable.GetString2(8186);
-            this.srchCurrency.TextBoxWidth = 217;
+            this.srchCurrency.TextEditorWidth = 217;
             this.srchCurrency.Value = "";
             this.srchCurrency.Word = "";
             // 
             // lblSecondStore
             // 
-            this.lblSecondStore.Guide = StringTable.StringTable.GetString2(735336);
+            this.lblSecondStore.Id = StringTable.StringTable.GetString2(735336);
             this.lblSecondStore.Location = new System.Drawing.Point(10, 172);
             this.lblSecondStore.Name = StringTable.StringTable.GetString2(53258);
             this.lblSecondStore.Size = new System.Drawing.Size(232, 15);
@@ -560,7 +560,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             // lblStore
             // 
-            this.lblStore.Guide = StringTable.StringTable.GetString2(735412);
+            this.lblStore.Id = StringTable.StringTable.GetString2(735412);
             this.lblStore.Location = new System.Drawing.Point(10, 82);
             this.lblStore.Name = StringTable.StringTable.GetString2(54748);
             this.lblStore.Size = new System.Drawing.Size(232, 15);
@@ -572,7 +572,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.srchSecondStore.ClearOnNew = true;
             this.srchSecondStore.DefaultValue = "";
-            this.srchSecondStore.Guide = StringTable.StringTable.GetString2(735488);
+            this.srchSecondStore.Id = StringTable.StringTable.GetString2(735488);
             this.srchSecondStore.IsNeeded = false;
             this.srchSecondStore.IsUnique = false;
             this.srchSecondStore.LabelGroup = "";
@@ -586,7 +586,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srchSecondStore.Size = new System.Drawing.Size(223, 21);
             this.srchSecondStore.TabIndex = 63;
             this.srchSecondStore.Text = StringTable.StringTable.GetString2(8186);
-            this.srchSecondStore.TextBoxWidth = 217;
+            this.srchSecondStore.TextEditorWidth = 217;
             this.srchSecondStore.Value = "";
             this.srchSecondStore.Word = "";
             // 
@@ -594,7 +594,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.srchStore.ClearOnNew = true;
             this.srchStore.DefaultValue = "";
-            this.srchStore.Guide = StringTable.StringTable.GetString2(735564);
+            this.srchStore.Id = StringTable.StringTable.GetString2(735564);
             this.srchStore.IsNeeded = false;
             this.srchStore.IsUnique = false;
             this.srchStore.LabelGroup = "";
@@ -608,13 +608,13 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srchStore.Size = new System.Drawing.Size(223, 21);
             this.srchStore.TabIndex = 64;
             this.srchStore.Text = StringTable.StringTable.GetString2(8186);
-            this.srchStore.TextBoxWidth = 217;
+            this.srchStore.TextEditorWidth = 217;
             this.srchStore.Value = "";
             this.srchStore.Word = "";
             // 
             // lblAccount
             // 
-            this.lblAccount.Guide = StringTable.StringTable.GetString2(735640);
+            this.lblAccount.Id = StringTable.StringTable.GetString2(735640);
             this.lblAccount.Location = new System.Drawing.Point(10, 32);
             this.lblAccount.Name = StringTable.StringTable.GetString2(55820);
             this.lblAccount.Size = new System.Drawing.Size(232, 15);
@@ -626,7 +626,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.srchAccount.ClearOnNew = true;
             this.srchAccount.DefaultValue = "";
-            this.srchAccount.Guide = StringTable.StringTable.GetString2(735716);
+            this.srchAccount.Id = StringTable.StringTable.GetString2(735716);
             this.srchAccount.IsNeeded = false;
             this.srchAccount.IsUnique = false;
             this.srchAccount.LabelGroup = "";
@@ -640,7 +640,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srchAccount.Size = new System.Drawing.Size(223, 21);
             this.srchAccount.TabIndex = 49;
             this.srchAccount.Text = StringTable.StringTable.GetString2(8186);
-            this.srchAccount.TextBoxWidth = 217;
+            this.srchAccount.TextEditorWidth = 217;
             this.srchAccount.Value = "";
             this.srchAccount.Word = "";
             // 
@@ -757,7 +757,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             // lblCategory5
             // 
-            this.lblCategory5.Guide = StringTable.StringTable.GetString2(735792);
+            this.lblCategory5.Id = StringTable.StringTable.GetString2(735792);
             this.lblCategory5.Location = new System.Drawing.Point(8, 195);
             this.lblCategory5.Name = StringTable.StringTable.GetString2(56060);
             this.lblCategory5.Size = new System.Drawing.Size(232, 15);
@@ -769,7 +769,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.srchCategory5.ClearOnNew = true;
             this.srchCategory5.DefaultValue = "";
-            this.srchCategory5.Guide = StringTable.StringTable.GetString2(735868);
+            this.srchCategory5.Id = StringTable.StringTable.GetString2(735868);
             this.srchCategory5.IsNeeded = false;
             this.srchCategory5.IsUnique = false;
             this.srchCategory5.LabelGroup = "";
@@ -783,13 +783,13 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srchCategory5.Size = new System.Drawing.Size(223, 22);
             this.srchCategory5.TabIndex = 70;
             this.srchCategory5.Text = StringTable.StringTable.GetString2(8186);
-            this.srchCategory5.TextBoxWidth = 217;
+            this.srchCategory5.TextEditorWidth = 217;
             this.srchCategory5.Value = "";
             this.srchCategory5.Word = "";
             // 
             // lblCategory3
             // 
-            this.lblCategory3.Guide = StringTable.StringTable.GetString2(735944);
+            this.lblCategory3.Id = StringTable.StringTable.GetString2(735944);
             this.lblCategory3.Location = new System.Drawing.Point(9, 115);
             this.lblCategory3.Name = StringTable.StringTable.GetString2(71238);
             this.lblCategory3.Size = new System.Drawing.Size(232, 15);
@@ -799,7 +799,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             // lblCategory4
             // 
-            this.lblCategory4.Guide = StringTable.StringTable.GetString2(736020);
+            this.lblCategory4.Id = StringTable.StringTable.GetString2(736020);
             this.lblCategory4.Location = new System.Drawing.Point(9, 155);
             this.lblCategory4.Name = StringTable.StringTable.GetString2(71338);
             this.lblCategory4.Size = new System.Drawing.Size(232, 15);
@@ -811,7 +811,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.srchCategory3.ClearOnNew = true;
             this.srchCategory3.DefaultValue = "";
-            this.srchCategory3.Guide = StringTable.StringTable.GetString2(736096);
+            this.srchCategory3.Id = StringTable.StringTable.GetString2(736096);
             this.srchCategory3.IsNeeded = false;
             this.srchCategory3.IsUnique = false;
             this.srchCategory3.LabelGroup = "";
@@ -825,7 +825,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srchCategory3.Size = new System.Drawing.Size(223, 22);
             this.srchCategory3.TabIndex = 66;
             this.srchCategory3.Text = StringTable.StringTable.GetString2(8186);
-            this.srchCategory3.TextBoxWidth = 217;
+            this.srchCategory3.TextEditorWidth = 217;
             this.srchCategory3.Value = "";
             this.srchCategory3.Word = "";
             // 
@@ -833,7 +833,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.srchCategory4.ClearOnNew = true;
             this.srchCategory4.DefaultValue = "";
-            this.srchCategory4.Guide = StringTable.StringTable.GetString2(736172);
+            this.srchCategory4.Id = StringTable.StringTable.GetString2(736172);
             this.srchCategory4.IsNeeded = false;
             this.srchCategory4.IsUnique = false;
             this.srchCategory4.LabelGroup = "";
@@ -847,13 +847,13 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srchCategory4.Size = new System.Drawing.Size(223, 22);
             this.srchCategory4.TabIndex = 67;
             this.srchCategory4.Text = StringTable.StringTable.GetString2(8186);
-            this.srchCategory4.TextBoxWidth = 217;
+            this.srchCategory4.TextEditorWidth = 217;
             this.srchCategory4.Value = "";
             this.srchCategory4.Word = "";
             // 
             // lblCategory1
             // 
-            this.lblCategory1.Guide = StringTable.StringTable.GetString2(736248);
+            this.lblCategory1.Id = StringTable.StringTable.GetString2(736248);
             this.lblCategory1.Location = new System.Drawing.Point(9, 35);
             this.lblCategory1.Name = StringTable.StringTable.GetString2(71590);
             this.lblCategory1.Size = new System.Drawing.Size(232, 15);
@@ -863,7 +863,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             // lblCategory2
             // 
-            this.lblCategory2.Guide = StringTable.StringTable.GetString2(736324);
+            this.lblCategory2.Id = StringTable.StringTable.GetString2(736324);
             this.lblCategory2.Location = new System.Drawing.Point(9, 75);
             this.lblCategory2.Name = StringTable.StringTable.GetString2(56452);
             this.lblCategory2.Size = new System.Drawing.Size(232, 15);
@@ -875,7 +875,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.srchCategory1.ClearOnNew = true;
             this.srchCategory1.DefaultValue = "";
-            this.srchCategory1.Guide = StringTable.StringTable.GetString2(736400);
+            this.srchCategory1.Id = StringTable.StringTable.GetString2(736400);
             this.srchCategory1.IsNeeded = false;
             this.srchCategory1.IsUnique = false;
             this.srchCategory1.LabelGroup = "";
@@ -889,7 +889,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srchCategory1.Size = new System.Drawing.Size(223, 22);
             this.srchCategory1.TabIndex = 62;
             this.srchCategory1.Text = StringTable.StringTable.GetString2(8186);
-            this.srchCategory1.TextBoxWidth = 217;
+            this.srchCategory1.TextEditorWidth = 217;
             this.srchCategory1.Value = "";
             this.srchCategory1.Word = "";
             // 
@@ -897,7 +897,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.srchCategory2.ClearOnNew = true;
             this.srchCategory2.DefaultValue = "";
-            this.srchCategory2.Guide = StringTable.StringTable.GetString2(736476);
+            this.srchCategory2.Id = StringTable.StringTable.GetString2(736476);
             this.srchCategory2.IsNeeded = false;
             this.srchCategory2.IsUnique = false;
             this.srchCategory2.LabelGroup = "";
@@ -911,7 +911,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.srchCategory2.Size = new System.Drawing.Size(223, 22);
             this.srchCategory2.TabIndex = 63;
             this.srchCategory2.Text = StringTable.StringTable.GetString2(8186);
-            this.srchCategory2.TextBoxWidth = 217;
+            this.srchCategory2.TextEditorWidth = 217;
             this.srchCategory2.Value = "";
             this.srchCategory2.Word = "";
             // 

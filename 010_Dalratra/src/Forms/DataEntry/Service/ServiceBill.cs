@@ -98,7 +98,7 @@ namespace Dalratra.Forms.DataEntry.Service
 			_inEditRow,
 			_largePic,
 			_addNew;
-		private System.Data.DataView myView;
+		private System.Data.DataView billView;
 
 		TBReader myTbGroup;
 		TBReader myTbItem;
@@ -111,7 +111,7 @@ namespace Dalratra.Forms.DataEntry.Service
 		private bool _addDiscountToPercent,
 			_doCalcPercent,
 			_useChange;
-		private BalanceProperties newAccountBalance;
+		private BalanceProperties balanceBarcodeProperties;
 		/// <summary>
 		/// This list is created with the form, so it is never null before first use. The other
 		/// buffers start at their type defaults: null for strings, 0 for doubles and false for
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.DataEntry.Service
 		private string oldcmbPriceType;
 		private string oldcmbNVoucher;
 		private bool gridCommandReload;
-		private AddAgentAccountLoc AddAgentAccountLoc;
+		private AddAgentAccountLoc addAgentAccount;
 		private double storeBuffer;
 		private bool hesabIsZero;
 		private bool ghestPardakht;
@@ -136,6 +136,41 @@ namespace Dalratra.Forms.DataEntry.Service
 		internal bool IsPrintRequired;
 		private double sumPriceBuffer;
 		private int IDSP;
+		// The bill's settings, read in the load handler (ServiceBill.5.cs) from the bill definition rows.
+		private TBReader BillReader;
+		private TBReader billHeaderReader;
+		private TBReader detailReader;
+		private int billStatus;
+		private bool isPrinted;
+		private string balanceBarcodePrefix = "";
+		private string QuickPrintReport;
+		private bool QuickPrintAfterSave;
+		private bool QuickPrintAfterPost;
+		private string ReferenceDefault;
+		private string accountCode;
+		private List<string> alertTexts = new List<string>();
+		private bool UseSecondTotal;
+		private string agentCode = "";
+		private double balance;
+		private bool SearchOnLoad;
+		private string chequeFormCode = "";
+		private bool isLocked;
+		private bool PrintRecordAfterPost;
+		private bool PostJournalEntries;
+		private IntAndDouble amountPair = new IntAndDouble();
+		private bool allowEdit;
+		private bool allowDelete;
+		private string CreditAccount;
+		private string DebitAccount;
+		// The row state the grid handlers keep between calls.
+		private bool isDiscounted;
+		private double discountRate;
+		private double pendingPrice;
+		private double parsedQuantity;
+		private bool isRefreshing;
+		private double agentDiscount;
+		private bool isEnabled;
+		private double exchangeRate;
 
 		/// <summary>
 		/// Disposing is true only on an explicit Dispose call. On the finalizer path it is false,

@@ -68,14 +68,14 @@ namespace Dalratra.Forms.DataEntry.Service
             this.comboBox1.Id = ((string) (resources.GetObject("resource.Id9")));
             this.comboBox1.ItemHeight = 23;
             this.comboBox1.SaveInTable = "Notes";
-            this.comboBox1.LabelWord = "Notes";
+            this.comboBox1.LabelText = "Notes";
             this.comboBox1.Location = new System.Drawing.Point(229, 9);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(218, 21);
             this.comboBox1.Started = false;
             this.comboBox1.TabIndex = 48;
             this.comboBox1.TabStop = false;
-            this.comboBox1.TextBoxWidth = 106;
+            this.comboBox1.TextEditorWidth = 106;
             // ChangeImage
             this.ChangeImage.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ChangeImage.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
@@ -108,7 +108,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.ContractsGroup.IsNeeded = false;
             this.ContractsGroup.IsUnique = false;
             this.ContractsGroup.SaveInTable = ((string) (resources.GetObject("resource.SaveInTable1")));
-            this.ContractsGroup.LabelWord = "ServicesGroup";
+            this.ContractsGroup.LabelText = "ServicesGroup";
             this.ContractsGroup.Location = new System.Drawing.Point(10, 183);
             this.ContractsGroup.MaxLength = 256;
             this.ContractsGroup.Multiline = true;
@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.ContractsGroup.Size = new System.Drawing.Size(437, 64);
             this.ContractsGroup.TabIndex = 47;
             this.ContractsGroup.Text = ((string) (resources.GetObject("resource.Text3")));
-            this.ContractsGroup.TextBoxWidth = 362;
+            this.ContractsGroup.TextEditorWidth = 362;
             this.ContractsGroup.ValueEquation = "";
             this.ContractsGroup.Word = "ServicesGroup";
             // Colores
@@ -128,7 +128,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Colores.IsNeeded = false;
             this.Colores.IsUnique = false;
             this.Colores.SaveInTable = ((string) (resources.GetObject("resource.SaveInTable1")));
-            this.Colores.LabelWord = "Colores";
+            this.Colores.LabelText = "Colores";
             this.Colores.Location = new System.Drawing.Point(10, 154);
             this.Colores.MaxLength = 256;
             this.Colores.Name = "Colores";
@@ -138,7 +138,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Colores.Size = new System.Drawing.Size(281, 21);
             this.Colores.TabIndex = 46;
             this.Colores.Text = ((string) (resources.GetObject("resource.Text3")));
-            this.Colores.TextBoxWidth = 206;
+            this.Colores.TextEditorWidth = 206;
             this.Colores.ValueEquation = "";
             this.Colores.Word = "Colores";
             // Department
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Department.IsNeeded = false;
             this.Department.IsUnique = false;
             this.Department.SaveInTable = ((string) (resources.GetObject("resource.SaveInTable1")));
-            this.Department.LabelWord = "Department";
+            this.Department.LabelText = "Department";
             this.Department.Location = new System.Drawing.Point(10, 125);
             this.Department.MaxLength = 256;
             this.Department.Name = "Department";
@@ -157,7 +157,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Department.Size = new System.Drawing.Size(281, 21);
             this.Department.TabIndex = 45;
             this.Department.Text = ((string) (resources.GetObject("resource.Text3")));
-            this.Department.TextBoxWidth = 206;
+            this.Department.TextEditorWidth = 206;
             this.Department.ValueEquation = "";
             this.Department.Word = "Department";
             // Name
@@ -166,7 +166,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Name.IsNeeded = true;
             this.Name.IsUnique = true;
             this.Name.SaveInTable = ((string) (resources.GetObject("resource.SaveInTable1")));
-            this.Name.LabelWord = "Name";
+            this.Name.LabelText = "Name";
             this.Name.Location = new System.Drawing.Point(10, 38);
             this.Name.MaxLength = 256;
             this.Name.Name = "Name";
@@ -177,7 +177,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Name.TabIndex = 43;
             this.Name.TabStop = false;
             this.Name.Text = ((string) (resources.GetObject("resource.Text3")));
-            this.Name.TextBoxWidth = 237;
+            this.Name.TextEditorWidth = 237;
             this.Name.ValueEquation = "";
             this.Name.Word = "Name";
             // Safi_Code
@@ -186,7 +186,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Safi_Code.IsNeeded = false;
             this.Safi_Code.IsUnique = false;
             this.Safi_Code.SaveInTable = ((string) (resources.GetObject("resource.SaveInTable1")));
-            this.Safi_Code.LabelWord = "Safi_Code";
+            this.Safi_Code.LabelText = "Safi_Code";
             this.Safi_Code.Location = new System.Drawing.Point(10, 96);
             this.Safi_Code.MaxLength = 256;
             this.Safi_Code.Name = "Safi_Code";
@@ -196,7 +196,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Safi_Code.Size = new System.Drawing.Size(281, 21);
             this.Safi_Code.TabIndex = 44;
             this.Safi_Code.Text = ((string) (resources.GetObject("resource.Text3")));
-            this.Safi_Code.TextBoxWidth = 206;
+            this.Safi_Code.TextEditorWidth = 206;
             this.Safi_Code.ValueEquation = "";
             this.Safi_Code.Word = "Safi_Code";
             // CommercialCode
@@ -211,7 +211,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.CommercialCode.IsNeeded = false;
             this.CommercialCode.IsUnique = false;
             this.CommercialCode.SaveInTable = ((string) (resources.GetObject("resource.SaveInTable1")));
-            this.CommercialCode.LabelWord = "CommercialCode";
+            this.CommercialCode.LabelText = "CommercialCode";
             this.CommercialCode.Location = new System.Drawing.Point(10, 9);
             this.CommercialCode.MaxLength = 256;
             this.CommercialCode.Name = "CommercialCode";
@@ -220,7 +220,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.CommercialCode.SaveInField = "CommercialCode";
             this.CommercialCode.Size = new System.Drawing.Size(199, 21);
             this.CommercialCode.TabIndex = 41;
-            this.CommercialCode.TextBoxWidth = 124;
+            this.CommercialCode.TextEditorWidth = 124;
             this.CommercialCode.Value = 0D;
             this.CommercialCode.ValueEquation = "";
             this.CommercialCode.Word = "CommercialCode";
@@ -230,7 +230,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Address.IsNeeded = false;
             this.Address.IsUnique = false;
             this.Address.SaveInTable = ((string) (resources.GetObject("resource.SaveInTable1")));
-            this.Address.LabelWord = "Address";
+            this.Address.LabelText = "Address";
             this.Address.Location = new System.Drawing.Point(10, 67);
             this.Address.MaxLength = 256;
             this.Address.Name = "Address";
@@ -240,7 +240,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Address.Size = new System.Drawing.Size(281, 21);
             this.Address.TabIndex = 42;
             this.Address.Text = ((string) (resources.GetObject("resource.Text3")));
-            this.Address.TextBoxWidth = 206;
+            this.Address.TextEditorWidth = 206;
             this.Address.ValueEquation = "";
             this.Address.Word = "Address";
             // Notes
@@ -251,7 +251,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Notes.IsNeeded = false;
             this.Notes.IsUnique = false;
             this.Notes.SaveInTable = ((string) (resources.GetObject("resource.SaveInTable1")));
-            this.Notes.LabelWord = "Notes";
+            this.Notes.LabelText = "Notes";
             this.Notes.Location = new System.Drawing.Point(10, 255);
             this.Notes.MaxLength = 256;
             this.Notes.Multiline = true;
@@ -262,7 +262,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Notes.Size = new System.Drawing.Size(437, 46);
             this.Notes.TabIndex = 51;
             this.Notes.Text = ((string) (resources.GetObject("resource.Text3")));
-            this.Notes.TextBoxWidth = 362;
+            this.Notes.TextEditorWidth = 362;
             this.Notes.ValueEquation = "";
             this.Notes.Word = "Notes";
             // TechnicalsCards
