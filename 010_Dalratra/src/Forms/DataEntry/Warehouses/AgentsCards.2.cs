@@ -198,13 +198,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         {
 
-            if (!xAccountantSearchData.IsEmpty && agentSearch.IsEmpty)
+            if (!searchParentGroup.IsEmpty && agentSearch.IsEmpty)
 
             {
 
                 chkAutoAccount.Set(true);
 
-                groupAccountSearch.Value = DatabaseValues.AgentsGroupAccount(xAccountantSearchData.Value);
+                groupAccountSearch.Value = DatabaseValues.AgentsGroupAccount(searchParentGroup.Value);
             }
 
         }

@@ -109,7 +109,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			agentChangeConfirmed = false;
 			components = null;
 			InitializeComponent();
-			BtnPrint.Text = ProgramResource.BTPrint1;
+			BtnPrint.Image = ProgramResource.BTPrint1;
 
 			DataDeletedSuccessfully += new EventHandler(OnDataDeleted);
 			FormWillBeLoad += new EventHandler(OnFormWillBeLoad);

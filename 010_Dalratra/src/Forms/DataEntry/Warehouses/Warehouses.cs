@@ -127,7 +127,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.txtCode.CharsList = "";
             this.txtCode.ClearOnNew = true;
-            this.txtCode.Guid = "";
+            this.txtCode.Id = "";
             this.txtCode.IsNeeded = true;
             this.txtCode.IsUnique = true;
             this.txtCode.LabelFormat = "";
@@ -151,7 +151,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtName.CharsList = "";
             this.txtName.ClearOnNew = true;
-            this.txtName.Guid = "";
+            this.txtName.Id = "";
             this.txtName.IsNeeded = true;
             this.txtName.IsUnique = true;
             this.txtName.LabelFormat = "";
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtLegend.CharsList = "";
             this.txtLegend.ClearOnNew = true;
-            this.txtLegend.Guid = "";
+            this.txtLegend.Id = "";
             this.txtLegend.IsNeeded = false;
             this.txtLegend.IsUnique = false;
             this.txtLegend.LabelFormat = "";
@@ -200,9 +200,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.srcCategory.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.srcCategory.ClearOnNew = false;
-            this.srcCategory.CostomFilter = Enums.CustomSecurityFilter.NeedToSet;
+            this.srcCategory.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.srcCategory.DefaultValue = "";
-            this.srcCategory.Guid = "";
+            this.srcCategory.Id = "";
             this.srcCategory.IsNeeded = false;
             this.srcCategory.IsUnique = false;
             this.srcCategory.LabelFormat = "";
@@ -212,7 +212,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.srcCategory.Name = "srcCategory";
             this.srcCategory.RelatedLabel = null;
             this.srcCategory.SaveInField = "აa Sl c at";
-            this.srcCategory.SearchAutoType = Enums.ICardType.Stores;
+            this.srcCategory.SearchAutoType = ICardType.Stores;
             this.srcCategory.SearchCondition = "";
             this.srcCategory.Size = new System.Drawing.Size(311, 21);
             this.srcCategory.TabIndex = 3;
@@ -227,7 +227,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.btnBrowseImage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnBrowseImage.CommandType = CommandType.None;
-            this.btnBrowseImage.Guid = "";
+            this.btnBrowseImage.Id = "";
             this.btnBrowseImage.Location = new System.Drawing.Point(431, 176);
             this.btnBrowseImage.MyCommand = "";
             this.btnBrowseImage.Name = "btnBrowseImage";
@@ -263,7 +263,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.cmbSecurity.DataSource = null;
             this.cmbSecurity.DisplayMember = "";
             this.cmbSecurity.FormattingEnabled = false;
-            this.cmbSecurity.Guid = "";
+            this.cmbSecurity.Id = "";
             this.cmbSecurity.ItemHeight = 23;
             this.cmbSecurity.LabelFormat = "";
             this.cmbSecurity.LabelText = "კატეგორია ";
@@ -273,14 +273,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.cmbSecurity.Sorted = false;
             this.cmbSecurity.TabIndex = 0;
             this.cmbSecurity.TabStop = false;
-            this.cmbSecurity.Tw = 137;
+            this.cmbSecurity.TextEditorWidth = 137;
             // 
             // srcCashier
             // 
             this.srcCashier.ClearOnNew = false;
-            this.srcCashier.CostomFilter = Enums.CustomSecurityFilter.NeedToSet;
+            this.srcCashier.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.srcCashier.DefaultValue = "";
-            this.srcCashier.Guid = "";
+            this.srcCashier.Id = "";
             this.srcCashier.IsNeeded = false;
             this.srcCashier.IsUnique = false;
             this.srcCashier.LabelFormat = "";
@@ -290,7 +290,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.srcCashier.Name = "srcCashier";
             this.srcCashier.RelatedLabel = null;
             this.srcCashier.SaveInField = "ks Sss aI A a L asa";
-            this.srcCashier.SearchAutoType = Enums.ICardType.ClosingAccounts;
+            this.srcCashier.SearchAutoType = ICardType.ClosingAccounts;
             this.srcCashier.SearchCondition = "";
             this.srcCashier.Size = new System.Drawing.Size(279, 21);
             this.srcCashier.TabIndex = 5;
@@ -303,9 +303,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // srcStoreCashier
             // 
             this.srcStoreCashier.ClearOnNew = false;
-            this.srcStoreCashier.CostomFilter = Enums.CustomSecurityFilter.NeedToSet;
+            this.srcStoreCashier.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.srcStoreCashier.DefaultValue = "";
-            this.srcStoreCashier.Guid = "";
+            this.srcStoreCashier.Id = "";
             this.srcStoreCashier.IsNeeded = false;
             this.srcStoreCashier.IsUnique = false;
             this.srcStoreCashier.LabelFormat = "";
@@ -315,7 +315,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.srcStoreCashier.Name = "srcStoreCashier";
             this.srcStoreCashier.RelatedLabel = null;
             this.srcStoreCashier.SaveInField = "ks Sss a Sl am";
-            this.srcStoreCashier.SearchAutoType = Enums.ICardType.ClosingAccounts;
+            this.srcStoreCashier.SearchAutoType = ICardType.ClosingAccounts;
             this.srcStoreCashier.SearchCondition = "";
             this.srcStoreCashier.Size = new System.Drawing.Size(279, 21);
             this.srcStoreCashier.TabIndex = 4;
@@ -332,7 +332,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtAddress.CharsList = "";
             this.txtAddress.ClearOnNew = true;
-            this.txtAddress.Guid = "";
+            this.txtAddress.Id = "";
             this.txtAddress.IsNeeded = false;
             this.txtAddress.IsUnique = true;
             this.txtAddress.LabelFormat = "";
@@ -354,7 +354,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.chkAllAddresses.CommandKey = "";
             this.chkAllAddresses.DefaultValue = false;
-            this.chkAllAddresses.Guid = "";
+            this.chkAllAddresses.Id = "";
             this.chkAllAddresses.Location = new System.Drawing.Point(319, 41);
             this.chkAllAddresses.Name = "chkAllAddresses";
             this.chkAllAddresses.SaveInField = "Sl o SSo SA a I";

@@ -92,7 +92,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             // 
             this.btnApply.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnApply.Font = new System.Drawing.Font("B Yekan", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnApply.Guid = Str(1223082);
+            this.btnApply.Id = Str(1223082);
             this.btnApply.Location = new System.Drawing.Point(496, 258);
             this.btnApply.MyCommand = FormCommand.None;
             this.btnApply.Name = "btnApply";
@@ -114,7 +114,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.numPaid.Font = new System.Drawing.Font("B Yekan", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.numPaid.FormatCostom = "{0:###,###,####}";
             this.numPaid.FormatType = IFormatetype.Custom;
-            this.numPaid.Guid = Str(1223158);
+            this.numPaid.Id = Str(1223158);
             this.numPaid.IsNeeded = false;
             this.numPaid.IsUnique = false;
             this.numPaid.IsUniqueMessage = "مبلغ تسویه با این مشخصات قبلاً تعریف شده است ، لطفاً اطلاعات را اصلاح کنید";
@@ -158,7 +158,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.numRemaining.Font = new System.Drawing.Font("B Yekan", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.numRemaining.FormatCostom = "{0:###,###,####}";
             this.numRemaining.FormatType = IFormatetype.Custom;
-            this.numRemaining.Guid = Str(1223250);
+            this.numRemaining.Id = Str(1223250);
             this.numRemaining.IsNeeded = false;
             this.numRemaining.IsUnique = false;
             this.numRemaining.IsUniqueMessage = "مبلغ تسویه با این مشخصات قبلاً تعریف شده است ، لطفاً اطلاعات را اصلاح کنید";
@@ -182,7 +182,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.chkInvoiceDocs.AutoSize = true;
             this.chkInvoiceDocs.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkInvoiceDocs.Font = new System.Drawing.Font("B Yekan", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkInvoiceDocs.Guid = Str(1223342);
+            this.chkInvoiceDocs.Id = Str(1223342);
             this.chkInvoiceDocs.Location = new System.Drawing.Point(12, 10);
             this.chkInvoiceDocs.Name = "chkInvoiceDocs";
             this.chkInvoiceDocs.Size = new System.Drawing.Size(168, 23);
@@ -196,7 +196,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.chkReceiptDocs.AutoSize = true;
             this.chkReceiptDocs.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkReceiptDocs.Font = new System.Drawing.Font("B Yekan", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkReceiptDocs.Guid = Str(1223440);
+            this.chkReceiptDocs.Id = Str(1223440);
             this.chkReceiptDocs.Location = new System.Drawing.Point(281, 10);
             this.chkReceiptDocs.Name = "chkReceiptDocs";
             this.chkReceiptDocs.Size = new System.Drawing.Size(168, 23);
@@ -209,7 +209,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             // 
             this.btnExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnExit.Font = new System.Drawing.Font("B Yekan", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnExit.Guid = Str(1223540);
+            this.btnExit.Id = Str(1223540);
             this.btnExit.Location = new System.Drawing.Point(496, 328);
             this.btnExit.MyCommand = FormCommand.CloseForm;
             this.btnExit.Name = "btnExit";

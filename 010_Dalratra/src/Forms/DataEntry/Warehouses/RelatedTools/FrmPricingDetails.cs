@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             qryFILCOD.ClearOnNew = true;
             qryFILCOD.CostomFilter = CustomSecurityFilter.NeedToSet;
             qryFILCOD.DefaultValue = "";
-            qryFILCOD.Guid = "";
+            qryFILCOD.Id = "";
             qryFILCOD.IsNeeded = false;
             qryFILCOD.IsUnique = false;
             qryFILCOD.KeyField = "";
@@ -145,7 +145,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             qropry_DocType.ClearOnNew = true;
             qropry_DocType.CostomFilter = CustomSecurityFilter.NeedToSet;
             qropry_DocType.DefaultValue = "";
-            qropry_DocType.Guid = "";
+            qropry_DocType.Id = "";
             qropry_DocType.IsNeeded = false;
             qropry_DocType.IsUnique = false;
             qropry_DocType.KeyField = "";
@@ -171,7 +171,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             qropry_BranchId.ClearOnNew = true;
             qropry_BranchId.CostomFilter = CustomSecurityFilter.NeedToSet;
             qropry_BranchId.DefaultValue = "";
-            qropry_BranchId.Guid = "";
+            qropry_BranchId.Id = "";
             qropry_BranchId.IsNeeded = false;
             qropry_BranchId.IsUnique = false;
             qropry_BranchId.KeyField = "";
@@ -194,7 +194,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // 
             // ceckPriceAny
             // 
-            ceckPriceAny.Guid = "";
+            ceckPriceAny.Id = "";
             ceckPriceAny.Location = new Point(10, 121);
             ceckPriceAny.Name = "ceckPriceAny";
             ceckPriceAny.Size = new Size(344, 19);
@@ -204,7 +204,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // 
             // CheckPriceBonus
             // 
-            CheckPriceBonus.Guid = "";
+            CheckPriceBonus.Id = "";
             CheckPriceBonus.Location = new Point(10, 147);
             CheckPriceBonus.Name = "CheckPriceBonus";
             CheckPriceBonus.Size = new Size(344, 19);
@@ -214,7 +214,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // 
             // CheckDepositDiscount
             // 
-            CheckDepositDiscount.Guid = "";
+            CheckDepositDiscount.Id = "";
             CheckDepositDiscount.Location = new Point(10, 173);
             CheckDepositDiscount.Name = "CheckDepositDiscount";
             CheckDepositDiscount.Size = new Size(344, 19);
@@ -224,7 +224,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // 
             // CheckProductPricingAccording
             // 
-            CheckProductPricingAccording.Guid = "";
+            CheckProductPricingAccording.Id = "";
             CheckProductPricingAccording.Location = new Point(10, 199);
             CheckProductPricingAccording.Name = "CheckProductPricingAccording";
             CheckProductPricingAccording.Size = new Size(344, 19);
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             qropry_code.ClearOnNew = true;
             qropry_code.CostomFilter = CustomSecurityFilter.NeedToSet;
             qropry_code.DefaultValue = "";
-            qropry_code.Guid = "";
+            qropry_code.Id = "";
             qropry_code.IsNeeded = false;
             qropry_code.IsUnique = false;
             qropry_code.KeyField = "";
