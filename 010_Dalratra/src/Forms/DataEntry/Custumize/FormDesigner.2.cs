@@ -35,6 +35,14 @@ namespace Dalratra.Forms.DataEntry.Custumize
             SbAdd(designToggleButton, Dalratra.Properties.Resources.Pic075, false);
         }
 
+        // Gives a ribbon button its image: the large image when large is true, the small one otherwise (no piece declared it).
+        private void SbAdd(Elegant.Ui.Button button, System.Drawing.Image image, bool large)
+        {
+            Elegant.Ui.ControlImage controlImage = new Elegant.Ui.ControlImage(XtrComponents.XtrRibbonBarGroup.ImageDir, image);
+            if (large) button.LargeImages.Images.Add(controlImage);
+            else button.SmallImages.Images.Add(controlImage);
+        }
+
         private ImageList GetFieldsImages()
         {
             return CustomizeTools.FieldsImgs;
@@ -170,7 +178,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             selectionTool = con;
             if ( PropertiesWindow != null)
             {
-                PropertiesWindow.Tv.SetFormProperties(con);
+                PropertiesWindow.propertiesGrid.SetFormProperties(con);
                 PropertiesWindow.Reload();
             }
         }

@@ -133,7 +133,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             if (Classes.Functions.NoText(PropertiesWindow))
             {
                 PropertiesWindow = new PropertiesForm();
-                PropertiesWindow.Tv.SetFormProperties(DesignTools);
+                PropertiesWindow.propertiesGrid.SetFormProperties(DesignTools);
                 // The window sits 20 pixels in from the side that matches the reading direction,
                 // at y = 100.
                 PropertiesWindow.Location = new Point(
@@ -170,7 +170,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
                 if (Classes.Functions.NoText(EventsWindow))
                 {
                     EventsWindow = new EventsForms(DesignTools);
-                    EventsWindow.Tv.SetFormEvents(DesignTools);
+                    EventsWindow.propertiesGrid.SetFormEvents(DesignTools);
                     EventsWindow.ShowMe(this);
                     DesignTools.SetSelControl(add);
                     break;

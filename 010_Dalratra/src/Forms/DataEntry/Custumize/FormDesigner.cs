@@ -322,20 +322,20 @@ namespace Dalratra.Forms.DataEntry.Custumize
             // swapped between the two layouts.
             if (Dalratra.Classes.ProgramLanguage.IsRightToLeft)
             {
-                alignLeftButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlLeft));
-                alignRightButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlRight));
+                alignLeftButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlLeft));
+                alignRightButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlRight));
             }
             else
             {
-                alignLeftButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlRight));
-                alignRightButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlLeft));
+                alignLeftButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlRight));
+                alignRightButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlLeft));
             }
-            alignTopButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlTop));
-            alignBottomButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlBottom));
-            heightUpButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeHeightUp));
-            heightDownButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeHeightDown));
-            widthUpButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeWidthUp));
-            widthDownButton.Text2.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeWidthDown));
+            alignTopButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlTop));
+            alignBottomButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.BtAlBottom));
+            heightUpButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeHeightUp));
+            heightDownButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeHeightDown));
+            widthUpButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeWidthUp));
+            widthDownButton.SmallImages.Images.Add(new Elegant.Ui.ControlImage("", Dalratra.Classes.ProgramResource.SizeWidthDown));
             loadTableButton.LargeImage = Dalratra.Classes.ProgramResource.ViewTable;
         }
  

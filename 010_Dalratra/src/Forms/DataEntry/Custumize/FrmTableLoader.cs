@@ -23,8 +23,8 @@ namespace Dalratra.Forms.DataEntry.Custumize
         #endregion
 
         #region Public variables
-        /// <summary>ListView TableList</summary>
-        public ListView TableList;
+        /// <summary>ListView Tv</summary>
+        public ListView Tv;
         /// <summary>string FromTable</summary>
         public string FromTable;
         /// <summary>XtrForm _FrmOwner</summary>
@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         /// </summary>
         private void InitializeComponent()
         {
-            TableList = new ListView();
+            Tv = new ListView();
             BtnOk = new XtrButton();
 
             #region Events
@@ -56,17 +56,17 @@ namespace Dalratra.Forms.DataEntry.Custumize
             SuspendLayout();
 
             // 
-            // TableList
+            // Tv
             // 
-            TableList.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-            TableList.HeaderStyle = ColumnHeaderStyle.None;
-            TableList.Location = new Point(6, 6);
-            TableList.Name = "Tv";
-            TableList.ShowItemToolTips = true;
-            TableList.Size = new Size(295, 316);
-            TableList.TabIndex = 1;
-            TableList.UseCompatibleStateImageBehavior = false;
-            TableList.View = View.Details;
+            Tv.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            Tv.HeaderStyle = ColumnHeaderStyle.None;
+            Tv.Location = new Point(6, 6);
+            Tv.Name = "Tv";
+            Tv.ShowItemToolTips = true;
+            Tv.Size = new Size(295, 316);
+            Tv.TabIndex = 1;
+            Tv.UseCompatibleStateImageBehavior = false;
+            Tv.View = View.Details;
             // 
             // BtnOk
             // 
@@ -86,7 +86,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(307, 362);
-            Controls.Add(TableList);
+            Controls.Add(Tv);
             Controls.Add(BtnOk);
             Name = "FrmTableLoader";
             Text = "FrmTableLoader";
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         {
             // The designed form is kept for BtnOk. It stays null until this overload is called.
             _FrmOwner = _designedForm;
-            TableList.ForeColor = ProgramProperties.StyleFormColor;
+            Tv.ForeColor = ProgramProperties.StyleFormColor;
             ShowMe(MnFrm);
         }
 
@@ -158,7 +158,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         public void ReloadFields(XtrForm Frm)
         {
             // FromTable defaults to an empty string until a caller sets it.
-            TableLoader.LoadTables(TableList, FromTable, Frm);
+            TableLoader.LoadTables(Tv, FromTable, Frm);
             // The event is raised with null EventArgs, so handlers must not read e.
             TableLoaded(this, null);
         }
