@@ -5,7 +5,7 @@ namespace Dalratra.Classes {
 	
 	public partial class DatabaseFactory {
 		private void LogConfigEntry(string section, string key, string value) {
-			ExecuteSql(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2055690), section, StringTable.StringTable.GetString2(8414), key, StringTable.StringTable.GetString2(2055726), value, StringTable.StringTable.GetString2(2055738)}, PrinterSetup.Default));
+			ExecuteCommand(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2055690), section, StringTable.StringTable.GetString2(8414), key, StringTable.StringTable.GetString2(2055726), value, StringTable.StringTable.GetString2(2055738)}, PrinterSetup.Default));
 		}
 		
 		private void ValidatePosCode(int version) {
@@ -14,7 +14,7 @@ namespace Dalratra.Classes {
 			// Only schema version 59 reaches this point; the extra statement and the relation are
 			// created only when the POSType column was just added, not when it already existed.
 			if (!EnsureColumn("POSType", StringTable.StringTable.GetString2(78700), StringTable.StringTable.GetString2(2153626))) {
-				ExecuteSql(StringTable.StringTable.GetString2(2153748));
+				ExecuteCommand(StringTable.StringTable.GetString2(2153748));
 				CreateRelation(version, 20, StringTable.StringTable.GetString2(5704), "POSType", DatabaseFactory.ErrorLevel.None);
 			}
 		}
@@ -24,9 +24,9 @@ namespace Dalratra.Classes {
 			// Returns true when the lookup counts the column as already present, and false after
 			// issuing the statement that adds it, so callers run follow-up work only on the first
 			// add.
-			if (GetScalarNumber(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(1630000), tableName, StringTable.StringTable.GetString2(1630136), columnName, StringTable.StringTable.GetString2(1378)}, PrinterSetup.Default)) > 0d) return true; else {
+			if (ExecuteScalarNumber(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(1630000), tableName, StringTable.StringTable.GetString2(1630136), columnName, StringTable.StringTable.GetString2(1378)}, PrinterSetup.Default)) > 0d) return true; else {
 				sql = PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(212086), tableName, StringTable.StringTable.GetString2(212116), columnName, StringTable.StringTable.GetString2(1630212), definition}, PrinterSetup.Default);
-				ExecuteSql(sql);
+				ExecuteCommand(sql);
 				return false;
 			}
 		}
@@ -42,7 +42,7 @@ namespace Dalratra.Classes {
 			// An empty or missing default is replaced by a fixed string before it is placed into
 			// the statement.
 			if (Functions.NoText(text)) text = StringTable.StringTable.GetString2(4992);
-			ExecuteSql(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2153808), tableName, StringTable.StringTable.GetString2(2153836), tableName, StringTable.StringTable.GetString2(8192), columnName, StringTable.StringTable.GetString2(2030580), text, StringTable.StringTable.GetString2(2030608), columnName, StringTable.StringTable.GetString2(485798)}, PrinterSetup.Default));
+			ExecuteCommand(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2153808), tableName, StringTable.StringTable.GetString2(2153836), tableName, StringTable.StringTable.GetString2(8192), columnName, StringTable.StringTable.GetString2(2030580), text, StringTable.StringTable.GetString2(2030608), columnName, StringTable.StringTable.GetString2(485798)}, PrinterSetup.Default));
 		}
 		
 		private void DeleteRowsByNumber(string columnName, int tableNumber) {
@@ -50,15 +50,15 @@ namespace Dalratra.Classes {
 		}
 		
 		private void DeleteMatchingRows(string columnName, string tableName) {
-			TBReader reader = OpenReader(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2153882), tableName, StringTable.StringTable.GetString2(2154082), columnName, StringTable.StringTable.GetString2(261032)}, PrinterSetup.Default));
+			TBReader reader = GetDataReader(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2153882), tableName, StringTable.StringTable.GetString2(2154082), columnName, StringTable.StringTable.GetString2(261032)}, PrinterSetup.Default));
 			while (true) {
 				// Each pass runs one statement per row the reader returns, passing the row's first
 				// column, so the reader must yield that value in column 0.
-				for (; reader.Read(); ExecuteSql(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2153808), tableName, StringTable.StringTable.GetString2(2154122), reader.GetString(0), StringTable.StringTable.GetString2(485798)}, PrinterSetup.Default)));
+				for (; reader.Read(); ExecuteCommand(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2153808), tableName, StringTable.StringTable.GetString2(2154122), reader.GetString(0), StringTable.StringTable.GetString2(485798)}, PrinterSetup.Default)));
 				// After each pass, the scalar check and the reopened reader decide whether to loop
 				// again; the loop ends when the check returns zero or the new reader has no rows.
-				if (GetScalarNumber(StringTable.StringTable.GetString2(2154162)) > 0d) {
-					reader = OpenReader(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2154268), tableName, StringTable.StringTable.GetString2(2154332), columnName, StringTable.StringTable.GetString2(261032)}, PrinterSetup.Default));
+				if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2154162)) > 0d) {
+					reader = GetDataReader(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(2154268), tableName, StringTable.StringTable.GetString2(2154332), columnName, StringTable.StringTable.GetString2(261032)}, PrinterSetup.Default));
 					if (reader.Count > 0) {
 						continue;
 					}
@@ -74,7 +74,7 @@ namespace Dalratra.Classes {
 			// counts the column as present, and the return value reports whether it ran.
 			if (Functions.GetNumber(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(1630000), tableName, StringTable.StringTable.GetString2(1630136), columnName, StringTable.StringTable.GetString2(1378)}, PrinterSetup.Default), DataAccessingType.Default) > 0d) {
 				sql = PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(212086), tableName, StringTable.StringTable.GetString2(1630178), columnName, StringTable.StringTable.GetString2(1630212)}, PrinterSetup.Default);
-				ExecuteSql(sql);
+				ExecuteCommand(sql);
 				return true;
 			} else {
 				return false;
@@ -82,7 +82,7 @@ namespace Dalratra.Classes {
 		}
 		
 		private bool HasMatchingRecords(string name) {
-			return GetScalarNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1129218), name, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01)) > 0d;
+			return ExecuteScalarNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1129218), name, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01)) > 0d;
 		}
 	} // class
 } // namespace

@@ -34,7 +34,7 @@ namespace Dalratra.Classes
                     ExecuteCommand(PrinterSetup.Join(new string[]
                     {
                         Res.GetString2(209574), prefix, Res.GetString2(3463238),
-                        (optionsForm.TxFileName.Value ?? string.Empty).Replace("'", "''"), Res.GetString2(2094)
+                        (newDatabaseForm.TxFileName.Value ?? string.Empty).Replace("'", "''"), Res.GetString2(2094)
                     }, PrinterSetup.Default));
                     break;
 
@@ -43,29 +43,29 @@ namespace Dalratra.Classes
                 // in the same session.
                 case 1:
                 {
-                    var partNumber = optionsForm.NmbPart.Number;
+                    var partNumber = newDatabaseForm.NmbPart.Number;
                     // Each name is taken from its combo box, upper-cased twice through TextProxy
                     // and has its single quotes doubled before it goes into the literal. The part
                     // number is not quoted; it is formatted with SessionToken.
                     ExecuteCommand(PrinterSetup.Join(new string[]
                     {
                         Res.GetString2(209574), prefix, Res.GetString2(3463348),
-                        (TextProxy.ToUpperText(TextProxy.ToUpperText(optionsForm.CmbCrName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
+                        (TextProxy.ToUpperText(TextProxy.ToUpperText(newDatabaseForm.CmbCrName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
                         Res.GetString2(3463540),
-                        (TextProxy.ToUpperText(TextProxy.ToUpperText(optionsForm.CmbShortcut, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
+                        (TextProxy.ToUpperText(TextProxy.ToUpperText(newDatabaseForm.CmbShortcut, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
                         Res.GetString2(4972),
-                        (TextProxy.ToUpperText(TextProxy.ToUpperText(optionsForm.CmbPartName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
+                        (TextProxy.ToUpperText(TextProxy.ToUpperText(newDatabaseForm.CmbPartName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
                         Res.GetString2(4984),
                         SessionToken.Format(ref partNumber, SessionToken.Current),
                         Res.GetString2(5010),
-                        (TextProxy.ToUpperText(TextProxy.ToUpperText(optionsForm.CmbLatinName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
+                        (TextProxy.ToUpperText(TextProxy.ToUpperText(newDatabaseForm.CmbLatinName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
                         Res.GetString2(4972),
-                        (TextProxy.ToUpperText(TextProxy.ToUpperText(optionsForm.CmbPartLatinName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
+                        (TextProxy.ToUpperText(TextProxy.ToUpperText(newDatabaseForm.CmbPartLatinName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
                         Res.GetString2(2094)
                     }, PrinterSetup.Default));
                     // accountCondition is filled from a query result, not from the form, so it
                     // matches what is actually stored after the insert above.
-                    accountCondition = QueryText(InstanceHolder26.Concatenate(Res.GetString2(469764), prefix, Res.GetString2(3463556),
+                    accountCondition = ExecuteScalarText(InstanceHolder26.Concatenate(Res.GetString2(469764), prefix, Res.GetString2(3463556),
                         InstanceHolder26.DefaultFilter));
                     break;
                 }
@@ -85,8 +85,8 @@ namespace Dalratra.Classes
                         ExecuteCommand(PrinterSetup.Join(new string[]
                         {
                             Res.GetString2(209574), prefix, Res.GetString2(row[0]),
-                            ProgramLanguage.Items[primaryLanguage][Res.GetString2(row[1])], Res.GetString2(4972),
-                            ProgramLanguage.Items[secondaryLanguage][Res.GetString2(row[1])], Res.GetString2(row[2])
+                            ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(row[1])], Res.GetString2(4972),
+                            ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(row[1])], Res.GetString2(row[2])
                         }, PrinterSetup.Default));
                     break;
                 }
@@ -106,7 +106,7 @@ namespace Dalratra.Classes
                     ExecuteCommand(PrinterSetup.Join(new string[]
                     {
                         Res.GetString2(209574), prefix, Res.GetString2(3465274),
-                        ProgramLanguage.Items[primaryLanguage][Res.GetString2(3465512)], Res.GetString2(3465544)
+                        ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3465512)], Res.GetString2(3465544)
                     }, PrinterSetup.Default));
                     break;
 
@@ -114,7 +114,7 @@ namespace Dalratra.Classes
                     ExecuteCommand(PrinterSetup.Join(new string[]
                     {
                         Res.GetString2(209574), prefix, Res.GetString2(3465708),
-                        ProgramLanguage.Items[primaryLanguage][Res.GetString2(183302)], Res.GetString2(2094)
+                        ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(183302)], Res.GetString2(2094)
                     }, PrinterSetup.Default));
                     break;
 
@@ -123,18 +123,18 @@ namespace Dalratra.Classes
                 // columns.
                 case 9:
                 {
-                    if (!ObjectExists(prefix, Res.GetString2(3465884)))
+                    if (!ColumnExists(prefix, Res.GetString2(3465884)))
                         ExecuteCommand(PrinterSetup.Join(new string[]
                         {
                             Res.GetString2(209574), prefix, Res.GetString2(3465984),
-                            ProgramLanguage.Items[primaryLanguage][Res.GetString2(592436)], Res.GetString2(3466188)
+                            ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(592436)], Res.GetString2(3466188)
                         }, PrinterSetup.Default));
 
                     // When there is no options form, the account type stays 0 and the first layout
                     // is used. A count other than 0 or 1 leaves the step after the first
                     // statement, and none of the columns below are added.
                     var accountType = 0;
-                    if (optionsForm != null) accountType = SlotHolder62.GetCount(optionsForm.LvAccounts, SlotHolder62.Slot18);
+                    if (newDatabaseForm != null) accountType = SlotHolder62.GetCount(newDatabaseForm.LvAccounts, SlotHolder62.Slot18);
                     if (accountType != 0 && accountType != 1) break;
 
                     var firstType = accountType == 0;
@@ -159,24 +159,24 @@ namespace Dalratra.Classes
                         };
                     foreach (var column in termedColumns)
                     {
-                        if (ObjectExists(prefix, Res.GetString2(column[0]))) continue;
+                        if (ColumnExists(prefix, Res.GetString2(column[0]))) continue;
                         ExecuteCommand(PrinterSetup.Join(new string[]
                         {
                             Res.GetString2(209574), prefix, Res.GetString2(column[1]),
-                            ProgramLanguage.Items[primaryLanguage][Res.GetString2(column[2])], Res.GetString2(4972),
-                            ProgramLanguage.Items[secondaryLanguage][Res.GetString2(column[2])], Res.GetString2(column[3]),
+                            ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(column[2])], Res.GetString2(4972),
+                            ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(column[2])], Res.GetString2(column[3]),
                             accountCondition, Res.GetString2(headerId), Translator.Term(Res.GetString2(column[4])), Res.GetString2(2094)
                         }, PrinterSetup.Default));
                     }
 
                     // The combined column uses both terms from the term columns above. In the
                     // first layout they are joined by a different separator than in the second.
-                    if (!ObjectExists(prefix, Res.GetString2(3467400)))
+                    if (!ColumnExists(prefix, Res.GetString2(3467400)))
                         ExecuteCommand(PrinterSetup.Join(new string[]
                         {
                             Res.GetString2(209574), prefix, Res.GetString2(firstType ? 3467500 : 3474156),
-                            ProgramLanguage.Items[primaryLanguage][Res.GetString2(3467834)], Res.GetString2(4972),
-                            ProgramLanguage.Items[secondaryLanguage][Res.GetString2(3467834)], Res.GetString2(firstType ? 3467868 : 3474520),
+                            ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3467834)], Res.GetString2(4972),
+                            ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3467834)], Res.GetString2(firstType ? 3467868 : 3474520),
                             accountCondition, Res.GetString2(headerId), Translator.Term(Res.GetString2(242968)),
                             Res.GetString2(firstType ? 4972 : 3056), Translator.Term(Res.GetString2(3466844)), Res.GetString2(2094)
                         }, PrinterSetup.Default));
@@ -211,12 +211,12 @@ namespace Dalratra.Classes
                         };
                     foreach (var column in plainColumns)
                     {
-                        if (ObjectExists(prefix, Res.GetString2(column[0]))) continue;
+                        if (ColumnExists(prefix, Res.GetString2(column[0]))) continue;
                         ExecuteCommand(PrinterSetup.Join(new string[]
                         {
                             Res.GetString2(209574), prefix, Res.GetString2(column[1]),
-                            ProgramLanguage.Items[primaryLanguage][Res.GetString2(column[2])], Res.GetString2(column[3]),
-                            ProgramLanguage.Items[secondaryLanguage][Res.GetString2(column[2])], Res.GetString2(column[4]),
+                            ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(column[2])], Res.GetString2(column[3]),
+                            ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(column[2])], Res.GetString2(column[4]),
                             accountCondition, Res.GetString2(column[5])
                         }, PrinterSetup.Default));
                     }
@@ -227,7 +227,7 @@ namespace Dalratra.Classes
                 {
                     // The user name has its single quotes doubled, and a null value becomes empty
                     // text, before it goes into the insert.
-                    var userName = (optionsForm.TxUserName.Value ?? string.Empty).Replace("'", "''");
+                    var userName = (newDatabaseForm.TxUserName.Value ?? string.Empty).Replace("'", "''");
                     // The creation date is today's date taken from ClockSource. It is read back
                     // from the table below, so the password is tied to the value that was actually
                     // stored and not to this local variable.
@@ -240,7 +240,7 @@ namespace Dalratra.Classes
 
                     // Only the first row of the result is used. userCode comes from that row and
                     // is kept in a field for steps 48 and 53.
-                    DataTable users = QueryTable(Res.GetString2(3479012));
+                    DataTable users = FillDataTable(Res.GetString2(3479012));
                     var firstRow = NavigationBar.GetRow(SlotHolder02.GetRows(users, SlotHolder02.RowsName), 0, NavigationBar.FirstRowIndex);
                     userCode = TextProxy.ToUpperText(RhoTwoStateHolder.GetRowValue(firstRow, Res.GetString2(85852), RhoTwoStateHolder.DefaultValue2),
                         TextProxy.Slot05);
@@ -251,7 +251,7 @@ namespace Dalratra.Classes
                     // changing either the date or the user code changes the stored password value.
                     var createdValue = StateHolder77.ToNumber(ref created, StateHolder77.DateFormat2);
                     ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(3479078),
-                        Functions.GetPass(optionsForm.TxPass.Value,
+                        Functions.GetPass(newDatabaseForm.TxPass.Value,
                             UploadLimiter.MergeText(SessionToken.Format(ref createdValue, SessionToken.Current), userCode, UploadLimiter.Merger)),
                         Res.GetString2(1378), InstanceHolder26.DefaultFilter));
                     break;
@@ -265,14 +265,14 @@ namespace Dalratra.Classes
                         // When the update form is open and the query returns a value above zero,
                         // the first branch runs. Otherwise the two commands below run only when an
                         // options form exists and has at least one account.
-                        if (updateDatabaseForm != null && QueryNumber(Res.GetString2(3479146)) > 0d)
+                        if (updateDatabaseForm != null && ExecuteScalarNumber(Res.GetString2(3479146)) > 0d)
                         {
                             ExecuteRelationCommand(15, Res.GetString2(3479314), InstanceHolder26.Concatenate(Res.GetString2(3479410),
                                 Translator.Term(Res.GetString2(3274)), Res.GetString2(3479574), InstanceHolder26.DefaultFilter));
                         }
-                        else if (optionsForm != null)
+                        else if (newDatabaseForm != null)
                         {
-                            if (SlotHolder62.GetCount(optionsForm.LvAccounts, SlotHolder62.Slot18) > 0)
+                            if (SlotHolder62.GetCount(newDatabaseForm.LvAccounts, SlotHolder62.Slot18) > 0)
                             {
                                 ExecuteRelationCommand(15, Res.GetString2(3479314), InstanceHolder26.Concatenate(Res.GetString2(3479598),
                                     Translator.Term(Res.GetString2(3063546)), Res.GetString2(3479762), InstanceHolder26.DefaultFilter));
@@ -295,7 +295,7 @@ namespace Dalratra.Classes
                     {
                         try
                         {
-                            if (updateDatabaseForm != null && QueryNumber(Res.GetString2(3479986)) > 50d)
+                            if (updateDatabaseForm != null && ExecuteScalarNumber(Res.GetString2(3479986)) > 50d)
                                 ExecuteCommand(Res.GetString2(3480188));
                         }
                         catch
@@ -316,7 +316,7 @@ namespace Dalratra.Classes
                         };
                         foreach (var pair in pairs)
                         {
-                            if (!ObjectExists(prefix, Res.GetString2(pair[0])))
+                            if (!ColumnExists(prefix, Res.GetString2(pair[0])))
                                 ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(209574), prefix, Res.GetString2(pair[1]),
                                     InstanceHolder26.DefaultFilter));
                         }
@@ -327,10 +327,10 @@ namespace Dalratra.Classes
                         // checked by the 12th and 13th pairs are added with a different statement
                         // head, and the error is reported.
                         ExecuteCommand(Res.GetString2(3484432));
-                        if (!ObjectExists(prefix, Res.GetString2(3482552)))
+                        if (!ColumnExists(prefix, Res.GetString2(3482552)))
                             ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(3484542), prefix, Res.GetString2(3484630),
                                 InstanceHolder26.DefaultFilter));
-                        if (!ObjectExists(prefix, Res.GetString2(3482818)))
+                        if (!ColumnExists(prefix, Res.GetString2(3482818)))
                             ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(3484542), prefix, Res.GetString2(3484862),
                                 InstanceHolder26.DefaultFilter));
                         ReportUpgradeError();
@@ -354,7 +354,7 @@ namespace Dalratra.Classes
                         };
                         foreach (var pair in pairs)
                         {
-                            if (!ObjectExists(prefix, Res.GetString2(pair[0])))
+                            if (!ColumnExists(prefix, Res.GetString2(pair[0])))
                                 ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(209574), prefix, Res.GetString2(pair[1]),
                                     InstanceHolder26.DefaultFilter));
                         }
@@ -379,8 +379,8 @@ namespace Dalratra.Classes
                 case 26:
                     ExecuteRelationCommand(26, Res.GetString2(3485792), PrinterSetup.Join(new string[]
                     {
-                        Res.GetString2(3485878), ProgramLanguage.Items[primaryLanguage][Res.GetString2(1160816)], Res.GetString2(4972),
-                        ProgramLanguage.Items[secondaryLanguage][Res.GetString2(1160816)], Res.GetString2(3485964)
+                        Res.GetString2(3485878), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(1160816)], Res.GetString2(4972),
+                        ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(1160816)], Res.GetString2(3485964)
                     }, PrinterSetup.Default));
                     break;
 
@@ -389,13 +389,13 @@ namespace Dalratra.Classes
                 case 37:
                     ExecuteRelationCommand(37, Res.GetString2(3485974), PrinterSetup.Join(new string[]
                     {
-                        Res.GetString2(4964), ProgramLanguage.Items[primaryLanguage][Res.GetString2(174902)], Res.GetString2(3056),
-                        ProgramLanguage.Items[secondaryLanguage][Res.GetString2(174902)], Res.GetString2(3486050)
+                        Res.GetString2(4964), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(174902)], Res.GetString2(3056),
+                        ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(174902)], Res.GetString2(3486050)
                     }, PrinterSetup.Default));
                     ExecuteRelationCommand(37, Res.GetString2(3485974), PrinterSetup.Join(new string[]
                     {
-                        Res.GetString2(4964), ProgramLanguage.Items[primaryLanguage][Res.GetString2(174920)], Res.GetString2(3056),
-                        ProgramLanguage.Items[secondaryLanguage][Res.GetString2(174920)], Res.GetString2(3486064)
+                        Res.GetString2(4964), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(174920)], Res.GetString2(3056),
+                        ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(174920)], Res.GetString2(3486064)
                     }, PrinterSetup.Default));
                     break;
 
@@ -416,35 +416,35 @@ namespace Dalratra.Classes
                 // these flags, so on a database that already had the objects their syntax branches
                 // do not run.
                 case 42:
-                    if (!ObjectExists(Res.GetString2(52124), Res.GetString2(3486822)))
+                    if (!ColumnExists(Res.GetString2(52124), Res.GetString2(3486822)))
                         ExecuteRelationCommand(step, Res.GetString2(3486922), PrinterSetup.Join(new string[]
                         {
-                            Res.GetString2(3486990), ProgramLanguage.Items[primaryLanguage][Res.GetString2(3487076)], Res.GetString2(4972),
-                            ProgramLanguage.Items[secondaryLanguage][Res.GetString2(3487076)], Res.GetString2(1378)
+                            Res.GetString2(3486990), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3487076)], Res.GetString2(4972),
+                            ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3487076)], Res.GetString2(1378)
                         }, PrinterSetup.Default));
 
-                    useFirstSyntax = !ObjectExists(Res.GetString2(52124), Res.GetString2(3487108));
+                    useFirstSyntax = !ColumnExists(Res.GetString2(52124), Res.GetString2(3487108));
                     if (useFirstSyntax)
                         ExecuteRelationCommand(step, Res.GetString2(3486922), PrinterSetup.Join(new string[]
                         {
-                            Res.GetString2(3487208), ProgramLanguage.Items[primaryLanguage][Res.GetString2(3487294)], Res.GetString2(4972),
-                            ProgramLanguage.Items[secondaryLanguage][Res.GetString2(3487294)], Res.GetString2(1378)
+                            Res.GetString2(3487208), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3487294)], Res.GetString2(4972),
+                            ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3487294)], Res.GetString2(1378)
                         }, PrinterSetup.Default));
 
-                    useSecondSyntax = !ObjectExists(Res.GetString2(52124), Res.GetString2(3487320));
+                    useSecondSyntax = !ColumnExists(Res.GetString2(52124), Res.GetString2(3487320));
                     if (useSecondSyntax)
                         ExecuteRelationCommand(step, Res.GetString2(3486922), PrinterSetup.Join(new string[]
                         {
-                            Res.GetString2(3487420), ProgramLanguage.Items[primaryLanguage][Res.GetString2(3487506)], Res.GetString2(4972),
-                            ProgramLanguage.Items[secondaryLanguage][Res.GetString2(3487506)], Res.GetString2(1378)
+                            Res.GetString2(3487420), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3487506)], Res.GetString2(4972),
+                            ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3487506)], Res.GetString2(1378)
                         }, PrinterSetup.Default));
 
-                    useThirdSyntax = !ObjectExists(Res.GetString2(52124), Res.GetString2(3487528));
+                    useThirdSyntax = !ColumnExists(Res.GetString2(52124), Res.GetString2(3487528));
                     if (useThirdSyntax)
                         ExecuteRelationCommand(step, Res.GetString2(3486922), PrinterSetup.Join(new string[]
                         {
-                            Res.GetString2(3487628), ProgramLanguage.Items[primaryLanguage][Res.GetString2(3487714)], Res.GetString2(4972),
-                            ProgramLanguage.Items[secondaryLanguage][Res.GetString2(3487714)], Res.GetString2(1378)
+                            Res.GetString2(3487628), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3487714)], Res.GetString2(4972),
+                            ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3487714)], Res.GetString2(1378)
                         }, PrinterSetup.Default));
                     break;
 
@@ -474,7 +474,7 @@ namespace Dalratra.Classes
                     };
                     foreach (var column in columns)
                     {
-                        if (!ObjectExists(Res.GetString2(2079202), Res.GetString2(column[0])))
+                        if (!ColumnExists(Res.GetString2(2079202), Res.GetString2(column[0])))
                             ExecuteRelationCommand(step, Res.GetString2(3487786), Res.GetString2(column[1]));
                         else
                             ExecuteCommand(Res.GetString2(column[2]));
@@ -490,7 +490,7 @@ namespace Dalratra.Classes
                     TBReader reader = null;
                     if (useFirstSyntax)
                     {
-                        reader = OpenReader(Res.GetString2(3495280));
+                        reader = GetDataReader(Res.GetString2(3495280));
                         // Each row's value is put between the branch's statement head and tail, so
                         // one relation command is run per row.
                         while (reader.Read())
@@ -499,14 +499,14 @@ namespace Dalratra.Classes
                     }
                     if (useSecondSyntax)
                     {
-                        if (reader == null) reader = OpenReader(Res.GetString2(3495280));
+                        if (reader == null) reader = GetDataReader(Res.GetString2(3495280));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495364), InstanceHolder26.Concatenate(Res.GetString2(3495616),
                                 reader.GetString(Res.GetString2(6330)), Res.GetString2(3495700), InstanceHolder26.DefaultFilter));
                     }
                     if (useThirdSyntax)
                     {
-                        if (reader == null) reader = OpenReader(Res.GetString2(3495280));
+                        if (reader == null) reader = GetDataReader(Res.GetString2(3495280));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495364), InstanceHolder26.Concatenate(Res.GetString2(3495726),
                                 reader.GetString(Res.GetString2(6330)), Res.GetString2(3495700), InstanceHolder26.DefaultFilter));
@@ -521,21 +521,21 @@ namespace Dalratra.Classes
                     TBReader reader = null;
                     if (useFirstSyntax)
                     {
-                        reader = OpenReader(Res.GetString2(785854));
+                        reader = GetDataReader(Res.GetString2(785854));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495810), InstanceHolder26.Concatenate(Res.GetString2(3495506),
                                 reader.GetString(Res.GetString2(6330)), Res.GetString2(3496178), InstanceHolder26.DefaultFilter));
                     }
                     if (useSecondSyntax)
                     {
-                        if (reader == null) reader = OpenReader(Res.GetString2(785854));
+                        if (reader == null) reader = GetDataReader(Res.GetString2(785854));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495810), InstanceHolder26.Concatenate(Res.GetString2(3495616),
                                 reader.GetString(Res.GetString2(6330)), Res.GetString2(3496224), InstanceHolder26.DefaultFilter));
                     }
                     if (useThirdSyntax)
                     {
-                        if (reader == null) reader = OpenReader(Res.GetString2(785854));
+                        if (reader == null) reader = GetDataReader(Res.GetString2(785854));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495810), InstanceHolder26.Concatenate(Res.GetString2(3495726),
                                 reader.GetString(Res.GetString2(6330)), Res.GetString2(3496270), InstanceHolder26.DefaultFilter));
@@ -567,7 +567,7 @@ namespace Dalratra.Classes
                     };
                     foreach (var check in checks)
                     {
-                        if (QueryNumber(Res.GetString2(check[0])) < 1d)
+                        if (ExecuteScalarNumber(Res.GetString2(check[0])) < 1d)
                             ExecuteRelationCommand(step, Res.GetString2(2056824), Res.GetString2(check[1]));
                     }
                     break;
@@ -580,14 +580,14 @@ namespace Dalratra.Classes
                     TBReader reader = null;
                     if (useFirstSyntax)
                     {
-                        reader = OpenReader(Res.GetString2(3503846));
+                        reader = GetDataReader(Res.GetString2(3503846));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3503930), InstanceHolder26.Concatenate(Res.GetString2(3495506),
                                 reader.GetString(Res.GetString2(6330)), Res.GetString2(3504044), InstanceHolder26.DefaultFilter));
                     }
                     if (useThirdSyntax)
                     {
-                        if (reader == null) reader = OpenReader(Res.GetString2(3503846));
+                        if (reader == null) reader = GetDataReader(Res.GetString2(3503846));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3503930), InstanceHolder26.Concatenate(Res.GetString2(3495726),
                                 reader.GetString(Res.GetString2(6330)), Res.GetString2(3504044), InstanceHolder26.DefaultFilter));
@@ -600,7 +600,7 @@ namespace Dalratra.Classes
                 // and EnCoding.GroupCoding uses it.
                 case 48:
                 {
-                    DateTime groupDate = HttpClientPool.ToDate(QueryScalar(InstanceHolder26.Concatenate(Res.GetString2(52608), userCode,
+                    DateTime groupDate = HttpClientPool.ToDate(ExecuteScalarValue(InstanceHolder26.Concatenate(Res.GetString2(52608), userCode,
                         Res.GetString2(1378), InstanceHolder26.DefaultFilter)), HttpClientPool.Shared);
                     var groupValue = StateHolder77.ToNumber(ref groupDate, StateHolder77.DateFormat2);
                     ExecuteRelationCommand(step, Res.GetString2(3504066), PrinterSetup.Join(new string[]
@@ -615,9 +615,9 @@ namespace Dalratra.Classes
                 // Runs only when there is an options form with at least one account. It also
                 // depends on accountCondition having been set in step 1.
                 case 51:
-                    if (optionsForm != null)
+                    if (newDatabaseForm != null)
                     {
-                        if (SlotHolder62.GetCount(optionsForm.LvAccounts, SlotHolder62.Slot18) > 0)
+                        if (SlotHolder62.GetCount(newDatabaseForm.LvAccounts, SlotHolder62.Slot18) > 0)
                             ExecuteRelationCommand(step, Res.GetString2(3504290), InstanceHolder26.Concatenate(Res.GetString2(3504408),
                                 accountCondition, Res.GetString2(3504446), InstanceHolder26.DefaultFilter));
                     }
@@ -628,10 +628,10 @@ namespace Dalratra.Classes
                     // accountCount stays 0 when there is no options form, so the five commands at
                     // the end are skipped in that case as well.
                     var accountCount = 0;
-                    if (optionsForm != null)
+                    if (newDatabaseForm != null)
                     {
                         ExecuteRelationCommand(step, Res.GetString2(3505262), Res.GetString2(3505312));
-                        accountCount = SlotHolder62.GetCount(optionsForm.LvAccounts, SlotHolder62.Slot18);
+                        accountCount = SlotHolder62.GetCount(newDatabaseForm.LvAccounts, SlotHolder62.Slot18);
                         // Both user rows are built from userCode, which step 13 sets.
                         ExecuteRelationCommand(step, Res.GetString2(3505362), InstanceHolder26.Concatenate(Res.GetString2(3505448), userCode,
                             Res.GetString2(3505476), InstanceHolder26.DefaultFilter));
@@ -691,7 +691,7 @@ namespace Dalratra.Classes
                         };
                         foreach (var column in columns)
                         {
-                            if (!ObjectExists(prefix, Res.GetString2(column[0])))
+                            if (!ColumnExists(prefix, Res.GetString2(column[0])))
                                 ExecuteRelationCommand(67, Res.GetString2(3508150), InstanceHolder26.Concatenate(Res.GetString2(column[1]),
                                     Translator.Term(Res.GetString2(column[2])), Res.GetString2(column[3]), InstanceHolder26.DefaultFilter));
                         }
@@ -706,11 +706,11 @@ namespace Dalratra.Classes
                 // Each of the three objects is checked and added on its own, so one that is
                 // already present does not block the others.
                 case 72:
-                    if (!ObjectExists(Res.GetString2(3509300), Res.GetString2(3509316)))
+                    if (!ColumnExists(Res.GetString2(3509300), Res.GetString2(3509316)))
                         ExecuteRelationCommand(step, Res.GetString2(3509416), Res.GetString2(3509448));
-                    if (!ObjectExists(Res.GetString2(3509300), Res.GetString2(3509552)))
+                    if (!ColumnExists(Res.GetString2(3509300), Res.GetString2(3509552)))
                         ExecuteRelationCommand(step, Res.GetString2(3509416), Res.GetString2(3509652));
-                    if (!ObjectExists(Res.GetString2(3509300), Res.GetString2(3509766)))
+                    if (!ColumnExists(Res.GetString2(3509300), Res.GetString2(3509766)))
                         ExecuteRelationCommand(step, Res.GetString2(3509416), Res.GetString2(3509866));
                     break;
 
@@ -727,7 +727,7 @@ namespace Dalratra.Classes
                     };
                     foreach (var column in columns)
                     {
-                        if (!ObjectExists(prefix, Res.GetString2(column[0])))
+                        if (!ColumnExists(prefix, Res.GetString2(column[0])))
                             ExecuteRelationCommand(84, Res.GetString2(1091974), InstanceHolder26.Concatenate(Res.GetString2(column[1]),
                                 Translator.Term(Res.GetString2(column[2])), Res.GetString2(column[3]), InstanceHolder26.DefaultFilter));
                     }
@@ -736,7 +736,7 @@ namespace Dalratra.Classes
 
                 // This checks the same key as the last column of step 84.
                 case 85:
-                    if (!ObjectExists(prefix, Res.GetString2(3510622)))
+                    if (!ColumnExists(prefix, Res.GetString2(3510622)))
                         ExecuteRelationCommand(step, Res.GetString2(3510848), Res.GetString2(3510908));
                     break;
 
@@ -745,7 +745,7 @@ namespace Dalratra.Classes
                     // it is placed between the statement parts.
                     ExecuteRelationCommand(94, Res.GetString2(1524480), PrinterSetup.Join(new string[]
                     {
-                        Res.GetString2(3511102), ProgramLanguage.Items[primaryLanguage][Res.GetString2(3511156)], Res.GetString2(3511222),
+                        Res.GetString2(3511102), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3511156)], Res.GetString2(3511222),
                         PublisherHolder.Replace(Res.GetString2(3511730), Res.GetString2(1378), Res.GetString2(8178), PublisherHolder.Method),
                         Res.GetString2(1378)
                     }, PrinterSetup.Default));
@@ -754,18 +754,18 @@ namespace Dalratra.Classes
                 case 96:
                     ExecuteRelationCommand(96, Res.GetString2(3511796), PrinterSetup.Join(new string[]
                     {
-                        Res.GetString2(3511878), ProgramLanguage.Items[primaryLanguage][Res.GetString2(3366)], Res.GetString2(4972),
-                        ProgramLanguage.Items[secondaryLanguage][Res.GetString2(3366)], Res.GetString2(3511964)
+                        Res.GetString2(3511878), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3366)], Res.GetString2(4972),
+                        ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3366)], Res.GetString2(3511964)
                     }, PrinterSetup.Default));
                     break;
 
                 // Runs only when the count query returns zero, so the row is inserted at most
                 // once.
                 case 119:
-                    if (QueryNumber(Res.GetString2(3512038)) == 0d)
+                    if (ExecuteScalarNumber(Res.GetString2(3512038)) == 0d)
                     {
-                        var firstLanguage = primaryLanguage;
-                        var secondLanguage = secondaryLanguage;
+                        var firstLanguage = PrimaryLanguageIndex;
+                        var secondLanguage = SecondaryLanguageIndex;
                         // When both languages are the same and the database is not closed, the
                         // main database language is used for the first name and language 0 for the
                         // second. This avoids writing the same name twice.
@@ -796,8 +796,8 @@ namespace Dalratra.Classes
                     foreach (var row in rows)
                         ExecuteRelationCommand(138, Res.GetString2(1438762), PrinterSetup.Join(new string[]
                         {
-                            Res.GetString2(row[0]), ProgramLanguage.Items[primaryLanguage][Res.GetString2(row[1])], Res.GetString2(4972),
-                            ProgramLanguage.Items[secondaryLanguage][Res.GetString2(row[1])], Res.GetString2(1378)
+                            Res.GetString2(row[0]), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(row[1])], Res.GetString2(4972),
+                            ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(row[1])], Res.GetString2(1378)
                         }, PrinterSetup.Default));
                     break;
                 }
@@ -807,8 +807,8 @@ namespace Dalratra.Classes
                     // similar name inserts above do.
                     ExecuteOptionalCommand(step, Res.GetString2(3512244), PrinterSetup.Join(new string[]
                     {
-                        Res.GetString2(3512318), ProgramLanguage.Items[primaryLanguage][Res.GetString2(745916)], Res.GetString2(4972),
-                        ProgramLanguage.Items[secondaryLanguage][Res.GetString2(745916)], Res.GetString2(93262)
+                        Res.GetString2(3512318), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(745916)], Res.GetString2(4972),
+                        ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(745916)], Res.GetString2(93262)
                     }, PrinterSetup.Default));
                     break;
             }

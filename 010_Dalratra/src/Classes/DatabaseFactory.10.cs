@@ -48,7 +48,7 @@ namespace Dalratra.Classes
                     StringTable.StringTable.GetString2(5004),
                     FormatCell(dataRow[StringTable.StringTable.GetString2(14244)])
                 }));
-                intCC = (int)GetScalar(StringTable.StringTable.GetString2(8082));
+                intCC = (int)ExecuteScalarValue(StringTable.StringTable.GetString2(8082));
                 SetValueWhereContains(dataRow[StringTable.StringTable.GetString2(5704)].CString(), intCC.ToString(), ref formsTable, StringTable.StringTable.GetString2(14228), i);
                 foreach (DataRow dataRow2 in tbReader.GetTable(StringTable.StringTable.GetString2(14358) + dataRow[StringTable.StringTable.GetString2(5704)].CString()).Rows)
                 {
@@ -110,7 +110,7 @@ namespace Dalratra.Classes
         /// <returns>Текст команды</returns>
         private string BuildValueList(int number, TBReader tbReader)
         {
-            DataTable targetTable = GetDataTable(StringTable.StringTable.GetString2(1654920) + number.ToString(StringTable.StringTable.GetString2(3008)));
+            DataTable targetTable = FillDataTable(StringTable.StringTable.GetString2(1654920) + number.ToString(StringTable.StringTable.GetString2(3008)));
             string columns = "";
             string values = "";
             string columnName = "";
@@ -172,7 +172,7 @@ namespace Dalratra.Classes
             adapter.Fill(table);
             for (int n = 0; n < sourceTable.Rows.Count; n++)
             {
-                if (GetScalar(string.Concat(new string[]
+                if (ExecuteScalarNumber(string.Concat(new string[]
                 {
                     StringTable.StringTable.GetString2(21730),
                     tableName,
@@ -213,7 +213,7 @@ namespace Dalratra.Classes
         private void RemoveMissingEntries()
         {
             List<string> allList = Functions.GetList(string.Concat(StringTable.StringTable.GetString2(1660514), baseQuery, StringTable.StringTable.GetString2(1660672)));
-            List<string> existingList = GetNameList(string.Concat(StringTable.StringTable.GetString2(1660708), baseQuery, StringTable.StringTable.GetString2(1660672)));
+            List<string> existingList = GetFirstColumnValues(string.Concat(StringTable.StringTable.GetString2(1660708), baseQuery, StringTable.StringTable.GetString2(1660672)));
             foreach (string name in allList)
             {
                 if (existingList.IndexOf(name.ToUpper()) < 0)

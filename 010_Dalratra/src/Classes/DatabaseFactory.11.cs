@@ -25,14 +25,14 @@ namespace Dalratra.Classes
             string Text;
             TBReader Br;
             string safeName = tableName == null ? null : tableName.Replace("'", "''");
-            if (this.QueryNumber("select case when exists (select 1 from sys.objects where type = 'u' and lower([name]) = lower(N'" + safeName + "') ) then 1 else 0 end " + this.baseQuery + "') order by [Id] desc") > 0d)
+            if (this.ExecuteScalarNumber("select case when exists (select 1 from sys.objects where type = 'u' and lower([name]) = lower(N'" + safeName + "') ) then 1 else 0 end " + this.baseQuery + "') order by [Id] desc") > 0d)
                 return true;
             if (this.financeCycleEnabled != SpBoolean.True)
                 return false;
             Text = Functions.GetString("select top 1 [ScriptCreateTable] from [" + this.baseQuery + "].[dbo].[_Tables] where lower([Name]) = lower(N'" + safeName + "') order by [Id] desc", DataAccessingType.CurrentSystemDatabase);
             if (Functions.NoText(Text))
                 return false;
-            this.ExecuteQuery(Text);
+            this.ExecuteCommand(Text);
             Br = Functions.GetTBReader("select [RelatedTableName], [Role], [PkFieldName], [FkFieldName] from [" + this.baseQuery + "].[dbo].[_Relations] where fk_Table_Id = ( select top 1 [Id] from [" + this.baseQuery + "].[dbo].[_Tables] where lower([Name]) = lower(N'" + safeName + "') order by [Id] desc ) ", DataAccessingType.CurrentSystemDatabase);
             while (Br.Read())
             {
@@ -56,14 +56,14 @@ namespace Dalratra.Classes
             {
                 try
                 {
-                    if (this.QueryNumber("select case when exists (select 1 from sys.all_columns clmns where clmns.object_id = object_id(N'[dbo]." + Extra.Value2 + "')) then 1 else 0 end ") < 1d)
+                    if (this.ExecuteScalarNumber("select case when exists (select 1 from sys.all_columns clmns where clmns.object_id = object_id(N'[dbo]." + Extra.Value2 + "')) then 1 else 0 end ") < 1d)
                     {
                         Sql = "ALTER TABLE [dbo]." + Extra.Value2 + " ADD [" + Extra.Value1 + "] [" + Extra.Value4 + "] " + Extra.Value3 + " " + Extra.Value5 + " NULL";
                         if (Extra.Number1 > 0)
                             Sql = Sql + " ON UPDATE CASCADE";
                         if (Extra.Number2 > 0)
                             Sql = Sql + " ON DELETE CASCADE";
-                        this.ExecuteQuery(Sql);
+                        this.ExecuteCommand(Sql);
                     }
                 }
                 catch (Exception)

@@ -407,7 +407,7 @@ namespace Dalratra.Classes
                 case 158: txt2 = StringTable.StringTable.GetString2(1897646); break;
                 // The text depends on whether ObjectExists reports the named object. When it is
                 // absent the first string is chosen; when it is present the second.
-                case 159: txt2 = ((!ObjectExists(StringTable.StringTable.GetString2(88606), StringTable.StringTable.GetString2(325182))) ? StringTable.StringTable.GetString2(1897724) : StringTable.StringTable.GetString2(1255196)); break;
+                case 159: txt2 = ((!ColumnExists(StringTable.StringTable.GetString2(88606), StringTable.StringTable.GetString2(325182))) ? StringTable.StringTable.GetString2(1897724) : StringTable.StringTable.GetString2(1255196)); break;
                 case 160: txt2 = StringTable.StringTable.GetString2(1897812); break;
                 case 161: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(19278), DatabaseName, StringTable.StringTable.GetString2(1897966), InstanceHolder26.Slot01); break;
                 case 162: txt2 = StringTable.StringTable.GetString2(1897986); break;

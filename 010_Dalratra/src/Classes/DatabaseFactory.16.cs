@@ -29,21 +29,21 @@ namespace Dalratra.Classes
                 // and those can see a different value if anything updates it in between.
                 versionNumber = DatabaseProperties.DatabaseVersionNumber;
                 // These four CreateTable calls run on every upgrade, whatever the stored version.
-                CreateTable(139);
-                CreateTable(159);
-                CreateTable(162);
-                CreateTable(163);
+                RunTableStatement(139);
+                RunTableStatement(159);
+                RunTableStatement(162);
+                RunTableStatement(163);
                 // Creates the table only when the count is below 1, that is, when the count query
                 // returns zero rows.
-                if (GetCount(StringTable.StringTable.GetString2(2154382)) < 1) CreateTable(120);
-                if (GetCount(StringTable.StringTable.GetString2(2154606)) < 1) CreateTable(121);
+                if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2154382)) < 1) RunTableStatement(120);
+                if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2154606)) < 1) RunTableStatement(121);
 
                 // Shares its threshold with the final block of the first try, so a database below
                 // 1235 runs both, one at the start and one at the end.
                 if (versionNumber < 1235)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2154830));
-                    if (GetCount(StringTable.StringTable.GetString2(2155006)) < 1) CreateTable(134);
+                    ExecuteCommand(StringTable.StringTable.GetString2(2154830));
+                    if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2155006)) < 1) RunTableStatement(134);
                 }
 
                 // A database below 1234 is also below 1235. It can therefore reach
@@ -51,59 +51,59 @@ namespace Dalratra.Classes
                 // unconditionally.
                 if (versionNumber < 1234)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2155248));
-                    CreateTable(134);
+                    ExecuteCommand(StringTable.StringTable.GetString2(2155248));
+                    RunTableStatement(134);
                 }
 
                 if (versionNumber < 1230)
                 {
                     // The relation is created only when AddColumn reports false. If AddColumn
                     // returns true, the relation step is skipped.
-                    if (!AddColumn(StringTable.StringTable.GetString2(18128), StringTable.StringTable.GetString2(2155318), StringTable.StringTable.GetString2(2058312)))
+                    if (!EnsureColumn(StringTable.StringTable.GetString2(18128), StringTable.StringTable.GetString2(2155318), StringTable.StringTable.GetString2(2058312)))
                         CreateRelation(13, 101, StringTable.StringTable.GetString2(85852), StringTable.StringTable.GetString2(18128), ErrorLevel.Warning);
 
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2155334));
-                    CreateTable(30);
+                    ExecuteCommand(StringTable.StringTable.GetString2(2155334));
+                    RunTableStatement(30);
                 }
 
                 if (versionNumber < 1228)
                 {
-                    CreateTable(157);
-                    CreateTable(156);
-                    CreateTable(151);
-                    CreateTable(137);
-                    CreateTable(136);
-                    CreateTable(135);
+                    RunTableStatement(157);
+                    RunTableStatement(156);
+                    RunTableStatement(151);
+                    RunTableStatement(137);
+                    RunTableStatement(136);
+                    RunTableStatement(135);
                 }
 
                 if (versionNumber < 1227)
                 {
-                    CreateTable(145);
-                    CreateTable(144);
+                    RunTableStatement(145);
+                    RunTableStatement(144);
                 }
 
                 if (versionNumber < 1226)
                 {
                     if (HasMatchingRecords(StringTable.StringTable.GetString2(2155452)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2155474));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2155474));
                     if (HasMatchingRecords(StringTable.StringTable.GetString2(2155586)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2155610));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2155724));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2155944));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2156164));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2156350));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2155610));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2155724));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2155944));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2156164));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2156350));
                     RemoveExistingRecord(StringTable.StringTable.GetString2(2156516), StringTable.StringTable.GetString2(243922));
-                    CreateTable(142);
-                    CreateTable(141);
+                    RunTableStatement(142);
+                    RunTableStatement(141);
                     if (HasMatchingRecords(StringTable.StringTable.GetString2(2156550)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2156572));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2156684));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2156572));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2156684));
                 }
 
                 if (versionNumber < 1225)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2156918));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2157366));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2156918));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2157366));
                 }
 
                 if (versionNumber < 1223)
@@ -113,21 +113,21 @@ namespace Dalratra.Classes
                     RemoveExistingRecord(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(174516));
                     RemoveExistingRecord(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(174516));
                     RemoveExistingRecord(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(174516));
-                    CreateTable(123);
-                    CreateTable(122);
+                    RunTableStatement(123);
+                    RunTableStatement(122);
                 }
 
                 // Not gated by version, so it runs on every upgrade. CreateTable(54) follows only
                 // when AddColumn reports false.
-                if (!AddColumn(StringTable.StringTable.GetString2(83526), StringTable.StringTable.GetString2(761550), StringTable.StringTable.GetString2(2058312)))
-                    CreateTable(54);
+                if (!EnsureColumn(StringTable.StringTable.GetString2(83526), StringTable.StringTable.GetString2(761550), StringTable.StringTable.GetString2(2058312)))
+                    RunTableStatement(54);
 
                 // The column is added only when the table is already present. CreateTable(104)
                 // runs only when that AddColumn reports false.
                 if (TableExists(StringTable.StringTable.GetString2(2157796)))
                 {
-                    if (!AddColumn(StringTable.StringTable.GetString2(13880), StringTable.StringTable.GetString2(2157796), StringTable.StringTable.GetString2(2058312)))
-                        CreateTable(104);
+                    if (!EnsureColumn(StringTable.StringTable.GetString2(13880), StringTable.StringTable.GetString2(2157796), StringTable.StringTable.GetString2(2058312)))
+                        RunTableStatement(104);
                 }
 
                 if (versionNumber < 1222)
@@ -135,31 +135,31 @@ namespace Dalratra.Classes
                     // The command text is built from three string-table pieces and a term looked
                     // up in the database's main language. The resulting statement therefore
                     // depends on DatabaseProperties.MainLanguage at upgrade time.
-                    ExecuteNonQuery(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(2157812), ProgramLanguage.Term(StringTable.StringTable.GetString2(592436), DatabaseProperties.MainLanguage), StringTable.StringTable.GetString2(2157878), InstanceHolder26.Slot01));
+                    ExecuteCommand(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(2157812), ProgramLanguage.Term(StringTable.StringTable.GetString2(592436), DatabaseProperties.MainLanguage), StringTable.StringTable.GetString2(2157878), InstanceHolder26.Slot01));
                 }
 
                 if (versionNumber < 1219)
                 {
-                    CreateTable(109);
-                    CreateTable(105);
-                    CreateTable(106);
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2157994));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2158110));
-                    CreateTable(100);
-                    CreateTable(113);
-                    CreateTable(112);
-                    CreateTable(114);
-                    CreateTable(14);
+                    RunTableStatement(109);
+                    RunTableStatement(105);
+                    RunTableStatement(106);
+                    ExecuteCommand(StringTable.StringTable.GetString2(2157994));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2158110));
+                    RunTableStatement(100);
+                    RunTableStatement(113);
+                    RunTableStatement(112);
+                    RunTableStatement(114);
+                    RunTableStatement(14);
                 }
 
                 // A database below 1218 is also below 1219, so CreateTable(100) runs twice for it:
                 // once at line 122 and once at line 134.
                 if (versionNumber < 1218)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2158226));
-                    CreateTable(103);
-                    CreateTable(102);
-                    CreateTable(100);
+                    ExecuteCommand(StringTable.StringTable.GetString2(2158226));
+                    RunTableStatement(103);
+                    RunTableStatement(102);
+                    RunTableStatement(100);
                 }
 
                 if (versionNumber < 1217)
@@ -168,10 +168,10 @@ namespace Dalratra.Classes
                     // also skips the remaining statements in the same try, so the order matters.
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2158300));
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2158430));
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2158558));
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2158676));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2158300));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2158430));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2158558));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2158676));
                     }
                     catch
                     {
@@ -182,12 +182,12 @@ namespace Dalratra.Classes
                     // hit an existing column.
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2158792));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2158792));
                     }
                     catch
                     {
                         RemoveExistingRecord(StringTable.StringTable.GetString2(13206), StringTable.StringTable.GetString2(249468));
-                        AddColumn(StringTable.StringTable.GetString2(13206), StringTable.StringTable.GetString2(249468), StringTable.StringTable.GetString2(2108484));
+                        EnsureColumn(StringTable.StringTable.GetString2(13206), StringTable.StringTable.GetString2(249468), StringTable.StringTable.GetString2(2108484));
                     }
 
                     // The four drops share one try, so a failed drop leaves the ones after it
@@ -209,8 +209,8 @@ namespace Dalratra.Classes
                         DropTable(StringTable.StringTable.GetString2(216182));
                         // Relations are created only when their count query finds nothing. A
                         // second pass after a partial run will not duplicate them.
-                        if (GetCount(StringTable.StringTable.GetString2(2158908)) < 1) CreateRelation(15, 16, StringTable.StringTable.GetString2(6330), StringTable.StringTable.GetString2(145844), ErrorLevel.None);
-                        if (GetCount(StringTable.StringTable.GetString2(2159034)) < 1) CreateRelationWithOption(7, 63, StringTable.StringTable.GetString2(6330), StringTable.StringTable.GetString2(13880), ErrorLevel.None, 2);
+                        if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2158908)) < 1) CreateRelation(15, 16, StringTable.StringTable.GetString2(6330), StringTable.StringTable.GetString2(145844), ErrorLevel.None);
+                        if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2159034)) < 1) CreateRelationWithOption(7, 63, StringTable.StringTable.GetString2(6330), StringTable.StringTable.GetString2(13880), ErrorLevel.None, 2);
                     }
                     catch (System.Exception)
                     {
@@ -226,16 +226,16 @@ namespace Dalratra.Classes
                         // caught by the outer handler.
                         try
                         {
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2159164));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2159164));
                         }
                         catch
                         {
                         }
 
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2159334));
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2159458));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2159334));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2159458));
                         if (TableExists(StringTable.StringTable.GetString2(647544)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2159606));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2159606));
                     }
                     catch
                     {
@@ -244,17 +244,17 @@ namespace Dalratra.Classes
 
                 if (versionNumber < 1215)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2159644));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2159644));
                     // The extra statement runs only when ServerVersion is above 9. For 9 and below
                     // it is skipped, and nothing replaces it.
                     if (ServerVersion > 9)
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2159760));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2159760));
 
                     // These two statements are wrapped separately, so either can fail without
                     // affecting the other.
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2159886));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2159886));
                     }
                     catch
                     {
@@ -262,7 +262,7 @@ namespace Dalratra.Classes
 
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2160002));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2160002));
                     }
                     catch
                     {
@@ -271,12 +271,12 @@ namespace Dalratra.Classes
 
                 if (versionNumber < 1214)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2160220));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2160346));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2160220));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2160346));
 
                     // Seeds a record only when none exists, so repeated upgrades do not insert it
                     // twice.
-                    if (GetCount(StringTable.StringTable.GetString2(2160470)) < 1)
+                    if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2160470)) < 1)
                     {
                         int tableCode = 53;
                         string targetName = StringTable.StringTable.GetString2(159650);
@@ -292,7 +292,7 @@ namespace Dalratra.Classes
                 if (versionNumber < 1210)
                 {
                     if (TableExists(StringTable.StringTable.GetString2(2136224)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2160592));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2160592));
                 }
 
                 // A database below 1208 is also below 1209. When the Statics flag is true, the
@@ -302,19 +302,19 @@ namespace Dalratra.Classes
                     if (Statics.IsNotGarlaTro)
                     {
                         if (TableExists(StringTable.StringTable.GetString2(88606)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2160630));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2160630));
                     }
                 }
 
                 if (versionNumber < 1208)
                 {
                     if (TableExists(StringTable.StringTable.GetString2(88606)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2160630));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2160630));
                 }
 
                 if (versionNumber < 1206)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2160668));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2160668));
                 }
 
                 // The first statement may fail without stopping the rest. The following AddColumn,
@@ -324,7 +324,7 @@ namespace Dalratra.Classes
                 {
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2160796));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2160796));
                     }
                     catch
                     {
@@ -333,10 +333,10 @@ namespace Dalratra.Classes
                     // The column is added before the update at line 280 and before the removal at
                     // line 281. Reordering these lines would target a column that is not there
                     // yet, or one that has already been removed.
-                    AddColumn(StringTable.StringTable.GetString2(2160936), StringTable.StringTable.GetString2(78700), StringTable.StringTable.GetString2(2160972));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2161108));
+                    EnsureColumn(StringTable.StringTable.GetString2(2160936), StringTable.StringTable.GetString2(78700), StringTable.StringTable.GetString2(2160972));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2161108));
                     RemoveExistingRecord(StringTable.StringTable.GetString2(75256), StringTable.StringTable.GetString2(78700));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2161214));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2161214));
                 }
 
                 if (versionNumber < 1203)
@@ -348,34 +348,34 @@ namespace Dalratra.Classes
 
                 if (versionNumber < 1202)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2161348));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2161348));
                 }
 
                 // Each AddColumn is followed by the statements that fill or use that column. Each
                 // column must exist before its statements run.
                 if (versionNumber < 1201)
                 {
-                    AddColumn(StringTable.StringTable.GetString2(2161480), StringTable.StringTable.GetString2(651638), StringTable.StringTable.GetString2(2161494));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2161518));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2161594));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2161682));
-                    AddColumn(StringTable.StringTable.GetString2(2161480), StringTable.StringTable.GetString2(2161790), StringTable.StringTable.GetString2(2161494));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2161806));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2161892));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2161990));
-                    AddColumn(StringTable.StringTable.GetString2(2161480), StringTable.StringTable.GetString2(49874), StringTable.StringTable.GetString2(2145838));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2162108));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2162178));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2162260));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2162362));
+                    EnsureColumn(StringTable.StringTable.GetString2(2161480), StringTable.StringTable.GetString2(651638), StringTable.StringTable.GetString2(2161494));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2161518));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2161594));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2161682));
+                    EnsureColumn(StringTable.StringTable.GetString2(2161480), StringTable.StringTable.GetString2(2161790), StringTable.StringTable.GetString2(2161494));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2161806));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2161892));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2161990));
+                    EnsureColumn(StringTable.StringTable.GetString2(2161480), StringTable.StringTable.GetString2(49874), StringTable.StringTable.GetString2(2145838));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2162108));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2162178));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2162260));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2162362));
                 }
 
                 if (versionNumber < 1198)
                 {
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2162492));
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2162612));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2162492));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2162612));
                     }
                     catch
                     {
@@ -387,12 +387,12 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(2148220)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2162734));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2162734));
                         if (TableExists(StringTable.StringTable.GetString2(762452)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2162772));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2162772));
                         if (TableExists(StringTable.StringTable.GetString2(525708)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2162810));
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2162848));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2162810));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2162848));
                     }
                     catch
                     {
@@ -403,21 +403,21 @@ namespace Dalratra.Classes
                 // skipped rather than raising an error.
                 if (versionNumber < 1190)
                 {
-                    if (TableExists(StringTable.StringTable.GetString2(1402174))) ExecuteNonQuery(StringTable.StringTable.GetString2(2162922));
-                    if (TableExists(StringTable.StringTable.GetString2(1402190))) ExecuteNonQuery(StringTable.StringTable.GetString2(2162960));
+                    if (TableExists(StringTable.StringTable.GetString2(1402174))) ExecuteCommand(StringTable.StringTable.GetString2(2162922));
+                    if (TableExists(StringTable.StringTable.GetString2(1402190))) ExecuteCommand(StringTable.StringTable.GetString2(2162960));
                 }
 
                 if (versionNumber < 1184)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2162998));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2162998));
                 }
 
                 if (versionNumber < 1180)
                 {
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2163126));
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2163226));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2163126));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2163226));
                     }
                     catch
                     {
@@ -426,8 +426,8 @@ namespace Dalratra.Classes
 
                 if (versionNumber < 1167)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2163468));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2163594));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2163468));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2163594));
                 }
 
                 if (versionNumber < 1156)
@@ -441,7 +441,7 @@ namespace Dalratra.Classes
                 {
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2163710));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2163710));
                     }
                     catch
                     {
@@ -449,7 +449,7 @@ namespace Dalratra.Classes
 
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2163826));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2163826));
                     }
                     catch
                     {
@@ -467,7 +467,7 @@ namespace Dalratra.Classes
                     {
                         // The prompt appears only when the count is above 0. An empty table is
                         // dropped without asking.
-                        if (GetCount(StringTable.StringTable.GetString2(2163942)) > 0)
+                        if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2163942)) > 0)
                         {
                             if (!Functions.BooleanMessege(StringTable.StringTable.GetString2(2164000))) return false;
                         }
@@ -478,8 +478,8 @@ namespace Dalratra.Classes
 
                 if (versionNumber < 1114)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2164134));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2164274));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2164134));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2164274));
                 }
 
                 if (versionNumber < 1094)
@@ -487,7 +487,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(253006)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2164414));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2164414));
                     }
                     catch
                     {
@@ -498,7 +498,7 @@ namespace Dalratra.Classes
                 {
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2164452));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2164452));
                     }
                     catch
                     {
@@ -510,13 +510,13 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(217392)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2164548));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2164548));
                         if (TableExists(StringTable.StringTable.GetString2(453878)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2164586));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2164586));
                         if (TableExists(StringTable.StringTable.GetString2(472590)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2164624));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2164624));
                         if (TableExists(StringTable.StringTable.GetString2(61224)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2164662));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2164662));
                     }
                     catch
                     {
@@ -527,8 +527,8 @@ namespace Dalratra.Classes
                 {
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2164700));
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2164826));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2164700));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2164826));
                         DropTable(StringTable.StringTable.GetString2(2148220));
                         DropTable(StringTable.StringTable.GetString2(453482));
                     }
@@ -551,8 +551,8 @@ namespace Dalratra.Classes
 
                 if (versionNumber < 1079)
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2164952));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2165068));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2164952));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2165068));
                 }
 
                 // Repeats the first statement of the 1079 block, so a database below 1074 runs it
@@ -561,8 +561,8 @@ namespace Dalratra.Classes
                 {
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2164952));
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2165184));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2164952));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2165184));
                     }
                     catch
                     {
@@ -570,8 +570,8 @@ namespace Dalratra.Classes
 
                     // These run outside the try, so a failure here aborts the remaining blocks of
                     // the first section.
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2165310));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2165350));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2165310));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2165350));
                     // Runs after the statements above because it checks the state they leave
                     // behind.
                     RunDiagnosticStep(3);
@@ -579,24 +579,24 @@ namespace Dalratra.Classes
 
                 if (versionNumber < 1066)
                 {
-                    AddColumn(StringTable.StringTable.GetString2(2165390), StringTable.StringTable.GetString2(659446), StringTable.StringTable.GetString2(2165416));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2165456));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2165538));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2165614));
+                    EnsureColumn(StringTable.StringTable.GetString2(2165390), StringTable.StringTable.GetString2(659446), StringTable.StringTable.GetString2(2165416));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2165456));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2165538));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2165614));
                 }
 
                 if (versionNumber < 1065)
                 {
-                    AddColumn(StringTable.StringTable.GetString2(2165722), StringTable.StringTable.GetString2(36930), StringTable.StringTable.GetString2(2165416));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2165746));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2165826));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2165902));
+                    EnsureColumn(StringTable.StringTable.GetString2(2165722), StringTable.StringTable.GetString2(36930), StringTable.StringTable.GetString2(2165416));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2165746));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2165826));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2165902));
                 }
 
                 if (versionNumber < 1058)
                 {
                     if (TableExists(StringTable.StringTable.GetString2(230354)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2166008));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2166008));
                 }
 
                 if (versionNumber < 1056)
@@ -618,7 +618,7 @@ namespace Dalratra.Classes
                 if (DatabaseProperties.DatabaseVersionNumber < 1050)
                 {
                     if (TableExists(StringTable.StringTable.GetString2(2166046)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2166062));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2166062));
                 }
 
                 if (versionNumber < 1049)
@@ -627,25 +627,25 @@ namespace Dalratra.Classes
                     // in the list un-added, with no error reported.
                     try
                     {
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(180058), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(182182), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(58686), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(174516), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(183194), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(243922), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(659446), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(49874), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(145828), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(36930), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(242010), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(13660), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(52124), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(2166100), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(182916), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(183060), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(790970), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(2166116), StringTable.StringTable.GetString2(869346));
-                        AddColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(2166132), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(180058), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(182182), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(58686), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(174516), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(183194), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(243922), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(659446), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(49874), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(145828), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(36930), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(242010), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(13660), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(52124), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(2166100), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(182916), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(183060), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(790970), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(2166116), StringTable.StringTable.GetString2(869346));
+                        EnsureColumn(StringTable.StringTable.GetString2(7304), StringTable.StringTable.GetString2(2166132), StringTable.StringTable.GetString2(869346));
                     }
                     catch
                     {
@@ -655,26 +655,26 @@ namespace Dalratra.Classes
                 if (versionNumber < 1041)
                 {
                     if (TableExists(StringTable.StringTable.GetString2(2166132)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2166148));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2166148));
                 }
 
                 if (versionNumber < 1039)
                 {
                     if (TableExists(StringTable.StringTable.GetString2(2166116)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2166186));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2166186));
                 }
 
                 if (versionNumber < 1037)
                 {
                     if (TableExists(StringTable.StringTable.GetString2(13676)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2166224));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2166224));
                     if (TableExists(StringTable.StringTable.GetString2(13660)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2166262));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2166262));
                 }
 
                 if (versionNumber < 1035)
                     if (TableExists(StringTable.StringTable.GetString2(1198352)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2166300));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2166300));
 
                 // Each statement has its own try, so one failing or missing table does not stop
                 // the others.
@@ -683,7 +683,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(525460)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166338));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166338));
                     }
                     catch
                     {
@@ -692,7 +692,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(526336)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166376));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166376));
                     }
                     catch
                     {
@@ -701,7 +701,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(790970)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166414));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166414));
                     }
                     catch
                     {
@@ -710,7 +710,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(183060)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166452));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166452));
                     }
                     catch
                     {
@@ -719,7 +719,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(182916)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166490));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166490));
                     }
                     catch
                     {
@@ -728,7 +728,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(760998)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166528));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166528));
                     }
                     catch
                     {
@@ -737,7 +737,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(525900)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166566));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166566));
                     }
                     catch
                     {
@@ -746,7 +746,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(2166100)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166604));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166604));
                     }
                     catch
                     {
@@ -755,7 +755,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(525254)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166642));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166642));
                     }
                     catch
                     {
@@ -764,7 +764,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(525068)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166680));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166680));
                     }
                     catch
                     {
@@ -773,7 +773,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(2079202)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166718));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166718));
                     }
                     catch
                     {
@@ -782,7 +782,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(788110)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166756));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166756));
                     }
                     catch
                     {
@@ -791,7 +791,7 @@ namespace Dalratra.Classes
                     try
                     {
                         if (TableExists(StringTable.StringTable.GetString2(52124)))
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166794));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166794));
                     }
                     catch
                     {
@@ -804,7 +804,7 @@ namespace Dalratra.Classes
                 {
                     try
                     {
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2166832));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2166832));
                     }
                     catch
                     {
@@ -828,16 +828,16 @@ namespace Dalratra.Classes
                             // If any of these three fails, the rest of the three are skipped. Line
                             // 749 still runs. If line 749 itself fails, the outer empty catch
                             // absorbs it.
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2166954));
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2167080));
-                            ExecuteNonQuery(StringTable.StringTable.GetString2(2167206));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2166954));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2167080));
+                            ExecuteCommand(StringTable.StringTable.GetString2(2167206));
                         }
                         catch (System.Exception ex)
                         {
                             forEx = ex;
                         }
 
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2167312));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2167312));
                     }
                 }
             }
@@ -850,7 +850,7 @@ namespace Dalratra.Classes
                 if (DatabaseProperties.DatabaseVersionNumber < 1023)
                 {
                     if (TableExists(StringTable.StringTable.GetString2(2167350)))
-                        ExecuteNonQuery(StringTable.StringTable.GetString2(2167366));
+                        ExecuteCommand(StringTable.StringTable.GetString2(2167366));
                 }
             }
             catch
@@ -881,9 +881,9 @@ namespace Dalratra.Classes
             {
                 try
                 {
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2167688));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2167834));
-                    ExecuteNonQuery(StringTable.StringTable.GetString2(2167990));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2167688));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2167834));
+                    ExecuteCommand(StringTable.StringTable.GetString2(2167990));
                     ExecuteRelationCommand(53, StringTable.StringTable.GetString2(138074), StringTable.StringTable.GetString2(2168188));
                     ExecuteRelationCommand(53, StringTable.StringTable.GetString2(138074), StringTable.StringTable.GetString2(2168316));
                 }
@@ -894,11 +894,11 @@ namespace Dalratra.Classes
 
             if (versionNumber < 1077)
             {
-                ExecuteNonQuery(StringTable.StringTable.GetString2(2168444));
-                ExecuteNonQuery(StringTable.StringTable.GetString2(2168580));
-                ExecuteNonQuery(StringTable.StringTable.GetString2(2168716));
-                ExecuteNonQuery(StringTable.StringTable.GetString2(2168852));
-                ExecuteNonQuery(StringTable.StringTable.GetString2(2168988));
+                ExecuteCommand(StringTable.StringTable.GetString2(2168444));
+                ExecuteCommand(StringTable.StringTable.GetString2(2168580));
+                ExecuteCommand(StringTable.StringTable.GetString2(2168716));
+                ExecuteCommand(StringTable.StringTable.GetString2(2168852));
+                ExecuteCommand(StringTable.StringTable.GetString2(2168988));
             }
 
             // Creates the relation after the schema steps above, including the table drops of the

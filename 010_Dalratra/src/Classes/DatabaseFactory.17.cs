@@ -51,14 +51,14 @@ namespace Dalratra.Classes
                         {
                             // The first DB call runs only when CountRecords finds rows; the second
                             // always runs once the install step succeeds.
-                            if (CountRecords(StringTable.StringTable.GetString2(2169308)) > 0)
+                            if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2169308)) > 0)
                                 DB(StringTable.StringTable.GetString2(2169434));
                             DB(StringTable.StringTable.GetString2(2169560));
                         }
                         break;
                     case 151:
-                        ExecuteQuery(StringTable.StringTable.GetString2(542096));
-                        ExecuteQuery(StringTable.StringTable.GetString2(1617964));
+                        ExecuteCommand(StringTable.StringTable.GetString2(542096));
+                        ExecuteCommand(StringTable.StringTable.GetString2(1617964));
                         break;
                 }
                 ProbelmDatabaseCreationMessage();
@@ -80,19 +80,19 @@ namespace Dalratra.Classes
         private void CreateFunctions()
         {
             // These named functions are handled before the numbered ones below.
-            SeizuTheList(StringTable.StringTable.GetString2(1664170)); SeizuTheList(StringTable.StringTable.GetString2(1664226));
-            SeizuTheList(StringTable.StringTable.GetString2(1664202)); SeizuTheList(StringTable.StringTable.GetString2(1664236));
-            SeizuTheList(StringTable.StringTable.GetString2(1664260)); SeizuTheList(StringTable.StringTable.GetString2(1664286));
-            SeizuTheList(StringTable.StringTable.GetString2(1664314)); SeizuTheList(StringTable.StringTable.GetString2(1664338));
-            SeizuTheList(StringTable.StringTable.GetString2(150778)); SeizuTheList(StringTable.StringTable.GetString2(1664366));
-            SeizuTheList(StringTable.StringTable.GetString2(34266)); SeizuTheList(StringTable.StringTable.GetString2(448362));
-            SeizuTheList(StringTable.StringTable.GetString2(1664376)); SeizuTheList(StringTable.StringTable.GetString2(1664416));
-            SeizuTheList(StringTable.StringTable.GetString2(1664448)); SeizuTheList(StringTable.StringTable.GetString2(1664470));
-            SeizuTheList(StringTable.StringTable.GetString2(1664522)); SeizuTheList(StringTable.StringTable.GetString2(1664552));
-            SeizuTheList(StringTable.StringTable.GetString2(1664584)); SeizuTheList(StringTable.StringTable.GetString2(1664602));
-            SeizuTheList(StringTable.StringTable.GetString2(1664628)); SeizuTheList(StringTable.StringTable.GetString2(1664668));
-            SeizuTheList(StringTable.StringTable.GetString2(1664694)); SeizuTheList(StringTable.StringTable.GetString2(1664718));
-            SeizuTheList(StringTable.StringTable.GetString2(1664748)); SeizuTheList(StringTable.StringTable.GetString2(1664774));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664170)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664226));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664202)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664236));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664260)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664286));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664314)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664338));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(150778)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664366));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(34266)); ExecuteNamedQuery(StringTable.StringTable.GetString2(448362));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664376)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664416));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664448)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664470));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664522)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664552));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664584)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664602));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664628)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664668));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664694)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664718));
+            ExecuteNamedQuery(StringTable.StringTable.GetString2(1664748)); ExecuteNamedQuery(StringTable.StringTable.GetString2(1664774));
             int i = 0;
             for (; i < FunctionsCount; i++)
             {
@@ -104,10 +104,10 @@ namespace Dalratra.Classes
                     // finds nothing for that name.
                     case 81:
                     case 159:
-                        if (!HasMatchingRecords(Func)) SeizuTheList(Func);
+                        if (!HasMatchingRecords(Func)) ExecuteNamedQuery(Func);
                         break;
                     default:
-                        SeizuTheList(Func);
+                        ExecuteNamedQuery(Func);
                         break;
                 }
             }

@@ -17,7 +17,7 @@ namespace Dalratra.Classes
             string TableKey = StringTable.StringTable.GetString2(767128) + TableID.ToString(StringTable.StringTable.GetString2(3008));
             // The earlier records for this table are cleared only when the lookup returns a value
             // above zero. A zero or negative result goes straight on to the creation statement.
-            if (OFM1kRCpJOU(StringTable.StringTable.GetString2(2016924) + TableKey + StringTable.StringTable.GetString2(1378)) > 0d) qvQ1k0lIBhM(StringTable.StringTable.GetString2(2169598) + TableKey);
+            if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2016924) + TableKey + StringTable.StringTable.GetString2(1378)) > 0d) ExecuteCommand(StringTable.StringTable.GetString2(2169598) + TableKey);
             // An empty default means unmatched IDs skip the final execution.
             string Statement = "";
             switch (TableID)
@@ -223,7 +223,7 @@ namespace Dalratra.Classes
             }
             // IDs with no case (18 to 20, anything above 101, negatives) leave Statement empty.
             // Nothing is executed and no error is raised, so an unmapped ID is silently a no-op.
-            if (Statement.Length > 0) qvQ1k0lIBhM(Statement);
+            if (Statement.Length > 0) ExecuteCommand(Statement);
         }
         /// <summary>
         /// This walks every table ID below TablesCount, handling table 13 out of order, then makes

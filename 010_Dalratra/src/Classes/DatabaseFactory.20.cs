@@ -6,7 +6,7 @@ namespace Dalratra.Classes
 {
     public partial class DatabaseFactory
     {
-        private int ExecuteRelationCommand(int rowIndex, string tel, string name) => ExecuteQuery(PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1630444), NumberFormatter.Format(ref rowIndex, StringTable.StringTable.GetString2(3008), NumberFormatter.Shared), StringTable.StringTable.GetString2(1402), tel, StringTable.StringTable.GetString2(209602), name, StringTable.StringTable.GetString2(8254) }, PrinterSetup.Default));
+        private int ExecuteRelationCommand(int rowIndex, string tel, string name) => ExecuteCommand(PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1630444), NumberFormatter.Format(ref rowIndex, StringTable.StringTable.GetString2(3008), NumberFormatter.Shared), StringTable.StringTable.GetString2(1402), tel, StringTable.StringTable.GetString2(209602), name, StringTable.StringTable.GetString2(8254) }, PrinterSetup.Default));
         private void CreateRelation(int parent, int rowIndex, string tel, string name, ErrorLevel waitConn) => WriteRelation(parent, rowIndex, tel, name, waitConn, "");
         private bool RelationExists(int node, string extension, string tel, string num)
         {
@@ -29,7 +29,7 @@ namespace Dalratra.Classes
 
                     if (waitConn == ErrorLevel.WhenConnect) strNum = UploadLimiter.MergeText(strNum, StringTable.StringTable.GetString2(1630368), UploadLimiter.Shared);
 
-                    ExecuteQuery(strNum);
+                    ExecuteCommand(strNum);
                 }
 
                 if (TrackRelations)
@@ -50,8 +50,8 @@ namespace Dalratra.Classes
             if (ReportedErrors == null)
             {
                 ReportedErrors = new List<StringAndInt>();
-                PrimaryReader = CreateReader(StringTable.StringTable.GetString2(3081532));
-                SecondaryReader = CreateReader(StringTable.StringTable.GetString2(3081616));
+                PrimaryReader = GetDataReader(StringTable.StringTable.GetString2(3081532));
+                SecondaryReader = GetDataReader(StringTable.StringTable.GetString2(3081616));
             }
 
 
@@ -92,7 +92,7 @@ namespace Dalratra.Classes
             try
             {
                 DatabaseVoids.InShowError = true;
-                ExecuteQuery(addToFour);
+                ExecuteCommand(addToFour);
                 DatabaseVoids.InShowError = false;
             }
 
@@ -124,7 +124,7 @@ namespace Dalratra.Classes
                 
                 try
                 {
-                    ExecuteQuery(st);
+                    ExecuteCommand(st);
                 }
                 catch (Exception ex)
                 {
@@ -134,7 +134,7 @@ namespace Dalratra.Classes
                 try
                 {
                     DatabaseVoids.InShowError = true;
-                    ExecuteQuery(strNum);
+                    ExecuteCommand(strNum);
                     DatabaseVoids.InShowError = false;
                 }
                 catch (Exception)

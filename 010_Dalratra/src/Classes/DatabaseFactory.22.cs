@@ -14,7 +14,7 @@ namespace Dalratra.Classes
         {
             double count;
 
-            count = GetScalarValue(StringTable.StringTable.GetString2(3512404) + j + StringTable.StringTable.GetString2(1378));
+            count = ExecuteScalarNumber(StringTable.StringTable.GetString2(3512404) + j + StringTable.StringTable.GetString2(1378));
 
             if (count > 0)
             {
@@ -33,21 +33,21 @@ namespace Dalratra.Classes
             else
             {
 
-                var countOld = (int)GetScalarValue(StringTable.StringTable.GetString2(205742) + j + StringTable.StringTable.GetString2(1378));
+                var countOld = (int)ExecuteScalarNumber(StringTable.StringTable.GetString2(205742) + j + StringTable.StringTable.GetString2(1378));
 
-                var countCompanies = (int)GetScalarValue(StringTable.StringTable.GetString2(1430502) + j + StringTable.StringTable.GetString2(1378));
+                var countCompanies = (int)ExecuteScalarNumber(StringTable.StringTable.GetString2(1430502) + j + StringTable.StringTable.GetString2(1378));
 
                 var companies = countCompanies == 3
                     ? StringTable.StringTable.GetString2(25708) + countOld.ToString(StringTable.StringTable.GetString2(3008))
                     : StringTable.StringTable.GetString2(46540) + countOld.ToString(StringTable.StringTable.GetString2(3008));
 
 
-                if (GetScalarValue(StringTable.StringTable.GetString2(3512498) + companies + StringTable.StringTable.GetString2(1378)) > 0)
+                if (ExecuteScalarNumber(StringTable.StringTable.GetString2(3512498) + companies + StringTable.StringTable.GetString2(1378)) > 0)
                 {
-                    RunCommand(StringTable.StringTable.GetString2(1427092) + companies + StringTable.StringTable.GetString2(485798));
+                    ExecuteCommand(StringTable.StringTable.GetString2(1427092) + companies + StringTable.StringTable.GetString2(485798));
                 }
 
-                GetStringValue(StringTable.StringTable.GetString2(1430596) + j + StringTable.StringTable.GetString2(1378));
+                ExecuteScalarText(StringTable.StringTable.GetString2(1430596) + j + StringTable.StringTable.GetString2(1378));
 
                 var query5 = StringTable.StringTable.GetString2(1411048) + companies +
                     StringTable.StringTable.GetString2(3512590) + j +
@@ -55,21 +55,21 @@ namespace Dalratra.Classes
                     StringTable.StringTable.GetString2(3514766);
 
 
-                RunCommand(query5);
+                ExecuteCommand(query5);
             }
         }
         private void RefreshBillRecord(string j)
         {
-            var countOld = (int)GetScalarValue(StringTable.StringTable.GetString2(205742) + j + StringTable.StringTable.GetString2(1378));
+            var countOld = (int)ExecuteScalarNumber(StringTable.StringTable.GetString2(205742) + j + StringTable.StringTable.GetString2(1378));
 
             var companies = StringTable.StringTable.GetString2(25708) + countOld.ToString(StringTable.StringTable.GetString2(3008));
 
-            if (GetScalarValue(StringTable.StringTable.GetString2(1201460) + companies + StringTable.StringTable.GetString2(1378)) > 0)
+            if (ExecuteScalarNumber(StringTable.StringTable.GetString2(1201460) + companies + StringTable.StringTable.GetString2(1378)) > 0)
             {
-                RunCommand(StringTable.StringTable.GetString2(1427092) + companies + StringTable.StringTable.GetString2(485798));
+                ExecuteCommand(StringTable.StringTable.GetString2(1427092) + companies + StringTable.StringTable.GetString2(485798));
             }
 
-            RunCommand(StringTable.StringTable.GetString2(1411048) + companies +
+            ExecuteCommand(StringTable.StringTable.GetString2(1411048) + companies +
                 StringTable.StringTable.GetString2(3514820) + j +
                 StringTable.StringTable.GetString2(3515444));
         }

@@ -27,7 +27,7 @@ namespace Dalratra.Classes
 
             // A zero count means the target of this step does not exist yet; any positive count
             // skips the whole block, including the optional column checks inside it.
-            if (QueryNumber(Text(3515498)) == 0d)
+            if (ExecuteScalarNumber(Text(3515498)) == 0d)
             {
                 // Each call appends one column name and its matching value to the two lists in the
                 // same order. The lists must stay aligned, because the insert pairs them by
@@ -45,12 +45,12 @@ namespace Dalratra.Classes
                 AppendMatchedValues(Text(3516122), Text(24172), ref assignments, ref columns);
                 // Optional columns are added only when the probe query reports they exist, so the
                 // statement never names a column the older schema lacks.
-                if (QueryNumber(Text(3516198)) > 0d)
+                if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
                     columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
                     assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
                 }
-                if (QueryNumber(Text(3516478)) > 0d)
+                if (ExecuteScalarNumber(Text(3516478)) > 0d)
                 {
                     columns = UploadLimiter.MergeText(columns, Text(3516646), UploadLimiter.Instance);
                     assignments = UploadLimiter.MergeText(assignments, Text(3516690), UploadLimiter.Instance);
@@ -64,25 +64,25 @@ namespace Dalratra.Classes
                     Text(3516772),
                     columns,
                     Text(3517152),
-                    ProgramLanguage.Items[StaticLanguage][Text(979132)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(979132)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(979132)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(979132)],
                     Text(4972),
-                    ProgramLanguage.Items[StaticLanguage][Text(979132)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(979132)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(979132)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(979132)],
                     Text(3517336),
                     StatusValue,
                     Text(1378),
                     assignments,
                     Text(8254)
                 };
-                ExecuteNonQuery(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
             }
 
             // Each later step resets both lists before collecting, since they still hold the
             // previous step's values and would otherwise leak into this statement.
-            if (QueryNumber(Text(3517464)) == 0d)
+            if (ExecuteScalarNumber(Text(3517464)) == 0d)
             {
                 assignments = "";
                 columns = "";
@@ -92,12 +92,12 @@ namespace Dalratra.Classes
                 AppendMatchedValues(Text(3517708), Text(24620), ref assignments, ref columns);
                 AppendMatchedValues(Text(3517632), Text(69802), ref assignments, ref columns);
                 AppendMatchedValues(Text(3516046), Text(69164), ref assignments, ref columns);
-                if (QueryNumber(Text(3516198)) > 0d)
+                if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
                     columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
                     assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
                 }
-                if (QueryNumber(Text(3516478)) > 0d)
+                if (ExecuteScalarNumber(Text(3516478)) > 0d)
                 {
                     columns = UploadLimiter.MergeText(columns, Text(3516646), UploadLimiter.Instance);
                     // This step uses a different value fragment for the second optional column
@@ -110,25 +110,25 @@ namespace Dalratra.Classes
                     Text(3517866),
                     columns,
                     Text(3518264),
-                    ProgramLanguage.Items[StaticLanguage][Text(3070184)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(3070184)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(3070184)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(3070184)],
                     Text(4972),
-                    ProgramLanguage.Items[StaticLanguage][Text(3070184)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(3070184)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(3070184)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(3070184)],
                     Text(3518452),
                     StatusValue,
                     Text(1378),
                     assignments,
                     Text(8254)
                 };
-                ExecuteNonQuery(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
             }
 
             // This step and the next skip the second optional column check; only the first
             // optional column can be added here.
-            if (QueryNumber(Text(3518574)) == 0d)
+            if (ExecuteScalarNumber(Text(3518574)) == 0d)
             {
                 assignments = "";
                 columns = "";
@@ -138,7 +138,7 @@ namespace Dalratra.Classes
                 AppendMatchedValues(Text(3515970), Text(24620), ref assignments, ref columns);
                 AppendMatchedValues(Text(3518742), Text(69802), ref assignments, ref columns);
                 AppendMatchedValues(Text(3516046), Text(69164), ref assignments, ref columns);
-                if (QueryNumber(Text(3516198)) > 0d)
+                if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
                     columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
                     assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
@@ -149,23 +149,23 @@ namespace Dalratra.Classes
                     Text(3518818),
                     columns,
                     Text(3519166),
-                    ProgramLanguage.Items[StaticLanguage][Text(3073010)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(3073010)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(3073010)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(3073010)],
                     Text(4972),
-                    ProgramLanguage.Items[StaticLanguage][Text(3073010)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(3073010)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(3073010)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(3073010)],
                     Text(3519272),
                     StatusValue,
                     Text(1378),
                     assignments,
                     Text(8254)
                 };
-                ExecuteNonQuery(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
             }
 
-            if (QueryNumber(Text(3519398)) == 0d)
+            if (ExecuteScalarNumber(Text(3519398)) == 0d)
             {
                 assignments = "";
                 columns = "";
@@ -175,7 +175,7 @@ namespace Dalratra.Classes
                 AppendMatchedValues(Text(3517708), Text(24620), ref assignments, ref columns);
                 AppendMatchedValues(Text(3519566), Text(69802), ref assignments, ref columns);
                 AppendMatchedValues(Text(3516046), Text(69164), ref assignments, ref columns);
-                if (QueryNumber(Text(3516198)) > 0d)
+                if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
                     columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
                     assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
@@ -186,23 +186,23 @@ namespace Dalratra.Classes
                     Text(3519642),
                     columns,
                     Text(3519960),
-                    ProgramLanguage.Items[StaticLanguage][Text(3070664)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(3070664)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(3070664)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(3070664)],
                     Text(4972),
-                    ProgramLanguage.Items[StaticLanguage][Text(3070664)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(3070664)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(3070664)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(3070664)],
                     Text(3520066),
                     StatusValue,
                     Text(1378),
                     assignments,
                     Text(8254)
                 };
-                ExecuteNonQuery(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
             }
 
-            if (QueryNumber(Text(3520190)) == 0d)
+            if (ExecuteScalarNumber(Text(3520190)) == 0d)
             {
                 assignments = "";
                 columns = "";
@@ -215,23 +215,23 @@ namespace Dalratra.Classes
                     Text(3520434),
                     columns,
                     Text(3520898),
-                    ProgramLanguage.Items[StaticLanguage][Text(1308286)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(1308286)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(1308286)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(1308286)],
                     Text(4972),
-                    ProgramLanguage.Items[StaticLanguage][Text(1308286)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(1308286)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(1308286)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(1308286)],
                     Text(3521008),
                     StatusValue,
                     Text(1378),
                     assignments,
                     Text(8254)
                 };
-                ExecuteNonQuery(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
                 // These merges run after the statement has already been executed and the lists are
                 // not used again afterwards, so they have no effect on the database.
-                if (QueryNumber(Text(3516198)) > 0d)
+                if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
                     columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
                     assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
@@ -240,43 +240,43 @@ namespace Dalratra.Classes
 
             // This step and the next update a single language text pair without collecting any
             // columns, so they do not depend on the optional column probes.
-            if (QueryNumber(Text(3521172)) == 0d)
+            if (ExecuteScalarNumber(Text(3521172)) == 0d)
             {
                 parts = new string[]
                 {
                     Text(3521340),
-                    ProgramLanguage.Items[StaticLanguage][Text(3521698)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(3521698)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(3521698)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(3521698)],
                     Text(3521718)
                 };
-                ExecuteNonQuery(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
             }
 
-            if (QueryNumber(Text(3521816)) == 0d)
+            if (ExecuteScalarNumber(Text(3521816)) == 0d)
             {
                 parts = new string[]
                 {
                     Text(3521984),
-                    ProgramLanguage.Items[StaticLanguage][Text(3522342)],
+                    ProgramLanguage.Items[PrimaryLanguageIndex][Text(3522342)],
                     Text(4972),
-                    ProgramLanguage.Items[CurrentLanguage][Text(3522342)],
+                    ProgramLanguage.Items[SecondaryLanguageIndex][Text(3522342)],
                     Text(3522364)
                 };
-                ExecuteNonQuery(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
             }
 
-            if (QueryNumber(Text(3522464)) == 0d)
+            if (ExecuteScalarNumber(Text(3522464)) == 0d)
             {
                 // This step runs only when both conditions hold: its own check returns zero and a
                 // second probe finds at least one matching record.
-                if (QueryNumber(Text(3522632)) > 0d)
+                if (ExecuteScalarNumber(Text(3522632)) > 0d)
                 {
                     assignments = "";
                     columns = "";
                     AppendMatchedValues(Text(3515666), Text(24102), ref assignments, ref columns);
                     AppendMatchedValues(Text(3515742), Text(24594), ref assignments, ref columns);
-                    if (QueryNumber(Text(3516198)) > 0d)
+                    if (ExecuteScalarNumber(Text(3516198)) > 0d)
                     {
                         columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
                         assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
@@ -292,20 +292,20 @@ namespace Dalratra.Classes
                         Text(3522882),
                         columns,
                         Text(3523218),
-                        ProgramLanguage.Items[StaticLanguage][Text(3523352)],
+                        ProgramLanguage.Items[PrimaryLanguageIndex][Text(3523352)],
                         Text(4972),
-                        ProgramLanguage.Items[CurrentLanguage][Text(3523352)],
+                        ProgramLanguage.Items[SecondaryLanguageIndex][Text(3523352)],
                         Text(4972),
-                        ProgramLanguage.Items[StaticLanguage][Text(3523352)],
+                        ProgramLanguage.Items[PrimaryLanguageIndex][Text(3523352)],
                         Text(3056),
-                        ProgramLanguage.Items[CurrentLanguage][Text(3523352)],
+                        ProgramLanguage.Items[SecondaryLanguageIndex][Text(3523352)],
                         Text(3523374),
                         StatusValue,
                         Text(3523498),
                         assignments,
                         Text(751662)
                     };
-                    ExecuteNonQuery(PrinterSetup.Join(parts, PrinterSetup.Default));
+                    ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
 
                     // The counter starts at one and is passed by reference to the formatter, which
                     // may change it; its value after the call is not read again.
@@ -313,21 +313,21 @@ namespace Dalratra.Classes
                     // A new value is fetched from the value source for each run of this step, so
                     // two runs would insert different generated keys.
                     generated = ValueSource.Fetch(ValueSource.Slot1).ToString();
-                    value = ProgramLanguage.Items[CurrentLanguage][Text(3523352)];
+                    value = ProgramLanguage.Items[SecondaryLanguageIndex][Text(3523352)];
                     // When the current text compares above the delimiter it is prefixed with
                     // another language text and a separator, matching the static-language prefix
                     // built below. Otherwise the bare text is written.
                     if (ProductCategories.Compare(value, ProductCategories.Delimiter) > 0)
-                        value = InstanceHolder26.Concatenate(ProgramLanguage.Items[CurrentLanguage][Text(784188)], Text(8186), value, InstanceHolder26.DefaultFilter);
+                        value = InstanceHolder26.Concatenate(ProgramLanguage.Items[SecondaryLanguageIndex][Text(784188)], Text(8186), value, InstanceHolder26.DefaultFilter);
 
                     parts = new string[]
                     {
                         Text(3523508),
                         generated,
                         Text(4972),
-                        ProgramLanguage.Items[StaticLanguage][Text(784188)],
+                        ProgramLanguage.Items[PrimaryLanguageIndex][Text(784188)],
                         Text(8186),
-                        ProgramLanguage.Items[StaticLanguage][Text(3523352)],
+                        ProgramLanguage.Items[PrimaryLanguageIndex][Text(3523352)],
                         Text(4972),
                         value,
                         Text(784204),
@@ -337,7 +337,7 @@ namespace Dalratra.Classes
                     // This second statement depends on the first one having succeeded; there is no
                     // check between them, so a failure in the first leaves this one unrun only if
                     // ExecuteNonQuery throws.
-                    ExecuteNonQuery(PrinterSetup.Join(parts, PrinterSetup.Default));
+                    ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
                 }
             }
         }

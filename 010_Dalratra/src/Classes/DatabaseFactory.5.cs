@@ -150,7 +150,7 @@ namespace Dalratra.Classes
                     String sKeyValue = Functions.CString(dtSender.Rows[ii][UpdateField]);
                     if (sKeyValue != null)
                         sKeyValue = sKeyValue.Replace("'", "''");
-                    if (GetScalarValue("SELECT * FROM InvoiceItems_" + Functions.CString(VersionNo) + " WHERE " + cmNest.QuoteIdentifier(UpdateField) + "='" + sKeyValue + "'") > 0d)
+                    if (ExecuteScalarNumber("SELECT * FROM InvoiceItems_" + Functions.CString(VersionNo) + " WHERE " + cmNest.QuoteIdentifier(UpdateField) + "='" + sKeyValue + "'") > 0d)
                         Checker = false;
                 }
                 if (Checker)

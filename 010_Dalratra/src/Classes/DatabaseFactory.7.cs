@@ -142,7 +142,7 @@ namespace Dalratra.Classes
 				string secondValue = Functions.NoText(reader[StringTable.StringTable.GetString2(473238)])
 					? StringTable.StringTable.GetString2(291368)
 					: StringTable.StringTable.GetString2(1378) + EscapeLiteralText(reader.GetString(StringTable.StringTable.GetString2(473238))) + StringTable.StringTable.GetString2(1378);
-				RunCommand(string.Concat(new string[]
+				ExecuteCommand(string.Concat(new string[]
 				{
 					StringTable.StringTable.GetString2(1656474),
 					firstValue,

@@ -83,7 +83,7 @@ namespace Dalratra.Classes
                         // The value has its single quotes doubled before it goes into the lookup
                         // text. A result of zero blanks the reference so the carried row never
                         // points at something missing from the new period.
-                        if (GetScalarNumber(StringTable.StringTable.GetString2(764522) + Convert.ToString(row[StringTable.StringTable.GetString2(811162)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378)) == 0d)
+                        if (ExecuteScalarNumber(StringTable.StringTable.GetString2(764522) + Convert.ToString(row[StringTable.StringTable.GetString2(811162)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378)) == 0d)
                             row[StringTable.StringTable.GetString2(811162)] = DBNull.Value;
                     }
                     if (!Functions.NoText(row[StringTable.StringTable.GetString2(256460)]))
@@ -156,17 +156,17 @@ namespace Dalratra.Classes
                 row[StringTable.StringTable.GetString2(284362)] = counter;
                 if (!Functions.NoText(row[StringTable.StringTable.GetString2(66076)]))
                 {
-                    if (GetScalarNumber(StringTable.StringTable.GetString2(764522) + Convert.ToString(row[StringTable.StringTable.GetString2(66076)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378)) == 0d)
+                    if (ExecuteScalarNumber(StringTable.StringTable.GetString2(764522) + Convert.ToString(row[StringTable.StringTable.GetString2(66076)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378)) == 0d)
                         row[StringTable.StringTable.GetString2(66076)] = DBNull.Value;
                 }
                 if (!Functions.NoText(row[StringTable.StringTable.GetString2(764016)]))
                 {
-                    if (GetScalarNumber(StringTable.StringTable.GetString2(764522) + Convert.ToString(row[StringTable.StringTable.GetString2(764016)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378)) == 0d)
+                    if (ExecuteScalarNumber(StringTable.StringTable.GetString2(764522) + Convert.ToString(row[StringTable.StringTable.GetString2(764016)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378)) == 0d)
                         row[StringTable.StringTable.GetString2(764016)] = DBNull.Value;
                 }
                 if (!Functions.NoText(row[StringTable.StringTable.GetString2(651118)]))
                 {
-                    if (GetScalarNumber(StringTable.StringTable.GetString2(1139960) + Convert.ToString(row[StringTable.StringTable.GetString2(651118)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378)) == 0d)
+                    if (ExecuteScalarNumber(StringTable.StringTable.GetString2(1139960) + Convert.ToString(row[StringTable.StringTable.GetString2(651118)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378)) == 0d)
                         row[StringTable.StringTable.GetString2(651118)] = DBNull.Value;
                 }
                 target.Rows.Add(row);
@@ -175,7 +175,7 @@ namespace Dalratra.Classes
                 if (Functions.NoText(row[StringTable.StringTable.GetString2(11784)]))
                 {
                     if (Functions.NoText(defaultValue))
-                        defaultValue = GetSettingText(StringTable.StringTable.GetString2(1658106));
+                        defaultValue = ExecuteScalarText(StringTable.StringTable.GetString2(1658106));
                     row[StringTable.StringTable.GetString2(11784)] = defaultValue;
                 }
                 adapter.Update(target);

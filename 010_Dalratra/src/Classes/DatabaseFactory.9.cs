@@ -426,7 +426,7 @@ namespace Dalratra.Classes
                 // This is the number of seconds between the local time now and the local
                 // 1970-01-01 epoch. The result is cast to Int32 and is the same kind of value for
                 // every row in a single run.
-                AlwaysSyncLastSyncTime = (Int32)GetScalarNumber("Select Cast((strftime('%s','now','localtime') - strftime('%s','1970-01-01', 'localtime')) as real)");
+                AlwaysSyncLastSyncTime = (Int32)ExecuteScalarNumber("Select Cast((strftime('%s','now','localtime') - strftime('%s','1970-01-01', 'localtime')) as real)");
                 // The timestamp is written into dtbl at row i, so a later row in the same loop
                 // reads the updated table.
                 SetValueWhereEqual(Functions.CInt(dr[StringTable.StringTable.GetString2(5704)]), AlwaysSyncLastSyncTime, ref dtbl, StringTable.StringTable.GetString2(8296), i);

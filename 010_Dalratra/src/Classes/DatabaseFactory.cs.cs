@@ -214,12 +214,12 @@ namespace Dalratra.Classes
                                 // This case first runs every statement returned by the reader, one
                                 // command per row, and only then sets the query that runs at the
                                 // end, so the per-row commands always come before it.
-                                rSQL = OpenReader(Strings.GetString2(3687424));
+                                rSQL = GetDataReader(Strings.GetString2(3687424));
                                 while (rSQL.Read())
                                 {
                                     // Each row's first column is taken as a complete command and
                                     // run as it stands.
-                                    RunCommand(rSQL.GetString(0));
+                                    ExecuteCommand(rSQL.GetString(0));
                                 }
                                 query = Strings.GetString2(3687794);
                                 break;
@@ -288,7 +288,7 @@ namespace Dalratra.Classes
             // zero entry with no matching case, leave the query at its initial empty value.
             if (ProductCategories.Compare(query, ProductCategories.Produce) > 0)
             {
-                RunCommand(query);
+                ExecuteCommand(query);
             }
         }
     }
