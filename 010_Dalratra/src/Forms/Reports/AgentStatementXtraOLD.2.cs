@@ -17,7 +17,7 @@ namespace Dalratra.Forms.Reports
 			whereClause = "";
 			// The ViewDetails choice decides HasDateFilter; ViewDependents decides includeDetails.
 			HasDateFilter = Convert.ToBoolean(CheckBoxes[SG.Names[sNames.ViewDetails]]);
-			includeDetails = Convert.ToBoolean(CheckBoxes["ViewDependents"]);
+			includeDetails = CheckBoxes["ViewDependents"].Checked;
 			List<string> accounts = DatabaseValues.GetAccountsList(FirstSearch.Value);
 			if (accounts.Count > 0)
 			{
@@ -35,14 +35,14 @@ namespace Dalratra.Forms.Reports
 			// kept; with no accounts, only rows whose O_Attach is not 1.
 			if ((whereClause + "").Length > 0)
 			{
-				if (!Convert.ToBoolean(CheckBoxes["OnlyDirect"]))
+				if (!CheckBoxes["OnlyDirect"].Checked)
 				{
 					whereClause += "  AND (O_Attach = 0) ";
 				}
 			}
 			else
 			{
-				if (!Convert.ToBoolean(CheckBoxes["OnlyDirect"]))
+				if (!CheckBoxes["OnlyDirect"].Checked)
 				{
 					whereClause += "  AND (O_Attach <> 1) ";
 				}
@@ -74,7 +74,7 @@ namespace Dalratra.Forms.Reports
 						+ ")";
 
 				}
-				if (Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(1553900)]))
+				if (CheckBoxes[StringTable.StringTable.GetString2(1553900)].Checked)
 				{
 					// ReportDateText now holds the agent's account, so the opening-balance row is
 					// computed for that account rather than for the selected one.

@@ -18,7 +18,7 @@ namespace Dalratra.Forms.Reports
 		private void LoadCardBalances()
 		{
 			DetailMode = this["cmbOptions"];
-			ReportGrid.Details.Header.Visible = !Convert.ToBoolean(CheckBoxes["cmbOptions"]);
+			ReportGrid.Details.Header.Visible = !CheckBoxes["cmbOptions"].Checked;
 
 			// A second source is queried only when the grid layout has one of its columns, so
 			// hiding those columns also skips the extra database reads.

@@ -26,11 +26,11 @@ namespace Dalratra.Forms.Reports
             if (CheckBoxes[OPT_VALUEMETHOD] == null) return;
             // ValueMethod is stored before branching, so other code sees the same choice that
             // built these columns.
-            ValueMethod = Convert.ToBoolean(CheckBoxes[OPT_VALUEMETHOD]);
-            if (Convert.ToBoolean(CheckBoxes[OPT_VALUEMETHOD]))
+            ValueMethod = CheckBoxes[OPT_VALUEMETHOD].Checked;
+            if (CheckBoxes[OPT_VALUEMETHOD].Checked)
             {
                 int i;
-                if (Convert.ToBoolean(CheckBoxes[OPT_SUMMARY]))
+                if (CheckBoxes[OPT_SUMMARY].Checked)
                 {
                     g.AddColumn(F_SAVEDVALUES, Translator.Term(T_SAVEDVALUES), 125, DatabaseProperties.ValuesFormat);
                     g.AddColumn(F_DIFFERENCE, Translator.Term(T_DIFFERENCE), 125, DatabaseProperties.ValuesFormat);
@@ -41,11 +41,11 @@ namespace Dalratra.Forms.Reports
                         AddField($"{F_VALUE}{i + 1}", $"{Translator.Term(F_VALUE)}{NUMBER_SEPARATOR}{i + 1}", true, false, DatabaseProperties.ValuesFormat);
                     // Visibility comes from the field checkboxes, so the columns always exist and
                     // the user can show or hide them.
-                    g.Cols.Add(F_NOTES, Translator.Term(F_NOTES), 200).Visible = Convert.ToBoolean(ChkFields[F_NOTES]);
+                    g.Cols.Add(F_NOTES, Translator.Term(F_NOTES), 200).Visible = ChkFields[F_NOTES].Checked;
                     g.Cols.Add(F_ATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible =
-                        Convert.ToBoolean(ChkFields[F_ATTACHEDFILES]);
-                    g.Cols.Add(F_CREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDBY]);
-                    g.Cols.Add(F_CREATEDON, Translator.Term(T_CREATEDON), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDON]);
+                        ChkFields[F_ATTACHEDFILES].Checked;
+                    g.Cols.Add(F_CREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = ChkFields[F_CREATEDBY].Checked;
+                    g.Cols.Add(F_CREATEDON, Translator.Term(T_CREATEDON), 200).Visible = ChkFields[F_CREATEDON].Checked;
                     // The first column is 15 wide in the summary layout and 1 wide in the other
                     // layouts.
                     g.Cols[0].Width = 15;
@@ -60,19 +60,19 @@ namespace Dalratra.Forms.Reports
                         AddField($"{F_SAVEDVALUES}{i + 1}", $"{Translator.Term(F_VALUE)}{NUMBER_SEPARATOR}{i + 1}", true, false, DatabaseProperties.ValuesFormat);
                     // Saved and difference notes share the F_NOTES checkbox, so one tick shows or
                     // hides both. The other detail columns pair up the same way.
-                    g.Cols.Add(F_SAVEDNOTES, Translator.Term(T_SAVEDNOTES), 200).Visible = Convert.ToBoolean(ChkFields[F_NOTES]);
-                    g.Cols.Add(F_SAVEDATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = Convert.ToBoolean(ChkFields[F_ATTACHEDFILES]);
-                    g.Cols.Add(F_SAVEDCREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDBY]);
-                    g.Cols.Add(F_SAVEDCREATEDON, Translator.Term(T_CREATEDON), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDON]);
+                    g.Cols.Add(F_SAVEDNOTES, Translator.Term(T_SAVEDNOTES), 200).Visible = ChkFields[F_NOTES].Checked;
+                    g.Cols.Add(F_SAVEDATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = ChkFields[F_ATTACHEDFILES].Checked;
+                    g.Cols.Add(F_SAVEDCREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = ChkFields[F_CREATEDBY].Checked;
+                    g.Cols.Add(F_SAVEDCREATEDON, Translator.Term(T_CREATEDON), 200).Visible = ChkFields[F_CREATEDON].Checked;
                     g.AddColumn(F_DIFFERENCE, Translator.Term(T_DIFFERENCE), 125, DatabaseProperties.ValuesFormat);
                     // The extra difference columns use the same suffix scheme as the saved ones,
                     // so saved column N lines up with difference column N.
                     for (i = 1; i < quantityBox.Value; i++)
                         g.AddColumn($"{F_DIFFERENCE}{i + 1}", $"{Translator.Term(F_VALUE)}{NUMBER_SEPARATOR}{i + 1}", 125, DatabaseProperties.ValuesFormat);
-                    g.Cols.Add(F_DIFFNOTES, Translator.Term(T_DIFFNOTES), 200).Visible = Convert.ToBoolean(ChkFields[F_NOTES]);
-                    g.Cols.Add(F_DIFFATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = Convert.ToBoolean(ChkFields[F_ATTACHEDFILES]);
-                    g.Cols.Add(F_DIFFCREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDBY]);
-                    g.Cols.Add(F_DIFFCREATEDON, Translator.Term(T_CREATEDON), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDON]);
+                    g.Cols.Add(F_DIFFNOTES, Translator.Term(T_DIFFNOTES), 200).Visible = ChkFields[F_NOTES].Checked;
+                    g.Cols.Add(F_DIFFATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = ChkFields[F_ATTACHEDFILES].Checked;
+                    g.Cols.Add(F_DIFFCREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = ChkFields[F_CREATEDBY].Checked;
+                    g.Cols.Add(F_DIFFCREATEDON, Translator.Term(T_CREATEDON), 200).Visible = ChkFields[F_CREATEDON].Checked;
                     g.Cols[0].Width = 1;
                 }
             }
@@ -81,27 +81,27 @@ namespace Dalratra.Forms.Reports
                 // Without the value method, no extra per-quantity columns are added, whatever
                 // quantityBox holds.
                 g.Cols[0].Width = 1;
-                if (Convert.ToBoolean(CheckBoxes[OPT_SUMMARY]))
+                if (CheckBoxes[OPT_SUMMARY].Checked)
                 {
                     g.AddColumn(F_SAVEDVALUES, Translator.Term(T_SAVEDVALUES), 125, DatabaseProperties.ValuesFormat);
                     g.AddColumn(F_DIFFERENCE, Translator.Term(T_DIFFERENCE), 125, DatabaseProperties.ValuesFormat);
-                    g.Cols.Add(F_NOTES, Translator.Term(F_NOTES), 200).Visible = Convert.ToBoolean(ChkFields[F_NOTES]);
-                    g.Cols.Add(F_ATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = Convert.ToBoolean(ChkFields[F_ATTACHEDFILES]);
-                    g.Cols.Add(F_CREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDBY]);
-                    g.Cols.Add(F_CREATEDON, Translator.Term(T_CREATEDON), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDON]);
+                    g.Cols.Add(F_NOTES, Translator.Term(F_NOTES), 200).Visible = ChkFields[F_NOTES].Checked;
+                    g.Cols.Add(F_ATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = ChkFields[F_ATTACHEDFILES].Checked;
+                    g.Cols.Add(F_CREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = ChkFields[F_CREATEDBY].Checked;
+                    g.Cols.Add(F_CREATEDON, Translator.Term(T_CREATEDON), 200).Visible = ChkFields[F_CREATEDON].Checked;
                 }
                 else
                 {
                     g.AddColumn(F_SAVEDVALUES, Translator.Term(T_SAVEDVALUES), 125, DatabaseProperties.ValuesFormat);
-                    g.Cols.Add(F_SAVEDNOTES, Translator.Term(F_NOTES), 200).Visible = Convert.ToBoolean(ChkFields[F_NOTES]);
-                    g.Cols.Add(F_SAVEDATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = Convert.ToBoolean(ChkFields[F_ATTACHEDFILES]);
-                    g.Cols.Add(F_SAVEDCREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDBY]);
-                    g.Cols.Add(F_SAVEDCREATEDON, Translator.Term(T_CREATEDON), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDON]);
+                    g.Cols.Add(F_SAVEDNOTES, Translator.Term(F_NOTES), 200).Visible = ChkFields[F_NOTES].Checked;
+                    g.Cols.Add(F_SAVEDATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = ChkFields[F_ATTACHEDFILES].Checked;
+                    g.Cols.Add(F_SAVEDCREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = ChkFields[F_CREATEDBY].Checked;
+                    g.Cols.Add(F_SAVEDCREATEDON, Translator.Term(T_CREATEDON), 200).Visible = ChkFields[F_CREATEDON].Checked;
                     g.AddColumn(F_DIFFERENCE, Translator.Term(T_DIFFERENCE), 125, DatabaseProperties.ValuesFormat);
-                    g.Cols.Add(F_DIFFNOTES, Translator.Term(F_NOTES), 200).Visible = Convert.ToBoolean(ChkFields[F_NOTES]);
-                    g.Cols.Add(F_DIFFATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = Convert.ToBoolean(ChkFields[F_ATTACHEDFILES]);
-                    g.Cols.Add(F_DIFFCREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDBY]);
-                    g.Cols.Add(F_DIFFCREATEDON, Translator.Term(T_CREATEDON), 200).Visible = Convert.ToBoolean(ChkFields[F_CREATEDON]);
+                    g.Cols.Add(F_DIFFNOTES, Translator.Term(F_NOTES), 200).Visible = ChkFields[F_NOTES].Checked;
+                    g.Cols.Add(F_DIFFATTACHEDFILES, Translator.Term(T_ATTACHEDFILES), 150).Visible = ChkFields[F_ATTACHEDFILES].Checked;
+                    g.Cols.Add(F_DIFFCREATEDBY, Translator.Term(T_CREATEDBY), 200).Visible = ChkFields[F_CREATEDBY].Checked;
+                    g.Cols.Add(F_DIFFCREATEDON, Translator.Term(T_CREATEDON), 200).Visible = ChkFields[F_CREATEDON].Checked;
                 }
             }
         }

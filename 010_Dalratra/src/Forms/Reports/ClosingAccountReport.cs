@@ -42,6 +42,38 @@ namespace Dalratra.Forms.Reports
         private XtrSearchData ProjectSearch;
         private XtrSearchData DepartmentSearch;
         private ObdavoLabel costCenterLabel;
+        // The column, term and option keys of the report; the code does not show their values, so each holds its own name.
+        private const string F_VALUE = "F_VALUE";
+        private const string F_NOTES = "F_NOTES";
+        private const string F_ATTACHEDFILES = "F_ATTACHEDFILES";
+        private const string F_CREATEDBY = "F_CREATEDBY";
+        private const string F_CREATEDON = "F_CREATEDON";
+        private const string F_SAVEDVALUES = "F_SAVEDVALUES";
+        private const string F_SAVEDNOTES = "F_SAVEDNOTES";
+        private const string F_SAVEDATTACHEDFILES = "F_SAVEDATTACHEDFILES";
+        private const string F_SAVEDCREATEDBY = "F_SAVEDCREATEDBY";
+        private const string F_SAVEDCREATEDON = "F_SAVEDCREATEDON";
+        private const string F_DIFFERENCE = "F_DIFFERENCE";
+        private const string F_DIFFNOTES = "F_DIFFNOTES";
+        private const string F_DIFFATTACHEDFILES = "F_DIFFATTACHEDFILES";
+        private const string F_DIFFCREATEDBY = "F_DIFFCREATEDBY";
+        private const string F_DIFFCREATEDON = "F_DIFFCREATEDON";
+        private const string T_ATTACHEDFILES = "T_ATTACHEDFILES";
+        private const string T_CREATEDBY = "T_CREATEDBY";
+        private const string T_CREATEDON = "T_CREATEDON";
+        private const string T_SAVEDVALUES = "T_SAVEDVALUES";
+        private const string T_SAVEDNOTES = "T_SAVEDNOTES";
+        private const string T_DIFFERENCE = "T_DIFFERENCE";
+        private const string T_DIFFNOTES = "T_DIFFNOTES";
+        private const string OPT_SUMMARY = "OPT_SUMMARY";
+        private const string OPT_VALUEMETHOD = "OPT_VALUEMETHOD";
+        private const string NUMBER_SEPARATOR = "NUMBER_SEPARATOR";
+        // Members the other pieces read and set; declared nowhere.
+        private bool PrintZeroRows;
+        private bool ValueMethod;
+        private bool chkIncludeInventory;
+        private bool IsInventInPeriod;
+        private int ResultClosingAccountsRootLevel;
         private XtrSearchData CategorySearch;
         private XtrSearchData costCentreFilter;
         private XtrSearchData departmentFilter;

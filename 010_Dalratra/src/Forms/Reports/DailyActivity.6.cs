@@ -230,7 +230,7 @@ namespace Dalratra.Forms.Reports
 			this.RowData.Clear();
 			this.LoadActivityData();
 			// The detail footer is shown only when this option converts to false.
-			this.ReportGrid.Details.Footer.Visible = !Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(285992)]);
+			this.ReportGrid.Details.Footer.Visible = !CheckBoxes[StringTable.StringTable.GetString2(285992)].Checked;
 			this.LoadReport();
 			this.LoadDailyActivityForms();
 		}

@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Reports
                     string[] parts;
                     // Both summary and footer read the same QtyAbove choice, so the SQL condition
                     // and the printed footer line always agree in direction.
-                    if (Convert.ToBoolean(CheckBoxes["QtyAbove"]))
+                    if (CheckBoxes["QtyAbove"].Checked)
                     {
                         parts = new string[5];
                         // This is a HAVING clause, so it only works when appended after a GROUP BY
@@ -124,7 +124,7 @@ namespace Dalratra.Forms.Reports
                 var text = "";
                 if (hasSelection && quantityEntry.Value.Length > 0)
                 {
-                    if (Convert.ToBoolean(CheckBoxes["QtyAbove"]))
+                    if (CheckBoxes["QtyAbove"].Checked)
                         text = "Quantity above: " + quantityEntry.Value + " ";
                     else
                         text = "Quantity below: " + quantityEntry.Value + "";

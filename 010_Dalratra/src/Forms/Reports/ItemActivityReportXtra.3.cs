@@ -272,15 +272,15 @@ namespace Dalratra.Forms.Reports
                     {
                         // Flagged incoming rows add a price layer to PriceAverager; a RowQty of
                         // zero here would give a division by zero.
-                        PriceAverager.AddPrice(RowQty, RowAmount / RowQty);
-                        row.Cells[Strings.GetString2(385918)].Value = PriceAverager.GetAvrg();
+                        averageCost.AddPrice(RowQty, RowAmount / RowQty);
+                        row.Cells[Strings.GetString2(385918)].Value = averageCost.GetAvrg();
                     }
                 }
                 else
                 {
                     // Outgoing rows ask PriceAverager for the price of RowQty units, and the cost
                     // and margin come from that price.
-                    AveragePrice = PriceAverager.GetQty(RowQty);
+                    AveragePrice = averageCost.GetQty(RowQty);
                     row.Cells[Strings.GetString2(385918)].Value = AveragePrice;
                     row.Cells[Strings.GetString2(766894)].Value = AveragePrice * RowQty;
                     row.Cells[Strings.GetString2(766940)].Value = RowAmount - AveragePrice * RowQty;

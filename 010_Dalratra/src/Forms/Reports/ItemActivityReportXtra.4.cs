@@ -31,7 +31,7 @@ namespace Dalratra.Forms.Reports
             amountIn = 0;
             amountOut = 0;
             averageCost = new CostAvgClass();
-            RSY9H1yTrry = new TowDoubleValues(0, 0);
+            RunningStock = new TowDoubleValues(0, 0);
             // Index 0 of the period combo means all periods, so the item's default unit is used.
             // Any other index is used directly as the unit index.
             if (PeriodCombo.SelectedIndex == 0)//'All

@@ -22,7 +22,17 @@ namespace Dalratra.Forms.Reports
         private double totalQuantity;
         private double totalValue;
         private CostAvgClass averageCost = new CostAvgClass();
-        private TowDoubleValues lastValues;
+        private TowDoubleValues RunningStock;
+        // Members the other pieces read and set; declared nowhere.
+        private double RowQty;
+        private double RowAmount;
+        private double AveragePrice;
+        private double SumIn;
+        private double SumOut;
+        private double IncomeMark;
+        private double TearMark;
+        private bool InTab;
+        private bool UsePriceAverager;
         private double positiveRatio;
         private double negativeRatio;
         private double amountIn;

@@ -113,24 +113,24 @@ namespace Dalratra.Forms.Reports
         private string BuildBillsCondition()
         {
             string condition = "";
-            if (Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(131018)]))
+            if (CheckBoxes[StringTable.StringTable.GetString2(131018)].Checked)
                 condition = ReadPeriod() + StringTable.StringTable.GetString2(8414) + WithBillType + StringTable.StringTable.GetString2(130016);
 
-            if (Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(131030)]))
+            if (CheckBoxes[StringTable.StringTable.GetString2(131030)].Checked)
             {
                 if (condition.Length > 1) condition += StringTable.StringTable.GetString2(130158);
                 condition += ReadPeriod() + StringTable.StringTable.GetString2(8414) + WithBillType +
                                StringTable.StringTable.GetString2(1169596);
             }
 
-            if (Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(131050)]))
+            if (CheckBoxes[StringTable.StringTable.GetString2(131050)].Checked)
             {
                 if (condition.Length > 1) condition += StringTable.StringTable.GetString2(130158);
                 condition += ReadPeriod() + StringTable.StringTable.GetString2(8414) + WithBillType +
                                StringTable.StringTable.GetString2(1169604);
             }
 
-            if (Convert.ToBoolean(CheckBoxes[StringTable.StringTable.GetString2(131070)]))
+            if (CheckBoxes[StringTable.StringTable.GetString2(131070)].Checked)
             {
                 if (condition.Length > 1) condition += StringTable.StringTable.GetString2(130158);
                 condition += ReadPeriod() + StringTable.StringTable.GetString2(8414) + WithBillType +

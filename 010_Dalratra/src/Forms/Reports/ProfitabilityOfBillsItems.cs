@@ -220,7 +220,7 @@ namespace Dalratra.Forms.Reports
             // The report column is chosen from the BillTypes checkbox. It is set before LoadData
             // and BuildReport because both run with it. A null value converts to false, which
             // selects ProfitabilityByItemReport.
-            ColumnName = Convert.ToBoolean(CheckBoxes["BillTypes"]) ? "UnnormalPriceReport" : "ProfitabilityByItemReport";
+            ColumnName = CheckBoxes["BillTypes"].Checked ? "UnnormalPriceReport" : "ProfitabilityByItemReport";
             LoadData();
             BuildReport();
         }
