@@ -199,7 +199,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.chkIsTaxpayer.Text = "IsTaxpayer";
             this.chkIsTaxpayer.Value = 1;
             this.chkIsTaxpayer.Word = "IsTaxpayer";
-            this.chkIsTaxpayer.CheckedChanged += new System.EventHandler(this.chkIsTaxpayer_CheckedChanged);
+            this.chkIsTaxpayer.CheckedChanged += new System.EventHandler(this.UpdateOptionalGridNeeded);
             // 
             // srhReceiver
             // 
@@ -430,7 +430,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.numExchangeRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.numExchangeRate.Value = "Currency";
             this.numExchangeRate.Word = "exchange_rate";
-            this.numExchangeRate.ValueChanged += new System.EventHandler(this.numExchangeRate_ValueChanged);
+            this.numExchangeRate.ValueChanged += new System.EventHandler(this.OnNoAction);
             // 
             // txtNote
             // 
@@ -1038,15 +1038,15 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Name = "Receipt";
             this.Text = "Attendance";
             this.Word = "Attendance";
-            this.DataInsert += new System.EventHandler(this.Receipt_DataInsert);
-            this.DataLoaded += new System.EventHandler(this.Receipt_DataLoaded);
-            this.DataInsertSuccessfuly += new System.EventHandler(this.Receipt_DataInsertSuccessfuly);
-            this.DataDeleting += new System.EventHandler(this.Receipt_DataDeleting);
-            this.DataDeleted += new System.EventHandler(this.Receipt_DataDeleted);
-            this.DataUpdatedSuccessfuly += new System.EventHandler(this.Receipt_DataUpdatedSuccessfuly);
-            this.DataRecordNew += new System.ComponentModel.CancelEventHandler(this.Receipt_DataRecordNew);
-            this.FormLoaded += new System.EventHandler(this.Receipt_FormLoaded);
-            this.DataUpdate += new System.EventHandler(this.Receipt_DataUpdate);
+            this.DataInsert += new System.EventHandler(this.OnNoAction);
+            this.RecordShown += new System.EventHandler(this.OnNoAction);
+            this.DataInsertSuccessfuly += new System.EventHandler(this.OpenGuideWithNumber);
+            this.DataDelete += new System.EventHandler(this.OnNoAction);
+            this.DataDeleted += new System.EventHandler(this.ShowGuide);
+            this.DataUpdatedSuccessfuly += new System.EventHandler(this.OpenGuideWithNumberAgain);
+            this.DataRecordNew += new System.ComponentModel.CancelEventHandler(this.SetDefaultReceiver);
+            this.FormLoaded += new System.EventHandler(this.ConfigurePrintButton);
+            this.DataUpdate += new System.EventHandler(this.OnNoAction);
             this.Controls.SetChildIndex(this.obdavoPanel1, 0);
             this.obdavoPanel1.ResumeLayout(false);
             this.obdavoPanel1.PerformLayout();

@@ -16,13 +16,13 @@ namespace Dalratra.Forms.DataEntry.Service
         public Receipt()
         {
             InitializeComponent();
-            titleTextData.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-            contentTextData.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-            mainSearch.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-            lineItemsGrid.Size = new System.Drawing.Size(633, 137);
-            sourceGrid.Size = new System.Drawing.Size(633, 137);
+            txtReceiptType.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            txtAccountantReceived.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            srhReceiver.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            grdItems.Size = new System.Drawing.Size(633, 137);
+            grdDetails.Size = new System.Drawing.Size(633, 137);
             // A change to the day count recomputes the due date.
-            quantityData.ValueChanged += OnNumberValueChanged;
+            numRated.ValueChanged += OnNumberValueChanged;
             // The button stays hidden until ConfigurePrintButton lays it out as the print button.
             addButton.Visible = false;
 		}
@@ -32,56 +32,56 @@ namespace Dalratra.Forms.DataEntry.Service
 
         private System.ComponentModel.IContainer components = null;
         private ObdavoNavigationBar navigationBar;
-        private Separator topSeparator;
-        private ObdavoToggleButton firstToggle;
-        private ObdavoGroupBox firstGroupBox;
-        private EnterTextData contentTextData;
-        private Separator secondSeparator;
-        private ObdavoToggleButton secondToggle;
-        private ObdavoGroupBox secondGroupBox;
-        private Separator thirdSeparator;
-        private ObdavoToggleButton thirdToggle;
-        private ObdavoGroupBox thirdGroupBox;
-        private Separator fourthSeparator;
-        private EnterDateData dateData;
-        private EnterTextData referenceTextData;
-        private EnterTextData titleTextData;
-        private EnterNumberData quantityData;
-        private EnterDataGrid lineItemsGrid;
-        private iGCellStyle itemCellStyle;
-        private iGColHdrStyle itemHeaderStyle;
-        private iGCellStyle altCellStyle;
-        private EnterDataGrid sourceGrid;
-        private iGCellStyle sourceCellStyle;
-        private iGColHdrStyle sourceHeaderStyle;
-        private iGCellStyle sourceAltStyle;
-        private ObdavoLabel firstLabel;
-        private ObdavoLabel secondLabel;
-        private EnterTextData remarkTextData;
-        private ObdavoDateTimePicker dueDatePicker;
-        private EnterNumberData amountData;
-        private ObdavoLabel totalLabel;
-        private EnterDataGrid itemGrid;
-        private NumberView firstCalc;
-        private ObdavoLabel thirdLabel;
-        private EnterTextData codeTextData;
-        private EnterNumberData amountInput;
+        private Separator separator1;
+        private ObdavoToggleButton receiptToggleButton;
+        private ObdavoGroupBox receiptGroupBox;
+        private EnterTextData txtAccountantReceived;
+        private Separator separator2;
+        private ObdavoToggleButton designToggleButton;
+        private ObdavoGroupBox designGroupBox;
+        private Separator separator3;
+        private ObdavoToggleButton optionalToggleButton;
+        private ObdavoGroupBox optionalGroupBox;
+        private Separator separator4;
+        private EnterDateData dateReceived;
+        private EnterTextData txtReceivedBy;
+        private EnterTextData txtReceiptType;
+        private EnterNumberData numRated;
+        private EnterDataGrid grdItems;
+        private iGCellStyle grdItemsCellStyle;
+        private iGColHdrStyle grdItemsColHdrStyle;
+        private iGCellStyle grdItemsRowTextColCellStyle;
+        private EnterDataGrid grdDetails;
+        private iGCellStyle gridCellStyle;
+        private iGColHdrStyle gridColHdrStyle;
+        private iGCellStyle gridRowTextColCellStyle;
+        private ObdavoLabel lblItems;
+        private ObdavoLabel lblDetails;
+        private EnterTextData txtNote;
+        private ObdavoDateTimePicker dtpDate;
+        private EnterNumberData numExchangeRate;
+        private ObdavoLabel lblJournalTotal;
+        private EnterDataGrid grdJournalDetails;
+        private NumberView nvJournalTotal;
+        private ObdavoLabel lblJournalDetails;
+        private EnterTextData txtNote2;
+        private EnterNumberData numTaxValue;
         private ObdavoSplitContainer splitContainer;
-        private EnterDataGrid searchGrid;
-        private ObdavoPanel leftPanel;
-        private ObdavoPanel rightPanel;
-        private NumberView secondCalc;
-        private ObdavoLabel fourthLabel;
-        private ObdavoLabel fifthLabel;
-        private EnterBySearch mainSearch;
-        private EnterCheckBoxData checkOne;
-        private EnterCheckBoxData checkTwo;
-        private EnterBySearch defaultSearch;
-        private EnterNumberData numberInput;
-        private EnterBySearch itemsSearch;
+        private EnterDataGrid grdJournalItems;
+        private ObdavoPanel pnlJournalTotal;
+        private ObdavoPanel pnlItemsTotal;
+        private NumberView nvItemsCount;
+        private ObdavoLabel lblItemsCount;
+        private ObdavoLabel lblJournalItems;
+        private EnterBySearch srhReceiver;
+        private EnterCheckBoxData chkAttachRecords;
+        private EnterCheckBoxData chkShowSecondCurrency;
+        private EnterBySearch srhForms;
+        private EnterNumberData numReceiptNumber;
+        private EnterBySearch srhStore;
         public EnterBySearch SrhAccount;
-        private EnterCheckBoxData activeCheck;
-        private EnterDateData dateInput;
+        private EnterCheckBoxData chkIsTaxpayer;
+        private EnterDateData dateTransaction;
 
         #endregion
 
@@ -92,31 +92,31 @@ namespace Dalratra.Forms.DataEntry.Service
             // Copying happens only while the item grid holds at most one row, so rows already
             // entered are never overwritten. The item grid's row count is then set to match the
             // source grid.
-            if (itemGrid.Rows.Count > 1) return;
-            itemGrid.Rows.Count = sourceGrid.Rows.Count;
+            if (grdJournalDetails.Rows.Count > 1) return;
+            grdJournalDetails.Rows.Count = grdDetails.Rows.Count;
             EnterDataGrid.ColInfo info;
-            for (int j = 0; j < sourceGrid.Rows.Count; j++)
+            for (int j = 0; j < grdDetails.Rows.Count; j++)
             {
                 // Column 0 is never copied. The copy goes by column position, so the column order
                 // set up in ConfigureGrids decides which item grid column receives each source
                 // column. The grid indexer takes [column, row], while Cells takes [row, column].
-                for (int i = 1; i < sourceGrid.Cols.Count; i++)
+                for (int i = 1; i < grdDetails.Cols.Count; i++)
                 {
                     // Every source column's Tag must hold a ColInfo, or this cast throws.
-                    info = (EnterDataGrid.ColInfo)sourceGrid.Cols[i].Tag;
+                    info = (EnterDataGrid.ColInfo)grdDetails.Cols[i].Tag;
                     EnterDataGrid.ColType t = info.ColType;
                     switch (t)
                     {
                         case EnterDataGrid.ColType.CheckBoxes:
-                            iGCell CheckGrid = itemGrid.Cells[j, i];
+                            iGCell CheckGrid = grdJournalDetails.Cells[j, i];
                             // A check box value goes through a byte and is stored as text, so true
                             // becomes "1". A null becomes "0". Values that are not numeric, or
                             // fall outside 0 to 255, throw here.
-                            byte CheckValue = Convert.ToByte(sourceGrid[i, j]);
+                            byte CheckValue = Convert.ToByte(grdDetails[i, j]);
                             CheckGrid.Value = CheckValue.ToString();
                             break;
                         default:
-                            itemGrid[i, j] = sourceGrid[i, j];
+                            grdJournalDetails[i, j] = grdDetails[i, j];
                             break;
                     }
                 }
@@ -128,32 +128,32 @@ namespace Dalratra.Forms.DataEntry.Service
             // The due date is the receipt date plus the day count. For example, a date of the 1st
             // with a count of 30 gives the 31st. The receipt date must hold a value, or reading it
             // throws.
-            dueDatePicker.Value = dateData.Value.Value.AddDays(quantityData.Number);
+            dtpDate.Value = dateReceived.Value.Value.AddDays(numRated.Number);
         }
 
         void ConfigureGrids()
         {
             // The due date starts at today with the time part removed.
-            dueDatePicker.Value = DateTime.Now.Date;
-            sourceGrid.AddText(StringTable.StringTable.GetString2(217344), true);
-            sourceGrid.AddCheckBox(StringTable.StringTable.GetString2(450318), Translator.Term(StringTable.StringTable.GetString2(450354)));
-            sourceGrid.AddText(StringTable.StringTable.GetString2(12624));
-            lineItemsGrid.AddAutoComlated(StringTable.StringTable.GetString2(150378), Translator.Term(StringTable.StringTable.GetString2(150378)), 150, true, StringTable.StringTable.GetString2(450392));            
-            lineItemsGrid.AddAutoComlated(StringTable.StringTable.GetString2(6924), Translator.Term(StringTable.StringTable.GetString2(6924)), 150, false, StringTable.StringTable.GetString2(450494));
-            lineItemsGrid.AddText(StringTable.StringTable.GetString2(12624));
-            lineItemsGrid.AddText(StringTable.StringTable.GetString2(450572), Translator.Term(StringTable.StringTable.GetString2(217314)), 150, false);
-            itemGrid.AddText(StringTable.StringTable.GetString2(217344), true);
-            itemGrid.AddSearchColumn(StringTable.StringTable.GetString2(450600), Translator.Term(StringTable.StringTable.GetString2(450632)), StringTable.StringTable.GetString2(450666), StringTable.StringTable.GetString2(145942), StringTable.StringTable.GetString2(145942), false, StringTable.StringTable.GetString2(6330), null, 150, SearchControlType.None);
-            itemGrid.AddText(StringTable.StringTable.GetString2(450696), Translator.Term(StringTable.StringTable.GetString2(450734)), 150, false);
-            itemGrid.AddNumber(StringTable.StringTable.GetString2(450774), DatabaseProperties.ValuesFormat, "", "");
-            itemGrid.AddCheckBox(StringTable.StringTable.GetString2(450318), Translator.Term(StringTable.StringTable.GetString2(450354)));
-            itemGrid.AddText(StringTable.StringTable.GetString2(12624));
-            searchGrid.AddSearchColumn(StringTable.StringTable.GetString2(230320), Translator.Term(StringTable.StringTable.GetString2(450786)), StringTable.StringTable.GetString2(174516), StringTable.StringTable.GetString2(450810), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), null, 150, SearchControlType.Items);
-            searchGrid.AddNumber(StringTable.StringTable.GetString2(22354), StringTable.StringTable.GetString2(450774), DatabaseProperties.ValuesFormat, "", "");
-            searchGrid.AddNumber(StringTable.StringTable.GetString2(22378), StringTable.StringTable.GetString2(22378), DatabaseProperties.QuantityFormat, "", "");
-            searchGrid.AddText(StringTable.StringTable.GetString2(13206));
-            AddCalc(firstCalc);
-            AddCalc(secondCalc);
+            dtpDate.Value = DateTime.Now.Date;
+            grdDetails.AddText(StringTable.StringTable.GetString2(217344), true);
+            grdDetails.AddCheckBox(StringTable.StringTable.GetString2(450318), Translator.Term(StringTable.StringTable.GetString2(450354)));
+            grdDetails.AddText(StringTable.StringTable.GetString2(12624));
+            grdItems.AddAutoComlated(StringTable.StringTable.GetString2(150378), Translator.Term(StringTable.StringTable.GetString2(150378)), 150, true, StringTable.StringTable.GetString2(450392));            
+            grdItems.AddAutoComlated(StringTable.StringTable.GetString2(6924), Translator.Term(StringTable.StringTable.GetString2(6924)), 150, false, StringTable.StringTable.GetString2(450494));
+            grdItems.AddText(StringTable.StringTable.GetString2(12624));
+            grdItems.AddText(StringTable.StringTable.GetString2(450572), Translator.Term(StringTable.StringTable.GetString2(217314)), 150, false);
+            grdJournalDetails.AddText(StringTable.StringTable.GetString2(217344), true);
+            grdJournalDetails.AddSearchColumn(StringTable.StringTable.GetString2(450600), Translator.Term(StringTable.StringTable.GetString2(450632)), StringTable.StringTable.GetString2(450666), StringTable.StringTable.GetString2(145942), StringTable.StringTable.GetString2(145942), false, StringTable.StringTable.GetString2(6330), null, 150, SearchControlType.None);
+            grdJournalDetails.AddText(StringTable.StringTable.GetString2(450696), Translator.Term(StringTable.StringTable.GetString2(450734)), 150, false);
+            grdJournalDetails.AddNumber(StringTable.StringTable.GetString2(450774), DatabaseProperties.ValuesFormat, "", "");
+            grdJournalDetails.AddCheckBox(StringTable.StringTable.GetString2(450318), Translator.Term(StringTable.StringTable.GetString2(450354)));
+            grdJournalDetails.AddText(StringTable.StringTable.GetString2(12624));
+            grdJournalItems.AddSearchColumn(StringTable.StringTable.GetString2(230320), Translator.Term(StringTable.StringTable.GetString2(450786)), StringTable.StringTable.GetString2(174516), StringTable.StringTable.GetString2(450810), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), null, 150, SearchControlType.Items);
+            grdJournalItems.AddNumber(StringTable.StringTable.GetString2(22354), StringTable.StringTable.GetString2(450774), DatabaseProperties.ValuesFormat, "", "");
+            grdJournalItems.AddNumber(StringTable.StringTable.GetString2(22378), StringTable.StringTable.GetString2(22378), DatabaseProperties.QuantityFormat, "", "");
+            grdJournalItems.AddText(StringTable.StringTable.GetString2(13206));
+            AddCalc(nvJournalTotal);
+            AddCalc(nvItemsCount);
         }
 
         void OnNoAction(object c, EventArgs e)
@@ -164,16 +164,16 @@ namespace Dalratra.Forms.DataEntry.Service
         {
             // This uses the same rule as OnNumberValueChanged, so changing either the date or the
             // day count gives the same due date.
-            dueDatePicker.Value = dateData.Value.Value.AddDays(quantityData.Number);
+            dtpDate.Value = dateReceived.Value.Value.AddDays(numRated.Number);
         }
 
         void ApplyDefaultValues(object c, EventArgs e)
         {
-            itemsSearch.Value = Dalratra.Classes.Jobs.Maintenance.Properties.DefaultItemsStore;
+            srhStore.Value = Dalratra.Classes.Jobs.Maintenance.Properties.DefaultItemsStore;
             SrhAccount.Value = Dalratra.Classes.Jobs.Maintenance.Properties.CashAccount;
-            defaultSearch.Value = StringTable.StringTable.GetString2(450870);
+            srhForms.Value = StringTable.StringTable.GetString2(450870);
             IsChanging = false;
-            activeCheck.Checked = true;
+            chkIsTaxpayer.Checked = true;
         }
 
         void ConfigurePrintButton(object c, EventArgs e)
@@ -189,7 +189,7 @@ namespace Dalratra.Forms.DataEntry.Service
             addButton.BackgroundImage = Dalratra.Properties.Resources.BTPrint;
             addButton.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;            
             addButton.Anchor = AnchorStyles.Left | AnchorStyles.Top;
-            lineItemsGrid.Height = 137;
+            grdItems.Height = 137;
         }
 
         void OnSourceChanged(object c, EventArgs e)
@@ -206,12 +206,12 @@ namespace Dalratra.Forms.DataEntry.Service
         {
             // The guide title joins the form text, a translated term and the entered number, with
             // the same separator between each part.
-            SaveReceipt(CurrentGuide, String.Concat(new String[] { Text, StringTable.StringTable.GetString2(8186), Translator.Term(StringTable.StringTable.GetString2(150778)), StringTable.StringTable.GetString2(8186), numberInput.Text }));
+            SaveReceipt(CurrentGuide, String.Concat(new String[] { Text, StringTable.StringTable.GetString2(8186), Translator.Term(StringTable.StringTable.GetString2(150778)), StringTable.StringTable.GetString2(8186), numReceiptNumber.Text }));
         }
 
         void OpenGuideWithNumberAgain(object c, EventArgs e)
         {
-            SaveReceipt(CurrentGuide, String.Concat(new String[] { Text, StringTable.StringTable.GetString2(8186), Translator.Term(StringTable.StringTable.GetString2(150778)), StringTable.StringTable.GetString2(8186), numberInput.Text }));
+            SaveReceipt(CurrentGuide, String.Concat(new String[] { Text, StringTable.StringTable.GetString2(8186), Translator.Term(StringTable.StringTable.GetString2(150778)), StringTable.StringTable.GetString2(8186), numReceiptNumber.Text }));
         }
 
         void CheckBill(string c, string e)

@@ -21,17 +21,17 @@ namespace Dalratra.Forms.DataEntry.Service
 				currency = DatabaseProperties.DefaultCurrency;
 			}
 
-            double sysDateD = dateInput.DateValue;
+            double sysDateD = dateTransaction.DateValue;
 
             if (sysDateD <= 0)
-				sysDateD = dateData.DateValue;
+				sysDateD = dateReceived.DateValue;
 
             double rate = DatabaseValues.CurrencyRate(currency);
             string ProfitAccount = Properties.FeesAccount;
-            double DirectCost = itemGrid.Total(StringTable.StringTable.GetString2(450774));
+            double DirectCost = grdJournalDetails.Total(StringTable.StringTable.GetString2(450774));
             string ProfitAccount2 = Properties.ProfitAccount;
 
-            if (ProductCategories.Compare(ProfitAccount, ProductCategories.Produce) > 5 && (DirectCost > 0 || amountInput.Number > 0 && WorkbookHolder.MoveNext(checkOne, WorkbookHolder.Delta)))
+            if (ProductCategories.Compare(ProfitAccount, ProductCategories.Produce) > 5 && (DirectCost > 0 || numTaxValue.Number > 0 && WorkbookHolder.MoveNext(chkAttachRecords, WorkbookHolder.Delta)))
 			{
                 Functions.ExcuteThis(string.Concat(StringTable.StringTable.GetString2(451030), nowDateTimeValue,
 																	StringTable.StringTable.GetString2(451264), ProductCategories.Compare(MySec, ProductCategories.Pharmacy) + 1,
@@ -39,12 +39,12 @@ namespace Dalratra.Forms.DataEntry.Service
 																	StringTable.StringTable.GetString2(5020), currency, StringTable.StringTable.GetString2(3056), Receipt,
 																	StringTable.StringTable.GetString2(4984), rate, StringTable.StringTable.GetString2(5020), Date,
 																	StringTable.StringTable.GetString2(2094)));
-				for (int i = 0; i < itemGrid.Rows.Count; i++)
+				for (int i = 0; i < grdJournalDetails.Rows.Count; i++)
 				{
-					if (!itemGrid.IsNewRow(i))
+					if (!grdJournalDetails.IsNewRow(i))
 					{
-                        string agentCode = Functions.CString(itemGrid[StringTable.StringTable.GetString2(450600), i]);
-                        double directCost = EnCoding.Val(itemGrid[StringTable.StringTable.GetString2(450774), i]);
+                        string agentCode = Functions.CString(grdJournalDetails[StringTable.StringTable.GetString2(450600), i]);
+                        double directCost = EnCoding.Val(grdJournalDetails[StringTable.StringTable.GetString2(450774), i]);
 
                         if (directCost > 0)
 						{
@@ -81,28 +81,28 @@ namespace Dalratra.Forms.DataEntry.Service
                                                             DirectCost * rate, StringTable.StringTable.GetString2(5020),
                                                             Date, StringTable.StringTable.GetString2(1378)), true);
 				}
-				if (amountInput.Number > 0 && ProductCategories.Compare(SrhAccount.Value, ProductCategories.Produce) > 5 && ProductCategories.Compare(Properties.ProfitAccount, ProductCategories.Produce) > 5 && WorkbookHolder.MoveNext(checkOne, WorkbookHolder.Delta))
+				if (numTaxValue.Number > 0 && ProductCategories.Compare(SrhAccount.Value, ProductCategories.Produce) > 5 && ProductCategories.Compare(Properties.ProfitAccount, ProductCategories.Produce) > 5 && WorkbookHolder.MoveNext(chkAttachRecords, WorkbookHolder.Delta))
 				{
                     Functions.InsertValues(12, StringTable.StringTable.GetString2(451298), string.Concat(StringTable.StringTable.GetString2(1378),
                                                             nowDateTimeValue, StringTable.StringTable.GetString2(3056),
                                                             Properties.ProfitAccount, StringTable.StringTable.GetString2(3056),
                                                             currency, StringTable.StringTable.GetString2(4984),
-                                                            amountInput.Number * rate, StringTable.StringTable.GetString2(5004),
-                                                            amountInput.Number, StringTable.StringTable.GetString2(5020),
+                                                            numTaxValue.Number * rate, StringTable.StringTable.GetString2(5004),
+                                                            numTaxValue.Number, StringTable.StringTable.GetString2(5020),
                                                             SrhAccount.Value, StringTable.StringTable.GetString2(3056), Date, StringTable.StringTable.GetString2(1378)), true);
                     Functions.InsertValues(12, StringTable.StringTable.GetString2(451594), string.Concat(StringTable.StringTable.GetString2(1378),
                                                             nowDateTimeValue, StringTable.StringTable.GetString2(3056),
                                                             SrhAccount.Value, StringTable.StringTable.GetString2(3056),
                                                             currency, StringTable.StringTable.GetString2(4984),
-                                                            amountInput.Number * rate, StringTable.StringTable.GetString2(5004),
-                                                            amountInput.Number, StringTable.StringTable.GetString2(5020),
+                                                            numTaxValue.Number * rate, StringTable.StringTable.GetString2(5004),
+                                                            numTaxValue.Number, StringTable.StringTable.GetString2(5020),
                                                             Properties.ProfitAccount, StringTable.StringTable.GetString2(3056), Date, StringTable.StringTable.GetString2(1378)), true);
 				}
 			}
 		}
 		private void SaveReceipt(string Receipt, string ReferenceDate)
 		{
-			DeleteForSave(Receipt,ReferenceDate);
+			CheckBill(Receipt,ReferenceDate);
 			ExecuteAndDispatch(Receipt, ReferenceDate);
 		}
 		private void ShowGuide(object sender, EventArgs e)
@@ -111,11 +111,11 @@ namespace Dalratra.Forms.DataEntry.Service
 		}
 		private void UpdateOptionalGridNeeded(object sender, EventArgs e)
 		{
-            lineItemsGrid.IsNeeded = WorkbookHolder.MoveNext(activeCheck, WorkbookHolder.Delta);
+            grdItems.IsNeeded = WorkbookHolder.MoveNext(chkIsTaxpayer, WorkbookHolder.Delta);
 		}
 		private void SetDefaultReceiver(object sender, CancelEventArgs e)
 		{
-			mainSearch.Value = Properties.DefaultReceiver;
+			srhReceiver.Value = Properties.DefaultReceiver;
 		}
         protected override void Dispose(bool disposing)
         {
