@@ -8,7 +8,6 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.DataEntry.Accounting;
 using Dalratra.Forms.InheritsDalratra;
-using static Dalratra.Classes.Str;
 using Dalratra.Controls.EnterDataXtra;
 
 #endregion

@@ -1069,7 +1069,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // Reads the owner card of the gym through an EmployeePrivilage query. A value that
             // converts to 0 means no owner is defined for this user's gym.
             string gymCard = Functions.GetString("cardof_gyms", DataAccessingType.EmployeePrivilage);
-            if (Functions.ToInteger(gymCard) == 0)
+            if (Functions.CInt(gymCard) == 0)
             {
                 Functions.MsgBox("Владелец не определен!");
                 // Setting CancelOpenForm keeps the card from opening. The user has already seen

@@ -657,7 +657,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			// Only an empty, zero or negative account value gets replaced, so an account the user
 			// already chose is kept. The new account is built from the first name under the main
 			// account of the group in KeysToSave["GroupID"].
-			if(!(Functions.StrVal(trkRecord.Value) > 0))
+			if(!(Functions.CNumber(trkRecord.Value) > 0))
 				trkRecord.Value = DatabaseValues.BuidAccount(txtFirstName.Text,DatabaseValues.GroupMainAccount(KeysToSave["GroupID"]));
 		}
 		

@@ -4,7 +4,6 @@ using Dalratra.Classes;
 using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.Forms;
-using Table = Xtra.Locale.LanguageTables.ChangingMessage;
 using System.Drawing;
 using FastReport;
 using System.Windows.Forms;

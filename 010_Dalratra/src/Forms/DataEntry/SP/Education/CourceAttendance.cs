@@ -6,7 +6,6 @@ using System.Data;
 using System.ComponentModel;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
-using ElegantUi.General;
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
     public class CourceAttendance : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra

@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(341, 344);
-            this.DataMember = StringTable.StringTable.GetString2(1419956);
+            this.GuideField = StringTable.StringTable.GetString2(1419956);
             this.SaveInTable = StringTable.StringTable.GetString2(249468);
             this.Text = StringTable.StringTable.GetString2(1567576);
             this.Word = StringTable.StringTable.GetString2(1567576);

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using R4ND_VS2005.DatabeseDriver;
 using Dalratra;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataXtra;
