@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Dalratra.Forms.InheritsDalratra;
 using System.Data;
-using Classes;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterData;

@@ -28,7 +28,7 @@ namespace Dalratra.Forms.DataEntry
     public class EntryBond : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         /// <summary>
-        /// Entry profile row for Idx, read in PrepareData. PrepareGrid and OnFormLoaded read from
+        /// Entry profile row for Name, read in PrepareData. PrepareGrid and OnFormLoaded read from
         /// it.
         /// </summary>
         private TBReader MyPValues;
@@ -108,7 +108,7 @@ namespace Dalratra.Forms.DataEntry
         }
         private void OnFormLoaded(object c, EventArgs e)
         {
-            this.Text = DatabaseValues.EntryName(Idx);
+            this.Text = DatabaseValues.EntryName(Name);
             ControlsLibraries.AddAccountCurrencyGridLoc(this, EntryGrid, "AccountCode", "CurrencyCode", "Rate", SrhCurrency, DataDateControl);
             DataEntryMethods.PrepareFormWithGroupRules(this, SrhCostCenter, SrhProject, SrhBranch, null);
             DataEntryMethods.DataRecordDateAdjustment(this, EntryGrid, "RecalcDate");
@@ -185,7 +185,7 @@ namespace Dalratra.Forms.DataEntry
                         {
                             if (SrhCurrency.Value.Length < 5)
                             {
-                                SrhCurrency.Value = DatabaseValues.BillDefaultCurrency(Idx);
+                                SrhCurrency.Value = DatabaseValues.BillDefaultCurrency(Name);
                             }
                             EntryGrid["CurrencyCode", row] = SrhCurrency.Value;
                             rate = NumRate.Value;
@@ -256,10 +256,10 @@ namespace Dalratra.Forms.DataEntry
 
             // When the profile has granted programs, the account search gets that filter.
             // Otherwise any normal account can be chosen.
-            if (Functions.GetNumber("GrantedPrograms" + SqlText(Idx) + "'", DataAccessingType.OnlyValue) > 0d)
+            if (Functions.GetNumber("GrantedPrograms" + SqlText(Name) + "'", DataAccessingType.OnlyValue) > 0d)
                 EntryGrid.AddSearchColumn("AccountCode", "Limitation", true, ICardType.NormalAccounts,
                 200, "", null, "", "SecCurrencyCode",
-                "GrantedPrograms" + SqlText(Idx) + "'");
+                "GrantedPrograms" + SqlText(Name) + "'");
             else EntryGrid.AddSearchColumn("AccountCode", "Limitation", true, ICardType.NormalAccounts);
 
             EntryGrid.AddTextColumn("Description");
@@ -343,7 +343,7 @@ namespace Dalratra.Forms.DataEntry
             }
 
             colString = (XtrColInformations)EntryGrid.Cols["Rate"].Tag;
-            ControlsLibraries.AddGridCustomValueBuilder(Idx, EntryGrid);
+            ControlsLibraries.AddGridCustomValueBuilder(Name, EntryGrid);
             // MgrG is built only after every column exists. mB, created in PrepareData, is handed
             // this locker so both work on the same totals.
             MgrG = new EntryGridLocker(this, EntryGrid, "IsAccount", "DebitHappenFC", "IsDebet", "IsCredit", "", "",
@@ -399,7 +399,7 @@ namespace Dalratra.Forms.DataEntry
         {
             // Only the first row read is used for all profile values.
             MyPValues = Functions.GetTBReader("SELECT * FROM EntryProfiles WHERE EntryProfileCode = '"
-                + SqlText(Idx) + "'", DataAccessingType.OnlyValue);
+                + SqlText(Name) + "'", DataAccessingType.OnlyValue);
             MyPValues.Read();
             SrhCurrency.DefaultValue = Functions.CString(MyPValues["DefaultCurrency"]);
             SrhCostCenter.DefaultValue = Functions.CString(MyPValues["DefaultCostCenter"]);

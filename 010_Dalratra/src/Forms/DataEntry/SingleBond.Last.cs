@@ -30,7 +30,7 @@ namespace  Dalratra.Forms.DataEntry
             {
                 if (printLaw.Length < 1)
                 {
-                    printLaw = Functions.GetString("LawWithXtraPrints" + IdEntry + "", DataAccessingType.Local);
+                    printLaw = Functions.GetString("LawWithXtraPrints" + Name + "", DataAccessingType.Local);
                 }
 
                 return printLaw;
@@ -135,21 +135,21 @@ namespace  Dalratra.Forms.DataEntry
         /// </summary>
         private void OnFormLoaded(object c, EventArgs e)
         {
-            SrhCurrency.DefaultValue = DatabaseValues.BondDefaultCurrency(IdEntry);
+            SrhCurrency.DefaultValue = DatabaseValues.BondDefaultCurrency(Name);
             new AddNmbLocRate(NmbValue, NmbRateValue, NmbCurrencyRate, this);
             new AddNmbLocRate(NmbTrnct, NmbTrnctRate, NmbCurrencyRate, this);
             projectLocker = new ProjectLocker(xtrSearchData1, SrhAccount, this);
             // دائن أم مدين 
-            isPayment = DatabaseValues.SingleBondIsPayment(IdEntry);
+            isPayment = DatabaseValues.SingleBondIsPayment(Name);
             // The payment or receipt direction decides which saved fields the amount and rate
             // amount go to.
             NmbValue.SaveInField = isPayment ? "dAEDgFTSYpN" : "EpQDglfOhXA";
             NmbRateValue.SaveInField = isPayment ? "GebDghuoIGE" : "asqDgLB4unK";
-            SrhContraAccount.DefaultValue = DatabaseValues.BondDefaultAccount(IdEntry);
+            SrhContraAccount.DefaultValue = DatabaseValues.BondDefaultAccount(Name);
             SrhContraCostCenter.DefaultValue = Functions.CString(designReader["TypeDesignMRKID"]);
             SrhContraProject.DefaultValue = Functions.CString(designReader["TypeDesignPRID"], 1);
             SrhContraBranch.DefaultValue = Functions.CString(designReader["TypeDesignLID"], 1);
-            Text = DatabaseValues.EntryName(IdEntry);
+            Text = DatabaseValues.EntryName(Name);
             // The fields of the side not in use are saved as 0 in the related rows.
             if (isPayment)
             {
@@ -190,7 +190,7 @@ namespace  Dalratra.Forms.DataEntry
         {
             // Only the first row of this entry's design is read; every later lookup in this form
             // uses it.
-            designReader = Functions.GetTBReader("DesignCas" + IdEntry + "", DataAccessingType.Local);
+            designReader = Functions.GetTBReader("DesignCas" + Name + "", DataAccessingType.Local);
             designReader.Read();
             SrhCostCenter.DefaultValue = Functions.CString(designReader["TypeDesignMRKID"]);
             printAfterInsert = designReader.GetBoolean("TypeDesignQPF1");
@@ -198,10 +198,10 @@ namespace  Dalratra.Forms.DataEntry
             ControlsLibraries.PrepareXtrPostedToggleButton(TglPosted, !(bool)designReader["TypeDesignPost"], this, CmbPostState);
             new RelatedBillButtonLocker(this, BtnRelatedBill, SrhCurrency, NmbCurrencyRate, NmbValue, SrhAccount);
             // A positive setting limits the account search to cash accounts for this entry.
-            if (Functions.GetNumber("CashHisaabsLocked" + IdEntry + "", DataAccessingType.Local) > 0d)
+            if (Functions.GetNumber("CashHisaabsLocked" + Name + "", DataAccessingType.Local) > 0d)
             {
                 SrhAccount.CustomSearchSource = "SPGetCashAcounts";
-                SrhAccount.SearchCondition = "،" + IdEntry + "";
+                SrhAccount.SearchCondition = "،" + Name + "";
             }
 
             ImgPicture.FileType = designReader.GetInt("MethodFile");

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using FastReport;
-using Classes;
 using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Tools

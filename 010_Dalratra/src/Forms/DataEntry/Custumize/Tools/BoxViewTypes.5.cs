@@ -236,7 +236,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			this.DetailsGrid.UseProgramStyle = true;
 			this.DetailsGrid.WindowKey = "";
 			this.DetailsGrid.Word = "";
-			DeltaTwoStateHolder.Invoke(this.DetailsGrid, new System.EventHandler(this.HandleDetailsGrid), DeltaTwoStateHolder.Instance06);
+			DeltaTwoStateHolder.Invoke(this.DetailsGrid, new System.EventHandler(this.OnEntryGridHelp), DeltaTwoStateHolder.Instance06);
 			// 
 			// XlblConstsTablesSystem
 			// 
@@ -386,7 +386,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			GammaFourStateHolder.Invoke(this.XbtFunEngFunctions, 80, GammaFourStateHolder.Instance05);
 			CommandHolder.Invoke(this.XbtFunEngFunctions, StringTable.StringTable.GetString2(188664), CommandHolder.Epsilon);
 			this.XbtFunEngFunctions.Word = StringTable.StringTable.GetString2(188664);
-			SlotHolderAM.Invoke(this.XbtFunEngFunctions, new System.EventHandler(this.HandleFunctionsButton), SlotHolderAM.Slot05);
+			SlotHolderAM.Invoke(this.XbtFunEngFunctions, new System.EventHandler(this.OnViewFunctionEdit), SlotHolderAM.Slot05);
 			// 
 			// XtrrFulFunction
 			// 
@@ -756,7 +756,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			CommandHolder.Invoke(this, StringTable.StringTable.GetString2(866828), CommandHolder.Delta);
 			CommandHolder.Invoke(this, StringTable.StringTable.GetString2(272608), CommandHolder.Epsilon);
 			this.Word = StringTable.StringTable.GetString2(272608);
-			this.FormWillBeLoad += new System.EventHandler(this.BoxViewTypes_FormWillBeLoad);
+			this.FormWillBeLoad += new System.EventHandler(this.OnPlaceholderEvent);
 			this.Accepted += new System.ComponentModel.CancelEventHandler(this.ValidateOnClosing);
 			ProductReview.Invoke(this.Controls, this.CategoryCombo, 0, ProductReview.Shared);
 			ProductReview.Invoke(this.Controls, this.NameText, 0, ProductReview.Shared);

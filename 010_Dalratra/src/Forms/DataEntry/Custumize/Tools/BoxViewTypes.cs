@@ -85,7 +85,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             cardTypeItems = null;
             components = null;
             InitializeComponent();
-            FormLoaded += new EventHandler(BoxViewTypes_FormLoaded);
+            FormLoaded += new EventHandler(LoadGuideData);
             Load += new EventHandler(OnFormLoadedExpand);
             DataSaving += new EventHandler(OnDataSavingIdle);
             DataLoading += new EventHandler(OnDataLoadingIdle);
