@@ -1,5 +1,5 @@
 // Members of 010's Functions (Classes/Functions*.cs) that its callers use and no piece declares, written from their call sites:
-// Enc, the quoted SQL literal of a value; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
+// Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
 // DataAccessingType.Properties), and the character table that ToSQLSelect (Functions.11.cs) sorts an equation's characters by.
 using System.Data;
 
@@ -26,6 +26,41 @@ namespace Dalratra.Classes
         public static string Enc(string Value)
         {
             return "'" + (Value ?? "").Replace("'", "''") + "'";
+        }
+
+        /// <summary>A key as the quoted SQL literal the WHERE clauses of DatabaseValues.7 compare with (like Enc).</summary>
+        public static string Optized(object Value)
+        {
+            return Enc(CString(Value));
+        }
+
+        /// <summary>The statement's value as a whole number (GetNumber's reading).</summary>
+        public static long GetLong(string SQLStatement)
+        {
+            return (long)GetNumber(SQLStatement);
+        }
+
+        /// <summary>Sets the object's property (or field) of that name, as the forms' DefaultGuide or the info dialog's IsOpen.</summary>
+        public static void SetObjectProperty(object Obj, string PropertyName, object Value)
+        {
+            if (Obj != null) CallMembers.SetValue(Obj, PropertyName, Value);
+        }
+
+        /// <summary>
+        /// A mission folder's setting (DatabaseVoids' APIMissions and GroupPriceTimer folders): one file per name, holding the
+        /// value's text; the folder is made when missing.
+        /// </summary>
+        public static void SetProjectValue(string Folder, string Name, string Value)
+        {
+            System.IO.Directory.CreateDirectory(Folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(Folder, Name), Value ?? "");
+        }
+
+        /// <summary>The setting SetProjectValue wrote, or null when the folder or the name has none.</summary>
+        public static object GetProjectValue(string Folder, string Name)
+        {
+            string f = System.IO.Path.Combine(Folder, Name);
+            return System.IO.File.Exists(f) ? System.IO.File.ReadAllText(f) : null;
         }
 
         /// <summary>

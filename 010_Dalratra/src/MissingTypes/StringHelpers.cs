@@ -131,6 +131,12 @@ namespace Dalratra
         /// <summary>1 for true, 0 for false.</summary>
         public static byte ToByte(this bool value) { return value ? (byte)1 : (byte)0; }
 
+        /// <summary>The text without its leading blanks (VB LTrim).</summary>
+        public static string LTrim(this string value) { return (value ?? "").TrimStart(); }
+
+        /// <summary>The text with every occurrence of part taken out (GetSourceType's `Remove(" ")`).</summary>
+        public static string Remove(this string value, string part) { return string.IsNullOrEmpty(part) ? (value ?? "") : (value ?? "").Replace(part, ""); }
+
         /// <summary>The value standing at key's place in keys; dflt when key is not among them.</summary>
         public static V CValue<K, V>(this V[] values, K[] keys, K key, V dflt)
         {
