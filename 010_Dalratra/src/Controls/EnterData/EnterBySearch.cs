@@ -15,6 +15,7 @@ namespace Dalratra.Controls.EnterData
     public class EnterBySearch : ObdavoTextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AllowSearch { get; set; }
         public string DefaultValue { get; set; }
         public string FilterString { get; set; }
         public string IsNeededMessage { get; set; }

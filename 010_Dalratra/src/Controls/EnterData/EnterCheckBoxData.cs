@@ -12,9 +12,9 @@ namespace Dalratra.Controls.EnterData
     public partial class EnterCheckBoxData : Ribbon.XtrCheckBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string Guide { get { return Id; } set { Id = value; } }
         public string Discription { get; set; }
         public string FieldName { get; set; }
-        public string Guid { get; set; }
         public string Header { get; set; }
         public int Startcolumn { get; set; }
         public string heClass { get; set; }

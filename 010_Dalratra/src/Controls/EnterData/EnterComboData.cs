@@ -11,6 +11,7 @@ namespace Dalratra.Controls.EnterData
     public class EnterComboData : ObdavoComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool IgnorItems { get; set; }
         public bool CbFormattingEnabled { get; set; }
         public bool CbIntegralHeight { get; set; }
         public string CbSetCustomValue { get; set; }

@@ -12,6 +12,7 @@ namespace Dalratra.Controls.EnterData
     public class EnterDateData : ObdavoDateTimePicker
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool ExtendedText { get; set; }
         public bool AllowKeyEnter { get; set; }
         public bool AllowKeyboard { get; set; }
         public bool AllowNull { get; set; }

@@ -7,7 +7,6 @@ namespace Dalratra.Controls.EnterData
    public class EnterNumberData: EnterTextData
    {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
-        public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
 
        public event EventHandler BeforeNumberChange;
        public event EventHandler NumberChanged;

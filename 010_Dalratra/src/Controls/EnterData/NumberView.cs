@@ -8,6 +8,7 @@ namespace Dalratra.Controls.EnterData
     public class NumberView : ObdavoTextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool Recalc { get; set; }
         public bool RecalcAmmount { get; set; }
         public bool UseVisualStyleBackColor { get; set; }
 

@@ -19,7 +19,7 @@ namespace Dalratra.Controls.EnterDataDalratra
         public bool EnableFilter { get; set; }
         public string Field { get; set; }
         public string Filter { get; set; }
-        public string Guid { get; set; }
+        public string Guid { get { return Id; } set { Id = value; } }
         public bool IsUniCode { get; set; }
         public string KeyPress_Word { get; set; }
         public string LabelFormat { get; set; }

@@ -13,6 +13,16 @@ namespace Dalratra.Controls.EnterDataDalratra
     public class XtrDataCombo : XtrComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool AreDuplicationDenied { get; set; }
+        public bool AutoSearch { get; set; }
+        public bool AutoValueMode { get; set; }
+        public bool Checked { get; set; }
+        public string DataNameField { get; set; }
+        public string DataValueField { get; set; }
+        public bool EnableReset { get; set; }
+        public bool FocusOnShow { get; set; }
+        public string Guide { get { return Id; } set { Id = value; } }
+        public int TextBoxWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public bool AcceptNotFound { get; set; }
         public bool AddItemPublic { get; set; }
         public bool AllowNull { get; set; }
@@ -30,7 +40,6 @@ namespace Dalratra.Controls.EnterDataDalratra
         public bool DynamicLoad { get; set; }
         public bool EditControl { get; set; }
         public bool EditMode { get; set; }
-        public bool EditText { get; set; }
         public bool EmptyIfInvalidValue { get; set; }
         public bool EmptyOption { get; set; }
         public bool EmptyType { get; set; }

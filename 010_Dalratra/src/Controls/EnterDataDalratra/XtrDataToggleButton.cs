@@ -98,7 +98,7 @@ namespace Dalratra.Controls.EnterDataDalratra
         {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public string ExMsgEn { get; set; }
-        public string Guid { get; set; }
+        public string Guid { get { return Id; } set { Id = value; } }
         public string LabelWord { get; set; }
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public int TitleWidth { get; set; }

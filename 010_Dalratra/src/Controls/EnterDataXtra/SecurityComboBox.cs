@@ -12,6 +12,25 @@ namespace Dalratra.Controls.EnterDataXtra
     public class SecurityComboBox : Elegant.Ui.ComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool CanAdd { get; set; }
+        public bool CanRemove { get; set; }
+        public string Ccontrol { get; set; }
+        public bool EditControl { get; set; }
+        public bool EnableReset { get; set; }
+        public bool EnterActionPermission { get; set; }
+        public string ErrorText { get; set; }
+        public bool EscActionPermission { get; set; }
+        public string FieldName { get; set; }
+        public bool FocusOnShow { get; set; }
+        public string GUID { get { return Id; } set { Id = value; } }
+        public string Guide { get { return Id; } set { Id = value; } }
+        public bool InsertList { get; set; }
+        public bool IsReserved { get; set; }
+        public string LabelKey { get; set; }
+        public string LabelWord { get; set; }
+        public bool SSave { get; set; }
+        public int TextBoxWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public bool AllowAdd { get; set; }
         public bool AllowEdit { get; set; }
         public string Condition { get; set; }

@@ -12,7 +12,7 @@ namespace Dalratra.Controls.EnterDataXtra
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public string Grouping { get; set; }
-        public string Guide { get; set; }
+        public string Guide { get { return Id; } set { Id = value; } }
 
         public new event EventHandler ValueChanged;
         private ICardType _SearchTyp = ICardType.None;

@@ -8,6 +8,13 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrDataDate: XtrDateControl
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool EnterAsTab { get; set; }
+        public string GUID { get { return Id; } set { Id = value; } }
+        public string Guid { get { return Id; } set { Id = value; } }
+        public string Guide { get { return Id; } set { Id = value; } }
+        public string KeyWord { get; set; }
+        public string LabelWord { get; set; }
+        public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public string Description { get; set; }
         public bool DisplayAsNumbers { get; set; }
         public string FieldGuid { get; set; }

@@ -11,6 +11,8 @@ namespace Dalratra.Controls.EnterDataXtra
     public partial class XtrDataNumber : XtrDataText 
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool NumericOrder { get; set; }
+        public int TitleWidth { get; set; }
         public string DataField { get; set; }
         public string IsUniqueMessageOnload { get; set; }
         public bool NumbersOnly { get; set; }

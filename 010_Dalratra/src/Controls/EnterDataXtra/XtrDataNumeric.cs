@@ -7,6 +7,12 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrDataNumeric : XtrNumeric
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string GridType { get; set; }
+        public string Label { get { return LabelText; } set { LabelText = value; } }
+        public string LabelKey { get; set; }
+        public string RelatedRadType { get; set; }
+        public int TextBoxWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public int Txw1 { get; set; }
         public bool AllowNegative { get; set; }
         public bool AllowPart { get; set; }
         public bool ClearOnNew { get; set; }

@@ -21,6 +21,11 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrEnterDataGrid : XtrEditableGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool NeedToFocusOnPage { get; set; }
+        public bool NeedToSearchOnClosing { get; set; }
+        public bool OtherByRowChange { get; set; }
+        public bool RecalcNumbers { get; set; }
+        public bool ShowAddButton { get; set; }
         public bool AllowUserToAddRows { get; set; }
         public bool AutoScrollMode { get; set; }
         public System.Drawing.Color BackColorLgv1 { get; set; }

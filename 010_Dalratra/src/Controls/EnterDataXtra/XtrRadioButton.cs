@@ -10,7 +10,7 @@ namespace Dalratra.Controls.EnterDataXtra
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool CheckWithSelect { get; set; }
         public string FillSPName { get; set; }
-        public string Guid { get; set; }
+        public string Guid { get { return Id; } set { Id = value; } }
 
         private string word = "";
         private bool prepared;

@@ -20,6 +20,9 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrSearchData : ObdavoTextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string GridType { get; set; }
+        public string RelatedRadType { get; set; }
+        public int Txw1 { get; set; }
         public bool CanEmpty { get; set; }
         public bool CodesOnly { get; set; }
         public string DropDwonName { get; set; }

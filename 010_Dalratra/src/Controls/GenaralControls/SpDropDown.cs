@@ -13,6 +13,7 @@ namespace Dalratra.Controls.GenaralControls{
     /// </summary>
     public class SpDropDown : DropDown{
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool EnterAsTab { get; set; }
         public string FieldName { get; set; }
         public string GuideField { get; set; }
 

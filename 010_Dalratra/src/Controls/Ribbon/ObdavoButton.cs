@@ -12,6 +12,8 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoButton : Elegant.Ui.Button
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool ExtendedText { get; set; }
+        public string Guid { get { return Id; } set { Id = value; } }
         public string BackImage { get; set; }
         public string ButDarkImg { get; set; }
         public string ButLightImg { get; set; }
@@ -25,9 +27,9 @@ namespace Dalratra.Controls.Ribbon
         public string Field { get; set; }
         public string FieldName { get; set; }
         public string FormTitle { get; set; }
-        public string GUID { get; set; }
+        public string GUID { get { return Id; } set { Id = value; } }
         public string Grouping { get; set; }
-        public string Guide { get; set; }
+        public string Guide { get { return Id; } set { Id = value; } }
         public string GuideField { get; set; }
         public string Header { get; set; }
         public string ID { get; set; }

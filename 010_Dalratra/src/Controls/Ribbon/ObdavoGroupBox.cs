@@ -7,6 +7,8 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoGroupBox: GroupBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool Timer1 { get; set; }
+        public bool UseInEnterDataStyle { get; set; }
         public System.Drawing.Color BorderLineColor { get; set; }
         public System.Drawing.Color Color { get; set; }
         public bool UnderlineLabel { get; set; }

@@ -9,6 +9,13 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoNavigationBar : Elegant.Ui.NavigationBar 
    {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool ShowTooltips { get; set; }
+        public bool UseHoverEffect { get; set; }
+        public bool UseInEnterDataStyle { get; set; }
+        public bool UserMovable { get; set; }
+        public bool UserResizable { get; set; }
+        public bool Windows10Style { get; set; }
+        public bool WordWrap { get; set; }
         public bool UseProgramStyle { get; set; }
         public bool UseUltraColors { get; set; }
 
@@ -33,6 +40,9 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoToggleButton : Elegant.Ui.ToggleButton
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool PopupGroupBoxRelated { get; set; }
+        public string ReserveWord { get; set; }
+        public string ScreenTipText { get; set; }
         public string SelectMeText { get; set; }
 
         private string WordField;
@@ -111,6 +121,7 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoDropDownButton : Elegant.Ui.DropDown
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool Form { get; set; }
         public string DblAction { get; set; }
         public string Identifier { get; set; }
 

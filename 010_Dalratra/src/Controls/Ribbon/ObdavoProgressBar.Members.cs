@@ -8,7 +8,7 @@ namespace Dalratra.Controls.Ribbon
     public partial class ObdavoProgressBar
     {
         public int BarWidth { get; set; }
-        public string Guid { get; set; }
+        public string Guid { get { return Id; } set { Id = value; } }
         public string IDLocation { get; set; }
         public int ObdavoBarValue { get; set; }
     }

@@ -5,6 +5,11 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoTextBox : Elegant.Ui.TextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string GUID { get { return Id; } set { Id = value; } }
+        public string Guid { get { return Id; } set { Id = value; } }
+        public string Guide { get { return Id; } set { Id = value; } }
+        public string LabelWord { get; set; }
+        public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public string ColumnName { get; set; }
         public string CommandKey { get; set; }
         public string CueBanner { get; set; }

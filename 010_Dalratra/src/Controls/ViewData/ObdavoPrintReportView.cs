@@ -15,6 +15,7 @@ namespace Dalratra.Controls.ViewData
    public class ObdavoPrintReportView:PrintPreviewControl
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public double DividerWidth { get; set; }
         public bool AutoScroll { get; set; }
 
        public ObdavoDocumentPrinter myView;

@@ -7,10 +7,12 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
     public class XtrToggleButton:ToggleButton
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string Guid { get; set; }
+        public string Guide { get { return Guid; } set { Guid = value; } }
         public string DFWord { get; set; }
         public string FieldName { get; set; }
         public string FormTitle { get; set; }
-        public string GUID { get; set; }
+        public string GUID { get { return Guid; } set { Guid = value; } }
         public string GuideField { get; set; }
 
         public bool IsVisible = true;

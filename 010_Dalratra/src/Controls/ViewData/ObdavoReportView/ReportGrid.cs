@@ -9,6 +9,8 @@ namespace Dalratra.Controls.ViewData.ObdavoReportView
     public class ReportGrid : xGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool DisplayFilter { get; set; }
+        public bool SearchOn { get; set; }
         public bool DrawXPGridLines { get; set; }
         public bool EnableHdrHoverStyle { get; set; }
 
