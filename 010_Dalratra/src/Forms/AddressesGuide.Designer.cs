@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using System.Drawing;
+using static Dalratra.Classes.FormOperations;
 
 namespace Dalratra.Forms
 {

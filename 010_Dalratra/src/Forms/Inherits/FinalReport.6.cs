@@ -10,6 +10,7 @@ using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Controls.ViewData;
 using Dalratra.Forms.Reports;
+using static Dalratra.Classes.FormOperations;
 
 namespace Dalratra.Forms.Inherits
 {

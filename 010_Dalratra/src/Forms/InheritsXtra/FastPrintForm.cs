@@ -300,7 +300,7 @@ namespace Dalratra.Forms.InheritsXtra
                     {
                         // The first failed print stops all remaining rows and copies; prints
                         // already sent are not undone.
-                        if(RelatedClasses.DataEntryMethods.QuickPrintFast(this.DataFormSH, s) == false)
+                        if(Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods.QuickPrintFast(this.DataFormSH, s) == false)
                         {
                             return false;
                         }

@@ -13,6 +13,9 @@ namespace Dalratra.Forms.Managment
     {
         private string _defaultCurrency = "";
 
+        /// <summary>The form's key, as its designer sets it.</summary>
+        public string Key = "";
+
         public FrmDifferencesExchangeSettlement()
         {
             InitializeComponent();

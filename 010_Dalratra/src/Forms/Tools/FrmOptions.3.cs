@@ -188,7 +188,7 @@ private XtrCheckBox UseNetworkDongleBox;
         // The numbers passed here choose which set of extra fields each grid shows.
         LoadExtraFields(38, ExtraFieldsGridOne);
         LoadExtraFields(23, ExtraFieldsGridTwo);
-        LoadOtherOptions();
+        ShowMonitoringLevel();
         LoadLanguageExceptions();
         LoadOptions2();
     }

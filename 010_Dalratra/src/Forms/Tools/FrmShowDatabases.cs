@@ -332,6 +332,13 @@ namespace Dalratra.Forms.Tools
             }
         }
 
+        // The dialog ends as accepted once a database is open.
+        private void ExitByAccept()
+        {
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
         private void _OnAccept(object c, System.EventArgs e)
         {
             _OnManageDatabase();

@@ -5,6 +5,7 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using Dalratra.Classes;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
+using static Dalratra.Classes.FormOperations;
 
 namespace Dalratra.Forms.ViewData
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Dalratra.Classes;
+using static Dalratra.Classes.FormOperations;
 
 namespace Dalratra.Forms.ViewData
 {

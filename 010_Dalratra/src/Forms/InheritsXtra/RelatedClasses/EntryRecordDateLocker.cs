@@ -29,7 +29,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
         {
             // Checks only when no earlier handler has cancelled the save, and never clears such a
             // cancel.
-            if (!e.IsCanceled()) e.Cancel = CheckIt();
+            if (!e.Cancel) e.Cancel = CheckIt();
         }
 
         private bool CheckIt()

@@ -321,8 +321,8 @@ namespace Dalratra.Forms.Tools.Messages
             // dat
             // 
             this.dat.AllowNullValues = false;
-            this.dat.DateFormat = Enums.DateFormats.MinusShort;
-            this.dat.DateType = Enums.IDateType.Miladi;
+            this.dat.DateFormat = DateFormats.MinusShort;
+            this.dat.DateType = IDateType.Miladi;
             this.dat.DateValue = 43705D;
             this.dat.DefaultValue = new System.DateTime(((long)(0)));
             this.dat.Filter = "";

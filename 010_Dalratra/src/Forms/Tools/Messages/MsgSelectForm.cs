@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using Dalratra.Controls.EnterDataDalratra;
+using static Dalratra.Classes.FormOperations;
 
 namespace Dalratra.Forms.Tools.Messages {
     public class MsgSelectForm : XtrForm {

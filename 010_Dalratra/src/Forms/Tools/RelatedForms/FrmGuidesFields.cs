@@ -7,6 +7,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
+using static Dalratra.Classes.FormOperations;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {

@@ -1,0 +1,8 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+// FrmOptions fills the cash-box and customer-display port combos from it: the serial port names of this machine.
+
+internal static class ArrayProvider
+{
+    public static readonly CallSlot<string[]> Source = CallSlot<string[]>.Of("GetPortNames", a => System.IO.Ports.SerialPort.GetPortNames());
+    public static R Invoke<R>(CallSlot<R> slot) { return slot.Run(); }
+}
