@@ -101,12 +101,12 @@ namespace Dalratra.Forms.Reports
 				if (!hasRows) ReportGrid.Details.Rows.RemoveAt(row.Index);
 				
 				// Advances once for every entry read, including removed ones.
-				Progress.Value = Progress.Value + 1;
+				LoadingProgressBar.Value = LoadingProgressBar.Value + 1;
 			}
 			else
 			{
 				readTimer.Stop();
-				Progress.Visible = false;
+				LoadingProgressBar.Visible = false;
 				// Grouping is offered only after every entry has loaded.
 				ReportGrid.Details.GroupBox.Visible = !this["HideGroupBox"];
 			}

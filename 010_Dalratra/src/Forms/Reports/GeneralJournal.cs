@@ -1,4 +1,3 @@
-using R4ND_VS2005_Control.Help;
 using RuntimeBootstrap;
 using System;
 using System.ComponentModel;

@@ -9,7 +9,6 @@ using Dalratra.Controls.ViewData.ObdavoReportView;
 using Dalratra.Controls.ViewData;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.Inherits;
-using static Translators.TranslatorClass;
 using TenTec.Windows.iGridLib;
 
 namespace Dalratra.Forms.Reports

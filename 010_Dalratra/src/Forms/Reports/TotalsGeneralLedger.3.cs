@@ -36,7 +36,7 @@ namespace Dalratra.Forms.Reports
 			if (!Functions.NoText(Total[StringTable.StringTable.GetString2(30210)])) row.Cells[StringTable.StringTable.GetString2(30210)].Value = Total[StringTable.StringTable.GetString2(302734)].ToString() + StringTable.StringTable.GetString2(11890) + Total[StringTable.StringTable.GetString2(302802)].ToString();
 			// When the record has no title text, the form's own Title() fills the cell, so the
 			// cell is never left blank.
-			if (Functions.NoText(Total[StringTable.StringTable.GetString2(236250)])) row.Cells[StringTable.StringTable.GetString2(777784)].Value = Title(); else row.Cells[StringTable.StringTable.GetString2(777784)].Value = Total[StringTable.StringTable.GetString2(236250)];
+			if (Functions.NoText(Total[StringTable.StringTable.GetString2(236250)])) row.Cells[StringTable.StringTable.GetString2(777784)].Value = Title; else row.Cells[StringTable.StringTable.GetString2(777784)].Value = Total[StringTable.StringTable.GetString2(236250)];
 			row.Cells[StringTable.StringTable.GetString2(12672)].Value = Total[StringTable.StringTable.GetString2(12672)];
 			// This joins the two columns with Functions.CString, unlike the ToString calls above.
 			if (!Functions.NoText(Total[StringTable.StringTable.GetString2(778352)])) row.Cells[StringTable.StringTable.GetString2(169074)].Value = Functions.CString(Total[StringTable.StringTable.GetString2(302520)]) + StringTable.StringTable.GetString2(11890) + Functions.CString(Total[StringTable.StringTable.GetString2(302600)]);

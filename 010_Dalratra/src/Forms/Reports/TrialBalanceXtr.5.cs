@@ -24,7 +24,7 @@ namespace Dalratra.Forms.Reports
         {
             reportLabel = "";
             readerData = new DataTable();
-            exchangeRate = 1d;
+            ExchangeRate = 1d;
             extraFieldsStatement = "";
             SelectedCodes = new List<string>();
             PositiveBalanceText = "";

@@ -90,7 +90,7 @@ namespace Dalratra.Forms.Reports
                     // Single quotes are doubled because the key is spliced into query text. A null
                     // key becomes an empty string.
                     string sqlKey = (accountKey ?? string.Empty).Replace("'", "''");
-                    totalsReader = Functions.GetTBReader(string.Concat(new string[] { StringTable.StringTable.GetString2(1275168), sqlKey, StringTable.StringTable.GetString2(1378), BuildSelectedCodeClause(), StringTable.StringTable.GetString2(1275628), sqlKey, StringTable.StringTable.GetString2(1378), BuildSelectedCodeClause(), StringTable.StringTable.GetString2(8254) }), DataAccessingType.QueryString);
+                    totalsReader = Functions.GetTBReader(string.Concat(new string[] { StringTable.StringTable.GetString2(1275168), sqlKey, StringTable.StringTable.GetString2(1378), BuildSelectedCodeClause, StringTable.StringTable.GetString2(1275628), sqlKey, StringTable.StringTable.GetString2(1378), BuildSelectedCodeClause, StringTable.StringTable.GetString2(8254) }), DataAccessingType.QueryString);
                     if (totalsReader.Read())
                     {
                         e.Cells[StringTable.StringTable.GetString2(189714)].Value = totalsReader[StringTable.StringTable.GetString2(12650)];

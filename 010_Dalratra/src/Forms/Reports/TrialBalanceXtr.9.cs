@@ -68,7 +68,7 @@ namespace Dalratra.Forms.Reports
                 System.Data.DataRow TempData = null;
                 if(LoadDetailTable)
                 {
-                    System.Data.DataTable TempTable = Dalratra.Classes.Functions.GetTable(StringTable.StringTable.GetString2(1280324) + lLoc_Spl_Code.Replace("'", "''") + StringTable.StringTable.GetString2(1378) + BuildSelectedCodeClause() + StringTable.StringTable.GetString2(1275628) + lLoc_Spl_Code.Replace("'", "''") + StringTable.StringTable.GetString2(1378) + BuildSelectedCodeClause() + StringTable.StringTable.GetString2(8254), DataAccessingType.Select);
+                    System.Data.DataTable TempTable = Dalratra.Classes.Functions.GetTable(StringTable.StringTable.GetString2(1280324) + lLoc_Spl_Code.Replace("'", "''") + StringTable.StringTable.GetString2(1378) + BuildSelectedCodeClause + StringTable.StringTable.GetString2(1275628) + lLoc_Spl_Code.Replace("'", "''") + StringTable.StringTable.GetString2(1378) + BuildSelectedCodeClause + StringTable.StringTable.GetString2(8254), DataAccessingType.Select);
                     if(TempTable.Rows.Count > 0)
                     {
                         TempData = TempTable.Rows[0];
