@@ -95,13 +95,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 if(!DataReader["TheDateText"].NoText())
                 {
                     iGCol debitColumn = EntryGrid.Cols["CDacmt"];
-                    TopLabel.Word = caption = DataReader["TheDateText"].CString();
+                    debitLabel.Word = caption = DataReader["TheDateText"].CString();
                     debitColumn.Text = caption;
                 }
                 if(!DataReader["TheDateContinueText"].NoText())
                 {
                     iGCol creditColumn = EntryGrid.Cols["VCmt"];
-                    BottomLabel.Word = caption = DataReader["TheDateContinueText"].CString();
+                    creditLabel.Word = caption = DataReader["TheDateContinueText"].CString();
                     creditColumn.Text = caption;
                 }
             }
@@ -111,14 +111,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             {
                 Dalratra.Controls.EnterDataXtra.XtrDataNumber creditNumberBox = creditNumber;
                 Dalratra.Controls.EnterDataXtra.XtrDataNumber debitNumberBox = debitNumber;
-                Dalratra.Controls.Ribbon.ObdavoLabel bottomLabel = BottomLabel;
+                Dalratra.Controls.Ribbon.ObdavoLabel bottomLabel = creditLabel;
                 bool visible;
                 // The chained assignment sets all four controls to false.
-                TopLabel.Visible = visible = false;
+                debitLabel.Visible = visible = false;
                 bottomLabel.Visible = visible = visible;
                 debitNumberBox.Visible = visible = visible;
                 creditNumberBox.Visible = visible;
-                StatusLabel.Word = "TimeStamp";
+                differenceLabel.Word = "TimeStamp";
             }
             EntryGrid.RowWillBeSaved += CheckRowValues;
             // The Rate column's Tag must hold an XtrColInformations; any other type throws

@@ -48,8 +48,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			{
 				string currency = TextConverter.ToUpperText(Functions.CString(ReadGridValue(e.RowIndex, currencyColumn)), TextConverter.Slot10);
 				// A currency equal to the form currency (compared in upper case) takes the form's
-				// rate from IR29yKOTH1T; any other currency takes its stored rate.
-				WriteGridValue(e.RowIndex, rateColumn, StringMatcher.MatchesText(currency, TextConverter.ToUpperText(searchData.Value, TextConverter.Slot10), StringMatcher.Ordinal) ? IR29yKOTH1T.Value : DatabaseValues.CurrencyRate(currency));
+				// rate from rateNumber; any other currency takes its stored rate.
+				WriteGridValue(e.RowIndex, rateColumn, StringMatcher.MatchesText(currency, TextConverter.ToUpperText(searchData.Value, TextConverter.Slot10), StringMatcher.Ordinal) ? rateNumber.Value : DatabaseValues.CurrencyRate(currency));
 			}
 			// This runs after the rate is set because each amount is multiplied by it.
 			FillAmount(e.RowIndex, Localization.StringTable.GetString2(12492), Localization.StringTable.GetString2(12478), rateColumn);
@@ -71,7 +71,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		}
 		public void SetTotals()
 		{
-			double Total = IR29yKOTH1T.Value;
+			double Total = rateNumber.Value;
 			double totalSum = 0, disSum = 0;
 			string englis = searchData.Value;
 			string debitForeignColumn = Localization.StringTable.GetString2(12492);
@@ -129,11 +129,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			searchData.DefaultValue = Functions.CString(DataReader[Localization.StringTable.GetString2(24432)]);
 			SrhAccount.DefaultValue = TextConverter.ToUpperText(DataReader[Localization.StringTable.GetString2(250918)], TextConverter.Slot05);
 			searchData.DefaultValue = TextConverter.ToUpperText(DataReader[Localization.StringTable.GetString2(24432)], TextConverter.Slot05);
-			ReferenceSearch.DefaultValue = Functions.CString(DataReader[Localization.StringTable.GetString2(24494)]);
+			costCenterSearch.DefaultValue = Functions.CString(DataReader[Localization.StringTable.GetString2(24494)]);
 			// The toggle receives the negated stored flag.
-			ControlsLibraries.PrepareXtrPostedToggleButton(PostedToggle, !SharedStateO.ToBoolean(DataReader[Localization.StringTable.GetString2(438548)], SharedStateO.Default), this, LocationBox);
-			new RelatedBillButtonLocker(this, RelatedBillButton, searchData, IR29yKOTH1T, EntryGrid);
-			FileImage.FileType = DataReader.GetInt(Localization.StringTable.GetString2(77048));
+			ControlsLibraries.PrepareXtrPostedToggleButton(toggleButton, !SharedStateO.ToBoolean(DataReader[Localization.StringTable.GetString2(438548)], SharedStateO.Default), this, securityCombo);
+			new RelatedBillButtonLocker(this, dataButton, searchData, rateNumber, EntryGrid);
+			attachmentImage.FileType = DataReader.GetInt(Localization.StringTable.GetString2(77048));
 		}
 	}
 }

@@ -48,10 +48,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     DataRow raw = tblCatalogue.NewRow();
                     // A missing rate is filled before the other columns because every Ratio call
                     // below divides or scales by it. A row in the same currency as searchData
-                    // takes the rate from IR29yKOTH1T; any other currency looks up its own rate.
+                    // takes the rate from rateNumber; any other currency looks up its own rate.
                     if (Dalratra.Classes.Functions.NoNumber(eGXtras[StringTable.StringTable.GetString2(31012), I]))
                         if ((Dalratra.Classes.Functions.CString(eGXtras[StringTable.StringTable.GetString2(11784), I]) + "") == (searchData.Value + ""))
-                            eGXtras[StringTable.StringTable.GetString2(31012), I] = IR29yKOTH1T.Value; else
+                            eGXtras[StringTable.StringTable.GetString2(31012), I] = rateNumber.Value; else
                             eGXtras[StringTable.StringTable.GetString2(31012), I] = Dalratra.Classes.DatabaseValues.CurrencyRate(Dalratra.Classes.Functions.CString(eGXtras[StringTable.StringTable.GetString2(11784), I]));
                     // Each pair is filled only one way: a blank column takes its value from its
                     // filled partner through the rate. If both are blank, or both are filled,

@@ -52,7 +52,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			entryGridLocker = new EntryGridLocker(this,
 				EntryGrid, "NNoteItemKey", "CSubAccount", "CDebit",
 				"CCredit", "", "", searchData,
-				IR29yKOTH1T);
+				rateNumber);
 
 			// Totals are recalculated whenever the locker asks, so debit, credit and difference
 			// stay in step with edits to unlocked lines.

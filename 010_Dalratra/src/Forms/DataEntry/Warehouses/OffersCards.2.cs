@@ -1014,7 +1014,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             txtTypePriceData.ValueMemberType = XtrValueMemberType.Number;
             txtTypePriceData.ValueType = XtrComboValueType.ValueMember;
             txtTypePriceData.Word = StringTable.StringTable.GetString2(6924);
-            txtTypePriceData.ButtonClick += new System.EventHandler(txtTypePriceData_ButtonClick);
+            txtTypePriceData.ButtonClick += new System.EventHandler(ConfigureGridDefaults);
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(719, 469);
@@ -1034,11 +1034,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             SaveInTable = StringTable.StringTable.GetString2(1539044);
             Text = StringTable.StringTable.GetString2(569600);
             Word = StringTable.StringTable.GetString2(569600);
-            FormWillBeLoad += new System.EventHandler(OffersCards_FormWillBeLoad);
-            DataUpdateSuccessfully += new System.EventHandler(OffersCards_DataUpdateSuccessfully);
-            DataInsertedSuccessfully += new System.EventHandler(OffersCards_DataInsertedSuccessfully);
-            FormClosed += new System.Windows.Forms.FormClosedEventHandler(OffersCards_FormClosed);
-            FormLoaded += new System.EventHandler(OffersCards_FormLoaded);
+            FormWillBeLoad += new System.EventHandler(ConfigureTypeCombo);
+            DataUpdateSuccessfully += new System.EventHandler(HandleFirstAction);
+            DataInsertedSuccessfully += new System.EventHandler(HandleSecondAction);
+            FormClosed += new System.Windows.Forms.FormClosedEventHandler(OnFormClosedClearProperties);
+            FormLoaded += new System.EventHandler(InitializeGrids);
             Controls.SetChildIndex(ObdavoGroupBox8, 0);
             Controls.SetChildIndex(LtrTabTap2, 0);
             Controls.SetChildIndex(ObdavoGroupBox10, 0);

@@ -82,15 +82,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             #region Details Grid
 
-            detailsGrid.AddSearchColumn("CardCode", "CardName", false, ICardType.ItemsGroups);
-            detailsGrid.AddSearchColumn("ItemCode", "ItemName", false, ICardType.Items, 125, "", null, "", "", "CodeLink");
-            detailsGrid.AddNumber("Quantity", "Quantity", false, "", "", DatabaseProperties.QuantityFormat);
+            XTRDataGridViewBar1.AddSearchColumn("CardCode", "CardName", false, ICardType.ItemsGroups);
+            XTRDataGridViewBar1.AddSearchColumn("ItemCode", "ItemName", false, ICardType.Items, 125, "", null, "", "", "CodeLink");
+            XTRDataGridViewBar1.AddNumber("Quantity", "Quantity", false, "", "", DatabaseProperties.QuantityFormat);
 
             // NetValue and VatValue get the same Apply call with Slot13; GrossValue does not.
-            InstanceHolder67.Apply(detailsGrid.AddNumber("NetValue", "VatlessValue", false, "", "", DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Apply(detailsGrid.AddNumber("VatValue", "VatValue", false, "", "", DatabaseProperties.RatioFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Apply(XTRDataGridViewBar1.AddNumber("NetValue", "VatlessValue", false, "", "", DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Apply(XTRDataGridViewBar1.AddNumber("VatValue", "VatValue", false, "", "", DatabaseProperties.RatioFormat), false, InstanceHolder67.Slot13);
 
-            detailsGrid.AddNumber("GrossValue", "GrossValue", false, "", "", DatabaseProperties.QuantityFormat);
+            XTRDataGridViewBar1.AddNumber("GrossValue", "GrossValue", false, "", "", DatabaseProperties.QuantityFormat);
 
             // These options are used only by the details grid's Type column.
             var typeItems = new System.Collections.Generic.List<TowStringsValue>
@@ -99,7 +99,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 new TowStringsValue("Sell", "لعملاء"),
                 new TowStringsValue("Order", "إلى الموردين ( الطلبيات )")
             };
-            detailsGrid.AddComo("", "Type", 100, typeItems, true);
+            XTRDataGridViewBar1.AddComo("", "Type", 100, typeItems, true);
 
             var orderItems = new System.Collections.Generic.List<TowStringsValue>
             {
@@ -109,41 +109,41 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             };
             // The same orderItems list instance also feeds the stock grid's Buy column, so editing
             // this list affects both grids.
-            detailsGrid.AddComo("Buy", "Buy", 100, orderItems, true);
+            XTRDataGridViewBar1.AddComo("Buy", "Buy", 100, orderItems, true);
 
-            detailsGrid.AddTextColumn("Notes");
+            XTRDataGridViewBar1.AddTextColumn("Notes");
 
             #endregion Details Grid
 
-            stockGrid.AddSearchColumn("ItemCode", "ItemName", true, ICardType.Items);
-            stockGrid.AddNumber("Quantity", "Quantity", false, "", "", DatabaseProperties.QuantityFormat);
-            stockGrid.AddComo("Buy", "Buy", 100, orderItems, true);
-            stockGrid.AddNumber("NetValue", "VatlessValue", false, "", "", DatabaseProperties.ValuesFormat);
+            XTRDataGridViewBar2.AddSearchColumn("ItemCode", "ItemName", true, ICardType.Items);
+            XTRDataGridViewBar2.AddNumber("Quantity", "Quantity", false, "", "", DatabaseProperties.QuantityFormat);
+            XTRDataGridViewBar2.AddComo("Buy", "Buy", 100, orderItems, true);
+            XTRDataGridViewBar2.AddNumber("NetValue", "VatlessValue", false, "", "", DatabaseProperties.ValuesFormat);
 
-            linesGrid.AddNumber("TransNo", "TransNo", false, "", "", DatabaseProperties.ValuesFormat);
-            linesGrid.AddNumber("TransValue", "TransValue", false, "", "", DatabaseProperties.ValuesFormat);
+            XTRDataGridViewBar3.AddNumber("TransNo", "TransNo", false, "", "", DatabaseProperties.ValuesFormat);
+            XTRDataGridViewBar3.AddNumber("TransValue", "TransValue", false, "", "", DatabaseProperties.ValuesFormat);
             // Ratio and VatValue name each other in their last argument, so renaming either key
             // means updating both lines.
-            linesGrid.AddNumber("Ratio", "نسبة التحويل", true, 150, "", "", null, DatabaseProperties.ValuesFormat, 0, "VatValue");
-            linesGrid.AddNumber("VatValue", "Quantity", true, 150, "", "", null, DatabaseProperties.ValuesFormat, 0, "Ratio");
+            XTRDataGridViewBar3.AddNumber("Ratio", "نسبة التحويل", true, 150, "", "", null, DatabaseProperties.ValuesFormat, 0, "VatValue");
+            XTRDataGridViewBar3.AddNumber("VatValue", "Quantity", true, 150, "", "", null, DatabaseProperties.ValuesFormat, 0, "Ratio");
 
             // Each grid tags its saved rows with a different BillCode value (Buy, Sell, Order).
             // Keep the three values distinct, or rows from different grids would carry the same
             // tag.
-            detailsGrid.KeysToSave.Add(new TowStringsValue("BillCode", "Buy"));
+            XTRDataGridViewBar1.KeysToSave.Add(new TowStringsValue("BillCode", "Buy"));
             // Runs after the key is added so the reset sees the new BillCode entry.
-            detailsGrid.ResetExtraKeys();
+            XTRDataGridViewBar1.ResetExtraKeys();
 
-            stockGrid.KeysToSave.Add(new TowStringsValue("BillCode", "Sell"));
-            stockGrid.ResetExtraKeys();
+            XTRDataGridViewBar2.KeysToSave.Add(new TowStringsValue("BillCode", "Sell"));
+            XTRDataGridViewBar2.ResetExtraKeys();
 
-            linesGrid.KeysToSave.Add(new TowStringsValue("BillCode", "Order"));
-            linesGrid.ResetExtraKeys();
+            XTRDataGridViewBar3.KeysToSave.Add(new TowStringsValue("BillCode", "Order"));
+            XTRDataGridViewBar3.ResetExtraKeys();
 
-            statusCombo.AddItem(0, "إلى الموردين");
-            statusCombo.AddItem(1, "بداية الجدول");
-            statusCombo.AddItem(2, "خانة الجدول");
-            GammaFourStateHolder.Apply(statusCombo, 0, GammaFourStateHolder.Instance17);
+            cbxDiscountRate.AddItem(0, "إلى الموردين");
+            cbxDiscountRate.AddItem(1, "بداية الجدول");
+            cbxDiscountRate.AddItem(2, "خانة الجدول");
+            GammaFourStateHolder.Apply(cbxDiscountRate, 0, GammaFourStateHolder.Instance17);
         }
 
         private void ExecuteRoutine()
@@ -170,21 +170,21 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         /// </summary>
         private void ConfigureTypeCombo(object c, EventArgs e)
         {
-            ProductFields.Apply(offerCombo, false, ProductFields.Weight);
+            ProductFields.Apply(txtTypePriceData, false, ProductFields.Weight);
             // Keys run 0 to 5 in display order. Any code that reads the selection by key depends
             // on this numbering.
-            offerCombo.AddItem(0, "GrossValue");
-            offerCombo.AddItem(1, "سعر شراء معدل");
-            offerCombo.AddItem(2, "خصم نسبي");
-            offerCombo.AddItem(3, "خصم قيمي");
-            offerCombo.AddItem(4, "بونص");
-            offerCombo.AddItem(5, "VatlessValue");
+            txtTypePriceData.AddItem(0, "GrossValue");
+            txtTypePriceData.AddItem(1, "سعر شراء معدل");
+            txtTypePriceData.AddItem(2, "خصم نسبي");
+            txtTypePriceData.AddItem(3, "خصم قيمي");
+            txtTypePriceData.AddItem(4, "بونص");
+            txtTypePriceData.AddItem(5, "VatlessValue");
 
-            GammaFourStateHolder.Apply(offerCombo, 0, GammaFourStateHolder.Instance17);
+            GammaFourStateHolder.Apply(txtTypePriceData, 0, GammaFourStateHolder.Instance17);
             // Both searches point at agent cards but pass different condition values (1 and 2), so
             // they are not interchangeable.
-            ControlsAdjustment.ResitGeneralConditions(ownerSearch, ICardType.AgentsCards, 1);
-            ControlsAdjustment.ResitGeneralConditions(regionSearch, ICardType.AgentsCards, 2);
+            ControlsAdjustment.ResitGeneralConditions(txtAccount_NoOff, ICardType.AgentsCards, 1);
+            ControlsAdjustment.ResitGeneralConditions(txtCategoryNoResources, ICardType.AgentsCards, 2);
         }
     }
 }

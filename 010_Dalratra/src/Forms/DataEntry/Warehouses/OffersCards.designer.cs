@@ -20,49 +20,49 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		private void ConfigureGridDefaults(object sender, System.EventArgs e)
 		{
-			this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(1025452)].Visible = true;
-			this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(1025452)].CellStyle.ReadOnly = iGBool.True;
-			this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(385378)].Visible = false;
-			this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(385378)].CellStyle.ReadOnly = iGBool.False;
-			this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(1534622)].Visible = false;
-			this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(47912)].Visible = false;
-			this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(1534622)].CellStyle.ReadOnly = iGBool.False;
-			this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(47912)].CellStyle.ReadOnly = iGBool.False;
-			this.firstToggle.Checked = true;
-			this.fourthToggle.Enabled = false;
-			this.thirdToggle.Enabled = false;
-			this.secondToggle.Enabled = false;
-			this.numberOne.Enabled = false;
-			this.numberTwo.Enabled = false;
-			switch (Convert.ToInt32(this.offerCombo.SelectedIndex))
+			this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(1025452)].Visible = true;
+			this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(1025452)].CellStyle.ReadOnly = iGBool.True;
+			this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(385378)].Visible = false;
+			this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(385378)].CellStyle.ReadOnly = iGBool.False;
+			this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(1534622)].Visible = false;
+			this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(47912)].Visible = false;
+			this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(1534622)].CellStyle.ReadOnly = iGBool.False;
+			this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(47912)].CellStyle.ReadOnly = iGBool.False;
+			this.ObdavoToggleButton11.Checked = true;
+			this.ObdavoToggleButton16.Enabled = false;
+			this.ObdavoToggleButton7.Enabled = false;
+			this.a8HomePage.Enabled = false;
+			this.txtPurchaseTaxValue.Enabled = false;
+			this.txtDiscountValue.Enabled = false;
+			switch (Convert.ToInt32(this.txtTypePriceData.SelectedIndex))
 			{
 				case 0:
-					this.thirdToggle.Enabled = true;
-					this.secondToggle.Enabled = true;
-					this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(1534622)].Visible = true;
-					this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(47912)].Visible = true;
-					this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(1534622)].CellStyle.ReadOnly = iGBool.True;
-					this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(47912)].CellStyle.ReadOnly = iGBool.True;
+					this.ObdavoToggleButton7.Enabled = true;
+					this.a8HomePage.Enabled = true;
+					this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(1534622)].Visible = true;
+					this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(47912)].Visible = true;
+					this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(1534622)].CellStyle.ReadOnly = iGBool.True;
+					this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(47912)].CellStyle.ReadOnly = iGBool.True;
 					break;
 				case 1:
-					this.secondToggle.Enabled = true;
-					this.numberOne.Enabled = true;
+					this.a8HomePage.Enabled = true;
+					this.txtPurchaseTaxValue.Enabled = true;
 					break;
 				case 2:
-					this.fourthToggle.Enabled = true;
+					this.ObdavoToggleButton16.Enabled = true;
 					break;
 				case 3:
-					this.secondToggle.Enabled = true;
-					this.numberTwo.Enabled = true;
+					this.a8HomePage.Enabled = true;
+					this.txtDiscountValue.Enabled = true;
 					break;
 				case 5:
-					for (int i = 0; i < this.J9PXZuSgraB.Rows.Count; i++)
-						this.J9PXZuSgraB[Localization.StringTable.GetString2(1025452), i] = null;
-					this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(1025452)].Visible = false;
-					this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(1025452)].CellStyle.ReadOnly = iGBool.False;
-					this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(385378)].Visible = true;
-					this.J9PXZuSgraB.Cols[Localization.StringTable.GetString2(385378)].CellStyle.ReadOnly = iGBool.True;
-					this.secondToggle.Enabled = true;
+					for (int i = 0; i < this.XTRDataGridViewBar1.Rows.Count; i++)
+						this.XTRDataGridViewBar1[Localization.StringTable.GetString2(1025452), i] = null;
+					this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(1025452)].Visible = false;
+					this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(1025452)].CellStyle.ReadOnly = iGBool.False;
+					this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(385378)].Visible = true;
+					this.XTRDataGridViewBar1.Cols[Localization.StringTable.GetString2(385378)].CellStyle.ReadOnly = iGBool.True;
+					this.a8HomePage.Enabled = true;
 					break;
 			}
 		}
