@@ -68,7 +68,7 @@ namespace Dalratra.Forms.DataEntry
             if (InShowData == false)
             {
                 // Clearing the parent also clears the proposed code.
-                if (SrhParent.Value.Length() > 0)
+                if (SrhParent.Value.Length > 0)
                     TxtCode.Text = Dalratra.Classes.DatabaseValues.NewAccountCode(SrhParent.Value, 1);
                 else TxtCode.Text = "";
             }
@@ -87,14 +87,14 @@ namespace Dalratra.Forms.DataEntry
             // The code is proposed before the closing account is copied from the parent; clearing
             // the parent leaves the closing account as it was.
             SetAccountCode();
-            if (SrhParent.Value.Length() > 0)
+            if (SrhParent.Value.Length > 0)
                 SrhClosingAccount.Value = Dalratra.Classes.DatabaseValues.AccountClosingAccount(SrhParent.Value);
         }
 
         private void AccountsCards_Load(object c, EventArgs e)
         {
             // Only a new record, one with no guide, takes the pending search text as its name.
-            if (CurrentGuide.Length() == 0 && Classes.Statics.DynamicSearchText.Length() > 0)
+            if (CurrentGuide.Length == 0 && Classes.Statics.DynamicSearchText.Length > 0)
                 TxtName.Text = Classes.Statics.DynamicSearchText;
 
             // The general setting, when true, turns off uniqueness checks.

@@ -164,8 +164,8 @@ namespace  Dalratra.Forms.DataEntry
 
             AddSpecialValue("Yink", "IMSNOToGet");
             AddSpecialValue("IMSNOToGetTo", "BondPaymentSerial");
-            AddSpecialValue("UmyWt8ZuD", "P5XwQXhOw", SrhAccount.Value, ValueColType.Num);
-            AddSpecialValue("mMQf5kgU8", "bBDIiQDsF", SrhAccount.Value, ValueColType.Num);
+            AddSpecialValue("UmyWt8ZuD", "P5XwQXhOw", SrhAccount.Value, ValueColType.Number);
+            AddSpecialValue("mMQf5kgU8", "bBDIiQDsF", SrhAccount.Value, ValueColType.Number);
             AddSpecialValue("Vaht3TK89", "DVSOPVvux");
             ControlDefaultValue addMethod = defaultValues.AddLocMethod(SrhAccount);
             addMethod.AddRule(SrhCostCenter, "b5SDgqiRVVp");
