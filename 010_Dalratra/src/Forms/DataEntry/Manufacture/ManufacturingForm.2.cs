@@ -171,8 +171,8 @@ namespace Dalratra.Forms.DataEntry.Manufacture
 
             // Materials feed the output quantity box and products feed the input box. This pairing
             // decides which side CalculateBalance updates.
-            CreateBillsTools(ref materialsTool, materialsGrid, materialsSummaryGrid, materialsReader, materialsStoreSearch, materialsAgentSearch, outputQuantityBox);
-            CreateBillsTools(ref productsTool, productsGrid, productsSummaryGrid, productsReader, productsStoreSearch, productsAgentSearch, inputQuantityBox);
+            CreateBillsTools(ref billsTools, materialsGrid, materialsSummaryGrid, materialsReader, materialsStoreSearch, materialsAgentSearch, outputQuantityBox);
+            CreateBillsTools(ref secondBillsTools, productsGrid, productsSummaryGrid, productsReader, productsStoreSearch, productsAgentSearch, inputQuantityBox);
 
             // Added after CreateBillsTools, which already added a search column with this key to
             // the grid.

@@ -105,7 +105,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // searchBox
             // 
             this.searchBox.ClearOnNew = true;
-            this.searchBox.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.searchBox.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.searchBox.DefaultValue = "";
             this.searchBox.Id = StringTable.StringTable.GetString2(1398428);
             this.searchBox.IsNeeded = true;
@@ -273,7 +273,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.materialsSummaryGrid.WindowKey = "";
             this.materialsSummaryGrid.Word = StringTable.StringTable.GetString2(163438);
             this.materialsSummaryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.OnMaterialCellChanged);
-            this.materialsSummaryGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.GridItems2_RowWillBeSaved);
+            this.materialsSummaryGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.ValidateRowCells);
             // 
             // GridSpliter1
             // 
@@ -369,7 +369,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.productsSummaryGrid.WindowKey = "";
             this.productsSummaryGrid.Word = StringTable.StringTable.GetString2(163438);
             this.productsSummaryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.OnProductCellEntered);
-            this.productsSummaryGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.GridItems2_RowWillBeSaved);
+            this.productsSummaryGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.ValidateRowCells);
             // 
             // BillCode
             // 
@@ -447,7 +447,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // DestStore
             // 
             this.DestStore.ClearOnNew = true;
-            this.DestStore.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.DestStore.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.DestStore.DefaultValue = "";
             this.DestStore.Id = StringTable.StringTable.GetString2(1398888);
             this.DestStore.IsNeeded = false;
@@ -473,7 +473,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // DestBranch
             // 
             this.DestBranch.ClearOnNew = true;
-            this.DestBranch.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.DestBranch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.DestBranch.DefaultValue = "";
             this.DestBranch.Id = StringTable.StringTable.GetString2(1399024);
             this.DestBranch.IsNeeded = true;
@@ -499,7 +499,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.SourceBranch.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.SourceBranch.ClearOnNew = true;
-            this.SourceBranch.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.SourceBranch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SourceBranch.DefaultValue = "";
             this.SourceBranch.Id = StringTable.StringTable.GetString2(1399100);
             this.SourceBranch.IsNeeded = true;
@@ -622,7 +622,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BtnDocuments.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.BtnDocuments.Id = StringTable.StringTable.GetString2(1399456);
             this.BtnDocuments.Location = new System.Drawing.Point(9, 477);
-            this.BtnDocuments.MyCommand = VeltalinXtra.FormCommand.None;
+            this.BtnDocuments.MyCommand = Dalratra.Classes.FormCommand.None;
             this.BtnDocuments.Name = StringTable.StringTable.GetString2(471436);
             this.BtnDocuments.Size = new System.Drawing.Size(433, 23);
             this.BtnDocuments.TabIndex = 15;
@@ -633,7 +633,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BtnOutOfInventory.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.BtnOutOfInventory.Id = StringTable.StringTable.GetString2(1399532);
             this.BtnOutOfInventory.Location = new System.Drawing.Point(448, 477);
-            this.BtnOutOfInventory.MyCommand = VeltalinXtra.FormCommand.None;
+            this.BtnOutOfInventory.MyCommand = Dalratra.Classes.FormCommand.None;
             this.BtnOutOfInventory.Name = StringTable.StringTable.GetString2(471342);
             this.BtnOutOfInventory.Size = new System.Drawing.Size(428, 23);
             this.BtnOutOfInventory.TabIndex = 16;
@@ -653,7 +653,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.OutStore.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.OutStore.ClearOnNew = true;
-            this.OutStore.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.OutStore.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.OutStore.DefaultValue = "";
             this.OutStore.Id = StringTable.StringTable.GetString2(1399684);
             this.OutStore.IsNeeded = true;
@@ -678,7 +678,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // InStore
             // 
             this.InStore.ClearOnNew = true;
-            this.InStore.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.InStore.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.InStore.DefaultValue = "";
             this.InStore.Id = StringTable.StringTable.GetString2(1399782);
             this.InStore.IsNeeded = true;
@@ -824,7 +824,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BtnJournalEntry.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.BtnJournalEntry.Id = StringTable.StringTable.GetString2(1400344);
             this.BtnJournalEntry.Location = new System.Drawing.Point(689, 123);
-            this.BtnJournalEntry.MyCommand = VeltalinXtra.FormCommand.None;
+            this.BtnJournalEntry.MyCommand = Dalratra.Classes.FormCommand.None;
             this.BtnJournalEntry.Name = StringTable.StringTable.GetString2(1400420);
             this.BtnJournalEntry.Size = new System.Drawing.Size(149, 21);
             this.BtnJournalEntry.TabIndex = 46;
@@ -835,7 +835,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // CardCurrency2
             // 
             this.CardCurrency2.ClearOnNew = true;
-            this.CardCurrency2.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.CardCurrency2.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.CardCurrency2.DefaultValue = "";
             this.CardCurrency2.Id = StringTable.StringTable.GetString2(1400480);
             this.CardCurrency2.IsNeeded = false;
@@ -861,7 +861,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.Card.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.Card.ClearOnNew = true;
-            this.Card.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.Card.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.Card.DefaultValue = "";
             this.Card.Id = StringTable.StringTable.GetString2(1400576);
             this.Card.IsNeeded = false;
@@ -886,7 +886,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // UseProject2
             // 
             this.UseProject2.ClearOnNew = true;
-            this.UseProject2.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.UseProject2.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.UseProject2.DefaultValue = "";
             this.UseProject2.Id = StringTable.StringTable.GetString2(1400672);
             this.UseProject2.IsNeeded = false;
@@ -912,7 +912,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.UseProject.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.UseProject.ClearOnNew = true;
-            this.UseProject.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.UseProject.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.UseProject.DefaultValue = "";
             this.UseProject.Id = StringTable.StringTable.GetString2(1400774);
             this.UseProject.IsNeeded = false;
@@ -1026,7 +1026,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.Branch.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.Branch.ClearOnNew = true;
-            this.Branch.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.Branch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.Branch.DefaultValue = "";
             this.Branch.Id = StringTable.StringTable.GetString2(1401234);
             this.Branch.IsNeeded = false;
@@ -1051,7 +1051,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // Branch2
             // 
             this.Branch2.ClearOnNew = true;
-            this.Branch2.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.Branch2.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.Branch2.DefaultValue = "";
             this.Branch2.Id = StringTable.StringTable.GetString2(1401352);
             this.Branch2.IsNeeded = false;
@@ -1076,7 +1076,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // Stage
             // 
             this.Stage.ClearOnNew = true;
-            this.Stage.CostomFilter = VeltalinXtra.CustomSecurityFilter.NeedToSet;
+            this.Stage.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.Stage.DefaultValue = "";
             this.Stage.Id = StringTable.StringTable.GetString2(1401452);
             this.Stage.IsNeeded = false;
@@ -1119,7 +1119,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.CardRate2.TabIndex = 54;
             this.CardRate2.TextEditorWidth = 128;
             this.CardRate2.Word = StringTable.StringTable.GetString2(22378);
-            this.CardRate2.ValueChanged += new System.EventHandler(this.CardRate2_ValueChanged);
+            this.CardRate2.ValueChanged += new System.EventHandler(this.StartRefreshTimer);
             // 
             // XtraButton1
             // 
@@ -1202,10 +1202,10 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.FormWillBeLoad += new System.EventHandler(this.OnFormLoad);
             this.BeforeDataSave += new System.ComponentModel.CancelEventHandler(this.ConfirmNonZeroAdjustment);
             this.DataUpdateSuccessfully += new System.EventHandler(this.ValidateBillOnChange);
-            this.Load += new System.EventHandler(this.BtnNewForm);
-            this.FormLoaded += new System.EventHandler(this.FormHasBeenLoaded);
+            this.Load += new System.EventHandler(this.ApplyCustomSearchSource);
+            this.FormLoaded += new System.EventHandler(this.InitializeBillControls);
             this.DataRecordLoaded += new System.EventHandler(this.RefreshGrids);
-            this.DataRecordNew += new System.EventHandler(this.FormDataNew);
+            this.DataRecordNew += new System.EventHandler(this.OnSearchValueChanged);
             this.DataInsertedSuccessfully += new System.EventHandler(this.ValidateBillOnSave);
             this.Controls.SetChildIndex(this.BillType, 0);
             this.Controls.SetChildIndex(this.BillNumber, 0);
@@ -1309,5 +1309,34 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         private Dalratra.Controls.EnterDataXtra.XtrDataNumeric CardRate2 { get { return amountNumeric; } set { amountNumeric = value; } }
         private Dalratra.Controls.EnterDataXtra.XtrDataButton XtraButton1 { get { return relatedBillButton; } set { relatedBillButton = value; } }
         private Dalratra.Controls.GenaralControls.SpDropDown Print { get { return relationsDropDown; } set { relationsDropDown = value; } }
+        // ManufacturingForm.2.cs reads the same controls, readers and tools under a third set of names, each the one at the
+        // same place: the main splitter; the materials side on the left (agent DestBranch, store InStore, its reader and tool
+        // first) and the products side on the right (SourceBranch, OutStore); the cost center, project and branch searches
+        // on the left (headerField1..3) and on the right (headerSearch1..3) top-down; the labels, buttons and texts of each
+        // side; the products total (TotalItems2Count, which feeds the input box). Its two BillsTools are passed by ref, so
+        // that call names the declared billsTools/secondBillsTools.
+        private Dalratra.Controls.VSControls.ObdavoSplitContainer SplitControlVertical { get { return mainSplitContainer; } set { mainSplitContainer = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData materialsAgentSearch { get { return agentSearch; } set { agentSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData materialsStoreSearch { get { return itemSearch; } set { itemSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData productsAgentSearch { get { return warehouseSearch; } set { warehouseSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData productsStoreSearch { get { return storeSearch; } set { storeSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData headerField1 { get { return departmentSearch; } set { departmentSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData headerField2 { get { return projectSearch; } set { projectSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData headerField3 { get { return typeSearch; } set { typeSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData headerSearch1 { get { return employeeSearch; } set { employeeSearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData headerSearch2 { get { return categorySearch; } set { categorySearch = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData headerSearch3 { get { return statusSearch; } set { statusSearch = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel headerLabel { get { return billNumberLabel; } set { billNumberLabel = value; } }
+        private Dalratra.Controls.Ribbon.ObdavoLabel notesLabel { get { return dateLabel; } set { dateLabel = value; } }
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton saveAndPrintButton { get { return secondBillButton; } set { secondBillButton = value; } }
+        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton issueButton { get { return firstBillButton; } set { firstBillButton = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText txtNotes { get { return referenceText; } set { referenceText = value; } }
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText headerTextBox { get { return noteText; } set { noteText = value; } }
+        private Dalratra.Controls.EnterDataXtra.XtrDataNumber inputQuantityBox { get { return quantityNumber; } set { quantityNumber = value; } }
+        private Dalratra.Classes.TBReader settingsReader { get { return billReader; } set { billReader = value; } }
+        private Dalratra.Classes.TBReader materialsReader { get { return firstRelatedReader; } set { firstRelatedReader = value; } }
+        private Dalratra.Classes.TBReader productsReader { get { return secondRelatedReader; } set { secondRelatedReader = value; } }
+        // Re-entry guard of ApplyRatioToRows/ApplyRatioToColumns (set while a scaling pass runs).
+        private bool ColChange;
     }
 }
