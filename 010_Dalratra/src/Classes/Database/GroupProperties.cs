@@ -11,7 +11,7 @@ namespace Dalratra.Classes.Database
     /// Working settings of one group. Values read from the database or general properties are
     /// loaded on first use and then kept for the life of the instance.
     /// </summary>
-    public class GroupProperties
+    public partial class GroupProperties
     {
         #region Fields
         TowStringsValueCollection currentUserData;

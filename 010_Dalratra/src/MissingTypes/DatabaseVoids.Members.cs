@@ -1,0 +1,39 @@
+// Members of 010's DatabaseVoids (Classes/DatabaseVoids*.cs) that its pieces use and none declares, written from their call
+// sites: the column captions and table names InsertIntoDataBase hands to InsertBillRows (values the code does not show hold
+// their own names; nested, so they hide no other Language or TableNames), the command name RunCommand keeps, and the texts
+// DatabaseVoids.8 shows by id.
+namespace Dalratra.Classes
+{
+    public static partial class DatabaseVoids
+    {
+        /// <summary>The last command name RunCommand was asked for (set before any check runs).</summary>
+        public static string StoredCommandName;
+
+        private static class Language
+        {
+            public const string Name = "Name";
+            public const string CheckningAccount = "CheckningAccount";
+            public const string CheckBank = "CheckBank";
+            public const string Description = "Description";
+            public const string Code = "Code";
+            public const string ValueDate = "ValueDate";
+            public const string AccountNumber = "AccountNumber";
+            public const string Title = "Title";
+            public const string Office = "Office";
+        }
+
+        private static class TableNames
+        {
+            public const string DocumentNumber = "DocumentNumber";
+        }
+
+        /// <summary>The program's text for an id, in the current language (a hidden-string id: ProgramLanguage.Term(int)).</summary>
+        private static class TextOfLanguages
+        {
+            public static string Text(int id)
+            {
+                return ProgramLanguage.Term(id);
+            }
+        }
+    }
+}
