@@ -133,7 +133,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 		{
 			// Setting Cancel stops the save when validation fails; the keywords are still
 			// refreshed so the editor matches the grids either way.
-			e.Cancel = !ValidateData();
+			e.Cancel = !IsValid();
 			ScriptEditor.SetKeyWords(BuildKeyWords());
 		}
 		private void ConfigureGridStyles()

@@ -61,7 +61,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					ShowInternalDesigner(Rw);
 					break;
 				case OptionType.Image:
-					FXUDDNJBp3P(Rw);
+					BrwImg(Rw);
 					break;
 				case OptionType.Number:
 					// Rewrites the cell through EnCoding.Val so later stages get a number rather
@@ -85,7 +85,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 						Grid[Rw] = r.StringValue;
 						// Only the first selected control receives the formula, even when several
 						// are selected.
-						rE2DDs033Za(r.StringValue, CnD.SelectedControls[0], Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)));
+						RefreshValue(r.StringValue, CnD.SelectedControls[0], Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)));
 					}
 					break;
 				case OptionType.Table:

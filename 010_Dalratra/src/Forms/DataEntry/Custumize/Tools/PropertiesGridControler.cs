@@ -11,7 +11,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
     public partial class PropertiesGridControler : MultiChoicesPrepare
     {
         public bool ForceAddCaption;
-        ControlType FormType = ControlType.TextBox;
+        ControlType selectedControlType = ControlType.TextBox;
         public event EventHandler PropertiesLoaded;
         public event EventHandler PropertiesWillBeLoad;
         public event ControlStringObjectEventHandler PropertyChanged;
