@@ -56,7 +56,7 @@ namespace Dalratra.Controls
 
             XtrGridTools.AddComo(Gr, "Type", "Sexe_type", 125, ItemsArr, true);
 
-            XtrEnterCapionColumn Cc = Gr.AddTextColumn("Read From Device");
+            iGCol Cc = Gr.AddTextColumn("Read From Device");
             Cc.CellStyle.ReadOnly = iGBool.True;
             ControlsLibraries.ControlWithDevices(0, Gr, Frm);
             CustomizeTools.ControlPrepared -= new EventHandler(CustomizeTools_ControlPrepared);

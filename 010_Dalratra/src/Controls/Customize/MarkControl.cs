@@ -20,5 +20,13 @@ namespace Dalratra.Controls.Customize
             // it into view.
             base.Location = new Point(-50, -50);
         }
+
+        // The designer part is not in the tree: its plainest form.
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.Name = "MarkControl";
+            this.ResumeLayout(false);
+        }
     }
 }

@@ -26,6 +26,8 @@ namespace Dalratra.Controls.Customize
         Pen BorderPen2 = new Pen(Color.Black, 2f);
         Graphics g1;
         bool ison = false;
+        // Read before a move is handled; nothing in the tree sets it, so moves are never dropped for it.
+        bool EndDrag = false;
         public bool AutoSetIsRight = true;
         bool _RightToLeft = false;
         Size InitSize = Size.Empty;

@@ -57,7 +57,7 @@ namespace Dalratra.Controls.EnterData
             // selection and key handlers use later.
             this.grid = (EnterDataGrid) grid;
             GetMC().Font = font;
-            GetMC().ForeColor = this.grid.TextColor;
+            GetMC().ForeColor = this.grid.ForeColor;
             return GetMC();
         }
 

@@ -15,6 +15,7 @@ namespace Dalratra.Controls.EnterData
     public class EnterBySearch : ObdavoTextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object HintText { get; set; }
         public bool AllowSearch { get; set; }
         public string DefaultValue { get; set; }
         public string FilterString { get; set; }
@@ -25,7 +26,6 @@ namespace Dalratra.Controls.EnterData
         public int MyLeft { get; set; }
         public int SplitterDistance { get; set; }
         public int TextBoxLeft { get; set; }
-        public int TitleWidth { get; set; }
 
         private bool _AutoSave;
         private bool _AlwaysSearch;

@@ -11,6 +11,14 @@ namespace Dalratra.Controls.EnterData
     public class EnterComboData : ObdavoComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Windows.Forms.DrawMode BackGroundStyle { get; set; }
+        public System.Windows.Forms.DrawMode CbDrawMode { get; set; }
+        public object CbMaxDropDownItems { get; set; }
+        public object EntryForm { get; set; }
+        public object ErrorProvider { get; set; }
+        public object Feedback { get; set; }
+        public object RelatedCtrl { get; set; }
+        public object StartIndex { get; set; }
         public bool IgnorItems { get; set; }
         public bool CbFormattingEnabled { get; set; }
         public bool CbIntegralHeight { get; set; }

@@ -282,6 +282,10 @@ namespace Dalratra.Controls.EnterData
         /// <summary>
         /// Shares its delegate with HandleAfterCommitEdit, which the constructor adds.
         /// </summary>
+        // The declarations of these two were not in the tree: the event's delegate and the flag the constructor sets.
+        private iGAfterCommitEditEventHandler HiO98OIaga2;
+        private bool B6198MxPRAO;
+
         public event iGAfterCommitEditEventHandler CellCopied
         {
             add { HiO98OIaga2 += value; }

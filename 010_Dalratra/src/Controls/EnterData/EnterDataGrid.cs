@@ -16,6 +16,17 @@ namespace Dalratra.Controls.EnterData
 	/// </summary>
 	public partial class EnterDataGrid:EGridAutoNumber
 	{
+        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool NeedRecalc { get; set; }
+        public bool ReadOnlyGrid { get; set; }
+        public bool SearchAsPrefix { get; set; }
+        public bool SeparatorColumnsIndix { get; set; }
+        public bool ShowAccountsInfo { get; set; }
+        public bool ShowCaption { get; set; }
+        public bool ShowErrorMessage { get; set; }
+        public bool ShowRowFocus { get; set; }
+        public object TotalControl { get; set; }
+
         private CancelEventHandler cancelAllHandler;
         public event CancelEventHandler SearshWillBeStart
         {

@@ -17,6 +17,7 @@ namespace Dalratra.Controls.EnterData
     public partial class EnterImageData : PictureBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Windows.Forms.PictureBoxSizeMode SizeView { get; set; }
         public bool UseDirectlyOnGrid { get; set; }
         public bool UseWordAndExcel { get; set; }
         public bool ForeReadOnly { get; set; }

@@ -10,6 +10,9 @@ namespace Dalratra.Controls.EnterDataDalratra
     public class XtrComboBox : Elegant.Ui.ComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object EditCaption { get; set; }
+        public object Getkey1 { get; set; }
+        public object Indexer { get; set; }
         public string CharsList { get; set; }
         public bool ClearOnNew { get; set; }
         public bool DropDownOnFocus { get; set; }

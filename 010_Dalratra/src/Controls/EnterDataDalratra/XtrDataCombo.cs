@@ -13,6 +13,49 @@ namespace Dalratra.Controls.EnterDataDalratra
     public class XtrDataCombo : XtrComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public int CSeletedValue { get; set; }
+        public object Database { get; set; }
+        public object DefValueRelated { get; set; }
+        public object DropDownControl { get; set; }
+        public object DropDownSource { get; set; }
+        public object DynamicParent { get; set; }
+        public object EmptyFirstRow { get; set; }
+        public object EntryPossibilities { get; set; }
+        public object ErrorLabel { get; set; }
+        public object ExecludeFromRetriving { get; set; }
+        public object ExtraFilter { get; set; }
+        public object ExtraStatement { get; set; }
+        public object ExtraValue { get; set; }
+        public object FetchDataFromSource { get; set; }
+        public object FieldImage { get; set; }
+        public string FieldName { get; set; }
+        public object FilterControl { get; set; }
+        public string FilterText { get; set; }
+        public object FocusReset { get; set; }
+        public object FormToOpen { get; set; }
+        public object GetFromField { get; set; }
+        public object GetValueFunction { get; set; }
+        public bool HaveAddButton { get; set; }
+        public object HaveSearchButton { get; set; }
+        public object HelpImage { get; set; }
+        public object HelpTopicId { get; set; }
+        public object HideIfOneItemFrom { get; set; }
+        public object IgnoreDupTextChange { get; set; }
+        public object ImageList { get; set; }
+        public object IsFillOnPress { get; set; }
+        public object ItemList { get; set; }
+        public object ItemsComboList { get; set; }
+        public object ItemsSource { get; set; }
+        public string KeyField { get; set; }
+        public object KeyTermField { get; set; }
+        public object LabelSearchOnInsert { get; set; }
+        public object LinkedCaptionControl { get; set; }
+        public object LookupDialog { get; set; }
+        public object MethodToChoice { get; set; }
+        public object Multiple { get; set; }
+        public object NullSource { get; set; }
+        public object OrigenClass { get; set; }
+        public bool ShowImages { get; set; }
         public bool AreDuplicationDenied { get; set; }
         public bool AutoSearch { get; set; }
         public bool AutoValueMode { get; set; }

@@ -97,6 +97,10 @@ namespace Dalratra.Controls.EnterDataDalratra
     public class XtrNumeric : Elegant.Ui.NumericUpDown
         {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object DataSource { get; set; }
+        public object Format { get; set; }
+        public object LinkKind { get; set; }
+        public object RelatedLabel { get; set; }
         public string ExMsgEn { get; set; }
         public string Guid { get { return Id; } set { Id = value; } }
         public string LabelWord { get; set; }

@@ -12,6 +12,7 @@ namespace Dalratra.Controls.EnterDataDalratra
     public class XtrEditableGrid : xGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object ToolTipPopup { get; set; }
         public bool Ordered { get; set; }
 
         public RelatedClasses.GridEditingMode EditingMode = RelatedClasses.GridEditingMode.UserEditingMode;

@@ -12,6 +12,28 @@ namespace Dalratra.Controls.EnterDataXtra
     public class SecurityComboBox : Elegant.Ui.ComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object CanSearch { get; set; }
+        public object ComboBoxValuesLocations { get; set; }
+        public object EnabledSecurityKey { get; set; }
+        public object ErrorLabel { get; set; }
+        public object ErrorProvider { get; set; }
+        public object ExtendedField { get; set; }
+        public object FilterControl { get; set; }
+        public object FilterSource { get; set; }
+        public object FocusReset { get; set; }
+        public object HelpImage { get; set; }
+        public object ItemsHere { get; set; }
+        public string ItemsList { get; set; }
+        public object KeyUpSender { get; set; }
+        public object LabelSearchOnInsert { get; set; }
+        public object List { get; set; }
+        public object ListName { get; set; }
+        public object ObdavoRelationTable { get; set; }
+        public object OrigenClass { get; set; }
+        public object RelatedFormObject { get; set; }
+        public object RelatedLabel { get; set; }
+        public object SecurityCardName { get; set; }
+        public int TitleWidth { get; set; }
         public bool CanAdd { get; set; }
         public bool CanRemove { get; set; }
         public string Ccontrol { get; set; }

@@ -16,6 +16,8 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrAutoSaveGrid : XtrEnterDataGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object TextBuilder { get; set; }
+        public object TextFilter { get; set; }
         public bool GridUseFont { get; set; }
         public int HeaderMaxHeight { get; set; }
         public bool NewVersionStyle { get; set; }

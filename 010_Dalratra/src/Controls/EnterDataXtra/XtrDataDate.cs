@@ -8,6 +8,7 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrDataDate: XtrDateControl
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object LinkKind { get; set; }
         public bool EnterAsTab { get; set; }
         public string GUID { get { return Id; } set { Id = value; } }
         public string Guid { get { return Id; } set { Id = value; } }

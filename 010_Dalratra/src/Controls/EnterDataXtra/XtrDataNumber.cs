@@ -11,8 +11,11 @@ namespace Dalratra.Controls.EnterDataXtra
     public partial class XtrDataNumber : XtrDataText 
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool BottomLabelVisible { get; set; }
+        public string LinkKind { get; set; }
+        public System.Windows.Forms.HorizontalAlignment TextAlignment { get; set; }
+        public bool UnSigned { get; set; }
         public bool NumericOrder { get; set; }
-        public int TitleWidth { get; set; }
         public string DataField { get; set; }
         public string IsUniqueMessageOnload { get; set; }
         public bool NumbersOnly { get; set; }

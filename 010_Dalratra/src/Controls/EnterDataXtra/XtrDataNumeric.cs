@@ -7,6 +7,21 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrDataNumeric : XtrNumeric
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Drawing.FontStyle CaptionFontStyle { get; set; }
+        public object Culture { get; set; }
+        public object DefValueRelated { get; set; }
+        public System.Drawing.FontStyle DefaultFontStyle { get; set; }
+        public object DependentControl { get; set; }
+        public object DisplayFormat { get; set; }
+        public object DropDownControl { get; set; }
+        public object EquationDependonit { get; set; }
+        public object ErrorMessage { get; set; }
+        public System.Drawing.FontStyle FontStyleB { get; set; }
+        public object FormatCostom { get; set; }
+        public object FreezData { get; set; }
+        public object GetFromField { get; set; }
+        public object Getkey1 { get; set; }
+        public int LabelWidthPercent { get; set; }
         public string GridType { get; set; }
         public string Label { get { return LabelText; } set { LabelText = value; } }
         public string LabelKey { get; set; }

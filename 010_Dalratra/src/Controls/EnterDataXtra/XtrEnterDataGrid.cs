@@ -21,6 +21,29 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrEnterDataGrid : XtrEditableGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Drawing.SystemColors DataForeColor { get; set; }
+        public object SkipNeedToSet { get; set; }
+        public object SpecialSearch { get; set; }
+        public object StatusProperties { get; set; }
+        public object SysCurText { get; set; }
+        public object TableName { get; set; }
+        public object TableSource { get; set; }
+        public object Tag2 { get; set; }
+        public object TaskJson { get; set; }
+        public object TheTable { get; set; }
+        public object Theme { get; set; }
+        public object TheroundingChangesControl { get; set; }
+        public object TitleDataField { get; set; }
+        public object TitleLabel { get; set; }
+        public object TitleText { get; set; }
+        public object ToolTipCalculator { get; set; }
+        public object ToolTipField { get; set; }
+        public object TotalControl { get; set; }
+        public object TotalsRow { get; set; }
+        public object TypeinForm { get; set; }
+        public object UnNeedColor { get; set; }
+        public object UseColumnBKColor { get; set; }
+        public object UseContextMenu { get; set; }
         public bool NeedToFocusOnPage { get; set; }
         public bool NeedToSearchOnClosing { get; set; }
         public bool OtherByRowChange { get; set; }

@@ -14,6 +14,7 @@ namespace Dalratra.Controls.Explorer
   public class StyledCheckBoxes : System.Windows.Forms.ListView
   {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object DatabaseField { get; set; }
         public bool AllowChecking { get; set; }
         public bool AllowSelectedAllName { get; set; }
         public bool AutoCheck { get; set; }

@@ -12,6 +12,7 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoButton : Elegant.Ui.Button
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Drawing.ContentAlignment ObdavoAlignment { get; set; }
         public bool ExtendedText { get; set; }
         public string Guid { get { return Id; } set { Id = value; } }
         public string BackImage { get; set; }

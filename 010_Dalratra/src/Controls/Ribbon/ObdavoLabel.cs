@@ -5,6 +5,9 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoLabel : Label
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string FieldName { get; set; }
+        public bool UnSigned { get; set; }
+        public System.Drawing.ContentAlignment WordAlign { get; set; }
         public string ExMsgEn { get; set; }
         public string GridType { get; set; }
         public string Guid { get { return Id; } set { Id = value; } }

@@ -121,6 +121,7 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoDropDownButton : Elegant.Ui.DropDown
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object ColorsDependsOnStyleForm { get; set; }
         public bool Form { get; set; }
         public string DblAction { get; set; }
         public string Identifier { get; set; }

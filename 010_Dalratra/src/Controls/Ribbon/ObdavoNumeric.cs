@@ -5,6 +5,7 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoNumeric:Elegant.Ui.NumericUpDown
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object HelpText { get; set; }
         public string LabelWord { get; set; }
         public int TextBoxWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
 

@@ -13,6 +13,7 @@ namespace Dalratra.Controls.Ribbon
     public class XtrCheckBox : Elegant.Ui.CheckBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object IgnoreDupTextChange { get; set; }
         public bool ClearOnNew { get; set; }
         public string Guid { get { return Id; } set { Id = value; } }
         public bool IsDisabled { get; set; }

@@ -12,6 +12,10 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
     public class XtrButton : Elegant.Ui.Button
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Windows.Forms.DialogResult CloseWhenClick { get; set; }
+        public System.Drawing.ContentAlignment ContentAlignment { get; set; }
+        public string FieldName { get; set; }
+        public System.Drawing.ContentAlignment ImageAlignment { get; set; }
         public string Guid { get { return Id; } set { Id = value; } }
         public string Guide { get { return Id; } set { Id = value; } }
         public System.Drawing.Size IconSize { get; set; }

@@ -119,6 +119,14 @@ namespace Dalratra.Controls.DalratraControls.XtrToolStrip
         {
         }
         #endregion
+        // The constructor is not in the tree: the host holds its check box and passes its changes on.
+        public XtrToolStripCheckBox() : base(new XtrTransparentCheckBox())
+        {
+            _Word = "";
+            CheckBox = (XtrTransparentCheckBox)this.Control;
+            CheckBox.CheckedChanged += new EventHandler(CheckBox_CheckedChanged);
+            this.Click += new EventHandler(SpToolStripCheckBox_Click);
+        }
     }
 
     public class SpToolStripSplitButton : ToolStripSplitButton

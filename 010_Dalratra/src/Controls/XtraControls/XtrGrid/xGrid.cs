@@ -26,6 +26,7 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
     public class xGrid : iGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public System.Drawing.SystemColors SelCellsBackColorNoFocus { get; set; }
         public bool AutoScroll { get; set; }
         public bool EnableFilter { get; set; }
         public bool EnableSort { get; set; }
