@@ -4,6 +4,7 @@ using System.Data;
 using Elegant.Ui;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace Dalratra.Forms.Reports
 {
@@ -59,8 +60,8 @@ namespace Dalratra.Forms.Reports
         private void LoadReportData()
         {
             RunningDifference = 0;
-            QJul1rburLM = CheckBoxes["UseStartDate"].AsBoolean;
-            includeCarryOver = CheckBoxes["BalanceInLine"].AsBoolean;
+            QJul1rburLM = CheckBoxes["UseStartDate"].Checked;
+            includeCarryOver = CheckBoxes["BalanceInLine"].Checked;
             agentAccount = accountSearch.Value;
             // An account value below 5 together with a second account above 5 makes the agent
             // account come from the second account instead.
@@ -177,8 +178,8 @@ namespace Dalratra.Forms.Reports
         private void LoadReportGrid(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid Grid)
         {
             RunningDifference = 0;
-            QJul1rburLM = CheckBoxes["UseStartDate"].AsBoolean;
-            includeCarryOver = CheckBoxes["BalanceInLine"].AsBoolean;
+            QJul1rburLM = CheckBoxes["UseStartDate"].Checked;
+            includeCarryOver = CheckBoxes["BalanceInLine"].Checked;
             agentAccount = accountSearch.Value;
             if (Conversions.ToInteger(agentAccount) < 5 && Conversions.ToInteger(accountSearch2.Value) > 5)
                 agentAccount = DatabaseValues.AgentAccount(accountSearch2.Value);

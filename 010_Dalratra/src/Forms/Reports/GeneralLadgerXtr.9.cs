@@ -5,6 +5,7 @@ using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
 using Dalratra.Controls.ViewData;
 using Dalratra.Forms.Inherits;
+using Microsoft.VisualBasic;
 
 namespace Dalratra.Forms.Reports
 {

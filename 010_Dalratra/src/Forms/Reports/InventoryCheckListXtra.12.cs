@@ -156,19 +156,19 @@ namespace Dalratra.Forms.Reports
 
         private void ConfigureSearchFields(object c, System.EventArgs e)
         {
-            this.AddField("OutItem2", "Item", ValueType.Search, 0, ICardType.Stores);
-            this.AddField("CostCenter2", "CostCenter", ValueType.Search, 0, ICardType.ItemsGroups);
-            this.AddField("SubItem2", "SubItem", ValueType.Search, 0, ICardType.Items);
-            this.AddField("Qty2In", Translator.Term("Quantity"), ValueType.Number);
-            this.AddField("Status", "Status", ValueType.Text);
+            this.AddFieldWithCardType("OutItem2", "Item", ValueType.Search, 0, ICardType.Stores);
+            this.AddFieldWithCardType("CostCenter2", "CostCenter", ValueType.Search, 0, ICardType.ItemsGroups);
+            this.AddFieldWithCardType("SubItem2", "SubItem", ValueType.Search, 0, ICardType.Items);
+            this.AddField2("Qty2In", Translator.Term("Quantity"), ValueType.Number);
+            this.AddField2("Status", "Status", ValueType.Text);
             this.AddRedio("OutType", Translator.Term("Ob"), ValueType.Number, 2);
-            this.AddField("Notes2", Translator.Term("Extras"), ValueType.Text);
-            this.AddField("OutTafaseel", Translator.Term("Tafseel"), ValueType.Search, 0, ICardType.Category);
-            this.AddField("OutMarkaz", Translator.Term("Vcenter"), ValueType.Search, 0, ICardType.Category);
-            this.AddField("OutMashro3", Translator.Term("Project"), ValueType.Search, 0, ICardType.Category);
-            this.AddField("OutQsm", Translator.Term("Department"), ValueType.Search, 0, ICardType.Category);
-            this.AddField("OutQtaa", Translator.Term("Secondary"), ValueType.Search, 0, ICardType.Category);
-            this.AddField("Sales", Translator.Term("FrontTitle"), ValueType.Search, 0, ICardType.AllAgents);
+            this.AddField2("Notes2", Translator.Term("Extras"), ValueType.Text);
+            this.AddFieldWithCardType("OutTafaseel", Translator.Term("Tafseel"), ValueType.Search, 0, ICardType.Category);
+            this.AddFieldWithCardType("OutMarkaz", Translator.Term("Vcenter"), ValueType.Search, 0, ICardType.Category);
+            this.AddFieldWithCardType("OutMashro3", Translator.Term("Project"), ValueType.Search, 0, ICardType.Category);
+            this.AddFieldWithCardType("OutQsm", Translator.Term("Department"), ValueType.Search, 0, ICardType.Category);
+            this.AddFieldWithCardType("OutQtaa", Translator.Term("Secondary"), ValueType.Search, 0, ICardType.Category);
+            this.AddFieldWithCardType("Sales", Translator.Term("FrontTitle"), ValueType.Search, 0, ICardType.AllAgents);
         }
 
         private void OnExpandConditions(object sender, System.EventArgs e)
