@@ -170,7 +170,7 @@ namespace Dalratra.Forms.Managment
             // 
             this.XtrDateControl1.AllowNullValues = true;
             this.XtrDateControl1.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.XtrDateControl1.DateType = Dalratra.Controls.EnterDataDalratra.Classes.IDateType.Miladi;
+            this.XtrDateControl1.DateType = global::IDateType.Miladi;
             this.XtrDateControl1.DateValue = 42592D;
             this.XtrDateControl1.DefaultValue = new System.DateTime(0L);
             this.XtrDateControl1.FieldName = "Date1";
@@ -192,7 +192,7 @@ namespace Dalratra.Forms.Managment
             // 
             this.XtrDateControl2.AllowNullValues = true;
             this.XtrDateControl2.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.XtrDateControl2.DateType = Dalratra.Controls.EnterDataDalratra.Classes.IDateType.Miladi;
+            this.XtrDateControl2.DateType = global::IDateType.Miladi;
             this.XtrDateControl2.DateValue = 42592D;
             this.XtrDateControl2.DefaultValue = new System.DateTime(0L);
             this.XtrDateControl2.FieldName = "Date2";
@@ -328,6 +328,12 @@ namespace Dalratra.Forms.Managment
 			XtrTextButton5.AssignImage(ProgramResource.BtAccept);
 		}
 		
+		// A cell or list value as text (empty for none), as the source and report code reads it.
+		private static string ToStr(object value)
+		{
+			return Functions.CString(value);
+		}
+
 		private void GetInfo()
 		{
 			DataTable dataTable = Functions.GetTable(StringTable.StringTable.GetString2(909380), DataAccessingType.Direct);

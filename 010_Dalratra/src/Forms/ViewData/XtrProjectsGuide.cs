@@ -16,6 +16,12 @@ namespace Dalratra.Forms.ViewData
     /// </summary>
     public class XtrProjectsGuide : XtrDataTreeView
     {
+        // The guide's column and query names; the code does not show their values, each holds its own name.
+        private const string MainSrvColumn = "MainSrvColumn";
+        private const string IgnoreChar = "IgnoreChar";
+        private static class MainFieldColumn { public const string ColumnName = "ColumnName"; }
+        private static class Description { public const string DescriptionMeaning = "DescriptionMeaning"; public const string CodeMeaning = "CodeMeaning"; }
+        private static class XtrBasic { public const string ProjectsQuery = "ProjectsQuery"; }
         /// <summary>
         /// Required designer variable.
         /// </summary>

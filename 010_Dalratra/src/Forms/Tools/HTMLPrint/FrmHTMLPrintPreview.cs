@@ -20,7 +20,7 @@ using Dalratra.Forms.InheritsXtra.HTMLPrint;
 namespace Dalratra.Forms.Tools.HTMLPrint
 {
     using StringTable = global::StringTable.StringTable;
-    public class FrmHTMLPrintPreview : DalratraForm
+    public class FrmHTMLPrintPreview : XtraForm
     {
         PreparePreviewButtons pPButtons;
         string _pID = "";

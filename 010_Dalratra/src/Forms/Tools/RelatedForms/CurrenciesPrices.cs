@@ -15,6 +15,21 @@ namespace Dalratra.Forms.Tools.RelatedForms
 {
 public class CurrenciesPrices : XtrForm
 {
+	// The mark SetRates puts between each field name and its value; the code does not show its value, it holds its own name.
+	private const string QT = "QT";
+
+	// A code as a whole number (0 when it is none).
+	private static int C_INT(object value)
+	{
+		return Functions.CInt(value);
+	}
+
+	// The length of a text (0 for none).
+	private static int GStrLen(string value)
+	{
+		return value == null ? 0 : value.Length;
+	}
+
 	#region Members
 	// Indicats the first Number view
 	private int  NumberStart = 0;
