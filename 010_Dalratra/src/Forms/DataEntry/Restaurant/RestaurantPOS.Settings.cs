@@ -154,7 +154,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 
 			// The row-change handler is attached only after all columns exist, so it never runs
 			// against a half-built grid while columns are being added.
-			itemsGrid.RowValueChanged+=new Dalratra.Controls.SpControls.DvRowChangedEventHandler(itemsGrid_RowValueChanged);
+			itemsGrid.RowValueChanged+=new Dalratra.Controls.SpControls.DvRowChangedEventHandler(OnItemChanged);
 			// Cell colouring runs last, once columns and their visibility are final.
 			ColorCells();
 		}

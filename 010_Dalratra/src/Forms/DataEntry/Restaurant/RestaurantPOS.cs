@@ -239,7 +239,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             confirmButton.TabIndex = 73;
             confirmButton.Text = _Text.GetString2(21520);
             confirmButton.Word = _Text.GetString2(21520);
-            confirmButton.Click += OnConfirmClick;
+            confirmButton.Click += OnSaveClick;
             // 
             // sideActionButton
             // 
@@ -253,7 +253,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             sideActionButton.TabIndex = 73;
             sideActionButton.Text = _Text.GetString2(126194);
             sideActionButton.Word = _Text.GetString2(126194);
-            sideActionButton.Click += OnSideActionClick;
+            sideActionButton.Click += OnNewClick;
             // 
             // totalAmountBox
             // 
@@ -911,7 +911,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             // LoadReadingTime runs after a record loads. That is the only path shown that fills
             // readingTimeBox.
             DataRecordLoaded += LoadReadingTime;
-            FormLoaded += OnFormLoaded;
+            FormLoaded += OnFormShown;
             ((System.ComponentModel.ISupportInitialize)(Errp)).EndInit();
             // Containers are resumed with false and then PerformLayout is called only where
             // children were added directly. This keeps one layout pass per container rather than
@@ -936,37 +936,41 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             PerformLayout();
         }
 
-        // The controls BuildLayout creates.
-        private XtrButtonsGroup categoriesGroup;
-        private Controls.EnterDataXtra.NumberButtons numberPad;
-        private XtrButtonsGroup productsGroup;
+        // The controls BuildLayout creates. RestaurantPOS.Designer.cs declares the same 40 controls under other names, which
+        // the other pieces read; where the pair is sure (the one control of its type, or what the pieces do with it: the
+        // category and item button groups, the order summary and payments lists, the print button, the payment-method
+        // buttons that get the currency and credit buttons, the change box computed as amount minus total) the name
+        // stands for the declared field.
+        private XtrButtonsGroup categoriesGroup { get { return TableButtonsGroup; } set { TableButtonsGroup = value; } }
+        private Controls.EnterDataXtra.NumberButtons numberPad { get { return NumberPad; } set { NumberPad = value; } }
+        private XtrButtonsGroup productsGroup { get { return ItemButtonsGroup; } set { ItemButtonsGroup = value; } }
         private XtrButtonsGroup optionsGroup;
-        private Controls.SpControls.SpSearchData costCenterSearch;
+        private Controls.SpControls.SpSearchData costCenterSearch { get { return ItemSearch; } set { ItemSearch = value; } }
         private Controls.Ribbon.ObdavoLabel costCenterLabel;
         private Controls.EnterDataXtra.XtrSearchData itemSearch;
-        private Label itemSearchLabel;
+        private Label itemSearchLabel { get { return StatusLabel; } set { StatusLabel = value; } }
         private XtrButton confirmButton;
         private XtrButton sideActionButton;
         private Controls.Ribbon.ObdavoGroupBox paymentPanel;
         private Controls.Ribbon.ObdavoGroupBox paymentMethodsGroup;
-        private Controls.EnterDataXtra.XtrDataNumber remainingBox;
-        private XtrButtonsGroup paymentMethodsButtons;
+        private Controls.EnterDataXtra.XtrDataNumber remainingBox { get { return TipInput; } set { TipInput = value; } }
+        private XtrButtonsGroup paymentMethodsButtons { get { return ActionButtonsGroup; } set { ActionButtonsGroup = value; } }
         private Controls.EnterDataXtra.XtrSearchData agentSearch;
         private Controls.Ribbon.ObdavoLabel tableLabel;
         private XtrButton amountButton;
-        private XtrButton printPreviewButton;
+        private XtrButton printPreviewButton { get { return PrintButton; } set { PrintButton = value; } }
         private Controls.Ribbon.ObdavoLabel timeLabel;
         private ObdavoSplitContainer itemsSplit;
         private ObdavoSplitContainer paymentSplit;
-        private Controls.SpControls.DataListDetailsView summaryList;
+        private Controls.SpControls.DataListDetailsView summaryList { get { return OrderDetailsView; } set { OrderDetailsView = value; } }
         private Controls.Ribbon.ObdavoLabel summaryLabel;
         private Controls.Ribbon.ObdavoGroupBox paymentsGroup;
-        private Controls.SpControls.DataListDetailsView paymentsList;
+        private Controls.SpControls.DataListDetailsView paymentsList { get { return PaymentsView; } set { PaymentsView = value; } }
         private XtrButton addPaymentButton;
         private XtrButton readOnlyToggleButton;
         private Controls.EnterDataXtra.XtrDataNumber documentNumberBox;
         private XtrButton closeSplitButton;
-        private XtrToggleButton optionToggle;
+        private XtrToggleButton optionToggle { get { return TakeawayToggle; } set { TakeawayToggle = value; } }
         private XtrButton processButton;
         private XtrButton closeButton;
     }
