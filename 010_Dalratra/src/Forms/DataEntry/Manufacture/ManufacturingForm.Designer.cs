@@ -703,7 +703,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // DelDate
             // 
             this.DelDate.AllowNullValues = false;
-            this.DelDate.DateFormat = Haanilib.Data.Formats.DateFormats.MinusShort;
+            this.DelDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.DelDate.DateType = IDateType.Miladi;
             this.DelDate.DateValue = 44154D;
             this.DelDate.DefaultValue = new System.DateTime(((long)(0)));
@@ -728,7 +728,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // BillDate
             // 
             this.BillDate.AllowNullValues = false;
-            this.BillDate.DateFormat = Haanilib.Data.Formats.DateFormats.MinusShort;
+            this.BillDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.BillDate.DateType = IDateType.Miladi;
             this.BillDate.DateValue = 44154D;
             this.BillDate.DefaultValue = new System.DateTime(((long)(0)));
@@ -776,7 +776,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.InDate2.AllowNullValues = true;
             this.InDate2.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.InDate2.DateFormat = Haanilib.Data.Formats.DateFormats.MinusShort;
+            this.InDate2.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.InDate2.DateType = IDateType.Miladi;
             this.InDate2.DateValue = 44154D;
             this.InDate2.DefaultValue = new System.DateTime(((long)(0)));

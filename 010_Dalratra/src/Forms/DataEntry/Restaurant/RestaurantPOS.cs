@@ -7,7 +7,6 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 using Dalratra.Forms.InheritsDalratra;
 using AnchorStyles = System.Windows.Forms.AnchorStyles;
-using static Dalratra.Models.Enumerables;
 using _Text = StringTable.StringTable;
 
 namespace Dalratra.Forms.DataEntry.Restaurant
@@ -172,7 +171,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             costCenterSearch.Location = new System.Drawing.Point(76, 7);
             costCenterSearch.Name = _Text.GetString2(32724);
             costCenterSearch.SaveInField = _Text.GetString2(471626);
-            costCenterSearch.SearchAutoType = Models.Enumerables.ICardType.CostCenters;
+            costCenterSearch.SearchAutoType = ICardType.CostCenters;
             costCenterSearch.Size = new System.Drawing.Size(147, 26);
             costCenterSearch.TabIndex = 69;
             costCenterSearch.Value = "";
@@ -204,7 +203,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             itemSearch.Name = _Text.GetString2(49580);
             itemSearch.RelatedLabel = null;
             itemSearch.SaveInField = "";
-            itemSearch.SearchAutoType = Models.Enumerables.ICardType.Items;
+            itemSearch.SearchAutoType = ICardType.Items;
             itemSearch.SearchCondition = "";
             itemSearch.Size = new System.Drawing.Size(193, 27);
             itemSearch.TabIndex = 71;
@@ -265,10 +264,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             totalAmountBox.AutoNumber = true;
             totalAmountBox.CharsList = "";
             totalAmountBox.ClearOnNew = true;
-            totalAmountBox.DefaultValue = ((object)(0D));
+            totalAmountBox.DefaultValue = 0D;
             totalAmountBox.Font = new System.Drawing.Font(_Text.GetString2(3868), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             totalAmountBox.FormatCostom = _Text.GetString2(10162);
-            totalAmountBox.FormatType = Models.Enumerables.IFormatetype.Custom;
+            totalAmountBox.FormatType = IFormatetype.Custom;
             totalAmountBox.Id = _Text.GetString2(511580);
             totalAmountBox.IsNeeded = true;
             totalAmountBox.IsUnique = false;
@@ -283,7 +282,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             totalAmountBox.Size = new System.Drawing.Size(187, 26);
             totalAmountBox.TabIndex = 74;
             totalAmountBox.TextEditorWidth = 83;
-            totalAmountBox.Value = ((object)(0D));
+            totalAmountBox.Value = 0D;
             totalAmountBox.ValueEquation = "";
             totalAmountBox.Word = _Text.GetString2(32980);
             // 
@@ -313,10 +312,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             amountBox.AutoNumber = false;
             amountBox.CharsList = "";
             amountBox.ClearOnNew = true;
-            amountBox.DefaultValue = ((object)(0D));
+            amountBox.DefaultValue = 0D;
             amountBox.Font = new System.Drawing.Font(_Text.GetString2(1246), 12F);
             amountBox.FormatCostom = _Text.GetString2(10162);
-            amountBox.FormatType = Models.Enumerables.IFormatetype.Ammount;
+            amountBox.FormatType = IFormatetype.Ammount;
             amountBox.Id = _Text.GetString2(511698);
             amountBox.IsNeeded = false;
             amountBox.IsUnique = false;
@@ -331,7 +330,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             amountBox.Size = new System.Drawing.Size(324, 27);
             amountBox.TabIndex = 74;
             amountBox.TextEditorWidth = 243;
-            amountBox.Value = ((object)(0D));
+            amountBox.Value = 0D;
             amountBox.ValueEquation = "";
             amountBox.Word = _Text.GetString2(511774);
             // amountBox Resize is routed to OnPanelResized, so changes in the box's size drive
@@ -370,10 +369,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             remainingBox.AutoNumber = false;
             remainingBox.CharsList = "";
             remainingBox.ClearOnNew = true;
-            remainingBox.DefaultValue = ((object)(0D));
+            remainingBox.DefaultValue = 0D;
             remainingBox.Font = new System.Drawing.Font(_Text.GetString2(1246), 12F);
             remainingBox.FormatCostom = _Text.GetString2(10162);
-            remainingBox.FormatType = Models.Enumerables.IFormatetype.Ammount;
+            remainingBox.FormatType = IFormatetype.Ammount;
             remainingBox.Id = _Text.GetString2(511874);
             remainingBox.IsNeeded = false;
             remainingBox.IsUnique = false;
@@ -390,7 +389,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             remainingBox.Size = new System.Drawing.Size(317, 27);
             remainingBox.TabIndex = 74;
             remainingBox.TextEditorWidth = 201;
-            remainingBox.Value = ((object)(0D));
+            remainingBox.Value = 0D;
             remainingBox.ValueEquation = "";
             remainingBox.Word = _Text.GetString2(35076);
             // 
@@ -421,7 +420,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             agentSearch.Name = _Text.GetString2(33536);
             agentSearch.RelatedLabel = null;
             agentSearch.SaveInField = _Text.GetString2(452284);
-            agentSearch.SearchAutoType = Models.Enumerables.ICardType.AgentsCards;
+            agentSearch.SearchAutoType = ICardType.AgentsCards;
             agentSearch.SearchCondition = "";
             agentSearch.Size = new System.Drawing.Size(287, 27);
             agentSearch.TabIndex = 74;
@@ -447,7 +446,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             TableSearch.SaveInField1 = _Text.GetString2(472024);
             TableSearch.SaveInField2 = _Text.GetString2(22266);
             TableSearch.SaveTypeField = _Text.GetString2(59620);
-            TableSearch.SearchAutoType = Models.Enumerables.ICardType.Projects;
+            TableSearch.SearchAutoType = ICardType.Projects;
             TableSearch.Size = new System.Drawing.Size(452, 31);
             TableSearch.TabIndex = 77;
             TableSearch.Text = _Text.GetString2(512112);
@@ -540,7 +539,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             readingTimeBox.TextEditorWidth = 88;
             readingTimeBox.Value = default(System.DateTime?);
             readingTimeBox.ValueEquation = "";
-            readingTimeBox.ValueNumber = ((object)(0D));
+            readingTimeBox.ValueNumber = 0D;
             // Shown in twelve-hour form without seconds, for example 3:07 PM.
             readingTimeBox.View12Hours = true;
             readingTimeBox.ViewSeconds = false;
@@ -631,8 +630,8 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             // 
             readingDateBox.AllowNullValues = false;
             readingDateBox.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
-            readingDateBox.DateFormat = Models.Enumerables.DateFormats.MinusShort;
-            readingDateBox.DateType = Models.Enumerables.IDateType.Miladi;
+            readingDateBox.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
+            readingDateBox.DateType = IDateType.Miladi;
             // DateValue and Value are both assigned. Value is set last, so the box ends up holding
             // Value.
             readingDateBox.DateValue = 43785D;
@@ -736,10 +735,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             documentNumberBox.AutoNumber = true;
             documentNumberBox.CharsList = "";
             documentNumberBox.ClearOnNew = true;
-            documentNumberBox.DefaultValue = ((object)(0D));
+            documentNumberBox.DefaultValue = 0D;
             documentNumberBox.Font = new System.Drawing.Font(_Text.GetString2(3868), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             documentNumberBox.FormatCostom = _Text.GetString2(10162);
-            documentNumberBox.FormatType = Models.Enumerables.IFormatetype.Custom;
+            documentNumberBox.FormatType = IFormatetype.Custom;
             documentNumberBox.Id = _Text.GetString2(513150);
             documentNumberBox.IsNeeded = true;
             // IsUnique together with IsNeeded makes the document number mandatory and
@@ -756,7 +755,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             documentNumberBox.Size = new System.Drawing.Size(211, 26);
             documentNumberBox.TabIndex = 74;
             documentNumberBox.TextEditorWidth = 122;
-            documentNumberBox.Value = ((object)(0D));
+            documentNumberBox.Value = 0D;
             documentNumberBox.ValueEquation = "";
             documentNumberBox.Word = _Text.GetString2(31426);
             // 
