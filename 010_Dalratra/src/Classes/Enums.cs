@@ -72,7 +72,10 @@ public enum CustomSecurityFilter : byte {
     Updating = 1,
     Deleting = 2,
     Browsing = 3,
-    CardUsing = 5
+    CardUsing = 5,
+    // Names the callers use that no file declares: nothing at their call sites tells their values, so each takes
+    // NeedToSet's, which ActionLevel's switch lists under no command (level 0).
+    CustomAndSecurityRuleForCurrentUser = NeedToSet, CustomAndBasicSecurityRuleForCurrentUser = NeedToSet, Cash = NeedToSet, All = NeedToSet
 }
 
 public enum DataAccessingType : byte {

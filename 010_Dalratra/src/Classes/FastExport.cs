@@ -27,9 +27,9 @@ namespace Dalratra.Classes
                 List<IntAndInt> LstColIndexWidth = new List<IntAndInt>();
                 for (int i = 0; i < Tv.Cols.Count; i++)
                 {
-                    if ((Tv.Cols[i] as xGrid.GridCol).Visible)
+                    if ((Tv.Cols[i] as TenTec.Windows.iGridLib.iGCol).Visible)
                     {
-                        LstColIndexWidth.Add(new IntAndInt(i, (Tv.Cols[i] as xGrid.GridCol).Width));
+                        LstColIndexWidth.Add(new IntAndInt(i, (Tv.Cols[i] as TenTec.Windows.iGridLib.iGCol).Width));
                     }
                 }
 
@@ -75,15 +75,15 @@ namespace Dalratra.Classes
 
                     // Pixels are divided by 8 and capped at 255, the largest column width Excel
                     // accepts, so 400 px gives 50 and 2400 px gives 255.
-                    int width = (Tv.Cols[LstColInx[j]] as xGrid.GridCol).Width / 8;
+                    int width = (Tv.Cols[LstColInx[j]] as TenTec.Windows.iGridLib.iGCol).Width / 8;
                     if (width > 255) width = 255;
                     sheet.Range[currentHeader + "" + ":" + currentHeader, Type.Missing].ColumnWidth = width;
-                    if ((Tv.Cols[LstColInx[j]] as xGrid.GridCol).CellStyle != null && (Tv.Cols[LstColInx[j]] as xGrid.GridCol).CellStyle.TextAlign != null)
+                    if ((Tv.Cols[LstColInx[j]] as TenTec.Windows.iGridLib.iGCol).CellStyle != null && (Tv.Cols[LstColInx[j]] as TenTec.Windows.iGridLib.iGCol).CellStyle.TextAlign != null)
                     {
-                        if ((Tv.Cols[LstColInx[j]] as xGrid.GridCol).CellStyle.TextAlign.ToString() != "Right")
+                        if ((Tv.Cols[LstColInx[j]] as TenTec.Windows.iGridLib.iGCol).CellStyle.TextAlign.ToString() != "Right")
                             lstIfHideCol.Add(j);
                     }
-                    strInformation += Functions.CString((Tv.Cols[LstColInx[j]] as xGrid.GridCol).Caption);
+                    strInformation += Functions.CString((Tv.Cols[LstColInx[j]] as TenTec.Windows.iGridLib.iGCol).Caption);
                     strInformation += "\t";
                 }
                 strInformation += "\r\t";

@@ -15,7 +15,7 @@ namespace Dalratra.Errors
             }
         }
 
-        public List<string> GetErrors()
+        public List<string> GetTags()
         { 
             return errors;
         }

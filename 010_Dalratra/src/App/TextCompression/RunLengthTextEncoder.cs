@@ -35,7 +35,7 @@ namespace App.TextCompression
             stopMode = CompressionMode.TextStop;
             splitIndex = 0;
             checksum = 0;
-            source = c;
+            rawData = c;
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace App.TextCompression
             }
             catch
             {
-                Error(StringTable.StringTable.GetString2(4355474));
+                RecordAndThrow(StringTable.StringTable.GetString2(4355474));
             }
         }
         /// <summary>
@@ -114,7 +114,7 @@ namespace App.TextCompression
             try
             {
                 if (c.Length % 2 > 0)
-                    Error(StringTable.StringTable.GetString2(4355566));
+                    RecordAndThrow(StringTable.StringTable.GetString2(4355566));
 
                 for (int i = 0; i < c.Length; i += 2)
                 {
@@ -129,7 +129,7 @@ namespace App.TextCompression
             }
             catch
             {
-                Error(StringTable.StringTable.GetString2(4355702));
+                RecordAndThrow(StringTable.StringTable.GetString2(4355702));
             }
         }
         /// <summary>
@@ -157,10 +157,10 @@ namespace App.TextCompression
         {
             startMode = CompressionMode.TextStart;
             stopMode = CompressionMode.TextStop;
-            splitIndex = source.Length;
+            splitIndex = rawData.Length;
             int c = 0;
             char p;
-            string e = source;
+            string e = rawData;
             int index = 0;
             // Counts the leading digits. char.IsDigit also accepts non-ASCII decimal digits, and
             // AppendDigitPairs then has to parse them.
@@ -175,21 +175,21 @@ namespace App.TextCompression
             }
             // Covers the empty string too. In that case c and the length are both 0, so Encode
             // appends only the start, check and stop symbols.
-            if (c == source.Length)
+            if (c == rawData.Length)
             {
                 startMode = CompressionMode.LeadingDigitsStart;
                 stopMode = CompressionMode.LeadingDigitsStop;
                 // Odd length: the final digit is left out of the pairs. For a length of 5,
                 // splitIndex is 4.
-                if (source.Length % 2 > 0)
+                if (rawData.Length % 2 > 0)
                     splitIndex = RawData.Length - 1;
             }
             else
             {
                 int trailing = 0;
-                for (int f = source.Length - 1; f >= 0; f--)
+                for (int f = rawData.Length - 1; f >= 0; f--)
                 {
-                    if (char.IsDigit(source[f]))
+                    if (char.IsDigit(rawData[f]))
                         trailing++;
                     else
                         break;
@@ -215,7 +215,7 @@ namespace App.TextCompression
                         // Moves the start forward by one when the run has odd length. For
                         // "AB12345" (length 7, trailing 5) splitIndex is 3, so "AB1" is text and
                         // "2345" becomes two pairs.
-                        splitIndex = trailing % 2 == 1 ? source.Length - trailing + 1 : source.Length - trailing;
+                        splitIndex = trailing % 2 == 1 ? rawData.Length - trailing + 1 : rawData.Length - trailing;
                     }
                 }
             }

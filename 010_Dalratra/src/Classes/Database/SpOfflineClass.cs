@@ -170,19 +170,19 @@ namespace Dalratra.Classes.Database
                 {
                     // A Text request gets the stored value unchanged. Conversion happens only for
                     // a different, non-Text type.
-                    if (vTp != Dalratra.Classes.Database.ValueType.Text && vTp != _value.ValueType)
+                    if (vTp != global::ValueType.Text && vTp != _value.ValueType)
                     {
                         switch (vTp)
                         {
-                            case Dalratra.Classes.Database.ValueType.Date:
-                            case Dalratra.Classes.Database.ValueType.Time:
+                            case global::ValueType.Date:
+                            case global::ValueType.Time:
                                 if (!(_value.Value is DateTime))
                                     _value.Value = Functions.NumberToDate(Functions.CNumber(_value.Value));
                                 // SpOfflineValue is a struct, so _value is a copy. The converted
                                 // value has to be written back into the list, or later calls would
                                 // convert it again.
                                 Values.Items[i] = _value; break;
-                            case Dalratra.Classes.Database.ValueType.Number:
+                            case global::ValueType.Number:
                                 // For Number only the type tag changes. The value is left as
                                 // stored.
                                 _value.ValueType = vTp;
@@ -202,7 +202,7 @@ namespace Dalratra.Classes.Database
 
             switch (vTp)
             {
-                case Dalratra.Classes.Database.ValueType.Number:
+                case global::ValueType.Number:
                     // A bool result is stored as 1 or 0.
                     if (_returned is bool) _nvalue.Value = (bool)_returned ? 1 : 0;
                     else _nvalue.Value = Functions.CNumber(_returned);
@@ -211,7 +211,7 @@ namespace Dalratra.Classes.Database
                     // follows the current culture.
                     _nvalue.Text = dv.ToString("0.##");
                     break;
-                case Dalratra.Classes.Database.ValueType.Date:
+                case global::ValueType.Date:
                     // A Date result that is not a DateTime leaves Value and Text null. Time and
                     // other types fall to the default branch.
                     if (_returned is DateTime)
@@ -223,9 +223,9 @@ namespace Dalratra.Classes.Database
                         _nvalue.Text = Functions.NumberToDateString(dv);
                     }
                     break;
-                case Dalratra.Classes.Database.ValueType.Text:
-                case Dalratra.Classes.Database.ValueType.Script:
-                case Dalratra.Classes.Database.ValueType.Search:
+                case global::ValueType.Text:
+                case global::ValueType.Script:
+                case global::ValueType.Search:
                     _nvalue.Text = Functions.CString(_returned);
                     _nvalue.Value = _returned;
                     break;

@@ -32,7 +32,7 @@ namespace Records.CheckDigit {
 
         public RecordCheckCalculator(string data) {
             symbolTable = new DataTable("MeData");
-            DataCode = data;
+            rawData = data;
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace Records.CheckDigit {
         string Encode() {
             InitSymbolTable();
 
-            string DataInput = encLocalId(DataCode);
+            string DataInput = encLocalId(rawData);
 
             // The start and stop symbols share one row, so the same lookup is used at both ends.
             string encoded = symbolTable.Select(StartStopFilter)[0][EncodingColumn].ToString();
@@ -56,7 +56,7 @@ namespace Records.CheckDigit {
                     encoded = encoded + symbolTable.Select(CharacterFilter + cc.ToString() + FilterEnd)[0][EncodingColumn].ToString();
                 }
                 catch {
-                    ErrorAction("e_003");
+                    RecordAndThrow("e_003");
                 }
             }
             encoded = encoded + symbolTable.Select(StartStopFilter)[0][EncodingColumn].ToString();
