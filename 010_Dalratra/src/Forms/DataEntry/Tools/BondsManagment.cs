@@ -170,7 +170,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
             // File type item values are the integer form of each supported file's FileType, so
             // they follow that enum and need not run from 0 upward like the other combos.
-            foreach (spSupportedFile file in FileTools.SupportedFiles)
+            foreach (spSupportedFile file in ExternalValues.FileTools.SupportedFiles)
                 FileTypeCombo.AddItem((int)file.FileType, file.NeedTranslate ? ProgramLanguage.Term(file.FileTerm) : file.FileTerm);
 
             // A default of 0 assumes some supported file has FileType 0; otherwise the default

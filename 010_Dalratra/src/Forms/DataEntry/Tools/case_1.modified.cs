@@ -113,14 +113,14 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void OnTreeLoad(object sender, System.EventArgs e)
         {
-            cKmXbasOFW0.LoadData(CurrentGuide);
+            completeTree.LoadData(CurrentGuide);
         }
 
         private void OnSaveClicked(object sender, System.EventArgs e)
         {
             // Tree settings and column settings are saved before the statement runs, so it works
             // on the stored state.
-            cKmXbasOFW0.SaveData(CurrentGuide);
+            completeTree.SaveData(CurrentGuide);
             Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods.SaveColumndValues(columnSettings, CurrentGuide);
             Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647480), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01));
         }
@@ -136,11 +136,11 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // InCheck stays true for the whole walk and is cleared only after every root has been
             // visited.
-            cKmXbasOFW0.InCheck = true;
+            completeTree.InCheck = true;
             // Visits each top-level node and recurses through all descendants.
-            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(cKmXbasOFW0, StateHolder04.Value02), ProductCategories.Toys); i++)
-                ExpandNodeRecursive(StateHolder84.Invoke(StateHolder04.Invoke(cKmXbasOFW0, StateHolder04.Value02), i, StateHolder84.Value01));
-            cKmXbasOFW0.InCheck = false;
+            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(completeTree, StateHolder04.Value02), ProductCategories.Toys); i++)
+                ExpandNodeRecursive(StateHolder84.Invoke(StateHolder04.Invoke(completeTree, StateHolder04.Value02), i, StateHolder84.Value01));
+            completeTree.InCheck = false;
         }
 
         private void ExpandNodeRecursive(System.Windows.Forms.TreeNode node)
@@ -156,8 +156,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             // The statement for the whole guide runs before any per-node statement, and
             // BuildNewBillsQry runs only after all nodes are processed.
             Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83136), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01));
-            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(cKmXbasOFW0, StateHolder04.Value02), ProductCategories.Toys); i++)
-                ProcessNodesRecursive(StateHolder84.Invoke(StateHolder04.Invoke(cKmXbasOFW0, StateHolder04.Value02), i, StateHolder84.Value01));
+            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(completeTree, StateHolder04.Value02), ProductCategories.Toys); i++)
+                ProcessNodesRecursive(StateHolder84.Invoke(StateHolder04.Invoke(completeTree, StateHolder04.Value02), i, StateHolder84.Value01));
             Dalratra.Classes.DatabaseVoids.BuildNewBillsQry(CurrentGuide);
         }
 
@@ -176,14 +176,14 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // InCheck is held true while node states are filled from the table, then released
             // before the search field is set.
-            cKmXbasOFW0.InCheck = true;
+            completeTree.InCheck = true;
             // The table is loaded once, and one DataView over it is shared by the whole recursion
             // rather than queried per node.
             System.Data.DataTable table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83314), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Main);
             System.Data.DataView view = new System.Data.DataView(table);
-            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(cKmXbasOFW0, StateHolder04.Value02), ProductCategories.Toys); i++)
-                FillNodeData(StateHolder84.Invoke(StateHolder04.Invoke(cKmXbasOFW0, StateHolder04.Value02), i, StateHolder84.Value01), table, view);
-            cKmXbasOFW0.InCheck = false;
+            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(completeTree, StateHolder04.Value02), ProductCategories.Toys); i++)
+                FillNodeData(StateHolder84.Invoke(StateHolder04.Invoke(completeTree, StateHolder04.Value02), i, StateHolder84.Value01), table, view);
+            completeTree.InCheck = false;
             // The search field is changed before its value is assigned from the container.
             ProductFields.Invoke(searchData, true, ProductFields.Manufacturer);
             searchData.Value = Dalratra.Classes.Functions.GetString(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83394), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Container);
