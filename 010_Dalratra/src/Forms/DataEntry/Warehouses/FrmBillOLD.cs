@@ -10,7 +10,6 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.VSControls;
 using Dalratra.Controls.Explorer;
 
-using Run = Xtra.Tools.Run;
 using TenTec.Windows.iGridLib;
 using System.IO.Ports;
 

@@ -321,7 +321,7 @@ this.EntryGrid.UseProgramStyle = true;
 this.EntryGrid.WindowKey = "";
 this.EntryGrid.Word = StringTable.StringTable.GetString2(68612);
 this.EntryGrid.BeforeCellValueChange += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.GridCellChanged);
-this.EntryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.AfterGridCellChanged);
+this.EntryGrid.AfterCellValueChanged += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventHandler(this.HandleCellChanged);
 SlotHolderAM.Apply(this.EntryGrid, new System.EventHandler(this.OnFormLoad), SlotHolderAM.Slot18);
 this.EntryGrid.RowSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.OnRowSelected);
 this.EntryGrid.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(this.LoadRowDetails);

@@ -179,11 +179,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Controls.Remove(SrhCostCenter); this.Controls.Remove(ExtraSearchTwo);
             xtrToggleButton1.Visible = CmbTables.Visible = ExtraNumber.Visible =
                 ReceiverSearch.Visible = SrhStore.Visible = false;
-            string guidOption = this.DatabaseProperties.GetGuidOption("Edara.CustomerCategoryID");
+            string guidOption = DatabaseProperties.GetGuidOption("Edara.CustomerCategoryID");
             // Doubling single quotes keeps the id inside the quoted literal. An empty option
             // leaves the condition as it is.
             if (!Functions.NoText(guidOption)) splitSearch.Condition_2 = "CategoryID='" + guidOption.Replace("'", "''") + "'";
-            guidOption = this.DatabaseProperties.GetGuidOption("Edara.BankCardCategoryID");
+            guidOption = DatabaseProperties.GetGuidOption("Edara.BankCardCategoryID");
             if (!Functions.NoText(guidOption)) splitSearch.Condition_1 = "CategoryID='" + guidOption.Replace("'", "''") + "'";
         }
 

@@ -343,7 +343,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             if (!EGDetails["U4", c].NoText())
             {
-                TowStringsValue result = new Warehouses.POSItems.FrmRelatedItems().ShowMe(
+                TowStringsValue result = new Dalratra.Forms.DataEntry.Warehouses.POSItems.FrmRelatedItems().ShowMe(
                     Functions.CString(EGDetails.Cells[c, "E2a20h7SNZ"].Value),
                     Functions.CString(EGDetails.Cells[c, "E2a20h7SNZ"].Tag),
                     Functions.CString(EGDetails["U4", c]));

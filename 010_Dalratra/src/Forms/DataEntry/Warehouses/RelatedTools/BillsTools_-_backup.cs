@@ -149,11 +149,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 for (int y = 0;
                     y < EGDetails.Count;
                     y++)
-                    __V += (Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["Total", y]))
-                        + Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["TaxRatio", y])) +
-                        Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["RawTaxRatio", y])) +
-                        Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["ExtraRatio", y])) -
-                        Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["DisRatio", y])));
+                    __V += (Functions.CNumber(Functions.IsNull(EGDetails["Total", y]))
+                        + Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", y])) +
+                        Functions.CNumber(Functions.IsNull(EGDetails["RawTaxRatio", y])) +
+                        Functions.CNumber(Functions.IsNull(EGDetails["ExtraRatio", y])) -
+                        Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", y])));
                 return __V;
             }
         }
@@ -168,14 +168,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             for (int y = 0;
                 y < EGDetails.Count; y++)
             {
-                GT = (Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["Total", y])) +
-                    Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["TaxRatio", y])) -
-                    Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["DisRatio", y])));
+                GT = (Functions.CNumber(Functions.IsNull(EGDetails["Total", y])) +
+                    Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", y])) -
+                    Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", y])));
                 // Item tax is added only when prices exclude it. With CheckTaxRatio the tax is
                 // recomputed as a percentage of the row net (net 200 at ItemTaxRatio 15 adds 30,
                 // giving 230). Otherwise the stored RawTaxRatio amount is used as is.
-                GT += TaxInludeInValue ? 0 : (CheckTaxRatio ? ((GT * Functions.CNumber(EGDetails.WithEvents["ItemTaxRatio", y])) / 100)
-                    : Functions.CNumber(EGDetails.WithEvents["RawTaxRatio", y]));
+                GT += TaxInludeInValue ? 0 : (CheckTaxRatio ? ((GT * Functions.CNumber(EGDetails["ItemTaxRatio", y])) / 100)
+                    : Functions.CNumber(EGDetails["RawTaxRatio", y]));
                 _Value += GT;
             }
             // Other charges are added only on a FrmBill in Normal mode. In Totals mode, or on any
@@ -228,10 +228,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         {
             double GT;
             double _Value = 0;
-            GT = (Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["Total", bRw])) +
-                Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["TaxRatio", bRw])) -
-                Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["DisRatio", bRw])));
-            GT += TaxInludeInValue ? 0 : (GT * Functions.CNumber(EGDetails.WithEvents["ItemTaxRatio", bRw])) / 100;
+            GT = (Functions.CNumber(Functions.IsNull(EGDetails["Total", bRw])) +
+                Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", bRw])) -
+                Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", bRw])));
+            GT += TaxInludeInValue ? 0 : (GT * Functions.CNumber(EGDetails["ItemTaxRatio", bRw])) / 100;
             _Value += GT; return _Value;
         }
         /// <summary>
@@ -245,9 +245,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 double _Value = 0;
                 for (int y = 0;
                     y < EGDetails.Count; y++)
-                    _Value += (Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["Total", y])) +
-                        Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["TaxRatio", y])) -
-                        Functions.CNumber(Functions.IsNull(EGDetails.WithEvents["DisRatio", y])));
+                    _Value += (Functions.CNumber(Functions.IsNull(EGDetails["Total", y])) +
+                        Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", y])) -
+                        Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", y])));
                 return _Value;
             }
         }

@@ -95,7 +95,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.NumberPad.StyleColor2 = ColorResolver.AccentColor2();
             this.NumberPad.TabIndex = 2;
             this.NumberPad.Text = StringTable.StringTable.GetString2(317272);
-            this.NumberPad.ButtonClicked += new Dalratra.Controls.EnterDataXtra.ButtonEventHandler(this.numberButtons1_ButtonClicked);
+            this.NumberPad.ButtonClicked += new Dalratra.Controls.EnterDataXtra.ButtonEventHandler(this.NumberButtons_ButtonClicked);
             // 
             // RightButtonsGroup
             // 
@@ -219,7 +219,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.SaveButton.TabIndex = 73;
             this.SaveButton.Text = StringTable.StringTable.GetString2(21520);
             this.SaveButton.Word = StringTable.StringTable.GetString2(21520);
-            this.SaveButton.Click += new System.EventHandler(this.xtrButton1_Click);
+            this.SaveButton.Click += new System.EventHandler(this.SaveButton_Click);
             // 
             // CancelButton
             // 
@@ -233,7 +233,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.CancelButton.TabIndex = 73;
             this.CancelButton.Text = "ClearText";
             this.CancelButton.Word = "ClearText";
-            this.CancelButton.Click += new System.EventHandler(this.xtrButton2_Click);
+            this.CancelButton.Click += new System.EventHandler(this.NewButton_Click);
             // 
             // TotalNumber
             // 
@@ -789,7 +789,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.HelpButton.TabIndex = 82;
             this.HelpButton.Text = "AcceptPayment";
             this.HelpButton.Word = "AcceptPayment";
-            this.HelpButton.Click += new System.EventHandler(this.xtrButton9_Click);
+            this.HelpButton.Click += new System.EventHandler(this.ShowPosReport);
             // 
             // CloseButton
             // 
@@ -841,10 +841,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             this.SaveInTable = "SpEntryType";
             this.Text = StringTable.StringTable.GetString2(513778);
             this.DataWillBeInserted += new BooleanEventHandler(this.OnTotalRefreshRequested);
-            this.Load += new System.EventHandler(this.POSTouch_Load);
+            this.Load += new System.EventHandler(this.FrmTouchPOS_Load);
             this.DataWillBeUpdated += new System.EventHandler(this.OnRefreshClick);
             this.DataRecordLoaded += new System.EventHandler(this.OnDateInputReady);
-            this.FormLoaded += new System.EventHandler(this.POSTouch_FormLoaded);
+            this.FormLoaded += new System.EventHandler(this.AttachNumberButtons);
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             this.ReplacementGroup.ResumeLayout(false);
             this.ReplacementGroup.PerformLayout();

@@ -1,7 +1,6 @@
 using System;
 using Elegant.Ui;
 using iGrid = TenTec.Windows.iGridLib.iGrid;
-using iGDisplayStyleWin = TenTec.Windows.iGridLib.iGDisplayStyleWin;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.SpControls;
@@ -133,9 +132,9 @@ public partial class FrmTouchPOS : Dalratra.Forms.InheritsDalratra.DataForm
 		}
 		// The row-change handler is attached only after the columns exist, so it never fires
 		// against a half-built grid.
-		DetailsList.RowValueChanged += Spv_rowValueChanged;
+		DetailsList.RowValueChanged += HandleChange;
 		// The view is refreshed last so the summary lines and column visibility set above are
 		// drawn together.
-		RefreshDetailsView();
+		InitializeGrids();
 	}
 }
