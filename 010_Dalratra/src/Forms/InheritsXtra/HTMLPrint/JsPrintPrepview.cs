@@ -85,8 +85,8 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
             this.cmbPrinter.SourceStatement = "";
             this.cmbPrinter.TabIndex = 9;
             this.cmbPrinter.TextWidth = 224;
-            this.cmbPrinter.ValueMemberType = Controls.EnterDataXtra.XtrValueMemberType.String;
-            this.cmbPrinter.ValueType = Controls.EnterDataXtra.XtrComboValueType.Text;
+            this.cmbPrinter.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
+            this.cmbPrinter.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
             this.cmbPrinter.Word = "cmbPrinter";
             this.cmbPrinter.SelectedIndexChanged += new System.EventHandler(this.cmbPrinter_SelectedIndexChanged);
             // 
@@ -117,8 +117,8 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
             this.cmbPaper.SourceStatement = "";
             this.cmbPaper.TabIndex = 10;
             this.cmbPaper.TextWidth = 224;
-            this.cmbPaper.ValueMemberType = Controls.EnterDataXtra.XtrValueMemberType.Number;
-            this.cmbPaper.ValueType = Controls.EnterDataXtra.XtrComboValueType.ValueMember;
+            this.cmbPaper.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
+            this.cmbPaper.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.cmbPaper.Word = "cmbPrinter";
             // 
             // rb1
