@@ -86,12 +86,12 @@ namespace Dalratra.Forms.Reports
             entryTable = Functions.GetTable("sp_AgentHistory " + strquery + StringTable.StringTable.GetString2(298816), DataAccessingType.SqlQuery);
             entryView = new DataView(entryTable);
             if (Conversions.ToInteger(accountSearch.Value) > 0)
-                pS7snAAqxv(0, accountLabel.Text + StringTable.StringTable.GetString2(236232) + accountSearch.Text);
+                AddHeaderText2(0, accountLabel.Text + StringTable.StringTable.GetString2(236232) + accountSearch.Text);
             if (Conversions.ToInteger(accountSearch2.Value) > 0)
-                pS7snAAqxv(0, madl1zTF2ef.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
+                AddHeaderText2(0, madl1zTF2ef.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
             if (Conversions.ToInteger(branchSearch.Value) > 0)
-                pS7snAAqxv(0, branchLabel.Text + StringTable.StringTable.GetString2(236232) + branchSearch.Text);
-            pS7snAAqxv(1, CurrencySearch2.Caption + StringTable.StringTable.GetString2(236232) + CurrencySearch2.Text);
+                AddHeaderText2(0, branchLabel.Text + StringTable.StringTable.GetString2(236232) + branchSearch.Text);
+            AddHeaderText2(1, CurrencySearch2.Caption + StringTable.StringTable.GetString2(236232) + CurrencySearch2.Text);
             hideZeroRows = !this[StringTable.StringTable.GetString2(286056)];
             // The opening-balance row is written before any movement rows, so it must come first.
             // It needs the start-date option, a start date and a positive agent account.
@@ -108,11 +108,11 @@ namespace Dalratra.Forms.Reports
             }
             else
             {
-                FGHvHkEEjQ.Visible = true;
-                FGHvHkEEjQ.Value = 0;
+                LoadingProgressBar.Visible = true;
+                LoadingProgressBar.Value = 0;
                 // The bar maximum is the reader's row count, and every consumed row adds one, so
                 // the bar fills exactly when reading ends.
-                FGHvHkEEjQ.Maximum = Conversions.ToInteger(reader.Rows);
+                LoadingProgressBar.Maximum = Conversions.ToInteger(reader.Rows);
                 StartReadTimer();
             }
         }
@@ -157,7 +157,7 @@ namespace Dalratra.Forms.Reports
                             break;
                     }
                     
-                    Elegant.Ui.ProgressBar lBar = FGHvHkEEjQ;
+                    Elegant.Ui.ProgressBar lBar = LoadingProgressBar;
                     lBar.Value = (lBar.Value + 1);
                 }
                 else
@@ -165,7 +165,7 @@ namespace Dalratra.Forms.Reports
                     // Once the reader runs out, the timer is stopped here and nvbl12Admaj runs
                     // exactly once, after the last row has been added.
                     loadTimer.Stop();
-                    FGHvHkEEjQ.Visible = false;
+                    LoadingProgressBar.Visible = false;
                     nvbl12Admaj();
                     return;
                 }
@@ -198,12 +198,12 @@ namespace Dalratra.Forms.Reports
             entryTable = Functions.GetTable("sp_AgentHistory " + strquery + StringTable.StringTable.GetString2(298816), DataAccessingType.SqlQuery);
             entryView = new DataView(entryTable);
             if (Conversions.ToInteger(accountSearch.Value) > 0)
-                pS7snAAqxv(0, accountLabel.Text + StringTable.StringTable.GetString2(236232) + accountSearch.Text);
+                AddHeaderText2(0, accountLabel.Text + StringTable.StringTable.GetString2(236232) + accountSearch.Text);
             if (Conversions.ToInteger(accountSearch2.Value) > 0)
-                pS7snAAqxv(0, madl1zTF2ef.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
+                AddHeaderText2(0, madl1zTF2ef.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
             if (Conversions.ToInteger(branchSearch.Value) > 0)
-                pS7snAAqxv(0, branchLabel.Text + StringTable.StringTable.GetString2(236232) + branchSearch.Text);
-            pS7snAAqxv(1, CurrencySearch2.Caption + StringTable.StringTable.GetString2(236232) + CurrencySearch2.Text);
+                AddHeaderText2(0, branchLabel.Text + StringTable.StringTable.GetString2(236232) + branchSearch.Text);
+            AddHeaderText2(1, CurrencySearch2.Caption + StringTable.StringTable.GetString2(236232) + CurrencySearch2.Text);
             hideZeroRows = !this[StringTable.StringTable.GetString2(286056)];
             if (QJul1rburLM && FromDate2.DateValue > 0 && Conversions.ToInteger(agentAccount) > 0)
                 WriteAmountRow(Grid);
@@ -211,9 +211,9 @@ namespace Dalratra.Forms.Reports
             // Unlike LoadReportData, an empty result returns without calling nvbl12Admaj.
             if (Conversions.ToInteger(gridReader.Rows) == 0)
                 return;
-            FGHvHkEEjQ.Visible = true;
-            FGHvHkEEjQ.Value = 0;
-            FGHvHkEEjQ.Maximum = Conversions.ToInteger(gridReader.Rows);
+            LoadingProgressBar.Visible = true;
+            LoadingProgressBar.Value = 0;
+            LoadingProgressBar.Maximum = Conversions.ToInteger(gridReader.Rows);
             while (gridReader.Read())
             {
                 switch (gridReader.GetInt("SourceType"))
@@ -232,13 +232,13 @@ namespace Dalratra.Forms.Reports
                         break;
                 }
 
-                Elegant.Ui.ProgressBar lBar = FGHvHkEEjQ;
+                Elegant.Ui.ProgressBar lBar = LoadingProgressBar;
                 lBar.Value = (lBar.Value + 1);
                 // Pumping messages for each row lets the progress bar repaint during this long
                 // synchronous loop.
                 App.DoEvents(10);
             }
-            FGHvHkEEjQ.Visible = false;
+            LoadingProgressBar.Visible = false;
         }
     }
 }

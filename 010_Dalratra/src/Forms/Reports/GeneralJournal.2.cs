@@ -81,10 +81,10 @@
             if (filterCheckBox.Checked) {
                 if (minNumber.Number > 0)
                     FINALQRY = StringTable.StringTable.GetString2(1192220) + minNumber.Number.ToString();
-                if (iquDCUyartV.Number > 0) {
+                if (maxNumber.Number > 0) {
                     if (FINALQRY.Length > 0)
                         FINALQRY += " And ";
-                    FINALQRY += (StringTable.StringTable.GetString2(1192250) + iquDCUyartV.Number.ToString());
+                    FINALQRY += (StringTable.StringTable.GetString2(1192250) + maxNumber.Number.ToString());
                 }
             }
             if (FINALQRY.Length > 0) {
@@ -116,7 +116,7 @@
             SQL = extraQuery + StringTable.StringTable.GetString2(286414) + currency + StringTable.StringTable.GetString2(286484) + currency + StringTable.StringTable.GetString2(286684) + SQL + StringTable.StringTable.GetString2(286848) + extraQuery1 + StringTable.StringTable.GetString2(236032);
             dataReader2 = Functions.GetTBReader(SQL, DataAccessingType.OpenReader);
             SQL = StringTable.StringTable.GetString2(1196078) + currency + StringTable.StringTable.GetString2(286484) + currency + StringTable.StringTable.GetString2(1196528) + ClientCodes + StringTable.StringTable.GetString2(1196710) + BuildCriteria() + StringTable.StringTable.GetString2(1196738);
-            aURDCHG4xKG = Functions.GetTable(SQL, DataAccessingType.FillTable);
+            dataTable = Functions.GetTable(SQL, DataAccessingType.FillTable);
         }
 
         private void RefreshView() {

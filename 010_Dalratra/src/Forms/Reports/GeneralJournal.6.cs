@@ -31,7 +31,7 @@ namespace Dalratra.Forms.Reports
                 // Both amount filters use the row count taken before either is added, so they
                 // share one header row.
                 if (minNumber.Number > 0) AddHeaderText2(i, minNumber.Caption + " از " + minNumber.Text);
-                if (iquDCUyartV.Number > 0) AddHeaderText2(i, iquDCUyartV.Caption + " از " + iquDCUyartV.Text);
+                if (maxNumber.Number > 0) AddHeaderText2(i, maxNumber.Caption + " از " + maxNumber.Text);
             }
             
             List<double> numbers = new List<double>();
@@ -39,7 +39,7 @@ namespace Dalratra.Forms.Reports
             ReportGrid.Header.SetColsWidth();
             double AllSectionDebit = 0d;
             double AllSectionCredit = 0d;
-            for (int i = 0; i < aURDCHG4xKG.Rows.Count; i++)
+            for (int i = 0; i < dataTable.Rows.Count; i++)
             {
                 numbers.Clear();
                 string Title = "";
@@ -48,30 +48,30 @@ namespace Dalratra.Forms.Reports
                 // are empty.
                 if (showNotes)
                 {
-                    Title = Functions.CString(aURDCHG4xKG.Rows[i]["Title2"]);
-                    if (Title.Length == 0) Title = Functions.CString(aURDCHG4xKG.Rows[i]["Title1"]);
-                    if (Title.Length == 0) Title = Functions.CString(aURDCHG4xKG.Rows[i]["Name2"]);
-                    if (Title.Length == 0) Title = Functions.CString(aURDCHG4xKG.Rows[i]["Name1"]);
+                    Title = Functions.CString(dataTable.Rows[i]["Title2"]);
+                    if (Title.Length == 0) Title = Functions.CString(dataTable.Rows[i]["Title1"]);
+                    if (Title.Length == 0) Title = Functions.CString(dataTable.Rows[i]["Name2"]);
+                    if (Title.Length == 0) Title = Functions.CString(dataTable.Rows[i]["Name1"]);
                     if (Title.Length == 0) Title = Translator.Term("بدون حركة");
                 }
                 else
                 {
-                    Title = Functions.CString(aURDCHG4xKG.Rows[i]["Title1"]);
-                    if (Title.Length == 0) Title = Functions.CString(aURDCHG4xKG.Rows[i]["Name1"]);
+                    Title = Functions.CString(dataTable.Rows[i]["Title1"]);
+                    if (Title.Length == 0) Title = Functions.CString(dataTable.Rows[i]["Name1"]);
                     if (Title.Length == 0) Title = Translator.Term("بدون حركة");
                 }
                 double D = 0;
                 double C = 0;
-                D += Functions.CNumber(aURDCHG4xKG.Rows[i]["Debit"]);
-                C += Functions.CNumber(aURDCHG4xKG.Rows[i]["Credit"]);
+                D += Functions.CNumber(dataTable.Rows[i]["Debit"]);
+                C += Functions.CNumber(dataTable.Rows[i]["Credit"]);
                 // Only consecutive rows with the same Title are merged, so the rows must arrive
                 // grouped by Title; after the loop, i points past the merged group.
-                while (i > 0 && aURDCHG4xKG.Rows[i]["Title"] == aURDCHG4xKG.Rows[i - 1]["Title"])
+                while (i > 0 && dataTable.Rows[i]["Title"] == dataTable.Rows[i - 1]["Title"])
                 {
-                    if (aURDCHG4xKG.Rows[i]["Currency"].ToString() == CurrencySearch2.Value)
+                    if (dataTable.Rows[i]["Currency"].ToString() == CurrencySearch2.Value)
                     {
-                        D += Functions.CNumber(aURDCHG4xKG.Rows[i]["Debit"]);
-                        C += Functions.CNumber(aURDCHG4xKG.Rows[i]["Credit"]);
+                        D += Functions.CNumber(dataTable.Rows[i]["Debit"]);
+                        C += Functions.CNumber(dataTable.Rows[i]["Credit"]);
                     }
                     else
                     {
@@ -79,8 +79,8 @@ namespace Dalratra.Forms.Reports
                         // dividing by the rate, e.g. BaseDebit 1500 at rate 1.5 adds 1000. Since
                         // this is double division, a zero rate gives infinity rather than an
                         // exception.
-                        D += Functions.CNumber(aURDCHG4xKG.Rows[i]["BaseDebit"]) / AmountField.Value;
-                        C += Functions.CNumber(aURDCHG4xKG.Rows[i]["BaseCredit"]) / AmountField.Value;
+                        D += Functions.CNumber(dataTable.Rows[i]["BaseDebit"]) / AmountField.Value;
+                        C += Functions.CNumber(dataTable.Rows[i]["BaseCredit"]) / AmountField.Value;
                     }
                     i++;
                 }

@@ -15,7 +15,7 @@ namespace Dalratra.Forms.Reports
         private void LoadData()
         {
             IsCompact = ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) < 7;
-            wadlv1MRXTo = Functions.GetTable(ReportTitle(), DataAccessingType.ReportDatabase);
+            billsTable = Functions.GetTable(ReportTitle(), DataAccessingType.ReportDatabase);
             ProfitTable = Functions.GetTable(BuildReportQuery(), DataAccessingType.ReportDatabase);
             // ResultView is rebuilt over the newly loaded ProfitTable, so the view never keeps
             // rows or sorting from an earlier load.

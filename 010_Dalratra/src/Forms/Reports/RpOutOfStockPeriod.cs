@@ -978,9 +978,9 @@ namespace Dalratra.Forms.Reports
 				reader = Functions.ThreadGetTbReader(caller);
 				// With no rows, the grid stays cleared and the progress bar is left untouched.
 				if(reader == null || reader.Count < 1) return;
-				FGHvHkEEjQ.Visible = true;
-				FGHvHkEEjQ.Value = 0;
-				FGHvHkEEjQ.Maximum = reader.Count;
+				LoadingProgressBar.Visible = true;
+				LoadingProgressBar.Value = 0;
+				LoadingProgressBar.Maximum = reader.Count;
 				// The timer is created once and reused across loads, so its Tick handler is
 				// attached only once.
 				if(loadTimer == null)
@@ -1043,7 +1043,7 @@ namespace Dalratra.Forms.Reports
 			}
 			// The progress bar's Maximum was set to reader.Count, so this reaches the maximum once
 			// every row has been read.
-			FGHvHkEEjQ.Value = reader.CurrentRowIndex;
+			LoadingProgressBar.Value = reader.CurrentRowIndex;
 		}
 		#endregion
 		/// <summary>

@@ -66,11 +66,11 @@ namespace Dalratra.Forms.Reports
             sABsuhV5iI(true);
             // A condition line is added only when its search has a non-empty value. An empty
             // filter leaves no line in the header.
-            if (LevelSearch.Value.Length > 0) pS7snAAqxv(0, accountLabel.Text + StringTable.StringTable.GetString2(236232) + LevelSearch.Text);
-            if (AccountSearch.Value.Length > 0) pS7snAAqxv(0, costCenterLabel.Text + StringTable.StringTable.GetString2(236232) + AccountSearch.Text);
-            if (ProjectSearch.Value.Length > 0) pS7snAAqxv(0, ProjectSearch.Caption + StringTable.StringTable.GetString2(236232) + ProjectSearch.Text);
-            if (BranchSearch.Value.Length > 0) pS7snAAqxv(0, BranchSearch.Caption + StringTable.StringTable.GetString2(236232) + BranchSearch.Text);
-            if (IW997DaargY.Value.Length > 0) pS7snAAqxv(0, IW997DaargY.Caption + StringTable.StringTable.GetString2(236232) + IW997DaargY.Text);
+            if (LevelSearch.Value.Length > 0) AddHeaderText2(0, accountLabel.Text + StringTable.StringTable.GetString2(236232) + LevelSearch.Text);
+            if (AccountSearch.Value.Length > 0) AddHeaderText2(0, costCenterLabel.Text + StringTable.StringTable.GetString2(236232) + AccountSearch.Text);
+            if (ProjectSearch.Value.Length > 0) AddHeaderText2(0, ProjectSearch.Caption + StringTable.StringTable.GetString2(236232) + ProjectSearch.Text);
+            if (BranchSearch.Value.Length > 0) AddHeaderText2(0, BranchSearch.Caption + StringTable.StringTable.GetString2(236232) + BranchSearch.Text);
+            if (IW997DaargY.Value.Length > 0) AddHeaderText2(0, IW997DaargY.Caption + StringTable.StringTable.GetString2(236232) + IW997DaargY.Text);
         }
         private string Title {
           // Translated once, on first read while the field is empty, then reused.
