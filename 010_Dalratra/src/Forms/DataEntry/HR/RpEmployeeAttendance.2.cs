@@ -99,7 +99,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			Form bondForm = (Form)DatabaseVoids.RunCommand(ICardType.NormalBonds, optionGuid);
 			// Only an EntryBond form gets the new-record hook; any other form returned is opened
 			// without it.
-			if (bondForm is EntryBond) ((EntryBond)bondForm).DataRecordNew += BondTrak_Add;
+			if (bondForm is EntryBond) ((EntryBond)bondForm).DataRecordNew += CalculateAttendance;
 		}
 
 		private List<TowStringsValue> BuildStringList()

@@ -301,7 +301,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private string BuildCheckedAttendanceStatement()
         {
             List<string> ItemValue = new List<string>();
-            foreach(ListViewItem Item in CBEmployees.CheckedItems)
+            foreach(ListViewItem Item in BillSourceCheckBoxes.CheckedItems)
             {
                 ItemValue.Add(Item.Text);
             }
@@ -315,7 +315,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private string BuildAttendanceTotals()
         {
             List<string> ItemValue = new List<string>();
-            foreach(ListViewItem Item in CBEmployees.CheckedItems)
+            foreach(ListViewItem Item in BillSourceCheckBoxes.CheckedItems)
             {
                 ItemValue.Add(Item.Text);
             }

@@ -12,8 +12,8 @@ namespace Dalratra.Forms.DataEntry.HR
 {
     public partial class RpEmployeeAttendance : FinalReport
     {
-        Dalratra.Controls.EnterDataDalratra.XtrDataCombo PeriodCombo;
-        Dalratra.Controls.Ribbon.ObdavoLabel PeriodLabel;
+        Dalratra.Controls.EnterDataDalratra.XtrDataCombo CmbSetting;
+        Dalratra.Controls.Ribbon.ObdavoLabel LblSetting;
 
         public RpEmployeeAttendance()
         {
@@ -27,7 +27,7 @@ namespace Dalratra.Forms.DataEntry.HR
 
             ReportGrid.Details.CellDoubleClick += new iGCellDoubleClickEventHandler(OnDetailsCellDoubleClick);
 
-            HRStaticsTools.PreparePeriodCombo(PeriodCombo, this, FromDate2, ClosingDate);
+            HRStaticsTools.PreparePeriodCombo(CmbSetting, this, FromDate2, ClosingDate);
             ProductFields.Apply(CurrencySearch2, false, ProductFields.Manufacturer);
             ProductFields.Apply(AmountField, false, ProductFields.Manufacturer);
             SrhEmployee.ValueChanged += new EventHandler(OnEmployeeChanged);
@@ -75,13 +75,15 @@ namespace Dalratra.Forms.DataEntry.HR
         bool rpButtonPending = true;
         string SearchText = "";
         RefinementCards refinementCards;
-        IntAndDoubleCollection IntDoubleValues;
+        IntAndDoubleCollection MissingPoints;
         double bondThreshold = 0;
-        int lastRow = 0;
+        int lmWFArfiOV = 0;
         int currentRow = 2;
-        StringAndDoubleCollection textDoubleValues = null;
+        StringAndDoubleCollection FutureFoodValues = null;
+        StringAndDoubleCollection LDsFZ1othd = null;
+        string DateCurrency = "";
         IContainer Components = null;
-        ObdavoLabel HeaderLabel;
+        ObdavoLabel LblEmployee;
         public XtrSearchData SrhEmployee;
     }
 }
