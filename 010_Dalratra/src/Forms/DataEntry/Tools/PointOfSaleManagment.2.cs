@@ -115,10 +115,10 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // Loads the saved button state for the current guide before DatatableHandler runs, so
             // the handler works with the restored settings.
-            aWG1ll3fgBl.LoadButtonData(CurrentGuide);
-            SE61l9gMIdQ.LoadButtonData(CurrentGuide);
-            ProductFields.E5RaJq8Tr(VZO1lnoq5S5, true, ProductFields.Manufacturer);
-            DatatableHandler();
+            headerFontOptions.LoadButtonData(CurrentGuide);
+            bodyFontOptions.LoadButtonData(CurrentGuide);
+            ProductFields.E5RaJq8Tr(searchOne, true, ProductFields.Manufacturer);
+            LoadTreeData();
         }
 
         /// <summary>
@@ -152,13 +152,13 @@ namespace Dalratra.Forms.DataEntry.Tools
                 Functions.InsertValues(51, StringLookup.StringPool.GetString2(437736), StringLookup.StringPool.GetString2(1378) + CurrentGuide + StringLookup.StringPool.GetString2(1378));
 
             // 保存控件状态
-            aWG1ll3fgBl.SaveData(CurrentGuide);
+            headerFontOptions.SaveData(CurrentGuide);
             // Both controls save under the current guide before the rows are written, the same key
             // they load from in Datatable_Load.
-            SE61l9gMIdQ.SaveData(CurrentGuide);
+            bodyFontOptions.SaveData(CurrentGuide);
 
             // 更新每行的值
-            foreach (iGRow row in fAy1owGExlG.Rows)
+            foreach (iGRow row in entryGrid.Rows)
                 Functions.ExcuteThis(string.Concat(new string[] { StringLookup.StringPool.GetString2(260596), 
                         Functions.CString(Functions.CNumber(row.Cells[StringLookup.StringPool.GetString2(18104)].Value)), 
                     StringLookup.StringPool.GetString2(150032), row.Key, StringLookup.StringPool.GetString2(1378) }));
@@ -223,7 +223,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         /// </summary>
         private void xtraAnderControl1_ExpandClick(object c, EventArgs e)
         {
-            Lk11oEd4hJ9.IsExpand = true;
+            expandControl.IsExpand = true;
         }
 
         /// <summary>
@@ -233,11 +233,11 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // InCheck stays set while the nodes are cleared, so the tree can tell these
             // programmatic changes apart from user clicks; it is reset at the end.
-            Hpc1o3AoVHa.InCheck = true;
-            for (int i = 0; i < Hpc1o3AoVHa.Nodes.Count; i++)
-                UncheckNode(Hpc1o3AoVHa.Nodes[i]);
+            categoryTree.InCheck = true;
+            for (int i = 0; i < categoryTree.Nodes.Count; i++)
+                UncheckNode(categoryTree.Nodes[i]);
             // If UncheckNode throws, this line is skipped and InCheck stays true.
-            Hpc1o3AoVHa.InCheck = false;
+            categoryTree.InCheck = false;
         }
 
         /// <summary>
@@ -260,8 +260,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             // The statement for this guide runs before the tree marks are walked and the bill
             // query is rebuilt; the rebuild comes last so it uses the data just updated.
             Functions.ExcuteThis(StringLookup.StringPool.GetString2(83136) + CurrentGuide + StringLookup.StringPool.GetString2(1378));
-            for (int i = 0; i < Hpc1o3AoVHa.Nodes.Count; i++)
-                selectCheckdMark(Hpc1o3AoVHa.Nodes[i], "");
+            for (int i = 0; i < categoryTree.Nodes.Count; i++)
+                ExecuteNodeTree(categoryTree.Nodes[i], "");
             DatabaseVoids.BuildNewBillsQry(CurrentGuide);
         }
 	}

@@ -80,7 +80,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         void OnRefreshClick(object sender, EventArgs e)
         {
-            CheckAllNodes();
+            UncheckAllStores();
             actionButton.Enabled = false;
         }
 
@@ -188,7 +188,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // not rewritten.
             if (this.InShowData | this.InSetNewRecord) return;
             int I = (int)EnCoding.Val(FormTypeCombo.Value);
-            int I2 = ResolveBillType(I);
+            int I2 = GetBillType(I);
             // The value is written back only when the resolved type differs from the current one.
             if (I2 != I) FormTypeCombo.SetValue(I2);
         }
