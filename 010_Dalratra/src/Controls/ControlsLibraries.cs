@@ -20,6 +20,14 @@ namespace Dalratra.Controls
 {
     public static partial class ControlsLibraries
     {
+        // Names of the form-design tables that CardPrenter reads (ControlsLibraries.Tables.X); the values are not in the tree,
+        // each holds its own name.
+        public static class Tables
+        {
+            public const string Sys_Form_DT = "Sys_Form_DT";
+            public const string Sys_Form_Parameter_DT = "Sys_Form_Parameter_DT";
+        }
+
         #region ControlProperties
 
         #region Temp8

@@ -9,6 +9,7 @@ using static Dalratra.Classes.Functions;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
+using static Dalratra.Controls.sqlx_ALL;
 namespace Dalratra.Controls
 {
   public class ManufactureTowBillsButtons

@@ -18,6 +18,7 @@ using Dalratra.Controls.EnterDataXtra;
 
 #endregion
 
+using static Dalratra.Controls.sqlx_ALL;
 namespace Dalratra.Controls
 {
   public class XtrPaymentButtonRelate

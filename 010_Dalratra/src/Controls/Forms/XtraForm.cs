@@ -5,7 +5,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Controls.Forms
 {
-    public class XtraForm : Form
+    public partial class XtraForm : Form
     {
         private System.ComponentModel.IContainer components = null;
         private ToolTip textTip;

@@ -55,6 +55,8 @@ namespace Dalratra.Controls.EnterData.YXDateTime
         }
 
         bool isUpdating=false;
+        // False while the date and time parts are being set from each other (the grid editors write the cell only when true).
+        public bool UpdatingCompleted { get { return !isUpdating; } }
         #endregion
         public YxDateTime()
         {

@@ -62,6 +62,8 @@ namespace Dalratra.Controls.EnterData.YXDateTime
         public event EventHandler PublicSet;
         public event EventHandler ValueChanged;
         #endregion
+        // The selector sets its value in one step (its time box raises ValueChanged once it is set), so a raised change is complete.
+        public bool UpdatingCompleted { get { return true; } }
         #region Initialization
         public YXDigitalTimeDateSelector()
         {

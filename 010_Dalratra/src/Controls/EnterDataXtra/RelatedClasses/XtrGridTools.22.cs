@@ -13,6 +13,71 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {
     public static partial class XtrGridTools
     {
+        // The bill grid's column keys and the Customers/Items table columns that ExportBillItems reads; their declarations are
+        // not in the tree, so each key and column name is its own name.
+        private static class Items
+        {
+            public const string Code1 = "Code1";
+            public const string ItemCode = "ItemCode";
+            public const string Price = "Price";
+            public const string Quant = "Quant";
+            public const string RecordStatus = "RecordStatus";
+            public const string SoldQuant = "SoldQuant";
+            public const string WarehouseCode = "WarehouseCode";
+        }
+
+        private sealed class TableColumn
+        {
+            public readonly string CName;
+            public TableColumn(string name) { CName = name; }
+        }
+
+        private static class TableDefinitions
+        {
+            public static class CustomersColumns
+            {
+                public static readonly TableColumn Balance = new TableColumn("Balance");
+                public static readonly TableColumn CustomerCode = new TableColumn("CustomerCode");
+                public static readonly TableColumn CustomerName = new TableColumn("CustomerName");
+                public static readonly TableColumn CustomerNickName = new TableColumn("CustomerNickName");
+                public static readonly TableColumn CustomerNotes = new TableColumn("CustomerNotes");
+                public static readonly TableColumn NoteByCompany = new TableColumn("NoteByCompany");
+            }
+            public static class ItemsColumns
+            {
+                public static readonly TableColumn BarCode = new TableColumn("BarCode");
+                public static readonly TableColumn CaptionInEnglish = new TableColumn("CaptionInEnglish");
+                public static readonly TableColumn CardinalityMax = new TableColumn("CardinalityMax");
+                public static readonly TableColumn CardinalityMin = new TableColumn("CardinalityMin");
+                public static readonly TableColumn Country = new TableColumn("Country");
+                public static readonly TableColumn FobPrice1 = new TableColumn("FobPrice1");
+                public static readonly TableColumn FobPrice2 = new TableColumn("FobPrice2");
+                public static readonly TableColumn InitialPrice = new TableColumn("InitialPrice");
+                public static readonly TableColumn IsActive = new TableColumn("IsActive");
+                public static readonly TableColumn ItemCaption = new TableColumn("ItemCaption");
+                public static readonly TableColumn ItemMeasure = new TableColumn("ItemMeasure");
+                public static readonly TableColumn ItemName1 = new TableColumn("ItemName1");
+                public static readonly TableColumn ItemNotes = new TableColumn("ItemNotes");
+                public static readonly TableColumn ItemSize = new TableColumn("ItemSize");
+                public static readonly TableColumn ItemType = new TableColumn("ItemType");
+                public static readonly TableColumn MaterialGroup = new TableColumn("MaterialGroup");
+                public static readonly TableColumn MaximumQuant = new TableColumn("MaximumQuant");
+                public static readonly TableColumn MinimumQuant = new TableColumn("MinimumQuant");
+                public static readonly TableColumn OrderPointQuant = new TableColumn("OrderPointQuant");
+                public static readonly TableColumn Percent1Cost = new TableColumn("Percent1Cost");
+                public static readonly TableColumn Percent2Cost = new TableColumn("Percent2Cost");
+                public static readonly TableColumn PowerLimit = new TableColumn("PowerLimit");
+                public static readonly TableColumn Producer = new TableColumn("Producer");
+                public static readonly TableColumn SellableQuant = new TableColumn("SellableQuant");
+                public static readonly TableColumn SiteQuantMax1 = new TableColumn("SiteQuantMax1");
+                public static readonly TableColumn SiteQuantMax2 = new TableColumn("SiteQuantMax2");
+                public static readonly TableColumn SiteQuantMax3 = new TableColumn("SiteQuantMax3");
+                public static readonly TableColumn SiteQuantMax4 = new TableColumn("SiteQuantMax4");
+                public static readonly TableColumn SiteQuantMax5 = new TableColumn("SiteQuantMax5");
+                public static readonly TableColumn Val3 = new TableColumn("Val3");
+            }
+        }
+
         // ============================================================
         //      Export items
         // ============================================================

@@ -32,7 +32,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 selectedIndexes = null;
                 daHDOXOR2JL = GridID;
                 bodyFont = Functions.GetControlFont(CrID);
-                MUFDOmaiDkm = Functions.GetGridFont(CrID);
+                headerFont = Functions.GetGridFont(CrID);
                 headerColor = Functions.GetColor(CrID, "Col1");
                 borderColor = Functions.GetColor(CrID, "Col2");
                 System.Drawing.Color clrbord = Functions.GetColor(CrID, "CBorder");

@@ -34,7 +34,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 daHDOXOR2JL = GridID;
                 #region Fonts
                 bodyFont = Functions.GetControlFont(CrID);
-                MUFDOmaiDkm = Functions.GetGridFont(CrID);
+                headerFont = Functions.GetGridFont(CrID);
                 #endregion
                 #region Colors
                 headerColor = Functions.GetColor(CrID, ResourceLookup.ResourceStrings.GetString2(201896));

@@ -65,7 +65,7 @@ namespace Dalratra.Controls.Report.DesignCard
             isExporting = false;
             lineHeight = 0;
             isMultiPage = false;
-            MUFDOmaiDkm = new Font(StringTable.StringTable.GetString2(1246), 10f);
+            headerFont = new Font(StringTable.StringTable.GetString2(1246), 10f);
             bodyFont = new Font(StringTable.StringTable.GetString2(1246), 9f);
             centerFormat = new StringFormat();
             HEjDOgsh9A4 = new StringFormat();

@@ -15,6 +15,78 @@ namespace Dalratra.Controls.Report.DesignCard
 {
     public partial class CardPrenter : PrintDocument
     {
+        // The declarations of CardPrenter's fields were not in the tree: written from their uses (the constructor in
+        // CardPrenter.5.cs gives most of them their first values; the header and footer tables start empty).
+        public string MinusText;
+        private int previousIndex;
+        public int PrintingIndex;
+        public List<Strings5AndInt> GridCondition;
+        private List<int> selectedIndexes;
+        public string CardGuide;
+        public int CardID;
+        public bool IsOldForm;
+        public Form MyForm;
+        public int ReportLanguage;
+        public Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid MyReportSource;
+        private bool isPrinting;
+        private bool hasPendingPage;
+        private bool SourceIsGrid;
+        private int printCopies;
+        private int columnOffset;
+        private int rowStep;
+        private int CurrentRecord;
+        private bool isFirstPage;
+        private bool isLastPage;
+        private int leftOffset;
+        private int rightOffset;
+        private int recordOffset;
+        public int CurrentPage;
+        private DataTable dataTable;
+        private DataTable headerTable = new DataTable();
+        private DataTable footerTable = new DataTable();
+        private int xNhDOlJanrt;
+        private int columnCount;
+        private List<eColInfo> CurrentCols;
+        private int groupLevel;
+        private string daHDOXOR2JL;
+        public int PagesCount;
+        private Color headerColor;
+        private Color borderColor;
+        private Brush headerBrush;
+        private Brush textBrush;
+        private bool showBorders;
+        private bool showGrid;
+        private bool showTotals;
+        private string footerText;
+        private List<string> fieldNames;
+        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sourceGrid;
+        private bool isExporting;
+        private int lineHeight;
+        private bool isMultiPage;
+        private Font headerFont;
+        private Font bodyFont;
+        private StringFormat centerFormat;
+        private StringFormat HEjDOgsh9A4;
+        private Pen borderPen;
+        private Pen gridPen;
+        private int currentLine;
+        private string lastValue;
+        private int pageBreakIndex;
+        private PrintPageEventHandler printPageHandler;
+
+        // Column settings' field names in Sys_Form_DT (BuildGridColumns); the values are not in the tree, each holds its own name.
+        private static class Fields
+        {
+            public const string C_ColPos = "C_ColPos";
+            public const string C_Width = "C_Width";
+            public const string C_ColKey = "C_ColKey";
+            public const string C_IsReportExColumn = "C_IsReportExColumn";
+            public const string C_ClFormat = "C_ClFormat";
+            public const string C_Option1 = "C_Option1";
+            public const string C_TextAlign = "C_TextAlign";
+            public const string C_ValueType = "C_ValueType";
+        }
+
         int GetPageHeight()
         {
             int scrlpoint = leftOffset;

@@ -38,13 +38,13 @@ namespace Dalratra.Controls.Report.DesignCard
                     switch (col.TextAlign)
                     {
                         case 1:
-                            m_sFormat.Alignment = StringAlignment.Near;
+                            HEjDOgsh9A4.Alignment = StringAlignment.Near;
                             break;
                         case 2:
-                            m_sFormat.Alignment = StringAlignment.Far;
+                            HEjDOgsh9A4.Alignment = StringAlignment.Far;
                             break;
                         default:
-                            m_sFormat.Alignment = StringAlignment.Center;
+                            HEjDOgsh9A4.Alignment = StringAlignment.Center;
                             break;
                     }
 
@@ -53,27 +53,27 @@ namespace Dalratra.Controls.Report.DesignCard
                         switch (col.ValueType)
                         {
                             case ValueColType.CheckBox:
-                                DrawObject(Functions.CNumber(row.Cells[col.ClKey].Value) > 0d ? Translator.Term(StringTable.StringTable.GetString2(248898)) : Translator.Term(StringTable.StringTable.GetString2(249018)), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                DrawCellText(Functions.CNumber(row.Cells[col.ClKey].Value) > 0d ? Translator.Term(StringTable.StringTable.GetString2(248898)) : Translator.Term(StringTable.StringTable.GetString2(249018)), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 break;
                             case ValueColType.Equation:
                             case ValueColType.EquationByParameter:
                                 if (row.Grid is XtrEnterDataGrid)
-                                    DrawObject(GetColumnText(col, row.Index, (XtrEnterDataGrid)row.Grid), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                    DrawCellText(GetColumnText(col, row.Index, (XtrEnterDataGrid)row.Grid), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 break;
                             case ValueColType.Number:
                                 if (col.StringOption1.Length > 0 && Functions.NoNumber(row.Cells[col.ClKey].Value))
-                                    DrawObject(col.StringOption1, new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                    DrawCellText(col.StringOption1, new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 else if (col.ClFormat.Length > 0 && row.Cells[col.ClKey].Value != null)
                                 {
                                     double numberValue = Functions.CNumber(row.Cells[col.ClKey].Value);
-                                    DrawObject(numberValue.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                    DrawCellText(numberValue.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 }
                                 else
                                 {
                                     if (Functions.CNumber(row.Cells[col.ClKey].Value) < 0d && MinusText.Length > 0)
-                                        DrawObject(string.Concat(Functions.CString(row.Cells[col.ClKey].Text), StringTable.StringTable.GetString2(1402), MinusText, StringTable.StringTable.GetString2(8254)), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                        DrawCellText(string.Concat(Functions.CString(row.Cells[col.ClKey].Text), StringTable.StringTable.GetString2(1402), MinusText, StringTable.StringTable.GetString2(8254)), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                     else
-                                        DrawObject(Functions.CString(row.Cells[col.ClKey].Text), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                        DrawCellText(Functions.CString(row.Cells[col.ClKey].Text), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 }
                                 break;
                             case ValueColType.Image:
@@ -121,7 +121,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                         parts[2] = StringTable.StringTable.GetString2(663884);
                                         parts[3] = row.Cells[col.MainParamtrCol].Value.ToString();
                                         parts[4] = StringTable.StringTable.GetString2(2094);
-                                        DrawObject(Functions.GetString(string.Concat(parts), DataAccessingType.DataAccessing), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                        DrawCellText(Functions.GetString(string.Concat(parts), DataAccessingType.DataAccessing), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                     }
                                 }
                                 catch
@@ -132,7 +132,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     }
                     else if (col.ClKey == StringTable.StringTable.GetString2(62152))
                     {
-                        DrawObject(GetSerialsText(row), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                        DrawCellText(GetSerialsText(row), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                     }
                     else
                     {
@@ -151,26 +151,26 @@ namespace Dalratra.Controls.Report.DesignCard
                                 }
                                 break;
                             case ValueColType.CheckBox:
-                                DrawObject(Functions.CNumber(row.Cells[col.ClKey].Value) > 0d ? Translator.Term(StringTable.StringTable.GetString2(248898)) : Translator.Term(StringTable.StringTable.GetString2(249018)), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                DrawCellText(Functions.CNumber(row.Cells[col.ClKey].Value) > 0d ? Translator.Term(StringTable.StringTable.GetString2(248898)) : Translator.Term(StringTable.StringTable.GetString2(249018)), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 break;
                             case ValueColType.Number:
                                 if (col.StringOption1.Length > 0 && Functions.NoNumber(row.Cells[col.ClKey].Value))
-                                    DrawObject(col.StringOption1, new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                    DrawCellText(col.StringOption1, new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 else if (col.ClFormat.Length > 0 && row.Cells[col.ClKey].Value != null)
                                 {
                                     double numberValue = Functions.CNumber(row.Cells[col.ClKey].Value);
-                                    DrawObject(numberValue.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                    DrawCellText(numberValue.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 }
                                 else
                                 {
                                     if (Functions.CNumber(row.Cells[col.ClKey].Value) < 0d && MinusText.Length > 0)
-                                        DrawObject(string.Concat(Functions.CString(row.Cells[col.ClKey].Text), StringTable.StringTable.GetString2(1402), MinusText, StringTable.StringTable.GetString2(8254)), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                        DrawCellText(string.Concat(Functions.CString(row.Cells[col.ClKey].Text), StringTable.StringTable.GetString2(1402), MinusText, StringTable.StringTable.GetString2(8254)), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                     else
-                                        DrawObject(Functions.CString(row.Cells[col.ClKey].Text), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                        DrawCellText(Functions.CString(row.Cells[col.ClKey].Text), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 }
                                 break;
                             default:
-                                DrawObject(Functions.CString(row.Cells[col.ClKey].Text), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                DrawCellText(Functions.CString(row.Cells[col.ClKey].Text), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 break;
                         }
                     }
@@ -186,19 +186,19 @@ namespace Dalratra.Controls.Report.DesignCard
                     switch (col.TextAlign)
                     {
                         case 1:
-                            m_sFormat.Alignment = StringAlignment.Near;
+                            HEjDOgsh9A4.Alignment = StringAlignment.Near;
                             break;
                         case 2:
-                            m_sFormat.Alignment = StringAlignment.Far;
+                            HEjDOgsh9A4.Alignment = StringAlignment.Far;
                             break;
                         default:
-                            m_sFormat.Alignment = StringAlignment.Center;
+                            HEjDOgsh9A4.Alignment = StringAlignment.Center;
                             break;
                     }
 
                     if (col.ClKey == StringTable.StringTable.GetString2(62152))
                     {
-                        DrawObject(GetSerialsText(row), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                        DrawCellText(GetSerialsText(row), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                     }
                     else if (col.ValueType == ValueColType.Image)
                     {
@@ -243,15 +243,15 @@ namespace Dalratra.Controls.Report.DesignCard
                             {
                                 num = Functions.GetNumber(txt, DataAccessingType.DataAccessing);
                                 if (col.StringOption1.Length > 0 && Functions.NoNumber(num))
-                                    DrawObject(col.StringOption1, new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                    DrawCellText(col.StringOption1, new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 else if (col.ClFormat.Length > 0 && num != 0d)
-                                    DrawObject(num.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                    DrawCellText(num.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                                 else
-                                    DrawObject(Functions.CString(num), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                    DrawCellText(Functions.CString(num), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                             }
                             else
                             {
-                                DrawObject(Functions.GetString(txt, DataAccessingType.DataAccessing), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                                DrawCellText(Functions.GetString(txt, DataAccessingType.DataAccessing), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                             }
                         }
                         else if (!Functions.NoText(row.Cells[col.MainParamtrCol].Value))
@@ -262,29 +262,29 @@ namespace Dalratra.Controls.Report.DesignCard
                             parts[2] = StringTable.StringTable.GetString2(663884);
                             parts[3] = row.Cells[col.MainParamtrCol].Value.ToString();
                             parts[4] = StringTable.StringTable.GetString2(2094);
-                            DrawObject(Functions.GetString(string.Concat(parts), DataAccessingType.DataAccessing), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                            DrawCellText(Functions.GetString(string.Concat(parts), DataAccessingType.DataAccessing), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                         }
                     }
                     else if (col.ValueType == ValueColType.CheckBox)
                     {
-                        DrawObject(Functions.CNumber(row.Cells[col.ClKey].Value) > 0d ? StringTable.StringTable.GetString2(248898) : StringTable.StringTable.GetString2(249018), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                        DrawCellText(Functions.CNumber(row.Cells[col.ClKey].Value) > 0d ? StringTable.StringTable.GetString2(248898) : StringTable.StringTable.GetString2(249018), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                     }
                     else if (col.ClFormat.Length > 0)
                     {
                         if (row.Cells[col.ClKey].Value is DateTime)
                         {
                             DateTime dateValue = Functions.CDate(row.Cells[col.ClKey].Value);
-                            DrawObject(dateValue.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                            DrawCellText(dateValue.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                         }
                         else
                         {
                             double numberValue = Functions.CNumber(row.Cells[col.ClKey].Value);
-                            DrawObject(numberValue.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                            DrawCellText(numberValue.ToString(col.ClFormat), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                         }
                     }
                     else
                     {
-                        DrawObject(Functions.CString(row.Cells[col.ClKey].Value), new Rectangle(x, columnCount, col.ClWidth, h), gr);
+                        DrawCellText(Functions.CString(row.Cells[col.ClKey].Value), new Rectangle(x, columnCount, col.ClWidth, h), gr);
                     }
                     x += col.ClWidth;
                 }

@@ -381,7 +381,7 @@ namespace Dalratra.Controls.EnterData.ViewData.Tree
         {
             this.components = new System.ComponentModel.Container();
             this.MyImages = new System.Windows.Forms.ImageList(this.components);
-            this.BeginInit();
+            this.SuspendLayout();
             // 
             // MyImages
             // 
@@ -396,7 +396,7 @@ namespace Dalratra.Controls.EnterData.ViewData.Tree
             this.LineColor = System.Drawing.Color.Gray;
             this.SelectedImageIndex = 0;
             this.ShowLines = false;
-
+            this.ResumeLayout(false);
         }
         public System.Windows.Forms.ImageList MyImages;
 

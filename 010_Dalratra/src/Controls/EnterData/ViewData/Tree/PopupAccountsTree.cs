@@ -115,7 +115,7 @@ namespace Dalratra.Controls.EnterData.ViewData.Tree
 			// exist before it.
 			this.MyView.KeyDown += new KeyEventHandler(this.MyView_KeyDown);
             this.Button2.Click += new System.EventHandler(this.Button2_Click);
-			this.MyView.AfterCheck += new System.EventHandler(this.MyView_AfterCheck);
+			this.MyView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.MyView_AfterCheck);
 		}
 
 		private void MyView_KeyDown(object c, KeyEventArgs e)
