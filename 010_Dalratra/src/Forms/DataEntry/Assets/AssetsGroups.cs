@@ -35,7 +35,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 		{
 			var componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof (AssetsGroups));
 			this.ParentAccountSearch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-			this.Errp.BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// SppAccounts
@@ -107,7 +107,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 			this.Controls.SetChildIndex(this.BtnUpdate, 0);
 			this.Controls.SetChildIndex(this.BtnNew, 0);
 			this.Controls.SetChildIndex(this.BtnInsert, 0);
-			this.Errp.EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
