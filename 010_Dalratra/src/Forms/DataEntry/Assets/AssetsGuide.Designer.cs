@@ -23,7 +23,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 		private void InitializeComponent()
 		{
             this.extendedSearchCheckBox = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripCheckBox();
-            this.Errp.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
             // 
             // extendedSearchCheckBox
@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.Text = StringTable.StringTable.GetString2(609342);
             this.Word = StringTable.StringTable.GetString2(609342);
             this.FormWillBeLoad += new System.EventHandler(this.AssetsGuide_FormWillBeLoad);
-            this.Errp.ResumeLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             this.ResumeLayout(false);
 
 		}

@@ -63,7 +63,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.IsCalcualteProfit = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.EndAccountNumberXtrSearchData = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
             this.IsFreezedAccount = new Dalratra.Controls.EnterData.EnterCheckBoxData();
-            this.Errp.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
             // 
             // BtAccept
@@ -417,7 +417,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.Controls.SetChildIndex(this.BtAccept, 0);
             this.Controls.SetChildIndex(this.IsCalcualteProfit, 0);
             this.Controls.SetChildIndex(this.IsFreezedAccount, 0);
-            this.Errp.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 

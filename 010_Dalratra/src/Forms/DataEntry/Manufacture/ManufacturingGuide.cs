@@ -31,7 +31,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         /// </summary>
         private void InitializeComponent()
         {
-            this.Errp.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
             // 
             // ManufacturingGuide
@@ -45,7 +45,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Word = "ManufacturingGuide";
             this.FormWillBeLoad += new System.EventHandler(this.ManufacturingGuide_FormWillBeLoad);
             this.FormFirstTimeActivated += new System.EventHandler(this.ManufacturingGuide_FormFirstTimeActivated);
-            this.Errp.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             this.ResumeLayout(false);
 
         }
