@@ -11,13 +11,6 @@ using SqlConnectionStringBuilder = System.Data.SqlClient.SqlConnectionStringBuil
 using SqlCommand = System.Data.SqlClient.SqlCommand;
 using SqlDataAdapter = System.Data.SqlClient.SqlDataAdapter;
 using ExcelApplication = Microsoft.Office.Interop.Excel.Application;
-using SQLxValueList = Dalratra.Classes.ArrayLists.SQLxValueList;
-using Strings2 = Dalratra.Classes.ArrayLists.Strings2;
-using Ints2 = Dalratra.Classes.ArrayLists.Ints2;
-using Ints2PlusString = Dalratra.Classes.ArrayLists.Ints2PlusString;
-using LogList = Dalratra.Classes.ArrayLists.LogList;
-using SpInt = Dalratra.Classes.ReferenceVariables.SpInt;
-using SpString = Dalratra.Classes.ReferenceVariables.SpString;
 using Dalratra.Forms.Reports;
 using Dalratra.Forms.Tools;
 

@@ -14,7 +14,7 @@ namespace Dalratra.Classes
 	/// Static helpers shared across the program; most user-visible strings and keys come from the
 	/// string table by numeric id.
 	/// </summary>
-	public static class Voids
+	public static partial class Voids
 	{
         public static bool QueckFindOn;
         private static Dictionary<string, int> ControlKinds;

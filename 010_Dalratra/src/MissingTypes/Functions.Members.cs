@@ -1,5 +1,5 @@
 // Members of 010's Functions (Classes/Functions*.cs) that its callers use and no piece declares, written from their call sites:
-// Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
+// Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
 // DataAccessingType.Properties), and the character table that ToSQLSelect (Functions.11.cs) sorts an equation's characters by.
 using System.Data;
 
@@ -61,6 +61,28 @@ namespace Dalratra.Classes
         {
             string f = System.IO.Path.Combine(Folder, Name);
             return System.IO.File.Exists(f) ? System.IO.File.ReadAllText(f) : null;
+        }
+
+        /// <summary>Shows or hides a group (the main window's custom groups are hidden when they hold no button).</summary>
+        public static void MtrxControl(System.Windows.Forms.Control Cr, bool Visible)
+        {
+            Cr.Visible = Visible;
+        }
+
+        /// <summary>Sets the bar moving without an end (marquee) while the length of the work is unknown, or back to blocks.</summary>
+        public static void SetProgressBarMarQuee(Elegant.Ui.ProgressBar Pb, bool On)
+        {
+            Pb.Style = On ? System.Windows.Forms.ProgressBarStyle.Marquee : System.Windows.Forms.ProgressBarStyle.Blocks;
+        }
+
+        public static void SetPrgbarValue(Elegant.Ui.ProgressBar Pb, int Value)
+        {
+            Pb.Value = Value;
+        }
+
+        public static void SetPrgbarMaximum(Elegant.Ui.ProgressBar Pb, int Maximum)
+        {
+            Pb.Maximum = Maximum;
         }
 
         /// <summary>

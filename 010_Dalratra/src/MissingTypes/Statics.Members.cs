@@ -7,5 +7,9 @@ namespace Dalratra.Classes
     {
         public const string DatabasePackageExtentionAndPoint = "DatabasePackageExtentionAndPoint";
         public const string XMLFileType_CardDesign = "XMLFileType_CardDesign";
+
+        // Asked for by Classes/Database/OffliceDataMethods.cs: a pause between tries, and the offline folders made before use.
+        public static void Sleep(int Milliseconds) { System.Threading.Thread.Sleep(Milliseconds); }
+        public static void CreateFolder(string Path) { if (!System.IO.Directory.Exists(Path)) System.IO.Directory.CreateDirectory(Path); }
     }
 }

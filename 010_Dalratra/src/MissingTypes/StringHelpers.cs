@@ -137,6 +137,9 @@ namespace Dalratra
         /// <summary>The text with every occurrence of part taken out (GetSourceType's `Remove(" ")`).</summary>
         public static string Remove(this string value, string part) { return string.IsNullOrEmpty(part) ? (value ?? "") : (value ?? "").Replace(part, ""); }
 
+        /// <summary>The control's id on its form, which the saved layouts key it by: its Name (a form's is the form key).</summary>
+        public static string Uid(this System.Windows.Forms.Control control) { return control.Name; }
+
         /// <summary>The value standing at key's place in keys; dflt when key is not among them.</summary>
         public static V CValue<K, V>(this V[] values, K[] keys, K key, V dflt)
         {
