@@ -138,16 +138,16 @@ namespace Dalratra.Forms.Reports
 
         private void AddSearchParameters(object sender,EventArgs e)
         {
-            AddParameter(STR.GetString2(31634),Translator.Term(STR.GetString2(31606)),ValueType.Date);
-            AddSearchParameter(STR.GetString2(21854),Translator.Term(STR.GetString2(25644)),ValueType.Search,0,ICardType.Items);
-            AddSearchParameter(STR.GetString2(173672),Translator.Term(STR.GetString2(90058)),ValueType.Search,0,ICardType.ItemsGroups);
-            AddSearchParameter(STR.GetString2(31776),Translator.Term(STR.GetString2(31742)),ValueType.Search,0,ICardType.ItemsGroups);
-            AddSearchParameter(STR.GetString2(145844),Translator.Term(STR.GetString2(74226)),ValueType.Search,0,ICardType.AgentsGroups);
-            AddSearchParameter(STR.GetString2(30210),Translator.Term(STR.GetString2(32698)),ValueType.Search,0,ICardType.ItemsGroups);
-            AddParameter(STR.GetString2(25270),Translator.Term(STR.GetString2(31426)),ValueType.Number);
-            AddParameter(STR.GetString2(381134),Translator.Term(STR.GetString2(173422)),ValueType.Text);
-            AddSearchParameter(STR.GetString2(562936),Translator.Term(STR.GetString2(220770)),ValueType.Search,0,ICardType.Category);
-            AddSearchParameter(STR.GetString2(562978),Translator.Term(STR.GetString2(220606)),ValueType.Search,0,ICardType.Category);
+            AddField2(STR.GetString2(31634),Translator.Term(STR.GetString2(31606)),ValueType.Date);
+            AddFieldWithCardType(STR.GetString2(21854),Translator.Term(STR.GetString2(25644)),ValueType.Search,0,ICardType.Items);
+            AddFieldWithCardType(STR.GetString2(173672),Translator.Term(STR.GetString2(90058)),ValueType.Search,0,ICardType.ItemsGroups);
+            AddFieldWithCardType(STR.GetString2(31776),Translator.Term(STR.GetString2(31742)),ValueType.Search,0,ICardType.ItemsGroups);
+            AddFieldWithCardType(STR.GetString2(145844),Translator.Term(STR.GetString2(74226)),ValueType.Search,0,ICardType.AgentsGroups);
+            AddFieldWithCardType(STR.GetString2(30210),Translator.Term(STR.GetString2(32698)),ValueType.Search,0,ICardType.ItemsGroups);
+            AddField2(STR.GetString2(25270),Translator.Term(STR.GetString2(31426)),ValueType.Number);
+            AddField2(STR.GetString2(381134),Translator.Term(STR.GetString2(173422)),ValueType.Text);
+            AddFieldWithCardType(STR.GetString2(562936),Translator.Term(STR.GetString2(220770)),ValueType.Search,0,ICardType.Category);
+            AddFieldWithCardType(STR.GetString2(562978),Translator.Term(STR.GetString2(220606)),ValueType.Search,0,ICardType.Category);
         }
     }
 }

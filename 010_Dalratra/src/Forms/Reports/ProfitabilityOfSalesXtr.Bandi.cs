@@ -84,11 +84,11 @@ namespace Dalratra.Forms.Reports {
 
             // Each key field is paired with a second key, and the first pair uses the same key as
             // the first field choice.
-            AddKeyField(StringTable.StringTable.GetString2(286226), StringTable.StringTable.GetString2(25644));
-            AddKeyField(StringTable.StringTable.GetString2(380542), StringTable.StringTable.GetString2(117932));
-            AddKeyField(StringTable.StringTable.GetString2(380558), StringTable.StringTable.GetString2(118146));
-            AddKeyField(StringTable.StringTable.GetString2(380574), StringTable.StringTable.GetString2(31742));
-            AddKeyField(StringTable.StringTable.GetString2(561236), StringTable.StringTable.GetString2(173422));
+            AddExtraField(StringTable.StringTable.GetString2(286226), StringTable.StringTable.GetString2(25644));
+            AddExtraField(StringTable.StringTable.GetString2(380542), StringTable.StringTable.GetString2(117932));
+            AddExtraField(StringTable.StringTable.GetString2(380558), StringTable.StringTable.GetString2(118146));
+            AddExtraField(StringTable.StringTable.GetString2(380574), StringTable.StringTable.GetString2(31742));
+            AddExtraField(StringTable.StringTable.GetString2(561236), StringTable.StringTable.GetString2(173422));
         }
 
         /// <summary>

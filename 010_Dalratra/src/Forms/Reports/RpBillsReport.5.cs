@@ -100,7 +100,7 @@ namespace Dalratra.Forms.Reports
         /// <summary>
         /// Main is not used. The returned fragment repeats Text around a fixed separator.
         /// </summary>
-        string RadioButton(string Text, bool Main)
+        string GetFieldHeader(string Text, bool Main)
         {
             return StringTable.StringTable.GetString2(562576) + Text + StringTable.StringTable.GetString2(415052) + Text;
         }
