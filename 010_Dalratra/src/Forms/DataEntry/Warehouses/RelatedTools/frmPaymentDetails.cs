@@ -125,7 +125,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbDownPayment.ClearOnNew = true;
             this.NmbDownPayment.DefaultValue = 0D;
             this.NmbDownPayment.FormatCostom = "";
-            this.NmbDownPayment.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbDownPayment.FormatType = IFormatetype.Ammount;
             this.NmbDownPayment.IsNeeded = false;
             this.NmbDownPayment.IsUnique = false;
             this.NmbDownPayment.Location = new System.Drawing.Point(9, 191);
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbDue.ClearOnNew = true;
             this.NmbDue.DefaultValue = 0D;
             this.NmbDue.FormatCostom = "";
-            this.NmbDue.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbDue.FormatType = IFormatetype.Ammount;
             this.NmbDue.IsNeeded = false;
             this.NmbDue.IsUnique = false;
             this.NmbDue.Location = new System.Drawing.Point(10, 377);
@@ -259,7 +259,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbCurrentNetTotal.ClearOnNew = true;
             this.NmbCurrentNetTotal.DefaultValue = 0D;
             this.NmbCurrentNetTotal.FormatCostom = "";
-            this.NmbCurrentNetTotal.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbCurrentNetTotal.FormatType = IFormatetype.Ammount;
             this.NmbCurrentNetTotal.IsNeeded = false;
             this.NmbCurrentNetTotal.IsUnique = false;
             this.NmbCurrentNetTotal.Location = new System.Drawing.Point(6, 10);
@@ -288,7 +288,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbDisValue.ClearOnNew = true;
             this.NmbDisValue.DefaultValue = 0D;
             this.NmbDisValue.FormatCostom = "";
-            this.NmbDisValue.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbDisValue.FormatType = IFormatetype.Ammount;
             this.NmbDisValue.IsNeeded = false;
             this.NmbDisValue.IsUnique = false;
             this.NmbDisValue.Location = new System.Drawing.Point(340, 66);
@@ -317,7 +317,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbDisRatio.ClearOnNew = true;
             this.NmbDisRatio.DefaultValue = 0D;
             this.NmbDisRatio.FormatCostom = "";
-            this.NmbDisRatio.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbDisRatio.FormatType = IFormatetype.Ammount;
             this.NmbDisRatio.IsNeeded = false;
             this.NmbDisRatio.IsUnique = false;
             this.NmbDisRatio.Location = new System.Drawing.Point(340, 38);
@@ -358,7 +358,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbNetTotal.DefaultValue = 0D;
             this.NmbNetTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.5F, System.Drawing.FontStyle.Bold);
             this.NmbNetTotal.FormatCostom = "";
-            this.NmbNetTotal.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbNetTotal.FormatType = IFormatetype.Ammount;
             this.NmbNetTotal.IsNeeded = false;
             this.NmbNetTotal.IsUnique = false;
             this.NmbNetTotal.Location = new System.Drawing.Point(6, 66);
@@ -388,7 +388,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbNetAfterTax.DefaultValue = 0D;
             this.NmbNetAfterTax.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.NmbNetAfterTax.FormatCostom = "";
-            this.NmbNetAfterTax.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbNetAfterTax.FormatType = IFormatetype.Ammount;
             this.NmbNetAfterTax.IsNeeded = false;
             this.NmbNetAfterTax.IsUnique = false;
             this.NmbNetAfterTax.Location = new System.Drawing.Point(6, 150);
@@ -417,7 +417,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbTaxRatio.ClearOnNew = true;
             this.NmbTaxRatio.DefaultValue = 0D;
             this.NmbTaxRatio.FormatCostom = "";
-            this.NmbTaxRatio.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbTaxRatio.FormatType = IFormatetype.Ammount;
             this.NmbTaxRatio.IsNeeded = false;
             this.NmbTaxRatio.IsUnique = false;
             this.NmbTaxRatio.Location = new System.Drawing.Point(296, 122);
@@ -446,7 +446,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbInvoiceTax.ClearOnNew = true;
             this.NmbInvoiceTax.DefaultValue = 0D;
             this.NmbInvoiceTax.FormatCostom = "";
-            this.NmbInvoiceTax.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbInvoiceTax.FormatType = IFormatetype.Ammount;
             this.NmbInvoiceTax.IsNeeded = false;
             this.NmbInvoiceTax.IsUnique = false;
             this.NmbInvoiceTax.Location = new System.Drawing.Point(6, 122);
@@ -476,7 +476,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbItemsTax.DefaultValue = 0D;
             this.NmbItemsTax.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.5F, System.Drawing.FontStyle.Bold);
             this.NmbItemsTax.FormatCostom = "";
-            this.NmbItemsTax.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbItemsTax.FormatType = IFormatetype.Ammount;
             this.NmbItemsTax.IsNeeded = false;
             this.NmbItemsTax.IsUnique = false;
             this.NmbItemsTax.Location = new System.Drawing.Point(6, 94);
@@ -505,7 +505,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             this.NmbViewDisc.ClearOnNew = true;
             this.NmbViewDisc.DefaultValue = 0D;
             this.NmbViewDisc.FormatCostom = "";
-            this.NmbViewDisc.FormatType = Export.Excel.Values.IFormatetype.Ammount;
+            this.NmbViewDisc.FormatType = IFormatetype.Ammount;
             this.NmbViewDisc.IsNeeded = false;
             this.NmbViewDisc.IsUnique = false;
             this.NmbViewDisc.Location = new System.Drawing.Point(6, 38);
