@@ -1,10 +1,14 @@
-// ObdavoRibbonForm.ShowTip(control, text, icon): the tip with an icon that FormDataEntry shows beside a field that fails its check (FormDataEntry.3.cs).
+// ObdavoRibbonForm.ShowTip(control, text, icon): the tip with an icon that FormDataEntry shows beside a field that fails its check (FormDataEntry.3.cs);
+// Id: the identifier a form's designer gives it (FrmReportBuilder).
 using System.Windows.Forms;
 
 namespace Dalratra.Controls.Forms
 {
     public partial class ObdavoRibbonForm
     {
+        /// <summary>The identifier the form's designer gives it (FrmReportBuilder).</summary>
+        public string Id { get; set; }
+
         public void ShowTip(Control Cr, string Stmnt, ToolTipIcon Icon)
         {
             ToolTip tip = new ToolTip();

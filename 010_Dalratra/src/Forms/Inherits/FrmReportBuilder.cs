@@ -307,7 +307,7 @@ namespace Dalratra.Forms.Inherits
 			ARV.MyReport.Details.AutoPrepareGroups = _AutoPrepareGroups;
 			Dalratra.Classes.Voids.PrepareForLanguage(ARV);
 			PublicPrepareReport(ARV.MyReport);
-			ARV.Text = Title;
+			ARV.Text = Text;
 			ARV.MyMain = this;
 			ARV.Show(this);
 		}

@@ -448,6 +448,11 @@ namespace Dalratra.Forms.InheritsDalratra
         public string MyKey = "";
 
         /// <summary>
+        /// The identifier the form's designer gives it (OptionsForm).
+        /// </summary>
+        public string Id { get; set; }
+
+        /// <summary>
         /// The getter falls back to MyKey while nothing is stored. The setter ignores empty values
         /// and MyKey itself, so once a name is stored it cannot be reset to the fallback.
         /// </summary>
