@@ -295,6 +295,14 @@ namespace Dalratra.Controls.EnterDataDalratra
         }
         #endregion
 
+        // Raised when the chosen item, and so Value, changes (the forms subscribe to it).
+        public event EventHandler ValueChanged;
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (ValueChanged != null) ValueChanged(this, e);
+        }
+
         public XtrDataCombo()
             : base()
         {

@@ -13,7 +13,7 @@ namespace Dalratra.Controls.EnterDataXtra
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool BottomLabelVisible { get; set; }
         public string LinkKind { get; set; }
-        public System.Windows.Forms.HorizontalAlignment TextAlignment { get; set; }
+        public System.Windows.Forms.HorizontalAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
         public bool UnSigned { get; set; }
         public bool NumericOrder { get; set; }
         public string DataField { get; set; }

@@ -21,7 +21,7 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrEnterDataGrid : XtrEditableGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
-        public System.Drawing.SystemColors DataForeColor { get; set; }
+        public System.Drawing.Color DataForeColor { get; set; }
         public object SkipNeedToSet { get; set; }
         public object SpecialSearch { get; set; }
         public object StatusProperties { get; set; }

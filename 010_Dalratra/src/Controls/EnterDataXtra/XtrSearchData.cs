@@ -52,6 +52,9 @@ namespace Dalratra.Controls.EnterDataXtra
         public string ToolbarText { get; set; }
         public string ValidationField { get; set; }
         public string ValuesFormat { get; set; }
+        public int Type { get; set; }
+        // The text the box shows for its value (the forms print it beside their headers).
+        public string SearchText { get { return Text; } }
 
         private SearchType searchType;
         public bool PreventSearchMainCards;

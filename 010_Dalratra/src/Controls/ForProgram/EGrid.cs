@@ -19,6 +19,9 @@ namespace Dalratra.Controls.ForProgram
         public bool AutoScroll { get; set; }
         public bool NormalCols { get; set; }
         public bool StayInEditMode { get; set; }
+        // The current cell and row under the names the forms use.
+        public iGCell CurrentCell { get { return CurCell; } set { CurCell = value; } }
+        public iGRow CurrentRow { get { return CurRow; } }
 
         private EventHandler EvDataFilteredCode;
         public CustomStyler myStyler;

@@ -36,6 +36,9 @@ namespace Dalratra.Controls.Ribbon
         public string ID { get; set; }
         public string MyName { get; set; }
         public int StopLocation { get; set; }
+        // The button's caption under the names the forms set it by.
+        public string Title { get { return Text; } set { Text = value; } }
+        public string Label { get { return Text; } set { Text = value; } }
 
         public CommandState CommandState;
         public object RelatedObject;

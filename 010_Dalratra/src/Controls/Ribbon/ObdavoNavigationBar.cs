@@ -42,7 +42,7 @@ namespace Dalratra.Controls.Ribbon
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool PopupGroupBoxRelated { get; set; }
         public string ReserveWord { get; set; }
-        public string ScreenTipText { get; set; }
+        public string ScreenTipText { get { return ScreenTip.Text; } set { ScreenTip.Text = value; } }
         public string SelectMeText { get; set; }
 
         private string WordField;

@@ -11,7 +11,7 @@ namespace Dalratra.Controls.VSControls
     public class ObdavoSplitContainer : System.Windows.Forms.SplitContainer
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
-        public System.Drawing.SystemColors BackGrounfColor { get; set; }
+        public System.Drawing.Color BackGrounfColor { get; set; }
         public bool NotCollapsed { get; set; }
         public int SpliterSize { get; set; }
         public int SplitterPosition { get; set; }

@@ -76,17 +76,17 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                             {
                                 if (Ret.Length > 0)
                                     Ret = Ret + ", ";
-                                Ret = Ret + Cr.Cols[j].DefaultValue + "=" + Functions.CInt(Cr.Cells_[Rw, j].Text);
+                                Ret = Ret + Cr.Cols[j].DefaultValue + "=" + Functions.CInt(Cr.Cells[Rw, j].Text);
                                 break;
                             }
                         case XtrColType.SearshData: // Wyszukiwarka
                             {
                                 if (Cr.CheckForUniqueField && ColInfo.BoolParametr1)
                                 {
-                                    if (Functions.NoText(Cr.Cells_[Rw, j].Value) == false)
+                                    if (Functions.NoText(Cr.Cells[Rw, j].Value) == false)
                                     {
                                         SendWhere = "Select Count(*) From " + Cr.SaveinTable + " Where ";
-                                        SendWhere = SendWhere + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Cr.Cells_[Rw, j].Value.ToString()) + "' And Guid<>'" + Cr.Rows[Rw].Key + "'";
+                                        SendWhere = SendWhere + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Cr.Cells[Rw, j].Value.ToString()) + "' And Guid<>'" + Cr.Rows[Rw].Key + "'";
 
                                         foreach (ObjectValue ObjVal in Cr.ExtraValuesToSave)
                                         {
@@ -97,7 +97,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                         if (Functions.GetNumber(SendWhere, Classes.DataAccessingType.ADO_NET) > 0)
                                         {
                                             Cr.Rows[Rw].Tag = Translator.Term("This row already exist in database") + ": " + Cr.Cols[j].Text;
-                                            Cr.Cells_[Rw, 0].ImageIndex = 1;
+                                            Cr.Cells[Rw, 0].ImageIndex = 1;
                                             Cr.Rows[Rw].Level = 2;
 
                                             return "";
@@ -112,7 +112,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 
                                 if (ColInfo.BoolParametr2)
                                 {
-                                    if (Functions.NoText(Cr.Cells_[Rw, j].Value))
+                                    if (Functions.NoText(Cr.Cells[Rw, j].Value))
                                     {
                                         if (ColInfo.EmptyValueControl != null)
                                         {
@@ -140,7 +140,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                     {
                                         if (Ret.Length > 0)
                                             Ret = Ret + ", ";
-                                        Ret = Ret + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Cr.Cells_[Rw, j].Value.ToString()) + "'";
+                                        Ret = Ret + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Cr.Cells[Rw, j].Value.ToString()) + "'";
 
                                     }
                                 }
@@ -151,7 +151,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                         case XtrColType.TimeAndDate:
                         case XtrColType.TimeOnly:
                             {
-                                if (Functions.NoText(Cr.Cells_[Rw, j].Value))
+                                if (Functions.NoText(Cr.Cells[Rw, j].Value))
                                 {
                                     if (Ret.Length > 0)
                                         Ret = Ret + ", ";
@@ -163,13 +163,13 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                     if (Ret.Length > 0)
                                         Ret = Ret + ", ";
 
-                                    Ret = Ret + Cr.Cols[j].DefaultValue + "=" + Functions.GetDateSaveValue((DateTime)(Cr.Cells_[Rw, j].Value));
+                                    Ret = Ret + Cr.Cols[j].DefaultValue + "=" + Functions.GetDateSaveValue((DateTime)(Cr.Cells[Rw, j].Value));
                                 }
                                 break;
                             }
                         case XtrColType.NumberView:
                             {
-                                if (Functions.NoText(Cr.Cells_[Rw, j].Value))
+                                if (Functions.NoText(Cr.Cells[Rw, j].Value))
                                 {
                                     if (ColInfo.EmptyValueControl != null)
                                     {
@@ -188,7 +188,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                         case XtrColType.Number:
                         case XtrColType.ItemUnit:
                             {
-                                if (Functions.NoNumber(Cr.Cells_[Rw, j].Value))
+                                if (Functions.NoNumber(Cr.Cells[Rw, j].Value))
                                 {
 
                                     if (ColInfo.EmptyValueControl != null)
@@ -209,7 +209,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                     {
                                         if (Functions.NoText(ColInfo.StringParametr3) == false)
                                         {
-                                            if (Functions.NoNumber(Cr.Cells_[Rw, ColInfo.StringParametr3].Value)) return "";
+                                            if (Functions.NoNumber(Cr.Cells[Rw, ColInfo.StringParametr3].Value)) return "";
                                         }
                                     }
                                     else
@@ -223,7 +223,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                 {
                                     if (Ret.Length > 0)
                                         Ret = Ret + ", ";
-                                    Ret = Ret + Cr.Cols[j].DefaultValue + "=" + Functions.CNumber(Cr.Cells_[Rw, j].Value);
+                                    Ret = Ret + Cr.Cols[j].DefaultValue + "=" + Functions.CNumber(Cr.Cells[Rw, j].Value);
                                 }
                                 break;
                             }
@@ -232,10 +232,10 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                             {
                                 if (ColInfo.BoolParametr1)
                                 {
-                                    if (Functions.NoText(Cr.Cells_[Rw, j].Text) == false)
+                                    if (Functions.NoText(Cr.Cells[Rw, j].Text) == false)
                                     {
                                         SendWhere = "Select Count(*) From " + Cr.SaveinTable + " Where ";
-                                        SendWhere = SendWhere + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Cr.Cells_[Rw, j].Text.ToString()) + "' And Guid<>'" + Cr.Rows[Rw].Key + "'";
+                                        SendWhere = SendWhere + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Cr.Cells[Rw, j].Text.ToString()) + "' And Guid<>'" + Cr.Rows[Rw].Key + "'";
 
                                         foreach (ObjectValue ObjVal in Cr.ExtraValuesToSave)
                                         {
@@ -246,7 +246,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                         if (Functions.GetNumber(SendWhere, Classes.DataAccessingType.ADO_NET) > 0)
                                         {
                                             Cr.Rows[Rw].Tag = Translator.Term("This row already exist in database") + ": " + Cr.Cols[j].Text;
-                                            Cr.Cells_[Rw, 0].ImageIndex = 1;
+                                            Cr.Cells[Rw, 0].ImageIndex = 1;
                                             Cr.Rows[Rw].Level = 2;
 
                                             return "";
@@ -256,7 +256,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 
                                 }
 
-                                if (Functions.NoText(Cr.Cells_[Rw, j].Text))
+                                if (Functions.NoText(Cr.Cells[Rw, j].Text))
                                 {
                                     if (ColInfo.IsNeeded) return "";
 
@@ -268,7 +268,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                 {
                                     if (Ret.Length > 0)
                                         Ret = Ret + ", ";
-                                    Ret = Ret + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Cr.Cells_[Rw, j].Text.ToString()) + "'";
+                                    Ret = Ret + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Cr.Cells[Rw, j].Text.ToString()) + "'";
                                 }
 
                                 break;
@@ -276,11 +276,11 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 
                         case XtrColType.Como:
                             {
-                                if (Functions.NoText(Cr.Cells_[Rw, j].Value) == false)
+                                if (Functions.NoText(Cr.Cells[Rw, j].Value) == false)
                                 {
                                     if (Ret.Length > 0)
                                         Ret = Ret + ", ";
-                                    Ret = Ret + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Functions.CString(Cr.Cells_[Rw, j].Value)) + "'";
+                                    Ret = Ret + Cr.Cols[j].DefaultValue + "='" + EscapeQuotes(Functions.CString(Cr.Cells[Rw, j].Value)) + "'";
                                 }
 
                                 break;
@@ -289,9 +289,9 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                             {
                                 if (Ret.Length > 0)
                                     Ret = Ret + ", ";
-                                if (Functions.NoText(Cr.Cells_[Rw, j].Value) == false)
+                                if (Functions.NoText(Cr.Cells[Rw, j].Value) == false)
                                 {
-                                    Ret = Ret + Cr.Cols[j].DefaultValue + "=" + Functions.ConvertImageToString((Image)(Cr.Cells_[Rw, j].Value), true);
+                                    Ret = Ret + Cr.Cols[j].DefaultValue + "=" + Functions.ConvertImageToString((Image)(Cr.Cells[Rw, j].Value), true);
                                 }
                                 else
                                     Ret = Ret + Cr.Cols[j].DefaultValue + "='null'";

@@ -26,7 +26,7 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
     public class xGrid : iGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
-        public System.Drawing.SystemColors SelCellsBackColorNoFocus { get; set; }
+        public System.Drawing.Color SelCellsBackColorNoFocus { get; set; }
         public bool AutoScroll { get; set; }
         public bool EnableFilter { get; set; }
         public bool EnableSort { get; set; }
@@ -38,6 +38,14 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
         public bool ShowRowNumber { get; set; }
         public bool ShowSearchBox { get; set; }
         public bool StayInEditMode { get; set; }
+        // The grid's own collections and current row/cell under the names the forms read them by.
+        public iGColCollection Columns { get { return Cols; } }
+        public int RowCount { get { return Rows.Count; } }
+        public int RowsCount { get { return Rows.Count; } }
+        public int Count { get { return Rows.Count; } }
+        public iGRow CurrentRow { get { return CurRow; } }
+        public iGRow ActiveRow { get { return CurRow; } }
+        public iGCell SelectedRow { get { return CurCell; } }
 
         #region UserDefined(Method,Variable)
 
