@@ -18,10 +18,10 @@ namespace Dalratra.Forms.DataEntry.HR
     {
         void InitializeExtraColumns()
         {
-            AddRepeat(y3A1AuDc7WK);
-            AddRepeat(ooj1AnJnEkD);
-            AddRepeat(W9I1A1oQ20n);
-            AddRepeat(IMQ1AEHlg93);
+            ApplyAutoComplete(y3A1AuDc7WK);
+            ApplyAutoComplete(ooj1AnJnEkD);
+            ApplyAutoComplete(W9I1A1oQ20n);
+            ApplyAutoComplete(IMQ1AEHlg93);
 
             ValuesCollections values = DatabaseProperties.GetOption("HR_البطاقة_القسمين");
 

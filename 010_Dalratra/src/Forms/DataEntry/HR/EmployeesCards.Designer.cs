@@ -78,13 +78,13 @@ namespace Dalratra.Forms.DataEntry.HR
 
         private void OnRefreshClicked(object sender, EventArgs e)
         {
-            InitializeColumns();
+            InitializeExtraColumns();
         }
 
         private void OnPhotoRowChanged(object sender, EventArgs e)
         {
-            if (documentsGrid.CurrentRow != null)
-                imageData2.SetImage(Functions.AsImage(documentsGrid[StringTable.StringTable.GetString2(7304), documentsGrid.CurrentRow.Index]));
+            if (documentsGrid.CurRow != null)
+                imageData2.SetImage(Functions.AsImage(documentsGrid[StringTable.StringTable.GetString2(7304), documentsGrid.CurRow.Index]));
         }
 
         private void OnGuideChanged(object sender, EventArgs e)

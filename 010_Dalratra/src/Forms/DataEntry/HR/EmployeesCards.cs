@@ -139,12 +139,12 @@ namespace Dalratra.Forms.DataEntry.HR
             ChatRoom.SetDataSource(BtnPrint, Dalratra.Classes.ProgramResource.BTPrint1, ChatRoom.Private);
 
             // Changes to primaryText are routed to OnPrimaryTextChanged.
-            SlotHolderAM.AttachHandler(primaryText, new EventHandler(OnPrimaryTextChanged), SlotHolderAM.Slot13);
+            SlotHolderAM.AttachHandler(primaryText, new EventHandler(Age_ValueChanged), SlotHolderAM.Slot13);
            
             // Both pre-save events go to refresh handlers. Inserts use the boolean handler
             // signature and updates use the plain one.
-            DataWillBeInserted += new BooleanEventHandler(OnBooleanRefreshRequested);
-            DataWillBeUpdated += new EventHandler(OnRefreshRequested);
+            DataWillBeInserted += new BooleanEventHandler(cYm1d0wcgc1_ValueChanged);
+            DataWillBeUpdated += new EventHandler(gG41drvYX30_ValueChanged);
 
             DataInsertedSuccessfully += new EventHandler(OnDataInsertedSuccessfully);
             DataUpdateSuccessfully += new EventHandler(OnDataUpdateSuccessfully);

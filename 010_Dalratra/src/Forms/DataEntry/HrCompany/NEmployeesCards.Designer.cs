@@ -448,7 +448,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             PicOrginAccount.BackColor = System.Drawing.Color.Transparent;
             PicOrginAccount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             PicOrginAccount.BrowseButton = BtnCopyForOrginAccountData;
-            PicOrginAccount.FileType = Dalratra.Controls.EnterData.FileType.Image;
+            PicOrginAccount.FileType = 0;
             PicOrginAccount.ImageLocation = StringTable.GetString2(17542);
             PicOrginAccount.Location = new System.Drawing.Point(459, 217); 
             PicOrginAccount.MyFunction = ""; 
@@ -494,7 +494,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             grid1.UseProgramStyle = true; 
             grid1.WindowKey = "";
             grid1.Word = "";
-            grid1.Click += new System.EventHandler(grid1_Click);
+            grid1.Click += new System.EventHandler(OpenExplorerImage_Click);
             separator3.Id = StringTable.GetString2(152372);
             separator3.Location = new System.Drawing.Point(2, 76); 
             separator3.Name = StringTable.GetString2(51562); 
@@ -976,7 +976,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             PicRelative.BackColor = System.Drawing.Color.Transparent;
             PicRelative.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             PicRelative.BrowseButton = BtnRelativePictureData;
-            PicRelative.FileType = Dalratra.Controls.EnterData.FileType.Image;
+            PicRelative.FileType = 0;
             PicRelative.ImageLocation = StringTable.GetString2(17542);
             PicRelative.Location = new System.Drawing.Point(459, 48); 
             PicRelative.MyFunction = ""; 
@@ -1247,7 +1247,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             SaveInTable = StringTable.GetString2(145828);
             Text = StringTable.GetString2(156678); 
             FormWillBeLoad += new System.EventHandler(NEmployeesCards_FormWillBeLoad);
-            FormLoaded += new System.EventHandler(NEmployeesCards_FormLoaded);
+            FormLoaded += new System.EventHandler(SetGrid_Load);
             Controls.SetChildIndex(GBGeneral, 0);
             Controls.SetChildIndex(obdavoGroupBox11, 0);
             Controls.SetChildIndex(GBSystem, 0);

@@ -64,8 +64,8 @@ namespace Dalratra.Forms.DataEntry.HrCompany
 		private XtrDataText TBMaritalStatus;
 		private ObdavoLabel obdavoLabel14;
 		private ObdavoButton BtnRelativePictureData;
-		private EnterImageData enterImageData1;
-		private XtrEnterDataGrid settingsGrid2;
+		private EnterImageData PicRelative;
+		private XtrEnterDataGrid grid1;
 		private ObdavoGroupBox obdavoGroupBox11;
 		private XtrSearchData TBEducationType;
 		private XtrSearchData TBEducationMajor;
@@ -84,15 +84,13 @@ namespace Dalratra.Forms.DataEntry.HrCompany
 		private XtrDataDate ToLastWorkPermitDate;
 		private ObdavoToggleButton GMenueLeftPlanA;
 		private Elegant.Ui.Separator separator2;
-		private EnterImageData PicRelative;
-		private XtrEnterDataGrid grid1;
 
 		#endregion
 
 		/// <summary>Constructor</summary>
 		public NEmployeesCards()
 		{
-			InitializeControls();
+			InitializeComponent();
 
 			KeysToSave["HumanResourcesId"] = "HumanResourcesIdHE";
 
@@ -106,6 +104,11 @@ namespace Dalratra.Forms.DataEntry.HrCompany
 		private void toggltBtnPersonalData_CheckedChanged(object sender, EventArgs e)
 		{
 			HRStaticsTools.PrepareEmployeeCardForView();
+		}
+
+		// Nothing tells what was done before the form loads; it does nothing.
+		private void NEmployeesCards_FormWillBeLoad(object sender, EventArgs e)
+		{
 		}
 
 		private void SetGrid_Load(object sender, EventArgs e)
@@ -125,17 +128,17 @@ namespace Dalratra.Forms.DataEntry.HrCompany
 					res["ValueData"].StringValue, "BaseDataId");
 			else
 				categorySearchEntity = "";
-			settingsGrid2.AddSearchColumn("CategoryId", "CategoryIdH", false, ICardType.Category, 200, "", null, "",
+			grid1.AddSearchColumn("CategoryId", "CategoryIdH", false, ICardType.Category, 200, "", null, "",
 				"", categorySearchEntity);
-			settingsGrid2.AddTextColumn("CategoryType", "CategoryTypeH", 100, false);
-			settingsGrid2.AddTextColumn("CategoryValue", "CategoryValueH", 200, false);
-			settingsGrid2.AddDateColumn("FromDate", "FromDateH", 100, false,
+			grid1.AddTextColumn("CategoryType", "CategoryTypeH", 100, false);
+			grid1.AddTextColumn("CategoryValue", "CategoryValueH", 200, false);
+			grid1.AddDateColumn("FromDate", "FromDateH", 100, false,
 				DatabaseProperties.DateFormat);
-			settingsGrid2.AddDateColumn("ToDate", "ToDateH", 100, false, DatabaseProperties.DateFormat);
-			settingsGrid2.AddNumber("NumberCat", "NumberCatH", false);
+			grid1.AddDateColumn("ToDate", "ToDateH", 100, false, DatabaseProperties.DateFormat);
+			grid1.AddNumber("NumberCat", "NumberCatH", false, "", "", "");
 
-			XtrGridTools.AddImageCol(settingsGrid2, "BasicImage", "BasicImageH", false);
-			XtrGridTools.AddAttachmentCol(settingsGrid2, "Attachment", "Attachment", false);
+			XtrGridTools.AddImageCol(grid1, "BasicImage", "BasicImageH", false);
+			XtrGridTools.AddAttachmentCol(grid1, "Attachment", "Attachment", false);
 
 			// This must run after every column is added, because the visibility loop only sees the
 			// columns that already exist.
@@ -153,7 +156,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
 					ids = data.Split(new[] { ',' });
 					// Columns with an empty Id keep their current visibility. Every other column
 					// is shown only when Functions.InRange accepts its Id against the list.
-					foreach (iGCol iGCol1 in settingsGrid2.Cols)
+					foreach (iGCol iGCol1 in grid1.Cols)
 						if (iGCol1.Id.Length > 0)
 							iGCol1.Visible = Functions.InRange(iGCol1.Id, ids);
 				}
@@ -164,8 +167,8 @@ namespace Dalratra.Forms.DataEntry.HrCompany
 		{
 			// CurCell is null when no cell is selected, and then the image control is left
 			// unchanged. Otherwise the picture comes from the BasicImage cell of the current row.
-			if (settingsGrid2.CurCell != null)
-				enterImageData1.SetData(Functions.AsImage(settingsGrid2["BasicImage", settingsGrid2.CurCell.RowIndex]));
+			if (grid1.CurCell != null)
+				PicRelative.SetImage(Functions.AsImage(grid1["BasicImage", grid1.CurCell.RowIndex]));
 		}
 
 		#endregion
