@@ -1,6 +1,7 @@
 // Members of 010's Functions (Classes/Functions*.cs) that its callers use and no piece declares, written from their call sites:
-// Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
+// NumberToDateString, OfflineTableName, GetBoolean/GetString(string); Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
 // DataAccessingType.Properties), and the character table that ToSQLSelect (Functions.11.cs) sorts an equation's characters by.
+using System;
 using System.Data;
 
 namespace Dalratra.Classes
@@ -38,6 +39,14 @@ namespace Dalratra.Classes
         public static long GetLong(string SQLStatement)
         {
             return (long)GetNumber(SQLStatement);
+        }
+
+        /// <summary>CInt's long form (FrmContractsRB): 0 for null or empty text, else the value as a long.</summary>
+        public static long CLng(object Nmb)
+        {
+            if (Nmb != null && CString(Nmb).Length > 0)
+                return Convert.ToInt64(Nmb);
+            return 0;
         }
 
         /// <summary>Sets the object's property (or field) of that name, as the forms' DefaultGuide or the info dialog's IsOpen.</summary>
@@ -83,6 +92,25 @@ namespace Dalratra.Classes
         public static void SetPrgbarMaximum(Elegant.Ui.ProgressBar Pb, int Maximum)
         {
             Pb.Maximum = Maximum;
+        }
+
+        /// <summary>A date number (GetDateValue's) as the text DateTimeToString writes (SpOfflineClass keeps both).</summary>
+        public static string NumberToDateString(double Value)
+        {
+            return DateTimeToString(CDate(Value));
+        }
+
+        /// <summary>The name of the table that SpOfflineClass saves its values in; the code does not show it, so it holds its own name.</summary>
+        public const string OfflineTableName = "OfflineTableName";
+
+        public static bool GetBoolean(string Statement)
+        {
+            return GetBoolean(Statement, DataAccessingType.Properties);
+        }
+
+        public static string GetString(string SQLStatement)
+        {
+            return GetString(SQLStatement, DataAccessingType.Properties);
         }
 
         /// <summary>

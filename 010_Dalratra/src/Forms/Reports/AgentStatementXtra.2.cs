@@ -160,7 +160,7 @@ namespace Dalratra.Forms.Reports
             string community = LocalSourceCondition(UploadLimiter.MergeText(dateColumn, GetString2(297534), UploadLimiter.Default), GetString2(236802), "");
             if (ProductCategories.Compare(community, ProductCategories.Produce) > 5 && !ShapeLibrary.HasFlag(community, GetString2(1402), ShapeLibrary.Circle))
                 community = InstanceHolder26.Concatenate(GetString2(1402), community, GetString2(8254), InstanceHolder26.Slot01);
-            community = UploadLimiter.MergeText(community, WrapAndClause(DateRangeCondition(UploadLimiter.MergeText(dateColumn, GetString2(297566), UploadLimiter.Default))), UploadLimiter.Default);
+            community = UploadLimiter.MergeText(community, WrapAndClause(BuildDateRangeCondition(UploadLimiter.MergeText(dateColumn, GetString2(297566), UploadLimiter.Default))), UploadLimiter.Default);
             community = UploadLimiter.MergeText(community, BuildSearchClause(startDateSearch.Value, UploadLimiter.MergeText(dateColumn, GetString2(297588), UploadLimiter.Default)), UploadLimiter.Default);
             community = UploadLimiter.MergeText(community, BuildSearchClause(accountSearch2.Value, UploadLimiter.MergeText(dateColumn, GetString2(87858), UploadLimiter.Default)), UploadLimiter.Default);
             community = UploadLimiter.MergeText(community, BuildFilteredSearchClause(accountSearch.Value, UploadLimiter.MergeText(dateColumn, GetString2(297614), UploadLimiter.Default), UploadLimiter.MergeText(dateColumn, GetString2(297656), UploadLimiter.Default)), UploadLimiter.Default);
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.Reports
             string community = LocalSourceCondition(GetString2(297734), GetString2(297754), GetString2(297786));
             if (ProductCategories.Compare(community, ProductCategories.Produce) > 5 && !ShapeLibrary.HasFlag(community, GetString2(1402), ShapeLibrary.Circle))
                 community = InstanceHolder26.Concatenate(GetString2(1402), community, GetString2(8254), InstanceHolder26.Slot01);
-            community = UploadLimiter.MergeText(community, WrapAndClause(mode == 1 ? BeforeDateCondition(GetString2(297810)) : DateRangeCondition(GetString2(297810))), UploadLimiter.Default);
+            community = UploadLimiter.MergeText(community, WrapAndClause(mode == 1 ? BuildSingleDateCondition(GetString2(297810)) : BuildDateRangeCondition(GetString2(297810))), UploadLimiter.Default);
             community = UploadLimiter.MergeText(community, BuildSearchClause(startDateSearch.Value, GetString2(297830)), UploadLimiter.Default);
             community = UploadLimiter.MergeText(community, BuildSearchClause(categorySearch.Value, GetString2(297858)), UploadLimiter.Default);
             community = UploadLimiter.MergeText(community, BuildSearchClause(endDateSearch.Value, GetString2(297880)), UploadLimiter.Default);

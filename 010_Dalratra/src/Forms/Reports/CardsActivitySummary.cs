@@ -593,7 +593,7 @@ namespace Dalratra.Forms.Reports
 			if (part.Length > 0)
 				conditions = conditions + " AND (" + part + ")";
 			if (withAccount)
-				part = DateCondition("DateField");
+				part = BuildDateRangeCondition("DateField");
 			else if (FromDate2.DateValue > 2d)
 			{
 				double fromDate = FromDate2.DateValue;

@@ -23,7 +23,7 @@ namespace Dalratra.Forms.Reports
             }
             if (e)
             {
-                g = GetDateCondition(StringTable.StringTable.GetString2(12650));
+                g = BuildDateRangeCondition(StringTable.StringTable.GetString2(12650));
                 if (g.Length > 0)
                 {
                     if (c || f.Length > 1)

@@ -13,7 +13,7 @@ namespace Dalratra.Forms.Reports
         {
             // The date range is always the first clause, so every later part can be appended with
             // the same leading connector without checking whether it is the first.
-            string Cond = StringTable.StringTable.GetString2(130170) + DateCondition(StringTable.StringTable.GetString2(811938)) + StringTable.StringTable.GetString2(8254);
+            string Cond = StringTable.StringTable.GetString2(130170) + BuildDateRangeCondition(StringTable.StringTable.GetString2(811938)) + StringTable.StringTable.GetString2(8254);
             string Part = "";
 
             // Each optional part is appended only when it is non-empty. Appending an empty one
