@@ -6,6 +6,7 @@ namespace Dalratra.Classes
     using System.Windows.Forms;
     using Dalratra.Controls.Ribbon;
     using Dalratra.Forms.Tools;
+    using CommandType = Dalratra.Controls.Ribbon.CommandType;
 
     public partial class DatabaseOperations
     {

@@ -36,6 +36,8 @@ namespace Dalratra
         public static int ExcuteThis(this string statement, int timeout) { return Dalratra.Classes.Functions.ExcuteThis(statement, timeout); }
         /// <summary>The statement's first value as text, read like the one-argument GetTable.</summary>
         public static string GetString(this string statement) { return Dalratra.Classes.Functions.GetString(statement, Dalratra.Classes.DataAccessingType.Properties); }
+        public static double GetNumber(this string statement) { return Dalratra.Classes.Functions.GetNumber(statement); }
+        public static bool GetBoolean(this string statement) { return Dalratra.Classes.Functions.GetBoolean(statement); }
         public static System.Data.DataTable GetTable(this string statement) { return Dalratra.Classes.Functions.GetTable(statement); }
         public static System.Data.DataTable GetTable(this string statement, Dalratra.Classes.DataAccessingType type) { return Dalratra.Classes.Functions.GetTable(statement, type); }
         public static Dalratra.Classes.TBReader GetTBReader(this string statement) { return Dalratra.Classes.Functions.GetTBReader(statement); }

@@ -84,6 +84,9 @@ namespace Dalratra
 
         public static string ToStr(this StringBuilder builder) { return builder.ToString(); }
 
+        /// <summary>A number as SQL text (invariant: '.' for the decimal point).</summary>
+        public static string ToStr(this double value) { return value.ToString(CultureInfo.InvariantCulture); }
+
         public static DateTime GetDateOnly(this DateTime value) { return value.Date; }
 
         /// <summary>The key form of a term, as a language stores and looks it up: trimmed and lower-cased.</summary>

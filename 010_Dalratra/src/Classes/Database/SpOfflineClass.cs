@@ -96,7 +96,7 @@ namespace Dalratra.Classes.Database
                     if (_value is DateTime)
                     {
                         DateTime dt = (DateTime)_value;
-                        dv = Functions.DateToNumber(ref dt);
+                        dv = Functions.GetDateValue(dt);
                         _text = Functions.NumberToDateString(dv);
                     }
                     break;
@@ -177,7 +177,7 @@ namespace Dalratra.Classes.Database
                             case global::ValueType.Date:
                             case global::ValueType.Time:
                                 if (!(_value.Value is DateTime))
-                                    _value.Value = Functions.NumberToDate(Functions.CNumber(_value.Value));
+                                    _value.Value = Functions.CDate(Functions.CNumber(_value.Value));
                                 // SpOfflineValue is a struct, so _value is a copy. The converted
                                 // value has to be written back into the list, or later calls would
                                 // convert it again.
@@ -219,7 +219,7 @@ namespace Dalratra.Classes.Database
                         _nvalue.Value = (DateTime)_returned;
 
                         DateTime dt = (DateTime)_returned;
-                        dv = Functions.DateToNumber(ref dt);
+                        dv = Functions.GetDateValue(dt);
                         _nvalue.Text = Functions.NumberToDateString(dv);
                     }
                     break;
