@@ -174,7 +174,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
                 }
             }
             // The row is refreshed on every path, including short keys where nothing was written.
-            RefreshRow(RowIndex);
+            UpdatePicture(RowIndex);
         }
 
         private static string EscapeSql(string value)
@@ -240,7 +240,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.Text = DatabaseValues.EntryName(this.IdEntry);
             XtrGridTools.CheckShowStatement(AutoSaveGrid);
             AutoSaveGrid.ShowStatement = AutoSaveGrid.ShowStatement + " AND IdEntry = '" + this.IdEntry + "'";
-            Dalratra.Controls.ControlsLibraries.AddAccountCurrencyGridLoc(this, AutoSaveGrid, FieldsVoucher.VoucherCode, "CurrencyCode", FieldsPlanCatalogue.AmountVchCU, this.AccountSearch, this.DocumentDate);
+            Dalratra.Controls.ControlsLibraries.AddAccountCurrencyGridLoc(this, AutoSaveGrid, FieldsVoucher.VoucherCode, "CurrencyCode", FieldsPlanCatalogue.AmountVchCU, this.lcDelegate, this.DocumentDate);
             DocumentDate.ValueChanged += new EventHandler(this.OnRefreshClicked);
             ReferenceSearch.ValueChanged += new EventHandler(this.OnRefreshClicked);
             // The ValueChanged handlers are attached before the date is assigned, so the first

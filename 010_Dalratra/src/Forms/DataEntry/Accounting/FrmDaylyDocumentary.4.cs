@@ -70,7 +70,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             AutoSaveGrid.AddTextColumn(StringTable.StringTable.GetString2(650468), StringTable.StringTable.GetString2(650688), 150, false);
             AutoSaveGrid.AddTextColumn(StringTable.StringTable.GetString2(650492), StringTable.StringTable.GetString2(650716), 150, false);
             AutoSaveGrid.AddDateColumn(StringTable.StringTable.GetString2(243684), StringTable.StringTable.GetString2(650746), 100, false, DatabaseProperties.ShortDateFormat);
-            AutoSaveGrid.AddSearchColumn(StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(30860), true, ICardType.Currency, 150, "", TxtCurrency);
+            AutoSaveGrid.AddSearchColumn(StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(30860), true, ICardType.Currency, 150, "", lcDelegate);
             // This is the rate column, bound to CurrencyRate. Its Tag is read back as
             // XtrColInformations further down, so it must be added before that line, under the
             // same key.
@@ -153,7 +153,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // BoxCode is saved with every row in addition to the grid cells.
             AutoSaveGrid.ExtraValuesToSave.Add(new ObjectValue(ValueType.Text, StringTable.StringTable.GetString2(13880), BoxCode));
 
-            AutoSaveGrid.AfterCellValueChanged += new CellEventHandler(GrdMain_AfterCellValueChanged);
+            AutoSaveGrid.AfterCellValueChanged += new CellEventHandler(AutoSaveGrid_CellValidated);
 
             // Each pair links a setting key to one of the text columns added near the top. Those
             // columns must already exist when the builder runs.
@@ -174,7 +174,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
             // Subscribed after SetEvents and after GrdMain_AfterCellValueChanged. With ordinary
             // multicast delegates, this handler runs after that one.
-            AutoSaveGrid.AfterCellValueChanged += new CellEventHandler(FrmDaylyDocumentary_AfterCellValueChanged);
+            AutoSaveGrid.AfterCellValueChanged += new CellEventHandler(AutoSaveGrid_CellChanged);
         }
     }
 }
