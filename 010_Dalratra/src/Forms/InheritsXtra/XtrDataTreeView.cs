@@ -101,7 +101,7 @@ namespace Dalratra.Forms.InheritsXtra
 
         internal string dataOrder = "";
 
-        internal AccessLevel accessLevel = null;
+        internal AccessLevel accessLevel = new AccessLevel();
 
         public TowStringsValueCollection DefaultValues = new TowStringsValueCollection();
 
@@ -1058,7 +1058,7 @@ namespace Dalratra.Forms.InheritsXtra
             }
 
             if ((mainGrid.CurCell != null) && !Functions.NoText(mainGrid.CurCell.Value))
-                DatabaseVoids.ShowInfo(mainGrid.CurCell.Value, GetTableViewSourceType(), mainGrid.MyForm);
+                DatabaseVoids.ShowInfo(Functions.CString(mainGrid.CurCell.Value), GetTableViewSourceType(), mainGrid.MyForm);
             bindingInProgress = false;
         }
 
