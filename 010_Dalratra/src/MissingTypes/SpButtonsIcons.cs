@@ -1,0 +1,9 @@
+// Missing enum of 010 (the icons of the card buttons), read by Forms/DataEntry/Tools/FrmBillsTypes.2.cs, which shows the
+// member's name on a button; only that member is called.
+namespace Dalratra.Forms.DataEntry.Tools
+{
+    public enum SpButtonsIcons
+    {
+        ShowCardDetails,
+    }
+}
