@@ -88,11 +88,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             while (rd.Read()) accountCombo.AddItem(rd["id"], rd.GetString("Name"), null);
             accountCombo.SelectedIndex = 0;
 
-            uDO2Yoch7n.AddItem(0, Dalratra.Properties.Langs.Lang._0017);
-            uDO2Yoch7n.AddItem(1, Dalratra.Properties.Langs.Lang._0201);
-            uDO2Yoch7n.AddItem(2, Dalratra.Properties.Langs.Lang._0199);
-            uDO2Yoch7n.AddItem(3, Dalratra.Properties.Langs.Lang._0276);
-            uDO2Yoch7n.SelectedIndex = 0;
+            DataComboOne.AddItem(0, Dalratra.Properties.Langs.Lang._0017);
+            DataComboOne.AddItem(1, Dalratra.Properties.Langs.Lang._0201);
+            DataComboOne.AddItem(2, Dalratra.Properties.Langs.Lang._0199);
+            DataComboOne.AddItem(3, Dalratra.Properties.Langs.Lang._0276);
+            DataComboOne.SelectedIndex = 0;
 
             ModeCombo.AddItem(0, Dalratra.Properties.Langs.Lang._0017);
             ModeCombo.AddItem(1, Dalratra.Properties.Langs.Lang._0191);
@@ -198,7 +198,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void AddGridColumns()
         {
-            Q3t2W0Poac.AddSearchColumn(Dalratra.Properties.Langs.Lang._0172,
+            StudentProStuBeh_GridData.AddSearchColumn(Dalratra.Properties.Langs.Lang._0172,
                                          Dalratra.Properties.Langs.Lang._0029, true, ICardType.BillsTypes);
 
             var items = new List<TowStringsValue>();
@@ -207,16 +207,16 @@ namespace Dalratra.Forms.DataEntry.Tools
             items.Add(new TowStringsValue("-1", Term(Dalratra.Properties.Langs.Lang._0017)));
             items.Add(new TowStringsValue("1", Term(Dalratra.Properties.Langs.Lang._0204)));
             items.Add(new TowStringsValue("2", Term(Dalratra.Properties.Langs.Lang._0202)));
-            XtrGridTools.AddComo(Q3t2W0Poac, Dalratra.Properties.Langs.Lang._0198,
+            XtrGridTools.AddComo(StudentProStuBeh_GridData, Dalratra.Properties.Langs.Lang._0198,
                                  Dalratra.Properties.Langs.Lang._0166, 100, items, false);
 
 
-            Q3t2W0Poac.AddBoolean(Dalratra.Properties.Langs.Lang._0181, Dalratra.Properties.Langs.Lang._0182);
+            StudentProStuBeh_GridData.AddBoolean(Dalratra.Properties.Langs.Lang._0181, Dalratra.Properties.Langs.Lang._0182);
         }
 
         private void OnPanelExpand(object sender, EventArgs e)
         {
-            Bj2KIOuim1.IsExpand = true;
+            AnderControlOne.IsExpand = true;
             PopulateChoices();
             currencySearch.DefaultValue = DatabaseProperties.DefaultCurrency;
             // Setting this flag marks that the defaults have been applied once the panel is
