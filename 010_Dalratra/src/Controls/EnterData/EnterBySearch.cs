@@ -26,6 +26,8 @@ namespace Dalratra.Controls.EnterData
         public int MyLeft { get; set; }
         public int SplitterDistance { get; set; }
         public int TextBoxLeft { get; set; }
+        // The caption's word key (the control tree lists the control under it).
+        public string WordKey { get { return Word; } }
 
         private bool _AutoSave;
         private bool _AlwaysSearch;

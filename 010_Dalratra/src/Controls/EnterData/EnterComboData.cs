@@ -61,6 +61,8 @@ namespace Dalratra.Controls.EnterData
         public int TxtWidth { get; set; }
         public string ValueDisplay { get; set; }
         public string heClass { get; set; }
+        // The caption's word key (the control tree lists the control under it).
+        public string WordKey { get { return Word; } }
 
         #region Types
         private ComboValueType _ValueType = ComboValueType.Text;

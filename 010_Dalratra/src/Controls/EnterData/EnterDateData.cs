@@ -29,6 +29,8 @@ namespace Dalratra.Controls.EnterData
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public int TitleWidth { get; set; }
         public int WidthLenght { get; set; }
+        // The caption's word key (the control tree lists the control under it).
+        public string WordKey { get { return Word; } }
 
         #region Properties
         private string FSaveInField;

@@ -10,6 +10,8 @@ namespace Dalratra.Controls.EnterData
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool More { get; set; }
+        // The caption's word key (the control tree lists the control under it).
+        public string WordKey { get { return Word; } }
 
         int lminLenght;
         bool IStluPice;

@@ -32,6 +32,8 @@ namespace Dalratra.Controls.EnterDataDalratra
         public string ListWord { get; set; }
         public bool MustGetInFocus { get; set; }
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        // The caption's word key (the control tree lists the control under it).
+        public string WordKey { get { return Word; } }
 
         #region "Properties"
         private string _text;

@@ -37,6 +37,10 @@ namespace Dalratra.Controls.EnterDataDalratra
         public global::Dalratra.Forms.DataEntry.DalratraDataTypes TypeOfData { get; set; }
         public int ValueMemberField { get; set; }
         public bool multiline { get; set; }
+        // The caption's word key (the control tree lists the control under it).
+        public string WordKey { get { return Word; } }
+        // The text the box shows.
+        public string ViewText { get { return Text; } }
 
         public XtrDataText()
             {

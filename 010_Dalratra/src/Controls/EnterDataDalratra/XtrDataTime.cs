@@ -11,6 +11,8 @@ namespace Dalratra.Controls.EnterDataDalratra
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public string FieldGuid { get; set; }
+        // The caption's word key (the control tree lists the control under it).
+        public string WordKey { get { return Word; } }
 
         string _ValueEquation;
         Label _MyLabel;

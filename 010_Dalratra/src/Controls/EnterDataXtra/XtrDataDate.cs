@@ -60,6 +60,9 @@ namespace Dalratra.Controls.EnterDataXtra
         public int TitleWidth { get; set; }
         public int TitleWidth2 { get; set; }
         public int startDataRow { get; set; }
+        // The box's caption, which the forms print before the date.
+        public string SearchText { get { return LabelText; } }
+        public string DateText { get { return LabelText; } }
 
 
         private string fSaveInField;

@@ -24,6 +24,8 @@ namespace Dalratra.Controls.EnterDataXtra
         public string InfoData { get; set; }
         public int TextBoxWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public string ValidationField { get; set; }
+        // The caption's word key (the control tree lists the control under it).
+        public string WordKey { get { return Word; } }
 
         #region Initial Variables
 

@@ -53,8 +53,10 @@ namespace Dalratra.Controls.EnterDataXtra
         public string ValidationField { get; set; }
         public string ValuesFormat { get; set; }
         public int Type { get; set; }
-        // The text the box shows for its value (the forms print it beside their headers).
-        public string SearchText { get { return Text; } }
+        // The caption's word key (the control tree lists the control under it).
+        public string WordKey { get { return Word; } }
+        // The box's caption, which the forms print before its value in their headers.
+        public string SearchText { get { return LabelText; } }
 
         private SearchType searchType;
         public bool PreventSearchMainCards;

@@ -27,6 +27,8 @@ namespace Dalratra.Controls.Ribbon
         public string FillSPName { get; set; }
         public string IDLocation { get; set; }
         public bool IsSearchable { get; set; }
+        // The box's check state as a value.
+        public bool BooleanValue { get { return Checked; } }
 
         public XtrCheckBox():base()
         {
