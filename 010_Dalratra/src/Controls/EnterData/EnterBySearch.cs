@@ -23,7 +23,6 @@ namespace Dalratra.Controls.EnterData
         public string MTitle { get; set; }
         public int MarginLeft { get; set; }
         public int MarginRight { get; set; }
-        public int MyLeft { get; set; }
         public int SplitterDistance { get; set; }
         public int TextBoxLeft { get; set; }
         // The caption's word key (the control tree lists the control under it).

@@ -61,6 +61,8 @@ namespace Dalratra.Controls.EnterData
         public int TxtWidth { get; set; }
         public string ValueDisplay { get; set; }
         public string heClass { get; set; }
+        // The chosen item's value (its ValueMember field).
+        public object Value { get { return SelectedValue; } set { SelectedValue = value; } }
         // The caption's word key (the control tree lists the control under it).
         public string WordKey { get { return Word; } }
 

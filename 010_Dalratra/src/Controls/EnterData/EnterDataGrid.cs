@@ -17,6 +17,10 @@ namespace Dalratra.Controls.EnterData
 	public partial class EnterDataGrid:EGridAutoNumber
 	{
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool PercentCol { get; set; }
+        public bool SortByClick { get; set; }
+        public bool SumCol { get; set; }
+        public object UseDefaultColumnstyle { get; set; }
         public bool NeedRecalc { get; set; }
         public bool ReadOnlyGrid { get; set; }
         public bool SearchAsPrefix { get; set; }

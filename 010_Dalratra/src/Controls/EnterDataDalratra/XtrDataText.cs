@@ -37,6 +37,8 @@ namespace Dalratra.Controls.EnterDataDalratra
         public global::Dalratra.Forms.DataEntry.DalratraDataTypes TypeOfData { get; set; }
         public int ValueMemberField { get; set; }
         public bool multiline { get; set; }
+        // The box's value is its text.
+        public string Value { get { return Text; } set { Text = value; } }
         // The caption's word key (the control tree lists the control under it).
         public string WordKey { get { return Word; } }
         // The text the box shows.

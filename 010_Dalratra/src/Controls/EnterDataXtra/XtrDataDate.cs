@@ -101,7 +101,7 @@ namespace Dalratra.Controls.EnterDataXtra
             {
                 object ErO = null;
                 string txt = CustumizeTools.StatementsTools.GetCommand(ValueEquation,
-                    this.FormOfControl());
+                    this.FindForm());
                 if (CustumizeTools.StatementsTools.IsSelectStatement(txt))
                 {
                     ErO = Functions.GetObject(txt, DataAccessingType.SelectStatement);
@@ -124,7 +124,7 @@ namespace Dalratra.Controls.EnterDataXtra
         private void CheckInOrd()
         {
             if (frm == null)
-                frm = this.FormOfControl();
+                frm = this.FindForm();
             if (frm is Dalratra.Forms.InheritsDalratra.DataForm)
             {
                 ((Dalratra.Forms.InheritsDalratra.DataForm)frm).SetPendingChange(true);

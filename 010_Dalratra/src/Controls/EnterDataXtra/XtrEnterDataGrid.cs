@@ -21,6 +21,8 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrEnterDataGrid : XtrEditableGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public object TextRTL { get; set; }
+        public object ThisSumRows { get; set; }
         public System.Drawing.Color DataForeColor { get; set; }
         public object SkipNeedToSet { get; set; }
         public object SpecialSearch { get; set; }
@@ -172,6 +174,8 @@ namespace Dalratra.Controls.EnterDataXtra
         public int SumChecker { get; set; }
         public bool SuppressHeaderMouseDown { get; set; }
         public bool UnDo { get; set; }
+        // The table the grid was last loaded from (XtrGridTools keeps it in CurrentDataTable).
+        public object DataSource { get { return CurrentDataTable; } }
 
         public bool IgnoreDataSavingRules = false;
         public bool DirectlyCheckRules = false;

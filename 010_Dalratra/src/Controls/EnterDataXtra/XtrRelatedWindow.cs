@@ -97,7 +97,7 @@ namespace Dalratra.Controls.EnterDataXtra
         {
             get
             {
-                string st = DataMainGuideField + "=" + ((DataForm)this.FormOfControl()).CurrentGuide;
+                string st = DataMainGuideField + "=" + ((DataForm)this.FindForm()).CurrentGuide;
                 foreach (TowStringsValue TS in KeysToSave.Items)
                 {
                     if (TS.Value2.Length > 0)
@@ -148,7 +148,7 @@ namespace Dalratra.Controls.EnterDataXtra
             {
                 if (ControlCreated)
                 {
-                    Form F = this.FormOfControl();
+                    Form F = this.FindForm();
                     if (F == null)
                         return false;
                     else
@@ -161,7 +161,7 @@ namespace Dalratra.Controls.EnterDataXtra
             {
                 if (ControlCreated && ProgramProperties.ProgramLoaded)
                 {
-                    DataForm Df = (DataForm)this.FormOfControl();
+                    DataForm Df = (DataForm)this.FindForm();
                     if (!Functions.NoText(Df))
                         Df.InShowData = value;
                         
@@ -179,7 +179,7 @@ namespace Dalratra.Controls.EnterDataXtra
             {
                 if (!ProgramProperties.ProgramLoaded)
                     return false;
-                return ((DataForm)this.FormOfControl()).GetPendingChange(); 
+                return ((DataForm)this.FindForm()).GetPendingChange(); 
             }
             set
             {
@@ -187,7 +187,7 @@ namespace Dalratra.Controls.EnterDataXtra
                     return;
                 if (ControlCreated && ProgramProperties.ProgramLoaded)
                 {
-                    DataForm Df = (DataForm)this.FormOfControl();
+                    DataForm Df = (DataForm)this.FindForm();
                     if (!Functions.NoText(Df))
                         Df.SetPendingChange(value);
                 }

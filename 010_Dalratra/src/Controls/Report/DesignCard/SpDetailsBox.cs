@@ -13,6 +13,8 @@ namespace Dalratra.Controls.Report.DesignCard
     public class SpDetailsBox : DataListDetailsView
     {
         public DataListDetailsView SourceView;
+        // The view this box shows (the design code reads it as mDv).
+        public DataListDetailsView mDv { get { return SourceView; } }
         nUnderControl MainCr;
         public SpDetailsBox(DataListDetailsView Cr, nUnderControl MainCr)
         {

@@ -401,6 +401,15 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
             }
         }
 
+        // A plain column with its caption, width and display format (SearchDataExtraProperties' result grid).
+        public iGCol AddColumn(string ColKey, string ColText, int Wdth, string ColFormat)
+        {
+            iGCol c = Cols.Add(ColKey, ColText, Wdth);
+            if (c.CellStyle == null) c.CellStyle = new iGCellStyle();
+            c.CellStyle.FormatString = ColFormat;
+            return c;
+        }
+
         public XtrPopupItem AddMenuItem(string TName, string Txt)
         {
             return AddMenuItem(TName, Txt, false);
