@@ -52,7 +52,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             }
             // The project lock is created before the reader loop so it exists whether or not a
             // bill type row is found.
-            this.ProjectLock = new ProjectLocker(this.SrhProject, this.SrhAgAccount, this);
+            this.projectLocker = new ProjectLocker(this.SrhProject, this.SrhAgAccount, this);
             // Loops until a settings row is read. On a miss it fetches a replacement identifier,
             // stores it, and retries. It stops without a row if the replacement comes back empty,
             // so later Reader accesses assume Read succeeded in the normal path.
@@ -79,15 +79,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 CommandHolder.Invoke(bill, str1, CommandHolder.Delta);
             }
             if (this.Reader.GetBoolean("IsTax"))
-                this.TaxTools = new BillTaxTools(this);
+                this.taxTools = new BillTaxTools(this);
             if (this.Reader.GetBoolean("IsActive"))
                 new ItemsActionsClass(this);
             if (this.Reader.GetBoolean("IsExpiryDate"))
                 new BillExpiryDateChecker(this, this.GridItems);
-            this.TransactionSide = Functions.CInt(this.Reader["InOut"]);
+            this.SideSign = Functions.CInt(this.Reader["InOut"]);
             // Expiry verification applies only to outgoing transactions (negative InOut) and only
             // when the database-wide setting is on.
-            if (this.TransactionSide < 0 && this.DatabaseProperties.GeneralProperties.GetBoolean("VerifyExpiryDates"))
+            if (this.SideSign < 0 && DatabaseProperties.GeneralProperties.GetBoolean("VerifyExpiryDates"))
                 new BillVerifyExpiryDate(this, this.GridItems, this.SrhInformation);
             CommandHolder.Invoke(this, DatabaseValues.BillName(this.Reader), CommandHolder.Epsilon);
             foreach (DataRow row in Functions.GetTable("Select * from T_CashAcc Where Id1='*'", DataAccessingType.Auto).Rows)
@@ -109,7 +109,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             PaymentsDetailsButton btPayment = this.BtPayment;
             // A cash account set on the user's group takes precedence over the bill type's
             // CashAcc. The same value is given to the payment button so both stay in agreement.
-            this.CashAccount = str1 = Functions.IsEmpty(Dalratra.Classes.Database.UserProperties.Group.CashAcID, Functions.CString(this.Reader["CashAcc"]));
+            this.CashAccountDefault = str1 = Functions.IsEmpty(Dalratra.Classes.Database.UserProperties.Group.CashAcID, Functions.CString(this.Reader["CashAcc"]));
             btPayment.CashAcc = str1;
             this.BillCode = Functions.CString(this.Reader["B_Code"]);
             this.AgentAccountLoc = new AddAgentAccountLoc(this.SrhAgent, this.SrhAgAccount, this, this.SearchText, this.SrhCostCenter, this.CmbPayMethod);
@@ -143,7 +143,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // from the reader.
             this.NotesManager.PrepareMe(this.BtnEdit, (DataForm)this, this.NmbNetTotal, this.BtPayment, (XtrDateControl)this.InDate);
             ControlsLibraries.AddToRelatedClass(this, this.NotesManager);
-            this.BtPayment.TransactionSide = this.TransactionSide;
+            this.BtPayment.TransactionSide = this.SideSign;
             this.NotesManager.DefaultNotes = this.Reader.GetString(StringTable.StringTable.GetString2(8320));
             // The local admin tax is only taken when its controlling column has text, so an empty
             // setting leaves the previous value in place.
@@ -153,13 +153,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // save-and-print handler runs.
             this.DataUpdateSuccessfully += new EventHandler(this.OnSaveAndPrintNew);
             this.DataInsertedSuccessfully += new EventHandler(this.OnSaveAndPrint);
-            this.PostedToggle = ControlsLibraries.PrepareXtrPostedToggleButton(this.xtrToggleButton1, !SharedStateO.Evaluate(this.Reader[StringTable.StringTable.GetString2(23154)], SharedStateO.Converter), (DataForm)this, this.PostedState);
+            this.postedToggle = ControlsLibraries.PrepareXtrPostedToggleButton(this.xtrToggleButton1, !SharedStateO.Evaluate(this.Reader[StringTable.StringTable.GetString2(23154)], SharedStateO.Converter), (DataForm)this, this.CmbSecurity);
             this.StartSearchOnLoad = Functions.CBoolean(this.Reader[StringTable.StringTable.GetString2(80492)]);
             this.ReportName = Functions.CString(this.Reader[StringTable.StringTable.GetString2(24856)]);
             this.PrintOnSave = Functions.CBoolean(this.Reader[StringTable.StringTable.GetString2(24890)]);
             this.PrintOnSaveAndNew = Functions.CBoolean(this.Reader[StringTable.StringTable.GetString2(24930)]);
             this.ShowTotals = Functions.CBoolean(this.Reader[StringTable.StringTable.GetString2(24972)]);
-            this.AccountingMethod = new IntAndDouble(this.Reader.GetInt("AccMethod"), this.Reader.GetDouble("AccRatio"));
+            this.countAndValue = new IntAndDouble(this.Reader.GetInt("AccMethod"), this.Reader.GetDouble("AccRatio"));
             // A negative If_ value selects a compact layout. Payment method is forced to 1, rate,
             // account, agent account and two note fields are hidden and made optional, and the
             // search fields are narrowed to 350 and repositioned.
@@ -218,7 +218,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (this.Reader.GetInt("BillType") == 16)
             {
                 this.Features |= iBillFeatures.OrderBill;
-                this.OrderTools = new OrderBillTools(this, this.Reader.GetBoolean("IsTax"));
+                this.orderTools = new OrderBillTools(this, this.Reader.GetBoolean("IsTax"));
             }
         }
         /// <summary>

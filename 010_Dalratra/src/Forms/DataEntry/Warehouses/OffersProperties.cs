@@ -456,27 +456,27 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 // recalculated from the final price column before it is read.
                 if (noClearDiscounts)
                 {
-                    egDetails.Cells[i, Constants.C.DetailColumns.FixedPrice].Value = null;
-                    egDetails.Cells[i, Constants.C.DetailColumns.FixedPrice].AuxValue = null;
-                    egDetails.Cells[i, Constants.C.DetailColumns.FixedTotal].Value = null;
-                    egDetails.Cells[i, Constants.C.DetailColumns.FixedTotal].AuxValue = null;
+                    egDetails.Cells[i, C.DetailColumns.FixedPrice].Value = null;
+                    egDetails.Cells[i, C.DetailColumns.FixedPrice].AuxValue = null;
+                    egDetails.Cells[i, C.DetailColumns.FixedTotal].Value = null;
+                    egDetails.Cells[i, C.DetailColumns.FixedTotal].AuxValue = null;
                     egDetails.InRecalcRow = false;
 
                     egDetails.CalcedFields.Add(C.FinalColumns.BasicPrice);
-                    XtrGridTools.RecalcRow(i, (XtrColInformations)egDetails.Cols[Constants.C.DetailColumns.FinalPrice].Tag, egDetails);
+                    XtrGridTools.RecalcRow(i, (XtrColInformations)egDetails.Cols[C.DetailColumns.FinalPrice].Tag, egDetails);
                 }
 
                 if (noClearGifts)
                 {
                     // This loop runs once unless a row is removed. Removal shifts the next grid
                     // row into index i, and continue checks that row's gift too.
-                    while (Functions.CNumber(egDetails[Constants.C.DetailColumns.GiftQuantity,i]) > 0)
+                    while (Functions.CNumber(egDetails[C.DetailColumns.GiftQuantity,i]) > 0)
                     {
-                        egDetails[Constants.C.DetailColumns.GiftQuantity,i] = null;
+                        egDetails[C.DetailColumns.GiftQuantity,i] = null;
 
                         // A row whose whole quantity was gift has nothing left once the gift is
                         // cleared, so it is deleted from the grid.
-                        if (Functions.CNumber(egDetails[Constants.C.DetailColumns.Quantity,i]) == 0)
+                        if (Functions.CNumber(egDetails[C.DetailColumns.Quantity,i]) == 0)
                         {
                             egDetails.Rows.RemoveAt(i);
 
@@ -490,11 +490,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
                 // Only rows with a product and a final price become bill rows. RowIndex keeps the
                 // grid index as it stands after any removals above.
-                if (!Functions.NoText(egDetails[Constants.C.DetailColumns.ProductID,i]) && !Functions.NoNumber(egDetails[Constants.C.DetailColumns.FinalPrice,i]))
+                if (!Functions.NoText(egDetails[C.DetailColumns.ProductID,i]) && !Functions.NoNumber(egDetails[C.DetailColumns.FinalPrice,i]))
                 {
-                    double Numtp = Functions.CNumber(egDetails[Constants.C.DetailColumns.Quantity,i]), TheRatio = 1.0;
+                    double Numtp = Functions.CNumber(egDetails[C.DetailColumns.Quantity,i]), TheRatio = 1.0;
 
-                    double Resulttp = Functions.CNumber(egDetails[Constants.C.DetailColumns.FinalPrice,i]);
+                    double Resulttp = Functions.CNumber(egDetails[C.DetailColumns.FinalPrice,i]);
 
                     // Signs are dropped so that negative quantities or prices still count as
                     // positive amounts for offer matching.
@@ -505,12 +505,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
                     // Quantities in a unit above the first are turned into base units, so Price is
                     // per base unit.
-                    if (Functions.CInt(egDetails[Constants.C.DetailColumns.UnitIndex,i]) > 1)
-                        TheRatio *= DatabaseValues.ItemUnitVactor(Functions.CString(egDetails[Constants.C.DetailColumns.ProductID,i]), (byte)Functions.CInt(egDetails[Constants.C.DetailColumns.UnitIndex,i]));
+                    if (Functions.CInt(egDetails[C.DetailColumns.UnitIndex,i]) > 1)
+                        TheRatio *= DatabaseValues.ItemUnitVactor(Functions.CString(egDetails[C.DetailColumns.ProductID,i]), (byte)Functions.CInt(egDetails[C.DetailColumns.UnitIndex,i]));
 
                     // For example, 3 of a unit with factor 12 and a final price of 80 including 8
                     // tax, with taxInTotal set, gives quantity 36, total 72 and price 2.
-                    Add(new BillRowinfo(i, Functions.CString(egDetails[Constants.C.DetailColumns.ProductID,i]), Numtp * TheRatio, this.taxInTotal ? Functions.Ratio(Resulttp - (double)egDetails.GetNumber(i, Constants.C.DetailColumns.Taxes), Numtp * TheRatio) : Functions.Ratio(Resulttp, Numtp * TheRatio), this.taxInTotal ? Resulttp - (double)egDetails.GetNumber(i, Constants.C.DetailColumns.Taxes) : Resulttp, srhAgent.Value, AgentGroupID, Functions.IsEmpty(Functions.CString(egDetails[Constants.C.DetailColumns.CostCenterID,i]), srhCostCenter.Value), srhProject.Value, srhBranch.Value));
+                    Add(new BillRowinfo(i, Functions.CString(egDetails[C.DetailColumns.ProductID,i]), Numtp * TheRatio, this.taxInTotal ? Functions.Ratio(Resulttp - (double)egDetails.GetNumber(i, C.DetailColumns.Taxes), Numtp * TheRatio) : Functions.Ratio(Resulttp, Numtp * TheRatio), this.taxInTotal ? Resulttp - (double)egDetails.GetNumber(i, C.DetailColumns.Taxes) : Resulttp, srhAgent.Value, AgentGroupID, Functions.IsEmpty(Functions.CString(egDetails[C.DetailColumns.CostCenterID,i]), srhCostCenter.Value), srhProject.Value, srhBranch.Value));
                 }
             }
         }

@@ -149,11 +149,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 for (int y = 0;
                     y < EGDetails.Count;
                     y++)
-                    __V += (Functions.CNumber(Functions.IsNull(EGDetails["Total", y]))
-                        + Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", y])) +
-                        Functions.CNumber(Functions.IsNull(EGDetails["RawTaxRatio", y])) +
-                        Functions.CNumber(Functions.IsNull(EGDetails["ExtraRatio", y])) -
-                        Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", y])));
+                    __V += (Functions.CNumber(Functions.IsNull(EGDetails["Total", y], 0))
+                        + Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", y], 0)) +
+                        Functions.CNumber(Functions.IsNull(EGDetails["RawTaxRatio", y], 0)) +
+                        Functions.CNumber(Functions.IsNull(EGDetails["ExtraRatio", y], 0)) -
+                        Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", y], 0)));
                 return __V;
             }
         }
@@ -168,9 +168,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             for (int y = 0;
                 y < EGDetails.Count; y++)
             {
-                GT = (Functions.CNumber(Functions.IsNull(EGDetails["Total", y])) +
-                    Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", y])) -
-                    Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", y])));
+                GT = (Functions.CNumber(Functions.IsNull(EGDetails["Total", y], 0)) +
+                    Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", y], 0)) -
+                    Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", y], 0)));
                 // Item tax is added only when prices exclude it. With CheckTaxRatio the tax is
                 // recomputed as a percentage of the row net (net 200 at ItemTaxRatio 15 adds 30,
                 // giving 230). Otherwise the stored RawTaxRatio amount is used as is.
@@ -228,9 +228,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         {
             double GT;
             double _Value = 0;
-            GT = (Functions.CNumber(Functions.IsNull(EGDetails["Total", bRw])) +
-                Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", bRw])) -
-                Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", bRw])));
+            GT = (Functions.CNumber(Functions.IsNull(EGDetails["Total", bRw], 0)) +
+                Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", bRw], 0)) -
+                Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", bRw], 0)));
             GT += TaxInludeInValue ? 0 : (GT * Functions.CNumber(EGDetails["ItemTaxRatio", bRw])) / 100;
             _Value += GT; return _Value;
         }
@@ -245,9 +245,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 double _Value = 0;
                 for (int y = 0;
                     y < EGDetails.Count; y++)
-                    _Value += (Functions.CNumber(Functions.IsNull(EGDetails["Total", y])) +
-                        Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", y])) -
-                        Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", y])));
+                    _Value += (Functions.CNumber(Functions.IsNull(EGDetails["Total", y], 0)) +
+                        Functions.CNumber(Functions.IsNull(EGDetails["TaxRatio", y], 0)) -
+                        Functions.CNumber(Functions.IsNull(EGDetails["DisRatio", y], 0)));
                 return _Value;
             }
         }
