@@ -126,7 +126,7 @@ namespace Dalratra.Controls.VSControls
         /// </summary>
         void BtnTomorrow_Click(object sender, EventArgs e)
         {
-            DateTime date = this.dpr.GetValue();
+            DateTime date = this.dpr.SelectionStart;
             this.Value = date.AddDays(1);
         }
 
@@ -135,7 +135,7 @@ namespace Dalratra.Controls.VSControls
         /// </summary>
         void BtnToday_Click(object sender, EventArgs e)
         {
-            DateTime date = this.dpr.GetValue();
+            DateTime date = this.dpr.SelectionStart;
             this.Value = date.AddDays(-1);
         }
 
@@ -157,7 +157,7 @@ namespace Dalratra.Controls.VSControls
             {
                 dsField = value;
                 if (PreparedForUse)
-                    Value = this.dpr.GetValue();
+                    Value = this.dpr.SelectionStart;
             }
         }
         IDateType dType = IDateType.Miladi;
@@ -169,7 +169,7 @@ namespace Dalratra.Controls.VSControls
             {
                 dType = value;
                 if (PreparedForUse)
-                    Value = this.dpr.GetValue();
+                    Value = this.dpr.SelectionStart;
             }
         }
         private void DateSelector_ValueChanged(object sender, EventArgs e)
@@ -204,8 +204,8 @@ namespace Dalratra.Controls.VSControls
             {
                 isClick = true;
                 if (e.Delta > 0)
-                    Value = dpr.GetValue().AddDays(-1);
-                else Value = dpr.GetValue().AddDays(1);
+                    Value = dpr.SelectionStart.AddDays(-1);
+                else Value = dpr.SelectionStart.AddDays(1);
             }
         }
 
@@ -216,32 +216,32 @@ namespace Dalratra.Controls.VSControls
                 case Keys.Prior:
                     CorrectDateZero();
                     if (dType == IDateType.Miladi)
-                        Value = this.dpr.GetValue().AddMonths(-1);
+                        Value = this.dpr.SelectionStart.AddMonths(-1);
                     else
                     {
                         // Steps back by the length of the previous Hijri month, wrapping from
                         // month 1 to month 12 of the previous year.
                         HijriCalendar hc = new HijriCalendar();
-                        int mon = hc.GetMonth(dpr.GetValue());
-                        int year = hc.GetYear(dpr.GetValue());
+                        int mon = hc.GetMonth(dpr.SelectionStart);
+                        int year = hc.GetYear(dpr.SelectionStart);
                         mon -= 1;
                         if (mon < 1)
                         {
                             mon = 12;
                             year -= 1;
                         }
-                        Value = dpr.GetValue().AddDays(-hc.GetDaysInMonth(year, mon));
+                        Value = dpr.SelectionStart.AddDays(-hc.GetDaysInMonth(year, mon));
                     }
                     break;
                 case Keys.Next:
                     CorrectDateZero();
                     if (dType == IDateType.Miladi)
-                        Value = this.dpr.GetValue().AddMonths(1);
+                        Value = this.dpr.SelectionStart.AddMonths(1);
                     else
                     {
                         // Steps forward by the length of the current Hijri month.
                         HijriCalendar hc = new HijriCalendar();
-                        Value = dpr.GetValue().AddDays(hc.GetDaysInMonth(hc.GetYear(dpr.GetValue()), hc.GetMonth(dpr.GetValue())));
+                        Value = dpr.SelectionStart.AddDays(hc.GetDaysInMonth(hc.GetYear(dpr.SelectionStart), hc.GetMonth(dpr.SelectionStart)));
                     }
                     break;
                 case Keys.Return:
@@ -252,11 +252,11 @@ namespace Dalratra.Controls.VSControls
                     break;
                 case Keys.Up:
                     CorrectDateZero();
-                    Value = this.dpr.GetValue().AddDays(-1);
+                    Value = this.dpr.SelectionStart.AddDays(-1);
                     break;
                 case Keys.Down:
                     CorrectDateZero();
-                    Value = this.dpr.GetValue().AddDays(1);
+                    Value = this.dpr.SelectionStart.AddDays(1);
                     break;
                 case Keys.F2:
                     Value = DateTime.Now.Date;
