@@ -57,7 +57,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     OverOnLeft, cellTop,
                     (int)EnCoding.Val(GetPropertyValue("Width", properties)),
                     (int)EnCoding.Val(GetPropertyValue("Height", properties)));
-            if (!ignoreBounds && !CanFitOnPage(bounds.Height, bounds.Y, 0, cellType == 10 ? 15 : 3)) return -1;
+            if (!ignoreBounds && !CheckFitsWithMargin(bounds.Height, bounds.Y, 0, cellType == 10 ? 15 : 3)) return -1;
             Brush foreBrush =
                 new SolidBrush(
                     Color.FromArgb(
@@ -119,7 +119,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     if (controlId.ToUpper().IndexOf("#NO_SRC#") > -1)
                     {
                         if (SourceIsGrid)
-                            text = GetGridValue(GetPropertyValue("CntrDataV", properties));
+                            text = BuildReportText(GetPropertyValue("CntrDataV", properties));
                         else
                             text = CrValue(GetPropertyValue("CntrDataV", properties), GetPropertyValue("Value", properties));
                     }
@@ -143,7 +143,7 @@ namespace Dalratra.Controls.Report.DesignCard
                         else
                         {
                             string valueFormat = GetPropertyValue("Value", properties);
-                            if (GetCurrentTextId().Length > 5)
+                            if (GetCurrentGuide().Length > 5)
                             {
                                 if (valueFormat.Length > 0)
                                 {
@@ -151,7 +151,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                         Functions.GetNumber(
                                             "SELECT * FROM TxtColPro WHERE ControlID=" +
                                             controlId + " AND TextID=" +
-                                            GetCurrentTextId(),
+                                            GetCurrentGuide(),
                                             DataAccessingType.CanWrite);
                                     text = storedNumber.ToString(valueFormat);
                                 }
@@ -161,7 +161,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                         Functions.GetString(
                                             "SELECT * FROM TxtColPro WHERE ControlID=" +
                                             controlId + " AND TextID=" +
-                                            GetCurrentTextId(),
+                                            GetCurrentGuide(),
                                             DataAccessingType.CanWrite);
                                 }
                             }
@@ -177,7 +177,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 case 2:
                 case 5:
                 case 18:
-                    if (SourceIsGrid) text = GetGridValue(GetPropertyValue("CntrDataV", properties));
+                    if (SourceIsGrid) text = BuildReportText(GetPropertyValue("CntrDataV", properties));
                     else
                         text = CrValue(GetPropertyValue("CntrDataV", properties), GetPropertyValue("Value", properties));
                     break;
@@ -221,7 +221,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                 DatabaseProperties.GeneralProperties.GetTextAsStart(
                                     "printtextS") +
                                 Dalratra.Classes.NumberToString.GetNumberStringForCurrency(
-                                    EnCoding.Val(GetGridValue(GetPropertyValue("CntrDataV", properties))), currency,
+                                    EnCoding.Val(BuildReportText(GetPropertyValue("CntrDataV", properties))), currency,
                                     GetPropertyValue("Value", properties), complete, numberSetting) +
                                 DatabaseProperties.GeneralProperties.GetTextAsEnd(
                                     "printtextE");
@@ -241,7 +241,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     {
                         if (SourceIsGrid)
                         {
-                            text = GetGridValue(GetPropertyValue("CntrDataV", properties));
+                            text = BuildReportText(GetPropertyValue("CntrDataV", properties));
                             string displayFormat = GetPropertyValue("Value", properties);
                             if (!Functions.NoText(displayFormat))
                             {
@@ -259,7 +259,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     break;
                 case 9:
                     image =
-                        GetControlImage(MyForm,
+                        FindImageForControl(MyForm,
                             GetPropertyValue("CntrDataV", properties));
                     if (!Functions.NoText(image))
                     {
@@ -359,7 +359,7 @@ namespace Dalratra.Controls.Report.DesignCard
                         else
                         {
                             System.Windows.Forms.Control control =
-                                Functions.FindControl(text, GetFormKey());
+                                Functions.FindControl(text, GetTargetControl());
                             if (control is EnterCheckBoxData)
                                 isChecked = ((EnterCheckBoxData)control).Checked;
                         }
@@ -465,7 +465,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 new Pen(Color.Black);
             pageArgs.Graphics.InterpolationMode =
                 System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-            int barcodeType = GetBarcodeType(cellType, properties);
+            int barcodeType = ParseNumericColumn(cellType, properties);
             if (cellType == 5)
             {
                 pageArgs.Graphics.FillRectangle(backBrush, bounds);
@@ -479,7 +479,7 @@ namespace Dalratra.Controls.Report.DesignCard
                         System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                     pageArgs.Graphics.DrawImage(image, bounds);
                 }
-                DrawCellFrame(bounds, pageArgs.Graphics, cellAlignment, linePen);
+                DrawSegmentedLine(bounds, pageArgs.Graphics, cellAlignment, linePen);
             }
             else if (text.Length > 0 && barcodeType > 0)
             {
@@ -500,7 +500,7 @@ namespace Dalratra.Controls.Report.DesignCard
             else if (cellType < 10 || cellType == 18)
             {
                 pageArgs.Graphics.FillRectangle(backBrush, bounds);
-                DrawCellFrame(bounds, pageArgs.Graphics, cellAlignment, linePen);
+                DrawSegmentedLine(bounds, pageArgs.Graphics, cellAlignment, linePen);
                 pageArgs.Graphics.DrawString(text, font, foreBrush, textBounds, format);
             }
             return 1;

@@ -73,6 +73,8 @@ namespace Dalratra.Controls.Report.DesignCard
         private string lastValue;
         private int pageBreakIndex;
         private PrintPageEventHandler printPageHandler;
+        // The page settings the forms set the paper on (the document's defaults).
+        public PageSettings PageSettings { get { return DefaultPageSettings; } }
 
         // Column settings' field names in Sys_Form_DT (BuildGridColumns); the values are not in the tree, each holds its own name.
         private static class Fields

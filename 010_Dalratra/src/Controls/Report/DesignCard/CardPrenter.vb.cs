@@ -22,11 +22,11 @@ namespace Dalratra.Controls.Report.DesignCard
         {
             string txt = "";
             double num = 0d;
-            int h = GetRowHeight(row, rect, gr, CurrentCols, y);
+            int h = MeasureRowHeight(row, rect, gr, CurrentCols, y);
             int x = rect.X;
             rect.Location = new Point(rect.X, rect.Y + 2);
 
-            if (!last_row && !HasRoomForRow(h, rect.Height + rect.Y, rect.Y))
+            if (!last_row && !FitsWithinPage(h, rect.Height + rect.Y, rect.Y))
                 return false;
 
             if (isPrinting)
