@@ -64,6 +64,16 @@ namespace Dalratra.Forms.Reports
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData projectSearch;
 		
 		private Dalratra.Controls.Ribbon.ObdavoLabel branchLabel;
+		// The column and field names the pieces read through these holders; the code does not show their values, so each
+		// holds its own name.
+		static class MybNames { public const string Details = "Details"; public const string ManTyName = "ManTyName"; }
+		static class MibaneNames { public const string vTime = "vTime"; public const string vTotal = "vTotal"; }
+		static class MyNames { public const string OR = "OR"; public const string _R = "_R"; }
+		static class RDB { public const string vCommand = "vCommand"; public const string vFnValue = "vFnValue"; }
+		static class NacTbl { public const string IDName = "IDName"; }
+		static class NmioApp { public const string LocEn = "LocEn"; }
+		static class NobNbNames { public const string Value = "Value"; }
+		static class MomaNames { public const string mEId = "mEId"; }
 		
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData costCenterSearch;
 		

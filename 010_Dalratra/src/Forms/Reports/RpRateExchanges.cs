@@ -377,7 +377,7 @@ namespace Dalratra.Forms.Reports
             row.Cells[StringTable.StringTable.GetString2(12554)].Value = this.Reader[StringTable.StringTable.GetString2(719456)];
             row.Cells[StringTable.StringTable.GetString2(24432)].Value = this.Reader[StringTable.StringTable.GetString2(1020946)];
 
-            iGCellCollection cells = row.Cells;
+            iGRowCellCollection cells = row.Cells;
             List<StringAndDouble> others = new List<StringAndDouble>();
 
             double HalfD = 0D;

@@ -51,7 +51,7 @@ namespace Dalratra.Forms.Reports
             // An empty result tells FillFieldDb to skip the column.
             return "";
         }
-        private iGCell FillField(string f, int gR, object v, string m, bool isNum)
+        private iGCell Fill(string f, int gR, object v, string m, bool isNum)
         {
             if (!v.NoText())
             {
