@@ -3,7 +3,7 @@
 // (a DataRow's with a column name: on the column's value).
 namespace Dalratra
 {
-    public static class FunctionsExtensions
+    public static partial class FunctionsExtensions
     {
         public static bool NoText(this object value) { return Dalratra.Classes.Functions.NoText(value); }
         public static string CString(this object value) { return Dalratra.Classes.Functions.CString(value); }

@@ -1,0 +1,17 @@
+// FunctionsExtensions members called on values by POSButtonsWatcher (`reader["ID"].CSString()`), FrmPaperSetup
+// (`margin.CDecimal()`) and FrmExportData (`choiceList[key].ToBool()`): the Functions helpers of those names, as the other
+// members of FunctionsExtensions are.
+namespace Dalratra
+{
+    public static partial class FunctionsExtensions
+    {
+        /// <summary>The text of the value (Functions.CString).</summary>
+        public static string CSString(this object value) { return Dalratra.Classes.Functions.CString(value); }
+
+        /// <summary>The whole number as a decimal.</summary>
+        public static decimal CDecimal(this int value) { return value; }
+
+        /// <summary>Whether the choice is checked.</summary>
+        public static bool ToBool(this System.Windows.Forms.ListViewItem item) { return item != null && item.Checked; }
+    }
+}
