@@ -105,7 +105,7 @@ namespace Dalratra.Classes
                             }
                             else
                             {
-                                priceQuery = BuildPriceTypeQuery(PriceType.CostAverage);
+                                priceQuery = PriceTypeWhereToSql(PriceType.CostAverage);
                             }
                             break;
                         case 7:
@@ -115,7 +115,7 @@ namespace Dalratra.Classes
                             }
                             else
                             {
-                                priceQuery = BuildPriceTypeQuery(PriceType.LastPurchasePrice);
+                                priceQuery = PriceTypeWhereToSql(PriceType.LastPurchasePrice);
                             }
                             break;
                         case 8:
@@ -135,7 +135,7 @@ namespace Dalratra.Classes
                             }
                             else
                             {
-                                priceQuery = BuildPriceTypeQuery(PriceType.CostByDate);
+                                priceQuery = PriceTypeWhereToSql(PriceType.CostByDate);
                             }
                             break;
                         case 11:
@@ -145,7 +145,7 @@ namespace Dalratra.Classes
                             }
                             else
                             {
-                                priceQuery = BuildPriceTypeQuery(PriceType.FIFO);
+                                priceQuery = PriceTypeWhereToSql(PriceType.FIFO);
                             }
                             break;
                         default:

@@ -362,13 +362,13 @@ namespace Dalratra.Classes
             // end is the old end date plus one year, for example 31 Dec 2023 giving 31 Dec 2024.
             // Otherwise the end date is cleared by writing null.
             DateTime EndDate = financeCycle.eDDate.Value;
-            SetFinanceDate(EndDate.AddDays(1), StringTable.StringTable.GetString2(1659984));
+            ExecuteUpdate(EndDate.AddDays(1), StringTable.StringTable.GetString2(1659984));
             if (DatabaseProperties.FinanceisYear)
             {
                 EndDate = financeCycle.eDDate.Value;
-                SetFinanceDate(EndDate.AddYears(1), StringTable.StringTable.GetString2(1660006));
+                ExecuteUpdate(EndDate.AddYears(1), StringTable.StringTable.GetString2(1660006));
             }
-            else SetFinanceDate(null, StringTable.StringTable.GetString2(1660006));
+            else ExecuteUpdate(null, StringTable.StringTable.GetString2(1660006));
         }
         private void LoadTransactionsGuide()
         {

@@ -34,7 +34,7 @@ public static partial class DatabaseVoids
 		//--Infos
 		x.WriteStartElement(ProgramProperties.ProgamName);
 		x.WriteStartElement(KeyMng.Infos);
-		x.WriteElementString(KeyMng.Version, ProgramProperties.VersionNumber);
+		x.WriteElementString(KeyMng.Version, ProgramProperties.ProgramVersion.ToString());
 		x.WriteElementString(KeyMng.FrmTp, FrmTp);
 		x.WriteEndElement();
 		//--Backup

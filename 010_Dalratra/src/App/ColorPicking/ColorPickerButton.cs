@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using Xtra = MiniXtra.Instance;
 
 namespace App.ColorPicking
 {
@@ -141,7 +140,7 @@ namespace App.ColorPicking
             // The translated caption is filled in only while Text is empty, so a caption already
             // set is kept across color changes.
             if (this.Text.Length == 0)
-                this.Text = Xtra.Translator.Term(_Text);
+                this.Text = Dalratra.Translator.Term(_Text);
             this.InnerButton.Text = this.Text;
         }
       #endregion
@@ -177,7 +176,7 @@ namespace App.ColorPicking
         {
             // Text is set before CSet, so the non-empty Text skips CSet's own lookup and the fresh
             // translation reaches the inner button.
-            this.Text = Xtra.Translator.Term(_Text);
+            this.Text = Dalratra.Translator.Term(_Text);
             CSet(_Color);
         }
         /// <summary>
