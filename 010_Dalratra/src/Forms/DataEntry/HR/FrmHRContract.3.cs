@@ -238,11 +238,11 @@ namespace Dalratra.Forms.DataEntry.HR {
         }
 
         private void UpdateTotalTip() {
-            ScreenTipData data = GetScreenTipData(AtulG0x5Ym2);
+            ScreenTipData data = AtulG0x5Ym2.ScreenTipData;
             // The tooltip total is the grid extras added to the current value of AtulG0x5Ym2, so
             // it must be refreshed whenever either one changes.
             double SalaryDiscount = AtulG0x5Ym2.Value + SumExtrasCost();
-            SetToolDescription(data, SalaryDiscount.ToString());
+            data.Text = SalaryDiscount.ToString();
         }
 
         /// <summary>

@@ -211,7 +211,7 @@ namespace Dalratra.Forms.DataEntry.Service
                 }
                 else if (_Key == StringTable.StringTable.GetString2(26258))
                 {
-                    RecalculateRow(rowIndex);
+                    UpdateServiceRow(rowIndex);
                     CalculateTotals();
                 }
                 else if (_Key == StringTable.StringTable.GetString2(22378))

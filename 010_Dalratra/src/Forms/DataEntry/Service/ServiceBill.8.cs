@@ -96,7 +96,7 @@ namespace Dalratra.Forms.DataEntry.Service
             BillGrid["SellPrice", row] = 
             Classes.Functions.CNumber(BillGrid.Cells[row, "SellPrice"].Value) *
                             exchangeRate / newRate;
-                          Controls.EnterDataXtra.RelatedClasses.XtrGridTools.RecalcRow(row, columnInfo, BillGrid);
+                          Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.RecalcRow(row, columnInfo, BillGrid);
           }
         }
       }
@@ -107,7 +107,7 @@ namespace Dalratra.Forms.DataEntry.Service
     {
       Classes.DatabaseValues.CheckDeletedBill(CurrentGuide);
     }
-    private void OnGridCellChanged(Controls.EnterDataXtra.XtrEnterDataGrid sender, Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
+    private void OnGridCellChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
     {
       // Totals are not recalculated while stored data is being shown.
       if (InShowData)
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.DataEntry.Service
           return index;
       }
 
-      Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetRowsCount(DetailGrid.Rows.Count + 1, DetailGrid);
+      Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetRowsCount(DetailGrid.Rows.Count + 1, DetailGrid);
 
       // After the loop index equals the old row count minus one, which is the last of the old
       // rows, not the newly added one.
@@ -195,7 +195,7 @@ namespace Dalratra.Forms.DataEntry.Service
             {
               BillGrid[property.Name, rowIndex] = property.Value;
               if (BillGrid.Cols[property.Name].Tag is TALNEVAN.EmployeeController.XtrColInformations)
-                Controls.EnterDataXtra.RelatedClasses.XtrGridTools.RecalcRow(rowIndex, (TALNEVAN.EmployeeController.XtrColInformations)BillGrid.Cols[property.Name].Tag, BillGrid);
+                Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.RecalcRow(rowIndex, (TALNEVAN.EmployeeController.XtrColInformations)BillGrid.Cols[property.Name].Tag, BillGrid);
             }
           }
 

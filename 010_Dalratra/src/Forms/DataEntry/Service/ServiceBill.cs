@@ -171,6 +171,8 @@ namespace Dalratra.Forms.DataEntry.Service
 		private double agentDiscount;
 		private bool isEnabled;
 		private double exchangeRate;
+		// The grid row the recursive service load (LoadServiceItem) writes next.
+		private int rowIndex;
 
 		/// <summary>
 		/// Disposing is true only on an explicit Dispose call. On the finalizer path it is false,

@@ -7,6 +7,9 @@ using System.Collections.Generic;
 
 namespace Dalratra.Forms.DataEntry.Service.Components
 {
+	// Raised by PlanSelector and ItemDetials (DataAccepted) with the accepted service, as their handlers take it.
+	public delegate void ServiceChangeAccepted(ServiceItem service);
+
 	public class PlanSelector : Dalratra.Controls.Forms.XtrForm
 	{	
 		public Form MnForm;

@@ -13,6 +13,12 @@ namespace Dalratra.Forms.DataEntry.Service.Components
 
     #endregion
 
+    // Raised by ServicesViewer (ServiceAdded, ServiceDeleted); nothing raises or handles them, so they take the plain event form.
+    public delegate void ServiceEventHandler(object sender, EventArgs e);
+
+    // Raised by ServiceSelector (PlanClicked) with the plan button's name, the button and its plan, as PlanMe and PlanClient take them.
+    public delegate void PlanEventHandler(string value, Elegant.Ui.Button sender, PlanAdjusted service);
+
     public class ServicesViewer : FlowLayoutPanel
     {
         #region Event

@@ -1,0 +1,9 @@
+// Call holder of 010, written from its 4 call sites (see CallSlot.cs and README, "010 Dalratra"): the point one control
+// takes from another (TauThreeStateHolder sets it as the first control's Location).
+
+internal static class ItemSelector
+{
+    public static readonly CallSlot<object> PointGetter = CallSlot<object>.Get("Location");
+    public static readonly CallSlot<object> SelectSlot = CallSlot<object>.Get("Location");
+    public static R Select<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+}
