@@ -34,7 +34,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // of either type can show their text before a row is clicked.
             foreach (int sourceTypeInt in new[] { 1, 11 })
             {
-                TowStringsValue[] taxFieldsByType = DatabaseValues.GetTaxFieldsByType(sourceTypeInt);
+                System.Collections.Generic.List<TowStringsValue> taxFieldsByType = DatabaseValues.GetTaxFieldsByType(sourceTypeInt);
                 foreach (var item in taxFieldsByType)
                 {
                     SourceField.AddRow();

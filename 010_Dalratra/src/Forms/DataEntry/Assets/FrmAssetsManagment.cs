@@ -336,7 +336,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.IsCalcualteProfit.Size = new System.Drawing.Size(244, 21);
             this.IsCalcualteProfit.TabIndex = 43;
             CommandHolder.Apply(this.IsCalcualteProfit, "IsCalGan", CommandHolder.TextProperty);
-            this.IsCalcualteProfit.Value = false;
+            this.IsCalcualteProfit.Value = ((byte)(0));
             this.IsCalcualteProfit.Word = "IsCalGan";
             // 
             // EndAccountNumberXtrSearchData
@@ -375,7 +375,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.IsFreezedAccount.Size = new System.Drawing.Size(244, 21);
             this.IsFreezedAccount.TabIndex = 43;
             CommandHolder.Apply(this.IsFreezedAccount, "IsFreezed", CommandHolder.TextProperty);
-            this.IsFreezedAccount.Value = false;
+            this.IsFreezedAccount.Value = ((byte)(0));
             this.IsFreezedAccount.Word = "IsFreezed";
             // 
             // FrmAssetsManagment

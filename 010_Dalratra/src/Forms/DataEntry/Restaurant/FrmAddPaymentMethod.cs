@@ -103,7 +103,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 
         private void CalculatorClick(object sender, EventArgs e)
         {
-            StringAndBool returnString = new EnterNumber().ShowMe(cAmount.Value, '\0');
+            StringAndBool returnString = new EnterNumber().ShowMe(cAmount.Value.ToString(), '\0');
             // The amount changes only when the calculator was confirmed.
             if(returnString.BoolValue) cAmount.Value = EnCoding.Val(returnString.StringValue);
         }

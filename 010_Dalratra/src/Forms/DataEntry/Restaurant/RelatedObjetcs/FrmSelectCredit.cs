@@ -110,7 +110,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
         {
             // Copies the clicked button's Tag into the owner field;
             // xtrSearchDataCrediOwner_ValueChanged works out the type from that value.
-            xtrSearchDataCrediOwner.Value = ((Control)sender).Tag;
+            xtrSearchDataCrediOwner.Value = Functions.CString(((Control)sender).Tag);
         }
 
         private void xtrSearchDataCrediOwner_ValueChanged(object sender, EventArgs e)
