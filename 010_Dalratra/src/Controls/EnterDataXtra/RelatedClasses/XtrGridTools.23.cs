@@ -228,6 +228,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// <summary>
         /// reading returns the flag and clears it; assigning any value raises the flag
         /// </summary>
+        private static bool faRDEU5qQ0C; // its declaration was not in the tree: the flag CancelNextCell keeps
         public static bool CancelNextCell
         {
             get { bool t = faRDEU5qQ0C; faRDEU5qQ0C = false; return t; }

@@ -77,6 +77,8 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             else
                 Cr[Clw, Rw] = Dalratra.Classes.DatabaseValues.ItemDefaultUint(Dalratra.Classes.Functions.CString(Cr[Tef.Parametrs, Rw]));
         }
+        // Its declaration was not in the tree: the grid whose search cell is being set (named as the code uses it).
+        private static XtrEnterDataGrid NtVDE0qIGIS;
         public static bool SetSearchCellValue(XtrEnterDataGrid Cr, int Rw, int Clw, XtrColInformations Tef, bool SearchAnyWay)
         {
             // The grid is held in a static field so OnBeforeStartSearch can reach it; every exit

@@ -17,6 +17,9 @@ using TALNEVAN.EmployeeController;
 namespace Dalratra.Controls.Report.DesignCard { 
     public partial class FrmCardDesign : XtrForm
     {
+        // Declarations not in the tree, named as the code uses them: the name of the form or report the card belongs to, and the card's script text.
+        private string A9OAY1sgef;
+        private string pWIAU2uX4i;
         /// <summary>
         /// The form is cast by IsOldForm, not by its actual type. A form that matches neither
         /// branch gets a new empty list on each access.
