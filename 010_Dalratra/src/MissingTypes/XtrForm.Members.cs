@@ -1,5 +1,6 @@
 // XtrForm.FormName: the name a form is known by in its saved settings; FrmGuidesFields sets its own, FormSearcher takes the searched form's.
-// FormTextCentered and Classes_AddCommandsToTheMenu: what PtPrintBarcode's constructor sets and calls on its form.
+// FormTextCentered and Classes_AddCommandsToTheMenu: what PtPrintBarcode's constructor sets and calls on its form;
+// MultipleLang and MonthCalenderTitle: what form designers set (FrmTypesForPrint, FrmNotification).
 namespace Dalratra.Controls.Forms
 {
     public partial class XtrForm
@@ -11,6 +12,12 @@ namespace Dalratra.Controls.Forms
             get { return formName; }
             set { formName = value; }
         }
+
+        /// <summary>The string-table ids of the form's caption in each language, as its designer sets them (FrmTypesForPrint).</summary>
+        public string MultipleLang { get; set; }
+
+        /// <summary>The title of the form's month calendar, as its designer sets it (FrmNotification).</summary>
+        public string MonthCalenderTitle { get; set; }
 
         /// <summary>Whether the caption text is centred; PtPrintBarcode turns it off.</summary>
         public bool FormTextCentered { get; set; }

@@ -93,6 +93,11 @@ namespace Dalratra.Forms.Tools.RelatedForms {
 
     #endregion
 
+    // The form's texts by their string-table ids, as FrmShortCuts' Str reads them.
+    private static string E(int id) {
+      return global::StringTable.StringTable.GetString2(id);
+    }
+
     public FrmTypesForPrint() {
       InitializeComponent();
       this.Accepted += new System.ComponentModel.CancelEventHandler(this.FrmCountryPic_Accepted);
