@@ -12,7 +12,7 @@ namespace Dalratra.Forms.Reports
         /// Debit and Credit are accumulated across calls through ref, so the caller must set them
         /// to zero before the first section.
         /// </summary>
-        private double CalculateData(ref double Debit, ref double Credit, ReportGrid Rows, MvInfo M, TBReader Readers, double oTempTotal)
+        private double CalculateBillAmounts(ref double Debit, ref double Credit, ReportGrid Rows, MvInfo M, TBReader Readers, double oTempTotal)
         {
             double Total = 0;
             bool Negative = false;

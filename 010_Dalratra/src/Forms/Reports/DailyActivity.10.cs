@@ -213,8 +213,8 @@ namespace Dalratra.Forms.Reports
                 if (parts.Length > 1)
                 {
                     iGRow personRow = FindDetailsRow(parts[0]);
-                    SetNumberCell(personRow.Cells[parts[1]], RowData.Items[m].Number1, "");
-                    SetNumberCell(personRow.Cells[1], RowData.Items[m].Number1 + Functions.CNumber(personRow.Cells[1].Value), "");
+                    FormatAmountCell(personRow.Cells[parts[1]], RowData.Items[m].Number1, "");
+                    FormatAmountCell(personRow.Cells[1], RowData.Items[m].Number1 + Functions.CNumber(personRow.Cells[1].Value), "");
                 }
             }
 
@@ -226,7 +226,7 @@ namespace Dalratra.Forms.Reports
                 Content.Cells[StringTable.StringTable.GetString2(767078)].Value = ProgramLanguage.Term(StringTable.StringTable.GetString2(92778));
 
                 for (int s = 1; s < ReportGrid.Footer.Rows.Count; s++)
-                    SetNumberCell(ReportGrid.Footer.Cells[s, StringTable.StringTable.GetString2(767078)], GetRowSummary(Functions.CString(ReportGrid.Footer.Rows[s].Key)), DatabaseProperties.QuantityFormat);
+                    FormatAmountCell(ReportGrid.Footer.Cells[s, StringTable.StringTable.GetString2(767078)], GetRowSummary(Functions.CString(ReportGrid.Footer.Rows[s].Key)), DatabaseProperties.QuantityFormat);
             }
 
             // The label row is added after the summary loop, so that loop never writes a summary
@@ -253,7 +253,7 @@ namespace Dalratra.Forms.Reports
                     lbl.Cells[v.Txt].Value = total.ToString(StringTable.StringTable.GetString2(10162));
                 }
                 else
-                    SetNumberCell(lbl.Cells[v.Txt], v.Value, "");
+                    FormatAmountCell(lbl.Cells[v.Txt], v.Value, "");
 
             // The footer height is fixed and does not depend on how many rows were added.
             ReportGrid.Footer.Height = 75;

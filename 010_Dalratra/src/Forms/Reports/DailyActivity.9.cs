@@ -47,10 +47,10 @@ namespace Dalratra.Forms.Reports
                 if (List.Length > 1)
                 {
                     var outer = CreateGroupRow(List[0]);
-                    SetCellValue(outer.Cells[List[1]], RowData.Items[i].Number1, "");
+                    FormatAmountCell(outer.Cells[List[1]], RowData.Items[i].Number1, "");
                     // Column 1 keeps a running sum of every quantity in the group row, added to
                     // what is already in the cell.
-                    SetCellValue(outer.Cells[1], RowData.Items[i].Number1 + Functions.CNumber(outer.Cells[1].Value), "");
+                    FormatAmountCell(outer.Cells[1], RowData.Items[i].Number1 + Functions.CNumber(outer.Cells[1].Value), "");
                     attend[List[1]] = Functions.CNumber(RowData.Items[i].Number1);
                 }
             }
@@ -66,8 +66,8 @@ namespace Dalratra.Forms.Reports
                 // row key.
                 for (int i = 1; i < ReportGrid.Footer.Rows.Count; i++)
                 {
-                    SetCellValue(ReportGrid.Footer.Cells[i, "Feed Tank 6-4-2"], RowData[ReportGrid.Footer.Rows[i].Key, 2], DatabaseProperties.ValuesFormat);
-                    SetCellValue(ReportGrid.Footer.Cells[i, "gBoPallet Fed"], RowData[ReportGrid.Footer.Rows[i].Key, 3], DatabaseProperties.ValuesFormat);
+                    FormatAmountCell(ReportGrid.Footer.Cells[i, "Feed Tank 6-4-2"], RowData[ReportGrid.Footer.Rows[i].Key, 2], DatabaseProperties.ValuesFormat);
+                    FormatAmountCell(ReportGrid.Footer.Cells[i, "gBoPallet Fed"], RowData[ReportGrid.Footer.Rows[i].Key, 3], DatabaseProperties.ValuesFormat);
                 }
             }
 
@@ -78,7 +78,7 @@ namespace Dalratra.Forms.Reports
 
                 for (int i = 1; i < ReportGrid.Footer.Rows.Count; i++)
                 {
-                    SetCellValue(ReportGrid.Footer.Cells[i, "Consumables"], GetConsumableValue(Functions.CString(ReportGrid.Footer.Rows[i].Key)), DatabaseProperties.QuantityFormat);
+                    FormatAmountCell(ReportGrid.Footer.Cells[i, "Consumables"], GetConsumableValue(Functions.CString(ReportGrid.Footer.Rows[i].Key)), DatabaseProperties.QuantityFormat);
                 }
             }
 
@@ -115,7 +115,7 @@ namespace Dalratra.Forms.Reports
                     cell.Value = dcell.ToString("N2");
                 }
                 else
-                    SetCellValue(HeaderRow1.Cells[i.Txt], i.Value, "");
+                    FormatAmountCell(HeaderRow1.Cells[i.Txt], i.Value, "");
             }
             // Fixed footer height, independent of how many group rows were added.
             ReportGrid.Footer.Height = 75;

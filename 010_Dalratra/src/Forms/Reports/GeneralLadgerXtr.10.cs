@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Reports
             // set.
             AddHeaderText2(1, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(CurrencySearch2, xbgNkmatjTunc4v73Pe.Slot17), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(CurrencySearch2, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
         }
-        private void LoadReport(Dalratra.Controls.ViewData.ObdavoReportGrid dataGrid)
+        private void PrepareReport(Dalratra.Controls.ViewData.ObdavoReportGrid dataGrid)
         {
             // Both currency codes go through the same transform before the ordinal match, so the
             // flag depends only on the codes and not on how each was entered.

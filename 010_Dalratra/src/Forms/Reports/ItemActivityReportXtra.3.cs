@@ -17,7 +17,7 @@ namespace Dalratra.Forms.Reports
         /// and SumAmount carry running totals between calls, so rows must be passed in report
         /// order.
         /// </summary>
-        private TenTec.Windows.iGridLib.iGRow RowPercent(ReportGrid Grid, DataRow dr, ref double SumQty, ref double SumAmount, double QtyRatio, string ifInternational)
+        private TenTec.Windows.iGridLib.iGRow CreateNewReportRow(ReportGrid Grid, DataRow dr, ref double SumQty, ref double SumAmount, double QtyRatio, string ifInternational)
         {
             CellText Vl = default(CellText);
             iGRow row = Grid.Rows.Add();

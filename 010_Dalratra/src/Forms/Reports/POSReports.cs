@@ -143,7 +143,7 @@ namespace Dalratra.Forms.Reports
             return condition;
         }
 
-        private void PrintReport(string c)
+        private void PrepareReport(string c)
         {
             ControlInitializer.Run(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), ControlInitializer.FirstAction);
             ControlInitializer.Run(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), ControlInitializer.SecondAction);
