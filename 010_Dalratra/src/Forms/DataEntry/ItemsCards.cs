@@ -20,6 +20,23 @@ namespace Dalratra.Forms.DataEntry
         private bool isReady;
         private bool isRecalculating;
         private IContainer components;
+        // Controls and flags the pieces use that no declaration held.
+        private XtrDataNumber yZSV0Q9VZ8;
+        private XtrDataNumber zpIVl1qk6s;
+        private XtrDataNumber tppVH2qTmQ;
+        private XtrDataNumber VDfVMcJten;
+        private XtrDataNumber W7yVI858JM;
+        private XtrDataNumber b39Va3Hi3e;
+        private XtrDataNumber BQQVFpJOdF;
+        private XtrDataNumber NUL4G9cnXW;
+        private XtrDataNumber ScdVjUcXUL;
+        private XtrDataNumber fqZVpH3lu3;
+        private XtrDataNumber ugKVv9smTC;
+        private XtrDataNumber x624tCcsmd;
+        private XtrEnterDataGrid vhyVsZVIaE;
+        private bool m_processingValues;
+        private bool yyMSmpeO3E;
+        private bool DfYSqEqlXu;
         private ObdavoNavigationBar navigationBar;
         private Elegant.Ui.Separator separator01;
         private ObdavoToggleButton toggleButton01;
@@ -31,15 +48,15 @@ namespace Dalratra.Forms.DataEntry
         private ObdavoGroupBox groupBox01;
         private ObdavoGroupBox groupBox02;
         private ObdavoGroupBox groupBox03;
-        private XtrDataText textData01;
+        private XtrDataText ArMSUQPXcA;
         private XtrDataText textData02;
-        private XtrDataText textData03;
+        private XtrDataText HAoSebGGv9;
         private XtrSearchData searchData01;
         private XtrDataCombo comboData01;
-        private XtrDataText textData04;
-        private XtrDataText textData05;
+        private XtrDataText XGVSZmjoNX;
+        private XtrDataText c7sS0QZtVm;
         private XtrDataText textData06;
-        private XtrDataCombo comboData02;
+        private XtrDataCombo ogNSMrsXWq;
         private XtrDataRadio radio01;
         private XtrDataText textData07;
         private XtrDataCombo comboData03;
@@ -63,14 +80,14 @@ namespace Dalratra.Forms.DataEntry
         private XtrDataNumber number08;
         private XtrDataNumber number09;
         private XtrDataNumber amount02;
-        private XtrDataText textData09;
-        private XtrDataText textData10;
-        private XtrDataText textData11;
-        private XtrDataText textData12;
+        private XtrDataText xkTS7vvc5V;
+        private XtrDataText fmmSI7ENr4;
+        private XtrDataText FiES6aSW6d;
+        private XtrDataText g6WS3h3XlB;
         private XtrDataText textData13;
-        private XtrDataNumber number10;
-        private XtrDataNumber number11;
-        private XtrDataNumber number12;
+        private XtrDataNumber D0US4aXBhb;
+        private XtrDataNumber FEMSV5qBGI;
+        private XtrDataNumber JqQVyZrOJd;
         private Elegant.Ui.Label uiLabel01;
         private Elegant.Ui.Separator separator05;
         private ObdavoToggleButton toggleButton04;
@@ -101,18 +118,18 @@ namespace Dalratra.Forms.DataEntry
         private XtrSearchData searchData02;
         private XtrDataColor color01;
         private EnterCheckBoxData checkBox01;
-        private XtrDataNumber number22;
-        private XtrDataNumber number23;
-        private XtrDataNumber number24;
-        private XtrDataNumber number25;
-        private XtrDataNumber number26;
-        private XtrDataNumber number27;
-        private XtrDataNumber number28;
-        private XtrDataNumber number29;
-        private XtrDataNumber number30;
-        private XtrDataNumber number31;
-        private XtrDataNumber number32;
-        private XtrDataNumber number33;
+        private XtrDataNumber LDxVR06W1W;
+        private XtrDataNumber QIVShg0QeJ;
+        private XtrDataNumber RAtV9xqGrw;
+        private XtrDataNumber RqCVAhxhZL;
+        private XtrDataNumber WLUS56K540;
+        private XtrDataNumber WftVTyu6BA;
+        private XtrDataNumber X8wVUPBXIx;
+        private XtrDataNumber YEvVZF11y7;
+        private XtrDataNumber YtdSW372Js;
+        private XtrDataNumber arJVhmgqcu;
+        private XtrDataNumber c8qSwpH0DM;
+        private XtrDataNumber eItSRaXCGv;
         private XtrDataDate date01;
         private ObdavoToggleButton toggleButton06;
         private Elegant.Ui.Separator separator07;
@@ -121,20 +138,20 @@ namespace Dalratra.Forms.DataEntry
         private iGCellStyle cellStyle01;
         private iGColHdrStyle colHeaderStyle01;
         private iGCellStyle cellStyle02;
-        private XtrDataNumber number34;
-        private XtrDataNumber number35;
+        private XtrDataNumber fSaVWmmDLw;
+        private XtrDataNumber hV2V7I39Hg;
         private ObdavoLabel label06;
-        private XtrDataNumber number36;
-        private XtrDataNumber number37;
-        private XtrDataNumber number38;
-        private XtrDataNumber number39;
-        private XtrDataNumber number40;
-        private XtrDataNumber number41;
-        private XtrDataNumber number42;
-        private EnterCheckBoxData checkBox02;
-        private EnterCheckBoxData checkBox03;
+        private XtrDataNumber hb54uj3hSE;
+        private XtrDataNumber ldk4EnHRfb;
+        private XtrDataNumber mb6VrbWxuh;
+        private XtrDataNumber mncVdDSf0W;
+        private XtrDataNumber nRF4n1goIF;
+        private XtrDataNumber pXoSA1p9Lr;
+        private XtrDataNumber pY9SznJJ9p;
+        private EnterCheckBoxData YhPSTMTxoB;
+        private EnterCheckBoxData j5qSBAGoXI;
         private EnterCheckBoxData checkBox04;
-        private XtrDataNumber number43;
+        private XtrDataNumber pYySSX8qe3;
         private XtrDataNumber amountSecondCountC;
         private XtrDataNumber amountFirstCountC;
         private XtrDataNumber number46;
@@ -154,9 +171,9 @@ namespace Dalratra.Forms.DataEntry
         private ObdavoGroupBox groupBox09;
         private XtrButton button04;
         private XtrEnterDataGrid grid05;
-        private XtrDataNumber number47;
-        private XtrDataNumber number48;
-        private XtrDataNumber number49;
+        private XtrDataNumber tO5Vo7U8Ii;
+        private XtrDataNumber w7XSPcHI7s;
+        private XtrDataNumber yO9VByRdlW;
         private XtrSearchData searchData05;
         private ObdavoLabel label07;
         private XtrEnterDataGrid attachmentsGrid;
@@ -175,6 +192,1497 @@ namespace Dalratra.Forms.DataEntry
         private XtrSearchData searchData13;
         private EnterCheckBoxData checkBox05;
         private XtrSearchData searchData14;
+
+        // The designer method of ItemsCards in its plainest working form (no file of the tree holds it): every control
+        // declared here is created, named, sized and added to the form; the handlers are wired to the events their names give.
+        private void InitializeComponent()
+        {
+            this.yZSV0Q9VZ8 = new XtrDataNumber();
+            this.zpIVl1qk6s = new XtrDataNumber();
+            this.tppVH2qTmQ = new XtrDataNumber();
+            this.VDfVMcJten = new XtrDataNumber();
+            this.W7yVI858JM = new XtrDataNumber();
+            this.b39Va3Hi3e = new XtrDataNumber();
+            this.BQQVFpJOdF = new XtrDataNumber();
+            this.NUL4G9cnXW = new XtrDataNumber();
+            this.ScdVjUcXUL = new XtrDataNumber();
+            this.fqZVpH3lu3 = new XtrDataNumber();
+            this.ugKVv9smTC = new XtrDataNumber();
+            this.x624tCcsmd = new XtrDataNumber();
+            this.vhyVsZVIaE = new XtrEnterDataGrid();
+            this.navigationBar = new ObdavoNavigationBar();
+            this.separator01 = new Elegant.Ui.Separator();
+            this.toggleButton01 = new ObdavoToggleButton();
+            this.separator02 = new Elegant.Ui.Separator();
+            this.toggleButton02 = new ObdavoToggleButton();
+            this.separator03 = new Elegant.Ui.Separator();
+            this.toggleButton03 = new ObdavoToggleButton();
+            this.separator04 = new Elegant.Ui.Separator();
+            this.groupBox01 = new ObdavoGroupBox();
+            this.groupBox02 = new ObdavoGroupBox();
+            this.groupBox03 = new ObdavoGroupBox();
+            this.ArMSUQPXcA = new XtrDataText();
+            this.textData02 = new XtrDataText();
+            this.HAoSebGGv9 = new XtrDataText();
+            this.searchData01 = new XtrSearchData();
+            this.comboData01 = new XtrDataCombo();
+            this.XGVSZmjoNX = new XtrDataText();
+            this.c7sS0QZtVm = new XtrDataText();
+            this.textData06 = new XtrDataText();
+            this.ogNSMrsXWq = new XtrDataCombo();
+            this.radio01 = new XtrDataRadio();
+            this.textData07 = new XtrDataText();
+            this.comboData03 = new XtrDataCombo();
+            this.radio02 = new XtrDataRadio();
+            this.ratio02 = new XtrDataNumber();
+            this.textData08 = new XtrDataText();
+            this.comboData04 = new XtrDataCombo();
+            this.radio03 = new XtrDataRadio();
+            this.firstCount = new XtrDataNumber();
+            this.baseAmount = new XtrDataNumber();
+            this.firstRate = new XtrDataNumber();
+            this.number03 = new XtrDataNumber();
+            this.firstFieldC = new XtrDataNumber();
+            this.amount01 = new XtrDataNumber();
+            this.number04 = new XtrDataNumber();
+            this.number05 = new XtrDataNumber();
+            this.number06 = new XtrDataNumber();
+            this.label01 = new ObdavoLabel();
+            this.label02 = new ObdavoLabel();
+            this.number07 = new XtrDataNumber();
+            this.number08 = new XtrDataNumber();
+            this.number09 = new XtrDataNumber();
+            this.amount02 = new XtrDataNumber();
+            this.xkTS7vvc5V = new XtrDataText();
+            this.fmmSI7ENr4 = new XtrDataText();
+            this.FiES6aSW6d = new XtrDataText();
+            this.g6WS3h3XlB = new XtrDataText();
+            this.textData13 = new XtrDataText();
+            this.D0US4aXBhb = new XtrDataNumber();
+            this.FEMSV5qBGI = new XtrDataNumber();
+            this.JqQVyZrOJd = new XtrDataNumber();
+            this.uiLabel01 = new Elegant.Ui.Label();
+            this.separator05 = new Elegant.Ui.Separator();
+            this.toggleButton04 = new ObdavoToggleButton();
+            this.groupBox04 = new ObdavoGroupBox();
+            this.button01 = new ObdavoButton();
+            this.imageData01 = new EnterImageData();
+            this.separator06 = new Elegant.Ui.Separator();
+            this.toggleButton05 = new ObdavoToggleButton();
+            this.groupBox05 = new ObdavoGroupBox();
+            this.panel01 = new ObdavoPanel();
+            this.label04 = new ObdavoLabel();
+            this.detailItemsGrid = new XtrEnterDataGrid();
+            this.comboData05 = new XtrDataCombo();
+            this.amountSecondCountB = new XtrDataNumber();
+            this.amountFirstCountB = new XtrDataNumber();
+            this.number15 = new XtrDataNumber();
+            this.basePriceForSecondCount = new XtrDataNumber();
+            this.basePriceForFirstCount = new XtrDataNumber();
+            this.basePrice = new XtrDataNumber();
+            this.label05 = new ObdavoLabel();
+            this.button02 = new ObdavoButton();
+            this.comboBox01 = new XtrComboBox();
+            this.textData14 = new XtrDataText();
+            this.securityCombo01 = new SecurityComboBox();
+            this.number19 = new XtrDataNumber();
+            this.number20 = new XtrDataNumber();
+            this.number21 = new XtrDataNumber();
+            this.searchData02 = new XtrSearchData();
+            this.color01 = new XtrDataColor();
+            this.checkBox01 = new EnterCheckBoxData();
+            this.LDxVR06W1W = new XtrDataNumber();
+            this.QIVShg0QeJ = new XtrDataNumber();
+            this.RAtV9xqGrw = new XtrDataNumber();
+            this.RqCVAhxhZL = new XtrDataNumber();
+            this.WLUS56K540 = new XtrDataNumber();
+            this.WftVTyu6BA = new XtrDataNumber();
+            this.X8wVUPBXIx = new XtrDataNumber();
+            this.YEvVZF11y7 = new XtrDataNumber();
+            this.YtdSW372Js = new XtrDataNumber();
+            this.arJVhmgqcu = new XtrDataNumber();
+            this.c8qSwpH0DM = new XtrDataNumber();
+            this.eItSRaXCGv = new XtrDataNumber();
+            this.date01 = new XtrDataDate();
+            this.toggleButton06 = new ObdavoToggleButton();
+            this.separator07 = new Elegant.Ui.Separator();
+            this.groupBox06 = new ObdavoGroupBox();
+            this.billsGrid = new XtrEnterDataGrid();
+            this.fSaVWmmDLw = new XtrDataNumber();
+            this.hV2V7I39Hg = new XtrDataNumber();
+            this.label06 = new ObdavoLabel();
+            this.hb54uj3hSE = new XtrDataNumber();
+            this.ldk4EnHRfb = new XtrDataNumber();
+            this.mb6VrbWxuh = new XtrDataNumber();
+            this.mncVdDSf0W = new XtrDataNumber();
+            this.nRF4n1goIF = new XtrDataNumber();
+            this.pXoSA1p9Lr = new XtrDataNumber();
+            this.pY9SznJJ9p = new XtrDataNumber();
+            this.YhPSTMTxoB = new EnterCheckBoxData();
+            this.j5qSBAGoXI = new EnterCheckBoxData();
+            this.checkBox04 = new EnterCheckBoxData();
+            this.pYySSX8qe3 = new XtrDataNumber();
+            this.amountSecondCountC = new XtrDataNumber();
+            this.amountFirstCountC = new XtrDataNumber();
+            this.number46 = new XtrDataNumber();
+            this.toggleButton07 = new ObdavoToggleButton();
+            this.separator08 = new Elegant.Ui.Separator();
+            this.groupBox07 = new ObdavoGroupBox();
+            this.grid03 = new XtrEnterDataGrid();
+            this.toggleButton08 = new ObdavoToggleButton();
+            this.groupBox08 = new ObdavoGroupBox();
+            this.grid04 = new XtrEnterDataGrid();
+            this.separator09 = new Elegant.Ui.Separator();
+            this.button03 = new XtrButton();
+            this.searchData03 = new XtrSearchData();
+            this.searchData04 = new XtrSearchData();
+            this.toggleButton09 = new ObdavoToggleButton();
+            this.separator10 = new Elegant.Ui.Separator();
+            this.groupBox09 = new ObdavoGroupBox();
+            this.button04 = new XtrButton();
+            this.grid05 = new XtrEnterDataGrid();
+            this.tO5Vo7U8Ii = new XtrDataNumber();
+            this.w7XSPcHI7s = new XtrDataNumber();
+            this.yO9VByRdlW = new XtrDataNumber();
+            this.searchData05 = new XtrSearchData();
+            this.label07 = new ObdavoLabel();
+            this.attachmentsGrid = new XtrEnterDataGrid();
+            this.label08 = new ObdavoLabel();
+            this.searchData06 = new XtrSearchData();
+            this.searchData07 = new XtrSearchData();
+            this.searchData08 = new XtrSearchData();
+            this.searchData09 = new XtrSearchData();
+            this.searchData10 = new XtrSearchData();
+            this.searchData11 = new XtrSearchData();
+            this.label09 = new ObdavoLabel();
+            this.searchData12 = new XtrSearchData();
+            this.searchData13 = new XtrSearchData();
+            this.checkBox05 = new EnterCheckBoxData();
+            this.searchData14 = new XtrSearchData();
+            this.SuspendLayout();
+            // 
+            // yZSV0Q9VZ8
+            // 
+            this.yZSV0Q9VZ8.Location = new System.Drawing.Point(10, 10);
+            this.yZSV0Q9VZ8.Name = "yZSV0Q9VZ8";
+            this.yZSV0Q9VZ8.Size = new System.Drawing.Size(300, 21);
+            this.yZSV0Q9VZ8.TabIndex = 0;
+            // 
+            // zpIVl1qk6s
+            // 
+            this.zpIVl1qk6s.Location = new System.Drawing.Point(320, 10);
+            this.zpIVl1qk6s.Name = "zpIVl1qk6s";
+            this.zpIVl1qk6s.Size = new System.Drawing.Size(300, 21);
+            this.zpIVl1qk6s.TabIndex = 1;
+            // 
+            // tppVH2qTmQ
+            // 
+            this.tppVH2qTmQ.Location = new System.Drawing.Point(10, 37);
+            this.tppVH2qTmQ.Name = "tppVH2qTmQ";
+            this.tppVH2qTmQ.Size = new System.Drawing.Size(300, 21);
+            this.tppVH2qTmQ.TabIndex = 2;
+            // 
+            // VDfVMcJten
+            // 
+            this.VDfVMcJten.Location = new System.Drawing.Point(320, 37);
+            this.VDfVMcJten.Name = "VDfVMcJten";
+            this.VDfVMcJten.Size = new System.Drawing.Size(300, 21);
+            this.VDfVMcJten.TabIndex = 3;
+            // 
+            // W7yVI858JM
+            // 
+            this.W7yVI858JM.Location = new System.Drawing.Point(10, 64);
+            this.W7yVI858JM.Name = "W7yVI858JM";
+            this.W7yVI858JM.Size = new System.Drawing.Size(300, 21);
+            this.W7yVI858JM.TabIndex = 4;
+            // 
+            // b39Va3Hi3e
+            // 
+            this.b39Va3Hi3e.Location = new System.Drawing.Point(320, 64);
+            this.b39Va3Hi3e.Name = "b39Va3Hi3e";
+            this.b39Va3Hi3e.Size = new System.Drawing.Size(300, 21);
+            this.b39Va3Hi3e.TabIndex = 5;
+            // 
+            // BQQVFpJOdF
+            // 
+            this.BQQVFpJOdF.Location = new System.Drawing.Point(10, 91);
+            this.BQQVFpJOdF.Name = "BQQVFpJOdF";
+            this.BQQVFpJOdF.Size = new System.Drawing.Size(300, 21);
+            this.BQQVFpJOdF.TabIndex = 6;
+            // 
+            // NUL4G9cnXW
+            // 
+            this.NUL4G9cnXW.Location = new System.Drawing.Point(320, 91);
+            this.NUL4G9cnXW.Name = "NUL4G9cnXW";
+            this.NUL4G9cnXW.Size = new System.Drawing.Size(300, 21);
+            this.NUL4G9cnXW.TabIndex = 7;
+            // 
+            // ScdVjUcXUL
+            // 
+            this.ScdVjUcXUL.Location = new System.Drawing.Point(10, 118);
+            this.ScdVjUcXUL.Name = "ScdVjUcXUL";
+            this.ScdVjUcXUL.Size = new System.Drawing.Size(300, 21);
+            this.ScdVjUcXUL.TabIndex = 8;
+            // 
+            // fqZVpH3lu3
+            // 
+            this.fqZVpH3lu3.Location = new System.Drawing.Point(320, 118);
+            this.fqZVpH3lu3.Name = "fqZVpH3lu3";
+            this.fqZVpH3lu3.Size = new System.Drawing.Size(300, 21);
+            this.fqZVpH3lu3.TabIndex = 9;
+            // 
+            // ugKVv9smTC
+            // 
+            this.ugKVv9smTC.Location = new System.Drawing.Point(10, 145);
+            this.ugKVv9smTC.Name = "ugKVv9smTC";
+            this.ugKVv9smTC.Size = new System.Drawing.Size(300, 21);
+            this.ugKVv9smTC.TabIndex = 10;
+            // 
+            // x624tCcsmd
+            // 
+            this.x624tCcsmd.Location = new System.Drawing.Point(320, 145);
+            this.x624tCcsmd.Name = "x624tCcsmd";
+            this.x624tCcsmd.Size = new System.Drawing.Size(300, 21);
+            this.x624tCcsmd.TabIndex = 11;
+            // 
+            // vhyVsZVIaE
+            // 
+            this.vhyVsZVIaE.Location = new System.Drawing.Point(10, 172);
+            this.vhyVsZVIaE.Name = "vhyVsZVIaE";
+            this.vhyVsZVIaE.Size = new System.Drawing.Size(300, 21);
+            this.vhyVsZVIaE.TabIndex = 12;
+            // 
+            // navigationBar
+            // 
+            this.navigationBar.Location = new System.Drawing.Point(320, 172);
+            this.navigationBar.Name = "navigationBar";
+            this.navigationBar.Size = new System.Drawing.Size(300, 21);
+            this.navigationBar.TabIndex = 13;
+            // 
+            // separator01
+            // 
+            this.separator01.Location = new System.Drawing.Point(10, 199);
+            this.separator01.Name = "separator01";
+            this.separator01.Size = new System.Drawing.Size(300, 21);
+            this.separator01.TabIndex = 14;
+            // 
+            // toggleButton01
+            // 
+            this.toggleButton01.Location = new System.Drawing.Point(320, 199);
+            this.toggleButton01.Name = "toggleButton01";
+            this.toggleButton01.Size = new System.Drawing.Size(300, 21);
+            this.toggleButton01.TabIndex = 15;
+            // 
+            // separator02
+            // 
+            this.separator02.Location = new System.Drawing.Point(10, 226);
+            this.separator02.Name = "separator02";
+            this.separator02.Size = new System.Drawing.Size(300, 21);
+            this.separator02.TabIndex = 16;
+            // 
+            // toggleButton02
+            // 
+            this.toggleButton02.Location = new System.Drawing.Point(320, 226);
+            this.toggleButton02.Name = "toggleButton02";
+            this.toggleButton02.Size = new System.Drawing.Size(300, 21);
+            this.toggleButton02.TabIndex = 17;
+            // 
+            // separator03
+            // 
+            this.separator03.Location = new System.Drawing.Point(10, 253);
+            this.separator03.Name = "separator03";
+            this.separator03.Size = new System.Drawing.Size(300, 21);
+            this.separator03.TabIndex = 18;
+            // 
+            // toggleButton03
+            // 
+            this.toggleButton03.Location = new System.Drawing.Point(320, 253);
+            this.toggleButton03.Name = "toggleButton03";
+            this.toggleButton03.Size = new System.Drawing.Size(300, 21);
+            this.toggleButton03.TabIndex = 19;
+            // 
+            // separator04
+            // 
+            this.separator04.Location = new System.Drawing.Point(10, 280);
+            this.separator04.Name = "separator04";
+            this.separator04.Size = new System.Drawing.Size(300, 21);
+            this.separator04.TabIndex = 20;
+            // 
+            // groupBox01
+            // 
+            this.groupBox01.Location = new System.Drawing.Point(320, 280);
+            this.groupBox01.Name = "groupBox01";
+            this.groupBox01.Size = new System.Drawing.Size(300, 21);
+            this.groupBox01.TabIndex = 21;
+            // 
+            // groupBox02
+            // 
+            this.groupBox02.Location = new System.Drawing.Point(10, 307);
+            this.groupBox02.Name = "groupBox02";
+            this.groupBox02.Size = new System.Drawing.Size(300, 21);
+            this.groupBox02.TabIndex = 22;
+            // 
+            // groupBox03
+            // 
+            this.groupBox03.Location = new System.Drawing.Point(320, 307);
+            this.groupBox03.Name = "groupBox03";
+            this.groupBox03.Size = new System.Drawing.Size(300, 21);
+            this.groupBox03.TabIndex = 23;
+            // 
+            // ArMSUQPXcA
+            // 
+            this.ArMSUQPXcA.Location = new System.Drawing.Point(10, 334);
+            this.ArMSUQPXcA.Name = "ArMSUQPXcA";
+            this.ArMSUQPXcA.Size = new System.Drawing.Size(300, 21);
+            this.ArMSUQPXcA.TabIndex = 24;
+            // 
+            // textData02
+            // 
+            this.textData02.Location = new System.Drawing.Point(320, 334);
+            this.textData02.Name = "textData02";
+            this.textData02.Size = new System.Drawing.Size(300, 21);
+            this.textData02.TabIndex = 25;
+            // 
+            // HAoSebGGv9
+            // 
+            this.HAoSebGGv9.Location = new System.Drawing.Point(10, 361);
+            this.HAoSebGGv9.Name = "HAoSebGGv9";
+            this.HAoSebGGv9.Size = new System.Drawing.Size(300, 21);
+            this.HAoSebGGv9.TabIndex = 26;
+            // 
+            // searchData01
+            // 
+            this.searchData01.Location = new System.Drawing.Point(320, 361);
+            this.searchData01.Name = "searchData01";
+            this.searchData01.Size = new System.Drawing.Size(300, 21);
+            this.searchData01.TabIndex = 27;
+            // 
+            // comboData01
+            // 
+            this.comboData01.Location = new System.Drawing.Point(10, 388);
+            this.comboData01.Name = "comboData01";
+            this.comboData01.Size = new System.Drawing.Size(300, 21);
+            this.comboData01.TabIndex = 28;
+            // 
+            // XGVSZmjoNX
+            // 
+            this.XGVSZmjoNX.Location = new System.Drawing.Point(320, 388);
+            this.XGVSZmjoNX.Name = "XGVSZmjoNX";
+            this.XGVSZmjoNX.Size = new System.Drawing.Size(300, 21);
+            this.XGVSZmjoNX.TabIndex = 29;
+            // 
+            // c7sS0QZtVm
+            // 
+            this.c7sS0QZtVm.Location = new System.Drawing.Point(10, 415);
+            this.c7sS0QZtVm.Name = "c7sS0QZtVm";
+            this.c7sS0QZtVm.Size = new System.Drawing.Size(300, 21);
+            this.c7sS0QZtVm.TabIndex = 30;
+            // 
+            // textData06
+            // 
+            this.textData06.Location = new System.Drawing.Point(320, 415);
+            this.textData06.Name = "textData06";
+            this.textData06.Size = new System.Drawing.Size(300, 21);
+            this.textData06.TabIndex = 31;
+            // 
+            // ogNSMrsXWq
+            // 
+            this.ogNSMrsXWq.Location = new System.Drawing.Point(10, 442);
+            this.ogNSMrsXWq.Name = "ogNSMrsXWq";
+            this.ogNSMrsXWq.Size = new System.Drawing.Size(300, 21);
+            this.ogNSMrsXWq.TabIndex = 32;
+            // 
+            // radio01
+            // 
+            this.radio01.Location = new System.Drawing.Point(320, 442);
+            this.radio01.Name = "radio01";
+            this.radio01.Size = new System.Drawing.Size(300, 21);
+            this.radio01.TabIndex = 33;
+            // 
+            // textData07
+            // 
+            this.textData07.Location = new System.Drawing.Point(10, 469);
+            this.textData07.Name = "textData07";
+            this.textData07.Size = new System.Drawing.Size(300, 21);
+            this.textData07.TabIndex = 34;
+            // 
+            // comboData03
+            // 
+            this.comboData03.Location = new System.Drawing.Point(320, 469);
+            this.comboData03.Name = "comboData03";
+            this.comboData03.Size = new System.Drawing.Size(300, 21);
+            this.comboData03.TabIndex = 35;
+            // 
+            // radio02
+            // 
+            this.radio02.Location = new System.Drawing.Point(10, 496);
+            this.radio02.Name = "radio02";
+            this.radio02.Size = new System.Drawing.Size(300, 21);
+            this.radio02.TabIndex = 36;
+            // 
+            // ratio02
+            // 
+            this.ratio02.Location = new System.Drawing.Point(320, 496);
+            this.ratio02.Name = "ratio02";
+            this.ratio02.Size = new System.Drawing.Size(300, 21);
+            this.ratio02.TabIndex = 37;
+            // 
+            // textData08
+            // 
+            this.textData08.Location = new System.Drawing.Point(10, 523);
+            this.textData08.Name = "textData08";
+            this.textData08.Size = new System.Drawing.Size(300, 21);
+            this.textData08.TabIndex = 38;
+            // 
+            // comboData04
+            // 
+            this.comboData04.Location = new System.Drawing.Point(320, 523);
+            this.comboData04.Name = "comboData04";
+            this.comboData04.Size = new System.Drawing.Size(300, 21);
+            this.comboData04.TabIndex = 39;
+            // 
+            // radio03
+            // 
+            this.radio03.Location = new System.Drawing.Point(10, 550);
+            this.radio03.Name = "radio03";
+            this.radio03.Size = new System.Drawing.Size(300, 21);
+            this.radio03.TabIndex = 40;
+            // 
+            // firstCount
+            // 
+            this.firstCount.Location = new System.Drawing.Point(320, 550);
+            this.firstCount.Name = "firstCount";
+            this.firstCount.Size = new System.Drawing.Size(300, 21);
+            this.firstCount.TabIndex = 41;
+            // 
+            // baseAmount
+            // 
+            this.baseAmount.Location = new System.Drawing.Point(10, 577);
+            this.baseAmount.Name = "baseAmount";
+            this.baseAmount.Size = new System.Drawing.Size(300, 21);
+            this.baseAmount.TabIndex = 42;
+            // 
+            // firstRate
+            // 
+            this.firstRate.Location = new System.Drawing.Point(320, 577);
+            this.firstRate.Name = "firstRate";
+            this.firstRate.Size = new System.Drawing.Size(300, 21);
+            this.firstRate.TabIndex = 43;
+            // 
+            // number03
+            // 
+            this.number03.Location = new System.Drawing.Point(10, 604);
+            this.number03.Name = "number03";
+            this.number03.Size = new System.Drawing.Size(300, 21);
+            this.number03.TabIndex = 44;
+            // 
+            // firstFieldC
+            // 
+            this.firstFieldC.Location = new System.Drawing.Point(320, 604);
+            this.firstFieldC.Name = "firstFieldC";
+            this.firstFieldC.Size = new System.Drawing.Size(300, 21);
+            this.firstFieldC.TabIndex = 45;
+            // 
+            // amount01
+            // 
+            this.amount01.Location = new System.Drawing.Point(10, 631);
+            this.amount01.Name = "amount01";
+            this.amount01.Size = new System.Drawing.Size(300, 21);
+            this.amount01.TabIndex = 46;
+            // 
+            // number04
+            // 
+            this.number04.Location = new System.Drawing.Point(320, 631);
+            this.number04.Name = "number04";
+            this.number04.Size = new System.Drawing.Size(300, 21);
+            this.number04.TabIndex = 47;
+            // 
+            // number05
+            // 
+            this.number05.Location = new System.Drawing.Point(10, 658);
+            this.number05.Name = "number05";
+            this.number05.Size = new System.Drawing.Size(300, 21);
+            this.number05.TabIndex = 48;
+            // 
+            // number06
+            // 
+            this.number06.Location = new System.Drawing.Point(320, 658);
+            this.number06.Name = "number06";
+            this.number06.Size = new System.Drawing.Size(300, 21);
+            this.number06.TabIndex = 49;
+            // 
+            // label01
+            // 
+            this.label01.Location = new System.Drawing.Point(10, 685);
+            this.label01.Name = "label01";
+            this.label01.Size = new System.Drawing.Size(300, 21);
+            this.label01.TabIndex = 50;
+            // 
+            // label02
+            // 
+            this.label02.Location = new System.Drawing.Point(320, 685);
+            this.label02.Name = "label02";
+            this.label02.Size = new System.Drawing.Size(300, 21);
+            this.label02.TabIndex = 51;
+            // 
+            // number07
+            // 
+            this.number07.Location = new System.Drawing.Point(10, 712);
+            this.number07.Name = "number07";
+            this.number07.Size = new System.Drawing.Size(300, 21);
+            this.number07.TabIndex = 52;
+            // 
+            // number08
+            // 
+            this.number08.Location = new System.Drawing.Point(320, 712);
+            this.number08.Name = "number08";
+            this.number08.Size = new System.Drawing.Size(300, 21);
+            this.number08.TabIndex = 53;
+            // 
+            // number09
+            // 
+            this.number09.Location = new System.Drawing.Point(10, 739);
+            this.number09.Name = "number09";
+            this.number09.Size = new System.Drawing.Size(300, 21);
+            this.number09.TabIndex = 54;
+            // 
+            // amount02
+            // 
+            this.amount02.Location = new System.Drawing.Point(320, 739);
+            this.amount02.Name = "amount02";
+            this.amount02.Size = new System.Drawing.Size(300, 21);
+            this.amount02.TabIndex = 55;
+            // 
+            // xkTS7vvc5V
+            // 
+            this.xkTS7vvc5V.Location = new System.Drawing.Point(10, 766);
+            this.xkTS7vvc5V.Name = "xkTS7vvc5V";
+            this.xkTS7vvc5V.Size = new System.Drawing.Size(300, 21);
+            this.xkTS7vvc5V.TabIndex = 56;
+            // 
+            // fmmSI7ENr4
+            // 
+            this.fmmSI7ENr4.Location = new System.Drawing.Point(320, 766);
+            this.fmmSI7ENr4.Name = "fmmSI7ENr4";
+            this.fmmSI7ENr4.Size = new System.Drawing.Size(300, 21);
+            this.fmmSI7ENr4.TabIndex = 57;
+            // 
+            // FiES6aSW6d
+            // 
+            this.FiES6aSW6d.Location = new System.Drawing.Point(10, 793);
+            this.FiES6aSW6d.Name = "FiES6aSW6d";
+            this.FiES6aSW6d.Size = new System.Drawing.Size(300, 21);
+            this.FiES6aSW6d.TabIndex = 58;
+            // 
+            // g6WS3h3XlB
+            // 
+            this.g6WS3h3XlB.Location = new System.Drawing.Point(320, 793);
+            this.g6WS3h3XlB.Name = "g6WS3h3XlB";
+            this.g6WS3h3XlB.Size = new System.Drawing.Size(300, 21);
+            this.g6WS3h3XlB.TabIndex = 59;
+            // 
+            // textData13
+            // 
+            this.textData13.Location = new System.Drawing.Point(10, 820);
+            this.textData13.Name = "textData13";
+            this.textData13.Size = new System.Drawing.Size(300, 21);
+            this.textData13.TabIndex = 60;
+            // 
+            // D0US4aXBhb
+            // 
+            this.D0US4aXBhb.Location = new System.Drawing.Point(320, 820);
+            this.D0US4aXBhb.Name = "D0US4aXBhb";
+            this.D0US4aXBhb.Size = new System.Drawing.Size(300, 21);
+            this.D0US4aXBhb.TabIndex = 61;
+            // 
+            // FEMSV5qBGI
+            // 
+            this.FEMSV5qBGI.Location = new System.Drawing.Point(10, 847);
+            this.FEMSV5qBGI.Name = "FEMSV5qBGI";
+            this.FEMSV5qBGI.Size = new System.Drawing.Size(300, 21);
+            this.FEMSV5qBGI.TabIndex = 62;
+            // 
+            // JqQVyZrOJd
+            // 
+            this.JqQVyZrOJd.Location = new System.Drawing.Point(320, 847);
+            this.JqQVyZrOJd.Name = "JqQVyZrOJd";
+            this.JqQVyZrOJd.Size = new System.Drawing.Size(300, 21);
+            this.JqQVyZrOJd.TabIndex = 63;
+            // 
+            // uiLabel01
+            // 
+            this.uiLabel01.Location = new System.Drawing.Point(10, 874);
+            this.uiLabel01.Name = "uiLabel01";
+            this.uiLabel01.Size = new System.Drawing.Size(300, 21);
+            this.uiLabel01.TabIndex = 64;
+            // 
+            // separator05
+            // 
+            this.separator05.Location = new System.Drawing.Point(320, 874);
+            this.separator05.Name = "separator05";
+            this.separator05.Size = new System.Drawing.Size(300, 21);
+            this.separator05.TabIndex = 65;
+            // 
+            // toggleButton04
+            // 
+            this.toggleButton04.Location = new System.Drawing.Point(10, 901);
+            this.toggleButton04.Name = "toggleButton04";
+            this.toggleButton04.Size = new System.Drawing.Size(300, 21);
+            this.toggleButton04.TabIndex = 66;
+            // 
+            // groupBox04
+            // 
+            this.groupBox04.Location = new System.Drawing.Point(320, 901);
+            this.groupBox04.Name = "groupBox04";
+            this.groupBox04.Size = new System.Drawing.Size(300, 21);
+            this.groupBox04.TabIndex = 67;
+            // 
+            // button01
+            // 
+            this.button01.Location = new System.Drawing.Point(10, 928);
+            this.button01.Name = "button01";
+            this.button01.Size = new System.Drawing.Size(300, 21);
+            this.button01.TabIndex = 68;
+            // 
+            // imageData01
+            // 
+            this.imageData01.Location = new System.Drawing.Point(320, 928);
+            this.imageData01.Name = "imageData01";
+            this.imageData01.Size = new System.Drawing.Size(300, 21);
+            this.imageData01.TabIndex = 69;
+            // 
+            // separator06
+            // 
+            this.separator06.Location = new System.Drawing.Point(10, 955);
+            this.separator06.Name = "separator06";
+            this.separator06.Size = new System.Drawing.Size(300, 21);
+            this.separator06.TabIndex = 70;
+            // 
+            // toggleButton05
+            // 
+            this.toggleButton05.Location = new System.Drawing.Point(320, 955);
+            this.toggleButton05.Name = "toggleButton05";
+            this.toggleButton05.Size = new System.Drawing.Size(300, 21);
+            this.toggleButton05.TabIndex = 71;
+            // 
+            // groupBox05
+            // 
+            this.groupBox05.Location = new System.Drawing.Point(10, 982);
+            this.groupBox05.Name = "groupBox05";
+            this.groupBox05.Size = new System.Drawing.Size(300, 21);
+            this.groupBox05.TabIndex = 72;
+            // 
+            // panel01
+            // 
+            this.panel01.Location = new System.Drawing.Point(320, 982);
+            this.panel01.Name = "panel01";
+            this.panel01.Size = new System.Drawing.Size(300, 21);
+            this.panel01.TabIndex = 73;
+            // 
+            // label04
+            // 
+            this.label04.Location = new System.Drawing.Point(10, 1009);
+            this.label04.Name = "label04";
+            this.label04.Size = new System.Drawing.Size(300, 21);
+            this.label04.TabIndex = 74;
+            // 
+            // detailItemsGrid
+            // 
+            this.detailItemsGrid.Location = new System.Drawing.Point(320, 1009);
+            this.detailItemsGrid.Name = "detailItemsGrid";
+            this.detailItemsGrid.Size = new System.Drawing.Size(300, 21);
+            this.detailItemsGrid.TabIndex = 75;
+            // 
+            // comboData05
+            // 
+            this.comboData05.Location = new System.Drawing.Point(10, 1036);
+            this.comboData05.Name = "comboData05";
+            this.comboData05.Size = new System.Drawing.Size(300, 21);
+            this.comboData05.TabIndex = 76;
+            // 
+            // amountSecondCountB
+            // 
+            this.amountSecondCountB.Location = new System.Drawing.Point(320, 1036);
+            this.amountSecondCountB.Name = "amountSecondCountB";
+            this.amountSecondCountB.Size = new System.Drawing.Size(300, 21);
+            this.amountSecondCountB.TabIndex = 77;
+            // 
+            // amountFirstCountB
+            // 
+            this.amountFirstCountB.Location = new System.Drawing.Point(10, 1063);
+            this.amountFirstCountB.Name = "amountFirstCountB";
+            this.amountFirstCountB.Size = new System.Drawing.Size(300, 21);
+            this.amountFirstCountB.TabIndex = 78;
+            // 
+            // number15
+            // 
+            this.number15.Location = new System.Drawing.Point(320, 1063);
+            this.number15.Name = "number15";
+            this.number15.Size = new System.Drawing.Size(300, 21);
+            this.number15.TabIndex = 79;
+            // 
+            // basePriceForSecondCount
+            // 
+            this.basePriceForSecondCount.Location = new System.Drawing.Point(10, 1090);
+            this.basePriceForSecondCount.Name = "basePriceForSecondCount";
+            this.basePriceForSecondCount.Size = new System.Drawing.Size(300, 21);
+            this.basePriceForSecondCount.TabIndex = 80;
+            // 
+            // basePriceForFirstCount
+            // 
+            this.basePriceForFirstCount.Location = new System.Drawing.Point(320, 1090);
+            this.basePriceForFirstCount.Name = "basePriceForFirstCount";
+            this.basePriceForFirstCount.Size = new System.Drawing.Size(300, 21);
+            this.basePriceForFirstCount.TabIndex = 81;
+            // 
+            // basePrice
+            // 
+            this.basePrice.Location = new System.Drawing.Point(10, 1117);
+            this.basePrice.Name = "basePrice";
+            this.basePrice.Size = new System.Drawing.Size(300, 21);
+            this.basePrice.TabIndex = 82;
+            // 
+            // label05
+            // 
+            this.label05.Location = new System.Drawing.Point(320, 1117);
+            this.label05.Name = "label05";
+            this.label05.Size = new System.Drawing.Size(300, 21);
+            this.label05.TabIndex = 83;
+            // 
+            // button02
+            // 
+            this.button02.Location = new System.Drawing.Point(10, 1144);
+            this.button02.Name = "button02";
+            this.button02.Size = new System.Drawing.Size(300, 21);
+            this.button02.TabIndex = 84;
+            // 
+            // comboBox01
+            // 
+            this.comboBox01.Location = new System.Drawing.Point(320, 1144);
+            this.comboBox01.Name = "comboBox01";
+            this.comboBox01.Size = new System.Drawing.Size(300, 21);
+            this.comboBox01.TabIndex = 85;
+            // 
+            // textData14
+            // 
+            this.textData14.Location = new System.Drawing.Point(10, 1171);
+            this.textData14.Name = "textData14";
+            this.textData14.Size = new System.Drawing.Size(300, 21);
+            this.textData14.TabIndex = 86;
+            // 
+            // securityCombo01
+            // 
+            this.securityCombo01.Location = new System.Drawing.Point(320, 1171);
+            this.securityCombo01.Name = "securityCombo01";
+            this.securityCombo01.Size = new System.Drawing.Size(300, 21);
+            this.securityCombo01.TabIndex = 87;
+            // 
+            // number19
+            // 
+            this.number19.Location = new System.Drawing.Point(10, 1198);
+            this.number19.Name = "number19";
+            this.number19.Size = new System.Drawing.Size(300, 21);
+            this.number19.TabIndex = 88;
+            // 
+            // number20
+            // 
+            this.number20.Location = new System.Drawing.Point(320, 1198);
+            this.number20.Name = "number20";
+            this.number20.Size = new System.Drawing.Size(300, 21);
+            this.number20.TabIndex = 89;
+            // 
+            // number21
+            // 
+            this.number21.Location = new System.Drawing.Point(10, 1225);
+            this.number21.Name = "number21";
+            this.number21.Size = new System.Drawing.Size(300, 21);
+            this.number21.TabIndex = 90;
+            // 
+            // searchData02
+            // 
+            this.searchData02.Location = new System.Drawing.Point(320, 1225);
+            this.searchData02.Name = "searchData02";
+            this.searchData02.Size = new System.Drawing.Size(300, 21);
+            this.searchData02.TabIndex = 91;
+            // 
+            // color01
+            // 
+            this.color01.Location = new System.Drawing.Point(10, 1252);
+            this.color01.Name = "color01";
+            this.color01.Size = new System.Drawing.Size(300, 21);
+            this.color01.TabIndex = 92;
+            // 
+            // checkBox01
+            // 
+            this.checkBox01.Location = new System.Drawing.Point(320, 1252);
+            this.checkBox01.Name = "checkBox01";
+            this.checkBox01.Size = new System.Drawing.Size(300, 21);
+            this.checkBox01.TabIndex = 93;
+            // 
+            // LDxVR06W1W
+            // 
+            this.LDxVR06W1W.Location = new System.Drawing.Point(10, 1279);
+            this.LDxVR06W1W.Name = "LDxVR06W1W";
+            this.LDxVR06W1W.Size = new System.Drawing.Size(300, 21);
+            this.LDxVR06W1W.TabIndex = 94;
+            // 
+            // QIVShg0QeJ
+            // 
+            this.QIVShg0QeJ.Location = new System.Drawing.Point(320, 1279);
+            this.QIVShg0QeJ.Name = "QIVShg0QeJ";
+            this.QIVShg0QeJ.Size = new System.Drawing.Size(300, 21);
+            this.QIVShg0QeJ.TabIndex = 95;
+            // 
+            // RAtV9xqGrw
+            // 
+            this.RAtV9xqGrw.Location = new System.Drawing.Point(10, 1306);
+            this.RAtV9xqGrw.Name = "RAtV9xqGrw";
+            this.RAtV9xqGrw.Size = new System.Drawing.Size(300, 21);
+            this.RAtV9xqGrw.TabIndex = 96;
+            // 
+            // RqCVAhxhZL
+            // 
+            this.RqCVAhxhZL.Location = new System.Drawing.Point(320, 1306);
+            this.RqCVAhxhZL.Name = "RqCVAhxhZL";
+            this.RqCVAhxhZL.Size = new System.Drawing.Size(300, 21);
+            this.RqCVAhxhZL.TabIndex = 97;
+            // 
+            // WLUS56K540
+            // 
+            this.WLUS56K540.Location = new System.Drawing.Point(10, 1333);
+            this.WLUS56K540.Name = "WLUS56K540";
+            this.WLUS56K540.Size = new System.Drawing.Size(300, 21);
+            this.WLUS56K540.TabIndex = 98;
+            // 
+            // WftVTyu6BA
+            // 
+            this.WftVTyu6BA.Location = new System.Drawing.Point(320, 1333);
+            this.WftVTyu6BA.Name = "WftVTyu6BA";
+            this.WftVTyu6BA.Size = new System.Drawing.Size(300, 21);
+            this.WftVTyu6BA.TabIndex = 99;
+            // 
+            // X8wVUPBXIx
+            // 
+            this.X8wVUPBXIx.Location = new System.Drawing.Point(10, 1360);
+            this.X8wVUPBXIx.Name = "X8wVUPBXIx";
+            this.X8wVUPBXIx.Size = new System.Drawing.Size(300, 21);
+            this.X8wVUPBXIx.TabIndex = 100;
+            // 
+            // YEvVZF11y7
+            // 
+            this.YEvVZF11y7.Location = new System.Drawing.Point(320, 1360);
+            this.YEvVZF11y7.Name = "YEvVZF11y7";
+            this.YEvVZF11y7.Size = new System.Drawing.Size(300, 21);
+            this.YEvVZF11y7.TabIndex = 101;
+            // 
+            // YtdSW372Js
+            // 
+            this.YtdSW372Js.Location = new System.Drawing.Point(10, 1387);
+            this.YtdSW372Js.Name = "YtdSW372Js";
+            this.YtdSW372Js.Size = new System.Drawing.Size(300, 21);
+            this.YtdSW372Js.TabIndex = 102;
+            // 
+            // arJVhmgqcu
+            // 
+            this.arJVhmgqcu.Location = new System.Drawing.Point(320, 1387);
+            this.arJVhmgqcu.Name = "arJVhmgqcu";
+            this.arJVhmgqcu.Size = new System.Drawing.Size(300, 21);
+            this.arJVhmgqcu.TabIndex = 103;
+            // 
+            // c8qSwpH0DM
+            // 
+            this.c8qSwpH0DM.Location = new System.Drawing.Point(10, 1414);
+            this.c8qSwpH0DM.Name = "c8qSwpH0DM";
+            this.c8qSwpH0DM.Size = new System.Drawing.Size(300, 21);
+            this.c8qSwpH0DM.TabIndex = 104;
+            // 
+            // eItSRaXCGv
+            // 
+            this.eItSRaXCGv.Location = new System.Drawing.Point(320, 1414);
+            this.eItSRaXCGv.Name = "eItSRaXCGv";
+            this.eItSRaXCGv.Size = new System.Drawing.Size(300, 21);
+            this.eItSRaXCGv.TabIndex = 105;
+            // 
+            // date01
+            // 
+            this.date01.Location = new System.Drawing.Point(10, 1441);
+            this.date01.Name = "date01";
+            this.date01.Size = new System.Drawing.Size(300, 21);
+            this.date01.TabIndex = 106;
+            // 
+            // toggleButton06
+            // 
+            this.toggleButton06.Location = new System.Drawing.Point(320, 1441);
+            this.toggleButton06.Name = "toggleButton06";
+            this.toggleButton06.Size = new System.Drawing.Size(300, 21);
+            this.toggleButton06.TabIndex = 107;
+            // 
+            // separator07
+            // 
+            this.separator07.Location = new System.Drawing.Point(10, 1468);
+            this.separator07.Name = "separator07";
+            this.separator07.Size = new System.Drawing.Size(300, 21);
+            this.separator07.TabIndex = 108;
+            // 
+            // groupBox06
+            // 
+            this.groupBox06.Location = new System.Drawing.Point(320, 1468);
+            this.groupBox06.Name = "groupBox06";
+            this.groupBox06.Size = new System.Drawing.Size(300, 21);
+            this.groupBox06.TabIndex = 109;
+            // 
+            // billsGrid
+            // 
+            this.billsGrid.Location = new System.Drawing.Point(10, 1495);
+            this.billsGrid.Name = "billsGrid";
+            this.billsGrid.Size = new System.Drawing.Size(300, 21);
+            this.billsGrid.TabIndex = 110;
+            // 
+            // fSaVWmmDLw
+            // 
+            this.fSaVWmmDLw.Location = new System.Drawing.Point(320, 1495);
+            this.fSaVWmmDLw.Name = "fSaVWmmDLw";
+            this.fSaVWmmDLw.Size = new System.Drawing.Size(300, 21);
+            this.fSaVWmmDLw.TabIndex = 111;
+            // 
+            // hV2V7I39Hg
+            // 
+            this.hV2V7I39Hg.Location = new System.Drawing.Point(10, 1522);
+            this.hV2V7I39Hg.Name = "hV2V7I39Hg";
+            this.hV2V7I39Hg.Size = new System.Drawing.Size(300, 21);
+            this.hV2V7I39Hg.TabIndex = 112;
+            // 
+            // label06
+            // 
+            this.label06.Location = new System.Drawing.Point(320, 1522);
+            this.label06.Name = "label06";
+            this.label06.Size = new System.Drawing.Size(300, 21);
+            this.label06.TabIndex = 113;
+            // 
+            // hb54uj3hSE
+            // 
+            this.hb54uj3hSE.Location = new System.Drawing.Point(10, 1549);
+            this.hb54uj3hSE.Name = "hb54uj3hSE";
+            this.hb54uj3hSE.Size = new System.Drawing.Size(300, 21);
+            this.hb54uj3hSE.TabIndex = 114;
+            // 
+            // ldk4EnHRfb
+            // 
+            this.ldk4EnHRfb.Location = new System.Drawing.Point(320, 1549);
+            this.ldk4EnHRfb.Name = "ldk4EnHRfb";
+            this.ldk4EnHRfb.Size = new System.Drawing.Size(300, 21);
+            this.ldk4EnHRfb.TabIndex = 115;
+            // 
+            // mb6VrbWxuh
+            // 
+            this.mb6VrbWxuh.Location = new System.Drawing.Point(10, 1576);
+            this.mb6VrbWxuh.Name = "mb6VrbWxuh";
+            this.mb6VrbWxuh.Size = new System.Drawing.Size(300, 21);
+            this.mb6VrbWxuh.TabIndex = 116;
+            // 
+            // mncVdDSf0W
+            // 
+            this.mncVdDSf0W.Location = new System.Drawing.Point(320, 1576);
+            this.mncVdDSf0W.Name = "mncVdDSf0W";
+            this.mncVdDSf0W.Size = new System.Drawing.Size(300, 21);
+            this.mncVdDSf0W.TabIndex = 117;
+            // 
+            // nRF4n1goIF
+            // 
+            this.nRF4n1goIF.Location = new System.Drawing.Point(10, 1603);
+            this.nRF4n1goIF.Name = "nRF4n1goIF";
+            this.nRF4n1goIF.Size = new System.Drawing.Size(300, 21);
+            this.nRF4n1goIF.TabIndex = 118;
+            // 
+            // pXoSA1p9Lr
+            // 
+            this.pXoSA1p9Lr.Location = new System.Drawing.Point(320, 1603);
+            this.pXoSA1p9Lr.Name = "pXoSA1p9Lr";
+            this.pXoSA1p9Lr.Size = new System.Drawing.Size(300, 21);
+            this.pXoSA1p9Lr.TabIndex = 119;
+            // 
+            // pY9SznJJ9p
+            // 
+            this.pY9SznJJ9p.Location = new System.Drawing.Point(10, 1630);
+            this.pY9SznJJ9p.Name = "pY9SznJJ9p";
+            this.pY9SznJJ9p.Size = new System.Drawing.Size(300, 21);
+            this.pY9SznJJ9p.TabIndex = 120;
+            // 
+            // YhPSTMTxoB
+            // 
+            this.YhPSTMTxoB.Location = new System.Drawing.Point(320, 1630);
+            this.YhPSTMTxoB.Name = "YhPSTMTxoB";
+            this.YhPSTMTxoB.Size = new System.Drawing.Size(300, 21);
+            this.YhPSTMTxoB.TabIndex = 121;
+            // 
+            // j5qSBAGoXI
+            // 
+            this.j5qSBAGoXI.Location = new System.Drawing.Point(10, 1657);
+            this.j5qSBAGoXI.Name = "j5qSBAGoXI";
+            this.j5qSBAGoXI.Size = new System.Drawing.Size(300, 21);
+            this.j5qSBAGoXI.TabIndex = 122;
+            // 
+            // checkBox04
+            // 
+            this.checkBox04.Location = new System.Drawing.Point(320, 1657);
+            this.checkBox04.Name = "checkBox04";
+            this.checkBox04.Size = new System.Drawing.Size(300, 21);
+            this.checkBox04.TabIndex = 123;
+            // 
+            // pYySSX8qe3
+            // 
+            this.pYySSX8qe3.Location = new System.Drawing.Point(10, 1684);
+            this.pYySSX8qe3.Name = "pYySSX8qe3";
+            this.pYySSX8qe3.Size = new System.Drawing.Size(300, 21);
+            this.pYySSX8qe3.TabIndex = 124;
+            // 
+            // amountSecondCountC
+            // 
+            this.amountSecondCountC.Location = new System.Drawing.Point(320, 1684);
+            this.amountSecondCountC.Name = "amountSecondCountC";
+            this.amountSecondCountC.Size = new System.Drawing.Size(300, 21);
+            this.amountSecondCountC.TabIndex = 125;
+            // 
+            // amountFirstCountC
+            // 
+            this.amountFirstCountC.Location = new System.Drawing.Point(10, 1711);
+            this.amountFirstCountC.Name = "amountFirstCountC";
+            this.amountFirstCountC.Size = new System.Drawing.Size(300, 21);
+            this.amountFirstCountC.TabIndex = 126;
+            // 
+            // number46
+            // 
+            this.number46.Location = new System.Drawing.Point(320, 1711);
+            this.number46.Name = "number46";
+            this.number46.Size = new System.Drawing.Size(300, 21);
+            this.number46.TabIndex = 127;
+            // 
+            // toggleButton07
+            // 
+            this.toggleButton07.Location = new System.Drawing.Point(10, 1738);
+            this.toggleButton07.Name = "toggleButton07";
+            this.toggleButton07.Size = new System.Drawing.Size(300, 21);
+            this.toggleButton07.TabIndex = 128;
+            // 
+            // separator08
+            // 
+            this.separator08.Location = new System.Drawing.Point(320, 1738);
+            this.separator08.Name = "separator08";
+            this.separator08.Size = new System.Drawing.Size(300, 21);
+            this.separator08.TabIndex = 129;
+            // 
+            // groupBox07
+            // 
+            this.groupBox07.Location = new System.Drawing.Point(10, 1765);
+            this.groupBox07.Name = "groupBox07";
+            this.groupBox07.Size = new System.Drawing.Size(300, 21);
+            this.groupBox07.TabIndex = 130;
+            // 
+            // grid03
+            // 
+            this.grid03.Location = new System.Drawing.Point(320, 1765);
+            this.grid03.Name = "grid03";
+            this.grid03.Size = new System.Drawing.Size(300, 21);
+            this.grid03.TabIndex = 131;
+            // 
+            // toggleButton08
+            // 
+            this.toggleButton08.Location = new System.Drawing.Point(10, 1792);
+            this.toggleButton08.Name = "toggleButton08";
+            this.toggleButton08.Size = new System.Drawing.Size(300, 21);
+            this.toggleButton08.TabIndex = 132;
+            // 
+            // groupBox08
+            // 
+            this.groupBox08.Location = new System.Drawing.Point(320, 1792);
+            this.groupBox08.Name = "groupBox08";
+            this.groupBox08.Size = new System.Drawing.Size(300, 21);
+            this.groupBox08.TabIndex = 133;
+            // 
+            // grid04
+            // 
+            this.grid04.Location = new System.Drawing.Point(10, 1819);
+            this.grid04.Name = "grid04";
+            this.grid04.Size = new System.Drawing.Size(300, 21);
+            this.grid04.TabIndex = 134;
+            // 
+            // separator09
+            // 
+            this.separator09.Location = new System.Drawing.Point(320, 1819);
+            this.separator09.Name = "separator09";
+            this.separator09.Size = new System.Drawing.Size(300, 21);
+            this.separator09.TabIndex = 135;
+            // 
+            // button03
+            // 
+            this.button03.Location = new System.Drawing.Point(10, 1846);
+            this.button03.Name = "button03";
+            this.button03.Size = new System.Drawing.Size(300, 21);
+            this.button03.TabIndex = 136;
+            // 
+            // searchData03
+            // 
+            this.searchData03.Location = new System.Drawing.Point(320, 1846);
+            this.searchData03.Name = "searchData03";
+            this.searchData03.Size = new System.Drawing.Size(300, 21);
+            this.searchData03.TabIndex = 137;
+            // 
+            // searchData04
+            // 
+            this.searchData04.Location = new System.Drawing.Point(10, 1873);
+            this.searchData04.Name = "searchData04";
+            this.searchData04.Size = new System.Drawing.Size(300, 21);
+            this.searchData04.TabIndex = 138;
+            // 
+            // toggleButton09
+            // 
+            this.toggleButton09.Location = new System.Drawing.Point(320, 1873);
+            this.toggleButton09.Name = "toggleButton09";
+            this.toggleButton09.Size = new System.Drawing.Size(300, 21);
+            this.toggleButton09.TabIndex = 139;
+            // 
+            // separator10
+            // 
+            this.separator10.Location = new System.Drawing.Point(10, 1900);
+            this.separator10.Name = "separator10";
+            this.separator10.Size = new System.Drawing.Size(300, 21);
+            this.separator10.TabIndex = 140;
+            // 
+            // groupBox09
+            // 
+            this.groupBox09.Location = new System.Drawing.Point(320, 1900);
+            this.groupBox09.Name = "groupBox09";
+            this.groupBox09.Size = new System.Drawing.Size(300, 21);
+            this.groupBox09.TabIndex = 141;
+            // 
+            // button04
+            // 
+            this.button04.Location = new System.Drawing.Point(10, 1927);
+            this.button04.Name = "button04";
+            this.button04.Size = new System.Drawing.Size(300, 21);
+            this.button04.TabIndex = 142;
+            // 
+            // grid05
+            // 
+            this.grid05.Location = new System.Drawing.Point(320, 1927);
+            this.grid05.Name = "grid05";
+            this.grid05.Size = new System.Drawing.Size(300, 21);
+            this.grid05.TabIndex = 143;
+            // 
+            // tO5Vo7U8Ii
+            // 
+            this.tO5Vo7U8Ii.Location = new System.Drawing.Point(10, 1954);
+            this.tO5Vo7U8Ii.Name = "tO5Vo7U8Ii";
+            this.tO5Vo7U8Ii.Size = new System.Drawing.Size(300, 21);
+            this.tO5Vo7U8Ii.TabIndex = 144;
+            // 
+            // w7XSPcHI7s
+            // 
+            this.w7XSPcHI7s.Location = new System.Drawing.Point(320, 1954);
+            this.w7XSPcHI7s.Name = "w7XSPcHI7s";
+            this.w7XSPcHI7s.Size = new System.Drawing.Size(300, 21);
+            this.w7XSPcHI7s.TabIndex = 145;
+            // 
+            // yO9VByRdlW
+            // 
+            this.yO9VByRdlW.Location = new System.Drawing.Point(10, 1981);
+            this.yO9VByRdlW.Name = "yO9VByRdlW";
+            this.yO9VByRdlW.Size = new System.Drawing.Size(300, 21);
+            this.yO9VByRdlW.TabIndex = 146;
+            // 
+            // searchData05
+            // 
+            this.searchData05.Location = new System.Drawing.Point(320, 1981);
+            this.searchData05.Name = "searchData05";
+            this.searchData05.Size = new System.Drawing.Size(300, 21);
+            this.searchData05.TabIndex = 147;
+            // 
+            // label07
+            // 
+            this.label07.Location = new System.Drawing.Point(10, 2008);
+            this.label07.Name = "label07";
+            this.label07.Size = new System.Drawing.Size(300, 21);
+            this.label07.TabIndex = 148;
+            // 
+            // attachmentsGrid
+            // 
+            this.attachmentsGrid.Location = new System.Drawing.Point(320, 2008);
+            this.attachmentsGrid.Name = "attachmentsGrid";
+            this.attachmentsGrid.Size = new System.Drawing.Size(300, 21);
+            this.attachmentsGrid.TabIndex = 149;
+            // 
+            // label08
+            // 
+            this.label08.Location = new System.Drawing.Point(10, 2035);
+            this.label08.Name = "label08";
+            this.label08.Size = new System.Drawing.Size(300, 21);
+            this.label08.TabIndex = 150;
+            // 
+            // searchData06
+            // 
+            this.searchData06.Location = new System.Drawing.Point(320, 2035);
+            this.searchData06.Name = "searchData06";
+            this.searchData06.Size = new System.Drawing.Size(300, 21);
+            this.searchData06.TabIndex = 151;
+            // 
+            // searchData07
+            // 
+            this.searchData07.Location = new System.Drawing.Point(10, 2062);
+            this.searchData07.Name = "searchData07";
+            this.searchData07.Size = new System.Drawing.Size(300, 21);
+            this.searchData07.TabIndex = 152;
+            // 
+            // searchData08
+            // 
+            this.searchData08.Location = new System.Drawing.Point(320, 2062);
+            this.searchData08.Name = "searchData08";
+            this.searchData08.Size = new System.Drawing.Size(300, 21);
+            this.searchData08.TabIndex = 153;
+            // 
+            // searchData09
+            // 
+            this.searchData09.Location = new System.Drawing.Point(10, 2089);
+            this.searchData09.Name = "searchData09";
+            this.searchData09.Size = new System.Drawing.Size(300, 21);
+            this.searchData09.TabIndex = 154;
+            // 
+            // searchData10
+            // 
+            this.searchData10.Location = new System.Drawing.Point(320, 2089);
+            this.searchData10.Name = "searchData10";
+            this.searchData10.Size = new System.Drawing.Size(300, 21);
+            this.searchData10.TabIndex = 155;
+            // 
+            // searchData11
+            // 
+            this.searchData11.Location = new System.Drawing.Point(10, 2116);
+            this.searchData11.Name = "searchData11";
+            this.searchData11.Size = new System.Drawing.Size(300, 21);
+            this.searchData11.TabIndex = 156;
+            // 
+            // label09
+            // 
+            this.label09.Location = new System.Drawing.Point(320, 2116);
+            this.label09.Name = "label09";
+            this.label09.Size = new System.Drawing.Size(300, 21);
+            this.label09.TabIndex = 157;
+            // 
+            // searchData12
+            // 
+            this.searchData12.Location = new System.Drawing.Point(10, 2143);
+            this.searchData12.Name = "searchData12";
+            this.searchData12.Size = new System.Drawing.Size(300, 21);
+            this.searchData12.TabIndex = 158;
+            // 
+            // searchData13
+            // 
+            this.searchData13.Location = new System.Drawing.Point(320, 2143);
+            this.searchData13.Name = "searchData13";
+            this.searchData13.Size = new System.Drawing.Size(300, 21);
+            this.searchData13.TabIndex = 159;
+            // 
+            // checkBox05
+            // 
+            this.checkBox05.Location = new System.Drawing.Point(10, 2170);
+            this.checkBox05.Name = "checkBox05";
+            this.checkBox05.Size = new System.Drawing.Size(300, 21);
+            this.checkBox05.TabIndex = 160;
+            // 
+            // searchData14
+            // 
+            this.searchData14.Location = new System.Drawing.Point(320, 2170);
+            this.searchData14.Name = "searchData14";
+            this.searchData14.Size = new System.Drawing.Size(300, 21);
+            this.searchData14.TabIndex = 161;
+            // 
+            // ItemsCards
+            // 
+            this.ClientSize = new System.Drawing.Size(640, 2237);
+            this.Controls.Add(this.yZSV0Q9VZ8);
+            this.Controls.Add(this.zpIVl1qk6s);
+            this.Controls.Add(this.tppVH2qTmQ);
+            this.Controls.Add(this.VDfVMcJten);
+            this.Controls.Add(this.W7yVI858JM);
+            this.Controls.Add(this.b39Va3Hi3e);
+            this.Controls.Add(this.BQQVFpJOdF);
+            this.Controls.Add(this.NUL4G9cnXW);
+            this.Controls.Add(this.ScdVjUcXUL);
+            this.Controls.Add(this.fqZVpH3lu3);
+            this.Controls.Add(this.ugKVv9smTC);
+            this.Controls.Add(this.x624tCcsmd);
+            this.Controls.Add(this.vhyVsZVIaE);
+            this.Controls.Add(this.navigationBar);
+            this.Controls.Add(this.separator01);
+            this.Controls.Add(this.toggleButton01);
+            this.Controls.Add(this.separator02);
+            this.Controls.Add(this.toggleButton02);
+            this.Controls.Add(this.separator03);
+            this.Controls.Add(this.toggleButton03);
+            this.Controls.Add(this.separator04);
+            this.Controls.Add(this.groupBox01);
+            this.Controls.Add(this.groupBox02);
+            this.Controls.Add(this.groupBox03);
+            this.Controls.Add(this.ArMSUQPXcA);
+            this.Controls.Add(this.textData02);
+            this.Controls.Add(this.HAoSebGGv9);
+            this.Controls.Add(this.searchData01);
+            this.Controls.Add(this.comboData01);
+            this.Controls.Add(this.XGVSZmjoNX);
+            this.Controls.Add(this.c7sS0QZtVm);
+            this.Controls.Add(this.textData06);
+            this.Controls.Add(this.ogNSMrsXWq);
+            this.Controls.Add(this.radio01);
+            this.Controls.Add(this.textData07);
+            this.Controls.Add(this.comboData03);
+            this.Controls.Add(this.radio02);
+            this.Controls.Add(this.ratio02);
+            this.Controls.Add(this.textData08);
+            this.Controls.Add(this.comboData04);
+            this.Controls.Add(this.radio03);
+            this.Controls.Add(this.firstCount);
+            this.Controls.Add(this.baseAmount);
+            this.Controls.Add(this.firstRate);
+            this.Controls.Add(this.number03);
+            this.Controls.Add(this.firstFieldC);
+            this.Controls.Add(this.amount01);
+            this.Controls.Add(this.number04);
+            this.Controls.Add(this.number05);
+            this.Controls.Add(this.number06);
+            this.Controls.Add(this.label01);
+            this.Controls.Add(this.label02);
+            this.Controls.Add(this.number07);
+            this.Controls.Add(this.number08);
+            this.Controls.Add(this.number09);
+            this.Controls.Add(this.amount02);
+            this.Controls.Add(this.xkTS7vvc5V);
+            this.Controls.Add(this.fmmSI7ENr4);
+            this.Controls.Add(this.FiES6aSW6d);
+            this.Controls.Add(this.g6WS3h3XlB);
+            this.Controls.Add(this.textData13);
+            this.Controls.Add(this.D0US4aXBhb);
+            this.Controls.Add(this.FEMSV5qBGI);
+            this.Controls.Add(this.JqQVyZrOJd);
+            this.Controls.Add(this.uiLabel01);
+            this.Controls.Add(this.separator05);
+            this.Controls.Add(this.toggleButton04);
+            this.Controls.Add(this.groupBox04);
+            this.Controls.Add(this.button01);
+            this.Controls.Add(this.imageData01);
+            this.Controls.Add(this.separator06);
+            this.Controls.Add(this.toggleButton05);
+            this.Controls.Add(this.groupBox05);
+            this.Controls.Add(this.panel01);
+            this.Controls.Add(this.label04);
+            this.Controls.Add(this.detailItemsGrid);
+            this.Controls.Add(this.comboData05);
+            this.Controls.Add(this.amountSecondCountB);
+            this.Controls.Add(this.amountFirstCountB);
+            this.Controls.Add(this.number15);
+            this.Controls.Add(this.basePriceForSecondCount);
+            this.Controls.Add(this.basePriceForFirstCount);
+            this.Controls.Add(this.basePrice);
+            this.Controls.Add(this.label05);
+            this.Controls.Add(this.button02);
+            this.Controls.Add(this.comboBox01);
+            this.Controls.Add(this.textData14);
+            this.Controls.Add(this.securityCombo01);
+            this.Controls.Add(this.number19);
+            this.Controls.Add(this.number20);
+            this.Controls.Add(this.number21);
+            this.Controls.Add(this.searchData02);
+            this.Controls.Add(this.color01);
+            this.Controls.Add(this.checkBox01);
+            this.Controls.Add(this.LDxVR06W1W);
+            this.Controls.Add(this.QIVShg0QeJ);
+            this.Controls.Add(this.RAtV9xqGrw);
+            this.Controls.Add(this.RqCVAhxhZL);
+            this.Controls.Add(this.WLUS56K540);
+            this.Controls.Add(this.WftVTyu6BA);
+            this.Controls.Add(this.X8wVUPBXIx);
+            this.Controls.Add(this.YEvVZF11y7);
+            this.Controls.Add(this.YtdSW372Js);
+            this.Controls.Add(this.arJVhmgqcu);
+            this.Controls.Add(this.c8qSwpH0DM);
+            this.Controls.Add(this.eItSRaXCGv);
+            this.Controls.Add(this.date01);
+            this.Controls.Add(this.toggleButton06);
+            this.Controls.Add(this.separator07);
+            this.Controls.Add(this.groupBox06);
+            this.Controls.Add(this.billsGrid);
+            this.Controls.Add(this.fSaVWmmDLw);
+            this.Controls.Add(this.hV2V7I39Hg);
+            this.Controls.Add(this.label06);
+            this.Controls.Add(this.hb54uj3hSE);
+            this.Controls.Add(this.ldk4EnHRfb);
+            this.Controls.Add(this.mb6VrbWxuh);
+            this.Controls.Add(this.mncVdDSf0W);
+            this.Controls.Add(this.nRF4n1goIF);
+            this.Controls.Add(this.pXoSA1p9Lr);
+            this.Controls.Add(this.pY9SznJJ9p);
+            this.Controls.Add(this.YhPSTMTxoB);
+            this.Controls.Add(this.j5qSBAGoXI);
+            this.Controls.Add(this.checkBox04);
+            this.Controls.Add(this.pYySSX8qe3);
+            this.Controls.Add(this.amountSecondCountC);
+            this.Controls.Add(this.amountFirstCountC);
+            this.Controls.Add(this.number46);
+            this.Controls.Add(this.toggleButton07);
+            this.Controls.Add(this.separator08);
+            this.Controls.Add(this.groupBox07);
+            this.Controls.Add(this.grid03);
+            this.Controls.Add(this.toggleButton08);
+            this.Controls.Add(this.groupBox08);
+            this.Controls.Add(this.grid04);
+            this.Controls.Add(this.separator09);
+            this.Controls.Add(this.button03);
+            this.Controls.Add(this.searchData03);
+            this.Controls.Add(this.searchData04);
+            this.Controls.Add(this.toggleButton09);
+            this.Controls.Add(this.separator10);
+            this.Controls.Add(this.groupBox09);
+            this.Controls.Add(this.button04);
+            this.Controls.Add(this.grid05);
+            this.Controls.Add(this.tO5Vo7U8Ii);
+            this.Controls.Add(this.w7XSPcHI7s);
+            this.Controls.Add(this.yO9VByRdlW);
+            this.Controls.Add(this.searchData05);
+            this.Controls.Add(this.label07);
+            this.Controls.Add(this.attachmentsGrid);
+            this.Controls.Add(this.label08);
+            this.Controls.Add(this.searchData06);
+            this.Controls.Add(this.searchData07);
+            this.Controls.Add(this.searchData08);
+            this.Controls.Add(this.searchData09);
+            this.Controls.Add(this.searchData10);
+            this.Controls.Add(this.searchData11);
+            this.Controls.Add(this.label09);
+            this.Controls.Add(this.searchData12);
+            this.Controls.Add(this.searchData13);
+            this.Controls.Add(this.checkBox05);
+            this.Controls.Add(this.searchData14);
+            this.Name = "ItemsCards";
+            this.ArMSUQPXcA.TextChanged += new System.EventHandler(this.ArMSUQPXcA_TextChanged);
+            this.BQQVFpJOdF.TextChanged += new System.EventHandler(this.BQQVFpJOdF_TextChanged);
+            this.RAtV9xqGrw.TextChanged += new System.EventHandler(this.RAtV9xqGrw_TextChanged);
+            this.XGVSZmjoNX.TextChanged += new System.EventHandler(this.XGVSZmjoNX_TextChanged);
+            this.YtdSW372Js.TextChanged += new System.EventHandler(this.YtdSW372Js_TextChanged);
+            this.eItSRaXCGv.TextChanged += new System.EventHandler(this.eItSRaXCGv_TextChanged);
+            this.j5qSBAGoXI.TextChanged += new System.EventHandler(this.j5qSBAGoXI_TextChanged);
+            this.pXoSA1p9Lr.TextChanged += new System.EventHandler(this.pXoSA1p9Lr_TextChanged);
+            this.c8qSwpH0DM.TextChanged += new System.EventHandler(this.XtrDataNumber8_TextChanged);
+            this.D0US4aXBhb.TextChanged += new System.EventHandler(this.XtrDataNumber10_TextChanged);
+            this.FEMSV5qBGI.TextChanged += new System.EventHandler(this.XtrDataNumber12_TextChanged);
+            this.ogNSMrsXWq.SelectedIndexChanged += new System.EventHandler(this.ogNSMrsXWq_SelectedIndexChanged);
+            this.firstCount.ValueChanged += new System.EventHandler(this.EnableFirstCountFields);
+            this.ratio02.ValueChanged += new System.EventHandler(this.EnableSecondCountFields);
+            this.FormLoaded += new System.EventHandler(this.InitializeGridColumns);
+            this.DataRecordLoaded += new System.EventHandler(this.OnRecordShown);
+            this.DataRecordNew += new System.EventHandler(this.PrepareNewItem);
+            this.BeforeDataSave += new System.ComponentModel.CancelEventHandler(this.ValidateBeforeSave);
+            this.Load += new System.EventHandler(this.WireValidation);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
 
         public ItemsCards()
         {
