@@ -1,5 +1,5 @@
 // Members of 010's Functions (Classes/Functions*.cs) that its callers use and no piece declares, written from their call sites:
-// NumberToDateString, OfflineTableName, GetBoolean/GetString(string); Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
+// Decoder (hidden-string stand-in), ChkStr, CLng, String2Int, TextLength, ReplaceColor, SqlEqual, grid column keys; NumberToDateString, OfflineTableName, GetBoolean/GetString(string); Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
 // DataAccessingType.Properties), and the character table that ToSQLSelect (Functions.11.cs) sorts an equation's characters by.
 using System;
 using System.Data;
@@ -112,6 +112,49 @@ namespace Dalratra.Classes
         {
             return GetString(SQLStatement, DataAccessingType.Properties);
         }
+
+        /// <summary>Hidden-string stand-in (like Statics.CryEncKey3Times): decodes nothing and hands the text back.</summary>
+        public static string Decoder(string Text)
+        {
+            return Text;
+        }
+
+        /// <summary>The value as text, "" for null (ItemQuantityLimit keeps its item and store keys so).</summary>
+        public static string ChkStr(object Value)
+        {
+            return CString(Value);
+        }
+
+        public static int String2Int(string Value)
+        {
+            return CInt(Value);
+        }
+
+        public static int TextLength(string Value)
+        {
+            return Value == null ? 0 : Value.Length;
+        }
+
+        /// <summary>
+        /// The picture with the pixels inside Area given Clr (each keeps its own transparency); BackColorChanger recolours the
+        /// strips of a button picture so.
+        /// </summary>
+        public static System.Drawing.Bitmap ReplaceColor(System.Drawing.Bitmap Img, System.Drawing.Color Clr, System.Drawing.Rectangle Area)
+        {
+            Area.Intersect(new System.Drawing.Rectangle(0, 0, Img.Width, Img.Height));
+            for (int x = Area.Left; x < Area.Right; x++)
+                for (int y = Area.Top; y < Area.Bottom; y++)
+                    Img.SetPixel(x, y, System.Drawing.Color.FromArgb(Img.GetPixel(x, y).A, Clr.R, Clr.G, Clr.B));
+            return Img;
+        }
+
+        /// <summary>"=" and the opening quote of the literal that the callers append, escaped, with Statics.Quote after it.</summary>
+        public const string SqlEqual = "='";
+
+        /// <summary>Column keys of the journal entry grid (FrmDailyEntries); not shown in the code, so each holds its own name.</summary>
+        public const string DbDebLocal = "DbDebLocal";
+        public const string DbCredLocal = "DbCredLocal";
+        public const string DbCurrency = "DbCurrency";
 
         /// <summary>
         /// The characters that end a token of an equation like [Name]='Name' and [id]='id' (categories 0 to 10: blank, the

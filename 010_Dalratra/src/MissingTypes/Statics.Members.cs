@@ -10,6 +10,8 @@ namespace Dalratra.Classes
 
         // Asked for by Classes/Database/OffliceDataMethods.cs: a pause between tries, and the offline folders made before use.
         public static void Sleep(int Milliseconds) { System.Threading.Thread.Sleep(Milliseconds); }
+        // Closes the quoted literal that Functions.SqlEqual opens (DataEntryNumberMethods).
+        public const string Quote = "'";
         public static void CreateFolder(string Path) { if (!System.IO.Directory.Exists(Path)) System.IO.Directory.CreateDirectory(Path); }
     }
 }
