@@ -5,7 +5,7 @@ using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsXtra;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public class FrmStages : FrmAutoSaveGrid
+    public partial class FrmStages : FrmAutoSaveGrid
     {
         private IContainer components = null;
         public FrmStages()

@@ -18,13 +18,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         }
         private void InitializeComponent()
         {
-            ((System.ComponentModel.ISupportInitialize)(this.Tv)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DataGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
-            this.Tv.DefaultRow.Height = 19;
-            this.Tv.RecordGuideField = "IDD";
-            this.Tv.SaveinTable = Localization.StringTable.GetString2(19074);
-            this.Tv.TreeLines.Color = System.Drawing.SystemColors.WindowText;
+            this.DataGrid.DefaultRow.Height = 19;
+            this.DataGrid.RecordGuideField = "IDD";
+            this.DataGrid.SaveinTable = Localization.StringTable.GetString2(19074);
+            this.DataGrid.TreeLines.Color = System.Drawing.SystemColors.WindowText;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(341, 344);
@@ -37,8 +37,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.FormWillBeLoad += new System.EventHandler(this.FormWillBeLoad_P);
             this.Controls.Add(this.BtClose);
             this.Controls.Add(this.BtAccept);
-            this.Controls.Add(this.Tv);
-            ((System.ComponentModel.ISupportInitialize)(this.Tv)).EndInit();
+            this.Controls.Add(this.DataGrid);
+            ((System.ComponentModel.ISupportInitialize)(this.DataGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             this.ResumeLayout(false);
         }
@@ -52,9 +52,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         #region LoadingCode
         private void FormWillBeLoad_P(object sender, System.EventArgs e)
         {
-            this.Tv.AddNumber(Localization.StringTable.GetString2(19160), Dalratra.Classes.ProgramLanguage.Term("ID"), true, "", "", Localization.StringTable.GetString2(10162));
-            this.Tv.AddTextColumn("Title", Dalratra.Classes.ProgramLanguage.Term("باز شماری"), 125, true);
-            this.Tv.AddTextColumn("FormatedNumber", Dalratra.Classes.ProgramLanguage.Term("شماره فاکتور"), 125, false);
+            this.DataGrid.AddNumber(Localization.StringTable.GetString2(19160), Dalratra.Classes.ProgramLanguage.Term("ID"), true, "", "", Localization.StringTable.GetString2(10162));
+            this.DataGrid.AddTextColumn("Title", Dalratra.Classes.ProgramLanguage.Term("باز شماری"), 125, true);
+            this.DataGrid.AddTextColumn("FormatedNumber", Dalratra.Classes.ProgramLanguage.Term("شماره فاکتور"), 125, false);
         }
         #endregion
         #endregion

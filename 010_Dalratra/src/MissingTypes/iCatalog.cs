@@ -1,0 +1,13 @@
+// Missing class of 010 (declared nowhere in the tree): the catalog column names FrmStages reads as iCatalog.X, written from
+// its call sites; each holds its own name, as the code does not show the value.
+namespace Dalratra.Forms.DataEntry.Warehouses
+{
+    internal static class iCatalog
+    {
+        public const string Branches = "Branches";
+        public const string CostCenters = "CostCenters";
+        public const string Customers = "Customers";
+        public const string Projects = "Projects";
+        public const string Suppliers = "Suppliers";
+    }
+}
