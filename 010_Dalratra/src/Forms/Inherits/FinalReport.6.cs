@@ -165,7 +165,7 @@ namespace Dalratra.Forms.Inherits
         {
             if (AutoDateControl != null)
             {
-                if (AutoDateControl.Value > 0)
+                if (AutoDateControl.Value.Length > 0)
                 {
                     // Mode 1 takes the start date from the last reconciliation and mode 2 from the
                     // last closing. Mode 0 leaves FromDate2 for the user to enter.
