@@ -13,5 +13,8 @@ namespace Dalratra
 
         /// <summary>Whether the choice is checked.</summary>
         public static bool ToBool(this System.Windows.Forms.ListViewItem item) { return item != null && item.Checked; }
+
+        /// <summary>The text of a DataRow's column (CustomizeTools: `dr.CString("PropertyValue")`), as CText reads it.</summary>
+        public static string CString(this System.Data.DataRow row, string column) { return Dalratra.Classes.Functions.CString(row[column]); }
     }
 }
