@@ -32,7 +32,7 @@ namespace Dalratra.Controls
             if (Cr is XtrDataText)
             {
                if (!Functions.NoText(((XtrDataText)Cr).Text)) Nm = ((XtrDataText)Cr).Text;
-               else if (!Functions.NoText(((XtrDataText)Cr).ReserveWord)) Nm = ((XtrDataText)Cr).ReserveWord.Term();
+               else if (!Functions.NoText(((XtrDataText)Cr).ReserveWord)) Nm = Translator.Term(((XtrDataText)Cr).ReserveWord);
                else if (((XtrDataText)Cr).RelatedLabel != null) Nm = ((XtrDataText)Cr).RelatedLabel.Text;
                if (!Functions.NoText(Nm)) RL.Add(new TowStringsIntBoolean(Cr.Name, ImName.AddWord(Nm), Cr.Visible, Cr.Enabled));
             }
@@ -46,7 +46,7 @@ namespace Dalratra.Controls
             }
             else if (Cr is XtrEnterDataGrid)
             {
-               if (!Functions.NoText(((XtrEnterDataGrid)Cr).Word)) RL.Add(new TowStringsIntBoolean(Cr.Name, ImName.AddWord(((XtrEnterDataGrid)Cr).Word.Term()), Cr.Visible, Cr.Enabled));
+               if (!Functions.NoText(((XtrEnterDataGrid)Cr).Word)) RL.Add(new TowStringsIntBoolean(Cr.Name, ImName.AddWord(Translator.Term(((XtrEnterDataGrid)Cr).Word)), Cr.Visible, Cr.Enabled));
             }
             else if (Cr is Elegant.Ui.Button)
             {
@@ -68,8 +68,8 @@ namespace Dalratra.Controls
             }
             else if (Cr is SplitContainer)
             {
-               Nm = ImName.AddWord("Panel1".Term());
-               RL.Add(new TowStringsIntBoolean(Cr.Name, "__Control" + "Panel1".Term() + "GroupBox", Cr.Visible, Cr.Enabled));
+               Nm = ImName.AddWord(Translator.Term("Panel1"));
+               RL.Add(new TowStringsIntBoolean(Cr.Name, "__Control" + Translator.Term("Panel1") + "GroupBox", Cr.Visible, Cr.Enabled));
                foreach (TowStringsIntBoolean TM in GetControlsList(((SplitContainer)Cr).Panel1, Nm.AddWord("__Panel"))) RL.Add(TM);
                foreach (TowStringsIntBoolean TM in GetControlsList(((SplitContainer)Cr).Panel2, Nm.AddWord("__Panel2"))) RL.Add(TM);
             }

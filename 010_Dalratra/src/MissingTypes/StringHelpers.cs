@@ -8,7 +8,7 @@ using System.Text;
 
 namespace Dalratra
 {
-    public static class StringHelpers
+    public static partial class StringHelpers
     {
         /// <summary>The text, or "" for null.</summary>
         public static string NoNull(this string value) { return value ?? ""; }

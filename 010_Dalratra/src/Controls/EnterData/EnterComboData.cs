@@ -193,6 +193,9 @@ namespace Dalratra.Controls.EnterData
         }
 
         private DataTable TempTable;
+        // The list's display and value members under the names this class sets them by.
+        private string DisplayMemberField { get { return DisplayMember; } set { DisplayMember = value; } }
+        private string ValueMemberField { get { return ValueMember; } set { ValueMember = value; } }
 
         void EnterComboData_TextChanged(object sender, EventArgs e)
         {

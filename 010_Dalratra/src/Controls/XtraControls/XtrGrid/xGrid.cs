@@ -43,7 +43,8 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
         public int RowCount { get { return Rows.Count; } }
         public int RowsCount { get { return Rows.Count; } }
         public int Count { get { return Rows.Count; } }
-        public iGRow CurrentRow { get { return CurRow; } }
+        public iGRow CurrentRow { get { return CurRow; } set { CurRow = value; } }
+        public iGCell CurrentCell { get { return CurCell; } set { CurCell = value; } }
         public iGRow ActiveRow { get { return CurRow; } }
         public iGCell SelectedRow { get { return CurCell; } }
 

@@ -1,0 +1,39 @@
+// Members of StringHelpers that the controls call on a text and no piece declares (ControlsLibraries, EnterComboData,
+// XtrGridTools): a name joined to the next word, the place of a part, the upper-cased trimmed text, a part cut where it
+// fits, "" for null, a replacement by any value's text, and a stored number as a byte.
+using System;
+using System.Globalization;
+
+namespace Dalratra
+{
+    public static partial class StringHelpers
+    {
+        public static string AddWord(this string value, string word) { return (value ?? "") + word; }
+
+        public static int Find(this string value, string part) { return (value ?? "").IndexOf(part, StringComparison.Ordinal); }
+
+        public static int Find(this string value, string part, int start) { return (value ?? "").IndexOf(part, start, StringComparison.Ordinal); }
+
+        public static string MkUPrStTrim(this string value) { return (value ?? "").ToUpper().Trim(); }
+
+        /// <summary>The part from start, length long, cut at the end of the text; "" when start is outside it.</summary>
+        public static string SubstringS(this string value, int start, int length)
+        {
+            if (value == null || start < 0 || start >= value.Length || length <= 0) return "";
+            return value.Substring(start, Math.Min(length, value.Length - start));
+        }
+
+        public static string Fstr(this string value) { return value ?? ""; }
+
+        public static string FReplace(this string value, string part, object replacement)
+        {
+            return (value ?? "").Replace(part, Convert.ToString(replacement, CultureInfo.CurrentCulture) ?? "");
+        }
+
+        public static byte To_Byte(this object value)
+        {
+            if (value == null || value is DBNull) return 0;
+            return Convert.ToByte(value, CultureInfo.InvariantCulture);
+        }
+    }
+}
