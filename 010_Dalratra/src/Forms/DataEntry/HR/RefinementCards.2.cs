@@ -290,7 +290,7 @@ namespace Dalratra.Forms.DataEntry.HR
             dataGrid.NewRecord();
             string command1 = "select credit+att as credit  from HrReserved right join(select CardNumber,Sum(att) att,Sum(credit) as credit from (select Credit as att, TransNumber as CardNumber,0 as credit from Transactions inner join TransActionsTypes on Transactions.LongAccountKind=TransActionsTypes.TransNumbers) t2 group by CardNumber) tb2 on HrReserved.TransNumber=CardNumber where HrReserved.StopTransFer=N'0'";
             // When unchecked, only cards with a positive credit are listed.
-            if (activeCheckBox.Value)
+            if (activeCheckBox.Checked)
                 command1 = command1 + "";
             else
                 command1 = command1 + " and credit>0";
@@ -334,7 +334,7 @@ namespace Dalratra.Forms.DataEntry.HR
             if (SrhAgent.IsEmpty)
                 return;
             TryLoadRefinement();
-            dkolLhii8rF();
+            SetRefinements();
             // Totals are recalculated last so the net amount reflects the reloaded rows.
             RecalcTotals();
         }

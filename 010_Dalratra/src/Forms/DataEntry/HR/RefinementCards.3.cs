@@ -38,7 +38,7 @@ namespace Dalratra.Forms.DataEntry.HR
                         {
                             PlusQry = ReportsTools.GetQuery(PlusQry, AgentNo, LowerBound, UpperBound, HRStaticsTools.GetEmployeeExtras(AgentNo), this);
                             Number = Functions.GetNumber(PlusQry, DataAccessingType.Query);
-                            if (Number != 0) SetData(Read8.GetString("CardType"), Number);
+                            if (Number != 0) AddToDeductionAddition(Read8.GetString("CardType"), Number);
                         }
                         MinusQry = ReportsTools.GetQuery(MinusQry, AgentNo, LowerBound, UpperBound, HRStaticsTools.GetEmployeeExtras(AgentNo), this);
                         if (!(Functions.NoText(MinusQry)))
@@ -47,7 +47,7 @@ namespace Dalratra.Forms.DataEntry.HR
                             Number = Functions.GetNumber(MinusQry, DataAccessingType.Query);
                             // The result is negated, so a minus query returning 5 is recorded as
                             // -5.
-                            if (Number != 0) SetData(Read8.GetString("CardType"), Number * -1);
+                            if (Number != 0) AddToDeductionAddition(Read8.GetString("CardType"), Number * -1);
                         }
                     }
                 }
@@ -56,7 +56,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private void OnCheckBoxChanged(object sender, System.EventArgs e)
         {
             // The options group is visible exactly while the checkbox is checked.
-            groupBox.Visible = checkBoxData.Value;
+            groupBox.Visible = checkBoxData.Checked;
         }
         #endregion
     }
