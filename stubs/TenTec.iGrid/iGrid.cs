@@ -31,7 +31,16 @@ namespace TenTec.Windows.iGridLib
         public iGColHdr this[int rowIndex, int colIndex] { get { return grid.Cols[colIndex].ColHdr; } }
         public iGColHdr this[int rowIndex, string colKey] { get { return grid.Cols[colKey].ColHdr; } }
         public iGHeaderCells Cells { get { return new iGHeaderCells(grid); } }
-        public int Rows { get { return 1; } }
+        /// <summary>The header's rows: one to start with; Add puts another row on top (a multi-row header).</summary>
+        public iGHeaderRows Rows { get { return rows; } }
+        readonly iGHeaderRows rows = new iGHeaderRows();
+    }
+
+    public class iGHeaderRows
+    {
+        int count = 1;
+        public int Count { get { return count; } }
+        public void Add() { count++; }
     }
 
     public class iGHeaderCells

@@ -657,7 +657,7 @@ namespace Dalratra.Forms.Reports
             {
                 if (!IsNeeded(this.ReportGrid.Details.Cols[i].Key.ToLower()))
                 {
-                    ChkFields.Items.Remove(this.ReportGrid.Details.Cols[i].Key.ToLower());
+                    ChkFields.Items.RemoveByKey(this.ReportGrid.Details.Cols[i].Key.ToLower());
                     this.ReportGrid.Details.Cols.RemoveAt(i);
                 }
             }

@@ -70,7 +70,7 @@ namespace Dalratra.Forms.Reports
             AddField("TB_STOPER", "TABLE_TYPE", true);
             // The VIEW button reuses the double-click handler, so it must cope with no current
             // cell.
-            AddRpButton("VIEW", "VIEW")._Click += new EventHandler(FrmDataChangesLogDoubleClick);
+            AddRpButton("VIEW", "VIEW").Click += new EventHandler(FrmDataChangesLogDoubleClick);
             ReportGrid.Details.SortObject.Add("TB_USER_FULL", iGSortOrder.Descending);
         }
 

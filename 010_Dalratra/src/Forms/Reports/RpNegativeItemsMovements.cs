@@ -114,8 +114,8 @@ namespace Dalratra.Forms.Reports
             if (ReportGrid.Details.CurCell == null)
                 return;
 
-            ThreeStringsValues obj = ReportGrid.Details.CurCell.Row.Tag as ThreeStringsValues;
-            if (obj == null)
+            // ThreeStringsValues is a struct: the tag is tested with a type pattern instead of as/null.
+            if (!(ReportGrid.Details.CurCell.Row.Tag is ThreeStringsValues obj))
                 return;
 
             // An empty id would start the target report with no filter, so the call is skipped.
@@ -130,8 +130,8 @@ namespace Dalratra.Forms.Reports
             if (ReportGrid.Details.CurCell == null)
                 return;
 
-            ThreeStringsValues obj = ReportGrid.Details.CurCell.Row.Tag as ThreeStringsValues;
-            if (obj == null)
+            // ThreeStringsValues is a struct: the tag is tested with a type pattern instead of as/null.
+            if (!(ReportGrid.Details.CurCell.Row.Tag is ThreeStringsValues obj))
                 return;
 
             if (Functions.NoText(obj.Value1))
