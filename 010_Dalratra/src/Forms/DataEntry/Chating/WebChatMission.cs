@@ -624,7 +624,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 // scanButton
                 // 
                 this.scanButton.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-                this.scanButton.Images.AddRange(new Elegant.Ui.ControlImage[] {
+                this.scanButton.LargeImages.AddRange(new Elegant.Ui.ControlImage[] {
             new Elegant.Ui.ControlImage("24", ((System.Drawing.Image)(Dalratra.Properties.Resources.Pic035)))});
                 this.scanButton.Location = new System.Drawing.Point(4, 2);
                 this.scanButton.MyCommand = "";
@@ -813,7 +813,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 // textSearchButton
                 // 
                 this.textSearchButton.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-                this.textSearchButton.Images.AddRange(new Elegant.Ui.ControlImage[] {
+                this.textSearchButton.LargeImages.AddRange(new Elegant.Ui.ControlImage[] {
             new Elegant.Ui.ControlImage("24", ((System.Drawing.Image)(Dalratra.Properties.Resources.Pic035)))});
                 this.textSearchButton.Location = new System.Drawing.Point(4, 2);
                 this.textSearchButton.MyCommand = "";
@@ -897,7 +897,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 // refreshButton
                 // 
                 this.refreshButton.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-                this.refreshButton.Images.AddRange(new Elegant.Ui.ControlImage[] {
+                this.refreshButton.LargeImages.AddRange(new Elegant.Ui.ControlImage[] {
             new Elegant.Ui.ControlImage("24", ((System.Drawing.Image)(resources.GetObject("P86DPuNgHrj.Images"))))});
                 this.refreshButton.Location = new System.Drawing.Point(14, 2);
                 this.refreshButton.MyCommand = "";
@@ -912,7 +912,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 // startStopButton
                 // 
                 this.startStopButton.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-                this.startStopButton.Images.AddRange(new Elegant.Ui.ControlImage[] {
+                this.startStopButton.LargeImages.AddRange(new Elegant.Ui.ControlImage[] {
             new Elegant.Ui.ControlImage("24", ((System.Drawing.Image)(Dalratra.Properties.Resources.Pic035)))});
                 this.startStopButton.Location = new System.Drawing.Point(48, 2);
                 this.startStopButton.MyCommand = "";

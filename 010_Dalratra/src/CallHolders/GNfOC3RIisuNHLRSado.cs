@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call sites (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class GNfOC3RIisuNHLRSado
+{
+    public static readonly CallSlot<object> Slot15 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+}
