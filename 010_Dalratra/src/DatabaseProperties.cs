@@ -15,7 +15,7 @@ using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 
 namespace Dalratra
 {
-    public class DatabaseProperties
+    public partial class DatabaseProperties
     {
         public static Dalratra.Forms.DataEntry.Warehouses.RelatedTools.ItemsLimits DataItemsLimits = null;
         private static DatabaseStructure _dbStructure = null;

@@ -203,6 +203,18 @@ namespace Dalratra.Classes
             return Term(StringTable.StringTable.GetString2(Trm));
         }
 
+        /// <summary>A text asked for by its id (the forms pass ExtraWords values): Term(int).</summary>
+        public static string GetText(int Id)
+        {
+            return Term(Id);
+        }
+
+        /// <summary>A term translated into the current language: Term(string).</summary>
+        public static string Translate(string Trm)
+        {
+            return Term(Trm);
+        }
+
         public static void ReLoad()
         {
             Items.Clear();

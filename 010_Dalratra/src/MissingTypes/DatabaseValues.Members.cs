@@ -1,10 +1,58 @@
 // Members of 010's DatabaseValues (Classes/DatabaseValues*.cs) that its pieces use and none declares, written from their call
-// sites: the column names of UserGroups that AllowColumnForEdit keeps from editing (nested, so it hides nothing else); a value
+// sites: the column names of UserGroups that AllowColumnForEdit keeps from editing (nested, so it hides nothing else), the
+// table, column and property names the forms read; a value
 // that the code does not show is the member's own name.
 namespace Dalratra.Classes
 {
     public static partial class DatabaseValues
     {
+        // Table, column and property names the forms read (PointOfSaleManagment, PtPrintBarcode, AgentCardTools, FrmInputByTree).
+        public const string MTablePOSTypes = "MTablePOSTypes";
+        public const string MFieldUserName = "MFieldUserName";
+        public const string MFieldPOSTypeAr = "MFieldPOSTypeAr";
+        public const string MTableDeviceTypes = "MTableDeviceTypes";
+        public const string MFieldPOSTypeAccount = "MFieldPOSTypeAccount";
+        public const string MFieldOpenSetupCode = "MFieldOpenSetupCode";
+        public const string MFieldDeviceType = "MFieldDeviceType";
+        public const string MFieldColor = "MFieldColor";
+        public const string MTableOpenSetupCode = "MTableOpenSetupCode";
+        public const string MFieldDeviceTypeWriteTo = "MFieldDeviceTypeWriteTo";
+        public const string FieldValue = "FieldValue";
+        public const string FieldName = "FieldName";
+        public const string Param_IdField = "Param_IdField";
+
+        /// <summary>The open database's name (PointOfSaleManagment switches to it with USE).</summary>
+        public static string DatabaseName { get { return DatabaseProperties.DatabaseName; } }
+
+        public static class VouchersHDDesignDt
+        {
+            public const string VoucherCost = "VoucherCost";
+        }
+
+        public static class DisplayControlPropertyDT
+        {
+            public const string CardContainer = "CardContainer";
+            public const string ControlType = "ControlType";
+            public const string MainSearchControl = "MainSearchControl";
+        }
+
+        public static class ControlProperty
+        {
+            public const string CbDef62 = "CbDef62";
+            public const string CbDef63 = "CbDef63";
+        }
+
+        public static class DefaultUpdate
+        {
+            public const string DefaultJv = "DefaultJv";
+        }
+
+        public static class MyReaderTbLnames
+        {
+            public const string CardContainer = "CardContainer";
+            public const string CardSql = "CardSql";
+        }
+
         private static class UserGroups
         {
             public const string Forign_To_Line = "Forign_To_Line";

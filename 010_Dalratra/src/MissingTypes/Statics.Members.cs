@@ -10,6 +10,24 @@ namespace Dalratra.Classes
 
         // Asked for by Classes/Database/OffliceDataMethods.cs: a pause between tries, and the offline folders made before use.
         public static void Sleep(int Milliseconds) { System.Threading.Thread.Sleep(Milliseconds); }
+        // Column and query names the tree grid, the import and the reports read; not shown, so each holds its own name.
+        public const string Nd = "Nd";
+        public const string Cd = "Cd";
+        public const string MnFld = "MnFld";
+        public const string Wm = "Wm";
+        public const string ColumnName = "ColumnName";
+        public const string ColumnDescription = "ColumnDescription";
+        public const string BillNV = "BillNV";
+        public const string BillNRV = "BillNRV";
+        public const string EmployeeString = "EmployeeString";
+        public const string SeparateString = "SeparateString";
+        public const string Q_CondEqualString = "Q_CondEqualString";
+        // The "no value" a search box's Value is compared with (ControlsLibraries.7: CompareTo(NothingValue) > 0 when it holds one).
+        public const string NothingValue = "";
+        // The program's data folder; DatabaseVoids writes its mission folders under C:\XtraData\<database>\ the same way.
+        public const string AppDataFolder = @"C:\XtraData";
+        // Where ImportDesignFromWeb places the next imported item.
+        public static int InsertPosition;
         // Closes the quoted literal that Functions.SqlEqual opens (DataEntryNumberMethods).
         public const string Quote = "'";
         public static void CreateFolder(string Path) { if (!System.IO.Directory.Exists(Path)) System.IO.Directory.CreateDirectory(Path); }
