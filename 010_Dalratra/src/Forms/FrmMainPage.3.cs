@@ -62,10 +62,10 @@ namespace Dalratra.Forms
 			switch (selection.Kind)
 			{
 			case BillAction.Document:
-				DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0, iGRow.Tag, "", SelectedDate, true);
+				DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0, Functions.CString(iGRow.Tag), "", SelectedDate, true);
 				break;
 			case BillAction.Filtered:
-				DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(27440), 0, selection.Text, iGRow.Tag, SelectedDate, true);
+				DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(27440), 0, selection.Text, Functions.CString(iGRow.Tag), SelectedDate, true);
 				break;
 			case BillAction.Bill:
 				// A row with no tag opens a new bill and pre-fills it. A tagged row opens the
@@ -89,7 +89,7 @@ namespace Dalratra.Forms
 				}
 				else
 				{
-					DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(234884), 0, selection.Text, iGRow.Tag, SelectedDate, true);
+					DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(234884), 0, selection.Text, Functions.CString(iGRow.Tag), SelectedDate, true);
 				}
 				break;
 			}
