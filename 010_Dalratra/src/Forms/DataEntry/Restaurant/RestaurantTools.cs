@@ -3,6 +3,7 @@ using Dalratra.Forms.Tools.Messages;
 
 namespace Dalratra.Forms.DataEntry.Restaurant 
 {
+    using ValueType = Dalratra.Forms.Tools.Messages.ValueType;
     /// <summary>
     /// Static entry points for the till's cash actions; each one reads its settings from the
     /// current schema's ProgramPreferences row.
