@@ -59,18 +59,18 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
 
         /// <summary>
-        /// Follows the same rules as the item-removal check, but is gated by confirmPayment.
+        /// Follows the same rules as the item-removal check, but is gated by isAlternateMode.
         /// </summary>
         private bool GetConfirmPayment()
         {
             if (!WorkbookHolder.MoveNext(this, WorkbookHolder.Nu)) return false;
             if (printItems == null || printItems.Count == 0) return false;
-            return confirmPayment && Functions.BooleanMessegeYesNo(Localization.StringTable.GetString2(23226));
+            return isAlternateMode && Functions.BooleanMessegeYesNo(Localization.StringTable.GetString2(23226));
         }
 
         private void SetConfirmPayment(bool value)
         {
-            confirmPayment = value;
+            isAlternateMode = value;
         }
         #endregion
 
@@ -94,7 +94,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             SetConfirmItemRemoval(MyOrder.GetBoolean(Localization.StringTable.GetString2(23532)));
             // Print items are loaded only if either confirmation is on. If the query returns no
             // rows, both confirmations are switched off, and printItems stays null.
-            if (confirmPayment || isTaxIncluded)
+            if (isAlternateMode || isTaxIncluded)
             {
                 TBReader reader = Functions.GetTBReader(string.Concat(Localization.StringTable.GetString2(23570), EscapeSql(Name), Localization.StringTable.GetString2(7206)), DataAccessingType.Reading);
                 if (reader.Count > 0)
@@ -235,7 +235,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // A negative mode locks price and item edits unless the matching operation is allowed.
             if (quantityCheckMode < 0)
             {
-                isPriceLocked = !DatabaseValues.OperationIsAllowedAllow(Localization.StringTable.GetString2(25080), false);
+                isPriceEdited = !DatabaseValues.OperationIsAllowedAllow(Localization.StringTable.GetString2(25080), false);
                 isItemsLocked = !DatabaseValues.OperationIsAllowedAllow(Localization.StringTable.GetString2(25128), false);
             }
             LoadPosType();

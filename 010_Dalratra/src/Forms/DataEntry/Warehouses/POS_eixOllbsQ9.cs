@@ -109,9 +109,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 EGDetails.Cols["tax"].Text = secondaryTitle;
 
             if (count > 0)
-                EGDetails.Cols["qty"].Text = primaryTitle + " (" + count.ToString() + ")";
+                EGDetails.Cols["qty"].Text = auxiliaryText + " (" + count.ToString() + ")";
             else
-                EGDetails.Cols["qty"].Text = primaryTitle;
+                EGDetails.Cols["qty"].Text = auxiliaryText;
         }
 
         private void OnTotalsCalculated(object sender, EventArgs e)
@@ -137,7 +137,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (AccessLevel.EditItemsForPosted == 2 ||
                 AccessLevel.EditItemsForUnPosted == 2)
             {
-                EGDetails.CellDoubleClick += EgroOnCellDoubleClick;
+                EGDetails.CellDoubleClick += OnGridCellDoubleClick;
                 EGDetails.KeyPress += OnGridKeyPress;
             }
 
@@ -211,7 +211,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             }
             else
             {
-                KeyCombinationPressed += OnInputSpyKeyDown;
+                Elegant.Ui.InputSpy.KeyDown += OnInputSpyKeyDown;
                 DataEntryMethods.PrepareFormWithGroupRules(this, SrhCostCenter, ExtraSearchTwo, ExtraSearchOne, SrhStore);
             }
             
