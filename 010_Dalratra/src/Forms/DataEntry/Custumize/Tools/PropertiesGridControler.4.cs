@@ -45,7 +45,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         /// </summary>
         private void LoadProperties()
         {
-            Properties.Rows.Clear();
+            Grid.Rows.Clear();
             Control selectedC = GetSelectedControl();
             if (selectedC == null) return;
             SetPropertiesWillBeLoad(selectedC);

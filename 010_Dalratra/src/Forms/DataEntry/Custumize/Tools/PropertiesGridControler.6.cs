@@ -30,7 +30,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
         // The last argument is the same index read above (0 here, 3 and 2 and 1 below), so each
         // card lines up with its stored entry.
-        AddNewCard(1, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
+        CreateRowCore(1, "_QEYGSFqd0xokmRLSN0", "_QEYGSFqd0xokmRLSN0",
             OptionType.Text, Key.ToString(), ICardType.None, null, "", 0);
 
         Key = GetIndexedValue(button, 3);
@@ -42,7 +42,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         wOList.Add(new IntAndString(1, Translator.Term("_z3Wd5OzIBlJ7O2EuUf")));
         wOList.Add(new IntAndString(0, Translator.Term("_VDSuAi8xMETCi7bgog")));
 
-        AddNewCard(1, "_UGzDTdOvXo1OSU4Gm4", "_UGzDTdOvXo1OSU4Gm4",
+        CreateRowCore(1, "_UGzDTdOvXo1OSU4Gm4", "_UGzDTdOvXo1OSU4Gm4",
             OptionType.ListIntAndString, Functions.CBoolean(Key), ICardType.None, wOList, "", 3);
       }
       else if (CardTag.ToUpper() == "_xZhDW0OlAYszm2AoR9")
@@ -102,13 +102,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         // must be a boxed int.
         if (Key == null) Key = (int)fm;
 
-        AddNewCard(0, "_e2DAgk4s5kODe3tRea", "_e2DAgk4s5kODe3tRea",
+        CreateRowWithList(0, "_e2DAgk4s5kODe3tRea", "_e2DAgk4s5kODe3tRea",
           OptionType.ListIntAndString, (int)Key, ICardType.None, Buttons);
 
-        AddNewCard(1, "_UvzkpH3SG9cSR6uUj9", "_UvzkpH3SG9cSR6uUj9",
+        CreateRowCore(1, "_UvzkpH3SG9cSR6uUj9", "_UvzkpH3SG9cSR6uUj9",
           OptionType.Equation, GetIndexedValue(button, 2), ICardType.None, null, "", 2);
 
-        AddNewCard(1, "_D4UoJlaIz1Dz39K3ac", "_e2DAgk4s5kODe3tRea",
+        CreateRowCore(1, "_D4UoJlaIz1Dz39K3ac", "_e2DAgk4s5kODe3tRea",
           OptionType.ListIntAndString, (int)Key, ICardType.None, Buttons, "", 1);
       }
     }
