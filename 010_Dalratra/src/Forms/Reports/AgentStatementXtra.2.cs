@@ -52,7 +52,7 @@ namespace Dalratra.Forms.Reports
         {
             string sqlR, sqlE, condition;
 
-            if (UseFixedRate() || !RateByDate)
+            if (IsDefaultCurrency() || !RateByDate)
                 sqlR = PrinterSetup.Join(new string[]{
 					GetString2(286946),
 					CurrencySearch2.Value,
@@ -106,7 +106,7 @@ namespace Dalratra.Forms.Reports
         {
             dateColumn = WorkbookHolder.MoveNext(CheckBoxes[GetString2(285846)], WorkbookHolder.Epsilon) ? GetString2(292450) : GetString2(292434);
             string sqlAct;
-            if (UseFixedRate() || !RateByDate)
+            if (IsDefaultCurrency() || !RateByDate)
             {
                 double rate = GetFixedRate();
                 sqlAct = PrinterSetup.Join(new string[]{

@@ -73,7 +73,7 @@ namespace Dalratra.Forms.Reports
             string strquery;
             // One branch passes a single computed value after the currency. The other repeats the
             // currency, and it is taken only when YoKjtQMGWb() is false and RateByDate is true.
-            if (YoKjtQMGWb() || !RateByDate)
+            if (IsDefaultCurrency() || !RateByDate)
             {
                 // Single quotes in the currency value are doubled before it is placed inside the
                 // quoted SQL literal. A null currency becomes an empty literal.
@@ -187,7 +187,7 @@ namespace Dalratra.Forms.Reports
             accountTable = Functions.GetTable(BuildMainQuery(), DataAccessingType.SqlQuery);
             accountView = new DataView(accountTable);
             string strquery;
-            if (YoKjtQMGWb() || !RateByDate)
+            if (IsDefaultCurrency() || !RateByDate)
             {
                 strquery = ">,<=,>,<=, '" + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298504) + AkxjkG8N4W().ToString() + StringTable.StringTable.GetString2(15814);
             }

@@ -381,6 +381,8 @@ namespace Dalratra.Forms.Reports
             this.TbConsts.Controls.Add(this.AgentSearch);
             this.TbConsts.Controls.Add(this.CardSearch);
             this.Name = "CardsBalances";
+            this.FormReady += new System.EventHandler(this.OnReportLoad);
+            this.ReportWillBeLoadInThread += new System.EventHandler(this.LoadBalances);
             this.TbConsts.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -73,7 +73,7 @@ namespace Dalratra.Forms.Reports
             string sourceQ3;
             // Both branches differ only in the opening balance amount. The first uses a fixed
             // rateValue. The second multiplies Debit by the chosen currency option.
-            if (YoKjtQMGWb() || !RateByDate)
+            if (IsDefaultCurrency() || !RateByDate)
             {
                 sourceQ2 = new string[5];
                 sourceQ2[0] = "SELECT  T.TransactionGroupId,  T.TransactionId,  T.AccountId AccountId,  T.CustomerId AccountNo,  T.TDate TransDate,  T.Title Title,  C.Name AccountName,  T.AmountCur,  T.Rate,  T.Debit,  T.Credit,  T.Balance,  T.DebitCur,  T.CreditCur,  T.BalanceCur,  T.Notes DetailsNo,  N.Name AS CurName,  T.CurrencyId,  T.KeyId As RefNo,  C.Type,  T.UserId,  U.Name AS UserName,  T.CostCenterId,  T.CC1Id,  T.CC2Id,  T.CC3Id,  T.CC4Id,  T.CC5Id  , T.CustomerTypeId, T.AccountTypeId FROM  Accounts AS C  Inner JOIN  Currencies As N  On C.CurrencyId=N.CurrencyId  Inner JOIN  Transactions AS T  ON  C.AccountId=T.AccountId  Left JOIN  Users AS U  ON  T.UserId=U.UserId WHERE  T.TransactionGroupId Not In Select GeneralGroupId From Members ";

@@ -105,7 +105,7 @@
             string extraQuery1 = DatabaseProperties.CurrentUser.LockAccounts ? " And [TRANSDT].[ACBRAN_NU] = CSBRA00.[CSBRAN_NU]" : "";
             string currency = (CurrencySearch2.Value ?? "").Replace("'", "''");
             string SQL;
-            if (IsLocalCurrency() || !RateByDate)
+            if (IsDefaultCurrency() || !RateByDate)
                 SQL = StringTable.StringTable.GetString2(286946) + currency + StringTable.StringTable.GetString2(1193160) + CurrencyRate().ToString() + StringTable.StringTable.GetString2(15814);
             else
                 SQL = StringTable.StringTable.GetString2(286946) + currency + StringTable.StringTable.GetString2(1193202) + currency + StringTable.StringTable.GetString2(503140);

@@ -90,7 +90,7 @@ namespace Dalratra.Forms.Reports
             // Fixed-rate path. AMOUNT_F is AMOUNT times one exchange rate written into the SQL
             // with up to ten decimals. For example, a rate of 0.5 gives "AMOUNT * 0.5", and a rate
             // of 1 gives "AMOUNT * 1".
-            if (UsesFixedRate() || !RateByDate)
+            if (IsDefaultCurrency() || !RateByDate)
             {
                 // OFFER, SERST and TAX are constant zero, so tblOffer, tblServiceTax and tblTax
                 // always total 0.

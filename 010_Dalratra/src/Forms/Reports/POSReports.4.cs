@@ -15,7 +15,7 @@ namespace Dalratra.Forms.Reports
             string columnFilter;
             string query;
             TBReader _reader;
-            if (this.OverMyBranchActions() || !this.RateByDate)
+            if (this.IsDefaultCurrency() || !this.RateByDate)
             {
                 string prefix = StringTable.StringTable.GetString2(1174144);
                 string currency = this.CurrencySearch2.Value;
@@ -131,7 +131,7 @@ namespace Dalratra.Forms.Reports
             string secondFilter;
             string query;
             TBReader _reader;
-            if (this.OverMyBranchActions() || !this.RateByDate)
+            if (this.IsDefaultCurrency() || !this.RateByDate)
             {
                 string prefix = StringTable.StringTable.GetString2(286946);
                 string currency = this.CurrencySearch2.Value;

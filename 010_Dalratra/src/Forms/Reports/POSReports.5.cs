@@ -36,7 +36,7 @@ namespace Dalratra.Forms.Reports {
             // When bills not on the office are excluded, or rates are not taken by date, a single
             // rate from GetRateDate is written into the query text. Otherwise the currency value
             // appears twice so that each row is converted inside the query.
-            if (ExcludeBillsNotOnOffice() || !RateByDate) {
+            if (IsDefaultCurrency() || !RateByDate) {
                 double rateDate = GetRateDate();
                 Quy = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) + rateDate.ToString(StringTable.StringTable.GetString2(166756)) + StringTable.StringTable.GetString2(15814);
             }

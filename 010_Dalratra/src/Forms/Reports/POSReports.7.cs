@@ -19,7 +19,7 @@ namespace Dalratra.Forms.Reports
         void BuildReportRows(ReportGrid c)
         {
             string where = "", sql;
-            if (IsPeriodReport() || !RateByDate)
+            if (IsDefaultCurrency() || !RateByDate)
                 where = "WHERE DayEnd BETWEEN " + CurrencySearch2.Value + " AND " + GetPeriodValue().ToString(StringTable.StringTable.GetString2(166756)) + " ";
             else
                 where = "WHERE DayEnd BETWEEN " + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) + CurrencySearch2.Value + StringTable.StringTable.GetString2(503140);

@@ -12,7 +12,7 @@ namespace Dalratra.Forms.Reports
 			string tq = "";
 			// The currency expression depends on whether a fixed rate applies or the rate is taken
 			// by date.
-			if (IsMainCurrency() || !RateByDate)
+			if (IsDefaultCurrency() || !RateByDate)
 				tq = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) +
 					GetCurrencyRate().ToString(StringTable.StringTable.GetString2(166756)) + StringTable.StringTable.GetString2(15814);
 			else
