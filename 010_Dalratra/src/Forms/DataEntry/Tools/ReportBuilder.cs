@@ -992,7 +992,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.SaveInTable = "ReportBuilder_ReportMaster";
             this.Text = "Report Code";
             this.Word = "Report Code";
-            this.DataRecordNew += new System.EventHandler(this.ReportBuilder_DataRecordNew);
+            this.DataRecordNew += new System.EventHandler(this.ReportBuilder_Load);
             this.FormLoaded += new System.EventHandler(this.InitializeControls);
 
             // Each SetChildIndex(…, 0) moves the control to the front, so the last call here ends
