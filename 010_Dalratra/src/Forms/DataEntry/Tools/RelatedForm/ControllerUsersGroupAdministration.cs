@@ -34,7 +34,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
                 Frm.SrhSPBranch.ReadOnly = true;
                 Frm.ChkSPBranch.Checked = false;
                 Frm.SrhSPBranch.MouseDoubleClick +=
-                    new EventHandler(SrhSPBranch_MouseDoubleClick);
+                    new System.Windows.Forms.MouseEventHandler(SrhSPBranch_MouseDoubleClick);
                 Frm.ChkSPBranch.Click +=
                     new EventHandler(ChkSPBranch_Click);
                 Frm.SrhSPBranch.TextChanged += 
@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
                 Frm.SrhSPCost.ReadOnly = true;
                 Frm.ChkSPCost.Checked = false;
                 Frm.SrhSPCost.MouseDoubleClick +=
-                    new EventHandler(SrhSPCost_MouseDoubleClick);
+                    new System.Windows.Forms.MouseEventHandler(SrhSPCost_MouseDoubleClick);
                 Frm.ChkSPCost.Click +=
                   new EventHandler(ChkSPCost_Click);
                 Frm.SrhSPCost.TextChanged += 
@@ -58,7 +58,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
                 Frm.SrhSPProject.ReadOnly = true;
                 Frm.ChkSPProject.Checked = false;
                 Frm.SrhSPProject.MouseDoubleClick +=
-                    new EventHandler(SrhSPProject_MouseDoubleClick);
+                    new System.Windows.Forms.MouseEventHandler(SrhSPProject_MouseDoubleClick);
                 Frm.ChkSPProject.Click += 
                    new EventHandler(ChkSPProject_Click);
                 Frm.SrhSPProject.TextChanged += 
