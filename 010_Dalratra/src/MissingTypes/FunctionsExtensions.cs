@@ -8,6 +8,13 @@ namespace Dalratra
         public static bool NoText(this object value) { return Dalratra.Classes.Functions.NoText(value); }
         public static string CString(this object value) { return Dalratra.Classes.Functions.CString(value); }
         public static double CNumber(this object value) { return Dalratra.Classes.Functions.CNumber(value); }
+        /// <summary>The term in the current language (Translator.Term).</summary>
+        public static string Term(this string value) { return Dalratra.Translator.Term(value); }
+        public static double ToNumber(this string value) { return Dalratra.Classes.Functions.CNumber(value); }
+        public static string ToText(this object value) { return Dalratra.Classes.Functions.CString(value); }
+        public static string TXT(this object value) { return Dalratra.Classes.Functions.CString(value); }
+        /// <summary>The text of the value, trimmed, as FrmHRContract compares guides.</summary>
+        public static string AsTxt(this string value) { return Dalratra.Classes.Functions.CString(value).Trim(); }
         public static int CInt(this object value) { return Dalratra.Classes.Functions.CInt(value); }
         public static bool CBoolean(this object value) { return Dalratra.Classes.Functions.CBoolean(value); }
         public static System.DateTime CDate(this object value) { return Dalratra.Classes.Functions.CDate(value); }

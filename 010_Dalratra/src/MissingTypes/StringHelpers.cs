@@ -143,6 +143,29 @@ namespace Dalratra
         /// <summary>The control's id on its form, which the saved layouts key it by: its Name (a form's is the form key).</summary>
         public static string Uid(this System.Windows.Forms.Control control) { return control.Name; }
 
+        /// <summary>The text as a quoted literal for a DataView filter or SQL ('' for each ').</summary>
+        public static string XpQuotedStr(this string value) { return "'" + (value ?? "").Replace("'", "''") + "'"; }
+
+        /// <summary>The format filled with the values written invariantly ('.' decimals), as POSOLD builds its statements.</summary>
+        public static string ValCul(this string format, params object[] values) { return string.Format(CultureInfo.InvariantCulture, format ?? "", values); }
+
+        /// <summary>The text with Arabic-Indic and Persian digits written as 0-9.</summary>
+        public static string ValEng(this string value)
+        {
+            StringBuilder sb = new StringBuilder(value ?? "");
+            for (int i = 0; i < sb.Length; i++)
+            {
+                char c = sb[i];
+                if (c >= '\u0660' && c <= '\u0669') sb[i] = (char)('0' + (c - '\u0660'));
+                else if (c >= '\u06F0' && c <= '\u06F9') sb[i] = (char)('0' + (c - '\u06F0'));
+            }
+            return sb.ToString();
+        }
+
+        public static double Round(this double value, int digits) { return Math.Round(value, digits); }
+
+        public static double MyRound(this double value, int digits) { return Math.Round(value, digits); }
+
         /// <summary>The value standing at key's place in keys; dflt when key is not among them.</summary>
         public static V CValue<K, V>(this V[] values, K[] keys, K key, V dflt)
         {
