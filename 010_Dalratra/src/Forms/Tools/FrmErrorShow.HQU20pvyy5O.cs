@@ -93,7 +93,7 @@ namespace Dalratra.Forms.Tools
 
         public void AddText(string Tx)
         {
-            this.AddText(Tx, System.Windows.Forms.SystemColors.HotTrack);
+            this.AddText(Tx, System.Drawing.SystemColors.HotTrack);
         }
 
         public void AddText(string Tx, Color Clr)
@@ -111,7 +111,7 @@ namespace Dalratra.Forms.Tools
             {
                 regular = FontStyle.Bold;
             }
-            else if (Clr == System.Windows.Forms.SystemColors.HotTrack)
+            else if (Clr == System.Drawing.SystemColors.HotTrack)
             {
                 regular = (FontStyle.Bold | FontStyle.Italic) | FontStyle.Underline;
             }

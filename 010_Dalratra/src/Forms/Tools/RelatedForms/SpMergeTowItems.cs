@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using static Dalratra.Classes.TranslateClass;
 namespace Dalratra.Forms.Tools.RelatedForms
 {
     #region SpMergeTowPerson
@@ -368,7 +367,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             // fromDate
             //
             this.fromDate.AllowNullValues = true;
-            this.fromDate.DateFormat = BSE.Windows.Forms.DateFormats.MinusShort;
+            this.fromDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.fromDate.DateType = IDateType.Miladi;
             this.fromDate.DateValue = 43720D;
             this.fromDate.DefaultValue = new System.DateTime(0L);
@@ -391,7 +390,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             // toDate
             //
             this.toDate.AllowNullValues = true;
-            this.toDate.DateFormat = BSE.Windows.Forms.DateFormats.MinusShort;
+            this.toDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
             this.toDate.DateType = IDateType.Miladi;
             this.toDate.DateValue = 43720D;
             this.toDate.DefaultValue = new System.DateTime(0L);
