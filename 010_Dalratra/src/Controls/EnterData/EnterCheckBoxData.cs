@@ -18,6 +18,7 @@ namespace Dalratra.Controls.EnterData
         public string Header { get; set; }
         public int Startcolumn { get; set; }
         public string heClass { get; set; }
+        public void Enable(bool value) { Enabled = value; }
 
         public EnterCheckBoxData()
             : base()

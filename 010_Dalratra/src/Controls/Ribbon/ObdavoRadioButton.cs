@@ -5,14 +5,9 @@ using Elegant.Ui;
 
 namespace Dalratra.Controls.Ribbon
 {
-    public class ObdavoRadioButton : RadioButton
+    public class ObdavoRadioButton : Elegant.Ui.RadioButton
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
-        public string Id { get; set; }
-        public System.Drawing.Point Location { get; set; }
-        public string Name { get; set; }
-        public int TabIndex { get; set; }
-        public string Text { get; set; }
         public bool UseVisualStyleBackColor { get; set; }
 
         private string _Word;
@@ -73,9 +68,9 @@ namespace Dalratra.Controls.Ribbon
         private void On_Click(object sender, EventArgs e)
         {
             // Clears the linked buttons only when this click leaves this button checked.
-            if ((this as RadioButton).Checked == true)
+            if ((this as Elegant.Ui.RadioButton).Checked == true)
             {
-                foreach (ObdavoRadioButton _C in RadioChoice) (_C as RadioButton).Checked = false;
+                foreach (ObdavoRadioButton _C in RadioChoice) (_C as Elegant.Ui.RadioButton).Checked = false;
             }
            
         }

@@ -28,6 +28,8 @@ namespace Dalratra.Controls.SpControls
         public string Condition_1 = "";
         public string Condition_2 = "";
         public SpSearchData searchData;
+        // The search box under the name the forms read it by.
+        public SpSearchData Srh { get { return searchData; } }
         private System.Windows.Forms.SplitContainer splitContainer;
         private Elegant.Ui.Button button1;
         private Elegant.Ui.Button button2;

@@ -7,6 +7,8 @@ namespace Dalratra.Controls.SpControls{
     /// </summary>
     public class SpTreeNode : TreeNode{
         public ValuesCollection MyProperties;
+        // The id of the record the node stands for (SpDataTreeView sets it from its id field, or a new guid).
+        public string RecordID { get; set; }
         bool _ReadOnly;
         bool _ChangesAreJustDecorate;
         SpBoolean _ForceValue;

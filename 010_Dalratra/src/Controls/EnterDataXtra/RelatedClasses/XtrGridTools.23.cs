@@ -228,6 +228,8 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// <summary>
         /// reading returns the flag and clears it; assigning any value raises the flag
         /// </summary>
+        // Whether the grid has a column with this key (FormBlockRule asks before it reads the column).
+        public static bool FieldExistsInGrid(iGColCollection cols, string key) { return cols.KeyExists(key); }
         private static bool faRDEU5qQ0C; // its declaration was not in the tree: the flag CancelNextCell keeps
         public static bool CancelNextCell
         {

@@ -5,10 +5,6 @@ namespace Dalratra.Controls.XtraControls.XtrToolStrip
     public class LogoControl : TransparentPictureBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
-        public System.Windows.Forms.AnchorStyles Anchor { get; set; }
-        public System.Drawing.Point Location { get; set; }
-        public string Name { get; set; }
-        public int TabIndex { get; set; }
         public bool UseZIndex { get; set; }
 
         #region Constructors
