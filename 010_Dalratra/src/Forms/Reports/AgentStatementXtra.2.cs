@@ -91,15 +91,15 @@ namespace Dalratra.Forms.Reports
         private string BuildPrefixClause()
         {
             string sql = "";
-            AppendCondition(ref sql, GetFilterCondition(0));
-            AppendCondition(ref sql, GetFilterCondition(2));
+            AppendCondition(ref sql, GetConditionText(0));
+            AppendCondition(ref sql, GetConditionText(2));
             return sql;
         }
         private string BuildSuffixClause()
         {
             string sql = "";
-            AppendCondition(ref sql, GetFilterCondition(1));
-            AppendCondition(ref sql, GetFilterCondition(2));
+            AppendCondition(ref sql, GetConditionText(1));
+            AppendCondition(ref sql, GetConditionText(2));
             return sql;
         }
         private string BuildMainQuery()
@@ -167,8 +167,8 @@ namespace Dalratra.Forms.Reports
             community = UploadLimiter.MergeText(community, BuildSearchClause(startDateSearch.Value, UploadLimiter.MergeText(dateColumn, GetString2(297588), UploadLimiter.Default)), UploadLimiter.Default);
             community = UploadLimiter.MergeText(community, WrapAndClause(CurrencyCondition(UploadLimiter.MergeText(dateColumn, GetString2(297692), UploadLimiter.Default))), UploadLimiter.Default);
             community = UploadLimiter.MergeText(community, WrapAndClause(FundCondition(UploadLimiter.MergeText(dateColumn, GetString2(297710), UploadLimiter.Default))), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, WrapAndClause(GetFilterCondition(1)), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, WrapAndClause(GetFilterCondition(2)), UploadLimiter.Default);
+            community = UploadLimiter.MergeText(community, WrapAndClause(GetConditionText(1)), UploadLimiter.Default);
+            community = UploadLimiter.MergeText(community, WrapAndClause(GetConditionText(2)), UploadLimiter.Default);
             return UploadLimiter.MergeText(GetString2(18716), community, UploadLimiter.Default);
         }
         private string BuildConditions(int mode)

@@ -27,10 +27,10 @@ namespace Dalratra.Forms.Reports
                 agentsMenu.Click += OnAgentsMenuClick;
             }
             // Each non-empty search adds one filter line, joining its search text and label.
-            if (BalanceSearch.Value.Length > 0) AddFilterText(0, string.Concat(BalanceSearch.SearchText, StringTable.StringTable.GetString2(236232), BalanceSearch.LabelText));
-            if (AgentSearch.Value.Length > 0) AddFilterText(0, string.Concat(AgentSearch.SearchText, StringTable.StringTable.GetString2(236232), AgentSearch.LabelText));
-            if (CardSearch.Value.Length > 0) AddFilterText(0, string.Concat(CardSearch.SearchText, StringTable.StringTable.GetString2(236232), CardSearch.LabelText));
-            if (AccountSearch.Value.Length > 0) AddFilterText(0, string.Concat(AccountSearch.SearchText, StringTable.StringTable.GetString2(236232), AccountSearch.LabelText));
+            if (BalanceSearch.Value.Length > 0) AddHeaderText2(0, string.Concat(BalanceSearch.SearchText, StringTable.StringTable.GetString2(236232), BalanceSearch.LabelText));
+            if (AgentSearch.Value.Length > 0) AddHeaderText2(0, string.Concat(AgentSearch.SearchText, StringTable.StringTable.GetString2(236232), AgentSearch.LabelText));
+            if (CardSearch.Value.Length > 0) AddHeaderText2(0, string.Concat(CardSearch.SearchText, StringTable.StringTable.GetString2(236232), CardSearch.LabelText));
+            if (AccountSearch.Value.Length > 0) AddHeaderText2(0, string.Concat(AccountSearch.SearchText, StringTable.StringTable.GetString2(236232), AccountSearch.LabelText));
         }
 
         private void OnAgentsMenuClick(object c, EventArgs e)

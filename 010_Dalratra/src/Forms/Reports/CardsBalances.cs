@@ -143,9 +143,9 @@ namespace Dalratra.Forms.Reports
             CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1307660), StringTable.StringTable.GetString2(17726), false);
             // These three parameter names must match the names BuildDateParameters fills in, or
             // the report will not receive the values.
-            AddReportParameter(StringTable.StringTable.GetString2(286226), StringTable.StringTable.GetString2(338554));
-            AddReportParameter(StringTable.StringTable.GetString2(380542), StringTable.StringTable.GetString2(117932));
-            AddReportParameter(StringTable.StringTable.GetString2(380558), StringTable.StringTable.GetString2(118146));
+            AddExtraField(StringTable.StringTable.GetString2(286226), StringTable.StringTable.GetString2(338554));
+            AddExtraField(StringTable.StringTable.GetString2(380542), StringTable.StringTable.GetString2(117932));
+            AddExtraField(StringTable.StringTable.GetString2(380558), StringTable.StringTable.GetString2(118146));
         }
 
         /// <summary>

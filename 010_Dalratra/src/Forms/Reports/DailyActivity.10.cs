@@ -13,7 +13,7 @@ namespace Dalratra.Forms.Reports
     {
         private void BuildActivityReport()
         {
-            AddReportHeader(1, CurrencySearch2.SearchText + StringTable.StringTable.GetString2(129494) + CurrencySearch2.LabelText);
+            AddHeaderText2(1, CurrencySearch2.SearchText + StringTable.StringTable.GetString2(129494) + CurrencySearch2.LabelText);
 
             AddSearchCriteria();
 

@@ -189,8 +189,8 @@ namespace Dalratra.Forms.Reports
                 ValuePairs[dTable.Rows[i][Strings.GetString2(5704)].ToString()] = Translator.Term(dTable.Rows[i][Strings.GetString2(24382)].ToString());
 
             #region Prefixes
-            AddPrefix(Strings.GetString2(286226), Strings.GetString2(767138));
-            AddPrefix(Strings.GetString2(380542), Strings.GetString2(286242));
+            AddExtraField(Strings.GetString2(286226), Strings.GetString2(767138));
+            AddExtraField(Strings.GetString2(380542), Strings.GetString2(286242));
             #endregion
 
             // Both amount inputs share the same limits; the lower bound is zero, so negative

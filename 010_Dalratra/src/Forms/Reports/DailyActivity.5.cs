@@ -52,7 +52,7 @@ namespace Dalratra.Forms.Reports
                 else
                     res = Str.GetString2(1402) + localSource + General.SpaceChar + EqualString;
             }
-            localSource = this.StatusCondition(0);
+            localSource = GetConditionText(0);
             if (localSource.Length > 0)
             {
                 if (res.Length > 0)
@@ -111,7 +111,7 @@ namespace Dalratra.Forms.Reports
                     res = res + S.and + TableAlias + Str.GetString2(432574) + ReferenceSearch.Value + Str.GetString2(2094);
                 else
                     res = Str.GetString2(1402) + TableAlias + Str.GetString2(432574) + ReferenceSearch.Value + Str.GetString2(2094);
-            localSource = this.StatusCondition(1);
+            localSource = GetConditionText(1);
             if (localSource.Length > 0)
                 res = res + PrefixCondition(res.Length > 0, localSource);
             if (FirstAmount.Value > 0)

@@ -61,7 +61,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
 
-            tempCondition = OptionCondition(0);
+            tempCondition = GetConditionText(0);
             if (tempCondition.CompareTo(string.Empty) > 0) {
                 if (operator_Renamed.CompareTo(string.Empty) > 0) {
                     operator_Renamed = string.Concat(operator_Renamed, StringTable.StringTable.GetString2(432402), tempCondition, StringTable.StringTable.GetString2(8254));
@@ -148,9 +148,9 @@ namespace Dalratra.Forms.Reports
 
             if (MultiSearchFive.Value.CompareTo(string.Empty) > 0) operator_Renamed = string.Concat(operator_Renamed, PrefixCondition((operator_Renamed.CompareTo(string.Empty) > 0), string.Concat(StringTable.StringTable.GetString2(1304078), EscapeSql(MultiSearchFive.Value), StringTable.StringTable.GetString2(1378))));
 
-            // OptionCondition(1) runs after the multi-search criteria, while OptionCondition(0)
+            // GetConditionText(1) runs after the multi-search criteria, while GetConditionText(0)
             // runs near the start; the index picks a different condition for each position.
-            tempCondition = OptionCondition(1);
+            tempCondition = GetConditionText(1);
             if (tempCondition.CompareTo(string.Empty) > 0) operator_Renamed = string.Concat(operator_Renamed, PrefixCondition((operator_Renamed.CompareTo(string.Empty) > 0), tempCondition));
 
             // A zero amount counts as "no threshold", so a threshold of exactly zero can't be

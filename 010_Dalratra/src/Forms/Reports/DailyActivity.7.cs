@@ -12,7 +12,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void LoadReport()
         {
-            SetHeader(1, string.Concat(CurrencySearch2.SearchText, StringTable.StringTable.GetString2(129494), CurrencySearch2.LabelText));
+            AddHeaderText2(1, string.Concat(CurrencySearch2.SearchText, StringTable.StringTable.GetString2(129494), CurrencySearch2.LabelText));
             AddSearchCriteria();
             selectedCount = Classes.Functions.CInt(countCombo.EditValue);
             // A count of zero means no count was chosen.

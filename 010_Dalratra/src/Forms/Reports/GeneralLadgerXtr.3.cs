@@ -61,7 +61,7 @@ namespace Dalratra.Forms.Reports
                     f = f + StringTable.StringTable.GetString2(129678) + g + StringTable.StringTable.GetString2(8254);
             }
 
-            g = GetLevelCondition(0);
+            g = GetConditionText(0);
             if (g.Length > 0)
             {
                 if (c || f.Length > 1)

@@ -72,13 +72,13 @@ namespace Dalratra.Forms.Reports
 		private void AddFooterTotals()
 		{
 			if( ItemSearch.Value.Length > 0 )
-				AddHeaderLine( 0, ItemSearch.SearchText + ".Name" + ItemSearch.LabelText );
+				AddHeaderText2( 0, ItemSearch.SearchText + ".Name" + ItemSearch.LabelText );
 			if( CustomerSearch.Value.Length > 0 )
-				AddHeaderLine( 0, CustomerSearch.SearchText + ".Name" + CustomerSearch.LabelText );
+				AddHeaderText2( 0, CustomerSearch.SearchText + ".Name" + CustomerSearch.LabelText );
 			if( SupplierSearch.Value.Length > 0 )
-				AddHeaderLine( 0, SupplierSearch.SearchText + ".Name" + SupplierSearch.LabelText );
+				AddHeaderText2( 0, SupplierSearch.SearchText + ".Name" + SupplierSearch.LabelText );
 			if( StoreSearch.Value.Length > 0 )
-				AddHeaderLine( 0, StoreSearch.SearchText + ".Name" + StoreSearch.LabelText );
+				AddHeaderText2( 0, StoreSearch.SearchText + ".Name" + StoreSearch.LabelText );
 			ReportGrid.Footer.Cols.Clear();
 			if( CustomerSearch.Value.Length > 0 )
 			{

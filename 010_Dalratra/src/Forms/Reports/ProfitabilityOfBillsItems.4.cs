@@ -90,7 +90,7 @@ namespace Dalratra.Forms.Reports
 
             // The extra condition is tested with NoText rather than Compare, so text that NoText
             // treats as empty is skipped.
-            CFilterByOtherFields = LocalExtraCondition(0);
+            CFilterByOtherFields = GetConditionText(0);
             if (!Dalratra.Classes.Functions.NoText(CFilterByOtherFields))
             {
                 StrFilterCondition = AppendCondition(StrFilterCondition, CFilterByOtherFields);

@@ -176,7 +176,7 @@ namespace Dalratra.Forms.Reports
                 else
                     SQL = "BillNumber" + DateSearch.Value + ") ";
             }
-            TempSQL = SettlementDictionarySearchCondition(0);
+            TempSQL = GetConditionText(0);
             if (!Dalratra.Classes.Functions.NoText(TempSQL))
             {
                 if (SQL.Length > 0)

@@ -71,7 +71,7 @@ namespace Dalratra.Forms.Reports
                 whereClause = whereClause + " ( " + condition + " ) ";
             }
 
-            condition = lGDNOA87Rs(0);
+            condition = GetConditionText(0);
             if (condition.Length > 0)
             {
                 Dalratra.Classes.Functions.AddWhereOrAnd(ref whereClause);

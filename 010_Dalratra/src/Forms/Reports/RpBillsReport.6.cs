@@ -179,7 +179,7 @@ namespace Dalratra.Forms.Reports
 
         private string GetCategoriesQuery()
         {
-            string query = lGDNOA87Rs(0);
+            string query = GetConditionText(0);
             if (query.Length > 0)
             {
                 // Each base-query token is swapped for its report-specific counterpart in this
@@ -207,7 +207,7 @@ namespace Dalratra.Forms.Reports
 
         private string GetItemsQuery()
         {
-            string query = lGDNOA87Rs(0);
+            string query = GetConditionText(0);
             if (query.Length > 0)
             {
                 // Shares its first five substitutions with GetCategoriesQuery but maps the later
