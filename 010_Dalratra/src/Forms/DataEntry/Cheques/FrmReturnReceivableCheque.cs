@@ -53,7 +53,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
                 if (ProgramLanguage.IsSecondLang)
                 {
                     Desc = localControlsLang.GetValue(HLocalFormControls.Desc_Returned) + TxBnkName.Text
-                        + localControlsLang.GetValue(HLocalFormControls.Desc_Number) + NmbChequeNumber.Number
+                        + localControlsLang.GetValue(HLocalFormControls.Desc_Number) + numericControl3.Number
                         + localControlsLang.GetValue(HLocalFormControls.Desc_Of) + NmbValue.Number + localControlsLang.GetValue(HLocalFormControls.Desc_ConFM);
                     // A filled cheque number takes the place of the counter account's name.
                     if (TxCheqNbr.Text.Length > 0)
@@ -65,7 +65,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
                 else
                 {
                     Desc = localControlsLang.GetValue(HLocalFormControls.Desc_Returned) + TxBnkName.Text
-                    + localControlsLang.GetValue(HLocalFormControls.Desc_Number) + NmbChequeNumber.Number
+                    + localControlsLang.GetValue(HLocalFormControls.Desc_Number) + numericControl3.Number
                     + localControlsLang.GetValue(HLocalFormControls.Desc_Of) + NmbValue.Number + localControlsLang.GetValue(HLocalFormControls.Desc_ConMT);
                     if (TxCheqNbr.Text.Length > 0)
                         Desc += TxCheqNbr.Text;
