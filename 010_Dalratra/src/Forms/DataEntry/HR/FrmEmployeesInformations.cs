@@ -14,9 +14,6 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.Reports;
 using ic = Dalratra.Classes.Functions;
-using ir = Dalratra.Classes.Values;
-using ib = Dalratra.Classes.Sys.SysValues;
-using ab = Dalratra.Classes.Sys.FormRights;
 
 namespace Dalratra.Forms.DataEntry.HR
 {
@@ -342,7 +339,7 @@ namespace Dalratra.Forms.DataEntry.HR
 
             }
 
-            if (ChkFields["F_100094060"])
+            if (ChkFields["F_100094060"].Checked)
             {
                 int attendanceDate = (int)ClosingDate.DateValue;
                 if (attendanceDate < 5) attendanceDate = (int)ic.GetDateValue(ic.Today());

@@ -10,7 +10,6 @@ using Dalratra.Forms.InheritsXtra;
 using Dalratra.Controls.XtraControls;
 using Elegant.Ui;
 using System.Data.OleDb;
-using static Printing.Functions;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Classes;
 

@@ -57,7 +57,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // A cell with no text opens nothing; otherwise its value goes to Sys_Card_Details as
             // the card to show.
             if (Functions.NoText(Gw.Value)) return;
-            DatabaseVoids.RunCommand("Sys_Card_Details", 0, "", Gw.Value);
+            DatabaseVoids.RunCommand("Sys_Card_Details", 0, "", Functions.CString(Gw.Value));
         }
 
         private void LoadAttendanceTypes()

@@ -26,6 +26,9 @@ namespace Dalratra.Forms.DataEntry.Service.Components
 
         public event ServiceEventHandler ServiceDeleted;
 
+        // Set by ServiceBill's designer and read nowhere; it is kept with the control.
+        public bool CanMove { get; set; }
+
         public event EventHandler ValueChanged;
         #endregion
         #region Components
