@@ -53,7 +53,7 @@ namespace Dalratra.Forms.Reports {
 			string DepositDescription = DatabaseProperties.GetOption("WalletGuidToPrint")["TotalDescription"].StringValue;
 			// Keeps 25 spare rows beyond the report row count, for example 40 report rows give at
 			// least 65 entry rows.
-			if (entry.EGrd.Rows.Count < ReportGrid.Details.Rows.Count + 25) XtrGridTools.SetRowsCount(ReportGrid.Details.Rows.Count + 25, entry.EGrd);
+			if (entry.EntryGrid.Rows.Count < ReportGrid.Details.Rows.Count + 25) XtrGridTools.SetRowsCount(ReportGrid.Details.Rows.Count + 25, entry.EntryGrid);
 			entry.InDate.Value = ClosingDate.Value;
 			int idx = 0;
 			for (int row = 0; row < ReportGrid.Details.Rows.Count; row++) {
@@ -63,33 +63,33 @@ namespace Dalratra.Forms.Reports {
 				if (Functions.CBoolean(ReportGrid.Details.Cells[row, "enable"].Value)) {
 					// The grid is grown ahead of idx because each written amount advances idx by
 					// two.
-					if (entry.EGrd.Rows.Count < idx + 25) {
-						entry.EGrd.Rows.Count = idx + 25;
-						entry.EGrd.RefreshGrid();
+					if (entry.EntryGrid.Rows.Count < idx + 25) {
+						entry.EntryGrid.Rows.Count = idx + 25;
+						entry.EntryGrid.RefreshGrid();
 					}
 					if (Functions.CNumber(ReportGrid.Details.Cells[row, "ssmnDepositBonus"].Value) > 0) {
 						// This mode writes a single pair per person holding the net salary, not
 						// one pair per salary column.
 						if (EnableDescriptionForAg) { double NetSalary = CalculateNetSalary(row);
-							entry.EGrd["Description", idx] = DatabaseValues.AgentAccount(ReportGrid.Details.Rows[row].Key);
-							entry.EGrd["Quantity", idx] = NetSalary;
-							DocFile = entry.EGrd["DocFile", idx];
-							if (!show_documentFileNumber) entry.EGrd["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EGrd["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
-							if (!show_agCheckNumber) entry.EGrd["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EGrd["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
-							if (!show_agDay) entry.EGrd["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EGrd["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+							entry.EntryGrid["Description", idx] = DatabaseValues.AgentAccount(ReportGrid.Details.Rows[row].Key);
+							entry.EntryGrid["Quantity", idx] = NetSalary;
+							DocFile = entry.EntryGrid["DocFile", idx];
+							if (!show_documentFileNumber) entry.EntryGrid["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EntryGrid["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+							if (!show_agCheckNumber) entry.EntryGrid["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EntryGrid["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+							if (!show_agDay) entry.EntryGrid["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EntryGrid["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
 							idx++;
-							entry.EGrd["Description", idx] = WalletGuidToPrint;
-							entry.EGrd["Quantity2", idx] = NetSalary;
-							if (show_dipFileNumber) entry.EGrd["DocFile", idx] = DocFile;
-							if (show_agNumber) entry.EGrd["DipFile", idx] = DipFile;
-							if (show_billBy) entry.EGrd["AgCheck", idx] = AgCheck;
+							entry.EntryGrid["Description", idx] = WalletGuidToPrint;
+							entry.EntryGrid["Quantity2", idx] = NetSalary;
+							if (show_dipFileNumber) entry.EntryGrid["DocFile", idx] = DocFile;
+							if (show_agNumber) entry.EntryGrid["DipFile", idx] = DipFile;
+							if (show_billBy) entry.EntryGrid["AgCheck", idx] = AgCheck;
 							idx++;
 						} else {
 							string Desc = DatabaseValues.AgentAccount(Functions.CString(ReportGrid.Details.Rows[row].Key));
 							foreach (StringAndBool SaB in salaryItems) {
 								// Grows the grid by 25 once fewer than 5 rows remain past idx,
 								// since the item loop can add many pairs per person.
-								if (idx >= entry.EGrd.Rows.Count - 5) { entry.EGrd.Rows.Count = entry.EGrd.Rows.Count + 25; entry.EGrd.RefreshGrid(); }
+								if (idx >= entry.EntryGrid.Rows.Count - 5) { entry.EntryGrid.Rows.Count = entry.EntryGrid.Rows.Count + 25; entry.EntryGrid.RefreshGrid(); }
 								Strings4Doubles3 inres = GetSalaryAndWorkTime(ReportGrid.Details.Cells[row, SaB.StringValue]);
 								// With no text in Value1 the raw cell number is used, otherwise
 								// the parsed Number.
@@ -115,25 +115,25 @@ namespace Dalratra.Forms.Reports {
 								// Quantities are written unsigned, because the side already
 								// carries the sign.
 								if (in4Res < 0) in4Res *= -1;
-								entry.EGrd["Description", idx] = Desc1;
-								entry.EGrd["Price", idx] = inres.Value1;
+								entry.EntryGrid["Description", idx] = Desc1;
+								entry.EntryGrid["Price", idx] = inres.Value1;
 								// With a price text and a positive unit price, the count and total
 								// go in separately, otherwise only the absolute amount is written.
-								if (!Functions.NoText(entry.EGrd["Price", idx]) && CnPrice > 0) { entry.EGrd["RialPrice", idx] = CnPrice; entry.EGrd["Quantity2", idx] = inres.Number; entry.EGrd["Just2", idx] = inres.Number2; } else entry.EGrd["Quantity2", idx] = in4Res;
-								DocFile = entry.EGrd["DocFile", idx];
-								if (!show_documentFileNumber) entry.EGrd["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EGrd["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
-								if (!show_agCheckNumber) entry.EGrd["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EGrd["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
-								if (!show_agDay) entry.EGrd["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EGrd["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
-								if (show_dipFileNumber) entry.EGrd["DocFile", idx] = DocFile;
-								if (show_agNumber) entry.EGrd["DipFile", idx] = DipFile;
-								if (show_billBy) entry.EGrd["AgCheck", idx] = AgCheck;
+								if (!Functions.NoText(entry.EntryGrid["Price", idx]) && CnPrice > 0) { entry.EntryGrid["RialPrice", idx] = CnPrice; entry.EntryGrid["Quantity2", idx] = inres.Number; entry.EntryGrid["Just2", idx] = inres.Number2; } else entry.EntryGrid["Quantity2", idx] = in4Res;
+								DocFile = entry.EntryGrid["DocFile", idx];
+								if (!show_documentFileNumber) entry.EntryGrid["DocFile", idx] = null; else if (Functions.NoText(DocFile)) { entry.EntryGrid["DocFile", idx] = DocFile = Functions.GetString("DocFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+								if (!show_agCheckNumber) entry.EntryGrid["DipFile", idx] = null; else if (Functions.NoText(DipFile)) { entry.EntryGrid["DipFile", idx] = DipFile = Functions.GetString("DipFile" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+								if (!show_agDay) entry.EntryGrid["AgCheck", idx] = null; else if (Functions.NoText(AgCheck)) { entry.EntryGrid["AgCheck", idx] = AgCheck = Functions.GetString("AgCheck" + Functions.CString(ReportGrid.Details.Rows[row].Key) + "Biley", DataAccessingType.Strict); }
+								if (show_dipFileNumber) entry.EntryGrid["DocFile", idx] = DocFile;
+								if (show_agNumber) entry.EntryGrid["DipFile", idx] = DipFile;
+								if (show_billBy) entry.EntryGrid["AgCheck", idx] = AgCheck;
 								idx++;
-								entry.EGrd["Description", idx] = Desc2;
-								entry.EGrd["Price", idx] = inres.Value1;
-								if (!Functions.NoText(entry.EGrd["Price", idx]) && CnPrice > 0) { entry.EGrd["RialPrice", idx] = CnPrice; entry.EGrd["Quantity", idx] = inres.Number; entry.EGrd["Just1", idx] = inres.Number2; } else entry.EGrd["Quantity", idx] = in4Res;
-								if (show_dipFileNumber) entry.EGrd["DocFile", idx] = DocFile;
-								if (show_agNumber) entry.EGrd["DipFile", idx] = DipFile;
-								if (show_billBy) entry.EGrd["AgCheck", idx] = AgCheck;
+								entry.EntryGrid["Description", idx] = Desc2;
+								entry.EntryGrid["Price", idx] = inres.Value1;
+								if (!Functions.NoText(entry.EntryGrid["Price", idx]) && CnPrice > 0) { entry.EntryGrid["RialPrice", idx] = CnPrice; entry.EntryGrid["Quantity", idx] = inres.Number; entry.EntryGrid["Just1", idx] = inres.Number2; } else entry.EntryGrid["Quantity", idx] = in4Res;
+								if (show_dipFileNumber) entry.EntryGrid["DocFile", idx] = DocFile;
+								if (show_agNumber) entry.EntryGrid["DipFile", idx] = DipFile;
+								if (show_billBy) entry.EntryGrid["AgCheck", idx] = AgCheck;
 								idx++;
 							}
 						}
