@@ -72,7 +72,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.enterDataNumber1.ClearOnNew = true;
             this.enterDataNumber1.DefaultValue = ((double)(0));
             this.enterDataNumber1.FormatCostom = "1111#00";
-            this.enterDataNumber1.FormatType = Helper.IFormatetype.Custom;
+            this.enterDataNumber1.FormatType = IFormatetype.Custom;
             this.enterDataNumber1.GroupField = "[code]";
             this.enterDataNumber1.IsNeeded = true;
             this.enterDataNumber1.IsUnique = true;
@@ -133,7 +133,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // enterSearchData1
             // 
             this.enterSearchData1.ClearOnNew = true;
-            this.enterSearchData1.CostomFilter = Helper.CustomSecurityFilter.NeedToSet;
+            this.enterSearchData1.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.enterSearchData1.DefaultValue = "";
             this.enterSearchData1.GroupField = "[accountfiancaidetailedid]";
             this.enterSearchData1.IsNeeded = false;
@@ -143,7 +143,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.enterSearchData1.Name = "enterSearchData1";
             this.enterSearchData1.RelatedLabel = null;
             this.enterSearchData1.SaveInField = "accountfiancaidetailedid";
-            this.enterSearchData1.SearchAutoType = Helper.ICardType.NormalAccounts;
+            this.enterSearchData1.SearchAutoType = ICardType.NormalAccounts;
             this.enterSearchData1.SearchCondition = "";
             this.enterSearchData1.SearchType = Dalratra.Controls.SearchType.Normal;
             this.enterSearchData1.Size = new System.Drawing.Size(395, 21);
@@ -178,7 +178,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // enterSearchData2
             // 
             this.enterSearchData2.ClearOnNew = true;
-            this.enterSearchData2.CostomFilter = Helper.CustomSecurityFilter.NeedToSet;
+            this.enterSearchData2.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.enterSearchData2.DefaultValue = "";
             this.enterSearchData2.GroupField = "[currencycode]";
             this.enterSearchData2.IsNeeded = false;
@@ -188,7 +188,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.enterSearchData2.Name = "enterSearchData2";
             this.enterSearchData2.RelatedLabel = null;
             this.enterSearchData2.SaveInField = "currencycode";
-            this.enterSearchData2.SearchAutoType = Helper.ICardType.Currency;
+            this.enterSearchData2.SearchAutoType = ICardType.Currency;
             this.enterSearchData2.SearchCondition = "";
             this.enterSearchData2.SearchType = Dalratra.Controls.SearchType.Normal;
             this.enterSearchData2.Size = new System.Drawing.Size(395, 21);
@@ -262,7 +262,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // enterSearchData3
             // 
             this.enterSearchData3.ClearOnNew = true;
-            this.enterSearchData3.CostomFilter = Helper.CustomSecurityFilter.NeedToSet;
+            this.enterSearchData3.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.enterSearchData3.DefaultValue = "";
             this.enterSearchData3.GroupField = "[costitem]";
             this.enterSearchData3.IsNeeded = false;
@@ -272,7 +272,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.enterSearchData3.Name = "enterSearchData3";
             this.enterSearchData3.RelatedLabel = null;
             this.enterSearchData3.SaveInField = "costitem";
-            this.enterSearchData3.SearchAutoType = Helper.ICardType.NormalBills;
+            this.enterSearchData3.SearchAutoType = ICardType.NormalBills;
             this.enterSearchData3.SearchCondition = "";
             this.enterSearchData3.SearchType = Dalratra.Controls.SearchType.Normal;
             this.enterSearchData3.Size = new System.Drawing.Size(321, 21);
