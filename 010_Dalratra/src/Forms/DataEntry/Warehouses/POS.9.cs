@@ -723,7 +723,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.BtAddQty.TabStop = false;
             this.BtAddQty.TextImageRelation =  System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.BtAddQty.Word = "";
-            this.BtAddQty.Click +=  this.BtAddQty_Click;
+            this.BtAddQty.Click +=  this.IncreaseQuantity;
             //
             // BtDeleteQty
             //
@@ -740,7 +740,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.BtDeleteQty.TabIndex = 8;
             this.BtDeleteQty.TabStop = false;
             this.BtDeleteQty.Word = "";
-            this.BtDeleteQty.Click +=  this.BtDeleteQty_Click;
+            this.BtDeleteQty.Click +=  this.DecreaseQuantity;
             //
             // LpNetTotal
             //
@@ -878,7 +878,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbDisc.ValueEquation = "";
             this.NmbDisc.Visible = false;
             this.NmbDisc.Word = "";
-            this.NmbDisc.ValueChanged +=  this.NmbDisc_ValueChanged;
+            this.NmbDisc.ValueChanged +=  this.RefreshOnIdle;
             
             // 
             // NmbDs
@@ -1062,7 +1062,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.BtOpenCash.TabIndex = 12;
             this.BtOpenCash.Text = "BtnOpenCash";
             this.BtOpenCash.Word = "BtnOpenCash";
-            this.BtOpenCash.Click +=  this.BtOpenCash_Click;
+            this.BtOpenCash.Click +=  this.OpenCashBoxClick;
             // 
             // NmbDownPayment
             // 
@@ -1096,7 +1096,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbDownPayment.ValueEquation = "";
             this.NmbDownPayment.Word = "Mkdm";
             this.NmbDownPayment.ValueChanged +=  this.OnCancelClick;
-            this.NmbDownPayment.AddButtonClick +=  this.NmbDownPayment_AddButtonClick;
+            this.NmbDownPayment.AddButtonClick +=  this.ShowDownPaymentTip;
             // 
             // POSButtonsPanel
             // 
@@ -1293,7 +1293,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.BtReturn.TextImageRelation =  System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.BtReturn.Visible = false;
             this.BtReturn.Word = "";
-            this.BtReturn.Click +=  this.BtReturn_Click;
+            this.BtReturn.Click +=  this.DistributeGridAmounts;
             //
             // ExtraSearchOne
             //
@@ -1439,16 +1439,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.PostedField = "MPST";
             this.SaveInTable = "pt_POS";
             this.Text = "نقاط البيع";
-            this.FormWillBeLoad +=  this.POSF_FormWillBeLoad;
-            this.BeforeDataDelete +=  this.POSF_BeforeDataDelete;
-            this.DataDeletedSuccessfully +=  this.POSF_DataDeletedSuccessfully;
-            this.DataWillBeDeleted +=  this.POSF_DataWillBeDeleted;
-            this.BeforeDataUpdate +=  this.POSF_BeforeDataUpdate;
-            this.DataRecordNew +=  this.POSF_DataRecordNew;
-            this.BeforeDataInsert +=  this.POSF_BeforeDataInsert;
-            this.BeforeDataSave +=  this.POSF_BeforeDataSave;
-            this.DataRecordLoaded +=  this.POSF_DataRecordLoaded;
-            this.FormLoaded +=  this.POSF_FormLoaded;
+            this.FormWillBeLoad +=  this.OnFormLoad2;
+            this.BeforeDataDelete +=  this.ValidateAccountChanges;
+            this.DataDeletedSuccessfully +=  this.CheckAfterDelete;
+            this.DataWillBeDeleted +=  this.CheckDeletedBills;
+            this.BeforeDataUpdate +=  this.ConfirmClosing;
+            this.DataRecordNew +=  this.ClearForNewBill;
+            this.BeforeDataInsert +=  this.ValidateTableSelection;
+            this.BeforeDataSave +=  this.ValidateBeforeSave;
+            this.DataRecordLoaded +=  this.RefreshOnShown;
+            this.FormLoaded +=  this.InitializeForm;
             this.Controls.SetChildIndex( this.NmbLcTax, 0);
             this.Controls.SetChildIndex( this.EGDetails, 0);
             this.Controls.SetChildIndex( this.DtPrintDate, 0);
