@@ -210,7 +210,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.closeButton.Location = new System.Drawing.Point(4, 2);
 			// FormCommand.None means the click goes only to the Click handler wired below, not to
 			// any shared command routing. The same holds for every button with this setting.
-			this.closeButton.MyCommand = global::FormCommand.None;
+			this.closeButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.closeButton.Name = "closeButton";
 			this.closeButton.Size = new System.Drawing.Size(49, 22);
 			this.closeButton.TabIndex = 0;
@@ -223,7 +223,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.propertiesButton.Id = "propertiesButton";
 			// Second row of the first column: 2 + 22 = 24.
 			this.propertiesButton.Location = new System.Drawing.Point(4, 24);
-			this.propertiesButton.MyCommand = global::FormCommand.None;
+			this.propertiesButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.propertiesButton.Name = "propertiesButton";
 			this.propertiesButton.Size = new System.Drawing.Size(115, 22);
 			this.propertiesButton.TabIndex = 1;
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			// Third row of the first column: 24 + 22 = 46. This is the last row that fits the
 			// 88-pixel group.
 			this.loadTableButton.Location = new System.Drawing.Point(4, 46);
-			this.loadTableButton.MyCommand = global::FormCommand.None;
+			this.loadTableButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.loadTableButton.Name = "loadTableButton";
 			this.loadTableButton.Size = new System.Drawing.Size(52, 22);
 			this.loadTableButton.TabIndex = 2;
@@ -251,7 +251,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			// Second column. x = 121 is just past the widest first-column button (4 + 115 = 119)
 			// plus a gap.
 			this.showDesignerButton.Location = new System.Drawing.Point(121, 2);
-			this.showDesignerButton.MyCommand = global::FormCommand.None;
+			this.showDesignerButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.showDesignerButton.Name = "showDesignerButton";
 			this.showDesignerButton.Size = new System.Drawing.Size(99, 22);
 			this.showDesignerButton.TabIndex = 3;
@@ -263,7 +263,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			// 
 			this.applyDesignButton.Id = "applyDesignButton";
 			this.applyDesignButton.Location = new System.Drawing.Point(121, 24);
-			this.applyDesignButton.MyCommand = global::FormCommand.None;
+			this.applyDesignButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.applyDesignButton.Name = "applyDesignButton";
 			this.applyDesignButton.Size = new System.Drawing.Size(78, 22);
 			this.applyDesignButton.TabIndex = 4;
@@ -275,7 +275,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			// 
 			this.pasteButton.Id = "pasteButton";
 			this.pasteButton.Location = new System.Drawing.Point(121, 46);
-			this.pasteButton.MyCommand = global::FormCommand.None;
+			this.pasteButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.pasteButton.Name = "pasteButton";
 			this.pasteButton.Size = new System.Drawing.Size(50, 22);
 			this.pasteButton.TabIndex = 5;
@@ -288,7 +288,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.alignButton.Id = "alignButton";
 			// Third column. x = 222 clears the widest second-column button (121 + 99 = 220).
 			this.alignButton.Location = new System.Drawing.Point(222, 2);
-			this.alignButton.MyCommand = global::FormCommand.None;
+			this.alignButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.alignButton.Name = "alignButton";
 			this.alignButton.Size = new System.Drawing.Size(52, 22);
 			this.alignButton.TabIndex = 6;
@@ -304,7 +304,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.prepareFieldsButton.LargeImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
 			new Elegant.Ui.ControlImage("DropDown", global::Dalratra.Properties.Resources.Pic152)});
 			this.prepareFieldsButton.Location = new System.Drawing.Point(222, 24);
-			this.prepareFieldsButton.MyCommand = global::FormCommand.None;
+			this.prepareFieldsButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.prepareFieldsButton.Name = "prepareFieldsButton";
 			this.prepareFieldsButton.Size = new System.Drawing.Size(72, 22);
 			this.prepareFieldsButton.SmallImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
@@ -374,7 +374,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			// 
 			this.deleteSelectionButton.Id = "deleteSelectionButton";
 			this.deleteSelectionButton.Location = new System.Drawing.Point(138, 2);
-			this.deleteSelectionButton.MyCommand = global::FormCommand.None;
+			this.deleteSelectionButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.deleteSelectionButton.Name = "deleteSelectionButton";
 			this.deleteSelectionButton.Size = new System.Drawing.Size(47, 66);
 			this.deleteSelectionButton.TabIndex = 4;
@@ -448,7 +448,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			// three values.
 			this.alignLeftButton.MaximumSize = new System.Drawing.Size(36, 36);
 			this.alignLeftButton.MinimumSize = new System.Drawing.Size(36, 36);
-			this.alignLeftButton.MyCommand = global::FormCommand.None;
+			this.alignLeftButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.alignLeftButton.Name = "alignLeftButton";
 			this.alignLeftButton.Size = new System.Drawing.Size(36, 36);
 			// Tab order runs 8 to 15 across the grid, continuing after the edit group's 0 to 7
@@ -463,7 +463,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.widthUpButton.Location = new System.Drawing.Point(124, 36);
 			this.widthUpButton.MaximumSize = new System.Drawing.Size(36, 36);
 			this.widthUpButton.MinimumSize = new System.Drawing.Size(36, 36);
-			this.widthUpButton.MyCommand = global::FormCommand.None;
+			this.widthUpButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.widthUpButton.Name = "widthUpButton";
 			this.widthUpButton.Size = new System.Drawing.Size(36, 36);
 			this.widthUpButton.TabIndex = 14;
@@ -476,7 +476,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.widthDownButton.Location = new System.Drawing.Point(124, 0);
 			this.widthDownButton.MaximumSize = new System.Drawing.Size(36, 36);
 			this.widthDownButton.MinimumSize = new System.Drawing.Size(36, 36);
-			this.widthDownButton.MyCommand = global::FormCommand.None;
+			this.widthDownButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.widthDownButton.Name = "widthDownButton";
 			this.widthDownButton.Size = new System.Drawing.Size(36, 36);
 			this.widthDownButton.TabIndex = 15;
@@ -489,7 +489,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.heightUpButton.Location = new System.Drawing.Point(88, 36);
 			this.heightUpButton.MaximumSize = new System.Drawing.Size(36, 36);
 			this.heightUpButton.MinimumSize = new System.Drawing.Size(36, 36);
-			this.heightUpButton.MyCommand = global::FormCommand.None;
+			this.heightUpButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.heightUpButton.Name = "heightUpButton";
 			this.heightUpButton.Size = new System.Drawing.Size(36, 36);
 			this.heightUpButton.TabIndex = 13;
@@ -502,7 +502,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.heightDownButton.Location = new System.Drawing.Point(88, 0);
 			this.heightDownButton.MaximumSize = new System.Drawing.Size(36, 36);
 			this.heightDownButton.MinimumSize = new System.Drawing.Size(36, 36);
-			this.heightDownButton.MyCommand = global::FormCommand.None;
+			this.heightDownButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.heightDownButton.Name = "heightDownButton";
 			this.heightDownButton.Size = new System.Drawing.Size(36, 36);
 			this.heightDownButton.TabIndex = 12;
@@ -515,7 +515,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.alignBottomButton.Location = new System.Drawing.Point(36, 0);
 			this.alignBottomButton.MaximumSize = new System.Drawing.Size(36, 36);
 			this.alignBottomButton.MinimumSize = new System.Drawing.Size(36, 36);
-			this.alignBottomButton.MyCommand = global::FormCommand.None;
+			this.alignBottomButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.alignBottomButton.Name = "alignBottomButton";
 			this.alignBottomButton.Size = new System.Drawing.Size(36, 36);
 			this.alignBottomButton.TabIndex = 11;
@@ -528,7 +528,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.alignTopButton.Location = new System.Drawing.Point(36, 36);
 			this.alignTopButton.MaximumSize = new System.Drawing.Size(36, 36);
 			this.alignTopButton.MinimumSize = new System.Drawing.Size(36, 36);
-			this.alignTopButton.MyCommand = global::FormCommand.None;
+			this.alignTopButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.alignTopButton.Name = "alignTopButton";
 			this.alignTopButton.Size = new System.Drawing.Size(36, 36);
 			this.alignTopButton.TabIndex = 10;
@@ -541,7 +541,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 			this.alignRightButton.Location = new System.Drawing.Point(0, 36);
 			this.alignRightButton.MaximumSize = new System.Drawing.Size(36, 36);
 			this.alignRightButton.MinimumSize = new System.Drawing.Size(36, 36);
-			this.alignRightButton.MyCommand = global::FormCommand.None;
+			this.alignRightButton.MyCommand = Dalratra.Classes.FormCommand.None;
 			this.alignRightButton.Name = "alignRightButton";
 			this.alignRightButton.Size = new System.Drawing.Size(36, 36);
 			this.alignRightButton.TabIndex = 9;

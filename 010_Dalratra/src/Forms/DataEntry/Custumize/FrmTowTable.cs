@@ -219,7 +219,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.BtFreeSave.DesigningState = "P4EZButton";
             this.BtFreeSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtFreeSave.Location = new System.Drawing.Point(248, 462);
-            this.BtFreeSave.MyCommand = global::FormCommand.None;
+            this.BtFreeSave.MyCommand = Dalratra.Classes.FormCommand.None;
             this.BtFreeSave.Name = "BtFreeSave";
             this.BtFreeSave.Size = new System.Drawing.Size(149, 24);
             this.BtFreeSave.TabIndex = 87;
@@ -249,7 +249,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.BtCopyExcel.DesigningState = "P4EZButton";
             this.BtCopyExcel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtCopyExcel.Location = new System.Drawing.Point(130, 462);
-            this.BtCopyExcel.MyCommand = global::FormCommand.None;
+            this.BtCopyExcel.MyCommand = Dalratra.Classes.FormCommand.None;
             this.BtCopyExcel.Name = "BtCopyExcel";
             this.BtCopyExcel.Size = new System.Drawing.Size(108, 24);
             this.BtCopyExcel.TabIndex = 86;
@@ -264,7 +264,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.BtCancel.DesigningState = "P4EZButton";
             this.BtCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtCancel.Location = new System.Drawing.Point(665, 462);
-            this.BtCancel.MyCommand = global::FormCommand.CloseForm;
+            this.BtCancel.MyCommand = Dalratra.Classes.FormCommand.CloseForm;
             this.BtCancel.Name = "BtCancel";
             this.BtCancel.Size = new System.Drawing.Size(110, 24);
             this.BtCancel.TabIndex = 89;
@@ -279,7 +279,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.BtPrint.DesigningState = "P4EZButton";
             this.BtPrint.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtPrint.Location = new System.Drawing.Point(410, 462);
-            this.BtPrint.MyCommand = global::FormCommand.RecordPrint;
+            this.BtPrint.MyCommand = Dalratra.Classes.FormCommand.RecordPrint;
             this.BtPrint.Name = "cp0";
             this.BtPrint.Size = new System.Drawing.Size(154, 24);
             this.BtPrint.TabIndex = 90;
