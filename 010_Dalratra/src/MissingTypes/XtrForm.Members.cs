@@ -1,6 +1,6 @@
 // XtrForm.FormName: the name a form is known by in its saved settings; FrmGuidesFields sets its own, FormSearcher takes the searched form's.
 // FormTextCentered and Classes_AddCommandsToTheMenu: what PtPrintBarcode's constructor sets and calls on its form;
-// MultipleLang and MonthCalenderTitle: what form designers set (FrmTypesForPrint, FrmNotification).
+// MultipleLang, MonthCalenderTitle and GlobalWord: what form designers set (FrmTypesForPrint, FrmNotification, FrmErrorShow).
 namespace Dalratra.Controls.Forms
 {
     public partial class XtrForm
@@ -15,6 +15,9 @@ namespace Dalratra.Controls.Forms
 
         /// <summary>The string-table ids of the form's caption in each language, as its designer sets them (FrmTypesForPrint).</summary>
         public string MultipleLang { get; set; }
+
+        /// <summary>The form's general caption word, as its designer sets it (FrmErrorShow).</summary>
+        public string GlobalWord { get; set; }
 
         /// <summary>The title of the form's month calendar, as its designer sets it (FrmNotification).</summary>
         public string MonthCalenderTitle { get; set; }
