@@ -203,6 +203,11 @@ namespace Dalratra.Classes
             return Term(StringTable.StringTable.GetString2(Trm));
         }
 
+        /// <summary>Texts and keys the menus and forms take from here (select-all/deselect-all items, "all" entries, the
+        /// manufacturing grids' types); the code does not show them, so each holds its own name.</summary>
+        public const string Space_Key = "Space_Key", CtrlC_Key = "CtrlC_Key", ALL = "ALL";
+        public const string InsertNewBillSaleOut = "InsertNewBillSaleOut", InsertNewBillBuy = "InsertNewBillBuy";
+
         /// <summary>A text asked for by its id (the forms pass ExtraWords values): Term(int).</summary>
         public static string GetText(int Id)
         {

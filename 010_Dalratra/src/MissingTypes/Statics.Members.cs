@@ -22,6 +22,12 @@ namespace Dalratra.Classes
         public const string EmployeeString = "EmployeeString";
         public const string SeparateString = "SeparateString";
         public const string Q_CondEqualString = "Q_CondEqualString";
+        public const string OutputGroupsQuery = "OutputGroupsQuery", InputGroupsQuery = "InputGroupsQuery";
+        // Table names DetailsData reads (Statics.Con.tbRestrictedFields).
+        public static class Con
+        {
+            public const string tbRestrictedFields = "tbRestrictedFields";
+        }
         // The "no value" a search box's Value is compared with (ControlsLibraries.7: CompareTo(NothingValue) > 0 when it holds one).
         public const string NothingValue = "";
         // The program's data folder; DatabaseVoids writes its mission folders under C:\XtraData\<database>\ the same way.

@@ -5,6 +5,18 @@ namespace Dalratra
 {
     public static partial class Translator
     {
+        // Term keys the reports and cheque forms translate (Translator.Iterms.Debit, Translator.TermKeys.Return_Cheque); the
+        // code does not show them, so each holds its own name.
+        public static class Iterms
+        {
+            public const string Debit = "Debit";
+        }
+
+        public static class TermKeys
+        {
+            public const string Return_Cheque = "Return_Cheque";
+        }
+
         /// <summary>
         /// Plain decimal digits whatever the user's culture, so a number written with it reads back the same.
         /// </summary>
