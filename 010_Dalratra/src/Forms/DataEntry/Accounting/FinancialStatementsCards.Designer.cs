@@ -108,7 +108,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
      
         private void GridGroups_BeforeCellEdit(XtrEnterDataGrid sender, CellEventArgs e)
         {
-            string value = ObjectConverter.ToString(GridGroups.Cols[e.ColIndex].Key);
+            string value = Functions.CString(GridGroups.Cols[e.ColIndex].Key);
             if (value != null)
             {
                 if (value != "Yes")
