@@ -86,7 +86,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         /// </summary>
         private void AddDrawnControl(DrawComplatedEventArgs e)
         {
-            var c = GetDrawnControl();
+            var c = GetPendingControl();
             c.Location = e.ChapeRectangle.Location;
             c.Size = e.ChapeRectangle.Size;
             c.RightToLeft = this.RightToLeft;
