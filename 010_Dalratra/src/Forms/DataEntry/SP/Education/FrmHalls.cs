@@ -128,7 +128,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // 
             // secCmbHallTyp
             // 
-            this.secCmbHallTyp.ComboBoxValuesLocations = ((System.Collections.Generic.List<Classes.delgize.FKLocationTable>)(null));
+            this.secCmbHallTyp.ComboBoxValuesLocations = null;
             this.secCmbHallTyp.DrawMode = System.Windows.Forms.DrawMode.Normal;
             this.secCmbHallTyp.FormattingEnabled = false;
             this.secCmbHallTyp.ID = "نوع القاعة";
@@ -154,7 +154,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.xtrDataNumber1.ClearOnNew = true;
             this.xtrDataNumber1.DefaultValue = 0;
             this.xtrDataNumber1.FormatCostom = "0000";
-            this.xtrDataNumber1.FormatType = Dalratra.Tools.Numbers.IFormatetype.Custom;
+            this.xtrDataNumber1.FormatType = IFormatetype.Custom;
             this.xtrDataNumber1.ID = "الرقم التلسلسلي";
             this.xtrDataNumber1.IsNeeded = false;
             this.xtrDataNumber1.IsUnique = false;
@@ -204,7 +204,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.xtrDataNumber2.ClearOnNew = true;
             this.xtrDataNumber2.DefaultValue = 0;
             this.xtrDataNumber2.FormatCostom = "0000";
-            this.xtrDataNumber2.FormatType = Dalratra.Tools.Numbers.IFormatetype.Custom;
+            this.xtrDataNumber2.FormatType = IFormatetype.Custom;
             this.xtrDataNumber2.ID = "سعة القاعة";
             this.xtrDataNumber2.IsNeeded = false;
             this.xtrDataNumber2.IsUnique = false;
