@@ -12,6 +12,12 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
     public class FrmBoxViewLoader : MenuActionsFormLoader
     {
         private System.ComponentModel.IContainer components = null;
+        // Column-name prefixes of the box rows and the parameter marks of a box's statement; their texts are not in the tree,
+        // so each holds its own name.
+        private const string HeadCol = "HeadCol";
+        private const string ColorCol = "ColorCol";
+        private const string UserCondPara = "UserCondPara";
+        private const string UserNMParChar = "UserNMParChar";
         internal YxBoxFlowLayoutPanel BoxPanel;
         private bool tBackStart;
         private TBReader TBReader;
