@@ -21,9 +21,6 @@ namespace Dalratra.Classes
         public const string FieldName = "FieldName";
         public const string Param_IdField = "Param_IdField";
 
-        /// <summary>The open database's name (PointOfSaleManagment switches to it with USE).</summary>
-        public static string DatabaseName { get { return DatabaseProperties.DatabaseName; } }
-
         public static class VouchersHDDesignDt
         {
             public const string VoucherCost = "VoucherCost";
