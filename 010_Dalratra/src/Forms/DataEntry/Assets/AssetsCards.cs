@@ -874,7 +874,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 		{
 			this.MainGroup = "";
 			this.InitializeComponent();
-			this.BtnPrint.ImageList = Dalratra.Classes.ProgramResource.BTPrint1;
+			this.BtnPrint.Image = Dalratra.Classes.ProgramResource.BTPrint1;
 			// Links the "AssetsGroup" key to the GroupNumber field that groupSearch saves into.
 			this.KeysToSave[ "AssetsGroup" ] = "GroupNumber";
 			this.CardSecurityType = CardSecurityType.Card;

@@ -647,7 +647,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             grdCourses.AddTextColumn("dsCourse3", "dsCourse3", 125, true);
             grdCourses.AddTextColumn("Method", "Method", 125, true);
 
-            MenuItemX s;
+            Dalratra.Controls.XtraControls.XtrPopup.XtrPopupItem s;
             s = grdCourses.AddMenuItem("button1", Translator.Term("810301"));
             s.Click += new EventHandler(MenuItem_Click);
         }
