@@ -173,7 +173,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             DataEntryMethods.PrepareFormWithGroupRules(this, SrhCostCenter, SrhProject, SrhBranch, SrhInformation);
             // Users without unsaved-printing rights lose the print button as soon as any value
             // changes.
-            if (this.AccessLevel.PrintingUnSaved < 1) ValueChanged += OnValueChangedDisablePrint;
+            if (this.AccessLevel.PrintingUnSaved < 1) ValueChanged += UpdatePrintButton;
             TimeIn.Visible = DatabaseProperties.GeneralProperties.GetBoolean("EnterInvoiceTimeVisible") && 
                 !(Functions.CInt(Reader["Order_For_Return"]) < 0);
             DataEntryMethods.CheckAndPrepareDataNumber(CardNumber, this, SrhCostCenter, SrhProject, SrhBranch);

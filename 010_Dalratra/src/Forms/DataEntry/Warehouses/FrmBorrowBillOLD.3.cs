@@ -82,7 +82,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			string columnKey = this.BillGrid.Cols[e.ColIndex].Key;
 			if (columnKey == "bOGdHHcyMAA" || columnKey == "bObdHj0sYHq")
 			{
-				this.HandleRowChange(e.RowIndex);
+				this.SetItemsCost(e.RowIndex);
 			}
 		}
 

@@ -115,7 +115,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             {
                 EGDetails.AfectRowSaveEvent = true;
                 EGDetails.RecordGuideField = StringTable.StringTable.GetString2(25688);
-                EGDetails.RowLoaded += new RowEventHandler(this.OnRowLoaded);
+                EGDetails.RowLoaded += new RowEventHandler(this.UpdateRowAccess);
             }
             AccountingPublicTools.SetAgentsCondition(SrhAgent, BillOrd);
             EGDetails.AfterCellValueChanged += new CellEventHandler(this.OnCellValueChanged);
