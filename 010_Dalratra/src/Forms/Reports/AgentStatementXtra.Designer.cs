@@ -9,7 +9,6 @@ namespace Dalratra.Forms.Reports
     using Dalratra.Forms.Inherits;
     using System.Windows.Forms;
     using FastReport.Preview;
-    using FastReport.Export.Pdf;
     using System.ComponentModel;
     using Microsoft.VisualBasic;
     using TenTec.Windows.iGridLib;

@@ -96,7 +96,7 @@ namespace Dalratra.Forms.Reports
             AddField2(StringTable.StringTable.GetString2(12492), StringTable.StringTable.GetString2(12478), ValueType.Number);
             AddField2(StringTable.StringTable.GetString2(12530), StringTable.StringTable.GetString2(12514), ValueType.Number);
 
-            AddFieldWithCardType(StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(30860), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.Currency);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(30860), ValueType.Search, 0, ICardType.Currency);
             AddField2(StringTable.StringTable.GetString2(777784), StringTable.StringTable.GetString2(502740), ValueType.Text);
             AddField2(StringTable.StringTable.GetString2(12624), StringTable.StringTable.GetString2(12624), ValueType.Text);
 
@@ -107,22 +107,22 @@ namespace Dalratra.Forms.Reports
             AddField2(StringTable.StringTable.GetString2(659944), StringTable.StringTable.GetString2(648380), ValueType.Text);
             // Search fields are tied to the card type that supplies their lookups. The five
             // Category fields below share one type and differ only by key and caption.
-            AddFieldWithCardType(StringTable.StringTable.GetString2(12554), StringTable.StringTable.GetString2(12554), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.AllAccounts);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(12554), StringTable.StringTable.GetString2(12554), ValueType.Search, 0, ICardType.AllAccounts);
 
             AddField2(StringTable.StringTable.GetString2(12478), StringTable.StringTable.GetString2(176228), ValueType.Number);
             AddField2(StringTable.StringTable.GetString2(12514), StringTable.StringTable.GetString2(176284), ValueType.Number);
             AddField2(StringTable.StringTable.GetString2(235582), StringTable.StringTable.GetString2(766628), ValueType.Number);
             AddField2(StringTable.StringTable.GetString2(284362), StringTable.StringTable.GetString2(252842), ValueType.Number);
 
-            AddFieldWithCardType(StringTable.StringTable.GetString2(36596), StringTable.StringTable.GetString2(36596), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.Projects);
-            AddFieldWithCardType(StringTable.StringTable.GetString2(30210), StringTable.StringTable.GetString2(32698), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.CostCenters);
-            AddFieldWithCardType(StringTable.StringTable.GetString2(36484), StringTable.StringTable.GetString2(36484), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.Branches);
-            AddFieldWithCardType(StringTable.StringTable.GetString2(778352), StringTable.StringTable.GetString2(65976), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.AllAccounts);
-            AddFieldWithCardType(StringTable.StringTable.GetString2(11760), StringTable.StringTable.GetString2(302998), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.Category);
-            AddFieldWithCardType(StringTable.StringTable.GetString2(30010), StringTable.StringTable.GetString2(303046), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.Category);
-            AddFieldWithCardType(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(303126), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.Category);
-            AddFieldWithCardType(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(303206), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.Category);
-            AddFieldWithCardType(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(303286), ValueType.Search, 0, Dalratra.Settings.ViewObject.ICardType.Category);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(36596), StringTable.StringTable.GetString2(36596), ValueType.Search, 0, ICardType.Projects);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(30210), StringTable.StringTable.GetString2(32698), ValueType.Search, 0, ICardType.CostCenters);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(36484), StringTable.StringTable.GetString2(36484), ValueType.Search, 0, ICardType.Branches);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(778352), StringTable.StringTable.GetString2(65976), ValueType.Search, 0, ICardType.AllAccounts);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(11760), StringTable.StringTable.GetString2(302998), ValueType.Search, 0, ICardType.Category);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(30010), StringTable.StringTable.GetString2(303046), ValueType.Search, 0, ICardType.Category);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(303126), ValueType.Search, 0, ICardType.Category);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(303206), ValueType.Search, 0, ICardType.Category);
+            AddFieldWithCardType(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(303286), ValueType.Search, 0, ICardType.Category);
         }
         private void OnCurrencyChanged(object c, EventArgs e)
         {

@@ -9,21 +9,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.Inherits;
 using Functions = Dalratra.Classes.Functions;
 using iGBool = TenTec.Windows.iGridLib.iGBool;
-using iGBoolColor = TenTec.Windows.iGridLib.iGBoolColor;
-using iGCellFont = TenTec.Windows.iGridLib.iGCellFont;
 using iGCellStyle = TenTec.Windows.iGridLib.iGCellStyle;
-using iGColHdrTextAlign = TenTec.Windows.iGridLib.iGColHdrTextAlign;
-using iGColHideMode = TenTec.Windows.iGridLib.iGColHideMode;
-using iGFixedRowPosition = TenTec.Windows.iGridLib.iGFixedRowPosition;
-using iGHalign = TenTec.Windows.iGridLib.iGHalign;
-using iGHeadersVisible = TenTec.Windows.iGridLib.iGHeadersVisible;
-using iGMultilineEditType = TenTec.Windows.iGridLib.iGMultilineEditType;
-using iGPopupRestriction = TenTec.Windows.iGridLib.iGPopupRestriction;
-using iGScrollBars = TenTec.Windows.iGridLib.iGScrollBars;
-using iGSorting = TenTec.Windows.iGridLib.iGSorting;
 using iGStringTrimming = TenTec.Windows.iGridLib.iGStringTrimming;
-using iGTextType = TenTec.Windows.iGridLib.iGTextType;
-using iGVScrollBarMode = TenTec.Windows.iGridLib.iGVScrollBarMode;
 using Dalratra.Properties;
 
 #endregion

@@ -1,10 +1,7 @@
 using ProgramLanguage = Dalratra.Classes.ProgramLanguage;
-using Core = Dalratra.Classes.Core;
-using PathCore = Dalratra.Classes.PathCore;
 using Functions = Dalratra.Classes.Functions;
 using DatabaseProperties = Dalratra.DatabaseProperties;
 using DatabaseValues = Dalratra.Classes.DatabaseValues;
-using Algorithms = Dalratra.Classes.Algorithms;
 using EFunctions=Dalratra.Classes.Functions;
 using Dalratra.Classes;
 namespace Dalratra.Forms.Reports

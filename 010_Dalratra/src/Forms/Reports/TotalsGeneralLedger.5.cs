@@ -1,10 +1,6 @@
 using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
 using iGrid = TenTec.Windows.iGridLib.iGrid;
-using iGridHTMLStates = TenTec.Windows.iGridLib.iGridHTMLStates;
-using iGridColHdrBand = TenTec.Windows.iGridLib.iGridColHdrBand;
-using iGridRowMode = TenTec.Windows.iGridLib.iGridRowMode;
-using iGridSort = TenTec.Windows.iGridLib.iGridSort;
 using System.Windows.Forms;
 namespace Dalratra.Forms.Reports
 {

@@ -6,9 +6,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Excel;
 
 using FastReport;
-using FastReport.Dialog;
-using FastReport.Barcode;
-using FastReport.Table;
 using FastReport.Utils;
 
 using Dalratra.Forms;

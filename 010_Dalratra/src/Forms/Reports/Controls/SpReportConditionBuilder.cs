@@ -39,7 +39,7 @@ namespace Dalratra.Forms.Reports.Controls
             NewConditionMenI.Word = ProgramLanguage.Term(1093926);
             NewConditionMenI.Click += NewConditionMenI_Click;
             MenuStrip = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStrip();
-            MenuStrip.Items.AddRange(new XtrToolStripItem[] { NewConditionMenI });
+            MenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { NewConditionMenI });
             this.Controls.Add(MenuStrip);
             MenuStrip.Dock = System.Windows.Forms.DockStyle.Top;
             this.Controls.Add(Grd);
