@@ -61,7 +61,7 @@ namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
 
         private void BtPrint_Click(object c, EventArgs e)
         {
-            var collection = new JsPrintPrepview().ShowMe("", "", preview.Controls);
+            var collection = new JsPrintPrepview().ShowMe("", "", preview.PrintRows);
             // A null result means nothing is printed.
             if (collection != null) preview.Print(collection);
         }
