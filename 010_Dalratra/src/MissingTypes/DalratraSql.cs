@@ -6,8 +6,19 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
         public const string Field_Word = "Field_Word";
         public const string T31252 = "T31252";
         public const string Field_Value = "Field_Value";
-        public const string TermType = "TermType";
-        public const string GP = "GP";
+        // Term keys (FrmCustomValues): each holds its own name.
+        public static class TermType
+        {
+            public const string CustomisedValues = "CustomisedValues";
+            public const string WantToDeleteThis = "WantToDeleteThis";
+            public const string WriteANewWord = "WriteANewWord";
+        }
+        // Statements of the custom-values table (FrmCustomValues): each holds its own name.
+        public static class GP
+        {
+            public const string StP1 = "StP1";
+            public const string StP1Cd = "StP1Cd";
+        }
         public const string T13414 = "T13414";
         public const string Field_ValText = "Field_ValText";
         public const string Field_MD = "Field_MD";
