@@ -148,7 +148,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
         {
             if (iGrd.CurCell == null)
                 return;
-            if (Functions.BooleanMessege(TermType.WantToDeleteThis))
+            if (Functions.BooleanMessege(DalratraSql.TermType.WantToDeleteThis))
             {
                 Dalratra.Classes.Functions.ExcuteThis(DalratraSql.P4367 + SqlText(iGrd.CurCell.RowKey) + DalratraSql.P3813);
                 iGrd.Rows.RemoveAt(iGrd.CurCell.RowIndex);
@@ -159,7 +159,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
         {
             if (iGrd.CurCell == null)
                 return;
-            StringAndBool InputBox = Functions.InpuBox(TermType.WriteANewWord);
+            StringAndBool InputBox = Functions.InpuBox(DalratraSql.TermType.WriteANewWord);
             if (InputBox.BoolValue)
             {
                 Dalratra.Classes.Functions.ExcuteThis(string.Concat(new string[] { DalratraSql.P4393, iGrd.CurCell.ColKey, DalratraSql.Field_Value, SqlText(InputBox.StringValue), DalratraSql.DirectDb, SqlText(iGrd.CurCell.RowKey), DalratraSql.P3813 }));
