@@ -11,6 +11,9 @@ namespace Dalratra.Controls.Report.DesignCard
 	{
 		private const iGCellTypeFlags InfoCellFlags = (iGCellTypeFlags)20;
 		private const iGCellTypeFlags SearchCellFlags = (iGCellTypeFlags)16;
+		// Their declarations were not in the tree: the caption and value columns (AddSearchProperty writes the caption in cell 0, the value in cell 1).
+		private const int PropertyTextColumn = 0;
+		private const int PropertyControlColumn = 1;
 
 		private void AddInfoRow(string Txt, string Ky)
 		{

@@ -8,5 +8,8 @@ namespace Dalratra.Controls.XtraControls.XtrRibbon
     public partial class ImageButton
     {
         public System.Drawing.Color ButtonColor { get; set; }
+        // The designer brackets the box's settings with these (a PictureBox initializes through ISupportInitialize).
+        public void BeginInit() { ((System.ComponentModel.ISupportInitialize)this).BeginInit(); }
+        public void EndInit() { ((System.ComponentModel.ISupportInitialize)this).EndInit(); }
     }
 }
