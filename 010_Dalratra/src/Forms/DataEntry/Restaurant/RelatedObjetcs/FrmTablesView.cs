@@ -108,7 +108,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
                 "GuideTable='" + SqlText(CurrentGuide) + "' AND TableNumber = '" + SqlText(ItemT.Title) + "' AND Active = true;", DataAccessingType.ThisForm);
             // The reader is kept on the table so EditTable and the Table button can read it again
             // later after ResetRead.
-            ItemT.SelectedItem = theREader;
+            ItemT.Tag = theREader;
             if (theREader.Count > 0)
             {
                 if (theREader.Count > 1)
@@ -238,7 +238,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
             if (GetSelectedTable().CurrentState == TableState.WithBills)
                 splitBt_Tables.DropDown.Show();
             else {
-                object selectedTable = GetSelectedTable().SelectedItem;
+                object selectedTable = GetSelectedTable().Tag;
                 if (selectedTable is TBReader) {
                     TBReader tablename = (TBReader)selectedTable;
                     try
@@ -344,9 +344,9 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
                     break;
                 case TableState.WithBills:
                     splitBt_Tables.Visible = true;
-                    if (TbS.SelectedItem is TBReader)
+                    if (TbS.Tag is TBReader)
                     {
-                        TBReader Tbr = (TBReader)TbS.SelectedItem;
+                        TBReader Tbr = (TBReader)TbS.Tag;
                         try
                         {
                             Tbr.ResetRead();
