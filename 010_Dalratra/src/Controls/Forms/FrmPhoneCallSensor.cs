@@ -129,7 +129,7 @@ namespace Dalratra.Controls.Forms
         private void Phone_CallRecived(PhoneInfoEventArg e)
         {
             if (e.PhoneNumber.NoText()) return;
-            if (FormState != FormWindowState.Normal) FormState = FormWindowState.Normal;
+            if (WindowState != FormWindowState.Normal) WindowState = FormWindowState.Normal;
             string phoneNumber = e.PhoneNumber.Replace("'", "''");
             TBReader _TBReader = Functions.GetTBReader(@" SELECT  Agentscards.Code, Agentscards.CardTitle " +
                                                        @"     from agentscards " +
@@ -154,7 +154,7 @@ namespace Dalratra.Controls.Forms
         }
         private void Phone_IncomingCall(object sender, EventArgs e)
         {
-            if (FormState != FormWindowState.Normal) FormState = FormWindowState.Normal;
+            if (WindowState != FormWindowState.Normal) WindowState = FormWindowState.Normal;
             if (sch1.NoText())
                 MessageFormActivity(((Control)sender).Text, DefUse.SDR_0033.Translate(this));
         }
@@ -172,7 +172,7 @@ namespace Dalratra.Controls.Forms
         }
         private void Minimized_Click(object sender, EventArgs e)
         {
-            FormState = FormWindowState.Minimized;
+            WindowState = FormWindowState.Minimized;
         }
         private void Close_Click(object sender, EventArgs e)
         {
