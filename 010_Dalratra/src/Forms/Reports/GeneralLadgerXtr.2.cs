@@ -150,7 +150,7 @@ namespace Dalratra.Forms.Reports
         {
             // clear myself for old if exist
             c.Details.Rows.Clear();
-            ShowBalanceColumn = (bool)CheckBoxes[StringTable.StringTable.GetString2(631904)];
+            ShowBalanceColumn = CheckBoxes[StringTable.StringTable.GetString2(631904)].Checked;
             if (!c.Details.Cols.KeyExists(StringTable.StringTable.GetString2(180074)))
             {
                 c.Details.Cols.Add(StringTable.StringTable.GetString2(180074), "");
@@ -188,7 +188,7 @@ namespace Dalratra.Forms.Reports
             }
 
             c.Details.SetColsWidth();
-            c.Details.RecalcCol.Rate = (bool)CheckBoxes[StringTable.StringTable.GetString2(631904)] == true ? 0.0 : AmountField.Value;
+            c.Details.RecalcCol.Rate = CheckBoxes[StringTable.StringTable.GetString2(631904)].Checked == true ? 0.0 : AmountField.Value;
             c.Group();
         }
 

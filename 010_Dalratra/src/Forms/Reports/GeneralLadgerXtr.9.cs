@@ -73,7 +73,7 @@ namespace Dalratra.Forms.Reports
             if (!Functions.NoText(row["AltAccountName"]))
                 TMrow.Cells["AltAccountName"].Value = row["AltAccountName"];
             else
-                TMrow.Cells["AltAccountName"].Value = this.ReportTitle();
+                TMrow.Cells["AltAccountName"].Value = this.ReportTitle;
 
 			TMrow.Cells["SLAccountName"].Value = row["SLAccountName"];
 			//For Description       

@@ -176,7 +176,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
 
-            var = BuildSelectionSummary();
+            var = BuildSelectionSummary;
 
             if (var.Length > 0)
             {

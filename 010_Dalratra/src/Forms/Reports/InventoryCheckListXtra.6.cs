@@ -73,7 +73,7 @@ namespace Dalratra.Forms.Reports
 
             // The join text goes between the two fixed query parts, before the caller's query and
             // the header text.
-            qry = string.Concat(new string[] { StringTable.GetString2(6482), j, StringTable.GetString2(385428), qry, StringTable.GetString2(385452), BuildHeaderText() });
+            qry = string.Concat(new string[] { StringTable.GetString2(6482), j, StringTable.GetString2(385428), qry, StringTable.GetString2(385452), BuildHeaderText });
 
             return qry;
         }

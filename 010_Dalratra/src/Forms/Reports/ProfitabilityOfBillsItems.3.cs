@@ -64,7 +64,7 @@ namespace Dalratra.Forms.Reports
                     break;
 
                 case PriceType.LastPurchasePrice:
-                    if (UseDetailPriceByInfo())
+                    if (UseDetailPriceByInfo)
                     {
                         IsCompact = false;
                         sMessage = BuildDetailQuery(431176);
@@ -82,7 +82,7 @@ namespace Dalratra.Forms.Reports
                     break;
 
                 case PriceType.CostAverage:
-                    if (UseDetailPriceByInfo())
+                    if (UseDetailPriceByInfo)
                     {
                         IsCompact = false;
                         sMessage = BuildDetailQuery(431656);
@@ -107,7 +107,7 @@ namespace Dalratra.Forms.Reports
                     break;
 
                 case PriceType.FIFO:
-                    if (UseDetailPriceByInfo())
+                    if (UseDetailPriceByInfo)
                     {
                         IsCompact = false;
                         sMessage = BuildDetailQuery(432044);

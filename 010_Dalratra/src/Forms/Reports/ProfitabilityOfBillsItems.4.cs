@@ -15,8 +15,8 @@ namespace Dalratra.Forms.Reports
         private void LoadData()
         {
             IsCompact = ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) < 7;
-            billsTable = Functions.GetTable(ReportTitle(), DataAccessingType.ReportDatabase);
-            ProfitTable = Functions.GetTable(BuildReportQuery(), DataAccessingType.ReportDatabase);
+            billsTable = Functions.GetTable(ReportTitle, DataAccessingType.ReportDatabase);
+            ProfitTable = Functions.GetTable(BuildReportQuery, DataAccessingType.ReportDatabase);
             // ResultView is rebuilt over the newly loaded ProfitTable, so the view never keeps
             // rows or sorting from an earlier load.
             ResultView = null;

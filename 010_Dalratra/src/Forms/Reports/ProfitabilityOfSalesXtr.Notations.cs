@@ -79,7 +79,7 @@ namespace Dalratra.Forms.Reports
             }
             // The cost-center, project and branch pieces come from DatabaseValues helpers. The
             // account through product pieces are plain equality tests on the selected value.
-            if (CostCenterSearch.Value > 0)
+            if (CostCenterSearch.Value.Length > 0)
             {
                 condition = Dalratra.Classes.DatabaseValues.CostCenterCondition(CostCenterSearch.Value, this.PrefixText + "->Ib8uYjwkgWZM5" + " field");
             }
@@ -100,7 +100,7 @@ namespace Dalratra.Forms.Reports
 
             // A selector value of zero or below means nothing is chosen, and that selector adds no
             // piece.
-            if (GroupSearch3.Value > 0)
+            if (GroupSearch3.Value.Length > 0)
             {
                 condition = Dalratra.Classes.DatabaseValues.ProjectsCondition(GroupSearch3.Value, this.PrefixText + "->I5omuYj2YzBCf" + " field");
                 if (condition.Length > 0)
@@ -110,7 +110,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
 
-            if (BranchSearch.Value > 0)
+            if (BranchSearch.Value.Length > 0)
             {
                 condition = Dalratra.Classes.DatabaseValues.BranchsCondition(BranchSearch.Value, this.PrefixText + "->Oo6kuYjl8BfUq" + " field");
                 if (condition.Length > 0)
@@ -120,7 +120,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
 
-            if (AccountSearch.Value > 0)
+            if (AccountSearch.Value.Length > 0)
             {
                 // The numeric value is written straight into the text. For example, account 42
                 // gives "<prefix>->... field = 42".
@@ -132,7 +132,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
 
-            if (ClassSearch.Value > 0)
+            if (ClassSearch.Value.Length > 0)
             {
                 condition = this.PrefixText + "->euzuYjoRGuLYX" + " field = " + ClassSearch.Value + " ";
                 if (condition.Length > 0)
@@ -142,7 +142,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
 
-            if (DepartmentSearch.Value > 0)
+            if (DepartmentSearch.Value.Length > 0)
             {
                 condition = this.PrefixText + "->RpgyuYj5dqqO2" + " field = " + DepartmentSearch.Value + " ";
                 if (condition.Length > 0)
@@ -151,7 +151,7 @@ namespace Dalratra.Forms.Reports
                     whereClause = whereClause + " ( " + condition + " ) ";
                 }
             }
-            if (RegionSearch.Value > 0)
+            if (RegionSearch.Value.Length > 0)
             {
                 condition = this.PrefixText + "->7RbyuYjhliL8R" + " field = " + RegionSearch.Value + " ";
                 if (condition.Length > 0)
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
 
-            if (SalesmanSearch.Value > 0)
+            if (SalesmanSearch.Value.Length > 0)
             {
                 condition = this.PrefixText + "->5UCyuYjxH0rfK" + " field = " + SalesmanSearch.Value + " ";
                 if (condition.Length > 0)
@@ -170,7 +170,7 @@ namespace Dalratra.Forms.Reports
                     whereClause = whereClause + " ( " + condition + " ) ";
                 }
             }
-            if (SupplierSearch.Value > 0)
+            if (SupplierSearch.Value.Length > 0)
             {
                 condition = this.PrefixText + "->IcDyuYjuAmxhQ" + " field = " + SupplierSearch.Value + " ";
                 if (whereClause.Length > 0)
@@ -182,7 +182,7 @@ namespace Dalratra.Forms.Reports
                     whereClause = whereClause + " ( " + condition + " ) ";
                 }
             }
-            if (ProductSearch.Value > 0)
+            if (ProductSearch.Value.Length > 0)
             {
                 condition = this.PrefixText + "->uL9yuYja4Nken" + " field = " + ProductSearch.Value + " ";
                 if (whereClause.Length > 0)
@@ -237,14 +237,14 @@ namespace Dalratra.Forms.Reports
                     condition = levelFormat + securityLevel.ToString() + " ) ";
                 }
 
-                if (GroupSearch2.Value > 0)
+                if (GroupSearch2.Value.Length > 0)
                 {
                     // The OR separator is added only when earlier text exists, so the condition
                     // never starts with a bare OR.
                     if (condition.Length > 0) condition = condition + " OR ";
                     condition = condition + "->UaDyuYjOLGoqB" + " field" + " = " + GroupSearch2.Value + " ";
                 }
-                if (GroupSearch.Value > 0)
+                if (GroupSearch.Value.Length > 0)
                 {
                     if (condition.Length > 0) condition = condition + " OR ";
                     condition = condition + " ( " + Dalratra.Classes.DatabaseValues.GroupCondition(GroupSearch.Value,
@@ -269,12 +269,12 @@ namespace Dalratra.Forms.Reports
                     condition = levelFormat + securityLevel.ToString() + " ) ";
                 }
 
-                if (GroupSearch2.Value > 0)
+                if (GroupSearch2.Value.Length > 0)
                 {
                     if (condition.Length > 0) condition = condition + " OR ";
                     condition = condition + "->3DDyuYjhLtqVC" + " field" + " = " + GroupSearch2.Value + " ";
                 }
-                if (GroupSearch.Value > 0)
+                if (GroupSearch.Value.Length > 0)
                 {
                     if (condition.Length > 0) condition = condition + " OR ";
                     condition = condition + " ( " + Dalratra.Classes.DatabaseValues.GroupCondition(GroupSearch.Value,
