@@ -39,7 +39,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         string relatedKeyValue = "";
         bool WithSal = false;
 
-        BalanceProperties balanceSettings = null;
+        BalanceProperties balanceSettings = default(BalanceProperties);
         bool isCalculating = false;
         DataView itemsView;
         string notes = "";

@@ -11,7 +11,6 @@ using Dalratra.Controls.VSControls;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
-using Consts = Dalratra.Classes.Consts;
 using Math = System.Math;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;

@@ -224,7 +224,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // The loop stops one short of the last row, so when no earlier row is empty the grid
             // grows by one and the returned index is the old last row.
             for (; i < EGOthers.Rows.Count - 1; i++) if (Functions.NoText(EGOthers["Product", i])) return i;
-            Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetRowsCount(EGOthers.Rows.Count + 1, EGOthers);
+            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetRowsCount(EGOthers.Rows.Count + 1, EGOthers);
             return i;
         }
 

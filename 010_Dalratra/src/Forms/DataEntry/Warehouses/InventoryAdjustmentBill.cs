@@ -998,7 +998,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                         // factor before it is written.
                         if (Functions.CInt(EGBill2Items[Localization.StringTable.GetString2(26258), rowIndex]) > 1)
                         {
-                            balance = Functions.Ratio(balance, DatabaseValues.ItemUnitVactor(itemGuide, Convert.ToString(EGBill2Items[Localization.StringTable.GetString2(26258), rowIndex])));
+                            balance = Functions.Ratio(balance, DatabaseValues.ItemUnitVactor(itemGuide, Convert.ToByte(EGBill2Items[Localization.StringTable.GetString2(26258), rowIndex])));
                         }
                         EGBill2Items[Localization.StringTable.GetString2(22378), rowIndex] = balance;
                     }

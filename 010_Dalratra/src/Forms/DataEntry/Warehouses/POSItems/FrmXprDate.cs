@@ -110,7 +110,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             {
                 if(ii.priceLevel != priceLevel)
                 {
-                    newQty = ii.quantity * DatabaseValues.ItemUnitVactor(itemCode, (int)ii.priceLevel);
+                    newQty = ii.quantity * DatabaseValues.ItemUnitVactor(itemCode, (byte)ii.priceLevel);
                     newQty = Functions.Ratio(newQty, priceFactor);
                     ss    += newQty;
                 }
