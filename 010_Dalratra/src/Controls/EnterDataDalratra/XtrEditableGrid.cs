@@ -15,7 +15,7 @@ namespace Dalratra.Controls.EnterDataDalratra
         public object ToolTipPopup { get; set; }
         public bool Ordered { get; set; }
 
-        public RelatedClasses.GridEditingMode EditingMode = RelatedClasses.GridEditingMode.UserEditingMode;
+        public Dalratra.Controls.EnterDataXtra.RelatedClasses.GridEditingMode EditingMode = Dalratra.Controls.EnterDataXtra.RelatedClasses.GridEditingMode.UserEditingMode;
         public bool ActiveNotFoundEventWhenPosting = false;
         public bool BreakAddRow = false;
 
@@ -192,7 +192,7 @@ namespace Dalratra.Controls.EnterDataDalratra
         {
             // These repeat the field initializers, so an instance starts with the same values
             // either way.
-            EditingMode = RelatedClasses.GridEditingMode.UserEditingMode;
+            EditingMode = Dalratra.Controls.EnterDataXtra.RelatedClasses.GridEditingMode.UserEditingMode;
             ActiveNotFoundEventWhenPosting = false;
             BreakAddRow = false;
 

@@ -716,6 +716,12 @@ namespace Dalratra.Controls.EnterDataXtra
             return XtrGridTools.GetTotal(this, ForCol);
         }
 
+        // Back to the user's own editing (after an edit that came from a cell's ellipsis button).
+        public void ReturnToNormalEdit()
+        {
+            this.EditingMode = GridEditingMode.UserEditingMode;
+        }
+
         public void SetCellValueChanged(int Rw, string Clu)
         {
             // Leaves any special editing mode before the handlers run.
