@@ -453,6 +453,12 @@ namespace Dalratra.Forms.InheritsDalratra
         public string Id { get; set; }
 
         /// <summary>
+        /// The form's id, as its designer sets it (MessageBuilder, StockTransfare2); FrmQuickPrint reads the form's
+        /// documents under it.
+        /// </summary>
+        public string FormID { get; set; }
+
+        /// <summary>
         /// The getter falls back to MyKey while nothing is stored. The setter ignores empty values
         /// and MyKey itself, so once a name is stored it cannot be reset to the fallback.
         /// </summary>
