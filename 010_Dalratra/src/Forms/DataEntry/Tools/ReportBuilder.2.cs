@@ -213,7 +213,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 			summaryGrid.AddTextColumn(StringTable.StringTable.GetString2(8618), StringTable.StringTable.GetString2(134762), 100, false);
 			// Detail columns are added first, then the empty grid setup runs, then the secondary
 			// and links columns are added.
-			ConfigureDetailColumns();
+			BuildGridColumns();
 			InitializeEmptyGrid();
 			ConfigureSummaryColumns();
 		}

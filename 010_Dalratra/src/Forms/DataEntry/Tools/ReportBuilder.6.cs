@@ -108,7 +108,7 @@ return DataReader.GetTable(StringLookup.StringPool.GetString2(1129118));
 }
 private void Reload()
 {
-FillReportTree();
+OpenReader();
 ApplyRowStates();
 ApplyRowTypes();
 }
