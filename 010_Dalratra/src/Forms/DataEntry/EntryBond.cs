@@ -28,7 +28,7 @@ namespace Dalratra.Forms.DataEntry
     public class EntryBond : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         /// <summary>
-        /// Entry profile row for Name, read in PrepareData. PrepareGrid and OnFormLoaded read from
+        /// Entry profile row for OP_ID, read in PrepareData. PrepareGrid and OnFormLoaded read from
         /// it.
         /// </summary>
         private TBReader MyPValues;
@@ -38,6 +38,8 @@ namespace Dalratra.Forms.DataEntry
         private bool bShowPrintWindow = false;
         private string PaperDoFormCode = "";
         private RelatedBillButtonLocker mB = null;
+        // The entry (bond) type this form is opened on: DatabaseVoids sets it beside KeysToSave["OP_ID"].
+        public string OP_ID = "";
         public bool BreakSetTotal = false;
 
         /// <summary>
@@ -108,7 +110,7 @@ namespace Dalratra.Forms.DataEntry
         }
         private void OnFormLoaded(object c, EventArgs e)
         {
-            this.Text = DatabaseValues.EntryName(Name);
+            this.Text = DatabaseValues.EntryName(OP_ID);
             ControlsLibraries.AddAccountCurrencyGridLoc(this, EntryGrid, "AccountCode", "CurrencyCode", "Rate", SrhCurrency, DataDateControl);
             DataEntryMethods.PrepareFormWithGroupRules(this, SrhCostCenter, SrhProject, SrhBranch, null);
             DataEntryMethods.DataRecordDateAdjustment(this, EntryGrid, "RecalcDate");
@@ -185,7 +187,7 @@ namespace Dalratra.Forms.DataEntry
                         {
                             if (SrhCurrency.Value.Length < 5)
                             {
-                                SrhCurrency.Value = DatabaseValues.BillDefaultCurrency(Name);
+                                SrhCurrency.Value = DatabaseValues.BillDefaultCurrency(OP_ID);
                             }
                             EntryGrid["CurrencyCode", row] = SrhCurrency.Value;
                             rate = NumRate.Value;
@@ -256,10 +258,10 @@ namespace Dalratra.Forms.DataEntry
 
             // When the profile has granted programs, the account search gets that filter.
             // Otherwise any normal account can be chosen.
-            if (Functions.GetNumber("GrantedPrograms" + SqlText(Name) + "'", DataAccessingType.OnlyValue) > 0d)
+            if (Functions.GetNumber("GrantedPrograms" + SqlText(OP_ID) + "'", DataAccessingType.OnlyValue) > 0d)
                 EntryGrid.AddSearchColumn("AccountCode", "Limitation", true, ICardType.NormalAccounts,
                 200, "", null, "", "SecCurrencyCode",
-                "GrantedPrograms" + SqlText(Name) + "'");
+                "GrantedPrograms" + SqlText(OP_ID) + "'");
             else EntryGrid.AddSearchColumn("AccountCode", "Limitation", true, ICardType.NormalAccounts);
 
             EntryGrid.AddTextColumn("Description");
@@ -343,7 +345,7 @@ namespace Dalratra.Forms.DataEntry
             }
 
             colString = (XtrColInformations)EntryGrid.Cols["Rate"].Tag;
-            ControlsLibraries.AddGridCustomValueBuilder(Name, EntryGrid);
+            ControlsLibraries.AddGridCustomValueBuilder(OP_ID, EntryGrid);
             // MgrG is built only after every column exists. mB, created in PrepareData, is handed
             // this locker so both work on the same totals.
             MgrG = new EntryGridLocker(this, EntryGrid, "IsAccount", "DebitHappenFC", "IsDebet", "IsCredit", "", "",
@@ -399,7 +401,7 @@ namespace Dalratra.Forms.DataEntry
         {
             // Only the first row read is used for all profile values.
             MyPValues = Functions.GetTBReader("SELECT * FROM EntryProfiles WHERE EntryProfileCode = '"
-                + SqlText(Name) + "'", DataAccessingType.OnlyValue);
+                + SqlText(OP_ID) + "'", DataAccessingType.OnlyValue);
             MyPValues.Read();
             SrhCurrency.DefaultValue = Functions.CString(MyPValues["DefaultCurrency"]);
             SrhCostCenter.DefaultValue = Functions.CString(MyPValues["DefaultCostCenter"]);

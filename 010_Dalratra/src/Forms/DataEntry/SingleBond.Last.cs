@@ -17,6 +17,8 @@ namespace  Dalratra.Forms.DataEntry
     {
         private Dalratra.Forms.InheritsXtra.RelatedClasses.ProjectLocker projectLocker;
         private bool isPayment = false; // دائن = True - مدين = False
+        // The entry (bond) type this form is opened on: DatabaseVoids sets it beside KeysToSave["OP_ID"].
+        public string OP_ID = "";
         private bool printAfterInsert = false;
         private bool printAfterUpdate = false;
         private string printLaw = "";
@@ -30,7 +32,7 @@ namespace  Dalratra.Forms.DataEntry
             {
                 if (printLaw.Length < 1)
                 {
-                    printLaw = Functions.GetString("LawWithXtraPrints" + Name + "", DataAccessingType.Local);
+                    printLaw = Functions.GetString("LawWithXtraPrints" + OP_ID + "", DataAccessingType.Local);
                 }
 
                 return printLaw;
@@ -135,21 +137,21 @@ namespace  Dalratra.Forms.DataEntry
         /// </summary>
         private void OnFormLoaded(object c, EventArgs e)
         {
-            SrhCurrency.DefaultValue = DatabaseValues.BondDefaultCurrency(Name);
+            SrhCurrency.DefaultValue = DatabaseValues.BondDefaultCurrency(OP_ID);
             new AddNmbLocRate(NmbValue, NmbRateValue, NmbCurrencyRate, this);
             new AddNmbLocRate(NmbTrnct, NmbTrnctRate, NmbCurrencyRate, this);
             projectLocker = new ProjectLocker(xtrSearchData1, SrhAccount, this);
             // دائن أم مدين 
-            isPayment = DatabaseValues.SingleBondIsPayment(Name);
+            isPayment = DatabaseValues.SingleBondIsPayment(OP_ID);
             // The payment or receipt direction decides which saved fields the amount and rate
             // amount go to.
             NmbValue.SaveInField = isPayment ? "dAEDgFTSYpN" : "EpQDglfOhXA";
             NmbRateValue.SaveInField = isPayment ? "GebDghuoIGE" : "asqDgLB4unK";
-            SrhContraAccount.DefaultValue = DatabaseValues.BondDefaultAccount(Name);
+            SrhContraAccount.DefaultValue = DatabaseValues.BondDefaultAccount(OP_ID);
             SrhContraCostCenter.DefaultValue = Functions.CString(designReader["TypeDesignMRKID"]);
             SrhContraProject.DefaultValue = Functions.CString(designReader["TypeDesignPRID"], 1);
             SrhContraBranch.DefaultValue = Functions.CString(designReader["TypeDesignLID"], 1);
-            Text = DatabaseValues.EntryName(Name);
+            Text = DatabaseValues.EntryName(OP_ID);
             // The fields of the side not in use are saved as 0 in the related rows.
             if (isPayment)
             {
@@ -190,7 +192,7 @@ namespace  Dalratra.Forms.DataEntry
         {
             // Only the first row of this entry's design is read; every later lookup in this form
             // uses it.
-            designReader = Functions.GetTBReader("DesignCas" + Name + "", DataAccessingType.Local);
+            designReader = Functions.GetTBReader("DesignCas" + OP_ID + "", DataAccessingType.Local);
             designReader.Read();
             SrhCostCenter.DefaultValue = Functions.CString(designReader["TypeDesignMRKID"]);
             printAfterInsert = designReader.GetBoolean("TypeDesignQPF1");
@@ -198,10 +200,10 @@ namespace  Dalratra.Forms.DataEntry
             ControlsLibraries.PrepareXtrPostedToggleButton(TglPosted, !(bool)designReader["TypeDesignPost"], this, CmbPostState);
             new RelatedBillButtonLocker(this, BtnRelatedBill, SrhCurrency, NmbCurrencyRate, NmbValue, SrhAccount);
             // A positive setting limits the account search to cash accounts for this entry.
-            if (Functions.GetNumber("CashHisaabsLocked" + Name + "", DataAccessingType.Local) > 0d)
+            if (Functions.GetNumber("CashHisaabsLocked" + OP_ID + "", DataAccessingType.Local) > 0d)
             {
                 SrhAccount.CustomSearchSource = "SPGetCashAcounts";
-                SrhAccount.SearchCondition = "،" + Name + "";
+                SrhAccount.SearchCondition = "،" + OP_ID + "";
             }
 
             ImgPicture.FileType = designReader.GetInt("MethodFile");
