@@ -29,6 +29,8 @@ namespace Dalratra.Controls.EnterData
         public bool UpdateSecurity { get; set; }
         public bool UseFastMode { get; set; }
         public bool WaterSign { get; set; }
+        // The picture the box shows.
+        public System.Drawing.Image ImageObject { get { return Image; } }
 
         /// <summary>
         ///     FFormula value related to the value that will be assigned to this value

@@ -5,7 +5,7 @@ namespace Dalratra.Controls.EnterData
     /// <summary>
     /// Adds nothing to the Elegant.Ui picker, so it behaves exactly like the base control.
     /// </summary>
-    public class ObdavoDateTimePicker : DateTimePicker
+    public partial class ObdavoDateTimePicker : DateTimePicker
     {
         public ObdavoDateTimePicker()
         {

@@ -233,6 +233,11 @@ namespace Dalratra.Controls.EnterDataDalratra
         public int ValueMemberIndex { get; set; }
         public int ValueNum { get; set; }
         public string id { get; set; }
+        // The chosen value as a number, the chosen index, and a table as the list's source, under the names the forms use.
+        public int ValueAsInt { get { return Number; } }
+        public int SelectIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
+        public void SelectItemIndex(int index) { SelectedIndex = index; }
+        public void SetDataSource(DataTable table) { DataSource = table; }
 
         #region "Properties"
         private string _keyWord;

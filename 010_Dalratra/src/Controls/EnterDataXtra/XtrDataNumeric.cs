@@ -7,6 +7,7 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrDataNumeric : XtrNumeric
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public Dalratra.Classes.DataLinks LinkedDatabase { get; set; }
         public System.Drawing.FontStyle CaptionFontStyle { get; set; }
         public object Culture { get; set; }
         public object DefValueRelated { get; set; }

@@ -174,6 +174,7 @@ namespace Dalratra.Controls.EnterDataXtra
         public int SumChecker { get; set; }
         public bool SuppressHeaderMouseDown { get; set; }
         public bool UnDo { get; set; }
+        public void SetCurCell(int row, int col) { CurCell = Cells[row, col]; }
         // The table the grid was last loaded from (XtrGridTools keeps it in CurrentDataTable).
         public object DataSource { get { return CurrentDataTable; } }
 

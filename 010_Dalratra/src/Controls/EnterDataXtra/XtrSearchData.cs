@@ -53,6 +53,8 @@ namespace Dalratra.Controls.EnterDataXtra
         public string ValidationField { get; set; }
         public string ValuesFormat { get; set; }
         public int Type { get; set; }
+        // The search button beside the box.
+        public Elegant.Ui.Button mBt { get { return searchButton; } }
         // The caption's word key (the control tree lists the control under it).
         public string WordKey { get { return Word; } }
         // The box's caption, which the forms print before its value in their headers.

@@ -19,6 +19,7 @@ namespace Dalratra.Controls.ForProgram
         public bool AutoScroll { get; set; }
         public bool NormalCols { get; set; }
         public bool StayInEditMode { get; set; }
+        public iGRow FocusedRow { get { return CurRow; } }
         // The current cell and row under the names the forms use.
         public iGCell CurrentCell { get { return CurCell; } set { CurCell = value; } }
         public iGRow CurrentRow { get { return CurRow; } }

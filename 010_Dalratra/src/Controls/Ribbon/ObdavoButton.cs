@@ -36,6 +36,7 @@ namespace Dalratra.Controls.Ribbon
         public string ID { get; set; }
         public string MyName { get; set; }
         public int StopLocation { get; set; }
+        public void SetEnabled(bool value) { Enabled = value; }
         // The button's caption under the names the forms set it by.
         public string Title { get { return Text; } set { Text = value; } }
         public string Label { get { return Text; } set { Text = value; } }

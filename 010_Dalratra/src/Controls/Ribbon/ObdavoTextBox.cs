@@ -5,6 +5,7 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoTextBox : Elegant.Ui.TextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public Dalratra.Classes.DataLinks LinkedDatabase { get; set; }
         public int MyLeft { get; set; }
         public int TitleWidth { get; set; }
         public string GUID { get { return Id; } set { Id = value; } }

@@ -8,5 +8,6 @@ namespace Dalratra.Controls.Ribbon
     public partial class ObdavoTranparentPanel
     {
         public bool UseVisualStyleBackColor { get; set; }
+        public bool AutoScroll { get; set; }
     }
 }

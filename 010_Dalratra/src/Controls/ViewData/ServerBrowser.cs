@@ -15,6 +15,7 @@ namespace Dalratra.Controls.ViewData
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool SmallLabel { get; set; }
         public bool ThemesEnabled { get; set; }
+        public iGRow CurentRow { get { return CurRow; } }
 
         private bool show_files = false;
         /// <summary>

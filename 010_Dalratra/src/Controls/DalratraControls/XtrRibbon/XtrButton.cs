@@ -42,6 +42,7 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
         public string TermName { get; set; }
         public bool UseFormStyle { get; set; }
         public string id { get; set; }
+        public void SetEnable(bool value) { Enabled = value; }
 
         public CommandState CommandState = CommandState.Case1;
         string _Word;
