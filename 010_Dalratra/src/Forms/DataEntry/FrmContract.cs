@@ -23,6 +23,8 @@ namespace Dalratra.Forms.DataEntry
 	public class FrmContract : FormDataEntryDalratra
 	{
 		private IContainer components;
+		// The entry (bond) type DatabaseVoids opens this form on (beside KeysToSave["OP_ID"]); the form itself reads Name.
+		public string OP_ID = "";
 		private XtrSearchData txtAgent;
 		private XtrDataNumber txtNumber;
 		private XtrDataDate dtpDate;
