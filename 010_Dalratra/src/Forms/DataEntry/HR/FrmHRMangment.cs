@@ -291,7 +291,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			categoryAccountsGrid.AddSearchColumn(StringTable.StringTable.GetString2(144390), StringTable.StringTable.GetString2(5798), true,
 				ICardType.Category, 100, "", null, "", "", result);
 			categoryAccountsGrid.AddSearchColumn(StringTable.StringTable.GetString2(1597068), StringTable.StringTable.GetString2(12554),
-				true, ICardType.NormalAccounts, 125);
+				true, ICardType.NormalAccounts, 125, "");
 			// Runs only after both search columns are added.
 			categoryAccountsGrid.PrepareMe();
 			// Sets the row count to 100 once the grid is prepared.
