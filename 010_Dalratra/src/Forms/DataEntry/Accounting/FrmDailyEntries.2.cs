@@ -34,7 +34,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         }
         private void RefreshClicked(object sender, System.EventArgs e)
         {
-            RefreshData();
+            RefreshGridData();
         }
         private void OnCellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
@@ -63,7 +63,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         private void OnSaveClicked(object sender, System.EventArgs e)
         {
             // The flag is set before SaveAll so the save path can tell it came from the button.
-            isSaving = true;
+            isUpdating = true;
             EntriesGrid.SaveAll();
         }
         private void OnGridKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
