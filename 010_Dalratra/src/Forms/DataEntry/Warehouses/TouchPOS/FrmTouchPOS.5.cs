@@ -191,23 +191,23 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 
         private bool IsReadOnlyMode()
         {
-            return ReadOnly1;
+            return isReadOnly;
         }
 
         private void SetReadOnlyMode(bool value)
         {
-            ReadOnly1 = value;
-            if (ReadOnly1)
+            isReadOnly = value;
+            if (isReadOnly)
             {
-                // The list's own read-only state is saved in ReadOnly2 so leaving this mode puts
+                // The list's own read-only state is saved in isPrinting so leaving this mode puts
                 // it back rather than forcing it writable.
-                ReadOnly2 = DetailsList.ReadOnly;
+                isPrinting = DetailsList.ReadOnly;
                 DetailsList.ReadOnly = true;
                 ExtraButton.Visible = false;
             }
             else
             {
-                DetailsList.ReadOnly = ReadOnly2;
+                DetailsList.ReadOnly = isPrinting;
                 ExtraButton.Visible = true;
             }
         }
@@ -305,21 +305,21 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         {
             // The option list is loaded once and cached; later calls reuse it even if a different
             // Value is passed.
-            if (valueOptions == null)
+            if (twoStringRows == null)
             {
-                valueOptions = new List<TowStringsValue>();
+                twoStringRows = new List<TowStringsValue>();
                 // Single quotes are doubled because the value is joined straight into the SQL
                 // text.
                 string SafeValue = (Value.Value2 ?? "").Replace("'", "''");
                 // Right(..., Len - 6) compares Bill_Type without its first six characters.
                 TBReader GX3R = Functions.GetTBReader("SELECT Number,Bill_Type FROM My_Sales_Delv WHERE Right(Bill_Type,Len(Bill_Type) - 6)= '" + SafeValue + "' ORDER BY Number"
                     , DataAccessingType.Page);
-                while (GX3R.Read()) valueOptions.Add(new TowStringsValue(GX3R.GetString("Number"), GX3R.GetString("Bill_Type")));
+                while (GX3R.Read()) twoStringRows.Add(new TowStringsValue(GX3R.GetString("Number"), GX3R.GetString("Bill_Type")));
             }
             string Result = "";
 
             FrmSelectFromValues f = new FrmSelectFromValues();
-            Result = f.ShowMe(valueOptions, Term("TableName4"));
+            Result = f.ShowMe(twoStringRows, Term("TableName4"));
             return Result;
         }
 
@@ -330,8 +330,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 
         private TowStringsValue? FindValue(string value)
         {
-            // Throws if valueOptions is still null, that is if the selector has never been shown.
-            foreach (TowStringsValue sv in valueOptions)
+            // Throws if twoStringRows is still null, that is if the selector has never been shown.
+            foreach (TowStringsValue sv in twoStringRows)
             {
                 if (Functions.IsEqualString(value, sv.Value1))
                     return sv;
@@ -360,10 +360,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         {
             // Moving in direction 2 with a client name set is cancelled and opens the tables view
             // instead; accepting it puts the chosen text into the table search box.
-            if (Direction == 2 && !wClientNameN.NoText())
+            if (Direction == 2 && !lastSelection.NoText())
             {
                 e.Cancel = true;
-                RestaurantTablesViewValue r = GetRestaurantTablesView().ShowMe(wClientNameN);
+                RestaurantTablesViewValue r = GetRestaurantTablesView().ShowMe(lastSelection);
                 if (r.Accepted)
                 {
                     TableSearch.Srh.Text = r.Text;
@@ -374,8 +374,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         private FrmRestaurantTablesView GetRestaurantTablesView()
         {
             // The tables view is created once and reused by later calls.
-            if (FormEntrys == null) FormEntrys = new FrmRestaurantTablesView();
-            return FormEntrys;
+            if (tablesForm == null) tablesForm = new FrmRestaurantTablesView();
+            return tablesForm;
         }
 
         private int GetActiveControlIndex()

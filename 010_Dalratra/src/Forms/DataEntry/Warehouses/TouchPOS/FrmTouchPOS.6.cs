@@ -20,7 +20,7 @@ using System.Windows.Forms;
             // The table panel and split-count button are shown only while the bill is split into
             // more than one part.
             TablePanel.Visible = SplitCountButton.Visible = splitCount > 1;
-            ChangeSplitButton.Text = Classes.ProgramLanguage.Term("Change_Split");
+            AddSplitButton.Text = Classes.ProgramLanguage.Term("Change_Split");
             if (splitCount > 1)
             {
                 // A split needs at least two table panels, so one clone is added when only the
@@ -31,15 +31,15 @@ using System.Windows.Forms;
                 // gives 3.
                 if (splitCount > TablePanel.Controls.Count)
                     splitCount = TablePanel.Controls.Count;
-                ChangeSplitButton.Text = ChangeSplitButton.Text + ": " + splitCount;
-                ChangeSplitButton.IsPopup = false;
+                AddSplitButton.Text = AddSplitButton.Text + ": " + splitCount;
+                AddSplitButton.IsPopup = false;
                 // While split, the detail list is read-only so lines cannot change under the split
                 // parts.
                 DetailsList.ReadOnly = true;
             }
             else
             {
-                ChangeSplitButton.IsPopup = true;
+                AddSplitButton.IsPopup = true;
                 DetailsList.ReadOnly = false;
             }
         }

@@ -37,7 +37,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             totalFont = new System.Drawing.Font(this.Font.Name, 8);
             headerColor = System.Drawing.Color.Black;
             accentColor = System.Drawing.Color.White;
-            IsNotArchiveColor = System.Drawing.Color.Gainsboro;
+            highlightColor = System.Drawing.Color.Gainsboro;
             termCache = new Dalratra.Classes.TowStringsValueCollection();
             PriceButtonsGroup.BorderStyle = System.Windows.Forms.BorderStyle.None;
             if (Dalratra.Classes.ProgramLanguage.IsRightToLeft)
