@@ -109,8 +109,8 @@ namespace Dalratra.Forms.Reports
             double zXQuan = ForceValuation ? 1 : AmountField.Value;
 
             // These price kinds also bypass the exchange value, so their prices are never divided.
-            if (InventoryPriceKind == PriceType.LastPurchasePrice || InventoryPriceKind == PriceType.CostByDate
-                || InventoryPriceKind == PriceType.FIFO)
+            if (currentPriceType == PriceType.LastPurchasePrice || currentPriceType == PriceType.CostByDate
+                || currentPriceType == PriceType.FIFO)
                 zXQuan = 1;
 
             // This is the number of decimals used when rounding the balance on line 113. It is
@@ -662,16 +662,16 @@ namespace Dalratra.Forms.Reports
                 // written through CalculateCombo. These lines come after the rows and before the
                 // footer is written.
                 if (ProductCategories.Compare(groupSearchData.Value, ProductCategories.Delimiter) > 0)
-                    CalculateCombo(0, InstanceHolder26.Concatenate(ComboTextReader.ToUpperText(groupSearchData, ComboTextReader.SearchText),
+                    AddHeaderText2(0, InstanceHolder26.Concatenate(ComboTextReader.ToUpperText(groupSearchData, ComboTextReader.SearchText),
                         Strings.GetString2(236232), ComboTextReader.ToUpperText(groupSearchData, ComboTextReader.LabelText), InstanceHolder26.DefaultFilter));
                 if (ProductCategories.Compare(groupFilter.Value, ProductCategories.Delimiter) > 0)
-                    CalculateCombo(0, InstanceHolder26.Concatenate(ComboTextReader.ToUpperText(groupFilter, ComboTextReader.SearchText),
+                    AddHeaderText2(0, InstanceHolder26.Concatenate(ComboTextReader.ToUpperText(groupFilter, ComboTextReader.SearchText),
                         Strings.GetString2(236232), ComboTextReader.ToUpperText(groupFilter, ComboTextReader.LabelText), InstanceHolder26.DefaultFilter));
                 if (ProductCategories.Compare(ItemCodeSearch.Value, ProductCategories.Delimiter) > 0)
-                    CalculateCombo(0, InstanceHolder26.Concatenate(ComboTextReader.ToUpperText(ItemCodeSearch, ComboTextReader.SearchText),
+                    AddHeaderText2(0, InstanceHolder26.Concatenate(ComboTextReader.ToUpperText(ItemCodeSearch, ComboTextReader.SearchText),
                         Strings.GetString2(236232), ComboTextReader.ToUpperText(ItemCodeSearch, ComboTextReader.LabelText), InstanceHolder26.DefaultFilter));
                 if (ProductCategories.Compare(CategorySearch.Value, ProductCategories.Delimiter) > 0)
-                    CalculateCombo(0, InstanceHolder26.Concatenate(ComboTextReader.ToUpperText(CategorySearch, ComboTextReader.SearchText),
+                    AddHeaderText2(0, InstanceHolder26.Concatenate(ComboTextReader.ToUpperText(CategorySearch, ComboTextReader.SearchText),
                         Strings.GetString2(236232), ComboTextReader.ToUpperText(CategorySearch, ComboTextReader.LabelText), InstanceHolder26.DefaultFilter));
             }
             finally

@@ -42,7 +42,7 @@ namespace Dalratra.Forms.Reports
         private string FilterValue;
         private bool HasFilterValue;
         private bool HasSecondFilter;
-        private PriceType TypePrice;
+        private PriceType currentPriceType;
         private int selectedIndex;
         private bool isCheckingStock;
         private bool ForceValuation;

@@ -57,47 +57,47 @@ namespace Dalratra.Forms.Reports
             string res = "";
             // The first column assigns rather than appends, so it must stay first. The later steps
             // build on its result.
-            if (ChkFields[StringTable.StringTable.GetString2(30210)].Check())
+            if (ChkFields[StringTable.StringTable.GetString2(30210)].Checked)
                 res = detailed ? StringTable.StringTable.GetString2(1258978) : StringTable.StringTable.GetString2(1259408);
             else if (detailed)
                 res = StringTable.StringTable.GetString2(1259514);
 
-            if (ChkFields[StringTable.StringTable.GetString2(36596)].Check())
+            if (ChkFields[StringTable.StringTable.GetString2(36596)].Checked)
                 res += detailed ? StringTable.StringTable.GetString2(1259698) : StringTable.StringTable.GetString2(1260108);
             else if (detailed)
                 res += StringTable.StringTable.GetString2(1260216);
 
-            if (ChkFields[StringTable.StringTable.GetString2(36484)].Check())
+            if (ChkFields[StringTable.StringTable.GetString2(36484)].Checked)
                 res += detailed ? StringTable.StringTable.GetString2(1260376) : StringTable.StringTable.GetString2(1260774);
             else if (detailed)
                 res += StringTable.StringTable.GetString2(1260880);
 
-            if (ChkFields[StringTable.StringTable.GetString2(33522)].Check())
+            if (ChkFields[StringTable.StringTable.GetString2(33522)].Checked)
                 res += detailed ? StringTable.StringTable.GetString2(1261032) : StringTable.StringTable.GetString2(1261126);
             else if (detailed)
                 res += StringTable.StringTable.GetString2(1261198);
 
-            if (ChkFields[StringTable.StringTable.GetString2(11760)].Check())
+            if (ChkFields[StringTable.StringTable.GetString2(11760)].Checked)
                 res += detailed ? StringTable.StringTable.GetString2(1261270) : StringTable.StringTable.GetString2(1261392);
             else if (detailed)
                 res += StringTable.StringTable.GetString2(1261446);
 
-            if (ChkFields[StringTable.StringTable.GetString2(30010)].Check())
+            if (ChkFields[StringTable.StringTable.GetString2(30010)].Checked)
                 res += detailed ? StringTable.StringTable.GetString2(1261538) : StringTable.StringTable.GetString2(1261660);
             else if (detailed)
                 res += StringTable.StringTable.GetString2(1261714);
 
-            if (ChkFields[StringTable.StringTable.GetString2(30060)].Check())
+            if (ChkFields[StringTable.StringTable.GetString2(30060)].Checked)
                 res += detailed ? StringTable.StringTable.GetString2(1261806) : StringTable.StringTable.GetString2(1261928);
             else if (detailed)
                 res += StringTable.StringTable.GetString2(1261982);
 
-            if (ChkFields[StringTable.StringTable.GetString2(30110)].Check())
+            if (ChkFields[StringTable.StringTable.GetString2(30110)].Checked)
                 res += detailed ? StringTable.StringTable.GetString2(1262074) : StringTable.StringTable.GetString2(1262196);
             else if (detailed)
                 res += StringTable.StringTable.GetString2(1262250);
 
-            if (ChkFields[StringTable.StringTable.GetString2(30160)].Check())
+            if (ChkFields[StringTable.StringTable.GetString2(30160)].Checked)
                 res += detailed ? StringTable.StringTable.GetString2(1262342) : StringTable.StringTable.GetString2(1262464);
             else if (detailed)
                 res += StringTable.StringTable.GetString2(1262518);
