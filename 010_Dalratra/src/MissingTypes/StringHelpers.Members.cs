@@ -1,6 +1,7 @@
 // Members of StringHelpers that the controls call on a text and no piece declares (ControlsLibraries, EnterComboData,
 // XtrGridTools): a name joined to the next word, the place of a part, the upper-cased trimmed text, a part cut where it
-// fits, "" for null, a replacement by any value's text, and a stored number as a byte.
+// fits, "" for null, a replacement by any value's text, a value's text for a quoted SQL literal, and a stored
+// number as a byte.
 using System;
 using System.Globalization;
 
@@ -28,6 +29,12 @@ namespace Dalratra
         public static string FReplace(this string value, string part, object replacement)
         {
             return (value ?? "").Replace(part, Convert.ToString(replacement, CultureInfo.CurrentCulture) ?? "");
+        }
+
+        /// <summary>The value's text made safe inside a quoted SQL literal (quotes doubled).</summary>
+        public static string FixDBString(this object value)
+        {
+            return (Convert.ToString(value, CultureInfo.CurrentCulture) ?? "").Replace("'", "''");
         }
 
         public static byte To_Byte(this object value)

@@ -118,7 +118,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                     // below.
                     if (IsNotEmptyRow(row, EGDetails))
                     {
-                        FC = Functions.CString(EGDetails.GetValue(Items.ItemCode, row));
+                        FC = Functions.CString(EGDetails.GetValue(row, Items.ItemCode));
                         if (FC.Length > 0)
                         {
                             TBReader ItemTBReader = Functions.GetTBReader($"SELECT B.* FROM Items B WHERE Code = N'{FC.Replace("'", "''")}'", DataAccessingType.RetrieveFirstFoundData);
@@ -168,13 +168,13 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                         }}";
                                 }
                                 rows += $@", {{'Code': '{FC}',
-                                            'RecordStatus': {Functions.CNumber(EGDetails.GetValue(Items.RecordStatus, row))},
-                                            'Code1': {Functions.CInt(EGDetails.GetValue(Items.Code1, row))},
-                                            'Quant1': {Functions.CNumber(EGDetails.GetValue(Items.Quant, row))}, 'Price': {Functions.CNumber(EGDetails.GetValue(Items.Price, row))},
-                                            'Val1': {Functions.CNumber(EGDetails.GetValue(Items.SoldQuant, row))}, 'SDate': '', 'Warranty': 0, 'Percent1': 0, 'Percent2': 0, 'CashDif': 0,
-                                            'Store1': '{Functions.CString(EGDetails.GetValue(Items.WarehouseCode, row))}', 'Notes': '',
-                                            'Val2': {Functions.CNumber(EGDetails.GetValue(Items.Price, row))},
-                                            'Val3': {Functions.CNumber(EGDetails.GetValue(Items.SoldQuant, row))}";
+                                            'RecordStatus': {Functions.CNumber(EGDetails.GetValue(row, Items.RecordStatus))},
+                                            'Code1': {Functions.CInt(EGDetails.GetValue(row, Items.Code1))},
+                                            'Quant1': {Functions.CNumber(EGDetails.GetValue(row, Items.Quant))}, 'Price': {Functions.CNumber(EGDetails.GetValue(row, Items.Price))},
+                                            'Val1': {Functions.CNumber(EGDetails.GetValue(row, Items.SoldQuant))}, 'SDate': '', 'Warranty': 0, 'Percent1': 0, 'Percent2': 0, 'CashDif': 0,
+                                            'Store1': '{Functions.CString(EGDetails.GetValue(row, Items.WarehouseCode))}', 'Notes': '',
+                                            'Val2': {Functions.CNumber(EGDetails.GetValue(row, Items.Price))},
+                                            'Val3': {Functions.CNumber(EGDetails.GetValue(row, Items.SoldQuant))}";
                             }
                         }
                     }
