@@ -77,8 +77,8 @@ namespace Dalratra.Forms.DataEntry.HR
             this.ObdavoLabel7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.ObdavoLabel7.Word = "Finger";
             this.FromDateEDit3.AllowNullValues = false;
-            this.FromDateEDit3.DateFormat = Dalratra.Controls.Classes.DateFormats.MinusShort;
-            this.FromDateEDit3.DateType = Dalratra.Controls.Classes.IDateType.Miladi;
+            this.FromDateEDit3.DateFormat = DateFormats.MinusShort;
+            this.FromDateEDit3.DateType = IDateType.Miladi;
             this.FromDateEDit3.DateValue = 44466D;
             this.FromDateEDit3.DefaultValue = new System.DateTime(0L);
             this.FromDateEDit3.IDLocation = "";
@@ -97,8 +97,8 @@ namespace Dalratra.Forms.DataEntry.HR
             this.FromDateEDit3.ValueEquation = "";
             this.FromDateEDit3.Word = "from_date";
             this.ToDateEDit3.AllowNullValues = false;
-            this.ToDateEDit3.DateFormat = Dalratra.Controls.Classes.DateFormats.MinusShort;
-            this.ToDateEDit3.DateType = Dalratra.Controls.Classes.IDateType.Miladi;
+            this.ToDateEDit3.DateFormat = DateFormats.MinusShort;
+            this.ToDateEDit3.DateType = IDateType.Miladi;
             this.ToDateEDit3.DateValue = 44466D;
             this.ToDateEDit3.DefaultValue = new System.DateTime(0L);
             this.ToDateEDit3.IDLocation = "";
@@ -146,7 +146,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.FingerCombo.Word = "select";
             this.ObdavoButton1.IDLocation = "";
             this.ObdavoButton1.Location = new System.Drawing.Point(278, 214);
-            this.ObdavoButton1.MyCommand = Dalratra.Classes.Functions.FormCommand.None;
+            this.ObdavoButton1.MyCommand = FormCommand.None;
             this.ObdavoButton1.Name = "ObdavoButton1";
             this.ObdavoButton1.Size = new System.Drawing.Size(297, 23);
             this.ObdavoButton1.TabIndex = 4;
@@ -155,7 +155,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.ObdavoButton1.Click += new System.EventHandler(this.ObdavoButton1_Click);
             this.ObdavoButton2.IDLocation = "";
             this.ObdavoButton2.Location = new System.Drawing.Point(278, 315);
-            this.ObdavoButton2.MyCommand = Dalratra.Classes.Functions.FormCommand.None;
+            this.ObdavoButton2.MyCommand = FormCommand.None;
             this.ObdavoButton2.Name = "ObdavoButton2";
             this.ObdavoButton2.Size = new System.Drawing.Size(297, 23);
             this.ObdavoButton2.TabIndex = 4;
@@ -188,7 +188,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.ChkInsertOnMOved1.Word = "Clear old attendance field";
             this.FindDeviceBtn.IDLocation = "";
             this.FindDeviceBtn.Location = new System.Drawing.Point(460, 117);
-            this.FindDeviceBtn.MyCommand = Dalratra.Classes.Functions.FormCommand.None;
+            this.FindDeviceBtn.MyCommand = FormCommand.None;
             this.FindDeviceBtn.Name = "FindDeviceBtn";
             this.FindDeviceBtn.Size = new System.Drawing.Size(115, 23);
             this.FindDeviceBtn.TabIndex = 4;
