@@ -61,6 +61,11 @@ namespace Dalratra.Controls.EnterData
         public int TxtWidth { get; set; }
         public string ValueDisplay { get; set; }
         public string heClass { get; set; }
+        // The chosen value as a number, under the names the forms read it by.
+        public int IntValue { get { return Functions.CInt(SelectedValue); } }
+        public int InMyValue { get { return IntValue; } }
+        public int Val() { return IntValue; }
+        public void SetValue(object value) { SelectedValue = value; }
         // The chosen item's value (its ValueMember field).
         public object Value { get { return SelectedValue; } set { SelectedValue = value; } }
         // The caption's word key (the control tree lists the control under it).

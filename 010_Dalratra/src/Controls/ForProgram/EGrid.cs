@@ -20,6 +20,7 @@ namespace Dalratra.Controls.ForProgram
         public bool NormalCols { get; set; }
         public bool StayInEditMode { get; set; }
         public iGRow FocusedRow { get { return CurRow; } }
+        public iGCol CurCol { get { return CurCell == null ? null : CurCell.Col; } }
         // The current cell and row under the names the forms use.
         public iGCell CurrentCell { get { return CurCell; } set { CurCell = value; } }
         public iGRow CurrentRow { get { return CurRow; } }

@@ -36,6 +36,9 @@ namespace Dalratra.Controls.Ribbon
         public string ID { get; set; }
         public string MyName { get; set; }
         public int StopLocation { get; set; }
+        public void SetEnable(bool value) { Enabled = value; }
+        public bool IsEnabled { get { return Enabled; } set { Enabled = value; } }
+        public event EventHandler ObdavoClick { add { Click += value; } remove { Click -= value; } }
         public void SetEnabled(bool value) { Enabled = value; }
         // The button's caption under the names the forms set it by.
         public string Title { get { return Text; } set { Text = value; } }

@@ -75,6 +75,12 @@ namespace Dalratra.Controls.Report.DesignCard
         private PrintPageEventHandler printPageHandler;
         // The page settings the forms set the paper on (the document's defaults).
         public PageSettings PageSettings { get { return DefaultPageSettings; } }
+        // The card prints its rows from this grid (as FastPreviewLoader.LoadSourceFromGrid does for the fast reports).
+        public void LoadFromGrid(TenTec.Windows.iGridLib.iGrid grid)
+        {
+            SourceIsGrid = true;
+            MyReportSource = grid as Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid;
+        }
 
         // Column settings' field names in Sys_Form_DT (BuildGridColumns); the values are not in the tree, each holds its own name.
         private static class Fields

@@ -38,6 +38,9 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
         public bool ShowRowNumber { get; set; }
         public bool ShowSearchBox { get; set; }
         public bool StayInEditMode { get; set; }
+        public iGCol CurCol { get { return CurCell == null ? null : CurCell.Col; } }
+        public int ColCount { get { return Cols.Count; } }
+        public iGColPattern DefCol { get { return DefaultCol; } }
         // The grid's own collections and current row/cell under the names the forms read them by.
         public iGColCollection Columns { get { return Cols; } }
         public int RowCount { get { return Rows.Count; } }
