@@ -106,6 +106,8 @@ namespace Dalratra.Controls.EnterDataDalratra
         public string LabelWord { get; set; }
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public int TitleWidth { get; set; }
+        public object FieldName { get; set; }
+        public object DefaultValue { get; set; }
         // The designer brackets the box's settings with these: the Windows up-down editor inside is the one that initializes.
         public void BeginInit() { ((System.ComponentModel.ISupportInitialize)editor).BeginInit(); }
         public void EndInit() { ((System.ComponentModel.ISupportInitialize)editor).EndInit(); }

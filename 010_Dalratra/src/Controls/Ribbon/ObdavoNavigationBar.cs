@@ -44,6 +44,7 @@ namespace Dalratra.Controls.Ribbon
         public string ReserveWord { get; set; }
         public string ScreenTipText { get { return ScreenTip.Text; } set { ScreenTip.Text = value; } }
         public string SelectMeText { get; set; }
+        public bool Value { get { return Checked; } set { Checked = value; } }
 
         private string WordField;
         private EventHandler OnCheckedChanged;
