@@ -15,6 +15,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 		public string HideControlOnCheck;
 		public string LatinCaption;
 		public string SaveInField;
+		// Members the customize tools read and set that the class did not declare: the start location and visibility kept
+		// as DesignTextBox and DesignImageBox keep them (IsHide is the inverse of IsVisible, as the properties card shows it),
+		// and the flag loaded from the PositiveValue setting.
+		public string DefaultLocation = "";
+		public bool IsVisible = true;
+		public bool IsHide { get { return !IsVisible; } set { IsVisible = !value; } }
+		public bool ValueBoolean;
 		private bool defaultValue = false;
 		public bool DefValue
 		{
