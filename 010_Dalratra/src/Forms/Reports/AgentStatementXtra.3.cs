@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Reports
             {
                 // Single quotes in the currency value are doubled before it is placed inside the
                 // quoted SQL literal. A null currency becomes an empty literal.
-                strquery = ">,<=,>,<=, '" + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298504) + AkxjkG8N4W().ToString() + StringTable.StringTable.GetString2(15814);
+                strquery = ">,<=,>,<=, '" + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298504) + GetAmount().ToString() + StringTable.StringTable.GetString2(15814);
             }
             else
             {
@@ -189,7 +189,7 @@ namespace Dalratra.Forms.Reports
             string strquery;
             if (IsDefaultCurrency() || !RateByDate)
             {
-                strquery = ">,<=,>,<=, '" + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298504) + AkxjkG8N4W().ToString() + StringTable.StringTable.GetString2(15814);
+                strquery = ">,<=,>,<=, '" + (CurrencySearch2.Value ?? "").Replace("'", "''") + StringTable.StringTable.GetString2(298504) + GetAmount().ToString() + StringTable.StringTable.GetString2(15814);
             }
             else
             {

@@ -97,7 +97,7 @@ namespace Dalratra.Forms.Reports
                 OffStr = "(SELECT List_TB_HR_RESTINVOICERECEIPT.AMOUNT AS AMOUNT, SERIAL_NO AS SERIAL_NO, 0.00 AS OFFER, 0.00 AS SERST, 0.00 AS TAX, ROUNDDIGIT(List_TB_HR_RESTINVOICERECEIPT.AMOUNT, "
                             + CurrencySearch2.Value
                             + ") AS AMOUNT_L, List_TB_HR_RESTINVOICERECEIPT.AMOUNT * "
-                            + GetExchangeRate().ToString("0.##########")
+                            + GetAmount().ToString("0.##########")
                             + " AS AMOUNT_F FROM List_TB_HR_RESTINVOICERECEIPT JOIN TotalList_TB_HR_RESTINVOICERECEIPT ON List_TB_HR_RESTINVOICERECEIPT.RESTRECNO = TotalList_TB_HR_RESTINVOICERECEIPT.RESTRECNO"
                             + " WHERE List_TB_HR_RESTINVOICERECEIPT.RESTRECNO > 0) AS TA";
             }

@@ -20,7 +20,7 @@ namespace Dalratra.Forms.Reports
                 string prefix = StringTable.StringTable.GetString2(1174144);
                 string currency = this.CurrencySearch2.Value;
                 string middle = StringTable.StringTable.GetString2(1174216);
-                double periodValue = this.GetPeriodValue();
+                double periodValue = GetAmount();
                 periodFilter = string.Concat(new string[]
                 {
                     prefix,
@@ -48,7 +48,7 @@ namespace Dalratra.Forms.Reports
             this.WithBillType = "";
             this.CurrentSection = StringTable.StringTable.GetString2(380092);
             InstanceHolder67.SetFlag(ValidatorHolder.GetTarget(this.ReportGrid.Details, ValidatorHolder.Primary), false, InstanceHolder67.Slot01);
-            this.ClearSummaryColumns(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07));
+            PrepareReport(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07));
             this.SetPeriod(StringTable.StringTable.GetString2(292434));
             columnFilter = this.GetColumnFilter(StringTable.StringTable.GetString2(32882));
             if (columnFilter.Length > 0)
@@ -136,7 +136,7 @@ namespace Dalratra.Forms.Reports
                 string prefix = StringTable.StringTable.GetString2(286946);
                 string currency = this.CurrencySearch2.Value;
                 string middle = StringTable.StringTable.GetString2(298504);
-                double periodValue = this.GetPeriodValue();
+                double periodValue = GetAmount();
                 periodFilter = string.Concat(new string[]
                 {
                     prefix,
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.Reports
             this.WithBillType = "";
             this.CurrentSection = StringTable.StringTable.GetString2(380092);
             InstanceHolder67.SetFlag(ValidatorHolder.GetTarget(this.ReportGrid.Details, ValidatorHolder.Primary), false, InstanceHolder67.Slot01);
-            this.ClearSummaryColumns(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07));
+            PrepareReport(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07));
             this.SetPeriod(StringTable.StringTable.GetString2(292434));
             columnFilter = this.GetColumnFilter(StringTable.StringTable.GetString2(32882));
             if (columnFilter.Length > 0)

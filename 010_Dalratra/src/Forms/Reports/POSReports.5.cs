@@ -18,7 +18,7 @@ namespace Dalratra.Forms.Reports {
             CurrentSection = StringTable.StringTable.GetString2(380092);
             WithBillType = StringTable.StringTable.GetString2(32882);
             ReportGrid.Details.SearchOn = true;
-            CBY(((Control)sender).Text);
+            PrepareReport(((Control)sender).Text);
             ReportGrid.AddCol(StringTable.StringTable.GetString2(31484), Translator.Term(StringTable.StringTable.GetString2(150778)), 150);
             ReportGrid.AddCol(StringTable.StringTable.GetString2(25270), Translator.Term(StringTable.StringTable.GetString2(31426)), 150, false);
             ReportGrid.AddCol(StringTable.StringTable.GetString2(31634), Translator.Term(StringTable.StringTable.GetString2(31606)), 150, DatabaseProperties.DateFormat);
@@ -37,7 +37,7 @@ namespace Dalratra.Forms.Reports {
             // rate from GetRateDate is written into the query text. Otherwise the currency value
             // appears twice so that each row is converted inside the query.
             if (IsDefaultCurrency() || !RateByDate) {
-                double rateDate = GetRateDate();
+                double rateDate = GetAmount();
                 Quy = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) + rateDate.ToString(StringTable.StringTable.GetString2(166756)) + StringTable.StringTable.GetString2(15814);
             }
             else {
@@ -94,7 +94,7 @@ namespace Dalratra.Forms.Reports {
             WithBillType = "";
             CurrentSection = StringTable.StringTable.GetString2(380092);
             ReportGrid.Details.SearchOn = true;
-            CBY(((Control)sender).Text);
+            PrepareReport(((Control)sender).Text);
             ReportGrid.AddCol(StringTable.StringTable.GetString2(25644), Translator.Term(StringTable.StringTable.GetString2(25644)), 200, false);
             ReportGrid.AddCol(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), 200, false);
             ReportGrid.AddCol(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), 200);

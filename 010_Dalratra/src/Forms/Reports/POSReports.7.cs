@@ -20,7 +20,7 @@ namespace Dalratra.Forms.Reports
         {
             string where = "", sql;
             if (IsDefaultCurrency() || !RateByDate)
-                where = "WHERE DayEnd BETWEEN " + CurrencySearch2.Value + " AND " + GetPeriodValue().ToString(StringTable.StringTable.GetString2(166756)) + " ";
+                where = "WHERE DayEnd BETWEEN " + CurrencySearch2.Value + " AND " + GetAmount().ToString(StringTable.StringTable.GetString2(166756)) + " ";
             else
                 where = "WHERE DayEnd BETWEEN " + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) + CurrencySearch2.Value + StringTable.StringTable.GetString2(503140);
             SetPeriod("POSGrid");

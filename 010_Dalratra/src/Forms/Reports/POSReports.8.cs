@@ -63,8 +63,8 @@ namespace Dalratra.Forms.Reports
             }
             ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Header, InstanceHolder59.Cells), ControlInitializer.FirstAction);
             if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), ProductCategories.Two) > 0) CellValueSetter.SetCellValue2(CalendarView.GetItem(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), 0, CalendarView.HeaderCellIndex), null, CellValueSetter.NullValue);
-            if (SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.LabelText).Length > 0) FlushCash(0, SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.SearchText) + StringTable.StringTable.GetString2(12032) + SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.LabelText));
-            if (SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.LabelText).Length > 0) FlushCash(0, SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.SearchText) + StringTable.StringTable.GetString2(12032) + SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.LabelText));
+            if (SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.LabelText).Length > 0) AddHeaderText2(0, SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.SearchText) + StringTable.StringTable.GetString2(12032) + SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.LabelText));
+            if (SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.LabelText).Length > 0) AddHeaderText2(0, SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.SearchText) + StringTable.StringTable.GetString2(12032) + SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.LabelText));
             CurrentSection = StringTable.StringTable.GetString2(380092);
             if (!ExtraSearch.IsEmpty)
             {

@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
 			// by date.
 			if (IsDefaultCurrency() || !RateByDate)
 				tq = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) +
-					GetCurrencyRate().ToString(StringTable.StringTable.GetString2(166756)) + StringTable.StringTable.GetString2(15814);
+					GetAmount().ToString(StringTable.StringTable.GetString2(166756)) + StringTable.StringTable.GetString2(15814);
 			else
 				tq = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) +
 					CurrencySearch2.Value + StringTable.StringTable.GetString2(503140);
@@ -80,7 +80,7 @@ namespace Dalratra.Forms.Reports
 			
 			ReportGrid.Details.GroupBox.Visible = false;
 			
-			Log(((System.Windows.Forms.Control)c).Text);
+			PrepareReport(((System.Windows.Forms.Control)c).Text);
 			
 		   // Setup grid 
 
