@@ -242,7 +242,7 @@ namespace Dalratra.Classes
             object o = Functions.GetObject("SELECT [LastReconcileDate] FROM [Accounttree] WHERE [VisType] = 1 AND [AccNum] = " + acc, DataAccessingType.AccountsRead);
             // Returns one past the stored date value, so a stored value of 45000 gives 45001. An
             // empty field or an unparsable account gives 0.
-            if (!Functions.NoText(o)) return Functions.GetDateValue(Convert.ToString(o)) + 1;
+            if (!Functions.NoText(o)) return Functions.GetDateValue(Functions.CDate(o)) + 1;
             return 0;
         }
         public static double AccountLastCloseDate(string Account, bool ReadUnPosted)
@@ -253,7 +253,7 @@ namespace Dalratra.Classes
             object o = Functions.GetObject("SELECT [MaxClosingDate] FROM [AccountTree] WHERE [VisType] = 1 AND [AccNum] = " + acc + " AND [UnPosted] = " + Convert.ToByte(ReadUnPosted) + " AND [Cancel] = 0", DataAccessingType.AccountsRead);
             // Only uncancelled rows whose UnPosted flag equals ReadUnPosted count. Without a
             // number stored, the result is 0, the same as for an unparsable account.
-            if (!Functions.NoNumber(o)) return Functions.GetDateValue(Convert.ToString(o)) + 1;
+            if (!Functions.NoNumber(o)) return Functions.GetDateValue(Functions.CDate(o)) + 1;
             return 0;
         }
     }

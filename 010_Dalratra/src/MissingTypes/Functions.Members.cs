@@ -23,6 +23,11 @@ namespace Dalratra.Classes
             return GetNumber(SQLStatement, DataAccessingType.Properties);
         }
 
+        public static double GetNumber(string SQLStatement, int Timeout)
+        {
+            return GetNumber(SQLStatement, Timeout, DataAccessingType.Properties);
+        }
+
         /// <summary>The value as a quoted SQL literal ('' for each '), as GetExportedDataOfDesign compares ValuesID with it.</summary>
         public static string Enc(string Value)
         {

@@ -166,6 +166,12 @@ namespace Dalratra
 
         public static double MyRound(this double value, int digits) { return Math.Round(value, digits); }
 
+        /// <summary>The value in parentheses, as the statements put a key or a sub-query: 5 gives "(5)".</summary>
+        public static string ParenthesisInside(this object value) { return "(" + Convert.ToString(value, CultureInfo.InvariantCulture) + ")"; }
+
+        /// <summary>The number rounded to that many decimals (a rate kept to 6).</summary>
+        public static double Decimals(this double value, int digits) { return Math.Round(value, digits); }
+
         /// <summary>The value standing at key's place in keys; dflt when key is not among them.</summary>
         public static V CValue<K, V>(this V[] values, K[] keys, K key, V dflt)
         {
