@@ -84,7 +84,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                     string unit = n > 1 ? "Unit" + n.ToString() : "";
                     if (myPriceType == PriceType.LastCostomerPriceWithDetails)
                     {
-                        IntAndDoubleCollection Lasts = DatabaseValues.GetLastCustomerPrice(item, AgentSearch.Value, n, x30DdenVdTR.Value, AlternateTotal.Value);
+                        IntAndDoubleCollection Lasts = DatabaseValues.GetLastCustomerPrice(item, AgentSearch.Value, n, GInfo.Value, AlternateTotal.Value);
                         if (Lasts.Items.Count > 0)
                         {
                             EGDetails["Value1", i] = Lasts[0];

@@ -157,12 +157,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
         void OnExportItemsClicked(object sender, EventArgs e)
         {
-            XtrGridTools.ExportBillItems(EGDetails, x30DdenVdTR.Value, AlternateTotal.Value);
+            XtrGridTools.ExportBillItems(EGDetails, GInfo.Value, AlternateTotal.Value);
         }
 
         void OnImportItemsClicked(object sender, EventArgs e)
         {
-            XtrGridTools.ImportBillItems(EGDetails, x30DdenVdTR.Value, AlternateTotal.Value);
+            XtrGridTools.ImportBillItems(EGDetails, GInfo.Value, AlternateTotal.Value);
         }
         #endregion
 
@@ -175,7 +175,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // The list is created on first use; each call adds one more account grid.
             if (AccountGrids == null) AccountGrids = new List<XtrEnterDataGrid>();
             EGOthers.IgnoreDataSavingRules = true;
-            qCjDANTHD20 = iNmbTotal;
+            dataNumber2 = iNmbTotal;
             EGOthers.AddSearchColumn(Localization.StringTable.GetString2(147080), Localization.StringTable.GetString2(12554), true, ICardType.NormalAccounts, 250, "");
             // The two amount columns name each other as their last argument, as do the two number
             // columns added after the rate view.
@@ -184,9 +184,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             EGOthers.AddTextColumn(Localization.StringTable.GetString2(12624));
             EGOthers.AddSearchColumn(Localization.StringTable.GetString2(169074), Localization.StringTable.GetString2(65976), false, ICardType.NormalAccounts);
             EGOthers.AddSearchColumn(Localization.StringTable.GetString2(30210), Localization.StringTable.GetString2(32698), false, ICardType.CostCenters);
-            // The currency column is tied to x30DdenVdTR and the rate view to AlternateTotal. The
+            // The currency column is tied to GInfo and the rate view to AlternateTotal. The
             // save check and the grid lockers read both.
-            EGOthers.AddSearchColumn(Localization.StringTable.GetString2(11784), Localization.StringTable.GetString2(30860), true, ICardType.Currency, 150, "", x30DdenVdTR);
+            EGOthers.AddSearchColumn(Localization.StringTable.GetString2(11784), Localization.StringTable.GetString2(30860), true, ICardType.Currency, 150, "", GInfo);
             EGOthers.AddNumberView(Localization.StringTable.GetString2(31012), Localization.StringTable.GetString2(31012), 125, Localization.StringTable.GetString2(237512), Localization.StringTable.GetString2(237598), DatabaseProperties.RateFormat, "", AlternateTotal, true);
             EGOthers.AddNumber(Localization.StringTable.GetString2(168728), Localization.StringTable.GetString2(237654), false, 125, Localization.StringTable.GetString2(237686), Localization.StringTable.GetString2(29788), null, DatabaseProperties.ValuesFormat, 0, Localization.StringTable.GetString2(168760));
             EGOthers.AddNumber(Localization.StringTable.GetString2(168760), Localization.StringTable.GetString2(237756), false, 125, Localization.StringTable.GetString2(237782), Localization.StringTable.GetString2(83554), null, DatabaseProperties.ValuesFormat, 0, Localization.StringTable.GetString2(168728));
@@ -220,10 +220,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         {
             foreach (XtrEnterDataGrid g in AccountGrids)
             {
-                GridLocker = new EntryGridLocker(BillWForm, g, Localization.StringTable.GetString2(168728), Localization.StringTable.GetString2(29788), Localization.StringTable.GetString2(168760), Localization.StringTable.GetString2(83554), "", "", x30DdenVdTR, AlternateTotal);
+                GridLocker = new EntryGridLocker(BillWForm, g, Localization.StringTable.GetString2(168728), Localization.StringTable.GetString2(29788), Localization.StringTable.GetString2(168760), Localization.StringTable.GetString2(83554), "", "", GInfo, AlternateTotal);
                 GridLocker.NeedRecalcTotals += new EventHandler(OnNeedRecalcTotals);
                 GridLocker.ForceExactCardCurrency = true;
-                ControlsLibraries.AddAccountCurrencyGridLoc(BillWForm, g, Localization.StringTable.GetString2(147080), Localization.StringTable.GetString2(11784), Localization.StringTable.GetString2(31012), x30DdenVdTR, BillWForm.DataDateControl);
+                ControlsLibraries.AddAccountCurrencyGridLoc(BillWForm, g, Localization.StringTable.GetString2(147080), Localization.StringTable.GetString2(11784), Localization.StringTable.GetString2(31012), GInfo, BillWForm.DataDateControl);
             }
         }
 
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         /// </summary>
         void OnRowWillBeSaved(XtrEnterDataGrid c, RowEventArgs e)
         {
-            AccountingPublicTools.CheckRowCurrencyBeforeSave(c, x30DdenVdTR, AlternateTotal, e.RowIndex,
+            AccountingPublicTools.CheckRowCurrencyBeforeSave(c, GInfo, AlternateTotal, e.RowIndex,
                 Localization.StringTable.GetString2(29788), Localization.StringTable.GetString2(83554), Localization.StringTable.GetString2(168728),
                 Localization.StringTable.GetString2(168760));
         }

@@ -309,10 +309,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			StatusIcons = null;
 			CheckForPatchCode = false;
 			DisableTaxCheckTools = false;
-			ExtraFlag = false;
+			SerialNextAutomation = false;
 			IsEditable = true;
 			HasPendingChanges = false;
-			ExtraText = "";
+			OfferFilter = "";
 			SelectedRowIds = null;
 			SearchFilter = "";
 			BillOptionName = "";
@@ -332,7 +332,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			MergeDoublicated = false;
 			RefreshTimer = null;
 			SelectedTag = null;
-			ExtraObject = null;
+			dataNumber2 = null;
 			// A fresh empty list rather than null, so callers can add to it without a check.
 			DefaultAgentAccounts = new List<string>();
 			AccountGrids = null;
@@ -393,10 +393,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			StatusIcons = null;
 			CheckForPatchCode = false;
 			DisableTaxCheckTools = false;
-			ExtraFlag = false;
+			SerialNextAutomation = false;
 			IsEditable = true;
 			HasPendingChanges = false;
-			ExtraText = "";
+			OfferFilter = "";
 			SelectedRowIds = null;
 			SearchFilter = "";
 			BillOptionName = "";
@@ -416,7 +416,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			MergeDoublicated = false;
 			RefreshTimer = null;
 			SelectedTag = null;
-			ExtraObject = null;
+			dataNumber2 = null;
 			DefaultAgentAccounts = new List<string>();
 			AccountGrids = null;
 			GridLocker = null;
@@ -475,10 +475,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			StatusIcons = null;
 			CheckForPatchCode = false;
 			DisableTaxCheckTools = false;
-			ExtraFlag = false;
+			SerialNextAutomation = false;
 			IsEditable = true;
 			HasPendingChanges = false;
-			ExtraText = "";
+			OfferFilter = "";
 			SelectedRowIds = null;
 			SearchFilter = "";
 			BillOptionName = "";
@@ -498,7 +498,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			MergeDoublicated = false;
 			RefreshTimer = null;
 			SelectedTag = null;
-			ExtraObject = null;
+			dataNumber2 = null;
 			DefaultAgentAccounts = new List<string>();
 			AccountGrids = null;
 			GridLocker = null;

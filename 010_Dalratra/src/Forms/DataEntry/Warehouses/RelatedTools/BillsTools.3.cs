@@ -19,7 +19,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
     {
         /// <summary>
         /// Constructor used when the screen has no extra settings. Every field is reset before
-        /// OrderExtraExecutor runs, so setup always starts from the same defaults. This overload
+        /// WireBillForm runs, so setup always starts from the same defaults. This overload
         /// passes false for tax-in-value and iBillFeatures.None to the executor, while the
         /// BillFeatures field itself is left at Normal.
         /// </summary>
@@ -85,10 +85,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.StatusIcons = null;
             this.CheckForPatchCode = false;
             this.DisableTaxCheckTools = false;
-            this.MOrDAER40QX = false;
+            this.SerialNextAutomation = false;
             this.IsEditable = true;
             this.HasPendingChanges = false;
-            this.dhoDALKffa0 = "";
+            this.OfferFilter = "";
             this.SelectedRowIds = null;
             this.SearchFilter = "";
             this.BillOptionName = "";
@@ -110,16 +110,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.MergeDoublicated = false;
             this.RefreshTimer = null;
             this.SelectedTag = null;
-            this.qCjDANTHD20 = null;
+            this.dataNumber2 = null;
             // A new empty list per instance, never null. Callers can add to it without a null
             // check, and instances never share one list.
             this.DefaultAgentAccounts = new List<string>();
-            this.AccGrds = null;
+            this.AccountGrids = null;
             this.GridLocker = null;
             // Must stay the last statement, so the executor sees every default above. Note that
             // the cost-center, project and branch searches come after the flag arguments here, not
             // in the order the constructor takes them.
-            this.OrderExtraExecutor(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, IsAllowNegative, CheckForQryName, BillOrd, LoadExtraBillColumns, false,iSrhCostCenter,iSrhProject,iSrhBranch,iBillFeatures.None);
+            this.WireBillForm(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, IsAllowNegative, CheckForQryName, BillOrd, LoadExtraBillColumns, false,iSrhCostCenter,iSrhProject,iSrhBranch,iBillFeatures.None);
         }
 
         /// <summary>
@@ -210,10 +210,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.StatusIcons = null;
             this.CheckForPatchCode = false;
             this.DisableTaxCheckTools = false;
-            this.MOrDAER40QX = false;
+            this.SerialNextAutomation = false;
             this.IsEditable = true;
             this.HasPendingChanges = false;
-            this.dhoDALKffa0 = "";
+            this.OfferFilter = "";
             this.SelectedRowIds = null;
             this.SearchFilter = "";
             this.BillOptionName = "";
@@ -233,17 +233,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.MergeDoublicated = false;
             this.RefreshTimer = null;
             this.SelectedTag = null;
-            this.qCjDANTHD20 = null;
+            this.dataNumber2 = null;
             this.DefaultAgentAccounts = new List<string>();
-            this.AccGrds = null;
+            this.AccountGrids = null;
             this.GridLocker = null;
-            // Assigned after the reset and before OrderExtraExecutor, so options read during setup
+            // Assigned after the reset and before WireBillForm, so options read during setup
             // through GetExtraProperty and GetExtraBoolOption see the screen's settings. A null Pp
             // leaves every extra option NotSet.
             this.ExtraProperties = Pp;
             // Like the first overload, this passes false for tax-in-value and iBillFeatures.None,
             // while the BillFeatures field stays Normal.
-            this.OrderExtraExecutor(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, IsAllowNegative, CheckForQryName, BillOrd,LoadExtraBillColumns,false, iSrhCostCenter,iSrhProject, iSrhBranch,iBillFeatures.None);
+            this.WireBillForm(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, IsAllowNegative, CheckForQryName, BillOrd,LoadExtraBillColumns,false, iSrhCostCenter,iSrhProject, iSrhBranch,iBillFeatures.None);
         }
         /// <summary>
         /// Constructor that also takes the tax-in-value choice and the bill feature set.
@@ -303,10 +303,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.StatusIcons = null;
             this.CheckForPatchCode = false;
             this.DisableTaxCheckTools = false;
-            this.MOrDAER40QX = false;
+            this.SerialNextAutomation = false;
             this.IsEditable = true;
             this.HasPendingChanges = false;
-            this.dhoDALKffa0 = "";
+            this.OfferFilter = "";
             this.SelectedRowIds = null;
             this.SearchFilter = "";
             this.BillOptionName = "";
@@ -326,16 +326,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.MergeDoublicated = false;
             this.RefreshTimer = null;
             this.SelectedTag = null;
-            this.qCjDANTHD20 = null;
+            this.dataNumber2 = null;
             this.DefaultAgentAccounts = new List<string>();
-            this.AccGrds = null;
+            this.AccountGrids = null;
             this.GridLocker = null;
             this.ExtraProperties = Pp;
             // Overrides the Normal default from the reset. The same _bFeature is also passed to
             // the executor, so the field and the setup argument agree only in this overload.
             this.BillFeatures = _bFeature;
             // Runs after ExtraProperties and BillFeatures are set, so setup sees both.
-            this.OrderExtraExecutor(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, IsAllowNegative, CheckForQryName, BillOrd, LoadExtraBillColumns, _taxInValue,
+            this.WireBillForm(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, IsAllowNegative, CheckForQryName, BillOrd, LoadExtraBillColumns, _taxInValue,
                 iSrhCostCenter, iSrhProject, iSrhBranch, _bFeature);
         }
 
@@ -398,10 +398,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.StatusIcons = null;
             this.CheckForPatchCode = false;
             this.DisableTaxCheckTools = false;
-            this.MOrDAER40QX = false;
+            this.SerialNextAutomation = false;
             this.IsEditable = true;
             this.HasPendingChanges = false;
-            this.dhoDALKffa0 = "";
+            this.OfferFilter = "";
             this.SelectedRowIds = null;
             this.SearchFilter = "";
             this.BillOptionName = "";
@@ -421,9 +421,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.MergeDoublicated = false;
             this.RefreshTimer = null;
             this.SelectedTag = null;
-            this.qCjDANTHD20 = null;
+            this.dataNumber2 = null;
             this.DefaultAgentAccounts = new List<string>();
-            this.AccGrds = null;
+            this.AccountGrids = null;
             this.GridLocker = null;
             // Same ordering rule as the other overloads: the settings collection and side value
             // are stored after the reset and before setup.
@@ -432,7 +432,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.MySide = _Mside;
             // The tax-in-value choice goes only to the executor. The TaxInludeInValue field stays
             // false at this point.
-            this.OrderExtraExecutor(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, IsAllowNegative, CheckForQryName, BillOrd, LoadExtraBillColumns, _taxInValue, 
+            this.WireBillForm(MyFrm, iEGDetails, iSrhStore, iSrhAgent, OptionRd, iNmbRate, iCmbPayMethod, iSrhCurrency, PersonalQry, IsNormalBill, IsAllowNegative, CheckForQryName, BillOrd, LoadExtraBillColumns, _taxInValue, 
                 iSrhCostCenter, iSrhProject, iSrhBranch, iBillFeatures.None);
         }
     }

@@ -64,7 +64,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
             AlternateTotal = rateField;
             AgentCombo = agentCombo;
-            HMine = mineSearch;
+            GInfo = mineSearch;
             QryName = queryName;
             // A secondary reader takes priority. If it lacks the price-type column, the bill
             // reader is not consulted and MySide keeps its earlier value.
@@ -132,9 +132,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             {
                 AlternateTotal.ValueChanged += OnFormLoad;
                 AlternateTotal.OnSaveHot += SetLastRateOnFieldLoaded;
-                if (HMine != null)
+                if (GInfo != null)
                 {
-                    HMine.OnSaveHot += SetLastRateOnRateChanged;
+                    GInfo.OnSaveHot += SetLastRateOnRateChanged;
                 }
             }
             BillWForm.DataRecordWillBeLoad += HidePricesIfRestricted;

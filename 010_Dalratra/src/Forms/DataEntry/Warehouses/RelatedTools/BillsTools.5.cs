@@ -307,7 +307,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		{
 			if (!CheckForPrices || Statics.IsAdminGroup) { return; }
 
-			string paramtrs = BillWForm.AccessLevel.BrowsePrices < BillWForm.MyReader.GetInt("TID") ? dhoDALKffa0 : "";
+			string paramtrs = BillWForm.AccessLevel.BrowsePrices < BillWForm.MyReader.GetInt("TID") ? OfferFilter : "";
 			SetColumnReplaceValue(paramtrs, Localization.StringTable.GetString2(27558));
 			SetColumnReplaceValue(paramtrs, "Vat");
 			SetColumnReplaceValue(paramtrs, "WhouseNo");

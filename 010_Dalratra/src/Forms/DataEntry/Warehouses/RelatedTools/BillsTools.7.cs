@@ -201,7 +201,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 AffectCustomPrice = (SecondaryReader == null ? BillReader : SecondaryReader).GetBoolean(Col.AffectCustomPrice);
             }
             priceController= new PriceControler(IsEmpty(BillOptionName,BillWForm.BillsTable), ForceSetCustomPrice || (AutoCalculate && AffectCustomPrice), EGDetails, AgentSearch
-                    , ItemSearch, AlternateTotal, UnitSearch, BatchSearch, ExpirySearch, LocationSearch);
+                    , GInfo, AlternateTotal, UnitSearch, BatchSearch, ExpirySearch, LocationSearch);
             ShowNameB = EGDetails.Cols[DataIndexEnum.Name].Visible;
             if(SearchFilter.Length>0)
                 BarcodeFinder=new BillBarcodeFinder(SearchFilter);
@@ -210,7 +210,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // This handler keeps allItemsChanged non-null, because OnPriceChanged invokes it
             // without a null check.
             allItemsChanged +=BillsTools_AllItemsChanged;
-            if(AgentSearch!=null && ItemSearch!=null) ControlsLibraries.AddPricesMenu(EGDetails, AlternateTotal, AgentSearch, ItemSearch, UnitSearch, BatchSearch, ExpirySearch, LocationSearch, eDate).PriceChanged += new EventHandler(OnPriceChanged);
+            if(AgentSearch!=null && GInfo!=null) ControlsLibraries.AddPricesMenu(EGDetails, AlternateTotal, AgentSearch, GInfo, UnitSearch, BatchSearch, ExpirySearch, LocationSearch, eDate).PriceChanged += new EventHandler(OnPriceChanged);
             BillWForm.BeforeDataUpdate +=new System.ComponentModel.CancelEventHandler(OnBeforeDataUpdate);
             BillWForm.BeforeDataInsert +=new System.ComponentModel.CancelEventHandler(OnBeforeDataInsert);
            // The guide lock is checked on both update and delete, but only when RelatedNum3 is 0.

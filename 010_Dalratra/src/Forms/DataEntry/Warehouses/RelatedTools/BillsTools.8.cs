@@ -70,11 +70,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                             // prompt is reused. This way the login dialog does not reopen for the
                             // same edit.
                             if (EGDetails.InAfterChange)
-                                return MOrDAER40QX;
-                            // The supervisor result is cached in MOrDAER40QX so the next
+                                return SerialNextAutomation;
+                            // The supervisor result is cached in SerialNextAutomation so the next
                             // after-change pass can return it.
-                            MOrDAER40QX = AuthorizePriceChange(c);
-                            return MOrDAER40QX;
+                            SerialNextAutomation = AuthorizePriceChange(c);
+                            return SerialNextAutomation;
                         }
                         else if (ItemIsStore && switchExpr3601 == 1)
                             return CheckPriceDeviation(c);
