@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             // Every new attachment box starts with the built-in picture from the project
             // resources, so it is visible on the design surface before any file is attached.
-            this.Image = Dalratra.Properties.Resources.Pic025;    
+            this.Picture = Dalratra.Properties.Resources.Pic025;    
         }
         //================================================================================
     }

@@ -38,6 +38,16 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			g.DrawImage(Picture, new Rectangle(1, 1, this.Width - 1, this.Height - 1));
 		}
 
+		// Gives an image box the browsed picture and redraws it; PropertiesGridControler calls it for every selected control,
+		// and only image boxes have a picture (no piece declared it).
+		public static void RefreshImage(Control c, Image img)
+		{
+			DesignImageBox box = c as DesignImageBox;
+			if (box == null) return;
+			box.Picture = img;
+			box.Invalidate();
+		}
+
 		void ViewImage_Paint(object sender, PaintEventArgs e)
 		{
 			// Stretches Picture over the whole control, so the aspect ratio is not kept.
