@@ -20,7 +20,7 @@ namespace Dalratra.Controls.Customize
         public SpToggleButton()
         {
             DoNotActivate = false;
-            this.ImageRelation = TextImageRelation.ImageAboveText;
+            this.TextImageRelation = TextImageRelation.ImageAboveText;
             this.TextAlign = ContentAlignment.MiddleCenter;
             this.Width = 43;
             this.CheckedChanged += new EventHandler(SpToggleButton_CheckedChanged);
@@ -233,7 +233,7 @@ namespace Dalratra.Controls.Customize
                 NavigationBar.Controls.Add(new Elegant.Ui.Separator());
             Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton TheLast = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             TheLast.Images.Add(new Elegant.Ui.ControlImage("tbB", ProgramResource.BtNew));
-            TheLast.ImageRelation = TextImageRelation.ImageAboveText;
+            TheLast.TextImageRelation = TextImageRelation.ImageAboveText;
             TheLast.Text = Translator.Term(NewTabTerm);
             NavigationBar.Controls.Add(TheLast);
             TheLast.Click += new EventHandler(TheLast_Click);
@@ -272,7 +272,7 @@ namespace Dalratra.Controls.Customize
             else
                 NavigationBar.Controls.Add(TheBt);
 
-            TheBt.ImageRelation = TextImageRelation.ImageAboveText;
+            TheBt.TextImageRelation = TextImageRelation.ImageAboveText;
             TheBt.TextAlign = ContentAlignment.MiddleCenter;
             TheBt.Text = Txt;
             NavigationBar.Controls.Add(new Elegant.Ui.Separator());

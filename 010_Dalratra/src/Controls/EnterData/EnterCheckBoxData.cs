@@ -18,6 +18,11 @@ namespace Dalratra.Controls.EnterData
         public string Header { get; set; }
         public int Startcolumn { get; set; }
         public string heClass { get; set; }
+        // The box's state and caption under the names the forms read them by.
+        public bool Check { get { return Checked; } }
+        public bool ItsChecked { get { return Checked; } }
+        public string CheckBoxText { get { return Text; } }
+        public event EventHandler ValueChanged { add { CheckedChanged += value; } remove { CheckedChanged -= value; } }
         public void Enable(bool value) { Enabled = value; }
 
         public EnterCheckBoxData()

@@ -233,6 +233,9 @@ namespace Dalratra.Controls.EnterDataDalratra
         public int ValueMemberIndex { get; set; }
         public int ValueNum { get; set; }
         public string id { get; set; }
+        public int Count { get { return Items.Count; } }
+        public int Index { get { return SelectedIndex; } set { SelectedIndex = value; } }
+        public int CurrentValue { get { return Number; } }
         // The chosen value as a number, the chosen index, and a table as the list's source, under the names the forms use.
         public int ValueAsInt { get { return Number; } }
         public int SelectIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }

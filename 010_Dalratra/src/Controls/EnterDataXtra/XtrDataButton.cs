@@ -97,7 +97,7 @@ namespace Dalratra.Controls.EnterDataXtra
             if (!ProgramProperties.ProgramLoaded) { return; }
             if (_SearchTyp != ICardType.None && !Functions.NoText(_SRCH_.Value1))
             {
-                if (Functions.NoText(c)) { this.Caption = Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(12122)); }
+                if (Functions.NoText(c)) { this.Text = Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(12122)); }
                 else
                 {
                     TBReader xRd = Functions.GetTBReader("SELECT * FROM " + _SRCH_.Value1 + " WHERE " + _SRCH_.Value3 + "=\"" + _SRCH_.Value2 + "\"" + " AND " + c + "\"", DataAccessingType.PreferredOnline);
@@ -109,7 +109,7 @@ namespace Dalratra.Controls.EnterDataXtra
                             if (ss.Length > 0) { ss += " - "; }
                             ss += xRd.GetString(org.ColumnName);
                         }
-                        this.Caption = ss;
+                        this.Text = ss;
                     }
                 }
             }

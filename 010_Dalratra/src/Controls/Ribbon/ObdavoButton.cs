@@ -36,6 +36,7 @@ namespace Dalratra.Controls.Ribbon
         public string ID { get; set; }
         public string MyName { get; set; }
         public int StopLocation { get; set; }
+        public bool Checked { get; set; }
         public void SetEnable(bool value) { Enabled = value; }
         public bool IsEnabled { get { return Enabled; } set { Enabled = value; } }
         public event EventHandler ObdavoClick { add { Click += value; } remove { Click -= value; } }

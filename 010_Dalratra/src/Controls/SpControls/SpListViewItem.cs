@@ -8,6 +8,8 @@ namespace Dalratra.Controls.SpControls
         SpBoolean _forceValue;
         bool _readOnly;
         ListView lv;
+        // The item's text as a term (StyledCheckBoxes sets it with the text).
+        public string Term;
 
         public SpBoolean ForceValue
         {

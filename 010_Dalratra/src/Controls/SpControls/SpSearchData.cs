@@ -146,7 +146,7 @@ namespace Dalratra.Controls.SpControls
             CancelEventArgs c = new CancelEventArgs();
             WillSearch(this, c);
             if (c.Cancel) return;
-            Form F = this.MainForm();
+            Form F = this.FindForm();
             string[] R = new XtrSearchClass(F,
                 _SearchAutoType, F.Name, ExtraCondition, CustomSecurityFilter.None).SearchThisAnyWay
                 ("", false, Element_CardName);
@@ -159,7 +159,7 @@ namespace Dalratra.Controls.SpControls
             get
             {
                 if (elm.Length < 3)
-                    elm = this.MainForm().Name + " - " + this.Name;
+                    elm = this.FindForm().Name + " - " + this.Name;
                 return elm;
             }
         }

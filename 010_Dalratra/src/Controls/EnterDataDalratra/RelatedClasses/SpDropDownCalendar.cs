@@ -191,7 +191,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
             get
             {
 
-                Size size = this.GetCalendar().MinSize;
+                Size size = this.GetCalendar().SingleMonthSize;
 
                 // Adds 2 to the calendar's minimum size. For example, a 178 x 154 calendar gives a
                 // 180 x 156 drop-down.
@@ -207,7 +207,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
             get
             {
 
-                Size size = this.GetCalendar().MinSize;
+                Size size = this.GetCalendar().SingleMonthSize;
 
                 return size.Height + 2;
 

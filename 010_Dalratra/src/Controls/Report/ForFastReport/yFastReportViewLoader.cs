@@ -64,9 +64,9 @@ namespace Dalratra.Controls.Report.ForFastReport
 
             //الحقول التي سيتم طباعتها
             CurrentGridFields = new List<yFastGridField>();
-            for (int i = 0; i < CurrentReport.TableDataSource.Tv.Cols.Count; i++)
+            for (int i = 0; i < CurrentReport.TableDataSource.Grid.Cols.Count; i++)
             {
-                iGCol col = CurrentReport.TableDataSource.Tv.Cols[i];
+                iGCol col = CurrentReport.TableDataSource.Grid.Cols[i];
                 if (col.Visible && col.Width > 0)
                 {
                     yFastGridField fl = CurrentReport.TableDataSource.FindField(col.Key);
