@@ -12,6 +12,7 @@ namespace Dalratra.Forms.DataEntry.Service
     using Dalratra.Controls.EnterDataXtra;
     using Dalratra.Controls.EnterDataXtra.RelatedClasses;
     using Dalratra.Forms.InheritsXtra;
+    using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
     
     
     public partial class ServiceBill : FormDataEntryDalratra
