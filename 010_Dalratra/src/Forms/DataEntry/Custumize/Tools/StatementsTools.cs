@@ -19,6 +19,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     public static class StatementsTools
     {
+        // The mark of a statement that runs on the server (MenuActionsFormLoader); its text is not in the tree, so it holds its own name.
+        public const string EmmbededMark = "EmmbededMark";
         static JsonStatementTools _JSonClass;
         public static JsonStatementTools JSonClass
         {
