@@ -43,9 +43,9 @@ namespace Dalratra.Forms.Reports
         TreeComboBox branchComboBox;
         TreeComboBox regionComboBox;
         TreeComboBox agentGroupComboBox;
-        private EnterBySearch EnterBySearchAccounts;
+        private EnterBySearch enterBySearch1;
         TreeComboBox accountComboBox;
-        ObdavoLabel GroupLabel;
+        ObdavoLabel obdavoLabel1;
         private void PositionControlsForLayout()
         {
             // In right-to-left layout, positions are measured back from the form's right edge with
