@@ -50,6 +50,13 @@ namespace Dalratra.Classes
             public const string CardSql = "CardSql";
         }
 
+        // The messages DatabaseValues.20 shows when a discount or an extra passes its limit (own names).
+        private static class Messages
+        {
+            public const string ExceedMaximumDescount = "ExceedMaximumDescount";
+            public const string ExceedMaximumExtra = "ExceedMaximumExtra";
+        }
+
         private static class UserGroups
         {
             public const string Forign_To_Line = "Forign_To_Line";

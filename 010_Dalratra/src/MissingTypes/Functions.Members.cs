@@ -77,6 +77,12 @@ namespace Dalratra.Classes
             return System.IO.File.Exists(f) ? System.IO.File.ReadAllText(f) : null;
         }
 
+        /// <summary>Empties a group before it is filled again (the main window's contract buttons).</summary>
+        public static void CleanPanel(System.Windows.Forms.Control.ControlCollection Controls)
+        {
+            Controls.Clear();
+        }
+
         /// <summary>Shows or hides a group (the main window's custom groups are hidden when they hold no button).</summary>
         public static void MtrxControl(System.Windows.Forms.Control Cr, bool Visible)
         {
