@@ -392,8 +392,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
         {
             if (Dalratra.Classes.Statics.InDesignMode) return;
             // The rate is applied to details only when the form is not showing stored data and
-            // HoyDdsrrtxC returns false.
-            if (!BillWForm.InShowData && !HoyDdsrrtxC()) ApplyRateToDetails();
+            // IsAgentLockerInFind returns false.
+            if (!BillWForm.InShowData && !IsAgentLockerInFind()) ApplyRateToDetails();
             // LastRate is recorded on every load outside design mode, whether or not the rate was
             // applied.
             BillWForm.LastRate = AlternateTotal.Value;

@@ -34,7 +34,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                         // The invoice-level allowance is spread over the rows by each row's share
                         // of the line totals. BreakForInternalTasks stays set while the grid
                         // totals are read and is cleared straight after.
-                        _31 -= Functions.Ratio(T9jDUj4VZfI(), Functions.CNumber(EGDetails[DalratraEnterDataGrid._.Quan, c])) * Functions.Ratio(Functions.CNumber(EGDetails[DalratraEnterDataGrid._.LiTotal, c]), EGDetails.GetTotal(DalratraEnterDataGrid._.LiTotal));
+                        _31 -= Functions.Ratio(GetTotalDiscount(), Functions.CNumber(EGDetails[DalratraEnterDataGrid._.Quan, c])) * Functions.Ratio(Functions.CNumber(EGDetails[DalratraEnterDataGrid._.LiTotal, c]), EGDetails.GetTotal(DalratraEnterDataGrid._.LiTotal));
                         EGDetails.BreakForInternalTasks = false;
                     }
                     if (BillWForm.AccessLevel.RelatedNum1 > 0)
@@ -284,7 +284,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 // With item tax turned off, any earlier per-item amount is cleared. The column
                 // handler is re-run so the dependent cells update.
                 EGDetails[DalratraEnterDataGrid._.OtherAmount, c] = 0;
-                NMjDU0cWlAD(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
+                RecalcRow(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
             }
             else if ((object)AgentSearch != null)
             {
@@ -300,7 +300,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                         if (_Tax > 0d)
                         {
                             EGDetails[DalratraEnterDataGrid._.OtherAmount, c] = _Tax;
-                            NMjDU0cWlAD(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
+                            RecalcRow(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
                         }
                     }
                     else
@@ -315,12 +315,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                             roundTo001 = EGDetails.GetNumber(c, DalratraEnterDataGrid._.LiTotal) * roundTo001 / 100d;
                             roundTo001 = Functions.GetRound(roundTo001, RateAndAmount.Value, (RoundType)RateAndAmount.IntKey);
                             EGDetails[DalratraEnterDataGrid._.SalesTax, c] = roundTo001;
-                            NMjDU0cWlAD(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.SalesTax].Tag, EGDetails);
+                            RecalcRow(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.SalesTax].Tag, EGDetails);
                         }
                         else if (roundTo001 > 0d)
                         {
                             EGDetails[DalratraEnterDataGrid._.OtherAmount, c] = roundTo001;
-                            NMjDU0cWlAD(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
+                            RecalcRow(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
                         }
                     }
                 }
