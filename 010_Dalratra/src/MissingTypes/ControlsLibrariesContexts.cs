@@ -1,7 +1,6 @@
 // Missing classes of 010 (declared nowhere in the tree), written from their call sites in ControlsLibraries: what a quick text
 // list or a popup keeps between its opening and the user's choice. A chosen text goes into the grid's current cell or the
 // control; the popup closes on a click of the list or on Enter/Escape.
-// Waits as .cs.pending: XtrEnterDataGrid and SpToolStripDropDown are not in the build yet; rename to .cs when they are.
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataXtra;
 

@@ -1,6 +1,5 @@
 // Missing class of 010 (declared nowhere in the tree), written from its call sites: the phone call sensor's messages, each read
 // as DefUse.X.Translate(form), the term of the key in the program's language.
-// Waits as .cs.pending: ProgramLanguage (Classes/ProgramLanguage.cs) is not in the build yet; rename to .cs when it is.
 using System.Windows.Forms;
 using Dalratra.Classes;
 

@@ -1,8 +1,6 @@
 // Missing class of 010 (declared nowhere in the tree), written from its call sites: the data-entry forms' shared operations.
 // StaticForms is the FormsTools of the open database (made on first use, dropped with StaticForms = null when another database
 // opens); the custom tab orders are the krCustomFormManagement rows that TaborderFormClass applies.
-// Waits as .cs.pending: FormsTools, TaborderFormClass, DatabaseValues, Functions and FormDataEntryDalratra are not in the build
-// yet; rename to .cs when they are.
 using System;
 using System.Windows.Forms;
 using Dalratra.Forms.InheritsDalratra;
