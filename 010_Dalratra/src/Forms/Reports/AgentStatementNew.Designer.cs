@@ -85,7 +85,7 @@ namespace Dalratra.Forms.Reports
             // 
             // Tv
             // 
-            this.PrintView.WootermarkText = "A R E N A";
+            this.reportView.WootermarkText = "A R E N A";
             // 
             // eGrd
             // 
