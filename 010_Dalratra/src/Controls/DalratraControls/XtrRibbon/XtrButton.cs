@@ -9,7 +9,7 @@ using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Controls.DalratraControls.XtrRibbon
 {
-    public class XtrButton : Elegant.Ui.Button
+    public partial class XtrButton : Elegant.Ui.Button
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public System.Windows.Forms.DialogResult CloseWhenClick { get; set; }

@@ -51,7 +51,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
 								// column of the same row before its contacts are copied.
 								e.Rows[rowIndex][StringTable.StringTable.GetString2(761968)] = e.Rows[rowIndex][StringTable.StringTable.GetString2(762596)];
 								dataView2.RowFilter = string.Concat(StringTable.StringTable.GetString2(166876), e.Rows[rowIndex][StringTable.StringTable.GetString2(6330)], StringTable.StringTable.GetString2(1378));
-								this.AppendRows(dataView2.ToTable(), ref this.ContactTable);
+								this.MergeDistinctRows(dataView2.ToTable(), ref this.ContactTable);
 							}
 							break;
 						}
@@ -178,7 +178,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
 						}
 						// AppendRows runs before numbering, so the numbers set on e below may not
 						// reach the rows already added to DetailTable.
-						this.AppendRows(e, ref this.DetailTable);
+						this.MergeDistinctRows(e, ref this.DetailTable);
 						// Numbering continues after the highest stored value for this group;
 						// Functions.GetNumber is called with DataAccessingType.ReturnNull, and the
 						// result is cast to int and increased by 1, so numbers start at that value

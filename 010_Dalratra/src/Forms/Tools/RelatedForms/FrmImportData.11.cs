@@ -30,7 +30,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             // Both source tables must be present; otherwise nothing is imported and both fields
             // stay unchanged.
             if (dataSet.Tables.IndexOf(Strings.GetString2(659446)) < 0 || dataSet.Tables.IndexOf(Strings.GetString2(651638)) < 0) return;
-            IntAndInt Importing = GetImporting(11);
+            IntAndInt Importing = GetImportMode(11);
             switch (Importing.IntKey)
             {
                 case 2:

@@ -7,7 +7,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
     {
         private void ImportMainTable()
         {
-            IntAndInt option = GetImportOption(15);
+            IntAndInt option = GetImportMode(15);
             string tableName = StringTable.StringTable.GetString2(112412);
             string keyColumn = StringTable.StringTable.GetString2(761968);
             string valueColumn = StringTable.StringTable.GetString2(6330);
@@ -18,27 +18,27 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 case 0:
                     // In mode 0 the result starts as an empty copy of the source table's schema
                     // and is filled only by the merge passes below.
-                    xJo9Q6xIDLY = dataSet.Tables[tableName].Clone();
-                    MergeMatchingRows(ref xJo9Q6xIDLY, LineTable, dataSet.Tables[tableName], StringTable.StringTable.GetString2(145844), valueColumn);
+                    periodTable = dataSet.Tables[tableName].Clone();
+                    MergeMatchingRows(ref periodTable, LineTable, dataSet.Tables[tableName], StringTable.StringTable.GetString2(145844), valueColumn);
                     // Repeats until a pass merges no rows, so rows reached only through other
                     // newly merged rows are also pulled in; stops only when MergeMatchingRows
                     // returns zero or less.
-                    while (MergeMatchingRows(ref xJo9Q6xIDLY, dataSet.Tables[tableName], dataSet.Tables[tableName], StringTable.StringTable.GetString2(13880), valueColumn) > 0)
+                    while (MergeMatchingRows(ref periodTable, dataSet.Tables[tableName], dataSet.Tables[tableName], StringTable.StringTable.GetString2(13880), valueColumn) > 0)
                     {
                     }
                     break;
                 case 1:
-                    xJo9Q6xIDLY = dataSet.Tables[tableName].Clone();
-                    FilterLandMarks(dataSet.Tables[tableName], ref xJo9Q6xIDLY);
+                    periodTable = dataSet.Tables[tableName].Clone();
+                    MergeDistinctRows(dataSet.Tables[tableName], ref periodTable);
                     break;
             }
 
-            foreach (DataRow dr in xJo9Q6xIDLY.Rows)
+            foreach (DataRow dr in periodTable.Rows)
             {
                 // Rows with no key text are skipped and keep their value column unchanged.
                 if (Dalratra.Classes.Functions.NoText(dr[keyColumn])) continue;
 
-                ReplaceTableValue(ref xJo9Q6xIDLY, StringTable.StringTable.GetString2(13880), Dalratra.Classes.Functions.CString(dr[keyColumn]), Dalratra.Classes.Functions.CString(dr[valueColumn]));
+                ReplaceTableValue(ref periodTable, StringTable.StringTable.GetString2(13880), Dalratra.Classes.Functions.CString(dr[keyColumn]), Dalratra.Classes.Functions.CString(dr[valueColumn]));
                 ReplaceTableValue(ref LineTable, StringTable.StringTable.GetString2(145844), Dalratra.Classes.Functions.CString(dr[keyColumn]), Dalratra.Classes.Functions.CString(dr[valueColumn]));
                 // Runs after both ReplaceTableValue calls, which still need the old value column
                 // as the value to replace; overwriting it first would hand them the key instead.
@@ -46,12 +46,12 @@ namespace Dalratra.Forms.Tools.RelatedForms
             }
 
             // Set after the loop so the result carries the source table's name.
-            xJo9Q6xIDLY.TableName = tableName;
+            periodTable.TableName = tableName;
         }
 
         private void ImportDetailTables()
         {
-            IntAndInt option = GetImportOption(16);
+            IntAndInt option = GetImportMode(16);
             string tableName = StringTable.StringTable.GetString2(145828);
             string keyColumn = StringTable.StringTable.GetString2(761968);
             string valueColumn = StringTable.StringTable.GetString2(6330);
@@ -64,11 +64,11 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     LineTable = dataSet.Tables[tableName].Clone();
                     MergeMatchingRows(ref LineTable, DetailTable, dataSet.Tables[tableName], StringTable.StringTable.GetString2(29764), valueColumn);
                     MergeMatchingRows(ref LineTable, DetailTable, dataSet.Tables[tableName], StringTable.StringTable.GetString2(87630), valueColumn);
-                    MergeMatchingRows(ref LineTable, f9e9QMPsefk, dataSet.Tables[tableName], StringTable.StringTable.GetString2(29764), valueColumn);
+                    MergeMatchingRows(ref LineTable, groupTable, dataSet.Tables[tableName], StringTable.StringTable.GetString2(29764), valueColumn);
                     break;
                 case 1:
                     LineTable = dataSet.Tables[tableName].Clone();
-                    FilterLandMarks(dataSet.Tables[tableName], ref LineTable);
+                    MergeDistinctRows(dataSet.Tables[tableName], ref LineTable);
                     break;
             }
 
@@ -81,7 +81,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 // values change, not the row set.
                 ReplaceTableValue(ref LineTable, StringTable.StringTable.GetString2(148978), Dalratra.Classes.Functions.CString(dr[keyColumn]), Dalratra.Classes.Functions.CString(dr[valueColumn]));
                 ReplaceTableValue(ref DetailTable, StringTable.StringTable.GetString2(87630), Dalratra.Classes.Functions.CString(dr[keyColumn]), Dalratra.Classes.Functions.CString(dr[valueColumn]));
-                ReplaceTableValue(ref f9e9QMPsefk, StringTable.StringTable.GetString2(29764), Dalratra.Classes.Functions.CString(dr[keyColumn]), Dalratra.Classes.Functions.CString(dr[valueColumn]));
+                ReplaceTableValue(ref groupTable, StringTable.StringTable.GetString2(29764), Dalratra.Classes.Functions.CString(dr[keyColumn]), Dalratra.Classes.Functions.CString(dr[valueColumn]));
                 dr[valueColumn] = dr[keyColumn];
             }
 

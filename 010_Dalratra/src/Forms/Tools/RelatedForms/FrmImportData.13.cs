@@ -13,7 +13,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 		{
 			// Each item is a key pair with a mode number. Mode 1 copies rows as they are, mode 2
 			// groups by month and mode 3 groups by key. Any other number adds no rows.
-			TowStringsAndIntCollection CheckColumns = StringIdsInformation(22, 1);
+			TowStringsAndIntCollection CheckColumns = GetImportItems(22, 1);
 			DataTable newRows = null;
 			if (CheckColumns.Items.Count > 0)
 			{
@@ -33,10 +33,10 @@ namespace Dalratra.Forms.Tools.RelatedForms
 				SummaryTable = null;
 				if (sourceCount > 0)
 				{
-					importTable = dataSet.Tables[Strings.GetString2(36930)].Clone();
-					newRows = importTable.Clone();
+					groupTable = dataSet.Tables[Strings.GetString2(36930)].Clone();
+					newRows = groupTable.Clone();
 					SummaryTable = dataSet.Tables[Strings.GetString2(30734)].Clone();
-					int columnCount = importTable.Columns.Count;
+					int columnCount = groupTable.Columns.Count;
 					// When the dataset has no address table, an empty copy of the stored table is
 					// loaded so that the address filters still have columns to work on.
 					if (dataSet.Tables[Strings.GetString2(163422)] != null)
@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 									row[Strings.GetString2(764016)] = DBNull.Value;
 									summaryView.RowFilter = Strings.GetString2(166876) + row[Strings.GetString2(6330)] + Strings.GetString2(1378);
 									summaryRows = summaryView.ToTable();
-									AddRowToEntClosingColTable1(summaryRows, ref SummaryTable);
+									MergeDistinctRows(summaryRows, ref SummaryTable);
 									if (secondTeamView != null)
 									{
 										foreach (DataRow rowSeconTeam in summaryRows.Rows)
@@ -87,10 +87,10 @@ namespace Dalratra.Forms.Tools.RelatedForms
 											secondTeamView.RowFilter = Strings.GetString2(166876) + Functions.CString(rowSeconTeam[Strings.GetString2(25688)]) + Strings.GetString2(764046);
 											secondTeamRows = secondTeamView.ToTable();
 											if (secondTeamRows.Rows.Count > 0)
-												AddRowToEntClosingColTable1(secondTeamRows, ref secondTeamTable);
+												MergeDistinctRows(secondTeamRows, ref secondTeamTable);
 										}
 									}
-									AddRowToEntClosingColTable1(addressView.ToTable(), ref AddressTable);
+									MergeDistinctRows(addressView.ToTable(), ref AddressTable);
 								}
 								break;
 
@@ -253,9 +253,9 @@ namespace Dalratra.Forms.Tools.RelatedForms
 								}
 								break;
 						}
-						// The rows are merged into importTable before they are numbered, so the
-						// numbers set below on newRows do not reach importTable through this call.
-						AddRowToEntClosingColTable1(newRows, ref importTable);
+						// The rows are merged into groupTable before they are numbered, so the
+						// numbers set below on newRows do not reach groupTable through this call.
+						MergeDistinctRows(newRows, ref groupTable);
 						// Numbering carries on from the highest value already stored for this key.
 						// If the lookup returns 0, numbering starts at 1.
 						int QC = (int)Functions.GetNumber(Strings.GetString2(764322) + QuoteText(Col.Value2) + Strings.GetString2(1378), DataAccessingType.Scalar) + 1;
@@ -264,18 +264,18 @@ namespace Dalratra.Forms.Tools.RelatedForms
 							newRows.Rows[y][Strings.GetString2(25270)] = QC;
 							QC++;
 						}
-						ReplaceTableValue(ref importTable, Strings.GetString2(13880), Col.Value2, Col.Value1);
-						// Clears this column throughout importTable for every key that is
+						ReplaceTableValue(ref groupTable, Strings.GetString2(13880), Col.Value2, Col.Value1);
+						// Clears this column throughout groupTable for every key that is
 						// processed.
-						ReplaceTableValue(ref importTable, Strings.GetString2(78648), null, null);
+						ReplaceTableValue(ref groupTable, Strings.GetString2(78648), null, null);
 					}
 				}
 				// newRows stays null when no check column is set, so nothing is renamed or checked
 				// in that case.
 				if (newRows == null)
 					return;
-				DataView importView = new DataView(importTable);
-				if (importTable.Columns.IndexOf(Strings.GetString2(23290)) > -1)
+				DataView importView = new DataView(groupTable);
+				if (groupTable.Columns.IndexOf(Strings.GetString2(23290)) > -1)
 				{
 					foreach (DataRow rwz in importView.ToTable(true, new string[] { Strings.GetString2(23290) }).Rows)
 					{
@@ -285,7 +285,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 						if (value.Length > 10)
 						{
 							if (Functions.GetNumber(Strings.GetString2(764428) + QuoteText(value) + Strings.GetString2(1378), DataAccessingType.Namber) < 1d)
-								ReplaceTableValue(ref importTable, Strings.GetString2(23290), null, value);
+								ReplaceTableValue(ref groupTable, Strings.GetString2(23290), null, value);
 						}
 					}
 				}
@@ -295,7 +295,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 				if (SummaryTable.Columns.IndexOf(Strings.GetString2(30376)) > -1)
 				{
 					DataView summaryTableView = new DataView(SummaryTable);
-					DataView importTableView = new DataView(importTable);
+					DataView importTableView = new DataView(groupTable);
 					foreach (DataRow rwz in summaryTableView.ToTable(true, new string[] { Strings.GetString2(30376) }).Rows)
 					{
 						if (!Functions.NoText(rwz[Strings.GetString2(30376)]))

@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using FastReport.Barcode;
 using Microsoft.Office.Interop.Excel;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
@@ -32,16 +31,16 @@ namespace Dalratra.Forms.Tools.RelatedForms
         }
         private void PrepareImportRows()
         {
-            var colKeyType = FindColumnByKey(25);
+            var colKeyType = GetImportMode(25);
             switch (colKeyType.IntKey)
             {
                 case 0:
                     FilteredTable = dataSet.Tables[ColumnNames.Description].Copy();
-                    MergeMatchingRows(ref FilteredTable, f9e9QMPsefk, dataSet.Tables[ColumnNames.Description], Statics.ColumnDescription, Statics.ColumnName);
+                    MergeMatchingRows(ref FilteredTable, groupTable, dataSet.Tables[ColumnNames.Description], Statics.ColumnDescription, Statics.ColumnName);
                     break;
                 case 1:
                     FilteredTable = dataSet.Tables[ColumnNames.Description].Copy();
-                    SearchForExcelFile(dataSet.Tables[ColumnNames.Description], ref FilteredTable);
+                    MergeDistinctRows(dataSet.Tables[ColumnNames.Description], ref FilteredTable);
                     break;
             }
 
@@ -50,7 +49,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             foreach (DataRow rowsItem in FilteredTable.Rows)
             {
                 if (rowsItem[TableColumns.DbTables.iField.ColumnName].NoText()) continue;
-                ReplaceTableValue(ref f9e9QMPsefk, Statics.ColumnDescription, rowsItem[TableColumns.DbTables.iField.ColumnName].CString(), rowsItem[Statics.ColumnName].CString());
+                ReplaceTableValue(ref groupTable, Statics.ColumnDescription, rowsItem[TableColumns.DbTables.iField.ColumnName].CString(), rowsItem[Statics.ColumnName].CString());
                 rowsItem[Statics.ColumnName] = rowsItem[TableColumns.DbTables.iField.ColumnName];
             }
             // The name is set again because Copy keeps it, but later code looks the table up under

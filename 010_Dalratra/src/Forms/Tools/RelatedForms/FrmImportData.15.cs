@@ -5,7 +5,6 @@ using Dalratra.Classes;
 using Dalratra.Controls.Forms;
 using static Dalratra.Classes.Functions;
 
-using static StaticClasses.InputINGStatic;
 using static StringTable.StringTable;
 
 namespace Dalratra.Forms.Tools.RelatedForms
@@ -46,7 +45,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
         private void LoadImportTables()
         {
-            IntAndInt choice = AskImportMode(49);
+            IntAndInt choice = GetImportMode(49);
             switch (choice.IntKey)
             {
                 case 0:
@@ -58,7 +57,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     break;
                 case 1:
                     mainTable = dataSet.Tables[GetString2(182916)].Copy();
-                    ReplaceImportRows(dataSet.Tables[GetString2(182916)], ref mainTable);
+                    MergeDistinctRows(dataSet.Tables[GetString2(182916)], ref mainTable);
                     break;
             }
             foreach (DataRow e in mainTable.Rows)
@@ -70,7 +69,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 ReplaceTableValue(ref mainTable, GetString2(182932), CString(e[GetString2(761968)]), CString(e[GetString2(6330)]));
                 ReplaceTableValue(ref SummaryTable2, GetString2(36596), CString(e[GetString2(761968)]), CString(e[GetString2(6330)]));
                 ReplaceTableValue(ref DetailTable, GetString2(36596), CString(e[GetString2(761968)]), CString(e[GetString2(6330)]));
-                ReplaceTableValue(ref f9e9QMPsefk, GetString2(36596), CString(e[GetString2(761968)]), CString(e[GetString2(6330)]));
+                ReplaceTableValue(ref groupTable, GetString2(36596), CString(e[GetString2(761968)]), CString(e[GetString2(6330)]));
                 ReplaceTableValue(ref ContactTable, GetString2(36596), CString(e[GetString2(761968)]), CString(e[GetString2(6330)]));
                 e[GetString2(6330)] = e[GetString2(761968)];
             }

@@ -9,9 +9,9 @@ namespace Dalratra.Forms.Tools.RelatedForms
 	public partial class FrmImportData : XtrForm
 	{
 		
-		private void BuildDetailTable()
+		private void ImportPeriodTables()
 		{
-			this.GetParameterAsNumeric(81);
+			this.GetImportMode(81);
 			string tableName = StringResources.StringTable.GetString2(249468);
 			this.errorTable = this.dataSet.Tables[tableName].Clone();
 			this.MergeDistinctRows(this.dataSet.Tables[tableName], ref this.errorTable);
@@ -39,22 +39,22 @@ namespace Dalratra.Forms.Tools.RelatedForms
 			this.errorTable.TableName = tableName;
 		}
 		
-		private void BuildImportTable()
+		private void ImportLogTables()
 		{
 			string tableName = StringResources.StringTable.GetString2(732808);
-			// Any other parameter value leaves ImportTable34 as it already was.
-			switch (this.GetParameterAsNumeric(107).IntKey)
+			// Any other parameter value leaves extraTable as it already was.
+			switch (this.GetImportMode(107).IntKey)
 			{
 			case 0:
-				this.ImportTable34 = this.dataSet.Tables[tableName].Clone();
-				this.MergeMatchingRows(ref this.ImportTable34, this.SummaryTable, this.dataSet.Tables[tableName], "empcode", "ID");
+				this.extraTable = this.dataSet.Tables[tableName].Clone();
+				this.MergeMatchingRows(ref this.extraTable, this.SummaryTable, this.dataSet.Tables[tableName], "empcode", "ID");
 				break;
 			case 1:
-				this.ImportTable34 = this.dataSet.Tables[tableName].Clone();
-				this.MergeDistinctRows(this.dataSet.Tables[tableName], ref this.ImportTable34);
+				this.extraTable = this.dataSet.Tables[tableName].Clone();
+				this.MergeDistinctRows(this.dataSet.Tables[tableName], ref this.extraTable);
 				break;
 			}
-			foreach (DataRow dataRow in this.ImportTable34.Rows)
+			foreach (DataRow dataRow in this.extraTable.Rows)
 			{
 				if (Functions.NoText(dataRow["Transfered"]))
 				{
@@ -64,7 +64,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 				// Must follow the empcode replacement, for the same reason as in BuildDetailTable.
 				dataRow["ID"] = dataRow["Transfered"];
 			}
-			this.ImportTable34.TableName = tableName;
+			this.extraTable.TableName = tableName;
 		}
 		
 		private DataTable FillDefaultColumn(DataTable _dt, string _field, string _where)

@@ -39,7 +39,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 targetDataSet.Tables.Add(fromTbl);
                 // Matching is skipped when there are no key columns or the first one is empty,
                 // leaving the table added but no rows updated.
-                if (pids.Length > 0 && Functions.Len(pids[0]) > 0)
+                if (pids.Length > 0 && EnCoding.Len(pids[0]) > 0)
                 {
                     dv = new DataView(fromTbl);
                     dt = dataSet.Tables[StringTable.StringTable.GetString2(281030) + index.ToString(StringTable.StringTable.GetString2(3008))];
@@ -52,11 +52,11 @@ namespace Dalratra.Forms.Tools.RelatedForms
                         for (int i = 0; i <= pids.Length - 1; i++)
                         {
                             id = pids[i];
-                            if (Functions.Len(id) > 0)
+                            if (EnCoding.Len(id) > 0)
                             {
                                 if (!Functions.NoText(dt.Rows[j][id]))
                                 {
-                                    if (Functions.Len(toString) > 0) toString += StringTable.StringTable.GetString2(130158);
+                                    if (EnCoding.Len(toString) > 0) toString += StringTable.StringTable.GetString2(130158);
                                     // The quote character is replaced inside each value before the
                                     // value is wrapped in it, so values containing it do not break
                                     // the filter expression.

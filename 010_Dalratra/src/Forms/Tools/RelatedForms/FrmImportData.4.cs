@@ -84,7 +84,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     // The header tag holds the key of the last item processed in this group, not a
                     // key belonging to the header itself.
                     grid.Rows[newHeaderIndex].Tag = itemKey;
-                    FormatRow(c, newHeaderIndex);
+                    ConfigureRowCells(c, newHeaderIndex);
                     grid.Rows[newHeaderIndex].Level = 2;
                     grid.Rows[newHeaderIndex].TreeButton = iGTreeButtonState.Visible;
                     grid.Rows[newHeaderIndex].Expanded = false;
@@ -103,14 +103,14 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     // down from its reserved index.
                     int headerIndex = existingHeaderIndex + newCount;
                     grid.Rows[headerIndex].Tag = itemKey;
-                    FormatRow(c, headerIndex);
+                    ConfigureRowCells(c, headerIndex);
                     grid.Rows[headerIndex].Level = 2;
                     grid.Rows[headerIndex].TreeButton = iGTreeButtonState.Visible;
                     grid.Rows[headerIndex].Expanded = false;
                     grid.Cells[headerIndex, 0].Value = string.Concat(Translator.Term(StringTable.StringTable.GetString2(762422)), StringTable.StringTable.GetString2(6352), existingCount.ToString(), StringTable.StringTable.GetString2(6358));
                 }
                 else grid.Rows.RemoveAt(existingHeaderIndex + newCount);
-                FormatRow(c, groupRow.Index);
+                ConfigureRowCells(c, groupRow.Index);
                 groupRow.TreeButton = iGTreeButtonState.Visible;
                 groupRow.Expanded = false;
                 iGCell titleCell = groupRow.Cells[0];
@@ -125,7 +125,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 titleParts[3] = StringTable.StringTable.GetString2(6358);
                 titleCell.Value = string.Concat(titleParts);
                 groupRow.Cells[0].Tag = detailView.ToTable().Rows[0][StringTable.StringTable.GetString2(6330)];
-                groupRow.Cells[StringTable.StringTable.GetString2(761900)].DropDownControl = CreateDropDownList();
+                groupRow.Cells[StringTable.StringTable.GetString2(761900)].DropDownControl = GetTypeList();
                 groupRow.Cells[StringTable.StringTable.GetString2(761900)].TypeFlags = iGCellTypeFlags.ComboPreferValue;
                 groupRow.Cells[StringTable.StringTable.GetString2(761900)].Selectable = iGBool.True;
             }

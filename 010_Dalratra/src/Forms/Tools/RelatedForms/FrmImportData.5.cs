@@ -112,7 +112,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 if (newCount > 0)
                 {
                     grid.Rows[xRow].Tag = title;
-                    setLastBillUsed(rowIndex, xRow);
+                    ConfigureRowCells(rowIndex, xRow);
                     grid.Rows[xRow].Level = 2;
                     grid.Rows[xRow].TreeButton = iGTreeButtonState.Visible;
                     grid.Rows[xRow].Expanded = false;
@@ -133,7 +133,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     // header is found at yRow + newCount. With one header removed, zero new items
                     // put it at yRow.
                     grid.Rows[yRow + newCount].Tag = title;
-                    setLastBillUsed(rowIndex, yRow + newCount);
+                    ConfigureRowCells(rowIndex, yRow + newCount);
                     grid.Rows[yRow + newCount].Level = 2;
                     grid.Rows[yRow + newCount].TreeButton = iGTreeButtonState.Visible;
                     grid.Rows[yRow + newCount].Expanded = false;
@@ -145,7 +145,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 oTreeRow.Expanded = false;
                 // This is called for each header and for the group row, after their indexes are
                 // settled by any removals.
-                setLastBillUsed(rowIndex, oTreeRow.Index);
+                ConfigureRowCells(rowIndex, oTreeRow.Index);
 
                 int total;
                 if (title.ToUpper() == StringTable.StringTable.GetString2(762792))

@@ -28,7 +28,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
 			case 1:
 				importedTable = dataSet.Tables[StringTable.StringTable.GetString2(180486)].Clone();
 				
-				FillImportedTable(dataSet.Tables[StringTable.StringTable.GetString2(180486)], ref importedTable);
+				MergeDistinctRows(dataSet.Tables[StringTable.StringTable.GetString2(180486)], ref importedTable);
 				
 				break;
 			}

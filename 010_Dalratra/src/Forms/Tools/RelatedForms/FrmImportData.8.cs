@@ -15,7 +15,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 		/// Builds ResultTable from the main imported table, merges duplicate codes according to the
 		/// selected mode, then rewrites codes in every related table and in ResultTable itself.
 		/// </summary>
-		private void RemapImportedCodes()
+		private void ImportGroupTables()
 		{
 			// Mode 0 merges column by column against each related table. Mode 1 hands the work to
 			// rBt9QErIUUO. Any other mode leaves ResultTable as it already was, and the rewrite
@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 					// The merge works on a copy, so the original main table stays unchanged and
 					// can be passed to every merge call as the reference.
 					ResultTable = dataSet.Tables[StringTable.StringTable.GetString2(180058)].Copy();
-					MergeMatchingRows(ref ResultTable, xJo9Q6xIDLY, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(111884), StringTable.StringTable.GetString2(6330));
+					MergeMatchingRows(ref ResultTable, periodTable, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(111884), StringTable.StringTable.GetString2(6330));
 					MergeMatchingRows(ref ResultTable, LineTable, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(147080), StringTable.StringTable.GetString2(6330));
 					MergeMatchingRows(ref ResultTable, DetailTable, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(83526), StringTable.StringTable.GetString2(6330));
 					// DetailTable is merged twice, once for each of its code columns. Every column
@@ -35,8 +35,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
 					MergeMatchingRows(ref ResultTable, DetailTable, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(242686), StringTable.StringTable.GetString2(6330));
 					MergeMatchingRows(ref ResultTable, SummaryTable2, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(83526), StringTable.StringTable.GetString2(6330));
 					MergeMatchingRows(ref ResultTable, SummaryTable2, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(169074), StringTable.StringTable.GetString2(6330));
-					MergeMatchingRows(ref ResultTable, f9e9QMPsefk, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(32436), StringTable.StringTable.GetString2(6330));
-					MergeMatchingRows(ref ResultTable, f9e9QMPsefk, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(763266), StringTable.StringTable.GetString2(6330));
+					MergeMatchingRows(ref ResultTable, groupTable, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(32436), StringTable.StringTable.GetString2(6330));
+					MergeMatchingRows(ref ResultTable, groupTable, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(763266), StringTable.StringTable.GetString2(6330));
 					MergeMatchingRows(ref ResultTable, AddressTable, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(147080), StringTable.StringTable.GetString2(6330));
 					MergeMatchingRows(ref ResultTable, AddressTable, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(169074), StringTable.StringTable.GetString2(6330));
 					MergeMatchingRows(ref ResultTable, ContactTable, dataSet.Tables[StringTable.StringTable.GetString2(180058)], StringTable.StringTable.GetString2(83526), StringTable.StringTable.GetString2(6330));
@@ -69,14 +69,14 @@ namespace Dalratra.Forms.Tools.RelatedForms
 				// Every call below reads both columns of the current row. That only works while
 				// this row has not been overwritten, which is why the assignment at the end of the
 				// loop must stay last.
-				ReplaceTableValue(ref xJo9Q6xIDLY, StringTable.StringTable.GetString2(111884), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
+				ReplaceTableValue(ref periodTable, StringTable.StringTable.GetString2(111884), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
 				ReplaceTableValue(ref LineTable, StringTable.StringTable.GetString2(147080), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
 				ReplaceTableValue(ref DetailTable, StringTable.StringTable.GetString2(83526), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
 				ReplaceTableValue(ref DetailTable, StringTable.StringTable.GetString2(242686), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
 				ReplaceTableValue(ref SummaryTable2, StringTable.StringTable.GetString2(83526), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
 				ReplaceTableValue(ref SummaryTable2, StringTable.StringTable.GetString2(169074), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
-				ReplaceTableValue(ref f9e9QMPsefk, StringTable.StringTable.GetString2(32436), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
-				ReplaceTableValue(ref f9e9QMPsefk, StringTable.StringTable.GetString2(763266), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
+				ReplaceTableValue(ref groupTable, StringTable.StringTable.GetString2(32436), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
+				ReplaceTableValue(ref groupTable, StringTable.StringTable.GetString2(763266), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
 				ReplaceTableValue(ref AddressTable, StringTable.StringTable.GetString2(147080), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
 				ReplaceTableValue(ref AddressTable, StringTable.StringTable.GetString2(169074), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));
 				ReplaceTableValue(ref ContactTable, StringTable.StringTable.GetString2(83526), Functions.CString(row[StringTable.StringTable.GetString2(761968)]), Functions.CString(row[StringTable.StringTable.GetString2(6330)]));

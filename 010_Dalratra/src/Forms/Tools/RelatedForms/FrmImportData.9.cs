@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 namespace Dalratra.Forms.Tools.RelatedForms {
     public partial class FrmImportData : Dalratra.Controls.Forms.XtrForm {
-        private void ImportPrimaryData() {
+        private void ImportExtraTables() {
             // IntKey 0 rebuilds the table from matching summary and check rows; 1 copies every
             // source row unchanged.
             IntAndInt mode = GetImportMode(7);
@@ -28,7 +28,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
                             // The code is upper-cased before it goes into the filter, so the match
                             // depends on the stored codes sharing that case.
                             view.RowFilter = StringTable.StringTable.GetString2(763304) + row[codeColumn].ToString().ToUpper() + StringTable.StringTable.GetString2(1378);
-                            AppendRows(view.ToTable(), ref ValidationTable);
+                            MergeDistinctRows(view.ToTable(), ref ValidationTable);
                         }
                     }
                     // Rows reached only through the check table are merged after it has been
@@ -38,7 +38,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
                 break;
             case 1:
                 PrimaryTable = dataSet.Tables[primaryName].Clone();
-                AppendRows(dataSet.Tables[primaryName], ref PrimaryTable);
+                MergeDistinctRows(dataSet.Tables[primaryName], ref PrimaryTable);
                 break;
             }
             // Runs after either mode, so the code swap applies both to rebuilt rows and to rows
@@ -58,7 +58,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
             // The name is set again at the end so the working table keeps the source table's name.
             PrimaryTable.TableName = primaryName;
         }
-        private void ImportSecondaryData() {
+        private void ImportMovementTables() {
             IntAndInt mode = GetImportMode(8);
             string secondaryName = StringTable.StringTable.GetString2(183194);
             string codeColumn = StringTable.StringTable.GetString2(6330);
@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
                 break;
             case 1:
                 SecondaryTable = dataSet.Tables[secondaryName].Clone();
-                AppendRows(dataSet.Tables[secondaryName], ref SecondaryTable);
+                MergeDistinctRows(dataSet.Tables[secondaryName], ref SecondaryTable);
                 break;
             }
             foreach (DataRow row in SecondaryTable.Rows) {

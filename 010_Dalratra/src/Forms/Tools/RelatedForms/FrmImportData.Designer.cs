@@ -68,7 +68,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.LeftDataText.TextWidth = 164;
             this.LeftDataText.ValueEquation = "";
             this.LeftDataText.Word = "XtrTxtDataBase";
-            this.LeftDataText.Click += new System.EventHandler(this.OnXtrTxtDataBaseClick);
+            this.LeftDataText.Click += new System.EventHandler(this.OnGuideNameChanged);
             //
             // RightDataText
             //
@@ -102,7 +102,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.BrowseButton.TabIndex = 15;
             this.BrowseButton.Text = "Test";
             this.BrowseButton.Word = "Test";
-            this.BrowseButton.Click += new System.EventHandler(this.OnBtnDatBaTest);
+            this.BrowseButton.Click += new System.EventHandler(this.OnBrowseClick);
             //
             // ConfirmButton
             //
@@ -116,7 +116,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.ConfirmButton.TabIndex = 16;
             this.ConfirmButton.Text = "Іске қосу";
             this.ConfirmButton.Word = "Іске қосу";
-            this.ConfirmButton.Click += new System.EventHandler(this.OnBtnStartClick);
+            this.ConfirmButton.Click += new System.EventHandler(this.RunDataImport);
             //
             // grid
             //
@@ -190,7 +190,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             this.Name = "FrmImportData";
             this.Text = "FrmImportData";
             this.Word = "FrmImportData";
-            this.FormLoaded += new System.EventHandler(this.OnFormLoaded);
+            this.FormLoaded += new System.EventHandler(this.OnFormShown);
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
             this.ResumeLayout(false);

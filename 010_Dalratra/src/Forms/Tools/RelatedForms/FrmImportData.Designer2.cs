@@ -31,7 +31,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
                     MergeMatchingRows(ref primaryTable, SummaryTable2, sourceTable, linkColumn, keyColumn);
 
-                    MergeMatchingRows(ref primaryTable, f9e9QMPsefk, sourceTable, linkColumn, keyColumn);
+                    MergeMatchingRows(ref primaryTable, groupTable, sourceTable, linkColumn, keyColumn);
 
                     MergeMatchingRows(ref primaryTable, SummaryTable, sourceTable, linkColumn, keyColumn);
 
@@ -49,7 +49,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 case 1:
                     primaryTable = sourceTable.Clone();
                     
-                    CopyAllRows(sourceTable, ref primaryTable);
+                    MergeDistinctRows(sourceTable, ref primaryTable);
                     
                     break;
             }
@@ -71,7 +71,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 ReplaceTableValue(ref DetailTable, linkColumn, newKey, oldKey);
                 ReplaceTableValue(ref addressTable, linkColumn, newKey, oldKey);
                 ReplaceTableValue(ref SummaryTable2, linkColumn, newKey, oldKey);
-                ReplaceTableValue(ref f9e9QMPsefk, linkColumn, newKey, oldKey);
+                ReplaceTableValue(ref groupTable, linkColumn, newKey, oldKey);
                 ReplaceTableValue(ref SummaryTable, linkColumn, newKey, oldKey);
                 ReplaceTableValue(ref AddressTable, linkColumn, newKey, oldKey);
                 ReplaceTableValue(ref ContactTable, linkColumn, newKey, oldKey);
@@ -112,7 +112,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 case 1:
                     errorTable2 = sourceTable.Clone();
                     
-                    CopyAllRows(sourceTable, ref errorTable2);
+                    MergeDistinctRows(sourceTable, ref errorTable2);
                     
                     break;
             }

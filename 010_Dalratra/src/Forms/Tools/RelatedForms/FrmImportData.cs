@@ -66,7 +66,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             ConfirmButton.Initialize(Classes.ProgramResource.BtImportStart, Classes.StyleManager.ImageRight);
 
 
-            bool canImport = ForID.GetInteger() > 0;
+            bool canImport = ForID.CInt() > 0;
             ImportButton.Visible = canImport;
 
             ConfirmButton.Visible = canImport;
@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
             OpenFileDialog Main = new OpenFileDialog();
 
-            Main.PrepareFileDialog("XML Data", ("XML Files"));
+            Voids.PrepareFileDialog(Main, "XML Data", ("XML Files"));
             if (Main.ShowDialog() == DialogResult.OK)
             {
                 if (LoadImportFile(Main.FileName))
@@ -91,7 +91,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
         {
             // Both conditions are needed. A positive number in LeftDataText and a loaded data set
             // each hide the button on their own.
-            ImportButton.Visible = (LeftDataText.Text.GetInteger() > 0 && dataSet != null);
+            ImportButton.Visible = (LeftDataText.Text.CInt() > 0 && dataSet != null);
         }
 
         private void OnGuideNameChanged(object c, EventArgs e)
@@ -103,7 +103,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
         {
             // A failed read leaves dataSet null. The refresh below then hides the import button as
             // well.
-            dataSet = c.ReadXMLFile();
+            dataSet = Functions.ReadXMLFile(c);
             if (dataSet == null)
             {
 

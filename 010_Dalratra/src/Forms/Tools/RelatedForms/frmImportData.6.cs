@@ -105,7 +105,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
         }
 
         private void LoadImportTables2() {
-            var r = this.DoColContains(1);
+            var r = this.GetImportMode(1);
             switch (r.IntKey) {
                 case 0:
                     this.accountTable = this.dataSet.Tables[StringTable.StringTable.GetString2(180188)].Clone();
@@ -115,7 +115,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
                     this.MergeMatchingRows(ref this.accountTable, this.DetailTable, this.dataSet.Tables[StringTable.StringTable.GetString2(180188)], StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(6330));
                     this.MergeMatchingRows(ref this.accountTable, this.addressTable, this.dataSet.Tables[StringTable.StringTable.GetString2(180188)], StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(6330));
                     this.MergeMatchingRows(ref this.accountTable, this.SummaryTable2, this.dataSet.Tables[StringTable.StringTable.GetString2(180188)], StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(6330));
-                    this.MergeMatchingRows(ref this.accountTable, this.f9e9QMPsefk, this.dataSet.Tables[StringTable.StringTable.GetString2(180188)], StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(6330));
+                    this.MergeMatchingRows(ref this.accountTable, this.groupTable, this.dataSet.Tables[StringTable.StringTable.GetString2(180188)], StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(6330));
                     this.MergeMatchingRows(ref this.accountTable, this.AddressTable, this.dataSet.Tables[StringTable.StringTable.GetString2(180188)], StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(6330));
                     this.MergeMatchingRows(ref this.accountTable, this.ContactTable, this.dataSet.Tables[StringTable.StringTable.GetString2(180188)], StringTable.StringTable.GetString2(11784), StringTable.StringTable.GetString2(6330));
                     // ResultTable stores the key in a different column from the other tables, both
@@ -124,7 +124,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
                     break;
                 case 1:
                     this.accountTable = this.dataSet.Tables[StringTable.StringTable.GetString2(180188)].Clone();
-                    this.ColTitle(this.dataSet.Tables[StringTable.StringTable.GetString2(180188)], ref this.accountTable);
+                    this.MergeDistinctRows(this.dataSet.Tables[StringTable.StringTable.GetString2(180188)], ref this.accountTable);
                     break;
             }
             foreach (System.Data.DataRow dr in this.accountTable.Rows) {
@@ -136,7 +136,7 @@ namespace Dalratra.Forms.Tools.RelatedForms {
                     this.ReplaceTableValue(ref this.DetailTable, StringTable.StringTable.GetString2(11784), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(761968)]), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(6330)]));
                     this.ReplaceTableValue(ref this.addressTable, StringTable.StringTable.GetString2(11784), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(761968)]), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(6330)]));
                     this.ReplaceTableValue(ref this.SummaryTable2, StringTable.StringTable.GetString2(11784), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(761968)]), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(6330)]));
-                    this.ReplaceTableValue(ref this.f9e9QMPsefk, StringTable.StringTable.GetString2(11784), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(761968)]), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(6330)]));
+                    this.ReplaceTableValue(ref this.groupTable, StringTable.StringTable.GetString2(11784), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(761968)]), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(6330)]));
                     this.ReplaceTableValue(ref this.AddressTable, StringTable.StringTable.GetString2(11784), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(761968)]), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(6330)]));
                     this.ReplaceTableValue(ref this.ContactTable, StringTable.StringTable.GetString2(11784), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(761968)]), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(6330)]));
                     this.ReplaceTableValue(ref this.ResultTable, StringTable.StringTable.GetString2(24432), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(761968)]), Dalratra.Classes.Functions.CString(dr[StringTable.StringTable.GetString2(6330)]));
