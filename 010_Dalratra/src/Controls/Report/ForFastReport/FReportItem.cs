@@ -166,6 +166,14 @@ namespace Dalratra.Controls.Report.ForFastReport
     {
         private FastObjectType ObjectType;
         public int Index;
+
+        // The constructor is not in the tree: the node is named after its kind, which is also its tag in the
+        // report template (ReportTitleBand, PageHeaderBand, TableDataSource, Column, ...).
+        public FastBlankControl(FastObjectType objectType)
+            : base(objectType.ToString())
+        {
+            ObjectType = objectType;
+        }
         public bool IsCategory
         {
             get
