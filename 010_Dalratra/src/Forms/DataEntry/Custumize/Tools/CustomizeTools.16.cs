@@ -4,7 +4,6 @@ using FastColoredTextBoxNS;
 using Dalratra.Classes;
 using Microsoft.Office.Interop.Word;
 using TenTec.Windows.iGridLib;
-using R4nD.ExtraWinControls;
 using System.Windows.Forms;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 

@@ -221,7 +221,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                        break;
 
                    case 3:
-                       ((CheckEdit)Ctr).Checked = Functions.CBoolean(Row[StringTable.StringTable.GetString2(7504)]);
+                       ((Dalratra.Controls.Ribbon.XtrCheckBox)Ctr).Checked = Functions.CBoolean(Row[StringTable.StringTable.GetString2(7504)]);
                        PropList.Add(new ObjectAndInt(Functions.CBoolean(Row[StringTable.StringTable.GetString2(7504)]), PropType));
                        break;
                }
