@@ -301,7 +301,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             tbl = vw.ToTable();
             if ((tbl.Rows.Count > 0))
             {
-                return tab.AddItem(tabtext, Functions.CString(tbl.Rows[0]["PropertyValue"]), null).MyControl;
+                return (Dalratra.Controls.Customize.DsnObdavoGroupBox)tab.AddItem(tabtext, Functions.CString(tbl.Rows[0]["PropertyValue"]), null).MyControl;
             }
             else
             {
