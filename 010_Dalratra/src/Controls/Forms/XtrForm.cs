@@ -390,7 +390,7 @@ namespace Dalratra.Controls.Forms
             // 
             CloseMenuItem.Image = (Image)resources.GetObject("CloseMenuItem.Image");
             CloseMenuItem.Name = "CloseMenuItem";
-            CloseMenuItem.ShortcutKeys = Keys.Alt | Keys.F4;
+            CloseMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4;
             CloseMenuItem.Size = new Size(152, 22);
             CloseMenuItem.Text = "Close";
             CloseMenuItem.Word = "Close";
@@ -1239,7 +1239,7 @@ namespace Dalratra.Controls.Forms
 
         private void CopyClick(object sender, EventArgs e)
         {
-            Voids.CopyTextToClipbourd(SpHTMLTools.GetHTMLFrom(this).InnerHtml);
+            Voids.CopyTextToClipbourd(SpHTMLTools.GetHTMLFrom(this).ToString());
         }
 
         private void PastClick(object sender, EventArgs e)
@@ -1308,7 +1308,7 @@ namespace Dalratra.Controls.Forms
         ///     One of the System.Windows.Forms.Keys values that represents the key to process.
         /// </param>
         /// <returns>True if the key was processed.</returns>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref Message msg, System.Windows.Forms.Keys keyData)
         {
             // Raised for every command key before base handling. Handlers cannot stop the key,
             // because the return value comes from base alone.
