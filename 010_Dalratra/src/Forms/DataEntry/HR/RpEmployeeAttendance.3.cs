@@ -60,7 +60,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 date = Functions.CDate(ToDate + 2);
                 ExcelAddString(0, ClosingDate.SearchText + StringTable.StringTable.GetString2(129494) + date.ToString(DatabaseProperties.DateFormat));
             }
-            ExcelAddString(1, EmployeeCaption.Text + StringTable.StringTable.GetString2(129494) + SrhEmployee.Text);
+            ExcelAddString(1, LblEmployee.Text + StringTable.StringTable.GetString2(129494) + SrhEmployee.Text);
             TBReader reader=Functions.ThreadGetTbReader(BuildCheckedAttendanceStatement());
             if (reader==null) return;
             // Rows are allocated up front so that reader.CurrentRowIndex addresses an existing

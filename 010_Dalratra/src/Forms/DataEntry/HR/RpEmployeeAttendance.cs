@@ -52,6 +52,14 @@ namespace Dalratra.Forms.DataEntry.HR
             ShowCard(ReportGrid.Details.CurCell);
         }
 
+        // The status colour paints the whole detail row (the row's own style, over the column and grid defaults).
+        private void SetRowColor(int row, System.Drawing.Color color)
+        {
+            iGRow gridRow = ReportGrid.Details.Rows[row];
+            if (gridRow.CellStyle == null) gridRow.CellStyle = new iGCellStyle();
+            gridRow.CellStyle.BackColor = color;
+        }
+
         private void ShowCard(iGCell Gw)
         {
             // A cell with no text opens nothing; otherwise its value goes to Sys_Card_Details as

@@ -96,7 +96,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
 
 			CardSecurityType = CardSecurityType.Card;
 			SecurityCardName = "HumanResourcesCards";
-			BtnPrint.InitializeData(Dalratra.Classes.ProgramResource.BTPrint1);
+			BtnPrint.Image = Dalratra.Classes.ProgramResource.BTPrint1;
 		}
 
 		#region Events

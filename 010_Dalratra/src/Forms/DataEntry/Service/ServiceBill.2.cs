@@ -24,7 +24,7 @@ namespace Dalratra.Forms.DataEntry.Service {
 
                 this.CardSecurityType = CardSecurityType.OperationBill;
                 
-                BtnPrint.ChangeCaption(ProgramResource.BTPrint1);
+                BtnPrint.Image = ProgramResource.BTPrint1;
                 BillGrid.AddMenuItem("خالی کردن سطر در شماره انبارهای دیگر", global::Dalratra.Properties.Resources.ResIt.AsVoidRows2, true).Click += new EventHandler(RunPrintCommand);
                 BillGrid.AddMenuItem("جابجایی کالاها بر اساس شماره انبار", global::Dalratra.Properties.Resources.ResCt.SameName, true).Click += new EventHandler(RunRowCommand);
                 BillGrid.AddMenuItem("صدور خودکار کالاهای برگشتی مشتری", ProgramTextColor.Blue, true).Click += new EventHandler(ExportItems);
