@@ -15,7 +15,7 @@ namespace Dalratra.Forms.Reports
             if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
                 AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(accountLabel, xbgNkmatjTunc4v73Pe.Slot07), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(AccountSearch, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
             if (ProductCategories.Compare(SrhMainCost.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(mMO9Iilod5A, xbgNkmatjTunc4v73Pe.Slot07), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(SrhMainCost, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
+                AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(mainCostLabel, xbgNkmatjTunc4v73Pe.Slot07), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(SrhMainCost, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
             if (ProductCategories.Compare(SrhProject.Value, ProductCategories.Produce) > 0)
                 AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(SrhProject, xbgNkmatjTunc4v73Pe.Slot17), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(SrhProject, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
             if (ProductCategories.Compare(SrhBranch.Value, ProductCategories.Produce) > 0)
