@@ -83,7 +83,7 @@ namespace Dalratra.Classes
                         if ((Tv.Cols[LstColInx[j]] as TenTec.Windows.iGridLib.iGCol).CellStyle.TextAlign.ToString() != "Right")
                             lstIfHideCol.Add(j);
                     }
-                    strInformation += Functions.CString((Tv.Cols[LstColInx[j]] as TenTec.Windows.iGridLib.iGCol).Caption);
+                    strInformation += Functions.CString((Tv.Cols[LstColInx[j]] as TenTec.Windows.iGridLib.iGCol).Text);
                     strInformation += "\t";
                 }
                 strInformation += "\r\t";

@@ -8,6 +8,7 @@ using Dalratra.Forms;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.HTMLPrint;
 using TALNEVAN.EmployeeController;
+using GC = Dalratra.Classes.HtmlTexts.GC;
 
 namespace Dalratra.Classes
 {

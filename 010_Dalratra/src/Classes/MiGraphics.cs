@@ -34,8 +34,8 @@ namespace Dalratra.Classes
 		{
 			// The brush area is three times the shape's height and centred on it. Y=10, Height=20
 			// gives Y=-10, Height=60, so the shape covers only its middle third.
-			System.Drawing.Drawing2D.LinearGradientBrush BClr = GetFlatGradientBackBrush
-				(new System.Drawing.Rectangle(Fc.X, Fc.Y - Fc.Height, Fc.Width, Fc.Height * 3), Cr1, Cr2, true);
+			System.Drawing.Drawing2D.LinearGradientBrush BClr = GetLinerBackBrush
+				(new System.Drawing.Rectangle(Fc.X, Fc.Y - Fc.Height, Fc.Width, Fc.Height * 3), Cr1, Cr2);
 
 			f.FillPath(BClr, GetBackgroundPath(Fc, Rnd));
 		}

@@ -1,9 +1,10 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: ProgramLanguage.AddLanguage shows it when a
-// language's id or name is loaded twice; a value that the code does not show is the member's own name.
+// Missing class of 010 (declared nowhere in the tree), written from its call sites: ProgramLanguage.AddLanguage shows
+// LanguageRepeated when a language's id or name is loaded twice, DefineHardware RegDevices; a value that the code does not show is the member's own name.
 namespace Dalratra.Classes
 {
     public static class Texts
     {
         public const string LanguageRepeated = "LanguageRepeated";
+        public const string RegDevices = "RegDevices";
     }
 }

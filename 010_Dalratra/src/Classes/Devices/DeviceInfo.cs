@@ -144,7 +144,7 @@ namespace Dalratra.Classes.Devices
                         break;
                     default:
                         {    
-                            AddToDevice(SF, new ValueItem(VV.Name, VV.Name, VV.Value, (Functions.IsNumber(VV.Value) ? ValueType.Integer : ValueType.String)));
+                            AddToDevice(SF, new ValueItem(VV.Name, VV.Name, VV.Value, (Functions.IsNumber(VV.Value) ? ValueType.Number : ValueType.Text)));
                         }
                         break;
                 }

@@ -21,7 +21,7 @@ namespace Dalratra.Classes.Methods
         }
 
         public DownloadProgressEventArgs()
-            :this(0, 0) { }
+            :this(0, 0, "") { }
 
         public long BytesRead
         {
