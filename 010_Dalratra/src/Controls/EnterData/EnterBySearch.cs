@@ -15,6 +15,9 @@ namespace Dalratra.Controls.EnterData
     public class EnterBySearch : ObdavoTextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string Ext { get; set; }
+        public string Lang { get; set; }
+        public int TakeOnlySelectedValues { get; set; }
         public object HintText { get; set; }
         public bool AllowSearch { get; set; }
         public string DefaultValue { get; set; }

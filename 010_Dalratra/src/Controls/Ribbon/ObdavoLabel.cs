@@ -5,6 +5,7 @@ namespace Dalratra.Controls.Ribbon
     public class ObdavoLabel : Label
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public string Ext { get; set; }
         public string FieldName { get; set; }
         public bool UnSigned { get; set; }
         public System.Drawing.ContentAlignment WordAlign { get; set; }

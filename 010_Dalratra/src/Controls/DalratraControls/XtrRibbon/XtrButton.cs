@@ -12,6 +12,7 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
     public partial class XtrButton : Elegant.Ui.Button
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public bool IsPopup { get; set; }
         public System.Windows.Forms.DialogResult CloseWhenClick { get; set; }
         public System.Drawing.ContentAlignment ContentAlignment { get; set; }
         public string FieldName { get; set; }
