@@ -20,7 +20,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private void InitializeForm()
         {
             RefreshSummary();
-            RecalculateTotals();
+            CalculateTotals();
             // Set only after the summary and totals have been computed, so anything checking the
             // flag sees a form whose totals are already filled.
             isInitialized = true;
@@ -35,7 +35,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             DatabaseValues.CheckBill(CurrentGuide, BillOrd.GetBoolean(StringTable.StringTable.GetString2(25402)), false, InDate.DateValue);
             CheckPosPost("");
             if (printOnSave) DataEntryMethods.RunFormCommand(this, FormCommand.RecordPrint);
-            if (PrintItemsOnSave() && !IsQuickPrintDisabled())
+            if (GetConfirmPayment() && !IsQuickPrintDisabled())
             {
                 PrintQueuedItems();
             }
@@ -57,7 +57,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             UpdateButtonStates();
             if (openCashBoxOnSave) DatabaseVoids.OpenCashBox();
             if (printOnPost) DataEntryMethods.RunFormCommand(this, FormCommand.RecordPrint);
-            if (PrintItemsOnPost() && !IsQuickPrintDisabled())
+            if (GetConfirmItemRemoval() && !IsQuickPrintDisabled())
             {
                 PrintQueuedItems();
             }
@@ -103,7 +103,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private void InitializeBillTools()
         {
-            JNRE4STqY7 = Translator.Term(StringTable.StringTable.GetString2(25644));
+            auxiliaryText = Translator.Term(StringTable.StringTable.GetString2(25644));
             secondaryTitle = Translator.Term(StringTable.StringTable.GetString2(22378));
             BtPayments.NmbNetTotal = NmbNetTotal;
             AutoIncrementEnabled = MyOrder.GetBoolean(StringTable.StringTable.GetString2(25656));
@@ -238,7 +238,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private void OnNeedToRecalc(object c, EventArgs e)
         {
-            RecalculateTotals();
+            CalculateTotals();
         }
         private void OnGridKeyPress(object c, System.Windows.Forms.KeyPressEventArgs e)
         {

@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                         // that is zero or negative, then cancel the edit so no second line is
                         // created and focus moves to the existing row. Example: quantity 2 with
                         // IncrementAmount 0 becomes 3.
-                        EGDetails[StringTable.StringTable.GetString2(22378), row] = Functions.CNumber(EGDetails[StringTable.StringTable.GetString2(22378), row]) + (IncrementAmount > 0 ? IncrementAmount : 1); XtrGridTools.CancelNextCell = true; e.Cancel = true; e.RowIndex = row; XtrGridTools.RecalcRow(row, (XtrColInformations)EGDetails.Cols[StringTable.StringTable.GetString2(22378)].Tag, EGDetails); ljrnF65sr4(); return;
+                        EGDetails[StringTable.StringTable.GetString2(22378), row] = Functions.CNumber(EGDetails[StringTable.StringTable.GetString2(22378), row]) + (IncrementAmount > 0 ? IncrementAmount : 1); XtrGridTools.CancelNextCell = true; e.Cancel = true; e.RowIndex = row; XtrGridTools.RecalcRow(row, (XtrColInformations)EGDetails.Cols[StringTable.StringTable.GetString2(22378)].Tag, EGDetails); CalculateTotals(); return;
                     }
                 }
                 SetNewCurCell();
@@ -62,8 +62,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             // State is read before the balance and permission updates and handed back unchanged at
             // the end.
-            bool state = dOB1HLyPpY();
-            TxBlnce.Value = DatabaseValues.AccountBalance(AccountCode, NOkE5ckdso, OpeningBalance, 0d, 0d, false);
+            bool state = GetPendingChange();
+            TxBlnce.Value = DatabaseValues.AccountBalance(AccountCode, currencyCode, OpeningBalance, 0d, 0d, false);
             // Closing is offered only for a positive till balance; a zero or negative balance
             // hides the button.
             if (TxBlnce.Value > 0)
@@ -99,7 +99,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     BrowsePostedControl.Enabled = false;
                 }
             }
-            npd13PxklU(state);
+            SetPendingChange(state);
         }
 
         private void RefreshOrderNumber()

@@ -43,7 +43,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 			// current quantity (CantQ plus CntPb, scaled by the unit factor) plus Ctn. Example:
 			// factor 12, quantities 2 and 0, Ctn 3 gives 27.
 			if (quantityCheckMode < 0)
-				if (!DatabaseVoids.CheckItmQuantity(quantityCheckMode, Itm, DatabaseValues.GetItemFactor(Functions.CString(EGDetails[CharsU.ItmCode, ItmDx]), Functions.CInt(EGDetails[CharsU.ItmUnit, ItmDx]), 1) * (Functions.CNumber(EGDetails[CharsU.CantQ, ItmDx]) + Functions.CNumber(EGDetails[CharsU.CntPb, ItmDx])) + Ctn, CPaf6poopy, isItemsLocked, SrhStore.Value, Functions.CInt(EGDetails[CharsU.ItmUnit, ItmDx]))) {
+				if (!DatabaseVoids.CheckItmQuantity(quantityCheckMode, Itm, DatabaseValues.GetItemFactor(Functions.CString(EGDetails[CharsU.ItmCode, ItmDx]), Functions.CInt(EGDetails[CharsU.ItmUnit, ItmDx]), 1) * (Functions.CNumber(EGDetails[CharsU.CantQ, ItmDx]) + Functions.CNumber(EGDetails[CharsU.CntPb, ItmDx])) + Ctn, isRefreshing, isItemsLocked, SrhStore.Value, Functions.CInt(EGDetails[CharsU.ItmUnit, ItmDx]))) {
 					isAddingItem = false;
 					isDirty = true;
 					if (AccessLevel.MinusOut < 1) return -1;

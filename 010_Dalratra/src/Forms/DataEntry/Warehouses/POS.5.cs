@@ -112,7 +112,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 					Localization.StringTable.GetString2(4984) + rececontity +
 					Localization.StringTable.GetString2(5020) + SecurityCategory +
 					Localization.StringTable.GetString2(4984) + Functions.TodayValue().ToString() +
-					Localization.StringTable.GetString2(5020) + NOkE5ckdso +
+					Localization.StringTable.GetString2(5020) + currencyCode +
 					Localization.StringTable.GetString2(3056) + AccountCode +
 					Localization.StringTable.GetString2(4984) + OpeningBalance.ToString() +
 					Localization.StringTable.GetString2(5004) + Functions.TodayValue().ToString() +
@@ -123,7 +123,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 				Functions.InsertValues(38, Localization.StringTable.GetString2(28658),
 					Localization.StringTable.GetString2(1378) + EntryID +
 					Localization.StringTable.GetString2(3056) + SubAccountCode +
-					Localization.StringTable.GetString2(3056) + NOkE5ckdso +
+					Localization.StringTable.GetString2(3056) + currencyCode +
 					Localization.StringTable.GetString2(4984) + (Amount * OpeningBalance) +
 					Localization.StringTable.GetString2(5004) + Amount +
 					Localization.StringTable.GetString2(5010) + Drecon +
@@ -149,7 +149,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 				// Only the part of the balance above the entered amount is recorded. For example,
 				// balance 120 and input 100 record 20, while input 0 records the whole balance.
-				Diff = DatabaseValues.AccountBalance(AccountCode, NOkE5ckdso, OpeningBalance, 0, 0, false) - Diff;
+				Diff = DatabaseValues.AccountBalance(AccountCode, currencyCode, OpeningBalance, 0, 0, false) - Diff;
 				// A balance equal to or below the entered amount writes no entry.
 				if (Diff > 0)
 				{
@@ -164,7 +164,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 						Localization.StringTable.GetString2(4984) + rececontity +
 						Localization.StringTable.GetString2(5020) + SecurityCategory +
 						Localization.StringTable.GetString2(4984) + Functions.TodayValue().ToString() +
-						Localization.StringTable.GetString2(5020) + NOkE5ckdso +
+						Localization.StringTable.GetString2(5020) + currencyCode +
 						Localization.StringTable.GetString2(3056) + AccountCode +
 						Localization.StringTable.GetString2(4984) + OpeningBalance.ToString() +
 						Localization.StringTable.GetString2(28906) + Drecon +
@@ -174,7 +174,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 					Functions.InsertValues(38, Localization.StringTable.GetString2(28658),
 						Localization.StringTable.GetString2(1378) + EntryID +
 						Localization.StringTable.GetString2(3056) + SubAccountCode +
-						Localization.StringTable.GetString2(3056) + NOkE5ckdso +
+						Localization.StringTable.GetString2(3056) + currencyCode +
 						Localization.StringTable.GetString2(4984) + (Diff * OpeningBalance) +
 						Localization.StringTable.GetString2(5004) + Diff +
 						Localization.StringTable.GetString2(5010) + Drecon +

@@ -36,13 +36,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
                     string myNotes = SqlText(Functions.InpuBox(StringTable.StringTable.GetString2(29106)).StringValue);
 
-                    Functions.ExcuteThis(StringTable.StringTable.GetString2(29192) + myNum + StringTable.StringTable.GetString2(4984) + myID + StringTable.StringTable.GetString2(5020) + SqlText(SecurityCategory) + StringTable.StringTable.GetString2(4984) + Functions.TodayValue() + StringTable.StringTable.GetString2(5020) + SqlText(NOkE5ckdso) + StringTable.StringTable.GetString2(3056) + SqlText(AccountCode) + StringTable.StringTable.GetString2(4984) + OpeningBalance + StringTable.StringTable.GetString2(5004) + Functions.TodayValue() + StringTable.StringTable.GetString2(5010) + myNotes + StringTable.StringTable.GetString2(2094));
+                    Functions.ExcuteThis(StringTable.StringTable.GetString2(29192) + myNum + StringTable.StringTable.GetString2(4984) + myID + StringTable.StringTable.GetString2(5020) + SqlText(SecurityCategory) + StringTable.StringTable.GetString2(4984) + Functions.TodayValue() + StringTable.StringTable.GetString2(5020) + SqlText(currencyCode) + StringTable.StringTable.GetString2(3056) + SqlText(AccountCode) + StringTable.StringTable.GetString2(4984) + OpeningBalance + StringTable.StringTable.GetString2(5004) + Functions.TodayValue() + StringTable.StringTable.GetString2(5010) + myNotes + StringTable.StringTable.GetString2(2094));
 
                     // The second entry shares myNum with the first, pairing the two rows. Its
                     // amount is points times OpeningBalance, e.g. 250 points at 0.04 gives 10.
                     // Cost centre and the two extra references fall back to the 4992 text when
                     // blank, otherwise they are quoted.
-                    Functions.ExcuteThis(StringTable.StringTable.GetString2(29422) + myNum + StringTable.StringTable.GetString2(3056) + SqlText(PostedAccountCode) + StringTable.StringTable.GetString2(3056) + SqlText(NOkE5ckdso) + StringTable.StringTable.GetString2(4984) + (myPointsToConvert * OpeningBalance) + StringTable.StringTable.GetString2(5004) + myPointsToConvert + StringTable.StringTable.GetString2(5010) + myNotes + StringTable.StringTable.GetString2(4984) + (Functions.NoText(SrhCostCenter.DefaultValue) ? StringTable.StringTable.GetString2(4992) : StringTable.StringTable.GetString2(1378) + SqlText(SrhCostCenter.DefaultValue) + StringTable.StringTable.GetString2(1378)) + StringTable.StringTable.GetString2(5004) + (Functions.NoText(ExtraSearchTwo.DefaultValue) ? StringTable.StringTable.GetString2(4992) : StringTable.StringTable.GetString2(1378) + SqlText(ExtraSearchTwo.DefaultValue) + StringTable.StringTable.GetString2(1378)) + StringTable.StringTable.GetString2(5004) + (Functions.NoText(ExtraSearchOne.DefaultValue) ? StringTable.StringTable.GetString2(4992) : StringTable.StringTable.GetString2(1378) + SqlText(ExtraSearchOne.DefaultValue) + StringTable.StringTable.GetString2(1378)) + StringTable.StringTable.GetString2(8254));
+                    Functions.ExcuteThis(StringTable.StringTable.GetString2(29422) + myNum + StringTable.StringTable.GetString2(3056) + SqlText(PostedAccountCode) + StringTable.StringTable.GetString2(3056) + SqlText(currencyCode) + StringTable.StringTable.GetString2(4984) + (myPointsToConvert * OpeningBalance) + StringTable.StringTable.GetString2(5004) + myPointsToConvert + StringTable.StringTable.GetString2(5010) + myNotes + StringTable.StringTable.GetString2(4984) + (Functions.NoText(SrhCostCenter.DefaultValue) ? StringTable.StringTable.GetString2(4992) : StringTable.StringTable.GetString2(1378) + SqlText(SrhCostCenter.DefaultValue) + StringTable.StringTable.GetString2(1378)) + StringTable.StringTable.GetString2(5004) + (Functions.NoText(ExtraSearchTwo.DefaultValue) ? StringTable.StringTable.GetString2(4992) : StringTable.StringTable.GetString2(1378) + SqlText(ExtraSearchTwo.DefaultValue) + StringTable.StringTable.GetString2(1378)) + StringTable.StringTable.GetString2(5004) + (Functions.NoText(ExtraSearchOne.DefaultValue) ? StringTable.StringTable.GetString2(4992) : StringTable.StringTable.GetString2(1378) + SqlText(ExtraSearchOne.DefaultValue) + StringTable.StringTable.GetString2(1378)) + StringTable.StringTable.GetString2(8254));
                     Dalratra.Classes.DatabaseValues.CheckBondEntry(myNum);
                     UpdateButtonStates();
                 }
@@ -51,7 +51,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void OnCancelClick(object c, EventArgs e)
         {
-            ljrnF65sr4();
+            CalculateTotals();
         }
 
         private void CalculateRent()
