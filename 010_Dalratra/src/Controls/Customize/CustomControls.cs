@@ -15,6 +15,7 @@ namespace Dalratra.Controls.Customize
     /// </summary>
     public class SpToggleButton : Elegant.Ui.ToggleButton
     {
+        public Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage> Images { get { return SmallImages.Images; } }
         public Control MyControl;
         private bool DoNotActivate;
         public SpToggleButton()

@@ -37,6 +37,10 @@ namespace Dalratra.Controls.Ribbon
         public string MyName { get; set; }
         public int StopLocation { get; set; }
         public bool Checked { get; set; }
+        // The button's images (its small images), and its click under the names the forms use.
+        public Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage> Images { get { return SmallImages.Images; } }
+        public event EventHandler ButtonClick { add { Click += value; } remove { Click -= value; } }
+        public object MyTag { get; set; }
         public void SetEnable(bool value) { Enabled = value; }
         public bool IsEnabled { get { return Enabled; } set { Enabled = value; } }
         public event EventHandler ObdavoClick { add { Click += value; } remove { Click -= value; } }

@@ -45,6 +45,8 @@ namespace Dalratra.Controls.Ribbon
         public string ScreenTipText { get { return ScreenTip.Text; } set { ScreenTip.Text = value; } }
         public string SelectMeText { get; set; }
         public bool Value { get { return Checked; } set { Checked = value; } }
+        public Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage> Images { get { return SmallImages.Images; } }
+        public Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage> ImageBox { get { return SmallImages.Images; } }
 
         private string WordField;
         private EventHandler OnCheckedChanged;

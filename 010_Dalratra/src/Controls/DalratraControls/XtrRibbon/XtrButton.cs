@@ -43,6 +43,7 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
         public string TermName { get; set; }
         public bool UseFormStyle { get; set; }
         public string id { get; set; }
+        public Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage> Images { get { return SmallImages.Images; } }
         public void SetEnable(bool value) { Enabled = value; }
 
         public CommandState CommandState = CommandState.Case1;
