@@ -320,7 +320,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.IncludeInGroup.Size = new System.Drawing.Size(314, 21);
             this.IncludeInGroup.TabIndex = 85;
             this.IncludeInGroup.Text = "IncludeInGroup";
-            this.IncludeInGroup.Value = ((short)(0));
+            this.IncludeInGroup.Value = ((byte)(0));
             this.IncludeInGroup.Word = "IncludeInGroup";
             // 
             // AccountId
@@ -338,7 +338,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.AccountId.Name = "AccountId";
             this.AccountId.RelatedLabel = null;
             this.AccountId.SaveInField = "C_Account";
-            this.AccountId.SearchAutoType = StaticClasses.ICardType.NormalAccounts;
+            this.AccountId.SearchAutoType = ICardType.NormalAccounts;
             this.AccountId.SearchCondition = "";
             this.AccountId.SearchType = Dalratra.Controls.SearchType.Normal;
             this.AccountId.Size = new System.Drawing.Size(288, 21);

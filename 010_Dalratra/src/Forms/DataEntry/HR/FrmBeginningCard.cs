@@ -440,7 +440,7 @@ namespace Dalratra.Forms.DataEntry.HR
             grdDetails.Location = new Point(448, 63);
             grdDetails.Name = "iGrdForBeginningCard";
             grdDetails.ReadOnly = false;
-            grdDetails.RightToLeft = false;
+            grdDetails.RightToLeft = RightToLeft.No;
             grdDetails.RowTextCol.CellStyle = grdDetailsRowTextColCellStyle;
             grdDetails.Size = new Size(250, 212);
             grdDetails.TabIndex = 98;
