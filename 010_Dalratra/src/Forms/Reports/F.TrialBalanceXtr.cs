@@ -118,11 +118,11 @@ namespace Dalratra.Forms.Reports
             //--------------------------------------
             // report properties 
             //--------------------------------------
-            SetOrderbyConditions(StringTable.StringTable.GetString2(286226), StringTable.StringTable.GetString2(12554));
+            AddExtraField(StringTable.StringTable.GetString2(286226), StringTable.StringTable.GetString2(12554));
             // The order-by conditions are registered in this order, which may be the order in
             // which they are offered.
-            SetOrderbyConditions(StringTable.StringTable.GetString2(380542), StringTable.StringTable.GetString2(117932));
-            SetOrderbyConditions(StringTable.StringTable.GetString2(380558), StringTable.StringTable.GetString2(118146));
+            AddExtraField(StringTable.StringTable.GetString2(380542), StringTable.StringTable.GetString2(117932));
+            AddExtraField(StringTable.StringTable.GetString2(380558), StringTable.StringTable.GetString2(118146));
         }
 
 

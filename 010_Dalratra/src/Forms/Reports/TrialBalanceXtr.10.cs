@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
         /// Adds one account row to the tree grid and fills it. A colIndex of -1 or less appends the
         /// row at the end, and any other value inserts it at that index.
         /// </summary>
-        private iGRow CreateBalanceRow(string cat,
+        private iGRow AddElement(string cat,
             DataRow drSub,
             double subtot, double subtot2,
             string catName, int level, int colIndex, DataRow drTot, double drTotBS, double drTotBS2)

@@ -171,7 +171,7 @@ namespace Dalratra.Forms.Reports
         }
         #endregion
 
-        private void ShowHeaderFilters(ObdavoReportGrid grid)
+        private void SetGrid(ObdavoReportGrid grid)
         {
             // Filter lines are added before the balance lines, so they appear above them in column
             // 0.
