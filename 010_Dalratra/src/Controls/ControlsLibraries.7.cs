@@ -123,35 +123,35 @@ namespace Dalratra.Controls
                     case ICardType.CostCenters:
                     case ICardType.CostCentersNormal:
                     case ICardType.CostCentersAllWithMain:
-                        DatabaseVoids.RunCommand(ICardType.CostCenters, 0, CurrentSrhCr.Value, "");
+                        DatabaseVoids.RunCommand(ICardType.CostCenters, CurrentSrhCr.Value, "");
                         break;
                     case ICardType.Projects:
                     case ICardType.ProjectsNormal:
                     case ICardType.ProjectsAllWithMain:
                         {
-                            DatabaseVoids.RunCommand(ICardType.Projects, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.Projects, CurrentSrhCr.Value, "");
                             break;
                         }
                     case ICardType.Branches:
                     case ICardType.BranchesNormal:
                     case ICardType.BranchesAllWithMain:
                         {
-                            DatabaseVoids.RunCommand(ICardType.Branches, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.Branches, CurrentSrhCr.Value, "");
                             break;
                         }
                     case ICardType.ClosingAccounts:
                         {
-                            DatabaseVoids.RunCommand(ICardType.ClosingAccounts, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.ClosingAccounts, CurrentSrhCr.Value, "");
                             break;
                         }
                     case ICardType.Currency:
                         {
-                            DatabaseVoids.RunCommand(ICardType.Currency, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.Currency, CurrentSrhCr.Value, "");
                             break;
                         }
                     case ICardType.Items:
                         {
-                            DatabaseVoids.RunCommand(ICardType.Items, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.Items, CurrentSrhCr.Value, "");
                             break;
                         }
                     case ICardType.AgentsCards:
@@ -161,38 +161,38 @@ namespace Dalratra.Controls
                             // condition after Statics.Q_CondEqualString contains
                             // Statics.EmployeeString.
                             if (Statics.GetVar(Statics.GetVar(CurrentSrhCr.SearchCondition, Statics.Q_CondEqualString), "", Statics.SeparateString).IndexOf(Statics.EmployeeString, Statics.CompMode) > -1)
-                                DatabaseVoids.RunCommand(ICardType.Employees, 0, CurrentSrhCr.Value, "");
+                                DatabaseVoids.RunCommand(ICardType.Employees, CurrentSrhCr.Value, "");
                             else
-                                DatabaseVoids.RunCommand(ICardType.AgentsCards, 0, CurrentSrhCr.Value, "");
+                                DatabaseVoids.RunCommand(ICardType.AgentsCards, CurrentSrhCr.Value, "");
                             break;
                         }
                     case ICardType.Stores:
                     case ICardType.StoresAllWithMain:
                     case ICardType.StoresNormal:
                         {
-                            DatabaseVoids.RunCommand(ICardType.Stores, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.Stores, CurrentSrhCr.Value, "");
                             break;
                         }
                     case ICardType.ItemsGroups:
                         {
-                            DatabaseVoids.RunCommand(ICardType.ItemsGroups, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.ItemsGroups, CurrentSrhCr.Value, "");
                             break;
                         }
                     case ICardType.AgentsGroups:
                         {
-                            DatabaseVoids.RunCommand(ICardType.AgentsGroups, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.AgentsGroups, CurrentSrhCr.Value, "");
                             break;
                         }
                     case ICardType.NormalAccounts:
                     case ICardType.AllAccounts:
                         {
-                            DatabaseVoids.RunCommand(ICardType.NormalAccounts, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.NormalAccounts, CurrentSrhCr.Value, "");
                             break;
                         }
                     // Main accounts open through the normal account card.
                     case ICardType.MainAccounts:
                         {
-                            DatabaseVoids.RunCommand(ICardType.NormalAccounts, 0, CurrentSrhCr.Value, "");
+                            DatabaseVoids.RunCommand(ICardType.NormalAccounts, CurrentSrhCr.Value, "");
                             break;
                         }
                     // Bills and bonds use the RunCommand overload that takes an empty string

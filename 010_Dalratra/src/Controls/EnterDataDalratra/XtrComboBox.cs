@@ -7,7 +7,7 @@ namespace Dalratra.Controls.EnterDataDalratra
 {
     using Dalratra.Forms.Inherits;
 
-    public class XtrComboBox : Elegant.Ui.ComboBox
+    public partial class XtrComboBox : Elegant.Ui.ComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public object EditCaption { get; set; }
