@@ -10,6 +10,7 @@ namespace Dalratra
         public static double CNumber(this object value) { return Dalratra.Classes.Functions.CNumber(value); }
         /// <summary>The term in the current language (Translator.Term).</summary>
         public static string Term(this string value) { return Dalratra.Translator.Term(value); }
+        public static double ToRealDouble(this string value) { return Dalratra.Classes.Functions.CNumber(value); }
         public static double ToNumber(this string value) { return Dalratra.Classes.Functions.CNumber(value); }
         public static string ToText(this object value) { return Dalratra.Classes.Functions.CString(value); }
         public static string TXT(this object value) { return Dalratra.Classes.Functions.CString(value); }

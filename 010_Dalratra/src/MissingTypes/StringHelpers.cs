@@ -172,6 +172,44 @@ namespace Dalratra
         /// <summary>The number rounded to that many decimals (a rate kept to 6).</summary>
         public static double Decimals(this double value, int digits) { return Math.Round(value, digits); }
 
+        /// <summary>The length of the text without the blanks around it.</summary>
+        public static int LengthWithoutSideSpaces(this string value) { return (value ?? "").Trim().Length; }
+
+        public static int NumberLength(this string value) { return value == null ? 0 : value.Length; }
+
+        public static int TextCount(this string value) { return value == null ? 0 : value.Length; }
+
+        /// <summary>VB's Like: the text matched against a pattern with *, ?, # and [ ] (case ignored).</summary>
+        public static bool Like(this string value, string pattern)
+        {
+            return Microsoft.VisualBasic.CompilerServices.LikeOperator.LikeString(value ?? "", pattern ?? "", Microsoft.VisualBasic.CompareMethod.Text);
+        }
+
+        /// <summary>The part after the first c; "" when c is not in the text.</summary>
+        public static string AfterFirstChar(this string value, char c)
+        {
+            int i = (value ?? "").IndexOf(c);
+            return i < 0 ? "" : value.Substring(i + 1);
+        }
+
+        /// <summary>The last length characters (VB Right); the whole text when it is shorter.</summary>
+        public static string Right(this string value, int length)
+        {
+            value = value ?? "";
+            return length >= value.Length ? value : value.Substring(value.Length - Math.Max(length, 0));
+        }
+
+        /// <summary>How many times part stands in the text.</summary>
+        public static int CharCount(this string value, string part)
+        {
+            if (string.IsNullOrEmpty(value) || string.IsNullOrEmpty(part)) return 0;
+            int n = 0;
+            for (int i = value.IndexOf(part, StringComparison.Ordinal); i >= 0; i = value.IndexOf(part, i + part.Length, StringComparison.Ordinal)) n++;
+            return n;
+        }
+
+        public static string TrimXtra(this string value) { return (value ?? "").Trim(); }
+
         /// <summary>The value standing at key's place in keys; dflt when key is not among them.</summary>
         public static V CValue<K, V>(this V[] values, K[] keys, K key, V dflt)
         {
