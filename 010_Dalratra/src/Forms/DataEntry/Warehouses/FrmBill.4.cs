@@ -156,7 +156,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			SrhAgent.IsNeeded = AgentAccountLoc.Active;
 			SrhCreditCard.Visible = false;
 			BtnEdit.Visible = IsCreditLimited;
-			SrhAgAccount.Enabled = sRbIy6nore;
+			SrhAgAccount.Enabled = isBusy;
 			BtPayment.Visible = true;
 
 			switch (CmbPayMethod.SelectedIndex) {

@@ -160,7 +160,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (Reader.GetBoolean("UseBillNumberInBillRelation")) BillRel.AddControl(CardNumber);
             BillRel.Calculated += new EventHandler(OnRelatedBillsCalculated);
 
-            if (this.cp5IlWlebS != null) this.cp5IlWlebS.RelateToBillTolls(MyBillsTools);
+            if (this.taxTools != null) this.taxTools.RelateToBillTolls(MyBillsTools);
             if (this.TvaStyle != null && this.t3mIDrdeE1 != null)
             {
                 // بنزود المسافة عشان نعمل مكان للنسبة
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         void OnAccountChanged(object c, EventArgs e)
         {
             if (LocalAdminTax > 0.0) ArrangeTaxControl();
-            sRbIy6nore = SrhAgAccount.HasValue;
+            isBusy = SrhAgAccount.HasValue;
         }
 
         void ValidateBillNumber(object c, CancelEventArgs e)
