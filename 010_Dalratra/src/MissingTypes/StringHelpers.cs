@@ -22,10 +22,11 @@ namespace Dalratra
         /// <summary>The length of the text (SLen, "string length"); 0 for null.</summary>
         public static int SLen(this string value) { return value == null ? 0 : value.Length; }
 
-        /// <summary>The part from start, length long; null when start is outside the text (callers test for null).</summary>
+        /// <summary>The part from start, length long and cut at the end; "" at the very end; null when start is outside the
+        /// text (callers test for null).</summary>
         public static string Mid(this string value, int start, int length)
         {
-            if (value == null || start < 0 || start >= value.Length || length < 0) return null;
+            if (value == null || start < 0 || start > value.Length || length < 0) return null;
             return value.Substring(start, Math.Min(length, value.Length - start));
         }
 
