@@ -73,9 +73,9 @@ public enum CustomSecurityFilter : byte {
     Deleting = 2,
     Browsing = 3,
     CardUsing = 5,
-    // Names the callers use that no file declares: nothing at their call sites tells their values, so each takes
-    // NeedToSet's, which ActionLevel's switch lists under no command (level 0).
-    CustomAndSecurityRuleForCurrentUser = NeedToSet, CustomAndBasicSecurityRuleForCurrentUser = NeedToSet, Cash = NeedToSet, All = NeedToSet
+    // Names the callers use that no file declares: nothing at their call sites tells their values, so each takes 4, the
+    // value left free above, which ActionLevel's switch lists under no command (level 0) and XtrSearchData does not reset.
+    CustomAndSecurityRuleForCurrentUser = 4, CustomAndBasicSecurityRuleForCurrentUser = 4, Cash = 4, All = 4
 }
 
 public enum DataAccessingType : byte {
