@@ -412,43 +412,33 @@ namespace Dalratra.Forms.DataEntry.HR
             this.dateData1.Size = new System.Drawing.Size(300, 21);
             this.dateData1.TabIndex = 28;
             // 
-            // groupBox2
-            // 
-            this.groupBox2.Controls.Add(this.dateData1);
-            this.groupBox2.Location = new System.Drawing.Point(132, 64);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(640, 100);
-            this.groupBox2.TabIndex = 29;
-            this.groupBox2.Text = "groupBox2";
-            this.groupBox2.Visible = false;
-            // 
             // discountsGrid
             // 
             this.discountsGrid.Location = new System.Drawing.Point(10, 20);
             this.discountsGrid.Name = "discountsGrid";
             this.discountsGrid.Size = new System.Drawing.Size(600, 180);
-            this.discountsGrid.TabIndex = 30;
+            this.discountsGrid.TabIndex = 29;
             // 
             // dateData2
             // 
             this.dateData2.Location = new System.Drawing.Point(10, 206);
             this.dateData2.Name = "dateData2";
             this.dateData2.Size = new System.Drawing.Size(300, 21);
-            this.dateData2.TabIndex = 31;
+            this.dateData2.TabIndex = 30;
             // 
             // dateData3
             // 
             this.dateData3.Location = new System.Drawing.Point(10, 233);
             this.dateData3.Name = "dateData3";
             this.dateData3.Size = new System.Drawing.Size(300, 21);
-            this.dateData3.TabIndex = 32;
+            this.dateData3.TabIndex = 31;
             // 
             // checkBoxData1
             // 
             this.checkBoxData1.Location = new System.Drawing.Point(10, 260);
             this.checkBoxData1.Name = "checkBoxData1";
             this.checkBoxData1.Size = new System.Drawing.Size(200, 23);
-            this.checkBoxData1.TabIndex = 33;
+            this.checkBoxData1.TabIndex = 32;
             this.checkBoxData1.Text = "checkBoxData1";
             // 
             // groupBox3
@@ -457,12 +447,23 @@ namespace Dalratra.Forms.DataEntry.HR
             this.groupBox3.Controls.Add(this.dateData2);
             this.groupBox3.Controls.Add(this.dateData3);
             this.groupBox3.Controls.Add(this.checkBoxData1);
-            this.groupBox3.Location = new System.Drawing.Point(132, 64);
+            this.groupBox3.Location = new System.Drawing.Point(10, 47);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(640, 299);
-            this.groupBox3.TabIndex = 34;
+            this.groupBox3.Size = new System.Drawing.Size(620, 299);
+            this.groupBox3.TabIndex = 33;
             this.groupBox3.Text = "groupBox3";
-            this.groupBox3.Visible = false;
+            this.groupBox3.Visible = true;
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.dateData1);
+            this.groupBox2.Controls.Add(this.groupBox3);
+            this.groupBox2.Location = new System.Drawing.Point(132, 64);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(640, 362);
+            this.groupBox2.TabIndex = 34;
+            this.groupBox2.Text = "groupBox2";
+            this.groupBox2.Visible = false;
             // 
             // baseNumber
             // 
@@ -572,6 +573,78 @@ namespace Dalratra.Forms.DataEntry.HR
             this.jobSearch.Size = new System.Drawing.Size(300, 21);
             this.jobSearch.TabIndex = 49;
             // 
+            // checkBoxData2
+            // 
+            this.checkBoxData2.Location = new System.Drawing.Point(10, 20);
+            this.checkBoxData2.Name = "checkBoxData2";
+            this.checkBoxData2.Size = new System.Drawing.Size(200, 23);
+            this.checkBoxData2.TabIndex = 50;
+            this.checkBoxData2.Text = "checkBoxData2";
+            // 
+            // checkBoxData3
+            // 
+            this.checkBoxData3.Location = new System.Drawing.Point(10, 49);
+            this.checkBoxData3.Name = "checkBoxData3";
+            this.checkBoxData3.Size = new System.Drawing.Size(200, 23);
+            this.checkBoxData3.TabIndex = 51;
+            this.checkBoxData3.Text = "checkBoxData3";
+            // 
+            // checkBoxData4
+            // 
+            this.checkBoxData4.Location = new System.Drawing.Point(10, 78);
+            this.checkBoxData4.Name = "checkBoxData4";
+            this.checkBoxData4.Size = new System.Drawing.Size(200, 23);
+            this.checkBoxData4.TabIndex = 52;
+            this.checkBoxData4.Text = "checkBoxData4";
+            // 
+            // checkBoxData5
+            // 
+            this.checkBoxData5.Location = new System.Drawing.Point(10, 107);
+            this.checkBoxData5.Name = "checkBoxData5";
+            this.checkBoxData5.Size = new System.Drawing.Size(200, 23);
+            this.checkBoxData5.TabIndex = 53;
+            this.checkBoxData5.Text = "checkBoxData5";
+            // 
+            // checkBoxData6
+            // 
+            this.checkBoxData6.Location = new System.Drawing.Point(10, 136);
+            this.checkBoxData6.Name = "checkBoxData6";
+            this.checkBoxData6.Size = new System.Drawing.Size(200, 23);
+            this.checkBoxData6.TabIndex = 54;
+            this.checkBoxData6.Text = "checkBoxData6";
+            // 
+            // checkBoxData7
+            // 
+            this.checkBoxData7.Location = new System.Drawing.Point(10, 165);
+            this.checkBoxData7.Name = "checkBoxData7";
+            this.checkBoxData7.Size = new System.Drawing.Size(200, 23);
+            this.checkBoxData7.TabIndex = 55;
+            this.checkBoxData7.Text = "checkBoxData7";
+            // 
+            // checkBoxData8
+            // 
+            this.checkBoxData8.Location = new System.Drawing.Point(10, 194);
+            this.checkBoxData8.Name = "checkBoxData8";
+            this.checkBoxData8.Size = new System.Drawing.Size(200, 23);
+            this.checkBoxData8.TabIndex = 56;
+            this.checkBoxData8.Text = "checkBoxData8";
+            // 
+            // groupBox5
+            // 
+            this.groupBox5.Controls.Add(this.checkBoxData2);
+            this.groupBox5.Controls.Add(this.checkBoxData3);
+            this.groupBox5.Controls.Add(this.checkBoxData4);
+            this.groupBox5.Controls.Add(this.checkBoxData5);
+            this.groupBox5.Controls.Add(this.checkBoxData6);
+            this.groupBox5.Controls.Add(this.checkBoxData7);
+            this.groupBox5.Controls.Add(this.checkBoxData8);
+            this.groupBox5.Location = new System.Drawing.Point(10, 848);
+            this.groupBox5.Name = "groupBox5";
+            this.groupBox5.Size = new System.Drawing.Size(620, 233);
+            this.groupBox5.TabIndex = 57;
+            this.groupBox5.Text = "groupBox5";
+            this.groupBox5.Visible = true;
+            // 
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.baseNumber);
@@ -589,131 +662,51 @@ namespace Dalratra.Forms.DataEntry.HR
             this.groupBox4.Controls.Add(this.label1);
             this.groupBox4.Controls.Add(this.textData13);
             this.groupBox4.Controls.Add(this.jobSearch);
+            this.groupBox4.Controls.Add(this.groupBox5);
             this.groupBox4.Location = new System.Drawing.Point(132, 64);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(640, 858);
-            this.groupBox4.TabIndex = 50;
+            this.groupBox4.Size = new System.Drawing.Size(640, 1097);
+            this.groupBox4.TabIndex = 58;
             this.groupBox4.Text = "groupBox4";
             this.groupBox4.Visible = false;
-            // 
-            // checkBoxData2
-            // 
-            this.checkBoxData2.Location = new System.Drawing.Point(10, 20);
-            this.checkBoxData2.Name = "checkBoxData2";
-            this.checkBoxData2.Size = new System.Drawing.Size(200, 23);
-            this.checkBoxData2.TabIndex = 51;
-            this.checkBoxData2.Text = "checkBoxData2";
-            // 
-            // checkBoxData3
-            // 
-            this.checkBoxData3.Location = new System.Drawing.Point(10, 49);
-            this.checkBoxData3.Name = "checkBoxData3";
-            this.checkBoxData3.Size = new System.Drawing.Size(200, 23);
-            this.checkBoxData3.TabIndex = 52;
-            this.checkBoxData3.Text = "checkBoxData3";
-            // 
-            // checkBoxData4
-            // 
-            this.checkBoxData4.Location = new System.Drawing.Point(10, 78);
-            this.checkBoxData4.Name = "checkBoxData4";
-            this.checkBoxData4.Size = new System.Drawing.Size(200, 23);
-            this.checkBoxData4.TabIndex = 53;
-            this.checkBoxData4.Text = "checkBoxData4";
-            // 
-            // checkBoxData5
-            // 
-            this.checkBoxData5.Location = new System.Drawing.Point(10, 107);
-            this.checkBoxData5.Name = "checkBoxData5";
-            this.checkBoxData5.Size = new System.Drawing.Size(200, 23);
-            this.checkBoxData5.TabIndex = 54;
-            this.checkBoxData5.Text = "checkBoxData5";
-            // 
-            // checkBoxData6
-            // 
-            this.checkBoxData6.Location = new System.Drawing.Point(10, 136);
-            this.checkBoxData6.Name = "checkBoxData6";
-            this.checkBoxData6.Size = new System.Drawing.Size(200, 23);
-            this.checkBoxData6.TabIndex = 55;
-            this.checkBoxData6.Text = "checkBoxData6";
-            // 
-            // checkBoxData7
-            // 
-            this.checkBoxData7.Location = new System.Drawing.Point(10, 165);
-            this.checkBoxData7.Name = "checkBoxData7";
-            this.checkBoxData7.Size = new System.Drawing.Size(200, 23);
-            this.checkBoxData7.TabIndex = 56;
-            this.checkBoxData7.Text = "checkBoxData7";
-            // 
-            // checkBoxData8
-            // 
-            this.checkBoxData8.Location = new System.Drawing.Point(10, 194);
-            this.checkBoxData8.Name = "checkBoxData8";
-            this.checkBoxData8.Size = new System.Drawing.Size(200, 23);
-            this.checkBoxData8.TabIndex = 57;
-            this.checkBoxData8.Text = "checkBoxData8";
-            // 
-            // groupBox5
-            // 
-            this.groupBox5.Controls.Add(this.checkBoxData2);
-            this.groupBox5.Controls.Add(this.checkBoxData3);
-            this.groupBox5.Controls.Add(this.checkBoxData4);
-            this.groupBox5.Controls.Add(this.checkBoxData5);
-            this.groupBox5.Controls.Add(this.checkBoxData6);
-            this.groupBox5.Controls.Add(this.checkBoxData7);
-            this.groupBox5.Controls.Add(this.checkBoxData8);
-            this.groupBox5.Location = new System.Drawing.Point(132, 64);
-            this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Size = new System.Drawing.Size(640, 233);
-            this.groupBox5.TabIndex = 58;
-            this.groupBox5.Text = "groupBox5";
-            this.groupBox5.Visible = false;
-            // 
-            // groupBox6
-            // 
-            this.groupBox6.Location = new System.Drawing.Point(132, 64);
-            this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Size = new System.Drawing.Size(640, 100);
-            this.groupBox6.TabIndex = 59;
-            this.groupBox6.Text = "groupBox6";
-            this.groupBox6.Visible = false;
             // 
             // historyGrid
             // 
             this.historyGrid.Location = new System.Drawing.Point(10, 20);
             this.historyGrid.Name = "historyGrid";
             this.historyGrid.Size = new System.Drawing.Size(600, 180);
-            this.historyGrid.TabIndex = 60;
+            this.historyGrid.TabIndex = 59;
             // 
             // groupBox7
             // 
             this.groupBox7.Controls.Add(this.historyGrid);
-            this.groupBox7.Location = new System.Drawing.Point(132, 64);
+            this.groupBox7.Location = new System.Drawing.Point(10, 20);
             this.groupBox7.Name = "groupBox7";
-            this.groupBox7.Size = new System.Drawing.Size(640, 216);
-            this.groupBox7.TabIndex = 61;
+            this.groupBox7.Size = new System.Drawing.Size(620, 216);
+            this.groupBox7.TabIndex = 60;
             this.groupBox7.Text = "groupBox7";
-            this.groupBox7.Visible = false;
+            this.groupBox7.Visible = true;
             // 
             // permissionsGrid
             // 
             this.permissionsGrid.Location = new System.Drawing.Point(10, 20);
             this.permissionsGrid.Name = "permissionsGrid";
             this.permissionsGrid.Size = new System.Drawing.Size(600, 180);
-            this.permissionsGrid.TabIndex = 62;
+            this.permissionsGrid.TabIndex = 61;
             // 
             // searchData4
             // 
             this.searchData4.Location = new System.Drawing.Point(10, 206);
             this.searchData4.Name = "searchData4";
             this.searchData4.Size = new System.Drawing.Size(300, 21);
-            this.searchData4.TabIndex = 63;
+            this.searchData4.TabIndex = 62;
             // 
             // label2
             // 
             this.label2.Location = new System.Drawing.Point(10, 233);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(200, 23);
-            this.label2.TabIndex = 64;
+            this.label2.TabIndex = 63;
             this.label2.Text = "label2";
             // 
             // radioData1
@@ -721,7 +714,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.radioData1.Location = new System.Drawing.Point(10, 262);
             this.radioData1.Name = "radioData1";
             this.radioData1.Size = new System.Drawing.Size(200, 23);
-            this.radioData1.TabIndex = 65;
+            this.radioData1.TabIndex = 64;
             this.radioData1.Text = "radioData1";
             // 
             // radioData2
@@ -729,7 +722,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.radioData2.Location = new System.Drawing.Point(10, 291);
             this.radioData2.Name = "radioData2";
             this.radioData2.Size = new System.Drawing.Size(200, 23);
-            this.radioData2.TabIndex = 66;
+            this.radioData2.TabIndex = 65;
             this.radioData2.Text = "radioData2";
             // 
             // numberData4
@@ -737,28 +730,28 @@ namespace Dalratra.Forms.DataEntry.HR
             this.numberData4.Location = new System.Drawing.Point(10, 320);
             this.numberData4.Name = "numberData4";
             this.numberData4.Size = new System.Drawing.Size(300, 21);
-            this.numberData4.TabIndex = 67;
+            this.numberData4.TabIndex = 66;
             // 
             // leaveNumber
             // 
             this.leaveNumber.Location = new System.Drawing.Point(10, 347);
             this.leaveNumber.Name = "leaveNumber";
             this.leaveNumber.Size = new System.Drawing.Size(300, 21);
-            this.leaveNumber.TabIndex = 68;
+            this.leaveNumber.TabIndex = 67;
             // 
             // hoursNumber
             // 
             this.hoursNumber.Location = new System.Drawing.Point(10, 374);
             this.hoursNumber.Name = "hoursNumber";
             this.hoursNumber.Size = new System.Drawing.Size(300, 21);
-            this.hoursNumber.TabIndex = 69;
+            this.hoursNumber.TabIndex = 68;
             // 
             // searchData5
             // 
             this.searchData5.Location = new System.Drawing.Point(10, 401);
             this.searchData5.Name = "searchData5";
             this.searchData5.Size = new System.Drawing.Size(300, 21);
-            this.searchData5.TabIndex = 70;
+            this.searchData5.TabIndex = 69;
             // 
             // groupBox8
             // 
@@ -771,64 +764,78 @@ namespace Dalratra.Forms.DataEntry.HR
             this.groupBox8.Controls.Add(this.leaveNumber);
             this.groupBox8.Controls.Add(this.hoursNumber);
             this.groupBox8.Controls.Add(this.searchData5);
-            this.groupBox8.Location = new System.Drawing.Point(132, 64);
+            this.groupBox8.Location = new System.Drawing.Point(10, 242);
             this.groupBox8.Name = "groupBox8";
-            this.groupBox8.Size = new System.Drawing.Size(640, 438);
-            this.groupBox8.TabIndex = 71;
+            this.groupBox8.Size = new System.Drawing.Size(620, 438);
+            this.groupBox8.TabIndex = 70;
             this.groupBox8.Text = "groupBox8";
-            this.groupBox8.Visible = false;
+            this.groupBox8.Visible = true;
             // 
-            // groupBox9
+            // groupBox6
             // 
-            this.groupBox9.Location = new System.Drawing.Point(132, 64);
-            this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(640, 100);
-            this.groupBox9.TabIndex = 72;
-            this.groupBox9.Text = "groupBox9";
-            this.groupBox9.Visible = false;
+            this.groupBox6.Controls.Add(this.groupBox7);
+            this.groupBox6.Controls.Add(this.groupBox8);
+            this.groupBox6.Location = new System.Drawing.Point(132, 64);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(640, 696);
+            this.groupBox6.TabIndex = 71;
+            this.groupBox6.Text = "groupBox6";
+            this.groupBox6.Visible = false;
             // 
             // vacationGrid
             // 
             this.vacationGrid.Location = new System.Drawing.Point(10, 20);
             this.vacationGrid.Name = "vacationGrid";
             this.vacationGrid.Size = new System.Drawing.Size(600, 180);
-            this.vacationGrid.TabIndex = 73;
+            this.vacationGrid.TabIndex = 72;
             // 
             // groupBox10
             // 
             this.groupBox10.Controls.Add(this.vacationGrid);
-            this.groupBox10.Location = new System.Drawing.Point(132, 64);
+            this.groupBox10.Location = new System.Drawing.Point(10, 20);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(640, 216);
-            this.groupBox10.TabIndex = 74;
+            this.groupBox10.Size = new System.Drawing.Size(620, 216);
+            this.groupBox10.TabIndex = 73;
             this.groupBox10.Text = "groupBox10";
-            this.groupBox10.Visible = false;
+            this.groupBox10.Visible = true;
             // 
             // insuranceGrid
             // 
             this.insuranceGrid.Location = new System.Drawing.Point(10, 20);
             this.insuranceGrid.Name = "insuranceGrid";
             this.insuranceGrid.Size = new System.Drawing.Size(600, 180);
-            this.insuranceGrid.TabIndex = 75;
+            this.insuranceGrid.TabIndex = 74;
             // 
             // groupBox11
             // 
             this.groupBox11.Controls.Add(this.insuranceGrid);
-            this.groupBox11.Location = new System.Drawing.Point(132, 64);
+            this.groupBox11.Location = new System.Drawing.Point(10, 242);
             this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Size = new System.Drawing.Size(640, 216);
-            this.groupBox11.TabIndex = 76;
+            this.groupBox11.Size = new System.Drawing.Size(620, 216);
+            this.groupBox11.TabIndex = 75;
             this.groupBox11.Text = "groupBox11";
-            this.groupBox11.Visible = false;
+            this.groupBox11.Visible = true;
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(132, 64);
+            this.groupBox12.Location = new System.Drawing.Point(10, 464);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(640, 100);
-            this.groupBox12.TabIndex = 77;
+            this.groupBox12.Size = new System.Drawing.Size(620, 100);
+            this.groupBox12.TabIndex = 76;
             this.groupBox12.Text = "groupBox12";
-            this.groupBox12.Visible = false;
+            this.groupBox12.Visible = true;
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.groupBox10);
+            this.groupBox9.Controls.Add(this.groupBox11);
+            this.groupBox9.Controls.Add(this.groupBox12);
+            this.groupBox9.Location = new System.Drawing.Point(132, 64);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(640, 580);
+            this.groupBox9.TabIndex = 77;
+            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.Visible = false;
             // 
             // operationsGrid
             // 
@@ -873,83 +880,68 @@ namespace Dalratra.Forms.DataEntry.HR
             this.dateData4.Size = new System.Drawing.Size(300, 21);
             this.dateData4.TabIndex = 83;
             // 
-            // groupBox13
-            // 
-            this.groupBox13.Controls.Add(this.operationsGrid);
-            this.groupBox13.Controls.Add(this.checkBoxData9);
-            this.groupBox13.Controls.Add(this.searchData6);
-            this.groupBox13.Controls.Add(this.searchData7);
-            this.groupBox13.Controls.Add(this.agentBranchSearch);
-            this.groupBox13.Controls.Add(this.dateData4);
-            this.groupBox13.Location = new System.Drawing.Point(132, 64);
-            this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(640, 353);
-            this.groupBox13.TabIndex = 84;
-            this.groupBox13.Text = "groupBox13";
-            this.groupBox13.Visible = false;
-            // 
             // benefitsGrid
             // 
             this.benefitsGrid.Location = new System.Drawing.Point(10, 20);
             this.benefitsGrid.Name = "benefitsGrid";
             this.benefitsGrid.Size = new System.Drawing.Size(600, 180);
-            this.benefitsGrid.TabIndex = 85;
+            this.benefitsGrid.TabIndex = 84;
             // 
             // dateData5
             // 
             this.dateData5.Location = new System.Drawing.Point(10, 206);
             this.dateData5.Name = "dateData5";
             this.dateData5.Size = new System.Drawing.Size(300, 21);
-            this.dateData5.TabIndex = 86;
+            this.dateData5.TabIndex = 85;
             // 
             // searchData9
             // 
             this.searchData9.Location = new System.Drawing.Point(10, 233);
             this.searchData9.Name = "searchData9";
             this.searchData9.Size = new System.Drawing.Size(300, 21);
-            this.searchData9.TabIndex = 87;
+            this.searchData9.TabIndex = 86;
             // 
             // textData14
             // 
             this.textData14.Location = new System.Drawing.Point(10, 260);
             this.textData14.Name = "textData14";
             this.textData14.Size = new System.Drawing.Size(300, 21);
-            this.textData14.TabIndex = 88;
+            this.textData14.TabIndex = 87;
             // 
             // searchFilter1
             // 
             this.searchFilter1.Location = new System.Drawing.Point(10, 287);
             this.searchFilter1.Name = "searchFilter1";
             this.searchFilter1.Size = new System.Drawing.Size(300, 21);
-            this.searchFilter1.TabIndex = 89;
+            this.searchFilter1.TabIndex = 88;
             // 
             // searchFilter5
             // 
             this.searchFilter5.Location = new System.Drawing.Point(10, 314);
             this.searchFilter5.Name = "searchFilter5";
             this.searchFilter5.Size = new System.Drawing.Size(300, 21);
-            this.searchFilter5.TabIndex = 90;
+            this.searchFilter5.TabIndex = 89;
             // 
             // searchFilter4
             // 
             this.searchFilter4.Location = new System.Drawing.Point(10, 341);
             this.searchFilter4.Name = "searchFilter4";
             this.searchFilter4.Size = new System.Drawing.Size(300, 21);
-            this.searchFilter4.TabIndex = 91;
+            this.searchFilter4.TabIndex = 90;
             // 
             // searchFilter3
             // 
             this.searchFilter3.Location = new System.Drawing.Point(10, 368);
             this.searchFilter3.Name = "searchFilter3";
             this.searchFilter3.Size = new System.Drawing.Size(300, 21);
-            this.searchFilter3.TabIndex = 92;
+            this.searchFilter3.TabIndex = 91;
             // 
             // searchFilter2
             // 
             this.searchFilter2.Location = new System.Drawing.Point(10, 395);
             this.searchFilter2.Name = "searchFilter2";
             this.searchFilter2.Size = new System.Drawing.Size(300, 21);
-            this.searchFilter2.TabIndex = 93;
+            this.searchFilter2.TabIndex = 92;
             // 
             // groupBox14
             // 
@@ -962,12 +954,28 @@ namespace Dalratra.Forms.DataEntry.HR
             this.groupBox14.Controls.Add(this.searchFilter4);
             this.groupBox14.Controls.Add(this.searchFilter3);
             this.groupBox14.Controls.Add(this.searchFilter2);
-            this.groupBox14.Location = new System.Drawing.Point(132, 64);
+            this.groupBox14.Location = new System.Drawing.Point(10, 343);
             this.groupBox14.Name = "groupBox14";
-            this.groupBox14.Size = new System.Drawing.Size(640, 432);
-            this.groupBox14.TabIndex = 94;
+            this.groupBox14.Size = new System.Drawing.Size(620, 432);
+            this.groupBox14.TabIndex = 93;
             this.groupBox14.Text = "groupBox14";
-            this.groupBox14.Visible = false;
+            this.groupBox14.Visible = true;
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.operationsGrid);
+            this.groupBox13.Controls.Add(this.checkBoxData9);
+            this.groupBox13.Controls.Add(this.searchData6);
+            this.groupBox13.Controls.Add(this.searchData7);
+            this.groupBox13.Controls.Add(this.agentBranchSearch);
+            this.groupBox13.Controls.Add(this.dateData4);
+            this.groupBox13.Controls.Add(this.groupBox14);
+            this.groupBox13.Location = new System.Drawing.Point(132, 64);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(640, 791);
+            this.groupBox13.TabIndex = 94;
+            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Visible = false;
             // 
             // label3
             // 
@@ -995,6 +1003,17 @@ namespace Dalratra.Forms.DataEntry.HR
             this.groupBox15.Text = "groupBox15";
             this.groupBox15.Visible = false;
             // 
+            // each toggle of the navigation bar shows the group box declared after it
+            // 
+            this.toggleButton1.MyGroupBox = this.groupBox1;
+            this.toggleButton2.MyGroupBox = this.groupBox2;
+            this.toggleButton3.MyGroupBox = this.groupBox4;
+            this.toggleButton4.MyGroupBox = this.groupBox6;
+            this.toggleButton5.MyGroupBox = this.groupBox9;
+            this.toggleButton6.MyGroupBox = this.groupBox13;
+            this.toggleButton7.MyGroupBox = this.groupBox15;
+            this.toggleButton1.Checked = true;
+            // 
             // the handlers of the pieces
             // 
             this.agentCategorySearch.Leave += new System.EventHandler(this.OnLookupLeave);
@@ -1017,18 +1036,10 @@ namespace Dalratra.Forms.DataEntry.HR
             this.Controls.Add(this.navigationBar);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox4);
-            this.Controls.Add(this.groupBox5);
             this.Controls.Add(this.groupBox6);
-            this.Controls.Add(this.groupBox7);
-            this.Controls.Add(this.groupBox8);
             this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox11);
-            this.Controls.Add(this.groupBox12);
             this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox14);
             this.Controls.Add(this.groupBox15);
             this.ClientSize = new System.Drawing.Size(812, 593);
             this.Name = "EmployeesCards";

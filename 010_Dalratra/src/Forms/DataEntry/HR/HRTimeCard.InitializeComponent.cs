@@ -280,78 +280,59 @@ namespace Dalratra.Forms.DataEntry.HR
             this.eventsGrid.Size = new System.Drawing.Size(600, 180);
             this.eventsGrid.TabIndex = 23;
             // 
-            // firstGroupBox
-            // 
-            this.firstGroupBox.Controls.Add(this.grid1);
-            this.firstGroupBox.Controls.Add(this.label1);
-            this.firstGroupBox.Controls.Add(this.label2);
-            this.firstGroupBox.Controls.Add(this.grid3);
-            this.firstGroupBox.Controls.Add(this.label3);
-            this.firstGroupBox.Controls.Add(this.grid2);
-            this.firstGroupBox.Controls.Add(this.countNumeric);
-            this.firstGroupBox.Controls.Add(this.label4);
-            this.firstGroupBox.Controls.Add(this.label5);
-            this.firstGroupBox.Controls.Add(this.eventsGrid);
-            this.firstGroupBox.Location = new System.Drawing.Point(132, 64);
-            this.firstGroupBox.Name = "firstGroupBox";
-            this.firstGroupBox.Size = new System.Drawing.Size(640, 946);
-            this.firstGroupBox.TabIndex = 24;
-            this.firstGroupBox.Text = "firstGroupBox";
-            this.firstGroupBox.Visible = false;
-            // 
             // splitContainer1
             // 
             this.splitContainer1.Location = new System.Drawing.Point(10, 20);
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Size = new System.Drawing.Size(300, 21);
-            this.splitContainer1.TabIndex = 25;
+            this.splitContainer1.TabIndex = 24;
             // 
             // splitContainer2
             // 
             this.splitContainer2.Location = new System.Drawing.Point(10, 47);
             this.splitContainer2.Name = "splitContainer2";
             this.splitContainer2.Size = new System.Drawing.Size(300, 21);
-            this.splitContainer2.TabIndex = 26;
+            this.splitContainer2.TabIndex = 25;
             // 
             // splitContainer3
             // 
             this.splitContainer3.Location = new System.Drawing.Point(10, 74);
             this.splitContainer3.Name = "splitContainer3";
             this.splitContainer3.Size = new System.Drawing.Size(300, 21);
-            this.splitContainer3.TabIndex = 27;
+            this.splitContainer3.TabIndex = 26;
             // 
             // groupBox3
             // 
             this.groupBox3.Controls.Add(this.splitContainer1);
             this.groupBox3.Controls.Add(this.splitContainer2);
             this.groupBox3.Controls.Add(this.splitContainer3);
-            this.groupBox3.Location = new System.Drawing.Point(132, 64);
+            this.groupBox3.Location = new System.Drawing.Point(10, 936);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(640, 111);
-            this.groupBox3.TabIndex = 28;
+            this.groupBox3.Size = new System.Drawing.Size(620, 111);
+            this.groupBox3.TabIndex = 27;
             this.groupBox3.Text = "groupBox3";
-            this.groupBox3.Visible = false;
+            this.groupBox3.Visible = true;
             // 
             // splitContainer4
             // 
             this.splitContainer4.Location = new System.Drawing.Point(10, 20);
             this.splitContainer4.Name = "splitContainer4";
             this.splitContainer4.Size = new System.Drawing.Size(300, 21);
-            this.splitContainer4.TabIndex = 29;
+            this.splitContainer4.TabIndex = 28;
             // 
             // grid5
             // 
             this.grid5.Location = new System.Drawing.Point(10, 47);
             this.grid5.Name = "grid5";
             this.grid5.Size = new System.Drawing.Size(600, 180);
-            this.grid5.TabIndex = 30;
+            this.grid5.TabIndex = 29;
             // 
             // label6
             // 
             this.label6.Location = new System.Drawing.Point(10, 233);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(200, 23);
-            this.label6.TabIndex = 31;
+            this.label6.TabIndex = 30;
             this.label6.Text = "label6";
             // 
             // grid6
@@ -359,14 +340,14 @@ namespace Dalratra.Forms.DataEntry.HR
             this.grid6.Location = new System.Drawing.Point(10, 262);
             this.grid6.Name = "grid6";
             this.grid6.Size = new System.Drawing.Size(600, 180);
-            this.grid6.TabIndex = 32;
+            this.grid6.TabIndex = 31;
             // 
             // label7
             // 
             this.label7.Location = new System.Drawing.Point(10, 448);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(200, 23);
-            this.label7.TabIndex = 33;
+            this.label7.TabIndex = 32;
             this.label7.Text = "label7";
             // 
             // calculationCombo
@@ -374,14 +355,14 @@ namespace Dalratra.Forms.DataEntry.HR
             this.calculationCombo.Location = new System.Drawing.Point(10, 477);
             this.calculationCombo.Name = "calculationCombo";
             this.calculationCombo.Size = new System.Drawing.Size(300, 21);
-            this.calculationCombo.TabIndex = 34;
+            this.calculationCombo.TabIndex = 33;
             // 
             // checkBox1
             // 
             this.checkBox1.Location = new System.Drawing.Point(10, 504);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new System.Drawing.Size(200, 23);
-            this.checkBox1.TabIndex = 35;
+            this.checkBox1.TabIndex = 34;
             this.checkBox1.Text = "checkBox1";
             // 
             // splitContainer5
@@ -389,21 +370,21 @@ namespace Dalratra.Forms.DataEntry.HR
             this.splitContainer5.Location = new System.Drawing.Point(10, 533);
             this.splitContainer5.Name = "splitContainer5";
             this.splitContainer5.Size = new System.Drawing.Size(300, 21);
-            this.splitContainer5.TabIndex = 36;
+            this.splitContainer5.TabIndex = 35;
             // 
             // grid4
             // 
             this.grid4.Location = new System.Drawing.Point(10, 560);
             this.grid4.Name = "grid4";
             this.grid4.Size = new System.Drawing.Size(600, 180);
-            this.grid4.TabIndex = 37;
+            this.grid4.TabIndex = 36;
             // 
             // label8
             // 
             this.label8.Location = new System.Drawing.Point(10, 746);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(200, 23);
-            this.label8.TabIndex = 38;
+            this.label8.TabIndex = 37;
             this.label8.Text = "label8";
             // 
             // grid7
@@ -411,14 +392,14 @@ namespace Dalratra.Forms.DataEntry.HR
             this.grid7.Location = new System.Drawing.Point(10, 775);
             this.grid7.Name = "grid7";
             this.grid7.Size = new System.Drawing.Size(600, 180);
-            this.grid7.TabIndex = 39;
+            this.grid7.TabIndex = 38;
             // 
             // label9
             // 
             this.label9.Location = new System.Drawing.Point(10, 961);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(200, 23);
-            this.label9.TabIndex = 40;
+            this.label9.TabIndex = 39;
             this.label9.Text = "label9";
             // 
             // checkBox2
@@ -426,7 +407,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.checkBox2.Location = new System.Drawing.Point(10, 990);
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.Size = new System.Drawing.Size(200, 23);
-            this.checkBox2.TabIndex = 41;
+            this.checkBox2.TabIndex = 40;
             this.checkBox2.Text = "checkBox2";
             // 
             // groupBox4
@@ -444,40 +425,40 @@ namespace Dalratra.Forms.DataEntry.HR
             this.groupBox4.Controls.Add(this.grid7);
             this.groupBox4.Controls.Add(this.label9);
             this.groupBox4.Controls.Add(this.checkBox2);
-            this.groupBox4.Location = new System.Drawing.Point(132, 64);
+            this.groupBox4.Location = new System.Drawing.Point(10, 1053);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(640, 1029);
-            this.groupBox4.TabIndex = 42;
+            this.groupBox4.Size = new System.Drawing.Size(620, 1029);
+            this.groupBox4.TabIndex = 41;
             this.groupBox4.Text = "groupBox4";
-            this.groupBox4.Visible = false;
+            this.groupBox4.Visible = true;
             // 
             // splitContainer6
             // 
             this.splitContainer6.Location = new System.Drawing.Point(10, 20);
             this.splitContainer6.Name = "splitContainer6";
             this.splitContainer6.Size = new System.Drawing.Size(300, 21);
-            this.splitContainer6.TabIndex = 43;
+            this.splitContainer6.TabIndex = 42;
             // 
             // splitContainer7
             // 
             this.splitContainer7.Location = new System.Drawing.Point(10, 47);
             this.splitContainer7.Name = "splitContainer7";
             this.splitContainer7.Size = new System.Drawing.Size(300, 21);
-            this.splitContainer7.TabIndex = 44;
+            this.splitContainer7.TabIndex = 43;
             // 
             // grid8
             // 
             this.grid8.Location = new System.Drawing.Point(10, 74);
             this.grid8.Name = "grid8";
             this.grid8.Size = new System.Drawing.Size(600, 180);
-            this.grid8.TabIndex = 45;
+            this.grid8.TabIndex = 44;
             // 
             // label10
             // 
             this.label10.Location = new System.Drawing.Point(10, 260);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(200, 23);
-            this.label10.TabIndex = 46;
+            this.label10.TabIndex = 45;
             this.label10.Text = "label10";
             // 
             // grid9
@@ -485,14 +466,14 @@ namespace Dalratra.Forms.DataEntry.HR
             this.grid9.Location = new System.Drawing.Point(10, 289);
             this.grid9.Name = "grid9";
             this.grid9.Size = new System.Drawing.Size(600, 180);
-            this.grid9.TabIndex = 47;
+            this.grid9.TabIndex = 46;
             // 
             // label11
             // 
             this.label11.Location = new System.Drawing.Point(10, 475);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(200, 23);
-            this.label11.TabIndex = 48;
+            this.label11.TabIndex = 47;
             this.label11.Text = "label11";
             // 
             // splitContainer8
@@ -500,21 +481,21 @@ namespace Dalratra.Forms.DataEntry.HR
             this.splitContainer8.Location = new System.Drawing.Point(10, 504);
             this.splitContainer8.Name = "splitContainer8";
             this.splitContainer8.Size = new System.Drawing.Size(300, 21);
-            this.splitContainer8.TabIndex = 49;
+            this.splitContainer8.TabIndex = 48;
             // 
             // grid10
             // 
             this.grid10.Location = new System.Drawing.Point(10, 531);
             this.grid10.Name = "grid10";
             this.grid10.Size = new System.Drawing.Size(600, 180);
-            this.grid10.TabIndex = 50;
+            this.grid10.TabIndex = 49;
             // 
             // label12
             // 
             this.label12.Location = new System.Drawing.Point(10, 717);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(200, 23);
-            this.label12.TabIndex = 51;
+            this.label12.TabIndex = 50;
             this.label12.Text = "label12";
             // 
             // splitContainer9
@@ -522,21 +503,21 @@ namespace Dalratra.Forms.DataEntry.HR
             this.splitContainer9.Location = new System.Drawing.Point(10, 746);
             this.splitContainer9.Name = "splitContainer9";
             this.splitContainer9.Size = new System.Drawing.Size(300, 21);
-            this.splitContainer9.TabIndex = 52;
+            this.splitContainer9.TabIndex = 51;
             // 
             // grid11
             // 
             this.grid11.Location = new System.Drawing.Point(10, 773);
             this.grid11.Name = "grid11";
             this.grid11.Size = new System.Drawing.Size(600, 180);
-            this.grid11.TabIndex = 53;
+            this.grid11.TabIndex = 52;
             // 
             // label13
             // 
             this.label13.Location = new System.Drawing.Point(10, 959);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(200, 23);
-            this.label13.TabIndex = 54;
+            this.label13.TabIndex = 53;
             this.label13.Text = "label13";
             // 
             // grid12
@@ -544,14 +525,14 @@ namespace Dalratra.Forms.DataEntry.HR
             this.grid12.Location = new System.Drawing.Point(10, 988);
             this.grid12.Name = "grid12";
             this.grid12.Size = new System.Drawing.Size(600, 180);
-            this.grid12.TabIndex = 55;
+            this.grid12.TabIndex = 54;
             // 
             // label14
             // 
             this.label14.Location = new System.Drawing.Point(10, 1174);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(200, 23);
-            this.label14.TabIndex = 56;
+            this.label14.TabIndex = 55;
             this.label14.Text = "label14";
             // 
             // checkBox3
@@ -559,7 +540,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.checkBox3.Location = new System.Drawing.Point(10, 1203);
             this.checkBox3.Name = "checkBox3";
             this.checkBox3.Size = new System.Drawing.Size(200, 23);
-            this.checkBox3.TabIndex = 57;
+            this.checkBox3.TabIndex = 56;
             this.checkBox3.Text = "checkBox3";
             // 
             // checkBox4
@@ -567,7 +548,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.checkBox4.Location = new System.Drawing.Point(10, 1232);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.Size = new System.Drawing.Size(200, 23);
-            this.checkBox4.TabIndex = 58;
+            this.checkBox4.TabIndex = 57;
             this.checkBox4.Text = "checkBox4";
             // 
             // checkBox5
@@ -575,7 +556,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.checkBox5.Location = new System.Drawing.Point(10, 1261);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.Size = new System.Drawing.Size(200, 23);
-            this.checkBox5.TabIndex = 59;
+            this.checkBox5.TabIndex = 58;
             this.checkBox5.Text = "checkBox5";
             // 
             // secondGroupBox
@@ -597,12 +578,41 @@ namespace Dalratra.Forms.DataEntry.HR
             this.secondGroupBox.Controls.Add(this.checkBox3);
             this.secondGroupBox.Controls.Add(this.checkBox4);
             this.secondGroupBox.Controls.Add(this.checkBox5);
-            this.secondGroupBox.Location = new System.Drawing.Point(132, 64);
+            this.secondGroupBox.Location = new System.Drawing.Point(10, 2088);
             this.secondGroupBox.Name = "secondGroupBox";
-            this.secondGroupBox.Size = new System.Drawing.Size(640, 1300);
-            this.secondGroupBox.TabIndex = 60;
+            this.secondGroupBox.Size = new System.Drawing.Size(620, 1300);
+            this.secondGroupBox.TabIndex = 59;
             this.secondGroupBox.Text = "secondGroupBox";
-            this.secondGroupBox.Visible = false;
+            this.secondGroupBox.Visible = true;
+            // 
+            // firstGroupBox
+            // 
+            this.firstGroupBox.Controls.Add(this.grid1);
+            this.firstGroupBox.Controls.Add(this.label1);
+            this.firstGroupBox.Controls.Add(this.label2);
+            this.firstGroupBox.Controls.Add(this.grid3);
+            this.firstGroupBox.Controls.Add(this.label3);
+            this.firstGroupBox.Controls.Add(this.grid2);
+            this.firstGroupBox.Controls.Add(this.countNumeric);
+            this.firstGroupBox.Controls.Add(this.label4);
+            this.firstGroupBox.Controls.Add(this.label5);
+            this.firstGroupBox.Controls.Add(this.eventsGrid);
+            this.firstGroupBox.Controls.Add(this.groupBox3);
+            this.firstGroupBox.Controls.Add(this.groupBox4);
+            this.firstGroupBox.Controls.Add(this.secondGroupBox);
+            this.firstGroupBox.Location = new System.Drawing.Point(132, 64);
+            this.firstGroupBox.Name = "firstGroupBox";
+            this.firstGroupBox.Size = new System.Drawing.Size(640, 3404);
+            this.firstGroupBox.TabIndex = 60;
+            this.firstGroupBox.Text = "firstGroupBox";
+            this.firstGroupBox.Visible = false;
+            // 
+            // each toggle of the navigation bar shows the group box declared after it
+            // 
+            this.groupsToggleButton.MyGroupBox = this.groupBox1;
+            this.toggleButton2.MyGroupBox = this.groupBox2;
+            this.groupToggleButton.MyGroupBox = this.firstGroupBox;
+            this.groupsToggleButton.Checked = true;
             // 
             // the handlers of the pieces
             // 
@@ -624,9 +634,6 @@ namespace Dalratra.Forms.DataEntry.HR
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.firstGroupBox);
-            this.Controls.Add(this.groupBox3);
-            this.Controls.Add(this.groupBox4);
-            this.Controls.Add(this.secondGroupBox);
             this.ClientSize = new System.Drawing.Size(812, 593);
             this.Name = "HRTimeCard";
             this.Text = "HRTimeCard";

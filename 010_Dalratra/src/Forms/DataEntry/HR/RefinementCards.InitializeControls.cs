@@ -392,42 +392,33 @@ namespace Dalratra.Forms.DataEntry.HR
             this.fifthGroupBox.Text = "fifthGroupBox";
             this.fifthGroupBox.Visible = false;
             // 
-            // sixthGroupBox
-            // 
-            this.sixthGroupBox.Location = new System.Drawing.Point(132, 64);
-            this.sixthGroupBox.Name = "sixthGroupBox";
-            this.sixthGroupBox.Size = new System.Drawing.Size(640, 100);
-            this.sixthGroupBox.TabIndex = 38;
-            this.sixthGroupBox.Text = "sixthGroupBox";
-            this.sixthGroupBox.Visible = false;
-            // 
             // rateDate
             // 
             this.rateDate.Location = new System.Drawing.Point(10, 20);
             this.rateDate.Name = "rateDate";
             this.rateDate.Size = new System.Drawing.Size(300, 21);
-            this.rateDate.TabIndex = 39;
+            this.rateDate.TabIndex = 38;
             // 
             // SrhAccountGuide02
             // 
             this.SrhAccountGuide02.Location = new System.Drawing.Point(10, 47);
             this.SrhAccountGuide02.Name = "SrhAccountGuide02";
             this.SrhAccountGuide02.Size = new System.Drawing.Size(300, 21);
-            this.SrhAccountGuide02.TabIndex = 40;
+            this.SrhAccountGuide02.TabIndex = 39;
             // 
             // negatedNetAmount
             // 
             this.negatedNetAmount.Location = new System.Drawing.Point(10, 74);
             this.negatedNetAmount.Name = "negatedNetAmount";
             this.negatedNetAmount.Size = new System.Drawing.Size(300, 21);
-            this.negatedNetAmount.TabIndex = 41;
+            this.negatedNetAmount.TabIndex = 40;
             // 
             // checkBoxData
             // 
             this.checkBoxData.Location = new System.Drawing.Point(10, 101);
             this.checkBoxData.Name = "checkBoxData";
             this.checkBoxData.Size = new System.Drawing.Size(200, 23);
-            this.checkBoxData.TabIndex = 42;
+            this.checkBoxData.TabIndex = 41;
             this.checkBoxData.Text = "checkBoxData";
             // 
             // SrhCurrencyGuide02
@@ -435,28 +426,28 @@ namespace Dalratra.Forms.DataEntry.HR
             this.SrhCurrencyGuide02.Location = new System.Drawing.Point(10, 130);
             this.SrhCurrencyGuide02.Name = "SrhCurrencyGuide02";
             this.SrhCurrencyGuide02.Size = new System.Drawing.Size(300, 21);
-            this.SrhCurrencyGuide02.TabIndex = 43;
+            this.SrhCurrencyGuide02.TabIndex = 42;
             // 
             // balanceInput
             // 
             this.balanceInput.Location = new System.Drawing.Point(10, 157);
             this.balanceInput.Name = "balanceInput";
             this.balanceInput.Size = new System.Drawing.Size(300, 21);
-            this.balanceInput.TabIndex = 44;
+            this.balanceInput.TabIndex = 43;
             // 
             // currencyRate
             // 
             this.currencyRate.Location = new System.Drawing.Point(10, 184);
             this.currencyRate.Name = "currencyRate";
             this.currencyRate.Size = new System.Drawing.Size(300, 21);
-            this.currencyRate.TabIndex = 45;
+            this.currencyRate.TabIndex = 44;
             // 
             // descriptionInput
             // 
             this.descriptionInput.Location = new System.Drawing.Point(10, 211);
             this.descriptionInput.Name = "descriptionInput";
             this.descriptionInput.Size = new System.Drawing.Size(300, 21);
-            this.descriptionInput.TabIndex = 46;
+            this.descriptionInput.TabIndex = 45;
             // 
             // groupBox
             // 
@@ -468,12 +459,32 @@ namespace Dalratra.Forms.DataEntry.HR
             this.groupBox.Controls.Add(this.balanceInput);
             this.groupBox.Controls.Add(this.currencyRate);
             this.groupBox.Controls.Add(this.descriptionInput);
-            this.groupBox.Location = new System.Drawing.Point(132, 64);
+            this.groupBox.Location = new System.Drawing.Point(10, 20);
             this.groupBox.Name = "groupBox";
-            this.groupBox.Size = new System.Drawing.Size(640, 248);
-            this.groupBox.TabIndex = 47;
+            this.groupBox.Size = new System.Drawing.Size(620, 248);
+            this.groupBox.TabIndex = 46;
             this.groupBox.Text = "groupBox";
-            this.groupBox.Visible = false;
+            this.groupBox.Visible = true;
+            // 
+            // sixthGroupBox
+            // 
+            this.sixthGroupBox.Controls.Add(this.groupBox);
+            this.sixthGroupBox.Location = new System.Drawing.Point(132, 64);
+            this.sixthGroupBox.Name = "sixthGroupBox";
+            this.sixthGroupBox.Size = new System.Drawing.Size(640, 284);
+            this.sixthGroupBox.TabIndex = 47;
+            this.sixthGroupBox.Text = "sixthGroupBox";
+            this.sixthGroupBox.Visible = false;
+            // 
+            // each toggle of the navigation bar shows the group box declared after it
+            // 
+            this.firstToggleButton.MyGroupBox = this.firstGroupBox;
+            this.secondToggleButton.MyGroupBox = this.secondGroupBox;
+            this.thirdToggleButton.MyGroupBox = this.thirdGroupBox;
+            this.fourthToggleButton.MyGroupBox = this.fourthGroupBox;
+            this.fifthToggleButton.MyGroupBox = this.fifthGroupBox;
+            this.sixthToggleButton.MyGroupBox = this.sixthGroupBox;
+            this.firstToggleButton.Checked = true;
             // 
             // the handlers of the pieces
             // 
@@ -495,7 +506,6 @@ namespace Dalratra.Forms.DataEntry.HR
             this.Controls.Add(this.fourthGroupBox);
             this.Controls.Add(this.fifthGroupBox);
             this.Controls.Add(this.sixthGroupBox);
-            this.Controls.Add(this.groupBox);
             this.ClientSize = new System.Drawing.Size(812, 593);
             this.Name = "RefinementCards";
             this.Text = "RefinementCards";
