@@ -71,11 +71,11 @@ namespace Dalratra.Forms.Reports
             CheckBoxes.AddChoice(StringTable.StringTable.GetString2(631904), StringTable.StringTable.GetString2(631946), false);
             CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1016048), StringTable.StringTable.GetString2(1257100), false);
 
-            (CheckBoxes).ItemCheckedEvent += OnDetailsItemChecked;
+            (CheckBoxes).ItemChecked += OnDetailsItemChecked;
 
             // Handlers are attached before the manual call below, so later ticks by the user
             // follow the same path as the initial call.
-            ChkFields.ItemCheckedEvent += OnAccountItemChecked;
+            ChkFields.ItemChecked += OnAccountItemChecked;
 
             // Automatic grouping is turned off, so the groups come only from the clauses this form
             // builds from the ticked fields.
