@@ -25,6 +25,7 @@ namespace Dalratra.Controls
         public const string sqlx__V_S = "sqlx__V_S";
         public const string sqlx_value_G = "sqlx_value_G";
         public const string sqlx_value_VALUES_OpenP = "sqlx_value_VALUES_OpenP";
+        public const string txt_CANNOT_save_this_record_because_the_total_of_payment_methods_does_not_equal_to_the_net_invoice_value = "txt_CANNOT_save_this_record_because_the_total_of_payment_methods_does_not_equal_to_the_net_invoice_value";
         public const string txt_CANNOT_save_this_record_because_it_doesnt_contains_a_payment_method = "txt_CANNOT_save_this_record_because_it_doesnt_contains_a_payment_method";
         public const string txt_DELETE_FROM_OpDetails_WHERE_OpGuide_Equal = "txt_DELETE_FROM_OpDetails_WHERE_OpGuide_Equal";
         public const string txt_DELETE_FROM_OpPayments_Where_OpGuide_Equal = "txt_DELETE_FROM_OpPayments_Where_OpGuide_Equal";

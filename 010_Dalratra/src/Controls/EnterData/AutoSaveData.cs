@@ -25,7 +25,7 @@ namespace Dalratra.Controls.EnterData
         public void PrepareSelf()
         {
             base.Prepare();
-            this.CellDataChanged += new TenTec.Windows.iGridLib.iGAfterCommitEditEventHandler(AutoSaveData_CellDataChanged);
+            this.AfterCommitEdit += new TenTec.Windows.iGridLib.iGAfterCommitEditEventHandler(AutoSaveData_CellDataChanged);
             this.RowDeleted = new RowEventHandler(RowDeleted_FunctionEnter);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(DataLookupOrCalendar_KeyDown);
             this.Requery += new EventHandler(DataLookupOrCalendar_Requery);

@@ -340,7 +340,7 @@ namespace Dalratra.Controls.EnterData
             // Subscribed after InitializeComponent, unlike the handlers above.
             RecalcCompleted += new EventHandler(HandleRecalcNotified);
             this.ReadOnly = false;
-            CellEllipsisButtonClick += new iGEllipsisButtonClickEventHandler(HandleEllipsisClick);
+            EllipsisButtonClick += new iGEllipsisButtonClickEventHandler(HandleEllipsisClick);
             CurCellChanged += new EventHandler(ShowSearchInfo);
             rowHandler += new RowEventHandler(HandleRowAdded);
             SearchStart = new System.Windows.Forms.DataGridViewCellEventHandler(HandleSearchStart);

@@ -10,6 +10,7 @@ namespace Dalratra.Controls.EnterData
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool More { get; set; }
+        public event EventHandler OnValueChanged { add { TextChanged += value; } remove { TextChanged -= value; } }
         // The caption's word key (the control tree lists the control under it).
         public string WordKey { get { return Word; } }
 

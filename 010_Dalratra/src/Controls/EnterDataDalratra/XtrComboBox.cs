@@ -32,6 +32,18 @@ namespace Dalratra.Controls.EnterDataDalratra
         public string ListWord { get; set; }
         public bool MustGetInFocus { get; set; }
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
+        public string ImageMember { get; set; }
+        public bool ShowEffects { get; set; }
+
+        // The helpers the combo classes call as Tools.X (the class is not in the tree): whether the control is in the designer,
+        // and a field's value from the reader or row the combo is set from.
+        protected static class Tools
+        {
+            public static bool InDesignMode(Control c) { return Statics.InDesignMode || (c.Site != null && c.Site.DesignMode); }
+            public static object SqlTag(System.Data.IDataRecord record, string field) { return record[field]; }
+            public static object SqlTag(System.Data.DataRowView row, string field) { return row[field]; }
+        }
+
         // The caption's word key (the control tree lists the control under it).
         public string WordKey { get { return Word; } }
 

@@ -10,7 +10,7 @@ namespace Dalratra.Controls.EnterDataXtra
     /// Read-only formula field; the script is kept in Value and changed through EditFunction's
     /// editor.
     /// </summary>
-    public class SpViewFunction : XtrDataText
+    public partial class SpViewFunction : XtrDataText
     {
         private String _value;
         public String Value

@@ -60,6 +60,7 @@ namespace Dalratra.Controls.EnterDataXtra
         public int TitleWidth { get; set; }
         public int TitleWidth2 { get; set; }
         public int startDataRow { get; set; }
+        public System.Windows.Forms.HorizontalAlignment TxtAlign { get { return TextAlign; } set { TextAlign = value; } }
         // The box's caption, which the forms print before the date.
         public string SearchText { get { return LabelText; } }
         public string DateText { get { return LabelText; } }

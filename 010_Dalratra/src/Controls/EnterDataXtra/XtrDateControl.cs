@@ -625,7 +625,7 @@ namespace Dalratra.Controls.EnterDataXtra
         {
             // A control has one parent, so the second Add moves the button back into this box. The
             // net effect is to re-seat it and bring it to the front.
-            this.ParentForm.Controls.Add(btnCalender);
+            this.FindForm().Controls.Add(btnCalender);
             this.Controls.Add(btnCalender);
             btnCalender.BringToFront();
         }

@@ -11,7 +11,7 @@ using Dalratra.Controls.SpControls;
 
 namespace Dalratra.Controls.Explorer
 {
-  public class StyledCheckBoxes : System.Windows.Forms.ListView
+  public partial class StyledCheckBoxes : System.Windows.Forms.ListView
   {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public object DatabaseField { get; set; }

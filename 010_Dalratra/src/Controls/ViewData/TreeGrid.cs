@@ -15,6 +15,7 @@ namespace Dalratra.Controls.ViewData
         /// </summary>
         public class TreeGrid : EGrid
         {
+        public string[] SortingColumns { get; set; }
                 private string _DataSource = "";
                 public string DataSource
                 {

@@ -165,7 +165,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
                 if (!(selectedDate is System.DateTime)) throw new ArgumentException();
 
                 // Start and end are the same date, so exactly one day is selected.
-                this.GetCalendar().SetSelectionRanges((System.DateTime)selectedDate, (System.DateTime)selectedDate);
+                this.GetCalendar().SetSelectionRange((System.DateTime)selectedDate, (System.DateTime)selectedDate);
 
             }
 

@@ -46,7 +46,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses {
 			igSerialsCol.DefaultCellValue = BillSide;
 			igSerialsCol.CellStyle.TypeFlags = iGCellTypeFlags.HasEllipsisButton;
 			EGDetails.KeyDown += new System.Windows.Forms.KeyEventHandler(HandleF3KeyDown);
-			EGDetails.iGEllipsisButtonClick += new iGEllipsisButtonClickEventHandler(HandleSerialEllipsisClick);
+			EGDetails.EllipsisButtonClick += new iGEllipsisButtonClickEventHandler(HandleSerialEllipsisClick);
 			if (AlwaysShow) {
 				EGDetails.CellValueChanged += new CellEventHandler(HandleCellValueChanged);
 				EGDetails.CurCellChanged += new System.EventHandler(HandleTempRowRefresh);

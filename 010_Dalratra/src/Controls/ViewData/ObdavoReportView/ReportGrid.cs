@@ -13,6 +13,9 @@ namespace Dalratra.Controls.ViewData.ObdavoReportView
         public bool SearchOn { get; set; }
         public bool DrawXPGridLines { get; set; }
         public bool EnableHdrHoverStyle { get; set; }
+        // The heights of the header row and of the rows (the stored style sets them).
+        public int HeaderRowHeight { get { return Header.Height; } set { Header.Height = value; } }
+        public int RowHeight { get { return DefaultRow.Height; } set { DefaultRow.Height = value; } }
 
         bool _recalcNegative=false; 
         bool _recalcPosetive = false;
