@@ -236,6 +236,11 @@ namespace Dalratra.Controls.EnterDataDalratra
         public int Count { get { return Items.Count; } }
         public int Index { get { return SelectedIndex; } set { SelectedIndex = value; } }
         public int CurrentValue { get { return Number; } }
+        public string Hint { get; set; }
+        public string ParentName { get; set; }
+        public object GetValue() { return Value; }
+        public int RowsCount { get { return Items.Count; } }
+        public string SelectedText { get { return Text; } }
         // The chosen value as a number, the chosen index, and a table as the list's source, under the names the forms use.
         public int ValueAsInt { get { return Number; } }
         public int SelectIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }

@@ -174,6 +174,14 @@ namespace Dalratra.Controls.EnterDataXtra
         public int SumChecker { get; set; }
         public bool SuppressHeaderMouseDown { get; set; }
         public bool UnDo { get; set; }
+        // Rows, current cell and combo columns under the names the forms use.
+        public iGCol AddComo(string ColKey, string ColText, int Wdth, List<TowStringsValue> Tb, bool DsplIsTerm) { return XtrGridTools.AddComo(this, ColKey, ColText, Wdth, Tb, DsplIsTerm); }
+        public iGRow AddRow() { return Rows.Add(); }
+        public void Clear() { Rows.Clear(); }
+        public void ClearAll() { Rows.Clear(); }
+        public iGRowCollection GetRows() { return Rows; }
+        public void SetCurrentCell(int row, string colKey) { CurCell = Cells[row, colKey]; }
+        public event EventHandler CurrentCellChanged { add { CurCellChanged += value; } remove { CurCellChanged -= value; } }
         public void SetCurCell(int row, int col) { CurCell = Cells[row, col]; }
         // The table the grid was last loaded from (XtrGridTools keeps it in CurrentDataTable).
         public object DataSource { get { return CurrentDataTable; } }

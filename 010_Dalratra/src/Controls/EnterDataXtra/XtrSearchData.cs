@@ -53,6 +53,13 @@ namespace Dalratra.Controls.EnterDataXtra
         public string ValidationField { get; set; }
         public string ValuesFormat { get; set; }
         public int Type { get; set; }
+        // The value and the box's state under the names the forms use.
+        public bool HasValue { get { return !IsEmpty; } }
+        public string ValueCode { get { return Value; } }
+        public void SetFocus() { Focus(); }
+        public bool IsDisabled { get { return !Enabled; } set { Enabled = !value; } }
+        public void VisibleAndEnabled(bool value) { Visible = value; Enabled = value; }
+        public string DisplayMember { get; set; }
         // The search button beside the box.
         public Elegant.Ui.Button mBt { get { return searchButton; } }
         // The caption's word key (the control tree lists the control under it).
