@@ -29,6 +29,10 @@ namespace Dalratra.Controls.EnterData
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public int TitleWidth { get; set; }
         public int WidthLenght { get; set; }
+        // The chosen date and its text under the names the forms use.
+        public DateTime? Date { get { return Value; } }
+        public string GetString { get { return Text; } }
+        public void SetValue(DateTime? value) { if (value.HasValue) Value = value.Value; }
         // The caption's word key (the control tree lists the control under it).
         public string WordKey { get { return Word; } }
 

@@ -34,6 +34,11 @@ namespace Dalratra.Controls.EnterDataDalratra
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public string ImageMember { get; set; }
         public bool ShowEffects { get; set; }
+        // The chosen item's value, the list's changes and its source under the names the forms use.
+        public object Value { get { return SelectedItem is XtrComboboxItem ? ((XtrComboboxItem)SelectedItem).Value : SelectedValue; } }
+        public event EventHandler EvIndexChanged { add { SelectedIndexChanged += value; } remove { SelectedIndexChanged -= value; } }
+        public event EventHandler VchangedEvent { add { SelectedIndexChanged += value; } remove { SelectedIndexChanged -= value; } }
+        public void SetDataSource(object source) { DataSource = source; }
 
         // The helpers the combo classes call as Tools.X (the class is not in the tree): whether the control is in the designer,
         // and a field's value from the reader or row the combo is set from.

@@ -37,6 +37,8 @@ namespace Dalratra.Controls.EnterDataDalratra
         public global::Dalratra.Forms.DataEntry.DalratraDataTypes TypeOfData { get; set; }
         public int ValueMemberField { get; set; }
         public bool multiline { get; set; }
+        public string ValueText { get { return Text; } }
+        public string AsString { get { return Text; } }
         public event EventHandler ValueChanged { add { TextChanged += value; } remove { TextChanged -= value; } }
         public void AddEventHandlerToEnter(EventHandler handler) { Enter += handler; }
         // The box's value is its text.

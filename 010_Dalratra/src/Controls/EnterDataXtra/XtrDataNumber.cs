@@ -23,6 +23,7 @@ namespace Dalratra.Controls.EnterDataXtra
         public string SaveInRow { get; set; }
         public string TermName { get; set; }
         public int TotalAmount { get; set; }
+        public bool IsReadOnly { get { return ReadOnly; } set { ReadOnly = value; } }
 
         /// <summary>When set, Return does not move to the next control (nothing in the tree sets it).</summary>
         public bool ReadOnlyEnter { get; set; }
