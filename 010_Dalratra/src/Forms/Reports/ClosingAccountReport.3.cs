@@ -209,7 +209,7 @@ namespace Dalratra.Forms.Reports
             isCheckedOption = optionCheckBox.Checked;
             // When the option is checked, a quantity of 1 is raised to 2. Other values are kept.
             if (isCheckedOption && (quantityBox.Value == 2 || quantityBox.Value == 1)) quantityBox.Value = 2;
-            VWRXkj2d8Jt();
+            RefreshReport();
             AddHeaderValues();
         }
 

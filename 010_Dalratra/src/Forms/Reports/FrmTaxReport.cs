@@ -701,7 +701,7 @@ namespace Dalratra.Forms.Reports
 		private string GetSelectionCondition ()
 		{
 			string text = Strings.GetString2( 1402 ) + this.JoinCheckedItems( Strings.GetString2( 1025320 ) ) + " ) ";
-			string choiceCondition = this.GetChoiceCondition( Strings.GetString2( 1364640 ) );
+			string choiceCondition = this.GetCheckedCondition( Strings.GetString2( 1364640 ) );
 			if ( !Functions.NoText( choiceCondition ) ) {
 				if ( text.Length > 0 ) {
 					text = text + Strings.GetString2( 8702 );
