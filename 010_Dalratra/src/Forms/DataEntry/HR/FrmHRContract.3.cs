@@ -198,9 +198,9 @@ namespace Dalratra.Forms.DataEntry.HR {
                         ((XtrDataNumeric)f).SetValue(rd.GetDouble(fld).Round());
                 } else if (f is EnterCheckBoxData) {
                     if (rd == null)
-                        ((EnterCheckBoxData)f).SetValue(false);
+                        ((EnterCheckBoxData)f).Checked = false;
                     else
-                        ((EnterCheckBoxData)f).SetValue(rd.GetBoolean(fld));
+                        ((EnterCheckBoxData)f).Checked = rd.GetBoolean(fld);
                 } else if (f is XtrEnterDataGrid) {
                     if (rd == null)
                         ((XtrEnterDataGrid)f).NewRecord();

@@ -213,7 +213,7 @@ namespace Dalratra.Forms.DataEntry.HR
 							| System.Windows.Forms.AnchorStyles.Right)));
 				this.XAdditionsandDeductions.AutoLoadData = true;
 				this.XAdditionsandDeductions.AutoSaveData = true;
-				this.XAdditionsandDeductions.BackColor = Dalratra.Classes.ProgramColors.FormColor;
+				this.XAdditionsandDeductions.BackColor = Dalratra.Classes.ProgramProperties.StyleFormColor;
 				this.XAdditionsandDeductions.BorderStyle = ((TenTec.Windows.iGridLib.iGBorderStyle)(2));
 				this.XAdditionsandDeductions.ClearOnNew = true;
 				this.XAdditionsandDeductions.CurrencyField = "";

@@ -188,7 +188,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // chkIsTaxpayer
             // 
             this.chkIsTaxpayer.AutoSize = true;
-            this.chkIsTaxpayer.Checked = System.Windows.Forms.CheckState.Checked;
+            this.chkIsTaxpayer.Checked = true;
             this.chkIsTaxpayer.CommandKey = "";
             this.chkIsTaxpayer.DefaultValue = false;
             this.chkIsTaxpayer.Location = new System.Drawing.Point(409, 104);
@@ -343,7 +343,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.grdItems.PercentCol = false;
             this.grdItems.RecalcCol1 = false;
             this.grdItems.ReCalcMyForm = false;
-            this.grdItems.RowHieght = 16F;
+            this.grdItems.RowHieght = 16;
             this.grdItems.RowsCount = 0;
             this.grdItems.RowTextCol.CellStyle = this.grdItemsRowTextColCellStyle;
             this.grdItems.SaveInTable = "ReceiptItems";
@@ -388,7 +388,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.grdDetails.PercentCol = false;
             this.grdDetails.RecalcCol1 = false;
             this.grdDetails.ReCalcMyForm = false;
-            this.grdDetails.RowHieght = 16F;
+            this.grdDetails.RowHieght = 16;
             this.grdDetails.RowsCount = 0;
             this.grdDetails.RowTextCol.CellStyle = this.gridRowTextColCellStyle;
             this.grdDetails.SaveInTable = "ReceiptItems";
@@ -569,7 +569,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.grdJournalDetails.PercentCol = false;
             this.grdJournalDetails.RecalcCol1 = false;
             this.grdJournalDetails.ReCalcMyForm = false;
-            this.grdJournalDetails.RowHieght = 16F;
+            this.grdJournalDetails.RowHieght = 16;
             this.grdJournalDetails.RowsCount = 0;
             this.grdJournalDetails.RowTextCol.CellStyle = this.gridRowTextColCellStyle;
             this.grdJournalDetails.SaveInTable = "SJournal";
@@ -667,7 +667,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.grdJournalItems.PercentCol = false;
             this.grdJournalItems.RecalcCol1 = false;
             this.grdJournalItems.ReCalcMyForm = false;
-            this.grdJournalItems.RowHieght = 16F;
+            this.grdJournalItems.RowHieght = 16;
             this.grdJournalItems.RowsCount = 0;
             this.grdJournalItems.RowTextCol.CellStyle = this.gridRowTextColCellStyle;
             this.grdJournalItems.SaveInTable = "SJournal";
