@@ -16,22 +16,22 @@ namespace Dalratra.Forms.Tools
     {
         private void ProcessItemRow()
         {
-            if (rowIndex >= gridItems.Rows.Count)
+            if (lastSelectedIndex >= itemTable.Rows.Count)
                 OnTimerElapsed();
             else
             {
-                progressLabel.Text = (rowIndex + 1) + " of " + totalItems + " Items.\r\n" +
-                                     gridItems.Rows[rowIndex].Cells[1].Text;
-                statusLabel.Text = ((double) rowIndex/totalItems*100).ToString(StringTable.StringTable.GetString2(30906)) +
+                labelLinked.Text = (lastSelectedIndex + 1) + " of " + pageIndex + " Items.\r\n" +
+                                     Functions.CString(itemTable.Rows[lastSelectedIndex][1]);
+                statusLabel.Text = ((double) lastSelectedIndex/pageIndex*100).ToString(StringTable.StringTable.GetString2(30906)) +
                                    "% Completed. Please Wait.";
-                string ItemCode = gridItems.Rows[rowIndex].Cells["ItemCode"].Text;
+                string ItemCode = Functions.CString(itemTable.Rows[lastSelectedIndex]["Code"]);
                 string SqlItemCode = ItemCode == null ? null : ItemCode.Replace("'", "''");
-                if (radioPriceType.Checked)
+                if (radioCounters.Checked)
                 {
-                    string Source = Functions.CString(comboSource.SelectedItem);
+                    string Source = Functions.CString(comboCounterType.SelectedItem);
                     if (Source == StringTable.StringTable.GetString2(12122))
                     {
-                        newPrice = RoundPrice(Functions.Calculate(textFactor.Text));
+                        newPrice = RoundPrice(Functions.Calculate(textCounterName.Text));
                         UpdateSelectedColumns(() => newPrice,
                                               StringTable.StringTable.GetString2(1523276),
                                               StringTable.StringTable.GetString2(1523344), SqlItemCode);
@@ -56,7 +56,7 @@ namespace Dalratra.Forms.Tools
                                           Functions.CString(comboLookup.SelectedItem),
                                           StringTable.StringTable.GetString2(1523900), numericPrice.Value),
                             DataAccessingType.Full);
-                        UpdateSelectedColumns(() => RoundPrice(Functions.Calculate(LookupPrice + textFactor.Text)),
+                        UpdateSelectedColumns(() => RoundPrice(Functions.Calculate(LookupPrice + textCounterName.Text)),
                                               StringTable.StringTable.GetString2(1523936),
                                               StringTable.StringTable.GetString2(1523996), SqlItemCode);
                     }
@@ -67,14 +67,14 @@ namespace Dalratra.Forms.Tools
                                        StringTable.StringTable.GetString2(1378);
                         UpdateSelectedColumns(
                             () => RoundPrice(Functions.Calculate(Functions.GetNumber(Query, DataAccessingType.Full) +
-                                                                 textFactor.Text)),
+                                                                 textCounterName.Text)),
                             StringTable.StringTable.GetString2(150032),
                             StringTable.StringTable.GetString2(150032), SqlItemCode);
                     }
                 }
-                else if (radioFormula.Checked)
+                else if (radioInvoices.Checked)
                 {
-                    string Query = columnSelector.Value.ToString();
+                    string Query = viewFunction.Value.ToString();
                     if (!Query.ToUpper().StartsWith(StringTable.StringTable.GetString2(10288)))
                         Query = StringTable.StringTable.GetString2(6482) + Query;
                     Query = StringTable.StringTable.GetString2(1524056) + Query + StringTable.StringTable.GetString2(8254);
@@ -85,7 +85,7 @@ namespace Dalratra.Forms.Tools
                                           StringTable.StringTable.GetString2(1523936),
                                           StringTable.StringTable.GetString2(1523996), SqlItemCode);
                 }
-                rowIndex++;
+                lastSelectedIndex++;
                 progressBar.Value = progressBar.Value + 1;
             }
         }
@@ -94,17 +94,17 @@ namespace Dalratra.Forms.Tools
         {
             setClause = "";
             double Price = DatabaseValues.ItemPrice(ItemCode, "", 1, SourceType,
-                                                    DatabaseProperties.DefaultCurrency, 1, priceOption1.Value,
-                                                    priceOption2.Value, priceOption3.Value, "");
-            newPrice = RoundPrice(Functions.Calculate(Price + textFactor.Text));
+                                                    DatabaseProperties.DefaultCurrency, 1, searchCostCenter.Value,
+                                                    searchProject.Value, searchBranch.Value, "");
+            newPrice = RoundPrice(Functions.Calculate(Price + textCounterName.Text));
             if (this[StringTable.StringTable.GetString2(1521992)])
-                setClause = StringTable.StringTable.GetString2(208586) + Functions.CString(comboTarget.SelectedItem) +
+                setClause = StringTable.StringTable.GetString2(208586) + Functions.CString(comboReports.SelectedItem) +
                             StringTable.StringTable.GetString2(210238) + newPrice;
             if (this[StringTable.StringTable.GetString2(1522068)])
             {
                 if (setClause.Length > 0) setClause = setClause + ", ";
                 setClause = string.Concat(setClause, StringTable.StringTable.GetString2(208586),
-                                          Functions.CString(comboTarget.SelectedItem),
+                                          Functions.CString(comboReports.SelectedItem),
                                           StringTable.StringTable.GetString2(1523266), newPrice,
                                           StringTable.StringTable.GetString2(1523402));
             }
@@ -112,7 +112,7 @@ namespace Dalratra.Forms.Tools
             {
                 if (setClause.Length > 0) setClause = setClause + ", ";
                 setClause = string.Concat(setClause, StringTable.StringTable.GetString2(208586),
-                                          Functions.CString(comboTarget.SelectedItem),
+                                          Functions.CString(comboReports.SelectedItem),
                                           StringTable.StringTable.GetString2(1523334), newPrice,
                                           StringTable.StringTable.GetString2(1523426));
             }
@@ -127,7 +127,7 @@ namespace Dalratra.Forms.Tools
             UpdateSelectedColumns(
                 () => RoundPrice(Functions.Calculate(
                     Functions.GetNumber(QueryStart + SqlItemCode + "') AND (DefaultVendorCode IS NULL)",
-                                        DataAccessingType.Full) + textFactor.Text)),
+                                        DataAccessingType.Full) + textCounterName.Text)),
                 StringTable.StringTable.GetString2(1523276),
                 StringTable.StringTable.GetString2(1523344), SqlItemCode);
         }
@@ -146,7 +146,7 @@ namespace Dalratra.Forms.Tools
         private void UpdateItemColumn(string Middle, double Price, string Tail, string SqlItemCode)
         {
             Functions.ExcuteThis(StringTable.StringTable.GetString2(1523226) +
-                                 Functions.CString(comboTarget.SelectedItem) + Middle + Price.ToString() + Tail +
+                                 Functions.CString(comboReports.SelectedItem) + Middle + Price.ToString() + Tail +
                                  SqlItemCode + StringTable.StringTable.GetString2(1378));
         }
     }

@@ -20,17 +20,17 @@ namespace Dalratra.Forms.Tools
         {
             // تهيئة عناصر التحكم
             progressBar.Enabled = true;
-            statusLabel2.Enabled = true;
+            labelLinked.Enabled = true;
             progressBar.ObdavoBarValue = 0;
             lastSelectedIndex = 0;
 
             // تحديد البيانات بناءً على المدخلات
-            if (Dalratra.Classes.Functions.FormatStringToInt(searchCode.Value) + Dalratra.Classes.Functions.FormatStringToInt(searchName.Value) > 0
+            if (Dalratra.Classes.Functions.CInt(searchCode.Value) + Dalratra.Classes.Functions.CInt(searchName.Value) > 0
                 && !radioTreeView.Checked == true && !radioFilterList.Checked == true)
             {
                 // إذا تم التحديد باستخدام الحقول النصية
-                if (Dalratra.Classes.Functions.FormatStringToInt(searchName.Value) > 0)
-                    itemTable = Functions.GetTable("select ID1 from MainGroup where ID=1 AND Code" + Dalratra.Classes.Functions.FormatStringToInt(searchName.Value).ToString() + " and Type=5", DataAccessingType.Client);
+                if (Dalratra.Classes.Functions.CInt(searchName.Value) > 0)
+                    itemTable = Functions.GetTable("select ID1 from MainGroup where ID=1 AND Code" + Dalratra.Classes.Functions.CInt(searchName.Value).ToString() + " and Type=5", DataAccessingType.Client);
                 else
                     itemTable = Functions.GetTable("select ID,Code,Title from Goods where " + Dalratra.Classes.DatabaseValues.GroupCondition(searchCode.Value, "[Group]"), DataAccessingType.Client);
             }
@@ -49,7 +49,7 @@ namespace Dalratra.Forms.Tools
 
             // تحديث شريط التقدم
             pageIndex = itemTable.Rows.Count;
-            if (Dalratra.Classes.Functions.CString(costTypeComboBox.SelectedValue) == "자동지정") Dalratra.Classes.DatabaseVoids.CheckCostAvrgPrices();
+            if (Dalratra.Classes.Functions.CString(comboCounterType.SelectedValue) == "자동지정") Dalratra.Classes.DatabaseVoids.CheckCostAvrgPrices();
             
             if (itemTable.Rows.Count > 0)
             {
@@ -76,7 +76,7 @@ namespace Dalratra.Forms.Tools
             SMartData.Columns.Add("Code", typeof(string));
             for (int i = 0; i < Vy6Xd2vGreo.CheckedItems.Count; i++)
             {
-                SMartData.Rows.Add(new Object[] { Vy6Xd2vGreo.CheckedItems[i].Name, Vy6Xd2vGreo.CheckedItems[i].Value });
+                SMartData.Rows.Add(new Object[] { Vy6Xd2vGreo.CheckedItems[i].Name, Vy6Xd2vGreo.CheckedItems[i].Text });
             }
             return SMartData;
         }
@@ -103,18 +103,18 @@ namespace Dalratra.Forms.Tools
 
         private void OnEditFunctionClick(object sender, EventArgs e)
         {
-            if (Dalratra.Classes.Functions.NoText(valueInput.Source))
+            if (Dalratra.Classes.Functions.NoText(viewFunction.Source))
             {
-                valueInput.Parameters.Add(new TowStringsValue("Code", Dalratra.Classes.ProgramLanguage.Term("Item")));
-                valueInput.Source = "PRICEnSALARYKind";
-                valueInput.Caption = Dalratra.Classes.ProgramLanguage.Term("Kinds");
+                viewFunction.Parameters.Add(new TowStringsValue("Code", Dalratra.Classes.ProgramLanguage.Term("Item")));
+                viewFunction.Source = "PRICEnSALARYKind";
+                viewFunction.Caption = Dalratra.Classes.ProgramLanguage.Term("Kinds");
             }
-            valueInput.EditFunction();
+            viewFunction.EditFunction();
         }
 
         private void UpdateDeleteButtonState(object sender, EventArgs e)
         {
-            closeButton.Enabled = !Dalratra.Classes.Functions.NoText(valueInput.Text);
+            buttonSave.Enabled = !Dalratra.Classes.Functions.NoText(viewFunction.Text);
         }
 
         private void OnAddValueClick(object sender, EventArgs e)
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.Tools
                 Dalratra.Classes.Functions.InsertValues(94, "LIValues", string.Concat(new string[] {
                             "Code",this.Name,
                             "Title",SingleString.StringValue,
-                            "Number",valueInput.Value.Replace("'", "''"),
+                            "Number",viewFunction.Value.Replace("'", "''"),
                             "ID"}));
                 LoadComboItems();
             }
@@ -134,13 +134,13 @@ namespace Dalratra.Forms.Tools
 
         private void OnDataComboSelectedIndexChanged(object sender, EventArgs e)
         {
-            if (dataCombo.SelectedItem is Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)
-                valueInput.Value= Dalratra.Classes.Functions.CString(((Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)dataCombo.SelectedItem).Tag);
+            if (comboVoucherSeries.SelectedItem is Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)
+                viewFunction.Value= Dalratra.Classes.Functions.CString(((Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)comboVoucherSeries.SelectedItem).Tag);
         }
 
         private void OnDeleteClick(object sender, EventArgs e)
         {
-            string BrandID = dataCombo.Value;
+            string BrandID = comboVoucherSeries.Value;
             if (!Dalratra.Classes.Functions.NoText(BrandID) && Dalratra.Classes.Functions.BooleanMessege("سوف يتم حذف كل الاسواق, استمرار؟"))
             {
                 Dalratra.Classes.Functions.ExcuteThis("delete from LIValues where ID=" + BrandID.Replace("'", "''") + "");
@@ -155,7 +155,7 @@ namespace Dalratra.Forms.Tools
 
         private void OnCheckChangedUpdateSearches(object sender, EventArgs e)
         {
-            firstSearch.Enabled = itemSearch.Enabled = flagSearch.Enabled = IsCostBasedPriceType();
+            searchBranch.Enabled = searchCostCenter.Enabled = searchProject.Enabled = IsCostBasedPriceType();
         }
         #endregion
 

@@ -55,7 +55,7 @@ namespace Dalratra.Forms.Tools
             this.decimalPlaces = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.roundingMode = new Dalratra.Controls.Ribbon.ObdavoComboBox();
             this.comboCounterType = new Dalratra.Controls.Ribbon.ObdavoComboBox();
-            this.textCounterName = new EnterTextBox();
+            this.textCounterName = new Dalratra.Controls.EnterData.EnterTextData();
             this.labelLinked = new Elegant.Ui.Label();
             this.progressBar = new Dalratra.Controls.Ribbon.ObdavoProgressBar();
             this.buttonApply = new Dalratra.Controls.Ribbon.ObdavoButton();
@@ -298,7 +298,7 @@ namespace Dalratra.Forms.Tools
             this.radioTreeView.TabIndex = 72;
             this.radioTreeView.Text = "Sales";
             this.radioTreeView.Word = "Sales";
-            this.radioTreeView.WordChanged += new System.EventHandler(this.OnTreeRadioChanged);
+            this.radioTreeView.CheckedChanged += new System.EventHandler(this.OnTreeRadioChanged);
             // 
             // groupTree
             // 
@@ -531,7 +531,7 @@ namespace Dalratra.Forms.Tools
             this.comboReports.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             this.comboReports.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
             this.comboReports.Word = "Reports";
-            this.comboReports.SelectedIndexChanged += new System.EventHandler(this.OnReportChanged);
+            this.comboReports.SelectedIndexChanged += new System.EventHandler(this.OnPlaceholderClick);
             // 
             // radioInvoices
             // 
@@ -592,7 +592,7 @@ namespace Dalratra.Forms.Tools
             this.comboVoucherSeries.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             this.comboVoucherSeries.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.comboVoucherSeries.Word = "Vouchers Series";
-            this.comboVoucherSeries.SelectedIndexChanged += new System.EventHandler(this.OnVoucherSeriesChanged);
+            this.comboVoucherSeries.SelectedIndexChanged += new System.EventHandler(this.OnDataComboSelectedIndexChanged);
             // 
             // buttonNew
             // 
@@ -606,7 +606,7 @@ namespace Dalratra.Forms.Tools
             this.buttonNew.TabIndex = 82;
             this.buttonNew.Text = "New";
             this.buttonNew.Word = "New";
-            this.buttonNew.Click += new System.EventHandler(this.OnNewClick);
+            this.buttonNew.Click += new System.EventHandler(this.OnEditFunctionClick);
             // 
             // buttonCopy
             // 
@@ -621,7 +621,7 @@ namespace Dalratra.Forms.Tools
             this.buttonCopy.TabIndex = 81;
             this.buttonCopy.Text = "Copy";
             this.buttonCopy.Word = "Copy";
-            this.buttonCopy.Click += new System.EventHandler(this.OnCopyClick);
+            this.buttonCopy.Click += new System.EventHandler(this.OnDeleteClick);
             // 
             // buttonSave
             // 
@@ -635,7 +635,7 @@ namespace Dalratra.Forms.Tools
             this.buttonSave.TabIndex = 80;
             this.buttonSave.Text = "Save";
             this.buttonSave.Word = "Save";
-            this.buttonSave.Click += new System.EventHandler(this.OnSaveClick);
+            this.buttonSave.Click += new System.EventHandler(this.OnAddValueClick);
             // 
             // viewFunction
             // 
@@ -661,7 +661,7 @@ namespace Dalratra.Forms.Tools
             this.viewFunction.Value = "";
             this.viewFunction.ValueEquation = "";
             this.viewFunction.Word = "";
-            this.viewFunction.PopupMenuClicked += new System.EventHandler(this.OnViewFunctionPopupMenuClicked);
+            this.viewFunction.PopupMenuClicked += new System.EventHandler(this.UpdateDeleteButtonState);
             // 
             // radioCounters
             // 
@@ -792,7 +792,7 @@ namespace Dalratra.Forms.Tools
             this.comboCounterType.Sorted = false;
             this.comboCounterType.TabIndex = 62;
             this.comboCounterType.TextEditorWidth = 143;
-            this.comboCounterType.SelectedIndexChanged += new System.EventHandler(this.OnCounterTypeChanged);
+            this.comboCounterType.SelectedIndexChanged += new System.EventHandler(this.OnCheckChangedUpdateSearches);
             // 
             // textCounterName
             // 

@@ -17,48 +17,48 @@ namespace Dalratra.Forms.Tools
         private int pageIndex;
         private System.Data.DataTable itemTable;
         private System.ComponentModel.IContainer components = null;
-        private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrTabPanel tabPanel;
+        private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrTabPanel tabPanelCategory;
         private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControlList controlList;
-        private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl expandControl;
-        private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl detailControl;
-        internal Dalratra.Controls.Explorer.StyledCheckBoxes optionCheckBoxes;
+        private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl settingsPanel;
+        private Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl categoriesPanel;
+        internal Dalratra.Controls.Explorer.StyledCheckBoxes checkListCategories;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton radioClearSearch;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton radioTreeView;
-        private Dalratra.Controls.Ribbon.ObdavoGroupBox priceGroup;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox groupTree;
         private Dalratra.Controls.ViewData.CompleteTree categoryTree;
         private Dalratra.Controls.EnterDataXtra.XtrRadioButton radioFilterList;
-        private Dalratra.Controls.Ribbon.ObdavoGroupBox filterGroup;
-        private Dalratra.Controls.Ribbon.ObdavoLabel statusLabel3;
-        private Dalratra.Controls.Ribbon.ObdavoLabel descriptionLabel;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox groupSearch;
+        private Dalratra.Controls.Ribbon.ObdavoLabel labelCategory;
+        private Dalratra.Controls.Ribbon.ObdavoLabel labelCode;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData searchCode;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData searchName;
         private Dalratra.Controls.Ribbon.ObdavoGroupBox groupFilter;
-        private Dalratra.Controls.Explorer.StyledCheckBoxes columnCheckBoxes;
+        private Dalratra.Controls.Explorer.StyledCheckBoxes checkListFilter;
         private Dalratra.Controls.Ribbon.ObdavoNumeric numericQuantity;
         private Dalratra.Controls.EnterDataDalratra.XtrComboBox comboPriceList;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo currencyCombo;
-        private Dalratra.Controls.EnterDataXtra.XtrRadioButton valueRadio;
-        private Dalratra.Controls.Ribbon.ObdavoGroupBox valueGroup;
-        private Dalratra.Controls.EnterDataXtra.XtrRadioButton inputRadio;
-        private Dalratra.Controls.Ribbon.ObdavoGroupBox detailGroup;
-        private Elegant.Ui.Label statusLabel2;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo comboReports;
+        private Dalratra.Controls.EnterDataXtra.XtrRadioButton radioInvoices;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox groupInvoices;
+        private Dalratra.Controls.EnterDataXtra.XtrRadioButton radioCounters;
+        private Dalratra.Controls.Ribbon.ObdavoGroupBox groupCounters;
+        private Elegant.Ui.Label labelLinked;
         private Dalratra.Controls.Ribbon.ObdavoProgressBar progressBar;
         private Dalratra.Controls.Ribbon.ObdavoButton buttonApply;
         private Dalratra.Controls.Ribbon.ObdavoNumeric numericPrice;
         private Dalratra.Controls.EnterDataDalratra.XtrComboBox comboLookup;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber decimalPlaces;
         private Dalratra.Controls.Ribbon.ObdavoComboBox roundingMode;
-        private Dalratra.Controls.Ribbon.ObdavoComboBox costTypeComboBox;
-        private EnterTextBox layoutPanel;
+        private Dalratra.Controls.Ribbon.ObdavoComboBox comboCounterType;
+        private Dalratra.Controls.EnterData.EnterTextData textCounterName;
         private Elegant.Ui.Label statusLabel;
-        private Dalratra.Controls.EnterDataXtra.SpViewFunction valueInput;
-        private Dalratra.Controls.Ribbon.ObdavoButton searchButton;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo dataCombo;
-        private Dalratra.Controls.Ribbon.ObdavoButton editButton;
-        private Dalratra.Controls.Ribbon.ObdavoButton closeButton;
-        private Dalratra.Controls.EnterDataXtra.XtrSearchData itemSearch;
-        private Dalratra.Controls.EnterDataXtra.XtrSearchData flagSearch;
-        private Dalratra.Controls.EnterDataXtra.XtrSearchData firstSearch;
+        private Dalratra.Controls.EnterDataXtra.SpViewFunction viewFunction;
+        private Dalratra.Controls.Ribbon.ObdavoButton buttonNew;
+        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo comboVoucherSeries;
+        private Dalratra.Controls.Ribbon.ObdavoButton buttonCopy;
+        private Dalratra.Controls.Ribbon.ObdavoButton buttonSave;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData searchCostCenter;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData searchProject;
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData searchBranch;
 
         public FrmPricingManagement()
         {
@@ -91,7 +91,7 @@ namespace Dalratra.Forms.Tools
         {
             // This uses the same cutoff of 150 as IsCostBasedPriceType but leaves currentPriceType
             // unchanged.
-            int xRow = Functions.CInt(priceTable.Rows[costTypeComboBox.SelectedIndex]["XC0f3hh_78gu4qbuuc6"]);
+            int xRow = Functions.CInt(priceTable.Rows[comboCounterType.SelectedIndex]["XC0f3hh_78gu4qbuuc6"]);
 
             return xRow > 150;
         }
@@ -101,7 +101,7 @@ namespace Dalratra.Forms.Tools
         {
             // The combo's index is used directly as a row index into priceTable, so the combo must
             // keep the table's row order. An index of -1 (no selection) throws here.
-            int xRow = Functions.CInt(priceTable.Rows[costTypeComboBox.SelectedIndex]["XC0f3hh_78gu4qbuuc6"]);
+            int xRow = Functions.CInt(priceTable.Rows[comboCounterType.SelectedIndex]["XC0f3hh_78gu4qbuuc6"]);
             // Reading also caches the result in currentPriceType as a side effect.
             currentPriceType = (PriceType)xRow;
             return currentPriceType;
@@ -126,19 +126,19 @@ namespace Dalratra.Forms.Tools
 
         /// <summary>
         /// Checks stop at the first failure, so only one error is shown at a time. The value input
-        /// is required only when valueRadio is checked.
+        /// is required only when radioInvoices is checked.
         /// </summary>
         private bool ValidateInput()
         {
-            if (currencyCombo.SelectedIndex < 0)
+            if (comboReports.SelectedIndex < 0)
             {
-                ShowError((Elegant.Ui.ControlBase)currencyCombo);
+                ShowError((Elegant.Ui.ControlBase)comboReports);
                 return false;
             }
 
-            if (valueRadio.Checked && Functions.NoText(valueInput.Value))
+            if (radioInvoices.Checked && Functions.NoText(viewFunction.Value))
             {
-                ShowError((System.Windows.Forms.Control)valueGroup);
+                ShowError((System.Windows.Forms.Control)groupInvoices);
                 return false;
             }
 
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.Tools
 
         private void ResetGroupBoxes(object sender, System.EventArgs e)
         {
-            groupFilter.Enabled = priceGroup.Enabled = false;
+            groupFilter.Enabled = groupTree.Enabled = false;
         }
 
         private void OnFormLoaded(object sender, System.EventArgs e)
@@ -156,39 +156,39 @@ namespace Dalratra.Forms.Tools
         }
 
         /// <summary>
-        /// Returns whether the named choice in optionCheckBoxes is checked.
+        /// Returns whether the named choice in checkListCategories is checked.
         /// </summary>
         private bool this[string OptionName]
         {
             get
             {
-                return optionCheckBoxes[OptionName].Checked;
+                return checkListCategories[OptionName].Checked;
             }
         }
 
         private void LoadFormData()
         {
-            optionCheckBoxes.AddChoice("Next Rep Quantity", "الكمية الموزعة التالية", true);
-            optionCheckBoxes.AddChoice("Next Rep Start Date", "تاريخ بداية التوزيع", true);
-            optionCheckBoxes.AddChoice("Next Rep Value", "القيمة للتوزيع التالية", true);
-            optionCheckBoxes.Columns[0].Width = optionCheckBoxes.Width - 5;
-            columnCheckBoxes.Columns[0].Width = columnCheckBoxes.Width - 20;
-            expandControl.IsExpand = true;
-            layoutPanel.RightToLeft = RightToLeft.No;
-            Dalratra.Classes.Voids.PrepareForLanguage(costTypeComboBox);
-            Dalratra.Classes.Voids.PrepareForLanguage(descriptionLabel);
+            checkListCategories.AddChoice("Next Rep Quantity", "الكمية الموزعة التالية", true);
+            checkListCategories.AddChoice("Next Rep Start Date", "تاريخ بداية التوزيع", true);
+            checkListCategories.AddChoice("Next Rep Value", "القيمة للتوزيع التالية", true);
+            checkListCategories.Columns[0].Width = checkListCategories.Width - 5;
+            checkListFilter.Columns[0].Width = checkListFilter.Width - 20;
+            settingsPanel.IsExpand = true;
+            textCounterName.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            Dalratra.Classes.Voids.PrepareForLanguage(comboCounterType);
+            Dalratra.Classes.Voids.PrepareForLanguage(labelCode);
             Dalratra.Classes.Voids.PrepareForLanguage(comboLookup);
             Dalratra.Classes.Voids.PrepareForLanguage(numericPrice);
-            statusLabel2.RightToLeft = RightToLeft.No;
+            labelLinked.RightToLeft = System.Windows.Forms.RightToLeft.No;
             System.Data.DataTable dtRepType = Functions.GetTable("SELECT Cluster, TitleE, TitleA FROM dbo.Events WHERE Cluster IN (11, 12, 13, 14) ORDER BY Cluster", DataAccessingType.Table);
             // The translated title goes into this extra column, while TitleA serves as the
             // alternate text.
             dtRepType.Columns.Add("Text", typeof(string));
             foreach (System.Data.DataRow xRow in dtRepType.Rows)
                 xRow["Text"] = Translator.Term(xRow["TitleE"].ToString());
-            currencyCombo.TextMember = "Text";
-            currencyCombo.AltTextMember = "TitleA";
-            currencyCombo.DataSource = dtRepType;
+            comboReports.TextMember = "Text";
+            comboReports.AltTextMember = "TitleA";
+            comboReports.DataSource = dtRepType;
             priceTable = Functions.GetTable("SELECT CP.ROW_ID ID, LN.TitleE, LN.TitleA, CP.OrderNo FROM dbo.CostProp CP JOIN dbo.LookupName LN ON LN.LookupType = 75 AND LN.TableNo = CP.ROW_ID ORDER BY CP.OrderNo, CP.ROW_ID", DataAccessingType.Table);
             priceTable.Columns.Add("Text", typeof(string));
             // Values fill ID, TitleE and TitleA by column position and leave OrderNo empty. These
@@ -201,17 +201,17 @@ namespace Dalratra.Forms.Tools
             foreach (System.Data.DataRow xRow in priceTable.Rows)
                 xRow["Text"] = Translator.Term(xRow["TitleE"].ToString());
 
-            costTypeComboBox.TextMember = "Text";
-            costTypeComboBox.AltTextMember = "TitleA";
-            costTypeComboBox.DataSource = priceTable;
+            comboCounterType.TextMember = "Text";
+            comboCounterType.AltTextMember = "TitleA";
+            comboCounterType.DataSource = priceTable;
             // The handler is attached before the initial selection below, so that selection
             // already sets up the manual price inputs.
-            costTypeComboBox.SelectedIndexChanged += OnComboSelectionChanged;
+            comboCounterType.SelectedIndexChanged += OnComboSelectionChanged;
             try
             {
                 // This throws when priceTable has fewer than five rows, including the two appended
                 // above. The exception is swallowed and the default selection stays.
-                costTypeComboBox.SelectedIndex = 4;
+                comboCounterType.SelectedIndex = 4;
             }
             catch
             {
@@ -230,24 +230,24 @@ namespace Dalratra.Forms.Tools
             roundingMode.Items.Add(Translator.Term("Hourly"));
             // "Monthly" is the default choice.
             roundingMode.SelectedIndex = 0;
-            dataCombo.ShowImages = currencyCombo.ShowImages = false;
+            comboVoucherSeries.ShowImages = comboReports.ShowImages = false;
             LoadComboItems();
         }
 
         private void LoadComboItems()
         {
-            dataCombo.Items.Clear();
+            comboVoucherSeries.Items.Clear();
             Dalratra.Classes.TBReader xus = Functions.GetTBReader("SELECT ID col1, TitleE col0, Period col2 FROM dbo.RepeatCalendar WHERE FormName = '" + Name + "' ORDER BY ID", DataAccessingType.Reader);
 
             // Each item keeps its Period value in Tag.
             while (xus.Read())
-                dataCombo.AddItem(xus["col1"], xus.GetString("col0"), null).Tag = xus["col2"];
+                comboVoucherSeries.AddItem(xus["col1"], xus.GetString("col0"), null).Tag = xus["col2"];
 
-            if (dataCombo.Items.Count > 0)
-                dataCombo.SelectedIndex = 0;
+            if (comboVoucherSeries.Items.Count > 0)
+                comboVoucherSeries.SelectedIndex = 0;
 
             // Editing is possible only when at least one calendar entry was loaded.
-            editButton.Enabled = dataCombo.Items.Count > 0;
+            buttonCopy.Enabled = comboVoucherSeries.Items.Count > 0;
         }
 
         private void OnComboSelectionChanged(object sender, System.EventArgs e)
@@ -255,7 +255,7 @@ namespace Dalratra.Forms.Tools
             bool isManual;
             // Manual mode depends on the combo text being exactly "Manual", and this comparison is
             // case-sensitive.
-            numericPrice.Enabled = isManual = Functions.CString(costTypeComboBox.Text) == "Manual";
+            numericPrice.Enabled = isManual = Functions.CString(comboCounterType.Text) == "Manual";
             comboLookup.Enabled = isManual;
 
             if (isManual)
