@@ -1,5 +1,5 @@
 // Members of 010's Functions (Classes/Functions*.cs) that its callers use and no piece declares, written from their call sites:
-// Decoder (hidden-string stand-in), ChkStr, CLng, String2Int, TextLength, ReplaceColor, SqlEqual, grid column keys; NumberToDateString, OfflineTableName, GetBoolean/GetString(string); Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
+// Left(text, separator), ConvertToNullable, ImageFromColor, GetTag, GetParent, Text, ConcatSql; Decoder (hidden-string stand-in), ChkStr, CLng, String2Int, TextLength, ReplaceColor, SqlEqual, grid column keys; NumberToDateString, OfflineTableName, GetBoolean/GetString(string); Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
 // DataAccessingType.Properties), and the character table that ToSQLSelect (Functions.11.cs) sorts an equation's characters by.
 using System;
 using System.Data;
@@ -75,6 +75,52 @@ namespace Dalratra.Classes
         {
             string f = System.IO.Path.Combine(Folder, Name);
             return System.IO.File.Exists(f) ? System.IO.File.ReadAllText(f) : null;
+        }
+
+        /// <summary>The part of the text before Separator (HrExtras keys its periods by it); the whole text when it has none.</summary>
+        public static string Left(string Text, string Separator)
+        {
+            Text = Text ?? "";
+            int i = string.IsNullOrEmpty(Separator) ? -1 : Text.IndexOf(Separator, StringComparison.Ordinal);
+            return i < 0 ? Text : Text.Substring(0, i);
+        }
+
+        /// <summary>The value as T, or null for null and DBNull.</summary>
+        public static T? ConvertToNullable<T>(object Value) where T : struct
+        {
+            if (Value == null || Value is DBNull) return null;
+            if (Value is T) return (T)Value;
+            return (T)Convert.ChangeType(Value, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A Width x Height picture filled with the colour (the colour picker's "more colours" button).</summary>
+        public static System.Drawing.Image ImageFromColor(System.Drawing.Color Clr, int Width, int Height)
+        {
+            System.Drawing.Bitmap b = new System.Drawing.Bitmap(Width, Height);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b)) g.Clear(Clr);
+            return b;
+        }
+
+        public static object GetTag(System.Windows.Forms.Control Cr)
+        {
+            return Cr == null ? null : Cr.Tag;
+        }
+
+        public static System.Windows.Forms.Control GetParent(System.Windows.Forms.Control Cr)
+        {
+            return Cr == null ? null : Cr.Parent;
+        }
+
+        /// <summary>True when the value holds text (the opposite of NoText).</summary>
+        public static bool Text(object Value)
+        {
+            return !NoText(Value);
+        }
+
+        /// <summary>The keyword and the condition joined with blanks (" WHERE " + condition).</summary>
+        public static string ConcatSql(string Keyword, string Condition)
+        {
+            return " " + Keyword + " " + Condition;
         }
 
         /// <summary>Empties a group before it is filled again (the main window's contract buttons).</summary>
@@ -162,7 +208,8 @@ namespace Dalratra.Classes
         /// <summary>"=" and the opening quote of the literal that the callers append, escaped, with Statics.Quote after it.</summary>
         public const string SqlEqual = "='";
 
-        /// <summary>Column keys of the journal entry grid (FrmDailyEntries); not shown in the code, so each holds its own name.</summary>
+        /// <summary>Column keys of the journal entry grid (FrmDailyEntries) and the forms guide; not shown in the code, so each holds its own name.</summary>
+        public const string DbRate = "DbRate", DbDebit = "DbDebit", DbCredit = "DbCredit", MainTypeCol = "MainTypeCol";
         public const string DbDebLocal = "DbDebLocal";
         public const string DbCredLocal = "DbCredLocal";
         public const string DbCurrency = "DbCurrency";
