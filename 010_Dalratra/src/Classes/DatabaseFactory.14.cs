@@ -535,7 +535,7 @@ namespace Dalratra.Classes
                 // NumberFormatter.Format takes it that way, and c is not used again after this
                 // line.
                 if (c >= 0) txt2 = SlotHolderD.Combine(StringTable.StringTable.GetString2(2016876), NumberFormatter.Format(ref c, StringTable.StringTable.GetString2(3008), NumberFormatter.FormatHandler), StringTable.StringTable.GetString2(885528), txt2, SlotHolderD.Primary);
-                ShowError(txt2);
+                ProgramMessages.ShowError(txt2);
             }
         }
     }

@@ -40,7 +40,7 @@ namespace Dalratra.Classes
             }
             catch (Exception)
             {
-                ReportError();
+                ReportError(-1);
             }
         }
         private void EnsureRelationRecord(int node, string num)
