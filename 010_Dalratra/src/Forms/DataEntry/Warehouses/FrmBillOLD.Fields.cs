@@ -1,10 +1,19 @@
-// FrmBillOLD: the two values its pieces set and read under names that no piece declares (the agent's item discount
-// written into the gross price, and a pending unit id written into the row's unit cell).
+// FrmBillOLD: the values its pieces set (and read) under names that no piece declares: the agent's item discount written
+// into the gross price, a pending unit id written into the row's unit cell, the customer display's port name, the column
+// a scanned serial matched (2 or 3), the bill type's short-bill flag, settings text, scale-barcode prefix, the
+// editing-for-document flag and the local admin tax.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     partial class FrmBillOLD
     {
         private double G9PlcyI1AiW;
         private int RWWlctiSprY;
+        private string CustomerInterfacePort;
+        private int LastOpNo;
+        private bool shortBill;
+        private string billSetting;
+        private string balanceBarcodeStart;
+        private bool EditingForDoc;
+        private double localAdminTax;
     }
 }
