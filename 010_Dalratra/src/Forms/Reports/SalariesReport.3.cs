@@ -103,10 +103,10 @@ namespace Dalratra.Forms.Reports
             {
                 if (dbl)
                 {
-                    // Numeric fields are recorded once in EIildY2k2DF, and IsFieldSelected later
+                    // Numeric fields are recorded once in columnKeys, and IsFieldSelected later
                     // checks against that list.
-                    if (EIildY2k2DF.IndexOf(n) < 0)
-                        EIildY2k2DF.Add(n);
+                    if (columnKeys.IndexOf(n) < 0)
+                        columnKeys.Add(n);
                 }
 
                 // The caller's heading wins. When it is empty, the heading comes from ResolveTerm.
@@ -205,7 +205,7 @@ namespace Dalratra.Forms.Reports
         private bool IsFieldSelected(string f)
         {
             f = f.ToLower();
-            foreach (string myStr in EIildY2k2DF)
+            foreach (string myStr in columnKeys)
             {
                 if(myStr.ToLower()==f)
                     return true;

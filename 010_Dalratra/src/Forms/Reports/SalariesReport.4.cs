@@ -87,7 +87,7 @@ namespace Dalratra.Forms.Reports
             #region page 1
             HRStaticsTools.PrepareForCalcReport();
             isDetailed = this["ext"];
-            ProReport.Value = 0;
+            LoadingProgressBar.Value = 0;
             if (!Functions.NoText(employeeSearch.Value))
             {
                 // A single employee is loaded at once, with no timer or progress bar.
@@ -133,8 +133,8 @@ namespace Dalratra.Forms.Reports
                     {
                         // The progress bar maximum matches the row count, so each ReadNextRecord
                         // step advances it by one.
-                        ProReport.Maximum = reader.Count;
-                        ProReport.Visible = true;
+                        LoadingProgressBar.Maximum = reader.Count;
+                        LoadingProgressBar.Visible = true;
                         refreshTimer.Start();
                     }
             }
@@ -156,14 +156,14 @@ namespace Dalratra.Forms.Reports
                 // the finished reader.
                 refreshTimer.Stop();
                 FormatTotalRows();
-                ProReport.Visible = false;
+                LoadingProgressBar.Visible = false;
                 ReloadReportOptions();
                 PositionnThe();
             }
             else
             {
                 LoadOneAgent();
-                ProReport.Value++;
+                LoadingProgressBar.Value++;
             }
         }
 
@@ -176,8 +176,8 @@ namespace Dalratra.Forms.Reports
             HT.Font = new Font(Font, FontStyle.Bold);
             foreach (iGCol col in ReportGrid.Details.Cols)
             {
-                bool IsVS = EIildY2k2DF.IndexOf(col.Key) >= 0;
-                // Only columns after index 21, or those named in EIildY2k2DF, get a total; earlier
+                bool IsVS = columnKeys.IndexOf(col.Key) >= 0;
+                // Only columns after index 21, or those named in columnKeys, get a total; earlier
                 // columns hold descriptive fields.
                 if (col.Index > 21 || IsVS)
                 {

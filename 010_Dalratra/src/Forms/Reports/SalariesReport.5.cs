@@ -118,9 +118,9 @@ namespace Dalratra.Forms.Reports {
                         double IntervalBaseSalary = R.GetDouble(StringTable.StringTable.GetString2(141674)) - R.GetDouble(StringTable.StringTable.GetString2(141734));
                         NetSalary = R.GetDouble(StringTable.StringTable.GetString2(141734));
                         double Days = ClosingDate.DateValue - FromDate2.DateValue + 1;
-                        // Casting toDate to int drops any time of day before the inclusive day
+                        // Casting endDate to int drops any time of day before the inclusive day
                         // count.
-                        double JFV = (int)toDate - fromDate + 1;
+                        double JFV = (int)endDate - firstTotal + 1;
                         // Ratio of the chosen period to the full period. For a 30-day span with a
                         // 15-day selection, 15 / 30 = 0.5, so a prorated 2000 becomes 1000. The
                         // same ratio later scales extra values when that option is on.
@@ -217,7 +217,7 @@ namespace Dalratra.Forms.Reports {
                                             double BaseValue = R.GetDouble(Name);
                                             if (this[StringTable.StringTable.GetString2(140830)] && FromDate2.DateValue > 5 && ClosingDate.DateValue > 5) {
                                                 double Days = ClosingDate.DateValue - FromDate2.DateValue + 1;
-                                                double JFV = (int)toDate - fromDate + 1;
+                                                double JFV = (int)endDate - firstTotal + 1;
                                                 BaseValue *= JFV / Days;
                                             }
                                             Fill(Name, Index, BaseValue, "", true);
@@ -238,7 +238,7 @@ namespace Dalratra.Forms.Reports {
                 // Called with true before extra values are added and again with false after the
                 // final net is known, so both states reach the currency cells.
                 FillCurrencyValues(Index, reader.GetString(StringTable.StringTable.GetString2(6330)), true, NetSalary);
-                extraValues = ReportsTools.GetExtraValuesOfEmployee(reader.GetString(StringTable.StringTable.GetString2(6330)), fromDate, toDate, true, AsDate(LastRowTime), 0);
+                extraValues = ReportsTools.GetExtraValuesOfEmployee(reader.GetString(StringTable.StringTable.GetString2(6330)), firstTotal, endDate, true, AsDate(LastRowTime), 0);
                 // Each extra value has a local amount and a foreign amount. Both are scaled by the
                 // period ratio only when that option is on.
                 foreach (Strings4Doubles3 V in extraValues) {
@@ -262,7 +262,7 @@ namespace Dalratra.Forms.Reports {
                 // Refinements are looked up by LastID, which is only set inside the salary loop.
                 // The period dates are truncated to whole days.
                 if (this[StringTable.StringTable.GetString2(141132)]) {
-                    foreach (TowStringsAndDouble V in HRStaticsTools.GetRefinements(LastID, (int)fromDate, (int)toDate)) {
+                    foreach (TowStringsAndDouble V in HRStaticsTools.GetRefinements(LastID, (int)firstTotal, (int)endDate)) {
                         NetSalary += V.Number;
                         Fill(StringTable.StringTable.GetString2(141132), Index, V.Number, StringTable.StringTable.GetString2(141166), true);
                     }
