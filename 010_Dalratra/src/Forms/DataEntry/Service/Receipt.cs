@@ -128,7 +128,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // The due date is the receipt date plus the day count. For example, a date of the 1st
             // with a count of 30 gives the 31st. The receipt date must hold a value, or reading it
             // throws.
-            dtpDate.Value = dateReceived.Value.Value.AddDays(numRated.Number);
+            dtpDate.Value = dateReceived.Date.Value.AddDays(numRated.Number);
         }
 
         void ConfigureGrids()
@@ -164,7 +164,7 @@ namespace Dalratra.Forms.DataEntry.Service
         {
             // This uses the same rule as OnNumberValueChanged, so changing either the date or the
             // day count gives the same due date.
-            dtpDate.Value = dateReceived.Value.Value.AddDays(numRated.Number);
+            dtpDate.Value = dateReceived.Date.Value.AddDays(numRated.Number);
         }
 
         void ApplyDefaultValues(object c, EventArgs e)
