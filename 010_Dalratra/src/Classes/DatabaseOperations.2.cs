@@ -300,7 +300,7 @@ namespace Dalratra.Classes
                     var effect = ProgramProperties.PublicFormsProperties.FindButtonInMainForm(currentUserQuickCommand);
                     if (effect != null)
                     {
-                        DatabaseVoids.RunCommand(effect.CommandType, effect.MyCommand);
+                        DatabaseVoids.RunCommand(effect.CommandType, effect.MyCommand, null);
                     }
                 }
             }
@@ -367,7 +367,7 @@ namespace Dalratra.Classes
                 // IsPOSUser is set only when the user has a POS. Otherwise it keeps its previous
                 // value.
                 Statics.IsPOSUser = Functions.GetNumber("SELECT dbo.IsPOSUser('" + EscapeSqlText(Statics.UserPOS) + "')", DataAccessingType.ExecuteScalerAsNumber) > 0;
-                DatabaseVoids.RunCommand(XtraStrings.FrmRestaurantView, 0, Statics.UserPOS);
+                DatabaseVoids.RunCommand(XtraStrings.FrmRestaurantView, 0, Statics.UserPOS, "");
             }
         }
 
