@@ -38,6 +38,8 @@ namespace Dalratra.Forms.Reports
 		private List<Strings4Doubles3> valuePairs;
 		
 		private double firstTotal;
+		// The employee's extra values that the report loop reads; declared nowhere.
+		private List<Strings4Doubles3> extraValues;
 		
 		private double endDate;
 		
