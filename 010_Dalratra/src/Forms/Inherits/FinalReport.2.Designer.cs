@@ -196,25 +196,25 @@ namespace Dalratra.Forms.Inherits
         internal string BuildCondition( string SearchTerm )
         {
             string Str = "";
-            if( WithReservedRules && ( CheckBoxes["ArctcleTitleLogical"].Check || CheckBoxes["ArcticalCodeLogical"].Check ))
+            if( WithReservedRules && ( CheckBoxes["ArctcleTitleLogical"].Checked || CheckBoxes["ArcticalCodeLogical"].Checked ))
             {
-                if( !CheckBoxes["Bill.SourceName"].Check || !CheckBoxes["Red"].Check )
+                if( !CheckBoxes["Bill.SourceName"].Checked || !CheckBoxes["Red"].Checked )
                 {
-                    if( CheckBoxes["Bill.SourceName"].Check && CheckBoxes["ArctcleTitleLogical"].Check )
+                    if( CheckBoxes["Bill.SourceName"].Checked && CheckBoxes["ArctcleTitleLogical"].Checked )
                         return "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + " And Accounts.Prince=View_Multiple_And_Tickets.Article_ID";
-                    if( CheckBoxes["Red"].Check && CheckBoxes["ArcticalCodeLogical"].Check )
+                    if( CheckBoxes["Red"].Checked && CheckBoxes["ArcticalCodeLogical"].Checked )
                         return "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + " And View_Multiple_And_Tickets.invoice_Id=Article_ID";
-                    if( CheckBoxes["ArctcleTitleLogical"].Check )
+                    if( CheckBoxes["ArctcleTitleLogical"].Checked )
                         return "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + "";
-                    if( CheckBoxes["ArcticalCodeLogical"].Check )
+                    if( CheckBoxes["ArcticalCodeLogical"].Checked )
                         return "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + StringTable.StringTable.GetString2( 129886 );
                     return "Research_Tools_System";
                 }
             }
-            if( !CheckBoxes["Bill.SourceName"].Check && CheckBoxes["Red"].Check )
+            if( !CheckBoxes["Bill.SourceName"].Checked && CheckBoxes["Red"].Checked )
             {
                 Str = "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + "And View_Multiple_And_Tickets.is_Account=";
-            } else if( CheckBoxes["Bill.SourceName"].Check && !CheckBoxes["Red"].Check )
+            } else if( CheckBoxes["Bill.SourceName"].Checked && !CheckBoxes["Red"].Checked )
                 Str = "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + "ANd View_Multiple_And_Tickets.Article!=";
             return Str;
         }
@@ -234,7 +234,7 @@ namespace Dalratra.Forms.Inherits
             get
             {
                 if( CheckBoxes.Items.IndexOf( OptionName ) > -1 )
-                    return CheckBoxes[OptionName].Check; else
+                    return CheckBoxes[OptionName].Checked; else
                     return false;
             }
         }

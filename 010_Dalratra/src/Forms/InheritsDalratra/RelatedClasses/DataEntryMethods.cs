@@ -73,7 +73,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
             // runs.
             Functions.InsertValues(33, SQL.TransDetail, string.Concat(new[] {
                     "", HeadID, "", FormName, "", (AsName ?? "").Replace("'", "''"), ""
-                }),throwError: false);
+                }));
             SaveControlOption(Frm, HeadID);
             
         }
@@ -145,7 +145,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
 
             Functions.InsertValues(34, "DataEntryDataOption", string.Concat(new[] {
                 "", e, "", c.Name, ""
-            }), throwError: true);
+            }));
             // Takes the newest DataOptionID, which is the header just inserted above. All detail
             // rows for this control are keyed on it, so this read must stay directly after that
             // insert.
@@ -154,22 +154,22 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
                 Functions.InsertValues(35, "DataEntryDataOptionDetail", string.Concat(new string[] {
                     "", cnt.ToString(), "", Functions.CString(grCol.Key),
                     "", Convert.ToByte(grCol.Visible).ToString()
-                }), throwError: true);
+                }));
                 Functions.InsertValues(35, "DataEntryDataOptionDetail", string.Concat(new string[] {
                     "", cnt.ToString(), "", Functions.CString(grCol.Key),
                     "", grCol.Width.ToString()
-                }), throwError: true);
+                }));
                 Functions.InsertValues(35, "DataEntryDataOptionDetail", string.Concat(new string[] {
                     "", cnt.ToString(), "", Functions.CString(grCol.Key),
                     "", grCol.Order.ToString()
-                }), throwError: true);
+                }));
             }
             for (int i = 0; i < c.Details.Rows.Count; i++) {
                 Functions.InsertValues(35, "DataEntryDataOptionDetail", string.Concat(new string[] {
                     "", cnt.ToString(), "",
                     Functions.CString(c.Details.Cols[c.Details.Rows[i].Index].Key),
                     ""
-                }), throwError: true);
+                }));
             }
 
         }
@@ -180,43 +180,43 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
             if(c.Value.Equals(Color.PeachPuff) || c.Value.Equals(Color.Empty) || c.Value.Equals(Color.Transparent))return;
             Functions.InsertValues(34, "DataEntryDataOption", string.Concat(new[] {
                 "", e, "", c.Name, ""
-            }), throwError: true);
+            }));
             var cnt = (int)Functions.GetNumber("Select top(1) DataOptionID from DataEntryDataOption Order By DataOptionID desc",DataAccessingType.INT);
             // Stored as a packed ARGB integer; for example, Color.Red is saved as -65536.
-            Functions.InsertValues(35, "DataEntryDataOptionDetail", cnt.ToString() + "" + c.Value.ToArgb().ToString(), throwError: true);
+            Functions.InsertValues(35, "DataEntryDataOptionDetail", cnt.ToString() + "" + c.Value.ToArgb().ToString());
         }
 
         static void SaveDataComboOption(XtrDataCombo c, string e) {
             Functions.InsertValues(34, "DataEntryDataOption", string.Concat(new[] {
                 "", e, "", c.Name, ""
-            }), throwError: true);
+            }));
             var cnt = (int)Functions.GetNumber("Select top(1) DataOptionID from DataEntryDataOption Order By DataOptionID desc",DataAccessingType.INT);
-            Functions.InsertValues(35, "DataEntryDataOptionDetail", cnt.ToString() + "" + c.SelectedIndex, throwError: true);
+            Functions.InsertValues(35, "DataEntryDataOptionDetail", cnt.ToString() + "" + c.SelectedIndex);
         }
 
         static void SaveCheckBoxOption(XtrCheckBox c, string e) {
             Functions.InsertValues(34, "DataEntryDataOption", string.Concat(new[] {
                 "", e, "", c.Name, ""
-            }), throwError: true);
+            }));
             var cnt = (int)Functions.GetNumber("Select top(1) DataOptionID from DataEntryDataOption Order By DataOptionID desc",DataAccessingType.INT);
             // Stores the checked state as 1 and unchecked as 0.
-            Functions.InsertValues(35, "DataEntryDataOptionDetail", cnt.ToString() + "" + Convert.ToByte(c.Checked).ToString(), throwError: true);
+            Functions.InsertValues(35, "DataEntryDataOptionDetail", cnt.ToString() + "" + Convert.ToByte(c.Checked).ToString());
         }
 
         static void SaveComboOption(EnterComboData c, string e) {
             Functions.InsertValues(34, "DataEntryDataOption", string.Concat(new[] {
                 "", e, "", c.Name, ""
-            }), throwError: true);
+            }));
             var cnt = (int)Functions.GetNumber("Select top(1) DataOptionID from DataEntryDataOption Order By DataOptionID desc",DataAccessingType.INT);
-            Functions.InsertValues(35, "DataEntryDataOptionDetail", cnt.ToString() + "" + c.SelectedIndex, throwError: true);
+            Functions.InsertValues(35, "DataEntryDataOptionDetail", cnt.ToString() + "" + c.SelectedIndex);
         }
 
         static void SaveNumericOption(XtrNumeric c, string e) {
             Functions.InsertValues(34, "DataEntryDataOption", string.Concat(new[] {
                 "", e, "", c.Name, ""
-            }), throwError: true);
+            }));
             var cnt = (int)Functions.GetNumber("Select top(1) DataOptionID from DataEntryDataOption Order By DataOptionID desc",DataAccessingType.INT);
-            Functions.InsertValues(35 ,"DataEntryDataOptionDetail" ,cnt.ToString() + "" + c.Value.ToString(), throwError:true);
+            Functions.InsertValues(35 ,"DataEntryDataOptionDetail" ,cnt.ToString() + "" + c.Value.ToString());
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
          // The query is skipped only when this option is unchecked and neither select-all nor
          // select-none is checked.
-         if (!choiceList[StringResources.StringTable.GetString2(1238480)].IsChecked)
+         if (!choiceList[StringResources.StringTable.GetString2(1238480)].Checked)
             if (!selectAllCheckBox.IsChecked && !selectNoneCheckBox.IsChecked) return null;
 
          // Only personnel rows with at least one of the six coverage or notes columns set are
@@ -41,7 +41,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          DataTable dtbTmp = null;
          string sqlTmp = "";
          
-         if (choiceList[StringResources.StringTable.GetString2(1238578)].IsChecked)
+         if (choiceList[StringResources.StringTable.GetString2(1238578)].Checked)
          {
             // Admin group members get the query without a security-level clause. Everyone else has
             // the Agents level spliced between two fragments.
@@ -230,7 +230,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          DataTable dtbTmp = null;
          // Sessions, VAPChecks and VAPGroupMembers all depend on the same option. The
          // monitoring-element checks use a separate one.
-         if (choiceList[StringResources.StringTable.GetString2(1239152)].IsChecked)
+         if (choiceList[StringResources.StringTable.GetString2(1239152)].Checked)
          {
             dtbTmp = Functions.GetTable("SELECT * FROM Sessions", DataAccessingType.Dynamic);
             CommandHolder.Apply(dtbTmp, "TBL: Sessions", CommandHolder.Xi);
@@ -240,7 +240,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
       private DataTable LoadOptionTableTwo()
       {
          DataTable dtbTmp = null;
-         if (choiceList[StringResources.StringTable.GetString2(1239152)].IsChecked)
+         if (choiceList[StringResources.StringTable.GetString2(1239152)].Checked)
          {
             dtbTmp = Functions.GetTable("SELECT * FROM VAPChecks", DataAccessingType.Dynamic);
             CommandHolder.Apply(dtbTmp, "TBL: VAPChecks", CommandHolder.Xi);
@@ -250,7 +250,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
       private DataTable LoadOptionTableThree()
       {
          DataTable dtbTmp = null;
-         if (choiceList[StringResources.StringTable.GetString2(1239152)].IsChecked)
+         if (choiceList[StringResources.StringTable.GetString2(1239152)].Checked)
          {
             dtbTmp = Functions.GetTable("SELECT * FROM VAPGroupMembers", DataAccessingType.Dynamic);
             CommandHolder.Apply(dtbTmp, "TBL: VAPGroupMembers", CommandHolder.Xi);
@@ -260,7 +260,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
       private DataTable LoadOptionTableFour()
       {
          DataTable dtbTmp = null;
-         if (choiceList[StringResources.StringTable.GetString2(1239472)].IsChecked)
+         if (choiceList[StringResources.StringTable.GetString2(1239472)].Checked)
          {
             dtbTmp = Functions.GetTable("SELECT * FROM VAPMonitoringElementChecks", DataAccessingType.Dynamic);
             CommandHolder.Apply(dtbTmp, "TBL: VAPMonitoringElementChecks", CommandHolder.Xi);
