@@ -323,7 +323,7 @@ namespace Dalratra.Forms.DataEntry.Service
         public void ShowMe(string OnKey) {
             string GroupName = Classes.Jobs.Maintenance.Properties.TechnicalsGroup;
             if(Functions.NoText(GroupName))
-                Functions.MsgBox( SqlText(498));
+                Functions.MsgBox( StringTable.StringTable.GetString2(498));
             else {
                 // This is set before base.ShowMe, so the group is already in KeysToSave when the
                 // card opens.

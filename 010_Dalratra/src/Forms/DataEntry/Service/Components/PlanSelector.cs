@@ -35,7 +35,7 @@ namespace Dalratra.Forms.DataEntry.Service.Components
 		public PlanSelector()
 		{
 			InitializeComponent();
-            PreKeyPreview = true;
+            KeyPreview = true;
 			formLoaded = false;
             valueItems = null;
             // Starts true so that losing focus closes the pop-up while no detail form is open. It
