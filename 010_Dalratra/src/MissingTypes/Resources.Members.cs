@@ -3,6 +3,35 @@
 // file itself is not in the tree (see README, "010 Dalratra": missing art is a blank placeholder, a missing text its own name).
 namespace Dalratra.Properties {
     internal partial class Resources {
+        // Groups of resources the forms read through nested names (Resources.ReportsResource.RpShow, Resources.ResIt.AsVoidRows2,
+        // Resources.Text.AccountHasOtherFile), looked up in the same resource file.
+        internal static class ReportsResource {
+            internal static System.Drawing.Bitmap RpShow {
+                get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("RpShow", resourceCulture))); }
+            }
+            internal static System.Drawing.Bitmap ShowRpS {
+                get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("ShowRpS", resourceCulture))); }
+            }
+        }
+
+        internal static class ResIt {
+            internal static string AsVoidRows2 {
+                get { return ResourceManager.GetString("AsVoidRows2", resourceCulture); }
+            }
+        }
+
+        internal static class ResCt {
+            internal static string SameName {
+                get { return ResourceManager.GetString("SameName", resourceCulture); }
+            }
+        }
+
+        internal static class Text {
+            internal static string AccountHasOtherFile {
+                get { return ResourceManager.GetString("AccountHasOtherFile", resourceCulture); }
+            }
+        }
+
         internal static string _S {
             get { return ResourceManager.GetString("_S", resourceCulture); }
         }
