@@ -26,6 +26,8 @@ namespace Dalratra
 
         public static string Fstr(this string value) { return value ?? ""; }
 
+        public static string ToStr(this string value) { return value ?? ""; }
+
         public static string FReplace(this string value, string part, object replacement)
         {
             return (value ?? "").Replace(part, Convert.ToString(replacement, CultureInfo.CurrentCulture) ?? "");
@@ -41,6 +43,17 @@ namespace Dalratra
         {
             if (value == null || value is DBNull) return 0;
             return Convert.ToByte(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A report parameter's name as ReportBuilder compares it: trimmed and upper-cased; null stays null.</summary>
+        public static string RP_(this string value) { return value == null ? null : value.Trim().ToUpper(); }
+
+        /// <summary>The text as a Like pattern that matches only itself: the pattern characters * ? # [ are bracketed.</summary>
+        public static string LP_(this string value)
+        {
+            System.Text.StringBuilder b = new System.Text.StringBuilder();
+            foreach (char c in value ?? "") { if (c == '*' || c == '?' || c == '#' || c == '[') b.Append('[').Append(c).Append(']'); else b.Append(c); }
+            return b.ToString();
         }
     }
 }

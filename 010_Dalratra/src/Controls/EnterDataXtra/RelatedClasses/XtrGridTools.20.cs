@@ -39,9 +39,9 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                     return Functions.CString(ReadValue(Cr,Rw, Clu, TefX));
                 default:
                     Ef = Functions.CString(ReadValue( Cr, Rw, Clu, TefX));
-                    // Empty text becomes the result of "none".ToUp(). Other text is padded with
+                    // Empty text becomes the result of "none".ToUpper(). Other text is padded with
                     // one space on each side. Number columns return earlier, unpadded.
-                    Ef = ((Functions.NoText(Ef))? ("none".ToUp()) : (" " + Ef + " "));
+                    Ef = ((Functions.NoText(Ef))? ("none".ToUpper()) : (" " + Ef + " "));
                     return Ef;
             }
         }
