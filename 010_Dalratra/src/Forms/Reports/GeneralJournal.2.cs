@@ -106,7 +106,7 @@
             string currency = (CurrencySearch2.Value ?? "").Replace("'", "''");
             string SQL;
             if (IsDefaultCurrency() || !RateByDate)
-                SQL = StringTable.StringTable.GetString2(286946) + currency + StringTable.StringTable.GetString2(1193160) + CurrencyRate().ToString() + StringTable.StringTable.GetString2(15814);
+                SQL = StringTable.StringTable.GetString2(286946) + currency + StringTable.StringTable.GetString2(1193160) + GetAmount().ToString() + StringTable.StringTable.GetString2(15814);
             else
                 SQL = StringTable.StringTable.GetString2(286946) + currency + StringTable.StringTable.GetString2(1193202) + currency + StringTable.StringTable.GetString2(503140);
             string ClientCodes = SQL;
@@ -130,9 +130,9 @@
                 readTimer.Interval = 5; 
                 readTimer.Tick += new EventHandler(OnTimerTick);
             }
-            cntrlAdditionalRows.Value = 0;
-            cntrlAdditionalRows.Maximum = dataReader.Count;
-            cntrlAdditionalRows.Visible = true;
+            LoadingProgressBar.Value = 0;
+            LoadingProgressBar.Maximum = dataReader.Count;
+            LoadingProgressBar.Visible = true;
             readTimer.Enabled = true;
             readTimer.Start();
         }

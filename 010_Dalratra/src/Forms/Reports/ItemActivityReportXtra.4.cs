@@ -22,7 +22,7 @@ namespace Dalratra.Forms.Reports
 
         void AddItem(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid Tv, string ItemID)
         {
-            string QtyValue = VNr9b75Monu.GetFieldStatament(0, BillFieldPrefix, CurrencySearch2.Value, GetAmount(), RateByDate);
+            string QtyValue = reportFields.GetFieldStatament(0, BillFieldPrefix, CurrencySearch2.Value, GetAmount(), RateByDate);
 
             // Reset the per-item accumulators so the totals row reflects only this item's
             // movements.

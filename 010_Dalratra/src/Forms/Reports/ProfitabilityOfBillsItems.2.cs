@@ -79,14 +79,14 @@ namespace Dalratra.Forms.Reports
                 // The first field statement takes the currency, the end date and the rate-by-date
                 // setting, so the selected values depend on those inputs at the time the query is
                 // built.
-                string str = (UplljVH2aMs.GetFieldStatament(0, ColumnName,
+                string str = (reportFields.GetFieldStatament(0, ColumnName,
                     CurrencySearch2.Value, GetDateTo(), RateByDate
                     ));
 
                 // The tail statement always starts with the same separator fragment that is placed
                 // between select columns.
                 string end = (InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(5004),
-                    UplljVH2aMs.GetFieldStatament(1, ColumnName),
+                    reportFields.GetFieldStatament(1, ColumnName),
                     StringTable.StringTable.GetString2(427818), InstanceHolder26.Slot01
                     ));
 
