@@ -80,7 +80,7 @@ namespace Dalratra.Forms.Reports
                 // setting, so the selected values depend on those inputs at the time the query is
                 // built.
                 string str = (reportFields.GetFieldStatament(0, ColumnName,
-                    CurrencySearch2.Value, GetDateTo(), RateByDate
+                    CurrencySearch2.Value, GetAmount(), RateByDate
                     ));
 
                 // The tail statement always starts with the same separator fragment that is placed
