@@ -37,6 +37,8 @@ namespace Dalratra.Controls.Ribbon
         public string MyName { get; set; }
         public int StopLocation { get; set; }
         public bool Checked { get; set; }
+        public System.Drawing.Image ImageLarge { get { return LargeImage; } set { LargeImage = value; } }
+        public System.Drawing.Image ImageSmall { get { return SmallImage; } set { SmallImage = value; } }
         // The button's images (its small images), and its click under the names the forms use.
         public Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage> Images { get { return SmallImages.Images; } }
         public event EventHandler ButtonClick { add { Click += value; } remove { Click -= value; } }

@@ -44,6 +44,17 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
         public bool UseFormStyle { get; set; }
         public string id { get; set; }
         public Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage> Images { get { return SmallImages.Images; } }
+        // The button's image under the names the forms set it by (Image2: its large image).
+        public void SetResourceImage(System.Drawing.Image image) { Image = image; }
+        public void SetButton(System.Drawing.Image image) { Image = image; }
+        public void AssignImage(System.Drawing.Image image) { Image = image; }
+        public void Init(System.Drawing.Image image) { Image = image; }
+        public System.Drawing.Image Icon { get { return Image; } set { Image = value; } }
+        public System.Drawing.Image BTImage { get { return Image; } set { Image = value; } }
+        public System.Drawing.Image DefaultImage { get { return Image; } set { Image = value; } }
+        public System.Drawing.Image Image2 { get { return LargeImage; } set { LargeImage = value; } }
+        public event EventHandler ButtonClick { add { Click += value; } remove { Click -= value; } }
+        public event EventHandler MyButtonClick { add { Click += value; } remove { Click -= value; } }
         public void SetEnable(bool value) { Enabled = value; }
 
         public CommandState CommandState = CommandState.Case1;
