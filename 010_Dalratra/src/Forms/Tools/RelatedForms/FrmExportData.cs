@@ -16,8 +16,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
             bondsTable = null;
 
             InitializeComponents();
-            cancelButton.Text = ProgramResource.BtCancel;
-            saveButton.Text = ProgramResource.BtSave2;
+            cancelButton.Image = ProgramResource.BtCancel;
+            saveButton.Image = ProgramResource.BtSave2;
         }
 
         private void ConfigureGridColumns(XtrEnterDataGrid c, string e)
@@ -53,7 +53,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             ConfigureGridColumns(billsGrid, Translator.Term("Salaried"));
             ConfigureGridColumns(bondsGrid, Translator.Term("Deservers"));
             
-            var c1 = DatabaseValues.UserBills(PermissionsCommand.View);
+            var c1 = DatabaseValues.UserBills(PermissionsCommand.BrowsePosted);
             string textType = "";
             while (c1.Read())
             {

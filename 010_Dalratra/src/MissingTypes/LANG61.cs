@@ -1,0 +1,13 @@
+// Missing class of 010 (declared nowhere in the tree), written from its call site: FrmExportData.OnFormLoad finds the
+// commission and withdrawn columns of its grids by these keys. Their values are not in the tree; each holds its own name.
+namespace Dalratra.Forms.Tools.RelatedForms
+{
+    public static class LANG61
+    {
+        public static class LangID
+        {
+            public const string CommissionRateHeader = "CommissionRateHeader";
+            public const string Withdrawn = "Withdrawn";
+        }
+    }
+}
