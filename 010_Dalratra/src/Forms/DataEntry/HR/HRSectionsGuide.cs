@@ -151,7 +151,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             // The column's name is stored under eiColType.ExColType. Columns without one are
             // ignored.
-            string cName = mainGrid[e.ColIndex, eiColType.ExColType] as string;
+            string cName = mainGrid.Cols[e.ColIndex].Key;
             if (cName is null) return;
             // Only edits to the account name and account number columns matter here. They are the
             // two values compared against the linked account on save.
