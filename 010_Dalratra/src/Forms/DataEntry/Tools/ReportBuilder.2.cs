@@ -99,7 +99,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 		{
 			// Export reads the stored record, not the screen, so unsaved edits would be missing
 			// from the XML; the user must save first.
-			if (IsDataModified())
+			if (GetPendingChange())
 			{
 				Functions.MsgBox("You need to update the data first");
 			}
@@ -228,6 +228,47 @@ namespace Dalratra.Forms.DataEntry.Tools
 			XtrGridTools.AddScriptCol((iGrid)linksGrid, StringTable.StringTable.GetString2(8678), StringTable.StringTable.GetString2(1126808), "", 125, true, (List<TowStringsValue>)null);
 		}
 		private void InitializeEmptyGrid()
+		{
+		}
+		private bool OnRefresh;
+		/// <summary>
+		/// Sets up a row of the report tree: its Tag holds the source row's fields by column name (IsTable,
+		/// BuildTree and FindMatchingRow read them there). A blank row gets an empty collection.
+		/// </summary>
+		private void ConfigureRowCells(iGRow row, System.Data.DataRow source, string parentId, string parentTitle)
+		{
+			StringAndObjectCollection info = new StringAndObjectCollection();
+			if (source != null)
+			{
+				foreach (System.Data.DataColumn column in source.Table.Columns) info[column.ColumnName] = source[column];
+			}
+			row.Tag = info;
+		}
+		// Does nothing: the source of a table row's child rows is not in the tree.
+		private void LoadChildNodes(int RowNo)
+		{
+		}
+		/// <summary>An edit of the first (name) column sets up that row's child rows.</summary>
+		private void OnFirstColumnEdited(int RowIndex, int ColIndex)
+		{
+			if (ColIndex == ReportGrid.Cols[StringTable.StringTable.GetString2(8320)].Index) LoadChildNodes(RowIndex);
+		}
+		private void OnAfterCommitEdit(object sender, iGAfterCommitEditEventArgs e)
+		{
+			OnFirstColumnEdited(e.RowIndex, e.ColIndex);
+		}
+		/// <summary>The ellipsis of the script column opens the row's script in the editor.</summary>
+		private void OnEllipsisButtonClick(object sender, iGEllipsisButtonClickEventArgs e)
+		{
+			if (ReportGrid.Cols[e.ColIndex].Key == StringTable.StringTable.GetString2(8678)) EditRowScript(e.RowIndex);
+		}
+		// Gives an empty list: the styles of the report grid's "Style" column are not in the tree.
+		private List<TowStringsValue> GetStyleList()
+		{
+			return new List<TowStringsValue>();
+		}
+		// Does nothing: nothing shows what it collects from the detail grid's row before a cell changes.
+		private void CollectRowTexts(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
 		{
 		}
 	}

@@ -18,7 +18,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void OnRunReportClick(object sender, EventArgs e)
         {
-            ReportGrid.Cols[StringTable.StringTable.GetString2(8452)].Visible = chkFilterEmpty.Value;
+            ReportGrid.Cols[StringTable.StringTable.GetString2(8452)].Visible = sortingData.Checked;
         }
 
         private Classes.ObjectsTree BuildTree(int Col)
@@ -125,7 +125,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                         {
                             if (Xs.Like(StringTable.StringTable.GetString2(1126852)))
                             {
-                                if (chkFilterEmpty.Value) sql2 += StringTable.StringTable.GetString2(5004) + Functions.CInt(xv);
+                                if (sortingData.Checked) sql2 += StringTable.StringTable.GetString2(5004) + Functions.CInt(xv);
                                 else sql2 += StringTable.StringTable.GetString2(145730);
                                 continue;
                             }
@@ -160,7 +160,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void OpenReader()
         {
-            ResetControls(null, null);
+            ReportBuilder_Load(null, null);
             DataReader = Functions.GetTBReader(StringTable.StringTable.GetString2(1128818) + CurrentGuide + StringTable.StringTable.GetString2(1129034), DataAccessingType.DA_SInt32);
             LoadRows(GetLevelTable(-1), 0);
         }

@@ -80,7 +80,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
 
 
-        private void StoreKeywordsInColumn(object sender, System.EventArgs e)
+        private void StoreKeywordsInColumn(XtrEnterDataGrid sender, DataTable e)
         {
             
             iGCol cAL = summaryGrid.Cols["AvailableValue"];

@@ -51,7 +51,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid linksGrid;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton xtrButton1;
         private Dalratra.Forms.DataEntry.Custumize.Tools.CommandsGridloader commandsLoader;
-        private Dalratra.Controls.EnterDataXtra.RelatedClasses.iGDragDropManager dragDropManager;
+        private TenTec.Windows.iGridLib.iGDragDropManager dragDropManager;
         private int lastRecordNumber;
         private System.Windows.Forms.Timer refreshTimer;
         private bool isLoading;

@@ -234,7 +234,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.sortingData.Word = "الفرز";
             // Changing the sort flag raises its own handler. The second box below only refreshes
             // the grid.
-            this.sortingData.ValueChanged += new System.EventHandler(this.sortingData_ValueChanged);
+            this.sortingData.ValueChanged += new System.EventHandler(this.OnRunReportClick);
             // 
             // CheckBoxData
             // 
@@ -546,7 +546,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.summaryGrid.Word = "";
             // The handler runs after the grid finishes loading, not on each row, so it sees the
             // full row set.
-            this.summaryGrid.DataLoaded += new System.EventHandler(this.StoreKeywordsInColumn);
+            this.summaryGrid.DataLoaded += new Dalratra.Controls.EnterDataXtra.TableDataLoadedEventHandler(this.StoreKeywordsInColumn);
             // 
             // effectiveTaskTitle
             // 

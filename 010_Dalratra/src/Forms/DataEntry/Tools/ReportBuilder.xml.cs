@@ -174,7 +174,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                 return;
             }
             SetEditMode(false);
-            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ResitComboList(ReportGrid.Cols[StringLookup.StringPool.GetString2(8320)], GetTableList(), false);
+            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ResitComboList(ReportGrid.Cols[StringLookup.StringPool.GetString2(8320)], LoadTypeList(), false);
         }
 
         private bool IsScriptReady()
@@ -189,7 +189,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         private void SetEditMode(bool value)
         {
             ComboGrid.Enabled = MainSplitter.Enabled = value;
-            Ls1DRboQede.Enabled = DetailDataGrid.Enabled = ReportGrid.Enabled = !value;
+            summaryGrid.Enabled = DetailDataGrid.Enabled = ReportGrid.Enabled = !value;
             StatusLabel.Text = Dalratra.Classes.ProgramLanguage.Term(value ? StringLookup.StringPool.GetString2(866804) : StringLookup.StringPool.GetString2(134742));
         }
 
@@ -201,7 +201,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             string script = Dalratra.Classes.Functions.CString(ReportGrid.Cells[row, StringLookup.StringPool.GetString2(8678)].Value);
             if (Dalratra.Classes.Functions.NoText(script)) script = StringLookup.StringPool.GetString2(1128394);
-            StringAndBool Edit = new FormScriptEditor(GetScriptFields(row)).ShowMe(Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(158142)), Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(158142)), script, "", FindTableName(row));
+            StringAndBool Edit = new FormScriptEditor(CreateColumnDefinitions(row)).ShowMe(Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(158142)), Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(158142)), script, "", FindTableName(row));
             if (Edit.BoolValue)
                 ReportGrid.Cells[row, StringLookup.StringPool.GetString2(8678)].Value = Edit.StringValue;
         }

@@ -1,0 +1,41 @@
+// XtrGridTools members that CommandsGridloader and ReportBuilder call to turn one cell into a combo or a script cell.
+using System.Collections.Generic;
+using TenTec.Windows.iGridLib;
+using Dalratra.Controls.XtraControls.XtrGrid;
+using TALNEVAN.EmployeeController;
+using Dalratra.Classes;
+
+namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
+{
+    public static partial class XtrGridTools
+    {
+        /// <summary>Makes the cell a combo of the given choices (shown by Name, kept by Value).</summary>
+        public static void PrepareComboCell(iGCell Cell, List<StringAndObject> Items)
+        {
+            iGDropDownList list = new iGDropDownList();
+            if (Items != null)
+            {
+                foreach (StringAndObject item in Items) list.Items.Add(item.Value, item.Name);
+            }
+            Cell.DropDownControl = list;
+            Cell.TypeFlags = iGCellTypeFlags.ComboPreferValue;
+            SetCustomCellType(Cell, XtrColType.Como);
+        }
+
+        public static void PrepareSecriptCell(iGCell Cell, List<StringAndObject> Params)
+        {
+            PrepareSecriptCell(Cell, Params, "");
+        }
+
+        /// <summary>
+        /// Makes the cell a script cell: its ellipsis button opens the script editor (the grid's
+        /// GeneralPropertiesGridTools does it for Formula cells) with HdrTxt as its title.
+        /// </summary>
+        public static void PrepareSecriptCell(iGCell Cell, List<StringAndObject> Params, string HdrTxt)
+        {
+            Cell.DropDownControl = null;
+            Cell.TypeFlags = iGCellTypeFlags.HasEllipsisButton;
+            SetCustomCellType((xGrid)Cell.Grid, Cell.RowIndex, Cell.ColIndex, XtrColType.Formula, ICardType.None, HdrTxt);
+        }
+    }
+}
