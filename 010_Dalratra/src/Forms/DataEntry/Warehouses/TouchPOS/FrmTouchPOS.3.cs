@@ -87,17 +87,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             itemsList[BillOfPOS.Const.Sends01_TXT]["v"] = BILL_TOT_CDT;
             // A row is hidden when its total is zero or negative. The cash row is never hidden
             // here.
-            itemsList[BillOfPOS.Const.Sends01_TXT].Visible(BILL_TOT_CDT > 0);
+            itemsList[BillOfPOS.Const.Sends01_TXT].Visible = BILL_TOT_CDT > 0;
             itemsList[BillOfPOS.Const.IntreeTransfer01_TXT]["v"] = BILL_CHECKS_ALL;
-            itemsList[BillOfPOS.Const.IntreeTransfer01_TXT].Visible(BILL_CHECKS_ALL > 0);
+            itemsList[BillOfPOS.Const.IntreeTransfer01_TXT].Visible = BILL_CHECKS_ALL > 0;
             itemsList[BillOfPOS.Const.PostDatedCheques01_TXT]["v"] = BILL_TOT_TAX1;
-            itemsList[BillOfPOS.Const.PostDatedCheques01_TXT].Visible(BILL_TOT_TAX1 > 0);
+            itemsList[BillOfPOS.Const.PostDatedCheques01_TXT].Visible = BILL_TOT_TAX1 > 0;
             itemsList[BillOfPOS.Const.PayInCource01_TXT]["v"] = BILLS_SALES_PAY;
-            itemsList[BillOfPOS.Const.PayInCource01_TXT].Visible(BILLS_SALES_PAY > 0);
+            itemsList[BillOfPOS.Const.PayInCource01_TXT].Visible = BILLS_SALES_PAY > 0;
             itemsList[BillOfPOS.Const.Master01_TXT]["v"] = BILLS_ALL;
             // The Master row's visibility depends on the sum of the sales-pay, Sends and transfer
             // totals, not on its own value. The value is still written when the row is hidden.
-            itemsList[BillOfPOS.Const.Master01_TXT].Visible((BILLS_SALES_PAY + BILL_TOT_CDT + BILL_CHECKS_ALL > 0));
+            itemsList[BillOfPOS.Const.Master01_TXT].Visible = (BILLS_SALES_PAY + BILL_TOT_CDT + BILL_CHECKS_ALL > 0);
             for (int i = 0; i < itemsList.Controls.Count; i++)
             {
                 itemsList[i].ResitView();
@@ -116,7 +116,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 
         private void SubscribeEvents()
         {
-            FormStateChanged += new EventHandler(OnStateCheck);
+            WindowsStateChanged += new EventHandler(OnStateCheck);
             // This runs once immediately, so a state that already differs from lastWindowState is
             // handled without waiting for an event.
             OnStateCheck(null, null);
