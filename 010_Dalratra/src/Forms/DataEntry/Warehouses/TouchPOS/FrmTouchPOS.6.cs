@@ -294,10 +294,10 @@ using System.Windows.Forms;
             {
                 // An entered quantity is used once and reset to zero; with none entered, one unit
                 // is added.
-                if (GetEnteredQuantity() > 0)
+                if (TmpQty > 0)
                 {
-                    base.AddItem(ItemSearch.Value, GetEnteredQuantity());
-                    SetEnteredQuantity(0);
+                    base.AddItem(ItemSearch.Value, TmpQty);
+                    TmpQty = 0;
                 }
                 else
                 {
