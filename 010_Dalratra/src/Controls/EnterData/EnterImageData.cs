@@ -29,6 +29,11 @@ namespace Dalratra.Controls.EnterData
         public bool UpdateSecurity { get; set; }
         public bool UseFastMode { get; set; }
         public bool WaterSign { get; set; }
+        // The picture the box shows, and its background, under the names the forms use.
+        public Image GetImage() { return Image; }
+        public Bitmap Bitmap { get { return Image as Bitmap; } }
+        public Image PreImage { get { return Image; } set { Image = value; } }
+        public Image BackImg { get { return BackgroundImage; } set { BackgroundImage = value; } }
         // The picture the box shows.
         public System.Drawing.Image ImageObject { get { return Image; } }
 
