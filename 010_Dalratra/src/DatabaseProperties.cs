@@ -240,7 +240,7 @@ namespace Dalratra
                 _cmdState.Clear();
             _rejectSaveIncompleteRecords = SpBoolean.NotSet;
             GeneralProperties.Clear();
-            Database.OfflineStaticTools.Clear();
+            Classes.Database.OfflineStaticTools.Clear();
             ResetUser();
             _restrictDataTransfer = SpBoolean.NotSet;
 

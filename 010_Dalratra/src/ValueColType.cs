@@ -9,6 +9,17 @@ public enum ValueColType : byte
     ImageLocation = 6,
     Datetime = 7,
     /// <summary>
+    /// A translated term (MiniXtra's AddSpecialValue short form); nothing shows its number, so it takes the next kind, apart
+    /// from the others.
+    /// </summary>
+    Term = 8,
+    /// <summary>
+    /// The names under which the bill tools (BillsTools.6.cs) and the service bill (ServiceBill.3.cs) pass the same kinds to
+    /// AddExtraCol, at the same places: a date parameter, a text, a number, and the two return kinds that nothing else names.
+    /// </summary>
+    DTime = Datetime, Price = Datetime, Ratio = Text, Numeric = Number, Values = Number,
+    DateH = 9, None = DateH, DateG = 10, Costing = DateG,
+    /// <summary>
     /// NotSet uses 255, the byte maximum, kept apart from kinds 0–7.
     /// </summary>
     NotSet = 255,
