@@ -108,7 +108,7 @@ namespace Dalratra.Forms.Reports
             string sqlAct;
             if (IsDefaultCurrency() || !RateByDate)
             {
-                double rate = GetFixedRate();
+                double rate = GetAmount();
                 sqlAct = PrinterSetup.Join(new string[]{
 					GetString2(286946),
 					CurrencySearch2.Value,

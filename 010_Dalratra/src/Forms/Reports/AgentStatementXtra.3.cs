@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
         {
             // Totals[3] is set from the same value, so whatever reads Totals[3] later starts from
             // the opening balance even when no row is written.
-            RunningDifference = OXFlXwesCT5();
+            RunningDifference = GetOpeningBalance();
             Totals[3] = RunningDifference;
             // A zero opening balance adds no row at all, so the grid starts directly with the
             // first movement.
@@ -104,7 +104,7 @@ namespace Dalratra.Forms.Reports
             // shown.
             if (Conversions.ToInteger(reader.Rows) == 0)
             {
-                nvbl12Admaj();
+                BuildFooter();
             }
             else
             {
@@ -166,7 +166,7 @@ namespace Dalratra.Forms.Reports
                     // exactly once, after the last row has been added.
                     loadTimer.Stop();
                     LoadingProgressBar.Visible = false;
-                    nvbl12Admaj();
+                    BuildFooter();
                     return;
                 }
             }
