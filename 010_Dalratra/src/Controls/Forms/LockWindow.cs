@@ -157,11 +157,11 @@ namespace Dalratra.Controls.Forms
             myNotifyIcon.Text = ProgramEntry.MainForm.Text + " - " + UserName + " ";
             switch( Dalratra.Classes.Statics.ProgramType )
             {
-                case TypeProgram.Dalratra:
-                    myNotifyIcon.Icon = ProgramIcons.Dalratra;
+                case TypeProgram.Xtra:
+                    myNotifyIcon.Icon = ProgramIcons.Xtra;
                     break;
-                case TypeProgram.Mini_Dalratra:
-                    myNotifyIcon.Icon = Properties.Resources.DalratraMini;
+                case TypeProgram.Mini_Xtra:
+                    myNotifyIcon.Icon = Properties.Resources.XtraMini;
                     break;
                 case TypeProgram.GarlaTro_Mini:
                     myNotifyIcon.Icon = Properties.Resources.Icon05;

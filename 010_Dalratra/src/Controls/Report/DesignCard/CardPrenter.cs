@@ -102,12 +102,12 @@ namespace Dalratra.Controls.Report.DesignCard
             if (SourceIsGrid)
             {
                 // Grid sources skip measuring and use the stored CoefficientCorrect value.
-                return (int)Functions.GetNumber("SELECT CoefficientCorrect FROM CardList WHERE IntID=" + CardID + " AND  UnActive=0;", Functions.DataAccessingType.SqlObject);
+                return (int)Functions.GetNumber("SELECT CoefficientCorrect FROM CardList WHERE IntID=" + CardID + " AND  UnActive=0;", DataAccessingType.SqlObject);
             }
             else
             {
                 g = MyForm.CreateGraphics();
-                DataTable CardDT = Functions.GetTable("SELECT CardGuide,RowsHeight,RowsHeightHltr FROM CardList WHERE IntID=" + (CardGuide ?? "").Replace("'", "''") + " AND UnActive=0;", Functions.DataAccessingType.SqlObject);
+                DataTable CardDT = Functions.GetTable("SELECT CardGuide,RowsHeight,RowsHeightHltr FROM CardList WHERE IntID=" + (CardGuide ?? "").Replace("'", "''") + " AND UnActive=0;", DataAccessingType.SqlObject);
                 int h = 0;
                 int w = 0;
                 int x = 0;
@@ -116,11 +116,11 @@ namespace Dalratra.Controls.Report.DesignCard
                 string uid = "";
                 foreach (DataRow Dr in CardDT.Rows)
                 {
-                    uid = Functions.GetString("SELECT CardUID FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), Functions.DataAccessingType.String);
-                    h = (int)Functions.GetNumber("SELECT RowsCount FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), Functions.DataAccessingType.SqlObject);
-                    w = (int)Functions.GetNumber("SELECT ColumnsWidth FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), Functions.DataAccessingType.SqlObject);
-                    y = (int)Functions.GetNumber("SELECT ColumnsY FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), Functions.DataAccessingType.SqlObject);
-                    x = (int)Functions.GetNumber("SELECT ColumnsX FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), Functions.DataAccessingType.SqlObject);
+                    uid = Functions.GetString("SELECT CardUID FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), DataAccessingType.String);
+                    h = (int)Functions.GetNumber("SELECT RowsCount FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), DataAccessingType.SqlObject);
+                    w = (int)Functions.GetNumber("SELECT ColumnsWidth FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), DataAccessingType.SqlObject);
+                    y = (int)Functions.GetNumber("SELECT ColumnsY FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), DataAccessingType.SqlObject);
+                    x = (int)Functions.GetNumber("SELECT ColumnsX FROM CardList WHERE IntID=" + Dr.ItemArray[0].ToString(), DataAccessingType.SqlObject);
                     List<eColInfo> _Columns = new List<eColInfo>();
                     if (IsOldForm)
                     {
@@ -241,7 +241,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 {
                     // Convert.ToByte limits X to 0–255 and throws OverflowException outside that
                     // range.
-                    DrawCell(Convert.ToInt32(headerTable.Rows[k]["Descriptions"]), Convert.ToInt32(headerTable.Rows[k]["ControlType"]), e, headerTable.Rows[k], Convert.ToByte(headerTable.Rows[k]["X"]), false, (int)Functions.GetNumber("SELECT HiddenWidth FROM CardControlType WHERE ControlType=" + Functions.CString(headerTable.Rows[k]["Descriptions"]), Functions.DataAccessingType.SqlObject), true);
+                    DrawCell(Convert.ToInt32(headerTable.Rows[k]["Descriptions"]), Convert.ToInt32(headerTable.Rows[k]["ControlType"]), e, headerTable.Rows[k], Convert.ToByte(headerTable.Rows[k]["X"]), false, (int)Functions.GetNumber("SELECT HiddenWidth FROM CardControlType WHERE ControlType=" + Functions.CString(headerTable.Rows[k]["Descriptions"]), DataAccessingType.SqlObject), true);
                 }
                 isFirstPage = true;
             }
@@ -286,7 +286,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     if (hasPendingPage)
                         DrawCell(Convert.ToInt32(footerTable.Rows[i]["Descriptions"]), Convert.ToInt32(footerTable.Rows[i]["ControlType"]), e, footerTable.Rows[i], Convert.ToByte(footerTable.Rows[i]["X"]), true, rightOffset, false);
                     else
-                        DrawCell(Convert.ToInt32(footerTable.Rows[i]["Descriptions"]), Convert.ToInt32(footerTable.Rows[i]["ControlType"]), e, footerTable.Rows[i], Convert.ToByte(footerTable.Rows[i]["X"]), true, (int)Functions.GetNumber("SELECT HiddenWidth FROM CardControlType WHERE ControlType=" + Functions.CString(footerTable.Rows[i]["Descriptions"]), Functions.DataAccessingType.SqlObject), false);
+                        DrawCell(Convert.ToInt32(footerTable.Rows[i]["Descriptions"]), Convert.ToInt32(footerTable.Rows[i]["ControlType"]), e, footerTable.Rows[i], Convert.ToByte(footerTable.Rows[i]["X"]), true, (int)Functions.GetNumber("SELECT HiddenWidth FROM CardControlType WHERE ControlType=" + Functions.CString(footerTable.Rows[i]["Descriptions"]), DataAccessingType.SqlObject), false);
                 }
 
                 groupLevel = ScrlPoint;
