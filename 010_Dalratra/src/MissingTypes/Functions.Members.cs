@@ -170,6 +170,11 @@ namespace Dalratra.Classes
             return GetString(SQLStatement, DataAccessingType.Properties);
         }
 
+        public static object GetObject(string SQLStatement)
+        {
+            return GetObject(SQLStatement, DataAccessingType.Properties);
+        }
+
         /// <summary>Hidden-string stand-in (like Statics.CryEncKey3Times): decodes nothing and hands the text back.</summary>
         public static string Decoder(string Text)
         {
@@ -220,5 +225,72 @@ namespace Dalratra.Classes
         /// </summary>
         private static readonly string[] charValuesDic = { " ", "=", "<", ">", "(", ")", "+", "-", "*", "/", ",", "'" };
         private static readonly int[] typesDic = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
+
+        /// <summary>The number of rows of the table; none for a missing table (AgentCardTools).</summary>
+        public static int RowCount(DataTable Table)
+        {
+            return Table == null ? 0 : Table.Rows.Count;
+        }
+
+        /// <summary>How many characters the text holds apart from blanks (CustomizeTools: a custom format is set when it holds any).</summary>
+        public static int IntAnyCar(string Value)
+        {
+            return (Value ?? "").Trim().Length;
+        }
+
+        /// <summary>A location saved as its text ("x, y" or "{X=x,Y=y}"): the first two whole numbers in it; none read as 0.</summary>
+        public static System.Drawing.Point FindLocation(string Value)
+        {
+            System.Text.RegularExpressions.MatchCollection m = System.Text.RegularExpressions.Regex.Matches(Value ?? "", @"-?\d+");
+            int x = m.Count > 0 ? int.Parse(m[0].Value) : 0;
+            int y = m.Count > 1 ? int.Parse(m[1].Value) : 0;
+            return new System.Drawing.Point(x, y);
+        }
+
+        /// <summary>The number as text in the given format (ExtraSplitTable shows a total with DatabaseProperties.ValuesFormat).</summary>
+        public static string FormatValue(ref double Value, string Format)
+        {
+            return Value.ToString(Format);
+        }
+
+        /// <summary>The values as the value list of an INSERT: each a quoted SQL literal, joined by commas (RestaurantsTypesManagment).</summary>
+        public static string GetStringArray(params object[] Values)
+        {
+            string[] parts = new string[Values.Length];
+            for (int i = 0; i < Values.Length; i++) parts[i] = Optized(Values[i]);
+            return string.Join(",", parts);
+        }
+
+        /// <summary>A stored flag as a bool; DBNull and null read as false (WithdrawalBond).</summary>
+        public static bool ConvertDbValueToBool(object Value)
+        {
+            return Value != null && !(Value is DBNull) && CBoolean(Value);
+        }
+
+        /// <summary>
+        /// A unit's name with the number of digits after the point that its key ends with ("Cmp.Tr.Speed2" gives
+        /// "name (0.00)"), as PointOfSaleManagment lists the speed units; a key without a number leaves the name.
+        /// </summary>
+        public static string AddDigitToPointInName(string Name, string Key)
+        {
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(Key ?? "", @"\d+$");
+            if (!m.Success) return Name;
+            return Name + " (0." + new string('0', int.Parse(m.Value)) + ")";
+        }
+
+        /// <summary>A time control's value as a statement reads it (StatementsTools): yyyy-MM-dd HH:mm:ss, "" when empty.</summary>
+        public static string GetDateTimeString(DateTime? Value)
+        {
+            return Value.HasValue ? Value.Value.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) : "";
+        }
+
+        /// <summary>Column keys of the journal entry grid's sort (FrmDailyEntries); not shown in the code, so each holds its own name.</summary>
+        public const string DbMonText = "DbMonText", DbBillNo = "DbBillNo", DbLSort = "DbLSort";
+
+        /// <summary>A new unique code (FinalReport saves a report template under it, as SpReports' quoted IndexID).</summary>
+        public static Guid GetNewCode()
+        {
+            return Guid.NewGuid();
+        }
     }
 }

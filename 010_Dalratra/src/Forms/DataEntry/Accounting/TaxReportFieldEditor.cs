@@ -11,6 +11,19 @@ namespace Dalratra.Forms.DataEntry.Accounting
     /// </summary>
     public class TaxReportFieldEditor : QuickDataForm
     {
+        /// <summary>
+        /// The grid of Tax_Report_Fields_Setup (the table its Load reads), keyed by GetOtherKeys and
+        /// with the columns of GetDetailsBandsCombos. The form's word is not in the tree, so it
+        /// holds the class's name; no record guide field is shown, so none is given.
+        /// </summary>
+        public TaxReportFieldEditor()
+            : base("TaxReportFieldEditor", "Tax_Report_Fields_Setup", GetOtherKeys(), "", GetDetailsBandsCombos())
+        {
+            Load += TaxReportFieldEditor_Load;
+            // The source-field list follows the current row's source type.
+            DataGrid.CurRowChanged += Ugrd_Grid_ClickCell_Cancel_Null;
+        }
+
         private static SpDetailsColCollection GetDetailsBandsCombos()
         {
             SpDetailsColCollection ColObj = new SpDetailsColCollection();

@@ -132,7 +132,7 @@ namespace Dalratra.Forms.DataEntry.Cheques {
             }
 
             // An empty or non-numeric value still reaches LoadEntry.
-            this.LoadEntry(this.SearchEntryNo.Value, "ei");
+            this.ShowCheque(this.SearchEntryNo.Value, "ei");
         }
     }
 }

@@ -143,7 +143,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
                     return;
                 }
             }
-            this.SearchBonds(SrhPaiedCheque.Value, "تسوية شيك مدفوع");
+            this.ShowCheque(SrhPaiedCheque.Value, "تسوية شيك مدفوع");
         }
     }
 }
