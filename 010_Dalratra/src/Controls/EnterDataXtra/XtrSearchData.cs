@@ -20,6 +20,7 @@ namespace Dalratra.Controls.EnterDataXtra
     public class XtrSearchData : ObdavoTextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
+        public global::Dalratra.Forms.DataEntry.DalratraDataTypes TypeOfData { get; set; }
         public object MethodToChoice { get; set; }
         public string GridType { get; set; }
         public string RelatedRadType { get; set; }
