@@ -15,7 +15,7 @@ namespace Dalratra.Controls.Ribbon
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public string ColumnName { get; set; }
         public string CommandKey { get; set; }
-        public string CueBanner { get; set; }
+        public string CueBanner { get { return BannerText; } set { BannerText = value; } }
         public string DataFieldTitle { get; set; }
         public string Description { get; set; }
         public string Discription { get { return Description; } set { Description = value; } }
@@ -34,7 +34,7 @@ namespace Dalratra.Controls.Ribbon
         public string HelpKey { get; set; }
         public string HelpText { get; set; }
         public string HiddenData { get; set; }
-        public string Hint { get; set; }
+        public string Hint { get { return BannerText; } set { BannerText = value; } }
         public string ID { get; set; }
         public string Identifier { get; set; }
         public string InputType { get; set; }
