@@ -16,5 +16,8 @@ namespace Dalratra
 
         /// <summary>The text of a DataRow's column (CustomizeTools: `dr.CString("PropertyValue")`), as CText reads it.</summary>
         public static string CString(this System.Data.DataRow row, string column) { return Dalratra.Classes.Functions.CString(row[column]); }
+
+        /// <summary>The index of the list item whose key (its Name, the key the choice lists add items under) is the value; -1 if none (FinalReport).</summary>
+        public static int GetIndexByValue(this System.Windows.Forms.ListView.ListViewItemCollection items, string value) { return items.IndexOfKey(value); }
     }
 }

@@ -11,6 +11,20 @@ namespace Dalratra.Classes
             Child
         }
 
+        /// <summary>
+        /// Marks the chosen item of a drop-down bold and its siblings plain (FinalReport: the line style clicked in the
+        /// condition drop-down).
+        /// </summary>
+        public static void SetBold(Control DropDown, object Sender)
+        {
+            Control item = Sender as Control;
+            if (item == null) return;
+            Control holder = item.Parent ?? DropDown;
+            foreach (Control c in holder.Controls)
+                c.Font = new System.Drawing.Font(c.Font, System.Drawing.FontStyle.Regular);
+            item.Font = new System.Drawing.Font(item.Font, System.Drawing.FontStyle.Bold);
+        }
+
         /// <summary>Shows the form; as a child it opens inside the parent when the parent holds MDI children, else owned by it.</summary>
         public static void OpenNewForm(Form Frm, Form Parent, FormOpenType Tp)
         {

@@ -233,7 +233,7 @@ namespace Dalratra.Forms.Inherits
         {
             get
             {
-                if( CheckBoxes.Items.IndexOf( OptionName ) > -1 )
+                if( CheckBoxes.Items.IndexOfKey( OptionName ) > -1 )
                     return CheckBoxes[OptionName].Checked; else
                     return false;
             }

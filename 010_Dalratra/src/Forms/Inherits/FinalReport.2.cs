@@ -6,11 +6,7 @@ using Dalratra.Controls.Explorer;
 using FastReport;
 using Dalratra.Controls.Forms;
 using Dalratra.Classes;
-using FastReport.Export.Pdf;
 using System.Drawing.Printing;
-using FastReport.Export.RTF;
-using FastReport.Export.OoXML;
-using FastReport.Export.Text;
 using Microsoft.Win32;
 
 namespace Dalratra.Forms.Inherits

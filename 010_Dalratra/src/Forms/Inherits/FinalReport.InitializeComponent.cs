@@ -45,7 +45,7 @@ namespace Dalratra.Forms.Inherits
         private XtrDataText HeaderTextCentre;
         private ObdavoButton ReportManual;
         private ObdavoButton ReportOptions;
-        private XtrAnderControl ExpanderPanel;
+        internal XtrAnderControl ExpanderPanel;
         private ObdavoNumeric DividerBox;
         private XtrCheckBox RptCover;
         private XtrDataCombo CriteriaCombo;

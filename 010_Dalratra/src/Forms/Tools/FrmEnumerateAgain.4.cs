@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using FastReport;
-using FastReport.Code;
-using FastReport.Export.OoXML;
 using Microsoft.Office.Interop.Excel;
 using Dalratra.Classes;
 using Dalratra.Controls;
