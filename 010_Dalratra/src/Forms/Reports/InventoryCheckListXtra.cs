@@ -43,6 +43,8 @@ namespace Dalratra.Forms.Reports
         private bool HasFilterValue;
         private bool HasSecondFilter;
         private PriceType currentPriceType;
+        // The price column name BuildInventoryReport sets and reads; declared nowhere.
+        private string SpecificTypeName = "";
         private int selectedIndex;
         private bool isCheckingStock;
         private bool ForceValuation;
