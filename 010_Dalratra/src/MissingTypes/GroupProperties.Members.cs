@@ -5,6 +5,9 @@ namespace Dalratra.Classes.Database
 {
     public partial class GroupProperties
     {
+        /// <summary>The column a data form saves its card's group in (DataEntryNumberMethods: ExtraToSave[Group.ColGroupID]); own name.</summary>
+        public string ColGroupID { get { return "ColGroupID"; } }
+
         private static class MetaData
         {
             public static class Groups
