@@ -124,7 +124,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		void OnDataShown(object c, System.EventArgs e)
 		{
-			PostData();
+			LoadBillType();
 			InitializeBillTools();
 			BtnEdit.Visible = IsCreditLimited;
 			int RW = Functions.CInt(Reader["OrNumber"]);
@@ -269,7 +269,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 					SetPendingChange(true);
 					break;
 				case SpBoolean.False:
-					Live = false;
+					SetPendingChange(false);
 					break;
 			}
 			// LoadState affects a single recalculation, then goes back to NotSet.
@@ -284,7 +284,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 			// Live is restored only after TotalsRecalced handlers run, so they see the value
 			// LoadState set.
-			Live = USeLive;
+			SetPendingChange(USeLive);
 			if (DeferReady) {
 				ReadyForData = true;
 				DeferReady = false;

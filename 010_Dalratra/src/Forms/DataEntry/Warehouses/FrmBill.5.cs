@@ -25,7 +25,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // Calculate Totals
             if (this.SkipRecalculation)
             {
-                ProcessTotalsEvents();
+                RecalcGridTotals();
             }
             else
             {
@@ -101,7 +101,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                             // is always false here, so it never passes.
                             if (this.SkipRecalculation)
                             {
-                                ProcessTotalsEvents();
+                                RecalcGridTotals();
                                 ControlsLibraries.BreakValuesEvents = false;
                                 return;
                             }
@@ -118,14 +118,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                             NmbTotal.Value = NmbNetTotal.Value + NmbDisc.Value;
                             if (this.SkipRecalculation)
                             {
-                                ProcessTotalsEvents();
+                                RecalcGridTotals();
                                 ControlsLibraries.BreakValuesEvents = false;
                             }
                             else
                                 ControlsLibraries.BreakValuesEvents = false;
                             // A short bill with linked values and tax excluded ends here and skips
                             // the other-charges pass, the customer display and
-                            // ProcessTotalsEvents.
+                            // RecalcGridTotals.
                             return;
                         }
                     }
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                                 , "#VALUE#", Functions.CString(GridItems["f0Net", iDDescr])
                         }), NmbNetTotal.Text);
                 }
-                ProcessTotalsEvents();
+                RecalcGridTotals();
             }
         }
 
@@ -281,7 +281,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             if (PrintOnSave)
                 DataEntryMethods.RunFormCommand(this, FormCommand.RecordPrint);
-            if (IsDirectPrint())
+            if (ShouldAskDiscount())
             {
                 DataEntryMethods.BQuickPrint(this, QuickPrinterName);
             }
@@ -302,7 +302,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (PrintOnSaveAndNew)
                 DataEntryMethods.RunFormCommand(this, FormCommand.RecordPrint);
 
-            if (IsDirectPaperPrint())
+            if (ShouldAskExtras())
             {
                 DataEntryMethods.BQuickPrint(this, QuickPrinterName);
             }

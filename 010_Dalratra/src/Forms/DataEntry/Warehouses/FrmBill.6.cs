@@ -132,7 +132,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void RefreshAfterChange(object c, System.EventArgs e)
         {
-            RefreshBill();
+            RecalcTotals();
         }
 
         void OnBeforeDelete(object c, System.EventArgs e)
