@@ -48,17 +48,17 @@ namespace Dalratra.Forms.Reports
 
                     if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
                     {
-                        AddLink(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(AccountSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(AccountSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(AccountSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(AccountSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
                         FilterCount++;
                     }
                     if (ProductCategories.Compare(FromCodeSearch.Value, ProductCategories.Produce) > 0)
                     {
-                        AddLink(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(FromCodeSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(FromCodeSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(FromCodeSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(FromCodeSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
                         FilterCount++;
                     }
                     if (ProductCategories.Compare(CostCenterSearch.Value, ProductCategories.Produce) > 0)
                     {
-                        AddLink(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(CostCenterSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(CostCenterSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(CostCenterSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(CostCenterSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
                         FilterCount++;
                     }
 
@@ -72,7 +72,7 @@ namespace Dalratra.Forms.Reports
                             LinkNo++;
                             FilterCount = 0;
                         }
-                        AddLink(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(DepartmentSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(DepartmentSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(DepartmentSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(DepartmentSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
                         FilterCount++;
                     }
                     if (ProductCategories.Compare(ReferenceSearch.Value, ProductCategories.Produce) > 0)
@@ -82,7 +82,7 @@ namespace Dalratra.Forms.Reports
                             LinkNo++;
                             FilterCount = 0;
                         }
-                        AddLink(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(ReferenceSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(ReferenceSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(ReferenceSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(ReferenceSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
                         FilterCount++;
                     }
                     if (ProductCategories.Compare(GroupSearch.Value, ProductCategories.Produce) > 0)
@@ -92,7 +92,7 @@ namespace Dalratra.Forms.Reports
                             LinkNo++;
                             FilterCount = 0;
                         }
-                        AddLink(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(GroupSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(GroupSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(GroupSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(GroupSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
                         FilterCount++;
                     }
                 }
