@@ -210,7 +210,7 @@ namespace Dalratra.Classes
                         // Relations are created only when their count query finds nothing. A
                         // second pass after a partial run will not duplicate them.
                         if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2158908)) < 1) CreateRelation(15, 16, StringTable.StringTable.GetString2(6330), StringTable.StringTable.GetString2(145844), ErrorLevel.None);
-                        if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2159034)) < 1) CreateRelationWithOption(7, 63, StringTable.StringTable.GetString2(6330), StringTable.StringTable.GetString2(13880), ErrorLevel.None, 2);
+                        if (ExecuteScalarNumber(StringTable.StringTable.GetString2(2159034)) < 1) MadePhoneConection(7, 63, StringTable.StringTable.GetString2(6330), StringTable.StringTable.GetString2(13880), ErrorLevel.None, 2);
                     }
                     catch (System.Exception)
                     {
