@@ -179,7 +179,7 @@ public struct BRCProperties
         Decimal = Dcml;
     }
 }
-public struct ControlProperty
+public partial struct ControlProperty
 {
     public OptionType PropertyType;
     public string ControlName;

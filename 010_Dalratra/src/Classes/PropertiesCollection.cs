@@ -4,7 +4,7 @@ using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Classes
 {
-    public class PropertiesCollection
+    public partial class PropertiesCollection
     {
         public List<PropertyValue> Items;
         public PropertiesCollection() { Items = new List<PropertyValue>(); }

@@ -155,7 +155,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             DatabaseValues.CheckOperationBill(CurrentGuide);
             // Only the save button rebuilds the transfer setup from the ticked choices. Refresh
             // saves whatever setup is already prepared.
-            PrepareTransfers();
+            SaveColumnValues();
             SaveTransfers();
         }
 
@@ -181,7 +181,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             intervalCombo.SetValue(1);
             // Must stay last. Any SetValue or check change after it would mark the form modified
             // again.
-            SetModified(false);
+            SetPendingChange(false);
         }
     }
 }

@@ -25,11 +25,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             ibt1.Add(new IntAndString(2, Translator.Term("استثماري")));
             // Both type columns map 1 and 2 to the same two captions, so stored codes read the
             // same in either column.
-            transferGrid.AddMultiValuesCol("Normal_Credit_Type", Translator.Term("نوع الصرف المخفض"),ibt1 );
+            XtrGridTools.AddMultiValuesCol(transferGrid, "Normal_Credit_Type", Translator.Term("نوع الصرف المخفض"),ibt1 );
             var ibt2 = new List<IntAndString>();
             ibt2.Add(new IntAndString(1, Translator.Term("جاري")));
             ibt2.Add(new IntAndString(2, Translator.Term("استثماري")));
-            transferGrid.AddMultiValuesCol("Normal_Debit_Type", Translator.Term("نوع الصرف العادي"),ibt2 );
+            XtrGridTools.AddMultiValuesCol(transferGrid, "Normal_Debit_Type", Translator.Term("نوع الصرف العادي"),ibt2 );
             transferGrid.AddSearchColumn("Normal_Debit_By", Translator.Term("مخصوص من جاري"), false, ICardType.NormalAccounts);
             // The empty first entry lets the combo show no bill type selected; SelectedIndex 0
             // below picks it.

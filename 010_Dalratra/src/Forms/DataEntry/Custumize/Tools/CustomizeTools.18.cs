@@ -298,5 +298,29 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     break;
             }
         }
+
+        /// <summary>
+        /// One name and value row of a control's design: the row names a property of the control and gives its
+        /// value, which is set by that name; a name the control has no property of is ignored.
+        /// </summary>
+        private static void ApplyDesignRow(Control c, DataRow dr)
+        {
+            string name = dr.CText("PropertyName");
+            if (name.Length > 0 && c.GetType().GetProperty(name) != null && c.GetType().GetProperty(name).CanWrite)
+                Functions.SetObjectProperty(c, name, dr["PropertyValue"]);
+        }
+
+        private static void ApplyFindBoxRow(DesignFindBox c, DataRow dr) { ApplyDesignRow(c, dr); }
+        private static void ApplyRibbonButtonRow(XtrButton c, DataRow dr) { ApplyDesignRow(c, dr); }
+        private static void ApplyButtonRow(DesignButton c, DataRow dr) { ApplyDesignRow(c, dr); }
+        private static void ApplyLabelRow(DesignLabel c, DataRow dr) { ApplyDesignRow(c, dr); }
+        private static void AddTreeImageRelatedOption(DesignTreeImages c, DataRow dr) { ApplyDesignRow(c, dr); }
+        private static void ApplyTabRow(SpTabControl c, DataRow dr) { ApplyDesignRow(c, dr); }
+        private static void ApplyGridRow(DesignGridBox c, DataRow dr, bool VarEditor, int ParentID, DataTable dt) { ApplyDesignRow(c, dr); }
+
+        // Does nothing: nothing shows which local data a designed grid reads from the design tables.
+        private static void LoadLocalDataFromTable(DesignGridBox c, bool VarEditor, int ParentID, DataTable dt)
+        {
+        }
     }
 }
