@@ -125,7 +125,7 @@ namespace Dalratra.Classes
                         Functions.CNumber(DataAccounts.Rows[i][StringTable.StringTable.GetString2(12530)]), NoExpress);
                     double InPrice = Math.Round(Functions.CNumber(DataAccounts.Rows[i][StringTable.StringTable.GetString2(12478)]) -
                         Functions.CNumber(DataAccounts.Rows[i][StringTable.StringTable.GetString2(12514)]), NoExpress);
-                    NumberAndBoolean OptionsVAT = GetVatOption(Functions.CString(DataAccounts.Rows[i][StringTable.StringTable.GetString2(11784)]));
+                    NumberAndBoolean OptionsVAT = FindCurrencyNumber(Functions.CString(DataAccounts.Rows[i][StringTable.StringTable.GetString2(11784)]));
                     if (OptionsVAT.Optiion1)
                         InPrice = OutPrice * OptionsVAT.Number1;
                     if (InPrice != 0d)

@@ -31,7 +31,7 @@ namespace Dalratra.Forms.Tools
         public ObdavoProgressBar TotalProgress;
         private ObdavoButton BtnStart;
 
-        /// <summary>The currencies carried into the new cycle: row 0 the currency, row 1 its rate (GetVatOption reads them so).</summary>
+        /// <summary>The currencies of the new cycle, one per column: row 0 the currency, row 1 its number (FindCurrencyNumber reads them so).</summary>
         public object[,] GvCr = new object[2, 0];
 
         /// <summary>Raised by Start; the factory's handler builds the new cycle while the dialog stays open.</summary>
