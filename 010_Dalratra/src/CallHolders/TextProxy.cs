@@ -10,7 +10,7 @@ internal static class TextProxy
     public static readonly CallSlot<string> SearchText = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot05 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot06 = CallSlot<string>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot07 = CallSlot<object>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> Slot07 = CallSlot<string>.Get("Text"); // the text box's text (FrmOptions: the offline locations)
     public static readonly CallSlot<string> Slot11 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot19 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> ValueKind = CallSlot<object>.None(); // nothing at its call sites identifies the member

@@ -156,7 +156,7 @@ namespace Dalratra.Forms.Tools
             // choices the combo offers.
             sourceType = DatabaseValues.GetSourceType(Functions.CString(LanguageExceptionsGrid[StringTable.StringTable.GetString2(6924), rowIndex]));
             List<StringAndObject> choices = DatabaseValues.GetForceLatin(sourceType);
-            XtrGridTools.PrepareComboCell(PropertyHolder.ReadCell(GridAccess.GetGridCells(LanguageExceptionsGrid, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(15324), PropertyHolder.Default), choices);
+            XtrGridTools.PrepareComboCell((TenTec.Windows.iGridLib.iGCell)PropertyHolder.ReadCell(GridAccess.GetGridCells(LanguageExceptionsGrid, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(15324), PropertyHolder.Default), choices);
         }
 
         /// <summary>
