@@ -92,8 +92,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 				{
 					if (!Dalratra.Classes.Functions.NoText(EGDetails.Cells[i, Localization.StringTable.GetString2(21854)].Value))
 					{
-						num += Dalratra.Classes.Functions.IsNoNumber(EGDetails.Cells[i, Localization.StringTable.GetString2(22098)].Value, EGDetails.Cells[i, Localization.StringTable.GetString2(22098)].Value) ? 0.0 : Convert.ToDouble(EGDetails.Cells[i, Localization.StringTable.GetString2(22098)].Value);
-						num2 += Dalratra.Classes.Functions.IsNoNumber(EGDetails.Cells[i, Localization.StringTable.GetString2(22398)].Value, EGDetails.Cells[i, Localization.StringTable.GetString2(22398)].Value) ? 0.0 : Convert.ToDouble(EGDetails.Cells[i, Localization.StringTable.GetString2(22398)].Value);
+						num += Dalratra.Classes.Functions.NoNumber(EGDetails.Cells[i, Localization.StringTable.GetString2(22098)].Value) ? 0.0 : Convert.ToDouble(EGDetails.Cells[i, Localization.StringTable.GetString2(22098)].Value);
+						num2 += Dalratra.Classes.Functions.NoNumber(EGDetails.Cells[i, Localization.StringTable.GetString2(22398)].Value) ? 0.0 : Convert.ToDouble(EGDetails.Cells[i, Localization.StringTable.GetString2(22398)].Value);
 					}
 				}
 				return new TowDoubleValues(num, num2);
