@@ -172,7 +172,7 @@ namespace Dalratra.Controls
         {
             get
             {
-                if (_m_SavePath.Length() < 4)
+                if (_m_SavePath.Length < 4)
                 {
                     _m_SavePath = Dalratra.Classes.Paths.ImagesPath;
                     if (_m_SavePath.GetPlace("http") >= 0)
@@ -242,7 +242,7 @@ namespace Dalratra.Controls
             String ExtraCondition = "";
             foreach (TowStringsValue item in myFrm.KeysToSave.Items)
             {
-                if (item.Value2.Length() > 0)
+                if (item.Value2.Length > 0)
                     ExtraCondition += " and " + item.Value1 + "=N'" + item.Value2.Replace("'", "''") + "'";
 
             }
@@ -318,7 +318,7 @@ namespace Dalratra.Controls
                         Ico.SetValue(mIrys);
 
                         if (First && !Ico.AllowDoublicate
-                            &&  Ico.SaveInField.Length() > 0
+                            &&  Ico.SaveInField.Length > 0
                             )
                         {                          
                             NonDoublecateFidls.Add(Ico.SaveInField);
@@ -342,7 +342,7 @@ namespace Dalratra.Controls
             {
                 if (mImge[Index].NoNumber() == false)
                 {
-                    if (Mystr.Length() > 0)
+                    if (Mystr.Length > 0)
                         Mystr += ",";
                     Mystr += mImge[Index];
                 }
@@ -351,7 +351,7 @@ namespace Dalratra.Controls
                 "Select min(" + myFrm.IDField + ") from " +
                 this.myFrm.SaveInTable +
                 " where Convert(Varchar(MAX), " + Cr.Name + ") in ( " + Mystr + ")", 2);
-            if (i.Length() > 5)
+            if (i.Length > 5)
                 myFrm.GotoRecord(i, true);
             else
                 grid["_Picture", LenghtgHASBEENUSED] = Mystr;
