@@ -68,7 +68,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                     var x1 = x.Children[zx.Txt];
                     if (x1 != null)
                     {
-                        switch (zx.ClInf.ColType)
+                        switch (zx.ColumnInfo.ColType)
                         {
                             case XtrColType.CheckBox:
                                 var g1 = CString(x1.InnerText).ToUpper();
@@ -78,13 +78,13 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                     Tv.Cells[j, aa].Value = false;
                                 break;
                             case XtrColType.SearshData:
-                                var hg = QuickFindData(zx.ClInf.StringParametr2, zx.ClInf.StringParametr1, zx.ClInf.StringParametr3, x1.InnerText);
+                                var hg = QuickFindData(zx.ColumnInfo.StringParametr2, zx.ColumnInfo.StringParametr1, zx.ColumnInfo.StringParametr3, x1.InnerText);
                                 if (hg.Length > 0)
                                 {
                                     // The key's single quotes are doubled before it goes into the
                                     // query text. If no row is read, the cell stays empty from the
                                     // earlier clear.
-                                    var w = GetTBReader(string.Concat(new[] { StringTable.StringTable.GetString2(6482), zx.ClInf.StringParametr3, StringTable.StringTable.GetString2(157600), zx.ClInf.StringParametr1, StringTable.StringTable.GetString2(18716), zx.ClInf.StringParametr2, StringTable.StringTable.GetString2(18708), hg.Replace("'", "''"), StringTable.StringTable.GetString2(1378) }), DataAccessingType.Local);
+                                    var w = GetTBReader(string.Concat(new[] { StringTable.StringTable.GetString2(6482), zx.ColumnInfo.StringParametr3, StringTable.StringTable.GetString2(157600), zx.ColumnInfo.StringParametr1, StringTable.StringTable.GetString2(18716), zx.ColumnInfo.StringParametr2, StringTable.StringTable.GetString2(18708), hg.Replace("'", "''"), StringTable.StringTable.GetString2(1378) }), DataAccessingType.Local);
                                     if (w.Read())
                                     {
                                         // With two or more result columns, the first two are
@@ -104,7 +104,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                 break;
                             case XtrColType.ItemUnit:
                                 // This cast requires the grid to be an XtrEnterDataGrid.
-                                SetItemUnitCell((XtrEnterDataGrid)Tv, j, aa, CString(x1.InnerText).Trim(), zx.ClInf);
+                                SetItemUnitCell((XtrEnterDataGrid)Tv, j, aa, CString(x1.InnerText).Trim(), zx.ColumnInfo);
                                 break;
                             case XtrColType.Date:
                                 if (!NoText(x1.InnerText))
