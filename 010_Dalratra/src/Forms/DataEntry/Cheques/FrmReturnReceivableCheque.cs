@@ -11,6 +11,9 @@ namespace Dalratra.Forms.DataEntry.Cheques
         internal Dalratra.Controls.EnterData.EnterTextData TxCheqNbr;
         private Dalratra.Controls.EnterData.EnterBySearch SrhDebitedAccount;
         private Dalratra.Controls.EnterData.EnterBySearch SrhReturnedCheque;
+        // The form's words and the parts of its statements, by key (HLocalFormControls).
+        private HLanguagesList localControlsLang = new HLanguagesList();
+        private HLanguagesList localControlsQ = new HLanguagesList();
 
         public FrmReturnReceivableCheque()
         {

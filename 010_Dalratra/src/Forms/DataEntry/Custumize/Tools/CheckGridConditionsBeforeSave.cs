@@ -51,23 +51,23 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         private bool CheckConditions(int row, int col)
         {
             
-             string cvl = _CR[col, row].toString().ToUpper();
-            string COLNM = _CR.columns[col].FName.toString().ToUpper();
+             string cvl = Functions.CString(_CR[col, row]).ToUpper();
+            string COLNM = Functions.CString(_CR.Cols[col].Key).ToUpper();
             string STC = "";
             if (UnqColNames.IndexOf(COLNM) >= 0)
             {
-                for (int i = 0; i < _CR.rows; i++)
+                for (int i = 0; i < _CR.Rows.Count; i++)
                 {
                     // The edited row is skipped so a value never matches itself.
                     if (i != row)
                     {
-                        STC = _CR.columns[_CR.SQLColByFldName(COLNM), i].DDLSaveText.Trim().ToUpper().IsEmpty(_CR.columns[_CR.SQLColByFldName(COLNM), i].Text.Trim().ToUpper());
+                        STC = Functions.CString(_CR.Cells[i, SQLColByFldName(COLNM)].Value).Trim().ToUpper().IsEmpty(_CR.Cells[i, SQLColByFldName(COLNM)].Text.Trim().ToUpper());
                         // Empty values are skipped, so blank cells never count as duplicates.
                         if (STC.Length > 0)
                         {
                             if (cvl == STC)
                             {
-                                Dalratra.Classes.Functions.MsgBox(Dalratra.Classes.ProgramLanguage.Term("شرایط و قوانین درج اطلاعات"), "به علت اینکه در سطر " + (i + 1) + " " + _CR.columns[_CR.SQLColByFldName(COLNM)].Prn + " با مقدار " + _CR.columns[_CR.SQLColByFldName(COLNM), i].Text + " وجود دارد درج اطلاعات ممکن نیست"+Dalratra.Classes.ProgramLanguage.Term("، امکان ثبت این اطلاعات وجود ندارد")+"");
+                                Dalratra.Classes.Functions.MsgBox(Dalratra.Classes.ProgramLanguage.Term("شرایط و قوانین درج اطلاعات"), "به علت اینکه در سطر " + (i + 1) + " " + _CR.Cols[SQLColByFldName(COLNM)].Text + " با مقدار " + _CR.Cells[i, SQLColByFldName(COLNM)].Text + " وجود دارد درج اطلاعات ممکن نیست"+Dalratra.Classes.ProgramLanguage.Term("، امکان ثبت این اطلاعات وجود ندارد")+"");
                                 return false;
                             }
                         }
@@ -85,9 +85,16 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             foreach (StringAndInt x in dt)
             {
-                if (x.Txt.toString().ToUpper() == str)
+                if (Functions.CString(x.Txt).ToUpper() == str)
                     return x.Value;
             }
+            return -1;
+        }
+        /// <summary>The index of the grid column whose key is the field name (upper-cased, as UnqColNames holds them).</summary>
+        private int SQLColByFldName(string FldName)
+        {
+            for (int c = 0; c < _CR.Cols.Count; c++)
+                if (Functions.CString(_CR.Cols[c].Key).ToUpper() == FldName) return c;
             return -1;
         }
         private void _FRM_BeforeDataSave(object sender, CancelEventArgs e)
@@ -107,15 +114,15 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 // The seen list is per column, so equal values in different unique columns never
                 // clash.
                 controler.Clear();
-                for (int i = 0; i < _CR.rows; i++)
+                for (int i = 0; i < _CR.Rows.Count; i++)
                 {
-                    STC = _CR.columns[_CR.SQLColByFldName(COLNM), i].DDLSaveText.Trim().ToUpper().IsEmpty(_CR.columns[_CR.SQLColByFldName(COLNM), i].Text.Trim().ToUpper());
+                    STC = Functions.CString(_CR.Cells[i, SQLColByFldName(COLNM)].Value).Trim().ToUpper().IsEmpty(_CR.Cells[i, SQLColByFldName(COLNM)].Text.Trim().ToUpper());
                     if (STC.Length > 0)
                     {
                         retidx = IsRepetitive(STC, controler);
                         if (retidx >= 0)
                         {
-                            Dalratra.Classes.Functions.MsgBox(Dalratra.Classes.ProgramLanguage.Term("شرایط و قوانین درج اطلاعات"), "به علت اینکه در سطر " + (retidx + 1) + " " + _CR.columns[_CR.SQLColByFldName(COLNM)].Prn + " با مقدار " + _CR.columns[_CR.SQLColByFldName(COLNM), i].Text + " وجود دارد درج اطلاعات ممکن نیست" + Dalratra.Classes.ProgramLanguage.Term("، امکان ثبت این اطلاعات وجود ندارد") + "");
+                            Dalratra.Classes.Functions.MsgBox(Dalratra.Classes.ProgramLanguage.Term("شرایط و قوانین درج اطلاعات"), "به علت اینکه در سطر " + (retidx + 1) + " " + _CR.Cols[SQLColByFldName(COLNM)].Text + " با مقدار " + _CR.Cells[i, SQLColByFldName(COLNM)].Text + " وجود دارد درج اطلاعات ممکن نیست" + Dalratra.Classes.ProgramLanguage.Term("، امکان ثبت این اطلاعات وجود ندارد") + "");
                             // The later row is cleared, and the message names the earlier one,
                             // counted from one. For example, repeats at rows 2 and 5 report row 3
                             // and clear row 5.
