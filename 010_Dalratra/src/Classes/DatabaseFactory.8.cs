@@ -210,7 +210,7 @@ namespace Dalratra.Classes
             // ticks do not advance currentStep.
             if (tickInProgress || DatabaseVoids.InShowError) return;
             tickInProgress = true;
-            UpdateCustomersAge();
+            RunNextStep();
             tickInProgress = false;
 
             currentStep += 1;
