@@ -11,7 +11,7 @@ namespace Dalratra.Forms.Reports
         private string BuildFilter(bool forAccCondition, bool withComment)
         {
             string cond = "";
-            string lb = CostCenterFilter();
+            string lb = CostCenterFilter;
             if (ProductCategories.Compare(lb, ProductCategories.Produce) > 0)
             {
                 if (ProductCategories.Compare(LevelSearch.Value, ProductCategories.Produce) > 5 || WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(631904)], WorkbookHolder.Epsilon)) cond = UploadLimiter.MergeText(cond, StringTable.StringTable.GetString2(8702), UploadLimiter.NlEnnipY2c);
@@ -38,7 +38,7 @@ namespace Dalratra.Forms.Reports
                 if (forAccCondition || ProductCategories.Compare(cond, ProductCategories.Produce) > 1) cond = SlotHolderD.E5RaJq8Tr(cond, StringTable.StringTable.GetString2(19388), lb, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
                 else cond = SlotHolderD.E5RaJq8Tr(cond, StringTable.StringTable.GetString2(129678), lb, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
             }
-            lb = getCommaSeparatedSearchBoxValues(0);
+            lb = GetConditionText(0);
             if (ProductCategories.Compare(lb, ProductCategories.Produce) > 0)
             {
                 if (forAccCondition || ProductCategories.Compare(cond, ProductCategories.Produce) > 1) cond = SlotHolderD.E5RaJq8Tr(cond, StringTable.StringTable.GetString2(19388), lb, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
