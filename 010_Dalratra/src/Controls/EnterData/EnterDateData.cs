@@ -29,6 +29,10 @@ namespace Dalratra.Controls.EnterData
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public int TitleWidth { get; set; }
         public int WidthLenght { get; set; }
+        // The picker's display format under the names the forms set it by.
+        public Elegant.Ui.DateTimePickerFormat FormatType { get { return Format; } set { Format = value; } }
+        public Elegant.Ui.DateTimePickerFormat DefaultDateFormat { get { return Format; } set { Format = value; } }
+        public Elegant.Ui.DateTimePickerFormat DisplayDate { get { return Format; } set { Format = value; } }
         // The chosen date and its text under the names the forms use.
         public DateTime? Date { get { return Value; } }
         public string GetString { get { return Text; } }

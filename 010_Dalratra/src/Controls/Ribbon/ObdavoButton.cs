@@ -39,6 +39,7 @@ namespace Dalratra.Controls.Ribbon
         public bool Checked { get; set; }
         public System.Drawing.Image ImageLarge { get { return LargeImage; } set { LargeImage = value; } }
         public System.Drawing.Image ImageSmall { get { return SmallImage; } set { SmallImage = value; } }
+        public System.Drawing.Image ImageOriginal { get { return SmallImage; } set { SmallImage = value; } }
         // The button's images (its small images), and its click under the names the forms use.
         public Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage> Images { get { return SmallImages.Images; } }
         public event EventHandler ButtonClick { add { Click += value; } remove { Click -= value; } }

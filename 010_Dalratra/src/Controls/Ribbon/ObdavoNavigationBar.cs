@@ -128,6 +128,7 @@ namespace Dalratra.Controls.Ribbon
         public bool Form { get; set; }
         public string DblAction { get; set; }
         public string Identifier { get; set; }
+        public Elegant.Ui.Popup PopupControl { get { return Popup; } set { Popup = value; } }
 
         private string WordField;
         public Elegant.Ui.PopupMenu MyPopup;

@@ -17,6 +17,8 @@ namespace Dalratra.Controls.ViewData
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public double DividerWidth { get; set; }
         public bool AutoScroll { get; set; }
+        // Redraws the preview pages (the forms call it after changing the document).
+        public void FastRefresh() { InvalidatePreview(); }
 
        public ObdavoDocumentPrinter myView;
        public PageSetupDialog    MySittings;
