@@ -29,6 +29,7 @@ namespace Dalratra.Controls.EnterData
         public int TextWidth { get { return TextEditorWidth; } set { TextEditorWidth = value; } }
         public int TitleWidth { get; set; }
         public int WidthLenght { get; set; }
+        public DateTime? Deneme { get { return Value; } set { if (value.HasValue) Value = value.Value; } }
         // The picker's display format under the names the forms set it by.
         public Elegant.Ui.DateTimePickerFormat FormatType { get { return Format; } set { Format = value; } }
         public Elegant.Ui.DateTimePickerFormat DefaultDateFormat { get { return Format; } set { Format = value; } }

@@ -267,6 +267,8 @@ namespace Dalratra.Controls.EnterDataDalratra
         private bool _clearOnNew;
         public bool ClearOnNew { get { return _clearOnNew; } set { _clearOnNew = value; } }
         public string MyDisplayField;
+        // The value field beside MyDisplayField (the forms set and read it).
+        public string MyValueField = "";
         /// <summary>
         /// With no default, only String-typed combos with ClearOnNew are cleared; others keep their
         /// current selection. A default is applied through SetValue.
