@@ -1,0 +1,35 @@
+// Resources of ProgramResource (Classes/ProgramResource.Designer.cs) that the forms use and the resource file does not hold.
+// Captions (the words FrmPaperSetup's designer gives its controls) hold their own names; pictures (the about and splash
+// windows' logos) are blank placeholders.
+namespace Dalratra.Classes
+{
+    internal partial class ProgramResource
+    {
+        internal const string Orientation = "Orientation";
+        internal const string Landscape = "Landscape";
+        internal const string Printer = "Printer";
+        internal const string PageType = "PageType";
+        internal const string Left = "Left";
+        internal const string Right = "Right";
+        internal const string Top = "Top";
+        internal const string Bottom = "Bottom";
+        internal const string OK = "OK";
+        internal const string Cancel = "Cancel";
+
+        internal static System.Drawing.Bitmap DalratraLogo { get { return BlankPicture(); } }
+        internal static System.Drawing.Bitmap DalratraLogoSA { get { return BlankPicture(); } }
+        internal static System.Drawing.Bitmap miniDalratraStartApp { get { return BlankPicture(); } }
+        internal static System.Drawing.Bitmap miniDalratraStartAppSA { get { return BlankPicture(); } }
+        internal static System.Drawing.Bitmap QuadarenSoftLogo { get { return BlankPicture(); } }
+        internal static System.Drawing.Bitmap QuadarenSoftLogoSA { get { return BlankPicture(); } }
+
+        /// <summary>A blank (white) 400 x 300 picture standing for missing art.</summary>
+        private static System.Drawing.Bitmap BlankPicture()
+        {
+            System.Drawing.Bitmap picture = new System.Drawing.Bitmap(400, 300);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(picture))
+                g.Clear(System.Drawing.Color.White);
+            return picture;
+        }
+    }
+}
