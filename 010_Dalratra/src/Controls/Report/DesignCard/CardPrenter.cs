@@ -73,8 +73,9 @@ namespace Dalratra.Controls.Report.DesignCard
         private string lastValue;
         private int pageBreakIndex;
         private PrintPageEventHandler printPageHandler;
-        // The page settings the forms set the paper on (the document's defaults).
+        // The page settings the forms set the paper and margins on (the document's defaults).
         public PageSettings PageSettings { get { return DefaultPageSettings; } }
+        public PageSettings card1 { get { return DefaultPageSettings; } }
         // The card prints its rows from this grid (as FastPreviewLoader.LoadSourceFromGrid does for the fast reports).
         public void LoadFromGrid(TenTec.Windows.iGridLib.iGrid grid)
         {
