@@ -115,7 +115,7 @@ namespace Dalratra.Forms.Reports {
       if (totalExpenses > 0) {
         oRow = grid.Rows.Add();
         oRow.ForeColor = Color.Red;
-        oRow.Selectable = false;
+        oRow.Selectable = iGBool.False;
         oRow.Level = 1;
         if (minus > 0) {
           oRow.Cells["Plus"].Value = totalExpenses;
