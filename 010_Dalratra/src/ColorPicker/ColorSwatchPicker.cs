@@ -126,7 +126,7 @@ namespace ColorPicker
 	        hueSelector.Width = 180;
 	        hueSelector.Height = 156;
 	        hueSelector.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-	        hueSelector.ColorSelected += new System.EventHandler(this.HueSelector_ColorSelected);
+	        hueSelector.AddValueChanged(new System.EventHandler(this.HueSelector_ColorSelected));
 	        // The custom row starts at y 219, just below the divider line painted at y 218.
 	        customColorSelector.Location = new Point(3, 219);
 	        customColorSelector.Width = 178;
