@@ -362,7 +362,7 @@ namespace Dalratra.Forms.InheritsDalratra
         {
             if (!focusControlFound && !AutoSetControlFocus.NoText())
             {
-                focusControl = AutoSetControlFocus.FindControl(this);
+                focusControl = Dalratra.Classes.Functions.FindControl(AutoSetControlFocus, this);
                 focusControlFound = true;
             }
             return focusControl;
@@ -835,7 +835,7 @@ namespace Dalratra.Forms.InheritsDalratra
         public TowStringsValueCollection KeysToSave;
         public void AddSpecialValue(String Trm, String SourceFunction)
         {
-            AddSpecialValue(Trm, SourceFunction, "", ValueColType.String);
+            AddSpecialValue(Trm, SourceFunction, "", ValueColType.Term);
         }
         public void AddSpecialValue(String Trm, String SourceFunction, String RelatedControl, ValueColType Tp)
         {

@@ -84,7 +84,7 @@ namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
         private void BtImport_Click(object c, EventArgs e)
         {
             var dialog = new OpenFileDialog();
-            dialog.PrepareFileDialog("XT1-Print Design", "xt1");
+            Dalratra.Classes.Voids.PrepareFileDialog(dialog, "XT1-Print Design", "xt1");
             if (dialog.ShowDialog() == DialogResult.OK)
             {
 				// A form with a related form imports under the related form's handling control.
@@ -116,7 +116,7 @@ namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
             if (designName.Length > 5)
             {
                 var d = new SaveFileDialog();
-                d.PrepareFileDialog("XT1-Print Design", "xt1");
+                Dalratra.Classes.Voids.PrepareFileDialog(d, "XT1-Print Design", "xt1");
                 if (d.ShowDialog() == DialogResult.OK) ReportsTools.ExportToFile(d.FileName,designName, FrmTypeID);
             }
         }

@@ -99,7 +99,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
             btnNewGroup.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             btnNewGroup.Location = new System.Drawing.Point(324, 33);
-            btnNewGroup.MyCommand = Dalratra.Controls.Classes.FormCommand.None;
+            btnNewGroup.MyCommand = Dalratra.Classes.FormCommand.None;
             btnNewGroup.Name = "bgxw11vm39";
             btnNewGroup.Size = new System.Drawing.Size(124, 30);
             btnNewGroup.TabIndex = 3;
@@ -111,7 +111,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
             btnUngroup.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             btnUngroup.Location = new System.Drawing.Point(324, 76);
-            btnUngroup.MyCommand = Dalratra.Controls.Classes.FormCommand.None;
+            btnUngroup.MyCommand = Dalratra.Classes.FormCommand.None;
             btnUngroup.Name = "bz6B9rNlnG";
             btnUngroup.Size = new System.Drawing.Size(124, 30);
             btnUngroup.TabIndex = 3;
@@ -125,7 +125,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
             btnReset.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             btnReset.Location = new System.Drawing.Point(324, 146);
-            btnReset.MyCommand = Dalratra.Controls.Classes.FormCommand.None;
+            btnReset.MyCommand = Dalratra.Classes.FormCommand.None;
             btnReset.Name = "fhsA31ea28";
             btnReset.Size = new System.Drawing.Size(124, 30);
             btnReset.TabIndex = 4;
