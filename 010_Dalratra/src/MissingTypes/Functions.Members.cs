@@ -278,6 +278,15 @@ namespace Dalratra.Classes
             return Name + " (0." + new string('0', int.Parse(m.Value)) + ")";
         }
 
+        /// <summary>A message under a key (the title, as BooleanMessege(Msg, MsgText) takes it) with its text; OK only.</summary>
+        public static void MsgBox(string Msg, string MsgText)
+        {
+            if (!DatabaseProperties.ProgramMessages[Msg].Bool1) return;
+            MsgBoxForm Fh = new MsgBoxForm();
+            Voids.PrepareForLanguage(Fh);
+            Fh.ShowMyMsg(IsEmpty(MsgText, Msg), MyMessageBoxStyle.OKOnly, NoText(MsgText));
+        }
+
         /// <summary>A time control's value as a statement reads it (StatementsTools): yyyy-MM-dd HH:mm:ss, "" when empty.</summary>
         public static string GetDateTimeString(DateTime? Value)
         {

@@ -76,7 +76,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             // Child controls are saved through the general path with the same Controller and
             // ParentForm, so nested items end up under the same form key as the grid box.
             foreach (Control Item in A.Items)
-                _AddDynamicControl(Item, Controller, ParentForm, false);
+                CustomizeControl(Item, Controller, ParentForm, false, false);
 
             // The default value is stored only when it has text. GetString2(1378) inside the value
             // is replaced with GetString2(8178) first, because the same string wraps text values

@@ -30,6 +30,11 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     c.Defaultlocation = Functions.CString(i["PropertyValue"]);
             }
         }
+        /// <summary>A VISIBILITY row: the control is shown or hidden as the row's value says.</summary>
+        static private void SetVisible(Control FCr, DataRow i)
+        {
+            FCr.Visible = Functions.CBoolean(i["PropertyValue"]);
+        }
         static public void LoadXtrControl(Control FCr, DataTable Dt, bool LoadLoc)
         {
             string control = FCr.GetType().Name;

@@ -17,6 +17,11 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         /// Applies one settings row to a grid. The row's setting name picks the grid member to set,
         /// and names are matched after trimming and lower-casing. headerToo is not read here.
         /// </summary>
+        // Does nothing: nothing shows which columns a cell format, detail help or forbidden-words setting goes to, or how.
+        private static void AddFormatToGridColumns(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid mgrid, string Setting, string Value)
+        {
+        }
+
         private static void ApplyRowSettingToGrid(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid mgrid, DataRow mDR, bool headerToo) {
             switch (mDR[EdsCustomize.comp_setting_prop_field].CString().Trim().ToLower()) {
                 case "autosave_rows":

@@ -9,7 +9,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         private static void SetXtrDataComboSetting(Controls.EnterDataDalratra.XtrDataCombo c, DataRow r, bool _)
         {
             var userCode = "";
-            switch (c.PropertyType)
+            switch (Functions.CString(r["PropertyName"]))
             {
                 case "Enabled":
                     c.IsVisible = Functions.CBoolean(r["PropertyValue"]);
@@ -94,6 +94,21 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             }
         }
 
+        /// <summary>The combo's display fields as the design row gives them ("(a,b,c)" or one field).</summary>
+        private static void SetXtrDataComboFormat(Controls.EnterDataDalratra.XtrDataCombo c, string Format)
+        {
+            c.MyDisplayField = Format;
+        }
+
+        /// <summary>
+        /// The display fields of a search source (SourceStatement rows); the field shown first and the separator are
+        /// not read (nothing shows what for: SetComboSource joins the fields itself).
+        /// </summary>
+        private static void SetXtrDataComboFormat(Controls.EnterDataDalratra.XtrDataCombo c, string Format, string MainField, string Separator)
+        {
+            SetXtrDataComboFormat(c, Format);
+        }
+
         public static void SetComboSource(Controls.EnterDataDalratra.XtrDataCombo Cr)
         {
             SetComboSource(Cr, "");
@@ -135,7 +150,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         private static void SetXtrDataTextSetting(Controls.EnterDataDalratra.XtrDataText c, DataRow r, bool _)
         {
             string inputMethodTypeName;
-            var ccc = c.PropertyType;
+            var ccc = Functions.CString(r["PropertyName"]);
             switch (ccc)
             {
                 case "KeyboardLanguage":

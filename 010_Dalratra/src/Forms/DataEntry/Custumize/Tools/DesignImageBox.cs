@@ -23,6 +23,12 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 		public string SaveInField = "";
 		public string AttPic;
 
+		/// <summary>A saved PicLoc row: the box's place on its designer.</summary>
+		public void AssignPoint(Point p)
+		{
+			Location = p;
+		}
+
 		public DesignImageBox() : base()
 		{
 			Paint += new PaintEventHandler(ViewImage_Paint);

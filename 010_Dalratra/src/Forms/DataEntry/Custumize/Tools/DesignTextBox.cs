@@ -12,6 +12,12 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 	/// </summary>
 	public class DesignTextBox : Control
 	{
+		/// <summary>A saved SizeLoc row: the box's size on its designer.</summary>
+		public void AssignSize(Size s)
+		{
+			Size = s;
+		}
+
 		
 		#region Fields
 

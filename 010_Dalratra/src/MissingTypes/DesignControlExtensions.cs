@@ -1,0 +1,85 @@
+// Missing helpers of 010 that the form designer's tools (CustomizeTools) call on controls and texts: a control's name, value,
+// custom settings list, direction, bold and italic; a saved point or size read back from its text; a property name without
+// symbols; an equation made safe inside a quoted SQL literal.
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Dalratra.Forms.DataEntry.Custumize.Tools
+{
+    public static class DesignControlExtensions
+    {
+        private static readonly ConditionalWeakTable<Control, object> customs = new ConditionalWeakTable<Control, object>();
+
+        /// <summary>The custom settings object kept with the control (CustomizeTools.SetCustom's list); null when none.</summary>
+        public static object Custom(this Control Cr)
+        {
+            object value;
+            return customs.TryGetValue(Cr, out value) ? value : null;
+        }
+
+        public static void SetCustom(this Control Cr, object Value)
+        {
+            customs.Remove(Cr);
+            customs.Add(Cr, Value);
+        }
+
+        /// <summary>The name the control is saved and found under.</summary>
+        public static string GetControlName(this Control Cr)
+        {
+            return Cr.Name;
+        }
+
+        /// <summary>The control's value: its Value property when it has one, else its text.</summary>
+        public static object ControlValue(this Control Cr)
+        {
+            System.Reflection.PropertyInfo p = Cr.GetType().GetProperty("Value");
+            return p != null && p.GetIndexParameters().Length == 0 ? p.GetValue(Cr, null) : Cr.Text;
+        }
+
+        /// <summary>An AllowDalratra row: when set, the control follows the program's direction (right to left or not).</summary>
+        public static void SetDirectionWithDalratra(this Control Cr, string Value)
+        {
+            if (Dalratra.Classes.Functions.CBoolean(Value))
+                Cr.RightToLeft = Dalratra.Classes.ProgramLanguage.IsRightToLeft ? RightToLeft.Yes : RightToLeft.No;
+        }
+
+        public static void SetBold(this Control Cr, bool Value)
+        {
+            Cr.Font = new Font(Cr.Font, Value ? Cr.Font.Style | FontStyle.Bold : Cr.Font.Style & ~FontStyle.Bold);
+        }
+
+        public static void SetItalic(this Control Cr, bool Value)
+        {
+            Cr.Font = new Font(Cr.Font, Value ? Cr.Font.Style | FontStyle.Italic : Cr.Font.Style & ~FontStyle.Italic);
+        }
+
+        /// <summary>A saved location's text ("x, y" or "{X=x,Y=y}") as a point.</summary>
+        public static Point CPoint(this string Value)
+        {
+            return Dalratra.Classes.Functions.FindLocation(Value);
+        }
+
+        /// <summary>A saved size's text ("w, h" or "{Width=w, Height=h}") as a size.</summary>
+        public static Size CSize(this string Value)
+        {
+            Point p = Dalratra.Classes.Functions.FindLocation(Value);
+            return new Size(p.X, p.Y);
+        }
+
+        /// <summary>A saved property name with only its letters and digits, as the design rows are matched.</summary>
+        public static string CleanSymbols(this string Value)
+        {
+            System.Text.StringBuilder b = new System.Text.StringBuilder();
+            foreach (char c in Value ?? "") if (char.IsLetterOrDigit(c)) b.Append(c);
+            return b.ToString();
+        }
+
+        /// <summary>An equation or default made safe inside the quoted SQL literal it is saved in (each ' doubled).</summary>
+        public static string H2Q(this string Value)
+        {
+            return (Value ?? "").Replace("'", "''");
+        }
+    }
+}
