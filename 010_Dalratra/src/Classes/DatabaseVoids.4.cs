@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using KeyMng = Dalratra.Properties.Keys;
+using KeyMng = Dalratra.Classes.BackupKeys;
 using Strs = Dalratra.Properties.Resources;
 using DataBaseStrings = Xtra.Static.DataBaseStrings;
 using System.Xml;
