@@ -1,4 +1,4 @@
-// Missing class of 010: the word keys handed to Translator.Term (ReportExcelExportTools, XtrFrmPayments, FrmBillOLD). The code does not show them, so each key is its own name.
+// Missing class of 010: the word keys handed to Translator.Term (ReportExcelExportTools, XtrFrmPayments, FrmBillOLD, ItemsCards). The code does not show them, so each key is its own name.
 namespace Dalratra
 {
     public static class Terms
@@ -16,5 +16,12 @@ namespace Dalratra
         public const string Send = "Send";
         public const string ShowCollection = "ShowCollection";
         public const string VersionCMPFIX = "VersionCMPFIX";
+        // ItemsCards' weight and unit-format choices.
+        public const string Kilo = "Kilo";
+        public const string Gram = "Gram";
+        public const string _Value = "_Value";
+        public const string numberDotnumberUnit = "numberDotnumberUnit";
+        public const string numberUnitnumber = "numberUnitnumber";
+        public const string numberDotnumber = "numberDotnumber";
     }
 }

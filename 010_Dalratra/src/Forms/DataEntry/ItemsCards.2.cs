@@ -214,7 +214,7 @@ namespace Dalratra.Forms.DataEntry
 
         private void TriggerRecalculation(object c, EventArgs e)
         {
-            JnHPYvKJjJ();
+            RecalcAllTotals();
         }
 
 

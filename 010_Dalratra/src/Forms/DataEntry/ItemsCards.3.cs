@@ -129,6 +129,14 @@ namespace Dalratra.Forms.DataEntry
         {
             RunReport();
         }
+        /// <summary>All the amounts and prices that follow the two counts (each part keeps its own above-zero rule).</summary>
+        private void RecalcAllTotals()
+        {
+            RecalculateAmounts(this, EventArgs.Empty);
+            RecalculateFirstBasePrices(this, EventArgs.Empty);
+            RecalculateAmountsFromSecondPrice(this, EventArgs.Empty);
+            RecalculateAmountsFromThirdPrice(this, EventArgs.Empty);
+        }
         private void RecalculateFirstBasePrices(object sender, EventArgs e)
         {
             // isRecalculating blocks re-entry, since assigning a derived Value can raise change

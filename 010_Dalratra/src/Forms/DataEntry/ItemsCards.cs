@@ -1723,8 +1723,8 @@ namespace Dalratra.Forms.DataEntry
             tCategory.Columns.Add(Enums.TableName.Name, typeof(byte));
             tCategory.Columns.Add(Enums.TableField.Text, typeof(string));
             // Kilo is added first, so it appears at the top of the list even though its key is 1.
-            tCategory.Rows.Add(1, Translator.Term(Term.Kilo));
-            tCategory.Rows.Add(0, Translator.Term(Term.Gram));
+            tCategory.Rows.Add(1, Translator.Term(Terms.Kilo));
+            tCategory.Rows.Add(0, Translator.Term(Terms.Gram));
             comboData01.SetTableField(Enums.TableField.Text);
             comboData01.SetTableName(Enums.TableName.Name);
             comboData01.SetDataSource(tCategory);
@@ -1733,10 +1733,10 @@ namespace Dalratra.Forms.DataEntry
             // to 3 values below become "0" to "3".
             t_UFormat.Columns.Add(Enums.TableName.Value);
             t_UFormat.Columns.Add(Enums.TableField.Text);
-            t_UFormat.Rows.Add(0, Translator.Term(Word._Value));
-            t_UFormat.Rows.Add(1, Translator.Term(Term.numberDotnumberUnit));
-            t_UFormat.Rows.Add(2, Translator.Term(Term.numberUnitnumber));
-            t_UFormat.Rows.Add(3, Translator.Term(Term.numberDotnumber));
+            t_UFormat.Rows.Add(0, Translator.Term(Terms._Value));
+            t_UFormat.Rows.Add(1, Translator.Term(Terms.numberDotnumberUnit));
+            t_UFormat.Rows.Add(2, Translator.Term(Terms.numberUnitnumber));
+            t_UFormat.Rows.Add(3, Translator.Term(Terms.numberDotnumber));
             comboData05.SetTableField(Enums.TableField.Text);
             comboData05.SetTableName(Enums.TableName.Value);
             comboData05.SetDataSource(t_UFormat);

@@ -20,7 +20,7 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;
 namespace Dalratra.Forms.InheritsDalratra
 {
-    public class DataForm : XtrForm
+    public partial class DataForm : XtrForm
     {
         public double LastRate;
         public FormCommand RunningCommand;

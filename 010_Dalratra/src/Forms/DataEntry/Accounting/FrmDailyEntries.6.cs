@@ -21,6 +21,8 @@ using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEvent
 
 namespace Dalratra.Forms.DataEntry.Accounting {
     public partial class FrmDailyEntries : Dalratra.Forms.InheritsDalratra.DataForm {
+        // The entry type this form is opened on: DatabaseVoids sets it when it opens the form.
+        public string OP_ID = "";
         private void OnValueChanged(object c, EventArgs e) {
             RefreshGridData();
         }
@@ -55,7 +57,7 @@ namespace Dalratra.Forms.DataEntry.Accounting {
             XtrGridTools.CheckShowStatement(EntriesGrid);
             EntriesGrid.RecordGuideField = "QueryId";
 
-            Text = DatabaseValues.EntryName(EntryType);
+            Text = DatabaseValues.EntryName(OP_ID);
             string statement = EntriesGrid.ShowStatement;
             // The statement must contain this clause, matched in any letter case; if it is absent,
             // IndexOf gives -1 and Substring throws.
@@ -84,7 +86,7 @@ namespace Dalratra.Forms.DataEntry.Accounting {
         private void OnNewRowAdded(XtrEnterDataGrid sender, RowEventArgs e) { }
 
         private void InitializeFormData() {
-            DataReader = Functions.GetTBReader("Select " + EntryType + " SourceTable, Setting from SystemSettings", DataAccessingType.ApplicationReference);
+            DataReader = Functions.GetTBReader("Select " + OP_ID + " SourceTable, Setting from SystemSettings", DataAccessingType.ApplicationReference);
             DataReader.Read();
             CurrencyRateLocker c = new CurrencyRateLocker(RateNumber, CurrencySearch, null);
 

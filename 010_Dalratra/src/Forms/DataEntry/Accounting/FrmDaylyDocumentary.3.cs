@@ -16,6 +16,9 @@ namespace Dalratra.Forms.DataEntry.Accounting
 {
     public partial class FrmDaylyDocumentary : Dalratra.Forms.InheritsDalratra.DataForm
     {
+        // The entry type this form is opened on: DatabaseVoids sets it when it opens the form.
+        public string OP_ID = "";
+
         #region Constructor
         public FrmDaylyDocumentary()
         {
@@ -237,9 +240,9 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
         private void OnShown(object c, EventArgs e)
         {
-            this.Text = DatabaseValues.EntryName(this.IdEntry);
+            this.Text = DatabaseValues.EntryName(this.OP_ID);
             XtrGridTools.CheckShowStatement(AutoSaveGrid);
-            AutoSaveGrid.ShowStatement = AutoSaveGrid.ShowStatement + " AND IdEntry = '" + this.IdEntry + "'";
+            AutoSaveGrid.ShowStatement = AutoSaveGrid.ShowStatement + " AND IdEntry = '" + this.OP_ID + "'";
             Dalratra.Controls.ControlsLibraries.AddAccountCurrencyGridLoc(this, AutoSaveGrid, FieldsVoucher.VoucherCode, "CurrencyCode", FieldsPlanCatalogue.AmountVchCU, this.lcDelegate, this.DocumentDate);
             DocumentDate.ValueChanged += new EventHandler(this.OnRefreshClicked);
             ReferenceSearch.ValueChanged += new EventHandler(this.OnRefreshClicked);
