@@ -61,7 +61,7 @@ namespace Dalratra.Forms.Reports
         private void AddReportHeader(object sender, EventArgs e)
         {
             Font fnt=new Font(this.Font.Name,12,FontStyle.Bold);
-            PrintView.AddHeaderText(this.Text,Dalratra.Controls.ViewData.SideControl.Middle,fnt,Color.Black);
+            PrintView.AddHeaderText(base.Text,Dalratra.Controls.ViewData.SideControl.Middle,fnt,Color.Black);
         }
 
         private void OnFormClosing(object sender,CancelEventArgs e)
