@@ -18,7 +18,7 @@ namespace Dalratra.Controls.EnterDataXtra
     /// Data-entry grid with typed columns. It raises events before and after each edit, load and
     /// save, and keeps per-edit state in the public flags below.
     /// </summary>
-    public class XtrEnterDataGrid : XtrEditableGrid
+    public partial class XtrEnterDataGrid : XtrEditableGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public object TextRTL { get; set; }

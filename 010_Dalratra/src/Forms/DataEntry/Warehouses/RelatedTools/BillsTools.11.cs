@@ -43,7 +43,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 BUnit = 0;
                 BCode = "";
                 temp = "";
-                tempProductCoding = Functions.NetText(Functions.CString(EGDetails.Cells[e.RowIndex, e.ColIndex].Value), "GEOacc", "DEMOacc").Trim();
+                tempProductCoding = Functions.NetText(Functions.CString(EGDetails.Cells[e.RowIndex, e.ColIndex].Value)).Trim();
                 // When the entry is already an item code, only the item's default unit is looked
                 // up. An empty cell cancels the edit.
                 if (IsItemCodeEntry(e.RowIndex, tempProductCoding))
@@ -355,11 +355,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                     EGDetails[e.ColIndex, e.RowIndex] = temp;
                     // If the item and unit can be merged into an existing line, this row is
                     // cleared and focus stays put instead of moving to the next cell.
-                    if ((MergeDoublicated) && (TryMergeCode(temp, BUnit, e.RowIndex)))
+                    if ((MergeDoublicated) && (TryIncrementExistingRow(temp, BUnit, e.RowIndex)))
                     {
                         XtrGridTools.ClearRow(e.RowIndex, EGDetails);
                         EGDetails.CancelNextCell = true;
-                        RefreshAfterMerge();
+                        RaiseRecalculate();
                     }
                     else
                     {
@@ -385,6 +385,27 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                     }
                 }
             }
+        }
+
+        // The lookups below are called above and declared nowhere; written from this caller and ServiceBill.ParseBarcodeEdit,
+        // which runs the same unit-by-unit barcode lookups with Functions.GetString.
+        private string FindItemCode(string statement)
+        {
+            return Functions.CString(Functions.GetString(statement, DataAccessingType.UserOnly));
+        }
+
+        // The second scale-barcode format: prefix (Text), 1-based start (Int1) and length (Int2) of the item barcode. No
+        // setting in the tree holds it, so it is empty and that format is skipped.
+        private FourIntBoolString ScaleBarcode()
+        {
+            return new FourIntBoolString(0);
+        }
+
+        // Nothing shows how an entry is told to be an item code already: none is, and every entry goes through the
+        // barcode lookups, which end with the plain code lookup.
+        private bool IsItemCodeEntry(int row, string entry)
+        {
+            return false;
         }
     }
 }

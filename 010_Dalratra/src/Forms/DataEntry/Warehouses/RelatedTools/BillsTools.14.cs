@@ -42,7 +42,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // Percentages below are built from the row's previous debit plus new credit; a row
             // where that sum is zero or negative gets no tip, which also keeps the ratio off an
             // empty row.
-            var numbers = (gr[MForms.FormOthers.Strings.BeforeDebit, e.RowIndex] + "").cNumber() + (gr[MForms.FormOthers.Strings.InNewCredit, e.RowIndex] + "").cNumber();
+            var numbers = (gr[MForms.FormOthers.Strings.BeforeDebit, e.RowIndex] + "").CNumber() + (gr[MForms.FormOthers.Strings.InNewCredit, e.RowIndex] + "").CNumber();
             if (numbers <= 0) return;
 
             var nonCashDiscount = Functions.CString(gr[GridCells.Kind, e.RowIndex]).ToUpper() == xEditAccount.Value.ToUpper();
@@ -55,7 +55,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 // For rows whose kind is not the edit account, the share is first taken against
                 // AlternateTotal and that ratio is then divided again by the net sales price, so
                 // the result is a ratio of a ratio.
-                numbers = Functions.Ratio((gr[MForms.FormOthers.Strings.TotalDebit, e.RowIndex] + "").cNumber() + (gr[MForms.FormOthers.Strings.Sum_BeforeDebit_and_NewCredit, e.RowIndex] + "").cNumber(), AlternateTotal.Value);
+                numbers = Functions.Ratio((gr[MForms.FormOthers.Strings.TotalDebit, e.RowIndex] + "").CNumber() + (gr[MForms.FormOthers.Strings.Sum_BeforeDebit_and_NewCredit, e.RowIndex] + "").CNumber(), AlternateTotal.Value);
                 BillWForm.ShowTip(gr, e.Bounds.Location
                  , MForms.FormOthers.Strings.DebitShareIn_Total_LineSalesNet + (Functions.Ratio(numbers, xSalesNetPrice.Value) * 100).ToString("#."));
             }
@@ -64,7 +64,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         private void OnGridCellChanged(XtrEnterDataGrid c, CellEventArgs e)
         {
             ClearTempObjects();
-            if (GridLocker.InWork || !BillWForm.InShowData) EditChanged();
+            if (GridLocker.InWork || !BillWForm.InShowData) RaiseRecalculate();
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         private void FillAgentAccounts(XtrEnterDataGrid gr)
         {
             List<string> agAccouns = null;
-            if (AgentSearch.Value.cNumber() > 0)
+            if (AgentSearch.Value.CNumber() > 0)
                 agAccouns = DatabaseValues.GetAgentAccounts(AgentSearch.Value);
             // With no agent selected, or an agent with no accounts, the default list is used
             // instead.

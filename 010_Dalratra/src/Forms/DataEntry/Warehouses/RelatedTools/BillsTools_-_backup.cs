@@ -120,6 +120,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         private List<string> DefaultAgentAccounts;
         public List<XtrEnterDataGrid> AccountGrids;
         private Dalratra.Forms.DataEntry.Accounting.EntryGridLocker GridLocker;
+        // Read by ShowCellTip (BillsTools.14.cs) for the debit/credit tip columns; set by nothing in this version.
+        private XtrSearchData xEditAccount;
+        private XtrDataNumber xSalesNetPrice;
         #endregion Wizards
         #endregion Defines
 

@@ -1,0 +1,9 @@
+// Members of XtrEnterDataGrid (Controls/EnterDataXtra/XtrEnterDataGrid.cs) that callers use and no piece declares, written from their call sites.
+namespace Dalratra.Controls.EnterDataXtra
+{
+    public partial class XtrEnterDataGrid
+    {
+        /// <summary>The grid's current temporary object, beside TempObjects (BillsTools.ClearTempObjects compares the two).</summary>
+        public object TempObject { get; set; }
+    }
+}
