@@ -61,6 +61,12 @@ namespace Dalratra.Controls.EnterData
         public int TxtWidth { get; set; }
         public string ValueDisplay { get; set; }
         public string heClass { get; set; }
+        // The list's changes, source, value and term field under the names the forms use.
+        public event EventHandler ValueChanged { add { SelectedIndexChanged += value; } remove { SelectedIndexChanged -= value; } }
+        public event EventHandler CvChanged { add { SelectedIndexChanged += value; } remove { SelectedIndexChanged -= value; } }
+        public void LoadFromDataTable(DataTable table) { DataSource = table; }
+        public object ValueFind { get { return Value; } }
+        public void SetTerm(string termField) { TermValueMember = termField; }
         // The chosen value as a number, under the names the forms read it by.
         public int IntValue { get { return Functions.CInt(SelectedValue); } }
         public int InMyValue { get { return IntValue; } }
