@@ -344,7 +344,7 @@ namespace Dalratra.Classes
 			else if (CrType == StringTable.StringTable.GetString2(257730))
 				((Dalratra.Controls.DalratraControls.XtrToolStrip.SpToolStripSplitButton)Cr).PrepareMe();
 			else if (CrType == StringTable.StringTable.GetString2(257778))
-				((Dalratra.Controls.VSControls.ToolStripCheckBox)Cr).PrepareMe();
+				((Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripCheckBox)Cr).PrepareMe();
 			else if (CrType == StringTable.StringTable.GetString2(257816))
 				((Dalratra.Controls.VSControls.ObdavoToolStripItem)Cr).SetTerm();
 		}
