@@ -100,3 +100,14 @@ public static class r
     public static readonly string s2345 = StringTables.HiddenString.Key(2345);
     public static readonly string s2346 = StringTables.HiddenString.Key(2346);
 }
+
+// Dalratra.Lang.eTables.BackLocalizedText.Instance.Get(id) (FrmReportsTemplates' font): a hidden-string host like the others;
+// an id gives back its digits.
+namespace Dalratra.Lang.eTables
+{
+    public sealed class BackLocalizedText
+    {
+        public static readonly BackLocalizedText Instance = new BackLocalizedText();
+        public string Get(int id) { return StringTables.HiddenString.Key(id); }
+    }
+}

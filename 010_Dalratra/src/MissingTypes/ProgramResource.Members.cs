@@ -15,6 +15,8 @@ namespace Dalratra.Classes
         internal const string Bottom = "Bottom";
         internal const string OK = "OK";
         internal const string Cancel = "Cancel";
+        // The name of the Arial font (OptionsForm sets a list's font by it).
+        internal const string ArialName = "Arial";
 
         internal static System.Drawing.Bitmap DalratraLogo { get { return BlankPicture(); } }
         internal static System.Drawing.Bitmap DalratraLogoSA { get { return BlankPicture(); } }

@@ -190,7 +190,7 @@ namespace Dalratra.Forms.Inherits
         }
         void OnNumberKeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 EnterNumberData END = (EnterNumberData)sender;
                 if (END.Number > 0)

@@ -37,8 +37,8 @@ namespace Dalratra.Forms.InheritsXtra
              WithMsg = IsXtrDataEntry = false;
              // This must follow InitializeComponent, which creates the buttons with placeholder
              // text; these localized captions replace it.
-             xtrButton2.Text = ProgramResource.BtCancel;
-             xtrButton1.Text = ProgramResource.BtAccept;
+             xtrButton2.Image = ProgramResource.BtCancel;
+             xtrButton1.Image = ProgramResource.BtAccept;
         }
 
         #endregion

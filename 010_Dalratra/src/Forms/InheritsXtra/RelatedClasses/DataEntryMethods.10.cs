@@ -625,7 +625,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                         {
                             // An empty guide list gives the event statement no FOR prefix, so Cmd
                             // runs as is.
-                            if (!CheckForEvent(c.MyEvents[EventType.BeforeDeleteData], new List<TowStringsValue>(), c, c.MyEvents[EventType.BeforeDeleteData].MessageType > 0 ? SpBoolean.False : SpBoolean.True))
+                            if (!CheckForEvent(c.MyEvents[EventType.BeforeDelete], new List<TowStringsValue>(), c, c.MyEvents[EventType.BeforeDelete].MessageType > 0 ? SpBoolean.False : SpBoolean.True))
                             {
                                 return false;
                             }
