@@ -27,6 +27,8 @@ namespace Dalratra.Forms.Reports
         private XtrSearchData ClassSearch;
         internal XtrSearchData GroupSearch2;
         private XtrDataCombo CategoryCombo;
+        // Set when the report has extra fields and read when its rows are filled; declared nowhere.
+        private bool HasExtraFields;
 
         bool _inplementSearch;
         string SuffixText;

@@ -16,14 +16,14 @@ namespace Dalratra.Forms.Reports
             this.addedFieldNames = null;
             this.fieldSpecs = null;
             this.InitializeComponent();
-            base.Details.CellDoubleClick += new iGCellDoubleClickEventHandler(this.OnDetailsDoubleClick);
+            base.ReportGrid.Details.CellDoubleClick += new iGCellDoubleClickEventHandler(this.OnDetailsDoubleClick);
             ReportsTools.PrepareReportWithGroupRules(this, this.costCenterFilter, this.projectFilter, this.branchFilter);
         }
 
         private void OnDetailsDoubleClick(object c, iGCellDoubleClickEventArgs e)
         {
             // Each row's key holds the command that opens that bill's entry screen.
-            string command = base.Details.Rows[e.RowIndex].Key;
+            string command = base.ReportGrid.Details.Rows[e.RowIndex].Key;
             // Rows whose key is empty carry no command, so double-clicking them does nothing.
             if (!Functions.NoText(command))
             {
@@ -37,12 +37,12 @@ namespace Dalratra.Forms.Reports
             TBReader reader = Functions.GetTBReader(query, DataAccessingType.ReadOnly);
             // The row count is sized from the reader before any value is written, because each
             // cell is addressed by the reader's current row index and that row must already exist.
-            base.Details.Rows.Count = reader.Count;
+            base.ReportGrid.Details.Rows.Count = reader.Count;
             while (reader.Read())
             {
                 foreach (string str2 in this.addedFieldNames)
                 {
-                    base.Details.Cells[reader.CurrentRowIndex, str2].Value = reader[str2];
+                    base.ReportGrid.Details.Cells[reader.CurrentRowIndex, str2].Value = reader[str2];
                 }
             }
         }

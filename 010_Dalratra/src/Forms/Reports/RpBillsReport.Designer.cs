@@ -216,7 +216,7 @@ namespace Dalratra.Forms.Reports
             this.XtrSearchData22.Name = "XtrSearchData22";
             this.XtrSearchData22.RelatedLabel = this.ObdavoLabel49;
             this.XtrSearchData22.SaveInField = "";
-            this.XtrSearchData22.SearchAutoType = Dalratra.Controls.EnterDataXtra.XtrSearchData.ICardType.NormalAccounts;
+            this.XtrSearchData22.SearchAutoType = ICardType.NormalAccounts;
             this.XtrSearchData22.SearchCondition = "";
             this.XtrSearchData22.SearchType = Dalratra.Controls.SearchType.Normal;
             this.XtrSearchData22.Size = new System.Drawing.Size(222, 21);
@@ -248,7 +248,7 @@ namespace Dalratra.Forms.Reports
             this.groupFilter.Name = "XtrSearchData19";
             this.groupFilter.RelatedLabel = this.ObdavoLabel47;
             this.groupFilter.SaveInField = "";
-            this.groupFilter.SearchAutoType = Dalratra.Controls.EnterDataXtra.XtrSearchData.ICardType.ItemsGroups;
+            this.groupFilter.SearchAutoType = ICardType.ItemsGroups;
             this.groupFilter.SearchCondition = "";
             this.groupFilter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.groupFilter.Size = new System.Drawing.Size(222, 21);
@@ -280,7 +280,7 @@ namespace Dalratra.Forms.Reports
             this.storeFilter.Name = "XtrSearchData25";
             this.storeFilter.RelatedLabel = this.ObdavoLabel53;
             this.storeFilter.SaveInField = "";
-            this.storeFilter.SearchAutoType = Dalratra.Controls.EnterDataXtra.XtrSearchData.ICardType.StoresAllWithMain;
+            this.storeFilter.SearchAutoType = ICardType.StoresAllWithMain;
             this.storeFilter.SearchCondition = "";
             this.storeFilter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.storeFilter.Size = new System.Drawing.Size(222, 21);
@@ -312,7 +312,7 @@ namespace Dalratra.Forms.Reports
             this.agentsGroupFilter.Name = "XtrSearchData23";
             this.agentsGroupFilter.RelatedLabel = this.ObdavoLabel51;
             this.agentsGroupFilter.SaveInField = "";
-            this.agentsGroupFilter.SearchAutoType = Dalratra.Controls.EnterDataXtra.XtrSearchData.ICardType.AgentsGroups;
+            this.agentsGroupFilter.SearchAutoType = ICardType.AgentsGroups;
             this.agentsGroupFilter.SearchCondition = "";
             this.agentsGroupFilter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.agentsGroupFilter.Size = new System.Drawing.Size(222, 21);
@@ -343,7 +343,7 @@ namespace Dalratra.Forms.Reports
             this.branchFilter.Name = StringTable.GetString2(48210);
             this.branchFilter.RelatedLabel = this.branchLabel;
             this.branchFilter.SaveInField = "";
-            this.branchFilter.SearchAutoType = Dalratra.Controls.EnterDataXtra.XtrSearchData.ICardType.BranchesAllWithMain;
+            this.branchFilter.SearchAutoType = ICardType.BranchesAllWithMain;
             this.branchFilter.SearchCondition = "";
             this.branchFilter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.branchFilter.Size = new System.Drawing.Size(222, 21);
@@ -374,7 +374,7 @@ namespace Dalratra.Forms.Reports
             this.projectFilter.Name = StringTable.GetString2(48308);
             this.projectFilter.RelatedLabel = this.projectLabel;
             this.projectFilter.SaveInField = "";
-            this.projectFilter.SearchAutoType = Dalratra.Controls.EnterDataXtra.XtrSearchData.ICardType.ProjectsAllWithMain;
+            this.projectFilter.SearchAutoType = ICardType.ProjectsAllWithMain;
             this.projectFilter.SearchCondition = "";
             this.projectFilter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.projectFilter.Size = new System.Drawing.Size(222, 21);
@@ -405,7 +405,7 @@ namespace Dalratra.Forms.Reports
             this.costCenterFilter.Name = StringTable.GetString2(32724);
             this.costCenterFilter.RelatedLabel = this.costCenterLabel;
             this.costCenterFilter.SaveInField = "";
-            this.costCenterFilter.SearchAutoType = Dalratra.Controls.EnterDataXtra.XtrSearchData.ICardType.CostCentersAllWithMain;
+            this.costCenterFilter.SearchAutoType = ICardType.CostCentersAllWithMain;
             this.costCenterFilter.SearchCondition = "";
             this.costCenterFilter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.costCenterFilter.Size = new System.Drawing.Size(222, 21);
@@ -436,7 +436,7 @@ namespace Dalratra.Forms.Reports
             this.nameFilter.Name = StringTable.GetString2(33536);
             this.nameFilter.RelatedLabel = this.nameLabel;
             this.nameFilter.SaveInField = "";
-            this.nameFilter.SearchAutoType = Dalratra.Controls.EnterDataXtra.XtrSearchData.ICardType.AgentsCards;
+            this.nameFilter.SearchAutoType = ICardType.AgentsCards;
             this.nameFilter.SearchCondition = "";
             this.nameFilter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.nameFilter.Size = new System.Drawing.Size(222, 21);
@@ -459,7 +459,7 @@ namespace Dalratra.Forms.Reports
             this.codeFilter.Name = "XtrSearchData27";
             this.codeFilter.RelatedLabel = this.ObdavoLabel63;
             this.codeFilter.SaveInField = "";
-            this.codeFilter.SearchAutoType = Dalratra.Controls.EnterDataXtra.XtrSearchData.ICardType.Items;
+            this.codeFilter.SearchAutoType = ICardType.Items;
             this.codeFilter.SearchCondition = "";
             this.codeFilter.SearchType = Dalratra.Controls.SearchType.Normal;
             this.codeFilter.Size = new System.Drawing.Size(222, 21);
