@@ -31,6 +31,21 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             return Cr.Name;
         }
 
+        /// <summary>The field the control saves in (its SaveInField property or field); "" when it has none.</summary>
+        public static string GetSaveInField(this Control Cr)
+        {
+            System.Reflection.PropertyInfo p = Cr.GetType().GetProperty("SaveInField");
+            if (p != null) return Convert.ToString(p.GetValue(Cr, null)) ?? "";
+            System.Reflection.FieldInfo f = Cr.GetType().GetField("SaveInField");
+            return f != null ? Convert.ToString(f.GetValue(Cr)) ?? "" : "";
+        }
+
+        /// <summary>The control's Tag as text ("" for none), as the properties window lists the control.</summary>
+        public static string TagString(this Control Cr)
+        {
+            return Convert.ToString(Cr.Tag) ?? "";
+        }
+
         /// <summary>The control's value: its Value property when it has one, else its text.</summary>
         public static object ControlValue(this Control Cr)
         {

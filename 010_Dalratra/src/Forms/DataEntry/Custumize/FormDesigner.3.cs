@@ -28,7 +28,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             // ends once every remaining child has a match.
             while (i < source.Controls.Count)
             {
-                remChild = getUpperControl(source.Controls[i].Name);
+                remChild = FindDesignControl(source.Controls[i].Name);
                 if (remChild == null)
                 {
                     boxName = source.Controls[i].GetType().Name;
@@ -213,15 +213,41 @@ namespace Dalratra.Forms.DataEntry.Custumize
             // parent links are computed, and only then is the layout written to DesignPath and
             // passed on to the external save.
             StringControls = new List<StringAndControl>();
-            SaveStringController(add);
-            ControlsMnm(add);
-            CreateParentControl(add, new List<string>());
+            RegisterNamedControl(add);
+            ResolveDuplicateNames(add);
+            MarkDuplicateNames(add, new List<string>());
             CustomizeTools.SaveDesign(add, DesignPath);
             Dalratra.Classes.Database.ExternalValues.ExternalSaveFormDesign(DesignPath, UserName);
         }
         private Control GetPendingControl()
         {
             return pendingControl;
+        }
+
+        // The designed form's template title is not in the tree: the form keeps its current text.
+        private string OpenPTemplate()
+        {
+            return add.Text;
+        }
+
+        // Does nothing: nothing shows what changes in the designer when the designed form is loaded.
+        private void EditCompChanged()
+        {
+        }
+
+        // Does nothing: nothing shows what is done to the text boxes after a drawn control is added.
+        private void DsnAllTextBoxes()
+        {
+        }
+
+        // Does nothing: nothing shows which controls a field drop makes editable or not.
+        private void CanEdit(bool value)
+        {
+        }
+
+        // Does nothing: nothing shows what a group box's own designer takes over when the box is clicked.
+        private void GoToMainControl(ControlDesignTools dsnr)
+        {
         }
         private void SetPendingControl(Control value)
         {

@@ -257,7 +257,7 @@ namespace Dalratra.Forms.DataEntry.Custumize{
         #endregion
         #region "private void OnPasteButtonClick(object c,EventArgs e)"
         private void OnPasteButtonClick(object c,System.EventArgs e){
-            PasteCopiedControls();
+            AlignCopiedControls();
         }
         #endregion
         #region "private void AlignCopiedControls()"

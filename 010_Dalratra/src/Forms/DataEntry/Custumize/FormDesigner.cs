@@ -194,7 +194,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
                 // c.
                 foreach (StringAndControl a in StringControls)
                 {
-                    if (a.Value == s) C = a.Control; 
+                    if (a.Value == s) C = (Control)a.Control; 
                 }
 
                  if (C!=null)

@@ -85,7 +85,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
                 StringsAndControlCollection res2 = LoadConreols(item, false);
                 foreach (StringAndControl xx in res2.Items)
-                    re.AddItems(xx.Value, xx.Control);
+                    re.AddItems(xx.Value, (Control)xx.Control);
 
             }
             _loading = false;
