@@ -16,7 +16,7 @@ namespace Dalratra.Classes
         private static Suprema.UFScanner _SPScanner = null;
         private static Suprema.UFScannerManager _SPDevice = null;
         private AxZKFPEngXControl.AxZKFPEngX _FgDevice = null;
-        private DeviceInfo _DeviceInfo = null;
+        private DeviceInfo _DeviceInfo;
 
         private int m_NodeIndex = 0;
         private int m_OperationMode = 0;
