@@ -16,6 +16,9 @@ namespace Dalratra.Forms.Reports
         private string placeTerm;
         private bool ShowPlaceColumn;
         private string billTypeList;
+        // The option keys the report reads through FinalReport's indexer (this[LoginPanel.WH_NO]); the code does not show
+        // their values, so each holds its own name.
+        static class LoginPanel { public const string WH_NO = "WH_NO"; public const string FRWH = "FRWH"; }
 
         private double FirstColumnTotal, GrandTotal, OpeningBalance, ReceiptsNet, PaymentsNet, ClosingAdjustment;
 
