@@ -1,6 +1,6 @@
 // Missing class of 010 (declared nowhere in the tree), written from its call sites: the marks that Functions.10.cs looks for
 // in a statement or equation (a control's name, a column's code, a statement to run, the record's id column); a value that
-// the code does not show is the member's own name.
+// the code does not show is the member's own name (a word entry's Key: the entry's name).
 namespace Dalratra
 {
     public static class Global
@@ -15,6 +15,18 @@ namespace Dalratra
         public static class SmnDBType
         {
             public const string Html = "Html";
+        }
+
+        /// <summary>Word entries the forms take keys from (AssetsCards: Global.Words.AA.WordEmptyOne.Key).</summary>
+        public static class Words
+        {
+            public static class AA
+            {
+                public static class WordEmptyOne
+                {
+                    public const string Key = "WordEmptyOne";
+                }
+            }
         }
     }
 }
