@@ -92,7 +92,7 @@ namespace Dalratra.Forms.Reports
                 if (isExportEnabled)
                 {
                     if (hasExtraFields)
-                        FillExtraFields(O, row);
+                        FillRowFromDataRow(O, row);
                     O.Cells[StringTable.StringTable.GetString2(1283248)].Value = row[StringTable.StringTable.GetString2(1283248)];
                     O.Cells[StringTable.StringTable.GetString2(25644)].Value = currentTitle;
                     O.Cells[StringTable.StringTable.GetString2(12554)].Value = row[StringTable.StringTable.GetString2(12554)];

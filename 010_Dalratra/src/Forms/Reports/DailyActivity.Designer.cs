@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Reports {
                         gridRow.Cells[StringTable.StringTable.GetString2(1283494)].Value = sourceRow[StringTable.StringTable.GetString2(1283494)];
                         gridRow.Cells[StringTable.StringTable.GetString2(1283526)].Value = sourceRow[StringTable.StringTable.GetString2(1283526)];
                         gridRow.Cells[StringTable.StringTable.GetString2(1283558)].Value = sourceRow[StringTable.StringTable.GetString2(1283558)];
-                        if (hasExtraFields) FillExtraFields(gridRow, sourceRow);
+                        if (hasExtraFields) FillRowFromDataRow(gridRow, sourceRow);
                     } else CommandHolder.Apply(gridRow, groupKey, CommandHolder.Rho);
                     gridRow.Cells[StringTable.StringTable.GetString2(47912)].Value = Functions.CNumber(dataRow[StringTable.StringTable.GetString2(299072)]) * multiplier;
                     gridRow.Cells[StringTable.StringTable.GetString2(284388)].Value = Functions.CNumber(dataRow[StringTable.StringTable.GetString2(299094)]) * multiplier;

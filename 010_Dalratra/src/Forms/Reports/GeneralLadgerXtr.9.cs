@@ -107,7 +107,7 @@ namespace Dalratra.Forms.Reports
             TMrow.Cells["LL_MnaghelAccountName_R"].Value = row["LL_MnaghelAccountName_R"];
 
             // Extra fields are added before LL_SL_FK so that this key keeps its integer form.
-            if (HasExtraFields) AddExtraFields(TMrow, row);
+            if (HasExtraFields) FillRowFromDataRow(TMrow, row);
 
             TMrow.Cells["LL_SL_FK"].Value = Functions.CInt(row["LL_SL_FK"]);
 

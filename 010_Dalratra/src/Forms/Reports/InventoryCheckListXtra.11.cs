@@ -655,7 +655,7 @@ namespace Dalratra.Forms.Reports
                         CellValueWriter.SetCellValue2(row, new InventoryItemInfo(BedarShodeMoameleh - MalEnbarShodeMoameleh,
                             parentLevel > 2 ? packFactor : parentLevel > 1 ? spuFactor : 1), CellValueWriter.Language);
                         if (isInitialized)
-                            FillExtraCells(row, rd);
+                            FillRowFromReader(row, rd);
                     }
                 }
                 // Each active filter gets a line of the form search text, separator, label text,

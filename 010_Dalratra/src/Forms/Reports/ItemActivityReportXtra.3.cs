@@ -290,7 +290,7 @@ namespace Dalratra.Forms.Reports
                 row.Cells[Strings.GetString2(767006)].Value = Functions.CNumber(row.Cells[Strings.GetString2(385918)].Value) * Functions.CNumber(row.Cells[Strings.GetString2(33276)].Value);
             }
             if (ShowExtraColumns)
-                FillExtraColumns(row, dr);
+                FillRowFromDataRow(row, dr);
             return row;
         }
     }

@@ -213,7 +213,7 @@ namespace Dalratra.Forms.Reports
 
             // Extra detail columns are filled last, after all the computed and copied cells are in
             // place.
-            if (HasExtraFields) FillExtraDetails(row, reader);
+            if (HasExtraFields) FillRowFromReader(row, reader);
         }
     }
 }

@@ -148,7 +148,7 @@ namespace Dalratra.Forms.Reports
                 }
 
                 if (hasExtraFields)
-                    FillExtraFields(e, f);
+                    FillRowFromDataRow(e, f);
 
                 if (hasSecondaryColumns)
                 {
