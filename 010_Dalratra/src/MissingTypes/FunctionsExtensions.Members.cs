@@ -19,5 +19,19 @@ namespace Dalratra
 
         /// <summary>The index of the list item whose key (its Name, the key the choice lists add items under) is the value; -1 if none (FinalReport).</summary>
         public static int GetIndexByValue(this System.Windows.Forms.ListView.ListViewItemCollection items, string value) { return items.IndexOfKey(value); }
+
+        /// <summary>The value's text (DataEntryMethods: a control's Tag, `Cr.Tag.ToStr()`), as Functions.CString gives it.</summary>
+        public static string ToStr(this object value) { return Dalratra.Classes.Functions.CString(value); }
+
+        /// <summary>The statement run on that connection kind (MenuActionsFormLoader), as Functions.GetString/GetNumber/GetObject read it.</summary>
+        public static string GetString(this string statement, Dalratra.Classes.DataAccessingType kind) { return Dalratra.Classes.Functions.GetString(statement, kind); }
+        public static double GetNumber(this string statement, Dalratra.Classes.DataAccessingType kind) { return Dalratra.Classes.Functions.GetNumber(statement, kind); }
+        public static object GetObject(this string statement, Dalratra.Classes.DataAccessingType kind) { return Dalratra.Classes.Functions.GetObject(statement, kind); }
+
+        /// <summary>The value's text, "" for null and DBNull (FrmBoxViewLoader).</summary>
+        public static string ChckDBNull(this object value) { return value == null || value is System.DBNull ? "" : System.Convert.ToString(value); }
+
+        /// <summary>Whether the statement already has a WHERE clause (case ignored), so a condition is joined with AND (FrmBoxViewLoader).</summary>
+        public static bool HasWhereCondition(this string statement) { return (statement ?? "").IndexOf(" WHERE ", System.StringComparison.OrdinalIgnoreCase) > -1; }
     }
 }

@@ -71,7 +71,7 @@ namespace Dalratra.Forms.ViewData
                 {
                     // Single quotes are doubled so a name containing one stays inside the SQL
                     // string literal.
-                    Functions.ExcuteThis("UPDATE ARCHIVE_GUIDE SET NODENAME = '" + data.StringValue.Replace("'", "''") + "' WHERE ID_NODENAME = " + GetCurrentKey() + "#res-1378", true);
+                    Functions.ExcuteThis("UPDATE ARCHIVE_GUIDE SET NODENAME = '" + data.StringValue.Replace("'", "''") + "' WHERE ID_NODENAME = " + GetCurrentKey() + "#res-1378");
                     this.treeGrid.ReLoad(data.StringValue);
                 }
             }
