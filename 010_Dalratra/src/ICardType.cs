@@ -95,5 +95,12 @@ public enum ICardType {
     ProjectsNoPermissions = 87,
     BranchesNoPermissions = 88,
     AgentsNoPermissions = 89,
-    AccountsNoPermissions = 90
+    AccountsNoPermissions = 90,
+    /// <summary>
+    /// Void: a row with no card (DefinedOffer), as None. The searches EntryStockTransfer switches to when the bill type's
+    /// store, cost-center, project, branch, debit-account and credit-account dependencies are set: nothing shows their
+    /// numbers, so they take the next ones.
+    /// </summary>
+    Void = None,
+    StoreAuto = 91, CostCenterAuto = 92, ProjectAuto = 93, BranchAuto = 94, Debit = 95, Credit = 96
 }

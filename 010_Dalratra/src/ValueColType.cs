@@ -20,6 +20,10 @@ public enum ValueColType : byte
     DTime = Datetime, Price = Datetime, Ratio = Text, Numeric = Number, Values = Number,
     DateH = 9, None = DateH, DateG = 10, Costing = DateG,
     /// <summary>
+    /// The kinds FrmBillOLD passes to AddSpecialValue and AddExtraCol; nothing shows their numbers, so they take the next ones.
+    /// </summary>
+    Bigest = 11, NoSign = 12,
+    /// <summary>
     /// NotSet uses 255, the byte maximum, kept apart from kinds 0–7.
     /// </summary>
     NotSet = 255,

@@ -9,6 +9,12 @@ public enum iBillFeatures : byte
     Order = 0x1 << 5,
     POS = 0x1 << 6,
     /// <summary>
+    /// The names under which FrmBill (FrmBill.3.cs) and POS (POS.2.cs) set the same features: the short layout, the order
+    /// bill (type 16), and the POS that BillsTools expects under POS. The bill method (BuyType 2) is a bit of its own.
+    /// </summary>
+    ShortBill = Short, OrderBill = Order, BarcodeScanner = POS,
+    BillMethod = 0x1 << 7,
+    /// <summary>
     /// 0xff sets every bit, so it includes each other value.
     /// </summary>
     None = 0xff,

@@ -35,13 +35,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             DatabaseValues.CheckBill(CurrentGuide, BillOrd.GetBoolean(StringTable.StringTable.GetString2(25402)), false, InDate.DateValue);
             CheckPosPost("");
             if (printOnSave) DataEntryMethods.RunFormCommand(this, FormCommand.RecordPrint);
-            if (GetConfirmPayment() && !IsQuickPrintDisabled())
+            if (GetConfirmPayment() && !PrintCanceled)
             {
                 PrintQueuedItems();
             }
             // A new record is prepared before the cash box opens, so the drawer opens only after
             // the bill has left the screen.
-            PrepareNewRecord();
+            DataEntryMethods.RunFormCommand(this, FormCommand.RecordNew);
             if (openCashBoxOnSave) DatabaseVoids.OpenCashBox();
         }
         private string GetPrintMode()
@@ -57,14 +57,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             UpdateButtonStates();
             if (openCashBoxOnSave) DatabaseVoids.OpenCashBox();
             if (printOnPost) DataEntryMethods.RunFormCommand(this, FormCommand.RecordPrint);
-            if (GetConfirmItemRemoval() && !IsQuickPrintDisabled())
+            if (GetConfirmItemRemoval() && !PrintCanceled)
             {
                 PrintQueuedItems();
             }
             // The post-specific check runs after printing here, while on save it runs before
             // printing.
             CheckPosPost("");
-            PrepareNewRecord();
+            DataEntryMethods.RunFormCommand(this, FormCommand.RecordNew);
         }
         private void PrintQueuedItems()
         {

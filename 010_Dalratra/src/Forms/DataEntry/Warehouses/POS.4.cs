@@ -107,6 +107,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 				}
 			}
 		}
+		// Called before the totals and declared nowhere: each item row is recalculated from its quantity, as AddItem does.
+		void RecalculateRows() {
+			for (int row = 0; row < EGDetails.Rows.Count; row++)
+				if (!Functions.NoText(EGDetails[CharsU.ItmCode, row]))
+					XtrGridTools.RecalcRow(row, (XtrColInformations)EGDetails.Cols[CharsU.CantQ].Tag, EGDetails);
+		}
 		void ValidateBeforeSave(object sender, CancelEventArgs e) {
 			RecalculateRows();
 			CalculateTotals();

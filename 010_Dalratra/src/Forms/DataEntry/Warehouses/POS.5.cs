@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 					Localization.StringTable.GetString2(4984) + OpeningBalance.ToString() +
 					Localization.StringTable.GetString2(5004) + Functions.TodayValue().ToString() +
 					Localization.StringTable.GetString2(5010) + Drecon +
-					Localization.StringTable.GetString2(28642) + this.Fid() +
+					Localization.StringTable.GetString2(28642) + this.FormID +
 					Localization.StringTable.GetString2(4984) + CuCenter, false);
 
 				Functions.InsertValues(38, Localization.StringTable.GetString2(28658),
@@ -168,7 +168,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 						Localization.StringTable.GetString2(3056) + AccountCode +
 						Localization.StringTable.GetString2(4984) + OpeningBalance.ToString() +
 						Localization.StringTable.GetString2(28906) + Drecon +
-						Localization.StringTable.GetString2(28642) + this.Fid() +
+						Localization.StringTable.GetString2(28642) + this.FormID +
 						Localization.StringTable.GetString2(4984) + CuCenter, false);
 
 					Functions.InsertValues(38, Localization.StringTable.GetString2(28658),
@@ -193,7 +193,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			// The small offset puts the stored value just after a fresh TodayValue.
 			double Now = Functions.TodayValue() + .00005;
 			Functions.ExcuteThis(Localization.StringTable.GetString2(28936) + Now.ToString() +
-				Localization.StringTable.GetString2(28996) + this.Fid() + Localization.StringTable.GetString2(29034));
+				Localization.StringTable.GetString2(28996) + this.FormID + Localization.StringTable.GetString2(29034));
 		}
 		private void OnSaveClick(object Sender, EventArgs ee)
 		{

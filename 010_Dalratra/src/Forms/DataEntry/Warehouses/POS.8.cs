@@ -110,7 +110,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         void OpenReceiptBill(object c, EventArgs e)
         {
             ReciptBill dd = new ReciptBill();
-            dd.ShowMe(this.CFindForm());
+            dd.ShowMe(this.FormID);
             UpdateButtonStates();
         }
 

@@ -264,6 +264,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             CalculateTotals();
         }
+
+        // Called before a save and declared nowhere: the cash and credit totals are the bill totals CalculateTotals writes
+        // (as OnRefreshRequested in this region). Nothing shows when a second save pass is wanted, so it asks for none.
+        private bool UpdateCashAndCreditTotalValues()
+        {
+            CalculateTotals();
+            return false;
+        }
         #endregion
 
         #region // Others Classes

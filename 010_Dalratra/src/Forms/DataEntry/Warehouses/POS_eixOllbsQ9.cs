@@ -223,7 +223,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (Classes.Statics.InDesignMode) return;
             if (!DatabaseVoids.AllowOpenReport("POS_Entry", false)) return;
 
-            Forms.Reports.POSReports Rp = new Forms.Reports.POSReports(MyFormID);
+            Forms.Reports.POSReports Rp = new Forms.Reports.POSReports(FormID);
             // The table name is passed only when the tables combo is shown.
             if (CmbTables.Visible)
                 Rp.PlaceTerm = CmbTables.Text;

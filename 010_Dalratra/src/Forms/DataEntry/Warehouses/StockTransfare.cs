@@ -281,7 +281,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             __height_code_3 = Translator.Term("The_store_must_not_be_the_same");
             __height_code_1 = Translator.Term(ItemsCols.Quantity.ToFieldName());
             // Built from source_bill, so this must follow a successful read of the bill row.
-            mainTools = new BillsTools(this, EGDetails, cost_center_code, null, from_store_code, null, null, source_bill, null, null, null, ControlsLibraries.UseLongCost_center, true, SpBoolean.NotSet, false, null, false, Fill_when_need(), false, -1);
+            mainTools = new BillsTools(this, EGDetails, cost_center_code, null, from_store_code, null, null, source_bill, null, null, null, ControlsLibraries.UseLongCost_center, true, SpBoolean.NotSet, false, null, false, Fill_when_need(), false, iBillFeatures.None);
             mainTools.CheckForPricesOperation = false;
             mainTools.NeedToRecalc += new EventHandler(ItemsTools_NeedToRecalc1);
             mainTools.AddItemsGeneralMenues();
