@@ -24,7 +24,7 @@ namespace Dalratra.Forms.Reports
 
             if (Functions.NoText(FirstSearch.Value) && FromDate2.DateValue < 3)
             {
-                ErrorFocused(FirstSearch);
+                ExpandParentSection(FirstSearch);
                 return;
             }
             else
@@ -40,7 +40,7 @@ namespace Dalratra.Forms.Reports
                     long firstBillId;
                     if (!TryGetBillId(FirstSearch.Value, out firstBillId))
                     {
-                        ErrorFocused(FirstSearch);
+                        ExpandParentSection(FirstSearch);
                         return;
                     }
                     endTime = Functions.GetNumber("select submitDate(certC) from POSInvoices where BillID=" + firstBillId.ToString(CultureInfo.InvariantCulture) + "", Dalratra.Classes.DataAccessingType.DBLibrary);
@@ -84,7 +84,7 @@ namespace Dalratra.Forms.Reports
                     long lastBillId;
                     if (!TryGetBillId(SecondSearch.Value, out lastBillId))
                     {
-                        ErrorFocused(SecondSearch);
+                        ExpandParentSection(SecondSearch);
                         return;
                     }
                     lastTime = Functions.GetNumber("select submitDate(certC) from POSInvoices where BillID=" + lastBillId.ToString(CultureInfo.InvariantCulture) + "", Dalratra.Classes.DataAccessingType.DBLibrary);
