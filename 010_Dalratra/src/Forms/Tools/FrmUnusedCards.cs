@@ -251,7 +251,7 @@ namespace Dalratra.Forms.Tools
 			{
 				var r = cardsGrid.Rows.Add();
 				r.Key = c.GetString( "CardNumber" );
-				r.Selectable = true;
+				r.Selectable = iGBool.True;
 				if ( c.GetInt( "Security" ) > minLimit ) r.Enabled = iGBool.False;
 				foreach ( var i in tewos )
 					r.Cells[ i.Value1 ].Value = c[ i.Value1 ];

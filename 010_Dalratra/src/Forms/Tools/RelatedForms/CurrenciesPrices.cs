@@ -91,7 +91,7 @@ public class CurrenciesPrices : XtrForm
 			GridRow = gridRates.Rows.Add();
 			GridRow.Key = D.GetString("Code");
 			if (D.CurrentRowIndex == 0)
-				GridRow.Visible = iGBool.False;
+				GridRow.Visible = false;
 			
 			// Set to Currency
 			gridRates["Code", D.CurrentRowIndex] = D.GetString("Code");
