@@ -90,7 +90,7 @@ namespace Dalratra
 
         private void OnStyleChanged2(object sender, EventArgs e)
         {
-            SelectedStyleIndex = CmbStyle.ItemIndex;
+            SelectedStyleIndex = CmbStyle.SelectedIndex;
         }
 
         protected override void Dispose(bool disposing)
