@@ -1,4 +1,4 @@
-// Missing helpers of 010 that the form designer's tools (CustomizeTools) call on controls and texts: a control's name, value,
+// Missing helpers of 010 (self-contained, so the file can stand in the build) that the form designer's tools (CustomizeTools) call on controls and texts: a control's name, value,
 // custom settings list, direction, bold and italic; a saved point or size read back from its text; a property name without
 // symbols; an equation made safe inside a quoted SQL literal.
 using System;
@@ -53,11 +53,23 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             return p != null && p.GetIndexParameters().Length == 0 ? p.GetValue(Cr, null) : Cr.Text;
         }
 
-        /// <summary>An AllowDalratra row: when set, the control follows the program's direction (right to left or not).</summary>
+        /// <summary>The control's value as text (ControlValue), or Default when it is empty (FrmBoxViewLoader's statement parameters).</summary>
+        public static string CrValue(this Control Cr, string Default)
+        {
+            string text = Convert.ToString(Cr.ControlValue()) ?? "";
+            return text.Length > 0 ? text : Default;
+        }
+
+        /// <summary>
+        /// An AllowDalratra row: when set ("True" or a number above 0), the control follows the program's direction,
+        /// i.e. inherits it from its form (which the program sets to its language's direction).
+        /// </summary>
         public static void SetDirectionWithDalratra(this Control Cr, string Value)
         {
-            if (Dalratra.Classes.Functions.CBoolean(Value))
-                Cr.RightToLeft = Dalratra.Classes.ProgramLanguage.IsRightToLeft ? RightToLeft.Yes : RightToLeft.No;
+            bool on;
+            double n;
+            if (!bool.TryParse(Value, out on)) on = double.TryParse(Value, out n) && n > 0;
+            if (on) Cr.RightToLeft = RightToLeft.Inherit;
         }
 
         public static void SetBold(this Control Cr, bool Value)
@@ -70,16 +82,17 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             Cr.Font = new Font(Cr.Font, Value ? Cr.Font.Style | FontStyle.Italic : Cr.Font.Style & ~FontStyle.Italic);
         }
 
-        /// <summary>A saved location's text ("x, y" or "{X=x,Y=y}") as a point.</summary>
+        /// <summary>A saved location's text ("x, y" or "{X=x,Y=y}") as a point: its first two whole numbers (none read as 0).</summary>
         public static Point CPoint(this string Value)
         {
-            return Dalratra.Classes.Functions.FindLocation(Value);
+            System.Text.RegularExpressions.MatchCollection m = System.Text.RegularExpressions.Regex.Matches(Value ?? "", @"-?\d+");
+            return new Point(m.Count > 0 ? int.Parse(m[0].Value) : 0, m.Count > 1 ? int.Parse(m[1].Value) : 0);
         }
 
         /// <summary>A saved size's text ("w, h" or "{Width=w, Height=h}") as a size.</summary>
         public static Size CSize(this string Value)
         {
-            Point p = Dalratra.Classes.Functions.FindLocation(Value);
+            Point p = Value.CPoint();
             return new Size(p.X, p.Y);
         }
 

@@ -22,6 +22,9 @@ namespace Dalratra.Controls.Forms
         /// <summary>The title of the form's month calendar, as its designer sets it (FrmNotification).</summary>
         public string MonthCalenderTitle { get; set; }
 
+        /// <summary>The key of the form's caption word, kept as XtrButton.CaptionKey is (FrmDialogLoader sets its card's key).</summary>
+        public string CaptionKey { get; set; }
+
         /// <summary>Whether the caption text is centred; PtPrintBarcode turns it off.</summary>
         public bool FormTextCentered { get; set; }
 

@@ -32,6 +32,16 @@ namespace Dalratra.Forms.DataEntry.Custumize
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Shows the window again with the selected control's events; a window that was closed throws here, and the
+        /// designer then builds a fresh one.
+        /// </summary>
+        public void RedrawForm()
+        {
+            Show();
+            LoadSelectedControl();
+        }
+
         private void LoadSelectedControl()
         {
             if(this.selectedControl is DataForm) this.LoadFormControl((DataForm)this.selectedControl);

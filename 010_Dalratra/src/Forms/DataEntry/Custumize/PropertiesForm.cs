@@ -46,6 +46,16 @@ namespace Dalratra.Forms.DataEntry.Custumize
             get { return propertiesGrid.InEdit(); }
         }
 
+        /// <summary>
+        /// Shows the window again with the selected control's properties; a window that was closed throws here (the
+        /// designer then builds a fresh one).
+        /// </summary>
+        public void RedrawForm()
+        {
+            Show();
+            Reload();
+        }
+
         public void Reload()
         {
             propertiesGrid.Reload();

@@ -778,7 +778,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     case "Combo":
                         return "N'" + Functions.CString(((XtrDataCombo)Cr).Value).Replace("'", "''") + "'";
                     case "CkB":
-                        return ((EnterCheckBoxData)Cr).Value ? 1 : 0;
+                        return ((EnterCheckBoxData)Cr).Checked ? 1 : 0;
                 }
             }
             return "";
@@ -955,9 +955,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 {
                     case "CkB":
                         if (Vlu is bool)
-                            ((EnterCheckBoxData)Cr).Value = ((bool)Vlu);
+                            ((EnterCheckBoxData)Cr).Checked = ((bool)Vlu);
                         else
-                            ((EnterCheckBoxData)Cr).Value = Functions.CInt(Vlu) > 0;
+                            ((EnterCheckBoxData)Cr).Checked = Functions.CInt(Vlu) > 0;
                         break;
                     case "Text":
                         if ((!((XtrDataText)Cr).ManualSet) || ForceChange)
