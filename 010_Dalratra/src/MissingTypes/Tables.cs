@@ -1,77 +1,44 @@
-// Missing names of 010 (declared nowhere in the tree), written from their call sites: the table and column names that
-// DatabaseValues.23.cs and the bill forms put into their statements (`Tables.Groups.Cards.NAME`,
-// `Tables.Groups.CardsView.SHOWACCOUNTSBALANCE`, ...). `Tables` and `Tables.Groups` are namespaces, as
-// `Tables.Groups.Groups.NAME` shows; a value that the code does not show is the member's own name.
-namespace Dalratra.Classes.Tables.Groups
+// Missing class of 010 (declared nowhere in the tree): the table and statement names EntryStockTransfer and FrmBillOLD read as
+// Tables.X, written from their call sites; a value that the code does not show is the member's own name.
+namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    public static class Cards
+    internal static class Tables
     {
-        public const string NAME = "NAME";
+        public const string FromID = "FromID";
+        public const string at06 = "at06";
+
+        /// <summary>
+        ///     Called by EntryStockTransfer with a row's unit code above 1 and the unit column's name; its result is read
+        ///     nowhere and nothing shows what it gives, so it gives nothing and leaves the unit as it is.
+        /// </summary>
+        public static string SystemType(ref int unitCode, string unitColumn)
+        {
+            return "";
+        }
+
+        internal static class Catalogs
+        {
+            internal static class ItemStatement
+            {
+                public const string Name = "Catalogs.ItemStatement";
+            }
+        }
     }
 
-    public static class CardsView
+    /// <summary>The agent-service statement names FrmBillOLD reads as FTables.AgentServices.X.Name (own names).</summary>
+    internal static class FTables
     {
-        public const string SHOWACCOUNTSBALANCE = "SHOWACCOUNTSBALANCE";
-        public const string SHOWCLOSINGACCOUNTBALANCE = "SHOWCLOSINGACCOUNTBALANCE";
-        public const string SHOWCOSTCENTERSBALANCE = "SHOWCOSTCENTERSBALANCE";
-        public const string SHOWPROJECTSBALANCE = "SHOWPROJECTSBALANCE";
-        public const string SHOWBRANCHESBALANCE = "SHOWBRANCHESBALANCE";
-        public const string SHOWCREDITCARDSBALANCE = "SHOWCREDITCARDSBALANCE";
-        public const string SHOWCURRENCYBALANCE = "SHOWCURRENCYBALANCE";
-        public const string SHOWITEMSBALANCE = "SHOWITEMSBALANCE";
-        public const string SHOWSTORESBALANCE = "SHOWSTORESBALANCE";
-    }
+        internal static class AgentServices
+        {
+            internal static class Product
+            {
+                public const string Name = "AgentServices.Product";
+            }
 
-    public static class Groups
-    {
-        public const string NAME = "NAME";
-    }
-
-    public static class GroupsView
-    {
-        public const string SHOWACCOUNTSBALANCE = "SHOWACCOUNTSBALANCE";
-        public const string SHOWITEMSGROUPSBALANCE = "SHOWITEMSGROUPSBALANCE";
-    }
-}
-
-namespace Dalratra.Classes.Tables.Accounts
-{
-    public static class Cards
-    {
-        public const string NAME = "NAME";
-    }
-
-    public static class CardsView
-    {
-        public const string SHOWACCOUNTSBALANCE = "SHOWACCOUNTSBALANCE";
-    }
-}
-
-namespace Dalratra.Classes.Tables.Currency
-{
-    public static class CURRENCYPARTS
-    {
-        public const string FINALPRICE = "FINALPRICE";
-    }
-}
-
-namespace Dalratra.Classes.Tables.Catalogs
-{
-    public static class ItemStatement
-    {
-        public const string Name = "Name";
-    }
-}
-
-namespace Dalratra.Classes.Tables
-{
-    public static class GeneralProperties
-    {
-        public const string AcDependonInAcc = "AcDependonInAcc";
-    }
-
-    public static class MainAccounts
-    {
-        public const string AcSequance = "AcSequance";
+            internal static class ExtraServices
+            {
+                public const string Name = "AgentServices.ExtraServices";
+            }
+        }
     }
 }

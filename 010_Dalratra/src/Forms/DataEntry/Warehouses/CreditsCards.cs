@@ -191,7 +191,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Image.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.Image.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Image.BrowseButton = this.ObdavoButton1;
-            this.Image.FileType = Dalratra.Datas.FileType.FileDefaults;
+            this.Image.FileType = Dalratra.Controls.EnterDataDalratra.IFileType.Image;
             this.Image.ImageLocation = null;
             this.Image.Location = new System.Drawing.Point(10, 321);
             this.Image.MyFunction = "";

@@ -792,7 +792,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.attachmentImage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.attachmentImage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.attachmentImage.BrowseButton = this.browseButton;
-            this.attachmentImage.FileType = Dalratra.StaticData.ImageFileType.Image;
+            this.attachmentImage.FileType = Dalratra.Controls.EnterDataDalratra.IFileType.Image;
             this.attachmentImage.ImageLocation = "icon/Enterdataimageicon.png";
             this.attachmentImage.Location = new System.Drawing.Point(167, 553);
             this.attachmentImage.MyFunction = "";

@@ -243,7 +243,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.imgPicture.BackColor = System.Drawing.Color.White;
             this.imgPicture.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.imgPicture.BrowseButton = this.btnBrowseImage;
-            this.imgPicture.FileType = FileType.Image;
+            this.imgPicture.FileType = Dalratra.Controls.EnterDataDalratra.IFileType.Image;
             this.imgPicture.ImageLocation = "";
             this.imgPicture.Location = new System.Drawing.Point(431, 43);
             this.imgPicture.MyFunction = "";

@@ -212,7 +212,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.enterImageData1.BackColor = System.Drawing.SystemColors.ControlLightLight;
       this.enterImageData1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
       this.enterImageData1.BrowseButton = this.BtBrowse;
-      this.enterImageData1.FileType = Dalratra.Controls.EnterData.TransferType.Image;
+      this.enterImageData1.FileType = Dalratra.Controls.EnterDataDalratra.IFileType.Image;
       this.enterImageData1.ImageLocation = "";
       this.enterImageData1.Location = new System.Drawing.Point(320, 160);
       this.enterImageData1.MyFunction = "";

@@ -1,0 +1,10 @@
+// Missing class of 010 (declared nowhere in the tree): the main table names FrmRacking (POSItems) reads as
+// Dalratra.Classes.MainTables.X, written from its call sites; the values are not in the tree, each holds its own name.
+namespace Dalratra.Classes
+{
+    public static class MainTables
+    {
+        public const string Stores = "Stores";
+        public const string EntryBills = "EntryBills";
+    }
+}
