@@ -89,7 +89,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             string[] dp = DatabaseProperties.ValuesFormat.Split('.');
             int roundno = 0;
             if (dp.Length > 1)
-                roundno = dp[1].CNumber();
+                roundno = (int)dp[1].CNumber();
             double Rows = _XrT.Value;
             double TotalCredit = 0;
             double TotalDebit = 0;

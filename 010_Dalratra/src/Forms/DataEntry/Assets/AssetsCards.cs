@@ -932,7 +932,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 		{
 			// This adds to the key list rather than replacing it, so each extra call registers
 			// "att" again. It runs once, from OnFormWillBeLoad.
-			picturesGrid.KeysToSave.Add(new TowStringsValue(){Key="att",Word="File"});
+			picturesGrid.KeysToSave.Add(new TowStringsValue("att", "File"));
 			picturesGrid.ResetExtraKeys();
 			string filter = DatabaseProperties.GeneralProperties.GetKey( "ItemsAllAccounts" );
 			// Same " And " suffix rule as the account filters, but here any non-empty setting is
@@ -943,14 +943,14 @@ namespace Dalratra.Forms.DataEntry.Assets
 			picturesGrid.AddNumber("ord","Order",false,100,"","",null,"",0d,"");
 			List<TowStringsValue> typeList = new List<TowStringsValue>();
 			// The empty key comes first so a row's type can be left blank.
-			typeList.Add(new TowStringsValue(){Key=String.Empty,Word=Global.Words.AA.WordEmptyOne.Key});
-			typeList.Add(new TowStringsValue(){Key="fl",Word="Flash"});
-			typeList.Add(new TowStringsValue(){Key="im",Word="Image"});
+			typeList.Add(new TowStringsValue(String.Empty, Global.Words.AA.WordEmptyOne.Key));
+			typeList.Add(new TowStringsValue("fl", "Flash"));
+			typeList.Add(new TowStringsValue("im", "Image"));
 			XtrGridTools.AddComo(picturesGrid,"ty","Type",100, typeList,true);
 			picturesGrid.AddNumber("iv","Visible",false,150,"","",null,"",0d,"");
 			List<TowStringsValue> statusList = new List<TowStringsValue>();
-			statusList.Add(new TowStringsValue(){Key="live",Word="Live"});
-			statusList.Add(new TowStringsValue(){Key="arc",Word="Archived"});
+			statusList.Add(new TowStringsValue("live", "Live"));
+			statusList.Add(new TowStringsValue("arc", "Archived"));
 			XtrGridTools.AddComo(picturesGrid,"st","Status",100,statusList,true);
 			picturesGrid.AddSearchColumn("ki","ClassAccSetting",false,ICardType.NormalAccounts);
 			picturesGrid.AddSearchColumn("aa","AccumulatedDeprecation",false,ICardType.NormalAccounts);
