@@ -1,5 +1,5 @@
 // Members of 010's Functions (Classes/Functions*.cs) that its callers use and no piece declares, written from their call sites:
-// Left(text, separator), ConvertToNullable, ImageFromColor, GetTag, GetParent, Text, ConcatSql; Decoder (hidden-string stand-in), ChkStr, CLng, String2Int, TextLength, ReplaceColor, SqlEqual, grid column keys; NumberToDateString, OfflineTableName, GetBoolean/GetString(string); Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
+// SaveValue(text, ...), Left(text, separator), ConvertToNullable, ImageFromColor, GetTag, GetParent, Text, ConcatSql; Decoder (hidden-string stand-in), ChkStr, CLng, String2Int, TextLength, ReplaceColor, SqlEqual, grid column keys; NumberToDateString, OfflineTableName, GetBoolean/GetString(string); Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
 // DataAccessingType.Properties), and the character table that ToSQLSelect (Functions.11.cs) sorts an equation's characters by.
 using System;
 using System.Data;
@@ -123,6 +123,19 @@ namespace Dalratra.Classes
             return " " + Keyword + " " + Condition;
         }
 
+        /// <summary>
+        /// SaveValue's text form (DatabaseVoids.3 saves a label's ValueBooleanType so): the same UPDATE of the numbered dynamic
+        /// form table, the text passed as a parameter.
+        /// </summary>
+        public static void SaveValue(string Vlu, int Tbl, string Fld, string UpdateCndt)
+        {
+            if (UpdateCndt.Length > 0)
+                UpdateCndt = "WHERE " + UpdateCndt;
+            System.Data.SqlClient.SqlCommand Cm = new System.Data.SqlClient.SqlCommand("UPDATE [DynmcFrmDataTbl" + Tbl.ToString() + "] SET [" + (Fld ?? "").Replace("]", "]]") + "] = @Vlu " + UpdateCndt, Statics.DataConnection);
+            Cm.Parameters.AddWithValue("@Vlu", Vlu ?? "");
+            Cm.ExecuteNonQuery();
+        }
+
         /// <summary>Empties a group before it is filled again (the main window's contract buttons).</summary>
         public static void CleanPanel(System.Windows.Forms.Control.ControlCollection Controls)
         {
@@ -216,6 +229,8 @@ namespace Dalratra.Classes
         /// <summary>Column keys of the journal entry grid (FrmDailyEntries) and the forms guide; not shown in the code, so each holds its own name.</summary>
         public const string DbRate = "DbRate", DbDebit = "DbDebit", DbCredit = "DbCredit", MainTypeCol = "MainTypeCol";
         public const string DbDebLocal = "DbDebLocal";
+        /// <summary>Column keys of the forms guide's group column by card type (FormsGuide); not shown in the code, so each holds its own name.</summary>
+        public const string CostCenterField = "CostCenterField", ProjectNoField = "ProjectNoField", BranchNoField = "BranchNoField", ItemNoField = "ItemNoField", ParentCol = "ParentCol", GuideCodeCol = "GuideCodeCol";
         public const string DbCredLocal = "DbCredLocal";
         public const string DbCurrency = "DbCurrency";
 
