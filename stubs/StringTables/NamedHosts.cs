@@ -111,3 +111,54 @@ namespace Dalratra.Lang.eTables
         public string Get(int id) { return StringTables.HiddenString.Key(id); }
     }
 }
+
+/// <summary>Host of GridCustomValueBuilder's strings (it wrote Dalratra.Strings.R961.SS4_Spc...; a namespace Dalratra.Strings
+/// would hide the `using Strings = StringTable.StringTable;` alias of 29 files, so the file names this class). Like the other
+/// hosts it holds no text: each member, whose table and id are in its name only, gives back its own name.</summary>
+public static class DalratraStrings
+{
+    public static class R1
+    {
+        public static readonly string SS263_fppt = "SS263_fppt";
+        public static readonly string SS264_FgpsAwsPvs = "SS264_FgpsAwsPvs";
+        public static readonly string SS407_FlangQuatEq = "SS407_FlangQuatEq";
+    }
+    public static class R961
+    {
+        public static readonly string SS4_Spc = "SS4_Spc";
+        public static readonly string SS133_Skipped = "SS133_Skipped";
+        public static readonly string SS138_Fld = "SS138_Fld";
+    }
+    public static class R1177
+    {
+        public static readonly string SS9_Comma = "SS9_Comma";
+    }
+    public static class MyStrings
+    {
+        public static readonly string R843 = "R843";
+        public static readonly string R845 = "R845";
+    }
+    public static class UiRrr
+    {
+        public static readonly string SS2_DatabasCollAt = "SS2_DatabasCollAt";
+        public static readonly string SS4_DbTblNvr = "SS4_DbTblNvr";
+    }
+    public static class ElmeLinExtensions
+    {
+        public static class R1177
+        {
+            public static readonly string SS1_SE_ActiveFieldFormula = "SS1_SE_ActiveFieldFormula";
+            public static readonly string SS3_SE_BuildEvnt = "SS3_SE_BuildEvnt";
+            public static readonly string SS4_SE_eGvCustomFields = "SS4_SE_eGvCustomFields";
+            public static readonly string SS5_SE_FieldSrc = "SS5_SE_FieldSrc";
+            public static readonly string SS6_MessagesEqElmeLin = "SS6_MessagesEqElmeLin";
+            public static readonly string SS6_SE_FieldType = "SS6_SE_FieldType";
+            public static readonly string SS7_SE_TekstChmodei = "SS7_SE_TekstChmodei";
+            public static readonly string SS8_SE_NecuStatement = "SS8_SE_NecuStatement";
+            public static readonly string SS9_SE_ShowMessages = "SS9_SE_ShowMessages";
+            public static readonly string SS9_SE_msgStop = "SS9_SE_msgStop";
+            public static readonly string SSxx_SE_BuetEvnt = "SSxx_SE_BuetEvnt";
+            public static readonly string SSxxx_SE_IndicateEnder = "SSxxx_SE_IndicateEnder";
+        }
+    }
+}

@@ -58,7 +58,11 @@ public enum ControlType {
     SpTabControl = 24,
     POPUPWindow = 25,
     Time = 26,
-    ItemUnit = 27
+    ItemUnit = 27,
+    // Kinds of the card designer's tree nodes (ControlsTree, FrmCardDesign): no file gives their values.
+    Equation = 28, Informations = 29, Group = 30, EnterNumber = 31, EnterDate = 32, EnterData = 33, EnterBySearch = 34,
+    Text = 35, EnterComboData = 36, XtrGrid = 37, ToggleButton = 38, SpDetailsView = 39, FromFunction = 40, EnterTime = 41,
+    StringFunction = 42, ListBox = 43, Combo = 44
 }
 
 /// <summary>
@@ -131,7 +135,7 @@ public enum DataAccessingType : byte {
     SelectStatement = Other, SelectWithReader = Other, Select_shPardaxtSetup = Other, Sequential = Other, Serial = Other, Server = Other, ServerCanApplyOperation = Other, ServerOnly = Other, Setting = Other, Settings = Other, SettingsData = Other, SettingsDatabase = Other,
     Shared = Other, Short = Other, Silent = Other, SilentSystem = Other, Simeple = Other, SimpleAccess = Other, Single = Other, SingleAssembly = Other, SingleValue = Other, SingleValueWithErrorReport = Other, Slow = Other, SlowedDataMember = Other,
     Source = Other, SourceTable = Other, SpecificODBC = Other, Sql = Other, SqlCe = Other, SqlClient = Other, SqlData = Other, SqlDataAccessingWithNet = Other, SqlLite = Other, SqlORM = Other, SqlQuery = Other, SqlServer = Other,
-    SqlStatement = Other, Sql_Forced = Other, Sqlite = Other, Statement = Other, Static = Other, StaticSQL = Other, Stock = Other, Stored = Other, StoredProcedure = Other, StoredProcsure = Other, StoresData = Other, Straightforward = Other,
+    SqlStatement = Other, Sql_Forced = Other, SqlObject = Other, Sqlite = Other, Statement = Other, Static = Other, StaticSQL = Other, Stock = Other, Stored = Other, StoredProcedure = Other, StoredProcsure = Other, StoresData = Other, Straightforward = Other,
     Strict = Other, String = Other, StringValue = Other, Strong = Other, Structure = Other, Synchronized_Cache = Other, Synchronized_Local = Other, Synchronized_Online = Other, Synchronous = Other, Syncro = Other, Sys = Other, System = Other,
     SystemDataBase = Other, SystemDatabase = Other, SystemExecuteScalar = Other, SystemRead = Other, SystemSetting = Other, TB = Other, TBReader = Other, TBScalar = Other, Tabins = Other, Table = Other, TableBase = Other, TableName = Other,
     TableWithErrorReport = Other, Tables = Other, TablesTable = Other, Tajmeeat = Other, TakeFromSelect = Other, TaskOnNetwork = Other, TbValue = Other, TelerikOpenAccessQuery = Other, Temporary = Other, TemporaryProtected = Other, Temporary_Table = Other, Text = Other,

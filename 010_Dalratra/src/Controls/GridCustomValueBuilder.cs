@@ -100,7 +100,7 @@ namespace Dalratra.Controls
             HaveSomeStatements = true;
             Frm1 = Frm;
             Gv0 = eGv;
-            if (DatabaseProperties.GeneralProperties.GetBoolean(Dalratra.Strings.ElmeLinExtensions.R1177.SS6_MessagesEqElmeLin))
+            if (DatabaseProperties.GeneralProperties.GetBoolean(DalratraStrings.ElmeLinExtensions.R1177.SS6_MessagesEqElmeLin))
             {
                 if (Frm is DataForm)
                 {
@@ -231,13 +231,13 @@ namespace Dalratra.Controls
             {
                 if (!Dalratra.Classes.Functions.NoText(TrI.BuildEvent) || !Dalratra.Classes.Functions.NoText(TrI.FieldText))
                 {
-                    if (TrI.FieldName == Dalratra.Strings.ElmeLinExtensions.R1177.SS7_SE_TekstChmodei)
+                    if (TrI.FieldName == DalratraStrings.ElmeLinExtensions.R1177.SS7_SE_TekstChmodei)
                     {
                         string trp6 = TrI.BuildEvent;
                         // The guide replacement is applied only when it is longer than one
                         // character. The column formula gets the replaced text, while the entry
                         // keeps the build event as read, only lowercased.
-                        if (GuideReplacement.Length > 1) trp6 = trp6.Replace(Dalratra.Strings.R961.SS133_Skipped, GuideReplacement);
+                        if (GuideReplacement.Length > 1) trp6 = trp6.Replace(DalratraStrings.R961.SS133_Skipped, GuideReplacement);
                         // Formula keys are numbered per call: EqAwAsFor1, EqAwAsFor2 and so on.
                         eGvColName = "EqAwAsFor" + (I++).ToString();
                         XtrGridTools.AddFormula(eGv, eGvColName, TrI.FieldText, 125, trp6.ToLower());
@@ -245,7 +245,7 @@ namespace Dalratra.Controls
                     }
                     else
                     {
-                        lspr = ReplacementValue(TrI.FieldName.Replace(Dalratra.Strings.R1.SS407_FlangQuatEq, "").Replace(Dalratra.Strings.R961.SS4_Spc, ""), Rplc);
+                        lspr = ReplacementValue(TrI.FieldName.Replace(DalratraStrings.R1.SS407_FlangQuatEq, "").Replace(DalratraStrings.R961.SS4_Spc, ""), Rplc);
 
                         valueEntries.Add(new Strings4AndInt2(lspr, TrI.BuildEvent.ToLower(), TrI.FieldText, TrI.MessageQuery, eGv.Cols[lspr].Index, TrI.MessageType));
                         HaveSomeStatements = true;
@@ -263,7 +263,7 @@ namespace Dalratra.Controls
         /// <param name="Rplc">הפרמטרים של שמות השדות שהופיעו בטבלה ומסומן בערכו של </param>
         public void PrepareGridCustomValueBuilder(XtrForm Frm, XtrEnterDataGrid eGv, List<TowStringsValue> Rplc)
         {
-            TBReader Tb = Dalratra.Classes.Functions.GetTBReader(Dalratra.Strings.ElmeLinExtensions.R1177.SS4_SE_eGvCustomFields + Frm.Name + Dalratra.Strings.ElmeLinExtensions.R1177.SS1_SE_ActiveFieldFormula, DataAccessingType.OnlyNetDS);
+            TBReader Tb = Dalratra.Classes.Functions.GetTBReader(DalratraStrings.ElmeLinExtensions.R1177.SS4_SE_eGvCustomFields + Frm.Name + DalratraStrings.ElmeLinExtensions.R1177.SS1_SE_ActiveFieldFormula, DataAccessingType.OnlyNetDS);
             string eGvColName = "";
 
             if (Tb.Count > 0)
@@ -275,21 +275,21 @@ namespace Dalratra.Controls
                 int I = 1;
                 while (Tb.Read())
                 {
-                    if (!Dalratra.Classes.Functions.NoText(Tb[Dalratra.Strings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt]) || !Dalratra.Classes.Functions.NoText(Tb[Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc]))
+                    if (!Dalratra.Classes.Functions.NoText(Tb[DalratraStrings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt]) || !Dalratra.Classes.Functions.NoText(Tb[DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc]))
                     {
-                        if (Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS6_SE_FieldType) == Dalratra.Strings.ElmeLinExtensions.R1177.SS7_SE_TekstChmodei)
+                        if (Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS6_SE_FieldType) == DalratraStrings.ElmeLinExtensions.R1177.SS7_SE_TekstChmodei)
                         {
-                            string trp6 = Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt);
-                            if (GuideReplacement.Length > 1) trp6 = trp6.Replace(Dalratra.Strings.R961.SS133_Skipped, GuideReplacement);
+                            string trp6 = Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt);
+                            if (GuideReplacement.Length > 1) trp6 = trp6.Replace(DalratraStrings.R961.SS133_Skipped, GuideReplacement);
                             eGvColName = "EqAwAsFor" + (I++).ToString();
-                            XtrGridTools.AddFormula(eGv, eGvColName, Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), 125, trp6.ToLower());
-                            valueEntries.Add(new Strings4AndInt2(eGvColName, Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt).ToLower(), Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement), eGv.Cols[eGvColName].Index, Tb.GetInt(Dalratra.Strings.ElmeLinExtensions.R1177.SS9_SE_msgStop)));
+                            XtrGridTools.AddFormula(eGv, eGvColName, Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), 125, trp6.ToLower());
+                            valueEntries.Add(new Strings4AndInt2(eGvColName, Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt).ToLower(), Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement), eGv.Cols[eGvColName].Index, Tb.GetInt(DalratraStrings.ElmeLinExtensions.R1177.SS9_SE_msgStop)));
 
                         }
                         else
                         {
-                            lspr = ReplacementValue((Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS6_SE_FieldType)).Replace(Dalratra.Strings.R1.SS407_FlangQuatEq, "").Replace(Dalratra.Strings.R961.SS4_Spc, ""), Rplc);
-                            valueEntries.Add(new Strings4AndInt2(lspr, Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt).ToLower(), Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement), eGv.Cols[lspr].Index, Tb.GetInt(Dalratra.Strings.ElmeLinExtensions.R1177.SS9_SE_msgStop)));
+                            lspr = ReplacementValue((Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS6_SE_FieldType)).Replace(DalratraStrings.R1.SS407_FlangQuatEq, "").Replace(DalratraStrings.R961.SS4_Spc, ""), Rplc);
+                            valueEntries.Add(new Strings4AndInt2(lspr, Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt).ToLower(), Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement), eGv.Cols[lspr].Index, Tb.GetInt(DalratraStrings.ElmeLinExtensions.R1177.SS9_SE_msgStop)));
                             HaveSomeStatements = true;
                         }
                     }
@@ -334,7 +334,7 @@ namespace Dalratra.Controls
             Gv0 = eGv;
             // This cast fails when the grid's form is not an XtrForm.
             Frm1 = (Dalratra.Controls.Forms.XtrForm)eGv.FindForm();
-            Tb = Dalratra.Classes.Functions.GetTBReader("E" + Dalratra.Strings.R1.SS263_fppt + Dsn + "." + Dalratra.Strings.R1.SS264_FgpsAwsPvs, DataAccessingType.OnlyNetDS);
+            Tb = Dalratra.Classes.Functions.GetTBReader("E" + DalratraStrings.R1.SS263_fppt + Dsn + "." + DalratraStrings.R1.SS264_FgpsAwsPvs, DataAccessingType.OnlyNetDS);
             string eGvColName = "";
             int colsCount = 0;
 
@@ -345,36 +345,36 @@ namespace Dalratra.Controls
                 while (Tb.Read())
                 {
                     trFrmla = Tb.GetString("TblWhere");
-                    if (!Dalratra.Classes.Functions.NoText(Tb[Dalratra.Strings.ElmeLinExtensions.R1177.SSxx_SE_BuetEvnt]))
+                    if (!Dalratra.Classes.Functions.NoText(Tb[DalratraStrings.ElmeLinExtensions.R1177.SSxx_SE_BuetEvnt]))
                     {
-                        eGvColName = Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS6_SE_FieldType).Replace(Dalratra.Strings.R1.SS407_FlangQuatEq, "").Replace(Dalratra.Strings.R961.SS4_Spc, "");
+                        eGvColName = Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS6_SE_FieldType).Replace(DalratraStrings.R1.SS407_FlangQuatEq, "").Replace(DalratraStrings.R961.SS4_Spc, "");
                         if (eGv.Cols.KeyExists(eGvColName))
                         {
                             XtrColInformations TrHdr = (XtrColInformations)eGv.Cols[eGvColName].Tag;
                             // The first build event is stored as it is; a later one for the same
                             // column is joined to the earlier value with a comma and wrapped, so
                             // several events can accumulate.
-                            if (Dalratra.Classes.Functions.NoText(TrHdr.StringParametr4)) TrHdr.StringParametr4 = Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SSxx_SE_BuetEvnt);
-                            else TrHdr.StringParametr4 = Dalratra.Strings.MyStrings.R843 + TrHdr.StringParametr4 + Dalratra.Strings.R1177.SS9_Comma + Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SSxx_SE_BuetEvnt) + Dalratra.Strings.MyStrings.R845;
+                            if (Dalratra.Classes.Functions.NoText(TrHdr.StringParametr4)) TrHdr.StringParametr4 = Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SSxx_SE_BuetEvnt);
+                            else TrHdr.StringParametr4 = DalratraStrings.MyStrings.R843 + TrHdr.StringParametr4 + DalratraStrings.R1177.SS9_Comma + Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SSxx_SE_BuetEvnt) + DalratraStrings.MyStrings.R845;
                             eGv.Cols[eGvColName].Tag = TrHdr;
                         }
                     }
 
                     iGCol trCol = null;
-                    if (Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS6_SE_FieldType) == Dalratra.Strings.ElmeLinExtensions.R1177.SS7_SE_TekstChmodei)
+                    if (Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS6_SE_FieldType) == DalratraStrings.ElmeLinExtensions.R1177.SS7_SE_TekstChmodei)
                     {
                         colsCount = eGv.Cols.Count;
                         // The key comes from the indicator field, or else from the current column
                         // count padded to four digits, e.g. 7 columns gives "EqwqimxFld0007".
-                        eGvColName = Dalratra.Classes.Functions.CString(Dalratra.Classes.Functions.IsNull(Tb[Dalratra.Strings.ElmeLinExtensions.R1177.SSxxx_SE_IndicateEnder], "EqwqimxFld" + colsCount.ToString("0000")));
+                        eGvColName = Dalratra.Classes.Functions.CString(Dalratra.Classes.Functions.IsNull(Tb[DalratraStrings.ElmeLinExtensions.R1177.SSxxx_SE_IndicateEnder], "EqwqimxFld" + colsCount.ToString("0000")));
                         bool edLcLok = false;
-                        string comeEq = Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt);
+                        string comeEq = Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt);
                         string defWnd = comeEq;
                         // With an empty build event no column is created, trCol stays null and no
                         // entry is added for this row.
                         if (!Dalratra.Classes.Functions.NoText(defWnd))
                         {
-                            defWnd = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(defWnd, Dalratra.Strings.UiRrr.SS2_DatabasCollAt, eGv.SaveinTable + Dalratra.Strings.UiRrr.SS4_DbTblNvr + eGv.MainField);
+                            defWnd = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(defWnd, DalratraStrings.UiRrr.SS2_DatabasCollAt, eGv.SaveinTable + DalratraStrings.UiRrr.SS4_DbTblNvr + eGv.MainField);
                             foreach (iGCol lsCol in eGv.Cols)
                             {
                                 if (!Classes.Functions.NoText(lsCol.Key))
@@ -397,11 +397,11 @@ namespace Dalratra.Controls
                                             case XtrColType.Como:
                                             case XtrColType.TimeAndDate:
                                             case XtrColType.TimeOnly:
-                                                defWnd = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(defWnd, Dalratra.Strings.R1.SS407_FlangQuatEq + lsCol.Key + Dalratra.Strings.R961.SS4_Spc, eGv.SaveinTable + Dalratra.Strings.UiRrr.SS4_DbTblNvr + lsCol.Key);
+                                                defWnd = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(defWnd, DalratraStrings.R1.SS407_FlangQuatEq + lsCol.Key + DalratraStrings.R961.SS4_Spc, eGv.SaveinTable + DalratraStrings.UiRrr.SS4_DbTblNvr + lsCol.Key);
                                                 break;
                                             default:
                                                 string othorVl = Dalratra.Classes.Functions.IsEmpty(hrdt.StringParametr5, hrdt.StringParametr1);
-                                                if (!Dalratra.Classes.Functions.NoText(othorVl)) defWnd = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(defWnd, Dalratra.Strings.R1.SS407_FlangQuatEq + lsCol.Key + Dalratra.Strings.R961.SS4_Spc, Dalratra.Strings.MyStrings.R843 + othorVl + Dalratra.Strings.MyStrings.R845);
+                                                if (!Dalratra.Classes.Functions.NoText(othorVl)) defWnd = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.Replace(defWnd, DalratraStrings.R1.SS407_FlangQuatEq + lsCol.Key + DalratraStrings.R961.SS4_Spc, DalratraStrings.MyStrings.R843 + othorVl + DalratraStrings.MyStrings.R845);
                                                 break;
 
                                         }
@@ -416,32 +416,32 @@ namespace Dalratra.Controls
                                 // kept in StringParametr5.
                                 if (trFrmla.IndexOf("=Left") < 0 && trFrmla.IndexOf("=Right") < 0 && trFrmla.IndexOf("=Space") < 0)
                                 {
-                                    trCol = XtrGridTools.AddNumberView(eGv, eGvColName, Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), 150, comeEq, "", trFrmla, "", null, false, true, defWnd, 0f);
+                                    trCol = XtrGridTools.AddNumberView(eGv, eGvColName, Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), 150, comeEq, "", trFrmla, "", null, false, true, defWnd, 0f);
                                     edLcLok = true;
                                 }
                             }
                             if (!edLcLok)
                             {
-                                trCol = XtrGridTools.AddFormula(eGv, eGvColName, Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), 150, comeEq);
+                                trCol = XtrGridTools.AddFormula(eGv, eGvColName, Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), 150, comeEq);
                                 XtrColInformations TrHdr = (XtrColInformations)trCol.Tag;
                                 TrHdr.StringParametr5 = defWnd;
                                 trCol.Tag = TrHdr;
                             }
                             trCol.CellStyle.ReadOnly = default(iGBool);
-                            if (!Dalratra.Classes.Functions.NoText(Tb[Dalratra.Strings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt])) valueEntries.Add(new Strings4AndInt2(eGvColName, Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt).ToLower(), Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement), eGv.Cols[eGvColName].Index, Tb.GetInt(Dalratra.Strings.ElmeLinExtensions.R1177.SS9_SE_msgStop)));
+                            if (!Dalratra.Classes.Functions.NoText(Tb[DalratraStrings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt])) valueEntries.Add(new Strings4AndInt2(eGvColName, Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt).ToLower(), Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement), eGv.Cols[eGvColName].Index, Tb.GetInt(DalratraStrings.ElmeLinExtensions.R1177.SS9_SE_msgStop)));
                         }
                     }
                     else
                     {
-                        eGvColName = Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS6_SE_FieldType).Replace(Dalratra.Strings.R1.SS407_FlangQuatEq, "").Replace(Dalratra.Strings.R961.SS4_Spc, "");
+                        eGvColName = Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS6_SE_FieldType).Replace(DalratraStrings.R1.SS407_FlangQuatEq, "").Replace(DalratraStrings.R961.SS4_Spc, "");
                         if (eGv.Cols.KeyExists(eGvColName))
                         {
-                            if (!Dalratra.Classes.Functions.NoText(Tb[Dalratra.Strings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt]) || !Dalratra.Classes.Functions.NoText(Tb[Dalratra.Strings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement])) valueEntries.Add(new Strings4AndInt2(eGvColName, Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt).ToLower(), Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), Tb.GetString(Dalratra.Strings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement), eGv.Cols[eGvColName].Index, Tb.GetInt(Dalratra.Strings.ElmeLinExtensions.R1177.SS9_SE_msgStop)));
-                            if (!Dalratra.Classes.Functions.NoText(Tb[Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc]))
+                            if (!Dalratra.Classes.Functions.NoText(Tb[DalratraStrings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt]) || !Dalratra.Classes.Functions.NoText(Tb[DalratraStrings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement])) valueEntries.Add(new Strings4AndInt2(eGvColName, Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS3_SE_BuildEvnt).ToLower(), Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc), Tb.GetString(DalratraStrings.ElmeLinExtensions.R1177.SS8_SE_NecuStatement), eGv.Cols[eGvColName].Index, Tb.GetInt(DalratraStrings.ElmeLinExtensions.R1177.SS9_SE_msgStop)));
+                            if (!Dalratra.Classes.Functions.NoText(Tb[DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc]))
                             {
                                 trCol = eGv.Cols[eGvColName];
                                 XtrColInformations hrdt = (XtrColInformations)eGv.Cols[eGvColName].Tag;
-                                hrdt.ReplaceText = Dalratra.Classes.Functions.CString(Tb[Dalratra.Strings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc]);
+                                hrdt.ReplaceText = Dalratra.Classes.Functions.CString(Tb[DalratraStrings.ElmeLinExtensions.R1177.SS5_SE_FieldSrc]);
                                 eGv.Cols[eGvColName].Text = hrdt.ReplaceText;
                                 eGv.Cols[eGvColName].Tag = hrdt;
                             }
@@ -465,7 +465,7 @@ namespace Dalratra.Controls
             }
             // ValueChanged is attached only once the DataForm is shown, so values set while the
             // form is being built do not trigger recalculation.
-            if (DatabaseProperties.GeneralProperties.GetBoolean(Dalratra.Strings.ElmeLinExtensions.R1177.SS6_MessagesEqElmeLin))
+            if (DatabaseProperties.GeneralProperties.GetBoolean(DalratraStrings.ElmeLinExtensions.R1177.SS6_MessagesEqElmeLin))
             {
                 if (Frm1 is DataForm)
                 {
@@ -495,7 +495,7 @@ namespace Dalratra.Controls
         public void AddFormula(string Fd, string BuildEvent, string ControlName, string FormKey, string MessageQuery)
         {
             int trWnd = 0;
-            if (Fd == Dalratra.Strings.ElmeLinExtensions.R1177.SS7_SE_TekstChmodei)
+            if (Fd == DalratraStrings.ElmeLinExtensions.R1177.SS7_SE_TekstChmodei)
             {
                 // The key uses the column count taken before the column is added, e.g. 12 columns
                 // gives "EqwqimxFld0012".
@@ -508,9 +508,9 @@ namespace Dalratra.Controls
             {
                 // In this branch Fd is replaced by the cleaned ControlName, so the value passed in
                 // Fd is used only to choose the branch.
-                Fd = ControlName.Replace(Dalratra.Strings.R1.SS407_FlangQuatEq, "").Replace(Dalratra.Strings.R961.SS4_Spc, "");
+                Fd = ControlName.Replace(DalratraStrings.R1.SS407_FlangQuatEq, "").Replace(DalratraStrings.R961.SS4_Spc, "");
                 if (!Classes.Functions.NoText(BuildEvent) || !Classes.Functions.NoText(MessageQuery)) valueEntries.Add(new Strings4AndInt2(Fd, BuildEvent.ToLower(), FormKey, MessageQuery, Gv0.Cols[Fd].Index, 0));
-                if (!Classes.Functions.NoText(FormKey)) Gv0.Cols[ControlName.Replace(Dalratra.Strings.R1.SS407_FlangQuatEq, "").Replace(Dalratra.Strings.R961.SS4_Spc, "")].Text = FormKey;
+                if (!Classes.Functions.NoText(FormKey)) Gv0.Cols[ControlName.Replace(DalratraStrings.R1.SS407_FlangQuatEq, "").Replace(DalratraStrings.R961.SS4_Spc, "")].Text = FormKey;
                 HaveSomeStatements = true;
             }
         }
@@ -621,24 +621,24 @@ namespace Dalratra.Controls
                                 // value is never overwritten by its own formula. An entry keyed by
                                 // the replacement marker is still visited, but the guarded
                                 // assignments below leave its cell alone and only RecalcRow runs.
-                                if (e.ColIndex != sender.Cols[TrKom.Value1].Index || TrKom.Value1 == Dalratra.Strings.R961.SS133_Skipped)
+                                if (e.ColIndex != sender.Cols[TrKom.Value1].Index || TrKom.Value1 == DalratraStrings.R961.SS133_Skipped)
                                 {
                                     // A build event that contains the field marker is evaluated as
                                     // a statement for this row; otherwise it is taken as a column
                                     // name and that column's number is copied.
-                                    if (TrKom.Value2.ToLower().IndexOf(Dalratra.Strings.R961.SS138_Fld) > -1)
+                                    if (TrKom.Value2.ToLower().IndexOf(DalratraStrings.R961.SS138_Fld) > -1)
                                     {
                                         string tempStatement1 = TrKom.Value2;
-                                        if (tempStatement1.ToLower().IndexOf(Dalratra.Strings.R961.SS138_Fld) > -1)
+                                        if (tempStatement1.ToLower().IndexOf(DalratraStrings.R961.SS138_Fld) > -1)
                                         {
                                             if (e.ColIndex != sender.Cols[TrKom.Value1].Index) sender[TrKom.Value1, CurRow1] = Functions.GetObject(StatementsTools.GetStatement(Frm1, tempStatement1, CurRow1, e.ColIndex, sender, TrKom), DataAccessingType.OnlyFromData);
                                         }
                                         else
                                         {
-                                            if (e.ColIndex != sender.Cols[TrKom.Value1].Index) sender[TrKom.Value1, CurRow1] = sender.GetNumber(CurRow1, TrKom.Value2.Replace(Dalratra.Strings.R1.SS407_FlangQuatEq, "").Replace(Dalratra.Strings.R961.SS4_Spc, ""));
+                                            if (e.ColIndex != sender.Cols[TrKom.Value1].Index) sender[TrKom.Value1, CurRow1] = sender.GetNumber(CurRow1, TrKom.Value2.Replace(DalratraStrings.R1.SS407_FlangQuatEq, "").Replace(DalratraStrings.R961.SS4_Spc, ""));
                                         }
                                     }
-                                    else if (e.ColIndex != sender.Cols[TrKom.Value1].Index) sender[TrKom.Value1, CurRow1] = sender.GetNumber(CurRow1, TrKom.Value2.Replace(Dalratra.Strings.R1.SS407_FlangQuatEq, "").Replace(Dalratra.Strings.R961.SS4_Spc, ""));
+                                    else if (e.ColIndex != sender.Cols[TrKom.Value1].Index) sender[TrKom.Value1, CurRow1] = sender.GetNumber(CurRow1, TrKom.Value2.Replace(DalratraStrings.R1.SS407_FlangQuatEq, "").Replace(DalratraStrings.R961.SS4_Spc, ""));
                                     // InRecalcRow is lowered only around RecalcRow and raised
                                     // again straight after, so the rest of the pass still runs
                                     // with it set.
@@ -651,10 +651,10 @@ namespace Dalratra.Controls
                         // The message and stop cells are dropped from CalcedFields and
                         // recalculated for this row before the message check, so the message
                         // statement reads values that include the assignment just made.
-                        sender.CalcedFields.Remove(Dalratra.Strings.ElmeLinExtensions.R1177.SS9_SE_msgStop);
-                        sender.CalcedFields.Remove(Dalratra.Strings.ElmeLinExtensions.R1177.SS9_SE_ShowMessages);
-                        XtrGridTools.RecalcCell(sender, Dalratra.Strings.ElmeLinExtensions.R1177.SS9_SE_ShowMessages, CurRow1);
-                        XtrGridTools.RecalcCell(sender, Dalratra.Strings.ElmeLinExtensions.R1177.SS9_SE_msgStop, CurRow1);
+                        sender.CalcedFields.Remove(DalratraStrings.ElmeLinExtensions.R1177.SS9_SE_msgStop);
+                        sender.CalcedFields.Remove(DalratraStrings.ElmeLinExtensions.R1177.SS9_SE_ShowMessages);
+                        XtrGridTools.RecalcCell(sender, DalratraStrings.ElmeLinExtensions.R1177.SS9_SE_ShowMessages, CurRow1);
+                        XtrGridTools.RecalcCell(sender, DalratraStrings.ElmeLinExtensions.R1177.SS9_SE_msgStop, CurRow1);
                         CheckMessageIndicaeds(CurRow1, e.ColIndex, sender, TrKom);
                     }
                     sender.BreakForExternalCheckingMethods = false;
@@ -681,7 +681,7 @@ namespace Dalratra.Controls
                 // A message text with the field marker is evaluated as a statement for this row;
                 // otherwise the text is shown as written. A result that is empty after trimming
                 // shows nothing.
-                if (defSt.ToLower().IndexOf(Dalratra.Strings.R961.SS138_Fld) > -1) dbtSatemntchbr = Dalratra.Classes.Functions.GetString(Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.GetStatement(Frm1, defSt, Rw, Cl, eGv, eRw), DataAccessingType.OnlyFromData).Trim();
+                if (defSt.ToLower().IndexOf(DalratraStrings.R961.SS138_Fld) > -1) dbtSatemntchbr = Dalratra.Classes.Functions.GetString(Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.GetStatement(Frm1, defSt, Rw, Cl, eGv, eRw), DataAccessingType.OnlyFromData).Trim();
                 else dbtSatemntchbr = defSt.Trim();
                 if (!Dalratra.Classes.Functions.NoText(dbtSatemntchbr))
                 {

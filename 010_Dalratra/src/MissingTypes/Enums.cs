@@ -29,3 +29,25 @@ namespace Dalratra.Classes
         }
     }
 }
+
+// Enums.CustomAttributes.Informations: the kinds FrmCardDesign.3 gives InfoControl.InfoType (nUnderControl.AddInfo), as
+// DatabaseValues.GetInformation and InfoControl read them: USER 0 (the user's name), DATE 1 and TIME 2 (kinds that take a
+// format and show the current time in it), SYSTEM 6 (the form's caption), SITE 7 and BRANCH 8 (the two company names).
+namespace Dalratra.Classes
+{
+    public static partial class Enums
+    {
+        public static class CustomAttributes
+        {
+            public static class Informations
+            {
+                public const int USER = 0;
+                public const int DATE = 1;
+                public const int TIME = 2;
+                public const int SYSTEM = 6;
+                public const int SITE = 7;
+                public const int BRANCH = 8;
+            }
+        }
+    }
+}
