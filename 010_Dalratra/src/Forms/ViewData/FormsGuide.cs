@@ -174,7 +174,7 @@ namespace Dalratra.Forms.ViewData
 
             mainGrid.Rows.Clear();
             mainGrid.Cols.Clear();
-            mainGrid.RecordGuideField = CodeCol;
+            mainGrid.RecordGuideField = GV.CodeCol;
             XtrGridTools.SetNumberCol(mainGrid);
             // Only the first matching row, the one with the lowest RowIndex and an empty
             // StyleName, is read, and the card type comes from it.
