@@ -51,7 +51,7 @@ namespace Dalratra.Classes
                     else return null;
                 default:
                     // Quick commands skip all icon, caption and screen-tip handling below.
-                    if(CmdType==CommandType.QuickCommand) return  QuickRibbonButton(Functions.CInt(rw["Oper"]), Functions.CString(rw["QuickFormName"]));
+                    if(CmdType==CommandType.QuickCommand) return  FindMainCommand(Functions.CInt(rw["Oper"]), Functions.CString(rw["QuickFormName"]));
                     else
                 {
                     ObdavoButton Btn = new ObdavoButton();
