@@ -140,10 +140,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.BillTag = Functions.CString(this.Reader[StringTable.StringTable.GetString2(24718)]);
             // The notes manager must be prepared and registered before DefaultNotes is assigned
             // from the reader.
-            this.NotesManager.PrepareMe(this.BtnEdit, (DataForm)this, this.NmbNetTotal, this.BtPayment, (XtrDateControl)this.InDate);
-            ControlsLibraries.AddToRelatedClass(this, this.NotesManager);
+            this.PaymentRelate.PrepareMe(this.BtnEdit, (DataForm)this, this.NmbNetTotal, this.BtPayment, (XtrDateControl)this.InDate);
+            ControlsLibraries.AddToRelatedClass(this, this.PaymentRelate);
             this.BtPayment.TransactionSide = this.SideSign;
-            this.NotesManager.DefaultNotes = this.Reader.GetString(StringTable.StringTable.GetString2(8320));
+            this.PaymentRelate.DefaultNotes = this.Reader.GetString(StringTable.StringTable.GetString2(8320));
             // The local admin tax is only taken when its controlling column has text, so an empty
             // setting leaves the previous value in place.
             if (!Functions.NoText(this.Reader[StringTable.StringTable.GetString2(24172)]))

@@ -95,7 +95,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private string TotalsLabelText;
         private string ExemptLabelText;
         private string QuickPrinterName;
-        internal XtrPaymentButtonRelate PaymentRelate;
+        internal XtrPaymentButtonRelate PaymentRelate = new XtrPaymentButtonRelate();
         private bool StartSearchOnLoad;
         public bool ShowTotals;
         private string CashAccountDefault;

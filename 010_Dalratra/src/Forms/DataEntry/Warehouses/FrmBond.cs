@@ -22,6 +22,10 @@ using TALNEVAN.EmployeeController;
 namespace Dalratra.Forms.DataEntry.Warehouses {
 	public class FrmBond : FormDataEntryDalratra {
 		private System.ComponentModel.IContainer components = null;
+		// The entry (bond) type this form is opened on: DatabaseVoids sets it beside KeysToSave["OP_ID"] (as EntryBond's).
+		public string OP_ID = "";
+		// A SQL text literal: quoted, single quotes doubled (the statements append it right after "=").
+		private static string SqlChar(object value) { return "'" + Convert.ToString(value).Replace("'", "''") + "'"; }
 		private SecurityComboBox cmbFormTypes;
 		private XtrDataDate xtrDataDate1;
 		private XtrDataNumber txtBondNo;
@@ -876,7 +880,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 		void FrmProductionOrder_AfterDataPast(object c, System.EventArgs e) { SetTotals(); }
 
 		private void FrmBond_FormLoaded(object c, System.EventArgs e) {
-			Text = Dalratra.Classes.DatabaseValues.EntryName(this[IDieldName]);
+			Text = Dalratra.Classes.DatabaseValues.EntryName(OP_ID);
 			// B6 fixes the currency: the header field and the grid column are both locked. Without
 			// B6, the currency follows the chosen account.
 			if (get.GetBoolean("B6")) {
@@ -906,8 +910,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 			EntryGrid.AddNumber("bincredit", "imgnm", true, 125, "CreditAmount", "imgnm", null, DatabaseProperties.ValuesFormat, 0, "bindebit");
 			// If view 187 holds rows for this form type, the account column offers only those
 			// accounts. Otherwise it offers all normal accounts.
-			if (Functions.GetNumber("SELECT Count(*) from " + DatabaseValues.GroupOperations.GetViewName(187) + "como where ClCrLo=" + SqlChar(this[IDieldName]), DataAccessingType.ExecuteReader) > 0)
-				EntryGrid.AddSearchColumn("paracnt", "accnt", true, ICardType.NormalAccounts, 200, "", null, "", DatabaseValues.GroupOperations.GetViewName(187), "ClCrLo=" + SqlChar(this[IDieldName]));
+			if (Functions.GetNumber("SELECT Count(*) from " + DatabaseValues.GroupOperations.GetViewName(187) + "como where ClCrLo=" + SqlChar(OP_ID), DataAccessingType.ExecuteReader) > 0)
+				EntryGrid.AddSearchColumn("paracnt", "accnt", true, ICardType.NormalAccounts, 200, "", null, "", DatabaseValues.GroupOperations.GetViewName(187), "ClCrLo=" + SqlChar(OP_ID));
 			else EntryGrid.AddSearchColumn("paracnt", "accnt", true, ICardType.NormalAccounts);
 			EntryGrid.AddTextColumn("wbmn");
 			EntryGrid.AddTextColumn("kmeis", "kmeisR", 150, false);
@@ -987,8 +991,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 			// 
 			// Extra Options
 			// 
-			Dalratra.Controls.ControlsLibraries.LoadExtraFields(EntryGrid, EntryGrid.SaveinTable, this[IDieldName]);
-			Dalratra.Controls.ControlsLibraries.AddGridCustomValueBuilder(this[IDieldName], this.EntryGrid);
+			Dalratra.Controls.ControlsLibraries.LoadExtraFields(EntryGrid, EntryGrid.SaveinTable, OP_ID);
+			Dalratra.Controls.ControlsLibraries.AddGridCustomValueBuilder(OP_ID, this.EntryGrid);
 			// 
 			// Automatically Locator
 			// 
@@ -1017,7 +1021,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 		private void getTBReader() {
 			// The settings row is looked up by the form type's guide. A non-guide key queries
 			// ID=-1 instead.
-			if (Functions.IsGuid(this[IDieldName])) get = Functions.GetTBReader("Select * From {TablesPrefix}rw_FobExplains Where CrGuide=" + SqlChar(this[IDieldName]), DataAccessingType.ExecuteReader);
+			if (Functions.IsGuid(OP_ID)) get = Functions.GetTBReader("Select * From {TablesPrefix}rw_FobExplains Where CrGuide=" + SqlChar(OP_ID), DataAccessingType.ExecuteReader);
 			else get = Functions.GetTBReader("Select * From {TablesPrefix}rw_FobExplains Where ID=-1", DataAccessingType.ExecuteReader);
 			get.Read();
 			QuickPrintCompleteBill = get.GetBoolean("B17");
@@ -1029,7 +1033,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 			SrhCostCenter.DefaultValue = Functions.CString(get["csprjnm"]);
 			xtrSearchData1.DefaultValue = get["projec"].ToString();
 			xtrSearchData3.DefaultValue = get["branch"].ToString();
-			IsInstallmentBond = DatabaseProperties.IsInstallmentBond(this[IDieldName]);
+			IsInstallmentBond = DatabaseProperties.IsInstallmentBond(OP_ID);
 			Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(toggleFinish, !Convert.ToBoolean(get["MyVal"]), this, cmbFormTypes);
 			new RelatedBillButtonLocker(this, xBtnBill, txtCurrency, txtCurrencyRate, EntryGrid);
 			// When pdest is set, eDOperation takes txtRecNam's place on screen and the two
