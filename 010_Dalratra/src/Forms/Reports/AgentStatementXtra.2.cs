@@ -70,7 +70,7 @@ namespace Dalratra.Forms.Reports
 				}, PrinterSetup.Default);
             sqlE = sqlR;
             UseRowIndex = ExtraFields.Length > 0;
-            condition = GetExtraFielsStatement(GetExtraFieldsAlias());
+            condition = GetExtraFielsStatement(ExtraFieldChoices);
             condition = PrinterSetup.Join(new string[]{
 				GetString2(287300),
 				sqlE,
@@ -91,15 +91,15 @@ namespace Dalratra.Forms.Reports
         private string BuildPrefixClause()
         {
             string sql = "";
-            AppendCondition(ref sql, GetConditionText(0));
-            AppendCondition(ref sql, GetConditionText(2));
+            WrapWithWildcards(ref sql, GetConditionText(0));
+            WrapWithWildcards(ref sql, GetConditionText(2));
             return sql;
         }
         private string BuildSuffixClause()
         {
             string sql = "";
-            AppendCondition(ref sql, GetConditionText(1));
-            AppendCondition(ref sql, GetConditionText(2));
+            WrapWithWildcards(ref sql, GetConditionText(1));
+            WrapWithWildcards(ref sql, GetConditionText(2));
             return sql;
         }
         private string BuildMainQuery()
@@ -229,6 +229,24 @@ namespace Dalratra.Forms.Reports
                 return WrapAndClause(community);
             }
             else return "";
+        }
+        // The currency filter: column = the value of currencyText (the currency box on
+        // TbMoreOptions, read nowhere else), built as BuildFilteredSearchClause builds its
+        // clause; empty when the box is empty.
+        private string CurrencyCondition(string column)
+        {
+            if (ProductCategories.Compare(currencyText.Value, ProductCategories.Produce) > 0)
+                return SlotHolderD.Combine(column, GetString2(18708), SqlText(currencyText.Value), GetString2(1378), SlotHolderD.Primary);
+            return "";
+        }
+        // Nothing on the form or at its call sites shows which fund the statement is limited to: no condition.
+        private string FundCondition(string column)
+        {
+            return "";
+        }
+        // Nothing at its call site shows what the grid needs before the rows are loaded: does nothing.
+        private void PrepareGrid(bool clear)
+        {
         }
         private string WrapAndClause(string condition)
         {

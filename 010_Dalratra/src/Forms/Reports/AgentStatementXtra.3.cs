@@ -60,7 +60,7 @@ namespace Dalratra.Forms.Reports
         private void LoadReportData()
         {
             RunningDifference = 0;
-            QJul1rburLM = CheckBoxes["UseStartDate"].Checked;
+            useExtraOption = CheckBoxes["UseStartDate"].Checked;
             includeCarryOver = CheckBoxes["BalanceInLine"].Checked;
             agentAccount = accountSearch.Value;
             // An account value below 5 together with a second account above 5 makes the agent
@@ -88,14 +88,14 @@ namespace Dalratra.Forms.Reports
             if (Conversions.ToInteger(accountSearch.Value) > 0)
                 AddHeaderText2(0, accountLabel.Text + StringTable.StringTable.GetString2(236232) + accountSearch.Text);
             if (Conversions.ToInteger(accountSearch2.Value) > 0)
-                AddHeaderText2(0, madl1zTF2ef.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
+                AddHeaderText2(0, agentLabel.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
             if (Conversions.ToInteger(branchSearch.Value) > 0)
                 AddHeaderText2(0, branchLabel.Text + StringTable.StringTable.GetString2(236232) + branchSearch.Text);
             AddHeaderText2(1, CurrencySearch2.Caption + StringTable.StringTable.GetString2(236232) + CurrencySearch2.Text);
             hideZeroRows = !this[StringTable.StringTable.GetString2(286056)];
             // The opening-balance row is written before any movement rows, so it must come first.
             // It needs the start-date option, a start date and a positive agent account.
-            if (QJul1rburLM && FromDate2.DateValue > 0 && Conversions.ToInteger(agentAccount) > 0)
+            if (useExtraOption && FromDate2.DateValue > 0 && Conversions.ToInteger(agentAccount) > 0)
                 WriteAmountRow(ReportGrid.Details);
             // The reader is stored in a field because OnReadTick keeps consuming it after this
             // method returns.
@@ -178,7 +178,7 @@ namespace Dalratra.Forms.Reports
         private void LoadReportGrid(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid Grid)
         {
             RunningDifference = 0;
-            QJul1rburLM = CheckBoxes["UseStartDate"].Checked;
+            useExtraOption = CheckBoxes["UseStartDate"].Checked;
             includeCarryOver = CheckBoxes["BalanceInLine"].Checked;
             agentAccount = accountSearch.Value;
             if (Conversions.ToInteger(agentAccount) < 5 && Conversions.ToInteger(accountSearch2.Value) > 5)
@@ -200,12 +200,12 @@ namespace Dalratra.Forms.Reports
             if (Conversions.ToInteger(accountSearch.Value) > 0)
                 AddHeaderText2(0, accountLabel.Text + StringTable.StringTable.GetString2(236232) + accountSearch.Text);
             if (Conversions.ToInteger(accountSearch2.Value) > 0)
-                AddHeaderText2(0, madl1zTF2ef.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
+                AddHeaderText2(0, agentLabel.Text + StringTable.StringTable.GetString2(236232) + accountSearch2.Text);
             if (Conversions.ToInteger(branchSearch.Value) > 0)
                 AddHeaderText2(0, branchLabel.Text + StringTable.StringTable.GetString2(236232) + branchSearch.Text);
             AddHeaderText2(1, CurrencySearch2.Caption + StringTable.StringTable.GetString2(236232) + CurrencySearch2.Text);
             hideZeroRows = !this[StringTable.StringTable.GetString2(286056)];
-            if (QJul1rburLM && FromDate2.DateValue > 0 && Conversions.ToInteger(agentAccount) > 0)
+            if (useExtraOption && FromDate2.DateValue > 0 && Conversions.ToInteger(agentAccount) > 0)
                 WriteAmountRow(Grid);
             TBReader gridReader = Functions.GetTBReader(BuildStatementQuery(0), DataAccessingType.SqlQuery);
             // Unlike LoadReportData, an empty result returns without calling nvbl12Admaj.
@@ -236,7 +236,7 @@ namespace Dalratra.Forms.Reports
                 lBar.Value = (lBar.Value + 1);
                 // Pumping messages for each row lets the progress bar repaint during this long
                 // synchronous loop.
-                App.DoEvents(10);
+                System.Windows.Forms.Application.DoEvents();
             }
             LoadingProgressBar.Visible = false;
         }

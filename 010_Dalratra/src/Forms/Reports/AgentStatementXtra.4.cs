@@ -10,6 +10,14 @@ namespace Dalratra.Forms.Reports
 
         #region "AccountsDisclosure"
 
+        // Column names of sp_AgentHistory's result that SumGridAmounts filters and sums; the code
+        // does not show their values, so each holds its own name. ZERO is the number 0.
+        private const string BalanceColumnName = "BalanceColumnName";
+        private const string ConstantFieldName = "ConstantFieldName";
+        private const string StatementGrouping = "StatementGrouping";
+        private const string TypeColumnName = "TypeColumnName";
+        private const string ZERO = "0";
+
 
         /// <summary>
         /// Adds one grid row per matching entry of balance c and returns the summed net amount;

@@ -21,7 +21,7 @@ namespace Dalratra.Forms.Reports
         private void FillRow(iGRow grr, TBReader dr1, double tmptot1)
         {
 
-            if (UseRowIndex) Set_CurrentEmployee(grr, dr1.CurrentRow);
+            if (UseRowIndex) FillRowFromDataRow(grr, dr1.CurrentRow);
             //Put user
             grr.Cells["usrfname"].Value = dr1["usrfname"];
             grr.Cells["agncode"].Value = dr1["agncode"];
@@ -69,7 +69,7 @@ namespace Dalratra.Forms.Reports
             grr2.Cells["Clr"].Value = drs["CLRNCAGENTPRIC"];
             grr2.Cells["IsCust"].Value = drs["CUSTID"];
             grr2.Cells["INVOICEEXPIRECD"].Value = drs["INVOICEEXPIRECD"];
-            if (UseRowIndex) Set_CurrentEmployee(grr2, drs.CurrentRow);
+            if (UseRowIndex) FillRowFromDataRow(grr2, drs.CurrentRow);
             if (UseAlternateLayout) grr2.Cells["NoN"].Value = drs["INVOICEBILLNO"]; else grr2.Cells["NoN"].Value = drs["INVOICENO"];
         }
 
@@ -79,7 +79,7 @@ namespace Dalratra.Forms.Reports
 
         private void OnReportLoad(object sender, EventArgs e)
         {
-            Set_All();
+            RefreshReport();
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Reports
 
             // The language choice is read once here, so every row in this run uses the same title
             // rule.
-            languageIndex = (byte)languageSelector.SelectedIndex;
+            languageIndex = (byte)typeCombo.SelectedIndex;
             savedLanguageIndex = languageIndex;
             isSecondLang = ProgramLanguage.IsSecondLang;
             // Without a reader the method stops here, after the header, the criteria and the

@@ -23,7 +23,7 @@ namespace Dalratra.Forms.Reports
             string ValueStr = @"SELECT SUM(c_value)
                     FROM t_finances 
                     WHERE c_prime=1 AND c_date<='" + Functions.CString(date).Replace("'", "''") + "'";
-            string DbStr = BuildDatabaseFilter("DailyActivityIncudedDatabases");
+            string DbStr = LocalSourceCondition("DailyActivityIncudedDatabases");
             if (Functions.CString(DbStr) != "") DbStr = " AND (" + DbStr + ")";
             string AnotherStr = BuildCondition("DailyActivityIncudedDatabasesWithoutAlias");
             if (Functions.CString(AnotherStr) != "" && Functions.CString(DbStr) != "") DbStr = DbStr + " AND (" + AnotherStr + ")";

@@ -159,7 +159,7 @@ namespace Dalratra.Forms.Reports
 
             // The caption column is passed as the display member and the integer column as the
             // value member.
-            groupCombo.LoadTable(dTable2, Strings.GetString2(174788), Strings.GetString2(382176));
+            typeCombo.LoadTable(dTable2, Strings.GetString2(174788), Strings.GetString2(382176));
 
             // Lookup for the count choice; the value -1 is a separate choice from 0 and 1, so code
             // reading this value has to handle a negative number.

@@ -137,9 +137,9 @@ namespace Dalratra.Forms.Reports
                     // Fixed-length account codes take their substring length from
                     // GetAccountLength. Otherwise the currency option value is placed a second
                     // time in the expression in place of a fixed length.
-                    if (IsFixedAccountLength())
+                    if (IsDefaultCurrency())
                     {
-                        double accountLength = GetAccountLength();
+                        double accountLength = GetAmount();
                         SubstringAcc = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1284228)
                             , CurrencySearch2.Value
                             , StringTable.StringTable.GetString2(1284298), SessionToken.Invoke(ref accountLength, SessionToken.Current), StringTable.StringTable.GetString2(701296) }, PrinterSetup.Default);
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.Reports
                 {
                     // Built before the join because it is the only field statement that also needs
                     // the currency option, the account length and RateByDate.
-                    string statment = reportFields.GetFieldStatament(0, TableAlias, CurrencySearch2.Value, GetAccountLength(), RateByDate);
+                    string statment = reportFields.GetFieldStatament(0, TableAlias, CurrencySearch2.Value, GetAmount(), RateByDate);
 
                     string complitQ1 = PrinterSetup.Join(new string[] {
                         StringTable.StringTable.GetString2(1299028), TableAlias, StringTable.StringTable.GetString2(1300326), TableAlias, StringTable.StringTable.GetString2(1300366),

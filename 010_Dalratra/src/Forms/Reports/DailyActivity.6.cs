@@ -194,6 +194,37 @@ namespace Dalratra.Forms.Reports
             return value == null ? null : value.Replace("'", "''");
         }
 
+        // The lower date bound on a field: field >= the start date (FromDate2), as FinalReport's
+        // BuildDateRangeCondition bounds its date; empty when no start date is set.
+        private string DateFromCondition(string field)
+        {
+            if (FromDate2.DateValue > 0) return field + " >= " + FromDate2.DateValue;
+            return "";
+        }
+
+        // The upper date bound: field <= one day past the closing date, as BuildDateRangeCondition
+        // bounds it; empty when no closing date is set.
+        private string DateToCondition(string field)
+        {
+            if (ClosingDate.DateValue > 0) return field + " <= " + (ClosingDate.DateValue + 1);
+            return "";
+        }
+
+        // Nothing on the form gives a voucher number to filter on (the code range is FromCodeSearch/ToCodeSearch): no condition.
+        private string VoucherNumberCondition(string field) { return ""; }
+
+        // Nothing on the form chooses a user: no condition.
+        private string UserCondition(string field) { return ""; }
+
+        // Nothing on the form chooses a month: no condition.
+        private string MonthCondition() { return ""; }
+
+        // Nothing on the form chooses a year: no condition.
+        private string YearCondition() { return ""; }
+
+        // Nothing at its call site shows which combo's choice limits the field: no condition.
+        private string ComboCondition(string field) { return ""; }
+
         /// <summary>
         /// Wraps a condition with the joining fragment when earlier criteria exist, or with the
         /// opening fragment when it is the first; both end with the same closing fragment.

@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
         {
             AddHeaderText2(1, string.Concat(CurrencySearch2.SearchText, StringTable.StringTable.GetString2(129494), CurrencySearch2.LabelText));
             AddSearchCriteria();
-            selectedCount = Classes.Functions.CInt(countCombo.EditValue);
+            selectedCount = Classes.Functions.CInt(countCombo.SelectedValue);
             // A count of zero means no count was chosen.
             hasCount = selectedCount != 0;
             {
@@ -22,7 +22,7 @@ namespace Dalratra.Forms.Reports
                 while (Classes.Functions.NoText(ReportGrid.Details.Rows[0].Text)) ReportGrid.Details.Rows.RemoveAt(0);
                 ReportGrid.Details.Rows[0].Visible = false;
             }
-            languageIndex = (byte)x8HX2UiungO.SelectedIndex;
+            languageIndex = (byte)typeCombo.SelectedIndex;
             savedLanguageIndex = languageIndex;
             isSecondLang = Classes.ProgramLanguage.IsSecondLang;
             // Stops after the grid is cleared but before the timer starts, so a missing or empty

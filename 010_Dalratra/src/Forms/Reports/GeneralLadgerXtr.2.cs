@@ -142,7 +142,7 @@ namespace Dalratra.Forms.Reports
                 g.RowTextCell.Value = (DebitTotal > CreditTotal ? Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(12478)) : Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(12514))) + StringTable.StringTable.GetString2(129494)
                         + Dalratra.Classes.NumberToString.GetNumberStringForCurrency(Math.Round(DebitTotal - CreditTotal, 4), CurrencySearch2.Value, DatabaseProperties.ValuesFormat, true);
                 // End summary Text
-                AddPreviewFooterValue(Term(StringTable.StringTable.GetString2(299894)), g.RowTextCell.Text, g.CellStyle, -1);
+                AddPreviewFooterValue(Term(StringTable.StringTable.GetString2(299894)), g.RowTextCell.Text, g.Index, -1);
             }
         }
 

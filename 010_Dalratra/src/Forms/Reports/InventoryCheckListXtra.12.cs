@@ -106,7 +106,7 @@ namespace Dalratra.Forms.Reports
         {
             // The current progress value is used as the row index into both the report's detail
             // rows and the bill's item rows, so both grids must keep the same row order.
-            int a = this.progressDialog.ProgressValue();
+            int a = this.progressDialog.GetCurrentStep();
             var detailRows = InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01);
             // Guards against a step past the last detail row, for example value 10 when the report
             // has 10 rows (indexes 0 to 9).
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.Reports
             this.AddFieldWithCardType("SubItem2", "SubItem", ValueType.Search, 0, ICardType.Items);
             this.AddField2("Qty2In", Translator.Term("Quantity"), ValueType.Number);
             this.AddField2("Status", "Status", ValueType.Text);
-            this.AddRedio("OutType", Translator.Term("Ob"), ValueType.Number, 2);
+            this.AddFieldWithFlag("OutType", Translator.Term("Ob"), ValueType.Number, 2);
             this.AddField2("Notes2", Translator.Term("Extras"), ValueType.Text);
             this.AddFieldWithCardType("OutTafaseel", Translator.Term("Tafseel"), ValueType.Search, 0, ICardType.Category);
             this.AddFieldWithCardType("OutMarkaz", Translator.Term("Vcenter"), ValueType.Search, 0, ICardType.Category);

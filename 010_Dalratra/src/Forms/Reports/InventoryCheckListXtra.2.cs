@@ -34,7 +34,7 @@ namespace Dalratra.Forms.Reports
 			isDataLoaded = false;
 			HasFilterValue = false;
 			HasSecondFilter = false;
-			tpeprice = PriceType.None;
+			currentPriceType = PriceType.None;
 			selectedIndex = 0;
 			isCheckingStock = false;
 			ForceValuation = false;

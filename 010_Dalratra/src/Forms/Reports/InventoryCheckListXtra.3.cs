@@ -115,7 +115,7 @@ namespace Dalratra.Forms.Reports {
             CheckBoxes.AddChoice("costcenterNameLetin", false, Term("Big letters") + " (" + Term("No") + ")");
             CheckBoxes.AddChoice("costcenterNameLetout", false, Term("Big letters") + " (" + Term("Yes") + ")");
             CheckBoxes.ItemChecked += new ItemCheckedEventHandler(HandleChoiceChecked);
-            statusCombo.EditValueChanged += new EventHandler(OnStatusChanged);
+            statusCombo.SelectedValueChanged += new EventHandler(OnStatusChanged);
 
             groupCombo.AddItem(0, "None");
             groupCombo.AddItem(1, "By group");

@@ -106,6 +106,30 @@ namespace Dalratra.Forms.Reports
 			return Ret;
 		}
 		
+		// The report's checked extra fields (FinalReport.ExtraFields: Value1 the name, Value2 the
+		// expression), each after a comma: named for the select list, bare for the group list.
+		private string BuildColumnList(bool WithNames)
+		{
+			string Ret = "";
+			foreach (TowStringsValue field in ExtraFields)
+			{
+				Ret = Ret + ", " + field.Value2 + (WithNames ? " As " + field.Value1 : "");
+			}
+			return Ret;
+		}
+		
+		// Nothing at its call sites shows a join beyond the statement's own pieces: adds none.
+		private string BuildJoinText()
+		{
+			return "";
+		}
+		
+		// Nothing at its call sites shows an order beyond the statement's own pieces: adds none.
+		private string BuildOrderText(bool NoExec)
+		{
+			return "";
+		}
+		
 		private string GetSearchValue(int ID)
 		{
 			string Ret = "";

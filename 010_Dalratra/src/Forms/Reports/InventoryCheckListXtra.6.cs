@@ -11,15 +11,15 @@ namespace Dalratra.Forms.Reports
         private string BuildValuationText()
         {
             // Reset first so a mode without a case leaves no stock figure from an earlier call.
-            EyOljiScewh = "";
+            stockFigureColumn = "";
             string c =  "";
 
             // Only cost-priced reports get a join; SavedCostPrice passes even when the
             // NOTINCLUDESTOCKBALANCEIDVALUE setting is on.
             if (IsCostPriced() && (ForceValuation || !DatabaseProperties.GeneralProperties.GetBoolean("NOTINCLUDESTOCKBALANCEIDVALUE")
-                || NAYljLechwP == PriceType.SavedCostPrice))
+                || currentPriceType == PriceType.SavedCostPrice))
             {
-                switch (NAYljLechwP)
+                switch (currentPriceType)
                 {
                     case PriceType.CostAverage:
                     case PriceType.LastPurchasePrice:
@@ -33,7 +33,7 @@ namespace Dalratra.Forms.Reports
 
                         // The alias gets the numeric value of the price type as suffix, so each
                         // valuation mode yields its own stockbalance column name.
-                        c = "join (select Artikel_Lager.Idartikel, sum(Artikel_Lager.Istbestand) as stockbalance" + ((byte)NAYljLechwP).ToString() + " " +
+                        c = "join (select Artikel_Lager.Idartikel, sum(Artikel_Lager.Istbestand) as stockbalance" + ((byte)currentPriceType).ToString() + " " +
                             "from Artikel_Lager where CSNG(Artikel_Lager.Bilanzdatum)<=" + lgTo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             StringTable.GetString2(5004) + GetSearchValue(1) +
                             StringTable.GetString2(5004) + GetValueIfEnabled(StringTable.GetString2(297830), StringTable.GetString2(211624)) +
@@ -48,10 +48,10 @@ namespace Dalratra.Forms.Reports
                             " group by Artikel_Lager.Idartikel) as stocktodate on stocktodate.Idartikel=Artikel.Idartikel";
 
                         // Dated valuations show the Lagerbestand figure alongside the summed join.
-                        EyOljiScewh = "Lagerbestand";
+                        stockFigureColumn = "Lagerbestand";
                         break;
                     case PriceType.SavedCostPrice:
-                        EyOljiScewh = "[CSTR([Artikel.Aktpreis])]";
+                        stockFigureColumn = "[CSTR([Artikel.Aktpreis])]";
                         break;
                     default:
                         c =  "";

@@ -210,7 +210,7 @@ namespace Dalratra.Forms.Reports
 				string rateStart = Piece(392054);
 				// The rate is read fresh on every build, so an edit in rateInput takes effect on
 				// the next report run.
-				decimal rate = ControlValueReader.ReadDecimal(rateInput, ControlValueReader.DecimalSlot);
+				decimal rate = ControlValueReader.ReadDecimal(numericEntry, ControlValueReader.DecimalSlot);
 				return Combine(rateStart, SharedStateAj.FormatNumber(ref rate, Piece(10162), SharedStateAj.NumberSlot), Piece(5004),
 					isFiltered ? Piece(31510) : Piece(10162), Piece(392100), FilterValue, Piece(392120));
 			}

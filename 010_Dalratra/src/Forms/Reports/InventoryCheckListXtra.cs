@@ -45,6 +45,10 @@ namespace Dalratra.Forms.Reports
         private PriceType currentPriceType;
         // The price column name BuildInventoryReport sets and reads; declared nowhere.
         private string SpecificTypeName = "";
+        // The stock figure BuildValuationText names for the dated and saved valuations; set only.
+        private string stockFigureColumn = "";
+        // Cleared by the constructor; BuildFilterClause builds its condition in a local of the same name.
+        private string Condition;
         private int selectedIndex;
         private bool isCheckingStock;
         private bool ForceValuation;

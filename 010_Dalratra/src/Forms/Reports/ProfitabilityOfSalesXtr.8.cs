@@ -40,7 +40,7 @@ private static void AddGroup(Dictionary<string, int> groups, int group, int[] id
 	foreach (var id in ids)
 		groups.Add(StringTable.GetString2(id), group);
 }
-private double ComputeWeightedValue(object c, double e){return ScaleByTotal(Dalratra.Classes.Functions.CNumber(c), e);}
+private double RoundAmount(object c, double e){return ScaleByTotal(Dalratra.Classes.Functions.CNumber(c), e);}
 /// <summary>
 /// A non-positive AmountField gives 0 rather than dividing by zero or flipping the sign. Example: c
 /// = 200, e = 1.5, AmountField = 50 gives 200 * 1.5 / 50 = 6.
@@ -49,11 +49,13 @@ private double ScaleByTotal(double c, double e){if(AmountField.Value > 0)
 return c * e / AmountField.Value;
 return 0;
 }
-private double ComputeRatio(object c, double e){return Divide(Dalratra.Classes.Functions.CNumber(c), e);}
+private double DivideByUnit(object c, double e){return Divide(Dalratra.Classes.Functions.CNumber(c), e);}
 /// <summary>
 /// No guard here: with double operands, e = 0 yields Infinity or NaN instead of throwing.
 /// </summary>
 private double Divide(double c, double e){return c / e;}
+// An amount cell's text in the values format (ProfitabilityOfSales writes its cost and sale cells so).
+private string FormatAmount(double c){return c.ToString(DatabaseProperties.ValuesFormat);}
 private string[] GetHeaderNames(){return new string[]{	StringTable.GetString2(381158),	StringTable.GetString2(381172),	StringTable.GetString2(561358),	StringTable.GetString2(561252),	StringTable.GetString2(561276),	StringTable.GetString2(381828),	StringTable.GetString2(381860),	StringTable.GetString2(561378),	StringTable.GetString2(561420),	StringTable.GetString2(6330),	StringTable.GetString2(49420),	StringTable.GetString2(561328),	StringTable.GetString2(45230),	StringTable.GetString2(561464),	StringTable.GetString2(414852),	StringTable.GetString2(381188),	StringTable.GetString2(381220),	StringTable.GetString2(146286),	StringTable.GetString2(180644),	StringTable.GetString2(180858),	StringTable.GetString2(61854),	StringTable.GetString2(181230),	StringTable.GetString2(191304),	StringTable.GetString2(181390),	StringTable.GetString2(181482),	StringTable.GetString2(191330),	StringTable.GetString2(181256),	StringTable.GetString2(181360),	StringTable.GetString2(191356),	StringTable.GetString2(181062),	StringTable.GetString2(181160),	StringTable.GetString2(191438),	StringTable.GetString2(26258),	StringTable.GetString2(180614),	StringTable.GetString2(180828),	StringTable.GetString2(180686),	StringTable.GetString2(180900),	StringTable.GetString2(46156),	StringTable.GetString2(19232),	StringTable.GetString2(224200),	StringTable.GetString2(25644),	StringTable.GetString2(145942),	StringTable.GetString2(31742),	StringTable.GetString2(284868),	StringTable.GetString2(302802),	StringTable.GetString2(302734),	StringTable.GetString2(182958),	StringTable.GetString2(302870),	StringTable.GetString2(302974),	StringTable.GetString2(302924),	StringTable.GetString2(11760),	StringTable.GetString2(30010),	StringTable.GetString2(30060),	StringTable.GetString2(30110),	StringTable.GetString2(30160)};}
 private bool IsSelected(string Fd)
 {
