@@ -210,7 +210,7 @@ namespace Dalratra.Classes
                 case "trAssetsSelling":
                     if (!dongleValue)
                         if (DatabaseValues.DoNotOpen()) return null;
-                    BuildAssetsBill(Key1, RtlForm, Key2);
+                    OpenAssetsBillForm(Key1, RtlForm, Key2);
                     break;
                 case "trAssetsSetting":
                     new FrmAssetsManagment().ShowMe();
@@ -953,13 +953,13 @@ namespace Dalratra.Classes
                     if (!dongleValue)
                         if (DatabaseValues.DoNotOpen()) return null;
                     {
-                        return BuildTouchPOS(Key1, Key2, OnDate);
+                        return OpenBillForm(Key1, Key2, OnDate);
                     }
                 case "trPOSBills":
                     if (!dongleValue)
                         if (DatabaseValues.DoNotOpen()) return null;
                     {
-                        return BuildSales(Key1, ProgramEntry.MainForm, Key2, UseDefaults, OnDate);
+                        return OpenBorrowBillForm(Key1, ProgramEntry.MainForm, Key2, UseDefaults, OnDate);
                     }
                 case "POS":
                     if (!dongleValue)
