@@ -78,7 +78,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             GridItems.AddSearchColumn(StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), StringTable.StringTable.GetString2(447308), StringTable.StringTable.GetString2(190836), StringTable.StringTable.GetString2(190836), false, StringTable.StringTable.GetString2(5704), (Control)null, StringTable.StringTable.GetString2(447324), StringTable.StringTable.GetString2(447380), StringTable.StringTable.GetString2(447418), StringTable.StringTable.GetString2(447458), "", StringTable.StringTable.GetString2(21854), 100, false, "", SearchControlType.None);
             GridItems.AddNumberViewOnly(StringTable.StringTable.GetString2(27558), Translator.Term(StringTable.StringTable.GetString2(61658)), 125, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(447474), StringTable.StringTable.GetString2(447516), "", "");
 
-            balanceBarcodeStart = DatabaseProperties.BalanceBarcodeStartWith;
+            LastScanCmd = DatabaseProperties.BalanceBarcodeStartWith;
             // A positive setting gives the price column a different last expression argument. In
             // both cases the price column is added, and it keeps the same key and width.
             if (Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(80618), RhoTwoStateHolder.Instance02)) > 0)
