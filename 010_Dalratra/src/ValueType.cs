@@ -15,4 +15,8 @@ public enum ValueType : int
     POPUPWindow = 25,
     Time = 26,
     ItemUnit = 27,
+    // Asked for by MultiTasksField's column kinds; the code shows no number for them, so they take free ones.
+    None = 4,
+    Lines = 5,
+    Combo = 9,
 }

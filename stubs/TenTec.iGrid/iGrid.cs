@@ -71,9 +71,41 @@ namespace TenTec.Windows.iGridLib
     {
         internal iGFooterCell(iGCol col) { Col = col; }
         public iGCol Col { get; private set; }
-        public object Value { get; set; }
+        object value;
+        /// <summary>The set value; with an aggregate function and no set value, the function over the column's cells.</summary>
+        public object Value
+        {
+            get { return value == null && AggregateFunction != iGAggregateFunction.None ? Aggregate() : value; }
+            set { this.value = value; }
+        }
         public string Text { get { return Convert.ToString(Value, CultureInfo.CurrentCulture) ?? ""; } set { Value = value; } }
         public iGContentAlignment TextAlign { get; set; }
+        public iGAggregateFunction AggregateFunction { get; set; }
+
+        object Aggregate()
+        {
+            var numbers = new List<double>();
+            int count = 0;
+            foreach (iGRow row in Col.grid.Rows)
+            {
+                object v = row.Cells[Col.Index].Value;
+                if (v == null || v is DBNull) continue;
+                count++;
+                double d;
+                if (double.TryParse(Convert.ToString(v, CultureInfo.CurrentCulture), NumberStyles.Any, CultureInfo.CurrentCulture, out d)) numbers.Add(d);
+            }
+            if (AggregateFunction == iGAggregateFunction.Count) return count;
+            double sum = 0, min = double.MaxValue, max = double.MinValue;
+            foreach (double d in numbers) { sum += d; min = Math.Min(min, d); max = Math.Max(max, d); }
+            switch (AggregateFunction)
+            {
+                case iGAggregateFunction.Sum: return sum;
+                case iGAggregateFunction.Average: return numbers.Count > 0 ? (object)(sum / numbers.Count) : null;
+                case iGAggregateFunction.Min: return numbers.Count > 0 ? (object)min : null;
+                case iGAggregateFunction.Max: return numbers.Count > 0 ? (object)max : null;
+            }
+            return null;
+        }
     }
 
     /// <summary>The footer's cells: one row, a cell under each column.</summary>
@@ -135,6 +167,7 @@ namespace TenTec.Windows.iGridLib
     public class iGGridLines
     {
         public iGGridLinesMode Mode { get; set; } = iGGridLinesMode.Both;
+        public iGGridLinesMode ModeForGroupRows { get; set; } = iGGridLinesMode.Both;
         public iGPenStyle Horizontal { get; set; } = new iGPenStyle();
         public iGPenStyle Vertical { get; set; } = new iGPenStyle();
         public iGPenStyle HorizontalLastRow { get; set; } = new iGPenStyle();
