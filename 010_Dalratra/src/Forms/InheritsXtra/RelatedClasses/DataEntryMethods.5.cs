@@ -97,7 +97,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
                 if (OtherFieldFirst.Length > 0 && !OtherFieldFirst.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldFirst = OtherFieldFirst + (EnterDataOtherFieldData.OtherFieldSeperator);
                 if (OtherFieldData.Length > 0 && !OtherFieldData.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.OtherFieldSeperator);
                 OtherFieldFirst = OtherFieldFirst + MainControl.SaveInField;
-                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.Text));
+                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.TextBox));
             }
         }
 
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
                 if (OtherFieldFirst.Length > 0 && !OtherFieldFirst.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldFirst = OtherFieldFirst + (EnterDataOtherFieldData.OtherFieldSeperator);
                 if (OtherFieldData.Length > 0 && !OtherFieldData.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.OtherFieldSeperator);
                 OtherFieldFirst = OtherFieldFirst + MainControl.SaveInField;
-                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.Text));
+                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.TextBox));
             }
         }
 
@@ -135,7 +135,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
                 if (OtherFieldFirst.Length > 0 && !OtherFieldFirst.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldFirst = OtherFieldFirst + (EnterDataOtherFieldData.OtherFieldSeperator);
                 if (OtherFieldData.Length > 0 && !OtherFieldData.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.OtherFieldSeperator);
                 OtherFieldFirst = OtherFieldFirst + MainControl.SaveInField;
-                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.Text));
+                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.TextBox));
             }
         }
         private static void SaveComboData(ref string OtherFieldFirst, ref string OtherFieldData, XtrDataCombo MainControl) {
@@ -145,7 +145,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
                 if (OtherFieldFirst.Length > 0 && !OtherFieldFirst.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldFirst = OtherFieldFirst + (EnterDataOtherFieldData.OtherFieldSeperator);
                 if (OtherFieldData.Length > 0 && !OtherFieldData.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.OtherFieldSeperator);
                 OtherFieldFirst = OtherFieldFirst + MainControl.SaveInField;
-                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.Combo));
+                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.ComboControl));
             }
         }
         private static void XtrDataToggleButtonExtraFieldsUpdate(ref string OtherFieldFirst, ref string OtherFieldData, XtrDataToggleButton MainControl) {
@@ -154,7 +154,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
                 if (OtherFieldFirst.Length > 0 && !OtherFieldFirst.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldFirst = OtherFieldFirst + (EnterDataOtherFieldData.OtherFieldSeperator);
                 if (OtherFieldData.Length > 0 && !OtherFieldData.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.OtherFieldSeperator);
                 OtherFieldFirst = OtherFieldFirst + MainControl.SaveInField;
-                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.Text));
+                OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.FormatOtherFieldData(MainControl.Value, (int)ControlType.TextBox));
             }
         }
     }
