@@ -214,14 +214,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // The agent and the agent account each supply defaults for cost center, project and
             // branch. This needs defaultValues, which the constructor creates.
             ControlDefaultValue Ctr = defaultValues.AddLocMethod(SrhAgent);
-            Ctr.AddRule(SrhCostCenter);
-            Ctr.AddRule(SrhProject);
-            Ctr.AddRule(SrhBranch);
+            Ctr.AddRule(SrhCostCenter, "");
+            Ctr.AddRule(SrhProject, "");
+            Ctr.AddRule(SrhBranch, "");
 
             Ctr = defaultValues.AddLocMethod(SrhAgAccount);
-            Ctr.AddRule(SrhCostCenter);
-            Ctr.AddRule(SrhProject);
-            Ctr.AddRule(SrhBranch);
+            Ctr.AddRule(SrhCostCenter, "");
+            Ctr.AddRule(SrhProject, "");
+            Ctr.AddRule(SrhBranch, "");
 
             // GridReady fires only here, once the bill tools are configured. The sender is
             // GridItems and the args are null. A handler added after this call never receives it.

@@ -83,10 +83,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             if (!qropry_DocType.IsEmpty) _recorids.Add(new IntAndString(3, qropry_DocType.Value));
             if (!qropry_code.IsEmpty) _recorids.Add(new IntAndString(4, qropry_code.Value));
             // Options use codes 11 to 14, and their value is only the checked marker text.
-            if (ceckPriceAny.EqualsOut(CheckBoxState.Checked)) _recorids.Add(new IntAndString(11, Txt.CheckedText));
-            if (CheckPriceBonus.EqualsOut(CheckBoxState.Checked)) _recorids.Add(new IntAndString(12, Txt.CheckedText));
-            if (CheckDepositDiscount.EqualsOut(CheckBoxState.Checked)) _recorids.Add(new IntAndString(13, Txt.CheckedText));
-            if (CheckProductPricingAccording.EqualsOut(CheckBoxState.Checked)) _recorids.Add(new IntAndString(14, Txt.CheckedText));
+            if (ceckPriceAny.CheckState == System.Windows.Forms.CheckState.Checked) _recorids.Add(new IntAndString(11, Txt.CheckedText));
+            if (CheckPriceBonus.CheckState == System.Windows.Forms.CheckState.Checked) _recorids.Add(new IntAndString(12, Txt.CheckedText));
+            if (CheckDepositDiscount.CheckState == System.Windows.Forms.CheckState.Checked) _recorids.Add(new IntAndString(13, Txt.CheckedText));
+            if (CheckProductPricingAccording.CheckState == System.Windows.Forms.CheckState.Checked) _recorids.Add(new IntAndString(14, Txt.CheckedText));
         }
         #endregion
 

@@ -1,0 +1,20 @@
+// Missing classes of 010 (declared nowhere in the tree): the option names BillsTools (BillsTools.4.cs) reads as VarWords.X and
+// the menu and message words it shows as Word.X, written from its call sites; the values are not in the tree, so each is the
+// member's own name.
+namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
+{
+    internal static class VarWords
+    {
+        public const string AllowCheckForBalance = "AllowCheckForBalance";
+        public const string AllowSetQuantUnderBalance = "AllowSetQuantUnderBalance";
+        public const string BillComputerLoad = "BillComputerLoad";
+        public const string BillSetting = "BillSetting";
+    }
+
+    internal static class Word
+    {
+        public const string LoadItems = "LoadItems";
+        public const string LoadItemsHint = "LoadItemsHint";
+        public const string QuantityAdjusted = "QuantityAdjusted";
+    }
+}
