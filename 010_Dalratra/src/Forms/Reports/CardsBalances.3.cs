@@ -193,7 +193,7 @@ namespace Dalratra.Forms.Reports
                 DataTable SubRows = FilterTable(Aggregation);
                 Tn.TreeButton = iGTreeButtonState.Visible;
                 Tn.Expanded = true;
-                Tn.CellStyle = ReportStyles.GroupRow;
+                Tn.CellStyle = ReportStyles.GroupRowStyle;
                 foreach (DataRow drr in SubRows.Rows)
                 {
                     // PreLevel + 1 passes the nesting depth down to the child rows.

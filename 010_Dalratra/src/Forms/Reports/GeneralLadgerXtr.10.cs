@@ -30,7 +30,7 @@ namespace Dalratra.Forms.Reports
         {
             // Both currency codes go through the same transform before the ordinal match, so the
             // flag depends only on the codes and not on how each was entered.
-            NGT9Iuth0XL = StringMatcher.MatchesText(xbgNkmatjTunc4v73Pe.ToUpperText(CurrencySearch2.Value, xbgNkmatjTunc4v73Pe.Slot10), xbgNkmatjTunc4v73Pe.ToUpperText(DatabaseProperties.DefaultCurrency, xbgNkmatjTunc4v73Pe.Slot10), StringMatcher.Ordinal);
+            isDefaultCurrency = StringMatcher.MatchesText(xbgNkmatjTunc4v73Pe.ToUpperText(CurrencySearch2.Value, xbgNkmatjTunc4v73Pe.Slot10), xbgNkmatjTunc4v73Pe.ToUpperText(DatabaseProperties.DefaultCurrency, xbgNkmatjTunc4v73Pe.Slot10), StringMatcher.Ordinal);
             IncludeClosingBalance = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(129522)], WorkbookHolder.Epsilon);
             // Headers are built before the grid is filled, so they describe the filters in force
             // for this load.

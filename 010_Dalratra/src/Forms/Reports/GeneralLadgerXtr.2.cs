@@ -204,7 +204,30 @@ namespace Dalratra.Forms.Reports
 
         private string GetFilterCondition(bool ShowSon)
         {
-            return BuildFilterCondition(ShowSon, true);
+            return BuildConditions(ShowSon, true);
+        }
+
+        // Nothing on the form or at its call site shows what limits the exported entries: no condition.
+        private string GetExportCondition()
+        {
+            return "";
+        }
+
+        // Nothing on the form or at its call site shows which choice limits this field: no condition.
+        private string GetFieldCondition(string field)
+        {
+            return "";
+        }
+
+        // Nothing on the form gives a cheque date range: no condition.
+        private string CheckDateCondition()
+        {
+            return "";
+        }
+
+        // Nothing at its call site (the form's load, before any data) shows which totals it sets: does nothing.
+        private void SetTotals()
+        {
         }
     }
 }

@@ -140,7 +140,7 @@ namespace Dalratra.Forms.Reports
                 i = StringTable.StringTable.GetString2(763680) + e + StringTable.StringTable.GetString2(1378);
 
             if (!ShowBalanceColumn) 
-                if (UseConversionRate || !IncludeClosingBalance)
+                if (isDefaultCurrency || !IncludeClosingBalance)
                     j = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) + ConversionRate + StringTable.StringTable.GetString2(15814);
                 else
                     j = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) + CurrencySearch2.Value + StringTable.StringTable.GetString2(503140);

@@ -38,7 +38,7 @@ public partial class GeneralLadgerXtr : FinalReport
 				}
 			}
 			this.HasExtraFields = (this.ExtraFields.Length > 0);
-			string extraFielsStatement = this.GetExtraFielsStatement(this.jwb96xG59FE());
+			string extraFielsStatement = this.GetExtraFielsStatement(this.PreviousYearsOptions);
 			double amount = 0.0;
 			double amountB = 0.0;
 			if (c.Length == 0 || Functions.GetNumber(string.Concat(StringTable.StringTable.GetString2(779456), c, StringTable.StringTable.GetString2(1378)), DataAccessingType.Normal) <= DatabaseValues.SecurityLevel(SearchControlType.Accounts) || DatabaseValues.IsAdminGroup)
@@ -46,7 +46,7 @@ public partial class GeneralLadgerXtr : FinalReport
 				string cond2;
 				if (!this.ShowBalanceColumn)
 				{
-					if (this.NGT9Iuth0XL || !this.IncludeClosingBalance)
+					if (this.isDefaultCurrency || !this.IncludeClosingBalance)
 					{
 						cond2 = string.Concat(new string[]
 						{

@@ -15,11 +15,11 @@ namespace Dalratra.Forms.Reports
             bool debit = AccountSearch.Value.ToNumber() > 5 || CostLevelSearch.Value.ToNumber() > 5;
             string innerSQLStatement = "";
             HasExtraFields = ExtraFields.Length > 0;
-            string ExtraColumns = GetExtraFielsStatement(GetExtraFieldsColumnsCount());
+            string ExtraColumns = GetExtraFielsStatement(PreviousYearsOptions);
             string accStatement;
             if (AccParCode.ToNumber() == 0 || Classes.Functions.GetNumber(StringTable.StringTable.GetString2(779456) + AccParCode + StringTable.StringTable.GetString2(1378), (DataAccessingType) 2) <= Classes.DatabaseValues.SecurityLevel(SearchControlType.Accounts) || Classes.DatabaseValues.IsAdminGroup)
             {
-                accStatement = !ShowBalanceColumn ? (!ParSearch && IncludeClosingBalance ? StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) + CurrencySearch2.Value + StringTable.StringTable.GetString2(503140) : StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) + ConversionRate.ToString() + StringTable.StringTable.GetString2(15814)) : StringTable.StringTable.GetString2(778992);
+                accStatement = !ShowBalanceColumn ? (!isDefaultCurrency && IncludeClosingBalance ? StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298542) + CurrencySearch2.Value + StringTable.StringTable.GetString2(503140) : StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value + StringTable.StringTable.GetString2(298504) + ConversionRate.ToString() + StringTable.StringTable.GetString2(15814)) : StringTable.StringTable.GetString2(778992);
                 if (ShowBalanceColumn)
                 {
                     foreach (DataRow row2 in GetLedgerTable(AccParCode).Rows)

@@ -24,6 +24,9 @@ public partial class GeneralLadgerXtr : FinalReport
 
     private bool IncludeClosingBalance;
 
+    // Whether the report currency is the default currency (set in PrepareReport); the fixed-rate SQL is used then.
+    private bool isDefaultCurrency;
+
     private bool useDetailedLayout;
 
     private bool ShowBalanceColumn;

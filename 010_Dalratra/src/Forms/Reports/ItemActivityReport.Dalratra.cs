@@ -110,10 +110,10 @@ namespace Dalratra.Forms.Reports
 
 		private void PrepareGrid( Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid grid )
 		{
-			mln9bTfliJ0 = DetailsEnabled && ( grid.Cols[ "unit_key" ].Visible ||
+			averageColumnsShown = DetailsEnabled && ( grid.Cols[ "unit_key" ].Visible ||
 			 grid.Cols[ "unit_name" ].Visible ||
 			 grid.Cols[ StringTable.StringTable.GetString2( 766728 ) ].Visible );
-			tRs9bWvonTo = SummaryEnabled && ( grid.Cols[ "measuring_unit_key" ].Visible ||
+			CalcWeightedAverage = SummaryEnabled && ( grid.Cols[ "measuring_unit_key" ].Visible ||
 			 grid.Cols[ "measuring_unit_name" ].Visible ||
 			 grid.Cols[ StringTable.StringTable.GetString2( 766940 ) ].Visible );
 			IsGroupOpen = false;

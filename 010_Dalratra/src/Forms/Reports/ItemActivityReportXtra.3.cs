@@ -289,7 +289,7 @@ namespace Dalratra.Forms.Reports
                 // the same way as the weighted-average value above.
                 row.Cells[Strings.GetString2(767006)].Value = Functions.CNumber(row.Cells[Strings.GetString2(385918)].Value) * Functions.CNumber(row.Cells[Strings.GetString2(33276)].Value);
             }
-            if (ShowExtraColumns)
+            if (hasExtraFields)
                 FillRowFromDataRow(row, dr);
             return row;
         }

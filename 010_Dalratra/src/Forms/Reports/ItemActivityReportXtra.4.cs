@@ -17,7 +17,7 @@ namespace Dalratra.Forms.Reports
         {
             // Filtered out only when the flag is set and the selected currency is not the default
             // one.
-            return mln9bTfliJ0 && !IsDefaultCurrency();
+            return averageColumnsShown && !IsDefaultCurrency();
         }
 
         void AddItem(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid Tv, string ItemID)

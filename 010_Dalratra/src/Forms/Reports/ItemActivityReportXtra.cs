@@ -44,6 +44,9 @@ namespace Dalratra.Forms.Reports
         private string extraFieldsStatement = "";
         private bool IsNegativeColumn;
         private bool hasSelection;
+        // Set in PrepareGrid from the visible average-cost and FIFO value columns; IsFilteredOut and the row fill read them.
+        private bool averageColumnsShown;
+        private bool CalcWeightedAverage;
         private string BillFieldPrefix = "";
         private IContainer components = null;
         private XtrSearchData StoreSearch;

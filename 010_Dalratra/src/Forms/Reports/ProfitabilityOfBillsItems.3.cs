@@ -18,7 +18,7 @@ namespace Dalratra.Forms.Reports
         /// The exchange rate is written straight into the SQL text, so the format chosen by id
         /// 31042 decides how the number appears in the query.
         /// </summary>
-        private static string FormattedRate()
+        private string FormattedRate()
         {
             double rate = AmountField.Value;
             return NumberFormatter2.Format(ref rate, Sql(31042), NumberFormatter2.DefaultMode);

@@ -217,5 +217,11 @@ namespace Dalratra.Forms.Reports
 
             return BuyPrice;
         }
+
+        // Tints a row through its cell style (the loss lines above).
+        private void SetRowColor(iGCellStyle style, Color color)
+        {
+            style.BackColor = color;
+        }
     }
 }

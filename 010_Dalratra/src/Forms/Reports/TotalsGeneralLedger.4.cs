@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Reports
                 dr.Key = "Total ";
                 dr.Visible = false;
                 foreach (iGCell dc in dr.Cells) dc.BackColor = ProgramProperties.StyleFormColor;
-                dr.Font = new Font(grid.GridFont, FontStyle.Bold | FontStyle.Italic);
+                dr.Font = new Font(grid.Font, FontStyle.Bold | FontStyle.Italic);
                 // Balance columns are copied from the first entry only.
                 dr.Cells["cns"].Value = details.Rows[0]["cns"];
                 dr.Cells["saldox"].Value = details.Rows[0]["saldox"];
