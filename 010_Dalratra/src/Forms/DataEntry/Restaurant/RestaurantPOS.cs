@@ -972,5 +972,28 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private XtrToggleButton optionToggle { get { return TakeawayToggle; } set { TakeawayToggle = value; } }
         private XtrButton processButton;
         private XtrButton closeButton;
+
+        // The payments list under the names RestaurantPOS.2/.3/.5 and Restaurant.POS.cs read it by: each holds the bill's
+        // payment rows (amount, currency, rate) and its columns (payment method, treasury, credit card, account).
+        private Controls.SpControls.DataListDetailsView paymentsGrid { get { return PaymentsView; } }
+        private Controls.SpControls.DataListDetailsView KFODKMiartw { get { return PaymentsView; } }
+        private Controls.SpControls.DataListDetailsView ExtraTable { get { return PaymentsView; } }
+        // The running total of the payment-method rows (AddPaymentMethodRow).
+        private double PaymentsTotal;
+        // The void reasons SelectValueFromList reads on first use.
+        private System.Collections.Generic.List<TowStringsValue> cachedValues;
+        // The lists of void reasons; nothing in the tree fills them, so none is offered.
+        private System.Collections.Generic.List<ThreeStringsValues> voidReasonLists = new System.Collections.Generic.List<ThreeStringsValues>();
+        // The number of tables in the payment group's caption (Get/SetGroupCount).
+        private int WSUD2X1VGn3;
+        // The read-only mode and the items grid's own read-only flag kept while it is on.
+        private bool readOnlyMode;
+        private bool savedGridReadOnly;
+        private FrmRestaurantTablesView _FrmTablesView;
+        private int LastRowCount;
+        private bool IsLoaded;
+        // Set when a details list saves the record from its own save (RestaurantPOS.4).
+        private bool h7putIZern;
+        private System.Drawing.Color CaptionColor;
     }
 }
