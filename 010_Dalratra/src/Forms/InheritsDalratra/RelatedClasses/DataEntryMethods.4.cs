@@ -84,7 +84,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                         // The group start number is used only when the control asks for it;
                         // otherwise numbering restarts from 0, so the first record gets 1.
                         int mStart =  ((XtrDataNumber)Cr).UseGroupStartNumber ? Dalratra.Classes.Database.UserProperties.Group.TransactionsStartNo : 0;
-                        ((XtrDataNumber)Cr).Value = (int)Functions.IsNoNumber(Functions.GetObject("Select Max(" + ((XtrDataNumber)Cr).SaveInField + ") from " + Frm.SaveInTable + mCond));
+                        ((XtrDataNumber)Cr).Value = (int)Functions.IsNoNumber(Functions.GetObject("Select Max(" + ((XtrDataNumber)Cr).SaveInField + ") from " + Frm.SaveInTable + mCond), 0);
                         // The maximum is truncated to int before the zero test, so a maximum
                         // between 0 and 1 also falls back to the start number.
                         if ((int)(((XtrDataNumber)Cr).Value) == 0)
