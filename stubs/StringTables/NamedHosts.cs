@@ -162,3 +162,13 @@ public static class DalratraStrings
         }
     }
 }
+
+// Dalratra.Classes.XtraVoids.O(id) (FrmCardDesign's tree node names): a hidden-string host like the others; an id gives
+// back its digits.
+namespace Dalratra.Classes
+{
+    public static class XtraVoids
+    {
+        public static string O(int id) { return StringTables.HiddenString.Key(id); }
+    }
+}

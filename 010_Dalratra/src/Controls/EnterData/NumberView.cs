@@ -11,6 +11,8 @@ namespace Dalratra.Controls.EnterData
         public bool Recalc { get; set; }
         public bool RecalcAmmount { get; set; }
         public bool UseVisualStyleBackColor { get; set; }
+        // The caption's word (ControlsTree reads it as the other entry controls' WordKey): the text box's LabelWord.
+        public string WordKey { get { return LabelWord ?? ""; } }
 
         IFormatetype iFormatetype;
         string numbercustomformat;

@@ -9,7 +9,7 @@ using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.EnterDataXtra
 {
-    public class SecurityComboBox : Elegant.Ui.ComboBox
+    public partial class SecurityComboBox : Elegant.Ui.ComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public object CanSearch { get; set; }

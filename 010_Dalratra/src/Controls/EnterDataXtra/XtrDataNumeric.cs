@@ -4,7 +4,7 @@ using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Controls.EnterDataXtra
 {
-    public class XtrDataNumeric : XtrNumeric
+    public partial class XtrDataNumeric : XtrNumeric
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public Dalratra.Classes.DataLinks LinkedDatabase { get; set; }

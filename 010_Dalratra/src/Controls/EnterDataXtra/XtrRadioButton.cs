@@ -5,7 +5,7 @@ using Elegant.Ui;
 
 namespace Dalratra.Controls.EnterDataXtra
 {
-    public class XtrRadioButton : Elegant.Ui.RadioButton
+    public partial class XtrRadioButton : Elegant.Ui.RadioButton
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool CheckWithSelect { get; set; }
@@ -86,7 +86,7 @@ namespace Dalratra.Controls.EnterDataXtra
                 myControl = value;
             }
         }
-        public class XtrDataRadio : XtrRadioButton
+        public partial class XtrDataRadio : XtrRadioButton
         {
             private bool autoLoadFromRecord;
             private bool autoSaveFromRecord;

@@ -58,6 +58,8 @@ namespace Dalratra.Controls.Report.DesignCard
         /// Matches on the exact runtime type name, so a subclass of a listed control falls to the
         /// default branch. Of those, only XtrForm is caught there, by an "is" test.
         /// </summary>
+        // The designer adds a form's tab pages and grid details at the root (as LoadControls does with null).
+        public void AddControl(Control Cr) { AddControl(Cr, null); }
         public void AddControl(Control Cr, TreeNode MainCr)
         {
             ControlType c;

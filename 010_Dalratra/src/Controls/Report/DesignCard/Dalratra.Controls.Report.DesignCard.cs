@@ -77,6 +77,12 @@ namespace Dalratra.Controls.Report.DesignCard {
                 if (StringCompare.MatchesText(NameProxy.ToUpperText(MainCr, NameProxy.Slot02), NameProxy.ToUpperText(SlotHolder01.Invoke(this, SlotHolder01.Slot3), NameProxy.Slot02), StringCompare.Ordinal)) maxTop = ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 44; else maxTop = ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 6;
             }
         }
+        // Not in the tree; the card designer sets the stored place of the bar through it (it saves the bar's Top, see
+        // FrmCardDesign.9's CopiesTop/CopiesBottom): the bar's Top.
+        public int SelectedIndex {
+            get { return Top; }
+            set { Top = value; }
+        }
         public int CutWidth {
             get {
                 return cutWidth;

@@ -44,7 +44,7 @@ namespace Dalratra.Controls.Report.DesignCard
             {
                 // Single quotes in printerName are doubled so the name stays inside the SQL string
                 // literal. Rows whose FromTable is empty also match.
-                CardsType = Functions.GetString(
+                cardTypeCache = Functions.GetString(
                     "Select PtName From CustomPrint Where (FromTable='" + printerName.Replace("'", "''") + "' Or FromTable='') AND TBIsDeleted=0",
                     DataAccessingType.Remote);
 
@@ -84,7 +84,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                 // PaperKind is stored as a number and cast directly to the enum.
                                 E.Kind = (PaperKind)Dalratra.Classes.EnCoding.Val(Functions.GetString("Select PaperKind From PrintControlData Where PcdID=" + PID, DataAccessingType.Remote));
                                 printDocument.DefaultPageSettings.PaperSize = E;
-                                paperSetup.PageType = E.PrinterSettings.DefaultPageSettings.PaperSize;
+                                paperSetup.PageType = (int)E.Kind;
                                 cardCanvas.Margins.SetValues(Functions.GetString("Select PagesMargins From PrintControlData Where PcdID=" + PID, DataAccessingType.Remote));
 
                                 int m;
@@ -520,7 +520,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                                                 // up in row order.
                                                                 if (Rdr.GetInt("PropertyValue") > 0)
                                                                 {
-                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv, "", 0, false, false, true);
+                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv.Font, "", 0, false, false, true);
                                                                 }
 
                                                                 break;
@@ -530,7 +530,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                                             {
                                                                 if (Rdr.GetInt("PropertyValue") > 0)
                                                                 {
-                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv, "", 0, false, true, false);
+                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv.Font, "", 0, false, true, false);
                                                                 }
 
                                                                 break;
@@ -540,7 +540,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                                             {
                                                                 if (Rdr.GetInt("PropertyValue") > 0)
                                                                 {
-                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv, "", 0, true, false, false);
+                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv.Font, "", 0, true, false, false);
                                                                 }
 
                                                                 break;
@@ -553,7 +553,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                                                     // A size of zero or less is ignored. The check reads
                                                                     // the value as an integer, but the size passed on
                                                                     // keeps its fractional part.
-                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv, "", (float)Rdr.GetDouble("PropertyValue"), false, false, false);
+                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv.Font, "", (float)Rdr.GetDouble("PropertyValue"), false, false, false);
                                                                 }
 
                                                                 break;
@@ -565,7 +565,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                                                 // as it is.
                                                                 if (!Functions.NoText(Rdr["PropertyValue"]))
                                                                 {
-                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv, Rdr.GetString("PropertyValue"), 0, false, false, false);
+                                                                    Row.CustomFont = Functions.GetSpGetFont(Row.CustomFont, Dis.mDv.Font, Rdr.GetString("PropertyValue"), 0, false, false, false);
                                                                 }
 
                                                                 break;

@@ -267,7 +267,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     break;
                 case 19:
                     int I = 0;
-                    LogCardEvent(PathFile, "GridName", ((SpDetailsBox) MyObject).mDv.Title);
+                    LogCardEvent(PathFile, "GridName", ((SpDetailsBox) MyObject).mDv.Name);
                     // Child controls are visited in reverse, so entry 0 is the last control in the
                     // Controls collection. Every child must be an SpDetailsView or the cast
                     // throws.

@@ -656,6 +656,14 @@ namespace Dalratra.Controls.Report.DesignCard
             DrawSelectedBoxes();
         }
         public event EventHandler SelectedItemsChanged;
+        // Not in the tree; the designer calls it after resizing the selected boxes and before drawing their frames: the
+        // page is repainted (the boxes must be drawn after a Refresh) and the selection's listeners (the property grid)
+        // are told, as EndSelection does.
+        public void CheckNeedToEdit()
+        {
+            this.Refresh();
+            SelectedItemsChanged(SelectedControls, null);
+        }
         public void ResitResize()
         {
             Cursor = Cursors.Default;
@@ -968,6 +976,54 @@ namespace Dalratra.Controls.Report.DesignCard
             this.Ctx.ResumeLayout(false);
             this.ResumeLayout(false);
 
+        }
+    }
+    // ControlMover is not in the tree; written from nUnderControl's calls: MainCr is the design page; Init(box) lets the
+    // mouse drag a placed box, and with it the page's other selected boxes, across the page.
+    public static class ControlMover
+    {
+        public static nUnderControl MainCr;
+        private static Point startPoint;
+        private static bool moving;
+
+        public static void Init(Control c)
+        {
+            c.MouseDown += Control_MouseDown;
+            c.MouseMove += Control_MouseMove;
+            c.MouseUp += Control_MouseUp;
+        }
+
+        private static void Control_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left) return;
+            moving = true;
+            startPoint = e.Location;
+            if (MainCr != null) MainCr.OnStartMove = true;
+        }
+
+        private static void Control_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!moving || e.Button != MouseButtons.Left) return;
+            Control c = (Control)sender;
+            int dx = e.X - startPoint.X;
+            int dy = e.Y - startPoint.Y;
+            if (dx == 0 && dy == 0) return;
+            if (MainCr != null && MainCr.SelectedControls.Contains(c))
+            {
+                foreach (Control s in MainCr.SelectedControls) s.Location = new Point(s.Left + dx, s.Top + dy);
+            }
+            else c.Location = new Point(c.Left + dx, c.Top + dy);
+        }
+
+        private static void Control_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (!moving) return;
+            moving = false;
+            if (MainCr != null)
+            {
+                MainCr.OnStartMove = false;
+                MainCr.ReDraw();
+            }
         }
     }
 }

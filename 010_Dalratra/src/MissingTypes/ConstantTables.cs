@@ -1,0 +1,13 @@
+// Missing class of 010 (Dalratra.Classes.ConstantTables), read by FrmCardDesign.5: the suffixes of a details box's extra
+// columns (a property's description, whether it has text). The names are not in the tree, so each holds its own name.
+namespace Dalratra.Classes
+{
+    public static class ConstantTables
+    {
+        public static class SpecialFeildNames
+        {
+            public const string PropertyValueExtra = "PropertyValueExtra";
+            public const string DescriptionHack = "DescriptionHack";
+        }
+    }
+}
