@@ -22,6 +22,12 @@ namespace Dalratra.Classes
             public const string Office = "Office";
         }
 
+        // The row PrintBarcodeCards fills in its one-row sample table: the first ("SetValue on Row1 needs that row to exist").
+        private static class Constants
+        {
+            public const int Row1 = 0;
+        }
+
         private static class TableNames
         {
             public const string DocumentNumber = "DocumentNumber";

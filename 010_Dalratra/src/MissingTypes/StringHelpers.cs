@@ -211,6 +211,9 @@ namespace Dalratra
 
         public static string TrimXtra(this string value) { return (value ?? "").Trim(); }
 
+        /// <summary>Sets the cell of the row (by index) and column (by name) of the table.</summary>
+        public static void SetValue(this System.Data.DataTable table, int row, string column, object value) { table.Rows[row][column] = value; }
+
         /// <summary>The value standing at key's place in keys; dflt when key is not among them.</summary>
         public static V CValue<K, V>(this V[] values, K[] keys, K key, V dflt)
         {
