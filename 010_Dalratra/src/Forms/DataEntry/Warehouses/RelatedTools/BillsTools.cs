@@ -179,5 +179,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 RaiseRecalculate();
             }
         }
+
+        // Called above and declared nowhere: the extra-lines row whose account column (MyOrd1Column, where the callers write
+        // the account) holds the account; with none, the first free row (FirstAvaiableRow adds one when the grid is full).
+        // A free row holds no amount, so where no line is wanted (addLine false) the caller writes nothing to it.
+        private int GetRow(XtrEnterDataGrid grid, string account, bool addLine)
+        {
+            int row = grid.IndexOfValue("MyOrd1Column", account);
+            return row >= 0 ? row : Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.FirstAvaiableRow(grid);
+        }
     }
 }
