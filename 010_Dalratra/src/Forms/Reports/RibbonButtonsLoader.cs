@@ -108,7 +108,7 @@ namespace Dalratra.Forms.Reports
 
             var Li1 = (List<ThreeStringsAndInt>) ((Control) sender).Tag;
             var Liform = ((Control) sender).FindForm();
-            StringAndBool yt = new StringAndBool("");
+            StringAndBool yt = new StringAndBool("", false);
             foreach (var Tx in Li1)
             {
                 var Wq = new ThreeStringsAndInt(Tx.Value1, Tx.Value2, Tx.Value3, Tx.Number);
@@ -215,7 +215,7 @@ namespace Dalratra.Forms.Reports
             if (FixStatement && !aReplaced.ToUpper().Trim().StartsWith("STATEMENT"))
                 aReplaced = "STATEMENT " + aReplaced;
 
-            return Functions.GetString(aReplaced, 600);
+            return Functions.GetString(aReplaced, 600, DataAccessingType.Other);
         }
 
 

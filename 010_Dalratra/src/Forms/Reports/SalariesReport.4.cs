@@ -72,7 +72,7 @@ namespace Dalratra.Forms.Reports
                                 SC++;
                         }
                     }
-            Functions.MsgBox(Term("تم إخراج عدد ") + SC + Term(" مرتب بنجاح"), MType.Information);
+            Functions.MsgBox(Term("تم إخراج عدد ") + SC + Term(" مرتب بنجاح"), MyMessageBoxStyle.OKOnly);
         }
 
         private static string SqlText(object value)

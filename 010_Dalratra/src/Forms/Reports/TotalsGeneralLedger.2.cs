@@ -63,7 +63,7 @@ namespace Dalratra.Forms.Reports
         private void AddFilterConditions()
         {   // الشروط
             // This runs before any condition line is added.
-            sABsuhV5iI(true);
+            AddDateHeaders(true);
             // A condition line is added only when its search has a non-empty value. An empty
             // filter leaves no line in the header.
             if (LevelSearch.Value.Length > 0) AddHeaderText2(0, accountLabel.Text + StringTable.StringTable.GetString2(236232) + LevelSearch.Text);
@@ -86,7 +86,7 @@ namespace Dalratra.Forms.Reports
             // Opening balances are included only when the chosen currency equals the default one.
             // ToUpper makes the comparison ignore case.
             IncludeOpenBalances = CurrencySearch2.Value.ToUpper() == DatabaseProperties.DefaultCurrency.ToUpper();
-            zlI9APGIoio = CheckBoxes[StringTable.StringTable.GetString2(129522)].Checked;
+            ratesByDate = CheckBoxes[StringTable.StringTable.GetString2(129522)].Checked;
             // Filter lines are set before the columns and rows are built.
             AddFilterConditions();
             ExchangeRate = Classes.EnCoding.Val(AmountField.Text);
@@ -126,9 +126,9 @@ namespace Dalratra.Forms.Reports
                 // Each row the reader returns loads one account into the report. With no level
                 // chosen, the single-account branch uses AccountSearch instead.
                 TBReader reader = Functions.GetTBReader(sql, DataAccessingType.Sql);
-                while (reader.Read()) HgR9A6iRySq(reader.GetString(StringTable.StringTable.GetString2(83526)), report, "", "");
+                while (reader.Read()) AddAccountRows(reader.GetString(StringTable.StringTable.GetString2(83526)), report, "", "");
             }
-            else HgR9A6iRySq(Functions.NoText(LevelSearch.Value) ? AccountSearch.Value : LevelSearch.Value, report, "", "");
+            else AddAccountRows(Functions.NoText(LevelSearch.Value) ? AccountSearch.Value : LevelSearch.Value, report, "", "");
 
             // The rate is zero in summary mode, otherwise the chosen exchange rate. Group runs
             // last, after the widths and rate are set.

@@ -19,7 +19,7 @@ namespace Dalratra.Forms.Reports
             }
             if (withComment)
             {
-                lb = getCommaSeparatedSearchBoxComments(StringTable.StringTable.GetString2(12650));
+                lb = BuildDateRangeCondition(StringTable.StringTable.GetString2(12650));
                 if (ProductCategories.Compare(lb, ProductCategories.Produce) > 0)
                 {
                     if (forAccCondition || ProductCategories.Compare(cond, ProductCategories.Produce) > 1) cond = SlotHolderD.E5RaJq8Tr(cond, StringTable.StringTable.GetString2(19388), lb, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
@@ -101,6 +101,20 @@ namespace Dalratra.Forms.Reports
                 , ShapeLibrary.Circle))
                 cond = UploadLimiter.MergeText(StringTable.StringTable.GetString2(8702), cond, UploadLimiter.NlEnnipY2c);
             return cond;
+        }
+
+        // Nothing on the form or at its call site shows what this limits (GeneralLadgerXtr's
+        // GetExportCondition stands at the same place): no condition.
+        private string getCommaSeparatedSearchBoxComments()
+        {
+            return "";
+        }
+
+        // Nothing on the form or at its call site shows which values limit this field
+        // (GeneralLadgerXtr's GetFieldCondition stands at the same place): no condition.
+        private string getCommaSeparatedSearchBoxValues(string field)
+        {
+            return "";
         }
 
         #endregion

@@ -120,10 +120,17 @@ namespace Dalratra.Forms.Reports
 		/// <summary>
 		/// generateTheTable
 		/// </summary>
+		// The second date bound beside DateCondition, as GeneralLadgerXtr's GetLedgerTable reads
+		// CheckDateCondition at the same place; nothing on the form gives it: no condition.
+		private string CheckDateCondition()
+		{
+			return "";
+		}
+
 		private DataTable GetLedgerTable(string c)
 		{
 			string e = DateCondition;
-			string f = uDqjvx0w77();
+			string f = CheckDateCondition();
 			if(e.Length>0) e="AND `a`.`PostDate`"+e+" ";
 			if(LevelSearch.Value.Length > 5)
 			{
@@ -156,7 +163,7 @@ namespace Dalratra.Forms.Reports
 			if(g) i="AND `b`.`HashTag`='"+EscapeSql(e)+"' ";
 			string j;
 			if(!IsSummaryOnly)
-				if(IncludeOpenBalances || !zlI9APGIoio) j= "AND `a`.`Company`="+CurrencySearch2.Value+" AND `a`.`PostDate` < "+ExchangeRate.ToString()+" ";
+				if(IncludeOpenBalances || !ratesByDate) j= "AND `a`.`Company`="+CurrencySearch2.Value+" AND `a`.`PostDate` < "+ExchangeRate.ToString()+" ";
 				else j= "AND `a`.`Company`="+CurrencySearch2.Value+" AND `a`.`SubCompany`="+CurrencySearch2.Value+" ";
 			else j="";
 			string l;

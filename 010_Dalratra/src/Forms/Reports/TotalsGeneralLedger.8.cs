@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Reports
 			else
 			{
 				hasExtraFields = ExtraFields.Length > 0;
-				var extrafieldsStatement = GetExtraFielsStatement(rptExtraFields());
+				var extrafieldsStatement = GetExtraFielsStatement(ExtraValues);
 
 				double debit = 0, credit = 0;
 
@@ -41,7 +41,7 @@ namespace Dalratra.Forms.Reports
 					string thirdDirection;
 					if (!IsSummaryOnly)
 					{
-						if (IncludeOpenBalances || !zlI9APGIoio)
+						if (IncludeOpenBalances || !ratesByDate)
 							thirdDirection = StringTable.StringTable.GetString2(286946) + CurrencySearch2.Value
 							                 + StringTable.StringTable.GetString2(298504) + ExchangeRate
 							                 + StringTable.StringTable.GetString2(15814);

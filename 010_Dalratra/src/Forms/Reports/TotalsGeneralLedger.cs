@@ -12,6 +12,8 @@ namespace Dalratra.Forms.Reports
 
         private bool IsSummaryOnly;
         private bool IncludeOpenBalances = true;
+        // The by-date rate choice (CheckBoxes 129522, read in LoadReport); without it, or in the default currency, the fixed rate is used.
+        private bool ratesByDate;
         private bool _show_totals;
         private bool hasExtraFields;
         private string title = "";
