@@ -118,7 +118,7 @@ namespace Dalratra.Forms.Reports
             string GroupField = "";
             string FirstColumn = Strings.GetString2(49420);
             string SecondColumn = Strings.GetString2(7012);
-            switch (PeriodCombo.Selector)
+            switch (PeriodCombo.SelectedIndex)
             {
                 case 0:
                     FirstColumn = Strings.GetString2(19160);

@@ -120,7 +120,7 @@ namespace Dalratra.Forms.Reports
             // The spaces around the currency value keep it apart from the surrounding words.
             string currency = " " + CurrencySearch2.Value + " ";
             string rateText, clause;
-            double rate = GetCurDecodeNumber();
+            double rate = GetAmount();
             rateText = rate.ToString();
             string head = currency;
             string joiner = " AND ";

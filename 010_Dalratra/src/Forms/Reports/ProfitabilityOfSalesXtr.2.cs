@@ -17,7 +17,7 @@ namespace Dalratra.Forms.Reports
         public ProfitabilityOfSalesXtr()
         {
             components = null;
-            fsil49k8Apl = false;
+            twoRowHeader = false;
             SuffixText = "";
             hasFilterSelection = false;
             totalQuantity = 0d;
@@ -36,7 +36,7 @@ namespace Dalratra.Forms.Reports
             ReportGrid.Details.CellDoubleClick += new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(OnDetailsCellDoubleClick);
             CheckBoxes.ItemChecked += new ItemCheckedEventHandler(OnItemChecked2);
 
-            hxOpwuf2b6 = FastFooterType.CrossData;
+            FastFooter = Dalratra.Controls.Report.ForFastReport.FastFooterType.CrossData;
 
             // Runs last, once the cost center, group and branch search controls exist and the
             // handlers are attached.
@@ -91,7 +91,7 @@ namespace Dalratra.Forms.Reports
                 new TowStringsValue("@Include", Include),
                 new TowStringsValue("@FDate", FromDate2.DateValue.ToString()),
                 new TowStringsValue("@TDate", ClosingDate.DateValue.ToString()),
-                new TowStringsValue("@FigCode", Functions.NoText(eyblVR12Hcc.Value)?"":"%"+eyblVR12Hcc.Value+"%")
+                new TowStringsValue("@FigCode", Functions.NoText(StoreSearch.Value)?"":"%"+StoreSearch.Value+"%")
             };
         }
     }

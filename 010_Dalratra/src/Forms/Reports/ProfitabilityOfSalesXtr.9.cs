@@ -25,15 +25,15 @@ namespace Dalratra.Forms.Reports
             string part;
             // Each selected field may add a select expression, a group expression, both or
             // neither; an empty expression is skipped so no stray separator is added.
-            foreach (string field in GetSelectedFields())
+            foreach (string field in GetHeaderNames())
             {
-                part=GetSelectExpression(field);
+                part=MapColumnName(field);
                 if (!Functions.NoText(part))
                 {
                     if (columns.Length>0) columns+=STR.GetString2(5004);
                     columns+=part;
                 }
-                part=GetGroupExpression(field);
+                part=MapColumnNameOrBlank(field);
                 if (!Functions.NoText(part))
                 {
                     if (groups.Length>0) groups+=STR.GetString2(5004);
@@ -70,7 +70,7 @@ namespace Dalratra.Forms.Reports
 
         private void OnFormLoad(object sender,EventArgs e)
         {
-            InitializeSearch();
+            igProfitabilityOfSales();
             AddFieldChoices();
             ChkFields.ItemChecked+=OnItemChecked;
             CategoryCombo.Memorize=false;
@@ -133,7 +133,7 @@ namespace Dalratra.Forms.Reports
             // condition, so it follows the same filters as the rows.
             ReportGrid.AddFooterValue(STR.GetString2(562748),Functions.GetNumber(string.Concat(STR.GetString2(562774),BuildFilterCondition(),STR.GetString2(562884)),DataAccessingType.Scalar),STR.GetString2(10162)).Width=150;
             // Extra field header cells span two rows so they line up with the two-row header.
-            if (fsil49k8Apl) foreach (TowStringsValue tsv in ExtraFields) ReportGrid.Details.Header.Cells[0,tsv.Value1].SpanRows=2;
+            if (twoRowHeader) foreach (TowStringsValue tsv in ExtraFields) ReportGrid.Details.Header.Cells[0,tsv.Value1].SpanRows=2;
         }
 
         private void AddSearchParameters(object sender,EventArgs e)

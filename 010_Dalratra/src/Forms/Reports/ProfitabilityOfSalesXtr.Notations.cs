@@ -205,11 +205,11 @@ namespace Dalratra.Forms.Reports
                 string condition = "";
                 // The three store fields are passed to StoreReplaceCondition as one OR-joined
                 // expression, so a row can match the selected store through any of them.
-                if (eyblVR12Hcc.Value > 0)
+                if (StoreSearch.Value.Length > 0)
                 {
                     if (condition.Length > 0) condition = condition + " OR ";
                     condition = condition + " ( "
-                                    + Dalratra.Classes.DatabaseValues.StoreReplaceCondition(eyblVR12Hcc.Value,
+                                    + Dalratra.Classes.DatabaseValues.StoreReplaceCondition(StoreSearch.Value,
                                                                             this.PrefixText + "->eW8yuYjOXdab2" + " field" + " OR " +
                                                                             this.PrefixText + "->l99yuYju3KCgE" + " field" + " OR " +
                                                                             this.PrefixText + "->qmayuYjKi7THy" + " field")

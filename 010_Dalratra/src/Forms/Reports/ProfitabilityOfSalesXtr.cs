@@ -29,6 +29,8 @@ namespace Dalratra.Forms.Reports
         private XtrDataCombo CategoryCombo;
         // Set when the report has extra fields and read when its rows are filled; declared nowhere.
         private bool HasExtraFields;
+        // Whether the extra fields' header cells span two header rows; the constructor clears it.
+        private bool twoRowHeader;
 
         bool _inplementSearch;
         string SuffixText;
