@@ -33,5 +33,17 @@ namespace Dalratra
 
         /// <summary>Whether the statement already has a WHERE clause (case ignored), so a condition is joined with AND (FrmBoxViewLoader).</summary>
         public static bool HasWhereCondition(this string statement) { return (statement ?? "").IndexOf(" WHERE ", System.StringComparison.OrdinalIgnoreCase) > -1; }
+
+        /// <summary>The trimmed text of any value, as AsTxt on a string (FrmHRContract.3 reads a control's Tag).</summary>
+        public static string AsTxt(this object value) { return Dalratra.Classes.Functions.CString(value).Trim(); }
+
+        /// <summary>The value as an image (Functions.AsImage; PlanSelector reads a service's icon cell).</summary>
+        public static System.Drawing.Image AsImage(this object value) { return Dalratra.Classes.Functions.AsImage(value); }
+
+        /// <summary>The text's number as a decimal (Functions.CNumber; Service compares its id).</summary>
+        public static decimal ToDecimal(this string value) { return (decimal)Dalratra.Classes.Functions.CNumber(value); }
+
+        /// <summary>The date of a stored date number (Functions.CDate; ServiceBill turns DatabaseValues.TempNumber into the bill date).</summary>
+        public static System.DateTime ToDateTime(this double value) { return Dalratra.Classes.Functions.CDate(value); }
     }
 }

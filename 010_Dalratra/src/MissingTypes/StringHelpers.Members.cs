@@ -55,5 +55,11 @@ namespace Dalratra
             foreach (char c in value ?? "") { if (c == '*' || c == '?' || c == '#' || c == '[') b.Append('[').Append(c).Append(']'); else b.Append(c); }
             return b.ToString();
         }
+
+        /// <summary>The number rounded to a whole number (FrmHRContract.3 sets a whole-number box from it).</summary>
+        public static double Round(this double value) { return Math.Round(value); }
+
+        /// <summary>Whether two texts are the same, case ignored (ExternalMissions compares trimmed mission names, beside TrimXtra).</summary>
+        public static bool EqualsXtra(this string value, string other) { return string.Equals(value ?? "", other ?? "", StringComparison.OrdinalIgnoreCase); }
     }
 }

@@ -1,4 +1,4 @@
-// Members of XtrDataNumber that FrmUsersGroupsAdministration calls and no piece declares: Push(false) turns the box off
+// Members of XtrDataNumber that FrmUsersGroupsAdministration and RefinementCards (CanEmpty) call and no piece declares: Push(false) turns the box off
 // while a search filter is set, Push(true) turns it on again (its caller's comment).
 namespace Dalratra.Controls.EnterDataXtra
 {
@@ -7,6 +7,13 @@ namespace Dalratra.Controls.EnterDataXtra
         public void Push(bool enabled)
         {
             Enabled = enabled;
+        }
+
+        /// <summary>Whether the box may be left empty: the opposite of IsNeeded (RefinementCards lets the balance and rate stay empty for a foreign currency).</summary>
+        public bool CanEmpty
+        {
+            get { return !IsNeeded; }
+            set { IsNeeded = !value; }
         }
     }
 }

@@ -20,7 +20,7 @@ using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.InheritsDalratra
 {
-    public class FormDataEntryDalratra : DataForm
+    public partial class FormDataEntryDalratra : DataForm
     {
 
         #region " ==================[ Designer Controls ]================== "

@@ -15,7 +15,7 @@ using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.InheritsXtra
 {
-    public class ManagmentForm : XtrForm
+    public partial class ManagmentForm : XtrForm
     {
         private IContainer components;
         public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtAccept;

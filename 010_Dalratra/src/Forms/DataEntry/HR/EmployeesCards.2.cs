@@ -84,7 +84,7 @@ namespace Dalratra.Forms.DataEntry.HR
             xLu1ARGeLfK.AddSearchColumn("FDED_حساب", "FDED_Account", true, ICardType.NormalAccounts);
             xLu1ARGeLfK.AddTextColumn("CategoryName", "CategoryName", 125, false);
             xLu1ARGeLfK.AddSearchColumn("SI_المقابل", "اسم الإضافة", false, ICardType.HRAddition_Deduction);
-            xLu1ARGeLfK.BeforeCellValueChanged += new EventHandler(AdditionsGrid_BeforeCellValueChanged);
+            xLu1ARGeLfK.BeforeCellValueChange += new CellEventHandler(AdditionsGrid_BeforeCellValueChanged);
             xLu1ARGeLfK.AfterCellValueChanged += new CellEventHandler(AdditionsGrid_AfterCellValueChanged);
 
             // Each grid gets its extra save key before ResetExtraKeys runs, so the reset includes

@@ -38,16 +38,16 @@ namespace Dalratra.Forms.DataEntry.HR
 			{
 				// Declining the warning cancels the save and returns before the card's MG_One_Card
 				// property is written.
-				if (AdministrationsPropertis.GetIntOption(StringConverter.Convert(AC_CardS.Value),DatabaseProperties.GetGuidOption(StringConverter.Convert(AC_CardS.SaveInField)),Database.AdministrationsType.BondsManagment)>1)
+				if (Functions.CInt(AdministrationsPropertis.Properties[AdministrationsType.BondsManagment,Functions.CString(AC_CardS.Value),DatabaseProperties.GetGuidOption(Functions.CString(AC_CardS.SaveInField))])>1)
 				{
 					if (!Functions.BooleanMessege("Bonds_One_cardMess"))
 					{
 						e.Cancel=true;
 						return;
 					}	
-						Dalratra.Classes.Database.AdministrationsPropertis.Properties[Database.AdministrationsType.BondsManagment,AC_CardS.Value,"MG_One_Card"]="0";		
+						Dalratra.Classes.Database.AdministrationsPropertis.Properties[AdministrationsType.BondsManagment,AC_CardS.Value,"MG_One_Card"]="0";		
 				}
-					  Dalratra.Classes.Database.AdministrationsPropertis.Properties[Database.AdministrationsType.BondsManagment,AC_CardS.Value,"MG_One_Card"]=1;			 	
+					  Dalratra.Classes.Database.AdministrationsPropertis.Properties[AdministrationsType.BondsManagment,AC_CardS.Value,"MG_One_Card"]=1;			 	
 			}
 		}
 
@@ -56,7 +56,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			BankAccounts_MG_Type.AddItem(0, "حساب السلف");
 			BankAccounts_MG_Type.AddItem(1, "حساب داخل البنك");
 			// Selects value 0 only after both items have been added.
-			BankAccounts_MG_Type.SetValueMember(0);
+			BankAccounts_MG_Type.SetValue(0);
 		}
 	}
 }

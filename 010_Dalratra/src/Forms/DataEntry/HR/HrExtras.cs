@@ -54,7 +54,7 @@ namespace Dalratra.Forms.DataEntry.HR
         }
         private void SetupPeriod()
         {
-            if (Functions.NoOfRows(cmbPeriod) > 0)
+            if (cmbPeriod.RowsCount > 0)
             {
                 DFDate.ReadOnly = DTDate.ReadOnly = false;
                 String2Date s = GetOf();
@@ -76,7 +76,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 cmbPeriod.AddItem(DR["SFT_DESC"], Functions.CString(DR["TM"]), null);
                 Lst.Add(new String2Date( Functions.Left(Functions.CString(DR["TM"]), "#>#"), Functions.ConvertToNullable<DateTime>(DR["T_FROM"]), Functions.ConvertToNullable<DateTime>(DR["T_TO"])));
             }
-            UiControlTools.SetNorequiredControl(cmbPeriod);
+            cmbPeriod.IsNeeded = false;
             cmbPeriod.ComboIndex = 0;
             if (FRm is DataForm)
             {
@@ -106,7 +106,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             grd.Cols["I_CAT"].Text = ProgramLanguage.Term("التصنيف");
             grd.AddScriptCol("S_ID", "", "", 125, false, HRStaticsTools.GetFunctions());
-            grd.AddNumber("TMAT", "", false, "", "", IGridEditType.TextBox);
+            grd.AddNumber("TMAT", "", false, "", "", DatabaseProperties.ValuesFormat);
             grd.AddDateColumn("FM_DA", "", 100, false, DatabaseProperties.DateFormat);
             grd.AddDateColumn("T_DA", "", 100, false, DatabaseProperties.DateFormat);
             AffCat = DatabaseProperties.GetGuidOption("AVCAT");

@@ -38,7 +38,7 @@ namespace Dalratra.Forms.DataEntry.HR
 
 		private void OnExpandedLoad(object sender, System.EventArgs e)
 		{
-			FormatReport();
+			LoadAttendanceTypes();
 			ReportGrid.Footer.Height = 100;
 			ExpanderPanel.IsExpand = true;
 		}

@@ -53,14 +53,14 @@ namespace Dalratra.Forms.DataEntry.HR
             if (FromDate2.DateValue == 0)
             {
                 date = Functions.CDate(FromDate + 2);
-                ExcelAddString(0, FromDate2.SearchText + StringTable.StringTable.GetString2(129494) + date.ToString(DatabaseProperties.DateFormat));
+                AddHeaderText2(0, FromDate2.SearchText + StringTable.StringTable.GetString2(129494) + date.ToString(DatabaseProperties.DateFormat));
             }
             if (ClosingDate.DateValue == 0)
             {
                 date = Functions.CDate(ToDate + 2);
-                ExcelAddString(0, ClosingDate.SearchText + StringTable.StringTable.GetString2(129494) + date.ToString(DatabaseProperties.DateFormat));
+                AddHeaderText2(0, ClosingDate.SearchText + StringTable.StringTable.GetString2(129494) + date.ToString(DatabaseProperties.DateFormat));
             }
-            ExcelAddString(1, LblEmployee.Text + StringTable.StringTable.GetString2(129494) + SrhEmployee.Text);
+            AddHeaderText2(1, LblEmployee.Text + StringTable.StringTable.GetString2(129494) + SrhEmployee.Text);
             TBReader reader=Functions.ThreadGetTbReader(BuildCheckedAttendanceStatement());
             if (reader==null) return;
             // Rows are allocated up front so that reader.CurrentRowIndex addresses an existing
@@ -340,10 +340,10 @@ namespace Dalratra.Forms.DataEntry.HR
                     }
                 // This row is only added when the totals query returns the column and its first
                 // row has a value.
-                if (reader.Count > 0 && reader.Columns.GetIndex("RowGridLinesMode")>-1 && !reader.Rows[0].GetValue("RowGridLinesMode").NoText())
+                if (reader.Count > 0 && reader.Columns.IndexOf("RowGridLinesMode")>-1 && !reader.Rows[0]["RowGridLinesMode"].NoText())
                 {
                     iGCell footerCell = AddFooterCell("RowGridLinesMode", Term("RowGridLinesMode"), 0);
-                    footerCell.Value = reader.Rows[0].GetValue("RowGridLinesMode");
+                    footerCell.Value = reader.Rows[0]["RowGridLinesMode"];
                 } 
 
                 // Deductions are listed when they are non-zero, or always when the show-zero

@@ -251,6 +251,17 @@ namespace Dalratra.Forms.DataEntry.HR
             else return "";
         }
 
+        /// <summary>
+        /// The hours of a total built as FormatHourDate reads it ((Day - 1) * 24 + hours, minutes as
+        /// a fraction); 0 when the value is not a date.
+        /// </summary>
+        private double VetStr(object value)
+        {
+            if (!(value is DateTime)) return 0;
+            DateTime date = (DateTime)value;
+            return date.Hour + (date.Day - 1) * 24 + date.Minute / 60.0;
+        }
+
         private void AddExtraInfoRows(bool NonLeave, double Multi)
         {
             List<ThreeStringsAndInt> Extras = HRStaticsTools.GetEmployeeExtraInfos(SrhEmployee.Value, this.FromDate, this.ToDate, Multi);

@@ -114,7 +114,7 @@ namespace Dalratra.Forms.DataEntry.Service
       this.EGMain.MainField = "Num";
       this.EGMain.SaveInTable = "CustomerRcpt";
       this.EGMain.Size = new System.Drawing.Size(686, 217);
-      this.EGMain.Theme.BackColor = System.Drawing.SystemColors.Window;
+      this.EGMain.BackColor = System.Drawing.SystemColors.Window;
       this.EGMain.Requery += new System.EventHandler(this.EGMain_Requery);
       // 
       // EGrd2
@@ -123,7 +123,7 @@ namespace Dalratra.Forms.DataEntry.Service
       this.EGrd2.MainField = "rcptNum";
       this.EGrd2.SaveInTable = "CustomerRcptDetails";
       this.EGrd2.Size = new System.Drawing.Size(686, 83);
-      this.EGrd2.Theme.BackColor = System.Drawing.SystemColors.Window;
+      this.EGrd2.BackColor = System.Drawing.SystemColors.Window;
       // 
       // EGrd3
       // 
@@ -131,7 +131,7 @@ namespace Dalratra.Forms.DataEntry.Service
       this.EGrd3.MainField = "rcptNum";
       this.EGrd3.SaveInTable = "CustomerRcptTaxDetail";
       this.EGrd3.Size = new System.Drawing.Size(686, 71);
-      this.EGrd3.Theme.BackColor = System.Drawing.SystemColors.Window;
+      this.EGrd3.BackColor = System.Drawing.SystemColors.Window;
       // 
       // splitContainer1
       // 
@@ -162,7 +162,7 @@ namespace Dalratra.Forms.DataEntry.Service
       this.EnterDateData1.UseDefaultDate = false;
       this.EnterDateData1.Value = new DateTime(2011, 4, 4, 19, 3, 10, 853);
       this.EnterDateData1.Word = "TransactionDate";
-      this.EnterDateData1.DataChanged += new System.EventHandler(this.EnterDateData1_DataChanged);
+      this.EnterDateData1.ValueChanged += new System.EventHandler(this.EnterDateData1_DataChanged);
       // 
       // CustomerRcpt
       // 

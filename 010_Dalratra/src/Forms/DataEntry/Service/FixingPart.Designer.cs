@@ -35,7 +35,7 @@ private System.ComponentModel.IContainer components = null;
             // 
             // EGMain
             // 
-            this.EGMain.Appearance.OddRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(216)))), ((int)(((byte)(232)))), ((int)(((byte)(144)))));
+            this.EGMain.BackColorOddRows = System.Drawing.Color.FromArgb(((int)(((byte)(216)))), ((int)(((byte)(232)))), ((int)(((byte)(144)))));
             this.EGMain.DefaultRowHeight = 20;
             this.EGMain.KeyField = "";
             this.EGMain.Size = new System.Drawing.Size(686, 145);
@@ -44,7 +44,7 @@ private System.ComponentModel.IContainer components = null;
             // 
             // EGrd2
             // 
-            this.EGrd2.Appearance.OddRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(216)))), ((int)(((byte)(232)))), ((int)(((byte)(144)))));
+            this.EGrd2.BackColorOddRows = System.Drawing.Color.FromArgb(((int)(((byte)(216)))), ((int)(((byte)(232)))), ((int)(((byte)(144)))));
             this.EGrd2.DefaultRowHeight = 20;
             this.EGrd2.MainField = "";
             this.EGrd2.Size = new System.Drawing.Size(686, 140);
@@ -52,7 +52,7 @@ private System.ComponentModel.IContainer components = null;
             // 
             // EGrd3
             // 
-            this.EGrd3.Appearance.OddRow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(216)))), ((int)(((byte)(232)))), ((int)(((byte)(144)))));
+            this.EGrd3.BackColorOddRows = System.Drawing.Color.FromArgb(((int)(((byte)(216)))), ((int)(((byte)(232)))), ((int)(((byte)(144)))));
             this.EGrd3.DefaultRowHeight = 20;
             this.EGrd3.MainField = "";
             this.EGrd3.Size = new System.Drawing.Size(686, 121);

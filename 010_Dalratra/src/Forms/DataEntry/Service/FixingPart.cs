@@ -41,23 +41,23 @@ namespace Dalratra.Forms.DataEntry.Service
 
 		private void SetTemplateColumns()
 		{
-			EGMain.AddAutoComlated(ColumnsCode.OrderCode, Translator.Term(ColumnsCode.OrderCode),150,true);
-			EGMain.AddAutoComlated(ColumnsCode.Customer, Translator.Term(ColumnsCode.Customer), 150);
-			EGMain.AddAutoComlated(ColumnsCode.RawMaterial, Translator.Term(ColumnsCode.RawMaterial), 150);
-			EGMain.AddAutoComlated(ColumnsCode.Fixing_Part, Translator.Term(ColumnsCode.Fixing_Part), 150);
+			EGMain.AddAutoComlated(ColumnsCode.OrderCode, Translator.Term(ColumnsCode.OrderCode),150,true, "");
+			EGMain.AddAutoComlated(ColumnsCode.Customer, Translator.Term(ColumnsCode.Customer), 150, false, "");
+			EGMain.AddAutoComlated(ColumnsCode.RawMaterial, Translator.Term(ColumnsCode.RawMaterial), 150, false, "");
+			EGMain.AddAutoComlated(ColumnsCode.Fixing_Part, Translator.Term(ColumnsCode.Fixing_Part), 150, false, "");
 
 			EGMain.AddCheckBox(ColumnsCode.N_completd, Translator.Term(ColumnsCode.Complete));
 			EGMain.AddCheckBox(ColumnsCode.completed, Translator.Term(ColumnsCode.Open));
 
 			EGMain.AddNumber(ColumnsCode.Demand_Production_Qty, false, DatabaseProperties.ValuesFormat, "", "", "");
-			EGMain.AddText(ColumnsCode.Product_Type, Translator.Term(ColumnsCode.Product_Type), 125);
+			EGMain.AddText(ColumnsCode.Product_Type, Translator.Term(ColumnsCode.Product_Type), 125, false);
 
 			EGMain.AddText(ColumnsCode.User_nickname);
 			EGMain.AddText(ColumnsCode.Create_Datetime_Format);
 			EGrd2.AddText(ColumnsCode.Additional_Part);
 			EGrd2.AddText(ColumnsCode.Create_Datetime_Format);
-			EGrd3.AddAutoComlated(ColumnsCode.Supply_Part, Translator.Term(ColumnsCode.Supply_Part), 150);
-			EGrd3.AddAutoComlated(ColumnsCode.Fixing_Part, Translator.Term(ColumnsCode.Fixing_Part), 150);
+			EGrd3.AddAutoComlated(ColumnsCode.Supply_Part, Translator.Term(ColumnsCode.Supply_Part), 150, false, "");
+			EGrd3.AddAutoComlated(ColumnsCode.Fixing_Part, Translator.Term(ColumnsCode.Fixing_Part), 150, false, "");
 			EGrd3.AddText(ColumnsCode.Create_Datetime_Format);
 		}
 		#endregion

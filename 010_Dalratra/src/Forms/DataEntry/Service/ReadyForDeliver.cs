@@ -32,10 +32,10 @@ namespace Dalratra.Forms.DataEntry.Service
         {
             // The columns are added when Open is raised, not in the constructor, so they exist
             // only after the form has been opened.
-            EGMain.AddAutoComlated("DOC_NO", Translator.Term("DOC_NO"), 150, true);
-            EGMain.AddAutoComlated("ISS_ID", Translator.Term("MACH_NAME"), 150, true);
-            EGMain.AddAutoComlated("ISS_COMP", Translator.Term(StringTable.StringTable.GetString2(217220)), 150, false);
-            EGMain.AddAutoComlated("ISS_CODE", Translator.Term(StringTable.StringTable.GetString2(217266)), 150, false);
+            EGMain.AddAutoComlated("DOC_NO", Translator.Term("DOC_NO"), 150, true, "");
+            EGMain.AddAutoComlated("ISS_ID", Translator.Term("MACH_NAME"), 150, true, "");
+            EGMain.AddAutoComlated("ISS_COMP", Translator.Term(StringTable.StringTable.GetString2(217220)), 150, false, "");
+            EGMain.AddAutoComlated("ISS_CODE", Translator.Term(StringTable.StringTable.GetString2(217266)), 150, false, "");
             EGMain.AddNumber("QTY", false,DatabaseProperties.ValuesFormat, "", "", "");
             EGMain.AddText("EMP_NAME", Translator.Term(StringTable.StringTable.GetString2(217314)), 125, false);
             EGMain.AddText("RELATION");
@@ -43,10 +43,10 @@ namespace Dalratra.Forms.DataEntry.Service
             EGMain.AddText("NOTE");
 
             EGrd2.AddText("ITEM_NO");
-            EGrd2.AddSearchColumn("ITEM_ID", Translator.Term("BARCODE"), "ITEMS", "ITEM_NAME", "ITEM_NAME", false, StringTable.StringTable.GetString2(6330), null,150);
+            EGrd2.AddSearchColumn("ITEM_ID", Translator.Term("BARCODE"), "ITEMS", "ITEM_NAME", "ITEM_NAME", false, StringTable.StringTable.GetString2(6330), null,150, SearchControlType.None);
             EGrd2.AddText("NOTE");
 
-            EGrd3.AddAutoComlated("MACH_ID", Translator.Term("MACH_ID"), 150, false);
+            EGrd3.AddAutoComlated("MACH_ID", Translator.Term("MACH_ID"), 150, false, "");
             EGrd3.AddAutoComlated("MACH_NAME", Translator.Term("MACH_NAME"), 150, false, "MACH_SER");
             EGrd3.AddText("NOTE");
         }
@@ -145,8 +145,8 @@ namespace Dalratra.Forms.DataEntry.Service
             this.Name = StringTable.StringTable.GetString2(619908);
             this.Text = StringTable.StringTable.GetString2(783512);
             this.Word = StringTable.StringTable.GetString2(620028);
-            this.Open += new EventHandler(this.animalCenterOpen);
-            this.New += new EventHandler(this.animalCenterNew);
+            this.Load += new EventHandler(this.animalCenterOpen);
+            this.Shown += new EventHandler(this.animalCenterNew);
             ((ISupportInitialize)(this.EGMain)).EndInit();
             ((ISupportInitialize)(this.EGrd2)).EndInit();
             ((ISupportInitialize)(this.EGrd3)).EndInit();

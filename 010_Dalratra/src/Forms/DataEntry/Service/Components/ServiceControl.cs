@@ -22,6 +22,10 @@ namespace Dalratra.Forms.DataEntry.Service.Components
         /// Related images
         /// </summary>
         public List<Image> RelatedImage;
+        /// <summary>
+        /// The image drawn on the area (the first extra image); null when it has none
+        /// </summary>
+        public Image MyImage { get { return ExtraImages != null && ExtraImages.Count > 0 ? ExtraImages[0] : null; } }
         public ServiceControl()
         {
             ExtraImages = null;

@@ -405,7 +405,7 @@ namespace Dalratra.Forms.DataEntry.Service.Inhirets
 			EGrd3_AllowAddRows = EGrd3.AllowAddRows;
 
 			EGMain.RowDataChanged = new RowDateChangedEventHandler(EGMain_RowDataChanged);
-			EGMain.ChangeCurrentRow += new System.EventHandler(EGMain_ChangeCurrentRow);
+			EGMain.CurRowChanged += new System.EventHandler(EGMain_ChangeCurrentRow);
 
 			EGMain.B6198MxPRAO = false;
 

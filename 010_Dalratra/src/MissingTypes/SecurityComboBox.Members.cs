@@ -1,0 +1,9 @@
+// SecurityComboBox.SaveInTable: the table that TechnicalsCards' designer names for its notes box; nothing reads it, so it is kept with the control.
+namespace Dalratra.Controls.EnterDataXtra
+{
+    public partial class SecurityComboBox
+    {
+        /// <summary>The table the box's value is saved in (TechnicalsCards: "Notes").</summary>
+        public string SaveInTable { get; set; }
+    }
+}
