@@ -72,7 +72,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 // visibility here. Columns whose caption lacks "Vl" or "d" keep their current
                 // visibility.
                 if(column.Text.Contains("Vl") && column.Text.Contains("d"))
-                    column.Visible = column.Text.InRange(visibleColumns);
+                    column.Visible = Functions.InRange(column.Text, visibleColumns);
             }
             // eGXtras repeats a subset of EntryGrid's columns under the same keys. Keep the keys
             // identical in both grids.

@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             for (int i = 0; i < this.Count; i++)
             {
                 // Returns the first match, or -1 if none matches.
-                if (_cid.E(this[i].CardID) && this[i].CardType == _tp)
+                if (_cid.IsEqualString(this[i].CardID) && this[i].CardType == _tp)
                     return i;
             }
             return -1;
@@ -67,7 +67,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             _cid = _cid.Normalize();
             for (int i = 0; i < this.Count; i++)
             {
-                if (_cid.E(this[i].CardID))
+                if (_cid.IsEqualString(this[i].CardID))
                     return i;
             }
             return -1;

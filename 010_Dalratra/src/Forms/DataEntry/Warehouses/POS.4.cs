@@ -51,7 +51,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 				}
 			if (Functions.CString(EGDetails[CharsU.ItmCode, ItmDx]) == Itm && (nUnt == 0 || Functions.CInt(EGDetails[CharsU.ItmUnit, ItmDx]) == nUnt) && !Functions.CBoolean(EGDetails[CharsU.CantU, ItmDx])) {
 				// When CantPb is positive, Ctn is subtracted instead of added.
-				if (EGDetails[CharsU.CantPb, ItmDx].GetDoubleValue() > 0) EGDetails[CharsU.CantQ, ItmDx] = Functions.CNumber(EGDetails[CharsU.CantQ, ItmDx]) - Ctn;
+				if (EGDetails[CharsU.CantPb, ItmDx].CNumber() > 0) EGDetails[CharsU.CantQ, ItmDx] = Functions.CNumber(EGDetails[CharsU.CantQ, ItmDx]) - Ctn;
 				else EGDetails[CharsU.CantQ, ItmDx] = Functions.CNumber(EGDetails[CharsU.CantQ, ItmDx]) + Ctn;
 				// A row whose quantity reaches zero is removed, so a negative Ctn can cancel a
 				// scanned item.

@@ -227,8 +227,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                     // ItemUnitId already call RecalculateRow in their own cases.
                     if (!(new[] { "MaxCustomer", "Num9", "Num3", "ItemId", "ItemUnitId" }).Contains(FieldName))
                     {
-                        XtrColInformations ColInfo = EGDetails.Cols[j].Tag as XtrColInformations;
-                        if (ColInfo != null && ColInfo.ColType != XtrColType.NumberView && ColInfo.ColType != XtrColType.Formula)
+                        XtrColInformations? ColInfo = EGDetails.Cols[j].Tag as XtrColInformations?;
+                        if (ColInfo != null && ColInfo.Value.ColType != XtrColType.NumberView && ColInfo.Value.ColType != XtrColType.Formula)
                         {
                             if (!BillStaticTools.BreakChangePrice && priceController.Afeected)
                                 RecalculateRow(i);

@@ -249,11 +249,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
       //
       for (i = 0; i < xCurrencieRate.Rows.Count; i++)
         if (xCurrencieRate[DataProcessing.Amount, i].CNumber() > 0.0D)
-          total1 += xFMyOrd.CardCurrency.Value.IsEqualString(xCurrencieRate[DataProcessing.CUR, i]) ? xCurrencieRate[DataProcessing.AmountCurrency, i].CNumber() : xCurrencieRate[DataProcessing.Amount, i].Ratio(DatabaseValues.CurrencyRate(xCurrencieRate[DataProcessing.CUR, i].CString(), "", (int)xCurrencieRate[DataProcessing.DueDate, i].CDate().GetDateValue()));
+          total1 += xFMyOrd.CardCurrency.Value.IsEqualString(xCurrencieRate[DataProcessing.CUR, i]) ? xCurrencieRate[DataProcessing.AmountCurrency, i].CNumber() : Functions.Ratio(xCurrencieRate[DataProcessing.Amount, i], DatabaseValues.CurrencyRate(xCurrencieRate[DataProcessing.CUR, i].CString(), "", (int)xCurrencieRate[DataProcessing.DueDate, i].CDate().GetDateValue()));
       //
       for (i = 0; i < xPayStages.Rows.Count; i++)
         if (xPayStages[DataProcessing.Amount, i].CNumber() > 0.0D)
-          total2 += xFMyOrd.CardCurrency.Value.IsEqualString(xPayStages[DataProcessing.CUR, i]) ? xPayStages[DataProcessing.AmountCurrency, i].CNumber() : xPayStages[DataProcessing.Amount, i].Ratio(xFMyOrd.NmbRate.Value);
+          total2 += xFMyOrd.CardCurrency.Value.IsEqualString(xPayStages[DataProcessing.CUR, i]) ? xPayStages[DataProcessing.AmountCurrency, i].CNumber() : Functions.Ratio(xPayStages[DataProcessing.Amount, i], xFMyOrd.NmbRate.Value);
       //
       xSavedPayment1.Value = total1;
       xSavedPayment2.Value = total2;
@@ -471,7 +471,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         return;
       //
       xRecalingTotals = true;
-      xRate.Value = xTotalDefaultCurrency.Value.Ratio(xTotalCurrency.Value);
+      xRate.Value = Functions.Ratio(xTotalDefaultCurrency.Value, xTotalCurrency.Value);
       xRecalingTotals = false;
     }
 

@@ -205,9 +205,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             // ArbName is used as the caption only when the second language is active and the
             // permission check returns false. The key is always CodeName.
             if (IsArabicLang)
-                while (DBR.Read()) LeftButtonsGroup.AddButton(DBR["CodeName"].TXT(), DBR["ArbName"].TXT(), DBR["ColorCat"].TXT().ToColor()).Click += new EventHandler(GroupButton_Click);
+                while (DBR.Read()) LeftButtonsGroup.AddButton(DBR["CodeName"].TXT(), DBR["ArbName"].TXT(), Dalratra.Classes.Functions.CColor(DBR["ColorCat"].TXT())).Click += new EventHandler(GroupButton_Click);
             else
-                while (DBR.Read()) LeftButtonsGroup.AddButton(DBR["CodeName"].TXT(), DBR["CodeName"].TXT(), DBR["ColorCat"].TXT().ToColor()).Click += new EventHandler(GroupButton_Click);
+                while (DBR.Read()) LeftButtonsGroup.AddButton(DBR["CodeName"].TXT(), DBR["CodeName"].TXT(), Dalratra.Classes.Functions.CColor(DBR["ColorCat"].TXT())).Click += new EventHandler(GroupButton_Click);
             
             // For a sub-category, the back button is added after the sorted categories in the
             // parent group's colour. Clicking it returns to the top level.
