@@ -50,7 +50,7 @@ namespace Dalratra.Forms.Reports
             }
             priceCombo.DisplayMember = "Id";
             priceCombo.ValueMember = App.Names.Prices.PriceType;
-            priceCombo.LoadValues(dataTable);
+            priceCombo.DataSource = dataTable;
             // Selecting index 0 throws when the price table is empty, and that case is ignored so
             // the form still loads.
             try
@@ -61,7 +61,7 @@ namespace Dalratra.Forms.Reports
             {
             }
             // The fourth price entry is preferred when there are more than three entries.
-            if (priceCombo.Values.Count > 3) priceCombo.SelectedIndex = 3;
+            if (priceCombo.Items.Count > 3) priceCombo.SelectedIndex = 3;
             // The details grid is made editable after the columns are configured.
             ReportGrid.Details.ReadOnly = false;
         }

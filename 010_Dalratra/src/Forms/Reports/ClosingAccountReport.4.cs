@@ -79,7 +79,7 @@ namespace Dalratra.Forms.Reports
                 done =
                     DatabaseValues.ClosingAccountInventoryTotal(0, FromDate2.DateValue - 1, place, PriceMode,
                         ClosingInventoryType.Trading, DepartmentSearch.Value,
-                        CheckBoxes["Db_txtUsrCode"].Text, ProjectSearch.Value, CategorySearch.Value,
+                        CheckBoxes["Db_txtUsrCode"].Checked, ProjectSearch.Value, CategorySearch.Value,
                         this["tbAdmUnit"], ReportOptions["IngPercentAccountCol"], ReportOptions["TaxAccountCol"],
                         ReportOptions["ExpensesAccountCol"], CurrencySearch2.Value, ReportOptions["IncomeAccountCol"],
                         ReportOptions["VatAccountCol"],
@@ -99,7 +99,7 @@ namespace Dalratra.Forms.Reports
             done =
                 DatabaseValues.ClosingAccountInventoryTotal(0, date, place, PriceMode,
                         ClosingInventoryType.BalanceSheet, DepartmentSearch.Value,
-                        CheckBoxes["Db_txtUsrCode"].Text, ProjectSearch.Value, CategorySearch.Value,
+                        CheckBoxes["Db_txtUsrCode"].Checked, ProjectSearch.Value, CategorySearch.Value,
                         this["tbAdmUnit"], ReportOptions["IngPercentAccountCol"], ReportOptions["TaxAccountCol"],
                         ReportOptions["ExpensesAccountCol"], CurrencySearch2.Value, ReportOptions["IncomeAccountCol"],
                         ReportOptions["VatAccountCol"],
@@ -109,7 +109,7 @@ namespace Dalratra.Forms.Reports
                         GetFilterValue(5)) /
                 AmountField.Value -
                 DatabaseValues.ClosingAccountInventoryTotal(0, date, place, PriceMode, ClosingInventoryType.Trading,
-                        DepartmentSearch.Value, CheckBoxes["Db_txtUsrCode"].Text,
+                        DepartmentSearch.Value, CheckBoxes["Db_txtUsrCode"].Checked,
                         ProjectSearch.Value, CategorySearch.Value,
                         this["tbAdmUnit"], ReportOptions["IngPercentAccountCol"], ReportOptions["TaxAccountCol"],
                         ReportOptions["ExpensesAccountCol"], CurrencySearch2.Value, ReportOptions["IncomeAccountCol"],

@@ -48,7 +48,7 @@ namespace Dalratra.Forms.Reports
             this.WithBillType = "";
             this.CurrentSection = StringTable.StringTable.GetString2(380092);
             InstanceHolder67.SetFlag(ValidatorHolder.GetTarget(this.ReportGrid.Details, ValidatorHolder.Primary), false, InstanceHolder67.Slot01);
-            PrepareReport(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07));
+            PrepareReport(Dalratra.Classes.Functions.CString(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07)));
             this.SetPeriod(StringTable.StringTable.GetString2(292434));
             columnFilter = this.GetColumnFilter(StringTable.StringTable.GetString2(32882));
             if (columnFilter.Length > 0)
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.Reports
             this.WithBillType = "";
             this.CurrentSection = StringTable.StringTable.GetString2(380092);
             InstanceHolder67.SetFlag(ValidatorHolder.GetTarget(this.ReportGrid.Details, ValidatorHolder.Primary), false, InstanceHolder67.Slot01);
-            PrepareReport(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07));
+            PrepareReport(Dalratra.Classes.Functions.CString(ControlTextReader.ToUpperText((Control)c, ControlTextReader.Slot07)));
             this.SetPeriod(StringTable.StringTable.GetString2(292434));
             columnFilter = this.GetColumnFilter(StringTable.StringTable.GetString2(32882));
             if (columnFilter.Length > 0)

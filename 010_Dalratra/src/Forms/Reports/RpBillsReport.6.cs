@@ -79,7 +79,7 @@ namespace Dalratra.Forms.Reports
         private void FillSearchCard(string name, string code, ValueType valueType, byte level, ICardType cardType)
         {
             // Wraps the name in fixed text before the lookup call, so callers pass the bare name.
-            Wc1gWLI0Bj(Str.GetString2(6352) + name + Str.GetString2(6358), code, valueType, level, cardType);
+            AddFieldWithCardType(Str.GetString2(6352) + name + Str.GetString2(6358), code, valueType, level, cardType);
         }
         #endregion Load
 
@@ -145,10 +145,10 @@ namespace Dalratra.Forms.Reports
         {
             // Returns a fixed value when nothing is selected. Otherwise it returns the escaped
             // value wrapped in quotes.
-            if (uYmDcZCCCfT.IsEmpty)
+            if (XtrSearchData22.IsEmpty)
                 return Str.GetString2(4992);
             else
-                return Str.GetString2(1378) + EscapeQuoted(uYmDcZCCCfT.Value) + Str.GetString2(1378);
+                return Str.GetString2(1378) + EscapeQuoted(XtrSearchData22.Value) + Str.GetString2(1378);
         }
 
         /// <summary>
