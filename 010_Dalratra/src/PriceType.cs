@@ -36,4 +36,9 @@ public enum PriceType : byte
     /// </summary>
     SavedCostPrice = 100 , 
     
+    /// <summary>
+    /// The cost price TrialBalanceXtr values closing accounts at; the code shows no number of its own, so it is the standard cost.
+    /// </summary>
+    CostPrice = StanderCost ,
+    
 }

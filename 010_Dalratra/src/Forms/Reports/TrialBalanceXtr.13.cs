@@ -36,7 +36,7 @@ namespace Dalratra.Forms.Reports
                     sqlCommand = Strings.GetString2(1281124) + (ClosingDate.DateValue + 1.0).ToString();
             }
             else
-                sqlCommand = DefaultPeriodCondition(Strings.GetString2(1219656));
+                sqlCommand = BuildDateRangeCondition(Strings.GetString2(1219656));
             sqlConditionGrep = CompanyStringFinancialPeriod(Strings.GetString2(1219738));
             // When both a date condition and a financial-period condition exist, they are joined
             // into one group. If only the period condition exists, it is added on its own.
@@ -59,7 +59,7 @@ namespace Dalratra.Forms.Reports
             }
             if (sqlConditionGrep.Length > 10)
                 sqlCommand += Strings.GetString2(19388) + sqlConditionGrep + Strings.GetString2(8254);
-            sqlConditionGrep = StringsIndexingConditionSql(Strings.GetString2(311664));
+            sqlConditionGrep = GetCheckedCondition(Strings.GetString2(311664));
             if (sqlConditionGrep.Length > 0 && sqlCommand.Trim().Length > 0)
                 sqlCommand += Strings.GetString2(19388) + sqlConditionGrep + Strings.GetString2(8254);
             else if (sqlConditionGrep.Length > 0)
