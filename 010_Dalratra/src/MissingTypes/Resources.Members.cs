@@ -196,6 +196,10 @@ namespace Dalratra.Properties {
             get { return ResourceManager.GetString("MainAccount", resourceCulture); }
         }
 
+        internal static string Male_Avater {
+            get { return ResourceManager.GetString("Male_Avater", resourceCulture); }
+        }
+
         internal static string Manager {
             get { return ResourceManager.GetString("Manager", resourceCulture); }
         }

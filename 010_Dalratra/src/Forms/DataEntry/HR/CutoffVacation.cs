@@ -207,7 +207,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.xtrImageData1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.xtrImageData1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.xtrImageData1.BrowseButton = this.browseButton;
-            this.xtrImageData1.FileType = Dalratra.Controls.EnterData.ImageTypes.عمومی;
+            this.xtrImageData1.FileType = 1;
             this.xtrImageData1.ImageLocation = "System.Byte[]";
             this.xtrImageData1.Location = new System.Drawing.Point(377, 41);
             this.xtrImageData1.Name = "xtrImageData1";

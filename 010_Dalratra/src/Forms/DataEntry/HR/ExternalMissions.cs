@@ -168,7 +168,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.enterImageData1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.enterImageData1.BrowseButton = this.BtBrowse;
             this.enterImageData1.FileType = 0;
-            this.enterImageData1.ImageLocation = global::TAM_RalrotiaCompanyProject.Properties.Resources.Male_Avater;
+            this.enterImageData1.ImageLocation = global::Dalratra.Properties.Resources.Male_Avater;
             this.enterImageData1.Location = new System.Drawing.Point(12, 308);
             this.enterImageData1.MyFunction = "";
             this.enterImageData1.Name = "enterImageData1";

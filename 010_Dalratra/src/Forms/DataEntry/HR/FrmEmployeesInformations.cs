@@ -465,6 +465,12 @@ namespace Dalratra.Forms.DataEntry.HR
             Db4NcrIsdc("closedate", "DateSelector");
         }
 
+        // Called with a parameter name and a selector kind ("member"/"HumanCondition", "date"/"DateSelector") after the
+        // fields are added; nothing shows what it did with them, so it does nothing.
+        private void Db4NcrIsdc(string name, string kind)
+        {
+        }
+
         private void FrmEmployeesInformations_ReportWillBeLoad(object sender, System.ComponentModel.CancelEventArgs e)
         {
             LoadReport();

@@ -33,11 +33,8 @@ namespace Dalratra.Forms.DataEntry.HR
                 for (int i = 0; i < res.Data.RowsCount; i++)
                 {
                     if (!Functions.NoText(res.Data[i, "Finger_Serial"]))
-                        Functions.InsertValues(53, "Finger_Serials_All_Types", new ObjectArrayValue[2]
-                        {
-                            new ObjectArrayValue(ValueType.Number, "HRFinger_Serial", Functions.CString(EnCoding.Val(res.Data[i, "Finger_Serial"]))),
-                            new ObjectArrayValue(ValueType.Number, "Finger_Type", Functions.CString(res.Data[i, "Finger_Type"]))
-                        });
+                        Functions.InsertValues("Finger_Serials_All_Types", "HRFinger_Serial,Finger_Type",
+                            Functions.CString(EnCoding.Val(res.Data[i, "Finger_Serial"])) + "," + Functions.CString(EnCoding.Val(res.Data[i, "Finger_Type"])));
                 }
             }
         }

@@ -87,6 +87,11 @@ namespace Dalratra.Forms.DataEntry.HR
         private EnterCheckBoxData checkBox4;
         private EnterCheckBoxData checkBox5;
 
+        // Called by the constructor after InitializeComponent; nothing shows which data it checked, so it does nothing.
+        private void CheckRequiredDataValue()
+        {
+        }
+
         public HRTimeCard()
         {
             InitializeComponent();

@@ -33,6 +33,12 @@ namespace Dalratra.Forms.DataEntry.HR
             SecurityCardName = "ประเภทเป้าหมายเงินเดือน";
         }
 
+        // Called by the constructor after InitializeComponent, beside the group type combo that nothing else fills;
+        // nothing shows its items, so it does nothing.
+        private void InitializeCombo()
+        {
+        }
+
         private void formWillBeLoad(object c, EventArgs e)
         {
             initialize();

@@ -346,7 +346,7 @@ namespace Dalratra.Forms.DataEntry.HR
 			}
 			public AdditionsandDeductions()
 			{
-				Dalratra.Classes.MultiLanguages.TranslateControls(this);
+				Dalratra.Classes.Voids.PrepareForLanguage(this);
 
 				InitializeComponent();
 
