@@ -8,6 +8,13 @@ namespace Dalratra.Classes
 {
     public partial class Functions
     {
+        // The text the card designer shows for a border (ObdavoBorders.ValueString, the grid properties' Border row): the
+        // names of the BorderLines sides the number holds ("None" for none).
+        public static string BorderValueString(int Value)
+        {
+            return ((Dalratra.Controls.Report.DesignCard.BorderLines)Value).ToString();
+        }
+
         public static DataTable GetTable(string Stmnt)
         {
             return GetTable(Stmnt, DataAccessingType.Properties);
@@ -310,6 +317,17 @@ namespace Dalratra.Classes
 
         /// <summary>Column keys of the journal entry grid's sort (FrmDailyEntries); not shown in the code, so each holds its own name.</summary>
         public const string DbMonText = "DbMonText", DbBillNo = "DbBillNo", DbLSort = "DbLSort";
+
+        /// <summary>
+        /// Gives a control its face: a picture goes to the control's Image (FrmAutoSaveGrid hands its buttons
+        /// ProgramResource.BtCancel/BtAccept), anything else to its Text.
+        /// </summary>
+        public static void SetControlText(System.Windows.Forms.Control Ctrl, object Value)
+        {
+            if (Value is System.Drawing.Image && Ctrl is Elegant.Ui.Button) ((Elegant.Ui.Button)Ctrl).Image = (System.Drawing.Image)Value;
+            else if (Value is System.Drawing.Image && Ctrl is System.Windows.Forms.ButtonBase) ((System.Windows.Forms.ButtonBase)Ctrl).Image = (System.Drawing.Image)Value;
+            else Ctrl.Text = CString(Value);
+        }
 
         /// <summary>A new unique code (FinalReport saves a report template under it, as SpReports' quoted IndexID).</summary>
         public static Guid GetNewCode()

@@ -24,6 +24,19 @@ namespace Dalratra.Controls.ForProgram
         // The current cell and row under the names the forms use.
         public iGCell CurrentCell { get { return CurCell; } set { CurCell = value; } }
         public iGRow CurrentRow { get { return CurRow; } }
+        // Load, which ObdavoGridProperties listens to: raised once the grid is created, as a UserControl's Load.
+        public event EventHandler Load;
+        // A cell's value by row and column index (BorderLineDropDown writes grid[row, col]).
+        public object this[int Rw, int Cl]
+        {
+            get { return Cells[Rw, Cl].Value; }
+            set { Cells[Rw, Cl].Value = value; }
+        }
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Load != null) Load(this, EventArgs.Empty);
+        }
 
         private EventHandler EvDataFilteredCode;
         public CustomStyler myStyler;

@@ -179,10 +179,10 @@ namespace Dalratra.Controls.Report.DesignCard
                     CommandHolder.ApplyText(control, ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06)), CommandHolder.Epsilon);
                     break;
                 case 15:
-                    SlotHolderAC.ApplyColor(control, ToColor(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06)), SlotHolderAC.Slot01);
+                    SlotHolderAC.ApplyColor(control, GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06)), SlotHolderAC.Slot01);
                     break;
                 case 16:
-                    SlotHolderAC.ApplyColor(control, ToColor(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06)), SlotHolderAC.Slot05);
+                    SlotHolderAC.ApplyColor(control, GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06)), SlotHolderAC.Slot05);
                     break;
                 case 17:
                     var firstStyleCell = SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Default);
@@ -222,7 +222,7 @@ namespace Dalratra.Controls.Report.DesignCard
                         ((InfoControl)control).Format = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
                         // Format and InfoType changes on an InfoControl call RefreshInfo
                         // afterwards.
-                        RefreshInfo();
+                        RefreshProperties();
                     }
                     else
                         ((DataControl)control).Format = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
@@ -235,7 +235,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     break;
                 case 25:
                     ((InfoControl)control).InfoType = LambdaTwoStateHolder.ReadText(valueCell, LambdaTwoStateHolder.Instance15);
-                    RefreshInfo();
+                    RefreshProperties();
                     break;
                 case 26:
                     ((GridBox)control).HideHeader = EpsilonStateHolder.ToFlag(LambdaTwoStateHolder.ReadText(valueCell, LambdaTwoStateHolder.Instance15), EpsilonStateHolder.Instance01);
@@ -247,13 +247,13 @@ namespace Dalratra.Controls.Report.DesignCard
                     ((GridBox)control).ImageHorizontal = EpsilonStateHolder.ToFlag(LambdaTwoStateHolder.ReadText(valueCell, LambdaTwoStateHolder.Instance15), EpsilonStateHolder.Instance01);
                     break;
                 case 29:
-                    ((GridBox)control).HeaderBackColor = ToColor(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                    ((GridBox)control).HeaderBackColor = GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
                     break;
                 case 30:
-                    ((GridBox)control).HeaderFontColor = ToColor(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                    ((GridBox)control).HeaderFontColor = GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
                     break;
                 case 31:
-                    ((GridBox)control).LineColor = ToColor(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                    ((GridBox)control).LineColor = GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
                     break;
                 case 32:
                     ((nUnderControl)control).Margins.Top = (int)EnCoding.Val(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));

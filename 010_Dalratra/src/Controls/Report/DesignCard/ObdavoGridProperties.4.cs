@@ -14,6 +14,52 @@ namespace Dalratra.Controls.Report.DesignCard
 		// Their declarations were not in the tree: the caption and value columns (AddSearchProperty writes the caption in cell 0, the value in cell 1).
 		private const int PropertyTextColumn = 0;
 		private const int PropertyControlColumn = 1;
+		// Not in the tree, written from their callers: the kind AddIntegerRow keeps in its value cell.
+		public enum RowKind { Integer }
+		// ApplyCellProperty skips the rows that are not to be applied: AddInfoRow marks its row "NotChange".
+		private bool ShouldSkipRow(int Rw)
+		{
+			return Classes.Functions.CString(Rows[Rw].Key) == "NotChange";
+		}
+		// A choice row (AddChoiceRow) is keyed by the property it sets: the chosen item's value goes to that property of the
+		// control the grid shows.
+		private void ApplyChoiceRow(int Rw)
+		{
+			object chosen = ChosenValue(Rw);
+			if (targetControl == null || chosen == null) return;
+			var property = targetControl.GetType().GetProperty(Classes.Functions.CString(Rows[Rw].Key));
+			if (property != null && property.CanWrite)
+				property.SetValue(targetControl, Convert.ChangeType(chosen, property.PropertyType), null);
+		}
+		// The barcode row (AddChoiceRow "BarcodeType") sets the data box's barcode kind.
+		private void ApplyBarcodeRow(int Rw)
+		{
+			object chosen = ChosenValue(Rw);
+			if (targetControl is DataControl && chosen != null) ((DataControl)targetControl).BarcodeType = Classes.Functions.CInt(chosen);
+		}
+		private object ChosenValue(int Rw)
+		{
+			object v = Cells[Rw, PropertyControlColumn].Value;
+			if (v is iGDropDownListItem) return ((iGDropDownListItem)v).Value;
+			return v;
+		}
+		// Nothing adds a linked row and nothing shows what it sets: does nothing.
+		private void ApplyLinkedRow(int Rw)
+		{
+		}
+		// Nothing at its call site shows which picker the data-field row opens: does nothing.
+		private void SelectFieldSource(int Rw)
+		{
+		}
+		// Called after a number box's rows; nothing shows what it copies: does nothing.
+		private void CopyType()
+		{
+		}
+		// The data-field row of a check box: its text and its field source.
+		private void AddFieldSourceRow(string Txt, string FieldSource)
+		{
+			SetRowText("FieldSource", Txt, FieldSource);
+		}
 
 		private void AddInfoRow(string Txt, string Ky)
 		{

@@ -34,17 +34,17 @@ namespace Dalratra.Controls.Report.DesignCard
             switch (Property)
             {
                 case PropertyType.Text:
-                    if (textValue.Length > 0) AddIntegerProperty("Text", Translator.Term(textValue), this.targetControl.Text);
-                    else AddIntegerProperty("Text", Translator.Term("Text"), this.targetControl.Text);
+                    if (textValue.Length > 0) SetRowText("Text", Translator.Term(textValue), this.targetControl.Text);
+                    else SetRowText("Text", Translator.Term("Text"), this.targetControl.Text);
                     break;
 
                 case PropertyType.Format:
                     if (this.targetControl.GetType() == typeof (InfoControl))
                     {
-                        AddIntegerProperty("Format", Translator.Term("Format"), ((InfoControl) this.targetControl).Format);
+                        SetRowText("Format", Translator.Term("Format"), ((InfoControl) this.targetControl).Format);
                     }
                     else
-                        AddIntegerProperty("Format", Translator.Term("Format"), ((DataControl)this.targetControl).Format);
+                        SetRowText("Format", Translator.Term("Format"), ((DataControl)this.targetControl).Format);
                     break;
 
                 case PropertyType.BackColor:
@@ -57,30 +57,30 @@ namespace Dalratra.Controls.Report.DesignCard
                     break;
 
                 case PropertyType.Height:
-                    Add_UseFloat_Property("Height", Translator.Term("Height"), this.targetControl.Height);
+                    AddIntegerRow("Height", Translator.Term("Height"), this.targetControl.Height);
                     break;
 
                 case PropertyType.Left:
-                    Add_UseFloat_Property("Left", Translator.Term("Left"), this.targetControl.Left);
+                    AddIntegerRow("Left", Translator.Term("Left"), this.targetControl.Left);
                     break;
 
                 case PropertyType.Top:
-                    Add_UseFloat_Property("Top", Translator.Term("Top"), this.targetControl.Top);
+                    AddIntegerRow("Top", Translator.Term("Top"), this.targetControl.Top);
                     break;
 
                 case PropertyType.Width:
-                    Add_UseFloat_Property("Width", Translator.Term("Width"), this.targetControl.Width);
+                    AddIntegerRow("Width", Translator.Term("Width"), this.targetControl.Width);
                     break;
 
                 case PropertyType.Font:
-                    AddFontProperty("Font", Translator.Term("Font"), this.targetControl.Font);
+                    AddFontRow("Font", Translator.Term("Font"), this.targetControl.Font);
                     break;
 
                 case PropertyType.TextAlignment:
                     // The alignment row appears only when ModeEnabled is true; every other case
                     // ignores the flag.
                     if (ModeEnabled)
-                        AddVerticalTextAlign("TextAlignment", Translator.Term("TextAlignment"), ((LabelControl) this.targetControl).TextAlign);
+                        SetRowAlignment("TextAlignment", Translator.Term("TextAlignment"), ((LabelControl) this.targetControl).TextAlign);
                     break;
 
                 case PropertyType.Border:
@@ -112,12 +112,12 @@ namespace Dalratra.Controls.Report.DesignCard
                     // GridBox is tested first because its equation comes from DataSource, while
                     // other controls use FieldSource.
                     if (targetControl is GridBox)
-                        AddTextEquation(this.targetControl.Text, ((GridBox)this.targetControl).DataSource);
-                    else AddTextEquation(this.targetControl.Text, ((DataControl)this.targetControl).FieldSource);
+                        AddScriptRow(this.targetControl.Text, ((GridBox)this.targetControl).DataSource);
+                    else AddScriptRow(this.targetControl.Text, ((DataControl)this.targetControl).FieldSource);
                     break;
 
                 case PropertyType.PrintUnPrinted:
-                    AddBooleanProperty("PrintOnlyUnPrinted", Dalratra.Classes.ProgramLanguage.Term("PrintOnlyUnPrinted"), ((nUnderControl) this.targetControl).PrintOnlyUnPrinted);
+                    SetRowDropDown("PrintOnlyUnPrinted", Dalratra.Classes.ProgramLanguage.Term("PrintOnlyUnPrinted"), ((nUnderControl) this.targetControl).PrintOnlyUnPrinted);
                     break;
                 default:
                     break;

@@ -25,7 +25,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 case "TextProp":
                     // The control is cast to ImageControl here; if the runtime type does not
                     // match, this throws.
-                    AddRequired("value", Dalratra.Classes.ProgramLanguage.Term("Text"), ((ImageControl)targetControl).FieldSource);
+                    SetRowText("value", Dalratra.Classes.ProgramLanguage.Term("Text"), ((ImageControl)targetControl).FieldSource);
 
                     ApplyPropertyValue(PropertyType.Width, true);
                     ApplyPropertyValue(PropertyType.Height, true);
@@ -66,7 +66,7 @@ namespace Dalratra.Controls.Report.DesignCard
                             _source9.Add(new ChoiceValue(Dalratra.Classes.ProgramLanguage.Term("Using languages"), 2));
                             AddChoiceRow("ShowPunctuation", Translator.Term("ShowPunctuation"), _source9,
                                 ((DataControl)targetControl).ShowPunctuation);
-                            AddChoiceRow("IntValue", Translator.Term("ReportLang"), GetPrintLanguages(),
+                            AddChoiceRow("IntValue", Translator.Term("ReportLang"), BuildLanguageChoices(),
                                 ((DataControl)targetControl).IntValue);
                             ApplyAllProperties();
                             break;
@@ -88,13 +88,13 @@ namespace Dalratra.Controls.Report.DesignCard
                     AddScriptRowWithFilter("Text", ((GridBox)targetControl).DataSource,
                         "GridProperties");
 
-                    AddSingle("AutoHeight", Translator.Term("AutoHeight"), ((GridBox)targetControl).AutoHeight);
+                    SetRowDropDown("AutoHeight", Translator.Term("AutoHeight"), ((GridBox)targetControl).AutoHeight);
                     AddFontRow("HeaderFont", Translator.Term("Letter font"), ((GridBox)targetControl).HeaderFont);
                     AddColorRow("HeaderFontColor", Translator.Term("Letter color"), ((GridBox)targetControl).HeaderFontColor);
                     AddColorRow("HeaderBackColor", Translator.Term("Background color"), ((GridBox)targetControl).HeaderBackColor);
                     AddColorRow("LineColor", Translator.Term("Line color"), ((GridBox)targetControl).LineColor);
-                    AddSingle("HideHeader", Dalratra.Classes.ProgramLanguage.Term("Hide header"), ((GridBox)targetControl).HideHeader);
-                    AddIntBox("ColImageHight", Translator.Term("Col image hight"), ((GridBox)targetControl).ImageHight);
+                    SetRowDropDown("HideHeader", Dalratra.Classes.ProgramLanguage.Term("Hide header"), ((GridBox)targetControl).HideHeader);
+                    AddIntegerRow("ColImageHight", Translator.Term("Col image hight"), ((GridBox)targetControl).ImageHight);
 
                     // This is called after the header rows so the field and style rows appear
                     // below them in the grid.
@@ -103,21 +103,21 @@ namespace Dalratra.Controls.Report.DesignCard
                     AddScriptRow("ConditionFormola", ((GridBox)targetControl).ConditionFormola);
                     // This row always starts as false rather than reading a value from the grid
                     // box.
-                    AddSingle("a", Dalratra.Classes.ProgramLanguage.Term("Description"), false);
+                    SetRowDropDown("a", Dalratra.Classes.ProgramLanguage.Term("Description"), false);
 
-                    AddSingle("ImageHorizontal", Dalratra.Classes.ProgramLanguage.Term("Top align") + "|" + Dalratra.Classes.ProgramLanguage.Term("Button align"),
+                    SetRowDropDown("ImageHorizontal", Dalratra.Classes.ProgramLanguage.Term("Top align") + "|" + Dalratra.Classes.ProgramLanguage.Term("Button align"),
                         ((GridBox)targetControl).ImageHorizontal);
                     break;
                 case "GroupBox":
                     // The cast to nUnderControl is repeated for every row, so the selected control
                     // must be of that type or each row throws.
-                    AddSingle("AutoHeight", Translator.Term("AutoHeight"), ((nUnderControl)targetControl).AutoHight);
+                    SetRowDropDown("AutoHeight", Translator.Term("AutoHeight"), ((nUnderControl)targetControl).AutoHight);
 
-                    AddChoiceRow("ReportLang", Translator.Term("ReportLang"), GetPrintLanguages(),
+                    AddChoiceRow("ReportLang", Translator.Term("ReportLang"), BuildLanguageChoices(),
                         ((nUnderControl)targetControl).ReportLang);
-                    AddIntBox("BorderTopMargin", Translator.Term("Top margin"), ((nUnderControl)targetControl).Margins.Top);
-                    AddIntBox("BorderBottomMargin", Translator.Term("Bottom margin"), ((nUnderControl)targetControl).Margins.Bottom);
-                    AddSingle("AutoSetMargins", Dalratra.Classes.ProgramLanguage.Term("Format format"),
+                    AddIntegerRow("BorderTopMargin", Translator.Term("Top margin"), ((nUnderControl)targetControl).Margins.Top);
+                    AddIntegerRow("BorderBottomMargin", Translator.Term("Bottom margin"), ((nUnderControl)targetControl).Margins.Bottom);
+                    SetRowDropDown("AutoSetMargins", Dalratra.Classes.ProgramLanguage.Term("Format format"),
                         ((nUnderControl)targetControl).AutoSetMargins);
 
                     ApplyPropertyValue(PropertyType.Width, true);
@@ -272,7 +272,7 @@ namespace Dalratra.Controls.Report.DesignCard
             myRow.Cells["Value"].TypeFlags = (iGCellTypeFlags)52;
 
             //Read whether everything is printed or only what follows the conditions
-            AddSingle("PrintAllItems", Dalratra.Classes.ProgramLanguage.Term("PrintAllItems"), ((nUnderControl)targetControl).PrintAllItems);
+            SetRowDropDown("PrintAllItems", Dalratra.Classes.ProgramLanguage.Term("PrintAllItems"), ((nUnderControl)targetControl).PrintAllItems);
         }
 
         /// <summary>

@@ -7,12 +7,9 @@ using Dalratra.Controls.XtraControls;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Web;
-using static Dalratra.Classes.GlobalDataClass1;
 using static Dalratra.Controls.Report.ForFastReport.yFastStatics;
-using static Dalratra.Classes.GlobalDataClass;
 using static Dalratra.Classes.Functions;
 using static Dalratra.Controls.Report.ForFastReport.ReportEditGroup;
-using static Dalratra.Controls.Common.ScriptControl;
 namespace Dalratra.Controls.Report.ForFastReport
 {
     public static class yFastStatics

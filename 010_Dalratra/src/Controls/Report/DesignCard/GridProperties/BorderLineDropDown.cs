@@ -10,6 +10,10 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
     {
         ObdavoBorders iBorder;
         EGrid grid;
+        // Not in the tree: the columns the picked border is written to. Nothing shows a second column: both are the value
+        // column, so the cell keeps the number (written last), which the drop-down (Border) and ApplyCellProperty read back.
+        private const int ColLineValue = 1;
+        private const int ColLineKey = 1;
 
         public BorderLineDropDown()
         {
@@ -27,7 +31,7 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
         }
 
         /// <summary>
-        /// Maps an SLineDash name to its int value. Text that is not a valid name gives null
+        /// Maps a BorderLines name (the text BorderValueString gives; it was written SLineDash) to its int value. Text that is not a valid name gives null
         /// instead of an exception.
         /// </summary>
         object TenTec.Windows.iGridLib.IiGDropDownControl.GetItemByText(string text)
@@ -35,7 +39,7 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
             int idx;
             try
             {
-                idx = (int)Enum.Parse(typeof(SLineDash), text);
+                idx = (int)Enum.Parse(typeof(BorderLines), text);
             }
             catch
             {
