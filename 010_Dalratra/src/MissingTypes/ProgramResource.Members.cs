@@ -17,6 +17,8 @@ namespace Dalratra.Classes
         internal const string Cancel = "Cancel";
         // The name of the Arial font (OptionsForm sets a list's font by it).
         internal const string ArialName = "Arial";
+        // The question FrmAutoSaveGrid asks before saving its grid (own name, like the captions).
+        internal const string AskWantSave = "AskWantSave";
 
         internal static System.Drawing.Bitmap DalratraLogo { get { return BlankPicture(); } }
         internal static System.Drawing.Bitmap DalratraLogoSA { get { return BlankPicture(); } }
