@@ -12,6 +12,13 @@ namespace Dalratra
         public const string STMNT = "STMNT";
         public const string CON_RECID_STRING = "CON_RECID_STRING";
 
+        /// <summary>A code's text as a number (Branchs asks for a new code only after a positive one); 0 when it is not one.</summary>
+        public static decimal ConvertStringToDecimal(string Value)
+        {
+            decimal d;
+            return decimal.TryParse(Value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out d) ? d : 0m;
+        }
+
         public static class SmnDBType
         {
             public const string Html = "Html";

@@ -25,6 +25,14 @@ namespace Dalratra.Controls.Forms
         /// <summary>The key of the form's caption word, kept as XtrButton.CaptionKey is (FrmDialogLoader sets its card's key).</summary>
         public string CaptionKey { get; set; }
 
+        /// <summary>The form's design key, kept as XtrButton.DesigningState is (FrmTowTable sets its card's id).</summary>
+        public string DesigningState { get; set; }
+
+        /// <summary>The names of the buttons the Escape, New and Save keys stand for, as FinancialStatementsCards sets them; kept (nothing in the tree reads them).</summary>
+        public string DefaultEscapeButton { get; set; }
+        public string DefaultNewButton { get; set; }
+        public string DefaultSaveButton { get; set; }
+
         /// <summary>Whether the caption text is centred; PtPrintBarcode turns it off.</summary>
         public bool FormTextCentered { get; set; }
 

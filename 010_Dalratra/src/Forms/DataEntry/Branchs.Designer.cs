@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry
         {
             if (!InShowData)
             {
-                decimal DecCode = Globals.ConvertStringToDecimal(C.Value);
+                decimal DecCode = Global.ConvertStringToDecimal(C.Value);
                 if (DecCode > 0)
                     TheCode.Text = DatabaseValues.NewCode(ICardType.Branches, C.Value, 1);
                 else

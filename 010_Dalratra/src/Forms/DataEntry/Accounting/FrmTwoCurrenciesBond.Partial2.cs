@@ -27,6 +27,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
 {
     public class FrmTwoCurrenciesBond : FormDataEntryDalratra
     {
+        // The entry type this form is opened on: DatabaseVoids sets it beside KeysToSave["OP_ID"].
+        public string OP_ID = "";
         private IContainer components;
         private SecurityComboBox ACM;
         private XtrDataDate CardDate;
@@ -783,7 +785,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
         private void frm_Load(object c, EventArgs e)
         {
-            Text = DatabaseValues.EntryName(ID);
+            Text = DatabaseValues.EntryName(OP_ID);
             // Links each grid's account, currency and rate columns to the header currency and the
             // data date, once the form has loaded.
             ControlsLibraries.AddAccountCurrencyGridLoc(this, DebitGrid, "AccountN", "CurrN", "CurrRate", CurrencyControl,
@@ -933,7 +935,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         private void CreateUserControl()
         {
             Rd = Functions.GetTBReader(
-                StringTable.StringTable.GetString2(438468) + ID + StringTable.StringTable.GetString2(1378),
+                StringTable.StringTable.GetString2(438468) + OP_ID + StringTable.StringTable.GetString2(1378),
                 DataAccessingType.Settings);
             Rd.Read();
             {

@@ -18,6 +18,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
 {
     public class FrmTwoCurrenciesSingleBond : FormDataEntryDalratra
     {
+        // The entry type this form is opened on: DatabaseVoids sets it beside KeysToSave["OP_ID"].
+        public string OP_ID = "";
         TBReader _Record;
         /// <summary>
         /// This stays true until the voucher setup is read on form load.

@@ -170,8 +170,8 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
         /// </summary>
         void SetButtonsText()
         {
-            XtrButtonCancel.Text = ProgramResource.BtCancel;
-            XtrButtonAccept.Text = ProgramResource.BtAccept;
+            XtrButtonCancel.Image = ProgramResource.BtCancel;
+            XtrButtonAccept.Image = ProgramResource.BtAccept;
             XtrButtonSetBond.Click += new EventHandler(CmdSetBond);
         }
 
