@@ -40,7 +40,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             //DataGrid
             //
             this.DataGrid.DefaultRow.Height = 19;
-            this.DataGrid.RecordGuideField = 5704;
+            this.DataGrid.RecordGuideField = global::StringTable.StringTable.GetString2(5704);
             this.DataGrid.Size = new System.Drawing.Size(559, 293);
             this.DataGrid.CurrentCellChanged += new System.EventHandler(this.DataGrid_CurrentCellChanged);
             //
@@ -87,7 +87,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.Controls.Add(this.BtNewPrice);
             this.Controls.Add(this.BtEditPrice);
             this.Name = "FrmCustomizedCostPrices";
-            this.GuideField = 5704;
+            this.GuideField = global::StringTable.StringTable.GetString2(5704);
             this.ManualDataActions = true;
             this.Text = "Customized Cost Prices";
             this.Word = "Customized Cost Prices";

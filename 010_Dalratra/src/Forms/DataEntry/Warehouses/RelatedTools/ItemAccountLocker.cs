@@ -51,7 +51,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 Account = Guid.NewGuid().ToString();
                 string brachGuide = DatabaseValues.AccountClosingAccount(DefaultGroup);
                 string AccountName = DatabaseValues.NewAccountCode(DefaultGroup, 1);
-                Functions.ExcuteThis(new string[]{ Columns.INSERTINTO + " " + AccessTables.Accounts + " "
+                Functions.ExcuteThis(Columns.INSERTINTO + " " + AccessTables.Accounts + " "
                                           + "(" + Columns.AccountLEVEL + " , "
                                           + Columns.AccountCode + " , "
                                           + Columns.ParentAccountCode + " , "
@@ -65,7 +65,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                                 + _Forms.StringField(AccountName) + " , "
                                 + _Forms.StringField(ggr) + " , "
                                 + _Forms.StringField(ItemCode) +
-                                 ")",});
+                                 ")");
             }
             return Account;
         }
@@ -97,13 +97,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // are updated.
             if (Functions.NoText(Account)) return;
             if (Functions.NoText(AssetsCard.CurrentGuide)) return;
-            Functions.ExcuteThis(new string[]
-            {Columns.UPDATE + " " + AccessTables.Accounts + " "
+            Functions.ExcuteThis(
+            Columns.UPDATE + " " + AccessTables.Accounts + " "
             + Columns.SET + " " + ItbemsClass.ItemCode
             + Function.EqualingString + _Forms.StringField(Account)
             + Columns.WHERE + " " + Columns.Guide
             + Function.EqualingString + _Forms.StringField(AssetsCard.CurrentGuide)
-            + Columns.AND + " " + TablesAccounts.AccountFixied + Function.EqualingString + Columns.TTRUE,});
+            + Columns.AND + " " + TablesAccounts.AccountFixied + Function.EqualingString + Columns.TTRUE);
         }
 
         void AssetsCard_DataInsertedSuccessfully(object sender, EventArgs e)

@@ -100,13 +100,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			{
                 int nums = (int)(Functions.GetNumber("SELECT Num1 FROM DocsTypesCash WHERE DocGuide = '" + SqlText(CashAccount) + "'") + 1);
 				myRecNo = Guid.NewGuid().ToString();
-				Functions.InsertValues(120, "Financials", "'" + myRecNo + @"','" + SqlText(CashAccount) + @"','" + SqlText(myGuide.CurrentGuide) + @"','" + SqlText(myGuide.CardCurrency.Value) + @"'," + nums + @"," + tmpReader.GetDouble(0));
+				Functions.InsertValues(120, "Financials", "'" + myRecNo + @"','" + SqlText(CashAccount) + @"','" + SqlText(myGuide.CurrentGuide) + @"','" + SqlText(myGuide.CardCurrency.Value) + @"'," + nums + @"," + Functions.CNumber(tmpReader[0]));
 				
 			}
 			
 			
 			
-			string CmdStr = "UPDATE Financials SET DebitCredit = " + tmpReader.GetDouble(0) + @", Currency = '" + SqlText(LastCurrency) + @"', CurRate = " + CurrencyRate + @", CostCenter = " 
+			string CmdStr = "UPDATE Financials SET DebitCredit = " + Functions.CNumber(tmpReader[0]) + @", Currency = '" + SqlText(LastCurrency) + @"', CurRate = " + CurrencyRate + @", CostCenter = " 
             + (Functions.NoText(LastCostCenter) ? "NULL" : "'" + SqlText(LastCostCenter) + "'") 
             + @", DocCostCenter = " + GetBoxNu(ICardType.CostCenters) + @", Project = " + GetBoxNu(ICardType.Projects) + @", Branch = " + GetBoxNu(ICardType.Branches) + @" WHERE PaperNo = '" + SqlText(myRecNo) + "'";
 			
