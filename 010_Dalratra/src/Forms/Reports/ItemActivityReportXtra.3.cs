@@ -62,7 +62,7 @@ namespace Dalratra.Forms.Reports
             // when it is displayed below. For example, raw totals of 24 with a ratio of 12 show a
             // balance of 2.
             SumQty = SumQty + Convert.ToDouble(dr[Strings.GetString2(766080)]);
-            GetCodeName(Functions.CString(dr[Strings.GetString2(380092)]), Functions.CString(dr[Strings.GetString2(66242)]), Convert.ToDouble(dr[Strings.GetString2(22378)]));
+            AddOrAccumulate(Functions.CString(dr[Strings.GetString2(380092)]), Functions.CString(dr[Strings.GetString2(66242)]), Convert.ToDouble(dr[Strings.GetString2(22378)]));
             SumAmount = SumAmount + (Functions.CNumber(dr[Strings.GetString2(767768)]) - Functions.CNumber(dr[Strings.GetString2(767806)]));
             // A negative value in this field hides the price, amount and cost cells for the row;
             // zero or more shows them.

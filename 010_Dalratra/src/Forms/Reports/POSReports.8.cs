@@ -91,14 +91,14 @@ namespace Dalratra.Forms.Reports
 
         private string GetFormattedFilter()
         {
-            string S = DataAccessing6();
+            string S = BuildWhereClause();
             if (S.Length > 0) S = StringTable.StringTable.GetString2(18716) + S;
             return S;
         }
 
         private string GetFormattedBranch()
         {
-            string S = DataAccessing6();
+            string S = BuildWhereClause();
             if (S.Length > 0) S = StringTable.StringTable.GetString2(8702) + S;
             return S;
         }

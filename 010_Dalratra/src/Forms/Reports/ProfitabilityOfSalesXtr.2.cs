@@ -72,7 +72,7 @@ namespace Dalratra.Forms.Reports
             // back to "".
             if (ReportGrid.Details.CurRow != null)
             {
-                DatabaseVoids.RunCommand("[dbo].RptClbPrnPrc", 0, Functions.CString((object)ReportGrid.Details.Rows[ReportGrid.Details.CurRow.Index].Key, ""));
+                DatabaseVoids.RunCommand("[dbo].RptClbPrnPrc", 0, Functions.CString((object)ReportGrid.Details.Rows[ReportGrid.Details.CurRow.Index].Key), "");
             }
         }
 
@@ -80,7 +80,7 @@ namespace Dalratra.Forms.Reports
         {
             if (ReportGrid.Details.CurRow != null)
             {
-                DatabaseVoids.RunCommand("[dbo].RptClbPrnDllPrc", 0, Functions.CString((object)ReportGrid.Details.Rows[ReportGrid.Details.CurRow.Index].Key, ""));
+                DatabaseVoids.RunCommand("[dbo].RptClbPrnDllPrc", 0, Functions.CString((object)ReportGrid.Details.Rows[ReportGrid.Details.CurRow.Index].Key), "");
             }
         }
 

@@ -17,7 +17,7 @@ namespace Dalratra.Forms.Reports
             // stays 0.0 and NetSalary is given zero.
             foreach (StringAndBool Sb in salaryItems)
             {
-                Strings4Doubles3 d = FindCalculationTypeAndValue(ReportGrid.Details.Cells[Row, Sb.StringValue]);
+                Strings4Doubles3 d = GetRowForCell(ReportGrid.Details.Cells[Row, Sb.StringValue]);
                 // When FindCalculationTypeAndValue gives no text in Value1, the raw cell value is
                 // used; otherwise its computed Number replaces the cell value for this item.
                 double CurrentSalary = Functions.NoText(d.Value1) ? Functions.CNumber(ReportGrid.Details.Cells[Row, Sb.StringValue].Value) : d.Number;

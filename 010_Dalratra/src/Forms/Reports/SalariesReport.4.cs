@@ -48,7 +48,7 @@ namespace Dalratra.Forms.Reports
                                     NU = Functions.CNumber(row.Cells[col.Index].Value);
                                     continue;
                             }
-                            Strings4Doubles3 S4D = GetValueType(row.Cells[col.Index]);
+                            Strings4Doubles3 S4D = GetRowForCell(row.Cells[col.Index]);
                             if (IsFieldSelected(Functions.CString(col.Key)))
                                 SL.Add(new Strings4Doubles3(Functions.CString(col.Text), S4D.Value1, "", "", Functions.CNumber(row.Cells[col.Index].Value), S4D.Number, S4D.Number2));
                         }
@@ -94,7 +94,7 @@ namespace Dalratra.Forms.Reports
                 reader = Functions.GetTBReader("SELECT * FROM agents WHERE Data_No_ = " + SqlText(employeeSearch.Value), DataAccessingType.Query);
                 if (reader != null)
                     if (reader.Read())
-                        LoadOneAgent();
+                        AddEmployeeRow();
             }
             else
             {
@@ -162,7 +162,7 @@ namespace Dalratra.Forms.Reports
             }
             else
             {
-                LoadOneAgent();
+                AddEmployeeRow();
                 LoadingProgressBar.Value++;
             }
         }

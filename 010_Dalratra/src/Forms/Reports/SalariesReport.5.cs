@@ -63,7 +63,7 @@ namespace Dalratra.Forms.Reports {
             ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147366), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147366)], ValueSetter.DefaultStyle2);
             ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147264), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147264)], ValueSetter.DefaultStyle2);
             CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Rho);
-            string Query = GetSalariesReportQueryWithExtraValues(reader.GetString(StringTable.StringTable.GetString2(6330)), Index);
+            string Query = BuildAttendanceSummary(reader.GetString(StringTable.StringTable.GetString2(6330)), Index);
             // LastRowTime carries a date across salary rows. It is passed to
             // GetExtraValuesOfEmployee and written into the kind-17 column.
             object LastRowTime = null;
@@ -76,12 +76,12 @@ namespace Dalratra.Forms.Reports {
                 TBReader R = Functions.GetTBReader(Query, DataAccessingType.Full);
                 while (R.Read()) {
                     if (isDetailed) {
-                        Fill(StringTable.StringTable.GetString2(138786), Index, FormatValue(R[StringTable.StringTable.GetString2(138786)]), StringTable.StringTable.GetString2(141644), false);
-                        Fill(StringTable.StringTable.GetString2(138898), Index, FormatValue(R[StringTable.StringTable.GetString2(138898)]), StringTable.StringTable.GetString2(138928), false);
-                        Fill(StringTable.StringTable.GetString2(138960), Index, FormatValue(R[StringTable.StringTable.GetString2(138960)]), StringTable.StringTable.GetString2(138984), false);
-                        Fill(StringTable.StringTable.GetString2(139010), Index, FormatValue(R[StringTable.StringTable.GetString2(139010)]), StringTable.StringTable.GetString2(139038), false);
-                        Fill(StringTable.StringTable.GetString2(139068), Index, FormatValue(R[StringTable.StringTable.GetString2(139068)]), StringTable.StringTable.GetString2(139090), false);
-                        Fill(StringTable.StringTable.GetString2(139114), Index, FormatValue(R[StringTable.StringTable.GetString2(139114)]), StringTable.StringTable.GetString2(139142), false);
+                        Fill(StringTable.StringTable.GetString2(138786), Index, TimeText(R[StringTable.StringTable.GetString2(138786)]), StringTable.StringTable.GetString2(141644), false);
+                        Fill(StringTable.StringTable.GetString2(138898), Index, TimeText(R[StringTable.StringTable.GetString2(138898)]), StringTable.StringTable.GetString2(138928), false);
+                        Fill(StringTable.StringTable.GetString2(138960), Index, TimeText(R[StringTable.StringTable.GetString2(138960)]), StringTable.StringTable.GetString2(138984), false);
+                        Fill(StringTable.StringTable.GetString2(139010), Index, TimeText(R[StringTable.StringTable.GetString2(139010)]), StringTable.StringTable.GetString2(139038), false);
+                        Fill(StringTable.StringTable.GetString2(139068), Index, TimeText(R[StringTable.StringTable.GetString2(139068)]), StringTable.StringTable.GetString2(139090), false);
+                        Fill(StringTable.StringTable.GetString2(139114), Index, TimeText(R[StringTable.StringTable.GetString2(139114)]), StringTable.StringTable.GetString2(139142), false);
                     }
                     // The first row whose key matches LastID only records its time and the key.
                     // Later rows merge their date with the stored one.
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.Reports {
                 }
                 // Called with true before extra values are added and again with false after the
                 // final net is known, so both states reach the currency cells.
-                FillCurrencyValues(Index, reader.GetString(StringTable.StringTable.GetString2(6330)), true, NetSalary);
+                LoadEmployeeExtras(Index, reader.GetString(StringTable.StringTable.GetString2(6330)), true, NetSalary);
                 extraValues = ReportsTools.GetExtraValuesOfEmployee(reader.GetString(StringTable.StringTable.GetString2(6330)), firstTotal, endDate, true, AsDate(LastRowTime), 0);
                 // Each extra value has a local amount and a foreign amount. Both are scaled by the
                 // period ratio only when that option is on.
@@ -267,12 +267,12 @@ namespace Dalratra.Forms.Reports {
                         Fill(StringTable.StringTable.GetString2(141132), Index, V.Number, StringTable.StringTable.GetString2(141166), true);
                     }
                 }
-                NetSalary += AddEmployeeFixedDiscounts(Index, reader.GetString(StringTable.StringTable.GetString2(6330)));
+                NetSalary += CalculateVacationTotal(Index, reader.GetString(StringTable.StringTable.GetString2(6330)));
                 // Applied after every addition and discount, so this is the last change to the
                 // number written to the grid.
                 NetSalary = HRStaticsTools.NetSalary(NetSalary);
                 Fill(StringTable.StringTable.GetString2(141760), Index, NetSalary, "", true);
-                FillCurrencyValues(Index, reader.GetString(StringTable.StringTable.GetString2(6330)), false, NetSalary);
+                LoadEmployeeExtras(Index, reader.GetString(StringTable.StringTable.GetString2(6330)), false, NetSalary);
                 // The net is formatted and split on '.'. Only the first piece that gives non-empty
                 // words is used, so fractions are dropped. For example, 1250.75 gives the words
                 // for 1250.

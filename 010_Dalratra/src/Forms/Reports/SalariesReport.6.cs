@@ -50,7 +50,7 @@ namespace Dalratra.Forms.Reports
                     // matches in any letter case.
                     object obj2 = Functions.GetObject(tr.Value2.ToLower().Replace("!_bsic_!", bs.ToString()), DataAccessingType.datetime_text);
                     double dd = Functions.CNumber(obj2);
-                    AddRowToCell(Cell(tr.Value1, row, obj2, tr.Value3, false), dd, dd, CurrencySearch2.Value);
+                    AddRowToCell(Fill(tr.Value1, row, obj2, tr.Value3, false), dd, dd, CurrencySearch2.Value);
                 }
             }
         }
@@ -74,14 +74,14 @@ namespace Dalratra.Forms.Reports
                 if (tr.GetInt(RDB.vCommand) == 2)
                 {
                     string ti = HRStaticsTools.ViewMergedTime(tr.GetDouble(MibaneNames.vTime));
-                    if (!Functions.NoText(ti)) Cell(tr.GetString(MybNames.Details) + MyNames._R, row, ti, tr.GetString(MybNames.ManTyName) + " " + Term("start time") + StringTable.StringTable.GetString2(8254), false);
+                    if (!Functions.NoText(ti)) Fill(tr.GetString(MybNames.Details) + MyNames._R, row, ti, tr.GetString(MybNames.ManTyName) + " " + Term("start time") + StringTable.StringTable.GetString2(8254), false);
                 }
 
                 // tot is a running sum over all vacation rows, so each detail cell and its list
                 // entry get the total so far, not just this row's amount.
                 tot += val * tr.GetDouble(MibaneNames.vTotal);
-                SetCell(tr.GetString(MybNames.Details) + MyNames.OR, row, tr.GetDouble(MibaneNames.vTotal), tr.GetString(MybNames.ManTyName) + " " + Term("term"), false);
-                AddRowToCell(Cell(tr.GetString(MybNames.Details), row, tot, tr.GetString(MybNames.ManTyName), true), tot, tot, CurrencySearch2.Value);
+                Fill(tr.GetString(MybNames.Details) + MyNames.OR, row, tr.GetDouble(MibaneNames.vTotal), tr.GetString(MybNames.ManTyName) + " " + Term("term"), false);
+                AddRowToCell(Fill(tr.GetString(MybNames.Details), row, tot, tr.GetString(MybNames.ManTyName), true), tot, tot, CurrencySearch2.Value);
             }
             return tot;
         }

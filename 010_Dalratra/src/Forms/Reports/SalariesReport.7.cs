@@ -78,7 +78,7 @@ namespace Dalratra.Forms.Reports
 			TbConsts.Expand = true;
 			TbConsts.IsExpand = true;
 			TbConsts.Size = new System.Drawing.Size(286, 340);
-			TbConsts.PanelExpanding += new System.EventHandler<BSE.Windows.Forms.XPanderStateChangeEventArgs>(OnConstsPanelExpanding);
+			TbConsts.PanelExpanding += new System.EventHandler<BSE.Windows.Forms.XPanderStateChangeEventArgs>(HandleXPanderStateChange);
 			TbConsts.Controls.SetChildIndex(agentSearch, 0);
 			TbConsts.Controls.SetChildIndex(agentLabel, 0);
 			TbConsts.Controls.SetChildIndex(employeeSearch, 0);

@@ -90,7 +90,7 @@ namespace Dalratra.Forms.Reports {
 								// Grows the grid by 25 once fewer than 5 rows remain past idx,
 								// since the item loop can add many pairs per person.
 								if (idx >= entry.EntryGrid.Rows.Count - 5) { entry.EntryGrid.Rows.Count = entry.EntryGrid.Rows.Count + 25; entry.EntryGrid.RefreshGrid(); }
-								Strings4Doubles3 inres = GetSalaryAndWorkTime(ReportGrid.Details.Cells[row, SaB.StringValue]);
+								Strings4Doubles3 inres = GetRowForCell(ReportGrid.Details.Cells[row, SaB.StringValue]);
 								// With no text in Value1 the raw cell number is used, otherwise
 								// the parsed Number.
 								double in4Res = Functions.NoText(inres.Value1) ? Functions.CNumber(ReportGrid.Details.Cells[row, SaB.StringValue].Value) : inres.Number;

@@ -108,7 +108,7 @@ namespace Dalratra.Forms.Reports
             {
                 // Each matching balance row adds exactly one grid row, and its returned values are
                 // summed into the running totals.
-                var Asd = FillAccountRow(Level, ReportGrid.Details.Rows.Add(), x);
+                var Asd = CalculateAggregation(Level, ReportGrid.Details.Rows.Add(), x);
                 ADRamount += Asd.Value1;
                 ADRRamount += Asd.Value2;
                 DLamount += Asd.Value3;
