@@ -195,20 +195,20 @@ namespace Dalratra.Forms.DataEntry.HR
         void AdditionsGrid_BeforeCellValueChanged(object c, EventArgs e)
         {
             // There is nothing to lock when no cell is being edited.
-            if (xLu1ARGeLfK.EditingCell == null)
+            if (xLu1ARGeLfK.CurCell == null)
                 return;
 
-            int typ = Functions.CInt(xLu1ARGeLfK["QryType", xLu1ARGeLfK.EditingCell.RowIndex]);
+            int typ = Functions.CInt(xLu1ARGeLfK["QryType", xLu1ARGeLfK.CurCell.RowIndex]);
 
             if (typ != 5)
             {
                 // NotSet is used instead of False so the column or grid setting decides whether
                 // the cell can be edited.
-                xLu1ARGeLfK.Cells[xLu1ARGeLfK.EditingCell.RowIndex, "SI_المقابل"].ReadOnly = iGBool.NotSet;
+                xLu1ARGeLfK.Cells[xLu1ARGeLfK.CurCell.RowIndex, "SI_المقابل"].ReadOnly = iGBool.NotSet;
             }
             else
             {
-                xLu1ARGeLfK.Cells[xLu1ARGeLfK.EditingCell.RowIndex, "SI_المقابل"].ReadOnly = iGBool.True;
+                xLu1ARGeLfK.Cells[xLu1ARGeLfK.CurCell.RowIndex, "SI_المقابل"].ReadOnly = iGBool.True;
             }
         }
 

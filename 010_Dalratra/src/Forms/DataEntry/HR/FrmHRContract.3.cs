@@ -195,7 +195,7 @@ namespace Dalratra.Forms.DataEntry.HR {
                     if (rd == null)
                         ((XtrDataNumeric)f).SetNew();
                     else
-                        ((XtrDataNumeric)f).SetValue(rd.GetDouble(fld).Round());
+                        ((XtrDataNumeric)f).Value = new decimal(rd.GetDouble(fld).Round());
                 } else if (f is EnterCheckBoxData) {
                     if (rd == null)
                         ((EnterCheckBoxData)f).Checked = false;

@@ -105,7 +105,7 @@ namespace Dalratra.Forms.DataEntry.HR
         public void PrepareForInsurance()
         {
             grd.Cols["I_CAT"].Text = ProgramLanguage.Term("التصنيف");
-            grd.AddScriptCol("S_ID", "", "", 125, false, HRStaticsTools.GetFunctions());
+            XtrGridTools.AddScriptCol(grd, "S_ID", "", "", 125, false, HRStaticsTools.GetFunctions());
             grd.AddNumber("TMAT", "", false, "", "", DatabaseProperties.ValuesFormat);
             grd.AddDateColumn("FM_DA", "", 100, false, DatabaseProperties.DateFormat);
             grd.AddDateColumn("T_DA", "", 100, false, DatabaseProperties.DateFormat);
@@ -125,7 +125,7 @@ namespace Dalratra.Forms.DataEntry.HR
             string s = "";
             if (!Functions.NoText(AffCat)) s = DatabaseValues.CategoriesCondition(AffCat, "3");
             grd.AddSearchColumn("I_CAT", "", false, ICardType.Category, 150, s);
-            grd.AddScriptCol("I_ID", "", "", 125, true, HRStaticsTools.GetFunctions());
+            XtrGridTools.AddScriptCol(grd, "I_ID", "", "", 125, true, HRStaticsTools.GetFunctions());
             List<TowStringsValue> Lst = new List<TowStringsValue>();
             Lst.Add(new TowStringsValue(ProgramLanguage.Term("نسبة من الراتب الكلي"),"KR"));
             Lst.Add(new TowStringsValue(ProgramLanguage.Term("مبلغ ثابت"),"KST"));

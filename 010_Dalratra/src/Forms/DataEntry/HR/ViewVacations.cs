@@ -1009,12 +1009,12 @@ namespace Dalratra.Forms.DataEntry.HR
 
         private void UpdateItemsStatus()
         {
-            openRequestButton.Enabled = !(dgData.CurrentRecordGuide == null);
+            openRequestButton.Enabled = !(dgData.CurRow == null);
             cutoffButton.Enabled = openRequestButton.Enabled;
         }
         private void openRequestButton_Click(object sender, EventArgs e)
         {
-            DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(604410), 0, dgData.CurrentRecordGuide.ToString(), "");
+            DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(604410), 0, dgData.CurRow.Key, "");
         }
 
         private void ViewVacations_Load(object sender, EventArgs e)
@@ -1025,7 +1025,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private void cutoffButton_Click(object sender, EventArgs e)
         {
             var a = (CutoffVacation)DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(861762));
-            if (a != null) a.SrhVacation.Value = a.SrhVacation.DefaultValue = dgData.CurrentRecordGuide.ToString();
+            if (a != null) a.SrhVacation.Value = a.SrhVacation.DefaultValue = dgData.CurRow.Key;
         }
 
         #endregion

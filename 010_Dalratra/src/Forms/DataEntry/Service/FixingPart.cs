@@ -31,13 +31,13 @@ namespace Dalratra.Forms.DataEntry.Service
 		/// added in FixingPart_Load already exist when EGMain fills.
 		/// </summary>
 		private void FixingPart_Shown(object sender, EventArgs e) 
-		{   EGMain.Load(); }
+		{   EGMain.Load(Dalratra.Classes.Functions.GetTable(EGMain.MyShowStatement())); }
 
 		/// <summary>
 		/// Wired to EGMain.Requery and reloads the same way as Shown.
 		/// </summary>
 		private void FixingPart_Requery(object sender, EventArgs e)
-		{   EGMain.Load(); }
+		{   EGMain.Load(Dalratra.Classes.Functions.GetTable(EGMain.MyShowStatement())); }
 
 		private void SetTemplateColumns()
 		{

@@ -59,13 +59,13 @@ namespace Dalratra.Forms.DataEntry.Service
         void animalCenterNew(object sender, EventArgs e)
         {
             // New reloads only EGMain here.
-            EGMain.Load();
+            EGMain.Load(Dalratra.Classes.Functions.GetTable(EGMain.MyShowStatement()));
         } 
         //--------------------
         void EntryBaseSearch_MinibarClick(object sender, EventArgs e)
         {
             // This handler is wired to EGMain.Requery and takes the same reload path as New.
-            EGMain.Load();
+            EGMain.Load(Dalratra.Classes.Functions.GetTable(EGMain.MyShowStatement()));
         }
         //--------------------
         protected override void Dispose(bool disposing)

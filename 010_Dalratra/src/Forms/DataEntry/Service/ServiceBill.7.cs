@@ -175,7 +175,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // row 0.
             this.BillGrid.CurCell = this.BillGrid.Cells[0, 1];
             this.OnPayMethodChanged(null, null);
-            this.npd13PxklU(false);
+            this.SetPendingChange(false);
             if (this.SearchOnLoad)
             {
                 this.ItemSearch.StartSearch(true);
