@@ -11,7 +11,7 @@ using Dalratra.Controls.VSControls;
 
 namespace Dalratra.Controls.ViewData
 {
-    public class ObdavoReportGrid : ObdavoSplitContainer
+    public partial class ObdavoReportGrid : ObdavoSplitContainer
     {
         public FinalReport MyReportForm = null;
         private GridReportCurrentGrid currentGridType = GridReportCurrentGrid.Details;

@@ -23,7 +23,7 @@ namespace Dalratra.Forms.Inherits
     /// panels, and it drives the print preview. ReportWillLoad and ReportWillBeView are where the
     /// report's own loading and preview work runs.
     /// </summary>
-    public class FrmMainReport : Dalratra.Controls.Forms.ObdavoRibbonForm
+    public partial class FrmMainReport : Dalratra.Controls.Forms.ObdavoRibbonForm
     {
         public FrmMainReport()
         {
