@@ -81,7 +81,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             contractsTable.Rows.Add(1, Translator.Term("مجدد"));
             contractsTable.Rows.Add(2, Translator.Term("تحت المعاينة"));
             contractsTable.Rows.Add(3, Translator.Term("حذف كليا"));
-            typeCombo.RowSource = contractsTable;
+            typeCombo.DataSource = contractsTable;
             typeCombo.IsNeeded = false;
             typeCombo.Size = new Size(100, 21);
             typeCombo.SaveInField = "ContractsState";
@@ -92,7 +92,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             obdavoPanel1.Controls.Add(typeCombo);
             // This hookup is what keeps quantityInput's enabled state tied to the chosen contract
             // state after this point.
-            typeCombo.ImportValueChanged += new EventHandler(OnTypeChanged);
+            typeCombo.ValueChanged += new EventHandler(OnTypeChanged);
 
         }
 

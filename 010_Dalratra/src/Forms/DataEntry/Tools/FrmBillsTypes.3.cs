@@ -82,7 +82,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
 			// One assignment chain keeps the details group visibility and both searches' IsNeeded
 			// equal to the active checkbox state.
-			DetailsGroupBox.Visible = SecondarySearch.IsNeeded = PrimarySearch.IsNeeded = ActiveCheckData.CBoxChecked;
+			DetailsGroupBox.Visible = SecondarySearch.IsNeeded = PrimarySearch.IsNeeded = ActiveCheckData.Checked;
         }
 		#endregion  Event Methods 
 

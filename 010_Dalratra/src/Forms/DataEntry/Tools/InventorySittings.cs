@@ -118,7 +118,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // The cash-back amounts can be edited only while CashBoxCounting is ticked. While they
             // can, the PriceType choice is locked, so the two are never editable together.
-            groupUnderMoney.Enabled = Functions.CBoolean(cMustGetMoney.DataValue);
+            groupUnderMoney.Enabled = Functions.CBoolean(cMustGetMoney.Value);
             cValuable.Enabled = !groupUnderMoney.Enabled;
         }
 
@@ -393,7 +393,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cMustGetMoney.Text = "CashBoxCounting";
             this.cMustGetMoney.Value = 0;
             this.cMustGetMoney.Word = "CashBoxCounting";
-            this.cMustGetMoney.DataValueChanged += new System.EventHandler(this.AttachCommands);
+            this.cMustGetMoney.ValueChanged += new System.EventHandler(this.AttachCommands);
             // 
             // InventorySittings
             // 
