@@ -40,5 +40,11 @@ public enum PriceType : byte
     /// The cost price TrialBalanceXtr values closing accounts at; the code shows no number of its own, so it is the standard cost.
     /// </summary>
     CostPrice = StanderCost ,
+
+    /// <summary>
+    /// The four item prices FrmPricingManagement.3.cs offers as sources ahead of the costs, under its own names: the item's
+    /// sale prices in this enum's order (the code shows no other mapping).
+    /// </summary>
+    Invoice = AgentPrice , CreditMemo = WholePrice , InvoicePayment = EndUserPrice , PurchaseOrderPayment = Price5 ,
     
 }
