@@ -18,7 +18,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
                     // quantity, else 1. Example: an existing quantity of 4 with a source row
                     // holding 3 becomes 7; with no source row (-1) it becomes 5.
                     EGDetails[Localization.StringTable.GetString2(22378), row] = Dalratra.Classes.Functions.CNumber(EGDetails[Localization.StringTable.GetString2(22378), row]) + (CachedTotalThree > 0 ? CachedTotalThree : sourceRow > -1 ? EGDetails.GetNumber(sourceRow, Localization.StringTable.GetString2(22378)) : 1);
-                    RecalcRow(row, EGDetails.AllowedColumns[Localization.StringTable.GetString2(22378)], EGDetails);
+                    RecalcRow(row, (TALNEVAN.EmployeeController.XtrColInformations)EGDetails.Cols[Localization.StringTable.GetString2(22378)].Tag, EGDetails);
                     // Cleared after one use so the same cached amount is never added to a second
                     // row.
                     CachedTotalThree = 0;
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
         void OnGridCellChanged2(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid grid, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
             int row = e.RowIndex;
-            string column = EGDetails.AllowedColumns[e.ColIndex].Name.ToUpper();
+            string column = EGDetails.Cols[e.ColIndex].Key.ToUpper();
             if (column == Localization.StringTable.GetString2(21854))
             {
                 if (Dalratra.Classes.Functions.NoText(EGDetails[Localization.StringTable.GetString2(21854), row]))

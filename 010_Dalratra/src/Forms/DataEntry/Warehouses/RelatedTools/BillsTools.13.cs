@@ -202,7 +202,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // The Tag is overwritten on each call, so agent changes refill only the grid added
             // last. Record loads refill every grid.
             AgentSearch.Tag = EGOthers;
-            BillWForm.afterLoad += new EventHandler(InitAccountGridLockers);
+            BillWForm.FormLoaded += new EventHandler(InitAccountGridLockers);
             // Default agent accounts are collected only when AutoCalculate is on, and empty reader
             // values are skipped.
             if (AutoCalculate)

@@ -182,7 +182,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             if (BillStaticTools.PricesConditionsAtInvoiceLevel == false)
                 return true;
             // The loop stops at the first rejected row, so only that row's message is shown.
-            for (int c = 0, loopTo = EGDetails.xRows() - 1; c <= loopTo; c++)
+            for (int c = 0, loopTo = EGDetails.Rows.Count - 1; c <= loopTo; c++)
             {
                 // Rows without an item number are skipped.
                 if (Functions.NoText(EGDetails[DalratraEnterDataGrid._.GoodNumber, c]) == false)
@@ -284,7 +284,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 // With item tax turned off, any earlier per-item amount is cleared. The column
                 // handler is re-run so the dependent cells update.
                 EGDetails[DalratraEnterDataGrid._.OtherAmount, c] = 0;
-                RecalcRow(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
+                RecalcRow(c, (XtrColInformations)EGDetails.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
             }
             else if ((object)AgentSearch != null)
             {
@@ -300,7 +300,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                         if (_Tax > 0d)
                         {
                             EGDetails[DalratraEnterDataGrid._.OtherAmount, c] = _Tax;
-                            RecalcRow(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
+                            RecalcRow(c, (XtrColInformations)EGDetails.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
                         }
                     }
                     else
@@ -315,12 +315,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                             roundTo001 = EGDetails.GetNumber(c, DalratraEnterDataGrid._.LiTotal) * roundTo001 / 100d;
                             roundTo001 = Functions.GetRound(roundTo001, RateAndAmount.Value, (RoundType)RateAndAmount.IntKey);
                             EGDetails[DalratraEnterDataGrid._.SalesTax, c] = roundTo001;
-                            RecalcRow(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.SalesTax].Tag, EGDetails);
+                            RecalcRow(c, (XtrColInformations)EGDetails.Cols[DalratraEnterDataGrid._.SalesTax].Tag, EGDetails);
                         }
                         else if (roundTo001 > 0d)
                         {
                             EGDetails[DalratraEnterDataGrid._.OtherAmount, c] = roundTo001;
-                            RecalcRow(c, (XtrColInformations)EGDetails.IDgrid.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
+                            RecalcRow(c, (XtrColInformations)EGDetails.Cols[DalratraEnterDataGrid._.OtherAmount].Tag, EGDetails);
                         }
                     }
                 }
