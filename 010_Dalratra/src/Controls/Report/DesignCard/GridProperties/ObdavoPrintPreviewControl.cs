@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Dalratra.Controls.Report.DesignCard.GridProperties
 {
-    public class ObdavoPrintPreviewControl : PrintPreviewControl
+    public partial class ObdavoPrintPreviewControl : PrintPreviewControl
     {
         private byte ReadyForPrint = 0;
 
