@@ -309,7 +309,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private string mySql()
         {
-            string TopLevel = MyTopLevel(StringTable.StringTable.GetString2(1219656));
+            string TopLevel = BuildDateRangeCondition(StringTable.StringTable.GetString2(1219656));
             string Top = "";
 
             Top = JoinCheckedItems(StringTable.StringTable.GetString2(1219738));

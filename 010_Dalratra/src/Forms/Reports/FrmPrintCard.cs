@@ -822,7 +822,7 @@ namespace Dalratra.Forms.Reports
 			}
 			catch (System.Exception ex)
 			{
-				Dalratra.Classes.Functions.MsgBox(Translator.Term("Failed To Print To Printer") + " : " + Dalratra.Classes.SysExtensions.CString(ex));
+				Dalratra.Classes.Functions.MsgBox(Translator.Term("Failed To Print To Printer") + " : " + Dalratra.Classes.Functions.CString(ex));
 				return false;
 			}
 			

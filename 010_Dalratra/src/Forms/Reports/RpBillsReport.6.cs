@@ -97,14 +97,14 @@ namespace Dalratra.Forms.Reports
         {
             // Starts from a base condition, so every later clause is appended with its own leading
             // joiner and is never the first term.
-            string where = Str.GetString2(130170) + TEogVvWX0T(Str.GetString2(325204)) + Str.GetString2(8254);
+            string where = Str.GetString2(130170) + LoadDynamicBondsCondition(Str.GetString2(325204)) + Str.GetString2(8254);
             string part = "";
             part = LDxg4Fuepc(Str.GetString2(1025644));
             // A clause is added only when its part has text, which keeps empty groups out of the
             // filter.
             if (!Functions.NoText(part))
                 where += Str.GetString2(19388) + part + Str.GetString2(8254);
-            part = qxPg5i81Kd(Str.GetString2(701932));
+            part = BuildCondition(Str.GetString2(701932));
             if (!Functions.NoText(part))
                 where += Str.GetString2(19388) + part + Str.GetString2(8254);
             part = GetCategoriesQuery();

@@ -929,7 +929,7 @@ namespace Dalratra.Forms.Reports
 				case 1:
 					break;
 				case 2:
-					cSec = TEogVvWX0T("U_BPP_MDCD");
+					cSec = LoadDynamicBondsCondition("U_BPP_MDCD");
 					if(!Functions.NoText(cSec)) cReturn += " " + cSec + " ,";
 					cSec = LDxg4Fuepc("Prjcode");
 					if(!Functions.NoText(cSec)) cReturn += " " + cSec + " ,";

@@ -37,7 +37,7 @@ namespace Dalratra.Forms.Reports
             }
             else
                 sqlCommand = BuildDateRangeCondition(Strings.GetString2(1219656));
-            sqlConditionGrep = CompanyStringFinancialPeriod(Strings.GetString2(1219738));
+            sqlConditionGrep = JoinCheckedItems(Strings.GetString2(1219738));
             // When both a date condition and a financial-period condition exist, they are joined
             // into one group. If only the period condition exists, it is added on its own.
             if (sqlConditionGrep.Length > 0 && sqlCommand.Trim().Length > 0)
@@ -59,7 +59,7 @@ namespace Dalratra.Forms.Reports
             }
             if (sqlConditionGrep.Length > 10)
                 sqlCommand += Strings.GetString2(19388) + sqlConditionGrep + Strings.GetString2(8254);
-            sqlConditionGrep = GetCheckedCondition(Strings.GetString2(311664));
+            sqlConditionGrep = BuildCondition(Strings.GetString2(311664));
             if (sqlConditionGrep.Length > 0 && sqlCommand.Trim().Length > 0)
                 sqlCommand += Strings.GetString2(19388) + sqlConditionGrep + Strings.GetString2(8254);
             else if (sqlConditionGrep.Length > 0)

@@ -106,7 +106,7 @@ namespace Dalratra.Forms.Reports
             condition = AppendCondition(condition, ProductCategories.Compare(CostCenterSearch.Value, ProductCategories.Delimiter) > 5 ? Dalratra.Classes.DatabaseValues.CostCenterCondition(CostCenterSearch.Value, StringTable.StringTable.GetString2(311828)) : "");
             condition = AppendCondition(condition, ProductCategories.Compare(CategorySearch.Value, ProductCategories.Delimiter) > 5 ? Dalratra.Classes.DatabaseValues.ProjectsCondition(CategorySearch.Value, StringTable.StringTable.GetString2(311918)) : "");
             condition = AppendCondition(condition, ProductCategories.Compare(BranchSearch.Value, ProductCategories.Delimiter) > 5 ? Dalratra.Classes.DatabaseValues.BranchsCondition(BranchSearch.Value, StringTable.StringTable.GetString2(311996)) : "");
-            condition = AppendCondition(condition, GetCheckedCondition(StringTable.StringTable.GetString2(311664)));
+            condition = AppendCondition(condition, BuildCondition(StringTable.StringTable.GetString2(311664)));
             string range = "";
             if (StockLookup.E5RaJq8Tr(ControlValueReader.E5RaJq8Tr(AmountNumeric, ControlValueReader.flRMthqy5B), new decimal(0), StockLookup.Primary))
                 range = MessageFormatter.E5RaJq8Tr(StringTable.StringTable.GetString2(1272748), (object)ControlValueReader.E5RaJq8Tr(AmountNumeric, ControlValueReader.flRMthqy5B), MessageFormatter.feYisGNJZs);
