@@ -200,7 +200,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 // The secondary reader, when present, overrides the bill reader for this option.
                 AffectCustomPrice = (SecondaryReader == null ? BillReader : SecondaryReader).GetBoolean(Col.AffectCustomPrice);
             }
-            priceController= new PriceControler(IsEmpty(BillOptionName,BillWForm.BillsTable), ForceSetCustomPrice || (AutoCalculate && AffectCustomPrice), EGDetails, AgentSearch
+            priceController= new PriceControler(IsEmpty(BillOptionName,BillWForm.SaveInTable), ForceSetCustomPrice || (AutoCalculate && AffectCustomPrice), EGDetails, AgentSearch
                     , GInfo, AlternateTotal, UnitSearch, BatchSearch, ExpirySearch, LocationSearch);
             ShowNameB = EGDetails.Cols[DataIndexEnum.Name].Visible;
             if(SearchFilter.Length>0)

@@ -123,6 +123,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         // Read by ShowCellTip (BillsTools.14.cs) for the debit/credit tip columns; set by nothing in this version.
         private XtrSearchData xEditAccount;
         private XtrDataNumber xSalesNetPrice;
+        // Set and read by BuildBillColumns (BillsTools.6.cs) and declared nowhere: the items columns' title, and the control the
+        // first last-date extra column is bound to (created by nothing, so that column takes no control, as the others).
+        public string ColumnsTitle;
+        private Control LastDate;
         #endregion Wizards
         #endregion Defines
 
