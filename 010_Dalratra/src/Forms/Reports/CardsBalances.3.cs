@@ -52,7 +52,7 @@ namespace Dalratra.Forms.Reports
             // Only parts longer than three characters are added, so an empty or near-empty
             // condition adds nothing to the filter.
             if (cns.Length > 3) cns2 = cns2 + Strings.GetString2(801056) + cns + Strings.GetString2(8254);
-            cns = GetStorageCondition(Strings.GetString2(990624));
+            cns = BuildCondition(Strings.GetString2(990624));
             if (cns.Length > 3) cns2 = cns2 + Strings.GetString2(801056) + cns + Strings.GetString2(8254);
             cns = GetCarCondition(Strings.GetString2(1370748));
             if (cns.Length > 3) cns2 = cns2 + Strings.GetString2(801056) + cns + Strings.GetString2(8254);

@@ -213,12 +213,6 @@ namespace Dalratra.Forms.Reports
             return "";
         }
 
-        // Nothing on the form or at its call site shows which choice limits this field: no condition.
-        private string GetFieldCondition(string field)
-        {
-            return "";
-        }
-
         // Nothing on the form gives a cheque date range: no condition.
         private string CheckDateCondition()
         {

@@ -43,7 +43,7 @@ namespace Dalratra.Forms.Reports
                         f = f + StringTable.StringTable.GetString2(129678) + g + StringTable.StringTable.GetString2(8254);
                 }
             }
-            g = GetFieldCondition(StringTable.StringTable.GetString2(36914));
+            g = BuildCondition(StringTable.StringTable.GetString2(36914));
             if (g.Length > 0)
             {
                 if (c || f.Length > 1)

@@ -41,7 +41,7 @@ namespace Dalratra.Forms.Reports
 
             // The second to fourth source conditions are each added only when they produce text.
             // They follow whatever the first step left in place.
-            CFilterByOtherFields = LocalSecondSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297566), UploadLimiter.Instance));
+            CFilterByOtherFields = BuildDateRangeCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297566), UploadLimiter.Instance));
             if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Produce) > 0)
             {
                 StrFilterCondition = AppendCondition(StrFilterCondition, CFilterByOtherFields);

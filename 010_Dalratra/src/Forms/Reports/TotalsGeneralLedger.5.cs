@@ -32,7 +32,7 @@ namespace Dalratra.Forms.Reports
                 if (forAccCondition || ProductCategories.Compare(cond, ProductCategories.Produce) > 1) cond = SlotHolderD.E5RaJq8Tr(cond, StringTable.StringTable.GetString2(19388), lb, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
                 else cond = SlotHolderD.E5RaJq8Tr(cond, StringTable.StringTable.GetString2(129678), lb, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
             }
-            lb = getCommaSeparatedSearchBoxValues(StringTable.StringTable.GetString2(36914));
+            lb = BuildCondition(StringTable.StringTable.GetString2(36914));
             if (ProductCategories.Compare(lb, ProductCategories.Produce) > 0)
             {
                 if (forAccCondition || ProductCategories.Compare(cond, ProductCategories.Produce) > 1) cond = SlotHolderD.E5RaJq8Tr(cond, StringTable.StringTable.GetString2(19388), lb, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
@@ -106,13 +106,6 @@ namespace Dalratra.Forms.Reports
         // Nothing on the form or at its call site shows what this limits (GeneralLadgerXtr's
         // GetExportCondition stands at the same place): no condition.
         private string getCommaSeparatedSearchBoxComments()
-        {
-            return "";
-        }
-
-        // Nothing on the form or at its call site shows which values limit this field
-        // (GeneralLadgerXtr's GetFieldCondition stands at the same place): no condition.
-        private string getCommaSeparatedSearchBoxValues(string field)
         {
             return "";
         }
