@@ -830,7 +830,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             // firstAccountReader and secondAccountReader are only assigned when the operation row
             // exists.
-            operationReader = Functions.GetTBReader(string.Concat(Localization.StringTable.GetString2(472682), SqlValue(GetOperationNativeGuide()), Localization.StringTable.GetString2(1378)), DataAccessingType.Cached);
+            operationReader = Functions.GetTBReader(string.Concat(Localization.StringTable.GetString2(472682), SqlValue(KeysToSave[Localization.StringTable.GetString2(13880)]), Localization.StringTable.GetString2(1378)), DataAccessingType.Cached);
             if (operationReader.Read())
             {
                 firstAccountReader = Functions.GetTBReader(string.Concat(Localization.StringTable.GetString2(23416), SqlValue(operationReader[Localization.StringTable.GetString2(472762)]), Localization.StringTable.GetString2(1378)), DataAccessingType.Cached);
@@ -1037,7 +1037,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void ApplyOperationSettings()
         {
-            Text = DatabaseValues.OperationBillName(GetOperationNativeGuide());
+            Text = DatabaseValues.OperationBillName(KeysToSave[Localization.StringTable.GetString2(13880)]);
             firstPermissionDenied = !DatabaseValues.OperationIsAllowedAllow(Localization.StringTable.GetString2(25080), false);
             secondPermissionDenied = !DatabaseValues.OperationIsAllowedAllow(Localization.StringTable.GetString2(25128), false);
             // With no currency on the operation, the program's default currency is used.
