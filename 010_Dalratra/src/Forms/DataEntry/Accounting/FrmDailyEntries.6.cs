@@ -23,6 +23,8 @@ namespace Dalratra.Forms.DataEntry.Accounting {
     public partial class FrmDailyEntries : Dalratra.Forms.InheritsDalratra.DataForm {
         // The entry type this form is opened on: DatabaseVoids sets it when it opens the form.
         public string OP_ID = "";
+        // Whether the grid saved by itself when the last edit began (set from the auto-save box; read by nothing).
+        private bool baaDITX9dYf;
         private void OnValueChanged(object c, EventArgs e) {
             RefreshGridData();
         }
@@ -34,7 +36,7 @@ namespace Dalratra.Forms.DataEntry.Accounting {
                 double valuesYearBalance = DatabaseValues.AccountBalance(AccountSearch.Value, CurrencySearch.Value, RateNumber.Value, 0, eDate.DateValue);
                 // The row is inserted after the data is shown, so it sits above the day's entries.
                 iGRow balanceRow = EntriesGrid.Rows.Insert(0);
-                balanceRow.Selectable = false;
+                balanceRow.Selectable = iGBool.False;
                 balanceRow.ReadOnly = iGBool.True;
                 iGCell detailsCell = balanceRow.Cells["Details"];
                 iGCell debitCell = balanceRow.Cells["Debit"];
@@ -128,7 +130,7 @@ namespace Dalratra.Forms.DataEntry.Accounting {
             string[] Format = DatabaseProperties.ValuesFormat.Split('.');
             int Decimals = 0;
 
-            if (Format.Length > 1) Decimals = Format[1].Val();
+            if (Format.Length > 1) Decimals = (int)Format[1].Val();
             double Rate = RateNumber.Value, baseD = 0, baseC = 0, d = 0, c = 0;
             string currency = CurrencySearch.Value;
 
@@ -174,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.Accounting {
             // The sum is shown only when more than one cell is selected. A single selection clears
             // the label.
             if (EntriesGrid.SelectedCells.Count > 1) {
-                foreach (iGCell ite in EntriesGrid.SelectedCells) ParentValue += ite.Value.Val();
+                foreach (iGCell ite in EntriesGrid.SelectedCells) ParentValue += ite.Value.CString().Val();
 
                 StatusLabel.Text = Dalratra.Classes.ProgramLanguage.Term("Sum") + ": " + ParentValue.ToString(DatabaseProperties.ValuesFormat);
                 return;
