@@ -15,6 +15,10 @@ namespace Dalratra.Classes
         internal const string Bottom = "Bottom";
         internal const string OK = "OK";
         internal const string Cancel = "Cancel";
+        // FrmOrderColumns' column key prefix and captions (own names, like the captions above).
+        internal const string Controls = "Controls";
+        internal const string ControlsBrief = "ControlsBrief";
+        internal const string Control = "Control";
         // The name of the Arial font (OptionsForm sets a list's font by it).
         internal const string ArialName = "Arial";
         // The question FrmAutoSaveGrid asks before saving its grid (own name, like the captions).

@@ -97,9 +97,9 @@ namespace Dalratra.Controls.EnterDataDalratra
             fStructFilter = mFilter;
             MainForm = SearshInForm;
             CutomNewCard = Statics.TempSpCardType;
-            btCancel.Text = ProgramResource.BtCancel;
-            btAccept.Text = ProgramResource.BtAccept;
-            btNew.Text = ProgramResource.BtNew;
+            btCancel.Image = ProgramResource.BtCancel;
+            btAccept.Image = ProgramResource.BtAccept;
+            btNew.Image = ProgramResource.BtNew;
             ExtraSearch = StatementsTools.Replace(StatementsTools.Replace(ExtraCondition, "@@Group", "'" + Statics.CurrentGroup + "'"), "@@User", "'" + Statics.CurrentUser + "'");
             cbSortedBy.AddItem("@Normal_Order");
             cbSortedBy.AddItem("@Only_Start_Of_Word");

@@ -656,6 +656,9 @@ namespace Dalratra.Controls.Report.DesignCard
             DrawSelectedBoxes();
         }
         public event EventHandler SelectedItemsChanged;
+        // GridBox listens to these to reload its grid; nothing in the tree raises them.
+        public event EventHandler BackgroundLoaded;
+        public event EventHandler ImageSizeRefeshed;
         // Not in the tree; the designer calls it after resizing the selected boxes and before drawing their frames: the
         // page is repainted (the boxes must be drawn after a Refresh) and the selection's listeners (the property grid)
         // are told, as EndSelection does.

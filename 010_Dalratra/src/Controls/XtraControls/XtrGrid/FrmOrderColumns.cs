@@ -31,8 +31,8 @@ namespace Dalratra.Controls.XtraControls.XtrGrid
         {
             InitializeComponent();
             iGDDManager = new iGDragDropManager();
-            XtrButton1.Text = ProgramResource.BtCancel;
-            XtrButton2.Text = ProgramResource.BtAccept;
+            XtrButton1.Image = ProgramResource.BtCancel;
+            XtrButton2.Image = ProgramResource.BtAccept;
 
             // This lets the user drag rows within the same grid, which is how the column order is
             // changed.
