@@ -235,7 +235,7 @@ namespace Dalratra.Forms.Reports
         // clause; empty when the box is empty.
         private string CurrencyCondition(string column)
         {
-            if (ProductCategories.Compare(currencyText.Value, ProductCategories.Produce) > 0)
+            if (!Functions.NoText(currencyText.Value))
                 return SlotHolderD.Combine(column, GetString2(18708), SqlText(currencyText.Value), GetString2(1378), SlotHolderD.Primary);
             return "";
         }
