@@ -129,6 +129,29 @@ namespace KeyActivationDemo
       }
     }
 
+    // The items of the section that ReadSectionNoCrypt hands out (RegSrKey reads and sets them by these indexes).
+    public enum SectionItems { Note, Activation }
+    public class Section
+    {
+      public string[] strARR;
+    }
+    private Section _section;
+    // The note and activation this program sends the server (Properties), held as one section that callers may change.
+    public Section ReadSectionNoCrypt()
+    {
+      if (_section == null)
+      {
+        _section = new Section();
+        _section.strARR = new string[] { Properties.ApplicationNote, Properties.ApplicationActivation };
+      }
+      return _section;
+    }
+    // The activation saved on this computer under the section's name ("" when none was saved).
+    public string ReadSection(string SectionName)
+    {
+      return Properties.GetProperty(SectionName);
+    }
+
     public bool KeyActivated(bool WithLogIn)
     {
       return true;

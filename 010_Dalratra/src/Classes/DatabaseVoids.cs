@@ -61,7 +61,7 @@ namespace Dalratra.Classes
 			f.AddText("Qualified Data :", Color.Black, 10f, HorizontalAlignment.Left);
 			f.AddText(ProgramProperties.FriendlyName(), Color.Black, 8f, HorizontalAlignment.Left);
 			f.AddText("User Data :", Color.Black, 10f, HorizontalAlignment.Left);
-			f.AddText(Functions.CString(Launcher.ProgramEntry.BalanceKeys.UserEmail), Color.Black, 8f, HorizontalAlignment.Left);
+			f.AddText(Functions.CString(Launcher.ProgramEntry.MainForm.UserEmail.Text), Color.Black, 8f, HorizontalAlignment.Left);
 			f.AddText("Program Version Data :", Color.Black, 10f, HorizontalAlignment.Left);
 			f.AddText((ProgramProperties.ProgamName + ("_v" + ProgramProperties.ProgramVersion.ToString("0.00"))), Color.Black, 8f, HorizontalAlignment.Left);
 			f.AddText("Database Version Data :", Color.Black, 10f, HorizontalAlignment.Left);

@@ -120,7 +120,7 @@ namespace Dalratra.Classes
                     s = Actv.ReadSection(
                         (b ? Statics.ProgramName03_01_2008_5_14
                             : Statics.ProgramName28_04_2014_10_00));
-                    s_DratadorDB = Actv.ListSectionErrors(tmpdt, b);
+                    s_DratadorDB = Actv.GetLocalSerialInfo(tmpdt, b);
 
                     i = 0;
                     if ((s.Length > 0 && s_DratadorDB.Length > 0 && s.EndsWith(s_DratadorDB)))
@@ -128,7 +128,7 @@ namespace Dalratra.Classes
                         for (; (s.Length <= 0 || s_DratadorDB.Length <= 0 || !s.EndsWith(s_DratadorDB)) && i < 2; i++)
                         {
                             tmpdt = tmpdt.AddDays(2);
-                            s_DratadorDB = Actv.ListSectionErrors(tmpdt, b);
+                            s_DratadorDB = Actv.GetLocalSerialInfo(tmpdt, b);
                         }
                     }
 
@@ -137,7 +137,7 @@ namespace Dalratra.Classes
                     for (; (s.Length <= 0 || s_DratadorDB.Length <= 0 || !s.EndsWith(s_DratadorDB)) && i < 5; i++)
                     {
                         tmpdt = tmpdt.AddDays(-1);
-                        s_DratadorDB = Actv.ListSectionErrors(tmpdt, b);
+                        s_DratadorDB = Actv.GetLocalSerialInfo(tmpdt, b);
                     }
 
                     if (s.Length > 0 && s_DratadorDB.Length > 0 && s.EndsWith(s_DratadorDB))

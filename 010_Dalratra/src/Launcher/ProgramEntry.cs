@@ -14,7 +14,7 @@ namespace Launcher
     /// <summary>
     /// Program entry point and shared forms
     /// </summary>
-    static class ProgramEntry
+    static partial class ProgramEntry
     {
         #region MiniXtra Forms
         /// <summary>

@@ -41,5 +41,12 @@ namespace Dalratra.Classes
         {
             return Items.Cast<T>();
         }
+
+        // Decrypt(page, key): SmXDeviceInfo's only use, the SmartX dongle's licence pages under the dongle's short id. No
+        // decryptor is written (licence data): the dongle stand-in reads no page, and this gives no data back.
+        public static string Decrypt(string Data, string Key)
+        {
+            return "";
+        }
     }
 }

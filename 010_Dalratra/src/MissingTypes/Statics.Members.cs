@@ -37,5 +37,14 @@ namespace Dalratra.Classes
         // Closes the quoted literal that Functions.SqlEqual opens (DataEntryNumberMethods).
         public const string Quote = "'";
         public static void CreateFolder(string Path) { if (!System.IO.Directory.Exists(Path)) System.IO.Directory.CreateDirectory(Path); }
+        // Asked for by RegSrKey (the activation's header, stripped from the registered name, and the user label's prefix) and
+        // DatabaseValues.20 (the dongle serial's prefix and the "call for the dongle" message): not shown, each holds its own name.
+        public const string HeaderText = "HeaderText";
+        public const string Msg_RegisterdUserName = "Msg_RegisterdUserName";
+        public const string DNXSN = "DNXSN";
+        public const string CallForDNXMsg = "CallForDNXMsg";
+        // The names of the two activation sections RegSrKey reads (the 2014 one, then the 2008 one): their own names.
+        public const string ProgramName03_01_2008_5_14 = "ProgramName03_01_2008_5_14";
+        public const string ProgramName28_04_2014_10_00 = "ProgramName28_04_2014_10_00";
     }
 }

@@ -265,7 +265,7 @@ namespace Dalratra.Classes.Methods
                     break;
             }
             String4 o = new String4(String.Format("{0}*{1}", DeviceID, ShortID),
-                String.Format("{0}*{1}", OrgDongleNumber, Hex(ShortID.Asc())), K, L);
+                String.Format("{0}*{1}", OrgDongleNumber, Hex(Asc(ShortID))), K, L);
             dLength = o.Value1.Length;
             if (dLength < o.Value2.Length) dLength = o.Value2.Length;
             if (dLength < o.Value3.Length) dLength = o.Value3.Length;
