@@ -131,7 +131,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.numPaid.Value = 0D;
             this.numPaid.ValueEquation = string.Empty;
             this.numPaid.Word = "تسویه داده شده به ریال";
-            this.numPaid.ChangedState += new System.EventHandler(this.numPaid_ChangedState);
+            this.numPaid.ValueChanged += new System.EventHandler(this.numPaid_ChangedState);
             // 
             // numberButtons
             // 

@@ -116,7 +116,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             // With no row selected, no command runs.
             if (gridBills.SelectedRow == null) return;
 
-            string uniqname = gridBills.SelectedRow.Key;
+            string uniqname = gridBills.SelectedRow.RowKey;
             Functions.ExcuteThis(Str(1082082) + SqlQuote(uniqname) + Str(1378));
             tbExecReader();
         }
@@ -125,7 +125,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
         {
 
             if (gridBills.SelectedRow == null) return;
-            numPaid.Value = Functions.CNumber(gridBills[Str(22354), gridBills.SelectedRow.Index]);
+            numPaid.Value = Functions.CNumber(gridBills[Str(22354), gridBills.SelectedRow.RowIndex]);
         }
 
         private void numPaid_ChangedState(object sender, EventArgs e)
@@ -139,7 +139,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             // Paid minus the selected row's amount. For example, 500,000 paid against 350,000
             // gives 150,000, and 300,000 paid gives -50,000, which AllowNegative permits.
             numRemaining.Value = numPaid.Value -
-                Functions.CNumber(gridBills[Str(22354), gridBills.SelectedRow.Index]);
+                Functions.CNumber(gridBills[Str(22354), gridBills.SelectedRow.RowIndex]);
 
         }
 
