@@ -76,7 +76,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
                     // Skips the edited row, rows with no item code, rows whose method differs from
                     // Mether1 when both are filled, and rows whose tag has Optiion1 set. A row
                     // with no tag is included.
-                    if ((Index != i) && IsBlankOrEqual(Mether1, productsGrid["Mether_no", i]) && (!Functions.NoText(productsGrid[HeaderBillsTableColumnNames.ItemCode, i]) && (!Functions.NoText(productsGrid.Rows[i].Tag) && !((NumberAndBoolean)productsGrid.Rows[i].Tag).Optiion1 || Functions.NoText(productsGrid.Rows[i].Tag))))
+                    if ((Index != i) && IsBlankOrEqual(productsGrid["Mether_no", Index], productsGrid["Mether_no", i]) && (!Functions.NoText(productsGrid[HeaderBillsTableColumnNames.ItemCode, i]) && (!Functions.NoText(productsGrid.Rows[i].Tag) && !((NumberAndBoolean)productsGrid.Rows[i].Tag).Optiion1 || Functions.NoText(productsGrid.Rows[i].Tag))))
                     {
                         productsGrid[HeaderBillsTableColumnNames.Cost, i] = Functions.CNumber(productsGrid[HeaderBillsTableColumnNames.Cost, i]) * Rt;
                         // Recalculates the row from the cost column so that its derived totals
@@ -93,6 +93,24 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         /// A blank value on either side counts as a match, so unassigned rows or an unset method
         /// never filter anything out.
         /// </summary>
+        /// <summary>Gives the form's controls their tab order by place: top to bottom, then left to right, in each container.</summary>
+        private void ResetAllChildrenTabIndex()
+        {
+            ResetChildrenTabIndex(this);
+        }
+
+        private static void ResetChildrenTabIndex(System.Windows.Forms.Control parent)
+        {
+            System.Collections.Generic.List<System.Windows.Forms.Control> children = new System.Collections.Generic.List<System.Windows.Forms.Control>();
+            foreach (System.Windows.Forms.Control child in parent.Controls) children.Add(child);
+            children.Sort((a, b) => a.Top != b.Top ? a.Top.CompareTo(b.Top) : a.Left.CompareTo(b.Left));
+            for (int i = 0; i < children.Count; i++)
+            {
+                children[i].TabIndex = i;
+                ResetChildrenTabIndex(children[i]);
+            }
+        }
+
         private bool IsBlankOrEqual(object c, object e)
         {
             if (Functions.NoText(c) || Functions.NoText(e)) return true;
@@ -111,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             {
                 for (int i = 0; i < materialsGrid.Rows.Count; i++)
                 {
-                    if ((Index != i) && IsBlankOrEqual(Mether1, materialsGrid["Mether_no", i]) && (!Functions.NoText(materialsGrid[HeaderBillsTableColumnNames.ItemCode, i]) && (!Functions.NoText(materialsGrid.Rows[i].Tag) && !((NumberAndBoolean)materialsGrid.Rows[i].Tag).Optiion1 || Functions.NoText(materialsGrid.Rows[i].Tag))))
+                    if ((Index != i) && IsBlankOrEqual(materialsGrid["Mether_no", Index], materialsGrid["Mether_no", i]) && (!Functions.NoText(materialsGrid[HeaderBillsTableColumnNames.ItemCode, i]) && (!Functions.NoText(materialsGrid.Rows[i].Tag) && !((NumberAndBoolean)materialsGrid.Rows[i].Tag).Optiion1 || Functions.NoText(materialsGrid.Rows[i].Tag))))
                     {
                         materialsGrid[HeaderBillsTableColumnNames.Cost, i] = Functions.CNumber(materialsGrid[HeaderBillsTableColumnNames.Cost, i]) * Rt;
                         materialsGrid[HeaderBillsTableColumnNames.AllowedDiscount, i] = Functions.CNumber(materialsGrid[HeaderBillsTableColumnNames.AllowedDiscount, i]) * Rt;

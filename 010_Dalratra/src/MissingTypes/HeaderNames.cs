@@ -1,0 +1,13 @@
+// Missing classes of 010: the setting and column keys ManufacturingForm reads its bills reader with (HeaderNames.Taswic, BillsHeaderT.RemainingConfirmedType). The code does not show their values, so each holds its own name.
+namespace Dalratra.Forms.DataEntry.Manufacture
+{
+    public static class HeaderNames
+    {
+        public const string Taswic = "Taswic";
+    }
+
+    public static class BillsHeaderT
+    {
+        public const string RemainingConfirmedType = "RemainingConfirmedType";
+    }
+}
