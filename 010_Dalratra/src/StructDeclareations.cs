@@ -484,7 +484,7 @@ public struct TowStringsAndObject
 /// <summary>
 /// Struct TowStringsIntBoolean
 /// </summary>
-public struct TowStringsIntBoolean
+public partial struct TowStringsIntBoolean
 {
     public string Value1;
     public string Value2;

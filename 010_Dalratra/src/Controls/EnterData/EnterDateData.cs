@@ -164,9 +164,9 @@ namespace Dalratra.Controls.EnterData
                 if (this.Value == null)
                     return 0;
                 if (FSaveLoadTime)
-                return Classes.Functions.GetDateValue(this.Value.Value);
+                return Classes.Functions.GetDateValue(this.Value);
                 else
-                return Classes.Functions.GetDateValue(this.Value.Value.Date);
+                return Classes.Functions.GetDateValue(this.Value.Date);
             }
         }
 

@@ -81,9 +81,9 @@ namespace Dalratra.Controls.EnterData
                 if (MyGrid.Total("Mazaya") == 0)
                 {
                     MyFrm.Tv["Mazaya", 0] = _TotalControl.Number.ToString(DatabaseProperties.ValuesFormat);
-                    MyFrm.Tv[DatabaseFields.DDate, 0] = _DateControl.Value.Value.ToString(DatabaseProperties.ShortDateFormat);
+                    MyFrm.Tv[DatabaseFields.DDate, 0] = _DateControl.Value.ToString(DatabaseProperties.ShortDateFormat);
                     // The date cell gets formatted text and then the DateTime itself as its value.
-                    MyFrm.Tv.Cells[0, DatabaseFields.DDate].Value = _DateControl.Value.Value;
+                    MyFrm.Tv.Cells[0, DatabaseFields.DDate].Value = _DateControl.Value;
                 }
                 else
                 {

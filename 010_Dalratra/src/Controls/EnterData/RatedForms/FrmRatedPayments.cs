@@ -461,7 +461,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
             DataGrid.SetRowsCount(0);
             double RemainingAmount = thisBtn.TotalControl.Number;
             if (MyBtn.FirstPayment != null) RemainingAmount = RemainingAmount - MyBtn.FirstPayment.Number;
-            DateTime DateToUse = MyBtn.DateControl.Value.Value;
+            DateTime DateToUse = MyBtn.DateControl.Value;
             int PaymentCode = (int) Classes.Functions.CNumber(thePattern.Rows[0]["FFreqPaym"]);
             // Each row takes the full step or, if less is left, the remainder, so the last row may
             // be smaller. With 1000 due and a step of 300, the rows are 300, 300, 300 and 100.
