@@ -18,13 +18,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 	public partial class FrmNotePapre : FormDataEntryDalratra
 	{
+		// The voucher (bond) type this form is opened on: DatabaseVoids sets it beside KeysToSave["CodeVoucherGroup"].
+		public string CodeVoucherGroup = "";
+
 		public FrmNotePapre()
 		{
 			InitializeComponent();
 
 			CardSecurityType = CardSecurityType.Bond;
 			
-			ControlsLibraries.SetButtonImage(BtnPrint, ProgramResource.BTPrint1, GetType());
+			BtnPrint.Image = ProgramResource.BTPrint1;
 			
 			ControlsLibraries.PrepareButtonForShowEntry(showEntryButton, this, false);
 			
@@ -35,7 +38,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		private void FormAccountingNotePapre_Load(object sender, EventArgs e)
 		{
-			Text = DatabaseValues.EntryName(EntryIdCurrent);
+			Text = DatabaseValues.EntryName(CodeVoucherGroup);
 			
 			ControlsLibraries.AddAccountCurrencyGridLoc(this, EntryGrid, "CSubAccount", "CAccountName", "CAccountKey", searchData, DataDateControl);
 		}
