@@ -344,9 +344,9 @@ namespace Dalratra.Forms.DataEntry.Tools
         /// </summary>
         private void AddDropDownNode(Elegant.Ui.DropDown ic, string PName, string tabName)
         {
-            if ((ic.DropDown as object) is Elegant.Ui.ApplicationMenuRightPanePopupMenu)
+            if ((ic.Popup as object) is Elegant.Ui.ApplicationMenuRightPanePopupMenu)
             {
-                var t = (Elegant.Ui.ApplicationMenuRightPanePopupMenu)(object)ic.DropDown;
+                var t = (Elegant.Ui.ApplicationMenuRightPanePopupMenu)(object)ic.Popup;
                 if (t.Controls.Count > 0)
                 {
                     commandsTree.AddNode(ic.Name, ic.Text, StringLookup.StringPool.GetString2(90058), PName);
@@ -354,9 +354,9 @@ namespace Dalratra.Forms.DataEntry.Tools
                         AddControlNode(c, ic.Name, tabName);
                 }
             }
-            else if ((ic.DropDown as object) is Elegant.Ui.PopupMenu)
+            else if ((ic.Popup as object) is Elegant.Ui.PopupMenu)
             {
-                var t = (Elegant.Ui.PopupMenu)(object)ic.DropDown;
+                var t = (Elegant.Ui.PopupMenu)(object)ic.Popup;
                 if (t.Controls.Count > 0)
                 {
                     commandsTree.AddNode(ic.Name, ic.Text, StringLookup.StringPool.GetString2(90058), PName);
