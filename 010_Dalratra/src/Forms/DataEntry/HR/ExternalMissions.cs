@@ -773,7 +773,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             components = null;
             InitializeComponent();
-            KeysToSave[Dalratra.Controls.SaveKeyType.UniqueKeyIsString] = XtraMasterTest.LangCode.word940;
+            KeysToSave[GuideField] = XtraMasterTest.LangCode.word940;
             SecurityType = SecurityType.ByLevel;
             SecurityCardName = XtraMasterTest.LangCode.word994;
             missionTypes = new System.Collections.Generic.List<StringAndInt>();

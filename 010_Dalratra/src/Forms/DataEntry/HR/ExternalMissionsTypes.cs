@@ -12,7 +12,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
 
             InitializeComponent();
-            KeysToSave[0] = "ExternalMissionId";
+            KeysToSave[GuideField] = "ExternalMissionId";
             SecurityType = SecurityType.ByLevel;
             SecurityCardName = "hrm_ExternalMissionsTypes";
         }

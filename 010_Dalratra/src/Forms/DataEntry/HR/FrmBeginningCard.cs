@@ -30,7 +30,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             InitializeComponent();
 
-            KeysToSave[0] = "E112DECCD3BE4016A023D18FFC923252";
+            KeysToSave[GuideField] = "E112DECCD3BE4016A023D18FFC923252";
             SecurityType = SecurityType.ByLevel;
             SecurityCardName = "BeginningCard-HR";
         }
