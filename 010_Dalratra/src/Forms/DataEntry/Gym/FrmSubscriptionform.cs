@@ -432,7 +432,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			this.cmbJob.DefaultValue = null;
 			this.cmbJob.DisplayMemberIsTerm = false;
 			this.cmbJob.DrawMode = System.Windows.Forms.DrawMode.Normal;
-			this.cmbJob.Filter = false;
+			this.cmbJob.EnableFilter = false;
 			this.cmbJob.FilterText = null;
 			this.cmbJob.IsNeeded = false;
 			this.cmbJob.Location = new System.Drawing.Point(10, 222);
@@ -456,7 +456,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			this.cmbShift.DefaultValue = null;
 			this.cmbShift.DisplayMemberIsTerm = false;
 			this.cmbShift.DrawMode = System.Windows.Forms.DrawMode.Normal;
-			this.cmbShift.Filter = false;
+			this.cmbShift.EnableFilter = false;
 			this.cmbShift.FilterText = null;
 			this.cmbShift.IsNeeded = false;
 			this.cmbShift.Location = new System.Drawing.Point(10, 252);
@@ -480,7 +480,7 @@ namespace Dalratra.Forms.DataEntry.Gym
 			this.cmbCheckRadio.DefaultValue = null;
 			this.cmbCheckRadio.DisplayMemberIsTerm = false;
 			this.cmbCheckRadio.DrawMode = System.Windows.Forms.DrawMode.Normal;
-			this.cmbCheckRadio.Filter = false;
+			this.cmbCheckRadio.EnableFilter = false;
 			this.cmbCheckRadio.FilterText = null;
 			this.cmbCheckRadio.IsNeeded = false;
 			this.cmbCheckRadio.Location = new System.Drawing.Point(348, 252);

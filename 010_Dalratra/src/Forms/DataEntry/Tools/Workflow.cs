@@ -198,7 +198,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrDataCombo3.DisplayMemberIsTerm = false;
             this.xtrDataCombo3.DrawMode = System.Windows.Forms.DrawMode.Normal;
             this.xtrDataCombo3.EditMode = false;
-            this.xtrDataCombo3.Filter = false;
+            this.xtrDataCombo3.EnableFilter = false;
             this.xtrDataCombo3.ImageList = null;
             this.xtrDataCombo3.InsertText = "";
             this.xtrDataCombo3.IsNeeded = false;
@@ -221,7 +221,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrDataCombo2.DisplayMemberIsTerm = false;
             this.xtrDataCombo2.DrawMode = System.Windows.Forms.DrawMode.Normal;
             this.xtrDataCombo2.EditMode = false;
-            this.xtrDataCombo2.Filter = false;
+            this.xtrDataCombo2.EnableFilter = false;
             this.xtrDataCombo2.ImageList = null;
             this.xtrDataCombo2.InsertText = "";
             this.xtrDataCombo2.IsNeeded = false;
@@ -245,7 +245,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrDataCombo1.DisplayMemberIsTerm = false;
             this.xtrDataCombo1.DrawMode = System.Windows.Forms.DrawMode.Normal;
             this.xtrDataCombo1.EditMode = false;
-            this.xtrDataCombo1.Filter = false;
+            this.xtrDataCombo1.EnableFilter = false;
             this.xtrDataCombo1.Font = new System.Drawing.Font("Segoe UI", 10F);
             this.xtrDataCombo1.ImageList = null;
             this.xtrDataCombo1.InsertText = "";
