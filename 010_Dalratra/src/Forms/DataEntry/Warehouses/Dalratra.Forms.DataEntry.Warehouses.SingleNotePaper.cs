@@ -21,6 +21,8 @@ public partial class SingleNotePaper : FormDataEntryDalratra {
 		public StringAndDouble TempValue;
 		private bool isPayment;
 		private TBReader _rd;
+		// The voucher (bond) type this form is opened on: DatabaseVoids sets it beside KeysToSave["CodeVoucherGroup"].
+		public string CodeVoucherGroup = "";
 		private System.ComponentModel.IContainer components = null;
 		private XtrDataNumber allowSaveNumber;
           private XtrDataNumber uniqueNumber;
