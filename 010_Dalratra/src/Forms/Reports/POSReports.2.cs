@@ -65,7 +65,7 @@ namespace Dalratra.Forms.Reports
             // Zero or a negative value means no lower bound. The lower bound is inclusive and the
             // upper bound is exclusive, so ST=100 and en=500 keep amounts from 100 up to, but not
             // including, 500.
-            if (ST > 0) sg.AddCondition("AMOUNT", ST.ToString(), ValueType.Number, ConditionType.GreaterThanOrEqual);
+            if (ST > 0) sg.AddCondition("AMOUNT", ST.ToString(), ValueType.Number, ConditionType.MoreThanOrEqual);
 
             if (en > 0) sg.AddCondition("AMOUNT", en.ToString(), ValueType.Number, ConditionType.LessThan);
 
@@ -78,7 +78,7 @@ namespace Dalratra.Forms.Reports
                 sg.AddCondition("WH_NO", tmp_Union.ToString(), ValueType.Number);
             }
 
-            return Functions.GetTBReader(sg.SecriptText, DataAccessingType.Web);
+            return Functions.GetTBReader(sg.ToString(), DataAccessingType.Web);
         }
 
         private TBReader BuildGroupedReader(int status, double ST, double en)
@@ -141,7 +141,7 @@ namespace Dalratra.Forms.Reports
             seg.AddCondition("Rest", status.ToString(), ValueType.Number);
 
             // Same bounds as the summary query, applied to the AMOUNT column in the outer select.
-            if (ST > 0) seg.AddCondition("AMOUNT", ST.ToString(), ValueType.Number, ConditionType.GreaterThanOrEqual);
+            if (ST > 0) seg.AddCondition("AMOUNT", ST.ToString(), ValueType.Number, ConditionType.MoreThanOrEqual);
 
             if (en > 0) seg.AddCondition("AMOUNT", en.ToString(), ValueType.Number, ConditionType.LessThan);
 
@@ -152,7 +152,7 @@ namespace Dalratra.Forms.Reports
                 seg.AddCondition("WH_NO", tmp_Union.ToString(), ValueType.Number);
             }
 
-            return Functions.GetTBReader(seg.SecriptText, DataAccessingType.Web);
+            return Functions.GetTBReader(seg.ToString(), DataAccessingType.Web);
         }
 
         private void ScanRowCells()
