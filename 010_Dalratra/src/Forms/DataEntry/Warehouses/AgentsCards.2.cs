@@ -34,7 +34,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         {
 
-            if (agentTypeCombo.Value == String.Empty) agentTypeCombo.Select(index: 0);
+            if (agentTypeCombo.Value == String.Empty) agentTypeCombo.SelectItemIndex(index: 0);
 
             bool valid = true;
 
@@ -202,7 +202,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             {
 
-                chkAutoAccount.Set(true);
+                chkAutoAccount.Checked = true;
 
                 groupAccountSearch.Value = DatabaseValues.AgentsGroupAccount(searchParentGroup.Value);
             }
