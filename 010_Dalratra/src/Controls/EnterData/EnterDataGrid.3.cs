@@ -24,6 +24,12 @@ namespace Dalratra.Controls.EnterData
         /// <param name="CalculateStatement">Calculate string : MULT[o^q]* if this field is calculated</param>
         /// <param name="ReCalcFds">Re-calculate fields (FIELD1[p^q]IDField|FIELD2[h^j]IDName)</param>
         /// <returns>The grid column created for the field</returns>
+        // ObdavoEditRent's short form (field and whether it is needed): the values format, no 'or' field, no calculation.
+        public iGCol AddNumber(string SaveInField, bool Needed)
+        {
+            return AddNumber(SaveInField, Needed, DatabaseProperties.ValuesFormat, "", "", "");
+        }
+
         public iGCol AddNumber(string SaveInField, bool Needed, string NFormat,
             string OrNeeded, string CalculateStatement, string ReCalcFds)
         {

@@ -9,6 +9,9 @@ namespace Dalratra.Controls.EnterDataXtra {
         public Color StyleColor = Color.Gray;
         public Color StyleColor2 = Color.White;
         public Point MyPlace = new Point(0, 0);
+        // The value the button stands for (NumberButtons sets Value, XtrButtonsSwitcher Vlu): one value under both names.
+        public string Value = "";
+        public string Vlu { get { return Value; } set { Value = value; } }
         Point stringPoint = new Point(0, 0);
 
         protected override void OnSizeChanged(EventArgs e)

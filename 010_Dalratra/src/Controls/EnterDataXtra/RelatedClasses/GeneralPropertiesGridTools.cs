@@ -26,12 +26,12 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         public XtrColType GetCellType(int Rw, int Fw)
         {
             // Int1 holds the type as a byte, so it is cast through byte.
-            return (XtrColType) (byte) GetCellInfo(Rw, Fw).Int1;
+            return (XtrColType) (byte) GetCellInfo(Rw, Fw).FirstNumber;
         }
 
         public ICardType GetCellSource(int Rw, int Fw)
         {
-            return (ICardType) GetCellInfo(Rw, Fw).Int2;
+            return (ICardType) GetCellInfo(Rw, Fw).SecondNumber;
         }
 
         /// <summary>
@@ -75,8 +75,8 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         private void TheNextStep(int c, int e)
         {
             TowIntAndString cellInfo = GetCellInfo(c, e);
-            var xtrColType = (XtrColType) (byte) cellInfo.Int1;
-            var cardType = (ICardType) cellInfo.Int2;
+            var xtrColType = (XtrColType) (byte) cellInfo.FirstNumber;
+            var cardType = (ICardType) cellInfo.SecondNumber;
             switch (xtrColType)
             {
                 case XtrColType.Formula:

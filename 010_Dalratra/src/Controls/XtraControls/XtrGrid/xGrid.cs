@@ -31,6 +31,12 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
         public bool EnableFilter { get; set; }
         public bool EnableSort { get; set; }
         public bool RowColorsAlternate { get; set; }
+        // Row colours XtrGridTools' HTML copy reads (main, second and alternate rows, the bold "attention" text); nothing sets
+        // them, so they stay empty and the copy falls back as IfNullColor does.
+        public System.Drawing.Color MainRowsColor { get; set; }
+        public System.Drawing.Color SecRowsColor { get; set; }
+        public System.Drawing.Color AlteRowsColor { get; set; }
+        public System.Drawing.Color AttentionColor { get; set; }
         public bool RowFilterVisible { get; set; }
         public bool ShowAutoNewRow { get; set; }
         public bool ShowColumnHeaders { get; set; }
