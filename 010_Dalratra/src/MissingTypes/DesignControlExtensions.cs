@@ -25,6 +25,18 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             customs.Add(Cr, Value);
         }
 
+        /// <summary>
+        /// The nearest container of the control (itself excluded) of the kind named (its class or one of its base classes;
+        /// DesignFindBox.DataFormType, DesignGridBox.GridBox); null when none.
+        /// </summary>
+        public static Control GetForm(this Control Cr, string Kind)
+        {
+            for (Control p = Cr.Parent; p != null; p = p.Parent)
+                for (Type t = p.GetType(); t != null; t = t.BaseType)
+                    if (t.Name == Kind) return p;
+            return null;
+        }
+
         /// <summary>The name the control is saved and found under.</summary>
         public static string GetControlName(this Control Cr)
         {

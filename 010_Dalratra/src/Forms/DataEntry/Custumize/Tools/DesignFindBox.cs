@@ -8,6 +8,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 	/// </summary>
 	public class DesignFindBox : DesignTextBox
 	{
+		/// <summary>The kind GetForm looks for to find the data form a find box is designed on (the class name).</summary>
+		public const string DataFormType = "DataForm";
 		
 		#region Properties
 		

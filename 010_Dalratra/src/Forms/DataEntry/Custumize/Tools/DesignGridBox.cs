@@ -13,6 +13,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
 	public class DesignGridBox : System.Windows.Forms.Control
 	{
+		/// <summary>The kind GetForm looks for to find the grid box a field stands in (the class name).</summary>
+		public const string GridBox = "DesignGridBox";
 
 		public DataTable LocalData;
 		public bool LocalSource
