@@ -130,8 +130,8 @@ namespace Dalratra.Forms.Reports
             // options below take a ControlColor instead of a caption.
             CheckBoxes.AddChoice(Strings.GetString2(129028), Translator.Term(Strings.GetString2(382268)), true);
             CheckBoxes.AddChoice(Strings.GetString2(129650), Translator.Term(Strings.GetString2(382306)), false);
-            CheckBoxes.AddChoice(Strings.GetString2(129608), false, new ControlColor(Term(Strings.GetString2(382348)), Strings.GetString2(15652), Term(Strings.GetString2(36914)), Strings.GetString2(15662)));
-            CheckBoxes.AddChoice(Strings.GetString2(129562), false, new ControlColor(Term(Strings.GetString2(382348)), Strings.GetString2(15652), Term(Strings.GetString2(62836)), Strings.GetString2(15662)));
+            CheckBoxes.AddChoice(Strings.GetString2(129608), false, string.Concat(Term(Strings.GetString2(382348)), Strings.GetString2(15652), Term(Strings.GetString2(36914)), Strings.GetString2(15662)));
+            CheckBoxes.AddChoice(Strings.GetString2(129562), false, string.Concat(Term(Strings.GetString2(382348)), Strings.GetString2(15652), Term(Strings.GetString2(62836)), Strings.GetString2(15662)));
             // This option starts from a stored general setting read under the same key, so its
             // default follows the database rather than a fixed value.
             CheckBoxes.AddChoice(Strings.GetString2(129522), Strings.GetString2(285596), DatabaseProperties.GeneralProperties.GetBoolean(Strings.GetString2(129522)));

@@ -12,6 +12,12 @@ namespace Dalratra.Forms.Reports
             this.EditMode(true);
         }
 
+        // Opens (true) or closes the report's detail grid for editing, as ClosingAccountReport opens its grid (ReadOnly = false).
+        private void EditMode(bool on)
+        {
+            ReportGrid.Details.ReadOnly = !on;
+        }
+
         private void FinalReport_Closing(object c, System.ComponentModel.CancelEventArgs e)
         {
         }

@@ -92,7 +92,7 @@ namespace Dalratra.Forms.Reports {
             foreach (DataRow dataRow in dt.Rows) {
                 // The visible price list name is the translated "Areas" value; the bound value
                 // stays "Id".
-                dataRow["Title"] = Translator.Term(FM.Value.ToString(dataRow["Areas"]));
+                dataRow["Title"] = Translator.Term(Dalratra.Classes.Functions.CString(dataRow["Areas"]));
             }
 
             priceCombo.DisplayMember = "Title";
