@@ -51,7 +51,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         private void OnRowDeleted(object c, EventArgs e)
         {
             // Totals are recomputed after a row is deleted so they match the remaining rows.
-            base.SetTotals();
+            SetTotals();
         }
         private void UpdateNumberLabels(object c, EventArgs e)
         {
