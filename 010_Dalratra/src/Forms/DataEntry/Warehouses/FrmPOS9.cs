@@ -468,9 +468,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // Rows without _AutoKey, such as the empty new row, do not open the number pad.
             if (Functions.NoText(EGDetails["_AutoKey", e.RowIndex])) return;
             EGDetails.CurCell = EGDetails.Cells[e.RowIndex, e.ColIndex];
-            if (EGDetails.Cols[e.ColIndex].CellStyle is XtrColInformations)
+            if (EGDetails.Cols[e.ColIndex].Tag is XtrColInformations)
             {
-                XtrColInformations colInfo = (XtrColInformations)EGDetails.Cols[e.ColIndex].CellStyle;
+                XtrColInformations colInfo = (XtrColInformations)EGDetails.Cols[e.ColIndex].Tag;
 
                 switch (colInfo.ColType)
                 {

@@ -125,7 +125,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             {
                 // The button must sit on a DataForm, because the explicit cast throws for any
                 // other form type. The result is cached after the first read.
-                if (_Form == null) _Form = (DataForm)this.Form;
+                if (_Form == null) _Form = (DataForm)this.FindForm();
                 return _Form;
             }
         }
