@@ -151,7 +151,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     // for example "05/03/2024" or "05.03.2024". Any other value leaves
                     // DefaultValue unchanged.
                     if (string.Equals(Functions.CString(r["PropertyValue"]), "إلى اليوم", StringComparison.Ordinal))
-                        c.DefaultValue = DateTime.Now.ToString("dd/MM/yyyy");
+                        c.DefaultValue = DateTime.Now.Date;
                     break;
                 case "حفظ في حقل":
                     c.SaveInField = Functions.CString(r["PropertyValue"]);

@@ -67,7 +67,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 {
                     if (ColName.Length > 0 && colVal > 0)
                     {
-                        grid.ExtraValuesToSave.Add(new ObjectValue(colVal, ColName, colSet));
+                        grid.ExtraValuesToSave.Add(new ObjectValue((ValueType)colVal, ColName, colSet));
                         string col = "";
                         // Only ColVal 2 or 7 puts ColSet into the statement. For example, ColName
                         // "Status", ColSet 4, ColVal 2 and SaveinTable "T" give "Update T set
