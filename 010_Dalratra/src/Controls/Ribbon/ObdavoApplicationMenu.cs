@@ -8,6 +8,11 @@ namespace Dalratra.Controls.Ribbon
   public class ObdavoApplicationMenu : ApplicationMenu
   {
     
+    // Not in the tree; PrepareMe hands it two translated terms, and nothing shows what the menu keeps them for: does nothing.
+    public void AddLanguageReference(string Term)
+    {
+    }
+
     public void PrepareMe()
     {
       this.AddLanguageReference(Translator.Term("Hilfe"));
@@ -15,7 +20,7 @@ namespace Dalratra.Controls.Ribbon
       foreach (Elegant.Ui.ControlBase c in this.Controls)
       {
 
-        c.PrepareForLanguage();
+        Voids.PrepareForLanguage(c);
       }
     }
 

@@ -20,7 +20,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                 //خواندن فایل موردنظر
                 spFilesTools f = new spFilesTools();
                 // The row index comes first here, unlike Cols, which takes only the column.
-                f.OpenSaveFile(Tv.Rows[Rw, Fw].Value);
+                f.OpenSaveFile(Tv.Cells[Rw, Fw].Value);
             }
         }
     }

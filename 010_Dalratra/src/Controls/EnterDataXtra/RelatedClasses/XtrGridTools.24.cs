@@ -10,7 +10,6 @@ using Dalratra.Forms;
 using Dalratra.Forms.DataEntry;
 using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Controls.XtraControls;
-using Rect = Dalratra.Classes.Drawing.Rect;
 using Dalratra.Controls.EnterDataDalratra;
 using TALNEVAN.EmployeeController;
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
@@ -208,7 +207,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                         SetComboCellValue((xGrid)IGw.Grid, IGw.ColIndex, IGw.RowIndex, Vlu);
                         return;
                     }
-                default: IGw.Value = IGw.Text = Vlu; return;
+                default: IGw.Value = IGw.Text = System.Convert.ToString(Vlu); return;
             }
         }
 

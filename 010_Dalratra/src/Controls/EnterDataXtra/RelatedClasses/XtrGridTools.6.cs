@@ -89,7 +89,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                     {
                                         // With two or more result columns, the first two are
                                         // joined; Tag keeps the key.
-                                        if (w.Columns.Length > 1)
+                                        if (w.Columns.Count > 1)
                                             Tv.Cells[j, aa].Value = CString(w[0]) + StringTable.StringTable.GetString2(11890) + CString(w[1]);
                                         else
                                             Tv.Cells[j, aa].Value = w[0];
