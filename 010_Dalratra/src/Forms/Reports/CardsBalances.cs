@@ -41,7 +41,7 @@ namespace Dalratra.Forms.Reports
         {
             // Nothing happens unless the selection check returns at least 1.
             if (ProductCategories.Compare(BillingPlan.GetSelected(ReportGrid.Details, BillingPlan.Primary), ProductCategories.Footwear) < 1) return;
-            Dalratra.Classes.DatabaseVoids.RunCommand(GetCardType(), TextConverter.ToUpperText(StateHolder78.GetItem(BillingPlan.GetSelected(ReportGrid.Details, BillingPlan.Primary), 0, StateHolder78.Value03), TextConverter.Slot19));
+            Dalratra.Classes.DatabaseVoids.RunCommand(GetCardType(), Dalratra.Classes.Functions.CString(TextConverter.ToUpperText(StateHolder78.GetItem(BillingPlan.GetSelected(ReportGrid.Details, BillingPlan.Primary), 0, StateHolder78.Value03), TextConverter.Slot19)));
         }
 
         private void LoadCardTypes()
