@@ -116,7 +116,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 // aftbill is the bill-wide discount, the sum of RowTotal.
                 if (ManualSetTotal) bfbill = EGDetails.GetTotal("BeforeTaxTotalRowCell"); else bfbill = BillTotalValue; aftbill = EGDetails.GetTotal("RowTotal");
             }
-            TowDoubleValues BillTax = GetTaxFromGrid();
+            TowDoubleValues BillTax = GetSum();
             // The shown tax is re-read from the grid, so the screens match the rows rather than
             // the requested value.
             NewTax = BillTax.Value2;
