@@ -123,7 +123,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 case 1:
                     this.Features |= iBillFeatures.ShortBill;
                     this.IsShortBill = true;
-                    this.ArrangeShortBill();
+                    this.SetupLayout();
                     break;
                 case 2:
                     this.Features |= iBillFeatures.BillMethod;
