@@ -102,5 +102,7 @@ public enum ICardType {
     /// numbers, so they take the next ones.
     /// </summary>
     Void = None,
-    StoreAuto = 91, CostCenterAuto = 92, ProjectAuto = 93, BranchAuto = 94, Debit = 95, Credit = 96
+    StoreAuto = 91, CostCenterAuto = 92, ProjectAuto = 93, BranchAuto = 94, Debit = 95, Credit = 96,
+    /// <summary>Workflow's bank and equipment entries and ModelsPreview_Compare's customer searches: nothing shows their numbers either.</summary>
+    EntryBankSituations = 97, EntryBankCheques = 98, EntryCustomEquipments = 99, Customers = 100, CustomersOrSuppliers = 101
 }

@@ -25,4 +25,6 @@ public enum OptionType
     Table ,
     FolderSelector ,
     ListValues ,
+    /// <summary>A row that heads a group of design properties (PropertiesGridControler).</summary>
+    Category ,
 }

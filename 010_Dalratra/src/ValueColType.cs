@@ -19,6 +19,9 @@ public enum ValueColType : byte
     /// </summary>
     DTime = Datetime, Price = Datetime, Ratio = Text, Numeric = Number, Values = Number,
     DateH = 9, None = DateH, DateG = 10, Costing = DateG,
+    /// <summary>FrmTwoCurrenciesSingleBond passes Fixed where SingleNotePaper passes None in the same AddSpecialValue calls;
+    /// FrmDaylyDocumentary's ImageField is an image column; FrmCourseRecipt's Normal shows no kind, so it takes the next one.</summary>
+    Fixed = None, ImageField = Image, Normal = 11,
     /// <summary>
     /// The kinds FrmBillOLD passes to AddSpecialValue and AddExtraCol; nothing shows their numbers, so they take the next ones.
     /// </summary>

@@ -95,7 +95,7 @@ public enum DataAccessingType : byte {
     Other = byte.MaxValue,
     // Names the callers use that no file declares: nothing at their call sites tells which kind above each is,
     // so each takes Other's value (AllowOfflineGetData's default route).
-    ADO = Other, ADONET = Other, ADO_NET = Other, A_Unlearn = Other, Access = Other, AccessAndTxt = Other, AccessAsReadOnly = Other, AccessControl = Other, AccessValue = Other, AccessWithUseLockNoLock = Other, AccountGnrl = Other, AccountingData = Other,
+    LocalCache = Other, ADO = Other, ADONET = Other, ADO_NET = Other, A_Unlearn = Other, Access = Other, AccessAndTxt = Other, AccessAsReadOnly = Other, AccessControl = Other, AccessValue = Other, AccessWithUseLockNoLock = Other, AccountGnrl = Other, AccountingData = Other,
     AccountingMaster = Other, AccountsRead = Other, Adapter = Other, Administration = Other, AdvancedGetData = Other, AgentAccount = Other, All = Other, AllDataBases = Other, AllMode = Other, AllWithoutCash = Other, Amount = Other, ApplicationReference = Other,
     Arr = Other, AsDataReader = Other, AsNecessary = Other, AspDataSet = Other, Asynchro = Other, Attached = Other, Auto = Other, AutoComplete = Other, AutoDetect = Other, AutoSelect = Other, Automatic = Other, Availability = Other,
     Background = Other, Batch = Other, BeforeRecordLoad = Other, BillReader = Other, BiminiSystem = Other, BlackList = Other, Bool = Other, BothOnlyRead = Other, BufferedReadOnly = Other, BuildIn = Other, Bulk = Other, ByAdapter = Other,
@@ -198,7 +198,10 @@ public enum EventType : byte {
     BeforeUpdate,
     BeforeSetRelation = 6,
     BeforeSaveRelation,
-    AfterGenerateEntry = 9
+    AfterGenerateEntry = 9,
+    // The events BillRelationsDropDown raises around importing a bill; no file gives their values.
+    BeforeImportData = 10,
+    AfterSelectImportData = 11
 }
 
 public enum ExcuteResult {
@@ -238,5 +241,7 @@ public enum FormCommand {
     SaveAndPrint = 16,
     SaveAndPrintAndNew = 17,
     Insert_Print_New = 18,
-    Save_Refresh = 19
+    Save_Refresh = 19,
+    /// <summary>The dialog designer's OK and Cancel buttons: they close the window.</summary>
+    Cancel = CloseForm
 }
