@@ -23,7 +23,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 
         private bool SaveBillPaymentRows(string BillID)
         {
-            TBReader PayTable = GetPayTable();
+            TBReader PayTable = GetScannerReader();
             DataRow Row;
             // A single payment row alone counts as nothing to split when it still carries the
             // default currency and a positive price is entered, so it is written as one summary
