@@ -5,6 +5,9 @@ namespace Dalratra.Controls.Report.TimeSchedule
   /// <summary>
   /// Ties one schedule cell to its day column, its time row and the schedule that owns them.
   /// </summary>
+  // Not in the tree; nothing raises or handles CellClick, so it takes the plain event arguments.
+  public delegate void ScCellEventHandler(object sender, System.EventArgs e);
+
   public class ScCell
   {
     public DayColumn MyDayColumn;
