@@ -176,4 +176,51 @@ namespace Dalratra.Forms.Tools
         #endregion
 
     }
+
+    // The card grid helper of the variables page: one search column searches, row by row, the card type that row
+    // was given (SetCellRowType); SetValue puts a card key in a row's cell. Declared nowhere else.
+    public class GridMultiSearchQuickClass
+    {
+        private readonly XtrEnterDataGrid grid;
+        private readonly string colKey;
+        private readonly Dictionary<int, ICardType> rowTypes = new Dictionary<int, ICardType>();
+
+        public GridMultiSearchQuickClass(XtrEnterDataGrid grid, string colKey)
+        {
+            this.grid = grid;
+            this.colKey = colKey;
+            // The search runs on the column's information, so it takes the current row's type before the cell is edited.
+            grid.CurCellChanged += new EventHandler(OnCurCellChanged);
+        }
+
+        public void SetCellRowType(int rowIndex, ICardType cardType)
+        {
+            rowTypes[rowIndex] = cardType;
+        }
+
+        public void SetValue(int rowIndex, object value)
+        {
+            grid[colKey, rowIndex] = value;
+        }
+
+        private void OnCurCellChanged(object sender, EventArgs e)
+        {
+            if (grid.CurCell == null || grid.CurCell.Col.Key != colKey) return;
+            ICardType cardType;
+            if (!rowTypes.TryGetValue(grid.CurCell.RowIndex, out cardType)) return;
+            if (!(grid.CurCell.Col.Tag is TALNEVAN.EmployeeController.XtrColInformations)) return;
+            TALNEVAN.EmployeeController.XtrColInformations info = (TALNEVAN.EmployeeController.XtrColInformations)grid.CurCell.Col.Tag;
+            if (info.CardType == cardType) return;
+            // The search information of the type, as XtrGridTools.AddSearchCol fills it for a column.
+            ThreeStringsValues search = Functions.GetSearchInformation(cardType);
+            string typeFields = Statics.GetTypeFields(cardType);
+            if (typeFields.Length > 0) search.Value1 = typeFields;
+            info.CardType = cardType;
+            info.StringParametr1 = search.Value3;
+            info.StringParametr2 = search.Value2;
+            info.StringParametr3 = search.Value1;
+            info.ListParametr1 = Functions.CString(search.Value1).Split(',');
+            grid.CurCell.Col.Tag = info;
+        }
+    }
 }

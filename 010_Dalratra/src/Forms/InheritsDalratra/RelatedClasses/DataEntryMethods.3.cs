@@ -228,6 +228,13 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 			return true;
 		}
 
+		// A new record is open to entry: the lock a shown record got (LockUnUpdateableCard) is lifted; insert follows the rights.
+		static private void SetNewRecordState(FormDataEntryDalratra Frm)
+		{
+			Frm.UnLockCurRecord = true;
+			SetEnabledButtonInsert(Frm);
+		}
+
 		#endregion
 
 		#region RecordShow()
@@ -279,12 +286,12 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 			if(c.PostedField.Length>0)
 				c.IsPosted = Convert.ToBoolean(c.MyReader[c.PostedField]);
 			if(c.Type2Value.Length>0)
-				c.CardType2 = Dalratra.Classes.Functions.CString(c.MyReader["card_type2"]).Trim() + c.Type2Value.Trim();
+				c.CardType2 = Dalratra.Classes.Functions.CString(c.MyReader["card_type2"]).Trim() == c.Type2Value.Trim();
 
 			switch(c.SecurityType)
 			{
 				case SecurityType.ByLevel:
-					c.CurrentSecurity = Convert.ToInt32(c.MyReader["current_security"]);
+					c.CurrentSecurity = Convert.ToByte(c.MyReader["current_security"]);
 					
 					if(c.MySecurityControl!=null)
 					{
@@ -319,7 +326,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 				if(HasGuide)
 				{
 					if(DatabaseProperties.LockUnUpdateableCard && c is FormDataEntryDalratra)
-						c.UnLockCurRecord = IsRecordUpdateable((FormDataEntryDalratra)c);
+						c.UnLockCurRecord = AllowUpdate((FormDataEntryDalratra)c);
 				}
 
 				LoadControlData(c,c,c.MyReader);

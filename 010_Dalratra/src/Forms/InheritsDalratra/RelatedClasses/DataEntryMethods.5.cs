@@ -31,7 +31,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             // repeat the checks when the data will be saved again
             while (true)
             {
-                if (!CheckIfTextBoxHasValue(c)) return isResave;
+                if (!ValidateForm(c)) return isResave;
                 if (!isResave && c.CancelDataInsert()) return false;
 
                 if (!c.DataIsEntered()
@@ -49,8 +49,8 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 }
 
                 //just in case we need to prevent save when there is an event
-                if (c.WithEvents && !CheckForEvent(c.MyEvents[EventType.Before_Save], new List<TowStringsValue>(), c,
-                    (c.MyEvents[EventType.Before_Save].MessageType > 0 ? SpBoolean.Yes : SpBoolean.No)))
+                if (c.WithEvents && !CheckForEvent(c.MyEvents[EventType.BeforeInsert], new List<TowStringsValue>(), c,
+                    (c.MyEvents[EventType.BeforeInsert].MessageType > 0 ? SpBoolean.True : SpBoolean.False)))
                     return false;
 
                 if (isResave || !c.SetDataWillBeInsert())
@@ -193,7 +193,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     if (!SaveDataFormExtraControls(c, c.CurrentGuide)) return false;
                 }
 
-                if (c.WithEvents) CheckForEvent(c.MyEvents[EventType.After_Save], c.CurrentGuide, c);
+                if (c.WithEvents) CheckForEvent(c.MyEvents[EventType.AfterInsert], c.CurrentGuide, c);
             }
 
             UpdatePendingEntries(c);
@@ -216,7 +216,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             }
 
             c.ForceNotRecalcNonSaved = true;
-            c.RecalculateValues(false);
+            c.SetPendingChange(false);
             c.ForceNotRecalcNonSaved = false;
             return true;
         }

@@ -184,7 +184,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                         return ValidateComboField((XtrDataCombo) c, frm);
 
                     case "grid":
-                        return AllowUpdateWhenControlGridChange((XtrEnterDataGrid) c, frm);
+                        return ValidateGridData((XtrEnterDataGrid) c, frm);
 
                     case "sub":
                         // A sub window's fields are validated only when it auto-saves. Otherwise
@@ -351,7 +351,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 // Unlike the NotSet default, a positive MessageType here passes False, so the
                 // message stops the save; with MessageType 0 the message is only shown and the
                 // save goes on.
-                if (!CheckForEvent(c.MyEvents[EventType.BeforSaveData], c.CurrentGuide, c, c.MyEvents[EventType.BeforSaveData].MessageType > 0 ? SpBoolean.False : SpBoolean.True))
+                if (!CheckForEvent(c.MyEvents[EventType.BeforeUpdate], c.CurrentGuide, c, c.MyEvents[EventType.BeforeUpdate].MessageType > 0 ? SpBoolean.False : SpBoolean.True))
                 {
                     return false;
                 }
@@ -410,7 +410,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 {
                     // The after-save event's result is ignored, and its MessageType decides
                     // whether its message stops anything.
-                    CheckForEvent(c.MyEvents[EventType.AfterSaveData], c.CurrentGuide, c);
+                    CheckForEvent(c.MyEvents[EventType.AfterUpdate], c.CurrentGuide, c);
                 }
             }
             isOfflineSaving = false;

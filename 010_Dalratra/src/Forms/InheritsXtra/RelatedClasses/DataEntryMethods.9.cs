@@ -63,7 +63,7 @@ StringTable.StringTable.GetString2(210280),c.SaveInTable, StringTable.StringTabl
             } else {
                 SaveRelatedWindowData(c, e.CurrentGuide);
             }
-            UpdateRelatedData(c, c.CurrentGuide);
+            SaveRelatedWindowExtraControls(c, c.CurrentGuide);
         }
 
         private static string BuildControlSaveClause(System.Windows.Forms.Control c, DataForm e, bool f) {
