@@ -117,7 +117,7 @@ namespace Dalratra.Classes
 
         private void OnUpdateFormClosed(object sender, EventArgs e)
         {
-            FilterButton();
+            StartProgressTimer();
         }
 
         #endregion

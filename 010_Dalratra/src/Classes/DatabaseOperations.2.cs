@@ -345,7 +345,7 @@ namespace Dalratra.Classes
             {
                 DatabaseProperties.ProgramMessages.AddItem(
                     Functions.CString(tbl.Rows[i].Cell("MsgSubject")),
-                    tbl.Rows[i].Cell("Message").Str(), tbl.Rows[i].Cell("MessageU").Str());
+                    tbl.Rows[i].Cell("Message").CBoolean(), tbl.Rows[i].Cell("MessageU").CBoolean());
             }
         }
 

@@ -46,5 +46,10 @@ namespace Dalratra.Classes
         // The names of the two activation sections RegSrKey reads (the 2014 one, then the 2008 one): their own names.
         public const string ProgramName03_01_2008_5_14 = "ProgramName03_01_2008_5_14";
         public const string ProgramName28_04_2014_10_00 = "ProgramName28_04_2014_10_00";
+        // IrisSccanner shows the merged picture of the two eyes in the form's image box (an EnterImageData, a PictureBox).
+        public static void SetPicOfThumbnail(System.Windows.Forms.PictureBox Pic, System.Drawing.Image Img)
+        {
+            Pic.Image = Img;
+        }
     }
 }

@@ -3,7 +3,7 @@ namespace Barcodes.Code39
 {
     using System.Collections;
 
-    internal class Code39Encoder : BarcodeBase, ItemContracts.IDocumentSource
+    internal partial class Code39Encoder : BarcodeBase, ItemContracts.IDocumentSource
     {
         /// <summary>
         /// Pairs of string ids, read two at a time by InitExtendedTable: the even entry gives the

@@ -9,6 +9,7 @@ using iDataIrisAxLib;
 using System.Drawing;
 using CameraControl;
 using CameraControl.Events;
+using ConnectionMode = CameraControl.sfxCeZo976JQPBJI1U.ConnectionMode;
 using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Classes.Devices
@@ -77,11 +78,11 @@ namespace Dalratra.Classes.Devices
                 if (irisCode != null)
                     RightBits = (byte[])irisCode;
             }
-            if (Irs.LeftEyeImage != null)
+            if (Irs.Param5 != null)
             {
 
-                L1 = ForIris.IrisImageConvert.Raw8BitByteArrayToImage((byte[])Irs.LeftEyeImage, 640, 480);
-                int retCode = LabIrisObj.CreateLongIrisCode(2, (byte[])Irs.LeftEyeImage, 640, 480, out irisCode, out imageInfo);
+                L1 = ForIris.IrisImageConvert.Raw8BitByteArrayToImage((byte[])Irs.Param5, 640, 480);
+                int retCode = LabIrisObj.CreateLongIrisCode(2, (byte[])Irs.Param5, 640, 480, out irisCode, out imageInfo);
                 if (irisCode != null)
                     LeftBits = (byte[])irisCode;
             }
