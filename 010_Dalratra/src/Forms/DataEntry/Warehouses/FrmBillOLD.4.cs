@@ -91,7 +91,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private void SetCurrencies(object sender, EventArgs e)
         {
-            BillsMethods MyMethods = new BillsMethods(TblName, this);
+            BillsMethods MyMethods = new BillsMethods(Name, this);
             MyMethods.PrepareMethods(NmvTotal, CmbPayTerm, SrhAgent, SrhCurrency, NmbRate);
         }
         private void OnGridKeyDown(object sender, KeyEventArgs e)
@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private void UpdatePayTermState()
         {
-            EditPayments.Visible = Convert.ToInt32(Functions.GetString("Select Count(AccountNumber) from POSPayments where AccountNumber is not null and AccountNumber <>'0' and BillType=" + TblName + " and BillGuide=", DataAccessingType.Scalar)) > 5 && CmbPayTerm.SelectedIndex == 1;
+            EditPayments.Visible = Convert.ToInt32(Functions.GetString("Select Count(AccountNumber) from POSPayments where AccountNumber is not null and AccountNumber <>'0' and BillType=" + Name + " and BillGuide=", DataAccessingType.Scalar)) > 5 && CmbPayTerm.SelectedIndex == 1;
             NmbFirstPay.Visible = CmbPayTerm.SelectedIndex == 1 ;
         }
         private void OnTotalsChanged(object sender, EventArgs e)
@@ -150,7 +150,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             DatabaseValues.CheckBill(CurrentGuide , false , true , InDate.DateValue );
             RunRowScripts(CurrentGuide);
             if (PrintAfterInsert )
-                this.QuickPrint(DatabaseValues.FormDefaultPrintType(TblName));
+                this.QuickPrint(DatabaseValues.FormDefaultPrintType(Name));
             if ( PreviewAfterInsert )
                 PrintThis();
         }
@@ -160,7 +160,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             faplFfdnp2j();
             RunRowScripts(CurrentGuide);
             if (PrintAfterUpdate)
-                this.QuickPrint(DatabaseValues.FormDefaultPrintType(TblName));
+                this.QuickPrint(DatabaseValues.FormDefaultPrintType(Name));
             if (PreviewAfterUpdate)
                 PrintThis();
         }

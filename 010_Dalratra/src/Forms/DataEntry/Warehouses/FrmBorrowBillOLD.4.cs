@@ -21,7 +21,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             // database lookup.
             if (Functions.CValue(ItemID) > 0)
             {
-                if (Dalratra.Classes.DatabaseValues.CanChangeItemPrice(ItemID, PageKey))
+                if (Dalratra.Classes.DatabaseValues.CanChangeItemPrice(ItemID, Name))
                 {
                     this.BillGrid.Cells[row.Cells["CanChangePrice"].RowIndex, row.Cells["CanChangePrice"].Column.Index].Value = iGBool.True;
                     this.BillGrid.Cells[row.Cells["CanChangeOneTimePrice"].RowIndex, row.Cells["CanChangeOneTimePrice"].Column.Index].Value = iGBool.True;
@@ -50,15 +50,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             // loading.
             if (Dalratra.Classes.ProgramProperties.ProgramLoaded)
             {
-                this.fillScreenContro(); this.StoreSearch.DefaultKey = Dalratra.Classes.DatabaseValues.BillDefaultStore(PageKey);
-                this.BillSearch.Value = PageKey;
+                this.InitializeGrids(); this.StoreSearch.DefaultKey = Dalratra.Classes.DatabaseValues.BillDefaultStore(Name);
+                this.BillSearch.Value = Name;
                 
                 this.SplitContainer.SplitterDistance = 886;
                 this.SplitContainer.SplitterPosition = 271;
                 this.BillGrid.NeedToRecalc += new System.EventHandler(this.DoFirst2);
                 // Saving is enabled by the Inserting right when the bill type posts dynamically,
                 // otherwise by the InsertingUnPosted right.
-                EnabledMenuBarSave(((Dalratra.Classes.DatabaseValues.BillDynamicPost(PageKey) && MyAccessLevel.Inserting > 0) || (!Dalratra.Classes.DatabaseValues.BillDynamicPost(PageKey) && MyAccessLevel.InsertingUnPosted > 0)));
+                EnabledMenuBarSave(((Dalratra.Classes.DatabaseValues.BillDynamicPost(Name) && MyAccessLevel.Inserting > 0) || (!Dalratra.Classes.DatabaseValues.BillDynamicPost(Name) && MyAccessLevel.InsertingUnPosted > 0)));
 
             }
             BillGrid.Focus();
