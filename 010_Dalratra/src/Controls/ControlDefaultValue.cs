@@ -125,7 +125,7 @@ namespace Dalratra.Controls
                     o = Dalratra.Classes.Functions.GetObject(Im.Value.Replace(StringTable.StringTable.GetString2(8732), Functions.CString(Vlu)), DataAccessingType.Value);
 
                 if(!o.NoText())
-                    SetOneCtrl(Im.Control , o);
+                    SetOneCtrl((Control)Im.Control , o);
 
             }
 

@@ -45,5 +45,8 @@ namespace Dalratra
 
         /// <summary>The date of a stored date number (Functions.CDate; ServiceBill turns DatabaseValues.TempNumber into the bill date).</summary>
         public static System.DateTime ToDateTime(this double value) { return Dalratra.Classes.Functions.CDate(value); }
+
+        /// <summary>The date a text holds (Functions.CDate; MainPageDate sets its calendar from the date box's text).</summary>
+        public static System.DateTime ToDateTime(this string value) { return Dalratra.Classes.Functions.CDate(value); }
     }
 }

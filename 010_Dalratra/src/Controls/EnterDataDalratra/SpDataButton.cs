@@ -107,7 +107,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             switch (ValueType)
             {
                 case ControlType.Grid:
-                    Value = new FrmGetTable().ShowMe(this.FindForm(), (yDataTable) Value, _CustomFieldFunction);                    
+                    Value = new FrmGetTable().ShowMe(this.FindForm().Text, (yDataTable) Value, _CustomFieldFunction);                    
                     break;
             }
             

@@ -57,6 +57,11 @@ namespace Dalratra.Controls.EnterDataDalratra
         }
 
         public string Word { get { return _Word; } set { _Word = value; this.Translate(_Word); } }
+        // Not in the tree: the word's term becomes the box's caption (the editor's label), as the other entry boxes show it.
+        private void Translate(string word)
+        {
+            LabelText = Translator.Term(word);
+        }
 
         public  XtrDataTime()
     {

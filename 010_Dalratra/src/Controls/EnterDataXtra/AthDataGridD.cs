@@ -220,7 +220,7 @@ n in comLst) this[n.Text, Rw] = Lvl > 0 ? n.FirstNumber : n.SecondNumber;
                 // A colour of zero falls back to the built-in I1 to I4 by position. Items past the
                 // fourth then get no image, which is index -1.
                 if (sI.Color != 0) {
-                    nIm = PermissionsStaticTools.IGlColor(sI.Color);
+                    nIm = PermissionsStaticTools.IGlColor(System.Drawing.Color.FromArgb(sI.Color));
                     }
                 else {
                     switch(j + 1) {

@@ -23,6 +23,9 @@ namespace Dalratra.Controls.VSControls
             this.Text = db.ToString();
         }
 
+        // The value is the text's number, so it changes with the text (FrmShowPic listens to it).
+        public event EventHandler ValueChanged { add { TextChanged += value; } remove { TextChanged -= value; } }
+
         public double Value
         {
             get
