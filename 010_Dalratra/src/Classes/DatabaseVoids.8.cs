@@ -432,7 +432,7 @@ namespace Dalratra.Classes
                         // The active user code is joined into the SQL as text. The join keeps only
                         // users whose group equals setting 93 in Esyaccts.
                         var r = Functions.GetTBReader(
-                            "select Users.* from ObdavoUsers as Users inner join Esyaccts as accts on Users.GroupCode = accts.Value where Accts.Code = 93 and Users.Code = " + DatabaseProperties.ActiveUser, DataAccessingType.Inside_Query);
+                            "select Users.* from ObdavoUsers as Users inner join Esyaccts as accts on Users.GroupCode = accts.Value where Accts.Code = 93 and Users.Code = " + DatabaseProperties.CurrentUser.UserID, DataAccessingType.Inside_Query);
                         var check = false;
                         // Only the first row is read. With no row, or with no MainPage value for a
                         // non-separate group, the default main page opens instead.

@@ -10,7 +10,7 @@ namespace Dalratra.Classes
     /// <summary>
     /// Holds the loaded languages. ProgramIDs holds their IDs in the same order as Items.
     /// </summary>
-    public static class ProgramLanguage
+    public static partial class ProgramLanguage
     {
         public static int MainLangID = 0;
 

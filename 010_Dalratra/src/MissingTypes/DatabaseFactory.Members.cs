@@ -141,5 +141,16 @@ namespace Dalratra.Classes
         // nothing.
         private void CaJ1k1nOj2B(int TableID) { }
         private void FinishSynchronization() { }
+
+        /// <summary>Runs the creation statement of a table by its number (RunTableStatement): ApplyVersionUpdate calls it
+        /// (as ActivateRelation) for a table that does not exist yet, RebuildTables and ProcessAllTables for every table.
+        /// What the flag changes is not shown, so it changes nothing.</summary>
+        private void ExecuteStatement(int TableID, bool Activate)
+        {
+            RunTableStatement(TableID);
+        }
+
+        // RegisterRelation's work for each table at the end of a copy run: nothing shows what it writes, so it does nothing.
+        private void AddRelation(int TableID, bool Activate) { }
     }
 }

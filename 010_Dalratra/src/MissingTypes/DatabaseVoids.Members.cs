@@ -41,5 +41,19 @@ namespace Dalratra.Classes
                 return ProgramLanguage.Term(id);
             }
         }
+
+        // RunCommand's "SalesCash": the two-argument form of the sales bill opener (the five-argument one is OpenBorrowBillForm),
+        // on the main window, without default values or date.
+        private static System.Windows.Forms.Form BuildSales(string Cmd, string OnKey)
+        {
+            return OpenBorrowBillForm(Cmd, Launcher.ProgramEntry.MainForm, OnKey, false, null);
+        }
+
+        // RunCommand's "trResetServer", "trSearchAndReplace" and "ItemsProfitability": nothing in the tree shows which server is
+        // reset, what is searched and replaced or what is shown for the item, so they do nothing (SearchAndReplace gives back
+        // no form).
+        private static void ResetServer() { }
+        private static object SearchAndReplace(string Key1, string Key2) { return null; }
+        private static void ItemsProfitability(string Key1) { }
     }
 }

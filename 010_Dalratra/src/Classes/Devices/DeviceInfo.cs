@@ -86,7 +86,7 @@ namespace Dalratra.Classes.Devices
                         else
                             vl.AddItem(VV.Name, VV.Value);
                 }
-                ProgramProperties.SetToRegestry(@"Other\CommunicationPorts", DvID, "SerialInfo", DatabaseName, true, vl);
+                ProgramProperties.SetToRegestry(@"Other\CommunicationPorts\" + DvID + @"\SerialInfo\" + DatabaseName, vl, true);
             }
             // The cache is cleared even when nothing was written, so the next GetDevice reloads
             // from the store. With no database name it returns before this and the cache stays as
@@ -102,7 +102,7 @@ namespace Dalratra.Classes.Devices
             string DatabaseName = Dalratra.DatabaseProperties.DatabaseName;
             if (Functions.NoText(DatabaseName)) return SF;
 
-            ValuesCollection vl = ProgramProperties.GetFromRegestry(@"Other\CommunicationPorts", DvID, "SerialInfo", DatabaseName, false);
+            ValuesCollection vl = ProgramProperties.GetFromRegestry(@"Other\CommunicationPorts\" + DvID + @"\SerialInfo\" + DatabaseName);
 
             foreach (StringAndObject VV in vl.Items)
             {
