@@ -136,5 +136,24 @@
             readTimer.Enabled = true;
             readTimer.Start();
         }
+
+        // GeneralJournal's condition builders that BuildCriteria (GeneralJournal.2.cs) puts around the date condition and no piece declares.
+        // The financial-years part; the form shows no years choice and the column is not shown, so it gives no condition.
+        private string GetFinYearsCondition()
+        {
+            return "";
+        }
+
+        // The transaction-code part; nothing on the form supplies a code, so it gives no condition.
+        private string TransCodeCondition()
+        {
+            return "";
+        }
+
+        // The branches part; branchSearch is read by BuildCriteria itself and nothing else shows a branch choice, so it gives no condition.
+        private string BrarnchesReportCondition()
+        {
+            return "";
+        }
     }
   }

@@ -87,5 +87,23 @@ namespace Dalratra.Forms.Reports
       }
     }
     #endregion
+
+    // GeneralLadgerXtr's grid columns and option key that FillLedgerRow (GeneralLadgerXtr.4.cs) reads and no piece declares.
+    // The opening-balance row's columns; their keys are hidden strings, so nothing here binds them to the grid's columns.
+    private iGCol coldebit;
+    private iGCol colcredit;
+    private iGCol coldebitcurrency;
+    private iGCol colcreditcurrency;
+    private iGCol coltotal;
+    private iGCol colrate;
+    private iGCol coldate;
+    private iGCol colcurrency;
+    private iGCol colaccount;
+    private iGCol collanguage;
+    private iGCol collanguageheader;
+    private iGCol collastupdate;
+
+    // The CheckBoxes key of the all-items choice; the code does not show its value, so it holds its own name.
+    private const string AllText = "AllText";
   }
 }

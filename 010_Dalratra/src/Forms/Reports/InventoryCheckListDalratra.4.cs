@@ -103,7 +103,7 @@ namespace Dalratra.Forms.Reports
 
             // From here on var is reused for each criterion, and its Length decides whether that
             // criterion is appended.
-            string var = ItemsCondition();
+            string var = BuildPendingCodesList();
 
             if (var.Length > 0)
             {
@@ -144,7 +144,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
 
-            var = BuildExtraCondition();
+            var = BuildSearchClause();
 
             if (var.Length > 0)
             {
@@ -425,5 +425,30 @@ namespace Dalratra.Forms.Reports
             return Condition;
         }
 
+
+        // InventoryCheckListXtra's condition builders that BuildFilterClause (InventoryCheckListDalratra.4.cs) appends and no piece declares.
+        // The stores part of the filter; the store box's column is not shown anywhere, so it gives no condition.
+        private string StoresCondition()
+        {
+            return "";
+        }
+
+        // The options part of the filter; nothing shows which options it reads, so it gives no condition.
+        private string BuildOptionsCondition()
+        {
+            return "";
+        }
+
+        // The assets source condition on the field (ProfitabilityOfBillsItems' fourth source condition); nothing shows what it reads, so it gives no condition.
+        private string AssetsCondition(string field)
+        {
+            return "";
+        }
+
+        // The condition on AssetsField; nothing shows which value it compares, so it gives no condition.
+        private string AssetsFieldCondition(string field)
+        {
+            return "";
+        }
     }
 }

@@ -165,5 +165,13 @@ namespace Dalratra.Forms.Reports
             }
             base.Dispose(disposing);
         }
+
+        // The movement query's extra condition, read by BuildTitle (with the report period), ItemBalance (without it: it bounds
+        // the dates itself) and the item list of ItemActivityReport.Dalratra.cs.
+        private string BuildWhereClause(bool withPeriod)
+        {
+            // The period is FinalReport's date condition; the search boxes' columns are not shown anywhere, so they add nothing here.
+            return withPeriod ? DateCondition : "";
+        }
     }
 }

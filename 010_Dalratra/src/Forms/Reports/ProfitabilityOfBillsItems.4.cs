@@ -67,9 +67,9 @@ namespace Dalratra.Forms.Reports
             {
                 StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432460, SupplierSearch.Value);
             }
-            if (ProductCategories.Compare(K5BlvK2dmel.Value, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(storeSearch.Value, ProductCategories.Produce) > 0)
             {
-                StrFilterCondition = AppendCondition(StrFilterCondition, Dalratra.Classes.DatabaseValues.GroupCondition(K5BlvK2dmel.Value, UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(432490), UploadLimiter.Instance)));
+                StrFilterCondition = AppendCondition(StrFilterCondition, Dalratra.Classes.DatabaseValues.GroupCondition(storeSearch.Value, UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(432490), UploadLimiter.Instance)));
             }
             if (ProductCategories.Compare(BranchSearch.Value, ProductCategories.Produce) > 0)
             {

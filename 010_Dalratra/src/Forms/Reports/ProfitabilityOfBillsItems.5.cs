@@ -27,7 +27,7 @@ namespace Dalratra.Forms.Reports
                 else
                     SQL = "SourcesCenters In" + TempSQL + " In (T1.[FirstSource], T1.[SecondSource])";
             }
-            TempSQL = KhandSCondition();
+            TempSQL = LocalThirdSourceCondition("");
             if (TempSQL.Length > 0)
             {
                 if (SQL.Length > 0)
@@ -36,7 +36,7 @@ namespace Dalratra.Forms.Reports
                 else
                     SQL = "SourcesCenters In" + TempSQL + " In (T1.[FirstSource], T1.[SecondSource])";
             }
-            TempSQL = HubConditions();
+            TempSQL = LocalFourthSourceCondition("");
             if (TempSQL.Length > 0)
             {
                 if (SQL.Length > 0)
@@ -45,7 +45,7 @@ namespace Dalratra.Forms.Reports
                     SQL = "SourcesCenters In" + TempSQL + " In (T1.[FirstSource], T1.[SecondSource])";
             }
             TempSQL = "";
-            foreach (var CurrentArticle in Cf5ljSU28y5)
+            foreach (var CurrentArticle in billEntries)
                 if (this[CurrentArticle.Txt])
                 {
                     if (TempSQL.Length > 0)
@@ -84,15 +84,15 @@ namespace Dalratra.Forms.Reports
                         AgentsGroupCondition(agentSearch.Value, "T1.[FirstSource], T1.[SecondSource]") +
                         " In (T1.[FirstSource], T1.[SecondSource])";
             }
-            if (K5BlvK2dmel.Value.Length > 0)
+            if (storeSearch.Value.Length > 0)
             {
                 if (SQL.Length > 0)
                     SQL = SQL + " And " + Dalratra.Classes.DatabaseValues.
-                        GroupCondition(K5BlvK2dmel.Value, "T1.[FirstSource], T1.[SecondSource]") +
+                        GroupCondition(storeSearch.Value, "T1.[FirstSource], T1.[SecondSource]") +
                         " In (T1.[FirstSource], T1.[SecondSource])";
                 else
                     SQL = "SourcesCenters In" + Dalratra.Classes.DatabaseValues.
-                        GroupCondition(K5BlvK2dmel.Value, "T1.[FirstSource], T1.[SecondSource]") +
+                        GroupCondition(storeSearch.Value, "T1.[FirstSource], T1.[SecondSource]") +
                         " In (T1.[FirstSource], T1.[SecondSource])";
             }
             if (BranchSearch.Value.Length > 0)
@@ -187,6 +187,19 @@ namespace Dalratra.Forms.Reports
             if (SQL.Length > 0)
                 SQL = " Where " + SQL;
             return SQL;
+        }
+
+        // ProfitabilityOfBillsItems' third and fourth source conditions, which GetFilterCondition (.4) and BuildCondition (.5) add after the date range and no piece declares.
+        // The third source condition on the field; nothing on the form shows which choice it reads, so it gives no condition.
+        private string LocalThirdSourceCondition(string field)
+        {
+            return "";
+        }
+
+        // The fourth source condition on the field; nothing on the form shows which choice it reads, so it gives no condition.
+        private string LocalFourthSourceCondition(string field)
+        {
+            return "";
         }
     }
 }

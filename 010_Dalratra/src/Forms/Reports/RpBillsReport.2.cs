@@ -33,7 +33,7 @@ namespace Dalratra.Forms.Reports
 
         private void LoadRows(object sender, CancelEventArgs e)
         {
-            string query = this.ShowSql();
+            string query = this.BuildReportDocument();
             TBReader reader = Functions.GetTBReader(query, DataAccessingType.ReadOnly);
             // The row count is sized from the reader before any value is written, because each
             // cell is addressed by the reader's current row index and that row must already exist.

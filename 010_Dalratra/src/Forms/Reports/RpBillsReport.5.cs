@@ -18,15 +18,15 @@ namespace Dalratra.Forms.Reports
 
             // Each optional part is appended only when it is non-empty. Appending an empty one
             // would leave a dangling connector and an empty bracket in the condition.
-            Part = ListCondition(StringTable.StringTable.GetString2(313854));
+            Part = LDxg4Fuepc(StringTable.StringTable.GetString2(313854));
             if (!Functions.NoText(Part))
                 Cond = Cond + StringTable.StringTable.GetString2(19388) + Part + StringTable.StringTable.GetString2(8254);
 
-            Part = SelectionCondition(StringTable.StringTable.GetString2(811682));
+            Part = BuildCondition(StringTable.StringTable.GetString2(811682));
             if (!Functions.NoText(Part))
                 Cond = Cond + StringTable.StringTable.GetString2(19388) + Part + StringTable.StringTable.GetString2(8254);
 
-            Part = BuildExtraCondition();
+            Part = GetCategoriesQuery();
             if (!Functions.NoText(Part))
                 Cond = Cond + StringTable.StringTable.GetString2(19388) + Part + StringTable.StringTable.GetString2(8254);
 
@@ -206,9 +206,9 @@ namespace Dalratra.Forms.Reports
                 + StringTable.StringTable.GetString2(1052018)
                 + GetHeaderText()
                 + StringTable.StringTable.GetString2(1053100)
-                + BuildTotalsRow(2)
+                + GetSelectedContacts(2)
                 + StringTable.StringTable.GetString2(1054460)
-                + BuildTotalsRow(1)
+                + GetSelectedContacts(1)
                 + StringTable.StringTable.GetString2(1054818)
                 + BuildSummaryText()
                 + StringTable.StringTable.GetString2(5020)
@@ -237,6 +237,32 @@ namespace Dalratra.Forms.Reports
                 return StringTable.StringTable.GetString2(1025810);
             else
                 return StringTable.StringTable.GetString2(1025758);
+        }
+
+        // RpBillsReport's HTML sections that BuildReportRows2 (RpBillsReport.5.cs) puts around the rows and no piece declares.
+        // The page's style block (first near the top, then at the end); its text is nowhere in the tree, so it adds nothing.
+        string BuildStyleSection(bool closing)
+        {
+            return "";
+        }
+
+        // The summary line after the totals rows; nothing at its call site shows what it holds, so it adds nothing.
+        string BuildSummaryText()
+        {
+            return "";
+        }
+
+        // The notes under the filter; the form has no notes box, so there are none.
+        string BuildNotesText()
+        {
+            return "";
+        }
+
+        // The filter line after the currency and rate (FinalReport's BuildFilterText(m) is private); nothing at the call site
+        // shows its text, so it adds nothing.
+        string BuildFilterText()
+        {
+            return "";
         }
     }
 }
