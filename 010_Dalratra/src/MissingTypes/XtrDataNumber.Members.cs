@@ -15,5 +15,17 @@ namespace Dalratra.Controls.EnterDataXtra
             get { return !IsNeeded; }
             set { IsNeeded = !value; }
         }
+
+        /// <summary>Whether a number was typed in (FrmEnumerateAgain multiplies by it only then): the box's text is not empty.</summary>
+        public bool HasInput
+        {
+            get { return !Dalratra.Classes.Functions.NoText(Text); }
+        }
+
+        /// <summary>The box's screen-tip caption, the field's name in DataEntryMethods' "Duplicate value in [" message.</summary>
+        public string GetTip()
+        {
+            return ScreenTip.Caption;
+        }
     }
 }

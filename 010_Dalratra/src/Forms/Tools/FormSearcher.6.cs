@@ -144,7 +144,7 @@ namespace Dalratra.Forms.Tools
             // 
             // popupFilter1
             // 
-            this.popupFilter1.AutoSizeMode = Elegant.Ui.PopupMenuImageBoxMeasurementMode.None;
+            this.popupFilter1.ImageBoxMeasurementMode = Elegant.Ui.PopupMenuImageBoxMeasurementMode.None;
             this.popupFilter1.Items.AddRange(new System.Windows.Forms.Control[] {
             this.lstFilter1});
             this.popupFilter1.PlacementArea = Elegant.Ui.PopupPlacementArea.WorkingArea;
@@ -226,7 +226,7 @@ namespace Dalratra.Forms.Tools
             // 
             // popupFilter3
             // 
-            this.popupFilter3.AutoSizeMode = Elegant.Ui.PopupMenuImageBoxMeasurementMode.None;
+            this.popupFilter3.ImageBoxMeasurementMode = Elegant.Ui.PopupMenuImageBoxMeasurementMode.None;
             this.popupFilter3.Items.AddRange(new System.Windows.Forms.Control[] {
             this.lstFilter3});
             this.popupFilter3.PlacementArea = Elegant.Ui.PopupPlacementArea.WorkingArea;

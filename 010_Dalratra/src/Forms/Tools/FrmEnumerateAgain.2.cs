@@ -112,7 +112,7 @@ namespace Dalratra.Forms.Tools
 			// The handler is attached before the value is set to 0, so that assignment can set the
 			// initial quantity and calc-button state.
 			P01XF8XIFFA.ValueChanged += UpdatePriceState;
-			P01XF8XIFFA.Value = 0;
+			P01XF8XIFFA.SetValue(0);
 			ModeCombo.AddItem(0, "280883");
 			ModeCombo.AddItem(1, "280905");
 			ModeCombo.AddItem(2, "283523");
@@ -120,7 +120,7 @@ namespace Dalratra.Forms.Tools
 			ModeCombo.AddItem(4, "282023");
 			ModeCombo.AddItem(5, "282378");
 			ModeCombo.AddItem(6, string.Concat(Term("125088"), " (", Term("126805"), ")"));
-			ModeCombo.Value = 0;
+			ModeCombo.SetValue(0);
 			// This handler is attached after the value is set to 0, so that assignment does not
 			// run the mode layout.
 			ModeCombo.ValueChanged += ApplyModeVisibility;
@@ -128,7 +128,7 @@ namespace Dalratra.Forms.Tools
 			modeChoices.AddChoice("283659", "283693", false);
 			sourceCombo.AddItem(0, "283715");
 			sourceCombo.AddItem(1, "283747");
-			sourceCombo.Value = 0;
+			sourceCombo.SetValue(0);
 		}
 		private void UpdatePriceState(object sender, EventArgs e)
 		{

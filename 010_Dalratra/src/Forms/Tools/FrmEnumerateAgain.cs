@@ -121,7 +121,7 @@ namespace Dalratra.Forms.Tools
 			this.ProductCheckBoxes.Value = "";
 			this.ProductCheckBoxes.ValueType = Dalratra.Controls.Explorer.IValueType.String;
 			this.ProductCheckBoxes.View = System.Windows.Forms.View.Details;
-			this.ProductCheckBoxes.CheckedOrUnchecked += new System.EventHandler(this.OnSectionCheckChanged);
+			this.ProductCheckBoxes.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.OnSectionCheckChanged);
 			this.modeChoices.AllowDrop = true;
 			this.modeChoices.DefaultValue = new string[0];
 			this.modeChoices.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;

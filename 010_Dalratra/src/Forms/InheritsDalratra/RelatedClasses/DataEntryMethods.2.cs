@@ -13,7 +13,6 @@ using Dalratra.Forms.Reports;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.EnterDataDalratra;
 using static Dalratra.Classes.Functions;
-using TenTec.Windows.iGridLib.Implements;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsXtra;
 using Dalratra.Forms.InheritsXtra.RelatedClasses;

@@ -25,7 +25,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 if (mCnt.Equals("EnterDataSecurity")
                     || mCnt.Equals("SecurityCombo"))
                 {
-                    if (((SecurityComboBox)Cr).SecurityIndex > 0)
+                    if (((SecurityComboBox)Cr).SelectedIndex > 0)
                         ((SecurityComboBox)Cr).SelectedIndex = 0;
                 }
                 else if (mCnt.Equals("SearchButton"))
