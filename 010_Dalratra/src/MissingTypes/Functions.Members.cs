@@ -8,6 +8,18 @@ namespace Dalratra.Classes
 {
     public partial class Functions
     {
+        // The VB-style comparison XtrGridTools.21 calls (StrComp(text, "") == 0: the text is empty): -1, 0 or 1, ordinal.
+        public static int StrComp(string a, string b)
+        {
+            return Math.Sign(string.CompareOrdinal(a, b));
+        }
+
+        // A message given by its string-table id (ObdavoFontOptions: MsgBox(8908)): the id's text, shown as MsgBox shows text.
+        public static void MsgBox(int Id)
+        {
+            MsgBox(global::StringTable.StringTable.GetString2(Id));
+        }
+
         // The text the card designer shows for a border (ObdavoBorders.ValueString, the grid properties' Border row): the
         // names of the BorderLines sides the number holds ("None" for none).
         public static string BorderValueString(int Value)

@@ -28,7 +28,7 @@ namespace Dalratra.Controls.Explorer
 
             this.Click += BtSearchInFastItemList_Click;
 
-            this.ConvertClick += BtSearchInFastItemList_ConvertClick;
+            this.PressedChanged += BtSearchInFastItemList_ConvertClick;
         }
         public EnterDataGrid MyGrid {
             get { return fGrid; }

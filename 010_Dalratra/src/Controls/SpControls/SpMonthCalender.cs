@@ -64,7 +64,7 @@ namespace Dalratra.Controls.SpControls
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-            this.PaintEvents(e);
+            base.OnPaint(e);
             
             e.Graphics.Clear(BackColor);
 			e.Graphics.DrawRectangle(BorderPen, 0, 0, Width - 1, Height - 1);

@@ -40,7 +40,7 @@ namespace Dalratra.Controls.SpControls
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			this.PaintEvents(e);
+			base.OnPaint(e);
 			DrawButtonOn(e.Graphics);
 		}
 

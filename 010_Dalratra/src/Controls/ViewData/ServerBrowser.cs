@@ -32,7 +32,7 @@ namespace Dalratra.Controls.ViewData
         public ServerBrowser()
         {
             InitializeComponent();
-            LanguageSupport.TranslateForm(this);
+            Dalratra.Classes.Voids.PrepareForLanguage(this);
             show_files = false;
             row_state_changing = false;
             ext = "*";
