@@ -212,7 +212,7 @@ namespace Dalratra.Forms.Reports
                 string[] parts = RowData.Items[m].Text1.Split(new char[] { '_' });
                 if (parts.Length > 1)
                 {
-                    iGRow personRow = FindDetailsRow(parts[0]);
+                    iGRow personRow = FindFooterRow(parts[0]);
                     FormatAmountCell(personRow.Cells[parts[1]], RowData.Items[m].Number1, "");
                     FormatAmountCell(personRow.Cells[1], RowData.Items[m].Number1 + Functions.CNumber(personRow.Cells[1].Value), "");
                 }
@@ -226,7 +226,7 @@ namespace Dalratra.Forms.Reports
                 Content.Cells[StringTable.StringTable.GetString2(767078)].Value = ProgramLanguage.Term(StringTable.StringTable.GetString2(92778));
 
                 for (int s = 1; s < ReportGrid.Footer.Rows.Count; s++)
-                    FormatAmountCell(ReportGrid.Footer.Cells[s, StringTable.StringTable.GetString2(767078)], GetRowSummary(Functions.CString(ReportGrid.Footer.Rows[s].Key)), DatabaseProperties.QuantityFormat);
+                    FormatAmountCell(ReportGrid.Footer.Cells[s, StringTable.StringTable.GetString2(767078)], GetConsumableValue(Functions.CString(ReportGrid.Footer.Rows[s].Key)), DatabaseProperties.QuantityFormat);
             }
 
             // The label row is added after the summary loop, so that loop never writes a summary

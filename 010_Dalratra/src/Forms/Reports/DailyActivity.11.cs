@@ -141,5 +141,15 @@ namespace Dalratra.Forms.Reports
             }
             base.Dispose(disposing);
         }
+        // The consumables quantity of a footer row's key; nothing shows where it is read from, so it is zero.
+        private double GetConsumableValue(string key)
+        {
+            return 0;
+        }
+
+        // Called after LoadReport when the report is shown; nothing shows what it loads, so it does nothing.
+        private void LoadDailyActivityForms()
+        {
+        }
     }
 }

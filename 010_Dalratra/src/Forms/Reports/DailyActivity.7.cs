@@ -19,8 +19,8 @@ namespace Dalratra.Forms.Reports
             hasCount = selectedCount != 0;
             {
                 dataTable.Clear();
-                while (Classes.Functions.NoText(ReportGrid.Details.Rows[0].Text)) ReportGrid.Details.Rows.RemoveAt(0);
-                ReportGrid.Details.Rows[0].Visible = false;
+                while (Classes.Functions.NoText(ReportGrid.Details.Cols[0].Key)) ReportGrid.Details.Cols.RemoveAt(0);
+                ReportGrid.Details.Cols[0].Visible = false;
             }
             languageIndex = (byte)typeCombo.SelectedIndex;
             savedLanguageIndex = languageIndex;

@@ -88,7 +88,7 @@ namespace Dalratra.Forms.Reports
                         // Extra fields are edited against the current record before the standard
                         // cells are filled.
                         if (hasExtraFields)
-                            EditTime(grNew, primaryReader.CurrentRow);
+                            FillRowFromDataRow(grNew, primaryReader.CurrentRow);
 
                         grNew.Cells[StringTable.StringTable.GetString2(1283248)].Value = primaryReader[StringTable.StringTable.GetString2(1283248)];
                         grNew.Cells[StringTable.StringTable.GetString2(25644)].Value = PosName;

@@ -46,7 +46,7 @@ namespace Dalratra.Forms.Reports
                 string[] List = RowData.Items[i].Text1.Split('_');
                 if (List.Length > 1)
                 {
-                    var outer = CreateGroupRow(List[0]);
+                    var outer = FindFooterRow(List[0]);
                     FormatAmountCell(outer.Cells[List[1]], RowData.Items[i].Number1, "");
                     // Column 1 keeps a running sum of every quantity in the group row, added to
                     // what is already in the cell.
