@@ -34,7 +34,7 @@ namespace Dalratra.Forms.Reports
                 Dalratra.Classes.Functions.AddWhereOrAnd(ref whereClause);
                 whereClause = whereClause + " ( " + condition + " ) ";
             }
-            condition = uDqjvx0w77();
+            condition = EmptyCondition();
             if (condition.Length > 0)
             {
                 Dalratra.Classes.Functions.AddWhereOrAnd(ref whereClause);
@@ -296,5 +296,18 @@ namespace Dalratra.Forms.Reports
             }
         }
 
+        // The three pieces BuildFilterCondition adds after the store condition; nothing shows what they read, so each gives no condition.
+        string K1HjqqL6sW()
+        {
+            return "";
+        }
+        string XoCjMN2bsk()
+        {
+            return "";
+        }
+        string U1IjgKqQSB()
+        {
+            return "";
+        }
     }
 }

@@ -136,5 +136,8 @@ namespace Dalratra.Forms.Reports
         }
         private string GetTitle(bool value) {
           return BuildFilter(value, true); }
+
+        // The one search the header and the condition read that the designer does not create; not on the form, it stays empty.
+        private Dalratra.Controls.EnterDataXtra.XtrSearchData IW997DaargY = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
     }
 }

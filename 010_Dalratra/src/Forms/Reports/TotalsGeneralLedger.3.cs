@@ -62,5 +62,14 @@ namespace Dalratra.Forms.Reports
 			if (bIsDev) RowDisplay(row, Total);
 			return row;
 		}
+		// Developer mode for the row dump below; nothing sets it, so it stays off.
+		private bool bIsDev;
+
+		// The developer-mode dump of a finished ledger row: each column's key and the value its cell got.
+		private void RowDisplay(TenTec.Windows.iGridLib.iGRow row, DataRow Total)
+		{
+			foreach (TenTec.Windows.iGridLib.iGCell cell in row.Cells)
+				System.Diagnostics.Debug.WriteLine(cell.Col.Key + " = " + Functions.CString(cell.Value));
+		}
     }
 }

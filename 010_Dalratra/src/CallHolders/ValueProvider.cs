@@ -1,0 +1,7 @@
+// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
+
+internal static class ValueProvider
+{
+    public static readonly CallSlot<object> Slot1 = CallSlot<object>.Of("SuffixText", a => ""); // nothing at its call sites identifies the value; it gives the empty text SuffixText starts with
+    public static R Invoke<R>(CallSlot<R> slot) { return slot.Run(); }
+}
