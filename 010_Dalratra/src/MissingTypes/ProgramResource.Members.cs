@@ -23,6 +23,12 @@ namespace Dalratra.Classes
         internal const string ArialName = "Arial";
         // The question FrmAutoSaveGrid asks before saving its grid (own name, like the captions).
         internal const string AskWantSave = "AskWantSave";
+        // FrmEditPOSItemsList's title, and the text FrmBill puts before each variable name of its fields script (own names).
+        internal const string POSItems = "POSItems";
+        internal const string CreateVariableName = "CreateVariableName";
+        // The program's icon (the Warehouses card sets it as its window icon); the art is not in the tree: the system's
+        // generic application icon stands for it.
+        internal static System.Drawing.Icon ApplicationIcon { get { return System.Drawing.SystemIcons.Application; } }
 
         internal static System.Drawing.Bitmap DalratraLogo { get { return BlankPicture(); } }
         internal static System.Drawing.Bitmap DalratraLogoSA { get { return BlankPicture(); } }

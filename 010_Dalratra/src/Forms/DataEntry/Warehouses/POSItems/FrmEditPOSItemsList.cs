@@ -44,8 +44,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.MyPOSItemsID = GrID;
             this.DDManager = new iGDragDropManager();
 
-            this.CancelBtn.Text = ProgramResource.BtCancel;
-            this.SaveBtn.Text = ProgramResource.BtAccept;
+            this.CancelBtn.Image = ProgramResource.BtCancel;
+            this.SaveBtn.Image = ProgramResource.BtAccept;
 
             // Lets the user reorder rows by dragging them within this grid.
             this.DDManager.AllowMoveWithinOneGrid = true;
@@ -195,8 +195,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.SaveBtn.Name = "SaveBtn";
             this.SaveBtn.Size = new Size(107, 30);
             this.SaveBtn.TabIndex = 8;
-            this.SaveBtn.Text = ProgramResource.BtAccept;
-            this.SaveBtn.Word = ProgramResource.BtAccept;
+            this.SaveBtn.Image = ProgramResource.BtAccept;
+            this.SaveBtn.Image = ProgramResource.BtAccept;
             this.SaveBtn.Click += new EventHandler(this.SaveBtn_Click);
             //' 
             //' CancelBtn
@@ -210,8 +210,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             this.CancelBtn.Name = "CancelBtn";
             this.CancelBtn.Size = new Size(107, 30);
             this.CancelBtn.TabIndex = 9;
-            this.CancelBtn.Text = ProgramResource.BtCancel;
-            this.CancelBtn.Word = ProgramResource.BtCancel;
+            this.CancelBtn.Image = ProgramResource.BtCancel;
+            this.CancelBtn.Image = ProgramResource.BtCancel;
             //' 
             //' FrmEditPOSItemsList
             //' 

@@ -245,7 +245,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             }
 			else
 			{
-                string d4A = DatabaseValues.BillUsePointsSystem("", OldBN);
+                bool d4A = DatabaseValues.BillUsePointsSystem("", OldBN);
                 DatabaseValues.CheckBill(OldBN, d4A, false, 0d);
 			}
 
@@ -262,7 +262,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 
                 Functions.ExcuteThis(string.Concat(sl));
 
-				string d4A = DatabaseValues.BillUsePointsSystem("", OldBN);
+				bool d4A = DatabaseValues.BillUsePointsSystem("", OldBN);
 				DatabaseValues.CheckBill(TemporaryBill, d4A, true, 0d);
             }
 			else
