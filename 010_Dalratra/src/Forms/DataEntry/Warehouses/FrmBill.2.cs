@@ -111,7 +111,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             // There is no prompt without unposted-save rights at the current security level, or
             // without a quick printer name.
-            if (this.AccessLevel.SaveUnPosted == 0 || this.AccessLevel.SaveUnPosted < CurrentSecurity) { return false; }
+            if (this.AccessLevel.InsertingUnPosted == 0 || this.AccessLevel.InsertingUnPosted < CurrentSecurity) { return false; }
             if (Functions.NoText(QuickPrinterName)) return false;
             // The flag is tested first, so the Yes/No dialog appears only when the flag is set.
             return askDiscountFlag && Functions.BooleanMessegeYesNo("هل بالفعل تريد زيادة سعر المواد التالية بسبب زيادة أسعار الصرف ؟");
@@ -124,7 +124,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private bool ShouldAskExtras()
         {
-            if (this.AccessLevel.SaveUnPosted == 0 || this.AccessLevel.SaveUnPosted < CurrentSecurity) { return false; }
+            if (this.AccessLevel.InsertingUnPosted == 0 || this.AccessLevel.InsertingUnPosted < CurrentSecurity) { return false; }
             if (Functions.NoText(QuickPrinterName)) return false;
             return askExtrasFlag && Functions.BooleanMessegeYesNo("هل بالفعل تريد زيادة سعر المواد التالية بسبب زيادة أسعار الصرف ؟");
         }
