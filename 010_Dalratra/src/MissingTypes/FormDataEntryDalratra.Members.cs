@@ -12,5 +12,8 @@ namespace Dalratra.Forms.InheritsDalratra
 
         /// <summary>The constant naming the card's data table (SectionCards sets it from a resource text).</summary>
         public string DataTableIndexConst { get; set; }
+
+        /// <summary>The card's code, as ManagmentForm's (FrmNotificationsMessages sets its class path); nothing reads it.</summary>
+        public string FormCode { get; set; }
     }
 }

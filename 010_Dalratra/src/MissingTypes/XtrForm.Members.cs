@@ -36,6 +36,10 @@ namespace Dalratra.Controls.Forms
         /// <summary>Whether the caption text is centred; PtPrintBarcode turns it off.</summary>
         public bool FormTextCentered { get; set; }
 
+        /// <summary>Whether the form may be moved and whether its size is remembered, as FormDesigner's designer sets them; kept (nothing in the tree reads them).</summary>
+        public bool IsFormMove { get; set; }
+        public bool IsSaveFormSize { get; set; }
+
         // Nothing at its call site tells which commands go to which menu; it does nothing.
         public void Classes_AddCommandsToTheMenu()
         {

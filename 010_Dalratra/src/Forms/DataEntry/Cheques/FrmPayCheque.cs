@@ -52,13 +52,13 @@ namespace Dalratra.Forms.DataEntry.Cheques
                     // Falls back to the counter account's name when no bank name is typed. The
                     // length is not trimmed, so a bank name of only spaces is used as it stands.
                     if (TxBnkName.Text.Length > 0) S = S + TxBnkName.Text; else S = S + Dalratra.Classes.DatabaseValues.AccountName(SrhCntrAccount.Value);
-                    S = S + " مستحق الدفع في:" + numericControl3.Number.ToString() + " " + IssueDate.Value.Value.ToString(Dalratra.DatabaseProperties.DateFormat);
+                    S = S + " مستحق الدفع في:" + numericControl3.Number.ToString() + " " + IssueDate.Deneme.Value.ToString(Dalratra.DatabaseProperties.DateFormat);
                 }
                 else
                 {
                     S = "إصدار شيك على حساب " + Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value) + " " + NmbValue.Number.ToString() + " مصرف السحب:";
                     if (TxBnkName.Text.Length > 0) S = S + TxBnkName.Text; else S = S + Dalratra.Classes.DatabaseValues.AccountName(SrhCntrAccount.Value);
-                    S = S + " مستحق الدفع في:" + numericControl3.Number.ToString() + " " + IssueDate.Value.Value.ToString(Dalratra.DatabaseProperties.DateFormat);
+                    S = S + " مستحق الدفع في:" + numericControl3.Number.ToString() + " " + IssueDate.Deneme.Value.ToString(Dalratra.DatabaseProperties.DateFormat);
                 }
                 // This assignment fires TextChanged on the same box once more.
                 c.Text = S;

@@ -114,9 +114,9 @@ namespace Dalratra.Forms.DataEntry.Cheques
             {
                 string S = "";
                 if (Dalratra.Classes.ProgramLanguage.IsSecondLang)
-                    S = "تحرير شيك على حساب " + Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value) + " " + NmbValue.Number.ToString() + " مصرف السحب:" + TxBnkName.Text + " مستحق الدفع في:" + numericControl3.Number.ToString() + " " + IssueDate.Value.Value.ToString(DatabaseProperties.DateFormat);
+                    S = "تحرير شيك على حساب " + Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value) + " " + NmbValue.Number.ToString() + " مصرف السحب:" + TxBnkName.Text + " مستحق الدفع في:" + numericControl3.Number.ToString() + " " + IssueDate.Deneme.Value.ToString(DatabaseProperties.DateFormat);
                 else
-                    S = "تحرير شيك على حساب " + Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value) + " " + NmbValue.Number.ToString() + " مصرف السحب:" + TxBnkName.Text + " مستحق الدفع في:" + numericControl3.Number.ToString() + " " + IssueDate.Value.Value.ToString(DatabaseProperties.DateFormat);
+                    S = "تحرير شيك على حساب " + Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value) + " " + NmbValue.Number.ToString() + " مصرف السحب:" + TxBnkName.Text + " مستحق الدفع في:" + numericControl3.Number.ToString() + " " + IssueDate.Deneme.Value.ToString(DatabaseProperties.DateFormat);
                 c.Text = S;
             }
         }

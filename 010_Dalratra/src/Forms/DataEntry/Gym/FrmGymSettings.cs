@@ -64,6 +64,16 @@ namespace Dalratra.Forms.DataEntry.Gym
             CreateToolTip(btAccept, Classes.ProgramResource.BtAccept, TipsType.Save);
         }
 
+        // The form's title under the name its designer sets it by.
+        public string Caption { get { return Text; } set { Text = value; } }
+
+        // The button takes the image and, as its tool tip, the word of its kind (save or cancel).
+        private void CreateToolTip(Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton button, Image image, TipsType type)
+        {
+            button.Image = image;
+            button.ToolTip = Term(type.ToString());
+        }
+
         #region Form Load Events
 
         /// <summary>

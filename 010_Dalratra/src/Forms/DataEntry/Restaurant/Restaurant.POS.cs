@@ -51,7 +51,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 
         private void OnAddSplitClicked(object sender, EventArgs e)
         {
-            SetSplitCount(get_ActiveSplitIndex() + 1);
+            SetSplitCount(ActiveSplitIndex + 1);
         }
         private void OnCloseClick(object sender, EventArgs e)
         {
@@ -168,10 +168,10 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private void OnSearchEnter(object sender, EventArgs e)
         {
             if (wL1DKt3guen.IsEmpty) return;
-            if (Pop() > 0)
+            if (GetQuantity() > 0)
             {
-                AddItem(wL1DKt3guen.Value, Pop());
-                SetPop(0);
+                AddItem(wL1DKt3guen.Value, GetQuantity());
+                SetQuantity(0);
             }
             else
                 AddItem(wL1DKt3guen.Value,1);

@@ -85,13 +85,13 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         {
             // With the ribbon expanded, the number pad edits the table count instead of the item
             // quantity.
-            if (get_RibbonExpanded())
+            if (RibbonExpanded)
                 return GetGroupCount();
             return TmpQty;
         }
         private void SetQuantity(Int32 value)
         {
-            if (get_RibbonExpanded())
+            if (RibbonExpanded)
                 SetGroupCount(value);
             else
                 TmpQty = value;

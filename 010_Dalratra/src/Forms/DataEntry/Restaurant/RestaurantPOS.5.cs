@@ -37,19 +37,19 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             if (ExtraTable.Controls.Count < 1
                 || (ExtraTable.Controls.Count == 1
                     && ((SpDetailsView)ExtraTable.Controls[0]).GetString(Strings.GetString2(30860)).ToUpper() == ExtraToSave[Strings.GetString2(470912)].ToUpper()
-                    && Cash.Value > 0))
+                    && remainingBox.Value > 0))
             {
                 DataRow newRow = dt.NewRow();
                 newRow["ValueType"] = -1;
                 newRow[Strings.GetString2(11838)] = amountBox.Value;
-                newRow[Strings.GetString2(511968)] = Cash.Value;
+                newRow[Strings.GetString2(511968)] = remainingBox.Value;
                 dt.Rows.Add(newRow);
             }
             else
             {
                 DataRow newRow = dt.NewRow();
                 newRow["ValueType"] = -1;
-                newRow[Strings.GetString2(511968)] = Cash.Value;
+                newRow[Strings.GetString2(511968)] = remainingBox.Value;
                 dt.Rows.Add(newRow);
 
                 // Each payment-method row becomes its own ValueType 1 row. Empty cells are stored

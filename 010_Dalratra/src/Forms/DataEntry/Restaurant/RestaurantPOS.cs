@@ -995,5 +995,9 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         // Set when a details list saves the record from its own save (RestaurantPOS.4).
         private bool h7putIZern;
         private System.Drawing.Color CaptionColor;
+        // The item search whose ValueChanged runs OnSearchEnter (Restaurant.POS.cs).
+        private Controls.EnterDataXtra.XtrSearchData wL1DKt3guen { get { return itemSearch; } }
+        // The close-split button beside mergeButton: enabled while the bill is split (SetSplitCount).
+        private XtrButton MNEDK02Hj6e { get { return closeSplitButton; } }
     }
 }

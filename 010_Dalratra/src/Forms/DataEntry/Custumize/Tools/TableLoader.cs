@@ -134,7 +134,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                                 if (i == (int)ICardType.Users)
                                     tmpTp = ICardType.Users;
 
-                                Functions.AddRelation(i, FTable, DatabaseValues.DefaultCardIDField(tmpTp), col, RelationType.RESTRICT, (int)DateTime.Now.Ticks);
+                                Functions.AddRelation(i, FTable, DatabaseValues.DefaultCardIDField(tmpTp), col, RelationType.Normal, (int)DateTime.Now.Ticks);
                             }
                         }
 

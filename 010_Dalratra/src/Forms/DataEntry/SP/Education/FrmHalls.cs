@@ -236,7 +236,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.Controls.Add(this.xtrDataText1);
             this.Controls.Add(this.btImg);
             this.Controls.Add(this.enterImageData1);
-            this.ID = "قاعات التعليم";
+            this.Id = "قاعات التعليم";
             this.SaveInTable = "EDU_HALLS";
             this.Text = "قاعات التعليم";
             this.Word = "قاعات التعليم";

@@ -17,6 +17,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
     public class WithdrawalBond : FormDataEntryDalratra
     {
 		private System.ComponentModel.IContainer components = null;
+		// The bond type the form is opened on: DatabaseVoids (trPullbackBond) sets it by name as DefaultGuide.
+		public string EntryType = "";
+		public string DefaultGuide { get { return EntryType; } set { EntryType = value; } }
+		// The form's title prefix, set by its designer and cleared by its constructor; nothing reads it.
+		public string FormPreName;
 		private XtrToggleButton btnPosted;
 		private ObdavoButton btnBrowse;
 		private XtrButton btnAgent;

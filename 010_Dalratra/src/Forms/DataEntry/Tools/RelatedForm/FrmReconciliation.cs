@@ -25,7 +25,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
         }
         public void ShowMe(ICardType Tp,string AcID)
         {
-            ShowMe(Tp, AcID, Translator.Term("MAKSED_OPERATIONS"), DatabaseProperties.ServerTime.Date);
+            ShowMe(Tp, AcID, Translator.Term("MAKSED_OPERATIONS"), Functions.Now().Date);
         }
         public void ShowMe(ICardType Tp, string AcID, string Cpt, DateTime Tm)
         {
