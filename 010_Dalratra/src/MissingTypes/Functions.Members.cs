@@ -14,6 +14,34 @@ namespace Dalratra.Classes
             return Math.Sign(string.CompareOrdinal(a, b));
         }
 
+        // "Black gradual" printing (ObdavoDocumentPrinter.BlackGradual): a colour as its grey of the same brightness, keeping
+        // its alpha; an image the same way, pixel by pixel, through a grey colour matrix.
+        public static System.Drawing.Color ConvertColorToBlack(System.Drawing.Color color)
+        {
+            int l = (int)Math.Round(0.299 * color.R + 0.587 * color.G + 0.114 * color.B);
+            return System.Drawing.Color.FromArgb(color.A, l, l, l);
+        }
+
+        public static System.Drawing.Bitmap GetBlackImage(System.Drawing.Bitmap image)
+        {
+            if (image == null) return null;
+            var result = new System.Drawing.Bitmap(image.Width, image.Height);
+            var matrix = new System.Drawing.Imaging.ColorMatrix(new float[][] {
+                new float[] { 0.299f, 0.299f, 0.299f, 0, 0 },
+                new float[] { 0.587f, 0.587f, 0.587f, 0, 0 },
+                new float[] { 0.114f, 0.114f, 0.114f, 0, 0 },
+                new float[] { 0, 0, 0, 1, 0 },
+                new float[] { 0, 0, 0, 0, 1 } });
+            using (var attributes = new System.Drawing.Imaging.ImageAttributes())
+            using (var g = System.Drawing.Graphics.FromImage(result))
+            {
+                attributes.SetColorMatrix(matrix);
+                g.DrawImage(image, new System.Drawing.Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height,
+                    System.Drawing.GraphicsUnit.Pixel, attributes);
+            }
+            return result;
+        }
+
         // A message given by its string-table id (ObdavoFontOptions: MsgBox(8908)): the id's text, shown as MsgBox shows text.
         public static void MsgBox(int Id)
         {

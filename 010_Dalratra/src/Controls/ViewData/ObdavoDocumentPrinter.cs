@@ -326,7 +326,7 @@ namespace Dalratra.Controls.ViewData
         {
             // Hidden and non-selectable rows report success without drawing, so the loop steps
             // past them and does not start a new page.
-            if (!row.Visible || !row.Selectable) return true;
+            if (!row.Visible || row.Selectable == iGBool.False) return true;
             Color rowBack = row.BackColor;
             // Comparing ToString output means only the named Color.Black matches, because an ARGB
             // black such as FromArgb(255, 0, 0, 0) prints as "Color [A=255, R=0, G=0, B=0]"
@@ -1192,7 +1192,7 @@ namespace Dalratra.Controls.ViewData
             {
                 if (pageFooterRect.Width == 0)
                 {
-                    Margins margins = DefaultPageSettings.Margins;
+                    System.Drawing.Printing.Margins margins = DefaultPageSettings.Margins;
                     PaperSize paper = DefaultPageSettings.PaperSize;
                     if (DefaultPageSettings.Landscape)
                         pageFooterRect = new Rectangle(margins.Top, paper.Width - margins.Right, paper.Height - (margins.Top + margins.Bottom), 25);
