@@ -37,8 +37,8 @@ namespace Dalratra.Forms.Managment
         private void DifferencesExchangeSettlement_WillBeLoad(object c, EventArgs e)
         {
             ergInterestGrid1.AddSearchColumn("Currency", "Currency", true, ICardType.Currency).CellStyle.Selectable = iGBool.False;
-            ergInterestGrid1.AddNumber("Debet", "Debet", true, 125, "", "", null, DatabaseProperties.ValuesFormat).CellStyle.Selectable = iGBool.False;
-            ergInterestGrid1.AddNumber("ResidueOfCurrency", "ResidueOfCurrency", true, 125, "", "", null, DatabaseProperties.ValuesFormat);
+            ergInterestGrid1.AddNumber("Debet", "Debet", true, 125, "", "", null, DatabaseProperties.ValuesFormat, 0, "").CellStyle.Selectable = iGBool.False;
+            ergInterestGrid1.AddNumber("ResidueOfCurrency", "ResidueOfCurrency", true, 125, "", "", null, DatabaseProperties.ValuesFormat, 0, "");
             _defaultCurrency = DatabaseProperties.DefaultCurrency.Trim();
         }
 
@@ -65,7 +65,7 @@ namespace Dalratra.Forms.Managment
                         var currentRow = ergInterestGrid1.Rows.Add();
                         currentRow.Tag = 0;
                         ergInterestGrid1["Currency", ergInterestGrid1.Rows.Count - 1] = reader[0];
-                        ergInterestGrid1["ResidueOfCurrency", ergInterestGrid1.Rows.Count - 1] = ergInterestGrid1["Debet", ergInterestGrid1.Rows.Count - 1] = (object)DatabaseValues.AccountBalance(ekSearchData1.Value, reader.GetString("TBRow5"), DatabaseValues.CurrencyRate(reader.GetString("TBRow5")));
+                        ergInterestGrid1["ResidueOfCurrency", ergInterestGrid1.Rows.Count - 1] = ergInterestGrid1["Debet", ergInterestGrid1.Rows.Count - 1] = (object)DatabaseValues.AccountBalance(ekSearchData1.Value, reader.GetString("TBRow5"), DatabaseValues.CurrencyRate(reader.GetString("TBRow5")), 0, 0);
                         if (Functions.IsEqualString(fromCurrency, reader[0])) currentRow.Selectable = iGBool.False;
                     }
                 }

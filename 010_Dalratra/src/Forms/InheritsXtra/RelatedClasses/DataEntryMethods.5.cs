@@ -28,7 +28,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
                 if (OtherFieldFirst.Length > 0 && !OtherFieldFirst.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldFirst = OtherFieldFirst + (EnterDataOtherFieldData.OtherFieldSeperator);
                 if (OtherFieldData.Length > 0 && !OtherFieldData.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.OtherFieldSeperator);
                 OtherFieldFirst = OtherFieldFirst + MainControl.SaveInField;
-                OtherFieldData = OtherFieldData + MainControl.NumberValue.ToString();
+                OtherFieldData = OtherFieldData + MainControl.Value.ToString();
             }
         }
         private static void SaveDateSelectorData(ref string OtherFieldFirst, ref string OtherFieldData, DataDateSelector MainControl) {
@@ -67,7 +67,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
             if (MainControl.AutoSaveFromRecord == false) return;
             // Only a checked radio adds its CheckedValue. In a group, only the selected member
             // produces an entry.
-            if (MainControl.SaveInField.Trim().Length > 0 && MainControl.State == CheckState.Checked) {
+            if (MainControl.SaveInField.Trim().Length > 0 && MainControl.Checked) {
                 if (OtherFieldFirst.Length > 0 && !OtherFieldFirst.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldFirst = OtherFieldFirst + (EnterDataOtherFieldData.OtherFieldSeperator);
                 if (OtherFieldData.Length > 0 && !OtherFieldData.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.OtherFieldSeperator);
                 OtherFieldFirst = OtherFieldFirst + MainControl.SaveInField;
@@ -114,7 +114,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
                     // The extra values are cleared first so that a key from an earlier save is not
                     // written again. When MainField is set, every re-saved row gets
                     // LinkingKeyValue in that column, stored as an integer.
-                    if (MainControl.MainField.Length > 0) ((yDataTable)MainControl.Value).SaveTools.ExtraValuesToSave.Items.Add(new StringAndObject(MainControl.MainField, LinkingKeyValue, XtrColType.Integer));
+                    if (MainControl.MainField.Length > 0) ((yDataTable)MainControl.Value).SaveTools.ExtraValuesToSave.Items.Add(new StringAndObject(MainControl.MainField, LinkingKeyValue, XtrColType.Number));
                     ((yDataTable)MainControl.Value).SaveTools.ReSave(MainControl.DataSource);
                     return;
                 }
@@ -150,7 +150,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
         }
         private static void XtrDataToggleButtonExtraFieldsUpdate(ref string OtherFieldFirst, ref string OtherFieldData, XtrDataToggleButton MainControl) {
             // Only a checked toggle contributes. Its value is formatted as text.
-            if (MainControl.State == CheckState.Checked) {
+            if (MainControl.Checked) {
                 if (OtherFieldFirst.Length > 0 && !OtherFieldFirst.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldFirst = OtherFieldFirst + (EnterDataOtherFieldData.OtherFieldSeperator);
                 if (OtherFieldData.Length > 0 && !OtherFieldData.EndsWith((EnterDataOtherFieldData.OtherFieldSeperator))) OtherFieldData = OtherFieldData + (EnterDataOtherFieldData.OtherFieldSeperator);
                 OtherFieldFirst = OtherFieldFirst + MainControl.SaveInField;

@@ -38,8 +38,8 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     break;
                 case "XtrEnterDataGrid": //Esta es para los controles detail o grids, de EnterDataForm que esten qenlazados con RelatedWindow
                     if (((XtrEnterDataGrid)c).AutoSaveData) {
-                        if (c.PF() is XtrRelatedWindow)
-                            return ((XtrEnterDataGrid) c).Save(((XtrRelatedWindow)c.PF()).CurrentGuide);
+                        if (c.GetParentControl<Control>(MyProp.All) is XtrRelatedWindow)
+                            return ((XtrEnterDataGrid) c).Save(((XtrRelatedWindow)c.GetParentControl<Control>(MyProp.All)).CurrentGuide);
                         else return ((XtrEnterDataGrid)c).Save(IDValue, true);
                     }
                     break;
@@ -144,10 +144,10 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     ((XtrRadioButton.XtrDataRadio) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "XtrDataText":
-                    ((XtrDataText) c).SetInsertParameters(ref fields,ref values);
+                    WriteDataStr(ref fields, ref values, (XtrDataText) c);
                     break;
                 case "SpViewFunction":
-                    ((SpViewFunction) c).SetInsertParameters(ref fields,ref values);
+                    WriteDataStr(ref fields, ref values, (SpViewFunction) c);
                     break;
                 case "XtrDataNumber":
                     ((XtrDataNumber) c).SetInsertParameters(ref fields,ref values);
@@ -171,10 +171,10 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     ((DataDateSelector) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "SpSplitSearshButton":
-                    ((SpSplitSearshButton) c).SetInsertParameters(ref fields,ref values);
+                    WriteDataStr(ref fields, ref values, (SpSplitSearshButton) c);
                     break;
                 case "XtrDataDate":
-                    ((XtrDataDate) c).SetInsertParameters(ref fields, ref values);
+                    WriteDataStr(ref fields, ref values, (XtrDataDate) c);
                     break;
                 case "XtrDataNumeric":
                     ((XtrDataNumeric) c).SetInsertParameters(ref fields,ref values);
@@ -186,7 +186,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     ((XtrDataTime) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "DataScriptingText":
-                    ((DataScriptingText) c).SetInsertParameters(ref fields,ref values);
+                    WriteDataStr(ref fields, ref values, (DataScriptingText) c);
                     break;
                 case "XtrRelatedWindow":
                     break;
