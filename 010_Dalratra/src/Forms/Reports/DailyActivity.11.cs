@@ -141,6 +141,7 @@ namespace Dalratra.Forms.Reports
             }
             base.Dispose(disposing);
         }
+
         // The consumables quantity of a footer row's key; nothing shows where it is read from, so it is zero.
         private double GetConsumableValue(string key)
         {

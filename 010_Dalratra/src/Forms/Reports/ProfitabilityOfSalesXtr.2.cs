@@ -94,6 +94,7 @@ namespace Dalratra.Forms.Reports
                 new TowStringsValue("@FigCode", Functions.NoText(StoreSearch.Value)?"":"%"+StoreSearch.Value+"%")
             };
         }
+
         // The @Include value of the extra-fields statement; nothing on the form sets it, so it is empty.
         private string Include = "";
     }

@@ -187,7 +187,7 @@ namespace Dalratra.Forms.Reports
             this.srchCostCenter.SearchCondition = "";
             this.srchCostCenter.Size = new System.Drawing.Size(230, 21);
             this.srchCostCenter.TabIndex = 33;
-            this.srchCostCenter.Type = ICardType.NormalAccounts;
+            this.srchCostCenter.SearchAutoType = ICardType.NormalAccounts;
             this.srchCostCenter.Value = "";
             this.srchCostCenter.ValueEquation = "";
             this.srchCostCenter.Visible = false;

@@ -453,9 +453,9 @@ namespace Dalratra.Forms.Reports
             if (this[Strings.GetString2(810912)] != this[Strings.GetString2(810994)])
             {
                 if (!this[Strings.GetString2(810912)])
-                    AddCondition(Strings.GetString2(821764), ref _condition);
+                    AddSubReport(Strings.GetString2(821764), ref _condition);
                 else
-                    AddCondition(Strings.GetString2(821800), ref _condition);
+                    AddSubReport(Strings.GetString2(821800), ref _condition);
             }
 
             return _condition;

@@ -844,5 +844,11 @@ namespace Dalratra.Forms.Reports
             ((ISupportInitialize)this.TbReport).EndInit();
             this.ResumeLayout(false);
         }
+
+        // The cost-centre piece QueryExch adds before the CostCenterSearch condition; nothing shows which choice it reads, so it gives no condition.
+        private string BuildCostCenterCondition(string field)
+        {
+            return "";
+        }
     }
 }
