@@ -126,7 +126,7 @@ namespace Dalratra.Classes
 
                     if (Cond.Length > 0)
                     {
-                        Cond = Cond.GetCommand(this.formEntry);
+                        Cond = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.GetCommand(Cond, this.formEntry);
                         TBReader rdrAccs = Functions.GetTBReader(Cond);
                         while (rdrAccs.Read())
                         {

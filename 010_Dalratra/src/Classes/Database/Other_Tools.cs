@@ -103,7 +103,7 @@ namespace Dalratra.Classes.Database
         {
             // Quotes in the name are doubled so they cannot end the SQL literal. Only rows with
             // App_ID 1017 are read.
-            return Functions.GetObject("Select Value_Data From Setting_tbl Where Value_Name = '" + (Name ?? "").Replace("'", "''") + "' AND App_ID = 1017", Def, DbName, 1, true);
+            return Functions.GetObject("Select Value_Data From Setting_tbl Where Value_Name = '" + (Name ?? "").Replace("'", "''") + "' AND App_ID = 1017", DbName, 1, true) ?? Def;
         }
     }
 }
