@@ -5,5 +5,7 @@ namespace Dalratra.Controls.EnterDataXtra
     {
         /// <summary>The table the box's value is saved in (TechnicalsCards: "Notes").</summary>
         public string SaveInTable { get; set; }
+        /// <summary>The language the designer names for the box (TransferPointsActions: Language.En), held as ObdavoTextBox.Language is; nothing reads it.</summary>
+        public string Language { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Dalratra.Controls.EnterDataXtra
 {
-    public class XtrDataDate: XtrDateControl
+    public partial class XtrDataDate: XtrDateControl
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public object LinkKind { get; set; }

@@ -17,6 +17,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
             this.SecurityType = global::SecurityType.ByAllow;
         }
 
+        // The grouping text the designer (ObdavoDesigner7) gives the form, in ObdavoTextBox.Grouping's form; nothing reads it.
+        public string Grouping { get; set; }
+
         private void OnFormWillBeLoad(object c, EventArgs e)
         {
         }
