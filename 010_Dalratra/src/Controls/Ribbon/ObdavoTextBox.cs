@@ -52,6 +52,7 @@ namespace Dalratra.Controls.Ribbon
         public string KeyboardLanguage { get; set; }
         public string KeyboardLayout { get; set; }
         public string Label { get { return LabelText; } set { LabelText = value; } }
+        public string CaptionLabel { get { return LabelText; } set { LabelText = value; } }
         public string LabelAlign { get; set; }
         public string LabelEnglish { get; set; }
         public string LabelFont { get; set; }
