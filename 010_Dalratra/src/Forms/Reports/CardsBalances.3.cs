@@ -45,7 +45,7 @@ namespace Dalratra.Forms.Reports
                     cns = Strings.GetString2(1370694) + NextDate.ToString();
                     break;
                 default:
-                    cns = GetAgentCondition(Strings.GetString2(1370722));
+                    cns = BuildDateRangeCondition(Strings.GetString2(1370722));
                     break;
             }
             cns2 = "";
@@ -232,5 +232,11 @@ namespace Dalratra.Forms.Reports
         }
 
         #endregion
+
+        // The piece BuildGroupFilter adds after the storage condition; nothing shows which choice it reads, so it gives no condition.
+        string GetCarCondition(string field)
+        {
+            return "";
+        }
     }
 }

@@ -110,7 +110,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
 
-            if (ShowSummary) IndicateOnCalcBal(grow, drow);
+            if (ShowSummary) FillRowFromDataRow(grow, drow);
 
             return d4vTotals;
         }

@@ -180,7 +180,7 @@ namespace Dalratra.Forms.Reports
 					// The summary row is fed the raw reader row, not the grid cells computed
 					// above.
 					if (ShowSummary)
-						SetRow(ReportGrid.Details.Rows[MainReader.CurrentRowIndex],
+						FillRowFromDataRow(ReportGrid.Details.Rows[MainReader.CurrentRowIndex],
 							MainReader.CurrentRow);
 				}
 			}

@@ -38,7 +38,7 @@ namespace Dalratra.Forms.Reports
             // Both an empty selection and an empty grid end the handler without sending anything.
             if (ReportGrid.Details.SelectedRows.Count <= 0) return;
             if (ReportGrid.Details.Rows.Count <= 0) return;
-            if (!Functions.NoText(ReportGrid.Details.Cells[ReportGrid.Details.SelectedRows[0].Index].Text))
+            if (!Functions.NoText(ReportGrid.Details.Cells[ReportGrid.Details.SelectedRows[0].Index, 0].Text))
             {
                 // The account is looked up from the selected row's key, so the report goes to that
                 // row's agent.
