@@ -26,8 +26,16 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlReadingOrder { xlContext = -5002, xlLTR = -5003, xlRTL = -5004 }
     public enum Constants { xlCenter = -4108, xlLeft = -4131, xlRight = -4152, xlLTR = -5003, xlRTL = -5004 }
 
+    public delegate void AppEvents_WorkbookBeforeSaveEventHandler(Workbook Wb, bool SaveAsUI, ref bool Cancel);
+    public delegate void AppEvents_WorkbookBeforeCloseEventHandler(Workbook Wb, ref bool Cancel);
+
     public class Application
     {
+        /// <summary>Raised by a workbook's Save and Close before they act; a handler that sets Cancel stops them.</summary>
+        public event AppEvents_WorkbookBeforeSaveEventHandler WorkbookBeforeSave;
+        public event AppEvents_WorkbookBeforeCloseEventHandler WorkbookBeforeClose;
+        internal bool RaiseBeforeSave(Workbook w) { bool cancel = false; if (WorkbookBeforeSave != null) WorkbookBeforeSave(w, false, ref cancel); return cancel; }
+        internal bool RaiseBeforeClose(Workbook w) { bool cancel = false; if (WorkbookBeforeClose != null) WorkbookBeforeClose(w, ref cancel); return cancel; }
         public Application() { Workbooks = new Workbooks(this); }
         public Workbooks Workbooks { get; private set; }
         public bool Visible { get; set; }
@@ -87,7 +95,7 @@ namespace Microsoft.Office.Interop.Excel
         public Sheets Sheets { get { return Worksheets; } }
         public bool Saved { get; set; }
 
-        public void Save() { if (FullName.Length > 0) SaveAs(FullName); }
+        public void Save() { if (app.RaiseBeforeSave(this)) return; if (FullName.Length > 0) SaveAs(FullName); }
         public void SaveAs(object filename = null, object fileFormat = null, object password = null, object writeResPassword = null, object readOnlyRecommended = null,
             object createBackup = null, XlSaveAsAccessMode accessMode = XlSaveAsAccessMode.xlNoChange, object conflictResolution = null, object addToMru = null,
             object textCodepage = null, object textVisualLayout = null, object local = null)
@@ -102,6 +110,7 @@ namespace Microsoft.Office.Interop.Excel
         }
         public void Close(object saveChanges = null, object filename = null, object routeWorkbook = null)
         {
+            if (app.RaiseBeforeClose(this)) return;
             if (saveChanges is bool && (bool)saveChanges) SaveAs(filename as string ?? FullName);
             app.Workbooks.Remove(this);
         }

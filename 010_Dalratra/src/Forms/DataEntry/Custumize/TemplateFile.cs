@@ -35,6 +35,40 @@ namespace Dalratra.Forms.DataEntry.Custumize
         {
         }
 
+        /// <summary>
+        /// Opens the template in its program (Excel or Word) from a temporary file; a save there hands the file's bytes
+        /// back through Value and closing releases the program (SaveHandler, OfficeHooks). A picture template has no
+        /// editor here (nothing shows one), so it opens nothing.
+        /// </summary>
+        public void BeginEdit()
+        {
+            if (TmType != ArchiveTemplatesTypes.Excel && TmType != ArchiveTemplatesTypes.Word) return;
+            SaveHandler handler = new SaveHandler();
+            handler.Template = this;
+            handler.MissingValue = System.Reflection.Missing.Value;
+            handler.FilePath = (string)Dalratra.Classes.OfficeTools.BytesToTempDoc(TmType.ToString(), _value ?? new byte[0]);
+            OfficeHooks hooks = new OfficeHooks();
+            hooks.Handler = handler;
+            if (TmType == ArchiveTemplatesTypes.Excel)
+            {
+                ExcelHooked = false;
+                hooks.ExcelApp = new Microsoft.Office.Interop.Excel.Application();
+                hooks.ExcelApp.WorkbookBeforeSave += handler.HandleExcelBeforeSave;
+                hooks.ExcelApp.WorkbookBeforeClose += hooks.HookExcelWorkbook;
+                hooks.ExcelApp.Workbooks.Open(handler.FilePath);
+                hooks.ExcelApp.Visible = true;
+            }
+            else
+            {
+                WordHooked = false;
+                hooks.WordApp = new Microsoft.Office.Interop.Word.Application();
+                hooks.WordApp.DocumentBeforeSave += handler.HandleWordBeforeSave;
+                hooks.WordApp.DocumentBeforeClose += hooks.HookWordDocument;
+                hooks.WordApp.Documents.Open(handler.FilePath);
+                hooks.WordApp.Visible = true;
+            }
+        }
+
         private sealed class SaveHandler
         {
             public string FilePath;
