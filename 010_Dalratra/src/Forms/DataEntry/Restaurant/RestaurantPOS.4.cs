@@ -107,7 +107,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         /// A new record starts only when no bill is loaded; totals refresh only after IsRefreshing
         /// is set here.
         /// </summary>
-        private void OnFormShown(Object c, EventArgs e) { if (Functions.NoText(CurrentGuide)) NewRecord(); LoadRestaurantData(); if (DatabaseProperties.IsUsingBlockCards) StaticForms.LoadBlockRules(this); IsRefreshing = true; }
+        private void OnFormShown(Object c, EventArgs e) { if (Functions.NoText(CurrentGuide)) NewRecord(); LoadRestaurantData(); if (DatabaseProperties.IsUsingBlockCards) Dalratra.Classes.FormOperations.StaticForms.LoadBlockRules(this); IsRefreshing = true; }
         /// <summary>
         /// Unsaved changes need confirmation before they are dropped.
         /// </summary>

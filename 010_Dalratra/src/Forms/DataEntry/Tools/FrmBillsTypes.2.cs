@@ -131,7 +131,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             controlAccountsName.PrepareMe();
             // The double cast goes through object to reach DsnObdavoGroupBox; it throws
             // InvalidCastException at runtime if c is a different type.
-            controlAccountsName.MyCr = ((DsnObdavoGroupBox)(object)c).MyButtom;
+            controlAccountsName.GuideToggle = ((DsnObdavoGroupBox)(object)c).MyButtom;
             controlAccountsName.TxName.Text = c.Text;
             c.Controls.Add(controlAccountsName);
             // Docking is set after the control is added, so it fills the group box.
