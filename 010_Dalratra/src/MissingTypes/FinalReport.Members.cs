@@ -1,9 +1,27 @@
-// FinalReport.FormPrepared: the flag SalariesSlipReport sets once its designer part is built; nothing reads it, so it is kept with the form.
+// FinalReport members the reports ask for and no piece declares: FormPrepared (SalariesSlipReport), Grp, DefaultNormalString, LoadAxTabsData, LDxg4Fuepc.
 namespace Dalratra.Forms.Inherits
 {
     public partial class FinalReport
     {
         /// <summary>Set when the report's controls are built (SalariesSlipReport, after InitializeComponent).</summary>
         public bool FormPrepared;
+
+        /// <summary>The group field name TrialBalanceXtr sets beside DateField and DataSourceField; nothing reads it.</summary>
+        public string Grp { get; set; }
+
+        /// <summary>The "normal" value AgentsBalances sets ("-1") beside DateField and PostedFieldForBills; nothing reads it.</summary>
+        public string DefaultNormalString { get; set; }
+
+        /// <summary>Raised when the report's tabs load their data; TrialBalanceXtr subscribes. Nothing shows when it is raised, so nothing raises it.</summary>
+        public event System.EventHandler LoadAxTabsData;
+
+        /// <summary>
+        /// The list condition on a field (RpBillsReport, RpItemsProfit, RpOutOfStockPeriod, TrialBalanceXtr, ClosingAccountReport
+        /// add it after the source conditions); nothing shows which list it reads, so it gives no condition.
+        /// </summary>
+        internal string LDxg4Fuepc(string field)
+        {
+            return "";
+        }
     }
 }

@@ -55,7 +55,7 @@ namespace Dalratra.Forms.Reports
 		private string BuildCostFilter()
 		{
 			string text = BuildCondition("");
-			string text2 = BuildListCondition("");
+			string text2 = LDxg4Fuepc("");
 			if (text2.Length > 0)
 			{
 				if (text.Length > 0)
