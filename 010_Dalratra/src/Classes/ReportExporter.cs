@@ -71,7 +71,7 @@ namespace Dalratra.Classes
 					if (this.reportGrid.Details.Cols[i].Width > 2 && !Functions.NoText(this.reportGrid.Details.Cols[i].Key) && this.reportGrid.Details.Cols[i].Visible)
 					{
 						ReceiptModels.ReceiptRecord column = default(ReceiptModels.ReceiptRecord);
-						column.OOVD0Au3f5r = Functions.CString((object)this.reportGrid.Details.Cols[i].Key);
+						column.Reference = Functions.CString((object)this.reportGrid.Details.Cols[i].Key);
 						column.Total = i;
 						column.Sequence = this.reportGrid.Details.Cols[i].Order;
 						column.Quantity = this.reportGrid.Details.Cols[i].Width;
@@ -136,7 +136,7 @@ namespace Dalratra.Classes
 					if (list[j].Sequence > list[k].Sequence)
 					{
 						ReceiptModels.ReceiptRecord swap = default(ReceiptModels.ReceiptRecord);
-						swap.OOVD0Au3f5r = list[k].OOVD0Au3f5r;
+						swap.Reference = list[k].Reference;
 						swap.Total = list[k].Total;
 						swap.Sequence = list[k].Sequence;
 						swap.Quantity = list[k].Quantity;

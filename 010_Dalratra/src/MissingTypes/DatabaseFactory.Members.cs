@@ -31,7 +31,7 @@ namespace Dalratra.Classes
         /// <summary>Set by RunDiagnosticStep's step 1 (accountCondition), step 13 (userCode) and step 42 (the three syntax
         /// flags) for the later steps.</summary>
         private string accountCondition;
-        private object userCode;
+        private string userCode;
         private bool useFirstSyntax, useSecondSyntax, useThirdSyntax;
 
         /// <summary>Flags that the pieces set and test (DatabaseFactory.15, .18, .27).</summary>
