@@ -184,7 +184,7 @@ namespace Dalratra.Forms.DataEntry
             ImgCard.BackColor = System.Drawing.Color.Transparent;
             ImgCard.BorderStyle = BorderStyle.FixedSingle;
             ImgCard.BrowseButton = eFileOpenDialog1;
-            ImgCard.FileType = ImageType.Images;
+            ImgCard.FileType = 0;
             ImgCard.ImageLocation = "Logo.Jpg";
             ImgCard.Location = new System.Drawing.Point(423, 62);
             ImgCard.MyFunction = "";

@@ -801,7 +801,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 			pictureImage.BackColor = System.Drawing.Color.Transparent;
 			pictureImage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			pictureImage.BrowseButton = browseButton;
-			pictureImage.FileType = Dalratra.Classes.Enums.XtraFileType.Image;
+			pictureImage.FileType = 0;
 			pictureImage.ImageLocation = "";
 			pictureImage.Location = new System.Drawing.Point( 15, 18 );
 			pictureImage.MyFunction = "";

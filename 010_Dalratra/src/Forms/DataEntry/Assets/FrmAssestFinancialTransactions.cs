@@ -121,7 +121,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             this.xtrType.IntegralHeight = false;
             this.xtrType.IsSearchMenu = false;
             this.xtrType.ItemHeight = 23;
-            this.xtrType.LabelWordValue = LastWords.Key(19754);
+            this.xtrType.LabelWord = LastWords.Key(19754);
             this.xtrType.Location = new System.Drawing.Point(252, 9);
             this.xtrType.Name = "xtrType";
             this.xtrType.Size = new System.Drawing.Size(225, 21);

@@ -81,9 +81,9 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
         private void EditItem_Click(object sender, System.EventArgs e)
         {
-            if (treeGrid.SelectedItem != null)
+            if (treeGrid.CurRow != null)
             {
-                StringAndBool input = Dalratra.Classes.Functions.InpuBox(StringTable.StringTable.GetString2(1091788), StringTable.StringTable.GetString2(7790), Dalratra.Classes.Functions.CString(treeGrid.Cells[treeGrid.SelectedItem.Index, 0].Value));
+                StringAndBool input = Dalratra.Classes.Functions.InpuBox(StringTable.StringTable.GetString2(1091788), StringTable.StringTable.GetString2(7790), Dalratra.Classes.Functions.CString(treeGrid.Cells[treeGrid.CurRow.Index, 0].Value));
                 // Empty input, whether cancelled or blank, leaves the tree and the offline log
                 // untouched.
                 if (input.StringValue.Length > 0)

@@ -47,7 +47,7 @@ namespace Dalratra.Forms.DataEntry.Gym
         	_postedCodeOper = false;
             InitializeComponent();
             CardSecurityType = CardSecurityType.Bond;
-            BtnPrint.ImgList = ProgramResource.BTPrint1;
+            BtnPrint.Image = ProgramResource.BTPrint1;
             CardSecurityType = CardSecurityType.Bond;
             Dalratra.Controls.ControlsLibraries.PrepareButtonForShowEntry(btnLock, this, false);
             // Every session row is saved with this ParentId in addition to the grid's own values.

@@ -410,7 +410,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                         {
                             NewImageCapture NewFile = new NewImageCapture(mForm);
                             NewFile.SetFromLocation(FromLocation);
-                            NewFile.AddToList(_tv.Tablename + ConstantParameters.Splitter + FieldName);
+                            NewFile.AddToList(_tv.SaveinTable + ConstantParameters.Splitter + FieldName);
                             ControlsLibraries.AddToRelatedClass(mForm, NewFile);
                         }
                         break;
