@@ -142,7 +142,7 @@ namespace Dalratra.Forms.Inherits
             ApplyFormStyle();
             ReportGrid.Header.Visible = true;
             Voids.PrepareForLanguage(gfivK6q7EQ);
-            gfivK6q7EQ.SelectedPage = TbReport;
+            gfivK6q7EQ.CurrentTabPage = TbReport;
             MainPanel.Dock = DockStyle.Fill;
             MainPanel.BringToFront();
             if (IsPrinting)

@@ -72,7 +72,7 @@ namespace Dalratra.Forms.ViewData
 			CardType = ICardType.AgentsGroups;
 
 			// The card ID column is the only number column shown by default.
-			mainGrid.AddNumber("AG_Kod", Translator.Term("CardID"), false).Visible=true;
+			mainGrid.AddNumber("AG_Kod", Translator.Term("CardID"), false, "", "", DatabaseProperties.ValuesFormat).Visible=true;
 			mainGrid.AddTextColumn("AG_Name_Enter", "Trans_Name", 150, true, DatabaseProperties.GeneralProperties.GetBoolean("ExcludeTransName"));
 			mainGrid.AddTextColumn("AG_Name_Real", "AG_Name_Real", 150, false, false);
 			mainGrid.AddTextColumn("AG_Name_Other", "AG_Name_Other", 150, false, false);
@@ -115,7 +115,7 @@ namespace Dalratra.Forms.ViewData
 				_kindsCode.Add(new TowStringsValue(Dalratra.Classes.Functions.CString(_row["AK_Code"]), Translator.Term(Dalratra.Classes.Functions.CString(_row["AK_Name"]))));
 
 			XtrGridTools.AddComo(mainGrid, "AG_Coin", Term("Coin") + " - " + Term("Kind"), 100, _kindsCode, false).Visible = false;
-			mainGrid.AddNumber("AG_CoinDecimal", Term("Coin") + " - " + Term("Decimal"), false).Visible = false;
+			mainGrid.AddNumber("AG_CoinDecimal", Term("Coin") + " - " + Term("Decimal"), false, "", "", DatabaseProperties.ValuesFormat).Visible = false;
 			mainGrid.AddNumber("AG_CoinValue", Term("Coin") + " - " + Term("Value"), false, "", "", DatabaseProperties.ValuesFormat).Visible = false;
 			mainGrid.AddTextColumn("EX_CostNumber", "EX_CostNumber", 125, false).Visible = false;
 			mainGrid.AddTextColumn("IN_CostNumber", "IN_CostNumber", 125, false).Visible = false;
