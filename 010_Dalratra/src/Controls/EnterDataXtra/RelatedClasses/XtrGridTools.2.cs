@@ -6,7 +6,6 @@ using TenTec.Windows.iGridLib;
 using Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;
 using FastReport;
-using FastReport.Export.RichText;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 {

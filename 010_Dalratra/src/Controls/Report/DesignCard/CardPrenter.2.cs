@@ -14,7 +14,6 @@ using Dalratra.Controls.XtraControls.XtrGrid;
 using Dalratra.Controls.ForProgram;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using FastReport;
-using FastReport.Export.Pdf;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterData;
 using TALNEVAN.EmployeeController;

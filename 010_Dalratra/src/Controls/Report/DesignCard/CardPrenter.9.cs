@@ -23,7 +23,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // literal; a null name filters on an empty name.
             dropPropertyView.RowFilter = "PropertyName='" + (propertyName ?? "").Replace("'", "''") + "' and PropertyType=1";
             if (dropPropertyView.Count > 0)
-                propertyValue = dropPropertyView[0].Row.GetItemString("PropertyValue").Trim();
+                propertyValue = dropPropertyView[0].Row.CText("PropertyValue").Trim();
             return propertyValue;
         }
     }
