@@ -9,6 +9,9 @@ namespace Dalratra.Controls.Forms
         /// <summary>The identifier the form's designer gives it (FrmReportBuilder).</summary>
         public string Id { get; set; }
 
+        /// <summary>The title key the form's designer gives it (POSRestaurantDesign: its full class name); nothing reads it.</summary>
+        public string Title { get; set; }
+
         public void ShowTip(Control Cr, string Stmnt, ToolTipIcon Icon)
         {
             ToolTip tip = new ToolTip();

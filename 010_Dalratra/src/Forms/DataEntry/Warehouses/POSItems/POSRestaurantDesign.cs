@@ -301,7 +301,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
                 case PropertyType.TextAlignment:
                     dv.RowFilter = "PropertyID = 6";
                     if (dv.ToTable().Rows.Count > 0)
-                        ((LabelControl)e).MainAlignment = (ContentAlignment)(int)Dalratra.Classes.EnCoding.Val(
+                        ((LabelControl)e).TextAlign = (ContentAlignment)(int)Dalratra.Classes.EnCoding.Val(
                             dv.ToTable().Rows[0]["PropertyValue"]);
                     break;
                 case PropertyType.Top:
@@ -433,7 +433,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             SaveProperty(c, "14", e.Font.Name);
             SaveProperty(c, "15", e.Font.SizeInPoints.ToString());
             if (f > -1 && f < 10)
-                SaveProperty(c, "17", ((int)((LabelControl)e).MainAlignment).ToString());
+                SaveProperty(c, "17", ((int)((LabelControl)e).TextAlign).ToString());
 
             switch (f)
             {
