@@ -1,10 +1,13 @@
-// FinalReport members the reports ask for and no piece declares: FormPrepared (SalariesSlipReport), Grp, DefaultNormalString, LoadAxTabsData, LDxg4Fuepc.
+// FinalReport members the reports ask for and no piece declares: FormPrepared (SalariesSlipReport), Title, Grp, DefaultNormalString, LoadAxTabsData, LDxg4Fuepc.
 namespace Dalratra.Forms.Inherits
 {
     public partial class FinalReport
     {
         /// <summary>Set when the report's controls are built (SalariesSlipReport, after InitializeComponent).</summary>
         public bool FormPrepared;
+
+        /// <summary>The report's title RpOutOfStockPeriod sets beside Text; nothing reads it.</summary>
+        public string Title { get; set; }
 
         /// <summary>The group field name TrialBalanceXtr sets beside DateField and DataSourceField; nothing reads it.</summary>
         public string Grp { get; set; }

@@ -45,6 +45,8 @@ namespace Dalratra.Forms.Reports
         private List<string> valueFields;
         private List<string> fieldsValues;
         private bool restart;
+        // Reset with the other fields in the constructor; nothing reads it.
+        private string ReportNameKey;
 
         private IContainer components;
         private XtrSearchData secondCodeX;
@@ -1151,5 +1153,10 @@ namespace Dalratra.Forms.Reports
         }
 
         #endregion
+
+        // Called once after InitializeComponent; nothing shows which constraint tables it sets, so it does nothing.
+        private void SetConstraintsTables()
+        {
+        }
     }
 }

@@ -136,5 +136,21 @@ namespace Dalratra.Forms.Reports
             }
             base.Dispose(disposing);
         }
+
+        // The condition on a column that the bill and summary reports add after the period; nothing shows which choice it reads, so it gives no condition.
+        private string GetColumnFilter(string column)
+        {
+            return "";
+        }
+
+        // Runs on the details grid once the columns of the POS report are defined; nothing shows what it changes, so it does nothing.
+        private void HPromCom(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid grid)
+        {
+        }
+
+        // Run with the pressed button's name before the account report loads; nothing shows which controls it loads, so it does nothing.
+        private void LoadChildControls(string name)
+        {
+        }
     }
 }

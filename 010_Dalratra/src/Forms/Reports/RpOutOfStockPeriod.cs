@@ -950,7 +950,7 @@ namespace Dalratra.Forms.Reports
 			// nothing is queried.
 			if(CheckBoxes.CheckedItems.Count == 0)
 			{
-				TipExpander.IsExpand = true;
+				TbConsts.IsExpand = true;
 				ShowTip(CheckBoxes, Term("MsgErrorSelectChoiceToShow"));
 			}
 			else
