@@ -9,8 +9,8 @@ private Pen borderPen;private string formName;private int eventID;public Functio
 FunctionView=new Dalratra.Controls.EnterDataXtra.SpViewFunction();BtEdit=new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();BtSaveFun=new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
 BtDeleteFun=new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();FunctionCombo=new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();ButtonContainer=new Dalratra.Controls.VSControls.ObdavoSplitContainer();
 Paint+=new System.Windows.Forms.PaintEventHandler(OnBorderPaint);this.Controls.Add(FunctionView);this.Controls.Add(BtEdit);
-this.Controls.Add(FunctionCombo);this.Controls.Add(ButtonContainer);ButtonContainer.SplitterPanel1.Controls.Add(BtSaveFun);
-ButtonContainer.SplitterPanel2.Controls.Add(BtDeleteFun);ButtonContainer.Size=new System.Drawing.Size(360,27);ButtonContainer.Location=new System.Drawing.Point(7,153);
+this.Controls.Add(FunctionCombo);this.Controls.Add(ButtonContainer);ButtonContainer.Panel1.Controls.Add(BtSaveFun);
+ButtonContainer.Panel2.Controls.Add(BtDeleteFun);ButtonContainer.Size=new System.Drawing.Size(360,27);ButtonContainer.Location=new System.Drawing.Point(7,153);
 // 180 of 360 pixels gives Save and Delete equal halves.
 ButtonContainer.SplitterDistance=180;ButtonContainer.Anchor=System.Windows.Forms.AnchorStyles.Bottom|System.Windows.Forms.AnchorStyles.Left|System.Windows.Forms.AnchorStyles.Right;
 FunctionView.Size=new System.Drawing.Size(360,85);FunctionView.HideFunctions=true;FunctionView.Location=new System.Drawing.Point(7,5);
