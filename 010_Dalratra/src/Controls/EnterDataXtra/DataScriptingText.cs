@@ -82,9 +82,9 @@ namespace Dalratra.Controls.EnterDataXtra
             String c = Text;
             // Replacements are plain substring swaps done in sourceItems order; items with an
             // empty ItemName are left alone.
-            if ((_ScriptingControlSet != null) && (_ScriptingControlSet.SuggestMenu != null))
+            if ((_ScriptingControlSet != null) && (_ScriptingControlSet.Mn != null))
             {
-                foreach (AutocompleteMenuNS.AutocompleteItem o in _ScriptingControlSet.SuggestMenu.sourceItems)
+                foreach (AutocompleteMenuNS.AutocompleteItem o in _ScriptingControlSet.Mn.sourceItems)
                 {
                     if ((!Dalratra.Classes.Functions.NoText(o.ItemName))) c = c.Replace( o.Text, o.ItemName);
                 }
@@ -95,7 +95,7 @@ namespace Dalratra.Controls.EnterDataXtra
         public String GetEmptyScript()
         {
             String c = Text;
-            foreach (AutocompleteMenuNS.AutocompleteItem o in _ScriptingControlSet.SuggestMenu.sourceItems)
+            foreach (AutocompleteMenuNS.AutocompleteItem o in _ScriptingControlSet.Mn.sourceItems)
             {
                 // Every displayed item text becomes the literal ''.
                 if ((!Dalratra.Classes.Functions.NoText(o.ItemName))) c = c.Replace( o.Text, "''");
@@ -108,9 +108,9 @@ namespace Dalratra.Controls.EnterDataXtra
         /// </summary>
         private void SetValue(string c)
         {
-            if ((_ScriptingControlSet != null) && (_ScriptingControlSet.SuggestMenu != null))
+            if ((_ScriptingControlSet != null) && (_ScriptingControlSet.Mn != null))
             {
-                foreach (AutocompleteMenuNS.AutocompleteItem o in _ScriptingControlSet.SuggestMenu.sourceItems)
+                foreach (AutocompleteMenuNS.AutocompleteItem o in _ScriptingControlSet.Mn.sourceItems)
                 {
                     if ((!Dalratra.Classes.Functions.NoText(o.ItemName))) c = c.Replace( o.ItemName, o.Text);
                 }
