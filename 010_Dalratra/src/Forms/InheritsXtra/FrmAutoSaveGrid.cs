@@ -234,7 +234,7 @@ namespace Dalratra.Forms.InheritsXtra
         private void BtAccept_Click(object sender, EventArgs e)
         {
             // A true result from ValidateData stops the accept.
-            if (DataGrid.ValidateData())
+            if (!XtrGridTools.AllowToSaveGrid(DataGrid))
                 return;
             if (!(Functions.BooleanMessegeYesNo(ProgramResource.AskWantSave)))
                 return;
