@@ -1,4 +1,4 @@
-// FinalReport members the reports ask for and no piece declares: FormPrepared (SalariesSlipReport), Title, Grp, DefaultNormalString, LoadAxTabsData, LDxg4Fuepc.
+// FinalReport members the reports ask for and no piece declares: FormPrepared (SalariesSlipReport), Title, PrimaryIndex, SecondaryIndex, CurrentHistoryCode, Grp, DefaultNormalString, LoadAxTabsData, LDxg4Fuepc.
 namespace Dalratra.Forms.Inherits
 {
     public partial class FinalReport
@@ -8,6 +8,15 @@ namespace Dalratra.Forms.Inherits
 
         /// <summary>The report's title RpOutOfStockPeriod sets beside Text; nothing reads it.</summary>
         public string Title { get; set; }
+
+        /// <summary>The sort columns FrmContractsRB sets in its designer part; nothing reads them.</summary>
+        public string PrimaryIndex { get; set; }
+
+        /// <summary>The second sort columns FrmContractsRB sets beside PrimaryIndex; nothing reads them.</summary>
+        public string SecondaryIndex { get; set; }
+
+        /// <summary>The history key FrmTaxReport sets in its designer part ("TaxReport"); nothing reads it.</summary>
+        public string CurrentHistoryCode { get; set; }
 
         /// <summary>The group field name TrialBalanceXtr sets beside DateField and DataSourceField; nothing reads it.</summary>
         public string Grp { get; set; }

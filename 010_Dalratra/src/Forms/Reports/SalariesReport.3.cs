@@ -212,5 +212,50 @@ namespace Dalratra.Forms.Reports
             }
             return false;
         }
+
+        // The stored number format of a field; none is stored, so numeric fields take the values format (Fill's fallback).
+        private string GetFormat(string field)
+        {
+            return "";
+        }
+
+        // Whether a field holds a time written as hours and minutes; nothing shows which fields do, so none does.
+        private bool FieldIsRTL(string field)
+        {
+            return false;
+        }
+
+        // The period hours GetExtraValuesOfEmployee takes, from the last row's time: a time gives its hours of the day.
+        private double AsDate(object value)
+        {
+            if (value is DateTime) return ((DateTime)value).TimeOfDay.TotalHours;
+            return Functions.CNumber(value);
+        }
+
+        // The placeholder/column pairs the extra-field queries replace; nothing shows any, so there are none.
+        private System.Collections.Generic.List<TowStringsValue> EnableManyItems()
+        {
+            return new System.Collections.Generic.List<TowStringsValue>();
+        }
+
+        // Called after the report options reload; nothing shows what it positions, so it does nothing.
+        private void PositionnThe()
+        {
+        }
+
+        // Called last in the form's setup with two keys; nothing shows what it sets, so it does nothing.
+        private void SetReportCaption(string key, string text)
+        {
+        }
+
+        // The currency cell Fill returns for amounts in another currency; nothing shows what it changes on it, so it does nothing.
+        private void SetCurrencyValue(iGCell cell)
+        {
+        }
+
+        // The "refinement_card" button's click; nothing shows which card it opens, so it does nothing.
+        private void displayCardButtonClicked(object sender, EventArgs e)
+        {
+        }
     }
 }
