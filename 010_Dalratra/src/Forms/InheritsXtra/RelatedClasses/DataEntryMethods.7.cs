@@ -144,10 +144,10 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     ((XtrRadioButton.XtrDataRadio) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "XtrDataText":
-                    WriteDataStr(ref fields, ref values, (XtrDataText) c);
+                    ((XtrDataText) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "SpViewFunction":
-                    WriteDataStr(ref fields, ref values, (SpViewFunction) c);
+                    ((SpViewFunction) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "XtrDataNumber":
                     ((XtrDataNumber) c).SetInsertParameters(ref fields,ref values);
@@ -171,10 +171,10 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     ((DataDateSelector) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "SpSplitSearshButton":
-                    WriteDataStr(ref fields, ref values, (SpSplitSearshButton) c);
+                    ((SpSplitSearshButton) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "XtrDataDate":
-                    WriteDataStr(ref fields, ref values, (XtrDataDate) c);
+                    ((XtrDataDate) c).SetInsertParameters(ref fields, ref values);
                     break;
                 case "XtrDataNumeric":
                     ((XtrDataNumeric) c).SetInsertParameters(ref fields,ref values);
@@ -186,7 +186,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     ((XtrDataTime) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "DataScriptingText":
-                    WriteDataStr(ref fields, ref values, (DataScriptingText) c);
+                    ((DataScriptingText) c).SetInsertParameters(ref fields,ref values);
                     break;
                 case "XtrRelatedWindow":
                     break;
