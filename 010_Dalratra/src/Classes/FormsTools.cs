@@ -969,7 +969,7 @@ namespace Dalratra.Classes
 
                     // For designed windows, the stored window kind decides the loader.
                     int v = (int)Functions.GetNumber("SELECT ispeValueL FROM Tb_Windows_Loc WHERE WFName='" + EscapeSql(Name) + "'", DataAccessingType.PlainText);
-                    if (v == (int)WinCategoryes.ListViewWindow)
+                    if (v == (int)ICardType.ListView)
                     {
                         // The list-view loader is loaded hidden and skips PrepareForm; designed
                         // forms are prepared after opening.
