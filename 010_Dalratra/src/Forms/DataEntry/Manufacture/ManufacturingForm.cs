@@ -366,6 +366,12 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         }
         #endregion
 
+        // The bill type the form is opened on (the constructor's BType, kept in KeysToSave): its name and settings row are read by it.
+        private string GetObjectSn()
+        {
+            return this.KeysToSave["BType"];
+        }
+
         #endregion
 
     }
