@@ -152,5 +152,15 @@ namespace Dalratra.Forms.Reports {
             }
         }
         #endregion
+
+        // Gives a grid field its style by name (InitializeOptions: title, model, supplier, observations); nothing shows the styles, so it does nothing.
+        private void SetStyles(string field, string style)
+        {
+        }
+
+        // Run when the report loads, before the fields' handler is attached; nothing shows which subgroup it filters, so it does nothing.
+        private void FilterSubgroup()
+        {
+        }
     }
 }

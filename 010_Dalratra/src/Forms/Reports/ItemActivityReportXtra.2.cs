@@ -164,5 +164,9 @@ namespace Dalratra.Forms.Reports
             LoadPreviousYearsOptions();
         }
 
+        // Registers a from/to pair of date tag names (plain and @@ spelling); nothing reads the tags back, so it does nothing.
+        private void AddDateFromToTag(string fromTag, string toTag)
+        {
+        }
     }
 }
