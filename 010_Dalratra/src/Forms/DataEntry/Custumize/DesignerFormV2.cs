@@ -32,7 +32,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             {
                 CF = T as Control;
                 // The match is on the Text property, not on Name.
-                if (CF.Text.Trim().Text_EqualsTo(Name)) return T;
+                if (CF.Text.Trim().IsEqualTo(Name)) return T;
             }
             return null;
         }
@@ -209,7 +209,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             PName = PName.NoTemplate().Trim();
             foreach (StringAndObject T in CI.RelatedExtraOptions)
             {
-                if (T.Name.Trim().NoTemplate().Text_EqualsTo(PName))
+                if (T.Name.Trim().NoTemplate().IsEqualTo(PName))
                     return T.Value;
             }
             return null;
@@ -230,7 +230,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             for (int I = 0; I < Lst.Count; I++)
             {
                 StringAndObject T = Lst[I];
-                if (T.Name.Trim().NoTemplate().Text_EqualsTo(GV))
+                if (T.Name.Trim().NoTemplate().IsEqualTo(GV))
                 {
                     // Writing T back into the list keeps the new value even if StringAndObject is
                     // a value type, where T is only a copy.

@@ -425,7 +425,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 {
                     // CurrentFilter itself is overwritten, so the substituted user values stay in
                     // it for later loads.
-                    foreach (TowStringsValue t in CurrenctUserData.Items)
+                    foreach (TowStringsValue t in Dalratra.Classes.Database.UserProperties.Group.CurrenctUserData.Items)
                         CurrentFilter = StatementsTools.Replace(CurrentFilter, Localization.StringTable.GetString2(749864) + t.Value1 + Localization.StringTable.GetString2(6358), t.Value2);
                 }
 
