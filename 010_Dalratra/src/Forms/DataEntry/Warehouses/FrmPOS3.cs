@@ -848,7 +848,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private void CashboxesButtons_EndInput(object sender, EventArgs e)
         {
             int cntr = FindRowIndex(false, "CodeXt");
-            string[] Parts = CashboxesButtons.ValueText.Trim().Split(new char[] { ' ' });
+            string[] Parts = CashboxesButtons.Text.Trim().Split(new char[] { ' ' });
             if (Parts.Length > 1 && Parts[1].Length > 0)
             {
                 EGDetails.Cells[cntr, GetItemNameColumn()].Value = Parts[1];
@@ -886,7 +886,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private void ItemButton_Click(object sender, EventArgs e)
         {
-            double Vl = EnCoding.Val(CashboxesButtons.ValueText);
+            double Vl = EnCoding.Val(CashboxesButtons.Text);
             LastQtyRow = AddItem(((Control)sender).Text, 1, true, -1);
             if (Vl > 0)
             {
