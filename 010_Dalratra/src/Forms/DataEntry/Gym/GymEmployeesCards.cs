@@ -19,7 +19,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             InitializeControls();
             KeysToSave[4] = (int)System.Windows.Forms.Keys.Control;
 
-            XtraResources.AssignImageR(BtnPrint, Dalratra.Classes.ProgramResource.BTPrint1);
+            BtnPrint.Image = Dalratra.Classes.ProgramResource.BTPrint1;
 
             cardNumberText.AddEventHandlerToEnter(new EventHandler(OnCardNumberChanged));
             mainAccountSearch.DefaultValue = GymProperties.EmployeesPlayerMainAccount;
