@@ -9,5 +9,9 @@ namespace Dalratra.Forms.InheritsDalratra
         {
             SetPendingChange(value);
         }
+
+        // The type column OffliceDataMethods copies from the online record into the exported user data; the code does not
+        // show its name, so it holds its own name.
+        public const string TypeFieldName = "TypeFieldName";
     }
 }
