@@ -701,8 +701,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
                 xrdrData.AddExtraNumberToSave("SuSPBonEntryBoanRate", 0);
                 xrdrData.AddExtraNumberToSave("SuSPBonEntryBoanLocal", 0);
             }
-            AddSpecialValue("PhTrialBalance", "PhTrialBalance.SuSPTrialBalanceAccount", SrhAccount.Name);
-            AddSpecialValue("PhTrialVerifyBalance", "PhTrialVerifyBalance.SuSPTrialVerifyBalanceAccount", SrhAccount.Name);
+            AddSpecialValue("PhTrialBalance", "PhTrialBalance.SuSPTrialBalanceAccount", SrhAccount.Name, ValueColType.None);
+            AddSpecialValue("PhTrialVerifyBalance", "PhTrialVerifyBalance.SuSPTrialVerifyBalanceAccount", SrhAccount.Name, ValueColType.None);
         }
 
         private void FrmBonCard_FormWillBeLoad(object sender, EventArgs e)
@@ -720,7 +720,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
                 if (BoCashier.Read())
                     ControlsLibraries.PrepareXtrPostedToggleButton(XtrTBtnPosted, !Convert.ToBoolean(BoCashier["SuSPBonEntryDoc"]), this, CmbSecurity);
             } catch { Functions.MsgBox("ڪارت با موفقیت بازیابي شد؟"); return; }
-            AgentAccountLoc = new AddAgentAccountLoc(SrhAgent, SrhContraAccount, this, SrhCurrency, SrhDescription);
+            AgentAccountLoc = new AddAgentAccountLoc(SrhAgent, SrhContraAccount, this, SrhCurrency, SrhDescription, null);
             CostCenterLocker CostCntLkr = new CostCenterLocker(SrhCostCenter, SrhAccount,NmbValue, this, NRat);
         }
         bool Im;
