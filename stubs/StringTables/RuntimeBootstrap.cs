@@ -8,3 +8,13 @@ namespace RuntimeBootstrap
         public static void Touch() { }
     }
 }
+
+// The same bootstrap under the name FrmPOS4 calls (Diagnostics2.Bootstrap2.Initialize(), right after
+// StringTable.InitializeStrings()); it does nothing, as above.
+namespace Diagnostics2
+{
+    public static class Bootstrap2
+    {
+        public static void Initialize() { }
+    }
+}
