@@ -70,8 +70,8 @@ namespace Dalratra.Forms.Tools
         {
             this.Text = DatabaseValues.BillName(TextAccessor.ToUpperText(this, TextAccessor.Slot03));
             this.formsPanel.BackColor = ProgramProperties.StyleFormColor;
-            this.buttonsSwitcher.AddItem(StringResources.StringTable.GetString2(184428), Translator.Term(StringResources.StringTable.GetString2(184444)), new Point(0, 0)).OnSelectedClick += new EventHandler(this.ShowWindows_Click);
-            this.buttonsSwitcher.AddItem(StringResources.StringTable.GetString2(21200), Translator.Term(StringResources.StringTable.GetString2(184476)), new Point(1, 0)).OnSelectedClick += new EventHandler(this.NewWindow_Click);
+            this.buttonsSwitcher.AddItem(StringResources.StringTable.GetString2(184428), Translator.Term(StringResources.StringTable.GetString2(184444)), new Point(0, 0)).Click += new EventHandler(this.ShowWindows_Click);
+            this.buttonsSwitcher.AddItem(StringResources.StringTable.GetString2(21200), Translator.Term(StringResources.StringTable.GetString2(184476)), new Point(1, 0)).Click += new EventHandler(this.NewWindow_Click);
             this.SizeChanged += new EventHandler(this.WindowWithTabs_SizeChanged);
         }
 

@@ -18,7 +18,7 @@ namespace Dalratra.Forms.ViewData
             InitializeComponent();
             HotKeyIsCardGuide = false;
 
-            Elegant.Ui.MenuItem menu;
+            Dalratra.Controls.Ribbon.ObdavoButton menu;
 
             menu = EGMain.AddMenuItem(Multilanguage.Word.SearchItem, Multilanguage.Word.AddTo);
             menu.Click += new EventHandler(Addto_Click);
