@@ -116,7 +116,7 @@ namespace Dalratra.Forms.Tools
 			this.serverBrowser.UseProgramStyle = true;
 			this.serverBrowser.UseUltraColors = true;
 			this.serverBrowser.Word = "";
-			this.serverBrowser.CurrentCellChanged += new System.EventHandler(this.serverBrowser_CurrentCellChanged);
+			this.serverBrowser.CurCellChanged += new System.EventHandler(this.serverBrowser_CurrentCellChanged);
 			// 
 			// grpNewDatabase
 			// 
