@@ -251,10 +251,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             {
                 OrderItems.AddRow()[Dalratra.Classes.GeneralRoutines.Guide] = key;
             }
-            if (Multiplier > 0)
+            if (TmpQty > 0)
             {
-                amount *= Multiplier;
-                Multiplier = 0;
+                amount *= TmpQty;
+                TmpQty = 0;
             }
             OrderItems[key]["IsMain"] = Dalratra.Classes.Functions.CNumber(OrderItems[key]["IsMain"]) + amount;
             OrderItems[key]["CurrencyName"] = currency.Txt;
