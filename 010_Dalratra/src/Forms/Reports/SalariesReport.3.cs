@@ -248,8 +248,9 @@ namespace Dalratra.Forms.Reports
         {
         }
 
-        // The currency cell Fill returns for amounts in another currency; nothing shows what it changes on it, so it does nothing.
-        private void SetCurrencyValue(iGCell cell)
+        // The cell Fill returns for an amount in another currency, with the foreign and local amounts and the currency; nothing
+        // shows what it changes on the cell, so it does nothing.
+        private void SetCurrencyValue(iGCell cell, double foreignAmount, double amount, string currency)
         {
         }
 
