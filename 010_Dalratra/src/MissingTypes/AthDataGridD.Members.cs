@@ -10,5 +10,11 @@ namespace Dalratra.Controls.EnterDataXtra
         {
             return Cols[0];
         }
+
+        /// <summary>The key of the current row (the record the row stands for, as the loader keys the rows); null with no current row (Workflow).</summary>
+        public string CurrentRecordGuide
+        {
+            get { return CurRow == null ? null : CurRow.Key; }
+        }
     }
 }

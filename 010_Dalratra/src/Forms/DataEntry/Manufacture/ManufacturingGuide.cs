@@ -92,7 +92,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
 
             CardType                    = ICardType.AllManufactureMethods;
 
-            mainGrid.AddNumber        (@"سري فاكتور", @"VoucherNumber", true);
+            mainGrid.AddNumber        (@"سري فاكتور", @"VoucherNumber", true, "", "", "");
             // The field name "Title" must stay the same as MainField set above.
             mainGrid.AddSearchColumn  (@"Title", "شرح روش ساخت", false, ICardType.MunefactureMethod);
             mainGrid.AddTextColumn  (@"Comment", "توضیح", 150, false);

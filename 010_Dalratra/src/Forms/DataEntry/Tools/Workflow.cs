@@ -509,12 +509,12 @@ namespace Dalratra.Forms.DataEntry.Tools
             else
                 foreach (SecurityItem secItem in secItems)
                     AddLevel(secItem.Level, secItem.Name,
-                        PermissionsStaticTools.IGlColor((Color) secItem.Color));
+                        PermissionsStaticTools.IGlColor(Color.FromArgb(secItem.Color)));
             obdavoListBox1.Columns[0].Width = 150;
             xtrEnterDataGrid1.AddBoolean("ارسال پیام", "MyWork");
 
-            xtrEnterDataGrid1.AddNumber("SeqNo", "شماره سند", false).CellStyle.Enabled = iGBool.False;
-            xtrEnterDataGrid1.AddNumber(StringLookup.StringPool.GetString2(284362), StringLookup.StringPool.GetString2(252842), false).CellStyle.Enabled = iGBool.False;
+            xtrEnterDataGrid1.AddNumber("SeqNo", "شماره سند", false, "", "", "").CellStyle.Enabled = iGBool.False;
+            xtrEnterDataGrid1.AddNumber(StringLookup.StringPool.GetString2(284362), StringLookup.StringPool.GetString2(252842), false, "", "", "").CellStyle.Enabled = iGBool.False;
             xtrEnterDataGrid1.AddDateColumn("RegDate", "تاریخ سند", 100, false, DatabaseProperties.ShortDateFormat).CellStyle.Enabled = iGBool.False;
             xtrEnterDataGrid1.AddTextColumn("Descriptions", ("توضیحات"), 120, false);
             xtrEnterDataGrid1.AddSearchColumn("دسته اصلی", "CategoryExpTitle", false, ICardType.Category);
