@@ -118,7 +118,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     billsTools.InSet = false;
                     // After the rows are in, item totals are refreshed, rows are renumbered and a
                     // trailing new row is ensured.
-                    OnItemChanged();
+                    CalculateTotals();
                     EGDetails.SetRowsNumbers();
                     XtrGridTools.CheckNewRow(EGDetails);
                 }
