@@ -80,6 +80,17 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             InitializeComponent();
             RoeKeyIsKey2 = true;
         }
+
+        // Raised once, the first time the form is activated (its designer wires the handler).
+        public event EventHandler FormFirstTimeActivated;
+        private bool firstTimeActivated;
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            if (firstTimeActivated) return;
+            firstTimeActivated = true;
+            if (FormFirstTimeActivated != null) FormFirstTimeActivated(this, e);
+        }
         void ManufacturingGuide_FormWillBeLoad(object c, EventArgs e)
         {
 
