@@ -965,7 +965,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(914, 672);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.FormTop = false;
+            this.TopMost = false;
             this.MyDataSource = "BillsTypes";
             this.MySecurityType = global::SecurityType.ByAllow;
             this.Name = "BillsManagment";
