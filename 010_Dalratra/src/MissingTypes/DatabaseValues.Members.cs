@@ -20,6 +20,8 @@ namespace Dalratra.Classes
         public const string FieldValue = "FieldValue";
         public const string FieldName = "FieldName";
         public const string Param_IdField = "Param_IdField";
+        // The employee number column SalariesReport leaves out of its totals.
+        public const string AgentNo = "AgentNo";
 
         public static class VouchersHDDesignDt
         {
