@@ -108,7 +108,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                             {
                                 MsgBox(Translator.Term("Serials Count not Equal to Amounts Count !!")
                                     + Publics.TermLine + CString(EGDetails.Cells[i, DataIndexEnum.ItemCode].Text));
-                                EGDetails.SetCurCell(i, DataIndexEnum.ItemCode);
+                                EGDetails.SetCurCell(i, EGDetails.Cols[DataIndexEnum.ItemCode].Index);
                                 return false;
                             }
                         }
