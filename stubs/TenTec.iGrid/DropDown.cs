@@ -114,6 +114,14 @@ namespace TenTec.Windows.iGridLib
             public iGDropDownListItem Add(object value, int imageIndex) { return Add(new iGDropDownListItem(value, Convert.ToString(value), imageIndex)); }
             public iGDropDownListItem Add(object value, string text, int imageIndex) { return Add(new iGDropDownListItem(value, text, imageIndex)); }
             public void AddRange(iGDropDownListItem[] items) { list.AddRange(items); }
+            /// <summary>The first item whose value reads as the key, or (when byText) whose text does, case ignored.</summary>
+            public iGDropDownListItem Find(object key, bool byText)
+            {
+                string k = Convert.ToString(key);
+                foreach (iGDropDownListItem i in list) if (Convert.ToString(i.Value) == k) return i;
+                if (byText) foreach (iGDropDownListItem i in list) if (string.Equals(i.Text, k, StringComparison.CurrentCultureIgnoreCase)) return i;
+                return null;
+            }
             public void Remove(iGDropDownListItem item) { list.Remove(item); }
             public void RemoveAt(int index) { list.RemoveAt(index); }
             public void Clear() { list.Clear(); }

@@ -91,7 +91,7 @@ namespace XPExplorerBar
             Expandos = new ExpandoCollection(this);
         }
         public ExpandoCollection Expandos { get; private set; }
-        public Color SpecialBackColor { get; set; }
+        public bool SpecialBackColor { get; set; }
 
         public class ExpandoCollection : IEnumerable<Expando>
         {

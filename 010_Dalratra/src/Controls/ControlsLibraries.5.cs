@@ -93,7 +93,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
     	Cr.KeyDown += new KeyEventHandler(Closer.OnKeyDown);
 		// The main form's RightToLeft, when a main form exists, overrides the program-wide
 		// setting.
-		if (Statics.MainForm!=null) rr = Statics.MainForm.RightToLeft;
+		if (Launcher.ProgramEntry.MainForm!=null) rr = Launcher.ProgramEntry.MainForm.RightToLeft;
         if (rr == RightToLeft.Yes)
     		Closer.dropDown.Show(LoY - LoX, DrY);
     	else

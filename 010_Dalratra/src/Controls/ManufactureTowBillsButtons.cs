@@ -3,7 +3,6 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
-using static Dalratra.Classes.DatabaseModule;
 using static Dalratra.Classes.DatabaseVoids;
 using static Dalratra.Classes.Functions;
 using Dalratra.Controls.EnterDataXtra;

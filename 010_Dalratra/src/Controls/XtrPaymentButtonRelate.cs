@@ -10,7 +10,6 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
-using static Dalratra.Classes.DatabaseModule;
 using static Dalratra.Classes.DatabaseVoids;
 using static Dalratra.Classes.Functions;
 using static Dalratra.Classes.ProgramLanguage;

@@ -374,5 +374,47 @@ namespace Dalratra.Classes
         {
             return Guid.NewGuid();
         }
+
+        /// <summary>A button made ready: enabled, with its picture (FrmQuickPrint's cancel and print buttons).</summary>
+        public static void MakeThiseEnable(System.Windows.Forms.Control Ctrl, System.Drawing.Image Img)
+        {
+            Ctrl.Enabled = true;
+            SetControlText(Ctrl, Img);
+        }
+
+        /// <summary>The text without each of the given parts (a grid's caption without its "*" and its hint).</summary>
+        public static string ClearText(string Text, params string[] Parts)
+        {
+            string r = Text ?? "";
+            foreach (string p in Parts)
+                if (!string.IsNullOrEmpty(p)) r = r.Replace(p, "");
+            return r.Trim();
+        }
+
+        /// <summary>A new tab's name: the prefix and the counter, which moves on by one (CustomControls' add-tab button).</summary>
+        public static string NewTabString(ref int Cntr, string Prefix)
+        {
+            return Prefix + (Cntr++).ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        // XtrDataDate.PrepareMe calls it for a date whose value comes from its equation; nothing shows what it marks: does nothing.
+        public static void MayChanged(System.Windows.Forms.Control Ctrl)
+        {
+        }
+
+        /// <summary>The colours a card's cell may take (ColorCell's list): first the empty one (Transparent), then the named colours.</summary>
+        public static System.Drawing.Color[] AllowColors
+        {
+            get
+            {
+                var l = new System.Collections.Generic.List<System.Drawing.Color> { System.Drawing.Color.Transparent };
+                foreach (System.Drawing.KnownColor k in Enum.GetValues(typeof(System.Drawing.KnownColor)))
+                {
+                    System.Drawing.Color c = System.Drawing.Color.FromKnownColor(k);
+                    if (!c.IsSystemColor && k != System.Drawing.KnownColor.Transparent) l.Add(c);
+                }
+                return l.ToArray();
+            }
+        }
     }
 }

@@ -90,7 +90,7 @@ namespace Dalratra.Controls.Explorer
             
             this.Controls.Add(LLhs);
         }
-        public void LocalPrepare(Classes.Voids.ObdavoUnderControl Ess)
+        public void LocalPrepare(ObdavoUnderControl Ess)
         {
             PrepareMe(Ess);
             // These rows at y=30 and y=60 stay above the font button at y=90.

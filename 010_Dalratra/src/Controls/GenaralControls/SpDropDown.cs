@@ -109,7 +109,7 @@ namespace Dalratra.Controls.GenaralControls{
                 Bt.CommandType = CmdTp;
             }
             if (Idx < 0) MainPopup.Items.Add(Bt);
-            else MainPopup.Items.Insert(Idx, Bt);
+            else { MainPopup.Items.Add(Bt); MainPopup.Items.SetChildIndex(Bt, Idx); }
             Visible = true;
             return Bt;
         }

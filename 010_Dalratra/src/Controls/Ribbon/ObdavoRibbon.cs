@@ -55,7 +55,7 @@ namespace Dalratra.Controls.Ribbon
                     QuickBar.Items.Add(new Elegant.Ui.ControlImage("TITLE_ICON", ProgramResource.GarlaTroMiniIcon));
                     break;
                 case TypeProgram.Qawi:
-                    QuickBar.Items.Add(new Elegant.Ui.ControlImage("TITLE_ICON", ProgramResource.QawiIcon));
+                    QuickBar.Items.Add(new Elegant.Ui.ControlImage("TITLE_ICON", ProgramResource.QuadarenIcon));
                     break;
                 default:
                     QuickBar.Items.Add(new Elegant.Ui.ControlImage("TITLE_ICON", ProgramResource.MiniIcon));

@@ -42,7 +42,7 @@ namespace Dalratra.Controls.SpControls
                     int tp = 0;
                     switch (_tp)
                     {
-                        case ICardType.NormalBills: tp = (int)BillType.Retail; break;
+                        case ICardType.NormalBills: tp = (int)BillType.Bill; break;
                     }
                     // crd is a parsed long, so only digits and an optional sign reach the SQL
                     // text.

@@ -95,7 +95,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
 
             // AuxValue gets the text form in the database short date format, and Value gets the
             // DateTime itself.
-            iGCell.AuxValue = time.ToString(Dalratra.DatabaseProperties.ShortDateFormat,Functions.CI);
+            iGCell.AuxValue = time.ToString(Dalratra.DatabaseProperties.ShortDateFormat,EnCoding.Invarian);
             this.grid.CurCell.Value = this.calendar.SelectionStart;
 
             // Picking a date closes the editor at once. CommitOnHide is false, so the cell keeps

@@ -87,7 +87,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             switch (e.KeyCode)
             {
                 case Keys.F2:
-                    grid.StartEditing();
+                    grid.RequestEditCurCell();
                     break;
                 case Keys.Escape:
                     grid.Update();

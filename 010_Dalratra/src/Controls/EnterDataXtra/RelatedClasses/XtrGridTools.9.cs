@@ -37,7 +37,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                 switch (AsXtrCol.ColType)
                 {
                     case XtrColType.DataForm:
-                        Cr.BeginEdit();// نیانی متوجه نشدم تغییرات را فعال می کند
+                        Cr.BeginUserEdit();// نیانی متوجه نشدم تغییرات را فعال می کند
                         // دلیلش این است که اگر در ویژوال مود دردادن باشد با رفتن به فرم گرید هنگ می کند اما اگر ویرایش باشد اکسپشن می دهد 
                         StatementsTools.JSonClass.ShowDataForm(Cr.Rows[Rw].Cells[Clu].Value);
                         break;

@@ -104,6 +104,12 @@ namespace Dalratra.Controls.Report.ForFastReport
     }
     }
 
+    /// <summary>Prepares the loaded report (yFastCardViewLoader, after LoadSpecifiedTemplate).</summary>
+    public void PrepareReport()
+    {
+      if (MyRep != null) MyRep.Prepare();
+    }
+
     /// <summary>
     /// LoadedView is kept from the first call, so later eTv values are ignored. MyRep must already
     /// be loaded.

@@ -15,6 +15,8 @@ namespace Dalratra.Controls.Report.ForFastReport
     public static class yFastStatics
     {
         public static yFastClass LastLoadedClass;
+        // The end of a filler band's name (yFastReportViewLoader); its text is not shown, so it holds its own name.
+        public const string FastTag = "FastTag";
         static yFastStatics()
         {
            LastLoadedClass = null;

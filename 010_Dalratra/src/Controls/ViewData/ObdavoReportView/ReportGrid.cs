@@ -121,7 +121,7 @@ namespace Dalratra.Controls.ViewData.ObdavoReportView
             AddMenuItem("savestyle" ,ProgramLanguage.Term("SaveAllSettings")).Click += new System.EventHandler(this.OnSaveGridStyle);
             this.AutoGroupPrepare = false;
             this.AfterAutoGroupRowCreated +=new TenTec.Windows.iGridLib.iGAfterAutoGroupRowCreatedEventHandler(this.OnAfterAutoGridRowCreated);
-            this.AfterAutoGroupPrepare += new EventHandler(OnShowingTotals);
+            this.AfterContentsGrouped += new EventHandler(OnShowingTotals);
             this.Header.Visible = true;
             this.DefaultCol.ColHdrStyle.ContentAlignment = TenTec.Windows.iGridLib.iGContentAlignment.MiddleLeft;
             this.EditableMode = true;

@@ -65,7 +65,7 @@ namespace Dalratra.Controls.XtraControls.XtrGrid
         public List<TowStringsValue> ShowMe(List<TowStringsValue> value)
         {
             XtrGridTools.AddBooleanCol(Grid, ProgramResource.Controls + "Visible",ProgramResource.ControlsBrief).Width = 30;
-            Grid.Cols.Add(ProgramResource.Controls +"Name",Translator.Term(ProgramResource.Control),220).CellStyle.Editable = iGBool.NotSet;
+            Grid.Cols.Add(ProgramResource.Controls +"Name",Translator.Term(ProgramResource.Control),220).CellStyle.ReadOnly = iGBool.NotSet;
             // Freezing the first column keeps the checkbox column fixed at the left.
             Grid.FrozenArea.ColCount = 1;
 

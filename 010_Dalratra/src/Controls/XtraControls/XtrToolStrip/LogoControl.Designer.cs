@@ -22,7 +22,7 @@ namespace Dalratra.Controls.XtraControls.XtrToolStrip
                     Image = ProgramResource.GarlaTroMiniTitle;
                     break;
                 case TypeProgram.Qawi:
-                    Image = ProgramResource.QawiTitle;
+                    Image = ProgramResource.QuadarenTitle;
                     break;
                 default:
                     Image = ProgramResource.GarlaTroTitle;
