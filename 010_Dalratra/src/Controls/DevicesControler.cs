@@ -225,7 +225,7 @@ namespace Dalratra.Controls
                
                 if (finger_id > 0)
                 {                     
-                    myFrm.GotoRecord(finger_id);
+                    DataEntryMethods.GotoRecord(finger_id, myFrm);
                 }              
             }
             Start = false;
@@ -259,7 +259,7 @@ namespace Dalratra.Controls
             TBReader MyTBReader = Dalratra.Classes.Functions.GetTBReader(
                     "SELECT  top  1 ID as id , " + SaveInFileds + 
                     "  from " + SaveInTable + " where " + SaveInFileds + " not in ( '', '-1') " + ExtraCondition
-                    , 1);
+                    , (DataAccessingType)1);
      
             while (MyTBReader.Read())
             {
@@ -350,9 +350,9 @@ namespace Dalratra.Controls
             string i = Dalratra.Classes.Functions.GetString(
                 "Select min(" + myFrm.IDField + ") from " +
                 this.myFrm.SaveInTable +
-                " where Convert(Varchar(MAX), " + Cr.Name + ") in ( " + Mystr + ")", 2);
+                " where Convert(Varchar(MAX), " + Cr.Name + ") in ( " + Mystr + ")", (DataAccessingType)2);
             if (i.Length > 5)
-                myFrm.GotoRecord(i, true);
+                DataEntryMethods.GotoRecord(i, myFrm, true);
             else
                 grid["_Picture", LenghtgHASBEENUSED] = Mystr;
         }

@@ -68,6 +68,8 @@ namespace Dalratra.Controls.Customize
         public string LatinText;
         public event EventHandler ControlsSelected;
         public ControlDesignTools DesignTools;
+        // FormDesigner reads the box's design tools under this name.
+        public ControlDesignTools Dsnr { get { return DesignTools; } }
         private Point LocHold;
         private bool allowMove;
 

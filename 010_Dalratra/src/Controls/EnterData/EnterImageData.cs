@@ -382,7 +382,7 @@ namespace Dalratra.Controls.EnterData
                 this.AutoSaveData = false;
                 AutoLoadData = false;
                 _saveInField = f[1];
-				_sourceGrid.ActiveRowChanged += new System.EventHandler(OnGridActiveRowChanged);
+				_sourceGrid.CurRowChanged += new System.EventHandler(OnGridActiveRowChanged);
 			}
         }
 
@@ -565,6 +565,31 @@ namespace Dalratra.Controls.EnterData
             ValueChanged.Invoke(this, null);
             if(Img == null)
                 OnClickDownload = false;
+        }
+
+        // The data kept with the picture (a file's bytes, a finger template from a device): SetValue(byte[]) keeps it,
+        // Value/GetData read it (MatchingClass, MatchingBy*), ConvertedValue gives it or else the picture's bytes.
+        public void SetValue(byte[] Data)
+        {
+            RelatedValue = Data;
+        }
+        public object Value { get { return RelatedValue; } }
+        public object GetData() { return RelatedValue; }
+        public object ConvertedValue
+        {
+            get { return RelatedValue ?? Dalratra.Classes.Functions.ImageToBytes(Image, true); }
+        }
+        /// <summary>The kept file's bytes as a picture (FastPreviewLoader), else the picture shown.</summary>
+        public Image GetFileAsImage()
+        {
+            byte[] b = RelatedValue as byte[];
+            if (b == null) return Image;
+            try { return Image.FromStream(new MemoryStream(b)); }
+            catch (ArgumentException) { return Image; }
+        }
+        // Called after the picture window closes (OnViewClick); nothing shows what effect it plays: does nothing.
+        private void ClosedEffect()
+        {
         }
 
         public void SetValue(Image Img)

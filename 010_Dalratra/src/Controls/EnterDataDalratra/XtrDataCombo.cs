@@ -246,6 +246,25 @@ namespace Dalratra.Controls.EnterDataDalratra
         public int SelectIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
         public void SelectItemIndex(int index) { SelectedIndex = index; }
         public void SetDataSource(DataTable table) { DataSource = table; }
+        // The chosen row (DatabaseVoids' search by code) and the chosen value as a number (Workflow; the designer sets null: nothing chosen).
+        public int CurrentRow { get { return SelectedIndex; } set { SelectedIndex = value; } }
+        public int? IntValue { get { return Number; } set { if (value.HasValue) SetValue(value.Value); else SelectedIndex = -1; } }
+        // Whether the items' words go through the translator (FunctionsEditor turns it off); kept with the control.
+        public bool UseTranslate { get; set; } = true;
+        // Only the list's values may be chosen: the list cannot be typed in (CustomizeTools' "MustValid" option).
+        public bool AllowValidValuesOnly { get { return !Editable; } set { Editable = !value; } }
+        // The "RToL" option: right-aligned text reads right to left.
+        public System.Windows.Forms.HorizontalAlignment XtrHorizontalAlignment
+        {
+            get { return RightToLeft == System.Windows.Forms.RightToLeft.Yes ? System.Windows.Forms.HorizontalAlignment.Right : System.Windows.Forms.HorizontalAlignment.Left; }
+            set { RightToLeft = value == System.Windows.Forms.HorizontalAlignment.Right ? System.Windows.Forms.RightToLeft.Yes : System.Windows.Forms.RightToLeft.No; }
+        }
+        /// <summary>Clears the choice; the items go too when ClearItems (CustomizeTools keeps the list it has just loaded).</summary>
+        public void Clear(bool ClearItems)
+        {
+            SelectedIndex = -1;
+            if (ClearItems) { DataSource = null; Items.Clear(); }
+        }
 
         #region "Properties"
         private string _keyWord;

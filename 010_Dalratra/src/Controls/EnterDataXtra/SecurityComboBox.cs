@@ -154,6 +154,14 @@ namespace Dalratra.Controls.EnterDataXtra
         public bool UseToDatabase { get; set; }
         public string displayOrderAllert { get; set; }
         public int startDataRow { get; set; }
+        // The list's look as PrepareMe sets it: themes off, the drawing mode, the item member shown as caption, the image
+        // member and whether images show (kept with the control), and the list the security levels are added to.
+        public bool ThemesEnabled { get; set; }
+        public DrawMode DrawItem { get { return DrawMode; } set { DrawMode = value; } }
+        public string CaptionField { get { return DisplayMember; } set { DisplayMember = value; } }
+        public string ImageField { get; set; }
+        public bool ShowImages { get; set; }
+        public ComboBoxItemCollection ListItems { get { return Items; } }
 
         private DataForm DFrm;
         public bool IsVisible = true;

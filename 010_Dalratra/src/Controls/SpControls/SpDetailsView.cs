@@ -87,6 +87,13 @@ namespace Dalratra.Controls.SpControls
             }
         }
 
+        // RestaurantPOS flags a total row as changed (or not) and has it drawn again.
+        public void SetValueChange(bool Changed)
+        {
+            DataChanged = Changed;
+            RefreshValue();
+        }
+
         public void RefreshValue()
         {
             this.Invalidate();
@@ -610,5 +617,15 @@ namespace Dalratra.Controls.SpControls
             // Brush unchanged.
             Brush = new SolidBrush(TextColor);
         }
+    }
+}
+namespace Dalratra.Classes
+{
+    // Missing class (declared nowhere), written from ConvertUserSystemVars above: the signed-in user and the user's group
+    // that a details view's text puts in place of its SpUser/UserGroup words. It stands here because Statics is not built yet.
+    public static class yVar
+    {
+        public static string SpUser { get { return Statics.CurrentUser; } }
+        public static string UserGroup { get { return Statics.CurrentGroup; } }
     }
 }

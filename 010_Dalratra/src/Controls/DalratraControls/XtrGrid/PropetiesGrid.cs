@@ -46,7 +46,12 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
         {
             this.Height = 10;
             this.RowMode = false;
+            CurRowChanged += (c, e) => { if (SelectedControlChange != null) SelectedControlChange(this, EventArgs.Empty); };
         }
+        // The property row chosen in the grid (PropertiesForm reads its key and index) and the event that says it changed.
+        public iGRow Selectedcontrol { get { return CurRow; } }
+        public event EventHandler SelectedControlChange;
+        public bool InEdit() { return IsEditing; }
         public new void PrepareMe()
         {
             base.PrepareMe();

@@ -314,7 +314,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// <param name="ClText">Column Text(visible).</param>
         /// <param name="FDataSource">Function to get the data or list.</param>
         /// <param name="Paramtr">Parameter to send.</param>
-        public static void AddExtraCol(xGrid Tv, string ClName, string ClText, string FDataSource, string Paramtr)
+        public static void AddExtraCol(this xGrid Tv, string ClName, string ClText, string FDataSource, string Paramtr)
         {
             // The parameter type defaults to (ValueColType)0.
             AddExtraCol(Tv, ClName, ClText, FDataSource, Paramtr, (ValueColType)0);
@@ -329,7 +329,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// <param name="FDataSource">Function to get the data or list.</param>
         /// <param name="Paramtr">Parameter to send.</param>
         /// <param name="Tp">Parameter col type var(int, string..).</param>
-        public static void AddExtraCol(xGrid Tv, string ClName, string ClText, string FDataSource, string Paramtr, ValueColType Tp)
+        public static void AddExtraCol(this xGrid Tv, string ClName, string ClText, string FDataSource, string Paramtr, ValueColType Tp)
         {
             // The default is no related control.
             AddExtraCol(Tv, ClName, ClText, FDataSource, Paramtr, Tp, null);
@@ -345,7 +345,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// <param name="Paramtr">Parameter to send.</param>
         /// <param name="Tp">Parameter col type var(int, string..).</param>
         /// <param name="PrmtrControl">Related Control, if we need to get the parameter from the user,like combo.</param>
-        public static void AddExtraCol(xGrid Tv, string ClName, string ClText, string FDataSource, string Paramtr, ValueColType Tp, Control PrmtrControl)
+        public static void AddExtraCol(this xGrid Tv, string ClName, string ClText, string FDataSource, string Paramtr, ValueColType Tp, Control PrmtrControl)
         {
             // The return type defaults to (ValueColType)0.
             AddExtraCol(Tv, ClName, ClText, FDataSource, Paramtr, Tp, PrmtrControl, (ValueColType)0); 
@@ -362,7 +362,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// <param name="Tp">Parameter col type var(int, string..).</param>
         /// <param name="PrmtrControl">Related Control, if we need to get the parameter from the user,like combo.</param>
         /// <param name="Tp2">Return col value type(int, string..).</param>
-        public static void AddExtraCol(xGrid Tv, string ClName, string ClText, string FDataSource, string Paramtr, ValueColType Tp, Control PrmtrControl, ValueColType Tp2)
+        public static void AddExtraCol(this xGrid Tv, string ClName, string ClText, string FDataSource, string Paramtr, ValueColType Tp, Control PrmtrControl, ValueColType Tp2)
         {
             ValueCol vl;
             vl = default(ValueCol);

@@ -16,7 +16,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 		/// Fills the grid from Dt column by column, using each column's XtrColInformations tag to
 		/// choose how its cells are filled, and masks or locks rows according to security levels.
 		/// </summary>
-		public static void ShowGridData( XtrEnterDataGrid Tv, DataTable Dt )
+		public static void ShowGridData(this XtrEnterDataGrid Tv, DataTable Dt )
 		{
 			// Assigned before the null check, so loading a null table still replaces the previous
 			// CurrentLoadData.

@@ -54,14 +54,14 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             Cr.AddShowCardMenu = true;
             return Fw;
         }
-        public static TenTec.Windows.iGridLib.iGCol AddSearchCol(XtrEnterDataGrid Cr, string ColKey, string ColText, bool Needed, ICardType CardTp, int Wdth, string RecalcCols, System.Windows.Forms.Control DefaultValueControl,
+        public static TenTec.Windows.iGridLib.iGCol AddSearchCol(this XtrEnterDataGrid Cr, string ColKey, string ColText, bool Needed, ICardType CardTp, int Wdth, string RecalcCols, System.Windows.Forms.Control DefaultValueControl,
             string NameInShowStatement, string SearchSource, string SrhCndt)
         {
             // This overload passes ForSave as true and an empty field name.
             return AddSearchCol(Cr, ColKey, ColText, Needed, CardTp, Wdth, RecalcCols, DefaultValueControl, NameInShowStatement, SearchSource, SrhCndt, true, "");
         }
 
-        public static TenTec.Windows.iGridLib.iGCol AddSearchCol(XtrEnterDataGrid Cr, string ColKey, string ColText, bool Needed, ICardType CardTp, int Wdth, string RecalcCols, System.Windows.Forms.Control DefaultValueControl,
+        public static TenTec.Windows.iGridLib.iGCol AddSearchCol(this XtrEnterDataGrid Cr, string ColKey, string ColText, bool Needed, ICardType CardTp, int Wdth, string RecalcCols, System.Windows.Forms.Control DefaultValueControl,
             string NameInShowStatement, string SearchSource, string SrhCndt, bool ForSave, string FldName)
         {
             TenTec.Windows.iGridLib.iGCol Fw = Cr.Cols.Add(ColKey, Translator.Term(ColText), Wdth);
