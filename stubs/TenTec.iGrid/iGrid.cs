@@ -261,6 +261,9 @@ namespace TenTec.Windows.iGridLib
         public ImageList ImageList { get; set; }
         public bool ReadOnly { get; set; }
         public bool RowMode { get; set; }
+        /// <summary>Whether a mouse press moves the current cell and selects the row (TreeGrid sets both); the grid does so on every press.</summary>
+        public bool PositionFocusedCellOnMouseDown { get; set; } = true;
+        public bool SelectRowOnMouseDown { get; set; } = true;
         public iGSelectionMode SelectionMode { get; set; }
         public iGRowSelectionInCellModeTypes RowSelectionInCellMode { get; set; }
         public iGBorderStyle BorderStyle { get; set; } = iGBorderStyle.Standard;

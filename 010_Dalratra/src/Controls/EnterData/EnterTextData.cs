@@ -68,7 +68,7 @@ namespace Dalratra.Controls.EnterData
         }
         public int CaptionLenght
         {
-            set { lLenght = value; caption.Width = StringSizes.MakeLenghtSize("X",0,value); }
+            set { lLenght = value; TextEditorWidth = Width - TextRenderer.MeasureText(new string('X', value), Font).Width; }
             get { return lLenght; }
         }
 
@@ -94,8 +94,8 @@ namespace Dalratra.Controls.EnterData
         }
         public char PassChar
         {
-            get { return lTextBox.PasswordChar; }
-            set { lTextBox.PasswordChar = value; }
+            get { return editor.PasswordChar; }
+            set { editor.PasswordChar = value; }
         }
         int lwid=125;
         private void InitializeLayout()
@@ -109,8 +109,7 @@ namespace Dalratra.Controls.EnterData
         /// </summary>
         private void Inter()
         {
-            caption.Width = this.Width - lwid;
-            textPanel.Width = lwid; 
+            TextEditorWidth = lwid; 
         }
 
         public string Value

@@ -15,6 +15,13 @@ namespace Dalratra.Controls.Ribbon
         public ObdavoRibbon()
         {
             CurrentTabPageChanged += new System.EventHandler(this.ObdavoRibbon_CurrentTabPageChanged);
+            QuickBar.Items.Changed += (c, e) => { if (QuickBar.Items.Count > 0) ApplicationButtonImage = QuickBar.Items[QuickBar.Items.Count - 1].Image; };
+        }
+        /// <summary>The ribbon's title bar images (PrepareMe adds the program's TITLE_ICON); the last one shows on the application button.</summary>
+        public readonly QuickBarImages QuickBar = new QuickBarImages();
+        public class QuickBarImages
+        {
+            public Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage> Items { get; } = new Elegant.Ui.ListWithEvents<Elegant.Ui.ControlImage>();
         }
         /// <summary>
         /// Hide every tab's panel first, then show only the current one, so at most one panel is

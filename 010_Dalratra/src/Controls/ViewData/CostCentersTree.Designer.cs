@@ -39,7 +39,7 @@ namespace Dalratra.Controls.ViewData
             this.FilterField = "";
             this.MainField = "Descr";
             this.TreeField = "GroupLevel";
-            this.Cols = 0;
+            this.Cols.Count = 0;
             this.SortingColumns = new string[] {
         "UCode",
         "ExecutionPol"};

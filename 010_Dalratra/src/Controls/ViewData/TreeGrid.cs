@@ -48,6 +48,37 @@ namespace Dalratra.Controls.ViewData
                         set { _Fields = value; }
                 }
 
+                // The trees' designer setters. They name the same places in each tree's designer: right after IDField the
+                // field that marks a row's children (the same field id in every tree: ParentField), and last the sort
+                // columns (SortingColumns; their first is the tree's SortColumn). The view mode, the field before and the
+                // field after MainField, and the root value have no reader in this grid: they are kept here.
+                public void SetParentField(string Fld) { ParentField = Fld; }
+                public void SetImageField(string Fld) { ParentField = Fld; }
+                public void SetItemCodeTitle(string Fld) { ParentField = Fld; }
+                public void SetVisibleColumns(string[] Cls) { SortingColumns = Cls; }
+                public void SetSearchFields(string[] Cls) { SortingColumns = Cls; }
+                public void Header_Sort(string[] Cls) { SortingColumns = Cls; }
+                public void SetOrderColumns(string[] Cls) { SortingColumns = Cls; }
+                public int ViewMode { get; set; }
+                public void SetImageMode(int Mode) { ViewMode = Mode; }
+                public void SetViewMode(int Mode) { ViewMode = Mode; }
+                public void SetImageIndex(int Mode) { ViewMode = Mode; }
+                public void SetColumnCount(int Mode) { ViewMode = Mode; }
+                public string SecondField { get; set; }
+                public void SetChildField(string Fld) { SecondField = Fld; }
+                public void SetLevelField(string Fld) { SecondField = Fld; }
+                public void SetNameTitle(string Fld) { SecondField = Fld; }
+                public void SetTextField(string Fld) { SecondField = Fld; }
+                public string ThirdField { get; set; }
+                public void SetDisplayField(string Fld) { ThirdField = Fld; }
+                public void SetCodeTitle(string Fld) { ThirdField = Fld; }
+                public void SetCodeField(string Fld) { ThirdField = Fld; }
+                public int RootValue { get; set; }
+                public void SetRootLevel(int Vlu) { RootValue = Vlu; }
+                public void SetRootID(int Vlu) { RootValue = Vlu; }
+                public void SetRootValue(int Vlu) { RootValue = Vlu; }
+                public void Columns_Width(int Vlu) { RootValue = Vlu; }
+
                 public System.Windows.Forms.ImageList Img;
                 private System.ComponentModel.IContainer components;
                 public bool AutoLoadCols = true;
