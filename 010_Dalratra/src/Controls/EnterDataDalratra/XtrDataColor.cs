@@ -8,7 +8,7 @@ using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {
-    public class XtrDataColor : DropDownColorSelector
+    public partial class XtrDataColor : DropDownColorSelector
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public string ExMsgEn { get; set; }

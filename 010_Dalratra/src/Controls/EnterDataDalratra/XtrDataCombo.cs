@@ -10,7 +10,7 @@ namespace Dalratra.Controls.EnterDataDalratra
 {
     using Dalratra.Forms.Inherits;
 
-    public class XtrDataCombo : XtrComboBox
+    public partial class XtrDataCombo : XtrComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public int CSeletedValue { get; set; }

@@ -15,7 +15,7 @@ namespace Dalratra.Controls.EnterDataDalratra
     /// Text field loaded from SaveInField or computed from ValueEquation, with an optional link
     /// mode and key filtering.
     /// </summary>
-    public class XtrDataText : ObdavoTextBox
+    public partial class XtrDataText : ObdavoTextBox
         {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public System.Drawing.Color BackDisableColor { get; set; }

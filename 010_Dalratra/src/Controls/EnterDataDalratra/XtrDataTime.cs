@@ -7,7 +7,7 @@ using Dalratra.Forms.InheritsDalratra.RelatedClasses;
 
 namespace Dalratra.Controls.EnterDataDalratra
 {
-    public class XtrDataTime : YxTimeControl
+    public partial class XtrDataTime : YxTimeControl
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public string FieldGuid { get; set; }

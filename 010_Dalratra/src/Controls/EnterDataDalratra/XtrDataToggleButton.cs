@@ -14,7 +14,7 @@ namespace Dalratra.Controls.EnterDataDalratra
     /// Toggle bound to one field: it is on when the field text matches Value. Buttons added with
     /// AddToList are turned off whenever this one passes the check in the state handler.
     /// </summary>
-    public class XtrDataToggleButton : ToggleButton
+    public partial class XtrDataToggleButton : ToggleButton
         {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public string FieldName { get; set; }

@@ -11,7 +11,7 @@ namespace Dalratra.Controls.EnterDataXtra
     /// Script box that displays each autocomplete item's Text in place of its ItemName; Value
     /// always carries the ItemName form.
     /// </summary>
-    public class DataScriptingText:RichTextBox 
+    public partial class DataScriptingText:RichTextBox 
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool AutoCompleteBrackets { get; set; }

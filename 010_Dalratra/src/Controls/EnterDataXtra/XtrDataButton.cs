@@ -8,7 +8,7 @@ using System.Data;
 namespace Dalratra.Controls.EnterDataXtra 
 {
     [DefaultEvent("ValueChanged")]
-    public class XtrDataButton:Elegant.Ui.Button
+    public partial class XtrDataButton:Elegant.Ui.Button
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public string Grouping { get; set; }

@@ -8,7 +8,7 @@ using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Controls.SpControls
 {
-    public class SpSearchData : TestListTexts
+    public partial class SpSearchData : TestListTexts
     {
         public event CancelEventHandler WillSearch;
         public event EventHandler ValueChanged;

@@ -9,7 +9,7 @@ namespace Dalratra.Controls.SpControls
 
     using Dalratra.Classes;
 
-    public class SpSplitSearshButton : System.Windows.Forms.Control
+    public partial class SpSplitSearshButton : System.Windows.Forms.Control
 	{
 		private Elegant.Ui.Label myLabel;
         private Dalratra.Classes.TowStringsValueCollection terms;

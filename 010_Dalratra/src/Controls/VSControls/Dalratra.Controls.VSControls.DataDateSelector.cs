@@ -1,6 +1,6 @@
 namespace Dalratra.Controls.VSControls
 {
-    public class DataDateSelector : DateSelector
+    public partial class DataDateSelector : DateSelector
     {
         string _SaveInField = "";
         public string SaveInField

@@ -1,0 +1,15 @@
+// Members of DataScriptingText that no piece declares: SetInsertParameters, which DataEntryMethods.CollectInsertParameters (InheritsXtra .7)
+// calls to add the control's field and value to the record's insert.
+using Dalratra.Classes;
+
+namespace Dalratra.Controls.EnterDataXtra
+{
+    public partial class DataScriptingText
+    {
+        /// <summary>The text under SaveInField when it has text (as the Dalratra WriteDataStr).</summary>
+        public void SetInsertParameters(ref string Flds, ref string Vls)
+        {
+            if (!Functions.NoText(SaveInField) && !Functions.NoText(Value)) InsertParameters.Add(ref Flds, ref Vls, SaveInField, InsertParameters.Text(Value));
+        }
+    }
+}

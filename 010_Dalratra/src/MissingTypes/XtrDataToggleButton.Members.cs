@@ -1,0 +1,16 @@
+// Members of XtrDataToggleButton that no piece declares: SetInsertParameters, which DataEntryMethods.CollectInsertParameters (InheritsXtra .7)
+// calls to add the control's field and value to the record's insert.
+using Dalratra.Classes;
+
+namespace Dalratra.Controls.EnterDataDalratra
+{
+    public partial class XtrDataToggleButton
+    {
+        /// <summary>Value under SaveInField when the button is checked.</summary>
+        public void SetInsertParameters(ref string Flds, ref string Vls)
+        {
+            // Loading checks the button when the field holds Value, so a checked button writes Value.
+            if (!Functions.NoText(PSaveInField) && Checked) InsertParameters.Add(ref Flds, ref Vls, PSaveInField, InsertParameters.Text(Value));
+        }
+    }
+}

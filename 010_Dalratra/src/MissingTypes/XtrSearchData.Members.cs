@@ -1,0 +1,27 @@
+// Members of XtrSearchData that no piece declares: SetInsertParameters, which DataEntryMethods.CollectInsertParameters (InheritsXtra .7)
+// calls to add the control's field and value to the record's insert.
+using Dalratra.Classes;
+
+namespace Dalratra.Controls.EnterDataXtra
+{
+    public partial class XtrSearchData
+    {
+        /// <summary>The value under SaveInField.</summary>
+        public void SetInsertParameters(ref string Flds, ref string Vls)
+        {
+            if (!Functions.NoText(_SaveInField)) InsertParameters.Add(ref Flds, ref Vls, _SaveInField, InsertParameters.Text(Value));
+        }
+
+        /// <summary>Sets the key the search window keeps this box's last search under (LastSearchKey); an empty key falls back to "form.box".</summary>
+        public void SetWindowKey(string key)
+        {
+            _LastSearchInForm = key ?? "";
+        }
+
+        /// <summary>Raised before a search result is applied; nothing shows where, so nothing raises it (FrmPOS5 subscribes an empty handler).</summary>
+        public event System.EventHandler XBeforeResult;
+
+        /// <summary>Raised when the value is saved; nothing shows when that is, so nothing raises it (BillsTools keeps the last rate on it).</summary>
+        public event System.EventHandler OnSaveHot;
+    }
+}
