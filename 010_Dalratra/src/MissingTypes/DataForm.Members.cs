@@ -10,6 +10,9 @@ namespace Dalratra.Forms.InheritsDalratra
             SetPendingChange(value);
         }
 
+        // The form's device controller (fingerprint readers, camera): ControlsLibraries.ControlWithDevices makes it once per form.
+        public object AllDevices;
+
         // The type column OffliceDataMethods copies from the online record into the exported user data; the code does not
         // show its name, so it holds its own name.
         public const string TypeFieldName = "TypeFieldName";

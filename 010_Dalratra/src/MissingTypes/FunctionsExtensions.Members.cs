@@ -48,5 +48,8 @@ namespace Dalratra
 
         /// <summary>The date a text holds (Functions.CDate; MainPageDate sets its calendar from the date box's text).</summary>
         public static System.DateTime ToDateTime(this string value) { return Dalratra.Classes.Functions.CDate(value); }
+
+        /// <summary>The text followed by the joining word, ready for the next part (ControlsLibraries: a condition, then "and").</summary>
+        public static string FJoinNext(this string value, string word) { return value + " " + word + " "; }
     }
 }

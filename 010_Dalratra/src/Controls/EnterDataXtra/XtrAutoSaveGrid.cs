@@ -13,7 +13,7 @@ namespace Dalratra.Controls.EnterDataXtra
     using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
     #endregion
-    public class XtrAutoSaveGrid : XtrEnterDataGrid
+    public partial class XtrAutoSaveGrid : XtrEnterDataGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public object TextBuilder { get; set; }

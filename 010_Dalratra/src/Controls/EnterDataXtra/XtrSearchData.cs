@@ -17,7 +17,7 @@ namespace Dalratra.Controls.EnterDataXtra
     using Dalratra.Forms.Tools.Messages;
 
     [DefaultEvent("ValueChanged")]
-    public class XtrSearchData : ObdavoTextBox
+    public partial class XtrSearchData : ObdavoTextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public global::Dalratra.Forms.DataEntry.DalratraDataTypes TypeOfData { get; set; }

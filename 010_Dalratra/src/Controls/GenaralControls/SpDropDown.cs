@@ -11,7 +11,7 @@ namespace Dalratra.Controls.GenaralControls{
     /// Drop-down that starts hidden and shows once a button is added. Clear and Remove do not hide
     /// it again.
     /// </summary>
-    public class SpDropDown : DropDown{
+    public partial class SpDropDown : DropDown{
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool EnterAsTab { get; set; }
         public string FieldName { get; set; }

@@ -9,15 +9,15 @@ namespace Dalratra.Controls.Ribbon
     /// <summary>
     /// Ribbon button that runs MyCommand of CommandType against RelatedObject when clicked.
     /// </summary>
-    public class ObdavoButton : Elegant.Ui.Button
+    public partial class ObdavoButton : Elegant.Ui.Button
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public System.Drawing.ContentAlignment ObdavoAlignment { get; set; }
         public bool ExtendedText { get; set; }
         public string Guid { get { return Id; } set { Id = value; } }
         public string BackImage { get; set; }
-        public string ButDarkImg { get; set; }
-        public string ButLightImg { get; set; }
+        public System.Drawing.Image ButDarkImg { get; set; }
+        public System.Drawing.Image ButLightImg { get; set; }
         public string ColumnName { get; set; }
         public string CommandKey { get; set; }
         public string CommandOnSave { get; set; }

@@ -2,7 +2,7 @@ using System;
 
 namespace Dalratra.Controls.Ribbon
 {
-    public class ObdavoTextBox : Elegant.Ui.TextBox
+    public partial class ObdavoTextBox : Elegant.Ui.TextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public Dalratra.Classes.DataLinks LinkedDatabase { get; set; }

@@ -10,7 +10,7 @@ namespace Dalratra.Controls.Ribbon
     /// <summary>
     /// Setting Word shows the raw word; the translated caption appears only after nPrepareMe.
     /// </summary>
-    public class XtrCheckBox : Elegant.Ui.CheckBox
+    public partial class XtrCheckBox : Elegant.Ui.CheckBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public object IgnoreDupTextChange { get; set; }

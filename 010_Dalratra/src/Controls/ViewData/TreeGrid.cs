@@ -13,7 +13,7 @@ namespace Dalratra.Controls.ViewData
         /// <summary>
         /// Summary description for TreeGrid.
         /// </summary>
-        public class TreeGrid : EGrid
+        public partial class TreeGrid : EGrid
         {
         public string[] SortingColumns { get; set; }
                 private string _DataSource = "";
@@ -48,36 +48,27 @@ namespace Dalratra.Controls.ViewData
                         set { _Fields = value; }
                 }
 
-                // The trees' designer setters. They name the same places in each tree's designer: right after IDField the
-                // field that marks a row's children (the same field id in every tree: ParentField), and last the sort
-                // columns (SortingColumns; their first is the tree's SortColumn). The view mode, the field before and the
-                // field after MainField, and the root value have no reader in this grid: they are kept here.
-                public void SetParentField(string Fld) { ParentField = Fld; }
-                public void SetImageField(string Fld) { ParentField = Fld; }
-                public void SetItemCodeTitle(string Fld) { ParentField = Fld; }
-                public void SetVisibleColumns(string[] Cls) { SortingColumns = Cls; }
-                public void SetSearchFields(string[] Cls) { SortingColumns = Cls; }
-                public void Header_Sort(string[] Cls) { SortingColumns = Cls; }
-                public void SetOrderColumns(string[] Cls) { SortingColumns = Cls; }
-                public int ViewMode { get; set; }
-                public void SetImageMode(int Mode) { ViewMode = Mode; }
-                public void SetViewMode(int Mode) { ViewMode = Mode; }
-                public void SetImageIndex(int Mode) { ViewMode = Mode; }
-                public void SetColumnCount(int Mode) { ViewMode = Mode; }
-                public string SecondField { get; set; }
-                public void SetChildField(string Fld) { SecondField = Fld; }
-                public void SetLevelField(string Fld) { SecondField = Fld; }
-                public void SetNameTitle(string Fld) { SecondField = Fld; }
-                public void SetTextField(string Fld) { SecondField = Fld; }
-                public string ThirdField { get; set; }
-                public void SetDisplayField(string Fld) { ThirdField = Fld; }
-                public void SetCodeTitle(string Fld) { ThirdField = Fld; }
-                public void SetCodeField(string Fld) { ThirdField = Fld; }
-                public int RootValue { get; set; }
-                public void SetRootLevel(int Vlu) { RootValue = Vlu; }
-                public void SetRootID(int Vlu) { RootValue = Vlu; }
-                public void SetRootValue(int Vlu) { RootValue = Vlu; }
-                public void Columns_Width(int Vlu) { RootValue = Vlu; }
+                // The designer setters of the other trees, at the same places as ProjectsTree's (MissingTypes/TreeGrid.Members.cs):
+                // the view mode is the image of rows that have children (ImageColumn); right after IDField the field that
+                // marks a row's children (the same field id in every tree: ParentField); before MainField the IDField
+                // column's caption, after it the ParentField column's caption; then the image of rows without children
+                // (TreeColumn) and last the fields that make each row's text (DisplayFields).
+                internal void SetImageMode(int Vlu) { ImageColumn = Vlu; }
+                internal void SetViewMode(int Vlu) { ImageColumn = Vlu; }
+                internal void SetColumnCount(int Vlu) { ImageColumn = Vlu; }
+                internal void SetImageField(string Fld) { ParentField = Fld; }
+                internal void SetItemCodeTitle(string Fld) { ParentField = Fld; }
+                internal void SetChildField(string Fld) { IDCaption = Fld; }
+                internal void SetLevelField(string Fld) { IDCaption = Fld; }
+                internal void SetNameTitle(string Fld) { IDCaption = Fld; }
+                internal void SetDisplayField(string Fld) { MainCaption = Fld; }
+                internal void SetCodeTitle(string Fld) { MainCaption = Fld; }
+                internal void SetRootLevel(int Vlu) { TreeColumn = Vlu; }
+                internal void SetRootID(int Vlu) { TreeColumn = Vlu; }
+                internal void Columns_Width(int Vlu) { TreeColumn = Vlu; }
+                internal void SetVisibleColumns(string[] Cls) { DisplayFields = Cls; }
+                internal void SetSearchFields(string[] Cls) { DisplayFields = Cls; }
+                internal void Header_Sort(string[] Cls) { DisplayFields = Cls; }
 
                 public System.Windows.Forms.ImageList Img;
                 private System.ComponentModel.IContainer components;

@@ -15,7 +15,7 @@ namespace Dalratra.Controls.Report.DesignCard
             for (int ii = 0; ii < Gv.ExstraCols.Count; ii++)
             {
                 if (Gv.ExstraCols[ii].MyType == ValueColType.Image)
-                    return (int)Functions.GetNumber("Select Max(" + Gv.ExstraCols[ii].Column + ") from RepTextForPrint Where GID=" + GID);
+                    return (int)Functions.GetNumber("Select Max(" + Gv.ExstraCols[ii].ColName + ") from RepTextForPrint Where GID=" + GID);
             }
             return 0;
         }
@@ -31,7 +31,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 {
                     case ValueColType.Image:
                     case ValueColType.ImageLocation:
-                        return (int)Functions.GetNumber("Select Max(" + (Gv.ExstraCols[ii] as xColumnValue).Column + ") from RepTextForPrint Where GID=" + GID);
+                        return (int)Functions.GetNumber("Select Max(" + Gv.ExstraCols[ii].ColName + ") from RepTextForPrint Where GID=" + GID);
                 }
             }
             return 0;

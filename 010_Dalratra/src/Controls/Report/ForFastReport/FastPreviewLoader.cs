@@ -282,7 +282,7 @@ namespace Dalratra.Controls.Report.ForFastReport
             StringAndObjectCollection Properties = ControlsLibraries.GetPtoperties(Functions.CInt(dr["PID"]), cType, TBR);
             if (Properties != null)
             {
-                Barcode.BarcodeLib.TYPE barC;
+                Dalratra.Classes.Barcode.BarcodeLib.TYPE barC;
                 if (Properties.GetInt("BarcodeType") > 0)
                 {
                     // Barcodes never grow, whatever the caller passed.

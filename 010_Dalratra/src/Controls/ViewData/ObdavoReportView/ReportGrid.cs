@@ -6,7 +6,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.XtraControls.XtrGrid;
 namespace Dalratra.Controls.ViewData.ObdavoReportView
 {
-    public class ReportGrid : xGrid
+    public partial class ReportGrid : xGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool DisplayFilter { get; set; }
