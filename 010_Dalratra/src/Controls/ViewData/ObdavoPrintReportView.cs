@@ -12,7 +12,7 @@ namespace Dalratra.Controls.ViewData
    /// Preview control that owns one ObdavoDocumentPrinter. It is shown as the Document and edited by
    /// the page setup dialog, and most properties pass straight through to it.
    /// </summary>
-   public class ObdavoPrintReportView:PrintPreviewControl
+   public partial class ObdavoPrintReportView:PrintPreviewControl
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public double DividerWidth { get; set; }

@@ -293,7 +293,7 @@ namespace Dalratra.Forms.Inherits
 
         private void OnPrintClick(object sender, EventArgs e)
         {
-            PrintView.PagesCount = 1;
+            PrintView.myView.PagesCount = 1;
             PrintView.PrintReport(true);
         }
 

@@ -117,7 +117,7 @@ namespace Dalratra.Forms.Inherits
             foreach (Control C in TbConsts.Controls) LoadControlOption(C, Table);
             foreach (Control C in TbMoreOptions.Controls) LoadControlOption(C, Table);
             foreach (Control C in AdvancedPanel.Controls) LoadControlOption(C, Table);
-            if (ConditionDropDown.SelectedControl is Control) OnLineStyleClicked(ConditionDropDown.SelectedControl, null);
+            if (ConditionDropDown.SelectedItem is Control) OnLineStyleClicked(ConditionDropDown.SelectedItem, null);
             ////////<controls>
             LoadControlOption(ChkFields, Table);
             LoadControlOption(CheckBoxes, Table);

@@ -55,7 +55,7 @@ namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
 
         private void BtImportFromWeb_Click(object c, EventArgs e)
         {
-            new ImportDesignFromWeb().ShowMe(FrmTypeID , ((XtrForm)FrmThis).HandlingControl);
+            new ImportDesignFromWeb().ShowMe(FrmTypeID , ((XtrForm)FrmThis).CardTypeName);
             Refresh();
         }
 
@@ -89,9 +89,9 @@ namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
             {
 				// A form with a related form imports under the related form's handling control.
 				if (FrmThis is XtrForm && ((XtrForm)FrmThis).RelatedForm != null)				
-                    ReportsTools.ImportFromFile(dialog.FileName,FrmTypeID, ((XtrForm)FrmThis).RelatedForm.HandlingControl);
+                    ReportsTools.ImportFromFile(dialog.FileName,FrmTypeID, ((XtrForm)FrmThis).RelatedForm.CardTypeName);
                 else
-                    ReportsTools.ImportFromFile(dialog.FileName,FrmTypeID, ((XtrForm)FrmThis).HandlingControl );
+                    ReportsTools.ImportFromFile(dialog.FileName,FrmTypeID, ((XtrForm)FrmThis).CardTypeName );
             }
             Refresh();
         }
@@ -177,8 +177,8 @@ namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
             // After that it stays cached until Refresh(string) replaces it.
             if (handlingControl.NoText())
             {
-                var d = printCombo.FindForm();
-                if (d != null) handlingControl = d.HandlingControl;
+                var d = printCombo.FindForm() as XtrForm;
+                if (d != null) handlingControl = d.CardTypeName;
 
             }
             // With no handling control the combo is left as it was, not cleared.

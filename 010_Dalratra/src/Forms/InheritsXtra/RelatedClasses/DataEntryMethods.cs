@@ -50,7 +50,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             if (c.SelectedItem is Control)
             {
                 var item = (Control)c.SelectedItem;
-                selectedIndex = ((Elegant.Ui.PopupMenu)c.DropDownContorol).Items.IndexOf(item);
+                selectedIndex = ((Elegant.Ui.PopupMenu)c.DropDownControl).Items.IndexOf(item);
 
                 Functions.InsertValues(34, "DataSettings",
                                         "'" + colName + "','" + c.Name + "'",
