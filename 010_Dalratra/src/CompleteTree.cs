@@ -10,7 +10,7 @@ namespace Dalratra
     {
         namespace ViewData
         {
-            public class CompleteTree : Dalratra.Controls.EnterData.ViewData.Tree.HjTreeView
+            public partial class CompleteTree : Dalratra.Controls.EnterData.ViewData.Tree.HjTreeView
             {
                 #region SelfDeclared
                 public bool ValueChanged;

@@ -334,7 +334,7 @@ namespace Dalratra.Forms.Inherits
                 if (ProgramProperties.ProgramLoaded)
                 {
                     this.Load += new EventHandler(this.FinalReport_ChanegconnectionClicked);
-                    this.PageNumber.ChangeDates += new EventHandler(this.OnPageLayoutChanged);
+                    this.PageNumber.ValueChanged += new EventHandler(this.OnPageLayoutChanged);
                 }
                 // Setting this to false also places the date pickers at their left-hand positions,
                 // 256 and 287.
