@@ -14,5 +14,8 @@ namespace Dalratra.Controls.EnterData
         {
             if (!Dalratra.Classes.Functions.NoText(SaveInField)) Dalratra.Classes.InsertParameters.Add(ref Flds, ref Vls, SaveInField, Dalratra.Classes.InsertParameters.Number(Value));
         }
+
+        /// <summary>CustomizeTools' "search key" row (stored inverted; IsReadOnly follows it); nothing else reads it.</summary>
+        public bool AllowToSearch { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using System.Runtime;
 
 namespace Dalratra.Controls.Ribbon
 {
-    public class ObdavoNavigationBar : Elegant.Ui.NavigationBar 
+    public partial class ObdavoNavigationBar : Elegant.Ui.NavigationBar 
    {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool ShowTooltips { get; set; }

@@ -9,7 +9,7 @@ namespace Dalratra.Controls.SpControls
     /// Copies of this struct share one Items list; a default instance has null Items, so AddItem
     /// would throw.
     /// </summary>
-    public struct SpDetailTextCollection
+    public partial struct SpDetailTextCollection
     {
         public DataListDetailsView MyDetailsView;
         public List<SpDetailText> Items;

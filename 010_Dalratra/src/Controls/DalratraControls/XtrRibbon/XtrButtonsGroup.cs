@@ -7,10 +7,10 @@ using Dalratra.Classes;
 
 namespace Dalratra.Controls.DalratraControls.XtrRibbon
 {
-    public class XtrButtonsGroup:FlowLayoutPanel
+    public partial class XtrButtonsGroup:FlowLayoutPanel
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
-        public global::Dalratra.Forms.InheritsXtra.HTMLPrint.BorderStyle Style { get; set; }
+        public System.Windows.Forms.BorderStyle Style { get { return BorderStyle; } set { BorderStyle = value; } }
 
         public Size DefaultButtonSize = new Size(100, 75);
         public Font DefaultButtonFont;
