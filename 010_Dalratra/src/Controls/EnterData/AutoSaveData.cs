@@ -6,7 +6,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Controls.EnterData
 {
-    public class AutoSaveData : EnterDataGrid
+    public partial class AutoSaveData : EnterDataGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool B6198MxPRAO { get; set; }
