@@ -58,6 +58,8 @@ namespace Elegant.Ui
         }
         public ControlImages SmallImages { get; } = new ControlImages();
         public ControlImages LargeImages { get; } = new ControlImages();
+        /// <summary>The space kept around the button's content (FormHolderButton sets 5): the control's Padding.</summary>
+        public Padding GripMargin { get { return Padding; } set { Padding = value; } }
         public Image SmallImage { get { return smallImage; } set { smallImage = value; Invalidate(); } }
         public Image LargeImage { get { return largeImage; } set { largeImage = value; Invalidate(); } }
         public Image Image { get { return SmallImage; } set { SmallImage = value; } }
@@ -201,6 +203,7 @@ namespace Elegant.Ui
         public Popup DropDownMenu { get { return Popup; } set { Popup = value; } }
         public Popup MenuPopup { get { return Popup; } set { Popup = value; } }
         public Popup PopupContainer { get { return Popup; } set { Popup = value; } }
+        public Popup Menu { get { return Popup; } set { Popup = value; } }
         /// <summary>The image of the drop-down's arrow side (shown as its small image when no other is set).</summary>
         public Image Image2 { get; set; }
         protected override void OnClick(EventArgs e)

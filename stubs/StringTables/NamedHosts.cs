@@ -172,3 +172,9 @@ namespace Dalratra.Classes
         public static string O(int id) { return StringTables.HiddenString.Key(id); }
     }
 }
+
+/// <summary>A hidden-string host (XtrGridColumnsHider's caption term): a member gives back its own name.</summary>
+public static class MiniExtras
+{
+    public const string Member23 = "Member23";
+}

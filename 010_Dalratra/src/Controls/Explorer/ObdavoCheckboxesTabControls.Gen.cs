@@ -1,5 +1,7 @@
 namespace Dalratra.Controls.Explorer {
     public class ObdavoCheckboxesTabControls : ObdavoExpando {
+        // The quote a text value stands in within the statements below (SaveInField='a%sb'; the 1/0 form is unquoted).
+        const string Tbs = "'";
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public int GridHeight { get; set; }
         public System.Drawing.Font GridSize { get; set; }

@@ -2,7 +2,7 @@ using Elegant.Ui;
 
 namespace Dalratra.Controls.Ribbon
 {
-    public class ObdavoLabel : Label
+    public partial class ObdavoLabel : Label
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public string Ext { get; set; }

@@ -10,7 +10,7 @@ namespace Dalratra.Controls.DalratraControls.ControlsTools
     /// <summary>
     /// Custom Style
     /// </summary>
-    public class CustomStyler : IiGControlPaint
+    public partial class CustomStyler : IiGControlPaint
     {
 
         private ComponentFactory.Krypton.Toolkit.IPalette m_palette;

@@ -3,12 +3,8 @@ using System.Windows.Forms;
 using Elegant.Ui;
 namespace Dalratra.Controls.DalratraControls.XtrPopup
 {
-    public class FormHolderButton : Button
+    public class FormHolderButton : Elegant.Ui.Button
     {
-        // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
-        public System.Drawing.Size Size { get; set; }
-        public string Text { get; set; }
-
         public Form MyForm;
         public FormHolderButton(Form ForForm)
         {

@@ -38,7 +38,7 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
         public string ImagesStream { get; set; }
         public bool IsVisible { get; set; }
         public string LoseMethodName { get; set; }
-        public string NormalImage { get; set; }
+        public System.Drawing.Image NormalImage { get; set; }
         public bool OnHoverButtonImage { get; set; }
         public string TermName { get; set; }
         public bool UseFormStyle { get; set; }

@@ -21,7 +21,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 
         public XtrGridColumnsHider(Dalratra.Controls.XtraControls.XtrGrid.xGrid Grd)
         {
-            if (Dalratra.Classes.DatabaseValues.OperationIsAllowedAllow(262122, false))
+            if (Dalratra.Classes.DatabaseValues.OperationIsAllowedAllow(global::StringTable.StringTable.GetString2(262122), false))
                 return;
 
             GrdResults = Grd;
@@ -33,7 +33,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             this.MinimumSize = this.Size;
             this.Text = Translator.Term(MiniExtras.Member23);
 
-            popup.Opening += new EventHandler(this.Popup_Opening);
+            popup.Opening += new System.ComponentModel.CancelEventHandler(this.Popup_Opening);
         }
 
         bool IsForbiddenField(string c)

@@ -6,7 +6,7 @@ namespace Dalratra.Controls.ViewData.ObdavoReportView
     /// Footer strip for report grids; the constructor fills the first cell with an empty,
     /// non-editable, left-aligned value and uses flat row borders.
     /// </summary>
-    public class ReportFooter : InheritsReportGrid
+    public partial class ReportFooter : InheritsReportGrid
     {
         public ReportFooter()
         {
