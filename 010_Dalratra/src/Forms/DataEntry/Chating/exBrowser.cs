@@ -18,7 +18,7 @@ namespace Dalratra.Forms.DataEntry.Chating
     /// <summary>
     ///     Permite Mostrar contenido
     /// </summary>
-    public class exBrowser : WebBrowser
+    public partial class exBrowser : WebBrowser
     {
         [DllImport("user32.dll")]
         private static extern int SetWindowText(IntPtr hWnd, string text);

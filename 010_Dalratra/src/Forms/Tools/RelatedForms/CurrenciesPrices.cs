@@ -51,8 +51,8 @@ public class CurrenciesPrices : XtrForm
 		NumberStart = 0;
 		gridRates.MainISNumber = true;
 		gridRates.AfectRowSaveEvent = true;
-		btnCancel.SetCommandButton(Classes.ProgramResource.BtCancel, ProgramResource.ImageStyle) ;
-		btnSave.SetCommandButton(Classes.ProgramResource.FileSave, ProgramResource.ImageStyle) ;
+		btnCancel.Initialize(Classes.ProgramResource.BtCancel, Classes.StyleManager.ImageRight) ;
+		btnSave.Initialize(Classes.ProgramResource.FileSave, Classes.StyleManager.ImageRight) ;
 		gridRates.SaveRecordID = false;
 	}
 	#endregion

@@ -199,7 +199,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             // The search covers the whole tree, so a command that is already present is skipped.
             // Each command appears once, and the first one found wins.
             if(treeItems.Nodes.Find(c.MyCommand, true).Length > 0) return null;
-            int h = GetImageIndex(c.ImageSurface);
+            int h = GetImageIndex(c.Image);
             TreeNode n = new TreeNode();n.Name = c.MyCommand;
             n.Text = c.Text;
             n.SelectedImageIndex = n.ImageIndex = h;

@@ -188,12 +188,12 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 if (v is DateTime)
                 {
                     DateTime dtt = (DateTime)v;
-                    return ProgramLanguage.DTPLang(ref dtt, Links);
+                    return dtt.ToString(Links);
                 }
                 else
                 {
                     double dbl = Dalratra.Classes.Functions.CNumber(v);
-                    return ProgramLanguage.CurrLang(ref dbl, Links);
+                    return Dalratra.Classes.Functions.FormatValue(ref dbl, Links);
                 }
             }
             else
