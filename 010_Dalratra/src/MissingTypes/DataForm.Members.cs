@@ -16,5 +16,12 @@ namespace Dalratra.Forms.InheritsDalratra
         // The type column OffliceDataMethods copies from the online record into the exported user data; the code does not
         // show its name, so it holds its own name.
         public const string TypeFieldName = "TypeFieldName";
+
+        /// <summary>A record was saved, inserted or updated (RowRelatedOffer starts its offer checks then): DataInsertedSuccessfully and DataUpdateSuccessfully.</summary>
+        public event System.EventHandler AfterDataSaved
+        {
+            add { DataInsertedSuccessfully += value; DataUpdateSuccessfully += value; }
+            remove { DataInsertedSuccessfully -= value; DataUpdateSuccessfully -= value; }
+        }
     }
 }

@@ -251,13 +251,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             {
                 if (total > 0)
                     GridItems.Cols["f0GuidLn"].Text = TotalsLabelText + ":"
-                        + Functions.MyFormat(ref total, TaxableTotal.FormatCurrency) + "   ";
+                        + Functions.FormatValue(ref total, TaxableTotal.FormatCurrency) + "   ";
                 else
                     GridItems.Cols["f0GuidLn"].Text = TotalsLabelText;
 
                 if (count > 0)
                     GridItems.Cols["f0Amt"].Text = ExemptLabelText + ":"
-                        + Functions.MyFormat(ref count) + "   ";
+                        + Functions.FormatValue(ref count, DatabaseProperties.ValuesFormat) + "   ";
                 else
                     GridItems.Cols["f0Amt"].Text = ExemptLabelText;
             }

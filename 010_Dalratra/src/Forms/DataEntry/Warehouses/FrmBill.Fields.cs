@@ -1,5 +1,5 @@
-// Fields of FrmBill that FrmBill.3.cs sets from the bill type's row (B_Code, the tag and report-name columns) and no piece
-// declares; they hold the bill type's settings for the form.
+// Fields and small methods of FrmBill that its pieces use and no piece declares: FrmBill.3 sets BillCode, BillTag and ReportName from the bill type's row (B_Code, the tag and report-name columns);
+// they hold the bill type's settings for the form. Below them the search-box, new-row and posted-state calls of FrmBill.3 and .6.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     public partial class FrmBill
@@ -7,5 +7,28 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         public string BillCode = "";
         public string BillTag = "";
         public string ReportName = "";
+
+        // FrmBill.3 shows the account and agent-account search boxes by the bill type's IsShowSearch/IsShowAgentSearch
+        // flags, then gives them their defaults (AccNo into SearchText, AgAccNo into SrhInformation).
+        private void ShowAccountSearch(bool show)
+        {
+            SearchText.Visible = show;
+        }
+
+        private void ShowAgentSearch(bool show)
+        {
+            SrhInformation.Visible = show;
+        }
+
+        // FrmBill.6's load: a blank line in the items grid, and the bill starts unposted.
+        private void AddNewRow(object sender, System.EventArgs e)
+        {
+            GridItems.AddRow();
+        }
+
+        private void SetPostedState(bool posted)
+        {
+            IsPosted = posted;
+        }
     }
 }

@@ -943,7 +943,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 			EntryGrid.AddNumber("ndebit", "ndparent", false, 125, "CreditAmount", "ncredit", null, DatabaseProperties.ValuesFormat, 0, "");
 			EntryGrid.AddSearchColumn("coster", "costerName", false, ICardType.NormalAccounts);
 			EntryGrid.AddTextColumn("wbcetno", "wbcetnoR", 150, false);
-			EntryGrid.AddSearchColumn("wbcarno", "wbcarnoR", false, ICardType.EntryBills, 120);
+			EntryGrid.AddSearchColumn("wbcarno", "wbcarnoR", false, ICardType.EntryBills, 120, "");
 			EntryGrid.AddSearchColumn("cardAge", "cardAgeR", false, ICardType.AgentsCards);
 			// An empty setting leaves the category column unfiltered.
 			EntryGrid.AddSearchColumn("parfirst1", "cny1", false, ICardType.Category, 125, "", null, "", "", Functions.NoText(get["parfirst1"]) ? "" : "Categ1" + SqlChar(get.GetString("parfirst1")));

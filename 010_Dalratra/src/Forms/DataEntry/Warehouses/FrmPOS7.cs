@@ -484,7 +484,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             // Sets Remember Description
             SrhCreditCard.Word = SrhCreditCard.Text = "";
-            SrhCreditCard.SearchType = "";
+            SrhCreditCard.SearchType = Dalratra.Controls.SearchType.Normal;
 
             // Load Values
             this.NeedToLoadView += new System.EventHandler(POSView);

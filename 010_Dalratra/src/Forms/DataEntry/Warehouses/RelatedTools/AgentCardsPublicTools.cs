@@ -23,7 +23,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
 		private void OnDataWillBeSaved(object c, BooleanEventArgs e) => CurrentDataEidtor
 					.ExtraToSave["ContactID"] = DatabaseValues.BuidAccount(AgentName, Functions
 					.GetString("SELECT [GuidData] FROM [CO_C_CONTACT] WHERE [ContactCode] = N'" + SqlText(CurrentDataEidtor
-					.KeysToSave["ContactCode"]) + "'"), DataAccessingType.AgentAccount);
+					.KeysToSave["ContactCode"]) + "'", DataAccessingType.AgentAccount));
 		/// <summary>
 		/// Doubles single quotes so the value stays inside a quoted SQL literal. A null value
 		/// becomes an empty string.

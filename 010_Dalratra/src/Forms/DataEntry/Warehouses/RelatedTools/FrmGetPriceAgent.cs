@@ -11,6 +11,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
 	/// для выбранной номенклатурной позиции
 	/// </summary>
 	public class FrmGetPriceAgent : Dalratra.Controls.Forms.FormOKCancel {
+		// The help topic its designer sets; no help is opened by topic here, so it is only kept.
+		public string HelpTopicId { get; set; }
 		private string mvFiltredAgent;					//Фильтруемый агент
 		private string mvFiltredItm;						//Фильтруемая номенклатура
 		private int mvFiltredUnit;							//Фильтруемая единица измерения

@@ -506,7 +506,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
           {
             if (s.NoText() == false) s = DataProcessing.And + s;
             rsl = new XtrDataCombo();
-            ThreeStringsValues _vls = _tType.GetSearchInformation();
+            ThreeStringsValues _vls = Functions.GetSearchInformation(_tType);
             ((XtrDataCombo)rsl).ValueMemberType = XtrValueMemberType.String;
             ((XtrDataCombo)rsl).SaveInField = f;
             ((XtrDataCombo)rsl).LoadFromTable(DataProcessing.SelectDistinct + _vls.Value2 + DataProcessing.CommaBetter + _vls.Value1.Replace(DataProcessing.CommaBetter, DataProcessing.CommaEndLine) + DataProcessing.FromWord + _vls.Value3 + s, _vls.Value2, DataProcessing.ComboDisplay);
