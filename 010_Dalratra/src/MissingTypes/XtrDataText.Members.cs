@@ -6,6 +6,9 @@ namespace Dalratra.Controls.EnterDataDalratra
 {
     public partial class XtrDataText
     {
+        /// <summary>The character MessageBuilder's designer sets ('*'); nothing reads it, so it is kept with the box.</summary>
+        public char NoSpaceAllowed { get; set; }
+
         /// <summary>The text under SaveInField, empty text too (as the Dalratra WriteDataStr writes it).</summary>
         public void SetInsertParameters(ref string Flds, ref string Vls)
         {

@@ -42,7 +42,7 @@ public class POSButtonsWatcher
 		GroupMnu = new Controls.VSControls.ObdavoContexMenuStrip();
 		GroupMnu.RightToLeft = Classes.ProgramProperties.RightToLeft;
 		Controls.VSControls.ObdavoToolStripItem obdavoToolStripItem = GroupMnu.AddButton("Edit", Translator.Term("Edit"));
-		obdavoToolStripItem.ApplyFonts(Classes.ProgramResource.TextField);
+		obdavoToolStripItem.Image = Classes.ProgramResource.TextField;
 		obdavoToolStripItem.Click += GroupMnu_Edit;
 		VBtnsIt.ContextMenuStrip = GroupMnu;
 		// KeyItems must be set before MakeGroups runs, because every query filters by this section

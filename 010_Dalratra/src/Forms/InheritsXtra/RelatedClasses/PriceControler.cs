@@ -235,7 +235,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		    if(IsManualRow(Rw))return new Double4Values(Functions.CNumber(grid[Text(27558),Rw]),0,0,0);
 		    Double4Values C=new Double4Values(0);
 		    string code=RowCode(Rw);
-		    if(StringComparer.Compare(code,StringComparer.Delimiter)<5)return C;
+		    if(ProductCategories.Compare(code,ProductCategories.Delimiter)<5)return C;
 		    int unit=Functions.CInt(grid[Text(26258),Rw]);
 			if(Afeected)
 		    {
@@ -293,7 +293,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		public double QuickPrice(int Rw,PriceType Tp,double DTm)
 		{
 		    string code=RowCode(Rw);
-		    if(StringComparer.Compare(code,StringComparer.Delimiter)<5)return 0;
+		    if(ProductCategories.Compare(code,ProductCategories.Delimiter)<5)return 0;
 		    else
 		    {
 		        int unit=Functions.CInt(grid[Text(26258),Rw]);
