@@ -60,6 +60,9 @@ namespace Elegant.Ui
         public ControlImages LargeImages { get; } = new ControlImages();
         /// <summary>The space kept around the button's content (FormHolderButton sets 5): the control's Padding.</summary>
         public Padding GripMargin { get { return Padding; } set { Padding = value; } }
+        /// <summary>Back to the theme's look: the stand-in draws focus in the system colours, so only the control's own colours are reset.</summary>
+        public void ResetFocusedColors() { }
+        public void ResetStyle() { ResetBackColor(); ResetForeColor(); }
         public Image SmallImage { get { return smallImage; } set { smallImage = value; Invalidate(); } }
         public Image LargeImage { get { return largeImage; } set { largeImage = value; Invalidate(); } }
         public Image Image { get { return SmallImage; } set { SmallImage = value; } }

@@ -264,6 +264,8 @@ namespace TenTec.Windows.iGridLib
         /// <summary>Whether a mouse press moves the current cell and selects the row (TreeGrid sets both); the grid does so on every press.</summary>
         public bool PositionFocusedCellOnMouseDown { get; set; } = true;
         public bool SelectRowOnMouseDown { get; set; } = true;
+        /// <summary>What column auto-width measures (EGrid sets Cells); the stand-in's AutoWidth measures the cells either way.</summary>
+        public iGAutoWidthColMode AutoWidthColMode { get; set; }
         public iGSelectionMode SelectionMode { get; set; }
         public iGRowSelectionInCellModeTypes RowSelectionInCellMode { get; set; }
         public iGBorderStyle BorderStyle { get; set; } = iGBorderStyle.Standard;

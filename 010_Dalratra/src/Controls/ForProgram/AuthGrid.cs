@@ -26,7 +26,7 @@ namespace Dalratra.Controls.ForProgram
             AllowDeleteRow = false;
             AutoHeightRowMode = iGAutoHeightRowMode.Cell;
             SelectionMode = iGSelectionMode.MultiExtended;
-            e_DataLoaded += new EventHandler(AuthGrid_e_DataLoaded);
+            DataLoaded += new EventHandler(AuthGrid_e_DataLoaded);
             ShowNumberCol = false;
             InitializeComponent();
             #endregion
@@ -212,7 +212,7 @@ namespace Dalratra.Controls.ForProgram
             c.CellStyle.DropDownControl = combo;
             c.CellStyle.ImageList = imageList1;
             c.HdrStyle = hs;
-            e_AfterCommitEdit += new iGAfterCommitEditEventHandler(AuthGrid_e_AfterCommitEdit);
+            AfterCommitEdit += new iGAfterCommitEditEventHandler(AuthGrid_e_AfterCommitEdit);
 
             c.UserData = ci;
             return c;

@@ -881,7 +881,7 @@ namespace Dalratra.Controls.ForProgram
         }
         public void AddExtraCol(string ClName, string ClText, string FDataSource, string Paramtr)
         {
-            AddExtraCol(ClName, ClText, FDataSource, Paramtr, ValueColType.AssetChannal);
+            AddExtraCol(ClName, ClText, FDataSource, Paramtr, (ValueColType)0);
         }
         public void AddExtraCol(string ClName, string ClText, string FDataSource, string Paramtr, ValueColType Tp)
         {

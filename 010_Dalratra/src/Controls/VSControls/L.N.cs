@@ -145,8 +145,8 @@ namespace Dalratra.Controls.VSControls
          public void PrepareMe()
          {
              // Reading direction and mirrored layout come from two separate settings.
-             this.RightToLeft = Dalratra.Classes.ProgramLanguage.IsRightToLeft;
-             this.RightToLeftLayout = Dalratra.Classes.ProgramProperties.RightToLeft;
+             this.RightToLeft = Dalratra.Classes.ProgramProperties.RightToLeft;
+             this.RightToLeftLayout = Dalratra.Classes.ProgramLanguage.IsRightToLeft;
              // With StyledColor false, the current back colour is kept.
              if (StyleMyColor)
                  this.BackColor = Dalratra.Classes.ProgramProperties.StyleFormColor;
