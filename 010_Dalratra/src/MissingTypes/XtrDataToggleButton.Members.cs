@@ -6,6 +6,13 @@ namespace Dalratra.Controls.EnterDataDalratra
 {
     public partial class XtrDataToggleButton
     {
+        /// <summary>Whether the button's value is saved with the record (DataEntryMethods.9); on, as XtrDataText's.</summary>
+        public bool AllowSaveData = true;
+
+        /// <summary>Whether the value is saved also when empty; DataEntryMethods.9 saves the button only when it is set. Off unless
+        /// a form sets it.</summary>
+        public bool AllowEmptySave;
+
         /// <summary>Value under SaveInField when the button is checked.</summary>
         public void SetInsertParameters(ref string Flds, ref string Vls)
         {

@@ -14,7 +14,7 @@ namespace Dalratra.Controls.EnterDataDalratra
 {
     public delegate void BeforeChangeClickEventHandler(System.Collections.Generic.List<Dalratra.Controls.CustomFieldFunction> Functions);
     [DefaultEvent("BeforeChangeClickEventHandler")]
-    public class SpDataButton : XtrButton
+    public partial class SpDataButton : XtrButton
     {
         ControlType _Type;
         object _Value;
