@@ -57,7 +57,7 @@ namespace Dalratra.Classes
 
                 Voids.OpenNewForm(frmTempCheque, frmMain, Voids.FormOpenType.Child);
 
-                if (AgentFinder.Value > 0)
+                if (Functions.CInt(AgentFinder.Value) > 0)
                     frmTempCheque.SrhAccount.Value = DatabaseValues.AgentAccount(AgentFinder.Value);
 
                 frmTempCheque.NmbValue.Number = NmbBillBalance.Number;
@@ -80,7 +80,7 @@ namespace Dalratra.Classes
 
                 Voids.OpenNewForm(frmTempCheque, frmMain, Voids.FormOpenType.Child);
 
-                if (AgentFinder.Value > 0)
+                if (Functions.CInt(AgentFinder.Value) > 0)
                     frmTempCheque.SrhAccount.Value = DatabaseValues.AgentAccount(AgentFinder.Value);
 
                 frmTempCheque.NmbValue.Number = NmbBillBalance.Number;

@@ -61,7 +61,7 @@ namespace Dalratra.Classes
                         {
                             // A date must be set here, because reading Value on an empty nullable
                             // DateTime throws.
-                            DateTime? dateTime = ((EnterDateData)nCr).DateTime;
+                            DateTime? dateTime = ((EnterDateData)nCr).Date;
                             DateTime value = dateTime.Value;
                             // Dates are returned as OLE Automation day numbers, so they can be
                             // mixed with the numeric results of the other branches.

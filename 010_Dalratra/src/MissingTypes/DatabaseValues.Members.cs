@@ -67,4 +67,22 @@ namespace Dalratra.Classes
             public const string Coll_Receipt_Exchange = "Coll_Receipt_Exchange";
         }
     }
+
+    public static partial class DatabaseValues
+    {
+        // The statement DatabaseVoids.8 reads an education voucher form's default guide with (NamesTypes(table, 1, n), one n
+        // per form). Its columns are not in the tree: it selects no guide, so the forms open on no default guide.
+        public static string NamesTypes(string Table, int Kind, int Number)
+        {
+            return "SELECT NULL";
+        }
+
+        // Which licence feature a shortcut's command needs (CommandAllowd, with a ready dongle). No mapping of commands to
+        // features is in the tree, so every command needs a feature no activation lists: with a ready dongle no shortcut
+        // passes the check (without one CommandAllowd allows them all, as before).
+        static yApplicationFeature GetFeatueType(string Cmd)
+        {
+            return (yApplicationFeature)(-1);
+        }
+    }
 }

@@ -416,5 +416,12 @@ namespace Dalratra.Classes
                 return l.ToArray();
             }
         }
+
+        // The group an imported administration data set goes to when none is given (DatabaseValues.InsertAdministrationData
+        // writes it into every imported row and hands it back): a group no saved data uses yet, one past the highest.
+        public static string GetStaticGroupDestination()
+        {
+            return CString(GetNumber("SELECT ISNULL(MAX(Group_Distination), 0) + 1 FROM A1_Programs_Data", DataAccessingType.Scalar));
+        }
     }
 }

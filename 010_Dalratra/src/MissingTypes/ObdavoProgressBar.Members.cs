@@ -9,5 +9,8 @@ namespace Dalratra.Controls.Ribbon
             get { return Maximum; }
             set { Maximum = value; }
         }
+
+        /// <summary>Whether the bar's run is on; the financial-cycle builder turns it off when its run ends. Kept with the bar.</summary>
+        public bool Checked { get; set; }
     }
 }

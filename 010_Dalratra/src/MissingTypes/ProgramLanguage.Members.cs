@@ -15,6 +15,15 @@ namespace Dalratra.Classes
             public LanguageCrypto Crypto = new LanguageCrypto();
         }
 
+        // The language ids NumberToString writes numbers in. Arabic is 1 (Translator: language 1 is translated to Arabic, and
+        // the main language 0 is the English default); Turkish and French are not shown and take the next free numbers.
+        public static class Languages
+        {
+            public const int AR = 1;
+            public const int TR = 2;
+            public const int FR = 3;
+        }
+
         public class LanguageCrypto
         {
             public byte[] Decrypt(byte[] Data)

@@ -5,5 +5,8 @@ namespace Dalratra.Controls.EnterDataXtra
     {
         // FrmPricingManagement's designer subscribes it; the control has no popup menu, so nothing raises it.
         public event System.EventHandler PopupMenuClicked;
+
+        // FunctionsEditor's designer turns it on; nothing in the tree shows what it hides, so it is kept with the control.
+        public bool HideFunctions { get; set; }
     }
 }

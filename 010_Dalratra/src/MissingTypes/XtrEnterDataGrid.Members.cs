@@ -5,5 +5,12 @@ namespace Dalratra.Controls.EnterDataXtra
     {
         /// <summary>The grid's current temporary object, beside TempObjects (BillsTools.ClearTempObjects compares the two).</summary>
         public object TempObject { get; set; }
+
+        /// <summary>The grid's own ellipsis-button click under the name ImageForFile subscribes it by.</summary>
+        public event TenTec.Windows.iGridLib.iGEllipsisButtonClickEventHandler iGridEllipsisButtonClick
+        {
+            add { EllipsisButtonClick += value; }
+            remove { EllipsisButtonClick -= value; }
+        }
     }
 }

@@ -37,5 +37,15 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             Cell.TypeFlags = iGCellTypeFlags.HasEllipsisButton;
             SetCustomCellType((xGrid)Cell.Grid, Cell.RowIndex, Cell.ColIndex, XtrColType.Formula, ICardType.None, HdrTxt);
         }
+
+        /// <summary>
+        /// Whether the column's cells take entries (FormBlockRule locks a grid column with False): a column that can't be
+        /// entered is read-only; Selectable says whether its cells may still be selected.
+        /// </summary>
+        public static void SetColumnCanEnter(iGCol Col, iGBool CanEnter, bool Selectable)
+        {
+            Col.CellStyle.ReadOnly = CanEnter == iGBool.False ? iGBool.True : iGBool.False;
+            Col.CellStyle.Selectable = Selectable ? iGBool.True : iGBool.False;
+        }
     }
 }

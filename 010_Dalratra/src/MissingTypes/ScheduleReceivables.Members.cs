@@ -1,0 +1,9 @@
+// ScheduleReceivables.CodeVoucherGroup: the voucher group DatabaseVoids.10 opens the card with (beside KeysToSave's
+// CodeVoucherGroup), as FrmNotePapre and SingleNotePaper declare theirs.
+namespace Dalratra.Forms.DataEntry.Accounting
+{
+    public partial class ScheduleReceivables
+    {
+        public string CodeVoucherGroup = "";
+    }
+}
