@@ -15,12 +15,6 @@ namespace Dalratra.Controls.EnterDataDalratra
         /// <summary>The column that holds each item's value (ItemsCards, before SetDataSource).</summary>
         public void SetTableName(string field) { ValueMember = field; }
 
-        /// <summary>The list's items (FrmRacking enables its source box only when the stores list has any).</summary>
-        public Elegant.Ui.ComboBoxItemCollection ItemsList
-        {
-            get { return Items; }
-        }
-
         /// <summary>Raised by the box's button; nothing in the tree gives the box such a button, so nothing raises it (OffersCards wires ConfigureGridDefaults to it).</summary>
         public event System.EventHandler ButtonClick;
     }

@@ -181,7 +181,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 		{
 			Source.LoadFromTable(Dalratra.Classes.MainTables.Stores, "Document", "Word");
 			// With no stores loaded the box stays disabled, so Source can never be enabled.
-			SourceAvail.Enabled = Source.ItemsList.Count > 0;
+			SourceAvail.Enabled = Source.Items.Count > 0;
 			string str = DatabaseProperties.GetStringOption("StoreFind");
 			// An option of five characters or fewer is passed on unchanged rather than wrapped as
 			// a Where clause.

@@ -39,7 +39,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(341, 344);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.5F);
-            this.KeyName = "Id11";
+            this.GuideField = "Id11";
             this.SaveInTable = global::Dalratra.TableNames.AAxEcRG28l8gwvMo5yN;
             this.Text = "طرق دفع الضرائب";
             this.Word = "طرق دفع الضرائب";

@@ -274,7 +274,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 NewRecord();
             LoadSettings();
             if (DatabaseProperties.IsUsingBlockCards)
-                StaticForms.LoadBlockRules(this);
+                Dalratra.Classes.FormOperations.StaticForms.LoadBlockRules(this);
             isDirty = true;
         }
         private void NewButton_Click(object sender, EventArgs e)

@@ -340,7 +340,7 @@ using System.Windows.Forms;
                 }
                 else
                 {
-                    OrderItems.Controls.DeleteRow(OrderItems.SelectedRows[0]);
+                    OrderItems.Controls.Remove(OrderItems.SelectedRows[0]);
                 }
             }
         }

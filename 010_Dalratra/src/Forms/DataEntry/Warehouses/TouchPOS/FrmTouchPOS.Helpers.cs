@@ -1,5 +1,6 @@
 // FrmTouchPOS: the text joiner and the closing quote its SQL and calc statements are built with (Txt(a, b, ...) joins the
-// parts; QtSpc closes a quoted value and leaves a space), called by FrmTouchPOS.3.cs and declared by no piece.
+// parts; QtSpc closes a quoted value and leaves a space), called by FrmTouchPOS.3.cs and declared by no piece; below them
+// FormClose and the delivery running total that FrmTouchPOS.5 and .6 call.
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 {
     partial class FrmTouchPOS
@@ -9,6 +10,26 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         private static string Txt(params string[] parts)
         {
             return string.Concat(parts);
+        }
+
+        // The close button (FrmTouchPOS.6): closes the form.
+        private static void FormClose(System.Windows.Forms.Form form)
+        {
+            form.Close();
+        }
+
+        // The running total of the delivery amounts FrmTouchPOS.5 adds (AddDelvPaysToDetails): AllBillTotal() reads it,
+        // Count_srt(value) sets it.
+        private double allBillTotal;
+
+        private double AllBillTotal()
+        {
+            return allBillTotal;
+        }
+
+        private void Count_srt(double value)
+        {
+            allBillTotal = value;
         }
     }
 }
