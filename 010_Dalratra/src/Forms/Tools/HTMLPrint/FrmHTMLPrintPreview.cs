@@ -61,7 +61,7 @@ namespace Dalratra.Forms.Tools.HTMLPrint
         {
             InitializeComponent();
             pPButtons = new PreparePreviewButtons(btnFirstPage, btnNextPage, btnPrintPreview, btnPrevezPage, btnStopWindows, btnPrint, btnLastPage, xtrControlBox1, cmbPrintFormat, ForForm, pwPrintView);
-            this.InputSpy.KeyEvent += new System.EventHandler<Elegant.Ui.InputSpyKeyEventArgs>(InputSpy_KeyEvent);
+            Elegant.Ui.InputSpy.KeyDown += new System.EventHandler<Elegant.Ui.InputSpyKeyEventArgs>(InputSpy_KeyEvent);
         }
 
         void InputSpy_KeyEvent(object c, Elegant.Ui.InputSpyKeyEventArgs e)

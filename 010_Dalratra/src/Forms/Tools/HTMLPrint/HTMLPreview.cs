@@ -84,7 +84,7 @@ namespace Dalratra.Forms.Tools.HTMLPrint
             Controls.Clear();
             foreach (SpHtmlDoc item in design.Pages)
             {
-                AddPage(item.MyCard);
+                AddPage(item.ToString());
             }
             // Requests a counter reset on the next AddPage call after the pages are rebuilt.
             AuthIndex = true;
