@@ -282,14 +282,14 @@ namespace Dalratra.Classes
             {
                 // Scans from MainCol to the last column, then, if MainCol > 0, once more from
                 // column 0. With MainCol 3 of 5 columns, it checks 3, 4, then 0 to 4.
-                int x = Tv.xTreeGrid.Cols.MainCol;
+                int x = Tv.xTreeGrid.TreeCol != null ? Tv.xTreeGrid.TreeCol.Index : 0;
                 while (true)
                 {
                     for (int i = x; i < Tv.xTreeGrid.Cols.Count; i++)
                     {
-                        if (Tv.xTreeGrid.Cols[i].TagData != null)
+                        if (Tv.xTreeGrid.Cols[i].Tag != null)
                         {
-                            XtrColInformations ColInf = (XtrColInformations) Tv.xTreeGrid.Cols[i].TagData;
+                            XtrColInformations ColInf = (XtrColInformations) Tv.xTreeGrid.Cols[i].Tag;
                             switch (ColInf.ColType)
                             {
                                 case XtrColType.SearchOnly:

@@ -12,5 +12,12 @@ namespace Dalratra.Controls.EnterDataXtra
             add { EllipsisButtonClick += value; }
             remove { EllipsisButtonClick -= value; }
         }
+
+        /// <summary>The grid the data-entry grid shows its rows in, which Functions.GetXtrEnterDataGridValue reads the current row's
+        /// search or ID cell from: this grid is that grid itself (Functions.EnterData reads Cols and Rows on it directly).</summary>
+        public XtrEnterDataGrid xTreeGrid
+        {
+            get { return this; }
+        }
     }
 }
