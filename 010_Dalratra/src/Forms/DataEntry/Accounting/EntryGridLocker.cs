@@ -523,7 +523,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             {
                 for (int x = 0; x < Entry.RowCount; x++)
                 {
-                    if (Entry.GetNumber(x, 31) == _XrT.Value &&
+                    if (Functions.CNumber(Entry[31, x]) == _XrT.Value &&
                         Functions.IsEqualString(Entry[24, x], Currenct.Value))
                     {
                         Entry[31, x] = null;

@@ -13,6 +13,7 @@ using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.DalratraControls.XtrGrid;
 using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Accounting
@@ -31,7 +32,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
             // Quotes in BoxCode are doubled so the value stays inside the SQL string literal. Only
             // the first column of the first row is read.
-            SqlDataReader oUserAgent = Functions.GetReader(StringTable.StringTable.GetString2(647480) + Functions.CString(BoxCode).Replace("'", "''") + StringTable.StringTable.GetString2(1378));
+            SqlDataReader oUserAgent = Functions.GetReader(StringTable.StringTable.GetString2(647480) + Functions.CString(OP_ID).Replace("'", "''") + StringTable.StringTable.GetString2(1378));
             // Stays empty when the reader is null or returns no row, and is passed on that way to
             // the agent column below.
             string _UserAgent = "";
@@ -151,7 +152,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // Tag.
             columnInfo = (XtrColInformations)((iGCol)AutoSaveGrid.Cols[StringTable.StringTable.GetString2(31012)]).Tag;
             // BoxCode is saved with every row in addition to the grid cells.
-            AutoSaveGrid.ExtraValuesToSave.Add(new ObjectValue(ValueType.Text, StringTable.StringTable.GetString2(13880), BoxCode));
+            AutoSaveGrid.ExtraValuesToSave.Add(new ObjectValue(ValueType.Text, StringTable.StringTable.GetString2(13880), OP_ID));
 
             AutoSaveGrid.AfterCellValueChanged += new CellEventHandler(AutoSaveGrid_CellValidated);
 

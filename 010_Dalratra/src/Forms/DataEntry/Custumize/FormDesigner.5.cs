@@ -100,7 +100,7 @@ namespace Dalratra.Forms.DataEntry.Custumize{
         private void OnTabContextMenuItemClick(object c,System.EventArgs e){
             // The menu's Sender is the control it was opened on, either a toggle button or a group
             // box that points to its toggle button.
-            Control activeChild=(Control)tabContextMenu.Sender;
+            Control activeChild=(Control)tabContextMenu.SourceControl;
             if (activeChild is SpToggleButton){
                 ReorderGroupControls((SpToggleButton)activeChild);
             }else if (activeChild is DsnObdavoGroupBox){

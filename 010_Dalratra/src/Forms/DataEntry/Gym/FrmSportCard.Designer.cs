@@ -134,7 +134,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.Fld_Image.BackColor = System.Drawing.SystemColors.Control;
             this.Fld_Image.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Fld_Image.BrowseButton = this.BtnFile;
-            this.Fld_Image.FileType = Xp.TransferingFileType.RandomFileName;
+            this.Fld_Image.FileType = 0;
             this.Fld_Image.ImageLocation = @"";
             this.Fld_Image.Location = new System.Drawing.Point(497, 40);
             this.Fld_Image.MyFunction = "";

@@ -635,7 +635,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             InitializeComponents();
             CommandHolder.Apply(this, this.KeysToSave["CardsGroup"] = GymProperties.SubscriptionsContract, CommandHolder.ResourceTextProperty);
             this.entrySearchControl4.DefaultValue = DatabaseValues.BondDefaultCurrency(this.KeysToSave["CardsGroup"]);
-            this.numericControl.DefaultValue = Functions.GetNumber("SELECT [ValueWord] FROM [SerializedValues.xtr] WHERE 1=1 AND [ConstWord] = '" + this.Bond + "'", DataAccessingType.CompliteDataSet);
+            this.numericControl.DefaultValue = Functions.GetNumber("SELECT [ValueWord] FROM [SerializedValues.xtr] WHERE 1=1 AND [ConstWord] = '" + this.KeysToSave["CardsGroup"] + "'", DataAccessingType.CompliteDataSet);
             this.entrySearchControl1.DefaultValue = DatabaseValues.BondDefaultAccount(this.KeysToSave["CardsGroup"]);
             this.packageDays.Click += new EventHandler(packageDays_Click);
             this.BeforeDataSave += new CancelEventHandler(this.FrmSubscriptionsCards_BeforeDataSave);

@@ -235,7 +235,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                         {
                             NewImageCapture ImgCap = new NewImageCapture(_tmpFrmToLoad);
                             ImgCap.SetFromLocation(strLoc);
-                            ImgCap.AddToList(iCtrl.MyCaption);
+                            ImgCap.AddToList(iCtrl.Name);
                             ControlsLibraries.AddToRelatedClass(_tmpFrmToLoad, ImgCap);
                         }
                         return;

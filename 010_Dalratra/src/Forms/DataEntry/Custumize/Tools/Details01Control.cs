@@ -98,7 +98,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             if (CurrentGuide.Length < 10)
             {
                 if (GuideToggle == null) return;
-                CurrentGuide = GuideToggle.MyName;
+                CurrentGuide = GuideToggle.Name;
             }
             PictureBox pic = new PictureBox();
             pic.Image = ImageInput.Image;

@@ -50,7 +50,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
 		public bool InEdit
 		{
-			get { return OptionsGrid.InEdit; }
+			get { return OptionsGrid.InEdit(); }
 		}
 		#endregion Properties
 
