@@ -869,12 +869,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 		/// decision. It is false without print permission or when BriefBillFormat is empty. The
 		/// setter changes only the brief-bill flag.
 		/// </summary>
-		private bool QuickPrint { get { if (!BPermission.Print) return false; if (Functions.NoText(BriefBillFormat)) return false; return QuickPrintBriefBill && Functions.BooleanMessegeYesNo(Messages.PrintStr); } set { QuickPrintBriefBill = value; } }
+		private bool QuickPrint { get { if (!AllowPrinting) return false; if (Functions.NoText(BriefBillFormat)) return false; return QuickPrintBriefBill && Functions.BooleanMessegeYesNo("PrintAfterSave"); } set { QuickPrintBriefBill = value; } }
 		/// <summary>
 		/// This has the same rules as QuickPrint, but it is driven by the complete-bill flag. It is
 		/// also gated on BriefBillFormat.
 		/// </summary>
-		private bool QuickPrint2 { get { if (!BPermission.Print) return false; if (Functions.NoText(BriefBillFormat)) return false; return QuickPrintCompleteBill && Functions.BooleanMessegeYesNo(Messages.PrintStr); } set { QuickPrintCompleteBill = value; } }
+		private bool QuickPrint2 { get { if (!AllowPrinting) return false; if (Functions.NoText(BriefBillFormat)) return false; return QuickPrintCompleteBill && Functions.BooleanMessegeYesNo("PrintAfterSave"); } set { QuickPrintCompleteBill = value; } }
 
 		private void EntryGrid_RowDeleted(object c, System.EventArgs e) { SetTotals(); }
 		void FrmProductionOrder_AfterDataPast(object c, System.EventArgs e) { SetTotals(); }

@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // than 15 characters.
             BuildBillColumns(buildColumns && BillWForm.AccessLevel.Length > 15, showExtra);
             EGDetails.BeforeCellValueChange += ClearGridHighlight;
-            agentItems.RowLoaded += OnAgentRowLoaded;
+            agentItems.RowLoaded += OnCellValidating;
             EGDetails.RowDeleted += HandleRecalculate;
             BillWForm.DataRecordLoaded += OnRateChanged;
             if (AgentSearch != null)
