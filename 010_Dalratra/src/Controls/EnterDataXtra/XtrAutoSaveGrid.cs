@@ -100,7 +100,7 @@ namespace Dalratra.Controls.EnterDataXtra
             CellMouseEnter += new TenTec.Windows.iGridLib.iGCellMouseEnterLeaveEventHandler(HandleCellMouseEnter);
             CellMouseLeave += new TenTec.Windows.iGridLib.iGCellMouseEnterLeaveEventHandler(HandleCellMouseLeave);
             CellMouseMove += new TenTec.Windows.iGridLib.iGCellMouseMoveEventHandler(HandleCellMouseMove);
-            AfterCurrentCellChange += new EventHandler(HandleCurrentCellChange);
+            CurCellChanged += new EventHandler(HandleCurrentCellChange);
             selectedRowsChanged = (EventHandler)System.Delegate.Combine(selectedRowsChanged, new EventHandler(HandleSelectedRowsChanged));
 
             BeforeRowDeleted += new Dalratra.Controls.EnterData.CancelRowEventHandler(HandleBeforeRowDeleted);
@@ -616,7 +616,7 @@ namespace Dalratra.Controls.EnterDataXtra
             this.MinRowsCount = 0;
             this.errorImages.Images.Add(Dalratra.Classes.ProgramResource.Err2);
             this.errorImages.Images.Add(Dalratra.Classes.ProgramResource.Err1);
-            this.SmallImageList = this.errorImages;
+            this.ImageList = this.errorImages;
 
             BeforeNewRow += new System.ComponentModel.CancelEventHandler(HandleBeforeNewRow);
 

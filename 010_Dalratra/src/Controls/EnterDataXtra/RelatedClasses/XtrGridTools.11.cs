@@ -32,12 +32,12 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 
                     switch (Cr.ExtraValuesToSave[i].ValueType)
                     {
-                        case Classes.ValueType.Date:
+                        case global::ValueType.Date:
                             {
                                 Ret = Ret + Functions.GetDateValue((DateTime)(Cr.ExtraValuesToSave[i].Value));
                                 break;
                             }
-                        case Classes.ValueType.Number:
+                        case global::ValueType.Number:
                             {
                                 Ret = Ret + Functions.CNumber(Cr.ExtraValuesToSave[i].Value);
                                 break;

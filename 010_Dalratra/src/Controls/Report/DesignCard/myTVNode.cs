@@ -9,6 +9,8 @@ namespace Dalratra.Controls.Report.DesignCard
         public string DataSource , Format ;
         public System.Windows.Forms.Control RatedControl;
         public int Param1;
+        // The name an equation refers to the node by (BuildEquation): the node's Name, which ControlsTree gives it.
+        public string GeneratedName { get { return Name; } }
 
         /// <summary>
         /// Defaults a new node to an unset information type, the EnterData control kind, empty data

@@ -296,3 +296,19 @@ else{
         }
     }
 }
+namespace Dalratra.Controls.SpControls.SpScriptingText
+{
+    public partial class ScriptingText
+    {
+        // Missing members (declared nowhere), written from their uses above: the box's Tag holds its rebuilt menu.
+        class TbInfo
+        {
+            public AutocompleteMenu popupMenu;
+        }
+
+        // Run on a worker with the box's text after each change; nothing shows what ranges it builds or where they go: does nothing.
+        void createRanges(string text)
+        {
+        }
+    }
+}

@@ -87,7 +87,7 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
             calculation=Vlu;
             equationText.MyCalc =Vlu;
             ShowMeAsDialog ();
-            if (Strings.Len(calculation)>0)
+            if (EnCoding.Len(calculation)>0)
                 calculation =Constant.EquSign+calculation;
             return calculation;
             }
@@ -466,3 +466,16 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
 
         }
     }
+namespace Dalratra.Controls.Report.DesignCard.GridProperties
+{
+    // Missing class (declared nowhere), written from BuildEquation's constructor: the window takes the program's direction,
+    // and the handler runs when that direction changes. It stands here because ProgramProperties is not built yet.
+    static class Styles
+    {
+        public static void SetRightToLeft(System.Windows.Forms.Control Cr, System.EventHandler Changed)
+        {
+            Cr.RightToLeftChanged += Changed;
+            Cr.RightToLeft = Dalratra.Classes.ProgramProperties.RightToLeft;
+        }
+    }
+}
