@@ -80,7 +80,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             if (f == null) return;
             InventoryCheckListXtra frm = (InventoryCheckListXtra)f;
             SelectedTag = frm;
-            frm.afterLoad += new EventHandler(StartFilterTimer);
+            frm.FormReady += new EventHandler(StartFilterTimer);
         }
         void OnFilterTimerTick(object sender, EventArgs e)
         {
