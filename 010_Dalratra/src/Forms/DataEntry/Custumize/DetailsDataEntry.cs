@@ -18,6 +18,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtReloadData;
         private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtClose;
         public Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton BtPrint;
+        internal event EventHandler AddingNewRowWillBeSet;
         public DetailsDataEntry()
         {
             CurrentCardType = ICardType.None;
@@ -65,6 +66,8 @@ namespace Dalratra.Forms.DataEntry.Custumize
                     new Dalratra.Forms.DataEntry.Custumize.Tools.DetailsDataEntryToolsForItems(this);
                     break;
             }
+            // The tools made above turn on their row-save handling before rows can be added.
+            if (AddingNewRowWillBeSet != null) AddingNewRowWillBeSet(this, EventArgs.Empty);
 
             // LoadCardSettings reads DetailsGrid.SaveinTable to find the access level, so this
             // must be set before the settings load.
