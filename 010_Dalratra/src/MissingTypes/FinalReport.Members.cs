@@ -1,4 +1,4 @@
-// FinalReport members the reports ask for and no piece declares: FormPrepared (SalariesSlipReport), Title, PrimaryIndex, SecondaryIndex, CurrentHistoryCode, Grp, DefaultNormalString, LoadAxTabsData, LDxg4Fuepc.
+// FinalReport members the reports ask for and no piece declares: FormPrepared (SalariesSlipReport), Title, PrimaryIndex, SecondaryIndex, CurrentHistoryCode, Grp, DefaultNormalString, LoadAxTabsData, LDxg4Fuepc, eYkXkjKf024.
 namespace Dalratra.Forms.Inherits
 {
     public partial class FinalReport
@@ -35,5 +35,11 @@ namespace Dalratra.Forms.Inherits
         {
             return "";
         }
+
+        /// <summary>
+        /// The static piece ClosingAccountReport puts before its two unioned SELECTs; the code does not show it (an obfuscated
+        /// name), so it adds nothing and the query starts with the first SELECT.
+        /// </summary>
+        internal const string eYkXkjKf024 = "";
     }
 }

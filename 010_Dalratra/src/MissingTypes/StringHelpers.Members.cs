@@ -61,5 +61,8 @@ namespace Dalratra
 
         /// <summary>Whether two texts are the same, case ignored (ExternalMissions compares trimmed mission names, beside TrimXtra).</summary>
         public static bool EqualsXtra(this string value, string other) { return string.Equals(value ?? "", other ?? "", StringComparison.OrdinalIgnoreCase); }
+
+        // AccountConformities reads a description through Simple(); nothing shows what it changes, so it gives the text as it is ("" for null).
+        public static string Simple(this string value) { return value ?? ""; }
     }
 }

@@ -23,5 +23,8 @@ namespace Dalratra.Controls.EnterDataXtra
 
         /// <summary>Raised when the value is saved; nothing shows when that is, so nothing raises it (BillsTools keeps the last rate on it).</summary>
         public event System.EventHandler OnSaveHot;
+
+        /// <summary>The kind of value the box accepts (CurrencyExchangeReport's designer sets it); nothing reads it.</summary>
+        public Dalratra.Classes.DbDataType ValidType { get; set; }
     }
 }

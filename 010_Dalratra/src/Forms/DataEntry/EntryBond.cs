@@ -25,7 +25,7 @@ namespace Dalratra.Forms.DataEntry
     /// <summary>
     /// Summary description for EntryBond.
     /// </summary>
-    public class EntryBond : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
+    public partial class EntryBond : Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
     {
         /// <summary>
         /// Entry profile row for OP_ID, read in PrepareData. PrepareGrid and OnFormLoaded read from

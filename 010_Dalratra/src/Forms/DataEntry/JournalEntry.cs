@@ -25,7 +25,7 @@ using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEvent
 /// <summary>
 /// //!FormName:: نموذج قيد يومية
 /// </summary>
-public class JournalEntry: Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
+public partial class JournalEntry: Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra
 {
 	private System.ComponentModel.IContainer components = null;
 	private SecurityComboBox CmbSecurity;

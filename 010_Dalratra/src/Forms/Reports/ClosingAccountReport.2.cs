@@ -15,7 +15,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void ConfigureColumns(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid g)
         {
-            GridClosingAccountProps(g.Grid);
+            GridClosingAccountProps(g);
             ReportGrid.ClearCols();
             // Only the first five field checkboxes are kept, and anything added after them on an
             // earlier run is removed. Without this, repeated runs would keep adding entries.
@@ -104,6 +104,11 @@ namespace Dalratra.Forms.Reports
                     g.Cols.Add(F_DIFFCREATEDON, Translator.Term(T_CREATEDON), 200).Visible = ChkFields[F_CREATEDON].Checked;
                 }
             }
+        }
+
+        // The grid settings of the closing-account layout, set before the columns; nothing shows which, so it does nothing.
+        private void GridClosingAccountProps(TenTec.Windows.iGridLib.iGrid grid)
+        {
         }
 
     }

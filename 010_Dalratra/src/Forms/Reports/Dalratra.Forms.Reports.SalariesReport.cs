@@ -76,6 +76,10 @@ namespace Dalratra.Forms.Reports
 		static class NmioApp { public const string LocEn = "LocEn"; }
 		static class NobNbNames { public const string Value = "Value"; }
 		static class MomaNames { public const string mEId = "mEId"; }
+		// The start of the hire-date query, by key (BuildAttendanceSummary); the code does not show it, so each key gives its own name, like the holders above.
+		static class Box { public static readonly Dictionary<string, string> Value = new Dictionary<string, string> { { BuInit.UserName, BuInit.UserName } }; }
+		// The filter control the report disables when it opens; nothing creates or places it, so it stands off the form.
+		private Control reportFilterControl = new Control();
 		
 		private Dalratra.Controls.EnterDataXtra.XtrSearchData costCenterSearch;
 		

@@ -475,6 +475,12 @@ namespace Dalratra.Forms.Reports
             // inside a quoted SQL literal. For example, a'b becomes a''b.
             return value == null ? "" : value.Replace("'", "''");
         }
+
+        // The filter value entered for a report field; nothing shows where one is entered, so none (the condition is left out).
+        private string FieldsValues(string field)
+        {
+            return "";
+        }
         #endregion
     }
 }

@@ -245,7 +245,7 @@ namespace Dalratra.Forms.Reports
 			this.txtPage.Name = "txtPage";
 			this.txtPage.ReadOnly = true;
 			this.txtPage.Size = new System.Drawing.Size(60, 44);
-			this.txtPage.TextAlign = HorizontalAlignment.Center;
+			this.txtPage.TextBoxTextAlign = HorizontalAlignment.Center;
 //
 //Initialize btNextPage.
 //
@@ -845,7 +845,7 @@ namespace Dalratra.Forms.Reports
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
 				if (sourceForm is Dalratra.Controls.Forms.XtrForm && ((Dalratra.Controls.Forms.XtrForm)sourceForm).RelatedForm != null)
-					Dalratra.Forms.Reports.ReportsTools.ImportFromFile(dialog.FileName, FrmTypeID, ((Dalratra.Controls.Forms.XtrForm)sourceForm).RelatedForm);
+					Dalratra.Forms.Reports.ReportsTools.ImportFromFile(dialog.FileName, FrmTypeID, ((Dalratra.Controls.Forms.XtrForm)sourceForm).RelatedForm.CardTypeName);
 				else
 					Dalratra.Forms.Reports.ReportsTools.ImportFromFile(dialog.FileName, FrmTypeID, GetFormType());
 			}

@@ -64,6 +64,9 @@ namespace Dalratra.Forms.Reports
         private bool isRefreshing;
         private Dalratra.Forms.DataEntry.Warehouses.InventoryAdjustmentBill currentBill;
         private ProgressForm progressDialog;
+        // The multiple-rows button the status check shows (status 5) and hides; nothing creates, places or handles it, so it
+        // stands off the form.
+        private ObdavoButton btnMultipleRows = new ObdavoButton();
 
         /// <summary>
         /// Releases the container that owns this form's designer components before the base report

@@ -259,6 +259,18 @@ namespace Dalratra.Forms.Reports
             return text;
         }
 
+        // A condition on a field, which part 2 of FindMore adds; nothing shows which values it reads, so it gives no condition.
+        private string TransValues(string field)
+        {
+            return "";
+        }
+
+        // A second condition on a field, which part 2 of FindMore adds; nothing shows which values it reads, so it gives no condition.
+        private string ApplyValues(string field)
+        {
+            return "";
+        }
+
         #endregion
 
     }

@@ -258,5 +258,19 @@ namespace Dalratra.Forms.Reports
         private void displayCardButtonClicked(object sender, EventArgs e)
         {
         }
+
+        // The placeholder/column pairs the report's extra-field statement replaces: EnableManyItems' pairs, which the
+        // extra-field queries take too.
+        private System.Collections.Generic.List<TowStringsValue> GetReportQuery()
+        {
+            return EnableManyItems();
+        }
+
+        // The account a salary column posts to for an employee; nothing shows where it is kept, so none (the caller falls
+        // back to the column's dictionary entry, then the wallet).
+        private string Crypto(string column, string employee)
+        {
+            return "";
+        }
     }
 }

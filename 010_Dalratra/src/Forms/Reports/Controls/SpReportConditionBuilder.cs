@@ -33,7 +33,7 @@ namespace Dalratra.Forms.Reports.Controls
             Grd.ShowNumbers = false;
             Grd.AfterCommitEdit += Grd_AfterCommitEdit;
             NewConditionMenI = new Dalratra.Controls.DalratraControls.XtrToolStrip.XtrToolStripButton();
-            Icon MenuIcon = new Icon(Dalratra.Classes.ProgramResource.ICON04, 16, 16);
+            Icon MenuIcon = new Icon(Icon.FromHandle(Dalratra.Classes.ProgramResource.ICON04.GetHicon()), 16, 16);
             Bitmap MenuBmp = MenuIcon.ToBitmap();
             NewConditionMenI.Image = MenuBmp;
             NewConditionMenI.Word = ProgramLanguage.Term(1093926);

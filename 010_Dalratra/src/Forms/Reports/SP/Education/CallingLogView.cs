@@ -61,6 +61,26 @@ namespace Dalratra.Forms.Reports.SP.Education
              }
          }
 
+         // The report's date range on a field, built as FinalReport.DateCondition builds it on rptdates.RptDate.
+         private string SqlValue(string field)
+         {
+             string x = "";
+             if (FromDate2.DateValue > 0)
+                 x = field + " >= " + Dalratra.Classes.Functions.GetDateValue(FromDate2.Value.Date);
+             if (ClosingDate.DateValue > 0)
+             {
+                 if (x.Length > 0) x = x + " AND ";
+                 x = x + field + " <= " + Dalratra.Classes.Functions.GetDateValue(ClosingDate.Value.Date.AddDays(1));
+             }
+             return x;
+         }
+
+         // Adds a term to the report's conditions: " WHERE term" first, " AND term" after (FinalReport.WrapWithWildcards).
+         private void SetSQLTerms(string term, ref string terms)
+         {
+             WrapWithWildcards(ref terms, term);
+         }
+
          private void CallingLogView_ReportWillBeLoadInThread(object sender, System.EventArgs e)
          {
              Dalratra.Classes.TBReader reader = Dalratra.Classes.Functions.GetTBReader(ReportSQL, DataAccessingType.ReadOnly);
