@@ -9,5 +9,11 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
             Image = image;
             ImageAlign = imageAlign;
         }
+
+        /// <summary>The print button's picture when it serves several groups (ItemsCards passes ProgramResource.LargPrint); nothing shows more than the picture.</summary>
+        public void SuportMultiGroup(System.Drawing.Image image)
+        {
+            Image = image;
+        }
     }
 }
