@@ -1,19 +1,23 @@
 // Stand-in for Windows Management Instrumentation (System.Management's ManagementObjectSearcher), which
 // Mono leaves unimplemented. It answers only the class the project's 002 DeviceManager queries,
-// Win32_OperatingSystem, with the values this machine reports (OSArchitecture); any other class has no objects.
+// Win32_OperatingSystem, with the values this machine reports (OSArchitecture); any other class (010 asks for printers) has no objects.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string _query;
 
         public ManagementObjectSearcher(string queryString)
         {
             _query = queryString;
+        }
+
+        public void Dispose()
+        {
         }
 
         /// <summary>Runs "SELECT ... FROM Class": the objects of that class on this machine.</summary>
@@ -32,8 +36,12 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         private readonly List<ManagementObject> _items;
 
         internal ManagementObjectCollection(List<ManagementObject> items)
@@ -54,6 +62,23 @@ namespace System.Management
         public PropertyDataCollection Properties
         {
             get { return _properties; }
+        }
+
+        /// <summary>The value of the named property (null when the object has none).</summary>
+        public object this[string propertyName]
+        {
+            get
+            {
+                foreach (PropertyData p in _properties)
+                    if (string.Equals(p.Name, propertyName, StringComparison.OrdinalIgnoreCase)) return p.Value;
+                return null;
+            }
+        }
+
+        /// <summary>A WMI method (010 sets the default printer): no class with methods is answered here, so none runs.</summary>
+        public object InvokeMethod(string methodName, object inParameters, object options)
+        {
+            return null;
         }
     }
 
