@@ -202,7 +202,7 @@ namespace Dalratra.Classes
     /// and caches it. A write updates the table and evicts the cached entry, so the next read loads
     /// it again.
     /// </summary>
-    public class DataPropertiesCollection
+    public partial class DataPropertiesCollection
     {
          public List<PropertyValue> Items;
         public bool NoValue(string Fld)

@@ -12,6 +12,9 @@ namespace Dalratra.Controls.EnterDataXtra
 
             /// <summary>The field an equation depends on (HrCAbsenceTypes: "HrTaType").</summary>
             public string EquationDependonit { get; set; }
+
+            /// <summary>Raised when the radio is checked or unchecked (FrmTeachers shows the linked box while it is checked).</summary>
+            public event System.EventHandler MyEvents { add { CheckedChanged += value; } remove { CheckedChanged -= value; } }
         }
     }
 }
