@@ -51,5 +51,8 @@ namespace Dalratra
 
         /// <summary>The text followed by the joining word, ready for the next part (ControlsLibraries: a condition, then "and").</summary>
         public static string FJoinNext(this string value, string word) { return value + " " + word + " "; }
+
+        /// <summary>The text as a quoted SQL literal (Functions.Enc; FastReportControler's FormType and report id).</summary>
+        public static string ForSql(this string value) { return Dalratra.Classes.Functions.Enc(value); }
     }
 }

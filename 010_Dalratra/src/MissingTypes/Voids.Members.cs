@@ -35,5 +35,11 @@ namespace Dalratra.Classes
             }
             Frm.Show();
         }
+
+        /// <summary>Closes the window (FrmPass's OK and exit buttons, after they set their result flags).</summary>
+        public static void ZoomToClosed(Form Frm)
+        {
+            Frm.Close();
+        }
     }
 }

@@ -10,6 +10,12 @@ namespace Dalratra.Controls.DalratraControls
     public class DropDownColorSelector : DropDown
     {
         public event EventHandler ValueChanged;
+        // The icon helpers of the colour buttons (BackColorChanger, FontColorChanger): the icon is the button's picture, the one
+        // place they name (ToolButtonsIcon.Icon); the option button they "lock" keeps the picture it is given.
+        public IconPlaces ToolButtonsIcon { get { return new IconPlaces(); } }
+        public struct IconPlaces { public int Icon { get { return 0; } } }
+        public void CreateOrSetIconOnButton(System.Drawing.Image Img, int Place) { Image = Img; }
+        public void LockOptionButton(System.Drawing.Image Img, bool Lock) { Image = Img; }
         PopupMenu Pp;
         ColorSwatchPicker Cc;
         public void PrepareMe()

@@ -56,7 +56,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedDataControls
                 {
                     
                     ReceiptModels.ReceiptRecord c = new ReceiptModels.ReceiptRecord();
-                    c.Key = Dalratra.Classes.Functions.CString(ForGrid.Cols[i].Key);
+                    c.Reference = Dalratra.Classes.Functions.CString(ForGrid.Cols[i].Key);
                     // Total keeps the grid's own column index so cell values are read from the
                     // right column after sorting. Sequence is the display order.
                     c.Total = i;
@@ -87,7 +87,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedDataControls
                     if (cols[i].Sequence > cols[j].Sequence)
                     {
                         ReceiptModels.ReceiptRecord temp = new ReceiptModels.ReceiptRecord();
-                        temp.Key = cols[j].Key;
+                        temp.Reference = cols[j].Reference;
                         temp.Total = cols[j].Total;
                         temp.Sequence = cols[j].Sequence;
                         temp.Quantity = cols[j].Quantity;
