@@ -47,5 +47,10 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             Col.CellStyle.ReadOnly = CanEnter == iGBool.False ? iGBool.True : iGBool.False;
             Col.CellStyle.Selectable = Selectable ? iGBool.True : iGBool.False;
         }
+
+        /// <summary>POS.SetNewCurCell calls it on the items grid before choosing the next cell; nothing at its call site identifies what it sets, so it does nothing.</summary>
+        public static void SetErorr(XtrEnterDataGrid Grid)
+        {
+        }
     }
 }
