@@ -54,5 +54,11 @@ namespace Dalratra
 
         /// <summary>The text as a quoted SQL literal (Functions.Enc; FastReportControler's FormType and report id).</summary>
         public static string ForSql(this string value) { return Dalratra.Classes.Functions.Enc(value); }
+
+        /// <summary>The Functions helpers XtrFrmPayments calls on the value itself: a copy of the table, the date moved by a
+        /// count of the named period, the number rounded up to the step.</summary>
+        public static System.Data.DataTable CopyFromTable(this System.Data.DataTable table) { return Dalratra.Classes.Functions.CopyFromTable(table); }
+        public static System.DateTime AddDate(this System.DateTime value, string period, int count) { return Dalratra.Classes.Functions.AddDate(value, period, count); }
+        public static double MathRoundUpNumber(this double value, double step) { return Dalratra.Classes.Functions.MathRoundUpNumber(value, step); }
     }
 }

@@ -13,7 +13,7 @@ using Dalratra.Controls.DalratraControls.ControlsTools;
 
 namespace Dalratra.Controls.ForProgram
 {
-    public class EGrid : iGrid
+    public partial class EGrid : iGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool AutoScroll { get; set; }

@@ -41,6 +41,8 @@ namespace Dalratra.Controls.Forms
     [DefaultEvent("FormLoaded")]
     public partial class XtrForm : Form
     {
+        // The window's picture key, which a form's designer may set (XtrFrmPayments clears it); nothing reads it: kept.
+        public string ImageForWindow { get; set; }
         private IContainer components;
         private ObdavoToolStripItem CloseMenuItem;
         private ToolStripSeparator CloseSeparator;

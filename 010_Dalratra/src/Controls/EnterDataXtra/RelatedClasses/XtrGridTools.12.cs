@@ -9,7 +9,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// Convenience overload: builds the row-save statement with no extra options, passing null
         /// and false.
         /// </summary>
-        public static string GetSaveStatement(XtrEnterDataGrid Cr, int Rw, string ByGuide, string RKey, bool WithExtrasValues)
+        public static string GetSaveStatement(this XtrEnterDataGrid Cr, int Rw, string ByGuide, string RKey, bool WithExtrasValues)
         {
             return GetSaveStatement(Cr, Rw, ByGuide, RKey, WithExtrasValues, null, false);
         }
