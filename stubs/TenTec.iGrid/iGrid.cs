@@ -286,7 +286,7 @@ namespace TenTec.Windows.iGridLib
         IiGControlPaint controlPaint;
         /// <summary>Hands the drawing of headers, check boxes and cell buttons to another painter.</summary>
         public void SetControlPaint(IiGControlPaint paint) { controlPaint = paint; Invalidate(); }
-        public int ScrollLeftOffsetAfterFrozenCols { get; set; }
+        public bool ScrollLeftOffsetAfterFrozenCols { get; set; }
         /// <summary>The column that shows the tree levels; null for none.</summary>
         public iGCol TreeCol { get; set; }
         #endregion
