@@ -29,7 +29,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			CreatingForm(_frm, _frm.xtrToggleButton1);
 			_frm.TxNote2.Word = "40263:مشاهدة";
 			txtNote = _frm.TxNote2;
-			POS_ID = _frm.Cover.GetString("POS_ID");
+			POS_ID = _frm.Reader.GetString("POS_ID");
 
 			LockControls(_frm);
 		}
