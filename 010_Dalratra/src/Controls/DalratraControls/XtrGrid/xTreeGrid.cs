@@ -82,7 +82,7 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
 
                 // SelectedRow wins over CurrentRow. With neither, an empty string is returned.
                 if (SelectedRow != null)
-                    ix = SelectedRow.Index;
+                    ix = SelectedRow.RowIndex;
                 else if (CurrentRow != null)
                 {
                     ix = CurrentRow.Index;
@@ -434,7 +434,7 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
 
             DefaultCol.GridLinesMode = iGGridLinesMode.None;
             SelectedRowChanged += new RowEventHandler(xTreeGrid_RowEvent);
-            this.GridDispose += new EventHandler(xTreeGrid_GridDispose);
+            this.Disposed += new EventHandler(xTreeGrid_GridDispose);
             Imgs.Images.Add(ProgramResource.Group1);
             Imgs.Images.Add(ProgramResource.EmptyCard);
             this.ImageList = Imgs;
@@ -460,7 +460,7 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
             // The constructor attaches a handler to SelectedRowChanged, so the event has a
             // subscriber when raised here.
             if(SelectedRow != null)
-                SelectedRowChanged(sender, new RowEventArgs(SelectedRow.Index, Functions.CString(SelectedRow.Key)));
+                SelectedRowChanged(sender, new RowEventArgs(SelectedRow.RowIndex, Functions.CString(SelectedRow.Row.Key)));
         }
     }
 }
