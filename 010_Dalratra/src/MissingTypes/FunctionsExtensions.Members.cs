@@ -60,5 +60,13 @@ namespace Dalratra
         public static System.Data.DataTable CopyFromTable(this System.Data.DataTable table) { return Dalratra.Classes.Functions.CopyFromTable(table); }
         public static System.DateTime AddDate(this System.DateTime value, string period, int count) { return Dalratra.Classes.Functions.AddDate(value, period, count); }
         public static double MathRoundUpNumber(this double value, double step) { return Dalratra.Classes.Functions.MathRoundUpNumber(value, step); }
+
+        /// <summary>The two texts joined by the separator, or the one that is not empty (FrmPhoneCallSensor: "card - phone").</summary>
+        public static string TryJoin(this string value, string separator, string other)
+        {
+            if (string.IsNullOrEmpty(value)) return other ?? "";
+            if (string.IsNullOrEmpty(other)) return value;
+            return value + separator + other;
+        }
     }
 }

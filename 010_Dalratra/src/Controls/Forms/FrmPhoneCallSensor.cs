@@ -180,7 +180,7 @@ namespace Dalratra.Controls.Forms
         }
         private void FrmMessageActivity_FormLoaded(object sender, EventArgs e)
         {
-            this.SetControlImg(Classes.Functions.ImageToIcon(Dalratra.Properties.Resources.Pic108));
+            this.Icon = Classes.Functions.ImageToIcon(Dalratra.Properties.Resources.Pic108);
             gridBalance.Cols.Add(DatabaseResources.Code, Term(DatabaseResources.Code), 100);
             gridBalance.Cols.Add(DatabaseResources.Amnt, Term(DatabaseResources.Amnt), 100);
             gridBalance.Cols.Add("CardTitle", Term("Agent_Name"), 100);
@@ -228,7 +228,7 @@ namespace Dalratra.Controls.Forms
             iGRow row = gridBalance.Rows.Insert(0);
             row.Cells[DatabaseResources.Code].Value = phone;
             iGCell Cell46 = row.Cells[DatabaseResources.Amnt];
-            Cell46.Value = DateTime.Now.ToString(Dalratra.Forms.DataBase.DatabaseProperties.TimeFormat);
+            Cell46.Value = DateTime.Now.ToString(Dalratra.DatabaseProperties.TimeFormat);
             row.Cells["CardTitle"].Value = text;
         }
         private 
