@@ -23,7 +23,7 @@ namespace Dalratra.Controls.EnterDataXtra
 
         void _srh_BeforeStartSearch(object obj, System.ComponentModel.CancelEventArgs e)
         {
-            string nw=Functions.NetText(_SRH.EXTRA_TOOLS_RV);
+            string nw=Functions.NetText(_SRH.Text);
             if (Functions.NoText(nw)) { return; }
             ValuesCollection _Help=_getFromBarcode(nw);
             if (_Help != null && _Help.Items.Count > 0)

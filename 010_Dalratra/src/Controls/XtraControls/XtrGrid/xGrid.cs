@@ -41,6 +41,9 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
         public bool ShowAutoNewRow { get; set; }
         public bool ShowColumnHeaders { get; set; }
         public bool ShowFilterRow { get; set; }
+        // The options a form's designer sets on the grid: the filter row's cell style (SpDetailsRowEdit); kept with ShowFilterRow.
+        public GridOptions Options { get; } = new GridOptions();
+        public class GridOptions { public iGCellStyle FilterRowCellStyle { get; set; } }
         public bool ShowRowNumber { get; set; }
         public bool ShowSearchBox { get; set; }
         public bool StayInEditMode { get; set; }
