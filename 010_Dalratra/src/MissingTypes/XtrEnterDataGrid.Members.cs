@@ -6,13 +6,6 @@ namespace Dalratra.Controls.EnterDataXtra
         /// <summary>The grid's current temporary object, beside TempObjects (BillsTools.ClearTempObjects compares the two).</summary>
         public object TempObject { get; set; }
 
-        /// <summary>The grid's own ellipsis-button click under the name ImageForFile subscribes it by.</summary>
-        public event TenTec.Windows.iGridLib.iGEllipsisButtonClickEventHandler iGridEllipsisButtonClick
-        {
-            add { EllipsisButtonClick += value; }
-            remove { EllipsisButtonClick -= value; }
-        }
-
         /// <summary>The grid the data-entry grid shows its rows in, which Functions.GetXtrEnterDataGridValue reads the current row's
         /// search or ID cell from: this grid is that grid itself (Functions.EnterData reads Cols and Rows on it directly).</summary>
         public XtrEnterDataGrid xTreeGrid
