@@ -228,7 +228,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             BillsTools B = (BillsTools)sender;
             // The third argument is true only for the products tool, which sends its total to the
             // input box.
-            CalculateBalance(B.EGDetails, B.AccGrds[0], B.EGDetails.Name == productsGrid.Name);
+            CalculateBalance(B.EGDetails, B.AccountGrids[0], B.EGDetails.Name == productsGrid.Name);
         }
 
         private void OnEntryChanged(object sender, System.EventArgs e)
