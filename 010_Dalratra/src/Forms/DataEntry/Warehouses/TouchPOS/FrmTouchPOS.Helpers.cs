@@ -1,6 +1,6 @@
 // FrmTouchPOS: the text joiner and the closing quote its SQL and calc statements are built with (Txt(a, b, ...) joins the
 // parts; QtSpc closes a quoted value and leaves a space), called by FrmTouchPOS.3.cs and declared by no piece; below them
-// FormClose and the delivery running total that FrmTouchPOS.5 and .6 call.
+// FormClose and the delivery running total that FrmTouchPOS.5 and .6 call, and BillName (PointOfSaleManagment.3).
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 {
     partial class FrmTouchPOS
@@ -30,6 +30,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         private void Count_srt(double value)
         {
             allBillTotal = value;
+        }
+
+        // The bill type's name PointOfSaleManagment gives the form before its print preview: the form's title, as
+        // RestaurantsTypesManagment sets RestaurantPOS's Text for the same preview.
+        public string BillName
+        {
+            get { return Text; }
+            set { Text = value; }
         }
     }
 }
