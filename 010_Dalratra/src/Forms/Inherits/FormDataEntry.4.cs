@@ -272,7 +272,7 @@ public partial class FormDataEntry : ObdavoRibbonForm
 					if (!Functions.NoText(o))
 						((EnterDateData)c).Value = Convert.ToDateTime(o);
 					else
-						((EnterDateData)c).Value = default(Nullable<DateTime>);
+						((EnterDateData)c).DateValue = 0;
 				}
 				else if (sF == "EnterCheckBoxData")
 				{

@@ -293,8 +293,8 @@ namespace Dalratra.Forms.Inherits
             SrhCurrency.ValueChanged += new EventHandler(SrhCurrency_ValueChanged);
             FillInitialControls();
             // Both dates start cleared, so the first load is not limited by date.
-            EDFDate.Value = null;
-            EDToDate.Value = null;
+            EDFDate.DateValue = 0;
+            EDToDate.DateValue = 0;
             DatabaseVoids.AddTabViewItem(this);
         }
         

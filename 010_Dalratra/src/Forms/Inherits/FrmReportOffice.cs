@@ -58,8 +58,8 @@ namespace Dalratra.Forms.Inherits
 				currencyId = Dalratra.DatabaseProperties.DefaultCurrency;
 			SrhCurrency.ValueChanged += new EventHandler( this.SrhCurrency_ValueChanged );
 			ShowDefaultCurrency();
-			EDFDate.Value = null;
-			EDToDate.Value = null;
+			EDFDate.DateValue = 0;
+			EDToDate.DateValue = 0;
 		}
 		private void BtnToggleSections_Click(object sender, EventArgs e)
 		{
