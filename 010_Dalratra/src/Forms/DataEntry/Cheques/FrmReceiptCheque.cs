@@ -12,6 +12,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
     {
         private System.ComponentModel.IContainer components = null;
         private Dalratra.Controls.EnterData.EnterBySearch EnMyCentersAccount;
+        private Dalratra.Controls.Ribbon.ObdavoRadioButton rbCheckOnSpesificDate;
     
         protected override void Dispose( bool disposing )
         {
@@ -33,6 +34,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
         private void InitializeComponent()
         {
             this.EnMyCentersAccount = new Dalratra.Controls.EnterData.EnterBySearch();
+            this.rbCheckOnSpesificDate = new Dalratra.Controls.Ribbon.ObdavoRadioButton();
             this.obdavoPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
@@ -40,6 +42,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             // obdavoPanel1
             // 
             this.obdavoPanel1.Controls.Add(this.EnMyCentersAccount);
+            this.obdavoPanel1.Controls.Add(this.rbCheckOnSpesificDate);
             this.obdavoPanel1.Controls.SetChildIndex(this.SrhCntrAccount, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.TxBnkName, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.MySec, 0);
@@ -68,6 +71,13 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.EnMyCentersAccount.TabIndex = 155;
             this.EnMyCentersAccount.Value = "";
             this.EnMyCentersAccount.Word = "اختيار من الحسابات";
+            // 
+            // rbCheckOnSpesificDate
+            // 
+            this.rbCheckOnSpesificDate.Location = new System.Drawing.Point(25, 184);
+            this.rbCheckOnSpesificDate.Name = "rbCheckOnSpesificDate";
+            this.rbCheckOnSpesificDate.Size = new System.Drawing.Size(260, 21);
+            this.rbCheckOnSpesificDate.TabIndex = 156;
             // 
             // FrmReceiptCheque
             // 

@@ -41,11 +41,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             if (node.Checked)
             {
                 if (Functions.NoText(PathToWrite))
-                    Functions.ExcuteThis(("USE " + DatabaseValues.DatabaseName + " \r" +
+                    Functions.ExcuteThis(("USE " + DatabaseProperties.DatabaseName + " \r" +
                         "INSERT IN  " + DatabaseValues.MTableDeviceTypes + " (" + DatabaseValues.MFieldDeviceType + " , " + DatabaseValues.MFieldUserName + 
                         " ) VALUES (" + SqlText(node.Name) + ", '" + SqlText(CurrentGuide) + "')"));
                 else
-                    Functions.ExcuteThis(("USE " + DatabaseValues.DatabaseName + " \r" +
+                    Functions.ExcuteThis(("USE " + DatabaseProperties.DatabaseName + " \r" +
                         "INSERT IN  " + DatabaseValues.MTableDeviceTypes + " (" + DatabaseValues.MFieldDeviceType + ", " + DatabaseValues.MFieldDeviceTypeWriteTo + " , " + DatabaseValues.MFieldUserName +
                         " ) VALUES (" + SqlText(PathToWrite) + ", '" + SqlText(node.Name) + ", '" + SqlText(CurrentGuide) + "')"));
             }
