@@ -19,5 +19,8 @@ namespace Dalratra.Controls.ForProgram
 
         /// <summary>The table the grid's rows come from (the designer sets null).</summary>
         public string TableName { get; set; }
+
+        /// <summary>SearchClass shows the current row's info on it; nothing in the tree shows when the grid raises it.</summary>
+        public event System.EventHandler SaveChanges;
     }
 }

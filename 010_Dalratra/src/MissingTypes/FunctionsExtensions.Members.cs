@@ -5,6 +5,9 @@ namespace Dalratra
 {
     public static partial class FunctionsExtensions
     {
+        /// <summary>The key part of an option (SearchDataExtraProperties): the text before its first '=', trimmed and in lower case.</summary>
+        public static string KeyPart(this string option) { return Dalratra.Classes.Functions.Left(option, "=").Trim().ToLower(); }
+
         /// <summary>The text of the value (Functions.CString).</summary>
         public static string CSString(this object value) { return Dalratra.Classes.Functions.CString(value); }
 

@@ -52,5 +52,14 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         public static void SetErorr(XtrEnterDataGrid Grid)
         {
         }
+
+        /// <summary>Ctrl+V / the tool box's Paste on a grid: the clipboard text is read as HTML, as XtrForm pastes a whole form, and
+        /// the element whose id is the grid's Name (as DatabaseVoids.PastIntoControl finds it) fills the grid through PastHtmlData.</summary>
+        public static void PastData(XtrEnterDataGrid Tv)
+        {
+            System.Windows.Forms.HtmlDocument hd = SpHTMLTools.GetFromString(System.Windows.Forms.Clipboard.GetText());
+            System.Windows.Forms.HtmlElement el = hd == null ? null : hd.GetElementById(Tv.Name);
+            if (el != null) PastHtmlData(Tv, el, true);
+        }
     }
 }
