@@ -7,7 +7,7 @@ namespace Dalratra.Controls.Customize
     /// A control with a transparent background that repaints on resize: the base of the
     /// designer's marks and overlays.
     /// </summary>
-    public class TranspCtrl : Control
+    public partial class TranspCtrl : Control
     {
         public TranspCtrl()
         {
