@@ -30,6 +30,8 @@ namespace Dalratra
         public const string BiggerString = "BiggerString";
         public const string WhereString = "WhereString";
         public const string HistoryDataBase = "HistoryDataBase";
+        // The number format of PtPrintBarcode's count column (a whole number, no decimals).
+        public static string Int_14_0Increment0 = "0";
 
         public static class GlobalProperties
         {

@@ -423,5 +423,11 @@ namespace Dalratra.Classes
         {
             return CString(GetNumber("SELECT ISNULL(MAX(Group_Distination), 0) + 1 FROM A1_Programs_Data", DataAccessingType.Scalar));
         }
+
+        // MonFunctions' rate box calls it with the value box and their ratio; the value box is already recalculated by its own
+        // handler (NmbRate_ValueChanged1) and nothing shows what more it does, so it does nothing (README).
+        public static void RecalcAuto(object control, double value)
+        {
+        }
     }
 }

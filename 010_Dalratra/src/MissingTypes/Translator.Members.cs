@@ -24,5 +24,11 @@ namespace Dalratra
         {
             get { return CultureInfo.InvariantCulture.NumberFormat; }
         }
+
+        // FrmMainReport's watermark text from its box's word: nothing shows what case it is put in, so it is kept as given.
+        public static string GetCase(string mWord)
+        {
+            return mWord;
+        }
     }
 }

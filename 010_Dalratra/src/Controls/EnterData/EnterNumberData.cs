@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Dalratra.Controls.EnterData
 {
-   public class EnterNumberData: EnterTextData
+   public partial class EnterNumberData: EnterTextData
    {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
 

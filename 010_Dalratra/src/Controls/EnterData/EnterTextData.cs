@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Dalratra.Controls.EnterData
 {
-    public class EnterTextData:ObdavoTextBox
+    public partial class EnterTextData:ObdavoTextBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public bool More { get; set; }

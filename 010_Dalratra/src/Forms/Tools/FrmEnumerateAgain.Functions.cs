@@ -175,7 +175,7 @@ namespace Dalratra.Forms.Tools
                     case 6:
                         List<TowStringsValue> lisSh = new List<TowStringsValue>();
                         lisSh.Add(new TowStringsValue(StringTable.StringTable.GetString2(1351784), Term(StringTable.StringTable.GetString2(1341878))));
-                        Functions.ThreadExcute(lisSh, ModeCombo.SQL);
+                        Functions.ThreadExcute(lisSh, ModeCombo.SourceStatement);
                         return true;
                 }
                 return false;

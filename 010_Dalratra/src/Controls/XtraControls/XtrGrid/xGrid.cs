@@ -23,7 +23,7 @@ using RowEventHandler = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEv
 using RowEventArgs = Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs;
 
 namespace Dalratra.Controls.XtraControls.XtrGrid{
-    public class xGrid : iGrid
+    public partial class xGrid : iGrid
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public System.Drawing.Color SelCellsBackColorNoFocus { get; set; }
