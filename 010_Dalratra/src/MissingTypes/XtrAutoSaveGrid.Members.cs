@@ -6,6 +6,9 @@ namespace Dalratra.Controls.EnterDataXtra
 {
     public partial class XtrAutoSaveGrid
     {
+        /// <summary>PrepareMe sets it to 0; nothing reads it, so it is kept as set.</summary>
+        public int CurrentCol { get; set; }
+
         /// <summary>The current row's stored key, or null when there is no current row (FrmDailyEntries' delete).</summary>
         public string GetGridRowID()
         {

@@ -53,6 +53,17 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         {
         }
 
+        /// <summary>PrepareDataMode's CurCellChanged handler: like the grid's mouse handlers, it records the grid as LastActiveGrid.</summary>
+        private static void HandleCurrentCellChanged(object c, System.EventArgs e)
+        {
+            LastActiveGrid = (XtrEnterDataGrid) c;
+        }
+
+        /// <summary>HandleGridKeyDown calls it after recalculating the current row; nothing shows what it changes on the rows, so it does nothing.</summary>
+        private static void CustomizeRows(XtrEnterDataGrid Grid)
+        {
+        }
+
         /// <summary>Ctrl+V / the tool box's Paste on a grid: the clipboard text is read as HTML, as XtrForm pastes a whole form, and
         /// the element whose id is the grid's Name (as DatabaseVoids.PastIntoControl finds it) fills the grid through PastHtmlData.</summary>
         public static void PastData(XtrEnterDataGrid Tv)

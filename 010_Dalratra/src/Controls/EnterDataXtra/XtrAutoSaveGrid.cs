@@ -230,12 +230,12 @@ namespace Dalratra.Controls.EnterDataXtra
             if (colIndex < 1)
             {
                 ToolTip toolTip = new System.Windows.Forms.ToolTip();
-                if (Rows[rowIndex].Status > 1)
+                if ((Cells[rowIndex, 0].ImageIndex + 1) > 1)
                 {
                     string tipText = Dalratra.Classes.Functions.CString(Rows[rowIndex].Tag);
                     ((Dalratra.Controls.Forms.XtrForm)this.FindForm()).ShowTip(this, tipText);
                 }
-                else if (Rows[rowIndex].Status > 0)
+                else if ((Cells[rowIndex, 0].ImageIndex + 1) > 0)
                 {
                     Rectangle cellBounds = Cells[rowIndex, colIndex].Bounds;
                     Point location = cellBounds.Location;
@@ -276,7 +276,7 @@ namespace Dalratra.Controls.EnterDataXtra
 
             for (int Rw = 0; Rw < Rows.Count; Rw++)
             {
-                if (Rows[Rw].Status > 0) SaveRow(Rw, Zr);
+                if ((Cells[Rw, 0].ImageIndex + 1) > 0) SaveRow(Rw, Zr);
             }
 
 

@@ -307,7 +307,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             {
                 return;
             }
-            XtrColInformations informations = null;
+            XtrColInformations? informations = null;
             for (int intKey = num.IntKey; intKey < LastActiveGrid.Cols.Count; intKey++)
             {
                 if (!Functions.NoText(LastActiveGrid.Cols[intKey].Tag))
@@ -328,10 +328,10 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             if (!Functions.NoText(LastActiveGrid[num.IntKey, num.IntValue]))
             {
                 // CardType2 wins unless it is None.
-                ICardType type = informations.CardType2;
+                ICardType type = informations.Value.CardType2;
                 if (type == ICardType.None)
                 {
-                    type = informations.CardType;
+                    type = informations.Value.CardType;
                 }
                 DatabaseVoids.RunCommand(type, Convert.ToString(LastActiveGrid[num.IntKey, num.IntValue]));
             }

@@ -239,13 +239,13 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                 if (XtrGrid.CurCell.Enabled != iGBool.False && XtrGrid.Rows[XtrGrid.CurCell.RowIndex].Enabled != iGBool.False)
                                 {
                                     XtrGrid[XtrGrid.CurCell.ColIndex, XtrGrid.CurCell.RowIndex] = null;
-                                    XtrColInformations ColClass = XtrGrid.CurCell.Row.Tag as XtrColInformations;
-                                    if (ColClass != null && !Functions.NoText(ColClass.RecalcCols))
+                                    XtrColInformations? ColClass = XtrGrid.CurCell.Row.Tag as XtrColInformations?;
+                                    if (ColClass != null && !Functions.NoText(ColClass.Value.RecalcCols))
                                     {
                                         // RecalcCols is a comma-separated list of column keys;
                                         // empty items, as from "a,,b" or a trailing comma, are
                                         // skipped.
-                                        string[] Cols = ColClass.RecalcCols.Split(new char[] { ',' });
+                                        string[] Cols = ColClass.Value.RecalcCols.Split(new char[] { ',' });
                                         foreach (string Col in Cols)
                                         {
                                             // Dependent columns are cleared directly here rather

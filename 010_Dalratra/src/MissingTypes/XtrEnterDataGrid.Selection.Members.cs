@@ -1,0 +1,19 @@
+// Members of XtrEnterDataGrid (Controls/EnterDataXtra/XtrEnterDataGrid.cs) that XtrGridTools' check-box toggle and key handler use and no piece declares.
+namespace Dalratra.Controls.EnterDataXtra
+{
+    public partial class XtrEnterDataGrid
+    {
+        /// <summary>Whether the user selects single cells (the toggle runs only when not): the grid is not in row mode.</summary>
+        public bool AllowUserToSelectCells
+        {
+            get { return !RowMode; }
+        }
+
+        /// <summary>The Down key of the data-entry grid (rows are its fields): the current cell moves to the same column of the next row, if any.</summary>
+        public void MoveToNextRow()
+        {
+            if (CurCell != null && CurCell.RowIndex < Rows.Count - 1)
+                CurCell = Cells[CurCell.RowIndex + 1, CurCell.ColIndex];
+        }
+    }
+}
