@@ -5,6 +5,9 @@ namespace Dalratra
 {
     public static partial class FunctionsExtensions
     {
+        /// <summary>The database the form's data is in (xGridToolBox's queries name it before ".. Forms"): the open database, DatabaseProperties.DatabaseName.</summary>
+        public static string GetDatabaseName(this System.Windows.Forms.Form form) { return Dalratra.DatabaseProperties.DatabaseName; }
+
         /// <summary>The key part of an option (SearchDataExtraProperties): the text before its first '=', trimmed and in lower case.</summary>
         public static string KeyPart(this string option) { return Dalratra.Classes.Functions.Left(option, "=").Trim().ToLower(); }
 

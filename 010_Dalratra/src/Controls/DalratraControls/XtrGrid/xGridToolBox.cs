@@ -32,7 +32,7 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
     /// search buttons below. It also queues rows and quick-prints them to a chosen historical form,
     /// one row per timer tick.
     /// </summary>
-    public class xGridToolBox : Control
+    public partial class xGridToolBox : Control
     {
         private xGrid _mCr;
         private NumericUpDown fontSizeBox;
