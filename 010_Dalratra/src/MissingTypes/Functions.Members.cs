@@ -424,6 +424,43 @@ namespace Dalratra.Classes
             return CString(GetNumber("SELECT ISNULL(MAX(Group_Distination), 0) + 1 FROM A1_Programs_Data", DataAccessingType.Scalar));
         }
 
+        /// <summary>
+        /// FrmOptions.9's name/value form of InsertValues (the taxSystem and general file info rows): the items of ToArray come
+        /// as field name, value, field name, value...; a last name without a value is left out. The values go as parameters.
+        /// The number beside the table's name is kept unread: nothing shows what it adds (the other forms take it as the table).
+        /// </summary>
+        public static int InsertValues(int TBL, string Table, object[] FieldsAndValues)
+        {
+            System.Data.SqlClient.SqlCommand Cm = new System.Data.SqlClient.SqlCommand("", Statics.DataConnection);
+            string Flds = "", Vls = "";
+            for (int i = 0; i + 1 < FieldsAndValues.Length; i += 2)
+            {
+                Flds += (Flds.Length > 0 ? ", " : "") + "[" + CString(FieldsAndValues[i]).Replace("]", "]]") + "]";
+                Vls += (Vls.Length > 0 ? ", " : "") + "@V" + i.ToString();
+                Cm.Parameters.AddWithValue("@V" + i.ToString(), FieldsAndValues[i + 1] ?? DBNull.Value);
+            }
+            Cm.CommandText = "INSERT INTO " + Table + "(" + Flds + ") VALUES (" + Vls + ")";
+            return Cm.ExecuteNonQuery();
+        }
+
+        /// <summary>The items as one array (FrmOptions.9 hands InsertValues its field names and values so).</summary>
+        public static object[] ToArray(params object[] Items)
+        {
+            return Items;
+        }
+
+        /// <summary>
+        /// A text read as a date in the given format (FrmOptions.9's dd/MM/yyyy cells), for a parameter; a text that is not a date in
+        /// that format stays as it is. The SQL date format it names (the third argument) is not needed for a parameter.
+        /// </summary>
+        public static object String_To_Date(string Text, string Format, string SqlFormat)
+        {
+            DateTime D;
+            if (DateTime.TryParseExact(Text, Format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out D))
+                return D;
+            return Text;
+        }
+
         // MonFunctions' rate box calls it with the value box and their ratio; the value box is already recalculated by its own
         // handler (NmbRate_ValueChanged1) and nothing shows what more it does, so it does nothing (README).
         public static void RecalcAuto(object control, double value)
