@@ -25,6 +25,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhSupplier = new Dalratra.Controls.EnterData.EnterBySearch();
             this.SrhCustomer = new Dalratra.Controls.EnterData.EnterBySearch();
             this.ReferenceText2 = new Dalratra.Controls.EnterData.EnterTextData();
+            this.ChkDeposit = new Dalratra.Controls.EnterData.EnterCheckButton();
 
             this.obdavoPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
@@ -32,6 +33,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.obdavoPanel1.Controls.Add(this.ReferenceText2);
             this.obdavoPanel1.Controls.Add(this.SrhCustomer);
             this.obdavoPanel1.Controls.Add(this.SrhSupplier);
+            this.obdavoPanel1.Controls.Add(this.ChkDeposit);
             this.obdavoPanel1.Controls.SetChildIndex(this.MySec, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.SrhSupplier, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.SrhCustomer, 0);
@@ -104,6 +106,13 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.ReferenceText2.Value = "";
             this.ReferenceText2.Word = "نمبر";
             //
+            // ChkDeposit
+            //
+            this.ChkDeposit.Location = new System.Drawing.Point(330, 209);
+            this.ChkDeposit.Name = "ChkDeposit";
+            this.ChkDeposit.Size = new System.Drawing.Size(163, 33);
+            this.ChkDeposit.TabIndex = 71;
+            //
             // FrmDepositOfFeeCollection
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -122,6 +131,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
         private Dalratra.Controls.EnterData.EnterBySearch SrhSupplier;
         private Dalratra.Controls.EnterData.EnterBySearch SrhCustomer;
         internal Dalratra.Controls.EnterData.EnterTextData ReferenceText2;
+        private Dalratra.Controls.EnterData.EnterCheckButton ChkDeposit;
         #endregion
     }
 }

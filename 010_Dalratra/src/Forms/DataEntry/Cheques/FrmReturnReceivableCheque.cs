@@ -11,6 +11,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
         internal Dalratra.Controls.EnterData.EnterTextData TxCheqNbr;
         private Dalratra.Controls.EnterData.EnterBySearch SrhDebitedAccount;
         private Dalratra.Controls.EnterData.EnterBySearch SrhReturnedCheque;
+        private Dalratra.Controls.EnterData.EnterCheckButton ChkShowNewAsDefault;
         // The form's words and the parts of its statements, by key (HLocalFormControls).
         private HLanguagesList localControlsLang = new HLanguagesList();
         private HLanguagesList localControlsQ = new HLanguagesList();
@@ -117,6 +118,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.TxCheqNbr = new Dalratra.Controls.EnterData.EnterTextData();
             this.SrhDebitedAccount = new Dalratra.Controls.EnterData.EnterBySearch();
             this.SrhReturnedCheque = new Dalratra.Controls.EnterData.EnterBySearch();
+            this.ChkShowNewAsDefault = new Dalratra.Controls.EnterData.EnterCheckButton();
             this.obdavoPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
@@ -126,6 +128,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.obdavoPanel1.Controls.Add(this.TxCheqNbr);
             this.obdavoPanel1.Controls.Add(this.SrhDebitedAccount);
             this.obdavoPanel1.Controls.Add(this.SrhReturnedCheque);
+            this.obdavoPanel1.Controls.Add(this.ChkShowNewAsDefault);
             this.obdavoPanel1.Controls.SetChildIndex(this.MySec, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.SrhReturnedCheque, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.SrhDebitedAccount, 0);
@@ -199,6 +202,13 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.SrhReturnedCheque.TextEditorWidth = 155;
             this.SrhReturnedCheque.Value = "";
             this.SrhReturnedCheque.Word = "Returned Cheque";
+            // 
+            // ChkShowNewAsDefault
+            // 
+            this.ChkShowNewAsDefault.Location = new System.Drawing.Point(330, 208);
+            this.ChkShowNewAsDefault.Name = "ChkShowNewAsDefault";
+            this.ChkShowNewAsDefault.Size = new System.Drawing.Size(163, 33);
+            this.ChkShowNewAsDefault.TabIndex = 74;
             // 
             // FrmReturnReceivableCheque
             // 
