@@ -230,6 +230,19 @@ namespace Dalratra.Classes
             return GetString(SQLStatement, DataAccessingType.Properties);
         }
 
+        /// <summary>XtrGridTools.9's item-unit reads: the statement's [@1] and [@2] marks take the two values as SQL parameters
+        /// (@1, @2) of one scalar read on the program's connection; the text of the first column, "" when nothing is read.</summary>
+        public static string GetString(string SQLStatement, object Value1, object Value2, DataAccessingType vtp)
+        {
+            using (System.Data.SqlClient.SqlCommand DBCommand = new System.Data.SqlClient.SqlCommand(SQLStatement.Replace("[@1]", "@1").Replace("[@2]", "@2"), Statics.DataConnection))
+            {
+                DBCommand.Parameters.AddWithValue("@1", Value1 ?? DBNull.Value);
+                if (SQLStatement.Contains("[@2]")) DBCommand.Parameters.AddWithValue("@2", Value2 ?? DBNull.Value);
+                object Tx = DBCommand.ExecuteScalar();
+                return Tx == null || Tx == DBNull.Value ? "" : Convert.ToString(Tx);
+            }
+        }
+
         public static object GetObject(string SQLStatement)
         {
             return GetObject(SQLStatement, DataAccessingType.Properties);

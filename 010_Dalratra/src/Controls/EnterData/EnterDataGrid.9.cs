@@ -35,8 +35,8 @@ namespace Dalratra.Controls.EnterData
             // With no current cell, nothing is pasted and DataPasted is not raised either.
             if (CurrentCell == null) return;
             int currentrow, currentcol, i, m;
-            currentrow = CurrentCell.RowNumber;
-            currentcol = CurrentCell.ColumnNumber;
+            currentrow = CurrentCell.RowIndex;
+            currentcol = CurrentCell.ColIndex;
             for (i = 0; i < tbl.Columns.Count; i++)
             {
                               
