@@ -7,6 +7,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         public string BillCode = "";
         public string BillTag = "";
         public string ReportName = "";
+        // A panel above the items grid that FrmBill.6 shrinks by 30 for the tax ratio (hidden name, kept at its call site);
+        // nothing in the tree creates it, so it stays null and that layout step is skipped.
+        internal System.Windows.Forms.Control t3mIDrdeE1;
 
         // FrmBill.3 shows the account and agent-account search boxes by the bill type's IsShowSearch/IsShowAgentSearch
         // flags, then gives them their defaults (AccNo into SearchText, AgAccNo into SrhInformation).
