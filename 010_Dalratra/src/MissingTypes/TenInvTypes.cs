@@ -1,0 +1,13 @@
+// Missing class of 010 (declared nowhere in the tree): the shared grid cell styles XtrGridTools.19 puts on balance rows, written from
+// its call sites; each style is named back colour _ fore colour (a row "shaded silver" takes silver_WhiteStyle, a greyed cell lightGray_WhiteStyle).
+using System.Drawing;
+using TenTec.Windows.iGridLib;
+
+namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
+{
+    public static class TenInvTypes
+    {
+        public static readonly iGCellStyle lightGray_WhiteStyle = new iGCellStyle { BackColor = Color.LightGray, ForeColor = Color.White };
+        public static readonly iGCellStyle silver_WhiteStyle = new iGCellStyle { BackColor = Color.Silver, ForeColor = Color.White };
+    }
+}
