@@ -46,5 +46,18 @@ namespace Dalratra.Controls.Report.DesignCard
                 return printerChoice;
             }
         }
+
+        /// <summary>The rows a grid prints (ContinuePrintGrid, MeasureRowsHeight): selectedIndexes, emptied when a new grid starts,
+        /// is filled with the grid's selected rows; their count is returned, so with none selected (0) every row prints.</summary>
+        private int CountRowsToPrint(Dalratra.Controls.XtraControls.XtrGrid.xGrid grid, bool lastPage)
+        {
+            if (selectedIndexes == null)
+            {
+                selectedIndexes = new System.Collections.Generic.List<int>();
+                for (int i = 0; i < grid.Rows.Count; i++)
+                    if (grid.Rows[i].Selected) selectedIndexes.Add(i);
+            }
+            return selectedIndexes.Count;
+        }
     }
 }
