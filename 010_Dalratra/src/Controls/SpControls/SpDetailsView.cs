@@ -440,7 +440,7 @@ namespace Dalratra.Controls.SpControls
                             // <#FrFd#> in the field expression is replaced with the FrFd of the
                             // card type from CardId. Single quotes in the value are doubled so it
                             // stays inside the quoted literal.
-                            Fr = Fr.Replace("<#FrFd#>", cCrd.FrFd);
+                            Fr = Fr.Replace("<#FrFd#>", cCrd.Value1);
 
                             return Functions.GetString(string.Concat(new string[]{"(", Fr, ") From ", c.Properties.GetString("TblName")
                                 , " Where ", c.Properties.GetString("WhrFld"), "='", Functions.CString(myData[c.Name]).Replace("'", "''"), "' "}), DataAccessingType.Access);
