@@ -7,6 +7,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
     {
         private const string QtSpc = "' ";
 
+        // A flag FrmTouchPOS.4 sets before saving a split table (hidden name, kept at its call site); nothing reads it.
+        private bool h7putIZern;
+
         private static string Txt(params string[] parts)
         {
             return string.Concat(parts);
