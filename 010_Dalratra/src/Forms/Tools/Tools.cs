@@ -9,7 +9,7 @@ using System.Security.Cryptography;
 using System.Management;
 
 using Elegant.Ui;
-using AxInterop.ZKFPEngXControl;
+using AxZKFPEngXControl;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using Dalratra;
