@@ -7,7 +7,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Forms.Tools.RelatedForms
 {
-    public class FrmCostomizeOrder : Dalratra.Controls.Forms.FormOKCancel
+    public partial class FrmCostomizeOrder : Dalratra.Controls.Forms.FormOKCancel
     {
         public FrmCostomizeOrder()
         {
