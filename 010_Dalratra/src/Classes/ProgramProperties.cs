@@ -16,7 +16,7 @@ namespace Dalratra.Classes
     /// <summary>
     /// Static properties of this program for public use.
     /// </summary>
-    public static class ProgramProperties
+    public static partial class ProgramProperties
     {
 
         public static bool ProgramLoaded;

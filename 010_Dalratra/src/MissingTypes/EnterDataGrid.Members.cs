@@ -1,4 +1,4 @@
-// EnterDataGrid.RefreshLayout(): FrmMainPage.2 calls it after refilling the entry grid and its totals.
+// EnterDataGrid.RefreshLayout(): FrmMainPage.2 calls it after refilling the entry grid and its totals; DoNotOpen: FrmMainPage.4 sets it.
 namespace Dalratra.Controls.EnterData
 {
     public partial class EnterDataGrid
@@ -9,5 +9,9 @@ namespace Dalratra.Controls.EnterData
             PerformLayout();
             Invalidate();
         }
+
+        // The licence's "do not open" answer (DatabaseValues.DoNotOpen()) that FrmMainPage hands the entry grid; the grid keeps
+        // it as given and opens nothing on it (nothing in its pieces shows what it stops; the checks in DatabaseVoids stay).
+        public bool DoNotOpen { get; set; }
     }
 }
