@@ -2,7 +2,7 @@
 // caption and the command that sends the report). Their values are not in the tree, so each holds its own name.
 namespace Dalratra
 {
-    internal static class Descriptions
+    internal static partial class Descriptions
     {
         /// <summary>Caption of the agents menu CardsBalances adds to its grid.</summary>
         public const string Excel = "Excel";

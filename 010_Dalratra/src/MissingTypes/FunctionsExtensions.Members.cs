@@ -74,5 +74,8 @@ namespace Dalratra
             if (string.IsNullOrEmpty(other)) return value;
             return value + separator + other;
         }
+
+        /// <summary>FrmSportCard's search-type captions: the term whose key is the number (Translator.Term).</summary>
+        public static string GetTerm(this sbyte value) { return Dalratra.Translator.Term(value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
     }
 }

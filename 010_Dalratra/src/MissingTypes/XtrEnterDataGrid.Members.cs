@@ -3,6 +3,9 @@ namespace Dalratra.Controls.EnterDataXtra
 {
     public partial class XtrEnterDataGrid
     {
+        /// <summary>Key of the value column (ManufacturingForm.CalculateBalance); its text is not shown, so it holds its own name.</summary>
+        public const string cnValue = "cnValue";
+
         /// <summary>The grid's current temporary object, beside TempObjects (BillsTools.ClearTempObjects compares the two).</summary>
         public object TempObject { get; set; }
 

@@ -6,6 +6,15 @@ namespace Dalratra.Controls.EnterDataXtra
 {
     public partial class XtrSearchData
     {
+        /// <summary>Name of the control that follows this one (CustomizeTools' "nexttocontrol" rows), as SecurityComboBox.NextControl; kept.</summary>
+        public string NextControl { get; set; }
+
+        /// <summary>Sets the following control's name (CustomizeTools.8).</summary>
+        public void GoToNextControl(string name)
+        {
+            NextControl = name;
+        }
+
         /// <summary>The value under SaveInField.</summary>
         public void SetInsertParameters(ref string Flds, ref string Vls)
         {

@@ -38,6 +38,8 @@ namespace Dalratra.Forms.DataEntry.Custumize
         public string EnName;
         /// <summary>bool AutoSaveData</summary>
         public bool AutoSaveData;
+        /// <summary>Designer flags the constructor sets to false; nothing reads them (kept).</summary>
+        public bool Localizer, ReadOnly;
         #endregion
 
         /// <summary>
