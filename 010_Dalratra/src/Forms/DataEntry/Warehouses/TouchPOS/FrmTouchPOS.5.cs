@@ -286,7 +286,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             string SelectedValue = "";
             // The selector is shown only when a value source exists; its result is not used
             // further here.
-            if (ExtraValueSources.Count > 0) SelectedValue = ShowValueSelector(ExtraValueSources[0]);
+            if (threeStringRows.Count > 0) SelectedValue = ShowValueSelector(threeStringRows[0]);
             SpDetailsView Sk = FindOrAddEmptyDetailsRow(c);
             // d is the count already taken back, as a positive number; a further unit comes off
             // only while it is below the original count, e.g. count 3 allows three taps.

@@ -296,12 +296,12 @@ using System.Windows.Forms;
                 // is added.
                 if (TmpQty > 0)
                 {
-                    base.AddItem(ItemSearch.Value, TmpQty);
+                    this.AddItem(ItemSearch.Value, TmpQty);
                     TmpQty = 0;
                 }
                 else
                 {
-                    base.AddItem(ItemSearch.Value, 1f);
+                    this.AddItem(ItemSearch.Value, 1f);
                 }
             }
         }

@@ -35,6 +35,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             allBillTotal = value;
         }
 
+        // FrmTouchPOS.3 calls it for a sub-category just before it adds the back button itself; does nothing (nothing shows what more it does).
+        private void ShowBackButton(string category, System.Drawing.Color color)
+        {
+        }
+
         // The bill type's name PointOfSaleManagment gives the form before its print preview: the form's title, as
         // RestaurantsTypesManagment sets RestaurantPOS's Text for the same preview.
         public string BillName
