@@ -149,7 +149,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 BillWForm.DataUpdateSuccessfully += OnBalanceUpdatedCheckApi;
             }
             if (AgentCombo != null)
-                AgentCombo.ComboBoxCreated += OnAgentComboCreated;
+                AgentCombo.ValueChanged += ChangePriceType;
         }
 
         private void OnBalanceUpdatedCheckApi(object sender, EventArgs e)
