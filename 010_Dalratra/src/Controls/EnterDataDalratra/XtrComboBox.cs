@@ -17,7 +17,7 @@ namespace Dalratra.Controls.EnterDataDalratra
         public bool ClearOnNew { get; set; }
         public bool DropDownOnFocus { get; set; }
         public bool EditAble { get; set; }
-        public string EditText { get; set; }
+        public object EditText { get; set; }
         public bool EnableAutoComplete { get; set; }
         public bool EnableFilter { get; set; }
         public string Field { get; set; }
