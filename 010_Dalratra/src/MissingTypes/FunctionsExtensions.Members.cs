@@ -75,6 +75,9 @@ namespace Dalratra
             return value + separator + other;
         }
 
+        /// <summary>The value as a bool (Functions.CBoolean): ScheduleReceivables reads the bond's Posted column so.</summary>
+        public static bool BoolValue(this object value) { return Dalratra.Classes.Functions.CBoolean(value); }
+
         /// <summary>FrmSportCard's search-type captions: the term whose key is the number (Translator.Term).</summary>
         public static string GetTerm(this sbyte value) { return Dalratra.Translator.Term(value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
     }
