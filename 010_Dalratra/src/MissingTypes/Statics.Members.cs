@@ -51,5 +51,26 @@ namespace Dalratra.Classes
         {
             Pic.Image = Img;
         }
+        // ControlsLibraries.7 reads a search condition with them: GetVar(text, key) is the text after the key (an empty key
+        // is found at the start), cut before the separator when one is given; a missing key gives "". CompMode is the
+        // comparison its IndexOf uses (case is not shown to matter: ignored).
+        public static string GetVar(string Text, string Key)
+        {
+            return GetVar(Text, Key, null);
+        }
+        public static string GetVar(string Text, string Key, string Separator)
+        {
+            if (Text == null) return "";
+            int i = Text.IndexOf(Key ?? "", CompMode);
+            if (i < 0) return "";
+            string rest = Text.Substring(i + (Key ?? "").Length);
+            if (!string.IsNullOrEmpty(Separator))
+            {
+                int j = rest.IndexOf(Separator, CompMode);
+                if (j >= 0) rest = rest.Substring(0, j);
+            }
+            return rest;
+        }
+        public const System.StringComparison CompMode = System.StringComparison.OrdinalIgnoreCase;
     }
 }
