@@ -76,7 +76,7 @@ namespace Dalratra.Classes
         public static string MatchThis(Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra Frm, Controls.EnterData.EnterImageData Cr, string MatchField, string TemplateSizeField)
         {
             byte[] TemplateCompare = (byte[])Cr.GetData();
-            string FormID = Frm.ParentMenu.FuncID + Frm.Text + Frm.ID;
+            string FormID = Frm.ParentMenu.FuncID + Frm.Text + Frm.Id;
             // The control's position is part of the key, so moving the control causes a fresh
             // load.
             string ControlID = Cr.SaveInField + Cr.Location.X + Cr.Location.Y;

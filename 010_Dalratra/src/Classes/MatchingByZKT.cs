@@ -90,7 +90,7 @@ namespace Dalratra.Classes
         public static string MatchThis(Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra Frm, Controls.EnterData.EnterImageData Cr, string MatchField, string TemplateSizeField)
         {
             byte[] TemplateCompare = (byte[])Cr.GetData();
-            string FormID = Frm.ParentMenu.FuncID + Frm.Text + Frm.ID;
+            string FormID = Frm.ParentMenu.FuncID + Frm.Text + Frm.Id;
             // The control's position is part of the key, so moving the control produces a new key
             // and a fresh load.
             string ControlID = Cr.SaveTagField + Cr.Location.X + Cr.Location.Y;

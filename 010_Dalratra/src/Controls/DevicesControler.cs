@@ -377,8 +377,8 @@ namespace Dalratra.Controls
             if (DataEntryMethods.InShowData || MyText.InSetValue)
                 return;
             SearcherForm.QFindCol =
-                "Select " + MyText.LinkedField;
-            SearcherForm.searchBox.Set(MyText.Value, false);
+                "Select " + MyText.SaveInField;
+            SearcherForm.TxSrh.Set(MyText.Value, false);
         }
 
         

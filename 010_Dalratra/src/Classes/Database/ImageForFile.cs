@@ -104,7 +104,7 @@ namespace Dalratra.Classes.Database
             // A missing file leaves the cell unchanged.
             if (System.IO.File.Exists(FN))
             {
-                _Grid.Cells[R, _NameFld].ValueType = ExternalValues.FileTools.GetFileViewText(_FileType);
+                _Grid.Cells[R, _NameFld].Tag = ExternalValues.FileTools.GetFileViewText(_FileType);
                 _Grid.Cells[R, _NameFld].Value = Dalratra.Classes.Database.ExternalValues.FileTools.FileToByteArrey(FN);
             }
         }

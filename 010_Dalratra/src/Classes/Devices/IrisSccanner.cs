@@ -24,7 +24,7 @@ namespace Dalratra.Classes.Devices
         public event PictureEventHandler ImageCaputered;
         List<ForIris.IrisTemp> filterdIrises = null;
         #region Iris Scanner
-        private readonly iDataIrisAxLib.IiDataIris LabIrisObj;
+        private readonly iDataIrisClass LabIrisObj;
         void p_h(Image img, long Index)
         {
         }
@@ -69,12 +69,11 @@ namespace Dalratra.Classes.Devices
             System.Drawing.Image L1 = null;
             DeviceEventArgs Irs = (DeviceEventArgs)e;
             object irisCode;
-            ImageInfo imageInfo;
             if (Irs.Data != null)
             {
 
                 R1 = ForIris.IrisImageConvert.Raw8BitByteArrayToImage((byte[])Irs.Data, 640, 480);
-                int retCode = LabIrisObj.CreateLongIrisCode(2, (byte[])Irs.Data, 640, 480, out irisCode, out imageInfo);
+                int retCode = LabIrisObj.CreateLongIrisCode(2, (byte[])Irs.Data, 640, 480, out irisCode, out var imageInfo);
                 if (irisCode != null)
                     RightBits = (byte[])irisCode;
             }
@@ -82,7 +81,7 @@ namespace Dalratra.Classes.Devices
             {
 
                 L1 = ForIris.IrisImageConvert.Raw8BitByteArrayToImage((byte[])Irs.Param5, 640, 480);
-                int retCode = LabIrisObj.CreateLongIrisCode(2, (byte[])Irs.Param5, 640, 480, out irisCode, out imageInfo);
+                int retCode = LabIrisObj.CreateLongIrisCode(2, (byte[])Irs.Param5, 640, 480, out irisCode, out var imageInfo);
                 if (irisCode != null)
                     LeftBits = (byte[])irisCode;
             }
