@@ -2,7 +2,7 @@
 /// Access rights one user holds on one card type. The byte fields are flags or levels where zero
 /// means denied.
 /// </summary>
-public struct AccessLevel
+public partial struct AccessLevel
 {
     public int CardType;
     public string CardName;

@@ -33,5 +33,9 @@ namespace Dalratra.Controls.EnterDataDalratra
         /// <summary>Raised when another value is chosen (Workflow, FrmCustomValues).</summary>
         public event System.EventHandler OnNewValue { add { SelectedIndexChanged += value; } remove { SelectedIndexChanged -= value; } }
         public event System.EventHandler ValueChangedDalratra { add { SelectedIndexChanged += value; } remove { SelectedIndexChanged -= value; } }
+        /// <summary>The form and the box the combo takes its branch from (BillTaxTools, ItemsLimits.cs, sets the bill form and its
+        /// agent search); values of the other control version, kept with the combo as the designer values above; nothing reads them.</summary>
+        public object ParentFactory { get; set; }
+        public object BranchFromRow { get; set; }
     }
 }

@@ -40,5 +40,8 @@ namespace Dalratra.Controls.EnterDataDalratra
         /// <summary>The field's database type and the key kind (Details01Control's designer); nothing reads them.</summary>
         public Dalratra.Classes.DBType DBType { get; set; }
         public Dalratra.Classes.KeyType KeyType { get; set; }
+        /// <summary>The box the text takes its branch from (BillTaxTools, ItemsLimits.cs, sets the bill's point of sale); a value of
+        /// the other control version, kept with the box; nothing reads it.</summary>
+        public object BranchFromRow { get; set; }
     }
 }

@@ -99,7 +99,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             GridItems.AddNumberViewOnly(StringTable.StringTable.GetString2(22416), Translator.Term(StringTable.StringTable.GetString2(34040)), 100, DatabaseProperties.ValuesFormat, StringTable.StringTable.GetString2(448430), "", StringTable.StringTable.GetString2(448430), "");
 
-            GridItems.AddSearchColumn(StringTable.StringTable.GetString2(29916), Translator.Term(StringTable.StringTable.GetString2(31742)), StringTable.StringTable.GetString2(183194), StringTable.StringTable.GetString2(183350), StringTable.StringTable.GetString2(183350), false, StringTable.StringTable.GetString2(6330), (Control)storeControl, 125, SearchControlType.Stors);
+            GridItems.AddSearchColumn(StringTable.StringTable.GetString2(29916), Translator.Term(StringTable.StringTable.GetString2(31742)), StringTable.StringTable.GetString2(183194), StringTable.StringTable.GetString2(183350), StringTable.StringTable.GetString2(183350), false, StringTable.StringTable.GetString2(6330), (Control)SrhStore, 125, SearchControlType.Stors);
             GridItems.AddText(StringTable.StringTable.GetString2(12624));
             GridItems.AddText(StringTable.StringTable.GetString2(29954), Translator.Term(StringTable.StringTable.GetString2(61816)), 150, false);
             GridItems.AddSearchColumn(StringTable.StringTable.GetString2(30210), Translator.Term(StringTable.StringTable.GetString2(32698)), StringTable.StringTable.GetString2(180244), StringTable.StringTable.GetString2(180260), StringTable.StringTable.GetString2(180260), false, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.CostCenters);
@@ -191,7 +191,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // the setup steps do not raise ItemsGridChanged.
             this.GridItems.LoadStyle();
             this.GridExtras.LoadStyle();
-            SlotHolderAM.Invoke(GridItems, new EventHandler(ItemsGridChanged), SlotHolderAM.Slot18);
+            SlotHolderAM.Invoke(GridItems, new EventHandler(OnGridRecalc), SlotHolderAM.Slot18);
             // The list of columns the Enter key moves through comes from a comma-separated
             // setting. It must name keys that were added above.
             GridItems.EntersColumns = InstanceHolder73.Invoke(Functions.CString(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(448882), RhoTwoStateHolder.Instance02)), new char[] { ',' }, InstanceHolder73.Slot01);
@@ -200,7 +200,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // leaves the screen without it.
             localAdminTax = Dalratra.Classes.DatabaseValues.BillLocalAdminTax(TextConverter.ToUpperText(this, TextConverter.Slot03));
             if (localAdminTax > 0)
-                AddLocalAdminTax();
+                ApplyItemLayout();
 
         }
 

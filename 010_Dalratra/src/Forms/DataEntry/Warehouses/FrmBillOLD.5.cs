@@ -72,7 +72,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // NmbRounding is the tax column total scaled by grossTotal as a percentage, and it is
             // refreshed on every commit, whichever column was edited.
             NmbRounding.Number = GridItems.Total(Cols.Tax) * grossTotal / 100;
-            SendMessageLines(Functions.CString(GridItems[Cols.Price, e.RowIndex]), NmvTotal.N());
+            SendMessageLines(Functions.CString(GridItems[Cols.Price, e.RowIndex]), NmvTotal.Text);
         }
         /// <summary>
         /// Doubles single quotes before the value is joined into query text, e.g. a'b becomes a''b.
@@ -106,7 +106,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // Calculate footer
             if (NmbDiscount.Number > 0)
             {
-                NmvTotal.Number = EnCoding.Val(NmvTax.N()) + EnCoding.Val(NmvItemsTotal.Number) - EnCoding.Val(NmbDiscount.Number) + EnCoding.Val(NmbRounding.Number);
+                NmvTotal.Number = EnCoding.Val(NmvTax.Text) + EnCoding.Val(NmvItemsTotal.Number) - EnCoding.Val(NmbDiscount.Number) + EnCoding.Val(NmbRounding.Number);
             }
             else
             {

@@ -31,7 +31,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 					else
 						fctrFrdrdt = 1/NmbRate.Number;
 
-					for (var i = 0; i < GridItems.RowCount; i++)
+					for (var i = 0; i < GridItems.Rows.Count; i++)
 					{
 						if (GridItems[@"AMOUNT", i] != null)
 						{

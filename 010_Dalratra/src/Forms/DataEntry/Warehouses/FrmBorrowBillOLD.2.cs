@@ -65,13 +65,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // takes its order from InRange over the saved list.
             foreach (iGCol Cl in BillGrid.Cols)
                 if (Cl.Index>0 && Cl.Key!="*23720")
-                    Cl.Order = Functions.InRange(Cl.Key, Ax);
+                    Cl.Visible = Functions.InRange(Cl.Key, Ax);
 
             // Stored for SetItemsCost, so prices follow the price type in the settings row.
             myPriceType = DatabaseValues.GetPriceType(Rw["PriceType"]);
             BillGrid.LoadStyle();
             LowerGrid.LoadStyle();
-            BillGrid.MoodChangeExtra += OnGridRowChanged;
+            BillGrid.CurRowChanged += OnGridRowChanged;
             BillGrid.EntersColumns = Functions.CString(Rw["*23692"]).Split(',');
         }
 

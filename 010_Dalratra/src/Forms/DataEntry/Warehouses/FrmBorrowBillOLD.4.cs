@@ -16,10 +16,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
         /// </summary>
         private void UpdateRowPriceFlags(TenTec.Windows.iGridLib.iGRow row)
         {
-            string ItemID = Functions.CString(this.BillGrid[iGridLib.iGlobal.DGVITEMS, row.RowIndex]);
+            string ItemID = Functions.CString(this.BillGrid["*010123", row.RowIndex]);
             // An empty or non-numeric item key gives no positive value, so blank rows skip the
             // database lookup.
-            if (Functions.CValue(ItemID) > 0)
+            if (Functions.CNumber(ItemID) > 0)
             {
                 if (Dalratra.Classes.DatabaseValues.CanChangeItemPrice(ItemID, Name))
                 {
@@ -55,10 +55,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
                 
                 this.SplitContainer.SplitterDistance = 886;
                 this.SplitContainer.SplitterPosition = 271;
-                this.BillGrid.NeedToRecalc += new System.EventHandler(this.DoFirst2);
+                this.BillGrid.NeedToRecalc += new System.EventHandler(this.RecalculateTotals);
                 // Saving is enabled by the Inserting right when the bill type posts dynamically,
                 // otherwise by the InsertingUnPosted right.
-                EnabledMenuBarSave(((Dalratra.Classes.DatabaseValues.BillDynamicPost(Name) && MyAccessLevel.Inserting > 0) || (!Dalratra.Classes.DatabaseValues.BillDynamicPost(Name) && MyAccessLevel.InsertingUnPosted > 0)));
+                SetSaveEnabled(((Dalratra.Classes.DatabaseValues.BillDynamicPost(Name) && MyAccessLevel.Inserting > 0) || (!Dalratra.Classes.DatabaseValues.BillDynamicPost(Name) && MyAccessLevel.InsertingUnPosted > 0)));
 
             }
             BillGrid.Focus();

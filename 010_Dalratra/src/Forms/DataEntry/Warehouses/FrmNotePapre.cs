@@ -45,7 +45,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		private void SetupEntryGrid(object sender, EventArgs e)
 		{
-			CreateEntryFields();
+			LoadFormData();
 			
 			// Fields must be created and the grid prepared before the locker is built, since it
 			// binds to the item key, sub-account, debit and credit columns.

@@ -14,7 +14,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 	// /////////////////////////////////////////
 	//            PURCHASING FORM
 
-	public class FrmPOS7 : POS
+	public partial class FrmPOS7 : POS
 	{
 		private System.ComponentModel.IContainer components;
 

@@ -66,7 +66,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             else
                 return;
             frm = _frm;
-            TotalIncludeTax = Functions.GetBoolean(frm["TotalIncludeTax"], DataAccessingType.DataFill);
+            TotalIncludeTax = Functions.GetBoolean(frm.KeysToSave["TotalIncludeTax"], DataAccessingType.DataFill);
             EG = EGDetails;
             EG.RowDeleted += new RowEventHandler(EG_RowDeleted);
             EG.AfterCellValueChanged += new CellEventHandler(EG_AfterCellValueChanged);

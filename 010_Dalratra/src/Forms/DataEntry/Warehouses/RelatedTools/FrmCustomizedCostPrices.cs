@@ -24,7 +24,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         {
             // Hidden id column; both edit handlers read it by the name "no".
             DataGrid.AddTextColumn("no", "no", 120, true).Visible = false;
-            DataGrid.AddNumber("Price", null, true);
+            DataGrid.AddNumber("Price", null, true, "", "", DatabaseProperties.ValuesFormat);
 			LoadGrid();
 		}
 

@@ -50,7 +50,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
             this.cmbTaxMethods = new XtrDataCombo();
             cmbTaxMethods.ParentFactory = this.frmBill;
-            cmbTaxMethods.ParentName = this.frmBill.TxNote2;
+            cmbTaxMethods.ParentName = this.frmBill.TxNote2.Name;
             cmbTaxMethods.DescriptionFromRow = true;
             cmbTaxMethods.BranchFromRow = this.frmBill.SrhAgent;
             cmbTaxMethods.SetOnceBranch = true;
@@ -62,7 +62,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // TxNote3 stays hidden and becomes the combo's parent box, replacing TxNote2 above. It
             // takes its branch from the point of sale.
             frmBill.TxNote3.Visible = false;
-            cmbTaxMethods.ParentName = frmBill.TxNote3;
+            cmbTaxMethods.ParentName = frmBill.TxNote3.Name;
             this.frmBill.TxNote3.BranchFromRow = this.frmBill.NmbPointOfSale;
             this.frmBill.TxNote3.NeedRowValue = true;
             this.tmtAvail = Classes.DatabaseValues.GetTaxMethods();
@@ -72,11 +72,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.frmBill.DataRecordNew += new EventHandler(this.frmBill_DataRecordNew);
             // Selects the first tax method when the database returned any.
             if (this.cmbTaxMethods.RowsCount > 0)
-                this.cmbTaxMethods.SetValue(0, Dalratra.XtraRowTrans.General);
+                this.cmbTaxMethods.SelectItemIndex(0);
             this.cmbTaxMethods.AcceptNotFound = false;
             this.cmbTaxMethods.ValueType = XtrComboValueType.ValueMember;
             this.cmbTaxMethods.ValueMemberType = XtrValueMemberType.String;
-            this.frmBill.AfterExtendedBoxesRetrieved += new EventHandler(frmBill_AfterExtendedBoxesRetrieved);
+            this.frmBill.FormLoaded += new EventHandler(frmBill_AfterExtendedBoxesRetrieved);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         private void frmBill_AfterExtendedBoxesRetrieved(object c, EventArgs e)
         {
             // The choice handler is attached only after the form has retrieved its extended boxes.
-            this.cmbTaxMethods.AfterDropDownValueChosen += new EventHandler(cmbTaxMethods_AfterDropDownValueChosen);
+            this.cmbTaxMethods.ValueChanged += new EventHandler(cmbTaxMethods_AfterDropDownValueChosen);
         }
 
         private void frmBill_DataRecordNew(object c, EventArgs e)
@@ -272,9 +272,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.moneyFields = new List<int>();
             // Only the DiscountAmnt column counts as a money field. Both DiscountAmnt and Cost
             // must exist in the grid, and the Cast of Cost's Tag throws if it holds another type.
-            this.moneyFields.Add(this.etvTable["DiscountAmnt"].Index);
+            this.moneyFields.Add(this.etvTable.Cols["DiscountAmnt"].Index);
 
-            this.colsInfo = (XtrColInformations)this.etvTable["Cost"].Tag;
+            this.colsInfo = (XtrColInformations)this.etvTable.Cols["Cost"].Tag;
         }
         private void atvTable_RowDeleted(object c, EventArgs e)
         {
@@ -291,7 +291,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // its discount sum.
             if (this.moneyFields.IndexOf(e.ColIndex) >= 0)
                 this.recalcRow(e.RowIndex);
-            string n = Functions.ChkStr(sender[e.ColIndex, e.RowIndex].Name, true);
+            string n = Functions.ChkStr(sender.Cols[e.ColIndex].Key);
             // Editing the price change or VAT flag sets the shared
             // BillStaticTools.BreakChangePrice flag.
             if ((n != null) && ((n.Equals("ActiveChngPrce", StringComparison.OrdinalIgnoreCase) 
@@ -328,8 +328,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         }
         private void recalcRow(int RowIndex)
         {
-            this.etvTable.RecalcCell("DiscountAmnt%Sum", RowIndex, false);
-            this.etvTable.RecalcCell("DiscountAmntSum", RowIndex, false);
+            Controls.EnterDataXtra.RelatedClasses.XtrGridTools.RecalcCell(this.etvTable, "DiscountAmnt%Sum", RowIndex, false);
+            Controls.EnterDataXtra.RelatedClasses.XtrGridTools.RecalcCell(this.etvTable, "DiscountAmntSum", RowIndex, false);
         }
 
         private TowDoubleValues getTotals()

@@ -47,5 +47,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             get { return Text; }
             set { Text = value; }
         }
+
+        // Read for the saved totals (wSubTotalAll.GetDouble("DC"), FrmTouchPOS.5's NormalValue and AddValue) and the saved
+        // bill's id (wResult["BillID"], which the print button needs); nothing at their call sites shows what fills them,
+        // so they stay empty: the totals read 0 and the print button finds no bill id.
+        private readonly Dalratra.Classes.StringAndObjectCollection wSubTotalAll = new Dalratra.Classes.StringAndObjectCollection();
+        private readonly Dalratra.Classes.StringAndObjectCollection wResult = new Dalratra.Classes.StringAndObjectCollection();
+
+        // The shop whose store movements FrmTouchPOS.6 counts (BondRefNo) for the next line number; nothing sets it and
+        // nothing at its call site shows where it comes from.
+        public string ShopNo { get; set; } = "";
     }
 }

@@ -210,7 +210,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         }
         private void ShowCreditSelector(object o, System.EventArgs e)
         {
-            ApplyCredit(new Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs.FrmSelectCredit().ShowMe());
+            AddDelvPaysToDetails(new Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs.FrmSelectCredit().ShowMe());
         }
         private System.Windows.Forms.Control CreateTermButton(string term, System.Windows.Forms.Control parent, System.Drawing.Color color)
         {
