@@ -521,7 +521,7 @@ public partial struct TowStringsIntBoolean
 /// <summary>
 /// Struct ThreeStringsValues
 /// </summary>
-public struct ThreeStringsValues
+public partial struct ThreeStringsValues
 {
     public string Value1;
     public string Value2;

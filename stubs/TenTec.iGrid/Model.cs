@@ -410,6 +410,8 @@ namespace TenTec.Windows.iGridLib
             set { Value = value; }
         }
         public string ValueText { get { return Text; } set { Value = value; } }
+        /// <summary>Read for lookup cells (XtrGridTools.CellValue); nothing at its call sites shows what it adds to the text, so it is the Text.</summary>
+        public string TextPlus { get { return Text; } }
         public object Tag { get; set; }
         public object AuxValue { get; set; }
         public iGCellStyle Style { get; set; }
@@ -614,6 +616,8 @@ namespace TenTec.Windows.iGridLib
             get { return list.Count; }
             set { while (list.Count < value) Add(); while (list.Count > Math.Max(0, value)) RemoveAt(list.Count - 1); }
         }
+        /// <summary>The rows the grid holds from the top (the stand-in keeps no rows apart): the row count.</summary>
+        public int TopValidCount { get { return list.Count; } }
         public iGRow this[int index] { get { return list[index]; } }
         public iGRow this[string key]
         {

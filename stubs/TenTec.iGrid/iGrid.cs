@@ -158,6 +158,18 @@ namespace TenTec.Windows.iGridLib
         public iGScrollBarVisibility Horizontal { get; set; }
     }
 
+    /// <summary>The grid's vertical scroll bar (iGrid.VScrollBar): Hide keeps it hidden, Always shown, Auto as the rows need.</summary>
+    public class iGScrollBar
+    {
+        readonly iGrid grid;
+        internal iGScrollBar(iGrid grid) { this.grid = grid; }
+        public iGScrollBarVisibility Visibility
+        {
+            get { return grid.ScrollBarSettings.Vertical; }
+            set { grid.ScrollBarSettings.Vertical = value; grid.Relayout(); }
+        }
+    }
+
     public class iGTreeLines
     {
         public Color Color { get; set; } = SystemColors.ControlDark;
@@ -187,7 +199,7 @@ namespace TenTec.Windows.iGridLib
     [ToolboxItem(true)]
     public class iGrid : Control, ISupportInitialize
     {
-        readonly VScrollBar vs = new VScrollBar();
+        readonly System.Windows.Forms.VScrollBar vs = new System.Windows.Forms.VScrollBar();
         readonly HScrollBar hs = new HScrollBar();
         readonly HashSet<iGCell> selCells = new HashSet<iGCell>();
         readonly List<iGRow> shown = new List<iGRow>();
@@ -220,6 +232,7 @@ namespace TenTec.Windows.iGridLib
             GroupBox = new iGGroupBox();
             FrozenArea = new iGFrozenArea();
             ScrollBarSettings = new iGScrollBarSettings();
+            VScrollBar = new iGScrollBar(this);
             TreeLines = new iGTreeLines();
             GridLines = new iGGridLines();
             SearchAsType = new iGSearchAsType();
@@ -250,6 +263,7 @@ namespace TenTec.Windows.iGridLib
         public iGGroupBox GroupBox { get; private set; }
         public iGFrozenArea FrozenArea { get; private set; }
         public iGScrollBarSettings ScrollBarSettings { get; private set; }
+        public iGScrollBar VScrollBar { get; private set; }
         public iGTreeLines TreeLines { get; private set; }
         public iGGridLines GridLines { get; private set; }
         public iGSearchAsType SearchAsType { get; private set; }
@@ -681,6 +695,8 @@ namespace TenTec.Windows.iGridLib
                 v = y > fullH - (h ? hs.Height : 0);
                 h = w > fullW - (v ? vs.Width : 0);
             }
+            if (ScrollBarSettings.Vertical == iGScrollBarVisibility.Hide) v = false;
+            else if (ScrollBarSettings.Vertical == iGScrollBarVisibility.Always) v = true;
             if (vs.Visible != v) vs.Visible = v;
             if (hs.Visible != h) hs.Visible = h;
             Rectangle area = DataArea();

@@ -14,6 +14,16 @@ namespace Dalratra.Controls.EnterDataDalratra
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public object ToolTipPopup { get; set; }
         public bool Ordered { get; set; }
+        public object Theme { get; set; }
+
+        // Load (PrepareMe puts the cursor on the first editable cell on it): raised once the grid is created, as EGrid's.
+        public event EventHandler Load;
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Load != null) Load(this, EventArgs.Empty);
+        }
 
         public Dalratra.Controls.EnterDataXtra.RelatedClasses.GridEditingMode EditingMode = Dalratra.Controls.EnterDataXtra.RelatedClasses.GridEditingMode.UserEditingMode;
         public bool ActiveNotFoundEventWhenPosting = false;
@@ -91,7 +101,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             if (_showNumbers)
             {
                 Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetNumberCol(this);
-                this.CellChanged += new EventHandler(OnCellChanged);
+                this.CurCellChanged += new EventHandler(OnCellChanged);
                 Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ResetGridState(this);
             }
             base.PrepareMe();
@@ -108,7 +118,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             }
             // Only when no position is set and at least one row exists; the cursor goes to the
             // first editable column of row 0, skipping column 0 when it holds the row numbers.
-            if (position == null && this.Rows.TopValidCount > 0)
+            if (CurrentCell == null && this.Rows.TopValidCount > 0)
             {
                 for (int i = _showNumbers ? 1 : 0; i < this.Cols.Count; i++)
                 {
@@ -209,7 +219,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             MaxRowsCount = 0;
             _allowAddRows = true;
 
-            this.Theme = Dalratra.Classes.ProgramProperties.Theme;
+            this.Theme = Dalratra.Classes.ProgramProperties.SelectedTheme;
             this.DefaultCol.AllowClickEvent = false;
             this.DefaultCol.AllowCutCopy = false;
             this.DefaultCol.AllowFormatting = false;

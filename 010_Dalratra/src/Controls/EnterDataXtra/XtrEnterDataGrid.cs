@@ -33,7 +33,6 @@ namespace Dalratra.Controls.EnterDataXtra
         public object Tag2 { get; set; }
         public object TaskJson { get; set; }
         public object TheTable { get; set; }
-        public object Theme { get; set; }
         public object TheroundingChangesControl { get; set; }
         public object TitleDataField { get; set; }
         public object TitleLabel { get; set; }

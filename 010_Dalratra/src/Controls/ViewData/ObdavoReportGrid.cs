@@ -341,8 +341,8 @@ namespace Dalratra.Controls.ViewData
             Details.ReadOnly = true;
             Details.SelectionMode = iGSelectionMode.MultiExtended;
             Footer.ReadOnly = true;
-            Footer.GridLines.Horizontal = iGGridLinesMode.None;
-            Footer.GridLines.Vertical = iGGridLinesMode.None;
+            Footer.GridLines.Mode = iGGridLinesMode.None;
+            Footer.GridLines.Mode = iGGridLinesMode.None;
             
             Header.BackColor = Classes.ProgramProperties.StyleFormColor;
             Footer.BackColor = Classes.ProgramProperties.StyleFormColor;
@@ -351,7 +351,7 @@ namespace Dalratra.Controls.ViewData
             Footer.Cols.Add("Column0", 150);
 
             Footer.Rows .Add();
-            Details.AfterCommit += new EventHandler(Details_AfterCommit);
+            Details.AfterContentsGrouped += new EventHandler(Details_AfterCommit);
 
             KeyDown += new KeyEventHandler(OnReportKeyDown);
             Footer.KeyDown += new KeyEventHandler(Grid_KeyDown);
@@ -363,7 +363,7 @@ namespace Dalratra.Controls.ViewData
             Footer.Header.Visible = false;
             Footer.Header.Height = 0;
 
-            Details.CommitIndex += new EventHandler(Details_CommitIndex);
+            Details.SelectionChanged += new EventHandler(Details_CommitIndex);
 
             FindReplace += new EventHandler(OnFindReplace);
 
@@ -398,6 +398,9 @@ namespace Dalratra.Controls.ViewData
         /// through one event.
         /// </summary>
         public event KeyEventHandler KeyDown;
+
+        // FindReplace (PrepareMe hands the footer the current grid on it): nothing in the tree raises it.
+        public event EventHandler FindReplace;
 
         /// <summary>
         /// Subscribing this empty handler in PrepareMe keeps KeyDown non-null, so Grid_KeyDown can

@@ -17,6 +17,11 @@ namespace Dalratra.Controls.ViewDataXtr
         public string RecalcColFormate;
         public CalcCol RecalcCol;
 
+        // The auto group row handler's naming of a group row (nothing wires the handler, and ReportViewXtr, the one user of
+        // this grid, is called by nothing): nothing at its call sites shows what it does.
+        public int GroupInSideCellsCount;
+        private void GroupNameCell(iGRow Row, int InSideCellsCount) { }
+
         private void XtrReportGrid_AfterCommitEdit(object c, System.EventArgs e)
         {
             if (RecalcCol1) Calculate();

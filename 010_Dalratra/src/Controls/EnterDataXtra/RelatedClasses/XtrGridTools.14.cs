@@ -172,6 +172,6 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
       return c;
     }
 
-    private static string ResolveSaveTable(XtrEnterDataGrid grid, string statement) { return J5IDEmthn3J(grid, statement, grid.SaveinTable); }
+    private static string ResolveSaveTable(XtrEnterDataGrid grid, string statement) { return GetReplacedKey(grid, statement, grid.SaveinTable); }
   }
 }
