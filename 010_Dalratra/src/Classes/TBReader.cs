@@ -8,7 +8,7 @@ namespace Dalratra.Classes
     /// Wraps a DataTable with a forward-only cursor. The indexers and Get* accessors read the
     /// cursor's row, while Total, GetTable and the grouping methods use the whole table.
     /// </summary>
-    public class TBReader : IDisposable
+    public partial class TBReader : IDisposable
     {
         #region Data
 

@@ -143,7 +143,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData1.SearchCondition = "";
             this.searchData1.Size = new System.Drawing.Size(231, 21);
             this.searchData1.TabIndex = 9;
-            this.searchData1.TypeOfData = Dalratra.Controls.EnterDataDalratra.XtrDataType.Integer;
+            this.searchData1.TypeOfData = Dalratra.Forms.DataEntry.DalratraDataTypes.Integer;
             this.searchData1.ValuesFormat = "";
             this.searchData1.Value = "";
             this.searchData1.ValueEquation = "";
@@ -229,7 +229,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             // xtrAnderControl1
             // 
             this.xtrAnderControl1.AllowMinimize = true;
-            this.xtrAnderControl1.BackColor = System.Drawing.SystemColors.Control;
+            ((System.Windows.Forms.Control)this.xtrAnderControl1).BackColor = System.Drawing.SystemColors.Control;
             this.xtrAnderControl1.CaptionFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.xtrAnderControl1.CaptionHeight = 26;
             this.xtrAnderControl1.ColorScheme = BSE.Windows.Forms.ColorScheme.Custom;
@@ -270,7 +270,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.xtrAnderControl1.ForeColor = System.Drawing.Color.Black;
             this.xtrAnderControl1.Image = null;
             this.xtrAnderControl1.IsExpand = true;
-            this.xtrAnderControl1.Location = new System.Drawing.Point(0, 0);
+            ((System.Windows.Forms.Control)this.xtrAnderControl1).Location = new System.Drawing.Point(0, 0);
             this.xtrAnderControl1.Name = "xtrAnderControl1";
             this.xtrAnderControl1.PanelStyle = BSE.Windows.Forms.PanelStyle.Office2007;
             this.xtrAnderControl1.Size = new System.Drawing.Size(286, 456);
@@ -380,7 +380,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData_C_43.SearchCondition = "";
             this.searchData_C_43.Size = new System.Drawing.Size(221, 21);
             this.searchData_C_43.TabIndex = 14;
-            this.searchData_C_43.TypeOfData = Dalratra.Controls.EnterDataDalratra.XtrDataType.Integer;
+            this.searchData_C_43.TypeOfData = Dalratra.Forms.DataEntry.DalratraDataTypes.Integer;
             this.searchData_C_43.ValuesFormat = "";
             this.searchData_C_43.Value = "";
             this.searchData_C_43.ValueEquation = "";
@@ -455,7 +455,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData_C_42.SearchCondition = "";
             this.searchData_C_42.Size = new System.Drawing.Size(221, 21);
             this.searchData_C_42.TabIndex = 14;
-            this.searchData_C_42.TypeOfData = Dalratra.Controls.EnterDataDalratra.XtrDataType.Integer;
+            this.searchData_C_42.TypeOfData = Dalratra.Forms.DataEntry.DalratraDataTypes.Integer;
             this.searchData_C_42.ValuesFormat = "";
             this.searchData_C_42.Value = "";
             this.searchData_C_42.ValueEquation = "";
@@ -491,7 +491,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData_C_22.SearchCondition = "";
             this.searchData_C_22.Size = new System.Drawing.Size(231, 21);
             this.searchData_C_22.TabIndex = 14;
-            this.searchData_C_22.TypeOfData = Dalratra.Controls.EnterDataDalratra.XtrDataType.Integer;
+            this.searchData_C_22.TypeOfData = Dalratra.Forms.DataEntry.DalratraDataTypes.Integer;
             this.searchData_C_22.ValuesFormat = "";
             this.searchData_C_22.Value = "";
             this.searchData_C_22.ValueEquation = "";
@@ -527,7 +527,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData_C_2.SearchCondition = "";
             this.searchData_C_2.Size = new System.Drawing.Size(231, 21);
             this.searchData_C_2.TabIndex = 12;
-            this.searchData_C_2.TypeOfData = Dalratra.Controls.EnterDataDalratra.XtrDataType.Integer;
+            this.searchData_C_2.TypeOfData = Dalratra.Forms.DataEntry.DalratraDataTypes.Integer;
             this.searchData_C_2.ValuesFormat = "";
             this.searchData_C_2.Value = "";
             this.searchData_C_2.ValueEquation = "";
@@ -560,7 +560,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             // xtrAnderControl2
             // 
             this.xtrAnderControl2.AllowMinimize = true;
-            this.xtrAnderControl2.BackColor = System.Drawing.SystemColors.Control;
+            ((System.Windows.Forms.Control)this.xtrAnderControl2).BackColor = System.Drawing.SystemColors.Control;
             this.xtrAnderControl2.CaptionFont = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.xtrAnderControl2.CaptionHeight = 26;
             this.xtrAnderControl2.ColorScheme = BSE.Windows.Forms.ColorScheme.Custom;
@@ -590,7 +590,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.xtrAnderControl2.ForeColor = System.Drawing.Color.Black;
             this.xtrAnderControl2.Image = null;
             this.xtrAnderControl2.IsExpand = false;
-            this.xtrAnderControl2.Location = new System.Drawing.Point(0, 0);
+            ((System.Windows.Forms.Control)this.xtrAnderControl2).Location = new System.Drawing.Point(0, 0);
             this.xtrAnderControl2.Name = "xtrAnderControl2";
             this.xtrAnderControl2.PanelStyle = BSE.Windows.Forms.PanelStyle.Office2007;
             this.xtrAnderControl2.Size = new System.Drawing.Size(286, 26);

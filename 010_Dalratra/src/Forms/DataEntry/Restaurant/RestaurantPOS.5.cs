@@ -11,7 +11,6 @@ using Dalratra.Controls;
 using Dalratra.Controls.SpControls;
 using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 using Dalratra.Forms.Tools.HTMLPrint;
-using static Dalratra.Classes.StringFuncs.XtraValues;
 using Strings = StringTable.StringTable;
 
 namespace Dalratra.Forms.DataEntry.Restaurant
@@ -96,22 +95,22 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 
         private bool RibbonExpanded
         {
-            get { return this.mainRibbon.Visible; }
+            get { return this.paymentSplit.Visible; }
             set
             {
-                this.mainRibbon.Visible = value;
-                this.ribbonGroupBox.Visible = value;
+                this.paymentSplit.Visible = value;
+                this.paymentsGroup.Visible = value;
                 if (value)
                 {
-                    this.ribbonToggleButton.Text = Term("lbllEdit");
-                    this.compactRibbon.Visible = false;
-                    this.RibbonButtonsGroup.Visible = false;
+                    this.amountButton.Text = Term("lbllEdit");
+                    this.itemsSplit.Visible = false;
+                    this.optionsGroup.Visible = false;
                 }
                 else
                 {
-                    this.ribbonToggleButton.Text = Term("ReadOnly");
-                    this.compactRibbon.Visible = true;
-                    this.RibbonButtonsGroup.Visible = true;
+                    this.amountButton.Text = Term("ReadOnly");
+                    this.itemsSplit.Visible = true;
+                    this.optionsGroup.Visible = true;
                 }
             }
         }
@@ -189,12 +188,12 @@ namespace Dalratra.Forms.DataEntry.Restaurant
                     // instead of always making the grid editable.
                     savedGridReadOnly = itemsGrid.ReadOnly;
                     itemsGrid.ReadOnly = true;
-                    itemActionsPanel.Enabled = false;
+                    readOnlyToggleButton.Enabled = false;
                 }
                 else
                 {
                     itemsGrid.ReadOnly = savedGridReadOnly;
-                    itemActionsPanel.Enabled = true;
+                    readOnlyToggleButton.Enabled = true;
                 }
             }
         }
@@ -315,8 +314,8 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private void OnPrintPreviewClick(object sender, EventArgs e)
         {
             // Nothing happens if the bill has no value in this field.
-            if (Functions.NoText(CurrentBillData[Strings.GetString2(22688)])) return;
-            new FrmHTMLPrintPreview(this).ShowMe(this, this.Text, null, CurrentBillData.GetString(Strings.GetString2(22688)));
+            if (Functions.NoText(MyReader[Strings.GetString2(22688)])) return;
+            new FrmHTMLPrintPreview(this).ShowMe(this, this.Text, null, MyReader.GetString(Strings.GetString2(22688)));
         }
 
         private void OnTableSelectionChanging(int Type, CancelEventArgs e)

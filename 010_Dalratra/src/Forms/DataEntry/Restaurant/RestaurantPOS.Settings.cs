@@ -156,7 +156,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 			// against a half-built grid while columns are being added.
 			itemsGrid.RowValueChanged+=new Dalratra.Controls.SpControls.DvRowChangedEventHandler(OnItemChanged);
 			// Cell colouring runs last, once columns and their visibility are final.
-			ColorCells();
+			InitializePaymentAndItemGrids();
 		}
 	}
 }

@@ -115,7 +115,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
                 Dalratra.Classes.Functions.GetStringArray ( "pic/", Typte, "15322", this.CurrentGuide, "Text2", Cap, "Text3", v ) );
 			// Custom fields are saved only when they changed, keyed by the tab button's name.
 			if ( Dt1.DataChanged )
-				Dalratra.Forms.DataEntry.Custumize.Tools.CustomizeTools.QuickSave ( new Dalratra.Classes.DesignMainValue ( this.TxSId, 301, Dt1.TxName.Text, Dt1.CurrentControls ), Typte );
+				Dalratra.Forms.DataEntry.Custumize.Tools.CustomizeTools.QuickSave ( new Dalratra.Classes.DesignMainValue ( this.Name, 301, Dt1.TxName.Text, Dt1.CurrentControls ), Typte );
         }
 
         private void LoadTabs()

@@ -202,7 +202,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
         public event EventHandler SelectionChanged;
     }
 
-    public class ItemSelector : GlassPanel
+    public partial class ItemSelector : GlassPanel
     {
         public yDataTable Data;
 
