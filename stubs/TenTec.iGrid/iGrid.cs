@@ -285,6 +285,8 @@ namespace TenTec.Windows.iGridLib
         public iGBorderStyle BorderStyle { get; set; } = iGBorderStyle.Standard;
         public iGAutoHeightRowMode AutoHeightRowMode { get; set; }
         public bool RowTextVisible { get; set; }
+        /// <summary>The visible column (by display order) near whose left edge the row text starts: 0, the first.</summary>
+        public int RowTextStartColNear { get; set; }
         public bool StaySorted { get; set; }
         public bool SortByLeftMouseButton { get; set; } = true;
         public bool ImmediateColResizing { get; set; }
@@ -814,6 +816,7 @@ namespace TenTec.Windows.iGridLib
                     if (r.Type != iGRowType.Normal || (RowTextVisible && r.RowTextCell.Value != null && cols.Count == 0))
                     {
                         Rectangle rb = new Rectangle(a.Left, y, a.Width, r.Height);
+                        for (int k = 0; k < RowTextStartColNear && k < cols.Count; k++) { rb.X += cols[k].Width; rb.Width -= cols[k].Width; }
                         PaintRowText(g, r, rb);
                         continue;
                     }

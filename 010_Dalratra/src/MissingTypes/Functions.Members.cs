@@ -479,5 +479,48 @@ namespace Dalratra.Classes
         public static void RecalcAuto(object control, double value)
         {
         }
+
+        /// <summary>
+        /// A prepared command with its values as parameters (FastCardPrint's FormFunctions.Set/Delete), run as ExcuteThis runs
+        /// a statement: on the data connection, the rows touched given back.
+        /// </summary>
+        public static int ExcuteThis(System.Data.SqlClient.SqlCommand Cmd)
+        {
+            if (Cmd == null) return 0;
+            if (Cmd.Connection == null) Cmd.Connection = Statics.DataConnection;
+            ExcutingComplated = true;
+            return Cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>The value, read as a number, is greater than the limit (RelatedBillButtonLocker: a serial above 0).</summary>
+        public static bool ValueCheckIsGreater(object Value, double Limit)
+        {
+            return CNumber(Value) > Limit;
+        }
+
+        /// <summary>
+        /// SpDesignPrint's PAGETYPE/DEFAULTPAGETYPE rows: the page size becomes the size of the paper kind the number names,
+        /// in hundredths of an inch as the printer gives it; a number that names no paper the printer has takes the given
+        /// kind, and a kind without a size (Custom) leaves the page size as it was.
+        /// </summary>
+        public static void Set(ref System.Drawing.Size PageSize, int Kind, System.Drawing.Printing.PaperKind DefaultKind)
+        {
+            System.Drawing.Printing.PaperSize Found = null, Default = null;
+            try
+            {
+                foreach (System.Drawing.Printing.PaperSize P in new System.Drawing.Printing.PrinterSettings().PaperSizes)
+                {
+                    if ((int)P.Kind == Kind && Found == null) Found = P;
+                    if (P.Kind == DefaultKind && Default == null) Default = P;
+                }
+            }
+            catch (Exception)
+            {
+                // no printer installed: no paper sizes to read
+            }
+            if (Found == null) Found = Default;
+            if (Found != null && Found.Kind != System.Drawing.Printing.PaperKind.Custom)
+                PageSize = new System.Drawing.Size(Found.Width, Found.Height);
+        }
     }
 }

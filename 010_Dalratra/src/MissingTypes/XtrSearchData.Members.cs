@@ -21,6 +21,15 @@ namespace Dalratra.Controls.EnterDataXtra
             if (!Functions.NoText(_SaveInField)) InsertParameters.Add(ref Flds, ref Vls, _SaveInField, InsertParameters.Text(Value));
         }
 
+        /// <summary>
+        /// The control whose boxes the caption statement (DblCaption) names: DataEntryMethods.ValidateSearchData hands it to
+        /// Functions.GetQueryFromStatement, which finds each named box under it by SaveInField or name; the box's form.
+        /// </summary>
+        public System.Windows.Forms.Control StatementIntervalTableView
+        {
+            get { return FindForm(); }
+        }
+
         /// <summary>Sets the key the search window keeps this box's last search under (LastSearchKey); an empty key falls back to "form.box".</summary>
         public void SetWindowKey(string key)
         {

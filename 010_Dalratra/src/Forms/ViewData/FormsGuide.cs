@@ -23,7 +23,7 @@ namespace Dalratra.Forms.ViewData
     /// <summary>
     ///     Summary description for FormsGuide.
     /// </summary>
-    public class FormsGuide : XtrDataTreeView
+    public partial class FormsGuide : XtrDataTreeView
     {
         #region "Members"
 

@@ -12,7 +12,7 @@ namespace Dalratra.Controls.Report.ForFastReport
   /// Hosts a FastReport PreviewControl that is built on a timer tick after construction rather than
   /// in the constructor. Ready is raised on a later tick, once that build is done.
   /// </summary>
-  public class FastPreview : System.Windows.Forms.Control
+  public partial class FastPreview : System.Windows.Forms.Control
   {
     /// <summary>
     /// Created on first use through FastTools; read it through that property rather than this
