@@ -1,4 +1,4 @@
-// Members of CompleteTree (src/CompleteTree.cs) that FrmUpdateBalancePrices and FrmInputByTree use and no piece declares.
+// Members of CompleteTree (src/CompleteTree.cs) that FrmUpdateBalancePrices, FrmInputByTree and ManufactureModelsManagment use and no piece declares.
 using System.Windows.Forms;
 
 namespace Dalratra.Controls.ViewData
@@ -7,6 +7,12 @@ namespace Dalratra.Controls.ViewData
     {
         /// <summary>Whether the root starts expanded, as FrmUpdateBalancePrices' designer sets it; kept with the tree.</summary>
         public bool ExpandRoot { get; set; }
+
+        /// <summary>Items shown per page, as ManufactureModelsManagment's designer sets it (0); kept with the tree, nothing reads it.</summary>
+        public int ItemsPerPage { get; set; }
+
+        /// <summary>The model-check mode ManufactureModelsManagment's designer sets (0); kept with the tree, nothing reads it.</summary>
+        public int ShowModelCheck { get; set; }
 
         /// <summary>Whether any node is checked (FrmInputByTree tells a checked choice from a single selected node).</summary>
         public bool HasSelectedNodes

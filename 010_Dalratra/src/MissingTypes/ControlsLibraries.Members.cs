@@ -5,5 +5,11 @@ namespace Dalratra.Controls
     public static partial class ControlsLibraries
     {
         public const string UseLongCost_center = "UseLongCost_center";
+
+        // FrmTwoCurrenciesSingleBond's designer turns these off on its status combo; nothing at its call sites shows what it does.
+        public static void AllowUserClear(System.Windows.Forms.Control box, bool allow) { }
+
+        // FrmTwoCurrenciesSingleBond's designer turns these off on its status combo; nothing at its call sites shows what it does.
+        public static void AllowUserChange(System.Windows.Forms.Control box, bool allow) { }
     }
 }

@@ -64,5 +64,11 @@ namespace Dalratra
 
         // AccountConformities reads a description through Simple(); nothing shows what it changes, so it gives the text as it is ("" for null).
         public static string Simple(this string value) { return value ?? ""; }
+
+        // DesignerFormV2 compares extra-option names through NoTemplate(); nothing at its call sites shows what it does, so it gives the text as it is ("" for null).
+        public static string NoTemplate(this string value) { return value ?? ""; }
+
+        // PropertiesGridControler.8 adds the narrower category lookup when a card's MainID's GetListIndex() is above 5; nothing at its call sites shows what it does, so it gives 0.
+        public static int GetListIndex(this string value) { return 0; }
     }
 }

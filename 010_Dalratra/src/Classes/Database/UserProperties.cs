@@ -3,7 +3,7 @@ using System;
 
 namespace Dalratra.Classes.Database
 {
-	public static class UserProperties
+	public static partial class UserProperties
 	{
 		private static GroupProperties _group;
 

@@ -3,7 +3,7 @@ using Dalratra.Classes;
 
 namespace Dalratra.Controls.VSControls
 {
-    public class ObdavoListView : ListView
+    public partial class ObdavoListView : ListView
     {
         public void Add(string Itm)
         {

@@ -391,6 +391,12 @@ namespace Dalratra.Forms.DataEntry
         }
 
 
+        // Hidden name (duX4jKvbgX): nothing at its call sites shows which object it is, so the card answers for it itself.
+        private ItemsCards duX4jKvbgX { get { return this; } }
+
+        // Turned off after a generated code, on after the uniqueness settings; nothing at its call sites shows what it does.
+        private void SetButtonsState(bool state) { }
+
         private static string SqlEscape(string value)
         {
             // Single quotes are doubled because the value is concatenated into SQL text. A null

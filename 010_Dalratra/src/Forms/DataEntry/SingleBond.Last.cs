@@ -149,8 +149,8 @@ namespace  Dalratra.Forms.DataEntry
             NmbRateValue.SaveInField = isPayment ? "GebDghuoIGE" : "asqDgLB4unK";
             SrhContraAccount.DefaultValue = DatabaseValues.BondDefaultAccount(OP_ID);
             SrhContraCostCenter.DefaultValue = Functions.CString(designReader["TypeDesignMRKID"]);
-            SrhContraProject.DefaultValue = Functions.CString(designReader["TypeDesignPRID"], 1);
-            SrhContraBranch.DefaultValue = Functions.CString(designReader["TypeDesignLID"], 1);
+            SrhContraProject.DefaultValue = Functions.CString(designReader["TypeDesignPRID"]);
+            SrhContraBranch.DefaultValue = Functions.CString(designReader["TypeDesignLID"]);
             Text = DatabaseValues.EntryName(OP_ID);
             // The fields of the side not in use are saved as 0 in the related rows.
             if (isPayment)

@@ -38,6 +38,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         }
         private void OnCellValueChanged(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid sender, Dalratra.Controls.EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
+            Changed = true;
             SetTotals();
         }
         private void OnDataPasted(object sender, System.EventArgs e)

@@ -29,6 +29,14 @@ namespace Dalratra.Forms.DataEntry.Accounting
         private Dalratra.Controls.GridCustomValueBuilder valueBuilder;
         private bool isUpdating;
         private EntryGridLocker gridLocker;
+        // The entry's description, saved with each row (SaveDailyEntryRow, EntryValues).
+        private Dalratra.Controls.EnterDataDalratra.XtrDataText EntryDescription;
+        // Set when a cell of the grid changes (OnCellValueChanged); a row is saved only after a change.
+        private bool Changed;
+        // The check-box column the loaded rows are marked in (EgrData_AfterLoadData); made after the grid's columns.
+        private TenTec.Windows.iGridLib.iGCol tbcCheck;
+        // The ID column PrepareGrid makes first: SaveDailyEntryRow writes the stored entry's ID into it.
+        private TenTec.Windows.iGridLib.iGCol tbcID { get { return EntriesGrid.Cols[StringTable.StringTable.GetString2(284362)]; } }
 
         protected override void Dispose(bool disposing)
         {

@@ -32,6 +32,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             RefreshButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             xtrButton1 = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             StatusLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
+            EntryDescription = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)Errp).BeginInit();
             ((System.ComponentModel.ISupportInitialize)EntriesGrid).BeginInit();
             SuspendLayout();
@@ -390,10 +391,16 @@ namespace Dalratra.Forms.DataEntry.Accounting
             StatusLabel.TextAlign = ContentAlignment.MiddleCenter;
             StatusLabel.Word = "";
 
+            EntryDescription.Location = new Point(311, 11);
+            EntryDescription.Name = "EntryDescription";
+            EntryDescription.Size = new Size(224, 21);
+            EntryDescription.TabIndex = 86;
+
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(790, 487);
             Controls.Add(StatusLabel);
+            Controls.Add(EntryDescription);
             Controls.Add(xtrButton1);
             Controls.Add(BalanceLabel);
             Controls.Add(BalanceNumber);

@@ -30,6 +30,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         public StringsAndControlCollection ControlsToRefresh;
         private System.ComponentModel.IContainer components;
         public Dalratra.Controls.EnterDataXtra.SecurityComboBox CmbSecurity;
+        private System.Windows.Forms.Panel GroupPanel;
 
         /// <summary>
         /// This procedure sorts the before-save controls by the depth of their path
@@ -215,6 +216,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private void InitializeComponent()
         {
             this.CmbSecurity = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
+            this.GroupPanel = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.SuspendLayout();
             // 
@@ -238,6 +240,13 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.CmbSecurity.ShowAll = false;
             this.CmbSecurity.TabIndex = 131;
             // 
+            // GroupPanel
+            // 
+            this.GroupPanel.Location = new System.Drawing.Point(10, 36);
+            this.GroupPanel.Name = "GroupPanel";
+            this.GroupPanel.Size = new System.Drawing.Size(261, 100);
+            this.GroupPanel.TabIndex = 132;
+            // 
             // DataFormDesignLoader
             // 
             this.AllowPrinting = true;
@@ -245,6 +254,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(536, 317);
             this.Controls.Add(this.CmbSecurity);
+            this.Controls.Add(this.GroupPanel);
             this.MaximizeBox = false;
             this.Name = "DataFormDesignLoader";
             this.Text = "DataFormDesignLoader";

@@ -336,5 +336,11 @@ namespace Dalratra.Forms.DataEntry.Custumize
                 catch { tableLoader.Visible = true; }
             }
         }
+
+        // The visual-styles state the table loader's list takes: the program's own (Application.VisualStyleState).
+        private System.Windows.Forms.VisualStyles.VisualStyleState GetGridVisualStylesMode()
+        {
+            return Application.VisualStyleState;
+        }
     }
 }

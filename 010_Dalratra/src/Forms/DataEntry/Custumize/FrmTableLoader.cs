@@ -24,7 +24,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
         #region Public variables
         /// <summary>ListView Tv</summary>
-        public ListView Tv;
+        public Dalratra.Controls.VSControls.ObdavoListView Tv;
         /// <summary>string FromTable</summary>
         public string FromTable;
         /// <summary>XtrForm _FrmOwner</summary>
@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         /// </summary>
         private void InitializeComponent()
         {
-            Tv = new ListView();
+            Tv = new Dalratra.Controls.VSControls.ObdavoListView();
             BtnOk = new XtrButton();
 
             #region Events

@@ -50,6 +50,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.rdAccountSearch = new Dalratra.Controls.EnterData.EnterBySearch();
             this.rdAccountRLSearch = new Dalratra.Controls.EnterData.EnterBySearch();
             this.PeriodCombo = new Dalratra.Controls.EnterData.EnterComboData();
+            this.optionsPanel = new Dalratra.Controls.Ribbon.ObdavoPanel();
             this.obdavoPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.explorerTree)).BeginInit();
@@ -94,6 +95,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.obdavoPanel1.Controls.Add(this.refNoInput);
             this.obdavoPanel1.Controls.Add(this.explorerTree);
             this.obdavoPanel1.Controls.Add(this.nameInput);
+            this.obdavoPanel1.Controls.Add(this.optionsPanel);
             this.obdavoPanel1.Size = new System.Drawing.Size(914, 672);
             this.obdavoPanel1.Controls.SetChildIndex(this.MySec, 0);
             this.obdavoPanel1.Controls.SetChildIndex(this.nameInput, 0);
@@ -958,6 +960,13 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.PeriodCombo.ValueText = "";
             this.PeriodCombo.ValueType = Dalratra.Controls.EnterData.ComboValueType.ValueMember;
             this.PeriodCombo.Word = "نوع الطلبية";
+            // 
+            // optionsPanel
+            // 
+            this.optionsPanel.Location = new System.Drawing.Point(12, 12);
+            this.optionsPanel.Name = "optionsPanel";
+            this.optionsPanel.Size = new System.Drawing.Size(200, 100);
+            this.optionsPanel.TabIndex = 100;
             // 
             // BillsManagment
             // 

@@ -33,6 +33,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         private EnterBySearch cashIncomeSearch;
         private EnterBySearch cashOutcomeSearch;
         private ObdavoCheckboxesTabControls checkboxTabs;
+        private Dalratra.Controls.Ribbon.ObdavoPanel optionsPanel;
         private EnterComboData ProviderCombo;
         private EnterBySearch supplierAccountSearch;
         private EnterBySearch notesSearch;

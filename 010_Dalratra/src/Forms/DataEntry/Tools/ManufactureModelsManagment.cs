@@ -896,7 +896,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 			this.Controls.Add(this.txtName);
 			this.Controls.Add(this.txtC2b);
 			this.Controls.Add(this.txtC1b);
-			this.DataTable = "tblSystemProperties";
+			this.ViewSource = "tblSystemProperties";
 			this.SaveInTable = "tblPropertiesBillsType";
 			this.Text = "External";
 			this.Word = "External";

@@ -55,5 +55,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             int IDR = (int)Dv.ToTable().Rows[0]["ControlID"];
             PrepareControl(IDR, RecordRoot, RecordRoot, Controls, Defin, RId, rid, ControlType.Form);
         }
+
+        // LoadDialogProperties hands it the dialog's panel or group box with a control row whose FormControlname names it; nothing at its call sites shows what it does.
+        static void AddPanel(Control container, DataRow row) { }
     }
 }

@@ -29,5 +29,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             }
         }
 
+        // The category of the current line of the named grid; nothing at its call sites shows what it does (the grid's category column is not named), so it gives "" and NewProductCode makes no code.
+        string GetLineCategory(string gridName) { return ""; }
+
     }
 }

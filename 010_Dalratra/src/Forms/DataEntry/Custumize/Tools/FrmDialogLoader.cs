@@ -100,10 +100,14 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         #region Component Designer generated code
 
         private XtrButton btnPrint;
+        public System.Windows.Forms.Panel Panel;
+        public System.Windows.Forms.GroupBox groupBox1;
 
         private void InitializeComponent()
         {
             btnPrint = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
+            Panel = new System.Windows.Forms.Panel();
+            groupBox1 = new System.Windows.Forms.GroupBox();
             ((System.ComponentModel.ISupportInitialize)(Errp)).BeginInit();
             SuspendLayout();
             // 
@@ -120,12 +124,28 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             btnPrint.Word = "CloseKey";
             btnPrint.Click += new EventHandler(btnPrint_Click);
             // 
+            // Panel
+            // 
+            Panel.Location = new Point(12, 12);
+            Panel.Name = "Panel";
+            Panel.Size = new Size(377, 86);
+            Panel.TabIndex = 1;
+            // 
+            // groupBox1
+            // 
+            groupBox1.Location = new Point(12, 104);
+            groupBox1.Name = "groupBox1";
+            groupBox1.Size = new Size(377, 86);
+            groupBox1.TabIndex = 2;
+            // 
             // FrmDialogLoader
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(401, 237);
             Controls.Add(this.btnPrint);
+            Controls.Add(this.Panel);
+            Controls.Add(this.groupBox1);
             Font = new Font("Verdana", 8.5F);
             CaptionKey = "#";
             Text = "#";

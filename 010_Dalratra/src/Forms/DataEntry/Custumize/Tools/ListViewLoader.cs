@@ -337,6 +337,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             }
         }
 
+        // A stored list property hands the grid a value under a fixed key; nothing at its call sites shows what it does.
+        private void changeGrid(string value, string key) { }
+
         private void InPutDataLoader_VariableLoaded(object sender, EventArgs e)
         {
             // Typing in ValueInput copies its text into txtSrch, which starts the timed search

@@ -166,6 +166,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 LoadProperties();
         }
 
+        // The separator of a property row's key (RefreshValue reads the part before it); its value is not shown, so it holds its own name.
+        const string DT_SEP = "DT_SEP";
+
         void RefreshValue(string e, Control c, string d)
         {
             // Only the part of the row key before the first DT_SEP character picks the property to

@@ -1,0 +1,12 @@
+// CusArticle: PropertiesGridControler.4 fills the "Image" row of a designed control through CusArticle.Image(control);
+// declared nowhere, written from that call: the picture a plain Control carries, its BackgroundImage.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Dalratra.Forms.DataEntry.Custumize.Tools
+{
+    public static class CusArticle
+    {
+        public static Image Image(Control c) { return c.BackgroundImage; }
+    }
+}
