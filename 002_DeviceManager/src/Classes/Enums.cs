@@ -9,7 +9,10 @@ namespace DeviceManager.Classes
     public enum ConnectType : byte
     {
         NotSet = 0,
-        Network = 1
+        Network = 1,
+        // A device on a serial port or on USB (010's GymProperties passes its fingerprint devices' COM and USB links so).
+        Port = 2,
+        Usb = 3
     }
 
     public enum ErrorType

@@ -203,7 +203,7 @@ namespace Dalratra.Classes
         }
         public StringAndBoolCollection() { Items = new List<StringAndBool>(); }
     }
-    public class TowStringsValueCollection
+    public partial class TowStringsValueCollection
     {
         public List<TowStringsValue> Items;
         /// <summary>

@@ -84,5 +84,12 @@ namespace Dalratra.Classes
         {
             return (yApplicationFeature)(-1);
         }
+
+        // The key of a new employee's account: GymEmployeesCards inserts the account under it, as AgentsCards inserts its
+        // new agent's account under a new Guid with the same statement.
+        public static System.Guid EmployeesAccount
+        {
+            get { return System.Guid.NewGuid(); }
+        }
     }
 }

@@ -7,7 +7,7 @@ using Dalratra.Controls.Ribbon;
 
 namespace Dalratra.Controls.EnterData
 {
-	public class EnterRelatedForm : ObdavoGroupBox
+	public partial class EnterRelatedForm : ObdavoGroupBox
 	{
 		public List<Control> ExtraControls;
 

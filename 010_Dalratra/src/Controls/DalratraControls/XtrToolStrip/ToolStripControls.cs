@@ -84,7 +84,7 @@ namespace Dalratra.Controls.DalratraControls.XtrToolStrip
 
     [DefaultEvent("CheckedChanged")]
     [System.Windows.Forms.Design.ToolStripItemDesignerAvailability(ToolStripItemDesignerAvailability.ToolStrip)]
-    public class XtrToolStripCheckBox : ToolStripControlHost
+    public partial class XtrToolStripCheckBox : ToolStripControlHost
     {
         #region Properties
         string _Word;

@@ -34,7 +34,7 @@ namespace Dalratra.Forms.DataEntry.Assets
             // per FormLoaded.
             VisibleChanged += (s, ea) =>
             {
-                Controls.Add(GroupBoxThree);
+                Controls.Add(DetailsGroupBox);
             };
         }
 
@@ -46,7 +46,7 @@ namespace Dalratra.Forms.DataEntry.Assets
         {
             iGrid.EnableDisable(StateCombo, 0);
             iGrid.EnableDisable(ModeCombo, 1);
-            FlagCheckBoxes[Suppliers.m_ViewMode].Enabled = true;
+            ((Dalratra.Controls.SpControls.SpListViewItem)FlagCheckBoxes[Suppliers.m_ViewMode]).ReadOnly = false;
         }
 
         private void Form_FormWillBeLoad(object c, EventArgs e)

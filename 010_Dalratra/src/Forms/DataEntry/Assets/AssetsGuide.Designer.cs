@@ -68,7 +68,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 		{
 			string code = "";
 			if (mainGrid.SelectedRow != null)
-				code = Dalratra.Classes.Functions.CString(mainGrid.SelectedRow.Fld1);
+				code = Dalratra.Classes.Functions.CString(mainGrid.SelectedRow.Row.Cells[0].Value);
 			Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(344146), 0, code, "");
 		}
 		private void AssetsGuide_FormWillBeLoad(Object c, EventArgs e)

@@ -49,7 +49,7 @@ namespace Dalratra.Forms.DataEntry.Gym
                 string GymDeviceGuide = RelatedDevice();
                 if (Functions.NoText(GymDeviceGuide))
                     return null;
-                GeneralDeviceClass DisDevice = DeviceManagerDevice.Items.GetDeviceByGuide(GymDeviceGuide);
+                GeneralDeviceClass DisDevice = DeviceManagerDevice[GymDeviceGuide];
                 if (DisDevice == null) {
                     DvicesCollection FpDevices = new Dalratra.Classes.DvicesCollection(DeviceType.FingerPrint);
                     ConnectType CnType;
@@ -57,7 +57,7 @@ namespace Dalratra.Forms.DataEntry.Gym
                     foreach (DeviceInfo v in FpDevices.Items)
                         if (v.DeviceGuide.ToLower(CultureInfo.CurrentCulture) == GymDeviceGuide.ToLower(CultureInfo.CurrentCulture)) {
                             // Connection types other than COM and USB are passed on as None.
-                            CnType = ConnectType.None;
+                            CnType = ConnectType.NotSet;
                             switch (v.ConnectionType) {
                                 case YXConnectionType.COM:
                                     CnType = ConnectType.Port;
@@ -66,8 +66,8 @@ namespace Dalratra.Forms.DataEntry.Gym
                                     CnType = ConnectType.Usb;
                                     break;
                             }
-                            DisDevice = DeviceManagerDevice.Items.AddDevice(DeviceManager.Classes.DeviceType.FingerPrint, GymDeviceGuide, CnType, v.ConnectionTo, v.Port);
-                            DisDevice.SetProperty(0, Dalratra.Classes.Statics.DataConnection.DatabasePath);
+                            DisDevice = DeviceManagerDevice.GetDeviceClass(DeviceManager.Classes.DeviceType.ZKTFingerPrint, GymDeviceGuide, CnType, v.ConnectionTo, v.Port);
+                            DisDevice.SetQuickConectionString(0, Dalratra.Classes.Statics.DataConnection.ConnectionString);
                             DisDevice.AllowExternalCall = false;
                             return DisDevice;
                         }
@@ -94,11 +94,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             if (Device==null)
                 return false;
             ObjectValueCollection prms = new ObjectValueCollection();
-            prms.Add("UserNmbr", Nmb);
+            prms.SetValue("UserNmbr", Nmb);
             if (Suspended)
-                Device.CallMethode(7, prms);
+                Device.RunCommand(7, prms);
             else
-                Device.CallMethode(8, prms);
+                Device.RunCommand(8, prms);
             return true;
         }
         /// <summary>

@@ -235,7 +235,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         {
             // Skipped while a record is being created or displayed, so loading data does not
             // trigger a refresh.
-            if (!InSetNewRecord && !InShowData) RefreshEntry(false);
+            if (!InSetNewRecord && !InShowData) PrepareNewRecord(false);
         }
     }
 }

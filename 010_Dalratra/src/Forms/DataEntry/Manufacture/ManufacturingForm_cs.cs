@@ -43,7 +43,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
 		private void OnMaterialCellChanged(XtrEnterDataGrid c, CellEventArgs e)
 		{
 			CalculateBalance(materialsGrid, materialsSummaryGrid, false);
-			CalcGrdHBB();
+			DistributeManufactureCosts(c, e);
 		}
 		private void OnProductCellEntered(XtrEnterDataGrid c, CellEventArgs e)
 		{

@@ -14,7 +14,7 @@ using Dalratra.Controls.EnterDataXtra.RelatedClasses;
 
 namespace Dalratra.Forms.Reports.Controls
 {
-    public class SpReportConditionBuilder : Control
+    public partial class SpReportConditionBuilder : Control
     {
 
         private XtrEnterDataGrid Grd;

@@ -1079,7 +1079,7 @@ public class FmCources : FormDataEntryDalratra
         {
             // Setting the lesson count raises its own ValueChanged, which also recomputes the end
             // date.
-            NmbLessonsCount.Value = Education.MethodLesons(SrhCourseCenter.Value);
+            NmbLessonsCount.Value = Dalratra.Classes.Education.MethodLesons(SrhCourseCenter.Value);
             CalculateEndDate();
         }
     }

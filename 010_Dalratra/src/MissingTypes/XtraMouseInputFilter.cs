@@ -1,0 +1,12 @@
+// The mouse input filter whose modes a designer gives a tool-strip check box (AssetsGuide: MouseWheelAndLeftButtonUp);
+// declared nowhere in the tree. Only the mode the designer names is here.
+namespace UserInterface.Classes.InputFilter
+{
+    public class XtraMouseInputFilter
+    {
+        public enum MouseEventModes
+        {
+            MouseWheelAndLeftButtonUp
+        }
+    }
+}
