@@ -50,7 +50,7 @@ namespace TenTec.Windows.iGridLib
         public iGDropDownListItemCollection Items { get; private set; }
         public ImageList ImageList { get; set; }
         public int MaxVisibleRowCount { get; set; } = 8;
-        public bool SearchAsType { get; set; } = true;
+        public iGSearchAsType SearchAsType { get; private set; } = new iGSearchAsType();
         public object SelectedItem { get; set; }
         public bool Sorted { get; set; }
 

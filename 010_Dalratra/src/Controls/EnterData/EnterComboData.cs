@@ -8,7 +8,7 @@ using Dalratra;
 
 namespace Dalratra.Controls.EnterData
 {
-    public class EnterComboData : ObdavoComboBox
+    public partial class EnterComboData : ObdavoComboBox
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public System.Windows.Forms.DrawMode BackGroundStyle { get; set; }

@@ -44,7 +44,7 @@ namespace Dalratra.Controls.EnterData
                 if (i + currentcol < Cols.Count)
                 {
                     ColInfo colinfo;
-                    object dt= Cols[currentcol + i][17];
+                    object dt= Cols[currentcol + i].Tag;
                     // A column with nothing in slot 17 is pasted as plain text.
                     if (Functions.NoText(dt))
                     {

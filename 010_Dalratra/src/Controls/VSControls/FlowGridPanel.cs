@@ -34,7 +34,7 @@ namespace Dalratra.Controls.VSControls
         /// </summary>
         public FlowGridPanel()
         {
-            myPanel.BackColor = Classes.Constants.BackColor;
+            myPanel.BackColor = Classes.ProgramProperties.StyleBackgroundColor;
             Controls.Add(myPanel);
             Disposed += new System.EventHandler(ser_Disposed);
             this.Resize += new EventHandler(FlowGridPanel_Resize);

@@ -236,7 +236,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
             this.CmbCurrency.TermValueMember = "";
             this.CmbCurrency.TextEditorWidth = 64;
             this.CmbCurrency.ValueText = "";
-            this.CmbCurrency.ValueType = Dalratra.Controls.EnterData.EnterReal.ComboValueType.Text;
+            this.CmbCurrency.ValueType = Dalratra.Controls.EnterData.ComboValueType.Text;
             this.CmbCurrency.Word = "Валюта/Value currency";
             this.CmbCurrency.CvChanged += new System.EventHandler(this.CmbCurrencyCvChanged);
             // 
@@ -410,7 +410,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
 
         private void BtCancelClick(object sender, EventArgs e)
         {
-            ObdavoClose();
+            Close();
         }
 
         private void BTOKClick(object sender, EventArgs e)
@@ -427,7 +427,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
             // The caller's button receives the grid only on acceptance. Cancel leaves MyGrid
             // untouched.
             MyBtn.MyGrid = DataGrid;
-            ObdavoClose();
+            Close();
         }
 
         private void FrmRatedPaymentsShown(object sender, EventArgs e)

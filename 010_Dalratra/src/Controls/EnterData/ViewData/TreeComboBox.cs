@@ -11,7 +11,7 @@ using Dalratra.Controls.EnterData.ViewData.Tree;
 
 namespace Dalratra.Controls.EnterData.ViewData
 {
-    public class TreeComboBox : EnterTextData
+    public partial class TreeComboBox : EnterTextData
     {
         // Set by the forms (mostly in their designer code) and missing here; a width or caption goes to the control's editor or label, the rest is kept with the control.
         public string DblAction { get; set; }

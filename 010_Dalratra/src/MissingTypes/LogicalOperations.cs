@@ -1,0 +1,8 @@
+// Missing class of 010 (declared nowhere in the tree): the logical operators TreeComboBox joins its conditions with (And).
+namespace Dalratra.Controls.EnterData.ViewData
+{
+    public static class LogicalOperations
+    {
+        public const string And = " AND ";
+    }
+}
