@@ -92,7 +92,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // column would leave them without a source.
             Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddExtraCol(EntriesGrid, TextResources.StringTable.GetString2(12572), TextResources.StringTable.GetString2(302492), TextResources.StringTable.GetString2(437958), TextResources.StringTable.GetString2(83526));
             Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddExtraCol(EntriesGrid, TextResources.StringTable.GetString2(12598), TextResources.StringTable.GetString2(180100), TextResources.StringTable.GetString2(437974), TextResources.StringTable.GetString2(83526));
-            tbcCheck = EntriesGrid.AddBoolean("tbcCheck", "");
+            tbcCheck = EntriesGrid.Cols.Add("tbcCheck", "");
+            tbcCheck.CellStyle.Type = TenTec.Windows.iGridLib.iGCellType.Check;
             valueBuilder = new Dalratra.Controls.GridCustomValueBuilder(this, null, EntriesGrid, TextResources.StringTable.GetString2(1078150));
             // This is the upper-cased, comma-separated list of column keys the card marks
             // read-only. It is split once here and then looked up for every column below.

@@ -33,7 +33,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
         private Dalratra.Controls.EnterDataDalratra.XtrDataText EntryDescription;
         // Set when a cell of the grid changes (OnCellValueChanged); a row is saved only after a change.
         private bool Changed;
-        // The check-box column the loaded rows are marked in (EgrData_AfterLoadData); made after the grid's columns.
+        // The check-box column the loaded rows are marked in (EgrData_AfterLoadData); PrepareGrid makes it as a plain grid column
+        // (no column information), so the grid neither loads nor saves it.
         private TenTec.Windows.iGridLib.iGCol tbcCheck;
         // The ID column PrepareGrid makes first: SaveDailyEntryRow writes the stored entry's ID into it.
         private TenTec.Windows.iGridLib.iGCol tbcID { get { return EntriesGrid.Cols[StringTable.StringTable.GetString2(284362)]; } }

@@ -391,9 +391,9 @@ namespace Dalratra.Forms.DataEntry.Accounting
             StatusLabel.TextAlign = ContentAlignment.MiddleCenter;
             StatusLabel.Word = "";
 
-            EntryDescription.Location = new Point(311, 11);
+            EntryDescription.Location = new Point(463, 40);
             EntryDescription.Name = "EntryDescription";
-            EntryDescription.Size = new Size(224, 21);
+            EntryDescription.Size = new Size(72, 21);
             EntryDescription.TabIndex = 86;
 
             AutoScaleDimensions = new SizeF(6f, 13f);
