@@ -44,9 +44,9 @@ namespace Dalratra.Controls.EnterDataXtra
 
         /// <summary>The kind of value the box accepts (CurrencyExchangeReport's designer sets it); nothing reads it.</summary>
         public Dalratra.Classes.DbDataType ValidType { get; set; }
-    }
-}
 
         /// <summary>POS.d reads it at load and later gives it back to the box's Visible; nothing sets it and nothing at its
         /// call site shows what it is, so it keeps the box's designer default (shown).</summary>
         public bool search = true;
+    }
+}
