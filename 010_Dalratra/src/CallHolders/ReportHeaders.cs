@@ -2,7 +2,9 @@
 
 internal static class ReportHeaders
 {
-    public static readonly CallSlot<string[]> Default = CallSlot<string[]>.None(); // nothing at its call sites identifies the member
+    // Both call sites make a language pack (SpLanguage, which reads a file) of each entry of the language folder.
+    public static readonly CallSlot<string[]> Default = CallSlot<string[]>.Of("Directory.GetFiles", a => System.IO.Directory.GetFiles(HostPath(a[0])));
+    internal static string HostPath(object Path) { return ((string)Path).Replace('\\', System.IO.Path.DirectorySeparatorChar); }
     public static R Get<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Split<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -2,7 +2,9 @@
 
 internal static class StringEqualityChecker
 {
-    public static readonly CallSlot<bool> Matcher = CallSlot<bool>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<bool> Mode = CallSlot<bool>.None(); // nothing at its call sites identifies the member
+    // Both call sites check the language folder (StartupPath\Language\, as ProgramProperties.SupportedLanguages reads it)
+    // before listing its files; a backslash is the host's separator.
+    public static readonly CallSlot<bool> Matcher = CallSlot<bool>.Of("Directory.Exists", a => System.IO.Directory.Exists(ReportHeaders.HostPath(a[0])));
+    public static readonly CallSlot<bool> Mode = Matcher;
     public static R Check<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

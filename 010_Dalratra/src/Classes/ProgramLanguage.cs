@@ -231,10 +231,10 @@ namespace Dalratra.Classes
 
             string Txt = FileTools.GetLanguageText();
 
-            if (!ShapeLibrary.HasFlag(Txt, "<Language", ShapeLibrary.Square))
-                Txt = UploadLimiter.MergeText(Txt, "<Language", UploadLimiter.Merger);
+            if (!ShapeLibrary.HasFlag(Txt, "\\Language", ShapeLibrary.Square))
+                Txt = UploadLimiter.MergeText(Txt, "\\Language", UploadLimiter.Merger);
 
-            Txt = UploadLimiter.MergeText(Txt, "\r", UploadLimiter.Merger);
+            Txt = UploadLimiter.MergeText(Txt, "\\", UploadLimiter.Merger);
 
             if (StringEqualityChecker.Check(Txt, StringEqualityChecker.Matcher))
             {

@@ -113,6 +113,8 @@ namespace Launcher
             catch { }
 
             Voids.LoadProgram();
+            // Nothing else runs the main window: the program lives as long as it is open.
+            Application.Run(MainForm);
         }
 
         private static void End_Loading_Work(object sender, EventArgs e)

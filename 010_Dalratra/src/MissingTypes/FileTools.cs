@@ -1,22 +1,16 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: ProgramLanguage.LoadLanguages reads the
-// text of the language packs, which ProgramProperties.SupportedLanguages finds in the Language folder beside the program.
-using System.IO;
-using System.Text;
+// Missing class of 010 (declared nowhere in the tree), written from its call site: ProgramLanguage.LoadLanguages adds
+// "\Language\" to what it gives and loads each file there as a language pack, as ProgramProperties.SupportedLanguages
+// finds the packs in StartupPath\Language\.
 using System.Windows.Forms;
 
 namespace Dalratra.Classes
 {
     public static class FileTools
     {
-        /// <summary>The text of every file under StartupPath\Language, one after another; empty when there is none.</summary>
+        /// <summary>The folder the Language folder stands in: the program's own.</summary>
         public static string GetLanguageText()
         {
-            string s = Path.Combine(Application.StartupPath, "Language");
-            if (!Directory.Exists(s)) return "";
-            StringBuilder sb = new StringBuilder();
-            foreach (string f in Directory.GetFiles(s, "*", SearchOption.AllDirectories))
-                sb.Append(File.ReadAllText(f));
-            return sb.ToString();
+            return Application.StartupPath;
         }
     }
 }

@@ -262,6 +262,8 @@ namespace Dalratra.Forms.MainForms
         {
             System.Drawing.Point c = searchBox.Location;
             c.Y = c.Y + searchBox.Height;
+            // A drop-down is a top-level window and can't be a child until it stops being one.
+            resultsMenu.TopLevel = false;
             resultsMenu.Parent = this;
             resultsMenu.Location = c;
             searchBox.Select();
