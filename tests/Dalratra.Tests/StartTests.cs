@@ -3,8 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using Xunit;
 
-// 010's start, run as the program runs (Dalratra.exe from its build folder, on this display): past the dongle check it
-// loads the language packs and builds the main window, and stays up while the window is open.
+// 010's start, run as the program runs (Dalratra.exe from its build folder): past the dongle check it loads the
+// language packs and builds the main window, and stays up while the window is open. Under Mono it gets a screen of its
+// own (Xvfb), so its windows meet no other test's.
 public class StartTests
 {
     [Fact]
@@ -16,11 +17,26 @@ public class StartTests
         {
             WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
         };
-        using (Process Program = Process.Start(Info))
+        Process Screen = null;
+        if (OnMono)
         {
-            bool Exited = Program.WaitForExit(15000);
-            if (!Exited) Program.Kill();
-            Assert.False(Exited, "Dalratra.exe ended: " + Program.StandardError.ReadToEnd() + Program.StandardOutput.ReadToEnd());
+            string Display = ":" + (100 + Process.GetCurrentProcess().Id % 800);
+            Screen = Process.Start(new ProcessStartInfo("Xvfb", Display + " -nolisten tcp") { UseShellExecute = false });
+            System.Threading.Thread.Sleep(2000);
+            Info.EnvironmentVariables["DISPLAY"] = Display;
+        }
+        try
+        {
+            using (Process Program = Process.Start(Info))
+            {
+                bool Exited = Program.WaitForExit(15000);
+                if (!Exited) Program.Kill();
+                Assert.False(Exited, "Dalratra.exe ended: " + Program.StandardError.ReadToEnd() + Program.StandardOutput.ReadToEnd());
+            }
+        }
+        finally
+        {
+            if (Screen != null) Screen.Kill();
         }
     }
 }
