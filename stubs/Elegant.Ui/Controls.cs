@@ -153,12 +153,13 @@ namespace Elegant.Ui
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter) PerformClick(); }
+        /// <summary>An item of a pop-up menu closes the menu before its Click runs (which may open a dialog).</summary>
         protected override void OnClick(EventArgs e)
         {
+            if (Parent is Popup) ((Popup)Parent).Close();
             base.OnClick(e);
             Form f = FindForm();
             if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult;
-            if (Parent is Popup) ((Popup)Parent).Close();
         }
     }
 
@@ -209,10 +210,12 @@ namespace Elegant.Ui
         public Popup Menu { get { return Popup; } set { Popup = value; } }
         /// <summary>The image of the drop-down's arrow side (shown as its small image when no other is set).</summary>
         public Image Image2 { get; set; }
+        /// <summary>Opens the pop-up below the button; in a pop-up menu (which the click closes) beside the item instead.</summary>
         protected override void OnClick(EventArgs e)
         {
+            Point at = PointToScreen(Parent is Popup ? new Point(RightToLeft == RightToLeft.Yes ? -(Popup == null ? 0 : Popup.Width) : Width, 0) : new Point(0, Height));
             base.OnClick(e);
-            if (Popup != null) Popup.Show(this, new Point(0, Height));
+            if (Popup != null) Popup.Show(at);
         }
         protected override void OnPaint(PaintEventArgs e)
         {

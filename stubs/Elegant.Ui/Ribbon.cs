@@ -21,7 +21,10 @@ namespace Elegant.Ui
     public class Popup : ControlBase
     {
         ToolStripDropDown host;
-        public Popup() { Visible = false; SetStyle(ControlStyles.ContainerControl, true); BackColor = SystemColors.Menu; }
+        ToolStripControlHost item;
+        // The pop-up stays Visible while closed (it has no parent then, so nothing shows): its items' Visible then tells
+        // their own state, which the program reads back to keep it.
+        public Popup() { SetStyle(ControlStyles.ContainerControl, true); BackColor = SystemColors.Menu; }
         /// <summary>The controls of the menu.</summary>
         public ControlCollection Items { get { return Controls; } }
         public PopupPlacementMode PlacementMode { get; set; }
@@ -31,7 +34,7 @@ namespace Elegant.Ui
         public SizeToContentMode SizeToContentMode { get; set; } = SizeToContentMode.WidthAndHeight;
         public AnimationKind AnimationKind { get; set; }
         public PopupMenuImageBoxMeasurementMode ImageBoxMeasurementMode { get; set; }
-        public bool IsOpen { get { return host != null && host.Visible; } }
+        public bool IsOpen { get { return host != null && Parent == host && host.Visible; } }
         public event CancelEventHandler Opening;
         public event EventHandler Opened;
         public event EventHandler Closed;
@@ -43,12 +46,15 @@ namespace Elegant.Ui
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
+            // Hosted in a drop-down not shown yet, every item reads as hidden: the size taken before hosting stays.
+            if (host != null && Parent == host && !host.Visible) return;
             int y = 2, w = 0;
-            foreach (WF.Control c in Controls) if (c.Visible || host == null) w = Math.Max(w, c.PreferredSize.Width > c.Width ? c.Width : c.Width);
+            // A button is as wide as its text needs (with room for an image or a drop-down arrow).
+            foreach (WF.Control c in Controls) if (c.Visible) w = Math.Max(w, c is Button ? TextRenderer.MeasureText(c.Text ?? "", c.Font).Width + 30 : c.Width);
             w = Math.Max(w, 120);
             foreach (WF.Control c in Controls)
             {
-                if (!c.Visible && host != null) continue;
+                if (!c.Visible) continue;
                 c.SetBounds(2, y, SizeToContentMode == SizeToContentMode.None ? c.Width : w, c.Height);
                 y += c.Height;
             }
@@ -68,10 +74,25 @@ namespace Elegant.Ui
             Showing?.Invoke(this, EventArgs.Empty);
             Visible = true;
             PerformLayout();
-            host = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true, RightToLeft = RightToLeft };
-            ToolStripControlHost h = new ToolStripControlHost(this) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = Size };
-            host.Items.Add(h);
-            host.Closed += (s, e) => { Closed?.Invoke(this, EventArgs.Empty); Hidden?.Invoke(this, EventArgs.Empty); };
+            // The drop-down takes the menu's font and direction (read while the menu has no parent), so the items keep
+            // the font they were measured in.
+            Font font = Font;
+            RightToLeft rtl = RightToLeft;
+            if (host == null)
+            {
+                // One drop-down for the menu's life, disposed with it: the drop-down's item, when finalized or
+                // disposed, disposes the menu it hosts.
+                host = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
+                item = new ToolStripControlHost(this) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
+                host.Items.Add(item);
+                host.Closed += (s, e) => { Release(); Closed?.Invoke(this, EventArgs.Empty); Hidden?.Invoke(this, EventArgs.Empty); };
+                GC.SuppressFinalize(item);
+                GC.SuppressFinalize(host);
+            }
+            else if (Parent != host) host.Controls.Add(this);
+            host.Font = font;
+            host.RightToLeft = rtl;
+            item.Size = Size;
             host.Show(screenLocation);
             Opened?.Invoke(this, EventArgs.Empty);
             PopupOpened?.Invoke(this, EventArgs.Empty);
@@ -79,15 +100,24 @@ namespace Elegant.Ui
         /// <summary>Closes the menu if it is shown.</summary>
         public void Close()
         {
-            if (host == null) return;
-            ToolStripDropDown h = host;
-            host = null;
-            if (h.Items.Count > 0) ((ToolStripControlHost)h.Items[0]).Control.Parent = null;
-            h.Close();
-            h.Dispose();
-            Visible = false;
+            if (host == null || Parent != host) return;
+            host.Close();
+            Release();
+        }
+        // Takes the menu out of its closed drop-down (not disposed: the message loop may still be at it).
+        void Release()
+        {
+            if (host != null && Parent == host) Parent = null;
         }
         public new void Hide() { Close(); }
+        /// <summary>Disposes the menu's drop-down with it (the drop-down disposes the menu again: host is cleared first).</summary>
+        protected override void Dispose(bool disposing)
+        {
+            ToolStripDropDown h = host;
+            host = null;
+            if (disposing && h != null) { if (Parent == h) Parent = null; h.Dispose(); }
+            base.Dispose(disposing);
+        }
 
         static Point CenterOfScreen()
         {
