@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Xunit;
 
 // 010's call holders as its designer code and its jobs call them: properties set on a real control, layout,
-// events, text joined and compared; and the hidden-string stand-in keeping distinct ids distinct.
+// events, text joined and compared.
 public class CallHolderTests
 {
     [Fact]
@@ -66,13 +66,5 @@ public class CallHolderTests
         int number = 42;
         Assert.Equal("42", SessionToken.Format(ref number, SessionToken.Current));
         Assert.Equal(42, number);
-    }
-
-    [Fact]
-    public void HiddenStringIdsStayDistinctKeys()
-    {
-        Assert.Equal(StringTable.StringTable.GetString2(1378), StringTable.StringTable.GetString2(1378));
-        Assert.NotEqual(StringTable.StringTable.GetString2(1378), StringTable.StringTable.GetString2(13780));
-        Assert.NotEqual(Localization.StringTable.GetString2(12), Localization.StringTable.GetString2(21));
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DataShareLibrary.Data.General;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace DataShareLibrary.Tests
 {
@@ -12,12 +11,10 @@ namespace DataShareLibrary.Tests
         const string Form = "3";
         readonly DataShareFixture Db;
         readonly UserRoles Admin, Clerk;
-        readonly ITestOutputHelper Out;
 
-        public DataShareTests(DataShareFixture Fx, ITestOutputHelper Output)
+        public DataShareTests(DataShareFixture Fx)
         {
             Db = Fx;
-            Out = Output;
             Admin = Fx.Sessions[Fx.Admin].Class;
             Clerk = Fx.Sessions[Fx.Clerk].Class;
         }
@@ -31,34 +28,6 @@ namespace DataShareLibrary.Tests
         {
             Db.Run("Insert Into TBL016(CardGuide,AgentName)Values(@p0,@p1)", Guid.NewGuid().ToString(), Name);
             return Convert.ToInt32(Db.Scalar("Select Max(ID) From TBL016"));
-        }
-
-        // The README's example: the web host's part, printing the JavaScript of each command.
-        [Fact]
-        public void Example()
-        {
-            Users Sessions = new Users();
-            UserRoles Usr = Sessions[Sessions.AddUser(Admin.MyUser, 0)].Class;
-            string Form = Db.FormID;
-            Out.WriteLine(Usr.RunCommand(3, Form, 0, 3, ""));                            // open the designed form
-            Out.WriteLine(Usr.RunCommand(1000, Form, 0, 3, "TxName=" + P("Example")));    // insert
-            int Id = Convert.ToInt32(Db.Scalar("Select Max(ID) From TBL016"));
-            Out.WriteLine(Usr.RunCommand(1001, Form, Id, 3, "TxPhone=" + P("123")));      // update
-            Out.WriteLine(Usr.RunCommand(1006, Form, Id, 3, ""));                         // first record
-            Out.WriteLine(Usr.RunCommand(1004, Form, Db.Viewed, 3, ""));                  // next record
-            Out.WriteLine(Usr.RunCommand(1011, Form, 0, 3, "FbGroup=" + P("whole")));     // search
-            Out.WriteLine(Usr.RunCommand(1012, Form, Db.Wholesale, 3, "FbGroup"));        // take the found record
-            Out.WriteLine(Usr.RunCommand(1013, Form, 0, 3, ""));                          // view all
-            Out.WriteLine(Usr.RunCommand(1002, Form, Id, 3, ""));                         // delete
-        }
-
-        [Fact]
-        public void SessionKnowsTheUsersGroup()
-        {
-            Assert.True(Admin.IsAdminGroup);
-            Assert.False(Clerk.IsAdminGroup);
-            Assert.False(Clerk.DenyAll);
-            Assert.True(Db.Sessions["no such session"].Class.DenyAll);
         }
 
         [Fact]

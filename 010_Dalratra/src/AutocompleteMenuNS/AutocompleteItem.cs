@@ -1,5 +1,4 @@
-// Missing class of the project's AutocompleteMenuNS, written from its callers (MethodAutocompleteItem,
-// SnippetAutocompleteItem, ScriptingControlSet, DataScriptingText): an entry of an autocomplete menu.
+// An entry of an autocomplete menu.
 namespace AutocompleteMenuNS
 {
     public class AutocompleteItem

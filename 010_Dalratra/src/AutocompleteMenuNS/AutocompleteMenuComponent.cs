@@ -1,7 +1,6 @@
-// Missing class of the project's AutocompleteMenuNS, written from its callers (ScriptingControlSet, DataScriptingText,
-// SnippetAutocompleteItem): a drop-down list of completions under the caret of a text box. The fragment is the run of
-// characters before the caret that each match SearchPattern; at MinFragmentLength characters the items that match it
-// are listed; Enter (and Tab when AllowsTabKey) puts the chosen one in, Escape closes the list.
+// A drop-down list of completions under the caret of a text box. The fragment is the run of characters before the
+// caret that each match SearchPattern; at MinFragmentLength characters the items that match it are listed; Enter (and
+// Tab when AllowsTabKey) puts the chosen one in, Escape closes the list.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

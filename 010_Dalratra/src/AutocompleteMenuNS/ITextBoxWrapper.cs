@@ -1,5 +1,4 @@
-// Missing interface of the project's AutocompleteMenuNS, written from its callers (Range, SnippetAutocompleteItem,
-// WrapperNeededEventArgs): the text box an autocomplete menu works on, seen through its text and selection.
+// The text box an autocomplete menu works on, seen through its text and selection.
 using System.Windows.Forms;
 
 namespace AutocompleteMenuNS

@@ -1,5 +1,5 @@
-// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
-// FrmOptions fills the cash-box and customer-display port combos from it: the serial port names of this machine.
+// FrmOptions
+// fills the cash-box and customer-display port combos from it: the serial port names of this machine.
 
 internal static class ArrayProvider
 {

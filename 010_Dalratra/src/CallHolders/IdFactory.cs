@@ -1,5 +1,4 @@
-// Call holder of 010, written from its 1 call site (see CallSlot.cs and README, "010 Dalratra").
-// FrmOptions gives a device row that has no identifier a new one: the call makes a new GUID.
+// The call makes a new GUID.
 
 internal static class IdFactory
 {

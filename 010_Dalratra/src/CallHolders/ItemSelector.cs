@@ -1,5 +1,4 @@
-// Call holder of 010, written from its 4 call sites (see CallSlot.cs and README, "010 Dalratra"): the point one control
-// takes from another (TauThreeStateHolder sets it as the first control's Location).
+// The point one control takes from another (TauThreeStateHolder sets it as the first control's Location).
 
 internal static class ItemSelector
 {

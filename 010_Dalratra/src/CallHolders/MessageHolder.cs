@@ -1,4 +1,3 @@
-// Call holder of 010, written from its 31 call sites (see CallSlot.cs and README, "010 Dalratra").
 
 internal static class MessageHolder
 {

@@ -1,5 +1,5 @@
-// Call holder of 010, written from its call site (see CallSlot.cs and README, "010 Dalratra"): TestForm's QR button turns
-// the script's text into a QR code picture (`StateHolder15.Encode(text, ErrorCorrection.H, true, StateHolder15.Value01)`).
+// TestForm's QR button turns the script's text into a QR
+// code picture (`StateHolder15.Encode(text, ErrorCorrection.H, true, StateHolder15.Value01)`).
 
 internal static class StateHolder15
 {

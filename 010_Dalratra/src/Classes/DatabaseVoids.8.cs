@@ -749,7 +749,7 @@ namespace Dalratra.Classes
                     // next check.
                     if (Functions.NoText(Key1) && !Functions.NoText(Key2))
                         Key1 = Functions.GetString(
-                            SelectStatementBuilder.FormGuide("trManufacturingOrders", Key2, "OrderNo", GuideTypes.Code),
+                            SelectStatementBuilder.FormGuide("trManufacturingOrders", "OrderNo", GuideTypes.Code), Key2, null,
                             DataAccessingType.Query_Data);
                     if (Functions.NoText(Key1))
                         return null;
@@ -821,7 +821,7 @@ namespace Dalratra.Classes
                     // number above 10. For example, Key2 "11" triggers a lookup and "10" does not.
                     if (Functions.NoText(Key1) && Functions.GetNumber(Key2) > 10)
                         Key1 = Functions.GetString(
-                            SelectStatementBuilder.FormGuide("trOrderBill", Key2, "OrderNo", GuideTypes.Code),
+                            SelectStatementBuilder.FormGuide("trOrderBill", "OrderNo", GuideTypes.Code), Key2, null,
                             DataAccessingType.Query_Data);
                     if (Functions.NoText(Key1))
                         return null;
@@ -982,7 +982,7 @@ namespace Dalratra.Classes
                     // Non-numeric text is treated as a guide already.
                     if (Functions.GetNumber(Key1) > 0)
                         Key1 = Functions.GetString(
-                            SelectStatementBuilder.FormGuide("wTransfer", Key1, "TransNo", GuideTypes.Code),
+                            SelectStatementBuilder.FormGuide("wTransfer", "TransNo", GuideTypes.Code), Key1, null,
                             DataAccessingType.Query_Data);
                     new StockTransfare().ShowMe(Key1);
                     break;
@@ -1282,7 +1282,7 @@ namespace Dalratra.Classes
                         if (Functions.NoText(Key2))
                             return null;
                         Key1 = Functions.GetString(
-                            SelectStatementBuilder.FormGuide("HRBCompany", Key2, "CompanyName", GuideTypes.Code),
+                            SelectStatementBuilder.FormGuide("HRBCompany", "CompanyName", GuideTypes.Code), Key2, null,
                             DataAccessingType.Field_In_Table);
                     }
 
@@ -1299,7 +1299,7 @@ namespace Dalratra.Classes
                         // The section's cost center is looked up from Key2. Key2 then becomes the
                         // form's CurrentGuide, while Key1 opens the form.
                         Key1 = Functions.GetString(
-                            SelectStatementBuilder.FormGuide("trSections", Key2, "CostCenter", GuideTypes.Code),
+                            SelectStatementBuilder.FormGuide("trSections", "CostCenter", GuideTypes.Code), Key2, null,
                             DataAccessingType.Query_Data);
                     }
 
@@ -1308,9 +1308,9 @@ namespace Dalratra.Classes
                     var f11 = new GeneralAttendance();
                     // Sections whose Permanence field is above zero switch the attendance form to
                     // permanence mode before it is shown.
-                    if (Functions.GetNumber(
-                            SelectStatementBuilder.FieldValueForGuide("trSections", Key1, GuideTypes.Code, "Permanence"),
-                            DataAccessingType.Field_In_Table) > 0)
+                    if (EnCoding.Val(Functions.GetString(
+                            SelectStatementBuilder.FieldValueForGuide("trSections", GuideTypes.Code, "Permanence"), Key1, null,
+                            DataAccessingType.Field_In_Table)) > 0)
                         f11.ShowPermanence();
                     f11.CurrentGuide = Key2;
                     f11.ShowMe(Key1);

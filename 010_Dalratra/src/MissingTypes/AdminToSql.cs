@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), called by XtrSearchData after a search of more than five characters (`AdminToSql.Prepare("Card Values")`).
+// Called by XtrSearchData after a search of more than five characters (`AdminToSql.Prepare("Card Values")`).
 namespace Dalratra.Controls.EnterDataXtra
 {
     public static class AdminToSql

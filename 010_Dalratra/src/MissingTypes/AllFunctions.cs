@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: AgentStatementNew reads its option boxes and
-// conditions through these conversions.
+// AgentStatementNew reads its option boxes and conditions through these conversions.
 using System;
 using System.Globalization;
 

@@ -1,4 +1,4 @@
-// Missing class of 010: App.Names, the keys of ClosingAccountReport's account-type options and its price and name
+// App.Names, the keys of ClosingAccountReport's account-type options and its price and name
 // fields (ClosingAccountReport.3.cs). The code does not show their values; each constant holds its own name.
 namespace App
 {

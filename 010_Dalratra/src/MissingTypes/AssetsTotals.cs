@@ -1,4 +1,4 @@
-// Missing form of 010 (AssetsTotals): the assets' totals report that DatabaseVoids.RunCommand opens for "trAssetsTotals"
+// AssetsTotals: the assets' totals report that DatabaseVoids.RunCommand opens for "trAssetsTotals"
 // (ShowMe(0, key, false, command)).
 // Its columns and query are not in the tree, so it stands in its plainest working form: FinalReport's report window under
 // its own name.

@@ -1,6 +1,5 @@
-// Hidden-string host of 010 (declared nowhere in the tree; FrmNotification reads its texts as BEncoding.GetString(bytes)).
-// Like the StringTable stand-ins (README, "010 Dalratra"), it decodes nothing: a text is its bytes' digits, so that distinct byte
-// sequences stay distinct keys.
+// Hidden-string host of 010 (FrmNotification reads its texts as BEncoding.GetString(bytes)). Like the StringTable stand-ins
+// (README, "010 Dalratra"), it decodes nothing: a text is its bytes' digits, so that distinct byte sequences stay distinct keys.
 using System.Globalization;
 using System.Text;
 

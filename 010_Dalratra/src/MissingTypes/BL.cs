@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: Functions_GetFieldValues asks whether a
-// control's type name is one of a group of names.
+// Functions_GetFieldValues asks whether a control's type name is one of a group of names.
 using System;
 
 namespace Dalratra.Classes

@@ -1,6 +1,6 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the element and column names that
-// DatabaseVoids.4 (as KeyMng, whose alias named an undeclared Dalratra.Properties.Keys) writes a form's backup file with; a
-// value that the code does not show is the member's own name. Named BackupKeys so that it hides no System.Windows.Forms.Keys.
+// The element and column names that DatabaseVoids.4 (as KeyMng, whose alias named an undeclared Dalratra.Properties.Keys)
+// writes a form's backup file with; a value that the code does not show is the member's own name. Named BackupKeys so that it
+// hides no System.Windows.Forms.Keys.
 namespace Dalratra.Classes
 {
     internal static class BackupKeys

@@ -1,4 +1,4 @@
-// Missing class of 010's barcode library (Classes/Barcode/BarcodeLib holds its AlignmentPositions and SaveTypes, TYPE is in
+// The barcode library's Barcode (Classes/Barcode/BarcodeLib holds its AlignmentPositions and SaveTypes, TYPE is in
 // MissingTypes): Barcode.DoEncode, called by HTMLPrintTools, JsDesignPrint, CardPrenter.7 and mdlDataControls to draw a
 // card's or page's barcode. The drawing is done by the ZXing.Net package (NuGet); a kind it has no writer for gives no picture.
 using System.Drawing;

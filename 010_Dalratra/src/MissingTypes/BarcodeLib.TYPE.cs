@@ -1,5 +1,4 @@
-// Missing enum of 010's barcode library (Classes/Barcode/BarcodeLib holds its AlignmentPositions and SaveTypes), written from
-// its call sites: the symbologies that Functions.BarcodeType maps the stored barcode numbers to; None for an unknown number.
+// The symbologies that Functions.BarcodeType maps the stored barcode numbers to; None for an unknown number.
 namespace Dalratra.Classes.Barcode.BarcodeLib
 {
     public enum TYPE

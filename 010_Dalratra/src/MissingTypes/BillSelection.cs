@@ -1,5 +1,5 @@
-// Missing struct of 010 (declared nowhere in the tree), written from its call sites: what a row of the main page's entry grid
-// opens (FrmMainPage keeps it in the row's state cell; "a value type here", as FrmMainPage.5 says).
+// What a row of the main page's entry grid opens (FrmMainPage keeps it in the row's state cell; "a value type here", as
+// FrmMainPage.5 says).
 namespace Dalratra.Forms
 {
     public struct BillSelection

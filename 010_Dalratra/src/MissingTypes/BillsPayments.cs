@@ -1,4 +1,4 @@
-// Missing form of 010 (BillsPayments): the bills' payments form that DatabaseVoids.RunCommand opens for "trBillsPayments" (ShowMe()).
+// BillsPayments: the bills' payments form that DatabaseVoids.RunCommand opens for "trBillsPayments" (ShowMe()).
 // Its fields and table are not in the tree, so it stands in its plainest working form: FormDataEntryDalratra's data-entry
 // window under its own name.
 namespace Dalratra.Forms.DataEntry.Warehouses

@@ -1,4 +1,4 @@
-// Missing form of 010 (BillsStages): the bills' stages report that DatabaseVoids.RunCommand (ShowMe(command)) and FormsTools
+// BillsStages: the bills' stages report that DatabaseVoids.RunCommand (ShowMe(command)) and FormsTools
 // (GetReport, "FrmBillsStages") open.
 // Its columns and query are not in the tree, so it stands in its plainest working form: FinalReport's report window under
 // its own name.

@@ -1,12 +1,12 @@
-// BondPairEntryBond.GetBond(statement, value, name): the statement with its "?" mark replaced by the value as a quoted SQL
-// text, as RpEmployeeAttendance.5 (LookupText) hands it to Functions.GetString; the name ("GetCode") is the lookup's name.
+// BondPairEntryBond.GetBond(statement, name): the statement with its "?" mark as the [@1] parameter, which
+// RpEmployeeAttendance.5 (LookupText) hands to Functions.GetString with the value; the name ("GetCode") is the lookup's name.
 namespace Dalratra.Forms.DataEntry.HR
 {
     public static class BondPairEntryBond
     {
-        public static string GetBond(string statement, string value, string name)
+        public static string GetBond(string statement, string name)
         {
-            return (statement ?? "").Replace("?", "'" + (value ?? "").Replace("'", "''") + "'");
+            return (statement ?? "").Replace("?", "[@1]");
         }
     }
 }

@@ -1,6 +1,6 @@
-// Missing enums of 010 (declared nowhere in the tree), written from their call sites: the edges and the line style that
-// SpWebBrowser.SetBorder/SetPadding write into a printed page's style. The edges are combined as flags (JsDesignPrint passes
-// Left | Right); a style's name after its first letter is the CSS style ("Bsolid" gives "solid").
+// The edges and the line style that SpWebBrowser.SetBorder/SetPadding write into a printed page's style. The edges are
+// combined as flags (JsDesignPrint passes Left | Right); a style's name after its first letter is the CSS style ("Bsolid"
+// gives "solid").
 namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 {
     [System.Flags]

@@ -1,5 +1,4 @@
-// Missing enum of 010 (declared nowhere in the tree), written from its call sites: the sides of a card control's border, combined as flags
-// (ObdavoBorders ors them together; the grid properties store the number).
+// The sides of a card control's border, combined as flags (ObdavoBorders ors them together; the grid properties store the number).
 namespace Dalratra.Controls.Report.DesignCard
 {
     [System.Flags]

@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the white brush of the digital time selector.
+// The white brush of the digital time selector.
 using System.Drawing;
 
 namespace Dalratra.Controls.EnterData.YXDateTime

@@ -1,8 +1,7 @@
-// Missing form of 010 (declared nowhere in the tree), written from its uses in DatabaseFactory (BuildNewFinanceCycle,
-// CreateFinanceCycle steps): the new-finance-cycle dialog in its plainest working form. It asks for the new database's name
-// and folder, the end date of the closed cycle, what to carry over (transactions, inventory value, profit account, bills and
-// price type) and shows the progress bars the factory moves; Start raises StartBuild, which the factory handles. Its other
-// options the factory asks for by name (this[name]).
+// The new-finance-cycle dialog in its plainest working form. It asks for the new database's name and folder, the end date of
+// the closed cycle, what to carry over (transactions, inventory value, profit account, bills and price type) and shows the
+// progress bars the factory moves; Start raises StartBuild, which the factory handles. Its other options the factory asks
+// for by name (this[name]).
 using System;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;

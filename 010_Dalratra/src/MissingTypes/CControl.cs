@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: StructureDC names a control by its Name.
+// StructureDC names a control by its Name.
 using System.Windows.Forms;
 
 public static class CControl

@@ -1,4 +1,4 @@
-// Missing enum of 010, written from its call sites: the keys of the calculator; each name ends in its number.
+// The keys of the calculator; each name ends in its number.
 namespace Dalratra.Controls.XtraControls.XtrCalculator
 {
     public enum CalcKey

@@ -1,4 +1,4 @@
-// Missing nested enum of 010 (declared nowhere in the tree), written from its call sites: the side of a closing-account report row.
+// The side of a closing-account report row.
 namespace Dalratra.Forms.Reports
 {
     public partial class ClosingAccountReport

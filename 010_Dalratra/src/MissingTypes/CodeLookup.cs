@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the key-to-index tables that the callers build
-// once (on first use) and keep here for the next calls.
+// The key-to-index tables that the callers build once (on first use) and keep here for the next calls.
 using System.Collections.Generic;
 
 namespace Dalratra.Classes

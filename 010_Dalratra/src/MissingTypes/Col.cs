@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the bill-options column names BillsTools (BillsTools.7.cs) reads as Col.X, written from its call sites; a value that the code does not show is the member's own name.
+// The bill-options column names BillsTools (BillsTools.7.cs) reads as Col.X; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class Col

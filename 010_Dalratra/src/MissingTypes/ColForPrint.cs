@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: one printed column of ObdavoDocumentPrinter
-// (its grid column, key, header text, width on the page, font and brush).
+// One printed column of ObdavoDocumentPrinter (its grid column, key, header text, width on the page, font and brush).
 using System.Drawing;
 
 namespace Dalratra.Controls.ViewData

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: TableLoader colours a column read-only or
-// normal (the system's colours for a disabled and an editable box).
+// TableLoader colours a column read-only or normal (the system's colours for a disabled and an editable box).
 using System.Drawing;
 
 namespace Dalratra.Forms.DataEntry.Custumize.Tools

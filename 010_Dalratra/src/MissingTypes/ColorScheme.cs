@@ -1,4 +1,4 @@
-// Missing class of 010 (the program style's colours), read by PopUpTools (XtraControls/XtrPopup) for the popups' back
+// The program style's colours, read by PopUpTools (XtraControls/XtrPopup) for the popups' back
 // colours per style. The style colours are not in the tree: the system colours of the same parts (light control face,
 // button face, active caption, form back colour, window).
 using System.Drawing;

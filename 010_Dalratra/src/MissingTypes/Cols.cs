@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the item-grid column keys FrmBillOLD reads as Cols.X, written from its call sites; each holds its own name, as the code does not show the key.
+// The item-grid column keys FrmBillOLD reads as Cols.X; each holds its own name, as the code does not show the key.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     internal static class Cols

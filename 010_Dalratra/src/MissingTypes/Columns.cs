@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the column names and SQL words the bill tools (BillsTools, BillVerifyExpiryDate, BillExpiryDateChecker, ItemAccountLocker) read as Columns.X; INSERTINTO and ORDERBY are the two-word keywords, TTRUE the true bit, written from its call sites; a value that the code does not show is the member's own name.
+// The column names and SQL words the bill tools (BillsTools, BillVerifyExpiryDate, BillExpiryDateChecker, ItemAccountLocker) read as Columns.X; INSERTINTO and ORDERBY are the two-word keywords, TTRUE the true bit; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class Columns

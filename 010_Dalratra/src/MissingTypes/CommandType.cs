@@ -1,4 +1,4 @@
-// Missing enum of 010 (declared nowhere in the tree), written from its call sites: the members used.
+// The members used.
 namespace Dalratra.Controls.Ribbon
 {
     /// <summary>

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the POS items form's font family
-// (Config.DM12.DBN003) and the back colour that TotalsGeneralLedger gives a cleared row.
+// The POS items form's font family (Config.DM12.DBN003) and the back colour that TotalsGeneralLedger gives a cleared
+// row.
 using System.Drawing;
 
 namespace Dalratra.Classes

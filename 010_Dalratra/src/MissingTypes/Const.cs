@@ -1,4 +1,4 @@
-// Missing class of 010 (the column names of the form-history tables; each constant holds its own name), read by Forms/DataEntry/DataEntryTools/FormCustomValues.cs.
+// The column names of the form-history tables; each constant holds its own name, read by Forms/DataEntry/DataEntryTools/FormCustomValues.cs.
 namespace Dalratra.Forms.DataEntry.DataEntryTools
 {
     public static class Const

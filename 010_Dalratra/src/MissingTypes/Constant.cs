@@ -1,7 +1,6 @@
-// Missing class of 010 (declared nowhere in the tree): the equation tokens BuildEquation puts together
-// (`Dalratra.Controls.ForProgram.Constant.X`), written from its call sites. `UnderScore` joins a control's name to its column
-// and function ("_"), `EquSign` starts an equation ("="); the function names and markers, whose values the code does not
-// show, hold their own names.
+// The equation tokens BuildEquation puts together (`Dalratra.Controls.ForProgram.Constant.X`).
+// `UnderScore` joins a control's name to its column and function ("_"), `EquSign` starts an equation ("="); the function
+// names and markers, whose values the code does not show, hold their own names.
 namespace Dalratra.Controls.ForProgram
 {
     public static class Constant

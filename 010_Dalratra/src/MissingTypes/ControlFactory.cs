@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its caller ControlsLibraries.CopyControl: a copy of a
-// control, a new control of the same type that takes the original's settable properties (not its parent or children).
+// A copy of a control, a new control of the same type that takes the original's settable properties (not its parent or
+// children).
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

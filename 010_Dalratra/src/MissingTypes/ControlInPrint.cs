@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: a text that ObdavoDocumentPrinter prints in a
-// page's header or footer (AddHeaderText, AddFooterText, PrintControls).
+// A text that ObdavoDocumentPrinter prints in a page's header or footer (AddHeaderText, AddFooterText, PrintControls).
 using System.Drawing;
 
 namespace Dalratra.Controls.ViewData

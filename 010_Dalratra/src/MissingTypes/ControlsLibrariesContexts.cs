@@ -1,6 +1,5 @@
-// Missing classes of 010 (declared nowhere in the tree), written from their call sites in ControlsLibraries: what a quick text
-// list or a popup keeps between its opening and the user's choice. A chosen text goes into the grid's current cell or the
-// control; the popup closes on a click of the list or on Enter/Escape.
+// What a quick text list or a popup keeps between its opening and the user's choice. A chosen text goes into the grid's
+// current cell or the control; the popup closes on a click of the list or on Enter/Escape.
 using System.Windows.Forms;
 using Dalratra.Controls.EnterDataXtra;
 

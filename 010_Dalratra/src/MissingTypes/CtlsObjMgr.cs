@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): CtlsObjMgr.Catch_All_KeyDown_Events(form), which SerialsForm's
-// constructor calls on itself.
+// CtlsObjMgr.Catch_All_KeyDown_Events(form), which SerialsForm's constructor calls on itself.
 using System.Windows.Forms;
 
 namespace Dalratra.Controls

@@ -1,7 +1,6 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the restaurant view's context menu, a small
-// borderless window with four buttons in two rows (mainSplit holds topSplit and bottomSplit, each holds two buttons); the view
-// collapses the panels that do not apply to the chosen table, wires the buttons' clicks and shows it at the mouse. Like a menu,
-// it hides when it loses the focus.
+// The restaurant view's context menu, a small borderless window with four buttons in two rows (mainSplit holds topSplit and
+// bottomSplit, each holds two buttons); the view collapses the panels that do not apply to the chosen table, wires the buttons'
+// clicks and shows it at the mouse. Like a menu, it hides when it loses the focus.
 using System.Drawing;
 using System.Windows.Forms;
 

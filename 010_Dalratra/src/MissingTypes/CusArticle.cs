@@ -1,5 +1,4 @@
-// CusArticle: PropertiesGridControler.4 fills the "Image" row of a designed control through CusArticle.Image(control);
-// declared nowhere, written from that call: the picture a plain Control carries, its BackgroundImage.
+// CusArticle: PropertiesGridControler.4 fills the "Image" row of a designed control through CusArticle.Image(control): the picture a plain Control carries, its BackgroundImage.
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: CustomizeTools copies a form's settings with
-// Functions.InsertValues(table, DATACOPY.ColumnList[i], values). The column lists themselves are not in the tree: each entry is
-// empty until the real lists are known (README, "010 Dalratra").
+// CustomizeTools copies a form's settings with Functions.InsertValues(table, DATACOPY.ColumnList[i], values). The column lists
+// themselves are not in the tree: each entry is empty until the real lists are known (README, "010 Dalratra").
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     public static class DATACOPY

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: RelationsQuantitiesMonitoring reads its check
-// boxes' values (true/false, 1/0, or text) as booleans.
+// RelationsQuantitiesMonitoring reads its check boxes' values (true/false, 1/0, or text) as booleans.
 using System;
 using System.Globalization;
 

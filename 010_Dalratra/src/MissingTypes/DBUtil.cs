@@ -1,7 +1,7 @@
 // DBUtil and BusinessSet: GeneralStatements.RunOperationsAfterSave reads a bill's start date through
-// DBUtil.TableData("ecasr").GetStringValue(BusinessSet.KeyWordKey, Gd, "startstate"); declared nowhere, written from that call:
-// the text of one column of the table's row whose key field holds the given key ("" when there is none). New SQL, so the key
-// goes as a parameter. The key field's name is not shown, so BusinessSet.KeyWordKey holds its own name.
+// DBUtil.TableData("ecasr").GetStringValue(BusinessSet.KeyWordKey, Gd, "startstate"): the text of one
+// column of the table's row whose key field holds the given key ("" when there is none). New SQL, so the key goes as a
+// parameter. The key field's name is not shown, so BusinessSet.KeyWordKey holds its own name.
 namespace Dalratra.Classes
 {
     public static class DBUtil

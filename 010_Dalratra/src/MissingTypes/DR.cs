@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: FrmOptions reads a database list row's field as
-// text ("" for a missing field or a null).
+// FrmOptions reads a database list row's field as text ("" for a missing field or a null).
 using System;
 using System.Data;
 using System.Globalization;

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the column keys of the bill details grid
-// that BillsTools reads; each key is the member's own name.
+// The column keys of the bill details grid that BillsTools reads; each key is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     public static class DalratraEnterDataGrid

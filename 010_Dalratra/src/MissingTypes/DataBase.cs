@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: FrmPOS9 names a card type (its search boxes'
-// word and its found-values key) and ends its item query with OrderByLimit1.
+// FrmPOS9 names a card type (its search boxes' word and its found-values key) and ends its item query with OrderByLimit1.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     internal static class DataBase

@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): FrmTouchPOS.6 takes DataGenerator.GetNextBondNo() as the No_ of the BondEntry rows it inserts.
+// FrmTouchPOS.6 takes DataGenerator.GetNextBondNo() as the No_ of the BondEntry rows it inserts.
 using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): DataHandler.ValueKey, the value mark that GridAutoValueFromSelection
-// removes from a statement's parameter before it reads the control's name; not shown by the code: it holds its own name.
+// DataHandler.ValueKey, the value mark that GridAutoValueFromSelection removes from a statement's parameter before it reads
+// the control's name; not shown by the code: it holds its own name.
 namespace Dalratra.Classes
 {
     public static class DataHandler

@@ -1,6 +1,5 @@
-// Missing enum of 010 (declared nowhere in the tree): the kind of value a card-design data box shows (DataControl.DataType,
-// nUnderControl.AddDataBox), written from its call sites in the card designer and the restaurant views, which also read it
-// from a stored number.
+// The kind of value a card-design data box shows (DataControl.DataType, nUnderControl.AddDataBox), in the card designer
+// and the restaurant views, which also read it from a stored number.
 namespace Dalratra.Controls.Report.DesignCard
 {
     public enum DataType

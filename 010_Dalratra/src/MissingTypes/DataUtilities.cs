@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: before FrmExportData writes a table out, an
-// empty cell of the named column (a date) becomes a blank instead of a null: the column is carried over as text.
+// Before FrmExportData writes a table out, an empty cell of the named column (a date) becomes a blank instead of a null: the
+// column is carried over as text.
 using System;
 using System.Data;
 using System.Globalization;

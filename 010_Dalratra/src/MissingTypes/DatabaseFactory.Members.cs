@@ -1,6 +1,5 @@
-// Members of 010's DatabaseFactory (Classes/DatabaseFactory*.cs) that its pieces use and none declares, written from their call
-// sites: the open database's name, the state that the upgrade steps hand on, the two languages whose texts the factory writes side by side into new rows (the first loaded language, which every
-// term falls back to, and the second one), and DropTable.
+// The open database's name, the state that the upgrade steps hand on, the two languages whose texts the factory writes side by side into new rows (the first loaded language, which every term
+// falls back to, and the second one), and DropTable.
 namespace Dalratra.Classes
 {
     public partial class DatabaseFactory

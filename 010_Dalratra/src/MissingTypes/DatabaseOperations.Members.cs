@@ -1,6 +1,5 @@
-// Members of 010's DatabaseOperations that its pieces use and none declares, written from their call sites: the option and
-// form names of XtraStrings that DatabaseOperations.2 reads settings and opens forms by (nested, so it hides nothing else); a
-// value that the code does not show is the member's own name.
+// The option and form names of XtraStrings that DatabaseOperations.2 reads settings and opens forms by (nested, so it hides
+// nothing else); a value that the code does not show is the member's own name.
 namespace Dalratra.Classes
 {
     public partial class DatabaseOperations

@@ -1,6 +1,5 @@
-// Members of DatabaseProperties (src/DatabaseProperties.cs) that the forms read and it does not declare, written from their
-// call sites: column keys of the statement grids, the SQL joiners of FrmMainReport, the option names of GlobalProperties; the
-// code does not show their values, so each holds its own name.
+// Column keys of the statement grids, the SQL joiners of FrmMainReport, the option names of GlobalProperties; the code does
+// not show their values, so each holds its own name.
 namespace Dalratra
 {
     public partial class DatabaseProperties

@@ -1,4 +1,4 @@
-// Missing class of 010: the column names and SQL words that DailyActivity builds its filter with (`using S =
+// The column names and SQL words that DailyActivity builds its filter with (`using S =
 // Xtra.Strings.DatabasePublicStrings`). The code does not show their values, so each holds its own name.
 namespace Xtra.Strings
 {

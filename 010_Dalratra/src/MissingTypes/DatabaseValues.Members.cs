@@ -1,7 +1,5 @@
-// Members of 010's DatabaseValues (Classes/DatabaseValues*.cs) that its pieces use and none declares, written from their call
-// sites: the column names of UserGroups that AllowColumnForEdit keeps from editing (nested, so it hides nothing else), the
-// table, column and property names the forms read; a value
-// that the code does not show is the member's own name.
+// The column names of UserGroups that AllowColumnForEdit keeps from editing (nested, so it hides nothing else), the table,
+// column and property names the forms read; a value that the code does not show is the member's own name.
 namespace Dalratra.Classes
 {
     public static partial class DatabaseValues

@@ -1,6 +1,5 @@
-// Members of 010's DatabaseVoids (Classes/DatabaseVoids*.cs) that its pieces use and none declares, written from their call
-// sites: the column captions and table names InsertIntoDataBase hands to InsertBillRows (values the code does not show hold
-// their own names; nested, so they hide no other Language or TableNames), the command name RunCommand keeps, and the texts
+// The column captions and table names InsertIntoDataBase hands to InsertBillRows (values the code does not show hold their
+// own names; nested, so they hide no other Language or TableNames), the command name RunCommand keeps, and the texts
 // DatabaseVoids.8 shows by id.
 namespace Dalratra.Classes
 {

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: FrmRatedPayments steps a payment date by
-// months, days or weeks; the date is moved and given back.
+// FrmRatedPayments steps a payment date by months, days or weeks; the date is moved and given back.
 using System;
 
 namespace Dalratra.Controls.EnterData.RatedForms

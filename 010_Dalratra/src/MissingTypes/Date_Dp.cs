@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: DateSelector reads and sets the date of its
-// month calendar.
+// DateSelector reads and sets the date of its month calendar.
 using System;
 using System.Windows.Forms;
 

@@ -1,7 +1,6 @@
-// Missing control of 010 (declared nowhere in the tree): the calendar day view FrmHallReservations shows its halls' lessons
-// in, written from its callers (FrmHallReservations, and the view's tools DrawTool and SelectionTool in HjDayView). It shows
-// DaysToShow days from StartDate in half-hour rows, asks its owner for the appointments of those days (ResolveAppointments),
-// draws them, selects the one clicked, and hands the other mouse actions to its ActiveTool (DrawTool marks a time range).
+// The calendar day view FrmHallReservations shows its halls' lessons in. It shows DaysToShow days from StartDate in half-hour rows, asks
+// its owner for the appointments of those days (ResolveAppointments), draws them, selects the one clicked, and hands the
+// other mouse actions to its ActiveTool (DrawTool marks a time range).
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Missing class of 010 (the program's database object names), with the member Forms/DataEntry/Custumize/Tools/TableLoader.cs
+// The program's database object names, with the member Forms/DataEntry/Custumize/Tools/TableLoader.cs
 // reads; the name is not in the tree, so the constant holds its own name.
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the phone call sensor's messages, each read
-// as DefUse.X.Translate(form), the term of the key in the program's language.
+// The phone call sensor's messages, each read as DefUse.X.Translate(form), the term of the key in the program's language.
 using System.Windows.Forms;
 using Dalratra.Classes;
 

@@ -1,4 +1,4 @@
-// Missing class of 010 (Dalratra.Controls.Report.DesignCard.DesignColors): the card designer page's colours, read by
+// Dalratra.Controls.Report.DesignCard.DesignColors: the card designer page's colours, read by
 // nUnderControl for its dashed selection frame (GridColor), the page fill that wipes it (PageColor) and the selection
 // boxes and handles (SelectedBoxColor, a pen and a brush). The code does not show the colours: the system's.
 using System.Drawing;

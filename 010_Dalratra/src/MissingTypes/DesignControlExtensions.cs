@@ -1,4 +1,4 @@
-// Missing helpers of 010 (self-contained, so the file can stand in the build) that the form designer's tools (CustomizeTools) call on controls and texts: a control's name, value,
+// Helpers (self-contained) that the form designer's tools (CustomizeTools) call on controls and texts: a control's name, value,
 // custom settings list, direction, bold and italic; a saved point or size read back from its text; a property name without
 // symbols; an equation made safe inside a quoted SQL literal.
 using System;

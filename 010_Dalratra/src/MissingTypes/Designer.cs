@@ -1,4 +1,4 @@
-// Missing class of 010 (Dalratra.Controls.Report.DesignCard.Designer), read by SpDetailsBox for the text colours of its
+// Dalratra.Controls.Report.DesignCard.Designer, read by SpDetailsBox for the text colours of its
 // legend lines: "calculate all" and a deactivated item. The code does not show the colours: the system's text and grey
 // text colours.
 using System.Drawing;

@@ -1,5 +1,5 @@
-// Missing delegate of 010 (declared nowhere in the tree): DetailsDataEntryTools.FieldValueNeeded asks its handlers for a
-// field's value while a row is saved, handing them the value holder, the field name and the row (DetailsDataEntryToolsForItems).
+// DetailsDataEntryTools.FieldValueNeeded asks its handlers for a field's value while a row is saved, handing them the value
+// holder, the field name and the row (DetailsDataEntryToolsForItems).
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     internal delegate void DetailsDataEntryFieldValueNeeded(global::StringValueType pos, string Value, int Location);

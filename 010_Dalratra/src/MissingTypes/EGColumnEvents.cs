@@ -1,5 +1,4 @@
-// Missing enum of 010 (declared nowhere in the tree), written from its one call site: BillsTools.10 names the Calc flag of a
-// grid cell by it (EGDetails.Cells[row, key, EGColumnEvents.Calc] = false).
+// BillsTools.10 names the Calc flag of a grid cell by it (EGDetails.Cells[row, key, EGColumnEvents.Calc] = false).
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     public enum EGColumnEvents

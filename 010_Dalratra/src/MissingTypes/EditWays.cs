@@ -1,5 +1,5 @@
-// EditWays: BillsManagment sets the width of its options list's one column to EditWays.ManyItems(form); declared nowhere.
-// Nothing at its call site shows what it does, so it gives a column header's default width (60), as if it were not set.
+// EditWays: BillsManagment sets the width of its options list's one column to EditWays.ManyItems(form) Nothing at its
+// call site shows what it does, so it gives a column header's default width (60), as if it were not set.
 namespace Dalratra.Forms.DataEntry.Tools
 {
     public static class EditWays

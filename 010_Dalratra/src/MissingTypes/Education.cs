@@ -1,5 +1,5 @@
-// The education module's helpers the course forms call (Dalratra.Classes.Education), declared nowhere in the tree:
-// MethodLesons (FmCources, FrmCourseRecipt, MethodsCards) and AddLocMethodsWithCourses (CourceAttendance).
+// The education module's helpers the course forms call (Dalratra.Classes.Education): MethodLesons (FmCources,
+// FrmCourseRecipt, MethodsCards) and AddLocMethodsWithCourses (CourceAttendance).
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.InheritsDalratra;
 

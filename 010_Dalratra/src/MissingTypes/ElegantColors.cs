@@ -1,4 +1,4 @@
-// Named colours (`ElegantColors.Colors.White`) that EnterNumber gives its number pad's buttons; declared nowhere in the tree.
+// Named colours (`ElegantColors.Colors.White`) that EnterNumber gives its number pad's buttons;.
 namespace Dalratra.Classes
 {
     using System.Drawing;

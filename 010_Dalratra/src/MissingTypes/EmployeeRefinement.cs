@@ -1,4 +1,4 @@
-// Missing form of 010 (EmployeeRefinement): the employees' refinement report that DatabaseVoids.RunCommand (ShowMe(key)) and
+// EmployeeRefinement: the employees' refinement report that DatabaseVoids.RunCommand (ShowMe(key)) and
 // FormsTools (GetReport, GetCustomSource) open; RefinementCards is the refinement card, a data-entry form, not this report.
 // Its columns and query are not in the tree, so it stands in its plainest working form: FinalReport's report window under
 // its own name.

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: DataEntryMethods builds the column list and
-// the value list of a record's extra fields, joined by OtherFieldSeperator; a text value goes in quoted.
+// DataEntryMethods builds the column list and the value list of a record's extra fields, joined by OtherFieldSeperator; a text
+// value goes in quoted.
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {
     public static class EnterDataOtherFieldData

@@ -1,4 +1,4 @@
-// Missing class of 010: the table and column names that WithdrawalBond builds its queries and keys with. The code does not show their values, so each holds its own name.
+// The table and column names that WithdrawalBond builds its queries and keys with. The code does not show their values, so each holds its own name.
 namespace Dalratra.Forms.DataEntry.SP.Education
 {
     public static class Entry

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: ProfitabilityOfBillsItems colours a row's
-// text blue or red.
+// ProfitabilityOfBillsItems colours a row's text blue or red.
 using System.Drawing;
 
 namespace Dalratra.Forms.Reports

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the option and column names OffersProperties reads through its alias
-// C = Xtra.Constants.Enumerations, written from its call sites; a value that the code does not show is the member's own name.
+// The option and column names OffersProperties reads through its alias C = Xtra.Constants.Enumerations;
+// a value that the code does not show is the member's own name.
 namespace Xtra.Constants
 {
     internal static class Enumerations

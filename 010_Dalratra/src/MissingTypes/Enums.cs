@@ -1,4 +1,4 @@
-// Missing class of 010 (Dalratra.Classes.Enums, the program's table, field and property names), with the members that
+// Dalratra.Classes.Enums, the program's table, field and property names, with the members that
 // Forms/DataEntry/ItemsCards.cs reads; the names are not in the tree, so each constant holds its own name. Partial, so the
 // members other callers read (CustomAttributes, XtraFileType) can stand beside these.
 namespace Dalratra.Classes

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the light shade of the rounded and touch
-// buttons' outline pens (the system's light control colour).
+// The light shade of the rounded and touch buttons' outline pens (the system's light control colour).
 using System.Drawing;
 
 namespace Dalratra.Controls.SpControls

@@ -1,6 +1,6 @@
-// Missing classes of 010 (declared nowhere in the tree), written from their call site: FrmAutoSaveGrid.SaveData gives a new
-// grid row a new record id (ExamStatics.GetNewRecordID) when the grid's guide field is the record id column
-// (StaticClasses.SpecParameterNames.RecordIDName: "RecordID", the column FrmAutoSaveGrid orders its rows by).
+// FrmAutoSaveGrid.SaveData gives a new grid row a new record id (ExamStatics.GetNewRecordID) when the grid's guide field is
+// the record id column (StaticClasses.SpecParameterNames.RecordIDName: "RecordID", the column FrmAutoSaveGrid orders its
+// rows by).
 namespace StaticClasses
 {
     public static class SpecParameterNames

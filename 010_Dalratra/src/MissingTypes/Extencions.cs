@@ -1,4 +1,4 @@
-// Missing class of 010: the comparison helpers DetailsDataEntryTools (alias Ext) calls, written from its calls: a KeysToSave list
+// The comparison helpers DetailsDataEntryTools (alias Ext) calls, written from its calls: a KeysToSave list
 // holds a field when a pair's first value names it, case ignored (as its FindSaveValue compares), and SEqual compares two names.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: RelatedBillButtonLocker joins a caption and a
-// number with the zero-width non-joiner that its name gives.
+// RelatedBillButtonLocker joins a caption and a number with the zero-width non-joiner that its name gives.
 namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 {
     public static class Extentions

@@ -1,4 +1,3 @@
-// Missing enum of 010 (declared nowhere in the tree), written from its call sites: the members used; numbers only where the code shows them.
 namespace Dalratra.Forms.DataEntry.Cheques
 {
     public enum ExtraWords

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: FinancialStatementsCards builds its keys and
-// captions as FC.S(part, part, ...), the parts joined.
+// FinancialStatementsCards builds its keys and captions as FC.S(part, part, ...), the parts joined.
 namespace Dalratra.Forms.DataEntry.Accounting
 {
     internal static class FC

@@ -1,5 +1,5 @@
-// Missing classes of 010 (declared nowhere in the tree), written from their call sites: yFastCardViewLoader sets a report item's
-// properties by name (its "name" and a column's "DataType"); a text column's data type is the framework's string type.
+// YFastCardViewLoader sets a report item's properties by name (its "name" and a column's "DataType"); a text column's data type
+// is the framework's string type.
 namespace Dalratra.Controls.Report.ForFastReport
 {
     public static class FastStaticDescription

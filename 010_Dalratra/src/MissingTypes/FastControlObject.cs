@@ -1,5 +1,5 @@
-// Missing enum of 010 (declared nowhere in the tree), written from its call sites. FastGeneralControl casts it straight to FastObjectType,
-// so the kinds that FastObjectType also has share its numbers.
+// FastGeneralControl casts it straight to FastObjectType, so the kinds that FastObjectType also has share its
+// numbers.
 namespace Dalratra.Controls.Report.ForFastReport
 {
     public enum FastControlObject

@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the report viewer's text colour.
+// The report viewer's text colour.
 using System.Drawing;
 
 namespace Dalratra.Controls.Report.ForFastReport

@@ -1,5 +1,4 @@
-// Missing enums of 010, written from their call sites. FastCategoryObject is cast straight to FastObjectType, so the bands share
-// their numbers; FReportItem counts a number under 10 as a band.
+// FReportItem counts a number under 10 as a band.
 namespace Dalratra.Controls.Report.ForFastReport
 {
     public enum FastObjectType

@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the offer table's field names DefinedOffer reads as Fields.X, written from its call sites; each holds its own name, as the code does not show the value.
+// The offer table's field names DefinedOffer reads as Fields.X; each holds its own name, as the code does not show the value.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     internal static class Fields

@@ -1,4 +1,4 @@
-// Missing class of 010: the file filters, file-name parts and column/property names of the exported values that ReportExcelExportTools reads and writes. The code does not show their values, so each holds its own name.
+// The file filters, file-name parts and column/property names of the exported values that ReportExcelExportTools reads and writes. The code does not show their values, so each holds its own name.
 namespace Dalratra.Forms.Reports
 {
     public static class FileNames

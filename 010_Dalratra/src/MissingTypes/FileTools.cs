@@ -1,6 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: ProgramLanguage.LoadLanguages adds
-// "\Language\" to what it gives and loads each file there as a language pack, as ProgramProperties.SupportedLanguages
-// finds the packs in StartupPath\Language\.
+// ProgramLanguage.LoadLanguages adds "\Language\" to what it gives and loads each file there as a language pack, as
+// ProgramProperties.SupportedLanguages finds the packs in StartupPath\Language\.
 using System.Windows.Forms;
 
 namespace Dalratra.Classes

@@ -1,6 +1,6 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: DatabaseValues writes a source with markers,
-// "... Where X_GroupID=@I And X_EditStyle=@S ..." or "Language=@E", and FixSql.Bracket puts the values in, in the markers'
-// order: @I takes a value as a number, @S as a quoted text, @E as it is (an expression).
+// DatabaseValues writes a source with markers, "... Where X_GroupID=@I And X_EditStyle=@S ..." or "Language=@E", and
+// FixSql.Bracket puts the values in, in the markers' order: @I takes a value as a number, @S as a quoted text, @E as it is (an
+// expression).
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;

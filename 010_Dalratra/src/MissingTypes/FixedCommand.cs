@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the fixed command names FrmBillOLD (FrmBillOLD.2.cs) hands
-// DatabaseVoids.RunCommand as FixedCommand.X, beside its literal ones ("TblPs.BackHis"); the value is the member's own name.
+// The fixed command names FrmBillOLD (FrmBillOLD.2.cs) hands DatabaseVoids.RunCommand as FixedCommand.X, beside its literal
+// ones ("TblPs.BackHis"); the value is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     internal static class FixedCommand

@@ -1,5 +1,4 @@
-// Missing class of 010 (Dalratra.Forms.AccessoryXtra.Classes.FontHelper, declared nowhere in the tree), written from its call
-// sites: FastCardPrint's designer takes its form's and tool strip's fonts from it (Get(Style.Regular, 0, size)).
+// FastCardPrint's designer takes its form's and tool strip's fonts from it (Get(Style.Regular, 0, size)).
 using System.Drawing;
 
 namespace Dalratra.Forms.AccessoryXtra.Classes

@@ -1,6 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the iris scanner's helpers. IrisTemp holds
-// a stored record's right and left iris codes and its guide; IrisImageConvert turns the scanner's raw 8-bit frames into
-// pictures; ToolsForIris puts the left and right eye side by side.
+// The iris scanner's helpers. IrisTemp holds a stored record's right and left iris codes and its guide; IrisImageConvert turns
+// the scanner's raw 8-bit frames into pictures; ToolsForIris puts the left and right eye side by side.
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the opener FrmBill.4 calls as Form1.OpenForm(this, paymentForm) to show the payment form it got from RunCommand, owned by the bill.
+// The opener FrmBill.4 calls as Form1.OpenForm(this, paymentForm) to show the payment form it got from RunCommand, owned by the bill.
 using System.Windows.Forms;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

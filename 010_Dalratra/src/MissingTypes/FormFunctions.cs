@@ -1,6 +1,5 @@
-// Missing class of 010 (MiniXtra.FormFunctions, declared nowhere in the tree), written from its call sites: FastCardPrint
-// (as DL) builds its ReportTemplates rows with it: Cols for Functions.InsertValues' name/value form, Set and Delete for
-// Functions.ExcuteThis. New SQL, so the values go as parameters.
+// FastCardPrint (as DL) builds its ReportTemplates rows with it: Cols for Functions.InsertValues' name/value form, Set
+// and Delete for Functions.ExcuteThis. New SQL, so the values go as parameters.
 using System.Data.SqlClient;
 using Dalratra.Classes;
 

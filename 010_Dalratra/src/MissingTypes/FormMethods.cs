@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): EntryStockTransfer.LoadBill calls FormMethods.TakeCroOfStores(this, billNumber) once both store keys of the transfer are read.
+// EntryStockTransfer.LoadBill calls FormMethods.TakeCroOfStores(this, billNumber) once both store keys of the transfer are read.
 using System.Windows.Forms;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

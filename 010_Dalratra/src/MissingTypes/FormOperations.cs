@@ -1,6 +1,6 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the data-entry forms' shared operations.
-// StaticForms is the FormsTools of the open database (made on first use, dropped with StaticForms = null when another database
-// opens); the custom tab orders are the krCustomFormManagement rows that TaborderFormClass applies.
+// The data-entry forms' shared operations. StaticForms is the FormsTools of the open database (made on first use, dropped with
+// StaticForms = null when another database opens); the custom tab orders are the krCustomFormManagement rows that
+// TaborderFormClass applies.
 using System;
 using System.Windows.Forms;
 using Dalratra.Forms.InheritsDalratra;

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): BillsTools (BillsTools.7.cs) builds a DataView RowFilter with
-// Formating.Col(name) + "='" + value + "'"; Col gives the column name as a RowFilter column reference ([name]).
+// BillsTools (BillsTools.7.cs) builds a DataView RowFilter with Formating.Col(name) + "='" + value + "'"; Col gives
+// the column name as a RowFilter column reference ([name]).
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class Formating

@@ -1,4 +1,4 @@
-// Missing dialog of 010 (FrmAddNotificationValue): SpFrmMainPageSetUp's add-group and edit-node commands ask it for a menu
+// FrmAddNotificationValue: SpFrmMainPageSetUp's add-group and edit-node commands ask it for a menu
 // node's name (GetValue(properties)); it gives back an iCardInfo whose BoolValue says OK, Name the name typed, Properties
 // the node's collection. Its own design is not in the tree, so it stands in its plainest working form: one name box and
 // OK / Cancel. The node text comes in under the key the edit command puts it in (StringPool 195810).

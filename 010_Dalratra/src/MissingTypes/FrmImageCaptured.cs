@@ -1,4 +1,4 @@
-// Missing form of 010 (FrmImageCaptured), opened by TaborderFormClass when its folder watcher sees a new picture file:
+// FrmImageCaptured, opened by TaborderFormClass when its folder watcher sees a new picture file:
 // CatchThisImage(file) shows the picture and tells whether the user takes it (then the form's image boxes and grid cells
 // get it). In its plainest working form: the picture, and OK/Cancel buttons.
 using System;

@@ -1,4 +1,4 @@
-// Missing form of 010 (FrmLogIn): the sign-in dialog that DatabaseOperations.3 (CheckAndOpen: who opens the database),
+// FrmLogIn: the sign-in dialog that DatabaseOperations.3 (CheckAndOpen: who opens the database),
 // LockWindow (unlocking; it locks the name box), BillsTools.8 and POS.2 (a second user approves) open with
 // OpendByUser(database, user name). It gives back what the database's own sign-in check gives for the name and password
 // (dbo.Fun002(name, password), the check 012's ServiceTools.LogIn asks the same databases: the user's guide, more than three

@@ -1,6 +1,6 @@
-// Missing form of 010 (declared nowhere in the tree), written from its caller FrmCustomizedCostPrices: the dialog that adds a
-// customer's price (AddNew) or edits the price numbered `no` (ShowEdit) in company_cus_price, the table that form lists, and
-// tells whether it saved (the caller then reloads its grid). Its plainest working form: the customer key and the price.
+// The dialog that adds a customer's price (AddNew) or edits the price numbered `no` (ShowEdit) in company_cus_price, the
+// table that form lists, and tells whether it saved (the caller then reloads its grid). Its plainest working form: the
+// customer key and the price.
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Missing class of 010 (Dalratra.Classes.FromExcel), called by EnterDateData.DateValue's setter: a day number back to its
+// Dalratra.Classes.FromExcel, called by EnterDateData.DateValue's setter: a day number back to its
 // date. The numbers are OLE Automation dates (Functions.GetDateValue gives them with ToOADate, as Excel stores them).
 namespace Dalratra.Classes
 {

@@ -1,5 +1,4 @@
-// Missing member of 010's Functions (declared nowhere in the tree), written from its call sites: InitializingTools stores a bool
-// as a number (a DWORD registry value), which CBoolean reads back.
+// InitializingTools stores a bool as a number (a DWORD registry value), which CBoolean reads back.
 namespace Dalratra.Classes
 {
     public partial class Functions

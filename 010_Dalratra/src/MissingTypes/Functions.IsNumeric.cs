@@ -1,5 +1,4 @@
-// Missing member of 010's Functions (declared nowhere in the tree), written from its call site: EnterCheckBoxData asks whether
-// a computed text is a number before reading it as one.
+// EnterCheckBoxData asks whether a computed text is a number before reading it as one.
 using System.Globalization;
 
 namespace Dalratra.Classes

@@ -1,4 +1,3 @@
-// Members of 010's Functions (Classes/Functions*.cs) that its callers use and no piece declares, written from their call sites:
 // SaveValue(text, ...), Left(text, separator), ConvertToNullable, ImageFromColor, GetTag, GetParent, Text, ConcatSql; Decoder (hidden-string stand-in), ChkStr, CLng, String2Int, TextLength, ReplaceColor, SqlEqual, grid column keys; NumberToDateString, OfflineTableName, GetBoolean/GetString(string); Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
 // DataAccessingType.Properties), and the character table that ToSQLSelect (Functions.11.cs) sorts an equation's characters by.
 using System;

@@ -1,5 +1,5 @@
-// Members of 010's Functions that Warehouses files call and no piece declares, written from their call sites: FrmPOS7's
-// number-pad colours and the reads by field, key and table of the expiry-date tools (BillExpiryDateChecker, BillVerifyExpiryDate).
+// FrmPOS7's number-pad colours and the reads by field, key and table of the expiry-date tools (BillExpiryDateChecker,
+// BillVerifyExpiryDate).
 using System.Data.SqlClient;
 
 namespace Dalratra.Classes

@@ -1,6 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: `value.NoText()`, `value.CString()`,
-// `value.CNumber()`, `value.CInt()`, `statement.GetTable()`, ... are the Functions helpers of the same names called on the value
-// (a DataRow's with a column name: on the column's value).
+// `value.NoText()`, `value.CString()`, `value.CNumber()`, `value.CInt()`, `statement.GetTable()`, ... are the Functions helpers
+// of the same names called on the value (a DataRow's with a column name: on the column's value).
 namespace Dalratra
 {
     public static partial class FunctionsExtensions

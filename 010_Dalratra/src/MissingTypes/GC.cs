@@ -1,6 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites (HTMLSpecialClasses: SpHtmlDoc and
-// SpHtmlElement put GC.Ent between the parts of the HTML they write). It stands in its own namespace so that it hides
-// System.GC nowhere; the callers' file reaches it through `using GC = Dalratra.Classes.HtmlTexts.GC;`.
+// SpHtmlDoc and SpHtmlElement put GC.Ent between the parts of the HTML they write). It stands in its own namespace so
+// that it hides System.GC nowhere; the callers' file reaches it through `using GC = Dalratra.Classes.HtmlTexts.GC;`.
 namespace Dalratra.Classes.HtmlTexts
 {
     public static class GC

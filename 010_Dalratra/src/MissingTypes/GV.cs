@@ -1,4 +1,3 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.ViewData
 {
     public static class GV

@@ -1,6 +1,5 @@
-// Missing classes of 010 (declared nowhere in the tree): the key suffix (Hash.ToBig) and the row key column
-// (GeneralRoutines.Guide) FrmTouchPOS reads as Dalratra.Classes.X when it adds a currency row to its order items; the
-// values are not in the tree, so each is the member's own name.
+// The key suffix (Hash.ToBig) and the row key column (GeneralRoutines.Guide) FrmTouchPOS reads as Dalratra.Classes.X
+// when it adds a currency row to its order items; the values are not in the tree, so each is the member's own name.
 namespace Dalratra.Classes
 {
     public static class Hash

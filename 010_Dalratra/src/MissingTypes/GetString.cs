@@ -1,4 +1,4 @@
-// Missing class of 010: RestaurantTools numbers the bond entries it writes with GetString.GetBondCode(table), one past the
+// RestaurantTools numbers the bond entries it writes with GetString.GetBondCode(table), one past the
 // highest code of that table (as it numbers their IDs with max(ID) + 1). The code column is named as the callers name the
 // value (Code); the code does not show the stored name.
 using Dalratra.Classes;

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: FormDataEntry puts a tab between a tip's
-// caption and the box's text.
+// FormDataEntry puts a tab between a tip's caption and the box's text.
 namespace Dalratra.Forms.Inherits
 {
     public static class GlobalConst

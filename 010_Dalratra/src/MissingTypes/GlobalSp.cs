@@ -1,6 +1,6 @@
-// Hidden-string host of 010 (declared nowhere in the tree; EnCoding.GroupCoding and GroupIDFromCoding read its texts as
-// GlobalSp.OfSina1[n]). Like the StringTable stand-ins (README, "010 Dalratra"), it decodes nothing: a text is the index's
-// digits, so distinct indexes stay distinct.
+// Hidden-string host of 010; EnCoding.GroupCoding and GroupIDFromCoding read its texts as GlobalSp.OfSina1[n]). Like the
+// StringTable stand-ins (README, "010 Dalratra"), it decodes nothing: a text is the index's digits, so distinct indexes
+// stay distinct.
 using System.Globalization;
 
 namespace Dalratra.Classes

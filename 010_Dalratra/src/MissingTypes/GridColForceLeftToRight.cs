@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: xGrid.SetColForceLeftToRight hands it a column
-// key; the column's cells then read from the left (codes and numbers in a right-to-left grid).
+// XGrid.SetColForceLeftToRight hands it a column key; the column's cells then read from the left (codes and numbers in a
+// right-to-left grid).
 using System.Collections.Generic;
 using TenTec.Windows.iGridLib;
 

@@ -1,6 +1,5 @@
-// Members of 010's GroupProperties (Classes/Database/GroupProperties.cs) that it uses and nothing declares, written from its
-// call sites: the table and column names of MetaData (nested, so it hides no other MetaData); values the code does not show:
-// a column holds its own name, a table's TableName the name of its class.
+// The table and column names of MetaData (nested, so it hides no other MetaData); values the code does not show: a column
+// holds its own name, a table's TableName the name of its class.
 namespace Dalratra.Classes.Database
 {
     public partial class GroupProperties

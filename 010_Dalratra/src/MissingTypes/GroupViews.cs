@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the group views that DatabaseValues asks
-// GroupOperations.GetViewName(int) for; each name carries the view's number.
+// The group views that DatabaseValues asks GroupOperations.GetViewName(int) for; each name carries the view's number.
 namespace Dalratra.Classes
 {
     public static class GroupViews

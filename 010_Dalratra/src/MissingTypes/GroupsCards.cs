@@ -1,4 +1,4 @@
-// Missing class of 010: the groups card that DatabaseVoids opens for trItemsGroup and AssetsGroups derives from, in its
+// The groups card that DatabaseVoids opens for trItemsGroup and AssetsGroups derives from, in its
 // plainest working form: the group's name and its balance-sheet and trading accounts (required, prefilled from the
 // program's default accounts, which AssetsGroups clears and makes optional), as its callers use them.
 namespace Dalratra.Forms.DataEntry

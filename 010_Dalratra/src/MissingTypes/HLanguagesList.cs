@@ -1,4 +1,4 @@
-// Missing class of 010: the language list the cheque forms (FrmReturnReceivableCheque) read their words, alerts and statement parts from by key. The texts are not in the tree, so each key gives itself back.
+// The language list the cheque forms (FrmReturnReceivableCheque) read their words, alerts and statement parts from by key. The texts are not in the tree, so each key gives itself back.
 namespace Dalratra.Forms.DataEntry.Cheques
 {
     public class HLanguagesList

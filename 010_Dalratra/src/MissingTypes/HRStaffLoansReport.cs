@@ -1,4 +1,4 @@
-// Missing form of 010 (HRStaffLoansReport): the staff loans report that DatabaseVoids.RunCommand (ShowMe(key)) and FormsTools
+// HRStaffLoansReport: the staff loans report that DatabaseVoids.RunCommand (ShowMe(key)) and FormsTools
 // (GetReport, "HRStaffLoansReport") open.
 // Its columns and query are not in the tree, so it stands in its plainest working form: FinalReport's report window under
 // its own name.

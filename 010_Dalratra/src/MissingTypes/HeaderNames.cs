@@ -1,4 +1,4 @@
-// Missing classes of 010: the setting and column keys ManufacturingForm reads its bills reader with (HeaderNames.Taswic, BillsHeaderT.RemainingConfirmedType). The code does not show their values, so each holds its own name.
+// The setting and column keys ManufacturingForm reads its bills reader with (HeaderNames.Taswic, BillsHeaderT.RemainingConfirmedType). The code does not show their values, so each holds its own name.
 namespace Dalratra.Forms.DataEntry.Manufacture
 {
     public static class HeaderNames

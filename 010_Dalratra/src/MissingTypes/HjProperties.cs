@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: what an account tree node's Tag says about
-// its records (the table and the key field that AccountTreeView counts in).
+// What an account tree node's Tag says about its records (the table and the key field that AccountTreeView counts in).
 namespace Dalratra.Controls.EnterData.ViewData
 {
     public class HjProperties

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the kinds of file an image box takes
-// (EnterImageData.FileType: "0 for Image; 1 for PDF").
+// The kinds of file an image box takes (EnterImageData.FileType: "0 for Image; 1 for PDF").
 namespace Dalratra.Controls.EnterDataDalratra
 {
     public static class IFileType

@@ -1,5 +1,5 @@
-// Missing interface of 010 (declared nowhere in the tree): a mouse tool of the day view (DayView.ActiveTool), which DrawTool
-// (HjDayView_Namespace.cs) and SelectionTool implement; the members they implement and the view calls.
+// A mouse tool of the day view (DayView.ActiveTool), which DrawTool (HjDayView_Namespace.cs) and SelectionTool implement;
+// the members they implement and the view calls.
 using System;
 using System.Windows.Forms;
 

@@ -1,6 +1,6 @@
-// Missing classes of 010 (declared nowhere in the tree), written from their call sites: the picture boxes of the card designer
-// (FrmCardDesign places them on the card; the grid properties set their borders). ImageBox shows its own picture, ImageData
-// stands for a record's picture field; both draw their picture stretched, as ImageControl does.
+// The picture boxes of the card designer (FrmCardDesign places them on the card; the grid properties set their borders).
+// ImageBox shows its own picture, ImageData stands for a record's picture field; both draw their picture stretched, as
+// ImageControl does.
 using System.Drawing;
 using System.Windows.Forms;
 

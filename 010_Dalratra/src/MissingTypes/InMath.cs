@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: POS compares a discount, rounded to the given
-// digits, with its limit.
+// POS compares a discount, rounded to the given digits, with its limit.
 using System;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

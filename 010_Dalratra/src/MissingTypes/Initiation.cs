@@ -1,6 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its one caller (TotalsGeneralLedger.7, which adds the
-// opening-balance rows only at the Professional licence level or above). A licence check: nothing in the tree reads the
-// database's licence level, so it grants none, the lowest level, and the check does not pass.
+// Nothing in the tree reads the database's licence level, so it grants none, the lowest level, and the check does not
+// pass.
 namespace Dalratra.Classes
 {
     public static class Initiation

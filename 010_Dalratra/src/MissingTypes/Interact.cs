@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: PropertiesGridControler reads a value as text.
+// PropertiesGridControler reads a value as text.
 using System;
 using System.Globalization;
 

@@ -1,5 +1,5 @@
-// Missing enum of 010 (declared nowhere in the tree), written from its call sites: columns of the stock transfer's item grid.
-// StockTransfare reaches a column by ItemsCols.X.ToFieldName(), the column's key: the member's name.
+// Columns of the stock transfer's item grid. StockTransfare reaches a column by ItemsCols.X.ToFieldName(), the column's key:
+// the member's name.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     public enum ItemsCols

@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: FrmTabView asks whether Ctrl or Shift is down.
+// FrmTabView asks whether Ctrl or Shift is down.
 using System.Windows.Forms;
 
 namespace Dalratra.Forms.Tools

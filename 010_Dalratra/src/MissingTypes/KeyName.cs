@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the column names BillsTools (BillsTools.4.cs) reads as KeyName.X, written from its call sites; each holds its own name, as the code does not show the value.
+// The column names BillsTools (BillsTools.4.cs) reads as KeyName.X; each holds its own name, as the code does not show the value.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class KeyName

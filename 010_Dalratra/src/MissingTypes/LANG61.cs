@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: FrmExportData.OnFormLoad finds the
-// commission and withdrawn columns of its grids by these keys. Their values are not in the tree; each holds its own name.
+// FrmExportData.OnFormLoad finds the commission and withdrawn columns of its grids by these keys. Their values are not in
+// the tree; each holds its own name.
 namespace Dalratra.Forms.Tools.RelatedForms
 {
     public static class LANG61

@@ -1,4 +1,4 @@
-// Missing class of 010 (the table-name suffixes and column of a dialog's design tables), read by
+// The table-name suffixes and column of a dialog's design tables, read by
 // Forms/DataEntry/Custumize/Tools/CustomizeTools.3.cs; the names are not in the tree, so each constant holds its own name.
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

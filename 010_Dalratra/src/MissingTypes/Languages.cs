@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: FormBlockRule looks for a translated text,
-// asked for by its hidden-string id (`Classes.Languages.Translate(16)`), in a control's name.
+// FormBlockRule looks for a translated text, asked for by its hidden-string id (`Classes.Languages.Translate(16)`), in a
+// control's name.
 namespace Dalratra.Classes
 {
     public static class Languages

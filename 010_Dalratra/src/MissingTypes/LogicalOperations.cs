@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the logical operators TreeComboBox joins its conditions with (And).
+// The logical operators TreeComboBox joins its conditions with (And).
 namespace Dalratra.Controls.EnterData.ViewData
 {
     public static class LogicalOperations

@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the debit/credit column names and tip text BillsTools (BillsTools.14.cs) reads as MForms.FormOthers.Strings.X, written from its call sites; a value that the code does not show is the member's own name.
+// The debit/credit column names and tip text BillsTools (BillsTools.14.cs) reads as MForms.FormOthers.Strings.X; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class MForms

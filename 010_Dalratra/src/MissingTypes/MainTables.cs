@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the main table names FrmRacking (POSItems) reads as
-// Dalratra.Classes.MainTables.X, written from its call sites; the values are not in the tree, each holds its own name.
+// The main table names FrmRacking (POSItems) reads as Dalratra.Classes.MainTables.X; the
+// values are not in the tree, each holds its own name.
 namespace Dalratra.Classes
 {
     public static class MainTables

@@ -1,4 +1,4 @@
-// Missing class of 010: the names of the three tables of an exported values file (ReportExcelExportTools). The code does not show them, so each holds its own name.
+// The names of the three tables of an exported values file (ReportExcelExportTools). The code does not show them, so each holds its own name.
 namespace Dalratra.Forms.Reports
 {
     public static class MainTestApp

@@ -1,4 +1,4 @@
-// Missing class of 010: RestaurantsTypesManagment names a new menu tab with Maschinen.GetNewId(), a key no other tab has
+// RestaurantsTypesManagment names a new menu tab with Maschinen.GetNewId(), a key no other tab has
 // (OperationsTypes names its new tabs the same way, with a new GUID).
 using System;
 

@@ -1,5 +1,5 @@
-// The choice AssetsBillManagment adds to its bill check boxes (key Msg177, caption msg178); declared nowhere in the tree.
-// Their texts are not in the tree, so each constant holds its own name.
+// The choice AssetsBillManagment adds to its bill check boxes (key Msg177, caption msg178);. Their texts are not in the
+// tree, so each constant holds its own name.
 namespace Dalratra.Forms.DataEntry.Assets
 {
     public static class Messages

@@ -1,4 +1,4 @@
-// Missing class of 010: the separators ReportBuilder.FillGridRows joins a field's label, parent id and id with in one cell. The code does not show their values, so each holds its own name.
+// The separators ReportBuilder.FillGridRows joins a field's label, parent id and id with in one cell. The code does not show their values, so each holds its own name.
 namespace Dalratra.Classes
 {
     public static class Micros

@@ -1,4 +1,4 @@
-// Missing class of 010 (MisString): the marker SmXDeviceInfo.GetRegard stops at in the dongle's licence page. The code
+// MisString: the marker SmXDeviceInfo.GetRegard stops at in the dongle's licence page. The code
 // shows no value, so it holds its own name.
 namespace Dalratra.Classes.Methods
 {

@@ -1,4 +1,4 @@
-// Missing class of 010 (value helpers), with the member Forms/DataEntry/Tools/RentBillManagment.cs calls: ConNumber reads
+// Value helpers, with the member Forms/DataEntry/Tools/RentBillManagment.cs calls: ConNumber reads
 // a value as a number, as Functions.CNumber does.
 namespace Dalratra.Classes
 {

@@ -1,4 +1,4 @@
-// Missing class of 010: the SQL fragments of ReportExcelExportTools (export headers, details and controls). The statements are not in the tree, so each holds its own name.
+// The SQL fragments of ReportExcelExportTools (export headers, details and controls). The statements are not in the tree, so each holds its own name.
 namespace Dalratra.Forms.Reports
 {
     public static class Mqry

@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its one call site (InitializingTools.NoWorkMsg): shows the message.
+// Shows the message.
 using System.Windows.Forms;
 
 namespace Dalratra.Forms

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the key suffix FrmTouchPOS appends to an ExtraToSave key for the
-// second entry it keeps of the same value ("PriceTable.Guide" + MyModify.Equal); the value is the member's own name.
+// The key suffix FrmTouchPOS appends to an ExtraToSave key for the second entry it keeps of the same value
+// ("PriceTable.Guide" + MyModify.Equal); the value is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 {
     internal static class MyModify

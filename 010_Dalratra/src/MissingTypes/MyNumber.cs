@@ -1,5 +1,5 @@
 // MyNumber: the number helper PropertiesGridControler.7 reads a text box's SaveInField through (ToInt(text) > 0 gives the
-// AutoCompleat row); declared nowhere, written from that call: the text as a whole number (Functions.CInt, 0 when it is none).
+// AutoCompleat row): the text as a whole number (Functions.CInt, 0 when it is none).
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     public static class MyNumber

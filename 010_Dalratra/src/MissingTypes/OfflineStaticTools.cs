@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the program-wide offline settings and
-// reads, over one SpOfflineTools (OfflineTools) that Clear drops so the next use reads the registry again.
+// The program-wide offline settings and reads, over one SpOfflineTools (OfflineTools) that Clear drops so the next use
+// reads the registry again.
 using System;
 using System.Data;
 using System.Drawing;

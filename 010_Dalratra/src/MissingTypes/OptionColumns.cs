@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the option name ItemAccountLocker reads, written from its call sites; a value that the code does not show is the member's own name.
+// The option name ItemAccountLocker reads; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class OptionColumns

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the program's paths, of which DevicesControler reads ImagesPath, the
-// file a fingerprint reader's picture is saved in and read back from (a web address is turned into a share path).
+// The program's paths, of which DevicesControler reads ImagesPath, the file a fingerprint reader's picture is saved in and
+// read back from (a web address is turned into a share path).
 namespace Dalratra.Classes
 {
     public static class Paths

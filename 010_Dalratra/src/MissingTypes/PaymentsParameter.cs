@@ -1,4 +1,4 @@
-// Missing class of 010 (PaymentsParameter): the names OffliceDataMethods.GetPaymentsValue reads a bill's payments by (each
+// PaymentsParameter: the names OffliceDataMethods.GetPaymentsValue reads a bill's payments by (each
 // row's Income column, and the Expenses value it saves with the rest of the bill's amount). The code shows neither name,
 // so each holds its own name.
 namespace Dalratra.Classes.Database

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the printer kind FrmTouchPOS compares a button-grid row's Number
-// with (case PrintType.BillPrinter: the left buttons group); the value is not in the tree, so it is the member's own name.
+// The printer kind FrmTouchPOS compares a button-grid row's Number with (case PrintType.BillPrinter: the left buttons
+// group); the value is not in the tree, so it is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 {
     internal static class PrintType

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its callers (SpTreeNode, SpDropDown): the colour the
-// program gives each ColorUse. A styled cell's text is the normal text colour; a locked node's text is the grey of work.
+// The colour the program gives each ColorUse. A styled cell's text is the normal text colour; a locked node's text is
+// the grey of work.
 using System.Drawing;
 namespace Dalratra.Classes
 {

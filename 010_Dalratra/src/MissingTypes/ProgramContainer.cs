@@ -1,5 +1,4 @@
-// Missing classes of 010 (declared nowhere in the tree), written from their caller ControlsLibraries (a property that the
-// control tree does not know): the program's message host, whose AskUser shows a message with the given icon.
+// The program's message host, whose AskUser shows a message with the given icon.
 using System.Windows.Forms;
 namespace Dalratra.Classes
 {

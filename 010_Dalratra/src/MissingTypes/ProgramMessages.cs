@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites (Forms/DataEntry/Custumize/Tools/DBImage.cs): shows an error message.
+// Shows an error message.
 using System.Windows.Forms;
 
 namespace Dalratra.Classes

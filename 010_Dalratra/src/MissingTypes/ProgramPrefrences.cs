@@ -1,6 +1,5 @@
 // The setting key GymEmployeesCards reads from the general properties (whether players' main accounts are deactivated, so
-// that an employee's sub account need not be unique); declared nowhere in the tree. Its text is not in the tree, so it
-// holds its own name.
+// that an employee's sub account need not be unique);. Its text is not in the tree, so it holds its own name.
 namespace Dalratra.Forms.DataEntry.Gym
 {
     public static class ProgramPrefrences

@@ -1,7 +1,7 @@
 // ProgramStaticValues and TablesStructure: SecurityItemCoolection (Forms/DataEntry/Tools/RelatedForm/ContiheneceClasses.cs) reads a
-// card table's name by its number and the table's GUID and Name fields through them; declared nowhere. A card table is named
-// "C" and its number in four digits (DatabaseValues.GetCardSourceTable), its rows are keyed by Guide (as DatabaseValues reads
-// ActionLevel) and named by Name (the field the collection reads back).
+// card table's name by its number and the table's GUID and Name fields through them A card table is named "C" and its number in
+// four digits (DatabaseValues.GetCardSourceTable), its rows are keyed by Guide (as DatabaseValues reads ActionLevel) and named by
+// Name (the field the collection reads back).
 namespace Dalratra.Classes
 {
     public static class ProgramStaticValues

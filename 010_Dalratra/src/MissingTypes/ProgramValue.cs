@@ -1,6 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: FrmTabView clears the values the program
-// keeps for it (under the program's company, title and version, in the user's registry) and then loads the kept values of
-// the form (its place and size) and of its list (its view and column widths).
+// FrmTabView clears the values the program keeps for it (under the program's company, title and version, in the user's
+// registry) and then loads the kept values of the form (its place and size) and of its list (its view and column widths).
 using System.Windows.Forms;
 
 namespace Dalratra.Classes

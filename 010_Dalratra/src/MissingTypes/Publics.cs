@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the separator BillsTools (BillsTools.7.cs) puts between message parts, written from its call sites; a value that the code does not show is the member's own name.
+// The separator BillsTools (BillsTools.7.cs) puts between message parts; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class Publics

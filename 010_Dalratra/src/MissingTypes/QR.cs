@@ -1,6 +1,5 @@
-// Missing classes of 010 (declared nowhere in the tree), written from their call site: DataEntryMethods.SaveDataControlsValues
-// clears the form's unsaved auto-save rows with QR.UnSavedFilesForAutoSave + form name and writes the preset header into
-// SQL.TransDetail. Their values are not in the tree; each constant holds its own name.
+// DataEntryMethods.SaveDataControlsValues clears the form's unsaved auto-save rows with QR.UnSavedFilesForAutoSave + form name
+// and writes the preset header into SQL.TransDetail. Their values are not in the tree; each constant holds its own name.
 namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 {
     public static class QR

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its one caller (ControlsLibraries.SetQuickFind): the
-// quick-find state of a text box, whose KeyDown it handles while quick find is on.
+// The quick-find state of a text box, whose KeyDown it handles while quick find is on.
 using System.Windows.Forms;
 namespace Dalratra.Controls
 {

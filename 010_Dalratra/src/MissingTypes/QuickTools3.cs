@@ -1,4 +1,4 @@
-// Missing class of 010: the reads RestaurantTablesView.LoadDesign takes a floor's picture, its tables and their properties with
+// The reads RestaurantTablesView.LoadDesign takes a floor's picture, its tables and their properties with
 // (the rows of a table whose field holds a value, optionally ordered). Written from those calls; the value goes as an SQL parameter.
 using System;
 using System.Collections.Generic;

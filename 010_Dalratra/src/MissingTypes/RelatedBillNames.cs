@@ -1,7 +1,6 @@
-// Missing classes of 010 (declared nowhere in the tree), written from their call site, RelatedBillButtonLocker.SetBill (the
-// voucher a bill button links to): GASecurityClasses._SanadFormat.Print.FLD_CD_Ac_Din, the voucher's account column (the
-// code does not show its name, so it holds its own name, as GGlobalNames' do); LocalMessage.ChopGregorianYear and
-// GLOBALS.GregorianCutYear, which shorten a Gregorian year in the bill's source text (the table-name prefix) to two digits.
+// GASecurityClasses._SanadFormat.Print.FLD_CD_Ac_Din, the voucher's account column (the code does not show its name, so it
+// holds its own name, as GGlobalNames' do); LocalMessage.ChopGregorianYear and GLOBALS.GregorianCutYear, which shorten a
+// Gregorian year in the bill's source text (the table-name prefix) to two digits.
 using System.Globalization;
 using System.Text.RegularExpressions;
 

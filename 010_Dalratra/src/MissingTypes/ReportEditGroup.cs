@@ -1,4 +1,4 @@
-// Missing class of 010 (Dalratra.Controls.Report.ForFastReport.ReportEditGroup), taken in by yFastController.cs with
+// Dalratra.Controls.Report.ForFastReport.ReportEditGroup, taken in by yFastController.cs with
 // `using static`: the attribute names and values it writes on a report's nodes (a node's title, its tag, the "not listed"
 // flag and its yes value, the data band's tag). The texts are not in the tree, so each holds its own name.
 namespace Dalratra.Controls.Report.ForFastReport

@@ -1,4 +1,4 @@
-// Missing class of 010: the help texts and choice captions of CardsActivitySummary's condition boxes (ReportsMessages.X).
+// The help texts and choice captions of CardsActivitySummary's condition boxes (ReportsMessages.X).
 // The texts are not in the tree, so each holds its own name.
 namespace Dalratra.Forms.Reports
 {

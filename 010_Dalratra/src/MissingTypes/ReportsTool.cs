@@ -1,4 +1,4 @@
-// Missing class of 010: the table names and the table properties that RestaurantTablesView.LoadDesign reads a floor design from.
+// The table names and the table properties that RestaurantTablesView.LoadDesign reads a floor design from.
 // The code does not show the tables' names, so each holds its own name.
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
-// Members of RestaurantPOS (Forms/DataEntry/Restaurant) that its pieces use and none declares, written from their call sites and
-// from FrmTouchPOS, the same form in its other shape (its pieces do the same things under other names).
+// Members of RestaurantPOS (Forms/DataEntry/Restaurant) that its pieces use and none declares and from FrmTouchPOS, the same
+// form in its other shape (its pieces do the same things under other names).
 using System;
 using Dalratra.Classes;
 using Strings = StringTable.StringTable;

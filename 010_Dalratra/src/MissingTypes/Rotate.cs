@@ -1,6 +1,4 @@
-// Missing call holder of 010 (declared nowhere in the tree), written from its call sites in Functions.GetFieldsFor
-// (Classes/Functions.16.cs), in the pattern of CallHolders/CallSlot.cs: `Rotate.computeRowControl(box, "SaveInTable")` reads
-// the box's SaveInTable, the table its field is saved in.
+// `Rotate.computeRowControl(box, "SaveInTable")` reads the box's SaveInTable, the table its field is saved in.
 using System;
 using System.Globalization;
 

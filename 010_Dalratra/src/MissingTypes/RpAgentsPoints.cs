@@ -1,4 +1,4 @@
-// Missing form of 010 (RpAgentsPoints): the agents' points report that DatabaseVoids.RunCommand opens for "XtrAgentsPoints"
+// RpAgentsPoints: the agents' points report that DatabaseVoids.RunCommand opens for "XtrAgentsPoints"
 // (ShowMe("")).
 // Its columns and query are not in the tree, so it stands in its plainest working form: FinalReport's report window under
 // its own name.

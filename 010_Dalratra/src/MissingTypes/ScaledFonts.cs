@@ -1,4 +1,4 @@
-// Missing class of 010 (Dalratra.Controls.ScaledFonts), read by SpToolStripDropDown for its items' font family. The name of
+// Dalratra.Controls.ScaledFonts, read by SpToolStripDropDown for its items' font family. The name of
 // the family is not in the tree, so it holds its own name (a family the system lacks falls back to its default font).
 namespace Dalratra.Controls
 {

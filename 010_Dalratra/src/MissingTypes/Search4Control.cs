@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), called by ObdavoExpando's constructor (`Search4Control.ToolTip(this)`).
+// Called by ObdavoExpando's constructor (`Search4Control.ToolTip(this)`).
 using System.Windows.Forms;
 
 namespace Dalratra.Controls.Explorer

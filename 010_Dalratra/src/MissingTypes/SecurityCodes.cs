@@ -1,4 +1,4 @@
-// Missing class of 010: the security level RestaurantPOS gives a record it saves (PrepareObjectsToSave sets CurrentSecurity to
+// The security level RestaurantPOS gives a record it saves (PrepareObjectsToSave sets CurrentSecurity to
 // SecurityCodes.New, where FrmTouchPOS's same method sets 1).
 namespace Dalratra.Classes
 {

@@ -1,4 +1,4 @@
-// Missing class of 010: the SQL fragments, column keys and terms that WebChatMission builds its statements, grids and menus with. The code does not show their values, so each holds its own name.
+// The SQL fragments, column keys and terms that WebChatMission builds its statements, grids and menus with. The code does not show their values, so each holds its own name.
 namespace Dalratra.Forms.DataEntry.Chating
 {
     public static class SmallTalkTxt

@@ -1,4 +1,4 @@
-// Missing class of 010 (SmartXAppInfo): one program's record for the SmartX licence dongle, listed by SmXDeviceInfo
+// SmartXAppInfo: one program's record for the SmartX licence dongle, listed by SmXDeviceInfo
 // (program type, web sites, mails, product name, the dongle's messages, licence date, phones) with the four PINs that open
 // the dongle. It carries 010's TypeProgram, so it stands here and not in stubs/Connects. The records give no PINs and
 // nothing shows how PrepareMe would make them: they stay 0, which SmXDeviceInfo.GetRegard takes as "no licence" (and the

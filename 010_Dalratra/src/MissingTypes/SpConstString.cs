@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the column keys of the bill rows and cheques grids that
-// BillRelationsDropDown reads as SpConstString.X, written from its call sites; each holds its own name, as the code does not show the value.
+// The column keys of the bill rows and cheques grids that BillRelationsDropDown reads as SpConstString.X; each
+// holds its own name, as the code does not show the value.
 namespace Dalratra.Controls
 {
     public static class SpConstString

@@ -1,6 +1,5 @@
-// Missing classes of 010 (declared nowhere in the tree), written from their call site, SpDesignPrint (a saved design's
-// printer): InitCompany.EmptyStr, the empty text a print id is compared with, and DataFunctions.DataViewToDataTable, the
-// rows a view shows as a table of their own.
+// InitCompany.EmptyStr, the empty text a print id is compared with, and DataFunctions.DataViewToDataTable, the rows a
+// view shows as a table of their own.
 using System.Data;
 
 namespace Dalratra.Classes

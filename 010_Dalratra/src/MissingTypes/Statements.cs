@@ -1,4 +1,4 @@
-// Missing class of 010 (the statements' key words), read by XtrDataNumeric's constructor (KeyWords.KeyFillInteger). The key
+// The statements' key words, read by XtrDataNumeric's constructor (KeyWords.KeyFillInteger). The key
 // words' texts are not in the tree, so each constant holds its own name.
 namespace Dalratra.Controls.EnterDataXtra
 {

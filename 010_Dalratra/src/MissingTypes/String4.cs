@@ -1,4 +1,4 @@
-// Missing struct of 010 (String4), the four-text sibling of ThreeStringsValues (StructDeclareations.cs); SmXDeviceInfo
+// String4, the four-text sibling of ThreeStringsValues (StructDeclareations.cs); SmXDeviceInfo
 // builds one from the device id, the dongle number and the two PIN orders and reads Value1..Value4.
 public struct String4
 {

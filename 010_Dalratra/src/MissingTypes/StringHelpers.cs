@@ -1,6 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the helpers that the code calls on a
-// value (`Eq.UCase()`, `Tx.Mid(i, 1)`, `Stmnt.SqlCoated()`, `TBL.TrueId()`, `Ctl.Is(typeof(...))`, ...). A null string counts
-// as empty; positions start at 0, as in string.Substring.
+// The helpers that the code calls on a value (`Eq.UCase()`, `Tx.Mid(i, 1)`, `Stmnt.SqlCoated()`, `TBL.TrueId()`,
+// `Ctl.Is(typeof(...))`, ...). A null string counts as empty; positions start at 0, as in string.Substring.
 using System;
 using System.Globalization;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Missing enum of 010 (keys of the program's string resource), read by Forms/DataEntry/Tools/FrmBillsTypes.4.cs through
+// Keys of the program's string resource, read by Forms/DataEntry/Tools/FrmBillsTypes.4.cs through
 // LanguageManager.GetString; only that key is called.
 namespace Dalratra.Forms.DataEntry.Tools
 {

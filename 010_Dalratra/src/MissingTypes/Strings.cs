@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): the column, table and SQL names EntryStockTransfer reads as Strings.X, written from its call sites; a value that the code does not show is the member's own name.
+// The column, table and SQL names EntryStockTransfer reads as Strings.X; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     internal static class Strings

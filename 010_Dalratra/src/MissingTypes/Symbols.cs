@@ -1,4 +1,4 @@
-// Missing class of 010: the marks, separators and grid column keys that ReportExcelExportTools builds its SQL values and grids with. The code does not show their values, so each holds its own name.
+// The marks, separators and grid column keys that ReportExcelExportTools builds its SQL values and grids with. The code does not show their values, so each holds its own name.
 namespace Dalratra.Forms.Reports
 {
     public static class Symbols

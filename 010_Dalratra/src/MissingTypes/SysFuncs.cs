@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: ExcelFileLoader ends the Excel processes
-// it started by their process name.
+// ExcelFileLoader ends the Excel processes it started by their process name.
 namespace Dalratra.Classes
 {
     public static class SysFuncs

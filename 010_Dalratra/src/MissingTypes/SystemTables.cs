@@ -1,4 +1,4 @@
-// Missing class of 010 (the program's system table names), with the member Forms/DataEntry/Custumize/Tools/GridLoader.cs
+// The program's system table names, with the member Forms/DataEntry/Custumize/Tools/GridLoader.cs
 // reads; the name is not in the tree, so the constant holds its own name.
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

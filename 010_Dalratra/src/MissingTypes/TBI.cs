@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: Functions.GetRelationsStatement(int) turns a
-// table's reference id into the name it puts after "MTB=", as `int.TrueId()` does for the other statements of Functions.
+// Functions.GetRelationsStatement(int) turns a table's reference id into the name it puts after "MTB=", as `int.TrueId()` does
+// for the other statements of Functions.
 namespace Dalratra.Classes
 {
     public static class TBI

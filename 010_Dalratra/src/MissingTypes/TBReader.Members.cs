@@ -1,4 +1,3 @@
-// Members of 010's TBReader (Classes/TBReader.cs) that callers use and it does not declare, written from their call sites:
 // RestaurantTools reads a column's number by its place, RestaurantTablesView.LoadDesign a table's rows whose field holds a value.
 using System.Data;
 

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the table and statement names EntryStockTransfer and FrmBillOLD read as
-// Tables.X, written from their call sites; a value that the code does not show is the member's own name.
+// The table and statement names EntryStockTransfer and FrmBillOLD read as Tables.X; a value
+// that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     internal static class Tables

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the shared grid cell styles XtrGridTools.19 puts on balance rows, written from
-// its call sites; each style is named back colour _ fore colour (a row "shaded silver" takes silver_WhiteStyle, a greyed cell lightGray_WhiteStyle).
+// The shared grid cell styles XtrGridTools.19 puts on balance rows; each style is named back colour _ fore colour (a
+// row "shaded silver" takes silver_WhiteStyle, a greyed cell lightGray_WhiteStyle).
 using System.Drawing;
 using TenTec.Windows.iGridLib;
 

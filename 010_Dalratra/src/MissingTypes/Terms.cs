@@ -1,4 +1,4 @@
-// Missing class of 010: the word keys handed to Translator.Term (ReportExcelExportTools, XtrFrmPayments, FrmBillOLD, ItemsCards). The code does not show them, so each key is its own name.
+// The word keys handed to Translator.Term (ReportExcelExportTools, XtrFrmPayments, FrmBillOLD, ItemsCards). The code does not show them, so each key is its own name.
 namespace Dalratra
 {
     public static class Terms

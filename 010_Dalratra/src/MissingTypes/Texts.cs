@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: ProgramLanguage.AddLanguage shows
-// LanguageRepeated when a language's id or name is loaded twice, DefineHardware RegDevices; a value that the code does not show is the member's own name.
+// ProgramLanguage.AddLanguage shows LanguageRepeated when a language's id or name is loaded twice, DefineHardware RegDevices; a value that the code does
+// not show is the member's own name.
 namespace Dalratra.Classes
 {
     public static class Texts

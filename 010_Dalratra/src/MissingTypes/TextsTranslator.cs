@@ -1,4 +1,4 @@
-// Missing class of 010: the field, table, form and caption keys that FrmCustomizeLessons' designer part sets. The code
+// The field, table, form and caption keys that FrmCustomizeLessons' designer part sets. The code
 // does not show their values (beside it the grid saves in "Y_Lesson"), so each holds its own name.
 namespace Dalratra.Forms.DataEntry.SP.Education
 {

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): Translate.ReGenerateList(form), which SerialsForm's constructor calls on
-// itself before anything else.
+// Translate.ReGenerateList(form), which SerialsForm's constructor calls on itself before anything else.
 using System.Windows.Forms;
 
 namespace Dalratra.Classes

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the base of LogoControl, a picture box that shows its parent through
-// its empty parts (the program's title image on the tool strip).
+// The base of LogoControl, a picture box that shows its parent through its empty parts (the program's title image on the
+// tool strip).
 namespace Dalratra.Controls.XtraControls.XtrToolStrip
 {
     using System.Drawing;

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the marker text FrmPricingDetails records for a checked pricing option
-// (codes 11 to 14) as Txt.CheckedText; the value is not in the tree, so it is the member's own name.
+// The marker text FrmPricingDetails records for a checked pricing option (codes 11 to 14) as Txt.CheckedText; the value is
+// not in the tree, so it is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class Txt

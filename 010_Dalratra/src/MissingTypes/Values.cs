@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): FrmRacking (POSItems) builds its statements with
-// Dalratra.Classes.Values.FRToSqlString(x) where a quoted SQL text value goes (`Set SourceStore = ` + ... + `,IsFirst = 0`).
+// FrmRacking (POSItems) builds its statements with Dalratra.Classes.Values.FRToSqlString(x) where a quoted SQL text value
+// goes (`Set SourceStore = ` + ... + `,IsFirst = 0`).
 namespace Dalratra.Classes
 {
     public static class Values

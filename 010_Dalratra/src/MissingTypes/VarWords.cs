@@ -1,6 +1,5 @@
-// Missing classes of 010 (declared nowhere in the tree): the option names BillsTools (BillsTools.4.cs) reads as VarWords.X and
-// the menu and message words it shows as Word.X, written from its call sites; the values are not in the tree, so each is the
-// member's own name.
+// The option names BillsTools (BillsTools.4.cs) reads as VarWords.X and the menu and message words it shows as Word.X, written
+// from its call sites; the values are not in the tree, so each is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class VarWords

@@ -1,4 +1,4 @@
-// Missing class of 010 (shared text constants), with the member Forms/DataEntry/Custumize/Tools/TableLoader.cs reads: the
+// Shared text constants, with the member Forms/DataEntry/Custumize/Tools/TableLoader.cs reads: the
 // comma delimiter its name gives.
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

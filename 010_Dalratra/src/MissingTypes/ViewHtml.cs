@@ -1,5 +1,5 @@
-// Missing class of 010 (Web.ViewHtml, declared nowhere in the tree), written from its call site: DataEntryMethods.RecordNew
-// (InheritsDalratra .4) clears a form's web box for a new record with SetHTML("", DataType.GetDataByValue).
+// DataEntryMethods.RecordNew (InheritsDalratra .4) clears a form's web box for a new record with SetHTML("",
+// DataType.GetDataByValue).
 namespace Dalratra.Web
 {
     /// <summary>How SetHTML's text is taken: GetDataByValue, the text is the page itself.</summary>

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: Functions.SaveXmlFile (Dalratra.Classes.
-// Functions.cs.cs) makes the folder of the file it writes and shows the text when that fails.
+// Functions.SaveXmlFile (Dalratra.Classes. Functions.cs.cs) makes the folder of the file it writes and shows the text when
+// that fails.
 using System;
 using System.IO;
 

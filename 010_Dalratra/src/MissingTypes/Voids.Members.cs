@@ -1,4 +1,3 @@
-// Members of 010's Voids (Classes/Voids.cs) that its callers use and it does not declare, written from their call sites:
 // BillsMethods opens the cheque form as a child of the main window (`Voids.OpenNewForm(frm, frmMain, Voids.FormOpenType.Child)`).
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Members of XtrAutoSaveGrid (Controls/EnterDataXtra/XtrAutoSaveGrid.cs) that the data-entry forms call and no piece declares, written from their call sites.
+// Members of XtrAutoSaveGrid (Controls/EnterDataXtra/XtrAutoSaveGrid.cs) that the data-entry forms call and no piece declares.
 using System;
 using TenTec.Windows.iGridLib;
 

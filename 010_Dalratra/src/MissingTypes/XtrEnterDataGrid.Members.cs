@@ -1,4 +1,4 @@
-// Members of XtrEnterDataGrid (Controls/EnterDataXtra/XtrEnterDataGrid.cs) that callers use and no piece declares, written from their call sites.
+// Members of XtrEnterDataGrid (Controls/EnterDataXtra/XtrEnterDataGrid.cs) that callers use and no piece declares.
 namespace Dalratra.Controls.EnterDataXtra
 {
     public partial class XtrEnterDataGrid

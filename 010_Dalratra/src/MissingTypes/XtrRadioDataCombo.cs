@@ -1,5 +1,5 @@
-// Missing control of 010 (declared nowhere in the tree), written from its call site: Functions.7.cs reads the Value of a group
-// of data radio buttons (XtrRadioButton.XtrDataRadio) as text when it collects a form's values.
+// Functions.7.cs reads the Value of a group of data radio buttons (XtrRadioButton.XtrDataRadio) as text when it collects a
+// form's values.
 using System.Windows.Forms;
 
 namespace Dalratra.Controls.EnterDataXtra

@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the statements (formatted with a form's
-// id) that DatabaseVoids.4 reads a form's backup from; the code does not show them, so each holds its own name.
+// The statements (formatted with a form's id) that DatabaseVoids.4 reads a form's backup from; the code does not show them,
+// so each holds its own name.
 namespace Xtra.Static
 {
     internal static class DataBaseStrings

@@ -1,5 +1,5 @@
-// The mouse input filter whose modes a designer gives a tool-strip check box (AssetsGuide: MouseWheelAndLeftButtonUp);
-// declared nowhere in the tree. Only the mode the designer names is here.
+// The mouse input filter whose modes a designer gives a tool-strip check box (AssetsGuide:
+// MouseWheelAndLeftButtonUp);. Only the mode the designer names is here.
 namespace UserInterface.Classes.InputFilter
 {
     public class XtraMouseInputFilter

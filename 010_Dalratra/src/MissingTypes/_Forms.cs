@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: the item tools build SQL with a text value as
-// _Forms.StringField(value), a quoted literal.
+// The item tools build SQL with a text value as _Forms.StringField(value), a quoted literal.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class _Forms

@@ -1,4 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree): __Styles.SetForm(control), which TreeComboBox's constructor calls on itself.
+// __Styles.SetForm(control), which TreeComboBox's constructor calls on itself.
 using System.Windows.Forms;
 
 namespace Dalratra.Controls.EnterData.ViewData

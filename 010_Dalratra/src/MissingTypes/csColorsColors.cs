@@ -1,4 +1,4 @@
-// Named colours (`csColors.Colors.Color_Blue`) that ResizeBoxTools gives its boxes' borders; declared nowhere in the tree.
+// Named colours (`csColors.Colors.Color_Blue`) that ResizeBoxTools gives its boxes' borders;.
 namespace csColors
 {
     using System.Drawing;

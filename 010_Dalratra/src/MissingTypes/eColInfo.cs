@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call sites: one column of a card's grid box
-// (GridBox.AddCol fills it; the card printer and designer read it).
+// One column of a card's grid box (GridBox.AddCol fills it; the card printer and designer read it).
 using System.Drawing;
 using System.Windows.Forms;
 

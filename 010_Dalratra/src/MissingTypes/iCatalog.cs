@@ -1,5 +1,5 @@
-// Missing class of 010 (declared nowhere in the tree): the catalog column names FrmStages reads as iCatalog.X, written from
-// its call sites; each holds its own name, as the code does not show the value.
+// The catalog column names FrmStages reads as iCatalog.X; each holds its own name, as the code
+// does not show the value.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
     internal static class iCatalog

@@ -1,5 +1,5 @@
-// AssetsBillManagment's iGrid.EnableDisable(combo, 0/1) for each new record (not TenTec's grid; declared nowhere in the
-// tree): the number turns the control off (0) or on (any other number).
+// AssetsBillManagment's iGrid.EnableDisable(combo, 0/1) for each new record (not TenTec's grid;: the number turns the
+// control off (0) or on (any other number).
 using System.Windows.Forms;
 
 namespace Dalratra.Forms.DataEntry.Assets

@@ -1,6 +1,6 @@
-// Missing class of 010 (declared nowhere in the tree): the SQL fragments, field names and terms that ManufactureTowBillsButtons and
-// XtrPaymentButtonRelate build their statements with (sqlx_ALL.X, and the bare sqlx_X names, which those files take in with
-// 'using static'). The code does not show their values, so each holds its own name.
+// The SQL fragments, field names and terms that ManufactureTowBillsButtons and XtrPaymentButtonRelate build their statements with
+// (sqlx_ALL.X, and the bare sqlx_X names, which those files take in with 'using static'). The code does not show their values, so
+// each holds its own name.
 namespace Dalratra.Controls
 {
     public static class sqlx_ALL

@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its call site: SqlLocator shows the reason a search for
-// the network's SQL servers failed, with its own text.
+// SqlLocator shows the reason a search for the network's SQL servers failed, with its own text.
 using System.Windows.Forms;
 
 namespace Dalratra.Classes

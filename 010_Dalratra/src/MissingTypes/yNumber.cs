@@ -1,5 +1,4 @@
-// Missing class of 010 (declared nowhere in the tree), written from its caller yFastCategory (a report band's cells): a
-// report measure as a number of the given decimal places.
+// A report measure as a number of the given decimal places.
 using System;
 namespace Dalratra.Controls.Report.ForFastReport
 {

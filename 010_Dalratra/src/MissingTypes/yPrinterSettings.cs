@@ -1,6 +1,5 @@
-// Missing classes of 010 (declared nowhere in the tree), written from their one caller, PrintingTools (HTMLPrint): a printer's
-// default paper settings (size, duplex, orientation, source) written to Windows' print spooler, as SetWindowsPrinter
-// makes the chosen printer the default one beside them.
+// A printer's default paper settings (size, duplex, orientation, source) written to Windows' print spooler, as
+// SetWindowsPrinter makes the chosen printer the default one beside them.
 using System;
 using System.Runtime.InteropServices;
 

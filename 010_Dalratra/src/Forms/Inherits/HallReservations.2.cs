@@ -4,18 +4,25 @@ using System.Data;
 using Dalratra.Classes;
 using Dalratra.Controls;
 using System.Windows.Forms;
+using Dalratra.Classes.Names;
 using System.ComponentModel;
 using Dalratra.Controls.ViewData;
 using Dalratra.Classes.Database;
+using Dalratra.Classes.FormOption;
 using System.Collections.Generic;
+using Dalratra.Classes.DataBaseSelector;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Report.DesignCard;
 using Dalratra.Controls.Explorer;
 using Elegant.Ui;
 using FastReport;
+using Dalratra.Forms.Views;
+using Xtra.Sp;
 using ComponentFactory.Krypton.Toolkit;
 using Dalratra.Controls.VSControls;
+using Dalratra.Classes.Enumeration;
 using Dalratra.Forms.Inherits;
+using Dalratra.Controls.SplitPanels;
 #endregion
 
 namespace Dalratra.Forms.Inherits
@@ -52,8 +59,8 @@ namespace Dalratra.Forms.Inherits
             FontColorPicker = new Dalratra.Controls.XtraControls.FontColorChanger();
             BackColorPicker = new Dalratra.Controls.XtraControls.BackColorChanger();
             obdavoRibbonGroup3 = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
-            ReportPanel = new Dalratra.Controls.Ribbon.ObdavoTranparentPanel();
-            ReportCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            ReportPanel = new Dalratra.Controls.ForProgram.TranparentPanel();
+            ReportCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
             ReportButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             InsertButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             EditButton = new Dalratra.Controls.Ribbon.ObdavoButton();
@@ -71,7 +78,7 @@ namespace Dalratra.Forms.Inherits
             TabPanel = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrTabPanel();
             ControlList = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControlList();
             TbConsts = new Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl();
-            PeriodCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            PeriodCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
             DateInput = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
             RateInput = new Dalratra.Controls.EnterData.EnterNumberData();
             DateToInput = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
@@ -86,7 +93,7 @@ namespace Dalratra.Forms.Inherits
             PrintNewGroup = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
             NewReportButton = new Dalratra.Controls.Ribbon.ObdavoButton();
             PrintOptionsGroup = new Dalratra.Controls.Ribbon.ObdavoRibbonGroup();
-            PrintOptionsPanel = new Dalratra.Controls.Ribbon.ObdavoTranparentPanel();
+            PrintOptionsPanel = new Dalratra.Controls.ForProgram.TranparentPanel();
             ImageDownButton = new Elegant.Ui.Button();
             LeftButton = new Elegant.Ui.Button();
             RightButton = new Elegant.Ui.Button();
@@ -410,8 +417,8 @@ namespace Dalratra.Forms.Inherits
             ReportCombo.Sorted = false;
             ReportCombo.TabIndex = 1;
             ReportCombo.TextBoxWidth = 166;
-            ReportCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
-            ReportCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
+            ReportCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
+            ReportCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.ValueMember;
             ReportCombo.Word = "";
             // 
             // ReportButton
@@ -722,8 +729,8 @@ namespace Dalratra.Forms.Inherits
             PeriodCombo.Sorted = false;
             PeriodCombo.TabIndex = 31;
             PeriodCombo.TextBoxWidth = 238;
-            PeriodCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
-            PeriodCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
+            PeriodCombo.ValueMemberType = Dalratra.Controls.EnterDataXtra.XtrValueMemberType.String;
+            PeriodCombo.ValueType = Dalratra.Controls.EnterDataXtra.XtrComboValueType.Text;
             PeriodCombo.Visible = false;
             PeriodCombo.Word = StringTable.StringTable.GetString2(117812);
             // 

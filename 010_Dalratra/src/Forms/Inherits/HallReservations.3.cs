@@ -5,8 +5,11 @@ using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.EnterData.ViewData;
+using Dalratra.Controls.VideoPlayers;
+using Dalratra.Classes.IO;
 using System.Drawing.Imaging;
 using System.Drawing;
+using Dalratra.Controls.Others;
 using Dalratra.Controls.EnterData;
 
 namespace Dalratra.Forms.Inherits

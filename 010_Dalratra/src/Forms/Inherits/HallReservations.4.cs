@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Inherits
         #region Properties
         public string NumberToShow(double Nmb)
         {
-            return Nmb.ToString(Dalratra.DatabaseProperties.ValuesFormat);
+            return Nmb.ToString(Dalratra.Classes.DatabaseProperties.ValuesFormat);
         }
         /// <summary>
         /// Values with no text count as 0 instead of failing conversion.
@@ -111,13 +111,13 @@ namespace Dalratra.Forms.Inherits
                     Retu = StringTable.StringResources.GetString2(1402)
                        + postedFieldForEntries + StringTable.StringResources.GetString2(130876)
                        + emailAddress + StringTable.StringResources.GetString2(130260)
-                       + Dalratra.Classes.DatabaseValues.SecurityLevel(SearchControlType.EntriesPosted) + StringTable.StringResources.GetString2(8254);
+                       + Dalratra.Classes.DatabaseValues.SecurityLevel(Dalratra.Classes.SearchControlType.EntriesPosted) + StringTable.StringResources.GetString2(8254);
                     // The posted clause above and this unposted clause each use their own level
                     // from SecurityLevel.
                     Retu += StringTable.StringResources.GetString2(130894)
                           + postedFieldForEntries + StringTable.StringResources.GetString2(130908)
                           + emailAddress + StringTable.StringResources.GetString2(130260)
-                          + Dalratra.Classes.DatabaseValues.SecurityLevel(SearchControlType.EntriesUnPosted);
+                          + Dalratra.Classes.DatabaseValues.SecurityLevel(Dalratra.Classes.SearchControlType.EntriesUnPosted);
                 }
                 return Retu;
             }

@@ -74,11 +74,11 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         public Dalratra.Controls.Ribbon.ObdavoButton AddRpButton(string Trm)
         {
-            return AddRpButton(PublisherHolder.FormatText(Trm, StringTable.StringResources.GetString2(8186), "", PublisherHolder.ReplaceMethod), Trm, (System.Drawing.Image)Dalratra.Properties.Resources.ReportsResource.RpShow, (System.Drawing.Image)Dalratra.Properties.Resources.ReportsResource.ShowRpS);
+            return AddRpButton(PublisherHolder.FormatText(Trm, StringTable.StringResources.GetString2(8186), "", PublisherHolder.ReplaceMethod), Trm, (System.Drawing.Image)Dalratra.Forms.Reports.Resources.ReportsResource.RpShow, (System.Drawing.Image)Dalratra.Forms.Reports.Resources.ReportsResource.ShowRpS);
         }
         public Dalratra.Controls.Ribbon.ObdavoButton AddRpButton(string BtName, string Trm)
         {
-            return AddRpButton(BtName, Trm, (System.Drawing.Image)Dalratra.Properties.Resources.ReportsResource.RpShow, (System.Drawing.Image)Dalratra.Properties.Resources.ReportsResource.ShowRpS);
+            return AddRpButton(BtName, Trm, (System.Drawing.Image)Dalratra.Forms.Reports.Resources.ReportsResource.RpShow, (System.Drawing.Image)Dalratra.Forms.Reports.Resources.ReportsResource.ShowRpS);
         }
         /// <summary>
         /// The same image serves both image slots.

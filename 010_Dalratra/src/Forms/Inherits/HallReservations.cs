@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Dalratra.Controls.ForExchangeOut;
 using Dalratra.Controls.ForProgram;
+using Dalratra.Controls.Methods;
 using Dalratra.Controls.ViewData;
 
 namespace Dalratra.Forms.Inherits
@@ -46,7 +48,7 @@ namespace Dalratra.Forms.Inherits
         private Dalratra.Controls.Ribbon.ObdavoRibbonGroup mainGroup;
         private Dalratra.Controls.Ribbon.ObdavoRibbonGroup reportGroup;
         private Dalratra.Controls.Ribbon.ObdavoButton refreshButton;
-        private Dalratra.Controls.Ribbon.ObdavoTranparentPanel overlayPanel;
+        private Dalratra.Controls.ForProgram.TranparentPanel overlayPanel;
         private Elegant.Ui.Button okButton;
         private Elegant.Ui.Button cancelButton;
         private Dalratra.Controls.EnterData.EnterComboData roomCombo;
@@ -89,8 +91,8 @@ namespace Dalratra.Forms.Inherits
         public Dalratra.Controls.Ribbon.ObdavoRibbonTabPage TbReport;
         private System.Windows.Forms.ToolTip toolTip;
         public Dalratra.Controls.Ribbon.ObdavoRibbonGroup obdavoRibbonGroup3;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo ReportCombo;
-        private Dalratra.Controls.Ribbon.ObdavoTranparentPanel bottomPanel;
+        private Dalratra.Controls.EnterDataXtra.XtrDataCombo ReportCombo;
+        private Dalratra.Controls.ForProgram.TranparentPanel bottomPanel;
         private Dalratra.Controls.Ribbon.ObdavoButton ReportButton;
         private Dalratra.Controls.Ribbon.ObdavoButton editButton;
         /// <summary>
@@ -98,7 +100,7 @@ namespace Dalratra.Forms.Inherits
         /// keep them apart when editing.
         /// </summary>
         private Dalratra.Controls.Ribbon.ObdavoButton EditButton;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo PeriodCombo;
+        private Dalratra.Controls.EnterDataXtra.XtrDataCombo PeriodCombo;
         /// <summary>
         /// Delegate fields hold their subscribers directly. Invoking one that is still null throws,
         /// so check it before every call.

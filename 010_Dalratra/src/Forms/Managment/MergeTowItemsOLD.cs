@@ -11,6 +11,7 @@ using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.ForProgram;
+using Dalratra.ObdavoReport;
 using Dalratra.Forms.Reports;
 using XPExplorerBar;
 using Dalratra.Controls.Ribbon;

@@ -119,7 +119,7 @@ namespace Dalratra.Forms.Reports
             this.TcbGroup.AutoSetButtonLocation = false;
             this.TcbGroup.CaptionLenght = 18;
             this.TcbGroup.CaptionWidth = 125;
-            this.TcbGroup.ControlsType = SearchControlType.Groups;
+            this.TcbGroup.ControlsType = Dalratra.Controls.ViewData.SearchControlType.Groups;
             this.TcbGroup.CustomLeft = 0;
             this.TcbGroup.CustomTop = 54;
             this.TcbGroup.DblAction = StringTable.StringTable.GetString2(4276784);
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.Reports
             this.TcbAccount.AutoSetButtonLocation = false;
             this.TcbAccount.CaptionLenght = 18;
             this.TcbAccount.CaptionWidth = 125;
-            this.TcbAccount.ControlsType = SearchControlType.Accounts;
+            this.TcbAccount.ControlsType = Dalratra.Controls.ViewData.SearchControlType.Accounts;
             this.TcbAccount.CustomLeft = 0;
             this.TcbAccount.CustomTop = 54;
             this.TcbAccount.DblAction = StringTable.StringTable.GetString2(4276860);
@@ -219,7 +219,7 @@ namespace Dalratra.Forms.Reports
             this.TcbProject.AutoSetButtonLocation = false;
             this.TcbProject.CaptionLenght = 18;
             this.TcbProject.CaptionWidth = 125;
-            this.TcbProject.ControlsType = SearchControlType.Projects;
+            this.TcbProject.ControlsType = Dalratra.Controls.ViewData.SearchControlType.Projects;
             this.TcbProject.CustomLeft = 0;
             this.TcbProject.CustomTop = 54;
             this.TcbProject.DblAction = StringTable.StringTable.GetString2(4277240);
@@ -247,7 +247,7 @@ namespace Dalratra.Forms.Reports
             this.TcbStore.AutoSetButtonLocation = false;
             this.TcbStore.CaptionLenght = 18;
             this.TcbStore.CaptionWidth = 125;
-            this.TcbStore.ControlsType = SearchControlType.Stors;
+            this.TcbStore.ControlsType = Dalratra.Controls.ViewData.SearchControlType.Stors;
             this.TcbStore.CustomLeft = 0;
             this.TcbStore.CustomTop = 54;
             this.TcbStore.DblAction = StringTable.StringTable.GetString2(4277316);
@@ -276,7 +276,7 @@ namespace Dalratra.Forms.Reports
             this.TcbBranch.AutoSetButtonLocation = false;
             this.TcbBranch.CaptionLenght = 18;
             this.TcbBranch.CaptionWidth = 125;
-            this.TcbBranch.ControlsType = SearchControlType.Branches;
+            this.TcbBranch.ControlsType = Dalratra.Controls.ViewData.SearchControlType.Branches;
             this.TcbBranch.CustomLeft = 0;
             this.TcbBranch.CustomTop = 54;
             this.TcbBranch.DblAction = StringTable.StringTable.GetString2(4277392);
@@ -304,7 +304,7 @@ namespace Dalratra.Forms.Reports
             this.TcbCostCenter.AutoSetButtonLocation = false;
             this.TcbCostCenter.CaptionLenght = 18;
             this.TcbCostCenter.CaptionWidth = 125;
-            this.TcbCostCenter.ControlsType = SearchControlType.CostCenters;
+            this.TcbCostCenter.ControlsType = Dalratra.Controls.ViewData.SearchControlType.CostCenters;
             this.TcbCostCenter.CustomLeft = 0;
             this.TcbCostCenter.CustomTop = 54;
             this.TcbCostCenter.DblAction = StringTable.StringTable.GetString2(4277468);
@@ -377,19 +377,19 @@ namespace Dalratra.Forms.Reports
         /// TcbGroup and TcbStore start hidden, yet SetCondition still reads their conditions, so
         /// any value set on them still filters the report.
         /// </summary>
-        private Dalratra.Controls.EnterData.ViewData.TreeComboBox TcbGroup;
+        private Controls.EnterData.ViewData.TreeComboBox TcbGroup;
         /// <summary>
         /// TcbAccount is the only filter with TakeAll false, and the Shown handler fills it from
         /// LoadCurrentGuide.
         /// </summary>
-        private Dalratra.Controls.EnterData.ViewData.TreeComboBox TcbAccount;
-        private Dalratra.Controls.Ribbon.ObdavoDropDownButton DdbView;
-        private Dalratra.Controls.Ribbon.ObdavoLabel LblView;
-        private Dalratra.Controls.Ribbon.ObdavoLabel LblForAccount;
-        private Dalratra.Controls.Ribbon.ObdavoLabel LblAccount;
-        private Dalratra.Controls.EnterData.ViewData.TreeComboBox TcbProject;
-        private Dalratra.Controls.EnterData.ViewData.TreeComboBox TcbStore;
-        private Dalratra.Controls.EnterData.ViewData.TreeComboBox TcbBranch;
-        private Dalratra.Controls.EnterData.ViewData.TreeComboBox TcbCostCenter;
+        private Controls.EnterData.ViewData.TreeComboBox TcbAccount;
+        private Controls.Ribbon.ObdavoDropDownButton DdbView;
+        private Controls.Ribbon.ObdavoLabel LblView;
+        private Controls.Ribbon.ObdavoLabel LblForAccount;
+        private Controls.Ribbon.ObdavoLabel LblAccount;
+        private Controls.EnterData.ViewData.TreeComboBox TcbProject;
+        private Controls.EnterData.ViewData.TreeComboBox TcbStore;
+        private Controls.EnterData.ViewData.TreeComboBox TcbBranch;
+        private Controls.EnterData.ViewData.TreeComboBox TcbCostCenter;
     }
 }

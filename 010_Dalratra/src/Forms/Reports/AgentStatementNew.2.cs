@@ -4,6 +4,7 @@ namespace Dalratra.Forms.Reports
     using System.Data;
     using System.Windows.Forms;
     using FastReport;
+    using FastReport.Data;
     using Dalratra.Classes;
     using Dalratra.Controls.EnterData.ViewData;
     using Dalratra.Forms.Inherits;

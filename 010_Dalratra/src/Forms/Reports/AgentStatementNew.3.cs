@@ -5,8 +5,11 @@ using Dalratra.Classes;
 using FastReport;
 using TenTec.Windows.iGridLib;
 using System.Collections;
+using Dalratra.Forms.Options;
 using Dalratra.Controls;
+using Inerfaces;
 using Dalratra.Forms.Inherits;
+using Dalratra.Classes.Managers;
 
 
 namespace Dalratra.Forms.Reports

@@ -8,6 +8,7 @@ using Dalratra.Controls.ViewData;
 using Dalratra.Forms.Inherits;
 
 using FastReport;
+using FastReport.Data;
 
 using TenTec.Windows.iGridLib;
 
@@ -15,7 +16,7 @@ namespace Dalratra.Forms.Reports
 {
     public partial class AgentStatementNew : FrmMainReport
     {
-        private Double CalculateAgentTotal(String vAccounts, Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid vGrid, MvInfo vMvInfo)
+        private Double CalculateAgentTotal(String vAccounts, ObdavoReportView.ReportGrid vGrid, MvInfo vMvInfo)
         {
             Double TotalCurrency = 0;
             Double Cash = 0;
@@ -51,7 +52,7 @@ namespace Dalratra.Forms.Reports
             return TotalCurrency;
         }
 
-        private Double FillGridRow(DataRow dr, ref Double Cash, Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid vGrid, MvInfo vMvInfo)
+        private Double FillGridRow(DataRow dr, ref Double Cash, ObdavoReportView.ReportGrid vGrid, MvInfo vMvInfo)
         {
             iGRow irow = vGrid.Rows.Add();
             irow.Level = 1;

@@ -7,6 +7,7 @@ using Dalratra.Classes;
 using System.Data;
 using FastReport;
 using TenTec.Windows.iGridLib;
+using StaticClasses;
 using Dalratra.Forms.Inherits;
 
 namespace Dalratra.Forms.Reports
@@ -25,7 +26,7 @@ namespace Dalratra.Forms.Reports
         /// account. Each row gets debit, credit, running balance, date, user stamps and notes, but
         /// only for the columns named in the grid's Text.
         /// </summary>
-        private void FillStatementRows(DataRow source, Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid gr)
+        private void FillStatementRows(DataRow source, ObdavoReportView.ReportGrid gr)
         {
             // With no account chosen, no rows are added and the running balance is left unchanged.
             if (agentAccount.Length > 0)

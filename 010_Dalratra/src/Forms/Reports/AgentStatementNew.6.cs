@@ -1,17 +1,29 @@
 using System;
+using Metadata.Classes;
 using System.Data;
 using Microsoft.Office.Interop.Excel;
 using Dalratra.Classes;
+using Dalratra.Classes.AccountActions;
 using Dalratra.Controls.ViewData.ObdavoReportView;
+using Dalratra.Controls.ViewData.ObdavoReportView.targets;
 using Dalratra.Forms.Inherits;
+using Xtra.Globale;
+using Xtra.Globale.Permissions;
 using Dalratra.Properties;
+using Registration.Classes;
+using Calsatra;
+using Calsatra.Classes;
+using Translate.Properties;
 using TenTec.Windows.iGridLib;
 using CheckBox = System.Windows.Forms.CheckBox;
+using Localization = Dalratra.Forms.Inherits.Localization;
 
 namespace Dalratra.Forms.Reports
 {
     public partial class AgentStatementNew : FrmMainReport
     {
+        string agentAccount;
+        double runningTotal;
         /// <summary>
         /// Adds one grid row per movement of the bond in row and raises runningTotal by debit minus
         /// credit for each one. runningTotal is only added to here, so it carries over between

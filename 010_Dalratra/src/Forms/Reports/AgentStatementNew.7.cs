@@ -152,7 +152,7 @@ namespace Dalratra.Forms.Reports
             }
             if (accountComboBox.Text.Length > 0)
             {
-                reportView.AddHeaderText(obdavoLabel1.Text + " : " + accountComboBox.Text, SideControl.Near, accountComboBox.Font, accountComboBox.ForeColor);
+                reportView.AddHeaderText(GroupLabel.Text + " : " + accountComboBox.Text, SideControl.Near, accountComboBox.Font, accountComboBox.ForeColor);
             }
             if (SrhCurrency.Text.Length > 0)
             {

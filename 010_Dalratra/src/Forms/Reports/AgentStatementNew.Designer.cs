@@ -85,7 +85,7 @@ namespace Dalratra.Forms.Reports
             // 
             // Tv
             // 
-            this.reportView.WootermarkText = "A R E N A";
+            this.Tv.WootermarkText = "A R E N A";
             // 
             // eGrd
             // 
@@ -97,7 +97,7 @@ namespace Dalratra.Forms.Reports
             this.branchComboBox.AutoSetButtonLocation = false;
             this.branchComboBox.CaptionLenght = 18;
             this.branchComboBox.CaptionWidth = 125;
-            this.branchComboBox.ControlsType = SearchControlType.CostCenters;
+            this.branchComboBox.ControlsType = Dalratra.Controls.RemoteSearch.SearchControlType.CostCenters;
             this.branchComboBox.CustomLeft = 0;
             this.branchComboBox.CustomTop = 55;
             this.branchComboBox.Ext = "";
@@ -125,7 +125,7 @@ namespace Dalratra.Forms.Reports
             this.regionComboBox.AutoSetButtonLocation = false;
             this.regionComboBox.CaptionLenght = 18;
             this.regionComboBox.CaptionWidth = 125;
-            this.regionComboBox.ControlsType = SearchControlType.Branches;
+            this.regionComboBox.ControlsType = Dalratra.Controls.RemoteSearch.SearchControlType.Branches;
             this.regionComboBox.CustomLeft = 0;
             this.regionComboBox.CustomTop = 55;
             this.regionComboBox.Ext = "";
@@ -153,7 +153,7 @@ namespace Dalratra.Forms.Reports
             this.agentGroupComboBox.AutoSetButtonLocation = false;
             this.agentGroupComboBox.CaptionLenght = 18;
             this.agentGroupComboBox.CaptionWidth = 125;
-            this.agentGroupComboBox.ControlsType = SearchControlType.Projects;
+            this.agentGroupComboBox.ControlsType = Dalratra.Controls.RemoteSearch.SearchControlType.Projects;
             this.agentGroupComboBox.CustomLeft = 0;
             this.agentGroupComboBox.CustomTop = 55;
             this.agentGroupComboBox.Ext = "";
@@ -191,7 +191,7 @@ namespace Dalratra.Forms.Reports
             this.enterBySearch1.OrderByColumn = "";
             this.enterBySearch1.ReturnFields = "AgnNm,AgnTel,AgnCode,AgnCivID,AGN_ID";
             this.enterBySearch1.SaveInField = "AGN_ID";
-            this.enterBySearch1.SearchFor = SearchControlType.Agents;
+            this.enterBySearch1.SearchFor = Dalratra.Controls.RemoteSearch.SearchControlType.Agents;
             this.enterBySearch1.SearchIDField = "AGN_ID";
             this.enterBySearch1.SearchinFields = "AgnNm,AgnTel,AgnCode,AgnCivID,AGN_ID";
             this.enterBySearch1.SearchSource = "\"dbo.udf_GtAgnt\"";
@@ -206,7 +206,7 @@ namespace Dalratra.Forms.Reports
             this.accountComboBox.AutoSetButtonLocation = false;
             this.accountComboBox.CaptionLenght = 18;
             this.accountComboBox.CaptionWidth = 125;
-            this.accountComboBox.ControlsType = SearchControlType.Accounts;
+            this.accountComboBox.ControlsType = Dalratra.Controls.RemoteSearch.SearchControlType.Accounts;
             this.accountComboBox.CustomLeft = 0;
             this.accountComboBox.CustomTop = 59;
             this.accountComboBox.Ext = "";

@@ -3,12 +3,18 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Xtra.AccountingTrigger;
+using Xtra.AccountingTrigger.Params;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.EnterData.Editors;
 using Dalratra.Controls.EnterData.ViewData;
+using Dalratra.Controls.FastReport;
 using Dalratra.Controls.Ribbon;
+using Xtra.DataStructure;
 using Dalratra.Forms.Inherits;
 using Dalratra.Properties;
+using Xtra.Report;
 
 namespace Dalratra.Forms.Reports
 {
@@ -43,9 +49,9 @@ namespace Dalratra.Forms.Reports
         TreeComboBox branchComboBox;
         TreeComboBox regionComboBox;
         TreeComboBox agentGroupComboBox;
-        private EnterBySearch enterBySearch1;
+        private EnterBySearch EnterBySearchAccounts;
         TreeComboBox accountComboBox;
-        ObdavoLabel obdavoLabel1;
+        ObdavoLabel GroupLabel;
         private void PositionControlsForLayout()
         {
             // In right-to-left layout, positions are measured back from the form's right edge with

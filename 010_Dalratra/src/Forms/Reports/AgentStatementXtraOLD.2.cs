@@ -16,8 +16,8 @@ namespace Dalratra.Forms.Reports
 		{
 			whereClause = "";
 			// The ViewDetails choice decides HasDateFilter; ViewDependents decides includeDetails.
-			HasDateFilter = Convert.ToBoolean(CheckBoxes[SG.Names[sNames.ViewDetails]]);
-			includeDetails = CheckBoxes["ViewDependents"].Checked;
+			HasDateFilter = Convert.ToBoolean(ChoiceAdder[SG.Names[sNames.ViewDetails]]);
+			includeDetails = Convert.ToBoolean(ChoiceAdder["ViewDependents"]);
 			List<string> accounts = DatabaseValues.GetAccountsList(FirstSearch.Value);
 			if (accounts.Count > 0)
 			{
@@ -35,14 +35,14 @@ namespace Dalratra.Forms.Reports
 			// kept; with no accounts, only rows whose O_Attach is not 1.
 			if ((whereClause + "").Length > 0)
 			{
-				if (!CheckBoxes["OnlyDirect"].Checked)
+				if (!Convert.ToBoolean(ChoiceAdder["OnlyDirect"]))
 				{
 					whereClause += "  AND (O_Attach = 0) ";
 				}
 			}
 			else
 			{
-				if (!CheckBoxes["OnlyDirect"].Checked)
+				if (!Convert.ToBoolean(ChoiceAdder["OnlyDirect"]))
 				{
 					whereClause += "  AND (O_Attach <> 1) ";
 				}
@@ -74,7 +74,7 @@ namespace Dalratra.Forms.Reports
 						+ ")";
 
 				}
-				if (CheckBoxes[StringTable.StringTable.GetString2(1553900)].Checked)
+				if (Convert.ToBoolean(ChoiceAdder[StringTable.StringTable.GetString2(1553900)]))
 				{
 					// ReportDateText now holds the agent's account, so the opening-balance row is
 					// computed for that account rather than for the selected one.
@@ -176,13 +176,13 @@ namespace Dalratra.Forms.Reports
 			// The filter has to be built first, because the statement query is made by joining
 			// fixed text around whereClause.
 			BuildFilter();
-			if (ReportGrid.Details.Columns.KeyExists("DocumentDescriptionDetails"))
-				ReportGrid.Details.Columns["DocumentDescriptionDetails"].Width = 200;
-			ReportGrid.Details.Header.Visible = true;
+			if (ReportGrid2.Details.Columns.KeyExists("DocumentDescriptionDetails"))
+				ReportGrid2.Details.Columns["DocumentDescriptionDetails"].Width = 200;
+			ReportGrid2.Details.Header.Visible = true;
 			// Existing rows are cleared so a reload replaces the grid contents instead of
 			// appending to them.
-			ReportGrid.Details.Rows.Clear();
-			PopulateGrid(ReportGrid.Details);
+			ReportGrid2.Details.Rows.Clear();
+			PopulateGrid(ReportGrid2.Details);
 		}
 		private DataTable GetStatementTable()
 		{
@@ -192,11 +192,11 @@ namespace Dalratra.Forms.Reports
 			DataTable dataTbXish = Functions.GetTable(query);
 			return dataTbXish;
 		}
-		private void FillBalanceRow(Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid view)
+		private void FillBalanceRow(Controls.ViewData.ObdavoReportView.ReportGrid view)
 		{
 			// The balance is taken for ReportDateText in the chosen currency and exchange rate, up
-			// to the FromDate2 date, so it covers what lies before the listed entries.
-			accountBalance = DatabaseValues.AccountBalance(ReportDateText, CurrencySearch2.Value, AmountField.Value, 0, FromDate2.DateValue);
+			// to the DateSource date, so it covers what lies before the listed entries.
+			accountBalance = DatabaseValues.AccountBalance(ReportDateText, CurrencyOption.Value, ExchangeRateOption.Value, 0, DateSource.DateValue);
 
 			// A zero balance adds no row, so an account that starts at zero shows only its
 			// entries.
@@ -206,7 +206,7 @@ namespace Dalratra.Forms.Reports
 				iGRow row = view.Rows.Add();
 				row.BackColor = Color.LightYellow;
 				TenTec.Windows.iGridLib.iGCell cl = row.Cells["DocDate"];
-				cl.Value = FromDate2.Value.ToString(DatabaseProperties.DateFormat);
+				cl.Value = DateSource.Value.ToString(DatabaseProperties.DateFormat);
 				if (!isFirst)
 				{
 					isFirst = true;

@@ -9,7 +9,7 @@ namespace Dalratra.Forms.Reports
             // Each search adds a filter caption only when its value converts to a positive number.
             if (Functions.CNumber(this.FirstSearch.Value) > 0) this.ColumnFilter(0, this.FirstSearchLabel.Text + StringTable.StringTable.GetString2(236232) + this.FirstSearch.Text);
             if (Functions.CNumber(this.SecondSearch.Value) > 0) this.ColumnFilter(0, this.SecondSearchLabel.Text + StringTable.StringTable.GetString2(236232) + this.SecondSearch.Text);
-            if (this.HasDateFilter && this.FromDate2.DateValue > 0D && Functions.CNumber(this.ReportDateText) > 0) this.FillBalanceRow(grid);
+            if (this.HasDateFilter && this.DateSource.DateValue > 0D && Functions.CNumber(this.ReportDateText) > 0) this.FillBalanceRow(grid);
             System.Data.DataTable dt = this.GetStatementTable();
             // An empty table leaves the progress bar hidden, but a balance row may already have
             // been added.
@@ -43,7 +43,7 @@ namespace Dalratra.Forms.Reports
             {
                 TenTec.Windows.iGridLib.iGRow row = grid.Rows.Add();
                 row.Level = 1;
-                if (dr[StringTable.StringTable.GetString2(11784)].ToString() == this.CurrencySearch2.Value)
+                if (dr[StringTable.StringTable.GetString2(11784)].ToString() == this.CurrencyOption.Value)
                 {
                     // Movements already in the chosen currency use one pair of amount columns as
                     // they are; for example (150 - 40) * 2 gives 220.
@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Reports
                     // Movements in any other currency use the other amount pair and are divided by
                     // the exchange rate, so (100 - 0) * 1 / 4 gives 25. A zero rate gives infinity
                     // or NaN, not an exception.
-                    rowValue = (Functions.CNumber(dr[StringTable.StringTable.GetString2(168728)]) - Functions.CNumber(dr[StringTable.StringTable.GetString2(168760)])) * Functions.CNumber(dr[StringTable.StringTable.GetString2(24814)]) / this.AmountField.Value;
+                    rowValue = (Functions.CNumber(dr[StringTable.StringTable.GetString2(168728)]) - Functions.CNumber(dr[StringTable.StringTable.GetString2(168760)])) * Functions.CNumber(dr[StringTable.StringTable.GetString2(24814)]) / this.ExchangeRateOption.Value;
                     if (Functions.CNumber(grid.Cols.Count) > 0) row.Cells[0].Tag = mv;
 
                     if (rowValue > 0)

@@ -11,6 +11,7 @@ namespace Dalratra.Forms.Reports
 {
     public partial class AgentStatementXtraOLD : FinalReport
     {
+        private bool includeDetails;
         /// <summary>
         /// Builds one grid row from a statement row. It adds the line's net fee (fee minus tax) to
         /// Xtra_, which the caller keeps as a running total across rows. It returns the line
@@ -38,8 +39,8 @@ namespace Dalratra.Forms.Reports
             iGRow.Cells["STMT_COUNTRY_CODE_COL"].Value = (object)Dalratra.Classes.Functions.CString(dtRow["COUNTRY_CODE"]);
             iGRow.Cells["BRANK"].Value = (object)Dalratra.Classes.Functions.CString(dtRow["BRANK"]);
             // Rows whose CGROUP matches the selected currency are shown as stored. All other rows
-            // use the local-currency columns divided by AmountField.
-            if (dtRow["CGROUP"].ToString() == CurrencySearch2.Value)
+            // use the local-currency columns divided by ExchangeRateOption.
+            if (dtRow["CGROUP"].ToString() == CurrencyOption.Value)
             {
                 iGCell iGCell2 = iGRow.Cells["STMT_TOT_NFEE_COL"];
                 double num2 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_NFEE"]);
@@ -66,24 +67,24 @@ namespace Dalratra.Forms.Reports
                 iGCell iGCell2 = iGRow.Cells["STMT_TOT_NFEE_COL"];
                 // This converts the local fee into report currency by division. For example, a
                 // local fee of 500 at a rate of 2 gives 250.
-                double num2 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE"]) / AmountField.Value;
+                double num2 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE"]) / ExchangeRateOption.Value;
                
                 iGCell2.Value = num2.ToString(DatabaseProperties.ValuesFormat);
                 iGCell iGCell3 = iGRow.Cells["STMT_TOT_FEE_COL"];
-                double num3 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE"]) / Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_SIGNS"]) / AmountField.Value;
+                double num3 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE"]) / Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_SIGNS"]) / ExchangeRateOption.Value;
                 
                 iGCell3.Value = num3.ToString(DatabaseProperties.ValuesFormat);
                 if (this.includeDetails)
                 {
                     iGCell iGCell4 = iGRow.Cells["STMT_TOT_COL"];
-                    double num4 = (Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE_INC"]) + Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FOTH"])) / AmountField.Value;
+                    double num4 = (Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE_INC"]) + Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FOTH"])) / ExchangeRateOption.Value;
                     
                     iGCell4.Value = num4.ToString(DatabaseProperties.ValuesFormat);
                 }
                 else
                 {
                     iGCell iGCell4 = iGRow.Cells["STMT_TOT_COL"];
-                    double num4 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_NFEE"]) / AmountField.Value;
+                    double num4 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_NFEE"]) / ExchangeRateOption.Value;
                     
                     iGCell4.Value = num4.ToString(DatabaseProperties.ValuesFormat);
                 }
@@ -92,7 +93,7 @@ namespace Dalratra.Forms.Reports
             // This reads back the STMT_TOT_COL cell, so it must stay after every branch that sets
             // that cell. The cell may hold a formatted string or a raw double, and CNumber parses
             // either.
-            double num5 = Dalratra.Classes.Functions.CNumber(iGRow.Cells["STMT_TOT_COL"].Value) / Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_SIGNS"]) / AmountField.Value;
+            double num5 = Dalratra.Classes.Functions.CNumber(iGRow.Cells["STMT_TOT_COL"].Value) / Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_SIGNS"]) / ExchangeRateOption.Value;
             
             iGCell6.Value = num5.ToString(DatabaseProperties.ValuesFormat);
             iGRow.Cells["MT_NO"].Value = dtRow["MT_NO"];
@@ -102,14 +103,14 @@ namespace Dalratra.Forms.Reports
             iGRow.Cells["BYEAR"].Value = dtRow["BYEAR"];
             // The same currency test as above, but it compares through CString rather than
             // ToString.
-            if (Dalratra.Classes.Functions.CString(dtRow["CGROUP"]) == CurrencySearch2.Value)
+            if (Dalratra.Classes.Functions.CString(dtRow["CGROUP"]) == CurrencyOption.Value)
                 Xtra_ += (Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FEE"]) - Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FTAX"])) / Dalratra.Classes.Functions.CNumber(dtRow["STMT_UNITS"]);
             else
-                Xtra_ += (Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FEE"]) - Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FTAX"])) * Dalratra.Classes.Functions.CNumber(dtRow["STMT_UNITS"]) / AmountField.Value;
+                Xtra_ += (Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FEE"]) - Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FTAX"])) * Dalratra.Classes.Functions.CNumber(dtRow["STMT_UNITS"]) / ExchangeRateOption.Value;
             // The value returned depends on both the currency branch and includeDetails. When
             // includeDetails is off, it reuses whatever was just written to STMT_TOT_COL.
             double num6 = 0.0;
-            if (Dalratra.Classes.Functions.CString(dtRow["CGROUP"]) == CurrencySearch2.Value)
+            if (Dalratra.Classes.Functions.CString(dtRow["CGROUP"]) == CurrencyOption.Value)
             {
                 if (this.includeDetails)
                 {
@@ -125,7 +126,7 @@ namespace Dalratra.Forms.Reports
             {
                 if (this.includeDetails)
                 {
-                    num6 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE"]) / AmountField.Value;
+                    num6 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE"]) / ExchangeRateOption.Value;
                 }
                 else
                 {

@@ -3,8 +3,10 @@ using System.Data;
 using System.Drawing;
 using TenTec.Windows.iGridLib;
 using Dalratra.Classes;
+using Dalratra.Classes.Read;
 using Dalratra.Controls;
 using Dalratra.Controls.ViewData;
+using Xtra.Data;
 using Dalratra.Forms.Inherits;
 namespace Dalratra.Forms.Reports
 {
@@ -15,7 +17,7 @@ namespace Dalratra.Forms.Reports
         /// currency-difference sub-rows at level 1. Updates the form-level accountBalance as it
         /// goes, so entries must be added in statement order for the running balance to be right.
         /// </summary>
-        private void AddStatementRow(DataRow o, Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid gGrid)
+        private void AddStatementRow(DataRow o, ObdavoReportView.ReportGrid gGrid)
         {
             MvInfo ROI = new MvInfo();
             iGRow r = gGrid.Rows.Add();
@@ -160,19 +162,19 @@ namespace Dalratra.Forms.Reports
                 {
                     if (gGrid.Cols.KeyExists(DatabaseProperties.Debit))
                         RL2.Cells[DatabaseProperties.Debit].Value = Credit.ToString(DatabaseProperties.ValuesFormat);
-                    if (o["curcur.guid"].ToString() == CurrencySearch2.Value)
+                    if (o["curcur.guid"].ToString() == CurrencyOption.Value)
                         accountBalance += Credit;
                     else
-                        accountBalance += Credit * Functions.CNumber(o["curcur.rate"]) / AmountField.Value;
+                        accountBalance += Credit * Functions.CNumber(o["curcur.rate"]) / ExchangeRateOption.Value;
                 }
                 else
                 {
                     if (gGrid.Cols.KeyExists(DatabaseProperties.Credit))
                         RL2.Cells[DatabaseProperties.Credit].Value = Credit.ToString(DatabaseProperties.ValuesFormat);
-                    if (o["curcur.guid"].ToString() == CurrencySearch2.Value)
+                    if (o["curcur.guid"].ToString() == CurrencyOption.Value)
                         accountBalance -= Credit;
                     else
-                        accountBalance -= Credit * Functions.CNumber(o["curcur.rate"]) / AmountField.Value;
+                        accountBalance -= Credit * Functions.CNumber(o["curcur.rate"]) / ExchangeRateOption.Value;
                 }
                 RL2.Cells[DatabaseProperties.Vchr].Value = Translator.Term("Currency Difference");
                 RL2.Cells["Brought Forwad"].Value = accountBalance.ToString(DatabaseProperties.ValuesFormat);

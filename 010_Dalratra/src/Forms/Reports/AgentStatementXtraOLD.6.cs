@@ -15,8 +15,10 @@ namespace Dalratra.Forms.Reports
 {
     public partial class AgentStatementXtraOLD : FinalReport
     {
+        private string ReportDateText;
+        private double accountBalance;
 
-        private void FillStatementGrid(DataRow dr, Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid grid)
+        private void FillStatementGrid(DataRow dr, ObdavoReportView.ReportGrid grid)
         {
             //Payments
             var Sql = "Cash Br.ID,Price,ID";
@@ -40,7 +42,7 @@ namespace Dalratra.Forms.Reports
                 if (grid.Name.Len() > 0) r.Cells[0].Tag = mv;
                 // When the payment is already in the selected currency, the stored *Cur amounts
                 // are used with no conversion.
-                if (dr2["CurrencyGuide"].CString() == CurrencySearch2.Value)
+                if (dr2["CurrencyGuide"].CString() == CurrencyOption.Value)
                 {
                     // Only one of Diff2 (credit) or Diff (debit) is filled per row. A Diff2 of
                     // zero or less puts the row in the Diff column.
@@ -67,18 +69,18 @@ namespace Dalratra.Forms.Reports
                         var c = r.Cells["Diff2"];
                         // Divides by the rate to convert into the selected currency. For example,
                         // 300 at rate 1.5 shows 200.
-                        var o = dr2["Diff2"].CNumber() / AmountField.Value;
+                        var o = dr2["Diff2"].CNumber() / ExchangeRateOption.Value;
                         c.Value = o.ToString(DatabaseProperties.ValuesFormat);
                     }
                     else
                     {
                         var c = r.Cells["Diff"];
-                        var o = dr2["Diff"].CNumber() / AmountField.Value;
+                        var o = dr2["Diff"].CNumber() / ExchangeRateOption.Value;
                         c.Value = o.ToString(DatabaseProperties.ValuesFormat);
                     }
                     // With Diff2 300, Diff 0 and rate 1.5, the balance grows by 200. Since these
                     // are doubles, a rate of 0 gives infinity rather than an exception.
-                    accountBalance += (dr2["Diff2"].CNumber() - dr2["Diff"].CNumber()) / AmountField.Value;
+                    accountBalance += (dr2["Diff2"].CNumber() - dr2["Diff"].CNumber()) / ExchangeRateOption.Value;
                 }
                 var cel = r.Cells["SourceGuide"];
                 var cel2 = r.Cells["RowGuide"];

@@ -1,4 +1,3 @@
-using Dalratra.Classes;
 namespace Dalratra.Forms.Reports
 {
 	public partial class AgentStatementXtraOLD : Dalratra.Forms.Inherits.FinalReport
@@ -43,13 +42,13 @@ namespace Dalratra.Forms.Reports
 						{
 							TenTec.Windows.iGridLib.iGCell cell=itr_row.Cells["Value_Debit"];
 							double val=Dalratra.Classes.Functions.CNumber(itr[StringTable.StringTable.GetString2(12492)]);
-							cell.Value=val.ToString(Dalratra.DatabaseProperties.ValuesFormat);
+							cell.Value=val.ToString(Dalratra.Classes.DatabaseProperties.ValuesFormat);
 						}
 						else
 						{
 							TenTec.Windows.iGridLib.iGCell cell2=itr_row.Cells["Value_Credit"];
 							double val=Dalratra.Classes.Functions.CNumber(itr[StringTable.StringTable.GetString2(12530)]);
-							cell2.Value=val.ToString(Dalratra.DatabaseProperties.ValuesFormat);
+							cell2.Value=val.ToString(Dalratra.Classes.DatabaseProperties.ValuesFormat);
 						}
 
 						// Add And Calculate Total Debit Value
@@ -64,13 +63,13 @@ namespace Dalratra.Forms.Reports
 							// Entries in another currency are divided by AmountField, for example
 							// 1500 / 1.5 = 1000 in the selected currency.
 							double val=Dalratra.Classes.Functions.CNumber(itr["Value_Debit"])/this.AmountField.Value;
-							cell.Value=val.ToString(Dalratra.DatabaseProperties.ValuesFormat);
+							cell.Value=val.ToString(Dalratra.Classes.DatabaseProperties.ValuesFormat);
 						}
 						else
 						{
 							TenTec.Windows.iGridLib.iGCell cell2=itr_row.Cells["Value_Credit"];
 							double val=Dalratra.Classes.Functions.CNumber(itr["Value_Credit"])/this.AmountField.Value;
-							cell2.Value=val.ToString(Dalratra.DatabaseProperties.ValuesFormat);
+							cell2.Value=val.ToString(Dalratra.Classes.DatabaseProperties.ValuesFormat);
 						}
 
 						// Add And Calculate Total Debit Value
@@ -87,10 +86,10 @@ namespace Dalratra.Forms.Reports
 					// The date, entry number and currency fields come from the source row, so
 					// every entry row added for it shows the same values.
 					System.DateTime val2=Dalratra.Classes.DatabaseFunctions.StringToDate(row["Date"]);
-					cell9.Value=val2.ToString(Dalratra.DatabaseProperties.DateFormat);
+					cell9.Value=val2.ToString(Dalratra.Classes.DatabaseProperties.DateFormat);
 
 					// New Total AccountCurrency Value
-					itr_row.Cells["Value_Debit_Calc_Real"].Value=accountBalance.ToString(Dalratra.DatabaseProperties.ValuesFormat);
+					itr_row.Cells["Value_Debit_Calc_Real"].Value=accountBalance.ToString(Dalratra.Classes.DatabaseProperties.ValuesFormat);
 
 
 					// _Entry_No
@@ -113,7 +112,7 @@ namespace Dalratra.Forms.Reports
 					// Convert.ToInt32 rounds a fractional rate to the nearest whole number, with
 					// halves going to even, so 2.5 becomes 2 and 3.6 becomes 4.
 					int rate=System.Convert.ToInt32(row["Main_Currency_Rate"]);
-					cell3.Value=rate.ToString(Dalratra.DatabaseProperties.RateFormat);
+					cell3.Value=rate.ToString(Dalratra.Classes.DatabaseProperties.RateFormat);
 
 					// A missing source type falls back to the translated default term.
 					if(row["Source_Type"]==null||row["Source_Type"]==System.DBNull.Value)
@@ -141,12 +140,12 @@ namespace Dalratra.Forms.Reports
 			LoadReport();
 			ReportGrid.Footer.Rows.Clear();
 
-			ReportGrid.AddFooterValue("Value_Debit_Calc_Real",accountBalance,Dalratra.DatabaseProperties.ValuesFormat);
+			ReportGrid.AddFooterValue("Value_Debit_Calc_Real",accountBalance,Dalratra.Classes.DatabaseProperties.ValuesFormat);
 
 			// This second footer row writes the same balance in words for the selected currency.
 			TenTec.Windows.iGridLib.iGRow rrr=ReportGrid.Footer.Rows.Add();
 			rrr.RowType=TenTec.Windows.iGridLib.iGRowType.AutoGroupRow;
-			rrr.RowTextCell.Value=Dalratra.Classes.NumberToString.GetNumberStringForCurrency(accountBalance,CurrencySearch2.Value,Dalratra.DatabaseProperties.ValuesFormat,true);
+			rrr.RowTextCell.Value=Dalratra.Classes.NumberToString.GetNumberStringForCurrency(accountBalance,CurrencySearch2.Value,Dalratra.Classes.DatabaseProperties.ValuesFormat,true);
 		}
 
 		private void HandleShown(object c,System.EventArgs e)

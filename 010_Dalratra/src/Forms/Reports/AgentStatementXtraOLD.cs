@@ -61,13 +61,13 @@ namespace Dalratra.Forms.Reports
         {
             switch (TypeObject)
             {
-                case SourceType.Bill:
+                case Dalratra.Classes.SourceType.Bill:
                     DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(234884), 0, SourceType, SourceID);
                     break;
-                case SourceType.Bond:
+                case Dalratra.Classes.SourceType.Bond:
                     DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(27440), 0, SourceType, SourceID);
                     break;
-                case SourceType.Entry:
+                case Dalratra.Classes.SourceType.Entry:
                     // Entries pass only the source id and an empty second argument, while bills
                     // and bonds pass the source type guide first and the id second.
                     DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0, SourceID, "");

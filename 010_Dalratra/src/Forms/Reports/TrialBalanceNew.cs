@@ -16,6 +16,7 @@ using Dalratra.Classes;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.ViewData;
+using Dalratra.Controls.DalratraPanels;
 using Dalratra.Forms.Inherits;
 
 using Strings = StringTable.StringTable;

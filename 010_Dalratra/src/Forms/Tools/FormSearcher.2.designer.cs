@@ -42,8 +42,8 @@ namespace Dalratra.Forms.Tools
             Dalratra.Styles.StyleProperties styleProperties2 = new Dalratra.Styles.StyleProperties();
             Dalratra.Styles.StyleProperties styleProperties3 = new Dalratra.Styles.StyleProperties();
             Dalratra.Styles.StyleProperties styleProperties4 = new Dalratra.Styles.StyleProperties();
-            this.applyButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
-            this.dataCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+            this.applyButton = new Dalratra.Controls.XtraControls.XtrRibbon.XtrButton();
+            this.dataCombo = new Dalratra.Controls.EnterDataXtra.XtrDataCombo();
             this.fieldCheckList = new Dalratra.Controls.Explorer.StyledCheckBoxes();
             this.filterDropDown = new Dalratra.Controls.Ribbon.ObdavoDropDownButton();
             this.exactMatchBox = new Dalratra.Controls.Ribbon.XtrCheckBox();
@@ -169,7 +169,7 @@ namespace Dalratra.Forms.Tools
         private Dalratra.Controls.Ribbon.XtrCheckBox exactMatchBox;
         private Dalratra.Controls.Ribbon.ObdavoDropDownButton filterDropDown;
         private Dalratra.Controls.Explorer.StyledCheckBoxes fieldCheckList;
-        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo dataCombo;
-        private Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton applyButton;
+        private Dalratra.Controls.EnterDataXtra.XtrDataCombo dataCombo;
+        private Dalratra.Controls.XtraControls.XtrRibbon.XtrButton applyButton;
     }
 }

@@ -40,7 +40,8 @@ namespace Dalratra.Forms.Tools
 
         private static string GetConnectionString()
         {
-            return "Data Source=203.0.113.10;Initial Catalog=YOUR_DATABASE;User ID=YOUR_USER;Password=YOUR_PASSWORD";
+            // The error server: the app setting ErrorServer of the program's .config, else the address the program was built for.
+            return "Data Source=" + (System.Configuration.ConfigurationManager.AppSettings["ErrorServer"] ?? "203.0.113.10") + ";Initial Catalog=YOUR_DATABASE;User ID=YOUR_USER;Password=YOUR_PASSWORD";
         }
 
         private void FrmErrorShow_FormLoaded(object sender, EventArgs e)

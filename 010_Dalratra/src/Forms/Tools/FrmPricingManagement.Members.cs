@@ -1,4 +1,4 @@
-// Members of FrmPricingManagement that its pieces call and no piece declares, written from their callers (forms-tools-2).
+// Members of FrmPricingManagement that its pieces call and no piece declares.
 // Obfuscated names are kept at their call sites and stand for the declared members they read or call.
 using Dalratra.Classes;
 

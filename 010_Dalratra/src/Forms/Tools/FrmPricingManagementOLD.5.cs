@@ -12,11 +12,18 @@ using Dalratra.Controls.ViewData;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.EnterDataXtra;
+using Xtra.Programming;
+using Xtra.DataBase;
 using Dalratra.Controls.Ribbon;
+using Xtra.Tools.Helpers;
+using Dalratra.Controls.Enums;
+using Xtra.Excel.Files;
+using Xtra.Excel.Enums;
+using Xtra.Design;
 using Dalratra.Controls.EnterDataXtra;
+using WindowsFormsApp1;
 namespace Dalratra.Forms.Tools
 {
-    using StringTable = global::StringTable.StringTable;
     public partial class FrmPricingManagementOLD : XtrForm
     {
         /// <summary>
@@ -37,7 +44,7 @@ namespace Dalratra.Forms.Tools
             this.valueTextBox = new EnterTextBox();
             this.pricingPanel = new System.Windows.Forms.Panel();
             this.AmountInput = new Dalratra.Controls.Ribbon.ObdavoNumeric();
-            this.FirstCombo = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
+            this.FirstCombo = new Dalratra.Controls.EnterDataXtra.XtrComboBox();
             this.valueNumber = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
             this.typeCombo = new Dalratra.Controls.Ribbon.ObdavoComboBox();
             this.titleLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
@@ -53,7 +60,7 @@ namespace Dalratra.Forms.Tools
             this.optionsGroupBox = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.ItemCheckList = new Dalratra.Controls.Explorer.StyledCheckBoxes();
             this.secondAmountInput = new Dalratra.Controls.Ribbon.ObdavoNumeric();
-            this.SecondCombo = new Dalratra.Controls.EnterDataDalratra.XtrComboBox();
+            this.SecondCombo = new Dalratra.Controls.EnterDataXtra.XtrComboBox();
             this.option1CheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();
             this.option2CheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();
             this.option3CheckBox = new Dalratra.Controls.Ribbon.XtrCheckBox();

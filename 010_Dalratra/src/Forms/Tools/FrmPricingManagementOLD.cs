@@ -12,7 +12,6 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Forms;
 using Dalratra.Controls.ViewData;
-using Dalratra.Controls.EnterDataDalratra;
 
 namespace Dalratra.Forms.Tools
 {

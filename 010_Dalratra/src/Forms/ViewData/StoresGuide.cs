@@ -30,12 +30,6 @@ namespace Dalratra.Forms.ViewData
             base.Dispose(disposing);
         }
 
-        // The designer part in its plainest form: the guide has no controls of its own (InitializeCtrl sets up the inherited ones).
-        private void InitializeComponent()
-        {
-            this.components = new System.ComponentModel.Container();
-        }
-
         private void InitializeCtrl()
         {
             // These BeginInit and SuspendLayout calls pair with the EndInit and ResumeLayout calls

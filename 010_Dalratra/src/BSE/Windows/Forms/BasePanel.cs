@@ -1,5 +1,4 @@
-// Missing class of the project's BSE.Windows.Forms, written from its callers (XtrAnderControl, XtrTabPanel and their
-// designers): a control with a caption bar (text, image, expand icon) that collapses to that bar.
+// A control with a caption bar (text, image, expand icon) that collapses to that bar.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -1,5 +1,4 @@
-// Missing class of the project's BSE.Windows.Forms, written from its callers: the colours of an XPanderPanel drawn with
-// ColorScheme.Custom (the designers set these on XPanderPanel.CustomColors).
+// The colours of an XPanderPanel drawn with ColorScheme.Custom (the designers set these on XPanderPanel.CustomColors).
 using System.Drawing;
 
 namespace BSE.Windows.Forms

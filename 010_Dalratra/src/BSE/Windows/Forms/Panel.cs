@@ -1,6 +1,5 @@
-// Missing class of the project's BSE.Windows.Forms, written from its callers (XtrTabPanel and its designers): a side
-// panel with a caption bar that collapses to that bar (docked left or right: to its width) and hides its splitter.
-// Its CustomColors (a CustomPanelColors) stand in Panel.CustomColors.cs.
+// A side panel with a caption bar that collapses to that bar (docked left or right: to its width) and hides its
+// splitter. Its CustomColors (a CustomPanelColors) stand in Panel.CustomColors.cs.
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 

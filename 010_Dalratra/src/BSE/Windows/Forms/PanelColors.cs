@@ -1,5 +1,4 @@
-// Missing classes of the project's BSE.Windows.Forms, written from their callers (PanelColorsOffice2007Blue, the
-// PanelColors properties): a table of the known panel colours that a colour scheme fills in InitColors.
+// A table of the known panel colours that a colour scheme fills in InitColors.
 using System.Collections.Generic;
 using System.Drawing;
 

@@ -1,5 +1,4 @@
-// Missing class of the project's BSE.Windows.Forms, written from its caller (App.Designers.PanelDesigner.ActionLists):
-// the smart-tag list of a designed panel. Its caller names no action, so the list holds the panel and offers none.
+// The smart-tag list of a designed panel. Its caller names no action, so the list holds the panel and offers none.
 using System.ComponentModel;
 using System.ComponentModel.Design;
 

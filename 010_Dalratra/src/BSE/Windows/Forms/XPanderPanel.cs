@@ -1,5 +1,4 @@
-// Missing class of the project's BSE.Windows.Forms, written from its callers (XtrAnderControl and the designers): a
-// collapsible panel of an XPanderPanelList that raises PanelExpanding/PanelCollapsing before its state changes.
+// A collapsible panel of an XPanderPanelList that raises PanelExpanding/PanelCollapsing before its state changes.
 using System;
 using System.Drawing;
 

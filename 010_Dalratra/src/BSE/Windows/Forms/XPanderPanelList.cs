@@ -1,6 +1,5 @@
-// Missing class of the project's BSE.Windows.Forms, written from its callers (XtrAnderControlList, the designers and
-// XPanderPanelCollection): a list that stacks its XPanderPanels top to bottom, each collapsed panel as its caption bar
-// and the expanded ones sharing the rest, with at most ExpandedCount expanded at once.
+// A list that stacks its XPanderPanels top to bottom, each collapsed panel as its caption bar and the expanded ones
+// sharing the rest, with at most ExpandedCount expanded at once.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,5 +1,4 @@
-// Missing class of the project's BSE.Windows.Forms, written from its callers: the data of an XPanderPanel's
-// PanelExpanding/PanelCollapsing events.
+// The data of an XPanderPanel's PanelExpanding/PanelCollapsing events.
 using System;
 
 namespace BSE.Windows.Forms

@@ -240,7 +240,7 @@ namespace Dalratra.Forms.DataEntry.HR
         /// </summary>
         private string LookupText(string c)
         {
-            return Functions.GetString(BondPairEntryBond.GetBond("Select AgentCode From EdgeAgents Where GetBondID=?", c, "GetCode"), DataAccessingType.DataFile);
+            return Functions.GetString(BondPairEntryBond.GetBond("Select AgentCode From EdgeAgents Where GetBondID=?", "GetCode"), c, null, DataAccessingType.DataFile);
         }
 
         protected override void Dispose(bool disposing)

@@ -265,7 +265,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.search_CentreName.OrderByColumn = "";
             this.search_CentreName.ReturnFields = "basicdata";
             this.search_CentreName.SaveInField = "Basicdata";
-            this.search_CentreName.SearchFor = SearchControlType.None;
+            this.search_CentreName.SearchFor = Dalratra.Controls.EnterData.SearchControlType.None;
             this.search_CentreName.SearchIDField = "ID";
             this.search_CentreName.SearchinFields = "basicdata";
             this.search_CentreName.SearchSource = "Center";
@@ -304,7 +304,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.search_CenterCode.ReadOnly = true;
             this.search_CenterCode.ReturnFields = "Acc_Code";
             this.search_CenterCode.SaveInField = "";
-            this.search_CenterCode.SearchFor = SearchControlType.Accounts;
+            this.search_CenterCode.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Accounts;
             this.search_CenterCode.SearchIDField = "ID";
             this.search_CenterCode.SearchinFields = "Acc_Name";
             this.search_CenterCode.SearchSource = "Account";
@@ -329,7 +329,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.lit_Client_AccountOF.OrderByColumn = "";
             this.lit_Client_AccountOF.ReturnFields = "Acc_Code";
             this.lit_Client_AccountOF.SaveInField = "Acc_Code8";
-            this.lit_Client_AccountOF.SearchFor = SearchControlType.Accounts;
+            this.lit_Client_AccountOF.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Accounts;
             this.lit_Client_AccountOF.SearchIDField = "ID";
             this.lit_Client_AccountOF.SearchinFields = "Acc_Code";
             this.lit_Client_AccountOF.SearchSource = "Account";
@@ -372,10 +372,10 @@ namespace Dalratra.Forms.DataEntry.Service
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Card_SecurityType = CardSecurityType.Card;
+            this.Card_SecurityType = Dalratra.Forms.Inherits.CardSecurityType.Card;
             this.ClientSize = new System.Drawing.Size(612, 386);
             this.MyDataSource = "Center";
-            this.MySecurityType = SecurityType.ByLevel;
+            this.MySecurityType = Dalratra.Classes.SecurityType.ByLevel;
             this.Name = "DataEntry";
             this.Text = "DataEntry";
             this.Word = "Medical_center";

@@ -1,4 +1,5 @@
 using Dalratra.Classes;
+using Dalratra.Controls.Enums;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -271,7 +272,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.txtResponsable.OrderByColumn = "";
             this.txtResponsable.ReturnFields = "USR000_AccountName";
             this.txtResponsable.SaveInField = "CARD_ResponsibleID";
-            this.txtResponsable.SearchFor = SearchControlType.None;
+            this.txtResponsable.SearchFor = Dalratra.Controls.Enums.SearchControlType.None;
             this.txtResponsable.SearchIDField = "USR000_ID";
             this.txtResponsable.SearchinFields = "USR000_AccountName";
             this.txtResponsable.SearchSource = "SELECT USR000_AccountCode,USR000_AccountName FROM USR000_Accounts WHERE(USR000_Type='Equipe')";
@@ -311,7 +312,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.txtAccountPerson.ReadOnly = true;
             this.txtAccountPerson.ReturnFields = "USR000_AccountCode,USR000_AccountName";
             this.txtAccountPerson.SaveInField = "";
-            this.txtAccountPerson.SearchFor = SearchControlType.Accounts;
+            this.txtAccountPerson.SearchFor = Dalratra.Controls.Enums.SearchControlType.Accounts;
             this.txtAccountPerson.SearchIDField = "USR000_ID";
             this.txtAccountPerson.SearchinFields = "USR000_AccountCode,USR000_AccountName";
             this.txtAccountPerson.SearchSource = "SELECT USR000_AccountCode,USR000_AccountName FROM USR000_Accounts WHERE(USR000_AccClass='P')";
@@ -337,7 +338,7 @@ namespace Dalratra.Forms.DataEntry.Service
             this.txtAccountClient.OrderByColumn = "";
             this.txtAccountClient.ReturnFields = "USR000_AccountCode,USR000_AccountName";
             this.txtAccountClient.SaveInField = "USR000_Code";
-            this.txtAccountClient.SearchFor = SearchControlType.Accounts;
+            this.txtAccountClient.SearchFor = Dalratra.Controls.Enums.SearchControlType.Accounts;
             this.txtAccountClient.SearchIDField = "USR000_ID";
             this.txtAccountClient.SearchinFields = "USR000_AccountCode,USR000_AccountName";
             this.txtAccountClient.SearchSource = "SELECT USR000_AccountCode,USR000_AccountName FROM USR000_Accounts WHERE(USR000_AccClass='C')";

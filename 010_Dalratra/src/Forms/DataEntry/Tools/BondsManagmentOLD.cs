@@ -8,7 +8,6 @@ using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.ViewData;
 using Dalratra.Forms.Inherits;
 using Dalratra.Forms.InheritsDalratra.RelatedClasses;
-using Dalratra.Forms.InheritsXtra.RelatedClasses;
 
 namespace Dalratra.Forms.DataEntry.Tools {
     public class BondsManagmentOLD : FormDataEntry {

@@ -155,7 +155,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.enterBySearch1.RelatedLabel = null;
             this.enterBySearch1.ReturnFields = "";
             this.enterBySearch1.SaveInField = "Name";
-            this.enterBySearch1.SearchFor = SearchControlType.Others;
+            this.enterBySearch1.SearchFor = Dalratra.Controls.EnterData.SearchControlType.Others;
             this.enterBySearch1.SearchIDField = "guide";
             this.enterBySearch1.SearchinFields = "";
             this.enterBySearch1.SearchSource = "Data_UsersLevelView";

@@ -944,7 +944,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.ClientSize = new System.Drawing.Size(843, 588);
             this.MyDataSource = "POS_VIEW";
             this.MyDataSourceCondition = "1=2";
-            this.MySecurityType = SecurityType.ByAllow;
+            this.MySecurityType = Dalratra.Controls.Explorer.SecurityType.ByAllow;
             this.Name = "POS";
             this.Text = "POS";
             this.Word = "POS";
@@ -982,21 +982,42 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private Dalratra.Controls.EnterData.EnterComboData enterComboData1;
         private Dalratra.Controls.EnterData.EnterTextData enterTextData1;
+        private Dalratra.Controls.EnterData.EnterTextData DescriptionText;
+        private Dalratra.Controls.ViewData.CompleteTree ItemTree;
+        private Dalratra.Controls.VSControls.ObdavoSplitContainer MainSplitContainer;
+        private Dalratra.Controls.EnterData.EnterDataGrid ItemGrid;
+        private Dalratra.Controls.Ribbon.ObdavoButton AddButton;
         private TenTec.Windows.iGridLib.iGCellStyle iGCellStyleDesign1;
         private TenTec.Windows.iGridLib.iGColHdrStyle iGColHdrStyleDesign1;
         private TenTec.Windows.iGridLib.iGCellStyle iGCellStyleDesign2;
         private Dalratra.Controls.Ribbon.ObdavoLabel obdavoLabel1;
         private Dalratra.Controls.Ribbon.ObdavoLabel obdavoLabel2;
+        private Dalratra.Controls.EnterData.EnterNumberData QuantityInput;
         private Dalratra.Controls.Explorer.ObdavoUnderControl obdavoUnderControl2;
+        private Dalratra.Controls.Explorer.ObdavoCheckboxesTabControls mainChoices;
+        private Dalratra.Controls.Explorer.ObdavoCheckboxesTabControls secondaryChoices;
+        private Dalratra.Controls.Explorer.ObdavoFontOptions HeaderFontOptions;
+        private Dalratra.Controls.Explorer.ObdavoFontOptions BodyFontOptions;
+        private Dalratra.Controls.Explorer.ObdavoUpDownCheckboxes upDownChoices;
         private ExpandoLayout.ExpandoPanel obdavoFontOptions3;
+        private Dalratra.Controls.EnterData.EnterNumberData LimitInput;
+        private Dalratra.Controls.EnterData.EnterComboData PeriodCombo;
+        private Dalratra.Controls.EnterData.EnterComboData ModeCombo;
+        private Dalratra.Controls.Ribbon.ObdavoButton PrintButton;
+        private Dalratra.Controls.VSControls.ObdavoContexMenuStrip ItemContextMenu;
         private Dalratra.Controls.VSControls.ObdavoToolStripItem obdavoToolStripItem3;
         private Dalratra.Controls.VSControls.ObdavoToolStripItem obdavoToolStripItem2;
         private Dalratra.Controls.VSControls.ObdavoToolStripItem obdavoToolStripItem1;
+        private Dalratra.Controls.EnterData.EnterBySearch ProductSearch;
+        private Dalratra.Controls.EnterData.EnterBySearch CustomerSearch;
         private Dalratra.Controls.EnterData.EnterBySearch enterBySearch2;
         private Dalratra.Controls.EnterData.EnterBySearch enterBySearch1;
         private Dalratra.Controls.EnterData.EnterBySearch enterBySearch8;
         private Dalratra.Controls.EnterData.EnterBySearch enterBySearch6;
         private Dalratra.Controls.EnterData.EnterBySearch enterBySearch5;
         private Dalratra.Controls.EnterData.EnterTextData enterTextData2;
+        private Dalratra.Controls.EnterData.EnterBySearch tertiarySearch;
+        private Dalratra.Controls.EnterData.EnterComboData targetCombo;
+        private Dalratra.Controls.EnterData.EnterComboData CategoryCombo;
     }
 }

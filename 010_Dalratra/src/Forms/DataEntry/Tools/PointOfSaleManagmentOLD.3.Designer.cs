@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using Elegant.Ui;
 using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
+using Dalratra.Controls.SearchControls;
+using Dalratra.Bunifu;
 using Dalratra.Controls.Explorer;
 using Dalratra.Classes;
 
@@ -140,7 +142,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             Dalratra.Forms.DataEntry.Warehouses.POS fm = new Dalratra.Forms.DataEntry.Warehouses.POS();
             fm.KeysToSave[StringLookup.StringPool.GetString2(23290)] = CurrentGuide;
             fm.LoadRecord();
-            Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods.RunFormCommand(fm, FormCommand.RecordPrint);
+            Dalratra.Forms.InheritsDalratra.RelatedClasses.DataEntryMethods.RunFormCommand(fm, FormCommand.RecordPrint);
             return;
         }
 

@@ -1,3 +1,4 @@
+using Xtra.Defult;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.VSControls;

@@ -1,4 +1,3 @@
-using Dalratra.Classes;
 namespace Dalratra.Forms.DataEntry.Tools
 {
     public partial class PointOfSaleManagmentOLD : Dalratra.Forms.Inherits.FormDataEntry

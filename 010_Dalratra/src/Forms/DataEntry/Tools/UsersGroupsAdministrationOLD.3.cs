@@ -7,6 +7,7 @@ using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData.ViewData.Tree;
 
 using Dalratra.Classes;
+using Xtra.Clients;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -7,6 +7,7 @@ using Dalratra.Controls.EnterData;
 using TenTec.Windows.iGridLib;
 using System.Data;
 using System.Windows.Forms;
+using Language.Structures;
 
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -4,6 +4,7 @@ using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
 using Dalratra.Controls.EnterData;
 using System.Data.SqlClient;
+using Xtra.Objects;
 using System.Security.Policy;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

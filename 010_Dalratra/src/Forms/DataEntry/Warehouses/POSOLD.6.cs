@@ -11,8 +11,11 @@ using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
 using PayTypes = Dalratra.Classes.DatabaseValues.PayTypes;
 using Functions = Dalratra.Classes.Functions;
+using Dalratra.Forms.SearchForms;
 using Dalratra.Controls.EnterData;
 using Dalratra.Forms.Tools.Messages;
+using Dalratra.Controls.Tools;
+using Dalratra.Controls.Data_Sets;
 
 using Microsoft.Office.Interop.Excel;
 using TenTec.Windows.iGridLib;

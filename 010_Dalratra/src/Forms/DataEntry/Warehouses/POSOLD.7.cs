@@ -24,7 +24,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // are all set to positive numbers for the selected POS type.
             if (billType.Val() > 0 && account.Val() > 0 && countBox.Val() > 0)
             {
-                string Value = Functions.InpuBox(RVariables.ReceivedValue, "", Messages.SaveChanges, Dalratra.Forms.Tools.Messages.ValueType.Number).StringValue;
+                string Value = Functions.InpuBox(RVariables.ReceivedValue, "", Messages.SaveChanges, Tools.Messages.ValueType.Number).StringValue;
                 if (Value.Val() > 0)
                 {
                     double ValueBalance = EnCoding.Val(Value);

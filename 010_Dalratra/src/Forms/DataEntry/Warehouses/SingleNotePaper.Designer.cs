@@ -7,70 +7,70 @@ using Dalratra.Controls;
 using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.DalratraControls;
+using Dalratra.Organize_Settings;
 using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.Ribbon;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
-    using StringTable = global::StringTable.StringTable;
     public partial class SingleNotePaper : FormDataEntryDalratra
     {
         private void InitializeComponent()
         {
-            this.EdCode = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.EdDocNum = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.NmbValue = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.EdDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.SrhCurrency = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.NmbCurPrice = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.RelNotesPaper = new Dalratra.Controls.EnterDataXtra.XtrRelatedWindow();
+            this.EdCode = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.EdDocNum = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.NmbValue = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.EdDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            this.SrhCurrency = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.NmbCurPrice = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.RelNotesPaper = new Dalratra.Controls.EnterDataDalratra.XtrRelatedWindow();
             this.BtnNotesOption = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
-            this.EdIssueDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.EdIssueDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
             this.ChkRecordStatus = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.ChkOption1 = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.ChkOption2 = new Dalratra.Controls.EnterData.EnterCheckBoxData();
             this.ChkOption3 = new Dalratra.Controls.EnterData.EnterCheckBoxData();
-            this.RdoByBarCode = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
-            this.RdoByBarCodeOnly = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
-            this.RdoManual = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
-            this.RdoByKeyboard = new Dalratra.Controls.EnterDataXtra.XtrRadioButton.XtrDataRadio();
+            this.RdoByBarCode = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
+            this.RdoByBarCodeOnly = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
+            this.RdoManual = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
+            this.RdoByKeyboard = new Dalratra.Controls.EnterDataDalratra.XtrRadioButton.XtrDataRadio();
             this.LblNotes = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.TxtNotes = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.TxtRefNumber = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.NmbRate = new Dalratra.Controls.EnterDataXtra.XtrDataNumber();
-            this.SrhAgentCard = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.SrhProjectCard = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.SrhBranchCard = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.SrhCostCentre = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.SrhAgent = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.SrhSetoffAcc = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.SrhAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.EdCreateByDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.NmbRate = new Dalratra.Controls.EnterDataDalratra.XtrDataNumber();
+            this.SrhAgentCard = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.SrhProjectCard = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.SrhBranchCard = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.SrhCostCentre = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.SrhAgent = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.SrhSetoffAcc = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.SrhAccount = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.EdCreateByDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
             this.GrpCreate = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.xtrSearchData5 = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.xtrSearchData5 = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
             this.BtnCreateInfo = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
-            this.EdCreatePCDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.EdCreatePCDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
             this.TxtCreatePC = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.GrpEdit = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
-            this.SrhEditBy = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.EdEditPCDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.SrhEditBy = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.EdEditPCDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
             this.GrpIssue = new Dalratra.Controls.Ribbon.ObdavoGroupBox();
             this.BtnIssueInfo = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
-            this.EdIssueByDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
+            this.EdIssueByDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
             this.LblSystemEdit = new Dalratra.Controls.Ribbon.ObdavoLabel();
             this.TxtSystemEdit = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             this.TxtPCEdit = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
-            this.SrhDocCostCentre = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.SrhCardAccount = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.EdRecordDate = new Dalratra.Controls.EnterDataXtra.XtrDataDate();
-            this.CmbSecurity = new Dalratra.Controls.EnterDataXtra.SecurityComboBox();
+            this.SrhDocCostCentre = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.SrhCardAccount = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.EdRecordDate = new Dalratra.Controls.EnterDataDalratra.XtrDataDate();
+            this.CmbSecurity = new Dalratra.Controls.EnterDataDalratra.SecurityComboBox();
             this.BtnSaveCopy = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
             this.TglOption = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrToggleButton();
             this.BtnBrowseAttachment = new Dalratra.Controls.Ribbon.ObdavoButton();
             this.ImgAttachment = new Dalratra.Controls.EnterData.EnterImageData();
-            this.SrhBranch = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
-            this.BtnDataProject = new Dalratra.Controls.EnterDataXtra.XtrDataButton();
-            this.SrhProject = new Dalratra.Controls.EnterDataXtra.XtrSearchData();
+            this.SrhBranch = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
+            this.BtnDataProject = new Dalratra.Controls.EnterDataDalratra.XtrDataButton();
+            this.SrhProject = new Dalratra.Controls.EnterDataDalratra.XtrSearchData();
             this.TxtIOP = new Dalratra.Controls.EnterDataDalratra.XtrDataText();
             ((System.ComponentModel.ISupportInitialize)(this.Errp)).BeginInit();
             this.RelNotesPaper.SuspendLayout();
@@ -122,7 +122,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.EdCode.ClearOnNew = true;
             this.EdCode.DefaultValue = 0D;
             this.EdCode.FormatCostom = "#;#";
-            this.EdCode.FormatType = IFormatetype.Custom;
+            this.EdCode.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Custom;
             this.Errp.SetGlobalValidation(this.EdCode, "");
             this.EdCode.IsNeeded = true;
             this.EdCode.IsUnique = true;
@@ -152,7 +152,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.EdDocNum.ClearOnNew = true;
             this.EdDocNum.DefaultValue = 0D;
             this.EdDocNum.FormatCostom = "#;#";
-            this.EdDocNum.FormatType = IFormatetype.Custom;
+            this.EdDocNum.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Custom;
             this.Errp.SetGlobalValidation(this.EdDocNum, "");
             this.EdDocNum.IsNeeded = false;
             this.EdDocNum.IsUnique = true;
@@ -182,7 +182,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbValue.ClearOnNew = true;
             this.NmbValue.DefaultValue = 0D;
             this.NmbValue.FormatCostom = "#;#";
-            this.NmbValue.FormatType = IFormatetype.Ammount;
+            this.NmbValue.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Ammount;
             this.Errp.SetGlobalValidation(this.NmbValue, "");
             this.NmbValue.IsNeeded = true;
             this.NmbValue.IsUnique = false;
@@ -205,8 +205,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdDate
             // 
             this.EdDate.AllowNullValues = false;
-            this.EdDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.EdDate.DateType = IDateType.Miladi;
+            this.EdDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            this.EdDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
             this.EdDate.DateValue = 44477D;
             this.EdDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdDate, "");
@@ -228,7 +228,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhCurrency
             // 
             this.SrhCurrency.ClearOnNew = true;
-            this.SrhCurrency.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhCurrency.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhCurrency.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhCurrency, "");
             this.SrhCurrency.IsNeeded = false;
@@ -240,7 +240,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhCurrency, "");
             this.SrhCurrency.RelatedLabel = null;
             this.SrhCurrency.SaveInField = "Currency";
-            this.SrhCurrency.SearchAutoType = ICardType.Currency;
+            this.SrhCurrency.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Currency;
             this.SrhCurrency.SearchCondition = "";
             this.SrhCurrency.Size = new System.Drawing.Size(204, 21);
             this.SrhCurrency.TabIndex = 3;
@@ -259,7 +259,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbCurPrice.ClearOnNew = false;
             this.NmbCurPrice.DefaultValue = 0D;
             this.NmbCurPrice.FormatCostom = "#.##";
-            this.NmbCurPrice.FormatType = IFormatetype.Rate;
+            this.NmbCurPrice.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Rate;
             this.Errp.SetGlobalValidation(this.NmbCurPrice, "");
             this.NmbCurPrice.IsNeeded = false;
             this.NmbCurPrice.IsUnique = false;
@@ -328,7 +328,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.Errp.SetGlobalValidation(this.BtnNotesOption, "");
             this.BtnNotesOption.Location = new System.Drawing.Point(587, 62);
-            this.BtnNotesOption.MyCommand = Dalratra.Classes.FormCommand.None;
+            this.BtnNotesOption.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
             this.Errp.SetPre(this.BtnNotesOption, "");
             this.BtnNotesOption.Size = new System.Drawing.Size(129, 23);
             this.BtnNotesOption.TabIndex = 19;
@@ -338,8 +338,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdIssueDate
             // 
             this.EdIssueDate.AllowNullValues = true;
-            this.EdIssueDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.EdIssueDate.DateType = IDateType.Miladi;
+            this.EdIssueDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            this.EdIssueDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
             this.EdIssueDate.DateValue = 44477D;
             this.EdIssueDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdIssueDate, "");
@@ -550,7 +550,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.NmbRate.ClearOnNew = true;
             this.NmbRate.DefaultValue = 0D;
             this.NmbRate.FormatCostom = "#;#";
-            this.NmbRate.FormatType = IFormatetype.Ammount;
+            this.NmbRate.FormatType = Dalratra.Controls.EnterDataDalratra.IFormatetype.Ammount;
             this.Errp.SetGlobalValidation(this.NmbRate, "");
             this.NmbRate.IsNeeded = true;
             this.NmbRate.IsUnique = false;
@@ -573,7 +573,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhAgentCard
             // 
             this.SrhAgentCard.ClearOnNew = true;
-            this.SrhAgentCard.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhAgentCard.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhAgentCard.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhAgentCard, "");
             this.SrhAgentCard.IsNeeded = false;
@@ -585,7 +585,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhAgentCard, "");
             this.SrhAgentCard.RelatedLabel = null;
             this.SrhAgentCard.SaveInField = "AgentCardGuid";
-            this.SrhAgentCard.SearchAutoType = ICardType.NormalAccounts;
+            this.SrhAgentCard.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
             this.SrhAgentCard.SearchCondition = "";
             this.SrhAgentCard.Size = new System.Drawing.Size(301, 21);
             this.SrhAgentCard.TabIndex = 5;
@@ -599,7 +599,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhProjectCard
             // 
             this.SrhProjectCard.ClearOnNew = true;
-            this.SrhProjectCard.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhProjectCard.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhProjectCard.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhProjectCard, "");
             this.SrhProjectCard.IsNeeded = false;
@@ -611,7 +611,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhProjectCard, "");
             this.SrhProjectCard.RelatedLabel = null;
             this.SrhProjectCard.SaveInField = "ProjectCardGuid";
-            this.SrhProjectCard.SearchAutoType = ICardType.Projects;
+            this.SrhProjectCard.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Projects;
             this.SrhProjectCard.SearchCondition = "";
             this.SrhProjectCard.Size = new System.Drawing.Size(301, 21);
             this.SrhProjectCard.TabIndex = 5;
@@ -624,7 +624,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhBranchCard
             // 
             this.SrhBranchCard.ClearOnNew = true;
-            this.SrhBranchCard.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhBranchCard.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhBranchCard.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhBranchCard, "");
             this.SrhBranchCard.IsNeeded = false;
@@ -636,7 +636,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhBranchCard, "");
             this.SrhBranchCard.RelatedLabel = null;
             this.SrhBranchCard.SaveInField = "BranchCardGuid";
-            this.SrhBranchCard.SearchAutoType = ICardType.Branches;
+            this.SrhBranchCard.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Branches;
             this.SrhBranchCard.SearchCondition = "";
             this.SrhBranchCard.Size = new System.Drawing.Size(301, 21);
             this.SrhBranchCard.TabIndex = 5;
@@ -649,7 +649,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhCostCentre
             // 
             this.SrhCostCentre.ClearOnNew = true;
-            this.SrhCostCentre.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhCostCentre.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhCostCentre.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhCostCentre, "");
             this.SrhCostCentre.IsNeeded = false;
@@ -661,7 +661,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhCostCentre, "");
             this.SrhCostCentre.RelatedLabel = null;
             this.SrhCostCentre.SaveInField = "CostCentreGuid";
-            this.SrhCostCentre.SearchAutoType = ICardType.CostCenters;
+            this.SrhCostCentre.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.CostCenters;
             this.SrhCostCentre.SearchCondition = "";
             this.SrhCostCentre.Size = new System.Drawing.Size(301, 21);
             this.SrhCostCentre.TabIndex = 5;
@@ -674,7 +674,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhAgent
             // 
             this.SrhAgent.ClearOnNew = true;
-            this.SrhAgent.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhAgent.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhAgent.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhAgent, "");
             this.SrhAgent.IsNeeded = false;
@@ -686,7 +686,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhAgent, "");
             this.SrhAgent.RelatedLabel = null;
             this.SrhAgent.SaveInField = "AgentCardGuid";
-            this.SrhAgent.SearchAutoType = ICardType.AgentsCards;
+            this.SrhAgent.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.AgentsCards;
             this.SrhAgent.SearchCondition = "";
             this.SrhAgent.Size = new System.Drawing.Size(301, 21);
             this.SrhAgent.TabIndex = 3;
@@ -700,7 +700,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhSetoffAcc
             // 
             this.SrhSetoffAcc.ClearOnNew = true;
-            this.SrhSetoffAcc.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhSetoffAcc.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhSetoffAcc.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhSetoffAcc, "");
             this.SrhSetoffAcc.IsNeeded = false;
@@ -712,7 +712,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhSetoffAcc, "");
             this.SrhSetoffAcc.RelatedLabel = null;
             this.SrhSetoffAcc.SaveInField = "StoreCardGuid";
-            this.SrhSetoffAcc.SearchAutoType = ICardType.NormalAccounts;
+            this.SrhSetoffAcc.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
             this.SrhSetoffAcc.SearchCondition = "";
             this.SrhSetoffAcc.Size = new System.Drawing.Size(301, 21);
             this.SrhSetoffAcc.TabIndex = 3;
@@ -726,7 +726,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhAccount
             // 
             this.SrhAccount.ClearOnNew = true;
-            this.SrhAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhAccount.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhAccount.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhAccount, "");
             this.SrhAccount.IsNeeded = true;
@@ -738,7 +738,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhAccount, "");
             this.SrhAccount.RelatedLabel = null;
             this.SrhAccount.SaveInField = "BankCardGuid";
-            this.SrhAccount.SearchAutoType = ICardType.NormalAccounts;
+            this.SrhAccount.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
             this.SrhAccount.SearchCondition = "";
             this.SrhAccount.Size = new System.Drawing.Size(301, 21);
             this.SrhAccount.TabIndex = 3;
@@ -751,8 +751,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdCreateByDate
             // 
             this.EdCreateByDate.AllowNullValues = false;
-            this.EdCreateByDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.EdCreateByDate.DateType = IDateType.Miladi;
+            this.EdCreateByDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            this.EdCreateByDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
             this.EdCreateByDate.DateValue = 44477D;
             this.EdCreateByDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdCreateByDate, "");
@@ -791,7 +791,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // xtrSearchData5
             // 
             this.xtrSearchData5.ClearOnNew = true;
-            this.xtrSearchData5.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.xtrSearchData5.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.xtrSearchData5.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.xtrSearchData5, "");
             this.xtrSearchData5.IsNeeded = false;
@@ -803,7 +803,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.xtrSearchData5, "");
             this.xtrSearchData5.RelatedLabel = null;
             this.xtrSearchData5.SaveInField = "AttachByGuid";
-            this.xtrSearchData5.SearchAutoType = ICardType.NormalAccounts;
+            this.xtrSearchData5.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
             this.xtrSearchData5.SearchCondition = "";
             this.xtrSearchData5.Size = new System.Drawing.Size(293, 21);
             this.xtrSearchData5.TabIndex = 21;
@@ -817,7 +817,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.Errp.SetGlobalValidation(this.BtnCreateInfo, "");
             this.BtnCreateInfo.Location = new System.Drawing.Point(387, 44);
-            this.BtnCreateInfo.MyCommand = Dalratra.Classes.FormCommand.None;
+            this.BtnCreateInfo.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
             this.Errp.SetPre(this.BtnCreateInfo, "");
             this.BtnCreateInfo.Size = new System.Drawing.Size(159, 21);
             this.BtnCreateInfo.TabIndex = 20;
@@ -827,8 +827,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdCreatePCDate
             // 
             this.EdCreatePCDate.AllowNullValues = true;
-            this.EdCreatePCDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.EdCreatePCDate.DateType = IDateType.Miladi;
+            this.EdCreatePCDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            this.EdCreatePCDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
             this.EdCreatePCDate.DateValue = 44477D;
             this.EdCreatePCDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdCreatePCDate, "");
@@ -886,7 +886,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhEditBy
             // 
             this.SrhEditBy.ClearOnNew = true;
-            this.SrhEditBy.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhEditBy.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhEditBy.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhEditBy, "");
             this.SrhEditBy.IsNeeded = false;
@@ -898,7 +898,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhEditBy, "");
             this.SrhEditBy.RelatedLabel = null;
             this.SrhEditBy.SaveInField = "EditByGuid";
-            this.SrhEditBy.SearchAutoType = ICardType.NormalAccounts;
+            this.SrhEditBy.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
             this.SrhEditBy.SearchCondition = "";
             this.SrhEditBy.Size = new System.Drawing.Size(274, 21);
             this.SrhEditBy.TabIndex = 1;
@@ -911,8 +911,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdEditPCDate
             // 
             this.EdEditPCDate.AllowNullValues = true;
-            this.EdEditPCDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.EdEditPCDate.DateType = IDateType.Miladi;
+            this.EdEditPCDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            this.EdEditPCDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
             this.EdEditPCDate.DateValue = 44477D;
             this.EdEditPCDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdEditPCDate, "");
@@ -950,7 +950,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.Errp.SetGlobalValidation(this.BtnIssueInfo, "");
             this.BtnIssueInfo.Location = new System.Drawing.Point(10, 44);
-            this.BtnIssueInfo.MyCommand = Dalratra.Classes.FormCommand.None;
+            this.BtnIssueInfo.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
             this.Errp.SetPre(this.BtnIssueInfo, "");
             this.BtnIssueInfo.Size = new System.Drawing.Size(307, 23);
             this.BtnIssueInfo.TabIndex = 18;
@@ -959,8 +959,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdIssueByDate
             // 
             this.EdIssueByDate.AllowNullValues = true;
-            this.EdIssueByDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.EdIssueByDate.DateType = IDateType.Miladi;
+            this.EdIssueByDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            this.EdIssueByDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
             this.EdIssueByDate.DateValue = 44477D;
             this.EdIssueByDate.DefaultValue = new System.DateTime(((long)(0)));
             this.Errp.SetGlobalValidation(this.EdIssueByDate, "");
@@ -1035,7 +1035,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhDocCostCentre
             // 
             this.SrhDocCostCentre.ClearOnNew = true;
-            this.SrhDocCostCentre.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhDocCostCentre.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhDocCostCentre.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhDocCostCentre, "");
             this.SrhDocCostCentre.IsNeeded = false;
@@ -1047,7 +1047,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhDocCostCentre, "");
             this.SrhDocCostCentre.RelatedLabel = null;
             this.SrhDocCostCentre.SaveInField = "CostCentreGuid";
-            this.SrhDocCostCentre.SearchAutoType = ICardType.CostCenters;
+            this.SrhDocCostCentre.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.CostCenters;
             this.SrhDocCostCentre.SearchCondition = "";
             this.SrhDocCostCentre.Size = new System.Drawing.Size(306, 21);
             this.SrhDocCostCentre.TabIndex = 8;
@@ -1060,7 +1060,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhCardAccount
             // 
             this.SrhCardAccount.ClearOnNew = true;
-            this.SrhCardAccount.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhCardAccount.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhCardAccount.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhCardAccount, "");
             this.SrhCardAccount.IsNeeded = true;
@@ -1072,7 +1072,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhCardAccount, "");
             this.SrhCardAccount.RelatedLabel = null;
             this.SrhCardAccount.SaveInField = "BankCardGuid";
-            this.SrhCardAccount.SearchAutoType = ICardType.NormalAccounts;
+            this.SrhCardAccount.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.NormalAccounts;
             this.SrhCardAccount.SearchCondition = "";
             this.SrhCardAccount.Size = new System.Drawing.Size(306, 21);
             this.SrhCardAccount.TabIndex = 6;
@@ -1085,8 +1085,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // EdRecordDate
             // 
             this.EdRecordDate.AllowNullValues = false;
-            this.EdRecordDate.DateFormat = Dalratra.Classes.DateFormats.MinusShort;
-            this.EdRecordDate.DateType = IDateType.Miladi;
+            this.EdRecordDate.DateFormat = Dalratra.Controls.EnterDataDalratra.DateFormats.MinusShort;
+            this.EdRecordDate.DateType = Dalratra.Controls.EnterDataDalratra.IDateType.Miladi;
             this.EdRecordDate.DateValue = 44477D;
             this.EdRecordDate.DefaultValue = new System.DateTime(((long)(0)));
             this.EdRecordDate.Enabled = false;
@@ -1132,7 +1132,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.BtnSaveCopy.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.Errp.SetGlobalValidation(this.BtnSaveCopy, "");
             this.BtnSaveCopy.Location = new System.Drawing.Point(372, 546);
-            this.BtnSaveCopy.MyCommand = Dalratra.Classes.FormCommand.None;
+            this.BtnSaveCopy.MyCommand = Dalratra.Forms.DataEntry.FormCommand.None;
             this.Errp.SetPre(this.BtnSaveCopy, "");
             this.BtnSaveCopy.Size = new System.Drawing.Size(133, 23);
             this.BtnSaveCopy.TabIndex = 17;
@@ -1184,7 +1184,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhBranch
             // 
             this.SrhBranch.ClearOnNew = true;
-            this.SrhBranch.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhBranch.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhBranch.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhBranch, "");
             this.SrhBranch.IsNeeded = false;
@@ -1196,7 +1196,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhBranch, "");
             this.SrhBranch.RelatedLabel = null;
             this.SrhBranch.SaveInField = "BranchCardGuid";
-            this.SrhBranch.SearchAutoType = ICardType.Branches;
+            this.SrhBranch.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Branches;
             this.SrhBranch.SearchCondition = "";
             this.SrhBranch.Size = new System.Drawing.Size(306, 21);
             this.SrhBranch.TabIndex = 57;
@@ -1212,7 +1212,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.BtnDataProject.Location = new System.Drawing.Point(511, 546);
             this.Errp.SetPre(this.BtnDataProject, "");
             this.BtnDataProject.SaveInField = "ProjectGuid";
-            this.BtnDataProject.SearshAutoType = ICardType.None;
+            this.BtnDataProject.SearshAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.None;
             this.BtnDataProject.Size = new System.Drawing.Size(137, 23);
             this.BtnDataProject.TabIndex = 61;
             this.BtnDataProject.Value = "";
@@ -1220,7 +1220,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // SrhProject
             // 
             this.SrhProject.ClearOnNew = true;
-            this.SrhProject.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
+            this.SrhProject.CostomFilter = Dalratra.Controls.DalratraControls.CustomSecurityFilter.NeedToSet;
             this.SrhProject.DefaultValue = "";
             this.Errp.SetGlobalValidation(this.SrhProject, "");
             this.SrhProject.IsNeeded = false;
@@ -1232,7 +1232,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Errp.SetPre(this.SrhProject, "");
             this.SrhProject.RelatedLabel = null;
             this.SrhProject.SaveInField = "ProjectCardGuid";
-            this.SrhProject.SearchAutoType = ICardType.Projects;
+            this.SrhProject.SearchAutoType = Dalratra.Controls.EnterDataDalratra.ICardType.Projects;
             this.SrhProject.SearchCondition = "";
             this.SrhProject.Size = new System.Drawing.Size(301, 21);
             this.SrhProject.TabIndex = 62;

@@ -8,7 +8,6 @@ using Dalratra.Controls.DalratraControls.XtrRibbon;
 using Dalratra.Controls.Ribbon;
 using TenTec.Windows.iGridLib;
 using Dalratra.Controls.EnterData;
-using Dalratra.Controls.EnterDataXtra;
 namespace Dalratra.Forms.DataEntry.Warehouses
 {
 	partial class StockTransfare2 : FormDataEntryDalratra
@@ -91,7 +90,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			this.SerialDT.TabIndex = 4;
 			this.SerialDT.TabStop = false;
 			this.SerialDT.Text = Localization.StringTable.GetString2(31510);
-			this.SerialDT.TextEditorWidth = 129;
+			this.SerialDT.TextWidth = 129;
 			this.SerialDT.Value = 1D;
 			this.SerialDT.ValueEquation = "";
 			this.SerialDT.Word = "BillSerial";
@@ -112,7 +111,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			this.GuideDescr.SortWhenAppendingDataItems = false;
 			this.GuideDescr.TabIndex = 19;
 			this.GuideDescr.TabStop = false;
-			this.GuideDescr.TextEditorWidth = 84;
+			this.GuideDescr.TextWidth = 84;
 			
 			this.InDate.AllowNullValues = false;
 			this.InDate.DateFormat = DateFormats.MinusShort;
@@ -130,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			this.InDate.Size = new System.Drawing.Size(198, 21);
 			this.InDate.TabIndex = 20;
 			this.InDate.Text = Localization.StringTable.GetString2(35916);
-			this.InDate.TextEditorWidth = 129;
+			this.InDate.TextWidth = 129;
 			this.InDate.Value = new System.DateTime(2020, 9, 29, 0, 0, 0, 0);
 			this.InDate.ValueEquation = "";
 			this.InDate.Word = "BillDate";
@@ -186,7 +185,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			this.BillNote.SaveInField = "BillNote";
 			this.BillNote.Size = new System.Drawing.Size(627, 21);
 			this.BillNote.TabIndex = 22;
-			this.BillNote.TextEditorWidth = 558;
+			this.BillNote.TextWidth = 558;
 			this.BillNote.ValueEquation = "";
 			this.BillNote.Word = "BillNote";
 			
@@ -208,7 +207,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			this.FromStore.Size = new System.Drawing.Size(263, 21);
 			this.FromStore.TabIndex = 21;
 			this.FromStore.Text = Localization.StringTable.GetString2(8186);
-			this.FromStore.TextEditorWidth = 194;
+			this.FromStore.TextWidth = 194;
 			this.FromStore.Value = "";
 			this.FromStore.ValueEquation = "";
 			this.FromStore.Word = "FromStore";
@@ -231,7 +230,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			this.FDate.TabIndex = 23;
 			this.FDate.TabStop = false;
 			this.FDate.Text = Localization.StringTable.GetString2(35916);
-			this.FDate.TextEditorWidth = 115;
+			this.FDate.TextWidth = 115;
 			this.FDate.Value = new System.DateTime(2020, 9, 29, 0, 0, 0, 0);
 			this.FDate.ValueEquation = "";
 			this.FDate.Word = "FDate";
@@ -254,7 +253,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			this.ToStore.Size = new System.Drawing.Size(259, 21);
 			this.ToStore.TabIndex = 21;
 			this.ToStore.Text = Localization.StringTable.GetString2(8186);
-			this.ToStore.TextEditorWidth = 190;
+			this.ToStore.TextWidth = 190;
 			this.ToStore.Value = "";
 			this.ToStore.ValueEquation = "";
 			this.ToStore.Word = "ToStore";
@@ -313,7 +312,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			this.CostNumber.Size = new System.Drawing.Size(207, 21);
 			this.CostNumber.TabIndex = 47;
 			this.CostNumber.Text = Localization.StringTable.GetString2(8186);
-			this.CostNumber.TextEditorWidth = 138;
+			this.CostNumber.TextWidth = 138;
 			this.CostNumber.Value = "";
 			this.CostNumber.ValueEquation = "";
 			this.CostNumber.Word = "CostNumber";

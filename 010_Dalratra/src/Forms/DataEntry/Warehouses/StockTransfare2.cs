@@ -6,9 +6,6 @@ using Dalratra.Forms.InheritsDalratra;
 using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataDalratra.RelatedClasses;
 using TenTec.Windows.iGridLib;
-using Dalratra.Controls.EnterDataXtra;
-using Dalratra.Controls.EnterDataXtra.RelatedClasses;
-using TALNEVAN.EmployeeController;
 
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

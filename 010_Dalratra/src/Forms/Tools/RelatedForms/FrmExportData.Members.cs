@@ -1,4 +1,4 @@
-// Members of FrmExportData that its pieces call and no piece declares, written from their callers (forms-tools-2).
+// Members of FrmExportData that its pieces call and no piece declares.
 using System.Data;
 using Dalratra.Controls.EnterDataXtra;
 

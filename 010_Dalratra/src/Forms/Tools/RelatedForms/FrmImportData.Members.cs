@@ -1,4 +1,4 @@
-// Members of FrmImportData that its pieces call and no piece declares, written from their callers (forms-tools-2). The grid
+// Members of FrmImportData that its pieces call and no piece declares. The grid
 // holds one row per imported table (its key the table's name, which FindMatchingRow finds by number), the group rows below it
 // (level 1, their tag the group's key), and in column f.Field the import choice of each row (a drop-down list).
 using System.Collections.Generic;

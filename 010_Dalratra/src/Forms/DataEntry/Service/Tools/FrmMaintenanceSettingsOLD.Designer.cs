@@ -171,7 +171,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.srhReceiver.RelatedLabel = null;
             this.srhReceiver.ReturnFields = "";
             this.srhReceiver.SaveInField = "";
-            this.srhReceiver.SearchFor = SearchControlType.Receivers;
+            this.srhReceiver.SearchFor = Dalratra.Controls.Ribbon.SearchControlType.Receivers;
             this.srhReceiver.SearchIDField = "ID";
             this.srhReceiver.SearchinFields = "";
             this.srhReceiver.SearchSource = "";
@@ -196,7 +196,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.SrhCurrency.RelatedLabel = null;
             this.SrhCurrency.ReturnFields = "";
             this.SrhCurrency.SaveInField = "";
-            this.SrhCurrency.SearchFor = SearchControlType.Currencies;
+            this.SrhCurrency.SearchFor = Dalratra.Controls.Ribbon.SearchControlType.Currencies;
             this.SrhCurrency.SearchIDField = "ID";
             this.SrhCurrency.SearchinFields = "";
             this.SrhCurrency.SearchSource = "";
@@ -222,7 +222,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.srhFeesAccount.RelatedLabel = null;
             this.srhFeesAccount.ReturnFields = "";
             this.srhFeesAccount.SaveInField = "";
-            this.srhFeesAccount.SearchFor = SearchControlType.Accounts;
+            this.srhFeesAccount.SearchFor = Dalratra.Controls.Ribbon.SearchControlType.Accounts;
             this.srhFeesAccount.SearchIDField = "ID";
             this.srhFeesAccount.SearchinFields = "";
             this.srhFeesAccount.SearchSource = "";
@@ -248,7 +248,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.srhProfitAccount.RelatedLabel = null;
             this.srhProfitAccount.ReturnFields = "";
             this.srhProfitAccount.SaveInField = "";
-            this.srhProfitAccount.SearchFor = SearchControlType.Accounts;
+            this.srhProfitAccount.SearchFor = Dalratra.Controls.Ribbon.SearchControlType.Accounts;
             this.srhProfitAccount.SearchIDField = "ID";
             this.srhProfitAccount.SearchinFields = "";
             this.srhProfitAccount.SearchSource = "";
@@ -274,7 +274,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.srhCashAccount.RelatedLabel = null;
             this.srhCashAccount.ReturnFields = "";
             this.srhCashAccount.SaveInField = "";
-            this.srhCashAccount.SearchFor = SearchControlType.Accounts;
+            this.srhCashAccount.SearchFor = Dalratra.Controls.Ribbon.SearchControlType.Accounts;
             this.srhCashAccount.SearchIDField = "ID";
             this.srhCashAccount.SearchinFields = "";
             this.srhCashAccount.SearchSource = "";
@@ -347,7 +347,7 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
             this.srhItemsStore.RelatedLabel = null;
             this.srhItemsStore.ReturnFields = "";
             this.srhItemsStore.SaveInField = "";
-            this.srhItemsStore.SearchFor = SearchControlType.Stors;
+            this.srhItemsStore.SearchFor = Dalratra.Controls.Ribbon.SearchControlType.Stors;
             this.srhItemsStore.SearchIDField = "ID";
             this.srhItemsStore.SearchinFields = "";
             this.srhItemsStore.SearchSource = "";

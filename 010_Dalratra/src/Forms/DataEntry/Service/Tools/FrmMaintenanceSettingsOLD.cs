@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using Dalratra.Controls.Ribbon;
+using Xtra.Enums;
 
 namespace Dalratra.Forms.DataEntry.Service.Tools
 {
