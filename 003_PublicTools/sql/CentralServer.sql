@@ -11,9 +11,16 @@ GO
 -- The databases the PCs share
 Create View Qry002 As Select CardGuide, PcID, Databasetype, ConnectionText From SharedData;
 GO
--- Log in by name and password from the PC with this disk number: the connection's id, the PC's address and the user
+-- The password as the programs keep it (TransactionsController's ServiceTools.PassCode with the user's guide), from
+-- character @I on, each number after a ';'
+Create Function dbo.PassCode(@Guide nvarchar(50), @Pass nvarchar(255), @I int) Returns nvarchar(max) As
+Begin
+Return (Case When @I > Len(@Guide) And @I > Len(@Pass) Then '' Else ';' + Convert(nvarchar(20), IsNull(Unicode(Substring(@Guide, @I, 1)), 1) * IsNull(Unicode(Substring(@Pass, @I, 1)), 1) * @I) + dbo.PassCode(@Guide, @Pass, @I + 1) End)
+End;
+GO
+-- Log in by name and coded password from the PC with this disk number: the connection's id, the PC's address and the user
 Create Procedure dbo.Prc002 @Name nvarchar(255), @Pass nvarchar(255), @Hard nvarchar(255), @Hard2 nvarchar(255) As
-Select @@SPID As ConnectionID, (Select IPAddress From Pcs Where HardNumber = @Hard) As IPAddress, UserGuide From Users Where UserName = @Name And UserPass = @Pass;
+Select @@SPID As ConnectionID, (Select IPAddress From Pcs Where HardNumber = @Hard) As IPAddress, UserGuide From Users Where UserName = @Name And ';' + @Pass = dbo.PassCode(UserGuide, UserPass, 1);
 GO
 -- The PC with this disk number
 Create Function dbo.Fun008(@Hard nvarchar(255)) Returns nvarchar(50) As

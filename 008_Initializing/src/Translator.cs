@@ -140,7 +140,7 @@ namespace Initializing
                         if (File.Exists(Lc)) File.Delete(Lc);
                         File.Copy(Application.ExecutablePath, Lc, true);
                         MShellClass.Execute(Lc, ((int)ProgramType).ToString() + " \"" + FileToLoad
-                                   + "\" \"" + Application.StartupPath + "\" \"1", false);
+                                   + "\" \"" + Application.StartupPath + "\" \"1\"", false);
                     }
                     catch (Exception Ex)
                     {

@@ -12,12 +12,12 @@ using Xunit;
 public class DataAccessingTests
 {
     const string Central = "Talreria_Data", Local = "AccessingLocal";
-    readonly string PcID = Guid.NewGuid().ToString(), Card = Guid.NewGuid().ToString();
+    readonly string PcID = Guid.NewGuid().ToString(), Card = Guid.NewGuid().ToString(), User = Guid.NewGuid().ToString();
 
     public DataAccessingTests()
     {
         foreach (string Ob in new[] { "Table Users", "Table Pcs", "Table SharedData", "Table Commands", "Table Results", "View Qry002",
-            "Procedure dbo.Prc002", "Function dbo.Fun008", "Function dbo.Fun012", "Procedure dbo.Prc008", "Procedure dbo.Prc009" })
+            "Function dbo.PassCode", "Procedure dbo.Prc002", "Function dbo.Fun008", "Function dbo.Fun012", "Procedure dbo.Prc008", "Procedure dbo.Prc009" })
             StandIn.Run(Central, "Drop " + Ob.Replace(" ", " If Exists "));
         foreach (string Batch in Regex.Split(File.ReadAllText(StandIn.Here("CentralServer.sql")), @"^GO\s*$", RegexOptions.Multiline))
             StandIn.Run(Central, Batch);
@@ -25,11 +25,12 @@ public class DataAccessingTests
         StandIn.Run(Local, "Create Table Items(Name nvarchar(50))");
         StandIn.Run(Local, "Insert Into Items(Name) Values('Nut')");
         StandIn.Run(Local, "Insert Into Items(Name) Values('Bolt')");
-        StandIn.Run(Central, "Insert Into Users(UserGuide,UserName,UserPass) Values(@p0,'clerk','secret1')", Guid.NewGuid().ToString());
+        StandIn.Run(Central, "Insert Into Users(UserGuide,UserName,UserPass) Values(@p0,'clerk','secret1')", User);
         StandIn.Run(Central, "Insert Into Pcs(PcID,HardNumber,IPAddress) Values(@p0,@p1,'127.0.0.1')", PcID, PcTools.GetHardNumber());
         StandIn.Run(Central, "Insert Into SharedData(CardGuide,PcID,Databasetype,ConnectionText) Values(@p0,@p1,0,@p2)", Card, PcID, StandIn.Connection(Local));
         StandIn.SetRegistry("SignIn", "Name", "clerk");
-        StandIn.SetRegistry("SignIn", "Pass", "secret1");
+        // As TransactionsController's sign-in keeps it.
+        StandIn.SetRegistry("SignIn", "Pass", TransactionsController.Classes.ServiceTools.PassCode(User, "secret1"));
         StandIn.SetRegistry("Connection", "Server", StandIn.Server);
         Reporting.Folder = "Data Accessing";
     }
@@ -99,10 +100,11 @@ public class DataAccessingTests
     {
         Service Sv = Started();
         StandIn.SetRegistry("ReadyState", "Accessing", 0);
+        Sv.ReadyTimer.AutoReset = false; // one tick: none is still writing 1 when the stop writes 2
         Sv.ReadyTimer.Interval = 100;
         Assert.True(StandIn.Within(() => 1.Equals(StandIn.GetRegistry("ReadyState", "Accessing"))));
         Sv.RunStop();
-        Assert.Equal(2, StandIn.GetRegistry("ReadyState", "Accessing"));
+        Assert.Equal("2", StandIn.GetRegistryElsewhere("ReadyState", "Accessing"));
     }
 
     [Fact]

@@ -127,6 +127,7 @@ public class JobsExecutingTests : IDisposable
     {
         Start();
         StandIn.SetRegistry("ReadyState", "JobsExcuting", 0);
+        Sv.ReadyTimer.AutoReset = false; // one tick: none is still writing 1 when the stop writes 2
         Sv.ReadyTimer.Interval = 100;
         Assert.True(StandIn.Within(() => 1.Equals(StandIn.GetRegistry("ReadyState", "JobsExcuting"))));
         Sv.RunStop();

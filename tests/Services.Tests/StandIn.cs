@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
 using Microsoft.Win32;
 using Xunit;
@@ -41,6 +42,17 @@ static class StandIn
     public static object GetRegistry(string Key, string Name)
     {
         using (RegistryKey Rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\DataShare\" + Key)) return Rk == null ? null : Rk.GetValue(Name);
+    }
+
+    // The value as another process (TransactionsController) reads it: what this one has written to Mono's registry store.
+    public static string GetRegistryElsewhere(string Key, string Name)
+    {
+        using (Process P = Process.Start(new ProcessStartInfo("csharp") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true }))
+        {
+            P.StandardInput.WriteLine("print(Microsoft.Win32.Registry.GetValue(@\"HKEY_LOCAL_MACHINE\\SOFTWARE\\DataShare\\" + Key + "\", \"" + Name + "\", null));");
+            P.StandardInput.Close();
+            return P.StandardOutput.ReadToEnd().Trim();
+        }
     }
 
     public static string Here(string Name) { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Name); }

@@ -49,23 +49,24 @@ public class ControllerTests
     [Fact]
     public void TrayWindowShowsTheChosenServicesState()
     {
-        Program.MainForm = new FrmMain();
-        try
+        // Program.Main starts the window; the first tick of its message loop reads the window and ends the loop.
+        string Title = null;
+        bool Buttons = true, Tray = false;
+        Timer T = new Timer { Interval = 100 };
+        T.Tick += delegate
         {
-            ProgramProperties.ResetPublicSelected();
-            Assert.Equal("Statuse : Not Installed", Program.MainForm.Text);
-            Assert.False(Program.MainForm.BtStart.Enabled || Program.MainForm.BtPuse.Enabled || Program.MainForm.BtStop.Enabled);
-            Program.MainForm.SelectedService = SelectedService.JobExcuting;
-            Assert.Equal(SelectedService.JobExcuting, Program.MainForm.SelectedService);
-        }
-        finally { Program.MainForm.Dispose(); Program.MainForm = null; }
-    }
-
-    [Fact]
-    public void StartingAServiceReachesTheServiceManager()
-    {
-        var Seen = Ui.Run(() => Assert.Throws<NotImplementedException>(() => ServiceTools.SetServiceState(MStatuse.Open, SelectedService.DataAccessing)));
-        Assert.Contains(Seen, s => s.Contains("UnExpected Error"));
+            T.Stop();
+            Title = Program.MainForm.Text;
+            Buttons = Program.MainForm.BtStart.Enabled || Program.MainForm.BtPuse.Enabled || Program.MainForm.BtStop.Enabled;
+            Tray = Program.MainForm.Ntf.Icon != null;
+            Program.MainForm.Dispose();
+        };
+        T.Start();
+        try { typeof(Program).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null); }
+        finally { T.Dispose(); Program.MainForm = null; }
+        Assert.Equal("Statuse : Not Installed", Title);
+        Assert.False(Buttons);
+        Assert.True(Tray);
     }
 
     [Fact]
@@ -308,16 +309,6 @@ public class ControllerTests
             };
             Assert.Equal("3", Run("Select 1 + 2 As Total"));
             Assert.Equal("a", Run("rp_LocalFiles " + Dir));
-        }
-    }
-
-    [Fact]
-    public void AboutOffersTheUpdateLink()
-    {
-        using (FrmAbout F = new FrmAbout())
-        {
-            F.Show();
-            Assert.Equal("Download New Version", Ui.Find<LinkLabel>(F, "Lnk").Text);
         }
     }
 

@@ -143,6 +143,8 @@ namespace PublicTools
                 {
                 }
             }
+
+            RgSt.Close();
         }
 
         public static string GetLocationFor(string Lc)

@@ -19,6 +19,7 @@ namespace DataTransactionsServiceDemo
             Application.SetCompatibleTextRenderingDefault(false);
             Voids.InitializeProgram();
             MainForm = new FrmMain();
+            ProgramProperties.ResetPublicSelected();
             Application.Run(MainForm);
         }
     }
