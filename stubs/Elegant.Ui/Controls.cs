@@ -45,8 +45,10 @@ namespace Elegant.Ui
     }
 
     /// <summary>A push button with a small or large image; a large one (in a ribbon) shows its image above the text.</summary>
-    public class Button : ControlBase, IButtonControl
+    public class Button : ControlBase, IButtonControl, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { SuspendLayout(); }
+        void ISupportInitialize.EndInit() { ResumeLayout(); }
         bool hot, pressed;
         Image smallImage, largeImage;
         public Button()
@@ -487,13 +489,15 @@ namespace Elegant.Ui
         public override string Text { get { return box.Text; } set { box.Text = value; } }
     }
 
-    public class NumericUpDown : LabeledControl<WF.NumericUpDown>
+    public class NumericUpDown : LabeledControl<WF.NumericUpDown>, ISupportInitialize
     {
         public NumericUpDown()
         {
             editor.Maximum = 100;
             editor.ValueChanged += (s, e) => OnValueChanged(e);
         }
+        void ISupportInitialize.BeginInit() { ((ISupportInitialize)editor).BeginInit(); }
+        void ISupportInitialize.EndInit() { ((ISupportInitialize)editor).EndInit(); }
         public event EventHandler ValueChanged;
         protected virtual void OnValueChanged(EventArgs e) { ValueChanged?.Invoke(this, e); }
         public decimal Value { get { return editor.Value; } set { editor.Value = Math.Max(editor.Minimum, Math.Min(editor.Maximum, value)); } }

@@ -11,10 +11,12 @@ using WF = System.Windows.Forms;
 namespace Elegant.Ui
 {
     /// <summary>A menu of controls stacked from the top.</summary>
-    public class PopupMenu : Popup
+    public class PopupMenu : Popup, ISupportInitialize
     {
         public PopupMenu() { }
         public PopupMenu(IContainer container) { }
+        void ISupportInitialize.BeginInit() { SuspendLayout(); }
+        void ISupportInitialize.EndInit() { ResumeLayout(); }
     }
 
     /// <summary>Controls stacked from the top, shown as a pop-up.</summary>
@@ -194,8 +196,10 @@ namespace Elegant.Ui
     }
 
     /// <summary>A group of a ribbon tab: its controls with the caption under them.</summary>
-    public class RibbonGroup : ControlBase
+    public class RibbonGroup : ControlBase, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { SuspendLayout(); }
+        void ISupportInitialize.EndInit() { ResumeLayout(); }
         public FlowDirection FlowDirection { get; set; } = FlowDirection.TopDown;
         /// <summary>When true the group takes the width its controls need; when false it keeps the width it was given.</summary>
         public bool AutoSizeToContent { get; set; } = true;
@@ -238,8 +242,10 @@ namespace Elegant.Ui
     }
 
     /// <summary>A page of the ribbon: groups side by side.</summary>
-    public class RibbonTabPage : ControlBase
+    public class RibbonTabPage : ControlBase, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { SuspendLayout(); }
+        void ISupportInitialize.EndInit() { ResumeLayout(); }
         public RibbonTabPage() { SetStyle(ControlStyles.ContainerControl, true); }
         /// <summary>Whether the page shows a button for the groups that do not fit; kept, the page is drawn without it.</summary>
         public bool OverflowButtonVisible { get; set; } = true;
@@ -283,8 +289,10 @@ namespace Elegant.Ui
     }
 
     /// <summary>The ribbon: the application button and the tab captions on top, the current page below.</summary>
-    public class Ribbon : ControlBase
+    public class Ribbon : ControlBase, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { SuspendLayout(); }
+        void ISupportInitialize.EndInit() { ResumeLayout(); }
         const int TabStripHeight = 24;
         RibbonTabPage current;
         readonly List<Rectangle> tabRects = new List<Rectangle>();

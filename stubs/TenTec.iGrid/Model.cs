@@ -264,7 +264,7 @@ namespace TenTec.Windows.iGridLib
             Sortable = p.Sortable;
             Level = p.Level;
             Tag = p.Tag;
-            CellStyle = p.CellStyle;
+            CellStyle = p.CellStyle ?? new iGCellStyle();
             TreeButton = p.TreeButton;
             Type = p.Type;
             Cells = new iGRowCellCollection(this);

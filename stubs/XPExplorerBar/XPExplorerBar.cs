@@ -18,8 +18,10 @@ namespace XPExplorerBar
     }
     public delegate void ExpandoEventHandler(object sender, ExpandoEventArgs e);
 
-    public class Expando : Panel
+    public class Expando : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { SuspendLayout(); }
+        void ISupportInitialize.EndInit() { ResumeLayout(); }
         const int CaptionHeight = 25;
         bool expanded = true;
         int expandedHeight = 100;
@@ -81,7 +83,7 @@ namespace XPExplorerBar
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
     }
 
-    public class TaskPane : Panel
+    public class TaskPane : Panel, ISupportInitialize
     {
         public TaskPane()
         {
@@ -90,6 +92,8 @@ namespace XPExplorerBar
             Padding = new Padding(8);
             Expandos = new ExpandoCollection(this);
         }
+        void ISupportInitialize.BeginInit() { SuspendLayout(); }
+        void ISupportInitialize.EndInit() { ResumeLayout(); }
         public ExpandoCollection Expandos { get; private set; }
         public bool SpecialBackColor { get; set; }
 

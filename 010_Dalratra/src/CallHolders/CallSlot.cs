@@ -108,6 +108,8 @@ internal static class CallMembers
     {
         var e = target.GetType().GetEvent(name, Instance);
         if (e == null) throw new MissingMemberException(target.GetType().FullName, name);
+        // A method group handed over as an object comes as an Action; the event takes its own handler type.
+        if (!e.EventHandlerType.IsInstanceOfType(handler)) handler = Delegate.CreateDelegate(e.EventHandlerType, handler.Target, handler.Method);
         e.AddEventHandler(target, handler);
     }
 

@@ -1,6 +1,7 @@
 
 internal static class NameReader
 {
-    public static readonly CallSlot<string> Slot09 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    // FrmOptions reads a tree node's key: a card kind's node is keyed by its number, a field's node by the field's name.
+    public static readonly CallSlot<string> Slot09 = CallSlot<string>.Get("Name");
     public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

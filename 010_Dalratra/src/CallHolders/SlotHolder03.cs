@@ -1,6 +1,8 @@
 
 internal static class SlotHolder03
 {
-    public static readonly CallSlot<string> Slot4 = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    // FormNewDatabase.LoadLanguages builds the language folder from it (a separator and the folder's name are appended),
+    // as ProgramLanguage.LoadLanguages does from StartupPath.
+    public static readonly CallSlot<string> Slot4 = CallSlot<string>.Of("Application.StartupPath", a => System.Windows.Forms.Application.StartupPath);
     public static R Get<R>(CallSlot<R> slot) { return slot.Run(); }
 }

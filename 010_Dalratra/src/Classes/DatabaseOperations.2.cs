@@ -95,7 +95,7 @@ namespace Dalratra.Classes
                     ProgramEntry.MainForm.LpUsr.Text = ProgramLanguage.Term("تاریخ انقضا") + ": " +
                                                        Functions.GetString("SELECT dbo.JalaliDate(ExpireDate) FROM Groups JOIN Users ON Groups.ID=Users.GroupID WHERE UserName='" + EscapeSqlText(ByUser) + "'", DataAccessingType.ExecuteScalerAsDate);
                     ProgramEntry.MainForm.LpUsr.Visible = true;
-                    uFilDrioawT(DBName);
+                    AddToRecent(DBName);
                     DatabaseProperties._defCrr = "";
                     Statics.ForceLatinName = DatabaseProperties.ForceEnterLatinName;
                     Functions.ExcuteThis("EXEC PrepareTermProcedure '" + EscapeSqlText(Statics.CurrentUser) + "'", 600);

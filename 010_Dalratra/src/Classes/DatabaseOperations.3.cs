@@ -20,7 +20,7 @@ namespace Dalratra.Classes
             Launcher.ProgramEntry.MainForm.RdCustomButtons.Controls.Clear();
             // Rows for DEFAULT, for the current user, and rows with a null or empty Username are
             // always included alongside the strWhere match.
-            DataTable myTable = Functions.GetTable("Select Text,Icon32,Icon16,Username,Word from acc_QuickCommands Where " + strWhere + " or Username = \'DEFAULT\' or Username = \'" + SqlText(Statics.CurrentUser) + "\' OR Username Is Null or Username = \'\' Order By SN", DataAccessingType.OleDB);
+            DataTable myTable = Functions.GetTable("Select Text,Icon32,Icon16,Username,Word,ButtonType,Oper,QuickFormName from acc_QuickCommands Where " + strWhere + " or Username = \'DEFAULT\' or Username = \'" + SqlText(Statics.CurrentUser) + "\' OR Username Is Null or Username = \'\' Order By SN", DataAccessingType.OleDB);
             if (myTable == null) return;
             DataView dv = new DataView(myTable);
             // This sort replaces the SQL ORDER BY SN, so the buttons appear in Word order.
@@ -221,7 +221,7 @@ namespace Dalratra.Classes
         {
             try
             {
-                if (Functions.GetNumber("Select Name from " + Statics.DBInfoTableName, DBName) == 0)
+                if (Functions.GetNumber("Select Count(*) from " + Statics.DBInfoTableName, DBName) == 0)
                 {
                     return true;
                 }

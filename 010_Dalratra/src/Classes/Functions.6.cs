@@ -22,7 +22,7 @@ namespace Dalratra.Classes
         public static System.Data.DataTable AllmyDatabases()
         {
             System.Data.DataTable dataTable = new System.Data.DataTable();
-            System.Data.DataTable table = Functions.GetTable("master", "Select name, dbid From sysdatabases Order By name");
+            System.Data.DataTable table = Functions.GetTable("Select name, dbid From sysdatabases Order By name", "master");
             dataTable.Columns.Add("Text");
             dataTable.Columns.Add("_DB");
             foreach (System.Data.DataRow row in table.Rows)
@@ -91,11 +91,11 @@ namespace Dalratra.Classes
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(ProgramProperties.RegRecentLoc);
             try
             {
-                // Walks subkeys from last to first, so the first row, which supplies the last
-                // opened database and user, comes from the last subkey name.
-                for (int i = key.GetSubKeyNames().Length - 1; i > -1; i--)
+                // Walks values from last to first, so the first row, which supplies the last
+                // opened database and user, comes from the last value name.
+                for (int i = key.GetValueNames().Length - 1; i > -1; i--)
                 {
-                    string name = key.GetSubKeyNames()[i];
+                    string name = key.GetValueNames()[i];
                     // Each value holds database, text and user separated by backticks.
                     string[] strArray = Convert.ToString(key.GetValue(name)).Split('`');
                     dataTable.Rows.Add(new object[] { EnCoding.Val(name), strArray[0], strArray[1], strArray[2] });

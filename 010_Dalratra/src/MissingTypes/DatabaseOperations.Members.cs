@@ -13,10 +13,8 @@ namespace Dalratra.Classes
             public const string FrmRestaurantView = "FrmRestaurantView";
         }
 
-        // Three steps of DatabaseOperations.2's database load, called under obfuscated names: one with the database's name
-        // after the user's expiry date is shown, two after the customised forms are loaded. Nothing shows what they do, so
-        // they do nothing.
-        private static void uFilDrioawT(string DBName) { }
+        // Two steps of DatabaseOperations.2's database load, called under obfuscated names after the customised forms are
+        // loaded. Nothing shows what they do, so they do nothing.
         private static void TuxlDAHJhDa() { }
         private static void BbilD6wEe0W() { }
     }

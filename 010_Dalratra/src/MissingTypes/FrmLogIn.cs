@@ -1,9 +1,7 @@
-// FrmLogIn: the sign-in dialog that DatabaseOperations.3 (CheckAndOpen: who opens the database),
-// LockWindow (unlocking; it locks the name box), BillsTools.8 and POS.2 (a second user approves) open with
-// OpendByUser(database, user name). It gives back what the database's own sign-in check gives for the name and password
-// (dbo.Fun002(name, password), the check 012's ServiceTools.LogIn asks the same databases: the user's guide, more than three
-// characters, when they are right), or "" when the user cancels or the check fails. A wrong password clears the password
-// box and asks again. In its plainest working form: the two boxes and OK/Cancel.
+// The sign-in dialog: OpendByUser(database, user name) gives back the user's name once the database's own check
+// (dbo.Fun002(name, password): the user's guide, more than three characters) takes the name and password, as its callers
+// read it (OpenDatabase's user, DatabaseUserGroup), or "" when the user cancels. A wrong password clears the password box
+// and asks again.
 using System;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -99,8 +97,7 @@ namespace Dalratra.Forms.Tools
             TxPassword.Text = "";
             while (ShowDialog() == DialogResult.OK)
             {
-                string user = CheckLogIn(connectionString, TxUserName.Text, TxPassword.Text);
-                if (user.Length > 3) return user;
+                if (CheckLogIn(connectionString, TxUserName.Text, TxPassword.Text).Length > 3) return TxUserName.Text;
                 TxPassword.Text = "";
             }
             return "";

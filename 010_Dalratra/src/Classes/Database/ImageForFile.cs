@@ -123,9 +123,9 @@ namespace Dalratra.Classes.Database
             spFileType _FType = (spFileType)(byte)enterImageData.FileType;
             DatabaseVoids.AddFormateToDialogs(OpenDialog, ExternalValues.FileTools.GetFileExtensionsAsText(_FType), ExternalValues.FileTools.FileTypeNeedTranslate(_FType) ? ProgramLanguage.Term(ExternalValues.FileTools.GetFileViewText(_FType)) : ExternalValues.FileTools.GetFileViewText(_FType));
             AddNewFileButton.Click += new EventHandler(AddNewFileButton_Click);
-            while (enterImageData.ContextMenu.MenuItems.Count > 1) enterImageData.ContextMenu.MenuItems.RemoveAt(1);
-            enterImageData.ContextMenu.MenuItems.Add(ProgramLanguage.Term("Save")).Click += new EventHandler(enterImageData_Save);
-            enterImageData.ContextMenu.MenuItems.Add(ProgramLanguage.Term("Open")).Click += new EventHandler(enterImageData_Open);
+            while (enterImageData.ContextMenuStrip.Items.Count > 1) enterImageData.ContextMenuStrip.Items.RemoveAt(1);
+            enterImageData.ContextMenuStrip.Items.Add(ProgramLanguage.Term("Save")).Click += new EventHandler(enterImageData_Save);
+            enterImageData.ContextMenuStrip.Items.Add(ProgramLanguage.Term("Open")).Click += new EventHandler(enterImageData_Open);
             _FileTools = new spFilesTools();
             _FileTools.FileSaved += new EventHandler(_FileTools_FileSaved1);
         }

@@ -322,7 +322,7 @@ namespace Dalratra.Controls.EnterData
         private void PrepareMenu()
         {
             Dalratra.Classes.DatabaseVoids.AddFormateToDialogs(_openFileDialog, "Image Files (*.jpg,*.png,*.gif,*.bmp)", Translator.Term("BROWSE IMAGE"));
-            Dalratra.Classes.DatabaseVoids.AddFormateToDialogs(_openFileDialog, "PDF Files|*.pdf", Translator.Term("PDF FILE"));
+            Dalratra.Classes.DatabaseVoids.AddFormateToDialogs(_openFileDialog, "*.pdf", Translator.Term("PDF FILE"));
             Dalratra.Classes.Voids.PrepareForLanguage(contextMenu);
 
             // A folder of 3 characters or fewer counts as no folder, for example "C:\" becomes "".

@@ -21,7 +21,7 @@ namespace Dalratra.Controls.Ribbon
 			Text = Translator.Term(StringTable.GetString2(4298548));
 			foreach (DataRow item in Functions.RecentFiles().Rows)
 			{
-				AddRecentFile(Convert.ToString(item["VIEW_TEXT"]), Convert.ToString(item["DB_NAME"]), Convert.ToString(item["BY_USR"]));
+				AddRecentFile(Convert.ToString(item["Text"]), Convert.ToString(item["_DB"]), Convert.ToString(item["_User"]));
 			}
 		}
 

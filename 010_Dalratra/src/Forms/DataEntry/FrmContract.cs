@@ -25,6 +25,9 @@ namespace Dalratra.Forms.DataEntry
 		private IContainer components;
 		// The entry (bond) type DatabaseVoids opens this form on (beside KeysToSave["OP_ID"]); the form itself reads Name.
 		public string OP_ID = "";
+		// What DatabaseVoids (trContractCard) sets by name, as OpenBond sets OP_ID and the title: the entry type and its name.
+		public string DefaultGuide { get { return OP_ID; } set { OP_ID = value; } }
+		public string SecondKey { get { return Text; } set { Text = value; } }
 		private XtrSearchData txtAgent;
 		private XtrDataNumber txtNumber;
 		private XtrDataDate dtpDate;

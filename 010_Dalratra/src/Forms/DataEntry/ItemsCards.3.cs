@@ -92,7 +92,7 @@ namespace Dalratra.Forms.DataEntry
             grid04.AddSearchColumn("DetMatId", "BarCode1", true, ICardType.Items);
             grid04.AddTextColumn("MatAdd1", "MatName", 125, true);
             grid04.AddTextColumn("Description", "PropertyDes", 125, false);
-            grid04.AddItemUnitCol("DetMatId", "MatUnit", true, 100, "DetMatId", "");
+            grid04.AddItemUnitCol("MatUnit", "MatUnit", true, 100, "DetMatId", "");
             grid04.AddNumber("DetQty", "DetQty", true, "", "", DatabaseProperties.QuantityFormat);
             grid04.AddTextColumn("RelatedGuide");
             grid04.AddTextColumn("Serial");

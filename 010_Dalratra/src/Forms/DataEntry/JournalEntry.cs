@@ -53,6 +53,8 @@ public partial class JournalEntry: Dalratra.Forms.InheritsDalratra.FormDataEntry
 	public XtrSearchData xtrSearchData2;
 	private TBReader EntryData;
 	private EntryGridLocker grdLocker = null;
+	// The guide the journal opens on, which DatabaseVoids (trJurnalEntry) sets by name ("JNL"); the form reads none.
+	public string DefaultGuide = "";
 
 	protected override void Dispose( bool disposing )
 	{

@@ -172,10 +172,8 @@ namespace Dalratra.Forms.Inherits
             this.ArchiveTab.Controls.Add(this.ArchiveGroup);
             this.GrpCustomize = new ObdavoGroupBox();
             this.GrpCustomize.Name = "GrpCustomize";
-            this.CustomizeTab.Controls.Add(this.GrpCustomize);
             this.GrExlExport = new ObdavoGroupBox();
             this.GrExlExport.Name = "GrExlExport";
-            this.ExportTab.Controls.Add(this.GrExlExport);
             this.MainRibbon.TabPages.AddRange(new RibbonTabPage[] { this.TbReport, this.mainTabPage, this.CustomizeTab, this.ExportTab, this.ArchiveTab });
 
             // Left side: the option panels (conditions, constants, fields, sources, more options,
@@ -308,7 +306,7 @@ namespace Dalratra.Forms.Inherits
             this.Preview.Name = "Preview";
             this.HtmlPreview = new Dalratra.Forms.Tools.HTMLPrint.HTMLPreview();
             this.HtmlPreview.Name = "HtmlPreview";
-            this.OptionsGroup.Controls.AddRange(new System.Windows.Forms.Control[] { this.Preview, this.HtmlPreview });
+            this.OptionsGroup.Controls.AddRange(new System.Windows.Forms.Control[] { this.HtmlPreview });
             this.OptionsGroup.Dock = System.Windows.Forms.DockStyle.Fill;
             this.OptionsGroup.Visible = false;
             this.PageNumber = new ObdavoNumeric();
@@ -330,13 +328,15 @@ namespace Dalratra.Forms.Inherits
             this.BottomPanel2.Controls.AddRange(new System.Windows.Forms.Control[] { this.PageNumber, this.PageTextBox, this.NextPageButton, this.HiddenButton, this.EndNumeric, this.InfoLabel, this.LoadingProgressBar, this.separator });
             this.BottomPanel2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.BottomPanel2.Height = 28;
-            this.MainPanel.Controls.AddRange(new System.Windows.Forms.Control[] { this.ReportGrid, this.PrintView, this.OptionsGroup, this.BottomPanel2 });
+            this.MainPanel.Controls.AddRange(new System.Windows.Forms.Control[] { this.ReportGrid, this.PrintView, this.BottomPanel2 });
 
             // FinalReport
             this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Controls.Add(this.MainPanel);
             this.Controls.Add(this.LeftPanel);
             this.Controls.Add(this.MainRibbon);
+            // The reports' designers place these and set their order among the form's own controls (SetChildIndex).
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.OptionsGroup, this.Preview, this.GrpCustomize, this.GrExlExport });
             this.Name = "FinalReport";
             this.ResumeLayout(false);
         }

@@ -31,10 +31,10 @@ namespace Dalratra.Forms.Tools
             int wRow = 0;
             foreach (DataRow R in Functions.AllmyDatabases().Rows)
             {
-                Z[wRow, "VivaId"] = DR.GetStr(R, "VivaId");
+                Z[wRow, "VivaId"] = DR.GetStr(R, "_DB");
                 // Shows the name followed by the id in brackets, e.g. "Main" with id "01" gives
                 // "Main [01]".
-                Z[wRow, "VivaName"] = Functions.CString(DR.GetStr(R, "VivaName"))+" ["+Functions.CString(DR.GetStr(R, "VivaId"))+"]";
+                Z[wRow, "VivaName"] = Functions.CString(DR.GetStr(R, "Text"))+" ["+Functions.CString(DR.GetStr(R, "_DB"))+"]";
                 wRow++;
             }
             Cols.AddCombo("Company", "VivaId", true, Z, "VivaId", "VivaName");

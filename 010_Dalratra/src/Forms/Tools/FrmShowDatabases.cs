@@ -248,15 +248,15 @@ namespace Dalratra.Forms.Tools
         private void _AddToRow(DataRow connect)
         {
             var newRow = this.ToolGrid.Rows.Add();
-            // The key is the database name (TBName), and every open, remove and drop below uses
+            // The key is the database name (_DB), and every open, remove and drop below uses
             // it.
             newRow.Key = connect["TBName"].ToString();
-            newRow.Cells["title"].Value = connect["title"];
-            newRow.Cells["ConnectSettings"].Value = connect["TBName"];
-            // The password column is optional. Without it Tag stays null and is passed on through
-            // CString.
-            if (connect.Table.Columns.IndexOf("password") > -1)
-                newRow.Tag = connect["password"];
+            newRow.Cells["title"].Value = connect["Text"];
+            newRow.Cells["ConnectSettings"].Value = connect["_DB"];
+            // The user column (recent list only) is optional. Without it Tag stays null and is
+            // passed on through CString.
+            if (connect.Table.Columns.IndexOf("_User") > -1)
+                newRow.Tag = connect["_User"];
             newRow.Visible = true;
         }
 

@@ -113,7 +113,7 @@ namespace Dalratra.Controls.DalratraControls.XtrToolStrip
         }
         private void CheckBox_CheckedChanged(Object c, EventArgs e)
         {
-            CheckedChanged(c, e);
+            if (CheckedChanged != null) CheckedChanged(c, e);
         }
         private void SpToolStripCheckBox_Click(object c, EventArgs e)
         {

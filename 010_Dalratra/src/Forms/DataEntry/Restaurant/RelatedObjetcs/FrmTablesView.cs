@@ -183,7 +183,8 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
             TablesView.LoadDesign(Gd, MainID);
             this.MdiParent = ProgramEntry.MainForm;
             DatabaseVoids.CloseMainPage();
-            ShowMe();
+            // An MDI child takes no owner (Show(owner) refuses a form that is not top-level).
+            ShowMe(false);
         }
         #endregion
         #endregion

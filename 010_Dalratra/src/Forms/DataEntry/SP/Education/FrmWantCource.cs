@@ -22,6 +22,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
     public class FrmWantCource : FormDataEntryDalratra
     {
         private System.ComponentModel.IContainer components = null;
+        // The bond type the form is opened on: DatabaseVoids (trEduActiveNowCard) sets it by name.
+        public string DefaultGuide = "";
         private XtrToggleButton XtrTBtnPosted;
         private ObdavoButton BtnBrowseImage;
         private XtrButton BtnShowEntry;

@@ -84,7 +84,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumCode.CharsList = "";
       this.NumCode.ClearOnNew = true;
       this.NumCode.DefaultValue = 0D;
-      this.NumCode.FormatCostom = "d";
+      this.NumCode.FormatCostom = "0";
       this.NumCode.FormatType = IFormatetype.Custom;
       this.NumCode.Grouping = "VariableName:{FPeirockZK5};FPeirockZK5#,0.00;";
       this.NumCode.IsNeeded = true;
@@ -246,7 +246,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumSoldPoint.CharsList = "";
       this.NumSoldPoint.ClearOnNew = true;
       this.NumSoldPoint.DefaultValue = 0D;
-      this.NumSoldPoint.FormatCostom = "d";
+      this.NumSoldPoint.FormatCostom = "0";
       this.NumSoldPoint.FormatType = IFormatetype.Custom;
       this.NumSoldPoint.Grouping = "VariableName:{Wy80P1OXY};Wy80P1OXY#,0.00;";
       this.NumSoldPoint.IsNeeded = false;
@@ -276,7 +276,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumSoldPriceAverage.CharsList = "";
       this.NumSoldPriceAverage.ClearOnNew = true;
       this.NumSoldPriceAverage.DefaultValue = 0D;
-      this.NumSoldPriceAverage.FormatCostom = "d";
+      this.NumSoldPriceAverage.FormatCostom = "0";
       this.NumSoldPriceAverage.FormatType = IFormatetype.Custom;
       this.NumSoldPriceAverage.Grouping = "VariableName:{Ye23h2NsC};Ye23h2NsC#,0.00;";
       this.NumSoldPriceAverage.IsNeeded = false;

@@ -131,7 +131,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             this.ContTo.ClearOnNew = true;
             this.ContTo.DefaultValue = 0D;
             this.ContTo.FormatCostom = "V";
-            this.ContTo.FormatType = IFormatetype.Custom;
+            this.ContTo.FormatType = IFormatetype.Quantity;
             this.ContTo.Id = "shad";
             this.ContTo.IsNeeded = true;
             this.ContTo.IsUnique = true;
