@@ -250,7 +250,7 @@ namespace Dalratra.Forms.Tools
             var newRow = this.ToolGrid.Rows.Add();
             // The key is the database name (_DB), and every open, remove and drop below uses
             // it.
-            newRow.Key = connect["TBName"].ToString();
+            newRow.Key = connect["_DB"].ToString();
             newRow.Cells["title"].Value = connect["Text"];
             newRow.Cells["ConnectSettings"].Value = connect["_DB"];
             // The user column (recent list only) is optional. Without it Tag stays null and is
