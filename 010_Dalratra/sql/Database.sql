@@ -7,10 +7,13 @@ GO
 Create Table Setting_tbl (App_ID int, Value_Name nvarchar(100), Value_Data nvarchar(255));
 GO
 -- Users and their groups; dbo.Fun002 is the sign-in check: the user's guide when name and password are right.
-Create Table Groups (ID int Identity(1,1) Primary Key, GroupName nvarchar(100), ExpireDate datetime);
+Create Table Groups (ID int Identity(1,1) Primary Key, GroupName nvarchar(100), ExpireDate datetime, IsAdmin int);
 Create Table Users (UserName nvarchar(50) Primary Key, Password nvarchar(50), UserGuide nvarchar(50), GroupID int);
 Create Table UsersList (Code nvarchar(50) Primary Key, GrdID nvarchar(500));
 Create Table XUsersData (UserID nvarchar(50) Primary Key, Language int);
+GO
+-- The groups as IsAdminGroup reads them (IsAdmin 1: the administrators' group).
+Create View vwGroups As Select ID As GroupID, GroupName, IsAdmin From Groups;
 GO
 Create Function dbo.Fun002(@Name nvarchar(50), @Pass nvarchar(50)) Returns nvarchar(50) As
 Begin
