@@ -73,8 +73,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                 // With no matching mission, missionRow stays null.
                 if (reader.Read()) missionRow = reader.CurrentRow;
 
-                FormLoaded += new EventHandler(OnFormLoaded);
-                FormWillBeLoad += new EventHandler(OnFormWillBeLoad);
+                // OnFormWillBeLoad and OnFormLoaded are wired by the designer (InitializeComponent).
 
                 ShowMe();
             }

@@ -938,8 +938,8 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         // The controls BuildLayout creates. RestaurantPOS.Designer.cs declares the same 40 controls under other names, which
         // the other pieces read; where the pair is sure (the one control of its type, or what the pieces do with it: the
         // category and item button groups, the order summary and payments lists, the print button, the payment-method
-        // buttons that get the currency and credit buttons, the change box computed as amount minus total) the name
-        // stands for the declared field.
+        // buttons that get the currency and credit buttons, the change box computed as amount minus total, the confirm
+        // button) the name stands for the declared field.
         private XtrButtonsGroup categoriesGroup { get { return TableButtonsGroup; } set { TableButtonsGroup = value; } }
         private Controls.EnterDataXtra.NumberButtons numberPad { get { return NumberPad; } set { NumberPad = value; } }
         private XtrButtonsGroup productsGroup { get { return ItemButtonsGroup; } set { ItemButtonsGroup = value; } }
@@ -948,7 +948,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private Controls.Ribbon.ObdavoLabel costCenterLabel;
         private Controls.EnterDataXtra.XtrSearchData itemSearch;
         private Label itemSearchLabel { get { return StatusLabel; } set { StatusLabel = value; } }
-        private XtrButton confirmButton;
+        private XtrButton confirmButton { get { return ConfirmButton; } set { ConfirmButton = value; } }
         private XtrButton sideActionButton;
         private Controls.Ribbon.ObdavoGroupBox paymentPanel;
         private Controls.Ribbon.ObdavoGroupBox paymentMethodsGroup;

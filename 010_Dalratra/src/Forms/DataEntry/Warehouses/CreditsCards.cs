@@ -192,7 +192,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Image.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Image.BrowseButton = this.ObdavoButton1;
             this.Image.FileType = Dalratra.Controls.EnterDataDalratra.IFileType.Image;
-            this.Image.ImageLocation = null;
+            this.Image.ImageLocation = "";
             this.Image.Location = new System.Drawing.Point(10, 321);
             this.Image.MyFunction = "";
             this.Image.Name = "Image";

@@ -52,7 +52,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
         static yFastCardViewLoader cardViewLoader;
         static DataForm dataEntryForm;
         static bool dataLoaded;
-        public static string NewCardTempText;
+        public static string NewCardTempText = "";
         public  static bool InShowData;
         static bool isOfflineSaving;
         private static List<ThreeStringsValues> pendingEntries;
