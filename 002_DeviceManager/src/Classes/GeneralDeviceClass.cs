@@ -71,6 +71,8 @@ namespace DeviceManager.Classes
             DataNeedToPrepare += new EventHandler(GeneralDeviceClass_DataNeedToPrepare);
             CommandRecived += new CommandEventHandler(GeneralDeviceClass_CommandRecived);
             NeedToKnowDeviceIsReady += new BooleanEventHandler(GeneralDeviceClass_NeedToKnowDeviceIsReady);
+            PrepareAndOpen += new CancelEventHandler(GeneralDeviceClass_PrepareAndOpen);
+            _prps = new ObjectValueCollection();
         }
 
         public bool DeviceIsReady
@@ -418,9 +420,8 @@ namespace DeviceManager.Classes
             get { return Properties.GetString("Name"); }
         }
 
-        public GeneralDeviceClass(string DeviceName, DeviceType TypeOfDevice, ConnectType ConnectType, string ConnectDetails, int port)
+        public GeneralDeviceClass(string DeviceName, DeviceType TypeOfDevice, ConnectType ConnectType, string ConnectDetails, int port) : this()
         {
-            _prps = new ObjectValueCollection();
             DvTp = TypeOfDevice;
             Properties["Name"] = DeviceName;
             Properties["ConnectDetails"] = ConnectDetails;
@@ -444,9 +445,6 @@ namespace DeviceManager.Classes
                         break;
                 }
             }
-            // An empty handler is attached, so PrepareAndOpen always has a subscriber when
-            // OpenDevice raises it.
-            PrepareAndOpen += new CancelEventHandler(GeneralDeviceClass_PrepareAndOpen);
         }
 
         private void GeneralDeviceClass_PrepareAndOpen(object sender, CancelEventArgs e)
