@@ -110,6 +110,7 @@ namespace DeviceManager.Classes
             Pr.StartInfo.UseShellExecute = false;
             Pr.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             Pr.Start();
+            Pr.BeginOutputReadLine();
             Pr.WaitForExit(35000);
             string Msg = Pr.StandardError.ReadToEnd();
         }
