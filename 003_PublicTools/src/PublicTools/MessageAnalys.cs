@@ -19,7 +19,7 @@ namespace PublicTools
                 ENam = "</" + Name + ">";
             }
 
-            if (Items != null)
+            if (Items != null && Text.Length == 0)
                 foreach (TextToTree Tr in Items) BuRe += Tr.ToString();
             
             return UNam+Text+BuRe+ENam;
