@@ -69,6 +69,7 @@ namespace PublicTools
         public static ValuesCollection GetFromRegestry(string Loc, bool DirectName)
         {
             bool ChangeMainRgFile = true;
+            string RgBase = MainRgFile;
             RegistryKey Oky;
             ValuesCollection Rt = new ValuesCollection();
             while (true)
@@ -77,11 +78,11 @@ namespace PublicTools
                 {
                     if (DirectName)
                     {
-                        Oky = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MainRgFile + Loc);
+                        Oky = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RgBase + Loc);
                     }
                     else
                     {
-                        Oky = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MainRgFile + AppName + @"\" + Loc);
+                        Oky = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RgBase + AppName + @"\" + Loc);
                     }
                     foreach (string Vb in Oky.GetSubKeyNames())
                     {
@@ -97,7 +98,7 @@ namespace PublicTools
                     if (ChangeMainRgFile)
                     {
                         ChangeMainRgFile = false;
-                        MainRgFile = @"SOFTWARE\Wow6432Node\DataShare\";
+                        RgBase = @"SOFTWARE\Wow6432Node\DataShare\";
                         continue;
 
                     }
@@ -510,7 +511,9 @@ namespace PublicTools
                 catch (Exception Gt)
                 {
                     DataAccessing.Reporting.SaveReport(Qry, Gt.Message);
-                    Statics.ServerConnection.Close();
+                    SqlException Sq = Gt as SqlException;
+                    if ((Sq != null) && (Sq.Class <= 16) && (Sq.Number != -2)) { break; }
+                    if (Statics.ServerConnection != null) { Statics.ServerConnection.Close(); }
                     System.Threading.Thread.Sleep (5000);
                     continue;
                 }
