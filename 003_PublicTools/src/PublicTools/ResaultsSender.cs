@@ -26,11 +26,10 @@ namespace PublicTools
                 DataAccessing.Reporting.SaveReport("Command Received For Data : " + (MyC != null ? MyC.DatabaseName : ""), CmdT);
 
 
-                // SpConnection closes after each GetTable, so a database that served a command before opens again here.
-                if (MyC != null && (MyC.State == System.Data.ConnectionState.Open || MyC.SetConnection(MyC.MyType, MyC.ConnectionString).Length == 0))
+                // SpConnection closes after each GetTable and opens the same connection again in the next.
+                if (MyC != null && (View = MyC.GetTable(CmdT)) != null)
                 {
 
-                    View = MyC.GetTable(CmdT);
                     if (View.Count > 0)
                     {
                         while (View.Read())
