@@ -484,7 +484,7 @@ namespace PublicTools
         }
         public int MoveFirst()
         {
-            if (_rW > 0) _rW = 0;
+            if (MyData.Rows.Count > 0) _rW = 0;
             return _rW;
         }
         public String[] Columns
