@@ -140,6 +140,7 @@ namespace DataShareLibrary.Components
       {
         if (Style == FindBoxStyle.ComboBox)
         {
+          if (ComboItems == null) LoadCombomData();
           if (Functions.CInt(Value) > 0)
             return "'" + GetComboValue(Functions.CInt(Value)) + "'";
           else return "Null";
