@@ -23,6 +23,7 @@ namespace DataShareLibrary.Components
         public List<TowStrings> LocalFields = null;
         DateTime LastCalculate=DateTime.Now;
         TbReader LastLoadedData = null;
+        readonly object LoadLock = new object();
 
         public string GetIDCondition(string CID)
         {
@@ -120,21 +121,26 @@ namespace DataShareLibrary.Components
 
         void RestTmr_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (LastLoadedData == null)
-                return;
-            LastLoadedData.Db.Rows.Clear();
-            LastLoadedData = null;
+            lock (LoadLock)
+            {
+                if (LastLoadedData == null)
+                    return;
+                LastLoadedData = null;
+            }
         }
 
         public TbReader GetDataTable(IntAndString FindBuilder)
         {
-            if (LocalFields == null)
-                CheckFields();
-            if (LastLoadedData == null)
-                LastLoadedData = Statics.GetTable(LocalStatement);
-            if (FindBuilder.IntValue<0)
-                return LastLoadedData;
-            return LastLoadedData.GetData(DataValues.GetFilterCondition(LastLoadedData, FindBuilder));
+            lock (LoadLock)
+            {
+                if (LocalFields == null)
+                    CheckFields();
+                if (LastLoadedData == null)
+                    LastLoadedData = Statics.GetTable(LocalStatement);
+                if (FindBuilder.IntValue<0)
+                    return LastLoadedData;
+                return LastLoadedData.GetData(DataValues.GetFilterCondition(LastLoadedData, FindBuilder));
+            }
         }
     }
 }
