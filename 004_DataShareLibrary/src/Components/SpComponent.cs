@@ -78,7 +78,7 @@ namespace DataShareLibrary.Components
             }
             if (Functions.NoValue(Pr.Value))
                 return "null";
-            return "'" + Functions.CString(Pr.Value) + "'";
+            return "'" + Functions.CString(Pr.Value).Replace("\\", "\\\\").Replace("'", "\\'") + "'";
         }
     }
 }
