@@ -203,7 +203,7 @@ namespace DataShareLibrary.Data.Forms
     public static void LoadFromTable(Form Cr, string CID)
     {
       // Name is set to CID so the collection indexer, which matches on Name, finds this form. A
-      // "name" row on the main container replaces it later.
+      // "name" row on the main container does not replace it.
       Cr.Name = CID;
       string SqlCID = (CID ?? "").Replace("'", "''");
 
@@ -279,7 +279,7 @@ namespace DataShareLibrary.Data.Forms
                 Cr.AddProperty(PrpTable.GetString("PropertyName"), SpPropertyType.Number, PrpTable["PropertyNumberValue"]);
                 break;
               case "name":
-                Cr.Name = PrpTable.GetString("PropertyValue");
+                if (!(Cr is Form)) Cr.Name = PrpTable.GetString("PropertyValue");
                 break;
               default:
                 // The ButtonBox and ImageBox overloads only forward to the general overload. Only
