@@ -387,6 +387,11 @@ namespace DataShareLibrary.Data.General
                 Cndt = @GetFormCondition(Usr, Frm, GtSv, CurID);
                 NwID = Statics.GetInt("Select " + Fns + "(ID) From " + Frm.Table + Cndt);
             }
+            else
+            {
+                Cndt = @GetFormCondition(Usr, Frm, SpBoolean.NotSet, CurID);
+                NwID = Statics.GetInt("Select Max(ID) From " + Frm.Table + (Cndt.Length > 0 ? Cndt + " And " : " Where ") + Frm.Table + ".ID=" + CurID.ToString());
+            }
             if (NwID > 0)
                 Rt += ShowRecordValues(Frm, NwID);
             else
@@ -767,7 +772,7 @@ namespace DataShareLibrary.Data.General
                         Prs = "";
                     Rt += AddToString("CL=Rw.insertCell()");
                     Rt += AddToString("CL.style.border='1px solid black'");
-                    Rt += AddToString(Functions.ReturnValueIfNotEmpty("CTx=document.createTextNode(FParam('?'))",Rd.Db.Rows[i][Flds[j].Value1].CParam()));
+                    Rt += AddToString("CTx=document.createTextNode(" + FParamIFValue(Rd.Db.Rows[i][Flds[j].Value1]) + ")");
                     Rt+=AddToString("CL.appendChild(CTx)");
                 }
 
@@ -816,7 +821,7 @@ namespace DataShareLibrary.Data.General
                     {
                         Ts = BuildShowStatement(Sc, Src,ref SrcID);
                         if (!Ts.Value1.NoValue())
-                            Ls.Value1 = Ls.Value1 + "," + Ts.Value1;
+                            Ls.Value1 = (Ls.Value1.NoValue() ? "" : Ls.Value1 + ",") + Ts.Value1;
                         if (!Ts.Value2.NoValue())
                             Ls.Value2 = Ls.Value2 + Ts.Value2;
                     }
