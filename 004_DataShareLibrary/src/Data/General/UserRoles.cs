@@ -43,7 +43,7 @@ namespace DataShareLibrary.Data.General
           }
           else
           {
-            _isAdmin = SpBoolean.True;
+            _isAdmin = SpBoolean.False;
           }
         }
         return _isAdmin == SpBoolean.True;
