@@ -43,9 +43,9 @@ static class Functions
   {
     if (Vlu is int or double)
     {
-      return CString(Vlu);
+      return Convert.ToString(Vlu, System.Globalization.CultureInfo.InvariantCulture);
     }
-    return "'" + CString(Vlu) + "'";
+    return "'" + CString(Vlu).Replace("'", "''") + "'";
   }
   public static string ReturnValueIfNotEmpty(string Stmnt, string Txt)
   {    
@@ -364,7 +364,7 @@ static class Functions
     string resourceString = null;
     try
     {
-      resourceString = GetResourceString(ResourceKey);
+      resourceString = ResourceKey;
       Rt = string.Format(Thread.CurrentThread.CurrentUICulture, resourceString, Args);
     }
     catch (StackOverflowException ex)
@@ -411,12 +411,12 @@ static class Functions
   }
   public static string GetSaveNumberValue(object Vlu)
   {
-    return CDouble(Vlu).ToString();
+    return CDouble(Vlu).ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   public static string GetSaveDateValue(object Vlu)
   {
     if (NoValue(Vlu)) return "Null";
-    return GetDateValue(CDate(Vlu).Value).ToString();
+    return GetDateValue(CDate(Vlu).Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   public static string GetSaveStringValue(object Vlu)
   {

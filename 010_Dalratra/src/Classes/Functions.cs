@@ -164,7 +164,7 @@ namespace Dalratra.Classes
                             {
                                 if (EnCoding.Len(Parts[j]) > 0)
                                 {
-                                    switch (EnCoding.Left(Parts[j], 1))
+                                    switch (EnCoding.Left(Parts[j].TrimStart(' ', '-'), 1))
                                     {
                                         case "م":
                                         case "P":
