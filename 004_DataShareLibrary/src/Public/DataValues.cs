@@ -122,14 +122,14 @@ namespace DataShareLibrary.Public {
 		}
 		public static bool AllowCommand(UserRoles Usr, int CTp, string CID, int OnID, CardCommands Cmd) {
 			int Rl = 0;
-			return CommandLevel(Usr, CTp, CID, Cmd) >= Rl;
+			return CommandLevel(Usr, CTp, CID, Cmd, 1) > Rl;
 		}
-		public static int CommandLevel(UserRoles Usr, int CTp, string CID, CardCommands Cmd) {
+		public static int CommandLevel(UserRoles Usr, int CTp, string CID, CardCommands Cmd, int NoEntry = 0) {
 			if (Usr.IsAdminGroup) return 5;
-			int Rl = 0;
+			int Rl = NoEntry;
 			string i = "";
 			switch (CTp) {
-				case 3: if (CID.Length > 0) return CommandLevel(Usr, DesignedCardType(CTp), "", Cmd);
+				case 3: if (CID.Length > 0) return CommandLevel(Usr, DesignedCardType(CTp), "", Cmd, NoEntry);
 					break;
 				case 2: i = "ClosingAccounts"; break;
 				case 4: i = "AccountsCards"; break;
