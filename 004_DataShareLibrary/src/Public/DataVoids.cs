@@ -42,7 +42,11 @@ namespace DataShareLibrary.Public
                 Cmd = "Alter Table TBL" + ObID.ToString("000") + " Disable Trigger All \n\r " + Cmd;
             string Rt=ExecuteThis(Cmd);
             if (Rt.Length>0)
+            {
+                if (!LocEvents)
+                    ExecuteThis("Alter Table TBL" + ObID.ToString("000") + " Enable Trigger All");
                 return Rt;
+            }
             if (ObID > 0 || LocEvents)
                 AddToLog(Usr, CID, ObID, EvID, CardName);
             if (!LocEvents)
