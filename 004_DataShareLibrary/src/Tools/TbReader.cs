@@ -73,7 +73,7 @@ namespace DataShareLibrary.Tools
                 if (Db.Columns.IndexOf(ClName) > -1)
                 {
                     if (!Functions.NoValue(this[ClName]))
-                        V = "'" + GetString(ClName) + "'";
+                        V = "'" + GetString(ClName).Replace("'", "''") + "'";
                     else
                         V = "Null";
                     Rt = Rt.Substring(0, Lt) + V + Rt.Substring(Rg + 1);
