@@ -22,7 +22,7 @@ namespace KeyActivationDemo
             string text2 = null;
             try
             {
-                text2 = Functions.GetResourceString(ResourceKey);
+                text2 = ResourceKey;
                 text = string.Format(Thread.CurrentThread.CurrentUICulture, text2, Args);
             }
             catch (StackOverflowException stackOverflowEx)
