@@ -88,7 +88,7 @@ namespace Help.SpControls
             // Preparing before the MDI parent is set marks the form as loaded, so its Shown event
             // raises FormReady.
             this.PrepareMe();
-            this.MdiParent = Program.FrmMain;
+            if (!AsDialog) this.MdiParent = Program.FrmMain;
             if (AsDialog)
                 this.ShowDialog();
             else
