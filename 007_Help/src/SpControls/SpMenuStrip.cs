@@ -56,10 +56,13 @@ namespace Help.SpControls
             this.Text = Translator.Term(wrd);
             this.RightToLeft = MyProperties.RightToLeft;
 
-            // Each call adds another Click handler, so after repeated calls one click runs the
-            // command more than once.
+            // The Click handler is detached before it is attached, so repeated calls keep a
+            // single handler and one click runs the command once.
             if (CommandID > 0)
+            {
+                this.Click -= new EventHandler(SpToolStripMenuItem_Click);
                 this.Click += new EventHandler(SpToolStripMenuItem_Click);
+            }
 
             foreach (ToolStripItem Tl in this.DropDown.Items)
             {
