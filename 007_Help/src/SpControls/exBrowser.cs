@@ -345,7 +345,9 @@ namespace Help.SpControls
                 {
                     string R = E.OuterHtml;
                     // Only the double-quoted form class="..." is looked for.
-                    int Bg = R.IndexOf("class=\"") + 7;
+                    int Bg = R.IndexOf("class=\"");
+                    if (Bg < 0) return "";
+                    Bg += 7;
                     int Ed = R.IndexOf("\"", Bg);
                     R = R.Substring(Bg, Ed - Bg);
                     return R;
@@ -397,7 +399,7 @@ namespace Help.SpControls
             try
             {
                 CommandExcuted.Invoke(Scrpt);
-                Navigate("javascript:void(alert('123'))");
+                Navigate("javascript:void(" + Scrpt + ")");
                 return true;
             }
             catch { return false; }
@@ -432,7 +434,7 @@ namespace Help.SpControls
                         ExcuteScript("document.getElementsByClassName('" + Emnt + "')[0].on" + Evnt + "()");
                         break;
                     case 1:
-                        ExcuteScript("document.getElementsByName('" + Emnt + "')." + Evnt + "()");
+                        ExcuteScript("document.getElementsByName('" + Emnt + "')[0]." + Evnt + "()");
                         break;
                     default:
                         ExcuteScript("document.getElementById('" + Emnt + "')." + Evnt + "()");
