@@ -314,7 +314,7 @@ namespace Initializing
         }
         public static DateTime CDate(object Vl)
         {
-            if (Vl == null) return Convert.ToDateTime(0);
+            if (Vl == null) return DateTime.MinValue;
             return Convert.ToDateTime(Vl);
         }
         #endregion
