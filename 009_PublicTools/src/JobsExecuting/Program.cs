@@ -16,6 +16,7 @@ namespace JobsExecuting
             j.NumberFormat.NumberDecimalSeparator = ".";
             j.NumberFormat.NumberGroupSeparator = ",";
             Thread.CurrentThread.CurrentCulture = j;
+            CultureInfo.DefaultThreadCurrentCulture = j;
             MainService = new JobsExecutingService();
             ServiceBase.Run(MainService);
         }
