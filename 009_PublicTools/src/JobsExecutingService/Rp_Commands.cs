@@ -10,7 +10,7 @@ namespace JobsExecutingService
 {
     public static class Rp_Commands
     {
-        public static string[] Items = { "Rp_ToXMLTable", "Rp_FromXMLTable", "Rp_DeleteFile", "Rp_ReBuildTableFromXML", "Rp_LocalDirectories", "Rp_LocalFiles", "Rp_BuildLocalDirectory", "Rp_DeleteLocalDirectory", "Rp_Compress", "Rp_Extract", "Rp_Copy", "Rp_ImportFromXml", "Rp_ExecuteWebLink", "Rp_PrintFastReport" };
+        public static string[] Items = { "Rp_ToXMLTable", "Rp_FromXMLTable", "Rp_DeleteFile", "Rp_ReBuildTableFromXML", "Rp_LocalDirectories", "Rp_LocalFiles", "Rp_BuildLocalDirectory", "Rp_DeleteLocalDirectory", "Rp_Compress", "Rp_Extract", "Rp_Copy", "Rp_ImportFromXml", "Rp_ExecuteWebLink", "Rp_PrintFastReport", "Rp_ConvertImageField", "Rp_ConvertImage", "Rp_PostWebLink" };
         public static DataReader ExcuteLocalCommand(string Cmd, SpConnection Spp)
         {
             DataReader Rd = null;
@@ -180,14 +180,21 @@ namespace JobsExecutingService
             {
                 try
                 {
-                    if (File.Exists(ImageLocation))
+                    using (MemoryStream Ms = new MemoryStream())
                     {
-                        img.Dispose();
-                        File.Delete(ImageLocation);
+                        newImg.Save(Ms, Sm);
+                        if (File.Exists(ImageLocation))
+                        {
+                            img.Dispose();
+                            File.Delete(ImageLocation);
+                        }
+                        File.WriteAllBytes(ImageLocation, Ms.ToArray());
                     }
-                    newImg.Save(ImageLocation, Sm);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    PublicCommands.SaveMessage("Convert Image , Location : " + ImageLocation, ex.Message);
+                }
             }
             else
             {
@@ -624,6 +631,7 @@ namespace JobsExecutingService
                         RsltAr += "[" + Nd3.Name + "][bit] NOT NULL CONSTRAINT [DF_" + TblName + "_" + Nd3.Name + "] DEFAULT (0)";
                         Cls.Add(new StringAndType(Nd3.Name, typeof(bool)));
                         break;
+                    default:
                     case "string":
                         RsltAr += "[" + Nd3.Name + "][nvarchar](max) null";
                         Cls.Add(new StringAndType(Nd3.Name, typeof(string)));
@@ -779,6 +787,7 @@ namespace JobsExecutingService
                                                 case "boolean":
                                                     Dt.Columns.Add(Nd3.Name, typeof(bool));
                                                     break;
+                                                default:
                                                 case "string":
                                                     Dt.Columns.Add(Nd3.Name, typeof(string));
                                                     break;
