@@ -102,7 +102,7 @@ namespace PublicTools
 
         public int MoveFirst()
         {
-            if (_rW > 0)
+            if (_rW != 0 && MyData.Rows.Count > 0)
             {
                 _rW = 0;
             }
