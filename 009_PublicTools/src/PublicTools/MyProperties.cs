@@ -48,6 +48,7 @@ namespace PublicTools
         public static ValuesCollection GetFromRegestry(string Loc, bool DirectName)
         {
             bool forrun = true;
+            string RootRg = MainRgFile;
             RegistryKey Db = null;
             ValuesCollection RtV = new ValuesCollection();
             while (true)
@@ -56,11 +57,11 @@ namespace PublicTools
                 {
                     if (DirectName)
                     {
-                        Db = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MainRgFile + Loc);
+                        Db = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RootRg + Loc);
                     }
                     else
                     {
-                        Db = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(MainRgFile + AppName + @"\" + Loc);
+                        Db = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RootRg + AppName + @"\" + Loc);
                     }
 
                     foreach (string Sb1 in Db.GetSubKeyNames())
@@ -78,7 +79,7 @@ namespace PublicTools
                     if (forrun == true)
                     {
                         forrun = false;
-                        MainRgFile = @"SOFTWARE\Wow6432Node\DataShare\";
+                        RootRg = @"SOFTWARE\Wow6432Node\DataShare\";
                         continue;
                     }
                 }
