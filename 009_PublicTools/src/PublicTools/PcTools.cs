@@ -29,6 +29,8 @@ namespace PublicTools
                 int I = 0;
                 foreach (ManagementObject wmi_HD in moSearcher.Get())
                 {
+                    if (I >= Rt.Count)
+                        break;
                     ThreeStrings ThStr = Rt[I];
                     if (wmi_HD["SerialNumber"] == null)
                         ThStr.Value3 = "";
