@@ -85,7 +85,11 @@ namespace PublicTools
                 catch (Exception ex)
                 {
                     PublicTools.PublicCommands.SaveMessage(Qry, ex.Message);
-                    Statics.ServerConnection.Close();
+                    if (ConnectToServer())
+                    {
+                        throw;
+                    }
+
                     System.Threading.Thread.Sleep(5000);
                     continue;
                 }
