@@ -103,7 +103,16 @@ namespace PublicTools
             {
                 try
                 {
-                    SetConnection(MyType, ConnectionString);
+                    if (MyType == ConnectionType.SQL)
+                    {
+                        _cnnSQL.Close();
+                        _cnnSQL.Open();
+                    }
+                    else
+                    {
+                        _cnnOLE.Close();
+                        _cnnOLE.Open();
+                    }
                 }
                 catch (Exception ex)
                 {
