@@ -143,13 +143,19 @@ public partial struct AccessLevel
         ChangeQty = NewVl;
         ChangeQty2 = NewVl;
 
-        // Only raised, never cleared. SetAll(0) keeps the earlier values of EditItemsForPosted,
+        // Raised for any non-zero value. SetAll(0) clears EditItemsForPosted,
         // EditItemsForUnPosted and ChangeCardNumber.
         if (NewVl > 0)
         {
         EditItemsForPosted = 1;
         EditItemsForUnPosted = 1;
         ChangeCardNumber = true;
+        }
+        else
+        {
+        EditItemsForPosted = 0;
+        EditItemsForUnPosted = 0;
+        ChangeCardNumber = false;
         }
         
         ModelPrint = NewVl;
