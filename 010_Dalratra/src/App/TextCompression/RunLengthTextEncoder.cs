@@ -95,6 +95,8 @@ namespace App.TextCompression
                 for (int k = 0; k < j.Length; k++)
                 {
                     i = j[k];
+                    if (!patternTable.ContainsKey(i))
+                        throw new ArgumentException();
                     e = e + patternTable[i];
                     checksum += Convert.ToInt32(i);
                 }
