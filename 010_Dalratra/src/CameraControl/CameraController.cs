@@ -201,14 +201,14 @@ namespace CameraControl
         {
             CameraControl.Events.DeviceEventArgs e = new CameraControl.Events.DeviceEventArgs();
             e.Payload = arg;
-            evtDataReceived(this, e);
+            EventHandler handler = evtDataReceived; if (handler != null) handler(this, e);
         }
 
         private void evtStatusReceived_Fired(object arg)
         {
             CameraControl.Events.DeviceEventArgs e = new CameraControl.Events.DeviceEventArgs();
             e.Value = arg;
-            evtStatusReceived(this, e);
+            EventHandler handler = evtStatusReceived; if (handler != null) handler(this, e);
         }
 
         private void evtCommandReceived_Fired(object arg1, object arg2)
@@ -216,7 +216,7 @@ namespace CameraControl
             CameraControl.Events.DeviceEventArgs e = new CameraControl.Events.DeviceEventArgs();
             e.Param5 = arg1;
             e.Data = arg2;
-            evtCommandReceived(this, e);
+            EventHandler handler = evtCommandReceived; if (handler != null) handler(this, e);
         }
 
         private void evtStateChanged_Fired(object arg1, int arg2, int arg3)
@@ -227,7 +227,7 @@ namespace CameraControl
             // they are.
             e.Mode = (QtRcqmkx72WQc8vweB.CaptureMode)arg2;
             e.CardIndex = arg3;
-            evtStateChanged(this, e);
+            EventHandler handler = evtStateChanged; if (handler != null) handler(this, e);
         }
 
         private void evtImageCaptured_Fired(int arg1, int arg2, int arg3, int arg4)
@@ -236,7 +236,7 @@ namespace CameraControl
             e.CardIndex = arg1;
             e.Mode = (QtRcqmkx72WQc8vweB.CaptureMode)arg2;
             e.Number = arg3;
-            evtImageCaptured(this, e);
+            EventHandler handler = evtImageCaptured; if (handler != null) handler(this, e);
         }
 
         private void evtEventTriggered_Fired(int arg1, int arg2)
@@ -244,7 +244,7 @@ namespace CameraControl
             CameraControl.Events.DeviceEventArgs e = new CameraControl.Events.DeviceEventArgs();
             e.Trigger = (kLEWTesDps2MZixZfY.TriggerSource)arg1;
             e.CardIndex = arg2;
-            evtEventTriggered(this, e);
+            EventHandler handler = evtEventTriggered; if (handler != null) handler(this, e);
         }
 
         public void Close()
