@@ -178,7 +178,7 @@ namespace Dalratra.Classes
             // GetRow adds a zero row on a miss, so the sums below always start from an existing
             // row. Adding ("A","B",1,…) twice leaves Number1 at 2.
             int row = GetRow(T1, T2);
-            this[row] = new String2Double6(T1, T2, this[row].Number1 + V1, this[row].Number2 + V2, this[row].Number3 + V3, this[row].Number4 + V4, this[row].Number5 + V5, this[row].Number6 + V6);
+            this[row] = new String2Double6(this[row].Text1, this[row].Text2, this[row].Number1 + V1, this[row].Number2 + V2, this[row].Number3 + V3, this[row].Number4 + V4, this[row].Number5 + V5, this[row].Number6 + V6);
         }
         /// <summary>
         /// Always returns a valid index, appending a zero row when no row has both labels.
@@ -324,20 +324,21 @@ namespace Dalratra.Classes
         }
         private object NewValue(OptionType Tp, string PrName)
         {
+            string Sql = "Select Vlu From Xtra_SettingsAndStates Where ID =  '" + SqlText(PrName.TrimHijriSeparator()) + "'";
             switch (Tp)
             {
                 case OptionType.Number:
-                    return Functions.GetNumber("Select " + PrName + " From Xtra_SettingsAndStates ", DataAccessingType.One);
+                    return Functions.GetNumber(Sql, DataAccessingType.One);
                 case OptionType.Boolean:
-                    return Functions.GetBoolean("Select " + PrName + " From Xtra_SettingsAndStates ", DataAccessingType.One);
+                    return Functions.GetBoolean(Sql, DataAccessingType.One);
                 case OptionType.Date:
-                    return Functions.CDate(Functions.GetObject("Select " + PrName + " From Xtra_SettingsAndStates ", DataAccessingType.One));
+                    return Functions.CDate(Functions.GetObject(Sql, DataAccessingType.One));
                 case OptionType.DataSearch:
-                    return Functions.GetString("Select " + PrName + " From Xtra_SettingsAndStates ", DataAccessingType.One);
+                    return Functions.GetString(Sql, DataAccessingType.One);
                 case OptionType.ListIntAndString:
-                    return Functions.GetString("Select " + PrName + " From Xtra_SettingsAndStates ", DataAccessingType.One);
+                    return Functions.GetString(Sql, DataAccessingType.One);
             }
-            return Functions.GetString("Select " + PrName + " From Xtra_SettingsAndStates ", DataAccessingType.One);
+            return Functions.GetString(Sql, DataAccessingType.One);
         }
         private static string SqlText(string Txt)
         {
@@ -370,6 +371,7 @@ namespace Dalratra.Classes
                             Vltp += tv.Value1;
                             Vlu += tv.Value2;
                         }
+                    Vlu = "'" + SqlText(Vlu) + "'";
                     break;
                 case OptionType.Number:
                     Erase = vlu.NoNumber();
