@@ -398,12 +398,12 @@ public class SecriptGenerator
 		}
 
 		if (!Functions.NoText(Cnds))
-			Cnds = "Where " + Cnds;
+			Cnds = " Where " + Cnds;
 
 		Qry = Qry + Cnds;
 
 		if (!Functions.NoText(this.GroupByFields))
-			Qry = Qry + "Group By " + GroupByFields;
+			Qry = Qry + " Group By " + GroupByFields;
 
 		return Qry;
 	}
