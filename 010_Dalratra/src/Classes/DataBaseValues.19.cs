@@ -37,7 +37,7 @@ namespace Dalratra.Classes
         }
         public static TBReader AccountCurrenciesBalance(string ACID, double FDate, double TDate, bool ReadUnPosted)
         {
-            string SQL = "SELECT ACN_ACID, SUM(ACN_VALUE*ACN_RATE) AS BALANCE,ACN_RATE FROM dbo.VW_BILL_ACCOUNT WHERE (ACN_ACID = " + ACID + ") AND ACN_DATE <= " + FDate + " AND ACN_DATE >= " + TDate + " AND ACN_Posted =" + ReadUnPosted.ToByte() + "    GROUP BY ACN_ACID,ACN_RATE    ORDER BY ACN_ACID, ACN_RATE";
+            string SQL = "SELECT ACN_ACID, SUM(ACN_VALUE*ACN_RATE) AS BALANCE,ACN_RATE FROM dbo.VW_BILL_ACCOUNT WHERE (ACN_ACID = " + ACID + ") AND ACN_DATE >= " + FDate + " AND ACN_DATE <= " + TDate + (ReadUnPosted ? "" : " AND ACN_Posted = 1") + "    GROUP BY ACN_ACID,ACN_RATE    ORDER BY ACN_ACID, ACN_RATE";
             return Functions.GetTBReader(SQL, DataAccessingType.SQL);
         }
         public static double AccountBalance(string ACID, string CRID, double Rate, double FDate, double TDate, bool ReadUnPosted)
@@ -45,7 +45,7 @@ namespace Dalratra.Classes
             if (Functions.NoText(ACID)) return 0;
             Rate = Rate.Decimals(6);
             CRID = CRID.CursorPos() > 0 ? "(ACN_RATE = " + CRID + ")" : "(1=1)";
-            return Functions.GetNumber("SELECT SUM(ACN_VALUE) FROM VW_BILL_ACCOUNT WHERE ((ACN_ACID = " + ACID + ") AND " + CRID + " AND ACN_RATIO = " + Rate + " AND ACN_DATE <= " + FDate + " AND ACN_DATE >= " + TDate + " AND ACN_Posted =" + ReadUnPosted.ToByte() + " AND " + (Statics.SeparateGroup ? "(ACN_Group = " + Statics.CurrentGroup + ")" : "(1=1)") + ")", DataAccessingType.SQL);
+            return Functions.GetNumber("SELECT SUM(ACN_VALUE) FROM VW_BILL_ACCOUNT WHERE ((ACN_ACID = " + ACID + ") AND " + CRID + " AND ACN_RATIO = " + Rate + (FDate > 10 ? " AND ACN_DATE >= " + FDate : "") + (TDate > 10 ? " AND ACN_DATE <= " + TDate : "") + (ReadUnPosted ? "" : " AND ACN_Posted = 1") + " AND " + (Statics.SeparateGroup ? "(ACN_Group = " + Statics.CurrentGroup + ")" : "(1=1)") + ")", DataAccessingType.SQL);
         }
         public static double AccountNotePaperBalance(string AcID)
         {
@@ -54,7 +54,7 @@ namespace Dalratra.Classes
         public static double AccountBalance(string ACID, string CRID, double Rate, double FDate, double TDate, string CostCenter, string Project, string Branch, string Agent, bool ReadUnPosted)
         {
             string OT = ReadUnPosted ? "" : "AND (ACN_Posted  = 1)";
-            if (FDate > 10) OT += " AND (ACN_DATE >= " + FDate; if (TDate > 10) OT += " AND (ACN_DATE <= " + (TDate + 1);
+            if (FDate > 10) OT += " AND (ACN_DATE >= " + FDate + ")"; if (TDate > 10) OT += " AND (ACN_DATE <= " + (TDate + 1) + ")";
             if (!Functions.NoText(CostCenter)) OT += " AND (ACN_COST_CENTER = " + CostCenter + ")";
             if (!Functions.NoText(Project)) OT += " AND (ACN_Project = " + Project + ")";
             if (!Functions.NoText(Branch)) OT += " AND (ACN_Branch = " + Branch + ")";
@@ -65,7 +65,7 @@ namespace Dalratra.Classes
 
         public static TowDoubleValues CostCenterBalance(string ACID, string CRID, double Rate, double FDate, double TDate)
         {
-            double T = Functions.GetNumber("SELECT SUM(ACN_VALUE) FROM VW_BILL_ACCOUNT WHERE (ACN_CLACCOUNT = " + ACID + ") AND (ACN_RATE = " + CRID + ") AND (ACN_RATIO = " + Rate + ") AND (ACN_DATE <= " + FDate + ") AND (ACN_DATE >= " + TDate + ")", DataAccessingType.SQL);
+            double T = Functions.GetNumber("SELECT SUM(ACN_VALUE) FROM VW_BILL_ACCOUNT WHERE (ACN_CLACCOUNT = " + ACID + ") AND (ACN_RATE = " + CRID + ") AND (ACN_RATIO = " + Rate + ") AND (ACN_DATE >= " + FDate + ") AND (ACN_DATE <= " + TDate + ")", DataAccessingType.SQL);
             return new TowDoubleValues(T, T * Rate);
         }
 
@@ -76,7 +76,7 @@ namespace Dalratra.Classes
 
         public static double CurrencyBalance(string ACID, string CRID, double FDate, double TDate)
         {
-            return Functions.GetNumber("SELECT SUM(ACN_VALUE) FROM VW_BILL_ACCOUNT WHERE (ACN_CLACCOUNT = " + ACID + ") AND (ACN_RATE = " + CRID + ") AND (ACN_DATE <= " + FDate + ") AND (ACN_DATE >= " + TDate + ")", DataAccessingType.SQL);
+            return Functions.GetNumber("SELECT SUM(ACN_VALUE) FROM VW_BILL_ACCOUNT WHERE (ACN_CLACCOUNT = " + ACID + ") AND (ACN_RATE = " + CRID + ") AND (ACN_DATE >= " + FDate + ") AND (ACN_DATE <= " + TDate + ")", DataAccessingType.SQL);
         }
 
         public static int AccountSonsCount(string AccountID)
