@@ -406,6 +406,7 @@ namespace Dalratra.Classes.Database
         {
             var GuideID = "";
             if ( Cmd == OfflineEventType.RecordDelete ) return true;
+            if ( Ds == null ) return false;
 
             if ( Tp == ICardType.None )
                 Tp = Frm.DataCardType;
