@@ -199,6 +199,7 @@ namespace Dalratra.Classes.Database
 
             SpOfflineValue _nvalue = new SpOfflineValue();
             _nvalue.Name = _name;
+            _nvalue.ValueType = vTp;
 
             switch (vTp)
             {
