@@ -116,7 +116,7 @@ namespace Dalratra.Classes.Database
             // The form is dispatched on its runtime type. Any form type not listed here is always
             // allowed.
             if (Frm is FrmBill) return AllowOfflineCommand((FrmBill)Frm, Im);
-            if (Frm is EntryBond) return AllowOfflineCommand((EntryBond)Frm, Im);
+            if (Frm is FrmBond) return AllowOfflineCommand((FrmBond)Frm, Im);
             if (Frm is EntryBond) return AllowOfflineCommand((EntryBond)Frm, Im);
             if (Frm is JournalEntry) return AllowOfflineCommand((JournalEntry)Frm, Im);
             if (Frm is SingleBond) return AllowOfflineCommand((SingleBond)Frm, Im);
@@ -516,7 +516,7 @@ namespace Dalratra.Classes.Database
         /// </summary>
         public bool AppIsRunning()
         {
-            System.Diagnostics.Process[] RunningProcesses = System.Diagnostics.Process.GetProcessesByName(ProcessName);
+            System.Diagnostics.Process[] RunningProcesses = System.Diagnostics.Process.GetProcessesByName(Path.GetFileNameWithoutExtension(ProcessName));
             foreach (System.Diagnostics.Process Ir in RunningProcesses)
                 return true;
             return false;
@@ -542,7 +542,7 @@ namespace Dalratra.Classes.Database
                 }
                 else
                 {
-                    System.Diagnostics.Process[] RunningProcesses = System.Diagnostics.Process.GetProcessesByName(ProcessName);
+                    System.Diagnostics.Process[] RunningProcesses = System.Diagnostics.Process.GetProcessesByName(Path.GetFileNameWithoutExtension(ProcessName));
                     foreach (System.Diagnostics.Process Ir in RunningProcesses)
                         Ir.Kill();
                 }
@@ -861,6 +861,7 @@ namespace Dalratra.Classes.Database
 
                         //DateTime
                         case "date":
+                        case "datetime":
                             // A null value writes no element, so after import that cell stays
                             // DBNull.
                             if (Functions.NoValue(Rd[Dc.ColumnName])) break;
@@ -933,21 +934,31 @@ namespace Dalratra.Classes.Database
                                     switch (Header.InnerText.LowerPersian())
                                     {
                                         case "bin":
+                                        case "byte[]":
                                             Dt.Columns.Add(Header.Name, typeof(Byte[]));
                                             break;
                                         case "date":
+                                        case "datetime":
                                             Dt.Columns.Add(Header.Name, typeof(DateTime));
                                             break;
                                         case "double":
                                             Dt.Columns.Add(Header.Name, typeof(Double));
                                             break;
+                                        case "decimal":
+                                            Dt.Columns.Add(Header.Name, typeof(Decimal));
+                                            break;
                                         case "byte":
                                             Dt.Columns.Add(Header.Name, typeof(Byte));
                                             break;
                                         case "int":
+                                        case "int32":
                                             Dt.Columns.Add(Header.Name, typeof(Int32));
                                             break;
+                                        case "int64":
+                                            Dt.Columns.Add(Header.Name, typeof(Int64));
+                                            break;
                                         case "short":
+                                        case "int16":
                                             Dt.Columns.Add(Header.Name, typeof(Int16));
                                             break;
                                         case "guid":
@@ -981,6 +992,7 @@ namespace Dalratra.Classes.Database
                                                 break;
                                             /*DateTime*/
                                             case "date":
+                                            case "datetime":
                                                 // Texts of two characters or fewer leave the cell
                                                 // DBNull. Anything longer is read as an OLE
                                                 // Automation date number, where the fraction is the
@@ -990,9 +1002,13 @@ namespace Dalratra.Classes.Database
                                                     Rw[Rc.Name] = DateTime.FromOADate(Functions.CNumber(Rc.InnerText.Replace("/", ".")));
                                                 break;
                                             case "double":
+                                            case "decimal":
                                             case "byte":
                                             case "int":
+                                            case "int32":
+                                            case "int64":
                                             case "short":
+                                            case "int16":
                                                 // Every numeric column goes through CNumber, and the
                                                 // DataRow then converts the result to the column's
                                                 // own type.
