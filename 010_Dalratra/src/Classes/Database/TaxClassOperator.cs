@@ -73,7 +73,7 @@ namespace Dalratra.Classes.Database
                     sl.AddCombo("TaxType", "", true, r, "Code", "Text");
                     DataBoxResault d = Functions.EnterData(t, sl, "");
                     if (d.Accepted) for (int k = 0; k < d.Data.RowsCount; k++)
-                            Functions.ExcuteThis("UPDATE Screens SET TaxType = '" + SqlText(Functions.CString(d.Data[k, "TaxType"])) + "' WHERE CardType = '" +
+                            Functions.ExcuteThis("UPDATE Screens SET TaxType = '" + SqlText(Functions.CString(d.Data[k, "TaxType"])) + "' WHERE Name = '" +
                                 SqlText(Functions.CString(d.Data[k, "Name"])) + "'");
                 }
                 t = new yDataTable(Functions.GetTable("SELECT Name FROM [Posses] WHERE TaxGroup IS NULL", DataAccessingType.Normal));
