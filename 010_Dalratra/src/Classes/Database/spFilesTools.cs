@@ -25,7 +25,7 @@ namespace Dalratra.Classes.Database
         public string GetStreamTextFromBytes(byte[] byteArray)
         {
             MemoryStream stream = new MemoryStream(byteArray);
-            return stream.ToString();
+            return new StreamReader(stream).ReadToEnd();
         }
         /// <summary>
         /// Expected layout is content, then the marker bytes 250 251 252 0, then the UTF-8 file
@@ -189,7 +189,7 @@ namespace Dalratra.Classes.Database
         }
         public string OpenInTemp(byte[] Oj, string Extn)
         {
-            if (Functions.NoText(_TempFile))
+            if (Functions.NoText(_TempFile) || Path.IsPathRooted(_TempFile))
             {
                 _TempFile = GetTempFileName(Extn);
             }
