@@ -134,7 +134,7 @@ namespace Dalratra.Classes
                                 typeName == StringTable.StringTable.GetString2(760646))
                             {
                                 double number2 = tbReader.GetDouble(columnName);
-                                values = values + number2.ToString();
+                                values = values + number2.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             }
                             else
                             {
