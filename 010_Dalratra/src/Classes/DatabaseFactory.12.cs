@@ -140,26 +140,27 @@ namespace Dalratra.Classes {
             string objectKind = "";
             switch (this.objectType) {
                 case SQLxType.Table:
-                    objectKind = "TABLES";
+                    objectKind = "U";
                     typeFilter = " And type ='U' ";
                     break;
                 case SQLxType.View:
-                    objectKind = "View";
+                    objectKind = "V";
                     break;
                 case SQLxType.Function:
-                    objectKind = "Function";
+                    objectKind = "FN";
                     break;
                 case SQLxType.TableFunction:
-                    objectKind = "Table Function";
+                    objectKind = "TF";
                     break;
                 case SQLxType.Procedure:
-                    objectKind = "Procedures";
+                    objectKind = "P";
                     typeFilter = " AND type='P' ";
                     break;
             }
             string query = @"
 SELECT  
     OBJECT_NAME(Majortable.[object_id]) AS name , 
+    OBJECT_NAME(Majortable.[object_id]) AS Table_Code , 
     i.rowcnt 'Row_Count' 
 FROM sys.object_next_identity_column AS Majortable  
     INNER JOIN sys.objects AS o ON Majortable.object_id = o.object_id 
