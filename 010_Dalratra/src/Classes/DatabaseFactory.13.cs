@@ -173,9 +173,15 @@ namespace Dalratra.Classes
             // leaves RetryCount unchanged, so the same step runs on a later tick.
             if (Verbose || tickInProgress || isRefreshRunning || DatabaseVoids.InShowError) return;
             Verbose = true;
-            RunCurrentStep();
-            RetryCount++;
-            Verbose = false;
+            try
+            {
+                RunCurrentStep();
+                RetryCount++;
+            }
+            finally
+            {
+                Verbose = false;
+            }
         }
 
         public void BuildNewDatabase()
@@ -264,6 +270,7 @@ namespace Dalratra.Classes
             ProgressTimer = new Timer();
             ProgressTimer.Tick += OnBuildTimerTick;
             ProgressTimer.Interval = 50;
+            RetryCount = 0;
             ProgressTimer.Start();
         }
 
