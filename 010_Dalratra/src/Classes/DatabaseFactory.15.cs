@@ -279,12 +279,12 @@ namespace Dalratra.Classes
                         ExecuteCommand(Resources2.ResourceLookup.GetString2(25436) + Functions.CString(Row[Resources2.ResourceLookup.GetString2(6330)]) +
                             Resources2.ResourceLookup.GetString2(1378));
                         // The second number is the product of two columns, so 3 and 2.5 give 7.5.
-                        // Double.ToString follows the current culture, so the decimal separator
-                        // depends on the Windows locale.
+                        // Both numbers are written with the invariant culture, so the decimal
+                        // separator is always a dot.
                         ExecuteCommand(Resources2.ResourceLookup.GetString2(1490956) + Row[Resources2.ResourceLookup.GetString2(6330)].ToString() +
                             Resources2.ResourceLookup.GetString2(3056) + Row[Resources2.ResourceLookup.GetString2(24620)].ToString() +
-                            Resources2.ResourceLookup.GetString2(4984) + Convert.ToDouble(Row[Resources2.ResourceLookup.GetString2(29788)]).ToString() +
-                            Resources2.ResourceLookup.GetString2(5004) + (Convert.ToDouble(Row[Resources2.ResourceLookup.GetString2(29788)]) * Convert.ToDouble(Row[Resources2.ResourceLookup.GetString2(31012)])).ToString() +
+                            Resources2.ResourceLookup.GetString2(4984) + Convert.ToDouble(Row[Resources2.ResourceLookup.GetString2(29788)]).ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                            Resources2.ResourceLookup.GetString2(5004) + (Convert.ToDouble(Row[Resources2.ResourceLookup.GetString2(29788)]) * Convert.ToDouble(Row[Resources2.ResourceLookup.GetString2(31012)])).ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             Resources2.ResourceLookup.GetString2(5020) + Row[Resources2.ResourceLookup.GetString2(11784)].ToString() +
                             Resources2.ResourceLookup.GetString2(2094));
                         DatabaseValues.CheckBill(Row[Resources2.ResourceLookup.GetString2(6330)].ToString(), false, true, 0);
