@@ -102,21 +102,21 @@ namespace Dalratra.Classes
                     if (!Functions.NoText(DataAccounts.Rows[i][StringTable.StringTable.GetString2(1463284)]))
                     {
                         ItemNote += StringTable.StringTable.GetString2(5020) +
-                            Functions.CString(DataAccounts.Rows[i][StringTable.StringTable.GetString2(1463284)]) +
+                            Functions.CString(DataAccounts.Rows[i][StringTable.StringTable.GetString2(1463284)]).Replace("'", "''") +
                             StringTable.StringTable.GetString2(1378);
                         NoteColumns += StringTable.StringTable.GetString2(1474632);
                     }
                     if (!Functions.NoText(DataAccounts.Rows[i][StringTable.StringTable.GetString2(36596)]))
                     {
                         ItemNote += StringTable.StringTable.GetString2(5020) +
-                            Functions.CString(DataAccounts.Rows[i][StringTable.StringTable.GetString2(36596)]) +
+                            Functions.CString(DataAccounts.Rows[i][StringTable.StringTable.GetString2(36596)]).Replace("'", "''") +
                             StringTable.StringTable.GetString2(1378);
                         NoteColumns += StringTable.StringTable.GetString2(1474594);
                     }
                     if (!Functions.NoText(DataAccounts.Rows[i][StringTable.StringTable.GetString2(36484)]))
                     {
                         ItemNote += StringTable.StringTable.GetString2(5020) +
-                            Functions.CString(DataAccounts.Rows[i][StringTable.StringTable.GetString2(36484)]) +
+                            Functions.CString(DataAccounts.Rows[i][StringTable.StringTable.GetString2(36484)]).Replace("'", "''") +
                             StringTable.StringTable.GetString2(1378);
                         NoteColumns += StringTable.StringTable.GetString2(1474614);
                     }
