@@ -24,7 +24,7 @@ namespace Dalratra.Classes
         {
             ExecuteCommand("DELETE FROM Settings WHERE Name = " + QuoteLiteral(tableName));
             if (updateDate != null)
-                InsertRecord(53, "Settings", QuoteLiteral(tableName) + ", " + Functions.GetDateValue(updateDate.Value));
+                ExecuteCommand("INSERT INTO Settings VALUES (" + QuoteLiteral(tableName) + ", " + Functions.GetDateValue(updateDate.Value) + ");");
         }
 
         /// <summary>
