@@ -192,7 +192,7 @@ namespace Dalratra.Classes
                             largePrice = 0.0;
                             largeRatio = Functions.CNumber(priceRow[Resources2.ResourceLookup.GetString2(180900)]);
                             middleRatio = Functions.CNumber(priceRow[Resources2.ResourceLookup.GetString2(180686)]);
-                            if (largeRatio > 0.0 && quantity > largeRatio)
+                            if (largeRatio > 0.0 && quantity >= largeRatio)
                             {
                                 largeCount = (quantity - quantity % largeRatio) / largeRatio;
                                 quantity %= largeRatio;
@@ -212,7 +212,7 @@ namespace Dalratra.Classes
                                     largePrice = Functions.CNumber(priceRow[Resources2.ResourceLookup.GetString2(1653196)]);
                                 }
                             }
-                            if (middleRatio > 0.0 && quantity > middleRatio)
+                            if (middleRatio > 0.0 && quantity >= middleRatio)
                             {
                                 middleCount = (quantity - quantity % middleRatio) / middleRatio;
                                 quantity %= middleRatio;
@@ -267,7 +267,7 @@ namespace Dalratra.Classes
                                     }
                                     else
                                     {
-                                        expression2 = expression2 + Resources2.ResourceLookup.GetString2(5020) + Functions.CString(priceRow[field.Value2]) + Resources2.ResourceLookup.GetString2(1378);
+                                        expression2 = expression2 + Resources2.ResourceLookup.GetString2(5020) + Functions.CString(priceRow[field.Value2]).Replace("'", "''") + Resources2.ResourceLookup.GetString2(1378);
                                     }
                                 }
                             }
