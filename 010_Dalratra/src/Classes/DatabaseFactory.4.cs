@@ -21,7 +21,7 @@ namespace Dalratra.Classes
             string ret = StringTable.StringTable.GetString2(1653634)
                 + ((byte)pricetype).ToString()
                 + StringTable.StringTable.GetString2(634050)
-                + dv.ToString()
+                + dv.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + StringTable.StringTable.GetString2(5020)
                 + DatabaseProperties.DefaultCurrency
                 + StringTable.StringTable.GetString2(634090)
