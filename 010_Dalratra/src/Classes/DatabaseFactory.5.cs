@@ -26,7 +26,7 @@ namespace Dalratra.Classes
             try
             {
                 // Fill is only needed for the target's column list. If it fails, dtItemsT has no
-                // columns and a column is written only when the second or third condition below
+                // columns and a column is written only when the second condition below
                 // holds.
                 sFun.Fill(dtItemsT);
             }
@@ -52,9 +52,9 @@ namespace Dalratra.Classes
                         if ((dtSender.Columns[jj].ColumnName == "AutoLineNum") || (dtSender.Columns[jj].ColumnName == "Line ID"))
                             continue;
                     }
-                    // The column is taken when the target has it, or for every row after the first
-                    // when financeCycleEnabled is true, or when LoadRelations accepts the name.
-                    if (dtItemsT.Columns.IndexOf(dtSender.Columns[jj].ColumnName) > -1 || (financeCycleEnabled == SpBoolean.True && ii > 0 || LoadRelations(dtSender.Columns[jj].ColumnName)))
+                    // The column is taken when the target has it, or when LoadRelations accepts
+                    // the name.
+                    if (dtItemsT.Columns.IndexOf(dtSender.Columns[jj].ColumnName) > -1 || LoadRelations(dtSender.Columns[jj].ColumnName))
                     {
                         string sType = dtSender.Columns[jj].DataType.ToString();
                         // Parameter names come from the source column index, so they stay unique
