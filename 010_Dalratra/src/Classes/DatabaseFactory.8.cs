@@ -91,7 +91,7 @@ namespace Dalratra.Classes
                         // This reference is checked against the target rows already loaded or
                         // added in this run rather than by a database query. Rows added earlier in
                         // the loop therefore count as existing.
-                        view.RowFilter = StringTable.StringTable.GetString2(186942) + Convert.ToString(row[StringTable.StringTable.GetString2(256460)]) + StringTable.StringTable.GetString2(1378);
+                        view.RowFilter = StringTable.StringTable.GetString2(186942) + Convert.ToString(row[StringTable.StringTable.GetString2(256460)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378);
                         if (view.ToTable().Rows.Count == 0)
                             row[StringTable.StringTable.GetString2(256460)] = DBNull.Value;
                     }
