@@ -5,6 +5,7 @@ namespace Dalratra.Classes
 {
     public partial class DatabaseFactory
     {
+        private Boolean financeTableFound;
         private void RunNextStep()
         {
             Boolean TableOk = false;
@@ -55,19 +56,19 @@ namespace Dalratra.Classes
                     }
                     break;
                 case 6:
-                    // TableOk is a local, so it is true only within this call. In step 7, which
-                    // runs on a later call, it is always false again, and the CreateRelation call
-                    // there never runs.
+                    // TableOk is a local, so it is true only within this call. Its value is kept
+                    // in financeTableFound for step 7, which runs on a later call.
                     TableOk = Functions.GetNumber("Select Count(*) From sqlite_master WHERE name='Finance'", DataAccessingType.UseExistingConnection) > 0;
+                    financeTableFound = TableOk;
                     // The Finance table is dropped only when it exists and the query on it returns
                     // rows.
                     if (TableOk && HasMatchingRecords("Select * From Finance")) ExecuteCommand("Drop Table Finance");
                     if (financeCycle["AccPartner"]) PrepareCycle(50, "Alter Table ?Table? add ImportMethod Character(17);");
                     break;
                 case 7:
-                    // Both alterations are attempted on every pass, and the loop repeats until one
-                    // pass finishes with neither of them throwing. If an alteration keeps failing,
-                    // this loop never exits and the step never finishes.
+                    // Both alterations are attempted on every pass. When a pass throws, one more
+                    // pass is made, and the loop then exits whether or not that pass succeeded.
+                    Boolean Retried = false;
                     while (true)
                     {
                         try
@@ -90,8 +91,10 @@ namespace Dalratra.Classes
                         // The flag is cleared before the next pass so that a pass with no
                         // exceptions can leave the loop.
                         retryRequested = false;
+                        if (Retried) break;
+                        Retried = true;
                     }
-                    if (TableOk) CreateRelation(4, 50, ".", StringTable.StringTable.GetString2(250918), ErrorLevel.SecurityNumber);
+                    if (financeTableFound) CreateRelation(4, 50, ".", StringTable.StringTable.GetString2(250918), ErrorLevel.SecurityNumber);
                     break;
                 case 8:
                     // This retries the rekey only when the attempt in step 5 threw. If that
