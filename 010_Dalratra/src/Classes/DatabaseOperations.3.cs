@@ -304,6 +304,7 @@ namespace Dalratra.Classes
         public static Boolean LoadAth(Control Ctr)
         {
             Boolean Required = false;
+            Boolean? Own = null;
 
             if (Ctr.Tag != null)
             {
@@ -312,13 +313,13 @@ namespace Dalratra.Classes
                     case "COMMAND":
                         Required = CommandIsAllowed((ObdavoButton)Ctr);
                         // An allowed command makes its direct parent visible first, so that the
-                        // Visible value read back at the end can be true.
+                        // command can be shown.
                         if (Required)
                             if (Ctr.Parent != null)
                                 if (!Ctr.Parent.Visible)
                                     Ctr.Parent.Visible = true;
 
-                        ((ObdavoButton)Ctr).Visible = Required;
+                        Own = ((ObdavoButton)Ctr).Visible = Required;
                         break;
                     case "CATEGORY":
                         // Every child is processed, so the loop does not stop at the first visible
@@ -330,22 +331,22 @@ namespace Dalratra.Classes
                             if (LoadAth(myControl) == true)
                                 Loaded = true;
                         }
-                        Ctr.Visible = Loaded;
+                        Own = Ctr.Visible = Loaded;
                         break;
                     case "DROPDOWN_BUTTON":
                         // The drop-down's visibility follows whether anything in its popup stays
                         // visible.
                         if (((ObdavoRibbonDropDown)Ctr).Popup is ObdavoApplicationMenuRightPanePopupMenu)
-                            Ctr.Visible = LoadAth((ObdavoApplicationMenuRightPanePopupMenu)((ObdavoRibbonDropDown)Ctr).Popup);
+                            Own = Ctr.Visible = LoadAth((ObdavoApplicationMenuRightPanePopupMenu)((ObdavoRibbonDropDown)Ctr).Popup);
                         else
-                            Ctr.Visible = UpdateMenuControls((ObdavoApplicationMenu)((ObdavoRibbonDropDown)Ctr).Popup);
+                            Own = Ctr.Visible = UpdateMenuControls((ObdavoApplicationMenu)((ObdavoRibbonDropDown)Ctr).Popup);
                         break;
                 }
             }
-            // Control.Visible reads false while any parent is hidden, so this result depends on
-            // the parent chain as well as on this control's own setting. Controls without a Tag
-            // are left as they are and only report that value.
-            return Ctr.Visible;
+            // Tagged controls report the visibility set for them here. Control.Visible reads false
+            // while any parent is hidden, so controls without a Tag are left as they are and
+            // report that value, which depends on the parent chain.
+            return Own ?? Ctr.Visible;
         }
 
         private static Boolean LoadAth(ObdavoApplicationMenuRightPanePopupMenu Menu)
@@ -353,8 +354,7 @@ namespace Dalratra.Classes
             Boolean Rtr = false;
             foreach (Control myCtr in Menu.Controls)
             {
-                myCtr.Visible = LoadAth(myCtr);
-                if (myCtr.Visible) Rtr = true;
+                if (LoadAth(myCtr)) Rtr = true;
             }
             return Rtr;
         }
