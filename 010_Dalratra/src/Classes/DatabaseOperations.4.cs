@@ -37,9 +37,7 @@ namespace Dalratra.Classes
 
             {
 
-                item.Visible = LoadAth(item);
-
-                if (item.Visible)
+                if (LoadAth(item))
 
                     hasControls = true;
 
@@ -175,10 +173,10 @@ namespace Dalratra.Classes
 
                 ProgramEntry.MainForm.RbMain.ActiveTab = ProgramEntry.MainForm.RbTpOptions;
 
-                // The logout statement runs only for user names longer than 15 characters. It must
+                // The logout statement runs only when a user name is set. It must
                 // come before the connection closes and before CurrentUser is cleared, since it
                 // reads both.
-                if (Statics.CurrentUser.Length > 15)
+                if (Statics.CurrentUser.Length > 0)
 
                     Functions.ExcuteThis(string.Format(Resources.UsersTblLogout, EscapeSqlText(Statics.CurrentUser)));
 
