@@ -37,8 +37,9 @@ namespace Dalratra.Classes
             {
                 DataView dvv = new DataView(dtb);
                 dvv.RowFilter = "[isBill] = '1'";
-                foreach (DataRow row in dvv.Table.Rows)
+                foreach (DataRowView rowView in dvv)
                 {
+                    DataRow row = rowView.Row;
                     // GroupID and Date are the column names passed for the from and to parts of
                     // the title. Rows that yield no control are skipped.
                     Control btn = CreateCommandControl(row, dtb, "GroupID",
@@ -71,8 +72,9 @@ namespace Dalratra.Classes
             {
                 DataView dvv = new DataView(dtb);
                 dvv.RowFilter = "[isBill] = '1'";
-                foreach (DataRow row in dvv.Table.Rows)
+                foreach (DataRowView rowView in dvv)
                 {
+                    DataRow row = rowView.Row;
                     Control btn = CreateCommandControl(row, dtb, "FromName", "ToName", CommandType.Invoice,
                         Resources.SmallBill, Resources.Bills, fromToTitleString);
                     if (btn != null) ProgramEntry.MainForm.GrpBills.Controls.Add(btn);
@@ -95,9 +97,9 @@ namespace Dalratra.Classes
             DataTable dtb;
 
             if (Statics.IsAdminGroup)
-                dtb = Functions.GetTable("SELECT *, (SELECT Description FROM Groups WHERE groupid=[Bonds].toperson) AS ToName, (SELECT Name FROM Groups WHERE GroupID.Name = GroupID.Status) AS FormName FROM [Bonds] ORDER BY [ID] DESC", DataAccessingType.FillTable);
+                dtb = Functions.GetTable("SELECT *, (SELECT Description FROM Groups WHERE groupid=[Bonds].toperson) AS ToName, (SELECT Name FROM Groups WHERE GroupID = [Bonds].GroupID) AS FormName FROM [Bonds] ORDER BY [ID] DESC", DataAccessingType.FillTable);
             else
-                dtb = Functions.GetTable("SELECT *, (SELECT [Vendor Name] FROM " + viewName + " WHERE " + viewName + ".[ID] = [Bonds].[ToPerson]) AS ToName, (SELECT Name FROM Groups WHERE GroupID.GroupId = GroupID.GroupID) AS FormName FROM [Bonds] LEFT JOIN " + viewName + " ON " + viewName + ".[ID] = [Bonds].[ToPerson] AND " + viewName + ".[GroupID] = [Bonds].[GroupID] WHERE " + viewName + ".[ID] IS NOT NULL AND [BONDS].[ToPerson]='" + EscapeSqlText(Statics.CurrentGroup) + "' AND " + viewName + ".[Vendor Name] IS NOT NULL ORDER BY " + viewName + ".[ID] DESC", DataAccessingType.FillTable);
+                dtb = Functions.GetTable("SELECT *, (SELECT [Vendor Name] FROM " + viewName + " WHERE " + viewName + ".[ID] = [Bonds].[ToPerson]) AS ToName, (SELECT Name FROM Groups WHERE GroupID = [Bonds].GroupID) AS FormName FROM [Bonds] LEFT JOIN " + viewName + " ON " + viewName + ".[ID] = [Bonds].[ToPerson] AND " + viewName + ".[GroupID] = [Bonds].[GroupID] WHERE " + viewName + ".[ID] IS NOT NULL AND [BONDS].[ToPerson]='" + EscapeSqlText(Statics.CurrentGroup) + "' AND " + viewName + ".[Vendor Name] IS NOT NULL ORDER BY " + viewName + ".[ID] DESC", DataAccessingType.FillTable);
             
             ProgramEntry.MainForm.GrBonds.Controls.Clear();
             string fromToTitleString = Translator.Term("Bond for To");
@@ -105,8 +107,9 @@ namespace Dalratra.Classes
             {
                 DataView dvv = new DataView(dtb);
                 dvv.RowFilter = "[isBill] = '1'";
-                foreach (DataRow row in dvv.Table.Rows)
+                foreach (DataRowView rowView in dvv)
                 {
+                    DataRow row = rowView.Row;
                     Control btn = CreateCommandControl(row, dtb, "GroupID", "ToName", CommandType.Bond,
                         Resources.BondsSmall, Resources.Bonds, fromToTitleString);
                     if (btn != null) ProgramEntry.MainForm.GrBonds.Controls.Add(btn);
