@@ -202,7 +202,7 @@ namespace Dalratra.Classes
                // The group is shown only when at least one button survived.
                Functions.MtrxControl(ProgramEntry.MainForm.GrCustomize, ProgramEntry.MainForm.GrCustomize.Controls.Count > 0);
                dtb = Functions.GetTable(
-     @"SELECT * FROM AddedButtons where ParentOper is null", DataAccessingType.LocalOnly);
+     @"SELECT * FROM AddedButtons", DataAccessingType.LocalOnly);
 
                ProgramEntry.MainForm.GrCustomOperations.Controls.Clear();
                // Translated once and reused as the screen-tip subtitle for every operation button.
