@@ -62,7 +62,7 @@ namespace Dalratra.Classes
                 return;
 
             DataView DV = new DataView(T);
-            DV.Sort = "RESOURCENAME";
+            DV.Sort = "GenAttName";
             foreach (DataRow R in DV.Table.Rows)
             {
                 Control c = null;
