@@ -208,7 +208,7 @@ namespace Dalratra.Classes
             if (FDte > 0)
                 StrJr1 += Environment.NewLine + "AND EntryDate >= " + FDte;
             if (TDte > 0)
-                StrJr1 += Environment.NewLine + "AND Date <= " + TDte;
+                StrJr1 += Environment.NewLine + "AND EntryDate <= " + TDte;
 
             System.Data.DataTable DtA1 = Functions.GetTable(StrJr1
                 , DataAccessingType.ReadOnly);
