@@ -13,9 +13,9 @@ namespace Dalratra.Classes
         {
             if (Functions.NoText((EntryID)))
             {
-                int Fn1 = (int) Functions.GetNumber((("LAST 1 EntryID FROM BasicEntries ORDER BY CalculatedDate")),
+                int Fn1 = (int) Functions.GetNumber((("SELECT TOP 1 EntryID FROM BasicEntries ORDER BY CalculatedDate DESC")),
                     DataAccessingType.MainData);
-                string Str = "(EntryID, CalculatedDate, EntryFn, LastUpdate, Credit, Rate, Notes";
+                string Str = "(CalculatedDate, EntryFn, LastUpdate, [Currency], Rate, Notes";
 
                 string N = (EntryDate) + "," + Fn1.ToString() + "," + (Functions.TodayValue()) + "," +
                            ("'" + EscapeSqlValue(Crncy) + "'") + "," + (Rte) + "," + ("'" + EscapeSqlValue(Notes) + "'");
@@ -44,8 +44,7 @@ namespace Dalratra.Classes
                     N += ("," + "'" + EscapeSqlValue(CostCenter) + "'");
                 }
 
-                Functions.ExcuteThis(("INSERT INTO BasicEntries " + Str + ") VALUES (" + N + ")"));
-                EntryID = Functions.GetString((("SELECT EntryID FROM InvBasicEntries WHERE rowid = SCOPE_IDENTITY()")),
+                EntryID = Functions.GetString(("INSERT INTO BasicEntries " + Str + ") OUTPUT INSERTED.EntryID VALUES (" + N + ")"),
                     DataAccessingType.MainData);
                 Functions.ExcuteThis("INSERT INTO TmpTrans(TID,EntryID,Account,Credit,CurrencyG,CurRateG,ItemValueG,ItemValue,ItemValueCurG,Done,Notes) VALUES (" +
                                      ("NEWID()") + ",'" + EscapeSqlValue(EntryID) + "','" + EscapeSqlValue(DbAc) + "','" + EscapeSqlValue(Crncy) + "'," + (
