@@ -197,7 +197,7 @@ namespace Dalratra.Classes
             string strSql = "";
 
             string ostrSql = "bl.Itm ='" + SafeSqlText(Itm) + "'";
-            if (FD > 0) ostrSql +=" AND bl.DrInf <= " + FD;
+            if (FD > 0) ostrSql +=" AND bl.DrInf >= " + FD;
             // Adding 1 makes TD cover its whole day: TD 45000 gives DrInf < 45001. A zero FD or TD
             // leaves that side unbounded.
             if (TD > 0) ostrSql+=" AND bl.DrInf < " + (TD + 1);
@@ -244,6 +244,8 @@ namespace Dalratra.Classes
              // The newest written line with a positive value is marked, but only if it belongs to
              // this agent.
              _strSql = "Update BillLines SET ItmLPT = DrCr WHERE ID IN (Select Max(Bl.ID) from BillLines as BL INNER JOIN Bill ON Bl.Bl=Bill.RctpSID where Bl.DrCr > 0 AND Bl.Itm = '" + SafeSqlText(Itm) + "' AND Bill.WrtER = 1 GROUP BY Bl.Itm) AND Pr = '" + SafeSqlText(AgentID) + "'";
+             Functions.ExcuteThis(_strSql);
+             _strSql = "Select BL.*, BL.DscP As [BL.DscP], BL.DscV As [BL.DscV] from (BillLines as BL INNER JOIN Bill ON BL.Bl=Bill.RctpSID) where BL.ID IN (Select Max(L.ID) from BillLines as L INNER JOIN Bill as B ON L.Bl=B.RctpSID where L.DrCr > 0 AND L.Itm = '" + SafeSqlText(Itm) + "' AND B.WrtER = 1 GROUP BY L.Itm) AND BL.Pr = '" + SafeSqlText(AgentID) + "'";
              TBReader Dr = Functions.GetTBReader(_strSql, DataAccessingType.Access);
              if (Dr.Read())
              {
@@ -252,8 +254,8 @@ namespace Dalratra.Classes
                      double _Psl = Dr.GetDouble("ItmLPT");
                      // The price is converted through unit sizes, e.g. 120 for a unit of size 12
                      // becomes 10 for size 1. Unit IDs of 1 or less count as size 1.
-                     if (Dr.GetInt("Unt") > 1) _Psl /= Dr.GetDouble("SELECT USize FROM(Unit) WHERE ID=" + Dr.GetInt("Unt"));
-                     if (Unt > 1) _Psl *= Dr.GetDouble("SELECT USize FROM(Unit) WHERE ID=" + Unt);
+                     if (Dr.GetInt("Unt") > 1) _Psl /= Functions.GetNumber("SELECT USize FROM(Unit) WHERE ID=" + Dr.GetInt("Unt"), DataAccessingType.Access);
+                     if (Unt > 1) _Psl *= Functions.GetNumber("SELECT USize FROM(Unit) WHERE ID=" + Unt, DataAccessingType.Access);
                      _Res[0] = _Psl;
                  }
                  // Slots 1 and 2 carry DscP and DscV of the same line.
