@@ -15,6 +15,8 @@ namespace Dalratra.Classes
       Itm = Itm.Replace("'", "''");
       if (AgentID != null)
         AgentID = AgentID.Replace("'", "''");
+      else
+        AgentID = "";
       if (Unt > 1)
         str1 = Unt.ToString();
       if (DatabaseProperties.GeneralProperties.GetBoolean("InfoCategories"))
@@ -48,7 +50,7 @@ namespace Dalratra.Classes
             {
               if (string.Equals(tbReader2.GetString("Currency"), ForCr, StringComparison.Ordinal))
                 return tbReader2.GetDouble("UnitCost");
-              double num2 = tbReader2.GetDouble("UnitCost") * tbReader2.GetDouble("UnitID") / CurrencyRate(ForCr);
+              double num2 = tbReader2.GetDouble("UnitCost") * CurrencyRate(tbReader2.GetString("Currency")) / CurrencyRate(ForCr);
               return num2;
             }
             return 0.0;
@@ -173,7 +175,7 @@ namespace Dalratra.Classes
         case PriceType.CustomerPrice:
           if (AgentID.Length > 0)
           {
-            Functions.ExcuteThis("UPDATE    CustomersPriceList SET  UnitCost = 0 WHERE    (CustomerID = '" + AgentID + "') COLLATE Arabic_100_CI_AI AND (ItemID = '" + Itm + "' COLLATE Arabic_100_CI_AI)");
+            Functions.ExcuteThis("UPDATE    CustomersPriceList SET  UnitCost = 0 WHERE    (CustomerID = '" + AgentID + "') COLLATE Arabic_100_CI_AI AND (ItemID = '" + Itm + "' COLLATE Arabic_100_CI_AI) AND (UnitCost IS NULL)");
             TBReader tbReader2 = Functions.GetTBReader("SELECT CurrencyID, UnitID, UnitCost FROM CustomersPriceList AS CustomersPriceList_1 WHERE CurrencyID = '" + ForCr + "' AND (ItemID = '" + Itm + "') AND CustomerID = '" + AgentID + "'", DataAccessingType.Database);
             if (tbReader2.Read())
             {
@@ -181,9 +183,9 @@ namespace Dalratra.Classes
                 return tbReader2.GetDouble("UnitCost");
               double num2 = tbReader2.GetDouble("UnitCost");
               if (tbReader2.GetInt("UnitID") > 1)
-                num2 /= tbReader2.GetDouble("UnitFactor" + tbReader2.GetInt("UnitID").ToString());
+                num2 /= Functions.GetNumber("SELECT UnitFactor" + tbReader2.GetInt("UnitID").ToString() + " FROM Items WHERE ItemID = '" + Itm + "' COLLATE Arabic_100_CI_AI;", DataAccessingType.Database);
               if (Unt > 1)
-                num2 *= tbReader2.GetDouble("UnitFactor" + Unt.ToString());
+                num2 *= Functions.GetNumber("SELECT UnitFactor" + Unt.ToString() + " FROM Items WHERE ItemID = '" + Itm + "' COLLATE Arabic_100_CI_AI;", DataAccessingType.Database);
               return num2;
             }
             return 0.0;
