@@ -112,7 +112,7 @@ namespace Dalratra.Classes
         /// </summary>
         public static int CheckXtraBill(string BillID, string Nts1, string Nts2)
         {
-            return Functions.ExcuteThis(Resources2.ResourceLookup.GetString2(1490724) + BillID + Resources2.ResourceLookup.GetString2(4972) + Nts1 + Resources2.ResourceLookup.GetString2(4972) + Nts2 + Resources2.ResourceLookup.GetString2(1378));
+            return Functions.ExcuteThis(Resources2.ResourceLookup.GetString2(1490724) + BillID + Resources2.ResourceLookup.GetString2(4972) + (Nts1 ?? string.Empty).Replace("'", "''") + Resources2.ResourceLookup.GetString2(4972) + (Nts2 ?? string.Empty).Replace("'", "''") + Resources2.ResourceLookup.GetString2(1378));
         }
         #endregion
 
