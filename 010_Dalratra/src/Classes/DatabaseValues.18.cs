@@ -38,14 +38,14 @@ namespace Dalratra.Classes
                     QuoteOrNull(Rd["ShortBarcode"])};
                     Functions.InsertValues(RecordType, ProcedureName, string.Concat(Values));
                 }
+            }
 
-                if (!CashedVoucher)
-                {
-                    Query = "Insert Into PaymentVouchers(RecordType,RecordDate,BillID,CurID,Rate,Value,MatValue,Comments,RecordNo, RecordCmp) Values";
-                    Query = Query + "(" + "54, '" + SqlText(BillID) + "', 0, Null, 0, 0, 0, Null, Null, @CmpID";
-                    Query = Query + ")";
-                    Functions.ExcuteThis(Query);
-                }
+            if (!CashedVoucher)
+            {
+                Query = "Insert Into PaymentVouchers(RecordType,BillID,RecordDate,CurID,Rate,Value,MatValue,Comments,RecordNo, RecordCmp) Values";
+                Query = Query + "(" + "54, '" + SqlText(BillID) + "', 0, Null, 0, 0, 0, Null, Null, @CmpID";
+                Query = Query + ")";
+                Functions.ExcuteThis(Query);
             }
         }
         private static string QuoteOrNull(object c)
@@ -58,7 +58,7 @@ namespace Dalratra.Classes
         public static PaymentDetailsBox GetBillPayments(string BillGuide)
         {
             DataTable Table = Functions.GetTable("Select ValueType, CurID, NationalRef, Value As [~Value~], MatValue As [~MatValue~], ShortBarcode From BillPayments Where " + (Functions.NoText(BillGuide) ? "0=0" : "BillID='" + SqlText(BillGuide) + "'") + " Order By Rowid Asc", DataAccessingType.Ignore);
-            Table.Columns.Add("ValueType", typeof(int));
+            if (!Table.Columns.Contains("ValueType")) Table.Columns.Add("ValueType", typeof(int));
             DataRow Row = Table.NewRow();
             if (Table.Rows.Count > 0)
             {
@@ -66,7 +66,7 @@ namespace Dalratra.Classes
                 Row["ValueType"] = -1;
                 Row["CurID"] = Table.Rows[0]["CurID"];
                 Row["~Value~"] = Table.Rows[0]["~Value~"];
-                Row["Value"] = Table.Rows[0]["Value"];
+                Row["~MatValue~"] = Table.Rows[0]["~MatValue~"];
             }
 
             Table.Rows.Add(Row);
@@ -81,7 +81,7 @@ namespace Dalratra.Classes
         }
         public static double CurrencyRate(string CrID, string ContraCurrency, int Dt)
         {
-            return Functions.GetNumber(string.Concat(new string[]{"Select Case When (", Functions.CNumber(CrID).ToString(), "/isnull(Currencies.Rate,1)) > (IsNull(Internals.Value,1)/isnull(TargetCur.Rate,1)) Then 1 When (IsNull(Internals.Value,1)/isnull(TargetCur.Rate,1)) = 0 Then 1 Else isnull(Internals.Value,1) End As [CrRate] " + "From Currencies, Internals " + "Where Internals.ID='CurrencyRatio' ", ContraCurrency.Length > 1 ? "And TargetCur.ID='" + SqlText(ContraCurrency) + "'" : "", " And Internals.SubID=", (Dt > 1) ? Dt.ToString() : "0", " Order By Internals.FromDate"}), DataAccessingType.Ignore);
+            return Functions.GetNumber(string.Concat(new string[]{"Select Case When (", Functions.CNumber(CrID).ToString(), "/isnull(Currencies.Rate,1)) > (IsNull(Internals.Value,1)/isnull(TargetCur.Rate,1)) Then 1 When (IsNull(Internals.Value,1)/isnull(TargetCur.Rate,1)) = 0 Then 1 Else isnull(Internals.Value,1) End As [CrRate] " + "From Currencies, Internals, Currencies As TargetCur " + "Where Internals.ID='CurrencyRatio' ", ContraCurrency.Length > 1 ? "And TargetCur.ID='" + SqlText(ContraCurrency) + "'" : "", " And Internals.SubID=", (Dt > 1) ? Dt.ToString() : "0", " Order By Internals.FromDate"}), DataAccessingType.Ignore);
         }
         public static string CurrencyName(string CrID)
         {
@@ -157,7 +157,7 @@ namespace Dalratra.Classes
         }
         public static double BillTotal(string BillID, string CrID, double Rate, string SrcDB)
         {
-            if (!Functions.NoText(SrcDB)) SrcDB = "[" + SrcDB.Replace("]", "]]") + "]~";
+            if (!Functions.NoText(SrcDB)) SrcDB = "[" + SrcDB.Replace("]", "]]") + "].";
             return Functions.GetNumber(string.Concat(new string[]{"Select ", SrcDB, "dbo.GetBillTotal('", SqlText(BillID), "', '", SqlText(CrID), "', ", Rate.ToString(), ")"}), DataAccessingType.Ignore);
         }
     }
