@@ -18,7 +18,7 @@ namespace Dalratra.Classes
             switch (CrdTp)
             {
                 case ICardType.TransferWithEntry:
-                    return "AQR_vf2 View on A.AQR_VF2=.VF2.VF2_ID";
+                    return "AQR_vf2 View on A.AQR_VF2.VF2.VF2_ID";
 
                 case ICardType.VariableUnits:
                     return "AQR_vf83 As VF83 Order By VF83.VF83_ID";
