@@ -63,11 +63,11 @@ namespace Dalratra.Classes
 
         public static bool BillMaxMized(string BillID)
         {
-            return Functions.GetBoolean(Properties.Resources.SQLGetBillIsMaxMized + BillID + "", DataAccessingType.CompanyData);
+            return Functions.GetBoolean(Properties.Resources.SQLGetBillIsMaxMized + SqlNumber(BillID) + "", DataAccessingType.CompanyData);
         }
         public static bool POSIsRestaurant(string POSID)
         {
-            return Functions.GetNumber(Properties.Resources.SQLGetPosTypeID + POSID + "", DataAccessingType.CompanyData) == 2;
+            return Functions.GetNumber(Properties.Resources.SQLGetPosTypeID + SqlNumber(POSID) + "", DataAccessingType.CompanyData) == 2;
         }
         public static void ShowDemoMsg()
         {
@@ -127,7 +127,7 @@ namespace Dalratra.Classes
 
         public static bool ItemIsStockItem(string ItemID)
         {
-            return Functions.GetNumber(Properties.Resources.SQLGetItemIsStockByItemID + ItemID + "", DataAccessingType.DirectAccess) == 1;
+            return Functions.GetNumber(Properties.Resources.SQLGetItemIsStockByItemID + SqlText(ItemID) + "", DataAccessingType.DirectAccess) == 1;
         }
 
         public static bool CanChangeItemPrice(string ItemID, string BillID)
