@@ -176,7 +176,7 @@ namespace Dalratra.Classes
                     case 8:
                         // Rows of bill type 8 take their number and name from the first matching
                         // TblLoanStates row. With no match they are left as they are.
-                        TBReader r = Functions.GetTBReader("SELECT [Num] FROM [TblLoanStates] WHERE [users]=" + Functions.CString(b.Rows[i]["Num"]), DataAccessingType.SystemRead);
+                        TBReader r = Functions.GetTBReader("SELECT [Num],[TowStringsAndIntbT],[ColorOBJCT] FROM [TblLoanStates] WHERE [users]=" + Functions.CString(b.Rows[i]["Num"]), DataAccessingType.SystemRead);
                         if (r.Read())
                         {
                             b.Rows[i]["Num"] = r["TowStringsAndIntbT"];
