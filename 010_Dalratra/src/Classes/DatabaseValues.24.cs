@@ -16,7 +16,7 @@ namespace Dalratra.Classes
         {
             if (Functions.NoText(GrpID) || Functions.NoText(AgName)) return "";
             TBReader rd = Functions.GetTBReader(
-                        "SELECT AccCode, AccCodeFormat, AccAutoCode, AccSeqLength "
+                        "SELECT AccCode, AccCodeFormat, AccAutoCode, AccSeqLength, AccJobID, AccNatureID, AccParentID "
                         + "FROM vwAllAccounts WHERE AccID = '" + GrpID.Replace("'", "''")
                         + "' AND LVL = 2 AND AccType = 3"
                         , DataAccessingType.MyReader);
