@@ -221,9 +221,9 @@ namespace Dalratra.Classes
         }
         public static string POSItemsSource(string POSID)
         {
-            string Src = "SELECT ID,Item,Unit,Count,Balance FROM POSInvoiceItems WHERE PID ='";
+            string Src = "SELECT ID,Item,Unit,Count,Balance FROM POSInvoiceItems WHERE PID ='" + EscapeSqlText(POSID) + "' AND ID NOT IN (SELECT POSItem FROM Items WHERE Center =";
             double STID = Functions.GetNumber("SELECT StoreItemsTransfer FROM POSInvoices WHERE ID ='" + EscapeSqlText(POSID) + "'", DataAccessingType.NonView);
-            return Src + STID.ToString(" AND ID NOT IN (SELECT POSItem FROM Items WHERE Center =");
+            return Src + STID.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         #endregion
         #region get tables
