@@ -141,7 +141,8 @@ namespace Dalratra.Classes
             if (!Functions.NoText(StrID))
             {
                 if (UpdateData) Functions.ExcuteThis("Update InvoiceItemsView Set Balance = dbo.fnc_GetItemsBalance(InvoiceItemsView.ItemID, InvoiceItemsView.StoreID" +
-                                                        (_checkReservedGoods ? ", InvoicesTable.invDate, '0'" : "") + ",'new')");
+                                                        (_checkReservedGoods ? ", InvoicesTable.invDate, '0'" : "") + ",'new')" +
+                                                        (_checkReservedGoods ? " from InvoiceItemsView inner join InvoicesTable on InvoiceItemsView.invRef = InvoicesTable.invID" : ""));
                 if (_checlInnerStores) strCNDs += " and (" + StoreCondition(StrID, "InvoiceItemsView.StoreID") + ")";
                 else strCNDs += " and (InvoiceItemsView.StoreID = N'" + QuoteSafe(StrID) + "')";
             }
