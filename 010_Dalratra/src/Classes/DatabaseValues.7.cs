@@ -297,7 +297,7 @@ namespace Dalratra.Classes
                                             Functions.Optized(AcID) + " and BalanceID IS NULL", DataAccessingType.Online);
             while (Tr.Read())
             {
-                Str += " Or " + GuideFld + ".AcID = " + Functions.Optized(Tr.GetString("MainAcSbl")) + "";
+                Str += " Or " + GuideFld + ".AcID = " + Functions.Optized(Tr.GetString("AcID")) + "";
             }
             return Str;
         }
