@@ -17,7 +17,7 @@ namespace Dalratra.Classes
         public static string AgentsGroupCondition(string AcID, string GuideFld)
         {
             if (AcID.NoText()) return "";
-            string str = GuideFld + " = " + AcID + " Or ";
+            string str = GuideFld + " = " + AcID;
             var Tb = Functions.GetTable("Select AcID from Accounts Where " + AcID + " Or ", DataAccessingType.Select);
             foreach (DataRow row in Tb.Rows)
             {
@@ -30,7 +30,7 @@ namespace Dalratra.Classes
 
         public static string ProjectsCondition(string AcID, string GuideFld)
         {
-            string str = GuideFld + " = " + AcID + " Or ";
+            string str = GuideFld + " = " + AcID;
             var Tb = Functions.GetTable("Select AcID from Accounts Where " + AcID + " Or ", DataAccessingType.Select);
             foreach (DataRow row in Tb.Rows)
             {
