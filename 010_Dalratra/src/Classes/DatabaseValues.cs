@@ -222,7 +222,7 @@ namespace Dalratra.Classes
                 case "c0020":
                 case "C0020": return 28;
                 case "Crd0004": return 23;
-                case "c0038": return 38;
+                case "C0038": return 38;
             }
             return 23;
         }
@@ -307,7 +307,7 @@ namespace Dalratra.Classes
                         string scod = code.Substring(Stt - 1, Len);
                         switch (obj.ToUpper())
                         {
-                            case "c0038":
+                            case "C0038":
                                 string frm = Functions.GetString("SELECT fFormat FROM F1005 WHERE UKey='" + EscapeSqlText(brc) + "'", DataAccessingType.SqlClient);
                                 if (!Functions.NoText(frm)) Rtrn[I, obj] = Functions.GetDateFromFormatText(scod, frm);
                                 break;
