@@ -222,7 +222,7 @@ namespace Dalratra.Classes
             // Only a GID given: the voucher group is read from the matching Notepapre row. Single
             // quotes in the GID are doubled so the SQL literal stays intact.
             if (GID.Length > 0 && codeVoucherGroup.Length == 0)
-                codeVoucherGroup = Functions.GetString("SELECT [DateAndTime] From [Notepapre] Where [GID]='" + GID.Replace("'", "''") + "'", DataAccessingType.First);
+                codeVoucherGroup = Functions.GetString("SELECT [CodeVoucherGroup] From [Notepapre] Where [GID]='" + GID.Replace("'", "''") + "'", DataAccessingType.First);
             Dalratra.Forms.DataEntry.Service.ServiceBill oServiceBill = new Dalratra.Forms.DataEntry.Service.ServiceBill();
             // Both the saved key and the property get the same group before ShowMe.
             oServiceBill.KeysToSave["CodeVoucherGroup"] = codeVoucherGroup;
