@@ -311,7 +311,7 @@ namespace Dalratra.Classes
 			string update = "UPDATE InvoiceItemMemo Set " + "\r\n" +
 							"Description = "+Translator.Term("Details") + ", " + "\r\n" +
 							"GuaranteeType = " + Translator.Term("GuaranteeType") + ", " + "\r\n" +
-							"LastSellingDate = ";
+							"LastSellingDate = LastSellingDate";
 			try { Functions.ExcuteThis(update, 3600); }
 			catch (Exception) { "NotPossiple".MsgBox(); }
 			try
