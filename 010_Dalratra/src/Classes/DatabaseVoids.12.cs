@@ -80,7 +80,7 @@ namespace Dalratra.Classes
                 Functions.ExcuteThis(@"Update " + BI + @" set Code = Code + 1");
             }
 
-            string Notes = Functions.GetString(@"Select [GhadimeNotes] from MkashOrdresIns where Guid = '" + BGuide + @"'", DataAccessingType.SettingsData);
+            string Notes = Functions.GetString(@"Select [GhadimeNotes] from MkashOrdresIns where Guid = '" + BGuide + @"'", DataAccessingType.MainData);
             if (Notes.LenInt() > 0)
             {
                 Notes = EscapeSqlText(Notes);
