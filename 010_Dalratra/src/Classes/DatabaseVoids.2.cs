@@ -97,7 +97,7 @@ namespace Dalratra.Classes
                     string t = itm.ToString().ToUpper();
                     if (t != null)
                     {
-                        if (t == "IndentCode")
+                        if (itm is DataRow)
                         {
                             if (GetRowText((DataRow)itm, combo.ValueMember).ToUpper() == val)
                             {
@@ -105,7 +105,7 @@ namespace Dalratra.Classes
                                 return true;
                             }
                         }
-                        else if (t == "IndentID")
+                        else if (itm is DataRowView)
                         {
                             if (GetRowViewText((DataRowView)itm, combo.ValueMember).ToUpper() == val)
                             {
@@ -113,9 +113,9 @@ namespace Dalratra.Classes
                                 return true;
                             }
                         }
-                        else if (t == "Code")
+                        else if (itm is XtrComboboxItem)
                         {
-                            if (((XtrComboboxItem)itm).Text == val)
+                            if (t == val)
                             {
                                 combo.CurrentRow = i;
                                 return true;
