@@ -71,7 +71,7 @@ namespace Dalratra.Classes
                 DataTable dtFieldValues = dvValues.ToTable();
                 for (int i = 0;i < dtFieldValues.Rows.Count;i++)
                 {
-                    Functions.InsertValues(35, "ID,FieldName,FieldValue", 
+                    Functions.InsertValues(35, "ID,FieldName,PropertyValue,ValueGuidType,ValueNumberType", 
                                            sourceIndex + ",'" + 
                                            Functions.CString(dtFieldValues.Rows[i]["FieldName"]).Replace("'", "''") + "','" +
                                            Functions.CString(dtFieldValues.Rows[i]["PropertyValue"]).Replace("'", "''") + "','" +
