@@ -131,15 +131,15 @@ namespace Dalratra.Classes
             ImID = Functions.NoText(ImID) ? "NULL" : "'" + EscapeSqlText(ImID) + "'";
             // A bill ID of 5 characters or fewer counts as no bill and is sent as an empty string.
             if (BillID.Length > 5)
-                Functions.ExcuteThis("CALL FixCostByDatePrices('" + EscapeSqlText(BillID) + "', " + GrID + ", " + ImID, 600);
+                Functions.ExcuteThis("CALL FixCostByDatePrices('" + EscapeSqlText(BillID) + "', " + GrID + ", " + ImID + ")", 600);
             else
-                Functions.ExcuteThis("CALL FixCostByDatePrices('', " + GrID + ", " + ImID, 600);
+                Functions.ExcuteThis("CALL FixCostByDatePrices('', " + GrID + ", " + ImID + ")", 600);
         }
 
         public static void CheckFIFOPrices(string BillID)
         {
             if (BillID.Length > 5)
-                Functions.ExcuteThis("CALL FixFIFOPricesSet('" + EscapeSqlText(BillID) + "'", 300);
+                Functions.ExcuteThis("CALL FixFIFOPricesSet('" + EscapeSqlText(BillID) + "')", 300);
             else
                 Functions.ExcuteThis("CALL FixFIFOPricesSet('')", 600);
         }
@@ -237,7 +237,7 @@ namespace Dalratra.Classes
 
         public static void SetEntryContraAccount(string EntryID)
         {
-            Functions.ExcuteThis("CALL SetBillEntryContraAccount('" + EscapeSqlText(EntryID) + "'");
+            Functions.ExcuteThis("CALL SetBillEntryContraAccount('" + EscapeSqlText(EntryID) + "')");
         }
 
         public static object RunCommand(string CommandName)
