@@ -764,18 +764,22 @@ namespace Dalratra.Classes
                     new ManufactureModel().ShowMe(Key1);
                     break;
                 case "StockOutPeriodReport":
-                    // The permission check only guards the key check. These reports open even when
-                    // AllowOpenReport returns false, and they stop only if DoNotOpen refuses.
+                    // These reports open only when AllowOpenReport returns true, and they stop if
+                    // DoNotOpen refuses.
                     if (AllowOpenReport(CommandName))
+                    {
                         if (!dongleValue)
                             if (DatabaseValues.DoNotOpen()) return null;
-                    new RpOutOfStockPeriod().ShowMe("");
+                        new RpOutOfStockPeriod().ShowMe("");
+                    }
                     break;
                 case "XtrNegativeItems":
                     if (AllowOpenReport(CommandName))
+                    {
                         if (!dongleValue)
                             if (DatabaseValues.DoNotOpen()) return null;
-                    new RpNegativeItemsMovements().ShowMe("");
+                        new RpNegativeItemsMovements().ShowMe("");
+                    }
                     break;
                 case "trXtrCustomizPrices":
                     new FrmCustomizPrices().ShowMe();
