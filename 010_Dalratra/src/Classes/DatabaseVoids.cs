@@ -53,6 +53,7 @@ namespace Dalratra.Classes
 			// Guards against a second dialog opening while one is already showing.
 			if (InShowError) return;
 			InShowError = true;
+			try {
 			f.AddText(ProgramLanguage.Term("Error has appeared"), Color.Red, 12f, HorizontalAlignment.Center);
 			f.AddText("Program misspel data :", Color.Black, 10f, HorizontalAlignment.Left);
 			f.AddText(Statics.DataConnection.ConnectionString, Color.Black, 8f, HorizontalAlignment.Left);
@@ -85,7 +86,10 @@ namespace Dalratra.Classes
 			// Puts back the ErrorInLastExecute value captured on entry, whatever changed during
 			// the dialog.
 			ErrorInLastExecute = AutoShowBool;
-			InShowError = false;
+			}
+			finally {
+				InShowError = false;
+			}
 		}
 		private static Boolean isReady;
 		public static  Boolean InShowError
@@ -223,7 +227,8 @@ namespace Dalratra.Classes
 				{
 					case "XtrDataString":
 						{
-							return PastDate((XtrDataDate)CR, XElemnt);
+							CR.Text = Functions.CString(XElemnt.GetAttribute("value"));
+							return true;
 						}
 					case "XtrDataNumber":
 						{
@@ -231,11 +236,11 @@ namespace Dalratra.Classes
 						}
 					case "XtrDataDate":
 						{
-							return MatchComboEntry((XtrDataCombo)CR, XElemnt);
+							return PastDate((XtrDataDate)CR, XElemnt);
 						}
 					case "XtrDataCombo":
 						{
-							return QuickFindSearch((XtrSearchData)CR, XElemnt);
+							return MatchComboEntry((XtrDataCombo)CR, XElemnt);
 						}
 					case "XtrSearchData":
 					case "XtrMainDataSearch":
