@@ -107,10 +107,10 @@ namespace Dalratra.Classes
             }
             // Only confirmed bills whose type code starts with "2." and whose value date is not
             // later than today are re-checked.
-            TBReader ResultTable2 = Functions.GetTBReader("Select DISTINCT Code From Bills Where BillTypeCode like '2.%' and ValueDate<=" + Value + " and Confirmed=1", DataAccessingType.SQL);
+            TBReader ResultTable2 = Functions.GetTBReader("Select DISTINCT BillTypeCode From Bills Where BillTypeCode like '2.%' and ValueDate<=" + Value + " and Confirmed=1", DataAccessingType.SQL);
             while (ResultTable2.Read())
             {
-                string TransFormCode = ResultTable2.GetString(Language.Name);
+                string TransFormCode = ResultTable2.GetString("BillTypeCode");
                 // Quotes in the type code are doubled so it stays one SQL string literal.
                 TBReader ResultTable3 = Functions.GetTBReader("Select Code From Bills Where ValueDate<=" + Value + " and Confirmed=1 and BillTypeCode='" + Functions.CString(TransFormCode).Replace("'", "''") + "'", DataAccessingType.SQL);
                 while (ResultTable3.Read())
@@ -122,13 +122,13 @@ namespace Dalratra.Classes
                         // goes through CheckBill.
                         if (MyLan.Equals("2.5"))
                         {
-                            DatabaseValues.CheckTransfareBill(ResultTable3.GetString("AccountCode"), "2.9", true);
+                            DatabaseValues.CheckTransfareBill(ResultTable3.GetString("Code"), "2.9", true);
                         }
                         else if (MyLan.Equals("2.9"))
                         {
-                            DatabaseValues.CheckTransfareBill(ResultTable3.GetString("AccountCode"), "2.5", true);
+                            DatabaseValues.CheckTransfareBill(ResultTable3.GetString("Code"), "2.5", true);
                         }
-                        else DatabaseValues.CheckBill(ResultTable3.GetString("AccountCode"), false, false, 0);
+                        else DatabaseValues.CheckBill(ResultTable3.GetString("Code"), false, false, 0);
 
                     }
                 }
