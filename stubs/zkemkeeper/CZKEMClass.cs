@@ -16,6 +16,10 @@ namespace zkemkeeper
             return false;
         }
 
+        public void Disconnect()
+        {
+        }
+
         public bool EnableDevice(int dwMachineNumber, bool bFlag)
         {
             return false;

@@ -122,6 +122,8 @@ namespace Dalratra.Classes
                                 }
                             }
                         }
+                        _ZKDevice.EnableDevice(_MachineNumber, true);
+                        _ZKDevice.Disconnect();
                     }
 
                     break;
@@ -192,6 +194,8 @@ namespace Dalratra.Classes
                         try
                         {
                             _FgDevice.BeginInit();
+                            ((Control)Launcher.ProgramEntry.MainForm).Controls.Add(_FgDevice);
+                            _FgDevice.EndInit();
                             // The sensor count is overwritten by the InitEngine outcome, so the
                             // result ends up as 1 or 0.
                             _Return = _FgDevice.GetSensorCount();
