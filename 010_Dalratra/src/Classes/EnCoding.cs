@@ -214,7 +214,7 @@ namespace Dalratra.Classes
                             NumVal=0;
                             hasValue=true;
                             break;
-                        case "-" :
+                        case "." :
                             hasValue=false;
                             Result/=Divider;
                             Divider=0.1;
