@@ -38,6 +38,8 @@ namespace Microsoft.Office.Interop.Excel
         internal bool RaiseBeforeClose(Workbook w) { bool cancel = false; if (WorkbookBeforeClose != null) WorkbookBeforeClose(w, ref cancel); return cancel; }
         public Application() { Workbooks = new Workbooks(this); }
         public Workbooks Workbooks { get; private set; }
+        /// <summary>No Excel window exists here, so the handle is 0.</summary>
+        public int Hwnd { get { return 0; } }
         public bool Visible { get; set; }
         public bool DisplayAlerts { get; set; } = true;
         public XlWindowState WindowState { get; set; } = XlWindowState.xlNormal;

@@ -113,7 +113,7 @@ namespace Dalratra.Classes
 
             // Needs LoadFromFileLocation to have run first, because oXLWkBks is assigned only
             // there. A book that fails to save is skipped so the rest are still saved.
-            if (oXLWkBks.Count > 0)
+            if (oXLWkBks != null && oXLWkBks.Count > 0)
             {
                 foreach (Workbook xCWB in oXLWkBks)
                 {
@@ -128,7 +128,7 @@ namespace Dalratra.Classes
         /// </summary>
         public void CloseBook()
         {
-            if (oXLWkBks.Count > 0)
+            if (oXLWkBks != null && oXLWkBks.Count > 0)
             {
                 foreach (Workbook xCWB in oXLWkBks)
                 {
@@ -143,19 +143,29 @@ namespace Dalratra.Classes
                 }
                 // Released only after every book in it has been closed and released.
                 Marshal.ReleaseComObject(oXLWkBks);
+                oXLWkBks = null;
             }
             if (oXLap != null)
             {
                 oXLap.Quit();
                 Marshal.ReleaseComObject(oXLap);
+                oXLap = null;
             }
 
-            // Ends every process with this name that has a window title, not only the instance
-            // this object started. Processes with no window are left running.
+            // Ends the process of the instance this object started, if it is still running.
+            // Other processes with this name are left running.
             Process[] AllProcesses = Process.GetProcessesByName(SysFuncs.OfficeExcelExe());
             foreach (Process ProcEach in AllProcesses) 
-            { if (!string.IsNullOrEmpty(ProcEach.MainWindowTitle)) { try { ProcEach.Kill(); } catch { } } }
+            { if (oXLPid != 0 && ProcEach.Id == oXLPid) { try { ProcEach.Kill(); } catch { } } }
         }
+
+        /// <summary>
+        /// Process Id of the Excel instance started by this object.
+        /// </summary>
+        private int oXLPid = 0;
+
+        [DllImport("user32.dll")]
+        private static extern int GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
 
         /// <summary>
         /// Shows the Excel Window.
@@ -178,20 +188,22 @@ namespace Dalratra.Classes
             // Each call starts a new Excel instance and replaces oXLap and oXLWkBks with it.
             oXLap = new Microsoft.Office.Interop.Excel.ApplicationClass();
             oXLWkBks = oXLap.Workbooks;
+            try { GetWindowThreadProcessId((IntPtr)oXLap.Hwnd, out oXLPid); } catch { }
             try
             {
                 oXLWkBk = oXLWkBks.Open(LoadedFileLocation,
                     oMissing, oMissing, oMissing, oMissing, oMissing,
                     oMissing, oMissing, oMissing, oMissing, oMissing,
                     oMissing, oMissing, oMissing, oMissing);
+                FileLoaded = true;
             }
             catch (Exception)
             {
                 // A failed open closes the books and quits the instance instead of passing the
                 // exception on.
+                FileLoaded = false;
                 CloseBook();
             }
-            FileLoaded = true;
         }
 
         #endregion
@@ -247,6 +259,7 @@ namespace Dalratra.Classes
                 if (sh.ID == Sh) return sh;
 
             yDataTable oDT = GetSheetData(Sheets[Sh]);
+            oDT.ID = Sh;
             yDataSheets.Add(oDT);
             return oDT;
         }
