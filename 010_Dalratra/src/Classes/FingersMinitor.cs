@@ -30,8 +30,8 @@ namespace Dalratra.Classes
 
             #region Find the source to looking for
 
-            // Devices with an empty StringValue are skipped. The loop breaks after the first
-            // lookup, so at most one source is queried per call.
+            // Devices with an empty StringValue are skipped. The loop breaks once a lookup
+            // returns a non-empty guide.
             foreach (IntAndString obj in Devices)
             {
                 if (obj.StringValue.Length > 0)
@@ -42,7 +42,8 @@ namespace Dalratra.Classes
                     
                         List.Add(obj.StringValue.ToUpper());
                     
-                        break;
+                        if (_sGuide.Length > 0)
+                            break;
                     }
                 }
             }
@@ -59,7 +60,8 @@ namespace Dalratra.Classes
                 e.InTime = new DateTime(Y, M, D, H, Mi, S);
                 e.CardGuide = _sGuide;
 
-                FingerIn(e);
+                if (FingerIn != null)
+                    FingerIn(e);
             }
         }
 
@@ -80,7 +82,8 @@ namespace Dalratra.Classes
             mFingerEventArgs e = new mFingerEventArgs();
 
             e.FingerId = FgID;
-            FingerIn(e);
+            if (FingerIn != null)
+                FingerIn(e);
         }
     }
 }
