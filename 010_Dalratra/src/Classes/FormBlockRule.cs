@@ -355,11 +355,13 @@ namespace Dalratra.Classes
                             {
                                 DataForm.ShowTip(cbr.Control, "کارپوشه مورد نظر خالی می باشد…");
                                 e.Cancel = true;
+                                DataForm.PauseCalculation = false;
                                 return;
                             }
                         }
                         DataForm.ShowError(cbr.Control);                        
                         e.Cancel = true;
+                        DataForm.PauseCalculation = false;
                         return;
                     }
                 }
