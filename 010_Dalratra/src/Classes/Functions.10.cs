@@ -49,6 +49,7 @@ namespace Dalratra.Classes
         public static string GetStringFromEuation(TBReader Dr, string Eq)
         {
             if (Eq.IndexOf("`") > -1) Eq = Global.STMNT + Eq + "";
+            bool Sql = Eq.IndexOf(Global.STMNT) > -1;
             int A = Eq.IndexOf(Global.DCLCODE) + 1;
             int I = 0;
             string Col = "";
@@ -57,7 +58,7 @@ namespace Dalratra.Classes
             {
                 I = Eq.IndexOf(Global.DCLCODEE, A) - A;
                 Col = Eq.Substring(A, I);
-                if (Dr.Columns.IndexOf(Col) > -1) Eq = Eq.Replace(Global.DCLCODE + Col + Global.DCLCODEE, "" + Dr.GetString(Col) + "");
+                if (Dr.Columns.IndexOf(Col) > -1) Eq = Eq.Replace(Global.DCLCODE + Col + Global.DCLCODEE, "" + (Sql ? ("" + Dr.GetString(Col)).Replace("'", "''") : Dr.GetString(Col)) + "");
                 else Eq = Eq.Replace(Global.DCLCODE + Col + Global.DCLCODEE, "");
                 A = Eq.IndexOf(Global.DCLCODE) + 1;
             }
@@ -89,6 +90,7 @@ namespace Dalratra.Classes
                     }
                     else
                     { 
+                        Eq = Eq.Replace(Global.DCLCODE + Col + Global.DCLCODEE, "" + HCol + "");
                     } 
                 }
                 else Eq = Eq.Replace(Global.DCLCODE + Col + Global.DCLCODEE, "" + Dr.GetString(Col) + "");
