@@ -65,9 +65,9 @@ namespace Dalratra.Classes
                     case 10:
                         if (lastNCd == false)
                         {
-                            // At n = 0 nothing is appended, so a boundary character in first
-                            // position is dropped.
-                            if (n > 0 && n > LastN - 1) sqlSt += NormalizeCriterion(Eq.Mid(LastN, n - LastN), Tb) + Eq.Mid(n, 1);
+                            // At n = 0 the token is empty, so only the boundary character is
+                            // appended.
+                            if (n > LastN - 1) sqlSt += NormalizeCriterion(Eq.Mid(LastN, n - LastN), Tb) + Eq.Mid(n, 1);
 
                             LastN = n + 1;
                         }
