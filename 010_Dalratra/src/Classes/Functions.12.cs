@@ -42,7 +42,7 @@ DBCommand.CommandTimeout = 600;
 while(true){
 try
 {
-return DBCommand.ExecuteReader();
+return DBCommand.ExecuteReader(CommandBehavior.CloseConnection);
 }
 catch(Exception ex) {
     if(Dalratra.Classes.DatabaseVoids.ResetConnection())continue;
@@ -250,7 +250,7 @@ switch(Tp)
 {
 case TALNEVAN.EmployeeController.XtrColType.Number:{
         double Vd = Functions.CNumber(Oj);
-    return Vd.ToString();}
+    return Vd.ToString(System.Globalization.CultureInfo.InvariantCulture);}
 case TALNEVAN.EmployeeController.XtrColType.CheckBox:
     {
         byte Vy = Convert.ToByte(Oj);
@@ -259,7 +259,7 @@ case TALNEVAN.EmployeeController.XtrColType.CheckBox:
 case TALNEVAN.EmployeeController.XtrColType.Date:
     {
         double Vd = Functions.GetDateValue((DateTime)Oj);
-        return Vd.ToString();
+        return Vd.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 case TALNEVAN.EmployeeController.XtrColType.Text:
     return "N'" + Functions.CString(Oj).Replace("'", "''") + "'";
@@ -295,7 +295,7 @@ public static List<Dalratra.Classes.ObjectsTree> GetObjectsTree(System.Data.Data
 List<Dalratra.Classes.ObjectsTree> Vx = new List<ObjectsTree>();
 System.Data.DataView Vi = new System.Data.DataView(Dt);
 if(Functions.NoText(MainID))
-    Vi.RowFilter = MnFld + "=''";
+    Vi.RowFilter = MainISNumber ? MnFld + " IS NULL" : MnFld + "=''";
 else
     Vi.RowFilter = MnFld + "=" + (MainISNumber? MainID : ("'" + MainID.Replace("'", "''") + "'")); 
 foreach(System.Data.DataRow Dy in Vi.ToTable().Rows )
