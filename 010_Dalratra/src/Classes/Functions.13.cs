@@ -235,7 +235,7 @@ namespace Dalratra.Classes
                     S += Strings[i] + " = N'" + Txt.Replace("'", "''") + "'";
                 }
                 if (S.Length > 0)
-                    return " ( " + S;
+                    return " ( " + S + " ) ";
                 else
                     return "";
             }
