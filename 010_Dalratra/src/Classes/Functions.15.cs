@@ -198,12 +198,8 @@ namespace Dalratra.Classes
             }
             // OA date 2 is 1900-01-01, so each part is added as an offset from 1. Days are added
             // while still in January, so 31 fits, and AddMonths then clamps to the month's end.
-            // "25/03/2021" with "dd/mm/yyyy" gives +24 days, +2 months, +121 years = 2021-03-25.
+            // "25/03/2021" with "dd/mm/yyyy" gives +121 years, +24 days, +2 months = 2021-03-25.
             DateTime Vlu0 = DateTime.FromOADate(2d);
-            if (dyI >= 0 && dyL > 0)
-                Vlu0 = Vlu0.AddDays(EnCoding.Val(Vlu.Substring(dyI, dyL)) - 1);
-            if (myI >= 0 && myL > 0)
-                Vlu0 = Vlu0.AddMonths((int)EnCoding.Val(Vlu.Substring(myI, myL)) - 1);
             if (yrI >= 0 && yrL > 0)
             {
                 string vTmpDt = Vlu.Substring(yrI, yrL);
@@ -217,6 +213,10 @@ namespace Dalratra.Classes
                 }
                 Vlu0 = Vlu0.AddYears((int)EnCoding.Val(vTmpDt) - 1900);
             }
+            if (dyI >= 0 && dyL > 0)
+                Vlu0 = Vlu0.AddDays(EnCoding.Val(Vlu.Substring(dyI, dyL)) - 1);
+            if (myI >= 0 && myL > 0)
+                Vlu0 = Vlu0.AddMonths((int)EnCoding.Val(Vlu.Substring(myI, myL)) - 1);
             return Vlu0;
         }
         public static DateTime? GetDateFromText(string Vlu)
@@ -242,7 +242,7 @@ namespace Dalratra.Classes
                 case RoundType.RoundDown:
                     return Nmb - (Nmb % ToNmb);
                 case RoundType.RoundUP:
-                    return Nmb + (ToNmb - (Nmb % ToNmb));
+                    return Nmb - (Nmb % ToNmb) + (Nmb > 0 ? ToNmb : 0);
                 case RoundType.Closer:
                     // 17 with step 5 leaves 2, which is under 2.5, so it rounds down to 15. An
                     // exact half rounds up.
@@ -325,7 +325,7 @@ namespace Dalratra.Classes
                 Vlu0 = Vlu0.AddMinutes(TmpV[1]);
                 Vlu0 = Vlu0.AddSeconds(TmpV[2]);
                 int Y = TmpV[3];
-                if (TmpV[3] > 1000)
+                if (TmpV[3] <= 1000)
                 {
                     TmpV[3] = TmpV[5];
                     TmpV[5] = Y;
