@@ -51,7 +51,7 @@ namespace Dalratra.Classes
             StringBuilder Sb = new StringBuilder();
             for (int i = 0; i < Vlu.Length;i++)
 	        {
-                Sb.Append(Vlu[i] + ",");   
+                Sb.Append(Vlu[i].ToString("X2"));   
 	        }
 
 
@@ -118,7 +118,7 @@ namespace Dalratra.Classes
                     if (Functions.ServerVersion() > 8)
                         ExcuteThis("EXEC sys.xp_create_subdir N'" + (Dir ?? "").Replace("'", "''") + "'", "Finger");
                     else
-                        ExcuteThis("xp_cmdshell \"netsh netsh  add share pers=" + (Dir ?? "").Replace("'", "''") + "'", "Finger");
+                        ExcuteThis("EXEC master.dbo.xp_cmdshell 'mkdir \"" + (Dir ?? "").Replace("'", "''") + "\"'", "Finger");
                 }
                 return true;
             }
@@ -310,14 +310,14 @@ namespace Dalratra.Classes
         public static double Calculate(System.Windows.Forms.Control MainCr, string CalcStatement)
         {
             string Mid = "";
-	            for(int i= 0; i < CalcStatement.Length;)
+	            for(int i= -1; i < CalcStatement.Length;)
 		            {
                         i = i + 1;
 			            if((i) < CalcStatement.Length)
 				            {
-				                if(CalcStatement.Substring(i, 1).Contains("()"))
+				                if(CalcStatement.Substring(i, 1) == "(")
 					            {
-					                 Mid += GetNamedControlValue(MainCr, CalcStatement.Substring(i, CalcStatement.IndexOf(")", i) - i)).ToString();
+					                 Mid += GetNamedControlValue(MainCr, CalcStatement.Substring(i + 1, CalcStatement.IndexOf(")", i) - i - 1)).ToString();
                                      i = CalcStatement.IndexOf(")", i);
 				                }
 				                else Mid += CalcStatement.Substring(i, 1);
