@@ -15,7 +15,7 @@ namespace Dalratra.Classes
         private static double EvaluateFormula(DataRow row, string predicate)
 		{
 			double value = 0.0;
-			if (predicate.IndexOf("*") > -1)
+			if (predicate.IndexOf("*") > -1 && predicate.IndexOf("+") < 0 && predicate.IndexOf("-") < 0)
 			{
 				string[] predicates = predicate.Split(new char[] { '*' });
 				for (int i = 0; i < predicates.Length; i++)
@@ -29,7 +29,7 @@ namespace Dalratra.Classes
 					else value = EvaluateFormula(row, predicates[0]);
 				}
 			}
-			else if (predicate.IndexOf("/") > -1)
+			else if (predicate.IndexOf("/") > -1 && predicate.IndexOf("+") < 0 && predicate.IndexOf("-") < 0)
 			{
 				string[] predicates = predicate.Split(new char[] { '/' });
 				for (int i = 0; i < predicates.Length; i++)
@@ -66,7 +66,7 @@ namespace Dalratra.Classes
 			{
 				if (predicate.Length > 0)
 				{
-					if (row.Table.Columns.IndexOf(predicate) > -1) return Convert.ToDouble(row[predicate.Trim()]);
+					if (row.Table.Columns.IndexOf(predicate.Trim()) > -1) return Convert.ToDouble(row[predicate.Trim()]);
 					return EnCoding.Val(predicate);
 				}
 			}
@@ -151,7 +151,7 @@ namespace Dalratra.Classes
                 byte[] b = ms.ToArray();
                 StringBuilder d = new StringBuilder();
                 for (int i = 0; i < b.Length; i++)
-                    d.AppendFormat("{0:x}", b[i]);
+                    d.AppendFormat("{0:x2}", b[i]);
                 return "0x" + d.ToString();
             }
             else
@@ -162,7 +162,7 @@ namespace Dalratra.Classes
         {
             StringBuilder d = new StringBuilder();
             for (int i = 0; i < Vlu.Length; i++)
-                d.AppendFormat("{0:x}", Vlu[i]);
+                d.AppendFormat("{0:x2}", Vlu[i]);
             return "0x" + d.ToString();
         }
 
@@ -178,7 +178,7 @@ namespace Dalratra.Classes
 
         public static EventType StringToEvent(string Evnt)
         {            
-            switch (Evnt.ToUpper().Trim())
+            switch (Evnt.Trim())
             {
                 case "AfterInsert":
                     return EventType.AfterInsert;
@@ -320,7 +320,7 @@ namespace Dalratra.Classes
                     if (v.Length > 0) v += " and (("; else v += " ((";
                     foreach (string f in Flds)
                     {
-                        if (!v.Trim().EndsWith(" or ") && !v.Trim().EndsWith(" and ")) v += " or";
+                        if (!v.EndsWith("(")) v += " or ";
                         v += f + " like '%" + z.Replace("'", "''") + "%'";
                     }
                     v += "))";
