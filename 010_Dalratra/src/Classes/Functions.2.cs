@@ -74,7 +74,7 @@ namespace Dalratra.Classes
                     ds.ExtendedProperties[xmlNode.Name] = xmlNode.InnerText;
                 }
             }
-            if (elementsByTagName[0].ChildNodes[1].Name.ToLower() == Resources2.ResourceLookup.GetString2(760530))
+            if (elementsByTagName[0].ChildNodes.Count > 1 && elementsByTagName[0].ChildNodes[1].Name.ToLower() == Resources2.ResourceLookup.GetString2(760530))
             {
                 foreach (XmlNode xmlNode in elementsByTagName[0].ChildNodes[1].ChildNodes)
                 {
