@@ -205,7 +205,7 @@ namespace Dalratra.Classes
                         System.Threading.Thread.Sleep(1000);
                         continue;
                     }
-                    break;
+                    throw;
                 }
             }
             return 0;
