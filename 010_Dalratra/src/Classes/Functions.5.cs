@@ -191,10 +191,10 @@ namespace Dalratra.Classes
         {
             string D;
             if (Dt.Hour <= 11)
-                D = "0" + Dt.Hour.ToString();
+                D = (Dt.Hour == 0 ? 12 : Dt.Hour).ToString("00");
             else
-                D = (Dt.Hour - 12).ToString();
-            string Date = D + ":" + Dt.Minute.ToString() + ":" + Dt.Second.ToString() + " " + Dt.Day.ToString() + "/" + Dt.Month.ToString() + "/" + Dt.Year.ToString();
+                D = (Dt.Hour == 12 ? 12 : Dt.Hour - 12).ToString("00");
+            string Date = D + ":" + Dt.Minute.ToString() + ":" + Dt.Second.ToString() + (Dt.Hour <= 11 ? " AM" : " PM") + " " + Dt.Day.ToString() + "/" + Dt.Month.ToString() + "/" + Dt.Year.ToString();
             return Date;
         }
 
@@ -303,9 +303,11 @@ namespace Dalratra.Classes
             }
 
         
-            string[] Lines = tbl.Split('\n');
+            string[] Lines = tbl.Replace("\r\n", "\n").Split('\n');
             for (int i = 0; i < Lines.Length; i++)
             {
+                if (i == Lines.Length - 1 && Lines[i].Length == 0)
+                    break;
                 DataRow DR = DT.NewRow();
                 string[] Cels = Lines[i].Split('\t');
                 for (int j = 0; j < Cels.Length; j++)
