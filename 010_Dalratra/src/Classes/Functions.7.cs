@@ -163,8 +163,11 @@ namespace Dalratra.Classes
             else if (typeof(EnterDateData) == Cr.GetType())
             {
                 Nullable<DateTime> Value = ((EnterDateData)Cr).Value;
-                DateTime TmpDtTime = (DateTime)Value;
-                Rt = TmpDtTime.ToString(Frmt);
+                if (Value.HasValue)
+                {
+                    DateTime TmpDtTime = (DateTime)Value;
+                    Rt = TmpDtTime.ToString(Frmt);
+                }
             }
 
             else if (typeof(DateSelector) == Cr.GetType())
