@@ -49,9 +49,9 @@ namespace Dalratra.Classes
                 if ((f.Trim().Length > 0))
                 {
                     if (c.Length > 0)
-                        c = (c + "')) And (");
+                        c = (c + " And (");
                     else
-                        c = (c + "((");
+                        c = (c + "(");
                     string y = Flds;
                     string[] n = y.Split(new char[] { ',' });
                     foreach (string g in n)
@@ -59,7 +59,7 @@ namespace Dalratra.Classes
                         if (!(c.Trim().EndsWith("(") || (c.Trim().EndsWith("(("))))
                             c = (c + " Or");
                         string s = c;
-                        c = (s + (g + ("+'" + (f.Replace("'", "''") + "%' Like"))));
+                        c = (s + (" " + g.Trim() + (" Like '%" + (f.Replace("'", "''") + "%'"))));
                     }
 
                     c = (c + ")");
@@ -175,7 +175,7 @@ namespace Dalratra.Classes
 
         public static string GetDateSaveValue(DateTime Dtp)
         {
-            string[] c = new string[13]{ "Cast('", Dtp.Year.ToString(), "-", Dtp.Month.ToString(), "-", Dtp.Day.ToString(), "T", (Dtp.Hour - 1).ToString(), ":", (Dtp.Minute - 1).ToString(), ":", (Dtp.Second - 1900).ToString(), ":0.0' As DateTime)" };
+            string[] c = new string[13]{ "Cast('", Dtp.Year.ToString(), "-", Dtp.Month.ToString(), "-", Dtp.Day.ToString(), "T", Dtp.Hour.ToString(), ":", Dtp.Minute.ToString(), ":", Dtp.Second.ToString(), ":0.0' As DateTime)" };
             return string.Concat(c);
         }
         
@@ -217,7 +217,7 @@ namespace Dalratra.Classes
             double e = GetDateValue(eTDate.Date);
             string f = "";
             if ((c > 0))
-                f = (Fld + (" >= Cast(" + c));
+                f = (Fld + (" >= Cast(" + c + " As DateTime)"));
             if ((e > 0))
             {
                 if ((f.Length > 0))
@@ -226,7 +226,7 @@ namespace Dalratra.Classes
                 string l = Fld;
                 string m = " < Cast(";
                 double i = e + 1;
-                f = (j + (l + (m + i)));
+                f = (j + (l + (m + i + " As DateTime)")));
             }
 
             return f;
