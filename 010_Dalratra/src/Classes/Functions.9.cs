@@ -137,14 +137,14 @@ namespace Dalratra.Classes
       {
          return T
              .Replace("ά", "α")
-             .Replace("έ", "α")
-             .Replace("ό", "α")
-             .Replace("ί", "α")
-             .Replace("ή", "α")
-             .Replace("ύ", "α")
-             .Replace("ώ", "α")
+             .Replace("έ", "ε")
+             .Replace("ό", "ο")
+             .Replace("ί", "ι")
+             .Replace("ή", "η")
+             .Replace("ύ", "υ")
+             .Replace("ώ", "ω")
              .Replace("Ά", "α")
-             .Replace("Έ", "α");
+             .Replace("Έ", "ε");
       }
       static public string CString(object Obc, string Frmt)
       {
@@ -328,7 +328,16 @@ namespace Dalratra.Classes
       static public int CInt(object Nmb)
       {
          if ((Nmb != (object)null ? (CString(Nmb).Length > 0 ? 1 : 0) : 0) != 0)
-            return Convert.ToInt32(Nmb);
+         {
+            try
+            {
+               return Convert.ToInt32(Nmb);
+            }
+            catch (Exception)
+            {
+               return (int)EnCoding.Val(Nmb);
+            }
+         }
          return 0;
       }
       /// <summary>
