@@ -116,6 +116,7 @@ namespace Dalratra.Classes
                         #region "2014/05/02 - 11:32:48  HI"
 
                         case "م":
+                        case "0":
                         case "1":
                         case "2":
                         case "3":
@@ -168,9 +169,9 @@ namespace Dalratra.Classes
                                     {
                                         case "م":
                                         case "P":
+                                            Dt = Dt.AddHours(12);
                                             break;
                                         default:
-                                            Dt = Dt.AddHours(12);
                                             break;
                                     }
                                 }
