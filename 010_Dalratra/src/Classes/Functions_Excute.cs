@@ -42,9 +42,8 @@ namespace Dalratra.Classes
                     if (i > 0)
                     {
                         double d = EvaluateFormula(c, g[i]);
-                        // A factor of zero or below makes the whole product 0 rather than being
-                        // multiplied in.
-                        if (d > 0)
+                        // A factor of zero makes the whole product 0.
+                        if (d != 0)
                             f *= d;
                         else
                             return 0;
@@ -62,9 +61,9 @@ namespace Dalratra.Classes
                     if (i > 0)
                     {
                         double d = EvaluateFormula(c, g[i]);
-                        // A divisor of zero or below returns 0 for the whole quotient, so no
+                        // A divisor of zero returns 0 for the whole quotient, so no
                         // division by zero occurs.
-                        if (d > 0)
+                        if (d != 0)
                             f /= d;
                         else
                             return 0;
@@ -94,11 +93,8 @@ namespace Dalratra.Classes
                     if (i > 0)
                     {
                         double d = EvaluateFormula(c, g[i]);
-                        // Subtracting zero or a negative value returns 0, so "7-0" gives 0.
-                        if (d > 0)
-                            f -= d;
-                        else
-                            return 0;
+                        // Each later piece is subtracted, so "7-0" gives 7.
+                        f -= d;
                     }
                     else
                         f = EvaluateFormula(c, g[0]);
