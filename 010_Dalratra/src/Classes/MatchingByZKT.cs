@@ -55,11 +55,11 @@ namespace Dalratra.Classes
                 if (!DR[Field].NoText())
                 {
                     sai = (new StringsAndImage(FormID, DR.GetString("CardID"), ControlID, (byte[])DR[Field], DR.GetInt(TemplateSizeField)));
-                    sai.ImageID = DR.GetInt("ID");
+                    sai.ImageID = Images.Count + 1;
                     Images.Add(sai);
-                    // The row ID is the cache key, so GetStringFromImageByIntValue can map a match
-                    // back to its CardID through Images.
-                    axZKFPEngX.AddRegTemplateToFPCacheDB(CacheHandle, DR.GetInt("ID"), DR[Field]);
+                    // A key unique across all loaded tables is the cache key, so GetStringFromImageByIntValue
+                    // can map a match back to its CardID through Images.
+                    axZKFPEngX.AddRegTemplateToFPCacheDB(CacheHandle, sai.ImageID, DR[Field]);
                 }
             }
 
