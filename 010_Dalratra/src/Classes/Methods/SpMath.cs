@@ -203,10 +203,20 @@ namespace Dalratra.Classes.Methods
             double Val = 0;
             bool xx = true;
 
-            // Splits on the first operator present in the order *, /, -, + and evaluates each
-            // piece recursively. Position > 0 leaves a leading minus sign in the text passed to
-            // EnCoding.Val.
-            if (Stmnt.IndexOf("*") > 0)
+            // Splits on the first operator present in the order +, -, *, / and evaluates each
+            // piece recursively, so * and / bind tighter. A minus at position 0 or right after
+            // another operator is a sign and stays with its number for EnCoding.Val.
+            List<string> Mn = SplitBinaryMinus(Stmnt);
+            if (Stmnt.IndexOf("+") > 0)
+                foreach (string aS in Stmnt.Split('+'))
+                    Val = Val + CalcStatement(aS);
+            else if (Mn.Count > 1)
+            {
+                foreach (string aS in Mn)
+                    if (xx) { xx = false; Val = CalcStatement(aS); }
+                    else    { Val = Val - CalcStatement(aS); }
+            }
+            else if (Stmnt.IndexOf("*") > 0)
             {
                 foreach (string aS in Stmnt.Split('*'))
                     if (xx) { xx = false; Val = CalcStatement(aS); }
@@ -219,19 +229,25 @@ namespace Dalratra.Classes.Methods
                     if (xx) { xx = false; Val = CalcStatement(aS); }
                     else    { Val = Functions.Ratio(Val, CalcStatement(aS)); }
             }
-            else if (Stmnt.IndexOf("-") > 0)
-            {
-                foreach (string aS in Stmnt.Split('-'))
-                    if (xx) { xx = false; Val = CalcStatement(aS); }
-                    else    { Val = Val - CalcStatement(aS); }
-            }
-            else if (Stmnt.IndexOf("+") > 0)
-                foreach (string aS in Stmnt.Split('+'))
-                    Val = Val + CalcStatement(aS);
             else
                 Val = EnCoding.Val(Stmnt);
 
             return Val;
+        }
+
+        private static List<string> SplitBinaryMinus(string Stmnt)
+        {
+            // Splits only on a minus that follows an operand, not on a sign.
+            List<string> TheList = new List<string>();
+            int Start = 0;
+            for (int i = 1; i < Stmnt.Length; i++)
+                if (Stmnt[i] == '-' && "*/-+".IndexOf(Stmnt[i - 1]) < 0)
+                {
+                    TheList.Add(Stmnt.Substring(Start, i - Start));
+                    Start = i + 1;
+                }
+            TheList.Add(Stmnt.Substring(Start));
+            return TheList;
         }
         //==================================================================================   
 
@@ -247,8 +263,12 @@ namespace Dalratra.Classes.Methods
                 while (V > Nmb)
                     V = V + ToNmb;
             else
+            {
                 while (V < Nmb)
                     V = V + ToNmb;
+                while (V - ToNmb >= Nmb)
+                    V = V - ToNmb;
+            }
 
             return V;
         }
