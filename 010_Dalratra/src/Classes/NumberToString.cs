@@ -143,7 +143,7 @@ namespace Dalratra.Classes
 			return NumberToString.GetNString(c, true);
 		}
 		/// <summary>
-		/// d controls the trailing "s" on the round forms 70, 90 and 200–900. Callers pass false
+		/// d controls the trailing "s" on the round forms 80 and 200–900. Callers pass false
 		/// when another word follows the form, as with a tens word before its units or a count
 		/// before "mille".
 		/// </summary>
@@ -286,27 +286,23 @@ namespace Dalratra.Classes
 																								{
 																									if (c == 70L)
 																									{
-																										text = "soixante";
-																										if (d)
-																										{
-																											text += "s";
-																										}
+																										text = "soixante-dix";
 																									}
 																									else
 																									{
 																										if (c == 80L)
 																										{
 																											text = "quatre-vingt";
+																											if (d)
+																											{
+																												text += "s";
+																											}
 																										}
 																										else
 																										{
 																											if (c == 90L)
 																											{
-																												text = "quatre-vingt";
-																												if (d)
-																												{
-																													text += "s";
-																												}
+																												text = "quatre-vingt-dix";
 																											}
 																											else
 																											{
@@ -347,7 +343,7 @@ namespace Dalratra.Classes
 																													{
 																														num2 += 10L;
 																													}
-																													text = NumberToString.GetNString(c - c % 10L, false) + text2 + NumberToString.GetNString(num2);
+																													text = NumberToString.GetNString(c - num2, false) + text2 + NumberToString.GetNString(num2);
 																												}
 																												else
 																												{
@@ -678,7 +674,7 @@ namespace Dalratra.Classes
 				string result = NumberToString.GetTrNumberString(1000000000L) + " " + NumberToString.GetTrNumberString(Nmb - 1000000000L);
 				return result;
 			}
-			string text2 = Nmb.ToString("0,00");
+			string text2 = Nmb.ToString();
 			string result2 = NumberToString.GetTrNumberString((long)EnCoding.Val(text2.Substring(0, text2.Length - 9))) + " " + NumberToString.GetTrNumberString(1000000000L) + " " + NumberToString.GetTrNumberString((long)EnCoding.Val(text2.Substring(text2.Length - 9)));
 			return result2;
 		}
