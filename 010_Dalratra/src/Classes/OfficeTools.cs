@@ -71,12 +71,13 @@ namespace Dalratra.Classes
             {
                 FileInfo oOut = new FileInfo(tempFile);
                 // The copy name keeps only the file name, so "C:\t\a.xls" is copied to
-                // "a_Copy.xls" in the current directory. The bytes are read from the copy, and the
-                // copy is kept.
-                string TmpFile = Path.GetFileNameWithoutExtension(oOut.Name) + "_Copy" + oOut.Extension;
+                // "a_Copy.xls" in the temp folder. The bytes are read from the copy, and the
+                // copy is then deleted.
+                string TmpFile = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(oOut.Name) + "_Copy" + oOut.Extension);
                 if (File.Exists(TmpFile)) File.Delete(TmpFile);
                 oOut.CopyTo(TmpFile, true);
                 Data = File.ReadAllBytes(TmpFile);
+                File.Delete(TmpFile);
             }
             return Data;
         }
