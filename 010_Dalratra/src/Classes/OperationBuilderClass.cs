@@ -73,7 +73,7 @@ namespace Dalratra.Classes
                 {
                     string MRTAccountCond = "";
                     if (!Functions.NoText(dr["AccID"]))
-                        MRTAccountCond = $"(AccNO={Functions.CString(dr["AccID"])})";
+                        MRTAccountCond = $" AND (AccNO={Functions.CString(dr["AccID"])})";
                     string CCode = "";
                     string PCondition = "";
                     if (!Functions.NoText(dr["AccountRelID"]))
