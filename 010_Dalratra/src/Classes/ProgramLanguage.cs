@@ -39,7 +39,7 @@ namespace Dalratra.Classes
 
         public static bool LangIsRightToLeft(int LngID)
         {
-            return Items[LngID].IsRightToLeft;
+            return Items[GetLanguageIDIndex(LngID)].IsRightToLeft;
         }
 
         public static string CurrentLanguageShortcut
@@ -67,7 +67,7 @@ namespace Dalratra.Classes
         {
             get
             {
-                return Items[CurrentLanguageID];
+                return Items[CurrentLanguageIndex()];
             }
         }
 
@@ -97,6 +97,12 @@ namespace Dalratra.Classes
         private static int GetLanguageIDIndex(int LngID)
         {
             return ProgramIDs.IndexOf(LngID);
+        }
+
+        private static int CurrentLanguageIndex()
+        {
+            if (ProgramProperties.ProgramLoaded && _CurrentLanguageID > 0) return _CurrentLanguageID;
+            return 0;
         }
 
         /// <summary>
@@ -151,7 +157,7 @@ namespace Dalratra.Classes
             Trm = Trm.Trim();
             if (Trm.Length == 0) return "";
 
-            _TermOut = Items[CurrentLanguageID].MainTerm(Trm);
+            _TermOut = Items[CurrentLanguageIndex()].MainTerm(Trm);
             if (_TermOut.Length > 0) return _TermOut;
 
             return Items[0].MainTerm(Trm);
@@ -161,7 +167,7 @@ namespace Dalratra.Classes
         {
             // A negative Lng means the current language; otherwise the ID is turned into its
             // position in ProgramIDs.
-            if (Lng < 0) Lng = CurrentLanguageID;
+            if (Lng < 0) Lng = CurrentLanguageIndex();
             else Lng = GetLanguageIDIndex(Lng);
 
             _TermOut = Items[Lng][Trm];
@@ -173,7 +179,7 @@ namespace Dalratra.Classes
 
         public static ThreeStringsAndInt GetRecord(string Trm, int Lng)
         {
-            if (Lng < 0) Lng = CurrentLanguageID;
+            if (Lng < 0) Lng = CurrentLanguageIndex();
             else Lng = GetLanguageIDIndex(Lng);
 
             return Items[Lng].GetRecord(Trm);
@@ -190,7 +196,7 @@ namespace Dalratra.Classes
             Trm = Trm.Trim();
             if (Trm.Length == 0) return "";
 
-            _TermOut = Items[CurrentLanguageID][Trm];
+            _TermOut = Items[CurrentLanguageIndex()][Trm];
             if (_TermOut.Length > 0) return _TermOut;
 
             return Items[0][Trm];
@@ -223,6 +229,7 @@ namespace Dalratra.Classes
         public static void ReLoad()
         {
             Items.Clear();
+            ProgramIDs.Clear();
             LoadLanguages();
             DatabaseOperations.ReloadLanguage();
         }
