@@ -41,7 +41,7 @@ namespace Dalratra.Classes
                     default: type = OptionType.Text; break;
                 }
                 dt.AddColumn(item.Name, item.Caption, type).CardType = cardtype;
-                c = dt.Cols.Count;
+                c = dt.Cols.Count - 1;
                 // The number of rows filled follows each entry's own value count, so entries with
                 // different counts fill different numbers of rows.
                 for (d = 0; d < item.Values.Count; d++) dt[d][c] = item.Values[d];
