@@ -22,9 +22,10 @@ namespace Dalratra.Classes
             }
             set
             {
+                string pn = Functions.CString(PName).Trim();
                 for (int i = 0; i < Items.Count; i++)
                 {
-                    if (Functions.CString(Items[i].Name).Trim().Equals(PName, StringComparison.OrdinalIgnoreCase))
+                    if (Functions.CString(Items[i].Name).Trim().Equals(pn, StringComparison.OrdinalIgnoreCase))
                     {
                         // A new PropertyValue replaces the entry; name, term and option type carry
                         // over, and only the value changes.
