@@ -295,13 +295,10 @@ namespace Dalratra.Classes
 			}
 			if (this.reportGrid.Details.Rows.Count > 0)
 			{
-				// Only the most recently opened group is closed here, ending at the last written
-				// detail row.
+				// Every group still open is closed here, ending at the last written detail row.
 				if (this.reportGrid.Details.Rows[this.reportGrid.Details.Rows.Count - 1].Level > 0 && this.pendingGroups.Count > 0)
 				{
-					string firstRow = this.pendingGroups[this.pendingGroups.Count - 1].IntValue.ToString();
-					string lastRow = (excelRow - 1).ToString();
-					worksheet.get_Range(firstRow + ":" + firstRow, lastRow + ":" + lastRow).Group(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+					this.GroupClosedRows(0, excelRow, worksheet);
 				}
 				this.SetAllBorders(worksheet.get_Range(worksheet.Cells[headerStartRow, 1], worksheet.Cells[headerStartRow, list.Count]));
 				worksheet.get_Range(worksheet.Cells[headerStartRow, 1], worksheet.Cells[headerStartRow, list.Count]).HorizontalAlignment = Constants.xlCenter;
