@@ -225,9 +225,8 @@ namespace Dalratra.Classes
 
             if (OTx.IndexOf("&#") < 0) return OTx;
 
-            // The whole text is upper-cased before the table is applied, so the result comes back
-            // upper-cased and the keys are compared against upper-cased text.
-            OTx = OTx.ToUpper();
+            // The table is applied to the text as given, so the keys are matched case-sensitively
+            // and the result keeps its case.
 
             foreach (TowStringsValue X in GetArCharCode)
                 OTx = OTx.Replace(X.Value1, X.Value2);
@@ -317,7 +316,7 @@ namespace Dalratra.Classes
                 {
                     case "Elegant.Ui.Label":
                         cl.Childs.Add(_GetSpElement(C, ControlType.TextBox));
-                        break;
+                        return;
                     case "Elegant.Ui.TextBox":
                     case "Elegant.Ui.TextBoxEx":
                     case "Elegant.Ui.CurrencyEdit":
@@ -326,7 +325,7 @@ namespace Dalratra.Classes
                         cl.Childs.Add(_GetSpElement(C, ControlType.TextBox));
                         // A non-empty caption adds a separate right-aligned label bound to the
                         // input through "for".
-                        if (((Elegant.Ui.TextBox)C).Caption.Length > 0)
+                        if (C is Elegant.Ui.TextBox && ((Elegant.Ui.TextBox)C).Caption.Length > 0)
                             _SetXtrControlCollection(cl, C, ControlType.ControlLabel);
                         return;
                     case "Elegant.Ui.ComboBox":
@@ -528,8 +527,9 @@ namespace Dalratra.Classes
             // Position and size are applied after the switch, so every element type is placed
             // absolutely. Children are then added with coordinates relative to this control.
             _SetStyle(Sp.Style, C, T);
-            foreach (Control C1 in C.Controls)
-                _SetXtrControlCollection(Sp.Body, C1, ControlType.None, T == ControlType.SpTabControl);
+            if (T != ControlType.Splitter)
+                foreach (Control C1 in C.Controls)
+                    _SetXtrControlCollection(Sp.Body, C1, ControlType.None, T == ControlType.SpTabControl);
 
             return Sp;
         }
@@ -564,8 +564,8 @@ namespace Dalratra.Classes
                 Div0.Style["vertical-align"] = "middle";
                 Div0.Style["left"] = C.SplitterDistance + "px";
                 Div0.Style["background-color"] = "gray";
-                Div0.Style["width"] = C.Width + "px";
-                Div0.Style["height"] = "6";
+                Div0.Style["width"] = "6px";
+                Div0.Style["height"] = C.Height + "px";
                 E.Body.Childs.Add(Div0);
             }
 
@@ -592,7 +592,7 @@ namespace Dalratra.Classes
             int K = Functions.BGR(C.myStyler.fStyleMainColor.R, C.myStyler.fStyleMainColor.G, C.myStyler.fStyleMainColor.B);
             
             StringBuilder Sb = new StringBuilder();
-            Sb.AppendFormat(@"#{0:X2}{1:X2}{2:X2}", K);
+            Sb.AppendFormat(@"#{0:X2}{1:X2}{2:X2}", C.myStyler.fStyleMainColor.R, C.myStyler.fStyleMainColor.G, C.myStyler.fStyleMainColor.B);
             string sKs = Sb.ToString();
 
             SpHtmlElement Sp = new SpHtmlElement(SpElementType.Table);
