@@ -116,7 +116,7 @@ namespace Dalratra.Classes
         public static void SetInfoWillShow()
         {
             TempKeyForInformations = "";
-            InfoWillShow(null, null);
+            InfoWillShow?.Invoke(null, null);
         }
 
         public static string GetTypeFields(ICardType Tp)
@@ -353,7 +353,7 @@ namespace Dalratra.Classes
 
         public static void SetLanguageChanged()
         {
-            LanguageLoaded(null, null);
+            LanguageLoaded?.Invoke(null, null);
         }
     }
 }
