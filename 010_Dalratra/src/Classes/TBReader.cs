@@ -31,7 +31,7 @@ namespace Dalratra.Classes
         {
             DataTable DT = GetTable(Cnd);
 
-            if (DT.Rows.Count > 0)
+            if (DT != null && DT.Rows.Count > 0)
 
                 return DT.Rows[0][ReturnField];
             else
