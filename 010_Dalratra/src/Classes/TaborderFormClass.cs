@@ -341,7 +341,7 @@ namespace Dalratra.Classes
 
         void fsWatcher_Created(object c, FileSystemEventArgs e)
         {
-            tempName = e.Name;
+            tempName = e.FullPath;
         }
 
 
