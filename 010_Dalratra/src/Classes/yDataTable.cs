@@ -154,7 +154,7 @@ namespace Dalratra.Classes
         public yDataTable Copy()
         {
             yDataTable r = Clone();
-            for(int I=0;I<RowsCount;I++) r.Rows.Add(Rows[I].Clone(this));
+            for(int I=0;I<RowsCount;I++) r.Rows.Add(Rows[I].Clone(r));
             return r;
         }
 
