@@ -136,7 +136,7 @@ namespace Dalratra
                         DataView MainDt = new DataView(F);
                         if (SlaveSaveInTable.Length > 0)
                         {
-                            F = Dalratra.Classes.Functions.GetTable(("SELECT * FROM  " + SlaveSaveInTable) + " WHERE " + SaveMainField + " = '" + SqlText(MainID) + "'");
+                            F = Dalratra.Classes.Functions.GetTable(("SELECT * FROM  " + SlaveSaveInTable) + " WHERE " + SlaveSaveMainField + " = '" + SqlText(MainID) + "'");
                             MainDt = new DataView(F);
                         }
                         DataView dD = new DataView(D);
