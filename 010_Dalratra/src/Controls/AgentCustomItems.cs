@@ -27,7 +27,7 @@ namespace Dalratra.Controls
             SrhCustomer = null;
             get = null;
             Form = null;
-            ByS = 0;
+            ByS = BSide;
             Bal = false;
             Lim = false;
             Bal = ChkBalance;
@@ -71,6 +71,7 @@ namespace Dalratra.Controls
                 else
                 {
                     if (AccessLvl.MinusOut < 1) get.RemoveRow(I);
+                    else I++;
                 }
             }
         }
