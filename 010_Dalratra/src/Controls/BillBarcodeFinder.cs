@@ -49,7 +49,7 @@ namespace Dalratra.Controls
             {
                 string S = FldName.Trim().ToUpper();
                 if (S != null)
-                    if (S.Contains("BillQty"))
+                    if (S.Contains("BILLQTY"))
                         return "Select " + FldCnd + " From BillDetails Where BDID = ";
             }
             return "";
@@ -98,11 +98,11 @@ namespace Dalratra.Controls
             string UC = c.Trim().ToUpper();
             if (UC != null)
             {
-                if (UC.Contains("ByTime"))
+                if (UC.Contains("BYTIME"))
                 {
                     return "****** ************";
                 }
-                else if (UC.Contains("ByRand"))
+                else if (UC.Contains("BYRAND"))
                 {
                     return "------ --------------";
                 }
