@@ -267,6 +267,8 @@ namespace Dalratra.Controls
                         System.Data.DataTable dtjk = _MyRd4G5.Data;
                         if (dtjk == null || dtjk.Rows.Count == 0)
                         {
+                            EnterDataGrid.InShow = false;
+                            FrmAc3116.InShowData = false;
                             return;
                         }
                         foreach (DataRow rdfe in dtjk.Rows)
@@ -513,7 +515,9 @@ namespace Dalratra.Controls
                     else tb = _myReader.GetTBReader(sc.Value).Data;
                     if (tb == null || tb.Rows.Count == 0)
                     {
-                        break;
+                        EnterDataGrid.BreakForInternalTasks = false;
+                        EnterDataGrid.InShow = false;
+                        continue;
                     }
                     foreach (DataRow CurRow in tb.Rows)
                     {
