@@ -17,6 +17,7 @@ namespace Dalratra.Controls.CYDETOR.CompatibleWithProgram
 
         public bool SetControlsToRight = true;
         private string _Word = "";
+        private bool _controlsMirrored = false;
         Cursor oldCoursor = Cursors.Default;
         /// <summary>
         /// These hide the inherited setters, so the values cannot be assigned through this type,
@@ -178,17 +179,18 @@ namespace Dalratra.Controls.CYDETOR.CompatibleWithProgram
         void XtrAnderControl_Resize(object sender, EventArgs e)
         {
             // Children are mirrored only when this flag is set and RightToLeft is Yes, and this
-            // runs again on every resize.
-            if (SetControlsToRight)
+            // runs only once; later resizes are left to the swapped anchors.
+            if (SetControlsToRight && !_controlsMirrored)
             {
                 if (RightToLeft == RightToLeft.Yes)
                 {
+                    _controlsMirrored = true;
                     foreach (System.Windows.Forms.Control c in this.Controls)
                     {
                         // Mirrors each child across the panel width, with Right taken before Left
                         // changes. Example: panel width 300, child Left 20 and Width 100 (so Right
-                        // 120) gives Left 300 - (100 + 120) = 80.
-                        c.Left = Width - (c.Width + c.Right);
+                        // 120) gives Left 300 - 120 = 180.
+                        c.Left = Width - c.Right;
                         // Only the four single-corner anchors swap left and right; any other
                         // combination is kept as it is.
                         if (c.Anchor == (AnchorStyles.Top | AnchorStyles.Left)) c.Anchor = AnchorStyles.Top | AnchorStyles.Right;
