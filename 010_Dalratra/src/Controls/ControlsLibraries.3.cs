@@ -94,7 +94,7 @@ namespace Dalratra.Controls
                 }
             }
 
-            if (PrintAllItems || _gridRowsToPrint == null)
+            if (PrintAllItems || _gridRowsToPrint == null || _gridRowsToPrint.Count == 0)
             {
                 if (PrintAllItems)
                     return 0;
