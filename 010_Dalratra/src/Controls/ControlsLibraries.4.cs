@@ -46,7 +46,7 @@ namespace Dalratra.Controls
       }
       foreach (iGCol g in sender.Cols)
         if ((tmpValue = Functions.CString(g.Key).ToStr().Trim()).Length > 0)
-          TmpQry = TmpQry.FReplace("{" + tmpValue + "}", sender.GetValue(RowIndex, Functions.CString(g.Key)));
+          TmpQry = TmpQry.FReplace("{" + tmpValue + "}", Functions.CString(sender.GetValue(RowIndex, Functions.CString(g.Key))).Replace("'", "''"));
       Int32 i = 0, j = 0;
       String fld = "";
       String txt = "";
@@ -59,9 +59,11 @@ namespace Dalratra.Controls
           if (fTmpForm != null)
             ctl = Functions.FindControlBySaveInField(fld, fTmpForm);
           if (ctl != null) {
+            Int32 tail = TmpQry.Length - (j + 1);
             TmpQry = TmpQry.Substring(0, i) +
                         Functions.GetValue(ctl).Value1 +
                         TmpQry.Substring(j + 1);
+            j = TmpQry.Length - tail;
           }
         }
         else
