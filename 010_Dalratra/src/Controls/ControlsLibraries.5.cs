@@ -217,7 +217,7 @@ namespace Dalratra.Controls { public static partial class ControlsLibraries
     {
         if (FormName.Length > 0)
         {
-            TBReader RSS = Functions.GetTBReader("Select top 1 AdditionalInfo from SelectionStyle where FormName='" + SqlText(FormName) + "' and ControlName = '" + SqlText(Cr.Name) + "'" +
+            TBReader RSS = Functions.GetTBReader("Select top 1 AdditionalInfo, Value from SelectionStyle where FormName='" + SqlText(FormName) + "' and ControlName = '" + SqlText(Cr.Name) + "'" +
                 (CustomsAreSame ? "" : " AND UserCode = '" + SqlText(Statics.CurrentUser) + "'"),
                 DataAccessingType.Menu);
             string TT = null;
