@@ -22,7 +22,7 @@ namespace Dalratra.Controls
         {
             if (FormName.Length > 0)
             {
-                Functions.ExcuteThis("Insert INTO CONTROLS_SETTINGS_BOX(FORM_NAME,FOR_USER,CONTROL_NAME,HAS_DEFAULT_LOCATION) VALUES ('" + SqlText(FormName) + "'" + (CustomsAreSame ? "" : ",'" + SqlText(ForUser) + "'") + ",'" + SqlText(Cr.Name) + "'");
+                Functions.ExcuteThis("Insert INTO CONTROLS_SETTINGS_BOX(FORM_NAME" + (CustomsAreSame ? "" : ",FOR_USER") + ",CONTROL_NAME,HAS_DEFAULT_LOCATION) VALUES ('" + SqlText(FormName) + "'" + (CustomsAreSame ? "" : ",'" + SqlText(ForUser) + "'") + ",'" + SqlText(Cr.Name) + "','" + (Cr.Defaultlocation.Length > 0 ? "1" : "0") + "')");
                 if (Cr.Defaultlocation.Length > 0)
                 {
                     Functions.InsertValues(52, "FORM_NAME,CONTROL_NAME,PROPERTY_NAME" + (CustomsAreSame ? "" : ",FOR_USER") + ",PROPERTY_VALUE",
