@@ -52,7 +52,8 @@ namespace Dalratra.Controls
                         {
                             if (frm.InShowData ||
                                 frm.InSetNewRecord ||
-                                Classes.Functions.NoText(CreditAc.Value)) return;
+                                Classes.Functions.NoText(CreditAc.Value) ||
+                                !IsAccountNumber(CreditAc.Value)) return;
                             string Num = Classes.Functions.GetString(
                                     "CNumber From Accounts Where Anumber = " + CreditAc.Value,
                                     DataAccessingType.DataReader);
@@ -113,6 +114,7 @@ namespace Dalratra.Controls
         {
             Double OrgTotal = Total;
             if (Classes.Functions.NoText(AC)) return false;
+            if (!IsAccountNumber(AC)) return false;
             Classes.TBReader reader = Classes.Functions.GetTBReader(
                         "Select * From Accounts Where Anumber = " + AC,
                         DataAccessingType.BillReader);
@@ -174,6 +176,7 @@ namespace Dalratra.Controls
             {
                 AC = Classes.Functions.CString(Grid[fldAC, i]);
                 if (Classes.Functions.NoText(AC)) continue;
+                Debit = 0;
                 if (IsNewDebit) Debit += Classes.Functions.CNumber(Grid[fldDebit, i]);
                 if (IsNewCredit) Debit -= Classes.Functions.CNumber(Grid[fldCredit, i]);
                 Double Trt = Classes.Functions.IsNoNumber(Grid[fldRate, i]
@@ -189,5 +192,15 @@ namespace Dalratra.Controls
         }
 
         Controls.EnterDataXtra.XtrEnterDataGrid Grid;
+
+        private static bool IsAccountNumber(string s)
+        {
+            if (s == null) return false;
+            s = s.Trim();
+            if (s.Length == 0) return false;
+            foreach (char ch in s)
+                if (ch < '0' || ch > '9') return false;
+            return true;
+        }
     }
 }
