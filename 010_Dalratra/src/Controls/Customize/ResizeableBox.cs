@@ -86,7 +86,7 @@ namespace Dalratra.Controls.Customize
             get { return ((SolidBrush)BorderBrush).Color; }
             set
             {
-                BorderBrush = new SolidBrush(value); Invalidate();
+                BorderBrush = new SolidBrush(value); BorderPen.Color = value; BorderPen2.Color = value; Invalidate();
             }
         }
         public DashStyle BorderStyle
@@ -241,7 +241,8 @@ namespace Dalratra.Controls.Customize
         {
             if (AutoSetIsRight && this.Parent != null)
             {
-                if (this.Parent.Name == this.FindForm().Name)
+                Form form = this.FindForm();
+                if (form != null && this.Parent.Name == form.Name)
                     _RightToLeft = this.Parent.RightToLeft == RightToLeft.Yes;
                 else
                     _RightToLeft = false;
