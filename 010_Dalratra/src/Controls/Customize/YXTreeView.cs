@@ -216,6 +216,8 @@ namespace Dalratra.Controls.Customize
                     dragNode.Remove();
                 }
             }
+
+            PreditedNode = "";
         }
 
         private void treeView_DragOver(object c, DragEventArgs e)
@@ -302,7 +304,7 @@ namespace Dalratra.Controls.Customize
                                 tmp = s.Parent;
                                 dmY1 = tmp.Bounds;
                                 int x_StartPostion = dmY1.X;
-                                ImgSize = ImageList.Images[tmp.ImageIndex].Size;
+                                ImgSize = ImageList.Images[tmp.ImageIndex > -1 ? tmp.ImageIndex : 0].Size;
                                 if (locX < x_StartPostion - ImgSize.Width)
                                 {
                                     if (tmp.Parent != null) tmp = tmp.Parent;
@@ -390,7 +392,7 @@ namespace Dalratra.Controls.Customize
                                 }
 
                                 getTreePath(s, false);
-                                sb = sb.Insert(sb.Length, "|");
+                                sb = sb.Insert(sb.Length, "|0");
                                 if (CheckCurrentNode())
                                     return;
                                 this.Refresh();
@@ -444,7 +446,7 @@ namespace Dalratra.Controls.Customize
             {
                 b = tmp.Bounds;
                 int appX = b.X;
-                ImgSize = this.ImageList.Images[tmp.ImageIndex].Size;
+                ImgSize = this.ImageList.Images[tmp.ImageIndex > -1 ? tmp.ImageIndex : 0].Size;
                 // When the target moved up a level, the marker starts at that ancestor's indent
                 // rather than the hovered node's.
                 xStartPostion = appX - (ImgSize.Width + 8);
@@ -480,7 +482,7 @@ namespace Dalratra.Controls.Customize
         private void DrawForNormalNodes(TreeNode node)
         {
             Graphics g = this.CreateGraphics();
-            Size ImgSize = this.ImageList.Images[node.ImageIndex].Size;
+            Size ImgSize = this.ImageList.Images[node.ImageIndex > -1 ? node.ImageIndex : 0].Size;
             int TreeW = ImgSize.Width + 8;
             Rectangle b = node.Bounds;
             int xStartPostion = b.X - TreeW;
