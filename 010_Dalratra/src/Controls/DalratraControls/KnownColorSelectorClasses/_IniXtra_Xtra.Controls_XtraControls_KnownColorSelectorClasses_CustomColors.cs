@@ -123,6 +123,8 @@ namespace Dalratra.Controls.DalratraControls.KnownColorSelectorClasses
 				{
 					if(i<FtCs.Count)
 					c=FtCs[i];
+					else
+					c=Color.White;
 
                     // Empty or black slots are painted white.
                     if(c.IsEmpty  || c==Color.Black)
