@@ -186,6 +186,7 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
             if (!SearchInAll(Txt.Text))
             {
                 Grd.CurCell = Grd.Cells[0, ColsToSearch[0]];
+                StartLocation = 0;
                 SearchInAll(Txt.Text);
             }
         }
@@ -207,6 +208,7 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
             if (!SearchInAllOpposite(Txt.Text))
             {
                 Grd.CurCell = Grd.Cells[Grd.Rows.Count - 1, ColsToSearch[ColsToSearch.Count - 1]];
+                StartLocation = Grd.Rows.Count - 1;
                 SearchInAllOpposite(Txt.Text);
             }
         }
