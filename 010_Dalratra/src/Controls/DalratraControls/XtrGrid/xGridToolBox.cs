@@ -332,11 +332,10 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
             if (printRows == null) printRows = new List<int>();
             printRows.Clear();
 
-            // Rows from selected cells come first. Fully selected rows are added only when not
-            // already queued.
+            // Rows from selected cells come first. Each row is added only when not already queued.
             foreach (iGCell c1 in _mCr.SelectedCells)
             {
-                printRows.Add(c1.RowIndex);
+                if (!printRows.Contains(c1.RowIndex)) printRows.Add(c1.RowIndex);
             }
             foreach (iGRow c2 in _mCr.SelectedRows)
             {
