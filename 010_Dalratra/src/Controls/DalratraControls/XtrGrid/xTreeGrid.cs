@@ -113,8 +113,8 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
 
             Cols.Clear();
             if (LoadCols == null)
-            {
                 LoadCols = DatabaseValues.TreeLoadCols(_cardType);
+            {
                 foreach (ThreeStringsValues S in LoadCols)
                 {
                     iGCol c = Cols.Add(S.Value1, S.Value3, 250);
@@ -265,7 +265,7 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
             {
                 if (!Functions.NoText(st)) st = st + " AND ";
 
-                st = st + GetTable() + " NOT IN (select iid  from ObservingMan where filet = " + DatabaseValues.CardSecurityLevel(_cardType).ToString();
+                st = st + GetTable() + "." + Statics.Cd + " NOT IN (select iid  from ObservingMan where filet = " + DatabaseValues.CardSecurityLevel(_cardType).ToString() + ")";
             }
 
             if (!Functions.NoText(st))
@@ -312,7 +312,13 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
                 for (int i = 0; i < path.Count; i++)
                 {
                     if (Rows.KeyExists(path[i]))
-                        LoadDetails(Rows[path[i]], 1, true);
+                    {
+                        iGRow pr = Rows[path[i]];
+                        if (pr.Index < Rows.Count - 1 && Rows[pr.Index + 1].Level > pr.Level)
+                            pr.Expanded = true;
+                        else
+                            LoadDetails(pr, 1, true);
+                    }
                 }
             }
 
@@ -378,11 +384,11 @@ namespace Dalratra.Controls.DalratraControls.XtrGrid
                 string st = dataCondition;
                 if (st.Length > 0) st = st + " AND ";
 
-                st = st + s + MnField + " VALUES (0 ,1, @iid,'" + Functions.CString(R.Key).Replace("'", "''") + "'";
+                st = st + s + MnField + " = '" + Functions.CString(R.Key).Replace("'", "''") + "'";
 
                 if (!Statics.IsAdminGroup && _cardType != ICardType.None && _cardType != ICardType.DesignForm)
                 {
-                    st = st + " AND " + s + " NOT IN (select iid  from ObservingMan where filet = " + DatabaseValues.CardSecurityLevel(_cardType).ToString();
+                    st = st + " AND " + s + Statics.Cd + " NOT IN (select iid  from ObservingMan where filet = " + DatabaseValues.CardSecurityLevel(_cardType).ToString() + ")";
                 }
 
                 TBReader RD;
