@@ -71,7 +71,7 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
                 String Sz = Functions.GetString("select ControlKey || '.value' from formprops where fFlag = 'Groups' and formkey = '" +
                         b.Replace("'", "''") + 
                         "' and ControlKey = '" + sValue.Replace("'", "''") + "'", DataAccessingType.ISingleValue);
-                String[] s = Sz.Split(';');
+                String[] s = Sz.Split(';', ',');
                 // Needs at least width and height, e.g. "120;80" gives 120×80; otherwise
                 // DefaultButtonSize is kept.
                 if (s.Length > 1)
@@ -84,7 +84,7 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
                 String Fnt = Functions.GetString("select ControlKey || '.value' from formprops where fFlag = 'Groups' and formkey = '"
                                 + b.Replace("'", "''") + "' and ControlKey = '" + sValue.Replace("'", "''") + "_Font'", DataAccessingType.ISingleValue);
 
-                String[] fnt = Fnt.Split(';');
+                String[] fnt = Fnt.Split(';', ',');
                 // Expects name;size;bold;italic, e.g. "Arial;9;1;0" gives 9-point bold Arial; a
                 // flag above zero switches that style on.
                 if (fnt.Length > 3)
@@ -124,7 +124,7 @@ namespace Dalratra.Controls.DalratraControls.XtrRibbon
                 r = Functions.InsertValues(52, "11\\;35\\" +
                     (isKey ? "" : "12\\;")
                     + "24\\;26\\",
-                    "\\ \\" + Ky + "\\;" + sValue + "\\;52\\" + 
+                    "\\ \\" + Ky + "\\;" + sValue + "_Font" + "\\;52\\" + 
                     (isKey ? "" : "50\\" + sTxt + "\\ \\")
                     + "50\\" + this.Font.Name + "," + this.Font.Size.ToString() + "," +
                     (this.Font.Bold ? 1 : 0).ToString() + "," +
