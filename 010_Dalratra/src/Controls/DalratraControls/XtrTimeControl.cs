@@ -65,7 +65,7 @@ namespace Dalratra.Controls.DalratraControls
                         break;
                     case TimeSegments.TimeSegment.Time24:
                         SelectionStart = 6;
-                        SelectionLength = Text.Length - 6;
+                        SelectionLength = Math.Max(0, Text.Length - 6);
                         break;
                 }
             }
@@ -235,6 +235,7 @@ namespace Dalratra.Controls.DalratraControls
 
         void SetText()
         {
+            LvNwVl = false;
             if (_value != null)
             {
                 if (!View24)
@@ -289,7 +290,7 @@ namespace Dalratra.Controls.DalratraControls
 
                         // Both keys move the time by 12 hours to switch AM and PM.
                         case TimeSegments.TimeSegment.Time24:
-                            if (_value.Value.Hour > 12)
+                            if (_value.Value.Hour >= 12)
                                 Value = _value.Value.AddHours(-12);
                             else Value = _value.Value.AddHours(12);
                             break;
@@ -313,7 +314,7 @@ namespace Dalratra.Controls.DalratraControls
                     {
 
                         case TimeSegments.TimeSegment.Time24:
-                            if (_value.Value.Hour > 12)
+                            if (_value.Value.Hour >= 12)
                                 Value = _value.Value.AddHours(-12);
                             else Value = _value.Value.AddHours(12);
                             break;
