@@ -166,7 +166,7 @@ namespace Dalratra.Controls.Dialogs
 
         /// <summary>
         /// The result is whatever stringVal holds once ShowMeAsDialog returns: the key of the last
-        /// double-clicked row, or an empty text if no row was picked or Cancel was pressed.
+        /// double-clicked row or the row current when Save is pressed, or an empty text if no row was picked or Cancel was pressed.
         /// </summary>
         public String ShowBrowseDialog()
         {
@@ -199,6 +199,7 @@ namespace Dalratra.Controls.Dialogs
         }
         private void obdavoOKButton_Click(object sender, System.EventArgs e)
         {
+            doAssignValue();
             this.Close();
         } 
         #endregion
