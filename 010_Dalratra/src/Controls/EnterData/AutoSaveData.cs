@@ -148,6 +148,7 @@ namespace Dalratra.Controls.EnterData
             if (CSEvent.Cancel)
             {
                 ShowError(StringTable.StringTable.GetString2(937316), Rw);
+                return;
             }
             string Statement = GetSaveStatement(Rw);
             Dalratra.Classes.Functions.ExcuteThis(Statement);
@@ -227,9 +228,10 @@ namespace Dalratra.Controls.EnterData
                         AutoSaveRow(i);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                Classes.Functions.MsgBox(ex.Message);
+                return;
             }
             NonSaveChangeeddData.Clear();
             ErrorRows.Clear();
