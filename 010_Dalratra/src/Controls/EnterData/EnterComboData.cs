@@ -211,9 +211,10 @@ namespace Dalratra.Controls.EnterData
         void EnterComboData_TextChanged(object sender, EventArgs e)
         {
             // The text is rewritten through NetText only when the event is raised off the
-            // control's own thread. On the UI thread it is left as typed.
+            // control's own thread, and the rewrite is passed to that thread. On the UI thread it
+            // is left as typed.
             if (this.InvokeRequired)
-                this.Text = Classes.Functions.NetText(this.Text);
+                this.BeginInvoke(new MethodInvoker(delegate { this.Text = Classes.Functions.NetText(this.Text); }));
         }
 
         #region Methods
