@@ -190,7 +190,7 @@ namespace Dalratra.Controls.EnterData
                                     // This form of CalculateString must hold a backtick. The
                                     // source comes before it and a comma list of column keys after
                                     // it. For example, "Src`ItemID,StoreID" gives Src('12','3').
-                                    if (colInfo.CalculateString.IndexOf("{3}") > -1)
+                                    if (colInfo.CalculateString.IndexOf("`") > -1)
                                     {
                                         string[] CS = colInfo.CalculateString.Split('`');
                                         searchF = CS[0];
