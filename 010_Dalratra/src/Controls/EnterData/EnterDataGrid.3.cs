@@ -112,6 +112,7 @@ namespace Dalratra.Controls.EnterData
             ColInfo FInfo = new ColInfo();
             iGDropDownList ddl = new iGDropDownList();
             ddl.MaxVisibleRowCount = 20;
+            Col.CellStyle.DropDownControl = ddl;
 
             Col.CellStyle.TypeFlags = iGCellTypeFlags.ComboPreferValue;
             // Values in this column are held as strings, and the search source is kept only in
