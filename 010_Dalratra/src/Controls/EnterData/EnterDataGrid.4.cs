@@ -109,7 +109,7 @@ namespace Dalratra.Controls.EnterData
                             {
                                 if (s == CurCell.ColKey)
                                 {
-                                    if (i < entersColumns.Length - 1) NextCol = Cols[entersColumns[i + 1]].Index;
+                                    if (i < entersColumns.Length - 1) NextCol = Cols[entersColumns[i + 1].Split('&')[0]].Index;
                                     else
                                     {
                                         // On the last row the row stays the same.
