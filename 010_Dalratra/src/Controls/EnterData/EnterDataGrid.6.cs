@@ -2,6 +2,7 @@ using System.Runtime.CompilerServices;
 using Dalratra.Classes;
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace Dalratra.Controls.EnterData
 {
@@ -26,9 +27,9 @@ namespace Dalratra.Controls.EnterData
 			{
 				if (q.Key != StringTable.StringTable.GetString2(5704) && q.Key != NameColumn)
 				{
-					if (S.Length > 0 && !VBindus.HasInside(S, StringTable.StringTable.GetString2(5004)))
+					if (S.Length > 0 && !S.EndsWith(StringTable.StringTable.GetString2(5004), StringComparison.Ordinal))
 						S += StringTable.StringTable.GetString2(5004);
-					if (V.Length > 0 && !VBindus.HasInside(V, StringTable.StringTable.GetString2(5004)))
+					if (V.Length > 0 && !V.EndsWith(StringTable.StringTable.GetString2(5004), StringComparison.Ordinal))
 						V += StringTable.StringTable.GetString2(5004);
 
 
@@ -41,7 +42,7 @@ namespace Dalratra.Controls.EnterData
 							{
 								S += q.Key;
 								double n = Dalratra.Classes.EnCoding.Val(this[q.Key, RowIndex]);
-								V += n;
+								V += n.ToString(CultureInfo.InvariantCulture);
 
 								if (c.Needed && n == 0)
 								{
@@ -123,10 +124,10 @@ namespace Dalratra.Controls.EnterData
 				}
 			}
 
-			if (VBindus.HasInside(S, StringTable.StringTable.GetString2(5004)))
+			if (S.EndsWith(StringTable.StringTable.GetString2(5004), StringComparison.Ordinal))
 				S = VBindus.Mid(S, 0, VBindus.Len(S) - 1);
 
-			if (VBindus.HasInside(V, StringTable.StringTable.GetString2(5004)))
+			if (V.EndsWith(StringTable.StringTable.GetString2(5004), StringComparison.Ordinal))
 				V = VBindus.Mid(V, 0, VBindus.Len(V) - 1);
 
 			if (VBindus.Len(ByGuide) > 0)
