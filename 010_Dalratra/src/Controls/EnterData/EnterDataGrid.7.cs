@@ -29,7 +29,7 @@ namespace Dalratra.Controls.EnterData
                 g = (iGCol)item;
                 if (g.Key != StringTable.StringTable.GetString2(5704))
                 {
-                    if (r.Length > 0 && !r.Contains(" ")) r = r + " ";
+                    if (r.Length > 0 && !r.TrimEnd().EndsWith(",")) r = r + ", ";
                     // انواع عمودة الجدول
                     w = (ColInfo)g.Tag;
                     switch (w.ColType)
@@ -72,7 +72,7 @@ namespace Dalratra.Controls.EnterData
                                 {
                                     if (w.TableKey.Length > 0)
                                     {
-                                        j += " LEFT OUTER JOIN " + w.SearchSource + " AS " + l + " ON " + currentTable + "." + g.Key + ". " + l + "." + w.IDField;
+                                        j += " LEFT OUTER JOIN " + w.SearchSource + " AS " + l + " ON " + currentTable + "." + g.Key + " = " + l + "." + w.IDField;
                                     }
                                 }
                                 else j += StringTable.StringTable.GetString2(663964) + l + " ON " + currentTable + "." + g.Key + StringTable.StringTable.GetString2(663990) + l + "." + w.IDField;
