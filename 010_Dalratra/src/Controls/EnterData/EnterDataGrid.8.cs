@@ -48,9 +48,9 @@ namespace Dalratra.Controls.EnterData
             // Each field becomes "FormatChar.field is null,0,Apost field", and the parts are
             // joined by "+"; "A,B" with "T" and "x" gives "T.A is null,0,xA+T.B is null,0,xB".
             foreach (string balString in balSplitedStrings) {
-                if (balString.Trim().Length > 0)
+                if (balString.Trim().Length > 0) {
                 strBalanced = strBalanced + FormatChar + "." + balString + " is null,0," + Apost + balString;
-                strBalanced = strBalanced + "+";
+                strBalanced = strBalanced + "+"; }
             }
 
             // Drops the trailing "+" left by the last field.
