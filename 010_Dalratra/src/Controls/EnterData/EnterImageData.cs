@@ -298,7 +298,7 @@ namespace Dalratra.Controls.EnterData
                     // open for writing.
                     var array = new byte[fileStream.Length];
                     fileStream.Read(array, 0, (int)fileStream.Length);
-                    using (var memoryStream = new MemoryStream(array))
+                    var memoryStream = new MemoryStream(array);
                     {
                         Image = Image.FromStream(memoryStream);
                     }
@@ -500,7 +500,7 @@ namespace Dalratra.Controls.EnterData
             else if (SaveInField.Length > 0)
             {
                 if (_imgLoc.Length > 3)
-                    ResetPicture(Ord.GetString(string.Concat(_imgLoc, SaveInField, _imageExtension)));
+                    ResetPicture(string.Concat(_imgLoc, Ord.GetString(SaveInField), _imageExtension));
                 else
                 {
                     // An integer in the field marks a stored picture that has not been loaded. A
