@@ -417,9 +417,9 @@ namespace Dalratra.Controls.EnterData.RatedForms
         {
             double thisRemainingAmount = thisBtn.TotalControl.Number;
             if (MyBtn.FirstPayment != null) thisRemainingAmount = thisRemainingAmount - MyBtn.FirstPayment.Number;
-            // The schedule is accepted only when the grid total exactly equals the amount due less
-            // any first payment.
-            if (TheFinalPayments.Number != thisRemainingAmount)
+            // The schedule is accepted only when the grid total equals the amount due less any
+            // first payment, but for the rounding left by adding fractions.
+            if (Math.Abs(TheFinalPayments.Number - thisRemainingAmount) > 0.000001)
             {
                 Classes.Functions.MsgBox("К сожалению, сумма платежей не равна сумме к оплате/Sory! can't accept sum of payments...");
                 return;
@@ -453,7 +453,7 @@ namespace Dalratra.Controls.EnterData.RatedForms
             // A zero or negative step would never reduce RemainingAmount in the loop below, so
             // generation stops here and the grid is left as it is.
             if (TheFirstPayment.Number <= 0) return;
-            DataTable thePattern = Classes.Functions.GetTable("SELECT ID FROM y9031 WHERE ProceDocuments=" + CmbCurrency.ValueFind,
+            DataTable thePattern = Classes.Functions.GetTable("SELECT ID, FTypeOfPayments, FFreqPaym FROM y9031 WHERE ProceDocuments=" + CmbCurrency.ValueFind,
                                                         DataAccessingType.LocalIndepended);
             if (thePattern.Rows.Count == 0) return;
             int PaymentType = (int)Classes.Functions.CNumber(thePattern.Rows[0]["FTypeOfPayments"]);
