@@ -322,6 +322,8 @@ FROM      Wh_BillDet
                And Wh_BillDet.BillDetId = Wh_UsedSerial.BillDetId 
             INNER JOIN Wh_Serial On 
                Wh_UsedSerial.WhSerialId = Wh_Serial.WhSerialId " + @" 
+            INNER JOIN Wh_Bill On 
+               Wh_BillDet.BillId = Wh_Bill.BillId 
 WHERE     CONVERT( nvarchar(75) , Wh_Serial.SerialNo ) = " + SqlText( ItemCode ) + @"  
           AND Wh_Serial.WhId = " + SqlText( CurrentStoreID ) + @" 
           AND Wh_Serial.Code = " + SqlText( TmpSerial ) + @" 
@@ -418,11 +420,15 @@ FROM Wh_BillDet
        And Wh_BillDet.BillDetId = Wh_UsedSerial.BillDetId 
     INNER JOIN Wh_Serial On 
        Wh_UsedSerial.WhSerialId = Wh_Serial.WhSerialId " + @" 
+    INNER JOIN Wh_Bill On 
+       Wh_BillDet.BillId = Wh_Bill.BillId 
 WHERE Convert( nvarchar(75) , Wh_Serial.SerialNo ) = " + SqlText( ItemCode ) + @" 
+      AND Wh_Serial.WhId = " + SqlText( CurrentStoreID ) + @" 
       AND IsSerialBased = 1 
-      AND StockIO < 0 
+      AND StockIO > 0 
       AND Wh_Serial.Code = " + SqlText( e.NewText ) + @" 
-      AND (RemainedQuantity > 0 OR IsConsumerItem = 1) "  , DataAccessingType.Grid ) > 0 ) )
+      AND ((RemainedQuantity > 0 OR IsConsumerItem = 1) 
+           OR (Wh_Bill.IsManual = 0 AND RemainedQuantity <= 0)) "  , DataAccessingType.Grid ) > 0 ) )
                   {
                      Functions.MsgBox( "1969" ) ;
                      GrdBills.CancelEditCurCell();
@@ -513,8 +519,8 @@ WHERE Convert( nvarchar(75) , Wh_Serial.SerialNo ) = " + SqlText( ItemCode ) + @
 
          // For a negative bill side, the Code column becomes a combo listing codes of
          // non-serial-based records for this item. The list is narrowed to the store when one is
-         // given, and typing matches anywhere in the text. The reader is kept in RD for the date
-         // lookup in GrdBills_CellValueChanged.
+         // given, and typing matches anywhere in the text. The reader is kept in RD, which lets
+         // GrdBills_CellValueChanged look the dates up.
          if( BillSideType < 0 )
          {
             Reader = this.RD = Functions.GetTBReader( "SELECT Wh_Serial.Code FROM Wh_Serial WHERE SerialNo = " + SqlText( ItemCode ) + "  " + 
@@ -599,7 +605,7 @@ WHERE Convert( nvarchar(75) , Wh_Serial.SerialNo ) = " + SqlText( ItemCode ) + @
             {
                if( this.RD != null )
                {
-                  System.Data.DataTable DT = this.RD.GetTable( "SELECT * FROM Wh_Serial WHERE Wh_Serial.SerialNo = " + SqlText( GrdBills[ "Code" , e.RowIndex ] ) + " AND SerialBased = 0 " ) ;
+                  System.Data.DataTable DT = Functions.GetTable( "SELECT * FROM Wh_Serial WHERE Wh_Serial.Code = " + SqlText( GrdBills[ "Code" , e.RowIndex ] ) + " AND Wh_Serial.SerialNo = " + SqlText( ItemCode ) + " AND SerialBased = 0 " , DataAccessingType.Grid ) ;
                   if( DT != null )
                   {
                      if( DT.Rows.Count > 0 )
@@ -676,7 +682,7 @@ WHERE Convert( nvarchar(75) , Wh_Serial.SerialNo ) = " + SqlText( ItemCode ) + @
          if( Functions.NoText( MyCode ) )
             return ;
 
-         string Tmp = Functions.GetString( "SELECT Code FROM Wh_Serial WHERE SerialNo = " + SqlText( MyCode ) + " AND SerialBased = 0 AND WhId = " + SqlText( MyCode ) + " " , DataAccessingType.Grid) ;
+         string Tmp = Functions.GetString( "SELECT Code FROM Wh_Serial WHERE SerialNo = " + SqlText( MyCode ) + " AND SerialBased = 0 AND WhId = " + SqlText( CurrentStoreID ) + " " , DataAccessingType.Grid) ;
          
          CopySerials( Dalratra.Classes.DatabaseValues.NewCode( Tmp ) ) ;
       }
