@@ -22,11 +22,12 @@ namespace Dalratra.Controls.EnterData.Search
 
         private void itemchanged(object c, System.Windows.Forms.ItemCheckedEventArgs e)
         {
-           MyTv.Cols[e.Item.Text].Visible = e.Item.Checked;
+           string key = (string)e.Item.Tag;
+           MyTv.Cols[key].Visible = e.Item.Checked;
            // A column shown again with width 0 gets width 100 so it actually appears. ShowMe
            // counts a zero-width column as hidden.
-           if (e.Item.Checked && MyTv.Cols[e.Item.Text].Width < 1) MyTv.Cols[e.Item.Text].Width = 100;
-           MyTv.ColVisibilityChanged(e.Item.Text);
+           if (e.Item.Checked && MyTv.Cols[key].Width < 1) MyTv.Cols[key].Width = 100;
+           MyTv.ColVisibilityChanged(key);
         }
         public void ShowMe()
         {
