@@ -13,6 +13,7 @@ namespace DataAccessing
             currentCulture.NumberFormat.NumberDecimalSeparator = ".";
             currentCulture.NumberFormat.NumberGroupSeparator = ",";
             Thread.CurrentThread.CurrentCulture = currentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = currentCulture;
 
             MainService = new DataAccessingService();
 
