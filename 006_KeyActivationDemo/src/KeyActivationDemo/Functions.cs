@@ -53,7 +53,7 @@ namespace KeyActivationDemo
             string format = null;
             try
             {
-                format = GetResourceString(ResourceKey);
+                format = ResourceKey;
                 text = string.Format(Thread.CurrentThread.CurrentUICulture, format, Args);
             }
             catch (StackOverflowException ex)
