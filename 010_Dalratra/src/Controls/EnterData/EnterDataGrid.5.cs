@@ -200,7 +200,7 @@ namespace Dalratra.Controls.EnterData
                         {
                             case ColType.Number:
                                 dData = EnCoding.Val(this[c1.Index, RwIndex]);
-                                CS = CS + ("`" + c1.Key + "`=" + dData.ToString() + ",");
+                                CS = CS + ("`" + c1.Key + "`=" + dData.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",");
                                 break;
                             case ColType.Text:
                                 objData = this[c1.Index, RwIndex];
