@@ -29,7 +29,7 @@ namespace Dalratra.Controls.Ribbon
       
       foreach (Control c in Launcher.ProgramEntry.MainForm.AppMenu.Controls)
       {
-        c.Visible = LoadAth(c);
+        LoadAth(c);
       }
     }
 
@@ -44,12 +44,15 @@ namespace Dalratra.Controls.Ribbon
 
     public static bool LoadAth(Control Ctr)
     {
+      bool? Own = null;
       // A control without a tag, or with a tag not listed here, keeps its current visibility, and
-      // that is what gets returned.
+      // that is what gets returned; Control.Visible reads false while a parent is hidden, so the
+      // others return the visibility set for them here.
       switch(Ctr.Tag == null?"":Ctr.Tag.ToString())
       {
         case "Btn":
-          ((ObdavoButton)Ctr).SetVsble(OperationIsAllowed((ObdavoButton )Ctr));
+          Own = OperationIsAllowed((ObdavoButton )Ctr);
+          ((ObdavoButton)Ctr).SetVsble(Own.Value);
           break;
         case "SubMenu":
           var HasSubItem = false;
@@ -59,7 +62,7 @@ namespace Dalratra.Controls.Ribbon
             // submenu with no children ends up hidden.
             if (LoadAth(subCtr)) HasSubItem = true;
           }
-          Ctr.Visible = HasSubItem;
+          Own = Ctr.Visible = HasSubItem;
           break;
         case "PopMenu":
           // A missing popup menu or popup tag counts as an empty tag, so that drop-down keeps its
@@ -67,10 +70,10 @@ namespace Dalratra.Controls.Ribbon
           switch ((((ObdavoRibbonDropDown)Ctr).PopupMenu == null? "" : ((ObdavoRibbonDropDown)Ctr).PopupMenu.Tag == null ? "" : ((ObdavoRibbonDropDown)Ctr).PopupMenu.Tag.ToString()))
           {
             case "AMRRPP":
-              Ctr.Visible = LoadAthRightPane((ObdavoApplicationMenuRightPanePopupMenu)((ObdavoRibbonDropDown)Ctr).PopupMenu);
+              Own = Ctr.Visible = LoadAthRightPane((ObdavoApplicationMenuRightPanePopupMenu)((ObdavoRibbonDropDown)Ctr).PopupMenu);
               break;
             case "AMP":
-              Ctr.Visible = LoadAthApplicationMenu((ObdavoApplicationMenu)((ObdavoRibbonDropDown)Ctr).PopupMenu);
+              Own = Ctr.Visible = LoadAthApplicationMenu((ObdavoApplicationMenu)((ObdavoRibbonDropDown)Ctr).PopupMenu);
               break;
 
           }
@@ -79,7 +82,7 @@ namespace Dalratra.Controls.Ribbon
 
       }
 
-      return Ctr.Visible;
+      return Own ?? Ctr.Visible;
     }
 
 
@@ -88,8 +91,7 @@ namespace Dalratra.Controls.Ribbon
       var HasSubItem = false;
       foreach (Control subCtr in c.Controls)
       {
-        subCtr.Visible = LoadAth(subCtr);
-        if (subCtr.Visible) HasSubItem = true;
+        if (LoadAth(subCtr)) HasSubItem = true;
       }
       return HasSubItem;
     }
@@ -99,8 +101,7 @@ namespace Dalratra.Controls.Ribbon
       var HasSubItem = false;
       foreach (Control subCtr in c.Controls)
       {
-        subCtr.Visible = LoadAth(subCtr);
-        if (subCtr.Visible) HasSubItem = true;
+        if (LoadAth(subCtr)) HasSubItem = true;
       }
       return HasSubItem;
     }
