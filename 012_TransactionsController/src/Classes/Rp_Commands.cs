@@ -205,14 +205,18 @@ namespace TransactionsController.Classes
             {
                 try
                 {
-                    if (File.Exists(Fl))
+                    using (MemoryStream Ms = new MemoryStream())
                     {
-                        Img.Dispose();
-                        File.Delete(Fl);
+                        NwImg.Save(Ms, WI);
+                        if (File.Exists(Fl))
+                        {
+                            Img.Dispose();
+                            File.Delete(Fl);
+                        }
+                        File.WriteAllBytes(Fl, Ms.ToArray());
                     }
-                    NwImg.Save(Fl, WI);
                 }
-                catch (Exception) { }
+                catch (Exception Ex) { QuickCommand = Ex.Message; }
             }
             else
             {
@@ -608,6 +612,7 @@ namespace TransactionsController.Classes
                         Qry += "[" + Nd3.Name + "][bit] NOT NULL CONSTRAINT " + QuoteName("DF_" + TblName + "_" + Nd3.Name) + " DEFAULT (0)";
                         Cols.Add(new StringAndType(Nd3.Name, typeof(bool)));
                         break;
+                    default:
                     case "string":
                         Qry += "[" + Nd3.Name + "][nvarchar](max) null";
                         Cols.Add(new StringAndType(Nd3.Name, typeof(string)));
@@ -760,6 +765,7 @@ namespace TransactionsController.Classes
                                                 case "boolean":
                                                     Dt.Columns.Add(Nd3.Name, typeof(bool));
                                                     break;
+                                                default:
                                                 case "string":
                                                     Dt.Columns.Add(Nd3.Name, typeof(string));
                                                     break;
