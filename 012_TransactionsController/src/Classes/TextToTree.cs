@@ -19,8 +19,9 @@ namespace TransactionsController.Classes
                 sName = "<" + Name + ">";
                 eName = "</" + Name + ">";
             }
-            foreach (TextToTree tt in Items)
-                sItems += tt.ToString();
+            if (Text.Length == 0)
+                foreach (TextToTree tt in Items)
+                    sItems += tt.ToString();
             return sName + Text + sItems + eName;
         }
         public string Text = "";
