@@ -28,7 +28,7 @@ namespace DataShareLibrary.Tests
             string AdminGroup = Guid.NewGuid().ToString(), ClerkGroup = Guid.NewGuid().ToString();
             Run("Insert Into TBL042(CardGuide,GroupName)Values(@p0,'Admins')", AdminGroup);
             Run("Insert Into TBL042(CardGuide,GroupName)Values(@p0,'Clerks')", ClerkGroup);
-            Run("Insert Into TBL044(GroupGuide,CardGuide,Inserting,Updating,Deleting,Browsing,Printing)Values(@p0,'AgentsCards',-1,1,1,1,1)", ClerkGroup);
+            Run("Insert Into TBL044(GroupGuide,CardGuide,Inserting,Updating,Deleting,Browsing,Printing)Values(@p0,'AgentsCards',-1,1,0,1,1)", ClerkGroup);
             string AdminUser = AddUser(AdminGroup), ClerkUser = AddUser(ClerkGroup);
             Run("Insert Into TBL015(CardGuide,GroupName)Values(@p0,'Wholesale')", Guid.NewGuid().ToString());
             Run("Insert Into TBL015(CardGuide,GroupName)Values(@p0,'Retail')", Guid.NewGuid().ToString());
@@ -40,6 +40,7 @@ namespace DataShareLibrary.Tests
             Control(1, "Agent Name", "name", "TxName", "datasource", "AgentName", "width", 200, "height", 20, "left", 10, "top", 10);
             Control(1, "Phone", "name", "TxPhone", "datasource", "Phone", "width", 200, "height", 20, "left", 10, "top", 40);
             Control(7, "Group", "name", "FbGroup", "searchfor", 6, "datasource", "GroupGuide", "width", 200, "height", 20, "left", 10, "top", 70);
+            Control(1, "Called", "name", "TxCalled", "equation", "[AgentName]", "width", 200, "height", 20, "left", 10, "top", 100);
 
             RegistryKey Rk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\DataShare\WebDatabase");
             Rk.SetValue("Selected Database", Database);

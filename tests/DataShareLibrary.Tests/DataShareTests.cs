@@ -57,6 +57,23 @@ namespace DataShareLibrary.Tests
         }
 
         [Fact]
+        public void RecordAboveTheUsersLevelIsNotShown()
+        {
+            int Id = AddAgent("Secret");
+            Db.Run("Update TBL016 Set Security=2 Where ID=@p0", Id);
+            string Js = Run(Clerk, 1014, Id, "");
+            Assert.DoesNotContain(P("Secret"), Js);
+            Assert.Contains("Frm.setAttribute('RecordID',0)", Js);
+        }
+
+        [Fact]
+        public void EquationTakesAValueWithAnApostrophe()
+        {
+            int Id = AddAgent("O'Brien");
+            Assert.Contains("SetControlValue(GetControl(Frm,'TxCalled'),FParam('" + P("O'Brien") + "'))", Run(Admin, 1014, Id, ""));
+        }
+
+        [Fact]
         public void RecordsAreBrowsed()
         {
             int A = AddAgent("First"), B = AddAgent("Second");
@@ -87,6 +104,8 @@ namespace DataShareLibrary.Tests
             Assert.StartsWith("var SFrm=WinForm(315,", Js);
             Assert.Contains("Rw.setAttribute('Name','" + Db.Viewed + "')", Js);
             Assert.Contains("CTx=document.createTextNode(FParam('" + P("Viewed") + "'))", Js);
+            // Each cell gets its own text node, an empty value too.
+            Assert.Equal(Js.Split(new[] { "CL.appendChild(CTx)" }, StringSplitOptions.None).Length, Js.Split(new[] { "CTx=document.createTextNode(" }, StringSplitOptions.None).Length);
         }
 
         [Fact]
@@ -95,6 +114,13 @@ namespace DataShareLibrary.Tests
             Assert.Equal("Msg(Term('You Do Not Have Enough Permissions'),Term('Attention .......'),1);",
                 Run(Clerk, 1000, 0, "TxName=" + P("Refused")));
             Assert.Equal(0, Convert.ToInt32(Db.Scalar("Select Count(*) From TBL016 Where AgentName='Refused'")));
+
+            // A level of 0 is no right, and a session of an unknown key has no group.
+            int Kept = AddAgent("Kept");
+            Assert.Equal("Msg(Term('You Do Not Have Enough Permissions'),Term('Attention .......'),1);", Run(Clerk, 1002, Kept, ""));
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("Select Count(*) From TBL016 Where ID=@p0", Kept)));
+            Run(Db.Sessions["unknown"].Class, 1000, 0, "TxName=" + P("Stranger"));
+            Assert.Equal(0, Convert.ToInt32(Db.Scalar("Select Count(*) From TBL016 Where AgentName='Stranger'")));
         }
     }
 }
