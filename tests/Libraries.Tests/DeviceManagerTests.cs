@@ -90,12 +90,15 @@ namespace Libraries.Tests
             GeneralTools.RunApp(Path.GetFileName(Sh), Sh, "-c \"echo run >> " + Out + "\"", 5000);
             System.Threading.Thread.Sleep(500);
             Assert.Equal(new[] { "run" }, File.ReadAllLines(Out));
+            // A job that writes more than a pipe holds ends in time.
+            string Long = OwnCopy("/bin/sh");
+            GeneralTools.RunApp(Path.GetFileName(Long), Long, "-c \"seq 100000\"", 5000);
 
             string Sleep = OwnCopy("/bin/sleep");
             Exception Ex = Assert.Throws<Exception>(() => GeneralTools.RunApp(Path.GetFileName(Sleep), Sleep, "30", 1000));
             Assert.Equal("Device Command Time Out", Ex.Message);
             Assert.Empty(System.Diagnostics.Process.GetProcessesByName(Path.GetFileName(Sleep)));
-            File.Delete(Sh); File.Delete(Out); File.Delete(Sleep);
+            File.Delete(Sh); File.Delete(Out); File.Delete(Sleep); File.Delete(Long);
         }
 
         [Fact]

@@ -57,7 +57,7 @@ public class DataAccessingTests
     {
         Service Sv = new Service();
         Sv.MyTimer.Enabled = false;
-        // ServerFunctions.GetTable retries a failing query for ever, as the service waits for its server.
+        // ServerFunctions.GetTable retries a query while the server can't be reached, as the service waits for its server.
         Assert.True(System.Threading.Tasks.Task.Run(() => Sv.StartWork()).Wait(60000));
         return Sv;
     }
@@ -83,6 +83,27 @@ public class DataAccessingTests
         Assert.NotEqual("Command Executed", Err);
         Assert.Contains("NoSuchTable", Err);
         Assert.Equal(new[] { "Database Not Ready" }, Posted(Lost));
+    }
+
+    [Fact]
+    public void AFailingCentralQueryEndsTheTickAndTheNextTickWorks()
+    {
+        int Id = Command(Card, "Select Name From Items");
+        StandIn.Run(Central, "Drop Function dbo.Fun012");
+        Service Sv = new Service();
+        Sv.MyTimer.Enabled = false;
+        Assert.Throws<AggregateException>(() => System.Threading.Tasks.Task.Run(() => Sv.StartWork()).Wait(60000));
+        StandIn.Run(Central, "Create Function dbo.Fun012(@PcID nvarchar(50)) Returns Table As Return (Select ID, DataID, Command From Commands Where PcID = @PcID And State = 0)");
+        Assert.True(System.Threading.Tasks.Task.Run(() => Sv.StartWork()).Wait(60000));
+        Assert.Equal(2, State(Id));
+    }
+
+    [Fact]
+    public void ReadingAMissingKeyLeavesTheSettingsWhereTheyAre()
+    {
+        Assert.Empty(MyProperties.GetFromRegestry("NoSuchKey").Items);
+        MyProperties.SingleSetFromRegestry("ReadyState", new StringAndObject("Accessing", 5));
+        Assert.Equal(5, StandIn.GetRegistry("ReadyState", "Accessing"));
     }
 
     [Fact]

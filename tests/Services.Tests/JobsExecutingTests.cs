@@ -23,9 +23,9 @@ public class JobsExecutingTests : IDisposable
         Directory.CreateDirectory(Work);
         foreach (string Tb in new[] { "Log", "Items", "ItemsCopy" }) StandIn.Run(Db, "Drop Table If Exists " + Tb);
         StandIn.Run(Db, "Create Table Log(Name nvarchar(50))");
-        StandIn.Run(Db, "Create Table Items(Name nvarchar(50))");
-        StandIn.Run(Db, "Insert Into Items(Name) Values('Bolt')");
-        StandIn.Run(Db, "Insert Into Items(Name) Values('Nut')");
+        StandIn.Run(Db, "Create Table Items(Name nvarchar(50), Price decimal(18,2))");
+        StandIn.Run(Db, "Insert Into Items(Name, Price) Values('Bolt', 0.25)");
+        StandIn.Run(Db, "Insert Into Items(Name, Price) Values('Nut', 0.1)");
     }
 
     public void Dispose() { if (Started) Sv.RunStop(); }
@@ -96,12 +96,13 @@ public class JobsExecutingTests : IDisposable
         string Xml = Work + @"\items.xml", Folder = Work + @"\folder", Zip = Work + @"\folder.zip";
         Directory.CreateDirectory(Path.Combine(Work, "folder"));
         File.WriteAllText(Path.Combine(Work, "folder", "a.txt"), "a");
-        SpJob Export = Job("export", "rp_toxmltable \"Select Name From Items\" \"" + Xml + "\"");
+        SpJob Export = Job("export", "rp_toxmltable \"Select Name, Price From Items\" \"" + Xml + "\"");
         Export.AddJob(new SpJob { Name = "import", Command = "rp_importfromxml " + Xml + ",ItemsCopy" });
         Export.AddJob(new SpJob { Name = "zip", Command = "rp_compress " + Folder + "," + Zip });
         Save(Export);
         Start();
         Assert.Equal(new[] { "Bolt", "Nut" }, Rows("Select Name From ItemsCopy Order By Name"));
+        Assert.Equal(new[] { "Name", "Price" }, Rp_Commands.ImportFromXml(Xml).Columns);
         using (ZipArchive Za = ZipFile.OpenRead(Path.Combine(Work, "folder.zip")))
             Assert.Contains(Za.Entries, E => E.Name == "a.txt");
     }
