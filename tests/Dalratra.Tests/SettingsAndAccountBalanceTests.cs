@@ -1,0 +1,77 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Dalratra.Classes;
+using Xunit;
+
+// 010's stored settings (DataPropertiesCollection over Xtra_SettingsAndStates) and an account's balance
+// (DatabaseValues.AccountBalance over VW_BILL_ACCOUNT), read from a database of the program's connection
+// (Statics.DataConnection) on a SQL Server stand-in of the test's own.
+[Collection("Dalratra settings")]
+public class SettingsAndAccountBalanceTests : IDisposable
+{
+    readonly Process Server;
+    readonly string Data = Path.Combine(Path.GetTempPath(), "dalratra-standin-" + Guid.NewGuid().ToString("N"));
+    readonly string OldConnection = Statics.DataConnection.ConnectionString;
+    readonly bool OldLoaded = ProgramProperties.ProgramLoaded;
+
+    public SettingsAndAccountBalanceTests()
+    {
+        var Free = new TcpListener(IPAddress.Loopback, 0);
+        Free.Start();
+        int Port = ((IPEndPoint)Free.LocalEndpoint).Port;
+        Free.Stop();
+        Directory.CreateDirectory(Data);
+        string Root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../");
+        Server = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.GetFullPath(Root + "stubs/SqlServerStandIn/bin/Debug/SqlServerStandIn.dll") + "\" " + Port + " \"" + Data + "\"") { UseShellExecute = false });
+        Statics.DataConnection.Close();
+        Statics.DataConnection.ConnectionString = "Data Source=127.0.0.1," + Port + ";Initial Catalog=Shop;User ID=sa;Password=sa";
+        for (int i = 0; ; i++)
+            try { Statics.DataConnection.Open(); break; } catch when (i < 50) { System.Threading.Thread.Sleep(200); }
+        ProgramProperties.ProgramLoaded = true;
+    }
+
+    public void Dispose()
+    {
+        Statics.DataConnection.Close();
+        Statics.DataConnection.ConnectionString = OldConnection;
+        ProgramProperties.ProgramLoaded = OldLoaded;
+        try { Server.Kill(); } catch { }
+        try { Directory.Delete(Data, true); } catch { }
+    }
+
+    static void Run(params string[] Statements)
+    {
+        foreach (string S in Statements) new SqlCommand(S, Statics.DataConnection).ExecuteNonQuery();
+    }
+
+    [Fact]
+    public void SavedSettingsAreReadBack()
+    {
+        Run("CREATE TABLE Xtra_SettingsAndStates (ID nvarchar(50), Tp nvarchar(50), Vlu nvarchar(200))");
+        DataPropertiesCollection Saved = new DataPropertiesCollection();
+        Saved.SetText("Greeting", "Hello");
+        Saved.SetNumber("Copies", 3);
+        DataPropertiesCollection Read = new DataPropertiesCollection();
+        Assert.Equal("Hello", Read.GetText("Greeting"));
+        Assert.Equal(3, Read.GetNumber("Copies"));
+    }
+
+    [Fact]
+    public void AnAccountsBalanceCountsItsEntriesUpToTheDate()
+    {
+        Run("CREATE TABLE VW_BILL_ACCOUNT (ACN_ACID int, ACN_RATE int, ACN_RATIO float, ACN_DATE float, ACN_Posted int, ACN_VALUE float, ACN_Group int)",
+            "INSERT INTO VW_BILL_ACCOUNT VALUES (5, 1, 1, 45000, 1, 100, 0)",
+            "INSERT INTO VW_BILL_ACCOUNT VALUES (5, 1, 1, 45010, 0, 30, 0)",
+            "INSERT INTO VW_BILL_ACCOUNT VALUES (6, 1, 1, 45000, 1, 70, 0)");
+        // No dates: every entry of the account, posted or not.
+        Assert.Equal(130.0, DatabaseValues.AccountBalance("5", "1", 1, 0, 0));
+        // Posted entries alone.
+        Assert.Equal(100.0, DatabaseValues.AccountBalance("5", "1", 1, 0, 0, false));
+        // Up to a date, as the callers ask (from 0 to the date).
+        Assert.Equal(100.0, DatabaseValues.AccountBalance("5", "1", 1, 0, 45005));
+    }
+}
