@@ -23,7 +23,7 @@ namespace Dalratra.Classes
 					if (i > 0)
 					{
 						double oValue = EvaluateFormula(row, predicates[i]);
-						if (oValue > 0) value *= oValue;
+						if (oValue != 0) value *= oValue;
 						else return 0;
 					}
 					else value = EvaluateFormula(row, predicates[0]);
@@ -37,7 +37,7 @@ namespace Dalratra.Classes
 					if (i > 0)
 					{
 						double oValue = EvaluateFormula(row, predicates[i]);
-						if (oValue > 0) value /= oValue;
+						if (oValue != 0) value /= oValue;
 						else return 0;
 					}
 					else value = EvaluateFormula(row, predicates[0]);
