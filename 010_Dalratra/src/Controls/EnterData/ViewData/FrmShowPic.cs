@@ -52,6 +52,8 @@ namespace Dalratra.Controls.EnterData.ViewData
             InitializeComponent();
             Save.Image = Dalratra.Classes.ProgramResource.BtSave;
             Pic.Image = Img;
+            PenColor = Color.Red;
+            ToolboxNumBoxSize.ValueChanged += new EventHandler(ToolboxNumBoxSize_ValueChanged);
         }
 
         #endregion
@@ -189,6 +191,7 @@ namespace Dalratra.Controls.EnterData.ViewData
             Image tmp = Pic.Image;
             tmp.RotateFlip(RotateFlipType.Rotate270FlipNone);
             Pic.Image = tmp;
+            gra = null;
         }
 
         private void DalratraToolStripButton5_Click(object sender, EventArgs e)
@@ -196,6 +199,7 @@ namespace Dalratra.Controls.EnterData.ViewData
             Image tmp = Pic.Image;
             tmp.RotateFlip(RotateFlipType.Rotate90FlipNone);
             Pic.Image = tmp;
+            gra = null;
         }
 
         private void DalratraToolStripButton6_Click(object sender, EventArgs e)
