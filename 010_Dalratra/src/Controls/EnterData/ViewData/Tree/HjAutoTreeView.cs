@@ -67,7 +67,7 @@ namespace Dalratra.Controls.EnterData.ViewData.Tree
                 }
                 return wt;
             }
-            // Nodes are matched by Name, and every node is first unchecked. Each assignment raises
+            // Nodes are matched by Name, and every node is set once to whether it is listed. Each assignment raises
             // AfterCheck, so cascades run here too. A later visit to a child can still change a
             // node set earlier. An empty list leaves everything unchecked.
             set
@@ -80,14 +80,15 @@ namespace Dalratra.Controls.EnterData.ViewData.Tree
        
         void SetItems(List<TreeNode> c, TreeNode e)
         {
-            e.Checked = false;
+            bool chk = false;
             foreach (TreeNode nd in c)
             {
                 if (nd.Name == e.Name)
                 {
-                    e.Checked = true;
+                    chk = true;
                 }
             }
+            e.Checked = chk;
             foreach (TreeNode nd in e.Nodes)
             {
                 SetItems(c, nd);
