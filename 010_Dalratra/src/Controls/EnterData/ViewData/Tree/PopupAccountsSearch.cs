@@ -37,7 +37,7 @@ namespace Dalratra.Controls.EnterData.ViewData.Tree
             {
                 ListViewItem itd1 = new ListViewItem();
                 itd1.Name = r[this.GuideFld].ToString();
-                itd1.Text = r[this.CodeFld].ToString() + " - " + r[this.NameFld].ToString();
+                itd1.Text = r[this.CodeFld].ToString() + " - " + r["Expr1"].ToString();
                 ResultsList.Items.Add(itd1);
             }
         }
