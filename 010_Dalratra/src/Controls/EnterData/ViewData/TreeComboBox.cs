@@ -64,7 +64,7 @@ namespace Dalratra.Controls.EnterData.ViewData
                         MyPopup.NameFld = "GroupField";
                         MyPopup.Tbl = "Groups";
 
-                        Word = AppearenceClass.MiniTrade_32;
+                        Word = "PanelGroup";
                         break;
 
                     }
@@ -178,6 +178,9 @@ namespace Dalratra.Controls.EnterData.ViewData
             set
             {
                 if (!ProgramProperties.ProgramLoaded) return;
+                bool wasLoaded = Loaded;
+                Loaded = false;
+                MyItems1.Clear();
                 Text = "";
                 if (value != null)
                 {
@@ -200,6 +203,7 @@ namespace Dalratra.Controls.EnterData.ViewData
 
                     }
                 }
+                Loaded = wasLoaded;
             }
         }
 
