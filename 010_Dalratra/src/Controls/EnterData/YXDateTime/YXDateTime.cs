@@ -150,7 +150,7 @@ namespace Dalratra.Controls.EnterData.YXDateTime
             DateTime? MD = yXDigitalTimeDateSelector1.Value;
             // The flag must be cleared on this early exit too, or every later change from either
             // control would be ignored.
-            if (MD == null) { isUpdating = false; return; }
+            if (MD == null) { dateTimePickerPersian1.DateValue = 0; ValueChangedHandler(this, e); isUpdating = false; return; }
             //---------------------------------------------------------------------------
             // اگر تاریخ انتخابی کوچکتر از تاریخ مجاز بود
             // تاریخ ملاک تنظیم می شود
