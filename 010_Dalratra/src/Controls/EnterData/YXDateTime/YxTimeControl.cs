@@ -169,9 +169,11 @@ public class YxTimeControl : Elegant.Ui.TextBox
             case (char)'8':
             case (char)'9':
             case (char)':':
+            case (char)'A':
             case (char)'B':
             case (char)'M':
             case (char)'P':
+            case (char)'a':
             case (char)'b':
             case (char)'m':
             case (char)'p':
@@ -316,7 +318,7 @@ public class YxTimeControl : Elegant.Ui.TextBox
                 m = this.Text.IndexOf(":", PartStart + 1);
                 if (m < PartStart) m = this.Text.IndexOf(" ", PartStart);
                 if (m < PartStart) m = PartStart + 2;
-                while (!(m < this.Text.Length)) m--;
+                while (m > this.Text.Length) m--;
                 m -= PartStart;
                 if (m > 2) m = 2;
                 return new IntAndInt(PartStart, m);
@@ -372,7 +374,20 @@ public class YxTimeControl : Elegant.Ui.TextBox
         switch (StctTp)
         {
             case (byte)0:
-                MySelectinvaluePlusValue = (int)EnCoding.Val(this.SelectedText) + Vlu;
+                MySelectinvaluePlusValue = (int)EnCoding.Val(this.SelectedText);
+                if (View12Hours2)
+                {
+                    // The shown 12-hour hour is turned into a 24-hour one before stepping.
+                    IntAndInt MarkRange = GetPartRange((byte)3);
+                    string MarkText = MarkRange.IntKey > 0 ? this.Text.Substring(MarkRange.IntKey).Trim().ToUpper() : "";
+                    if (MarkText.Length > 0)
+                    {
+                        bool MarkIsAm = MarkText[0] == AmPm0[0] || MarkText[0] == 'ص';
+                        if (MarkIsAm && MySelectinvaluePlusValue == 12) MySelectinvaluePlusValue = 0;
+                        else if (!MarkIsAm && MySelectinvaluePlusValue < 12) MySelectinvaluePlusValue += 12;
+                    }
+                }
+                MySelectinvaluePlusValue += Vlu;
                 // Wrapping the hour below 0 or above 23 carries into the date through BackDay or
                 // AddDay. Going above 23 also resets the marker to AM.
                 if (MySelectinvaluePlusValue < 0)
@@ -386,6 +401,7 @@ public class YxTimeControl : Elegant.Ui.TextBox
                     SetAmPmText(false);
                     AddDay(this, null);
                 }
+                if (View12Hours2) SetAmPmText(MySelectinvaluePlusValue > 11);
                 this.SelectionStart = OrdPos.IntKey;
                 this.SelectionLength = OrdPos.IntValue;
                 this.SelectedText = MySelectinvaluePlusValue + "";
@@ -481,7 +497,7 @@ public class YxTimeControl : Elegant.Ui.TextBox
             default:
                 // The marker is rewritten only in 12-hour mode and only when the text has one. A
                 // first letter of A or ص gives AM, and anything else gives PM.
-                if (OrdPos.IntKey > 0&&View12Hours2)
+                if (OrdPos.IntKey > 0&&View12Hours2&&this.Text.Substring(OrdPos.IntKey).Trim().Length > 0)
                 {
                     string cp0 = this.Text.Substring(OrdPos.IntKey);
                     string FirstChar = cp0.Trim().Substring(0, 1).ToUpper();
@@ -633,7 +649,7 @@ public class YxTimeControl : Elegant.Ui.TextBox
             // above 0, that date is combined with the stored time.
             if (this.Text.Trim().Length > 0)
             {
-                if(this._rtlDate!=null&&this._rtlDate.DateValue>0)
+                if(this._rtlDate!=null&&this._rtlDate.DateValue>0&&mTimeValue.HasValue)
                 {
                     return new System.Nullable<DateTime>(new DateTime(this._rtlDate.Value.Year
                         , this._rtlDate.Value.Month
