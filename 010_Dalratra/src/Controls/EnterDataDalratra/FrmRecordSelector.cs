@@ -48,7 +48,7 @@ namespace Dalratra.Controls.EnterDataDalratra
 
                             LL += "\r\n" + DatabaseValues.ItemPrice(GID, Ctp == ICardType.ItemUnits ? PBR.GetInt("iUIDNO") : PBR.GetInt("valuIDNO"), _PriceType).ToString(DatabaseProperties.ValuesFormat);
 
-                        Control button = ButtonsGroup.AddButton(PBR.GetString(Ctp == ICardType.ItemUnits ? "iUIDNO" : "valUVariableID"), LL, System.Drawing.Color.Empty);
+                        Control button = ButtonsGroup.AddButton(PBR.GetString(Ctp == ICardType.ItemUnits ? "iUIDNO" : "valuIDNO"), LL, System.Drawing.Color.Empty);
                         button.Click += new EventHandler(Button_Click);
                         xStart += button.Width + 2;
                         if (PBR.CurrentRowIndex == 0)
@@ -61,7 +61,7 @@ namespace Dalratra.Controls.EnterDataDalratra
                 }
                 else
                     if (PBR.Read())
-                    CurrIdentity = new string[] { PBR.GetString(Ctp == ICardType.ItemUnits ? "iUIDNO" : "valUVariableID") };
+                    CurrIdentity = new string[] { PBR.GetString(Ctp == ICardType.ItemUnits ? "iUIDNO" : "valuIDNO") };
             }
             return CurrIdentity;
         }
