@@ -84,7 +84,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
                     PrepareField((XtrDataDate)txtValue);
                     PrepareField((XtrDataDate)txtSecondValue);
                     break;
-                // Text, CheckBox and any other type offer codes 0, 11, 1, 2, 3 and 12.
+                // Text, CheckBox and any other type offer codes 0, 11, 1, 2, 3 and 9.
                 default:
                     txtValue = new XtrDataText();
                     txtSecondValue = new XtrDataText();
@@ -95,7 +95,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
                     xDWhere.AddItem(1, ProgramLanguage.Term(358128));
                     xDWhere.AddItem(2, ProgramLanguage.Term(358152));
                     xDWhere.AddItem(3, ProgramLanguage.Term(485824));
-                    xDWhere.AddItem(12, ProgramLanguage.Term(564628));
+                    xDWhere.AddItem(9, ProgramLanguage.Term(564628));
                     break;
             }
             txtSecondValue.Size = txtValue.Size = sizeBox;
