@@ -183,7 +183,18 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses
 
                 if (!(selectedtime is System.DateTime)) throw new ArgumentException();
 
-                this.GetTimeSelector().Value = (System.DateTime)selectedtime;
+                Dalratra.Controls.EnterData.YXDateTime.YXDigitalTimeDateSelector selector = this.GetTimeSelector();
+                selector.ValueChanged -= new System.EventHandler(this.Selector_ValueChanged);
+                selector.ValueChanged -= new System.EventHandler(this.Selector_HideEditor);
+                try
+                {
+                    selector.Value = (System.DateTime)selectedtime;
+                }
+                finally
+                {
+                    selector.ValueChanged += new System.EventHandler(this.Selector_ValueChanged);
+                    selector.ValueChanged += new System.EventHandler(this.Selector_HideEditor);
+                }
 
             }
 
