@@ -150,12 +150,12 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             int Ie = 0;
             string sc = Scrpt;
             if (I > -1)
-                Ie = Scrpt.IndexOf("##", I);
+                Ie = Scrpt.IndexOf("##", I + 2);
             else Ie = -1;
             bool NeedReplace = false;
             while (I > -1 && Ie - I > 0)
             {
-                sc = Scrpt.Substring(I + 1, Ie - I - 1);
+                sc = Scrpt.Substring(I + 2, Ie - I - 2);
                 NeedReplace = false;
 
                 if (Cr.Cols.KeyExists(sc))
@@ -174,7 +174,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                 .Replace("_$_l_Establishing", "_$_l_Establishing" + Cr.SaveinTable + ".");
 
                             sc = Scrpt.Substring(0, I) + "Iif(" + collectionName + ",''," +
-                                          Scrpt.Substring(Ie + 1, (Scrpt.Length - 1) - (Ie + 1) + 1);
+                                          Scrpt.Substring(Ie + 2, (Scrpt.Length - 1) - (Ie + 2) + 1);
 
                             NeedReplace = true;
                         }
@@ -189,14 +189,14 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 
                 if (!NeedReplace)
                     sc = Scrpt.Substring(0, I) + Cr.SaveinTable + "." + sc +
-                        Scrpt.Substring(Ie + 1, (Scrpt.Length - 1) - (Ie + 1) + 1);
+                        Scrpt.Substring(Ie + 2, (Scrpt.Length - 1) - (Ie + 2) + 1);
 
                 Scrpt = sc;
 
                 I = Scrpt.IndexOf("##");
 
                 if (I > 0 && I < Scrpt.Length)
-                    Ie = Scrpt.IndexOf("##", I);
+                    Ie = Scrpt.IndexOf("##", I + 2);
 
             }
 
