@@ -355,8 +355,8 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                             if (Functions.NoText(cl.StringParametr3))
                             {
                                 if (Cr.BalanceInfo != null && Col.Visible &&
-                                    (Cr.Cols[Cr.BalanceInfo.Value.Value2].Visible ||
-                                     Cr.Cols[Cr.BalanceInfo.Value.Value3].Visible))
+                                    ((Cr.Cols.KeyExists(Cr.BalanceInfo.Value.Value2) && Cr.Cols[Cr.BalanceInfo.Value.Value2].Visible) ||
+                                     (Cr.Cols.KeyExists(Cr.BalanceInfo.Value.Value3) && Cr.Cols[Cr.BalanceInfo.Value.Value3].Visible)))
                                 {
                                     if (ShowStatements.Length > 0)
                                     {
