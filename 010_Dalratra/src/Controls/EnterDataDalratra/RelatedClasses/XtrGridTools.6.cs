@@ -84,7 +84,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses {
 		private static void HandleTempRowRefresh(object sender, System.EventArgs e) {
 			XtrEnterDataGrid XtrGridDetails = (XtrEnterDataGrid)sender;
 			//if -->the tempForRowValueChanged not eq to -1 && row index not eq to TempForRowValueChanged
-			if (XtrGridDetails.TempForRowValueChanged > -1 && XtrGridDetails.CurCell.RowIndex != XtrGridDetails.TempForRowValueChanged && !XtrGridDetails.CancelTempChange) {
+			if (XtrGridDetails.TempForRowValueChanged > -1 && XtrGridDetails.CurCell != null && XtrGridDetails.CurCell.RowIndex != XtrGridDetails.TempForRowValueChanged && !XtrGridDetails.CancelTempChange) {
 				ShowSerialsForRow(XtrGridDetails.TempForRowValueChanged, XtrGridDetails);
 			}
 		}
