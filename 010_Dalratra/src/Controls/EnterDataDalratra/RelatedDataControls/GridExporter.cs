@@ -131,7 +131,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedDataControls
                 if (this.ForGrid.Rows[i].Visible)
                     iGRows.Add(this.ForGrid.Rows[i]);
             // A negative LastRow means export every visible row.
-            iLastRow = LastRow>-1?LastRow : iGRows.Count;
+            iLastRow = LastRow>-1?Math.Min(LastRow, iGRows.Count) : iGRows.Count;
             this.ExportProgress.Maximum = iLastRow + 1;
             this.ExportProgress.Value = 1;
             // The export starts from Load, so the handler must be attached before the form is
@@ -223,7 +223,11 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedDataControls
                     }
 
 
-                if (iGRows[iRowNumberDone].Type == iGRowType.Normal)
+                if (iRowNumberDone >= iGRows.Count)
+                {
+                    // No visible rows: only the header row is written.
+                }
+                else if (iGRows[iRowNumberDone].Type == iGRowType.Normal)
                 {
                     for (int j = 0; j < MyInitCols.Count; j++)
                     {
