@@ -16,7 +16,10 @@ namespace Dalratra.Controls.EnterDataDalratra
             foreach (DataRow Row in Dalratra.Classes.Functions.GetTable(
                 " Select Code,Name From " + _SaveInTable + " Where " + _Category + "=" + CGd + " Order by Name", DataAccessingType.NormalWAuto).Rows)
             {
-                Items.Add(Dalratra.Classes.Functions.CString(Row["Name"])).Checked = true;
+                ListViewItem Item = Items[Dalratra.Classes.Functions.CString(Row["Code"])];
+                if (Item == null)
+                    Item = Items.Add(Dalratra.Classes.Functions.CString(Row["Code"]), Dalratra.Classes.Functions.CString(Row["Name"]), 0);
+                Item.Checked = true;
             }
         }
         public void SetNew()
