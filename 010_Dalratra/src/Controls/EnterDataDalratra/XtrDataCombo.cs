@@ -386,13 +386,13 @@ namespace Dalratra.Controls.EnterDataDalratra
                     ///We evaluate the parent page to use its info for this combo box.
                     ///If parent is Data form, so this combo is going to complete its items by
                     ///data from the column it is saved in.
-                    XtrForm _f = (XtrForm)this.Parent;
+                    XtrForm _f = this.Parent as XtrForm;
                     if (_f is DataForm)
                     {
                         this.AutoCompleteSource = AutoCompleteSource.CustomSource;
                         this.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
                         DataTable dt = Functions.GetTable("Select " + _savein +
-                            " From " + ((DataForm)_f).SaveInTable + " Where " + _savein, DataAccessingType.ReadOnly);
+                            " From " + ((DataForm)_f).SaveInTable + " Where " + _savein + " Is Not Null", DataAccessingType.ReadOnly);
                         // The first column of each row becomes an auto-complete suggestion.
                         foreach (DataRow r in dt.Rows) base.AutoCompleteCustomSource.Add(Functions.CString(r[0]));
                         base.DataSource = dt;
