@@ -106,11 +106,13 @@ namespace Dalratra.Controls
                                     if (c.CalculateString.Length > 0)
                                     {
                                         string SQL = "SELECT * FROM " + c.SearchSource;
-                                        if (c.CalcParameters.Length > -1)
+                                        if (c.CalcParameters.Length > 0 && Functions.CString(this[c.CalcParameters, RwIndex]).Trim().Length > 0)
                                         {
-                                            SQL += " WHERE " + Functions.CString(this[c.CalcParameters, RwIndex]).Replace("'", "''") + " ";
+                                            SQL += " WHERE " + Functions.CString(this[c.CalcParameters, RwIndex]).Replace("'", "''") + " AND ";
                                         }
-                                        SQL += " AND " + c.IDField + " = '" + Functions.CString(value).Replace("'", "''") + "'";
+                                        else
+                                            SQL += " WHERE ";
+                                        SQL += c.IDField + " = '" + Functions.CString(value).Replace("'", "''") + "'";
 
                                         DtGn = SQL.GetTable();
                                     }
@@ -257,7 +259,7 @@ namespace Dalratra.Controls
             {
                 double Res = 0;
 
-                if (Statement.IndexOf("*") > -1)
+                if (Statement.IndexOf("*") > -1 && Statement.IndexOf("+") < 0 && Statement.IndexOf("-") < 0)
                 {
                     string[] spl = Statement.Split('*');
                     for (int i = 0; i < spl.Length; i++)
@@ -274,7 +276,7 @@ namespace Dalratra.Controls
                             Res = EvaluateExpression(Dr, spl[0]);
                     }
                 }
-                else if (Statement.IndexOf("/") > -1)
+                else if (Statement.IndexOf("/") > -1 && Statement.IndexOf("+") < 0 && Statement.IndexOf("-") < 0)
                 {
                     string[] spl = Statement.Split('/');
                     for (int i = 0; i < spl.Length; i++)
