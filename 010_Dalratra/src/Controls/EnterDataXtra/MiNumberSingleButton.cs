@@ -34,10 +34,10 @@ namespace Dalratra.Controls.EnterDataXtra {
         }
 
         /// <summary>
-        /// Every release raises Click, then repaints the normal look.
+        /// Every release raises MouseUp, then repaints the normal look.
         /// </summary>
         protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e) {
-            OnClick(e);
+            base.OnMouseUp(e);
             Refresh();
         }
 
