@@ -79,16 +79,16 @@ namespace Dalratra.Controls.EnterDataXtra
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint, true);
             Font = new Font("arial", 18, FontStyle.Bold);
 
-            AddButton(N7, "1", "1", new Point(0, 3));
-            AddButton(N8, "2", "2", new Point(0, 2));
-            AddButton(N9, "3", "3", new Point(1, 2));
-            AddButton(N4, "4", "4", new Point(2, 2));
-            AddButton(N5, "5", "5", new Point(0, 1));
-            AddButton(N6, "6", "6", new Point(1, 1));
-            AddButton(N1, "7", "7", new Point(2, 1));
-            AddButton(N2, "8", "8", new Point(0, 0));
-            AddButton(N3, "9", "9", new Point(1, 0));
-            AddButton(N0, "10", "10", new Point(2, 0));
+            AddButton(N7, "7", "7", new Point(0, 0));
+            AddButton(N8, "8", "8", new Point(1, 0));
+            AddButton(N9, "9", "9", new Point(2, 0));
+            AddButton(N4, "4", "4", new Point(0, 1));
+            AddButton(N5, "5", "5", new Point(1, 1));
+            AddButton(N6, "6", "6", new Point(2, 1));
+            AddButton(N1, "1", "1", new Point(0, 2));
+            AddButton(N2, "2", "2", new Point(1, 2));
+            AddButton(N3, "3", "3", new Point(2, 2));
+            AddButton(N0, "0", "0", new Point(0, 3));
             AddButton(Nb, ".", ".", new Point(1, 3));
             AddButton(N10, "submit", "Back", new Point(2, 3));
             AddButton(N11, "View", "Delete", new Point(2, 4));
@@ -158,7 +158,7 @@ namespace Dalratra.Controls.EnterDataXtra
                     keybd_event(46, 0x45, 1, 0);
                     break;
                 case "Back":
-                    SendKeys.Send("submit");
+                    SendKeys.Send("{BACKSPACE}");
                     break;
                 case "Esc":
                     SendKeys.Send("{ESC}");
@@ -218,9 +218,9 @@ namespace Dalratra.Controls.EnterDataXtra
             Nb.StyleColor2 = styleColor2;
             Nb.Click += new EventHandler(delegate(object c, EventArgs e)
             {
-                if (((Control)c).Text.ToLower() == "Enter")
+                if ((c as NumberSingleButton).Value == "Enter")
                     ButtonWillClick(c, e);
-                ButtonClicked(c as NumberSingleButton, new ButtonEventArgs((c as NumberSingleButton).Text));
+                ButtonClicked(c as NumberSingleButton, new ButtonEventArgs((c as NumberSingleButton).Value));
             });
             Controls.Add(Nb);
         }
