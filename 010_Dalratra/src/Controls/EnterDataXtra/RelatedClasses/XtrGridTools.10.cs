@@ -42,7 +42,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 			catch { return ExcuteResult.Damaged; }
 			if (b)
 			{
-				Cr.Rows[Rw].SetRowCode(Functions.GetString("Select " + Cr.RecordGuideField + "  From " + Cr.SaveinTable + " Where " + Cr.SaveinTable + ";", DataAccessingType.JustStatements));
+				Cr.Rows[Rw].SetRowCode(Functions.GetString("Select " + Cr.RecordGuideField + "  From " + Cr.SaveinTable + " Where " + Cr.RecordGuideField + " ='" + (Functions.CString(Cr.Rows[Rw].GetSaveRowId()) ?? "").Replace("'", "''") + "';", DataAccessingType.JustStatements));
 			}
 			return ExcuteResult.Done;
 		}
