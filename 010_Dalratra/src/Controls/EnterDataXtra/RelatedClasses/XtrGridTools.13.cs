@@ -101,12 +101,12 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                             {
                                 if (!Dalratra.Classes.Functions.NoText(RKey) && !Dalratra.Classes.Functions.NoText(Cr[i, Rw]))
                                 {
-                                    sts = "INSERT INTO " + Cr.SaveinTable + " (" + Cr.Cols[i].Key + ") VALUES ('" + Cr[i, Rw].ToString().Replace("'", "''") + "'";
+                                    sts = "SELECT COUNT(*) FROM " + Cr.SaveinTable + " WHERE " + Cr.Cols[i].Key + " = '" + Cr[i, Rw].ToString().Replace("'", "''") + "'" +
+                                        " AND " + Cr.RecordGuideField + " <> '" + RKey.Replace("'", "''") + "'";
                                     foreach (ObjectValue obv in Cr.ExtraValuesToSave)
                                     {
                                         ObjectValue ob = (ObjectValue)obv;
-                                        sts += ";INSERT INTO " + Cr.SaveinTable + " (" + ob.Name + ")" +
-                                            " VALUES (" + Dalratra.Classes.Functions.CString(ob.Value) + ")";
+                                        sts += " AND " + ob.Name + " = '" + Dalratra.Classes.Functions.CString(ob.Value).Replace("'", "''") + "'";
                                     }
                                     if (Dalratra.Classes.Functions.GetNumber(sts, DataAccessingType.Direct) > 0)
                                     {
@@ -241,12 +241,12 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                             {
                                 if (!Dalratra.Classes.Functions.NoText(RKey) && !Dalratra.Classes.Functions.NoText(Cr.Cells[Rw, i].Value))
                                 {
-                                    sts = "INSERT INTO " + Cr.SaveinTable + " (" + Cr.Cols[i].Key + ") VALUES ('" + Cr.Cells[Rw, i].Value.ToString().Replace("'","''") + "'";
+                                    sts = "SELECT COUNT(*) FROM " + Cr.SaveinTable + " WHERE " + Cr.Cols[i].Key + " = '" + Cr.Cells[Rw, i].Value.ToString().Replace("'","''") + "'" +
+                                        " AND " + Cr.RecordGuideField + " <> '" + RKey.Replace("'", "''") + "'";
                                     foreach (ObjectValue obv in Cr.ExtraValuesToSave)
                                     {
                                         ObjectValue ob = (ObjectValue)obv;
-                                        sts += ";INSERT INTO " + Cr.SaveinTable + " (" + ob.Name + ")" +
-                                            " VALUES (" + Dalratra.Classes.Functions.CString(ob.Value) + ")";
+                                        sts += " AND " + ob.Name + " = '" + Dalratra.Classes.Functions.CString(ob.Value).Replace("'", "''") + "'";
                                     }
                                     if (Dalratra.Classes.Functions.GetNumber(sts, DataAccessingType.Direct) > 0)
                                     {
