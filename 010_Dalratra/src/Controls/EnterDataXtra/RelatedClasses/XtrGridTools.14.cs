@@ -41,7 +41,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             x = 0;
             Cr.Cells[Rw, Fld].Value = null;
             Cr.Cells[Rw, Fld].Tag = null;
-            if (c.StringParametr1.ToUpper().IndexOf("MAX(") > -1 || c.StringParametr1.ToUpper().IndexOf("MIN(") > 0) {
+            if (c.StringParametr1.ToUpper().IndexOf("MAX(") > -1 || c.StringParametr1.ToUpper().IndexOf("MIN(") > -1) {
               var buffer = c.StringParametr1.ToUpper();
               if (buffer.IndexOf("MIN(") > -1 && buffer.IndexOf("MAXIN(") < 0)
                 buffer = "[MAXIN]" + buffer;
