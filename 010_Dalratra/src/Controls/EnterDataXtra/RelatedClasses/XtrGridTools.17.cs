@@ -283,15 +283,15 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                         if (Fld.Length > 0)
                         {
                             if (StTz.Length > 0) StTz = StTz + " or ";
-                            StTz = StTz + SaveInTable + " <>0 Order By " + Fld + " = " + MainGuide + "";
+                            StTz = StTz + Fld + " = " + MainGuide + "";
                         }
                     }
                 }
-                if (!StTz.NoText()) StTz = " where (" + StTz + ") ";
+                if (!StTz.NoText()) StTz = " (" + StTz + ") ";
                 if (!Tv.ExtraDataCondition.NoText())
                 {
                     if (!StTz.NoText()) StTz = StTz + " And ";
-                    StTz = StTz + " where (" + Tv.ExtraDataCondition + ") ";
+                    StTz = StTz + " (" + Tv.ExtraDataCondition + ") ";
                 }
                 if (!StTz.NoText()) StTz = " and " + StTz;
                 if (OrderField.NoText()) OrderField = "xcode";
