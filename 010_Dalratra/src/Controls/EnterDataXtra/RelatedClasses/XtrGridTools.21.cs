@@ -130,21 +130,21 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                             DR["tp_sys_is_code"] = Dalratra.Classes.EnCoding.Val(RO_Rec[9]);
                                             DR["section_code"] = RO_Rec[10];
                                             DR["tp_sys_is_code"] = Dalratra.Classes.EnCoding.Val(RO_Rec[11]);
-                                            DR["volume_unit_name"] = Dalratra.Classes.EnCoding.Val(RO_Rec[15]);
+                                            DR["volume_unit_name"] = RO_Rec[15];
                                             DR["p_date"] = Dalratra.Classes.EnCoding.Val(RO_Rec[16]);
                                             DR["p_user_code"] = Dalratra.Classes.EnCoding.Val(RO_Rec[17]);
                                             DR["e_date"] = Dalratra.Classes.EnCoding.Val(RO_Rec[18]);
                                             DR["e_user_code"] = Dalratra.Classes.EnCoding.Val(RO_Rec[19]);
-                                            DR["new_long_name"] = Dalratra.Classes.EnCoding.Val(RO_Rec[21]);
-                                            DR["new_short_name"] = Dalratra.Classes.EnCoding.Val(RO_Rec[22]);
+                                            DR["new_long_name"] = RO_Rec[21];
+                                            DR["new_short_name"] = RO_Rec[22];
                                             DR["tp_item_code"] = Dalratra.Classes.EnCoding.Val(RO_Rec[23]);
-                                            DR["sys_is_name"] = Dalratra.Classes.EnCoding.Val(RO_Rec[24]);
+                                            DR["sys_is_name"] = RO_Rec[24];
                                             DR["weight"] = Dalratra.Classes.EnCoding.Val(RO_Rec[25]);
-                                            DR["weight_unit_name"] = Dalratra.Classes.EnCoding.Val(RO_Rec[27]);
+                                            DR["weight_unit_name"] = RO_Rec[27];
                                             DR["volume"] = Dalratra.Classes.EnCoding.Val(RO_Rec[28]);
-                                            DR["spec"] = Dalratra.Classes.EnCoding.Val(RO_Rec[29]);
-                                            DR["short_spec"] = Dalratra.Classes.EnCoding.Val(RO_Rec[30]);
-                                            DR["unit_name"] = Dalratra.Classes.EnCoding.Val(RO_Rec[31]);
+                                            DR["spec"] = RO_Rec[29];
+                                            DR["short_spec"] = RO_Rec[30];
+                                            DR["unit_name"] = RO_Rec[31];
                                             DS.Tables["insert_sys_is"].Rows.Add(DR);
                                         }
                                     }
