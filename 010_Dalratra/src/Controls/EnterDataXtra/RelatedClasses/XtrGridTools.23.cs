@@ -66,7 +66,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             }
             if (Tv.AllowAddRows)
             {
-                if (Tv.Rows.Count == 0 || IsNotEmptyRow(Tv.Rows.Count - 1, Tv))
+                if (Tv.Rows.Count == 0)
                 {
                     if (Tv.ShowNumbers)
                     {
@@ -187,8 +187,8 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         }
         private static bool ContainsToken(string columns, string key)
         {
-            // Both sides are uppercased so case is ignored. The caption is used as a
-            // regular-expression pattern, so a partial match within a token also counts.
+            // Both sides are uppercased so case is ignored. The caption is matched as
+            // literal text, so a partial match within a token also counts.
             key = key.ToUpper();
             columns = columns.ToUpper();
             string token;
@@ -196,7 +196,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 			foreach (string i in us)
 			{
                 token = i;
-                if(System.Text.RegularExpressions.Regex.IsMatch(token, key)) return true;
+                if(System.Text.RegularExpressions.Regex.IsMatch(token, System.Text.RegularExpressions.Regex.Escape(key))) return true;
 			}
             return false;
         }
@@ -205,11 +205,12 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             IntAndInt info;
             info = default(IntAndInt);
             info.IntKey = grid.ShowNumbers ? 1 : 0;
-            // The wrap happens only when the found column sits left of the first data position,
+            // The wrap happens when no column is found or the found column sits left of the first data position,
             // which is 1 with row numbers and 0 without. For example, with ShowNumbers on and the
             // cursor on row 3 of 5 rows, the result is position 1, row 4. On the last row, the row
             // wraps back to 0.
-            int position = grid.Cols[FindColumnIndex(grid)].Position;
+            int colIndex = FindColumnIndex(grid);
+            int position = colIndex < 0 ? -1 : grid.Cols[colIndex].Position;
             if (position < info.IntKey)
             {
                 if (grid.CurCell.RowIndex < grid.Rows.Count - 1)
