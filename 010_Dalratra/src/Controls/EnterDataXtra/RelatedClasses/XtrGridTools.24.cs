@@ -93,6 +93,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                     c.SortOrder = iGSortOrder.Ascending;
                     c.CellStyle.Selectable = iGBool.False;
                     c.AllowMoving = false;
+                    Tv.CellMouseDown -= OnNumberColumnMouseDown;
                     Tv.CellMouseDown += OnNumberColumnMouseDown;
                     // Freezing one column keeps the number column in view while scrolling
                     // horizontally.
