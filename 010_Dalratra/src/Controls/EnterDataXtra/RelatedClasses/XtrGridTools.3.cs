@@ -47,12 +47,13 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                         Tv.myStyler.fStyleMainColor.G,
                                         Tv.myStyler.fStyleMainColor.B);
             
-            SExport.AppendFormat(@"<body bgcolor=""{0}"">", tableBC);
-            string szBRL = "\"9\"";
-            string HTMLBold = Functions.HexBGR(Tv.AttentionColor);
-            // This snapshot is taken right after the body tag is appended, so it holds that tag.
+            // This snapshot is taken before the body tag is appended, so it holds no tag.
             // Later appends to SExport would not reach it.
             string strPERS2 = SExport.ToString();
+            SExport.AppendFormat(@"<body bgcolor=""{0}"">", tableBC);
+            htmlHome += SExport.ToString();
+            string szBRL = "\"9\"";
+            string HTMLBold = Functions.HexBGR(Tv.AttentionColor);
             string strCellText = "";
             // A single selected cell does not count as a selection. In that case every non-empty
             // row is copied instead.
