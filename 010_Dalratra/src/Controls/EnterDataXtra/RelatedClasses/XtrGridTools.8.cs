@@ -123,7 +123,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                     // write; the row is only recalculated, and NeedToSetChange is turned back on.
                     if (l1[l5 - Rw] != "100101010")
                     {
-                        CancelCellEventArgs CF = new CancelCellEventArgs(Rw, Clw);
+                        CancelCellEventArgs CF = new CancelCellEventArgs(l5, Clw);
                         CF.NewKey = l1[l5 - Rw];
                         Cr.SetSearchCellValueWillChange(CF);
                         // A cancelled change clears the cell and stops at once, so later results
