@@ -53,6 +53,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                         if (g == Color.White)
                         {
                             Cr.Rows[Rw].Cells[Clu].BackColor = Color.FromArgb(0, 0, 0, 0);
+                            Cr.Rows[Rw].Cells[Clu].AuxValue = null;
                         }
                         else
                         {
@@ -240,18 +241,18 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                                     {
                                         if (l1[l3].CompareTo("") > 0)
                                         {
-                                            if (l3 > 0) sql += ", ";
-                                            sql = sql + CellStringValue(Cr, Rw, Clu);
+                                            if (l3 > 0) sql += " and ";
+                                            sql = sql + CellStringValue(Cr, Rw, Cr.Cols[l1[l3]].Index);
                                         }
                                     }
                                     sql += " )";
                                 }
-                                sql = sql + "  and _T$nch$_." + AsXtrCol.StringParametr2 + "=" + SqlTextLiteral(Functions.CString(Vlu));
+                                sql = sql + (Functions.NoText(AsXtrCol.Parametrs) ? " where " : "  and ") + "_T$nch$_." + AsXtrCol.StringParametr2 + "=" + SqlTextLiteral(Functions.CString(Vlu));
                                 TBReader l4 = Functions.GetTBReader(sql, DataAccessingType.CallDirectSQLSelect);
                                 if (l4.Read())
                                 {
                                     string l2 = "";
-                                    for (int l3 = 0; l3 < AsXtrCol.ListParametr1.Length; l3++)
+                                    for (int l3 = 0; AsXtrCol.ListParametr1 != null && l3 < AsXtrCol.ListParametr1.Length; l3++)
                                         if (AsXtrCol.ListParametr1[l3].CompareTo("") > 0)
                                         {
                                             if (l3 > 0) l2 = l2 + "/";
