@@ -114,6 +114,8 @@ namespace Dalratra.Controls.EnterDataXtra
         {
             if (isHandlingValueChange) return;
             isHandlingValueChange = true;
+            try
+            {
             ProcessChangedRow(e.RowIndex);
 
 
@@ -122,7 +124,11 @@ namespace Dalratra.Controls.EnterDataXtra
                 Rows.Add();
                 RefreshGrid();
             }
+            }
+            finally
+            {
             isHandlingValueChange = false;
+            }
 
         }
 
@@ -157,7 +163,7 @@ namespace Dalratra.Controls.EnterDataXtra
                         {
                             Dalratra.Controls.EnterData.CancelRowEventArgs readyArgs = new Dalratra.Controls.EnterData.CancelRowEventArgs(e.RowIndex,
                                 Dalratra.Classes.Functions.CString(Rows[e.RowIndex].Key));
-                            rowReadyToSave(null, readyArgs);
+                            if (rowReadyToSave != null) rowReadyToSave(null, readyArgs);
 
                             if (!Dalratra.Classes.Functions.NoText(readyArgs.CancelMessage))
                             {
@@ -464,7 +470,7 @@ namespace Dalratra.Controls.EnterDataXtra
                                 {
                                     Dalratra.Controls.EnterData.CancelRowEventArgs offlineArgs = new Dalratra.Controls.EnterData.CancelRowEventArgs(rowIndex,
                                           Dalratra.Classes.Functions.CString(Rows[rowIndex].Key));
-                                    rowReadyToSave(null, offlineArgs);
+                                    if (rowReadyToSave != null) rowReadyToSave(null, offlineArgs);
 
                                     if (!Dalratra.Classes.Functions.NoText(offlineArgs.CancelMessage))
                                     {
@@ -521,9 +527,9 @@ namespace Dalratra.Controls.EnterDataXtra
                                     Rows[rowIndex].Key = null;
                                     ShowError("ناموفق به ذخیره سازی", rowIndex, 0);
                                 }
-                                return;
+                                if (Dalratra.Classes.Functions.NoText(previousKey)) return;
                             }
-                            Rows[rowIndex].Key = Dalratra.Classes.Functions.CString(newMaxId);
+                            else Rows[rowIndex].Key = Dalratra.Classes.Functions.CString(newMaxId);
                         }
 
                         Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.CheckNewRow(this);
