@@ -100,7 +100,7 @@ namespace Dalratra.Controls.EnterDataXtra
                 if (Functions.NoText(c)) { this.Text = Dalratra.Classes.ProgramLanguage.Term(StringTable.StringTable.GetString2(12122)); }
                 else
                 {
-                    TBReader xRd = Functions.GetTBReader("SELECT * FROM " + _SRCH_.Value1 + " WHERE " + _SRCH_.Value3 + "=\"" + _SRCH_.Value2 + "\"" + " AND " + c + "\"", DataAccessingType.PreferredOnline);
+                    TBReader xRd = Functions.GetTBReader("SELECT " + _SRCH_.Value1 + " FROM " + _SRCH_.Value3 + " WHERE " + _SRCH_.Value2 + "='" + c.Replace("'", "''") + "'", DataAccessingType.PreferredOnline);
                     if (xRd.Read())
                     {
                         string ss = "";
