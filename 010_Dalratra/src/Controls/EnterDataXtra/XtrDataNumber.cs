@@ -139,8 +139,8 @@ namespace Dalratra.Controls.EnterDataXtra
         private void _SetValue(double c, bool e, bool f)
         {
             this.ManualSet = false;
-            // Casting truncates toward zero: 3.7 becomes 3, -3.7 becomes -3.
-            if (_allowpart == false) c = (int)c;
+            // Truncates toward zero: 3.7 becomes 3, -3.7 becomes -3.
+            if (_allowpart == false) c = Math.Truncate(c);
             // Negatives are flipped, not clamped: -5 becomes 5.
             if ((_allownegative == false) && (c < 0)) c = -c;
             // Calls arriving while the text is being formatted stop here without storing.
