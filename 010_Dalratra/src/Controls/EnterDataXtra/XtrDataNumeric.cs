@@ -83,9 +83,9 @@ namespace Dalratra.Controls.EnterDataXtra
             // new decimal throws OverflowException for NaN, infinity or values beyond decimal's
             // range.
             decimal d = new decimal(Ord.GetDouble(SaveInField));
-            // The loaded number becomes the maximum before it is assigned, e.g. 12 sets MaxValue
-            // 12 then Value 12.
-            if (d != this.MaxValue) this.MaxValue = d;
+            // A loaded number above the maximum raises the maximum before it is assigned, e.g. 12
+            // sets MaxValue 12 then Value 12.
+            if (d > this.MaxValue) this.MaxValue = d;
             if (SaveInField.Length > 0)
             {
                 this.Value = new decimal(Ord.GetDouble(SaveInField));
