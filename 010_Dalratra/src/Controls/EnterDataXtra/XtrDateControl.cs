@@ -117,9 +117,9 @@ namespace Dalratra.Controls.EnterDataXtra
 
         private void xtrMskDate_txtbox_Enter(object sender, EventArgs e)
         {
-            // The text is reparsed on leaving or on Return only while this flag is set, and any
-            // formatted write clears it.
-            this._fromKey = true;
+            // The text is reparsed on leaving or on Return only after a key has edited it; entering
+            // and any formatted write clear the flag.
+            this._fromKey = false;
         }
 
         private void xtrMskDate_txtbox_LostFocus(object sender, EventArgs e)
@@ -217,6 +217,9 @@ namespace Dalratra.Controls.EnterDataXtra
                     case Keys.Left:
                         break;
                     case Keys.Right:
+                        break;
+                    case Keys.Delete:
+                        _fromKey = true;
                         break;
 
                     case Keys.F2:
@@ -633,6 +636,8 @@ namespace Dalratra.Controls.EnterDataXtra
         void XtrDateControl_KeyPress(object sender, KeyPressEventArgs e)
         {
             char aKey = e.KeyChar;
+            // Typed, erased, pasted (Ctrl+V) or cut (Ctrl+X) text is reparsed on leaving.
+            if (aKey == '\b' || aKey == (char)22 || aKey == (char)24 || !char.IsControl(aKey)) this._fromKey = true;
             switch (aKey)
             {
                 case '*':
@@ -648,13 +653,14 @@ namespace Dalratra.Controls.EnterDataXtra
         {
             btnCalender.Image = Dalratra.Classes.ProgramResource.OldCalender;
             btnCalender.Click += new EventHandler(btnCalender_Click);
-            btnCalender.Enabled = false;
+            btnCalender.Enabled = true;
             this.Controls.Add(btnCalender);
             btnCalender.BringToFront();
         }
 
         void btnCalender_Click(object sender, EventArgs e)
         {
+            if (this.ReadOnly) return;
             this.Select();
             ResetDate();
             Point p = this.PointToScreen(Point.Empty);
