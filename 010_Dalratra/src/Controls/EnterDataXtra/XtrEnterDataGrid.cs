@@ -606,7 +606,7 @@ namespace Dalratra.Controls.EnterDataXtra
 
         public iGCol AddNumberView(string ColKey, string ColText, int Wdth, string CalcStatement, string RecalcFields, string ColFormat, string OrNeaderKey, XtrDataNumber CrEmptyValue, bool ForceRecalc)
         {
-            return AddNumberView(ColKey, ColText, Wdth, CalcStatement, RecalcFields, ColFormat, OrNeaderKey, null, ForceRecalc, false);
+            return AddNumberView(ColKey, ColText, Wdth, CalcStatement, RecalcFields, ColFormat, OrNeaderKey, CrEmptyValue, ForceRecalc, false);
         }
         public iGCol AddNumberView(string ColKey, string ColText, int Wdth, string CalcStatement, string RecalcFields, string ColFormat, string OrNeaderKey, XtrDataNumber CrEmptyValue, bool ForceRecalc, bool AllowNegative)
         {
@@ -671,7 +671,7 @@ namespace Dalratra.Controls.EnterDataXtra
 
         public iGCol AddSearchColumn(string ColKey, string Txt, bool Needed, ICardType CardTp, int Wdth, string RecalcCols, Control DefaultValueControl, string NameInShowStatement, string SearchSource)
         {
-            return AddSearchColumn(ColKey, Txt, Needed, CardTp, Wdth, RecalcCols, DefaultValueControl, "", SearchSource, "");
+            return AddSearchColumn(ColKey, Txt, Needed, CardTp, Wdth, RecalcCols, DefaultValueControl, NameInShowStatement, SearchSource, "");
         }
 
         public iGCol AddSearchColumn(string ColKey, string Txt, bool Needed, ICardType CardTp, int Wdth, string RecalcCols, Control DefaultValueControl, string NameInShowStatement, string SearchSource, string SrhCndt)
@@ -697,12 +697,12 @@ namespace Dalratra.Controls.EnterDataXtra
 
         public iGCol AddNumber(string ColKey, string ColText, bool Needed, int Wdth, string ClcStatement, string RecalcCols, Control DefaultValueControl, string ColFormat, double DefaultValue, string OrNeededKey)
         {
-            return AddNumber(ColKey, ColText, Needed, Wdth, ClcStatement, RecalcCols, DefaultValueControl, ColFormat, 0f, OrNeededKey, false);
+            return AddNumber(ColKey, ColText, Needed, Wdth, ClcStatement, RecalcCols, DefaultValueControl, ColFormat, DefaultValue, OrNeededKey, false);
         }
 
         public iGCol AddNumber(string ColKey, string ColText, bool Needed, int Wdth, string ClcStatement, string RecalcCols, Control DefaultValueControl, string ColFormat, double DefaultValue, string OrNeededKey, bool AllowNegative)
         {
-            return AddNumber(ColKey, ColText, Needed, Wdth, ClcStatement, RecalcCols, DefaultValueControl, ColFormat, 0f, OrNeededKey, AllowNegative, true);
+            return AddNumber(ColKey, ColText, Needed, Wdth, ClcStatement, RecalcCols, DefaultValueControl, ColFormat, DefaultValue, OrNeededKey, AllowNegative, true);
         }
 
         public iGCol AddNumber(string ColKey, string ColText, bool Needed, int Wdth, string ClcStatement, string RecalcCols, Control DefaultValueControl, string ColFormat, double DefaultValue, string OrNeededKey, bool AllowNegative, bool FrcRecalc)
