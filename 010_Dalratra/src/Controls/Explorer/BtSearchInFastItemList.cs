@@ -64,7 +64,8 @@ namespace Dalratra.Controls.Explorer
             for (int i = 0; i < fGrid.Rows.Count; i++)
                 if (Functions.NoText(fGrid[fFld, i]) || Functions.CString(fGrid[fFld, i]) == key)
                     return i;
-            return 0;
+            fGrid.Rows.Add();
+            return fGrid.Rows.Count - 1;
         }
         void FShowFM() {
             fm = new FrmFastListItems(this.FindForm());
