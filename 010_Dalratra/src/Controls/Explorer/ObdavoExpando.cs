@@ -25,7 +25,7 @@ namespace Dalratra.Controls.Explorer
 
         private void OnThisExpandedClick(object sender, ExpandoEventArgs e)
         {
-            if (!e.Expanded)
+            if (e.Expanded)
             {
                 // Every control in Owner must be an ObdavoExpando, or this cast throws. Siblings are
                 // told apart by Name.
