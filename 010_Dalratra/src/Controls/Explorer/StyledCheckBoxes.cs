@@ -254,9 +254,10 @@ namespace Dalratra.Controls.Explorer
       }
       // One command is sent before the loop and one per checked item. With nothing checked, only
       // this first command is sent.
-      string Ds = "[Table=" + _nd + ",Column=" + _ky + ",Action=Deleteother," + MainGuide + "]";
+      string Ds = "[Table=" + _nd + ",Column=" + _ky + ",Action=Deleteother," + MainGuide;
       if (_masterCondition)
-        Ds += ",Column=" + _masterColumn.Value1 + "," + _masterColumn.Value2 + ",";
+        Ds += ",Column=" + _masterColumn.Value1 + "," + _masterColumn.Value2;
+      Ds += "]";
       Functions.ExcuteThis(Ds);
 
       string Columns;
@@ -264,12 +265,13 @@ namespace Dalratra.Controls.Explorer
       foreach (ListViewItem rw in this.CheckedItems)
       {
         Columns = _ky + "," + SaveInField;
-        UninqueCode = "[" + MainGuide + ",Guide=" + rw.Name + "]";
+        UninqueCode = "[" + MainGuide + ",Guide=" + rw.Name;
         if (_masterCondition)
         {
           Columns += "," + _masterColumn.Value1;
-          UninqueCode += "," + _masterColumn.Value2 + "]";
+          UninqueCode += "," + _masterColumn.Value2;
         }
+        UninqueCode += "]";
         string strSelect = "[table=" + _nd + ",Columns=" + Columns + ",Action=Insert," + UninqueCode + "]";
         Functions.ExcuteThis(strSelect);
       }
@@ -353,7 +355,7 @@ namespace Dalratra.Controls.Explorer
       }
       string _str1 = _tableQuery;
       _nd = MyProperties.GetString("GuideColumn");
-      _str1 += ",condition=" + _nd;
+      _str1 += ",condition=" + _nd + ",";
       _nd = ((Dalratra.Forms.InheritsDalratra.DataForm)this.Parent).CurrentGuide;
       // With no current record there is nothing to load, and "" is returned.
       if (Functions.NoText(_nd))
