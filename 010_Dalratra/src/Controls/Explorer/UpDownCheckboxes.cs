@@ -141,7 +141,7 @@ namespace Dalratra.Controls.Explorer
                     // entry ends up at a - 1.
                     int a = this.MyView.SelectedItems[0].Index;
                     this.ReplaceItems(this.MyView.SelectedItems[0].Index, this.MyView.SelectedItems[0].Index - 1);
-                    this.MyView.Items[a - 1].Checked = true;
+                    this.MyView.Items[a - 1].Selected = true;
                 }
             }
         }
@@ -165,6 +165,7 @@ namespace Dalratra.Controls.Explorer
                 this.Up.Location = new Point(this.Width - (this.Up.Width + 5), this.Up.Location.Y);
                 this.MyView.Location = new Point(0, 0);
                 this.Down.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+                this.Up.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             }
             else
             {
@@ -172,6 +173,7 @@ namespace Dalratra.Controls.Explorer
                 this.Down.Location = new Point(5, this.Down.Location.Y);
                 this.Up.Location = new Point(5, this.Up.Location.Y);
                 this.Down.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                this.Up.Anchor = AnchorStyles.Top | AnchorStyles.Left;
                 this.MyView.Location = new Point(37, 1);
             }
         }
@@ -216,7 +218,7 @@ namespace Dalratra.Controls.Explorer
                 {
                     int a = this.MyView.SelectedItems[0].Index;
                     this.ReplaceItems(this.MyView.SelectedItems[0].Index, this.MyView.SelectedItems[0].Index + 1);
-                    this.MyView.Items[a + 1].Checked = true;
+                    this.MyView.Items[a + 1].Selected = true;
                 }
             }
         }
