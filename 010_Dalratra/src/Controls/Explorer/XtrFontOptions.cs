@@ -42,8 +42,8 @@ namespace Dalratra.Controls.Explorer
             numericFontSize.Location = new Point(20, 20);
             numericFontHeight.Location = new Point(20, 50);
             numericFontHeight.Size = numericFontSize.Size = new Size(200, 21);
-            numericFontHeight.Word = "عرض الزر";
-            numericFontSize.Word = "ارتفاع الزر";
+            numericFontHeight.Word = "ارتفاع الزر";
+            numericFontSize.Word = "عرض الزر";
             numericFontHeight.LabelWidthPercent = numericFontSize.LabelWidthPercent = (int)(0.25 * 100);
             BChangeFont.Word = "تغيير الخط";
             this.Controls.Add(numericFontSize);
