@@ -243,6 +243,19 @@ namespace Dalratra.Controls.ForProgram
                             }
                         }
                         break;
+
+                    case ColType.Authority:
+                        iGDropDownList ad = (iGDropDownList)Cols[e.ColIndex].CellStyle.DropDownControl;
+                        string AVal = Cells[e.RowIndex, e.ColIndex].Text;
+                        for (int i = 0; i < ad.Items.Count; i++)
+                        {
+                            if (ad.Items[i].Text == AVal)
+                            {
+                                Cells[e.RowIndex, e.ColIndex].ImageIndex = i;
+                                break;
+                            }
+                        }
+                        break;
                 }
             }
         }
