@@ -544,6 +544,7 @@ namespace Dalratra.Controls.ForProgram
                 {
                     foreach (iGCol item in Cols)
                     {
+                        if (!item.Visible) continue;
                         int w = (this.Width - 25) / VisibilityCols;
                         item.Width = w;
                         item.Visible = true;
@@ -819,6 +820,7 @@ namespace Dalratra.Controls.ForProgram
         {
             // Each step changes the size by one point. The Font constructor rejects a size of zero
             // or less.
+            if (Font.Size - 1f <= 0f) return;
             Font = new Font(Font.Name, Font.Size - 1f);
             ResetRowsHeight();
         }
