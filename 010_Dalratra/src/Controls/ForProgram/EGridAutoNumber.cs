@@ -55,13 +55,13 @@ namespace Dalratra.Controls.ForProgram
             {
                 string rowKey = Functions.CString(Rows[c].Key);
                 CancelRowEventArgs f = new CancelRowEventArgs(c, rowKey);
-                BeforeDeleteRow.Invoke(this, f);
+                BeforeDeleteRow?.Invoke(this, f);
                 if (f.Cancel == true) return;
 
                 Rows.RemoveAt(c);
                 RowEventArgs g = new RowEventArgs(c, rowKey);
                 g.RowIndex = c;
-                RowDeleted.Invoke(this, g);
+                RowDeleted?.Invoke(this, g);
                 // The cursor goes to the row that took the deleted row's place. When the last row
                 // was deleted, the cursor is left as it is.
                 if (c < Rows.Count) CurCell = Cells[c, 1];
@@ -102,14 +102,14 @@ namespace Dalratra.Controls.ForProgram
                 if (c > -1)
                 {
                     // The former entry row loses its "*" and takes its number, c + 1.
-                    Cells[c, 0].Value = (c + 1);
+                    if (ShowNumberCol) Cells[c, 0].Value = (c + 1);
                     Rows[c].Sortable = true;
                 }
                 try
                 {
                     if (Cols.Count > 0)
                     {
-                        Cells[Rows.Count - 1, 0].Value = "*";
+                        if (ShowNumberCol) Cells[Rows.Count - 1, 0].Value = "*";
                         Rows[Rows.Count - 1].Sortable = false;
                         // The row above the new entry row was the entry row before, so it becomes
                         // sortable again.
