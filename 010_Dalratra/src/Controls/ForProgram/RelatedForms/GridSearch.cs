@@ -154,8 +154,8 @@ namespace Dalratra.Controls.ForProgram.RelatedForms
 				row--;
 				startField = 0;
 			}
-			// Also true when the scan stops on row 0 itself, not only when it runs past it.
-			reachedEnd = row <= 0;
+			// Set only when no match was found down to and including row 0.
+			reachedEnd = row < 0;
 		}
 
 		private void btnFindNext_Click(System.Object sender, System.EventArgs e)
