@@ -117,6 +117,13 @@ namespace Dalratra.Controls.Forms.FormRelatedControls
         private delegate void LineReceivedHandler( string text );
         private void OnLineReceived(string text )
         {
+            string[] _lines = text.Split( new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
+            if (_lines.Length > 1)
+            {
+                foreach (string _line in _lines)
+                    OnLineReceived( _line );
+                return;
+            }
             _buffText = text.Trim();
             // Only the text before the first '=' picks the case. For example, "DATE=0915" gives
             // hour 9 and minute 15, and "+COLP=0321" gives month 3 and day 21.
@@ -151,18 +158,26 @@ namespace Dalratra.Controls.Forms.FormRelatedControls
                             }
                         break;
                     case "+COLP":
-                        _eLast.OnMonth = Functions.String2Int( _Vls[ 1 ].Substring( 0, 2 ) );
-                        _eLast.OnDay = Functions.String2Int( _Vls[ 1 ].Substring( 2, 2 ) );
+                        if( _Vls.Length > 1 && _Vls[ 1 ].Length >= 4 )
+                        {
+                            _eLast.OnMonth = Functions.String2Int( _Vls[ 1 ].Substring( 0, 2 ) );
+                            _eLast.OnDay = Functions.String2Int( _Vls[ 1 ].Substring( 2, 2 ) );
+                        }
                         break;
                     case "DATE":
-                        _eLast.OnHour = Functions.String2Int( _Vls[ 1 ].Substring( 0, 2 ) );
-                        _eLast.OnMinute = Functions.String2Int( _Vls[ 1 ].Substring( 2, 2 ) );
+                        if( _Vls.Length > 1 && _Vls[ 1 ].Length >= 4 )
+                        {
+                            _eLast.OnHour = Functions.String2Int( _Vls[ 1 ].Substring( 0, 2 ) );
+                            _eLast.OnMinute = Functions.String2Int( _Vls[ 1 ].Substring( 2, 2 ) );
+                        }
                         break;
                     case "+CLIP":
                         _eLast.PhoneNumber = _Vls[ 1 ];
                         // Uses the current year. If no date lines have arrived yet, month and day
-                        // are still 0 and the DateTime constructor throws.
-                        _eLast.PrepareDate();
+                        // are still 0, the DateTime constructor throws, and the call is still
+                        // reported without a prepared call time.
+                        try { _eLast.PrepareDate(); }
+                        catch (ArgumentOutOfRangeException) { }
                         if( CallRecived != null )
                             CallRecived( _eLast );
                         // After a call is reported, the modem is reset and set up for the next
