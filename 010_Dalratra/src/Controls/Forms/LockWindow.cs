@@ -154,7 +154,8 @@ namespace Dalratra.Controls.Forms
             Rectangle2 = new RectangleF( 0, 38, this.Width, 35 );
             Style.Alignment = StringAlignment.Center;
             Style.LineAlignment = StringAlignment.Center;
-            myNotifyIcon.Text = ProgramEntry.MainForm.Text + " - " + UserName + " ";
+            string tipText = ProgramEntry.MainForm.Text + " - " + UserName + " ";
+            myNotifyIcon.Text = tipText.Length > 63 ? tipText.Substring( 0, 63 ) : tipText;
             switch( Dalratra.Classes.Statics.ProgramType )
             {
                 case TypeProgram.Xtra:
