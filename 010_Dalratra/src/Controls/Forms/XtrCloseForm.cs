@@ -63,6 +63,7 @@ namespace Dalratra.Controls.Forms
             this.Name = "XtrCloseForm";
             this.Text = "XtrCloseForm";
             this.ShowInTaskbar = false;
+            this.ResumeLayout(false);
         }
 
         internal Int32 CloseOffset
@@ -83,7 +84,7 @@ namespace Dalratra.Controls.Forms
             // Width and Height are the outer form size, not ClientSize, so both margins include
             // the border. Example: a form 300 wide puts the 107-wide button at x = 300 - 132 =
             // 168.
-            this.BtClose.Location = new Point((this.Width - (BtClose.Width + 25)), (this.Height - BottomMargin));
+            this.BtClose.Location = new Point((this.Width - _ButtonCloseLeftBeforeParent), (this.Height - BottomMargin));
         }
 
         private void XtrShowMessage_Load(object c, EventArgs e)
