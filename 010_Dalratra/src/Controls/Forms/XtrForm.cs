@@ -816,10 +816,10 @@ namespace Dalratra.Controls.Forms
                     Height = Functions.CInt(HeightControl[1]);
                 }
             }
-            // Every visited control needs a non-null Tag, or ToString throws. The typed cases load
+            // A control without a Tag takes the default case. The typed cases load
             // their own style and do not recurse. Only the default case walks into children.
             // Toolbars are keyed by FrmKy and the others by Name.
-            switch (Cr.Tag.ToString())
+            switch (Convert.ToString(Cr.Tag))
             {
                 case "Split":
                     {
