@@ -75,7 +75,10 @@ namespace Dalratra.Controls.GenaralControls{
                 foreach (Control Cr in MainPopup.Items){
                     if (Cr is DropDown){
                         // The name match ignores case, and the first matching DropDown wins.
-                        if ((Cr).Name.ToUpper() == Nm.ToUpper()) return ((DropDown)Cr).PopupMenu;
+                        if ((Cr).Name.ToUpper() == Nm.ToUpper()){
+                            Cr.Visible = true;
+                            return ((DropDown)Cr).PopupMenu;
+                        }
                     }
                 }
             }
