@@ -28,6 +28,8 @@ namespace Dalratra.Controls.Notifecation
                 // The path is created once and reused by every paint.
                 if (yolyolpart == null)
                     yolyolpart = new GraphicsPath(FillMode.Alternate);
+                yolyolpart.Reset();
+                yolyolpart.AddRectangle(new Rectangle(0, 0, this.Width, this.Height));
                 return yolyolpart;
             }
         }
