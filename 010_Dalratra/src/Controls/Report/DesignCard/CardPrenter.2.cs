@@ -250,7 +250,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 if (ControlsLibraries.AllowPrintFilteredRow(TmpGrd, i, footerText, fieldNames)) return true;
 
             }
-            return true;
+            return false;
         }
         private void LoadTempGrid(XtrEnterDataGrid grd, string SqlFilter)
         {
@@ -277,8 +277,8 @@ namespace Dalratra.Controls.Report.DesignCard
             }
             // The filter is checked before the grid is dispatched. A result of 1 means the rows
             // did not meet the condition.
-            if (!PrepareFilter(G, CrID)) return 1;
             if (G == null) return 0;
+            if (!PrepareFilter(G, CrID)) return 1;
             // The choice is made by exact runtime type name. Any other type, including a subclass
             // with a different name, goes down the EGrid path.
             if (G.GetType().Name == "iGrid" || G.GetType().Name == "UnreadableText2" || G.GetType().Name == "UnreadableText3")
