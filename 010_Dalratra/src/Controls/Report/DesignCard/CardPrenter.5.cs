@@ -158,7 +158,8 @@ namespace Dalratra.Controls.Report.DesignCard
             switch (col.ValueType2)
             {
                 case ValueColType.Number:
-                    number = Functions.GetNumber(text, DataAccessingType.Server);
+                    if (col.ValueType != ValueColType.Equation || col.RtlControl != null)
+                        number = Functions.GetNumber(text, DataAccessingType.Server);
                     if (col.StringOption1.Length > 0 && Functions.NoNumber(number))
                         result = col.StringOption1;
                     else if (col.ClFormat.Length > 0 && number != 0d)
