@@ -112,8 +112,8 @@ namespace Dalratra.Controls.Report.DesignCard
             if (hasPendingPage)
                 return true;
 
-            // Fits only if the content ends above the height of the first listed paper size.
-            return (columnCount + MmH < PrinterSettings.PaperSizes[0].Height);
+            // Fits only if the content ends above the height of the paper size in use.
+            return (columnCount + MmH < DefaultPageSettings.PaperSize.Height);
         }
 
         /// <summary>
@@ -193,6 +193,7 @@ namespace Dalratra.Controls.Report.DesignCard
             }
             // Text without the query marker is matched against the column header texts. The
             // current row's cell is returned, or an empty string if nothing matches.
+            if (MyReportSource != null)
             for (Int32 j = 0; j < MyReportSource.Cols.Count; j++)
                 if (Functions.CString((object)MyReportSource.Cols[j].Text).Trim().Equals(txt))
                     return Functions.CString(MyReportSource.Cells[columnOffset, j].Value);
