@@ -337,7 +337,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     System.Drawing.Pen checkPen =
                         new System.Drawing.Pen(
                             System.Drawing.Color.Black);
-                    pageArgs.Graphics.DrawLine(checkPen, bounds.X,
+                    pageArgs.Graphics.DrawRectangle(checkPen, bounds.X,
                         bounds.Y + 2, bounds.Width - 2,
                         bounds.Height - 2);
                     try
@@ -367,9 +367,9 @@ namespace Dalratra.Controls.Report.DesignCard
                         {
                             checkPen.Color = Color.Blue;
                             checkPen.Width = 4f;
-                            pageArgs.Graphics.DrawRectangle(checkPen, bounds.X + 2, bounds.Y + 4, bounds.X + 6,
+                            pageArgs.Graphics.DrawLine(checkPen, bounds.X + 2, bounds.Y + 4, bounds.X + 6,
                                 bounds.Y + 14);
-                            pageArgs.Graphics.DrawRectangle(checkPen, bounds.X + bounds.Width,
+                            pageArgs.Graphics.DrawLine(checkPen, bounds.X + bounds.Width,
                                 bounds.Y, bounds.X + 5,
                                 bounds.Y + 13);
                         }
