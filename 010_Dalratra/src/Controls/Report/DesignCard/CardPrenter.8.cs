@@ -110,6 +110,7 @@ namespace Dalratra.Controls.Report.DesignCard
                             if (ValueAsString(Rcb))
                             {
                                 {
+                                    dbValue = dbValue.Replace("'", "''");
                                     CrName = CrName.Substring(0, Tp) + (Functions.NoText(dbValue) ?
                                         ResourceLookup.ResourceStrings.GetString2(4992) : ResourceLookup.ResourceStrings.GetString2(4964) + dbValue + ResourceLookup.ResourceStrings.GetString2(1378)) + CrName.Substring(ep + 1);
                                 }
