@@ -217,7 +217,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     foreach (Control Cr1 in Cr.Controls)
                         this.AddControl(Cr1, Group);
                     break;
-                case "Xtra.Controls.EnterData.EnterCheckBoxData":
+                case "Xtra.Controls.Ribbon.ObdavoRibbonGroup":
                     c = ControlType.Group;
                     var RibbonGroup = AddControl(Cr.Name, "", MainCr, ((ObdavoRibbonGroup)Cr).Text, c, Cr);
                     foreach (Control Cr1 in Cr.Controls)
