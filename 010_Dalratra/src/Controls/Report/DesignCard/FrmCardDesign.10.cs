@@ -21,11 +21,11 @@ namespace Dalratra.Controls.Report.DesignCard
         }
         private void LogCardEventWithValue(int c, string e, string f, string g)
         {
-            Functions.ExcuteThis("Set Enabled=true Where ReportId in (" + c + ") and Name='" + EscapeSql(e) + "' and SettingsId='" + EscapeSql(f) + "' and SettingsId='" + g.Replace("'", "''") + "'");
+            Functions.ExcuteThis("Set Enabled=true Where ReportId in (" + c + ") and Name='" + EscapeSql(e) + "' and SettingsId='" + EscapeSql(f) + "' and Value='" + g.Replace("'", "''") + "'");
         }
         private void LogCardEventWithNumber(int c, string e, string f, double g)
         {
-            Functions.ExcuteThis("Set Active=true Where ReportId in (" + c + ") and Name='" + EscapeSql(e) + "' and Field='" + EscapeSql(f) + "' and Value=" + g + " and Enabled=true");
+            Functions.ExcuteThis("Set Active=true Where ReportId in (" + c + ") and Name='" + EscapeSql(e) + "' and Field='" + EscapeSql(f) + "' and Value=" + g.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and Enabled=true");
         }
         private void SavePrinterSettings(string c, System.Windows.Forms.Control e, int f)
         {
