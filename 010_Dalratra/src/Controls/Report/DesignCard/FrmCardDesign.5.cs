@@ -51,7 +51,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 // Rows are read ordered by PcdPcnId, so controls are added to the canvas in that
                 // order.
                 var LData = Functions.GetTable(
-                    "Select * From PrintControlData Where PnId=(Select pndid From CustomPrint Where (FromTable='" + printerName.Replace("'", "''") + "' Or FromTable='') AND TBIsDeleted=0) Order By PcdPcnId ",
+                    "Select * From PrintControlData Where PnId=(Select Top 1 pndid From CustomPrint Where (FromTable='" + printerName.Replace("'", "''") + "' Or FromTable='') AND TBIsDeleted=0 Order By FromTable Desc) Order By PcdPcnId ",
                     DataAccessingType.Remote);
                 var n = -1;
                 foreach (DataRow R in LData.Rows)
