@@ -25,20 +25,19 @@ namespace Dalratra.Controls.Report.DesignCard
         }
 
         /// <summary>
-        /// Loads the barcode type for a data control from the first property row returned for this
-        /// design id. If no rows come back, the control keeps whatever BarcodeType it already had.
+        /// Loads the barcode type for a data control from the lowest-Index "BarcodeType" property row
+        /// for this design id. If no rows come back, the control keeps whatever BarcodeType it already had.
         /// </summary>
         private void ApplyBarcodeType(DataControl control, int DesignID)
         {
-            DataTable dt = Dalratra.Classes.Functions.GetTable("[xsp_Report_PrKernel_ReportDesign_SingleObject_Property] " + DesignID.ToString().Trim(), DataAccessingType.Procedure);
+            DataTable dt = Dalratra.Classes.Functions.GetTable("[xsp_Report_PrKernel_ReportDesign_SingleObject_Property] " + DesignID.ToString().Trim() + ",'BarcodeType'", DataAccessingType.Procedure);
             DataView dv = new DataView(dt);
-            // The sort only affects the view. The row read below is taken from dv.Table, which
-            // keeps the original order, so Rows[0] is the first row the procedure returned, not
-            // the lowest Index.
+            // The row read below is taken from the sorted view, so dv[0] is the row with the
+            // lowest Index.
             dv.Sort = "Index";
-            if (dv.Table.Rows.Count > 0)
+            if (dv.Count > 0)
             {
-                control.BarcodeType = (int)Dalratra.Classes.EnCoding.Val(dv.Table.Rows[0]["PropertyValue"]);
+                control.BarcodeType = (int)Dalratra.Classes.EnCoding.Val(dv[0]["PropertyValue"]);
             }
         }
 
