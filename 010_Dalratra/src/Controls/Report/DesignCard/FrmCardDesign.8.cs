@@ -69,7 +69,7 @@ namespace Dalratra.Controls.Report.DesignCard
 				return;
 			}
 			if (((printerName.Length > 0) 
-						&& (Functions.GetNumber(string.Concat("Select ReportID From RepCardMain Where ReportID<>\'", QuoteText(printerName), "\'"), DataAccessingType.SQL) > 0))) {
+						&& (Functions.GetNumber(string.Concat("Select ReportID From RepCardMain Where ReportID=\'", QuoteText(printerName), "\'"), DataAccessingType.SQL) > 0))) {
 				if ((TitleTextBox.Text.Length > 0)) {
 					Functions.ExcuteThis(string.Concat("Update RepCardMain Set ReportName=\'", TitleTextBox.Text.Replace("\'", "\'\'"), "\' Where ReportID=\'", QuoteText(printerName), "\'"));
 				}
@@ -80,13 +80,13 @@ namespace Dalratra.Controls.Report.DesignCard
 				if ((c.Length == 0)) {
 					return;
 				}
-				Functions.ExcuteThis(string.Concat("Insert Into RepCardMain(ReportName,DateTimeRegistered) Values(\'", c.Replace("\'", "\'\'"), "\',getdate(", TitleTextBox.Text.Replace("\'", "\'\'"), ")"));
+				Functions.ExcuteThis(string.Concat("Insert Into RepCardMain(ReportName,DateTimeRegistered) Values(\'", TitleTextBox.Text.Replace("\'", "\'\'"), "\',getdate())"));
 				// Takes the newest record by DateTimeRegistered as the ID of the row just
 				// inserted.
 				printerName = Functions.GetString("Select Top 1 ReportID From RepCardMain Order By DateTimeRegistered Desc", DataAccessingType.OLEDB);
 				RefreshControls();
 			}
-			Functions.ExcuteThis(string.Concat("Update RepCardMain Set DataSource=\'", QuoteText(printerName), "\'"));
+			Functions.ExcuteThis(string.Concat("Update RepCardMain Set DataSource=\'", QuoteText(printerName), "\' Where ReportID=\'", QuoteText(printerName), "\'"));
 			if ((!(Functions.NoText(pWIAU2uX4i)))) {
 				string q = QuoteText(printerName);
 				Functions.InsertValues(94, "RepCardDetail", string.Concat("\'", q, "\',\'", q, "\',\'", q, "\',\'", pWIAU2uX4i.Replace("\'", "\'\'"), "\'"));
@@ -123,8 +123,8 @@ namespace Dalratra.Controls.Report.DesignCard
 				Control l = cardCanvas.Controls[c[j]];
 				// Stays -1 when the control's type name matches none of the cases below.
 				int m = (-1);
-				string o = l.GetType().ToString();
-				if ((o == "System.Windows.Forms.Label")) {
+				string o = l.GetType().Name;
+				if ((o == "Label")) {
 					m = 4;
 				}
 				else if ((o == "XtraTextBox")) {
