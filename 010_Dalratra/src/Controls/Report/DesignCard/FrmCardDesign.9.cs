@@ -184,7 +184,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     if (((PictureBox) MyObject).Image != null)
                         Functions.ExcuteThis("SetFileReg(\"PictureValue\", \"" +
                                              Functions.ConvertImageToString(((PictureBox) MyObject).Image, false) +
-                                             "\", \"Image\", " + PathFile);
+                                             "\", \"Image\", " + PathFile + ")");
                     LogCardEvent(PathFile, "Borders", ((int) ((ImageBox) MyObject).Borders).ToString());
                     break;
 
