@@ -43,6 +43,7 @@ namespace Dalratra.Controls.Report.DesignCard
         {
             this.grid.AddTextColumn("Name").CellStyle.ReadOnly = iGBool.True;
             this.grid.AddNumber("Order", "Order", false, "", "", "0").Width = 100;
+            this.grid.AddNumber("CopyCount", "CopyCount", false, "", "", "0").Width = 100;
             // Rows come ordered by [Order], so grid row indexes follow that order.
             Dalratra.Classes.TBReader f = Dalratra.Classes.Functions.GetTBReader(
                 "Select * from  Documents where [Type]=82 and [FormID]=" + this.dataForm.FormID.ToString() + " order by [Order]", 
@@ -53,6 +54,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 // The row Key carries the template name. Printing and the update use it to
                 // identify the template.
                 g.Key = f["Name"].ToString();
+                this.grid[0, g.Index] = f["Name"].ToString();
                 this.grid[1, g.Index] = Dalratra.Classes.Functions.CString(f["Order"]);
                 // Column 2 holds the copy count. btnPrint_Click reads the same index, so the two
                 // must stay in step.
