@@ -248,8 +248,8 @@ namespace Dalratra.Controls.Report.DesignCard
                 totWidth1 += e.ClWidth;
             }
 
-            // With every weight zero, no editor is built.
-            if (totWidth1 == 0) return;
+            // With every weight zero, no editor is built and the box is shown again.
+            if (totWidth1 == 0) { Show(); return; }
 
             TenTec.Windows.iGridLib.iGDropDownList gg = new iGDropDownList();
 
@@ -342,7 +342,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 totWidth1 += e.ClWidth;
             }
 
-            if (totWidth1 == 0) return;
+            if (totWidth1 == 0) { Show(); return; }
 
             foreach (eColInfo ee in MyCols)
             {
