@@ -88,7 +88,7 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
         #region Properties
 
         /// <summary>
-        /// Built once and then reused, so the cell value is read only on first access. That value
+        /// Built once and then reused; the current cell value is reloaded on each access. That value
         /// must be a boxed int, or the cast throws.
         /// </summary>
         private ObdavoBorders Border
@@ -105,6 +105,12 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
                     iBorder.ValueChanged += new EventHandler(iBorder_ValueChanged);
 
 
+                }
+                else
+                {
+                    iBorder.ValueChanged -= new EventHandler(iBorder_ValueChanged);
+                    iBorder.ObdavoValue = (int)grid.CurCell.Value;
+                    iBorder.ValueChanged += new EventHandler(iBorder_ValueChanged);
                 }
                 return iBorder;
             }
