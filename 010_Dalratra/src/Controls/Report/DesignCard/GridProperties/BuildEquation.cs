@@ -136,7 +136,7 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
             myTVNode  ButtTag =(myTVNode)controlsTree.SelectedNode ;
             if(functionsList.SelectedItems.Count >0)
                 {
-                string st1=functionsList.SelectedItems[0].Text ;
+                string st1=functionsList.SelectedItems[0].Name ;
                 if(st1!=null)
                     {
                     switch (st1)
