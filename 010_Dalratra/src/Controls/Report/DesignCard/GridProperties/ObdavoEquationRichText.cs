@@ -91,6 +91,7 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
             {
                 // Value must stay below FRList.Count, because FRList[value] is read for the
                 // length.
+                if (value >= FRList.Count) value = FRList.Count - 1;
                 mySelectedItem = value;
                 // Setting SelectionStart raises SelectionChanged, so MyAllow is cleared to keep
                 // the handler from reapplying mid-update.
@@ -332,9 +333,9 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
             int iPos = SelectedItem;
             if (iPos > -1)
             {
-                // Removes the term and the blank that follows it. iPos+1 must exist.
+                // Removes the term and the blank that follows it, when one follows.
                 FRList.RemoveAt(iPos);
-                FRList.RemoveAt(iPos);
+                if (iPos < FRList.Count) FRList.RemoveAt(iPos);
             }
             else iPos = 0;
             this.RefreachData();
@@ -352,13 +353,15 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
             {
                 // AddCalcInPoint runs only when an item is selected. Its result is used only as
                 // the caret index, which CalculateCaretPosition clamps to the list length.
-                int cPos = SelectedItem > -1 ? AddCalcInPoint(SelectedItem, Trm, Txt) : 0;
-                // After this the list holds only the new statement.
-                FRList.Clear();
-                CalcStatement cs = new CalcStatement();
-                cs.CalcTerm = Trm;
-                cs.CalcText = Txt;
-                FRList.Add(cs);
+                int cPos = SelectedItem > -1 && FRList.Count > 0 ? AddCalcInPoint(SelectedItem, Trm, Txt) : 0;
+                // With no item selected the new statement is added after the existing ones.
+                if (SelectedItem < 0 || FRList.Count == 0)
+                {
+                    CalcStatement cs = new CalcStatement();
+                    cs.CalcTerm = Trm;
+                    cs.CalcText = Txt;
+                    FRList.Add(cs);
+                }
                 this.RefreachData();
                 CalculateCaretPosition(cPos);
             }
