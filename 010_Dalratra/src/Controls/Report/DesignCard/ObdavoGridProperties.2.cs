@@ -29,7 +29,7 @@ namespace Dalratra.Controls.Report.DesignCard
             {
                 // The order of this list is the contract with the switch below: inserting,
                 // removing or reordering an entry shifts every later case number.
-                // "InformationType" sits at position 25, which is the case that sets InfoType.
+                // "INFORMATIONTYPE" sits at position 25, which is the case that sets InfoType.
                 string[] keys =
                 {
                     LookupString(199658), LookupString(201668), LookupString(1402276), LookupString(754084),
@@ -38,7 +38,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     LookupString(202442), LookupString(202032), LookupString(195810), LookupString(201896),
                     LookupString(201918), LookupString(79472), LookupString(178062), LookupString(177976),
                     LookupString(30330), LookupString(202002), LookupString(134762), LookupString(1402364),
-                    LookupString(61014), "InformationType", LookupString(1402388), LookupString(202196),
+                    LookupString(61014), "INFORMATIONTYPE", LookupString(1402388), LookupString(202196),
                     LookupString(202492), LookupString(202374), LookupString(202408), LookupString(202466),
                     LookupString(1402416), LookupString(1402438), LookupString(1402466)
                 };
