@@ -86,20 +86,20 @@ namespace Dalratra.Controls.Report.DesignCard
                 _Dr["Desc1"] = DataListDetailsViewTools.GetDescriptionForText(item);
                 _Dr["View_Condition"] = item.ViewCondition;
                 _Dr["Desc2"] = DataListDetailsViewTools.GetDescriptionForText(item.ViewCondition, SourceView);
-                // The flag is "1" when ViewCondition has text and "0" when it is empty, stored as
-                // a string. The same pattern gives Calculate2 to Calculate4 from their statements.
-                _Dr["Calculate"] = Convert.ToByte(!Functions.NoText(item.ViewCondition)).ToString();
+                // The flag is "1" when CalcStatement has text and "0" when it is empty, stored as
+                // a string. The same pattern gives Calculate2 to Calculate5 from their statements.
+                _Dr["Calculate"] = Convert.ToByte(!Functions.NoText(item.CalcStatement)).ToString();
                 _Dr["Calc_Statement2"] = item.CalcStatement2;
                 _Dr["Desc3"] = DataListDetailsViewTools.GetDescriptionForText(item.CalcStatement2, SourceView);
-                _Dr["Calculate2"] = Convert.ToByte(!Functions.NoText(item.CalcStatement2)).ToString();
+                _Dr["Calculate2"] = Convert.ToByte(!Functions.NoText(item.ViewCondition)).ToString();
                 _Dr["View_Condition2"] = item.ViewCondition2;
                 _Dr["Desc4"] = DataListDetailsViewTools.GetDescriptionForText(item.ViewCondition2, SourceView);
-                _Dr["Calculate3"] = Convert.ToByte(!Functions.NoText(item.ViewCondition2)).ToString();
+                _Dr["Calculate3"] = Convert.ToByte(!Functions.NoText(item.CalcStatement2)).ToString();
                 _Dr["Calc_Statement3"] = item.CalcStatement3;
                 _Dr["Desc5"] = DataListDetailsViewTools.GetDescriptionForText(item.CalcStatement3, SourceView);
-                _Dr["Calculate4"] = Convert.ToByte(!Functions.NoText(item.CalcStatement3)).ToString();
-                // Calculate5 has no source field and is always 0.
-                _Dr["Calculate5"] = 0;
+                _Dr["Calculate4"] = Convert.ToByte(!Functions.NoText(item.ViewCondition2)).ToString();
+                // Calculate5 follows CalcStatement3.
+                _Dr["Calculate5"] = Convert.ToByte(!Functions.NoText(item.CalcStatement3)).ToString();
                 _Dr["Color"] = item.TextColor;
                 _Dr["Font"] = item.TextFont;
                 _Dr.ResitView();
