@@ -123,9 +123,9 @@ namespace Dalratra.Controls.Report.DesignCard
                 }
                 else
                 {
-                    // fieldSource must be non-empty here. Its first character is dropped and the
-                    // rest is wrapped in braces, so "{Name" becomes "{Name}".
-                    this.Text = "{" + fieldSource.Substring(1, fieldSource.Length - 1) + "}";
+                    // fieldSource must be non-empty here. A leading brace is dropped and the
+                    // rest is wrapped in braces, so "{Name" and "Name" become "{Name}".
+                    this.Text = "{" + (fieldSource.StartsWith("{") ? fieldSource.Substring(1, fieldSource.Length - 1) : fieldSource) + "}";
                 }
             }
         }
@@ -204,7 +204,7 @@ namespace Dalratra.Controls.Report.DesignCard
                         }
                         int wid = (int)((float)image.Width * scale);
                         int he = (int)((float)image.Height * scale);
-                        c.DrawImage(image, new Rectangle(this.Width / 2 - (this.Width - wid) / 2, this.Height / 2 - (this.Height - he) / 2, wid, he));
+                        c.DrawImage(image, new Rectangle((this.Width - wid) / 2, (this.Height - he) / 2, wid, he));
                         break;
                 }
             }
