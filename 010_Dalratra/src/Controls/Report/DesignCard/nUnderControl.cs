@@ -280,6 +280,7 @@ namespace Dalratra.Controls.Report.DesignCard
             Graphics c = this.CreateGraphics();
             c.FillRectangle(pageBrush, VGRec);
             c.DrawRectangle(dashPen, HGRec);
+            c.Dispose();
         }
         /// <summary>
         /// Drags the edge named by resizeType to the cursor, in panel coordinates, for every
@@ -644,8 +645,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 // Refresh wipes the old selection boxes before the frame drag starts; VGRec starts
                 // empty at the press point.
                 this.Refresh();
-                HGRec.X = e.X;
-                HGRec.Y = e.Y;
+                HGRec = new Rectangle(e.X, e.Y, 0, 0);
                 myLocation = new Point(e.X, e.Y);
                 VGRec = new Rectangle(e.X, e.Y, 0, 0);
             }
@@ -700,6 +700,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 g.FillRectangle(brushSelected, new Rectangle(c.Location.X + c.Width / 2 - 5, c.Location.Y + c.Height - 4, 10, 10));
                 g.FillRectangle(brushSelected, new Rectangle(c.Location.X + c.Width - 4, c.Location.Y + c.Height / 2 - 5, 10, 10));
             }
+            g.Dispose();
         }
         public ImageControl AddImage(int x, int y, int Wdth, int Hgt, string FieldSource)
         {
