@@ -276,15 +276,18 @@ namespace Dalratra.Controls.Report.ForFastReport
         {
             if (this.Items == null) return;
             FastBlankControl child;
+            double newHeight = this.Height;
             foreach (TreePropertyCollection item in this.Items)
             {
                 if (item is FastBlankControl)
                 {
                     child = (FastBlankControl)item;
-                    if (child.Top + child.Height > this.Height)
-                        this.Height = child.Top + child.Height;
+                    if (child.Top + child.Height > newHeight)
+                        newHeight = child.Top + child.Height;
                 }
             }
+            if (newHeight > this.Height)
+                this.Height = newHeight;
         }
 
         /// <summary>
