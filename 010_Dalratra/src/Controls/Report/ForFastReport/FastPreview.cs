@@ -120,7 +120,8 @@ namespace Dalratra.Controls.Report.ForFastReport
         LoadedView = eTv;
       System.Data.DataSet Ds = FastTools.GetReportData (LoadedView.Details);
       System.Data.DataTable dalratra = FastTools.GetTableFromList(Ftr);
-      Ds.Tables.Add(dalratra);
+      if (dalratra!=null)
+        Ds.Tables.Add(dalratra);
       MyRep.RegisterData(Ds);
 
     }
