@@ -20,11 +20,11 @@ namespace Dalratra.Controls.Report.ForFastReport
         public int FindByChidlIndex(int Chx)
         {
             // Walks back from Chx to the nearest column whose Headers holds more than one entry
-            // and returns -1 if none is found. Chx must be below Count, and every visited column
-            // needs Headers set, since the constructor leaves it null.
+            // and returns -1 if none is found. Chx must be below Count, and a column whose
+            // Headers is still null, as the constructor leaves it, is passed over.
             while (Chx > -1)
             {
-                if (this[Chx].Headers.Count > 1) return Chx;
+                if (this[Chx].Headers != null && this[Chx].Headers.Count > 1) return Chx;
                 Chx--;
             }
             return -1;
@@ -245,7 +245,7 @@ namespace Dalratra.Controls.Report.ForFastReport
         {
             if (Dalratra.Classes.Functions.BooleanMessege(global::StringTable.StringTable.GetString2(137774)))
             {
-                Dalratra.Classes.Functions.ExcuteThis("DELETE FROM FastReports WHERE ID=" + cmb.Value.ForSql());
+                Dalratra.Classes.Functions.ExcuteThis((DatabaseProperties.GeneralProperties.GetBoolean(global::StringTable.StringTable.GetString2(354174)) ? "DELETE FROM RnkFastReports WHERE ID=" : "DELETE FROM FastReports WHERE ID=") + cmb.Value.ForSql());
                 Refresh();
             }
         }
