@@ -120,6 +120,7 @@ namespace Dalratra.Controls.Report.ForFastReport
                 GetSectionText(FastCategoryObject.ReportTitle),
                 GetSectionText(FastCategoryObject.PageHeader),
                 GetSectionText(FastCategoryObject.ColumnHeaderBand),                
+                GetMasterDetails(),
                 GetSectionText(FastCategoryObject.ReportFooter),
                 GetSectionText(FastCategoryObject.PageFooter),
                 "</report>" });
@@ -150,6 +151,8 @@ namespace Dalratra.Controls.Report.ForFastReport
                     return PageFooter;                
                 case FastCategoryObject.PageHeader:
                     return PageHeader;
+                case FastCategoryObject.ColumnHeaderBand:
+                    return ColumnsHeader;
                 case FastCategoryObject.ReportFooter:
                     return ReportFooter;
                 case FastCategoryObject.ReportTitle:
