@@ -623,7 +623,7 @@ namespace Dalratra.Controls.Report.ForFastReport
         /// <summary>
         /// Intervals is reset on each call and counts emitted objects: one per header text, one per
         /// column whether or not FullLoad is set, and one more at the end. The final count is
-        /// written twice. With FullLoad every entry must have a non-null Headers list.
+        /// written twice. With FullLoad an entry whose Headers list is null emits no header text.
         /// </summary>
         public string GetFastDesign(FastGridColInfoCollection FGi, string RpName,bool FullLoad)
         {
@@ -643,7 +643,7 @@ namespace Dalratra.Controls.Report.ForFastReport
                     // Header texts are emitted from last to first, each HeaderHieght below the one
                     // before, starting at HeaderTop. A top of 0 and a height of 19 with two texts
                     // give tops 0 and 19. The top value is left out while it is 0.
-                    for (int Bi = (Fi.Headers.Count-1); Bi >= 0; Bi--)
+                    for (int Bi = (Fi.Headers == null ? -1 : Fi.Headers.Count-1); Bi >= 0; Bi--)
                     {
                         PDW = Fi.Width;
                         PDL = Fi.Left;
