@@ -157,7 +157,7 @@ namespace Dalratra.Controls.Report.ForFastReport
             if (SubData != null)
             {
                 if (FRTools.GridsData == null) FRTools.GridsData = new List<DataTable>();
-                FRTools.GridsData.Add(SubData);
+                FRTools.GridsData.Add(SubData.DataSet != null ? SubData.Copy() : SubData);
             }
             if (FRTools.GridsData != null)
             {
