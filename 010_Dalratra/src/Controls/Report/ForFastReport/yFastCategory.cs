@@ -308,7 +308,7 @@ namespace Dalratra.Controls.Report.ForFastReport
                 {
                     try
                     {
-                        this["TextColor"] = value.ToString();
+                        this["TextColor"] = ColorTranslator.ToHtml(value);
                         return;
                     }
                     catch { };
@@ -355,8 +355,8 @@ namespace Dalratra.Controls.Report.ForFastReport
                         if (!FS.NoText() && FSz > 0)
                         {
                             i = 0;
-                            if (it) i += 1;
-                            if (sk) i += 4;
+                            if (it) i += (int)FontStyle.Italic;
+                            if (sk) i += (int)FontStyle.Bold;
                             return new Font(FS, (float)FSz, (FontStyle)i);
                         }
                     }
