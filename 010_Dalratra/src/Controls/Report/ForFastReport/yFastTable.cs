@@ -186,8 +186,8 @@ namespace Dalratra.Controls.Report.ForFastReport
             return -1;
         }
         /// <summary>
-        /// SrcData entries override grid values and print in brackets. Their column number follows
-        /// ActCols order, which is reversed for right-to-left.
+        /// SrcData entries override grid values and print in brackets. Their column number is the
+        /// grid column's index, mirrored for right-to-left. Hidden columns are left out.
         /// </summary>
         public void LoadFromGrid(TenTec.Windows.iGridLib.iGrid iGv, bool SetRightToLeft, List<TowIntAndString> SrcData)
         {
@@ -200,12 +200,12 @@ namespace Dalratra.Controls.Report.ForFastReport
             if (SetRightToLeft)
             {
                 for (i = iGv.Cols.Count - 1; i >= 0; i--)
-                    ActCols.Add(iGv.Cols[i]);
+                    if (iGv.Cols[i].Visible) ActCols.Add(iGv.Cols[i]);
             }
             else
             {
                 for (i = 0; i < iGv.Cols.Count; i++)
-                    ActCols.Add(iGv.Cols[i]);
+                    if (iGv.Cols[i].Visible) ActCols.Add(iGv.Cols[i]);
             }
 
             for (int f = 0; f < iGv.Rows.Count; f++)
@@ -230,7 +230,7 @@ namespace Dalratra.Controls.Report.ForFastReport
                 }
                 for (i = 0; i < ActCols.Count; i++)
                 {
-                    aaaa = TextText(f, i);
+                    aaaa = TextText(f, SetRightToLeft ? iGv.Cols.Count - 1 - ActCols[i].Index : ActCols[i].Index);
                     if (Functions.NoText(aaaa)) this[i, f] = ActCols[i].Cells[f].Value; else this[i, f] = (object)("[" + aaaa + "]");
                 }
             }
