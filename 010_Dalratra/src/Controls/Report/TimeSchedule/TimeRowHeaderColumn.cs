@@ -19,6 +19,8 @@ namespace Dalratra.Controls.Report.TimeSchedule
     {
       this.Tp = ArTop;
       this.Bounds = new Rectangle(Lft, MyTop, this.iWidth, Tall);
+      for (int index = 0; index < this.Cells.Count; ++index)
+        this.Cells[index].Bounds = new Rectangle(this.Bounds.X, index * (2 * this.Ht) + this.Bounds.Y, this.iWidth, 2 * this.Ht);
     }
 
     public int Width
