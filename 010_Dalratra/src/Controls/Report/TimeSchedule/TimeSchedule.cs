@@ -65,6 +65,7 @@ namespace Dalratra.Controls.Report.TimeSchedule
       this.RightToLeftChanged += new EventHandler(this.Item_Resize);
       this.VScrollBar = new VScrollBar();
       this.Controls.Add(this.VScrollBar);
+      this.Resize += new EventHandler(this.Item_Resize);
     }
 
     protected override void OnRightToLeftChanged(EventArgs e)
