@@ -236,8 +236,9 @@ namespace Dalratra.Controls.Ribbon
             // this handler. The flag makes those nested calls return at once, so only the clicked
             // item drives the update.
             if (SelectionMade) return;
+            ObdavoToggleButton bt = c as ObdavoToggleButton;
+            if (bt == null) return;
             SelectionMade = true;
-            ObdavoToggleButton bt = (ObdavoToggleButton)c;
             foreach (System.Windows.Forms.Control item in MyPopup.Items)
             {
                 // Items are matched by Name, so a choice that shares the clicked key is left as it
