@@ -287,6 +287,7 @@ namespace Dalratra.Controls.SpControls
         NwCol.Text = item.Text;
         NwCol.Name = item.Name;
         NwCol.ColType = item.ColType;
+        if (item.Properties != null)
         foreach (var itx in item.Properties.Items)
         {
           // Properties is created only when the source column has at least one property.
@@ -469,7 +470,7 @@ namespace Dalratra.Controls.SpControls
               if (!Functions.NoText(FX[Cll]))
               {
                 Fld += ", " + Cll.Name;
-                Vls += ", '&" + SqlText(FX.GetString(Cll)) + "'";
+                Vls += ", '" + SqlText(FX.GetString(Cll)) + "'";
                 Cnn++;
               }
               break;
