@@ -56,7 +56,7 @@ namespace Dalratra.Controls.SpControls
                     else return "";
                 default:
                     // Empty values become an unquoted 0; other text is wrapped in single quotes.
-                    if (Classes.Functions.NoText(myData[Fw.Name])) return "0"; else return "'" + Classes.Functions.CString(myData[Fw.Name]) + "'";
+                    if (Classes.Functions.NoText(myData[Fw.Name])) return "0"; else return "'" + Classes.Functions.CString(myData[Fw.Name]).Replace("'", "''") + "'";
             }
         }
     }
