@@ -23,7 +23,6 @@ namespace Dalratra.Controls.SpControls
         {
             Invalidate();
             PaintHandler(Canvas);
-            OnMouseClick(e);
         }
         protected override void OnPaint(PaintEventArgs e)
         {
