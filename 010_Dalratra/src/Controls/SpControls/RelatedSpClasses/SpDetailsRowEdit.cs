@@ -94,6 +94,9 @@ namespace Dalratra.Controls.SpControls.RelatedSpClasses
                             Dr[Col.Name] = value;
                         }
                         break;
+                    default:
+                        Dr[Col.Name] = value;
+                        break;
                 }
                 // 3
                 ValueChanged(Col.Name, Dr[Col.Name], Col);
