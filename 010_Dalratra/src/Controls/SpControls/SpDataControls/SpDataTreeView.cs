@@ -182,7 +182,7 @@ namespace Dalratra.Controls.SpControls.SpDataControls
             // off makes a repeated save add rows beside the old ones.
             if (this.AutoDeleteData)
             {
-                string SQLtxt = "Delete-From: " + this.saveInTable + " Where: " + this.mainField + "='" + SqlText(MainGD) + "'";
+                string SQLtxt = "DELETE FROM " + this.saveInTable + " WHERE " + this.mainField + "='" + SqlText(MainGD) + "'";
                 if (!Functions.NoText(this.typeField))
                     SQLtxt += " AND (" + this.typeField + "=" + this.typeID + " OR " + this.typeField + "=-1)";
                 Functions.ExcuteThis(SQLtxt);
@@ -468,7 +468,7 @@ namespace Dalratra.Controls.SpControls.SpDataControls
             }
             // The checked column is written only for ticked nodes; unticked rows get the column's
             // default.
-            if (sNode.Checked)
+            if (sNode.Checked && !Functions.NoText(this.checkedField))
             {
                 SCd += "," + this.checkedField;
                 SVl += ",TRUE";
@@ -476,8 +476,7 @@ namespace Dalratra.Controls.SpControls.SpDataControls
             Functions.InsertValues(123, SCd, SVl);
             // The number read back here replaces spv and becomes the parent key for this node's
             // property rows and its child nodes, so it has to identify the row just inserted.
-            spv = (int)Functions.GetNumber("Select * From " + this.saveInTable +
-                " Where " + this.mainField + "='" + SqlText(GDs) + "'", DataAccessingType.LocalPersonalDatabase);
+            spv = (int)Functions.GetNumber("SELECT @@IDENTITY", DataAccessingType.LocalPersonalDatabase);
             if (sNode.Tag is StringAndObjectCollection)
                 SaveProperties(spv, GDs, (StringAndObjectCollection)sNode.Tag);
             foreach (SpTreeNode iSn in sNode.Nodes)
