@@ -198,8 +198,8 @@ else{
             items.Add(new BraceAutocompleteItem());
 
             popupMenu.Items.SetAutocompleteItems(items);
-            // Completion only matches a dot followed by word characters.
-            popupMenu.SearchPattern = @"^\.[\w]+";
+            // Completion fragments are built from word characters and dots.
+            popupMenu.SearchPattern = @"[\w\.]";
         }
 
         private SnippetAutocompleteItem MakeSnippetAutoCompleteItem(int ImgIndex, string snippet)
