@@ -103,7 +103,7 @@ namespace Dalratra.Controls.SpControls
             }
             TBReader TB = Functions.GetTBReader(
                 "select " + M + " from " + RealTable + " where " +
-                _SearchAut0_Table + "=" + Value
+                _SearchAut0_Table + "='" + Value.Replace("'", "''") + "'"
                 + " ",
                 DataAccessingType.MainData) ;
             if (TB.Read ())
