@@ -63,6 +63,7 @@ namespace Dalratra.Controls.SpControls
 
 		public TuchButton()
 		{
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			BackColor = Color.Transparent;
 			MouseLeave += _Paint;
 			MouseEnter += RedrawButton;
