@@ -124,21 +124,23 @@ namespace Dalratra.Controls.TransparentCrx
             int im = 0;
             if (Pic != null)
             {
-                // The image is added without a key, so its position is its only handle.
-                myImageList.Images.Add(Pic);
+                // The image is added under the item's key, and its position is kept as well.
+                myImageList.Images.Add(ImKey.Trim().ToUpper(), Pic);
                 im = (myImageList.Images.Count) - 1;
             }
             ListViewItem Node = new ListViewItem();
 
             // ImKey must not be null, since Trim is called on it. Keys are stored trimmed and
             // upper-cased, as the indexer expects.
-            Node.ImageKey = ImKey.Trim().ToUpper();
+            Node.Name = ImKey.Trim().ToUpper();
             if (!Functions.NoText(ImText))
                 Node.Text = ImText;
             Node.UseItemStyleForSubItems = true;
             
             Node.ImageIndex = im;
             Node.StateImageIndex = im;
+            if (Pic != null)
+                Node.ImageKey = Node.Name;
             if (Functions.NoText(GroupByName))
             {
                 // Once the view is Tile, items with no group go into the shared default group, so
