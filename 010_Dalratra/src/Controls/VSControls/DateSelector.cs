@@ -277,7 +277,7 @@ namespace Dalratra.Controls.VSControls
         private void ParseInput(string text)
         {
             HijriCalendar hc = new HijriCalendar();
-            DateTime date = new DateTime(DateTime.Now.Year, 1, 1);
+            DateTime date = DateTime.Now.Date;
             // Any out-of-range step throws, and the result falls back to today.
             try
             {
