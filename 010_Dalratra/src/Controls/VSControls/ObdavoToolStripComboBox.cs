@@ -39,7 +39,7 @@ namespace Dalratra.Controls.VSControls
             {
                 // FillData adds one item per DataSource row in row order, so SelectedIndex also
                 // serves as the row index.
-                if(Items.Count > 0) return DataSource.Rows[SelectedIndex][valueMember];
+                if(Items.Count > 0 && SelectedIndex >= 0) return DataSource.Rows[SelectedIndex][valueMember];
                 else return null;
             }
         }
