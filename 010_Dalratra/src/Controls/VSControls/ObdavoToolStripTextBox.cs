@@ -14,9 +14,9 @@ namespace Dalratra.Controls.VSControls
 
 		private void ObdavoToolStripTextBox_GotFocus(object sender, EventArgs e)
 		{
-			// Replaces only the current selection with the normalised full text, and this runs
+			// Replaces the whole text with its normalised form, and this runs
 			// again on every focus.
-			base.SelectedText = Functions.NetText(base.Text);
+			base.Text = Functions.NetText(base.Text);
 		}
 	}
 }
