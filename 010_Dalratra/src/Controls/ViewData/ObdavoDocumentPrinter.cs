@@ -274,7 +274,7 @@ namespace Dalratra.Controls.ViewData
         /// </summary>
         private bool PrintGroupRow(iGRow row, Graphics g, List<ColForPrint> cols, Font font, Color color)
         {
-            int offset = row.Height;
+            int offset = 0;
             string text = GetTreePrefix(row) + Functions.CString(row.RowTextCell.Value);
             SizeF measured = g.MeasureString(Functions.CString(text), Functions.IfNullFont(row.Font, font), MySetup.ReportWidth);
             int HeightNeeded = (int)measured.Height;
