@@ -565,9 +565,9 @@ namespace Dalratra.Controls.ViewData
                     rw.Cells[CurFtr0].Value = Classes.ProgramLanguage.Term(Trm);
                     if (2 > Footer.Cols.Count) Footer.Cols.Add();
 
-                    rw.Cells[3].Value = Vlue;
-                    rw.Cells[3].Tag = Vlue;
-                    return rw.Cells[3];
+                    rw.Cells[1].Value = Vlue;
+                    rw.Cells[1].Tag = Vlue;
+                    return rw.Cells[1];
                 default:
                     return null;
             }
