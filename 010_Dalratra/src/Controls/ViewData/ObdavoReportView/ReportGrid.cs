@@ -56,7 +56,7 @@ namespace Dalratra.Controls.ViewData.ObdavoReportView
                         Sum_Positive += _Sum.ValueIn;
                         Sum_Negative += _Sum.ValueOut;
                     }
-                    else if ((Rows[i1].Level == grLevel + 1 || i1 == Rows.Count - 1) && Functions.CString(Rows[i1].Key) != Functions.CString(double.NaN))
+                    else if ((Rows[i1].Level == grLevel + 1 || (i1 == Rows.Count - 1 && Rows[i1].Level <= grLevel + 1)) && Functions.CString(Rows[i1].Key) != Functions.CString(double.NaN))
                     {
                         // Each value is rounded to 4 places before adding, so the sums do not pick
                         // up long binary fractions.
@@ -66,7 +66,7 @@ namespace Dalratra.Controls.ViewData.ObdavoReportView
                     // This writes a running balance, not a per-row difference. For example,
                     // children with in 100 and out 30 show 100 and then 70, and the group total is
                     // 70.
-                    if (Decimalbale) Cells[i1, RecalcCol.BalanceCol].Value = Sum_Positive - Sum_Negative;
+                    if (Decimalbale && Rows[i1].Level <= grLevel + 1) Cells[i1, RecalcCol.BalanceCol].Value = Sum_Positive - Sum_Negative;
                 }
                 grValue=new GroupValue(grLevel,forRow, FindRate(RateColIndex,forRow), Sum_Positive, Sum_Negative);
                 _groupValueCollection.Add(grValue.Value);
@@ -130,10 +130,10 @@ namespace Dalratra.Controls.ViewData.ObdavoReportView
         {
             if (!ShowTotals) return;
             _recalcBalance = this.ReadRateField && RecalcCol.Rate>0;
-            // If any of the three columns is unnamed, nothing is recalculated. The flags then keep
-            // their values from the previous run.
-            if (Functions.NoText(RecalcCol.BalanceCol) || Functions.NoText(RecalcCol.Necative) ||
-                Functions.NoText(RecalcCol.PosetiveCol)) return;
+            // If the balance column is unnamed, or neither the positive nor the negative column is
+            // named, nothing is recalculated. The flags then keep their values from the previous run.
+            if (Functions.NoText(RecalcCol.BalanceCol) || (Functions.NoText(RecalcCol.Necative) &&
+                Functions.NoText(RecalcCol.PosetiveCol))) return;
             _recalcNegative = !Functions.NoText(RecalcCol.Necative);
             _recalcPosetive = !Functions.NoText(RecalcCol.PosetiveCol);
             // The cache is emptied before each recalculation so totals from an earlier grouping
