@@ -337,9 +337,11 @@ namespace Dalratra.Controls.ViewData
                                 }
                         }
                         ConCat = "";
-                        foreach (System.Data.DataRow dr_loopVariable in dt.Rows)
+                        // Child rows are each inserted right below the parent, so they are added in
+                        // reverse to keep the query order; root rows are appended in order.
+                        for (int n = 0; n < dt.Rows.Count; n++)
                         {
-                                dr = dr_loopVariable;
+                                dr = dt.Rows[m_ParentCode.Length > 0 ? dt.Rows.Count - 1 - n : n];
                                 ConCat = "";
                                 // The display fields are joined with " + ". An empty field name
                                 // adds no value but keeps its separator, so fields "A", "" and "C"
