@@ -146,7 +146,7 @@ namespace Dalratra.Controls.ViewDataXtr
             RowGrid.KeyDown += OnGridKeyDown;
         }
 
-        private void OnGridKeyDown(object c, KeyEventArgs e) { KeyDown(c, e); }
+        private void OnGridKeyDown(object c, KeyEventArgs e) { if (KeyDown != null) KeyDown(c, e); }
         private void OnGridGotFocus(object c, EventArgs e) { if (c is XtrReportGrid) CurrentGrid = (XtrReportGrid)c; }
         private void OnAutoGroupRowCreated(object c, TenTec.Windows.iGridLib.iGAfterAutoGroupRowCreatedEventArgs e)	
         {
