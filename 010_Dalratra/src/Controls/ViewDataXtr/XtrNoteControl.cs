@@ -23,7 +23,7 @@ namespace Dalratra.Controls.ViewDataXtr
             // fInvalidating is per instance. While it is set, a nested call on this control still
             // stores and repaints but skips the sibling loop, so each control runs that loop at
             // most once per change.
-            if (!fInvalidating)
+            if (value && !fInvalidating)
             {
                fInvalidating = true;
 
