@@ -11,14 +11,16 @@ namespace Dalratra.Controls.ViewDataXtr
         {
             RecalcColFormate = "#,0.00";
             RecalcCol = default(CalcCol);
+            AfterCommitEdit += XtrReportGrid_AfterCommitEdit;
+            AfterAutoGroupRowCreated += XtrReportGrid_AfterAutoGroupRowCreated;
         }
 
         public bool RecalcCol1;
         public string RecalcColFormate;
         public CalcCol RecalcCol;
 
-        // The auto group row handler's naming of a group row (nothing wires the handler, and ReportViewXtr, the one user of
-        // this grid, is called by nothing): nothing at its call sites shows what it does.
+        // The auto group row handler's naming of a group row (ReportViewXtr, the one user of this grid, is called by
+        // nothing): nothing at its call sites shows what it does.
         public int GroupInSideCellsCount;
         private void GroupNameCell(iGRow Row, int InSideCellsCount) { }
 
