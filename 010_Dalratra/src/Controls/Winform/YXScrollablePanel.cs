@@ -64,7 +64,7 @@ namespace Dalratra.Controls.Winform
             {
                 this.Content.Controls.Add(e.Control);
             }
-            else base.OnControlAdded(e);
+            base.OnControlAdded(e);
         }
 
         void YXScrollablePanel_ControlRemoved(object sender, ControlEventArgs e)
