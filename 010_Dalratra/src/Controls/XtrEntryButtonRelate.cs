@@ -187,6 +187,8 @@ namespace Dalratra.Controls
 				// Reset first so that fewer than OnRecord related rows leaves the button
 				// unchecked.
 				btn.Checked = false;
+				btn.Text = Translator.Term("recordNew");
+				btn.CommandState = CommandState.Case2;
 				if (tDataTable.Rows.Count >= OnRecord)
 				{
 					btn.Checked = true;
@@ -208,6 +210,7 @@ namespace Dalratra.Controls
 				{
 					btn.Text = "";
 					btn.Checked = false;
+					btn.CommandState = CommandState.Case2;
 				}
 			}
 			else
