@@ -155,7 +155,7 @@ namespace Dalratra.Controls
             strArray[2] = sqlx_value_VALUES_OpenP;
             strArray[3] = str3;
             strArray[4] = sqlx_COMMA_;
-            strArray[5] = CString(MyTbl.Rows[index][sqlx_ALL.g_text]);
+            strArray[5] = CString(MyTbl.Rows[index][sqlx_ALL.g_text]).Replace("'", "''");
             strArray[6] = sqlx__V_S;
             ExcuteThis(string.Concat(strArray));
           }
