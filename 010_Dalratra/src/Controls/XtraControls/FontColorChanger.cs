@@ -22,7 +22,7 @@ namespace Dalratra.Controls.XtraControls
         /// </summary>
         void FontColorChanger_ValueChanged(object sender, System.EventArgs e)
         {
-            if (Value.Equals(Color.Empty)) this.LockOptionButton(Functions.ReplaceColor(ProgramResource.FontColor, Value, new Rectangle(1, 44, width: 40, height: 6)), true);
+            if (!Value.Equals(Color.Empty)) this.LockOptionButton(Functions.ReplaceColor(ProgramResource.FontColor, Value, new Rectangle(1, 44, width: 40, height: 6)), true);
             else this.LockOptionButton(ProgramResource.FontColor, true);
         }
     }
