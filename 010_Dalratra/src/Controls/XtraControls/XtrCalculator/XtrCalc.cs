@@ -276,14 +276,14 @@ namespace Dalratra.Controls.XtraControls.XtrCalculator
 
 
         /// <summary>
-        /// Every key press starts in append mode. If the previous key was "=", the result moves
-        /// into m_dBuffer and the entry restarts at zero. m_bAppendNum then stays false, so the
-        /// operator steps below leave that result in the buffer.
+        /// Every key press starts in append mode. If the previous key was "=" and this key is
+        /// not "=", the result moves into m_dBuffer and the entry restarts at zero. m_bAppendNum
+        /// then stays false, so the operator steps below leave that result in the buffer.
         /// </summary>
         private void ProcessKey(CalcKey typ)
         {
             m_bAppendNum = true;
-            if (m_bWasEqualsChecked)
+            if (m_bWasEqualsChecked && typ != CalcKey.Equals15)
             {
                 m_bAppendNum = false;
                 m_bWasEqualsChecked = false;
@@ -453,9 +453,9 @@ namespace Dalratra.Controls.XtraControls.XtrCalculator
                     bDisplayLog = m_nCurrentOperation != CalcKey.Clear16;
                     m_nCurrentOperation = typ;
 
-                    // Set only when an operator directly follows "=". Any digit clears it again.
-                    // PerformCalculation uses it to skip applying the same operator to the empty
-                    // entry.
+                    // Set when an operator directly follows "=", and after any operator is
+                    // handled. Any digit clears it again. PerformCalculation uses it to skip
+                    // applying an operator to the empty entry.
                     if (!m_bAppendNum)
                         m_bDLVal = true;
 
@@ -492,12 +492,14 @@ namespace Dalratra.Controls.XtraControls.XtrCalculator
                 DisplayLog();
 
             // After an operator, the entry becomes the left operand and MyNum is cleared for the
-            // next number. After "=", the buffer already holds the result and is kept.
+            // next number. After "=" or another operator, the buffer already holds the left
+            // operand and is kept.
             if (bAddToLog)
             {
-                if (m_bAppendNum)
+                if (m_bAppendNum && !m_bDLVal)
                     m_dBuffer = MyNum;
                 MyNum = 0;
+                m_bDLVal = true;
             }
 
         }
@@ -509,8 +511,8 @@ namespace Dalratra.Controls.XtraControls.XtrCalculator
         /// </summary>
         private void PerformCalculation(CalcKey typ)
         {
-            // Skipped only when the same operator is pressed again while m_bDLVal is set.
-            if (m_nCurrentOperation != typ || !m_bDLVal)
+            // Skipped for an operator while m_bDLVal is set, so only the pending operation changes.
+            if (typ == CalcKey.Equals15 || !m_bDLVal)
             {
                 switch (m_nCurrentOperation)
                 {
