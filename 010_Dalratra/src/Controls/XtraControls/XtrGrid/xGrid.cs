@@ -163,7 +163,8 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
                 CancelRowEventArgs e = new CancelRowEventArgs(Rw, RowKey);
                 // Handlers may set Cancel to keep the row. Rows whose Selectable is NotSet are
                 // never removed.
-                BeforeRowDeletedHandler(this, e);
+                if (BeforeRowDeletedHandler != null)
+                    BeforeRowDeletedHandler(this, e);
                 if (e.Cancel)
                 {
                     return;
@@ -715,14 +716,14 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
                             orders.Add(new StringAndInt(Functions.CString(dr["Value"]), Convert.ToInt32(dr["ExtraValue"])));
                     }
                     StringAndInt tmp;
-                    // This exchange sort leaves the saved orders in descending order, so the
-                    // highest Order value is applied first. For example, saved values 1 and 2 end
-                    // up as [2, 1].
+                    // This exchange sort leaves the saved orders in ascending order, so the
+                    // lowest Order value is applied first. For example, saved values 2 and 1 end
+                    // up as [1, 2].
                     for (int m = 0; m < orders.Count; m++)
                     {
                         for (int n = 0; n < orders.Count; n++)
                         {
-                            if (orders[n].Value < orders[m].Value)
+                            if (orders[n].Value > orders[m].Value)
                             {
                                 tmp = new StringAndInt(orders[n].Txt, orders[n].Value);
                                 orders[n] = new StringAndInt(orders[m].Txt, orders[m].Value);
@@ -824,10 +825,9 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
         void SelectAll_Click(object sender, EventArgs e)
         {
             if (CurCell == null) return;
-            foreach (iGCol c in Cols)
+            foreach (iGRow r in Rows)
             {
-                if (c.CellStyle.Selectable != iGBool.NotSet && c.Index != CurCell.ColIndex)
-                    c.Width = CurCell.Col.Width;
+                r.Selected = true;
             }
         }
 
