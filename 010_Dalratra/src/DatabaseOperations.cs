@@ -99,7 +99,6 @@ using System.Windows.Forms.Design;
         public static void LoadServicesBills()
         {
             Launcher.ProgramEntry.MainForm.GrServicesBills.Controls.Clear();
-            Launcher.ProgramEntry.MainForm.RbManufatureBills.Controls.Clear();
             DataTable oReceipts = Functions.GetTable("SELECT * FROM RsServicesBills", DataAccessingType.ReportsAccessingType);
             for (int i = 0; i < oReceipts.Rows.Count; i++)
             {
