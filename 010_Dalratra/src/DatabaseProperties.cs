@@ -108,7 +108,7 @@ namespace Dalratra
 
         public static bool IsInstallmentBond(string BondGuide)
         {
-            BondGuide.C();
+            BondGuide = BondGuide.C();
             object _data = GeneralProperties[getLocaleString(4344576)];
             List<string> insBondGuidesList;
             if (_data is List<string>)
@@ -230,6 +230,7 @@ namespace Dalratra
             _ExportDataMissions = SpBoolean.NotSet;
             _taxMethod = -1;
             _isMulticurrencies = SpBoolean.NotSet;
+            _useBlockCards = SpBoolean.NotSet;
             if (_dataRules != null)
             {
                 _dataRules.Clear();
@@ -701,8 +702,9 @@ namespace Dalratra
             }
             set
             {
-                if (Functions.ExcuteThis(getLocaleString(4347106) + value + getLocaleString(4347182)) == 0)
-                    Functions.ExcuteThis(getLocaleString(4347254) + value + getLocaleString(2094));
+                string safeValue = Functions.CString(value).Replace(getLocaleString(1378), getLocaleString(8178));
+                if (Functions.ExcuteThis(getLocaleString(4347106) + safeValue + getLocaleString(4347182)) == 0)
+                    Functions.ExcuteThis(getLocaleString(4347254) + safeValue + getLocaleString(2094));
             }
         }
         public static byte ServerVersion
