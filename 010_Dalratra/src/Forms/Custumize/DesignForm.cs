@@ -348,9 +348,10 @@ namespace Dalratra.Forms.Custumize
         void BtDelete_Click(object sender, EventArgs e)
         {
             if (!Functions.BooleanMessege("هل تريد حذف هذا القسم من النوافذ التي قمت بتعديلها")) return;
-            // The node name is used as a bracketed table name. Any "]" in it is doubled so the
-            // whole name stays one quoted identifier.
-            Functions.ExcuteThis(string.Concat("DELETE FROM [", treeViewBluePathOfExplorer1.SelectedNode.Name.Replace("]", "]]"), "]"));
+            // The node name is matched against the Name column of Registery.
+            var cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM Registery WHERE Name = @Name");
+            cmd.Parameters.AddWithValue("@Name", treeViewBluePathOfExplorer1.SelectedNode.Name);
+            Functions.ExcuteThis(cmd);
             GetSettings();
         }
 
