@@ -51,7 +51,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             c = c.Trim();
             foreach (BalanceDetails cnt in Balances)
 	        {
-                if (cnt.Account.Equals(c))
+                if (c.Equals(cnt.Account))
                 {
                 }
 	        }
