@@ -264,10 +264,11 @@ namespace Dalratra.Forms.DataEntry.Accounting
             if (Functions.NoText(Entry.Cells[e.RowIndex, 24].Text))
             {
                 TenTec.Windows.iGridLib.iGCell valueCell = Entry.Cells[e.RowIndex, FullValueCol];
-                TenTec.Windows.iGridLib.iGCell value2Cell = Entry.Cells[e.RowIndex, FullValueCol2];
+                TenTec.Windows.iGridLib.iGCell value2Cell = Functions.NoText(FullValueCol2) ? null : Entry.Cells[e.RowIndex, FullValueCol2];
                 TenTec.Windows.iGridLib.iGCell rateCell = Entry.Cells[e.RowIndex, 31];
                 rateCell.Style = null;
-                value2Cell.Style = null;
+                if (value2Cell != null)
+                    value2Cell.Style = null;
                 valueCell.Style = null;
             }
         }
@@ -331,7 +332,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
             double BillTotal = Functions.GetNumber("Select ROUND((E_Debit+E_EnterAccountTax+E_ServiceCharges"
                 + " +E_ProfitAccountTax) ,2) as BillTotal from Entry$ >> " + CC, DataAccessingType.SP);
             double EnterTotal = Functions.CNumber(Entry[4, Rw]) > 0 ? Functions.CNumber(Entry[4, Rw]) :
-                (Functions.CNumber(Entry[10, Rw]) * _XrT.Value) + Functions.CNumber(Entry[5, Rw]) > 0 ? Functions.CNumber(Entry[5, Rw]) :
+                (Functions.CNumber(Entry[10, Rw]) * _XrT.Value);
+            EnterTotal += Functions.CNumber(Entry[5, Rw]) > 0 ? Functions.CNumber(Entry[5, Rw]) :
                 (Functions.CNumber(Entry[11, Rw]) * _XrT.Value);
             EnterTotal += Payed;
             if (EnterTotal > BillTotal)
@@ -346,10 +348,11 @@ namespace Dalratra.Forms.DataEntry.Accounting
             if (!Entry.Cols.KeyExists("FrmKashf"))
                 return;
             string CardCode = Functions.CString(Entry[55, Rw]);
-            if (!Functions.NoText(CardCode))
+            long cardNo;
+            if (!Functions.NoText(CardCode) && long.TryParse(CardCode, out cardNo))
             {
                 TBReader CC = Functions.GetTBReader("Select CCInAccNo, CCInCostNo, CCInAccTax,CC_Tax "
-                    + " from CreditCards$  Where CC_Code = " + CardCode, DataAccessingType.SP);
+                    + " from CreditCards$  Where CC_Code = " + cardNo, DataAccessingType.SP);
                 if (CC.Read())
                 {
                     if (Functions.NoText(Entry[34, Rw]))
@@ -410,7 +413,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
                 string Code = Functions.CString(Entry[21, e.RowIndex]);
                 if (!Functions.NoText(Code))
                 {
-                    TBReader Res = Functions.GetTBReader("Select BB_Value,BB_LimitFunction,BB_ReturnLimitValue,BB_AccountNumber from BillsBill$ where BB_Code>>" + Code + ">>CC_DefineBond_NO", DataAccessingType.SP);
+                    TBReader Res = Functions.GetTBReader("Select BB_Value,BB_LimitValue,BB_LimitFunction,BB_ReturnLimitValue,BB_AccountNumber from BillsBill$ where BB_Code>>" + Code + ">>CC_DefineBond_NO", DataAccessingType.SP);
                     if (Res.Read())
                     {
                         Entry[121, e.RowIndex] = Res["BB_Value"];
