@@ -111,7 +111,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             string value = Functions.CString(GridGroups.Cols[e.ColIndex].Key);
             if (value != null)
             {
-                if (value != "Yes")
+                if (value != "Title")
                     return;
                 SetList(e.RowIndex);
             }
