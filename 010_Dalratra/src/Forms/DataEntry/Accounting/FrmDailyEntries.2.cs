@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
                         double rate = Convert.ToDouble(EntriesGrid[Functions.DbRate, row]);
                         if (Functions.NoText(EntriesGrid[Functions.DbCurrency, row]))
                         {
-                            if (CurrencySearch.Value.Length > 0)
+                            if (CurrencySearch.Value.Length == 0)
                                 CurrencySearch.Value = DatabaseValues.BillDefaultCurrency(SaveInTable);
                             EntriesGrid[Functions.DbCurrency, row] = CurrencySearch.Value;
                             rate = RateNumber.Value;
