@@ -88,7 +88,11 @@ namespace Dalratra.Forms.DataEntry.Accounting
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    EntriesGrid.ShowError(ex.Message, row, 2);
+                    return;
+                }
             }
             else
             {
@@ -118,7 +122,11 @@ namespace Dalratra.Forms.DataEntry.Accounting
                     Functions.ExcuteThis(PrinterSetup.Join(fields, PrinterSetup.Default));
                     DatabaseVoids.AddEventToData(1, 11, StringTable.StringTable.GetString2(235102));
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    EntriesGrid.ShowError(ex.Message, row, 2);
+                    return;
+                }
             }
             string EntryKey = Functions.CString(TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(EntriesGrid, InstanceHolder59.Cells), row, StateHolder72.CellFormat), TextConverter.RowKeyReader));
             if (ProductCategories.Compare(EntryKey, ProductCategories.Delimiter) > 5)
