@@ -132,8 +132,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
                 else
                 {
                     if (AttachedImage.SaveInField.ToUpper() == ValueColType.Image.ToString().ToUpper())
-                        Functions.ExcuteThis("UPDATE " + AttachedImage.SaveInField + " SET Image = NULL where DocNo='" + EscapeSql(ImageLocation) + "' Limit 1");
-                    else Functions.ExcuteThis("DELETE from miniImages where ImageCode='" + EscapeSql(ImageLocation) + "' Limit 1");
+                        Functions.ExcuteThis("DELETE from miniImages where ImageCode='" + EscapeSql(ImageLocation) + "' Limit 1");
+                    else Functions.ExcuteThis("UPDATE " + AttachedImage.SaveInField + " SET Image = NULL where DocNo='" + EscapeSql(ImageLocation) + "' Limit 1");
                 }
             }
             else
@@ -165,13 +165,16 @@ namespace Dalratra.Forms.DataEntry.Accounting
                         }
                         // The disposed original must be replaced with the copy, even when saving
                         // the file failed.
+                        bool wasSettingImage = isSettingImage;
+                        isSettingImage = true;
                         AttachedImage.Image = TempBMP;
+                        isSettingImage = wasSettingImage;
                     }
                 }
                 else
                 {
                     if (AttachedImage.SaveInField.ToUpper() == ValueColType.Image.ToString().ToUpper())
-                        Functions.ExcuteThis("UPDATE miniImages SET Image = '" + Functions.ConvertImageToString(AttachedImage.Image, true) + "' where DocNo='" + EscapeSql(ImageLocation) + "' Limit 1");
+                        Functions.ExcuteThis("UPDATE miniImages SET Image = '" + Functions.ConvertImageToString(AttachedImage.Image, true) + "' where ImageCode='" + EscapeSql(ImageLocation) + "' Limit 1");
                     else
                         Functions.ExcuteThis("UPDATE " + AttachedImage.SaveInField + " SET Image = '" + Functions.ConvertImageToString(AttachedImage.Image, true) + "' where DocNo='" + EscapeSql(ImageLocation) + "' Limit 1");
                 }
