@@ -69,7 +69,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
 							Dalratra.Classes.Functions.InsertValues(38, values.Value1, values.Value2, true);
 							Dalratra.Classes.DatabaseValues.CheckBondEntry(rowKey);
 						}
-						catch { }
+						catch (Exception ex)
+						{
+							MessageBox.Show(ex.Message);
+						}
 					}
 				}
 			}
