@@ -140,7 +140,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 				if (!Functions.NoText(_Record[StringTable.StringTable.GetString2(646436)])) RelatedWindow1.Text = Functions.CString(_Record[StringTable.StringTable.GetString2(646436)]);
 			}
 
-			AddNmbLocRate debtFCY = new AddNmbLocRate(DebitExtraValue, DebitExtraLocal, RateControl, this);
+			AddNmbLocRate debtFCY = new AddNmbLocRate(DebitExtraValue, DebitExtraLocal, DebitRate, this);
 			AddNmbLocRate creditFCY = new AddNmbLocRate(CreditExtraValue, CreditExtraLocal, CreditRate, this);
             // The setup decides whether one side's local value drives the other side's amount.
             _LocalCurrencyAllowToUpdate = _Record.GetBoolean(StringTable.StringTable.GetString2(22656));
