@@ -352,7 +352,7 @@ namespace Dalratra.Forms.DataEntry.Assets
 			currencySearch.Name = "currencySearch";
 			currencySearch.RelatedLabel = null;
 			currencySearch.SaveInField = "CurrencyField";
-			currencySearch.SearchAutoType = ICardType.NormalAccounts;
+			currencySearch.SearchAutoType = ICardType.Currency;
 			currencySearch.SearchCondition = "";
 			currencySearch.SearchType = Dalratra.Controls.SearchType.Normal;
 			currencySearch.Size = new System.Drawing.Size( 342, 21 );
