@@ -231,7 +231,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                          if (ch != null)
                          {
                              TowStringsValue art = new TowStringsValue(ch.InnerHtml, "");
-                             if (Fld.Children[n].FirstChild != null)
+                             if (n < Fld.Children.Count && Fld.Children[n].FirstChild != null)
                              {
                                  HtmlElement em = Fld.Children[n].FirstChild;
                                  if (!Functions.NoText(em)) art.Value2 = em.Id;
@@ -286,7 +286,7 @@ namespace Dalratra.Forms.DataEntry.Chating
                     if (Tg.Length == 0)
                     {
                         var Value = Functions.CString(Fld.InnerText);
-                        int j = Value.ToLower().IndexOf("Label:[");
+                        int j = Value.ToLower().IndexOf("label:[");
 
                         int i = -1;
                         if (j > -1)
@@ -397,8 +397,8 @@ namespace Dalratra.Forms.DataEntry.Chating
         /// </summary>
         string GetPathFromImg(string c)
         {
-            if (c.ToLower().IndexOf("Label:[") > -1)
-                c = c.ToLower().Substring(c.IndexOf("Label:[") + "Label:[".Length);
+            if (c.ToLower().IndexOf("label:[") > -1)
+                c = c.ToLower().Substring(c.ToLower().IndexOf("label:[") + "label:[".Length);
 
             if (c.IndexOf("<") > -1)
                 c = c.Substring(c.IndexOf("<") + 1);
@@ -429,7 +429,7 @@ namespace Dalratra.Forms.DataEntry.Chating
             {
                 var Fld = Document.GetElementById(Emnt);
 
-                if (slct) Fld.Focus();
+                if (slct && Fld != null) Fld.Focus();
 
                 if (Fld != null)
                 {
