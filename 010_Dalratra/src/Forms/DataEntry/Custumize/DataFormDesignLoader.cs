@@ -22,6 +22,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         public ICardType CardType;
         public DataTable PropertiesTbl;
         private List<TowStringsValue> SaveProprery;
+        private DataTable SavePropreryTable;
         private List<TowStringsValue> ControlNames;
         public List<TowStringsValue> BeforeSaveControls;
         private bool FastControls;
@@ -158,11 +159,17 @@ namespace Dalratra.Forms.DataEntry.Custumize
         {
             string FindNmae = PrName.Trim();
 
+            // The cache holds values from one table only, so it starts over when another table is passed.
+            if (!ReferenceEquals(PrDt, SavePropreryTable))
+            {
+                SaveProprery.Clear();
+                SavePropreryTable = PrDt;
+            }
+
             //First lets see if our data already exists
             foreach (var CP in SaveProprery)
             {
-                // The cache is keyed only by the trimmed name, not by the table, so a later call
-                // with another table still gets the first cached value.
+                // Within the current table the cache is keyed by the trimmed name.
                 if (CP.Value1.Trim() == FindNmae) return CP.Value2;
             }
 
