@@ -42,7 +42,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
         {
             InitializeComponent();
             InternalShow = true;
-            DesignComplated = true;
+            DesignComplated = false;
             TbIndex = -1;
             DefaultName = "";
             BtViewTable.Image = Classes.ProgramResource.ViewTable;
