@@ -103,14 +103,14 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
         private void PropertiesGrid_AfterCommitEdit(object c, iGAfterCommitEditEventArgs e)
         {
-            if(Functions.CString(this.propertiesGrid.Cols[e.ColIndex].Key).ToUpper() == "script") this.WriteScriptParameters(e.RowIndex);
+            if(Functions.CString(this.propertiesGrid.Cols[e.ColIndex].Key).ToUpper() == "SCRIPT") this.WriteScriptParameters(e.RowIndex);
             // Every committed edit rewrites all events of the form, not only the edited row.
             this.SaveSelectedControl();
         }
 
         private void PropertiesGrid_EllipsisButtonClick(object c, iGEllipsisButtonClickEventArgs e)
         {
-            if(Functions.CString(this.propertiesGrid.Cols[e.ColIndex].Key).ToUpper() == "script") this.WriteScriptParameters(e.RowIndex);
+            if(Functions.CString(this.propertiesGrid.Cols[e.ColIndex].Key).ToUpper() == "SCRIPT") this.WriteScriptParameters(e.RowIndex);
             this.SaveSelectedControl();
         }
 
