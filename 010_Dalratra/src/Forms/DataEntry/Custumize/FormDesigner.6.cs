@@ -33,7 +33,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 							String.Concat(StringTable.StringTable.GetString2(1378), cardID, StringTable.StringTable.GetString2(4984), FormatNumberValue(r, StringTable.StringTable.GetString2(14018)), StringTable.StringTable.GetString2(5020), EscapeQuotes(DesignPath), StringTable.StringTable.GetString2(4984), FormatNumberValue(r, StringTable.StringTable.GetString2(14058)), StringTable.StringTable.GetString2(5020), EscapeQuotes(add.Text), StringTable.StringTable.GetString2(1378)));
 
 						System.Data.DataView propertyDV = new System.Data.DataView(ds.Tables[StringTable.StringTable.GetString2(13660)]);
-						propertyDV.RowFilter = String.Concat(StringTable.StringTable.GetString2(166876), EscapeQuotes(Functions.CString(ds.Tables[StringTable.StringTable.GetString2(13644)].Rows[0][StringTable.StringTable.GetString2(6330)])), StringTable.StringTable.GetString2(1378));
+						propertyDV.RowFilter = String.Concat(StringTable.StringTable.GetString2(166876), EscapeQuotes(Functions.CString(r[StringTable.StringTable.GetString2(6330)])), StringTable.StringTable.GetString2(1378));
 
 						foreach (System.Data.DataRow prop in propertyDV.ToTable().Rows)
 						{
