@@ -278,10 +278,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
 
                         // Children are resolved separately on every pass, including passes that
                         // restart.
-                        foreach (Control ctrlChild in ctrlCurrent.Controls)
-                        {
-                            ResolveDuplicateNames(ctrlChild);
-                        }
+                        ResolveDuplicateNames(ctrlCurrent);
                     }
                 }
             }
