@@ -483,7 +483,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
          {
             retVal = "/F" + retVal + "/";
 
-            if (this.loader.RpStatement.ToUpper().IndexOf("[objstmnt](1):") > -1)
+            if (this.loader.RpStatement.ToLower().IndexOf("[objstmnt](1):") > -1)
                retVal = "/*star*/" + retVal;
             else
                retVal = "/*where_*/" + retVal;
