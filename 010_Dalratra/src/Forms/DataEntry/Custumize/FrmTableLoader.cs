@@ -132,8 +132,9 @@ namespace Dalratra.Forms.DataEntry.Custumize
         /// <param name="e">FormClosingEventArgs e</param>
         void FrmTableLoader_FormIsClosing(object c, FormClosingEventArgs e)
         {
-            // Closing only hides the window, so the same instance keeps its list, FromTable and
+            // A user close only hides the window, so the same instance keeps its list, FromTable and
             // owner form for the next ShowMe.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }
