@@ -74,22 +74,31 @@ namespace Dalratra.Forms.DataEntry.Custumize
             public string FilePath;
             public object MissingValue;
             public TemplateFile Template;
+            private bool _saving;
 
             public void HandleExcelBeforeSave(Microsoft.Office.Interop.Excel.Workbook Wb, bool SaveAsUI, ref bool Cancel)
             {
+                if (_saving)
+                    return;
                 SaveAsUI = false;
                 if (SaveAsUI == false)
                 {
                     Cancel = true;
+                    _saving = true;
+                    try { Wb.Save(); } finally { _saving = false; }
                     Template.Value = Dalratra.Classes.OfficeTools.FileToBytes(FilePath);
                 }
             }
 
             public void HandleWordBeforeSave(Microsoft.Office.Interop.Word.Document Doc, ref bool SaveAsUI, ref bool Cancel)
             {
-                // Cancelling Word's save means the captured bytes are whatever FilePath currently
-                // holds.
+                if (_saving)
+                    return;
+                // Word's own save is replaced by a direct save, so the captured bytes include the
+                // current edits.
                 Cancel = true;
+                _saving = true;
+                try { Doc.Save(); } finally { _saving = false; }
                 Template.Value = Dalratra.Classes.OfficeTools.FileToBytes(FilePath);
 
             }
