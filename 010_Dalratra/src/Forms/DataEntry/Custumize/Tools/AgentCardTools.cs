@@ -55,6 +55,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             //=======
             DataFormLoader.CardSecurityType = CardSecurityType.Card;
             DataFormLoader.SecurityCardName = "CardName";
+            CardNameCell = DataFormLoader.SecurityCardName;
             //=======
             DataFormLoader.FormWillBeLoad += new EventHandler(DataFormLoader_FormWillBeLoad);
             string mySqlName = ForFrm.FormProperty(DatabaseValues.MyReaderTbLnames.CardSql, DataFormLoader.PropertiesTbl);
