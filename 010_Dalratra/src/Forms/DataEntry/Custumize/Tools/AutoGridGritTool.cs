@@ -157,7 +157,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                             foreach (ObjectValue t in TGrid1.ExtraValuesToSave)
                             {
                                 if (FC.Length > 0) FC = FC + " and ";
-                                FC = FC + TGrid1.SaveinTable + ".PropertyName ='" + t.Name + "' and ";
+                                FC = FC + TGrid1.SaveinTable + ".PropertyName ='" + t.Name + "' and " + TGrid1.SaveinTable + ".PropertyValue=";
                                 switch (t.ValueType)
                                 {
                                     case ValueType.Number:
