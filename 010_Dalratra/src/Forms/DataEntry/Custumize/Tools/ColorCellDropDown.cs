@@ -111,7 +111,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 Color vll = _editor.Value;
                 // Alpha is dropped, so the back colour is always opaque. For example, ARGB (128,
                 // 255, 0, 0) paints as (255, 255, 0, 0).
-                pr_Grid.Cells[pr_Grid.CurCell.RowIndex, pr_Grid.CurCell.ColIndex].BackColor = Color.FromArgb(vll.R, vll.G, vll.B) ;
+                if (!vl.IsEmpty)
+                    pr_Grid.Cells[pr_Grid.CurCell.RowIndex, pr_Grid.CurCell.ColIndex].BackColor = Color.FromArgb(vll.R, vll.G, vll.B) ;
                 pr_Grid.Refresh();
                 
                 this._ValueChanged(this, new iGAfterCommitEditEventArgs(pr_Grid.CurCell.Row, pr_Grid.CurCell.Col));
