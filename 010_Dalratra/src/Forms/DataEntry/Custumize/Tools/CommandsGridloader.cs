@@ -218,7 +218,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             while (T.Read())
             {
                 XtrGridTools.WriteCustomCellValue(gd.Cells[T.CurrentRowIndex, CaptionFld], T[CaptionFld]);
-                XtrGridTools.WriteCustomCellValue(gd.Cells[T.CurrentRowIndex, OperationFld], T["OperationFld"]);
+                XtrGridTools.WriteCustomCellValue(gd.Cells[T.CurrentRowIndex, OperationFld], T[OperationFld]);
                 colorCell(T.CurrentRowIndex, OperationFld);
                 XtrGridTools.WriteCustomCellValue(gd.Cells[T.CurrentRowIndex, extraData1], T[extraData1]);
                 colorCell(T.CurrentRowIndex, extraData1);
@@ -336,7 +336,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     string unit = Dalratra.Classes.Functions.CString(XtrGridTools.ReadComboCell(gd, Row, extraData1));
                     if (unit.NoText()) return;
                     List<StringAndObject> cuts = new List<StringAndObject>();
-                    TBReader TB = Functions.GetTBReader("SELECT Derscrption FROM CutingUnit WHERE CutUnit='" + unit.Replace("'", "''") + "'", DataAccessingType.WithoutTry);
+                    TBReader TB = Functions.GetTBReader("SELECT Derscrption, GeneralCut FROM CutingUnit WHERE CutUnit='" + unit.Replace("'", "''") + "'", DataAccessingType.WithoutTry);
                     while (TB.Read())
                     {
                         cuts.Add(new StringAndObject(TB.GetString("Derscrption"), TB["GeneralCut"]));
