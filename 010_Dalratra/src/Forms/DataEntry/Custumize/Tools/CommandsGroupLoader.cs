@@ -50,7 +50,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
         }
 
-        public CommandsGroupLoader(Control Grp)
+        public CommandsGroupLoader(Control Grp) : this()
         {
             Group = Grp;
         }
