@@ -269,13 +269,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         }
         public void DeleteSelection()
         {
-            for (int i = 0; i < SelectedControls.Count; i++)
+            for (int i = 0; i < selectedControls.Count; i++)
             {
-                Control c = SelectedControls[i];
+                Control c = selectedControls[i];
                 // Main controls are never removed.
                 if (!IsMainControl(c))
                 {
-                    if (c.Parent.Controls.Count > i)
+                    if (c.Parent != null)
                         c.Parent.Controls.Remove(c);
                 }
             }
@@ -768,11 +768,11 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         List<Control> FindGroupBoxes(Control parent)
         {
             List<Control> result = new List<Control>();
-            // The ObdavoGroupBox test sits inside the child-count check, so a group box with no
-            // children is not returned.
+            // The ObdavoGroupBox test comes before the child-count check, so a group box with no
+            // children is still returned.
+            if (parent is ObdavoGroupBox) result.Add(parent);
             if (parent.Controls.Count > 0)
             {
-                if (parent is ObdavoGroupBox) result.Add(parent);
                 List<Control> found;
                 foreach (Control child in parent.Controls)
                 {
