@@ -80,7 +80,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     c.AllowToSearch = Functions.CBoolean(r["PropertyValue"]);
                     break;
                 case "فريد":
-                    c.IsUnique = !Functions.CBoolean(r["PropertyValue"]);
+                    c.IsUnique = Functions.CBoolean(r["PropertyValue"]);
                     break;
                 case "إلزامي":
                     c.IsNeeded = Functions.CBoolean(r["PropertyValue"]);
