@@ -135,7 +135,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					break;
 				case "prnfreeimageboxcontrol":
 					propertiesCollection.Items.Add(new PropertyValue("ItemIsVisible", "ItemIsVisible", OptionType.Boolean, ((XtrSearchData)ForCr).IsVisible));
-					propertiesCollection.Items.Add(new PropertyValue("NotAllowEmptyProperty", "NotAllowEmpty", OptionType.Boolean, ((XtrSearchData)ForCr).IsVisible));
+					propertiesCollection.Items.Add(new PropertyValue("NotAllowEmptyProperty", "NotAllowEmpty", OptionType.Boolean, ((XtrSearchData)ForCr).IsNeeded));
 					propertiesCollection.Items.Add(new PropertyValue("Checked", "Checked", OptionType.Boolean, ((Elegant.Ui.TextBox)ForCr).Checked));
 					break;
 				case "prnbarcodecontrol":
@@ -168,16 +168,16 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 		public static void QuickSave(DesignMainValue Vlu, string OnID)
 		{
 			string text;
-			if (OnID.Length > 5 && Functions.GetNumber("SELECT Count(*) FROM letter_Design WHERE ID = " + OnID + "") > 0.0)
+			if (Functions.GetNumber("SELECT Count(*) FROM letter_Design WHERE ID = '" + EscapeSqlText(OnID) + "'") > 0.0)
 			{
-				text = "UPDATE letter_Design SET txname = " + Vlu.Name + ", TextValue01 = " + Vlu.TextValue01 + ", TextValue02 = " + Vlu.TextValue02 + ", CardType = " + Vlu.CardType.GetProperty(DesignMainValueProperty.OrderID) + " WHERE ID = " + OnID + "";
+				text = "UPDATE letter_Design SET txname = '" + EscapeSqlText(Vlu.Name) + "', TextValue01 = '" + EscapeSqlText(Vlu.TextValue01) + "', TextValue02 = '" + EscapeSqlText(Vlu.TextValue02) + "', CardType = " + Vlu.CardType.GetProperty(DesignMainValueProperty.OrderID) + " WHERE ID = '" + EscapeSqlText(OnID) + "'";
 				Functions.ExcuteThis(text);
 			}
 			else
 			{
-				Functions.InsertValues(33, "letter_Design", "" + OnID + ", " + Vlu.Name + ", " + Vlu.TextValue01 + ", " + Vlu.TextValue02 + ", " + Vlu.CardType.GetProperty(DesignMainValueProperty.OrderID), true);
+				Functions.InsertValues(33, "letter_Design", "'" + EscapeSqlText(OnID) + "', '" + EscapeSqlText(Vlu.Name) + "', '" + EscapeSqlText(Vlu.TextValue01) + "', '" + EscapeSqlText(Vlu.TextValue02) + "', " + Vlu.CardType.GetProperty(DesignMainValueProperty.OrderID), true);
 			}
-			Functions.ExcuteThis("DELETE FROM letter_Design_Controls WHERE ID = " + OnID + "");
+			Functions.ExcuteThis("DELETE FROM letter_Design_Controls WHERE ID = '" + EscapeSqlText(OnID) + "'");
 			foreach (Control control in Vlu.Controls)
 			{
 				SetDesignButtons(control, OnID, "", false);
