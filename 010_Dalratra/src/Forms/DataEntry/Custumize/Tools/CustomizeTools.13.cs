@@ -264,7 +264,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                             // by another before it is embedded, so it does not break the stored
                             // value.
                             if (((XtrSearchData)c).DefaultValue.Length > 5) Functions.InsertValues(35, DATACOPY.ColumnList[35],
-                    code.ToString() + "C13" + ((XtrSearchData)c).DefaultValue + StringTable.StringTable.GetString2(1378), true);
+                    code.ToString() + "C13" + ((XtrSearchData)c).DefaultValue.Replace(StringTable.StringTable.GetString2(1378),
+                    StringTable.StringTable.GetString2(8178)) + StringTable.StringTable.GetString2(1378), true);
                             if (((XtrSearchData)c).SearchCondition.Length > 2) Functions.InsertValues(35, DATACOPY.ColumnList[35],
                     code.ToString() + "C78" + ((XtrSearchData)c).SearchCondition.Replace(StringTable.StringTable.GetString2(1378),
                     StringTable.StringTable.GetString2(8178)) + StringTable.StringTable.GetString2(1378), true);
