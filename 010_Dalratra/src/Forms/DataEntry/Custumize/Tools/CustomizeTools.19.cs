@@ -290,13 +290,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             System.Data.DataView vw;
             string tabtext = "";
             vw = new System.Data.DataView(source);
-            // The closing quote is left out of the filter, and no rows for the name throws at
+            // The name is quoted in the filter, and no rows for the name throws at
             // Rows[0].
-            vw.RowFilter = ("ControlName='" + controlName);
+            vw.RowFilter = ("ControlName='" + controlName + "'");
             // The title comes from whichever row for the name sorts first in the view, whatever
             // its property.
             tabtext = Functions.CString(vw.ToTable().Rows[0]["PropertyValue"]);
-            vw.RowFilter = ("Remoted=16 AND ControlName='" + controlName);
+            vw.RowFilter = ("Remoted=16 AND ControlName='" + controlName + "'");
             System.Data.DataTable tbl;
             tbl = vw.ToTable();
             if ((tbl.Rows.Count > 0))
