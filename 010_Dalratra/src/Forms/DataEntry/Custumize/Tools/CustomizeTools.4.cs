@@ -98,7 +98,7 @@ from AccAccSetups T where T.AccSetupType = '" + c.Name.Replace("'", "''") + "'",
                 dv = new DataView(cards);
                 // The security combo is prepared only when a card row matches this ObjectID;
                 // otherwise it is hidden, as it is when no FormName row exists.
-                dv.RowFilter = "ACCARDTPE = " + i.ToString() + " ";
+                dv.RowFilter = "AccCardType = " + i.ToString() + " ";
                 if (dv.ToTable().Rows.Count > 0)
                 {
                     dv.RowFilter = "";
