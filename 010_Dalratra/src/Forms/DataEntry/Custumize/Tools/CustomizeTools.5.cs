@@ -229,7 +229,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             // control without its children.
             NotifyControlPrepared(Cr);
             DataView dv_Cr = new DataView(CrDt);
-            dv_Cr.RowFilter = SEvnt + "=" + CrID + "OnDataEntry";
+            dv_Cr.RowFilter = "ParentID=" + CrID;
             foreach (DataRow r in dv_Cr.ToTable().Rows)
             {
                 // This is reset for each child row so that an existing Button found earlier does
@@ -242,7 +242,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     case ControlType.Search:
                         // A child Search becomes an XtrDataCombo only when the first matching
                         // property row has PropertyValue 1. Otherwise it is an XtrSearchData.
-                        dv_Pr.RowFilter = senderID + "=" + Dalratra.Classes.Functions.CString(r["ControlID"]);
+                        dv_Pr.RowFilter = "ParentID=" + Dalratra.Classes.Functions.CInt(r["ControlID"]);
                         if (dv_Pr.ToTable().Rows.Count > 0)
                             if (Dalratra.Classes.Functions.CInt(dv_Pr.ToTable().Rows[0]["PropertyValue"]) == 1)
                                 cr = new XtrDataCombo();
