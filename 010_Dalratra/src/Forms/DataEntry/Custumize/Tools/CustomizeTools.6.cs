@@ -361,7 +361,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         {
             DataView dv = new DataView(dt);
             // Child rows are those whose PropertyParent equals this row's PropertyName.
-            dv.RowFilter = "PropertyParent = " + Functions.CString(dr["PropertyName"]);
+            dv.RowFilter = "PropertyParent = '" + Functions.CString(dr["PropertyName"]).Replace("'", "''") + "'";
             DataTable dTable = dv.ToTable();
             var extraInfo = GetInfoTable(dTable);
             if (extraInfo != null)
