@@ -85,8 +85,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 case "itemsgroupsear":
                 case "costcntrsrchflag":
                     // Group filters are always joined with OR, so several group rows widen the
-                    // search rather than narrow it. The OR is added even when the card type below
+                    // search rather than narrow it. The OR is removed again when the card type below
                     // adds nothing.
+                    string grpPrev = c.SearchCondition;
                     if (c.SearchCondition.Length > 2) c.SearchCondition = string.Concat(c.SearchCondition, " OR");
                     // The column compared depends on the search card type, so a "searchcardtype"
                     // row should be applied before these rows.
@@ -133,6 +134,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                         case ICardType.Stores:
                             break;
                     }
+                    if (c.SearchCondition.Length == grpPrev.Length + 3) c.SearchCondition = grpPrev;
                     break;
             }
         }
