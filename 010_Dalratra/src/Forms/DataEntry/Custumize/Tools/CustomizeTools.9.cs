@@ -177,7 +177,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     c.AllowSendTechCode = Functions.CBoolean(r["PropertyValue"]);
                     break;
                 case "IsUnique":
-                    c.IsUnique = !Functions.CBoolean(r["PropertyValue"]);
+                    c.IsUnique = Functions.CBoolean(r["PropertyValue"]);
                     break;
                 case "IsNeeded":
                     c.IsNeeded = Functions.CBoolean(r["PropertyValue"]);
