@@ -1,7 +1,7 @@
 
 internal static class TextHelper
 {
-    public static readonly CallSlot<string> DefaultPrefix = CallSlot<string>.None(); // nothing at its call sites identifies the member
+    public static readonly CallSlot<string> DefaultPrefix = CallSlot<string>.Call("Trim");
     public static readonly CallSlot<string> EmptyValue = CallSlot<string>.Get("Key");
     public static readonly CallSlot<string> IgnoreCase = CallSlot<string>.Call("ToUpper");
     public static readonly CallSlot<string> LabelText = CallSlot<string>.Get("Text");
