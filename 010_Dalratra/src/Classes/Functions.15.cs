@@ -255,7 +255,7 @@ namespace Dalratra.Classes
         }
         public static DateTime? GetHijriDate(string Vlu)
         {
-            DateTime vReturn = new DateTime(DateTime.Now.Year, 1, 1);
+            DateTime vReturn = DateTime.Now.Date;
             try
             {
                 System.Globalization.HijriCalendar vDem = new HijriCalendar();
