@@ -312,8 +312,8 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 									// Balance columns are shown only if the Value2 column or the
 									// second balance column is visible.
 									bool boxVisible = Tv.BalanceInfo.HasValue
-										   && ( Tv.Cols[ Tv.BalanceInfo.Value.Value2 ].Visible
-										        || Tv.Cols[ StringTable.StringTable.GetString2( 182056 ) ].Visible );
+										   && ( ( Tv.Cols.KeyExists( Tv.BalanceInfo.Value.Value2 ) && Tv.Cols[ Tv.BalanceInfo.Value.Value2 ].Visible )
+										        || ( Tv.Cols.KeyExists( StringTable.StringTable.GetString2( 182056 ) ) && Tv.Cols[ StringTable.StringTable.GetString2( 182056 ) ].Visible ) );
 
 									// When balance info exists but neither column is visible, this
 									// column is left unfilled. The break still reaches the IsFrist
