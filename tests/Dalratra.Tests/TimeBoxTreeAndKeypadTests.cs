@@ -27,6 +27,12 @@ public class TimeBoxTreeAndKeypadTests
             Box.Text = "02:30:15 ";
             Box.SelectionStart = Box.Text.Length;
             Box.Press(Keys.Left);
+            // A morning time stays in the morning when the box reads it back, and 11 AM steps to noon.
+            Box.Text = "11:30:00 AM";
+            Box.Press(Keys.Return);
+            Assert.Equal(11, Box.Value.Value.Hour);
+            Box.AddValue(1, 0);
+            Assert.Equal(12, Box.Value.Value.Hour);
         }
         using (var Box = new TimeBox { View12Hours = false })
         {

@@ -552,12 +552,12 @@ public class YxTimeControl : Elegant.Ui.TextBox
             bool RestAdded = false;
             for (CharIndex = 0; CharIndex < NewSelectedText.Length; CharIndex++)
             {
-                // Once hours, minutes and seconds are collected, the rest of the text, trimmed,
-                // becomes the marker segment. For example, "09:30:15 PM" gives "09", "30", "15"
-                // and "PM".
+                // Once hours, minutes and seconds are collected, the rest of the text, trimmed of
+                // the " - " that NetText puts before it, becomes the marker segment. For example,
+                // "09:30:15 PM" gives "09", "30", "15" and "PM".
                 if (Segments.Count > 2)
                 {
-                    Segments.Add(NewSelectedText.Substring(CharIndex).Trim());
+                    Segments.Add(NewSelectedText.Substring(CharIndex).Trim(' ', '-'));
                     RestAdded = true;
                     break;
                 }
