@@ -243,7 +243,7 @@ namespace Dalratra.Controls.EnterDataXtra
         private void SetHijriDate(string Vlu)
         {
             DateTime dtf = DateTime.Now;
-            DateTime dtt = new DateTime(dtf.Year, 1, 1);
+            DateTime dtt = dtf.Date;
             try
             {
                 HijriCalendar hijri = new HijriCalendar();
@@ -262,7 +262,7 @@ namespace Dalratra.Controls.EnterDataXtra
                                 r[2] += 1400;
                             if (r[2] < 1000)
                                 r[2] += 1000;
-                            // Starting from 1 January of the current Gregorian year, this moves by
+                            // Starting from today, this moves by
                             // whole Hijri years to the typed year.
                             dtt = hijri.AddYears(dtt, r[2] - ThisYear);
                         }
