@@ -77,7 +77,7 @@ namespace FastColoredTextBoxNS
         {
             Range sel = tb.Selection;
             if (!sel.IsEmpty) { drop.Close(); return; }
-            fragment = sel.GetFragment(SearchPattern.StartsWith("^") ? @"[\w\.]" : SearchPattern);
+            fragment = sel.GetFragment(SearchPattern);
             string text = fragment.Text;
             list.Items.Clear();
             if (text.Length >= MinFragmentLength)
