@@ -15,6 +15,9 @@ using Microsoft.Win32;
 using TenTec.Windows.iGridLib;
 using Xunit;
 
+// Windows Forms under Mono is not safe to use from several threads at once: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // The program's connection settings are one machine's: this test runs by itself.
 [CollectionDefinition("Dalratra settings", DisableParallelization = true)]
 public class DalratraSettings { }
