@@ -76,7 +76,7 @@ namespace Dalratra.Classes
         {
             // Compares the exact full type name, so a subclass of EnterImageData is not taken as
             // an image control; its children are searched instead.
-            if (MnCr.GetType().ToString().CompareTo("Xtra.Controls.EnterData.EnterImageData") == 0)
+            if (MnCr.GetType().ToString().CompareTo("Dalratra.Controls.EnterData.EnterImageData") == 0)
             {
                 // A null CrName sorts before "" and, like "", returns the image of the first image
                 // control found.

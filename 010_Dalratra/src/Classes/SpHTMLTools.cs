@@ -690,7 +690,7 @@ namespace Dalratra.Classes
         {
             switch (Parent.GetType().ToString())
             {
-                case "Xtra.Controls.EnterDataXtra.XtrComboboxItem":
+                case "Dalratra.Controls.EnterDataDalratra.XtrComboboxItem":
                     return ((Dalratra.Controls.EnterDataDalratra.XtrComboboxItem)Parent).Text;
                 case "System.Data.DataRow":
                     return Functions.CString(((DataRow)Parent)[Item]);

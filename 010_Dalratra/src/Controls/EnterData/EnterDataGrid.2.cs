@@ -338,7 +338,7 @@ namespace Dalratra.Controls.EnterData
             {
                 // The type is compared by full name. Any other control is cast to XtrSearchData,
                 // so the control must be one of these two types or the cast throws.
-                if (DefaulKeyControl.GetType().ToString() == "Xtra.Controls.EnterData.EnterBySearch")
+                if (DefaulKeyControl.GetType().ToString() == "Dalratra.Controls.EnterData.EnterBySearch")
                     ci.DefaultKey = (EnterBySearch)DefaulKeyControl;
                 else
                     ci.DefaultKeyXtr = (Dalratra.Controls.EnterDataXtra.XtrSearchData)DefaulKeyControl;

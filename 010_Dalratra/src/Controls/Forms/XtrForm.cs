@@ -1081,7 +1081,7 @@ namespace Dalratra.Controls.Forms
                             }
                         }
                         break;
-                    case "Xtra.Controls.EnterData.EnterDataGrid":
+                    case "Dalratra.Controls.EnterData.EnterDataGrid":
                         // The grid is checked whether or not it is marked as needed.
                         if (!((EnterDataGrid)ctrl).ReadyToSave)
                         {

@@ -68,7 +68,7 @@ namespace Dalratra.Controls.Report.DesignCard
 
             switch (typeName)
             {
-                case "Xtra.Controls.SpControls.DataListDetailsView":
+                case "Dalratra.Controls.SpControls.DataListDetailsView":
                     AddDetailsView((DataListDetailsView)Cr, MainCr);
                     break;
                 // Panels, plain group boxes and split containers get no node of their own. Their
@@ -95,7 +95,7 @@ namespace Dalratra.Controls.Report.DesignCard
                         this.AddControl(Cr.Name, ((EnterTextData)Cr).Name, MainCr, ((EnterTextData)Cr).WordKey, c, Cr);
                     }
                     break;
-                case "Xtra.Controls.EnterDataXtra.XtrDataText":
+                case "Dalratra.Controls.EnterDataDalratra.XtrDataText":
                     if (AllControls)
                     {
                         // Caption order: WordKey, then the translated ReserveWord, then the
@@ -137,7 +137,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     e = ProgramLanguage.Term("انتخاب عدد دلخواه");
                     this.AddControl(Cr.Name, Cr.Name, MainCr, e, c, Cr);
                     break;
-                case "Xtra.Controls.EnterDataXtra.XtrDataNumber":
+                case "Dalratra.Controls.EnterDataXtra.XtrDataNumber":
                     c = ControlType.EnterNumber;
                     e = ((XtrDataNumber)Cr).WordKey;
                     // The caption order differs from XtrDataText. Here the related label wins over
@@ -150,14 +150,14 @@ namespace Dalratra.Controls.Report.DesignCard
 
                     this.AddControl(Cr.Name, ((XtrDataNumber)Cr).Name, MainCr, e, c, Cr);
                     break;
-                case "Xtra.Controls.EnterData.NumberView":
+                case "Dalratra.Controls.EnterData.NumberView":
                     c = ControlType.EnterNumber;
                     e = ((NumberView)Cr).WordKey;
                     if (e.Length == 0)
                         e = Translator.Term(((NumberView)Cr).ReserveWord);
                     this.AddControl(Cr.Name, Cr.Name, MainCr, e, c, Cr);
                     break;
-                case "Xtra.Controls.EnterData.EnterBySearch":
+                case "Dalratra.Controls.EnterData.EnterBySearch":
                     if (AllControls)
                         if (((EnterBySearch)Cr).WordKey.Length > 0)
                         {
@@ -167,7 +167,7 @@ namespace Dalratra.Controls.Report.DesignCard
                             this.AddControl(Cr.Name, ((EnterBySearch)Cr).SaveInField, MainCr, ((EnterBySearch)Cr).WordKey, c, Cr);
                         }
                     break;
-                case "Xtra.Controls.EnterDataXtra.XtrSearchData":
+                case "Dalratra.Controls.EnterDataXtra.XtrSearchData":
                     if (AllControls)
                         if (((XtrSearchData)Cr).WordKey.Length > 0)
                         {
@@ -181,7 +181,7 @@ namespace Dalratra.Controls.Report.DesignCard
                                 this.AddControl(Cr.Name, ((XtrSearchData)Cr).SaveInField, MainCr, ((XtrSearchData)Cr).RelatedLabel.Text, c, Cr);
                             }
                     break;
-                case "Xtra.Controls.EnterData.EnterComboData":
+                case "Dalratra.Controls.EnterData.EnterComboData":
                     if (AllControls)
                         if (((EnterComboData)Cr).WordKey.Length > 0)
                         {
@@ -189,7 +189,7 @@ namespace Dalratra.Controls.Report.DesignCard
                             this.AddControl(Cr.Name, ((EnterComboData)Cr).SaveInField, MainCr, ((EnterComboData)Cr).WordKey, c, Cr);
                         }
                     break;
-                case "Xtra.Controls.EnterDataXtra.XtrDataCombo":
+                case "Dalratra.Controls.EnterDataDalratra.XtrDataCombo":
                     if (AllControls)
                         if (((XtrDataCombo)Cr).WordKey.Length > 0 || ((XtrDataCombo)Cr).ReserveWord.Length > 0)
                         {
@@ -197,7 +197,7 @@ namespace Dalratra.Controls.Report.DesignCard
                             this.AddControl(Cr.Name, ((XtrDataCombo)Cr).SaveInField, MainCr, Functions.NoText(((XtrDataCombo)Cr).WordKey) ? Translator.Term(((XtrDataCombo)Cr).ReserveWord) : ((XtrDataCombo)Cr).WordKey, c, Cr);
                         }
                     break;
-                case "Xtra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl":
+                case "Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl":
                     e = ((XtrAnderControl)Cr).Text;
                     c = ControlType.Group;
                     // Ander, ribbon and form containers get a group node, and their children are
@@ -207,8 +207,8 @@ namespace Dalratra.Controls.Report.DesignCard
                     foreach (Control Cr1 in Cr.Controls)
                         this.AddControl(Cr1, anderNode);
                     break;
-                case "Xtra.Controls.Ribbon.ObdavoRibbonTabPage":
-                case "Xtra.Controls.Ribbon.ObdavoGroupBox":
+                case "Dalratra.Controls.Ribbon.ObdavoRibbonTabPage":
+                case "Dalratra.Controls.Ribbon.ObdavoGroupBox":
                     e = ((ObdavoGroupBox)Cr).Text;
                     if (e.Length == 0)
                         e = Translator.Term(((ObdavoGroupBox)Cr).ReplasmentLabel);
@@ -217,26 +217,26 @@ namespace Dalratra.Controls.Report.DesignCard
                     foreach (Control Cr1 in Cr.Controls)
                         this.AddControl(Cr1, Group);
                     break;
-                case "Xtra.Controls.Ribbon.ObdavoRibbonGroup":
+                case "Dalratra.Controls.Ribbon.ObdavoRibbonGroup":
                     c = ControlType.Group;
                     var RibbonGroup = AddControl(Cr.Name, "", MainCr, ((ObdavoRibbonGroup)Cr).Text, c, Cr);
                     foreach (Control Cr1 in Cr.Controls)
                         this.AddControl(Cr1, RibbonGroup);
                     break;
-                case "Xtra.Controls.VSControls.ObdavoSplitContainer":
+                case "Dalratra.Controls.VSControls.ObdavoSplitContainer":
                     AddControl(((ObdavoSplitContainer)Cr).Panel1, MainCr);
                     AddControl(((ObdavoSplitContainer)Cr).Panel2, MainCr);
                     break;
-                case "Xtra.Controls.EnterDataXtra.XtrEnterDataGrid":
+                case "Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid":
                     AddXtrEnterDataGrid((XtrEnterDataGrid)Cr, MainCr);
                     break;
                 case "TenTec.Windows.iGridLib.iGrid":
                     AddIGrid((TenTec.Windows.iGridLib.iGrid)Cr, MainCr);
                     break;
-                case "Xtra.Controls.EnterData.EnterDataGrid":
+                case "Dalratra.Controls.EnterData.EnterDataGrid":
                     AddEnterDataGrid((EnterDataGrid)Cr, MainCr);
                     break;
-                case "Xtra.Controls.EnterData.EnterDateData":
+                case "Dalratra.Controls.EnterData.EnterDateData":
                     if (AllControls)
                     {
                         c = ControlType.EnterDate;
@@ -246,12 +246,12 @@ namespace Dalratra.Controls.Report.DesignCard
                 case "Xtra.Controls.SpControls.SpDate":
                     this.AddControl(Cr.Name, Cr.Name, MainCr, ProgramLanguage.Term("تاریخ دلخواه"), ControlType.Button, Cr);
                     break;
-                case "Xtra.Controls.EnterDataXtra.XtrDataTime":
+                case "Dalratra.Controls.EnterDataDalratra.XtrDataTime":
                     c = ControlType.EnterTime;
                     this.AddControl(Cr.Name, ((XtrDataTime)Cr).Name, MainCr, Functions.IsEmpty(((XtrDataTime)Cr).WordKey, ProgramLanguage.Term("زمان")), c, Cr);
                     break;
-                case "Xtra.Controls.VSControls.DateSelector":
-                case "Xtra.Controls.EnterDataXtra.XtrDataDate":
+                case "Dalratra.Controls.VSControls.DateSelector":
+                case "Dalratra.Controls.EnterDataXtra.XtrDataDate":
                     if (AllControls)
                     {
                         // DateSelector and XtrDataDate share this branch, and the "is" test tells
@@ -268,7 +268,7 @@ namespace Dalratra.Controls.Report.DesignCard
                         }
                     }
                     break;
-                case "Xtra.Controls.EnterData.EnterImageData":
+                case "Dalratra.Controls.EnterData.EnterImageData":
                     c = ControlType.Image;
                     this.AddControl(Cr.Name, ((EnterImageData)Cr).SaveInField, MainCr, Translator.Term(ResourceLookup.ResourceStrings.GetString2(150364)), c, Cr);
                     break;

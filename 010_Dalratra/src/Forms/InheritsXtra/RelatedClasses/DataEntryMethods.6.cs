@@ -250,26 +250,26 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 string text = c.GetType().ToString();
                 switch (text)
                 {
-                    case "Xtra.Controls.EnterDataXtra.XtrDataTime":
+                    case "Dalratra.Controls.EnterDataDalratra.XtrDataTime":
                         return ValidateTimeData(c as XtrDataTime, e);
-                    case "Xtra.Controls.SpControls.DataListDetailsView":
+                    case "Dalratra.Controls.SpControls.DataListDetailsView":
                         if (((DataListDetailsView)c).IsNedded && c.Controls.Count == 0)
                         {
                             return false;
                         }
                         return true;
-                    case "Xtra.Controls.EnterDataXtra.XtrDataText":
+                    case "Dalratra.Controls.EnterDataDalratra.XtrDataText":
                     case "Xtra.Controls.EnterDataXtra.XtrDataTextMultiLines":
                         return DataEntryMethods.ValidateTextData(c as XtrDataText, e);
-                    case "Xtra.Controls.EnterDataXtra.XtrDataNumber":
+                    case "Dalratra.Controls.EnterDataXtra.XtrDataNumber":
                         return DataEntryMethods.ValidateNumberData(c as XtrDataNumber, e);
-                    case "Xtra.Controls.EnterDataXtra.XtrSearchData":
+                    case "Dalratra.Controls.EnterDataXtra.XtrSearchData":
                         return DataEntryMethods.ValidateSearchData(c as XtrSearchData, e);
-                    case "Xtra.Controls.EnterDataXtra.XtrDataCombo":
+                    case "Dalratra.Controls.EnterDataDalratra.XtrDataCombo":
                         return DataEntryMethods.ValidateComboData(c as XtrDataCombo, e);
-                    case "Xtra.Controls.EnterDataXtra.XtrEnterDataGrid":
+                    case "Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid":
                         return DataEntryMethods.ValidateGridData(c as XtrEnterDataGrid, e);
-                    case "Xtra.Controls.EnterDataXtra.XtrRelatedWindow":
+                    case "Dalratra.Controls.EnterDataXtra.XtrRelatedWindow":
                         if (((XtrRelatedWindow)c).AutoSave)
                         {
                             int num = 0;
