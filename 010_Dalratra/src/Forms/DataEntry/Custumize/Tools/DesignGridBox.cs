@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			this.TextToDraw = Dalratra.Classes.ProgramLanguage.Term("No Fields Selected");
 			this.Sft.Alignment = StringAlignment.Center;
 			this.Sft.LineAlignment = StringAlignment.Center;
-			addFieldButton.Text = Dalratra.Classes.ProgramLanguage.Term("Delete");
+			addFieldButton.Text = Dalratra.Classes.ProgramLanguage.Term("Add Field");
 			addFieldButton.Click += new System.EventHandler(AddFieldButton_Click);
 			this.fieldsList.SelectedIndexChanged += new EventHandler(FieldsList_SelectedIndexChanged);
 			fieldsList.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(((Object sender, System.Windows.Forms.ItemCheckedEventArgs e) => this.SelectItem(e.Item)));
