@@ -220,7 +220,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             SForm.FormWillBeLoad +=new EventHandler(Dfrm_FormWillBeLoad);
             
             DataView NDv = new DataView(CrDt);
-            NDv.RowFilter = "CpyCod";
+            NDv.RowFilter = "CpyCod IS NOT NULL";
 
             DataTable tdt = NDv.ToTable();
             if (tdt.Rows.Count > 0)
