@@ -845,7 +845,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                         + " WHERE " + WhatSearchInformation.Value1.Replace(" WHERE ", " AND ")
                         + ConstantParameters.Splitter + WhatSearchInformation.Value3;
                 if (!Functions.NoText(FilterText))
-                    ColumnSearchText = ColumnSearchText + " " + FilterText + ",0) <> 0 ";
+                    ColumnSearchText = ColumnSearchText + " " + FilterText;
                 ColumnSearchText = ColumnSearchText + " ";
                 // Parameters of the related-field form are replaced by the literal 0, so the list
                 // can be read once from the server while the grid is built.
@@ -916,8 +916,12 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     + Cndt + " ", DataAccessingType.Fox);
             DataView dvw = new DataView(dt);
             dvw.Sort = "[Order_]";
+            List<int> LoadedPropertyIDs = new List<int>();
             foreach (DataRow DRW in dvw.ToTable().Rows)
             {
+                if (LoadedPropertyIDs.Contains(Functions.CInt(DRW[DatabaseColumns.PropertyID])))
+                    continue;
+                LoadedPropertyIDs.Add(Functions.CInt(DRW[DatabaseColumns.PropertyID]));
                 // All rows sharing the current row's PropertyID form one control's property set,
                 // which is passed to the matching Add method.
                 DataView dvw1 = new DataView(dt);
