@@ -188,12 +188,13 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             string Result = "[";
             foreach (DataRow DR in Tb.Rows)
             {
-                Result += "\"" + Functions.CString(DR[IDFld]) + "\":";
+                if (Result != "[") Result += ",";
+                Result += "{\"ID\":\"" + Functions.CString(DR[IDFld]) + "\"";
                 foreach (DataColumn Cl in Tb.Columns)
                 {
                     if (!Functions.NoText(DR[Cl]))
                     {
-                        Result += "\"" + Cl.ColumnName + "\":" + Functions.ValueToSQLText(DR[Cl]) + "}";
+                        Result += ",\"" + Cl.ColumnName + "\":\"" + Functions.CString(DR[Cl]) + "\"";
                     }
                 }
                 Result += "}";
@@ -215,6 +216,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     // The ID entry already ends with a comma, so the first field of each row must
                     // not add another.
                     ApndCmm = false;
+                    if (Result != "[") Result += ",";
                     Result += "{\"ID\":\"" + Functions.CString(DR[IDFld]) + "\",";
                     foreach (yDataColumn Cl in Tb.Cols)
                     {
@@ -228,7 +230,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     Result += "}";
                 }
             }
-            Result += "}";
+            Result += "]";
             return Result;
         }
     }
