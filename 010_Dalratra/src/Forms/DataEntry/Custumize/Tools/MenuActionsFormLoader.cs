@@ -280,7 +280,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					{
 						ValueCalled(ref value);
 					}
-                    value = new StringAndBool(action.Value1, true);
+                    value = new StringAndBool(value.StringValue.NoText() ? action.Value1 : InsertCommandValue(action.Value1, value.StringValue), true);
 					// ParamsCalled may rewrite the statement through the ref argument before it is
 					// executed.
 					ParamsCalled(ref value);
@@ -463,7 +463,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			}
 			foreach (DataRow row in ("SELECT '', PropertyValue, '', 0 AS [Type] FROM @DS.UserRules WHERE UserID = (SELECT ID FROM @DS.Users WHERE Name = '@DS') AND ID = '" + EscapeSql(CardID.IsEmpty(guide)) + "'").GetTable(DataAccessingType.Local).Rows)
 			{
-				AppendFilter(row[0].CString(), "AND");
+				AppendFilter(row[1].CString(), "AND");
 			}
 			TBReader form = ("SELECT Name, IsUnique FROM Common.DataForm WHERE ID = '" + EscapeSql(guide) + "'").GetTBReader(DataAccessingType.Local);
 			if (form.Read())
@@ -498,7 +498,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                             else CustomizeScript = CustomizeScript + ", NULL AS Type" + index.ToString("00");
 							index++;
 						}
-						CustomizeScript = "SELECT " + CustomizeScript + " FROM " + sourceTable;
+						CustomizeScript = "SELECT " + (CustomizeScript.StartsWith(", ") ? CustomizeScript.Substring(2) : CustomizeScript) + " FROM " + sourceTable;
 						string cardCondition = StatementsTools.GetCardCondition(CardName);
                         if (!cardCondition.NoText()) CustomizeScript = CustomizeScript + " WHERE (" + cardCondition + ")";
 						break;
@@ -635,7 +635,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 foreach (ListViewItem item in OptionsList.CheckedItems)
 				{
 					quickFilter = "";
-                    string[] parts = item.Name.Split(new char[] { '_' });
+                    string[] parts = item.Name.Split(new char[] { '#' });
 					if (parts.Length > 1)
 					{
 						id = parts[1].CInt();
