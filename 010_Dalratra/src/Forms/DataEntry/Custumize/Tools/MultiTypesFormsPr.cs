@@ -91,6 +91,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 		{
 			Dalratra.Classes.TBReader tr;
 			List<IntAndString> LD;
+			string mainBackColor = "";
 
 			// Saved values are read only for a group key longer than five characters; otherwise
 			// the fields keep their constructor defaults of 0 and "".
@@ -110,9 +111,9 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 							// looked up in Lud, and that result becomes the id.
 							if (!Classes.Functions.NoText(tr["PropertyValue"])) 
 		                        topUserInterfaceId = (int)Dalratra.Classes.Functions.GetNumber("Select UID From Lud Where Uid = " + tr.GetInt("PropertyValue").ToString() + "", DataAccessingType.Data); break;
-						// This value is held in the window text, and the two BackColor rows below
+						// This value is held in a local, and the two BackColor rows below
 						// are created from it.
-						case "MainBackColor": this.Text = tr.GetString("PropertyValue"); break;
+						case "MainBackColor": mainBackColor = tr.GetString("PropertyValue"); break;
 						case "AdminFontType": adminFontType = tr.GetString("PropertyValue"); break;
 
 						case "BackColor": 
@@ -129,8 +130,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 				}
 			}
 
-			gridController.CreateRow(0, "BackColor", "BackColor", OptionType.Text, this.Text);
-			gridController.CreateRow(1, "BackColor", "BackColor", OptionType.Text, this.Text);
+			gridController.CreateRow(0, "BackColor", "BackColor", OptionType.Text, mainBackColor);
+			gridController.CreateRow(1, "BackColor", "BackColor", OptionType.Text, mainBackColor);
 			gridController.CreateRow(1, "AdminFontType", "AdminFontType", OptionType.Text, adminFontType);
 
 			tr = Dalratra.Classes.Functions.GetTBReader("" + " Select Uid, Name_L From Lud" + "", DataAccessingType.Data);
@@ -138,7 +139,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			while (tr.Read())
 				LD.Add(new IntAndString(tr.GetInt("Uid"), tr.GetString("Name_L")));
 
-			gridController.CreateRowWithList(0, "AdminFontType_BT", "BackColor", OptionType.ListIntAndString, topUserInterfaceId, ICardType.None, LD);
+			gridController.CreateRowWithList(0, "TopUserInterface", "BackColor", OptionType.ListIntAndString, topUserInterfaceId, ICardType.None, LD);
 
 			gridController.CreateRow(0, "BackColor_BT", "AdminFontType_BT", OptionType.Text, Dalratra.Classes.Functions.GetString("	Select Name_L From Lud Where Uid = " + backColorId, DataAccessingType.Data));
 			gridController.CreateRowWithList(1, "BackColor_BT", "AdminFontType_BT", OptionType.ListIntAndString, backColorId, ICardType.None, LD);
@@ -146,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
 			gridController.CreateRow(0, "BorderColor", Dalratra.Classes.ProgramLanguage.Term("AdminFontType_BT") + " - ", OptionType.Text, Dalratra.Classes.Functions.GetString("	Select Name_L From Lud Where Uid = " + borderColorId, DataAccessingType.Data));
 			gridController.CreateRowWithList(1, "BorderColor", Dalratra.Classes.ProgramLanguage.Term("AdminFontType_BT") + " - ", OptionType.ListIntAndString, borderColorId, ICardType.None, LD);
-			gridController.CreateRow(1, "FontType_BT", "AdminFontType_BT", OptionType.Text, fontType);
+			gridController.CreateRow(1, "FontType_BT", "AdminFontType_BT", OptionType.Text, fontTypeBt);
 
 			// The list is refilled with the two border choices, where 0 means all sides and 1
 			// means top only.
