@@ -84,17 +84,17 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
         // The default action comes from the button's name and stays None when no name matches.
         FormCommand fm = FormCommand.None;
-        if (button.Name.ToUpper() == "NewRecordSaveRecordAndNew")
+        if (button.Name.ToUpper() == "NEWRECORDSAVERECORDANDNEW")
           fm = FormCommand.RecordInsertAndNew;
-        else if (button.Name.ToUpper() == "SaveRecord")
+        else if (button.Name.ToUpper() == "SAVERECORD")
           fm = FormCommand.RecordUpdate;
-        else if (button.Name.ToUpper() == "DeleteRecord")
+        else if (button.Name.ToUpper() == "DELETERECORD")
           fm = FormCommand.RecordDelete;
-        else if (button.Name.ToUpper() == "CloseForm")
+        else if (button.Name.ToUpper() == "CLOSEFORM")
           fm = FormCommand.CloseForm;
-        else if (button.Name.ToUpper() == "NewRecord")
+        else if (button.Name.ToUpper() == "NEWRECORD")
           fm = FormCommand.RecordNew;
-        else if (button.Name.ToUpper() == "PrintRecord")
+        else if (button.Name.ToUpper() == "PRINTRECORD")
           fm = FormCommand.RecordPrint;
 
         object Key = GetIndexedValue(button, 1);
