@@ -93,15 +93,15 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
         }
         public void SetPropertyChanged(Control Cr, string Prp, object Vlu)
         {
-            PropertyChanged(Cr, Prp, Vlu);
+            if (PropertyChanged != null) PropertyChanged(Cr, Prp, Vlu);
         }
         public void SetPropertiesLoaded(object sndr)
         {
-            PropertiesLoaded(sndr, null);
+            if (PropertiesLoaded != null) PropertiesLoaded(sndr, null);
         }
         public void SetPropertiesWillBeLoad(object sndr)
         {
-            PropertiesWillBeLoad(sndr, null);
+            if (PropertiesWillBeLoad != null) PropertiesWillBeLoad(sndr, null);
         }
         public PropertiesGridControler(Dalratra.Controls.DalratraControls.XtrGrid.PropetiesGrid Grd)
         {
