@@ -925,9 +925,10 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     }
                 }
             }
-            catch (Exception RMP)
+            catch (Exception)
             {
-                
+                // A lookup that fails leaves the command half-substituted, so none is returned.
+                return "";
             }
             if (!(Cmd.ToUpper().IndexOf("@KeyState") < 0))
             {
