@@ -251,7 +251,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                     }
                     else
                     {
-                        tmpStr = dvT.Substring(0, 3);
+                        tmpStr = dvT.Substring(7, 2);
 
                         switch (tmpStr)
                         {
