@@ -186,7 +186,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             PenShape =
                 new Rectangle(0, 0, this.Width-1, this.Height-1);
 
-            PenStr = new System.Drawing.SolidBrush(Color.Transparent);
+            PenStr = new System.Drawing.SolidBrush(this.ForeColor);
 
             fieldsCalculated = true;
         }
