@@ -227,9 +227,8 @@ namespace Dalratra.Forms.DataEntry.Custumize
         /// <param name="e">FormClosingEventArgs e</param>
         private void XtrDataEntryDesigner_FormIsClosing(object c, FormClosingEventArgs e)
         {
-            // Every close request is cancelled, including Close() called from code. Unlike the
-            // table loader, the form is not hidden either, so it stays on screen.
-            e.Cancel = true;
+            // Close requests are allowed, including Close() called from code and application exit;
+            // the base form's prompt about pending edits still decides.
         }
 
         /// <summary>
