@@ -70,7 +70,7 @@ namespace Dalratra.Forms.DataEntry.DataEntryTools
             else if (Cr is XtrDataNumber)
             {
                 if (!Functions.NoNumber(((XtrDataNumber)Cr).Value))
-                    Functions.InsertValues(113, LangWordingPro.Names(XTRTableNames.FormsHistoryDataCode), "'" + CID + "','" + Cr.Name + "'," + ((XtrDataNumber)Cr).Value.ToString(), true);
+                    Functions.InsertValues(113, LangWordingPro.Names(XTRTableNames.FormsHistoryDataCode), "'" + CID + "','" + Cr.Name + "'," + ((XtrDataNumber)Cr).Value.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             }
             else if (Cr is XtrSearchData)
             {
@@ -122,7 +122,7 @@ namespace Dalratra.Forms.DataEntry.DataEntryTools
                                     case XtrColType.Number:
                                     case XtrColType.NumberView:
                                         if (!Functions.NoNumber(c[C.Index, i]))
-                                            Functions.InsertValues(113, LangWordingPro.Names(XTRTableNames.FormsHistoryDataDetailsCode), "'" + CID + "'," + HistID.ToString() + ",'" + c.Name + "','" + C.Key + "'," + i.ToString() + "," + c.GetNumber(i, C.Key).ToString(), true);
+                                            Functions.InsertValues(113, LangWordingPro.Names(XTRTableNames.FormsHistoryDataDetailsCode), "'" + CID + "'," + HistID.ToString() + ",'" + c.Name + "','" + C.Key + "'," + i.ToString() + "," + c.GetNumber(i, C.Key).ToString(System.Globalization.CultureInfo.InvariantCulture), true);
                                         break;
                                     default:
                                         Functions.InsertValues(113, LangWordingPro.Names(XTRTableNames.FormsHistoryDataDetailsCode), "'" + CID + "'," + HistID.ToString() + ",'" + c.Name + "','" + C.Key + "'," + i.ToString() + ",'" + SqlText(c.GetString(i, C.Key)) + "'", true);
