@@ -191,6 +191,7 @@ namespace Dalratra.Forms.DataEntry
                             }
                             EntryGrid["CurrencyCode", row] = SrhCurrency.Value;
                             rate = NumRate.Value;
+                            EntryGrid["Rate", row] = rate;
                         }
                         // A zero rate is filled from the header rate for the header currency, or
                         // from the stored currency rate otherwise. It is written back so the Ratio
