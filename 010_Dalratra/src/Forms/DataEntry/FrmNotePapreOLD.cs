@@ -141,7 +141,7 @@ namespace Dalratra.Forms.DataEntry
                     // of its own rate cell.
                     if (Functions.NoText(gridEntries["CurrencyName", gridEntries.CurCell.RowIndex]))
                     {
-                        if (txtCurrency.Value.Length > 0)
+                        if (txtCurrency.Value.Length == 0)
                         {
                             txtCurrency.Value = DatabaseValues.BillDefaultCurrency(AccessibleName);
                         }
@@ -153,7 +153,7 @@ namespace Dalratra.Forms.DataEntry
                     if (Aratio == 0) 
                     {
                         Aratio = DatabaseValues.CurrencyRate(Functions.CString(gridEntries["CurrencyName", gridEntries.CurCell.RowIndex]));
-                        gridEntries["CurrencyRate", gridEntries.CurCell.RowIndex] = Aratio.ToString(DatabaseProperties.ValuesFormat);
+                        gridEntries["CurrencyRate", gridEntries.CurCell.RowIndex] = Aratio.ToString(DatabaseProperties.RateFormat);
                     }
                     // Gap between the two sides with this row left out: side-one total without
                     // this row's ValuesNotReal1, minus side-two total without this row's
@@ -312,12 +312,12 @@ namespace Dalratra.Forms.DataEntry
                 if (CostcenterGrid.RowIsOKWithData(index))
                     {
                     DataRow NewRow = CheckTable.NewRow();
-                    // Blank local amounts are derived from the foreign amount and the rate through
-                    // Functions.Ratio.
-                    if (Functions.NoText(CostcenterGrid["ValuesNotReal1", index])) CostcenterGrid["ValuesNotReal1", index] = Functions.Ratio(CostcenterGrid["CurValue", index], CostcenterGrid["CurrencyRate", index]);
-                    if (Functions.NoText(CostcenterGrid["ValuesNotReal2", index])) CostcenterGrid["ValuesNotReal2", index] = Functions.Ratio(CostcenterGrid["Value", index], CostcenterGrid["CurrencyRate", index]);
-                    if (Functions.NoText(CostcenterGrid["CurValue", index])) CostcenterGrid["CurValue", index] = (Functions.CNumber(CostcenterGrid["CurValue", index]) * Functions.CNumber(CostcenterGrid["CurrencyRate", index]));
-                    if (Functions.NoText(CostcenterGrid["Value", index])) CostcenterGrid["Value", index] = (Functions.CNumber(CostcenterGrid["ValuesNotReal2", index]) * Functions.CNumber(CostcenterGrid["CurrencyRate", index]));
+                    // Blank local amounts are the foreign amount times the rate, as in the voucher's
+                    // grid; blank foreign amounts are the local amount over the rate.
+                    if (Functions.NoText(CostcenterGrid["ValuesNotReal1", index])) CostcenterGrid["ValuesNotReal1", index] = (Functions.CNumber(CostcenterGrid["CurValue", index]) * Functions.CNumber(CostcenterGrid["CurrencyRate", index]));
+                    if (Functions.NoText(CostcenterGrid["ValuesNotReal2", index])) CostcenterGrid["ValuesNotReal2", index] = (Functions.CNumber(CostcenterGrid["Value", index]) * Functions.CNumber(CostcenterGrid["CurrencyRate", index]));
+                    if (Functions.NoText(CostcenterGrid["CurValue", index])) CostcenterGrid["CurValue", index] = Functions.Ratio(CostcenterGrid["ValuesNotReal1", index], CostcenterGrid["CurrencyRate", index]);
+                    if (Functions.NoText(CostcenterGrid["Value", index])) CostcenterGrid["Value", index] = Functions.Ratio(CostcenterGrid["ValuesNotReal2", index], CostcenterGrid["CurrencyRate", index]);
                     // A row with no job date takes the voucher's entry date, which requires
                     // dateEntry to hold a value. Once JobDate is filled, Loadchequé can cast it to
                     // DateTime.
@@ -356,14 +356,14 @@ namespace Dalratra.Forms.DataEntry
         /// <summary>
         /// Writes each entry line's breakdown after the voucher has saved. A line is written only
         /// when all three hold: it has a key, it carries a table in its Tag, and GuideRelations
-        /// already holds at least one row with that key. Every other line is skipped.
+        /// holds no row with that key yet. Every other line is skipped.
         /// </summary>
         private void UpdatCostTables()
         {
             for (int ix = 0; ix < gridEntries.Rows.Count; ix++)
                 if (!Functions.NoText(gridEntries.Rows[ix].Key))
                     if (gridEntries.Rows[ix].Tag != null)
-                        if (Functions.GetNumber("Select Count(*) From GuideRelations Where ID = '" + SqlText(Functions.CString(gridEntries.Rows[ix].Key)) + "'", DataAccessingType.DisplayData) > 0)
+                        if (Functions.GetNumber("Select Count(*) From GuideRelations Where ID = '" + SqlText(Functions.CString(gridEntries.Rows[ix].Key)) + "'", DataAccessingType.DisplayData) == 0)
                             Loadchequé((DataTable)gridEntries.Rows[ix].Tag, Functions.CString(gridEntries.Rows[ix].Key));
         }
         /// <summary>
