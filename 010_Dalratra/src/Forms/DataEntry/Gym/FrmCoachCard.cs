@@ -1047,8 +1047,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             // This card's access is checked as a Card type under the name "UFAccountSecurity".
             this.CardSecurityType = global::CardSecurityType.Card;
             this.SecurityCardName = "UFAccountSecurity";
-            // When TerifName loses focus, FormOperations.TxMail_LostFocus runs.
-            TerifName.LostFocus += new EventHandler(Dalratra.Classes.FormOperations.TxMail_LostFocus);
+            // When eMail loses focus, FormOperations.TxMail_LostFocus runs.
+            eMail.LostFocus += new EventHandler(Dalratra.Classes.FormOperations.TxMail_LostFocus);
             // The insert hook is attached once per instance, in the constructor, so the account
             // name is rebuilt on every insert.
             this.DataWillBeInserted += new BooleanEventHandler(FrmCoachCard_DataWillBeInserted);
