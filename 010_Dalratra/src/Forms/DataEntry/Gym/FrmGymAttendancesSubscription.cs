@@ -168,7 +168,7 @@ namespace Dalratra.Forms.DataEntry.Gym
                 string costCenter = this.SrhCostCenter.Value.Replace("'", "''");
                 TBReader myReader = Functions.GetTBReader(ProductsQueryStart + costCenter + ProductsQueryEnd, DataAccessingType.NormalCommand);
                 while (myReader.Read())
-                    cmbGymDetail.AddItem(myReader[ProductKeyField], myReader.GetString("CmpName DESC"));
+                    cmbGymDetail.AddItem(myReader[ProductKeyField], myReader.GetString("CmpName"));
 
                 // Holds the price and session count of each package, keyed by the product key.
                 monthsArray=new TowStringsAndObjectCollection(myReader, ProductKeyField, ProductPriceField, ProductSessionsField);
