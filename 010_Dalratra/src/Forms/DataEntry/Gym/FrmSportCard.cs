@@ -162,8 +162,8 @@ namespace Dalratra.Forms.DataEntry.Gym
         {
             // Both fields are required in the designer. An empty one is filled from GymProperties
             // here rather than left blank.
-            if (Fld_Contact.IsEmpty) Fld_Contact.Value = GymProperties.GymRevenueAccount;
-            if (Fld_Revenue_Account.IsEmpty) Fld_Revenue_Account.Value = GymProperties.GymFeeAccount;
+            if (Fld_Contact.IsEmpty) Fld_Contact.Value = GymProperties.GymFeeAccount;
+            if (Fld_Revenue_Account.IsEmpty) Fld_Revenue_Account.Value = GymProperties.GymRevenueAccount;
 
         }
     }
