@@ -22,6 +22,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             BtnPrint.Image = Dalratra.Classes.ProgramResource.BTPrint1;
 
             cardNumberText.AddEventHandlerToEnter(new EventHandler(OnCardNumberChanged));
+            cardNumberEnterAttached = true;
             mainAccountSearch.DefaultValue = GymProperties.EmployeesPlayerMainAccount;
 
             mainAccountCheckBox.CheckedChanged += new EventHandler(OnMainAccountCheckChanged);
@@ -32,6 +33,8 @@ namespace Dalratra.Forms.DataEntry.Gym
             BeforeDataInsert += new System.ComponentModel.CancelEventHandler(ValidateBeforeInsert);
             BeforeDataUpdate += new System.ComponentModel.CancelEventHandler(ValidateBeforeUpdate);
         }
+
+        private bool cardNumberEnterAttached;
 
         private static string SqlText(string value)
         {
@@ -106,7 +109,11 @@ namespace Dalratra.Forms.DataEntry.Gym
 
         private void OnFormLoaded(object sender, EventArgs e)
         {
-            cardNumberText.AddEventHandlerToEnter(new EventHandler(OnCardNumberChanged));
+            if (!cardNumberEnterAttached)
+            {
+                cardNumberText.AddEventHandlerToEnter(new EventHandler(OnCardNumberChanged));
+                cardNumberEnterAttached = true;
+            }
         }
 
         bool ValidateAccountEntry()
