@@ -177,8 +177,8 @@ namespace Dalratra.Forms.DataEntry.HR
                 return;
 
             // The key is upper-cased before comparing, so a column keyed in any letter case
-            // matches "HR_SYS_TYPE".
-            if (columnKey != "HR_SYS_TYPE")
+            // matches "QRYTYPE".
+            if (columnKey != "QRYTYPE")
                 return;
 
             // CInt turns the row's QryType into an integer before it is compared with 5.
