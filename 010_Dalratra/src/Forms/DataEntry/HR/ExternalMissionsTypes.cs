@@ -96,7 +96,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrDataText1.ClearOnNew = true;
             this.XtrDataText1.FieldName = "Notes";
             this.XtrDataText1.IsNeeded = true;
-            this.XtrDataText1.IsUnique = true;
+            this.XtrDataText1.IsUnique = false;
             this.XtrDataText1.KeyboardLayout = "";
             this.XtrDataText1.LabelText = "Notes";
             this.XtrDataText1.Location = new System.Drawing.Point(10, 39);
@@ -115,7 +115,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // 
             this.XtrDataNumber1.AllowNegative = true;
             this.XtrDataNumber1.AllowPart = true;
-            this.XtrDataNumber1.AutoNumber = true;
+            this.XtrDataNumber1.AutoNumber = false;
             this.XtrDataNumber1.CharsList = "";
             this.XtrDataNumber1.ClearOnNew = true;
             this.XtrDataNumber1.DefaultValue = 0;
@@ -123,7 +123,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.XtrDataNumber1.FormatType = IFormatetype.Custom;
             this.XtrDataNumber1.FieldName = "Cost";
             this.XtrDataNumber1.IsNeeded = true;
-            this.XtrDataNumber1.IsUnique = true;
+            this.XtrDataNumber1.IsUnique = false;
             this.XtrDataNumber1.KeyboardLayout = "";
             this.XtrDataNumber1.LabelText = "Amount";
             this.XtrDataNumber1.Location = new System.Drawing.Point(10, 9);
