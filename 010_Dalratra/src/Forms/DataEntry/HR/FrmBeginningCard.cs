@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.HR
 
         private void OnSaveButtonClicked(object c, EventArgs e)
         {
-            if (txtName.Text.NoText()) txtName.Text = ProgramLanguage.Term("Enter the {0}");
+            if (txtName.Text.NoText()) MessageBox.Show(string.Format(ProgramLanguage.Term("Enter the {0}"), ProgramLanguage.Term(txtName.Word)));
         }
 
         private void OnDataInserted(object c, EventArgs e)
