@@ -376,7 +376,7 @@ namespace Dalratra.Forms.DataEntry.HR
 
                     }
 
-                    SetExtraValue(ic.CString(itemsReader["NAME"]), ic.CString(itemsReader["NAME"]), row,
+                    SetExtraValue(ic.CString(itemsReader["ID"]), ic.CString(itemsReader["NAME"]), row,
                         itemValue, ValueType.Number
                         );
                 }
