@@ -148,7 +148,7 @@ namespace Dalratra.Forms.DataEntry.HR
 				// The bond number and the stored option are both upper-cased before comparing, so
 				// a difference in letter case still counts as a match and the user is asked to
 				// confirm.
-				if (bondNumberSearch.Value.ToUpper() == DatabaseProperties.GetGuidOption(bondNumberSearch.SaveInField.ToUpper()))
+				if (bondNumberSearch.Value.ToUpper() == DatabaseProperties.GetGuidOption(bondNumberSearch.SaveInField).ToUpper())
 				{
 					// Declining cancels the close and returns before either property is written,
 					// so nothing about this bond is recorded.
