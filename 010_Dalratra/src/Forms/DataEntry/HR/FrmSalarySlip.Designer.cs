@@ -414,7 +414,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.TotalDepositsForSlipCard.AllowNegative = true;
             this.TotalDepositsForSlipCard.AllowPart = true;
             this.TotalDepositsForSlipCard.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.TotalDepositsForSlipCard.AutoNumber = true;
+            this.TotalDepositsForSlipCard.AutoNumber = false;
             this.TotalDepositsForSlipCard.CharsList = "";
             this.TotalDepositsForSlipCard.ClearOnNew = true;
             this.TotalDepositsForSlipCard.DefaultValue = 0D;
@@ -422,7 +422,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.TotalDepositsForSlipCard.FormatType = IFormatetype.Ammount;
             this.TotalDepositsForSlipCard.GuideField = StringTable.StringTable.GetString2(860764);
             this.TotalDepositsForSlipCard.IsNeeded = true;
-            this.TotalDepositsForSlipCard.IsUnique = true;
+            this.TotalDepositsForSlipCard.IsUnique = false;
             CommandHolder.Apply(this.TotalDepositsForSlipCard, "", CommandHolder.Sigma);
             this.TotalDepositsForSlipCard.Location = new System.Drawing.Point(10, 433);
             this.TotalDepositsForSlipCard.MaxLength = 256;
