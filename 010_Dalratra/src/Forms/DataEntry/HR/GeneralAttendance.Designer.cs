@@ -932,7 +932,7 @@ namespace Dalratra.Forms.DataEntry.HR
                         else
                         {
                             Fields += "|" + c.Name;
-                            Values += "|19|" + Functions.CString(c[i]).ToString() + "'";
+                            Values += "|19|" + Functions.CString(c[i]).ToString().Replace("'", "''") + "'";
                         }
                     }
                     if (Fields.Length > 0) Functions.InsertValues(116, Fields, Values);
