@@ -104,7 +104,6 @@ namespace Dalratra.Forms.DataEntry.HR
             mainGrid.AddBoolean("pestid", Translator.Term("أحد مقدمي الخدمة")).GetYesNo(false);
             mainGrid.AddDateColumn("v_ba", Translator.Term("Amount selected"), 100, false, DatabaseProperties.ShortDateFormat).GetYesNo(false);
             mainGrid.AddTextColumn("ext_m").GetYesNo(false);
-            mainGrid.AddTextColumn("ext103").GetYesNo(false);
             mainGrid.AddTextColumn("pno").GetYesNo(false);
             mainGrid.AddDateColumn("second_app_customs", Translator.Term("Start Date"), 100, false, DatabaseProperties.ShortDateFormat).GetYesNo(false);
             mainGrid.AddDateColumn("first_app_date", Translator.Term("Working Date"), 100, false, DatabaseProperties.ShortDateFormat).GetYesNo(false);
