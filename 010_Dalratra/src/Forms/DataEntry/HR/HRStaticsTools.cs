@@ -141,7 +141,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 return "";
             }
             double doubleValue = Dalratra.Classes.DatabaseValues.CurrencyRate(Cr);
-            string Query = string.Concat(new object[] { "INSERT INTO EmployeesSalariesDetails(EmployeesSalariesDetailsID, InSalarySlip_guEmSlriS, OrgCurrency_guCur, Rate_nm, Employee_guAgent, FromDate_dt, ToDate_dt, ToPay_nm, Creator_guEmpDta, WhenCreated_dt, Paid_bo, IsGeneral_bo, Description_tx) VALUES('", str, "', '", SqlText(TypeID), "', '", SqlText(Cr), "', ", doubleValue.ToString(), ", '", SqlText(Emp), "', ", FDate.ToString(), ",", TDate, ",", Blnc.ToString(), Dalratra.Classes.Functions.NoText(Drtion) ? "" : string.Concat(", (SELECT Creator_guEmpDta FROM EmployeesSalariesReports WHERE EmployeesSalariesReportsID='", SqlText(Drtion), "')"), ", GETDATE(), 0, 0, '')" });
+            string Query = string.Concat(new object[] { "INSERT INTO EmployeesSalariesDetails(EmployeesSalariesDetailsID, InSalarySlip_guEmSlriS, OrgCurrency_guCur, Rate_nm, Employee_guAgent, FromDate_dt, ToDate_dt, ToPay_nm, Creator_guEmpDta, WhenCreated_dt, Paid_bo, IsGeneral_bo, Description_tx) VALUES('", str, "', '", SqlText(TypeID), "', '", SqlText(Cr), "', ", doubleValue.ToString(), ", '", SqlText(Emp), "', ", FDate.ToString(), ",", TDate, ",", Blnc.ToString(), Dalratra.Classes.Functions.NoText(Drtion) ? ", NULL" : string.Concat(", (SELECT Creator_guEmpDta FROM EmployeesSalariesReports WHERE EmployeesSalariesReportsID='", SqlText(Drtion), "')"), ", GETDATE(), 0, 0, '')" });
             try
             {
                 Dalratra.Classes.Functions.ExcuteThis(Query);
@@ -305,7 +305,7 @@ namespace Dalratra.Forms.DataEntry.HR
                         break;
 
                     default:
-                        ch = Convert.ToChar(Spltr);
+                        ch = Convert.ToChar(Spltr.Length > 1 ? Spltr.Trim('"', '\'') : Spltr);
                         break;
                 }
                 int num = 0;
@@ -345,7 +345,7 @@ namespace Dalratra.Forms.DataEntry.HR
             Dalratra.Classes.Functions.ExcuteThis("Update ExtraFields Set MemberType_bo = 1 Where GlobalIdentifier = 'AGENTS_SLRCRDFLD'");
             if (Dalratra.Classes.Functions.NoText(employeesGroupGuide))
             {
-                Dalratra.Classes.Functions.ExcuteThis("Update ExtraFields Set Property_tx = '34,';");
+                Dalratra.Classes.Functions.ExcuteThis("Update ExtraFields Set Property_tx = '34,' Where GlobalIdentifier = 'AGENTS_SLRCRDFLD'");
             }
             else
             {
@@ -687,7 +687,7 @@ namespace Dalratra.Forms.DataEntry.HR
             int num = (int) Dalratra.Classes.Functions.GetNumber(string.Concat("Select SalaryType_nm From EmployeesPositions Where EmployeesPositionsID =  '", SqlText(str), "'"), DataAccessingType.Regular);
             if (num == 2)
             {
-                Dalratra.Classes.TBReader tBReader = Dalratra.Classes.Functions.GetTBReader(string.Concat(new string[] { "Select AccountsTree_tx From v_EmploySlrInfo Where EmployeesDataID='", SqlText(str), "' And Variables_bo = ", HSc.ToString(), " Order By AvoidTax_bo" }), DataAccessingType.Regular);
+                Dalratra.Classes.TBReader tBReader = Dalratra.Classes.Functions.GetTBReader(string.Concat(new string[] { "Select * From v_EmploySlrInfo Where EmployeesDataID='", SqlText(Emp), "' And Variables_bo = ", HSc.ToString(), " Order By AvoidTax_bo" }), DataAccessingType.Regular);
                 double num2 = 0.0;
                 if (tBReader.Read())
                 {
@@ -702,7 +702,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             object[] objArray1;
             List<Dalratra.Classes.ValuesCollections> list = new List<Dalratra.Classes.ValuesCollections>();
-            string q = string.Concat("Select TableCode_tx, Query_tx, Amount_nm, AdditionOrDeduction_bo, NamesText_tx, Cur_sx, AllMonths_bo, AmountMonths_nm From EmployeesExtraFields E, v_EmpPtrTm PTM Where (Agent_guAgent is null or Agent_guAgent = PTM.Creator_guEmpDta) And (E.v_EmpPtrTm_guEmPtrT is null or E.v_EmpPtrTm_guEmPtrT = PTM.v_EmpPtrTmID) And AdditionOrDeduction_bo>0 And Employee_guAgent = '", SqlText(Agnt), "'");
+            string q = string.Concat("Select TableCode_tx, Query_tx, Amount_nm, AdditionOrDeduction_bo, NamesText_tx, Cur_sx, AllMonths_bo, AmountMonths_nm, Constant_nm, StartDate_dt, EndDate_dt From EmployeesExtraFields E, v_EmpPtrTm PTM Where (Agent_guAgent is null or Agent_guAgent = PTM.Creator_guEmpDta) And (E.v_EmpPtrTm_guEmPtrT is null or E.v_EmpPtrTm_guEmPtrT = PTM.v_EmpPtrTmID) And AdditionOrDeduction_bo>0 And Employee_guAgent = '", SqlText(Agnt), "'");
             if (FDate > 2.0)
             {
                 q = string.Concat(q, " And icf_Ec(ToDate_dt)>=", FDate.ToString());
@@ -1012,7 +1012,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private static ThreeIntsAndString AssigDateTimeValues(string Str, int Yr, int Mnth, int D)
         {
             ThreeIntsAndString str2 = new ThreeIntsAndString(0, 0, 0, "");
-            List<string> list2 = PrepareRecord(Str);
+            List<string> list2 = new List<string>((Str ?? "").Split(new char[] { ':', '-', '/', ' ' }, StringSplitOptions.RemoveEmptyEntries));
             for (int i = 0; i < list2.Count; i++)
             {
                 if (i > 2)
@@ -1020,7 +1020,7 @@ namespace Dalratra.Forms.DataEntry.HR
                     continue;
                 }
                 int Part = (i == 0) ? Yr : ((i == 1) ? Mnth : D);
-                switch (list2[i].ToUpper())
+                switch (list2[i].Substring(0, 1).ToUpper())
                 {
                     case "Y":
                         str2.FirstNumber = Part;
