@@ -132,9 +132,9 @@ namespace Dalratra.Forms.DataEntry.HR
         /// </summary>
         private void PutCombList()
         {
+            cardTypeCombo.AddItem(0, "");
             cardTypeCombo.AddItem(1, "");
             cardTypeCombo.AddItem(2, "");
-            cardTypeCombo.AddItem(3, "");
             cardTypeCombo.ValueNum = 0;
             SetupGroupGrid(grid1, 1);
             SetupGroupGrid(grid2, 2);
