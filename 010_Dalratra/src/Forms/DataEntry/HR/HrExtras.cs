@@ -73,7 +73,7 @@ namespace Dalratra.Forms.DataEntry.HR
             yDataTable dt = HRStaticsTools.GetSalariesPeriods();
             foreach (yDataRow DR in dt.Rows)
             {
-                cmbPeriod.AddItem(DR["SFT_DESC"], Functions.CString(DR["TM"]), null);
+                cmbPeriod.AddItem(Functions.CString(DR["TM"]), Functions.CString(DR["SFT_DESC"]), null);
                 Lst.Add(new String2Date( Functions.Left(Functions.CString(DR["TM"]), "#>#"), Functions.ConvertToNullable<DateTime>(DR["T_FROM"]), Functions.ConvertToNullable<DateTime>(DR["T_TO"])));
             }
             cmbPeriod.IsNeeded = false;
