@@ -267,6 +267,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             // ChFinger is true only for the first device button clicked on this form. It is passed
             // to ImportLogFromType as is.
+            bool FirstClick = ChFinger;
             if (ChFinger)
             {
                 ChFinger = false;
@@ -286,7 +287,7 @@ namespace Dalratra.Forms.DataEntry.HR
                         break;
                     case 1:
                         // On a false result the button keeps its normal font and state.
-                        if (!HRStaticsTools.ImportLogFromType(((Control)sender).Name, ChFinger, ((Control)sender).Text))
+                        if (!HRStaticsTools.ImportLogFromType(((Control)sender).Name, FirstClick, ((Control)sender).Text))
                             return;
                         break;
                 }
@@ -337,7 +338,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 return;
             // BETWEEN includes both ends, so From = To imports exactly one day. If From is after
             // To, no rows come back and the message below is shown.
-            SelectedAttlogs1TB = Functions.GetTBReader("select attendancedata_id as ID,main_date,ADDDATE(start_date_time,INTERVAL main_add_hours HOUR) as start_date_time, ADDDATE(end_date_time,INTERVAL main_add_hours HOUR) as end_date_time,"
+            SelectedAttlogs1TB = Functions.GetTBReader("select attendancedata_id as ID,setting1empdevices_id,main_date,ADDDATE(start_date_time,INTERVAL main_add_hours HOUR) as start_date_time, ADDDATE(end_date_time,INTERVAL main_add_hours HOUR) as end_date_time,"
                 + " ADDDATE(main_date,INTERVAL main_add_hours HOUR) as MainEmpDate from attendancedata where main_date between " + From + " and " + To, DataAccessingType.Default);
             if (SelectedAttlogs1TB.Count > 0)
             {
