@@ -27,7 +27,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 {
                     // Doubling single quotes keeps a type name such as O'Neil inside the SQL
                     // literal.
-                    TBReader Read8 = Functions.GetTBReader("select PlusQry,MinusQry from Ref where RefType='" + RefType.Replace("'", "''") + "'", DataAccessingType.Reader);
+                    TBReader Read8 = Functions.GetTBReader("select PlusQry,MinusQry,CardType from Ref where RefType='" + RefType.Replace("'", "''") + "'", DataAccessingType.Reader);
                     if (Read8.Read())
                     {
                         string PlusQry = Read8.GetString("PlusQry");
