@@ -56,7 +56,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private void StoppingCards_SaveButtonClicked(object c, EventArgs e)
         {
             if (Functions.NoText(this.TxtReason.Text))
-                this.TxtReason.Text = ProgramLanguage.Term("الرجاء أدخل سبب توقيف البطاقة");
+                MessageBox.Show(ProgramLanguage.Term("الرجاء أدخل سبب توقيف البطاقة"));
         }
         protected override void Dispose(bool disposing)
         {
