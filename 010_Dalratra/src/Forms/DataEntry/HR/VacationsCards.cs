@@ -140,8 +140,8 @@ namespace Dalratra.Forms.DataEntry.HR
                     vConditions = " OR Guides.CardGuideArchiveID = " + CurrentGuide + " ";
 
                 // The query counts earlier requests whose range contains the new start or the new
-                // end. Example: an existing 10–15 matches a new 12–20 because 12 lies inside it. A
-                // new 5–20 matches neither bound, so it is not counted.
+                // end, or lies inside the new range. Example: an existing 10–15 matches a new 12–20
+                // because 12 lies inside it. A new 5–20 encloses it, so it is counted too.
                 double vStartValue = Functions.IsNoNumber(XtrStarteDate.DateValue, XtrEndDate.DateValue);
                 double vEndValue = Functions.IsNoNumber(XtrEndDate.DateValue, XtrStarteDate.DateValue);
 
@@ -159,7 +159,7 @@ namespace Dalratra.Forms.DataEntry.HR
                 vParts[9] = vEndValue.ToString();
                 vParts[10] = " >= Vacations.StartDate) AND (";
                 vParts[11] = vEndValue.ToString();
-                vParts[12] = " <= Vacations.EndDate)))";
+                vParts[12] = " <= Vacations.EndDate)) OR ((" + vStartValue.ToString() + " <= Vacations.StartDate) AND (" + vEndValue.ToString() + " >= Vacations.EndDate)))";
 
                 double tProg = Functions.GetNumber(string.Concat(vParts), DataAccessingType.Normal);
 
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.DataEntry.HR
             get 
             {
                 if (vGuide == null)
-                    vGuide = Functions.GetTBReader("SELECT VacationID,VacationName FROM VacationTypes", DataAccessingType.ReadOnly);
+                    vGuide = Functions.GetTBReader("SELECT VacationID,VacationName,IsHourly FROM VacationTypes", DataAccessingType.ReadOnly);
                 return vGuide; 
             }
         }
