@@ -953,27 +953,27 @@ namespace Dalratra.Forms.DataEntry.HR
                 s = s + " And " + DatabaseValues.AgentsGroupCondition(departmentSearch.Value, "Agents.Section = ");
 
             var b = this["Only Viewed"] == this["Only Not Viewed"];
-            b = b && this["Only In deficit"] == this["Only In Surplus"];
-            if (!b)
+            var d = this["Only In deficit"] == this["Only In Surplus"];
+            if (!b || !d)
             {
                 var h = "";
-                if (this["Only Viewed"])
+                if (!b && this["Only Viewed"])
                     h = " vacationrequests.SetViewer IS NOT NULL ";
-                if (this["Only Not Viewed"])
+                if (!b && this["Only Not Viewed"])
                 {
                     if (h.Length > 0) h = h + " OR ";
                     h = h + " vacationrequests.SetViewer IS NULL ";
                 }
 
-                if (this["Only In deficit"])
+                if (!d && this["Only In deficit"])
                 {
-                    if (h.Length > 0) h = h + " OR ";
+                    if (h.Length > 0) h = h + " AND ";
                     h = h + " vacationrequests.Vacation < 0 ";
                 }
 
-                if (this["Only In Surplus"])
+                if (!d && this["Only In Surplus"])
                 {
-                    if (h.Length > 0) h = h + " OR ";
+                    if (h.Length > 0) h = h + " AND ";
                     h = h + " vacationrequests.Vacation > 0 ";
                 }
 
