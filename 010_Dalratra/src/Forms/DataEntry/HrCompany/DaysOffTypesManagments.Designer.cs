@@ -130,7 +130,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
             this.DayOffTypeNotes.ClearOnNew = true;
             this.DayOffTypeNotes.CueBanner = "ملاحظات";
             this.DayOffTypeNotes.IsNeeded = false;
-            this.DayOffTypeNotes.IsUnique = true;
+            this.DayOffTypeNotes.IsUnique = false;
             this.DayOffTypeNotes.KeyboardLayout = "Default";
             this.DayOffTypeNotes.LabelText = "DayOffTypeNotes";
             this.DayOffTypeNotes.Location = new System.Drawing.Point(10, 69);
