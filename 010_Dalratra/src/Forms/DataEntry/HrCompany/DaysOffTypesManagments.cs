@@ -18,7 +18,7 @@ namespace Dalratra.Forms.DataEntry.HrCompany
         {
             // No update is sent when CurrentGuide holds no text.
             if (Functions.NoText(CurrentGuide)) return;
-            var cm = DatabaseVoids.RunCommand("UPDATE DayOffTypes SET DayOffTypeNotes = @ @txt WHERE (DayOffTypeId = @DayOffTypeId)", 0,"",CurrentGuide);
+            var cm = DatabaseVoids.RunCommand("UPDATE DayOffTypes SET DayOffTypeNotes = @txt WHERE (DayOffTypeId = @DayOffTypeId)", 0,"",CurrentGuide);
         }
 
         public void ShowMe(string OnID)
