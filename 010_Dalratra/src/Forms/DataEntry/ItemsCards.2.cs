@@ -107,7 +107,7 @@ namespace Dalratra.Forms.DataEntry
 
         private void ArMSUQPXcA_TextChanged(object c, EventArgs e)
         {
-            UpdateUnit2Needed();
+            UpdateUnit1Needed();
         }
 
 
