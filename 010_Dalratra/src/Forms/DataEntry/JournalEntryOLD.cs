@@ -223,7 +223,7 @@ namespace Dalratra.Forms.DataEntry
                 double rate = Convert.ToDouble(this.Entries[StringTable.StringTable.GetString2(31012), row]);
                 if (Functions.NoText(this.Entries[StringTable.StringTable.GetString2(11784), row]))
                 {
-                    if (this.SCurrency.Value.Length > 0)
+                    if (this.SCurrency.Value.Length == 0)
                         this.SCurrency.Value = DatabaseValues.BillDefaultCurrency(this.Name);
                     this.Entries[StringTable.StringTable.GetString2(11784), row] = this.SCurrency.Value;
                     rate = this.SAmoutCurr.Number;
@@ -272,7 +272,7 @@ namespace Dalratra.Forms.DataEntry
                 if (currency.Length > 0)
                     this.Entries[StringTable.StringTable.GetString2(31012), row] = DatabaseValues.CurrencyRate(currency).ToString(DatabaseProperties.RateFormat);
             }
-            int current = this.Entries.CurRow.Index;
+            int current = row;
             double rate = Convert.ToDouble(this.Entries[StringTable.StringTable.GetString2(31012), current]);
             this.Entries[StringTable.StringTable.GetString2(12478), current] = (EnCoding.Val(this.Entries[StringTable.StringTable.GetString2(12492), current]) * rate).ToString(DatabaseProperties.ValuesFormat);
             this.Entries[StringTable.StringTable.GetString2(12514), current] = (EnCoding.Val(this.Entries[StringTable.StringTable.GetString2(12530), current]) * rate).ToString(DatabaseProperties.ValuesFormat);
