@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.enterDataText2.ClearOnNew = true;
             this.enterDataText2.GroupField = "[description]";
             this.enterDataText2.IsNeeded = false;
-            this.enterDataText2.IsUnique = true;
+            this.enterDataText2.IsUnique = false;
             this.enterDataText2.Location = new System.Drawing.Point(10, 71);
             this.enterDataText2.MaxLength = 256;
             this.enterDataText2.Name = "enterDataText2";
