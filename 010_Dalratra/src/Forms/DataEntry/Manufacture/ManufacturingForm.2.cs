@@ -192,9 +192,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             CreateBillsTools(ref billsTools, materialsGrid, materialsSummaryGrid, materialsReader, materialsStoreSearch, materialsAgentSearch, outputQuantityBox);
             CreateBillsTools(ref secondBillsTools, productsGrid, productsSummaryGrid, productsReader, productsStoreSearch, productsAgentSearch, inputQuantityBox);
 
-            // Added after CreateBillsTools, which already added a search column with this key to
+            // Hidden after CreateBillsTools, which already added a search column with this key to
             // the grid.
-            productsGrid.AddNumber("Mether_no", "الطريقة", false, "", "", "Mether_no").Visible = false;
+            productsGrid.Cols["Mether_no"].Visible = false;
             // The operation type saved with each row marks its side: 1 for products, 0 for
             // materials. Detail and summary grids must agree.
             productsGrid.ExtraValuesToSave.Add(new ObjectValue(ValueType.Number, HeaderBillsTableColumnNames.ItemsDetailsOperationType, 1));
