@@ -84,16 +84,19 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         {
             loadingData = true;
             int row = 0;
+            List<int> loadedMaterialRows = new List<int>();
             DataTable table = Functions.GetTable(string.Concat(StringTable.StringTable.GetString2(1397920), SqlValue(clientSearch.Value), StringTable.StringTable.GetString2(7206)), DataAccessingType.CommandToTable);
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 row = GetNextRowIndex(materialsGrid, StringTable.StringTable.GetString2(21854));
+                loadedMaterialRows.Add(row);
                 AddItem(table.Rows[i], row, materialsGrid);
                 materialsGrid.AffectAfterValueChanged(row, StringTable.StringTable.GetString2(22378));
             }
-            // This tags rows 0 to count-1. Those are the loaded material rows only if loading
-            // started at row 0, meaning the grid had no entered rows before.
-            RecalculateRatiosTo(table.Rows.Count);
+            // This tags the loaded material rows, wherever they were placed in the grid.
+            double materialsTotal = materialsGrid.GetTotal(StringTable.StringTable.GetString2(22378));
+            foreach (int loadedRow in loadedMaterialRows)
+                materialsGrid.Rows[loadedRow].Tag = new NumberAndBoolean(Functions.Ratio(materialsTotal, Functions.CNumber(materialsGrid[StringTable.StringTable.GetString2(22378), loadedRow])), false);
 
             table = Functions.GetTable(string.Concat(StringTable.StringTable.GetString2(1398000), SqlValue(clientSearch.Value), StringTable.StringTable.GetString2(7206)), DataAccessingType.CommandToTable);
             for (int i = 0; i < table.Rows.Count; i++)
@@ -174,7 +177,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         {
             int r = 0;
             bool found = false;
-            // The last row is never checked. If no earlier row is empty, r becomes Rows.Count. For
+            // The last row is checked after the loop. If no row is empty, r becomes Rows.Count. For
             // example, with 4 rows that are all filled this returns 4, one past the end, and
             // AddItem grows the grid to reach it.
             for (; r < grid.Rows.Count - 1; r++)
@@ -185,10 +188,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
                     break;
                 }
             }
-            if (!found) r++;
+            if (!found && r < grid.Rows.Count && !Functions.NoText(grid[column, r])) r++;
 
+            // The empty last row takes the item, and a new empty row is added after it.
             if (XtrGridTools.IsNewRow(grid, r))
-                XtrGridTools.SetRowsCount(grid.Rows.Count + 1, grid);
+                grid.Rows.Add();
             return r;
         }
 
