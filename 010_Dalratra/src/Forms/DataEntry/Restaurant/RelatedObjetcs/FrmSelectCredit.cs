@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
             if(Functions.NoText(xtrSearchDataCrediOwner.Value ))
                 xtrSearchDataCrediType.Value = "";
             else
-                xtrSearchDataCrediType.Value = Functions.GetString(string.Concat("ResPayTypes", xtrSearchDataCrediOwner.Value, "ShowSecondName"), DataAccessingType.MainDB);
+                xtrSearchDataCrediType.Value = Functions.GetString(string.Concat("SELECT ShowSecondName FROM ResPayTypes WHERE AutoNumber='", xtrSearchDataCrediOwner.Value, "'"), DataAccessingType.MainDB);
         }
 
         #region " Disposed "
