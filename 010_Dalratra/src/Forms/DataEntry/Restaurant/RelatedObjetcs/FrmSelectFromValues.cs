@@ -121,7 +121,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
 
             theGrid.GridLines.Mode = TenTec.Windows.iGridLib.iGGridLinesMode.ExtendToClientArea;
 
-            theGrid.Rows.Count = 1;
+            theGrid.Rows.Count = 0;
             TenTec.Windows.iGridLib.iGRow theRow;
             foreach (TowStringsValue s in TheList)
             {
