@@ -137,7 +137,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
                     case 19:
                         TableSelector a = new TableSelector(gd, r.GetInt("BGImagesObjectsProID"));
                         a.Properties = new StringAndObjectCollection();
-                        foreach (System.Data.DataRow rr in bReader.GetTable("Beans", "BGImagesObjectsProID", 3).Rows)
+                        foreach (System.Data.DataRow rr in bReader.GetTable("Beans", "BGImagesObjectsProID", r.GetInt("BGImagesObjectsProID")).Rows)
                         {
                             // The name is lowered for the lookup only; Properties below stores it
                             // under its original spelling.
@@ -159,9 +159,9 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
                                     case 5: a.Color_Normal = Functions.CString(rr["PropertyValue"]); continue;
                                     case 6: if (!Functions.NoText(rr["PropertyValue"]) )a.SetText(Functions.CString(rr["PropertyValue"])); continue;
                                     case 7: hasdatatable = true;
-                                            // The data-source id is taken from the outer row r,
-                                            // not from the property row rr.
-                                            tabsearch = Functions.CInt(r["BGImagesObjectsProID"]); continue;
+                                            // The data-source id is taken from the property
+                                            // row rr's value.
+                                            tabsearch = Functions.CInt(rr["PropertyValue"]); continue;
                                 }
                             }
                             // An empty PropertyValue falls back to PropertyDefaultValue, and a
