@@ -24,7 +24,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             ItemButtonsGroup.Controls.Clear();
             String f; Boolean g; Dalratra.Classes.TBReader i;
             Double m = Functions.GetNumber("Select Count(0) From Items Where " + this.Name + " And IsShowInPOS=1", DataAccessingType.BuildIn);
-            f = "\"Ordinal\", \"IKy\", \"SalePrice\", \"Color\", \"IName\" From Items Where " + m.ToString("0,e") + "ItemGroup='" + SqlText(c) + "' Order By \"Loc\"";
+            f = "Select \"Ordinal\", \"IKy\", \"SalePrice\", \"Color\", \"IName\" From Items Where " + this.Name + " And ItemGroup='" + SqlText(c) + "' Order By \"Loc\"";
             g = ProgramLanguage.IsSecondLang && !Functions.GetBoolean("Select IsAlllow_UserType From _Group Where " + this.Name + " And IsShowInPOS=1", DataAccessingType.BuildIn);
             i = Functions.GetTBReader(f, DataAccessingType.BuildIn);
             // A stored Color of 0 means the button takes the group's colour.
@@ -41,7 +41,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private void OnGuideSelected(Object c, EventArgs e)
         {
             HeaderText = ((Control)c).Name;
-            if (Functions.GetNumber("Select SpecifyPrice From Items Where " + this.Name + "Loc='" + SqlText(HeaderText) + "' And IsShowInPOS=1", DataAccessingType.BuildIn) > 0d) LoadPosButtons(HeaderText);
+            if (Functions.GetNumber("Select SpecifyPrice From Items Where " + this.Name + " And Loc='" + SqlText(HeaderText) + "' And IsShowInPOS=1", DataAccessingType.BuildIn) > 0d) LoadPosButtons(HeaderText);
             LoadButtons(HeaderText, ((Control)c).BackColor);
         }
         private void BindNumberButtons(Object c, EventArgs e) { NumberPad.ButtonClicked += new ButtonEventHandler(OnNumberButtonClicked); }
@@ -130,7 +130,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             // Reset first so that only SaveSplitTables can turn split mode on; when it does, the
             // form closes once saving ends.
             IsSplitMode = false; PrepareObjectsToSave(); if (Functions.NoText(CurrentGuide)) DataEntryMethods.DataRecordInsert(this, true); else DataEntryMethods.DataRecordUpdate(this, true); SaveSplitTables(); String UEH = DatabaseValues.CheckPOSBill(CurrentGuide, null);
-            if (!Functions.NoText(UEH)) { if (SaveBillRows(UEH)) { Dalratra.Classes.TBReader cjno = Functions.GetTBReader("Select ItemIKy,ItemQty,ItemSalePrice,419Pay From POS Where Bill='" + SqlText(CurrentGuide) + "'"); while (cjno.Read()) Functions.ExcuteThis("Insert Into Cost Values('" + SqlText(cjno.GetString(0)) + "','" + SqlText(Translator.Term("ItemQty")) + "','" + SqlText(Translator.Term("ItemSalePrice")) + "')"); } } if (IsSplitMode) this.Close(); return true;
+            if (!Functions.NoText(UEH)) { if (SaveBillRows(UEH)) { Dalratra.Classes.TBReader cjno = Functions.GetTBReader("Select ItemIKy,ItemQty,ItemSalePrice,419Pay From POS Where Bill='" + SqlText(CurrentGuide) + "'"); while (cjno.Read()) Functions.ExcuteThis("Insert Into Cost Values('" + SqlText(cjno.GetString(0)) + "','" + SqlText(Functions.CString(cjno["ItemQty"])) + "','" + SqlText(Functions.CString(cjno["ItemSalePrice"])) + "')"); } } if (IsSplitMode) this.Close(); return true;
         }
         private Dalratra.Classes.TBReader GetValueTypeReader() { if (SalesReader == null) { SalesReader = Functions.GetTBReader("Select * From MenueHeader_Cash Where IStatus=1 and (IStyle=1 or IStyle=4)"); SalesReader.Columns.Add("ValueType", typeof(Int32)); SalesReader.Columns.Add("MenueFormula", typeof(Single)); } return SalesReader.GetTBReader(""); }
     }
