@@ -67,7 +67,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
                     string Code = GetString.GetBondCode(ConstantValues.BondEntry).ToString();
                     string DebitText = Translator.Term("caption_Cash");
                     Functions.InsertValues(10, "BondEntry", string.Concat(new object[] { ConstantValues.Connector, Code, ConstantValues.Connector, ID, ConstantValues.Connector, 
-                SCHEMASHNAME, ConstantValues.Connector, Functions.TodayValue(), ConstantValues.Connector, AccountNumber, ConstantValues.Connector, Narration, ConstantValues.Connector, Rate, ConstantValues.Connector, DebitText, ConstantValues.Connector,
+                SCHEMASHNAME, ConstantValues.Connector, Functions.TodayValue(), ConstantValues.Connector, AccountNumber, ConstantValues.Connector, Narration, ConstantValues.Connector, Rate, ConstantValues.Connector, Functions.TodayValue(), ConstantValues.Connector, DebitText, ConstantValues.Connector,
                     UserName, ConstantValues.Connector, DatabaseProperties.GeneralProperties.GetText("savelastbond"), ConstantValues.Connector }), false);
                       Functions.InsertValues(38, "BondEntry", string.Concat(new object[] { ConstantValues.Connector, Code, ConstantValues.Connector, Series, 
                       ConstantValues.Connector, AccountNumber, ConstantValues.Connector, Amount * Rate, ConstantValues.Connector,  Amount, ConstantValues.Connector, DebitText,
