@@ -85,6 +85,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private void SaveTabs()
         {
             Dalratra.Classes.Functions.ExcuteThis("Delete From Restaurant WHere Type = '"+SqlText(CurrentGuide)+"'");
+            Dalratra.Classes.Functions.ExcuteThis("Delete From [Restaurant-Types] Where CancelSetleft = '"+SqlText(CurrentGuide)+"'");
             // Only toggle buttons become rows. The new-tab button and any other child of the
             // button list are skipped.
             foreach(System.Windows.Forms.Control c in tabMenus.GetButtons)
@@ -141,7 +142,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             else
                 f = "pic/" + f + "pic/" ;
 
-			searchProject.SearchCondition = "Superiority like ' " + SqlText(f);
+			searchProject.SearchCondition = "Superiority like '" + SqlText(f) + "'";
 
         }
 
