@@ -89,7 +89,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             if (ProductCategories.Compare(SrhCardTxt.Value, ProductCategories.Delimiter) > 0)
             {
                 SrhAccount.IsNeeded = NmbValue.IsNeeded = NmbValueLoc.IsNeeded = true;
-                Dalratra.Classes.TBReader tBReader = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate("select [default_fee],[sys_per_fee] from  Education.INF_Acount where cardNumber=", SrhCardTxt.Value, " ", InstanceHolder26.DefaultFilter), DataAccessingType.Select);
+                Dalratra.Classes.TBReader tBReader = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate("select [default_fee],[sys_per_fee],[feePerDay],[feeLesson],[ArchiveCfeeTmoanRetaj] from  Education.INF_Acount where cardNumber=", SrhCardTxt.Value, " ", InstanceHolder26.DefaultFilter), DataAccessingType.Select);
                 if (tBReader.Read())
                 {
                     if (tBReader.GetInt("sys_per_fee") < 1)
