@@ -170,9 +170,9 @@ namespace Dalratra.Forms.DataEntry.SP.Education
                 start_workTime = start_workTime.AddDays(1);
                 while (Day.CompareTo(start_workTime) < 0)
                 {
-                    // DayOfWeek runs from Sunday = 0, so d here is 1 to 7 and 7 takes the FRIDAY
-                    // fallback.
-                    if (TranslateCommand((int) Day.DayOfWeek + 1))
+                    // DayOfWeek runs from Sunday = 0, so d here is 0 to 6: Saturday gives 1 and
+                    // Friday's 0 takes the FRIDAY fallback.
+                    if (TranslateCommand(((int) Day.DayOfWeek + 2) % 7))
 
                     {
                         TenTec.Windows.iGridLib.iGRow row = this.DataGrid.Rows.Add();
