@@ -192,6 +192,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 
       void ShowDataGrid_Event(object c, EventArgs e)
       {
+          DataGrid.ReadOnly = Functions.NoText(SrhCostCenter.Value) && Functions.NoText(SrhCource.Value) && Functions.NoText(SrhStudent.Value);
           FillData();
 
       }
