@@ -418,7 +418,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.c_0BankAccount.Name = "c_0BankAccount";
             this.c_0BankAccount.RelatedLabel = null;
             this.c_0BankAccount.ReserveWord = "";
-            this.c_0BankAccount.SaveInField = "BankBranch";
+            this.c_0BankAccount.SaveInField = "Bank";
             this.c_0BankAccount.Size = new System.Drawing.Size(415, 21);
             this.c_0BankAccount.TabIndex = 7;
             this.c_0BankAccount.TextEditorWidth = 340;
@@ -437,7 +437,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             this.c_0Bank.Name = "c_0Bank";
             this.c_0Bank.RelatedLabel = null;
             this.c_0Bank.ReserveWord = "";
-            this.c_0Bank.SaveInField = "Bank";
+            this.c_0Bank.SaveInField = "BankBranch";
             this.c_0Bank.Size = new System.Drawing.Size(384, 21);
             this.c_0Bank.TabIndex = 6;
             this.c_0Bank.TextEditorWidth = 309;
