@@ -617,7 +617,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             else
             {
                 if (SrhCource.IsEmpty) return;
-                TBReader TBR1 = Functions.GetTBReader("SELECT * FROM SuSPBonEntry WHERE SuSPBonEntry.SuSPBonEntryAgent=" + SrhAgent.Value + " AND SuSPBonEntry.SuSPBonEntryCource=" + SrhCource.Value + " AND SuSPBonEntry.SuSPBonEntryCostCenter=" + SrhCostCenter.Value + " AND SuSPBonEntry.SuSPBonEntryDoc<>-2 ", DataAccessingType.ToReadData);
+                TBReader TBR1 = Functions.GetTBReader("SELECT * FROM SuSPBonEntry WHERE SuSPBonEntry.SuSPBonEntryAgent='" + SrhAgent.Value + "' AND SuSPBonEntry.SuSPBonEntryCource='" + SrhCource.Value + "' AND SuSPBonEntry.SuSPBonEntryCostCenter='" + SrhCostCenter.Value + "' AND SuSPBonEntry.SuSPBonEntryDoc<>-2 ", DataAccessingType.ToReadData);
                 while (TBR1.Read())
                 {
                     if (Functions.IsEqualString(TBR1["SuSPBonEntryCource"], SrhCource.Value))
@@ -651,7 +651,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             {
                 string Archive = Functions.GetString("SELECT * FROM SuSPArchive WHERE SuSPArchiveGuide='" + SrhCource.Value + "'", DataAccessingType.ToReadData);
                 if (Functions.NoText(Archive)) return false;
-                string Query = "SELECT SuSPBonEntry.SuSPBonEntryGuide FROM SuSPBonEntry WHERE SuSPBonEntryAgent ='" + Name + "' AND SuSPBonEntryCource ='" + SrhCource.Value + "' ";
+                string Query = "SELECT COUNT(SuSPBonEntry.SuSPBonEntryGuide) FROM SuSPBonEntry WHERE SuSPBonEntryAgent ='" + SrhAgent.Value + "' AND SuSPBonEntryCource ='" + SrhCource.Value + "' ";
                 if (!Functions.NoText(guide)) Query += "AND SuSPBonEntryGuide <> '" + guide +"' ";
              
                 int A = (int)Functions.GetNumber(Query, DataAccessingType.ToReadData);
