@@ -108,7 +108,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 			if (!Dalratra.Classes.Functions.NoText(q))
 			{
 				q = Dalratra.Classes.DatabaseValues.CostCenterCondition(q, mainGrid.SaveinTable + ".");
-				mainGrid.ExtraCondition = "(" + q;
+				mainGrid.ExtraCondition = "(" + q + ")";
 			}
 		}
 	}
