@@ -688,11 +688,11 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 
 		private void SrhContraAccount_ValueChanged(object c, System.EventArgs e)
 		{
-		    if (SrhAccount.Value.NumberLength() > 0)
+		    if (SrhContraAccount.Value.NumberLength() > 0)
 		    {
 		        // If the account has an agent, the agent is filled in and its search is limited to
 		        // that agent; otherwise the limit is lifted.
-		        String agent = DatabaseValues.AccountAgent(SrhAccount.Value);
+		        String agent = DatabaseValues.AccountAgent(SrhContraAccount.Value);
 		        if (!Functions.NoText(agent))
 		        {
 		            SrhAgent.Value = agent;
