@@ -106,7 +106,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.DG.AddTextColumn("AgentID", Translator.Term("AgentID"), 150, true);
 
             // CallingDT is read-only here and is filled by DG_NewRowAdded.
-            this.DG.AddDateColumn("CallingDT", Translator.Term("Date"), 100, true, "dd-mm-yyyy").CellStyle.ReadOnly = iGBool.True;
+            this.DG.AddDateColumn("CallingDT", Translator.Term("Date"), 100, true, "dd-MM-yyyy").CellStyle.ReadOnly = iGBool.True;
             this.DG.AddSearchColumn("EMail_Mob", Translator.Term("Method"), false, ICardType.Category, 150, "", null, "", "", "EMailOrMobile");
             this.DG.AddTextColumn("CustomerID", Translator.Term("CustomerID"), 150, false);
 
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
             this.DG.LoadStyle();
 
             //FOOTER
-            this.FooterDG.AddDateColumn("CallingDT", Translator.Term("Date"), 100, true, "dd-mm-yyyy").CellStyle.ReadOnly = iGBool.True;
+            this.FooterDG.AddDateColumn("CallingDT", Translator.Term("Date"), 100, true, "dd-MM-yyyy").CellStyle.ReadOnly = iGBool.True;
             this.FooterDG.AddDateColumn("NextCallDT", Translator.Term("Next Call"), 100, false, Dalratra.DatabaseProperties.ShortDateFormat);
             this.FooterDG.AddTextColumn("CallingLogID", Translator.Term("Card No"), 150, false);
             this.FooterDG.AddTextColumn("AgentID", Translator.Term("Card ID"), 150, false);
@@ -168,9 +168,9 @@ namespace Dalratra.Forms.DataEntry.SP.Marketing
         {
             //Showing Card Display
             double d = Dalratra.Classes.Functions.GetDateValue(this.dtpkCalling.Value);
-            // For d = 41663 the filter reads "= 41663 And < 41664", which selects that single
+            // For d = 41663 the filter reads ">= 41663 And < 41664", which selects that single
             // day's calls.
-            XtrGridTools.ShowGridData(this.DG, Dalratra.Classes.Functions.GetTable(this.DG.ShowStatement + "  Where dbo.fn_GetDayTime(CallingDT) = " + d + " And dbo.fn_GetDayTime(CallingDT) < " + (d + 1), DataAccessingType.Text));
+            XtrGridTools.ShowGridData(this.DG, Dalratra.Classes.Functions.GetTable(this.DG.ShowStatement + "  Where dbo.fn_GetDayTime(CallingDT) >= " + d + " And dbo.fn_GetDayTime(CallingDT) < " + (d + 1), DataAccessingType.Text));
 
             // Footer rows belong to a call from the previously shown day, so they are dropped
             // until a new selection reloads them.
