@@ -78,6 +78,7 @@ namespace Dalratra.Forms.DataEntry.Service.Components
 
             this.MouseEnter += new EventHandler(GlassMouseEnter);
             this.Resize += new EventHandler(Me_Resize);
+            Me_Resize(this, EventArgs.Empty);
             this.MouseLeave += new EventHandler(GlassMouseLeave);
             this.TextChanged += new EventHandler(GlassPanel_TextChanged);
             this.VisibleChanged += new EventHandler(GlassPanel_VisibleChanged);
@@ -253,8 +254,8 @@ namespace Dalratra.Forms.DataEntry.Service.Components
         }
         /// <summary>
         /// New pens are made on every resize, so colours and dash styles set through the border
-        /// properties return to these defaults. The pen properties have no pen to use until this
-        /// has run once.
+        /// properties return to these defaults. The constructor runs it once, so the pens exist
+        /// before the first resize.
         /// </summary>
         private void Me_Resize(object c, EventArgs e)
         {
