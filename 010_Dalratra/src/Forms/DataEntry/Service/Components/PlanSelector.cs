@@ -195,7 +195,9 @@ namespace Dalratra.Forms.DataEntry.Service.Components
                     if (myc.MyData.ChangedAccepted)
                     {
                         if (acceptedService.Items == null) acceptedService.Items = new List<ServiceItem>();
-                        acceptedService.Items.Add(myc.MyData);
+                        int idx = acceptedService.Items.FindIndex(x => x.ServiceID.ToUpper() == myc.MyData.ServiceID.ToUpper());
+                        if (idx >= 0) acceptedService.Items[idx] = myc.MyData;
+                        else acceptedService.Items.Add(myc.MyData);
                     }
                 }
             }
