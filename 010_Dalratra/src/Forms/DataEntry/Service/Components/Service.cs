@@ -88,13 +88,13 @@ namespace Dalratra.Forms.DataEntry.Service.Components
         {
             if (ChildItems == null) ChildItems = new List<ServieForLoad>();
 
-            bool HasData = !Functions.IsNumber(ServiceID) && Functions.GetNumber("SELECT     Resources.ServiceRe_Image.LinkType_ID FROM Resources.ServiceRe_Image WHERE     (Resources.ServiceRe_Image.Service_ID = " + ServiceID + ") AND (Resources.ServiceRe_Image.Auto_ID = 1)", DataAccessingType.Scalar) > 0d;
+            bool HasData = Functions.IsNumber(ServiceID) && Functions.GetNumber("SELECT     Resources.ServiceRe_Image.LinkType_ID FROM Resources.ServiceRe_Image WHERE     (Resources.ServiceRe_Image.Service_ID = " + ServiceID + ") AND (Resources.ServiceRe_Image.Auto_ID = 1)", DataAccessingType.Scalar) > 0d;
 
             if (HasData) Image = Functions.GetImage("SELECT     Resources.ServiceRe_Image.Image FROM  Resources.ServiceRe_Image WHERE     (Resources.ServiceRe_Image.Service_ID = " + ServiceID + ") AND (Resources.ServiceRe_Image.Auto_ID = 1)");
-            else Image = Dalratra.Classes.Functions.GetImage("SELECT     Setting.Services.Icon FROM Setting.Services WHERE     (Setting.Services.Auto_ID = " + ServiceID);
+            else Image = Dalratra.Classes.Functions.GetImage("SELECT     Setting.Services.Icon FROM Setting.Services WHERE     (Setting.Services.Auto_ID = " + ServiceID + ")");
 
             TBReader r = HasData ? Functions.GetTBReader("SELECT     * FROM         Resources.ServiceRe_Property WHERE     (Resources.ServiceRe_Property.Service_ID = " + ServiceID + ") AND (Resources.ServiceRe_Property.Auto_ID = 1)", DataAccessingType.OLE) :
-                Functions.GetTBReader("SELECT     * FROM         Setting.Services WHERE     (Setting.Services.Auto_ID = " + ServiceID, DataAccessingType.OLE);
+                Functions.GetTBReader("SELECT     * FROM         Setting.Services WHERE     (Setting.Services.Auto_ID = " + ServiceID + ")", DataAccessingType.OLE);
             TBView v = ServiceID.ToDecimal() < 36 ? new TBView("SELECT     Setting.AutoNumbers.PropertyName, Resources.ServiceRe_PropertyValue.PropertyValue, Resources.ServiceRe_PropertyValue.Service_ID FROM   Resources.ServiceRe_PropertyValue INNER JOIN   Setting.AutoNumbers ON Resources.ServiceRe_PropertyValue.Property_ID = Setting.AutoNumbers.Auto_ID WHERE     (Resources.ServiceRe_PropertyValue.Service_ID = " + ServiceID + ") ORDER BY Setting.AutoNumbers.Arrangment") :
                 new TBView("SELECT     Setting.AutoNumbers.PropertyName, Setting.Properties_Value.PropertyValue, Setting.Properties_Value.Service_ID FROM  Setting.Properties_Value INNER JOIN Setting.AutoNumbers ON Setting.Properties_Value.Property_ID = Setting.AutoNumbers.Auto_ID WHERE (Setting.Properties_Value.Service_ID = " + ServiceID + ") ORDER BY Setting.Properties_Value.ArrangmentOfDevelopers");
 
@@ -104,10 +104,12 @@ namespace Dalratra.Forms.DataEntry.Service.Components
             while (r.Read())
             {
                 ServieForLoad Child = new ServieForLoad(r.GetString("Auto_ID"), r.GetString("ControlName"));
+                HasTable = false;
+                TableId = 0;
                 Child.Properties = new StringAndObjectCollection();
 
 
-                foreach (DataRow WithRow2 in v.GetData("Service_ID='" + r.GetString("Auto_ID")).Rows)
+                foreach (DataRow WithRow2 in v.GetData("Service_ID='" + r.GetString("Auto_ID") + "'").Rows)
                 {
                     switch (Functions.CString(WithRow2["PropertyName"]))
                     {
