@@ -40,7 +40,7 @@ namespace Dalratra.Forms.DataEntry.Service.Components
                 ServiceItem Tq;
                 foreach (ServieForLoad Im2 in Im.Items)
                 {
-                    Tq = new ServiceItem(Im.ServiceID);
+                    Tq = new ServiceItem(Im2.ServiceID);
                     AddFromService(Tq, Im2);
                     // Entries made by the string constructor start with Items null, so the list is
                     // created on the first child.
