@@ -107,8 +107,9 @@ namespace Dalratra.Forms.DataEntry.Service.Components
             Srvc.Accepted = false;
             // PrevPln keeps the clicked plan so DataAccepted can name a new root after it.
             PrevPln = Srvc;
-            PlanSel().FormClosing += new FormClosingEventHandler(PlanAccepted);
-            PlanSel().ShowMe(Srvc, Sender);
+            PlanSelector sel = PlanSel();
+            sel.FormClosing += new FormClosingEventHandler(PlanAccepted);
+            sel.ShowMe(Srvc, Sender);
            
         }
         private void DataAccepted(ServiceItem Srvc)
@@ -150,7 +151,7 @@ namespace Dalratra.Forms.DataEntry.Service.Components
         }
         private void PlanAccepted(object Sender, FormClosingEventArgs e)
         {
-            if (PlanSel().Plan.Accepted)
+            if (m_PlanSel.Plan.Accepted)
             {
                 RemovePlan();
             }
