@@ -39,7 +39,7 @@ namespace Dalratra.Forms.DataEntry.Service
     private void AddColumns()
     {
       EGMain.AddAutoComlated("CustName", Translator.Term("CustName"), 150, true, "");
-      EGMain.AddAutoComlated("rcptCurrCode", Translator.Term("rcptTaxCode"), 150, true, "");
+      EGMain.AddAutoComlated("rcptCurrCode", Translator.Term("rcptCurrCode"), 150, true, "");
       EGMain.AddAutoComlated("Stop", Translator.Term("Stoped"), 150, false, "");
       EGMain.AddAutoComlated("TypeNum", Translator.Term("TypeNum"), 150, false, "");
       EGMain.AddText("rcptNumber", Translator.Term("rcptNumber"), 125, false);
