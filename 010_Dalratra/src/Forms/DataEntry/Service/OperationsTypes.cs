@@ -1172,7 +1172,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // Tabs are rewritten wholesale: every TablesLink row for this record is deleted and
             // each current tab is inserted again. A tab the user removed therefore disappears on
             // save. Quotes in CurrentGuide are doubled so it stays a valid SQL literal.
-            Functions.ExcuteThis("DELETE FROM TablesLink WHERE " + DataCondition + " AND CurrentGuide='" + (CurrentGuide ?? "").Replace("'", "''") + "' ");
+            Functions.ExcuteThis("DELETE FROM TablesLink WHERE " + (Functions.NoText(DataCondition) ? "1=1" : DataCondition) + " AND CurrentGuide='" + (CurrentGuide ?? "").Replace("'", "''") + "' ");
             foreach (System.Windows.Forms.Control SpTab in tabDesign.GetButtons)
                 if (SpTab is Controls.Customize.SpToggleButton)
                 {
@@ -1193,7 +1193,7 @@ namespace Dalratra.Forms.DataEntry.Service
             if (Control != null && Control.ImageInput.Image != null)
                 Pic1 = Functions.ConvertImageToString(Control.ImageInput.Image, true);
 
-            Functions.InsertValues("TablesLink", "" + DataCondition + ",CurrentGuide,ColumnName,SectionName,SectionName2,Name,Color,InnerControl", string.Concat(new string[] { StringTable.StringTable.GetString2(1378), (ID ?? "").Replace("'", "''"), StringTable.StringTable.GetString2(3056), (CurrentGuide ?? "").Replace("'", "''"), StringTable.StringTable.GetString2(736958), (Name ?? "").Replace("'", "''"), StringTable.StringTable.GetString2(4984), Pic1 }));
+            Functions.InsertValues("TablesLink", "ID,CurrentGuide,ColumnName,SectionName,SectionName2,Name,Color,InnerControl", string.Concat(new string[] { StringTable.StringTable.GetString2(1378), (ID ?? "").Replace("'", "''"), StringTable.StringTable.GetString2(3056), (CurrentGuide ?? "").Replace("'", "''"), StringTable.StringTable.GetString2(736958), (Name ?? "").Replace("'", "''"), StringTable.StringTable.GetString2(4984), Pic1 }));
 
             // The design is saved only if the user changed it, keyed by the tab ID.
             if (Control != null && Control.DataChanged)
@@ -1202,7 +1202,7 @@ namespace Dalratra.Forms.DataEntry.Service
 
         private void LoadTabs()
         {
-            TBReader sql = Functions.GetTBReader("SELECT * FROM TablesLink WHERE " + DataCondition + " AND CurrentGuide='" + (CurrentGuide ?? "").Replace("'", "''") + "'",  DataAccessingType.Static);
+            TBReader sql = Functions.GetTBReader("SELECT * FROM TablesLink WHERE " + (Functions.NoText(DataCondition) ? "1=1" : DataCondition) + " AND CurrentGuide='" + (CurrentGuide ?? "").Replace("'", "''") + "'",  DataAccessingType.Static);
             while (sql.Read())
             {
                 // Relies on tabDesign_TabAdded having run inside AddItem, so Controls[0] is
