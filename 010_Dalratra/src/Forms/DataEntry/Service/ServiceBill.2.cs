@@ -27,8 +27,8 @@ namespace Dalratra.Forms.DataEntry.Service {
                 BtnPrint.Image = ProgramResource.BTPrint1;
                 BillGrid.AddMenuItem("خالی کردن سطر در شماره انبارهای دیگر", global::Dalratra.Properties.Resources.ResIt.AsVoidRows2, true).Click += new EventHandler(RunPrintCommand);
                 BillGrid.AddMenuItem("جابجایی کالاها بر اساس شماره انبار", global::Dalratra.Properties.Resources.ResCt.SameName, true).Click += new EventHandler(RunRowCommand);
-                BillGrid.AddMenuItem("صدور خودکار کالاهای برگشتی مشتری", ProgramTextColor.Blue, true).Click += new EventHandler(ExportItems);
-                BillGrid.AddMenuItem("ارسال کالاها به فاکتور دیگر بر اساس شمارنده", ProgramTextColor.Blue, true).Click += new EventHandler(ImportItems);
+                BillGrid.AddMenuItem("صدور خودکار کالاهای برگشتی مشتری", ProgramTextColor.Blue, true).Click += new EventHandler(ImportItems);
+                BillGrid.AddMenuItem("ارسال کالاها به فاکتور دیگر بر اساس شمارنده", ProgramTextColor.Blue, true).Click += new EventHandler(ExportItems);
                 // Deleting a row in either grid changes the totals, so both grids share one
                 // handler.
                 BillGrid.RowDeleted += new RowEventHandler(OnRowDeleted);
