@@ -252,12 +252,13 @@ public partial class ServiceBill : FormDataEntryDalratra
             return true;
         }
         // The store-item permission only counts for stock items; the service-item permission below
-        // is checked for every item.
-        if (DatabaseValues.ItemIsStockItem(BillGrid[StringTable.StringTable.GetString2(21854), c].ToString()) && AccessLevel.ChangePricesStoreItems > 0)
+        // only counts for items that are not stock items.
+        bool isStockItem = DatabaseValues.ItemIsStockItem(BillGrid[StringTable.StringTable.GetString2(21854), c].ToString());
+        if (isStockItem && AccessLevel.ChangePricesStoreItems > 0)
         {
             return true;
         }
-        if (AccessLevel.ChangePricesServiceItems > 0)
+        if (!isStockItem && AccessLevel.ChangePricesServiceItems > 0)
         {
             return true;
         }
