@@ -153,19 +153,18 @@ namespace Dalratra.Forms.DataEntry.Service
     private int GetFreeRowIndex()
     {
       var index = 0;
-      // The last row is never reused as a free row, so filling stops one short and then one row is
-      // appended.
+      // The last row is checked after the loop; one row is appended (keeping the rows' data), so
+      // the grid still ends with an empty row when the old last row is taken.
       for (index = 0; index < DetailGrid.Rows.Count - 1; index++)
       {
         if (Classes.Functions.NoText(DetailGrid.Cells[index, "ProductCode"].Value))
           return index;
       }
 
-      Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetRowsCount(DetailGrid.Rows.Count + 1, DetailGrid);
+      DetailGrid.AddRow();
 
-      // After the loop index equals the old row count minus one, which is the last of the old
-      // rows, not the newly added one.
-      return index;
+      // A filled last row keeps its data and the newly added row is used.
+      return Classes.Functions.NoText(DetailGrid.Cells[index, "ProductCode"].Value) ? index : index + 1;
     }
     private void OnAddTab(object sender, System.EventArgs e)
     {
