@@ -527,7 +527,8 @@ namespace Dalratra.Forms.DataEntry.Service.Tools
         /// </summary>
         private void FrmMaintenanceSettings_Accepted(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            GetDataFromPages();
+            if (!GetDataFromPages())
+                e.Cancel = true;
         }
         #endregion
     }
