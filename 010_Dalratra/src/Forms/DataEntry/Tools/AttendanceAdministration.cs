@@ -18,10 +18,11 @@ namespace Dalratra.Forms.DataEntry.Tools
     public class AttendanceAdministration : FormDataEntryDalratra
     {
         /// <summary>
-        /// Holds the column settings that Method_Two saves on each update. It keeps its last value
-        /// until the column dialog returns a confirmed result.
+        /// Holds the column settings that Method_Two saves when the record they were confirmed for
+        /// is updated. It keeps its last value until the column dialog returns a confirmed result.
         /// </summary>
         private BoolAnd5StringsInt State = new BoolAnd5StringsInt();
+        private object StateGuide = null;
         private System.ComponentModel.IContainer components = null;
         private XtrDataText tbTitle;
         private XtrDataText tbShortTitle;
@@ -158,11 +159,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             // A cancelled or unconfirmed dialog leaves the earlier State in place. Nothing is
             // written until the next update.
             if (myArray.BoolValue == true)
+            {
                 State = myArray;
+                StateGuide = CurrentGuide;
+            }
         }
         private void Method_Two()
         {
-            DataEntryMethods.SaveColumndValues(State, CurrentGuide);
+            if (State.BoolValue == true && object.Equals(StateGuide, CurrentGuide))
+                DataEntryMethods.SaveColumndValues(State, CurrentGuide);
         }
         private void ItemOptions_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
