@@ -34,6 +34,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // Runs first, before any checked node is written back.
             Functions.ExcuteThis("UPDATE GLOBAL SET QT_0=0 WHERE GUIDE='" + CurrentGuide + "'");
+            Functions.ExcuteThis("UPDATE BILGTITC SET GC_BGC1248=0 WHERE GUIDE='" + CurrentGuide + "'");
             // Each root is walked recursively, so checked children are saved even when their
             // parent is unchecked.
             for (int i = 0; i < billTree.Nodes.Count; i++) GetInsertedClass(billTree.Nodes[i]);
@@ -67,8 +68,8 @@ namespace Dalratra.Forms.DataEntry.Tools
         
         private void GetInsertedClass(TreeNode c)
         {
-            // Only checked nodes are written, so an entry is set to 1 here but never set back to 0
-            // when unchecked.
+            // Only checked nodes are written; ReloadBills sets every entry back to 0 beforehand,
+            // so unchecked entries stay at 0.
             if (c.Checked) Functions.ExcuteThis("UPDATE BILGTITC SET GC_BGC1248=1 WHERE ID_0=" + c.Name + " AND GUIDE='" + CurrentGuide + "'");
             for (int i = 0; i < c.Nodes.Count; i++) GetInsertedClass(c.Nodes[i]);
         }
