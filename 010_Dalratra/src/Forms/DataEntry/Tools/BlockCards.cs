@@ -127,8 +127,13 @@ namespace Dalratra.Forms.DataEntry.Tools
             Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e
         )
         {
-            string query = "Update BlockCards Set " + " Parent=" + Functions.CString(gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value) + ", SectionID=" + Functions.CString(gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue) + ", Tag= " + Functions.CString(gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].Value) + ", CardID=" + Functions.CString(gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].AuxValue) + " Where ID=" + e.RowKey;
+            string query = "Update BlockCards Set " + " Parent=" + QuoteText(gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value) + ", SectionID=" + QuoteText(gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue) + ", Tag= " + QuoteText(gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].Value) + ", CardID=" + QuoteText(gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].AuxValue) + " Where ID=" + e.RowKey;
             Functions.ExcuteThis(query);
+        }
+
+        private static string QuoteText(object value)
+        {
+            return "'" + Functions.CString(value).Replace("'", "''") + "'";
         }
 
         private void gridSections_RowLoaded(
@@ -139,10 +144,10 @@ namespace Dalratra.Forms.DataEntry.Tools
             var reader = Functions.GetTBReader("Select * From BlockCards Where ID=" + e.RowKey, DataAccessingType.News);
             if (reader.Read())
             {
-                gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value = reader["BlckCrd_SectionTitle"];
-                gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue = reader["BlckCrd_ReportTitle"];
-                gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].Value = reader["BlckCrd_SupSectionTitle"];
-                gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].AuxValue = reader["BlckCrd_ReportText"];
+                gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value = reader["Parent"];
+                gridSections.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue = reader["SectionID"];
+                gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].Value = reader["Tag"];
+                gridSections.Cells[e.RowIndex, "BlckCrd_SupSectionTitle"].AuxValue = reader["CardID"];
             }
         }
 
@@ -166,7 +171,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e
         )
         {
-            string query = "Update BlockCards Set " + " Parent=" + Functions.CString(gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value) + ", SectionID=" + Functions.CString(gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue) + " Where ID=" + e.RowKey;
+            string query = "Update BlockCards Set " + " Parent=" + QuoteText(gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value) + ", SectionID=" + QuoteText(gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue) + " Where ID=" + e.RowKey;
             Functions.ExcuteThis(query);
         }
 
@@ -178,8 +183,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             var reader = Functions.GetTBReader("Select * From BlockCards Where ID=" + e.RowKey, DataAccessingType.News);
             if (reader.Read())
             {
-                gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value = reader["BlckCrd_SectionTitle"];
-                gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue = reader["BlckCrd_ReportTitle"];
+                gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].Value = reader["Parent"];
+                gridCards.Cells[e.RowIndex, "BlckCrd_SectionTitle"].AuxValue = reader["SectionID"];
             }
         }
 
@@ -195,8 +200,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             var reader = Functions.GetTBReader("Select Properties_s.Default_Title,Properties_s.ShowTitle From Properties_s LEFT JOIN Report_s ON Properties_s.ID=Report_s.CardCondition WHERE Report_s.ID=" + CurrentGuide + " ORDER BY Report_s.ID DESC", DataAccessingType.News);
             while (reader.Read())
             {
-                gridReports.Cells[reader.CurrentRowIndex, "BlckCrd_ReportTitle"].Value = reader["BlckCrd_SupSectionTitle"];
-                gridReports.Cells[reader.CurrentRowIndex, "BlckCrd_ReportTitle"].AuxValue = reader["BlckCrd_ReportTitle"];
+                gridReports.Cells[reader.CurrentRowIndex, "BlckCrd_ReportTitle"].Value = reader["Default_Title"];
+                gridReports.Cells[reader.CurrentRowIndex, "BlckCrd_ReportTitle"].AuxValue = reader["ShowTitle"];
             }
         }
 
@@ -221,7 +226,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventArgs e
         )
         {
-            string query = "Update BlockCards Set SectionID=" + Functions.CString(gridReports.Cells[e.RowIndex, "BlckCrd_ReportTitle"].AuxValue) + ", Tag= " + Functions.CString(gridReports.Cells[e.RowIndex, "BlckCrd_ReportTitle"].Value) + " Where ID=" + e.RowKey;
+            string query = "Update BlockCards Set SectionID=" + QuoteText(gridReports.Cells[e.RowIndex, "BlckCrd_ReportTitle"].AuxValue) + ", Tag= " + QuoteText(gridReports.Cells[e.RowIndex, "BlckCrd_ReportTitle"].Value) + " Where ID=" + e.RowKey;
             Functions.ExcuteThis(query);
         }
 
