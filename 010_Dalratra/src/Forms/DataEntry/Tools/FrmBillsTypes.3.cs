@@ -163,9 +163,9 @@ namespace Dalratra.Forms.DataEntry.Tools
 		/// <param name="tn">The node need checked</param>
 		void ApplyTreeDataChecks(TreeNode tn, System.Data.DataTable dt, System.Data.DataView dv)
         {
-			// tn.Name goes into the filter without SqlText, so a node name holding a quote would
-			// break the filter expression.
-			dv.RowFilter = StringPool.GetString2(83498) + tn.Name + StringPool.GetString2(1378);
+			// tn.Name goes into the filter through SqlText, so a node name holding a quote keeps
+			// the filter expression intact.
+			dv.RowFilter = StringPool.GetString2(83498) + SqlText(tn.Name) + StringPool.GetString2(1378);
 			// A node is checked exactly when at least one saved row matches its name, so duplicate
 			// rows give the same result.
 			tn.Checked = (dv.ToTable().Rows.Count > 0);
