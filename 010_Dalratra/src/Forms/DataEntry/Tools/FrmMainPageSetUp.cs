@@ -178,22 +178,31 @@ namespace Dalratra.Forms.DataEntry.Tools
             foreach (TreeNode ParentNode in treeView1.Nodes) foreach (TreeNode ChildNode in ParentNode.Nodes)
             {
                 // A child with its own children is a drop-down node. Its own check box is ignored
-                // and only its items are stored, one level deep.
+                // and only its items are stored, at every depth.
                 if (ChildNode.Nodes.Count > 0)
                 {
-                    foreach (TreeNode ItemNode in ChildNode.Nodes)
-                    {
-                        if (ItemNode.Checked)
-                        {
-                            // ParentNode.Name is the ribbon tab index, so an item under the third
-                            // ribbon tab is stored with "2" as its parent.
-                            Functions.ExcuteThis("Check_UserViewScreens '" + EscapeLiteral(Statics.CurrentUser) + "', '" + EscapeLiteral(ParentNode.Name) + "', '" + EscapeLiteral(ItemNode.Name) + "', 0");
-                        }
-                    }
+                    this.SaveDropDownItems(ChildNode, ParentNode.Name);
                 }
                 else if (ChildNode.Checked)
                 {
                     Functions.ExcuteThis("Check_UserViewScreens '" + EscapeLiteral(Statics.CurrentUser) + "', '" + EscapeLiteral(ParentNode.Name) + "', '" + EscapeLiteral(ChildNode.Name) + "', 0");
+                }
+            }
+        }
+
+        private void SaveDropDownItems(TreeNode dropDownNode, string tabId)
+        {
+            foreach (TreeNode ItemNode in dropDownNode.Nodes)
+            {
+                if (ItemNode.Nodes.Count > 0)
+                {
+                    this.SaveDropDownItems(ItemNode, tabId);
+                }
+                else if (ItemNode.Checked)
+                {
+                    // tabId is the ribbon tab index, so an item under the third
+                    // ribbon tab is stored with "2" as its parent.
+                    Functions.ExcuteThis("Check_UserViewScreens '" + EscapeLiteral(Statics.CurrentUser) + "', '" + EscapeLiteral(tabId) + "', '" + EscapeLiteral(ItemNode.Name) + "', 0");
                 }
             }
         }
