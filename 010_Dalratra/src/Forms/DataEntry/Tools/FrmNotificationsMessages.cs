@@ -43,7 +43,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                 // end the quoted filter early.
                 foreach (DataRow dr2 in r.GetTable("SubSystem='" + Functions.CString(dr["Name"]).Replace("'", "''") + "'").Rows)
                 {
-                    spDataTreeView21.AddItem(Functions.CString(dr2["Title"]), item,
+                    spDataTreeView21.AddItem(Functions.CString(dr2["Name"]), item,
                     Functions.CString(dr2["ID"]), 1);
                 }
             }
