@@ -49,14 +49,14 @@ namespace Dalratra.Forms.DataEntry.Tools
 		}
 		private void FrmUsersAdministrationOLD_DataUpdatedSuccessfuly(object c, System.EventArgs e)
 		{
-			var tmp = System.Convert.ToDateTime(Dalratra.Classes.Functions.GetObject(string.Format("{0}{1}{2}", "Select top(1) Computer.CurrentDate + ' ' + Computer.CurrentTime CurDate From Computer ", this.CurrentGuide, " ORDER BY ID"), Dalratra.Classes.DataAccessingType.Text));
+			var tmp = System.Convert.ToDateTime(Dalratra.Classes.Functions.GetTable("010001", Dalratra.Classes.DataAccessingType.Text).Rows[0]["CurDate"]);
 			var Date = tmp.ToOADate();
 			this.UpdateUserSecondIfo(Date.ToString());
 		}
 
 		private void FrmUsersAdministrationOLD_RecordShown(object c, System.EventArgs e)
 		{
-			this.cmbUserLevel.SelectedValue = Dalratra.Classes.Functions.GetString(string.Format("{0}{1}{2}", "Select If_Admin,[Value] From Data_UsersAdmin ", this.CurrentGuide, " ORDER BY ID"), Dalratra.Classes.DataAccessingType.Text);
+			this.cmbUserLevel.SelectedValue = Dalratra.Classes.Functions.GetString(string.Format("{0}{1}{2}", "Select If_Admin,[Value] From Data_UsersAdmin Where [guide]='", this.CurrentGuide, "'"), Dalratra.Classes.DataAccessingType.Text);
 
 			if (this.CurrentGuide == Dalratra.Classes.Statics.CurrentUser)
 				this.BtDelete.EnableForEdit(false);
