@@ -558,7 +558,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         /// </summary>
         private void LoadFormat()
         {
-            TBReader reader = Functions.GetTBReader("select * from {#Table_114 where پدر = " + EscapeSql(CurrentGuide) + StringLookup.StringPool.GetString2(13414), DataAccessingType.Tabins);
+            TBReader reader = Functions.GetTBReader("select * from {#Table_114} where پدر = '" + EscapeSql(CurrentGuide) + StringLookup.StringPool.GetString2(13414), DataAccessingType.Tabins);
             for (int index = 0; index < formatGrid.Cols.Count; index++)
             {
                 DataTable infRow = reader.GetTable(string.Format(StringLookup.StringPool.GetString2(734254), index));
