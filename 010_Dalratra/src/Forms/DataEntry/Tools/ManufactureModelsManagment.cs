@@ -155,7 +155,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 			// Check changes happen between InCheck = true and InCheck = false. Keep the reset
 			// after the loop.
 			browserV3Securitys.InCheck = true;
-			DataTable MainData = Functions.GetTable("SELECT ID, Name FROM "+DatabaseTables.SecuritySelect+" WHERE CardUsageID="+CurrentGuide, DataAccessingType.ByDataTable);
+			DataTable MainData = Functions.GetTable("SELECT ID, IsExecutable FROM "+DatabaseTables.SecurityUsageCards+" WHERE CardUsageID="+CurrentGuide, DataAccessingType.ByDataTable);
 			DataView SlaveData = new DataView(MainData);
 			for (int i = 0; i < browserV3Securitys.Nodes.Count; i++) LoadNodeCheck(browserV3Securitys.Nodes[i], MainData, SlaveData);
 			browserV3Securitys.InCheck = false;
@@ -165,7 +165,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 		{
 			// The one DataView is re-filtered for each node, and node.Name holds the ID. A node is
 			// checked only when a matching executable row exists.
-			view.RowFilter = DatabaseTables.SecuritySelect+".ID = "+node.Name+" AND "+DatabaseTables.SecurityUsageCards+".IsExecutable = 1";
+			view.RowFilter = "ID = "+node.Name+" AND IsExecutable = 1";
 			node.Checked = view.Count > 0;
 			for (int i = 0; i < node.Nodes.Count; i++) LoadNodeCheck(node.Nodes[i], table, view);
 		}
@@ -352,7 +352,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 			this.txtProductCode.Location = new System.Drawing.Point(21, 46);
 			this.txtProductCode.MaxLength = 256;
 			this.txtProductCode.RelatedLabel = null;
-			this.txtProductCode.SaveInField = "Code";
+			this.txtProductCode.SaveInField = "";
 			this.txtProductCode.SearchAutoType = ICardType.AgentsCards;
 			this.txtProductCode.SearchCondition = "";
 			this.txtProductCode.Size = new System.Drawing.Size(393, 21);
