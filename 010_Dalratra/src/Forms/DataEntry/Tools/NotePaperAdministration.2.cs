@@ -57,7 +57,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                 // The two document tables are checked in order. The first one that finds active
                 // rows shows the message and cancels, so the second query runs only when this one
                 // returns 0 or less.
-                if (Functions.GetNumber("SELECT * FROM ProductMaterialStoreDocuments WHERE NotePaperID=" + CurrentGuide + " AND Active=1", DataAccessingType.GetValue) > 0d)
+                if (Functions.GetNumber("SELECT * FROM ProductMaterialStoreDocuments WHERE NotePaperID=" + CurrentGuide + " AND Active=1", DataAccessingType.GetRecordCount) > 0d)
                 {
                     Functions.MsgBox("این کاغذ سند مالی فعال دارد بنابراین امکان حذف آن وجود ندارد");
                     e.Cancel = true;
