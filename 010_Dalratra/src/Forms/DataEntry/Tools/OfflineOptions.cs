@@ -347,7 +347,7 @@ namespace Dalratra.Forms.DataEntry.Tools
       int regcount=0;
       for (int i=0; i<APIOptionsGrid.RowCount; i++)
       {
-        if (XtrGridTools.RowIsreadyForSave(i, APIOptionsGrid) && !Functions.CBoolean(APIOptionsGrid["Activate",i]))
+        if (XtrGridTools.RowIsreadyForSave(i, APIOptionsGrid) && Functions.CBoolean(APIOptionsGrid["Activate",i]))
         {
           regcount++;
           reg=regfolder+@"\"+"Row"+regcount.ToString("0000");
