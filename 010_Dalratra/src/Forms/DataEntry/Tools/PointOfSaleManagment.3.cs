@@ -42,12 +42,12 @@ namespace Dalratra.Forms.DataEntry.Tools
             {
                 if (Functions.NoText(PathToWrite))
                     Functions.ExcuteThis(("USE " + DatabaseProperties.DatabaseName + " \r" +
-                        "INSERT IN  " + DatabaseValues.MTableDeviceTypes + " (" + DatabaseValues.MFieldDeviceType + " , " + DatabaseValues.MFieldUserName + 
-                        " ) VALUES (" + SqlText(node.Name) + ", '" + SqlText(CurrentGuide) + "')"));
+                        "INSERT INTO " + DatabaseValues.MTableDeviceTypes + " (" + DatabaseValues.MFieldDeviceType + " , " + DatabaseValues.MFieldUserName + 
+                        " ) VALUES ('" + SqlText(node.Name) + "', '" + SqlText(CurrentGuide) + "')"));
                 else
                     Functions.ExcuteThis(("USE " + DatabaseProperties.DatabaseName + " \r" +
-                        "INSERT IN  " + DatabaseValues.MTableDeviceTypes + " (" + DatabaseValues.MFieldDeviceType + ", " + DatabaseValues.MFieldDeviceTypeWriteTo + " , " + DatabaseValues.MFieldUserName +
-                        " ) VALUES (" + SqlText(PathToWrite) + ", '" + SqlText(node.Name) + ", '" + SqlText(CurrentGuide) + "')"));
+                        "INSERT INTO " + DatabaseValues.MTableDeviceTypes + " (" + DatabaseValues.MFieldDeviceType + ", " + DatabaseValues.MFieldDeviceTypeWriteTo + " , " + DatabaseValues.MFieldUserName +
+                        " ) VALUES ('" + SqlText(PathToWrite) + "', '" + SqlText(node.Name) + "', '" + SqlText(CurrentGuide) + "')"));
             }
             for (int I = 0; I < node.Nodes.Count; I++)
                 ExecuteNodeTree(node.Nodes[I], node.Checked ? node.Name : "");
