@@ -35,7 +35,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.HeaderFontOptions = new Dalratra.Controls.Explorer.ObdavoFontOptions();
             this.BodyFontOptions = new Dalratra.Controls.Explorer.ObdavoFontOptions();
             this.upDownChoices = new Dalratra.Controls.Explorer.ObdavoUpDownCheckboxes();
-            this.obdavoFontOptions3 = new ExpandoLayout.ExpandoPanel();
+            this.obdavoFontOptions3 = new Dalratra.Controls.Explorer.ObdavoFontOptions();
             this.LimitInput = new Dalratra.Controls.EnterData.EnterNumberData();
             this.PeriodCombo = new Dalratra.Controls.EnterData.EnterComboData();
             this.ModeCombo = new Dalratra.Controls.EnterData.EnterComboData();
@@ -999,7 +999,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         private Dalratra.Controls.Explorer.ObdavoFontOptions HeaderFontOptions;
         private Dalratra.Controls.Explorer.ObdavoFontOptions BodyFontOptions;
         private Dalratra.Controls.Explorer.ObdavoUpDownCheckboxes upDownChoices;
-        private ExpandoLayout.ExpandoPanel obdavoFontOptions3;
+        private Dalratra.Controls.Explorer.ObdavoFontOptions obdavoFontOptions3;
         private Dalratra.Controls.EnterData.EnterNumberData LimitInput;
         private Dalratra.Controls.EnterData.EnterComboData PeriodCombo;
         private Dalratra.Controls.EnterData.EnterComboData ModeCombo;
