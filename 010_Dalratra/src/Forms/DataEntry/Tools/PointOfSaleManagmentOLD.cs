@@ -113,8 +113,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             {
                 // Compares positions, not IDs; both combos list the same rows in the same order,
                 // so equal positions mean the same store. Two matching positions are refused even
-                // when both are -1 (nothing selected) or both are the placeholder row.
-                if (Sa7DzvDelvA.SelectedIndex == targetCombo.SelectedIndex)
+                // when both are -1 (nothing selected), but both may rest on the first 'Not Needed' row.
+                if (Sa7DzvDelvA.SelectedIndex == targetCombo.SelectedIndex && Sa7DzvDelvA.SelectedIndex != 0)
                 {
                     ShowError(Sa7DzvDelvA);
                     ShowError(targetCombo);
