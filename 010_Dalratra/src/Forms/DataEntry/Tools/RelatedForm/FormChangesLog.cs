@@ -50,7 +50,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
             
 			// Date and time are stored in separate columns, so they are added as DATETIME values
 			// into one sortable Created_DateTime, and rows come back oldest first.
-			t = "SELECT *, cast(Created_Date AS DATETIME) + cast(Created_Time AS DATETIME) AS [Created_DateTime] FROM " + t + " WHERE " + w + " ORDER BY Created_Date, Created_Time";
+			t = "SELECT *, cast(Created_Date AS DATETIME) + cast(Created_Time AS DATETIME) AS [Created_DateTime] FROM " + t + (w == "" ? "" : " WHERE " + w) + " ORDER BY Created_Date, Created_Time";
 			TBReader r = Functions.GetTBReader(t, default(DataAccessingType));
             while (r.Read()) 
             {
