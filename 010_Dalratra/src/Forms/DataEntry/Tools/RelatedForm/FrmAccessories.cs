@@ -242,7 +242,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
                 if (!Functions.NoText(Row.Cells["AENAME"].Text))
                 {
                     if (Functions.NoText(Row.Cells["SIND"].Text))
-                        Row.Cells["SIND"].Value = Functions.GetNumber("SELECT MAX(SIND) FROM GRP_ACCIDENT", DataAccessingType.Local) + 1;
+                        Row.Cells["SIND"].Value = Functions.GetNumber("SELECT MAX(SIND) FROM GRP_ACCIDENT", DataAccessingType.Remote) + 1;
                     Functions.ExcuteThis("INSERT INTO GRP_ACCIDENT (SIND, GIND , AENAME ) VALUES " +
                         "(" + Functions.CString(Row.Cells["SIND"].Text) + ",'" + SqlText(mGrpID) + "',N'" +
                       SqlText(Functions.CString(Row.Cells["AENAME"].Text)) + "')");
