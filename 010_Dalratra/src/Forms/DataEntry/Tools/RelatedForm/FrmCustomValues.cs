@@ -88,7 +88,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
             TBReader GT;
             if (TBR == null)
             {
-                GR = GT = Functions.GetTBReader(DalratraSql.GP.StP1 + " WHERE form = " + SqlText(RandomFieldName) + DalratraSql.T13414, DataAccessingType.Copy);
+                GR = GT = Functions.GetTBReader(DalratraSql.GP.StP1 + " WHERE form = '" + SqlText(RandomFieldName) + "'" + DalratraSql.T13414, DataAccessingType.Copy);
             }
             else GT = TBR;
             iGrd.Rows.Count = GT.Count;
@@ -162,7 +162,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
             StringAndBool InputBox = Functions.InpuBox(DalratraSql.TermType.WriteANewWord);
             if (InputBox.BoolValue)
             {
-                Dalratra.Classes.Functions.ExcuteThis(string.Concat(new string[] { DalratraSql.P4393, iGrd.CurCell.ColKey, DalratraSql.Field_Value, SqlText(InputBox.StringValue), DalratraSql.DirectDb, SqlText(iGrd.CurCell.RowKey), DalratraSql.P3813 }));
+                Dalratra.Classes.Functions.ExcuteThis(string.Concat(new string[] { DalratraSql.P4393, iGrd.CurCell.ColKey, " = '", SqlText(InputBox.StringValue), DalratraSql.DirectDb, SqlText(iGrd.CurCell.RowKey), DalratraSql.P3813 }));
                 iGrd.CurCell.Value = InputBox.StringValue;
             }
         }
@@ -174,14 +174,14 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
                 string FindWord = Functions.SearchRandomFields(TV1.Text, new string[] { DalratraSql.Field_Word, DalratraSql.Field_Value, DalratraSql.Field_ValText });
                 if (!FindWord.NoText())
                     FindWord = DalratraSql.T18716 + FindWord;
-                RefreshGrid(Functions.GetTBReader(DalratraSql.GP.StP1 + DalratraSql.T13414 + " WHERE form =" + FindWord, DataAccessingType.Copy));
+                RefreshGrid(Functions.GetTBReader(DalratraSql.GP.StP1 + " WHERE form = '" + SqlText(MyForm.Name) + "'" + FindWord + DalratraSql.T13414, DataAccessingType.Copy));
             }
         }
 
         void TB_ValueChanged(object Sender, System.EventArgs e)
         {
             if (GR != null)
-                RefreshGrid(Functions.GetTBReader(DalratraSql.GP.StP1 + DalratraSql.T13414 + " WHERE form =" + SqlText(TPu.Text) + DalratraSql.P3813, DataAccessingType.Copy));
+                RefreshGrid(Functions.GetTBReader(DalratraSql.GP.StP1 + " WHERE form = '" + SqlText(TPu.Text) + "'" + DalratraSql.T13414, DataAccessingType.Copy));
         }
 
         static string SqlText(string Text)
