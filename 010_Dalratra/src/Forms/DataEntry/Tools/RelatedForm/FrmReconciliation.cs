@@ -175,8 +175,8 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
                     {
                         "1378,", Functions.CString(row.Key), ",", SqlText(cmbSS_CODE.Value), ",",
                         SqlText(txtDescription.Text), "4984,", txtDate.DateValue.ToString(), ",5004,",
-                        Functions.CString(row.Cells["balance"].Value), ",5004,",
-                        Functions.CString(row.Cells["mloc"].Value),
+                        Functions.CString(row.Cells["balance"].AuxValue), ",5004,",
+                        Functions.CString(row.Cells["mloc"].AuxValue),
                         Functions.NoText(txtEffect.Text) ? "5360," : "5010" + SqlText(txtEffect.Text) + "1378,"
                     });
                     Dalratra.Classes.Functions.InsertValues(87, Fields, Values, true);
