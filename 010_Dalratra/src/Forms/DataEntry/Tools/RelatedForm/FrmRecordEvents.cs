@@ -60,6 +60,12 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
         {
             ShowThRecord(DataF.CurrentGuide);
         }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (DataF != null) DataF.DataRecordLoaded -= dataform_DataRecordLoaded;
+            base.OnFormClosed(e);
+        }
         
         public void ShowThRecord(string Record)
         {
