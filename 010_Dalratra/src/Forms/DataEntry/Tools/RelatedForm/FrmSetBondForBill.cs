@@ -214,7 +214,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
             if (mLst == null)
                 listBillCanSelect = Functions.IsGuid(Frm.Name) ? Functions.GetList(
                         string.Concat("SELECT BillID FROM ",
-                        (OpBill ? "BillsForms" : "OperationBillsForms"),
+                        (OpBill ? "OperationBillsForms" : "BillsForms"),
                         " WHERE ParentID = '",
                         Frm.Name,
                         "' AND Selectable = 1")) : null;
@@ -432,6 +432,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
         void CmdDelete(object sender, EventArgs e)
         {
             Value.Clear();
+            RefreshValues();
         }
 
         /// <summary>
@@ -454,6 +455,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
             if (valueList.Count < 1)
                 return;
 
+            // The result's Bool: callers read it as "a bill was accepted".
             multyBill = valueList.Count > 0;
 
             // Reads the selection again so the returned list matches the grid at the moment of
