@@ -148,7 +148,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
                             Source + "dndlibelle AS libelle, " +
                             Source + "dndcomplibelle AS complibelle, " +
                             Source + "dndbank, " +
-                            Source + "ecasrentryamount AS dndentryamount, " +
+                            Source + "entryamount AS dndentryamount, " +
                             Source + "dndstatus, " +
                             Source + "dndcplt, " +
                             Source + "dndblocked, " +
@@ -173,7 +173,7 @@ namespace Dalratra.Forms.DataEntry.Tools.RelatedForm
                             Source + "dnd, " +
                             Source + "dndcreate, " +
                             Source + "createdby, " +
-                            Source + "virement.virementtype AS `type`, " +
+                            "virement.virementtype AS `type`, " +
                             Source + "dndlibelle AS libelle, " +
                             Source + "dndcomplibelle AS complibelle, " +
                             Source + "dndbank, " +
