@@ -236,7 +236,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 		}
 
 		/// <summary>
-		/// Wired to DeleteFailed, so it runs after a failed deletion, not after an add.
+		/// Wired to DataInsertSuccessfuly, so it runs only after a new bill has been saved.
 		/// </summary>
 		private void enterBillAdded(object sender, System.EventArgs e)
 		{
@@ -769,7 +769,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 			this.DataRecordNew += new System.ComponentModel.CancelEventHandler(this.RentBillManagment_BeforeNewDataEnterState);
 			this.FormLoaded += new System.EventHandler(this.RentBillManagment_FormLoaded);
 			this.DataWillBeDeleted += new System.ComponentModel.CancelEventHandler(this.enterBillDelete);
-			this.DeleteFailed += new System.EventHandler(this.enterBillAdded);
+			this.DataInsertSuccessfuly += new System.EventHandler(this.enterBillAdded);
 			this.Controls.SetChildIndex(this.obdavoPanel1, 0);
 			this.obdavoPanel1.ResumeLayout(false);
 			this.obdavoPanel1.PerformLayout();
