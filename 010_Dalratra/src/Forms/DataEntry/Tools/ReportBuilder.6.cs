@@ -31,7 +31,7 @@ else if(!Dalratra.Classes.Functions.NoText(Row[StringLookup.StringPool.GetString
 {
 string ParentTitle=Dalratra.Classes.Functions.CString(Row[StringLookup.StringPool.GetString2(8346)]);
 Parent=FindNextSibling(ParentIndex,ParentTitle);
-if(Parent<Index)
+if(Parent<0)
 Parent=FindNextSibling(ParentIndex,Dalratra.Classes.Functions.CString(Row[StringLookup.StringPool.GetString2(8426)]));
 NewParent=FindMatchingRow(Parent,Row[StringLookup.StringPool.GetString2(8320)],Row[StringLookup.StringPool.GetString2(8346)]);
 if(NewParent>0)
