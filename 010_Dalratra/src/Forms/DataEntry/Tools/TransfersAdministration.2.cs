@@ -89,7 +89,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void ApplyNodeFilters(TreeNode n, DataTable t, DataView v)
         {
-            v.RowFilter = "ELEMENT_ID = '" + (string)n.Tag + "'";
+            v.RowFilter = "BILL_GUIDE = '" + (string)n.Tag + "'";
             // A node is ticked only when the filtered view has at least one row. Otherwise it is
             // unticked, so earlier ticks are overwritten.
             n.Checked = v.ToTable().Rows.Count > 0;
