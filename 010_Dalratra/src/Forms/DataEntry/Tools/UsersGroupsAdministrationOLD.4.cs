@@ -201,7 +201,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             DatabaseProperties.ClearProperties();
 
             groupAuthGrid.SaveAthTable(CurrentGuide, "");
-            secondaryAuthGrid.SaveAthTable(CurrentGuide, "SELECT ROW_ID FROM CUSTOMERS" + CurrentGuide);
+            secondaryAuthGrid.SaveAthTable(CurrentGuide, "SELECT ROW_ID FROM CUSTOMERS WHERE NATIONAL_ID = " + CurrentGuide);
             adminAuthGrid.SaveAthTable(CurrentGuide, "SELECT ROW_ID FROM USERS_ACCESS WHERE NATIONAL_ID = " + CurrentGuide);
             reportAuthGrid.SaveAthTable(CurrentGuide, "");
             formAuthGrid.SaveAthTable(CurrentGuide, "");
