@@ -298,7 +298,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrButton4.TabIndex = 69;
             this.xtrButton4.Text = "انتخاب همه";
             this.xtrButton4.Word = "انتخاب همه";
-            this.xtrButton4.Click += new System.EventHandler(this.xtrButton4_Click);
+            this.xtrButton4.Click += new System.EventHandler(this.xtrButton1_Click);
             this.xtrButton2.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.xtrButton2.Location = new System.Drawing.Point(262, 423);
             this.xtrButton2.MyCommand = FormCommand.None;
@@ -307,7 +307,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrButton2.TabIndex = 69;
             this.xtrButton2.Text = "ابطال انتخاب همه";
             this.xtrButton2.Word = "ابطال انتخاب همه";
-            this.xtrButton2.Click += new System.EventHandler(this.xtrButton2_Click);
+            this.xtrButton2.Click += new System.EventHandler(this.ClearSelection_Click);
             this.xtrButton1.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.xtrButton1.Location = new System.Drawing.Point(436, 423);
             this.xtrButton1.MyCommand = FormCommand.None;
@@ -316,7 +316,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.xtrButton1.TabIndex = 69;
             this.xtrButton1.Text = "واگذاری";
             this.xtrButton1.Word = "واگذاری";
-            this.xtrButton1.Click += new System.EventHandler(this.xtrButton1_Click);
+            this.xtrButton1.Click += new System.EventHandler(this.xtrButton2_Click);
             this.xtrDataDate2.AllowNullValues = true;
             this.xtrDataDate2.DateFormat = DateFormats.MinusShort;
             this.xtrDataDate2.DateType = IDateType.Miladi;
@@ -689,7 +689,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                         exec = new string[9]
                         {
                             "DELETE From OfficeFormSending Where SourceId = ",
-                            _SelectedStatements.Source,
+                            sourceId,
                             " And RelatedUserID In (",
                             selectedUsers,
                             levelUpdater,
@@ -736,6 +736,12 @@ namespace Dalratra.Forms.DataEntry.Tools
                 for (int sec = 0; sec < this.xtrEnterDataGrid1.Rows.Count; ++sec)
                     this.xtrEnterDataGrid1["ارسال پیام", sec] = true;
             }
+        }
+
+        private void ClearSelection_Click(object sender, EventArgs e)
+        {
+            for (int sec = 0; sec < this.xtrEnterDataGrid1.Rows.Count; ++sec)
+                this.xtrEnterDataGrid1["ارسال پیام", sec] = false;
         }
         private string ColumnsBuilding()
         {
