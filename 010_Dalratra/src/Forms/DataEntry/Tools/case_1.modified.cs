@@ -20,8 +20,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             // Each combo is shown only for its own view-mode result (2 here, 1 below) and only
             // while the ExtraChoices entry fails the MoveNext test, so at most one of the two is
             // shown at a time.
-            SlotHolderV.Apply(SecondaryModeCombo, ProductCategories.Compare(ViewModeCombo, ProductCategories.Pharmacy) == 2 && !WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Epsilon), SlotHolderV.Slot18);
-            SlotHolderV.Apply(DisplayCombo, ProductCategories.Compare(ViewModeCombo, ProductCategories.Pharmacy) == 1 && !WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Epsilon), SlotHolderV.Slot18);
+            SlotHolderV.Apply(SecondaryModeCombo, ProductCategories.Compare(ViewModeCombo, ProductCategories.Pharmacy) == 2 && ExtraChoices[StringLookup.StringPool.GetString2(649566)] != null && !WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Epsilon), SlotHolderV.Slot18);
+            SlotHolderV.Apply(DisplayCombo, ProductCategories.Compare(ViewModeCombo, ProductCategories.Pharmacy) == 1 && ExtraChoices[StringLookup.StringPool.GetString2(649566)] != null && !WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Epsilon), SlotHolderV.Slot18);
 
             // Every choice that a mode can add is removed first when present, so switching modes
             // repeatedly rebuilds the lists instead of stacking duplicate entries.
@@ -40,6 +40,10 @@ namespace Dalratra.Forms.DataEntry.Tools
             if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650492), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650492), MonsterRoster.Troll);
             if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(243684), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(243684), MonsterRoster.Troll);
             if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(22656), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(22656), MonsterRoster.Troll);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242566), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242566), MonsterRoster.Troll);
+            // LoadChoices lists this choice too, so only the copy a mode added after it is removed.
+            ListViewItem[] ModeCopies = BondChoices.Items.Find(StringLookup.StringPool.GetString2(29764), false);
+            if (ModeCopies.Length > 1) BondChoices.Items.Remove(ModeCopies[ModeCopies.Length - 1]);
 
             // Only result 3 gets the full set of bond choices. Result 4 gets a single one, and any
             // other result leaves the lists without these entries after the removals above.
