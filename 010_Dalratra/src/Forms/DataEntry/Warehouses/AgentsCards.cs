@@ -185,9 +185,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			// The two searches swap their required flags, so only one of them is required at a
 			// time.
 			agentSearch.IsNeeded = !chkAutoAccount.Checked;
-			agentSearch.Visible = chkAutoAccount.Checked;
+			agentSearch.Visible = !chkAutoAccount.Checked;
 			groupAccountSearch.IsNeeded = chkAutoAccount.Checked;
-			groupAccountSearch.Visible = !chkAutoAccount.Checked;
+			groupAccountSearch.Visible = chkAutoAccount.Checked;
 
 			// agentSearch is emptied because OnAccountsCreating fills it with the found or
 			// generated code.
