@@ -197,7 +197,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                                 break;
                             default:
                                 if (Functions.IsEqualString(I.CardID, BInf.ProductID))
-                                    Out += I.OfferQuantity * I.UnitFactor;
+                                    Out += I.OfferQuantity;
                                 break;
                         }
                     }
@@ -441,7 +441,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     OfferRelatedInfo Inf = grL[i];
                     if (DatabaseValues.CardRelatedToMainCard(ICardType.ItemsGroups, TryG, Inf.CardID))
                     {
-                        idx = i;
+                        idx = BillItems.FindIndex(Inf.CardID, ICardType.ItemsGroups);
                         break;
                     }
                 }
