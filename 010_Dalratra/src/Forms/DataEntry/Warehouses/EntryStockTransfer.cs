@@ -152,7 +152,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             Double4Values Prc = new Double4Values(0);
             bool recal = true;
             string StrPrice = Functions.CString(EGDetails[Strings.cValue, RowIndex]);
-            if (parseTextAmounts && !Functions.NoText(StrPrice))
+            if (parseTextAmounts && !Functions.NoText(StrPrice) && IsArithmeticText(StrPrice))
             {
                 Price = Functions.GetNumber(Strings.Select + StrPrice + ";", DataAccessingType.RunningInsert);
 
@@ -170,6 +170,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 Prc.Value1 = Price / amountBox.Value;
                 return Prc;
             }
+        }
+
+        private static bool IsArithmeticText(string text)
+        {
+            foreach (char c in text)
+                if (!char.IsDigit(c) && "+-*/(). ".IndexOf(c) < 0)
+                    return false;
+            return true;
         }
 
         void RecalcGridRow(int Row, XtrColInformations CurrCol, XtrEnterDataGrid Grid)
