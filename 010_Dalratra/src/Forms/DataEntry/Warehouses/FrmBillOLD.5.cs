@@ -355,8 +355,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             {
                 defaultPayType = DatabaseValues.BillDefaultPayType(Name);
                 CmbPayTerm.SetValue(defaultPayType);
-                // Pay type 1 with an empty account is given the cash account.
-                if (defaultPayType == 1)
+                // Pay type 0 with an empty account is given the cash account.
+                if (defaultPayType == 0)
                     if (EnCoding.Val(SrhAccount.Value) == 0) SrhAccount.Value = DatabaseValues.BillCachAccount(Name);
             }
             // ClearOnNew is on only when the currency code is a number above zero.
