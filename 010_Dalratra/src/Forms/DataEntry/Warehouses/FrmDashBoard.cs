@@ -160,7 +160,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         void miFactors_Click(object sender, EventArgs e)
         {
             FrmRacking f = new FrmRacking();
-            f.MainTransfare = cbxShowOrderKind.Value;
+            f.MainTransfare = cbxMainTransfare.Value;
             f.ShowMe(this);
             f.FormClosed += fsh_FormClosed;
         }
