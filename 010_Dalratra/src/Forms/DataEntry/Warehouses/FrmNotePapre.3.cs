@@ -98,8 +98,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 						}
 						else
 						{
-							totalSum += Functions.CNumber(ReadGridValue(i, debitForeignColumn));
-							disSum += Functions.CNumber(ReadGridValue(i, creditForeignColumn));
+							totalSum += Functions.CNumber(ReadGridValue(i, debitColumn)) / Total;
+							disSum += Functions.CNumber(ReadGridValue(i, creditColumn)) / Total;
 						}
 					}
 				}
