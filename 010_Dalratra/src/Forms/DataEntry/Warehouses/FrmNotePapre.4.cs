@@ -57,9 +57,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     // filled partner through the rate. If both are blank, or both are filled,
                     // nothing is changed.
                     if (Dalratra.Classes.Functions.NoNumber(eGXtras.Cells[I, StringTable.StringTable.GetString2(12478)].Text) && !Dalratra.Classes.Functions.NoNumber(eGXtras.Cells[I, StringTable.StringTable.GetString2(12492)].Text))
-                        eGXtras[StringTable.StringTable.GetString2(12478), I] = Dalratra.Classes.Functions.Ratio(eGXtras[StringTable.StringTable.GetString2(12492), I], eGXtras[StringTable.StringTable.GetString2(31012), I]);
+                        eGXtras[StringTable.StringTable.GetString2(12478), I] = Dalratra.Classes.Functions.CNumber(eGXtras[StringTable.StringTable.GetString2(12492), I]) * Dalratra.Classes.Functions.CNumber(eGXtras[StringTable.StringTable.GetString2(31012), I]);
                     if (Dalratra.Classes.Functions.NoNumber(eGXtras.Cells[I, StringTable.StringTable.GetString2(12514)].Text) && !Dalratra.Classes.Functions.NoNumber(eGXtras.Cells[I, StringTable.StringTable.GetString2(12530)].Text))
-                        eGXtras[StringTable.StringTable.GetString2(12514), I] = Dalratra.Classes.Functions.Ratio(eGXtras[StringTable.StringTable.GetString2(12530), I], eGXtras[StringTable.StringTable.GetString2(31012), I]);
+                        eGXtras[StringTable.StringTable.GetString2(12514), I] = Dalratra.Classes.Functions.CNumber(eGXtras[StringTable.StringTable.GetString2(12530), I]) * Dalratra.Classes.Functions.CNumber(eGXtras[StringTable.StringTable.GetString2(31012), I]);
                     // This step runs after the one above, so a column filled there is no longer
                     // blank here and is not written back over.
                     if (Dalratra.Classes.Functions.NoNumber(eGXtras.Cells[I, StringTable.StringTable.GetString2(12492)].Text) && !Dalratra.Classes.Functions.NoNumber(eGXtras.Cells[I, StringTable.StringTable.GetString2(12478)].Text))
