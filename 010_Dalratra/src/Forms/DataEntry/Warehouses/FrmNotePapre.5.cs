@@ -32,7 +32,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     SqlText(RRow["YearCode"]), "','",
                     SqlText(RRow["ReceiverCode"]), "','",
                     SqlText(Classes.Functions.GetDateValue(Convert.ToDateTime(RRow["CollectDate"])).ToString()), "','",
-                    SqlText(eDCollectDate.DateValue.ToString())};
+                    SqlText(eDCollectDate.DateValue.ToString()), "'"};
                 // One insert runs per cost row; an empty table inserts nothing.
                 Classes.Functions.InsertValues(TableRow, TableName, String.Concat(Fields), true);
             }
