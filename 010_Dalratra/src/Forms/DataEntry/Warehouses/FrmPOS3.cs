@@ -814,7 +814,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             for (int i = 0; i < MyBaggs.Count; i++)
             {
-                if (MyBaggs[i].Value1 == BtnPayment.Text)
+                if (MyBaggs[i].Value1 == BtnPayment.Name)
                 {
                     if (i < MyBaggs.Count - 1)
                         return MyBaggs[i + 1].Value1;
@@ -838,7 +838,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             if (LastQtyRow < 0) return;
             foreach (TowStringsValue ts in MyBaggs)
-                if (ts.Value1.ToLower() == BtnPayment.Text.ToLower())
+                if (ts.Value1.ToLower() == BtnPayment.Name.ToLower())
                 {
                     EGDetails[ts.Value2, LastQtyRow] = ((Control)sender).Text;
                     return;
