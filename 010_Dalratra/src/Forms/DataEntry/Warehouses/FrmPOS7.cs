@@ -551,10 +551,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void SetIsPaid()
         {
-            // IsPosted ends up true only when it was false, no table is chosen (index 0 or -1) and
-            // no project is chosen. Any other case, including an already posted record, leaves it
+            // An already posted record stays posted. Otherwise IsPosted becomes true only when no
+            // table is chosen (index 0 or -1) and no project is chosen; any other case leaves it
             // false.
-            IsPosted = (!IsPosted && (CmbTables.SelectedIndex <= 0) && (Dalratra.Classes.Functions.NoText(ItemSearchButton.Value)));
+            IsPosted = (IsPosted || ((CmbTables.SelectedIndex <= 0) && (Dalratra.Classes.Functions.NoText(ItemSearchButton.Value))));
 
         }
 
