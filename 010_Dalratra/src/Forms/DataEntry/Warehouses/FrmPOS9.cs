@@ -34,6 +34,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (disposing)
                 if (components != null)
                     components.Dispose();
+            if (disposing && addItemTimer != null)
+                addItemTimer.Dispose();
             base.Dispose(disposing);
         }
         #region Designer
@@ -418,7 +420,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // This guards against re-entry while the lookup sets itemSearch.Value.
             inBarcodeLookup = true;
             // Single quotes are doubled so the scanned text stays inside the SQL string literal.
-            Dalratra.Classes.TBReader r = Functions.GetTBReader("SELECT _AutoKey, FPrice From MA0490_1378 WHERE Barcode= '" +
+            Dalratra.Classes.TBReader r = Functions.GetTBReader("SELECT _AutoKey, _AutoVoucher, Note, FPrice From MA0490_1378 WHERE Barcode= '" +
                                                             itemSearch.Text.Trim().Replace("'", "''") + "'" + DataBase.OrderByLimit1, Dalratra.Classes.DataAccessingType.Executer);
 
             if (r.Read())
@@ -584,6 +586,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // are also skipped while the notes box has focus, so typing there is not cleared.
             if (inTimerTick || TxNotes.IsFucused) return;
             inTimerTick = true;
+            try
+            {
 
             // Text was typed but no value was resolved yet, so a search is started.
             if (itemSearch.IsEmpty && !Functions.NoText(itemSearch.Text))
@@ -607,9 +611,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 lastAddedRow = AddItem(itemSearch.Value, 1, true, -1, num);
 
                 pendingItem = false;
+                itemSearch.SetFocus();
             }
 
-            itemSearch.SetFocus();
             // Clearing is harmless because ItemSearch_ValueChanged returns on an empty search.
             itemSearch.Value = "";
             if (FoundValues != null)
@@ -653,7 +657,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
                 FoundValues = null;
             }
+            }
+            finally
+            {
             inTimerTick = false;
+            }
         }
 
         private void PayMethodButtons_ValueChanged(object c, System.EventArgs e)
