@@ -65,8 +65,6 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             // Constructs the details panel controls
             // ------------------------------------------------------
-            DetailsPanel.Controls.Add(NmbOrderNumber);
-            DetailsPanel.Controls.Add(CmbTables);
             DetailsPanel.Controls.Add(BtnPayments);
             DetailsPanel.Controls.Add(NmbLcTax);
             DetailsPanel.Controls.Add(NmbEx);
