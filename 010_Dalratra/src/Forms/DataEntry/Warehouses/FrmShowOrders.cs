@@ -128,8 +128,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             Dgr.Rows.Count = rd.Count; 
             while(rd.Read())
             {
-                // The row key holds the "Name" field, and SaveData sends this key as the product.
-                Dgr.Rows[rd.CurrentRowIndex].Key = rd.GetString("Name");
+                // The row key holds the "ProductName" field, and SaveData sends this key as the product.
+                Dgr.Rows[rd.CurrentRowIndex].Key = rd.GetString("ProductName");
                 Dgr.Cells[rd.CurrentRowIndex, "ProductName"].Value = rd["ProductName"];
                 Dgr.Cells[rd.CurrentRowIndex, "Values"].Value = rd["Values"];
                 Dgr.Cells[rd.CurrentRowIndex, "OrderCount"].Value = rd["OrderCount"];
