@@ -1140,10 +1140,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void InventoryAdjustmentBill_DataUpdateSuccessfully(object sender, EventArgs e)
         {
-            LoadPostState();
             // The Force getters reset their flags, so each request to post is used by one save
             // only.
             DatabaseValues.CheckInventoryBill(CurrentGuide, ForceBill1, ForceBill2);
+            LoadPostState();
         }
 
         private void InventoryAdjustmentBill_DataRecordLoaded(object sender, EventArgs e)
