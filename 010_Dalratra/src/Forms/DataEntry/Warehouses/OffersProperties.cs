@@ -488,6 +488,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     }
                 }
 
+                if (i >= egDetails.Rows.Count)
+                    break;
+
                 // Only rows with a product and a final price become bill rows. RowIndex keeps the
                 // grid index as it stands after any removals above.
                 if (!Functions.NoText(egDetails[C.DetailColumns.ProductID,i]) && !Functions.NoNumber(egDetails[C.DetailColumns.FinalPrice,i]))
