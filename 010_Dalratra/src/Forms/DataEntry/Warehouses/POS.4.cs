@@ -47,7 +47,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 					isAddingItem = false;
 					isDirty = true;
 					if (AccessLevel.MinusOut < 1) return -1;
-					return -1;
+					isAddingItem = true;
 				}
 			if (Functions.CString(EGDetails[CharsU.ItmCode, ItmDx]) == Itm && (nUnt == 0 || Functions.CInt(EGDetails[CharsU.ItmUnit, ItmDx]) == nUnt) && !Functions.CBoolean(EGDetails[CharsU.CantU, ItmDx])) {
 				// When CantPb is positive, Ctn is subtracted instead of added.
@@ -55,7 +55,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
 				else EGDetails[CharsU.CantQ, ItmDx] = Functions.CNumber(EGDetails[CharsU.CantQ, ItmDx]) + Ctn;
 				// A row whose quantity reaches zero is removed, so a negative Ctn can cancel a
 				// scanned item.
-				if (Functions.CInt(EGDetails[CharsU.CantQ, ItmDx]) == 0) EGDetails.RemoveRow(ItmDx);
+				if (Functions.CInt(EGDetails[CharsU.CantQ, ItmDx]) == 0) {
+					EGDetails.RemoveRow(ItmDx);
+					XtrGridTools.CheckNewRow(EGDetails);
+					RecalculateRows();
+					isAddingItem = false;
+					CalculateTotals();
+					isDirty = true;
+					return -1;
+				}
 			} else if (Ctn > 0) {
 				if (Functions.CString(EGDetails[CharsU.ItmCode, ItmDx]) != Itm) {
 					EGDetails[CharsU.ItmCode, ItmDx] = Itm;
