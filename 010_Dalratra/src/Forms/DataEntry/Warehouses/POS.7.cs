@@ -37,7 +37,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     // loaded lines act as a return against the original sale.
                     NmbDisc.Value = 0.0 - reader.GetDouble("Discount");
                     reader = Functions.GetTBReader(
-                        "SELECT Number, ItemPtr, ItemGUID, Unit, Qty, UnitPrice, Price, BonusDisc, ReCalc, Notes, Number, Unit FROM  " +
+                        "SELECT *, Number AS BillNumber, Unit AS Unit2 FROM  " +
                         selection.Value[0] + " WHERE OpType = 0 ORDER BY Number", DataAccessingType.Local);
                     // Grid events and row recalculation are paused while rows are filled cell by
                     // cell, so a half-filled row is not recalculated; they are not switched back
