@@ -192,7 +192,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             ExtraSearchTwo.DefaultValue = Functions.CString(Functions.IsNull(MyOrder[Localization.StringTable.GetString2(24532)], BillOrd[Localization.StringTable.GetString2(24532)]));
             ExtraSearchOne.DefaultValue = Functions.CString(Functions.IsNull(MyOrder[Localization.StringTable.GetString2(24564)], BillOrd[Localization.StringTable.GetString2(24564)]));
             CashAccountDefault = Functions.CString(MyOrder[Localization.StringTable.GetString2(24102)]);
-            CardCode = Functions.CString(BillOrd[Localization.StringTable.GetString2(24594)]);
+            CardCode = Functions.CString(MyOrder[Localization.StringTable.GetString2(24594)]);
             PostedAccountCode = MyOrder.GetString(Localization.StringTable.GetString2(24620));
             CommandHolder.Apply(this, DatabaseValues.BillName(KeysToSave[Localization.StringTable.GetString2(23290)]), CommandHolder.TextProperty);
             currentPosType = Functions.GetPOSType(MyOrder["POSType"]);
