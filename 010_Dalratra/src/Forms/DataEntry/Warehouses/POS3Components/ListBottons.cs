@@ -19,11 +19,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POS3Components
                 // ButtonsSize is read before Controls.Add, so it counts only the earlier buttons.
                 // With 40-high buttons and two already added, the new one goes at y = 5 + 2*40 +
                 // 2*5 = 95.
-                this.Size = new Size(BtSize.Width + 10,ButtonsSize); ;
+                this.Size = new Size(BtSize.Width + 10,ButtonsSize + BtSize.Height + 5); ;
                 r.Location = new Point(5,ButtonsSize);
             }
             else{
-                this.Size = new Size(ButtonsWidth, BtSize.Height + 10);
+                this.Size = new Size(ButtonsWidth + BtSize.Width + 5, BtSize.Height + 10);
                 r.Location = new Point(ButtonsWidth, 5);
             }
             Controls.Add(r); 
@@ -32,8 +32,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POS3Components
         //------------------------------------
         public void Clear() {
             Controls.Clear();
-            // Height 5 matches the leading margin ButtonsSize gives for zero buttons.
-            Height=5;
+            // A length of 5 matches the leading margin ButtonsSize or ButtonsWidth gives for zero buttons.
+            if (ButtonsType == ButtonsType.Vertical) Height=5; else Width=5;
         }
         //------------------------------------
         int ButtonsSize => 5 + Controls.Count * BtSize.Height + Controls.Count * 5;
@@ -158,7 +158,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POS3Components
         public Control.ControlCollection Items => _MyList.Controls;
         //----------------------
         public void Clear() {
-            _MyList.Controls.Clear();
+            _MyList.Clear();
+            _MyList.Location = new Point(0, 0);
             CheckButtonsLenght();
         }
         //----------------------
