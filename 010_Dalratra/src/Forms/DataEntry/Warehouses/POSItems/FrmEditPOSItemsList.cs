@@ -104,7 +104,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 
             // Every existing link is removed before re-inserting, so an empty grid leaves none.
             Functions.ExcuteThis(
-                "Delete From " + this.MyBillID +
+                "Delete From " + this.MyIDsSource +
                 " Where POSItemID = " + this.MyPOSItemsID + "");
 
             {
@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
                     // Rows are inserted in their current grid order, which reflects any
                     // drag-and-drop reordering.
                     Functions.InsertValues(56, "[POSItemID],[GrID]",
-                        "" + this.MyBillID + "," +
+                        "" + this.MyPOSItemsID + "," +
                         this.IGrid.Rows[i].Key +
                         "", true);
                 }
