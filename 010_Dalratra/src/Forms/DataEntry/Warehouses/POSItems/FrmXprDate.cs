@@ -194,13 +194,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
         private void FillDates()
         {
             grdDates.Rows.Clear();
-            // Price factor for the selected combo index: 0 uses 1, 1 uses Price1inc, and 2 or
+            // Price factor for the selected price level: 1 uses 1, 2 uses Price1inc, and 3 or
             // higher uses Price2inc.
+            int iLevel          = Functions.CInt(cboPrice.Value);
             double iPrice25     = 1;
-            if(cboPrice.SelectedIndex > 1)
+            if(iLevel > 2)
                 iPrice25 = ItemShowPrice.Value2;
                 else
-                if(cboPrice.SelectedIndex > 0)
+                if(iLevel > 1)
                     iPrice25 = ItemShowPrice.Value1;
             string Sql         = "select #table#.#fieldid# as ID, #table#.#code# as Code, #table#.#namePerFa# as NamePerFa, #table#.#namelateen# as NameLatin"
                             + iPrice25.ToString("0.##########")
@@ -268,9 +269,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
                 // The shown stock is the stored Amount minus what other lines already claim.
                 // OldAmount keeps this figure as the ceiling that the quantity spread uses later.
                 if(Tb.Columns.IndexOf("Date") > 0)
-                    scSa_10     = Functions.CNumber(Tb.Rows[i]["Amount"]) - GetAllocatedQuantity(CurrentCode, cboPrice.SelectedIndex + 1, Tb.Rows[i]["Date"], iPrice25);
+                    scSa_10     = Functions.CNumber(Tb.Rows[i]["Amount"]) - GetAllocatedQuantity(CurrentCode, iLevel, Tb.Rows[i]["Date"], iPrice25);
                 else
-                    scSa_10     = Functions.CNumber(Tb.Rows[i]["Amount"]) - GetAllocatedQuantity(CurrentCode, cboPrice.SelectedIndex + 1, null, iPrice25);
+                    scSa_10     = Functions.CNumber(Tb.Rows[i]["Amount"]) - GetAllocatedQuantity(CurrentCode, iLevel, null, iPrice25);
                 gR_i76.Cells["Amount"].Value = scSa_10;
                 gR_i76.Cells["OldAmount"].Value = scSa_10;
 
