@@ -52,7 +52,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
         {
             get
             {
-                return (Functions.GetString("Select " + TypeGuide, DataAccessingType.LocalFile));
+                return (Functions.GetString(TypeGuide, DataAccessingType.LocalFile));
             }
         }
 
@@ -299,7 +299,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
                             dv.ToTable().Rows[0]["PropertyValue"]);
                     break;
                 case PropertyType.TextAlignment:
-                    dv.RowFilter = "PropertyID = 6";
+                    dv.RowFilter = "PropertyID = 17";
                     if (dv.ToTable().Rows.Count > 0)
                         ((LabelControl)e).TextAlign = (ContentAlignment)(int)Dalratra.Classes.EnCoding.Val(
                             dv.ToTable().Rows[0]["PropertyValue"]);
@@ -466,7 +466,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
 
         private void SaveColumn(int c, string e, string f, double g)
         {
-            Functions.ExcuteThis("Insert Into DesignCardDetails(Guide,PropertyID,PropertyValue) values(" +
+            Functions.ExcuteThis("Insert Into DesignCardDetails(Guide,Txt,PropertyID,PropertyValue) values(" +
                     c + ",'" + SqlText(e) + "','" + SqlText(f) + "'," + g + ")");
         }
 
@@ -493,7 +493,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
                 if (FrmGuide.Length > 0)
                 {
                     Functions.ExcuteThis("Insert Into DesignCards(Name,TypeGuide)values(" +
-                        FrmGuide + ",'" + SqlText(Text) + "')");
+                        "'" + SqlText(Text) + "','" + SqlText(CardGuide) + "')");
                     SaveCard(MyGuide);
                 }
             }
