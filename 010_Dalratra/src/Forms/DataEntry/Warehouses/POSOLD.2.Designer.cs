@@ -150,7 +150,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             DiscountAmount.Number = itemGrid.Total("TransactionPrice") * TaxRate / 100d;
 
-            totalView.Number = itemGrid.Total("ItemCount") + DiscountAmount.Text.Val() + SubTotal.Text.Val();
+            totalView.Number = DiscountAmount.Text.Val() + SubTotal.Text.Val();
 
             amountView.Number = totalView.Text.Val() - partInput.Text.Val();
 
