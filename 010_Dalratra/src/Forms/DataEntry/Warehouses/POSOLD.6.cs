@@ -164,7 +164,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 if (!AlwaysShowButton)
                 {
                     PayButton.ObdavoClick += new System.EventHandler(OnPrintClick);                    
-                    PayButton.Text = Functions.GetString("SELECT CommandName FROM Bills WHERE BillType=" + BackCommandColor, DataAccessingType.Primary);
+                    PayButton.Text = Functions.GetString("SELECT CommandName FROM Bills WHERE BillType=" + SrhPOSType.Value, DataAccessingType.Primary);
                 }
                 else
                 {
