@@ -104,7 +104,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // The column headers show a value in brackets only when it is positive; otherwise the
             // plain title is restored.
             if (amount > 0)
-                EGDetails.Cols["tax"].Text = secondaryTitle + " (" + amount.ToString("TOTALS") + ")";
+                EGDetails.Cols["tax"].Text = secondaryTitle + " (" + amount.ToString("N2") + ")";
             else
                 EGDetails.Cols["tax"].Text = secondaryTitle;
 
@@ -293,7 +293,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             {
                 if (!DataEntryMethods.QuickPrint(this, FormName, GetPrintMode(), count + 1))
                 {
-                    if (Functions.MsgBox("Your document isn't printed, you can print it later from Manage Files tab or where have been printed before. Click Cancel to rollback", MyMessageBoxStyle.YesNo) == MyMessageBoxResult.Cancel)
+                    if (Functions.MsgBox("Your document isn't printed, you can print it later from Manage Files tab or where have been printed before. Click No to rollback", MyMessageBoxStyle.YesNo) == MyMessageBoxResult.Cancel)
                     {
                         PrintCanceled = true;
                         return;
