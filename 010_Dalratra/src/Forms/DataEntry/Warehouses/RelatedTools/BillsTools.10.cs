@@ -153,7 +153,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                     EGDetails["Value7", i] = 0;
                     EGDetails["Discount", i] = 0;
                 }
-                RecalcRow(i, (XtrColInformations)EGDetails.Cols["Value1"].Tag, EGDetails);
+                if (Functions.NoText(item)) RecalcRow(i, (XtrColInformations)EGDetails.Cols["Value1"].Tag, EGDetails);
             }
         } 
 
