@@ -66,7 +66,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools {
             {
                 foreach (ThreeStringsValues field in BillStaticTools.ItemsRulesFields)
                 {
-                    if (rules.GetBoolean(field.Value1) && rules.GetBoolean(field.Value2))
+                    if (rules != null && rules.GetBoolean(field.Value1) && rules.GetBoolean(field.Value2))
                     {
                         if (!Dalratra.Classes.Functions.IsEqualString(EGDetails[field.Value3, firstRow], EGDetails[field.Value3, secondRow])) return false;
                     }
