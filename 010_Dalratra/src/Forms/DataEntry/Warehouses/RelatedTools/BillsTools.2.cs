@@ -39,6 +39,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 					c.Cells[num, Localization.StringTable.GetString2(29788)].Value = null;
 					return num;
 				}
+				num = -1;
 			}
 			int num2 = 0;
 			int count = c.Rows.Count;
@@ -63,7 +64,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			// Reached only when the cache missed and no row has an empty key column.
 			if (num < 0)
 			{
-				num = checked(c.Rows.Count - 1);
+				num = checked(c.Rows.Count);
 				TenTec.Windows.iGridLib.iGRowCollection rows = c.Rows;
 				// The grid grows ten rows at a time and is refreshed before the key is written.
 				rows.Count = rows.Count + 10;
