@@ -19,8 +19,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         private void WireBillForm(DataForm form, XtrEnterDataGrid grid, XtrSearchData locationSearch, XtrSearchData agentSearch, TBReader billReader, XtrDataNumber rateField, XtrDataCombo agentCombo, XtrSearchData mineSearch, string queryName, bool autoCalculate, SpBoolean pricesLocked, bool buildColumns, TBReader secondaryReader, bool showExtra, bool taxIncluded, XtrSearchData unitSearch, XtrSearchData batchSearch, XtrSearchData expirySearch, iBillFeatures features)
         {
             // A missing query name with auto-calculation off turns column building off and
-            // replaces a null name with "", so the Contains call in the price-lock check below
-            // cannot meet null.
+            // replaces a null name with "". The price-lock check below treats a null name as "".
             if (queryName.NoText() && !autoCalculate)
                 {buildColumns = false; queryName = "";}
             IsLoadingData = BillStaticTools.PricesConditionsAtInvoiceLevelOnly;
@@ -87,7 +86,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // With no explicit setting, prices lock only for CostPrice queries whose bill record
             // has FromTheBill set.
             if (pricesLocked == SpBoolean.NotSet)
-                PricesLocked = queryName.Contains("CostPrice") && BillReader["FromTheBill"].CBoolean();
+                PricesLocked = (queryName ?? "").Contains("CostPrice") && BillReader["FromTheBill"].CBoolean();
             else
                 PricesLocked = pricesLocked == SpBoolean.True;
             OptionFlagThree = F.GetNumber(VarWords.BillSetting, DataAccessingType.Setting) > 0;
@@ -281,13 +280,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 else
                 {
                     balance = DatabaseValues.ItemBalance(item, F.IsEmpty(EGDetails[KeyName.Store, row], (object)LocationSearch.Value), "", 0, rules);
-                    // The message is always written for ordinary items. The quantity becomes the
-                    // balance when it is larger than the balance, and is set to null otherwise.
-                    EGDetails[KeyName.Message, row] = GetQuantityMessage(row, KeyName.Quantity);
+                    // For ordinary items the quantity becomes the balance, with a message, only
+                    // when it is larger than the balance. Otherwise it is kept.
                     if (balance < F.CNumber(EGDetails[KeyName.Quantity, row]))
+                    {
+                        EGDetails[KeyName.Message, row] = GetQuantityMessage(row, KeyName.Quantity);
                         EGDetails[KeyName.Quantity, row] = balance;
-                    else
-                        EGDetails[KeyName.Quantity, row] = null;
+                    }
                 }
             }
             ValidateInvoiceLevelPrices();
