@@ -84,9 +84,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                             if (!NoText(EGDetails.Rows[i].Tag))
                             {
                                 System.Collections.Generic.List<SerialDetails> tmp = (List<SerialDetails>)EGDetails.Rows[i].Tag;
-                                // If the serial list already matches the entered amount, the row
-                                // passes without a database lookup.
-                                if (CInt(EGDetails.Cells[i, DataIndexEnum.Amount].Value) == tmp.Count)
+                                // If the serial list already matches the entered amount in a unit
+                                // other than 2 or 3, the row passes without a database lookup.
+                                int unitIndex = CInt(EGDetails.Cells[i, DataIndexEnum.ItemUnitIndex].Value);
+                                if (unitIndex != 2 && unitIndex != 3 && CInt(EGDetails.Cells[i, DataIndexEnum.Amount].Value) == tmp.Count)
                                     continue;
                                 double Coff = CInt(EGDetails.Cells[i, DataIndexEnum.Amount].Value);
                                 switch (CInt(EGDetails.Cells[i, DataIndexEnum.ItemUnitIndex].Value))
