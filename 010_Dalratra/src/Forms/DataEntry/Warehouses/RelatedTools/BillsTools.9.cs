@@ -123,7 +123,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                             {
                                 EGDetails["ItemUnitId", i] = DatabaseValues.ItemDefaultUint(EGDetails.GetString(i, "ItemId"));
                             } 
-                            Search = Functions.GetString("SELECT UnitBarCode from TbItemUnit Where ItemUnitId='" + SqlText(EGDetails.GetString(i, "ItemId")) + "'", DataAccessingType.TbValue);
+                            Search = Functions.GetString("SELECT UnitBarCode from TbItemUnit Where ItemId='" + SqlText(EGDetails.GetString(i, "ItemId")) + "' And ItemUnitId='" + SqlText(EGDetails.GetString(i, "ItemUnitId")) + "'", DataAccessingType.TbValue);
                             if (!Search.NoText())
                             {
                                 EGDetails["BarCodeValue", i] = Search;
@@ -171,7 +171,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                         if (!EGDetails["BarCodeValue", i].NoText())
                         {
                             int ItnUnt = EGDetails["ItemUnitId", i].CInt();
-                            TBReader TempTb = Functions.GetTBReader("Select ItemUnitCount,BarCodeValue From TbItemUnit Where TbItemUnit.ItmUnSource=@TbItemUnit'" + ((ItnUnt > 2) ? ("@002'") : ((ItnUnt > 1) ? ("@005'") : ("@009'"))) + "And TbItemUnit.ItmUnSourceId='" + SqlText(Functions.CString(EGDetails["BarCodeValue", i])) + "'", DataAccessingType.TbValue);
+                            TBReader TempTb = Functions.GetTBReader("Select ItemUnitCount,BarCodeValue,IsDefault,Num1 From TbItemUnit Where TbItemUnit.ItmUnSource=@TbItemUnit'" + ((ItnUnt > 2) ? ("@002'") : ((ItnUnt > 1) ? ("@005'") : ("@009'"))) + "And TbItemUnit.ItmUnSourceId='" + SqlText(Functions.CString(EGDetails["BarCodeValue", i])) + "'", DataAccessingType.TbValue);
                             if (TempTb.Read())
                                 if (TempTb.GetBoolean("IsDefault"))
                                     EGDetails["ItemUnitCount", i] = Functions.Ratio(EGDetails["Num1", i], TempTb["Num1"]);
