@@ -110,7 +110,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                     }
                 }
             ItemDisc = true;
-            double bfbill = 0, aftbill = 0;
+            double bfbill = 0, aftbill = EGDetails.GetTotal("RowTotal");
             if (BillFeatures != iBillFeatures.Normal)
             {
                 // aftbill is the bill-wide discount, the sum of RowTotal.
@@ -158,6 +158,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                                 SalesForm.EGOthers["MyOrd1Column", Rw] = SalesForm.Reader["BillDiscount"];
                                 // A positive discount goes in the In column, and a negative one in
                                 // the Out column.
+                                SalesForm.EGOthers[aftbill > 0 ? "FboolColumnOutOther" : "FboolColumnInOther", Rw] = 0;
                                 SalesForm.EGOthers[aftbill > 0 ? "FboolColumnInOther" : "FboolColumnOutOther", Rw] = aftbill;
                             }
                             // The tax line is added only for a positive tax.
