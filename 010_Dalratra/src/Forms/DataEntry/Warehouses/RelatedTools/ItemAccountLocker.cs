@@ -46,11 +46,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 Account = Functions.GetString(TablesAccounts.AccountCodeWithItemCode, ItemCode);
             if (Functions.NoText(Account))
             {
-                // The new code is a fresh GUID. Parent and name come from the default group even
-                // when ggr came from the selected group, while the group column gets ggr.
+                // The new code is a fresh GUID. Parent, name and the group column all come from
+                // ggr.
                 Account = Guid.NewGuid().ToString();
-                string brachGuide = DatabaseValues.AccountClosingAccount(DefaultGroup);
-                string AccountName = DatabaseValues.NewAccountCode(DefaultGroup, 1);
+                string brachGuide = DatabaseValues.AccountClosingAccount(ggr);
+                string AccountName = DatabaseValues.NewAccountCode(ggr, 1);
                 Functions.ExcuteThis(Columns.INSERTINTO + " " + AccessTables.Accounts + " "
                                           + "(" + Columns.AccountLEVEL + " , "
                                           + Columns.AccountCode + " , "
