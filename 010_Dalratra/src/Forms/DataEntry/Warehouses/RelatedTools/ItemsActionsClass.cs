@@ -17,6 +17,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 		string LastCurrency;
 		string LastCostCenter;
 		double CurrencyRate;
+		int NewPaperNum;
 		
 		string GetBoxNu(ICardType cardType)
 		{
@@ -94,11 +95,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 				myRecNo = ItemReader.GetString(0);
 				
 				while (ItemReader.Read())
-					Functions.ExcuteThis("DELETE FROM Financials WHERE PaperNo = '" + ItemReader.Read() + "'");
+					Functions.ExcuteThis("DELETE FROM Financials WHERE PaperNo = '" + SqlText(ItemReader.GetString(0)) + "'");
 			}
 			else
 			{
                 int nums = (int)(Functions.GetNumber("SELECT Num1 FROM DocsTypesCash WHERE DocGuide = '" + SqlText(CashAccount) + "'") + 1);
+                NewPaperNum = nums;
 				myRecNo = Guid.NewGuid().ToString();
 				Functions.InsertValues(120, "Financials", "'" + myRecNo + @"','" + SqlText(CashAccount) + @"','" + SqlText(myGuide.CurrentGuide) + @"','" + SqlText(myGuide.CardCurrency.Value) + @"'," + nums + @"," + Functions.CNumber(tmpReader[0]));
 				
@@ -120,6 +122,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             if (Functions.NoText(LastCurrency) || Functions.NoText(CashAccount))
                 return;
 
+			NewPaperNum = 0;
 			string myRecNo = InsertNewDocument();
 
             if (Functions.NoText(myRecNo))
@@ -161,7 +164,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 			if(Functions.GetNumber("select SUM(DebitCredit) From Financials WHERE PaperNo = '" + SqlText(myRecNo) + "'") < 1)
                 CmdStr = "DELETE FROM Financials WHERE PaperNo = '" + SqlText(myRecNo) + "'";
             else
-                CmdStr = "UPDATE DocsTypesCash SET Num1 = '" + SqlText(myRecNo) + "'";
+                CmdStr = "UPDATE DocsTypesCash SET Num1 = " + (NewPaperNum > 0 ? NewPaperNum.ToString() : "Num1") + " WHERE DocGuide = '" + SqlText(CashAccount) + "'";
 
             Functions.ExcuteThis(CmdStr);
 		}
