@@ -112,7 +112,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
     }
 
     /// <summary>
-    /// The getter reads xgbxRelated1, whatever page that field holds at the time. The setter
+    /// The getter reads the bill page, xgbxRelated1. The setter
     /// resizes the pages and the item grid's third ancestor, so they all keep one height.
     /// </summary>
     public int Height
@@ -327,21 +327,19 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
       ObdavoToggleButton k = new ObdavoToggleButton();
       k.LargeImage = Resources.Pic106;
       k.Image = Resources.Pic106;
-      // This assigns the xgbxRelated1 field itself, so after each call the field holds the page
-      // just built. Height, mainArrangeBill and the BringToFront in mainShowData then act on that
-      // page.
-      xgbxRelated1 = _usedwin ?? new ObdavoGroupBox();
-      xgbxRelated1.Word = k.Word = _wrd;
-      xgbxRelated1.Visible = false;
-      k.MyGroupBox = xgbxRelated1;
-      xgbxRelated1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
-      xgbxRelated1.Size = new Size(855, 344);
-      xgbxRelated1.Location = new Point(125, 167);
+      // The page is held in a local, so the xgbxRelated1 field keeps the bill page.
+      ObdavoGroupBox gb = _usedwin ?? new ObdavoGroupBox();
+      gb.Word = k.Word = _wrd;
+      gb.Visible = false;
+      k.MyGroupBox = gb;
+      gb.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
+      gb.Size = new Size(855, 344);
+      gb.Location = new Point(125, 167);
       _nv.Controls.Add(k);
       _nv.Controls.Add(new Separator());
-      xFMyOrd.Controls.Add(xgbxRelated1);
+      xFMyOrd.Controls.Add(gb);
       //
-      return xgbxRelated1;
+      return gb;
     }
 
     /// <summary>
