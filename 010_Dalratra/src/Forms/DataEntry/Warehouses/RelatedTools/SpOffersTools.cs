@@ -296,7 +296,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         {
             if (Functions.NoText(_gv[Localization.StringTable.GetString2(21854), row]))
                 return false;
-            if (Functions.NoNumber(_gv[Localization.StringTable.GetString2(21854), row]))
+            if (Functions.NoNumber(_gv[Localization.StringTable.GetString2(22378), row]))
                 return false;
 
             if (_gv.Rows[row].Tag == null)
