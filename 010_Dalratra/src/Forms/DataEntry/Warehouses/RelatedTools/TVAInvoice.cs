@@ -365,8 +365,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                            EscapeSqlText(FrmM.CurrentGuide),
                            Localization.StringTable.GetString2(3056), EscapeSqlText(Rows[t1].Key),
                            Localization.StringTable.GetString2(3056), EscapeSqlText(FrmM.CardCurrency.Value),
-                           Localization.StringTable.GetString2(4984), GetNumber(t1, Localization.StringTable.GetString2(11838)).ToString(),
-                           Localization.StringTable.GetString2(5004), (GetNumber(t1, Localization.StringTable.GetString2(11838)) * FrmM.CardRate.Value).ToString(),
+                           Localization.StringTable.GetString2(4984), GetNumber(t1, Localization.StringTable.GetString2(11838)).ToString(System.Globalization.CultureInfo.InvariantCulture),
+                           Localization.StringTable.GetString2(5004), (GetNumber(t1, Localization.StringTable.GetString2(11838)) * FrmM.CardRate.Value).ToString(System.Globalization.CultureInfo.InvariantCulture),
                            Localization.StringTable.GetString2(5004), BillID.ToString(),
                            Localization.StringTable.GetString2(5004), Convert.ToByte(GetBoolean(t1, Localization.StringTable.GetString2(83640))).ToString(),
                            Localization.StringTable.GetString2(5004), Convert.ToByte(GetBoolean(t1, Localization.StringTable.GetString2(1101726))).ToString(),
@@ -479,7 +479,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                 if (FrmM.InShowData && SingleTaxTotalRowInfo.Ratio > 0.0)
                     this[Localization.StringTable.GetString2(34266), t1] = SingleTaxTotalRowInfo.Ratio;
                 else if (RawIndx == t1 || ClearAllOther || !Functions.NoText(Rows[t1].Tag))
-                    this[Localization.StringTable.GetString2(34266), t1] = (Functions.Ratio(
+                    this[Localization.StringTable.GetString2(34266), t1] = SingleTaxTotalRowInfo.RatioCalculationAsDivision
+                        ? (Functions.Ratio(GetNumber(t1, Localization.StringTable.GetString2(11838)),
+                            BillTotal - GetNumber(t1, Localization.StringTable.GetString2(11838))) * 100)
+                        : (Functions.Ratio(
                         this[Localization.StringTable.GetString2(11838), t1], BillTotal) * 100);
 
                 double Val = GetNumber(t1, Localization.StringTable.GetString2(34266));
