@@ -64,7 +64,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         {
             AlterNative.FillOnLoad = false;
 
-            var R = Functions.GetTBReader("Select UnitID,UnitB,UnitC,UnitF,UnitG,TotalRepeat,Term From BAS_UNIT where IsAlterNative=0 " + ("" + KeysToSave["ModelID"]).Replace("'", "''") + " Order By Code",
+            var R = Functions.GetTBReader("Select UnitID,UnitB,UnitC,UnitF,UnitG,TotalRepeat,Term From BAS_UNIT where IsAlterNative=0 and ModelID=" + ("" + KeysToSave["ModelID"]).Replace("'", "''") + " Order By Code",
                 DataAccessingType.Immediate);
             // Only the first row is read; with no rows the combo stays empty and nothing is
             // selected.
