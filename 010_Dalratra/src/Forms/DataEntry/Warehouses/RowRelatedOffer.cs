@@ -37,7 +37,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private void Main_BeforeRowDeleted(object c, CancelRowEventArgs e)
         {
-            if (IsItemInRows(e.RowIndex)) Main.Rows.RemoveAt(e.RowIndex);
+            // The grid removes the row itself once this event returns, so an offer row is not
+            // removed here as well.
         }
         private bool IsMyRw(iGRow c)
         {
@@ -156,6 +157,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 var MyRw = Main.Rows[irs];
 
                 if (MyRw.Tag is RowSaveInfo) { System__infos__row = (RowSaveInfo)MyRw.Tag; } else System__infos__row = new RowSaveInfo();
+                System__infos__row.IsOffer = true;
+                MyRw.Tag = System__infos__row;
 
                 Main["txtCol", irs] = itm.ItemID;
                 Main["numQty", irs] = itm.Quantity;
@@ -251,6 +254,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private void MyFrm_AfterDataSaved(object sender, EventArgs e)
         {
             // Offer checks begin only once the form raises AfterDataSaved.
+            Main.AfterCellValueChanged -= CheckForRowAccessibility;
             Main.AfterCellValueChanged += CheckForRowAccessibility;
         }
     }
