@@ -140,7 +140,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             }
 
             // mainTools exists only after FirstLoadForms has found the bill row.
-            mainTools.CheckItemsRules = true;
+            if(mainTools != null)
+                mainTools.CheckItemsRules = true;
             BillStaticTools.AddItemsInputRules(this);
         }
 
@@ -252,7 +253,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             // An earlier cancellation is kept; AllowSave is asked only when no other handler has
             // cancelled.
-            if( ! e.Cancel )
+            if( ! e.Cancel && mainTools != null)
                 e.Cancel = !mainTools.AllowSave();
         }
 
@@ -334,6 +335,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         protected override void Dispose(bool disposing)
         {
             // The extra container is disposed only when it was created; base.Dispose always runs.
+            if(disposing)
+            {
+                Statics.InfoWillShow -= new EventHandler(Statics_InfoWillShow);
+            }
             if(disposing && Fill_when_need_components != null)
             {
                 Fill_when_need_components.Dispose();
@@ -377,8 +382,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.from_store_code.MaxLength = 256;
             this.from_store_code.Name = "from_store_code";
             this.from_store_code.RelatedLabel = null;
-            this.from_store_code.SaveInField = "to_store_code";
-            this.from_store_code.SearchAutoType = ICardType.CostCenters;
+            this.from_store_code.SaveInField = "from_store_code";
+            this.from_store_code.SearchAutoType = ICardType.Stores;
             this.from_store_code.SearchCondition = "";
             this.from_store_code.Size = new Size(275, 21);
             this.from_store_code.TabIndex = 55;
@@ -485,8 +490,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.cost_center_code.MaxLength = 256;
             this.cost_center_code.Name = "cost_center_code";
             this.cost_center_code.RelatedLabel = null;
-            this.cost_center_code.SaveInField = "store_code";
-            this.cost_center_code.SearchAutoType = ICardType.Stores;
+            this.cost_center_code.SaveInField = "cost_center_code";
+            this.cost_center_code.SearchAutoType = ICardType.CostCenters;
             this.cost_center_code.SearchCondition = "";
             this.cost_center_code.Size = new Size(306, 21);
             this.cost_center_code.TabIndex = 51;
