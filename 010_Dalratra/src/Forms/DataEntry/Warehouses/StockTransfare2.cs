@@ -101,8 +101,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             if (Rows.CurRow != null)
             {
-                // Rows marked NotSet for Selectable are ignored by the menu command.
-                if (Rows.CurRow.CellStyle.Selectable == iGBool.NotSet) return;
+                // Rows marked not selectable are ignored by the menu command.
+                if (Rows.CurRow.CellStyle.Selectable == iGBool.False) return;
                 string ItmCode = Functions.CString(Rows[Localization.StringTable.GetString2(21854), Rows.CurRow.Index]);
                 // The command runs only for a row that has an item code.
                 if (ItmCode.Length > 0) DatabaseVoids.RunCommand(Localization.StringTable.GetString2(344146), 0, ItmCode, "");
