@@ -56,7 +56,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             C_Agents = _agentCr;
             // When this query yields no rows, the constructor returns here, so no grid or form
             // events are hooked and EG and frm stay null.
-            TBReader Ofr = Functions.GetTBReader("select * from Offers where 1=0");
+            TBReader Ofr = Functions.GetTBReader("select * from Offers");
             if (Ofr.Count > 0)
             {
                 myOffers = new List<DefinedOffer>();
