@@ -35,6 +35,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 Row["BillTotal"] = QuantityInput.Value;
                 Row["PayValue"] = PriceNumber.Value;
                 PayTable.Rows.Add(Row);
+                DatabaseValues.SaveBillPayments(PayTable, BillID);
             }
             else
             {
@@ -58,8 +59,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                     PayTable.Rows.Add(Row);
                 }
 
-                // Only this branch saves the rows; the single summary row built above is never
-                // passed to SaveBillPayments, yet true is returned either way.
+                // Each branch passes its rows to SaveBillPayments before true is returned.
                 DatabaseValues.SaveBillPayments(PayTable, BillID);
             }
 
@@ -142,14 +142,15 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 if (!OrderItems.RowExists(SV)) OrderItems.AddRow().Name = SV;
 
                 double d = v.GetDouble("BillTotal");
+                double old = OrderItems[SV].GetDouble("BillTotal");
                 OrderItems[SV]["DelvPrice"] = DefCurrency;
                 OrderItems[SV]["DelvBoyName"] = v["DelvBoyName"];
                 OrderItems[SV]["BillTotal"] = d;
                 OrderItems[SV]["DelvTime"] = v["DelvTime"];
                 OrderItems[SV]["DelvDate"] = v["DelvDate"];
-                // The running total grows by the new amount even when an existing row was
-                // overwritten, so the earlier amount stays counted.
-                Count_srt(AllBillTotal() + d);
+                // An overwritten row's earlier amount leaves the running total before the new one
+                // is added, so it is not counted twice.
+                Count_srt(AllBillTotal() - old + d);
                 OrderItems[SV].ResitView();
             }
         }
