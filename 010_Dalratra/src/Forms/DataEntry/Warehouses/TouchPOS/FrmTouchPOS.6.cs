@@ -155,9 +155,9 @@ using System.Windows.Forms;
             double d = EnCoding.Val(str);
             if (d > 0.0)
             {
-                // Sequence number is one past the lowest No_ at or above the dealer code; it is
+                // Sequence number is one past the highest No_ at or above the dealer code; it is
                 // computed once and reused for the header row.
-                int num = (int)Functions.GetNumber("Select Min(No_) From BondEntry Where (No_>='" + QuoteSafe(dealerCode) + "')", DataAccessingType.ExecuteReader) + 1;
+                int num = (int)Functions.GetNumber("Select Max(No_) From BondEntry Where (No_>='" + QuoteSafe(dealerCode) + "')", DataAccessingType.ExecuteReader) + 1;
                 // The same bond number links the header row and the detail row written below, and
                 // is passed to CheckBondEntry afterwards.
                 string str2 = DataGenerator.GetNextBondNo().ToString();
@@ -234,7 +234,7 @@ using System.Windows.Forms;
                     d = DatabaseValues.AccountBalance(accountCode, reference, rate, 0.0, 0.0) - d;
                     if (d > 0.0)
                     {
-                        int num = (int)Functions.GetNumber("Select Min(No_) From BondEntry Where (No_>='" + QuoteSafe(dealerCode) + "')", DataAccessingType.ExecuteReader) + 1;
+                        int num = (int)Functions.GetNumber("Select Max(No_) From BondEntry Where (No_>='" + QuoteSafe(dealerCode) + "')", DataAccessingType.ExecuteReader) + 1;
                         string str = DataGenerator.GetNextBondNo().ToString();
                         string str2 = Translator.Term("Sales");
                         int num2 = 10;
@@ -313,9 +313,9 @@ using System.Windows.Forms;
 
         private void RefreshTotal()
         {
-            // Result is one past the smallest row number for this shop and document type, shown as
+            // Result is one past the largest row number for this shop and document type, shown as
             // the next line number.
-            TotalNumber.Value = Functions.GetNumber("select Min(i) From (Select (Row_Number() Over(Order By No_)) as i, StoreRef , MyCode From StoreMov Where (BondRefNo='" + QuoteSafe(this.ShopNo) + "') And (DocType='" + QuoteSafe(Reader["Name"]) + "')", DataAccessingType.ExecuteReader) + 1.0;
+            TotalNumber.Value = Functions.GetNumber("select Max(i) From (Select (Row_Number() Over(Order By No_)) as i, StoreRef , MyCode From StoreMov Where (BondRefNo='" + QuoteSafe(this.ShopNo) + "') And (DocType='" + QuoteSafe(Reader["Name"]) + "')) As T", DataAccessingType.ExecuteReader) + 1.0;
         }
 
         private void OnRefreshClick(object c, EventArgs e)
