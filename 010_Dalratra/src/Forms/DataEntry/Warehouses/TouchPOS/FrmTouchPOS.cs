@@ -94,7 +94,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 string treeGuide = TableSearch.Value;
                 if (!Dalratra.Classes.Functions.NoText(treeGuide))
                 {
-                    int stateGuide = (int)Dalratra.Classes.Functions.GetNumber("Select Count(*) from LostObjectStatesInvalidated Where TreeGuide=" + treeGuide + " And LostObject = " + CurrentGuide + " And IsDefaultState = 1", DataAccessingType.NonQuery);
+                    int stateGuide = (int)Dalratra.Classes.Functions.GetNumber("Select Guide from LostObjectStatesInvalidated Where TreeGuide=" + treeGuide + " And LostObject = " + CurrentGuide + " And IsDefaultState = 1", DataAccessingType.NonQuery);
                     if (stateGuide > 0) Dalratra.Classes.Functions.ExcuteThis("Delete From LostObjectStatesInvalidated Where Guide = " + stateGuide);
                 }
             }
