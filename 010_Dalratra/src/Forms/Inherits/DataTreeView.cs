@@ -558,7 +558,7 @@ namespace Dalratra.Forms.Inherits
             }
             MyNewEventForData.CheckStateChanged += new EventHandler(MyNewEvent_MyNewCheckStateChanged);
             ToolStripControlHost MyNewEventHost = new ToolStripControlHost(MyNewEventForData);
-            MyNewEventForData.Text = Translator.Term("Automatic save");
+            MyNewEventForData.Text = Translator.Term("Refresh automatically");
             // The checkbox starts unchecked and the handler is already attached, so this
             // assignment raises CheckStateChanged and the search buttons are set hidden.
             MyNewEventForData.Checked = true;
@@ -568,7 +568,7 @@ namespace Dalratra.Forms.Inherits
             this.MainToolStrip.Items.Insert(2, MyNewEventHost);
             MyNewEvent.CheckStateChanged += new EventHandler(MyNewEvent_MyNewCheckStateChangedFor);
             ToolStripControlHost MyNewEventHostFor = new ToolStripControlHost(MyNewEvent);
-            MyNewEvent.Text =Translator.Term("Refresh automatically");
+            MyNewEvent.Text =Translator.Term("Automatic save");
             // This raises CheckStateChanged, which sets AutoSave to true. The form therefore opens
             // with auto-save on and SaveButton hidden, even though the designer sets
             // EGMain.AutoSave to false.
@@ -606,9 +606,9 @@ namespace Dalratra.Forms.Inherits
             if (MyTreeView.CurRow != null)
             {
                 // Rows can be added under an account only while it has no rows in
-                // AccountsTransactions. This overwrites, on every tree move, the AllowAddRows
-                // value set from MyAccess.Inserting at load.
-                EGMain.AllowAddRows = !(Functions.GetNumber("Select Count(*) From AccountsTransactions Where Account = '" + MyTreeView.SelectedKey.Replace("'", "''") + "'", DataAccessingType.SearchingDatabase) > 0d);
+                // AccountsTransactions and MyAccess.Inserting allows it. This is recomputed on
+                // every tree move.
+                EGMain.AllowAddRows = MyAccess.Inserting > 0 && !(Functions.GetNumber("Select Count(*) From AccountsTransactions Where Account = '" + MyTreeView.SelectedKey.Replace("'", "''") + "'", DataAccessingType.SearchingDatabase) > 0d);
             }
         }
 
