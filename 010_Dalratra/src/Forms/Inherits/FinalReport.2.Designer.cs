@@ -150,8 +150,8 @@ namespace Dalratra.Forms.Inherits
             {
                 if( U.Length > 2 )
                     U = U + " AND "; else
-                    U = @"(";
-                U = U + ")" + Rp + @") | (";
+                    U = @"";
+                U = U + "(" + Rp + ")";
             }
         }
 
@@ -213,9 +213,9 @@ namespace Dalratra.Forms.Inherits
             }
             if( !CheckBoxes["Bill.SourceName"].Checked && CheckBoxes["Red"].Checked )
             {
-                Str = "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + "And View_Multiple_And_Tickets.is_Account=";
+                Str = "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + " And View_Multiple_And_Tickets.is_Account=";
             } else if( CheckBoxes["Bill.SourceName"].Checked && !CheckBoxes["Red"].Checked )
-                Str = "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + "ANd View_Multiple_And_Tickets.Article!=";
+                Str = "View_Multiple_And_Tickets.ticket_ID=" + SearchTerm + " ANd View_Multiple_And_Tickets.Article!=";
             return Str;
         }
         internal string BuildPostedCondition()
@@ -367,7 +367,7 @@ namespace Dalratra.Forms.Inherits
             Section.Expand = true;
             foreach( Control i in ConditionList.Controls )
             {
-                if( StringMatcher.MatchesText( TextAccessor.ToUpperText( i , TextAccessor.Slot02 ) , TextAccessor.ToUpperText( Section , TextAccessor.Slot02 ) , StringMatcher.Exact ) )
+                if( i != Section && StringMatcher.MatchesText( TextAccessor.ToUpperText( i , TextAccessor.Slot02 ) , TextAccessor.ToUpperText( Section , TextAccessor.Slot02 ) , StringMatcher.Exact ) )
                     ((Dalratra.Controls.CYDETOR.CompatibleWithProgram.XtrAnderControl)i).Expand = false;
             }
             TabPanel.Expand = true;
