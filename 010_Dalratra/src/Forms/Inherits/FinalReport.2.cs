@@ -163,7 +163,7 @@ namespace Dalratra.Forms.Inherits
                     // others are skipped.
                     if (BillSourceCheckBoxes.CheckedItems[s].Text.Length == 36)
                     {
-                        if (s > 0)
+                        if (x.Length > 0)
                             x = x + " " + ", ";
                         x = x + SrceField + " = '" + BillSourceCheckBoxes.CheckedItems[s].Text.Replace("'", "''") + "' ";
                     }
@@ -175,7 +175,7 @@ namespace Dalratra.Forms.Inherits
                 {
                     if (BillSourceCheckBoxes.CheckedItems[s].Text.Length == 36)
                     {
-                        if (s > 0)
+                        if (x.Length > 0)
                             x = x + " " + ", ";
                         String xTmp = BuildSecurityCondition(BillSourceCheckBoxes.CheckedItems[s].Text, SecurityFld, SrcPstFld);
                         // If BuildSecurityCondition returns an empty string, the plain equality
