@@ -35,7 +35,7 @@ namespace Dalratra.Forms.Inherits
             IntAndInt Sec;
             // Count() here and below is the LINQ extension over characters, so a null argument or
             // field throws rather than counting as empty.
-            if ((Adq.Count() > 0))
+            if ((Adq.Count() > 0) || (Ts.Count() > 0))
             {
                 TempCond = "";
                 TempEntry = "";
