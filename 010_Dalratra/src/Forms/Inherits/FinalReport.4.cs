@@ -256,9 +256,9 @@ namespace Dalratra.Forms.Inherits
             if (Dalratra.Classes.DatabaseValues.IsAdminGroup)
             {
                 if (Wh.Length > 0)
-                    Wh = "(GrId=0 AND " + Wh;
+                    Wh = " AND (GrId=0 AND " + Wh + ")";
                 if (MovementType == BillMovementType.All)
-                    Tb = Functions.GetTable("SELECT GrName As TheText,GrID AS CellValue FROM Groups WHERE Selectable = 1 AND " + Wh + " ORDER BY Diph", DataAccessingType.Read);
+                    Tb = Functions.GetTable("SELECT GrName As TheText,GrID AS CellValue FROM Groups WHERE Selectable = 1" + Wh + " ORDER BY Diph", DataAccessingType.Read);
                 else if (MovementType == BillMovementType.InPut)
                     Tb = Functions.GetTable(Statics.InputGroupsQuery, DataAccessingType.Read);
                 else
@@ -271,7 +271,7 @@ namespace Dalratra.Forms.Inherits
                 if (MovementType == BillMovementType.All)
                 {
                     Tb = Functions.GetTable("SELECT GrName As TheText,GrID AS CellValue FROM Groups WHERE Selectable = 1 And GrID In (0," +
-                        Statics.CurrentGroup + ") " + Wh + "ORDER BY Diph", DataAccessingType.ReadByVice);
+                        Statics.CurrentGroup + ") " + Wh + " ORDER BY Diph", DataAccessingType.ReadByVice);
                     // OTb is filled only for non-admins with all movement types. In every other
                     // case it stays null and is skipped below.
                     OTb = Functions.GetTable("SELECT TxName as TheText,Reis AS CellValue FROM Reises WHERE RiGr In (0," + Statics.CurrentGroup +
@@ -281,7 +281,7 @@ namespace Dalratra.Forms.Inherits
                         Tb = Functions.GetTable("SELECT RiName as TheText,Reis AS CellValue FROM Reises WHERE RiGr IN (0," +
                             Statics.CurrentGroup + ") ORDER BY Nda", DataAccessingType.ReadByVice);
                     else
-                        Tb = Functions.GetTable("SELECT ReName as TheText,Reis AS CellValue FROM Reises WHERE Reis IN (0," +
+                        Tb = Functions.GetTable("SELECT ReName as TheText,Reis AS CellValue FROM Reises WHERE RiGr IN (0," +
                             Statics.CurrentGroup + ") ORDER BY Nda", DataAccessingType.ReadByVice);
                 }
             }
@@ -298,10 +298,10 @@ namespace Dalratra.Forms.Inherits
                             BillSourceCheckBoxes.AddChoice(Names.EntryBillsChoice, true, Dalratra.Classes.DatabaseValues.BillName(Names.EntryBillsChoice)).Tag = ICardType.EntryBills;
                         if (Dalratra.Classes.ProgramLanguage.IsSecondLang)
                             BillSourceCheckBoxes.AddChoice(Dr[0].ToString(), SourceChecked(Dr[0].ToString(), 1),
-                                Functions.CString(Functions.IsNull(Dr["STxName"], Dr["TxName"]))).Tag = ICardType.EntryBills;
+                                Functions.CString(Dr["TheText"])).Tag = ICardType.EntryBills;
                         else
                             BillSourceCheckBoxes.AddChoice(Dr[0].ToString(), SourceChecked(Dr[0].ToString(), 1),
-                                Functions.CString(Dr["TxName"])).Tag = ICardType.EntryBills;
+                                Functions.CString(Dr["TheText"])).Tag = ICardType.EntryBills;
                     }
                 }
             }
