@@ -32,9 +32,9 @@ namespace Dalratra.Forms.Inherits
             foreach (DataRow MyRow in MyTable.Rows)
             {
                 // The first selected column is the choice key, and the second-language caption
-                // falls back to TrmId when trml2 is null.
+                // falls back to TrmId when trml2 is null or not selected.
                 if (ProgramLanguage.IsSecondLang) 
-                    BillSourceCheckBoxes.AddChoice(MyRow[0].ToString(), SourceChecked(MyRow[0].ToString(), 2), Functions.CString(Functions.IsNull(MyRow["trml2"], MyRow["TrmId"]))).Tag = ICardType.EntryBonds;
+                    BillSourceCheckBoxes.AddChoice(MyRow[0].ToString(), SourceChecked(MyRow[0].ToString(), 2), Functions.CString(Functions.IsNull(MyTable.Columns.Contains("trml2") ? MyRow["trml2"] : MyRow["TrmId"], MyRow["TrmId"]))).Tag = ICardType.EntryBonds;
                 else 
                     BillSourceCheckBoxes.AddChoice(MyRow[0].ToString(), SourceChecked(MyRow[0].ToString(), 2), Functions.CString(MyRow["TrmId"])).Tag = ICardType.EntryBonds;
             }
