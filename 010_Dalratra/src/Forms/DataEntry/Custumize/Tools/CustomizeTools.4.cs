@@ -37,7 +37,7 @@ where T.SName = '" + c.Name.Replace("'", "''") + "'", DataAccessingType.SQLSERVE
 Select T.FormOrder , T.Title ,T.AccCardType,T.TitleTwo
 from AccAccSetups T where T.AccSetupType = '" + c.Name.Replace("'", "''") + "'", DataAccessingType.SQLSERVER_SERVER);
             DataView dv = new DataView(cards);
-            dv.RowFilter = "FormOrder";
+            dv.RowFilter = "FormOrder IS NOT NULL";
             c.PropertiesTbl = dv.ToTable();
             dv.RowFilter = "";
             c.PrepareControlsFields(dv.ToTable());
@@ -77,7 +77,7 @@ from AccAccSetups T where T.AccSetupType = '" + c.Name.Replace("'", "''") + "'",
             }
             #region UserDef Func
             dv = new DataView(DT);
-            dv.RowFilter = "ObjectID";
+            dv.RowFilter = "ObjectID IS NOT NULL";
             DataTable DTInProg = dv.ToTable();
             // Only the first ObjectID row is used for form-level functions; with no row the form
             // gets none.
@@ -91,7 +91,7 @@ from AccAccSetups T where T.AccSetupType = '" + c.Name.Replace("'", "''") + "'",
                 BeforeSaveSetDefValues bc = new BeforeSaveSetDefValues(c);
             }
 
-            dv.RowFilter = "FormName";
+            dv.RowFilter = "FormName IS NOT NULL";
             if (dv.ToTable().Rows.Count > 0)
             {
                 int i = (int)dv.ToTable().Rows[0]["ObjectID"];
