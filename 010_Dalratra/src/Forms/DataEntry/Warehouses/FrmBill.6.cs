@@ -221,11 +221,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private int FindEmptyRow()
         {
             int i = 0; i = 0;
-            // The loop stops one short of the last row, so when no earlier row is empty the grid
-            // grows by one and the returned index is the old last row.
+            // The loop stops one short of the last row; when no earlier row is empty the grid grows
+            // by one, keeping its rows, and the old last row is used while empty, else the new row.
             for (; i < EGOthers.Rows.Count - 1; i++) if (Functions.NoText(EGOthers["Product", i])) return i;
-            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetRowsCount(EGOthers.Rows.Count + 1, EGOthers);
-            return i;
+            EGOthers.AddRow();
+            return Functions.NoText(EGOthers["Product", i]) ? i : i + 1;
         }
 
         void OnAccountChanged(object c, EventArgs e)
