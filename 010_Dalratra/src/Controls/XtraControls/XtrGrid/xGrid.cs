@@ -157,12 +157,12 @@ namespace Dalratra.Controls.XtraControls.XtrGrid{
         }
         public void RemoveRow(int Rw)
         {
-            if (Rows[Rw].Selectable != iGBool.NotSet)
+            if (Rows[Rw].Selectable != iGBool.False)
             {
                 string RowKey = Functions.CString(Rows[Rw].Key);
                 CancelRowEventArgs e = new CancelRowEventArgs(Rw, RowKey);
-                // Handlers may set Cancel to keep the row. Rows whose Selectable is NotSet are
-                // never removed.
+                // Handlers may set Cancel to keep the row. Rows marked not selectable are never
+                // removed.
                 if (BeforeRowDeletedHandler != null)
                     BeforeRowDeletedHandler(this, e);
                 if (e.Cancel)
