@@ -168,10 +168,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void UpdatePostedState()
         {
-            // The result is true only when IsPosted was false, no table is chosen (index 0 or -1)
-            // and no project is set; in every other case, including when it was already true, it
-            // becomes false.
-            IsPosted = !IsPosted && CmbTables.SelectedIndex <= 0 && Functions.NoText(splitSearch.Value);
+            // An already posted record stays posted. Otherwise the result is true only when no
+            // table is chosen (index 0 or -1) and no project is set.
+            IsPosted = IsPosted || (CmbTables.SelectedIndex <= 0 && Functions.NoText(splitSearch.Value));
         }
 
         private void PrepareControls()
