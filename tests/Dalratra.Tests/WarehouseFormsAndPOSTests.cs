@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using Dalratra;
+using Dalratra.Classes;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Forms.DataEntry.Warehouses;
+using Xunit;
+
+// 010's warehouse forms: a note paper's currency columns and a bill's rows as the offers read them.
+// Their grids take the theme from the main window, which reads its terms from the language pack.
+[Collection("Dalratra settings")]
+public class WarehouseFormsAndPOSTests
+{
+    static void WithMainWindow(Action Job)
+    {
+        var OldLanguages = new List<SpLanguage>(ProgramLanguage.Items);
+        if (ProgramLanguage.Items.Count == 0)
+            ProgramLanguage.Items.Add(new SpLanguage(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../010_Dalratra/Language/English.xml")));
+        FieldInfo Main = typeof(Statics).Assembly.GetType("Launcher.ProgramEntry").GetField("MainForm");
+        object Old = Main.GetValue(null);
+        var Made = Old == null ? new FrmMain() : null;
+        if (Made != null) Main.SetValue(null, Made);
+        try { Job(); }
+        finally
+        {
+            Main.SetValue(null, Old);
+            if (Made != null) Made.Dispose();
+            ProgramLanguage.Items.Clear();
+            ProgramLanguage.Items.AddRange(OldLanguages);
+        }
+    }
+
+    static T Field<T>(object Owner, string Name)
+    {
+        return (T)Owner.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Owner);
+    }
+
+    [Fact]
+    public void ANotePapersSavedRowConvertsEachBlankSideThroughTheRate()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Note = new FrmNotePapre())
+            {
+                var Extras = Field<XtrEnterDataGrid>(Note, "eGXtras");
+                foreach (string Key in new[] { "12478", "12492", "12514", "12530", "31012" })
+                    Extras.AddNumber(Key, Key, false, "", "", "");
+                foreach (string Key in new[] { "11784", "83526", "13206" })
+                    Extras.AddTextColumn(Key);
+                Extras.Rows.Count = 1;
+                // Each change would rebuild the table for the entry grid's current row, which this form has not made.
+                Extras.PauseEvents = true;
+                // Debit given in the row's currency (12492), credit given in local money (12514), rate 4.
+                Extras["83526", 0] = "A1";
+                Extras["31012", 0] = 4;
+                Extras["12492", 0] = 100;
+                Extras["12514", 0] = 80;
+                var Saved = (DataTable)typeof(FrmNotePapre).GetMethod("BuildSaveTable", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Note, null);
+                Assert.Equal(400.0, (double)Saved.Rows[0]["12478"]);
+                Assert.Equal(20.0, (double)Saved.Rows[0]["12530"]);
+            }
+        });
+    }
+
+    [Fact]
+    public void ClearingGiftsDropsAnAllGiftLastRowAndKeepsTheOthers()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Grid = new XtrEnterDataGrid())
+            {
+                foreach (string Key in new[] { "ProductID", "Quantity", "GiftQuantity", "FinalPrice", "UnitIndex", "CostCenterID", "Taxes", "FixedPrice", "FixedTotal" })
+                    Grid.AddNumber(Key, Key, false, "", "", "");
+                Grid.Rows.Count = 2;
+                Grid["ProductID", 0] = 101;
+                Grid["Quantity", 0] = 2;
+                Grid["FinalPrice", 0] = 10;
+                Grid["ProductID", 1] = 102;
+                Grid["GiftQuantity", 1] = 1;
+                var Rows = new BillRowsCollection(Grid, new XtrSearchData(), new XtrSearchData(), new XtrSearchData(), new XtrSearchData(), false, false, true);
+                Assert.Equal(1, Grid.Rows.Count);
+                Assert.Equal("101", Assert.Single(Rows).ProductID);
+            }
+        });
+    }
+}
