@@ -125,6 +125,21 @@ public class ListsReportGridsAndCalculatorTests
     }
 
     [Fact]
+    public void ATextWrittenToAnEntryGridIsReadBack()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Grid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid())
+            {
+                Grid.AddTextColumn("Notes");
+                Grid.Rows.Count = 1;
+                Grid["Notes", 0] = "Fragile";
+                Assert.Equal("Fragile", Grid["Notes", 0]);
+            }
+        });
+    }
+
+    [Fact]
     public void AKeyInAReportViewsGridIsTakenWhenNoOneWatchesIt()
     {
         WithMainWindow(() => Loaded(() =>

@@ -140,6 +140,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                             return i ;
                     }
                     return -1;
+                case XtrColType.Text:
                 case XtrColType.Image:
                     return Cr.Cells[Rw, Clu].Value;
 
