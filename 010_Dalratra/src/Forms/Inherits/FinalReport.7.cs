@@ -228,7 +228,7 @@ namespace Dalratra.Forms.Inherits
             ReportGrid.Header.Rows.Clear();
             ReportGrid.Details.Clear();
             ReportGrid.NewPrepare();
-            if (LoadThread != null) if (LoadThread.ThreadState == ThreadState.Running) LoadThread.Suspend();
+            if (LoadThread != null) if (LoadThread.IsAlive) LoadThread.Abort();
             LoadThread = new Thread(InvokeOnUiThread);
             LoadThread.IsBackground = false;
             ReportGrid.Details.Rows.Clear();
