@@ -245,7 +245,7 @@ namespace Dalratra.Forms.Inherits
 
         private void OnTemplateChanged(object sender, System.EventArgs e)
         {
-            SaveReportOptions(IP4vUIseqs.Value);
+            LoadReportOptions(IP4vUIseqs.Value);
         }
 
         private void OnSortDirectionChanged(object sender, System.EventArgs e)
