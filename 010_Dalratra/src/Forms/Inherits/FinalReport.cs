@@ -394,7 +394,7 @@ namespace Dalratra.Forms.Inherits
             {
                 List<StringAndObject> L = new List<StringAndObject>();
                 foreach (ListViewItem E in this.CheckBoxes.CheckedItems)
-                    if (E.Tag is DataRow) L.Add(new StringAndObject(E.Name.Substring(3), E.Tag));
+                    if (E.Tag is DataRow) L.Add(new StringAndObject(E.Name.Substring(1), E.Tag));
                 return L;
             }
         }
