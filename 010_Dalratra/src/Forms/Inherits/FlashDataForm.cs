@@ -254,6 +254,7 @@ namespace Dalratra.Forms.Inherits
                 if (Nombre1 > 1.0)
                 {
                     Functions.ExcuteThis("Delete From " + MyTable + " Where " + MainField + "='" + SqlText(MyKey) + "'");
+                    Nombre1 = 0.0;
                 }
                 // When no row exists for the key, one is inserted first so the UPDATE below has a
                 // row to change.
