@@ -51,8 +51,11 @@ namespace Dalratra.Forms.Inherits
 			}
 			else if (ctyp == StringTable.StringTable.GetString2(212622))
 			{
-                fields += ((Dalratra.Controls.EnterData.EnterCheckButton)c).SaveInField;
-				values += Convert.ToByte(((Dalratra.Controls.EnterData.EnterCheckButton)c).Checked).ToString();
+                if (((Dalratra.Controls.EnterData.EnterCheckButton)c).SaveInField.Length > 0)
+                {
+                    fields += ((Dalratra.Controls.EnterData.EnterCheckButton)c).SaveInField;
+					values += Convert.ToByte(((Dalratra.Controls.EnterData.EnterCheckButton)c).Checked).ToString();
+                }
 			}
 			else if (ctyp == StringTable.StringTable.GetString2(2284))
 			{
