@@ -213,6 +213,8 @@ namespace Dalratra.Forms.Inherits
             if (securityLevelFieldForBills.Length > 0)
             {
                 BRow = DatabaseValues.BrowseLevelForBill(EntryName);
+                if (qry.Length > 0)
+                    qry += " ) Or (";
                 qry += securityLevelFieldForBills + " IS NULL And " + securityLevelFieldForBills + " >= " + BRow.IntKey + " And " + postedFieldForBills + "="
                     + securityLevelFieldForBills + " >= " + BRow.IntValue + " And " + postedFieldForBills + ")";
             }
@@ -236,7 +238,7 @@ namespace Dalratra.Forms.Inherits
                     + securityLevelFieldForEntries + " >= " + BRow.IntValue + " And " + postedFieldForEntries + ")";
             }
             qry += " ) ";
-            if (qry.Length > 3)
+            if (qry != " And ( ( 2 < 1 )  ) ")
                 return qry;
             else
                 return "";
@@ -493,7 +495,7 @@ namespace Dalratra.Forms.Inherits
         void BnPrint_Click(object sender, EventArgs e)
         {
             // Printing always starts from page 1, whatever page is being previewed.
-            reportView.StartPage = 1;
+            reportView.StartPage = 0;
             reportView.PrintReport(true);
         }
 
