@@ -454,7 +454,7 @@ namespace Dalratra.Forms.Inherits
 		}
 		/// <summary>
 		/// Empty when no source is checked. Checked texts "1" and "2" on field "CurrencyID" give
-		/// "CurrencyID = 1 And CurrencyID = 2".
+		/// "(CurrencyID = 1 Or CurrencyID = 2)".
 		/// </summary>
 		public string DataSourceCondition
 		{
@@ -463,9 +463,9 @@ namespace Dalratra.Forms.Inherits
 				string rtc = ""; int w;
 				for (w = 0; w < ChkReportSources.MyView.CheckedItems.Count; w++)
 				{
-					if (w > 0) rtc += " And "; rtc += dataSourceField + " = " + ChkReportSources.MyView.CheckedItems[w].Text;
+					if (w > 0) rtc += " Or "; rtc += dataSourceField + " = " + ChkReportSources.MyView.CheckedItems[w].Text;
 				}
-				return rtc;
+				return (w > 1) ? "(" + rtc + ")" : rtc;
 			}
 		}
 		/// <summary> The date field for report condition. </summary>
