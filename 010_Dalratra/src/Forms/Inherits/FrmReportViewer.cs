@@ -227,7 +227,7 @@ namespace Dalratra.Forms.Inherits
             {
                 // Column 0 of a detail row carries the MovementInfo; a row whose first cell has no
                 // text opens nothing.
-                if (!MyReport.Details.Cells[MyReport.Details.CurRow.Index, 0].Value.NoText())
+                if (!MyReport.Details.Cells[Index, 0].Value.NoText())
                 {
                     MovementInfo MyInf = (MovementInfo)MyReport.Details.Cells[Index, 0].Value;
                     // Types other than Bill, Bond and Entry open nothing.
