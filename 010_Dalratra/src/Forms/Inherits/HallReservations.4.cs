@@ -226,7 +226,7 @@ namespace Dalratra.Forms.Inherits
             {
                 var strt = Dalratra.Classes.DatabaseValues.BrowseLevelForBonds(c);
                 // A separator is needed only when earlier text exists.
-                if (Retu.Length > 0)
+                if (Retu.Length > StringTable.StringResources.GetString2(1402).Length)
                     Retu += StringTable.StringResources.GetString2(130374);
                 Retu += phoneNumber + StringTable.StringResources.GetString2(130222) + phoneNumber
                      + StringTable.StringResources.GetString2(130260) + strt.IntKey + StringTable.StringResources.GetString2(8702)
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.Inherits
             if (emailAddress.Length > 0)
             {
                 var strt = Dalratra.Classes.DatabaseValues.BrowseLevelForBonds(c);
-                if (Retu.Length > 0)
+                if (Retu.Length > StringTable.StringResources.GetString2(1402).Length)
                     Retu += StringTable.StringResources.GetString2(130374);
                 Retu += emailAddress + StringTable.StringResources.GetString2(130222) + emailAddress + StringTable.StringResources.GetString2(130260)
                      + strt.IntKey + StringTable.StringResources.GetString2(8702) + postedFieldForEntries
