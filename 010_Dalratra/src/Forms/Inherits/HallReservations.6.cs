@@ -230,7 +230,7 @@ namespace Dalratra.Forms.Inherits
             // چنانچه نخ بازیابی داده وجود دارد
             if (this.uk1lIYUmebK != null)
                 // اگر حالت اجرای ریسمان در حال کار باشد
-                if (this.uk1lIYUmebK.ThreadState == System.Threading.ThreadState.Running)
+                if (this.uk1lIYUmebK.IsAlive)
                     // متوقف کردن نخ بازیابی اطلاعات
                     this.uk1lIYUmebK.Abort();
             // مشخص کردن نخ بازیابی اطلاعات
