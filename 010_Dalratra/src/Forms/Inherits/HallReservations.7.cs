@@ -149,7 +149,7 @@ namespace Dalratra.Forms.Inherits
 			Functions.InsertValues(s,v,"'"+e.Replace("'","''")+"','"+c.Name.Replace("'","''")+"'",true);
 			// This reads the highest RowIndex to reach the header row inserted just above, so it
 			// must run after that insert.
-			f=(int)Functions.GetNumber(@"SELECT MAX(RowIndex) FROM [Reservations_Event_Atrrib]",DataAccessingType.Direct);
+			f=(int)Functions.GetNumber(@"SELECT MAX(RowIndex) FROM ["+v+"]",DataAccessingType.Direct);
 			foreach(iGCol g in c.Details.Cols)
 			{
 				// Only visible columns are written; on restore a column with no row is taken as
