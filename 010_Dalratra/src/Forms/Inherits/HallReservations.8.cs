@@ -61,7 +61,7 @@ namespace Dalratra.Forms.Inherits
             int id = (int) DFL.GetNumber("A", DataAccessingType.AutoComplete);
 
             DFL.InsertValues(35, "Value_Name",
-            id.ToString() + "', " + c.SelectedIndex, true);
+            "'" + id.ToString() + "', " + c.SelectedIndex, true);
         }
 
         private void InsertSearchValues(XtrSearchData c, string e)
