@@ -830,6 +830,7 @@ namespace Dalratra.Forms.InheritsDalratra
             TowStringsValue Z5 = new TowStringsValue();
             Z5.Value1 = nKey;
             Z5.Value2 = nValue;
+            ExtraConditions.Add(Z5);
         }
 
         public TowStringsValueCollection KeysToSave;
