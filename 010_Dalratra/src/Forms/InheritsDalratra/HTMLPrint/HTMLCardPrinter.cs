@@ -234,7 +234,7 @@ namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
         {
             Dalratra.Classes.SpHtmlDoc _iTitle = new Dalratra.Classes.SpHtmlDoc();
 
-            _iTitle.Body.Properties["id"] = string.Concat("color: #",
+            _iTitle.Body.Style["color"] = string.Concat("#",
                 Dalratra.Classes.Functions.HexBGR(Dalratra.Classes.ProgramProperties.StyleFormColor));
 
             Dalratra.Classes.SpHtmlElement _body = new Dalratra.Classes.SpHtmlElement(Dalratra.Classes.SpElementType.Div);
@@ -291,6 +291,9 @@ namespace Dalratra.Forms.InheritsDalratra.HTMLPrint
 
         private void _runSource()
         {
+            if (Pages == null)
+                Pages = new System.Collections.Generic.List<Dalratra.Classes.SpHtmlDoc>();
+
             Pages.Clear();
             _currentCol = 0;
             SourceRow = 0;
