@@ -35,12 +35,16 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 DatabaseVoids.AddEventToData(Frm.CurrentGuide, 4, Frm.MyTable,
                                              Frm.Text);
                 List<ThreeStringsValues> LastCondition = new List<ThreeStringsValues>();
+                List<string> CondValues = new List<string>();
+                List<List<TowStringsValue>> CondParams = new List<List<TowStringsValue>>();
                 string Predicate = "";
                 string Value = "";
                 // This default entry has no condition, so the card prints once for the whole form
                 // when the card has no condition rows.
                 LastCondition.Add(new ThreeStringsValues(RpID, "", ""));
-                TBReader Reader = Functions.GetTBReader("SELECT ColumnName, PropertyValue"
+                CondValues.Add("");
+                CondParams.Add(null);
+                TBReader Reader = Functions.GetTBReader("SELECT ColumnName, PropertyValue, PropertyName"
                                                         + " From tbCardsValuesProperties"
                                                         + " WHERE IsCondition = 1"
                                                         + " And CardToPrintGuide = '"
@@ -53,11 +57,12 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                     // When the card has condition rows, the default entry is dropped and only
                     // conditions matched below go into LastCondition.
                     LastCondition.Clear();
+                    CondValues.Clear();
+                    CondParams.Clear();
                     while (Reader.Read())
                     {
-                        // These are reset per condition row, but not after the loop. The print
-                        // code below reads Predicate, Value and SReturn as the last condition row
-                        // left them.
+                        // These are reset per condition row. A matched row stores its Value and
+                        // SReturn beside its LastCondition entry for the print code below.
                         SReturn = null; Value = ""; Predicate = "";
                         XtrEnterDataGrid CrntGrid = null;
                         bool Reversed = false;
@@ -127,14 +132,15 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                                                         ThreeStringsValues(RpID,
                                                                     Reader.GetString("PropertyValue"),
                                                                     Predicate));
+                                        CondValues.Add(Value);
+                                        CondParams.Add(SReturn);
                                         Matched = true;
                                         break;
                                     }
                                 }
                             }
                         }
-                        // Clearing Predicate makes the Length > 1 checks below skip the grid
-                        // condition when no row matched.
+                        // Predicate is cleared when no row matched.
                         if (!Matched)
                             Predicate = "";
                     }
@@ -144,8 +150,10 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 Dalratra.Controls.Report.DesignCard.CardPrenter cp = null;
                 Dalratra.Controls.Report.DesignCard.ObdavoPaperSize es = null;
                 ThreeStringsValues VCard = default;
+                int CondIndex = -1;
                 foreach (ThreeStringsValues context in LastCondition)
                 {
+                    CondIndex++;
                     VCard = context;
                     RpID = context.Value1;
                     // RS is set from the first entry. A new printer with a custom paper size and
@@ -175,25 +183,25 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                         cp.PrinterSettings.PrinterName = DatabaseProperties.GetPrinterNameForType(RpID);
 
                         // Value2 holds the condition's PropertyValue. The default entry has ""
-                        // here, so the check fails before SReturn, still null, is read.
+                        // here, so the check fails before its stored params, still null, are read.
                         if ((VCard.Value2.Length > 1)
-                            && (Predicate.Length > 1))
+                            && (VCard.Value3.Length > 1))
                         {
-                            MinTxt = Functions.IsEmpty(Predicate, VCard.Value3);
-                            cp.GridCondition.Add(new Strings5AndInt(Value,
+                            MinTxt = VCard.Value3;
+                            cp.GridCondition.Add(new Strings5AndInt(CondValues[CondIndex],
                                 MinTxt.Replace("#", "'" + VCard.Value2 + "'"),
-                                SReturn[0].Value1, SReturn[0].Value2, "", "", 0));
+                                CondParams[CondIndex][0].Value1, CondParams[CondIndex][0].Value2, "", "", 0));
                         }
                     }
                     else
                     {
                         if ((VCard.Value2.Length > 1)
-                            && (Predicate.Length > 1))
+                            && (VCard.Value3.Length > 1))
                         {
-                            MinTxt = Functions.IsEmpty(Predicate, VCard.Value3);
-                            cp.GridCondition.Add(new Strings5AndInt(Value,
+                            MinTxt = VCard.Value3;
+                            cp.GridCondition.Add(new Strings5AndInt(CondValues[CondIndex],
                                 MinTxt.Replace("#", "'" + VCard.Value2 + "'"),
-                                SReturn[0].Value1, SReturn[0].Value2, "", "", 0));
+                                CondParams[CondIndex][0].Value1, CondParams[CondIndex][0].Value2, "", "", 0));
                         }
                     }
 
@@ -212,12 +220,12 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 // but none matched. In that case nothing prints.
                 if (!Functions.NoText(RS))
                 {
-                    MinTxt = Functions.IsEmpty(Predicate, VCard.Value3);
+                    MinTxt = VCard.Value3;
                     if ((VCard.Value2.Length > 1)
                         && (MinTxt.Length > 1))
-                        cp.GridCondition.Add(new Strings5AndInt(Value,
+                        cp.GridCondition.Add(new Strings5AndInt(CondValues[CondIndex],
                             MinTxt.Replace("#", "'" + VCard.Value2 + "'"),
-                            SReturn[0].Value1, SReturn[0].Value2, "", "", 0));
+                            CondParams[CondIndex][0].Value1, CondParams[CondIndex][0].Value2, "", "", 0));
                     // The last printer built is always printed here.
                     cp.Print();
                 }
