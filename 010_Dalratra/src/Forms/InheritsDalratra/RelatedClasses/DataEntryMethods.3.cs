@@ -21,9 +21,9 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 					{
 						case SecurityType.ByLevel:
 							if(Frm.PostedField.Length>0)
-								res = "(("+Frm.SecurityField+"<" + Frm.AccessLevel.Browsing.ToString() + " And "+Frm.PostedField+"<>0) Or ("+Frm.SecurityField+"<" + Frm.AccessLevel.BrowsingUnPosted.ToString() + " And "+Frm.PostedField+"=0))";
+								res = "(("+Frm.SecurityField+"<=" + Frm.AccessLevel.Browsing.ToString() + " And "+Frm.PostedField+"<>0) Or ("+Frm.SecurityField+"<=" + Frm.AccessLevel.BrowsingUnPosted.ToString() + " And "+Frm.PostedField+"=0))";
 							else
-								res = Frm.SecurityField + "<" + Frm.AccessLevel.Browsing.ToString();
+								res = Frm.SecurityField + "<=" + Frm.AccessLevel.Browsing.ToString();
 							break;
 					}
 			}
@@ -56,7 +56,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 					s+= " And ";
 				s+= Frm.ExtraConditions[i].Value1 + "=" + Frm.ExtraConditions[i].Value2;
 			}
-			if(s.Length>10)
+			if(s.Length>0)
 				res += ") and ("+ s + ")";
 
 			return res.Trim();
@@ -113,7 +113,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 			if(con.Length>0)
 				return (int)Dalratra.Classes.Functions.GetNumber("select min(" + c.IDField + ") from " + c.ViewFromTable + " where (" + c.IDField + ">" + c.CurrentID.ToString() +") and (" + con + ")");
 			else
-				return (int)Dalratra.Classes.Functions.GetNumber("select min(" + c.IDField + ") from " + c.ViewFromTable + " where (" + c.IDField + ">" + c.CurrentID.ToString());
+				return (int)Dalratra.Classes.Functions.GetNumber("select min(" + c.IDField + ") from " + c.ViewFromTable + " where (" + c.IDField + ">" + c.CurrentID.ToString() + ")");
 		}
 
 		static private int GetPreviousRecordID(FormDataEntryDalratra c)
@@ -123,7 +123,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 			if(con.Length>0)
 				return (int)Dalratra.Classes.Functions.GetNumber("select max(" + c.IDField + ") from " + c.ViewFromTable + " where (" + c.IDField + "<" + c.CurrentID.ToString() +") and (" + con + ")");
 			else
-				return (int)Dalratra.Classes.Functions.GetNumber("select max(" + c.IDField + ") from " + c.ViewFromTable + " where (" + c.IDField + "<" + c.CurrentID.ToString());
+				return (int)Dalratra.Classes.Functions.GetNumber("select max(" + c.IDField + ") from " + c.ViewFromTable + " where (" + c.IDField + "<" + c.CurrentID.ToString() + ")");
 		}
 		#endregion
 
