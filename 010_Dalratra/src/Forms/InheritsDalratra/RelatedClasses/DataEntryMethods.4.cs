@@ -16,10 +16,10 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
     {
         public static void RecordNew(System.Windows.Forms.Control Cr, DataForm Frm)
         {
-            // Every occurrence of "Dalratra", "Sp" and "Data" is removed, not only prefixes, and
+            // Every occurrence of "Dalratra" and "Sp" is removed, not only prefixes, and
             // matching is case-sensitive. For example, "DalratraSearchButton" becomes
             // "SearchButton".
-            string mCnt = Cr.GetType().Name.Replace("Dalratra", "").Replace("Sp", "").Replace("Data", "");
+            string mCnt = Cr.GetType().Name.Replace("Dalratra", "").Replace("Sp", "");
             if (mCnt != null)
             {
                 if (mCnt.Equals("EnterDataSecurity")
@@ -98,7 +98,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 
                 else if (mCnt.Equals("SearchData")
                       || mCnt.Equals("SearchDataLevel"))
-                    ((XtrSearchData)Cr).SetNew();
+                    (Cr as XtrSearchData)?.SetNew();
 
                 else if (mCnt.Equals("SearchCombo"))
                     ((XtrDataCombo)(Cr)).SetNew();
