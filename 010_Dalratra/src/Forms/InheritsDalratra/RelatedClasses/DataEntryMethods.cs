@@ -138,7 +138,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
         /// <summary>
         /// Writes one option header for the grid. Each column then gets three detail rows in a
         /// fixed order: visibility as 0 or 1, width, and display order. One more row is added for
-        /// each grid row.
+        /// each grouped column.
         /// </summary>
         static void ExportGridRows(ObdavoReportGrid c, string e) {
             
@@ -164,10 +164,10 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses {
                     "", grCol.Order.ToString()
                 }));
             }
-            for (int i = 0; i < c.Details.Rows.Count; i++) {
+            for (int i = 0; i < c.Details.GroupObject.Count; i++) {
                 Functions.InsertValues(35, "DataEntryDataOptionDetail", string.Concat(new string[] {
                     "", cnt.ToString(), "",
-                    Functions.CString(c.Details.Cols[c.Details.Rows[i].Index].Key),
+                    Functions.CString(c.Details.Cols[c.Details.GroupObject[i].ColIndex].Key),
                     ""
                 }));
             }
