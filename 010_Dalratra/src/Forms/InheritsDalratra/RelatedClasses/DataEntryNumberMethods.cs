@@ -176,7 +176,6 @@ namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 
             int StartCounter = Dalratra.Classes.Database.UserProperties.Group.GetGroupStartNumber(TheGroup);
 
-            if (FNumber.UseGroupStartNumber && StartCounter > 0)
             {
                 if (FNumber.UseGroupStartNumber && StartCounter > 0)
                 {
@@ -208,7 +207,7 @@ namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
                 WhereCondition = WhereOriginal;
                 if (!Dalratra.Classes.Functions.NoText(WhereCondition))
                     WhereCondition = WhereCondition + Dalratra.Classes.CardLanguage.ConnAnd;
-                WhereCondition = string.Concat(WhereCondition, FNumber.SaveInField, Dalratra.Classes.Functions.SqlEqual, StartCounter.ToString());
+                WhereCondition = string.Concat(WhereCondition, FNumber.SaveInField, Dalratra.Classes.Functions.SqlEqual, StartCounter.ToString(), Dalratra.Classes.Statics.Quote);
                 WhereCondition = Dalratra.Classes.Functions.ConcatSql("WHERE", (string)(WhereCondition ?? ""));
 
                 if (Dalratra.Classes.Functions.GetNumber(string.Concat("SELECT COUNT(*) FROM ", FDataForm.SaveInTable, WhereCondition), DataAccessingType.Number) > 0)
