@@ -27,6 +27,7 @@ namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 			// Lets the load handler read an empty string if the form is shown without ShowMe.
 			Result = new StringAndBool("", false);
 			InitializeComponent();
+			Accepted += HandleAccepted;
 		}
 
 		/// <summary>
@@ -46,9 +47,14 @@ namespace Dalratra.Forms.InheritsDalratra.RelatedClasses
 
 		private void HandleClosing(object c, System.ComponentModel.CancelEventArgs e)
 		{
-			// Runs on any close, however the form was closed, so the flag only means the dialog
-			// closed.
-			Result = new StringAndBool(txtScript.Text, true);
+			// Runs on any close, however the form was closed, so the flag is set only when the
+			// dialog was accepted.
+			Result = new StringAndBool(txtScript.Text, this.DialogResult == DialogResult.OK);
+		}
+
+		private void HandleAccepted(object c, System.ComponentModel.CancelEventArgs e)
+		{
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void HandleLoad(object c, System.EventArgs e)
