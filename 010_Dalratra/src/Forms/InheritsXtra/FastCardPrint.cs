@@ -265,7 +265,7 @@ namespace Dalratra.Forms.InheritsXtra
 			AddTemplate(0, Term("Except None"));
 			// An empty TemplateName takes the form's table name, which becomes the table filter
 			// for the query.
-			if(F.NoText(TemplateName))
+			if(F.NoText(TemplateName) && _frm != null)
 			TemplateName = _frm.GetTableName();
 			TBReader R = F.GetTBReader("Select TemplateID, TemplateName From ReportTemplates Where TableName = N'" + SqlText(TemplateName) + "'", DataAccessingType.SqlServer);
 			while(R.Read())
@@ -354,7 +354,7 @@ namespace Dalratra.Forms.InheritsXtra
 			if(id <= 0)//Save As New
 			{
 				
-				if(F.NoText(TemplateName))
+				if(F.NoText(TemplateName) && _frm != null)
 					TemplateName = _frm.GetTableName();
 				StringAndBool OP = F.InpuBox("Please Enter New Template Name");
 				if(OP.BoolValue)
@@ -451,7 +451,7 @@ namespace Dalratra.Forms.InheritsXtra
 			{
 				// The form's table name takes precedence over TemplateName.
 				if(_frm != null) return _frm.GetTableName();
-				if(F.NoText(TemplateName))
+				if(F.NoText(TemplateName) && _frm != null)
 					TemplateName = _frm.GetTableName();
 				return TemplateName;
 			}
