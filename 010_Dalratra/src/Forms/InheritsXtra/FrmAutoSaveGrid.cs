@@ -50,7 +50,7 @@ namespace Dalratra.Forms.InheritsXtra
             a1 = DataGrid.MainField.Length > 0 ? DataGrid.MainField + " = '" + SqlText(CurrentGuide) + "'" : "";
             foreach (TowStringsValue t2 in KeysToSave.Items)
             {
-                if (t2.Value2.Length > 0 && a1.Length > 0)
+                if (a1.Length > 0)
                     a1 = a1 + " AND ";
 
                 a1 = a1 + t2.Value1 + " = '" + SqlText(t2.Value2) + "'";
