@@ -235,7 +235,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
                         EL.Properties["src"] = Dalratra.Classes.Functions.BytesToString(Dalratra.Classes.Functions.ImageToBytes(Im, true));
                     break;
                 case 8:
-                    ValueColType Cw = Dalratra.Classes.Functions.GetValueType(TmpCnm, Frm);
+                    ValueColType Cw = Dalratra.Classes.Functions.GetValueType(Cn, Frm);
                     switch (Cw)
                     {
                         case ValueColType.Text:
@@ -398,7 +398,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 
                 System.Data.DataView Dv = new System.Data.DataView(Dt);
                 int CC = (int)Dalratra.Classes.Functions.GetNumber("SELECT Count(PropertyID) FROM CardValues WHERE PropertyID = " +
-                SqlText(Dalratra.Classes.Functions.CString(Dt.Rows[0]["PropertyID"])) + " AND PropertyName = '" + SqlText(Dalratra.Classes.Functions.CString(Dt.Rows[0]["PropertyID"])) +
+                SqlText(Dalratra.Classes.Functions.CString(Dt.Rows[0]["PropertyID"])) + " AND PropertyName = '" + SqlText(Dalratra.Classes.Functions.CString(Dt.Rows[0]["PropertyName"])) +
                 "' AND (PropertyValue = 'ColViewColTextID' OR PropertyValue = 'ColViewColCaption')", DataAccessingType.Data);
 
                 Dv.RowFilter = String.Format("PropertyName = 'ControlValue' AND ValueGroup = {0}", CC);
