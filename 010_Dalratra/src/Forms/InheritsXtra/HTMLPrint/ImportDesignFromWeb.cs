@@ -566,7 +566,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
         {
             string lower = p.ToLower();
             List<string> a = new List<string>();
-            int start = lower.IndexOf(">XML");
+            int start = lower.IndexOf(">xml");
             int end = 0;
             if (start > -1 && start < lower.Length - 1) end = lower.IndexOf("<li>", start + 1);
             while (start > -1 && end > -1)
@@ -575,7 +575,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
                 // Only items that contain "<font>" are kept, since the file-name helpers split on
                 // it.
                 if (item.IndexOf("<font>") > -1) a.Add(item);
-                start = lower.IndexOf(">XML", end);
+                start = lower.IndexOf(">xml", end);
                 if (start > -1 && start < lower.Length - 1) end = lower.IndexOf("<li>", start + 1);
                 else end = -1;
             }
