@@ -934,6 +934,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 
 		private object GridValue(string Name)
 		{
+			iGrid SourceGrid = Br.SourceGrid;
 			Name = Name.ToUpper();
 			string Result = "";
 			if (Name.IndexOf(StringTable.StringTable.GetString2(10288)) > -1)
@@ -944,7 +945,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 				int g = 0;
 				while (Statement.IndexOf(StringTable.StringTable.GetString2(208586)) > -1 && g < SourceGrid.Cols.Count)
 				{
-					Statement = Statement.Replace(string.Concat(StringTable.StringTable.GetString2(208586), Functions.CString((object)SourceGrid.Cols[g].Key), StringTable.StringTable.GetString2(485798)),
+					Statement = Statement.Replace(string.Concat(StringTable.StringTable.GetString2(208586), Functions.CString((object)SourceGrid.Cols[g].Key).ToUpper(), StringTable.StringTable.GetString2(485798)),
 						string.Concat(StringTable.StringTable.GetString2(1378), SqlText(Functions.CString(SourceGrid.Cells[recordIndex, g].Value)), StringTable.StringTable.GetString2(1378)));
 					g++;
 				}
@@ -1017,7 +1018,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 			{
 				recordIndex++;
 				controlIndex = 0;
-				e.Value = recordIndex < SourceGrid.Rows.Count;
+				e.Value = recordIndex < Br.SourceGrid.Rows.Count;
 			}
 		}
 
