@@ -295,6 +295,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
         {
             DefPrinter = _DefPrinter;
             DefPage = _DefPage;
+            if (!int.TryParse(DefPage, out rowIndexBeforeSet)) rowIndexBeforeSet = -1;
             rowsCount = _RwsCount;
             Controls.EnterDataDalratra.XtrNumeric _contr =
                 numTo;
