@@ -66,7 +66,7 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
 
           while (intProperty<dtFormat.Rows.Count)
             {
-                ddvFormat.RowFilter = "ControlName = '" + Dalratra.Classes.Functions.CString(((DataTable)(dtFormat)).Rows[intProperty]["ControlName"]);
+                ddvFormat.RowFilter = "ControlName = '" + Dalratra.Classes.Functions.CString(((DataTable)(dtFormat)).Rows[intProperty]["ControlName"]) + "'";
                 if (AddEachChildren(HTMLPrintTools.GetControl(Frm, Dalratra.Classes.Functions.CInt(((DataTable)(dtFormat)).Rows[intProperty]["ControlType"]), ((DataTable)(ddvFormat.Table)), this), CurrElement))
                     intProperty = intProperty + 1;
                 else e.Value = true;
