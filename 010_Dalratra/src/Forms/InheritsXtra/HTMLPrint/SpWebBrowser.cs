@@ -69,8 +69,8 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
             // Drops the first character of the enum member's name, so a name of "xSolid" gives
             // "Solid".
             string Bstyle = Enum.GetName(typeof(BorderStyle), Bs).Substring(1, Enum.GetName(typeof(BorderStyle), Bs).Length - 1);
-            // The edge is written as its numeric value, not as its name.
-            ExecuteScript("document.getElementById('" + Cr + "').style.border-" + (byte)Eg + "=" + Bw + "px " + Bstyle + " " + HTMLPrintTools.GetColor(Bc) + ";");
+            // Each edge is written by its name; All sets the whole border.
+            ExecuteScript(EdgeStyle(Cr, "border", Eg, Bw + "px " + Bstyle + " " + HTMLPrintTools.GetColor(Bc).Replace("color:", "").Replace(";", "")));
         }
 
         /// <summary>
@@ -81,7 +81,18 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
         /// <param name="Bc"></param>
         public void SetPadding(string Cr, BorderEdge Eg, int Bc)
         {
-            ExecuteScript("document.getElementById('" + Cr + "').style.padding-" + (byte)Eg + "=" + Bc + "px;");
+            ExecuteScript(EdgeStyle(Cr, "padding", Eg, Bc + "px"));
+        }
+
+        private static string EdgeStyle(string Cr, string Pr, BorderEdge Eg, string Vl)
+        {
+            if (Eg == BorderEdge.All)
+                return "document.getElementById('" + Cr + "').style." + Pr + "='" + Vl + "';";
+            string Js = "";
+            foreach (BorderEdge b in Enum.GetValues(typeof(BorderEdge)))
+                if (b != BorderEdge.All && (Eg & b) == b)
+                    Js += "document.getElementById('" + Cr + "').style." + Pr + b + "='" + Vl + "';";
+            return Js;
         }
         
         /// <summary>
@@ -118,8 +129,8 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
             {
                 // Wraps the snippet in a function that runs at once, so its variables stay local
                 // to that call.
-                string JScript = "javascript:(function(){" + JsC + "})()";
-                Document.InvokeScript(JScript);
+                string JScript = "(function(){" + JsC + "})()";
+                Document.InvokeScript("eval", new object[] { JScript });
             }
         }
         
@@ -150,8 +161,8 @@ namespace Dalratra.Forms.InheritsXtra.HTMLPrint
             // nothing matches.
             foreach (HtmlElement p in Pg.Children)
             {
-                // Compares the whole outer HTML of the element with PID.
-                if (p.OuterHtml.ToUpper() == PID)
+                // Compares the id of the element with PID.
+                if ((p.Id ?? "").ToUpper() == PID)
                     return p;
                 HtmlElement h = GetElementByID(p, PID);
                 if (h != null)
