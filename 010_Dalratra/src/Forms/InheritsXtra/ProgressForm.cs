@@ -219,6 +219,7 @@ namespace Dalratra.Forms.InheritsXtra
 
 		private void XtrButton1_Click(object sender, EventArgs e)
 		{
+			Succes = false;
 			Close();
 		}
 
