@@ -79,6 +79,11 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 case 16: Sp = GetIDStatment("$Bank_Cheques"); break;
                 case 7: Sp = GetIDStatment("$Bank_Other"); break;
             }
+            if (Sp.Length == 0)
+            {
+                LoadedCards.Add(c);
+                return;
+            }
             TBReader Rd = Functions.GetTBReader("Select TB_ID,AdjustmentConditions " +
                 "from [M_ConditionsOperationins] " +
                 "where SrcTable in (" + Sp + ") and Len(AdjustmentConditions)>0", DataAccessingType.AutoDetect);
