@@ -21,7 +21,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             {
                 // The guide's quotes are doubled because it is embedded in a SQL literal.
                 string str = Functions.GetString("EXEC GetLastChangeUser '" + c.CurrentGuide.Replace("'", "''") + "', " + c.RecordShownTime.ToString(), DataAccessingType.Normal);
-                if (!Functions.NoText(str) && str.ToUpper().Equals(Statics.CurrentUser.ToUpper()))
+                if (!Functions.NoText(str) && !str.ToUpper().Equals(Statics.CurrentUser.ToUpper()))
                 {
                     // The user's Yes or No decides whether the save continues.
                     return Functions.BooleanMessegeYesNo("Warning", ProgramLanguage.Term("SomeOneChangesThisData") + "\r\n" + Functions.GetString("SELECT UserFullName FROM Users WHERE UserName = '" + str.Replace("'", "''") + "'", DataAccessingType.ReturnedData) + "\r\n" + ProgramLanguage.Term("ContinueAnyWay") + "?");
@@ -90,7 +90,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                             }
                             else
                             {
-                                if (c.CurrentGuide.Length > 0)
+                                if ((c.CurrentGuide.Length > 0) && (c.MyReader != null))
                                 {
                                     if (c.MyReader.GetBoolean("Posted") && (currentSecurity > c.AccessLevel.Updating))
                                     {
@@ -652,6 +652,10 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 Functions.MsgBox("TheRecordCanNotBeRemoved");
                 c.SetDataDeleteFailed();
                 return false;
+            }
+            finally
+            {
+                Statics.CatchError = true;
             }
             return true;
         }
