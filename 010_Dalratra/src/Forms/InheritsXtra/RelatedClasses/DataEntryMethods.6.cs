@@ -155,7 +155,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 {
                     if (!startsWithJoin)
                     {
-                        maxCondition = " where (" + maxCondition + ")";
+                        maxCondition = "] where (" + maxCondition + ")";
                     }
                     else
                     {
@@ -196,7 +196,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                         array[1] = c.SaveInField;
                         array[2] = ") from [";
                         array[3] = e.SaveInTable;
-                        array[4] = maxCondition;
+                        array[4] = (maxCondition ?? "").Length > 0 ? maxCondition : "]";
                         c.Value = Functions.GetNumber(string.Concat(array), DataAccessingType.Database) + 1.0;
                         e.SetPendingChange(pendingChange);
                         return true;
