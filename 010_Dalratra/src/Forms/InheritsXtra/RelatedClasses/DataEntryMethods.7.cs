@@ -226,7 +226,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                 if (c.Text.Length > 0)
                 {
                     var syntax = FormDataCondition(fater);
-                    if (syntax.Length > 0) syntax = $" where {syntax})";
+                    if (syntax.Length > 0) syntax = $" and ({syntax})";
                     var isUniqueValue = true;
                     if (fater.GuideField.Length > 0)
                         isUniqueValue = Functions.GetNumber($"select isnull(count(*),0) from {fater.SaveInTable} where {c.SaveInField} = '{c.Text.Replace("'", "''")}' and {fater.GuideField} <> '{EscapeSqlValue(fater.CurrentGuide)}' {syntax}", DataAccessingType.Sql) < 1;
