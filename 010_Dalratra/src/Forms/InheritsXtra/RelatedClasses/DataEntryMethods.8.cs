@@ -53,16 +53,16 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                             {
                                 PartNo = Functions.GetNumber(
                                     "Select count(*) from " + e.SaveInTable + " where " + c.SaveInField +
-                                    "=" + c.Value.ToString() +
-                                    " AND " + e.GuideField + "='" + (e.CurrentGuide ?? "").Replace("'", "''") + "' " +
+                                    "=" + c.Value.ToString(CultureInfo.InvariantCulture) +
+                                    " AND " + e.GuideField + "<>'" + (e.CurrentGuide ?? "").Replace("'", "''") + "' " +
                                     TermCondition, Dalratra.Classes.DataAccessingType.MsAccess) < 1;
                             }
                             else
                             {
                                 PartNo = Functions.GetNumber(
                                     "Select count(*) from " + e.SaveInTable + " where " + c.SaveInField +
-                                    "=" + c.Value.ToString() +
-                                    " AND " + e.IDField + "='" + (Convert.ToString(e.CurrentID) ?? "").Replace("'", "''") + "' " +
+                                    "=" + c.Value.ToString(CultureInfo.InvariantCulture) +
+                                    " AND " + e.IDField + "<>'" + (Convert.ToString(e.CurrentID) ?? "").Replace("'", "''") + "' " +
                                     TermCondition, Dalratra.Classes.DataAccessingType.MsAccess) < 1;
 
                             }
@@ -72,7 +72,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
                                 if (c.AutoNumber)
                                 {
                                     c.Value = Functions.GetNumber("Select Max([" + c.SaveInField + "]) as NumberX from [" + e.SaveInTable +
-                                        Condition, Dalratra.Classes.DataAccessingType.MsAccess) + 1;
+                                        "] where " + (IsNo ? "" : Condition) + "[" + c.SaveInField + "] Is Not Null", Dalratra.Classes.DataAccessingType.MsAccess) + 1;
                                     return true;
                                 }
                                 e.ShowTip(c, Translator.Term("Duplicate value in") +
