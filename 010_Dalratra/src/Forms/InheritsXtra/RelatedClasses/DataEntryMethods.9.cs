@@ -20,7 +20,7 @@ StringTable.StringTable.GetString2(208586),                 c.SaveInField,      
                 string field = c.SaveInField;
                 string equals = StringTable.StringTable.GetString2(210238);
                 double value = c.Value;
-                return string.Concat(prefix, field, equals, value.ToString());
+                return string.Concat(prefix, field, equals, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             } else
                 return "";
         }
