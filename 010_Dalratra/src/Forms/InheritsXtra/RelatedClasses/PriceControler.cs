@@ -120,6 +120,8 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		{
 			if(e==null)return;
 			RemoveManualRow(e.RowIndex);
+			for(int i=0;i<manualPriceRows.Count;i++)
+				if(manualPriceRows[i]>e.RowIndex)manualPriceRows[i]--;
 		}
 		void RemoveManualRow(int row)
 		{
