@@ -115,7 +115,7 @@ namespace Dalratra.Forms.MainForms
             string c = Functions.NetText(searchBox.Text);
             System.Data.DataView e = CommandsView;
             string f = Functions.SearchRandomFields(c, new string[] { "Text" });
-            e.RowFilter = f + " OR " + "CommandName";
+            e.RowFilter = "(" + f + ") OR (" + Functions.SearchRandomFields(c, new string[] { "CommandName" }) + ")";
 			foreach(DataRowView g in e)
 			{
 				if(maxItems > resultsMenu.Items.Count)
@@ -190,7 +190,13 @@ namespace Dalratra.Forms.MainForms
                 case Keys.Return:
                     if (resultsMenu.Items.Count > 0)
                     {
-                        CommandItem_Click(resultsMenu.Items[0], e);
+                        MyMenuButton k = (MyMenuButton)resultsMenu.Items[(selectedIndex < 0 || selectedIndex >= resultsMenu.Items.Count) ? 0 : selectedIndex];
+                        if (k.DropDownItems.Count > 0)
+                        {
+                            resultsMenu.Visible = false;
+                            DatabaseVoids.RunCommand(k.MyType, k.Name);
+                        }
+                        else CommandItem_Click(k, e);
                     }
                     break;
                 case Keys.Down:
@@ -346,7 +352,7 @@ namespace Dalratra.Forms.MainForms
                 else f = "(SecurityLevel <= " + DatabaseValues.CardSecurityLevel(STp) + ")";
             }
             ThreeStringsValues g = Functions.GetSearchInformation(STp);
-            TBReader i = Functions.GetTBReader("SELECT TOP 9" + ", " + g.Value2 + " FROM " + g.Value1 + " WHERE " + g.Value3 + f, DataAccessingType.TB);
+            TBReader i = Functions.GetTBReader("SELECT TOP 9 " + g.Value2 + ", " + g.Value1 + " FROM " + g.Value3 + " WHERE " + f, DataAccessingType.TB);
             string j = "";
             string x = g.Value1;
             string[] l = x.Split(new char[] { ',' });
