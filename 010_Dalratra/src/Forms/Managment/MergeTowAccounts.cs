@@ -417,7 +417,7 @@ namespace Dalratra.Forms.Managment
                     StringTable.StringTable.GetString2(801056),
                     DateField,
                     StringTable.StringTable.GetString2(130190),
-                    XtrDateControl1.DateValue.ToString(),
+                    XtrDateControl1.DateValue.ToString(System.Globalization.CultureInfo.InvariantCulture),
                     StringTable.StringTable.GetString2(8254)
                 });
             }
@@ -429,7 +429,7 @@ namespace Dalratra.Forms.Managment
                     StringTable.StringTable.GetString2(801056),
                     DateField,
                     StringTable.StringTable.GetString2(130260),
-                    XtrDateControl2.DateValue.ToString(),
+                    XtrDateControl2.DateValue.ToString(System.Globalization.CultureInfo.InvariantCulture),
                     StringTable.StringTable.GetString2(8254)
                 });
             }
