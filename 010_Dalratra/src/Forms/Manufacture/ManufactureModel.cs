@@ -219,7 +219,7 @@ namespace Dalratra.Forms.Manufacture
             x.AddNumber("debitCurrency", "debitCurrency", false,
                125, "ObjectCodeCurrency", "debitCurrency", null, DatabaseProperties.ValuesFormat, 0, "creditCurrency");
             x.AddNumber("creditCurrency", "creditCurrency", false,
-               125, "ObjectCodeCurrency", "debitCurrency", null, DatabaseProperties.ValuesFormat, 0, "debitCurrency");
+               125, "ObjectCodeCurrency", "creditCurrency", null, DatabaseProperties.ValuesFormat, 0, "debitCurrency");
         }
 
         /// <summary>
