@@ -113,6 +113,13 @@ namespace Dalratra.Forms.Rated
                 InstanceActions.Apply(components, InstanceActions.OpenPrice);
             }
 
+            if (disposing && mainForm != null)
+            {
+                mainForm.FormClosing -= new FormClosingEventHandler(MainForm_FormClosing);
+                mainForm.SizeChanged -= new EventHandler(MainForm_SizeChanged);
+                mainForm.Resize -= new EventHandler(MainForm_LocationChanged);
+            }
+
             SlotHolderV.Apply(this, disposing, SlotHolderV.Slot10);
         }
 
