@@ -27,6 +27,8 @@ namespace Dalratra.Forms.Reports
                 }
                 if (this.accountComboBox.MyItems.Count == 1)
                     this.agentAccount = this.accountComboBox.MyItems[0];
+                if (this.NFqXPaet9aE.Value.Length == 0)
+                    this.whereClause += ")";
             }
             if (this.NFqXPaet9aE.Value.Length > 0)
             {
