@@ -32,7 +32,7 @@ namespace Dalratra.Forms.Reports
             if (agentAccount.Length > 0)
             {
                 // Select SOURCE Moves
-                foreach (DataRow dr in Functions.GetTable(string.Concat(new string[] { "Select * From [:DbName].[dbo].Mv000 Where Type = 0 and [ParentGUID] = '", EscapeSqlValue(Functions.CString(source["GUID"])), "' and [CurrencyGUID] = '", EscapeSqlValue(agentAccount), "' and [bHide] = 0" }), DataAccessingType.LINQ).Rows)
+                foreach (DataRow dr in Functions.GetTable(string.Concat(new string[] { "Select * From [:DbName].[dbo].Mv000 Where Type = 0 and [ParentGUID] = '", EscapeSqlValue(Functions.CString(source["GUID"])), "' and [AccountGUID] = '", EscapeSqlValue(agentAccount), "' and [bHide] = 0" }), DataAccessingType.LINQ).Rows)
                 {
                     DataRow res = dr;
                     TenTec.Windows.iGridLib.iGRow row = gr.Rows.Add();
@@ -115,7 +115,7 @@ namespace Dalratra.Forms.Reports
                         row.Cells["MoneyTotal"].Value = runningTotal.ToString(DatabaseProperties.ValuesFormat);
                     }
 
-                    if (gr.Text.Contains("UserData") && source["CreateUserGUID"] != null)
+                    if (gr.Text.Replace("UpdateUserData", "").Replace("PostUserData", "").Contains("UserData") && source["CreateUserGUID"] != null)
                     {
                         row.Cells["UserData"].Value = string.Concat(
                             Functions.CString(source["CreateUserGUID"]),
