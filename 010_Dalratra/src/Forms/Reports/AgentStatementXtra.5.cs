@@ -117,10 +117,9 @@ namespace Dalratra.Forms.Reports
                         if (showRunningTotal) nRow.Cells[StringTable.StringTable.GetString2(12514)].Value = nRow.Cells[StringTable.StringTable.GetString2(22416)].Value;
                     }
                 }
-                // Every row is filled first and then removed when hideZeroRows is set, without
-                // checking its amount, so with this flag the grid keeps none of these entries
-                // while Debit, Credit and Total still include them.
-                if (hideZeroRows) Rows.Rows.RemoveAt(nRow.Index);
+                // Every row is filled first and then removed when hideZeroRows is set and its
+                // amount is zero, while Debit, Credit and Total still include it.
+                if (hideZeroRows && Functions.CNumber(nRow.Cells[StringTable.StringTable.GetString2(22416)].Value) == 0) Rows.Rows.RemoveAt(nRow.Index);
             }
             // Only the last entry's sign flag survives the loop, so the whole section total is
             // negated when the final row is negative, whatever the earlier rows were.
