@@ -81,7 +81,7 @@ namespace Dalratra.Forms.Reports {
             if (grid.Cols.KeyExists("Note")) subRow.Cells["NoCheck"].Value = subRow.Cells["Note"].Value = Translator.Term("PayDoneFor");
             if (agentAccount == Functions.CString(gType)) {
               if (minus > 0) RunningDifference -= payments; else RunningDifference += payments;
-              Totals[0] = Totals[0] + payments;
+              if (minus > 0) Totals[1] = Totals[1] + payments; else Totals[0] = Totals[0] + payments;
             }
           }
         }
