@@ -44,7 +44,7 @@ namespace Dalratra.Forms.Reports
 			{
 				if (!Convert.ToBoolean(ChoiceAdder["OnlyDirect"]))
 				{
-					whereClause += "  AND (O_Attach <> 1) ";
+					whereClause += "  (O_Attach <> 1) ";
 				}
 			}
 			if ((SecondSearch.Value + "").Length > 0)
@@ -55,7 +55,7 @@ namespace Dalratra.Forms.Reports
 				string agentValue = SecondSearch.Value.Replace("'", "''");
 				if ((whereClause + "").Length > 0)
 				{
-					condit = "   ("
+					condit = " AND ("
 						+ "    ClientCode IN"
 						+ "          (SELECT AccountsClients.AccountClient"
 						+ "         FROM AccountsClients"
@@ -153,7 +153,7 @@ namespace Dalratra.Forms.Reports
 				{
 					whereClause = "(ClientCode IN"
 						+ " (Select AccountId from AccountsAllRegestriction where (AccountId=ClientCode) "
-						+ "  (and FormName=" + F.Separator + condi + F.Separator
+						+ "  and (FormName=" + F.Separator + condi + F.Separator
 						+ GetGlobalVariable(StringTable.StringTable.GetString2(236754)) + F.Separator
 						+ GetGlobalVariable(StringTable.StringTable.GetString2(236778)) + F.Separator + ")))";
 				}
