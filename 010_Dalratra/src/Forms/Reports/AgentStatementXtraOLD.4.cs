@@ -93,7 +93,7 @@ namespace Dalratra.Forms.Reports
             // This reads back the STMT_TOT_COL cell, so it must stay after every branch that sets
             // that cell. The cell may hold a formatted string or a raw double, and CNumber parses
             // either.
-            double num5 = Dalratra.Classes.Functions.CNumber(iGRow.Cells["STMT_TOT_COL"].Value) / Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_SIGNS"]) / ExchangeRateOption.Value;
+            double num5 = Dalratra.Classes.Functions.CNumber(iGRow.Cells["STMT_TOT_COL"].Value) / Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_SIGNS"]);
             
             iGCell6.Value = num5.ToString(DatabaseProperties.ValuesFormat);
             iGRow.Cells["MT_NO"].Value = dtRow["MT_NO"];
@@ -104,7 +104,7 @@ namespace Dalratra.Forms.Reports
             // The same currency test as above, but it compares through CString rather than
             // ToString.
             if (Dalratra.Classes.Functions.CString(dtRow["CGROUP"]) == CurrencyOption.Value)
-                Xtra_ += (Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FEE"]) - Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FTAX"])) / Dalratra.Classes.Functions.CNumber(dtRow["STMT_UNITS"]);
+                Xtra_ += (Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FEE"]) - Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FTAX"])) * Dalratra.Classes.Functions.CNumber(dtRow["STMT_UNITS"]);
             else
                 Xtra_ += (Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FEE"]) - Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FTAX"])) * Dalratra.Classes.Functions.CNumber(dtRow["STMT_UNITS"]) / ExchangeRateOption.Value;
             // The value returned depends on both the currency branch and includeDetails. When
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.Reports
             {
                 if (this.includeDetails)
                 {
-                    num6 = Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE"]) / ExchangeRateOption.Value;
+                    num6 = (Dalratra.Classes.Functions.CNumber(dtRow["STMT_LOC_FEE_INC"]) + Dalratra.Classes.Functions.CNumber(dtRow["STMT_TOT_FOTH"])) / ExchangeRateOption.Value;
                 }
                 else
                 {
