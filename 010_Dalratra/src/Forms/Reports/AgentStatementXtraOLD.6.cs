@@ -21,7 +21,7 @@ namespace Dalratra.Forms.Reports
         private void FillStatementGrid(DataRow dr, ObdavoReportView.ReportGrid grid)
         {
             //Payments
-            var Sql = "Cash Br.ID,Price,ID";
+            var Sql = "SELECT *";
             Sql += " FROM VwFcAgentPaid";
             Sql += " Where Active = 1";
             // Doubling single quotes keeps the value inside the SQL literal. The guide's closing
@@ -101,7 +101,7 @@ namespace Dalratra.Forms.Reports
                 rateCell.Value = rate.ToString(DatabaseProperties.RateFormat);
                 if (!dr["Note"].NoText()) r.Cells["Note"].Value = dr["CashCode"].CString() + " - " + dr["CashOrderGuide"].CString();
                 if (!dr["Num"].NoText()) r.Cells["Num"].Value = dr["NumCode"].CString() + " - " + dr["NumName"].CString();
-                if (dr["BankName"] == null)
+                if (dr["BankName"].NoText())
                     r.Cells["Bank"].Value = Translator.Term("Cash");
                 else
                     r.Cells["Bank"].Value = dr["BankName"].CString();
