@@ -794,7 +794,7 @@ namespace Dalratra.Forms.Reports
             if (AsOfDate.DateValue > 1d)
             {
                 double DateValue = AsOfDate.DateValue;
-                DateFilter = Str.GetString2(1530138) + DateValue.ToString();
+                DateFilter = Str.GetString2(1530138) + DateValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // A filter on these two choices applies only when exactly one of them is checked. When
