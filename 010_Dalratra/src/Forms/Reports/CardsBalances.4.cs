@@ -55,7 +55,7 @@ namespace Dalratra.Forms.Reports
                 // keeps its current cell value.
                 if (drow.Table.Columns.IndexOf(str) > -1)
                     grow.Cells[str].Value = drow[str];
-                else if (drcn != null)
+                else if (drcn != null && drcn.Table.Columns.IndexOf(str) > -1)
                     grow.Cells[str].Value = drcn[str];
             }
 
@@ -121,8 +121,8 @@ namespace Dalratra.Forms.Reports
             string currency = " " + CurrencySearch2.Value + " ";
             string rateText, clause;
             double rate = GetAmount();
-            rateText = rate.ToString();
-            string head = currency;
+            rateText = rate.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string head = "1 = 1";
             string joiner = " AND ";
             string[] parts;
             string tail;
