@@ -780,7 +780,7 @@ namespace Dalratra.Forms.Reports
             RoundValue = AmountField.Value;
             string TotalQry;
             TotalQry = StringTable.StringTable.GetString2(503214) + CQueryPart(0) + StringTable.StringTable.GetString2(504182) +
-            SqlValue(this.CurrencySearch2.Value) + StringTable.StringTable.GetString2(13018) + CrossCondition() + StringTable.StringTable.GetString2(506466) + RoundValue.ToString() +
+            SqlValue(this.CurrencySearch2.Value) + StringTable.StringTable.GetString2(13018) + CrossCondition() + StringTable.StringTable.GetString2(506466) + RoundValue.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             StringTable.StringTable.GetString2(506946) + SqlValue(this.CurrencySearch2.Value) + StringTable.StringTable.GetString2(13018) + CrossCondition() + StringTable.StringTable.GetString2(507418) +
             RQueryConditions() + StringTable.StringTable.GetString2(508906) + CQueryPart(1) + StringTable.StringTable.GetString2(508932);
             return TotalQry;
@@ -895,9 +895,9 @@ namespace Dalratra.Forms.Reports
             if (!From.IsEmpty)
                 Q = Q + StringTable.StringTable.GetString2(19388) + Dalratra.Classes.DatabaseValues.CostCenterCondition(From.Value, StringTable.StringTable.GetString2(30210)) + StringTable.StringTable.GetString2(8254);
             if (!To.IsEmpty)
-                Q = Q + StringTable.StringTable.GetString2(19388) + Dalratra.Classes.DatabaseValues.ProjectsCondition(To.Value, StringTable.StringTable.GetString2(30210)) + StringTable.StringTable.GetString2(8254);
+                Q = Q + StringTable.StringTable.GetString2(19388) + Dalratra.Classes.DatabaseValues.ProjectsCondition(To.Value, StringTable.StringTable.GetString2(36596)) + StringTable.StringTable.GetString2(8254);
             if (!Branch.IsEmpty)
-                Q = Q + StringTable.StringTable.GetString2(19388) + Dalratra.Classes.DatabaseValues.BranchsCondition(Branch.Value, StringTable.StringTable.GetString2(30210)) + StringTable.StringTable.GetString2(8254);
+                Q = Q + StringTable.StringTable.GetString2(19388) + Dalratra.Classes.DatabaseValues.BranchsCondition(Branch.Value, StringTable.StringTable.GetString2(36484)) + StringTable.StringTable.GetString2(8254);
             if (!ItemGroupsFrom.IsEmpty)
                 Q = Q + StringTable.StringTable.GetString2(19388) + Dalratra.Classes.DatabaseValues.GroupCondition(ItemGroupsFrom.Value, StringTable.StringTable.GetString2(173672)) + StringTable.StringTable.GetString2(8254);
             if (!ItemGroupsTo.IsEmpty)
