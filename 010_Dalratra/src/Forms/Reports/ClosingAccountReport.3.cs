@@ -78,8 +78,8 @@ namespace Dalratra.Forms.Reports
                 sourceQ2 = new string[5];
                 sourceQ2[0] = "SELECT  T.TransactionGroupId,  T.TransactionId,  T.AccountId AccountId,  T.CustomerId AccountNo,  T.TDate TransDate,  T.Title Title,  C.Name AccountName,  T.AmountCur,  T.Rate,  T.Debit,  T.Credit,  T.Balance,  T.DebitCur,  T.CreditCur,  T.BalanceCur,  T.Notes DetailsNo,  N.Name AS CurName,  T.CurrencyId,  T.KeyId As RefNo,  C.Type,  T.UserId,  U.Name AS UserName,  T.CostCenterId,  T.CC1Id,  T.CC2Id,  T.CC3Id,  T.CC4Id,  T.CC5Id  , T.CustomerTypeId, T.AccountTypeId FROM  Accounts AS C  Inner JOIN  Currencies As N  On C.CurrencyId=N.CurrencyId  Inner JOIN  Transactions AS T  ON  C.AccountId=T.AccountId  Left JOIN  Users AS U  ON  T.UserId=U.UserId WHERE  T.TransactionGroupId Not In Select GeneralGroupId From Members ";
                 sourceQ2[1] = CurrencySearch2.Value;
-                sourceQ2[2] = ",'','', ForAccountId, '', Debit, Credit FROM View_OpeningBalance";
-                sourceQ2[3] = rateValue.ToString();
+                sourceQ2[2] = ",'','', ForAccountId, '', Debit*";
+                sourceQ2[3] = rateValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 sourceQ2[4] = ", ForCurrencyId, '', IIf(IsNull(RateCur),0,RateCur)";
             }
             else
