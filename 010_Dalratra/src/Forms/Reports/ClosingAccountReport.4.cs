@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Reports
             foreach (DataColumn item in st.Columns)
             {
                 c = item;
-                var cat = c.ColumnName.ToUpper();
+                var cat = c.ColumnName;
                 if (cat != null)
                 {
                     switch (cat)
