@@ -155,7 +155,10 @@ namespace Dalratra.Forms.Reports
 				int kindId;
 				int.TryParse(primarySearch.Value, out kindId);
 				table = Functions.GetTable("SELECT Accounts.ID, Accounts.Number, Accounts.Name, General.Log FROM Accounts INNER JOIN General ON Accounts.ID = General.ID WHERE Accounts.AccountsKindID= " + kindId + " ORDER BY Accounts.Number", DataAccessingType.SingleValueWithErrorReport);
-				AddAccountRow(primarySearch.Value, table.Rows[0][""].ToString(), table.Rows[0][""].ToString(), Functions.CString(table.Rows[0][""]), Functions.CString(table.Rows[0][""]));
+				if (table.Rows.Count > 0)
+				{
+					AddAccountRow(primarySearch.Value, table.Rows[0][""].ToString(), table.Rows[0][""].ToString(), Functions.CString(table.Rows[0][""]), Functions.CString(table.Rows[0][""]));
+				}
 			}
 			else
 			{
