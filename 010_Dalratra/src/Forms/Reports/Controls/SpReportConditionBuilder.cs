@@ -157,8 +157,7 @@ namespace Dalratra.Forms.Reports.Controls
                 if (Grd.Rows[i].Level > 0)
                 {
                     if (!Functions.NoText(Grd.Cells[i, 0].Text) &&
-                    !Functions.NoText(Grd.Cells[i, 1].Text) &&
-                    !Functions.NoText(Grd.Cells[i, 2].Text))
+                    !Functions.NoText(Grd.Cells[i, 1].Text))
                     {
                         Functions.InsertValues(35, ProgramLanguage.Term(1094068),
                         string.Concat(new string[]{Id.ToString(),
