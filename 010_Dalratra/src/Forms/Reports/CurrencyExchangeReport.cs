@@ -270,8 +270,9 @@ namespace Dalratra.Forms.Reports
         {
             get
             {
-                // The currency filter is always present. The other parts are appended only when
-                // longer than five characters, so an empty condition adds nothing.
+                // The currency filter is always present. The other condition parts are appended only
+                // when longer than five characters, and the cost center and account only when
+                // chosen, so an empty condition adds nothing.
                 string condition = string.Concat(Strings.GetString2(236100), SqlValue(CurrencySearch2.Value), Strings.GetString2(2094));
                 string part = DataSourceCondition;
                 if (part.Length > 5) condition = string.Concat(condition, Strings.GetString2(19388), part, Strings.GetString2(8254));
@@ -279,8 +280,8 @@ namespace Dalratra.Forms.Reports
                 if (part.Length > 5) condition = string.Concat(condition, Strings.GetString2(19388), part, Strings.GetString2(8254));
                 part = BuildPostedCondition();
                 if (part.Length > 5) condition = string.Concat(condition, Strings.GetString2(19388), part, Strings.GetString2(8254));
-                if (EdtCostCenter.Value.Length > 5) condition = string.Concat(condition, Strings.GetString2(236148), SqlValue(EdtCostCenter.Value), Strings.GetString2(2094));
-                if (EdtAccountCode.Value.Length > 5) condition = string.Concat(condition, Strings.GetString2(236188), SqlValue(EdtAccountCode.Value), Strings.GetString2(2094));
+                if (EdtCostCenter.Value.Length > 0) condition = string.Concat(condition, Strings.GetString2(236148), SqlValue(EdtCostCenter.Value), Strings.GetString2(2094));
+                if (EdtAccountCode.Value.Length > 0) condition = string.Concat(condition, Strings.GetString2(236188), SqlValue(EdtAccountCode.Value), Strings.GetString2(2094));
                 return condition;
             }
         }
