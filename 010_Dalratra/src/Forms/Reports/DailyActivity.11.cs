@@ -27,6 +27,7 @@ namespace Dalratra.Forms.Reports
             if (Functions.CString(DbStr) != "") DbStr = " AND (" + DbStr + ")";
             string AnotherStr = BuildCondition("DailyActivityIncudedDatabasesWithoutAlias");
             if (Functions.CString(AnotherStr) != "" && Functions.CString(DbStr) != "") DbStr = DbStr + " AND (" + AnotherStr + ")";
+            else if (Functions.CString(AnotherStr) != "") DbStr = AnotherStr;
             AnotherStr = BuildCheckFilter("DailyActivityIncudedDatabasesWithoutAliasAndWithCoumn");
             if (Functions.CString(AnotherStr) != "" && Functions.CString(DbStr) != "") DbStr = DbStr + " AND (" + AnotherStr + ")";
             else if (Functions.CString(AnotherStr) != "") DbStr = AnotherStr;
