@@ -28,7 +28,7 @@ namespace Dalratra.Forms.Reports
                 else
                     res = Str.GetString2(1402) + localSource + General.SpaceChar + EqualString;
             }
-            localSource = this.DateFromCondition(TableAlias + S.Posted);
+            localSource = this.DateFromCondition(TableAlias + S.TheDate);
             if (localSource.Length > 0)
             {
                 if (res.Length > 0)
@@ -67,14 +67,14 @@ namespace Dalratra.Forms.Reports
                     res = Str.GetString2(1402) + DatabaseValues.AccountCondition(AccountSearch.Value, TableAlias + S.AccountId) + General.SpaceChar + EqualString;
             if (FromCodeSearch.Value.Length > 0)
                 if (res.Length > 0)
-                    res = res + S.and + TableAlias + Str.GetString2(432460) + FromCodeSearch.Value + Str.GetString2(2094);
+                    res = res + S.and + TableAlias + Str.GetString2(432460) + FromCodeSearch.Value.Replace("'", "''") + Str.GetString2(2094);
                 else
-                    res = Str.GetString2(1402) + TableAlias + Str.GetString2(432460) + FromCodeSearch.Value + Str.GetString2(2094);
+                    res = Str.GetString2(1402) + TableAlias + Str.GetString2(432460) + FromCodeSearch.Value.Replace("'", "''") + Str.GetString2(2094);
             if (ToCodeSearch.Value.Length > 0)
                 if (res.Length > 0)
-                    res = res + S.and + TableAlias + Str.GetString2(559742) + ToCodeSearch.Value + Str.GetString2(2094);
+                    res = res + S.and + TableAlias + Str.GetString2(559742) + ToCodeSearch.Value.Replace("'", "''") + Str.GetString2(2094);
                 else
-                    res = Str.GetString2(1402) + TableAlias + Str.GetString2(559742) + ToCodeSearch.Value + Str.GetString2(2094);
+                    res = Str.GetString2(1402) + TableAlias + Str.GetString2(559742) + ToCodeSearch.Value.Replace("'", "''") + Str.GetString2(2094);
             if (GroupSearch.Value.Length > 0)
                 if (res.Length > 0)
                     res = res + S.and + DatabaseValues.GroupCondition(GroupSearch.Value, TableAlias + "GroupOfAccountId") + General.SpaceChar + EqualString;
@@ -103,21 +103,21 @@ namespace Dalratra.Forms.Reports
                     res = Str.GetString2(1402) + clause + General.SpaceChar + EqualString;
             if (DepartmentSearch.Value.Length > 0)
                 if (res.Length > 0)
-                    res = res + S.and + TableAlias + Str.GetString2(1303370) + DepartmentSearch.Value + Str.GetString2(2094);
+                    res = res + S.and + TableAlias + Str.GetString2(1303370) + DepartmentSearch.Value.Replace("'", "''") + Str.GetString2(2094);
                 else
-                    res = Str.GetString2(1402) + TableAlias + Str.GetString2(1303370) + DepartmentSearch.Value + Str.GetString2(2094);
+                    res = Str.GetString2(1402) + TableAlias + Str.GetString2(1303370) + DepartmentSearch.Value.Replace("'", "''") + Str.GetString2(2094);
             if (ReferenceSearch.Value.Length > 0)
                 if (res.Length > 0)
-                    res = res + S.and + TableAlias + Str.GetString2(432574) + ReferenceSearch.Value + Str.GetString2(2094);
+                    res = res + S.and + TableAlias + Str.GetString2(432574) + ReferenceSearch.Value.Replace("'", "''") + Str.GetString2(2094);
                 else
-                    res = Str.GetString2(1402) + TableAlias + Str.GetString2(432574) + ReferenceSearch.Value + Str.GetString2(2094);
+                    res = Str.GetString2(1402) + TableAlias + Str.GetString2(432574) + ReferenceSearch.Value.Replace("'", "''") + Str.GetString2(2094);
             localSource = GetConditionText(1);
             if (localSource.Length > 0)
                 res = res + PrefixCondition(res.Length > 0, localSource);
             if (FirstAmount.Value > 0)
-                res = res + PrefixCondition(res.Length > 0, TableAlias + Str.GetString2(1191064) + FirstAmount.Value.ToString());
+                res = res + PrefixCondition(res.Length > 0, TableAlias + Str.GetString2(1191064) + FirstAmount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             if (SecondAmount.Value > 0)
-                res = res + PrefixCondition(res.Length > 0, TableAlias + Str.GetString2(1191094) + SecondAmount.Value.ToString());
+                res = res + PrefixCondition(res.Length > 0, TableAlias + Str.GetString2(1191094) + SecondAmount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             if (res.Length > 0)
                 res = Str.GetString2(18716) + res;
             SecurityLevelFieldForBills = S.GetVoucherSecurityLevel;
