@@ -2,6 +2,7 @@ using Dalratra.Classes;
 using Dalratra.Forms.Inherits;
 
 using System;
+using System.Globalization;
 
 namespace Dalratra.Forms.Reports
 {
@@ -154,11 +155,10 @@ namespace Dalratra.Forms.Reports
             if (tempCondition.CompareTo(string.Empty) > 0) operator_Renamed = string.Concat(operator_Renamed, PrefixCondition((operator_Renamed.CompareTo(string.Empty) > 0), tempCondition));
 
             // A zero amount counts as "no threshold", so a threshold of exactly zero can't be
-            // filtered on. The decimal is written with ToString(), which follows the current
-            // culture's number format.
-            if (FirstAmount.Value != 0m) operator_Renamed = string.Concat(operator_Renamed, PrefixCondition((operator_Renamed.CompareTo(string.Empty) > 0), string.Concat(StringTable.StringTable.GetString2(1304120), FirstAmount.Value.ToString())));
+            // filtered on. The decimal is written with the invariant culture's number format.
+            if (FirstAmount.Value != 0m) operator_Renamed = string.Concat(operator_Renamed, PrefixCondition((operator_Renamed.CompareTo(string.Empty) > 0), string.Concat(StringTable.StringTable.GetString2(1304120), FirstAmount.Value.ToString(CultureInfo.InvariantCulture))));
 
-            if (SecondAmount.Value != 0m) operator_Renamed = string.Concat(operator_Renamed, PrefixCondition((operator_Renamed.CompareTo(string.Empty) > 0), string.Concat(StringTable.StringTable.GetString2(1304162), SecondAmount.Value.ToString())));
+            if (SecondAmount.Value != 0m) operator_Renamed = string.Concat(operator_Renamed, PrefixCondition((operator_Renamed.CompareTo(string.Empty) > 0), string.Concat(StringTable.StringTable.GetString2(1304162), SecondAmount.Value.ToString(CultureInfo.InvariantCulture))));
 
             if (DepartmentSearch.Value.CompareTo(string.Empty) > 0) {
                 // The department value is escaped once and used twice in the same fragment, so
