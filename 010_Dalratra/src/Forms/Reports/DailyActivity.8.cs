@@ -183,9 +183,9 @@ namespace Dalratra.Forms.Reports
                         total[primaryReader.GetString(StringTable.StringTable.GetString2(13880)) + StringTable.StringTable.GetString2(8192) + primaryReader.GetString(StringTable.StringTable.GetString2(32882))] += activityTotals.Value1;
                     }
 
-                    // This overwrites slot 4 of the group with the latest record's quantity rather
-                    // than adding to it, so the group keeps the quantity of its last record.
-                    RowData[primaryReader.GetString(StringTable.StringTable.GetString2(13880)), 4] = primaryReader.GetInt(StringTable.StringTable.GetString2(24814));
+                    // This adds the record's quantity to slot 4 of the group, so the group holds
+                    // the total quantity of its records.
+                    RowData[primaryReader.GetString(StringTable.StringTable.GetString2(13880)), 4] += primaryReader.GetInt(StringTable.StringTable.GetString2(24814));
                     
                     // This assumes the progress bar maximum is at least the record count. Setting
                     // Value past Maximum throws.
