@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -494,6 +495,7 @@ namespace Dalratra.Forms.Reports.DinamicReports
                 r.Cells["EntryGuid"].Value = dr["EntryGuid"];
                 r.Cells["EntrySide"].Value = dr["EntrySide"];
                 r.Cells["ExchangeRate"].Value = dr["EntryExchangeRate"];
+                r.Cells["NoteCheckedStatus"].Value = Functions.CBoolean(dr["NoteCheckedStatus"]);
                 AddToTotals(dr);
                 originalStates.Add(new StringAndTowBool(dr["NoteGuid"].ToString(), Functions.CBoolean(dr["EntrySide"]), Functions.CBoolean(dr["NoteCheckedStatus"])));
             }
@@ -606,17 +608,17 @@ namespace Dalratra.Forms.Reports.DinamicReports
                 {
                     d = FromDate.DateValue;
                     if (cond.Length > 0)
-                        cond = cond + " and ([Note].NoteReportDate >= " + d.ToString() + " )";
+                        cond = cond + " and ([Note].NoteReportDate >= " + d.ToString(CultureInfo.InvariantCulture) + " )";
                     else
-                        cond = "([Note].NoteReportDate >= " + d.ToString() + " )";
+                        cond = "([Note].NoteReportDate >= " + d.ToString(CultureInfo.InvariantCulture) + " )";
                 }
                 if (ToDate.DateValue > 0)
                 {
                     d = ToDate.DateValue;
                     if (cond.Length > 0)
-                        cond = cond + " and ([Note].NoteReportDate <= " + d.ToString() + ")";
+                        cond = cond + " and ([Note].NoteReportDate <= " + d.ToString(CultureInfo.InvariantCulture) + ")";
                     else
-                        cond = "([Note].NoteReportDate <= " + d.ToString() + ")";
+                        cond = "([Note].NoteReportDate <= " + d.ToString(CultureInfo.InvariantCulture) + ")";
                 }
 
                 if (cond.Length > 0)
@@ -659,9 +661,9 @@ namespace Dalratra.Forms.Reports.DinamicReports
             if (!(this["EntrySide"] == this["WithoutEntrySide"]))
             {
                 if (this["EntrySide"])
-                    Confirm = "(NoteCheckValue = 0)";
-                else
                     Confirm = "(NoteCheckValue <> 0) ";
+                else
+                    Confirm = "(NoteCheckValue = 0)";
             }
             string f = "";
             // When exactly one of cond and Confirm has text, concatenating them yields just that
@@ -715,7 +717,7 @@ namespace Dalratra.Forms.Reports.DinamicReports
                 double rate = AmountField.Value;
                 // The rate is written with up to ten decimals and no grouping, so it stays a
                 // single SQL number literal.
-                parts[3] = rate.ToString("0.##########");
+                parts[3] = rate.ToString("0.##########", CultureInfo.InvariantCulture);
                 // StatusCaption maps status 0 with check value 0, status 1 with check value 0, and
                 // status 0 with a nonzero check value to the first three terms in that order. Any
                 // other combination gets the fourth term.
