@@ -125,9 +125,8 @@ namespace Dalratra.Forms.Reports
                 if (LCon.Length > 3) LCon = LCon + " AND ";
                 LCon = LCon + u1;
             }
-            // The prefix is added before the device term is appended. When no earlier term exists,
-            // the device term comes back without the prefix.
-            if (LCon.Trim().Length > 3) LCon = "EventsViewer.FSQuery.Master.LI.ConAll" + LCon;
+            // The prefix is added after the device term is appended, so a lone device term also
+            // gets it.
             u1 = BuildCondition("EventsViewer.FSQuery.Master.Devices");
             if (u1.Length > 2)
             {
@@ -135,6 +134,7 @@ namespace Dalratra.Forms.Reports
                 if (LCon.Length > 3) LCon = LCon + " AND ";
                 LCon = LCon + u1;
             }
+            if (LCon.Trim().Length > 3) LCon = "EventsViewer.FSQuery.Master.LI.ConAll" + LCon;
             return LCon;
         }
 
@@ -221,7 +221,7 @@ namespace Dalratra.Forms.Reports
             FieldName = FieldName.ToUpper();
             foreach (TowStringsAndInt x in GLvt)
             {
-                if (x.Value1 == FieldName) return x;
+                if (x.Value2 == FieldName) return x;
             }
             return null;
         }
@@ -301,7 +301,7 @@ namespace Dalratra.Forms.Reports
                 ReportGrid.Details.Cells[Reader.CurrentRowIndex, "EventType"].Value = Reader["EventType"];
                 ReportGrid.Details.Cells[Reader.CurrentRowIndex, "Time"].Value = Reader.IsNull("EventDateTime", "Time");
                 ReportGrid.Details.Cells[Reader.CurrentRowIndex, "Date"].Value = Reader["EventDateTime"];
-                ReportGrid.Details.Cells[Reader.CurrentRowIndex, "ID"].Value = Reader["EventDateTime"];
+                ReportGrid.Details.Cells[Reader.CurrentRowIndex, "ID"].Value = Reader["ID"];
                 ReportGrid.Details.Cells[Reader.CurrentRowIndex, "Name"].Value = Reader["Name"];
             }
             // The tables are emptied after loading so their rows don't outlive the report.
