@@ -621,7 +621,7 @@ namespace Dalratra.Forms.Reports
             // A level of 1 passes 0, which adds direct children only. A level of 3 adds three
             // generations. Level 0 or less adds none.
             if (File.GetInt(StringTable.StringTable.GetString2(150334)) > 0)
-                AddChildRows(File.GetString(StringTable.StringTable.GetString2(147080)), File.GetInt(StringTable.StringTable.GetString2(150334)) - 1, Totals, 1, ReportGrid.Details.Rows[ReportGrid.Details.Rows.Count - 1]);
+                AddChildRows(File.GetString(StringTable.StringTable.GetString2(147080)), File.GetInt(StringTable.StringTable.GetString2(150334)) - 1, Totals, 1, ReportGrid.Details.Rows.Count > 0 ? ReportGrid.Details.Rows[ReportGrid.Details.Rows.Count - 1] : null);
 
             double Total = Classes.Functions.CNumber(Totals.Compute(StringTable.StringTable.GetString2(1222628), ""));
             return Total;
@@ -668,7 +668,7 @@ namespace Dalratra.Forms.Reports
 
                     // The parent's tree button is shown only once at least one child row has been
                     // added.
-                    if (HasChild)
+                    if (HasChild && ParentRow != null)
                     {
                         ParentRow.TreeButton = iGTreeButtonState.Visible;
                     }
