@@ -155,7 +155,7 @@ namespace Dalratra.Forms.Reports
             
             List<string> Subs = new List<string>();
 
-            DataTable Dt = Functions.GetTable("SELECT [ValueText],[ValueNumeric],[ControlType],[ControlName] FROM [Printing_FormatsTable] WHERE [FormatID]=" + ID + "",DataAccessingType.NewConnection);
+            DataTable Dt = Functions.GetTable("SELECT [ValueText],[ValueNumeric],[ControlType],[ControlName],[ControlBinary] FROM [Printing_FormatsTable] WHERE [FormatID]=" + ID + "",DataAccessingType.NewConnection);
 
             xw.WriteStartElement("Values");
             for (int i = 0; i < Dt.Rows.Count; i++)
@@ -222,7 +222,7 @@ namespace Dalratra.Forms.Reports
                     XmlNodeList xnl = xDoc.GetElementsByTagName("Form-Data");
                     if (xnl.Count == 0) xnl = xDoc.GetElementsByTagName(ProgramProperties.ProgamName);
                     if (xnl.Count == 0) xnl = xDoc.GetElementsByTagName("Prirora-Co");
-                    ImportSinglReportFromXML(xnl[0].ChildNodes[1].ChildNodes, CardTp, TmplateName);
+                    ImportSinglReportFromXML((xnl[0].Name == "Form-Data") ? xnl[0].ChildNodes : xnl[0].ChildNodes[1].ChildNodes, CardTp, TmplateName);
                 }
                 else
                 {
@@ -512,7 +512,7 @@ namespace Dalratra.Forms.Reports
                 }
             }
             Qry = Qry.ToUpper();
-            Qry = Qry.Replace("@IDemployee@", "'" + Emp + "'");
+            Qry = Qry.Replace("@IDEMPLOYEE@", "'" + Emp + "'");
             Qry = Qry.Replace("@FD@", FDt.ToString());
             Qry = Qry.Replace("@TD@", TDt.ToString());
             Qry = Qry.Replace("@Emp@", "@IDEmp@");
@@ -584,7 +584,7 @@ namespace Dalratra.Forms.Reports
         public static List<Strings4Doubles3> GetExtraValuesOfEmployee(string Emp, double FDt, double TDt,bool AsTotals,double PriodH,double PriodD)
         {
             List<Strings4Doubles3> tr = new List<Strings4Doubles3>();
-            TBReader qry = Functions.GetTBReader("SELECT [Qury],[NameID],[TableName],[Name],[CashField],[CashName],[CashRate] FROM [Payments_Cards] WHERE [Qury] != '' AND [PK]='" + Emp + "'", DataAccessingType.OnTheGo);
+            TBReader qry = Functions.GetTBReader("SELECT [Qury],[NameID],[TableName],[Name],[CashField],[CashName],[CashRate],[Type] FROM [Payments_Cards] WHERE [Qury] != '' AND [PK]='" + Emp + "'", DataAccessingType.OnTheGo);
             Strings4Doubles3 Hour;
             string Qu;
             double ml;
@@ -592,7 +592,7 @@ namespace Dalratra.Forms.Reports
             if (Hour.Number > 0) tr.Add(Hour);
             while (qry.Read())
             {
-                Qu = qry.GetString("Joins").Trim();
+                Qu = qry.GetString("Qury").Trim();
                 ml = 0;
                 if (!Functions.NoText(Qu))
                 {
