@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Dalratra.Classes;
 using System.Data;
@@ -14,6 +15,7 @@ namespace Dalratra.Forms.Reports
     public class FrmContractsRB : FinalReport
     {
         private System.ComponentModel.IContainer components;
+        private readonly Dictionary<object, string> bondKinds = new Dictionary<object, string>();
         private Dalratra.Controls.EnterData.EnterBySearch enterBySearch2;
         private Dalratra.Controls.EnterData.EnterBySearch enterBySearch3;
         private Dalratra.Controls.EnterData.EnterBySearch enterBySearch1;
@@ -269,6 +271,7 @@ namespace Dalratra.Forms.Reports
                         {
                             ((Dalratra.Forms.DataEntry.Warehouses.FrmBond)f).TempOption = true;
                             ((Dalratra.Forms.DataEntry.Warehouses.FrmBond)f).DataRecordNew+=new EventHandler(Bond_DataRecordNew);
+                            ((Dalratra.Forms.DataEntry.Warehouses.FrmBond)f).FormClosed += delegate { bondKinds.Remove(f); };
                         }
                     }
                 }
@@ -286,13 +289,14 @@ namespace Dalratra.Forms.Reports
                 // opened, so changing the selection in between prefills from the newly selected
                 // contract.
                 __Frm.EntryGrid["Notes", 0] = Functions.GetString("Select Ser from Contras Where ContraType = 8 AND Contras.Kind='" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "'", DataAccessingType.ExecuteScaler);
-                __Frm.EntryGrid["Store", 0] = Functions.GetString("Select Ser from Stores Where Code in (Select Store from Contras Where ContraType = 8 AND Contras.Kind='" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "'", DataAccessingType.ExecuteScaler);
+                __Frm.EntryGrid["Store", 0] = Functions.GetString("Select Ser from Stores Where Code in (Select Store from Contras Where ContraType = 8 AND Contras.Kind='" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "')", DataAccessingType.ExecuteScaler);
                 __Frm.EntryGrid["Measure", 0] = Functions.GetNumber("Select Measurements from Contras Where ContraType = 8 AND Contras.Kind='" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "'", DataAccessingType.ExecuteScaler);
-                __Frm.EntryGrid["Factor", 0] = Functions.GetNumber("SELECT Stores.InternalFactor from Stores Where Stores.Code in (Select Store from Contras WHere ContraType = 8 AND Contras.Kind='" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "'", DataAccessingType.ExecuteScaler);
+                __Frm.EntryGrid["Factor", 0] = Functions.GetNumber("SELECT Stores.InternalFactor from Stores Where Stores.Code in (Select Store from Contras WHere ContraType = 8 AND Contras.Kind='" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "')", DataAccessingType.ExecuteScaler);
                 // Both Quantity and QuantityBasic start at the contract's remaining balance
                 // quantity.
                 __Frm.EntryGrid["QuantityBasic", 0] = Functions.GetNumber("Select BalanceQTY from Contras Where ContraType = 8 AND Contras.Kind='" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "'", DataAccessingType.ExecuteScaler);
                 __Frm.EntryGrid["Quantity", 0] = Functions.GetNumber("Select BalanceQTY from Contras Where ContraType = 8 AND Contras.Kind='" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "'", DataAccessingType.ExecuteScaler);
+                bondKinds[__Frm] = Functions.CString(ReportGrid.Details.CurRow.Key);
                 __Frm.DataInsertedSuccessfully+=new EventHandler(Bond_DataInsertedSuccessfully);
             }
         }
@@ -301,21 +305,25 @@ namespace Dalratra.Forms.Reports
         {
             Dalratra.Forms.DataEntry.Warehouses.FrmBond frm = (Dalratra.Forms.DataEntry.Warehouses.FrmBond)sender;
             string newBondSerial = frm.CurrentGuide;
+            string kind;
+            if (!bondKinds.TryGetValue(frm, out kind))
+                kind = Functions.CString(ReportGrid.Details.CurRow.Key);
             if (frm.TempOption == true && Functions.CLng(newBondSerial) > 0)
             {
                 // Only Bond rows whose KindSerial is still null are updated, so rows already
                 // linked to another serial keep it. Running this statement a second time, after
                 // Contras.Kind is cleared, links nothing that the first run already linked.
-                Functions.ExcuteThis("UPDATE Bond SET KindSerial = " + newBondSerial + " WHERE BondType = 'SL' and KindSerial Is Null AND Kind = '" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "'");
+                Functions.ExcuteThis("UPDATE Bond SET KindSerial = " + newBondSerial + " WHERE BondType = 'SL' and KindSerial Is Null AND Kind = '" + SqlQuote(kind) + "'");
 
                 // After this, the contract's Kind no longer equals its row key, so the Contras
                 // lookups in Bond_DataRecordNew find nothing for it.
-                Functions.ExcuteThis("UPDATE Contras SET Kind=Null WHERE Kind = '" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "'");
-                Functions.ExcuteThis("UPDATE Bond SET KindSerial = " + newBondSerial + " WHERE BondType= 'SL' and KindSerial Is Null AND Kind = '" + SqlQuote(Functions.CString(ReportGrid.Details.CurRow.Key)) + "'");
+                Functions.ExcuteThis("UPDATE Contras SET Kind=Null WHERE Kind = '" + SqlQuote(kind) + "'");
+                Functions.ExcuteThis("UPDATE Bond SET KindSerial = " + newBondSerial + " WHERE BondType= 'SL' and KindSerial Is Null AND Kind = '" + SqlQuote(kind) + "'");
             }
             // This is reset even when the serial is not positive, so later saves or new records in
             // the same form don't run the linking or the prefill again.
             frm.TempOption = false;
+            bondKinds.Remove(frm);
         }
 
         private void FrmContractsRB_FormReady(object sender, EventArgs e)
@@ -367,7 +375,7 @@ namespace Dalratra.Forms.Reports
             if (Functions.CLng(enterBySearch1.Value) > 0)
             {
                 Functions.AddWhereOrAnd(ref SelectCmd);
-                SelectCmd += " AS = '" + SqlQuote(enterBySearch1.Value) + "'";
+                SelectCmd += " [AS] = '" + SqlQuote(enterBySearch1.Value) + "'";
             }
             if (Functions.CLng(enterBySearch2.Value) > 0)
             {
