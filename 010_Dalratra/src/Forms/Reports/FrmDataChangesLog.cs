@@ -154,7 +154,7 @@ namespace Dalratra.Forms.Reports
             }
             // Dates of 10 or less count as not set and add no bound.
             if(FromDate2.DateValue > 10)
-            pt = pt + " AND h.TB_TIME_STAMP >= " 
+            pt = pt + " h.TB_TIME_STAMP >= " 
                 + FromDate2.DateValue.ToString();
             if (ClosingDate.DateValue > 10)
             {
@@ -165,7 +165,7 @@ namespace Dalratra.Forms.Reports
             {
                 // Joins with AND when the GUID filter already began a WHERE clause, otherwise
                 // opens one.
-                pt = vr ? (" AND " + pt + " AND ") : (" WHERE " + pt + " AND ");
+                pt = vr ? (" AND " + pt) : (" WHERE " + pt);
                 dg = dg + pt;
             }
                 dg = "SELECT h.TB_TIME_STAMP as DATE,h.TB_USER ,h.TB_STOPER,i.NIUI ,dbo.TBUSER.F_USER FROM " + dg +
