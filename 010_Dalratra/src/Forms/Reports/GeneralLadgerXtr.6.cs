@@ -10,6 +10,8 @@ namespace Dalratra.Forms.Reports
 {
     public partial class GeneralLadgerXtr : FinalReport
     {
+        // The currency of the ledger being built, so previous-year statements take the same currency.
+        private string LedgerCurrency;
         private string BuildAccountStatement(string AccParCode)
         {
             bool debit = AccountSearch.Value.ToNumber() > 5 || CostLevelSearch.Value.ToNumber() > 5;
@@ -24,6 +26,7 @@ namespace Dalratra.Forms.Reports
                 {
                     foreach (DataRow row2 in GetLedgerTable(AccParCode).Rows)
                     {
+                        if (row2[StringTable.StringTable.GetString2(30860)].ToText() != LedgerCurrency) continue;
                         if (debit && AccParCode.ToNumber() > 0)
                         {
                             innerSQLStatement = StringTable.StringTable.GetString2(779550) + AccParCode + StringTable.StringTable.GetString2(13018);
