@@ -40,10 +40,10 @@ namespace Dalratra.Forms.Reports
 
             Row.Cells[Resources.ColumnText1].Value = Term(Resources.ColumnText1);
             Row.Cells[Resources.ColumnText2].Value = Term(Resources.ColumnText2);
-            Row.Cells[AccInquiryCols.Col3].Value = Term(Resources.Number181);
-            Row.Cells[AccInquiryCols.Col4].Value = Term(Resources.Number182);
-            Row.Cells[AccInquiryCols.Col5].Value = Term(AccInquiryCols.Col3);
-            Row.Cells[AccInquiryCols.Col6].Value = Term(AccInquiryCols.Col4);
+            Row.Cells[AccInquiryCols.Col3].Value = Term(AccInquiryCols.Col3);
+            Row.Cells[AccInquiryCols.Col4].Value = Term(AccInquiryCols.Col4);
+            Row.Cells[AccInquiryCols.Col5].Value = Term(Resources.Number181);
+            Row.Cells[AccInquiryCols.Col6].Value = Term(Resources.Number182);
 
             foreach (String2Double6 sc in ToFill)
             {
