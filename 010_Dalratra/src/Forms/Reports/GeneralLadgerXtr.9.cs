@@ -97,7 +97,7 @@ namespace Dalratra.Forms.Reports
             TMrow.Cells["AccountCodeRef_MLCheqes"].Value = row["AccountCodeRef_MLCheqes"];
             TMrow.Cells["Sn_MLCheqes"].Value = row["Sn_MLCheqes"];
             TMrow.Cells["AccountFullCode"].Value = row["AccountFullCode"];
-            TMrow.Cells["SLDescription"].Value = row["SLDescription"];
+            if (Functions.NoText(row["LL_Description_R"])) TMrow.Cells["SLDescription"].Value = row["SLDescription"];
             TMrow.Cells["LL_Description_M"].Value = row["LL_Description_M"];
             TMrow.Cells["LL_MnaghelAccountName_M"].Value = row["LL_MnaghelAccountName_M"];
             TMrow.Cells["LL_DiscountDebit_M_Hold"].Value = row["LL_DiscountDebit_M_Hold"];
