@@ -24,7 +24,7 @@ namespace Dalratra.Forms.Reports
                     // N1 is written into the text as a literal rate only on this branch. The other
                     // branch ignores N1 and builds the conversion around the P1 code.
                     if (Functions.IsEqualString(P1, DatabaseProperties.DefaultCurrency) || ! B1)
-                        return Strings.GetString2(15710) + Src + Strings.GetString2(15738) + P1 + Strings.GetString2(15772) + Src + Strings.GetString2(15790) + N1.ToString() + Strings.GetString2(15814);
+                        return Strings.GetString2(15710) + Src + Strings.GetString2(15738) + P1 + Strings.GetString2(15772) + Src + Strings.GetString2(15790) + N1.ToString(System.Globalization.CultureInfo.InvariantCulture) + Strings.GetString2(15814);
                     else
                         return Strings.GetString2(15710) + Src + Strings.GetString2(15738) + P1 + Strings.GetString2(15772) + Src + Strings.GetString2(15856) + P1 + Strings.GetString2(15904) + Src + Strings.GetString2(15922);
                 case 1:
