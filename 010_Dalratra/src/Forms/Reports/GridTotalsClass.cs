@@ -23,7 +23,10 @@ namespace Dalratra.Forms.Reports
 			{
 				// Labels change the text of every total, so all columns are recalculated.
 				_ShowLabels = value;
-				ReloadTotals();
+				if (this.TotalsRow != null)
+				{
+					ReloadTotals();
+				}
 			}
 		}
 
@@ -236,6 +239,7 @@ namespace Dalratra.Forms.Reports
 		private double LargestValue(int c)
 		{
 			int rowCount = this.GrdMain.Rows.Count - 1;
+			bool first = true;
 			double largest = 0.0;
 			double current = 0.0;
 			try
@@ -245,8 +249,9 @@ namespace Dalratra.Forms.Reports
 					if (this.GrdMain.Rows[row].Visible && (this.CalculateGoupRow || this.GrdMain.Rows[row].TreeButton != iGTreeButtonState.Visible))
 					{
 						current = Classes.EnCoding.Val(this.GrdMain.Cells[row, c].Value);
-						if (current > largest)
+						if (!Dalratra.Classes.Functions.NoNumber(current) && (current > largest || first))
 						{
+							first = false;
 							largest = current;
 						}
 					}
