@@ -363,6 +363,9 @@ namespace Dalratra.Forms.Reports
                                     packPrice = Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(rd,
                                         UploadLimiter.MergeText(noStuffItem, Strings.GetString2(74550), UploadLimiter.MergeMode),
                                         RhoTwoStateHolder.Instance03)) / zXQuan;
+                                    if (!Classes.Statics.IsAdminGroup && selectedIndex < CommentThread.ToLevel(
+                                        RhoTwoStateHolder.GetRowValue(rd, Strings.GetString2(414824), RhoTwoStateHolder.Instance03), CommentThread.Primary))
+                                        packPrice = 0;
                                     CellValueWriter.SetCellValue2(StateHolder67.GetCell(cells, Strings.GetString2(382570), StateHolder67.ItemKey),
                                         packPrice, CellValueWriter.DefaultStyle2);
                                 }
@@ -397,6 +400,9 @@ namespace Dalratra.Forms.Reports
                                     spuPrice = Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(rd,
                                         UploadLimiter.MergeText(noStuffItem, Strings.GetString2(74660), UploadLimiter.MergeMode),
                                         RhoTwoStateHolder.Instance03)) / zXQuan;
+                                    if (!Classes.Statics.IsAdminGroup && selectedIndex < CommentThread.ToLevel(
+                                        RhoTwoStateHolder.GetRowValue(rd, Strings.GetString2(414824), RhoTwoStateHolder.Instance03), CommentThread.Primary))
+                                        spuPrice = 0;
                                     CellValueWriter.SetCellValue2(StateHolder67.GetCell(cells, Strings.GetString2(61708), StateHolder67.ItemKey),
                                         spuPrice, CellValueWriter.DefaultStyle2);
                                 }
@@ -423,8 +429,11 @@ namespace Dalratra.Forms.Reports
                             {
                                 // When not cancelled, the single-unit price is read again here
                                 // from the chosen price column. This replaces any price from line
-                                // 239 or the zeroing on line 246.
+                                // 239, so the level test is applied again.
                                 f_Price = Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(rd, noStuffItem, RhoTwoStateHolder.Instance03)) / zXQuan;
+                                if (!Classes.Statics.IsAdminGroup && selectedIndex < CommentThread.ToLevel(
+                                    RhoTwoStateHolder.GetRowValue(rd, Strings.GetString2(414824), RhoTwoStateHolder.Instance03), CommentThread.Primary))
+                                    f_Price = 0;
                                 CellValueWriter.SetCellValue2(StateHolder67.GetCell(cells, Strings.GetString2(27558), StateHolder67.ItemKey),
                                     f_Price, CellValueWriter.DefaultStyle2);
                             }
