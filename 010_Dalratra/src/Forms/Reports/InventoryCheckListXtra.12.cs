@@ -237,7 +237,7 @@ namespace Dalratra.Forms.Reports
                         this.SetFieldForceValue("I_Import", SpBoolean.True);
                         break;
                     case "PriceA":
-                        this.SetFieldForceValue("IsDraft", SpBoolean.True);
+                        this.SetFieldForceValue("I_CanNotExpire", SpBoolean.True);
                         break;
                 }
             }
