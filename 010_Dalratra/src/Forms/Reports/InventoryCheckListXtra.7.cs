@@ -28,7 +28,7 @@ namespace Dalratra.Forms.Reports
 			{
 				case 0:
 					if (isSaved) { DatabaseVoids.CheckSavedCostPrices(); }
-					currentPriceType = PriceType.FIFO;
+					currentPriceType = PriceType.SavedCostPrice;
 					reportSql = Combine(HeadColumns(385930, 385954), UnitColumns(), PriceColumns(), JoinColumns(388124, 389394),
 						Piece(389684), FilterValue, Piece(391034), FilterValue, Piece(391156), FilterValue, Piece(391362), costColumn, Piece(391424), FilterValue, Piece(391564),
 						RateColumn(),
