@@ -158,7 +158,7 @@ namespace Dalratra.Forms.Reports
 			if( !Functions.NoText( parentKey ) )
 			{
 				table = Functions.GetTable( StringTable.StringTable.GetString2( 767362 ) + BillFieldPrefix +
-				 StringTable.StringTable.GetString2( 46080 ) + parentKey + StringTable.StringTable.GetString2( 210184 ) +
+				 StringTable.StringTable.GetString2( 46080 ) + parentKey.Replace( "'", "''" ) + StringTable.StringTable.GetString2( 210184 ) +
 				 BuildWhereClause( true ) + StringTable.StringTable.GetString2( 767424 ),
 					DataAccessingType.SqlClient );
 				foreach( DataRow row in table.Rows )
@@ -166,7 +166,7 @@ namespace Dalratra.Forms.Reports
 			}
 			table = Functions.GetTable( StringTable.StringTable.GetString2( 767472 ) +
 				( Functions.NoText( parentKey ) ? StringTable.StringTable.GetString2( 767576 ) :
-				 StringTable.StringTable.GetString2( 767566 ) + parentKey + StringTable.StringTable.GetString2( 1378 ) ),
+				 StringTable.StringTable.GetString2( 767566 ) + parentKey.Replace( "'", "''" ) + StringTable.StringTable.GetString2( 1378 ) ),
 				DataAccessingType.SqlClient );
 			foreach( DataRow row in table.Rows )
 				AddItemsRecursive( grid, row[ 0 ].ToString() );
