@@ -281,7 +281,7 @@ namespace Dalratra.Forms.Reports
                 {
                     // An empty row key is replaced before the call, so such rows are not dropped
                     // by PrepareCrossValues.
-                    PrepareCrossValues(Functions.IsEmpty(tbReader.GetString(Strings.GetString2(567500)), Strings.GetString2(12122)), item.Value1,
+                    PrepareCrossValues(Functions.IsEmpty(tbReader.GetString(Strings.GetString2(567500)), Strings.GetString2(699622)), item.Value1,
                           tbReader.GetString(crossField), tbReader[item.Value4], tbReader);
                 }
 
@@ -316,7 +316,7 @@ namespace Dalratra.Forms.Reports
             tBReaderBalance.Columns.Add(Strings.GetString2(679596));
             tBReaderBalance.Columns.Add(Strings.GetString2(679616));
             tBReaderBalance.Columns.Add(Strings.GetString2(11838));
-            tBReaderBalance.Columns.Add(Strings.GetString2(679626));
+            tBReaderBalance.Columns.Add(Strings.GetString2(679626), typeof(object));
             string balance = Term(Strings.GetString2(236308));
             foreach (iGRow row in ReportGrid.Details.Rows)
             {
