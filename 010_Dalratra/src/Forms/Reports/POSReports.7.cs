@@ -59,7 +59,8 @@ namespace Dalratra.Forms.Reports
             string sql = StringTable.StringTable.GetString2(1185316) + GetFormattedFilter() + StringTable.StringTable.GetString2(1185644);
             SetPeriod("QueryTime");
             // Each row carries a Type code from 1 to 4. Any other code is ignored, and a type with
-            // no row keeps the zero set in BuildReportRows.
+            // no row keeps the zero set here.
+            OpeningBalance = ReceiptsNet = PaymentsNet = ClosingAdjustment = 0;
             TBReader tbr = Functions.GetTBReader(sql, DataAccessingType.Report);
             while (tbr.Read())
             {
