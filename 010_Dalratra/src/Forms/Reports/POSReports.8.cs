@@ -43,7 +43,7 @@ namespace Dalratra.Forms.Reports
             if (this[StringTable.StringTable.GetString2(1169492)] && SecondSearch.Value.Length > 5)
             {
                 OpeningBalance2 = 0;
-                OpeningBalance2 = Functions.GetNumber(StringTable.StringTable.GetString2(1187306) + SecondSearch.Value + StringTable.StringTable.GetString2(1378), DataAccessingType.DataCore);
+                OpeningBalance2 = Functions.GetNumber(StringTable.StringTable.GetString2(1187306) + SecondSearch.Value.Replace("'", "''") + StringTable.StringTable.GetString2(1378), DataAccessingType.DataCore);
                 if (OpeningBalance2 > 0)
                 {
                     ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(1169522), DatabaseValues.AccountBalance(DatabaseValues.BillCachAccount(Functions.GetString(StringTable.StringTable.GetString2(1187184) + AccountFilter + StringTable.StringTable.GetString2(1378), DataAccessingType.DataCore)), DatabaseProperties.DefaultCurrency, DatabaseValues.CurrencyRate(DatabaseProperties.DefaultCurrency), 0, OpeningBalance2), DatabaseProperties.ValuesFormat);
