@@ -36,7 +36,7 @@ namespace Dalratra.Forms.Reports
                     // Every optional block below merges the same separator only when the current
                     // clause passes the Compare > 1 test before adding its own condition.
                     if (ProductCategories.Compare(where, ProductCategories.Produce) > 1) where = UploadLimiter.MergeText(where, StringTable.StringTable.GetString2(8702), UploadLimiter.Default);
-                    where = SlotHolderD.Concatenate(where, PeriodCache, StringTable.StringTable.GetString2(1191004), FormatAmount(Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1187306), FirstSearch.Value, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.WP_ByType)), SlotHolderD.Primary);
+                    where = SlotHolderD.Concatenate(where, PeriodCache, StringTable.StringTable.GetString2(1191004), FormatAmount(Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1187306), FirstSearch.Value.Replace("'", "''"), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.WP_ByType)), SlotHolderD.Primary);
                 }
                 // condition is reused later for the bill-type part, so it is reassigned there
                 // rather than read again.
@@ -49,7 +49,7 @@ namespace Dalratra.Forms.Reports
                 if (ProductCategories.Compare(SecondSearch.Value, ProductCategories.Produce) > 3)
                 {
                     if (ProductCategories.Compare(where, ProductCategories.Produce) > 1) where = UploadLimiter.MergeText(where, StringTable.StringTable.GetString2(8702), UploadLimiter.Default);
-                    where = SlotHolderD.Concatenate(where, PeriodCache, StringTable.StringTable.GetString2(1191034), FormatAmount(Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1187306), SecondSearch.Value, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.WP_ByType)), SlotHolderD.Primary);
+                    where = SlotHolderD.Concatenate(where, PeriodCache, StringTable.StringTable.GetString2(1191034), FormatAmount(Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1187306), SecondSearch.Value.Replace("'", "''"), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.WP_ByType)), SlotHolderD.Primary);
                 }
                 // A DateValue of 3 or less counts as no date and adds no bound.
                 if (FromDate2.DateValue > 3)
