@@ -32,9 +32,8 @@ namespace Dalratra.Forms.Reports
         {
             string StrFilterCondition = "";
             string CFilterByOtherFields = LocalSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297534), UploadLimiter.Instance));
-            // This tests AccountSearch.Value but wraps the first source condition, so that
-            // condition is only included when an account is chosen.
-            if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
+            // The first source condition is wrapped and included only when it produces text.
+            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Produce) > 0)
             {
                 StrFilterCondition = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), InstanceHolder26.Slot01);
             }
