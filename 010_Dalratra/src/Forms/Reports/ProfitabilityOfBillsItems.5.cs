@@ -10,8 +10,6 @@ namespace Dalratra.Forms.Reports
             string SQL = "";
 
             string TempSQL = LocalSourceCondition("SourcesCenters");
-            if (AccountSearch.Value.Length > 0)
-                SQL = "SourcesCenters In" + TempSQL + " In (T1.[FirstSource], T1.[SecondSource])";
             if (TempSQL.Length > 0)
             {
                 if (SQL.Length > 0)
