@@ -194,7 +194,7 @@ namespace Dalratra.Forms.Reports
             }
         }
         /// <summary>
-        /// Opens the bill for the current cell. On a top-level row, the cell's own value is taken
+        /// Opens the bill for the current cell. On a top-level row, the row's Key is taken
         /// as the bill. On a child row, the code walks up to the nearest row with Level 0 and uses
         /// that row's Tag.
         /// </summary>
@@ -202,7 +202,7 @@ namespace Dalratra.Forms.Reports
         {
             if (this.ReportGrid.Details.CurCell != null)
             {
-                string Bil = Dalratra.Classes.Functions.CString(this.ReportGrid.Details.CurCell.Value);
+                string Bil = Dalratra.Classes.Functions.CString(this.ReportGrid.Details.Rows[this.ReportGrid.Details.CurCell.RowIndex].Key);
                 if (this.ReportGrid.Details.CurCell.Row.Level > 0)
                 {
                     int i = this.ReportGrid.Details.SelectedCells[0].RowIndex;
