@@ -203,8 +203,8 @@ namespace Dalratra.Forms.Reports
             InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(380986), Translator.Term(StringTable.StringTable.GetString2(381008)), 100, MessageHolder.ColumnField), false, InstanceHolder67.Slot13);
             InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(45230), Translator.Term(StringTable.StringTable.GetString2(381032)), 150, MessageHolder.ColumnField), false, InstanceHolder67.Slot13);
             MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), 100, MessageHolder.ColumnField);
-            // Index 8 starts the numeric blocks. The group captions in header row 1 begin one
-            // column after each block start (9, 13, 17 up to 37).
+            // Index 8 starts the numeric blocks. The group captions in header row 1 begin at
+            // each block start (8, 12, 16 up to 36).
             SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560554), Translator.Term(StringTable.StringTable.GetString2(22378)), SlotHolder22.Slot1);
             SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560584), Translator.Term(StringTable.StringTable.GetString2(12098)), SlotHolder22.Slot1);
             SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235154), Translator.Term(StringTable.StringTable.GetString2(12134)), SlotHolder22.Slot1);
@@ -240,7 +240,7 @@ namespace Dalratra.Forms.Reports
             // Adds the second header row. The captions below address header row 1, which exists
             // only after this call.
             SlotHolder17.AddRow(SortOrder2.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), SortOrder2.RowsField), SlotHolder17.Slot1);
-            // Columns 0 to 8 span both header rows because they have no group caption above them.
+            // Columns 0 to 7 span both header rows because they have no group caption above them.
             StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 0, StateHolder19.Value01), 2, StateHolder92.Value14);
             StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 1, StateHolder19.Value01), 2, StateHolder92.Value14);
             StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 2, StateHolder19.Value01), 2, StateHolder92.Value14);
@@ -249,25 +249,25 @@ namespace Dalratra.Forms.Reports
             StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 5, StateHolder19.Value01), 2, StateHolder92.Value14);
             StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 6, StateHolder19.Value01), 2, StateHolder92.Value14);
             StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 7, StateHolder19.Value01), 2, StateHolder92.Value14);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 8, StateHolder19.Value01), 2, StateHolder92.Value14);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 8, StateHolder19.Value01), 1, StateHolder92.Value14);
             // Each group caption spans three columns from the given index. Consecutive captions
             // are four apart to match the column blocks.
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 9, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 9, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(65866)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 13, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 13, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(65880)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 17, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 17, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(33276)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 21, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 21, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(235318)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 25, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 25, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(61878)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 29, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 29, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(181414)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 33, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 33, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(192466)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 37, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 37, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(181088)), CellValueSetter.Animations);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 8, StateHolder19.Value01), 3, StateHolder92.Value15);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 8, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(65866)), CellValueSetter.Animations);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 12, StateHolder19.Value01), 3, StateHolder92.Value15);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 12, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(65880)), CellValueSetter.Animations);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 16, StateHolder19.Value01), 3, StateHolder92.Value15);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 16, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(33276)), CellValueSetter.Animations);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 20, StateHolder19.Value01), 3, StateHolder92.Value15);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 20, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(235318)), CellValueSetter.Animations);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 24, StateHolder19.Value01), 3, StateHolder92.Value15);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 24, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(61878)), CellValueSetter.Animations);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 28, StateHolder19.Value01), 3, StateHolder92.Value15);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 28, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(181414)), CellValueSetter.Animations);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 32, StateHolder19.Value01), 3, StateHolder92.Value15);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 32, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(192466)), CellValueSetter.Animations);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 36, StateHolder19.Value01), 3, StateHolder92.Value15);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 36, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(181088)), CellValueSetter.Animations);
         }
 
         /// <summary>
