@@ -100,26 +100,27 @@ namespace Dalratra.Forms.Reports
             // reordering any column above shifts these positions, so the numbers in this block
             // must be updated too.
             var headerCells = RuleScope.Invoke(ZipArchive.Invoke(ReportGrid.Details, ZipArchive.Slot), RuleScope.Slot);
-            // Row 0 cells for columns 0 to 8 all get the value 2 through StateHolder92.Value14.
-            // The bound is inclusive, so nine columns are affected.
-            for (int col = 0; col <= 8; col++)
+            // Row 0 cells for columns 0 to 7 all get the value 2 through StateHolder92.Value14.
+            // The bound is exclusive, so eight columns are affected.
+            for (int col = 0; col < 8; col++)
             {
                 StateHolder92.Invoke(StateHolder19.Invoke(headerCells, 0, col, StateHolder19.Value01), 2, StateHolder92.Value14);
             }
 
             // On row 1, each group caption sits at a fixed start column and gets a count through
-            // StateHolder92.Value15. The starts and counts are 9 with 3, 13 with 3, 17 with 4, 21
-            // with 5, then 26, 30, 34 and 38 with 4 each. Each start equals the previous start
-            // plus its count, except that 13 leaves a gap after 9 plus 3 and 17 after 13 plus 3.
-            var cell = StateHolder19.Invoke(headerCells, 1, 9, StateHolder19.Value01);
+            // StateHolder92.Value15. The starts and counts are 8 with 3, 12 with 3, 16 with 4, 21
+            // with 5, then 26, 30 and 34 with 4 each, and 38 with 3. Each start equals the previous
+            // start plus its count, except that 12 leaves a gap after 8 plus 3, 16 after 12 plus 3
+            // and 21 after 16 plus 4.
+            var cell = StateHolder19.Invoke(headerCells, 1, 8, StateHolder19.Value01);
             StateHolder92.Invoke(cell, 3, StateHolder92.Value15);
             CellValueHolder.SetCellValue2(cell, Translator.Term(StringTable.StringTable.GetString2(65866)), CellValueHolder.Animations);
 
-            cell = StateHolder19.Invoke(headerCells, 1, 13, StateHolder19.Value01);
+            cell = StateHolder19.Invoke(headerCells, 1, 12, StateHolder19.Value01);
             StateHolder92.Invoke(cell, 3, StateHolder92.Value15);
             CellValueHolder.SetCellValue2(cell, Translator.Term(StringTable.StringTable.GetString2(65880)), CellValueHolder.Animations);
 
-            cell = StateHolder19.Invoke(headerCells, 1, 17, StateHolder19.Value01);
+            cell = StateHolder19.Invoke(headerCells, 1, 16, StateHolder19.Value01);
             StateHolder92.Invoke(cell, 4, StateHolder92.Value15);
             // This caption reuses the same term as the first column of the four-column group, so
             // renaming that term changes both.
@@ -131,8 +132,9 @@ namespace Dalratra.Forms.Reports
             // translated term.
             CellValueHolder.SetCellValue2(cell, Translator.Term(StringTable.StringTable.GetString2(235318)), CellValueHolder.Animations);
 
-            // The last four captions repeat the same count of 4, with starts spaced 4 apart: 26,
-            // 30, 34 and 38. A group added before them shifts all four starts.
+            // The last four captions have starts spaced 4 apart: 26, 30, 34 and 38. The first three
+            // have a count of 4 and the last a count of 3. A group added before them shifts all
+            // four starts.
             cell = StateHolder19.Invoke(headerCells, 1, 26, StateHolder19.Value01);
             StateHolder92.Invoke(cell, 4, StateHolder92.Value15);
             CellValueHolder.SetCellValue2(cell, Translator.Term(StringTable.StringTable.GetString2(61878)), CellValueHolder.Animations);
@@ -146,7 +148,7 @@ namespace Dalratra.Forms.Reports
             CellValueHolder.SetCellValue2(cell, Translator.Term(StringTable.StringTable.GetString2(192466)), CellValueHolder.Animations);
 
             cell = StateHolder19.Invoke(headerCells, 1, 38, StateHolder19.Value01);
-            StateHolder92.Invoke(cell, 4, StateHolder92.Value15);
+            StateHolder92.Invoke(cell, 3, StateHolder92.Value15);
             CellValueHolder.SetCellValue2(cell, Translator.Term(StringTable.StringTable.GetString2(181088)), CellValueHolder.Animations);
 
             // Summary fields are added in display order. Each call pairs a field string with a
@@ -161,7 +163,7 @@ namespace Dalratra.Forms.Reports
             // Here the same string is used as both the field and the caption.
             AddSummaryField(StringTable.StringTable.GetString2(31742), StringTable.StringTable.GetString2(31742));
             // These three captions are assembled by SlotHolderD from one shared term, two fixed
-            // strings and the same terms used as the row 1 captions at columns 9, 13 and 17.
+            // strings and the same terms used as the row 1 captions at columns 8, 12 and 16.
             // Renaming one of those terms changes both the header and its summary caption.
             AddSummaryField(StringTable.StringTable.GetString2(381828), SlotHolderD.Invoke(Term(StringTable.StringTable.GetString2(79648)), StringTable.StringTable.GetString2(129678), Term(StringTable.StringTable.GetString2(65866)), StringTable.StringTable.GetString2(8254), SlotHolderD.Primary));
             AddSummaryField(StringTable.StringTable.GetString2(381860), SlotHolderD.Invoke(Term(StringTable.StringTable.GetString2(79648)), StringTable.StringTable.GetString2(129678), Term(StringTable.StringTable.GetString2(65880)), StringTable.StringTable.GetString2(8254), SlotHolderD.Primary));
