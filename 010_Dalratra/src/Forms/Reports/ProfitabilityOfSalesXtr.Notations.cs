@@ -221,7 +221,7 @@ namespace Dalratra.Forms.Reports
         }
         /// <summary>
         /// Combines the security-level limit with the two group selections. Because the parts are
-        /// joined with OR, a row satisfying any one of them passes.
+        /// joined with AND, a row must satisfy all of them.
         /// </summary>
         string BuildUserGroupCondition()
         {
@@ -232,21 +232,21 @@ namespace Dalratra.Forms.Reports
                 // restrict them here.
                 if (!Dalratra.Classes.DatabaseValues.IsAdminGroup)
                 {
-                    string levelFormat = "( UpLevel <= ?)";
+                    string levelFormat = "( UpLevel <= ";
                     int securityLevel = Dalratra.Classes.DatabaseValues.SecurityLevelForItem();
                     condition = levelFormat + securityLevel.ToString() + " ) ";
                 }
 
                 if (GroupSearch2.Value.Length > 0)
                 {
-                    // The OR separator is added only when earlier text exists, so the condition
-                    // never starts with a bare OR.
-                    if (condition.Length > 0) condition = condition + " OR ";
+                    // The AND separator is added only when earlier text exists, so the condition
+                    // never starts with a bare AND.
+                    if (condition.Length > 0) condition = condition + " AND ";
                     condition = condition + "->UaDyuYjOLGoqB" + " field" + " = " + GroupSearch2.Value + " ";
                 }
                 if (GroupSearch.Value.Length > 0)
                 {
-                    if (condition.Length > 0) condition = condition + " OR ";
+                    if (condition.Length > 0) condition = condition + " AND ";
                     condition = condition + " ( " + Dalratra.Classes.DatabaseValues.GroupCondition(GroupSearch.Value,
                                                                 "->tl5yuYj05NwwX" + " field") + " ) ";
                 }
@@ -264,19 +264,19 @@ namespace Dalratra.Forms.Reports
 
                 if (!Dalratra.Classes.DatabaseValues.IsAdminGroup)
                 {
-                    string levelFormat = "( UpLevel <= ?)";
+                    string levelFormat = "( UpLevel <= ";
                     int securityLevel = Dalratra.Classes.DatabaseValues.SecurityLevelForItem();
                     condition = levelFormat + securityLevel.ToString() + " ) ";
                 }
 
                 if (GroupSearch2.Value.Length > 0)
                 {
-                    if (condition.Length > 0) condition = condition + " OR ";
+                    if (condition.Length > 0) condition = condition + " AND ";
                     condition = condition + "->3DDyuYjhLtqVC" + " field" + " = " + GroupSearch2.Value + " ";
                 }
                 if (GroupSearch.Value.Length > 0)
                 {
-                    if (condition.Length > 0) condition = condition + " OR ";
+                    if (condition.Length > 0) condition = condition + " AND ";
                     condition = condition + " ( " + Dalratra.Classes.DatabaseValues.GroupCondition(GroupSearch.Value,
                                                                 "->GmMyuYjrMxGMK" + " field") + " ) ";
                 }
