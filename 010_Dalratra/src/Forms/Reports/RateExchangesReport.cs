@@ -26,9 +26,12 @@ namespace Dalratra.Forms.Reports
             var currency = DatabaseProperties.DefaultCurrency;
             var rowIndex = 0;
             // The rows are filled when the journal raises DataRecordNew, not when the button is
-            // clicked. Every new record runs this and fills the rows again.
+            // clicked. Only the first new record is filled.
+            bool filled = false;
             Journal.DataRecordNew += delegate(object fsender, EventArgs fe)
                 {
+                    if (filled) return;
+                    filled = true;
                     // Starts at -1 so that the first increment below writes to row 0.
                     rowIndex = -1;
                     for (int reportRow = 0; reportRow < this.ReportGrid.Details.Rows.Count; reportRow++)
@@ -96,7 +99,7 @@ namespace Dalratra.Forms.Reports
                                     // rate is chosen to make Rate × 0.0001 equal the base amount.
                                     // For example, a balance of 250 gives a rate of 250 / 0.0001 =
                                     // 2,500,000.
-                                    Journal.EntryGrid["Rate", rowIndex] = amount / 0.0001;
+                                    Journal.EntryGrid["Rate", rowIndex] = Math.Abs(amount) / 0.0001;
                                 }
                             }
                             rowIndex++;
