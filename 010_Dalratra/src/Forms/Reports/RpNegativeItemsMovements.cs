@@ -209,7 +209,7 @@ namespace Dalratra.Forms.Reports
                                     text += title;
                                     break;
                                 default :
-                                    text += " + '." + title;
+                                    text += " + '.' + " + title;
                                     break ;
                             }
                             break;
@@ -229,7 +229,7 @@ namespace Dalratra.Forms.Reports
                 text = text + DatabaseValues.GroupCondition(itemGroupSearch.Value, "GnL.cnelDLL") + "AND";
 
             if (!itemSearch.IsEmpty)
-                text = text + "(FundQs.i3XLu9qJ81 = '" + itemSearch.Value.Replace("'", "''") + "')";
+                text = text + "(FundQs.i3XLu9qJ81 = '" + itemSearch.Value.Replace("'", "''") + "')AND";
 
             if (!storeSearch.IsEmpty)
                 text = text + DatabaseValues.StoreCondition(storeSearch.Value, "vFDHmM9SnJ.iRCMv8CJz610") + "AND";
