@@ -824,7 +824,7 @@ namespace Dalratra.Forms.Reports
 					// The separator is added only once something has been written. It matters only
 					// if the loop continues past a checked choice.
 					if(!Functions.NoText(cReturn)) cReturn += " ,";
-					cField = f1.Substring(6);
+					cField = f1;
 					string key;
 					switch(c)
 					{
@@ -886,7 +886,7 @@ namespace Dalratra.Forms.Reports
 			{
 				if(this[f1])
 				{
-					cField = f1.Substring(6);
+					cField = f1;
 					switch(c)
 					{
 						case 1:
