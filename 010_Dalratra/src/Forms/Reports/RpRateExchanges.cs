@@ -134,8 +134,11 @@ namespace Dalratra.Forms.Reports
                         // The voucher lines are written only when the entry form raises
                         // DataRecordNew, so filling waits until the form holds a new record. The
                         // voucher date is taken from the report's closing date.
+                        bool filled = false;
                         ifm.DataRecordNew += delegate(object fsender, EventArgs fe)
                         {
+                            if (filled) return;
+                            filled = true;
                             bool IsSer = this[StringTable.StringTable.GetString2(1016158)];
                             ifm.InDate.Value = this.ClosingDate.Value;
                             string currencyStr = "";
@@ -246,7 +249,7 @@ namespace Dalratra.Forms.Reports
             string str;
 
             double l1 = DatabaseValues.CurrencyRate(c);
-            str = l1.ToString();
+            str = l1.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             string Query;
             // The default currency, and every currency when RateByDate is off, gets the single
