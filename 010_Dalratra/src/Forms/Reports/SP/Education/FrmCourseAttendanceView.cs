@@ -185,13 +185,18 @@ namespace Dalratra.Forms.Reports.SP.Education
             while (attendance.Read())
             {
                 if (!DateExists(datesView, attendance.GetDate("Date")))
-                    dates.Rows.Add(attendance["Date"]);
+                {
+                    if (dates.ColumnExsits("InType"))
+                        dates.Rows.Add(attendance["Date"], int.Parse(attendance.GetDate("Date").ToOADate().ToString("0")));
+                    else
+                        dates.Rows.Add(attendance["Date"]);
+                }
             }
             // Sorts in place, ascending by the date in column 0. It swaps the values of the first
             // two columns instead of moving rows.
             SortByDate(dates.Data);
 
-            TBReader sessions = Functions.GetTBReader("Select KindDay1, Description, No, Date,Minute,Second,KindDay2 From DailyAttend Where Card = '" + SqlText(SrhCource.Value) + "' Order By Date,No", DataAccessingType.Fast);
+            TBReader sessions = Functions.GetTBReader("Select KindDay1, Description, No, Date,Minute,Second,KindDay2,Inout From DailyAttend Where Card = '" + SqlText(SrhCource.Value) + "' Order By Date,No", DataAccessingType.Fast);
 
             iGrid1.Rows.Clear();
             iGrid1.Cols.Clear();
@@ -224,7 +229,7 @@ namespace Dalratra.Forms.Reports.SP.Education
                 iGrid1.Cells[sessions.CurrentRowIndex, 0].Value = sessions.CurrentRowIndex + 1;
             }
             iGrid1.Cells[titleRow, 1].Value = Translator.Term("تاریخ");
-            DataTable attendTable = Functions.GetTable("Select Date,KindDay1,KindDay2 From DailyAttend Where Card = '" + SqlText(SrhCource.Value) + "' Order By Date,No", DataAccessingType.Fast);
+            DataTable attendTable = Functions.GetTable("Select Date,KindDay1,KindDay2,No,Time,Description2 From DailyAttend Where Card = '" + SqlText(SrhCource.Value) + "' Order By Date,No", DataAccessingType.Fast);
             DataView attendView = new DataView(attendTable);
             // Excludes the title row from the attendance loop.
             int rowCount = iGrid1.Rows.Count - 1;
@@ -318,12 +323,12 @@ namespace Dalratra.Forms.Reports.SP.Education
                     if (laterValue < date.ToOADate())
                     {
                         var temp = table.NewRow();
-                        temp[0] = table.Rows[j][0];
-                        temp[1] = table.Rows[j][1];
-                        table.Rows[j][0] = table.Rows[i][0];
-                        table.Rows[j][1] = table.Rows[i][1];
-                        table.Rows[i][0] = temp[0];
-                        table.Rows[i][1] = temp[1];
+                        for (int k = 0; k < Math.Min(2, table.Columns.Count); k++)
+                        {
+                            temp[k] = table.Rows[j][k];
+                            table.Rows[j][k] = table.Rows[i][k];
+                            table.Rows[i][k] = temp[k];
+                        }
                     }
                 }
             }
