@@ -91,14 +91,14 @@ namespace Dalratra.Forms.Reports.SP.Education
             //load Appointments
             appointments.Clear();
             double toDate = (1) + Classes.Functions.GetDateValue(dateStart.Value.Date) + (double)numDays.Value;
-            DataTable table = Classes.Functions.GetTable("select RegKey from [دروس] where CANCELED=FALSE and " + (srhHall.Value.Length > 0 ? "HALL=" + srhHall.Value + StringTable.StringTable.GetString2(210184) : "") + (srhProject.Value.Length > 0 ? " and PROJECT=" + srhProject.Value + StringTable.StringTable.GetString2(210184) : "") + ((srhBranch.Value.Length > 0 ? " and BRANCH=" + srhBranch.Value + StringTable.StringTable.GetString2(210184) : "")) + " and CDATE>=#" + Classes.Functions.GetDateValue(dateStart.Value.Date) + "#" + " and CDATE<=#" + toDate + "#", (Classes.DataAccessingType)1);
+            DataTable table = Classes.Functions.GetTable("select RegKey from [دروس] where CANCELED=FALSE" + (srhHall.Value.Length > 0 ? " and HALL=" + srhHall.Value + StringTable.StringTable.GetString2(210184) : "") + (srhProject.Value.Length > 0 ? " and PROJECT=" + srhProject.Value + StringTable.StringTable.GetString2(210184) : "") + ((srhBranch.Value.Length > 0 ? " and BRANCH=" + srhBranch.Value + StringTable.StringTable.GetString2(210184) : "")) + " and CDATE>=#" + Classes.Functions.GetDateValue(dateStart.Value.Date) + "#" + " and CDATE<=#" + toDate + "#", (Classes.DataAccessingType)1);
             conflictsView = new DataView(Classes.Functions.GetTable(StringTable.StringTable.GetString2(1213072) + Classes.Functions.GetDateValue(dateStart.Value.Date) + StringTable.StringTable.GetString2(1213778) + toDate + StringTable.StringTable.GetString2(1213824), (Classes.DataAccessingType)1));
             //get data of each appointment
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 AddLessonAppointments(table.Rows[i]);
             }
-            table = Classes.Functions.GetTable("select REGKEY from [دورة] where CANCELED=FALSE and " + (srhHall.Value.Length > 0 ? "HALL=" + srhHall.Value + StringTable.StringTable.GetString2(210184) : "") + (srhProject.Value.Length > 0 ? " and PROJECT=" + srhProject.Value + StringTable.StringTable.GetString2(210184) : "") + ((srhBranch.Value.Length > 0 ? " and BRANCH=" + srhBranch.Value + StringTable.StringTable.GetString2(210184) : "")) + " and DFDATE >=#" + Classes.Functions.GetDateValue(dateStart.Value.Date) + "#" + " and DFDATE <=#" + toDate + "#", (Classes.DataAccessingType)1);
+            table = Classes.Functions.GetTable("select REGKEY from [دورة] where CANCELED=FALSE" + (srhHall.Value.Length > 0 ? " and HALL=" + srhHall.Value + StringTable.StringTable.GetString2(210184) : "") + (srhProject.Value.Length > 0 ? " and PROJECT=" + srhProject.Value + StringTable.StringTable.GetString2(210184) : "") + ((srhBranch.Value.Length > 0 ? " and BRANCH=" + srhBranch.Value + StringTable.StringTable.GetString2(210184) : "")) + " and DFDATE >=#" + Classes.Functions.GetDateValue(dateStart.Value.Date) + "#" + " and DFDATE <=#" + toDate + "#", (Classes.DataAccessingType)1);
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 DataRow row = table.Rows[i];
@@ -255,8 +255,8 @@ namespace Dalratra.Forms.Reports.SP.Education
         private void Form_Loaded(object sender, EventArgs e)
         {
             contextMenu.RightToLeft = RightToLeft;
-            contextMenu.AddButton(".", ".").Click += Attendance_Click;
-            contextMenu.AddButton("حضور", "حضور").Click += OpenCourse_Click;
+            contextMenu.AddButton(".", ".").Click += OpenCourse_Click;
+            contextMenu.AddButton("حضور", "حضور").Click += Attendance_Click;
             contextMenu.AddButton("دفعات الحضور", "دفعات حضور").Click += AttendanceView_Click;
             contextMenu.PrepareMe();
             dateStart.SetNew();
@@ -292,7 +292,7 @@ namespace Dalratra.Forms.Reports.SP.Education
                 + "true and c_day>=#" + dayValue + StringTable.StringTable.GetString2(1215326) + (dayValue + (1)) + "#"
                 + " and course= " + dayView.SelectedAppointment.Name + StringTable.StringTable.GetString2(1378), (Classes.DataAccessingType)1);
             Dalratra.Forms.DataEntry.SP.Education.CourceAttendance attendanceForm = (Dalratra.Forms.DataEntry.SP.Education.CourceAttendance)Dalratra.Classes.DatabaseVoids.RunCommand("حضور_الدورة", 0, cardKey, "");
-            if (Dalratra.Classes.Functions.NoText(cardKey))
+            if (attendanceForm != null && Dalratra.Classes.Functions.NoText(cardKey))
             {
                 attendanceForm.CardDate.DefaultValue = dayView.SelectedAppointment.StartDate.Date;
                 attendanceForm.SrhCource.DefaultValue = dayView.SelectedAppointment.Name;
