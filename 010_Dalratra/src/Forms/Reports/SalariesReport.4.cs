@@ -214,9 +214,9 @@ namespace Dalratra.Forms.Reports
                 // Hours count whole days before the current one as 24 each, so day 2 at 03:00
                 // gives 27; only the day and hour parts of the DateTime feed this figure.
                 int _Hours = _DT.Hour + (_DT.Day - 1) * 24;
-                string _Value = _Hours.ToString("شهر ") + " لسنة ";
+                string _Value = _Hours.ToString("شهر 0") + " لسنة ";
                 _Hours = _DT.Minute;
-                return _Value + _Hours.ToString("شهر ");
+                return _Value + _Hours.ToString("شهر 0");
             }
             return "";
         }
