@@ -43,10 +43,10 @@ namespace Dalratra.Forms.Reports
 
             footer.Cells[StringTable.StringTable.GetString2(502740)].Value = Term(StringTable.StringTable.GetString2(502740));
             footer.Cells[StringTable.StringTable.GetString2(30860)].Value = Term(StringTable.StringTable.GetString2(30860));
-            footer.Cells[StringTable.StringTable.GetString2(12478)].Value = Term(StringTable.StringTable.GetString2(176228));
-            footer.Cells[StringTable.StringTable.GetString2(12514)].Value = Term(StringTable.StringTable.GetString2(176284));
-            footer.Cells[StringTable.StringTable.GetString2(12492)].Value = Term(StringTable.StringTable.GetString2(12478));
-            footer.Cells[StringTable.StringTable.GetString2(12530)].Value = Term(StringTable.StringTable.GetString2(12514));
+            footer.Cells[StringTable.StringTable.GetString2(12478)].Value = Term(StringTable.StringTable.GetString2(12478));
+            footer.Cells[StringTable.StringTable.GetString2(12514)].Value = Term(StringTable.StringTable.GetString2(12514));
+            footer.Cells[StringTable.StringTable.GetString2(12492)].Value = Term(StringTable.StringTable.GetString2(176228));
+            footer.Cells[StringTable.StringTable.GetString2(12530)].Value = Term(StringTable.StringTable.GetString2(176284));
             
             foreach (String2Double6 s in ns)
             {
