@@ -60,10 +60,10 @@ namespace Dalratra.Forms.Reports
                 // which can differ from the balance passed above.
                 dr.Cells["tec"].Value = accDebit - accCredit;
 
-                // The converted totals add raw local amounts without dividing by ExchangeRate,
-                // unlike the opening values.
-                accDebitUSD += Functions.CNumber(entry["debit_lc"]);
-                accCreditUSD += Functions.CNumber(entry["credit_lc"]);
+                // The converted totals add local amounts divided by ExchangeRate, like the
+                // opening values.
+                accDebitUSD += Functions.CNumber(entry["debit_lc"]) / ExchangeRate;
+                accCreditUSD += Functions.CNumber(entry["credit_lc"]) / ExchangeRate;
 
             }
 
