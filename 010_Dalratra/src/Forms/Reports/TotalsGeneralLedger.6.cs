@@ -46,17 +46,17 @@ namespace Dalratra.Forms.Reports
 					case "Title":
 						if(!n){
 							if(s.Checked) i=j = "a.Title";
-							else i = "DATE_FORMAT(a.Date, '%Y-%m-%d') AS 'Title'";
+							else i = "`a`.`Title` AS 'Title'";
 							n = true;
 						}
 						break;
 					case "Type":
 					case "Branch":
 					case "User":
-						if(!l){
+						if(!m){
                             if(s.Checked) i=j = "a.Type, a.Branch, a.User";
                             else i = "CONCAT(`a`.`Type`,' - ',`a`.`Branch`,' - ',`a`.`User`) AS 'Type/Branch/User'";
-							l = true;
+							m = true;
 						}
 						break;
 					case "Account":
