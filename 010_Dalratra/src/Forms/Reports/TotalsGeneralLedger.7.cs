@@ -38,7 +38,7 @@ namespace Dalratra.Forms.Reports
                 {
                     iGRow newrow = ReportGrid.Details.Rows.Add();
                     newrow.Cells["goinUSD"].Value = generalledgervalues.Value1;
-                    newrow.Cells["goInCurrency"].Value = newrow.Cells["goinAmount"].Value;
+                    newrow.Cells["goInCurrency"].Value = generalledgervalues.Value2;
                     newrow.Cells["goinrate"].Value = Functions.Ratio(generalledgervalues.Value2, generalledgervalues.Value1);
                     // The carried-in balance is dated the day before the start date.
                     newrow.Cells["goINLRate"].Value = FromDate2.Value.AddDays(-1);
