@@ -249,8 +249,8 @@ namespace Dalratra.Forms.Reports
                             case 0: Row.Cells[strLibField].Value = Functions.CString(r["ClosingAccountID"]) + Strings.GetString2(11890) + Functions.CString(r[Strings.GetString2(762468)]); break;
                             case 1: Row.Cells[strLibField].Value = Functions.CString(r["ClosingAccountID"]); break;
                             case 2: Row.Cells[strLibField].Value = Functions.CString(r[Strings.GetString2(762468)]); break;
-                            case 3: Row.Cells[strLibField].Value = ShowNumber(abvBalance.DebitBalance / NmbRate.Number, DatabaseProperties.ValuesFormat); break;
-                            case 4: Row.Cells[strLibField].Value = ShowNumber(abvBalance.CreditBalance / NmbRate.Number, DatabaseProperties.ValuesFormat); break;
+                            case 3: Row.Cells[strLibField].Value = ShowNumber(abvBalance.DebitBalance, DatabaseProperties.ValuesFormat); break;
+                            case 4: Row.Cells[strLibField].Value = ShowNumber(abvBalance.CreditBalance, DatabaseProperties.ValuesFormat); break;
                             case 5:
                                 {
                                     // Only the positive side of the balance appears here, and a
