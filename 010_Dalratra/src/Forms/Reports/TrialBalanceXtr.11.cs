@@ -46,8 +46,8 @@ namespace Dalratra.Forms.Reports
 			CurrentRow.Cells["AccountNo"].Value = Functions.CString(r["AccountNo"]);
 			CurrentRow.Cells["AccountName"].Value = Functions.CString(r["AccountName"]);
 					
-			CurrentRow.Cells["DRAmt1"].Value = Account.DebitBalance / AmountField.Value ;
-			CurrentRow.Cells["CRAmt1"].Value = Account.CreditBalance / AmountField.Value ;
+			CurrentRow.Cells["DRAmt1"].Value = Account.DebitBalance ;
+			CurrentRow.Cells["CRAmt1"].Value = Account.CreditBalance ;
 			if(NetBalance>0) 
                 CurrentRow.Cells["DebitBalance1"].Value = NetBalance;
 			else 
