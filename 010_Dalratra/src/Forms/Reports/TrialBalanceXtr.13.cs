@@ -65,10 +65,12 @@ namespace Dalratra.Forms.Reports
             else if (sqlConditionGrep.Length > 0)
                 sqlCommand += Strings.GetString2(1402) + sqlConditionGrep + Strings.GetString2(8254);
             sqlConditionGrep = BuildFilterCondition();
-            // This filter has no branch for an empty command. Cost centre, project and branch
-            // conditions are dropped when no earlier condition exists.
+            // Cost centre, project and branch conditions are joined to earlier conditions, or
+            // added on their own when no earlier condition exists.
             if (sqlConditionGrep.Length > 0 && sqlCommand.Trim().Length > 0)
                 sqlCommand += Strings.GetString2(19388) + sqlConditionGrep + Strings.GetString2(8254);
+            else if (sqlConditionGrep.Length > 0)
+                sqlCommand += Strings.GetString2(1402) + sqlConditionGrep + Strings.GetString2(8254);
             sqlConditionGrep = "";
             // Agent groups shorter than four characters are ignored.
             if (AgentsGroupSearch.Value.Length > 3)
