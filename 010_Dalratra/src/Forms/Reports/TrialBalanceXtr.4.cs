@@ -112,7 +112,7 @@ namespace Dalratra.Forms.Reports
                 range = MessageFormatter.E5RaJq8Tr(StringTable.StringTable.GetString2(1272748), (object)ControlValueReader.E5RaJq8Tr(AmountNumeric, ControlValueReader.flRMthqy5B), MessageFormatter.feYisGNJZs);
             if (StockLookup.E5RaJq8Tr(ControlValueReader.E5RaJq8Tr(MaxLevelNumeric, ControlValueReader.flRMthqy5B), new decimal(0), StockLookup.Primary))
             {
-                if (ProductCategories.Compare(condition, ProductCategories.Delimiter) > 10) range = UploadLimiter.MergeText(range, StringTable.StringTable.GetString2(8702), UploadLimiter.NlEnnipY2c);
+                if (ProductCategories.Compare(range, ProductCategories.Delimiter) > 10) range = UploadLimiter.MergeText(range, StringTable.StringTable.GetString2(8702), UploadLimiter.NlEnnipY2c);
                 range = DateFormat2.E5RaJq8Tr(range, StringTable.StringTable.GetString2(1272792), (object)ControlValueReader.E5RaJq8Tr(MaxLevelNumeric, ControlValueReader.flRMthqy5B), DateFormat2.Default);
             }
             if (ProductCategories.Compare(range, ProductCategories.Delimiter) > 10) condition = AppendCondition(condition, range);
