@@ -195,6 +195,7 @@ namespace Dalratra.Forms.Reports
                     if (IsHierarchical)
                     {
                         previousTable = previousReader.GetTable(StringTable.StringTable.GetString2(779550) + accountKey + StringTable.StringTable.GetString2(1378));
+                        if (previousTable != null)
                         foreach (System.Data.DataRow row in previousTable.Rows)
                         {
                             // Only the row's currency is uppercased here, and it is compared with
@@ -210,6 +211,7 @@ namespace Dalratra.Forms.Reports
                     else
                     {
                         previousTable = previousReader.GetTable(StringTable.StringTable.GetString2(779550) + accountKey + StringTable.StringTable.GetString2(1378));
+                        if (previousTable != null)
                         foreach (System.Data.DataRow row in previousTable.Rows)
                         {
                             if (Functions.CString(row[StringTable.StringTable.GetString2(11784)]).ToUpper() == CurrencySearch2.Value.ToUpper())
