@@ -837,6 +837,9 @@ namespace Dalratra.Forms.Tools {
             LoadCurrencies();
             LoadLanguages();
             SlotHolderAM.AttachHandler(CmbDBName, new EventHandler(CmbDBName_ValueChanged), SlotHolderAM.Slot13);
+            HideAllPages();
+            GrpDatabase.Show();
+            BtnPrevious.Hide();
         }
 
         private void LoadDefaultValues() {
