@@ -27,7 +27,7 @@ namespace Dalratra.Forms.Tools
         /// </summary>
         private void RefreshGrid()
         {
-            DataTable TableView = BuildRecordView().Table;
+            DataTable TableView = BuildRecordView().ToTable();
             resultGrid.Rows.Clear();
             resultGrid.Rows.Count = TableView.Rows.Count;
             int RowCount = TableView.Rows.Count;
@@ -278,7 +278,7 @@ namespace Dalratra.Forms.Tools
                 DataTable Table1 = Functions.GetTable(fullLoadStatement, DataAccessingType.CashMyDataBase);
                 if (Table1 == null)
                 {
-                    Close(); return recordView;
+                    Close(); return new DataView(new DataTable());
                 }
                 // Numbers rows 1..N in load order, before any filter is applied, so each record
                 // keeps its number when the view is filtered.
