@@ -93,7 +93,7 @@ namespace Dalratra.Forms.Tools
             }
 
             if (keysToshowInGrid.Length > 3)
-                keysToshowInGrid = "Top " + keysToshowInGrid;
+                keysToshowInGrid = " Where " + keysToshowInGrid;
             sqlStatement = "Select " + primaryTableNameToUse + ShowStields + keysToshowInGrid;
             sqlStatement = StringResources.StringTable.GetString2(6482) + FormatStoredNumber(sqlStatement) + JoinForThisForm + sqlStatement;
             if (!Functions.NoText(JoinGrid))
@@ -144,7 +144,7 @@ namespace Dalratra.Forms.Tools
                         }
                     }
                     if (keys.Length > 0)
-                        keys = "Top " + keys;
+                        keys = " Where " + keys;
                     SpecialForEntry += StringResources.StringTable.GetString2(8186) + keys;
                     sqlStatement = StringResources.StringTable.GetString2(1565448) + SpecialForEntry + StringResources.StringTable.GetString2(1565494) + sqlStatement + StringResources.StringTable.GetString2(1565538) + tables;
 
