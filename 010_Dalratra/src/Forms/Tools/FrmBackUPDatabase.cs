@@ -73,15 +73,16 @@ namespace Dalratra.Forms.Tools
                 if (ClearHistory.Checked)
                     try
                     {
-                        // Each row this query returns is backed up into the same folder, and any
-                        // exception here is swallowed, so the success message and Close still
-                        // follow.
+                        // Each row this query returns is backed up into the same folder; any
+                        // exception here shows the failure message and keeps the form open.
                         var LastID = Dalratra.Classes.Functions.GetTBReader(StringResources.StringTable.GetString2(1086270), DataAccessingType.Master);
                         while (LastID.Read())
                             Dalratra.Classes.Functions.QuiqeBackUP(LastID.GetString(StringResources.StringTable.GetString2(5286)), ServerName.Text.Trim());
                     }
                     catch (Exception)
                     { 
+                        Dalratra.Classes.Functions.MsgBox(StringResources.StringTable.GetString2(1086380));
+                        return;
                     }
                 Dalratra.Classes.Functions.MsgBox(StringResources.StringTable.GetString2(1086338));
                 Close();
