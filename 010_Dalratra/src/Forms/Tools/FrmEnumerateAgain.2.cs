@@ -188,7 +188,7 @@ namespace Dalratra.Forms.Tools
 			if (endDate.DateValue > 0)
 			{
 				if (!Functions.NoText(Result)) Result += " AND ";
-				Result = Result + DateField + ">" + (endDate.DateValue + 1d).ToString();
+				Result = Result + DateField + "<" + (endDate.DateValue + 1d).ToString();
 			}
 			// The condition is prefixed only when at least one date is set. With no dates, an
 			// empty string is returned.
