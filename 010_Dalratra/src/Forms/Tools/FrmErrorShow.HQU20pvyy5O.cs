@@ -83,9 +83,9 @@ namespace Dalratra.Forms.Tools
                     catch
                     {
                     }
-                    // The start advances by two less than the entry length, so a 12-character
-                    // entry moves it by 10.
-                    num += text.Text.Length - 2;
+                    // The start advances by the entry length, so a 12-character
+                    // entry moves it by 12.
+                    num += text.Text.Length;
                 }
             }
             // Clears the selection left by the styling loop and puts the caret at the start.
@@ -172,6 +172,8 @@ namespace Dalratra.Forms.Tools
 
                     case 2:
                         this.lblStatus.Text = ProgramLanguage.Term("SendTerr7");
+                        this.connection.Dispose();
+                        this.connection = null;
                         this.tmrSend.Enabled = false;
                         this.sendStep = -1;
                         break;
@@ -184,6 +186,11 @@ namespace Dalratra.Forms.Tools
                 this.sendStep = -1;
                 this.tmrSend.Enabled = false;
                 this.lblStatus.Text = ProgramLanguage.Term("SendTerr8");
+                if (this.connection != null)
+                {
+                    this.connection.Dispose();
+                    this.connection = null;
+                }
                 this.cmdSendAndClose.Enabled = true;
                 return;
             }
