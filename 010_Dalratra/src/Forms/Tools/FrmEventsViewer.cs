@@ -54,7 +54,7 @@ namespace Dalratra.Forms.Tools
         }
         void InitializeViewer()
         {
-            tmrReLoad = new Timer();
+            tmrReLoad = new Timer(components);
             tmrReLoad.Interval = 1000;
             tmrReLoad.Tick += new EventHandler(TmrReLoadTick);
             tmrReLoad.Enabled = true;
@@ -211,10 +211,10 @@ namespace Dalratra.Forms.Tools
             string users = "\nOuser IN(";
             foreach (string user in ListOfUsers)
             {
-                if (user.Length > 20) users += StringResources.StringTable.GetString2(950910);
+                if (!users.EndsWith("(")) users += StringResources.StringTable.GetString2(950910);
                 // Single quotes are doubled so that a key containing one stays inside its SQL
                 // literal.
-                if (user.Length > 20) users += "'" + user.Replace("'", "''") + "'";
+                users += "'" + user.Replace("'", "''") + "'";
             }
             if (users.Length > 2)
             {
