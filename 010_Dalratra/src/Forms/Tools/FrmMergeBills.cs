@@ -523,7 +523,7 @@ namespace Dalratra.Forms.Tools
 		
 		private string SearchEquality(Dalratra.Controls.EnterDataXtra.XtrSearchData d, string dd)
 		{
-			return d.Value.Length > 5 ? "'"+d.Value+"'" : dd;
+			return d.Value.Length > 5 ? "'"+d.Value.Replace("'", "''")+"'" : dd;
 		}
 		
 		private string TargetFilter()
