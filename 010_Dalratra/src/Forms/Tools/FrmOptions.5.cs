@@ -53,11 +53,10 @@ namespace Dalratra.Forms.Tools
             if (!WorkbookHolder.MoveNext(GeneralOptionCheck, WorkbookHolder.Delta))
             {
                 // The decimal counts are taken from the part after the '.' in each format text, so
-                // a format such as "0.000" gives 3. A format with no '.' has no element at index
-                // 1, and the split would throw here.
-                QuantityDecimalsBox.Number = ProductCategories.Compare(InstanceHolder73.Invoke(TextAccessor.ToUpperText(QuantityFormatBox, TextAccessor.Slot07), new[] { '.' }, InstanceHolder73.Slot01)[1], ProductCategories.Produce);
-                InputBoxValuesDecimals.Number = ProductCategories.Compare(InstanceHolder73.Invoke(TextAccessor.ToUpperText(ValuesFormatBox, TextAccessor.Slot07), new[] { '.' }, InstanceHolder73.Slot01)[1], ProductCategories.Produce);
-                RateDecimalsBox.Number = ProductCategories.Compare(InstanceHolder73.Invoke(TextAccessor.ToUpperText(RateFormatBox, TextAccessor.Slot07), new[] { '.' }, InstanceHolder73.Slot01)[1], ProductCategories.Produce);
+                // a format such as "0.000" gives 3. A format with no '.' gives 0 decimals.
+                QuantityDecimalsBox.Number = ProductCategories.Compare(DecimalPart(InstanceHolder73.Invoke(TextAccessor.ToUpperText(QuantityFormatBox, TextAccessor.Slot07), new[] { '.' }, InstanceHolder73.Slot01)), ProductCategories.Produce);
+                InputBoxValuesDecimals.Number = ProductCategories.Compare(DecimalPart(InstanceHolder73.Invoke(TextAccessor.ToUpperText(ValuesFormatBox, TextAccessor.Slot07), new[] { '.' }, InstanceHolder73.Slot01)), ProductCategories.Produce);
+                RateDecimalsBox.Number = ProductCategories.Compare(DecimalPart(InstanceHolder73.Invoke(TextAccessor.ToUpperText(RateFormatBox, TextAccessor.Slot07), new[] { '.' }, InstanceHolder73.Slot01)), ProductCategories.Produce);
             }
 
             CommandHolder.Invoke(BalanceBarcodePrefixBox, DatabaseProperties.BalanceBarcodeStartWith, CommandHolder.Epsilon);
@@ -65,6 +64,11 @@ namespace Dalratra.Forms.Tools
 
             ScoreBoard.Invoke(CompactBarcodeKeyBox, StateHolder30.Invoke(DatabaseProperties.CompactBarcode.IntKey, StateHolder30.Value01), ScoreBoard.Draws);
             ScoreBoard.Invoke(CompactBarcodeValueBox, StateHolder30.Invoke(DatabaseProperties.CompactBarcode.IntValue, StateHolder30.Value01), ScoreBoard.Draws);
+        }
+
+        private static string DecimalPart(string[] parts)
+        {
+            return parts.Length > 1 ? parts[1] : "";
         }
 
         private void LoadDevices()
