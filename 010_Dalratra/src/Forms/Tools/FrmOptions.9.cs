@@ -80,7 +80,7 @@ namespace Dalratra.Forms.Tools
                     }
                     Functions.InsertValues(53, "fininfo.dbo.taxSystem", 
                         Functions.ToArray("VivaId",Functions.CString(VFFF["Company"])
-                        , "VivaName",Functions.String_To_Date(Functions.CString(VFFF["Name"]), "dd/MM/yyyy", "{DATEFORMAT}")
+                        , "VivaName",Functions.CString(VFFF["Name"])
                         , "IssueDate", FromDate, "DueToDate", ToDate));               
                 }
             }
@@ -122,8 +122,7 @@ namespace Dalratra.Forms.Tools
                 {
                     Functions.InsertValues(53, StringResources.StringTable.GetString2(359062),
                         Functions.ToArray(StringResources.StringTable.GetString2(360036), Functions.CString(Box.Data[wIndex, StringResources.StringTable.GetString2(11838)])
-                        , StringResources.StringTable.GetString2(5010), Functions.String_To_Date(Functions.CString(Box.Data[wIndex, "Company"]), "dd/MM/yyyy", "{DATEFORMAT}")
-                        , "dd/MM/yyyy"));
+                        , StringResources.StringTable.GetString2(5010), Functions.CString(Box.Data[wIndex, "Company"])));
                 }
             }
         }
