@@ -285,7 +285,7 @@ namespace Dalratra.Forms.Tools {
                                 Functions.ExcuteThis(string.Concat(new string[]
                                 {
                                     Strings.GetString2(1523226), Functions.CString(FieldCombo.SelectedItem), Strings.GetString2(1523266),
-                                    price.ToString(), Strings.GetString2(150032), itemId, Strings.GetString2(1378)
+                                    price.ToString(), Strings.GetString2(1523276), itemId, Strings.GetString2(1378)
                                 }));
                             }
                             if (chkPrice3.Checked)
@@ -294,7 +294,7 @@ namespace Dalratra.Forms.Tools {
                                 Functions.ExcuteThis(string.Concat(new string[]
                                 {
                                     Strings.GetString2(1523226), Functions.CString(FieldCombo.SelectedItem), Strings.GetString2(1523334),
-                                    price.ToString(), Strings.GetString2(150032), itemId, Strings.GetString2(1378)
+                                    price.ToString(), Strings.GetString2(1523344), itemId, Strings.GetString2(1378)
                                 }));
                             }
                             break;
