@@ -24,7 +24,7 @@ namespace Dalratra.Forms.Tools
                     {
                         this.UseGuideCheckBox.Checked = true;
                         this.PricingCombo.SelectedIndex = 9;
-                        this.FirstCombo.SelectedValue = this.SecondCombo.SelectedValue = fr.ddlSuppliers;
+                        this.FirstCombo.SelectedValue = this.SecondCombo.SelectedValue = fr.ddlSuppliers.SelectedValue;
                         // The bill's precision is truncated to int and set on both inputs.
                         this.AmountInput.Value = this.QuantityNumeric.Value = (int)Dalratra.Classes.Functions.GetNumber($@"select Precision from {BillSettingType.Bill.ToString()}Setting where {BillSettingType.Bill.ToString()}ID={fr.CurrentGuide}",DataAccessingType.Tran);
                         // Stop at the first match so that later open bills cannot overwrite these
