@@ -95,8 +95,8 @@ namespace Dalratra.Forms.Tools
             // Each combo is bound to its own table from the same query.
             FirstCombo.LoadRows(Functions.GetTable("SELECT PriceCode,PriceNameAr FROM GetPriceBook(null) "));
             SecondCombo.LoadRows(dt1);
-            SecondCombo.ValueMember = "Code";
-            FirstCombo.ValueMember = "Code";
+            SecondCombo.ValueMember = "PriceCode";
+            FirstCombo.ValueMember = "PriceCode";
             SecondCombo.DisplayMember = StringResources.StringTable.GetString2(66242);
             FirstCombo.DisplayMember = StringResources.StringTable.GetString2(66242);
         }
