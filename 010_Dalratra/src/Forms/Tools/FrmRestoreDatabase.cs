@@ -351,12 +351,14 @@ namespace Dalratra.Forms.Tools
 					try
 					{
 						lblInfo.Text = "";
-						SqlDataReader r = Functions.GetReader("sp_helpdb '" + SqlText(txtSelectedPath.Text) + "'", "0");
+						using (SqlDataReader r = Functions.GetReader("sp_helpdb '" + SqlText(txtSelectedPath.Text) + "'", "0"))
+						{
 						// Appends the second column of every returned row; any error is swallowed,
 						// leaving the text partial.
 						while (r.Read())
 						{
 							lblInfo.Text = lblInfo.Text + Functions.CString(r[1]);
+						}
 						}
 					}
 					catch
@@ -401,7 +403,7 @@ namespace Dalratra.Forms.Tools
 			{
 				string selectedDatabase = CmbDBName.Value.ToLower();
 				// The location counts only if it has a dot after its first character; otherwise a
-				// backup runs instead of an attach.
+				// new empty database is created instead of an attach.
 				string newTableName = (LocationText.Text.IndexOf(".", 0) > 0) ? LocationText.Text : "";
 
 				// A name already in sysdatabases is refused; the check uses the lower-cased name.
@@ -411,7 +413,7 @@ namespace Dalratra.Forms.Tools
 					return;
 				}
 				if (Functions.NoText(newTableName))
-					Functions.ExcuteThis("Backup database [" + SqlName(selectedDatabase) + "] with INIT", "0");
+					Functions.ExcuteThis("CREATE DATABASE [" + SqlName(selectedDatabase) + "]", "0");
 				else
 				{
 					Functions.ExcuteThis(@"CREATE DATABASE [" + SqlName(selectedDatabase) + "] ON (NAME = [" + SqlName(selectedDatabase) + "_Data], FILENAME = '" + SqlText(newTableName) + @"\" + SqlText(selectedDatabase) + "') FOR ATTACH", "0");
