@@ -84,6 +84,7 @@ namespace Dalratra.Forms.Tools
                 // After sizing the row to its text, 6 pixels are added as padding.
                 row.Height = row.Height + 6;
                 termsGrid.Rows[i].Sortable = true;
+                termsGrid.Rows[i].Tag = SpLanguage.Items[i].Number;
             }
             // Handlers are attached only after the tree and grid are filled, so loading does not
             // run a filter.
@@ -144,11 +145,11 @@ namespace Dalratra.Forms.Tools
             // The "NullType" node is keyed -1, and any negative key shows every row.
             if (Type > -1)
             {
-                for (int i = 0; i < LanguagesItems.Count; i++)
+                for (int i = 0; i < termsGrid.Rows.Count; i++)
                 {
-                    // LanguagesItems is filled in the same order as the grid rows, so item i
-                    // describes row i.
-                    termsGrid.Rows[i].Visible = LanguagesItems[i].Number == Type;
+                    // Each row carries its type number in its Tag, so sorting does not change the
+                    // match.
+                    termsGrid.Rows[i].Visible = object.Equals(termsGrid.Rows[i].Tag, Type);
                 }
             }
             else
@@ -176,12 +177,12 @@ namespace Dalratra.Forms.Tools
                 {
                     if (!Dalratra.Classes.Functions.NoText(Dalratra.Classes.Functions.CString(termsGrid.Cells[i, myt.Txt].Value)))
                     {
-                        if (Str.Length > 0) Str += "','";
-                        if (Str2.Length > 0) Str2 += "','";
+                        if (Str.Length > 0) Str += ",";
+                        if (Str2.Length > 0) Str2 += ",";
                         Str += myt.Txt;
                         // Single quotes are doubled so the text can sit inside a SQL string
                         // literal.
-                        Str2 += "'" + Dalratra.Classes.Functions.CString(termsGrid.Cells[i, myt.Txt].Value).Replace("'", "''") + ",";
+                        Str2 += "'" + Dalratra.Classes.Functions.CString(termsGrid.Cells[i, myt.Txt].Value).Replace("'", "''") + "'";
                     }
                 }
                 if (Str.Length > 0) Dalratra.Classes.Functions.InsertValues(36, "ItemKey," + Str, "'" + Dalratra.Classes.Functions.CString(termsGrid.Rows[i].Key).Replace("'", "''") + "'," + Str2, true);
