@@ -120,9 +120,9 @@ namespace Dalratra.Forms.Tools
 				ListViewItem Itm=new ListViewItem();
 				Itm.ImageKey=imageKey;
 				Itm.Tag=Indx;
-				// Setting ImageIndex after ImageKey clears the key, so the image at position iNdx
+				// Setting ImageIndex after ImageKey clears the key, so the image just added
 				// is shown.
-				Itm.ImageIndex=iNdx;
+				Itm.ImageIndex=IlTabs.Images.Count-1;
 				LvTabs.Items.Add(Itm);
 			}
 		}
