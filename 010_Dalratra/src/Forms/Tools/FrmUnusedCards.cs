@@ -211,9 +211,9 @@ namespace Dalratra.Forms.Tools
 		}
 		private void FillGrid()
 		{
-			// Both no selection (-1) and index 0 return here, before the temp table is truncated
+			// No selection (-1) returns here, before the temp table is truncated
 			// or the grid is touched.
-			if ( cardTypeCombo.SelectedIndex < 1 ) return;
+			if ( cardTypeCombo.SelectedIndex < 0 ) return;
 			Functions.ExcuteThis( "Truncate Table TempUnusedCards" );
 			string id = cardTypeCombo.Value;
 			// Single quotes in the id are doubled so the value cannot close the SQL string
@@ -263,12 +263,12 @@ namespace Dalratra.Forms.Tools
 		}
 		/// <summary>
 		/// Value1 is the reader field and cell key, and Value2 is the header. The list is empty
-		/// when the index is 0 or less, or when the value matches no listed type.
+		/// when nothing is selected, or when the value matches no listed type.
 		/// </summary>
 		private System.Collections.Generic.List<TowStringsValue> GetCardColumns()
 		{
 			var r = new System.Collections.Generic.List<TowStringsValue>();
-			if ( cardTypeCombo.SelectedIndex > 0 )
+			if ( cardTypeCombo.SelectedIndex >= 0 )
 			{
 				string kind = cardTypeCombo.Value.ToUpper();
 				if ( kind == Info.TypesOfCard[ 0 ] )
