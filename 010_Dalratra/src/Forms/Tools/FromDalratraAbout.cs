@@ -61,7 +61,6 @@ namespace Dalratra.Forms.Tools
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.ClientSize = new System.Drawing.Size(538, 242);
             this.Text = Dalratra.Classes.Statics.Dalratra("P6wAHd=?GBKdGG<RJJ*=\'PZ\'UP=,UP,PggAGUG$HQ*d");
-            this.Load += new System.EventHandler(this.CmdOK_Click);
             this.LocationChanged += new System.EventHandler(this.lnkSite_LinkClicked);
             this.ResumeLayout(false);
 
