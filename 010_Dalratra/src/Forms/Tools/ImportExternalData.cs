@@ -93,6 +93,7 @@ namespace Dalratra.Forms.Tools
 		ExcelFileLoader GetLoader(string sstring)
 		{
 			ExcelFileLoader Loaded = new ExcelFileLoader(sstring);
+			CmbSheetsNames.Items.Clear();
 			if (!Loaded.FileLoaded)
 				return null;
 
@@ -134,7 +135,7 @@ namespace Dalratra.Forms.Tools
 		{
 			GridData.Rows.Count = 1;
 			if (MyData == null) {
-				if (CmbSheetsNames.SelectedIndex < 0)
+				if ((CmbSheetsNames.SelectedIndex < 0) || (Loader == null))
 					return;
 				else
 					MyData = Loader.GetSheetData(CmbSheetsNames.SelectedIndex);
