@@ -168,7 +168,7 @@ namespace Dalratra.Forms.Tools.Messages
             switch (_ValueType)
             {
                 case ValueType.Combo:
-                    DataCombo.Enabled = false;
+                    DataCombo.Enabled = true;
                     // Preselects the first item so that a non-empty list has a current choice when
                     // OK is pressed.
                     if (DataCombo.Items.Count > 0) DataCombo.SelectedIndex = 0;
