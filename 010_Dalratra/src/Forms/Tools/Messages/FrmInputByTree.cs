@@ -51,7 +51,10 @@ namespace Dalratra.Forms.Tools.Messages
             // Refilters with the current text each time the box gets focus.
             TxtProvider.GotFocus += TxtProvider_GotFocus;
 
+            Boolean accepted = false;
+            Accepted += delegate { accepted = true; };
             ShowMeAsDialog();
+            if (!accepted) return new String[0];
             // With no selection the returned array is empty.
             return GetValues().ToArray();
         }
@@ -152,7 +155,7 @@ namespace Dalratra.Forms.Tools.Messages
                 return;
             }
 
-            TBReader Data = Rd.GetTBReader((SuperNode == null) ? "" : "P_Codigo='" + SuperNode.Name + "'");
+            TBReader Data = Rd.GetTBReader((SuperNode == null) ? "" : Param_ValueField + "='" + SuperNode.Name + "'");
 
             if (Data == null) return;
 
