@@ -79,7 +79,7 @@ namespace Dalratra.Forms.Tools
                     // tanBon.
                     if (item2.Name.ToUpper() == "5")
                     {
-                        Functions.ExcuteThis("SELECT * FROM Tankhah_Daryaft WHERE tanVazeiat = 2 AND tanAcNo = '" + this.XtrBranches.Value);
+                        Functions.ExcuteThis("SELECT * FROM Tankhah_Daryaft WHERE tanVazeiat = 2 AND tanAcNo = '" + this.XtrBranches.Value + "'");
                     }
                     else
                     {
