@@ -132,14 +132,19 @@ namespace Dalratra.Forms.Tools
             }
         }
         /// <summary>
-        /// Delete removes the run of rows that starts at the first selected row, as many as are
-        /// selected. With nothing selected it does nothing.
+        /// Delete removes every selected row. With nothing selected it does nothing.
         /// </summary>
         private void OnGridKeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
             {
-                if (grdItems.SelectedRows.Count > 0) grdItems.Rows.RemoveRange(grdItems.SelectedRows[0].Index, grdItems.SelectedRows.Count);
+                if (grdItems.SelectedRows.Count > 0)
+                {
+                    int[] indexes = new int[grdItems.SelectedRows.Count];
+                    for (int i = 0; i < indexes.Length; i++) indexes[i] = grdItems.SelectedRows[i].Index;
+                    Array.Sort(indexes);
+                    for (int i = indexes.Length - 1; i >= 0; i--) grdItems.Rows.RemoveRange(indexes[i], 1);
+                }
             }
         }
         /// <summary>
