@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -907,9 +908,15 @@ namespace Dalratra.Forms.Tools
 
 		private void btnMakePrint_Click(object sender, System.EventArgs e) 
 		{ 
+			List<int> rowIndexes = new List<int>();
 			foreach (TenTec.Windows.iGridLib.iGCell cell in igrItems.SelectedCells)
 			{ 
-				igrItems.Rows.RemoveAt(cell.RowIndex);
+				if (!rowIndexes.Contains(cell.RowIndex)) rowIndexes.Add(cell.RowIndex);
+			}
+			rowIndexes.Sort();
+			for (int k = rowIndexes.Count - 1; k >= 0; k--)
+			{ 
+				igrItems.Rows.RemoveAt(rowIndexes[k]);
 			}
 		}
 
