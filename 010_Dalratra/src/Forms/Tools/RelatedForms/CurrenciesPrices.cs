@@ -208,7 +208,7 @@ public class CurrenciesPrices : XtrForm
 			for (int i = 1; i < gridRates.Rows.Count; i++)
 			{
 				RCode = Functions.CString(gridRates["Code", i]).Trim();
-				if (RCode == CCode)
+				if (RCode != CCode)
 				{
 					CRT = Functions.CNumber(gridRates[ColNumber, i]);
 					if (CRT > 0)
@@ -357,7 +357,7 @@ public class CurrenciesPrices : XtrForm
 			this.btnSearchCurrency.Text = "Refresh";
 			this.btnSearchCurrency.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.btnSearchCurrency.Word = "Refresh";
-			this.btnSearchCurrency.Click += new System.EventHandler(this.CallBack_SaveButonClick);
+			this.btnSearchCurrency.Click += new System.EventHandler(this.CallBack_DateValueChanged);
 			// 
 			// CurrenciesPrices
 			// 
