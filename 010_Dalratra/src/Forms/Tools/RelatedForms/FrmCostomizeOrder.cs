@@ -177,7 +177,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
         {
             TreeNode m = null;switch(e.GetType().ToString())
             {
-                case "System.Windows.Forms.Label" : m = CreateDropDownNode((Elegant.Ui.DropDown)(object)e);break;
+                case "Elegant.Ui.DropDown" : m = CreateDropDownNode((Elegant.Ui.DropDown)(object)e);break;
                 case "Dalratra.Controls.Ribbon.ObdavoButton" : m = CreateButtonNode((Dalratra.Controls.Ribbon.ObdavoButton)(object)e);break;
             }
             if(m != null)
