@@ -125,7 +125,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 				bool flag4 = string.Compare(expression, "", StringComparison.Ordinal) > 0;
 				if (flag4)
 				{
-					expression = "WHERE [PeriodName]<" + expression;
+					expression = " AND [PeriodName]<" + expression;
 					text = string.Concat(new string[]
 					{
 						text,
@@ -194,10 +194,10 @@ namespace Dalratra.Forms.Tools.RelatedForms
 					// loop.
 					foreach (DataRow dataRow in dataView.ToTable().Rows)
 					{
-						bool flag2 = dataView2 == null;
+						bool flag2 = dataView2 == null || dataView2.Table == null;
 						if (flag2)
 						{
-							// Created once per source. When target already exists, rows added
+							// Created once per source after target exists. When target already exists, rows added
 							// below show up in this view, so a repeated TableID is not appended
 							// twice.
 							dataView2 = new DataView(target);
@@ -208,7 +208,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 							bool flag4 = target == null;
 							if (flag4)
 							{
-								target = Functions.GetTable("SELECT [ControlID],[ControlName],'00000000-0000-0000-0000-000000000000',0,GETDATE(),1,GETDATE(),1,0,0,0,1,'" + after, DataAccessingType.Online);
+								target = Functions.GetTable("SELECT [ControlID],[ControlName],'00000000-0000-0000-0000-000000000000',0,GETDATE(),1,GETDATE(),1,0,0,0,1,'" + after, DataAccessingType.Online).Clone();
 							}
 							bool flag5 = dataView3 == null;
 							if (flag5)
@@ -275,7 +275,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 				bool flag4 = string.Compare(expression, "", StringComparison.Ordinal) > 0;
 				if (flag4)
 				{
-					expression = "WHERE [PeriodName]<" + expression;
+					expression = " AND [PeriodName]<" + expression;
 				}
 				else
 				{
