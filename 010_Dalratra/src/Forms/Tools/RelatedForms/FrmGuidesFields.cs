@@ -184,7 +184,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     {
                         // Only unticked fields are written, so a row in guides_fields means that
                         // field is hidden.
-                        if (!cell.BoolValue) Functions.InsertValues(53, "guides_fields", string.Concat(new string[]{"FormName", SqlText(item.Name), "ReferenceName", SqlText(cell.Value1), "'"}));
+                        if (!cell.BoolValue) Functions.InsertValues(53, "guides_fields", string.Concat(new string[]{"'", SqlText(item.Name), "','", SqlText(cell.Value1), "'"}));
                     }
                 }
             }
