@@ -61,9 +61,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
                             string Key = Guid.NewGuid().ToString();
                             View[Strings.GetString2(6330)] = Key;
 
-                            // The code is read from dt at the same index as dt1. The two stay
-                            // aligned only while SelectValues keeps source row order.
-                            string Code = Functions.CString(dt.Rows[i][Strings.GetString2(762580)]);
+                            // The code is read from the selected row of dt1 at this index.
+                            string Code = Functions.CString(dt1.Rows[i][Strings.GetString2(762580)]);
                             // Reverses the code written above: the last four characters give the
                             // year, and the rest gives the day of year counted from 1 January. For
                             // "652024", that is 1 January 2024 plus 64 days, which is 5 March
@@ -71,7 +70,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                             DateTime FirstDay = new DateTime((int)EnCoding.Val(Code.Substring(Code.Length - 4)), 1, 1);
                             View[Strings.GetString2(12650)] = FirstDay.AddDays((int)EnCoding.Val(Code.Substring(0, Code.Length - 4)) - 1);
 
-                            dv.RowFilter = Strings.GetString2(763610) + Functions.CString(dt.Rows[i][Strings.GetString2(762580)]) + Strings.GetString2(763628) + Functions.CInt(dt.Rows[i][Strings.GetString2(762580)]).ToString() + Strings.GetString2(763656) + Functions.CNumber(dt.Rows[i][Strings.GetString2(31012)]).ToString() + Strings.GetString2(763680) + Functions.CString(dt.Rows[i][Strings.GetString2(11784)]) + Strings.GetString2(1378);
+                            dv.RowFilter = Strings.GetString2(763610) + Functions.CString(dt1.Rows[i][Strings.GetString2(762580)]) + Strings.GetString2(763628) + Functions.CInt(dt1.Rows[i][Strings.GetString2(762580)]).ToString() + Strings.GetString2(763656) + Functions.CNumber(dt1.Rows[i][Strings.GetString2(31012)]).ToString() + Strings.GetString2(763680) + Functions.CString(dt1.Rows[i][Strings.GetString2(11784)]) + Strings.GetString2(1378);
                             View[Strings.GetString2(11784)] = dt1.Rows[i][Strings.GetString2(11784)];
                             View[Strings.GetString2(31012)] = dt1.Rows[i][Strings.GetString2(31012)];
 
@@ -118,7 +117,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                             // row with today's date.
                             View[Strings.GetString2(12650)] = DateTime.Now.Date;
 
-                            dv.RowFilter = Strings.GetString2(763724) + Functions.CInt(dt.Rows[i][Strings.GetString2(762580)]).ToString() + Strings.GetString2(763656) + Functions.CNumber(dt.Rows[i][Strings.GetString2(31012)]).ToString() + Strings.GetString2(763680) + Functions.CString(dt.Rows[i][Strings.GetString2(11784)]) + Strings.GetString2(1378);
+                            dv.RowFilter = Strings.GetString2(763724) + Functions.CInt(dt1.Rows[i][Strings.GetString2(762580)]).ToString() + Strings.GetString2(763656) + Functions.CNumber(dt1.Rows[i][Strings.GetString2(31012)]).ToString() + Strings.GetString2(763680) + Functions.CString(dt1.Rows[i][Strings.GetString2(11784)]) + Strings.GetString2(1378);
                             View[Strings.GetString2(11784)] = dt1.Rows[i][Strings.GetString2(11784)];
                             View[Strings.GetString2(31012)] = dt1.Rows[i][Strings.GetString2(31012)];
 
