@@ -95,6 +95,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 switch (intType)
                 {
                     case 94:
+                        if (dvwApollon == null) break;
                         dvwApollon.RowFilter = "FieldName = '" + chrFileSql + "'";
                         var apollon = dvwApollon.ToTable();
                         if (apollon.Rows.Count > 0)
@@ -110,15 +111,22 @@ namespace Dalratra.Forms.Tools.RelatedForms
                         }
                         break;
                     default:
-                        dvwPharat.RowFilter = "FieldName = '" + chrFileSql + "'";
-                        var pharat = dvwPharat.ToTable();
-                        // Here the delete and the insert run without checking the row count, and
-                        // the insert reads the first filtered row.
-                        Functions.ExcuteThis("Delete From Pharat Where FieldName = '" + chrFileSql + "'");
-                        Functions.InsertValues(33, "Pharat", string.Concat(new[]
+                        if (dvwPharat != null)
                         {
-                            "'", chrFileSql, "','", Functions.CString(pharat.Rows[0]["Typeset"]).Replace("'", "''"), "',", Functions.CInt(pharat.Rows[0]["Length"]).ToString(), ",", SqlNumber(pharat.Rows[0]["heighRemaining"]), ",'", Functions.CString(pharat.Rows[0]["Caption"]).Replace("'", "''"), "',", SqlNumber(pharat.Rows[0]["Type"])
-                        }), true);
+                            dvwPharat.RowFilter = "FieldName = '" + chrFileSql + "'";
+                            var pharat = dvwPharat.ToTable();
+                            if (pharat.Rows.Count > 0)
+                            {
+                                // The delete and the insert run only when the imported data has a
+                                // matching row, and the insert reads the first filtered row.
+                                Functions.ExcuteThis("Delete From Pharat Where FieldName = '" + chrFileSql + "'");
+                                Functions.InsertValues(33, "Pharat", string.Concat(new[]
+                                {
+                                    "'", chrFileSql, "','", Functions.CString(pharat.Rows[0]["Typeset"]).Replace("'", "''"), "',", Functions.CInt(pharat.Rows[0]["Length"]).ToString(), ",", SqlNumber(pharat.Rows[0]["heighRemaining"]), ",'", Functions.CString(pharat.Rows[0]["Caption"]).Replace("'", "''"), "',", SqlNumber(pharat.Rows[0]["Type"])
+                                }), true);
+                            }
+                        }
+                        if (dvwKurios == null) break;
                         dvwKurios.RowFilter = "FieldName = '" + chrFileSql + "'";
                         var kurios = dvwKurios.ToTable();
                         // Each Kurios row for this field is inserted on its own, together with its
