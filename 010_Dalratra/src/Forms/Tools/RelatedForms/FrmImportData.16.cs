@@ -96,7 +96,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     break;
                 case 1:
                     ValidationTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(230354), InstanceHolder09.Slot01), SlotHolder06.Slot4);
-                    rBt9QErIUUO(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(230354), InstanceHolder09.Slot01), ref accountTable);
+                    rBt9QErIUUO(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(230354), InstanceHolder09.Slot01), ref ValidationTable);
                     break;
             }
 
