@@ -94,7 +94,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 				}
 			}
 			bool flag = false;
-			int count = dataTable.Columns.Count;
+			int count = Flds.Length;
 			for (int i = 0; i < Dt.Rows.Count; i++)
 			{
 				flag = false;
@@ -106,7 +106,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 						{
 							// Values are compared as upper-cased text, so "abc" and "ABC" count as
 							// one combination and only the first row seen is kept.
-							if (Functions.CString(dataTable.Rows[j][k]).ToUpper() != Functions.CString(Dt.Rows[i][Flds[k].ColumnName]).ToUpper())
+							if (Functions.CString(dataTable.Rows[j][Flds[k].ColumnName]).ToUpper() != Functions.CString(Dt.Rows[i][Flds[k].ColumnName]).ToUpper())
 							{
 								flag = false;
 								break;
