@@ -70,7 +70,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                         dv.RowFilter = toString;
                         // When several lookup rows match, only the first is used; with no match
                         // the row is left unchanged.
-                        if (dv.ToTable().Rows.Count > 0)
+                        if (EnCoding.Len(toString) > 0 && dv.ToTable().Rows.Count > 0)
                         {
                             toDR = dt.Rows[j];
                             tmpDR = dv.ToTable().Rows[0];
