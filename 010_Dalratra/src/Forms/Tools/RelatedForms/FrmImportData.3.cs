@@ -86,9 +86,9 @@ namespace Dalratra.Forms.Tools.RelatedForms {
         #region AddTreeRow
         private iGRow AddTreeRow(int rowIndex, int colIndex, string title, object value,
             TenTec.Windows.iGridLib.iGTreeButtonState status) {
-            // The row is appended near the end of the grid, otherwise it is inserted and later
+            // The row is appended past the last row of the grid, otherwise it is inserted and later
             // rows shift down.
-            iGRow r = (rowIndex > grid.Rows.Count - 2 ?
+            iGRow r = (rowIndex > grid.Rows.Count - 1 ?
                 grid.Rows.Add() :
                 grid.Rows.Insert(rowIndex));
             // Level sets the tree depth: 2 for group headers and 3 for children.
