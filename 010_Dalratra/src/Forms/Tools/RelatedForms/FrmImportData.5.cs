@@ -102,7 +102,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     {
                         // New items go directly below the new-items header at xRow, one row per
                         // item in source order.
-                        grid.Rows[xRow + newCount + 1].Level = 3;
+                        grid.Rows.Insert(xRow + newCount + 1).Level = 3;
                         grid.Cells[xRow + newCount + 1, StringTable.StringTable.GetString2(761884)].Value = drO[StringTable.StringTable.GetString2(25270)].ToString();
                         grid.Cells[xRow + newCount + 1, StringTable.StringTable.GetString2(761884)].AuxValue = drO[StringTable.StringTable.GetString2(6330)].ToString();
                         newCount++;
