@@ -155,7 +155,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 			TreeNode node3 = this.extraTreeView1.AddNode(Strings.GetString2(194698), 0);
 			string[] arr3 = GetSelected(dv, node3);
 			AddChildren(node3, arr3);
-			this.AddClassType(ICardType.CostCenters, node3);
+			this.AddClassType(ICardType.Stores, node3);
 		}
 		private void LoadProjectsNode(DataView dv)
 		{
@@ -242,6 +242,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 			// nd.Nodes.
 			InitializeScript(this.extraTreeView1.Nodes[Strings.GetString2(68612)], ICardType.AllAccounts);
 			InitializeScript(this.extraTreeView1.Nodes[Strings.GetString2(30750)], ICardType.Items);
+			InitializeScript(this.extraTreeView1.Nodes[Strings.GetString2(194634)], ICardType.ItemsGroups);
 			InitializeScript(this.extraTreeView1.Nodes[Strings.GetString2(194650)], ICardType.CostCenters);
 			InitializeScript(this.extraTreeView1.Nodes[Strings.GetString2(194698)], ICardType.Stores);
 			InitializeScript(this.extraTreeView1.Nodes[Strings.GetString2(183040)], ICardType.Projects);
