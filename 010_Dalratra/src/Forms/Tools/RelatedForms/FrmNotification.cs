@@ -101,7 +101,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                         if (LeveV == 1)
                         {
                             string links = "";
-                            Txt = @"<li id='" + identif + @"' value='" + baseUri + @"'>";
+                            Txt = Txt + @"<li id='" + identif + @"' value='" + baseUri + @"'>";
                             DataTable DtLk = TBR.GetTable((new StringBuilder(BEncoding.GetString(new byte[] { 160, 137 }))).ToString() + Dalratra.Classes.Functions.CString(DR[(new StringBuilder(BEncoding.GetString(new byte[] { 142, 44 }))).ToString()]) + (new StringBuilder(BEncoding.GetString(new byte[] { 160, 138 }))).ToString());
                             if (Dalratra.Classes.Functions.CInt(DtLk.Rows.Count) > 0)
                             {
