@@ -425,10 +425,10 @@ namespace Dalratra.Forms.Tools.RelatedForms
 				z.PrinterName = S.Printer;
 				System.Drawing.Printing.PaperSize p =
 					z.PaperSizes[cmbPaperSize.SelectedIndex];
-				// Landscape keeps width and height as the printer reports them; portrait swaps
+				// Portrait keeps width and height as the printer reports them; landscape swaps
 				// them.
-				if (IsLand) S.PaperSize = new System.Drawing.Size(p.Width, p.Height);
-				else S.PaperSize = new System.Drawing.Size(p.Height, p.Width);
+				if (IsLand) S.PaperSize = new System.Drawing.Size(p.Height, p.Width);
+				else S.PaperSize = new System.Drawing.Size(p.Width, p.Height);
 				return S;
 			}
 			return null;
