@@ -320,7 +320,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             if (OldPrt.DataBits > 0) NDataBits.Value = OldPrt.DataBits;
             if (!Dalratra.Classes.Functions.NoText(OldPrt.PortName)) CbPortName.Text = OldPrt.PortName;
             if (OldPrt.TimeoutForReadAndWrite > 0) NumWriteIo.Value = OldPrt.TimeoutForReadAndWrite;
-            if (OldPrt.Parity != Parity.None) CbParity.SetValue(OldPrt.Parity);
+            if (OldPrt.Parity != Parity.None || !Dalratra.Classes.Functions.NoText(OldPrt.PortName)) CbParity.SetValue(OldPrt.Parity);
             if (OldPrt.StopBits != StopBits.None) CbStopBits.SetValue(OldPrt.StopBits);
             TabEkraniOne();
 
