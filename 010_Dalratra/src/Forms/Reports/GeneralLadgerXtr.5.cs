@@ -82,6 +82,7 @@ public partial class GeneralLadgerXtr : FinalReport
 						while (enumerator2.MoveNext())
 						{
 							DataRow row2 = (DataRow)enumerator2.Current;
+							this.LedgerCurrency = row2[StringTable.StringTable.GetString2(30860)].ToString();
 							if (flag && c.Length > 0)
 							{
 								amount = 0.0;
