@@ -537,7 +537,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
         private void BtnOpen_Click(object sender, EventArgs e)
         {
-            if (iG1.CurRow != null)
+            if (iG1.CurRow != null && iG1.Rows[iG1.CurRow.Index].Tag is ICardType)
             {
                 // Tag holds the ICardType that WorkOn set for the row's table.
                 ICardType f = (ICardType)iG1.Rows[iG1.CurRow.Index].Tag;
@@ -546,6 +546,8 @@ namespace Dalratra.Forms.Tools.RelatedForms
                     // For bonds, entries and bills the row key goes in RunCommand's second
                     // argument. For every other card type it goes in the first.
                     case ICardType.AllBonds:
+                    case ICardType.EntryBonds:
+                    case ICardType.NormalBonds:
                     case ICardType.Entries:
                     case ICardType.EntryBills: DatabaseVoids.RunCommand(f, "", iG1.CurRow.Key.Trim()); break;
                     default: DatabaseVoids.RunCommand(f, iG1.CurRow.Key.Trim(), ""); break;
