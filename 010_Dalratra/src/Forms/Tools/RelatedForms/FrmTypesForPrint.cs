@@ -106,9 +106,9 @@ namespace Dalratra.Forms.Tools.RelatedForms {
     }
 
     void FrmTypesForPrint_FormLoaded(object sender, EventArgs e) {
-      xtrEnterDataGrid1.Rows.Count = 20;
+      xtrEnterDataGrid1.Rows.Count = Math.Max(20, ((List<string>)ObjectValue.ObjectValue).Count);
       xtrEnterDataGrid1.SetRowsNumbers();
-      // The list set by ShowMe must not be null, or the loop below throws.
+      // The list set by ShowMe must not be null, or this handler throws.
       List<string> Itmms = (List<string>)ObjectValue.ObjectValue;
       // This relies on ShowMe having set ForType before the form loads.
       xtrEnterDataGrid1.AddSearchColumn(E(6924), E(6924), true, ForType);
