@@ -284,10 +284,10 @@ namespace Dalratra.Forms.Tools.RelatedForms
         {
             if (parent != null) parent.Checked = check;
             var dv = new DataView(gTable);
-            if (level.Length > 5)
-                dv.RowFilter = "Code='" + "" + "'" + " and Name='" + level + "'";
+            if (parent != null)
+                dv.RowFilter = "Code like '" + EscapeSql(level) + "%' and Level=" + (Functions.CInt(gTable.Select("Code='" + EscapeSql(level) + "'")[0]["Level"]) + 1);
             else
-                dv.RowFilter = "Code=''";
+                dv.RowFilter = "Level=" + Functions.CInt(gTable.Compute("Min(Level)", ""));
             foreach (DataRowView itemView in dv)
             {
                 var itemRow = itemView.Row;
@@ -328,6 +328,14 @@ namespace Dalratra.Forms.Tools.RelatedForms
         private static string EscapeSql(string value)
         {
             return (value ?? "").Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Returns the group name part of a node text built as "Name|Code".
+        /// </summary>
+        private static string GroupName(TreeNode node)
+        {
+            return node.Text.Substring(0, node.Text.Length - node.Name.Length - 1);
         }
 
         private void SaveData()
@@ -469,12 +477,12 @@ namespace Dalratra.Forms.Tools.RelatedForms
             else
             {
                 Functions.ExcuteThis(string.Concat(new object[] { "update ProductGroups set Checked=", Convert.ToByte(c.Checked)
-                    , " where Name='", EscapeSql(c.Text), "'" }));
+                    , " where Name='", EscapeSql(GroupName(c)), "'" }));
                 if (c.Checked)
                 {
                     if (e.Length > 0)
                         e += " or ";
-                    e += "Gruppe='" + EscapeSql(c.Text) + "'";
+                    e += "Gruppe='" + EscapeSql(GroupName(c)) + "'";
                 }
                 foreach (TreeNode c1 in c.Nodes)
                 {
