@@ -142,7 +142,14 @@ namespace Dalratra.Forms.Tools.RelatedForms
                         TBReader CTB = Functions.GetTBReader("SELECT name, xtype FROM " + SqlIdentifier(RTB.GetString(0)) + ".dbo.sysobjects WHERE name <> '" + SqlText(RTB.GetString(0)) + "'", DataAccessingType.BufferedReadOnly);
                         while (CTB.Read())
                         {
-                            ExecuteOnCurDB("INSERT INTO " + SqlIdentifier(RTB.GetString(0)) + "(RefType, Name, Type, Status) SELECT xtype, name, '" + SqlText(CTB.GetString("xtype")) + "', 'I' FROM sysobjects WHERE xtype = 'U'");
+                            using (var cnn = new System.Data.SqlClient.SqlConnection(Functions.GetConnectionString(CurDB)))
+                            {
+                                var cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO " + SqlIdentifier(RTB.GetString(0)) + "(RefType, Name, Type, Status) VALUES(@Type, @Name, @Type, 'I')", cnn);
+                                cmd.Parameters.AddWithValue("@Type", CTB.GetString("xtype"));
+                                cmd.Parameters.AddWithValue("@Name", CTB.GetString("name"));
+                                cnn.Open();
+                                cmd.ExecuteNonQuery();
+                            }
                             // Each object found is also recorded in ObjectDT. Start writes these
                             // rows out later.
                             DataRow row = ObjectDT.NewRow();
@@ -206,7 +213,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                             "('FormIndex', 'TableIndex', 'FormIndexCalc')");
                     if (RemovingStandardDB)
                         return;
-                    Functions.ExcuteThis("INSERT INTO " + CurDB + ".Remark " +
+                    Functions.ExcuteThis("INSERT INTO " + CurDB + ".dbo.Remark " +
                         "(Name) SELECT Name FROM Remark WHERE Name NOT LIKE 'Report::%' AND Name NOT IN " +
                         "('FormIndex', 'TableIndex', 'FormIndexCalc')");
                     break;
