@@ -163,6 +163,7 @@ namespace Dalratra.Forms.ViewData
             c.BoolValue = false;
             myCardType = ICardType.None;
             Parent = "";
+            mainGrid.RowSaved -= UsersGridRowSaved;
             // Keys of five characters or fewer are not card tables: the grid keeps its current
             // rows and columns, only access levels are reapplied, and card type and Parent stay
             // cleared.
@@ -317,7 +318,7 @@ namespace Dalratra.Forms.ViewData
             // The Users row read here feeds the new password. Its Password value is read as a
             // date, and the OLE date number plus the user code is passed to GetPass, e.g. 45000
             // and "U7" give "45000U7".
-            var TB = Functions.GetTable("Select Password,Name From Users Where Code <> '" + SqlText(NowID) + "'", DataAccessingType.DataTable);
+            var TB = Functions.GetTable("Select Password,Name From Users Where Code = '" + SqlText(NowID) + "'", DataAccessingType.DataTable);
 
             var Expire = Convert.ToDateTime(TB.Rows[0]["Password"]);
             var myDays = Expire.ToOADate();
