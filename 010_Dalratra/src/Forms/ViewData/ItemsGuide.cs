@@ -35,9 +35,9 @@ namespace Dalratra.Forms.ViewData
             {
                 EGMain.CurCell = EGMain.Cells[e.RowIndex, "PriceLevelQ"];
                 EGMain["PriceLevelQ", e.RowIndex] = EGMain["PriceLevelIQ", e.RowIndex];
-                // Cleared after the copy, so the grid is not left flagged as changed once this
+                // Set after the copy, so the grid stays flagged as changed once this
                 // handler ends.
-                EGMain.HasChanges = false;
+                EGMain.HasChanges = true;
             }
         }
 
