@@ -79,7 +79,7 @@ namespace Dalratra.Forms.ViewData.Restaurant
 
         public string MyGuide
         {
-            get { return Dalratra.Classes.Functions.GetString("select CardGuide from Design where DGuide = '" + TypeGuide + "'", DataAccessingType.FromServer);}
+            get { return Dalratra.Classes.Functions.GetString("select CardGuide from Design where DGuide = " + TypeGuide + "'", DataAccessingType.FromServer);}
         }
         private string TypeGuide
         {
@@ -518,7 +518,7 @@ namespace Dalratra.Forms.ViewData.Restaurant
                     ChangePointButton((LabelControl)cn);
                     tmp = cn.Name;
                     Dalratra.Classes.Functions.ExcuteThis("update POSIems set DelDate = getDate() where GuideNo = (Select GuideNo FROM POSIems Where Guide = '" + 
-                        SqlText(((LabelControl)G1.SelectedControls[0]).MainText) +
+                        SqlText(((LabelControl)cn).MainText) +
                         "') and GuideNo not in ( Select GuideNo FROM POSIems Where CardGuide = "+ TypeGuide +
                         "')");
                     if (!Functions.IsGuid(cn.Name)) return;                    
@@ -544,7 +544,7 @@ namespace Dalratra.Forms.ViewData.Restaurant
         {
             ctxMenu.Hide();
             LabelControl tmp = (LabelControl)G1.SelectedControls[0];
-            int No = (int)Dalratra.Classes.Functions.GetNumber("select GuideNo from POSItems where Guide = '" + SqlText(tmp.MainText) + "' and DesignType = '"+ TypeGuide + "'", DataAccessingType.FromServer);
+            int No = (int)Dalratra.Classes.Functions.GetNumber("select GuideNo from POSItems where Guide = '" + SqlText(tmp.MainText) + "' and DesignType = "+ TypeGuide + "'", DataAccessingType.FromServer);
             if(No>0) Dalratra.Classes.Functions.ExcuteThis("update POSItems set Text='' where GuideNo =" + No.ToString());
         }
         private void ctxBtn1_click(object c,EventArgs e)
@@ -703,7 +703,7 @@ namespace Dalratra.Forms.ViewData.Restaurant
         private bool IsReserved(LabelControl c)
         {
             return Dalratra.Classes.Functions.GetNumber("Select count(*) from POSItems where Text = '" + SqlText(c.MainText) +
-                "' and InCommand = 1 and CardGuide = " + TypeGuide + "')", DataAccessingType.FromServer) > 0d;
+                "' and InCommand = 1 and CardGuide = " + TypeGuide + "'", DataAccessingType.FromServer) > 0d;
         }
 
         private void G1_SelectedItemsChanged(object c, EventArgs e)
