@@ -24,7 +24,7 @@ namespace Dalratra.Forms.ViewData
             mainGrid.SaveinTable = "AccountGuide";
             if (DatabaseProperties.CurrentUser.LockAccounts) 
                 mainGrid.CustomShowSource = "SELECT * FROM AccountGuide WHERE AccountNumber = ";
-            if (DatabaseProperties.CurrentUser.LockStores)
+            if (DatabaseProperties.CurrentUser.LockAccounts)
                 mainGrid.CustomShowSource = DatabaseValues.DefaultSearchSource(ICardType.AllAccounts);
 
             mainGrid.MainField = "AccountNumber";
@@ -45,8 +45,8 @@ namespace Dalratra.Forms.ViewData
 
             mainGrid.NewRowAdded += Grid_NewRowAdded;
             SelectedNodeChanged += XtrGeneralLedgerAccount_SelectedNodeChanged;
-            treeGrid.AddMenuItem("accountsCardsMenu", Translator.Term("كرت حساب")).Click += ShowGeneralLedger_Click;
-            treeGrid.AddMenuItem("GL", Translator.Term("دفتر الأستاذ العام")).Click += ShowAgentCard_Click;
+            treeGrid.AddMenuItem("accountsCardsMenu", Translator.Term("كرت حساب")).Click += ShowAgentCard_Click;
+            treeGrid.AddMenuItem("GL", Translator.Term("دفتر الأستاذ العام")).Click += ShowGeneralLedger_Click;
             // The grid's own card and ledger menus are turned off. The tree menu items added above
             // offer these actions.
             mainGrid.AddShowCardMenu = false;
