@@ -78,7 +78,7 @@ namespace Dalratra.Forms.ViewData
             if (DatabaseProperties.CurrentUser.LockCostCenters)
                 mainGrid.CustomShowSource =
                     StringTable.StringTable.GetString2(1002290);
-            if (DatabaseProperties.CurrentUser.LockStores)
+            if (DatabaseProperties.CurrentUser.LockCostCenters)
                 mainGrid.CustomShowSource = DatabaseValues.DefaultSearchSource(ICardType.CostCentersAllWithMain);
  
             mainGrid.MainField = StringTable.StringTable.GetString2(182198);
