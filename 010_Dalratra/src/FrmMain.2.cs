@@ -302,8 +302,10 @@ namespace Dalratra
             // Shows the calendar's current date in the database date format.
             dateTextBox.Text = calendar.SelectionStart.ToString(DatabaseProperties.DateFormat);
         }
+        private bool dateTextEditing;
         private void OnDateTextChanged(object sender, EventArgs e)
         {
+            dateTextEditing = true;
             try
             {
                 calendar.SetDate(Convert.ToDateTime(dateTextBox.Text));
@@ -311,6 +313,10 @@ namespace Dalratra
             catch
             {
                 calendar.SetDate(DateTime.Now.Date);
+            }
+            finally
+            {
+                dateTextEditing = false;
             }
         }
         private void OnDateKeyDown(object sender, KeyEventArgs e)
@@ -340,11 +346,12 @@ namespace Dalratra
         }
 
         /// <summary>
-        /// Every calendar change, including the day-step buttons, rewrites the text box in
+        /// Every calendar change not made from the text box, including the day-step buttons, rewrites the text box in
         /// DatabaseProperties.DateFormat.
         /// </summary>
         private void OnCalendarDateChanged(object sender, DateRangeEventArgs e)
         {
+            if (dateTextEditing) return;
             dateTextBox.Text = calendar.SelectionStart.ToString(DatabaseProperties.DateFormat);
         }
         #endregion
