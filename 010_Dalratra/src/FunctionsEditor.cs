@@ -51,9 +51,10 @@ string[] { StringTable.StringTable.GetString2(1378),EscapeQuotes(FormName),Strin
 ,StringTable.StringTable.GetString2(1378)}));LoadFunctions();}}private void FunctionCombo_SelectedIndexChanged(object c,System.EventArgs e){if(FunctionCombo.SelectedItem is 
 XtrComboboxItem){FunctionView.Value=Functions.CString(((XtrComboboxItem)(FunctionCombo.SelectedItem)).Tag);}}private void BtDeleteFun_Click(object c,System.EventArgs e){
 // Deletes only with a selected name and a confirmed prompt. The command is built from that name
-// alone.
+// and the FormName.
 string selectedName=this.FunctionCombo.Value;if(!Functions.NoText(selectedName)&&Functions.BooleanMessege(StringTable.StringTable.GetString2(136708))){
-Functions.ExcuteThis(StringTable.StringTable.GetString2(764616)+EscapeQuotes(selectedName)+StringTable.StringTable.GetString2(1378));LoadFunctions();}}private void LoadFunctions(){
+System.Data.SqlClient.SqlCommand Cmd=new System.Data.SqlClient.SqlCommand(StringTable.StringTable.GetString2(764616)+EscapeQuotes(selectedName)+StringTable.StringTable.GetString2(1378)+" AND FormName=@FormName");
+Cmd.Parameters.AddWithValue("@FormName",FormName);Functions.ExcuteThis(Cmd);LoadFunctions();}}private void LoadFunctions(){
 // Clearing first keeps repeated reloads from duplicating items.
 FunctionCombo.Items.Clear();TBReader reader=Functions.GetTBReader(StringTable.StringTable.GetString2(750984)+EscapeQuotes(FormName)+StringTable.StringTable.GetString2(1522576),Classes.DataAccessingType.OriginalDB);
 // Each item's Tag holds the stored body, which the selection handler copies into FunctionView.
