@@ -87,7 +87,8 @@ namespace GridCellEditing {
       if (Dalratra.Classes.Functions.NoText(SlotHolderA.ReadCurrent(cell, SlotHolderA.Slot06)))
         return null;
 
-      var cell2 = (CellValueInformation)SlotHolderA.ReadCurrent(RowFactory.GetGridRow(cell, RowFactory.ColumnIndex), SlotHolderA.Slot04);
+      if (!(SlotHolderA.ReadCurrent(RowFactory.GetGridRow(cell, RowFactory.ColumnIndex), SlotHolderA.Slot04) is CellValueInformation cell2))
+        return SlotHolderA.ReadCurrent(cell, SlotHolderA.Slot06);
 
       switch (cell2.OpetionType) {
         case OptionType.Date:
