@@ -8,5 +8,5 @@ while(footer.IndexOf(StringTable.StringTable.GetString2(208586))>-1){key=footer.
 string upperKey=key.ToUpper();if(upperKey!=null){if(upperKey==StringTable.StringTable.GetString2(4313966)){value=Tv.CurrentPage.ToString();}
 else if(upperKey==StringTable.StringTable.GetString2(12148)){System.DateTime today=DateTime.Now.Date;value=today.ToString(DatabaseProperties.ShortDateFormat);
 }else if(upperKey==StringTable.StringTable.GetString2(855710)){System.DateTime now=DateTime.Now;value=now.ToString(StringTable.StringTable.GetString2(829212));
-}}if(value.Length>0)footer=footer.Substring(0,footer.IndexOf(StringTable.StringTable.GetString2(208586)))+value+footer.Substring(footer.IndexOf(StringTable.StringTable.GetString2(485798))+1);}
+}}if(value.Length>0)footer=footer.Substring(0,footer.IndexOf(StringTable.StringTable.GetString2(208586)))+value+footer.Substring(footer.IndexOf(StringTable.StringTable.GetString2(485798))+1);else break;}
 return footer;}}}
