@@ -6,9 +6,9 @@ using System; using System.Xml;using System.Drawing;using System.Collections.Gen
 private bool selecting;private DayView dayView;private EventHandler complete;public void Reset(){selecting=false;}
 public void MouseMove(MouseEventArgs e){if(e.Button==MouseButtons.Left){if(selecting){DateTime time=dayView.GetTimeAt(e.X,e.Y);
 // Pressing at 9:00 and dragging to 10:00 selects 9:00–10:30. Dragging up to 8:00 selects
-// 8:30–9:00.
-time=time.AddMinutes(30);if(time<startTime){dayView.SelectionStart=time;
-dayView.SelectionEnd=startTime;}else{dayView.SelectionEnd=time;}dayView.Invalidate();}}}
+// 8:00–9:30.
+if(time<startTime){dayView.SelectionStart=time;
+dayView.SelectionEnd=startTime.AddMinutes(30);}else{dayView.SelectionStart=startTime;dayView.SelectionEnd=time.AddMinutes(30);}dayView.Invalidate();}}}
 public void MouseUp(MouseEventArgs e){if(e.Button==MouseButtons.Left){dayView.Capture=false;selecting=false;
 dayView.OnSelectionComplete(EventArgs.Empty);if (complete!=null)complete(this,EventArgs.Empty);}}
 /// <summary>
