@@ -362,7 +362,7 @@ namespace Dalratra
                 //-----------------------------------------------------------------------
                 public void ShowError(System.Windows.Forms.Control Fr)
                 {
-                    this.Errp.SetError(Fr, "5224");
+                    this.Errp.SetError(Fr, Translator.Term("5224"));
                     //-----------------
                     TGo = new System.Threading.Thread(new System.Threading.ThreadStart(
                         SlowColoring));
