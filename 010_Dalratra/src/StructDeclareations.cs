@@ -334,7 +334,7 @@ public struct Strings4Doubles3
         Value4 = "";
 
         Number = Nm1;
-        Number2 = 0.0;
+        Number2 = Nm2;
         Number3 = 0.0;
     }
 
