@@ -91,7 +91,7 @@ namespace Dalratra
             Classes.TBReader ThisReader = Classes.Functions.GetTBReader(SqlCode, DataAccessingType.Syncro);
             while (ThisReader.Read())
             {
-                if (!Classes.Functions.IsEqualString(Classes.Statics.CurrentGroup, _allgroups)) _managers.Add(ThisReader.GetString(0));
+                if (!Classes.Functions.IsEqualString(Classes.Statics.CurrentGroup, ThisReader.GetString(0))) _managers.Add(ThisReader.GetString(0));
                 _allgroups.Add(ThisReader.GetString(0));
             }
         }
