@@ -162,6 +162,8 @@ namespace MissionsExecuting.Classes
 			}
 			
 			_isBusy = true;
+			try
+			{
 			
 			if (JobLists.Count < 1)
 			{
@@ -180,7 +182,11 @@ namespace MissionsExecuting.Classes
 				}
 			}
 			
-			_isBusy = false;
+			}
+			finally
+			{
+				_isBusy = false;
+			}
 		}
 		
 		private void ExecuteAction()
