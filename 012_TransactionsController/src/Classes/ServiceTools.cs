@@ -87,7 +87,7 @@ namespace TransactionsController.Classes
             }
             Process p = new Process();
             p.StartInfo.FileName = phpath + "InstallUtil.exe";
-            p.StartInfo.Arguments = "/u " + phpath + filename;
+            p.StartInfo.Arguments = "/u \"" + phpath + filename + "\"";
             p.Start();
             p.WaitForExit();
             Functions.MsgBox("Service Removed");
@@ -127,7 +127,7 @@ namespace TransactionsController.Classes
             }
             Process p = new Process();
             p.StartInfo.FileName = phpath + "InstallUtil.exe";
-            p.StartInfo.Arguments = phpath + filename;
+            p.StartInfo.Arguments = "\"" + phpath + filename + "\"";
             p.Start();
             p.WaitForExit();
             Functions.MsgBox("Service Activated Successfully");
@@ -219,7 +219,8 @@ namespace TransactionsController.Classes
                             sc.Pause();
                         break;
                     case MStatuse.Closed:
-                        sc.Stop();
+                        if (sc.Status != ServiceControllerStatus.Stopped)
+                            sc.Stop();
                         break;
                 }
                 System.Threading.Thread.Sleep(5000);
@@ -228,7 +229,8 @@ namespace TransactionsController.Classes
             catch (Exception e)
             {
                 Functions.MsgBox(Translator.Term("UnExpected Error") + " \n " + e.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                sc.Stop();
+                try { sc.Stop(); }
+                catch { }
             }
             ServiceStateChanged(null, null);
         }
