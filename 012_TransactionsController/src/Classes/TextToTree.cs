@@ -55,6 +55,11 @@ namespace TransactionsController.Classes
                     Sub = Wrk.Substring(idx, ifx - idx);
                     idx = ifx + 1;
                     ifx = Wrk.IndexOf("</" + Sub + ">");
+                    if (ifx < 0)
+                    {
+                        Wrk = Wrk.Substring(idx);
+                        continue;
+                    }
                     Vl = Wrk.Substring(idx, ifx - idx);
                     TextToTree ST = new TextToTree(Vl);
                     ST.Name = Sub;
