@@ -64,10 +64,18 @@ namespace TransactionsController.Classes
 		/// <summary>
 		/// Replaces characters with their percent-encoded form, one table entry at a time, in table
 		/// order. When WithNumbers is false, entries whose character is an ASCII digit are skipped,
-		/// so digits pass through untouched. When it is true, those entries are applied as well.
+		/// so digits pass through untouched. When it is true, digits are encoded in one pass first.
 		/// </summary>
 		public static string GetUtfLocFromString(String OTx, bool WithNumbers)
 		{
+			if (WithNumbers)
+			{
+				StringBuilder sb = new StringBuilder();
+				foreach (char ch in OTx)
+					sb.Append(ch >= '0' && ch <= '9' ? "%d9%a" + ch : ch.ToString());
+				OTx = sb.ToString();
+				WithNumbers = false;
+			}
 			foreach (TowStringsValue cc in GetArCharCode)
 			{
 				if (!WithNumbers)
