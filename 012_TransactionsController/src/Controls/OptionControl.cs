@@ -147,7 +147,7 @@ namespace TransactionsController.Controls
                         {
                             // The numeric type chosen here drives PrepareControl: 3 makes a combo
                             // column and 4 a checkbox column.
-                            case "datatype": V.Value = (int)Functions.Val(Y.InnerText);     break;
+                            case "datatype": V.Value = (int)Functions.Val(X.InnerText);     break;
                            default:
                                 if (X.ChildNodes.Count > 0)
                                 {
@@ -385,7 +385,7 @@ namespace TransactionsController.Controls
 
                             // Stored values for this ID that have no grid column are added as
                             // quoted strings, with single quotes doubled.
-                            foreach (ValuesTree V in AutoIDValues[WValue ].ChildValues )
+                            foreach (ValuesTree V in AutoIDValues[Functions.CString(VGr.Rows[i].Tag)].ChildValues )
                             {
                                 if (!VGr.ColumnExist (V.Name))
                                 {
@@ -404,7 +404,7 @@ namespace TransactionsController.Controls
                             // case-insensitively, so it cannot be matched again.
                             for (int j = 0; j < AutoIDValues.Items.Count; j++)
                             {
-                                if (AutoIDValues.Items[j].Name.ToLowerInvariant() == WValue.ToLowerInvariant())
+                                if (AutoIDValues.Items[j].Name.ToLowerInvariant() == Functions.CString(VGr.Rows[i].Tag).ToLowerInvariant())
                                 {
                                     AutoIDValues.Items[j].Name = "";
                                     break;
