@@ -40,19 +40,27 @@ namespace TransactionsController.Forms
                     if (MyTable.Read())
                     {
                         if (Functions.NoValue(MyTable[0]))
+                        {
                             Functions.MsgBox("Old Password is Not True");
+                            e.Cancel = true;
+                        }
                         else
+                        {
                             Functions.MsgBox("Other Users Needs To Set The New Password");
+                            Rt = true;
+                        }
                     }
                     else
+                    {
                         Functions.MsgBox("Old Password is Not True");
+                        e.Cancel = true;
+                    }
                 }
                 catch
                 {
                     Functions.MsgBox("Old Password is Not True");
+                    e.Cancel = true;
                 }
-
-                Rt = true;
             }
         }
         private void TxPass_KeyDown(object sender, KeyEventArgs e)
