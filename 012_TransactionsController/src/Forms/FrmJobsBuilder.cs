@@ -52,7 +52,18 @@ namespace TransactionsController.Forms
             InWork = true;
             // Each tick runs one step, at 300 ms intervals, so the status label and progress bar
             // repaint between database calls.
-            RunJob();
+            try
+            {
+                RunJob();
+            }
+            catch (Exception Ex)
+            {
+                Tmr.Stop();
+                InWork = false;
+                BtStart.Enabled = true;
+                Functions.MsgBox(Ex.Message);
+                return;
+            }
             CurJ++;
             // Pg.Maximum is the object count plus the option count plus 2, so the last tick still
             // fits. With 3 objects and 2 options the maximum is 7: ticks 0 to 4 do the work, tick
