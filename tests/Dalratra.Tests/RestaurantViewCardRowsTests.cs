@@ -1,0 +1,81 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Dalratra.Classes;
+using Dalratra.Controls.Report.DesignCard;
+using Dalratra.Forms.ViewData.Restaurant;
+using Xunit;
+
+// 010's restaurant view: its card's design, its reserved tables and its rows, read from a database of the program's
+// connection (Statics.DataConnection) on a SQL Server stand-in of the test's own.
+[Collection("Dalratra settings")]
+public class RestaurantViewCardRowsTests : IDisposable
+{
+    readonly Process Server;
+    readonly string Data = Path.Combine(Path.GetTempPath(), "dalratra-standin-" + Guid.NewGuid().ToString("N"));
+    readonly string OldConnection = Statics.DataConnection.ConnectionString;
+    readonly bool OldLoaded = ProgramProperties.ProgramLoaded;
+
+    public RestaurantViewCardRowsTests()
+    {
+        var Free = new TcpListener(IPAddress.Loopback, 0);
+        Free.Start();
+        int Port = ((IPEndPoint)Free.LocalEndpoint).Port;
+        Free.Stop();
+        Directory.CreateDirectory(Data);
+        string Root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../");
+        Server = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.GetFullPath(Root + "stubs/SqlServerStandIn/bin/Debug/SqlServerStandIn.dll") + "\" " + Port + " \"" + Data + "\"") { UseShellExecute = false });
+        Statics.DataConnection.Close();
+        Statics.DataConnection.ConnectionString = "Data Source=127.0.0.1," + Port + ";Initial Catalog=Shop;User ID=sa;Password=sa";
+        for (int i = 0; ; i++)
+            try { Statics.DataConnection.Open(); break; } catch when (i < 50) { System.Threading.Thread.Sleep(200); }
+        ProgramProperties.ProgramLoaded = true;
+    }
+
+    public void Dispose()
+    {
+        Statics.DataConnection.Close();
+        Statics.DataConnection.ConnectionString = OldConnection;
+        ProgramProperties.ProgramLoaded = OldLoaded;
+        try { Server.Kill(); } catch { }
+        try { Directory.Delete(Data, true); } catch { }
+    }
+
+    static void Run(params string[] Statements)
+    {
+        foreach (string S in Statements) new SqlCommand(S, Statics.DataConnection).ExecuteNonQuery();
+    }
+
+    static object Call(object On, string Method, params object[] Args)
+    {
+        try { return typeof(RestaurantView).GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(On, Args); }
+        catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
+    }
+
+    // The view's card is the design "Figure#" + CardGuide: its design row, its reserved tables and the button that
+    // clears a selected table's text find the card's rows.
+    [Fact]
+    public void TheRestaurantViewFindsTheRowsOfItsCard()
+    {
+        Run("CREATE TABLE Design (DGuide nvarchar(80), CardGuide nvarchar(80))",
+            "INSERT INTO Design VALUES ('Figure#T1', 'C9')",
+            "CREATE TABLE POSItems (Text nvarchar(80), InCommand int, CardGuide nvarchar(80), Guide nvarchar(80), DesignType nvarchar(80), GuideNo int)",
+            "INSERT INTO POSItems VALUES ('Table 4', 1, 'Figure#T1', 'G4', 'Figure#T1', 7)");
+        using (var View = new RestaurantView())
+        {
+            View.CardGuide = "T1";
+            Assert.Equal("C9", View.MyGuide);
+            Assert.True((bool)Call(View, "IsReserved", new LabelControl { MainText = "Table 4" }));
+            Assert.False((bool)Call(View, "IsReserved", new LabelControl { MainText = "Table 5" }));
+            var G1 = (nUnderControl)typeof(RestaurantView).GetField("G1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(View);
+            G1.SelectedControls.Clear();
+            G1.SelectedControls.Add(new LabelControl { MainText = "G4" });
+            Call(View, "ctxBtn2_click", View, EventArgs.Empty);
+            Assert.Equal("", Functions.GetString("select Text from POSItems where GuideNo = 7", DataAccessingType.FromServer));
+        }
+    }
+}
