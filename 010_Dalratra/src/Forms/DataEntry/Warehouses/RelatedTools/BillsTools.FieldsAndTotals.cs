@@ -120,10 +120,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         private List<string> DefaultAgentAccounts;
         public List<XtrEnterDataGrid> AccountGrids;
         private Dalratra.Forms.DataEntry.Accounting.EntryGridLocker GridLocker;
-        // Read by ShowCellTip (BillsTools.14.cs) for the debit/credit tip columns; set by nothing in this version.
+        // Read by ShowCellTip (BillsTools.TipsAndAgentAccounts.cs) for the debit/credit tip columns; set by nothing in this version.
         private XtrSearchData xEditAccount;
         private XtrDataNumber xSalesNetPrice;
-        // Set and read by BuildBillColumns (BillsTools.6.cs) and declared nowhere: the items columns' title, and the control the
+        // Set and read by BuildBillColumns (BillsTools.BuildBillColumns.cs) and declared nowhere: the items columns' title, and the control the
         // first last-date extra column is bound to (created by nothing, so that column takes no control, as the others).
         public string ColumnsTitle;
         private Control LastDate;
