@@ -5,6 +5,6 @@ public enum ObjectType
 {
     None ,
     ConditionsForPrint ,
-    // Kinds the card designer reads (FrmCardDesign.6); no file gives their values.
+    // Kinds the card designer reads (FrmCardDesign.ApplyControlProperties); no file gives their values.
     Field, Field_Format, Field_OBJ, Image, Information, ListField, Memo, MemoBarcode, MemoField, Picture, SignImage,
 }

@@ -42,7 +42,7 @@ public enum PriceType : byte
     CostPrice = StanderCost ,
 
     /// <summary>
-    /// The four item prices FrmPricingManagement.3.cs offers as sources ahead of the costs, under its own names: the item's
+    /// The four item prices FrmPricingManagement.PriceUpdates.cs offers as sources ahead of the costs, under its own names: the item's
     /// sale prices in this enum's order (the code shows no other mapping).
     /// </summary>
     Invoice = AgentPrice , CreditMemo = WholePrice , InvoicePayment = EndUserPrice , PurchaseOrderPayment = Price5 ,

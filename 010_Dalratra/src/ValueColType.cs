@@ -14,7 +14,7 @@ public enum ValueColType : byte
     /// </summary>
     Term = 8,
     /// <summary>
-    /// The names under which the bill tools (BillsTools.6.cs) and the service bill (ServiceBill.3.cs) pass the same kinds to
+    /// The names under which the bill tools (BillsTools.BuildBillColumns.cs) and the service bill (ServiceBill.BuildBillColumns.cs) pass the same kinds to
     /// AddExtraCol, at the same places: a date parameter, a text, a number, and the two return kinds that nothing else names.
     /// </summary>
     DTime = Datetime, Price = Datetime, Ratio = Text, Numeric = Number, Values = Number,

@@ -9,7 +9,7 @@ public enum iBillFeatures : byte
     Order = 0x1 << 5,
     POS = 0x1 << 6,
     /// <summary>
-    /// The names under which FrmBill (FrmBill.3.cs) and POS (POS.2.cs) set the same features: the short layout, the order
+    /// The names under which FrmBill (FrmBill.LoadBillType.cs) and POS (POS.SaveAndGridEvents.cs) set the same features: the short layout, the order
     /// bill (type 16), and the POS that BillsTools expects under POS. The bill method (BuyType 2) is a bit of its own.
     /// </summary>
     ShortBill = Short, OrderBill = Order, BarcodeScanner = POS,

@@ -732,7 +732,7 @@ namespace TenTec.Windows.iGridLib
         public iGCell this[int rowIndex, string colKey] { get { return grid.Rows[rowIndex].Cell(grid.Cols[colKey]); } }
         public iGCell this[string rowKey, string colKey] { get { return grid.Rows[rowKey].Cell(grid.Cols[colKey]); } }
         public iGCell this[string rowKey, int colIndex] { get { return grid.Rows[rowKey].Cell(grid.Cols[colIndex]); } }
-        /// <summary>A flag of one cell by row, column key and kind (010's BillsTools.10 clears a cell's Calc flag); nothing at
+        /// <summary>A flag of one cell by row, column key and kind (010's BillsTools.RecalculateRow clears a cell's Calc flag); nothing at
         /// its call site shows what the flag does, so it is kept nowhere and reads false.</summary>
         public bool this[int rowIndex, string colKey, System.Enum flag] { get { return false; } set { } }
     }

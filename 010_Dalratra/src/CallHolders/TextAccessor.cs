@@ -15,6 +15,6 @@ internal static class TextAccessor
     public static readonly CallSlot<string> Slot11 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot12 = CallSlot<string>.Get("Text");
     public static readonly CallSlot<string> Slot13 = CallSlot<string>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<string> Slot18 = CallSlot<string>.Get("Database"); // the connection's database name (POS.2 signs in on it, as BillsTools.8 hands FrmLogIn the connection)
+    public static readonly CallSlot<string> Slot18 = CallSlot<string>.Get("Database"); // the connection's database name (POS.SaveAndGridEvents signs in on it, as BillsTools.PricePermissions hands FrmLogIn the connection)
     public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

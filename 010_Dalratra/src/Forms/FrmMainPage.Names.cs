@@ -1,5 +1,5 @@
 // FrmMainPage's dashboard names: the entry table's columns, the grid's column keys, the lookup tables and columns its
-// search columns read, and the defaults query and command (FrmMainPage.4.cs, LocalLoad). The code does not show their
+// search columns read, and the defaults query and command (FrmMainPage.LocalLoad.cs, LocalLoad). The code does not show their
 // values; each constant holds its own name.
 namespace Dalratra.Forms
 {

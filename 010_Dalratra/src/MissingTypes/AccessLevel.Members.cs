@@ -1,4 +1,4 @@
-// Member of AccessLevel (global struct of a user's rights on a card type) that no piece declares: BillsTools.4 asks for
+// Member of AccessLevel (global struct of a user's rights on a card type) that no piece declares: BillsTools.WiringAndQuantityRules asks for
 // BillWForm.AccessLevel.Length > 15 before it builds the sales form of the item column.
 public partial struct AccessLevel
 {

@@ -1,5 +1,5 @@
 // App.Names, the keys of ClosingAccountReport's account-type options and its price and name
-// fields (ClosingAccountReport.3.cs). The code does not show their values; each constant holds its own name.
+// fields (ClosingAccountReport.OptionsAndEvents.cs). The code does not show their values; each constant holds its own name.
 namespace App
 {
     public static class Names

@@ -1,4 +1,4 @@
-// The element and column names that DatabaseVoids.4 (as KeyMng, whose alias named an undeclared Dalratra.Properties.Keys)
+// The element and column names that DatabaseVoids.ExportToFile (as KeyMng, whose alias named an undeclared Dalratra.Properties.Keys)
 // writes a form's backup file with; a value that the code does not show is the member's own name. Named BackupKeys so that it
 // hides no System.Windows.Forms.Keys.
 namespace Dalratra.Classes

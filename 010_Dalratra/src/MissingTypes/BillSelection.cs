@@ -1,5 +1,5 @@
 // What a row of the main page's entry grid opens (FrmMainPage keeps it in the row's state cell; "a value type here", as
-// FrmMainPage.5 says).
+// FrmMainPage.RowSaving says).
 namespace Dalratra.Forms
 {
     public struct BillSelection

@@ -1,5 +1,5 @@
 // BondPairEntryBond.GetBond(statement, name): the statement with its "?" mark as the [@1] parameter, which
-// RpEmployeeAttendance.5 (LookupText) hands to Functions.GetString with the value; the name ("GetCode") is the lookup's name.
+// RpEmployeeAttendance.CalculateAttendance (LookupText) hands to Functions.GetString with the value; the name ("GetCode") is the lookup's name.
 namespace Dalratra.Forms.DataEntry.HR
 {
     public static class BondPairEntryBond

@@ -1,4 +1,4 @@
-// The bill-options column names BillsTools (BillsTools.7.cs) reads as Col.X; a value that the code does not show is the member's own name.
+// The bill-options column names BillsTools (BillsTools.PriceAndAgentEvents.cs) reads as Col.X; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class Col

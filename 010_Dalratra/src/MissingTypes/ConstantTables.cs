@@ -1,4 +1,4 @@
-// Dalratra.Classes.ConstantTables, read by FrmCardDesign.5: the suffixes of a details box's extra
+// Dalratra.Classes.ConstantTables, read by FrmCardDesign.LoadCardControls: the suffixes of a details box's extra
 // columns (a property's description, whether it has text). The names are not in the tree, so each holds its own name.
 namespace Dalratra.Classes
 {

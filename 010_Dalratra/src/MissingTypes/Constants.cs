@@ -1,4 +1,4 @@
-// The customize tools' data-source and column names, read by Forms/DataEntry/Custumize/Tools/CustomizeTools.9.cs;
+// The customize tools' data-source and column names, read by Forms/DataEntry/Custumize/Tools/CustomizeTools.ComboSettings.cs;
 // the texts are not in the tree, so each constant holds its own name.
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -1,10 +1,10 @@
-// Control helpers that DataForm (MyType, PrepareControls) and DataEntryMethods.4 (LoadControlData) call on a control, and the
+// Control helpers that DataForm (MyType, PrepareControls) and DataEntryMethods.RecordLoading (LoadControlData) call on a control, and the
 // MyProp keys they pass. Declared nowhere in the tree; written from those callers.
 using System.Windows.Forms;
 
 namespace Dalratra.Classes
 {
-    /// <summary>What the control helpers are asked about (DataEntryMethods.4).</summary>
+    /// <summary>What the control helpers are asked about (DataEntryMethods.RecordLoading).</summary>
     public enum MyProp
     {
         All,
@@ -16,7 +16,7 @@ namespace Dalratra.Classes
     {
         /// <summary>
         /// A property of the control by name. "Hash" is the control's type name: DataForm.PrepareControls compares it with
-        /// the same string id (19448) that DataEntryMethods.9 compares GetType().FullName with. Other names read the
+        /// the same string id (19448) that DataEntryMethods.UpdateStatement compares GetType().FullName with. Other names read the
         /// control's public property of that name (null when it has none).
         /// </summary>
         public static object GetControlProperty(this Control c, string name)

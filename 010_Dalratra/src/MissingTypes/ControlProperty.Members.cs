@@ -13,7 +13,7 @@ public partial struct ControlProperty
     public static readonly ControlProperty FieldName = new ControlProperty(OptionType.Text, "", "SaveInField", null);
 }
 
-/// <summary>Control and card helpers of CustomizeTools.11.cs (the properties card of the form designer).</summary>
+/// <summary>Control and card helpers of CustomizeTools.PropertiesAndSave.cs (the properties card of the form designer).</summary>
 public static class ControlPropertyExtensions
 {
     /// <summary>The value of the control's property that the selector names; null when the control has no such property.</summary>
@@ -36,7 +36,7 @@ public static class ControlPropertyExtensions
     }
 }
 
-/// <summary>What QuickSave reads of a design's card type (CustomizeTools.11.cs).</summary>
+/// <summary>What QuickSave reads of a design's card type (CustomizeTools.PropertiesAndSave.cs).</summary>
 public enum DesignMainValueProperty
 {
     OrderID,

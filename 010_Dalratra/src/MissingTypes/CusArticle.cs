@@ -1,4 +1,4 @@
-// CusArticle: PropertiesGridControler.4 fills the "Image" row of a designed control through CusArticle.Image(control): the picture a plain Control carries, its BackgroundImage.
+// CusArticle: PropertiesGridControler.LoadProperties fills the "Image" row of a designed control through CusArticle.Image(control): the picture a plain Control carries, its BackgroundImage.
 using System.Drawing;
 using System.Windows.Forms;
 

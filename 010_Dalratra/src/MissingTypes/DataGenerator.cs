@@ -1,4 +1,4 @@
-// FrmTouchPOS.6 takes DataGenerator.GetNextBondNo() as the No_ of the BondEntry rows it inserts.
+// FrmTouchPOS.PaymentsAndRefunds takes DataGenerator.GetNextBondNo() as the No_ of the BondEntry rows it inserts.
 using Dalratra.Classes;
 
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS

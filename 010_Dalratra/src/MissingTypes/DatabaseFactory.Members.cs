@@ -33,10 +33,10 @@ namespace Dalratra.Classes
         private string userCode;
         private bool useFirstSyntax, useSecondSyntax, useThirdSyntax;
 
-        /// <summary>Flags that the pieces set and test (DatabaseFactory.15, .18, .27).</summary>
+        /// <summary>Flags that the pieces set and test (DatabaseFactory.UpdateDatabase, .18, .27).</summary>
         private bool I2X1msoyCbT, dPj1mOrmtes;
 
-        /// <summary>The status written into each row of DatabaseFactory.23's statements; the code does not show it, so it holds
+        /// <summary>The status written into each row of DatabaseFactory.SendStatusReport's statements; the code does not show it, so it holds
         /// its own name.</summary>
         private string StatusValue = "StatusValue";
 

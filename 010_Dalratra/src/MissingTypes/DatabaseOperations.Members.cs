@@ -1,4 +1,4 @@
-// The option and form names of XtraStrings that DatabaseOperations.2 reads settings and opens forms by (nested, so it hides
+// The option and form names of XtraStrings that DatabaseOperations.OpenDatabase reads settings and opens forms by (nested, so it hides
 // nothing else); a value that the code does not show is the member's own name.
 namespace Dalratra.Classes
 {
@@ -13,7 +13,7 @@ namespace Dalratra.Classes
             public const string FrmRestaurantView = "FrmRestaurantView";
         }
 
-        // Two steps of DatabaseOperations.2's database load, called under obfuscated names after the customised forms are
+        // Two steps of DatabaseOperations.OpenDatabase's database load, called under obfuscated names after the customised forms are
         // loaded. Nothing shows what they do, so they do nothing.
         private static void TuxlDAHJhDa() { }
         private static void BbilD6wEe0W() { }

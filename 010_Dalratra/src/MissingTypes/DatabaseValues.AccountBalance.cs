@@ -5,7 +5,7 @@ namespace Dalratra.Classes
     {
         /// <summary>
         /// An account's balance in a currency at a rate over all dates: the five-argument form with no dates, as
-        /// AccountBalance(account, posted) calls it (DataBaseValues.19.cs).
+        /// AccountBalance(account, posted) calls it (DataBaseValues.AccountAndBillValues.cs).
         /// </summary>
         public static double AccountBalance(string ACID, string CRID, double Rate)
         {

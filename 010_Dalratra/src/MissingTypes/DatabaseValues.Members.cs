@@ -50,7 +50,7 @@ namespace Dalratra.Classes
             public const string CardSql = "CardSql";
         }
 
-        // The messages DatabaseValues.20 shows when a discount or an extra passes its limit (own names).
+        // The messages DatabaseValues.DongleAndSecurity shows when a discount or an extra passes its limit (own names).
         private static class Messages
         {
             public const string ExceedMaximumDescount = "ExceedMaximumDescount";
@@ -68,7 +68,7 @@ namespace Dalratra.Classes
 
     public static partial class DatabaseValues
     {
-        // The statement DatabaseVoids.8 reads an education voucher form's default guide with (NamesTypes(table, 1, n), one n
+        // The statement DatabaseVoids.RunCommand reads an education voucher form's default guide with (NamesTypes(table, 1, n), one n
         // per form). Its columns are not in the tree: it selects no guide, so the forms open on no default guide.
         public static string NamesTypes(string Table, int Kind, int Number)
         {

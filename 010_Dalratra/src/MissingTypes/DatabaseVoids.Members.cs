@@ -1,6 +1,6 @@
 // The column captions and table names InsertIntoDataBase hands to InsertBillRows (values the code does not show hold their
 // own names; nested, so they hide no other Language or TableNames), the command name RunCommand keeps, and the texts
-// DatabaseVoids.8 shows by id.
+// DatabaseVoids.RunCommand shows by id.
 namespace Dalratra.Classes
 {
     public static partial class DatabaseVoids

@@ -1,4 +1,4 @@
-// EnterDataGrid.RefreshLayout(): FrmMainPage.2 calls it after refilling the entry grid and its totals; DoNotOpen: FrmMainPage.4 sets it.
+// EnterDataGrid.RefreshLayout(): FrmMainPage.FillTransactionGrid calls it after refilling the entry grid and its totals; DoNotOpen: FrmMainPage.LocalLoad sets it.
 namespace Dalratra.Controls.EnterData
 {
     public partial class EnterDataGrid

@@ -1,4 +1,4 @@
-// EnterDataGrid members that its PasteData (EnterDataGrid.9.cs) calls for every cell it writes: GetValue(row, col), the cell's
+// EnterDataGrid members that its PasteData (EnterDataGrid.PasteAndColInfo.cs) calls for every cell it writes: GetValue(row, col), the cell's
 // value, and OnValueChanged, which raises CellValuePasted with the grid, that value and the cell's row and column.
 namespace Dalratra.Controls.EnterData
 {

@@ -1,4 +1,4 @@
-// EnterNumberData.TextAlignChanged: FormDataEntry.2 looks an AutoNumber record up on it (OnNumberAutoEntered).
+// EnterNumberData.TextAlignChanged: FormDataEntry.SetupAndEvents looks an AutoNumber record up on it (OnNumberAutoEntered).
 using System;
 
 namespace Dalratra.Controls.EnterData

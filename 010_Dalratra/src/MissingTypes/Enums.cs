@@ -30,7 +30,7 @@ namespace Dalratra.Classes
     }
 }
 
-// Enums.CustomAttributes.Informations: the kinds FrmCardDesign.3 gives InfoControl.InfoType (nUnderControl.AddInfo), as
+// Enums.CustomAttributes.Informations: the kinds FrmCardDesign.LayoutCardItem gives InfoControl.InfoType (nUnderControl.AddInfo), as
 // DatabaseValues.GetInformation and InfoControl read them: USER 0 (the user's name), DATE 1 and TIME 2 (kinds that take a
 // format and show the current time in it), SYSTEM 6 (the form's caption), SITE 7 and BRANCH 8 (the two company names).
 namespace Dalratra.Classes

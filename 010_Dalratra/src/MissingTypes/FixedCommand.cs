@@ -1,4 +1,4 @@
-// The fixed command names FrmBillOLD (FrmBillOLD.2.cs) hands DatabaseVoids.RunCommand as FixedCommand.X, beside its literal
+// The fixed command names FrmBillOLD (FrmBillOLD.DisplayAndSearch.cs) hands DatabaseVoids.RunCommand as FixedCommand.X, beside its literal
 // ones ("TblPs.BackHis"); the value is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses
 {

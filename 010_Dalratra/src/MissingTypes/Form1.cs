@@ -1,4 +1,4 @@
-// The opener FrmBill.4 calls as Form1.OpenForm(this, paymentForm) to show the payment form it got from RunCommand, owned by the bill.
+// The opener FrmBill.LayoutAndTotals calls as Form1.OpenForm(this, paymentForm) to show the payment form it got from RunCommand, owned by the bill.
 using System.Windows.Forms;
 
 namespace Dalratra.Forms.DataEntry.Warehouses

@@ -1,4 +1,4 @@
-// BillsTools (BillsTools.7.cs) builds a DataView RowFilter with Formating.Col(name) + "='" + value + "'"; Col gives
+// BillsTools (BillsTools.PriceAndAgentEvents.cs) builds a DataView RowFilter with Formating.Col(name) + "='" + value + "'"; Col gives
 // the column name as a RowFilter column reference ([name]).
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -103,7 +103,7 @@ namespace Dalratra.Forms.Tools
             return "";
         }
 
-        // BillsTools.8 passes the open database's connection: its database.
+        // BillsTools.PricePermissions passes the open database's connection: its database.
         public string OpendByUser(SqlConnection Connection, string UserName)
         {
             return OpendByUser(Connection.Database, UserName);

@@ -1,5 +1,5 @@
 // SaveValue(text, ...), Left(text, separator), ConvertToNullable, ImageFromColor, GetTag, GetParent, Text, ConcatSql; Decoder (hidden-string stand-in), ChkStr, CLng, String2Int, TextLength, ReplaceColor, SqlEqual, grid column keys; NumberToDateString, OfflineTableName, GetBoolean/GetString(string); Enc/Optized, the quoted SQL literal of a value; GetLong; SetObjectProperty (by name); the mission folders' Set/GetProjectValue; MtrxControl (shows/hides a group); the progress bar setters; the one-argument forms of GetTable, GetTBReader and GetNumber (read like GetImage(string) and GetDate(string), with
-// DataAccessingType.Properties), and the character table that ToSQLSelect (Functions.11.cs) sorts an equation's characters by.
+// DataAccessingType.Properties), and the character table that ToSQLSelect (Functions.SqlSelectAndColors.cs) sorts an equation's characters by.
 using System;
 using System.Data;
 
@@ -7,7 +7,7 @@ namespace Dalratra.Classes
 {
     public partial class Functions
     {
-        // The VB-style comparison XtrGridTools.21 calls (StrComp(text, "") == 0: the text is empty): -1, 0 or 1, ordinal.
+        // The VB-style comparison XtrGridTools.ImportBillItems calls (StrComp(text, "") == 0: the text is empty): -1, 0 or 1, ordinal.
         public static int StrComp(string a, string b)
         {
             return Math.Sign(string.CompareOrdinal(a, b));
@@ -80,7 +80,7 @@ namespace Dalratra.Classes
             return "'" + (Value ?? "").Replace("'", "''") + "'";
         }
 
-        /// <summary>A key as the quoted SQL literal the WHERE clauses of DatabaseValues.7 compare with (like Enc).</summary>
+        /// <summary>A key as the quoted SQL literal the WHERE clauses of DatabaseValues.PermissionsAndConditions compare with (like Enc).</summary>
         public static string Optized(object Value)
         {
             return Enc(CString(Value));
@@ -170,7 +170,7 @@ namespace Dalratra.Classes
         }
 
         /// <summary>
-        /// SaveValue's text form (DatabaseVoids.3 saves a label's ValueBooleanType so): the same UPDATE of the numbered dynamic
+        /// SaveValue's text form (DatabaseVoids.ImportXmlTable saves a label's ValueBooleanType so): the same UPDATE of the numbered dynamic
         /// form table, the text passed as a parameter.
         /// </summary>
         public static void SaveValue(string Vlu, int Tbl, string Fld, string UpdateCndt)
@@ -229,7 +229,7 @@ namespace Dalratra.Classes
             return GetString(SQLStatement, DataAccessingType.Properties);
         }
 
-        /// <summary>XtrGridTools.9's item-unit reads: the statement's [@1] and [@2] marks take the two values as SQL parameters
+        /// <summary>XtrGridTools.WriteValue's item-unit reads: the statement's [@1] and [@2] marks take the two values as SQL parameters
         /// (@1, @2) of one scalar read on the program's connection; the text of the first column, "" when nothing is read.</summary>
         public static string GetString(string SQLStatement, object Value1, object Value2, DataAccessingType vtp)
         {
@@ -437,7 +437,7 @@ namespace Dalratra.Classes
         }
 
         /// <summary>
-        /// FrmOptions.9's name/value form of InsertValues (the taxSystem and general file info rows): the items of ToArray come
+        /// FrmOptions.DialogHandlers's name/value form of InsertValues (the taxSystem and general file info rows): the items of ToArray come
         /// as field name, value, field name, value...; a last name without a value is left out. The values go as parameters.
         /// The number beside the table's name is kept unread: nothing shows what it adds (the other forms take it as the table).
         /// </summary>
@@ -455,14 +455,14 @@ namespace Dalratra.Classes
             return Cm.ExecuteNonQuery();
         }
 
-        /// <summary>The items as one array (FrmOptions.9 hands InsertValues its field names and values so).</summary>
+        /// <summary>The items as one array (FrmOptions.DialogHandlers hands InsertValues its field names and values so).</summary>
         public static object[] ToArray(params object[] Items)
         {
             return Items;
         }
 
         /// <summary>
-        /// A text read as a date in the given format (FrmOptions.9's dd/MM/yyyy cells), for a parameter; a text that is not a date in
+        /// A text read as a date in the given format (FrmOptions.DialogHandlers's dd/MM/yyyy cells), for a parameter; a text that is not a date in
         /// that format stays as it is. The SQL date format it names (the third argument) is not needed for a parameter.
         /// </summary>
         public static object String_To_Date(string Text, string Format, string SqlFormat)

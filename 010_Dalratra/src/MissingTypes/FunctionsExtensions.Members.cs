@@ -40,7 +40,7 @@ namespace Dalratra
         /// <summary>Whether the statement already has a WHERE clause (case ignored), so a condition is joined with AND (FrmBoxViewLoader).</summary>
         public static bool HasWhereCondition(this string statement) { return (statement ?? "").IndexOf(" WHERE ", System.StringComparison.OrdinalIgnoreCase) > -1; }
 
-        /// <summary>The trimmed text of any value, as AsTxt on a string (FrmHRContract.3 reads a control's Tag).</summary>
+        /// <summary>The trimmed text of any value, as AsTxt on a string (FrmHRContract.ContractEvents reads a control's Tag).</summary>
         public static string AsTxt(this object value) { return Dalratra.Classes.Functions.CString(value).Trim(); }
 
         /// <summary>The value as an image (Functions.AsImage; PlanSelector reads a service's icon cell).</summary>

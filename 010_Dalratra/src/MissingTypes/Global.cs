@@ -1,4 +1,4 @@
-// The marks that Functions.10.cs looks for in a statement or equation (a control's name, a column's code, a statement to
+// The marks that Functions.Equations.cs looks for in a statement or equation (a control's name, a column's code, a statement to
 // run, the record's id column); a value that the code does not show is the member's own name (a word entry's Key: the
 // entry's name).
 namespace Dalratra

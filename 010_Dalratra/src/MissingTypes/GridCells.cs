@@ -1,5 +1,5 @@
-// The accounts-grid column keys BillsTools (BillsTools.14.cs) reads as GridCells.X. Account is the account column AddAccountsGrid
-// (BillsTools.13.cs) adds first and hands AddAccountCurrencyGridLoc; Kind, which the code does not show, is its own name.
+// The accounts-grid column keys BillsTools (BillsTools.TipsAndAgentAccounts.cs) reads as GridCells.X. Account is the account column AddAccountsGrid
+// (BillsTools.MenusAndAccountsGrid.cs) adds first and hands AddAccountCurrencyGridLoc; Kind, which the code does not show, is its own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class GridCells

@@ -1,6 +1,6 @@
-// Called on a grid row by XtrGridTools.10 (saving a grid's rows): GetSaveRowId() reads and
+// Called on a grid row by XtrGridTools.SaveGrid (saving a grid's rows): GetSaveRowId() reads and
 // SetRowCode(code) sets the saved record's guide of the row. The grids keep it in the row's Key (XtrAutoSaveGrid sets the
-// Key from the RecordGuideField after an insert, XtrGridTools.17 takes a row with no Key for new).
+// Key from the RecordGuideField after an insert, XtrGridTools.RowChecksAndLoad takes a row with no Key for new).
 using TenTec.Windows.iGridLib;
 
 namespace Dalratra.Controls.EnterDataXtra.RelatedClasses

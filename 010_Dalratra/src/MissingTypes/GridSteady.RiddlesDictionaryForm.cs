@@ -1,4 +1,4 @@
-// GridSteady.Forms.RiddlesDictionaryForm, read by XtrGridTools.23: its Empty is the value a new grid
+// GridSteady.Forms.RiddlesDictionaryForm, read by XtrGridTools.CheckNewRow: its Empty is the value a new grid
 // row's first cell gets, so the row counts as started (its first cell is no longer null); the name shows an empty text.
 namespace GridSteady.Forms
 {

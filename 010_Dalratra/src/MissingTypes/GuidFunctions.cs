@@ -1,4 +1,4 @@
-// GuidFunctions.GetText(key): the text of a column key that is not a guid, which RpEmployeeAttendance.5 compares with
+// GuidFunctions.GetText(key): the text of a column key that is not a guid, which RpEmployeeAttendance.CalculateAttendance compares with
 // its fixed column names ("Reportability", "Source", ...); such a key is its own text.
 namespace Dalratra.Controls.EnterDataXtra.Others
 {

@@ -1,4 +1,4 @@
-// The column names BillsTools (BillsTools.4.cs) reads as KeyName.X; each holds its own name, as the code does not show the value.
+// The column names BillsTools (BillsTools.WiringAndQuantityRules.cs) reads as KeyName.X; each holds its own name, as the code does not show the value.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class KeyName

@@ -1,4 +1,4 @@
-// Missing string resource of 010 (Properties/Langs/Lang), read by Forms/DataEntry/Tools/FrmBillsTypes.2.cs; its texts are not in the tree, so each entry holds its own name.
+// Missing string resource of 010 (Properties/Langs/Lang), read by Forms/DataEntry/Tools/FrmBillsTypes.ConstructorAndEvents.cs; its texts are not in the tree, so each entry holds its own name.
 namespace Dalratra.Properties.Langs
 {
     internal static class Lang

@@ -1,4 +1,4 @@
-// The program's string resource, read by Forms/DataEntry/Tools/FrmBillsTypes.4.cs; its texts are not
+// The program's string resource, read by Forms/DataEntry/Tools/FrmBillsTypes.TablesAndOptions.cs; its texts are not
 // in the tree, so a key's text is the key's own name.
 namespace Dalratra.Forms.DataEntry.Tools
 {

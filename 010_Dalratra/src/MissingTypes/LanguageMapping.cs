@@ -1,5 +1,5 @@
 // The table-name suffixes and column of a dialog's design tables, read by
-// Forms/DataEntry/Custumize/Tools/CustomizeTools.3.cs; the names are not in the tree, so each constant holds its own name.
+// Forms/DataEntry/Custumize/Tools/CustomizeTools.LoadDialogProperties.cs; the names are not in the tree, so each constant holds its own name.
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {
     public static class LanguageMapping

@@ -1,4 +1,4 @@
-// The debit/credit column names and tip text BillsTools (BillsTools.14.cs) reads as MForms.FormOthers.Strings.X; a value that the code does not show is the member's own name.
+// The debit/credit column names and tip text BillsTools (BillsTools.TipsAndAgentAccounts.cs) reads as MForms.FormOthers.Strings.X; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class MForms

@@ -1,4 +1,4 @@
-// MyNumber: the number helper PropertiesGridControler.7 reads a text box's SaveInField through (ToInt(text) > 0 gives the
+// MyNumber: the number helper PropertiesGridControler.ImageAndFieldOptions reads a text box's SaveInField through (ToInt(text) > 0 gives the
 // AutoCompleat row): the text as a whole number (Functions.CInt, 0 when it is none).
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

@@ -1,4 +1,4 @@
-// Names: the keys of FinalReport's report choices and bill sources (FinalReport.4.cs). The code does not show their values;
+// Names: the keys of FinalReport's report choices and bill sources (FinalReport.ShowAndButtons.cs). The code does not show their values;
 // each constant holds its own name.
 namespace Dalratra.Forms.Inherits
 {

@@ -1,4 +1,4 @@
-// ObdavoButton.SubImage: the second picture DatabaseOperations.6 gives its message buttons beside Image (the background
+// ObdavoButton.SubImage: the second picture DatabaseOperations.CommandControls gives its message buttons beside Image (the background
 // picture of the row it reads); nothing in the tree draws it, so it is kept with the button.
 namespace Dalratra.Controls.Ribbon
 {

@@ -1,4 +1,4 @@
-// ObdavoRibbonForm.ShowTip(control, text, icon): the tip with an icon that FormDataEntry shows beside a field that fails its check (FormDataEntry.3.cs);
+// ObdavoRibbonForm.ShowTip(control, text, icon): the tip with an icon that FormDataEntry shows beside a field that fails its check (FormDataEntry.ValidationAndBrowsing.cs);
 // Id: the identifier a form's designer gives it (FrmReportBuilder).
 using System.Windows.Forms;
 

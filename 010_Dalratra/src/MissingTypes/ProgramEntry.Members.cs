@@ -1,5 +1,5 @@
 // Members of Launcher.ProgramEntry that no file declares: BugReport (RegSrKey shows it in the user label when the
-// activation check fails with an exception) and KeyMeter (DatabaseOperations.2 puts it between the program's name and the
+// activation check fails with an exception) and KeyMeter (DatabaseOperations.OpenDatabase puts it between the program's name and the
 // database file's name in the main window's title; the code shows no value, so it holds its own name).
 using System;
 

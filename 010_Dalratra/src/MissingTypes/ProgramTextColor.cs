@@ -1,4 +1,4 @@
-// ProgramTextColor: the texts that ServiceBill.2 gives its two item-transfer menu entries (AddMenuItem's text); the code does not show them, so each holds its own name.
+// ProgramTextColor: the texts that ServiceBill.ConstructorAndCommands gives its two item-transfer menu entries (AddMenuItem's text); the code does not show them, so each holds its own name.
 namespace Dalratra.Classes
 {
     public static class ProgramTextColor

@@ -1,4 +1,4 @@
-// The query texts BillsTools (BillsTools.7.cs) reads as PublicSentences.X; a value that the code does not show is the member's own name.
+// The query texts BillsTools (BillsTools.PriceAndAgentEvents.cs) reads as PublicSentences.X; a value that the code does not show is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {
     internal static class PublicSentences

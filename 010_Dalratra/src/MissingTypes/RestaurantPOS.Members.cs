@@ -42,7 +42,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         /// <summary>
         /// The POS kind the item buttons and the dish-name setting are read for (LoadPosButtons): the form's Name, which
         /// RestaurantsTypesManagment sets to the restaurant type before preparing the form and which LoadRestaurantData and
-        /// RestaurantPOS.4 read the type's settings and items by.
+        /// RestaurantPOS.NumberPadAndSave read the type's settings and items by.
         /// </summary>
         private string FormInputTypeOp
         {

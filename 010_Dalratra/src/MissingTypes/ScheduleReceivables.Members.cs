@@ -1,4 +1,4 @@
-// ScheduleReceivables.CodeVoucherGroup: the voucher group DatabaseVoids.10 opens the card with (beside KeysToSave's
+// ScheduleReceivables.CodeVoucherGroup: the voucher group DatabaseVoids.BarcodesAndOpeners opens the card with (beside KeysToSave's
 // CodeVoucherGroup), as FrmNotePapre and SingleNotePaper declare theirs.
 namespace Dalratra.Forms.DataEntry.Accounting
 {

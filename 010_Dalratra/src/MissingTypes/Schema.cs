@@ -1,4 +1,4 @@
-// Schema: the table names FrmExportData exports (Forms/Tools/RelatedForms/FrmExportData.3.cs). The code does not show
+// Schema: the table names FrmExportData exports (Forms/Tools/RelatedForms/FrmExportData.ExportTables.cs). The code does not show
 // their values; each constant holds its own name.
 namespace Dalratra.Forms.Tools.RelatedForms
 {

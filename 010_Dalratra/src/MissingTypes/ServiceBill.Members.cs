@@ -1,4 +1,4 @@
-// ServiceBill.CodeVoucherGroup: the voucher group DatabaseVoids.10 opens the bill with (beside KeysToSave's
+// ServiceBill.CodeVoucherGroup: the voucher group DatabaseVoids.BarcodesAndOpeners opens the bill with (beside KeysToSave's
 // CodeVoucherGroup), as FrmNotePapre and SingleNotePaper declare theirs.
 namespace Dalratra.Forms.DataEntry.Service
 {

@@ -1,4 +1,4 @@
-// The icons of the card buttons, read by Forms/DataEntry/Tools/FrmBillsTypes.2.cs, which shows the
+// The icons of the card buttons, read by Forms/DataEntry/Tools/FrmBillsTypes.ConstructorAndEvents.cs, which shows the
 // member's name on a button; only that member is called.
 namespace Dalratra.Forms.DataEntry.Tools
 {

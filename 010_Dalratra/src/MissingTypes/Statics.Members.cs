@@ -28,7 +28,7 @@ namespace Dalratra.Classes
         {
             public const string tbRestrictedFields = "tbRestrictedFields";
         }
-        // The "no value" a search box's Value is compared with (ControlsLibraries.7: CompareTo(NothingValue) > 0 when it holds one).
+        // The "no value" a search box's Value is compared with (ControlsLibraries.AttachHelpers: CompareTo(NothingValue) > 0 when it holds one).
         public const string NothingValue = "";
         // The program's data folder; DatabaseVoids writes its mission folders under C:\XtraData\<database>\ the same way.
         public const string AppDataFolder = @"C:\XtraData";
@@ -38,7 +38,7 @@ namespace Dalratra.Classes
         public const string Quote = "'";
         public static void CreateFolder(string Path) { if (!System.IO.Directory.Exists(Path)) System.IO.Directory.CreateDirectory(Path); }
         // Asked for by RegSrKey (the activation's header, stripped from the registered name, and the user label's prefix) and
-        // DatabaseValues.20 (the dongle serial's prefix and the "call for the dongle" message): not shown, each holds its own name.
+        // DatabaseValues.DongleAndSecurity (the dongle serial's prefix and the "call for the dongle" message): not shown, each holds its own name.
         public const string HeaderText = "HeaderText";
         public const string Msg_RegisterdUserName = "Msg_RegisterdUserName";
         public const string DNXSN = "DNXSN";
@@ -51,7 +51,7 @@ namespace Dalratra.Classes
         {
             Pic.Image = Img;
         }
-        // ControlsLibraries.7 reads a search condition with them: GetVar(text, key) is the text after the key (an empty key
+        // ControlsLibraries.AttachHelpers reads a search condition with them: GetVar(text, key) is the text after the key (an empty key
         // is found at the start), cut before the separator when one is given; a missing key gives "". CompMode is the
         // comparison its IndexOf uses (case is not shown to matter: ignored).
         public static string GetVar(string Text, string Key)

@@ -56,7 +56,7 @@ namespace Dalratra
             return b.ToString();
         }
 
-        /// <summary>The number rounded to a whole number (FrmHRContract.3 sets a whole-number box from it).</summary>
+        /// <summary>The number rounded to a whole number (FrmHRContract.ContractEvents sets a whole-number box from it).</summary>
         public static double Round(this double value) { return Math.Round(value); }
 
         /// <summary>Whether two texts are the same, case ignored (ExternalMissions compares trimmed mission names, beside TrimXtra).</summary>
@@ -68,7 +68,7 @@ namespace Dalratra
         // DesignerFormV2 compares extra-option names through NoTemplate(); nothing at its call sites shows what it does, so it gives the text as it is ("" for null).
         public static string NoTemplate(this string value) { return value ?? ""; }
 
-        // PropertiesGridControler.8 adds the narrower category lookup when a card's MainID's GetListIndex() is above 5; nothing at its call sites shows what it does, so it gives 0.
+        // PropertiesGridControler.PopulateOptions adds the narrower category lookup when a card's MainID's GetListIndex() is above 5; nothing at its call sites shows what it does, so it gives 0.
         public static int GetListIndex(this string value) { return 0; }
     }
 }

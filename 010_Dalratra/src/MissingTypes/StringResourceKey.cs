@@ -1,4 +1,4 @@
-// Keys of the program's string resource, read by Forms/DataEntry/Tools/FrmBillsTypes.4.cs through
+// Keys of the program's string resource, read by Forms/DataEntry/Tools/FrmBillsTypes.TablesAndOptions.cs through
 // LanguageManager.GetString; only that key is called.
 namespace Dalratra.Forms.DataEntry.Tools
 {

@@ -1,4 +1,4 @@
-// The table and column names that DatabaseValues.23.cs puts into its statements (`Tables.Groups.Cards.NAME`,
+// The table and column names that DatabaseValues.CardBalanceAndSources.cs puts into its statements (`Tables.Groups.Cards.NAME`,
 // `Tables.Groups.CardsView.SHOWACCOUNTSBALANCE`, ...). `Tables` and `Tables.Groups` are namespaces, as
 // `Tables.Groups.Groups.NAME` shows; a value that the code does not show is the member's own name.
 namespace Dalratra.Classes.Tables.Groups

@@ -1,4 +1,4 @@
-// The shared grid cell styles XtrGridTools.19 puts on balance rows; each style is named back colour _ fore colour (a
+// The shared grid cell styles XtrGridTools.ShowGridData puts on balance rows; each style is named back colour _ fore colour (a
 // row "shaded silver" takes silver_WhiteStyle, a greyed cell lightGray_WhiteStyle).
 using System.Drawing;
 using TenTec.Windows.iGridLib;

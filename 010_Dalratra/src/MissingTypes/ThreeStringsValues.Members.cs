@@ -1,4 +1,4 @@
-// Members of ThreeStringsValues (StructDeclareations.cs) that XtrGridTools.16 reads from a grid's BalanceInfo: the balance's kind
+// Members of ThreeStringsValues (StructDeclareations.cs) that XtrGridTools.ViewValueAndTotals reads from a grid's BalanceInfo: the balance's kind
 // (compared with "factor") and how it changes (Extra.ChangingType). Nothing in the tree sets them or shows a value, so they are empty.
 public partial struct ThreeStringsValues
 {

@@ -1,4 +1,4 @@
-// StaticClasses.TowStr, the StaticClasses texts, read by Forms/DataEntry/Custumize/Tools/PropertiesGridControler.5.cs;
+// StaticClasses.TowStr, the StaticClasses texts, read by Forms/DataEntry/Custumize/Tools/PropertiesGridControler.FillProperties.cs;
 // the texts are not in the tree, so each constant holds its own name.
 namespace StaticClasses
 {

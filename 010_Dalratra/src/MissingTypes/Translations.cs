@@ -1,4 +1,4 @@
-// Missing string resource of 010 (Translations), read by Forms/DataEntry/Tools/FrmUsersGroupsAdministration.2.cs; its texts are not in the tree, so each entry holds its own name.
+// Missing string resource of 010 (Translations), read by Forms/DataEntry/Tools/FrmUsersGroupsAdministration.TreesAndGrids.cs; its texts are not in the tree, so each entry holds its own name.
 namespace Dalratra
 {
     internal static class Translations

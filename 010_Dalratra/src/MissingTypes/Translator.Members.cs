@@ -1,4 +1,4 @@
-// Translator.GlobalDecimalNumber: the number format that FormDataEntry writes the record position with (FormDataEntry.3.cs).
+// Translator.GlobalDecimalNumber: the number format that FormDataEntry writes the record position with (FormDataEntry.ValidationAndBrowsing.cs).
 using System.Globalization;
 
 namespace Dalratra

@@ -1,4 +1,4 @@
-// Dalratra.Forms.DataEntry.Custumize.Tools.UpdatesData, the property-grid keys, read by Forms/DataEntry/Custumize/Tools/PropertiesGridControler.5.cs;
+// Dalratra.Forms.DataEntry.Custumize.Tools.UpdatesData, the property-grid keys, read by Forms/DataEntry/Custumize/Tools/PropertiesGridControler.FillProperties.cs;
 // the texts are not in the tree, so each constant holds its own name.
 namespace Dalratra.Forms.DataEntry.Custumize.Tools
 {

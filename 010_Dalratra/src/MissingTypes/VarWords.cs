@@ -1,4 +1,4 @@
-// The option names BillsTools (BillsTools.4.cs) reads as VarWords.X and the menu and message words it shows as Word.X, written
+// The option names BillsTools (BillsTools.WiringAndQuantityRules.cs) reads as VarWords.X and the menu and message words it shows as Word.X, written
 // from its call sites; the values are not in the tree, so each is the member's own name.
 namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 {

@@ -6,10 +6,10 @@ namespace Dalratra.Controls.EnterDataDalratra
 {
     public partial class XtrDataToggleButton
     {
-        /// <summary>Whether the button's value is saved with the record (DataEntryMethods.9); on, as XtrDataText's.</summary>
+        /// <summary>Whether the button's value is saved with the record (DataEntryMethods.UpdateStatement); on, as XtrDataText's.</summary>
         public bool AllowSaveData = true;
 
-        /// <summary>Whether the value is saved also when empty; DataEntryMethods.9 saves the button only when it is set. Off unless
+        /// <summary>Whether the value is saved also when empty; DataEntryMethods.UpdateStatement saves the button only when it is set. Off unless
         /// a form sets it.</summary>
         public bool AllowEmptySave;
 

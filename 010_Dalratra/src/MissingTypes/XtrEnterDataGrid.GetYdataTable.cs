@@ -1,4 +1,4 @@
-// XtrEnterDataGrid.GetYdataTable: the grid's rows as the yDataTable Functions.EnterData (Functions.9) gives back.
+// XtrEnterDataGrid.GetYdataTable: the grid's rows as the yDataTable Functions.EnterData (Functions.TypeConversions) gives back.
 namespace Dalratra.Controls.EnterDataXtra
 {
     public partial class XtrEnterDataGrid

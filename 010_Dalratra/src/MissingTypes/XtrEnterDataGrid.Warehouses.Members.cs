@@ -1,5 +1,5 @@
 // Members of XtrEnterDataGrid (Controls/EnterDataXtra/XtrEnterDataGrid.cs) that the Warehouses forms use and no piece declares
-// (BillsTools.4, FrmGetPriceAgent, ReciptBill, POS.4, FrmPOS6, FrmPOS7); they need the grid's own members, so they stand apart
+// (BillsTools.WiringAndQuantityRules, FrmGetPriceAgent, ReciptBill, POS.AddItemAndSaving, FrmPOS6, FrmPOS7); they need the grid's own members, so they stand apart
 // from XtrEnterDataGrid.Members.cs.
 namespace Dalratra.Controls.EnterDataXtra
 {

@@ -1,4 +1,4 @@
-// Functions.7.cs reads the Value of a group of data radio buttons (XtrRadioButton.XtrDataRadio) as text when it collects a
+// Functions.ControlValues.cs reads the Value of a group of data radio buttons (XtrRadioButton.XtrDataRadio) as text when it collects a
 // form's values.
 using System.Windows.Forms;
 

@@ -9,7 +9,7 @@ namespace Dalratra.Controls.EnterDataXtra
         /// <summary>Name of the control that follows this one (CustomizeTools' "nexttocontrol" rows), as SecurityComboBox.NextControl; kept.</summary>
         public string NextControl { get; set; }
 
-        /// <summary>Sets the following control's name (CustomizeTools.8).</summary>
+        /// <summary>Sets the following control's name (CustomizeTools.SetAttributeSetting).</summary>
         public void GoToNextControl(string name)
         {
             NextControl = name;

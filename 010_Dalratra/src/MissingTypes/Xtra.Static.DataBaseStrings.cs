@@ -1,4 +1,4 @@
-// The statements (formatted with a form's id) that DatabaseVoids.4 reads a form's backup from; the code does not show them,
+// The statements (formatted with a form's id) that DatabaseVoids.ExportToFile reads a form's backup from; the code does not show them,
 // so each holds its own name.
 namespace Xtra.Static
 {

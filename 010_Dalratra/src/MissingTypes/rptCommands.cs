@@ -1,4 +1,4 @@
-// rptCommands: the general-property and registry keys FrmOptions saves its settings under (Forms/Tools/FrmOptions.2.cs).
+// rptCommands: the general-property and registry keys FrmOptions saves its settings under (Forms/Tools/FrmOptions.SettingsSaving.cs).
 // The code does not show their values; each constant holds its own name.
 namespace Dalratra.Forms.Tools
 {

@@ -18,7 +18,7 @@ namespace Dalratra.Controls.SpControls
     /// </summary>
     public class SpDetailsView : Control
     {
-        // Value keys the card designer saves for each row (FrmCardDesign.9 reads GetObject(((int)key).ToString())); not in the
+        // Value keys the card designer saves for each row (FrmCardDesign.WriteControlProperties reads GetObject(((int)key).ToString())); not in the
         // tree, and nothing shows their numbers: in the order the designer writes them.
         public const int mDrawing = 0, mWorkspace = 1, mStateKey = 2, mObjetName = 3, mDescription = 4;
         public int Index

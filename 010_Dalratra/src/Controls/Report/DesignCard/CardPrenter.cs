@@ -16,7 +16,7 @@ namespace Dalratra.Controls.Report.DesignCard
     public partial class CardPrenter : PrintDocument
     {
         // The declarations of CardPrenter's fields were not in the tree: written from their uses (the constructor in
-        // CardPrenter.5.cs gives most of them their first values; the header and footer tables start empty).
+        // CardPrenter.ConstructorAndColumnText.cs gives most of them their first values; the header and footer tables start empty).
         public string MinusText;
         private int previousIndex;
         public int PrintingIndex;

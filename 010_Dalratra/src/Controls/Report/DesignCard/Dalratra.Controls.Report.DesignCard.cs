@@ -78,7 +78,7 @@ namespace Dalratra.Controls.Report.DesignCard {
             }
         }
         // Not in the tree; the card designer sets the stored place of the bar through it (it saves the bar's Top, see
-        // FrmCardDesign.9's CopiesTop/CopiesBottom): the bar's Top.
+        // FrmCardDesign.WriteControlProperties's CopiesTop/CopiesBottom): the bar's Top.
         public int SelectedIndex {
             get { return Top; }
             set { Top = value; }

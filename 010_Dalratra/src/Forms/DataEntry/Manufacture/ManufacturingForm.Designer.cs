@@ -1309,7 +1309,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         private Dalratra.Controls.EnterDataXtra.XtrDataNumeric CardRate2 { get { return amountNumeric; } set { amountNumeric = value; } }
         private Dalratra.Controls.EnterDataXtra.XtrDataButton XtraButton1 { get { return relatedBillButton; } set { relatedBillButton = value; } }
         private Dalratra.Controls.GenaralControls.SpDropDown Print { get { return relationsDropDown; } set { relationsDropDown = value; } }
-        // ManufacturingForm.2.cs reads the same controls, readers and tools under a third set of names, each the one at the
+        // ManufacturingForm.BalanceAndLayout.cs reads the same controls, readers and tools under a third set of names, each the one at the
         // same place: the main splitter; the materials side on the left (agent DestBranch, store InStore, its reader and tool
         // first) and the products side on the right (SourceBranch, OutStore); the cost center, project and branch searches
         // on the left (headerField1..3) and on the right (headerSearch1..3) top-down; the labels, buttons and texts of each

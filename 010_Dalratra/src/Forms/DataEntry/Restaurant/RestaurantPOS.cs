@@ -973,7 +973,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private XtrButton processButton;
         private XtrButton closeButton;
 
-        // The payments list under the names RestaurantPOS.2/.3/.5 and Restaurant.POS.cs read it by: each holds the bill's
+        // The payments list under the names RestaurantPOS.ConstructorAndData/.3/.5 and Restaurant.POS.cs read it by: each holds the bill's
         // payment rows (amount, currency, rate) and its columns (payment method, treasury, credit card, account).
         private Controls.SpControls.DataListDetailsView paymentsGrid { get { return PaymentsView; } }
         private Controls.SpControls.DataListDetailsView KFODKMiartw { get { return PaymentsView; } }
@@ -992,7 +992,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private FrmRestaurantTablesView _FrmTablesView;
         private int LastRowCount;
         private bool IsLoaded;
-        // Set when a details list saves the record from its own save (RestaurantPOS.4).
+        // Set when a details list saves the record from its own save (RestaurantPOS.NumberPadAndSave).
         private bool h7putIZern;
         private System.Drawing.Color CaptionColor;
         // The item search whose ValueChanged runs OnSearchEnter (Restaurant.POS.cs).

@@ -136,7 +136,7 @@ namespace Dalratra.Forms.DataEntry.Service
 		internal bool IsPrintRequired;
 		private double sumPriceBuffer;
 		private int IDSP;
-		// The bill's settings, read in the load handler (ServiceBill.5.cs) from the bill definition rows.
+		// The bill's settings, read in the load handler (ServiceBill.ServiceRows.cs) from the bill definition rows.
 		private TBReader BillReader;
 		private TBReader billHeaderReader;
 		private TBReader detailReader;

@@ -16,7 +16,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         private bool EditingForDoc;
         private double localAdminTax;
         // The item-code column that scanned barcodes are written into and unpacked from (the first search column
-        // FrmBillOLD.3 adds, key 21854, which every extra column relates to), and the quantity column (22378).
+        // FrmBillOLD.LoadBillDetails adds, key 21854, which every extra column relates to), and the quantity column (22378).
         private static readonly string IndexPBarcode = global::StringTable.StringTable.GetString2(21854);
         private static readonly string IndexAmount = global::StringTable.StringTable.GetString2(22378);
     }

@@ -239,7 +239,7 @@ namespace Dalratra.Forms.Reports
                 return StringTable.StringTable.GetString2(1025758);
         }
 
-        // RpBillsReport's HTML sections that BuildReportRows2 (RpBillsReport.5.cs) puts around the rows and no piece declares.
+        // RpBillsReport's HTML sections that BuildReportRows2 (RpBillsReport.DocumentSections.cs) puts around the rows and no piece declares.
         // The page's style block (first near the top, then at the end); its text is nowhere in the tree, so it adds nothing.
         string BuildStyleSection(bool closing)
         {

@@ -426,7 +426,7 @@ namespace Dalratra.Forms.Reports
         }
 
 
-        // InventoryCheckListXtra's condition builders that BuildFilterClause (InventoryCheckListDalratra.4.cs) appends and no piece declares.
+        // InventoryCheckListXtra's condition builders that BuildFilterClause (InventoryCheckListDalratra.BuildFilterClause.cs) appends and no piece declares.
         // The stores part of the filter; the store box's column is not shown anywhere, so it gives no condition.
         private string StoresCondition()
         {

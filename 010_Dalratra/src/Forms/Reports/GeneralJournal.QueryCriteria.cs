@@ -137,7 +137,7 @@
             readTimer.Start();
         }
 
-        // GeneralJournal's condition builders that BuildCriteria (GeneralJournal.2.cs) puts around the date condition and no piece declares.
+        // GeneralJournal's condition builders that BuildCriteria (GeneralJournal.QueryCriteria.cs) puts around the date condition and no piece declares.
         // The financial-years part; the form shows no years choice and the column is not shown, so it gives no condition.
         private string GetFinYearsCondition()
         {

@@ -88,7 +88,7 @@ namespace Dalratra.Forms.Reports
     }
     #endregion
 
-    // GeneralLadgerXtr's grid columns and option key that FillLedgerRow (GeneralLadgerXtr.4.cs) reads and no piece declares.
+    // GeneralLadgerXtr's grid columns and option key that FillLedgerRow (GeneralLadgerXtr.FillLedgerRow.cs) reads and no piece declares.
     // The opening-balance row's columns; their keys are hidden strings, so nothing here binds them to the grid's columns.
     private iGCol coldebit;
     private iGCol colcredit;
