@@ -48,7 +48,7 @@ namespace Dalratra.Controls.ViewData
                         set { _Fields = value; }
                 }
 
-                // The designer setters of the other trees, at the same places as ProjectsTree's (MissingTypes/TreeGrid.Members.cs):
+                // The designer setters of the other trees, at the same places as ProjectsTree's (TreeGrid.Members.cs):
                 // the view mode is the image of rows that have children (ImageColumn); right after IDField the field that
                 // marks a row's children (the same field id in every tree: ParentField); before MainField the IDField
                 // column's caption, after it the ParentField column's caption; then the image of rows without children

@@ -1,5 +1,5 @@
 // The barcode library's Barcode (Classes/Barcode/BarcodeLib holds its AlignmentPositions and SaveTypes, TYPE is in
-// MissingTypes): Barcode.DoEncode, called by HTMLPrintTools, JsDesignPrint, CardPrenter.DrawCell and mdlDataControls to draw a
+// BarcodeLib.TYPE.cs): Barcode.DoEncode, called by HTMLPrintTools, JsDesignPrint, CardPrenter.DrawCell and mdlDataControls to draw a
 // card's or page's barcode. The drawing is done by the ZXing.Net package (NuGet); a kind it has no writer for gives no picture.
 using System.Drawing;
 using ZXing;

@@ -1,5 +1,5 @@
 // ProgramProperties.BorderColors: LockWindow draws its rounded frame in it. The style's colours are not in the tree (as
-// MissingTypes/ColorScheme.cs): the system colour of the same part, the active window border.
+// Controls/XtraControls/XtrPopup/ColorScheme.cs): the system colour of the same part, the active window border.
 namespace Dalratra.Classes
 {
     public static partial class ProgramProperties
