@@ -14,27 +14,27 @@ internal class HueSelector : Control
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public void AddValueChanged(EventHandler c)
 	{
-		this.valueChanged = (EventHandler)DelegateOps.E5RaJq8Tr(this.valueChanged, c, DelegateOps.daDTKfhBk);
+		this.valueChanged = (EventHandler)DelegateOps.Combine(this.valueChanged, c, DelegateOps.CombineDelegate);
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public void RemoveValueChanged(EventHandler c)
 	{
-		this.valueChanged = (EventHandler)DelegateOps.E5RaJq8Tr(this.valueChanged, c, DelegateOps.XQxyP7L5Z);
+		this.valueChanged = (EventHandler)DelegateOps.Combine(this.valueChanged, c, DelegateOps.RemoveDelegate);
 	}
 
 	private void LoadColors()
 	{
-		PropertyInfo[] array = InvoiceLayout.E5RaJq8Tr(ScoreBoard2.E5RaJq8Tr(typeof(Color).TypeHandle, ScoreBoard2.Shared), BindingFlags.Static | BindingFlags.Public, InvoiceLayout.Default);
+		PropertyInfo[] array = InvoiceLayout.Invoke(ScoreBoard2.Call(typeof(Color).TypeHandle, ScoreBoard2.Shared), BindingFlags.Static | BindingFlags.Public, InvoiceLayout.Default);
 		foreach (PropertyInfo propertyInfo in array)
 		{
-			bool flag2 = SlotHolder35.E5RaJq8Tr(propertyInfo, SlotHolder35.Slot3) == ScoreBoard2.E5RaJq8Tr(typeof(Color).TypeHandle, ScoreBoard2.Shared);
+			bool flag2 = SlotHolder35.Invoke(propertyInfo, SlotHolder35.Slot3) == ScoreBoard2.Call(typeof(Color).TypeHandle, ScoreBoard2.Shared);
 			if (flag2)
 			{
-				bool flag3 = InstanceHolder75.E5RaJq8Tr((Color)StateHolder20.E5RaJq8Tr(propertyInfo, null, null, StateHolder20.Value01), ColorResolver.E5RaJq8Tr(ColorResolver.uh5GPQnj0a), InstanceHolder75.Slot01);
+				bool flag3 = InstanceHolder75.Compare((Color)StateHolder20.Invoke(propertyInfo, null, null, StateHolder20.Value01), ColorResolver.Invoke(ColorResolver.uh5GPQnj0a), InstanceHolder75.Slot01);
 				if (flag3)
 				{
-					this.colors.Add((Color)StateHolder20.E5RaJq8Tr(propertyInfo, null, null, StateHolder20.Value01));
+					this.colors.Add((Color)StateHolder20.Invoke(propertyInfo, null, null, StateHolder20.Value01));
 				}
 			}
 		}
@@ -45,9 +45,9 @@ internal class HueSelector : Control
 			for (int j = i + 1; j < this.colors.Count; j++)
 			{
 				Color first = this.colors[i];
-				int firstKey = GammaStateHolder.E5RaJq8Tr(ref first, GammaStateHolder.Instance01);
+				int firstKey = GammaStateHolder.Invoke(ref first, GammaStateHolder.Instance01);
 				Color second = this.colors[j];
-				bool flag4 = firstKey > GammaStateHolder.E5RaJq8Tr(ref second, GammaStateHolder.Instance01);
+				bool flag4 = firstKey > GammaStateHolder.Invoke(ref second, GammaStateHolder.Instance01);
 				if (flag4)
 				{
 					Color temp = this.colors[i];
@@ -56,10 +56,10 @@ internal class HueSelector : Control
 				}
 			}
 		}
-		StreamHolder.E5RaJq8Tr(this, new MouseEventHandler(this.HandleMouseClick), StreamHolder.Gamma);
+		StreamHolder.Invoke(this, new MouseEventHandler(this.HandleMouseClick), StreamHolder.Gamma);
 		// This subscribes an empty handler so valueChanged is non-null when the Value setter
 		// invokes it without a check.
-		this.valueChanged = (EventHandler)DelegateOps.E5RaJq8Tr(this.valueChanged, new EventHandler(this.HandleValueChanged), DelegateOps.daDTKfhBk);
+		this.valueChanged = (EventHandler)DelegateOps.Combine(this.valueChanged, new EventHandler(this.HandleValueChanged), DelegateOps.CombineDelegate);
 	}
 
 	public Color Value
@@ -78,8 +78,8 @@ internal class HueSelector : Control
 
 	private void HandleMouseClick(object c, MouseEventArgs e)
 	{
-		double num = ProductCategories.E5RaJq8Tr(this, ProductCategories.Frozen);
-		double num2 = ProductCategories.E5RaJq8Tr(this, ProductCategories.MZtaGegsTs);
+		double num = ProductCategories.Compare(this, ProductCategories.Frozen);
+		double num2 = ProductCategories.Compare(this, ProductCategories.Width);
 		// Cell size is truncated to whole pixels, e.g. 300 / 12 gives 25 and 310 / 12 also gives
 		// 25.
 		double num3 = (double)(int)(num2 / 12.0);
@@ -88,15 +88,15 @@ internal class HueSelector : Control
 		int num6 = 0;
 		// A coordinate at or below one cell size stays in cell 0. Above it, the remainder is
 		// subtracted so the division is exact, e.g. 60 with 25-pixel cells gives 2.
-		bool flag = GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Beta) > num3;
+		bool flag = GatewayHolder.Invoke(e, GatewayHolder.Beta) > num3;
 		if (flag)
 		{
-			num5 = (int)((GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Beta) - GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Beta) % num3) / num3);
+			num5 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Beta) - GatewayHolder.Invoke(e, GatewayHolder.Beta) % num3) / num3);
 		}
-		bool flag2 = GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Gamma) > num4;
+		bool flag2 = GatewayHolder.Invoke(e, GatewayHolder.Gamma) > num4;
 		if (flag2)
 		{
-			num6 = (int)((GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Gamma) - GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Gamma) % num4) / num4);
+			num6 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Gamma) - GatewayHolder.Invoke(e, GatewayHolder.Gamma) % num4) / num4);
 		}
 		// Cells are numbered row-major, 12 per row. This check skips cells past the end of the
 		// list when fewer than 144 colours were loaded.
@@ -117,10 +117,10 @@ internal class HueSelector : Control
 		this.value = Color.Empty;
 		this.hoverRow = -1;
 		this.hoverColumn = -1;
-		MenuBuilder.E5RaJq8Tr(this, new PaintEventHandler(this.HandlePaint), MenuBuilder.Main);
-		SlotHolderAM.E5RaJq8Tr(this, new EventHandler(this.HandleReset), SlotHolderAM.Slot06);
-		StreamHolder.E5RaJq8Tr(this, new MouseEventHandler(this.HandleMouseMove), StreamHolder.Beta);
-		ControlStyleSetter.E5RaJq8Tr(this, ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true, ControlStyleSetter.R70sEdsepB);
+		MenuBuilder.Invoke(this, new PaintEventHandler(this.HandlePaint), MenuBuilder.Main);
+		SlotHolderAM.Invoke(this, new EventHandler(this.HandleReset), SlotHolderAM.Slot06);
+		StreamHolder.Invoke(this, new MouseEventHandler(this.HandleMouseMove), StreamHolder.Beta);
+		ControlStyleSetter.Invoke(this, ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true, ControlStyleSetter.SetStyle);
 		// LoadColors runs last, after the colors list exists and the paint and mouse handlers are
 		// attached.
 		this.LoadColors();
@@ -128,21 +128,21 @@ internal class HueSelector : Control
 
 	private void HandleMouseMove(object c, MouseEventArgs e)
 	{
-		double num = ProductCategories.E5RaJq8Tr(this, ProductCategories.Frozen);
-		double num2 = ProductCategories.E5RaJq8Tr(this, ProductCategories.MZtaGegsTs);
+		double num = ProductCategories.Compare(this, ProductCategories.Frozen);
+		double num2 = ProductCategories.Compare(this, ProductCategories.Width);
 		double num3 = (double)(int)(num2 / 12.0);
 		double num4 = (double)(int)(num / 12.0);
 		int num5 = 0;
 		int num6 = 0;
-		bool flag = GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Beta) > num3;
+		bool flag = GatewayHolder.Invoke(e, GatewayHolder.Beta) > num3;
 		if (flag)
 		{
-			num5 = (int)((GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Beta) - GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Beta) % num3) / num3);
+			num5 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Beta) - GatewayHolder.Invoke(e, GatewayHolder.Beta) % num3) / num3);
 		}
-		bool flag2 = GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Gamma) > num4;
+		bool flag2 = GatewayHolder.Invoke(e, GatewayHolder.Gamma) > num4;
 		if (flag2)
 		{
-			num6 = (int)((GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Gamma) - GatewayHolder.E5RaJq8Tr(e, GatewayHolder.Gamma) % num4) / num4);
+			num6 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Gamma) - GatewayHolder.Invoke(e, GatewayHolder.Gamma) % num4) / num4);
 		}
 		bool flag3 = num6 >= 12 || num5 >= 12;
 		if (!flag3)
@@ -158,7 +158,7 @@ internal class HueSelector : Control
 				this.hoverRow = num6;
 				this.hoverColumn = num5;
 				// The 2-pixel outline is inset 2 pixels inside the cell.
-				PrintQueue.E5RaJq8Tr(EtaFourStateHolder.E5RaJq8Tr(this, EtaFourStateHolder.PmbtMetpW0), new Pen(new SolidBrush(ThemeSlotRegistry.E5RaJq8Tr(ThemeSlotRegistry.h3DoC3Utin)), 2f), (float)(num3 * (double)num5) + 2f, (float)(num4 * (double)num6) + 2f, (float)num3 - 4f, (float)num4 - 4f, PrintQueue.Default);
+				PrintQueue.Invoke(EtaFourStateHolder.Invoke(this, EtaFourStateHolder.PmbtMetpW0), new Pen(new SolidBrush(ThemeSlotRegistry.Invoke(ThemeSlotRegistry.h3DoC3Utin)), 2f), (float)(num3 * (double)num5) + 2f, (float)(num4 * (double)num6) + 2f, (float)num3 - 4f, (float)num4 - 4f, PrintQueue.Default);
 			}
 		}
 	}
@@ -170,8 +170,8 @@ internal class HueSelector : Control
 
 	private void DrawColors(Graphics c)
 	{
-		double num = ProductCategories.E5RaJq8Tr(this, ProductCategories.Frozen);
-		double num2 = ProductCategories.E5RaJq8Tr(this, ProductCategories.MZtaGegsTs);
+		double num = ProductCategories.Compare(this, ProductCategories.Frozen);
+		double num2 = ProductCategories.Compare(this, ProductCategories.Width);
 		int num3 = (int)(num2 / 12.0);
 		int num4 = (int)(num / 12.0);
 		int num5 = 0;
@@ -187,7 +187,7 @@ internal class HueSelector : Control
 					break;
 				}
 				// A 1-pixel gap is left on each side of every cell.
-				w5o1eUtmEUPD3sJ4Fmj.E5RaJq8Tr(c, new SolidBrush(this.colors[num5]), num3 * j + 1, num4 * i + 1, num3 - 2, num4 - 2, w5o1eUtmEUPD3sJ4Fmj.JmPtwr1358);
+				BrushRectangleFiller.Invoke(c, new SolidBrush(this.colors[num5]), num3 * j + 1, num4 * i + 1, num3 - 2, num4 - 2, BrushRectangleFiller.FillRectangle);
 				num5++;
 			}
 		}
@@ -195,19 +195,19 @@ internal class HueSelector : Control
 
 	private void Redraw()
 	{
-		Graphics graphics = EtaFourStateHolder.E5RaJq8Tr(this, EtaFourStateHolder.PmbtMetpW0);
-		SlotHolderAC.E5RaJq8Tr(graphics, SlotHolder40.E5RaJq8Tr(this, SlotHolder40.Slot4), SlotHolderAC.Slot20);
+		Graphics graphics = EtaFourStateHolder.Invoke(this, EtaFourStateHolder.PmbtMetpW0);
+		SlotHolderAC.Invoke(graphics, SlotHolder40.Invoke(this, SlotHolder40.Slot4), SlotHolderAC.Slot20);
 		this.DrawColors(graphics);
 	}
 
 	private void RepaintCells()
 	{
-		this.DrawColors(EtaFourStateHolder.E5RaJq8Tr(this, EtaFourStateHolder.PmbtMetpW0));
+		this.DrawColors(EtaFourStateHolder.Invoke(this, EtaFourStateHolder.PmbtMetpW0));
 	}
 
 	private void HandlePaint(object c, PaintEventArgs e)
 	{
-		this.DrawColors(EtaFourStateHolder.E5RaJq8Tr(e, EtaFourStateHolder.Instance01));
+		this.DrawColors(EtaFourStateHolder.Invoke(e, EtaFourStateHolder.Instance01));
 	}
 
 	private EventHandler valueChanged;

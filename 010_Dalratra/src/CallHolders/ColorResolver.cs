@@ -83,7 +83,6 @@ internal static class ColorResolver
     public static readonly CallSlot<global::System.Drawing.Color> uh5GPQnj0a = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static R Apply<R>(CallSlot<R> slot) { return slot.Run(); }
     public static R Call<R>(CallSlot<R> slot) { return slot.Run(); }
-    public static R E5RaJq8Tr<R>(CallSlot<R> slot) { return slot.Run(); }
     public static R GetText<R>(CallSlot<R> slot) { return slot.Run(); }
     public static R Invoke<R>(CallSlot<R> slot) { return slot.Run(); }
     public static R LookupSetting<R>(CallSlot<R> slot) { return slot.Run(); }

@@ -1,6 +1,6 @@
 
 internal static class ColumnTitleSetter
 {
-    public static readonly CallSlot<object> j1f0kaAKZZ = CallSlot<object>.Call("Add");
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static readonly CallSlot<object> AddColumn = CallSlot<object>.Call("Add");
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

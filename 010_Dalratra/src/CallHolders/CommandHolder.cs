@@ -27,7 +27,6 @@ internal static class CommandHolder
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R ApplyText<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Assign<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Execute<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R SetKey<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

@@ -26,7 +26,6 @@ internal static class ControlInitializer
     public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Call<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Clear<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
-    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Run<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -3,8 +3,7 @@ internal static class DelegateOps
 {
     public static readonly CallSlot<object> AddMode = CallSlot<object>.Of("Delegate.Combine", a => global::System.Delegate.Combine((global::System.Delegate)a[0], (global::System.Delegate)a[1]));
     public static readonly CallSlot<object> RemoveMode = CallSlot<object>.Of("Delegate.Remove", a => global::System.Delegate.Remove((global::System.Delegate)a[0], (global::System.Delegate)a[1]));
-    public static readonly CallSlot<object> XQxyP7L5Z = CallSlot<object>.Of("Delegate.Remove", a => global::System.Delegate.Remove((global::System.Delegate)a[0], (global::System.Delegate)a[1]));
-    public static readonly CallSlot<object> daDTKfhBk = CallSlot<object>.Of("Delegate.Combine", a => global::System.Delegate.Combine((global::System.Delegate)a[0], (global::System.Delegate)a[1]));
+    public static readonly CallSlot<object> RemoveDelegate = CallSlot<object>.Of("Delegate.Remove", a => global::System.Delegate.Remove((global::System.Delegate)a[0], (global::System.Delegate)a[1]));
+    public static readonly CallSlot<object> CombineDelegate = CallSlot<object>.Of("Delegate.Combine", a => global::System.Delegate.Combine((global::System.Delegate)a[0], (global::System.Delegate)a[1]));
     public static R Combine<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

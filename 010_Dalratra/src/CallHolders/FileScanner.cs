@@ -5,8 +5,6 @@ internal static class FileScanner
     public static readonly CallSlot<string> Shared = CallSlot<string>.Call("ToString");
     public static R Convert<T0, R>(ref T0 a0, CallSlot<R> slot)
     { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
-    public static R E5RaJq8Tr<T0, R>(ref T0 a0, CallSlot<R> slot)
-    { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
     public static R Format<T0, R>(ref T0 a0, CallSlot<R> slot)
     { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
     public static R IntToText<T0, R>(ref T0 a0, CallSlot<R> slot)

@@ -9,7 +9,6 @@ internal static class GatewayHolder
     public static readonly CallSlot<int> Upsilon = CallSlot<int>.Get("Index");
     public static readonly CallSlot<int> Zeta = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static R Count<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
-    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Read<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -1,6 +1,6 @@
 
-internal static class Hbbxu426podeuLY1Bui
+internal static class ArgbColor
 {
     public static readonly CallSlot<global::System.Drawing.Color> Slot1 = CallSlot<global::System.Drawing.Color>.Of("Color.FromArgb", a => global::System.Drawing.Color.FromArgb(global::System.Convert.ToInt32(a[0])));
-    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -2,5 +2,5 @@
 internal static class InstanceHolder07
 {
     public static readonly CallSlot<char> Slot01 = CallSlot<char>.Get("Chars");
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -2,5 +2,5 @@
 internal static class InstanceHolder09
 {
     public static readonly CallSlot<global::System.Data.DataTable> Slot01 = CallSlot<global::System.Data.DataTable>.Get("Item");
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -3,5 +3,4 @@ internal static class InstanceHolder50
 {
     public static readonly CallSlot<string> Slot01 = CallSlot<string>.Call("Substring");
     public static R Cut<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
-    public static R E5RaJq8Tr<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
 }

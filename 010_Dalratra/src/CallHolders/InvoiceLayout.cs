@@ -2,5 +2,5 @@
 internal static class InvoiceLayout
 {
     public static readonly CallSlot<global::System.Reflection.PropertyInfo[]> Default = CallSlot<global::System.Reflection.PropertyInfo[]>.Call("GetProperties");
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
+    public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -1,6 +1,6 @@
 
-internal static class L7SlIrGBPralJSamOak
+internal static class ItemReader
 {
-    public static readonly CallSlot<object> BDoGriPCLb = CallSlot<object>.Get("Item");
-    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
+    public static readonly CallSlot<object> Item = CallSlot<object>.Get("Item");
+    public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

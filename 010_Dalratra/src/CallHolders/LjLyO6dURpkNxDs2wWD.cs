@@ -1,7 +1,7 @@
 
-internal static class LjLyO6dURpkNxDs2wWD
+internal static class RefToString
 {
-    public static readonly CallSlot<string> GaIdHEZDlG = CallSlot<string>.Call("ToString");
-    public static R E5RaJq8Tr<T0, R>(ref T0 a0, CallSlot<R> slot)
+    public static readonly CallSlot<string> ToStringCall = CallSlot<string>.Call("ToString");
+    public static R Invoke<T0, R>(ref T0 a0, CallSlot<R> slot)
     { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
 }

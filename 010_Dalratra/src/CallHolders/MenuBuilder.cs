@@ -2,6 +2,5 @@
 internal static class MenuBuilder
 {
     public static readonly CallSlot<object> Main = CallSlot<object>.Event("Paint");
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

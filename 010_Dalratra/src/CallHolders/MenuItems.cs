@@ -23,7 +23,6 @@ internal static class MenuItems
     public static readonly CallSlot<object> TabStopFlag = CallSlot<object>.Set("TabStop");
     public static readonly CallSlot<object> ToggleItem = CallSlot<object>.Set("TabStop");
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R SetChecked<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R SetFlag<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

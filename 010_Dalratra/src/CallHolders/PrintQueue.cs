@@ -2,5 +2,5 @@
 internal static class PrintQueue
 {
     public static readonly CallSlot<object> Default = CallSlot<object>.Call("DrawRectangle");
-    public static R E5RaJq8Tr<R>(object a0, object a1, object a2, object a3, object a4, object a5, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3, a4, a5); }
+    public static R Invoke<R>(object a0, object a1, object a2, object a3, object a4, object a5, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3, a4, a5); }
 }

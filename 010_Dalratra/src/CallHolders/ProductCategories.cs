@@ -10,7 +10,7 @@ internal static class ProductCategories
     public static readonly CallSlot<int> HeightProperty = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> IndexProperty = CallSlot<int>.Get("SelectedIndex");
     public static readonly CallSlot<int> Jewelry = CallSlot<int>.Get("RowIndex");
-    public static readonly CallSlot<int> MZtaGegsTs = CallSlot<int>.Get("Width");
+    public static readonly CallSlot<int> Width = CallSlot<int>.Get("Width");
     public static readonly CallSlot<int> Meat = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> One = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> Other = CallSlot<int>.Get("Count");
@@ -25,5 +25,4 @@ internal static class ProductCategories
     public static readonly CallSlot<int> Zero = CallSlot<int>.Get("Index");
     public static readonly CallSlot<int> ZeroValue = CallSlot<int>.Get("Count");
     public static R Compare<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
-    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

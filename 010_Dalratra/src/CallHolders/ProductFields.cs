@@ -17,7 +17,6 @@ internal static class ProductFields
     public static readonly CallSlot<object> Weight = CallSlot<object>.Set("Editable");
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Assign<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R SetFlag<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R SetState<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

@@ -12,8 +12,7 @@ internal static class PublisherHolder
     public static readonly CallSlot<string> Replacement = CallSlot<string>.Call("Replace");
     public static readonly CallSlot<string> Replacer = CallSlot<string>.Call("Replace");
     public static readonly CallSlot<string> TextFormat = CallSlot<string>.Call("Replace");
-    public static readonly CallSlot<string> exva8QAYZ4 = CallSlot<string>.Call("Replace");
-    public static R E5RaJq8Tr<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
+    public static readonly CallSlot<string> StringReplace = CallSlot<string>.Call("Replace");
     public static R FormatText<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
     public static R Invoke<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
     public static R Replace<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }

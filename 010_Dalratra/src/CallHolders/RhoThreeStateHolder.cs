@@ -21,6 +21,5 @@ internal static class RhoThreeStateHolder
     public static readonly CallSlot<object> Instance19 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Instance20 = CallSlot<object>.Set("Name");
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -2,7 +2,6 @@
 internal static class SharedStateI
 {
     public static readonly CallSlot<object> Mode = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> tTlLzQOXNL = CallSlot<object>.Call("Clear");
+    public static readonly CallSlot<object> Clear = CallSlot<object>.Call("Clear");
     public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
-    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -3,6 +3,5 @@ internal static class SlotHolder54
 {
     public static readonly CallSlot<object> Slot1 = CallSlot<object>.Set("View");
     public static readonly CallSlot<object> Slot2 = CallSlot<object>.Set("View");
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

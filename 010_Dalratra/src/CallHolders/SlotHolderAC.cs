@@ -15,6 +15,5 @@ internal static class SlotHolderAC
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R ApplyColor<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -10,7 +10,6 @@ internal static class StateHolder92
     public static readonly CallSlot<object> Value16 = CallSlot<object>.Set("Width");
     public static readonly CallSlot<object> Value19 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Set<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R SetSpan<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

@@ -11,6 +11,5 @@ internal static class StringMatcher
     public static readonly CallSlot<bool> Slot01 = CallSlot<bool>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<bool> TextComparer = CallSlot<bool>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<bool> Token = CallSlot<bool>.None(); // nothing at its call sites identifies the member
-    public static R E5RaJq8Tr<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R MatchesText<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -6,7 +6,6 @@ internal static class ThemeSlotRegistry
     public static readonly CallSlot<global::System.Drawing.Color> Foreground = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
     public static readonly CallSlot<global::System.Drawing.Color> Hover = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> h3DoC3Utin = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static R E5RaJq8Tr<R>(CallSlot<R> slot) { return slot.Run(); }
     public static R GetText<R>(CallSlot<R> slot) { return slot.Run(); }
     public static R Invoke<R>(CallSlot<R> slot) { return slot.Run(); }
     public static R Resolve<R>(CallSlot<R> slot) { return slot.Run(); }

@@ -14,7 +14,7 @@ internal static class UploadLimiter
     public static readonly CallSlot<string> MergeMode = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
     public static readonly CallSlot<string> MergeSlot = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
     public static readonly CallSlot<string> Merger = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
-    public static readonly CallSlot<string> NlEnnipY2c = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static readonly CallSlot<string> StringConcat = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
     public static readonly CallSlot<string> Separator = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
     public static readonly CallSlot<string> Shared = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
     public static readonly CallSlot<string> Slot = CallSlot<string>.Of("String.Concat", a => string.Concat(a));

@@ -14,6 +14,5 @@ internal static class WorkbookHolder
     public static readonly CallSlot<bool> Visible2 = CallSlot<bool>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<bool> Xi = CallSlot<bool>.Get("Visible");
     public static readonly CallSlot<bool> Zeta = CallSlot<bool>.None(); // nothing at its call sites identifies the member
-    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R MoveNext<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

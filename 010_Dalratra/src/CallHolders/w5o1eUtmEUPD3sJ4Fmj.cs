@@ -1,6 +1,6 @@
 
-internal static class w5o1eUtmEUPD3sJ4Fmj
+internal static class BrushRectangleFiller
 {
-    public static readonly CallSlot<object> JmPtwr1358 = CallSlot<object>.Call("FillRectangle");
-    public static R E5RaJq8Tr<R>(object a0, object a1, object a2, object a3, object a4, object a5, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3, a4, a5); }
+    public static readonly CallSlot<object> FillRectangle = CallSlot<object>.Call("FillRectangle");
+    public static R Invoke<R>(object a0, object a1, object a2, object a3, object a4, object a5, CallSlot<R> slot) { return slot.Run(a0, a1, a2, a3, a4, a5); }
 }

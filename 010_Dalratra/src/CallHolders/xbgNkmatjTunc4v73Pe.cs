@@ -1,5 +1,5 @@
 
-internal static class xbgNkmatjTunc4v73Pe
+internal static class StringConversions
 {
     public static readonly CallSlot<string> DefaultFontStyle = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> DefaultPrefix = CallSlot<string>.None(); // nothing at its call sites identifies the member
@@ -12,6 +12,5 @@ internal static class xbgNkmatjTunc4v73Pe
     public static readonly CallSlot<string> Slot10 = CallSlot<string>.Call("ToUpper");
     public static readonly CallSlot<string> Slot11 = CallSlot<string>.Call("Trim");
     public static readonly CallSlot<string> Slot17 = CallSlot<string>.Get("LabelText");
-    public static R E5RaJq8Tr<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -225,7 +225,7 @@ namespace CameraControl
             e.Source = arg1;
             // The int is cast without a range check, so values outside the enum pass through as
             // they are.
-            e.Mode = (QtRcqmkx72WQc8vweB.CaptureMode)arg2;
+            e.Mode = (CaptureModes.CaptureMode)arg2;
             e.CardIndex = arg3;
             EventHandler handler = evtStateChanged; if (handler != null) handler(this, e);
         }
@@ -234,7 +234,7 @@ namespace CameraControl
         {
             CameraControl.Events.DeviceEventArgs e = new CameraControl.Events.DeviceEventArgs();
             e.CardIndex = arg1;
-            e.Mode = (QtRcqmkx72WQc8vweB.CaptureMode)arg2;
+            e.Mode = (CaptureModes.CaptureMode)arg2;
             e.Number = arg3;
             EventHandler handler = evtImageCaptured; if (handler != null) handler(this, e);
         }
@@ -242,7 +242,7 @@ namespace CameraControl
         private void evtEventTriggered_Fired(int arg1, int arg2)
         {
             CameraControl.Events.DeviceEventArgs e = new CameraControl.Events.DeviceEventArgs();
-            e.Trigger = (kLEWTesDps2MZixZfY.TriggerSource)arg1;
+            e.Trigger = (TriggerSources.TriggerSource)arg1;
             e.CardIndex = arg2;
             EventHandler handler = evtEventTriggered; if (handler != null) handler(this, e);
         }
@@ -272,7 +272,7 @@ namespace CameraControl
             if (intErrorCode != 0) throw new System.Exception(StringTable.StringTable.GetString2(565452));
         }
 
-        public void SetImageFormat(sfxCeZo976JQPBJI1U.ConnectionMode fprType)
+        public void SetImageFormat(ConnectionModes.ConnectionMode fprType)
         {
             int intErrorCode = m_objCClass.SetMatchMode((int)fprType);
             if (intErrorCode != 0)
@@ -285,7 +285,7 @@ namespace CameraControl
             }
         }
 
-        public void SetColorMode(XHAMgUQhSsmryvmmXT.ColorMode fprType)
+        public void SetColorMode(ColorModes.ColorMode fprType)
         {
             int intErrorCode = m_objCClass.SetDisplayMode((int)fprType);
             if (intErrorCode != 0) throw new System.Exception(StringTable.StringTable.GetString2(565534));

@@ -33,8 +33,8 @@ namespace Dalratra.Classes
         private string userCode;
         private bool useFirstSyntax, useSecondSyntax, useThirdSyntax;
 
-        /// <summary>Flags that the pieces set and test (DatabaseFactory.UpdateDatabase, .18, .27).</summary>
-        private bool I2X1msoyCbT, dPj1mOrmtes;
+        /// <summary>Flags that the pieces set and test (DatabaseFactory.UpdateDatabase, .TableStatements, .TypesAndConstructors).</summary>
+        private bool pendingNotice, dPj1mOrmtes;
 
         /// <summary>The status written into each row of DatabaseFactory.SendStatusReport's statements; the code does not show it, so it holds
         /// its own name.</summary>

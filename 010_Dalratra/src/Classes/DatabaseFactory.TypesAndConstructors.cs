@@ -64,7 +64,7 @@ namespace Dalratra.Classes
             ErrorCount = 0;
             WarningCount = 0;
             ProgressTimer = null;
-            I2X1msoyCbT = true;
+            pendingNotice = true;
             RetryTimer = null;
             Attempts = 0;
             dPj1mOrmtes = false;

@@ -94,10 +94,10 @@ namespace Dalratra.Classes
 
         private void ShowPendingNotice()
         {
-            if (I2X1msoyCbT)
+            if (pendingNotice)
             {
                 Functions.MsgBox(Resources2.ResourceLookup.GetString2(2017068));
-                I2X1msoyCbT = false;
+                pendingNotice = false;
             }
         }
 

@@ -69,7 +69,7 @@ namespace Dalratra.Forms
                 if (c is FieldInfoCollection) {
                     foreach (TableFieldInfo field in (FieldInfoCollection)c)
                     {
-                        this.BillsCheckBoxes.AddChoice(field.Name, UploadLimiter.MergeText(StringLookup.StringPool.GetString2(80232), field.Name, UploadLimiter.NlEnnipY2c), false);
+                        this.BillsCheckBoxes.AddChoice(field.Name, UploadLimiter.MergeText(StringLookup.StringPool.GetString2(80232), field.Name, UploadLimiter.StringConcat), false);
                     }
                 }
                 this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(23154), StringLookup.StringPool.GetString2(62210), false);
@@ -136,8 +136,8 @@ namespace Dalratra.Forms
                 this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(83000), StringLookup.StringPool.GetString2(62642), false);
                 this.FlagCheckBoxes.ItemChecked += OnTypesItemChecked;
                 foreach (Dalratra.Classes.Database.spSupportedFile file in Dalratra.Classes.Database.ExternalValues.FileTools.SupportedFiles)
-                    fGHkXyInRU.AddItem((object)(int)file.FileType, file.NeedTranslate ? Dalratra.Classes.ProgramLanguage.Term(file.FileTerm) : file.FileTerm);
-                this.fGHkXyInRU.DefaultValue = (object)(int)0;
+                    fileTypeCombo.AddItem((object)(int)file.FileType, file.NeedTranslate ? Dalratra.Classes.ProgramLanguage.Term(file.FileTerm) : file.FileTerm);
+                this.fileTypeCombo.DefaultValue = (object)(int)0;
                 this.Bkkkbj9iM4.AddItem((object)null, StringLookup.StringPool.GetString2(8192));
                 Dalratra.Classes.TBReader reader = Dalratra.Classes.Functions.GetTBReader(StringLookup.StringPool.GetString2(83046), (DataAccessingType)5);
                 while (reader.Read()) Bkkkbj9iM4.AddItem(reader[StringLookup.StringPool.GetString2(6330)], reader.GetString(StringLookup.StringPool.GetString2(7012)));

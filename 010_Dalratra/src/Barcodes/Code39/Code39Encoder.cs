@@ -42,7 +42,7 @@ namespace Barcodes.Code39
             this.codeTable = new Hashtable();
             this.extendedTable = new Hashtable();
             this.allowExtended = false;
-            this.sASlDxqnL5F = data;
+            this.rawData = data;
         }
 
         public Code39Encoder(string data, bool allowExtended)
@@ -53,7 +53,7 @@ namespace Barcodes.Code39
             this.extendedTable = new Hashtable();
             // This false is overwritten two lines down by the argument.
             this.allowExtended = false;
-            this.sASlDxqnL5F = data;
+            this.rawData = data;
             this.allowExtended = allowExtended;
         }
 
@@ -64,7 +64,7 @@ namespace Barcodes.Code39
             // The same marker string is put at both ends of the data as the start and stop marks.
             // This happens before the extended rewrite, so the marks pass through it as basic
             // symbols.
-            string formatted = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(156900), PublisherHolder.E5RaJq8Tr(this.sASlDxqnL5F, StringTable.StringTable.GetString2(156900), "", PublisherHolder.exva8QAYZ4), StringTable.StringTable.GetString2(156900), InstanceHolder26.Slot01);
+            string formatted = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(156900), PublisherHolder.Invoke(this.rawData, StringTable.StringTable.GetString2(156900), "", PublisherHolder.StringReplace), StringTable.StringTable.GetString2(156900), InstanceHolder26.Slot01);
             if (this.allowExtended)
             {
                 // This rewrite must come after InitExtendedTable has filled the table and before
@@ -75,14 +75,14 @@ namespace Barcodes.Code39
             string data = formatted;
             for (int index = 0; index < ProductCategories.Compare(data, ProductCategories.Produce); index++)
             {
-                char symbol = InstanceHolder07.E5RaJq8Tr(data, index, InstanceHolder07.Slot01);
+                char symbol = InstanceHolder07.Invoke(data, index, InstanceHolder07.Slot01);
                 // A symbol missing from the code table makes the lookup fail and sends control to
                 // the catch.
                 try
                 {
-                    result = UploadLimiter.MergeText(result, xbgNkmatjTunc4v73Pe.ToUpperText(TableAccess.E5RaJq8Tr(this.codeTable, symbol, TableAccess.Mlx4vSC3rp), xbgNkmatjTunc4v73Pe.Slot05), UploadLimiter.NlEnnipY2c);
+                    result = UploadLimiter.MergeText(result, StringConversions.ToUpperText(TableAccess.Invoke(this.codeTable, symbol, TableAccess.Item), StringConversions.Slot05), UploadLimiter.StringConcat);
                     // A separator follows every symbol, so the last one is left trailing.
-                    result = UploadLimiter.MergeText(result, StringTable.StringTable.GetString2(10162), UploadLimiter.NlEnnipY2c);
+                    result = UploadLimiter.MergeText(result, StringTable.StringTable.GetString2(10162), UploadLimiter.StringConcat);
                 }
                 catch
                 {
@@ -90,30 +90,30 @@ namespace Barcodes.Code39
                     // reported and the loop still goes on to the next symbol.
                     if (this.allowExtended)
                     {
-                        this.PdvlDwGfhTA(StringTable.StringTable.GetString2(4302178));
+                        this.ReportError(StringTable.StringTable.GetString2(4302178));
                         continue;
                     }
-                    this.PdvlDwGfhTA(StringTable.StringTable.GetString2(4302224));
+                    this.ReportError(StringTable.StringTable.GetString2(4302224));
                 }
             }
             // Drops exactly one trailing character, which is the separator after the stop mark.
             // This relies on that separator being a single character.
-            result = InstanceHolder50.E5RaJq8Tr(result, 0, ProductCategories.Compare(result, ProductCategories.Produce) - 1, InstanceHolder50.Slot01);
+            result = InstanceHolder50.Cut(result, 0, ProductCategories.Compare(result, ProductCategories.Produce) - 1, InstanceHolder50.Slot01);
             // Clears the code table after use. Encode rebuilds both tables on every call, so
             // GetSourceName can be called repeatedly.
-            SharedStateI.E5RaJq8Tr(this.codeTable, SharedStateI.tTlLzQOXNL);
+            SharedStateI.Apply(this.codeTable, SharedStateI.Clear);
             return result;
         }
 
         private void InitCodeTable()
         {
-            SharedStateI.E5RaJq8Tr(this.codeTable, SharedStateI.tTlLzQOXNL);
+            SharedStateI.Apply(this.codeTable, SharedStateI.Clear);
             // There are 44 basic symbols. Each pattern id is 4302326 plus 28 times the symbol's
             // index, so '1' maps to id 4302354.
             string symbols = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ-. $/+%*";
             for (int index = 0; index < symbols.Length; index++)
             {
-                SharedStateAl.E5RaJq8Tr(this.codeTable, symbols[index], StringTable.StringTable.GetString2(4302326 + index * 28), SharedStateAl.Vlpfa4Fyew);
+                SharedStateAl.Invoke(this.codeTable, symbols[index], StringTable.StringTable.GetString2(4302326 + index * 28), SharedStateAl.Add);
             }
         }
 
@@ -123,21 +123,21 @@ namespace Barcodes.Code39
             string data = formatted;
             for (int index = 0; index < ProductCategories.Compare(data, ProductCategories.Produce); index++)
             {
-                char symbol = InstanceHolder07.E5RaJq8Tr(data, index, InstanceHolder07.Slot01);
+                char symbol = InstanceHolder07.Invoke(data, index, InstanceHolder07.Slot01);
                 try
                 {
                     // This lookup is only a presence test. Symbols already in the basic set are
                     // copied through unchanged.
-                    string pattern = xbgNkmatjTunc4v73Pe.ToUpperText(TableAccess.E5RaJq8Tr(this.codeTable, symbol, TableAccess.Mlx4vSC3rp), xbgNkmatjTunc4v73Pe.Slot05);
-                    result = MessageFormatter.E5RaJq8Tr(result, symbol, MessageFormatter.feYisGNJZs);
+                    string pattern = StringConversions.ToUpperText(TableAccess.Invoke(this.codeTable, symbol, TableAccess.Item), StringConversions.Slot05);
+                    result = MessageFormatter.Format(result, symbol, MessageFormatter.Concat);
                     continue;
                 }
                 catch
                 {
                     // Reached only for symbols outside the basic set. It reads the extended table
                     // with the converted key.
-                    object extended = TableAccess.E5RaJq8Tr(this.extendedTable, LjLyO6dURpkNxDs2wWD.E5RaJq8Tr(ref symbol, LjLyO6dURpkNxDs2wWD.GaIdHEZDlG), TableAccess.Mlx4vSC3rp);
-                    result = UploadLimiter.MergeText(result, xbgNkmatjTunc4v73Pe.ToUpperText(extended, xbgNkmatjTunc4v73Pe.Slot05), UploadLimiter.NlEnnipY2c);
+                    object extended = TableAccess.Invoke(this.extendedTable, RefToString.Invoke(ref symbol, RefToString.ToStringCall), TableAccess.Item);
+                    result = UploadLimiter.MergeText(result, StringConversions.ToUpperText(extended, StringConversions.Slot05), UploadLimiter.StringConcat);
                     continue;
                 }
             }
@@ -151,21 +151,21 @@ namespace Barcodes.Code39
 
         private void InitExtendedTable()
         {
-            SharedStateI.E5RaJq8Tr(this.extendedTable, SharedStateI.tTlLzQOXNL);
+            SharedStateI.Apply(this.extendedTable, SharedStateI.Clear);
             // Control codes 0 to 31 each get a replacement. The id is 4303558 plus 8 per code, so
             // code 3 maps to 4303582.
             for (int code = 0; code < 32; code++)
             {
-                char key = SlotHolder16.E5RaJq8Tr(code, SlotHolder16.Slot1);
-                SharedStateAl.E5RaJq8Tr(this.extendedTable, LjLyO6dURpkNxDs2wWD.E5RaJq8Tr(ref key, LjLyO6dURpkNxDs2wWD.GaIdHEZDlG), StringTable.StringTable.GetString2(4303558 + code * 8), SharedStateAl.Vlpfa4Fyew);
+                char key = SlotHolder16.Invoke(code, SlotHolder16.Slot1);
+                SharedStateAl.Invoke(this.extendedTable, RefToString.Invoke(ref key, RefToString.ToStringCall), StringTable.StringTable.GetString2(4303558 + code * 8), SharedStateAl.Add);
             }
             for (int index = 0; index < ExtendedCharacterIds.Length; index += 2)
             {
-                SharedStateAl.E5RaJq8Tr(this.extendedTable, StringTable.StringTable.GetString2(ExtendedCharacterIds[index]), StringTable.StringTable.GetString2(ExtendedCharacterIds[index + 1]), SharedStateAl.Vlpfa4Fyew);
+                SharedStateAl.Invoke(this.extendedTable, StringTable.StringTable.GetString2(ExtendedCharacterIds[index]), StringTable.StringTable.GetString2(ExtendedCharacterIds[index + 1]), SharedStateAl.Add);
             }
             // Code 127 falls outside the loop above and the pair list, so it is added on its own.
-            char deleteKey = SlotHolder16.E5RaJq8Tr(127, SlotHolder16.Slot1);
-            SharedStateAl.E5RaJq8Tr(this.extendedTable, LjLyO6dURpkNxDs2wWD.E5RaJq8Tr(ref deleteKey, LjLyO6dURpkNxDs2wWD.GaIdHEZDlG), StringTable.StringTable.GetString2(4304322), SharedStateAl.Vlpfa4Fyew);
+            char deleteKey = SlotHolder16.Invoke(127, SlotHolder16.Slot1);
+            SharedStateAl.Invoke(this.extendedTable, RefToString.Invoke(ref deleteKey, RefToString.ToStringCall), StringTable.StringTable.GetString2(4304322), SharedStateAl.Add);
         }
     }
 }

@@ -14,10 +14,10 @@ namespace CameraControl.Events
         public object Data;
         public object Source;
         public string Message;
-        public QtRcqmkx72WQc8vweB.CaptureMode Mode;
+        public CaptureModes.CaptureMode Mode;
         public object Param5;
         public object Payload;
-        public kLEWTesDps2MZixZfY.TriggerSource Trigger;
+        public TriggerSources.TriggerSource Trigger;
         public int Number;
     }
 }

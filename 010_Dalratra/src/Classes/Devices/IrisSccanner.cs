@@ -9,7 +9,7 @@ using iDataIrisAxLib;
 using System.Drawing;
 using CameraControl;
 using CameraControl.Events;
-using ConnectionMode = CameraControl.sfxCeZo976JQPBJI1U.ConnectionMode;
+using ConnectionMode = CameraControl.ConnectionModes.ConnectionMode;
 using Dalratra.Forms.InheritsDalratra;
 
 namespace Dalratra.Classes.Devices

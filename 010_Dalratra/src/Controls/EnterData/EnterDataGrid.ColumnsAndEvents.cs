@@ -290,13 +290,13 @@ namespace Dalratra.Controls.EnterData
         /// Shares its delegate with HandleAfterCommitEdit, which the constructor adds.
         /// </summary>
         // The declarations of these two were not in the tree: the event's delegate and the flag the constructor sets.
-        private iGAfterCommitEditEventHandler HiO98OIaga2;
+        private iGAfterCommitEditEventHandler cellCopied;
         private bool B6198MxPRAO;
 
         public event iGAfterCommitEditEventHandler CellCopied
         {
-            add { HiO98OIaga2 += value; }
-            remove { HiO98OIaga2 -= value; }
+            add { cellCopied += value; }
+            remove { cellCopied -= value; }
         }
 
         public
@@ -352,7 +352,7 @@ namespace Dalratra.Controls.EnterData
             rowHandler += new RowEventHandler(HandleRowAdded);
             SearchStart = new System.Windows.Forms.DataGridViewCellEventHandler(HandleSearchStart);
             cancelAllHandler += new System.ComponentModel.CancelEventHandler(HandleCancelAll);
-            HiO98OIaga2 += new iGAfterCommitEditEventHandler(HandleAfterCommitEdit);
+            cellCopied += new iGAfterCommitEditEventHandler(HandleAfterCommitEdit);
         }
 
         #region Grid Events

@@ -31,7 +31,7 @@ namespace Dalratra.Controls.EnterData
                     if (CurCell.RowIndex > 0)
                     {
                         this[CurCell.ColIndex, CurCell.RowIndex] = this[CurCell.ColIndex, CurCell.RowIndex - 1];
-                        HiO98OIaga2.Invoke(null, new iGAfterCommitEditEventArgs(CurCell.RowIndex, CurCell.ColIndex));
+                        cellCopied.Invoke(null, new iGAfterCommitEditEventArgs(CurCell.RowIndex, CurCell.ColIndex));
                     }
                 }
             }

@@ -15,7 +15,7 @@ namespace Dalratra.Controls.EnterData
         public string WordKey { get { return Word; } }
 
         int lminLenght;
-        bool IStluPice;
+        bool isUnique;
         string lscinf;
         bool lIsNeeded;
         internal string wordValue;
@@ -28,8 +28,8 @@ namespace Dalratra.Controls.EnterData
         }
         public bool IsUnique
         {
-            set { IStluPice = value; }
-            get { return IStluPice; }
+            set { isUnique = value; }
+            get { return isUnique; }
         }
         public string SaveInField
         {
@@ -49,7 +49,7 @@ namespace Dalratra.Controls.EnterData
         public EnterTextData()
         {
             lminLenght = 0;
-            IStluPice = false;
+            isUnique = false;
             lscinf = "";
             lIsNeeded = false;
             wordValue="";

@@ -40,7 +40,7 @@ namespace Dalratra.Controls.ForProgram
                 Cols.Add("97", "", 35);
                 this.CurCellChanged += new EventHandler(SkipNumberCol);
                 // Row numbers are rewritten after a sort so they follow the new order.
-                this.AfterContentsSorted += new EventHandler(XDC9LbNRtqE);
+                this.AfterContentsSorted += new EventHandler(OnAfterContentsSorted);
                 PrepareFCol(Cols["97"], false);
                 this.FrozenArea.ColCount = 1;
             }
@@ -73,7 +73,7 @@ namespace Dalratra.Controls.ForProgram
         {
         }
 
-        void XDC9LbNRtqE(object c, EventArgs e)
+        void OnAfterContentsSorted(object c, EventArgs e)
         {
             RenumberRows();
         }

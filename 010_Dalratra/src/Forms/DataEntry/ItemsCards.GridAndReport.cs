@@ -22,7 +22,7 @@ namespace Dalratra.Forms.DataEntry
             amountFirstCountC.Visible = visible;
             amountFirstCountB.Visible = visible;
             basePriceForFirstCount.Visible = visible;
-            WLUS56K540.Visible = visible;
+            unit2Price3.Visible = visible;
             firstFieldC.Visible = visible;
             amount01.Visible = visible;
             // Totals are recalculated on every visibility change, whether the fields are shown or

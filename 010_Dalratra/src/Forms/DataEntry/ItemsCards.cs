@@ -21,22 +21,22 @@ namespace Dalratra.Forms.DataEntry
         private bool isRecalculating;
         private IContainer components;
         // Controls and flags the pieces use that no declaration held.
-        private XtrDataNumber yZSV0Q9VZ8;
-        private XtrDataNumber zpIVl1qk6s;
-        private XtrDataNumber tppVH2qTmQ;
-        private XtrDataNumber VDfVMcJten;
-        private XtrDataNumber W7yVI858JM;
-        private XtrDataNumber b39Va3Hi3e;
+        private XtrDataNumber baseValue4;
+        private XtrDataNumber unit3Price2;
+        private XtrDataNumber sharesPriceType;
+        private XtrDataNumber unit2StandardCost;
+        private XtrDataNumber unit3StandardCost;
+        private XtrDataNumber standardCost;
         private XtrDataNumber BQQVFpJOdF;
         private XtrDataNumber NUL4G9cnXW;
         private XtrDataNumber ScdVjUcXUL;
         private XtrDataNumber fqZVpH3lu3;
         private XtrDataNumber ugKVv9smTC;
         private XtrDataNumber x624tCcsmd;
-        private XtrEnterDataGrid vhyVsZVIaE;
+        private XtrEnterDataGrid componentSharesGrid;
         private bool m_processingValues;
-        private bool yyMSmpeO3E;
-        private bool DfYSqEqlXu;
+        private bool hadUnit2Factor;
+        private bool hadUnit3Factor;
         private ObdavoNavigationBar navigationBar;
         private Elegant.Ui.Separator separator01;
         private ObdavoToggleButton toggleButton01;
@@ -53,10 +53,10 @@ namespace Dalratra.Forms.DataEntry
         private XtrDataText HAoSebGGv9;
         private XtrSearchData searchData01;
         private XtrDataCombo comboData01;
-        private XtrDataText XGVSZmjoNX;
-        private XtrDataText c7sS0QZtVm;
+        private XtrDataText unit3Name;
+        private XtrDataText unit2Name;
         private XtrDataText textData06;
-        private XtrDataCombo ogNSMrsXWq;
+        private XtrDataCombo productGroup;
         private XtrDataRadio radio01;
         private XtrDataText textData07;
         private XtrDataCombo comboData03;
@@ -81,13 +81,13 @@ namespace Dalratra.Forms.DataEntry
         private XtrDataNumber number09;
         private XtrDataNumber amount02;
         private XtrDataText xkTS7vvc5V;
-        private XtrDataText fmmSI7ENr4;
-        private XtrDataText FiES6aSW6d;
+        private XtrDataText productCodeText;
+        private XtrDataText productName;
         private XtrDataText g6WS3h3XlB;
         private XtrDataText textData13;
-        private XtrDataNumber D0US4aXBhb;
-        private XtrDataNumber FEMSV5qBGI;
-        private XtrDataNumber JqQVyZrOJd;
+        private XtrDataNumber price3;
+        private XtrDataNumber price4;
+        private XtrDataNumber productTax;
         private Elegant.Ui.Label uiLabel01;
         private Elegant.Ui.Separator separator05;
         private ObdavoToggleButton toggleButton04;
@@ -118,18 +118,18 @@ namespace Dalratra.Forms.DataEntry
         private XtrSearchData searchData02;
         private XtrDataColor color01;
         private EnterCheckBoxData checkBox01;
-        private XtrDataNumber LDxVR06W1W;
-        private XtrDataNumber QIVShg0QeJ;
-        private XtrDataNumber RAtV9xqGrw;
-        private XtrDataNumber RqCVAhxhZL;
-        private XtrDataNumber WLUS56K540;
-        private XtrDataNumber WftVTyu6BA;
-        private XtrDataNumber X8wVUPBXIx;
-        private XtrDataNumber YEvVZF11y7;
-        private XtrDataNumber YtdSW372Js;
-        private XtrDataNumber arJVhmgqcu;
-        private XtrDataNumber c8qSwpH0DM;
-        private XtrDataNumber eItSRaXCGv;
+        private XtrDataNumber unit2Value1;
+        private XtrDataNumber unit2Price4;
+        private XtrDataNumber unit3Price1;
+        private XtrDataNumber unit3Value5;
+        private XtrDataNumber unit2Price3;
+        private XtrDataNumber unit2Value4;
+        private XtrDataNumber baseValue2;
+        private XtrDataNumber unit3Value2;
+        private XtrDataNumber unit2Factor;
+        private XtrDataNumber unit2Value2;
+        private XtrDataNumber price2;
+        private XtrDataNumber price1;
         private XtrDataDate date01;
         private ObdavoToggleButton toggleButton06;
         private Elegant.Ui.Separator separator07;
@@ -138,20 +138,20 @@ namespace Dalratra.Forms.DataEntry
         private iGCellStyle cellStyle01;
         private iGColHdrStyle colHeaderStyle01;
         private iGCellStyle cellStyle02;
-        private XtrDataNumber fSaVWmmDLw;
-        private XtrDataNumber hV2V7I39Hg;
+        private XtrDataNumber unit2Value5;
+        private XtrDataNumber unit3Value1;
         private ObdavoLabel label06;
-        private XtrDataNumber hb54uj3hSE;
-        private XtrDataNumber ldk4EnHRfb;
-        private XtrDataNumber mb6VrbWxuh;
-        private XtrDataNumber mncVdDSf0W;
-        private XtrDataNumber nRF4n1goIF;
-        private XtrDataNumber pXoSA1p9Lr;
-        private XtrDataNumber pY9SznJJ9p;
-        private EnterCheckBoxData YhPSTMTxoB;
-        private EnterCheckBoxData j5qSBAGoXI;
+        private XtrDataNumber unit3Value3;
+        private XtrDataNumber baseValue3;
+        private XtrDataNumber baseValue1;
+        private XtrDataNumber unit3Value4;
+        private XtrDataNumber unit2Value3;
+        private XtrDataNumber unit3Factor;
+        private XtrDataNumber unit3Price4;
+        private EnterCheckBoxData unit3CheckBox;
+        private EnterCheckBoxData unit2CheckBox;
         private EnterCheckBoxData checkBox04;
-        private XtrDataNumber pYySSX8qe3;
+        private XtrDataNumber unit2Price1;
         private XtrDataNumber amountSecondCountC;
         private XtrDataNumber amountFirstCountC;
         private XtrDataNumber number46;
@@ -171,9 +171,9 @@ namespace Dalratra.Forms.DataEntry
         private ObdavoGroupBox groupBox09;
         private XtrButton button04;
         private XtrEnterDataGrid grid05;
-        private XtrDataNumber tO5Vo7U8Ii;
-        private XtrDataNumber w7XSPcHI7s;
-        private XtrDataNumber yO9VByRdlW;
+        private XtrDataNumber unit3Price3;
+        private XtrDataNumber unit2Price2;
+        private XtrDataNumber baseValue5;
         private XtrSearchData searchData05;
         private ObdavoLabel label07;
         private XtrEnterDataGrid attachmentsGrid;
@@ -197,19 +197,19 @@ namespace Dalratra.Forms.DataEntry
         // declared here is created, named, sized and added to the form; the handlers are wired to the events their names give.
         private void InitializeComponent()
         {
-            this.yZSV0Q9VZ8 = new XtrDataNumber();
-            this.zpIVl1qk6s = new XtrDataNumber();
-            this.tppVH2qTmQ = new XtrDataNumber();
-            this.VDfVMcJten = new XtrDataNumber();
-            this.W7yVI858JM = new XtrDataNumber();
-            this.b39Va3Hi3e = new XtrDataNumber();
+            this.baseValue4 = new XtrDataNumber();
+            this.unit3Price2 = new XtrDataNumber();
+            this.sharesPriceType = new XtrDataNumber();
+            this.unit2StandardCost = new XtrDataNumber();
+            this.unit3StandardCost = new XtrDataNumber();
+            this.standardCost = new XtrDataNumber();
             this.BQQVFpJOdF = new XtrDataNumber();
             this.NUL4G9cnXW = new XtrDataNumber();
             this.ScdVjUcXUL = new XtrDataNumber();
             this.fqZVpH3lu3 = new XtrDataNumber();
             this.ugKVv9smTC = new XtrDataNumber();
             this.x624tCcsmd = new XtrDataNumber();
-            this.vhyVsZVIaE = new XtrEnterDataGrid();
+            this.componentSharesGrid = new XtrEnterDataGrid();
             this.navigationBar = new ObdavoNavigationBar();
             this.separator01 = new Elegant.Ui.Separator();
             this.toggleButton01 = new ObdavoToggleButton();
@@ -226,10 +226,10 @@ namespace Dalratra.Forms.DataEntry
             this.HAoSebGGv9 = new XtrDataText();
             this.searchData01 = new XtrSearchData();
             this.comboData01 = new XtrDataCombo();
-            this.XGVSZmjoNX = new XtrDataText();
-            this.c7sS0QZtVm = new XtrDataText();
+            this.unit3Name = new XtrDataText();
+            this.unit2Name = new XtrDataText();
             this.textData06 = new XtrDataText();
-            this.ogNSMrsXWq = new XtrDataCombo();
+            this.productGroup = new XtrDataCombo();
             this.radio01 = new XtrDataRadio();
             this.textData07 = new XtrDataText();
             this.comboData03 = new XtrDataCombo();
@@ -254,13 +254,13 @@ namespace Dalratra.Forms.DataEntry
             this.number09 = new XtrDataNumber();
             this.amount02 = new XtrDataNumber();
             this.xkTS7vvc5V = new XtrDataText();
-            this.fmmSI7ENr4 = new XtrDataText();
-            this.FiES6aSW6d = new XtrDataText();
+            this.productCodeText = new XtrDataText();
+            this.productName = new XtrDataText();
             this.g6WS3h3XlB = new XtrDataText();
             this.textData13 = new XtrDataText();
-            this.D0US4aXBhb = new XtrDataNumber();
-            this.FEMSV5qBGI = new XtrDataNumber();
-            this.JqQVyZrOJd = new XtrDataNumber();
+            this.price3 = new XtrDataNumber();
+            this.price4 = new XtrDataNumber();
+            this.productTax = new XtrDataNumber();
             this.uiLabel01 = new Elegant.Ui.Label();
             this.separator05 = new Elegant.Ui.Separator();
             this.toggleButton04 = new ObdavoToggleButton();
@@ -291,37 +291,37 @@ namespace Dalratra.Forms.DataEntry
             this.searchData02 = new XtrSearchData();
             this.color01 = new XtrDataColor();
             this.checkBox01 = new EnterCheckBoxData();
-            this.LDxVR06W1W = new XtrDataNumber();
-            this.QIVShg0QeJ = new XtrDataNumber();
-            this.RAtV9xqGrw = new XtrDataNumber();
-            this.RqCVAhxhZL = new XtrDataNumber();
-            this.WLUS56K540 = new XtrDataNumber();
-            this.WftVTyu6BA = new XtrDataNumber();
-            this.X8wVUPBXIx = new XtrDataNumber();
-            this.YEvVZF11y7 = new XtrDataNumber();
-            this.YtdSW372Js = new XtrDataNumber();
-            this.arJVhmgqcu = new XtrDataNumber();
-            this.c8qSwpH0DM = new XtrDataNumber();
-            this.eItSRaXCGv = new XtrDataNumber();
+            this.unit2Value1 = new XtrDataNumber();
+            this.unit2Price4 = new XtrDataNumber();
+            this.unit3Price1 = new XtrDataNumber();
+            this.unit3Value5 = new XtrDataNumber();
+            this.unit2Price3 = new XtrDataNumber();
+            this.unit2Value4 = new XtrDataNumber();
+            this.baseValue2 = new XtrDataNumber();
+            this.unit3Value2 = new XtrDataNumber();
+            this.unit2Factor = new XtrDataNumber();
+            this.unit2Value2 = new XtrDataNumber();
+            this.price2 = new XtrDataNumber();
+            this.price1 = new XtrDataNumber();
             this.date01 = new XtrDataDate();
             this.toggleButton06 = new ObdavoToggleButton();
             this.separator07 = new Elegant.Ui.Separator();
             this.groupBox06 = new ObdavoGroupBox();
             this.billsGrid = new XtrEnterDataGrid();
-            this.fSaVWmmDLw = new XtrDataNumber();
-            this.hV2V7I39Hg = new XtrDataNumber();
+            this.unit2Value5 = new XtrDataNumber();
+            this.unit3Value1 = new XtrDataNumber();
             this.label06 = new ObdavoLabel();
-            this.hb54uj3hSE = new XtrDataNumber();
-            this.ldk4EnHRfb = new XtrDataNumber();
-            this.mb6VrbWxuh = new XtrDataNumber();
-            this.mncVdDSf0W = new XtrDataNumber();
-            this.nRF4n1goIF = new XtrDataNumber();
-            this.pXoSA1p9Lr = new XtrDataNumber();
-            this.pY9SznJJ9p = new XtrDataNumber();
-            this.YhPSTMTxoB = new EnterCheckBoxData();
-            this.j5qSBAGoXI = new EnterCheckBoxData();
+            this.unit3Value3 = new XtrDataNumber();
+            this.baseValue3 = new XtrDataNumber();
+            this.baseValue1 = new XtrDataNumber();
+            this.unit3Value4 = new XtrDataNumber();
+            this.unit2Value3 = new XtrDataNumber();
+            this.unit3Factor = new XtrDataNumber();
+            this.unit3Price4 = new XtrDataNumber();
+            this.unit3CheckBox = new EnterCheckBoxData();
+            this.unit2CheckBox = new EnterCheckBoxData();
             this.checkBox04 = new EnterCheckBoxData();
-            this.pYySSX8qe3 = new XtrDataNumber();
+            this.unit2Price1 = new XtrDataNumber();
             this.amountSecondCountC = new XtrDataNumber();
             this.amountFirstCountC = new XtrDataNumber();
             this.number46 = new XtrDataNumber();
@@ -341,9 +341,9 @@ namespace Dalratra.Forms.DataEntry
             this.groupBox09 = new ObdavoGroupBox();
             this.button04 = new XtrButton();
             this.grid05 = new XtrEnterDataGrid();
-            this.tO5Vo7U8Ii = new XtrDataNumber();
-            this.w7XSPcHI7s = new XtrDataNumber();
-            this.yO9VByRdlW = new XtrDataNumber();
+            this.unit3Price3 = new XtrDataNumber();
+            this.unit2Price2 = new XtrDataNumber();
+            this.baseValue5 = new XtrDataNumber();
             this.searchData05 = new XtrSearchData();
             this.label07 = new ObdavoLabel();
             this.attachmentsGrid = new XtrEnterDataGrid();
@@ -361,47 +361,47 @@ namespace Dalratra.Forms.DataEntry
             this.searchData14 = new XtrSearchData();
             this.SuspendLayout();
             // 
-            // yZSV0Q9VZ8
+            // baseValue4
             // 
-            this.yZSV0Q9VZ8.Location = new System.Drawing.Point(10, 10);
-            this.yZSV0Q9VZ8.Name = "yZSV0Q9VZ8";
-            this.yZSV0Q9VZ8.Size = new System.Drawing.Size(300, 21);
-            this.yZSV0Q9VZ8.TabIndex = 0;
+            this.baseValue4.Location = new System.Drawing.Point(10, 10);
+            this.baseValue4.Name = "yZSV0Q9VZ8";
+            this.baseValue4.Size = new System.Drawing.Size(300, 21);
+            this.baseValue4.TabIndex = 0;
             // 
-            // zpIVl1qk6s
+            // unit3Price2
             // 
-            this.zpIVl1qk6s.Location = new System.Drawing.Point(320, 10);
-            this.zpIVl1qk6s.Name = "zpIVl1qk6s";
-            this.zpIVl1qk6s.Size = new System.Drawing.Size(300, 21);
-            this.zpIVl1qk6s.TabIndex = 1;
+            this.unit3Price2.Location = new System.Drawing.Point(320, 10);
+            this.unit3Price2.Name = "zpIVl1qk6s";
+            this.unit3Price2.Size = new System.Drawing.Size(300, 21);
+            this.unit3Price2.TabIndex = 1;
             // 
-            // tppVH2qTmQ
+            // sharesPriceType
             // 
-            this.tppVH2qTmQ.Location = new System.Drawing.Point(10, 37);
-            this.tppVH2qTmQ.Name = "tppVH2qTmQ";
-            this.tppVH2qTmQ.Size = new System.Drawing.Size(300, 21);
-            this.tppVH2qTmQ.TabIndex = 2;
+            this.sharesPriceType.Location = new System.Drawing.Point(10, 37);
+            this.sharesPriceType.Name = "tppVH2qTmQ";
+            this.sharesPriceType.Size = new System.Drawing.Size(300, 21);
+            this.sharesPriceType.TabIndex = 2;
             // 
-            // VDfVMcJten
+            // unit2StandardCost
             // 
-            this.VDfVMcJten.Location = new System.Drawing.Point(320, 37);
-            this.VDfVMcJten.Name = "VDfVMcJten";
-            this.VDfVMcJten.Size = new System.Drawing.Size(300, 21);
-            this.VDfVMcJten.TabIndex = 3;
+            this.unit2StandardCost.Location = new System.Drawing.Point(320, 37);
+            this.unit2StandardCost.Name = "VDfVMcJten";
+            this.unit2StandardCost.Size = new System.Drawing.Size(300, 21);
+            this.unit2StandardCost.TabIndex = 3;
             // 
-            // W7yVI858JM
+            // unit3StandardCost
             // 
-            this.W7yVI858JM.Location = new System.Drawing.Point(10, 64);
-            this.W7yVI858JM.Name = "W7yVI858JM";
-            this.W7yVI858JM.Size = new System.Drawing.Size(300, 21);
-            this.W7yVI858JM.TabIndex = 4;
+            this.unit3StandardCost.Location = new System.Drawing.Point(10, 64);
+            this.unit3StandardCost.Name = "W7yVI858JM";
+            this.unit3StandardCost.Size = new System.Drawing.Size(300, 21);
+            this.unit3StandardCost.TabIndex = 4;
             // 
-            // b39Va3Hi3e
+            // standardCost
             // 
-            this.b39Va3Hi3e.Location = new System.Drawing.Point(320, 64);
-            this.b39Va3Hi3e.Name = "b39Va3Hi3e";
-            this.b39Va3Hi3e.Size = new System.Drawing.Size(300, 21);
-            this.b39Va3Hi3e.TabIndex = 5;
+            this.standardCost.Location = new System.Drawing.Point(320, 64);
+            this.standardCost.Name = "b39Va3Hi3e";
+            this.standardCost.Size = new System.Drawing.Size(300, 21);
+            this.standardCost.TabIndex = 5;
             // 
             // BQQVFpJOdF
             // 
@@ -445,12 +445,12 @@ namespace Dalratra.Forms.DataEntry
             this.x624tCcsmd.Size = new System.Drawing.Size(300, 21);
             this.x624tCcsmd.TabIndex = 11;
             // 
-            // vhyVsZVIaE
+            // componentSharesGrid
             // 
-            this.vhyVsZVIaE.Location = new System.Drawing.Point(10, 172);
-            this.vhyVsZVIaE.Name = "vhyVsZVIaE";
-            this.vhyVsZVIaE.Size = new System.Drawing.Size(300, 21);
-            this.vhyVsZVIaE.TabIndex = 12;
+            this.componentSharesGrid.Location = new System.Drawing.Point(10, 172);
+            this.componentSharesGrid.Name = "vhyVsZVIaE";
+            this.componentSharesGrid.Size = new System.Drawing.Size(300, 21);
+            this.componentSharesGrid.TabIndex = 12;
             // 
             // navigationBar
             // 
@@ -564,19 +564,19 @@ namespace Dalratra.Forms.DataEntry
             this.comboData01.Size = new System.Drawing.Size(300, 21);
             this.comboData01.TabIndex = 28;
             // 
-            // XGVSZmjoNX
+            // unit3Name
             // 
-            this.XGVSZmjoNX.Location = new System.Drawing.Point(320, 388);
-            this.XGVSZmjoNX.Name = "XGVSZmjoNX";
-            this.XGVSZmjoNX.Size = new System.Drawing.Size(300, 21);
-            this.XGVSZmjoNX.TabIndex = 29;
+            this.unit3Name.Location = new System.Drawing.Point(320, 388);
+            this.unit3Name.Name = "XGVSZmjoNX";
+            this.unit3Name.Size = new System.Drawing.Size(300, 21);
+            this.unit3Name.TabIndex = 29;
             // 
-            // c7sS0QZtVm
+            // unit2Name
             // 
-            this.c7sS0QZtVm.Location = new System.Drawing.Point(10, 415);
-            this.c7sS0QZtVm.Name = "c7sS0QZtVm";
-            this.c7sS0QZtVm.Size = new System.Drawing.Size(300, 21);
-            this.c7sS0QZtVm.TabIndex = 30;
+            this.unit2Name.Location = new System.Drawing.Point(10, 415);
+            this.unit2Name.Name = "c7sS0QZtVm";
+            this.unit2Name.Size = new System.Drawing.Size(300, 21);
+            this.unit2Name.TabIndex = 30;
             // 
             // textData06
             // 
@@ -585,12 +585,12 @@ namespace Dalratra.Forms.DataEntry
             this.textData06.Size = new System.Drawing.Size(300, 21);
             this.textData06.TabIndex = 31;
             // 
-            // ogNSMrsXWq
+            // productGroup
             // 
-            this.ogNSMrsXWq.Location = new System.Drawing.Point(10, 442);
-            this.ogNSMrsXWq.Name = "ogNSMrsXWq";
-            this.ogNSMrsXWq.Size = new System.Drawing.Size(300, 21);
-            this.ogNSMrsXWq.TabIndex = 32;
+            this.productGroup.Location = new System.Drawing.Point(10, 442);
+            this.productGroup.Name = "ogNSMrsXWq";
+            this.productGroup.Size = new System.Drawing.Size(300, 21);
+            this.productGroup.TabIndex = 32;
             // 
             // radio01
             // 
@@ -760,19 +760,19 @@ namespace Dalratra.Forms.DataEntry
             this.xkTS7vvc5V.Size = new System.Drawing.Size(300, 21);
             this.xkTS7vvc5V.TabIndex = 56;
             // 
-            // fmmSI7ENr4
+            // productCodeText
             // 
-            this.fmmSI7ENr4.Location = new System.Drawing.Point(320, 766);
-            this.fmmSI7ENr4.Name = "fmmSI7ENr4";
-            this.fmmSI7ENr4.Size = new System.Drawing.Size(300, 21);
-            this.fmmSI7ENr4.TabIndex = 57;
+            this.productCodeText.Location = new System.Drawing.Point(320, 766);
+            this.productCodeText.Name = "fmmSI7ENr4";
+            this.productCodeText.Size = new System.Drawing.Size(300, 21);
+            this.productCodeText.TabIndex = 57;
             // 
-            // FiES6aSW6d
+            // productName
             // 
-            this.FiES6aSW6d.Location = new System.Drawing.Point(10, 793);
-            this.FiES6aSW6d.Name = "FiES6aSW6d";
-            this.FiES6aSW6d.Size = new System.Drawing.Size(300, 21);
-            this.FiES6aSW6d.TabIndex = 58;
+            this.productName.Location = new System.Drawing.Point(10, 793);
+            this.productName.Name = "FiES6aSW6d";
+            this.productName.Size = new System.Drawing.Size(300, 21);
+            this.productName.TabIndex = 58;
             // 
             // g6WS3h3XlB
             // 
@@ -788,26 +788,26 @@ namespace Dalratra.Forms.DataEntry
             this.textData13.Size = new System.Drawing.Size(300, 21);
             this.textData13.TabIndex = 60;
             // 
-            // D0US4aXBhb
+            // price3
             // 
-            this.D0US4aXBhb.Location = new System.Drawing.Point(320, 820);
-            this.D0US4aXBhb.Name = "D0US4aXBhb";
-            this.D0US4aXBhb.Size = new System.Drawing.Size(300, 21);
-            this.D0US4aXBhb.TabIndex = 61;
+            this.price3.Location = new System.Drawing.Point(320, 820);
+            this.price3.Name = "D0US4aXBhb";
+            this.price3.Size = new System.Drawing.Size(300, 21);
+            this.price3.TabIndex = 61;
             // 
-            // FEMSV5qBGI
+            // price4
             // 
-            this.FEMSV5qBGI.Location = new System.Drawing.Point(10, 847);
-            this.FEMSV5qBGI.Name = "FEMSV5qBGI";
-            this.FEMSV5qBGI.Size = new System.Drawing.Size(300, 21);
-            this.FEMSV5qBGI.TabIndex = 62;
+            this.price4.Location = new System.Drawing.Point(10, 847);
+            this.price4.Name = "FEMSV5qBGI";
+            this.price4.Size = new System.Drawing.Size(300, 21);
+            this.price4.TabIndex = 62;
             // 
-            // JqQVyZrOJd
+            // productTax
             // 
-            this.JqQVyZrOJd.Location = new System.Drawing.Point(320, 847);
-            this.JqQVyZrOJd.Name = "JqQVyZrOJd";
-            this.JqQVyZrOJd.Size = new System.Drawing.Size(300, 21);
-            this.JqQVyZrOJd.TabIndex = 63;
+            this.productTax.Location = new System.Drawing.Point(320, 847);
+            this.productTax.Name = "JqQVyZrOJd";
+            this.productTax.Size = new System.Drawing.Size(300, 21);
+            this.productTax.TabIndex = 63;
             // 
             // uiLabel01
             // 
@@ -1019,89 +1019,89 @@ namespace Dalratra.Forms.DataEntry
             this.checkBox01.Size = new System.Drawing.Size(300, 21);
             this.checkBox01.TabIndex = 93;
             // 
-            // LDxVR06W1W
+            // unit2Value1
             // 
-            this.LDxVR06W1W.Location = new System.Drawing.Point(10, 1279);
-            this.LDxVR06W1W.Name = "LDxVR06W1W";
-            this.LDxVR06W1W.Size = new System.Drawing.Size(300, 21);
-            this.LDxVR06W1W.TabIndex = 94;
+            this.unit2Value1.Location = new System.Drawing.Point(10, 1279);
+            this.unit2Value1.Name = "LDxVR06W1W";
+            this.unit2Value1.Size = new System.Drawing.Size(300, 21);
+            this.unit2Value1.TabIndex = 94;
             // 
-            // QIVShg0QeJ
+            // unit2Price4
             // 
-            this.QIVShg0QeJ.Location = new System.Drawing.Point(320, 1279);
-            this.QIVShg0QeJ.Name = "QIVShg0QeJ";
-            this.QIVShg0QeJ.Size = new System.Drawing.Size(300, 21);
-            this.QIVShg0QeJ.TabIndex = 95;
+            this.unit2Price4.Location = new System.Drawing.Point(320, 1279);
+            this.unit2Price4.Name = "QIVShg0QeJ";
+            this.unit2Price4.Size = new System.Drawing.Size(300, 21);
+            this.unit2Price4.TabIndex = 95;
             // 
-            // RAtV9xqGrw
+            // unit3Price1
             // 
-            this.RAtV9xqGrw.Location = new System.Drawing.Point(10, 1306);
-            this.RAtV9xqGrw.Name = "RAtV9xqGrw";
-            this.RAtV9xqGrw.Size = new System.Drawing.Size(300, 21);
-            this.RAtV9xqGrw.TabIndex = 96;
+            this.unit3Price1.Location = new System.Drawing.Point(10, 1306);
+            this.unit3Price1.Name = "RAtV9xqGrw";
+            this.unit3Price1.Size = new System.Drawing.Size(300, 21);
+            this.unit3Price1.TabIndex = 96;
             // 
-            // RqCVAhxhZL
+            // unit3Value5
             // 
-            this.RqCVAhxhZL.Location = new System.Drawing.Point(320, 1306);
-            this.RqCVAhxhZL.Name = "RqCVAhxhZL";
-            this.RqCVAhxhZL.Size = new System.Drawing.Size(300, 21);
-            this.RqCVAhxhZL.TabIndex = 97;
+            this.unit3Value5.Location = new System.Drawing.Point(320, 1306);
+            this.unit3Value5.Name = "RqCVAhxhZL";
+            this.unit3Value5.Size = new System.Drawing.Size(300, 21);
+            this.unit3Value5.TabIndex = 97;
             // 
-            // WLUS56K540
+            // unit2Price3
             // 
-            this.WLUS56K540.Location = new System.Drawing.Point(10, 1333);
-            this.WLUS56K540.Name = "WLUS56K540";
-            this.WLUS56K540.Size = new System.Drawing.Size(300, 21);
-            this.WLUS56K540.TabIndex = 98;
+            this.unit2Price3.Location = new System.Drawing.Point(10, 1333);
+            this.unit2Price3.Name = "WLUS56K540";
+            this.unit2Price3.Size = new System.Drawing.Size(300, 21);
+            this.unit2Price3.TabIndex = 98;
             // 
-            // WftVTyu6BA
+            // unit2Value4
             // 
-            this.WftVTyu6BA.Location = new System.Drawing.Point(320, 1333);
-            this.WftVTyu6BA.Name = "WftVTyu6BA";
-            this.WftVTyu6BA.Size = new System.Drawing.Size(300, 21);
-            this.WftVTyu6BA.TabIndex = 99;
+            this.unit2Value4.Location = new System.Drawing.Point(320, 1333);
+            this.unit2Value4.Name = "WftVTyu6BA";
+            this.unit2Value4.Size = new System.Drawing.Size(300, 21);
+            this.unit2Value4.TabIndex = 99;
             // 
-            // X8wVUPBXIx
+            // baseValue2
             // 
-            this.X8wVUPBXIx.Location = new System.Drawing.Point(10, 1360);
-            this.X8wVUPBXIx.Name = "X8wVUPBXIx";
-            this.X8wVUPBXIx.Size = new System.Drawing.Size(300, 21);
-            this.X8wVUPBXIx.TabIndex = 100;
+            this.baseValue2.Location = new System.Drawing.Point(10, 1360);
+            this.baseValue2.Name = "X8wVUPBXIx";
+            this.baseValue2.Size = new System.Drawing.Size(300, 21);
+            this.baseValue2.TabIndex = 100;
             // 
-            // YEvVZF11y7
+            // unit3Value2
             // 
-            this.YEvVZF11y7.Location = new System.Drawing.Point(320, 1360);
-            this.YEvVZF11y7.Name = "YEvVZF11y7";
-            this.YEvVZF11y7.Size = new System.Drawing.Size(300, 21);
-            this.YEvVZF11y7.TabIndex = 101;
+            this.unit3Value2.Location = new System.Drawing.Point(320, 1360);
+            this.unit3Value2.Name = "YEvVZF11y7";
+            this.unit3Value2.Size = new System.Drawing.Size(300, 21);
+            this.unit3Value2.TabIndex = 101;
             // 
-            // YtdSW372Js
+            // unit2Factor
             // 
-            this.YtdSW372Js.Location = new System.Drawing.Point(10, 1387);
-            this.YtdSW372Js.Name = "YtdSW372Js";
-            this.YtdSW372Js.Size = new System.Drawing.Size(300, 21);
-            this.YtdSW372Js.TabIndex = 102;
+            this.unit2Factor.Location = new System.Drawing.Point(10, 1387);
+            this.unit2Factor.Name = "YtdSW372Js";
+            this.unit2Factor.Size = new System.Drawing.Size(300, 21);
+            this.unit2Factor.TabIndex = 102;
             // 
-            // arJVhmgqcu
+            // unit2Value2
             // 
-            this.arJVhmgqcu.Location = new System.Drawing.Point(320, 1387);
-            this.arJVhmgqcu.Name = "arJVhmgqcu";
-            this.arJVhmgqcu.Size = new System.Drawing.Size(300, 21);
-            this.arJVhmgqcu.TabIndex = 103;
+            this.unit2Value2.Location = new System.Drawing.Point(320, 1387);
+            this.unit2Value2.Name = "arJVhmgqcu";
+            this.unit2Value2.Size = new System.Drawing.Size(300, 21);
+            this.unit2Value2.TabIndex = 103;
             // 
-            // c8qSwpH0DM
+            // price2
             // 
-            this.c8qSwpH0DM.Location = new System.Drawing.Point(10, 1414);
-            this.c8qSwpH0DM.Name = "c8qSwpH0DM";
-            this.c8qSwpH0DM.Size = new System.Drawing.Size(300, 21);
-            this.c8qSwpH0DM.TabIndex = 104;
+            this.price2.Location = new System.Drawing.Point(10, 1414);
+            this.price2.Name = "c8qSwpH0DM";
+            this.price2.Size = new System.Drawing.Size(300, 21);
+            this.price2.TabIndex = 104;
             // 
-            // eItSRaXCGv
+            // price1
             // 
-            this.eItSRaXCGv.Location = new System.Drawing.Point(320, 1414);
-            this.eItSRaXCGv.Name = "eItSRaXCGv";
-            this.eItSRaXCGv.Size = new System.Drawing.Size(300, 21);
-            this.eItSRaXCGv.TabIndex = 105;
+            this.price1.Location = new System.Drawing.Point(320, 1414);
+            this.price1.Name = "eItSRaXCGv";
+            this.price1.Size = new System.Drawing.Size(300, 21);
+            this.price1.TabIndex = 105;
             // 
             // date01
             // 
@@ -1138,19 +1138,19 @@ namespace Dalratra.Forms.DataEntry
             this.billsGrid.Size = new System.Drawing.Size(300, 21);
             this.billsGrid.TabIndex = 110;
             // 
-            // fSaVWmmDLw
+            // unit2Value5
             // 
-            this.fSaVWmmDLw.Location = new System.Drawing.Point(320, 1495);
-            this.fSaVWmmDLw.Name = "fSaVWmmDLw";
-            this.fSaVWmmDLw.Size = new System.Drawing.Size(300, 21);
-            this.fSaVWmmDLw.TabIndex = 111;
+            this.unit2Value5.Location = new System.Drawing.Point(320, 1495);
+            this.unit2Value5.Name = "fSaVWmmDLw";
+            this.unit2Value5.Size = new System.Drawing.Size(300, 21);
+            this.unit2Value5.TabIndex = 111;
             // 
-            // hV2V7I39Hg
+            // unit3Value1
             // 
-            this.hV2V7I39Hg.Location = new System.Drawing.Point(10, 1522);
-            this.hV2V7I39Hg.Name = "hV2V7I39Hg";
-            this.hV2V7I39Hg.Size = new System.Drawing.Size(300, 21);
-            this.hV2V7I39Hg.TabIndex = 112;
+            this.unit3Value1.Location = new System.Drawing.Point(10, 1522);
+            this.unit3Value1.Name = "hV2V7I39Hg";
+            this.unit3Value1.Size = new System.Drawing.Size(300, 21);
+            this.unit3Value1.TabIndex = 112;
             // 
             // label06
             // 
@@ -1159,68 +1159,68 @@ namespace Dalratra.Forms.DataEntry
             this.label06.Size = new System.Drawing.Size(300, 21);
             this.label06.TabIndex = 113;
             // 
-            // hb54uj3hSE
+            // unit3Value3
             // 
-            this.hb54uj3hSE.Location = new System.Drawing.Point(10, 1549);
-            this.hb54uj3hSE.Name = "hb54uj3hSE";
-            this.hb54uj3hSE.Size = new System.Drawing.Size(300, 21);
-            this.hb54uj3hSE.TabIndex = 114;
+            this.unit3Value3.Location = new System.Drawing.Point(10, 1549);
+            this.unit3Value3.Name = "hb54uj3hSE";
+            this.unit3Value3.Size = new System.Drawing.Size(300, 21);
+            this.unit3Value3.TabIndex = 114;
             // 
-            // ldk4EnHRfb
+            // baseValue3
             // 
-            this.ldk4EnHRfb.Location = new System.Drawing.Point(320, 1549);
-            this.ldk4EnHRfb.Name = "ldk4EnHRfb";
-            this.ldk4EnHRfb.Size = new System.Drawing.Size(300, 21);
-            this.ldk4EnHRfb.TabIndex = 115;
+            this.baseValue3.Location = new System.Drawing.Point(320, 1549);
+            this.baseValue3.Name = "ldk4EnHRfb";
+            this.baseValue3.Size = new System.Drawing.Size(300, 21);
+            this.baseValue3.TabIndex = 115;
             // 
-            // mb6VrbWxuh
+            // baseValue1
             // 
-            this.mb6VrbWxuh.Location = new System.Drawing.Point(10, 1576);
-            this.mb6VrbWxuh.Name = "mb6VrbWxuh";
-            this.mb6VrbWxuh.Size = new System.Drawing.Size(300, 21);
-            this.mb6VrbWxuh.TabIndex = 116;
+            this.baseValue1.Location = new System.Drawing.Point(10, 1576);
+            this.baseValue1.Name = "mb6VrbWxuh";
+            this.baseValue1.Size = new System.Drawing.Size(300, 21);
+            this.baseValue1.TabIndex = 116;
             // 
-            // mncVdDSf0W
+            // unit3Value4
             // 
-            this.mncVdDSf0W.Location = new System.Drawing.Point(320, 1576);
-            this.mncVdDSf0W.Name = "mncVdDSf0W";
-            this.mncVdDSf0W.Size = new System.Drawing.Size(300, 21);
-            this.mncVdDSf0W.TabIndex = 117;
+            this.unit3Value4.Location = new System.Drawing.Point(320, 1576);
+            this.unit3Value4.Name = "mncVdDSf0W";
+            this.unit3Value4.Size = new System.Drawing.Size(300, 21);
+            this.unit3Value4.TabIndex = 117;
             // 
-            // nRF4n1goIF
+            // unit2Value3
             // 
-            this.nRF4n1goIF.Location = new System.Drawing.Point(10, 1603);
-            this.nRF4n1goIF.Name = "nRF4n1goIF";
-            this.nRF4n1goIF.Size = new System.Drawing.Size(300, 21);
-            this.nRF4n1goIF.TabIndex = 118;
+            this.unit2Value3.Location = new System.Drawing.Point(10, 1603);
+            this.unit2Value3.Name = "nRF4n1goIF";
+            this.unit2Value3.Size = new System.Drawing.Size(300, 21);
+            this.unit2Value3.TabIndex = 118;
             // 
-            // pXoSA1p9Lr
+            // unit3Factor
             // 
-            this.pXoSA1p9Lr.Location = new System.Drawing.Point(320, 1603);
-            this.pXoSA1p9Lr.Name = "pXoSA1p9Lr";
-            this.pXoSA1p9Lr.Size = new System.Drawing.Size(300, 21);
-            this.pXoSA1p9Lr.TabIndex = 119;
+            this.unit3Factor.Location = new System.Drawing.Point(320, 1603);
+            this.unit3Factor.Name = "pXoSA1p9Lr";
+            this.unit3Factor.Size = new System.Drawing.Size(300, 21);
+            this.unit3Factor.TabIndex = 119;
             // 
-            // pY9SznJJ9p
+            // unit3Price4
             // 
-            this.pY9SznJJ9p.Location = new System.Drawing.Point(10, 1630);
-            this.pY9SznJJ9p.Name = "pY9SznJJ9p";
-            this.pY9SznJJ9p.Size = new System.Drawing.Size(300, 21);
-            this.pY9SznJJ9p.TabIndex = 120;
+            this.unit3Price4.Location = new System.Drawing.Point(10, 1630);
+            this.unit3Price4.Name = "pY9SznJJ9p";
+            this.unit3Price4.Size = new System.Drawing.Size(300, 21);
+            this.unit3Price4.TabIndex = 120;
             // 
-            // YhPSTMTxoB
+            // unit3CheckBox
             // 
-            this.YhPSTMTxoB.Location = new System.Drawing.Point(320, 1630);
-            this.YhPSTMTxoB.Name = "YhPSTMTxoB";
-            this.YhPSTMTxoB.Size = new System.Drawing.Size(300, 21);
-            this.YhPSTMTxoB.TabIndex = 121;
+            this.unit3CheckBox.Location = new System.Drawing.Point(320, 1630);
+            this.unit3CheckBox.Name = "YhPSTMTxoB";
+            this.unit3CheckBox.Size = new System.Drawing.Size(300, 21);
+            this.unit3CheckBox.TabIndex = 121;
             // 
-            // j5qSBAGoXI
+            // unit2CheckBox
             // 
-            this.j5qSBAGoXI.Location = new System.Drawing.Point(10, 1657);
-            this.j5qSBAGoXI.Name = "j5qSBAGoXI";
-            this.j5qSBAGoXI.Size = new System.Drawing.Size(300, 21);
-            this.j5qSBAGoXI.TabIndex = 122;
+            this.unit2CheckBox.Location = new System.Drawing.Point(10, 1657);
+            this.unit2CheckBox.Name = "j5qSBAGoXI";
+            this.unit2CheckBox.Size = new System.Drawing.Size(300, 21);
+            this.unit2CheckBox.TabIndex = 122;
             // 
             // checkBox04
             // 
@@ -1229,12 +1229,12 @@ namespace Dalratra.Forms.DataEntry
             this.checkBox04.Size = new System.Drawing.Size(300, 21);
             this.checkBox04.TabIndex = 123;
             // 
-            // pYySSX8qe3
+            // unit2Price1
             // 
-            this.pYySSX8qe3.Location = new System.Drawing.Point(10, 1684);
-            this.pYySSX8qe3.Name = "pYySSX8qe3";
-            this.pYySSX8qe3.Size = new System.Drawing.Size(300, 21);
-            this.pYySSX8qe3.TabIndex = 124;
+            this.unit2Price1.Location = new System.Drawing.Point(10, 1684);
+            this.unit2Price1.Name = "pYySSX8qe3";
+            this.unit2Price1.Size = new System.Drawing.Size(300, 21);
+            this.unit2Price1.TabIndex = 124;
             // 
             // amountSecondCountC
             // 
@@ -1369,26 +1369,26 @@ namespace Dalratra.Forms.DataEntry
             this.grid05.Size = new System.Drawing.Size(300, 21);
             this.grid05.TabIndex = 143;
             // 
-            // tO5Vo7U8Ii
+            // unit3Price3
             // 
-            this.tO5Vo7U8Ii.Location = new System.Drawing.Point(10, 1954);
-            this.tO5Vo7U8Ii.Name = "tO5Vo7U8Ii";
-            this.tO5Vo7U8Ii.Size = new System.Drawing.Size(300, 21);
-            this.tO5Vo7U8Ii.TabIndex = 144;
+            this.unit3Price3.Location = new System.Drawing.Point(10, 1954);
+            this.unit3Price3.Name = "tO5Vo7U8Ii";
+            this.unit3Price3.Size = new System.Drawing.Size(300, 21);
+            this.unit3Price3.TabIndex = 144;
             // 
-            // w7XSPcHI7s
+            // unit2Price2
             // 
-            this.w7XSPcHI7s.Location = new System.Drawing.Point(320, 1954);
-            this.w7XSPcHI7s.Name = "w7XSPcHI7s";
-            this.w7XSPcHI7s.Size = new System.Drawing.Size(300, 21);
-            this.w7XSPcHI7s.TabIndex = 145;
+            this.unit2Price2.Location = new System.Drawing.Point(320, 1954);
+            this.unit2Price2.Name = "w7XSPcHI7s";
+            this.unit2Price2.Size = new System.Drawing.Size(300, 21);
+            this.unit2Price2.TabIndex = 145;
             // 
-            // yO9VByRdlW
+            // baseValue5
             // 
-            this.yO9VByRdlW.Location = new System.Drawing.Point(10, 1981);
-            this.yO9VByRdlW.Name = "yO9VByRdlW";
-            this.yO9VByRdlW.Size = new System.Drawing.Size(300, 21);
-            this.yO9VByRdlW.TabIndex = 146;
+            this.baseValue5.Location = new System.Drawing.Point(10, 1981);
+            this.baseValue5.Name = "yO9VByRdlW";
+            this.baseValue5.Size = new System.Drawing.Size(300, 21);
+            this.baseValue5.TabIndex = 146;
             // 
             // searchData05
             // 
@@ -1498,19 +1498,19 @@ namespace Dalratra.Forms.DataEntry
             // ItemsCards
             // 
             this.ClientSize = new System.Drawing.Size(640, 2237);
-            this.Controls.Add(this.yZSV0Q9VZ8);
-            this.Controls.Add(this.zpIVl1qk6s);
-            this.Controls.Add(this.tppVH2qTmQ);
-            this.Controls.Add(this.VDfVMcJten);
-            this.Controls.Add(this.W7yVI858JM);
-            this.Controls.Add(this.b39Va3Hi3e);
+            this.Controls.Add(this.baseValue4);
+            this.Controls.Add(this.unit3Price2);
+            this.Controls.Add(this.sharesPriceType);
+            this.Controls.Add(this.unit2StandardCost);
+            this.Controls.Add(this.unit3StandardCost);
+            this.Controls.Add(this.standardCost);
             this.Controls.Add(this.BQQVFpJOdF);
             this.Controls.Add(this.NUL4G9cnXW);
             this.Controls.Add(this.ScdVjUcXUL);
             this.Controls.Add(this.fqZVpH3lu3);
             this.Controls.Add(this.ugKVv9smTC);
             this.Controls.Add(this.x624tCcsmd);
-            this.Controls.Add(this.vhyVsZVIaE);
+            this.Controls.Add(this.componentSharesGrid);
             this.Controls.Add(this.navigationBar);
             this.Controls.Add(this.separator01);
             this.Controls.Add(this.toggleButton01);
@@ -1527,10 +1527,10 @@ namespace Dalratra.Forms.DataEntry
             this.Controls.Add(this.HAoSebGGv9);
             this.Controls.Add(this.searchData01);
             this.Controls.Add(this.comboData01);
-            this.Controls.Add(this.XGVSZmjoNX);
-            this.Controls.Add(this.c7sS0QZtVm);
+            this.Controls.Add(this.unit3Name);
+            this.Controls.Add(this.unit2Name);
             this.Controls.Add(this.textData06);
-            this.Controls.Add(this.ogNSMrsXWq);
+            this.Controls.Add(this.productGroup);
             this.Controls.Add(this.radio01);
             this.Controls.Add(this.textData07);
             this.Controls.Add(this.comboData03);
@@ -1555,13 +1555,13 @@ namespace Dalratra.Forms.DataEntry
             this.Controls.Add(this.number09);
             this.Controls.Add(this.amount02);
             this.Controls.Add(this.xkTS7vvc5V);
-            this.Controls.Add(this.fmmSI7ENr4);
-            this.Controls.Add(this.FiES6aSW6d);
+            this.Controls.Add(this.productCodeText);
+            this.Controls.Add(this.productName);
             this.Controls.Add(this.g6WS3h3XlB);
             this.Controls.Add(this.textData13);
-            this.Controls.Add(this.D0US4aXBhb);
-            this.Controls.Add(this.FEMSV5qBGI);
-            this.Controls.Add(this.JqQVyZrOJd);
+            this.Controls.Add(this.price3);
+            this.Controls.Add(this.price4);
+            this.Controls.Add(this.productTax);
             this.Controls.Add(this.uiLabel01);
             this.Controls.Add(this.separator05);
             this.Controls.Add(this.toggleButton04);
@@ -1592,37 +1592,37 @@ namespace Dalratra.Forms.DataEntry
             this.Controls.Add(this.searchData02);
             this.Controls.Add(this.color01);
             this.Controls.Add(this.checkBox01);
-            this.Controls.Add(this.LDxVR06W1W);
-            this.Controls.Add(this.QIVShg0QeJ);
-            this.Controls.Add(this.RAtV9xqGrw);
-            this.Controls.Add(this.RqCVAhxhZL);
-            this.Controls.Add(this.WLUS56K540);
-            this.Controls.Add(this.WftVTyu6BA);
-            this.Controls.Add(this.X8wVUPBXIx);
-            this.Controls.Add(this.YEvVZF11y7);
-            this.Controls.Add(this.YtdSW372Js);
-            this.Controls.Add(this.arJVhmgqcu);
-            this.Controls.Add(this.c8qSwpH0DM);
-            this.Controls.Add(this.eItSRaXCGv);
+            this.Controls.Add(this.unit2Value1);
+            this.Controls.Add(this.unit2Price4);
+            this.Controls.Add(this.unit3Price1);
+            this.Controls.Add(this.unit3Value5);
+            this.Controls.Add(this.unit2Price3);
+            this.Controls.Add(this.unit2Value4);
+            this.Controls.Add(this.baseValue2);
+            this.Controls.Add(this.unit3Value2);
+            this.Controls.Add(this.unit2Factor);
+            this.Controls.Add(this.unit2Value2);
+            this.Controls.Add(this.price2);
+            this.Controls.Add(this.price1);
             this.Controls.Add(this.date01);
             this.Controls.Add(this.toggleButton06);
             this.Controls.Add(this.separator07);
             this.Controls.Add(this.groupBox06);
             this.Controls.Add(this.billsGrid);
-            this.Controls.Add(this.fSaVWmmDLw);
-            this.Controls.Add(this.hV2V7I39Hg);
+            this.Controls.Add(this.unit2Value5);
+            this.Controls.Add(this.unit3Value1);
             this.Controls.Add(this.label06);
-            this.Controls.Add(this.hb54uj3hSE);
-            this.Controls.Add(this.ldk4EnHRfb);
-            this.Controls.Add(this.mb6VrbWxuh);
-            this.Controls.Add(this.mncVdDSf0W);
-            this.Controls.Add(this.nRF4n1goIF);
-            this.Controls.Add(this.pXoSA1p9Lr);
-            this.Controls.Add(this.pY9SznJJ9p);
-            this.Controls.Add(this.YhPSTMTxoB);
-            this.Controls.Add(this.j5qSBAGoXI);
+            this.Controls.Add(this.unit3Value3);
+            this.Controls.Add(this.baseValue3);
+            this.Controls.Add(this.baseValue1);
+            this.Controls.Add(this.unit3Value4);
+            this.Controls.Add(this.unit2Value3);
+            this.Controls.Add(this.unit3Factor);
+            this.Controls.Add(this.unit3Price4);
+            this.Controls.Add(this.unit3CheckBox);
+            this.Controls.Add(this.unit2CheckBox);
             this.Controls.Add(this.checkBox04);
-            this.Controls.Add(this.pYySSX8qe3);
+            this.Controls.Add(this.unit2Price1);
             this.Controls.Add(this.amountSecondCountC);
             this.Controls.Add(this.amountFirstCountC);
             this.Controls.Add(this.number46);
@@ -1642,9 +1642,9 @@ namespace Dalratra.Forms.DataEntry
             this.Controls.Add(this.groupBox09);
             this.Controls.Add(this.button04);
             this.Controls.Add(this.grid05);
-            this.Controls.Add(this.tO5Vo7U8Ii);
-            this.Controls.Add(this.w7XSPcHI7s);
-            this.Controls.Add(this.yO9VByRdlW);
+            this.Controls.Add(this.unit3Price3);
+            this.Controls.Add(this.unit2Price2);
+            this.Controls.Add(this.baseValue5);
             this.Controls.Add(this.searchData05);
             this.Controls.Add(this.label07);
             this.Controls.Add(this.attachmentsGrid);
@@ -1663,16 +1663,16 @@ namespace Dalratra.Forms.DataEntry
             this.Name = "ItemsCards";
             this.ArMSUQPXcA.TextChanged += new System.EventHandler(this.ArMSUQPXcA_TextChanged);
             this.BQQVFpJOdF.TextChanged += new System.EventHandler(this.BQQVFpJOdF_TextChanged);
-            this.RAtV9xqGrw.TextChanged += new System.EventHandler(this.RAtV9xqGrw_TextChanged);
-            this.XGVSZmjoNX.TextChanged += new System.EventHandler(this.XGVSZmjoNX_TextChanged);
-            this.YtdSW372Js.TextChanged += new System.EventHandler(this.YtdSW372Js_TextChanged);
-            this.eItSRaXCGv.TextChanged += new System.EventHandler(this.eItSRaXCGv_TextChanged);
-            this.j5qSBAGoXI.TextChanged += new System.EventHandler(this.j5qSBAGoXI_TextChanged);
-            this.pXoSA1p9Lr.TextChanged += new System.EventHandler(this.pXoSA1p9Lr_TextChanged);
-            this.c8qSwpH0DM.TextChanged += new System.EventHandler(this.XtrDataNumber8_TextChanged);
-            this.D0US4aXBhb.TextChanged += new System.EventHandler(this.XtrDataNumber10_TextChanged);
-            this.FEMSV5qBGI.TextChanged += new System.EventHandler(this.XtrDataNumber12_TextChanged);
-            this.ogNSMrsXWq.SelectedIndexChanged += new System.EventHandler(this.ogNSMrsXWq_SelectedIndexChanged);
+            this.unit3Price1.TextChanged += new System.EventHandler(this.unit3Price1_TextChanged);
+            this.unit3Name.TextChanged += new System.EventHandler(this.unit3Name_TextChanged);
+            this.unit2Factor.TextChanged += new System.EventHandler(this.unit2Factor_TextChanged);
+            this.price1.TextChanged += new System.EventHandler(this.price1_TextChanged);
+            this.unit2CheckBox.TextChanged += new System.EventHandler(this.unit2CheckBox_TextChanged);
+            this.unit3Factor.TextChanged += new System.EventHandler(this.unit3Factor_TextChanged);
+            this.price2.TextChanged += new System.EventHandler(this.XtrDataNumber8_TextChanged);
+            this.price3.TextChanged += new System.EventHandler(this.XtrDataNumber10_TextChanged);
+            this.price4.TextChanged += new System.EventHandler(this.XtrDataNumber12_TextChanged);
+            this.productGroup.SelectedIndexChanged += new System.EventHandler(this.productGroup_SelectedIndexChanged);
             this.firstCount.ValueChanged += new System.EventHandler(this.EnableFirstCountFields);
             this.ratio02.ValueChanged += new System.EventHandler(this.EnableSecondCountFields);
             this.FormLoaded += new System.EventHandler(this.InitializeGridColumns);

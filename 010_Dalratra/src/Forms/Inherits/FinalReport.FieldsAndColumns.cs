@@ -212,13 +212,13 @@ namespace Dalratra.Forms.Inherits
             {
                 // Only values of 1 or more are kept, so a zero result is queried again on every
                 // read. If MyCommand does not parse, the query runs with HID 0.
-                if (oSQpaDMixB < 1)
+                if (cachedAccessLevel < 1)
                 {
                     long CommandId;
                     long.TryParse(MyCommand, out CommandId);
-                    oSQpaDMixB = (int)(Functions.GetNumber("select ListcardCommand from KcoClDefF where HID=" + CommandId + " ", DataAccessingType.BiminiSystem));
+                    cachedAccessLevel = (int)(Functions.GetNumber("select ListcardCommand from KcoClDefF where HID=" + CommandId + " ", DataAccessingType.BiminiSystem));
                 }
-                return oSQpaDMixB;
+                return cachedAccessLevel;
             }
         }
 

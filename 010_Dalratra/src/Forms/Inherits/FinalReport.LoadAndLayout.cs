@@ -56,7 +56,7 @@ namespace Dalratra.Forms.Inherits
                 HelpToolTip.ToolTipTitle = Translator.Term(StringTable.StringTable.GetString2(2216));
             }
 
-            IP4vUIseqs.Visible = false;
+            SelectionCombo.Visible = false;
             SortCombo.AddItem(Translator.Term(StringTable.StringTable.GetString2(117932)));
             SortCombo.AddItem(Translator.Term(StringTable.StringTable.GetString2(133964)));
             SortCombo.AddItem(Translator.Term(StringTable.StringTable.GetString2(134016)));
@@ -241,7 +241,7 @@ namespace Dalratra.Forms.Inherits
 
             // Apply and Add follow the save permission and Edit follows the delete permission. All
             // four stay disabled until an option is selected.
-            if (IP4vUIseqs.ValueAsInt > 0)
+            if (SelectionCombo.ValueAsInt > 0)
             {
                 ApplyButton.Enabled = AddButton.Enabled = AccessRules.Value.AllowSave;
                 EditButton.Enabled = AccessRules.Value.AllowDelete;
@@ -251,18 +251,18 @@ namespace Dalratra.Forms.Inherits
             // This must come after AddButton is set, because ColumnsButton copies its state.
             if (IsAllChecked)
                 ColumnsButton.Enabled = AddButton.Enabled;
-            if (IP4vUIseqs.ValueAsInt > 0)
+            if (SelectionCombo.ValueAsInt > 0)
             {
-                LoadReportOptions(IP4vUIseqs.Value.ToString());
+                LoadReportOptions(SelectionCombo.Value.ToString());
                 // The grid style is loaded for the selected option, or the default style when none
                 // is selected.
-                ReportGrid.Details.LoadStyle(IP4vUIseqs.Value);
+                ReportGrid.Details.LoadStyle(SelectionCombo.Value);
                 
             }
             else ReportGrid.Details.LoadStyle();
             // OptionLoaded subscribers are raised here, after buttons, fields and style are
-            // updated, with IP4vUIseqs as sender.
-            SearchChangedHandler?.Invoke(IP4vUIseqs, e);
+            // updated, with SelectionCombo as sender.
+            SearchChangedHandler?.Invoke(SelectionCombo, e);
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         private void HandleTabLayout(object c, EventArgs e)
         {
-            gfivK6q7EQ.CurrentTabPage = mainTabPage;
+            MainRibbon.CurrentTabPage = mainTabPage;
         }
 
         /// <summary>
@@ -340,11 +340,11 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         private void LayoutContent()
         {
-            // A 2-pixel gap is kept below gfivK6q7EQ. For a form Height of 600 and a
-            // gfivK6q7EQ.Height of 120, OptionsGroup.Height is 478, and the preview sits at (4,
+            // A 2-pixel gap is kept below MainRibbon. For a form Height of 600 and a
+            // MainRibbon.Height of 120, OptionsGroup.Height is 478, and the preview sits at (4,
             // 122) with a height of 468.
-            OptionsGroup.Height = Height - (gfivK6q7EQ.Height + 2);
-            Preview.Location = new Point(4, gfivK6q7EQ.Height + 2);
+            OptionsGroup.Height = Height - (MainRibbon.Height + 2);
+            Preview.Location = new Point(4, MainRibbon.Height + 2);
             Preview.Size = new Size(Width - 24, OptionsGroup.Height - 10);
         }
 

@@ -33,14 +33,8 @@ namespace Dalratra.Forms.Inherits
         /// <summary>The report grid (ReportGrid), as the heading, menu and export code reads it.</summary>
         internal ObdavoReportGrid ReportGrid2 { get { return ReportGrid; } }
 
-        // The ribbon (its tab pages, height and selection are read under this name).
-        private ObdavoRibbon gfivK6q7EQ { get { return MainRibbon; } }
-
-        // The template combo: "normal report" first, then the saved templates of the form.
-        private XtrDataCombo IP4vUIseqs { get { return SelectionCombo; } }
-
         // The access level read once from the database (AccessLevel caches it here).
-        private int oSQpaDMixB;
+        private int cachedAccessLevel;
 
         // Adds the page calculation lines to the print headings; the print view is the sender.
         private EventHandler ShowPageCalcs = delegate { };

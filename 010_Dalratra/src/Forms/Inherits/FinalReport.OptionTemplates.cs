@@ -65,8 +65,8 @@ namespace Dalratra.Forms.Inherits
 
         private void LoadTemplateCombo()
         {
-            IP4vUIseqs.Items.Clear();
-            IP4vUIseqs.AddItem("گزارش عادی");
+            SelectionCombo.Items.Clear();
+            SelectionCombo.AddItem("گزارش عادی");
             string QueryR = "SELECT * FROM SpReports WHERE FormName = '" + Name + "'";
             // Quotes in the chosen title are doubled so the value stays a single SQL string
             // literal.
@@ -74,8 +74,8 @@ namespace Dalratra.Forms.Inherits
             // Only templates with ReportType 0 are listed.
             QueryR = QueryR + " AND CAST(ReportType AS INTEGER) = 0";
             TBReader DataReader = Functions.GetTBReader(QueryR);
-            while (DataReader.Read()) IP4vUIseqs.AddItem(DataReader["Title"], DataReader["StringValue"].ToString(), null);
-            IP4vUIseqs.SelectItemIndex(0);
+            while (DataReader.Read()) SelectionCombo.AddItem(DataReader["Title"], DataReader["StringValue"].ToString(), null);
+            SelectionCombo.SelectItemIndex(0);
         }
 
         #endregion
@@ -102,7 +102,7 @@ namespace Dalratra.Forms.Inherits
         /// Reapplies only the grid layout from the last loaded table. Does nothing before a load or
         /// when the template list is empty.
         /// </summary>
-        public void ReloadReportOptions() { if (ReportData == null || IP4vUIseqs.Count < 1) return; LoadControlOption(ReportGrid, ReportData); }
+        public void ReloadReportOptions() { if (ReportData == null || SelectionCombo.Count < 1) return; LoadControlOption(ReportGrid, ReportData); }
         #endregion
 
         #region barnamayishgzaresh
@@ -167,7 +167,7 @@ namespace Dalratra.Forms.Inherits
         {
             // The default name is the form text, then "1", then the item count. For example,
             // "Sales" with 3 items gives "Sales13".
-            int count = IP4vUIseqs.Items.Count;
+            int count = SelectionCombo.Items.Count;
             string TheNewTitle = Functions.InpuBox("عنوان گزارش جدید", "نام گذاری", Text + "1" + count.ToString()).StringValue;
             // An empty title cancels the save.
             if (TheNewTitle.Length <= 0) return;
@@ -178,10 +178,10 @@ namespace Dalratra.Forms.Inherits
             LoadComboData();
             // Compared case-insensitively. If nothing matches, the selection made by the reload
             // stays.
-            for(int I = 0; I < IP4vUIseqs.Items.Count; I++)
-                if(Functions.CString(IP4vUIseqs.Items[I]).ToUpper() == IndexID.ToUpper())
+            for(int I = 0; I < SelectionCombo.Items.Count; I++)
+                if(Functions.CString(SelectionCombo.Items[I]).ToUpper() == IndexID.ToUpper())
                 {
-                    IP4vUIseqs.SelectItemIndex(I);
+                    SelectionCombo.SelectItemIndex(I);
                     return;
                 }
         }
@@ -237,15 +237,15 @@ namespace Dalratra.Forms.Inherits
         {
             if (Functions.BooleanMessege("آیا از پاک شدن پیکربندی گزارش فعلی اطمینان دارید ؟"))
             {
-                Functions.ExcuteThis("DELETE FROM SpReports WHERE IndexID = '" + Functions.CString(IP4vUIseqs.Value).Replace("'", "''") + "'");
+                Functions.ExcuteThis("DELETE FROM SpReports WHERE IndexID = '" + Functions.CString(SelectionCombo.Value).Replace("'", "''") + "'");
                 // Returns to the fixed first entry after the reload.
-                LoadComboData(); IP4vUIseqs.SelectItemIndex(0);
+                LoadComboData(); SelectionCombo.SelectItemIndex(0);
             }
         }
 
         private void OnTemplateChanged(object sender, System.EventArgs e)
         {
-            LoadReportOptions(IP4vUIseqs.Value);
+            LoadReportOptions(SelectionCombo.Value);
         }
 
         private void OnSortDirectionChanged(object sender, System.EventArgs e)

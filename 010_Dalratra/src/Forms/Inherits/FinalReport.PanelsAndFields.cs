@@ -42,7 +42,7 @@ namespace Dalratra.Forms.Inherits
         private void oObdavoRibbonItemClick(object sender, EventArgs e)
         {
             // The preview is prepared only when the export tab is the selected tab.
-            if(gfivK6q7EQ.CurrentTabPage == ExportTab)
+            if(MainRibbon.CurrentTabPage == ExportTab)
                 Preview.MakeReadyForLoad();
         }
 

@@ -141,8 +141,8 @@ namespace Dalratra.Forms.Inherits
             ParameterChangedHandler(this, null);
             ApplyFormStyle();
             ReportGrid.Header.Visible = true;
-            Voids.PrepareForLanguage(gfivK6q7EQ);
-            gfivK6q7EQ.CurrentTabPage = TbReport;
+            Voids.PrepareForLanguage(MainRibbon);
+            MainRibbon.CurrentTabPage = TbReport;
             MainPanel.Dock = DockStyle.Fill;
             MainPanel.BringToFront();
             if (IsPrinting)
@@ -159,7 +159,7 @@ namespace Dalratra.Forms.Inherits
                 new Dalratra.Forms.Reports.ReportExcelExportTools(ArchiveButton,
                 RestoreButton, DeleteButton, CreateButton,
                 FifthExportButton, ImportButton, ExportListButton,
-                ArchiveCombo, ArchiveTab, gfivK6q7EQ, 
+                ArchiveCombo, ArchiveTab, MainRibbon, 
                 GrExlExport, ReportGrid);
 
             // The main panel stays left-to-right while the tab and left panels flip. The arrow

@@ -240,7 +240,7 @@ namespace Dalratra.Forms.Inherits
 				{
 					Dalratra.Classes.Functions.ExcuteThis("insert into " + TableName + "(script,[gcode],[pguide]) values(" + text + "," + GuideField + "," + CurrentGuide + ")");
 
-					u1gROngyRI(CurrentGuide);
+					ExcuteThis(CurrentGuide);
 					for (int i = 0; i < linkedControls.Count; i++)
 					{
 						if (linkedControls[i].GetType() == typeof(Dalratra.Controls.EnterData.EnterRelatedForm))

@@ -56,14 +56,10 @@ namespace Dalratra.Forms.Inherits
         /// A default key already set on the control takes precedence. DefaultCurrncy fills the
         /// value only when that key is empty.
         /// </summary>
-        // The card's currency box (CardCurrency), under the name SetDefaultCurrency and the rate handler read it by.
-        private EnterBySearch Tleh4TpWLK { get { return cardCurrency; } }
-        // Writes the record's pictures under its guide once the record is written (TrySaveRecord calls it so).
-        private void u1gROngyRI(string guide) { ExcuteThis(guide); }
         void SetDefaultCurrency()
         {
-            if (Tleh4TpWLK != null && Tleh4TpWLK.DefaultKey.Length == 0)
-                Tleh4TpWLK.Value = DefaultCurrncy;
+            if (cardCurrency != null && cardCurrency.DefaultKey.Length == 0)
+                cardCurrency.Value = DefaultCurrncy;
         }
         /// <summary>
         /// Event of the need recalculating the form when a data in database effects on another form data.
@@ -76,10 +72,10 @@ namespace Dalratra.Forms.Inherits
         void OnCurrencyValueChanged(object c, EventArgs e)
         {
             // An empty currency skips both the rate lookup and the recalculation.
-            if (Tleh4TpWLK.Value.Length > 0)
+            if (cardCurrency.Value.Length > 0)
             {
                 // The rate is stored before handlers run, so recalculation uses the new rate.
-                cardCurrencyRate.Number = DatabaseValues.CurrencyRate(Tleh4TpWLK.Value);
+                cardCurrencyRate.Number = DatabaseValues.CurrencyRate(cardCurrency.Value);
                 needToRecalcHandler(c, e);
             }
         }

@@ -228,22 +228,22 @@ namespace Dalratra.Forms.Inherits
             // ایجاد داده های اولیه
             this.ReportGrid.NewPrepare();
             // چنانچه نخ بازیابی داده وجود دارد
-            if (this.uk1lIYUmebK != null)
+            if (this.loaderThread != null)
                 // اگر حالت اجرای ریسمان در حال کار باشد
-                if (this.uk1lIYUmebK.IsAlive)
+                if (this.loaderThread.IsAlive)
                     // متوقف کردن نخ بازیابی اطلاعات
-                    this.uk1lIYUmebK.Abort();
+                    this.loaderThread.Abort();
             // مشخص کردن نخ بازیابی اطلاعات
-            this.uk1lIYUmebK = new System.Threading.Thread(new System.Threading.ThreadStart(DoBuildSmallTable));
+            this.loaderThread = new System.Threading.Thread(new System.Threading.ThreadStart(DoBuildSmallTable));
             // The loader thread is a foreground thread, so an unfinished load keeps the process
             // alive after the form closes unless OnFormClosing aborts it first.
-            this.uk1lIYUmebK.IsBackground = false;
+            this.loaderThread.IsBackground = false;
 
             // پاکسازی سطرها
             this.ReportGrid.Details.Rows.Clear();
 
             // آغاز نخ بازیابی اولیه
-            this.uk1lIYUmebK.Start();
+            this.loaderThread.Start();
             // بازیابی مجدد اطلاعات
             this.RefreshReport();
 
@@ -388,7 +388,7 @@ namespace Dalratra.Forms.Inherits
         private void OnFormClosing(object c, EventArgs e)
         {
             // اگر نخ بازیابی وجود داشت و در حال کار است
-            if (this.uk1lIYUmebK != null && this.uk1lIYUmebK.ThreadState == System.Threading.ThreadState.Running) this.uk1lIYUmebK.Abort();
+            if (this.loaderThread != null && this.loaderThread.ThreadState == System.Threading.ThreadState.Running) this.loaderThread.Abort();
         }
         #endregion
 

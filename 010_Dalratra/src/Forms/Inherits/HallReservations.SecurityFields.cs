@@ -72,8 +72,8 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         public string SecurityLevelFieldForBills
         {
-            set { mkalISnwxIf = value; }
-            get { return mkalISnwxIf; }
+            set { securityLevelFieldForBills = value; }
+            get { return securityLevelFieldForBills; }
         }
 
 
@@ -211,14 +211,14 @@ namespace Dalratra.Forms.Inherits
         private string BuildSecurityCondition(string c)
         {
             string Retu = StringTable.StringResources.GetString2(1402);
-            if (mkalISnwxIf.Length > 0)
+            if (securityLevelFieldForBills.Length > 0)
             {
                 var Strt = Dalratra.Classes.DatabaseValues.BrowseLevelForBill(c);
-                Retu = StringTable.StringResources.GetString2(1402) + mkalISnwxIf + StringTable.StringResources.GetString2(130222)
-                     + mkalISnwxIf + StringTable.StringResources.GetString2(130260)
+                Retu = StringTable.StringResources.GetString2(1402) + securityLevelFieldForBills + StringTable.StringResources.GetString2(130222)
+                     + securityLevelFieldForBills + StringTable.StringResources.GetString2(130260)
                      + Strt.IntKey + StringTable.StringResources.GetString2(8702)
                      + postedFieldForBills + StringTable.StringResources.GetString2(130268)
-                     + mkalISnwxIf + StringTable.StringResources.GetString2(130260)
+                     + securityLevelFieldForBills + StringTable.StringResources.GetString2(130260)
                      + Strt.IntValue + StringTable.StringResources.GetString2(8702)
                      + postedFieldForBills + StringTable.StringResources.GetString2(130288);
             }

@@ -1,15 +1,8 @@
-// DataForm members its data entry forms call and no piece declares: npd13PxklU(bool), which ItemsCards, ServiceBill and
-// FrmDaylyDocumentary call after setting values from code (a new record, a generated code, saved rows), is the record's
-// pending-change flag (SetPendingChange).
+// DataForm members its data entry forms use and no piece declares.
 namespace Dalratra.Forms.InheritsDalratra
 {
     public partial class DataForm
     {
-        internal void npd13PxklU(bool value)
-        {
-            SetPendingChange(value);
-        }
-
         // The form's device controller (fingerprint readers, camera): ControlsLibraries.ControlWithDevices makes it once per form.
         public object AllDevices;
 

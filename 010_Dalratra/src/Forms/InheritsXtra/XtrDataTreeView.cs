@@ -990,9 +990,6 @@ namespace Dalratra.Forms.InheritsXtra
             searchStarting = (EventHandler)Delegate.Combine(searchStarting, value);
         }
 
-        // The guides hand their search-starting handler over under this name (XtrItemsGuide).
-        internal void iescewOdsT(EventHandler value) { AddSearchStartingHandler(value); }
-
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal void RemoveSearchStartingHandler(EventHandler value)
         {

@@ -24,7 +24,7 @@ namespace Dalratra.Forms.Reports
                 // call.
                 bool isfirst = false;
                 iGRow Row = Grid.Rows.Add();
-                SlotHolderAC.E5RaJq8Tr(Row, ThemeSlotRegistry.E5RaJq8Tr(ThemeSlotRegistry.Hover), SlotHolderAC.Slot03);
+                SlotHolderAC.Invoke(Row, ThemeSlotRegistry.Invoke(ThemeSlotRegistry.Hover), SlotHolderAC.Slot03);
                 iGCell Cell = Row.Cells[StringTable.StringTable.GetString2(31618)];
                 DateTime startDate = FromDate2.Value;
                 Cell.Value = startDate.ToString(DatabaseProperties.DateFormat);

@@ -149,7 +149,7 @@ public partial class GeneralLadgerXtr : FinalReport
 					else
 					{
 						cond = this.GetFilterCondition(true);
-						if (!ShapeLibrary.HasFlag(xbgNkmatjTunc4v73Pe.ToUpperText(xbgNkmatjTunc4v73Pe.ToUpperText(cond, xbgNkmatjTunc4v73Pe.Slot11), xbgNkmatjTunc4v73Pe.Slot10), StringTable.StringTable.GetString2(208600), ShapeLibrary.Circle))
+						if (!ShapeLibrary.HasFlag(StringConversions.ToUpperText(StringConversions.ToUpperText(cond, StringConversions.Slot11), StringConversions.Slot10), StringTable.StringTable.GetString2(208600), ShapeLibrary.Circle))
 						{
 							cond = StringTable.StringTable.GetString2(419010) + cond;
 						}

@@ -13,31 +13,31 @@ namespace Dalratra.Forms.Reports
             // Each filter adds a header line to group 0 only when its value passes this check.
             // Lines appear in the order of these tests, so reordering them reorders the header.
             if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(accountLabel, xbgNkmatjTunc4v73Pe.Slot07), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(AccountSearch, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(accountLabel, StringConversions.Slot07), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(AccountSearch, StringConversions.Slot07), InstanceHolder26.Slot01));
             if (ProductCategories.Compare(SrhMainCost.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(mainCostLabel, xbgNkmatjTunc4v73Pe.Slot07), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(SrhMainCost, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(mainCostLabel, StringConversions.Slot07), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(SrhMainCost, StringConversions.Slot07), InstanceHolder26.Slot01));
             if (ProductCategories.Compare(SrhProject.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(SrhProject, xbgNkmatjTunc4v73Pe.Slot17), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(SrhProject, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(SrhProject, StringConversions.Slot17), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(SrhProject, StringConversions.Slot07), InstanceHolder26.Slot01));
             if (ProductCategories.Compare(SrhBranch.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(SrhBranch, xbgNkmatjTunc4v73Pe.Slot17), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(SrhBranch, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(SrhBranch, StringConversions.Slot17), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(SrhBranch, StringConversions.Slot07), InstanceHolder26.Slot01));
             if (ProductCategories.Compare(searchCustomer.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(searchCustomer, xbgNkmatjTunc4v73Pe.Slot17), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(searchCustomer, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(searchCustomer, StringConversions.Slot17), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(searchCustomer, StringConversions.Slot07), InstanceHolder26.Slot01));
             // The currency line goes to group 1 and is always added, even when no other filter is
             // set.
-            AddHeaderText2(1, InstanceHolder26.Concatenate(xbgNkmatjTunc4v73Pe.ToUpperText(CurrencySearch2, xbgNkmatjTunc4v73Pe.Slot17), StringTable.StringTable.GetString2(236232), xbgNkmatjTunc4v73Pe.ToUpperText(CurrencySearch2, xbgNkmatjTunc4v73Pe.Slot07), InstanceHolder26.Slot01));
+            AddHeaderText2(1, InstanceHolder26.Concatenate(StringConversions.ToUpperText(CurrencySearch2, StringConversions.Slot17), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(CurrencySearch2, StringConversions.Slot07), InstanceHolder26.Slot01));
         }
         private void PrepareReport(Dalratra.Controls.ViewData.ObdavoReportGrid dataGrid)
         {
             // Both currency codes go through the same transform before the ordinal match, so the
             // flag depends only on the codes and not on how each was entered.
-            isDefaultCurrency = StringMatcher.MatchesText(xbgNkmatjTunc4v73Pe.ToUpperText(CurrencySearch2.Value, xbgNkmatjTunc4v73Pe.Slot10), xbgNkmatjTunc4v73Pe.ToUpperText(DatabaseProperties.DefaultCurrency, xbgNkmatjTunc4v73Pe.Slot10), StringMatcher.Ordinal);
+            isDefaultCurrency = StringMatcher.MatchesText(StringConversions.ToUpperText(CurrencySearch2.Value, StringConversions.Slot10), StringConversions.ToUpperText(DatabaseProperties.DefaultCurrency, StringConversions.Slot10), StringMatcher.Ordinal);
             IncludeClosingBalance = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(129522)], WorkbookHolder.Epsilon);
             // Headers are built before the grid is filled, so they describe the filters in force
             // for this load.
             ApplyReportFilters();
             // The rate is read from the amount field's text each time the report loads, just
             // before the grid fill that follows.
-            ConversionRate = Dalratra.Classes.EnCoding.Val(xbgNkmatjTunc4v73Pe.ToUpperText(AmountField, xbgNkmatjTunc4v73Pe.Slot07));
+            ConversionRate = Dalratra.Classes.EnCoding.Val(StringConversions.ToUpperText(AmountField, StringConversions.Slot07));
             FillReportGrid(dataGrid);
         }
         private void HandleEmptyClick(object sc, EventArgs e)
@@ -143,7 +143,7 @@ namespace Dalratra.Forms.Reports
             // path. The base class is disposed in both cases.
             if (disposing && components != null)
             {
-                kUCYRAGJKdDRrib2pt.Apply(components, kUCYRAGJKdDRrib2pt.OpenPrice);
+                CloseDisposer.Apply(components, CloseDisposer.OpenPrice);
             }
             base.Dispose(disposing);
         }

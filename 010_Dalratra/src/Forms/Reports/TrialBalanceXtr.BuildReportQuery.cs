@@ -80,20 +80,20 @@ namespace Dalratra.Forms.Reports
             }
             if (!Dalratra.Classes.Statics.IsAdminGroup)
             {
-                condition = AppendCondition(condition, InstanceHolder26.Concatenate(reportLabel, StringTable.StringTable.GetString2(145626), FileScanner.E5RaJq8Tr(ref cardSecurityLevel, FileScanner.Shared), InstanceHolder26.DefaultFilter));
+                condition = AppendCondition(condition, InstanceHolder26.Concatenate(reportLabel, StringTable.StringTable.GetString2(145626), FileScanner.Invoke(ref cardSecurityLevel, FileScanner.Shared), InstanceHolder26.DefaultFilter));
             }
-            if (ProductCategories.Compare(condition, ProductCategories.Delimiter) > 1) condition = UploadLimiter.MergeText(StringTable.StringTable.GetString2(18716), condition, UploadLimiter.NlEnnipY2c);
+            if (ProductCategories.Compare(condition, ProductCategories.Delimiter) > 1) condition = UploadLimiter.MergeText(StringTable.StringTable.GetString2(18716), condition, UploadLimiter.StringConcat);
             return condition;
         }
 
         private string AppendCondition(string condition, string addition)
         {
-            if (ProductCategories.Compare(xbgNkmatjTunc4v73Pe.ToUpperText(addition, xbgNkmatjTunc4v73Pe.Slot11), ProductCategories.Delimiter) > 1)
+            if (ProductCategories.Compare(StringConversions.ToUpperText(addition, StringConversions.Slot11), ProductCategories.Delimiter) > 1)
             {
-                if (ProductCategories.Compare(xbgNkmatjTunc4v73Pe.ToUpperText(condition, xbgNkmatjTunc4v73Pe.Slot11), ProductCategories.Delimiter) > 1)
-                    return SlotHolderD.E5RaJq8Tr(condition, StringTable.StringTable.GetString2(395838), addition, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
+                if (ProductCategories.Compare(StringConversions.ToUpperText(condition, StringConversions.Slot11), ProductCategories.Delimiter) > 1)
+                    return SlotHolderD.Invoke(condition, StringTable.StringTable.GetString2(395838), addition, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
                 else
-                    return SlotHolderD.E5RaJq8Tr(condition, StringTable.StringTable.GetString2(828414), addition, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
+                    return SlotHolderD.Invoke(condition, StringTable.StringTable.GetString2(828414), addition, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
             }
             return condition;
         }
@@ -101,19 +101,19 @@ namespace Dalratra.Forms.Reports
         private string BuildFilterCondition(bool appended)
         {
             string condition = appended ? StringTable.StringTable.GetString2(8702) : StringTable.StringTable.GetString2(18716);
-            condition = SlotHolderD.E5RaJq8Tr(condition, StringTable.StringTable.GetString2(129678), LocalSourceCondition(StringTable.StringTable.GetString2(1272528)), StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
+            condition = SlotHolderD.Invoke(condition, StringTable.StringTable.GetString2(129678), LocalSourceCondition(StringTable.StringTable.GetString2(1272528)), StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
             condition = AppendCondition(condition, LDxg4Fuepc(StringTable.StringTable.GetString2(1272714)));
             condition = AppendCondition(condition, ProductCategories.Compare(CostCenterSearch.Value, ProductCategories.Delimiter) > 5 ? Dalratra.Classes.DatabaseValues.CostCenterCondition(CostCenterSearch.Value, StringTable.StringTable.GetString2(311828)) : "");
             condition = AppendCondition(condition, ProductCategories.Compare(CategorySearch.Value, ProductCategories.Delimiter) > 5 ? Dalratra.Classes.DatabaseValues.ProjectsCondition(CategorySearch.Value, StringTable.StringTable.GetString2(311918)) : "");
             condition = AppendCondition(condition, ProductCategories.Compare(BranchSearch.Value, ProductCategories.Delimiter) > 5 ? Dalratra.Classes.DatabaseValues.BranchsCondition(BranchSearch.Value, StringTable.StringTable.GetString2(311996)) : "");
             condition = AppendCondition(condition, BuildCondition(StringTable.StringTable.GetString2(311664)));
             string range = "";
-            if (StockLookup.E5RaJq8Tr(ControlValueReader.E5RaJq8Tr(AmountNumeric, ControlValueReader.flRMthqy5B), new decimal(0), StockLookup.Primary))
-                range = MessageFormatter.E5RaJq8Tr(StringTable.StringTable.GetString2(1272748), (object)ControlValueReader.E5RaJq8Tr(AmountNumeric, ControlValueReader.flRMthqy5B), MessageFormatter.feYisGNJZs);
-            if (StockLookup.E5RaJq8Tr(ControlValueReader.E5RaJq8Tr(MaxLevelNumeric, ControlValueReader.flRMthqy5B), new decimal(0), StockLookup.Primary))
+            if (StockLookup.Check(ControlValueReader.Read(AmountNumeric, ControlValueReader.flRMthqy5B), new decimal(0), StockLookup.Primary))
+                range = MessageFormatter.Format(StringTable.StringTable.GetString2(1272748), (object)ControlValueReader.Read(AmountNumeric, ControlValueReader.flRMthqy5B), MessageFormatter.Concat);
+            if (StockLookup.Check(ControlValueReader.Read(MaxLevelNumeric, ControlValueReader.flRMthqy5B), new decimal(0), StockLookup.Primary))
             {
-                if (ProductCategories.Compare(range, ProductCategories.Delimiter) > 10) range = UploadLimiter.MergeText(range, StringTable.StringTable.GetString2(8702), UploadLimiter.NlEnnipY2c);
-                range = DateFormat2.E5RaJq8Tr(range, StringTable.StringTable.GetString2(1272792), (object)ControlValueReader.E5RaJq8Tr(MaxLevelNumeric, ControlValueReader.flRMthqy5B), DateFormat2.Default);
+                if (ProductCategories.Compare(range, ProductCategories.Delimiter) > 10) range = UploadLimiter.MergeText(range, StringTable.StringTable.GetString2(8702), UploadLimiter.StringConcat);
+                range = DateFormat2.Invoke(range, StringTable.StringTable.GetString2(1272792), (object)ControlValueReader.Read(MaxLevelNumeric, ControlValueReader.flRMthqy5B), DateFormat2.Default);
             }
             if (ProductCategories.Compare(range, ProductCategories.Delimiter) > 10) condition = AppendCondition(condition, range);
             if (!this[StringTable.StringTable.GetString2(899908)] && !Dalratra.Classes.Functions.NoText(FirstSearch.Value))
@@ -130,16 +130,16 @@ namespace Dalratra.Forms.Reports
 
         private void OnDetailsItemChecked(object sender, System.Windows.Forms.ItemCheckedEventArgs e)
         {
-            InstanceHolder67.E5RaJq8Tr(ValidatorHolder.E5RaJq8Tr(ReportGrid.Details, ValidatorHolder.Primary), !WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(899908)], WorkbookHolder.Epsilon), InstanceHolder67.Slot01);
+            InstanceHolder67.Invoke(ValidatorHolder.Invoke(ReportGrid.Details, ValidatorHolder.Primary), !WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(899908)], WorkbookHolder.Epsilon), InstanceHolder67.Slot01);
         }
 
         private void OnAccountItemChecked(object sender, System.Windows.Forms.ItemCheckedEventArgs e)
         {
             if (isUpdating) return;
             isUpdating = true;
-            if (StringMatcher.MatchesText(xbgNkmatjTunc4v73Pe.ToUpperText(L7SlIrGBPralJSamOak.E5RaJq8Tr(e, L7SlIrGBPralJSamOak.BDoGriPCLb), xbgNkmatjTunc4v73Pe.Slot06), StringTable.StringTable.GetString2(381302), StringMatcher.Ordinal))
+            if (StringMatcher.MatchesText(StringConversions.ToUpperText(ItemReader.Invoke(e, ItemReader.Item), StringConversions.Slot06), StringTable.StringTable.GetString2(381302), StringMatcher.Ordinal))
             {
-                MenuItems.E5RaJq8Tr(CheckBoxes[StringTable.StringTable.GetString2(381342)], WorkbookHolder.MoveNext(L7SlIrGBPralJSamOak.E5RaJq8Tr(e, L7SlIrGBPralJSamOak.BDoGriPCLb), WorkbookHolder.Epsilon), MenuItems.RefreshItem);
+                MenuItems.Invoke(CheckBoxes[StringTable.StringTable.GetString2(381342)], WorkbookHolder.MoveNext(ItemReader.Invoke(e, ItemReader.Item), WorkbookHolder.Epsilon), MenuItems.RefreshItem);
             }
             isUpdating = false;
         }

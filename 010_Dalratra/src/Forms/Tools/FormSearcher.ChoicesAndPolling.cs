@@ -151,7 +151,7 @@ namespace Dalratra.Forms.Tools
                 int mode = this.printMode;
                 if ((mode == 0))
                 {
-                    DataEntryMethods.QuickPrint((DataForm)this.SOWXVmitiGL, this.cmbSelection.Value, "");
+                    DataEntryMethods.QuickPrint((DataForm)this.sourceForm, this.cmbSelection.Value, "");
                 }
             }
             if ((this.columnCount > this.FindLastMatchIndex()))
@@ -209,13 +209,13 @@ namespace Dalratra.Forms.Tools
         private void SaveSelection(object c, EventArgs e)
         {
             string U = Functions.CString(Functions.IsNull(c, Statics.CurrentUser));
-            if (Functions.GetNumber(string.Concat(StringResources.StringTable.GetString2(487002), this.SOWXVmitiGL.Text, StringResources.StringTable.GetString2(1378)), DataAccessingType.LocalServer) == 0.0)
+            if (Functions.GetNumber(string.Concat(StringResources.StringTable.GetString2(487002), this.sourceForm.Text, StringResources.StringTable.GetString2(1378)), DataAccessingType.LocalServer) == 0.0)
             {
-                Functions.ExcuteThis(string.Concat(StringResources.StringTable.GetString2(487090), this.SOWXVmitiGL.Text, StringResources.StringTable.GetString2(2094)));
+                Functions.ExcuteThis(string.Concat(StringResources.StringTable.GetString2(487090), this.sourceForm.Text, StringResources.StringTable.GetString2(2094)));
             }
             Functions.ExcuteThis(string.Concat(new string[] {
                             StringResources.StringTable.GetString2(1824), 
-                            this.SOWXVmitiGL.Text, 
+                            this.sourceForm.Text, 
                             StringResources.StringTable.GetString2(179350), 
                             this.lstFilter1.Text, 
                             StringResources.StringTable.GetString2(1378)}));
@@ -225,7 +225,7 @@ namespace Dalratra.Forms.Tools
                 string[] t = new string[]
                 {
                     StringResources.StringTable.GetString2(1378),
-                    this.SOWXVmitiGL.Text,
+                    this.sourceForm.Text,
                     StringResources.StringTable.GetString2(3056),
                     this.lstFilter1.Text,
                     StringResources.StringTable.GetString2(1566496),
@@ -246,7 +246,7 @@ namespace Dalratra.Forms.Tools
         {
             TBReader reader = Functions.GetTBReader(string.Concat(new string[] {
                             StringResources.StringTable.GetString2(1008888), 
-                            this.SOWXVmitiGL.Text, 
+                            this.sourceForm.Text, 
                             StringResources.StringTable.GetString2(179350), 
                             this.lstFilter1.Text, 
                             StringResources.StringTable.GetString2(1378)}), DataAccessingType.LocalServer);

@@ -72,9 +72,6 @@ namespace Dalratra.Forms.Tools
         // Counts the joined relations, so each gets its own alias (tt1, tt2, ...).
         private int relationCounter;
 
-        // The searched form, under the name the print and saved-choices code reads it by.
-        private Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra SOWXVmitiGL { get { return sourceForm; } }
-
         private Dalratra.Controls.XtraControls.XtrGrid.xGrid resultGrid;
         private TenTec.Windows.iGridLib.iGCellStyle resultGridDefaultCellStyle;
         private TenTec.Windows.iGridLib.iGColHdrStyle resultGridDefaultColHdrStyle;

@@ -21,28 +21,28 @@ namespace Dalratra.Forms.Tools
         public string GetShowStatementOfForm()
         {
             resultCount = 0;
-            string primaryTableNameToUse = SOWXVmitiGL.ViewFromTable;
+            string primaryTableNameToUse = sourceForm.ViewFromTable;
             //שדות התצוגה
             string ShowStields = "";
             //שמות המקורות
-            string JoinForThisForm = primaryTableNameToUse + StringResources.StringTable.GetString2(1565270) + primaryTableNameToUse + "." + SOWXVmitiGL.GuideField + StringResources.StringTable.GetString2(1565304) + SOWXVmitiGL.GuideField;
+            string JoinForThisForm = primaryTableNameToUse + StringResources.StringTable.GetString2(1565270) + primaryTableNameToUse + "." + sourceForm.GuideField + StringResources.StringTable.GetString2(1565304) + sourceForm.GuideField;
             string tables, sqlStatement;
-            for (int controlIndex = SOWXVmitiGL.Controls.Count - 1; controlIndex > -1; controlIndex--)
+            for (int controlIndex = sourceForm.Controls.Count - 1; controlIndex > -1; controlIndex--)
             {
-                BuildSearchFilter(SOWXVmitiGL.Controls[controlIndex], ref JoinForThisForm, ref ShowStields, ref primaryTableNameToUse, StringResources.StringTable.GetString2(1394680), CustomSecurityFilter.None);
+                BuildSearchFilter(sourceForm.Controls[controlIndex], ref JoinForThisForm, ref ShowStields, ref primaryTableNameToUse, StringResources.StringTable.GetString2(1394680), CustomSecurityFilter.None);
             }
 
             string keysToshowInGrid = "";
-            foreach (TowStringsValue KeyTOSave in SOWXVmitiGL.KeysToSave.Items)
+            foreach (TowStringsValue KeyTOSave in sourceForm.KeysToSave.Items)
             {
                 if (keysToshowInGrid.Length > 0)
                     keysToshowInGrid += ", ";
                 keysToshowInGrid += primaryTableNameToUse + "." + KeyTOSave.Value1 + "= '" + EscapeSqlText(KeyTOSave.Value2) + "'";
             }
-            if (SOWXVmitiGL.ExtraConditions != null)
+            if (sourceForm.ExtraConditions != null)
             {
                 string keysFilterToSave = "";
-                foreach (TowStringsValue KeyTOSave in SOWXVmitiGL.ExtraConditions)
+                foreach (TowStringsValue KeyTOSave in sourceForm.ExtraConditions)
                 {
                     TowStringsValue FilterKey = KeyTOSave;
                     if (!Functions.NoText(keysFilterToSave))
@@ -58,11 +58,11 @@ namespace Dalratra.Forms.Tools
                 }
 
             }
-            if (!Functions.NoText(SOWXVmitiGL.DataCondition))
+            if (!Functions.NoText(sourceForm.DataCondition))
             {
-                string StaticVariable = SOWXVmitiGL.DataCondition.Trim().ToUpper().Replace("[GROUP]", "'" + EscapeSqlText(Statics.CurrentGroup) + "'").Replace("[USER]", "'" + EscapeSqlText(Statics.CurrentUser) + "'");
+                string StaticVariable = sourceForm.DataCondition.Trim().ToUpper().Replace("[GROUP]", "'" + EscapeSqlText(Statics.CurrentGroup) + "'").Replace("[USER]", "'" + EscapeSqlText(Statics.CurrentUser) + "'");
                 if (StaticVariable.IndexOf("{") > 1)
-                    StaticVariable = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.GetCommand(StaticVariable, SOWXVmitiGL);
+                    StaticVariable = Dalratra.Forms.DataEntry.Custumize.Tools.StatementsTools.GetCommand(StaticVariable, sourceForm);
                 bool GoToNext = true;
                 if (StaticVariable.ToUpper().IndexOf("{") >= 0)
                 {
@@ -112,7 +112,7 @@ namespace Dalratra.Forms.Tools
                                 tables += StringResources.StringTable.GetString2(950910);
 
                             From_Extra += JoinGrid.SaveinTable + "." + SaveToSbMainFormField + "= " + SaveToSbMainFormField;
-                            tables += StringResources.StringTable.GetString2(1565384) + SaveToSbMainFormField + " As " + SOWXVmitiGL.GuideField;
+                            tables += StringResources.StringTable.GetString2(1565384) + SaveToSbMainFormField + " As " + sourceForm.GuideField;
 
                         }
                     }

@@ -105,14 +105,14 @@ namespace Dalratra.Forms.Tools
 				WarehouseCheckBoxes.AddChoice(reader.GetString("name"), true, reader.GetName("SupID", "name")).Tag = reader["BillType"];
 			}
 			foreach (DataRow row in DatabaseValues.PricesTable().Rows)
-				P01XF8XIFFA.AddItem(row["daVer"], ProgramLanguage.Term(Functions.CString(row["Name"])));
+				amountCombo.AddItem(row["daVer"], ProgramLanguage.Term(Functions.CString(row["Name"])));
 			// The -1 entry goes after the price table rows. UpdatePriceState shows the quantity
 			// input only while -1 is selected.
-			P01XF8XIFFA.AddItem(-1, ProgramLanguage.Term("125088"));
+			amountCombo.AddItem(-1, ProgramLanguage.Term("125088"));
 			// The handler is attached before the value is set to 0, so that assignment can set the
 			// initial quantity and calc-button state.
-			P01XF8XIFFA.ValueChanged += UpdatePriceState;
-			P01XF8XIFFA.SetValue(0);
+			amountCombo.ValueChanged += UpdatePriceState;
+			amountCombo.SetValue(0);
 			ModeCombo.AddItem(0, "280883");
 			ModeCombo.AddItem(1, "280905");
 			ModeCombo.AddItem(2, "283523");
@@ -132,17 +132,17 @@ namespace Dalratra.Forms.Tools
 		}
 		private void UpdatePriceState(object sender, EventArgs e)
 		{
-			QuantityInput.Visible = (Functions.CInt(P01XF8XIFFA.Value) == -1);
-			calcButton.Visible = DatabaseValues.IsCalculatingPrice((PriceType)Functions.CInt(P01XF8XIFFA.Value));
+			QuantityInput.Visible = (Functions.CInt(amountCombo.Value) == -1);
+			calcButton.Visible = DatabaseValues.IsCalculatingPrice((PriceType)Functions.CInt(amountCombo.Value));
 		}
 		private void ApplyModeVisibility(object sender, EventArgs e)
 		{
 			// Every control is first reset to the baseline layout, so each mode below only has to
 			// turn on what differs from it.
-			js8XFDiPopU.Visible = CostCenterCheckBoxes.Visible = true;
+			costCenterLabel.Visible = CostCenterCheckBoxes.Visible = true;
 			SetStartDateChecked(false);
 			ProductCheckBoxes.Visible = true;
-			rangeGroup.Visible = XG5XFfmo0rF.Visible = amountGroup.Visible = sourceCombo.Visible = false;
+			rangeGroup.Visible = dateGroup.Visible = amountGroup.Visible = sourceCombo.Visible = false;
 			WarehouseCheckBoxes.Visible = captionLabel.Visible = false;
 			CostCenterCheckBoxes.Height = 360;
 			switch (ModeCombo.SelectedIndex)
@@ -163,7 +163,7 @@ namespace Dalratra.Forms.Tools
 					break;
 				case 5:
 					ProductCheckBoxes.Visible = false;
-					rangeGroup.Visible = XG5XFfmo0rF.Visible = true;
+					rangeGroup.Visible = dateGroup.Visible = true;
 					// In mode 5, each name this query returns is unchecked if it appears in the
 					// list, and names not in the list are skipped.
 					TBReader reader = Functions.GetTBReader("EXCLUDED_ITEMS_QUERY", DataAccessingType.Direct);
@@ -175,7 +175,7 @@ namespace Dalratra.Forms.Tools
 					break;
 				case 6:
 					ProductCheckBoxes.Visible = false;
-					js8XFDiPopU.Visible = CostCenterCheckBoxes.Visible = false;
+					costCenterLabel.Visible = CostCenterCheckBoxes.Visible = false;
 					startDate.Visible = endDate.Visible = true;
 					break;
 			}

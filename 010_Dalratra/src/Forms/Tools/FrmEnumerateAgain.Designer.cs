@@ -52,10 +52,6 @@ namespace Dalratra.Forms.Tools
         private PriceType PriceMethod;
         private int selectedPriceIndex;
         private System.Collections.Generic.List<IntAndString> intStringRows;
-        // The price method combo, the cost-center label and the date group, under the names the mode code reads them by.
-        private Dalratra.Controls.EnterDataDalratra.XtrDataCombo P01XF8XIFFA { get { return amountCombo; } }
-        private Dalratra.Controls.Ribbon.ObdavoLabel js8XFDiPopU { get { return costCenterLabel; } }
-        private Dalratra.Controls.Ribbon.ObdavoGroupBox XG5XFfmo0rF { get { return dateGroup; } }
 
         /// <summary>
         /// Clean up any resources being used.

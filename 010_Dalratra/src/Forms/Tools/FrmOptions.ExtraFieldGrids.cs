@@ -250,7 +250,7 @@ namespace Dalratra.Forms.Tools
         /// </summary>
         private void TestSerialPort(object c, EventArgs e)
         {
-            var filename = shdliWOp3pH.Text;
+            var filename = CashboxPortInput.Text;
             // An empty port name skips the test.
             if (filename.Length > 0)
             {

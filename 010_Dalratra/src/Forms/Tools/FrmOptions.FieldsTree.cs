@@ -129,7 +129,7 @@ namespace Dalratra.Forms.Tools
 			TreeNode c;
 			System.Collections.IEnumerator e;
 			
-			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.ppvlixxAZCK, StateHolder04.Value02), SlotHolderAD.Slot11));
+			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.MainTreeView, StateHolder04.Value02), SlotHolderAD.Slot11));
 			try
 			{
 				while (WorkbookHolder.MoveNext(e, WorkbookHolder.Beta))
@@ -223,7 +223,7 @@ namespace Dalratra.Forms.Tools
 			Dalratra.Classes.Functions.ExcuteThis(StringTable.StringTable.GetString2(358810));
 			Dalratra.Classes.Functions.ExcuteThis(StringTable.StringTable.GetString2(358906));
 			
-			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.ppvlixxAZCK, StateHolder04.Value02), SlotHolderAD.Slot11));
+			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.MainTreeView, StateHolder04.Value02), SlotHolderAD.Slot11));
 			try
 			{
 				while (WorkbookHolder.MoveNext(e, WorkbookHolder.Beta))

@@ -26,7 +26,7 @@ namespace Dalratra.Forms.Tools
             ApplyAccessRights();
             g8ElqKaUiAl();
 
-            SlotHolder72.Invoke(ppvlixxAZCK, null, SlotHolder72.Slot7);
+            SlotHolder72.Invoke(MainTreeView, null, SlotHolder72.Slot7);
             SlotHolder72.Invoke(SecondaryTreeView, null, SlotHolder72.Slot7);
 
             SlotHolderV.Apply(EnableAllCheck, true, SlotHolderV.Slot09);
@@ -73,7 +73,7 @@ namespace Dalratra.Forms.Tools
 
         private void LoadDevices()
         {
-            FL5lqGlUuT1();
+            ConfigureSerialDevice();
             ControlInitializer.Invoke(InstanceHolder59.GetRows(DevicesGrid, InstanceHolder59.Slot01), ControlInitializer.Default);
 
             TBReader reader = Functions.GetTBReader(StringTable.StringTable.GetString2(179638), default(DataAccessingType));
@@ -109,18 +109,18 @@ namespace Dalratra.Forms.Tools
 
         private void BuildProgramsGrid()
         {
-            DeltaFourStateHolder.Invoke(DeviceDriver.Invoke(this.ISolif4kI5L.AddTextColumn(StringTable.StringTable.GetString2(5286), StringTable.StringTable.GetString2(86450), 300, true), DeviceDriver.Open), default(iGBool), DeltaFourStateHolder.Instance02);
-            this.ISolif4kI5L.AddBoolean(StringTable.StringTable.GetString2(264908), StringTable.StringTable.GetString2(316128));
+            DeltaFourStateHolder.Invoke(DeviceDriver.Invoke(this.ProgramMessagesGrid.AddTextColumn(StringTable.StringTable.GetString2(5286), StringTable.StringTable.GetString2(86450), 300, true), DeviceDriver.Open), default(iGBool), DeltaFourStateHolder.Instance02);
+            this.ProgramMessagesGrid.AddBoolean(StringTable.StringTable.GetString2(264908), StringTable.StringTable.GetString2(316128));
 
             List<IntAndString> messageModes = new List<IntAndString>();
 
             messageModes.Add(new IntAndString(0, Translator.Term(StringTable.StringTable.GetString2(249018))));
             messageModes.Add(new IntAndString(1, Translator.Term(StringTable.StringTable.GetString2(248898))));
 
-            XtrGridTools.AddMultiValuesCol(this.ISolif4kI5L, StringTable.StringTable.GetString2(357868), StringTable.StringTable.GetString2(357898), messageModes);
+            XtrGridTools.AddMultiValuesCol(this.ProgramMessagesGrid, StringTable.StringTable.GetString2(357868), StringTable.StringTable.GetString2(357898), messageModes);
             // The row count is set to the message count before the loop, since every index from 0
             // up to the count is written directly.
-            SlotHolderBB.Invoke(InstanceHolder59.GetRows(this.ISolif4kI5L, InstanceHolder59.Slot01), Statics.ProgramsMessages.Count, SlotHolderBB.Slot06);
+            SlotHolderBB.Invoke(InstanceHolder59.GetRows(this.ProgramMessagesGrid, InstanceHolder59.Slot01), Statics.ProgramsMessages.Count, SlotHolderBB.Slot06);
 
             SlotHolderV.Apply(ProgramMessagesCheck, DatabaseProperties.GetXtrBoolOption(StringTable.StringTable.GetString2(264814)), SlotHolderV.Slot09);
 
@@ -129,36 +129,36 @@ namespace Dalratra.Forms.Tools
                 // Each entry in the shared message list must have a matching key in the stored
                 // message settings; the indexer is used directly, so a missing key fails here.
                 StringAndTowBool message = DatabaseProperties.ProgramMessages[Statics.ProgramsMessages[i]];
-                this.ISolif4kI5L[StringTable.StringTable.GetString2(5286), i] = Translator.Term(Statics.ProgramsMessages[i]);
-                CellWriter.SetCellValue2(StateHolder72.Invoke(InstanceHolder59.GetRows(this.ISolif4kI5L, InstanceHolder59.Slot01), i, StateHolder72.Value01), Statics.ProgramsMessages[i], CellWriter.Language);
-                this.ISolif4kI5L[StringTable.StringTable.GetString2(264908), i] = message.Bool1;
+                this.ProgramMessagesGrid[StringTable.StringTable.GetString2(5286), i] = Translator.Term(Statics.ProgramsMessages[i]);
+                CellWriter.SetCellValue2(StateHolder72.Invoke(InstanceHolder59.GetRows(this.ProgramMessagesGrid, InstanceHolder59.Slot01), i, StateHolder72.Value01), Statics.ProgramsMessages[i], CellWriter.Language);
+                this.ProgramMessagesGrid[StringTable.StringTable.GetString2(264908), i] = message.Bool1;
                 // Only messages whose key passes this test get a display mode value; for the
                 // others the mode cell is changed through the cell instead, so no mode can be
                 // chosen for them.
                 if (ShapeLibrary.HasFlag(message.Key, StringTable.StringTable.GetString2(45772), ShapeLibrary.Square))
-                    this.ISolif4kI5L[StringTable.StringTable.GetString2(357868), i] = AlphaThreeStateHolder.Invoke(message.Bool2, AlphaThreeStateHolder.Instance01);
+                    this.ProgramMessagesGrid[StringTable.StringTable.GetString2(357868), i] = AlphaThreeStateHolder.Invoke(message.Bool2, AlphaThreeStateHolder.Instance01);
                 else
-                    DeltaFourStateHolder.Invoke(PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ISolif4kI5L, GridAccess.CellsKey), i, StringTable.StringTable.GetString2(357868), PropertyHolder.Default), default(iGBool), DeltaFourStateHolder.Instance03);
-                SlotHolderAS.Invoke(StateHolder72.Invoke(InstanceHolder59.GetRows(this.ISolif4kI5L, InstanceHolder59.Slot01), i, StateHolder72.Value01), SlotHolderAS.Slot12);
+                    DeltaFourStateHolder.Invoke(PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ProgramMessagesGrid, GridAccess.CellsKey), i, StringTable.StringTable.GetString2(357868), PropertyHolder.Default), default(iGBool), DeltaFourStateHolder.Instance03);
+                SlotHolderAS.Invoke(StateHolder72.Invoke(InstanceHolder59.GetRows(this.ProgramMessagesGrid, InstanceHolder59.Slot01), i, StateHolder72.Value01), SlotHolderAS.Slot12);
             }
             // The grid is refreshed once after all rows are written rather than per cell.
-            this.ISolif4kI5L.RefreshGrid();
+            this.ProgramMessagesGrid.RefreshGrid();
         }
 
         private void LoadOptionLists(object c, EventArgs e)
         {
-            CollectionHelper.Invoke(ComboBoxHelper.GetItems(this.shdliWOp3pH, ComboBoxHelper.ItemsProperty), CollectionHelper.Vwap);
+            CollectionHelper.Invoke(ComboBoxHelper.GetItems(this.CashboxPortInput, ComboBoxHelper.ItemsProperty), CollectionHelper.Vwap);
 
             foreach (string language in ArrayProvider.Invoke(ArrayProvider.Source))
             {
-                SlotHolderM.Invoke(ComboBoxHelper.GetItems(this.shdliWOp3pH, ComboBoxHelper.ItemsProperty), language, SlotHolderM.Slot01);
+                SlotHolderM.Invoke(ComboBoxHelper.GetItems(this.CashboxPortInput, ComboBoxHelper.ItemsProperty), language, SlotHolderM.Slot01);
                 SlotHolderM.Invoke(ComboBoxHelper.GetItems(this.CustomerInterfacePortInput, ComboBoxHelper.ItemsProperty), language, SlotHolderM.Slot01);
             }
 
             this.DateTypeCombo.AddItem(0, Translator.Term(StringTable.StringTable.GetString2(135928)));
             this.DateTypeCombo.AddItem(1, Translator.Term(StringTable.StringTable.GetString2(357914)));
-            this.iSMlibWOcfo.AddItem(StringTable.StringTable.GetString2(252870), Translator.Term(StringTable.StringTable.GetString2(357928)));
-            this.iSMlibWOcfo.AddItem(StringTable.StringTable.GetString2(196650), Translator.Term(StringTable.StringTable.GetString2(357952)));
+            this.ShortDateFormatCombo.AddItem(StringTable.StringTable.GetString2(252870), Translator.Term(StringTable.StringTable.GetString2(357928)));
+            this.ShortDateFormatCombo.AddItem(StringTable.StringTable.GetString2(196650), Translator.Term(StringTable.StringTable.GetString2(357952)));
 
             this.DateFormatCombo.AddItem(StringTable.StringTable.GetString2(252870), Translator.Term(StringTable.StringTable.GetString2(357928)));
             this.DateFormatCombo.AddItem(StringTable.StringTable.GetString2(196650), Translator.Term(StringTable.StringTable.GetString2(357952)));
@@ -199,7 +199,7 @@ namespace Dalratra.Forms.Tools
             SlotHolderU.Invoke(this.DevicesGrid, new iGTextBoxFilterCharEventHandler(OnDeviceFilterChar), SlotHolderU.Primary);
             #endregion
 
-            this.PopulateTree(ppvlixxAZCK);
+            this.PopulateTree(MainTreeView);
             this.PopulateTree(SecondaryTreeView);
 
             DeltaFourStateHolder.Invoke(DeviceDriver.Invoke(this.CardTypesGrid.AddTextColumn(StringTable.StringTable.GetString2(5704), StringTable.StringTable.GetString2(6924), 120, false), DeviceDriver.Open), default(iGBool), DeltaFourStateHolder.Instance02);

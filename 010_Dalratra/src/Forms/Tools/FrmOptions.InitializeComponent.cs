@@ -10,27 +10,11 @@ namespace Dalratra.Forms.Tools
 {
     public partial class FrmOptions
     {
-        private Dalratra.Controls.EnterData.EnterComboData shdliWOp3pH { get { return CashboxPortInput; } }
-        private XtrDataCombo iSMlibWOcfo { get { return ShortDateFormatCombo; } }
-        private XtrCheckBox lL1liadwOqR { get { return LockEnabledBox; } }
-        private XtrDataCombo Ggoli0Y1OXC { get { return PrintingTypeImageTypeCombo; } }
-        private XtrDataCombo p6LlidK0yEP { get { return AgentFingerFieldCombo; } }
-        private XtrCheckBox llelggGHu48 { get { return NotAutoSearchOnOpenBox; } }
         private XtrCheckBox QBMlseN58A3 { get { return UseNetworkDongleBox; } }
-        private Dalratra.Controls.EnterDataDalratra.XtrNumeric dAiliOsujSY { get { return PriceStart; } }
-        private Dalratra.Controls.EnterDataDalratra.XtrNumeric lvMlis8woBq { get { return TotalPriceLength; } }
-        private Dalratra.Controls.EnterDataDalratra.XtrDataText ucilsmNyS1N { get { return GeneralTextSecond; } }
-        private Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid ISolif4kI5L { get { return ProgramMessagesGrid; } }
-        private Dalratra.Controls.VSControls.StyledIconTreeView ppvlixxAZCK { get { return MainTreeView; } }
-        private Dalratra.Controls.Ribbon.ObdavoToggleButton kMiliALCogA { get { return accessToggleFour; } }
 
         // The page toggle that is checked when another page's toggle is taken away; no declared toggle is identified as it.
         private Dalratra.Controls.Ribbon.ObdavoToggleButton ELplioty6Xy;
 
-        private void FL5lqGlUuT1() { ConfigureSerialDevice(); }
-        private void KDNlqNv7u8A(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid c, int e) { SaveExtraFieldGrid(c, e); }
-        private void g4YlqtR4R1N() { SaveMonitoringSettings(); }
-        private void Rc8lmbTq6gV() { ApplyOfflineSettings(); }
         // Nothing at its call site tells what it loads after the access rights; it does nothing.
         private void g8ElqKaUiAl() { }
 

@@ -103,7 +103,7 @@ namespace Dalratra.Forms.Tools {
             Dalratra.Classes.TBReader reader = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(357714), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Default);
             AddToggleButton(accessToggleOne, reader);
             AddToggleButton(accessToggleTwo, reader);
-            AddToggleButton(kMiliALCogA, reader);
+            AddToggleButton(accessToggleFour, reader);
             AddToggleButton(accessToggleThree, reader);
             AddToggleButton(accessToggleFive, reader);
         }

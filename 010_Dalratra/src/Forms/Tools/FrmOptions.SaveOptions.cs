@@ -80,11 +80,11 @@ namespace Dalratra.Forms.Tools
             // When the flag is set, every message for reference 1378 is removed; otherwise only
             // the current user's rows are removed, so other users keep their own messages.
             Functions.ExcuteThis("delete from sysmessages where RefTrans=1378" + (num ? "" : " and UserCode='" + SqlText(Statics.CurrentUser) + "'"));
-            for (int j = 0; j < ISolif4kI5L.Rows.Count; j++)
+            for (int j = 0; j < ProgramMessagesGrid.Rows.Count; j++)
             {
                 // Rows whose ServUname_c cell is DBNull are skipped and their messages are not
                 // saved again.
-                if (!Convert.IsDBNull(ISolif4kI5L["ServUname_c", j]))
+                if (!Convert.IsDBNull(ProgramMessagesGrid["ServUname_c", j]))
                 {
                     int num2 = 53;
                     string b = "insert into sysmessages(RefTrans,RefNo" + (num ? "" : ",UserCode") + ",Message,Code) values(";
@@ -93,9 +93,9 @@ namespace Dalratra.Forms.Tools
                     values[1] = num ? "" : ",'" + SqlText(Statics.CurrentUser) + "'";
                     values[2] = ",'";
                     // The message text comes from the row Tag, not from a visible cell.
-                    values[3] = SqlText(Functions.CString(ISolif4kI5L.Rows[j].Tag));
+                    values[3] = SqlText(Functions.CString(ProgramMessagesGrid.Rows[j].Tag));
                     values[4] = "',";
-                    int code = Functions.CInt(ISolif4kI5L["Code", j]);
+                    int code = Functions.CInt(ProgramMessagesGrid["Code", j]);
                     values[5] = code.ToString();
                     Functions.InsertValues(num2, b, string.Concat(values), true);
                 }
@@ -136,7 +136,7 @@ namespace Dalratra.Forms.Tools
 
         private void OnEnableChanged(object sender, EventArgs e)
         {
-            OptionsGroup.Enabled = lL1liadwOqR.Checked;
+            OptionsGroup.Enabled = LockEnabledBox.Checked;
         }
 
         private void OnBrowseFolder(object sender, EventArgs e)

@@ -12,7 +12,7 @@ namespace Dalratra.Forms.Tools
         {
             DatabaseProperties.AllowItemsNameRepetition = AllowItemsNameRepetitionBox.Checked;
             DatabaseProperties.FileName = DatabaseFileNameText.Text;
-            DatabaseProperties.CashboxPort = shdliWOp3pH.Text;
+            DatabaseProperties.CashboxPort = CashboxPortInput.Text;
             DatabaseProperties.CustomerInterfacePort = CustomerInterfacePortInput.Text;
             DatabaseProperties.OpenWithoutDongle = OpenWithoutDongleBox.Checked;
             DatabaseProperties.SetFormImage(FormImageData.Image, Systems.GeneralImageCode);
@@ -20,10 +20,10 @@ namespace Dalratra.Forms.Tools
             Launcher.ProgramEntry.MainForm.MnPic.Image = DatabaseProperties.GetFormImage(Systems.GeneralImageCode);
             DatabaseProperties.DateFormat = DateFormatCombo.Value;
             DatabaseProperties.GeneralImageLocations = FolderTextBox.Text;
-            DatabaseProperties.ShortDateFormat = iSMlibWOcfo.Value;
+            DatabaseProperties.ShortDateFormat = ShortDateFormatCombo.Value;
             DatabaseProperties.CollectRealValues = CollectRealValuesBox.Checked;
             DatabaseProperties.FinanceisYear = FinanceIsYearBox.Checked;
-            if (LockDate.DateValue > 0 && lL1liadwOqR.Checked)
+            if (LockDate.DateValue > 0 && LockEnabledBox.Checked)
                 DatabaseProperties.LockDate = LockDate.Value;
             else
                 DatabaseProperties.LockDate = null;
@@ -38,7 +38,7 @@ namespace Dalratra.Forms.Tools
             Statics.DateStart = DatabaseProperties.StartDate;
             Statics.DateEnd = DatabaseProperties.CloseDate;
 
-            if(lL1liadwOqR.Checked)
+            if(LockEnabledBox.Checked)
                 DatabaseProperties.LockDaysCount = (int)(LockDaysCount.Value);
             else
                 DatabaseProperties.LockDaysCount = (int)0;
@@ -46,7 +46,7 @@ namespace Dalratra.Forms.Tools
             DatabaseProperties.DateType = (byte)Functions.CInt(DateTypeCombo.Value);
             SaveOptions();
             DatabaseProperties.ImageTypeForCards = Functions.CInt(CardImageTypeCombo.Value);
-            DatabaseProperties.ImageTypeForPrintingTypes = Functions.CInt(Ggoli0Y1OXC.Value);
+            DatabaseProperties.ImageTypeForPrintingTypes = Functions.CInt(PrintingTypeImageTypeCombo.Value);
 
             BalanceProperties bp = new BalanceProperties(true);
             bp.Barcode.Start = (int)BarcodeStart.Value;
@@ -54,11 +54,11 @@ namespace Dalratra.Forms.Tools
             bp.Quantity.Start = (int)QuantityStart.Value;
             bp.Quantity.Length = (int)QuantityLength.Value;
             bp.Quantity.Decimal = (int)QuantityDecimal.Value;
-            bp.Price.Start = (int)dAiliOsujSY.Value;
+            bp.Price.Start = (int)PriceStart.Value;
             bp.Price.Length = (int)PriceLength.Value;
             bp.Price.Decimal = (int)PriceDecimal.Value;
             bp.TotalPrice.Start = (int)TotalPriceStart.Value;
-            bp.TotalPrice.Length = (int)lvMlis8woBq.Value;
+            bp.TotalPrice.Length = (int)TotalPriceLength.Value;
             bp.TotalPrice.Decimal = (int)TotalPriceDecimal.Value;
             DatabaseProperties.BalanceBarcodeProperties = bp;
 
@@ -68,7 +68,7 @@ namespace Dalratra.Forms.Tools
             DatabaseProperties.GeneralProperties.SetProperty(OptionType.ListValues, rptCommands.BarcodeDailyNumber, barcodeDailyNumberFormat);
 
             DatabaseProperties.MainLanguage = (int)EnCoding.Val(MainLanguageCombo.Value);
-            DatabaseProperties.AgentFingerField = p6LlidK0yEP.Value;
+            DatabaseProperties.AgentFingerField = AgentFingerFieldCombo.Value;
             Dalratra.Classes.Methods.InitializingTools.LocalUpdateLocation = LocalUpdateLocationInput.Text;
             Dalratra.Classes.Methods.InitializingTools.StopAutoUpdate = StopAutoUpdateBox.Checked;
             if (Dalratra.Classes.Methods.InitializingTools.UsetNetworkDongle != QBMlseN58A3.Checked)
@@ -76,9 +76,9 @@ namespace Dalratra.Forms.Tools
             Dalratra.Classes.Methods.InitializingTools.UsetNetworkDongle = QBMlseN58A3.Checked;
             Dalratra.Classes.Methods.InitializingTools.NetworkDongleServerIP = NetworkDongleServerIpInput.Text.Trim();
             DatabaseProperties.GeneralProperties.SetText(rptCommands.UserInformationdBaseURL, GeneralTextThird.Text);
-            DatabaseProperties.GeneralProperties.SetText(rptCommands.UserInformationdBasePassword, ucilsmNyS1N.Text);
+            DatabaseProperties.GeneralProperties.SetText(rptCommands.UserInformationdBasePassword, GeneralTextSecond.Text);
             DatabaseProperties.ReportHeaderOnFirstPageOnly = ReportHeaderFirstPageCheck.Checked;
-            DatabaseProperties.NotAutoSearchOnOpen = llelggGHu48.Checked;
+            DatabaseProperties.NotAutoSearchOnOpen = NotAutoSearchOnOpenBox.Checked;
             DatabaseProperties.GeneralProperties.SetText(rptCommands.defaultNumberConvert, GeneralTextFirst.Text);
             DatabaseProperties.GeneralProperties.SetText(rptCommands.dBasePassword, DatabaseNameText.Text);
             DatabaseProperties.GeneralProperties.SetBoolean(rptCommands.ClearNewCardAfterFingerPrint, GeneralBoolFirstCheck.Checked);
@@ -89,8 +89,8 @@ namespace Dalratra.Forms.Tools
             DatabaseProperties.UnifiedCostPrice = (PriceType)UnifiedCostPriceCombo.Number;
             SaveCheckedItems();
             SaveOptions2();
-            KDNlqNv7u8A(ExtraFieldsGridTwo, 23);
-            KDNlqNv7u8A(ExtraFieldsGridOne, 38);
+            SaveExtraFieldGrid(ExtraFieldsGridTwo, 23);
+            SaveExtraFieldGrid(ExtraFieldsGridOne, 38);
             ImportMappingRows();
             SaveNumberProperties();
         }
@@ -159,8 +159,8 @@ namespace Dalratra.Forms.Tools
             DatabaseProperties.CompactBarcodeStartWith = CompactBarcodePrefixBox.Text;
             SaveDatabaseProperties();
             SaveDeviceOptions();
-            g4YlqtR4R1N();
-            Rc8lmbTq6gV();
+            SaveMonitoringSettings();
+            ApplyOfflineSettings();
         }
         #endregion
     }

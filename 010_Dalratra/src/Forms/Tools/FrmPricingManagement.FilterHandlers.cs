@@ -49,11 +49,11 @@ namespace Dalratra.Forms.Tools
             // The chosen quantity is passed quoted and the group id unquoted, with single quotes
             // doubled in the id.
             string sSelect = "SelectDatatypListP '" + numericQuantity.Value.ToString() + "'," + sShopId.Replace("'", "''") + ",";
-            Vy6Xd2vGreo.Items.Clear();
+            checkListFilter.Items.Clear();
             foreach (DataRow drRow in Functions.GetTable(sSelect, DataAccessingType.OleDb).Rows)
             {
                 // Every listed group is added checked.
-                Vy6Xd2vGreo.Items.Add(Functions.CString(drRow["DataTypeGroupId"]), Functions.CString(drRow[1]), 0).Checked = true;
+                checkListFilter.Items.Add(Functions.CString(drRow["DataTypeGroupId"]), Functions.CString(drRow[1]), 0).Checked = true;
             }
         }
 
@@ -122,12 +122,12 @@ namespace Dalratra.Forms.Tools
 
         private void OnSearchReset(object sender, EventArgs e)
         {
-            if (!DUDXULM4yVr()) return;
+            if (!ValidateInput()) return;
             if (!radioClearSearch.Checked)
             {
                 searchCode.Value = searchName.Value = "";
             }
-            l6sXUcHW1X9();
+            RefreshPricingData();
             buttonApply.Enabled = false;
         }
 

@@ -74,9 +74,9 @@ namespace Dalratra.Forms.Tools
             System.Data.DataTable SMartData = new System.Data.DataTable();
             SMartData.Columns.Add("ID", typeof(string));
             SMartData.Columns.Add("Code", typeof(string));
-            for (int i = 0; i < Vy6Xd2vGreo.CheckedItems.Count; i++)
+            for (int i = 0; i < checkListFilter.CheckedItems.Count; i++)
             {
-                SMartData.Rows.Add(new Object[] { Vy6Xd2vGreo.CheckedItems[i].Name, Vy6Xd2vGreo.CheckedItems[i].Text });
+                SMartData.Rows.Add(new Object[] { checkListFilter.CheckedItems[i].Name, checkListFilter.CheckedItems[i].Text });
             }
             return SMartData;
         }

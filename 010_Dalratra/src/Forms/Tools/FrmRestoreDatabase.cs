@@ -456,9 +456,9 @@ namespace Dalratra.Forms.Tools
 					Functions.TakeBackup(wsBackupPath, string.Concat(sqlUtils), "", false);
 					// Three one-second steps after the safety backup give about a three-second
 					// pause before the restore.
-					dQMxykzvGAtS4HX463HiText("! احتياطي 4");
-					dQMxykzvGAtS4HX463HiText("! احتياطي 3");
-					dQMxykzvGAtS4HX463HiText("! احتياطي 2");
+					ShowStepTerm("! احتياطي 4");
+					ShowStepTerm("! احتياطي 3");
+					ShowStepTerm("! احتياطي 2");
 				}
 			}
 			
@@ -478,7 +478,7 @@ namespace Dalratra.Forms.Tools
 		/// Sets the translated term, repaints at once because the thread then sleeps one second, so
 		/// the form is frozen for that second.
 		/// </summary>
-		private void dQMxykzvGAtS4HX463HiText(string term)
+		private void ShowStepTerm(string term)
 		{
 			lblInfo.Text = Translator.Term(term);
 			this.Refresh();

@@ -35,7 +35,7 @@ namespace Dalratra.Forms.ViewData
             treeGrid.AddMenuItem(TextTable.GetString2(21200), Translator.Term(TextTable.GetString2(344048))).Click +=
                 new EventHandler(NewItemMenu_Click);
             // ApplyRowsFilter is handed over here; the form does not call it directly.
-            iescewOdsT(new EventHandler(ApplyRowsFilter));
+            AddSearchStartingHandler(new EventHandler(ApplyRowsFilter));
             forceLeftToRight = new GridColForceLeftToRight(mainGrid);
             var x = DatabaseProperties.GeneralProperties.GetKey(TextTable.GetString2(159886));
             // Only applied when the property has text; otherwise the tree loads with no upper

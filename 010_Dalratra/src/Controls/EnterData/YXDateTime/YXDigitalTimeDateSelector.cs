@@ -230,7 +230,7 @@ namespace Dalratra.Controls.EnterData.YXDateTime
         /// </summary>
         void YXDigitalTimeDateSelector_MouseMove(object sender, MouseEventArgs e)
         {
-            int itm = MyNXpjwDd(e.X, e.Y);
+            int itm = ButtonAtPoint(e.X, e.Y);
             if (!(itm == GetMyRItm()))
             {
                 MyDjIt(GetMyRItm(), this.CreateGraphics(), GetMyRItm() > 5 ? BgBrushLight : BgBrush);
@@ -256,7 +256,7 @@ namespace Dalratra.Controls.EnterData.YXDateTime
         /// bottom strip, 0 elsewhere. It never returns 5, so "greater than 5" elsewhere means a
         /// bottom button.
         /// </summary>
-        int MyNXpjwDd(int xLoc, int yLoc)
+        int ButtonAtPoint(int xLoc, int yLoc)
         {
             int c = 0;
 

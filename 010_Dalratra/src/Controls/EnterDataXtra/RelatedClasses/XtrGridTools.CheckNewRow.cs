@@ -231,11 +231,11 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// </summary>
         // Whether the grid has a column with this key (FormBlockRule asks before it reads the column).
         public static bool FieldExistsInGrid(iGColCollection cols, string key) { return cols.KeyExists(key); }
-        private static bool faRDEU5qQ0C; // its declaration was not in the tree: the flag CancelNextCell keeps
+        private static bool cancelNextCell; // its declaration was not in the tree: the flag CancelNextCell keeps
         public static bool CancelNextCell
         {
-            get { bool t = faRDEU5qQ0C; faRDEU5qQ0C = false; return t; }
-            set { faRDEU5qQ0C = true; }
+            get { bool t = cancelNextCell; cancelNextCell = false; return t; }
+            set { cancelNextCell = true; }
         }
 
     }

@@ -78,12 +78,12 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                 Cr[Clw, Rw] = Dalratra.Classes.DatabaseValues.ItemDefaultUint(Dalratra.Classes.Functions.CString(Cr[Tef.Parametrs, Rw]));
         }
         // Its declaration was not in the tree: the grid whose search cell is being set (named as the code uses it).
-        private static XtrEnterDataGrid NtVDE0qIGIS;
+        private static XtrEnterDataGrid searchCellGrid;
         public static bool SetSearchCellValue(XtrEnterDataGrid Cr, int Rw, int Clw, XtrColInformations Tef, bool SearchAnyWay)
         {
             // The grid is held in a static field so OnBeforeStartSearch can reach it; every exit
             // path after this either clears it or returns early.
-            NtVDE0qIGIS = Cr;
+            searchCellGrid = Cr;
             string[] l1 = new string[] { };
             Form l2 = Cr.MyForm;
             if (Dalratra.Classes.DatabaseValues.GetDefultSearchType(Tef.CardType) == SearchType.Tree)
@@ -102,7 +102,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                 l01.BeforeStartSearch += new CancelEventHandler(OnBeforeStartSearch);
                 if (Tef.BoolParametr1)
                     l01.SearchSource = Tef.StringParametr1;
-                Dalratra.Classes.Statics.LastSearchInForm = NtVDE0qIGIS.MyForm;
+                Dalratra.Classes.Statics.LastSearchInForm = searchCellGrid.MyForm;
                 if (SearchAnyWay)
                     l1 = l01.SearchThisAnyWay("", true, Cr.WindowKey);
                 else
@@ -127,7 +127,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                         CF.NewKey = l1[l5 - Rw];
                         Cr.SetSearchCellValueWillChange(CF);
                         // A cancelled change clears the cell and stops at once, so later results
-                        // are never written and NtVDE0qIGIS is not cleared on this path.
+                        // are never written and searchCellGrid is not cleared on this path.
                         if (!CF.Cancel)
                         {
                             Cr[Clw, l5] = l1[l5 - Rw];
@@ -175,7 +175,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                     {
                         Cr[Clw, Rw] = null;
                         RecalcRow(Rw, Tef, Cr);
-                        NtVDE0qIGIS = null;
+                        searchCellGrid = null;
                         Cr.CancelNextCell = true;
                         return false;
                     }
@@ -184,16 +184,16 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             }
 
 
-            NtVDE0qIGIS = null;
+            searchCellGrid = null;
             return true;
         }
 
         private static void OnBeforeStartSearch(object sender, CancelEventArgs e)
         {
             // The search is cancelled only when a grid is stored and it has a current cell.
-            if (NtVDE0qIGIS != null)
-                if (NtVDE0qIGIS.CurCell != null)
-                    e.Cancel = NtVDE0qIGIS.CheckBeforeCellNotFountSearch(NtVDE0qIGIS.CurCell.RowIndex, NtVDE0qIGIS.CurCell.ColIndex);
+            if (searchCellGrid != null)
+                if (searchCellGrid.CurCell != null)
+                    e.Cancel = searchCellGrid.CheckBeforeCellNotFountSearch(searchCellGrid.CurCell.RowIndex, searchCellGrid.CurCell.ColIndex);
         }
 
         public static string ReplaceParams(XtrEnterDataGrid Tv, string Qr, Int32 Rw)

@@ -46,11 +46,11 @@ namespace Dalratra.Controls.Report.DesignCard
             recordOffset = 0;
             CurrentPage = 0;
             dataTable = new DataTable();
-            xNhDOlJanrt = 0;
+            nextRowIndex = 0;
             columnCount = 0;
             CurrentCols = new List<eColInfo>();
             groupLevel = 0;
-            daHDOXOR2JL = "";
+            lastGridId = "";
             PagesCount = 0;
             headerColor = Color.Empty;
             borderColor = Color.Empty;
@@ -68,7 +68,7 @@ namespace Dalratra.Controls.Report.DesignCard
             headerFont = new Font(StringTable.StringTable.GetString2(1246), 10f);
             bodyFont = new Font(StringTable.StringTable.GetString2(1246), 9f);
             centerFormat = new StringFormat();
-            HEjDOgsh9A4 = new StringFormat();
+            textFormat = new StringFormat();
             borderPen = new Pen(Brushes.Black);
             gridPen = new Pen(Brushes.Black);
             currentLine = 0;

@@ -29,9 +29,9 @@ namespace Dalratra.Controls.Report.DesignCard
             #region First Draw
             // Fonts, colours, formats and columns load only when GridID differs from the last grid
             // seen. Later pages of the same grid reuse them.
-            if (daHDOXOR2JL != GridID)
+            if (lastGridId != GridID)
             {
-                daHDOXOR2JL = GridID;
+                lastGridId = GridID;
                 #region Fonts
                 bodyFont = Functions.GetControlFont(CrID);
                 headerFont = Functions.GetGridFont(CrID);
@@ -52,20 +52,20 @@ namespace Dalratra.Controls.Report.DesignCard
                 #region Flame, left To right
                 if (isPrinting)
                 {
-                    HEjDOgsh9A4.Alignment = StringAlignment.Near;
-                    HEjDOgsh9A4.FormatFlags = StringFormatFlags.DirectionRightToLeft;
+                    textFormat.Alignment = StringAlignment.Near;
+                    textFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
                     centerFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
                 }
                 else
-                    HEjDOgsh9A4.Alignment = StringAlignment.Near;
+                    textFormat.Alignment = StringAlignment.Near;
                 //
                 showBorders = Functions.GetBoolean(string.Concat(ResourceLookup.ResourceStrings.GetString2(199696), CrID.ToString(), ResourceLookup.ResourceStrings.GetString2(1008348)), true, (DataAccessingType)4);
                 //
                 isMultiPage = Functions.GetBoolean(string.Concat(ResourceLookup.ResourceStrings.GetString2(199696), CrID.ToString(), ResourceLookup.ResourceStrings.GetString2(1008422)), true, (DataAccessingType)4);
                 //
                 centerFormat.Alignment = StringAlignment.Center;
-                HEjDOgsh9A4.Alignment = StringAlignment.Center;
-                HEjDOgsh9A4.LineAlignment = StringAlignment.Center;
+                textFormat.Alignment = StringAlignment.Center;
+                textFormat.LineAlignment = StringAlignment.Center;
                 gridPen.DashStyle = DashStyle.Dot;
                 //
                 #endregion
@@ -230,7 +230,7 @@ namespace Dalratra.Controls.Report.DesignCard
 
         private void DrawCellText(string text, Rectangle rect, Graphics graphics)
         {
-            graphics.DrawString(text, bodyFont, headerBrush, rect, HEjDOgsh9A4);
+            graphics.DrawString(text, bodyFont, headerBrush, rect, textFormat);
         }
 
         /// <summary>

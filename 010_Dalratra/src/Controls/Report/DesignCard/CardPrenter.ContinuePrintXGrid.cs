@@ -27,10 +27,10 @@ namespace Dalratra.Controls.Report.DesignCard
             int SfRc = Rc.Height;
             int SfYPos = columnCount;
             int imgh = EGridTools.EGridImageHight(Grd, CrID);
-            if (daHDOXOR2JL != GridID)
+            if (lastGridId != GridID)
             {
                 selectedIndexes = null;
-                daHDOXOR2JL = GridID;
+                lastGridId = GridID;
                 bodyFont = Functions.GetControlFont(CrID);
                 headerFont = Functions.GetGridFont(CrID);
                 headerColor = Functions.GetColor(CrID, "Col1");
@@ -46,14 +46,14 @@ namespace Dalratra.Controls.Report.DesignCard
                 BuildGridColumns(CrID, ref CurrentCols, Grd, Rc.Width);
                 if (isPrinting)
                 {
-                    HEjDOgsh9A4.Alignment = StringAlignment.Near;
+                    textFormat.Alignment = StringAlignment.Near;
                     centerFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
-                    HEjDOgsh9A4.FormatFlags = StringFormatFlags.DirectionRightToLeft;
+                    textFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
                 }
                 else
                 {
-                    HEjDOgsh9A4.Alignment = StringAlignment.Near;
-                    HEjDOgsh9A4.Trimming = StringTrimming.EllipsisWord;
+                    textFormat.Alignment = StringAlignment.Near;
+                    textFormat.Trimming = StringTrimming.EllipsisWord;
                     centerFormat.Trimming = StringTrimming.EllipsisWord;
                 }
                 showBorders = Functions.GetBoolean(
@@ -69,8 +69,8 @@ namespace Dalratra.Controls.Report.DesignCard
 
                 // This overrides the Near alignment set just above, whichever branch ran.
                 centerFormat.Alignment = StringAlignment.Center;
-                HEjDOgsh9A4.Alignment = StringAlignment.Center;
-                HEjDOgsh9A4.LineAlignment = StringAlignment.Center;
+                textFormat.Alignment = StringAlignment.Center;
+                textFormat.LineAlignment = StringAlignment.Center;
 
                 borderPen = new Pen(new System.Drawing.SolidBrush(
                             Functions.GetColor(CrID, "Border1")));
@@ -194,7 +194,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // setting. After an overflow the id is kept, so the continuation reuses the same
             // settings and columns.
             if (crr > 0)
-                daHDOXOR2JL = "";
+                lastGridId = "";
 
             int xpos = Rc.X;
             if (isPrinting)

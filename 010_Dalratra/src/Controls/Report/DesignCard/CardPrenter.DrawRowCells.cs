@@ -38,13 +38,13 @@ namespace Dalratra.Controls.Report.DesignCard
                     switch (col.TextAlign)
                     {
                         case 1:
-                            HEjDOgsh9A4.Alignment = StringAlignment.Near;
+                            textFormat.Alignment = StringAlignment.Near;
                             break;
                         case 2:
-                            HEjDOgsh9A4.Alignment = StringAlignment.Far;
+                            textFormat.Alignment = StringAlignment.Far;
                             break;
                         default:
-                            HEjDOgsh9A4.Alignment = StringAlignment.Center;
+                            textFormat.Alignment = StringAlignment.Center;
                             break;
                     }
 
@@ -186,13 +186,13 @@ namespace Dalratra.Controls.Report.DesignCard
                     switch (col.TextAlign)
                     {
                         case 1:
-                            HEjDOgsh9A4.Alignment = StringAlignment.Near;
+                            textFormat.Alignment = StringAlignment.Near;
                             break;
                         case 2:
-                            HEjDOgsh9A4.Alignment = StringAlignment.Far;
+                            textFormat.Alignment = StringAlignment.Far;
                             break;
                         default:
-                            HEjDOgsh9A4.Alignment = StringAlignment.Center;
+                            textFormat.Alignment = StringAlignment.Center;
                             break;
                     }
 

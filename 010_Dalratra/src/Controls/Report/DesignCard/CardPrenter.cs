@@ -44,11 +44,11 @@ namespace Dalratra.Controls.Report.DesignCard
         private DataTable dataTable;
         private DataTable headerTable = new DataTable();
         private DataTable footerTable = new DataTable();
-        private int xNhDOlJanrt;
+        private int nextRowIndex;
         private int columnCount;
         private List<eColInfo> CurrentCols;
         private int groupLevel;
-        private string daHDOXOR2JL;
+        private string lastGridId;
         public int PagesCount;
         private Color headerColor;
         private Color borderColor;
@@ -66,7 +66,7 @@ namespace Dalratra.Controls.Report.DesignCard
         private Font headerFont;
         private Font bodyFont;
         private StringFormat centerFormat;
-        private StringFormat HEjDOgsh9A4;
+        private StringFormat textFormat;
         private Pen borderPen;
         private Pen gridPen;
         private int currentLine;
@@ -247,9 +247,9 @@ namespace Dalratra.Controls.Report.DesignCard
                 isFirstPage = true;
             }
             int index = 0;
-            // xNhDOlJanrt keeps the data-row index across pages. The next page resumes at the row
+            // nextRowIndex keeps the data-row index across pages. The next page resumes at the row
             // that did not fit, and the index goes back to 0 only once every row has been drawn.
-            for (int i = xNhDOlJanrt; i < dataTable.Rows.Count; i++)
+            for (int i = nextRowIndex; i < dataTable.Rows.Count; i++)
             {
                 index = Convert.ToInt32(dataTable.Rows[i]["ControlType"]);
                 // Any control type other than 10 turns showBorders off; nothing here turns it back
@@ -267,14 +267,14 @@ namespace Dalratra.Controls.Report.DesignCard
                     ret = -1;
                     break;
                 }
-                xNhDOlJanrt++;
+                nextRowIndex++;
             }
 
             if (ret != -1)
-                xNhDOlJanrt = 0;
+                nextRowIndex = 0;
             // ret is either 1 or -1, so the footer is drawn on every page, whether the rows
             // overflowed or finished.
-            if (ret < 0 || xNhDOlJanrt == 0)
+            if (ret < 0 || nextRowIndex == 0)
             {
                 // Footer cells are drawn with showTotals off. showTotals and groupLevel are
                 // restored afterwards so the next section sees its own values.

@@ -184,7 +184,7 @@ namespace Dalratra.Controls.Report.DesignCard
         void RefreshCardLayout()
         {
             comboData.Items.Clear();
-            comboData.Items.Add(A9OAY1sgef);
+            comboData.Items.Add(ownerFormName);
 
             for (int I = 0; I < cardCanvas.Controls.Count; I++)
             {

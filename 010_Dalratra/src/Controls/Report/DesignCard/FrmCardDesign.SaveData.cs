@@ -87,9 +87,9 @@ namespace Dalratra.Controls.Report.DesignCard
 				RefreshControls();
 			}
 			Functions.ExcuteThis(string.Concat("Update RepCardMain Set DataSource=\'", QuoteText(printerName), "\' Where ReportID=\'", QuoteText(printerName), "\'"));
-			if ((!(Functions.NoText(pWIAU2uX4i)))) {
+			if ((!(Functions.NoText(cardScript)))) {
 				string q = QuoteText(printerName);
-				Functions.InsertValues(94, "RepCardDetail", string.Concat("\'", q, "\',\'", q, "\',\'", q, "\',\'", pWIAU2uX4i.Replace("\'", "\'\'"), "\'"));
+				Functions.InsertValues(94, "RepCardDetail", string.Concat("\'", q, "\',\'", q, "\',\'", q, "\',\'", cardScript.Replace("\'", "\'\'"), "\'"));
 			}
 		}
 		private static string QuoteText(string value) {

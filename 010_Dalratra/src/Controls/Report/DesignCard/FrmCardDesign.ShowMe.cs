@@ -18,8 +18,8 @@ namespace Dalratra.Controls.Report.DesignCard {
     public partial class FrmCardDesign : XtrForm
     {
         // Declarations not in the tree, named as the code uses them: the name of the form or report the card belongs to, and the card's script text.
-        private string A9OAY1sgef;
-        private string pWIAU2uX4i;
+        private string ownerFormName;
+        private string cardScript;
         /// <summary>
         /// The form is cast by IsOldForm, not by its actual type. A form that matches neither
         /// branch gets a new empty list on each access.
@@ -71,7 +71,7 @@ namespace Dalratra.Controls.Report.DesignCard {
             IsOldForm = true;
             Dalratra.Classes.Voids.PrepareForLanguage(this);
             ownerForm = Frm;
-            A9OAY1sgef = ownerForm.Name;
+            ownerFormName = ownerForm.Name;
             this.printerName = CardGuide;
             // ownerForm has to be assigned first, since GetParentControl reads it.
             cardTree.LoadControls(GetParentControl());
@@ -90,7 +90,7 @@ namespace Dalratra.Controls.Report.DesignCard {
             IsOldForm = false;
             Dalratra.Classes.Voids.PrepareForLanguage(this);
             ownerForm = Frm;
-            A9OAY1sgef = ownerForm.Name;
+            ownerFormName = ownerForm.Name;
             this.printerName = CardGuide;
             // The two tab pages are added only when they hold controls, but the grid details are
             // always added.
@@ -110,7 +110,7 @@ namespace Dalratra.Controls.Report.DesignCard {
             IsOldForm = false;
             Dalratra.Classes.Voids.PrepareForLanguage(this);
             ownerForm = Frm;
-            A9OAY1sgef = ownerForm.Name;
+            ownerFormName = ownerForm.Name;
             this.printerName = CardGuide;
             cardTree.LoadControls(GetParentControl());
              // RelatedForm is optional, and its controls join the tree only when it is set.
@@ -129,7 +129,7 @@ namespace Dalratra.Controls.Report.DesignCard {
             IsOldForm = false;
             Dalratra.Classes.Voids.PrepareForLanguage(this);
             ownerForm = Frm;
-            A9OAY1sgef = ownerForm.Name;
+            ownerFormName = ownerForm.Name;
             this.printerName = CardGuide;
             cardTree.LoadControls(GetParentControl());
             cardTree.AddControl(Frm);
@@ -178,7 +178,7 @@ namespace Dalratra.Controls.Report.DesignCard {
             this.printerName = CardGuide;
             this.DefaultCode = MainID;
             // This is taken from the passed name before RpName may be replaced below.
-            A9OAY1sgef = RpName;
+            ownerFormName = RpName;
             // A card guide longer than 5 characters makes the title come from the stored object
             // name. Shorter guides keep the passed name.
             if (CardGuide.Length > 5)
@@ -223,7 +223,7 @@ namespace Dalratra.Controls.Report.DesignCard {
             components = null;
             IsOldForm = true;
             currentGuide = "";
-            A9OAY1sgef = "";
+            ownerFormName = "";
             DefaultCode = "";
             WidthPercentage = 100;
             HeightPercentage = 100;
@@ -232,7 +232,7 @@ namespace Dalratra.Controls.Report.DesignCard {
             cardTypeCache = "";
             paperSetup = default(XtrPaperSetup);
             printDocument = new System.Drawing.Printing.PrintDocument();
-            pWIAU2uX4i = "";
+            cardScript = "";
             InitializeComponent();
             // The splitters are linked only after InitializeComponent has created the canvas.
             rightSplitter.MainCr = cardCanvas;

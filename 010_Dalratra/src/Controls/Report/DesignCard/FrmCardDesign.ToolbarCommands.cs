@@ -202,12 +202,12 @@ namespace Dalratra.Controls.Report.DesignCard
         {
             StringAndBool result;
 
-            result = new FrmJavascriptEditor().ShowMe(pWIAU2uX4i, ProgramLanguage.Term("4WXfAXZ2MylvGA37R9ThL22"));
+            result = new FrmJavascriptEditor().ShowMe(cardScript, ProgramLanguage.Term("4WXfAXZ2MylvGA37R9ThL22"));
             // The script is replaced only when the editor reports confirmation. Otherwise the
             // previous script is kept.
             if (result.BoolValue)
             {
-                pWIAU2uX4i = result.StringValue;
+                cardScript = result.StringValue;
             }
         }
         private void HandleNoOp(object c, System.EventArgs e)

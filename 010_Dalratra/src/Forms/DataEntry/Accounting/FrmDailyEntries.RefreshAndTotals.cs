@@ -24,7 +24,7 @@ namespace Dalratra.Forms.DataEntry.Accounting {
         // The entry type this form is opened on: DatabaseVoids sets it when it opens the form.
         public string OP_ID = "";
         // Whether the grid saved by itself when the last edit began (set from the auto-save box; read by nothing).
-        private bool baaDITX9dYf;
+        private bool autoSaveChecked;
         private void OnValueChanged(object c, EventArgs e) {
             RefreshGridData();
         }
@@ -168,7 +168,7 @@ namespace Dalratra.Forms.DataEntry.Accounting {
         }
 
         private void OnBeforeCommitEdit(object c, iGBeforeCommitEditEventArgs e) {
-            baaDITX9dYf = AutoSaveCheckBox.Checked;
+            autoSaveChecked = AutoSaveCheckBox.Checked;
         }
 
         private void UpdateSelectionStatus(object c, EventArgs e) {

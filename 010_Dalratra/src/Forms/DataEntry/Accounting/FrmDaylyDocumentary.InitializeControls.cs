@@ -514,11 +514,5 @@ namespace Dalratra.Forms.DataEntry.Accounting
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber BalancedNumber { get { return FirstNumber; } set { FirstNumber = value; } }
         private Dalratra.Controls.Ribbon.ObdavoLabel BenefitLabel { get { return ThirdNumberLabel; } set { ThirdNumberLabel = value; } }
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber BenefitNumber { get { return ThirdNumber; } set { ThirdNumber = value; } }
-        // The pieces read the currency box (the one CurrencyRateLocker pairs with CurrencyRate) under this name too.
-        private Dalratra.Controls.EnterDataXtra.XtrSearchData nTUDS9VIIKK { get { return lcDelegate; } set { lcDelegate = value; } }
-        // The pieces call two of their own methods under these names: the image controls, built when the form's image
-        // setting is on, and the picture cell of one row, set for every row when those controls exist.
-        private void tMADPMCuKid() { BuildImageControls(); }
-        private void ioIDPZGgEMc(int row) { UpdatePicture(row); }
     }
 }

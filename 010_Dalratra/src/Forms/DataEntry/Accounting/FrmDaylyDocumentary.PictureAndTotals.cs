@@ -75,7 +75,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             double sumAmountDollar = 0;
             double sumAmountDiffLocal = 0;
             double sumAmountDiffDollar = 0;
-            string TransDirection = nTUDS9VIIKK.Value;
+            string TransDirection = lcDelegate.Value;
             string secondQuantityColumn = StringTable.StringTable.GetString2(12478);
             string secondFreeQuantityColumn = StringTable.StringTable.GetString2(12514);
             string directionColumn = StringTable.StringTable.GetString2(11784);

@@ -61,14 +61,14 @@ namespace Dalratra.Forms.DataEntry.Accounting
 				AutoSaveGrid[StringTable.StringTable.GetString2(242868), e.RowIndex] = Functions.GetNumber(string.Concat(StringTable.StringTable.GetString2(1140112), Name, StringTable.StringTable.GetString2(1378)), DataAccessingType.Return) + 1d;
 			}
 			if (Functions.NoText(AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(11784)].Value)) {
-				AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(11784)].Value = this.nTUDS9VIIKK.Value;
+				AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(11784)].Value = this.lcDelegate.Value;
 			}
 			if (Functions.NoNumber(AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(31012)].Value)) {
 				f = Functions.CString(AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(11784)].Value).ToUpper();
 				// The currency comparison ignores case. The form's own rate applies when the row's
 				// currency matches the form currency, otherwise the stored rate for that currency
 				// is looked up.
-				AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(31012)].Value = (f == nTUDS9VIIKK.Value.ToUpper()) ? this.CurrencyRate.Value : DatabaseValues.CurrencyRate(f);
+				AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(31012)].Value = (f == lcDelegate.Value.ToUpper()) ? this.CurrencyRate.Value : DatabaseValues.CurrencyRate(f);
 			}
 			// Each pair is filled in one direction only, and only when the target is empty.
 			// Example: 100 at a rate of 3.75 gives 375, and 375 at 3.75 gives back 100. A cell the
@@ -93,17 +93,17 @@ namespace Dalratra.Forms.DataEntry.Accounting
 			DataReader.Read();
 			// Ties the rate control to the currency control before the saved currency is loaded
 			// below.
-			CurrencyRateLocker currencyRateLocker = new CurrencyRateLocker(this.CurrencyRate, this.nTUDS9VIIKK, null);
+			CurrencyRateLocker currencyRateLocker = new CurrencyRateLocker(this.CurrencyRate, this.lcDelegate, null);
 			ReferenceSearch.Value = DataReader[StringTable.StringTable.GetString2(250918)].ToString();
-			nTUDS9VIIKK.Value = DataReader[StringTable.StringTable.GetString2(24432)].ToString();
+			lcDelegate.Value = DataReader[StringTable.StringTable.GetString2(24432)].ToString();
 			CurrencyRate.ValueChanged += new EventHandler(OnCurrencyRateChanged);
 			DescriptionSearch.Value = Functions.CString(DataReader[StringTable.StringTable.GetString2(24494)]);
-			nTUDS9VIIKK.ValueChanged += new EventHandler(OnRateSearchChanged);
+			lcDelegate.ValueChanged += new EventHandler(OnRateSearchChanged);
 			AutoSaveGrid.ActiveNewRowEvent = true;
-			// Reads the saved boolean setting for this form; when it is true, tMADPMCuKid runs
+			// Reads the saved boolean setting for this form; when it is true, BuildImageControls runs
 			// before new-row handling is attached.
 			if (DataReader.GetBoolean(StringTable.StringTable.GetString2(63086))) {
-				tMADPMCuKid();
+				BuildImageControls();
 			}
 			AutoSaveGrid.NewRowAdded += new RowEventHandler(OnNewRowAdded);
 		}
@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 		}
 
 		private void OnRateSearchChanged(object c, EventArgs e) {
-			AutoSaveGrid.ShowRowsColumn = (nTUDS9VIIKK.Value.Length <= 0);
+			AutoSaveGrid.ShowRowsColumn = (lcDelegate.Value.Length <= 0);
 		}
 
 		private void OnRefreshClicked(object c, EventArgs e) {
@@ -163,7 +163,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 			// totals reflect the final rows.
 			if (ReindexRows) {
 				for (int b = 0; b < this.AutoSaveGrid.Rows.Count; b++) {
-					ioIDPZGgEMc(b);
+					UpdatePicture(b);
 				}
 			}
 			SetTotals();

@@ -28,12 +28,12 @@ namespace Dalratra.Forms.DataEntry.Accounting
 					if (Functions.NoText(account)) account = Functions.CString(AutoSaveGrid[StringTable.StringTable.GetString2(83526), e.RowIndex]);
 					if (!Functions.NoText(account))
 					{
-						if (Functions.NoText(AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(11784)].Value)) AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(11784)].Value = nTUDS9VIIKK.Value;
+						if (Functions.NoText(AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(11784)].Value)) AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(11784)].Value = lcDelegate.Value;
 						string currency;
 						if (Functions.NoNumber(AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(31012)].Value))
 						{
 							currency = Functions.CString(AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(11784)].Value).ToUpper();
-							AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(31012)].Value = currency == nTUDS9VIIKK.Value.ToUpper() ? CurrencyRate.Value : DatabaseValues.CurrencyRate(currency);
+							AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(31012)].Value = currency == lcDelegate.Value.ToUpper() ? CurrencyRate.Value : DatabaseValues.CurrencyRate(currency);
 						}
 
 						if (Functions.CNumber(AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(12492)].Value) > 0d && Functions.NoNumber(AutoSaveGrid.Cells[e.RowIndex, StringTable.StringTable.GetString2(12478)].Value))
@@ -76,7 +76,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
 					}
 				}
 			}
-			npd13PxklU(false);
+			SetPendingChange(false);
 		}
 		private TowStringsValue BuildTextPair(string column, string value)
 		{

@@ -15,16 +15,16 @@ namespace Dalratra.Forms.DataEntry.Chating
 		public ListGrid()
 		{
 			ContextMenuSetter.
-			E5RaJq8Tr(this, menu, ContextMenuSetter.QUwaNxmu1a);
+			Invoke(this, menu, ContextMenuSetter.ContextMenuStrip);
 
 			SlotHolder54.
-			E5RaJq8Tr(this, View.Details, SlotHolder54.Slot2);
+			Invoke(this, View.Details, SlotHolder54.Slot2);
 
 			SlotHolder52.
-			E5RaJq8Tr(this, true, SlotHolder52.Slot14);
+			Apply(this, true, SlotHolder52.Slot14);
 
 			GNfOC3RIisuNHLRSado.
-			E5RaJq8Tr(this, true,
+			Invoke(this, true,
 			GNfOC3RIisuNHLRSado.Slot15);
 
 			SlotHolderAM.
@@ -38,7 +38,7 @@ namespace Dalratra.Forms.DataEntry.Chating
 			Cols.Add(CKy);
 
 			StateHolder42.
- E5RaJq8Tr(Columns, CKy, CTxt,
+ Invoke(Columns, CKy, CTxt,
 			125, StateHolder42.
  Value01);
 		}
@@ -47,12 +47,12 @@ namespace Dalratra.Forms.DataEntry.Chating
 		{
 			ListViewItem Li = new ListViewItem();
 
-			RhoThreeStateHolder.E5RaJq8Tr(Li, Nm, RhoThreeStateHolder.Instance20);
-			RhoThreeStateHolder.E5RaJq8Tr(Li, Txt, RhoThreeStateHolder.Instance18);
+			RhoThreeStateHolder.Invoke(Li, Nm, RhoThreeStateHolder.Instance20);
+			RhoThreeStateHolder.Invoke(Li, Txt, RhoThreeStateHolder.Instance18);
 
 			ItemAdder.
-			E5RaJq8Tr(Items, Li,
-			ItemAdder.pxXJnl3WC7);
+			Invoke(Items, Li,
+			ItemAdder.Add);
 
 			return Li;
 		}
@@ -64,8 +64,8 @@ namespace Dalratra.Forms.DataEntry.Chating
 			CommandHolder.Apply(Mi, Nm, CommandHolder.Beta);
 			CommandHolder.Apply(Mi, Txt, CommandHolder.Gamma);
 
-			TauTwoStateHolder.E5RaJq8Tr(SharedStateBh.E5RaJq8Tr(menu,
- SharedStateBh.WfitmuETy),
+			TauTwoStateHolder.Invoke(SharedStateBh.Invoke(menu,
+ SharedStateBh.Items),
 Mi,
 			TauTwoStateHolder.Instance01);
 
@@ -80,11 +80,11 @@ Mi,
 			if (mainColumnShown)
 			{
 				StateHolder92.
-				E5RaJq8Tr(DrawerOptions.
- E5RaJq8Tr(Columns,
+				Invoke(DrawerOptions.
+ GetColumn(Columns,
 				0, DrawerOptions.Default), ProductCategories.
  Compare(this,
-				ProductCategories.MZtaGegsTs) - 20, StateHolder92.Value16);
+				ProductCategories.Width) - 20, StateHolder92.Value16);
 			}
 		}
 
@@ -103,8 +103,8 @@ Mi,
 				if (mainColumnShown)
 				{
 					ColumnTitleSetter.
- E5RaJq8Tr(Columns, StringTable.GetString2(5704), ColumnTitleSetter.
- j1f0kaAKZZ);
+ Invoke(Columns, StringTable.GetString2(5704), ColumnTitleSetter.
+ AddColumn);
 				}
 			}
 		}

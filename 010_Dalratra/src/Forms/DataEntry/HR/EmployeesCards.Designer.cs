@@ -113,7 +113,7 @@ namespace Dalratra.Forms.DataEntry.HR
             checkBoxData7.Enabled = !b;
             checkBoxData8.Enabled = !b;
             checkBoxData4.Enabled = !b;
-            SvC1AtkdU7S.Enabled = !b;
+            checkBoxData3.Enabled = !b;
             checkBoxData2.Enabled = !b;
             checkBoxData5.Enabled = !b;
             checkBoxData6.Enabled = !b;
@@ -132,8 +132,8 @@ namespace Dalratra.Forms.DataEntry.HR
 
         private void LoadDetailRows()
         {
-            if (Functions.NoText(eKI1AaSEpaf.Value)) return;
-            TBReader Tb = Functions.GetTBReader(StringTable.StringTable.GetString2(549324) + QuoteSql(eKI1AaSEpaf.Value) + StringTable.StringTable.GetString2(1378), DataAccessingType.Online);
+            if (Functions.NoText(searchData4.Value)) return;
+            TBReader Tb = Functions.GetTBReader(StringTable.StringTable.GetString2(549324) + QuoteSql(searchData4.Value) + StringTable.StringTable.GetString2(1378), DataAccessingType.Online);
             while (Tb.Read() == true)
             {
                 int Ind = FindRowIndex(Tb.GetString(StringTable.StringTable.GetString2(331056)));

@@ -20,50 +20,6 @@ namespace Dalratra.Forms.DataEntry.HR
 {
     public partial class EmployeesCards
     {
-        // the additions grid (HREmployeeAdditionTable)
-        private XtrEnterDataGrid xLu1ARGeLfK { get { return benefitsGrid; } }
-        // the grants grid (DiscountGiftCostCenterNo)
-        private XtrEnterDataGrid PQg1AcnffxP { get { return operationsGrid; } }
-        // the licences and pictures grid, whose image column OnPhotoRowChanged shows
-        private XtrEnterDataGrid ug61AlZCWU2 { get { return documentsGrid; } }
-        // the discounts grid (AddDiscountsExtrasLock, HrOutgoTrans)
-        private XtrEnterDataGrid eg11dTl0mvX { get { return discountsGrid; } }
-        // the insurance grid (AddInsuranceLock)
-        private XtrEnterDataGrid yUv1A7ZAgD1 { get { return insuranceGrid; } }
-        // the permissions grid (number and two dates)
-        private XtrEnterDataGrid McI1AjGq0n2 { get { return permissionsGrid; } }
-        // the vacations grid (EMPLOYEE_Vacations_TABLE)
-        private XtrEnterDataGrid NBh1ABUrOh7 { get { return vacationGrid; } }
-        // the working-days grid (HREmployeePermanenceCardsTable)
-        private XtrEnterDataGrid WLZ17yF3jb9 { get { return attendanceGrid; } }
-        // the transfers grid (HREmployeeTransferTable)
-        private XtrEnterDataGrid TFq1AxeAiMo { get { return historyGrid; } }
-        // the five lookups filtered by the settings HR_..1 to 5
-        private XtrSearchData CUX17DcBSk4 { get { return searchFilter1; } }
-        private XtrSearchData GZX17nC1rZ3 { get { return searchFilter2; } }
-        private XtrSearchData EiH17uYi0c0 { get { return searchFilter3; } }
-        private XtrSearchData CnW171saDpu { get { return searchFilter4; } }
-        private XtrSearchData Pt217XlbVj9 { get { return searchFilter5; } }
-        // the employee's account, filled by FillAgentAccount when empty
-        private XtrSearchData cYm1d0wcgc1 { get { return agentAccountSearch; } }
-        // the group passed to AddAgentAccount
-        private XtrSearchData gG41drvYX30 { get { return agentCategorySearch; } }
-        // the job passed to AddAgentAccount
-        private XtrSearchData IbD1AVdBSKm { get { return jobSearch; } }
-        // the name passed to AddAgentAccount
-        private XtrDataText bcL1d3Zhx8d { get { return agentNameText; } }
-        // the Latin name passed to AddAgentAccount
-        private XtrDataText UiX1dBNb9d3 { get { return textData8; } }
-        // the department whose vacation rows LoadDetailRows reads
-        private XtrSearchData eKI1AaSEpaf { get { return searchData4; } }
-        // the one check box of checkBoxData2 to 8 ExecuteTreateLists names no other way
-        private EnterCheckBoxData SvC1AtkdU7S { get { return checkBoxData3; } }
-        // the four texts given auto-completion (AddRepeat)
-        private XtrDataText y3A1AuDc7WK { get { return textData2; } }
-        private XtrDataText ooj1AnJnEkD { get { return textData3; } }
-        private XtrDataText W9I1A1oQ20n { get { return textData4; } }
-        private XtrDataText IMQ1AEHlg93 { get { return textData5; } }
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1017,8 +973,8 @@ namespace Dalratra.Forms.DataEntry.HR
             // the handlers of the pieces
             // 
             this.agentCategorySearch.Leave += new System.EventHandler(this.OnLookupLeave);
-            this.gG41drvYX30.ValueChanged += new System.EventHandler(this.gG41drvYX30_ValueChanged);
-            this.eKI1AaSEpaf.ValueChanged += new System.EventHandler(this.OnDepartmentChanged);
+            this.agentCategorySearch.ValueChanged += new System.EventHandler(this.agentCategorySearch_ValueChanged);
+            this.searchData4.ValueChanged += new System.EventHandler(this.OnDepartmentChanged);
             this.hoursNumber.ValueChanged += new System.EventHandler(this.OnAmountsChanged);
             this.documentsGrid.CurRowChanged += new System.EventHandler(this.OnPhotoRowChanged);
             this.BeforeDataInsert += new System.ComponentModel.CancelEventHandler(this.OnSaveClosing);

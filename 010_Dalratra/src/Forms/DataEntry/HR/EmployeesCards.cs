@@ -143,8 +143,8 @@ namespace Dalratra.Forms.DataEntry.HR
            
             // Both pre-save events go to refresh handlers. Inserts use the boolean handler
             // signature and updates use the plain one.
-            DataWillBeInserted += new BooleanEventHandler(cYm1d0wcgc1_ValueChanged);
-            DataWillBeUpdated += new EventHandler(gG41drvYX30_ValueChanged);
+            DataWillBeInserted += new BooleanEventHandler(agentAccountSearch_ValueChanged);
+            DataWillBeUpdated += new EventHandler(agentCategorySearch_ValueChanged);
 
             DataInsertedSuccessfully += new EventHandler(OnDataInsertedSuccessfully);
             DataUpdateSuccessfully += new EventHandler(OnDataUpdateSuccessfully);

@@ -84,7 +84,7 @@ namespace Dalratra.Forms.DataEntry.HR {
             str = DatabaseProperties.GetXtrStrinOption(StringTable.StringTable.GetString2(338642), StringTable.StringTable.GetString2(144390));
             if (!Functions.NoText(str)) secondarySearch.SearchCondition = StringTable.StringTable.GetString2(150212) + str + StringTable.StringTable.GetString2(1378);
             str = DatabaseProperties.GetXtrStrinOption(StringTable.StringTable.GetString2(338686), StringTable.StringTable.GetString2(144390));
-            if (!Functions.NoText(str)) LESlGI3LDOM.SearchCondition = StringTable.StringTable.GetString2(150212) + str + StringTable.StringTable.GetString2(1378);
+            if (!Functions.NoText(str)) tertiarySearch.SearchCondition = StringTable.StringTable.GetString2(150212) + str + StringTable.StringTable.GetString2(1378);
         }
 
         private void OnRecalculateCode(object sender, EventArgs e) {
@@ -136,9 +136,9 @@ namespace Dalratra.Forms.DataEntry.HR {
                 // values.
                 if (Functions.NoText(found) || found.AsTxt() == contractSearch.Value.AsTxt() || found.AsTxt() == CurrentGuide.AsTxt()) {
                     TBReader rd = Functions.GetTBReader(StringTable.StringTable.GetString2(338886) + SqlText(codeSearch.Value) + StringTable.StringTable.GetString2(1378), DataAccessingType.Direct);
-                    // If no row comes back, AtulG0x5Ym2 and searchName keep their earlier values.
+                    // If no row comes back, baseTotalCost and searchName keep their earlier values.
                     if (rd.Read()) {
-                        AtulG0x5Ym2.Value = rd.GetDouble(StringTable.StringTable.GetString2(141734));
+                        baseTotalCost.Value = rd.GetDouble(StringTable.StringTable.GetString2(141734));
                         searchName.Value = rd.GetString(StringTable.StringTable.GetString2(146580));
                     }
                 } else contractSearch.Value = found;
@@ -220,7 +220,7 @@ namespace Dalratra.Forms.DataEntry.HR {
         /// </summary>
         private void OnRecalculateCosts(object sender, EventArgs e) {
             LoadOptionsGroup();
-            AtulG0x5Ym2.Value = ApplyMarkup(baseCost.Value);
+            baseTotalCost.Value = ApplyMarkup(baseCost.Value);
             extraTotalCost.Value = ApplyMarkup(baseExtraCost.Value);
             otherTotalCost.Value = ApplyMarkup(baseOtherCost.Value);
         }
@@ -238,10 +238,10 @@ namespace Dalratra.Forms.DataEntry.HR {
         }
 
         private void UpdateTotalTip() {
-            ScreenTipData data = AtulG0x5Ym2.ScreenTipData;
-            // The tooltip total is the grid extras added to the current value of AtulG0x5Ym2, so
+            ScreenTipData data = baseTotalCost.ScreenTipData;
+            // The tooltip total is the grid extras added to the current value of baseTotalCost, so
             // it must be refreshed whenever either one changes.
-            double SalaryDiscount = AtulG0x5Ym2.Value + SumExtrasCost();
+            double SalaryDiscount = baseTotalCost.Value + SumExtrasCost();
             data.Text = SalaryDiscount.ToString();
         }
 

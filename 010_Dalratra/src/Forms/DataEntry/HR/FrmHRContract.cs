@@ -9,10 +9,6 @@ namespace Dalratra.Forms.DataEntry.HR
         /// form's control tree. Dispose releases them here.
         /// </summary>
         private System.ComponentModel.IContainer components;
-        // Obfuscated names the code reads, kept at their call sites: the total base cost (set from baseCost as the
-        // other two totals are from theirs) and the third search (filtered like primarySearch and secondarySearch).
-        private Dalratra.Controls.EnterDataXtra.XtrDataNumber AtulG0x5Ym2 { get { return baseTotalCost; } }
-        private Dalratra.Controls.EnterDataXtra.XtrSearchData LESlGI3LDOM { get { return tertiarySearch; } }
         private Dalratra.Controls.EnterDataDalratra.XtrDataText codeText;
         private Dalratra.Controls.EnterDataXtra.XtrDataNumber contractNumber;
         private Dalratra.Controls.EnterDataXtra.XtrSearchData codeSearch;

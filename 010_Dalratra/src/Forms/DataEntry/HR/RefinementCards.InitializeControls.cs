@@ -13,8 +13,6 @@ namespace Dalratra.Forms.DataEntry.HR
 {
     public partial class RefinementCards
     {
-        // the period's end date, read beside dueDateInput (its start)
-        private Dalratra.Controls.EnterDataXtra.XtrDataDate I2Sl8kWWuco { get { return documentDateInput; } }
 
         private void InitializeControls()
         {

@@ -137,7 +137,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // Each bound falls back in turn: the movement date, then the job calculation date,
             // then the birth or leave date, then today.
             LowerBound = dueDateInput.DateValue;//أختر ان يكون التاريخ من الحركة
-            UpperBound = I2Sl8kWWuco.DateValue;//أختر ان يكون التاريخ من الحركة
+            UpperBound = documentDateInput.DateValue;//أختر ان يكون التاريخ من الحركة
             if (LowerBound == 0)
             {
                 o1 = Dalratra.Classes.Functions.GetObject("select CalculatesJobsFromDate from EmployeeJobBasePart where EmployeeCode=" + SqlText(SrhAgent.Value), DataAccessingType.LocalOnlyUnlessOffLine);
@@ -238,7 +238,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             string[] parts = new string[5];
             parts[0] = "";
-            parts[1] = I2Sl8kWWuco.DateValue.ToString();
+            parts[1] = documentDateInput.DateValue.ToString();
             parts[2] = "";
             parts[3] = (SrhAgent.Value ?? string.Empty).Replace("'", "''");
             parts[4] = "";

@@ -318,7 +318,7 @@ namespace Dalratra.Forms.DataEntry.HR
                     ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(139142), TotalEarly.ToString(DatabaseProperties.ValuesFormat));
                 }
                 // The footer layout restarts after the two preserved rows.
-                lmWFArfiOV = 0; currentRow = 2;
+                footerColumnIndex = 0; currentRow = 2;
                 AddFooterLine("", "Misses of month supply", count);
                 foreach (IntAndDouble intAndDouble in MissingPoints.Items)
                     switch (intAndDouble.IntKey)

@@ -40,7 +40,7 @@ namespace Dalratra.Forms.DataEntry.HR
             // Columns with a Guid key are per-item mappings (true). Only the five named columns
             // below post against the SanctionServant account (false). All other columns are
             // ignored.
-            foreach (StringAndDouble double2 in this.LDsFZ1othd.Items)
+            foreach (StringAndDouble double2 in this.footerTotals.Items)
             {
                 if (Functions.IsGuid(double2.Txt))
                 {

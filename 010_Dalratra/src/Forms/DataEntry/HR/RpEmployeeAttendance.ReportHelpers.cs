@@ -115,17 +115,17 @@ namespace Dalratra.Forms.DataEntry.HR
 
         private iGCell AddFooterCell(string TitleE, string Title, double Value)
         {
-            if (LDsFZ1othd == null)
-                LDsFZ1othd = new StringAndDoubleCollection();
-            // Only entries with a non-empty TitleE are collected into LDsFZ1othd, but every entry
+            if (footerTotals == null)
+                footerTotals = new StringAndDoubleCollection();
+            // Only entries with a non-empty TitleE are collected into footerTotals, but every entry
             // is still written to the footer.
             if (!TitleE.NoText())
-                LDsFZ1othd.Items.Add(new StringAndDouble(TitleE, Value));
+                footerTotals.Items.Add(new StringAndDouble(TitleE, Value));
             // Once a row pair fills every footer column, writing wraps to column 0 of the next
             // pair and two more footer rows are added for the new title and value.
-            if (lmWFArfiOV >= ReportGrid.Footer.Cols.Count)
+            if (footerColumnIndex >= ReportGrid.Footer.Cols.Count)
             {
-                lmWFArfiOV = 0;
+                footerColumnIndex = 0;
                 currentRow = currentRow + 2;
                 int C2;
                 C2 = ReportGrid.Footer.Rows.Count; C2 = C2 + 2;
@@ -135,11 +135,11 @@ namespace Dalratra.Forms.DataEntry.HR
             PadFooterRows();
             // Each entry takes two rows, the title at currentRow and its value at currentRow + 1,
             // so currentRow always moves in steps of two.
-            ReportGrid.Footer.Cells[currentRow, lmWFArfiOV].Value = Title;
-            iGCell FooterTemp = ReportGrid.Footer.Cells[currentRow + 1, lmWFArfiOV];
+            ReportGrid.Footer.Cells[currentRow, footerColumnIndex].Value = Title;
+            iGCell FooterTemp = ReportGrid.Footer.Cells[currentRow + 1, footerColumnIndex];
             FooterTemp.Value = Value.ToString(DatabaseProperties.ValuesFormat);
             AddPreviewFooterValue(Term(Title), Value, FooterTemp.ColIndex, FooterTemp.RowIndex);
-            lmWFArfiOV++;
+            footerColumnIndex++;
             return FooterTemp;
         }
 

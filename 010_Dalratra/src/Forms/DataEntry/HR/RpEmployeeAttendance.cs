@@ -85,10 +85,10 @@ namespace Dalratra.Forms.DataEntry.HR
         RefinementCards refinementCards;
         IntAndDoubleCollection MissingPoints;
         double bondThreshold = 0;
-        int lmWFArfiOV = 0;
+        int footerColumnIndex = 0;
         int currentRow = 2;
         StringAndDoubleCollection FutureFoodValues = null;
-        StringAndDoubleCollection LDsFZ1othd = null;
+        StringAndDoubleCollection footerTotals = null;
         string DateCurrency = "";
         IContainer Components = null;
         ObdavoLabel LblEmployee;

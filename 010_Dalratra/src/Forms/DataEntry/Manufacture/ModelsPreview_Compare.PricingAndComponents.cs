@@ -221,9 +221,9 @@ public partial class ModelsPreview_Compare : XtrCloseForm
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && EttiKJDFOY != null)
+        if (disposing && components != null)
         {
-            EttiKJDFOY.Dispose();
+            components.Dispose();
         }
         base.Dispose(disposing);
     }
@@ -242,29 +242,29 @@ public partial class ModelsPreview_Compare : XtrCloseForm
         InitializeComponent();
     }
 
-    private System.ComponentModel.IContainer EttiKJDFOY;
-    private XtrEnterDataGrid JBPigUhs8L;
-    private XtrEnterDataGrid eZSivjkTNm;
-    private XtrEnterDataGrid oqeicKWplo;
-    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo HGriCXFYRw;
-    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo L5ei612ruI;
+    private System.ComponentModel.IContainer components;
+    private XtrEnterDataGrid primaryGrid;
+    private XtrEnterDataGrid secondaryGrid;
+    private XtrEnterDataGrid resultGrid;
+    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo priceCombo;
+    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo reportCombo;
     private Dalratra.Controls.EnterDataDalratra.XtrDataCombo eqZiUmcsts;
-    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo vTbglbIHxT;
-    private XtrDataNumber WTfireO8iF;
+    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo sourceCombo;
+    private XtrDataNumber quantityFactor;
     private XtrDataNumber quantityInput;
-    private XtrSearchData x40iMXAy0o;
-    private XtrSearchData IYbiYewTLg;
-    private XtrSearchData Y4kiArFbDt;
-    private XtrSearchData tBbiZcO4Y7;
-    private XtrSearchData qx7iVt4HwM;
-    private XtrSearchData bcuiwKr5Tf;
+    private XtrSearchData primarySideSearch;
+    private XtrSearchData secondarySideSearch;
+    private XtrSearchData primarySideFilter;
+    private XtrSearchData secondarySideFilter;
+    private XtrSearchData primaryFilterCondition;
+    private XtrSearchData secondaryFilterCondition;
     private XtrSearchData materialSearch;
     private XtrSearchData ItemFilterSearch;
     private XtrSearchData GroupFilterSearch;
     private XtrSearchData ItemSearch;
     private XtrSearchData GroupSearch;
-    private Dalratra.Controls.Ribbon.ObdavoLabel Dv2ieB2xLl;
-    private Dalratra.Controls.Ribbon.ObdavoLabel HGti0W3S5r;
+    private Dalratra.Controls.Ribbon.ObdavoLabel primarySideLabel;
+    private Dalratra.Controls.Ribbon.ObdavoLabel secondarySideLabel;
     private Dalratra.Controls.Ribbon.ObdavoLabel primaryTotalLabel;
     private Dalratra.Controls.Ribbon.ObdavoLabel secondaryTotalLabel;
     private Dalratra.Controls.Ribbon.ObdavoLabel summaryLabel;
@@ -277,40 +277,40 @@ public partial class ModelsPreview_Compare : XtrCloseForm
     private List<string> cachedStatements;
 
     // The first side's grid (its colour and total), the second side's, and the comparison result the show statement fills.
-    private XtrEnterDataGrid PrimaryGrid { get { return JBPigUhs8L; } }
-    private XtrEnterDataGrid SecondaryGrid { get { return eZSivjkTNm; } }
-    private XtrEnterDataGrid ResultGrid { get { return oqeicKWplo; } }
+    private XtrEnterDataGrid PrimaryGrid { get { return primaryGrid; } }
+    private XtrEnterDataGrid SecondaryGrid { get { return secondaryGrid; } }
+    private XtrEnterDataGrid ResultGrid { get { return resultGrid; } }
     // The price list (LoadCurrencies fills it from PricesTable), the report mode (GetShowStatement's first choice), and
     // the side combo (keys 1 and 2, the two sides' labels).
-    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo PriceCombo { get { return HGriCXFYRw; } }
-    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo ReportCombo { get { return L5ei612ruI; } }
-    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo SourceCombo { get { return vTbglbIHxT; } }
+    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo PriceCombo { get { return priceCombo; } }
+    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo ReportCombo { get { return reportCombo; } }
+    private Dalratra.Controls.EnterDataDalratra.XtrDataCombo SourceCombo { get { return sourceCombo; } }
 
     private void InitializeComponent()
     {
-        this.EttiKJDFOY = new System.ComponentModel.Container();
-        this.JBPigUhs8L = new XtrEnterDataGrid();
-        this.eZSivjkTNm = new XtrEnterDataGrid();
-        this.oqeicKWplo = new XtrEnterDataGrid();
-        this.HGriCXFYRw = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
-        this.L5ei612ruI = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+        this.components = new System.ComponentModel.Container();
+        this.primaryGrid = new XtrEnterDataGrid();
+        this.secondaryGrid = new XtrEnterDataGrid();
+        this.resultGrid = new XtrEnterDataGrid();
+        this.priceCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+        this.reportCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
         this.eqZiUmcsts = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
-        this.vTbglbIHxT = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
-        this.WTfireO8iF = new XtrDataNumber();
+        this.sourceCombo = new Dalratra.Controls.EnterDataDalratra.XtrDataCombo();
+        this.quantityFactor = new XtrDataNumber();
         this.quantityInput = new XtrDataNumber();
-        this.x40iMXAy0o = new XtrSearchData();
-        this.IYbiYewTLg = new XtrSearchData();
-        this.Y4kiArFbDt = new XtrSearchData();
-        this.tBbiZcO4Y7 = new XtrSearchData();
-        this.qx7iVt4HwM = new XtrSearchData();
-        this.bcuiwKr5Tf = new XtrSearchData();
+        this.primarySideSearch = new XtrSearchData();
+        this.secondarySideSearch = new XtrSearchData();
+        this.primarySideFilter = new XtrSearchData();
+        this.secondarySideFilter = new XtrSearchData();
+        this.primaryFilterCondition = new XtrSearchData();
+        this.secondaryFilterCondition = new XtrSearchData();
         this.materialSearch = new XtrSearchData();
         this.ItemFilterSearch = new XtrSearchData();
         this.GroupFilterSearch = new XtrSearchData();
         this.ItemSearch = new XtrSearchData();
         this.GroupSearch = new XtrSearchData();
-        this.Dv2ieB2xLl = new Dalratra.Controls.Ribbon.ObdavoLabel();
-        this.HGti0W3S5r = new Dalratra.Controls.Ribbon.ObdavoLabel();
+        this.primarySideLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
+        this.secondarySideLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
         this.primaryTotalLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
         this.secondaryTotalLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
         this.summaryLabel = new Dalratra.Controls.Ribbon.ObdavoLabel();
@@ -320,96 +320,96 @@ public partial class ModelsPreview_Compare : XtrCloseForm
         this.addSelectedItemsButton = new Dalratra.Controls.DalratraControls.XtrRibbon.XtrButton();
         this.SuspendLayout();
         // the two sides: search, filters, colour, label, grid, total
-        this.x40iMXAy0o.Location = new System.Drawing.Point(8, 8);
-        this.x40iMXAy0o.Name = "x40iMXAy0o";
-        this.x40iMXAy0o.Size = new System.Drawing.Size(300, 21);
-        this.x40iMXAy0o.TabIndex = 0;
-        this.Y4kiArFbDt.Location = new System.Drawing.Point(8, 32);
-        this.Y4kiArFbDt.Name = "Y4kiArFbDt";
-        this.Y4kiArFbDt.Size = new System.Drawing.Size(300, 21);
-        this.Y4kiArFbDt.TabIndex = 1;
-        this.qx7iVt4HwM.Location = new System.Drawing.Point(8, 56);
-        this.qx7iVt4HwM.Name = "qx7iVt4HwM";
-        this.qx7iVt4HwM.Size = new System.Drawing.Size(300, 21);
-        this.qx7iVt4HwM.TabIndex = 2;
+        this.primarySideSearch.Location = new System.Drawing.Point(8, 8);
+        this.primarySideSearch.Name = "x40iMXAy0o";
+        this.primarySideSearch.Size = new System.Drawing.Size(300, 21);
+        this.primarySideSearch.TabIndex = 0;
+        this.primarySideFilter.Location = new System.Drawing.Point(8, 32);
+        this.primarySideFilter.Name = "Y4kiArFbDt";
+        this.primarySideFilter.Size = new System.Drawing.Size(300, 21);
+        this.primarySideFilter.TabIndex = 1;
+        this.primaryFilterCondition.Location = new System.Drawing.Point(8, 56);
+        this.primaryFilterCondition.Name = "qx7iVt4HwM";
+        this.primaryFilterCondition.Size = new System.Drawing.Size(300, 21);
+        this.primaryFilterCondition.TabIndex = 2;
         this.IplgXPTybI.Location = new System.Drawing.Point(8, 80);
         this.IplgXPTybI.Name = "IplgXPTybI";
         this.IplgXPTybI.Size = new System.Drawing.Size(150, 21);
         this.IplgXPTybI.TabIndex = 3;
-        this.Dv2ieB2xLl.Location = new System.Drawing.Point(8, 104);
-        this.Dv2ieB2xLl.Name = "Dv2ieB2xLl";
-        this.Dv2ieB2xLl.Size = new System.Drawing.Size(300, 18);
-        this.Dv2ieB2xLl.TabIndex = 4;
-        this.JBPigUhs8L.Location = new System.Drawing.Point(8, 124);
-        this.JBPigUhs8L.Name = "JBPigUhs8L";
-        this.JBPigUhs8L.Size = new System.Drawing.Size(400, 200);
-        this.JBPigUhs8L.TabIndex = 5;
+        this.primarySideLabel.Location = new System.Drawing.Point(8, 104);
+        this.primarySideLabel.Name = "Dv2ieB2xLl";
+        this.primarySideLabel.Size = new System.Drawing.Size(300, 18);
+        this.primarySideLabel.TabIndex = 4;
+        this.primaryGrid.Location = new System.Drawing.Point(8, 124);
+        this.primaryGrid.Name = "JBPigUhs8L";
+        this.primaryGrid.Size = new System.Drawing.Size(400, 200);
+        this.primaryGrid.TabIndex = 5;
         this.primaryTotalLabel.Location = new System.Drawing.Point(8, 328);
         this.primaryTotalLabel.Name = "primaryTotalLabel";
         this.primaryTotalLabel.Size = new System.Drawing.Size(400, 18);
         this.primaryTotalLabel.TabIndex = 6;
-        this.IYbiYewTLg.Location = new System.Drawing.Point(416, 8);
-        this.IYbiYewTLg.Name = "IYbiYewTLg";
-        this.IYbiYewTLg.Size = new System.Drawing.Size(300, 21);
-        this.IYbiYewTLg.TabIndex = 7;
-        this.tBbiZcO4Y7.Location = new System.Drawing.Point(416, 32);
-        this.tBbiZcO4Y7.Name = "tBbiZcO4Y7";
-        this.tBbiZcO4Y7.Size = new System.Drawing.Size(300, 21);
-        this.tBbiZcO4Y7.TabIndex = 8;
-        this.bcuiwKr5Tf.Location = new System.Drawing.Point(416, 56);
-        this.bcuiwKr5Tf.Name = "bcuiwKr5Tf";
-        this.bcuiwKr5Tf.Size = new System.Drawing.Size(300, 21);
-        this.bcuiwKr5Tf.TabIndex = 9;
+        this.secondarySideSearch.Location = new System.Drawing.Point(416, 8);
+        this.secondarySideSearch.Name = "IYbiYewTLg";
+        this.secondarySideSearch.Size = new System.Drawing.Size(300, 21);
+        this.secondarySideSearch.TabIndex = 7;
+        this.secondarySideFilter.Location = new System.Drawing.Point(416, 32);
+        this.secondarySideFilter.Name = "tBbiZcO4Y7";
+        this.secondarySideFilter.Size = new System.Drawing.Size(300, 21);
+        this.secondarySideFilter.TabIndex = 8;
+        this.secondaryFilterCondition.Location = new System.Drawing.Point(416, 56);
+        this.secondaryFilterCondition.Name = "bcuiwKr5Tf";
+        this.secondaryFilterCondition.Size = new System.Drawing.Size(300, 21);
+        this.secondaryFilterCondition.TabIndex = 9;
         this.primaryColor.Location = new System.Drawing.Point(416, 80);
         this.primaryColor.Name = "primaryColor";
         this.primaryColor.Size = new System.Drawing.Size(150, 21);
         this.primaryColor.TabIndex = 10;
-        this.HGti0W3S5r.Location = new System.Drawing.Point(416, 104);
-        this.HGti0W3S5r.Name = "HGti0W3S5r";
-        this.HGti0W3S5r.Size = new System.Drawing.Size(300, 18);
-        this.HGti0W3S5r.TabIndex = 11;
-        this.eZSivjkTNm.Location = new System.Drawing.Point(416, 124);
-        this.eZSivjkTNm.Name = "eZSivjkTNm";
-        this.eZSivjkTNm.Size = new System.Drawing.Size(400, 200);
-        this.eZSivjkTNm.TabIndex = 12;
+        this.secondarySideLabel.Location = new System.Drawing.Point(416, 104);
+        this.secondarySideLabel.Name = "HGti0W3S5r";
+        this.secondarySideLabel.Size = new System.Drawing.Size(300, 18);
+        this.secondarySideLabel.TabIndex = 11;
+        this.secondaryGrid.Location = new System.Drawing.Point(416, 124);
+        this.secondaryGrid.Name = "eZSivjkTNm";
+        this.secondaryGrid.Size = new System.Drawing.Size(400, 200);
+        this.secondaryGrid.TabIndex = 12;
         this.secondaryTotalLabel.Location = new System.Drawing.Point(416, 328);
         this.secondaryTotalLabel.Name = "secondaryTotalLabel";
         this.secondaryTotalLabel.Size = new System.Drawing.Size(400, 18);
         this.secondaryTotalLabel.TabIndex = 13;
         // the comparison: price list, report mode and its second choice, multiplier, compare button, result grid
-        this.HGriCXFYRw.Location = new System.Drawing.Point(8, 352);
-        this.HGriCXFYRw.Name = "HGriCXFYRw";
-        this.HGriCXFYRw.Size = new System.Drawing.Size(200, 21);
-        this.HGriCXFYRw.TabIndex = 14;
-        this.L5ei612ruI.Location = new System.Drawing.Point(216, 352);
-        this.L5ei612ruI.Name = "L5ei612ruI";
-        this.L5ei612ruI.Size = new System.Drawing.Size(200, 21);
-        this.L5ei612ruI.TabIndex = 15;
+        this.priceCombo.Location = new System.Drawing.Point(8, 352);
+        this.priceCombo.Name = "HGriCXFYRw";
+        this.priceCombo.Size = new System.Drawing.Size(200, 21);
+        this.priceCombo.TabIndex = 14;
+        this.reportCombo.Location = new System.Drawing.Point(216, 352);
+        this.reportCombo.Name = "L5ei612ruI";
+        this.reportCombo.Size = new System.Drawing.Size(200, 21);
+        this.reportCombo.TabIndex = 15;
         this.eqZiUmcsts.Location = new System.Drawing.Point(424, 352);
         this.eqZiUmcsts.Name = "eqZiUmcsts";
         this.eqZiUmcsts.Size = new System.Drawing.Size(200, 21);
         this.eqZiUmcsts.TabIndex = 16;
-        this.WTfireO8iF.Location = new System.Drawing.Point(632, 352);
-        this.WTfireO8iF.Name = "WTfireO8iF";
-        this.WTfireO8iF.Size = new System.Drawing.Size(100, 21);
-        this.WTfireO8iF.TabIndex = 17;
+        this.quantityFactor.Location = new System.Drawing.Point(632, 352);
+        this.quantityFactor.Name = "WTfireO8iF";
+        this.quantityFactor.Size = new System.Drawing.Size(100, 21);
+        this.quantityFactor.TabIndex = 17;
         this.cDoCompare.Location = new System.Drawing.Point(740, 352);
         this.cDoCompare.Name = "cDoCompare";
         this.cDoCompare.Size = new System.Drawing.Size(76, 23);
         this.cDoCompare.TabIndex = 18;
-        this.oqeicKWplo.Location = new System.Drawing.Point(8, 380);
-        this.oqeicKWplo.Name = "oqeicKWplo";
-        this.oqeicKWplo.Size = new System.Drawing.Size(808, 200);
-        this.oqeicKWplo.TabIndex = 19;
+        this.resultGrid.Location = new System.Drawing.Point(8, 380);
+        this.resultGrid.Name = "oqeicKWplo";
+        this.resultGrid.Size = new System.Drawing.Size(808, 200);
+        this.resultGrid.TabIndex = 19;
         this.summaryLabel.Location = new System.Drawing.Point(8, 584);
         this.summaryLabel.Name = "summaryLabel";
         this.summaryLabel.Size = new System.Drawing.Size(808, 18);
         this.summaryLabel.TabIndex = 20;
         // saving a side as a manufacture model: side, item or group sources, material, quantity, add button
-        this.vTbglbIHxT.Location = new System.Drawing.Point(8, 608);
-        this.vTbglbIHxT.Name = "vTbglbIHxT";
-        this.vTbglbIHxT.Size = new System.Drawing.Size(200, 21);
-        this.vTbglbIHxT.TabIndex = 21;
+        this.sourceCombo.Location = new System.Drawing.Point(8, 608);
+        this.sourceCombo.Name = "vTbglbIHxT";
+        this.sourceCombo.Size = new System.Drawing.Size(200, 21);
+        this.sourceCombo.TabIndex = 21;
         this.ItemFilterSearch.Location = new System.Drawing.Point(216, 608);
         this.ItemFilterSearch.Name = "ItemFilterSearch";
         this.ItemFilterSearch.Size = new System.Drawing.Size(196, 21);
@@ -438,28 +438,28 @@ public partial class ModelsPreview_Compare : XtrCloseForm
         this.addSelectedItemsButton.Name = "addSelectedItemsButton";
         this.addSelectedItemsButton.Size = new System.Drawing.Size(138, 23);
         this.addSelectedItemsButton.TabIndex = 28;
-        this.Controls.Add(this.x40iMXAy0o);
-        this.Controls.Add(this.Y4kiArFbDt);
-        this.Controls.Add(this.qx7iVt4HwM);
+        this.Controls.Add(this.primarySideSearch);
+        this.Controls.Add(this.primarySideFilter);
+        this.Controls.Add(this.primaryFilterCondition);
         this.Controls.Add(this.IplgXPTybI);
-        this.Controls.Add(this.Dv2ieB2xLl);
-        this.Controls.Add(this.JBPigUhs8L);
+        this.Controls.Add(this.primarySideLabel);
+        this.Controls.Add(this.primaryGrid);
         this.Controls.Add(this.primaryTotalLabel);
-        this.Controls.Add(this.IYbiYewTLg);
-        this.Controls.Add(this.tBbiZcO4Y7);
-        this.Controls.Add(this.bcuiwKr5Tf);
+        this.Controls.Add(this.secondarySideSearch);
+        this.Controls.Add(this.secondarySideFilter);
+        this.Controls.Add(this.secondaryFilterCondition);
         this.Controls.Add(this.primaryColor);
-        this.Controls.Add(this.HGti0W3S5r);
-        this.Controls.Add(this.eZSivjkTNm);
+        this.Controls.Add(this.secondarySideLabel);
+        this.Controls.Add(this.secondaryGrid);
         this.Controls.Add(this.secondaryTotalLabel);
-        this.Controls.Add(this.HGriCXFYRw);
-        this.Controls.Add(this.L5ei612ruI);
+        this.Controls.Add(this.priceCombo);
+        this.Controls.Add(this.reportCombo);
         this.Controls.Add(this.eqZiUmcsts);
-        this.Controls.Add(this.WTfireO8iF);
+        this.Controls.Add(this.quantityFactor);
         this.Controls.Add(this.cDoCompare);
-        this.Controls.Add(this.oqeicKWplo);
+        this.Controls.Add(this.resultGrid);
         this.Controls.Add(this.summaryLabel);
-        this.Controls.Add(this.vTbglbIHxT);
+        this.Controls.Add(this.sourceCombo);
         this.Controls.Add(this.ItemFilterSearch);
         this.Controls.Add(this.ItemSearch);
         this.Controls.Add(this.GroupFilterSearch);
@@ -471,30 +471,30 @@ public partial class ModelsPreview_Compare : XtrCloseForm
         this.Name = "ModelsPreview_Compare";
         // Wired by the handlers' names and what they do.
         this.Load += new System.EventHandler(this.LoadCurrencies);
-        this.x40iMXAy0o.ValueChanged += new System.EventHandler(this.SearchItems);
-        this.IYbiYewTLg.ValueChanged += new System.EventHandler(this.SearchItems2);
-        this.Y4kiArFbDt.ValueChanged += new System.EventHandler(this.sSearch_SearchChanged);
-        this.tBbiZcO4Y7.ValueChanged += new System.EventHandler(this.sSearch_SearchChanged);
-        this.HGriCXFYRw.SelectedIndexChanged += new System.EventHandler(this.cSearchs_SelectedIndexChanged);
-        this.L5ei612ruI.SelectedIndexChanged += new System.EventHandler(this.cSearch_SelectedIndexChanged);
+        this.primarySideSearch.ValueChanged += new System.EventHandler(this.SearchItems);
+        this.secondarySideSearch.ValueChanged += new System.EventHandler(this.SearchItems2);
+        this.primarySideFilter.ValueChanged += new System.EventHandler(this.sSearch_SearchChanged);
+        this.secondarySideFilter.ValueChanged += new System.EventHandler(this.sSearch_SearchChanged);
+        this.priceCombo.SelectedIndexChanged += new System.EventHandler(this.cSearchs_SelectedIndexChanged);
+        this.reportCombo.SelectedIndexChanged += new System.EventHandler(this.cSearch_SelectedIndexChanged);
         this.eqZiUmcsts.SelectedIndexChanged += new System.EventHandler(this.cSearch_SelectedIndexChanged);
-        this.vTbglbIHxT.SelectedIndexChanged += new System.EventHandler(this.OnSourceTypeChanged);
+        this.sourceCombo.SelectedIndexChanged += new System.EventHandler(this.OnSourceTypeChanged);
         this.cDoCompare.Click += new System.EventHandler(this.cDoCompare_Click);
         this.addSelectedItemsButton.Click += new System.EventHandler(this.OnAddSelectedItemsClicked);
         this.IplgXPTybI.ValueChanged += new System.EventHandler(this.OnPrimaryColorChanged);
         this.primaryColor.ValueChanged += new System.EventHandler(this.OnSecondaryColorChanged);
-        this.JBPigUhs8L.AfterCellValueChanged += new CellEventHandler(this.OnPrimaryGridCellEdited);
-        this.eZSivjkTNm.AfterCellValueChanged += new CellEventHandler(this.OnSecondaryGridCellEdited);
-        this.oqeicKWplo.AfterCellValueChanged += new CellEventHandler(this.OnSummaryGridCellEdited);
+        this.primaryGrid.AfterCellValueChanged += new CellEventHandler(this.OnPrimaryGridCellEdited);
+        this.secondaryGrid.AfterCellValueChanged += new CellEventHandler(this.OnSecondaryGridCellEdited);
+        this.resultGrid.AfterCellValueChanged += new CellEventHandler(this.OnSummaryGridCellEdited);
         this.ResumeLayout(false);
     }
 
     /// <summary>The prices of the three grids after a comparison (CalculateGridPrices by the price list's choice).</summary>
     private void CheckPrices()
     {
-        CalculateGridPrices(JBPigUhs8L);
-        CalculateGridPrices(eZSivjkTNm);
-        CalculateGridPrices(oqeicKWplo);
+        CalculateGridPrices(primaryGrid);
+        CalculateGridPrices(secondaryGrid);
+        CalculateGridPrices(resultGrid);
     }
 
     // Does nothing: nothing shows which data source a grid takes when the price list changes.

@@ -44,17 +44,17 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         }
         void StartColumns()
         {
-            GridSearchCols(JBPigUhs8L, true);
-            GridSearchCols(eZSivjkTNm, true);
+            GridSearchCols(primaryGrid, true);
+            GridSearchCols(secondaryGrid, true);
             // The third grid gets no output-module column, because the flag is false here.
-            GridSearchCols(oqeicKWplo, false);
+            GridSearchCols(resultGrid, false);
         }
         void LoadCurrencies(object sender, EventArgs e)
         {
-            foreach (DataRow r in DatabaseValues.PricesTable().Rows) HGriCXFYRw.AddItem(r["Currency"], Functions.CString(r["CurrencyName"]));
+            foreach (DataRow r in DatabaseValues.PricesTable().Rows) priceCombo.AddItem(r["Currency"], Functions.CString(r["CurrencyName"]));
             // This picks the first currency without checking the count, so at least one price row
             // is expected.
-            HGriCXFYRw.SelectedIndex = 0;
+            priceCombo.SelectedIndex = 0;
             PriceColumn();
             // Columns are added once the currency list is loaded, which keeps this running after
             // the list is filled.
@@ -62,9 +62,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         }
         void cSearchs_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetAllDataSource(JBPigUhs8L);
-            SetAllDataSource(eZSivjkTNm);
-            SetAllDataSource(oqeicKWplo);
+            SetAllDataSource(primaryGrid);
+            SetAllDataSource(secondaryGrid);
+            SetAllDataSource(resultGrid);
         }
         void cSearch_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -73,9 +73,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             Functions.ExcuteThis("DELETE FROM Items_ComparePrice WHERE [Selected] = FALSE");
             // The second argument tags which side a row came from: 1 for the first grid, 2 for the
             // second. The combo filled in RefreshPricesTable uses the same 1 and 2 as its keys.
-            FillTablesPrices(JBPigUhs8L, 1);
-            FillTablesPrices(eZSivjkTNm, 2);
-            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ShowGridData(oqeicKWplo, Functions.GetTable(GetShowStatement(), DataAccessingType.StaticSQL));
+            FillTablesPrices(primaryGrid, 1);
+            FillTablesPrices(secondaryGrid, 2);
+            Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.ShowGridData(resultGrid, Functions.GetTable(GetShowStatement(), DataAccessingType.StaticSQL));
             // FindSelected reads the columns of the freshly shown table, so it has to run after
             // ShowGridData.
             FindSelected();
@@ -85,20 +85,20 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         {
             // Color.Empty means the side has no colour of its own, and the column then keeps its
             // style.
-            if (JBPigUhs8L.BackColor != Color.Empty) oqeicKWplo.Cols["Used"].CellStyle.BackColor = JBPigUhs8L.BackColor;
-            if (oqeicKWplo.Cols.KeyExists(StringTable.StringTable.GetString2(62106)))
+            if (primaryGrid.BackColor != Color.Empty) resultGrid.Cols["Used"].CellStyle.BackColor = primaryGrid.BackColor;
+            if (resultGrid.Cols.KeyExists(StringTable.StringTable.GetString2(62106)))
             {
-                if (eZSivjkTNm.BackColor != Color.Empty) oqeicKWplo.Cols[StringTable.StringTable.GetString2(62106)].CellStyle.BackColor = eZSivjkTNm.BackColor;
+                if (secondaryGrid.BackColor != Color.Empty) resultGrid.Cols[StringTable.StringTable.GetString2(62106)].CellStyle.BackColor = secondaryGrid.BackColor;
                 // When both sides share one colour, shading a cell could not tell which side needs
                 // more, so the loop is skipped.
-                if (JBPigUhs8L.BackColor != eZSivjkTNm.BackColor)
+                if (primaryGrid.BackColor != secondaryGrid.BackColor)
                 {
-                    for (int i = 0; i < oqeicKWplo.Rows.Count; i++)
+                    for (int i = 0; i < resultGrid.Rows.Count; i++)
                     {
                         // Only the larger quantity colours the cell. Equal quantities leave
                         // PriceIn as it was, which may still hold a colour from an earlier pass.
-                        if (Functions.CNumber(oqeicKWplo["Used", i]) > Functions.CNumber(oqeicKWplo[StringTable.StringTable.GetString2(62106), i])) oqeicKWplo.Cells[i, "PriceIn"].BackColor = JBPigUhs8L.BackColor;
-                        else if (Functions.CNumber(oqeicKWplo["Used", i]) < Functions.CNumber(oqeicKWplo[StringTable.StringTable.GetString2(62106), i])) oqeicKWplo.Cells[i, "PriceIn"].BackColor = eZSivjkTNm.BackColor;
+                        if (Functions.CNumber(resultGrid["Used", i]) > Functions.CNumber(resultGrid[StringTable.StringTable.GetString2(62106), i])) resultGrid.Cells[i, "PriceIn"].BackColor = primaryGrid.BackColor;
+                        else if (Functions.CNumber(resultGrid["Used", i]) < Functions.CNumber(resultGrid[StringTable.StringTable.GetString2(62106), i])) resultGrid.Cells[i, "PriceIn"].BackColor = secondaryGrid.BackColor;
                     }
                 }
             }
@@ -110,7 +110,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         private string GetShowStatement()
         {
             string query = "";
-            switch (L5ei612ruI.SelectedIndex)
+            switch (reportCombo.SelectedIndex)
             {
                 case 0:
                     switch (eqZiUmcsts.SelectedIndex)
@@ -127,7 +127,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
                     query = StringTable.StringTable.GetString2(91272) + ModFieldQuery() + StringTable.StringTable.GetString2(91348);
                     break;
             }
-            return query = XtrGridTools.GetShowStatement(oqeicKWplo, query);
+            return query = XtrGridTools.GetShowStatement(resultGrid, query);
         }
         void FillTablesPrices(XtrEnterDataGrid grid, int tableKind)
         {
@@ -148,7 +148,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
                     // The quantity is scaled by the multiplier, which counts as 1 when it has no
                     // number. For example, Used 4 with a multiplier of 3 stores 12. Single quotes
                     // in the item name are doubled so the SQL literal stays closed.
-                    string[] ss = { "'", Functions.CString(grid["ItemName", i]).Replace("'", "''"), "' ,", (Functions.CNumber(grid["Used", i]) * Functions.IsNoNumber(WTfireO8iF.Value, 1)).ToString(), " ,", usedType.ToString(), " ,", tableKind.ToString() };
+                    string[] ss = { "'", Functions.CString(grid["ItemName", i]).Replace("'", "''"), "' ,", (Functions.CNumber(grid["Used", i]) * Functions.IsNoNumber(quantityFactor.Value, 1)).ToString(), " ,", usedType.ToString(), " ,", tableKind.ToString() };
                     itemCode = string.Concat(ss);
                     // The output module is only added when the row has one. The column list and
                     // the value list grow together, so they stay the same length.
@@ -163,7 +163,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         }
         void SearchItems(object sender, EventArgs e)
         {
-            ItemSearch1(JBPigUhs8L, SearchCondition1(JBPigUhs8L, x40iMXAy0o.Value));
+            ItemSearch1(primaryGrid, SearchCondition1(primaryGrid, primarySideSearch.Value));
             RefreshPricesTable();
         }
         void ItemSearch1(XtrEnterDataGrid grid, string filter)
@@ -182,7 +182,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         } 
         void SearchItems2(object sender, EventArgs e)
         {
-            ItemSearch1(eZSivjkTNm, SearchCondition1(eZSivjkTNm, IYbiYewTLg.Value));
+            ItemSearch1(secondaryGrid, SearchCondition1(secondaryGrid, secondarySideSearch.Value));
             RefreshPricesTable();
         }
         void sSearch_SearchChanged(object sender, EventArgs e)
@@ -195,33 +195,33 @@ namespace Dalratra.Forms.DataEntry.Manufacture
         }
         void SearchVals()
         {
-            Y4kiArFbDt.SearchCondition = (qx7iVt4HwM.IsEmpty) ? "" : StringTable.StringTable.GetString2(92676) + Functions.CString(qx7iVt4HwM.Value).Replace("'", "''") + "'";
-            tBbiZcO4Y7.SearchCondition = (bcuiwKr5Tf.IsEmpty) ? "" : StringTable.StringTable.GetString2(92676) + Functions.CString(bcuiwKr5Tf.Value).Replace("'", "''") + "'";
+            primarySideFilter.SearchCondition = (primaryFilterCondition.IsEmpty) ? "" : StringTable.StringTable.GetString2(92676) + Functions.CString(primaryFilterCondition.Value).Replace("'", "''") + "'";
+            secondarySideFilter.SearchCondition = (secondaryFilterCondition.IsEmpty) ? "" : StringTable.StringTable.GetString2(92676) + Functions.CString(secondaryFilterCondition.Value).Replace("'", "''") + "'";
             // With no value in the first filter, the search is open to customers. Once it has a
             // value, the search widens to customers or suppliers and is limited to Type 1.
-            x40iMXAy0o.SearchAutoType = (Y4kiArFbDt.IsEmpty) ? ICardType.Customers : ICardType.CustomersOrSuppliers;
-            x40iMXAy0o.SearchCondition = (Y4kiArFbDt.IsEmpty) ? "" : "where Type = 1";
+            primarySideSearch.SearchAutoType = (primarySideFilter.IsEmpty) ? ICardType.Customers : ICardType.CustomersOrSuppliers;
+            primarySideSearch.SearchCondition = (primarySideFilter.IsEmpty) ? "" : "where Type = 1";
             // The second side follows the same rule, but is limited to Type 2.
-            IYbiYewTLg.SearchAutoType = (tBbiZcO4Y7.IsEmpty) ? ICardType.Customers : ICardType.CustomersOrSuppliers;
-            IYbiYewTLg.SearchCondition = (tBbiZcO4Y7.IsEmpty) ? "" : "where Type = 2";
+            secondarySideSearch.SearchAutoType = (secondarySideFilter.IsEmpty) ? ICardType.Customers : ICardType.CustomersOrSuppliers;
+            secondarySideSearch.SearchCondition = (secondarySideFilter.IsEmpty) ? "" : "where Type = 2";
         }
         void RefreshPricesTable()
         {
             // With no selection, each side's label falls back to the translated module term. The
             // second side adds " Header" so its label stays distinct from the first.
-            Dv2ieB2xLl.Text = x40iMXAy0o.IsEmpty ? ProgramLanguage.Term(StringTable.StringTable.GetString2(90012)) : x40iMXAy0o.Text;
-            HGti0W3S5r.Text = IYbiYewTLg.IsEmpty ? ProgramLanguage.Term(StringTable.StringTable.GetString2(90012)) + " Header" : IYbiYewTLg.Text;
+            primarySideLabel.Text = primarySideSearch.IsEmpty ? ProgramLanguage.Term(StringTable.StringTable.GetString2(90012)) : primarySideSearch.Text;
+            secondarySideLabel.Text = secondarySideSearch.IsEmpty ? ProgramLanguage.Term(StringTable.StringTable.GetString2(90012)) + " Header" : secondarySideSearch.Text;
             // The combo is rebuilt from the two labels just set, so its keys 1 and 2 always follow
             // the current names.
-            vTbglbIHxT.Items.Clear();
-            vTbglbIHxT.AddItem((Int32)1, Dv2ieB2xLl.Text);
-            vTbglbIHxT.AddItem((Int32)2, HGti0W3S5r.Text);
+            sourceCombo.Items.Clear();
+            sourceCombo.AddItem((Int32)1, primarySideLabel.Text);
+            sourceCombo.AddItem((Int32)2, secondarySideLabel.Text);
         }
         void PrepareGrids()
         {
-            PrepareGrid(JBPigUhs8L);
-            PrepareGrid(eZSivjkTNm);
-            PrepareGrid(oqeicKWplo);
+            PrepareGrid(primaryGrid);
+            PrepareGrid(secondaryGrid);
+            PrepareGrid(resultGrid);
         }
     }
 }

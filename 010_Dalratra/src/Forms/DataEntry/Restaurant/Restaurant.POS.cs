@@ -25,7 +25,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             splitCount = value;
             SplitTablePanel panel = splitTables;
             bool enabled;
-            MNEDK02Hj6e.Enabled = enabled = splitCount > 1;
+            closeSplitButton.Enabled = enabled = splitCount > 1;
             panel.Enabled = enabled;
             mergeButton.Text = ProgramLanguage.Term(StringTable.StringTable.GetString2(513320));
             if (splitCount > 1)
@@ -167,14 +167,14 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         }
         private void OnSearchEnter(object sender, EventArgs e)
         {
-            if (wL1DKt3guen.IsEmpty) return;
+            if (itemSearch.IsEmpty) return;
             if (GetQuantity() > 0)
             {
-                AddItem(wL1DKt3guen.Value, GetQuantity());
+                AddItem(itemSearch.Value, GetQuantity());
                 SetQuantity(0);
             }
             else
-                AddItem(wL1DKt3guen.Value,1);
+                AddItem(itemSearch.Value,1);
         }
         private void OnDataChanged(object sender, BooleanEventArgs e)
         {
@@ -190,18 +190,18 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         }
         private void EditSelectedItemAmount(object sender, MouseEventArgs e)
         {
-            double amount = KFODKMiartw.SelectedRows[0].GetDouble(StringTable.StringTable.GetString2(11838));
+            double amount = PaymentsView.SelectedRows[0].GetDouble(StringTable.StringTable.GetString2(11838));
             StringAndBool result = new EnterNumber().ShowMe(amount.ToString(), '\0');
             if (result.BoolValue)
             {
                 amount = Functions.CNumber(result.StringValue);
                 if (amount > 0)
                 {
-                    KFODKMiartw.SelectedRows[0][StringTable.StringTable.GetString2(11838)] = amount;
-                    KFODKMiartw.SelectedRows[0].ResitView();
+                    PaymentsView.SelectedRows[0][StringTable.StringTable.GetString2(11838)] = amount;
+                    PaymentsView.SelectedRows[0].ResitView();
                 }
                 else
-                    KFODKMiartw.Controls.Remove(KFODKMiartw.SelectedRows[0]);
+                    PaymentsView.Controls.Remove(PaymentsView.SelectedRows[0]);
             }
         }
         private void OnPanelResized(object sender, EventArgs e)

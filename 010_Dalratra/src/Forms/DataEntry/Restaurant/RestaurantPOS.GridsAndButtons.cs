@@ -61,13 +61,13 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             OrderDetailsView.ViewText.AddItem(Color.MidnightBlue, new Font(Font.FontFamily, 12f), "C");
             OrderDetailsView.ViewText.AddItem(Color.MistyRose, new Font(Font.FontFamily, 12f), "D");
 
-            KFODKMiartw.Cols.AddNumber("DetailTotal", "DetailTotal", true, "", "", DatabaseProperties.ValuesFormat);
-            KFODKMiartw.Cols.AddTextCol("Pvt_Title");
-            KFODKMiartw.Cols.AddSearchCol("RST_Payment_Method", "RST_Payment_Method", true, ICardType.Currency);
-            KFODKMiartw.Cols.AddSearchCol("Treasury_Id", "Treasury_Id", false, ICardType.NormalAccounts);
-            KFODKMiartw.Cols.AddSearchCol("CreditCardID", "CreditCardName", false, ICardType.CreditCards);
-            KFODKMiartw.Cols.AddSearchCol("AccountID", "AccountName", true, ICardType.PayMethod);
-            var totalText = KFODKMiartw.ViewText.AddItem(Color.MidnightBlue, new Font(Font.FontFamily, 12f), "Total_Cost_Represent");
+            PaymentsView.Cols.AddNumber("DetailTotal", "DetailTotal", true, "", "", DatabaseProperties.ValuesFormat);
+            PaymentsView.Cols.AddTextCol("Pvt_Title");
+            PaymentsView.Cols.AddSearchCol("RST_Payment_Method", "RST_Payment_Method", true, ICardType.Currency);
+            PaymentsView.Cols.AddSearchCol("Treasury_Id", "Treasury_Id", false, ICardType.NormalAccounts);
+            PaymentsView.Cols.AddSearchCol("CreditCardID", "CreditCardName", false, ICardType.CreditCards);
+            PaymentsView.Cols.AddSearchCol("AccountID", "AccountName", true, ICardType.PayMethod);
+            var totalText = PaymentsView.ViewText.AddItem(Color.MidnightBlue, new Font(Font.FontFamily, 12f), "Total_Cost_Represent");
             totalText.ViewCondition = "DetailTotal!=0";
 
 
@@ -78,7 +78,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             totalText.ViewCondition2 = "AccountID>0";
             totalText.CalcStatement2 = "Refund" + amountField + "Paid";
             totalText.CalcStatement3 = "Refund" + amountField + "Rest";
-            KFODKMiartw.ViewText.Items[0] = totalText;
+            PaymentsView.ViewText.Items[0] = totalText;
             RefreshTotals();
         }
 

@@ -62,8 +62,8 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         /// read it from there.
         /// </summary>
         private String Term(String Trm) { String Y = OptionCollection[Trm]; if (Functions.NoText(Y)) OptionCollection[Trm] = Y = ProgramLanguage.Term(Trm); return Y; }
-        private Int32 GetGroupCount() { return WSUD2X1VGn3; }
-        private void SetGroupCount(Int32 value) { WSUD2X1VGn3 = value; PaymentGroupBox.Text = Term("Table"); if (WSUD2X1VGn3 > 0) PaymentGroupBox.Text = PaymentGroupBox.Text + " (" + WSUD2X1VGn3.ToString() + ")"; }
+        private Int32 GetGroupCount() { return groupCount; }
+        private void SetGroupCount(Int32 value) { groupCount = value; PaymentGroupBox.Text = Term("Table"); if (groupCount > 0) PaymentGroupBox.Text = PaymentGroupBox.Text + " (" + groupCount.ToString() + ")"; }
         private Int32 TmpQty
         {
             // The setter rebuilds the label, for example "Qty (12)>Total"; the arrow follows the

@@ -976,7 +976,6 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         // The payments list under the names RestaurantPOS.ConstructorAndData/.3/.5 and Restaurant.POS.cs read it by: each holds the bill's
         // payment rows (amount, currency, rate) and its columns (payment method, treasury, credit card, account).
         private Controls.SpControls.DataListDetailsView paymentsGrid { get { return PaymentsView; } }
-        private Controls.SpControls.DataListDetailsView KFODKMiartw { get { return PaymentsView; } }
         private Controls.SpControls.DataListDetailsView ExtraTable { get { return PaymentsView; } }
         // The running total of the payment-method rows (AddPaymentMethodRow).
         private double PaymentsTotal;
@@ -985,7 +984,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         // The lists of void reasons; nothing in the tree fills them, so none is offered.
         private System.Collections.Generic.List<ThreeStringsValues> voidReasonLists = new System.Collections.Generic.List<ThreeStringsValues>();
         // The number of tables in the payment group's caption (Get/SetGroupCount).
-        private int WSUD2X1VGn3;
+        private int groupCount;
         // The read-only mode and the items grid's own read-only flag kept while it is on.
         private bool readOnlyMode;
         private bool savedGridReadOnly;
@@ -995,9 +994,5 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         // Set when a details list saves the record from its own save (RestaurantPOS.NumberPadAndSave).
         private bool h7putIZern;
         private System.Drawing.Color CaptionColor;
-        // The item search whose ValueChanged runs OnSearchEnter (Restaurant.POS.cs).
-        private Controls.EnterDataXtra.XtrSearchData wL1DKt3guen { get { return itemSearch; } }
-        // The close-split button beside mergeButton: enabled while the bill is split (SetSplitCount).
-        private XtrButton MNEDK02Hj6e { get { return closeSplitButton; } }
     }
 }

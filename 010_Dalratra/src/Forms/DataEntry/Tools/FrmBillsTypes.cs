@@ -239,7 +239,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private XtrSearchData BillTypes_CostAccountPE;
 
-        internal XtrDataCombo fGHkXyInRU;
+        internal XtrDataCombo fileTypeCombo;
 
         private XtrButton deleteButton;
 
@@ -423,7 +423,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.rbk_BillTypes_Internal = new XtrDataRadio();
             this.OBDAVO_Label53 = new ObdavoLabel();
             this.BillTypes_CostAccountPE = new XtrSearchData();
-            this.fGHkXyInRU = new XtrDataCombo();
+            this.fileTypeCombo = new XtrDataCombo();
             this.deleteButton = new XtrButton();
             this.SecondarySearch = new XtrSearchData();
             this.AnderControlFour = new XtrAnderControl();
@@ -1106,12 +1106,12 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.BillTypes_CostAccountPE.Size = new System.Drawing.Size(300, 21);
             this.BillTypes_CostAccountPE.TabIndex = 93;
             // 
-            // fGHkXyInRU
+            // fileTypeCombo
             // 
-            this.fGHkXyInRU.Location = new System.Drawing.Point(10, 1279);
-            this.fGHkXyInRU.Name = "fGHkXyInRU";
-            this.fGHkXyInRU.Size = new System.Drawing.Size(300, 21);
-            this.fGHkXyInRU.TabIndex = 94;
+            this.fileTypeCombo.Location = new System.Drawing.Point(10, 1279);
+            this.fileTypeCombo.Name = "fGHkXyInRU";
+            this.fileTypeCombo.Size = new System.Drawing.Size(300, 21);
+            this.fileTypeCombo.TabIndex = 94;
             // 
             // deleteButton
             // 
@@ -1418,7 +1418,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.Controls.Add(this.rbk_BillTypes_Internal);
             this.Controls.Add(this.OBDAVO_Label53);
             this.Controls.Add(this.BillTypes_CostAccountPE);
-            this.Controls.Add(this.fGHkXyInRU);
+            this.Controls.Add(this.fileTypeCombo);
             this.Controls.Add(this.deleteButton);
             this.Controls.Add(this.SecondarySearch);
             this.Controls.Add(this.AnderControlFour);

@@ -108,7 +108,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         private void RefreshNumber(object c, EventArgs e)
         {
 
-            QuantityInput.Number = Functions.GetNumber(DateFormat2.Invoke(StringLookup.StringPool.GetString2(670846), SlotHolderA.ReadCurrent(Sa7DzvDelvA, SlotHolderA.Slot07), StringLookup.StringPool.GetString2(1378), DateFormat2.Default), DataAccessingType.ComputeString); ;
+            QuantityInput.Number = Functions.GetNumber(DateFormat2.Invoke(StringLookup.StringPool.GetString2(670846), SlotHolderA.ReadCurrent(sourceCombo, SlotHolderA.Slot07), StringLookup.StringPool.GetString2(1378), DateFormat2.Default), DataAccessingType.ComputeString); ;
         }
 
         private void SetCurrentIdAndSave(object c, EventArgs e)
@@ -125,7 +125,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             QuantityInput.Number = 0;
             ClearEntries();
-            QuantityInput.Number = Functions.GetNumber(DateFormat2.Invoke(StringLookup.StringPool.GetString2(670846), SlotHolderA.ReadCurrent(Sa7DzvDelvA, SlotHolderA.Slot07), StringLookup.StringPool.GetString2(1378), DateFormat2.Default), DataAccessingType.ComputeString);
+            QuantityInput.Number = Functions.GetNumber(DateFormat2.Invoke(StringLookup.StringPool.GetString2(670846), SlotHolderA.ReadCurrent(sourceCombo, SlotHolderA.Slot07), StringLookup.StringPool.GetString2(1378), DateFormat2.Default), DataAccessingType.ComputeString);
         }
 
         private void ExecuteIfRecordExists(object c, EventArgs e)

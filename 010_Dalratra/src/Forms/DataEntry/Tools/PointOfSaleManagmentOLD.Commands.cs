@@ -88,7 +88,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 			CategoryCombo.ValueMember = "ID";
 			ItemGrid.AddText("Tel_No", Translator.Term("TelNo"), 125, true);
 			ItemGrid.AddNumber("Incoming_Id", Translator.Term("InncomingID"), false, 50, "0", "", "", "");
-			QuantityInput.Number = Functions.GetNumber(string.Concat("Select Max (Indexer) From ", Sa7DzvDelvA.GetValue, ";"), DataAccessingType.Main);
+			QuantityInput.Number = Functions.GetNumber(string.Concat("Select Max (Indexer) From ", sourceCombo.GetValue, ";"), DataAccessingType.Main);
 			LoadTable();
 			LoadIncomings();
 			pOrderSettings.Visible = false;

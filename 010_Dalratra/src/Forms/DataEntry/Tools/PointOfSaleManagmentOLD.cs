@@ -114,9 +114,9 @@ namespace Dalratra.Forms.DataEntry.Tools
                 // Compares positions, not IDs; both combos list the same rows in the same order,
                 // so equal positions mean the same store. Two matching positions are refused even
                 // when both are -1 (nothing selected), but both may rest on the first 'Not Needed' row.
-                if (Sa7DzvDelvA.SelectedIndex == targetCombo.SelectedIndex && Sa7DzvDelvA.SelectedIndex != 0)
+                if (sourceCombo.SelectedIndex == targetCombo.SelectedIndex && sourceCombo.SelectedIndex != 0)
                 {
-                    ShowError(Sa7DzvDelvA);
+                    ShowError(sourceCombo);
                     ShowError(targetCombo);
                     return false;
                 }
@@ -151,9 +151,9 @@ namespace Dalratra.Forms.DataEntry.Tools
         private void LoadComboData()
         {
             System.Data.DataTable TheTable = Classes.Functions.GetTable("SELECT 1 AS ID,'<'+translate_Lang('Not Needed')+'>' AS NAME  UNION ALL SELECT ID,NAME FROM stor_setting;", DataAccessingType.Normal);
-            targetCombo.DisplayMember = Sa7DzvDelvA.DisplayMember = "NAME";
-            targetCombo.ValueMember = Sa7DzvDelvA.ValueMember = "ID";
-            Sa7DzvDelvA.DataSource = TheTable;
+            targetCombo.DisplayMember = sourceCombo.DisplayMember = "NAME";
+            targetCombo.ValueMember = sourceCombo.ValueMember = "ID";
+            sourceCombo.DataSource = TheTable;
             // targetCombo gets its own table from CopyFromTable instead of TheTable. Two combos
             // bound to one table in the same binding context move together, so their selections
             // could never differ.

@@ -69,7 +69,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // means nothing was ever registered, so there is nothing to release.
             if (disposing && components != null)
             {
-                kUCYRAGJKdDRrib2pt.Apply(components, kUCYRAGJKdDRrib2pt.DisposeAction);
+                CloseDisposer.Apply(components, CloseDisposer.DisposeAction);
             }
             // This runs on both paths, even when components is null, so the base class always gets
             // its own cleanup.

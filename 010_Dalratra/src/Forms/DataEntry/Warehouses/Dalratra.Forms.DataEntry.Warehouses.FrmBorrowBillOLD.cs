@@ -78,7 +78,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 				if (Functions.NoText(BillGrid[StringTable.StringTable.GetString2(21854), ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey), ProductCategories.Zero)])) return;
 
 				// The code is passed upper-cased.
-				DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(174560), 0, xbgNkmatjTunc4v73Pe.ToUpperText(BillGrid[StringTable.StringTable.GetString2(21854), ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey), ProductCategories.Zero)], xbgNkmatjTunc4v73Pe.DefaultFontStyle), "");
+				DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(174560), 0, StringConversions.ToUpperText(BillGrid[StringTable.StringTable.GetString2(21854), ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey), ProductCategories.Zero)], StringConversions.DefaultFontStyle), "");
 			}
 
 			private void ShowEmptyCard(object sender, EventArgs e)

@@ -6,7 +6,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 {
     partial class FrmBillOLD
     {
-        private double G9PlcyI1AiW;
+        private double agentItemsDiscount;
         private int RWWlctiSprY;
         private string CustomerInterfacePort;
         private int LastOpNo;

@@ -129,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             ResetPayTerm();
             UpdatePayTermState();
             myPriceType = MnPrice;
-            G9PlcyI1AiW = 0;
+            agentItemsDiscount = 0;
         }
 
         private void ResetPayTerm()
@@ -330,9 +330,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 ApplyAgentTax(); // Check and apply
                 LoadAgentDiscounts();
                 // Add agent Paying percentage here
-                G9PlcyI1AiW = DatabaseValues.AgentItemsDiscount(SrhAgent.Value);
+                agentItemsDiscount = DatabaseValues.AgentItemsDiscount(SrhAgent.Value);
             }
-            else G9PlcyI1AiW = 0;
+            else agentItemsDiscount = 0;
             isLoading = false;
         }
         private void OnFormShown(object c, System.EventArgs e)

@@ -173,9 +173,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             }
             this.GridItems["ItemPrice", Rx] = Price;
             this.GridItems["Total", Rx] = EnCoding.Val(this.GridItems["ItemPrice", Rx]) * EnCoding.Val(this.GridItems["Quantity", Rx]);
-            if (G9PlcyI1AiW > 0)
+            if (agentItemsDiscount > 0)
             {
-                this.GridItems["GrossPrice", Rx] = G9PlcyI1AiW;
+                this.GridItems["GrossPrice", Rx] = agentItemsDiscount;
                 this.GridItems.RecalcAll("GrossPrice", Rx, false, false);
             }
         }

@@ -32,7 +32,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 {
                     // The next ID is one above the number read for this security category.
                     int myID = (int)Functions.GetNumber(StringTable.StringTable.GetString2(28264) + SqlText(SecurityCategory) + StringTable.StringTable.GetString2(1378), DataAccessingType.SQLServer) + 1;
-                    string myNum = GumhbeGqrOMOOErndaR.E5RaJq8Tr(GumhbeGqrOMOOErndaR.Slot1).ToString();
+                    string myNum = GumhbeGqrOMOOErndaR.Next2(GumhbeGqrOMOOErndaR.Slot1).ToString();
 
                     string myNotes = SqlText(Functions.InpuBox(StringTable.StringTable.GetString2(29106)).StringValue);
 
@@ -92,9 +92,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     LoadSelectedBill();
             }
             if (CardType2)
-                CommandHolder.E5RaJq8Tr(this, xbgNkmatjTunc4v73Pe.ToUpperText(CardTypeToggle, xbgNkmatjTunc4v73Pe.Slot07), CommandHolder.Epsilon);
+                CommandHolder.Invoke(this, StringConversions.ToUpperText(CardTypeToggle, StringConversions.Slot07), CommandHolder.Epsilon);
             else
-                CommandHolder.E5RaJq8Tr(this, fallbackTarget, CommandHolder.Epsilon);
+                CommandHolder.Invoke(this, fallbackTarget, CommandHolder.Epsilon);
         }
     }
 }

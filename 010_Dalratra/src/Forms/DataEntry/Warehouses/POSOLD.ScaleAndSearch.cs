@@ -24,8 +24,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.TypeIsGuide = true;
 
             // Totals are recomputed both while typing and on leaving the field.
-            this.mHAXisiCT9Q.Leave += new System.EventHandler(this.OnTotalsChanged);
-            this.mHAXisiCT9Q.TextChanged += new System.EventHandler(this.OnTotalsRecalc);
+            this.paidAmountText.Leave += new System.EventHandler(this.OnTotalsChanged);
+            this.paidAmountText.TextChanged += new System.EventHandler(this.OnTotalsRecalc);
 
             this.itemGrid.AddMenuItem(Dalratra.Properties.Resources.ShowCard, "vC205_16ms").Click += new EventHandler(this.OnMenuNewEntry);
             this.itemGrid.AddMenuItem(Dalratra.Properties.Resources.CopyRow, "copy16").Click += new EventHandler(this.OnRunMenuCommand);
@@ -42,9 +42,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             #region
             // An empty port setting leaves serialPort unset, and the customer display is then
             // skipped.
-            this.DfxXic7IRIB = DatabaseProperties.CustomerInterfacePort.Trim();
+            this.customerInterfacePort = DatabaseProperties.CustomerInterfacePort.Trim();
 
-            if (this.DfxXic7IRIB.Length > 0)
+            if (this.customerInterfacePort.Length > 0)
             {
                 // Create the serial port with basic settings
                 this.serialPort = new SerialPort();
@@ -52,7 +52,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 // The display link runs at 9600 baud, 8 data bits, even parity and one stop bit.
                 this.serialPort.BaudRate = 9600;
                 this.serialPort.DataBits = 8;
-                this.serialPort.PortName = this.DfxXic7IRIB;
+                this.serialPort.PortName = this.customerInterfacePort;
                 this.serialPort.Parity = Parity.Even;
                 this.serialPort.StopBits = StopBits.One;
                 this.serialPort.ReadTimeout = 1;
@@ -63,7 +63,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
         private void SendScaleLines(string Input1, string Input2)
         {
-            if (this.DfxXic7IRIB.Length > 1)
+            if (this.customerInterfacePort.Length > 1)
             {
                 this.SendScaleLine(Input1);
                 this.SendScaleLine(Input2);

@@ -154,7 +154,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             amountView.Number = totalView.Text.Val() - partInput.Text.Val();
 
-            ChangeAmount.Number = mHAXisiCT9Q.Text.Val() - amountView.Text.Val();
+            ChangeAmount.Number = paidAmountText.Text.Val() - amountView.Text.Val();
         }
 
         private void OnRefreshClick(object sender, EventArgs e)

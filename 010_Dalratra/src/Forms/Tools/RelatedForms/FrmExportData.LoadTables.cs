@@ -15,11 +15,11 @@ namespace Dalratra.Forms.Tools.RelatedForms
       #region Methods
       /// <summary>
       /// Clears the cached personnel table first, so an early null return never leaves the previous
-      /// export's table in vTbXtuforNG.
+      /// export's table in exportTable.
       /// </summary>
       private DataTable LoadMainDataTable()
       {
-         vTbXtuforNG = null;
+         exportTable = null;
 
          // The query is skipped only when this option is unchecked and neither select-all nor
          // select-none is checked.
@@ -28,9 +28,9 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
          // Only personnel rows with at least one of the six coverage or notes columns set are
          // exported, and the columns take the aliased headings.
-         vTbXtuforNG = Functions.GetTable("SELECT Personnel.GP_VapEffect As عناصر_تحت_پوشش, Personnel.GP_VapNotes As توضیحات_عناصر_تحت_نظارت, Personnel.OP_VapEffect As عناصر_تحت_پوشش_فعالیت_های_پشتیبان, Personnel.OP_VapNotes As توضیحات_فعالیت_های_پشتیبان, Personnel.PR_VapEffect As عناصر_تحت_پوشش_فعالیت_های_ارزیابی, Personnel.PR_VapNotes As توضیحات_فعالیت_های_ارزیابی FROM     Personnel WHERE  (Personnel.GP_VapEffect IS NOT NULL) OR (Personnel.GP_VapNotes IS NOT NULL) OR (Personnel.OP_VapEffect IS NOT NULL) OR (Personnel.OP_VapNotes IS NOT NULL) OR (Personnel.PR_VapEffect IS NOT NULL) OR (Personnel.PR_VapNotes IS NOT NULL) ORDER BY ID", DataAccessingType.Dynamic);
-         CommandHolder.Apply(vTbXtuforNG, "TBL: Personnel", CommandHolder.Xi);
-         return vTbXtuforNG;
+         exportTable = Functions.GetTable("SELECT Personnel.GP_VapEffect As عناصر_تحت_پوشش, Personnel.GP_VapNotes As توضیحات_عناصر_تحت_نظارت, Personnel.OP_VapEffect As عناصر_تحت_پوشش_فعالیت_های_پشتیبان, Personnel.OP_VapNotes As توضیحات_فعالیت_های_پشتیبان, Personnel.PR_VapEffect As عناصر_تحت_پوشش_فعالیت_های_ارزیابی, Personnel.PR_VapNotes As توضیحات_فعالیت_های_ارزیابی FROM     Personnel WHERE  (Personnel.GP_VapEffect IS NOT NULL) OR (Personnel.GP_VapNotes IS NOT NULL) OR (Personnel.OP_VapEffect IS NOT NULL) OR (Personnel.OP_VapNotes IS NOT NULL) OR (Personnel.PR_VapEffect IS NOT NULL) OR (Personnel.PR_VapNotes IS NOT NULL) ORDER BY ID", DataAccessingType.Dynamic);
+         CommandHolder.Apply(exportTable, "TBL: Personnel", CommandHolder.Xi);
+         return exportTable;
       }
       private DataTable LoadCombinedTable()
       {

@@ -7,7 +7,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
     public partial class FrmExportData
     {
         // The personnel table LoadMainDataTable loads and keeps (obfuscated name kept); the constructor clears it.
-        DataTable vTbXtuforNG;
+        DataTable exportTable;
 
         private string ChangeNumbers(XtrEnterDataGrid grid, string column, string text, bool all)
         {

@@ -12,7 +12,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
         public FrmExportData()
         {
             components = null;
-            vTbXtuforNG = null;
+            exportTable = null;
             bondsTable = null;
 
             InitializeComponents();

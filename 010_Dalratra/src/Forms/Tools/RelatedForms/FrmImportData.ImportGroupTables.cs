@@ -18,9 +18,9 @@ namespace Dalratra.Forms.Tools.RelatedForms
 		private void ImportGroupTables()
 		{
 			// Mode 0 merges column by column against each related table. Mode 1 hands the work to
-			// rBt9QErIUUO. Any other mode leaves ResultTable as it already was, and the rewrite
+			// MergeDistinctRows. Any other mode leaves ResultTable as it already was, and the rewrite
 			// loop below still runs on it.
-			switch (FgL9cJlK6h4(4).IntKey)
+			switch (GetImportMode(4).IntKey)
 			{
 				case 0:
 					// The merge works on a copy, so the original main table stays unchanged and
@@ -50,10 +50,10 @@ namespace Dalratra.Forms.Tools.RelatedForms
 					}
 					break;
 				case 1:
-					// This is a fresh copy here as well, so rBt9QErIUUO edits ResultTable and not
+					// This is a fresh copy here as well, so MergeDistinctRows edits ResultTable and not
 					// the source table.
 					ResultTable = dataSet.Tables[StringTable.StringTable.GetString2(180058)].Copy();
-					rBt9QErIUUO(dataSet.Tables[StringTable.StringTable.GetString2(180058)], ref ResultTable);
+					MergeDistinctRows(dataSet.Tables[StringTable.StringTable.GetString2(180058)], ref ResultTable);
 					break;
 				default:
 					break;

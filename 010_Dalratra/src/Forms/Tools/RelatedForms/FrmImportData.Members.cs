@@ -55,16 +55,6 @@ namespace Dalratra.Forms.Tools.RelatedForms
             return new IntAndInt(GetDropDownIndex(grid.Cells[row.Number, f.Field]), GetDropDownIndex(grid.Cells[row.Number, 2]));
         }
 
-        private IntAndInt FgL9cJlK6h4(int n)
-        {
-            return GetImportMode(n);
-        }
-
-        private void rBt9QErIUUO(DataTable source, ref DataTable destination)
-        {
-            MergeDistinctRows(source, ref destination);
-        }
-
         /// <summary>
         /// The choices of the group rows below table n's row: Value1 the group's key (the row's tag), Value2 the target chosen
         /// in its second column, Number the position of the choice in the given column (0: not imported).

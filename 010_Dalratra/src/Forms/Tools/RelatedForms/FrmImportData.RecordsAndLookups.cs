@@ -14,27 +14,27 @@ namespace Dalratra.Forms.Tools.RelatedForms
         /// </summary>
         private void ImportRecords()
         {
-            switch (FgL9cJlK6h4(50).IntKey)
+            switch (GetImportMode(50).IntKey)
             {
                 case 0:
-                    sourceTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+                    sourceTable = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), SlotHolder06.Slot4);
 
                     // First pass: matches the imported rows against addressTable, using the code
                     // in column 36484 and the key in column 6330.
-                    MergeMatchingRows(ref sourceTable, addressTable, InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), StringTable.StringTable.GetString2(36484), StringTable.StringTable.GetString2(6330));
+                    MergeMatchingRows(ref sourceTable, addressTable, InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), StringTable.StringTable.GetString2(36484), StringTable.StringTable.GetString2(6330));
 
                     // The table is merged with itself until a pass reports zero changes. One pass
                     // can create a new match for the next pass, so a single call is not enough.
                     // The loop ends only when the return value drops to zero or below.
-                    while (MergeMatchingRows(ref sourceTable, sourceTable, InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), StringTable.StringTable.GetString2(183076), StringTable.StringTable.GetString2(6330)) > 0)
+                    while (MergeMatchingRows(ref sourceTable, sourceTable, InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), StringTable.StringTable.GetString2(183076), StringTable.StringTable.GetString2(6330)) > 0)
                     {
                     }
                     break;
                 case 1:
-                    sourceTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+                    sourceTable = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), SlotHolder06.Slot4);
                     // sourceTable is passed by ref, so the callee can replace the reference and
                     // not only change its rows.
-                    rBt9QErIUUO(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), ref sourceTable);
+                    MergeDistinctRows(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(183060), InstanceHolder09.Slot01), ref sourceTable);
                     break;
             }
 
@@ -67,7 +67,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
                         // This call gets the row, the key for column 6330 and the value from
                         // column 761968. It runs after the replacements above, which still read
                         // the old value of column 6330 before this step.
-                        SurveyForm.E5RaJq8Tr(dr, StringTable.StringTable.GetString2(6330), RhoTwoStateHolder.GetRowValue(dr, StringTable.StringTable.GetString2(761968), RhoTwoStateHolder.Instance02), SurveyForm.Primary);
+                        SurveyForm.Invoke(dr, StringTable.StringTable.GetString2(6330), RhoTwoStateHolder.GetRowValue(dr, StringTable.StringTable.GetString2(761968), RhoTwoStateHolder.Instance02), SurveyForm.Primary);
                     }
                 }
             }
@@ -76,42 +76,42 @@ namespace Dalratra.Forms.Tools.RelatedForms
                 // The enumerator is disposed only when it implements IDisposable, the same way a
                 // foreach loop does it.
                 IDisposable disposable = rowEnumerator as IDisposable;
-                if (disposable != null) kUCYRAGJKdDRrib2pt.E5RaJq8Tr(disposable, kUCYRAGJKdDRrib2pt.OpenPrice);
+                if (disposable != null) CloseDisposer.Apply(disposable, CloseDisposer.OpenPrice);
             }
 
             // sourceTable is written back under its table key only after every row has been
             // processed.
-            CommandHolder.E5RaJq8Tr(sourceTable, StringTable.StringTable.GetString2(183060), CommandHolder.Xi);
+            CommandHolder.Invoke(sourceTable, StringTable.StringTable.GetString2(183060), CommandHolder.Xi);
         }
 
         private void LoadFilterData()
         {
             // A negative result from the lookup ends the method early, so nothing is loaded or
             // saved when that table is absent from the import.
-            if (GridLayout.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(230354), GridLayout.Sidebar) < 0) return;
-            switch (FgL9cJlK6h4(1).IntKey)
+            if (GridLayout.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(230354), GridLayout.Sidebar) < 0) return;
+            switch (GetImportMode(1).IntKey)
             {
                 case 0:
-                    ValidationTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(230354), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+                    ValidationTable = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(230354), InstanceHolder09.Slot01), SlotHolder06.Slot4);
                     break;
                 case 1:
-                    ValidationTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(230354), InstanceHolder09.Slot01), SlotHolder06.Slot4);
-                    rBt9QErIUUO(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(230354), InstanceHolder09.Slot01), ref ValidationTable);
+                    ValidationTable = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(230354), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+                    MergeDistinctRows(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(230354), InstanceHolder09.Slot01), ref ValidationTable);
                     break;
             }
 
             // The save is skipped when ValidationTable is still null, for example when the
             // selector returned a key other than 0 or 1.
-            if (ValidationTable != null) CommandHolder.E5RaJq8Tr(ValidationTable, StringTable.StringTable.GetString2(230354), CommandHolder.Xi);
+            if (ValidationTable != null) CommandHolder.Invoke(ValidationTable, StringTable.StringTable.GetString2(230354), CommandHolder.Xi);
         }
 
         private void ImportSummary()
         {
             // The selector's result is not used here. The call is made only for its effect.
-            FgL9cJlK6h4(67);
-            summaryTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(762452), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+            GetImportMode(67);
+            summaryTable = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(762452), InstanceHolder09.Slot01), SlotHolder06.Slot4);
             // Unlike ImportRecords, this always takes the copy path and has no merge loop.
-            rBt9QErIUUO(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(762452), InstanceHolder09.Slot01), ref summaryTable);
+            MergeDistinctRows(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(762452), InstanceHolder09.Slot01), ref summaryTable);
 
             System.Collections.IEnumerator rowEnumerator = SlotHolderAD.GetEnumerator2(SlotHolder02.GetRows(summaryTable, SlotHolder02.Slot1), SlotHolderAD.Slot04);
             try
@@ -132,52 +132,52 @@ namespace Dalratra.Forms.Tools.RelatedForms
                         ReplaceTableValue(ref errorTable, StringTable.StringTable.GetString2(279892), Dalratra.Classes.Functions.CString(RhoTwoStateHolder.GetRowValue(dr, StringTable.StringTable.GetString2(761968), RhoTwoStateHolder.Instance02)), Dalratra.Classes.Functions.CString(RhoTwoStateHolder.GetRowValue(dr, StringTable.StringTable.GetString2(6330), RhoTwoStateHolder.Instance02)));
                         // Runs after the replacement above, so that call still sees the original
                         // column 6330 value.
-                        SurveyForm.E5RaJq8Tr(dr, StringTable.StringTable.GetString2(6330), RhoTwoStateHolder.GetRowValue(dr, StringTable.StringTable.GetString2(761968), RhoTwoStateHolder.Instance02), SurveyForm.Primary);
+                        SurveyForm.Invoke(dr, StringTable.StringTable.GetString2(6330), RhoTwoStateHolder.GetRowValue(dr, StringTable.StringTable.GetString2(761968), RhoTwoStateHolder.Instance02), SurveyForm.Primary);
                     }
                 }
             }
             finally
             {
                 IDisposable disposable = rowEnumerator as IDisposable;
-                if (disposable != null) kUCYRAGJKdDRrib2pt.E5RaJq8Tr(disposable, kUCYRAGJKdDRrib2pt.OpenPrice);
+                if (disposable != null) CloseDisposer.Apply(disposable, CloseDisposer.OpenPrice);
             }
 
-            CommandHolder.E5RaJq8Tr(summaryTable, StringTable.StringTable.GetString2(762452), CommandHolder.Xi);
+            CommandHolder.Invoke(summaryTable, StringTable.StringTable.GetString2(762452), CommandHolder.Xi);
         }
 
         private void LoadVendors()
         {
-            FgL9cJlK6h4(78);
+            GetImportMode(78);
             // This table is loaded and saved with no per-row changes.
-            qDH9QTINmel = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(240090), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+            qDH9QTINmel = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(240090), InstanceHolder09.Slot01), SlotHolder06.Slot4);
 
-            CommandHolder.E5RaJq8Tr(qDH9QTINmel, StringTable.StringTable.GetString2(240090), CommandHolder.Xi);
+            CommandHolder.Invoke(qDH9QTINmel, StringTable.StringTable.GetString2(240090), CommandHolder.Xi);
         }
 
         private void LoadWarehouses()
         {
-            FgL9cJlK6h4(78);
-            warehouseTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(765298), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+            GetImportMode(78);
+            warehouseTable = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(765298), InstanceHolder09.Slot01), SlotHolder06.Slot4);
 
-            CommandHolder.E5RaJq8Tr(warehouseTable, StringTable.StringTable.GetString2(765298), CommandHolder.Xi);
+            CommandHolder.Invoke(warehouseTable, StringTable.StringTable.GetString2(765298), CommandHolder.Xi);
         }
 
         private void LoadLocations()
         {
-            FgL9cJlK6h4(80);
-            locationTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(765314), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+            GetImportMode(80);
+            locationTable = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(765314), InstanceHolder09.Slot01), SlotHolder06.Slot4);
 
-            CommandHolder.E5RaJq8Tr(locationTable, StringTable.StringTable.GetString2(765314), CommandHolder.Xi);
+            CommandHolder.Invoke(locationTable, StringTable.StringTable.GetString2(765314), CommandHolder.Xi);
         }
 
         private void LoadColumns()
         {
-            FgL9cJlK6h4(85);
-            columnTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(750266), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+            GetImportMode(85);
+            columnTable = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(750266), InstanceHolder09.Slot01), SlotHolder06.Slot4);
             // Names in this list are kept. Any column row whose column 279382 value is not in the
             // list goes to the call inside the loop.
             List<string> lpeUpdateList = Dalratra.Classes.Functions.GetList(StringTable.StringTable.GetString2(765330));
-            rBt9QErIUUO(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(750266), InstanceHolder09.Slot01), ref columnTable);
+            MergeDistinctRows(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(750266), InstanceHolder09.Slot01), ref columnTable);
 
             // Counts down from the last row. If a row at index i is removed, the lower rows keep
             // their indices, so the next index is still valid. The upper bound is taken once,
@@ -186,15 +186,15 @@ namespace Dalratra.Forms.Tools.RelatedForms
             {
                 // IndexOf compares exact strings, so any difference in case or spacing counts as
                 // not in the list.
-                if (lpeUpdateList.IndexOf(Dalratra.Classes.Functions.CString(RhoTwoStateHolder.GetRowValue(NavigationBar.E5RaJq8Tr(SlotHolder02.GetRows(columnTable, SlotHolder02.Slot1), i, NavigationBar.Shared), StringTable.StringTable.GetString2(279382), RhoTwoStateHolder.Instance02))) < 0) HeightSetter.E5RaJq8Tr(SlotHolder02.GetRows(columnTable, SlotHolder02.Slot1), i, HeightSetter.g2dDSwjlrl);
+                if (lpeUpdateList.IndexOf(Dalratra.Classes.Functions.CString(RhoTwoStateHolder.GetRowValue(NavigationBar.Invoke(SlotHolder02.GetRows(columnTable, SlotHolder02.Slot1), i, NavigationBar.Shared), StringTable.StringTable.GetString2(279382), RhoTwoStateHolder.Instance02))) < 0) HeightSetter.Apply(SlotHolder02.GetRows(columnTable, SlotHolder02.Slot1), i, HeightSetter.g2dDSwjlrl);
             }
 
             // The 88606 table is optional. It is read only when the lookup does not return -1.
             // Unlike the other tables, nothing here writes it back.
-            if (GridLayout.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(88606), GridLayout.Sidebar) > -1)
+            if (GridLayout.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(88606), GridLayout.Sidebar) > -1)
             {
-                resultTable = SlotHolder06.E5RaJq8Tr(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(88606), InstanceHolder09.Slot01), SlotHolder06.Slot4);
-                rBt9QErIUUO(InstanceHolder09.E5RaJq8Tr(DataSetTables.E5RaJq8Tr(dataSet, DataSetTables.o3n4U8kiGb), StringTable.StringTable.GetString2(88606), InstanceHolder09.Slot01), ref resultTable);
+                resultTable = SlotHolder06.Invoke(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(88606), InstanceHolder09.Slot01), SlotHolder06.Slot4);
+                MergeDistinctRows(InstanceHolder09.Invoke(DataSetTables.Invoke(dataSet, DataSetTables.Tables), StringTable.StringTable.GetString2(88606), InstanceHolder09.Slot01), ref resultTable);
             }
         }
     }

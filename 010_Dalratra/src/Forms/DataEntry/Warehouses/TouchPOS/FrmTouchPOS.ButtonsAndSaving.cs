@@ -29,21 +29,21 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         {
             if (Statics.InDesignMode)
                 return;
-            ControlInitializer.E5RaJq8Tr(RightButtonsGroup.Controls, ControlInitializer.X9NwpK7a5g);
+            ControlInitializer.Invoke(RightButtonsGroup.Controls, ControlInitializer.X9NwpK7a5g);
             string query;
             bool useSecondLanguage;
             TBReader reader;
-            double number = Functions.GetNumber(InstanceHolder26.E5RaJq8Tr(Localization.StringTable.SL01wrY8xuP(205742), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(this, xbgNkmatjTunc4v73Pe.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Slot01), DataAccessingType.Definitions);
-            query = string.Concat(Localization.StringTable.SL01wrY8xuP(205698), NumberFormatter2.E5RaJq8Tr(ref number, Localization.StringTable.SL01wrY8xuP(3008), NumberFormatter2.fQoOovo1DI), Localization.StringTable.SL01wrY8xuP(46080), groupCode, Localization.StringTable.SL01wrY8xuP(205824));
-            useSecondLanguage = ProgramLanguage.IsSecondLang && !Functions.GetBoolean(InstanceHolder26.E5RaJq8Tr(Localization.StringTable.SL01wrY8xuP(205468), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(this, xbgNkmatjTunc4v73Pe.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Slot01), DataAccessingType.Definitions);
+            double number = Functions.GetNumber(InstanceHolder26.Concatenate(Localization.StringTable.SL01wrY8xuP(205742), StringConversions.ToUpperText(this, StringConversions.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Slot01), DataAccessingType.Definitions);
+            query = string.Concat(Localization.StringTable.SL01wrY8xuP(205698), NumberFormatter2.Invoke(ref number, Localization.StringTable.SL01wrY8xuP(3008), NumberFormatter2.ToStringCall), Localization.StringTable.SL01wrY8xuP(46080), groupCode, Localization.StringTable.SL01wrY8xuP(205824));
+            useSecondLanguage = ProgramLanguage.IsSecondLang && !Functions.GetBoolean(InstanceHolder26.Concatenate(Localization.StringTable.SL01wrY8xuP(205468), StringConversions.ToUpperText(this, StringConversions.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Slot01), DataAccessingType.Definitions);
             reader = Functions.GetTBReader(query, DataAccessingType.Definitions);
             if (useSecondLanguage)
             {
                 while (reader.Read())
                 {
                     XtrButtonsGroup group = this.RightButtonsGroup;
-                    string code = xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(6330)], xbgNkmatjTunc4v73Pe.Slot05);
-                    string caption = Functions.IsEmpty(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(45174)], xbgNkmatjTunc4v73Pe.Slot05), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(46156)], xbgNkmatjTunc4v73Pe.Slot05));
+                    string code = StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(6330)], StringConversions.Slot05);
+                    string caption = Functions.IsEmpty(StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(45174)], StringConversions.Slot05), StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(46156)], StringConversions.Slot05));
                     string priceText;
                     if (!this.ShowItemPrice)
                     {
@@ -53,9 +53,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                     {
                         string separator = Localization.StringTable.SL01wrY8xuP(205880);
                         number = Functions.CNumber(reader[Localization.StringTable.SL01wrY8xuP(181256)]);
-                        priceText = string.Concat(separator, NumberFormatter2.E5RaJq8Tr(ref number, DatabaseProperties.ValuesFormat, NumberFormatter2.fQoOovo1DI));
+                        priceText = string.Concat(separator, NumberFormatter2.Invoke(ref number, DatabaseProperties.ValuesFormat, NumberFormatter2.ToStringCall));
                     }
-                    StreamHolder.E5RaJq8Tr(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : Hbbxu426podeuLY1Bui.E5RaJq8Tr(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), Hbbxu426podeuLY1Bui.Slot1)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
+                    StreamHolder.Invoke(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : ArgbColor.Invoke(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), ArgbColor.Slot1)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
                 }
             }
             else
@@ -63,8 +63,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 while (reader.Read())
                 {
                     XtrButtonsGroup group = this.RightButtonsGroup;
-                    string code = xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(6330)], xbgNkmatjTunc4v73Pe.Slot05);
-                    string caption = Functions.IsEmpty(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(46156)], xbgNkmatjTunc4v73Pe.Slot05), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(reader[Localization.StringTable.SL01wrY8xuP(45174)], xbgNkmatjTunc4v73Pe.Slot05));
+                    string code = StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(6330)], StringConversions.Slot05);
+                    string caption = Functions.IsEmpty(StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(46156)], StringConversions.Slot05), StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(45174)], StringConversions.Slot05));
                     string priceText;
                     if (!this.ShowItemPrice)
                     {
@@ -74,23 +74,23 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                     {
                         string separator = Localization.StringTable.SL01wrY8xuP(205880);
                         number = Functions.CNumber(reader[Localization.StringTable.SL01wrY8xuP(181256)]);
-                        priceText = string.Concat(separator, NumberFormatter2.E5RaJq8Tr(ref number, DatabaseProperties.ValuesFormat, NumberFormatter2.fQoOovo1DI));
+                        priceText = string.Concat(separator, NumberFormatter2.Invoke(ref number, DatabaseProperties.ValuesFormat, NumberFormatter2.ToStringCall));
                     }
-                    StreamHolder.E5RaJq8Tr(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : Hbbxu426podeuLY1Bui.E5RaJq8Tr(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), Hbbxu426podeuLY1Bui.Slot1)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
+                    StreamHolder.Invoke(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : ArgbColor.Invoke(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), ArgbColor.Slot1)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
                 }
             }
         }
         private void ItemButton_MouseClick(object sender, MouseEventArgs e)
         {
-            this.AddItem(xbgNkmatjTunc4v73Pe.E5RaJq8Tr((Control)sender, xbgNkmatjTunc4v73Pe.Slot02), !(!Reader.GetBoolean(Localization.StringTable.SL01wrY8xuP(22594)) && SharedStateH.E5RaJq8Tr(e, SharedStateH.FYYtBufctp) != MouseButtons.Left) ? (this.TmpQty > 0) ? this.TmpQty : 1 : -1);
+            this.AddItem(StringConversions.ToUpperText((Control)sender, StringConversions.Slot02), !(!Reader.GetBoolean(Localization.StringTable.SL01wrY8xuP(22594)) && SharedStateH.Invoke(e, SharedStateH.Button) != MouseButtons.Left) ? (this.TmpQty > 0) ? this.TmpQty : 1 : -1);
             TmpQty = 0;
         }
         private void GroupButton_Click(object sender, EventArgs e)
         {
-            SelectedGuide = xbgNkmatjTunc4v73Pe.E5RaJq8Tr((Control)sender, xbgNkmatjTunc4v73Pe.Slot02);
-            if (Functions.GetNumber(Localization.StringTable.SL01wrY8xuP(205604) + xbgNkmatjTunc4v73Pe.E5RaJq8Tr(this, xbgNkmatjTunc4v73Pe.Slot03) + Localization.StringTable.SL01wrY8xuP(45894) + SelectedGuide + Localization.StringTable.SL01wrY8xuP(1378), DataAccessingType.Definitions) > 0d)
+            SelectedGuide = StringConversions.ToUpperText((Control)sender, StringConversions.Slot02);
+            if (Functions.GetNumber(Localization.StringTable.SL01wrY8xuP(205604) + StringConversions.ToUpperText(this, StringConversions.Slot03) + Localization.StringTable.SL01wrY8xuP(45894) + SelectedGuide + Localization.StringTable.SL01wrY8xuP(1378), DataAccessingType.Definitions) > 0d)
                 BuildRibbonButtons(SelectedGuide);
-            LoadItemButtons(SelectedGuide, SlotHolder40.E5RaJq8Tr((Control)sender, SlotHolder40.Slot4));
+            LoadItemButtons(SelectedGuide, SlotHolder40.Invoke((Control)sender, SlotHolder40.Slot4));
         }
         private void AttachNumberButtons(object sender, EventArgs e)
         {
@@ -106,13 +106,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             int nR;
             if (Reader.GetBoolean(Localization.StringTable.SL01wrY8xuP(25656)))
             {
-                IEnumerator enumerator = SlotHolderAD.E5RaJq8Tr(DetailsList.Controls, SlotHolderAD.SW2adsubfS);
+                IEnumerator enumerator = SlotHolderAD.GetEnumerator2(DetailsList.Controls, SlotHolderAD.GetEnumeratorCall);
                 try
                 {
-                    while (WorkbookHolder.E5RaJq8Tr(enumerator, WorkbookHolder.Beta))
+                    while (WorkbookHolder.MoveNext(enumerator, WorkbookHolder.Beta))
                     {
-                        Dv = (SpDetailsView)ColumnInfoResolver.E5RaJq8Tr(enumerator, ColumnInfoResolver.Slot01);
-                        if (StringMatcher.E5RaJq8Tr(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(Functions.CString(Dv[Localization.StringTable.SL01wrY8xuP(21854)]), xbgNkmatjTunc4v73Pe.Slot10), xbgNkmatjTunc4v73Pe.E5RaJq8Tr(IKy, xbgNkmatjTunc4v73Pe.Slot10), StringMatcher.RNqa7IuZfU))
+                        Dv = (SpDetailsView)ColumnInfoResolver.ReadCurrent(enumerator, ColumnInfoResolver.Slot01);
+                        if (StringMatcher.MatchesText(StringConversions.ToUpperText(Functions.CString(Dv[Localization.StringTable.SL01wrY8xuP(21854)]), StringConversions.Slot10), StringConversions.ToUpperText(IKy, StringConversions.Slot10), StringMatcher.RNqa7IuZfU))
                         {
                             Dv[Localization.StringTable.SL01wrY8xuP(22378)] = ((Dv.GetDouble(Localization.StringTable.SL01wrY8xuP(22378)) + Qty));
                             Dv.ResitView();
@@ -124,7 +124,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 {
                     IDisposable disposable = enumerator as IDisposable;
                     if (disposable != null)
-                        kUCYRAGJKdDRrib2pt.E5RaJq8Tr(disposable, kUCYRAGJKdDRrib2pt.OpenPrice);
+                        CloseDisposer.Apply(disposable, CloseDisposer.OpenPrice);
                 }
             }
             nR = DetailsList.AddRow().Index;
@@ -149,11 +149,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             set
             {
                 this.guestCount = value;
-                CommandHolder.E5RaJq8Tr(PriceGroup, Term(Localization.StringTable.SL01wrY8xuP(511832)), CommandHolder.Epsilon);
+                CommandHolder.Invoke(PriceGroup, Term(Localization.StringTable.SL01wrY8xuP(511832)), CommandHolder.Epsilon);
                 if (this.guestCount > 0)
                 {
                     ObdavoGroupBox groupBox = PriceGroup;
-                    CommandHolder.E5RaJq8Tr(groupBox, TextBuilder.E5RaJq8Tr(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(groupBox, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.E5RaJq8Tr(ref this.guestCount, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
+                    CommandHolder.Invoke(groupBox, TextBuilder.Invoke(StringConversions.ToUpperText(groupBox, StringConversions.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.Invoke(ref this.guestCount, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
                 }
             }
         }
@@ -166,24 +166,24 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             set
             {
                 quantityValue = value;
-                CommandHolder.E5RaJq8Tr(ReferenceLabel, Term(Localization.StringTable.SL01wrY8xuP(22378)), CommandHolder.Epsilon);
+                CommandHolder.Invoke(ReferenceLabel, Term(Localization.StringTable.SL01wrY8xuP(22378)), CommandHolder.Epsilon);
                 if (this.quantityValue > 0)
                 {
                     Elegant.Ui.Label countLabel = ReferenceLabel;
-                    CommandHolder.E5RaJq8Tr(countLabel, TextBuilder.E5RaJq8Tr(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(countLabel, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.E5RaJq8Tr(ref this.quantityValue, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
+                    CommandHolder.Invoke(countLabel, TextBuilder.Invoke(StringConversions.ToUpperText(countLabel, StringConversions.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.Invoke(ref this.quantityValue, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
                 }
                 if (ProgramProperties.RightToLeft == RightToLeft.Yes)
                 {
                     Elegant.Ui.Label rightLabel = ReferenceLabel;
-                    CommandHolder.E5RaJq8Tr(rightLabel, string.Concat(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(rightLabel, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(17498)), CommandHolder.Epsilon);
+                    CommandHolder.Invoke(rightLabel, string.Concat(StringConversions.ToUpperText(rightLabel, StringConversions.Slot07), Localization.StringTable.SL01wrY8xuP(17498)), CommandHolder.Epsilon);
                 }
                 else
                 {
                     Elegant.Ui.Label leftLabel = ReferenceLabel;
-                    CommandHolder.E5RaJq8Tr(leftLabel, string.Concat(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(leftLabel, xbgNkmatjTunc4v73Pe.Slot07), Localization.StringTable.SL01wrY8xuP(518608)), CommandHolder.Epsilon);
+                    CommandHolder.Invoke(leftLabel, string.Concat(StringConversions.ToUpperText(leftLabel, StringConversions.Slot07), Localization.StringTable.SL01wrY8xuP(518608)), CommandHolder.Epsilon);
                 }
                 Elegant.Ui.Label termLabel = ReferenceLabel;
-                CommandHolder.E5RaJq8Tr(termLabel, string.Concat(xbgNkmatjTunc4v73Pe.E5RaJq8Tr(termLabel, xbgNkmatjTunc4v73Pe.Slot07), Term(Localization.StringTable.SL01wrY8xuP(25644))), CommandHolder.Epsilon);
+                CommandHolder.Invoke(termLabel, string.Concat(StringConversions.ToUpperText(termLabel, StringConversions.Slot07), Term(Localization.StringTable.SL01wrY8xuP(25644))), CommandHolder.Epsilon);
             }
         }
         private int TmpQty1
@@ -205,7 +205,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         }
         private void NumberPad_ButtonClicked(NumberSingleButton sender, ButtonEventArgs e)
         {
-            string key = xbgNkmatjTunc4v73Pe.E5RaJq8Tr(e.Value, xbgNkmatjTunc4v73Pe.Slot10);
+            string key = StringConversions.ToUpperText(e.Value, StringConversions.Slot10);
             int index;
             if (key != null)
             {
@@ -296,12 +296,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             {
                 string savedGuide = CurrentGuide;
                 this.isEditing = true;
-                IEnumerator enumerator = SlotHolderAD.E5RaJq8Tr(TablePanel.Controls, SlotHolderAD.SW2adsubfS);
+                IEnumerator enumerator = SlotHolderAD.GetEnumerator2(TablePanel.Controls, SlotHolderAD.GetEnumeratorCall);
                 try
                 {
-                    while (WorkbookHolder.E5RaJq8Tr(enumerator, WorkbookHolder.Beta))
+                    while (WorkbookHolder.MoveNext(enumerator, WorkbookHolder.Beta))
                     {
-                        Control control = (Control)ColumnInfoResolver.E5RaJq8Tr(enumerator, ColumnInfoResolver.Slot01);
+                        Control control = (Control)ColumnInfoResolver.ReadCurrent(enumerator, ColumnInfoResolver.Slot01);
                         if (control is ExtraSplitTable && ((ExtraSplitTable)control).MyControl is DataListDetailsView)
                             SaveSplitTable((ExtraSplitTable)control);
                     }
@@ -310,7 +310,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 {
                     IDisposable disposable = enumerator as IDisposable;
                     if (disposable != null)
-                        kUCYRAGJKdDRrib2pt.E5RaJq8Tr(disposable, kUCYRAGJKdDRrib2pt.OpenPrice);
+                        CloseDisposer.Apply(disposable, CloseDisposer.OpenPrice);
                 }
                 CurrentGuide = savedGuide;
             }
@@ -339,7 +339,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             {
                 if (SaveBillPaymentRows(billGuide))
                 {
-                    TBReader rowsReader = Functions.GetTBReader(InstanceHolder26.E5RaJq8Tr(Localization.StringTable.SL01wrY8xuP(518690), CurrentGuide, Localization.StringTable.SL01wrY8xuP(518944), InstanceHolder26.Slot01), DataAccessingType.Transactions);
+                    TBReader rowsReader = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.SL01wrY8xuP(518690), CurrentGuide, Localization.StringTable.SL01wrY8xuP(518944), InstanceHolder26.Slot01), DataAccessingType.Transactions);
                     while (rowsReader.Read())
                     {
                         Functions.ExcuteThis(Localization.StringTable.SL01wrY8xuP(519028) + rowsReader.GetString(0) + Localization.StringTable.SL01wrY8xuP(3056) + Translator.Term(Localization.StringTable.SL01wrY8xuP(34644)) + Localization.StringTable.SL01wrY8xuP(3056) + Translator.Term(Localization.StringTable.SL01wrY8xuP(519146)) + Localization.StringTable.SL01wrY8xuP(519174));
@@ -347,7 +347,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 }
             }
             if (this.isEditing)
-                kUCYRAGJKdDRrib2pt.E5RaJq8Tr(this, kUCYRAGJKdDRrib2pt.ClosePrice);
+                CloseDisposer.Apply(this, CloseDisposer.ClosePrice);
             return true;
         }
         private TBReader GetScannerReader()
@@ -355,8 +355,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             if (scannerReader == null)
             {
                 scannerReader = Functions.GetTBReader(Localization.StringTable.SL01wrY8xuP(519270), DataAccessingType.Definitions);
-                ColumnAdder.E5RaJq8Tr(scannerReader.Columns, "ValueType", ScoreBoard2.E5RaJq8Tr(typeof(int).TypeHandle, ScoreBoard2.Shared), ColumnAdder.pdHIvEd5ar);
-                ColumnAdder.E5RaJq8Tr(scannerReader.Columns, Localization.StringTable.SL01wrY8xuP(511968), ScoreBoard2.E5RaJq8Tr(typeof(float).TypeHandle, ScoreBoard2.Shared), ColumnAdder.pdHIvEd5ar);
+                ColumnAdder.Add(scannerReader.Columns, "ValueType", ScoreBoard2.Call(typeof(int).TypeHandle, ScoreBoard2.Shared), ColumnAdder.AddColumn);
+                ColumnAdder.Add(scannerReader.Columns, Localization.StringTable.SL01wrY8xuP(511968), ScoreBoard2.Call(typeof(float).TypeHandle, ScoreBoard2.Shared), ColumnAdder.AddColumn);
             }
             return scannerReader.GetTBReader("");
         }
