@@ -1,4 +1,4 @@
-// The field and value lists the data controls add to DataEntryMethods.CollectInsertParameters (InheritsXtra .7), which
+// The field and value lists the data controls add to DataEntryMethods.CollectInsertParameters (InheritsXtra, DataEntryMethods.ControlDataSaving), which
 // ends in "Insert into table(fields) values(values)": pieces joined by ",", text quoted as SaveDataFormMainTable quotes it.
 using System.Globalization;
 

@@ -1,4 +1,4 @@
-// DataEntryMethods.RecordNew (InheritsDalratra .4) clears a form's web box for a new record with SetHTML("",
+// DataEntryMethods.RecordNew (InheritsDalratra, DataEntryMethods.NewRecordAndButtons) clears a form's web box for a new record with SetHTML("",
 // DataType.GetDataByValue).
 namespace Dalratra.Web
 {

@@ -1,5 +1,5 @@
 // Members of EnterImageData that no piece declares: SetInsertParameters, which DataEntryMethods.CollectInsertParameters
-// (InheritsXtra .7) calls to add the picture's field and data to the record's insert.
+// (InheritsXtra, DataEntryMethods.ControlDataSaving) calls to add the picture's field and data to the record's insert.
 using Dalratra.Classes;
 
 namespace Dalratra.Controls.EnterData

@@ -1,4 +1,4 @@
-// SpDataButton.SaveData, which DataEntryMethods.SaveControlData (InheritsXtra .7) calls after the record is saved and no piece declares.
+// SpDataButton.SaveData, which DataEntryMethods.SaveControlData (InheritsXtra, DataEntryMethods.ControlDataSaving) calls after the record is saved and no piece declares.
 using Dalratra.Classes;
 
 namespace Dalratra.Controls.EnterDataDalratra

@@ -1,4 +1,4 @@
-// Members of XtrDataText that no piece declares: SetInsertParameters, which DataEntryMethods.CollectInsertParameters (InheritsXtra .7)
+// Members of XtrDataText that no piece declares: SetInsertParameters, which DataEntryMethods.CollectInsertParameters (InheritsXtra, DataEntryMethods.ControlDataSaving)
 // calls to add the control's field and value to the record's insert.
 using Dalratra.Classes;
 

@@ -96,7 +96,7 @@ namespace Dalratra.Controls.EnterDataXtra
             }
         }
 
-        /// <summary>The value under SaveInField. DataEntryMethods.CollectInsertParameters (InheritsXtra .7) calls it.</summary>
+        /// <summary>The value under SaveInField. DataEntryMethods.CollectInsertParameters (InheritsXtra, DataEntryMethods.ControlDataSaving) calls it.</summary>
         public void SetInsertParameters(ref string Flds, ref string Vls)
         {
             if (!Dalratra.Classes.Functions.NoText(SaveInField)) Dalratra.Classes.InsertParameters.Add(ref Flds, ref Vls, SaveInField, Dalratra.Classes.InsertParameters.Number(Value));

@@ -1,4 +1,4 @@
-// Guide and SetInsertParameters of XtrRadioButton.XtrDataRadio; the latter is what DataEntryMethods.CollectInsertParameters (InheritsXtra .7) calls to
+// Guide and SetInsertParameters of XtrRadioButton.XtrDataRadio; the latter is what DataEntryMethods.CollectInsertParameters (InheritsXtra, DataEntryMethods.ControlDataSaving) calls to
 // add the radio's field and value to the record's insert (beside XtrRadioButton.Members.cs, which is in the build without its class).
 namespace Dalratra.Controls.EnterDataXtra
 {
@@ -10,7 +10,7 @@ namespace Dalratra.Controls.EnterDataXtra
             /// keeps it as Guid.</summary>
             public string Guide { get { return Id; } set { Id = value; } }
 
-            /// <summary>CheckedValue under SaveInField when this radio is the checked one (as OffliceDataMethods.GetRadioValue). DataEntryMethods.CollectInsertParameters (InheritsXtra .7) calls it.</summary>
+            /// <summary>CheckedValue under SaveInField when this radio is the checked one (as OffliceDataMethods.GetRadioValue). DataEntryMethods.CollectInsertParameters (InheritsXtra, DataEntryMethods.ControlDataSaving) calls it.</summary>
             public void SetInsertParameters(ref string Flds, ref string Vls)
             {
                 if (!Dalratra.Classes.Functions.NoText(SaveInField) && Checked) Dalratra.Classes.InsertParameters.Add(ref Flds, ref Vls, SaveInField, CheckedValue.ToString());

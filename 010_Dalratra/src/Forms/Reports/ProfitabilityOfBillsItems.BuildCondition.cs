@@ -187,7 +187,7 @@ namespace Dalratra.Forms.Reports
             return SQL;
         }
 
-        // ProfitabilityOfBillsItems' third and fourth source conditions, which GetFilterCondition (.4) and BuildCondition (.5) add after the date range and no piece declares.
+        // ProfitabilityOfBillsItems' third and fourth source conditions, which GetFilterCondition (.FilterCondition) and BuildCondition (.BuildCondition) add after the date range and no piece declares.
         // The third source condition on the field; nothing on the form shows which choice it reads, so it gives no condition.
         private string LocalThirdSourceCondition(string field)
         {

@@ -973,7 +973,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
         private XtrButton processButton;
         private XtrButton closeButton;
 
-        // The payments list under the names RestaurantPOS.ConstructorAndData/.3/.5 and Restaurant.POS.cs read it by: each holds the bill's
+        // The payments list under the names RestaurantPOS.ConstructorAndData/.GridsAndButtons/.BillRowsAndSplits and Restaurant.POS.cs read it by: each holds the bill's
         // payment rows (amount, currency, rate) and its columns (payment method, treasury, credit card, account).
         private Controls.SpControls.DataListDetailsView paymentsGrid { get { return PaymentsView; } }
         private Controls.SpControls.DataListDetailsView ExtraTable { get { return PaymentsView; } }

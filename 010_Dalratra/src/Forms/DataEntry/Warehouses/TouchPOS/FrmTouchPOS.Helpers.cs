@@ -1,6 +1,6 @@
 // FrmTouchPOS: the text joiner and the closing quote its SQL and calc statements are built with (Txt(a, b, ...) joins the
 // parts; QtSpc closes a quoted value and leaves a space), called by FrmTouchPOS.GridsAndRibbon.cs and declared by no piece; below them
-// FormClose and the delivery running total that FrmTouchPOS.DetailsAndSplitTables and .6 call, and BillName (PointOfSaleManagment.TreeAndCommands).
+// FormClose and the delivery running total that FrmTouchPOS.DetailsAndSplitTables and .PaymentsAndRefunds call, and BillName (PointOfSaleManagment.TreeAndCommands).
 namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
 {
     partial class FrmTouchPOS
