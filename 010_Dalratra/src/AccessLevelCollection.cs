@@ -78,8 +78,8 @@ public class AccessLevelCollection
             // return a fixed level without any rule lookup.
             if (Functions.NoText(CardName)) {
                 CardName = GetCardTypeName(CrdTp);
-                if (ProductCategories.Compare(CardName, ProductCategories.Delimiter) < 1) return 5;
-                if (ProductCategories.Compare(CardName, ProductCategories.Delimiter) < 2) return 1;
+                if (ProductCategories.Compare(CardName, ProductCategories.Length) < 1) return 5;
+                if (ProductCategories.Compare(CardName, ProductCategories.Length) < 2) return 1;
             }
             AccessLevel c = this[Tp, CardName];
             // None is treated as Browsing, so callers that pass no command get the browse level.
@@ -152,9 +152,9 @@ public class AccessLevelCollection
             Add(Tp);
             // Names are stored upper-cased in LoadRules, so both sides must be upper-cased the
             // same way for the ordinal match to work.
-            CName = TextConverter.ToUpperText(CName, TextConverter.IgnoreCase);
+            CName = TextConverter.ToUpperText(CName, TextConverter.ToUpper);
             foreach (AccessLevel rule in rules)
-                if (rule.CardType == Tp && StringMatcher.MatchesText(rule.CardName, CName, StringMatcher.Ordinal)) return rule;
+                if (rule.CardType == Tp && StringMatcher.MatchesText(rule.CardName, CName, StringMatcher.EqualsOperation)) return rule;
             AccessLevel empty = new AccessLevel();
             empty.SetAll(0);
             return empty;
@@ -175,12 +175,12 @@ public class AccessLevelCollection
             // The query includes Statics.CurrentGroup, but the cache is keyed only by rule kind.
             // After the group changes, Clear must be called or the old group's rules keep being
             // returned.
-            string sql = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(541520), NumberFormatter.Format(ref tp, StringTable.StringTable.GetString2(3008), NumberFormatter.Culture), StringTable.StringTable.GetString2(469812), Statics.CurrentGroup, StringTable.StringTable.GetString2(1378) }, PrinterSetup.Separator2);
+            string sql = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(541520), NumberFormatter.Format(ref tp, StringTable.StringTable.GetString2(3008), NumberFormatter.ToStringCall), StringTable.StringTable.GetString2(469812), Statics.CurrentGroup, StringTable.StringTable.GetString2(1378) }, PrinterSetup.Concat);
             TBReader reader = Functions.GetTBReader(sql, DataAccessingType.Security);
             while (reader.Read()) {
                 AccessLevel level = new AccessLevel();
                 // Stored upper-cased so that GetRules can compare names with an ordinal match.
-                level.CardName = TextConverter.ToUpperText(reader.GetString(StringTable.StringTable.GetString2(6330)), TextConverter.IgnoreCase);
+                level.CardName = TextConverter.ToUpperText(reader.GetString(StringTable.StringTable.GetString2(6330)), TextConverter.ToUpper);
                 // Kept as the byte value of the rule kind, the same value Contains and GetRules
                 // compare against.
                 level.CardType = tp;

@@ -25,16 +25,16 @@ internal class HueSelector : Control
 
 	private void LoadColors()
 	{
-		PropertyInfo[] array = InvoiceLayout.Invoke(ScoreBoard2.Call(typeof(Color).TypeHandle, ScoreBoard2.Shared), BindingFlags.Static | BindingFlags.Public, InvoiceLayout.Default);
+		PropertyInfo[] array = InvoiceLayout.Invoke(ScoreBoard2.Call(typeof(Color).TypeHandle, ScoreBoard2.GetTypeFromHandle), BindingFlags.Static | BindingFlags.Public, InvoiceLayout.GetProperties);
 		foreach (PropertyInfo propertyInfo in array)
 		{
-			bool flag2 = SlotHolder35.Invoke(propertyInfo, SlotHolder35.Slot3) == ScoreBoard2.Call(typeof(Color).TypeHandle, ScoreBoard2.Shared);
+			bool flag2 = SlotHolder35.Invoke(propertyInfo, SlotHolder35.Slot3) == ScoreBoard2.Call(typeof(Color).TypeHandle, ScoreBoard2.GetTypeFromHandle);
 			if (flag2)
 			{
-				bool flag3 = InstanceHolder75.Compare((Color)StateHolder20.Invoke(propertyInfo, null, null, StateHolder20.Value01), ColorResolver.Invoke(ColorResolver.uh5GPQnj0a), InstanceHolder75.Slot01);
+				bool flag3 = InstanceHolder75.Compare((Color)StateHolder20.Invoke(propertyInfo, null, null, StateHolder20.GetValue), ColorResolver.Invoke(ColorResolver.uh5GPQnj0a), InstanceHolder75.Slot01);
 				if (flag3)
 				{
-					this.colors.Add((Color)StateHolder20.Invoke(propertyInfo, null, null, StateHolder20.Value01));
+					this.colors.Add((Color)StateHolder20.Invoke(propertyInfo, null, null, StateHolder20.GetValue));
 				}
 			}
 		}
@@ -45,9 +45,9 @@ internal class HueSelector : Control
 			for (int j = i + 1; j < this.colors.Count; j++)
 			{
 				Color first = this.colors[i];
-				int firstKey = GammaStateHolder.Invoke(ref first, GammaStateHolder.Instance01);
+				int firstKey = GammaStateHolder.Invoke(ref first, GammaStateHolder.ToArgb);
 				Color second = this.colors[j];
-				bool flag4 = firstKey > GammaStateHolder.Invoke(ref second, GammaStateHolder.Instance01);
+				bool flag4 = firstKey > GammaStateHolder.Invoke(ref second, GammaStateHolder.ToArgb);
 				if (flag4)
 				{
 					Color temp = this.colors[i];
@@ -56,7 +56,7 @@ internal class HueSelector : Control
 				}
 			}
 		}
-		StreamHolder.Invoke(this, new MouseEventHandler(this.HandleMouseClick), StreamHolder.Gamma);
+		StreamHolder.Invoke(this, new MouseEventHandler(this.HandleMouseClick), StreamHolder.MouseClick);
 		// This subscribes an empty handler so valueChanged is non-null when the Value setter
 		// invokes it without a check.
 		this.valueChanged = (EventHandler)DelegateOps.Combine(this.valueChanged, new EventHandler(this.HandleValueChanged), DelegateOps.CombineDelegate);
@@ -88,15 +88,15 @@ internal class HueSelector : Control
 		int num6 = 0;
 		// A coordinate at or below one cell size stays in cell 0. Above it, the remainder is
 		// subtracted so the division is exact, e.g. 60 with 25-pixel cells gives 2.
-		bool flag = GatewayHolder.Invoke(e, GatewayHolder.Beta) > num3;
+		bool flag = GatewayHolder.Invoke(e, GatewayHolder.X) > num3;
 		if (flag)
 		{
-			num5 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Beta) - GatewayHolder.Invoke(e, GatewayHolder.Beta) % num3) / num3);
+			num5 = (int)((GatewayHolder.Invoke(e, GatewayHolder.X) - GatewayHolder.Invoke(e, GatewayHolder.X) % num3) / num3);
 		}
-		bool flag2 = GatewayHolder.Invoke(e, GatewayHolder.Gamma) > num4;
+		bool flag2 = GatewayHolder.Invoke(e, GatewayHolder.Y) > num4;
 		if (flag2)
 		{
-			num6 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Gamma) - GatewayHolder.Invoke(e, GatewayHolder.Gamma) % num4) / num4);
+			num6 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Y) - GatewayHolder.Invoke(e, GatewayHolder.Y) % num4) / num4);
 		}
 		// Cells are numbered row-major, 12 per row. This check skips cells past the end of the
 		// list when fewer than 144 colours were loaded.
@@ -117,9 +117,9 @@ internal class HueSelector : Control
 		this.value = Color.Empty;
 		this.hoverRow = -1;
 		this.hoverColumn = -1;
-		MenuBuilder.Invoke(this, new PaintEventHandler(this.HandlePaint), MenuBuilder.Main);
+		MenuBuilder.Invoke(this, new PaintEventHandler(this.HandlePaint), MenuBuilder.Paint);
 		SlotHolderAM.Invoke(this, new EventHandler(this.HandleReset), SlotHolderAM.Slot06);
-		StreamHolder.Invoke(this, new MouseEventHandler(this.HandleMouseMove), StreamHolder.Beta);
+		StreamHolder.Invoke(this, new MouseEventHandler(this.HandleMouseMove), StreamHolder.MouseMove);
 		ControlStyleSetter.Invoke(this, ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true, ControlStyleSetter.SetStyle);
 		// LoadColors runs last, after the colors list exists and the paint and mouse handlers are
 		// attached.
@@ -134,15 +134,15 @@ internal class HueSelector : Control
 		double num4 = (double)(int)(num / 12.0);
 		int num5 = 0;
 		int num6 = 0;
-		bool flag = GatewayHolder.Invoke(e, GatewayHolder.Beta) > num3;
+		bool flag = GatewayHolder.Invoke(e, GatewayHolder.X) > num3;
 		if (flag)
 		{
-			num5 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Beta) - GatewayHolder.Invoke(e, GatewayHolder.Beta) % num3) / num3);
+			num5 = (int)((GatewayHolder.Invoke(e, GatewayHolder.X) - GatewayHolder.Invoke(e, GatewayHolder.X) % num3) / num3);
 		}
-		bool flag2 = GatewayHolder.Invoke(e, GatewayHolder.Gamma) > num4;
+		bool flag2 = GatewayHolder.Invoke(e, GatewayHolder.Y) > num4;
 		if (flag2)
 		{
-			num6 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Gamma) - GatewayHolder.Invoke(e, GatewayHolder.Gamma) % num4) / num4);
+			num6 = (int)((GatewayHolder.Invoke(e, GatewayHolder.Y) - GatewayHolder.Invoke(e, GatewayHolder.Y) % num4) / num4);
 		}
 		bool flag3 = num6 >= 12 || num5 >= 12;
 		if (!flag3)
@@ -158,7 +158,7 @@ internal class HueSelector : Control
 				this.hoverRow = num6;
 				this.hoverColumn = num5;
 				// The 2-pixel outline is inset 2 pixels inside the cell.
-				PrintQueue.Invoke(EtaFourStateHolder.Invoke(this, EtaFourStateHolder.PmbtMetpW0), new Pen(new SolidBrush(ThemeSlotRegistry.Invoke(ThemeSlotRegistry.h3DoC3Utin)), 2f), (float)(num3 * (double)num5) + 2f, (float)(num4 * (double)num6) + 2f, (float)num3 - 4f, (float)num4 - 4f, PrintQueue.Default);
+				PrintQueue.Invoke(EtaFourStateHolder.Invoke(this, EtaFourStateHolder.PmbtMetpW0), new Pen(new SolidBrush(ThemeSlotRegistry.Invoke(ThemeSlotRegistry.h3DoC3Utin)), 2f), (float)(num3 * (double)num5) + 2f, (float)(num4 * (double)num6) + 2f, (float)num3 - 4f, (float)num4 - 4f, PrintQueue.DrawRectangle);
 			}
 		}
 	}

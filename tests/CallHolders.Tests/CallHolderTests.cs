@@ -17,11 +17,11 @@ public class CallHolderTests
         TransformHolder.AddChild(panel.Controls, second, TransformHolder.Add2);
         TauThreeStateHolder.SetLocation(second, new Point(12, 34), TauThreeStateHolder.LocationMode);
         TemplateEngine.SetSize(second, new Size(75, 23), TemplateEngine.SizeMode);
-        GammaFourStateHolder.Apply(second, 3, GammaFourStateHolder.DistanceModeB);
+        GammaFourStateHolder.Apply(second, 3, GammaFourStateHolder.TabIndex);
         CommandHolder.Apply(second, "Save", CommandHolder.TextProperty);
-        CommandHolder.Apply(second, "BtnSave", CommandHolder.DefaultRowStyle);
+        CommandHolder.Apply(second, "BtnSave", CommandHolder.Name);
         AnchorSetter.SetAnchor(second, AnchorStyles.Top | AnchorStyles.Right, AnchorSetter.AnchorProperty);
-        ProductReview.AddOrdered(panel.Controls, second, 0, ProductReview.OrderMode);
+        ProductReview.AddOrdered(panel.Controls, second, 0, ProductReview.SetChildIndex);
 
         Assert.Equal(new Point(12, 34), second.Location);
         Assert.Equal(new Size(75, 23), second.Size);
@@ -38,7 +38,7 @@ public class CallHolderTests
     {
         var button = new Button();
         int clicks = 0;
-        SlotHolderAM.AttachHandler(button, new EventHandler((s, e) => clicks++), SlotHolderAM.Slot05);
+        SlotHolderAM.AttachHandler(button, new EventHandler((s, e) => clicks++), SlotHolderAM.Click);
         button.PerformClick();
         Assert.Equal(1, clicks);
     }
@@ -46,25 +46,25 @@ public class CallHolderTests
     [Fact]
     public void TextIsJoinedInOrder()
     {
-        Assert.Equal("a-b-c", InstanceHolder26.Concatenate("a", "-b-", "c", InstanceHolder26.Slot01));
-        Assert.Equal("where id = 7", PrinterSetup.Join(new[] { "where ", "id = ", "7" }, PrinterSetup.Default));
-        Assert.Equal("ab", UploadLimiter.MergeText("a", "b", UploadLimiter.Default));
+        Assert.Equal("a-b-c", InstanceHolder26.Concatenate("a", "-b-", "c", InstanceHolder26.Concat));
+        Assert.Equal("where id = 7", PrinterSetup.Join(new[] { "where ", "id = ", "7" }, PrinterSetup.Concat));
+        Assert.Equal("ab", UploadLimiter.MergeText("a", "b", UploadLimiter.Concat));
     }
 
     [Fact]
     public void TextComparesOrdinally()
     {
-        Assert.True(StringMatcher.MatchesText("Cash", "Cash", StringMatcher.Ordinal));
-        Assert.False(StringMatcher.MatchesText("Cash", "CASH", StringMatcher.Ordinal));
-        Assert.False(StringMatcher.MatchesText(null, "Cash", StringMatcher.Ordinal));
-        Assert.Equal(4, ProductCategories.Compare("Cash", ProductCategories.Produce));
+        Assert.True(StringMatcher.MatchesText("Cash", "Cash", StringMatcher.EqualsOperation));
+        Assert.False(StringMatcher.MatchesText("Cash", "CASH", StringMatcher.EqualsOperation));
+        Assert.False(StringMatcher.MatchesText(null, "Cash", StringMatcher.EqualsOperation));
+        Assert.Equal(4, ProductCategories.Compare("Cash", ProductCategories.Length));
     }
 
     [Fact]
     public void RefFormTextsTheValueAndHandsItBack()
     {
         int number = 42;
-        Assert.Equal("42", SessionToken.Format(ref number, SessionToken.Current));
+        Assert.Equal("42", SessionToken.Format(ref number, SessionToken.ToStringCall));
         Assert.Equal(42, number);
     }
 }

@@ -1,6 +1,6 @@
 
 internal static class ArrayJoiner
 {
-    public static readonly CallSlot<string> Separator2 = CallSlot<string>.Of("String.Concat", a => string.Concat((string[])a[0]));
+    public static readonly CallSlot<string> Concat = CallSlot<string>.Of("String.Concat", a => string.Concat((string[])a[0]));
     public static R Join<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

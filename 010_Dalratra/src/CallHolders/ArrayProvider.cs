@@ -3,6 +3,6 @@
 
 internal static class ArrayProvider
 {
-    public static readonly CallSlot<string[]> Source = CallSlot<string[]>.Of("GetPortNames", a => System.IO.Ports.SerialPort.GetPortNames());
+    public static readonly CallSlot<string[]> GetPortNames = CallSlot<string[]>.Of("GetPortNames", a => System.IO.Ports.SerialPort.GetPortNames());
     public static R Invoke<R>(CallSlot<R> slot) { return slot.Run(); }
 }

@@ -1,8 +1,7 @@
 
 internal static class AttributeHolder
 {
-    public static readonly CallSlot<object> DirectionMode = CallSlot<object>.Set("RightToLeft");
-    public static readonly CallSlot<object> Primary = CallSlot<object>.Set("RightToLeft");
+    public static readonly CallSlot<object> RightToLeft = CallSlot<object>.Set("RightToLeft");
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R SetDirection<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

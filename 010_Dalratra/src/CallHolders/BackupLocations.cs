@@ -1,6 +1,6 @@
 
 internal static class BackupLocations
 {
-    public static readonly CallSlot<object> Remote = CallSlot<object>.Event("KeyPress");
+    public static readonly CallSlot<object> KeyPress = CallSlot<object>.Event("KeyPress");
     public static R Attach<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -1,6 +1,6 @@
 
 internal static class CellValueHelper
 {
-    public static readonly CallSlot<object> DefaultStyle2 = CallSlot<object>.Set("Value");
+    public static readonly CallSlot<object> Value = CallSlot<object>.Set("Value");
     public static R SetCellValue2<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

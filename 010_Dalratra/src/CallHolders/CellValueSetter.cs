@@ -1,9 +1,7 @@
 
 internal static class CellValueSetter
 {
-    public static readonly CallSlot<object> Animations = CallSlot<object>.Set("Value");
-    public static readonly CallSlot<object> Contrast = CallSlot<object>.Set("Value");
-    public static readonly CallSlot<object> DefaultStyle2 = CallSlot<object>.Set("Value");
-    public static readonly CallSlot<object> NullValue = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Value = CallSlot<object>.Set("Value");
+    public static readonly CallSlot<object> Tag = CallSlot<object>.Set("Tag");
     public static R SetCellValue2<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

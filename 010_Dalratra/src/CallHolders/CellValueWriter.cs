@@ -1,8 +1,7 @@
 
 internal static class CellValueWriter
 {
-    public static readonly CallSlot<object> DefaultStyle2 = CallSlot<object>.Set("Value");
-    public static readonly CallSlot<object> Language = CallSlot<object>.Set("RowData");
-    public static readonly CallSlot<object> WriteOptions = CallSlot<object>.Set("Value");
+    public static readonly CallSlot<object> Value = CallSlot<object>.Set("Value");
+    public static readonly CallSlot<object> RowData = CallSlot<object>.Set("RowData");
     public static R SetCellValue2<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -1,6 +1,6 @@
 
 internal static class ChartSeries
 {
-    public static readonly CallSlot<object> Shared = CallSlot<object>.Call("ConvertTo");
+    public static readonly CallSlot<object> ConvertTo = CallSlot<object>.Call("ConvertTo");
     public static R Invoke<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
 }

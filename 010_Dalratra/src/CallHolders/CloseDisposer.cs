@@ -3,6 +3,6 @@ internal static class CloseDisposer
 {
     public static readonly CallSlot<object> ClosePrice = CallSlot<object>.Call("Close");
     public static readonly CallSlot<object> DisposeAction = CallSlot<object>.Call("Dispose");
-    public static readonly CallSlot<object> OpenPrice = CallSlot<object>.Call("Dispose");
+    public static readonly CallSlot<object> Dispose = CallSlot<object>.Call("Dispose");
     public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -5,7 +5,6 @@ internal static class ColorPalette3
     public static readonly CallSlot<object> FontKey = CallSlot<object>.Set("Font");
     public static readonly CallSlot<object> FontProperty = CallSlot<object>.Set("Font");
     public static readonly CallSlot<object> FontSlot = CallSlot<object>.Set("Font");
-    public static readonly CallSlot<object> Primary = CallSlot<object>.Set("Font");
     public static readonly CallSlot<object> Slot1 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot2 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot6 = CallSlot<object>.None(); // nothing at its call sites identifies the member

@@ -3,17 +3,14 @@ internal static class ColorResolver
 {
     public static readonly CallSlot<global::System.Drawing.Color> AlternateRowColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> AnchorValue = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> BackColorKey = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Control", a => global::System.Drawing.SystemColors.Control);
+    public static readonly CallSlot<global::System.Drawing.Color> Control = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Control", a => global::System.Drawing.SystemColors.Control);
     public static readonly CallSlot<global::System.Drawing.Color> BackTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Background = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> BackgroundColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> BorderShade = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> ButtonBackValue = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Control", a => global::System.Drawing.SystemColors.Control);
-    public static readonly CallSlot<global::System.Drawing.Color> ButtonColor = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Control", a => global::System.Drawing.SystemColors.Control);
     public static readonly CallSlot<global::System.Drawing.Color> CaptionEndColorKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> CaptionFore = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ActiveCaptionText", a => global::System.Drawing.SystemColors.ActiveCaptionText);
+    public static readonly CallSlot<global::System.Drawing.Color> ActiveCaptionText = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ActiveCaptionText", a => global::System.Drawing.SystemColors.ActiveCaptionText);
     public static readonly CallSlot<global::System.Drawing.Color> CaptionGradientEndColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> CaptionTextColor = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ActiveCaptionText", a => global::System.Drawing.SystemColors.ActiveCaptionText);
     public static readonly CallSlot<global::System.Drawing.Color> ChildRowColorKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Color01 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Color02 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
@@ -31,17 +28,16 @@ internal static class ColorResolver
     public static readonly CallSlot<global::System.Drawing.Color> DefaultColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> DefaultRowColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> FooterSetting = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> Foreground = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
+    public static readonly CallSlot<global::System.Drawing.Color> ControlText = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
     public static readonly CallSlot<global::System.Drawing.Color> GradientColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> GradientEnd = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> GradientEndColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> GradientEndKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> GradientShade = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> GradientTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> GridBack = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Window", a => global::System.Drawing.SystemColors.Window);
-    public static readonly CallSlot<global::System.Drawing.Color> GridBackValue = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Window", a => global::System.Drawing.SystemColors.Window);
+    public static readonly CallSlot<global::System.Drawing.Color> Window = CallSlot<global::System.Drawing.Color>.Of("SystemColors.Window", a => global::System.Drawing.SystemColors.Window);
     public static readonly CallSlot<global::System.Drawing.Color> GridColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> GridFore = CallSlot<global::System.Drawing.Color>.Of("SystemColors.WindowText", a => global::System.Drawing.SystemColors.WindowText);
+    public static readonly CallSlot<global::System.Drawing.Color> WindowText = CallSlot<global::System.Drawing.Color>.Of("SystemColors.WindowText", a => global::System.Drawing.SystemColors.WindowText);
     public static readonly CallSlot<global::System.Drawing.Color> GroupBack = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> GroupColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> GroupTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
@@ -53,7 +49,7 @@ internal static class ColorResolver
     public static readonly CallSlot<global::System.Drawing.Color> InnerBorderColorKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> InnerBorderKey = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> InnerBorderTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> LinkColorKey = CallSlot<global::System.Drawing.Color>.Of("SystemColors.HotTrack", a => global::System.Drawing.SystemColors.HotTrack);
+    public static readonly CallSlot<global::System.Drawing.Color> HotTrack = CallSlot<global::System.Drawing.Color>.Of("SystemColors.HotTrack", a => global::System.Drawing.SystemColors.HotTrack);
     public static readonly CallSlot<global::System.Drawing.Color> Negative = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> PanelBack = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> PanelBackColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
@@ -66,11 +62,7 @@ internal static class ColorResolver
     public static readonly CallSlot<global::System.Drawing.Color> Slot = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Slot01 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> SwitcherColor = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> Text = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
-    public static readonly CallSlot<global::System.Drawing.Color> TextColor = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
-    public static readonly CallSlot<global::System.Drawing.Color> TextColorKey = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
     public static readonly CallSlot<global::System.Drawing.Color> TextTone = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> TextValue = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
     public static readonly CallSlot<global::System.Drawing.Color> Tone1 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Tone2 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Tone3 = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own

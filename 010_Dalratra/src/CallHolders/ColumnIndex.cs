@@ -1,6 +1,6 @@
 
 internal static class ColumnIndex
 {
-    public static readonly CallSlot<int> Extent = CallSlot<int>.Get("Height");
+    public static readonly CallSlot<int> Height = CallSlot<int>.Get("Height");
     public static R Invoke<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

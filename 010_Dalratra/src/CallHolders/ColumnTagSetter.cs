@@ -1,6 +1,6 @@
 
 internal static class ColumnTagSetter
 {
-    public static readonly CallSlot<object> NullValue = CallSlot<object>.Set("Tag");
+    public static readonly CallSlot<object> Tag = CallSlot<object>.Set("Tag");
     public static R SetCellValue2<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -1,7 +1,7 @@
 
 internal static class ControlLayoutHelper
 {
-    public static readonly CallSlot<object> ComboValue = CallSlot<object>.Set("SelectedIndex");
+    public static readonly CallSlot<object> SelectedIndex = CallSlot<object>.Set("SelectedIndex");
     public static readonly CallSlot<object> Instance07 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Instance08 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Instance09 = CallSlot<object>.None(); // nothing at its call sites identifies the member

@@ -1,6 +1,6 @@
 
 internal static class CryptoKeyStore
 {
-    public static readonly CallSlot<object> Current = CallSlot<object>.Get("Item");
+    public static readonly CallSlot<object> Item = CallSlot<object>.Get("Item");
     public static R Invoke<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
 }

@@ -1,8 +1,7 @@
 
 internal static class DeviceDriver
 {
-    public static readonly CallSlot<object> CellList = CallSlot<object>.Get("CellStyle");
-    public static readonly CallSlot<object> Open = CallSlot<object>.Get("CellStyle");
+    public static readonly CallSlot<object> CellStyle = CallSlot<object>.Get("CellStyle");
     public static R GetCells<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R GetStyle<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R GetValue<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }

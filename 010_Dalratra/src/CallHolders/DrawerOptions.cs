@@ -1,7 +1,7 @@
 
 internal static class DrawerOptions
 {
-    public static readonly CallSlot<object> Default = CallSlot<object>.Get("Item");
+    public static readonly CallSlot<object> Item = CallSlot<object>.Get("Item");
     public static R GetColumn<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R GetItem<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -1,6 +1,6 @@
 
 internal static class EmailTemplate
 {
-    public static readonly CallSlot<decimal> Slot = CallSlot<decimal>.Of("Convert.ToDecimal", a => global::System.Convert.ToDecimal(a[0], global::System.Globalization.CultureInfo.InvariantCulture));
+    public static readonly CallSlot<decimal> ToDecimalOperation = CallSlot<decimal>.Of("Convert.ToDecimal", a => global::System.Convert.ToDecimal(a[0], global::System.Globalization.CultureInfo.InvariantCulture));
     public static R ToDecimal<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

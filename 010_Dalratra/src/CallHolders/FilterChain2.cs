@@ -1,7 +1,7 @@
 
 internal static class FilterChain2
 {
-    public static readonly CallSlot<object> Primary = CallSlot<object>.Set("CellStyle");
+    public static readonly CallSlot<object> CellStyle = CallSlot<object>.Set("CellStyle");
     public static readonly CallSlot<object> Secondary = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }

@@ -1,8 +1,7 @@
 
 internal static class InstanceHolder20
 {
-    public static readonly CallSlot<string> ExceptionFormatOptions = CallSlot<string>.Get("Message");
-    public static readonly CallSlot<string> Slot01 = CallSlot<string>.Get("Message");
+    public static readonly CallSlot<string> Message = CallSlot<string>.Get("Message");
     public static readonly CallSlot<string> Slot06 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot09 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot11 = CallSlot<object>.None(); // nothing at its call sites identifies the member

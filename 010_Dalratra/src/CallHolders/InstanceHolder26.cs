@@ -1,7 +1,6 @@
 
 internal static class InstanceHolder26
 {
-    public static readonly CallSlot<string> DefaultFilter = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
-    public static readonly CallSlot<string> Slot01 = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
+    public static readonly CallSlot<string> Concat = CallSlot<string>.Of("String.Concat", a => string.Concat(a));
     public static R Concatenate<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
 }

@@ -3,7 +3,7 @@ namespace Dalratra.Classes
 {
     internal static class IntCompare
     {
-        public static readonly CallSlot<int> Delimiter = CallSlot<int>.Get("Length");
+        public static readonly CallSlot<int> Length = CallSlot<int>.Get("Length");
         public static R Compare<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     }
 }

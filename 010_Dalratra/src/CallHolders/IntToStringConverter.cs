@@ -3,8 +3,7 @@ namespace Dalratra.Classes
 {
     internal static class IntToStringConverter
     {
-        public static readonly CallSlot<string> DefaultConverter = CallSlot<string>.Call("ToString");
-        public static readonly CallSlot<string> Handler = CallSlot<string>.Call("ToString");
+        public static readonly CallSlot<string> ToStringCall = CallSlot<string>.Call("ToString");
         public static R Convert<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
         { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
         public static R Format<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)

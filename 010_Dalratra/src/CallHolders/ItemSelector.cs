@@ -2,7 +2,6 @@
 
 internal static class ItemSelector
 {
-    public static readonly CallSlot<object> PointGetter = CallSlot<object>.Get("Location");
-    public static readonly CallSlot<object> SelectSlot = CallSlot<object>.Get("Location");
+    public static readonly CallSlot<object> Location = CallSlot<object>.Get("Location");
     public static R Select<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

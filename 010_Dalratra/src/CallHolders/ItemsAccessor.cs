@@ -1,7 +1,6 @@
 
 internal static class ItemsAccessor
 {
-    public static readonly CallSlot<object> IndexSlot = CallSlot<object>.Get("Item");
-    public static readonly CallSlot<object> Slot01 = CallSlot<object>.Get("Item");
+    public static readonly CallSlot<object> Item = CallSlot<object>.Get("Item");
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

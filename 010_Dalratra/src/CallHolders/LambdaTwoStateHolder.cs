@@ -3,16 +3,13 @@ internal static class LambdaTwoStateHolder
 {
     public static readonly CallSlot<int> ColumnName = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Getter = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<int> Instance01 = CallSlot<int>.Get("Count");
-    public static readonly CallSlot<int> Instance02 = CallSlot<int>.Get("Count");
+    public static readonly CallSlot<int> CountProperty = CallSlot<int>.Get("Count");
     public static readonly CallSlot<int> Instance10 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance11 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance12 = CallSlot<int>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<int> Instance15 = CallSlot<int>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<int> Instance17 = CallSlot<int>.Get("Count");
-    public static readonly CallSlot<int> Instance19 = CallSlot<int>.Get("ColIndex");
-    public static readonly CallSlot<int> MaxColumns = CallSlot<int>.Get("Count");
-    public static readonly CallSlot<int> SizeGetter = CallSlot<int>.Get("Height");
+    public static readonly CallSlot<int> ColIndex = CallSlot<int>.Get("ColIndex");
+    public static readonly CallSlot<int> Height = CallSlot<int>.Get("Height");
     public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Call<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Count<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }

@@ -1,7 +1,7 @@
 
 internal static class OrderStates
 {
-    public static readonly CallSlot<object> Open = CallSlot<object>.Set("CurCell");
+    public static readonly CallSlot<object> CurCell = CallSlot<object>.Set("CurCell");
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -1,7 +1,7 @@
 
 internal static class PhiTwoStateHolder
 {
-    public static readonly CallSlot<string> Instance01 = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> ToStringCall = CallSlot<string>.Call("ToString");
     public static R ByteToText<T0, R>(ref T0 a0, CallSlot<R> slot)
     { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
     public static R FormatByRef<T0, R>(ref T0 a0, CallSlot<R> slot)

@@ -17,9 +17,9 @@ internal static class RhoThreeStateHolder
     public static readonly CallSlot<object> Instance15 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Instance16 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Instance17 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Instance18 = CallSlot<object>.Set("Text");
+    public static readonly CallSlot<object> Text = CallSlot<object>.Set("Text");
     public static readonly CallSlot<object> Instance19 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Instance20 = CallSlot<object>.Set("Name");
+    public static readonly CallSlot<object> Name = CallSlot<object>.Set("Name");
     public static R Apply<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -1,8 +1,7 @@
 
 internal static class SessionToken
 {
-    public static readonly CallSlot<string> Current = CallSlot<string>.Call("ToString");
-    public static readonly CallSlot<string> DecimalPattern = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> ToStringCall = CallSlot<string>.Call("ToString");
     public static R Format<T0, R>(ref T0 a0, CallSlot<R> slot)
     { object b0 = a0; R r = slot.Run(b0); a0 = (T0)b0; return r; }
     public static R FormatDate<T0, R>(ref T0 a0, CallSlot<R> slot)

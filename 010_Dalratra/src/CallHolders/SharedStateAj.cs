@@ -1,7 +1,7 @@
 
 internal static class SharedStateAj
 {
-    public static readonly CallSlot<string> DefaultMode = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> ToStringCall = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> NumberSlot = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static R Format<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
     { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }

@@ -6,7 +6,7 @@ internal static class SharedStateAw
     public static readonly CallSlot<object> DefaultColumnGetter = CallSlot<object>.Get("DefaultCol");
     public static readonly CallSlot<object> DefaultStylesSlot = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> HeaderField = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Primary = CallSlot<object>.Get("DefaultCol");
+    public static readonly CallSlot<object> DefaultCol = CallSlot<object>.Get("DefaultCol");
     public static readonly CallSlot<object> Slot = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Value01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static R Call<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }

@@ -1,8 +1,7 @@
 
 internal static class SlotHolder06
 {
-    public static readonly CallSlot<global::System.Data.DataTable> DefaultView = CallSlot<global::System.Data.DataTable>.Get("Table");
-    public static readonly CallSlot<global::System.Data.DataTable> Slot1 = CallSlot<global::System.Data.DataTable>.Get("Table");
+    public static readonly CallSlot<global::System.Data.DataTable> Table = CallSlot<global::System.Data.DataTable>.Get("Table");
     public static readonly CallSlot<global::System.Data.DataTable> Slot4 = CallSlot<global::System.Data.DataTable>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot5 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static R GetTable2<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }

@@ -1,7 +1,7 @@
 
 internal static class SlotHolder22
 {
-    public static readonly CallSlot<object> Slot1 = CallSlot<object>.Call("Add");
+    public static readonly CallSlot<object> Add = CallSlot<object>.Call("Add");
     public static R AddNumberColumn<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
     public static R Invoke<R>(object a0, object a1, object a2, CallSlot<R> slot) { return slot.Run(a0, a1, a2); }
 }

@@ -1,6 +1,6 @@
 
 internal static class SlotHolder39
 {
-    public static readonly CallSlot<object> Slot2 = CallSlot<object>.Get("GridLines");
+    public static readonly CallSlot<object> GridLines = CallSlot<object>.Get("GridLines");
     public static R Call<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

@@ -5,8 +5,8 @@ internal static class SlotHolderAC
     public static readonly CallSlot<object> Slot01 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot02 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot03 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<object> Slot04 = CallSlot<object>.Set("BackColor");
-    public static readonly CallSlot<object> Slot05 = CallSlot<object>.Set("ForeColor");
+    public static readonly CallSlot<object> BackColor = CallSlot<object>.Set("BackColor");
+    public static readonly CallSlot<object> ForeColor = CallSlot<object>.Set("ForeColor");
     public static readonly CallSlot<object> Slot06 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot10 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot20 = CallSlot<object>.None(); // nothing at its call sites identifies the member

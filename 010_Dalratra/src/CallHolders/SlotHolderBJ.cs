@@ -1,7 +1,7 @@
 
 internal static class SlotHolderBJ
 {
-    public static readonly CallSlot<string> Primary = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> ToStringCall = CallSlot<string>.Call("ToString");
     public static R FormatDate<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
     { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
     public static R Invoke<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)

@@ -1,6 +1,6 @@
 
 internal static class StateHolder12
 {
-    public static readonly CallSlot<object> Value01 = CallSlot<object>.Event("CellMouseUp");
+    public static readonly CallSlot<object> CellMouseUp = CallSlot<object>.Event("CellMouseUp");
     public static R AttachMouseUp<R>(object a0, global::TenTec.Windows.iGridLib.iGCellMouseUpEventHandler a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -1,10 +1,10 @@
 // TestForm's QR button turns the script's text into a QR
-// code picture (`StateHolder15.Encode(text, ErrorCorrection.H, true, StateHolder15.Value01)`).
+// code picture (`StateHolder15.Encode(text, ErrorCorrection.H, true, StateHolder15.EncodeOperation)`).
 
 internal static class StateHolder15
 {
     // The text as a QR code at the given error correction, drawn 4 pixels a module with a 4-module quiet zone.
-    public static readonly CallSlot<System.Drawing.Image> Value01 = CallSlot<System.Drawing.Image>.Of("QREncoder.Encode", a =>
+    public static readonly CallSlot<System.Drawing.Image> EncodeOperation = CallSlot<System.Drawing.Image>.Of("QREncoder.Encode", a =>
     {
         QRCodeEncoderDecoderLibrary.QREncoder encoder = new QRCodeEncoderDecoderLibrary.QREncoder();
         encoder.Encode((QRCodeEncoderDecoderLibrary.ErrorCorrection)a[1], System.Convert.ToString(a[0]));

@@ -1,7 +1,6 @@
 
 internal static class TextCaseHelper
 {
-    public static readonly CallSlot<string> IgnoreCase = CallSlot<string>.Call("ToUpper");
-    public static readonly CallSlot<string> Slot05 = CallSlot<string>.Call("ToUpper");
+    public static readonly CallSlot<string> ToUpper = CallSlot<string>.Call("ToUpper");
     public static R ToUpperText<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
 }

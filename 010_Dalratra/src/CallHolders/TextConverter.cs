@@ -1,9 +1,9 @@
 
 internal static class TextConverter
 {
-    public static readonly CallSlot<string> DefaultFontStyle = CallSlot<string>.Call("ToString");
+    public static readonly CallSlot<string> ToStringCall = CallSlot<string>.Call("ToString");
     public static readonly CallSlot<string> DefaultPrefix = CallSlot<string>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<string> IgnoreCase = CallSlot<string>.Call("ToUpper");
+    public static readonly CallSlot<string> ToUpper = CallSlot<string>.Call("ToUpper");
     public static readonly CallSlot<string> NameSlot = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> RowKey = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> RowKeyReader = CallSlot<object>.None(); // nothing at its call sites identifies the member
@@ -13,7 +13,6 @@ internal static class TextConverter
     public static readonly CallSlot<string> Slot05 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot06 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot07 = CallSlot<object>.None(); // nothing at its call sites identifies the member
-    public static readonly CallSlot<string> Slot10 = CallSlot<string>.Call("ToUpper");
     public static readonly CallSlot<object> Slot11 = CallSlot<object>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<string> Slot13 = CallSlot<string>.None(); // nothing at its call sites identifies the member
     public static readonly CallSlot<object> Slot19 = CallSlot<object>.None(); // nothing at its call sites identifies the member

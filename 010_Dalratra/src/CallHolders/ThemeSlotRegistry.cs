@@ -3,7 +3,7 @@ internal static class ThemeSlotRegistry
 {
     public static readonly CallSlot<global::System.Drawing.Color> Background = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> Border = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
-    public static readonly CallSlot<global::System.Drawing.Color> Foreground = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
+    public static readonly CallSlot<global::System.Drawing.Color> ControlText = CallSlot<global::System.Drawing.Color>.Of("SystemColors.ControlText", a => global::System.Drawing.SystemColors.ControlText);
     public static readonly CallSlot<global::System.Drawing.Color> Hover = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static readonly CallSlot<global::System.Drawing.Color> h3DoC3Utin = CallSlot<global::System.Drawing.Color>.None(); // nothing at its call sites identifies the colour: Color.Empty leaves the control's own
     public static R GetText<R>(CallSlot<R> slot) { return slot.Run(); }

@@ -1,7 +1,7 @@
 
 internal static class XiStateHolder
 {
-    public static readonly CallSlot<object> Instance01 = CallSlot<object>.Set("DialogResult");
+    public static readonly CallSlot<object> DialogResult = CallSlot<object>.Set("DialogResult");
     public static R Call<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
     public static R Invoke<R>(object a0, object a1, CallSlot<R> slot) { return slot.Run(a0, a1); }
 }

@@ -1,18 +1,12 @@
 
 internal static class ZipArchive
 {
-    public static readonly CallSlot<object> Accessor = CallSlot<object>.Get("DefaultRow");
+    public static readonly CallSlot<object> DefaultRow = CallSlot<object>.Get("DefaultRow");
     public static readonly CallSlot<object> DefaultRowGetter = CallSlot<object>.Get("DefaultRow");
     public static readonly CallSlot<object> DefaultRowProperty = CallSlot<object>.Get("DefaultRow");
     public static readonly CallSlot<object> DefaultRowSlot = CallSlot<object>.Get("DefaultRow");
-    public static readonly CallSlot<object> Entry = CallSlot<object>.Get("DefaultRow");
-    public static readonly CallSlot<object> Handler = CallSlot<object>.Get("Header");
+    public static readonly CallSlot<object> Header = CallSlot<object>.Get("Header");
     public static readonly CallSlot<object> HeaderField = CallSlot<object>.Get("Header");
-    public static readonly CallSlot<object> Part = CallSlot<object>.Get("DefaultRow");
-    public static readonly CallSlot<object> Primary = CallSlot<object>.Get("DefaultRow");
-    public static readonly CallSlot<object> RowsSlot = CallSlot<object>.Get("DefaultRow");
-    public static readonly CallSlot<object> Secondary = CallSlot<object>.Get("DefaultRow");
-    public static readonly CallSlot<object> Slot = CallSlot<object>.Get("Header");
     public static R Apply<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Call<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }
     public static R Get<R>(object a0, CallSlot<R> slot) { return slot.Run(a0); }

@@ -1,7 +1,7 @@
 
 internal static class ZoneMap
 {
-    public static readonly CallSlot<global::System.DateTime> Primary = CallSlot<global::System.DateTime>.Call("AddDays");
+    public static readonly CallSlot<global::System.DateTime> AddDays = CallSlot<global::System.DateTime>.Call("AddDays");
     public static R Invoke<T0, R>(ref T0 a0, object a1, CallSlot<R> slot)
     { object b0 = a0; R r = slot.Run(b0, a1); a0 = (T0)b0; return r; }
 }

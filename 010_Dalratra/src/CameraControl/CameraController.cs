@@ -187,7 +187,7 @@ namespace CameraControl
             // number is whatever the last Connect wrote.
             if (intErrorCode1 != 0)
             {
-                throw new Exception(FileScanner.Reference(ref intErrorCode1, FileScanner.Shared));
+                throw new Exception(FileScanner.Reference(ref intErrorCode1, FileScanner.ToStringCall));
             }
 
             m_boolOpen = true;

@@ -23,7 +23,7 @@ namespace Dalratra.Classes
             // with this prefix, so changing the format changes the text sent to the database for
             // all of them.
             var prefix = UploadLimiter.MergeText(Res.GetString2(281030),
-                NumberFormatter.Format(ref step, Res.GetString2(3008), NumberFormatter.Invariant), UploadLimiter.Merger);
+                NumberFormatter.Format(ref step, Res.GetString2(3008), NumberFormatter.ToStringCall), UploadLimiter.Concat);
 
             switch (step)
             {
@@ -35,7 +35,7 @@ namespace Dalratra.Classes
                     {
                         Res.GetString2(209574), prefix, Res.GetString2(3463238),
                         (newDatabaseForm.TxFileName.Value ?? string.Empty).Replace("'", "''"), Res.GetString2(2094)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     break;
 
                 // This step writes the company names and then sets accountCondition. Steps 9 and
@@ -56,17 +56,17 @@ namespace Dalratra.Classes
                         Res.GetString2(4972),
                         (TextProxy.ToUpperText(TextProxy.ToUpperText(newDatabaseForm.CmbPartName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
                         Res.GetString2(4984),
-                        SessionToken.Format(ref partNumber, SessionToken.Current),
+                        SessionToken.Format(ref partNumber, SessionToken.ToStringCall),
                         Res.GetString2(5010),
                         (TextProxy.ToUpperText(TextProxy.ToUpperText(newDatabaseForm.CmbLatinName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
                         Res.GetString2(4972),
                         (TextProxy.ToUpperText(TextProxy.ToUpperText(newDatabaseForm.CmbPartLatinName, TextProxy.LabelText), TextProxy.Slot11) ?? string.Empty).Replace("'", "''"),
                         Res.GetString2(2094)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     // accountCondition is filled from a query result, not from the form, so it
                     // matches what is actually stored after the insert above.
                     accountCondition = ExecuteScalarText(InstanceHolder26.Concatenate(Res.GetString2(469764), prefix, Res.GetString2(3463556),
-                        InstanceHolder26.DefaultFilter));
+                        InstanceHolder26.Concat));
                     break;
                 }
 
@@ -87,7 +87,7 @@ namespace Dalratra.Classes
                             Res.GetString2(209574), prefix, Res.GetString2(row[0]),
                             ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(row[1])], Res.GetString2(4972),
                             ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(row[1])], Res.GetString2(row[2])
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
                     break;
                 }
 
@@ -107,7 +107,7 @@ namespace Dalratra.Classes
                     {
                         Res.GetString2(209574), prefix, Res.GetString2(3465274),
                         ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3465512)], Res.GetString2(3465544)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     break;
 
                 case 8:
@@ -115,7 +115,7 @@ namespace Dalratra.Classes
                     {
                         Res.GetString2(209574), prefix, Res.GetString2(3465708),
                         ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(183302)], Res.GetString2(2094)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     break;
 
                 // Adds the account columns. Any column that ObjectExists already finds is skipped,
@@ -128,7 +128,7 @@ namespace Dalratra.Classes
                         {
                             Res.GetString2(209574), prefix, Res.GetString2(3465984),
                             ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(592436)], Res.GetString2(3466188)
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
 
                     // When there is no options form, the account type stays 0 and the first layout
                     // is used. A count other than 0 or 1 leaves the step after the first
@@ -166,7 +166,7 @@ namespace Dalratra.Classes
                             ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(column[2])], Res.GetString2(4972),
                             ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(column[2])], Res.GetString2(column[3]),
                             accountCondition, Res.GetString2(headerId), Translator.Term(Res.GetString2(column[4])), Res.GetString2(2094)
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
                     }
 
                     // The combined column uses both terms from the term columns above. In the
@@ -179,7 +179,7 @@ namespace Dalratra.Classes
                             ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3467834)], Res.GetString2(firstType ? 3467868 : 3474520),
                             accountCondition, Res.GetString2(headerId), Translator.Term(Res.GetString2(242968)),
                             Res.GetString2(firstType ? 4972 : 3056), Translator.Term(Res.GetString2(3466844)), Res.GetString2(2094)
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
 
                     // Columns in each entry: existence key, statement head, name key, separator,
                     // text before the condition, and closing text. The last three entries are the
@@ -218,7 +218,7 @@ namespace Dalratra.Classes
                             ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(column[2])], Res.GetString2(column[3]),
                             ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(column[2])], Res.GetString2(column[4]),
                             accountCondition, Res.GetString2(column[5])
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
                     }
                     break;
                 }
@@ -231,29 +231,29 @@ namespace Dalratra.Classes
                     // The creation date is today's date taken from ClockSource. It is read back
                     // from the table below, so the password is tied to the value that was actually
                     // stored and not to this local variable.
-                    var today = Functions.GetDateValue(ClockSource.GetNow(ClockSource.Provider));
+                    var today = Functions.GetDateValue(ClockSource.GetNow(ClockSource.Now));
                     ExecuteCommand(PrinterSetup.Join(new string[]
                     {
                         Res.GetString2(209574), prefix, Res.GetString2(3478928), userName, Res.GetString2(523408),
-                        SessionToken.Format(ref today, SessionToken.Current), Res.GetString2(8254)
-                    }, PrinterSetup.Default));
+                        SessionToken.Format(ref today, SessionToken.ToStringCall), Res.GetString2(8254)
+                    }, PrinterSetup.Concat));
 
                     // Only the first row of the result is used. userCode comes from that row and
                     // is kept in a field for steps 48 and 53.
                     DataTable users = FillDataTable(Res.GetString2(3479012));
-                    var firstRow = NavigationBar.GetRow(SlotHolder02.GetRows(users, SlotHolder02.RowsName), 0, NavigationBar.FirstRowIndex);
-                    userCode = TextProxy.ToUpperText(RhoTwoStateHolder.GetRowValue(firstRow, Res.GetString2(85852), RhoTwoStateHolder.DefaultValue2),
-                        TextProxy.Slot05);
-                    DateTime created = HttpClientPool.ToDate(RhoTwoStateHolder.GetRowValue(firstRow, Res.GetString2(52482), RhoTwoStateHolder.DefaultValue2),
-                        HttpClientPool.Shared);
+                    var firstRow = NavigationBar.GetRow(SlotHolder02.GetRows(users, SlotHolder02.RowsName), 0, NavigationBar.Item);
+                    userCode = TextProxy.ToUpperText(RhoTwoStateHolder.GetRowValue(firstRow, Res.GetString2(85852), RhoTwoStateHolder.Item),
+                        TextProxy.ToStringCall);
+                    DateTime created = HttpClientPool.ToDate(RhoTwoStateHolder.GetRowValue(firstRow, Res.GetString2(52482), RhoTwoStateHolder.Item),
+                        HttpClientPool.ToDateTime);
                     // The stored creation date is turned into a number and then merged with
                     // userCode. The result is the second argument to Functions.GetPass, so
                     // changing either the date or the user code changes the stored password value.
                     var createdValue = StateHolder77.ToNumber(ref created, StateHolder77.DateFormat2);
                     ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(3479078),
                         Functions.GetPass(newDatabaseForm.TxPass.Value,
-                            UploadLimiter.MergeText(SessionToken.Format(ref createdValue, SessionToken.Current), userCode, UploadLimiter.Merger)),
-                        Res.GetString2(1378), InstanceHolder26.DefaultFilter));
+                            UploadLimiter.MergeText(SessionToken.Format(ref createdValue, SessionToken.ToStringCall), userCode, UploadLimiter.Concat)),
+                        Res.GetString2(1378), InstanceHolder26.Concat));
                     break;
                 }
 
@@ -268,16 +268,16 @@ namespace Dalratra.Classes
                         if (updateDatabaseForm != null && ExecuteScalarNumber(Res.GetString2(3479146)) > 0d)
                         {
                             ExecuteRelationCommand(15, Res.GetString2(3479314), InstanceHolder26.Concatenate(Res.GetString2(3479410),
-                                Translator.Term(Res.GetString2(3274)), Res.GetString2(3479574), InstanceHolder26.DefaultFilter));
+                                Translator.Term(Res.GetString2(3274)), Res.GetString2(3479574), InstanceHolder26.Concat));
                         }
                         else if (newDatabaseForm != null)
                         {
                             if (SlotHolder62.GetCount(newDatabaseForm.LvAccounts, SlotHolder62.Slot18) > 0)
                             {
                                 ExecuteRelationCommand(15, Res.GetString2(3479314), InstanceHolder26.Concatenate(Res.GetString2(3479598),
-                                    Translator.Term(Res.GetString2(3063546)), Res.GetString2(3479762), InstanceHolder26.DefaultFilter));
+                                    Translator.Term(Res.GetString2(3063546)), Res.GetString2(3479762), InstanceHolder26.Concat));
                                 ExecuteRelationCommand(15, Res.GetString2(3479314), InstanceHolder26.Concatenate(Res.GetString2(3479792),
-                                    Translator.Term(Res.GetString2(3068324)), Res.GetString2(3479956), InstanceHolder26.DefaultFilter));
+                                    Translator.Term(Res.GetString2(3068324)), Res.GetString2(3479956), InstanceHolder26.Concat));
                             }
                         }
                     }
@@ -318,7 +318,7 @@ namespace Dalratra.Classes
                         {
                             if (!ColumnExists(prefix, Res.GetString2(pair[0])))
                                 ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(209574), prefix, Res.GetString2(pair[1]),
-                                    InstanceHolder26.DefaultFilter));
+                                    InstanceHolder26.Concat));
                         }
                     }
                     catch (Exception)
@@ -329,17 +329,17 @@ namespace Dalratra.Classes
                         ExecuteCommand(Res.GetString2(3484432));
                         if (!ColumnExists(prefix, Res.GetString2(3482552)))
                             ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(3484542), prefix, Res.GetString2(3484630),
-                                InstanceHolder26.DefaultFilter));
+                                InstanceHolder26.Concat));
                         if (!ColumnExists(prefix, Res.GetString2(3482818)))
                             ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(3484542), prefix, Res.GetString2(3484862),
-                                InstanceHolder26.DefaultFilter));
+                                InstanceHolder26.Concat));
                         ReportUpgradeError();
                     }
                     break;
 
                 case 18:
-                    ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(209574), prefix, Res.GetString2(3485064), InstanceHolder26.DefaultFilter));
-                    ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(209574), prefix, Res.GetString2(3485128), InstanceHolder26.DefaultFilter));
+                    ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(209574), prefix, Res.GetString2(3485064), InstanceHolder26.Concat));
+                    ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(209574), prefix, Res.GetString2(3485128), InstanceHolder26.Concat));
                     break;
 
                 // Errors in this step are swallowed with no report. A failure leaves the remaining
@@ -356,7 +356,7 @@ namespace Dalratra.Classes
                         {
                             if (!ColumnExists(prefix, Res.GetString2(pair[0])))
                                 ExecuteCommand(InstanceHolder26.Concatenate(Res.GetString2(209574), prefix, Res.GetString2(pair[1]),
-                                    InstanceHolder26.DefaultFilter));
+                                    InstanceHolder26.Concat));
                         }
                     }
                     catch
@@ -381,7 +381,7 @@ namespace Dalratra.Classes
                     {
                         Res.GetString2(3485878), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(1160816)], Res.GetString2(4972),
                         ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(1160816)], Res.GetString2(3485964)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     break;
 
                 // Two rows with the same target key and the same layout, differing only in the
@@ -391,12 +391,12 @@ namespace Dalratra.Classes
                     {
                         Res.GetString2(4964), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(174902)], Res.GetString2(3056),
                         ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(174902)], Res.GetString2(3486050)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     ExecuteRelationCommand(37, Res.GetString2(3485974), PrinterSetup.Join(new string[]
                     {
                         Res.GetString2(4964), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(174920)], Res.GetString2(3056),
                         ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(174920)], Res.GetString2(3486064)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     break;
 
                 case 40:
@@ -421,7 +421,7 @@ namespace Dalratra.Classes
                         {
                             Res.GetString2(3486990), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3487076)], Res.GetString2(4972),
                             ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3487076)], Res.GetString2(1378)
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
 
                     useFirstSyntax = !ColumnExists(Res.GetString2(52124), Res.GetString2(3487108));
                     if (useFirstSyntax)
@@ -429,7 +429,7 @@ namespace Dalratra.Classes
                         {
                             Res.GetString2(3487208), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3487294)], Res.GetString2(4972),
                             ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3487294)], Res.GetString2(1378)
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
 
                     useSecondSyntax = !ColumnExists(Res.GetString2(52124), Res.GetString2(3487320));
                     if (useSecondSyntax)
@@ -437,7 +437,7 @@ namespace Dalratra.Classes
                         {
                             Res.GetString2(3487420), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3487506)], Res.GetString2(4972),
                             ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3487506)], Res.GetString2(1378)
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
 
                     useThirdSyntax = !ColumnExists(Res.GetString2(52124), Res.GetString2(3487528));
                     if (useThirdSyntax)
@@ -445,7 +445,7 @@ namespace Dalratra.Classes
                         {
                             Res.GetString2(3487628), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3487714)], Res.GetString2(4972),
                             ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3487714)], Res.GetString2(1378)
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
                     break;
 
                 // When the object is missing, it is created through a relation command. When it
@@ -495,21 +495,21 @@ namespace Dalratra.Classes
                         // one relation command is run per row.
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495364), InstanceHolder26.Concatenate(Res.GetString2(3495506),
-                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3495590), InstanceHolder26.DefaultFilter));
+                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3495590), InstanceHolder26.Concat));
                     }
                     if (useSecondSyntax)
                     {
                         if (reader == null) reader = GetDataReader(Res.GetString2(3495280));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495364), InstanceHolder26.Concatenate(Res.GetString2(3495616),
-                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3495700), InstanceHolder26.DefaultFilter));
+                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3495700), InstanceHolder26.Concat));
                     }
                     if (useThirdSyntax)
                     {
                         if (reader == null) reader = GetDataReader(Res.GetString2(3495280));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495364), InstanceHolder26.Concatenate(Res.GetString2(3495726),
-                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3495700), InstanceHolder26.DefaultFilter));
+                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3495700), InstanceHolder26.Concat));
                     }
                     break;
                 }
@@ -524,21 +524,21 @@ namespace Dalratra.Classes
                         reader = GetDataReader(Res.GetString2(785854));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495810), InstanceHolder26.Concatenate(Res.GetString2(3495506),
-                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3496178), InstanceHolder26.DefaultFilter));
+                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3496178), InstanceHolder26.Concat));
                     }
                     if (useSecondSyntax)
                     {
                         if (reader == null) reader = GetDataReader(Res.GetString2(785854));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495810), InstanceHolder26.Concatenate(Res.GetString2(3495616),
-                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3496224), InstanceHolder26.DefaultFilter));
+                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3496224), InstanceHolder26.Concat));
                     }
                     if (useThirdSyntax)
                     {
                         if (reader == null) reader = GetDataReader(Res.GetString2(785854));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3495810), InstanceHolder26.Concatenate(Res.GetString2(3495726),
-                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3496270), InstanceHolder26.DefaultFilter));
+                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3496270), InstanceHolder26.Concat));
                     }
                     break;
                 }
@@ -583,14 +583,14 @@ namespace Dalratra.Classes
                         reader = GetDataReader(Res.GetString2(3503846));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3503930), InstanceHolder26.Concatenate(Res.GetString2(3495506),
-                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3504044), InstanceHolder26.DefaultFilter));
+                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3504044), InstanceHolder26.Concat));
                     }
                     if (useThirdSyntax)
                     {
                         if (reader == null) reader = GetDataReader(Res.GetString2(3503846));
                         while (reader.Read())
                             ExecuteRelationCommand(step, Res.GetString2(3503930), InstanceHolder26.Concatenate(Res.GetString2(3495726),
-                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3504044), InstanceHolder26.DefaultFilter));
+                                reader.GetString(Res.GetString2(6330)), Res.GetString2(3504044), InstanceHolder26.Concat));
                     }
                     break;
                 }
@@ -601,14 +601,14 @@ namespace Dalratra.Classes
                 case 48:
                 {
                     DateTime groupDate = HttpClientPool.ToDate(ExecuteScalarValue(InstanceHolder26.Concatenate(Res.GetString2(52608), userCode,
-                        Res.GetString2(1378), InstanceHolder26.DefaultFilter)), HttpClientPool.Shared);
+                        Res.GetString2(1378), InstanceHolder26.Concat)), HttpClientPool.ToDateTime);
                     var groupValue = StateHolder77.ToNumber(ref groupDate, StateHolder77.DateFormat2);
                     ExecuteRelationCommand(step, Res.GetString2(3504066), PrinterSetup.Join(new string[]
                     {
                         Res.GetString2(3504130), userCode, Res.GetString2(3056),
-                        EnCoding.GroupCoding(Res.GetString2(3504214), userCode, SessionToken.Format(ref groupValue, SessionToken.Current)),
+                        EnCoding.GroupCoding(Res.GetString2(3504214), userCode, SessionToken.Format(ref groupValue, SessionToken.ToStringCall)),
                         Res.GetString2(1378)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     break;
                 }
 
@@ -619,7 +619,7 @@ namespace Dalratra.Classes
                     {
                         if (SlotHolder62.GetCount(newDatabaseForm.LvAccounts, SlotHolder62.Slot18) > 0)
                             ExecuteRelationCommand(step, Res.GetString2(3504290), InstanceHolder26.Concatenate(Res.GetString2(3504408),
-                                accountCondition, Res.GetString2(3504446), InstanceHolder26.DefaultFilter));
+                                accountCondition, Res.GetString2(3504446), InstanceHolder26.Concat));
                     }
                     break;
 
@@ -634,9 +634,9 @@ namespace Dalratra.Classes
                         accountCount = SlotHolder62.GetCount(newDatabaseForm.LvAccounts, SlotHolder62.Slot18);
                         // Both user rows are built from userCode, which step 13 sets.
                         ExecuteRelationCommand(step, Res.GetString2(3505362), InstanceHolder26.Concatenate(Res.GetString2(3505448), userCode,
-                            Res.GetString2(3505476), InstanceHolder26.DefaultFilter));
+                            Res.GetString2(3505476), InstanceHolder26.Concat));
                         ExecuteRelationCommand(step, Res.GetString2(3505362), InstanceHolder26.Concatenate(Res.GetString2(3505448), userCode,
-                            Res.GetString2(3505570), InstanceHolder26.DefaultFilter));
+                            Res.GetString2(3505570), InstanceHolder26.Concat));
                         ExecuteRelationCommand(step, Res.GetString2(1553042), Res.GetString2(3505656));
                         // These two go through ExecuteOptionalCommand, not ExecuteRelationCommand
                         // like the commands around them.
@@ -693,7 +693,7 @@ namespace Dalratra.Classes
                         {
                             if (!ColumnExists(prefix, Res.GetString2(column[0])))
                                 ExecuteRelationCommand(67, Res.GetString2(3508150), InstanceHolder26.Concatenate(Res.GetString2(column[1]),
-                                    Translator.Term(Res.GetString2(column[2])), Res.GetString2(column[3]), InstanceHolder26.DefaultFilter));
+                                    Translator.Term(Res.GetString2(column[2])), Res.GetString2(column[3]), InstanceHolder26.Concat));
                         }
                     }
                     catch
@@ -729,7 +729,7 @@ namespace Dalratra.Classes
                     {
                         if (!ColumnExists(prefix, Res.GetString2(column[0])))
                             ExecuteRelationCommand(84, Res.GetString2(1091974), InstanceHolder26.Concatenate(Res.GetString2(column[1]),
-                                Translator.Term(Res.GetString2(column[2])), Res.GetString2(column[3]), InstanceHolder26.DefaultFilter));
+                                Translator.Term(Res.GetString2(column[2])), Res.GetString2(column[3]), InstanceHolder26.Concat));
                     }
                     break;
                 }
@@ -746,9 +746,9 @@ namespace Dalratra.Classes
                     ExecuteRelationCommand(94, Res.GetString2(1524480), PrinterSetup.Join(new string[]
                     {
                         Res.GetString2(3511102), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3511156)], Res.GetString2(3511222),
-                        PublisherHolder.Replace(Res.GetString2(3511730), Res.GetString2(1378), Res.GetString2(8178), PublisherHolder.Method),
+                        PublisherHolder.Replace(Res.GetString2(3511730), Res.GetString2(1378), Res.GetString2(8178), PublisherHolder.ReplaceCall),
                         Res.GetString2(1378)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     break;
 
                 case 96:
@@ -756,7 +756,7 @@ namespace Dalratra.Classes
                     {
                         Res.GetString2(3511878), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(3366)], Res.GetString2(4972),
                         ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(3366)], Res.GetString2(3511964)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     break;
 
                 // Runs only when the count query returns zero, so the row is inserted at most
@@ -778,7 +778,7 @@ namespace Dalratra.Classes
                         {
                             Res.GetString2(4964), ProgramLanguage.Items[firstLanguage][Res.GetString2(331846)], Res.GetString2(4972),
                             ProgramLanguage.Items[secondLanguage][Res.GetString2(331846)], Res.GetString2(93262)
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
                     }
                     break;
 
@@ -798,7 +798,7 @@ namespace Dalratra.Classes
                         {
                             Res.GetString2(row[0]), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(row[1])], Res.GetString2(4972),
                             ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(row[1])], Res.GetString2(1378)
-                        }, PrinterSetup.Default));
+                        }, PrinterSetup.Concat));
                     break;
                 }
 
@@ -809,7 +809,7 @@ namespace Dalratra.Classes
                     {
                         Res.GetString2(3512318), ProgramLanguage.Items[PrimaryLanguageIndex][Res.GetString2(745916)], Res.GetString2(4972),
                         ProgramLanguage.Items[SecondaryLanguageIndex][Res.GetString2(745916)], Res.GetString2(93262)
-                    }, PrinterSetup.Default));
+                    }, PrinterSetup.Concat));
                     break;
             }
         }

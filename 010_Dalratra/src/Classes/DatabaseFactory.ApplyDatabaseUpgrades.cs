@@ -135,7 +135,7 @@ namespace Dalratra.Classes
                     // The command text is built from three string-table pieces and a term looked
                     // up in the database's main language. The resulting statement therefore
                     // depends on DatabaseProperties.MainLanguage at upgrade time.
-                    ExecuteCommand(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(2157812), ProgramLanguage.Term(StringTable.StringTable.GetString2(592436), DatabaseProperties.MainLanguage), StringTable.StringTable.GetString2(2157878), InstanceHolder26.Slot01));
+                    ExecuteCommand(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(2157812), ProgramLanguage.Term(StringTable.StringTable.GetString2(592436), DatabaseProperties.MainLanguage), StringTable.StringTable.GetString2(2157878), InstanceHolder26.Concat));
                 }
 
                 if (versionNumber < 1219)
@@ -285,7 +285,7 @@ namespace Dalratra.Classes
                         // change the call makes to it does not reach
                         // ProgramLanguage.CurrentLanguageID.
                         int languageId = ProgramLanguage.CurrentLanguageID;
-                        Functions.InsertValues(tableCode, targetName, UploadLimiter.MergeText(prefix, FileScanner.Convert(ref languageId, FileScanner.Shared), UploadLimiter.Instance), true);
+                        Functions.InsertValues(tableCode, targetName, UploadLimiter.MergeText(prefix, FileScanner.Convert(ref languageId, FileScanner.ToStringCall), UploadLimiter.Concat), true);
                     }
                 }
 

@@ -113,27 +113,27 @@ namespace Dalratra.Classes
                             case 3:
                                 // Cases 3, 4 and 26 build the statement around the table name
                                 // itself, so the name passed in becomes part of the command text.
-                                query = InstanceHolder26.Concatenate(Strings.GetString2(3531944), tableName, Strings.GetString2(3531994), InstanceHolder26.Slot01);
+                                query = InstanceHolder26.Concatenate(Strings.GetString2(3531944), tableName, Strings.GetString2(3531994), InstanceHolder26.Concat);
                                 break;
                             case 4:
-                                query = InstanceHolder26.Concatenate(Strings.GetString2(3531944), tableName, Strings.GetString2(3532332), InstanceHolder26.Slot01);
+                                query = InstanceHolder26.Concatenate(Strings.GetString2(3531944), tableName, Strings.GetString2(3532332), InstanceHolder26.Concat);
                                 break;
                             case 23:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3549612), DateFieldType, Strings.GetString2(3549712), DateFieldType, Strings.GetString2(3549762), (ServerVersion > 9) ? Strings.GetString2(3549822) : Strings.GetString2(3549796), Strings.GetString2(3551586) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3549612), DateFieldType, Strings.GetString2(3549712), DateFieldType, Strings.GetString2(3549762), (ServerVersion > 9) ? Strings.GetString2(3549822) : Strings.GetString2(3549796), Strings.GetString2(3551586) }, PrinterSetup.Concat);
                                 break;
                             case 24:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3551600), DateFieldType, Strings.GetString2(3551702), DateFieldType, Strings.GetString2(3551744), (ServerVersion > 9) ? Strings.GetString2(3551800) : Strings.GetString2(3551778), Strings.GetString2(3552136) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3551600), DateFieldType, Strings.GetString2(3551702), DateFieldType, Strings.GetString2(3551744), (ServerVersion > 9) ? Strings.GetString2(3551800) : Strings.GetString2(3551778), Strings.GetString2(3552136) }, PrinterSetup.Concat);
                                 break;
                             case 25:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3552150), DateFieldType, Strings.GetString2(3551702), DateFieldType, Strings.GetString2(3551744), (ServerVersion > 9) ? Strings.GetString2(3552260) : Strings.GetString2(3551778), Strings.GetString2(3552136) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3552150), DateFieldType, Strings.GetString2(3551702), DateFieldType, Strings.GetString2(3551744), (ServerVersion > 9) ? Strings.GetString2(3552260) : Strings.GetString2(3551778), Strings.GetString2(3552136) }, PrinterSetup.Concat);
                                 break;
                             case 26:
-                                query = InstanceHolder26.Concatenate(Strings.GetString2(3531944), tableName, Strings.GetString2(3552698), InstanceHolder26.Slot01);
+                                query = InstanceHolder26.Concatenate(Strings.GetString2(3531944), tableName, Strings.GetString2(3552698), InstanceHolder26.Concat);
                                 break;
                             case 27:
                                 // SchemaName is placed between fixed pieces, so the statement
                                 // addresses objects in the configured schema and not a fixed one.
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3531944), tableName, Strings.GetString2(3553680), SchemaName, Strings.GetString2(3553834) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3531944), tableName, Strings.GetString2(3553680), SchemaName, Strings.GetString2(3553834) }, PrinterSetup.Concat);
                                 break;
                             case 34:
                                 query = PrinterSetup.Join(new string[]
@@ -145,19 +145,19 @@ namespace Dalratra.Classes
                                     Strings.GetString2(3570042), SchemaName, Strings.GetString2(3570146), SchemaName,
                                     Strings.GetString2(3570184), SchemaName, Strings.GetString2(3570416), SchemaName,
                                     Strings.GetString2(3570468), SchemaName, Strings.GetString2(3570530)
-                                }, PrinterSetup.Default);
+                                }, PrinterSetup.Concat);
                                 break;
                             case 40:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3582206), SchemaName, Strings.GetString2(3582332), SchemaName, Strings.GetString2(3582416) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3582206), SchemaName, Strings.GetString2(3582332), SchemaName, Strings.GetString2(3582416) }, PrinterSetup.Concat);
                                 break;
                             case 41:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3582614), SchemaName, Strings.GetString2(3582332), SchemaName, Strings.GetString2(3582740) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3582614), SchemaName, Strings.GetString2(3582332), SchemaName, Strings.GetString2(3582740) }, PrinterSetup.Concat);
                                 break;
                             case 42:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3582932), SchemaName, Strings.GetString2(3583008), SchemaName, Strings.GetString2(3583154) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3582932), SchemaName, Strings.GetString2(3583008), SchemaName, Strings.GetString2(3583154) }, PrinterSetup.Concat);
                                 break;
                             case 43:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3583404), SchemaName, Strings.GetString2(3582332), SchemaName, Strings.GetString2(3583530) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3583404), SchemaName, Strings.GetString2(3582332), SchemaName, Strings.GetString2(3583530) }, PrinterSetup.Concat);
                                 break;
                             case 52:
                                 query = PrinterSetup.Join(new string[]
@@ -169,46 +169,46 @@ namespace Dalratra.Classes
                                     Strings.GetString2(3570146), SchemaName, Strings.GetString2(3570184), SchemaName,
                                     Strings.GetString2(3570416), SchemaName, Strings.GetString2(3570468), SchemaName,
                                     Strings.GetString2(3598026)
-                                }, PrinterSetup.Default);
+                                }, PrinterSetup.Concat);
                                 break;
                             case 60:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3610844), SchemaName, Strings.GetString2(3611160), SchemaName, Strings.GetString2(3611264) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3610844), SchemaName, Strings.GetString2(3611160), SchemaName, Strings.GetString2(3611264) }, PrinterSetup.Concat);
                                 break;
                             case 68:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3618990), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3619184) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3618990), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3619184) }, PrinterSetup.Concat);
                                 break;
                             case 69:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3619358), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3619484) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3619358), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3619484) }, PrinterSetup.Concat);
                                 break;
                             case 70:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3619658), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3619784) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3619658), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3619784) }, PrinterSetup.Concat);
                                 break;
                             case 71:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3619960), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3620086) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3619960), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3620086) }, PrinterSetup.Concat);
                                 break;
                             case 72:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3620258), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3620384) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3620258), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3620384) }, PrinterSetup.Concat);
                                 break;
                             case 73:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3620558), SchemaName, Strings.GetString2(3620684), SchemaName, Strings.GetString2(3620752) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3620558), SchemaName, Strings.GetString2(3620684), SchemaName, Strings.GetString2(3620752) }, PrinterSetup.Concat);
                                 break;
                             case 75:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3629016), DateFieldType, Strings.GetString2(3629236), DateFieldType, Strings.GetString2(3629686), DateFieldType, Strings.GetString2(3631304), DateFieldType, Strings.GetString2(3631382) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3629016), DateFieldType, Strings.GetString2(3629236), DateFieldType, Strings.GetString2(3629686), DateFieldType, Strings.GetString2(3631304), DateFieldType, Strings.GetString2(3631382) }, PrinterSetup.Concat);
                                 break;
                             case 77:
                                 // The current database name is placed into this statement, so it
                                 // is read when the query is built rather than stored in the
                                 // script.
-                                query = InstanceHolder26.Concatenate(Strings.GetString2(3634776), GetDatabaseName(), Strings.GetString2(3638230), InstanceHolder26.Slot01);
+                                query = InstanceHolder26.Concatenate(Strings.GetString2(3634776), GetDatabaseName(), Strings.GetString2(3638230), InstanceHolder26.Concat);
                                 break;
                             case 79:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3639504), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3639630) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3639504), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3639630) }, PrinterSetup.Concat);
                                 break;
                             case 80:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3639808), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3639934) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3639808), SchemaName, Strings.GetString2(3619116), SchemaName, Strings.GetString2(3639934) }, PrinterSetup.Concat);
                                 break;
                             case 83:
-                                query = InstanceHolder26.Concatenate(Strings.GetString2(3642492), DateTimeFieldType, Strings.GetString2(3642968), InstanceHolder26.Slot01);
+                                query = InstanceHolder26.Concatenate(Strings.GetString2(3642492), DateTimeFieldType, Strings.GetString2(3642968), InstanceHolder26.Concat);
                                 break;
                             case 103:
                                 // This case first runs every statement returned by the reader, one
@@ -228,7 +228,7 @@ namespace Dalratra.Classes
                                 // types above use > 9, so on version 9 this case picks the first
                                 // type and the others pick the second.
                                 fieldType = (ServerVersion >= 9) ? Strings.GetString2(12078) : Strings.GetString2(1355210);
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3770342), fieldType, Strings.GetString2(3770512), fieldType, Strings.GetString2(3771008) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3770342), fieldType, Strings.GetString2(3770512), fieldType, Strings.GetString2(3771008) }, PrinterSetup.Concat);
                                 break;
                             case 134:
                                 // Cases 134, 139 and 143 choose between two whole stored scripts
@@ -240,10 +240,10 @@ namespace Dalratra.Classes
                                 fieldType = (ServerVersion >= 9) ? Strings.GetString2(12078) : Strings.GetString2(1355210);
                                 // The part before the closing piece is added only below version 9;
                                 // from version 9 on an empty string takes its place.
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3873008), fieldType, Strings.GetString2(3873114), fieldType, Strings.GetString2(3873188), fieldType, Strings.GetString2(3873264), (ServerVersion < 9) ? Strings.GetString2(3873830) : "", Strings.GetString2(3873906) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3873008), fieldType, Strings.GetString2(3873114), fieldType, Strings.GetString2(3873188), fieldType, Strings.GetString2(3873264), (ServerVersion < 9) ? Strings.GetString2(3873830) : "", Strings.GetString2(3873906) }, PrinterSetup.Concat);
                                 break;
                             case 138:
-                                query = InstanceHolder26.Concatenate(Strings.GetString2(3885882), SchemaName, Strings.GetString2(3886026), InstanceHolder26.Slot01);
+                                query = InstanceHolder26.Concatenate(Strings.GetString2(3885882), SchemaName, Strings.GetString2(3886026), InstanceHolder26.Concat);
                                 break;
                             case 139:
                                 query = (ServerVersion < 9) ? Strings.GetString2(3893398) : Strings.GetString2(3887354);
@@ -253,29 +253,29 @@ namespace Dalratra.Classes
                                 break;
                             case 145:
                                 fieldType = (ServerVersion >= 9) ? Strings.GetString2(12078) : Strings.GetString2(1355210);
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3899956), fieldType, Strings.GetString2(3900080), fieldType, Strings.GetString2(3900156) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3899956), fieldType, Strings.GetString2(3900080), fieldType, Strings.GetString2(3900156) }, PrinterSetup.Concat);
                                 break;
                             case 147:
                                 fieldType = (ServerVersion >= 9) ? Strings.GetString2(12078) : Strings.GetString2(1355210);
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3902722), fieldType, Strings.GetString2(3900080), fieldType, Strings.GetString2(3902846) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(3902722), fieldType, Strings.GetString2(3900080), fieldType, Strings.GetString2(3902846) }, PrinterSetup.Concat);
                                 break;
                             case 163:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(4044660), DateFieldType, Strings.GetString2(4045002), DateFieldType, Strings.GetString2(4045036) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(4044660), DateFieldType, Strings.GetString2(4045002), DateFieldType, Strings.GetString2(4045036) }, PrinterSetup.Concat);
                                 break;
                             case 167:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(4053492), DateTimeFieldType, Strings.GetString2(4053728), DateTimeFieldType, Strings.GetString2(4053780) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(4053492), DateTimeFieldType, Strings.GetString2(4053728), DateTimeFieldType, Strings.GetString2(4053780) }, PrinterSetup.Concat);
                                 break;
                             case 169:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(4059138), DateTimeFieldType, Strings.GetString2(4059366), DateTimeFieldType, Strings.GetString2(4059810) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(4059138), DateTimeFieldType, Strings.GetString2(4059366), DateTimeFieldType, Strings.GetString2(4059810) }, PrinterSetup.Concat);
                                 break;
                             case 170:
-                                query = PrinterSetup.Join(new string[] { Strings.GetString2(4061130), DateTimeFieldType, Strings.GetString2(4061270), DateTimeFieldType, Strings.GetString2(4061434), DateTimeFieldType, Strings.GetString2(4061938) }, PrinterSetup.Default);
+                                query = PrinterSetup.Join(new string[] { Strings.GetString2(4061130), DateTimeFieldType, Strings.GetString2(4061270), DateTimeFieldType, Strings.GetString2(4061434), DateTimeFieldType, Strings.GetString2(4061938) }, PrinterSetup.Concat);
                                 break;
                             case 204:
-                                query = InstanceHolder26.Concatenate(Strings.GetString2(4172312), DateFieldType, Strings.GetString2(4172514), InstanceHolder26.Slot01);
+                                query = InstanceHolder26.Concatenate(Strings.GetString2(4172312), DateFieldType, Strings.GetString2(4172514), InstanceHolder26.Concat);
                                 break;
                             case 207:
-                                query = InstanceHolder26.Concatenate(Strings.GetString2(4200410), DateTimeFieldType, Strings.GetString2(4200616), InstanceHolder26.Slot01);
+                                query = InstanceHolder26.Concatenate(Strings.GetString2(4200410), DateTimeFieldType, Strings.GetString2(4200616), InstanceHolder26.Concat);
                                 break;
                             default:
                                 break;
@@ -283,10 +283,10 @@ namespace Dalratra.Classes
                     }
                 }
             }
-            // The final query runs only when this comparison against ProductCategories.Produce
+            // The final query runs only when this comparison against ProductCategories.Length
             // returns a positive result; otherwise nothing runs. An unknown or null name, and a
             // zero entry with no matching case, leave the query at its initial empty value.
-            if (ProductCategories.Compare(query, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(query, ProductCategories.Length) > 0)
             {
                 ExecuteCommand(query);
             }

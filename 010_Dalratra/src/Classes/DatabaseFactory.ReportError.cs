@@ -75,7 +75,7 @@ namespace Dalratra.Classes
                         StringTable.StringTable.GetString2(1754808), DatabaseName,
                         StringTable.StringTable.GetString2(1754994)
                     };
-                    txt2 = PrinterSetup.Join(parts, PrinterSetup.Default);
+                    txt2 = PrinterSetup.Join(parts, PrinterSetup.Concat);
                     break;
                 case 42: txt2 = StringTable.StringTable.GetString2(1759602); break;
                 case 43: txt2 = StringTable.StringTable.GetString2(1761388); break;
@@ -86,14 +86,14 @@ namespace Dalratra.Classes
                         StringTable.StringTable.GetString2(1762336), DatabaseName,
                         StringTable.StringTable.GetString2(1762436)
                     };
-                    txt2 = PrinterSetup.Join(parts, PrinterSetup.Default);
+                    txt2 = PrinterSetup.Join(parts, PrinterSetup.Concat);
                     break;
                 case 45: txt2 = StringTable.StringTable.GetString2(1763250); break;
                 case 46: txt2 = StringTable.StringTable.GetString2(1763794); break;
                 case 47: txt2 = StringTable.StringTable.GetString2(1764638); break;
                 // DatabaseName goes between two fixed texts. Codes 59, 65, 81, 105, 106, 107 and
                 // 161 follow the same four-argument pattern.
-                case 48: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1764744), DatabaseName, StringTable.StringTable.GetString2(1764970), InstanceHolder26.Slot01); break;
+                case 48: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1764744), DatabaseName, StringTable.StringTable.GetString2(1764970), InstanceHolder26.Concat); break;
                 // The same alternating layout gives four fixed parts and three copies of the name,
                 // seven elements in all.
                 case 49: txt2 = StringTable.StringTable.GetString2(1765374); break;
@@ -106,13 +106,13 @@ namespace Dalratra.Classes
                 case 56: txt2 = StringTable.StringTable.GetString2(1775724); break;
                 case 57: txt2 = StringTable.StringTable.GetString2(1777584); break;
                 case 58: txt2 = StringTable.StringTable.GetString2(1777980); break;
-                case 59: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1779504), DatabaseName, StringTable.StringTable.GetString2(1779944), InstanceHolder26.Slot01); break;
+                case 59: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1779504), DatabaseName, StringTable.StringTable.GetString2(1779944), InstanceHolder26.Concat); break;
                 case 60: txt2 = StringTable.StringTable.GetString2(1784072); break;
                 case 61: txt2 = StringTable.StringTable.GetString2(1784274); break;
                 case 62: txt2 = StringTable.StringTable.GetString2(1784592); break;
                 case 63: txt2 = StringTable.StringTable.GetString2(1784724); break;
                 case 64: txt2 = StringTable.StringTable.GetString2(1784986); break;
-                case 65: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1785092), DatabaseName, StringTable.StringTable.GetString2(1785124), InstanceHolder26.Slot01); break;
+                case 65: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1785092), DatabaseName, StringTable.StringTable.GetString2(1785124), InstanceHolder26.Concat); break;
                 case 66: txt2 = StringTable.StringTable.GetString2(1785146); break;
                 case 67: txt2 = StringTable.StringTable.GetString2(1785742); break;
                 // Codes 47 and 68 use the same string id and so produce identical text, as do
@@ -132,7 +132,7 @@ namespace Dalratra.Classes
                 case 78: txt2 = StringTable.StringTable.GetString2(1787236); break;
                 case 79: txt2 = StringTable.StringTable.GetString2(1787390); break;
                 case 80: txt2 = StringTable.StringTable.GetString2(1791328); break;
-                case 81: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1792544), DatabaseName, StringTable.StringTable.GetString2(1792948), InstanceHolder26.Slot01); break;
+                case 81: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1792544), DatabaseName, StringTable.StringTable.GetString2(1792948), InstanceHolder26.Concat); break;
                 case 82: txt2 = StringTable.StringTable.GetString2(1793374); break;
                 case 83: txt2 = StringTable.StringTable.GetString2(1794830); break;
                 case 84: txt2 = StringTable.StringTable.GetString2(1795022); break;
@@ -147,7 +147,7 @@ namespace Dalratra.Classes
                         StringTable.StringTable.GetString2(1810246), DatabaseName,
                         StringTable.StringTable.GetString2(1810314)
                     };
-                    txt2 = PrinterSetup.Join(parts, PrinterSetup.Default);
+                    txt2 = PrinterSetup.Join(parts, PrinterSetup.Concat);
                     break;
                 case 89: txt2 = StringTable.StringTable.GetString2(1810406); break;
                 case 90: txt2 = StringTable.StringTable.GetString2(1811156); break;
@@ -165,9 +165,9 @@ namespace Dalratra.Classes
                 case 102: txt2 = StringTable.StringTable.GetString2(1845718); break;
                 case 103: txt2 = StringTable.StringTable.GetString2(1846242); break;
                 case 104: txt2 = StringTable.StringTable.GetString2(1847124); break;
-                case 105: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1847202), DatabaseName, StringTable.StringTable.GetString2(1848988), InstanceHolder26.Slot01); break;
-                case 106: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1850678), DatabaseName, StringTable.StringTable.GetString2(1850986), InstanceHolder26.Slot01); break;
-                case 107: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(637010), DatabaseName, StringTable.StringTable.GetString2(1851288), InstanceHolder26.Slot01); break;
+                case 105: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1847202), DatabaseName, StringTable.StringTable.GetString2(1848988), InstanceHolder26.Concat); break;
+                case 106: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1850678), DatabaseName, StringTable.StringTable.GetString2(1850986), InstanceHolder26.Concat); break;
+                case 107: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(637010), DatabaseName, StringTable.StringTable.GetString2(1851288), InstanceHolder26.Concat); break;
                 case 108: txt2 = StringTable.StringTable.GetString2(1852176); break;
                 case 109: txt2 = StringTable.StringTable.GetString2(1852512); break;
                 case 110: txt2 = StringTable.StringTable.GetString2(1852676); break;
@@ -216,31 +216,31 @@ namespace Dalratra.Classes
                                     switch (num)
                                     {
                                         case 0:
-                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854614), UploadLimiter.Merger);
+                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854614), UploadLimiter.Concat);
                                             continue;
                                         case 1:
-                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854706), UploadLimiter.Merger);
+                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854706), UploadLimiter.Concat);
                                             continue;
                                         case 2:
-                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854740), UploadLimiter.Merger);
+                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854740), UploadLimiter.Concat);
                                             continue;
                                         case 3:
-                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854772), UploadLimiter.Merger);
+                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854772), UploadLimiter.Concat);
                                             continue;
                                         case 4:
-                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854858), UploadLimiter.Merger);
+                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854858), UploadLimiter.Concat);
                                             continue;
                                         case 5:
-                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854898), UploadLimiter.Merger);
+                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854898), UploadLimiter.Concat);
                                             continue;
                                         case 6:
-                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854938), UploadLimiter.Merger);
+                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854938), UploadLimiter.Concat);
                                             continue;
                                         case 7:
-                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854978), UploadLimiter.Merger);
+                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1854978), UploadLimiter.Concat);
                                             continue;
                                         case 8:
-                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1855018), UploadLimiter.Merger);
+                                            txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1855018), UploadLimiter.Concat);
                                             continue;
                                     }
                                 }
@@ -298,73 +298,73 @@ namespace Dalratra.Classes
                                                 // when BoolValue is true and the second when it is
                                                 // false.
                                                 if (stringAndBool2.BoolValue)
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877234), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877234), UploadLimiter.Concat);
                                                 else
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(308388), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(308388), UploadLimiter.Concat);
                                                 continue;
                                             }
                                         case 1:
                                             {
                                                 if (stringAndBool2.BoolValue)
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877334), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877334), UploadLimiter.Concat);
                                                 else
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877358), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877358), UploadLimiter.Concat);
                                                 continue;
                                             }
                                         case 2:
                                             {
                                                 if (stringAndBool2.BoolValue)
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877388), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877388), UploadLimiter.Concat);
                                                 else
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877410), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877410), UploadLimiter.Concat);
                                                 continue;
                                             }
                                         case 3:
                                             {
                                                 if (stringAndBool2.BoolValue)
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877444), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877444), UploadLimiter.Concat);
                                                 else
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877538), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877538), UploadLimiter.Concat);
                                                 continue;
                                             }
                                         case 4:
                                             {
                                                 if (stringAndBool2.BoolValue)
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877580), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877580), UploadLimiter.Concat);
                                                 else
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877610), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877610), UploadLimiter.Concat);
                                                 continue;
                                             }
                                         case 5:
                                             {
                                                 if (stringAndBool2.BoolValue)
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877652), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877652), UploadLimiter.Concat);
                                                 else
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877682), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877682), UploadLimiter.Concat);
                                                 continue;
                                             }
                                         case 6:
                                             {
                                                 if (stringAndBool2.BoolValue)
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877724), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877724), UploadLimiter.Concat);
                                                 else
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877754), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877754), UploadLimiter.Concat);
                                                 continue;
                                             }
                                         case 7:
                                             {
                                                 if (stringAndBool2.BoolValue)
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877796), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877796), UploadLimiter.Concat);
                                                 else
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877826), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877826), UploadLimiter.Concat);
                                                 continue;
                                             }
                                         case 8:
                                             {
                                                 if (stringAndBool2.BoolValue)
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877868), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877868), UploadLimiter.Concat);
                                                 else
-                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877898), UploadLimiter.Merger);
+                                                    txt2 = UploadLimiter.MergeText(txt2, StringTable.StringTable.GetString2(1877898), UploadLimiter.Concat);
                                                 continue;
                                             }
                                     }
@@ -374,7 +374,7 @@ namespace Dalratra.Classes
                     }
                     // The merged list is placed between two fixed texts. A closed database, or no
                     // matching fields, still yields the two fixed texts with nothing between them.
-                    txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1877940), txt2, StringTable.StringTable.GetString2(1878160), InstanceHolder26.Slot01);
+                    txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1877940), txt2, StringTable.StringTable.GetString2(1878160), InstanceHolder26.Concat);
                     break;
                 case 130: txt2 = StringTable.StringTable.GetString2(1878880); break;
                 case 131: txt2 = StringTable.StringTable.GetString2(1879592); break;
@@ -409,7 +409,7 @@ namespace Dalratra.Classes
                 // absent the first string is chosen; when it is present the second.
                 case 159: txt2 = ((!ColumnExists(StringTable.StringTable.GetString2(88606), StringTable.StringTable.GetString2(325182))) ? StringTable.StringTable.GetString2(1897724) : StringTable.StringTable.GetString2(1255196)); break;
                 case 160: txt2 = StringTable.StringTable.GetString2(1897812); break;
-                case 161: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(19278), DatabaseName, StringTable.StringTable.GetString2(1897966), InstanceHolder26.Slot01); break;
+                case 161: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(19278), DatabaseName, StringTable.StringTable.GetString2(1897966), InstanceHolder26.Concat); break;
                 case 162: txt2 = StringTable.StringTable.GetString2(1897986); break;
                 case 163: txt2 = StringTable.StringTable.GetString2(1900150); break;
                 case 164: txt2 = StringTable.StringTable.GetString2(1903776); break;
@@ -452,7 +452,7 @@ namespace Dalratra.Classes
                 case 201: txt2 = StringTable.StringTable.GetString2(1938832); break;
                 // This is the only case that uses txt, so the server-version choice made at the
                 // top of the method affects only this code.
-                case 202: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1939422), txt, StringTable.StringTable.GetString2(1939936), InstanceHolder26.Slot01); break;
+                case 202: txt2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1939422), txt, StringTable.StringTable.GetString2(1939936), InstanceHolder26.Concat); break;
                 case 203: txt2 = StringTable.StringTable.GetString2(1941284); break;
                 case 204: txt2 = StringTable.StringTable.GetString2(1944476); break;
                 case 205: txt2 = StringTable.StringTable.GetString2(1944556); break;
@@ -525,16 +525,16 @@ namespace Dalratra.Classes
                 case 271: txt2 = StringTable.StringTable.GetString2(2016126); break;
                 case 272: txt2 = StringTable.StringTable.GetString2(2016204); break;
             }
-            // Only a positive comparison against ProductCategories.Produce leads to ShowError. A
+            // Only a positive comparison against ProductCategories.Length leads to ShowError. A
             // code that yields an empty text, such as 267 or one with no case, must therefore not
             // reach this call.
-            if (ProductCategories.Compare(txt2, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(txt2, ProductCategories.Length) > 0)
             {
                 // Only non-negative codes get the formatted number and separator placed in front.
                 // Code -1 is passed on with its bare text. c is passed by ref because
                 // NumberFormatter.Format takes it that way, and c is not used again after this
                 // line.
-                if (c >= 0) txt2 = SlotHolderD.Combine(StringTable.StringTable.GetString2(2016876), NumberFormatter.Format(ref c, StringTable.StringTable.GetString2(3008), NumberFormatter.FormatHandler), StringTable.StringTable.GetString2(885528), txt2, SlotHolderD.Primary);
+                if (c >= 0) txt2 = SlotHolderD.Combine(StringTable.StringTable.GetString2(2016876), NumberFormatter.Format(ref c, StringTable.StringTable.GetString2(3008), NumberFormatter.ToStringCall), StringTable.StringTable.GetString2(885528), txt2, SlotHolderD.ConcatOperation);
                 ProgramMessages.ShowError(txt2);
             }
         }

@@ -47,13 +47,13 @@ namespace Dalratra.Classes
                 // statement never names a column the older schema lacks.
                 if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
-                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
-                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
+                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Concat);
+                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Concat);
                 }
                 if (ExecuteScalarNumber(Text(3516478)) > 0d)
                 {
-                    columns = UploadLimiter.MergeText(columns, Text(3516646), UploadLimiter.Instance);
-                    assignments = UploadLimiter.MergeText(assignments, Text(3516690), UploadLimiter.Instance);
+                    columns = UploadLimiter.MergeText(columns, Text(3516646), UploadLimiter.Concat);
+                    assignments = UploadLimiter.MergeText(assignments, Text(3516690), UploadLimiter.Concat);
                 }
 
                 // The statement is built from fixed fragments around the collected lists. The
@@ -77,7 +77,7 @@ namespace Dalratra.Classes
                     assignments,
                     Text(8254)
                 };
-                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
             }
 
             // Each later step resets both lists before collecting, since they still hold the
@@ -94,15 +94,15 @@ namespace Dalratra.Classes
                 AppendMatchedValues(Text(3516046), Text(69164), ref assignments, ref columns);
                 if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
-                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
-                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
+                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Concat);
+                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Concat);
                 }
                 if (ExecuteScalarNumber(Text(3516478)) > 0d)
                 {
-                    columns = UploadLimiter.MergeText(columns, Text(3516646), UploadLimiter.Instance);
+                    columns = UploadLimiter.MergeText(columns, Text(3516646), UploadLimiter.Concat);
                     // This step uses a different value fragment for the second optional column
                     // than the first step, while the column fragment is the same.
-                    assignments = UploadLimiter.MergeText(assignments, Text(3517784), UploadLimiter.Instance);
+                    assignments = UploadLimiter.MergeText(assignments, Text(3517784), UploadLimiter.Concat);
                 }
 
                 parts = new string[]
@@ -123,7 +123,7 @@ namespace Dalratra.Classes
                     assignments,
                     Text(8254)
                 };
-                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
             }
 
             // This step and the next skip the second optional column check; only the first
@@ -140,8 +140,8 @@ namespace Dalratra.Classes
                 AppendMatchedValues(Text(3516046), Text(69164), ref assignments, ref columns);
                 if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
-                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
-                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
+                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Concat);
+                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Concat);
                 }
 
                 parts = new string[]
@@ -162,7 +162,7 @@ namespace Dalratra.Classes
                     assignments,
                     Text(8254)
                 };
-                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
             }
 
             if (ExecuteScalarNumber(Text(3519398)) == 0d)
@@ -177,8 +177,8 @@ namespace Dalratra.Classes
                 AppendMatchedValues(Text(3516046), Text(69164), ref assignments, ref columns);
                 if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
-                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
-                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
+                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Concat);
+                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Concat);
                 }
 
                 parts = new string[]
@@ -199,7 +199,7 @@ namespace Dalratra.Classes
                     assignments,
                     Text(8254)
                 };
-                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
             }
 
             if (ExecuteScalarNumber(Text(3520190)) == 0d)
@@ -228,13 +228,13 @@ namespace Dalratra.Classes
                     assignments,
                     Text(8254)
                 };
-                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
                 // These merges run after the statement has already been executed and the lists are
                 // not used again afterwards, so they have no effect on the database.
                 if (ExecuteScalarNumber(Text(3516198)) > 0d)
                 {
-                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
-                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
+                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Concat);
+                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Concat);
                 }
             }
 
@@ -250,7 +250,7 @@ namespace Dalratra.Classes
                     ProgramLanguage.Items[SecondaryLanguageIndex][Text(3521698)],
                     Text(3521718)
                 };
-                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
             }
 
             if (ExecuteScalarNumber(Text(3521816)) == 0d)
@@ -263,7 +263,7 @@ namespace Dalratra.Classes
                     ProgramLanguage.Items[SecondaryLanguageIndex][Text(3522342)],
                     Text(3522364)
                 };
-                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
+                ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
             }
 
             if (ExecuteScalarNumber(Text(3522464)) == 0d)
@@ -278,14 +278,14 @@ namespace Dalratra.Classes
                     AppendMatchedValues(Text(3515742), Text(24594), ref assignments, ref columns);
                     if (ExecuteScalarNumber(Text(3516198)) > 0d)
                     {
-                        columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Instance);
-                        assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Instance);
+                        columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Concat);
+                        assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Concat);
                     }
                     // Unlike the earlier steps, this column and value are merged without probing
                     // first, so the step assumes the column is present whenever the outer
                     // condition holds.
-                    columns = UploadLimiter.MergeText(columns, Text(3516646), UploadLimiter.Instance);
-                    assignments = UploadLimiter.MergeText(assignments, Text(3522800), UploadLimiter.Instance);
+                    columns = UploadLimiter.MergeText(columns, Text(3516646), UploadLimiter.Concat);
+                    assignments = UploadLimiter.MergeText(assignments, Text(3522800), UploadLimiter.Concat);
 
                     parts = new string[]
                     {
@@ -305,20 +305,20 @@ namespace Dalratra.Classes
                         assignments,
                         Text(751662)
                     };
-                    ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
+                    ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
 
                     // The counter starts at one and is passed by reference to the formatter, which
                     // may change it; its value after the call is not read again.
                     number = 1;
                     // A new value is fetched from the value source for each run of this step, so
                     // two runs would insert different generated keys.
-                    generated = ValueSource.Fetch(ValueSource.Slot1).ToString();
+                    generated = ValueSource.Fetch(ValueSource.NewGuid).ToString();
                     value = ProgramLanguage.Items[SecondaryLanguageIndex][Text(3523352)];
                     // When the current text compares above the delimiter it is prefixed with
                     // another language text and a separator, matching the static-language prefix
                     // built below. Otherwise the bare text is written.
-                    if (ProductCategories.Compare(value, ProductCategories.Delimiter) > 0)
-                        value = InstanceHolder26.Concatenate(ProgramLanguage.Items[SecondaryLanguageIndex][Text(784188)], Text(8186), value, InstanceHolder26.DefaultFilter);
+                    if (ProductCategories.Compare(value, ProductCategories.Length) > 0)
+                        value = InstanceHolder26.Concatenate(ProgramLanguage.Items[SecondaryLanguageIndex][Text(784188)], Text(8186), value, InstanceHolder26.Concat);
 
                     parts = new string[]
                     {
@@ -331,13 +331,13 @@ namespace Dalratra.Classes
                         Text(4972),
                         value,
                         Text(784204),
-                        FileScanner.Format(ref number, FileScanner.Shared),
+                        FileScanner.Format(ref number, FileScanner.ToStringCall),
                         Text(3523810)
                     };
                     // This second statement depends on the first one having succeeded; there is no
                     // check between them, so a failure in the first leaves this one unrun only if
                     // ExecuteNonQuery throws.
-                    ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Default));
+                    ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
                 }
             }
         }

@@ -18,12 +18,12 @@ namespace Dalratra.Classes
         {
             // The same name text feeds both the existence check and the cleanup, so both always
             // refer to the same type.
-            string NonCrt = StringJoiner.MergeText(Resources2.ResourceLookup.GetString2(6924), IntToStringConverter.Convert(ref Tp, Resources2.ResourceLookup.GetString2(3008), IntToStringConverter.DefaultConverter), StringJoiner.DefaultJoiner);
+            string NonCrt = StringJoiner.MergeText(Resources2.ResourceLookup.GetString2(6924), IntToStringConverter.Convert(ref Tp, Resources2.ResourceLookup.GetString2(3008), IntToStringConverter.ToStringCall), StringJoiner.Concat);
             // The cleanup runs only when the scalar result is above zero, so a type that does not
             // exist yet is never cleaned up.
-            if (ExecuteScalarNumber(QueryBuilder.Concatenate(Resources2.ResourceLookup.GetString2(1103678), NonCrt, Resources2.ResourceLookup.GetString2(1378), QueryBuilder.DefaultFilter)) > 0d)
+            if (ExecuteScalarNumber(QueryBuilder.Concatenate(Resources2.ResourceLookup.GetString2(1103678), NonCrt, Resources2.ResourceLookup.GetString2(1378), QueryBuilder.Concat)) > 0d)
             {
-                ExecuteCommand(StringJoiner.MergeText(Resources2.ResourceLookup.GetString2(4265388), NonCrt, StringJoiner.DefaultJoiner));
+                ExecuteCommand(StringJoiner.MergeText(Resources2.ResourceLookup.GetString2(4265388), NonCrt, StringJoiner.Concat));
             }
             // Stays empty for any type number with no case below.
             string i = "";
@@ -36,7 +36,7 @@ namespace Dalratra.Classes
                     }
             }
             // The creation script runs only when this comparison returns more than 1.
-            if (IntCompare.Compare(i, IntCompare.Delimiter) > 1) ExecuteCommand(i);
+            if (IntCompare.Compare(i, IntCompare.Length) > 1) ExecuteCommand(i);
         }
 
         public DatabaseFactory()

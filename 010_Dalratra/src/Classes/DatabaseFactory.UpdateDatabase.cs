@@ -73,7 +73,7 @@ namespace Dalratra.Classes
                     // Uppercased so the ordinal match does not depend on the case of cmdtxt.
                     string UpdateQry = cmdtxt.ToUpper();
                     if (UpdateQry != null)
-                        if (StringMatcher.MatchesText(UpdateQry, Resources2.ResourceLookup.GetString2(2017052), StringMatcher.Ordinal))
+                        if (StringMatcher.MatchesText(UpdateQry, Resources2.ResourceLookup.GetString2(2017052), StringMatcher.EqualsOperation))
                         {
                             // For matching commands, relations with id 91 are cleared before any
                             // retry.

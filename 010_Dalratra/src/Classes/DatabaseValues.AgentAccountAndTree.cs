@@ -134,9 +134,9 @@ namespace Dalratra.Classes
                 }
                 if (ThSV.Value2.IndexOf(",") < 0)
                 {
-                    if (VRs.IndexOf(StringConversions.ToUpperText(StringConversions.ToUpperText(ThSV.Value2, StringConversions.DefaultPrefix), StringConversions.IgnoreCase)) < 0)
+                    if (VRs.IndexOf(StringConversions.ToUpperText(StringConversions.ToUpperText(ThSV.Value2, StringConversions.DefaultPrefix), StringConversions.ToUpper)) < 0)
                     {
-                        VRs.Add(StringConversions.ToUpperText(StringConversions.ToUpperText(ThSV.Value2, StringConversions.DefaultPrefix), StringConversions.IgnoreCase));
+                        VRs.Add(StringConversions.ToUpperText(StringConversions.ToUpperText(ThSV.Value2, StringConversions.DefaultPrefix), StringConversions.ToUpper));
                         if (tmpSGTR.Length > 0) tmpSGTR += ",";
                         tmpSGTR += Src + Resources2.ResourceLookup.GetString2(8414) + ThSV.Value2;
                     }
@@ -145,9 +145,9 @@ namespace Dalratra.Classes
                 {
                     foreach (string SubC in ThSV.Value2.Split(','))
                     {
-                        if (VRs.IndexOf(StringConversions.ToUpperText(StringConversions.ToUpperText(SubC, StringConversions.DefaultPrefix), StringConversions.IgnoreCase)) < 0)
+                        if (VRs.IndexOf(StringConversions.ToUpperText(StringConversions.ToUpperText(SubC, StringConversions.DefaultPrefix), StringConversions.ToUpper)) < 0)
                         {
-                            VRs.Add(StringConversions.ToUpperText(StringConversions.ToUpperText(SubC, StringConversions.DefaultPrefix), StringConversions.IgnoreCase));
+                            VRs.Add(StringConversions.ToUpperText(StringConversions.ToUpperText(SubC, StringConversions.DefaultPrefix), StringConversions.ToUpper));
                             if (tmpSGTR.IndexOf(SubC) < 0)
                             {
                                 if (tmpSGTR.Length > 0) tmpSGTR += ",";

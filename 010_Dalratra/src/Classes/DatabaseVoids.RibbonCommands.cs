@@ -76,7 +76,7 @@ namespace Dalratra.Classes
                     // _mCommand. In this path RelatedObject takes the place of CmdStr.
                     int Tr;
                     // Codes 34 and 71 get the same DnxExist() gate as the card types above.
-                    if ((Tr = (int)Functions.GetNumber(QueryBuilder.Concatenate(Resources2.ResourceLookup.GetString2(157308), _mCommand, Resources2.ResourceLookup.GetString2(1378), QueryBuilder.DefaultFilter), DataAccessingType.Scalar)) == 34 || Tr == 71)
+                    if ((Tr = (int)Functions.GetNumber(QueryBuilder.Concatenate(Resources2.ResourceLookup.GetString2(157308), _mCommand, Resources2.ResourceLookup.GetString2(1378), QueryBuilder.Concat), DataAccessingType.Scalar)) == 34 || Tr == 71)
                         if (!DatabaseValues.DnxExist()) return null;
 
                     return RunOpenDataFormBuilder((ICardType)Tr, _mCommand, Functions.CString(RelatedObject), ParamTxt);
@@ -123,7 +123,7 @@ namespace Dalratra.Classes
             if (!DatabaseValues.DnxExist())
                 if (DatabaseValues.DoNotOpen()) return null;
 
-            TBReader TB = Functions.GetTBReader(QueryBuilder.Concatenate(Resources2.ResourceLookup.GetString2(472682), _mCommand, Resources2.ResourceLookup.GetString2(1378), QueryBuilder.DefaultFilter), DataAccessingType.ReadOnly);
+            TBReader TB = Functions.GetTBReader(QueryBuilder.Concatenate(Resources2.ResourceLookup.GetString2(472682), _mCommand, Resources2.ResourceLookup.GetString2(1378), QueryBuilder.Concat), DataAccessingType.ReadOnly);
             if (TB.Read())
             {
                 Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra FC = (Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra)OpenBond(Functions.CString(TB[Resources2.ResourceLookup.GetString2(994888)]), Launcher.ProgramEntry.MainForm, "", false, null);

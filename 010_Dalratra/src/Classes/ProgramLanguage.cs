@@ -238,14 +238,14 @@ namespace Dalratra.Classes
 
             string Txt = FileTools.GetLanguageText();
 
-            if (!ShapeLibrary.HasFlag(Txt, "\\Language", ShapeLibrary.Square))
-                Txt = UploadLimiter.MergeText(Txt, "\\Language", UploadLimiter.Merger);
+            if (!ShapeLibrary.HasFlag(Txt, "\\Language", ShapeLibrary.EndsWith))
+                Txt = UploadLimiter.MergeText(Txt, "\\Language", UploadLimiter.Concat);
 
-            Txt = UploadLimiter.MergeText(Txt, "\\", UploadLimiter.Merger);
+            Txt = UploadLimiter.MergeText(Txt, "\\", UploadLimiter.Concat);
 
-            if (StringEqualityChecker.Check(Txt, StringEqualityChecker.Matcher))
+            if (StringEqualityChecker.Check(Txt, StringEqualityChecker.Exists))
             {
-                string[] v = ReportHeaders.Split(Txt, ReportHeaders.Default);
+                string[] v = ReportHeaders.Split(Txt, ReportHeaders.GetFiles);
 
 
                 string Sps;

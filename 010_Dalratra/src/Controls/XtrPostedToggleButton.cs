@@ -87,7 +87,7 @@ namespace Dalratra.Controls
         private void SetEnable_OnAccess()
         {
             // Passes true only when the combo value is at or below the form's posting level.
-            ProductFields.Apply(Btn, _secCmb.Value <= Frm.AccessLevel.Posting, ProductFields.Manufacturer);
+            ProductFields.Apply(Btn, _secCmb.Value <= Frm.AccessLevel.Posting, ProductFields.Enabled);
         }
 
         private void Frm_BeforeDataSave(object c, System.ComponentModel.CancelEventArgs e)
@@ -96,8 +96,8 @@ namespace Dalratra.Controls
 
         private void Frm_DataRecordNew(object c, EventArgs e)
         {
-            MenuItems.SetFlag(Btn, DefautValue, MenuItems.NewItem);
-            if (ProductCategories.Compare(TextAccessor.ToUpperText(Btn, TextAccessor.Slot07), ProductCategories.Produce) == 0) SetCaption();
+            MenuItems.SetFlag(Btn, DefautValue, MenuItems.Checked);
+            if (ProductCategories.Compare(TextAccessor.ToUpperText(Btn, TextAccessor.Text), ProductCategories.Length) == 0) SetCaption();
             SetEnable_OnAccess();
         }
 
@@ -108,16 +108,16 @@ namespace Dalratra.Controls
             // loaded state is applied, only updates the caption and does not write back to
             // Frm.IsPosted.
             functionCalled = true;
-            MenuItems.SetFlag(Btn, Frm.IsPosted, MenuItems.NewItem);
+            MenuItems.SetFlag(Btn, Frm.IsPosted, MenuItems.Checked);
             // This accepts a compare result of zero or below, while the new-record handler resets
             // the caption only on an exact zero.
-            if (ProductCategories.Compare(TextAccessor.ToUpperText(Btn, TextAccessor.Slot07), ProductCategories.Produce) < 1) SetCaption();
+            if (ProductCategories.Compare(TextAccessor.ToUpperText(Btn, TextAccessor.Text), ProductCategories.Length) < 1) SetCaption();
             functionCalled = false;
         }
 
         private void SetCaption()
         {
-            CommandHolder.Apply(Btn, WorkbookHolder.MoveNext(Btn, WorkbookHolder.Lambda) ? Translator.Term(PostedValue) : Translator.Term(UnPostedValue), CommandHolder.Epsilon);
+            CommandHolder.Apply(Btn, WorkbookHolder.MoveNext(Btn, WorkbookHolder.Lambda) ? Translator.Term(PostedValue) : Translator.Term(UnPostedValue), CommandHolder.Text);
         }
 
         private void ToggleIsPosted(object c, EventArgs e)
@@ -171,7 +171,7 @@ namespace Dalratra.Controls
 
         private void EnterData_CellValueChanged(EnterDataXtra.XtrEnterDataGrid c, EnterDataDalratra.RelatedClasses.CellEventArgs e)
         {
-            string CellVal = Functions.CString((object)TextAccessor.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(EnterData, UpsilonStateHolder.Instance01), e.ColIndex, CalendarView.Month), TextAccessor.Slot13));
+            string CellVal = Functions.CString((object)TextAccessor.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(EnterData, UpsilonStateHolder.Cols), e.ColIndex, CalendarView.ItemProperty), TextAccessor.Slot13));
 
             // The length check stops an empty xQtyFieldName from matching a column with empty
             // text.

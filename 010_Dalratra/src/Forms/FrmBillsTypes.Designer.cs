@@ -124,7 +124,7 @@ namespace Dalratra.Forms
                 this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(25046), StringLookup.StringPool.GetString2(82362), false);
                 this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(26008), StringLookup.StringPool.GetString2(63530), false);
                 this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(62430), StringLookup.StringPool.GetString2(82400), false);
-                this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(22508), false, InstanceHolder26.Concatenate(this.Term(StringLookup.StringPool.GetString2(82474)), StringLookup.StringPool.GetString2(15314), this.Term(StringLookup.StringPool.GetString2(82504)), InstanceHolder26.DefaultFilter));
+                this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(22508), false, InstanceHolder26.Concatenate(this.Term(StringLookup.StringPool.GetString2(82474)), StringLookup.StringPool.GetString2(15314), this.Term(StringLookup.StringPool.GetString2(82504)), InstanceHolder26.Concat));
                 this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(64520), StringLookup.StringPool.GetString2(82548), false);
                 this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(62868), StringLookup.StringPool.GetString2(64798), false);
                 this.FlagCheckBoxes.AddChoice(StringLookup.StringPool.GetString2(62944), StringLookup.StringPool.GetString2(82588), false);

@@ -9,8 +9,8 @@ namespace GridCells
             // Each cell gets a new formatter instance rather than a shared one.
             PrinterHolder.Invoke(c, new CellValueFormatter(), PrinterHolder.Secondary);
             RhoThreeStateHolder.Invoke(c, StringTable.StringTable.GetString2(1004952), RhoThreeStateHolder.Instance19);
-            CellValueProxy.SetCellValue2(c, e, CellValueProxy.Contrast);
-            StorageTiers.Invoke(c, SlotHolder35.Invoke(e, SlotHolder35.Slot1), StorageTiers.Warm);
+            CellValueProxy.SetCellValue2(c, e, CellValueProxy.Value);
+            StorageTiers.Invoke(c, SlotHolder35.Invoke(e, SlotHolder35.GetTypeCall), StorageTiers.ValueType);
         }
         /// <summary>
         /// Converts edited text c back into a value for cell e.
@@ -31,7 +31,7 @@ namespace GridCells
             public string Format(string format, object arg, IFormatProvider formatProvider)
             {
                 // Returns null when the conversion result is not a string.
-                return ChartSeries.Invoke(StateHolder70.Invoke(SlotHolder35.Invoke(arg, SlotHolder35.Slot1), StateHolder70.Value01), arg, typeof(string), ChartSeries.Shared) as string;
+                return ChartSeries.Invoke(StateHolder70.Invoke(SlotHolder35.Invoke(arg, SlotHolder35.GetTypeCall), StateHolder70.Value01), arg, typeof(string), ChartSeries.ConvertTo) as string;
             }
         }
     }

@@ -87,7 +87,7 @@ namespace Launcher
 
             try
             {
-                SlotHolder47.ApplyTheme(Elegant.Ui.EmbeddedTheme.LightOrange, SlotHolder47.Slot1);
+                SlotHolder47.ApplyTheme(Elegant.Ui.EmbeddedTheme.LightOrange, SlotHolder47.LoadEmbeddedTheme);
                 // Without a key, start-up stops here unless the program may open without one.
                 if (!Dalratra.Classes.DatabaseValues.DnxExist())
                     if (!Dalratra.Classes.ProgramProperties.CanOpenWithoutDongle)

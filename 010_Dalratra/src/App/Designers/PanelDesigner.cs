@@ -27,8 +27,8 @@ namespace App.Designers
                 System.ComponentModel.Design.DesignerActionListCollection c;
                 c = new System.ComponentModel.Design.DesignerActionListCollection();
                 StateHolder89.Invoke(c,
-                                     new BSE.Windows.Forms.PanelDesignerActionList(CheckoutStep.Invoke(this, CheckoutStep.Primary)),
-                                     StateHolder89.Value01);
+                                     new BSE.Windows.Forms.PanelDesignerActionList(CheckoutStep.Invoke(this, CheckoutStep.Component)),
+                                     StateHolder89.Add);
                 return c;
             }
         }

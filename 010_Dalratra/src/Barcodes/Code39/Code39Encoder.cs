@@ -64,7 +64,7 @@ namespace Barcodes.Code39
             // The same marker string is put at both ends of the data as the start and stop marks.
             // This happens before the extended rewrite, so the marks pass through it as basic
             // symbols.
-            string formatted = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(156900), PublisherHolder.Invoke(this.rawData, StringTable.StringTable.GetString2(156900), "", PublisherHolder.StringReplace), StringTable.StringTable.GetString2(156900), InstanceHolder26.Slot01);
+            string formatted = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(156900), PublisherHolder.Invoke(this.rawData, StringTable.StringTable.GetString2(156900), "", PublisherHolder.StringReplace), StringTable.StringTable.GetString2(156900), InstanceHolder26.Concat);
             if (this.allowExtended)
             {
                 // This rewrite must come after InitExtendedTable has filled the table and before
@@ -73,14 +73,14 @@ namespace Barcodes.Code39
             }
             string result = "";
             string data = formatted;
-            for (int index = 0; index < ProductCategories.Compare(data, ProductCategories.Produce); index++)
+            for (int index = 0; index < ProductCategories.Compare(data, ProductCategories.Length); index++)
             {
-                char symbol = InstanceHolder07.Invoke(data, index, InstanceHolder07.Slot01);
+                char symbol = InstanceHolder07.Invoke(data, index, InstanceHolder07.Chars);
                 // A symbol missing from the code table makes the lookup fail and sends control to
                 // the catch.
                 try
                 {
-                    result = UploadLimiter.MergeText(result, StringConversions.ToUpperText(TableAccess.Invoke(this.codeTable, symbol, TableAccess.Item), StringConversions.Slot05), UploadLimiter.StringConcat);
+                    result = UploadLimiter.MergeText(result, StringConversions.ToUpperText(TableAccess.Invoke(this.codeTable, symbol, TableAccess.Item), StringConversions.ToStringCall), UploadLimiter.StringConcat);
                     // A separator follows every symbol, so the last one is left trailing.
                     result = UploadLimiter.MergeText(result, StringTable.StringTable.GetString2(10162), UploadLimiter.StringConcat);
                 }
@@ -98,7 +98,7 @@ namespace Barcodes.Code39
             }
             // Drops exactly one trailing character, which is the separator after the stop mark.
             // This relies on that separator being a single character.
-            result = InstanceHolder50.Cut(result, 0, ProductCategories.Compare(result, ProductCategories.Produce) - 1, InstanceHolder50.Slot01);
+            result = InstanceHolder50.Cut(result, 0, ProductCategories.Compare(result, ProductCategories.Length) - 1, InstanceHolder50.Substring);
             // Clears the code table after use. Encode rebuilds both tables on every call, so
             // GetSourceName can be called repeatedly.
             SharedStateI.Apply(this.codeTable, SharedStateI.Clear);
@@ -121,14 +121,14 @@ namespace Barcodes.Code39
         {
             string result = "";
             string data = formatted;
-            for (int index = 0; index < ProductCategories.Compare(data, ProductCategories.Produce); index++)
+            for (int index = 0; index < ProductCategories.Compare(data, ProductCategories.Length); index++)
             {
-                char symbol = InstanceHolder07.Invoke(data, index, InstanceHolder07.Slot01);
+                char symbol = InstanceHolder07.Invoke(data, index, InstanceHolder07.Chars);
                 try
                 {
                     // This lookup is only a presence test. Symbols already in the basic set are
                     // copied through unchanged.
-                    string pattern = StringConversions.ToUpperText(TableAccess.Invoke(this.codeTable, symbol, TableAccess.Item), StringConversions.Slot05);
+                    string pattern = StringConversions.ToUpperText(TableAccess.Invoke(this.codeTable, symbol, TableAccess.Item), StringConversions.ToStringCall);
                     result = MessageFormatter.Format(result, symbol, MessageFormatter.Concat);
                     continue;
                 }
@@ -137,7 +137,7 @@ namespace Barcodes.Code39
                     // Reached only for symbols outside the basic set. It reads the extended table
                     // with the converted key.
                     object extended = TableAccess.Invoke(this.extendedTable, RefToString.Invoke(ref symbol, RefToString.ToStringCall), TableAccess.Item);
-                    result = UploadLimiter.MergeText(result, StringConversions.ToUpperText(extended, StringConversions.Slot05), UploadLimiter.StringConcat);
+                    result = UploadLimiter.MergeText(result, StringConversions.ToUpperText(extended, StringConversions.ToStringCall), UploadLimiter.StringConcat);
                     continue;
                 }
             }

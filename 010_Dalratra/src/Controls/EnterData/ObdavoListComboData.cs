@@ -34,9 +34,9 @@ namespace Dalratra.Controls.EnterData
         /// </summary>
         public void PrepareMe()
             {
-            CommandHolder.Apply(this, Translator.Term(PWord), CommandHolder.HintField);
-            SlotHolderM.Attach(ComboBoxHelper.GetItems(this, ComboBoxHelper.ItemsKey), InstanceHolder26.Concatenate(StringTable.GetString2(130198), Translator.Term(StringTable.GetString2(666994)), StringTable.GetString2(208636), InstanceHolder26.DefaultFilter), SlotHolderM.Slot01);
-            DeltaTwoStateHolder.Bind(this, new EventHandler(changeEvent), DeltaTwoStateHolder.Instance11);
+            CommandHolder.Apply(this, Translator.Term(PWord), CommandHolder.LabelText);
+            SlotHolderM.Attach(ComboBoxHelper.GetItems(this, ComboBoxHelper.ItemsKey), InstanceHolder26.Concatenate(StringTable.GetString2(130198), Translator.Term(StringTable.GetString2(666994)), StringTable.GetString2(208636), InstanceHolder26.Concat), SlotHolderM.Add);
+            DeltaTwoStateHolder.Bind(this, new EventHandler(changeEvent), DeltaTwoStateHolder.Leave);
             }
         void changeEvent(Object c, EventArgs e) { }
         public ObdavoListComboData()

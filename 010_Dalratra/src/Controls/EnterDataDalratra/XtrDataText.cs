@@ -74,9 +74,9 @@ namespace Dalratra.Controls.EnterDataDalratra
             PWithReplace = false;
             CommandHolder.Apply(this, "", CommandHolder.TextProperty);
             MonsterRoster.Apply(this, StringTable.GetString2(69908), MonsterRoster.Goblin);
-            DeltaTwoStateHolder.Bind(this, new EventHandler(leave), DeltaTwoStateHolder.Instance11);
-            SlotHolderAM.AttachHandler(this, new EventHandler(enter), SlotHolderAM.Slot04);
-            BackupLocations.Attach(this, new KeyPressEventHandler(keypres), BackupLocations.Remote);
+            DeltaTwoStateHolder.Bind(this, new EventHandler(leave), DeltaTwoStateHolder.Leave);
+            SlotHolderAM.AttachHandler(this, new EventHandler(enter), SlotHolderAM.Enter);
+            BackupLocations.Attach(this, new KeyPressEventHandler(keypres), BackupLocations.KeyPress);
             // PrepareMe raises this to 510 when CharsCount is 0 and the Slot4 check holds.
             MaxLength = 256;
             }
@@ -146,9 +146,9 @@ namespace Dalratra.Controls.EnterDataDalratra
             {
             InSetValue = true;
             ManualSet = false;
-            if (ProductCategories.Compare(PSaveInField, ProductCategories.Delimiter) > 0)
+            if (ProductCategories.Compare(PSaveInField, ProductCategories.Length) > 0)
                 CommandHolder.Apply(this, Functions.CString(Ord[PSaveInField]), CommandHolder.TextProperty);
-            else if (ProductCategories.Compare(ValueEquation, ProductCategories.Delimiter) > 1)
+            else if (ProductCategories.Compare(ValueEquation, ProductCategories.Length) > 1)
                 {
                 // Record values are put into the equation. A SELECT result is run for its single
                 // value; any other result becomes the text as is.
@@ -171,7 +171,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             ManualSet = false;
             if (PClearOnNew)
                 {
-                if (ProductCategories.Compare(DefaultText, ProductCategories.Delimiter) > 0)
+                if (ProductCategories.Compare(DefaultText, ProductCategories.Length) > 0)
                     {
                     if (StatementsTools.IsSelectStatement(DefaultText))
                         CommandHolder.Apply(this, Functions.GetString(DefaultText, DataAccessingType.SingleValue), CommandHolder.TextProperty);
@@ -221,7 +221,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             set
                 {
                 word = value;
-                CommandHolder.Apply(this, word, CommandHolder.HintField);
+                CommandHolder.Apply(this, word, CommandHolder.LabelText);
                 }
             }
         bool PPrepared;
@@ -244,10 +244,10 @@ namespace Dalratra.Controls.EnterDataDalratra
                 TextCharsLocker T = new TextCharsLocker(this, PCharsList);
                 }
             if (word.Length > 0)
-                CommandHolder.Apply(this, Translator.Term(word), CommandHolder.HintField);
+                CommandHolder.Apply(this, Translator.Term(word), CommandHolder.LabelText);
             // A ValueEquation with no SaveInField sets the Slot08 flag instead of turning on quick
             // find.
-            if ((ProductCategories.Compare(TextHelper.ToUpperText(PValueEquation, TextHelper.DefaultPrefix), ProductCategories.Delimiter) > 0) && (Functions.NoText(PSaveInField)))
+            if ((ProductCategories.Compare(TextHelper.ToUpperText(PValueEquation, TextHelper.Trim), ProductCategories.Length) > 0) && (Functions.NoText(PSaveInField)))
                 FlagSetter.Set(this, true, FlagSetter.Slot08);
             else QueckFindOn = ControlsLibraries.SetQuickFind(this);
             if ((CharsCount == 0) && (ItemRegistry.Check(this, ItemRegistry.Slot4)))
@@ -256,7 +256,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             // fields get the link-mode handlers, and only when ActivateAltAction is set.
             if (this is XtrDataNumber)
                 {
-                if (PIsUnique && ProductCategories.Compare(SaveInField, ProductCategories.Delimiter) > 0)
+                if (PIsUnique && ProductCategories.Compare(SaveInField, ProductCategories.Length) > 0)
                     {
                     CheckAutoValue h = new CheckAutoValue(this);
                     }
@@ -267,7 +267,7 @@ namespace Dalratra.Controls.EnterDataDalratra
                 MetricHolder.Bind(this, new System.Windows.Forms.KeyEventHandler(edit), MetricHolder.KeyDownEventKey);
                 MetricHolder.Bind(this, new System.Windows.Forms.KeyEventHandler(look), MetricHolder.Quaternary);
                 StreamHolder.Bind(this, new System.Windows.Forms.MouseEventHandler(mouseEdit), StreamHolder.Delta);
-                StreamHolder.Bind(this, new System.Windows.Forms.MouseEventHandler(mouseUp22), StreamHolder.Gamma);
+                StreamHolder.Bind(this, new System.Windows.Forms.MouseEventHandler(mouseUp22), StreamHolder.MouseClick);
                 }
             PWithReplace = DatabaseProperties.WithCharsReplacer;
             }
@@ -291,8 +291,8 @@ namespace Dalratra.Controls.EnterDataDalratra
                     }
                 catch (Exception ex)
                     {
-                    System.Windows.Forms.Form id = SlotHolder01.Get(this, SlotHolder01.Slot3);
-                    if (id is XtrForm) ((XtrForm)id).ShowTip(this, InstanceHolder20.Format(ex, InstanceHolder20.ExceptionFormatOptions));
+                    System.Windows.Forms.Form id = SlotHolder01.Get(this, SlotHolder01.FindForm);
+                    if (id is XtrForm) ((XtrForm)id).ShowTip(this, InstanceHolder20.Format(ex, InstanceHolder20.Message));
                     }
                 }
             }
@@ -307,8 +307,8 @@ namespace Dalratra.Controls.EnterDataDalratra
             FlagSetter.Set(this, true, FlagSetter.Slot09);
             if (GatewayHolder.Count(this, GatewayHolder.Zeta) > 1)
                 {
-                StateHolder92.Set(this, 0, StateHolder92.Value04);
-                StateHolder92.Set(this, ProductCategories.Compare(TextHelper.ToUpperText(this, TextHelper.LabelText), ProductCategories.Delimiter), StateHolder92.Value03);
+                StateHolder92.Set(this, 0, StateHolder92.SelectionStart);
+                StateHolder92.Set(this, ProductCategories.Compare(TextHelper.ToUpperText(this, TextHelper.LabelText), ProductCategories.Length), StateHolder92.SelectionLength);
                 }
             }
         bool QKeyDown;
@@ -327,7 +327,7 @@ namespace Dalratra.Controls.EnterDataDalratra
                 HeaderHolder.Apply(this, SlotHolder14.Get(SlotHolder14.Slot1), HeaderHolder.Default);
                 ColorPalette3.SetFont(this, new Font(StateHolder38.Get(this, StateHolder38.FontPropertyName), FontStyle.Underline), ColorPalette3.FontKey);
                 FlagSetter.Set(this, false, FlagSetter.Slot09);
-                SlotHolderAC.AddControl(this, ColorResolver.LookupSetting(ColorResolver.LinkColorKey), SlotHolderAC.Slot05);
+                SlotHolderAC.AddControl(this, ColorResolver.LookupSetting(ColorResolver.HotTrack), SlotHolderAC.ForeColor);
                 }
             Keys Key = KeyEventReader.GetKeyCode(e, KeyEventReader.KeyCodeKey);
             if (Key == Keys.Return)
@@ -347,7 +347,7 @@ namespace Dalratra.Controls.EnterDataDalratra
         {
         public SpXtrDataText()
             {
-            StateHolder31.Attach(this, new EventHandler(textChanded), StateHolder31.Value09);
+            StateHolder31.Attach(this, new EventHandler(textChanded), StateHolder31.TextChanged);
             }
         public string Value
             {

@@ -35,7 +35,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             Ready = false;
             // Ready is cleared around the change so the state handler skips the linked-button
             // logic. The color step still runs, because it sits outside the Ready check.
-            MenuItems.SetFlag(this, PDefaultValue, MenuItems.NewItem);
+            MenuItems.SetFlag(this, PDefaultValue, MenuItems.Checked);
             Ready = true;
             }
         public void SetValue(TBReader Ord)
@@ -43,7 +43,7 @@ namespace Dalratra.Controls.EnterDataDalratra
             Ready = false;
             // On when the field text and Value match after both go through the same case
             // conversion and an ordinal compare.
-            MenuItems.SetFlag(this, StringMatcher.MatchesText(TextHelper.ToUpperText(Functions.CString(Ord[PSaveInField]), TextHelper.IgnoreCase), TextHelper.ToUpperText(Value, TextHelper.IgnoreCase), StringMatcher.Ordinal), MenuItems.NewItem);
+            MenuItems.SetFlag(this, StringMatcher.MatchesText(TextHelper.ToUpperText(Functions.CString(Ord[PSaveInField]), TextHelper.ToUpper), TextHelper.ToUpperText(Value, TextHelper.ToUpper), StringMatcher.EqualsOperation), MenuItems.Checked);
             Ready = true;
             }
         string PSaveInField;
@@ -79,17 +79,17 @@ namespace Dalratra.Controls.EnterDataDalratra
                         // Each linked button's Ready is cleared while it is switched off, so its
                         // own handler doesn't clear buttons or re-enable itself.
                         i.Ready = false;
-                        MenuItems.SetFlag(i, false, MenuItems.NewItem);
+                        MenuItems.SetFlag(i, false, MenuItems.Checked);
                         i.Ready = true;
                         }
-                else MenuItems.SetFlag(this, true, MenuItems.NewItem);
+                else MenuItems.SetFlag(this, true, MenuItems.Checked);
                 }
             #endregion
             if (InstanceHolder75.Compare(PresedColor, Color.Empty, InstanceHolder75.Slot01))
                 #region Color
                 {
-                try { SlotHolderAC.AddControl(SlotHolder01.Get(this, SlotHolder01.Slot3), ((WorkbookHolder.MoveNext(this, WorkbookHolder.Lambda) && InstanceHolder75.Compare(PresedColor, Color.Empty, InstanceHolder75.Slot01)) ? PresedColor : ProgramProperties.StyleFormColor), SlotHolderAC.BackColorProperty); }
-                catch { SlotHolderAC.AddControl(SlotHolder01.Get(this, SlotHolder01.Slot3), ProgramProperties.StyleFormColor, SlotHolderAC.BackColorProperty); }
+                try { SlotHolderAC.AddControl(SlotHolder01.Get(this, SlotHolder01.FindForm), ((WorkbookHolder.MoveNext(this, WorkbookHolder.Lambda) && InstanceHolder75.Compare(PresedColor, Color.Empty, InstanceHolder75.Slot01)) ? PresedColor : ProgramProperties.StyleFormColor), SlotHolderAC.BackColorProperty); }
+                catch { SlotHolderAC.AddControl(SlotHolder01.Get(this, SlotHolder01.FindForm), ProgramProperties.StyleFormColor, SlotHolderAC.BackColorProperty); }
                 }
             #endregion
             }
@@ -119,12 +119,12 @@ namespace Dalratra.Controls.EnterDataDalratra
             set
                 {
                 PWord = value;
-                CommandHolder.Apply(this, PWord, CommandHolder.HintField);
+                CommandHolder.Apply(this, PWord, CommandHolder.LabelText);
                 }
             }
         public void PrepareMe()
             {
-            CommandHolder.Apply(this, Translator.Term(PWord), CommandHolder.HintField);
+            CommandHolder.Apply(this, Translator.Term(PWord), CommandHolder.LabelText);
             }
         public XtrNumeric()
             {

@@ -20,17 +20,17 @@ namespace Dalratra.Controls.ViewData
         private void InitializeComponent()
         {
 
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ScoreBoard2.Call(typeof(AccountsTree).TypeHandle, ScoreBoard2.Shared));
-            LayoutCall.Call(this, LayoutCall.BidPrice);
-            LayoutCall.Call(this, LayoutCall.BidSize);
-            ImageListAssigner.Call(Img, (System.Windows.Forms.ImageListStreamer)RhoTwoStateHolder.GetRowValue(resources, StringTable.StringTable.GetString2(664086), RhoTwoStateHolder.Instance01), ImageListAssigner.Slot);
-            CellWriter.Call(Img.Images, 0, StringTable.StringTable.GetString2(803750), CellWriter.Slot);
-            CellWriter.Call(Img.Images, 1, StringTable.StringTable.GetString2(803772), CellWriter.Slot);
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ScoreBoard2.Call(typeof(AccountsTree).TypeHandle, ScoreBoard2.GetTypeFromHandle));
+            LayoutCall.Call(this, LayoutCall.BeginInit);
+            LayoutCall.Call(this, LayoutCall.SuspendLayout);
+            ImageListAssigner.Call(Img, (System.Windows.Forms.ImageListStreamer)RhoTwoStateHolder.GetRowValue(resources, StringTable.StringTable.GetString2(664086), RhoTwoStateHolder.GetObject), ImageListAssigner.ImageStream);
+            CellWriter.Call(Img.Images, 0, StringTable.StringTable.GetString2(803750), CellWriter.SetKeyName);
+            CellWriter.Call(Img.Images, 1, StringTable.StringTable.GetString2(803772), CellWriter.SetKeyName);
             SetImageMode(1);
             DataSource = StringTable.StringTable.GetString2(803808);
 
-            GridLinesSetter.Call(SlotHolder39.Call(this, SlotHolder39.Slot2), TenTec.Windows.iGridLib.iGGridLinesMode.None, GridLinesSetter.Slot);
-            SlotHolderBB.Call(ZipArchive.Call(this, ZipArchive.Secondary), 20, SlotHolderBB.Slot03);
+            GridLinesSetter.Call(SlotHolder39.Call(this, SlotHolder39.GridLines), TenTec.Windows.iGridLib.iGGridLinesMode.None, GridLinesSetter.Mode);
+            SlotHolderBB.Call(ZipArchive.Call(this, ZipArchive.DefaultRow), 20, SlotHolderBB.Height);
             IDField = StringTable.StringTable.GetString2(6330);
             SetParentField(StringTable.StringTable.GetString2(803824));
             SetChildField(StringTable.StringTable.GetString2(803846));
@@ -42,8 +42,8 @@ namespace Dalratra.Controls.ViewData
                StringTable.StringTable.GetString2(49420),
                 StringTable.StringTable.GetString2(12598)});
             SlotHolderAC.Call(SocketOptions.Call(this, SocketOptions.KeepAlive), ColorResolver.Call(ColorResolver.Slot), SlotHolderAC.Slot06);
-            LayoutCall.Call(this, LayoutCall.AskSize);
-            SlotHolderV.Apply(this, false, SlotHolderV.Slot06);
+            LayoutCall.Call(this, LayoutCall.EndInit);
+            SlotHolderV.Apply(this, false, SlotHolderV.ResumeLayout);
 
 
         }

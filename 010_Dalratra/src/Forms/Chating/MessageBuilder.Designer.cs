@@ -80,8 +80,8 @@ namespace Dalratra.Forms.Chating
             this.NoXtr.DataJoint = StringTable.StringTable.GetString2(1550446);
             this.NoXtr.IsNeeded = true;
             this.NoXtr.IsUnique = true;
-            CommandHolder.Apply(this.NoXtr, StringTable.StringTable.GetString2(50304), CommandHolder.Sigma);
-            CommandHolder.Apply(this.NoXtr, StringTable.StringTable.GetString2(994390), CommandHolder.Tau);
+            CommandHolder.Apply(this.NoXtr, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.NoXtr, StringTable.StringTable.GetString2(994390), CommandHolder.LabelText);
             this.NoXtr.Location = new System.Drawing.Point(10, 9);
             this.NoXtr.MaxLength = 256;
             this.NoXtr.Name = StringTable.StringTable.GetString2(112116);
@@ -101,8 +101,8 @@ namespace Dalratra.Forms.Chating
             this.NameXtr.DataJoint = StringTable.StringTable.GetString2(1550522);
             this.NameXtr.IsNeeded = false;
             this.NameXtr.IsUnique = true;
-            CommandHolder.Apply(this.NameXtr, StringTable.StringTable.GetString2(50304), CommandHolder.Sigma);
-            CommandHolder.Apply(this.NameXtr, StringTable.StringTable.GetString2(19254), CommandHolder.Tau);
+            CommandHolder.Apply(this.NameXtr, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.NameXtr, StringTable.StringTable.GetString2(19254), CommandHolder.LabelText);
             this.NameXtr.Location = new System.Drawing.Point(10, 34);
             this.NameXtr.MaxLength = 256;
             this.NameXtr.Name = StringTable.StringTable.GetString2(150904);
@@ -125,12 +125,12 @@ namespace Dalratra.Forms.Chating
             this.ActiveXtr.EditText = false;
             this.ActiveXtr.FixValue = false;
             this.ActiveXtr.IntValue = null;
-            CommandHolder.Apply(this.ActiveXtr, "", CommandHolder.Lambda);
-            ProductFields.Apply(this.ActiveXtr, false, ProductFields.Color);
-            CommandHolder.Apply(this.ActiveXtr, StringTable.StringTable.GetString2(1550598), CommandHolder.Theta);
+            CommandHolder.Apply(this.ActiveXtr, "", CommandHolder.FormatString);
+            ProductFields.Apply(this.ActiveXtr, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(this.ActiveXtr, StringTable.StringTable.GetString2(1550598), CommandHolder.Id);
             this.ActiveXtr.IsNeeded = false;
-            CommandHolder.Apply(this.ActiveXtr, StringTable.StringTable.GetString2(50304), CommandHolder.Sigma);
-            CommandHolder.Apply(this.ActiveXtr, StringTable.StringTable.GetString2(6924), CommandHolder.Tau);
+            CommandHolder.Apply(this.ActiveXtr, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.ActiveXtr, StringTable.StringTable.GetString2(6924), CommandHolder.LabelText);
             this.ActiveXtr.Location = new System.Drawing.Point(349, 34);
             this.ActiveXtr.Name = StringTable.StringTable.GetString2(59286);
             this.ActiveXtr.OrderField = StringTable.StringTable.GetString2(5704);
@@ -153,8 +153,8 @@ namespace Dalratra.Forms.Chating
             this.DailyXtr.DataJoint = StringTable.StringTable.GetString2(1550674);
             this.DailyXtr.IsNeeded = false;
             this.DailyXtr.IsUnique = false;
-            CommandHolder.Apply(this.DailyXtr, StringTable.StringTable.GetString2(50304), CommandHolder.Sigma);
-            CommandHolder.Apply(this.DailyXtr, StringTable.StringTable.GetString2(209622), CommandHolder.Tau);
+            CommandHolder.Apply(this.DailyXtr, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.DailyXtr, StringTable.StringTable.GetString2(209622), CommandHolder.LabelText);
             this.DailyXtr.Location = new System.Drawing.Point(10, 59);
             this.DailyXtr.MaxLength = 256;
             this.DailyXtr.Name = StringTable.StringTable.GetString2(1550750);
@@ -174,8 +174,8 @@ namespace Dalratra.Forms.Chating
             this.MonthXtr.DataJoint = StringTable.StringTable.GetString2(1550774);
             this.MonthXtr.IsNeeded = false;
             this.MonthXtr.IsUnique = false;
-            CommandHolder.Apply(this.MonthXtr, StringTable.StringTable.GetString2(50304), CommandHolder.Sigma);
-            CommandHolder.Apply(this.MonthXtr, StringTable.StringTable.GetString2(1134978), CommandHolder.Tau);
+            CommandHolder.Apply(this.MonthXtr, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.MonthXtr, StringTable.StringTable.GetString2(1134978), CommandHolder.LabelText);
             this.MonthXtr.Location = new System.Drawing.Point(349, 59);
             this.MonthXtr.MaxLength = 256;
             this.MonthXtr.Name = StringTable.StringTable.GetString2(1550850);
@@ -195,8 +195,8 @@ namespace Dalratra.Forms.Chating
             this.YearXtr.DataJoint = StringTable.StringTable.GetString2(1550870);
             this.YearXtr.IsNeeded = false;
             this.YearXtr.IsUnique = false;
-            CommandHolder.Apply(this.YearXtr, StringTable.StringTable.GetString2(50304), CommandHolder.Sigma);
-            CommandHolder.Apply(this.YearXtr, StringTable.StringTable.GetString2(50618), CommandHolder.Tau);
+            CommandHolder.Apply(this.YearXtr, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.YearXtr, StringTable.StringTable.GetString2(50618), CommandHolder.LabelText);
             this.YearXtr.Location = new System.Drawing.Point(349, 84);
             this.YearXtr.MaxLength = 256;
             this.YearXtr.Name = StringTable.StringTable.GetString2(50638);
@@ -217,8 +217,8 @@ namespace Dalratra.Forms.Chating
             this.PeriodicXtr.DataJoint = StringTable.StringTable.GetString2(1550946);
             this.PeriodicXtr.IsNeeded = false;
             this.PeriodicXtr.IsUnique = false;
-            CommandHolder.Apply(this.PeriodicXtr, StringTable.StringTable.GetString2(50304), CommandHolder.Sigma);
-            CommandHolder.Apply(this.PeriodicXtr, StringTable.StringTable.GetString2(50834), CommandHolder.Tau);
+            CommandHolder.Apply(this.PeriodicXtr, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.PeriodicXtr, StringTable.StringTable.GetString2(50834), CommandHolder.LabelText);
             this.PeriodicXtr.Location = new System.Drawing.Point(10, 84);
             this.PeriodicXtr.MaxLength = 256;
             this.PeriodicXtr.Name = StringTable.StringTable.GetString2(1551022);
@@ -238,8 +238,8 @@ namespace Dalratra.Forms.Chating
             this.TextXtr.DataJoint = StringTable.StringTable.GetString2(1551038);
             this.TextXtr.IsNeeded = false;
             this.TextXtr.IsUnique = false;
-            CommandHolder.Apply(this.TextXtr, StringTable.StringTable.GetString2(50304), CommandHolder.Sigma);
-            CommandHolder.Apply(this.TextXtr, StringTable.StringTable.GetString2(86450), CommandHolder.Tau);
+            CommandHolder.Apply(this.TextXtr, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.TextXtr, StringTable.StringTable.GetString2(86450), CommandHolder.LabelText);
             this.TextXtr.Location = new System.Drawing.Point(10, 109);
             this.TextXtr.MaxLength = 256;
             this.TextXtr.MultiLines = true;
@@ -264,13 +264,13 @@ namespace Dalratra.Forms.Chating
             | System.Windows.Forms.AnchorStyles.Right);
             this.ItemsXtr.AutoLoadData = true;
             this.ItemsXtr.AutoSaveData = true;
-            SlotHolderAC.AddControl(this.ItemsXtr, ColorResolver.LookupSetting(ColorResolver.ColorA), SlotHolderAC.Slot04);
+            SlotHolderAC.AddControl(this.ItemsXtr, ColorResolver.LookupSetting(ColorResolver.ColorA), SlotHolderAC.BackColor);
             this.ItemsXtr.BorderStyle = TenTec.Windows.iGridLib.iGBorderStyle.ManagerColored;
             this.ItemsXtr.ClearOnNew = true;
             this.ItemsXtr.CurrencyField = "";
             this.ItemsXtr.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8.5F);
-            SlotHolderAC.AddControl(this.ItemsXtr, ColorResolver.LookupSetting(ColorResolver.ColorB), SlotHolderAC.Slot05);
-            SlotHolderBB.Apply(ZipArchive.Get(this.ItemsXtr, ZipArchive.Accessor), 20, SlotHolderBB.Slot03);
+            SlotHolderAC.AddControl(this.ItemsXtr, ColorResolver.LookupSetting(ColorResolver.ColorB), SlotHolderAC.ForeColor);
+            SlotHolderBB.Apply(ZipArchive.Get(this.ItemsXtr, ZipArchive.DefaultRow), 20, SlotHolderBB.Height);
             this.ItemsXtr.IsNeeded = false;
             this.ItemsXtr.Location = new System.Drawing.Point(10, 206);
             this.ItemsXtr.MainField = StringTable.StringTable.GetString2(13880);
@@ -278,11 +278,11 @@ namespace Dalratra.Forms.Chating
             this.ItemsXtr.Name = StringTable.StringTable.GetString2(60590);
             this.ItemsXtr.NeedToSetChange = true;
             ProductFields.Apply(this.ItemsXtr, false, ProductFields.Image);
-            ProductFields.Apply(this.ItemsXtr, false, ProductFields.Website);
+            ProductFields.Apply(this.ItemsXtr, false, ProductFields.ReadOnly);
             this.ItemsXtr.RecordGuideField = "";
             this.ItemsXtr.SaveinTable = StringTable.StringTable.GetString2(326050);
             this.ItemsXtr.SelectionMode = TenTec.Windows.iGridLib.iGSelectionMode.MultiExtended;
-            ProductFields.Apply(this.ItemsXtr, false, ProductFields.Warranty);
+            ProductFields.Apply(this.ItemsXtr, false, ProductFields.ShowControlsInAllCells);
             this.ItemsXtr.ShowNumbers = true;
             this.ItemsXtr.Size = new System.Drawing.Size(629, 156);
             MenuItems.SetFlag(this.ItemsXtr, true, MenuItems.DeleteItem);
@@ -296,7 +296,7 @@ namespace Dalratra.Forms.Chating
             // label1
             // 
             this.label1.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 11F);
-            CommandHolder.Apply(this.label1, StringTable.StringTable.GetString2(1551136), CommandHolder.Theta);
+            CommandHolder.Apply(this.label1, StringTable.StringTable.GetString2(1551136), CommandHolder.Id);
             this.label1.Location = new System.Drawing.Point(21, 185);
             this.label1.Name = StringTable.StringTable.GetString2(966520);
             this.label1.Size = new System.Drawing.Size(126, 18);
@@ -308,11 +308,11 @@ namespace Dalratra.Forms.Chating
             // 
             this.PositionXtr.ClearOnNew = true;
             this.PositionXtr.DefaultValue = "";
-            CommandHolder.Apply(this.PositionXtr, StringTable.StringTable.GetString2(1551212), CommandHolder.Theta);
+            CommandHolder.Apply(this.PositionXtr, StringTable.StringTable.GetString2(1551212), CommandHolder.Id);
             this.PositionXtr.IsNeeded = false;
             this.PositionXtr.IsUnique = false;
-            CommandHolder.Apply(this.PositionXtr, StringTable.StringTable.GetString2(50304), CommandHolder.Sigma);
-            CommandHolder.Apply(this.PositionXtr, StringTable.StringTable.GetString2(74226), CommandHolder.Tau);
+            CommandHolder.Apply(this.PositionXtr, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.PositionXtr, StringTable.StringTable.GetString2(74226), CommandHolder.LabelText);
             this.PositionXtr.Location = new System.Drawing.Point(10, 153);
             this.PositionXtr.MaxLength = 256;
             this.PositionXtr.Name = StringTable.StringTable.GetString2(55598);

@@ -324,8 +324,8 @@ namespace Dalratra.Forms.DataEntry
 			// cmbSecurity
 			// 
 			cmbSecurity.DrawMode = System.Windows.Forms.DrawMode.Normal;
-			ProductFields.Apply(cmbSecurity, false, ProductFields.Brand);
-			ProductFields.Apply(cmbSecurity, false, ProductFields.Weight);
+			ProductFields.Apply(cmbSecurity, false, ProductFields.DroppedDown);
+			ProductFields.Apply(cmbSecurity, false, ProductFields.Editable);
 			cmbSecurity.FormatInfo = null;
 			cmbSecurity.FormatString = "";
 			cmbSecurity.FormattingEnabled = false;
@@ -358,7 +358,7 @@ namespace Dalratra.Forms.DataEntry
 			obdavoNavigationBar.TabIndex = 7;
 			obdavoNavigationBar.Text = StringTable.StringTable.GetString2(51230);
 			MenuItems.SetFlag(obdavoNavigationBar, false, MenuItems.CutItem);
-			MenuItems.SetFlag(obdavoNavigationBar, false, MenuItems.HelpMenu);
+			MenuItems.SetFlag(obdavoNavigationBar, false, MenuItems.UseVisualThemeForBackground);
 			MenuItems.SetFlag(obdavoNavigationBar, false, MenuItems.CopyItem);
 			// 
 			// separator1
@@ -513,7 +513,7 @@ namespace Dalratra.Forms.DataEntry
 			gridInstallments.Name = StringTable.StringTable.GetString2(998946);
 			gridInstallments.NeedToSetChange = true;
 			ProductFields.Apply(gridInstallments, false, ProductFields.Image);
-			ProductFields.Apply(gridInstallments, false, ProductFields.Website);
+			ProductFields.Apply(gridInstallments, false, ProductFields.ReadOnly);
 			gridInstallments.RecordGuideField = "";
 			gridInstallments.RowTextCol.CellStyle = gridRowTextColCellStyle;
 			gridInstallments.SaveinTable = StringTable.StringTable.GetString2(253812);
@@ -588,8 +588,8 @@ namespace Dalratra.Forms.DataEntry
 			cmbPeriod.DefaultValue = null;
 			cmbPeriod.DisplayMemberIsTerm = false;
 			cmbPeriod.DrawMode = System.Windows.Forms.DrawMode.Normal;
-			ProductFields.Apply(cmbPeriod, false, ProductFields.Brand);
-			ProductFields.Apply(cmbPeriod, false, ProductFields.Weight);
+			ProductFields.Apply(cmbPeriod, false, ProductFields.DroppedDown);
+			ProductFields.Apply(cmbPeriod, false, ProductFields.Editable);
 			cmbPeriod.FormatInfo = null;
 			cmbPeriod.FormatString = "";
 			cmbPeriod.FormattingEnabled = false;
@@ -681,7 +681,7 @@ namespace Dalratra.Forms.DataEntry
 			gridDates.Name = StringTable.StringTable.GetString2(999372);
 			gridDates.NeedToSetChange = true;
 			ProductFields.Apply(gridDates, false, ProductFields.Image);
-			ProductFields.Apply(gridDates, false, ProductFields.Website);
+			ProductFields.Apply(gridDates, false, ProductFields.ReadOnly);
 			gridDates.RecordGuideField = "";
 			gridDates.RowTextCol.CellStyle = gridRowTextColCellStyle;
 			gridDates.SaveinTable = StringTable.StringTable.GetString2(999398);

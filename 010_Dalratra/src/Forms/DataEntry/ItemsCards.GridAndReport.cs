@@ -102,9 +102,9 @@ namespace Dalratra.Forms.DataEntry
             attachmentsGrid.AddTextColumn("Row", "Row", 120, false);
             // The three attachment columns are each passed 65 and Slot13 through
             // SlotHolderBB.Apply.
-            SlotHolderBB.Apply(XtrGridTools.AddImageCol(attachmentsGrid, "Image1", "Image1", false), 65, SlotHolderBB.Slot13);
-            SlotHolderBB.Apply(XtrGridTools.AddAttachmentCol(attachmentsGrid, "File1", "File1", false, spFileType.Image), 65, SlotHolderBB.Slot13);
-            SlotHolderBB.Apply(XtrGridTools.AddAttachmentCol(attachmentsGrid, "File2", "File2", false, spFileType.All), 65, SlotHolderBB.Slot13);
+            SlotHolderBB.Apply(XtrGridTools.AddImageCol(attachmentsGrid, "Image1", "Image1", false), 65, SlotHolderBB.Width);
+            SlotHolderBB.Apply(XtrGridTools.AddAttachmentCol(attachmentsGrid, "File1", "File1", false, spFileType.Image), 65, SlotHolderBB.Width);
+            SlotHolderBB.Apply(XtrGridTools.AddAttachmentCol(attachmentsGrid, "File2", "File2", false, spFileType.All), 65, SlotHolderBB.Width);
             attachmentsGrid.KeysToSave.Add(new TowStringsValue("HDoc", "ElDocs_Col_0"));
             attachmentsGrid.ResetExtraKeys();
         }

@@ -13,7 +13,7 @@ namespace Dalratra.Forms.Inherits
             ReportGrid.Details.ColVisibleChanged += new Dalratra.Controls.EnterData.ColEventHandler( HandleFieldChecked );
             foreach( Forms.Reports.LinesStyle Ls in Forms.Reports.ReportsTools.GetLineStyles() )
             {
-                SlotHolderAM.AttachHandler( ConditionDropDown.AddButton( "ط®ط·ظˆط· ظˆ ط®ط·ظˆط· نقطه چین" , Ls.Text , -1 , Ls , Ls.Icon ) , new EventHandler( OnLineStyleClicked ) , SlotHolderAM.Slot05 );
+                SlotHolderAM.AttachHandler( ConditionDropDown.AddButton( "ط®ط·ظˆط· ظˆ ط®ط·ظˆط· نقطه چین" , Ls.Text , -1 , Ls , Ls.Icon ) , new EventHandler( OnLineStyleClicked ) , SlotHolderAM.Click );
             }
         }
 
@@ -52,7 +52,7 @@ namespace Dalratra.Forms.Inherits
             PrintView.myView.ReportImage = i;
             if(IsRefreshing){
                 ControlInitializer.Run( PrintView , ControlInitializer.Redraw );
-                DatabaseProperties.SetFormImage( i , TextAccessor.ToUpperText( this , TextAccessor.Slot03 ));
+                DatabaseProperties.SetFormImage( i , TextAccessor.ToUpperText( this , TextAccessor.Text ));
             }
 
         }
@@ -329,13 +329,13 @@ namespace Dalratra.Forms.Inherits
             string Tgg = Classes.Functions.GetTag( C ) as string;
             if( Tgg != null )
             {
-                if( StringMatcher.MatchesText( Tgg , "entersearch" , StringMatcher.Ordinal ) )
+                if( StringMatcher.MatchesText( Tgg , "entersearch" , StringMatcher.EqualsOperation ) )
                 {
                     if( ((Dalratra.Controls.EnterData.EnterBySearch)C).IsNeeded && ((Dalratra.Controls.EnterData.EnterBySearch)C).Value.Length > 0 || !((Dalratra.Controls.EnterData.EnterBySearch)C).IsNeeded )
                         return true;
                     ExpandParentSection( C ); return false;
                 }
-                if( StringMatcher.MatchesText( Tgg , "xtrsearch" , StringMatcher.Ordinal ) )
+                if( StringMatcher.MatchesText( Tgg , "xtrsearch" , StringMatcher.EqualsOperation ) )
                 {
                     if( ((Dalratra.Controls.EnterDataXtra.XtrSearchData)C).IsNeeded && ((Dalratra.Controls.EnterDataXtra.XtrSearchData)C).Value.Length > 0 || !((Dalratra.Controls.EnterDataXtra.XtrSearchData)C).IsNeeded )
                         return true;
@@ -425,7 +425,7 @@ namespace Dalratra.Forms.Inherits
             {
                 if( R.Length > 0 )
                     R += ",";
-                R = R + Tofield + StringTable.StringTable.GetString2(18708) + ( TextAccessor.ToUpperText( i , TextAccessor.Slot06 ) ?? "" ).Replace( "'" , "''" ) + "'";
+                R = R + Tofield + StringTable.StringTable.GetString2(18708) + ( TextAccessor.ToUpperText( i , TextAccessor.Text ) ?? "" ).Replace( "'" , "''" ) + "'";
             }
             return R;
         }
@@ -436,7 +436,7 @@ namespace Dalratra.Forms.Inherits
             {
                 if( R.Length > 0 )
                     R += ",";
-                R = R + SearchText + StringTable.StringTable.GetString2(18708) + ( TextAccessor.ToUpperText( i , TextAccessor.Slot06 ) ?? "" ).Replace( "'" , "''" ) + "'";
+                R = R + SearchText + StringTable.StringTable.GetString2(18708) + ( TextAccessor.ToUpperText( i , TextAccessor.Text ) ?? "" ).Replace( "'" , "''" ) + "'";
             }
             return R;
         }

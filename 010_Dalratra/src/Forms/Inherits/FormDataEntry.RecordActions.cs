@@ -27,11 +27,11 @@ namespace Dalratra.Forms.Inherits
 					securityFilter = PrinterSetup.Join(new string[]
 					{
 						"  (Select [SnEntryNo] from dbo.SnCl Where [DepartmentNo] = SnCLi.[DepartmentNo] ) ",
-						PhiTwoStateHolder.FormatByRef(ref this.accessLevel.Browsing, PhiTwoStateHolder.Instance01),
+						PhiTwoStateHolder.FormatByRef(ref this.accessLevel.Browsing, PhiTwoStateHolder.ToStringCall),
 						" and (Select [SnEntryNo] from dbo.SnCl Where [DepartmentNo] = SnCLi.[DepartmentNo] ) not in ",
-						PhiTwoStateHolder.FormatByRef(ref this.accessLevel.BrowsingUnPosted, PhiTwoStateHolder.Instance01),
+						PhiTwoStateHolder.FormatByRef(ref this.accessLevel.BrowsingUnPosted, PhiTwoStateHolder.ToStringCall),
 						" "
-					}, PrinterSetup.Default);
+					}, PrinterSetup.Concat);
 				}
 				else
 				{
@@ -47,19 +47,19 @@ namespace Dalratra.Forms.Inherits
 			{
 			case RecordAction.First:
 			case RecordAction.Last:
-				if (ProductCategories.Compare(this.SearchCriteria, ProductCategories.Produce) > 0)
+				if (ProductCategories.Compare(this.SearchCriteria, ProductCategories.Length) > 0)
 				{
-					whereClause = UploadLimiter.MergeText(" Where ", this.SearchCriteria, UploadLimiter.MergeMode);
-					if (ProductCategories.Compare(securityFilter, ProductCategories.Produce) > 0)
+					whereClause = UploadLimiter.MergeText(" Where ", this.SearchCriteria, UploadLimiter.Concat);
+					if (ProductCategories.Compare(securityFilter, ProductCategories.Length) > 0)
 					{
-						whereClause = InstanceHolder26.Concatenate(whereClause, " and ", securityFilter, InstanceHolder26.Slot01);
+						whereClause = InstanceHolder26.Concatenate(whereClause, " and ", securityFilter, InstanceHolder26.Concat);
 					}
 				}
 				else
 				{
-					if (ProductCategories.Compare(securityFilter, ProductCategories.Produce) > 0)
+					if (ProductCategories.Compare(securityFilter, ProductCategories.Length) > 0)
 					{
-						whereClause = InstanceHolder26.Concatenate(whereClause, " Where ", securityFilter, InstanceHolder26.Slot01);
+						whereClause = InstanceHolder26.Concatenate(whereClause, " Where ", securityFilter, InstanceHolder26.Concat);
 					}
 				}
 				this.CurrentID = (int)Functions.GetNumber(PrinterSetup.Join(new string[]
@@ -69,17 +69,17 @@ namespace Dalratra.Forms.Inherits
 					StringTable.StringTable.GetString2(205892),
 					this.TableName,
 					whereClause
-				}, PrinterSetup.Default), DataAccessingType.FirstRow);
+				}, PrinterSetup.Concat), DataAccessingType.FirstRow);
 				break;
 			case RecordAction.Next:
 			case RecordAction.Previous:
-				if (ProductCategories.Compare(this.SearchCriteria, ProductCategories.Produce) > 0)
+				if (ProductCategories.Compare(this.SearchCriteria, ProductCategories.Length) > 0)
 				{
-					whereClause = UploadLimiter.MergeText(" and ", this.SearchCriteria, UploadLimiter.MergeMode);
+					whereClause = UploadLimiter.MergeText(" and ", this.SearchCriteria, UploadLimiter.Concat);
 				}
-				if (ProductCategories.Compare(securityFilter, ProductCategories.Produce) > 0)
+				if (ProductCategories.Compare(securityFilter, ProductCategories.Length) > 0)
 				{
-					whereClause = InstanceHolder26.Concatenate(whereClause, " and ", securityFilter, InstanceHolder26.Slot01);
+					whereClause = InstanceHolder26.Concatenate(whereClause, " and ", securityFilter, InstanceHolder26.Concat);
 				}
 				this.CurrentID = (int)Functions.GetNumber(IotaThreeStateHolder.JoinValues(new object[]
 				{
@@ -101,8 +101,8 @@ namespace Dalratra.Forms.Inherits
 		}
 		internal void SetButtonsEnabled(bool enabled)
 		{
-			ProductFields.Apply(this.LockButton, enabled, ProductFields.Manufacturer);
-			ProductFields.Apply(this.BtDelete, enabled, ProductFields.Manufacturer);
+			ProductFields.Apply(this.LockButton, enabled, ProductFields.Enabled);
+			ProductFields.Apply(this.BtDelete, enabled, ProductFields.Enabled);
 		}
 
 		private void UpdateButtonStates()
@@ -112,13 +112,13 @@ namespace Dalratra.Forms.Inherits
 			{
 				if (securityType != SecurityType.ByAllow)
 				{
-					ProductFields.Apply(this.LockButton, true, ProductFields.Manufacturer);
-					ProductFields.Apply(this.BtDelete, true, ProductFields.Manufacturer);
+					ProductFields.Apply(this.LockButton, true, ProductFields.Enabled);
+					ProductFields.Apply(this.BtDelete, true, ProductFields.Enabled);
 				}
 				else
 				{
-					ProductFields.Apply(this.BtDelete, this.accessLevel.Deleting > 0, ProductFields.Manufacturer);
-					ProductFields.Apply(this.LockButton, this.accessLevel.Updating > 0, ProductFields.Manufacturer);
+					ProductFields.Apply(this.BtDelete, this.accessLevel.Deleting > 0, ProductFields.Enabled);
+					ProductFields.Apply(this.LockButton, this.accessLevel.Updating > 0, ProductFields.Enabled);
 				}
 			}
 			else
@@ -130,18 +130,18 @@ namespace Dalratra.Forms.Inherits
 				case CardSecurityType.ExternalSource:
 					if (this.IsSecuredCard)
 					{
-						ProductFields.Apply(this.BtDelete, this.accessLevel.Deleting >= this.UserLevel, ProductFields.Manufacturer);
-						ProductFields.Apply(this.LockButton, this.accessLevel.Updating >= this.UserLevel, ProductFields.Manufacturer);
+						ProductFields.Apply(this.BtDelete, this.accessLevel.Deleting >= this.UserLevel, ProductFields.Enabled);
+						ProductFields.Apply(this.LockButton, this.accessLevel.Updating >= this.UserLevel, ProductFields.Enabled);
 					}
 					else
 					{
-						ProductFields.Apply(this.BtDelete, this.accessLevel.DeletingUnPosted >= this.UserLevel, ProductFields.Manufacturer);
-						ProductFields.Apply(this.LockButton, this.accessLevel.UpdatingUnPosted >= this.UserLevel, ProductFields.Manufacturer);
+						ProductFields.Apply(this.BtDelete, this.accessLevel.DeletingUnPosted >= this.UserLevel, ProductFields.Enabled);
+						ProductFields.Apply(this.LockButton, this.accessLevel.UpdatingUnPosted >= this.UserLevel, ProductFields.Enabled);
 					}
 					break;
 				default:
-					ProductFields.Apply(this.BtDelete, this.accessLevel.Deleting >= this.UserLevel, ProductFields.Manufacturer);
-					ProductFields.Apply(this.LockButton, this.accessLevel.Updating >= this.UserLevel, ProductFields.Manufacturer);
+					ProductFields.Apply(this.BtDelete, this.accessLevel.Deleting >= this.UserLevel, ProductFields.Enabled);
+					ProductFields.Apply(this.LockButton, this.accessLevel.Updating >= this.UserLevel, ProductFields.Enabled);
 					break;
 				}
 			}
@@ -174,7 +174,7 @@ namespace Dalratra.Forms.Inherits
 				return;
 			}
 			CancelEventArgs cancelEventArgs = new CancelEventArgs();
-			if (!WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Gamma))
+			if (!WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Cancel))
 			{
 				this.BeginNewRecord();
 			}
@@ -191,12 +191,12 @@ namespace Dalratra.Forms.Inherits
 				this.InShowRecord = false;
 			}
 			this.beforeDataInsert(this, cancelEventArgs);
-			if (!WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Gamma))
+			if (!WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Cancel))
 			{
 				this.afterInsert(this, cancelEventArgs);
 			}
 			this.ShowMessage = true;
-			return !WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Gamma);
+			return !WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Cancel);
 		}
 
 		public event EventHandler DataUpdatedSuccessfuly
@@ -204,7 +204,7 @@ namespace Dalratra.Forms.Inherits
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				this.currencyChanged = (EventHandler)DelegateOps.Combine(this.currencyChanged, (EventHandler)value, DelegateOps.AddMode);
+				this.currencyChanged = (EventHandler)DelegateOps.Combine(this.currencyChanged, (EventHandler)value, DelegateOps.CombineOperation);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
@@ -222,7 +222,7 @@ namespace Dalratra.Forms.Inherits
 				this.DateData.Today();
 			}
 			this.beforeDataUpdate(this, cancelEventArgs);
-			if (!WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Gamma))
+			if (!WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Cancel))
 			{
 				this.afterUpdate(this, cancelEventArgs);
 			}
@@ -233,7 +233,7 @@ namespace Dalratra.Forms.Inherits
 		{
 			CancelEventArgs cancelEventArgs = new CancelEventArgs();
 			this.beforeDataDelete(this, cancelEventArgs);
-			if (!WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Gamma))
+			if (!WorkbookHolder.MoveNext(cancelEventArgs, WorkbookHolder.Cancel))
 			{
 				this.afterDelete(this, cancelEventArgs);
 			}
@@ -248,7 +248,7 @@ namespace Dalratra.Forms.Inherits
 			case CardSecurityType.Bond:
 				if (this.IsSecuredCard)
 				{
-					if (ProductCategories.Compare(this.MySec, ProductCategories.Pharmacy) + 1 > this.accessLevel.Updating)
+					if (ProductCategories.Compare(this.MySec, ProductCategories.SelectedIndex) + 1 > this.accessLevel.Updating)
 					{
 						Functions.MsgBox("ROW SECURITY ERROR :: Updating Not Allowed");
 						return false;
@@ -256,7 +256,7 @@ namespace Dalratra.Forms.Inherits
 				}
 				else
 				{
-					if (ProductCategories.Compare(this.MySec, ProductCategories.Pharmacy) + 1 > this.accessLevel.UpdatingUnPosted)
+					if (ProductCategories.Compare(this.MySec, ProductCategories.SelectedIndex) + 1 > this.accessLevel.UpdatingUnPosted)
 					{
 						Functions.MsgBox("ROW SECURITY ERROR :: Updating Not Allowed");
 						return false;

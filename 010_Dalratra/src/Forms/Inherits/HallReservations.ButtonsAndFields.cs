@@ -8,7 +8,7 @@ namespace Dalratra.Forms.Inherits
             ApplyFormStyle();
             PropertyWriter.Apply(ReportGrid.Header, true, PropertyWriter.CheckedProperty);
             Dalratra.Classes.Voids.PrepareForLanguage((System.Windows.Forms.Control)Ribbon);
-            TabPageBindings.Apply(Ribbon, TbReport, TabPageBindings.SelectedTabProperty);
+            TabPageBindings.Apply(Ribbon, TbReport, TabPageBindings.SelectedTabPage);
             StateHolder97.Apply(mainPanel, System.Windows.Forms.DockStyle.Fill, StateHolder97.DockModeFill);
             ControlInitializer.Apply(mainPanel, ControlInitializer.InitializeMethod);
             // Entry choices go in before bill choices, since both fill the same checkbox list.
@@ -28,9 +28,9 @@ namespace Dalratra.Forms.Inherits
                 // In right-to-left languages only the inner panels are mirrored. The page buttons
                 // swap arrow images so "next" still points the reading way.
                 ControlList.SetAllCanSet(false);
-                AttributeHolder.SetDirection(mainPanel, System.Windows.Forms.RightToLeft.No, AttributeHolder.DirectionMode);
-                AttributeHolder.SetDirection(TabPanel, System.Windows.Forms.RightToLeft.Yes, AttributeHolder.DirectionMode);
-                AttributeHolder.SetDirection(filterPanel, System.Windows.Forms.RightToLeft.Yes, AttributeHolder.DirectionMode);
+                AttributeHolder.SetDirection(mainPanel, System.Windows.Forms.RightToLeft.No, AttributeHolder.RightToLeft);
+                AttributeHolder.SetDirection(TabPanel, System.Windows.Forms.RightToLeft.Yes, AttributeHolder.RightToLeft);
+                AttributeHolder.SetDirection(filterPanel, System.Windows.Forms.RightToLeft.Yes, AttributeHolder.RightToLeft);
                 ChatRoom.SetDataSource(NextPageButton, Dalratra.Properties.Resources.ArrLeft, ChatRoom.Private);
                 ChatRoom.SetDataSource(PreviousPageButton, Dalratra.Properties.Resources.ArrRight, ChatRoom.Private);
             }
@@ -65,7 +65,7 @@ namespace Dalratra.Forms.Inherits
         {
             // The rate is looked up only when this check on the selected value is positive.
             // Otherwise the rate box keeps its current number.
-            if (ProductCategories.Compare(SearchData.Value, ProductCategories.Delimiter) > 0)
+            if (ProductCategories.Compare(SearchData.Value, ProductCategories.Length) > 0)
                 numberEntry.Number = Dalratra.Classes.DatabaseValues.CurrencyRate(SearchData.Value);
         }
         /// <summary>
@@ -90,7 +90,7 @@ namespace Dalratra.Forms.Inherits
         public Dalratra.Controls.Ribbon.ObdavoButton AddRpButton(string BtName, string Trm, System.Drawing.Image BtImg, System.Drawing.Image BtImgS)
         {
             Dalratra.Controls.Ribbon.ObdavoButton button = new Dalratra.Controls.Ribbon.ObdavoButton();
-            CommandHolder.Apply(button, BtName, CommandHolder.DefaultRowStyle);
+            CommandHolder.Apply(button, BtName, CommandHolder.Name);
             CommandHolder.Apply(button, Translator.Term(Trm), CommandHolder.TextProperty);
             ChatRoom.SetDataSource(button, BtImg, ChatRoom.Muted);
             ChatRoom.SetDataSource(button, BtImgS, ChatRoom.Private);
@@ -121,17 +121,17 @@ namespace Dalratra.Forms.Inherits
             else
             {
                 if (movementType == BillMovementType.All)
-                    table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringResources.GetString2(469436), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringResources.GetString2(469534), InstanceHolder26.DefaultFilter), DataAccessingType.ByGroup);
+                    table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringResources.GetString2(469436), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringResources.GetString2(469534), InstanceHolder26.Concat), DataAccessingType.ByGroup);
                 else
                 {
                     if (movementType == BillMovementType.InPut)
-                        table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringResources.GetString2(469436), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringResources.GetString2(132876), InstanceHolder26.DefaultFilter), DataAccessingType.ByGroup);
+                        table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringResources.GetString2(469436), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringResources.GetString2(132876), InstanceHolder26.Concat), DataAccessingType.ByGroup);
                     else
-                        table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringResources.GetString2(469436), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringResources.GetString2(133148), InstanceHolder26.DefaultFilter), DataAccessingType.ByGroup);
+                        table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringResources.GetString2(469436), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringResources.GetString2(133148), InstanceHolder26.Concat), DataAccessingType.ByGroup);
                 }
             }
             System.Data.DataRow row;
-            System.Collections.IEnumerator enumerator = SlotHolderAD.GetEnumerator2(SlotHolder02.GetRows(table, SlotHolder02.RowsName), SlotHolderAD.EnumeratorKind);
+            System.Collections.IEnumerator enumerator = SlotHolderAD.GetEnumerator2(SlotHolder02.GetRows(table, SlotHolder02.RowsName), SlotHolderAD.GetEnumerator);
             try
             {
                 while (WorkbookHolder.MoveNext(enumerator, WorkbookHolder.MoveNextMethod))
@@ -139,7 +139,7 @@ namespace Dalratra.Forms.Inherits
                     row = (System.Data.DataRow)SlotHolderA.ReadCurrent(enumerator, SlotHolderA.CurrentProperty);
                     // Column 0, upper-cased, is the choice key. Each choice starts checked, with
                     // the bill name as caption.
-                    ServiceCheckBoxes.AddChoice(TextConverter.ToUpperText(CellValueReader.GetValue(row, 0, CellValueReader.ItemGetter), TextConverter.DefaultFontStyle), true, Dalratra.Classes.DatabaseValues.BillName(TextConverter.ToUpperText(CellValueReader.GetValue(row, 0, CellValueReader.ItemGetter), TextConverter.DefaultFontStyle)));
+                    ServiceCheckBoxes.AddChoice(TextConverter.ToUpperText(CellValueReader.GetValue(row, 0, CellValueReader.ItemGetter), TextConverter.ToStringCall), true, Dalratra.Classes.DatabaseValues.BillName(TextConverter.ToUpperText(CellValueReader.GetValue(row, 0, CellValueReader.ItemGetter), TextConverter.ToStringCall)));
                 }
             }
             finally
@@ -157,22 +157,22 @@ namespace Dalratra.Forms.Inherits
             string condition = loadEntriesCondition;
             // The prefix is added only when the condition passes this check. Otherwise the
             // condition goes into the query as given.
-            if (ProductCategories.Compare(condition, ProductCategories.Delimiter) > 0)
+            if (ProductCategories.Compare(condition, ProductCategories.Length) > 0)
                 condition = UploadLimiter.MergeText(StringTable.StringResources.GetString2(8702), condition, UploadLimiter.ConcatMethod);
             // Unlike bills, both entry queries are read directly. Non-admin groups are limited
             // through view 25 and the current group.
             if (Dalratra.Classes.DatabaseValues.IsAdminGroup)
-                table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringResources.GetString2(469666), condition, StringTable.StringResources.GetString2(7398), InstanceHolder26.DefaultFilter), DataAccessingType.Direct);
+                table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringResources.GetString2(469666), condition, StringTable.StringResources.GetString2(7398), InstanceHolder26.Concat), DataAccessingType.Direct);
             else
-                table = Dalratra.Classes.Functions.GetTable(PrinterSetup.Join(new string[] { StringTable.StringResources.GetString2(469764), Dalratra.Classes.DatabaseValues.GroupOperations.GetViewName(25), StringTable.StringResources.GetString2(469812), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringResources.GetString2(469854), condition, StringTable.StringResources.GetString2(7398) }, PrinterSetup.Separator2), DataAccessingType.Direct);
+                table = Dalratra.Classes.Functions.GetTable(PrinterSetup.Join(new string[] { StringTable.StringResources.GetString2(469764), Dalratra.Classes.DatabaseValues.GroupOperations.GetViewName(25), StringTable.StringResources.GetString2(469812), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringResources.GetString2(469854), condition, StringTable.StringResources.GetString2(7398) }, PrinterSetup.Concat), DataAccessingType.Direct);
             System.Data.DataRow row;
-            System.Collections.IEnumerator enumerator = SlotHolderAD.GetEnumerator2(SlotHolder02.GetRows(table, SlotHolder02.RowsName), SlotHolderAD.EnumeratorKind);
+            System.Collections.IEnumerator enumerator = SlotHolderAD.GetEnumerator2(SlotHolder02.GetRows(table, SlotHolder02.RowsName), SlotHolderAD.GetEnumerator);
             try
             {
                 while (WorkbookHolder.MoveNext(enumerator, WorkbookHolder.MoveNextMethod))
                 {
                     row = (System.Data.DataRow)SlotHolderA.ReadCurrent(enumerator, SlotHolderA.CurrentProperty);
-                    ServiceCheckBoxes.AddChoice(TextConverter.ToUpperText(CellValueReader.GetValue(row, 0, CellValueReader.ItemGetter), TextConverter.DefaultFontStyle), true, Dalratra.Classes.DatabaseValues.EntryName(TextConverter.ToUpperText(CellValueReader.GetValue(row, 0, CellValueReader.ItemGetter), TextConverter.DefaultFontStyle)));
+                    ServiceCheckBoxes.AddChoice(TextConverter.ToUpperText(CellValueReader.GetValue(row, 0, CellValueReader.ItemGetter), TextConverter.ToStringCall), true, Dalratra.Classes.DatabaseValues.EntryName(TextConverter.ToUpperText(CellValueReader.GetValue(row, 0, CellValueReader.ItemGetter), TextConverter.ToStringCall)));
                 }
             }
             finally
@@ -190,8 +190,8 @@ namespace Dalratra.Forms.Inherits
         internal void FillDateColumns()
         {
             int column = 2;
-            if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), ProductCategories.Two) > 3)
-                column = ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), ProductCategories.Two) - 1;
+            if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.ColsProperty), ProductCategories.Count) > 3)
+                column = ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.ColsProperty), ProductCategories.Count) - 1;
             System.DateTime date;
             // A date is written only when its value is above zero. An unset box adds no header
             // row.
@@ -201,7 +201,7 @@ namespace Dalratra.Forms.Inherits
                 string fromText = TextConverter.ToUpperText(fromDateBox, TextConverter.SearchText);
                 string fromSeparator = StringTable.StringResources.GetString2(12032);
                 date = fromDateBox.Value;
-                SetHeaderCell(fromColumn, InstanceHolder26.Concatenate(fromText, fromSeparator, SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.Primary), InstanceHolder26.DefaultFilter));
+                SetHeaderCell(fromColumn, InstanceHolder26.Concatenate(fromText, fromSeparator, SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.ToStringCall), InstanceHolder26.Concat));
             }
 
             if (toDateBox.DateValue > 0d)
@@ -210,7 +210,7 @@ namespace Dalratra.Forms.Inherits
                 string toText = TextConverter.ToUpperText(toDateBox, TextConverter.SearchText);
                 string toSeparator = StringTable.StringResources.GetString2(12032);
                 date = toDateBox.Value;
-                SetHeaderCell(toColumn, InstanceHolder26.Concatenate(toText, toSeparator, SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.Primary), InstanceHolder26.DefaultFilter));
+                SetHeaderCell(toColumn, InstanceHolder26.Concatenate(toText, toSeparator, SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.ToStringCall), InstanceHolder26.Concat));
             }
         }
         /// <summary>
@@ -221,11 +221,11 @@ namespace Dalratra.Forms.Inherits
         internal void SetHeaderCell(int column, string text)
         {
             EnsureHeaderColumns(column);
-            int rowCount = (int)Dalratra.Classes.Functions.CNumber(SlotHolderA.ReadCurrent(CalendarView.GetCell(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), column, CalendarView.HeaderCellIndex), SlotHolderA.Slot05)) + 1;
-            if (rowCount > LambdaTwoStateHolder.GetCount(InstanceHolder59.GetRows(ReportGrid.Header, InstanceHolder59.Cells), LambdaTwoStateHolder.MaxColumns))
-                RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Header, InstanceHolder59.Cells), RowFactory.DefaultColumn);
-            CellWriter.SetCellValue2(SupplierOptions.GetCell(GridAccess.GetGridCells(ReportGrid.Header, GridAccess.CellsKey), rowCount - 1, column, SupplierOptions.TextStyle), text, CellWriter.DefaultStyle2);
-            CellWriter.SetCellValue2(CalendarView.GetCell(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), column, CalendarView.HeaderCellIndex), (object)rowCount, CellWriter.NullValue);
+            int rowCount = (int)Dalratra.Classes.Functions.CNumber(SlotHolderA.ReadCurrent(CalendarView.GetCell(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.ColsProperty), column, CalendarView.Item), SlotHolderA.Tag)) + 1;
+            if (rowCount > LambdaTwoStateHolder.GetCount(InstanceHolder59.GetRows(ReportGrid.Header, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty))
+                RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Header, InstanceHolder59.Rows), RowFactory.Add);
+            CellWriter.SetCellValue2(SupplierOptions.GetCell(GridAccess.GetGridCells(ReportGrid.Header, GridAccess.CellsKey), rowCount - 1, column, SupplierOptions.ItemProperty), text, CellWriter.Value);
+            CellWriter.SetCellValue2(CalendarView.GetCell(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.ColsProperty), column, CalendarView.Item), (object)rowCount, CellWriter.Tag);
         }
 
         /// <summary>
@@ -234,9 +234,9 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         void EnsureHeaderColumns(int column)
         {
-            while (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), ProductCategories.Two) < column + 1)
+            while (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.ColsProperty), ProductCategories.Count) < column + 1)
             {
-                ButtonStyles.AddColumn(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), ButtonStyles.DefaultColumnType);
+                ButtonStyles.AddColumn(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.ColsProperty), ButtonStyles.DefaultColumnType);
                 ReportGrid.Header.SetColsWidth();
             }
         }
@@ -248,7 +248,7 @@ namespace Dalratra.Forms.Inherits
         /// </summary>
         void ArrangePreviewPages()
         {
-            int pages = ImageCache.ToInt(ControlValueReader.Read(PageNumber, ControlValueReader.ValueProperty), ImageCache.Primary);
+            int pages = ImageCache.ToInt(ControlValueReader.Read(PageNumber, ControlValueReader.ValueProperty), ImageCache.ToInt32);
             InstanceHolder67.SetValue(PrintView, true, InstanceHolder67.Slot11);
             switch (pages)
             {
@@ -298,7 +298,7 @@ namespace Dalratra.Forms.Inherits
         {
             for (int i = 0; i < filterList.Count; i++)
             {
-                MenuItems.SetFlag(ColumnChecks[filterList[i].ValueOne], WorkbookHolder.MoveNext(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), filterList[i].ValueTwo, FieldHolder.ItemByKey), WorkbookHolder.Xi), MenuItems.RefreshItem);
+                MenuItems.SetFlag(ColumnChecks[filterList[i].ValueOne], WorkbookHolder.MoveNext(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), filterList[i].ValueTwo, FieldHolder.ItemByKey), WorkbookHolder.Visible), MenuItems.Checked);
             }
         }
         public void AddField(string KeyField, bool Chk)
@@ -322,7 +322,7 @@ namespace Dalratra.Forms.Inherits
         {
             string caption = Translator.Term(Trm);
             ColumnChecks.AddChoice(KeyField, Chk, caption);
-            InstanceHolder67.SetValue(ReportGrid.Details.AddColumn(KeyField, caption, 150, Frmt), Chk, InstanceHolder67.Slot13);
+            InstanceHolder67.SetValue(ReportGrid.Details.AddColumn(KeyField, caption, 150, Frmt), Chk, InstanceHolder67.Visible);
             HallReservations.ReservationFilter filter;
             filter = new HallReservations.ReservationFilter();
             filter.ValueOne = KeyField;
@@ -340,10 +340,10 @@ namespace Dalratra.Forms.Inherits
             string key = Dalratra.Classes.Functions.CString((object)TextConverter.ToUpperText(CheckedItemReader.GetItem(e, CheckedItemReader.ItemProperty), TextConverter.Slot06));
             for (int i = 0; i < filterList.Count; i++)
             {
-                if (StringMatcher.MatchesText(key, filterList[i].ValueOne, StringMatcher.Ordinal))
+                if (StringMatcher.MatchesText(key, filterList[i].ValueOne, StringMatcher.EqualsOperation))
                 {
                     IsUpdatingCell = true;
-                    InstanceHolder67.SetValue(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), filterList[i].ValueTwo, FieldHolder.ItemByKey), WorkbookHolder.MoveNext(CheckedItemReader.GetItem(e, CheckedItemReader.ItemProperty), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
+                    InstanceHolder67.SetValue(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), filterList[i].ValueTwo, FieldHolder.ItemByKey), WorkbookHolder.MoveNext(CheckedItemReader.GetItem(e, CheckedItemReader.ItemProperty), WorkbookHolder.Checked), InstanceHolder67.Visible);
                     IsUpdatingCell = false;
                     return;
                 }
@@ -363,17 +363,17 @@ namespace Dalratra.Forms.Inherits
                 CommandHolder.Apply(headerLabel, Translator.Term(StringTable.StringResources.GetString2(2216)), CommandHolder.CaptionProperty);
             }
             ReportGrid.Details.ColVisibleChanged += new Dalratra.Controls.EnterData.ColEventHandler(OnCellValueChanged);
-            ProductFields.Apply(ReportCombo, false, ProductFields.Weight);
+            ProductFields.Apply(ReportCombo, false, ProductFields.Editable);
             // The combos get their first item before their change handlers are attached, so this
             // initial selection does not run those handlers.
-            ControlLayoutHelper.Apply(ReportCombo, 0, ControlLayoutHelper.ComboValue);
-            SlotHolderAM.AttachHandler(ReportCombo, new System.EventHandler(OnReportComboChanged), SlotHolderAM.ChangedEvent);
+            ControlLayoutHelper.Apply(ReportCombo, 0, ControlLayoutHelper.SelectedIndex);
+            SlotHolderAM.AttachHandler(ReportCombo, new System.EventHandler(OnReportComboChanged), SlotHolderAM.SelectedValueChanged);
             // The period combo always has these three items in this order.
             PeriodCombo.AddItem(Translator.Term(StringTable.StringResources.GetString2(117932)));
             PeriodCombo.AddItem(Translator.Term(StringTable.StringResources.GetString2(133964)));
             PeriodCombo.AddItem(Translator.Term(StringTable.StringResources.GetString2(134016)));
-            ControlLayoutHelper.Apply(PeriodCombo, 0, ControlLayoutHelper.ComboValue);
-            SlotHolderAM.AttachHandler(PeriodCombo, new System.EventHandler(OnPeriodChanged), SlotHolderAM.ChangedEvent);
+            ControlLayoutHelper.Apply(PeriodCombo, 0, ControlLayoutHelper.SelectedIndex);
+            SlotHolderAM.AttachHandler(PeriodCombo, new System.EventHandler(OnPeriodChanged), SlotHolderAM.SelectedValueChanged);
             // The auto-date box is subscribed only if it is set by load time. Assigning
             // AutoDateControl later does not attach this handler.
             if ((object)AccountSearch != null)

@@ -125,8 +125,8 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData1.FieldName = "AccountName1";
             this.XtrSearchData1.IsNeeded = true;
             this.XtrSearchData1.IsUnique = false;
-            CommandHolder.Apply(this.XtrSearchData1, StringTable.StringTable.GetString2(171806), CommandHolder.Sigma);
-            CommandHolder.Apply(this.XtrSearchData1, "AccountName1", CommandHolder.Tau);
+            CommandHolder.Apply(this.XtrSearchData1, StringTable.StringTable.GetString2(171806), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.XtrSearchData1, "AccountName1", CommandHolder.LabelText);
             this.XtrSearchData1.Location = new System.Drawing.Point(278, 20);
             this.XtrSearchData1.MaxLength = 256;
             this.XtrSearchData1.Name = "AccountName1";
@@ -137,7 +137,7 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData1.Size = new System.Drawing.Size(326, 21);
             this.XtrSearchData1.TabIndex = 3;
             this.XtrSearchData1.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.XtrSearchData1, 209, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.XtrSearchData1, 209, GammaFourStateHolder.TextEditorWidth);
             this.XtrSearchData1.Value = "";
             this.XtrSearchData1.Word = "AccountName1";
             this.XtrSearchData1.ValueChanged += new System.EventHandler(this.XtrSearchData1_ValueChanged);
@@ -149,8 +149,8 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData2.FieldName = "AccountName2";
             this.XtrSearchData2.IsNeeded = true;
             this.XtrSearchData2.IsUnique = false;
-            CommandHolder.Apply(this.XtrSearchData2, StringTable.StringTable.GetString2(171806), CommandHolder.Sigma);
-            CommandHolder.Apply(this.XtrSearchData2, "AccountName2", CommandHolder.Tau);
+            CommandHolder.Apply(this.XtrSearchData2, StringTable.StringTable.GetString2(171806), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.XtrSearchData2, "AccountName2", CommandHolder.LabelText);
             this.XtrSearchData2.Location = new System.Drawing.Point(278, 52);
             this.XtrSearchData2.MaxLength = 256;
             this.XtrSearchData2.Name = "AccountName2";
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData2.Size = new System.Drawing.Size(326, 21);
             this.XtrSearchData2.TabIndex = 4;
             this.XtrSearchData2.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.XtrSearchData2, 209, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.XtrSearchData2, 209, GammaFourStateHolder.TextEditorWidth);
             this.XtrSearchData2.Value = "";
             this.XtrSearchData2.Word = "AccountName2";
             this.XtrSearchData2.ValueChanged += new System.EventHandler(this.XtrSearchData2_ValueChanged);
@@ -174,8 +174,8 @@ namespace Dalratra.Forms.Managment
             this.XtrDateControl1.DateValue = 42592D;
             this.XtrDateControl1.DefaultValue = new System.DateTime(0L);
             this.XtrDateControl1.FieldName = "Date1";
-            CommandHolder.Apply(this.XtrDateControl1, StringTable.StringTable.GetString2(171806), CommandHolder.Sigma);
-            CommandHolder.Apply(this.XtrDateControl1, "Date1", CommandHolder.Tau);
+            CommandHolder.Apply(this.XtrDateControl1, StringTable.StringTable.GetString2(171806), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.XtrDateControl1, "Date1", CommandHolder.LabelText);
             this.XtrDateControl1.Location = new System.Drawing.Point(278, 183);
             this.XtrDateControl1.MinimumSize = new System.Drawing.Size(50, 21);
             this.XtrDateControl1.Name = "Date1";
@@ -183,7 +183,7 @@ namespace Dalratra.Forms.Managment
             this.XtrDateControl1.Size = new System.Drawing.Size(266, 21);
             this.XtrDateControl1.TabIndex = 5;
             this.XtrDateControl1.Text = StringTable.StringTable.GetString2(908850);
-            GammaFourStateHolder.Apply(this.XtrDateControl1, 149, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.XtrDateControl1, 149, GammaFourStateHolder.TextEditorWidth);
             this.XtrDateControl1.Value = new System.DateTime(2016, 8, 12, 0, 0, 0, 0);
             this.XtrDateControl1.ValueEquation = "";
             this.XtrDateControl1.Word = "Date1";
@@ -196,8 +196,8 @@ namespace Dalratra.Forms.Managment
             this.XtrDateControl2.DateValue = 42592D;
             this.XtrDateControl2.DefaultValue = new System.DateTime(0L);
             this.XtrDateControl2.FieldName = "Date2";
-            CommandHolder.Apply(this.XtrDateControl2, StringTable.StringTable.GetString2(171806), CommandHolder.Sigma);
-            CommandHolder.Apply(this.XtrDateControl2, "Date2", CommandHolder.Tau);
+            CommandHolder.Apply(this.XtrDateControl2, StringTable.StringTable.GetString2(171806), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.XtrDateControl2, "Date2", CommandHolder.LabelText);
             this.XtrDateControl2.Location = new System.Drawing.Point(278, 215);
             this.XtrDateControl2.MinimumSize = new System.Drawing.Size(50, 21);
             this.XtrDateControl2.Name = "Date2";
@@ -205,7 +205,7 @@ namespace Dalratra.Forms.Managment
             this.XtrDateControl2.Size = new System.Drawing.Size(266, 21);
             this.XtrDateControl2.TabIndex = 6;
             this.XtrDateControl2.Text = StringTable.StringTable.GetString2(908850);
-            GammaFourStateHolder.Apply(this.XtrDateControl2, 149, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.XtrDateControl2, 149, GammaFourStateHolder.TextEditorWidth);
             this.XtrDateControl2.Value = new System.DateTime(2016, 8, 12, 0, 0, 0, 0);
             this.XtrDateControl2.ValueEquation = "";
             this.XtrDateControl2.Word = "Date2";
@@ -246,8 +246,8 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData4.FieldName = "AgnAccount";
             this.XtrSearchData4.IsNeeded = true;
             this.XtrSearchData4.IsUnique = false;
-            CommandHolder.Apply(this.XtrSearchData4, StringTable.StringTable.GetString2(171806), CommandHolder.Sigma);
-            CommandHolder.Apply(this.XtrSearchData4, "AgnAccount", CommandHolder.Tau);
+            CommandHolder.Apply(this.XtrSearchData4, StringTable.StringTable.GetString2(171806), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.XtrSearchData4, "AgnAccount", CommandHolder.LabelText);
             this.XtrSearchData4.Location = new System.Drawing.Point(278, 134);
             this.XtrSearchData4.MaxLength = 256;
             this.XtrSearchData4.Name = "AgnAccount";
@@ -258,7 +258,7 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData4.Size = new System.Drawing.Size(326, 21);
             this.XtrSearchData4.TabIndex = 12;
             this.XtrSearchData4.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.XtrSearchData4, 209, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.XtrSearchData4, 209, GammaFourStateHolder.TextEditorWidth);
             this.XtrSearchData4.Value = "";
             this.XtrSearchData4.Word = "AgnAccount";
             this.XtrSearchData4.ValueChanged += new System.EventHandler(this.XtrSearchData4_ValueChanged);
@@ -270,8 +270,8 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData3.FieldName = "AccName";
             this.XtrSearchData3.IsNeeded = true;
             this.XtrSearchData3.IsUnique = false;
-            CommandHolder.Apply(this.XtrSearchData3, StringTable.StringTable.GetString2(171806), CommandHolder.Sigma);
-            CommandHolder.Apply(this.XtrSearchData3, "AccName", CommandHolder.Tau);
+            CommandHolder.Apply(this.XtrSearchData3, StringTable.StringTable.GetString2(171806), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.XtrSearchData3, "AccName", CommandHolder.LabelText);
             this.XtrSearchData3.Location = new System.Drawing.Point(278, 102);
             this.XtrSearchData3.MaxLength = 256;
             this.XtrSearchData3.Name = "AccName";
@@ -282,7 +282,7 @@ namespace Dalratra.Forms.Managment
             this.XtrSearchData3.Size = new System.Drawing.Size(326, 21);
             this.XtrSearchData3.TabIndex = 11;
             this.XtrSearchData3.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.XtrSearchData3, 209, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.XtrSearchData3, 209, GammaFourStateHolder.TextEditorWidth);
             this.XtrSearchData3.Value = "";
             this.XtrSearchData3.Word = "AccName";
             this.XtrSearchData3.ValueChanged += new System.EventHandler(this.XtrSearchData3_ValueChanged);

@@ -12,7 +12,7 @@ namespace Dalratra.Forms.Reports
 		/// </summary>
 		private void BuildFooter()
 		{
-			ControlInitializer.Invoke(InstanceHolder59.GetRows(ReportGrid.Footer, InstanceHolder59.Cells), ControlInitializer.FirstAction);
+			ControlInitializer.Invoke(InstanceHolder59.GetRows(ReportGrid.Footer, InstanceHolder59.Rows), ControlInitializer.ClearCall);
 
 			if (this[StringTable.StringTable.GetString2(24972)])
 			{
@@ -43,11 +43,11 @@ namespace Dalratra.Forms.Reports
 			ReportGrid.AddFooterValue(StringTable.StringTable.GetString2(33276), RunningDifference, DatabaseProperties.ValuesFormat);
 
 			/// Footer for Preview
-			var preview = RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Footer, InstanceHolder59.Cells), RowFactory.DefaultColumn);
-			MessageBoxes.Invoke(preview, iGRowType.AutoGroupRow, MessageBoxes.Default);
+			var preview = RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Footer, InstanceHolder59.Rows), RowFactory.Add);
+			MessageBoxes.Invoke(preview, iGRowType.AutoGroupRow, MessageBoxes.Type);
 			// The preview value is formatted in the CurrencySearch2 currency, which OnAgentChanged
 			// may set from the agent's account.
-			CellValueHelper.SetCellValue2(StateHolder28.Get(preview, StateHolder28.Value03), NumberToString.GetNumberStringForCurrency(RunningDifference, CurrencySearch2.Value, DatabaseProperties.ValuesFormat, true), CellValueHelper.DefaultStyle2);
+			CellValueHelper.SetCellValue2(StateHolder28.Get(preview, StateHolder28.Value03), NumberToString.GetNumberStringForCurrency(RunningDifference, CurrencySearch2.Value, DatabaseProperties.ValuesFormat, true), CellValueHelper.Value);
 			AddPreviewFooterValue(Term(StringTable.StringTable.GetString2(299894)), SlotHolderA.ReadCurrent(StateHolder28.Get(preview, StateHolder28.Value03), SlotHolderA.Text2), LambdaTwoStateHolder.Invoke(preview, LambdaTwoStateHolder.ColumnName), -1);
 		}
 
@@ -60,7 +60,7 @@ namespace Dalratra.Forms.Reports
 			// The guide is tried in accountSearch2 first, then in accountSearch; if neither keeps
 			// any text, the method returns before reloading and before the reload controls are
 			// registered.
-			if (ProductCategories.Compare(LoadCurrentGuide, ProductCategories.Delimiter) > 0)
+			if (ProductCategories.Compare(LoadCurrentGuide, ProductCategories.Length) > 0)
 			{
 				accountSearch2.Value = LoadCurrentGuide;
 
@@ -73,7 +73,7 @@ namespace Dalratra.Forms.Reports
 					}
 				}
 				ReportGrid.Details.LoadStyle();
-				ControlInitializer.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Footer, UpsilonStateHolder.Rows), ControlInitializer.SecondAction);
+				ControlInitializer.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Footer, UpsilonStateHolder.ColsProperty), ControlInitializer.ClearCall);
 				OnReportLoad(null, null);
 			}
 			else
@@ -92,9 +92,9 @@ namespace Dalratra.Forms.Reports
 		{
 			// accountSearch is required only when accountSearch2, the start date and the category
 			// filters are all empty.
-			accountSearch.IsNeeded = (Functions.NoText(ProductCategories.Compare(accountSearch2.Value, ProductCategories.Delimiter)) && Functions.NoText(startDateSearch.Value) && Functions.NoText(categorySearch.Value));
+			accountSearch.IsNeeded = (Functions.NoText(ProductCategories.Compare(accountSearch2.Value, ProductCategories.Length)) && Functions.NoText(startDateSearch.Value) && Functions.NoText(categorySearch.Value));
 
-			if (ProductCategories.Compare(accountSearch2.Value, ProductCategories.Delimiter) > 0)
+			if (ProductCategories.Compare(accountSearch2.Value, ProductCategories.Length) > 0)
 			{
 				string curncy = DatabaseValues.AccountCurrency(DatabaseValues.AgentAccount(accountSearch2.Value));
 				// An account with no currency text leaves the chosen currency unchanged.
@@ -119,7 +119,7 @@ namespace Dalratra.Forms.Reports
 			// accountSearch drives the auto-date only when its comparison result is above 5;
 			// otherwise accountSearch2 is used, so AutoDateControl always points at one of the two
 			// account filters.
-			AutoDateControl = ProductCategories.Compare(accountSearch.Value, ProductCategories.Delimiter) > 5 ? accountSearch : accountSearch2;
+			AutoDateControl = ProductCategories.Compare(accountSearch.Value, ProductCategories.Length) > 5 ? accountSearch : accountSearch2;
 		}
 
 		private void UpdateNeededFlags2(object sender, EventArgs e)
@@ -127,10 +127,10 @@ namespace Dalratra.Forms.Reports
 			// Each account filter is required only when the other one and the start date are
 			// empty; the category filter is not considered here.
 			accountSearch.IsNeeded = (
-				Functions.NoText(ProductCategories.Compare(accountSearch2.Value, ProductCategories.Delimiter)) &&
+				Functions.NoText(ProductCategories.Compare(accountSearch2.Value, ProductCategories.Length)) &&
 				Functions.NoText(startDateSearch.Value));
 			accountSearch2.IsNeeded = (
-				Functions.NoText(ProductCategories.Compare(accountSearch.Value, ProductCategories.Delimiter)) &&
+				Functions.NoText(ProductCategories.Compare(accountSearch.Value, ProductCategories.Length)) &&
 				Functions.NoText(startDateSearch.Value));
 		}
 

@@ -61,8 +61,8 @@ namespace Dalratra.Forms.Reports
 			this.TbConsts.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
 			this.TbConsts.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
 			this.TbConsts.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-			this.TbConsts.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
-			this.TbConsts.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
+			this.TbConsts.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+			this.TbConsts.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
 			this.TbConsts.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(252)));
 			this.TbConsts.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.GradientEnd);
 			this.TbConsts.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
@@ -72,8 +72,8 @@ namespace Dalratra.Forms.Reports
 			this.TbConsts.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
 			this.TbConsts.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
 			this.TbConsts.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
-			this.TbConsts.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.CaptionFore);
-			this.TbConsts.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.CaptionFore);
+			this.TbConsts.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+			this.TbConsts.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
 			this.TbConsts.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
 			this.TbConsts.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(252)));
 			this.TbConsts.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
@@ -112,8 +112,8 @@ namespace Dalratra.Forms.Reports
 			this.TbMoreOptions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
 			this.TbMoreOptions.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
 			this.TbMoreOptions.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-			this.TbMoreOptions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
-			this.TbMoreOptions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
+			this.TbMoreOptions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+			this.TbMoreOptions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
 			this.TbMoreOptions.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(252)));
 			this.TbMoreOptions.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.GradientEnd);
 			this.TbMoreOptions.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
@@ -123,8 +123,8 @@ namespace Dalratra.Forms.Reports
 			this.TbMoreOptions.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
 			this.TbMoreOptions.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
 			this.TbMoreOptions.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
-			this.TbMoreOptions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.CaptionFore);
-			this.TbMoreOptions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.CaptionFore);
+			this.TbMoreOptions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+			this.TbMoreOptions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
 			this.TbMoreOptions.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
 			this.TbMoreOptions.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(252)));
 			this.TbMoreOptions.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
@@ -147,8 +147,8 @@ namespace Dalratra.Forms.Reports
 			this.TbConditions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
 			this.TbConditions.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
 			this.TbConditions.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-			this.TbConditions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
-			this.TbConditions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
+			this.TbConditions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+			this.TbConditions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
 			this.TbConditions.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(252)));
 			this.TbConditions.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.GradientEnd);
 			this.TbConditions.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
@@ -158,8 +158,8 @@ namespace Dalratra.Forms.Reports
 			this.TbConditions.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
 			this.TbConditions.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
 			this.TbConditions.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
-			this.TbConditions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.CaptionFore);
-			this.TbConditions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.CaptionFore);
+			this.TbConditions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+			this.TbConditions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
 			this.TbConditions.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
 			this.TbConditions.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(252)));
 			this.TbConditions.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
@@ -177,8 +177,8 @@ namespace Dalratra.Forms.Reports
 			this.GrOthers.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
 			this.GrOthers.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
 			this.GrOthers.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-			this.GrOthers.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
-			this.GrOthers.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
+			this.GrOthers.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+			this.GrOthers.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
 			this.GrOthers.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(252)));
 			this.GrOthers.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.GradientEnd);
 			this.GrOthers.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
@@ -188,8 +188,8 @@ namespace Dalratra.Forms.Reports
 			this.GrOthers.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
 			this.GrOthers.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
 			this.GrOthers.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(((System.Byte)(194)), ((System.Byte)(224)), ((System.Byte)(255)));
-			this.GrOthers.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.CaptionFore);
-			this.GrOthers.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.CaptionFore);
+			this.GrOthers.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+			this.GrOthers.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
 			this.GrOthers.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(((System.Byte)(248)), ((System.Byte)(248)), ((System.Byte)(248)));
 			this.GrOthers.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(((System.Byte)(252)), ((System.Byte)(252)), ((System.Byte)(252)));
 			this.GrOthers.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
@@ -239,7 +239,7 @@ namespace Dalratra.Forms.Reports
 			this.accountSearch.IsUnique = false;
 			// An empty Sigma command leaves this search with no command text. The cost centre,
 			// project and branch searches pass a string-table entry here instead.
-			CommandHolder.Apply(this.accountSearch, "", CommandHolder.Sigma);
+			CommandHolder.Apply(this.accountSearch, "", CommandHolder.KeyTip);
 			this.accountSearch.Location = new System.Drawing.Point(10, 90);
 			this.accountSearch.MaxLength = 256;
 			this.accountSearch.Name = StringTable.StringTable.GetString2(89806);
@@ -254,7 +254,7 @@ namespace Dalratra.Forms.Reports
 			this.accountSearch.Text = StringTable.StringTable.GetString2(8186);
 			// The second argument differs per control: 221, 220, 176, 162 and 110. Keep each
 			// control's value when copying a block, because the values are not interchangeable.
-			GammaFourStateHolder.Apply(this.accountSearch, 221, GammaFourStateHolder.Instance15);
+			GammaFourStateHolder.Apply(this.accountSearch, 221, GammaFourStateHolder.TextEditorWidth);
 			this.accountSearch.Value = "";
 			this.accountSearch.ValueEquation = "";
 			this.accountSearch.Word = "";
@@ -282,7 +282,7 @@ namespace Dalratra.Forms.Reports
 			this.accountSearch2.FieldName = StringTable.StringTable.GetString2(300156);
 			this.accountSearch2.IsNeeded = true;
 			this.accountSearch2.IsUnique = false;
-			CommandHolder.Apply(this.accountSearch2, "", CommandHolder.Sigma);
+			CommandHolder.Apply(this.accountSearch2, "", CommandHolder.KeyTip);
 			this.accountSearch2.Location = new System.Drawing.Point(11, 45);
 			this.accountSearch2.MaximumSize = new System.Drawing.Size(289, 21);
 			this.accountSearch2.MaxLength = 256;
@@ -299,7 +299,7 @@ namespace Dalratra.Forms.Reports
 			// order.
 			this.accountSearch2.TabIndex = 0;
 			this.accountSearch2.Text = StringTable.StringTable.GetString2(8186);
-			GammaFourStateHolder.Apply(this.accountSearch2, 220, GammaFourStateHolder.Instance15);
+			GammaFourStateHolder.Apply(this.accountSearch2, 220, GammaFourStateHolder.TextEditorWidth);
 			this.accountSearch2.Value = "";
 			this.accountSearch2.ValueEquation = "";
 			this.accountSearch2.Word = "";
@@ -319,8 +319,8 @@ namespace Dalratra.Forms.Reports
 			// The cost centre, project and branch searches each get Sigma and Tau commands. The
 			// Tau entry is the same string-table id that is later assigned to Word for that
 			// control. Change both together.
-			CommandHolder.Apply(this.startDateSearch, StringTable.StringTable.GetString2(30994), CommandHolder.Sigma);
-			CommandHolder.Apply(this.startDateSearch, StringTable.StringTable.GetString2(32698), CommandHolder.Tau);
+			CommandHolder.Apply(this.startDateSearch, StringTable.StringTable.GetString2(30994), CommandHolder.KeyTip);
+			CommandHolder.Apply(this.startDateSearch, StringTable.StringTable.GetString2(32698), CommandHolder.LabelText);
 			this.startDateSearch.Location = new System.Drawing.Point(10, 116);
 			this.startDateSearch.MaximumSize = new System.Drawing.Size(232, 21);
 			this.startDateSearch.MaxLength = 256;
@@ -336,7 +336,7 @@ namespace Dalratra.Forms.Reports
 			this.startDateSearch.Size = new System.Drawing.Size(227, 21);
 			this.startDateSearch.TabIndex = 2;
 			this.startDateSearch.Text = StringTable.StringTable.GetString2(8186);
-			GammaFourStateHolder.Apply(this.startDateSearch, 221, GammaFourStateHolder.Instance15);
+			GammaFourStateHolder.Apply(this.startDateSearch, 221, GammaFourStateHolder.TextEditorWidth);
 			this.startDateSearch.Value = "";
 			this.startDateSearch.ValueEquation = "";
 			this.startDateSearch.Word = StringTable.StringTable.GetString2(32698);
@@ -355,8 +355,8 @@ namespace Dalratra.Forms.Reports
 			this.endDateSearch.FieldName = StringTable.StringTable.GetString2(300308);
 			this.endDateSearch.IsNeeded = false;
 			this.endDateSearch.IsUnique = false;
-			CommandHolder.Apply(this.endDateSearch, StringTable.StringTable.GetString2(30994), CommandHolder.Sigma);
-			CommandHolder.Apply(this.endDateSearch, StringTable.StringTable.GetString2(36484), CommandHolder.Tau);
+			CommandHolder.Apply(this.endDateSearch, StringTable.StringTable.GetString2(30994), CommandHolder.KeyTip);
+			CommandHolder.Apply(this.endDateSearch, StringTable.StringTable.GetString2(36484), CommandHolder.LabelText);
 			this.endDateSearch.Location = new System.Drawing.Point(10, 165);
 			this.endDateSearch.MaxLength = 256;
 			this.endDateSearch.Name = StringTable.StringTable.GetString2(48210);
@@ -367,7 +367,7 @@ namespace Dalratra.Forms.Reports
 			this.endDateSearch.Size = new System.Drawing.Size(227, 21);
 			this.endDateSearch.TabIndex = 4;
 			this.endDateSearch.Text = StringTable.StringTable.GetString2(8186);
-			GammaFourStateHolder.Apply(this.endDateSearch, 176, GammaFourStateHolder.Instance15);
+			GammaFourStateHolder.Apply(this.endDateSearch, 176, GammaFourStateHolder.TextEditorWidth);
 			this.endDateSearch.Value = "";
 			this.endDateSearch.ValueEquation = "";
 			this.endDateSearch.Word = StringTable.StringTable.GetString2(36484);
@@ -383,8 +383,8 @@ namespace Dalratra.Forms.Reports
 			this.categorySearch.FieldName = StringTable.StringTable.GetString2(300384);
 			this.categorySearch.IsNeeded = false;
 			this.categorySearch.IsUnique = false;
-			CommandHolder.Apply(this.categorySearch, StringTable.StringTable.GetString2(30994), CommandHolder.Sigma);
-			CommandHolder.Apply(this.categorySearch, StringTable.StringTable.GetString2(36596), CommandHolder.Tau);
+			CommandHolder.Apply(this.categorySearch, StringTable.StringTable.GetString2(30994), CommandHolder.KeyTip);
+			CommandHolder.Apply(this.categorySearch, StringTable.StringTable.GetString2(36596), CommandHolder.LabelText);
 			this.categorySearch.Location = new System.Drawing.Point(10, 140);
 			this.categorySearch.MaxLength = 256;
 			this.categorySearch.Name = StringTable.StringTable.GetString2(48308);
@@ -395,7 +395,7 @@ namespace Dalratra.Forms.Reports
 			this.categorySearch.Size = new System.Drawing.Size(227, 21);
 			this.categorySearch.TabIndex = 3;
 			this.categorySearch.Text = StringTable.StringTable.GetString2(8186);
-			GammaFourStateHolder.Apply(this.categorySearch, 176, GammaFourStateHolder.Instance15);
+			GammaFourStateHolder.Apply(this.categorySearch, 176, GammaFourStateHolder.TextEditorWidth);
 			this.categorySearch.Value = "";
 			this.categorySearch.ValueEquation = "";
 			this.categorySearch.Word = StringTable.StringTable.GetString2(36596);
@@ -410,7 +410,7 @@ namespace Dalratra.Forms.Reports
 			this.currencyText.FieldName = StringTable.StringTable.GetString2(300460);
 			this.currencyText.IsNeeded = false;
 			this.currencyText.IsUnique = false;
-			CommandHolder.Apply(this.currencyText, StringTable.StringTable.GetString2(89344), CommandHolder.Sigma);
+			CommandHolder.Apply(this.currencyText, StringTable.StringTable.GetString2(89344), CommandHolder.KeyTip);
 			this.currencyText.Location = new System.Drawing.Point(14, 37);
 			this.currencyText.MaxLength = 256;
 			this.currencyText.MinimumSize = new System.Drawing.Size(100, 21);
@@ -424,7 +424,7 @@ namespace Dalratra.Forms.Reports
 			this.currencyText.SaveInField = "";
 			this.currencyText.Size = new System.Drawing.Size(262, 21);
 			this.currencyText.TabIndex = 71;
-			GammaFourStateHolder.Apply(this.currencyText, 162, GammaFourStateHolder.Instance15);
+			GammaFourStateHolder.Apply(this.currencyText, 162, GammaFourStateHolder.TextEditorWidth);
 			this.currencyText.Value = "";
 			this.currencyText.Word = "واحد پولي";
 			// 
@@ -436,7 +436,7 @@ namespace Dalratra.Forms.Reports
 			this.branchSearch.FieldName = StringTable.StringTable.GetString2(300588);
 			this.branchSearch.IsNeeded = false;
 			this.branchSearch.IsUnique = false;
-			CommandHolder.Apply(this.branchSearch, "", CommandHolder.Sigma);
+			CommandHolder.Apply(this.branchSearch, "", CommandHolder.KeyTip);
 			this.branchSearch.Location = new System.Drawing.Point(14, 93);
 			this.branchSearch.MaxLength = 256;
 			this.branchSearch.Name = StringTable.StringTable.GetString2(300664);
@@ -450,7 +450,7 @@ namespace Dalratra.Forms.Reports
 			this.branchSearch.Size = new System.Drawing.Size(227, 21);
 			this.branchSearch.TabIndex = 72;
 			this.branchSearch.Text = StringTable.StringTable.GetString2(8186);
-			GammaFourStateHolder.Apply(this.branchSearch, 110, GammaFourStateHolder.Instance15);
+			GammaFourStateHolder.Apply(this.branchSearch, 110, GammaFourStateHolder.TextEditorWidth);
 			this.branchSearch.Value = "";
 			this.branchSearch.ValueEquation = "";
 			this.branchSearch.Visible = false;

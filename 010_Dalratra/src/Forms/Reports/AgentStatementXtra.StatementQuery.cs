@@ -28,7 +28,7 @@ namespace Dalratra.Forms.Reports
 					GetString2(286334),
 					SqlText(condition),
 					GetString2(2094)
-				}, PrinterSetup.Default);
+				}, PrinterSetup.Concat);
 
                 sql = PrinterSetup.Join(new string[]{
 					GetString2(286414),
@@ -38,12 +38,12 @@ namespace Dalratra.Forms.Reports
 					GetString2(286684),
 					sql,
 					GetString2(286848)					
-				}, PrinterSetup.Default);
+				}, PrinterSetup.Concat);
                 sql = InstanceHolder26.Concatenate(
                     GetString2(286856),
                     sql,
                     GetString2(286848),
-                    InstanceHolder26.Slot01
+                    InstanceHolder26.Concat
                 );
                 return Functions.GetNumber(sql, DataAccessingType.Server);
             }
@@ -59,7 +59,7 @@ namespace Dalratra.Forms.Reports
 					GetString2(287004),
 					CurrencySearch2.Value,
 					GetString2(287098)
-				}, PrinterSetup.Default);
+				}, PrinterSetup.Concat);
             else
                 sqlR = PrinterSetup.Join(new string[]{
 					GetString2(286946),
@@ -67,7 +67,7 @@ namespace Dalratra.Forms.Reports
 					GetString2(287162),
 					CurrencySearch2.Value,
 					GetString2(287228)
-				}, PrinterSetup.Default);
+				}, PrinterSetup.Concat);
             sqlE = sqlR;
             UseRowIndex = ExtraFields.Length > 0;
             condition = GetExtraFielsStatement(ExtraFieldChoices);
@@ -77,15 +77,15 @@ namespace Dalratra.Forms.Reports
 				GetString2(287692),
 				condition,
 				GetString2(291326),
-				ProductCategories.Compare(accountSearch.Value, ProductCategories.Produce) > 5 ? InstanceHolder26.Concatenate(GetString2(1378), SqlText(accountSearch.Value), GetString2(1378), InstanceHolder26.Slot01) : GetString2(291368),
+				ProductCategories.Compare(accountSearch.Value, ProductCategories.Length) > 5 ? InstanceHolder26.Concatenate(GetString2(1378), SqlText(accountSearch.Value), GetString2(1378), InstanceHolder26.Concat) : GetString2(291368),
 		        GetString2(5004),
-		        ProductCategories.Compare(accountSearch2.Value, ProductCategories.Produce) > 5 ? InstanceHolder26.Concatenate(GetString2(1378), SqlText(accountSearch2.Value), GetString2(1378), InstanceHolder26.Slot01) : GetString2(291368),
+		        ProductCategories.Compare(accountSearch2.Value, ProductCategories.Length) > 5 ? InstanceHolder26.Concatenate(GetString2(1378), SqlText(accountSearch2.Value), GetString2(1378), InstanceHolder26.Concat) : GetString2(291368),
 				GetString2(291380),
                 BuildConditions(mode),
                 GetString2(292278),
                 BuildPrefixClause(),
 				mode == 0 ? GetString2(292302) : ""
-            }, PrinterSetup.Default);
+            }, PrinterSetup.Concat);
             return condition;
         }
         private string BuildPrefixClause()
@@ -104,7 +104,7 @@ namespace Dalratra.Forms.Reports
         }
         private string BuildMainQuery()
         {
-            dateColumn = WorkbookHolder.MoveNext(CheckBoxes[GetString2(285846)], WorkbookHolder.Epsilon) ? GetString2(292450) : GetString2(292434);
+            dateColumn = WorkbookHolder.MoveNext(CheckBoxes[GetString2(285846)], WorkbookHolder.Checked) ? GetString2(292450) : GetString2(292434);
             string sqlAct;
             if (IsDefaultCurrency() || !RateByDate)
             {
@@ -115,9 +115,9 @@ namespace Dalratra.Forms.Reports
 					GetString2(15772),
 					dateColumn,
 					GetString2(292466),
-                    SessionToken.ToText(ref rate, SessionToken.Current),
+                    SessionToken.ToText(ref rate, SessionToken.ToStringCall),
 					GetString2(15814)
-				}, PrinterSetup.Default);
+				}, PrinterSetup.Concat);
             }
             else
                 sqlAct = PrinterSetup.Join(new string[]{
@@ -128,7 +128,7 @@ namespace Dalratra.Forms.Reports
 					GetString2(292492),
 					CurrencySearch2.Value,
 					GetString2(292542)
-				}, PrinterSetup.Default);
+				}, PrinterSetup.Concat);
             string sqlE = sqlAct;
             string sql = PrinterSetup.Join(new string[]{
 				GetString2(292614),
@@ -152,63 +152,63 @@ namespace Dalratra.Forms.Reports
 				GetString2(297406),
 				BuildExtraConditions(),
 				GetString2(297476)
-			}, PrinterSetup.Default);
+			}, PrinterSetup.Concat);
             return sql;
         }
         private string BuildExtraConditions()
         {
-            string community = LocalSourceCondition(UploadLimiter.MergeText(dateColumn, GetString2(297534), UploadLimiter.Default), GetString2(236802), "");
-            if (ProductCategories.Compare(community, ProductCategories.Produce) > 5 && !ShapeLibrary.HasFlag(community, GetString2(1402), ShapeLibrary.Circle))
-                community = InstanceHolder26.Concatenate(GetString2(1402), community, GetString2(8254), InstanceHolder26.Slot01);
-            community = UploadLimiter.MergeText(community, WrapAndClause(BuildDateRangeCondition(UploadLimiter.MergeText(dateColumn, GetString2(297566), UploadLimiter.Default))), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, BuildSearchClause(startDateSearch.Value, UploadLimiter.MergeText(dateColumn, GetString2(297588), UploadLimiter.Default)), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, BuildSearchClause(accountSearch2.Value, UploadLimiter.MergeText(dateColumn, GetString2(87858), UploadLimiter.Default)), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, BuildFilteredSearchClause(accountSearch.Value, UploadLimiter.MergeText(dateColumn, GetString2(297614), UploadLimiter.Default), UploadLimiter.MergeText(dateColumn, GetString2(297656), UploadLimiter.Default)), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, BuildSearchClause(startDateSearch.Value, UploadLimiter.MergeText(dateColumn, GetString2(297588), UploadLimiter.Default)), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, WrapAndClause(CurrencyCondition(UploadLimiter.MergeText(dateColumn, GetString2(297692), UploadLimiter.Default))), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, WrapAndClause(FundCondition(UploadLimiter.MergeText(dateColumn, GetString2(297710), UploadLimiter.Default))), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, WrapAndClause(GetConditionText(1)), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, WrapAndClause(GetConditionText(2)), UploadLimiter.Default);
-            return UploadLimiter.MergeText(GetString2(18716), community, UploadLimiter.Default);
+            string community = LocalSourceCondition(UploadLimiter.MergeText(dateColumn, GetString2(297534), UploadLimiter.Concat), GetString2(236802), "");
+            if (ProductCategories.Compare(community, ProductCategories.Length) > 5 && !ShapeLibrary.HasFlag(community, GetString2(1402), ShapeLibrary.StartsWith))
+                community = InstanceHolder26.Concatenate(GetString2(1402), community, GetString2(8254), InstanceHolder26.Concat);
+            community = UploadLimiter.MergeText(community, WrapAndClause(BuildDateRangeCondition(UploadLimiter.MergeText(dateColumn, GetString2(297566), UploadLimiter.Concat))), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, BuildSearchClause(startDateSearch.Value, UploadLimiter.MergeText(dateColumn, GetString2(297588), UploadLimiter.Concat)), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, BuildSearchClause(accountSearch2.Value, UploadLimiter.MergeText(dateColumn, GetString2(87858), UploadLimiter.Concat)), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, BuildFilteredSearchClause(accountSearch.Value, UploadLimiter.MergeText(dateColumn, GetString2(297614), UploadLimiter.Concat), UploadLimiter.MergeText(dateColumn, GetString2(297656), UploadLimiter.Concat)), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, BuildSearchClause(startDateSearch.Value, UploadLimiter.MergeText(dateColumn, GetString2(297588), UploadLimiter.Concat)), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, WrapAndClause(CurrencyCondition(UploadLimiter.MergeText(dateColumn, GetString2(297692), UploadLimiter.Concat))), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, WrapAndClause(FundCondition(UploadLimiter.MergeText(dateColumn, GetString2(297710), UploadLimiter.Concat))), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, WrapAndClause(GetConditionText(1)), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, WrapAndClause(GetConditionText(2)), UploadLimiter.Concat);
+            return UploadLimiter.MergeText(GetString2(18716), community, UploadLimiter.Concat);
         }
         private string BuildConditions(int mode)
         {
             string community = LocalSourceCondition(GetString2(297734), GetString2(297754), GetString2(297786));
-            if (ProductCategories.Compare(community, ProductCategories.Produce) > 5 && !ShapeLibrary.HasFlag(community, GetString2(1402), ShapeLibrary.Circle))
-                community = InstanceHolder26.Concatenate(GetString2(1402), community, GetString2(8254), InstanceHolder26.Slot01);
-            community = UploadLimiter.MergeText(community, WrapAndClause(mode == 1 ? BuildSingleDateCondition(GetString2(297810)) : BuildDateRangeCondition(GetString2(297810))), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, BuildSearchClause(startDateSearch.Value, GetString2(297830)), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, BuildSearchClause(categorySearch.Value, GetString2(297858)), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, BuildSearchClause(endDateSearch.Value, GetString2(297880)), UploadLimiter.Default);
-            community = UploadLimiter.MergeText(community, WrapAndClause(CurrencyCondition(GetString2(297786))), UploadLimiter.Default);
+            if (ProductCategories.Compare(community, ProductCategories.Length) > 5 && !ShapeLibrary.HasFlag(community, GetString2(1402), ShapeLibrary.StartsWith))
+                community = InstanceHolder26.Concatenate(GetString2(1402), community, GetString2(8254), InstanceHolder26.Concat);
+            community = UploadLimiter.MergeText(community, WrapAndClause(mode == 1 ? BuildSingleDateCondition(GetString2(297810)) : BuildDateRangeCondition(GetString2(297810))), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, BuildSearchClause(startDateSearch.Value, GetString2(297830)), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, BuildSearchClause(categorySearch.Value, GetString2(297858)), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, BuildSearchClause(endDateSearch.Value, GetString2(297880)), UploadLimiter.Concat);
+            community = UploadLimiter.MergeText(community, WrapAndClause(CurrencyCondition(GetString2(297786))), UploadLimiter.Concat);
             if (mode == 1)
-                community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(297900)), UploadLimiter.Default);
+                community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(297900)), UploadLimiter.Concat);
 
             string fond = FundCondition(GetString2(297992));
             if (!Functions.NoText(fond))
             {
-                fond = InstanceHolder26.Concatenate(GetString2(298028), fond, GetString2(8254), InstanceHolder26.Slot01);
-                community = UploadLimiter.MergeText(community, WrapAndClause(fond), UploadLimiter.Default);
+                fond = InstanceHolder26.Concatenate(GetString2(298028), fond, GetString2(8254), InstanceHolder26.Concat);
+                community = UploadLimiter.MergeText(community, WrapAndClause(fond), UploadLimiter.Concat);
             }
 
-            community = UploadLimiter.MergeText(community, WrapAndClause(BuildDynamicCondition()), UploadLimiter.Default);
+            community = UploadLimiter.MergeText(community, WrapAndClause(BuildDynamicCondition()), UploadLimiter.Concat);
 
-            if (!WorkbookHolder.MoveNext(CheckBoxes[GetString2(285642)], WorkbookHolder.Epsilon))
-                community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(298108)), UploadLimiter.Default);
+            if (!WorkbookHolder.MoveNext(CheckBoxes[GetString2(285642)], WorkbookHolder.Checked))
+                community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(298108)), UploadLimiter.Concat);
 
-            if (!(WorkbookHolder.MoveNext(CheckBoxes[GetString2(285298)], WorkbookHolder.Epsilon) == WorkbookHolder.MoveNext(CheckBoxes[GetString2(285412)], WorkbookHolder.Epsilon)))
+            if (!(WorkbookHolder.MoveNext(CheckBoxes[GetString2(285298)], WorkbookHolder.Checked) == WorkbookHolder.MoveNext(CheckBoxes[GetString2(285412)], WorkbookHolder.Checked)))
             {
-                if (!WorkbookHolder.MoveNext(CheckBoxes[GetString2(285298)], WorkbookHolder.Epsilon))
-                    community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(298320)), UploadLimiter.Default);
+                if (!WorkbookHolder.MoveNext(CheckBoxes[GetString2(285298)], WorkbookHolder.Checked))
+                    community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(298320)), UploadLimiter.Concat);
                 else
-                    community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(298376)), UploadLimiter.Default);
+                    community = UploadLimiter.MergeText(community, WrapAndClause(GetString2(298376)), UploadLimiter.Concat);
             }
 
-            return UploadLimiter.MergeText(GetString2(18716), community, UploadLimiter.Default);
+            return UploadLimiter.MergeText(GetString2(18716), community, UploadLimiter.Concat);
         }
         private string BuildDynamicCondition()
         {
-            if (ProductCategories.Compare(branchSearch.Value, ProductCategories.Produce) > 5)
+            if (ProductCategories.Compare(branchSearch.Value, ProductCategories.Length) > 5)
                 return DatabaseValues.DynamicAccountCondition(branchSearch.Value, GetString2(298424));
             return "";
         }
@@ -218,13 +218,13 @@ namespace Dalratra.Forms.Reports
         }
         private string BuildFilteredSearchClause(string value, string column, string column2)
         {
-            if (ProductCategories.Compare(value, ProductCategories.Produce) > 1)
+            if (ProductCategories.Compare(value, ProductCategories.Length) > 1)
             {
-                string community = SlotHolderD.Combine(column, GetString2(18708), SqlText(value), GetString2(1378), SlotHolderD.Primary);
+                string community = SlotHolderD.Combine(column, GetString2(18708), SqlText(value), GetString2(1378), SlotHolderD.ConcatOperation);
                 if (!Functions.NoText(column2))
                 {
                     string sql = community;
-                    community = PrinterSetup.Join(new string[]{sql, GetString2(130158), column2, GetString2(18708), SqlText(value), GetString2(1378)}, PrinterSetup.Default);
+                    community = PrinterSetup.Join(new string[]{sql, GetString2(130158), column2, GetString2(18708), SqlText(value), GetString2(1378)}, PrinterSetup.Concat);
                 }
                 return WrapAndClause(community);
             }
@@ -236,7 +236,7 @@ namespace Dalratra.Forms.Reports
         private string CurrencyCondition(string column)
         {
             if (!Functions.NoText(currencyText.Value))
-                return SlotHolderD.Combine(column, GetString2(18708), SqlText(currencyText.Value), GetString2(1378), SlotHolderD.Primary);
+                return SlotHolderD.Combine(column, GetString2(18708), SqlText(currencyText.Value), GetString2(1378), SlotHolderD.ConcatOperation);
             return "";
         }
         // Nothing on the form or at its call sites shows which fund the statement is limited to: no condition.
@@ -250,8 +250,8 @@ namespace Dalratra.Forms.Reports
         }
         private string WrapAndClause(string condition)
         {
-            if (ProductCategories.Compare(condition, ProductCategories.Produce) > 2)
-                return InstanceHolder26.Concatenate(GetString2(298446), condition, GetString2(8254), InstanceHolder26.Slot01);
+            if (ProductCategories.Compare(condition, ProductCategories.Length) > 2)
+                return InstanceHolder26.Concatenate(GetString2(298446), condition, GetString2(8254), InstanceHolder26.Concat);
             else return "";
         }
         private static string SqlText(string value)
@@ -265,11 +265,11 @@ namespace Dalratra.Forms.Reports
             else Totals.Clear();
             for (int i = 0; i < 4; i++)
                 Totals.Add(0.0);
-            isDetailed = WorkbookHolder.MoveNext(CheckBoxes[GetString2(285992)], WorkbookHolder.Epsilon);
-            if (ShapeLibrary.HasFlag(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), GetString2(284340), ShapeLibrary.Triangle))
-                SlotHolderBB.Apply(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), GetString2(284340), FieldHolder.Default), 200, SlotHolderBB.Slot13);
+            isDetailed = WorkbookHolder.MoveNext(CheckBoxes[GetString2(285992)], WorkbookHolder.Checked);
+            if (ShapeLibrary.HasFlag(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols), GetString2(284340), ShapeLibrary.Triangle))
+                SlotHolderBB.Apply(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols), GetString2(284340), FieldHolder.Default), 200, SlotHolderBB.Width);
             InstanceHolder67.Set(ValidatorHolder.Get(ReportGrid.Details, ValidatorHolder.Primary), true, InstanceHolder67.Slot01);
-            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), ControlInitializer.Default);
+            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), ControlInitializer.Default);
             PrepareGrid(true);
             LoadReportData();
         }

@@ -60,8 +60,8 @@ namespace Dalratra.Forms.Reports
             InitializeControls();
             AddMenuItems();
             // The menu item uses the same handler as the grid double-click.
-            SlotHolderAM.AttachHandler(ReportGrid.AddMenu("ستاندەرد لەسەری ئەژماردار", "مقاس المحاسب"), new EventHandler(OpenSelectedSource), SlotHolderAM.MenuGroup);
-            VideoEncoder.Attach(ReportGrid.Details, new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(OnDetailsDoubleClick), VideoEncoder.Bitrate);
+            SlotHolderAM.AttachHandler(ReportGrid.AddMenu("ستاندەرد لەسەری ئەژماردار", "مقاس المحاسب"), new EventHandler(OpenSelectedSource), SlotHolderAM.Click);
+            VideoEncoder.Attach(ReportGrid.Details, new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(OnDetailsDoubleClick), VideoEncoder.CellDoubleClick);
             // The BeforePrepare handler runs each time the report is prepared, not only once at
             // construction.
             BeforePrepare += new EventHandler(Report_Load);
@@ -83,20 +83,20 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         void OpenSelectedSource(object sender, EventArgs e)
         {
-            if (ProductCategories.Compare(BillingPlan.GetValue(ReportGrid.Details, BillingPlan.AccountColumn), ProductCategories.One) > 0)
+            if (ProductCategories.Compare(BillingPlan.GetValue(ReportGrid.Details, BillingPlan.SelectedCells), ProductCategories.Count) > 0)
             {
-                if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), ProductCategories.Two) > 0)
+                if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), ProductCategories.Count) > 0)
                 {
-                    if (SlotHolderA.ReadCurrent(SupplierOptions.GetItem(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), ProductCategories.Compare(StateHolder78.GetCell(BillingPlan.GetValue(ReportGrid.Details, BillingPlan.AccountColumn), 0, StateHolder78.CellIndex), ProductCategories.Zero), 0, SupplierOptions.TextStyle), SlotHolderA.Culture) != null)
+                    if (SlotHolderA.ReadCurrent(SupplierOptions.GetItem(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), ProductCategories.Compare(StateHolder78.GetCell(BillingPlan.GetValue(ReportGrid.Details, BillingPlan.SelectedCells), 0, StateHolder78.Item), ProductCategories.Index), 0, SupplierOptions.ItemProperty), SlotHolderA.Value) != null)
                     {
                         // Repeats the read from the null check with the same arguments. The result
                         // must be an MvInfo, or the cast throws InvalidCastException.
-                        var item = (MvInfo)SlotHolderA.ReadCurrent(SupplierOptions.GetItem(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), ProductCategories.Compare(StateHolder78.GetCell(BillingPlan.GetValue(ReportGrid.Details, BillingPlan.AccountColumn), 0,
-                         StateHolder78.CellIndex), ProductCategories.Zero), 0, SupplierOptions.TextStyle), SlotHolderA.Culture);
+                        var item = (MvInfo)SlotHolderA.ReadCurrent(SupplierOptions.GetItem(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), ProductCategories.Compare(StateHolder78.GetCell(BillingPlan.GetValue(ReportGrid.Details, BillingPlan.SelectedCells), 0,
+                         StateHolder78.Item), ProductCategories.Index), 0, SupplierOptions.ItemProperty), SlotHolderA.Value);
                         // Dispatches only when the source guide compares above
-                        // ProductCategories.Delimiter. Otherwise the row has nothing to open and
+                        // ProductCategories.Length. Otherwise the row has nothing to open and
                         // the call does nothing.
-                        if (ProductCategories.Compare(item.SourceGuide, ProductCategories.Delimiter) > 0)
+                        if (ProductCategories.Compare(item.SourceGuide, ProductCategories.Length) > 0)
                         {
                             RunSourceCommand(item.SourceTypeGuide, item.SourceGuide, item.Type);
                         }
@@ -133,7 +133,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         void AddReportFields()
         {
-            ControlInitializer.Apply(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), ControlInitializer.ApplyMethod);
+            ControlInitializer.Apply(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), ControlInitializer.ApplyMethod);
             AddField(StringTable.StringTable.GetString2(31618), StringTable.StringTable.GetString2(31606), true, DatabaseProperties.DateFormat);
             AddField(StringTable.StringTable.GetString2(12478), StringTable.StringTable.GetString2(12478), true, DatabaseProperties.ValuesFormat);
             AddField(StringTable.StringTable.GetString2(12514), StringTable.StringTable.GetString2(12514), true, DatabaseProperties.ValuesFormat);
@@ -193,7 +193,7 @@ namespace Dalratra.Forms.Reports
             DataTable table = Functions.GetTable(StringTable.StringTable.GetString2(24292), DataAccessingType.ReadOnly);
             foreach (DataRow row in table.Rows)
             {
-                CheckBoxes.AddChoice(PublisherHolder.FormatText(TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(row, StringTable.StringTable.GetString2(24382), RhoTwoStateHolder.DefaultValue2), TextConverter.DefaultFontStyle), StringTable.StringTable.GetString2(8186), "", PublisherHolder.FormatMethod), InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(285268), TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(row, StringTable.StringTable.GetString2(24382), RhoTwoStateHolder.DefaultValue2), TextConverter.DefaultFontStyle), StringTable.StringTable.GetString2(285282), InstanceHolder26.DefaultFilter), true);
+                CheckBoxes.AddChoice(PublisherHolder.FormatText(TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(row, StringTable.StringTable.GetString2(24382), RhoTwoStateHolder.Item), TextConverter.ToStringCall), StringTable.StringTable.GetString2(8186), "", PublisherHolder.FormatMethod), InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(285268), TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(row, StringTable.StringTable.GetString2(24382), RhoTwoStateHolder.Item), TextConverter.ToStringCall), StringTable.StringTable.GetString2(285282), InstanceHolder26.Concat), true);
             }
             CheckBoxes.AddChoice(StringTable.StringTable.GetString2(285298), StringTable.StringTable.GetString2(285336), false);
             CheckBoxes.AddChoice(StringTable.StringTable.GetString2(285412), StringTable.StringTable.GetString2(285446), true);
@@ -243,8 +243,8 @@ namespace Dalratra.Forms.Reports
             // Below the threshold, only accountSearch2 is updated. It is required exactly when
             // accountSearch also compares below 5, and accountSearch.IsNeeded keeps its previous
             // value.
-            if (ProductCategories.Compare(branchSearch.Value, ProductCategories.Delimiter) < 5)
-                accountSearch2.IsNeeded = ProductCategories.Compare(accountSearch.Value, ProductCategories.Delimiter) < 5;
+            if (ProductCategories.Compare(branchSearch.Value, ProductCategories.Length) < 5)
+                accountSearch2.IsNeeded = ProductCategories.Compare(accountSearch.Value, ProductCategories.Length) < 5;
             else accountSearch2.IsNeeded = accountSearch.IsNeeded = false;
         }
         #endregion

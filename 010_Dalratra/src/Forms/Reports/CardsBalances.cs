@@ -27,7 +27,7 @@ namespace Dalratra.Forms.Reports
             InitializeComponents();
             // The details menu item is added to the grid's menu here, once per form instance,
             // rather than on load.
-            SlotHolderAM.AddHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(700848), StringTable.StringTable.GetString2(145542)), new System.EventHandler(OnDetailsClicked), SlotHolderAM.Slot05);
+            SlotHolderAM.AddHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(700848), StringTable.StringTable.GetString2(145542)), new System.EventHandler(OnDetailsClicked), SlotHolderAM.Click);
             // Group report rules are applied only when the user's group keeps financial reports
             // separate. Otherwise the search controls keep their defaults.
             if (Dalratra.Classes.Database.UserProperties.Group.SeparateFinancialReports) ReportsTools.PrepareReportWithGroupRules(this, BalanceSearch, AgentSearch, CardSearch);
@@ -40,15 +40,15 @@ namespace Dalratra.Forms.Reports
         private void OnDetailsClicked(object sender, System.EventArgs e)
         {
             // Nothing happens unless the selection check returns at least 1.
-            if (ProductCategories.Compare(BillingPlan.GetSelected(ReportGrid.Details, BillingPlan.Primary), ProductCategories.Footwear) < 1) return;
-            Dalratra.Classes.DatabaseVoids.RunCommand(GetCardType(), Dalratra.Classes.Functions.CString(TextConverter.ToUpperText(StateHolder78.GetItem(BillingPlan.GetSelected(ReportGrid.Details, BillingPlan.Primary), 0, StateHolder78.Value03), TextConverter.Slot19)));
+            if (ProductCategories.Compare(BillingPlan.GetSelected(ReportGrid.Details, BillingPlan.SelectedCells), ProductCategories.Count) < 1) return;
+            Dalratra.Classes.DatabaseVoids.RunCommand(GetCardType(), Dalratra.Classes.Functions.CString(TextConverter.ToUpperText(StateHolder78.GetItem(BillingPlan.GetSelected(ReportGrid.Details, BillingPlan.SelectedCells), 0, StateHolder78.Item), TextConverter.Slot19)));
         }
 
         private void LoadCardTypes()
         {
             // Item indexes 0 to 3 must stay in step with the switches in OnCardTypeChanged and
             // GetCardType: 0 agents, 1 cost centers, 2 projects, 3 branches.
-            ProductFields.SetFlag(PeriodCombo, false, ProductFields.Weight);
+            ProductFields.SetFlag(PeriodCombo, false, ProductFields.Editable);
             PeriodCombo.AddItem(0, StringTable.StringTable.GetString2(3274));
             PeriodCombo.AddItem(1, StringTable.StringTable.GetString2(302464));
             PeriodCombo.AddItem(2, StringTable.StringTable.GetString2(183040));
@@ -56,7 +56,7 @@ namespace Dalratra.Forms.Reports
             // The handler is attached before the initial index is set, so setting it can build the
             // field list for the first card type.
             SlotHolderAM.AddHandler(PeriodCombo, new System.EventHandler(OnCardTypeChanged), SlotHolderAM.Slot09);
-            GammaFourStateHolder.SetValue(PeriodCombo, 0, GammaFourStateHolder.Instance17);
+            GammaFourStateHolder.SetValue(PeriodCombo, 0, GammaFourStateHolder.SelectedIndex);
         }
 
         /// <summary>
@@ -65,28 +65,28 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void OnCardTypeChanged(object sender, System.EventArgs e)
         {
-            ControlInitializer.Clear(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), ControlInitializer.ColumnsSlot);
-            ControlInitializer.Clear(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), ControlInitializer.RowsSlot);
-            ItemsHelper.Reset(ChkFields.Items, ItemsHelper.Depth);
+            ControlInitializer.Clear(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), ControlInitializer.ColumnsSlot);
+            ControlInitializer.Clear(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols), ControlInitializer.RowsSlot);
+            ItemsHelper.Reset(ChkFields.Items, ItemsHelper.Clear);
             AddField(StringTable.StringTable.GetString2(129500), StringTable.StringTable.GetString2(129500), false);
             // The agents group filter is disabled and emptied for every type. Only the agents case
             // turns it back on, so a value typed for agents never reaches another card type's
             // report.
-            SlotHolderV.Apply(agentsGroupFilter, false, SlotHolderV.Slot18);
+            SlotHolderV.Apply(agentsGroupFilter, false, SlotHolderV.Visible);
             agentsGroupFilter.Value = "";
             // This choice is added only in the agents case. Removing it first keeps it from
             // appearing twice when the user switches back to agents, and removes it for the other
             // types.
-            if (GridLayout.IndexOf(CheckBoxes.Items, StringTable.StringTable.GetString2(1365156), GridLayout.Toolbar) > -1) MonsterRoster.Remove(CheckBoxes.Items, StringTable.StringTable.GetString2(1365156), MonsterRoster.Troll);
+            if (GridLayout.IndexOf(CheckBoxes.Items, StringTable.StringTable.GetString2(1365156), GridLayout.IndexOfKey) > -1) MonsterRoster.Remove(CheckBoxes.Items, StringTable.StringTable.GetString2(1365156), MonsterRoster.RemoveByKey);
             // Any value outside 0 to 3 adds no type-specific columns here.
-            switch (ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy))
+            switch (ProductCategories.Compare(PeriodCombo, ProductCategories.SelectedIndex))
             {
                 case 0:
                     AddField(StringTable.StringTable.GetString2(19160), StringTable.StringTable.GetString2(150778), false);
                     AddField(StringTable.StringTable.GetString2(145942), StringTable.StringTable.GetString2(145942), true);
                     CheckBoxes.AddChoice(StringTable.StringTable.GetString2(1365156), StringTable.StringTable.GetString2(1365186), true);
                     CheckBoxes.AddChoice(StringTable.StringTable.GetString2(286132), StringTable.StringTable.GetString2(286170), false);
-                    SlotHolderV.Apply(agentsGroupFilter, true, SlotHolderV.Slot18);
+                    SlotHolderV.Apply(agentsGroupFilter, true, SlotHolderV.Visible);
                     break;
                 case 1:
                     AddField(StringTable.StringTable.GetString2(49420), StringTable.StringTable.GetString2(85392), true);
@@ -104,9 +104,9 @@ namespace Dalratra.Forms.Reports
             AddField(StringTable.StringTable.GetString2(12554), StringTable.StringTable.GetString2(12554), false);
             // Types 1 to 3 already added their own key column in the switch, so each of these
             // lines skips the column that belongs to the current type.
-            if (!(ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) == 1)) AddField(StringTable.StringTable.GetString2(30210), StringTable.StringTable.GetString2(32698), false);
-            if (!(ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) == 2)) AddField(StringTable.StringTable.GetString2(36596), StringTable.StringTable.GetString2(36596), false);
-            if (!(ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) == 3)) AddField(StringTable.StringTable.GetString2(36484), StringTable.StringTable.GetString2(36484), false);
+            if (!(ProductCategories.Compare(PeriodCombo, ProductCategories.SelectedIndex) == 1)) AddField(StringTable.StringTable.GetString2(30210), StringTable.StringTable.GetString2(32698), false);
+            if (!(ProductCategories.Compare(PeriodCombo, ProductCategories.SelectedIndex) == 2)) AddField(StringTable.StringTable.GetString2(36596), StringTable.StringTable.GetString2(36596), false);
+            if (!(ProductCategories.Compare(PeriodCombo, ProductCategories.SelectedIndex) == 3)) AddField(StringTable.StringTable.GetString2(36484), StringTable.StringTable.GetString2(36484), false);
             // Money columns pass the database values format so they display like other amounts.
             AddField(StringTable.StringTable.GetString2(1256576), StringTable.StringTable.GetString2(1256620), false, DatabaseProperties.ValuesFormat);
             AddField(StringTable.StringTable.GetString2(1256668), StringTable.StringTable.GetString2(1256714), false, DatabaseProperties.ValuesFormat);
@@ -158,9 +158,9 @@ namespace Dalratra.Forms.Reports
             // The date is copied to a local because FormatDate takes it by ref. The same local is
             // reused for the second date.
             double date = FromDate2.DateValue;
-            parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(380542), SessionToken.FormatDate(ref date, SessionToken.Current)));
+            parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(380542), SessionToken.FormatDate(ref date, SessionToken.ToStringCall)));
             date = ClosingDate.DateValue;
-            parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(380558), SessionToken.FormatDate(ref date, SessionToken.Current)));
+            parameters.Add(new TowStringsValue(StringTable.StringTable.GetString2(380558), SessionToken.FormatDate(ref date, SessionToken.ToStringCall)));
             return parameters;
         }
 
@@ -170,7 +170,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private ICardType GetCardType()
         {
-            switch (ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy))
+            switch (ProductCategories.Compare(PeriodCombo, ProductCategories.SelectedIndex))
             {
                 case 3:
                     return ICardType.Branches;
@@ -240,7 +240,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private bool IsFieldAvailable(string name)
         {
-            if (GridLayout.IndexOf(ChkFields.Items, name, GridLayout.Toolbar) > -1) return WorkbookHolder.MoveNext(ChkFields[name], WorkbookHolder.Epsilon);
+            if (GridLayout.IndexOf(ChkFields.Items, name, GridLayout.IndexOfKey) > -1) return WorkbookHolder.MoveNext(ChkFields[name], WorkbookHolder.Checked);
             else return false;
         }
 
@@ -265,13 +265,13 @@ namespace Dalratra.Forms.Reports
             {
                 // The separator is added before every field except the first, once the text is no
                 // longer empty.
-                if (ProductCategories.Compare(fields, ProductCategories.Produce) > 0) fields = UploadLimiter.MergeText(fields, StringTable.StringTable.GetString2(5004), UploadLimiter.ConcatToken);
+                if (ProductCategories.Compare(fields, ProductCategories.Length) > 0) fields = UploadLimiter.MergeText(fields, StringTable.StringTable.GetString2(5004), UploadLimiter.ConcatToken);
                 if (!(mode == 2))
                 {
-                    string upper = TextConverter.ToUpperText(field, TextConverter.Slot10);
+                    string upper = TextConverter.ToUpperText(field, TextConverter.ToUpper);
                     if (upper != null)
                     {
-                        if (StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(859906), StringMatcher.Ordinal))
+                        if (StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(859906), StringMatcher.EqualsOperation))
                         {
                             // For the agents type without the 286132 choice, the field is wrapped
                             // and optionally filtered. With the choice set, it is appended as is.
@@ -281,18 +281,18 @@ namespace Dalratra.Forms.Reports
                             {
                                 if (GetCardType() == ICardType.AgentsCards && !this[StringTable.StringTable.GetString2(286132)])
                                 {
-                                    fields = SlotHolderD.Concatenate(fields, StringTable.StringTable.GetString2(414982), field, StringTable.StringTable.GetString2(1365306), SlotHolderD.Primary);
-                                    if (withFilter) fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(8656), field, InstanceHolder26.Slot01);
+                                    fields = SlotHolderD.Concatenate(fields, StringTable.StringTable.GetString2(414982), field, StringTable.StringTable.GetString2(1365306), SlotHolderD.ConcatOperation);
+                                    if (withFilter) fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(8656), field, InstanceHolder26.Concat);
                                 }
-                                else fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(562592), field, InstanceHolder26.Slot01);
+                                else fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(562592), field, InstanceHolder26.Concat);
                             }
-                            else if (withFilter) fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(1365340), field, InstanceHolder26.Slot01);
-                            else fields = InstanceHolder50.Cut(fields, 0, ProductCategories.Compare(fields, ProductCategories.Produce) - 1, InstanceHolder50.Slot01);
+                            else if (withFilter) fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(1365340), field, InstanceHolder26.Concat);
+                            else fields = InstanceHolder50.Cut(fields, 0, ProductCategories.Compare(fields, ProductCategories.Length) - 1, InstanceHolder50.Substring);
                             // Skips the generic append below. The field has already been handled,
                             // or deliberately left out.
                             continue;
                         }
-                        if (StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(759834), StringMatcher.Ordinal) || StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(759816), StringMatcher.Ordinal) || StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(759800), StringMatcher.Ordinal))
+                        if (StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(759834), StringMatcher.EqualsOperation) || StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(759816), StringMatcher.EqualsOperation) || StringMatcher.MatchesText(upper, StringTable.StringTable.GetString2(759800), StringMatcher.EqualsOperation))
                         {
                             // Only cost centers, branches and projects wrap these fields. Agents
                             // fall through to the generic append.
@@ -302,8 +302,8 @@ namespace Dalratra.Forms.Reports
                                 case ICardType.Branches:
                                 case ICardType.Projects:
                                     string current = fields;
-                                    fields = PrinterSetup.Join(new string[] { current, StringTable.StringTable.GetString2(414982), field, StringTable.StringTable.GetString2(897370), field, StringTable.StringTable.GetString2(8254) }, PrinterSetup.Default);
-                                    if (withFilter) fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(8656), field, InstanceHolder26.Slot01);
+                                    fields = PrinterSetup.Join(new string[] { current, StringTable.StringTable.GetString2(414982), field, StringTable.StringTable.GetString2(897370), field, StringTable.StringTable.GetString2(8254) }, PrinterSetup.Concat);
+                                    if (withFilter) fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(8656), field, InstanceHolder26.Concat);
                                     // Continue only runs inside the three cases, so the field is
                                     // not appended a second time.
                                     continue;
@@ -311,7 +311,7 @@ namespace Dalratra.Forms.Reports
                         }
                     }
                 }
-                fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(562592), field, InstanceHolder26.Slot01);
+                fields = InstanceHolder26.Concatenate(fields, StringTable.StringTable.GetString2(562592), field, InstanceHolder26.Concat);
             }
             return fields;
         }

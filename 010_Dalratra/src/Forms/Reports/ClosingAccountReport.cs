@@ -105,10 +105,10 @@ namespace Dalratra.Forms.Reports
             // Must run before any line below, since they use ReportGrid, FromDate2 and
             // ClosingDate, which it creates.
             InitializeComponent();
-            StateHolder01.SetSortType(SharedStateAw.Read(ReportGrid.Details, SharedStateAw.Value01), iGSortType.None, StateHolder01.Value02);
+            StateHolder01.SetSortType(SharedStateAw.Read(ReportGrid.Details, SharedStateAw.Value01), iGSortType.None, StateHolder01.SortType);
             ReportGrid.FooterValuesType = (ReportGridFooterValues.Row0TermRow1Value);
 
-            SlotHolderAM.AttachHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(234662), StringTable.StringTable.GetString2(343724)), new EventHandler(OnAddMenuClick), SlotHolderAM.Slot05);
+            SlotHolderAM.AttachHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(234662), StringTable.StringTable.GetString2(343724)), new EventHandler(OnAddMenuClick), SlotHolderAM.Click);
             // Both date pickers take dates without a time part.
             FromDate2.OnlyDate = ClosingDate.OnlyDate = true;
             OptionLoaded += OnOptionLoaded;
@@ -124,9 +124,9 @@ namespace Dalratra.Forms.Reports
         private void OnOptionLoaded(object c, EventArgs e)
         {
             if (this[StringTable.StringTable.GetString2(1307040)])
-                ProductFields.Apply(quantityBox, true, ProductFields.Manufacturer);
+                ProductFields.Apply(quantityBox, true, ProductFields.Enabled);
             else
-                ProductFields.Apply(quantityBox, false, ProductFields.Manufacturer);
+                ProductFields.Apply(quantityBox, false, ProductFields.Enabled);
             ConfigureColumns(ReportGrid.Details);
         }
 
@@ -137,17 +137,17 @@ namespace Dalratra.Forms.Reports
         private void OnAddMenuClick(object c, EventArgs e)
         {
             // Does nothing unless the grid has a current row to read from.
-            if (StateHolder28.Get(ReportGrid.Details, StateHolder28.Value01) != null)
+            if (StateHolder28.Get(ReportGrid.Details, StateHolder28.CurCell) != null)
             {
-                if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), ProductCategories.Other) > 0)
+                if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols), ProductCategories.Count) > 0)
                 {
-                    string theAccount = Functions.CString(TextHolder.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), ProductCategories.Compare(StateHolder78.Read(BillingPlan.Read(ReportGrid.Details, BillingPlan.Primary), 0, StateHolder78.Value03), ProductCategories.Jewelry), StateHolder72.Value01), TextHolder.Value01));
-                    string rowKey = Functions.CString(InstanceHolder20.Read(StateHolder28.Get(ReportGrid.Details, StateHolder28.Value01), InstanceHolder20.Slot11));
+                    string theAccount = Functions.CString(TextHolder.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), ProductCategories.Compare(StateHolder78.Read(BillingPlan.Read(ReportGrid.Details, BillingPlan.SelectedCells), 0, StateHolder78.Item), ProductCategories.RowIndex), StateHolder72.Item), TextHolder.Value01));
+                    string rowKey = Functions.CString(InstanceHolder20.Read(StateHolder28.Get(ReportGrid.Details, StateHolder28.CurCell), InstanceHolder20.Slot11));
                     // When the row key carries this flag, the account is read from the row through
                     // a different slot, replacing the value taken just above; both reads use the
                     // same row and column position.
-                    if (ShapeLibrary.HasFlag(rowKey, StringTable.StringTable.GetString2(12514), ShapeLibrary.Circle))
-                        theAccount = Functions.CString(SlotHolderA.ReadCurrent(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), ProductCategories.Compare(StateHolder78.Read(BillingPlan.Read(ReportGrid.Details, BillingPlan.Primary), 0, StateHolder78.Value03), ProductCategories.Jewelry), StateHolder72.Value01), SlotHolderA.Slot04));
+                    if (ShapeLibrary.HasFlag(rowKey, StringTable.StringTable.GetString2(12514), ShapeLibrary.StartsWith))
+                        theAccount = Functions.CString(SlotHolderA.ReadCurrent(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), ProductCategories.Compare(StateHolder78.Read(BillingPlan.Read(ReportGrid.Details, BillingPlan.SelectedCells), 0, StateHolder78.Item), ProductCategories.RowIndex), StateHolder72.Item), SlotHolderA.Tag));
                     // An empty account code means the row has nothing to act on, so no command is
                     // sent.
                     if (!Functions.NoText(theAccount))

@@ -580,7 +580,7 @@ namespace Dalratra.Forms.Reports
             EdtCostCenter.FromTable = Strings.GetString2(236324);
             EdtCostCenter.IsNeeded = false;
             EdtCostCenter.IsUnique = false;
-            CommandHolder.Apply(EdtCostCenter, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(EdtCostCenter, "", CommandHolder.KeyTip);
             EdtCostCenter.Location = new Point(11, 117);
             EdtCostCenter.MaximumSize = new Size(232, 21);
             EdtCostCenter.MaxLength = 256;
@@ -616,7 +616,7 @@ namespace Dalratra.Forms.Reports
             EdtAccountCode.FromTable = Strings.GetString2(236578);
             EdtAccountCode.IsNeeded = true;
             EdtAccountCode.IsUnique = false;
-            CommandHolder.Apply(EdtAccountCode, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(EdtAccountCode, "", CommandHolder.KeyTip);
             EdtAccountCode.Location = new Point(11, 58);
             EdtAccountCode.MaxLength = 256;
             EdtAccountCode.Name = Strings.GetString2(89806);

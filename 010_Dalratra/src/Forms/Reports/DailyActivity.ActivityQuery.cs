@@ -46,25 +46,25 @@ namespace Dalratra.Forms.Reports
                     // moves on.
                     int FilterCount = 0;
 
-                    if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
+                    if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Length) > 0)
                     {
-                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(AccountSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(AccountSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(AccountSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(AccountSearch, TextHolder.Text), InstanceHolder26.Concat));
                         FilterCount++;
                     }
-                    if (ProductCategories.Compare(FromCodeSearch.Value, ProductCategories.Produce) > 0)
+                    if (ProductCategories.Compare(FromCodeSearch.Value, ProductCategories.Length) > 0)
                     {
-                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(FromCodeSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(FromCodeSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(FromCodeSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(FromCodeSearch, TextHolder.Text), InstanceHolder26.Concat));
                         FilterCount++;
                     }
-                    if (ProductCategories.Compare(CostCenterSearch.Value, ProductCategories.Produce) > 0)
+                    if (ProductCategories.Compare(CostCenterSearch.Value, ProductCategories.Length) > 0)
                     {
-                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(CostCenterSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(CostCenterSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(CostCenterSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(CostCenterSearch, TextHolder.Text), InstanceHolder26.Concat));
                         FilterCount++;
                     }
 
                     // Only boxes from here on check the slot count. Moving a box above this point
                     // would put a fourth condition on slot 0.
-                    if (ProductCategories.Compare(DepartmentSearch.Value, ProductCategories.Produce) > 0)
+                    if (ProductCategories.Compare(DepartmentSearch.Value, ProductCategories.Length) > 0)
                     {
                         // "> 2" means the current slot already holds three conditions.
                         if (FilterCount > 2)
@@ -72,27 +72,27 @@ namespace Dalratra.Forms.Reports
                             LinkNo++;
                             FilterCount = 0;
                         }
-                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(DepartmentSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(DepartmentSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(DepartmentSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(DepartmentSearch, TextHolder.Text), InstanceHolder26.Concat));
                         FilterCount++;
                     }
-                    if (ProductCategories.Compare(ReferenceSearch.Value, ProductCategories.Produce) > 0)
+                    if (ProductCategories.Compare(ReferenceSearch.Value, ProductCategories.Length) > 0)
                     {
                         if (FilterCount > 2)
                         {
                             LinkNo++;
                             FilterCount = 0;
                         }
-                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(ReferenceSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(ReferenceSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(ReferenceSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(ReferenceSearch, TextHolder.Text), InstanceHolder26.Concat));
                         FilterCount++;
                     }
-                    if (ProductCategories.Compare(GroupSearch.Value, ProductCategories.Produce) > 0)
+                    if (ProductCategories.Compare(GroupSearch.Value, ProductCategories.Length) > 0)
                     {
                         if (FilterCount > 2)
                         {
                             LinkNo++;
                             FilterCount = 0;
                         }
-                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(GroupSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(GroupSearch, TextHolder.Slot07), InstanceHolder26.Slot01));
+                        AddHeaderText2(LinkNo, InstanceHolder26.Concatenate(TextHolder.ToUpperText(GroupSearch, TextHolder.Slot17), StringTable.StringTable.GetString2(236232), TextHolder.ToUpperText(GroupSearch, TextHolder.Text), InstanceHolder26.Concat));
                         FilterCount++;
                     }
                 }
@@ -121,7 +121,7 @@ namespace Dalratra.Forms.Reports
                     // The view prefix is added only for users with locked accounts. For other
                     // users Statement stays empty, and the join still gets an empty first piece.
                     if (DatabaseProperties.CurrentUser.LockAccounts)
-                        Statement = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1192280), DatabaseValues.GroupOperations.GetViewName(3), StringTable.StringTable.GetString2(754348), InstanceHolder26.Slot01);
+                        Statement = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1192280), DatabaseValues.GroupOperations.GetViewName(3), StringTable.StringTable.GetString2(754348), InstanceHolder26.Concat);
 
                     // Like the prefix, the account field is empty unless the user has locked
                     // accounts, so both pieces always appear together or not at all.
@@ -142,18 +142,18 @@ namespace Dalratra.Forms.Reports
                         double accountLength = GetAmount();
                         SubstringAcc = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1284228)
                             , CurrencySearch2.Value
-                            , StringTable.StringTable.GetString2(1284298), SessionToken.Invoke(ref accountLength, SessionToken.Current), StringTable.StringTable.GetString2(701296) }, PrinterSetup.Default);
+                            , StringTable.StringTable.GetString2(1284298), SessionToken.Invoke(ref accountLength, SessionToken.ToStringCall), StringTable.StringTable.GetString2(701296) }, PrinterSetup.Concat);
                     }
                     else
                     {
                         SubstringAcc = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1284228)
                             , CurrencySearch2.Value
-                            , StringTable.StringTable.GetString2(1284350), CurrencySearch2.Value, StringTable.StringTable.GetString2(1284426) }, PrinterSetup.Default);
+                            , StringTable.StringTable.GetString2(1284350), CurrencySearch2.Value, StringTable.StringTable.GetString2(1284426) }, PrinterSetup.Concat);
                     }
 
                     // AccountConditions is always replaced here, so its empty starting value is
                     // never used.
-                    AccountConditions = UploadLimiter.MergeText(SubstringAcc, StringTable.StringTable.GetString2(1284484), UploadLimiter.Handler);
+                    AccountConditions = UploadLimiter.MergeText(SubstringAcc, StringTable.StringTable.GetString2(1284484), UploadLimiter.Concat);
                     
                     string statement = PrinterSetup.Join(new string[] {
                          Statement
@@ -164,11 +164,11 @@ namespace Dalratra.Forms.Reports
                         ,StringTable.StringTable.GetString2(1286662)
                         ,AccountField
                         ,StringTable.StringTable.GetString2(392176), BuildFilterCondition()
-                        ,StringTable.StringTable.GetString2(1296224) }, PrinterSetup.Default);
+                        ,StringTable.StringTable.GetString2(1296224) }, PrinterSetup.Concat);
 
                     // The finished statement goes through PublisherHolder.Invoke with two string
                     // arguments before it is returned.
-                    return PublisherHolder.Invoke(statement, StringTable.StringTable.GetString2(1298624), StringTable.StringTable.GetString2(1298640), PublisherHolder.Handler);
+                    return PublisherHolder.Invoke(statement, StringTable.StringTable.GetString2(1298624), StringTable.StringTable.GetString2(1298640), PublisherHolder.ReplaceCall);
                 }
                 /// <summary>
                 /// Returns the SQL expression for one column. A column whose name is not in
@@ -233,8 +233,8 @@ namespace Dalratra.Forms.Reports
                     }
 
                     if (useTable) return SlotHolderD.Invoke(TableAlias, StringTable.StringTable.GetString2(8414)
-                        ,insertTable,StringTable.StringTable.GetString2(5004), SlotHolderD.Primary);
-                    return InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1299014),insertTable,StringTable.StringTable.GetString2(5004),InstanceHolder26.Slot01);
+                        ,insertTable,StringTable.StringTable.GetString2(5004), SlotHolderD.ConcatOperation);
+                    return InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1299014),insertTable,StringTable.StringTable.GetString2(5004),InstanceHolder26.Concat);
                 }
 
                 /// <summary>
@@ -243,8 +243,8 @@ namespace Dalratra.Forms.Reports
                 /// </summary>
                 private bool HasFieldDetail(string str)
                 {
-                    return WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), str, FieldHolder.Handler), WorkbookHolder.Xi) 
-                        && GatewayHolder.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), str, FieldHolder.Handler), GatewayHolder.Iota) > 1;
+                    return WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols), str, FieldHolder.Item), WorkbookHolder.Visible) 
+                        && GatewayHolder.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols), str, FieldHolder.Item), GatewayHolder.Iota) > 1;
                 }
 
                 /// <summary>
@@ -309,11 +309,11 @@ namespace Dalratra.Forms.Reports
                         TableAlias, StringTable.StringTable.GetString2(771952),
                         TableAlias, StringTable.StringTable.GetString2(1302712),
                         TableAlias, StringTable.StringTable.GetString2(1302866),
-                        BuildReportFilter(), StringTable.StringTable.GetString2(1302932) }, PrinterSetup.Default);
+                        BuildReportFilter(), StringTable.StringTable.GetString2(1302932) }, PrinterSetup.Concat);
 
                     // Runs the joined query through PublisherHolder.Invoke, passing TableAlias
                     // merged with a suffix as one of its arguments.
-                    return PublisherHolder.Invoke(complitQ1, StringTable.StringTable.GetString2(1298624), UploadLimiter.MergeText(TableAlias, StringTable.StringTable.GetString2(1303040), UploadLimiter.Handler), PublisherHolder.Handler);
+                    return PublisherHolder.Invoke(complitQ1, StringTable.StringTable.GetString2(1298624), UploadLimiter.MergeText(TableAlias, StringTable.StringTable.GetString2(1303040), UploadLimiter.Concat), PublisherHolder.ReplaceCall);
                 }           
             
             #endregion                

@@ -48,7 +48,7 @@ namespace Dalratra.Forms.Reports {
                     gridRow.Cells[StringTable.StringTable.GetString2(21970)].Value = dataRow[StringTable.StringTable.GetString2(284652)];
                     gridRow.Cells[StringTable.StringTable.GetString2(22000)].Value = dataRow[StringTable.StringTable.GetString2(284804)];
                     if (sourceRow != null) {
-                        CommandHolder.Apply(gridRow, sourceRow[StringTable.StringTable.GetString2(6330)].ToString(), CommandHolder.Rho);
+                        CommandHolder.Apply(gridRow, sourceRow[StringTable.StringTable.GetString2(6330)].ToString(), CommandHolder.Key);
                         gridRow.Cells[StringTable.StringTable.GetString2(25270)].Value = sourceRow[StringTable.StringTable.GetString2(25270)];
                         gridRow.Cells[StringTable.StringTable.GetString2(31484)].Value = sourceRow[StringTable.StringTable.GetString2(31484)];
                         gridRow.Cells[StringTable.StringTable.GetString2(1283248)].Value = sourceRow[StringTable.StringTable.GetString2(1283248)];
@@ -78,7 +78,7 @@ namespace Dalratra.Forms.Reports {
                         gridRow.Cells[StringTable.StringTable.GetString2(1283526)].Value = sourceRow[StringTable.StringTable.GetString2(1283526)];
                         gridRow.Cells[StringTable.StringTable.GetString2(1283558)].Value = sourceRow[StringTable.StringTable.GetString2(1283558)];
                         if (hasExtraFields) FillRowFromDataRow(gridRow, sourceRow);
-                    } else CommandHolder.Apply(gridRow, groupKey, CommandHolder.Rho);
+                    } else CommandHolder.Apply(gridRow, groupKey, CommandHolder.Key);
                     gridRow.Cells[StringTable.StringTable.GetString2(47912)].Value = Functions.CNumber(dataRow[StringTable.StringTable.GetString2(299072)]) * multiplier;
                     gridRow.Cells[StringTable.StringTable.GetString2(284388)].Value = Functions.CNumber(dataRow[StringTable.StringTable.GetString2(299094)]) * multiplier;
                     if (savedLanguageIndex > 2) {

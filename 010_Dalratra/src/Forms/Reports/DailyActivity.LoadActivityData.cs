@@ -7,9 +7,9 @@ namespace Dalratra.Forms.Reports {
     public partial class DailyActivity : FinalReport {
 
         private void LoadActivityData() {
-            isExportEnabled = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(285992)], WorkbookHolder.Epsilon);
-            isDetailsEnabled = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(1283616)], WorkbookHolder.Epsilon);
-            if (WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(285846)], WorkbookHolder.Epsilon))
+            isExportEnabled = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(285992)], WorkbookHolder.Checked);
+            isDetailsEnabled = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(1283616)], WorkbookHolder.Checked);
+            if (WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(285846)], WorkbookHolder.Checked))
                 TableAlias = StringTable.StringTable.GetString2(292450);
             else TableAlias = StringTable.StringTable.GetString2(292434);
             // The preparation command runs before either reader is created, so both queries see

@@ -54,7 +54,7 @@ namespace Dalratra.Forms.Reports
                         grNew = ReportGrid.Details.Rows.Add();
                         SlotHolderBB.Invoke(grNew, 0, SlotHolderBB.Slot07);
                         
-                        CommandHolder.Invoke(grNew, primaryReader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Rho);
+                        CommandHolder.Invoke(grNew, primaryReader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Key);
                         
                         // Subtotal mode hides the tree button on detail rows, which leaves them as
                         // leaf rows.
@@ -62,7 +62,7 @@ namespace Dalratra.Forms.Reports
                         {
                             SlotHolderAC.Invoke(grNew, ThemeSlotRegistry.Invoke(ThemeSlotRegistry.Hover), SlotHolderAC.Slot03);
                             grNew.TreeButton = TenTec.Windows.iGridLib.iGTreeButtonState.Hidden;
-                            InstanceHolder67.Invoke(grNew, true, InstanceHolder67.Slot14);
+                            InstanceHolder67.Invoke(grNew, true, InstanceHolder67.Visible);
                         }
                         grNew.Cells[StringTable.StringTable.GetString2(31606)].Value = primaryReader[StringTable.StringTable.GetString2(31634)];
                     }
@@ -82,7 +82,7 @@ namespace Dalratra.Forms.Reports
                         PosName = primaryReader.GetString(StringTable.StringTable.GetString2(66242)) + StringTable.StringTable.GetString2(8186) + primaryReader.GetString(StringTable.StringTable.GetString2(25270));
 
                     // This runs for every record, including when no grid row is added.
-                    CommandHolder.Invoke(activityView, StringTable.StringTable.GetString2(299018) + primaryReader.GetString(StringTable.StringTable.GetString2(6330)) + StringTable.StringTable.GetString2(1378), CommandHolder.Sigma);
+                    CommandHolder.Invoke(activityView, StringTable.StringTable.GetString2(299018) + primaryReader.GetString(StringTable.StringTable.GetString2(6330)) + StringTable.StringTable.GetString2(1378), CommandHolder.KeyTip);
                     if (isExportEnabled)
                     {
                         // Extra fields are edited against the current record before the standard
@@ -143,7 +143,7 @@ namespace Dalratra.Forms.Reports
 
                         // In grid mode the totals use a quantity of 1 and no row object. They are
                         // scaled by the record's quantity below, in the RowData accumulation.
-                        activityTotals = ComputeActivityTotals(primaryReader.GetString(StringTable.StringTable.GetString2(13880)), SlotHolder06.Invoke(activityView, SlotHolder06.Slot1), OtherUnion, 1, null, primaryReader.GetInt(StringTable.StringTable.GetString2(536136)) >= 0, primaryReader.GetString(StringTable.StringTable.GetString2(6330)));
+                        activityTotals = ComputeActivityTotals(primaryReader.GetString(StringTable.StringTable.GetString2(13880)), SlotHolder06.Invoke(activityView, SlotHolder06.Table), OtherUnion, 1, null, primaryReader.GetInt(StringTable.StringTable.GetString2(536136)) >= 0, primaryReader.GetString(StringTable.StringTable.GetString2(6330)));
 
                         grNew.Cells[StringTable.StringTable.GetString2(22416)].Value = activityTotals.Value1;
                         grNew.Cells[StringTable.StringTable.GetString2(427692)].Value = activityTotals.Value3;
@@ -177,7 +177,7 @@ namespace Dalratra.Forms.Reports
                     {
                         // Without a grid row, the real quantity and the current row are passed in,
                         // so Value1 is added without any further scaling.
-                        activityTotals = ComputeActivityTotals(primaryReader.GetString(StringTable.StringTable.GetString2(13880)), SlotHolder06.Invoke(activityView, SlotHolder06.Slot1), OtherUnion, primaryReader.GetInt(StringTable.StringTable.GetString2(24814)), primaryReader.CurrentRow, primaryReader.GetInt(StringTable.StringTable.GetString2(536136)) >= 0, "");
+                        activityTotals = ComputeActivityTotals(primaryReader.GetString(StringTable.StringTable.GetString2(13880)), SlotHolder06.Invoke(activityView, SlotHolder06.Table), OtherUnion, primaryReader.GetInt(StringTable.StringTable.GetString2(24814)), primaryReader.CurrentRow, primaryReader.GetInt(StringTable.StringTable.GetString2(536136)) >= 0, "");
 
                         StringAndDouble6Collection total = RowData;
                         total[primaryReader.GetString(StringTable.StringTable.GetString2(13880)) + StringTable.StringTable.GetString2(8192) + primaryReader.GetString(StringTable.StringTable.GetString2(32882))] += activityTotals.Value1;

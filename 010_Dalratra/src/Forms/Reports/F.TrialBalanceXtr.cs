@@ -16,7 +16,7 @@ namespace Dalratra.Forms.Reports
         {
             // The header state is reset before the fields are added, so the choices below begin
             // from a known state.
-            SlotHolderV.Apply(ReportGrid.Header, false, SlotHolderV.CheckedProperty);
+            SlotHolderV.Apply(ReportGrid.Header, false, SlotHolderV.Visible);
 
             //--------------------------------------
             //reports list - fields to display
@@ -103,13 +103,13 @@ namespace Dalratra.Forms.Reports
                 decimal maxLevel = d.GetInt(StringTable.StringTable.GetString2(1257304));
                 // The same database value is applied to both the level and the amount control, so
                 // the two inputs always share one upper setting while the row exists.
-                ScoreBoard.Invoke(MaxLevelNumeric, maxLevel, ScoreBoard.Wins);
-                ScoreBoard.Invoke(AmountNumeric, maxLevel, ScoreBoard.Wins);
+                ScoreBoard.Invoke(MaxLevelNumeric, maxLevel, ScoreBoard.Maximum);
+                ScoreBoard.Invoke(AmountNumeric, maxLevel, ScoreBoard.Maximum);
 
                 // The zero setting is applied after the value taken from the database, and to both
                 // controls alike. Keep the two controls in step if either call is changed.
-                ScoreBoard.Invoke(MaxLevelNumeric, 0m, ScoreBoard.Draws);
-                ScoreBoard.Invoke(AmountNumeric, 0m, ScoreBoard.Draws);
+                ScoreBoard.Invoke(MaxLevelNumeric, 0m, ScoreBoard.Value);
+                ScoreBoard.Invoke(AmountNumeric, 0m, ScoreBoard.Value);
             }
             else
             {
@@ -135,7 +135,7 @@ namespace Dalratra.Forms.Reports
         private string BuildFieldFilter(string targetText, string cc)
         {
             string condition = "";
-            if (WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(30210)], WorkbookHolder.Epsilon))
+            if (WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(30210)], WorkbookHolder.Checked))
             {
                 // With no cc text, a shorter clause without it is used. Otherwise cc is spliced in
                 // between fixed fragments, so cc must already be valid text for that spot.
@@ -145,7 +145,7 @@ namespace Dalratra.Forms.Reports
                     condition = condition + StringTable.StringTable.GetString2(1257436) + targetText + StringTable.StringTable.GetString2(1257500) + cc + StringTable.StringTable.GetString2(1257528);
             }
 
-            if (WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(36596)], WorkbookHolder.Epsilon))
+            if (WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(36596)], WorkbookHolder.Checked))
             {
                 if (Functions.NoText(cc))
                     condition = condition + StringTable.StringTable.GetString2(1257590) + targetText + StringTable.StringTable.GetString2(1257640);
@@ -153,7 +153,7 @@ namespace Dalratra.Forms.Reports
                     condition = condition + StringTable.StringTable.GetString2(1257694) + targetText + StringTable.StringTable.GetString2(1257758) + cc + StringTable.StringTable.GetString2(1257780);
             }
 
-            if (WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(36484)], WorkbookHolder.Epsilon))
+            if (WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(36484)], WorkbookHolder.Checked))
             {
                 if (Functions.NoText(cc))
                     condition = condition + StringTable.StringTable.GetString2(1257836) + targetText + StringTable.StringTable.GetString2(1257886);
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.Reports
                     condition = condition + StringTable.StringTable.GetString2(1257938) + targetText + StringTable.StringTable.GetString2(1258002) + cc + StringTable.StringTable.GetString2(1258022);
             }
 
-            if (WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(33522)], WorkbookHolder.Epsilon))
+            if (WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(33522)], WorkbookHolder.Checked))
             {
                 // This field has no cc form, so cc is ignored here even when it is given.
                 condition = condition + StringTable.StringTable.GetString2(1258076) + targetText + StringTable.StringTable.GetString2(1258126);
@@ -177,7 +177,7 @@ namespace Dalratra.Forms.Reports
                 string block2 = StringTable.StringTable.GetString2(5798) + i.ToString(StringTable.StringTable.GetString2(45252));
                 // A numbered clause is added only when its checkbox, looked up by the formatted
                 // name, is ticked. The lookup must match the names registered in BuildFieldLayout.
-                if (WorkbookHolder.MoveNext(ChkFields[block2], WorkbookHolder.Epsilon))
+                if (WorkbookHolder.MoveNext(ChkFields[block2], WorkbookHolder.Checked))
                 {
                     condition = condition + StringTable.StringTable.GetString2(1258186) + block1 + StringTable.StringTable.GetString2(8402) + targetText + StringTable.StringTable.GetString2(8414) + block2 + StringTable.StringTable.GetString2(8420) + block1 + StringTable.StringTable.GetString2(553916);
                 }
@@ -211,10 +211,10 @@ namespace Dalratra.Forms.Reports
         private string BuildAllFilters()
         {
             string condition = "";
-            condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(527918), WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(30210)], WorkbookHolder.Epsilon));
-            condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(527798), WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(36596)], WorkbookHolder.Epsilon));
-            condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(527674), WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(36484)], WorkbookHolder.Epsilon));
-            condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(1058758), WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(33522)], WorkbookHolder.Epsilon));
+            condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(527918), WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(30210)], WorkbookHolder.Checked));
+            condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(527798), WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(36596)], WorkbookHolder.Checked));
+            condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(527674), WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(36484)], WorkbookHolder.Checked));
+            condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(1058758), WorkbookHolder.MoveNext(ChkFields[StringTable.StringTable.GetString2(33522)], WorkbookHolder.Checked));
             condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(65942), ShowDetails);
 
             int i = 1;
@@ -224,7 +224,7 @@ namespace Dalratra.Forms.Reports
 
                 // The field name is rebuilt here with the same formatted index as block2 plus a
                 // fixed suffix. The checkbox test still uses block2 without the suffix.
-                condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(5798) + i.ToString(StringTable.StringTable.GetString2(45252)) + StringTable.StringTable.GetString2(5704), WorkbookHolder.MoveNext(ChkFields[block2], WorkbookHolder.Epsilon));
+                condition = condition + BuildCheckedClause(StringTable.StringTable.GetString2(5798) + i.ToString(StringTable.StringTable.GetString2(45252)) + StringTable.StringTable.GetString2(5704), WorkbookHolder.MoveNext(ChkFields[block2], WorkbookHolder.Checked));
             }
 
             return condition;

@@ -124,18 +124,18 @@ namespace Dalratra.Forms.Reports
             GridTotals.CalculateGoupRow = false;
             AddMenuItems();
             ReportGrid.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
-            // Both menu items are registered through the same SlotHolderAM.Slot05. They differ
+            // Both menu items are registered through the same SlotHolderAM.Click. They differ
             // only in the handler attached.
             SlotHolderAM.AttachHandler(
                                        ReportGrid.AddMenu(StringTable.StringTable.GetString2(234662),
                                                           StringTable.StringTable.GetString2(234682)),
-                                       new EventHandler(OnRunSelectedCommand), SlotHolderAM.Slot05);
+                                       new EventHandler(OnRunSelectedCommand), SlotHolderAM.Click);
             SlotHolderAM.AttachHandler(
                                        ReportGrid.AddMenu(StringTable.StringTable.GetString2(234720),
                                                           StringTable.StringTable.GetString2(234740)),
-                                       new EventHandler(OpenSelectedEntry), SlotHolderAM.Slot05);
+                                       new EventHandler(OpenSelectedEntry), SlotHolderAM.Click);
             VideoEncoder.Invoke(ReportGrid.Details, new iGCellDoubleClickEventHandler(OnDetailsDoubleClick),
-                                VideoEncoder.Bitrate);
+                                VideoEncoder.CellDoubleClick);
             // Group rules are applied only when the user's group has SeparateFinancialReports set.
             // Only the account, branch and supplier filters are passed here, not customerSearch.
             if (Dalratra.Classes.Database.UserProperties.Group.SeparateFinancialReports)
@@ -158,35 +158,35 @@ namespace Dalratra.Forms.Reports
         {
             // Nothing runs unless both guards compare greater than zero. Otherwise the click does
             // nothing and shows no message.
-            if (ProductCategories.Compare(BillingPlan.Invoke(ReportGrid.Details, BillingPlan.Primary),
-                                          ProductCategories.Footwear) > 0)
+            if (ProductCategories.Compare(BillingPlan.Invoke(ReportGrid.Details, BillingPlan.SelectedCells),
+                                          ProductCategories.Count) > 0)
             {
-                if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01),
-                                              ProductCategories.Other) > 0)
+                if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols),
+                                              ProductCategories.Count) > 0)
                 {
-                    // The starting row is the value compared against ProductCategories.Jewelry. If
+                    // The starting row is the value compared against ProductCategories.RowIndex. If
                     // the text there is not empty, that text is passed as the command argument.
                     if (!Functions.NoText(CellValueProxy.ToUpperText(
                                                                      StateHolder72.GetPath(
-                                                                                           InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
+                                                                                           InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
                                                                                            ProductCategories.Compare(
                                                                                                                      StateHolder78.Invoke(
-                                                                                                                                          BillingPlan.Invoke(ReportGrid.Details, BillingPlan.Primary),
-                                                                                                                                          0, StateHolder78.Value03),
-                                                                                                                     ProductCategories.Jewelry),
-                                                                                           StateHolder72.Value01),
+                                                                                                                                          BillingPlan.Invoke(ReportGrid.Details, BillingPlan.SelectedCells),
+                                                                                                                                          0, StateHolder78.Item),
+                                                                                                                     ProductCategories.RowIndex),
+                                                                                           StateHolder72.Item),
                                                                      CellValueProxy.ValueSlot)))
                         DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0,
                                                  Functions.CString((object)
                                                                    CellValueProxy.ToUpperText(
                                                                                               StateHolder72.GetPath(
-                                                                                                                    InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
+                                                                                                                    InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
                                                                                                                     ProductCategories.Compare(
                                                                                                                                               StateHolder78.Invoke(
-                                                                                                                                                                   BillingPlan.Invoke(ReportGrid.Details, BillingPlan.Primary),
-                                                                                                                                                                   0, StateHolder78.Value03),
-                                                                                                                                              ProductCategories.Jewelry),
-                                                                                                                    StateHolder72.Value01),
+                                                                                                                                                                   BillingPlan.Invoke(ReportGrid.Details, BillingPlan.SelectedCells),
+                                                                                                                                                                   0, StateHolder78.Item),
+                                                                                                                                              ProductCategories.RowIndex),
+                                                                                                                    StateHolder72.Item),
                                                                                               CellValueProxy.ValueSlot)), "");
                     else
                     {
@@ -194,16 +194,16 @@ namespace Dalratra.Forms.Reports
                         // nearest row above that has text. For example, start at 5 with rows 5 and
                         // 4 empty and row 3 filled, and row 3's text is used.
                         Int32 rowIndex =
-                            ProductCategories.Compare(StateHolder78.Invoke(BillingPlan.Invoke(ReportGrid.Details, BillingPlan.Primary),
-                                                                           0, StateHolder78.Value03),
-                                                      ProductCategories.Jewelry);
+                            ProductCategories.Compare(StateHolder78.Invoke(BillingPlan.Invoke(ReportGrid.Details, BillingPlan.SelectedCells),
+                                                                           0, StateHolder78.Item),
+                                                      ProductCategories.RowIndex);
                         // The rowIndex > -1 test comes first so the grid is never read at index
                         // -1. When every row up to the top is empty, the loop stops at -1.
                         while (rowIndex > -1 &&
                                Functions.NoText(CellValueProxy.ToUpperText(
                                                                            StateHolder72.GetPath(
-                                                                                                 InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
-                                                                                                 rowIndex, StateHolder72.Value01),
+                                                                                                 InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
+                                                                                                 rowIndex, StateHolder72.Item),
                                                                            CellValueProxy.ValueSlot)))
                             rowIndex--;
                         // This runs only if the upward search found a non-empty row. When it
@@ -211,15 +211,15 @@ namespace Dalratra.Forms.Reports
                         if (rowIndex > -1 &&
                             !Functions.NoText(CellValueProxy.ToUpperText(
                                                                          StateHolder72.GetPath(
-                                                                                               InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
-                                                                                               rowIndex, StateHolder72.Value01),
+                                                                                               InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
+                                                                                               rowIndex, StateHolder72.Item),
                                                                          CellValueProxy.ValueSlot)))
                             DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(235102), 0,
                                                      Functions.CString((object)
                                                                        CellValueProxy.ToUpperText(
                                                                                                   StateHolder72.GetPath(
-                                                                                                                        InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
-                                                                                                                        rowIndex, StateHolder72.Value01),
+                                                                                                                        InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
+                                                                                                                        rowIndex, StateHolder72.Item),
                                                                                                   CellValueProxy.ValueSlot)), "");
                     }
                 }
@@ -235,37 +235,37 @@ namespace Dalratra.Forms.Reports
         {
             // The same two guards as in OnRunSelectedCommand apply here. If either compare is zero
             // or less, no entry opens.
-            if (ProductCategories.Compare(BillingPlan.Invoke(ReportGrid.Details, BillingPlan.Primary),
-                                          ProductCategories.Footwear) > 0)
+            if (ProductCategories.Compare(BillingPlan.Invoke(ReportGrid.Details, BillingPlan.SelectedCells),
+                                          ProductCategories.Count) > 0)
             {
-                if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01),
-                                              ProductCategories.Other) > 0)
+                if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols),
+                                              ProductCategories.Count) > 0)
                 {
                     String entryNumber;
                     // The starting row's own text is preferred. Rows above it are searched only
                     // when it is empty.
                     if (!Functions.NoText(CellValueProxy.ToUpperText(
                                                                      StateHolder72.GetPath(
-                                                                                           InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
+                                                                                           InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
                                                                                            ProductCategories.Compare(
                                                                                                                      StateHolder78.Invoke(
-                                                                                                                                          BillingPlan.Invoke(ReportGrid.Details, BillingPlan.Primary),
-                                                                                                                                          0, StateHolder78.Value03),
-                                                                                                                     ProductCategories.Jewelry),
-                                                                                           StateHolder72.Value01),
+                                                                                                                                          BillingPlan.Invoke(ReportGrid.Details, BillingPlan.SelectedCells),
+                                                                                                                                          0, StateHolder78.Item),
+                                                                                                                     ProductCategories.RowIndex),
+                                                                                           StateHolder72.Item),
                                                                      CellValueProxy.ValueSlot)))
                     {
                         entryNumber =
                             Functions.CString((object)
                                               CellValueProxy.ToUpperText(
                                                                          StateHolder72.GetPath(
-                                                                                               InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
+                                                                                               InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
                                                                                                ProductCategories.Compare(
                                                                                                                          StateHolder78.Invoke(
-                                                                                                                                              BillingPlan.Invoke(ReportGrid.Details, BillingPlan.Primary),
-                                                                                                                                              0, StateHolder78.Value03),
-                                                                                                                         ProductCategories.Jewelry),
-                                                                                               StateHolder72.Value01),
+                                                                                                                                              BillingPlan.Invoke(ReportGrid.Details, BillingPlan.SelectedCells),
+                                                                                                                                              0, StateHolder78.Item),
+                                                                                                                         ProductCategories.RowIndex),
+                                                                                               StateHolder72.Item),
                                                                          CellValueProxy.ValueSlot));
                         DatabaseVoids.OpenEntryMain(entryNumber);
                     }
@@ -274,14 +274,14 @@ namespace Dalratra.Forms.Reports
                         // This is the same upward search as in OnRunSelectedCommand. It gives the
                         // nearest non-empty row at or above the starting row, or -1.
                         Int32 rowIndex =
-                            ProductCategories.Compare(StateHolder78.Invoke(BillingPlan.Invoke(ReportGrid.Details, BillingPlan.Primary),
-                                                                           0, StateHolder78.Value03),
-                                                      ProductCategories.Jewelry);
+                            ProductCategories.Compare(StateHolder78.Invoke(BillingPlan.Invoke(ReportGrid.Details, BillingPlan.SelectedCells),
+                                                                           0, StateHolder78.Item),
+                                                      ProductCategories.RowIndex);
                         while (rowIndex > -1 &&
                                Functions.NoText(CellValueProxy.ToUpperText(
                                                                            StateHolder72.GetPath(
-                                                                                                 InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
-                                                                                                 rowIndex, StateHolder72.Value01),
+                                                                                                 InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
+                                                                                                 rowIndex, StateHolder72.Item),
                                                                            CellValueProxy.ValueSlot)))
                             rowIndex--;
                         // OpenEntryMain is called only with non-empty text. If the search falls
@@ -289,16 +289,16 @@ namespace Dalratra.Forms.Reports
                         if (rowIndex > -1 &&
                             !Functions.NoText(CellValueProxy.ToUpperText(
                                                                          StateHolder72.GetPath(
-                                                                                               InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
-                                                                                               rowIndex, StateHolder72.Value01),
+                                                                                               InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
+                                                                                               rowIndex, StateHolder72.Item),
                                                                          CellValueProxy.ValueSlot)))
                         {
                             entryNumber =
                                 Functions.CString((object)
                                                   CellValueProxy.ToUpperText(
                                                                              StateHolder72.GetPath(
-                                                                                                   InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01),
-                                                                                                   rowIndex, StateHolder72.Value01),
+                                                                                                   InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows),
+                                                                                                   rowIndex, StateHolder72.Item),
                                                                              CellValueProxy.ValueSlot));
                             DatabaseVoids.OpenEntryMain(entryNumber);
                         }
@@ -323,9 +323,9 @@ namespace Dalratra.Forms.Reports
         {
             ProductFields.Apply(numberRangeGroup,
                                 WorkbookHolder.MoveNext(filterCheckBox,
-                                                        WorkbookHolder.Delta),
-                                ProductFields.Manufacturer);
-            if (WorkbookHolder.MoveNext(filterCheckBox, WorkbookHolder.Delta))
+                                                        WorkbookHolder.Checked),
+                                ProductFields.Enabled);
+            if (WorkbookHolder.MoveNext(filterCheckBox, WorkbookHolder.Checked))
             {
                 // When the filter is enabled, both ends of the range are reloaded from
                 // Functions.GetNumber. Values typed earlier are overwritten, but when the filter

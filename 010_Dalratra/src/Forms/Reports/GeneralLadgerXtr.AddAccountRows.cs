@@ -149,7 +149,7 @@ public partial class GeneralLadgerXtr : FinalReport
 					else
 					{
 						cond = this.GetFilterCondition(true);
-						if (!ShapeLibrary.HasFlag(StringConversions.ToUpperText(StringConversions.ToUpperText(cond, StringConversions.Slot11), StringConversions.Slot10), StringTable.StringTable.GetString2(208600), ShapeLibrary.Circle))
+						if (!ShapeLibrary.HasFlag(StringConversions.ToUpperText(StringConversions.ToUpperText(cond, StringConversions.Trim), StringConversions.ToUpper), StringTable.StringTable.GetString2(208600), ShapeLibrary.StartsWith))
 						{
 							cond = StringTable.StringTable.GetString2(419010) + cond;
 						}

@@ -17,7 +17,7 @@ namespace Dalratra.Forms.Reports
             g = GetCostCenterCondition();
             if (g.Length > 0)
             {
-                if (AccountSearch.Value.Length > 5 || WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(631904)], WorkbookHolder.Epsilon))
+                if (AccountSearch.Value.Length > 5 || WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(631904)], WorkbookHolder.Checked))
                     f = f + StringTable.StringTable.GetString2(8702);
                 f = f + StringTable.StringTable.GetString2(129678) + g + StringTable.StringTable.GetString2(8254);
             }

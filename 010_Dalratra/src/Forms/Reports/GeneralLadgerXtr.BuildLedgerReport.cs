@@ -73,10 +73,10 @@ namespace Dalratra.Forms.Reports
 
             // The totals row copies its descriptive cells from data1.Rows[0], so it is added only
             // when at least one row exists.
-            if (WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(24972)], WorkbookHolder.Epsilon) && data1.Rows.Count > 0)
+            if (WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(24972)], WorkbookHolder.Checked) && data1.Rows.Count > 0)
             {
                 harow = ReportGrid.Details.Rows.Add();
-                CommandHolder.Invoke(harow, StringTable.StringTable.GetString2(488390), CommandHolder.Rho);
+                CommandHolder.Invoke(harow, StringTable.StringTable.GetString2(488390), CommandHolder.Key);
                 ProductFields.Invoke(harow, false, ProductFields.SalePrice);
                 foreach (iGCell tcell in harow.Cells) SlotHolderAC.Invoke(tcell, Dalratra.Classes.ProgramProperties.StyleFormColor, SlotHolderAC.Target);
                 ColorPalette3.Invoke(harow, new Font(grid.Font, FontStyle.Bold | FontStyle.Italic), ColorPalette3.Slot2);

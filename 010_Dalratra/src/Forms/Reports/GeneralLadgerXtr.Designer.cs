@@ -46,8 +46,8 @@ namespace Dalratra.Forms.Reports
             this.TbConsts.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             this.TbConsts.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             this.TbConsts.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            this.TbConsts.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.Foreground);
-            this.TbConsts.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.Foreground);
+            this.TbConsts.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ControlText);
+            this.TbConsts.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ControlText);
             this.TbConsts.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbConsts.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.GradientEnd);
             this.TbConsts.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -57,8 +57,8 @@ namespace Dalratra.Forms.Reports
             this.TbConsts.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbConsts.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbConsts.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            this.TbConsts.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.Foreground);
-            this.TbConsts.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.Foreground);
+            this.TbConsts.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ControlText);
+            this.TbConsts.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ControlText);
             this.TbConsts.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             this.TbConsts.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbConsts.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
@@ -97,8 +97,8 @@ namespace Dalratra.Forms.Reports
             this.TbMoreOptions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             this.TbMoreOptions.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             this.TbMoreOptions.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            this.TbMoreOptions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.Foreground);
-            this.TbMoreOptions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.Foreground);
+            this.TbMoreOptions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ControlText);
+            this.TbMoreOptions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ControlText);
             this.TbMoreOptions.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbMoreOptions.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.GradientEnd);
             this.TbMoreOptions.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -108,12 +108,12 @@ namespace Dalratra.Forms.Reports
             this.TbMoreOptions.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbMoreOptions.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbMoreOptions.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            this.TbMoreOptions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.Foreground);
-            this.TbMoreOptions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.Foreground);
+            this.TbMoreOptions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ControlText);
+            this.TbMoreOptions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ControlText);
             this.TbMoreOptions.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             this.TbMoreOptions.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbMoreOptions.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
-            SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Slot18);
+            SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Visible);
             // 
             // OptionsGroup
             // 
@@ -127,8 +127,8 @@ namespace Dalratra.Forms.Reports
             this.TbConditions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             this.TbConditions.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             this.TbConditions.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            this.TbConditions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.Foreground);
-            this.TbConditions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.Foreground);
+            this.TbConditions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ControlText);
+            this.TbConditions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ControlText);
             this.TbConditions.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbConditions.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.GradientEnd);
             this.TbConditions.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -138,13 +138,13 @@ namespace Dalratra.Forms.Reports
             this.TbConditions.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbConditions.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbConditions.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            this.TbConditions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.Foreground);
-            this.TbConditions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.Foreground);
+            this.TbConditions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ControlText);
+            this.TbConditions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ControlText);
             this.TbConditions.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             this.TbConditions.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbConditions.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
             this.TbConditions.Size = new System.Drawing.Size(286, 311);
-            SlotHolderV.Apply(this.TbConditions, true, SlotHolderV.Slot18);
+            SlotHolderV.Apply(this.TbConditions, true, SlotHolderV.Visible);
             // 
             // ChkPrintOptions
             // 
@@ -157,8 +157,8 @@ namespace Dalratra.Forms.Reports
             this.GrOthers.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             this.GrOthers.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             this.GrOthers.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            this.GrOthers.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.Foreground);
-            this.GrOthers.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.Foreground);
+            this.GrOthers.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ControlText);
+            this.GrOthers.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ControlText);
             this.GrOthers.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             this.GrOthers.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.GradientEnd);
             this.GrOthers.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -168,8 +168,8 @@ namespace Dalratra.Forms.Reports
             this.GrOthers.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             this.GrOthers.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             this.GrOthers.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            this.GrOthers.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.Foreground);
-            this.GrOthers.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.Foreground);
+            this.GrOthers.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ControlText);
+            this.GrOthers.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ControlText);
             this.GrOthers.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             this.GrOthers.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             this.GrOthers.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
@@ -197,10 +197,10 @@ namespace Dalratra.Forms.Reports
             this.AccountSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.AccountSearch.DefaultValue = "";
             this.AccountSearch.Font = new System.Drawing.Font("Tahoma", 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            CommandHolder.Apply(this.AccountSearch, StringTable.GetString2(781016), CommandHolder.Theta);
+            CommandHolder.Apply(this.AccountSearch, StringTable.GetString2(781016), CommandHolder.Id);
             this.AccountSearch.IsNeeded = true;
             this.AccountSearch.IsUnique = false;
-            CommandHolder.Apply(this.AccountSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.AccountSearch, "", CommandHolder.KeyTip);
             this.AccountSearch.Location = new System.Drawing.Point(13, 48);
             this.AccountSearch.MaxLength = 256;
             this.AccountSearch.Name = "AccountSearch";
@@ -212,7 +212,7 @@ namespace Dalratra.Forms.Reports
             this.AccountSearch.Size = new System.Drawing.Size(222, 21);
             this.AccountSearch.TabIndex = 0;
             this.AccountSearch.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.AccountSearch, 216, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.AccountSearch, 216, GammaFourStateHolder.TextEditorWidth);
             this.AccountSearch.Value = "";
             this.AccountSearch.ValueEquation = "";
             this.AccountSearch.Word = "";
@@ -220,7 +220,7 @@ namespace Dalratra.Forms.Reports
             // 
             // accountLabel
             // 
-            CommandHolder.Apply(this.accountLabel, StringTable.GetString2(781092), CommandHolder.Theta);
+            CommandHolder.Apply(this.accountLabel, StringTable.GetString2(781092), CommandHolder.Id);
             this.accountLabel.Location = new System.Drawing.Point(10, 29);
             this.accountLabel.Name = "accountLabel";
             this.accountLabel.Size = new System.Drawing.Size(261, 17);
@@ -231,7 +231,7 @@ namespace Dalratra.Forms.Reports
             // 
             // mainCostLabel
             // 
-            CommandHolder.Apply(this.mainCostLabel, StringTable.GetString2(781168), CommandHolder.Theta);
+            CommandHolder.Apply(this.mainCostLabel, StringTable.GetString2(781168), CommandHolder.Id);
             this.mainCostLabel.Location = new System.Drawing.Point(10, 71);
             this.mainCostLabel.Name = "mainCostLabel";
             this.mainCostLabel.Size = new System.Drawing.Size(261, 17);
@@ -248,10 +248,10 @@ namespace Dalratra.Forms.Reports
             this.SrhMainCost.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.SrhMainCost.DefaultValue = "";
             this.SrhMainCost.Font = new System.Drawing.Font("Tahoma", 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            CommandHolder.Apply(this.SrhMainCost, StringTable.GetString2(781244), CommandHolder.Theta);
+            CommandHolder.Apply(this.SrhMainCost, StringTable.GetString2(781244), CommandHolder.Id);
             this.SrhMainCost.IsNeeded = false;
             this.SrhMainCost.IsUnique = false;
-            CommandHolder.Apply(this.SrhMainCost, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.SrhMainCost, "", CommandHolder.KeyTip);
             this.SrhMainCost.Location = new System.Drawing.Point(13, 90);
             this.SrhMainCost.MaximumSize = new System.Drawing.Size(232, 21);
             this.SrhMainCost.MaxLength = 256;
@@ -264,7 +264,7 @@ namespace Dalratra.Forms.Reports
             this.SrhMainCost.Size = new System.Drawing.Size(222, 21);
             this.SrhMainCost.TabIndex = 1;
             this.SrhMainCost.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.SrhMainCost, 216, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.SrhMainCost, 216, GammaFourStateHolder.TextEditorWidth);
             this.SrhMainCost.Value = "";
             this.SrhMainCost.ValueEquation = "";
             this.SrhMainCost.Word = "";
@@ -278,11 +278,11 @@ namespace Dalratra.Forms.Reports
             this.SrhBranch.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.SrhBranch.DefaultValue = "";
             this.SrhBranch.Font = new System.Drawing.Font("Tahoma", 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            CommandHolder.Apply(this.SrhBranch, StringTable.GetString2(781320), CommandHolder.Theta);
+            CommandHolder.Apply(this.SrhBranch, StringTable.GetString2(781320), CommandHolder.Id);
             this.SrhBranch.IsNeeded = false;
             this.SrhBranch.IsUnique = false;
-            CommandHolder.Apply(this.SrhBranch, StringTable.GetString2(32290), CommandHolder.Sigma);
-            CommandHolder.Apply(this.SrhBranch, StringTable.GetString2(36484), CommandHolder.Tau);
+            CommandHolder.Apply(this.SrhBranch, StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.SrhBranch, StringTable.GetString2(36484), CommandHolder.LabelText);
             this.SrhBranch.Location = new System.Drawing.Point(10, 158);
             this.SrhBranch.MaximumSize = new System.Drawing.Size(232, 21);
             this.SrhBranch.MaxLength = 256;
@@ -295,7 +295,7 @@ namespace Dalratra.Forms.Reports
             this.SrhBranch.Size = new System.Drawing.Size(224, 21);
             this.SrhBranch.TabIndex = 2;
             this.SrhBranch.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.SrhBranch, 155, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.SrhBranch, 155, GammaFourStateHolder.TextEditorWidth);
             this.SrhBranch.Value = "";
             this.SrhBranch.ValueEquation = "";
             this.SrhBranch.Word = StringTable.GetString2(36484);
@@ -309,11 +309,11 @@ namespace Dalratra.Forms.Reports
             this.SrhProject.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.SrhProject.DefaultValue = "";
             this.SrhProject.Font = new System.Drawing.Font("Tahoma", 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            CommandHolder.Apply(this.SrhProject, StringTable.GetString2(781396), CommandHolder.Theta);
+            CommandHolder.Apply(this.SrhProject, StringTable.GetString2(781396), CommandHolder.Id);
             this.SrhProject.IsNeeded = false;
             this.SrhProject.IsUnique = false;
-            CommandHolder.Apply(this.SrhProject, StringTable.GetString2(32290), CommandHolder.Sigma);
-            CommandHolder.Apply(this.SrhProject, StringTable.GetString2(36596), CommandHolder.Tau);
+            CommandHolder.Apply(this.SrhProject, StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.SrhProject, StringTable.GetString2(36596), CommandHolder.LabelText);
             this.SrhProject.Location = new System.Drawing.Point(10, 124);
             this.SrhProject.MaximumSize = new System.Drawing.Size(232, 21);
             this.SrhProject.MaxLength = 256;
@@ -326,7 +326,7 @@ namespace Dalratra.Forms.Reports
             this.SrhProject.Size = new System.Drawing.Size(224, 21);
             this.SrhProject.TabIndex = 3;
             this.SrhProject.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.SrhProject, 155, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.SrhProject, 155, GammaFourStateHolder.TextEditorWidth);
             this.SrhProject.Value = "";
             this.SrhProject.ValueEquation = "";
             this.SrhProject.Word = StringTable.GetString2(36596);
@@ -337,10 +337,10 @@ namespace Dalratra.Forms.Reports
             this.searchAccount.ClearOnNew = true;
             this.searchAccount.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.searchAccount.DefaultValue = "";
-            CommandHolder.Apply(this.searchAccount, StringTable.GetString2(781472), CommandHolder.Theta);
+            CommandHolder.Apply(this.searchAccount, StringTable.GetString2(781472), CommandHolder.Id);
             this.searchAccount.IsNeeded = false;
             this.searchAccount.IsUnique = false;
-            CommandHolder.Apply(this.searchAccount, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.searchAccount, "", CommandHolder.KeyTip);
             this.searchAccount.Location = new System.Drawing.Point(35, 138);
             this.searchAccount.MaxLength = 256;
             this.searchAccount.Name = "searchAccount";
@@ -352,7 +352,7 @@ namespace Dalratra.Forms.Reports
             this.searchAccount.Size = new System.Drawing.Size(205, 21);
             this.searchAccount.TabIndex = 1;
             this.searchAccount.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.searchAccount, 199, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.searchAccount, 199, GammaFourStateHolder.TextEditorWidth);
             this.searchAccount.Value = "";
             this.searchAccount.ValueEquation = "";
             this.searchAccount.Word = "";
@@ -360,7 +360,7 @@ namespace Dalratra.Forms.Reports
             // 
             // searchAccountLabel
             // 
-            CommandHolder.Apply(this.searchAccountLabel, StringTable.GetString2(781568), CommandHolder.Theta);
+            CommandHolder.Apply(this.searchAccountLabel, StringTable.GetString2(781568), CommandHolder.Id);
             this.searchAccountLabel.Location = new System.Drawing.Point(8, 118);
             this.searchAccountLabel.Name = "searchAccountLabel";
             this.searchAccountLabel.Size = new System.Drawing.Size(207, 17);
@@ -370,7 +370,7 @@ namespace Dalratra.Forms.Reports
             // 
             // descriptionLabel
             // 
-            CommandHolder.Apply(this.descriptionLabel, StringTable.GetString2(781644), CommandHolder.Theta);
+            CommandHolder.Apply(this.descriptionLabel, StringTable.GetString2(781644), CommandHolder.Id);
             this.descriptionLabel.Location = new System.Drawing.Point(8, 162);
             this.descriptionLabel.Name = "descriptionLabel";
             this.descriptionLabel.Size = new System.Drawing.Size(207, 17);
@@ -383,10 +383,10 @@ namespace Dalratra.Forms.Reports
             this.searchDescription.ClearOnNew = true;
             this.searchDescription.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.searchDescription.DefaultValue = "";
-            CommandHolder.Apply(this.searchDescription, StringTable.GetString2(781720), CommandHolder.Theta);
+            CommandHolder.Apply(this.searchDescription, StringTable.GetString2(781720), CommandHolder.Id);
             this.searchDescription.IsNeeded = false;
             this.searchDescription.IsUnique = false;
-            CommandHolder.Apply(this.searchDescription, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.searchDescription, "", CommandHolder.KeyTip);
             this.searchDescription.Location = new System.Drawing.Point(35, 182);
             this.searchDescription.MaxLength = 256;
             this.searchDescription.Name = "searchDescription";
@@ -398,7 +398,7 @@ namespace Dalratra.Forms.Reports
             this.searchDescription.Size = new System.Drawing.Size(205, 21);
             this.searchDescription.TabIndex = 2;
             this.searchDescription.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.searchDescription, 199, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.searchDescription, 199, GammaFourStateHolder.TextEditorWidth);
             this.searchDescription.Value = "";
             this.searchDescription.ValueEquation = "";
             this.searchDescription.Word = "";
@@ -406,7 +406,7 @@ namespace Dalratra.Forms.Reports
             // 
             // voucherLabel
             // 
-            CommandHolder.Apply(this.voucherLabel, StringTable.GetString2(781816), CommandHolder.Theta);
+            CommandHolder.Apply(this.voucherLabel, StringTable.GetString2(781816), CommandHolder.Id);
             this.voucherLabel.Location = new System.Drawing.Point(8, 206);
             this.voucherLabel.Name = "voucherLabel";
             this.voucherLabel.Size = new System.Drawing.Size(207, 17);
@@ -419,10 +419,10 @@ namespace Dalratra.Forms.Reports
             this.searchVoucher.ClearOnNew = true;
             this.searchVoucher.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.searchVoucher.DefaultValue = "";
-            CommandHolder.Apply(this.searchVoucher, StringTable.GetString2(781892), CommandHolder.Theta);
+            CommandHolder.Apply(this.searchVoucher, StringTable.GetString2(781892), CommandHolder.Id);
             this.searchVoucher.IsNeeded = false;
             this.searchVoucher.IsUnique = false;
-            CommandHolder.Apply(this.searchVoucher, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.searchVoucher, "", CommandHolder.KeyTip);
             this.searchVoucher.Location = new System.Drawing.Point(35, 226);
             this.searchVoucher.MaxLength = 256;
             this.searchVoucher.Name = "searchVoucher";
@@ -434,7 +434,7 @@ namespace Dalratra.Forms.Reports
             this.searchVoucher.Size = new System.Drawing.Size(205, 21);
             this.searchVoucher.TabIndex = 3;
             this.searchVoucher.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.searchVoucher, 199, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.searchVoucher, 199, GammaFourStateHolder.TextEditorWidth);
             this.searchVoucher.Value = "";
             this.searchVoucher.ValueEquation = "";
             this.searchVoucher.Word = "";
@@ -442,7 +442,7 @@ namespace Dalratra.Forms.Reports
             // 
             // currencyLabel
             // 
-            CommandHolder.Apply(this.currencyLabel, StringTable.GetString2(781988), CommandHolder.Theta);
+            CommandHolder.Apply(this.currencyLabel, StringTable.GetString2(781988), CommandHolder.Id);
             this.currencyLabel.Location = new System.Drawing.Point(8, 250);
             this.currencyLabel.Name = "currencyLabel";
             this.currencyLabel.Size = new System.Drawing.Size(207, 17);
@@ -455,10 +455,10 @@ namespace Dalratra.Forms.Reports
             this.searchCurrency.ClearOnNew = true;
             this.searchCurrency.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.searchCurrency.DefaultValue = "";
-            CommandHolder.Apply(this.searchCurrency, StringTable.GetString2(782064), CommandHolder.Theta);
+            CommandHolder.Apply(this.searchCurrency, StringTable.GetString2(782064), CommandHolder.Id);
             this.searchCurrency.IsNeeded = false;
             this.searchCurrency.IsUnique = false;
-            CommandHolder.Apply(this.searchCurrency, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.searchCurrency, "", CommandHolder.KeyTip);
             this.searchCurrency.Location = new System.Drawing.Point(35, 270);
             this.searchCurrency.MaxLength = 256;
             this.searchCurrency.Name = "searchCurrency";
@@ -470,7 +470,7 @@ namespace Dalratra.Forms.Reports
             this.searchCurrency.Size = new System.Drawing.Size(205, 21);
             this.searchCurrency.TabIndex = 4;
             this.searchCurrency.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.searchCurrency, 199, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.searchCurrency, 199, GammaFourStateHolder.TextEditorWidth);
             this.searchCurrency.Value = "";
             this.searchCurrency.ValueEquation = "";
             this.searchCurrency.Word = "";
@@ -478,7 +478,7 @@ namespace Dalratra.Forms.Reports
             // 
             // costCenterLabel
             // 
-            CommandHolder.Apply(this.costCenterLabel, StringTable.GetString2(782160), CommandHolder.Theta);
+            CommandHolder.Apply(this.costCenterLabel, StringTable.GetString2(782160), CommandHolder.Id);
             this.costCenterLabel.Location = new System.Drawing.Point(8, 294);
             this.costCenterLabel.Name = "costCenterLabel";
             this.costCenterLabel.Size = new System.Drawing.Size(207, 17);
@@ -491,10 +491,10 @@ namespace Dalratra.Forms.Reports
             this.searchCostCenter.ClearOnNew = true;
             this.searchCostCenter.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.searchCostCenter.DefaultValue = "";
-            CommandHolder.Apply(this.searchCostCenter, StringTable.GetString2(782236), CommandHolder.Theta);
+            CommandHolder.Apply(this.searchCostCenter, StringTable.GetString2(782236), CommandHolder.Id);
             this.searchCostCenter.IsNeeded = false;
             this.searchCostCenter.IsUnique = false;
-            CommandHolder.Apply(this.searchCostCenter, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.searchCostCenter, "", CommandHolder.KeyTip);
             this.searchCostCenter.Location = new System.Drawing.Point(35, 314);
             this.searchCostCenter.MaxLength = 256;
             this.searchCostCenter.Name = "searchCostCenter";
@@ -506,7 +506,7 @@ namespace Dalratra.Forms.Reports
             this.searchCostCenter.Size = new System.Drawing.Size(205, 21);
             this.searchCostCenter.TabIndex = 5;
             this.searchCostCenter.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.searchCostCenter, 199, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.searchCostCenter, 199, GammaFourStateHolder.TextEditorWidth);
             this.searchCostCenter.Value = "";
             this.searchCostCenter.ValueEquation = "";
             this.searchCostCenter.Word = "";
@@ -514,7 +514,7 @@ namespace Dalratra.Forms.Reports
             // 
             // costLevelLabel
             // 
-            CommandHolder.Apply(this.costLevelLabel, StringTable.GetString2(782332), CommandHolder.Theta);
+            CommandHolder.Apply(this.costLevelLabel, StringTable.GetString2(782332), CommandHolder.Id);
             this.costLevelLabel.Location = new System.Drawing.Point(8, 74);
             this.costLevelLabel.Name = "costLevelLabel";
             this.costLevelLabel.Size = new System.Drawing.Size(207, 17);
@@ -527,10 +527,10 @@ namespace Dalratra.Forms.Reports
             this.CostLevelSearch.ClearOnNew = true;
             this.CostLevelSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.CostLevelSearch.DefaultValue = "";
-            CommandHolder.Apply(this.CostLevelSearch, StringTable.GetString2(782408), CommandHolder.Theta);
+            CommandHolder.Apply(this.CostLevelSearch, StringTable.GetString2(782408), CommandHolder.Id);
             this.CostLevelSearch.IsNeeded = false;
             this.CostLevelSearch.IsUnique = false;
-            CommandHolder.Apply(this.CostLevelSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.CostLevelSearch, "", CommandHolder.KeyTip);
             this.CostLevelSearch.Location = new System.Drawing.Point(35, 94);
             this.CostLevelSearch.MaxLength = 256;
             this.CostLevelSearch.Name = "CostLevelSearch";
@@ -542,7 +542,7 @@ namespace Dalratra.Forms.Reports
             this.CostLevelSearch.Size = new System.Drawing.Size(205, 21);
             this.CostLevelSearch.TabIndex = 0;
             this.CostLevelSearch.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.CostLevelSearch, 199, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.CostLevelSearch, 199, GammaFourStateHolder.TextEditorWidth);
             this.CostLevelSearch.Value = "";
             this.CostLevelSearch.ValueEquation = "";
             this.CostLevelSearch.Word = "";
@@ -550,7 +550,7 @@ namespace Dalratra.Forms.Reports
             // 
             // customerLabel
             // 
-            CommandHolder.Apply(this.customerLabel, StringTable.GetString2(782500), CommandHolder.Theta);
+            CommandHolder.Apply(this.customerLabel, StringTable.GetString2(782500), CommandHolder.Id);
             this.customerLabel.Location = new System.Drawing.Point(8, 30);
             this.customerLabel.Name = "customerLabel";
             this.customerLabel.Size = new System.Drawing.Size(207, 17);
@@ -563,10 +563,10 @@ namespace Dalratra.Forms.Reports
             this.searchCustomer.ClearOnNew = true;
             this.searchCustomer.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.searchCustomer.DefaultValue = "";
-            CommandHolder.Apply(this.searchCustomer, StringTable.GetString2(782576), CommandHolder.Theta);
+            CommandHolder.Apply(this.searchCustomer, StringTable.GetString2(782576), CommandHolder.Id);
             this.searchCustomer.IsNeeded = false;
             this.searchCustomer.IsUnique = false;
-            CommandHolder.Apply(this.searchCustomer, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.searchCustomer, "", CommandHolder.KeyTip);
             this.searchCustomer.Location = new System.Drawing.Point(35, 50);
             this.searchCustomer.MaxLength = 256;
             this.searchCustomer.Name = "searchCustomer";
@@ -578,7 +578,7 @@ namespace Dalratra.Forms.Reports
             this.searchCustomer.Size = new System.Drawing.Size(205, 21);
             this.searchCustomer.TabIndex = 12;
             this.searchCustomer.Text = StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.searchCustomer, 199, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.searchCustomer, 199, GammaFourStateHolder.TextEditorWidth);
             this.searchCustomer.Value = "";
             this.searchCustomer.ValueEquation = "";
             this.searchCustomer.Word = "";
@@ -603,7 +603,7 @@ namespace Dalratra.Forms.Reports
             this.ViewRefreshButton = true;
             this.Word = StringTable.GetString2(343724);
             this.FormReady += new System.EventHandler(this.OnFormLoad);
-            SlotHolderAM.Apply(this, new System.EventHandler(this.OnAccountChanged), SlotHolderAM.Slot07);
+            SlotHolderAM.Apply(this, new System.EventHandler(this.OnAccountChanged), SlotHolderAM.Shown);
             this.ReportWillBeView += new System.EventHandler(this.HandleEmptyClick);
             this.BeforeReportLoad += new System.ComponentModel.CancelEventHandler(this.OnFormClosing);
             this.ReportWillBeLoad += new System.ComponentModel.CancelEventHandler(this.RefreshFooter);

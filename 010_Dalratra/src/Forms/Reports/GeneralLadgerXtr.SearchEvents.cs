@@ -12,32 +12,32 @@ namespace Dalratra.Forms.Reports
             AddDateHeaders(true);
             // Each filter adds a header line to group 0 only when its value passes this check.
             // Lines appear in the order of these tests, so reordering them reorders the header.
-            if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(accountLabel, StringConversions.Slot07), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(AccountSearch, StringConversions.Slot07), InstanceHolder26.Slot01));
-            if (ProductCategories.Compare(SrhMainCost.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(mainCostLabel, StringConversions.Slot07), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(SrhMainCost, StringConversions.Slot07), InstanceHolder26.Slot01));
-            if (ProductCategories.Compare(SrhProject.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(SrhProject, StringConversions.Slot17), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(SrhProject, StringConversions.Slot07), InstanceHolder26.Slot01));
-            if (ProductCategories.Compare(SrhBranch.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(SrhBranch, StringConversions.Slot17), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(SrhBranch, StringConversions.Slot07), InstanceHolder26.Slot01));
-            if (ProductCategories.Compare(searchCustomer.Value, ProductCategories.Produce) > 0)
-                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(searchCustomer, StringConversions.Slot17), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(searchCustomer, StringConversions.Slot07), InstanceHolder26.Slot01));
+            if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Length) > 0)
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(accountLabel, StringConversions.Text), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(AccountSearch, StringConversions.Text), InstanceHolder26.Concat));
+            if (ProductCategories.Compare(SrhMainCost.Value, ProductCategories.Length) > 0)
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(mainCostLabel, StringConversions.Text), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(SrhMainCost, StringConversions.Text), InstanceHolder26.Concat));
+            if (ProductCategories.Compare(SrhProject.Value, ProductCategories.Length) > 0)
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(SrhProject, StringConversions.LabelText), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(SrhProject, StringConversions.Text), InstanceHolder26.Concat));
+            if (ProductCategories.Compare(SrhBranch.Value, ProductCategories.Length) > 0)
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(SrhBranch, StringConversions.LabelText), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(SrhBranch, StringConversions.Text), InstanceHolder26.Concat));
+            if (ProductCategories.Compare(searchCustomer.Value, ProductCategories.Length) > 0)
+                AddHeaderText2(0, InstanceHolder26.Concatenate(StringConversions.ToUpperText(searchCustomer, StringConversions.LabelText), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(searchCustomer, StringConversions.Text), InstanceHolder26.Concat));
             // The currency line goes to group 1 and is always added, even when no other filter is
             // set.
-            AddHeaderText2(1, InstanceHolder26.Concatenate(StringConversions.ToUpperText(CurrencySearch2, StringConversions.Slot17), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(CurrencySearch2, StringConversions.Slot07), InstanceHolder26.Slot01));
+            AddHeaderText2(1, InstanceHolder26.Concatenate(StringConversions.ToUpperText(CurrencySearch2, StringConversions.LabelText), StringTable.StringTable.GetString2(236232), StringConversions.ToUpperText(CurrencySearch2, StringConversions.Text), InstanceHolder26.Concat));
         }
         private void PrepareReport(Dalratra.Controls.ViewData.ObdavoReportGrid dataGrid)
         {
             // Both currency codes go through the same transform before the ordinal match, so the
             // flag depends only on the codes and not on how each was entered.
-            isDefaultCurrency = StringMatcher.MatchesText(StringConversions.ToUpperText(CurrencySearch2.Value, StringConversions.Slot10), StringConversions.ToUpperText(DatabaseProperties.DefaultCurrency, StringConversions.Slot10), StringMatcher.Ordinal);
-            IncludeClosingBalance = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(129522)], WorkbookHolder.Epsilon);
+            isDefaultCurrency = StringMatcher.MatchesText(StringConversions.ToUpperText(CurrencySearch2.Value, StringConversions.ToUpper), StringConversions.ToUpperText(DatabaseProperties.DefaultCurrency, StringConversions.ToUpper), StringMatcher.EqualsOperation);
+            IncludeClosingBalance = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(129522)], WorkbookHolder.Checked);
             // Headers are built before the grid is filled, so they describe the filters in force
             // for this load.
             ApplyReportFilters();
             // The rate is read from the amount field's text each time the report loads, just
             // before the grid fill that follows.
-            ConversionRate = Dalratra.Classes.EnCoding.Val(StringConversions.ToUpperText(AmountField, StringConversions.Slot07));
+            ConversionRate = Dalratra.Classes.EnCoding.Val(StringConversions.ToUpperText(AmountField, StringConversions.Text));
             FillReportGrid(dataGrid);
         }
         private void HandleEmptyClick(object sc, EventArgs e)
@@ -52,13 +52,13 @@ namespace Dalratra.Forms.Reports
             // This uses the same "> 0" test as the headers. An account default currency replaces
             // the chosen one only when the lookup passes that test, so an account without one
             // leaves the current currency as it was.
-            if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Length) > 0)
             {
                 string Cur = Dalratra.Classes.DatabaseValues.AccountDefaultCurrency(AccountSearch.Value);
-                if (ProductCategories.Compare(Cur, ProductCategories.Produce) > 0) CurrencySearch2.Value = Cur;
+                if (ProductCategories.Compare(Cur, ProductCategories.Length) > 0) CurrencySearch2.Value = Cur;
                 // This uses the stricter "> 5" threshold, so the cost level can be set only for
                 // values that also count as filters in UpdateSearchNeeded.
-                if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 5) CostLevelSearch.Value = StringTable.StringTable.GetString2(646586);
+                if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Length) > 5) CostLevelSearch.Value = StringTable.StringTable.GetString2(646586);
             }
         }
         private void UpdateSearchNeeded()
@@ -67,17 +67,17 @@ namespace Dalratra.Forms.Reports
             // 5" test. The account itself is in the list, so once it passes, it no longer needs to
             // be required.
             bool otherFilterUsed =
-                ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(SrhMainCost.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(SrhProject.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(SrhBranch.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(searchCustomer.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(CostLevelSearch.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(searchAccount.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(searchDescription.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(searchVoucher.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(searchCurrency.Value, ProductCategories.Produce) > 5
-                || ProductCategories.Compare(searchCostCenter.Value, ProductCategories.Produce) > 5;
+                ProductCategories.Compare(AccountSearch.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(SrhMainCost.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(SrhProject.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(SrhBranch.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(searchCustomer.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(CostLevelSearch.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(searchAccount.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(searchDescription.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(searchVoucher.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(searchCurrency.Value, ProductCategories.Length) > 5
+                || ProductCategories.Compare(searchCostCenter.Value, ProductCategories.Length) > 5;
             // This is recomputed from several events, including closing, so the flag always
             // follows the latest values rather than those at load time.
             AccountSearch.IsNeeded = !otherFilterUsed;
@@ -128,7 +128,7 @@ namespace Dalratra.Forms.Reports
         {
             // The account is cleared first so that the recomputation below sees it empty; swapping
             // these steps would leave the flag stale.
-            if (ProductCategories.Compare(CostLevelSearch.Value, ProductCategories.Produce) > 5)
+            if (ProductCategories.Compare(CostLevelSearch.Value, ProductCategories.Length) > 5)
                 AccountSearch.Value = "";
 
             UpdateSearchNeeded();
@@ -143,7 +143,7 @@ namespace Dalratra.Forms.Reports
             // path. The base class is disposed in both cases.
             if (disposing && components != null)
             {
-                CloseDisposer.Apply(components, CloseDisposer.OpenPrice);
+                CloseDisposer.Apply(components, CloseDisposer.Dispose);
             }
             base.Dispose(disposing);
         }

@@ -134,12 +134,12 @@ public partial class GeneralLadgerXtr : FinalReport
         AddField(StringTable.StringTable.GetString2(778036), StringTable.StringTable.GetString2(778036), false);
         // The column found here gets check box cells, centred content and a bool flag. The
         // mouse-up and key-down handlers attached next are what toggle it.
-        iGCol column = CalendarView.GetCell(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), ProductCategories.Two) - 1, CalendarView.HeaderCellIndex);
-        StateHolder83.SetCellType(DeviceDriver.GetCells(column, DeviceDriver.CellList), iGCellType.Check, StateHolder83.DefaultValueKind);
-        InstanceHolder80.SetAlignment(DeviceDriver.GetCells(column, DeviceDriver.CellList), iGContentAlignment.MiddleCenter, InstanceHolder80.Alignment2);
-        DeltaFourStateHolder.SetBool(DeviceDriver.GetCells(column, DeviceDriver.CellList), iGBool.True, DeltaFourStateHolder.DefaultBool);
-        StateHolder12.AttachMouseUp(ReportGrid.Details, OnDetailsCellMouseUp, StateHolder12.Value01);
-        MetricHolder.Bind(ReportGrid.Details, OnDetailsKeyDown, MetricHolder.Primary);
+        iGCol column = CalendarView.GetCell(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), ProductCategories.Count) - 1, CalendarView.Item);
+        StateHolder83.SetCellType(DeviceDriver.GetCells(column, DeviceDriver.CellStyle), iGCellType.Check, StateHolder83.DefaultValueKind);
+        InstanceHolder80.SetAlignment(DeviceDriver.GetCells(column, DeviceDriver.CellStyle), iGContentAlignment.MiddleCenter, InstanceHolder80.ContentAlignment);
+        DeltaFourStateHolder.SetBool(DeviceDriver.GetCells(column, DeviceDriver.CellStyle), iGBool.True, DeltaFourStateHolder.DefaultBool);
+        StateHolder12.AttachMouseUp(ReportGrid.Details, OnDetailsCellMouseUp, StateHolder12.CellMouseUp);
+        MetricHolder.Bind(ReportGrid.Details, OnDetailsKeyDown, MetricHolder.KeyDown);
         CheckBoxes.AddChoice(StringTable.StringTable.GetString2(285180), StringTable.StringTable.GetString2(285222), true);
         CheckBoxes.AddChoice(StringTable.StringTable.GetString2(778054), StringTable.StringTable.GetString2(778094), false);
         CheckBoxes.AddChoice(StringTable.StringTable.GetString2(631904), StringTable.StringTable.GetString2(631946), false);
@@ -164,7 +164,7 @@ public partial class GeneralLadgerXtr : FinalReport
     private void OnDetailsKeyDown(object sender, KeyEventArgs e)
     {
         // With no selected row there is no row index to toggle, so the key is ignored.
-        if (StateHolder28.Get(ReportGrid.Details, StateHolder28.SelectedRowKey) == null)
+        if (StateHolder28.Get(ReportGrid.Details, StateHolder28.CurRow) == null)
         {
             return;
         }
@@ -172,9 +172,9 @@ public partial class GeneralLadgerXtr : FinalReport
         // Space toggles only when the selected row's cell text matches the same key that
         // ToggleRowCheck uses to address the check cell. Otherwise space keeps its normal grid
         // behaviour.
-        if (KeyEventReader.GetKeyCode(e, KeyEventReader.KeyCodeKey) == Keys.Space && StringMatcher.MatchesText(CellTextReader.ToUpperText(CString(CellTextReader.ToUpperText(ButtonStyles.GetCell(StateHolder28.Get(ReportGrid.Details, StateHolder28.SelectedRowKey), ButtonStyles.Hover), CellTextReader.EmptyValue)), CellTextReader.IgnoreCase), StringTable.StringTable.GetString2(778252), StringMatcher.Ordinal))
+        if (KeyEventReader.GetKeyCode(e, KeyEventReader.KeyCodeKey) == Keys.Space && StringMatcher.MatchesText(CellTextReader.ToUpperText(CString(CellTextReader.ToUpperText(ButtonStyles.GetCell(StateHolder28.Get(ReportGrid.Details, StateHolder28.CurRow), ButtonStyles.Hover), CellTextReader.EmptyValue)), CellTextReader.ToUpper), StringTable.StringTable.GetString2(778252), StringMatcher.EqualsOperation))
         {
-            ToggleRowCheck(ProductCategories.Compare(StateHolder28.Get(ReportGrid.Details, StateHolder28.SelectedRowKey), ProductCategories.Zero));
+            ToggleRowCheck(ProductCategories.Compare(StateHolder28.Get(ReportGrid.Details, StateHolder28.CurRow), ProductCategories.Index));
         }
     }
 
@@ -182,7 +182,7 @@ public partial class GeneralLadgerXtr : FinalReport
     {
         // A click toggles only when the clicked column's header text matches the check cell key.
         // Clicks in other columns do nothing here.
-        if (StringMatcher.MatchesText(CellTextReader.ToUpperText(CString(CellTextReader.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), e.ColIndex, CalendarView.HeaderCellIndex), CellTextReader.EmptyValue)), CellTextReader.IgnoreCase), StringTable.StringTable.GetString2(778252), StringMatcher.Ordinal))
+        if (StringMatcher.MatchesText(CellTextReader.ToUpperText(CString(CellTextReader.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), e.ColIndex, CalendarView.Item), CellTextReader.EmptyValue)), CellTextReader.ToUpper), StringTable.StringTable.GetString2(778252), StringMatcher.EqualsOperation))
         {
             ToggleRowCheck(e.RowIndex);
         }
@@ -196,16 +196,16 @@ public partial class GeneralLadgerXtr : FinalReport
     {
         // The entry id comes from a cell of the row, is read as a number and is then truncated to
         // int for the update.
-        int id = (int)CNumber(CellTextReader.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), rowIndex, StateHolder72.CellFormat), CellTextReader.ValueKey));
-        int checkedValue = CInt(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(778252), PropertyHolder.CellOptions), SlotHolderA.Text2));
+        int id = (int)CNumber(CellTextReader.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), rowIndex, StateHolder72.Item), CellTextReader.ValueKey));
+        int checkedValue = CInt(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(778252), PropertyHolder.Item), SlotHolderA.Text2));
         // Toggles between 0 and 1: 0 gives (0 - 1) * -1 = 1, and 1 gives (1 - 1) * -1 = 0.
         checkedValue = (checkedValue - 1) * -1;
         // The grid shows the new mark before the update is sent, so the screen changes even if the
         // save fails.
-        CellValueWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(778252), PropertyHolder.CellOptions), checkedValue, CellValueWriter.DefaultStyle2);
+        CellValueWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(778252), PropertyHolder.Item), checkedValue, CellValueWriter.Value);
         // Builds the update from the new check value and the entry id and runs it straight away.
         // Each toggle is one round trip.
-        ExcuteThis(IotaThreeStateHolder.JoinValues(new object[] { StringTable.StringTable.GetString2(778270), FileScanner.Reference(ref checkedValue, FileScanner.Index2), StringTable.StringTable.GetString2(137974), id }, IotaThreeStateHolder.ListFormat));
+        ExcuteThis(IotaThreeStateHolder.JoinValues(new object[] { StringTable.StringTable.GetString2(778270), FileScanner.Reference(ref checkedValue, FileScanner.ToStringCall), StringTable.StringTable.GetString2(137974), id }, IotaThreeStateHolder.Concat));
     }
 
     /// <summary>
@@ -245,13 +245,13 @@ public partial class GeneralLadgerXtr : FinalReport
         components = null;
         // The delete and save menu entries go on the report grid before the form's own controls
         // and menu items are built.
-        SlotHolderAM.AttachHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(234662), StringTable.StringTable.GetString2(234682)), OnDeleteClick, SlotHolderAM.MenuGroup);
-        SlotHolderAM.AttachHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(234720), StringTable.StringTable.GetString2(234740)), OnSaveClick, SlotHolderAM.MenuGroup);
+        SlotHolderAM.AttachHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(234662), StringTable.StringTable.GetString2(234682)), OnDeleteClick, SlotHolderAM.Click);
+        SlotHolderAM.AttachHandler(ReportGrid.AddMenu(StringTable.StringTable.GetString2(234720), StringTable.StringTable.GetString2(234740)), OnSaveClick, SlotHolderAM.Click);
         BuildFormControls();
         AddMenuItems();
         // Footer rows show a term in row 0 and its value in row 1.
         ReportGrid.FooterValuesType = ReportGridFooterValues.Row0TermRow1Value;
-        VideoEncoder.AttachDoubleClick(ReportGrid.Details, OnDetailsDoubleClick, VideoEncoder.Bitrate);
+        VideoEncoder.AttachDoubleClick(ReportGrid.Details, OnDetailsDoubleClick, VideoEncoder.CellDoubleClick);
         // Group rules apply only for users whose group keeps financial reports separate. This runs
         // last, so it gets SrhMainCost, SrhProject and SrhBranch as they stand after the controls
         // are built.

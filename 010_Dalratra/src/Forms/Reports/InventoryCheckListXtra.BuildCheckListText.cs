@@ -131,7 +131,7 @@ namespace Dalratra.Forms.Reports
                     // other entry whose text matches this one ordinally would get the same
                     // template. The null check comes first so MatchesText is never handed a null
                     // item.
-                    if (sab.StringValue != null && StringMatcher.MatchesText(sab.StringValue, StringTable.StringTable.GetString2(385378), StringMatcher.Ordinal))
+                    if (sab.StringValue != null && StringMatcher.MatchesText(sab.StringValue, StringTable.StringTable.GetString2(385378), StringMatcher.EqualsOperation))
                     {
                         // This template is reached only when the special item is marked true. With
                         // its mark set to false it would fall through to the ordinary "off"
@@ -146,7 +146,7 @@ namespace Dalratra.Forms.Reports
                             StringTable.StringTable.GetString2(414962),
                             sab.StringValue,
                             StringTable.StringTable.GetString2(5004)
-                        }, PrinterSetup.Default);
+                        }, PrinterSetup.Concat);
                     }
                     else replaceString = PrinterSetup.Join(new string[]
                     {
@@ -158,7 +158,7 @@ namespace Dalratra.Forms.Reports
                         StringTable.StringTable.GetString2(415034),
                         sab.StringValue,
                         StringTable.StringTable.GetString2(5004)
-                    }, PrinterSetup.Default);
+                    }, PrinterSetup.Concat);
                 }
                 else
                 {
@@ -175,7 +175,7 @@ namespace Dalratra.Forms.Reports
                         StringTable.StringTable.GetString2(415052),
                         sab.StringValue,
                         StringTable.StringTable.GetString2(5004)
-                    }, PrinterSetup.Default);
+                    }, PrinterSetup.Concat);
                 }
             }
             // The result is the concatenation of all blocks in list order. With the fixed list

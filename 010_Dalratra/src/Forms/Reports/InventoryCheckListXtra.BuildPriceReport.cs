@@ -16,7 +16,7 @@ namespace Dalratra.Forms.Reports
 		private string BuildPriceReport(int c)
 		{
 			isInitialized = ExtraFields.Length > 0;
-			var costColumn = WorkbookHolder.MoveNext(CheckBoxes[Piece(381642)], WorkbookHolder.Epsilon) ? Piece(385810) : Piece(178062);
+			var costColumn = WorkbookHolder.MoveNext(CheckBoxes[Piece(381642)], WorkbookHolder.Checked) ? Piece(385810) : Piece(178062);
 			var reportSql = "";
 			selectedIndex = DatabaseValues.SecurityLevelForPrice(DatabaseValues.GetPriceType(CString(SlotHolderA.ReadCurrent(priceCombo, SlotHolderA.Slot07))));
 			string priceName = CString(SlotHolderA.ReadCurrent(priceCombo, SlotHolderA.Slot07));
@@ -32,7 +32,7 @@ namespace Dalratra.Forms.Reports
 					reportSql = Combine(HeadColumns(385930, 385954), UnitColumns(), PriceColumns(), JoinColumns(388124, 389394),
 						Piece(389684), FilterValue, Piece(391034), FilterValue, Piece(391156), FilterValue, Piece(391362), costColumn, Piece(391424), FilterValue, Piece(391564),
 						RateColumn(),
-						Piece(392176), isEditable ? InstanceHolder26.Concatenate(Piece(392184), FilterValue, Piece(392234), InstanceHolder26.DefaultFilter) : "",
+						Piece(392176), isEditable ? InstanceHolder26.Concatenate(Piece(392184), FilterValue, Piece(392234), InstanceHolder26.Concat) : "",
 						Piece(392176), BuildFilterClause(c), Piece(392290), FilterValue, Piece(389276), FilterValue, Piece(394436),
 						isEditable ? Piece(394462) : "", BuildColumnList(false), Piece(394518), FilterValue, Piece(394532), FilterValue,
 						Piece(394860), BuildFilterText(true), BuildJoinText(), BuildOrderText(true));
@@ -49,7 +49,7 @@ namespace Dalratra.Forms.Reports
 						string rangeStart = Piece(394884);
 						// The date passed on is one past the held value, e.g. 45000 becomes 45001.
 						double nextValue = ClosingDate.DateValue + 1d;
-						rangeText = UploadLimiter.MergeText(rangeStart, SessionToken.ToText(ref nextValue, SessionToken.Current), UploadLimiter.TextSlot);
+						rangeText = UploadLimiter.MergeText(rangeStart, SessionToken.ToText(ref nextValue, SessionToken.ToStringCall), UploadLimiter.Concat);
 					}
 					else
 					{
@@ -78,12 +78,12 @@ namespace Dalratra.Forms.Reports
 					{
 						// Unknown detail fields give -1 and are skipped rather than indexing past
 						// the table.
-						int detail = Array.IndexOf(detailKeys, TextCaseHelper.ToUpperText(detailField, TextCaseHelper.IgnoreCase));
+						int detail = Array.IndexOf(detailKeys, TextCaseHelper.ToUpperText(detailField, TextCaseHelper.ToUpper));
 						if (detail < 0) { continue; }
-						joinFields = UploadLimiter.MergeText(joinFields, Piece(detailParts[detail, 0]), UploadLimiter.TextSlot);
-						groupFields = UploadLimiter.MergeText(groupFields, Piece(detailParts[detail, 1]), UploadLimiter.TextSlot);
-						outerFields = UploadLimiter.MergeText(outerFields, Piece(detailParts[detail, 2]), UploadLimiter.TextSlot);
-						selectFields = UploadLimiter.MergeText(selectFields, Piece(detailParts[detail, 3]), UploadLimiter.TextSlot);
+						joinFields = UploadLimiter.MergeText(joinFields, Piece(detailParts[detail, 0]), UploadLimiter.Concat);
+						groupFields = UploadLimiter.MergeText(groupFields, Piece(detailParts[detail, 1]), UploadLimiter.Concat);
+						outerFields = UploadLimiter.MergeText(outerFields, Piece(detailParts[detail, 2]), UploadLimiter.Concat);
+						selectFields = UploadLimiter.MergeText(selectFields, Piece(detailParts[detail, 3]), UploadLimiter.Concat);
 					}
 					// joinFields, rangeText and groupFields each appear twice, once for each half
 					// of the sub-query, so both halves always carry the same detail columns and
@@ -98,7 +98,7 @@ namespace Dalratra.Forms.Reports
 					reportSql = Combine(HeadColumns(385930, 385954), UnitColumns(), PriceColumns(), JoinColumns(388124, 403624),
 						Piece(389684), FilterValue, Piece(403878), FilterValue, Piece(404004), subQuery, Piece(404150), FilterValue, Piece(404170), costColumn, Piece(391424), FilterValue, Piece(391564),
 						RateColumn(),
-						Piece(392176), WorkbookHolder.MoveNext(ChkFields[Piece(79876)], WorkbookHolder.Epsilon) ? InstanceHolder26.Concatenate(Piece(404232), FilterValue, Piece(404284), InstanceHolder26.DefaultFilter) : "",
+						Piece(392176), WorkbookHolder.MoveNext(ChkFields[Piece(79876)], WorkbookHolder.Checked) ? InstanceHolder26.Concatenate(Piece(404232), FilterValue, Piece(404284), InstanceHolder26.Concat) : "",
 						Piece(392176), BuildFilterClause(c), Piece(392290), FilterValue, Piece(404340), BuildColumnList(false),
 						isEditable ? Piece(394462) : "", Piece(404366), FilterValue, Piece(389312), FilterValue, Piece(404384), FilterValue,
 						Piece(394860), BuildFilterText(true), BuildJoinText(), BuildOrderText(true));
@@ -109,7 +109,7 @@ namespace Dalratra.Forms.Reports
 					reportSql = Combine(HeadColumns(385930, 385954), UnitColumns(), PriceColumns(), JoinColumns(388124, 404716),
 						Piece(389684), FilterValue, Piece(391034), FilterValue, Piece(405038), FilterValue, Piece(405238), costColumn, Piece(391424), FilterValue, Piece(391564),
 						RateColumn(),
-						Piece(392176), WorkbookHolder.MoveNext(ChkFields[Piece(79876)], WorkbookHolder.Epsilon) ? InstanceHolder26.Concatenate(Piece(404232), FilterValue, Piece(404284), InstanceHolder26.DefaultFilter) : "",
+						Piece(392176), WorkbookHolder.MoveNext(ChkFields[Piece(79876)], WorkbookHolder.Checked) ? InstanceHolder26.Concatenate(Piece(404232), FilterValue, Piece(404284), InstanceHolder26.Concat) : "",
 						Piece(392176), BuildFilterClause(c), Piece(392290), FilterValue, Piece(404340), BuildColumnList(false),
 						isEditable ? Piece(394462) : "", Piece(404366), FilterValue, Piece(389312), FilterValue, Piece(404384), FilterValue,
 						Piece(394860), BuildFilterText(true), BuildJoinText(), BuildOrderText(true));
@@ -121,7 +121,7 @@ namespace Dalratra.Forms.Reports
 					reportSql = Combine(HeadColumns(405316, 405342), UnitColumns(), PriceColumns(), JoinColumns(405362, 406514),
 						Piece(389684), FilterValue, Piece(391034), FilterValue, Piece(406836), FilterValue, Piece(407036), costColumn, Piece(391424), FilterValue, Piece(391564),
 						RateColumn(),
-						Piece(392176), isEditable ? InstanceHolder26.Concatenate(Piece(392184), FilterValue, Piece(392234), InstanceHolder26.DefaultFilter) : "",
+						Piece(392176), isEditable ? InstanceHolder26.Concatenate(Piece(392184), FilterValue, Piece(392234), InstanceHolder26.Concat) : "",
 						Piece(392176), BuildFilterClause(c), Piece(392290), FilterValue, Piece(389276), FilterValue, Piece(394436),
 						isEditable ? Piece(394462) : "", BuildColumnList(false), Piece(394518), FilterValue, Piece(394532), FilterValue,
 						Piece(394860), BuildFilterText(true), BuildJoinText(), BuildOrderText(true));
@@ -135,7 +135,7 @@ namespace Dalratra.Forms.Reports
 					reportSql = Combine(HeadColumns(385930, 385954), UnitColumns(), PriceColumns(), JoinColumns(388124, 407114),
 						Piece(389684), FilterValue, Piece(391034), FilterValue, Piece(407436), FilterValue, Piece(407636), costColumn, Piece(391424), FilterValue, Piece(391564),
 						RateColumn(),
-						Piece(392176), isEditable ? InstanceHolder26.Concatenate(Piece(392184), FilterValue, Piece(392234), InstanceHolder26.DefaultFilter) : "",
+						Piece(392176), isEditable ? InstanceHolder26.Concatenate(Piece(392184), FilterValue, Piece(392234), InstanceHolder26.Concat) : "",
 						Piece(392176), BuildFilterClause(c), Piece(392290), FilterValue, Piece(389276), FilterValue, Piece(394436),
 						isEditable ? Piece(394462) : "", BuildColumnList(false), Piece(394518), FilterValue, Piece(394532), FilterValue,
 						Piece(394860), BuildFilterText(true), BuildJoinText(), BuildOrderText(true));
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.Reports
 					reportSql = Combine(HeadColumns(385930, 385954), UnitColumns(), PriceColumns(), JoinColumns(388124, 407714),
 						Piece(389684), FilterValue, Piece(391034), FilterValue, Piece(408036), FilterValue, Piece(408236), costColumn, Piece(408314), FilterValue, Piece(391564),
 						RateColumn(),
-						Piece(392176), isEditable ? InstanceHolder26.Concatenate(Piece(392184), FilterValue, Piece(392234), InstanceHolder26.DefaultFilter) : "",
+						Piece(392176), isEditable ? InstanceHolder26.Concatenate(Piece(392184), FilterValue, Piece(392234), InstanceHolder26.Concat) : "",
 						Piece(392176), BuildFilterClause(c), Piece(392290), FilterValue, Piece(404340),
 						isEditable ? Piece(394462) : "", BuildColumnList(false), Piece(394518), FilterValue, Piece(389312), FilterValue, Piece(408454), FilterValue,
 						Piece(394860), BuildFilterText(true), BuildJoinText(), BuildOrderText(true));
@@ -159,13 +159,13 @@ namespace Dalratra.Forms.Reports
 					bool noPrice = DatabaseValues.GetPriceType(priceName) == PriceType.None;
 					currentPriceType = PriceType.None;
 					reportSql = Combine(Piece(385930), BuildColumnList(true), Piece(385954), FilterValue, Piece(385976), FilterValue, Piece(408928),
-						noPrice ? Piece(409128) : InstanceHolder26.Concatenate(Piece(409026), priceName, Piece(409060), InstanceHolder26.DefaultFilter),
+						noPrice ? Piece(409128) : InstanceHolder26.Concatenate(Piece(409026), priceName, Piece(409060), InstanceHolder26.Concat),
 						Piece(409178), FilterValue, Piece(386490), FilterValue, Piece(409480),
 						UnitColumns(), PriceColumns(), JoinColumns(409600, 411852),
 						Piece(411878), FilterValue, Piece(8186), costColumn, Piece(391424), FilterValue, Piece(391564),
 						RateColumn(),
 						Piece(392176), BuildFilterClause(c), Piece(412324),
-						noPrice ? "" : InstanceHolder26.Concatenate(Piece(412422), priceName, Piece(30860), InstanceHolder26.DefaultFilter),
+						noPrice ? "" : InstanceHolder26.Concatenate(Piece(412422), priceName, Piece(30860), InstanceHolder26.Concat),
 						Piece(412442), FilterValue, Piece(389276), FilterValue, Piece(394436),
 						isEditable ? Piece(394462) : "", BuildColumnList(false), Piece(394518), FilterValue, Piece(414356), FilterValue,
 						Piece(394860), BuildFilterText(true), BuildJoinText(), BuildOrderText(true));
@@ -180,7 +180,7 @@ namespace Dalratra.Forms.Reports
 
 			string Piece(int id) => StringTable.StringTable.GetString2(id);
 
-			string Combine(params string[] parts) => PrinterSetup.Join(parts, PrinterSetup.Default);
+			string Combine(params string[] parts) => PrinterSetup.Join(parts, PrinterSetup.Concat);
 
 			// Shared head of the costing queries; first and second let the cost-by-date branch
 			// swap in its own opening pieces around the column list.
@@ -195,7 +195,7 @@ namespace Dalratra.Forms.Reports
 
 			string PriceColumns() => !isEditable
 				? Combine(Piece(387686), FilterValue, Piece(387704), FilterValue, Piece(387754))
-				: InstanceHolder26.Concatenate(Piece(387100), FilterValue, Piece(387850), InstanceHolder26.DefaultFilter);
+				: InstanceHolder26.Concatenate(Piece(387100), FilterValue, Piece(387850), InstanceHolder26.Concat);
 
 			// last selects the branch-specific join piece; the shared joins, order and filter text
 			// follow it in a fixed order.

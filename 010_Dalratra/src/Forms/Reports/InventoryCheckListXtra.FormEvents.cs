@@ -47,17 +47,17 @@ namespace Dalratra.Forms.Reports
             Dalratra.Classes.Functions.ExcuteThis("IsPriceDetailed", 600);
             // searchText becomes "S" or "G" from the InvItemType choice, and it is set before
             // BuildInventoryReport runs.
-            this.searchText = WorkbookHolder.MoveNext(CheckBoxes["InvItemType"], WorkbookHolder.Epsilon) ? "S" : "G";
+            this.searchText = WorkbookHolder.MoveNext(CheckBoxes["InvItemType"], WorkbookHolder.Checked) ? "S" : "G";
             // Only for the Produce category and above, the SerialNum field and the ItemType choice
             // are refreshed, and the SerialNum column is toggled on the detail grid.
-            if (ProductCategories.Compare(TextAccess.ToUpperText(this.quantityEntry, TextAccess.Slot07), ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(TextAccess.ToUpperText(this.quantityEntry, TextAccess.Text), ProductCategories.Length) > 0)
             {
-                MenuItems.Invoke(this.ChkFields["SerialNum"], true, MenuItems.RefreshItem);
-                MenuItems.Invoke(CheckBoxes["ItemType"], true, MenuItems.RefreshItem);
-                InstanceHolder67.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), "SerialNum", FieldHolder.Accessor), true, InstanceHolder67.Slot13);
+                MenuItems.Invoke(this.ChkFields["SerialNum"], true, MenuItems.Checked);
+                MenuItems.Invoke(CheckBoxes["ItemType"], true, MenuItems.Checked);
+                InstanceHolder67.Invoke(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols), "SerialNum", FieldHolder.Item), true, InstanceHolder67.Visible);
             }
-            this.isEnabled = WorkbookHolder.MoveNext(CheckBoxes["IsPriceDetailed"], WorkbookHolder.Epsilon);
-            this.hasSelection = WorkbookHolder.MoveNext(this.ChkFields["SerialNum"], WorkbookHolder.Epsilon);
+            this.isEnabled = WorkbookHolder.MoveNext(CheckBoxes["IsPriceDetailed"], WorkbookHolder.Checked);
+            this.hasSelection = WorkbookHolder.MoveNext(this.ChkFields["SerialNum"], WorkbookHolder.Checked);
             this.BuildInventoryReport();
             // Any existing "Print&Preview" control is removed first, so reloading the report never
             // adds a second button.
@@ -87,21 +87,21 @@ namespace Dalratra.Forms.Reports
         private void OnBillNew(object c, System.EventArgs e)
         {
             this.currentBill = (Dalratra.Forms.DataEntry.Warehouses.InventoryAdjustmentBill)c;
-            var detailRows = InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01);
+            var detailRows = InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows);
             // Sizes the bill's item grid to the report's detail row count plus 100, so every
             // report row has a matching bill row at the same index and spare rows are left for
             // manual entry.
-            SlotHolderBB.Invoke(InstanceHolder59.GetRows(this.currentBill.EGBill2Items, InstanceHolder59.Slot01), LambdaTwoStateHolder.Invoke(detailRows, LambdaTwoStateHolder.Instance01) + 100, SlotHolderBB.Slot06);
+            SlotHolderBB.Invoke(InstanceHolder59.GetRows(this.currentBill.EGBill2Items, InstanceHolder59.Rows), LambdaTwoStateHolder.Invoke(detailRows, LambdaTwoStateHolder.CountProperty) + 100, SlotHolderBB.Count);
             this.currentBill.EGBill2Items.RefreshGrid();
             // Serial numbers are copied only when the report's SerialNum column exists and passes
-            // the WorkbookHolder.Xi test; the flag is computed once per bill, not per row.
-            this.isRefreshing = ShapeLibrary.HasFlag(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), "SerialNum", ShapeLibrary.Triangle)
-                && WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Instance01), "SerialNum", FieldHolder.Accessor), WorkbookHolder.Xi);
+            // the WorkbookHolder.Visible test; the flag is computed once per bill, not per row.
+            this.isRefreshing = ShapeLibrary.HasFlag(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols), "SerialNum", ShapeLibrary.Triangle)
+                && WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Cols), "SerialNum", FieldHolder.Item), WorkbookHolder.Visible);
             this.progressDialog = new Dalratra.Forms.InheritsXtra.ProgressForm();
             this.progressDialog.CurrentStepChanged += new System.EventHandler(this.serial_CurrentStepChanged);
             // The progress window runs one step per report detail row, and each step fills the
             // bill row with the same index in serial_CurrentStepChanged.
-            this.progressDialog.StartProgress("Please Wait ...", LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01));
+            this.progressDialog.StartProgress("Please Wait ...", LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty));
             this.progressDialog.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnCheckListClosed);
             // The store is set after the progress window starts, so the bill gets the same store
             // the report was filtered on.
@@ -113,48 +113,48 @@ namespace Dalratra.Forms.Reports
             // The current progress value is used as the row index into both the report's detail
             // rows and the bill's item rows, so both grids must keep the same row order.
             int a = this.progressDialog.GetCurrentStep();
-            var detailRows = InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Slot01);
+            var detailRows = InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows);
             // Guards against a step past the last detail row, for example value 10 when the report
             // has 10 rows (indexes 0 to 9).
-            if (a >= LambdaTwoStateHolder.Invoke(detailRows, LambdaTwoStateHolder.Instance01)) return;
+            if (a >= LambdaTwoStateHolder.Invoke(detailRows, LambdaTwoStateHolder.CountProperty)) return;
             // Rows with no item text are skipped, leaving the matching bill row empty.
-            if (Dalratra.Classes.Functions.NoText(TextAccess.ToUpperText(StateHolder72.Invoke(detailRows, a, StateHolder72.Value01), TextAccess.Reader))) return;
+            if (Dalratra.Classes.Functions.NoText(TextAccess.ToUpperText(StateHolder72.Invoke(detailRows, a, StateHolder72.Item), TextAccess.Reader))) return;
 
             string itemKey = StringTable.StringTable.GetString2(21854);
             string unitKey = StringTable.StringTable.GetString2(26258);
-            var detailRow = StateHolder72.Invoke(detailRows, a, StateHolder72.Value01);
+            var detailRow = StateHolder72.Invoke(detailRows, a, StateHolder72.Item);
             this.currentBill.EGBill2Items[itemKey, a] = TextAccess.ToUpperText(detailRow, TextAccess.Reader);
             // IBalance comes in the item's base unit. When the bill row's unit number is above 1,
             // it is converted through the item's unit factor. For example, a balance of 24 with a
             // factor of 12 gives 2.
-            double b = ((InventoryItemInfo)SlotHolderA.ReadCurrent(detailRow, SlotHolderA.Slot04)).IBalance;
+            double b = ((InventoryItemInfo)SlotHolderA.ReadCurrent(detailRow, SlotHolderA.Tag)).IBalance;
             if (Dalratra.Classes.Functions.CInt(this.currentBill.EGBill2Items[unitKey, a]) > 1)
             {
-                b = Dalratra.Classes.Functions.Ratio(b, Dalratra.Classes.DatabaseValues.ItemUnitVactor(TextAccess.ToUpperText(TextAccess.ToUpperText(detailRow, TextAccess.Reader), TextAccess.Slot05), UpsilonTwoStateHolder.Invoke(this.currentBill.EGBill2Items[unitKey, a], UpsilonTwoStateHolder.Instance01)));
+                b = Dalratra.Classes.Functions.Ratio(b, Dalratra.Classes.DatabaseValues.ItemUnitVactor(TextAccess.ToUpperText(TextAccess.ToUpperText(detailRow, TextAccess.Reader), TextAccess.Slot05), UpsilonTwoStateHolder.Invoke(this.currentBill.EGBill2Items[unitKey, a], UpsilonTwoStateHolder.Value)));
             }
 
             var billCells = GridAccess.GetGridCells(this.currentBill.EGBill2Items, GridAccess.CellsKey);
             // The balance is written twice into the "Ob" cell. The first write stores the raw
             // number, and the second stores the same value formatted with
             // DatabaseProperties.ValuesFormat.
-            CellWriter.SetCellValue2(PropertyHolder.ReadCell(billCells, a, "Ob", PropertyHolder.Default), b, CellWriter.AutoSave);
-            CellWriter.SetCellValue2(PropertyHolder.ReadCell(billCells, a, "Ob", PropertyHolder.Default), NumberFormatter2.Invoke(ref b, DatabaseProperties.ValuesFormat, NumberFormatter2.Format), CellWriter.Contrast);
+            CellWriter.SetCellValue2(PropertyHolder.ReadCell(billCells, a, "Ob", PropertyHolder.ItemProperty), b, CellWriter.AutoSave);
+            CellWriter.SetCellValue2(PropertyHolder.ReadCell(billCells, a, "Ob", PropertyHolder.ItemProperty), NumberFormatter2.Invoke(ref b, DatabaseProperties.ValuesFormat, NumberFormatter2.Format), CellWriter.Value);
 
             var detailCells = GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey);
             System.Collections.Generic.List<Dalratra.Forms.DataEntry.Warehouses.RelatedTools.SerialDetails> serials;
             // A serial is written only when the report row actually holds one, so rows without a
             // serial keep the bill's default.
-            if (this.isRefreshing && !Dalratra.Classes.Functions.NoText(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(detailCells, a, "SerialNum", PropertyHolder.Default), SlotHolderA.Slot06)))
+            if (this.isRefreshing && !Dalratra.Classes.Functions.NoText(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(detailCells, a, "SerialNum", PropertyHolder.ItemProperty), SlotHolderA.Value)))
             {
-                var serial = SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(detailCells, a, "SerialNum", PropertyHolder.Default), SlotHolderA.Slot06);
+                var serial = SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(detailCells, a, "SerialNum", PropertyHolder.ItemProperty), SlotHolderA.Value);
                 this.currentBill.EGBill2Items[StringTable.StringTable.GetString2(62152), a] = serial;
                 serials = new System.Collections.Generic.List<Dalratra.Forms.DataEntry.Warehouses.RelatedTools.SerialDetails>();
                 // The bill takes a list of serials, so this single serial is wrapped in a one-item
                 // list with its other details left null.
                 serials.Add(new Dalratra.Forms.DataEntry.Warehouses.RelatedTools.SerialDetails(serial, null, null, null));
-                CellWriter.SetCellValue2(StateHolder72.Invoke(InstanceHolder59.GetRows(this.currentBill.EGBill2Items, InstanceHolder59.Slot01), a, StateHolder72.Value01), serials, CellWriter.Language);
+                CellWriter.SetCellValue2(StateHolder72.Invoke(InstanceHolder59.GetRows(this.currentBill.EGBill2Items, InstanceHolder59.Rows), a, StateHolder72.Item), serials, CellWriter.RowData);
             }
-            this.currentBill.EGBill2Items["LastPrice", a] = SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(detailCells, a, "LastPrice", PropertyHolder.Default), SlotHolderA.Slot10);
+            this.currentBill.EGBill2Items["LastPrice", a] = SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(detailCells, a, "LastPrice", PropertyHolder.ItemProperty), SlotHolderA.Slot10);
             // Called last so the bill recalculates the row after the item, balance, serial and
             // price are all in place.
             this.currentBill.EGBill2Items.AffectAfterValueChanged(a, itemKey);

@@ -23,7 +23,7 @@ namespace Dalratra.Forms.Reports
                     ? StringTable.StringTable.GetString2(415242)
                     : StringTable.StringTable.GetString2(313854),
                 StringTable.StringTable.GetString2(415428),
-                InstanceHolder26.Slot01));
+                InstanceHolder26.Concat));
 
             string extraField = GetExtraFielsStatement(BuildSummaryItems());
 
@@ -49,7 +49,7 @@ namespace Dalratra.Forms.Reports
                         StringTable.StringTable.GetString2(415800),
                         Functions.CString(SlotHolderA.ReadCurrent(priceCombo, SlotHolderA.Slot07)),
                         StringTable.StringTable.GetString2(415826)
-                    }, PrinterSetup.Default);
+                    }, PrinterSetup.Concat);
                     break;
             }
 
@@ -60,7 +60,7 @@ namespace Dalratra.Forms.Reports
                 StringTable.StringTable.GetString2(415934),
                 price,
                 StringTable.StringTable.GetString2(415976)
-            }, PrinterSetup.Default);
+            }, PrinterSetup.Concat);
 
             if (HasSelectedDetail())
             {
@@ -74,15 +74,15 @@ namespace Dalratra.Forms.Reports
                     StringTable.StringTable.GetString2(416232),
                     searchByStock,
                     StringTable.StringTable.GetString2(416250)
-                }, PrinterSetup.Default);
+                }, PrinterSetup.Concat);
 
                 searchByStock = BuildPriceReport(0);
                 StockStatement = SlotHolderD.Combine(StockStatement, StringTable.StringTable.GetString2(416262), searchByStock,
-                                                     StringTable.StringTable.GetString2(416294), SlotHolderD.Primary);
+                                                     StringTable.StringTable.GetString2(416294), SlotHolderD.ConcatOperation);
 
                 foreach (int columnId in CheckColumnIds)
-                    StockStatement = UploadLimiter.MergeText(StockStatement, WrapCell(StringTable.StringTable.GetString2(columnId)), UploadLimiter.Default);
-                StockStatement = UploadLimiter.MergeText(StockStatement, WrapCell(StringTable.StringTable.GetString2(416358)), UploadLimiter.Default);
+                    StockStatement = UploadLimiter.MergeText(StockStatement, WrapCell(StringTable.StringTable.GetString2(columnId)), UploadLimiter.Concat);
+                StockStatement = UploadLimiter.MergeText(StockStatement, WrapCell(StringTable.StringTable.GetString2(416358)), UploadLimiter.Concat);
 
                 StockStatement = PrinterSetup.Join(new[]
                 {
@@ -92,7 +92,7 @@ namespace Dalratra.Forms.Reports
                     StringTable.StringTable.GetString2(416232),
                     StockStatement,
                     StringTable.StringTable.GetString2(416562)
-                }, PrinterSetup.Default);
+                }, PrinterSetup.Concat);
             }
             else
             {
@@ -107,7 +107,7 @@ namespace Dalratra.Forms.Reports
                     StringTable.StringTable.GetString2(416232),
                     searchByStock,
                     StringTable.StringTable.GetString2(416562)
-                }, PrinterSetup.Default);
+                }, PrinterSetup.Concat);
             }
 
 
@@ -121,16 +121,16 @@ namespace Dalratra.Forms.Reports
                     StringTable.StringTable.GetString2(416968),
                     searchByStock,
                     StringTable.StringTable.GetString2(417002)
-                }, PrinterSetup.Default);
+                }, PrinterSetup.Concat);
 
                 foreach (int columnId in CheckColumnIds)
-                    StockStatement = UploadLimiter.MergeText(StockStatement, WrapCell(StringTable.StringTable.GetString2(columnId)), UploadLimiter.Default);
+                    StockStatement = UploadLimiter.MergeText(StockStatement, WrapCell(StringTable.StringTable.GetString2(columnId)), UploadLimiter.Concat);
             }
 
             condition = GetConditionText(2);
             if (!Functions.NoText(condition))
             {
-                StockStatement = InstanceHolder26.Concatenate(StockStatement, StringTable.StringTable.GetString2(18716), condition, InstanceHolder26.Slot01);
+                StockStatement = InstanceHolder26.Concatenate(StockStatement, StringTable.StringTable.GetString2(18716), condition, InstanceHolder26.Concat);
             }
 
             if (Functions.GetNumber(StringTable.StringTable.GetString2(417064), DataAccessingType.Scalar) > 0d)
@@ -142,7 +142,7 @@ namespace Dalratra.Forms.Reports
                     StringTable.StringTable.GetString2(417412),
                     TextCaseHolder.ToUpperText(AmountField, TextCaseHolder.Slot07),
                     StringTable.StringTable.GetString2(417538)
-                }, PrinterSetup.Default);
+                }, PrinterSetup.Concat);
             }
             else condition = StringTable.StringTable.GetString2(417598);
 
@@ -153,7 +153,7 @@ namespace Dalratra.Forms.Reports
                 StringTable.StringTable.GetString2(416232),
                 StockStatement,
                 StringTable.StringTable.GetString2(417918)
-            }, PrinterSetup.Default);
+            }, PrinterSetup.Concat);
 
 
             return StockStatement;
@@ -168,13 +168,13 @@ namespace Dalratra.Forms.Reports
                 StringTable.StringTable.GetString2(418094), x,
                 StringTable.StringTable.GetString2(418112), x,
                 StringTable.StringTable.GetString2(418146)
-            }, PrinterSetup.Default);
+            }, PrinterSetup.Concat);
         }
 
         private string BuildFilterNote(bool x)
         {
             string t = "";
-            if (hasSelection) t = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(418170), FilterValue, StringTable.StringTable.GetString2(418184), InstanceHolder26.Slot01);
+            if (hasSelection) t = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(418170), FilterValue, StringTable.StringTable.GetString2(418184), InstanceHolder26.Concat);
             else if (!x) t = StringTable.StringTable.GetString2(418202);
             return t;
         }
@@ -187,7 +187,7 @@ namespace Dalratra.Forms.Reports
         private string BuildSearchClause()
         {
             string x = GetConditionText(0);
-            if (ProductCategories.Compare(x, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(x, ProductCategories.Length) > 0)
             {
                 x = PublisherHolder.FormatText(x, StringTable.StringTable.GetString2(418236),
                                                PrinterSetup.Join(new[]
@@ -195,18 +195,18 @@ namespace Dalratra.Forms.Reports
                                                    StringTable.StringTable.GetString2(129142), FilterValue,
                                                    StringTable.StringTable.GetString2(418254), FilterValue,
                                                    StringTable.StringTable.GetString2(418286)
-                                               }, PrinterSetup.Default),
-                                               PublisherHolder.Default);
+                                               }, PrinterSetup.Concat),
+                                               PublisherHolder.ReplaceCall);
                 x = PublisherHolder.FormatText(x, StringTable.StringTable.GetString2(418312),
-                                               StringTable.StringTable.GetString2(418330), PublisherHolder.Default);
+                                               StringTable.StringTable.GetString2(418330), PublisherHolder.ReplaceCall);
                 x = PublisherHolder.FormatText(x, StringTable.StringTable.GetString2(418366),
-                                               StringTable.StringTable.GetString2(418382), PublisherHolder.Default);
+                                               StringTable.StringTable.GetString2(418382), PublisherHolder.ReplaceCall);
                 x = PublisherHolder.FormatText(x, StringTable.StringTable.GetString2(418418),
-                                               UploadLimiter.MergeText(FilterValue, StringTable.StringTable.GetString2(418446), UploadLimiter.Default),
-                                               PublisherHolder.Default);
+                                               UploadLimiter.MergeText(FilterValue, StringTable.StringTable.GetString2(418446), UploadLimiter.Concat),
+                                               PublisherHolder.ReplaceCall);
                 x = PublisherHolder.FormatText(x, StringTable.StringTable.GetString2(418472),
-                                               UploadLimiter.MergeText(FilterValue, StringTable.StringTable.GetString2(418498), UploadLimiter.Default),
-                                               PublisherHolder.Default);
+                                               UploadLimiter.MergeText(FilterValue, StringTable.StringTable.GetString2(418498), UploadLimiter.Concat),
+                                               PublisherHolder.ReplaceCall);
             }
             return x;
         }
@@ -216,8 +216,8 @@ namespace Dalratra.Forms.Reports
             string q = "";
             foreach (string code in pendingCodes)
             {
-                if (!Functions.NoText(q)) q = UploadLimiter.MergeText(q, StringTable.StringTable.GetString2(8702), UploadLimiter.Default);
-                q = SlotHolderD.Combine(q, StringTable.StringTable.GetString2(1402), code, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
+                if (!Functions.NoText(q)) q = UploadLimiter.MergeText(q, StringTable.StringTable.GetString2(8702), UploadLimiter.Concat);
+                q = SlotHolderD.Combine(q, StringTable.StringTable.GetString2(1402), code, StringTable.StringTable.GetString2(8254), SlotHolderD.ConcatOperation);
             }
             return q;
         }

@@ -42,7 +42,7 @@ namespace Dalratra.Forms.Reports
                 Strings.GetString2(1570678), subStatment,
                 Strings.GetString2(1573376), AddMore(),
                 Strings.GetString2(1573410), AddOrders()
-            }, PrinterSetup.Separator2);
+            }, PrinterSetup.Concat);
             return result;
         }
         private string AddOrders()
@@ -57,19 +57,19 @@ namespace Dalratra.Forms.Reports
                     xorVal = Strings.GetString2(1577908);
                 if (this[Strings.GetString2(1577882)])
                 {
-                    if (ProductCategories.Compare(xorVal, ProductCategories.Delimiter) > 1)
-                        xorVal = UploadLimiter.MergeText(xorVal, Strings.GetString2(130158), UploadLimiter.MergeMode);
-                    xorVal = UploadLimiter.MergeText(xorVal, Strings.GetString2(1577936), UploadLimiter.MergeMode);
+                    if (ProductCategories.Compare(xorVal, ProductCategories.Length) > 1)
+                        xorVal = UploadLimiter.MergeText(xorVal, Strings.GetString2(130158), UploadLimiter.Concat);
+                    xorVal = UploadLimiter.MergeText(xorVal, Strings.GetString2(1577936), UploadLimiter.Concat);
                 }
                 if (this[Strings.GetString2(1570662)])
                 {
-                    if (ProductCategories.Compare(xorVal, ProductCategories.Delimiter) > 1)
-                        xorVal = UploadLimiter.MergeText(xorVal, Strings.GetString2(130158), UploadLimiter.MergeMode);
-                    xorVal = UploadLimiter.MergeText(xorVal, Strings.GetString2(1577964), UploadLimiter.MergeMode);
+                    if (ProductCategories.Compare(xorVal, ProductCategories.Length) > 1)
+                        xorVal = UploadLimiter.MergeText(xorVal, Strings.GetString2(130158), UploadLimiter.Concat);
+                    xorVal = UploadLimiter.MergeText(xorVal, Strings.GetString2(1577964), UploadLimiter.Concat);
                 }
                 // Reaching here means at least one of the three flags is on, so xorVal is never
                 // empty at this point.
-                result = SlotHolderD.Concat(result, Strings.GetString2(1402), xorVal, Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(1402), xorVal, Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             }
             // Same rule for this pair: both on or both off adds nothing. Exactly one being on
             // picks one of the two conditions.
@@ -84,8 +84,8 @@ namespace Dalratra.Forms.Reports
                 // The joiner is added only when a condition already exists, so the first condition
                 // never starts with one.
                 if (!Dalratra.Classes.Functions.NoText(result))
-                    result = UploadLimiter.MergeText(result, Strings.GetString2(8702), UploadLimiter.MergeMode);
-                result = SlotHolderD.Concat(result, Strings.GetString2(1402), xorVal, Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                    result = UploadLimiter.MergeText(result, Strings.GetString2(8702), UploadLimiter.Concat);
+                result = SlotHolderD.Concat(result, Strings.GetString2(1402), xorVal, Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             }
             // Format takes its value by ref, so the dates go through this local. The control
             // values are never handed to it, and the +1 shift below leaves eLprTDate unchanged.
@@ -96,23 +96,23 @@ namespace Dalratra.Forms.Reports
             if (eLprFDate.DateValue > 2.0)
             {
                 if (!Dalratra.Classes.Functions.NoText(result))
-                    result = UploadLimiter.MergeText(result, Strings.GetString2(8702), UploadLimiter.MergeMode);
+                    result = UploadLimiter.MergeText(result, Strings.GetString2(8702), UploadLimiter.Concat);
                 dateFromReport = eLprFDate.DateValue;
-                result = SlotHolderD.Concat(result, Strings.GetString2(1578118), SessionToken.Format(ref dateFromReport, SessionToken.DecimalPattern), Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(1578118), SessionToken.Format(ref dateFromReport, SessionToken.ToStringCall), Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             }
             if (eLprTDate.DateValue > 2.0)
             {
                 if (!Dalratra.Classes.Functions.NoText(result))
-                    result = UploadLimiter.MergeText(result, Strings.GetString2(8702), UploadLimiter.MergeMode);
+                    result = UploadLimiter.MergeText(result, Strings.GetString2(8702), UploadLimiter.Concat);
                 // The upper bound is sent one day past the chosen date; a to-date of 44008 goes
                 // out as 44009.
                 dateFromReport = eLprTDate.DateValue + 1.0;
-                result = SlotHolderD.Concat(result, Strings.GetString2(1578158), SessionToken.Format(ref dateFromReport, SessionToken.DecimalPattern), Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(1578158), SessionToken.Format(ref dateFromReport, SessionToken.ToStringCall), Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             }
             // The prefix is added only when at least one condition was built. With no choice or
             // date set, the method returns empty text.
             if (!Dalratra.Classes.Functions.NoText(result))
-                result = UploadLimiter.MergeText(Strings.GetString2(18716), result, UploadLimiter.MergeMode);
+                result = UploadLimiter.MergeText(Strings.GetString2(18716), result, UploadLimiter.Concat);
             return result;
         }
         private string AddMore()
@@ -122,20 +122,20 @@ namespace Dalratra.Forms.Reports
             string result = Strings.GetString2(1578196),
                 code = JoinCheckedItems(Strings.GetString2(380092));
             if (!Dalratra.Classes.Functions.NoText(code))
-                result = SlotHolderD.Concat(result, Strings.GetString2(19388), code, Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(19388), code, Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             code = GetCheckedCondition(Strings.GetString2(31634));
             if (!Dalratra.Classes.Functions.NoText(code))
-                result = SlotHolderD.Concat(result, Strings.GetString2(19388), code, Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(19388), code, Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             if (!SRCustomer.IsEmpty)
-                result = SlotHolderD.Concat(result, Strings.GetString2(699582), ("" + SRCustomer.Value).Replace("'", "''"), Strings.GetString2(2094), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(699582), ("" + SRCustomer.Value).Replace("'", "''"), Strings.GetString2(2094), SlotHolderD.ConcatOperation);
             if (!SRAcs.IsEmpty)
-                result = SlotHolderD.Concat(result, Strings.GetString2(19388), Dalratra.Classes.DatabaseValues.AgentsGroupCondition(SRAcs.Value, Strings.GetString2(145844)), Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(19388), Dalratra.Classes.DatabaseValues.AgentsGroupCondition(SRAcs.Value, Strings.GetString2(145844)), Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             if (!SRcosts.IsEmpty)
-                result = SlotHolderD.Concat(result, Strings.GetString2(19388), Dalratra.Classes.DatabaseValues.CostCenterCondition(SRcosts.Value, Strings.GetString2(30210)), Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(19388), Dalratra.Classes.DatabaseValues.CostCenterCondition(SRcosts.Value, Strings.GetString2(30210)), Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             if (!SRProject.IsEmpty)
-                result = SlotHolderD.Concat(result, Strings.GetString2(19388), Dalratra.Classes.DatabaseValues.ProjectsCondition(SRProject.Value, Strings.GetString2(36596)), Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(19388), Dalratra.Classes.DatabaseValues.ProjectsCondition(SRProject.Value, Strings.GetString2(36596)), Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             if (!SRBranch.IsEmpty)
-                result = SlotHolderD.Concat(result, Strings.GetString2(19388), Dalratra.Classes.DatabaseValues.BranchsCondition(SRBranch.Value, Strings.GetString2(36484)), Strings.GetString2(8254), SlotHolderD.FilterOptions);
+                result = SlotHolderD.Concat(result, Strings.GetString2(19388), Dalratra.Classes.DatabaseValues.BranchsCondition(SRBranch.Value, Strings.GetString2(36484)), Strings.GetString2(8254), SlotHolderD.ConcatOperation);
             return result;
         }
         /// <summary>
@@ -147,35 +147,35 @@ namespace Dalratra.Forms.Reports
             TBReader tb = Dalratra.Classes.Functions.GetTBReader(GetReportStatement(), DataAccessingType.ReadOnly);
             // tb.Count is applied to the grid rows before any cell is written. The loop writes by
             // tb.CurrentRowIndex and relies on those rows existing.
-            SlotHolderBB.Apply(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), tb.Count, SlotHolderBB.Slot06);
+            SlotHolderBB.Apply(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), tb.Count, SlotHolderBB.Count);
             while (tb.Read())
             {
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578240), PropertyHolder.CellOptions), tb[Strings.GetString2(12672)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578282), PropertyHolder.CellOptions), tb[Strings.GetString2(1578282)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578308), PropertyHolder.CellOptions), tb[Strings.GetString2(1578308)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(502740), PropertyHolder.CellOptions), tb[Strings.GetString2(66242)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(25270), PropertyHolder.CellOptions), tb[Strings.GetString2(25270)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(31634), PropertyHolder.CellOptions), tb[Strings.GetString2(31634)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(33522), PropertyHolder.CellOptions), tb[Strings.GetString2(145942)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(420694), PropertyHolder.CellOptions), tb[Strings.GetString2(420694)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(32190), PropertyHolder.CellOptions), tb[Strings.GetString2(32190)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(32044), PropertyHolder.CellOptions), tb[Strings.GetString2(32044)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(11838), PropertyHolder.CellOptions), tb.GetDouble(Strings.GetString2(1578338)), CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(744642), PropertyHolder.CellOptions), tb[Strings.GetString2(1578368)], CellWriter.DefaultStyle2);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578240), PropertyHolder.Item), tb[Strings.GetString2(12672)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578282), PropertyHolder.Item), tb[Strings.GetString2(1578282)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578308), PropertyHolder.Item), tb[Strings.GetString2(1578308)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(502740), PropertyHolder.Item), tb[Strings.GetString2(66242)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(25270), PropertyHolder.Item), tb[Strings.GetString2(25270)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(31634), PropertyHolder.Item), tb[Strings.GetString2(31634)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(33522), PropertyHolder.Item), tb[Strings.GetString2(145942)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(420694), PropertyHolder.Item), tb[Strings.GetString2(420694)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(32190), PropertyHolder.Item), tb[Strings.GetString2(32190)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(32044), PropertyHolder.Item), tb[Strings.GetString2(32044)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(11838), PropertyHolder.Item), tb.GetDouble(Strings.GetString2(1578338)), CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(744642), PropertyHolder.Item), tb[Strings.GetString2(1578368)], CellWriter.Value);
                 // This cell and the next one use the same sum of two columns, here as a ratio of
                 // AmountField.Value and below as the plain amount. Change both terms together.
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(31902), PropertyHolder.CellOptions), Dalratra.Classes.Functions.Ratio(tb.GetDouble(Strings.GetString2(12514)) + tb.GetDouble(Strings.GetString2(12478)), AmountField.Value), CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578390), PropertyHolder.CellOptions), (tb.GetDouble(Strings.GetString2(12514)) + tb.GetDouble(Strings.GetString2(12478))), CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578418), PropertyHolder.CellOptions), tb[Strings.GetString2(1578418)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(679626), PropertyHolder.CellOptions), tb[Strings.GetString2(1578442)], CellWriter.DefaultStyle2);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(31902), PropertyHolder.Item), Dalratra.Classes.Functions.Ratio(tb.GetDouble(Strings.GetString2(12514)) + tb.GetDouble(Strings.GetString2(12478)), AmountField.Value), CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578390), PropertyHolder.Item), (tb.GetDouble(Strings.GetString2(12514)) + tb.GetDouble(Strings.GetString2(12478))), CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578418), PropertyHolder.Item), tb[Strings.GetString2(1578418)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(679626), PropertyHolder.Item), tb[Strings.GetString2(1578442)], CellWriter.Value);
                 // Ratio of this column against AmountField.Value; the next line writes the raw
                 // value of the same column.
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(35076), PropertyHolder.CellOptions), Dalratra.Classes.Functions.Ratio(tb.GetDouble(Strings.GetString2(35076)), AmountField.Value), CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578462), PropertyHolder.CellOptions), tb[Strings.GetString2(35076)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578482), PropertyHolder.CellOptions), tb[Strings.GetString2(1578482)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(189714), PropertyHolder.CellOptions), tb[Strings.GetString2(189714)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1577992), PropertyHolder.CellOptions), tb[Strings.GetString2(1578512)], CellWriter.DefaultStyle2);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(138496), PropertyHolder.CellOptions), tb[Strings.GetString2(1578546)], CellWriter.DefaultStyle2);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(35076), PropertyHolder.Item), Dalratra.Classes.Functions.Ratio(tb.GetDouble(Strings.GetString2(35076)), AmountField.Value), CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578462), PropertyHolder.Item), tb[Strings.GetString2(35076)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1578482), PropertyHolder.Item), tb[Strings.GetString2(1578482)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(189714), PropertyHolder.Item), tb[Strings.GetString2(189714)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(1577992), PropertyHolder.Item), tb[Strings.GetString2(1578512)], CellWriter.Value);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), tb.CurrentRowIndex, Strings.GetString2(138496), PropertyHolder.Item), tb[Strings.GetString2(1578546)], CellWriter.Value);
             }
         }
         #endregion Constructors
@@ -202,7 +202,7 @@ namespace Dalratra.Forms.Reports
             AddField(Strings.GetString2(33522), Strings.GetString2(33522), true);
             AddField(Strings.GetString2(1578482), Strings.GetString2(1578578), true);
             AddField(Strings.GetString2(31634), Strings.GetString2(567638), true, DatabaseProperties.ShortDateFormat);
-            MenuItems.SetFlag(AddField(Strings.GetString2(1578240), Strings.GetString2(777740), true), false, MenuItems.RefreshItem);
+            MenuItems.SetFlag(AddField(Strings.GetString2(1578240), Strings.GetString2(777740), true), false, MenuItems.Checked);
             AddField(Strings.GetString2(189714), Strings.GetString2(333448), true, DatabaseProperties.ShortDateFormat);
             AddField(Strings.GetString2(420694), Strings.GetString2(13206), false, DatabaseProperties.ValuesFormat);
             AddField(Strings.GetString2(32190), Strings.GetString2(32144), false, DatabaseProperties.ValuesFormat);

@@ -13,8 +13,8 @@ namespace Dalratra.Forms.Reports
         private void FillFooter()
         {
             double Value = 0;
-            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Footer, InstanceHolder59.Cells), ControlInitializer.FirstAction);
-            ControlInitializer.Apply(UpsilonStateHolder.GetColumns(ReportGrid.Footer, UpsilonStateHolder.Rows), ControlInitializer.SecondAction);
+            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Footer, InstanceHolder59.Rows), ControlInitializer.ClearCall);
+            ControlInitializer.Apply(UpsilonStateHolder.GetColumns(ReportGrid.Footer, UpsilonStateHolder.ColsProperty), ControlInitializer.ClearCall);
             ReportGrid.FooterValuesType = ReportGridFooterValues.Col0TermCol1Value;
             double Sales = 0;
             string savedSection;
@@ -61,8 +61,8 @@ namespace Dalratra.Forms.Reports
                 GrandTotal += tb.GetDouble(StringTable.StringTable.GetString2(1189406));
                 ReportGrid.AddFooterValue(Term(tb.GetString(StringTable.StringTable.GetString2(24382))), tb.GetDouble(StringTable.StringTable.GetString2(1189406)) / AmountField.Value, DatabaseProperties.ValuesFormat);
             }
-            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Header, InstanceHolder59.Cells), ControlInitializer.FirstAction);
-            if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), ProductCategories.Two) > 0) CellValueSetter.SetCellValue2(CalendarView.GetItem(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.Rows), 0, CalendarView.HeaderCellIndex), null, CellValueSetter.NullValue);
+            ControlInitializer.Apply(InstanceHolder59.GetRows(ReportGrid.Header, InstanceHolder59.Rows), ControlInitializer.ClearCall);
+            if (ProductCategories.Compare(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.ColsProperty), ProductCategories.Count) > 0) CellValueSetter.SetCellValue2(CalendarView.GetItem(UpsilonStateHolder.GetColumns(ReportGrid.Header, UpsilonStateHolder.ColsProperty), 0, CalendarView.Item), null, CellValueSetter.Tag);
             if (SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.LabelText).Length > 0) AddHeaderText2(0, SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.SearchText) + StringTable.StringTable.GetString2(12032) + SearchTextReader.ToUpperText(FirstSearch, SearchTextReader.LabelText));
             if (SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.LabelText).Length > 0) AddHeaderText2(0, SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.SearchText) + StringTable.StringTable.GetString2(12032) + SearchTextReader.ToUpperText(SecondSearch, SearchTextReader.LabelText));
             CurrentSection = StringTable.StringTable.GetString2(380092);

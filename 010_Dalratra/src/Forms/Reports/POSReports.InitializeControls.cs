@@ -65,8 +65,8 @@ namespace Dalratra.Forms.Reports
             this.TbConsts.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             this.TbConsts.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             this.TbConsts.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            this.TbConsts.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
-            this.TbConsts.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
+            this.TbConsts.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+            this.TbConsts.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
             this.TbConsts.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbConsts.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.CaptionGradientEndColor);
             this.TbConsts.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -76,8 +76,8 @@ namespace Dalratra.Forms.Reports
             this.TbConsts.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbConsts.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbConsts.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            this.TbConsts.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.CaptionFore);
-            this.TbConsts.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.CaptionFore);
+            this.TbConsts.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+            this.TbConsts.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
             this.TbConsts.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             this.TbConsts.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbConsts.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
@@ -112,8 +112,8 @@ namespace Dalratra.Forms.Reports
             this.TbMoreOptions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             this.TbMoreOptions.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             this.TbMoreOptions.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            this.TbMoreOptions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
-            this.TbMoreOptions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
+            this.TbMoreOptions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+            this.TbMoreOptions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
             this.TbMoreOptions.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbMoreOptions.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.CaptionGradientEndColor);
             this.TbMoreOptions.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -123,14 +123,14 @@ namespace Dalratra.Forms.Reports
             this.TbMoreOptions.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbMoreOptions.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbMoreOptions.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            this.TbMoreOptions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.CaptionFore);
-            this.TbMoreOptions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.CaptionFore);
+            this.TbMoreOptions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+            this.TbMoreOptions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
             this.TbMoreOptions.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             this.TbMoreOptions.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbMoreOptions.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
             // TbMoreOptions is given its slot setting after its colours and before the panels that
             // follow.
-            SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Slot18);
+            SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Visible);
             // 
             // OptionsGroup
             // 
@@ -146,8 +146,8 @@ namespace Dalratra.Forms.Reports
             this.TbConditions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             this.TbConditions.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             this.TbConditions.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            this.TbConditions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
-            this.TbConditions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
+            this.TbConditions.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+            this.TbConditions.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
             this.TbConditions.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbConditions.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.CaptionGradientEndColor);
             this.TbConditions.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -157,8 +157,8 @@ namespace Dalratra.Forms.Reports
             this.TbConditions.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbConditions.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             this.TbConditions.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            this.TbConditions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.CaptionFore);
-            this.TbConditions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.CaptionFore);
+            this.TbConditions.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+            this.TbConditions.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
             this.TbConditions.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             this.TbConditions.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             this.TbConditions.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
@@ -171,8 +171,8 @@ namespace Dalratra.Forms.Reports
             this.GrOthers.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             this.GrOthers.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             this.GrOthers.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            this.GrOthers.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
-            this.GrOthers.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.CaptionFore);
+            this.GrOthers.CustomColors.CaptionCloseIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+            this.GrOthers.CustomColors.CaptionExpandIcon = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
             this.GrOthers.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             this.GrOthers.CustomColors.CaptionGradientEnd = ColorResolver.Apply(ColorResolver.CaptionGradientEndColor);
             this.GrOthers.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -182,8 +182,8 @@ namespace Dalratra.Forms.Reports
             this.GrOthers.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             this.GrOthers.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             this.GrOthers.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            this.GrOthers.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.CaptionFore);
-            this.GrOthers.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.CaptionFore);
+            this.GrOthers.CustomColors.CaptionSelectedText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
+            this.GrOthers.CustomColors.CaptionText = ColorResolver.Apply(ColorResolver.ActiveCaptionText);
             this.GrOthers.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             this.GrOthers.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             this.GrOthers.CustomColors.InnerBorderColor = ColorResolver.Apply(ColorResolver.InnerBorder);
@@ -217,9 +217,9 @@ namespace Dalratra.Forms.Reports
             // Empty defaults mean the picker starts with no record chosen. IsNeeded = false lets
             // the report run with it left blank.
             this.FirstSearch.DefaultKey = "";
-            CommandHolder.Apply(this.FirstSearch, StringTable.StringTable.GetString2(1191192), CommandHolder.Theta);
+            CommandHolder.Apply(this.FirstSearch, StringTable.StringTable.GetString2(1191192), CommandHolder.Id);
             this.FirstSearch.IsNeeded = false;
-            CommandHolder.Apply(this.FirstSearch, StringTable.StringTable.GetString2(31252), CommandHolder.Sigma);
+            CommandHolder.Apply(this.FirstSearch, StringTable.StringTable.GetString2(31252), CommandHolder.KeyTip);
             // The pickers and bounds are stacked at x = 13, at y = 41, 78, 113 and 144. Inserting
             // a field means shifting the ones below it.
             this.FirstSearch.Location = new System.Drawing.Point(13, 41);
@@ -241,7 +241,7 @@ namespace Dalratra.Forms.Reports
             this.FirstSearch.Size = new System.Drawing.Size(206, 21);
             // Tab indices 31 to 34 follow the vertical order of the fields in this panel.
             this.FirstSearch.TabIndex = 31;
-            GammaFourStateHolder.Apply(this.FirstSearch, 162, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.FirstSearch, 162, GammaFourStateHolder.TextEditorWidth);
             this.FirstSearch.Value = "";
             this.FirstSearch.Word = StringTable.StringTable.GetString2(379398);
             // 
@@ -252,9 +252,9 @@ namespace Dalratra.Forms.Reports
             this.SecondSearch.AutoSetButtonLeft = true;
             this.SecondSearch.ClearOnNew = true;
             this.SecondSearch.DefaultKey = "";
-            CommandHolder.Apply(this.SecondSearch, StringTable.StringTable.GetString2(1191360), CommandHolder.Theta);
+            CommandHolder.Apply(this.SecondSearch, StringTable.StringTable.GetString2(1191360), CommandHolder.Id);
             this.SecondSearch.IsNeeded = false;
-            CommandHolder.Apply(this.SecondSearch, StringTable.StringTable.GetString2(31252), CommandHolder.Sigma);
+            CommandHolder.Apply(this.SecondSearch, StringTable.StringTable.GetString2(31252), CommandHolder.KeyTip);
             // Placed 37 pixels below FirstSearch: 41 + 37 = 78.
             this.SecondSearch.Location = new System.Drawing.Point(13, 78);
             this.SecondSearch.MaxLength = 256;
@@ -269,17 +269,17 @@ namespace Dalratra.Forms.Reports
             this.SecondSearch.SearchSource = StringTable.StringTable.GetString2(1191344);
             this.SecondSearch.Size = new System.Drawing.Size(206, 21);
             this.SecondSearch.TabIndex = 32;
-            GammaFourStateHolder.Apply(this.SecondSearch, 162, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.SecondSearch, 162, GammaFourStateHolder.TextEditorWidth);
             this.SecondSearch.Value = "";
             this.SecondSearch.Word = StringTable.StringTable.GetString2(379268);
             // 
             // FromNumber
             // 
-            FontStyleSetter.Apply(this.FromNumber, System.Drawing.FontStyle.Regular, FontStyleSetter.Style);
+            FontStyleSetter.Apply(this.FromNumber, System.Drawing.FontStyle.Regular, FontStyleSetter.FontStyle);
             ChatRoom.Apply(this.FromNumber, null, ChatRoom.Archived);
-            CommandHolder.Apply(this.FromNumber, StringTable.StringTable.GetString2(1191448), CommandHolder.Theta);
-            CommandHolder.Apply(this.FromNumber, StringTable.StringTable.GetString2(49756), CommandHolder.Sigma);
-            CommandHolder.Apply(this.FromNumber, StringTable.StringTable.GetString2(1191524), CommandHolder.Tau);
+            CommandHolder.Apply(this.FromNumber, StringTable.StringTable.GetString2(1191448), CommandHolder.Id);
+            CommandHolder.Apply(this.FromNumber, StringTable.StringTable.GetString2(49756), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.FromNumber, StringTable.StringTable.GetString2(1191524), CommandHolder.LabelText);
             // The numeric bounds sit below the two pickers: 78 + 21 = 99 is the bottom of
             // SecondSearch, and this field starts at 113.
             this.FromNumber.Location = new System.Drawing.Point(13, 113);
@@ -287,22 +287,22 @@ namespace Dalratra.Forms.Reports
             // The bound fields are 188 wide, narrower than the 206-wide pickers above them.
             this.FromNumber.Size = new System.Drawing.Size(188, 21);
             this.FromNumber.TabIndex = 33;
-            GammaFourStateHolder.Apply(this.FromNumber, 165, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.FromNumber, 165, GammaFourStateHolder.TextEditorWidth);
             this.FromNumber.Word = StringTable.StringTable.GetString2(1191524);
             // 
             // ToNumber
             // 
-            FontStyleSetter.Apply(this.ToNumber, System.Drawing.FontStyle.Regular, FontStyleSetter.Style);
+            FontStyleSetter.Apply(this.ToNumber, System.Drawing.FontStyle.Regular, FontStyleSetter.FontStyle);
             ChatRoom.Apply(this.ToNumber, null, ChatRoom.Archived);
-            CommandHolder.Apply(this.ToNumber, StringTable.StringTable.GetString2(1191568), CommandHolder.Theta);
-            CommandHolder.Apply(this.ToNumber, StringTable.StringTable.GetString2(49756), CommandHolder.Sigma);
-            CommandHolder.Apply(this.ToNumber, StringTable.StringTable.GetString2(1191644), CommandHolder.Tau);
+            CommandHolder.Apply(this.ToNumber, StringTable.StringTable.GetString2(1191568), CommandHolder.Id);
+            CommandHolder.Apply(this.ToNumber, StringTable.StringTable.GetString2(49756), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.ToNumber, StringTable.StringTable.GetString2(1191644), CommandHolder.LabelText);
             // Placed 31 pixels below FromNumber: 113 + 31 = 144.
             this.ToNumber.Location = new System.Drawing.Point(13, 144);
             this.ToNumber.Name = StringTable.StringTable.GetString2(1191666);
             this.ToNumber.Size = new System.Drawing.Size(188, 21);
             this.ToNumber.TabIndex = 33;
-            GammaFourStateHolder.Apply(this.ToNumber, 165, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.ToNumber, 165, GammaFourStateHolder.TextEditorWidth);
             this.ToNumber.Word = StringTable.StringTable.GetString2(1191644);
             // 
             // ExtraSearch
@@ -311,11 +311,11 @@ namespace Dalratra.Forms.Reports
             // The cost-center picker below uses the same CostomFilter setting as this field.
             this.ExtraSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.ExtraSearch.DefaultValue = "";
-            CommandHolder.Apply(this.ExtraSearch, StringTable.StringTable.GetString2(1191684), CommandHolder.Theta);
+            CommandHolder.Apply(this.ExtraSearch, StringTable.StringTable.GetString2(1191684), CommandHolder.Id);
             this.ExtraSearch.IsNeeded = false;
             this.ExtraSearch.IsUnique = false;
-            CommandHolder.Apply(this.ExtraSearch, StringTable.StringTable.GetString2(32290), CommandHolder.Sigma);
-            CommandHolder.Apply(this.ExtraSearch, StringTable.StringTable.GetString2(300768), CommandHolder.Tau);
+            CommandHolder.Apply(this.ExtraSearch, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.ExtraSearch, StringTable.StringTable.GetString2(300768), CommandHolder.LabelText);
             // This field sits at x = 8, unlike the others at 13, and well below ToNumber, which
             // ends at 144 + 21 = 165.
             this.ExtraSearch.Location = new System.Drawing.Point(8, 340);
@@ -333,7 +333,7 @@ namespace Dalratra.Forms.Reports
             // Text and Value are set separately. The initial Text is display content only, and
             // Value starts empty.
             this.ExtraSearch.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.ExtraSearch, 126, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.ExtraSearch, 126, GammaFourStateHolder.TextEditorWidth);
             this.ExtraSearch.Value = "";
             this.ExtraSearch.ValueEquation = "";
             this.ExtraSearch.Word = StringTable.StringTable.GetString2(300768);
@@ -343,11 +343,11 @@ namespace Dalratra.Forms.Reports
             this.CostCenterSearch.ClearOnNew = true;
             this.CostCenterSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.CostCenterSearch.DefaultValue = "";
-            CommandHolder.Apply(this.CostCenterSearch, StringTable.StringTable.GetString2(1191776), CommandHolder.Theta);
+            CommandHolder.Apply(this.CostCenterSearch, StringTable.StringTable.GetString2(1191776), CommandHolder.Id);
             this.CostCenterSearch.IsNeeded = false;
             this.CostCenterSearch.IsUnique = false;
             // An empty string is passed here, where the other fields pass a string-table entry.
-            CommandHolder.Apply(this.CostCenterSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.CostCenterSearch, "", CommandHolder.KeyTip);
             // The picker sits below its caption: the label ends at 37 + 20 = 57, and the picker
             // starts at 60.
             this.CostCenterSearch.Location = new System.Drawing.Point(16, 60);
@@ -365,7 +365,7 @@ namespace Dalratra.Forms.Reports
             // 1.
             this.CostCenterSearch.TabIndex = 0;
             this.CostCenterSearch.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.CostCenterSearch, 112, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.CostCenterSearch, 112, GammaFourStateHolder.TextEditorWidth);
             this.CostCenterSearch.Value = "";
             this.CostCenterSearch.ValueEquation = "";
             // Word is left empty here, while the label above carries the caption through its own
@@ -374,8 +374,8 @@ namespace Dalratra.Forms.Reports
             // 
             // CostCenterLabel
             // 
-            SlotHolderV.Apply(this.CostCenterLabel, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(this.CostCenterLabel, StringTable.StringTable.GetString2(1191852), CommandHolder.Theta);
+            SlotHolderV.Apply(this.CostCenterLabel, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(this.CostCenterLabel, StringTable.StringTable.GetString2(1191852), CommandHolder.Id);
             this.CostCenterLabel.Location = new System.Drawing.Point(11, 37);
             this.CostCenterLabel.Name = StringTable.StringTable.GetString2(3590);
             this.CostCenterLabel.Size = new System.Drawing.Size(166, 20);

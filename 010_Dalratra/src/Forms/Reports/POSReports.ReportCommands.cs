@@ -76,17 +76,17 @@ namespace Dalratra.Forms.Reports
                 ProgramLanguage.Term(StringTable.StringTable.GetString2(11838)),
                 150,
                 DatabaseProperties.ValuesFormat);
-            SlotHolderBB.SetCount(InstanceHolder59.GetRows(this.ReportGrid.Details, InstanceHolder59.Slot01), _reader.Count, SlotHolderBB.Slot06);
+            SlotHolderBB.SetCount(InstanceHolder59.GetRows(this.ReportGrid.Details, InstanceHolder59.Rows), _reader.Count, SlotHolderBB.Count);
             while (_reader.Read())
             {
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(31606), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(31606), PropertyHolder.ItemProperty),
                     _reader[StringTable.StringTable.GetString2(1177696)],
-                    CellWriter.Contrast);
+                    CellWriter.Value);
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(12134), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(12134), PropertyHolder.ItemProperty),
                     _reader[StringTable.StringTable.GetString2(12134)],
-                    CellWriter.Contrast);
+                    CellWriter.Value);
             }
             SlotHolderBB.SetCount(MapMarker.GetTarget(this.ReportGrid.Details, MapMarker.Primary), 1, SlotHolderBB.Slot11);
             this.FillFooter();
@@ -205,25 +205,25 @@ namespace Dalratra.Forms.Reports
                 ProgramLanguage.Term(StringTable.StringTable.GetString2(35304)),
                 150,
                 DatabaseProperties.ValuesFormat);
-            SlotHolderBB.SetCount(InstanceHolder59.GetRows(this.ReportGrid.Details, InstanceHolder59.Slot01), _reader.Count, SlotHolderBB.Slot06);
+            SlotHolderBB.SetCount(InstanceHolder59.GetRows(this.ReportGrid.Details, InstanceHolder59.Rows), _reader.Count, SlotHolderBB.Count);
             while (_reader.Read())
             {
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(31606), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(31606), PropertyHolder.ItemProperty),
                     _reader[StringTable.StringTable.GetString2(31634)],
-                    CellWriter.Contrast);
+                    CellWriter.Value);
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(12134), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(12134), PropertyHolder.ItemProperty),
                     _reader[StringTable.StringTable.GetString2(12134)],
-                    CellWriter.Contrast);
+                    CellWriter.Value);
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(32882), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(32882), PropertyHolder.ItemProperty),
                     _reader[StringTable.StringTable.GetString2(89256)],
-                    CellWriter.Contrast);
+                    CellWriter.Value);
                 CellWriter.SetCellValue2(
-                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(35348), PropertyHolder.Default),
+                    PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ReportGrid.Details, GridAccess.CellsKey), _reader.CurrentRowIndex, StringTable.StringTable.GetString2(35348), PropertyHolder.ItemProperty),
                     _reader[StringTable.StringTable.GetString2(35348)],
-                    CellWriter.Contrast);
+                    CellWriter.Value);
             }
             SlotHolderBB.SetCount(MapMarker.GetTarget(this.ReportGrid.Details, MapMarker.Primary), 1, SlotHolderBB.Slot11);
             this.FillFooter();

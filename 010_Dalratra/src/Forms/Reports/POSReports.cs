@@ -148,10 +148,10 @@ namespace Dalratra.Forms.Reports
 
         private void PrepareReport(string c)
         {
-            ControlInitializer.Run(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), ControlInitializer.FirstAction);
-            ControlInitializer.Run(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), ControlInitializer.SecondAction);
+            ControlInitializer.Run(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), ControlInitializer.ClearCall);
+            ControlInitializer.Run(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), ControlInitializer.ClearCall);
 
-            ControlInitializer.Run(InstanceHolder59.GetRows(ReportGrid.Footer, InstanceHolder59.Cells), ControlInitializer.SecondAction);
+            ControlInitializer.Run(InstanceHolder59.GetRows(ReportGrid.Footer, InstanceHolder59.Rows), ControlInitializer.ClearCall);
             CommandHolder.Apply(this, c, CommandHolder.TextProperty);
         }
 

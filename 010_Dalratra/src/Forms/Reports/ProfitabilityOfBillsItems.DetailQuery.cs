@@ -43,7 +43,7 @@ namespace Dalratra.Forms.Reports
                 BuildConditionalFilter(Sql(30110), Sql(354708)), Sql(5004),
                 BuildConditionalFilter(Sql(30160), Sql(354824)),
                 Sql(431302), ColumnName, Sql(431324), FormattedRate(), Sql(431146)
-            }, PrinterSetup.Default);
+            }, PrinterSetup.Concat);
         }
 
         private string BuildSqlQuery()
@@ -60,7 +60,7 @@ namespace Dalratra.Forms.Reports
                     sMessage = PrinterSetup.Join(new[]
                     {
                         Sql(5004), ColumnName, Sql(431110), FormattedRate(), Sql(431146)
-                    }, PrinterSetup.Default);
+                    }, PrinterSetup.Concat);
                     break;
 
                 case PriceType.LastPurchasePrice:
@@ -77,7 +77,7 @@ namespace Dalratra.Forms.Reports
                             Sql(431390), ColumnName, Sql(431324), FormattedRate(),
                             Sql(431506), ColumnName, Sql(431324), FormattedRate(),
                             Sql(431622)
-                        }, PrinterSetup.Default);
+                        }, PrinterSetup.Concat);
                     }
                     break;
 
@@ -95,7 +95,7 @@ namespace Dalratra.Forms.Reports
                             Sql(431742), ColumnName, Sql(431324), FormattedRate(),
                             Sql(431858), ColumnName, Sql(431324), FormattedRate(),
                             Sql(431974)
-                        }, PrinterSetup.Default);
+                        }, PrinterSetup.Concat);
                     }
                     break;
 
@@ -117,7 +117,7 @@ namespace Dalratra.Forms.Reports
                         sMessage = PrinterSetup.Join(new[]
                         {
                             Sql(432082), ColumnName, Sql(432144), ColumnName, Sql(431324), FormattedRate(), Sql(431146)
-                        }, PrinterSetup.Default);
+                        }, PrinterSetup.Concat);
                     }
 
                     // FIFO always leaves compact mode off, even on the summary branch, unlike last
@@ -136,7 +136,7 @@ namespace Dalratra.Forms.Reports
                     {
                         Sql(412422), PeriodCombo.Value, Sql(432270), PeriodCombo.Value,
                         Sql(432318), PeriodCombo.Value, Sql(432368)
-                    }, PrinterSetup.Default);
+                    }, PrinterSetup.Concat);
                     break;
             }
 

@@ -14,7 +14,7 @@ namespace Dalratra.Forms.Reports
     {
         private void LoadData()
         {
-            IsCompact = ProductCategories.Compare(PeriodCombo, ProductCategories.Pharmacy) < 7;
+            IsCompact = ProductCategories.Compare(PeriodCombo, ProductCategories.SelectedIndex) < 7;
             billsTable = Functions.GetTable(ReportTitle, DataAccessingType.ReportDatabase);
             ProfitTable = Functions.GetTable(BuildReportQuery, DataAccessingType.ReportDatabase);
             // ResultView is rebuilt over the newly loaded ProfitTable, so the view never keeps
@@ -31,54 +31,54 @@ namespace Dalratra.Forms.Reports
         private string GetFilterCondition()
         {
             string StrFilterCondition = "";
-            string CFilterByOtherFields = LocalSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297534), UploadLimiter.Instance));
+            string CFilterByOtherFields = LocalSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297534), UploadLimiter.Concat));
             // The first source condition is wrapped and included only when it produces text.
-            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Length) > 0)
             {
-                StrFilterCondition = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), InstanceHolder26.Slot01);
+                StrFilterCondition = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), InstanceHolder26.Concat);
             }
 
             // The second to fourth source conditions are each added only when they produce text.
             // They follow whatever the first step left in place.
-            CFilterByOtherFields = BuildDateRangeCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297566), UploadLimiter.Instance));
-            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Produce) > 0)
+            CFilterByOtherFields = BuildDateRangeCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297566), UploadLimiter.Concat));
+            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Length) > 0)
             {
                 StrFilterCondition = AppendCondition(StrFilterCondition, CFilterByOtherFields);
             }
 
-            CFilterByOtherFields = LocalThirdSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297692), UploadLimiter.Instance));
-            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Produce) > 0)
+            CFilterByOtherFields = LocalThirdSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(297692), UploadLimiter.Concat));
+            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Length) > 0)
             {
                 StrFilterCondition = AppendCondition(StrFilterCondition, CFilterByOtherFields);
             }
 
-            CFilterByOtherFields = LocalFourthSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(418950), UploadLimiter.Instance));
-            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Produce) > 0)
+            CFilterByOtherFields = LocalFourthSourceCondition(UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(418950), UploadLimiter.Concat));
+            if (ProductCategories.Compare(CFilterByOtherFields, ProductCategories.Length) > 0)
             {
                 StrFilterCondition = AppendCondition(StrFilterCondition, CFilterByOtherFields);
             }
 
-            if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(AccountSearch.Value, ProductCategories.Length) > 0)
             {
                 StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432414, AccountSearch.Value);
             }
-            if (ProductCategories.Compare(SupplierSearch.Value, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(SupplierSearch.Value, ProductCategories.Length) > 0)
             {
                 StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432460, SupplierSearch.Value);
             }
-            if (ProductCategories.Compare(storeSearch.Value, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(storeSearch.Value, ProductCategories.Length) > 0)
             {
-                StrFilterCondition = AppendCondition(StrFilterCondition, Dalratra.Classes.DatabaseValues.GroupCondition(storeSearch.Value, UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(432490), UploadLimiter.Instance)));
+                StrFilterCondition = AppendCondition(StrFilterCondition, Dalratra.Classes.DatabaseValues.GroupCondition(storeSearch.Value, UploadLimiter.MergeText(ColumnName, StringTable.StringTable.GetString2(432490), UploadLimiter.Concat)));
             }
-            if (ProductCategories.Compare(BranchSearch.Value, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(BranchSearch.Value, ProductCategories.Length) > 0)
             {
                 StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432514, BranchSearch.Value);
             }
-            if (ProductCategories.Compare(ProductSearch.Value, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(ProductSearch.Value, ProductCategories.Length) > 0)
             {
                 StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432544, ProductSearch.Value);
             }
-            if (ProductCategories.Compare(DateSearch.Value, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(DateSearch.Value, ProductCategories.Length) > 0)
             {
                 StrFilterCondition = AppendFieldCondition(StrFilterCondition, 432574, DateSearch.Value);
             }
@@ -97,7 +97,7 @@ namespace Dalratra.Forms.Reports
 
             // The leading text from key 18716 is added once and only when at least one clause
             // exists, so an empty filter stays empty.
-            if (ProductCategories.Compare(StrFilterCondition, ProductCategories.Produce) > 0) StrFilterCondition = UploadLimiter.MergeText(StringTable.StringTable.GetString2(18716), StrFilterCondition, UploadLimiter.Instance);
+            if (ProductCategories.Compare(StrFilterCondition, ProductCategories.Length) > 0) StrFilterCondition = UploadLimiter.MergeText(StringTable.StringTable.GetString2(18716), StrFilterCondition, UploadLimiter.Concat);
             return StrFilterCondition;
         }
 
@@ -108,11 +108,11 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private string AppendCondition(string StrFilterCondition, string CFilterByOtherFields)
         {
-            if (ProductCategories.Compare(StrFilterCondition, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(StrFilterCondition, ProductCategories.Length) > 0)
             {
-                return SlotHolderD.Combine(StrFilterCondition, StringTable.StringTable.GetString2(432402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), SlotHolderD.Primary);
+                return SlotHolderD.Combine(StrFilterCondition, StringTable.StringTable.GetString2(432402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), SlotHolderD.ConcatOperation);
             }
-            return InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), InstanceHolder26.Slot01);
+            return InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1402), CFilterByOtherFields, StringTable.StringTable.GetString2(8254), InstanceHolder26.Concat);
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.Reports
             // The first clause gets no joining text and the later ones do, so the branch depends
             // on whether anything has been built yet. On an empty filter the result starts with
             // the opening text from key 1402, the same opening AppendCondition uses.
-            if (ProductCategories.Compare(StrFilterCondition, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(StrFilterCondition, ProductCategories.Length) > 0)
             {
                 parts = new string[6];
                 parts[0] = StrFilterCondition;
@@ -145,7 +145,7 @@ namespace Dalratra.Forms.Reports
                 parts[3] = EscapeSqlText(FieldValue);
                 parts[4] = StringTable.StringTable.GetString2(2094);
             }
-            return PrinterSetup.Join(parts, PrinterSetup.Default);
+            return PrinterSetup.Join(parts, PrinterSetup.Concat);
         }
 
         private static string EscapeSqlText(string value)

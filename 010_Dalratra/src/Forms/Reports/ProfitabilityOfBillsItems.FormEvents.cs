@@ -18,8 +18,8 @@ namespace Dalratra.Forms.Reports
     {
         private void ResetCombos(object c, EventArgs e)
         {
-            GammaFourStateHolder.Apply(PeriodCombo, 0, GammaFourStateHolder.ComboValue);
-            SlotHolderV.Apply(optionCombo, false, SlotHolderV.CheckedProperty);
+            GammaFourStateHolder.Apply(PeriodCombo, 0, GammaFourStateHolder.SelectedIndex);
+            SlotHolderV.Apply(optionCombo, false, SlotHolderV.Visible);
         }
 
         private void ShowItemTip(object c, EventArgs e)
@@ -28,7 +28,7 @@ namespace Dalratra.Forms.Reports
             if (n == null) return;
             // The hint appears only when the period text matches one of these two entries. Any
             // other choice returns without a hint.
-            if (!StringMatcher.MatchesText(n, StringTable.GetString2(385880), StringMatcher.Ordinal) && !StringMatcher.MatchesText(n, StringTable.GetString2(385918), StringMatcher.Ordinal)) return;
+            if (!StringMatcher.MatchesText(n, StringTable.GetString2(385880), StringMatcher.EqualsOperation) && !StringMatcher.MatchesText(n, StringTable.GetString2(385918), StringMatcher.EqualsOperation)) return;
             ShowTip(PeriodCombo, Translator.Term(StringTable.GetString2(434168)));
         }
         private void AddSearchLinks(object c, EventArgs e)

@@ -19,7 +19,7 @@ namespace Dalratra.Forms.Reports
             get
             {
                 string str = (InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(421110),
-                    BuildCondition(), StringTable.StringTable.GetString2(425046), InstanceHolder26.Slot01
+                    BuildCondition(), StringTable.StringTable.GetString2(425046), InstanceHolder26.Concat
                     ));
 
                 return str;
@@ -60,13 +60,13 @@ namespace Dalratra.Forms.Reports
             {
                 // A separator is added only once the list already holds text, so no separator
                 // leads the list; with one field the result has no separator.
-                if (ProductCategories.Compare(columns, ProductCategories.Produce) > 1)
-                    columns = UploadLimiter.MergeText(columns, StringTable.StringTable.GetString2(5004), UploadLimiter.Handler);
+                if (ProductCategories.Compare(columns, ProductCategories.Length) > 1)
+                    columns = UploadLimiter.MergeText(columns, StringTable.StringTable.GetString2(5004), UploadLimiter.Concat);
 
                 // Each field is prefixed with ColumnName and the same joining fragment, so every
                 // column refers to the same source.
                 columns = SlotHolderD.Combine(columns, ColumnName, StringTable.StringTable.GetString2(8414),
-                    field, SlotHolderD.Primary);
+                    field, SlotHolderD.ConcatOperation);
             }
 
             return columns;
@@ -87,7 +87,7 @@ namespace Dalratra.Forms.Reports
                 // between select columns.
                 string end = (InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(5004),
                     reportFields.GetFieldStatament(1, ColumnName),
-                    StringTable.StringTable.GetString2(427818), InstanceHolder26.Slot01
+                    StringTable.StringTable.GetString2(427818), InstanceHolder26.Concat
                     ));
 
                 string r = "";
@@ -116,7 +116,7 @@ namespace Dalratra.Forms.Reports
                                 StringTable.StringTable.GetString2(428162), ColumnName,
                                 StringTable.StringTable.GetString2(428196), ColumnName,
                                 StringTable.StringTable.GetString2(428310), GetFilterCondition()
-                            }, PrinterSetup.Default));
+                            }, PrinterSetup.Concat));
                         break;
                     case PriceType.LastPurchasePrice:
                         // Last purchase costs are refreshed before the query is built, just as
@@ -131,7 +131,7 @@ namespace Dalratra.Forms.Reports
                                 StringTable.StringTable.GetString2(428388), ColumnName,
                                 StringTable.StringTable.GetString2(428502), ColumnName,
                                 StringTable.StringTable.GetString2(428310), GetFilterCondition()
-                            }, PrinterSetup.Default));
+                            }, PrinterSetup.Concat));
                         break;
                     case PriceType.CostAverage:
                         // Average costs are refreshed before the query is built; FIFO and cost by
@@ -146,7 +146,7 @@ namespace Dalratra.Forms.Reports
                                 StringTable.StringTable.GetString2(428688), ColumnName,
                                 StringTable.StringTable.GetString2(428802), ColumnName,
                                 StringTable.StringTable.GetString2(428310), GetFilterCondition()
-                            }, PrinterSetup.Default));
+                            }, PrinterSetup.Concat));
                         break;
                     // FIFO uses the same join fragments as saved cost price; only the saved cost
                     // branch refreshes stored costs first.
@@ -159,7 +159,7 @@ namespace Dalratra.Forms.Reports
                                 StringTable.StringTable.GetString2(428162), ColumnName,
                                 StringTable.StringTable.GetString2(428196), ColumnName,
                                 StringTable.StringTable.GetString2(428310), GetFilterCondition()
-                            }, PrinterSetup.Default));
+                            }, PrinterSetup.Concat));
                         break;
                     case PriceType.CostByDate:
                         r = (PrinterSetup.Join(new string[]
@@ -171,7 +171,7 @@ namespace Dalratra.Forms.Reports
                                 StringTable.StringTable.GetString2(428988), ColumnName,
                                 StringTable.StringTable.GetString2(429102), ColumnName,
                                 StringTable.StringTable.GetString2(428310), GetFilterCondition()
-                            }, PrinterSetup.Default));
+                            }, PrinterSetup.Concat));
                         break;
                     // Any other price type uses a shorter tail with its own fragments and one
                     // fewer ColumnName insertion than the other branches.
@@ -184,14 +184,14 @@ namespace Dalratra.Forms.Reports
                                 StringTable.StringTable.GetString2(429288), ColumnName,
                                 StringTable.StringTable.GetString2(429328), ColumnName,
                                 StringTable.StringTable.GetString2(429440), GetFilterCondition()
-                            }, PrinterSetup.Default));
+                            }, PrinterSetup.Concat));
                         break;
                 }
 
                 // The finished query is wrapped in a fixed outer prefix and suffix after the
                 // switch, so every cost method gets the same wrapping.
                 r = (InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(429510), r,
-                    StringTable.StringTable.GetString2(431058), InstanceHolder26.Slot01));
+                    StringTable.StringTable.GetString2(431058), InstanceHolder26.Concat));
 
                 return r;
             }
@@ -206,7 +206,7 @@ namespace Dalratra.Forms.Reports
             if (DatabaseProperties.GeneralProperties.GetBoolean(query))
             {
                 return (InstanceHolder26.Concatenate(ColumnName, StringTable.StringTable.GetString2(8414), t,
-                    InstanceHolder26.Slot01));
+                    InstanceHolder26.Concat));
             }
             else return (StringTable.StringTable.GetString2(4992));
         }

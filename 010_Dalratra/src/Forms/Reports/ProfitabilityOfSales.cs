@@ -46,8 +46,8 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         public ProfitabilityOfSales()
         {
-            SlotHolderAM.AttachHandler(reportGrid.AddMenu(StringTable.StringTable.GetString2(380258), StringTable.StringTable.GetString2(145542)), new EventHandler(mnuDetails_Click), SlotHolderAM.MenuGroup);
-            SlotHolderAM.AttachHandler(reportGrid.AddMenu(StringTable.StringTable.GetString2(343960), StringTable.StringTable.GetString2(344004)), new EventHandler(mnuSaleDetails_Click), SlotHolderAM.MenuGroup);
+            SlotHolderAM.AttachHandler(reportGrid.AddMenu(StringTable.StringTable.GetString2(380258), StringTable.StringTable.GetString2(145542)), new EventHandler(mnuDetails_Click), SlotHolderAM.Click);
+            SlotHolderAM.AttachHandler(reportGrid.AddMenu(StringTable.StringTable.GetString2(343960), StringTable.StringTable.GetString2(344004)), new EventHandler(mnuSaleDetails_Click), SlotHolderAM.Click);
             InitializeComponent();
         }
 
@@ -57,8 +57,8 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void mnuDetails_Click(object sender, System.EventArgs e)
         {
-            if ((object)StateHolder28.Get(reportGrid.Details, StateHolder28.SelectedRowKey) != null)
-                Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(174560), 0, Dalratra.Classes.Functions.CString(TextProxy.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(reportGrid.Details, InstanceHolder59.Cells), ProductCategories.Compare(StateHolder28.Get(reportGrid.Details, StateHolder28.SelectedRowKey), ProductCategories.Zero), StateHolder72.CellFormat), TextProxy.RowKeyText)), "");
+            if ((object)StateHolder28.Get(reportGrid.Details, StateHolder28.CurRow) != null)
+                Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(174560), 0, Dalratra.Classes.Functions.CString(TextProxy.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(reportGrid.Details, InstanceHolder59.Rows), ProductCategories.Compare(StateHolder28.Get(reportGrid.Details, StateHolder28.CurRow), ProductCategories.Index), StateHolder72.Item), TextProxy.RowKeyText)), "");
         }
 
         /// <summary>
@@ -67,8 +67,8 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void mnuSaleDetails_Click(object sender, System.EventArgs e)
         {
-            if ((object)StateHolder28.Get(reportGrid.Details, StateHolder28.SelectedRowKey) != null)
-                Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(344146), 0, Dalratra.Classes.Functions.CString(TextProxy.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(reportGrid.Details, InstanceHolder59.Cells), ProductCategories.Compare(StateHolder28.Get(reportGrid.Details, StateHolder28.SelectedRowKey), ProductCategories.Zero), StateHolder72.CellFormat), TextProxy.RowKeyText)), "");
+            if ((object)StateHolder28.Get(reportGrid.Details, StateHolder28.CurRow) != null)
+                Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(344146), 0, Dalratra.Classes.Functions.CString(TextProxy.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(reportGrid.Details, InstanceHolder59.Rows), ProductCategories.Compare(StateHolder28.Get(reportGrid.Details, StateHolder28.CurRow), ProductCategories.Index), StateHolder72.Item), TextProxy.RowKeyText)), "");
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace Dalratra.Forms.Reports
         {
             // WhereCondition is a computed property, so each of its two uses rebuilds the text
             // from the current controls.
-            string SQLString = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1386886), WhereCondition, StringTable.StringTable.GetString2(1387234), WhereCondition, StringTable.StringTable.GetString2(1387776), GroupByCondition }, PrinterSetup.Separator2);
+            string SQLString = PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1386886), WhereCondition, StringTable.StringTable.GetString2(1387234), WhereCondition, StringTable.StringTable.GetString2(1387776), GroupByCondition }, PrinterSetup.Concat);
             // The caller owns the returned reader and must close it. CategoryReport closes it on
             // both the success and the error path.
             return Dalratra.Classes.Functions.GetReader(SQLString);
@@ -98,16 +98,16 @@ namespace Dalratra.Forms.Reports
             {
                 string xg = "";
                 string x = DateCondition;
-                if (ProductCategories.Compare(TextProxy.ToUpperText(x, TextProxy.DefaultPrefix), ProductCategories.Delimiter) > 0)
+                if (ProductCategories.Compare(TextProxy.ToUpperText(x, TextProxy.DefaultPrefix), ProductCategories.Length) > 0)
                 {
                     Dalratra.Classes.Functions.AddWhereOrAnd(ref xg);
-                    xg = SlotHolderD.Concat(xg, StringTable.StringTable.GetString2(1402), x, StringTable.StringTable.GetString2(8254), SlotHolderD.FilterOptions);
+                    xg = SlotHolderD.Concat(xg, StringTable.StringTable.GetString2(1402), x, StringTable.StringTable.GetString2(8254), SlotHolderD.ConcatOperation);
                 }
                 x = ReportSourcesText();
-                if (ProductCategories.Compare(TextProxy.ToUpperText(x, TextProxy.DefaultPrefix), ProductCategories.Delimiter) > 0)
+                if (ProductCategories.Compare(TextProxy.ToUpperText(x, TextProxy.DefaultPrefix), ProductCategories.Length) > 0)
                 {
                     Dalratra.Classes.Functions.AddWhereOrAnd(ref xg);
-                    xg = SlotHolderD.Concat(xg, StringTable.StringTable.GetString2(1402), x, StringTable.StringTable.GetString2(8254), SlotHolderD.FilterOptions);
+                    xg = SlotHolderD.Concat(xg, StringTable.StringTable.GetString2(1402), x, StringTable.StringTable.GetString2(8254), SlotHolderD.ConcatOperation);
                 }
                 return xg;
             }
@@ -126,14 +126,14 @@ namespace Dalratra.Forms.Reports
                 // The value is passed by ref to FileScanner.Reference below, so it has to be held
                 // in a local variable.
                 int SecurityLevel = Dalratra.Classes.DatabaseValues.SecurityLevelForItem();
-                xg = UploadLimiter.MergeText(group, FileScanner.Reference(ref SecurityLevel, FileScanner.Index2), UploadLimiter.MergeField);
+                xg = UploadLimiter.MergeText(group, FileScanner.Reference(ref SecurityLevel, FileScanner.ToStringCall), UploadLimiter.Concat);
                 // Doubling single quotes is the SQL escape for a quote inside a string literal.
                 // The product value is escaped this way before it goes into the text.
-                if (ProductCategories.Compare(srhProduct.Value, ProductCategories.Delimiter) > 0) xg = SlotHolderD.Concat(xg, StringTable.StringTable.GetString2(1389384), srhProduct.Value.Replace("'", "''"), StringTable.StringTable.GetString2(1378), SlotHolderD.FilterOptions);
+                if (ProductCategories.Compare(srhProduct.Value, ProductCategories.Length) > 0) xg = SlotHolderD.Concat(xg, StringTable.StringTable.GetString2(1389384), srhProduct.Value.Replace("'", "''"), StringTable.StringTable.GetString2(1378), SlotHolderD.ConcatOperation);
                 // The group value is handed to GroupCondition unchanged. Product and group are
                 // normally not both set, because each search box clears the other when it gets a
                 // value, but these two checks are independent of each other.
-                if (ProductCategories.Compare(srhGroup.Value, ProductCategories.Delimiter) > 0) xg = InstanceHolder26.Concatenate(xg, StringTable.StringTable.GetString2(8702), Dalratra.Classes.DatabaseValues.GroupCondition(srhGroup.Value, StringTable.StringTable.GetString2(560044)), InstanceHolder26.DefaultFilter);
+                if (ProductCategories.Compare(srhGroup.Value, ProductCategories.Length) > 0) xg = InstanceHolder26.Concatenate(xg, StringTable.StringTable.GetString2(8702), Dalratra.Classes.DatabaseValues.GroupCondition(srhGroup.Value, StringTable.StringTable.GetString2(560044)), InstanceHolder26.Concat);
                 return xg;
             }
         }
@@ -149,35 +149,35 @@ namespace Dalratra.Forms.Reports
             // The comparisons below are ordinal, so the item text must match the column key
             // exactly, including case.
             string DataSource = TextProxy.ToUpperText(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), TextProxy.Slot06);
-            if (DataSource != null && StringMatcher.MatchesText(DataSource, StringTable.StringTable.GetString2(61854), StringMatcher.Ordinal))
+            if (DataSource != null && StringMatcher.MatchesText(DataSource, StringTable.StringTable.GetString2(61854), StringMatcher.EqualsOperation))
             {
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(61854), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560070), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560128), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(61854), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560070), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560128), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
             }
-            else if (DataSource != null && StringMatcher.MatchesText(DataSource, StringTable.StringTable.GetString2(181390), StringMatcher.Ordinal))
+            else if (DataSource != null && StringMatcher.MatchesText(DataSource, StringTable.StringTable.GetString2(181390), StringMatcher.EqualsOperation))
             {
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(181390), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560188), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560246), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(181390), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560188), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560246), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
             }
-            else if (DataSource != null && StringMatcher.MatchesText(DataSource, StringTable.StringTable.GetString2(181256), StringMatcher.Ordinal))
+            else if (DataSource != null && StringMatcher.MatchesText(DataSource, StringTable.StringTable.GetString2(181256), StringMatcher.EqualsOperation))
             {
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(181256), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560306), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560368), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(181256), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560306), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560368), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
             }
-            else if (DataSource != null && StringMatcher.MatchesText(DataSource, StringTable.StringTable.GetString2(181062), StringMatcher.Ordinal))
+            else if (DataSource != null && StringMatcher.MatchesText(DataSource, StringTable.StringTable.GetString2(181062), StringMatcher.EqualsOperation))
             {
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(181062), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560432), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560492), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(181062), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560432), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560492), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
             }
             else
             {
                 // Any other choice sets only its own column, looked up with the item text as the
                 // key.
-                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), TextProxy.ToUpperText(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), TextProxy.Slot06), FieldHolder.KeyField), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Epsilon), InstanceHolder67.Slot13);
+                InstanceHolder67.SetFlag(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), TextProxy.ToUpperText(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), TextProxy.Slot06), FieldHolder.Item), WorkbookHolder.MoveNext(ItemCheckedAccessor.GetItem(e, ItemCheckedAccessor.ItemField), WorkbookHolder.Checked), InstanceHolder67.Visible);
             }
         }
 
@@ -191,83 +191,83 @@ namespace Dalratra.Forms.Reports
         private void prepareGrid()
         {
             InstanceHolder67.SetFlag(ValidatorHolder.Get(reportGrid.Details, ValidatorHolder.Primary), true, InstanceHolder67.Slot01);
-            InstanceHolder80.SetAlignment(ScrollState.Get(SharedStateAw.Get(reportGrid.Details, SharedStateAw.HeaderField), ScrollState.Horizontal), TenTec.Windows.iGridLib.iGContentAlignment.MiddleCenter, InstanceHolder80.Alignment2);
+            InstanceHolder80.SetAlignment(ScrollState.Get(SharedStateAw.Get(reportGrid.Details, SharedStateAw.HeaderField), ScrollState.Horizontal), TenTec.Windows.iGridLib.iGContentAlignment.MiddleCenter, InstanceHolder80.ContentAlignment);
             // Columns are looked up by key throughout the form, so the old columns are cleared
             // first to keep each key once.
             reportGrid.ClearCols();
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(25644), Translator.Term(StringTable.StringTable.GetString2(25644)), 150, MessageHolder.ColumnField);
-            InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), 100, MessageHolder.ColumnField), false, InstanceHolder67.Slot13);
-            InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), 150, MessageHolder.ColumnField), false, InstanceHolder67.Slot13);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), 150, MessageHolder.ColumnField);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(90058), Translator.Term(StringTable.StringTable.GetString2(90058)), 150, MessageHolder.ColumnField);
-            InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(380986), Translator.Term(StringTable.StringTable.GetString2(381008)), 100, MessageHolder.ColumnField), false, InstanceHolder67.Slot13);
-            InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(45230), Translator.Term(StringTable.StringTable.GetString2(381032)), 150, MessageHolder.ColumnField), false, InstanceHolder67.Slot13);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), 100, MessageHolder.ColumnField);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(25644), Translator.Term(StringTable.StringTable.GetString2(25644)), 150, MessageHolder.Add);
+            InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), 100, MessageHolder.Add), false, InstanceHolder67.Visible);
+            InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), 150, MessageHolder.Add), false, InstanceHolder67.Visible);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), 150, MessageHolder.Add);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(90058), Translator.Term(StringTable.StringTable.GetString2(90058)), 150, MessageHolder.Add);
+            InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(380986), Translator.Term(StringTable.StringTable.GetString2(381008)), 100, MessageHolder.Add), false, InstanceHolder67.Visible);
+            InstanceHolder67.SetFlag(MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(45230), Translator.Term(StringTable.StringTable.GetString2(381032)), 150, MessageHolder.Add), false, InstanceHolder67.Visible);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(26258), Translator.Term(StringTable.StringTable.GetString2(26258)), 100, MessageHolder.Add);
             // Index 8 starts the numeric blocks. The group captions in header row 1 begin at
             // each block start (8, 12, 16 up to 36).
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560554), Translator.Term(StringTable.StringTable.GetString2(22378)), SlotHolder22.Slot1);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560584), Translator.Term(StringTable.StringTable.GetString2(12098)), SlotHolder22.Slot1);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235154), Translator.Term(StringTable.StringTable.GetString2(12134)), SlotHolder22.Slot1);
-            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(112480), StringTable.StringTable.GetString2(112480), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560612), Translator.Term(StringTable.StringTable.GetString2(22378)), SlotHolder22.Slot1);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560644), Translator.Term(StringTable.StringTable.GetString2(12098)), SlotHolder22.Slot1);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235212), Translator.Term(StringTable.StringTable.GetString2(12134)), SlotHolder22.Slot1);
-            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235178), StringTable.StringTable.GetString2(235178), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560684), Translator.Term(StringTable.StringTable.GetString2(33276)), SlotHolder22.Slot1);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560718), Translator.Term(StringTable.StringTable.GetString2(12098)), SlotHolder22.Slot1);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560804), Translator.Term(StringTable.StringTable.GetString2(12134)), SlotHolder22.Slot1);
-            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235574), StringTable.StringTable.GetString2(235178), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235318), Translator.Term(StringTable.StringTable.GetString2(560832)), SlotHolder22.Slot1);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560858), Translator.Term(StringTable.StringTable.GetString2(551888)), SlotHolder22.Slot1);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(420928), Translator.Term(StringTable.StringTable.GetString2(420954)), SlotHolder22.Slot1);
-            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235238), StringTable.StringTable.GetString2(235238), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(61854), Translator.Term(StringTable.StringTable.GetString2(90522)), SlotHolder22.Slot1);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560070), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, MessageHolder.ColumnField);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560128), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, MessageHolder.ColumnField);
-            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235334), StringTable.StringTable.GetString2(235334), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(181390), Translator.Term(StringTable.StringTable.GetString2(90522)), SlotHolder22.Slot1);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560188), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, MessageHolder.ColumnField);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560246), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, MessageHolder.ColumnField);
-            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235398), StringTable.StringTable.GetString2(235398), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(181256), Translator.Term(StringTable.StringTable.GetString2(90522)), SlotHolder22.Slot1);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560306), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, MessageHolder.ColumnField);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560368), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, MessageHolder.ColumnField);
-            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235462), StringTable.StringTable.GetString2(235462), SlotHolder22.Slot1), false, InstanceHolder67.Slot13);
-            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(181062), Translator.Term(StringTable.StringTable.GetString2(90522)), SlotHolder22.Slot1);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560432), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, MessageHolder.ColumnField);
-            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560492), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, MessageHolder.ColumnField);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560554), Translator.Term(StringTable.StringTable.GetString2(22378)), SlotHolder22.Add);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560584), Translator.Term(StringTable.StringTable.GetString2(12098)), SlotHolder22.Add);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235154), Translator.Term(StringTable.StringTable.GetString2(12134)), SlotHolder22.Add);
+            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(112480), StringTable.StringTable.GetString2(112480), SlotHolder22.Add), false, InstanceHolder67.Visible);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560612), Translator.Term(StringTable.StringTable.GetString2(22378)), SlotHolder22.Add);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560644), Translator.Term(StringTable.StringTable.GetString2(12098)), SlotHolder22.Add);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235212), Translator.Term(StringTable.StringTable.GetString2(12134)), SlotHolder22.Add);
+            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235178), StringTable.StringTable.GetString2(235178), SlotHolder22.Add), false, InstanceHolder67.Visible);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560684), Translator.Term(StringTable.StringTable.GetString2(33276)), SlotHolder22.Add);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560718), Translator.Term(StringTable.StringTable.GetString2(12098)), SlotHolder22.Add);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560804), Translator.Term(StringTable.StringTable.GetString2(12134)), SlotHolder22.Add);
+            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235574), StringTable.StringTable.GetString2(235178), SlotHolder22.Add), false, InstanceHolder67.Visible);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235318), Translator.Term(StringTable.StringTable.GetString2(560832)), SlotHolder22.Add);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560858), Translator.Term(StringTable.StringTable.GetString2(551888)), SlotHolder22.Add);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(420928), Translator.Term(StringTable.StringTable.GetString2(420954)), SlotHolder22.Add);
+            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235238), StringTable.StringTable.GetString2(235238), SlotHolder22.Add), false, InstanceHolder67.Visible);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(61854), Translator.Term(StringTable.StringTable.GetString2(90522)), SlotHolder22.Add);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560070), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, MessageHolder.Add);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560128), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, MessageHolder.Add);
+            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235334), StringTable.StringTable.GetString2(235334), SlotHolder22.Add), false, InstanceHolder67.Visible);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(181390), Translator.Term(StringTable.StringTable.GetString2(90522)), SlotHolder22.Add);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560188), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, MessageHolder.Add);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560246), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, MessageHolder.Add);
+            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235398), StringTable.StringTable.GetString2(235398), SlotHolder22.Add), false, InstanceHolder67.Visible);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(181256), Translator.Term(StringTable.StringTable.GetString2(90522)), SlotHolder22.Add);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560306), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, MessageHolder.Add);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560368), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, MessageHolder.Add);
+            InstanceHolder67.SetFlag(SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235462), StringTable.StringTable.GetString2(235462), SlotHolder22.Add), false, InstanceHolder67.Visible);
+            SlotHolder22.AddNumberColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(181062), Translator.Term(StringTable.StringTable.GetString2(90522)), SlotHolder22.Add);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560432), Translator.Term(StringTable.StringTable.GetString2(560908)), 100, MessageHolder.Add);
+            MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560492), Translator.Term(StringTable.StringTable.GetString2(560948)), 100, MessageHolder.Add);
             this.reportGrid.Details.LoadStyle();
             // Adds the second header row. The captions below address header row 1, which exists
             // only after this call.
-            SlotHolder17.AddRow(SortOrder2.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), SortOrder2.RowsField), SlotHolder17.Slot1);
+            SlotHolder17.AddRow(SortOrder2.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), SortOrder2.RowsField), SlotHolder17.Add);
             // Columns 0 to 7 span both header rows because they have no group caption above them.
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 0, StateHolder19.Value01), 2, StateHolder92.Value14);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 1, StateHolder19.Value01), 2, StateHolder92.Value14);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 2, StateHolder19.Value01), 2, StateHolder92.Value14);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 3, StateHolder19.Value01), 2, StateHolder92.Value14);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 4, StateHolder19.Value01), 2, StateHolder92.Value14);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 5, StateHolder19.Value01), 2, StateHolder92.Value14);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 6, StateHolder19.Value01), 2, StateHolder92.Value14);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 7, StateHolder19.Value01), 2, StateHolder92.Value14);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 8, StateHolder19.Value01), 1, StateHolder92.Value14);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 0, StateHolder19.Item), 2, StateHolder92.SpanRows);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 1, StateHolder19.Item), 2, StateHolder92.SpanRows);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 2, StateHolder19.Item), 2, StateHolder92.SpanRows);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 3, StateHolder19.Item), 2, StateHolder92.SpanRows);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 4, StateHolder19.Item), 2, StateHolder92.SpanRows);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 5, StateHolder19.Item), 2, StateHolder92.SpanRows);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 6, StateHolder19.Item), 2, StateHolder92.SpanRows);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 7, StateHolder19.Item), 2, StateHolder92.SpanRows);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 0, 8, StateHolder19.Item), 1, StateHolder92.SpanRows);
             // Each group caption spans three columns from the given index. Consecutive captions
             // are four apart to match the column blocks.
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 8, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 8, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(65866)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 12, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 12, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(65880)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 16, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 16, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(33276)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 20, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 20, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(235318)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 24, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 24, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(61878)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 28, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 28, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(181414)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 32, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 32, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(192466)), CellValueSetter.Animations);
-            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 36, StateHolder19.Value01), 3, StateHolder92.Value15);
-            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 36, StateHolder19.Value01), Translator.Term(StringTable.StringTable.GetString2(181088)), CellValueSetter.Animations);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 8, StateHolder19.Item), 3, StateHolder92.SpanCols);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 8, StateHolder19.Item), Translator.Term(StringTable.StringTable.GetString2(65866)), CellValueSetter.Value);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 12, StateHolder19.Item), 3, StateHolder92.SpanCols);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 12, StateHolder19.Item), Translator.Term(StringTable.StringTable.GetString2(65880)), CellValueSetter.Value);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 16, StateHolder19.Item), 3, StateHolder92.SpanCols);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 16, StateHolder19.Item), Translator.Term(StringTable.StringTable.GetString2(33276)), CellValueSetter.Value);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 20, StateHolder19.Item), 3, StateHolder92.SpanCols);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 20, StateHolder19.Item), Translator.Term(StringTable.StringTable.GetString2(235318)), CellValueSetter.Value);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 24, StateHolder19.Item), 3, StateHolder92.SpanCols);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 24, StateHolder19.Item), Translator.Term(StringTable.StringTable.GetString2(61878)), CellValueSetter.Value);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 28, StateHolder19.Item), 3, StateHolder92.SpanCols);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 28, StateHolder19.Item), Translator.Term(StringTable.StringTable.GetString2(181414)), CellValueSetter.Value);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 32, StateHolder19.Item), 3, StateHolder92.SpanCols);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 32, StateHolder19.Item), Translator.Term(StringTable.StringTable.GetString2(192466)), CellValueSetter.Value);
+            StateHolder92.SetSpan(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 36, StateHolder19.Item), 3, StateHolder92.SpanCols);
+            CellValueSetter.SetCellValue2(StateHolder19.GetCell(RuleScope.Get(ZipArchive.Get(reportGrid.Details, ZipArchive.HeaderField), RuleScope.CellsField), 1, 36, StateHolder19.Item), Translator.Term(StringTable.StringTable.GetString2(181088)), CellValueSetter.Value);
         }
 
         /// <summary>
@@ -279,52 +279,52 @@ namespace Dalratra.Forms.Reports
         {
             // Choice keys are the grid column keys, which ChkFields_ItemChecked uses to find the
             // column again.
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(25644), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(25644), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(25644)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(49400), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(49400), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(49460)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(49440), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(49440), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(49482)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(146286), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(146286), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(146286)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(90058), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(90058), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(90058)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(380986), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(380986), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(381008)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(45230), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(45230), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(381032)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(26258), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(26258), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(26258)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(560554), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560554), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(560990)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(560584), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560584), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(561022)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(235154), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235154), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(561052)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(560612), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560612), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(561078)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(560644), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560644), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(561112)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(235212), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235212), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(561144)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(560684), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560684), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(33276)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(560718), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560718), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(561172)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(560804), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560804), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(561206)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(235318), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(235318), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(560832)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(560858), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(560858), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(551888)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(420928), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(420928), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(420954)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(61854), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(61854), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(61878)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(181390), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(181390), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(181414)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(181256), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(181256), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(192466)));
-            ChkFields.AddChoice(StringTable.StringTable.GetString2(181062), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.Rows), StringTable.StringTable.GetString2(181062), FieldHolder.KeyField), WorkbookHolder.Xi), Translator.Term(StringTable.StringTable.GetString2(181088)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(25644), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(25644), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(25644)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(49400), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(49400), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(49460)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(49440), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(49440), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(49482)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(146286), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(146286), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(146286)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(90058), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(90058), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(90058)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(380986), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(380986), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(381008)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(45230), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(45230), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(381032)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(26258), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(26258), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(26258)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(560554), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560554), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(560990)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(560584), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560584), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(561022)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(235154), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235154), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(561052)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(560612), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560612), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(561078)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(560644), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560644), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(561112)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(235212), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235212), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(561144)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(560684), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560684), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(33276)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(560718), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560718), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(561172)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(560804), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560804), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(561206)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(235318), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(235318), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(560832)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(560858), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(560858), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(551888)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(420928), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(420928), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(420954)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(61854), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(61854), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(61878)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(181390), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(181390), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(181414)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(181256), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(181256), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(192466)));
+            ChkFields.AddChoice(StringTable.StringTable.GetString2(181062), WorkbookHolder.MoveNext(FieldHolder.GetItem(UpsilonStateHolder.GetColumns(reportGrid.Details, UpsilonStateHolder.ColsProperty), StringTable.StringTable.GetString2(181062), FieldHolder.Item), WorkbookHolder.Visible), Translator.Term(StringTable.StringTable.GetString2(181088)));
             // Unit list with an int id and a display text. AddRowGrid reads the id: 0 takes the
             // level from each data row, and 1 uses the base columns with no division. Levels 2 and
             // 3 read the columns suffixed with that number, falling back to a lower level when the
             // row has no value for it. Keep these ids and AddRowGrid in step.
             System.Data.DataTable AT = new System.Data.DataTable();
-            ColumnAdder.Add(OmicronStateHolder.Get(AT, OmicronStateHolder.Instance01), StringTable.StringTable.GetString2(382176), ScoreBoard2.GetTypeByHandle(typeof(int).TypeHandle, ScoreBoard2.TypeHandleKey), ColumnAdder.AddField);
-            ColumnAdder.Add(OmicronStateHolder.Get(AT, OmicronStateHolder.Instance01), StringTable.StringTable.GetString2(174788), ScoreBoard2.GetTypeByHandle(typeof(string).TypeHandle, ScoreBoard2.TypeHandleKey), ColumnAdder.AddField);
+            ColumnAdder.Add(OmicronStateHolder.Get(AT, OmicronStateHolder.Columns), StringTable.StringTable.GetString2(382176), ScoreBoard2.GetTypeByHandle(typeof(int).TypeHandle, ScoreBoard2.GetTypeFromHandle), ColumnAdder.AddField);
+            ColumnAdder.Add(OmicronStateHolder.Get(AT, OmicronStateHolder.Columns), StringTable.StringTable.GetString2(174788), ScoreBoard2.GetTypeByHandle(typeof(string).TypeHandle, ScoreBoard2.GetTypeFromHandle), ColumnAdder.AddField);
             System.Data.DataRowCollection rows = SlotHolder02.GetRows(AT, SlotHolder02.RowsName);
             object[] values = { 0, Translator.Term(StringTable.StringTable.GetString2(75656)) };
-            InstanceHolder55.Add(rows, values, InstanceHolder55.Slot01);
+            InstanceHolder55.Add(rows, values, InstanceHolder55.AddCall);
 
             System.Data.DataRowCollection rows2 = SlotHolder02.GetRows(AT, SlotHolder02.RowsName);
             object[] values2 = { 1, Translator.Term(StringTable.StringTable.GetString2(78946)) };
-            InstanceHolder55.Add(rows2, values2, InstanceHolder55.Slot01);
+            InstanceHolder55.Add(rows2, values2, InstanceHolder55.AddCall);
 
             System.Data.DataRowCollection rows3 = SlotHolder02.GetRows(AT, SlotHolder02.RowsName);
             object[] values3 = { 2, Translator.Term(StringTable.StringTable.GetString2(78970)) };
-            InstanceHolder55.Add(rows3, values3, InstanceHolder55.Slot01);
+            InstanceHolder55.Add(rows3, values3, InstanceHolder55.AddCall);
 
             System.Data.DataRowCollection rows4 = SlotHolder02.GetRows(AT, SlotHolder02.RowsName);
             object[] values4 = { 3, Translator.Term(StringTable.StringTable.GetString2(78996)) };
-            InstanceHolder55.Add(rows4, values4, InstanceHolder55.Slot01);
+            InstanceHolder55.Add(rows4, values4, InstanceHolder55.AddCall);
 
             cmbUnit.LoadTable(AT, StringTable.StringTable.GetString2(174788), StringTable.StringTable.GetString2(382176));
             LoadBillsSources();
@@ -358,84 +358,84 @@ namespace Dalratra.Forms.Reports
         {
             // Every cell below is addressed by column key, so the keys used here must match those
             // created in prepareGrid.
-            TenTec.Windows.iGridLib.iGRow grdRow = RowFactory.GetGridRow(InstanceHolder59.GetRows(grd, InstanceHolder59.Cells), RowFactory.DefaultColumn);
+            TenTec.Windows.iGridLib.iGRow grdRow = RowFactory.GetGridRow(InstanceHolder59.GetRows(grd, InstanceHolder59.Rows), RowFactory.Add);
             double Profit = 0d;
             double Quantity = 0d;
-            string Id = Dalratra.Classes.Functions.CString(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(6330), RhoTwoStateHolder.Instance03));
-            CommandHolder.Apply(grdRow, Id, CommandHolder.Rho);
+            string Id = Dalratra.Classes.Functions.CString(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(6330), RhoTwoStateHolder.Item));
+            CommandHolder.Apply(grdRow, Id, CommandHolder.Key);
             // The steps below treat vals as one of the unit ids 0 to 3 loaded in FillChoices.
-            int vals = ProductCategories.Compare(cmbUnit, ProductCategories.IndexProperty);
+            int vals = ProductCategories.Compare(cmbUnit, ProductCategories.SelectedIndex);
             double dvd = 1d;
             // Fallback chain: level 3 drops to 2 when the row has no value in the first column
             // checked, then level 2 drops to 1 when the second column is empty. Example: level 3
             // with both empty ends at 1 and uses the base columns with no division.
             if (vals > 2)
             {
-                if (Dalratra.Classes.Functions.NoText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(180828), RhoTwoStateHolder.Instance03))) vals--;
+                if (Dalratra.Classes.Functions.NoText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(180828), RhoTwoStateHolder.Item))) vals--;
             }
             if (vals > 1)
             {
-                if (Dalratra.Classes.Functions.NoText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(180614), RhoTwoStateHolder.Instance03))) vals--;
+                if (Dalratra.Classes.Functions.NoText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(180614), RhoTwoStateHolder.Item))) vals--;
             }
             // Level 0 takes the level from the row itself. This runs after the fallback checks, so
             // a level read here is used without them.
             if (vals == 0)
             {
-                vals = (int)Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(224200), RhoTwoStateHolder.Instance03));
+                vals = (int)Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(224200), RhoTwoStateHolder.Item));
             }
             // The divisor column name is a fixed prefix joined with vals as formatted text, so
             // each level reads its own column. The unit name, the cell keyed by string 146286 and
             // the four price columns are named the same way.
             if (vals > 1)
             {
-                dvd = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(223794), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.FormatField), UploadLimiter.MergeField), RhoTwoStateHolder.Instance03));
+                dvd = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(223794), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.ToStringCall), UploadLimiter.Concat), RhoTwoStateHolder.Item));
             }
             // A missing or zero divisor becomes 1, so dvd is never zero in any division below.
             // Example: a divisor of 12 turns a quantity of 240 into 20.
             if (dvd == 0d) dvd = 1d;
             if (vals > 1)
             {
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(26258), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(26258), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.FormatField), UploadLimiter.MergeField), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(26258), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(26258), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.ToStringCall), UploadLimiter.Concat), RhoTwoStateHolder.Item), CellValueSetter.Value);
             }
-            else CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(26258), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(26258), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
+            else CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(26258), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(26258), RhoTwoStateHolder.Item), CellValueSetter.Value);
             // Rate and rate are the Ratio results for the two amount and quantity column pairs,
             // each divided by dvd, and rater is their difference. Example: Ratio results 60 and 84
             // with dvd 12 give Rate 5, rate 7 and rater 2.
-            double Rate = Dalratra.Classes.Functions.Ratio(Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561252), RhoTwoStateHolder.Instance03)), Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381158), RhoTwoStateHolder.Instance03))) / dvd;
-            double rate = Dalratra.Classes.Functions.Ratio(Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561276), RhoTwoStateHolder.Instance03)), Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Instance03))) / dvd;
+            double Rate = Dalratra.Classes.Functions.Ratio(Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561252), RhoTwoStateHolder.Item)), Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381158), RhoTwoStateHolder.Item))) / dvd;
+            double rate = Dalratra.Classes.Functions.Ratio(Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561276), RhoTwoStateHolder.Item)), Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Item))) / dvd;
             double rater = rate - Rate;
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560554), StateHolder67.ItemKey), QuantityText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381158), RhoTwoStateHolder.Instance03), dvd), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560584), StateHolder67.ItemKey), NumberFormatter2.Format(ref Rate, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(235154), StateHolder67.ItemKey), RatedText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561252), RhoTwoStateHolder.Instance03), dvd), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560612), StateHolder67.ItemKey), QuantityText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Instance03), dvd), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560644), StateHolder67.ItemKey), NumberFormatter2.Format(ref rate, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(235212), StateHolder67.ItemKey), RatedText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561276), RhoTwoStateHolder.Instance03), dvd), CellValueSetter.DefaultStyle2);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560554), StateHolder67.ItemKey), QuantityText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381158), RhoTwoStateHolder.Item), dvd), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560584), StateHolder67.ItemKey), NumberFormatter2.Format(ref Rate, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(235154), StateHolder67.ItemKey), RatedText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561252), RhoTwoStateHolder.Item), dvd), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560612), StateHolder67.ItemKey), QuantityText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Item), dvd), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560644), StateHolder67.ItemKey), NumberFormatter2.Format(ref rate, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(235212), StateHolder67.ItemKey), RatedText(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561276), RhoTwoStateHolder.Item), dvd), CellValueSetter.Value);
             // Profit holds the first quantity column minus the second, both divided by dvd.
             // Example: 150 and 30 with dvd 6 give 25 - 5 = 20. Only a value above zero fills the
             // price blocks below.
-            Profit = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381158), RhoTwoStateHolder.Instance03)) / dvd - Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Instance03)) / dvd;
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560684), StateHolder67.ItemKey), NumberFormatter2.Format(ref Profit, DatabaseProperties.QuantityFormat, NumberFormatter2.FormatField), CellValueSetter.DefaultStyle2);
+            Profit = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381158), RhoTwoStateHolder.Item)) / dvd - Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Item)) / dvd;
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560684), StateHolder67.ItemKey), NumberFormatter2.Format(ref Profit, DatabaseProperties.QuantityFormat, NumberFormatter2.FormatField), CellValueSetter.Value);
             // Quantity is parsed back from the two amount cells as they are displayed. It is
             // therefore already divided by dvd and NmbRate, and it carries the ValuesFormat
             // rounding into every figure built from it below.
-            Quantity = Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(235154), StateHolder67.ItemKey), SlotHolderA.Text2)) - Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(235212), StateHolder67.ItemKey), SlotHolderA.Text2));
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560804), StateHolder67.ItemKey), NumberFormatter2.Format(ref Quantity, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.DefaultStyle2);
-            TenTec.Windows.iGridLib.iGCell prod = StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560718), StateHolder67.ItemKey);
+            Quantity = Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(235154), StateHolder67.ItemKey), SlotHolderA.Text2)) - Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(235212), StateHolder67.ItemKey), SlotHolderA.Text2));
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560804), StateHolder67.ItemKey), NumberFormatter2.Format(ref Quantity, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.Value);
+            TenTec.Windows.iGridLib.iGCell prod = StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560718), StateHolder67.ItemKey);
             // Amount difference per unit of quantity difference, taken through Ratio.
             double val = Dalratra.Classes.Functions.Ratio(Quantity, Profit);
-            CellValueSetter.SetCellValue2(prod, NumberFormatter2.Format(ref val, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(235318), StateHolder67.ItemKey), NumberFormatter2.Format(ref rater, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.DefaultStyle2);
-            TenTec.Windows.iGridLib.iGCell prn = StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560858), StateHolder67.ItemKey);
+            CellValueSetter.SetCellValue2(prod, NumberFormatter2.Format(ref val, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(235318), StateHolder67.ItemKey), NumberFormatter2.Format(ref rater, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.Value);
+            TenTec.Windows.iGridLib.iGCell prn = StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560858), StateHolder67.ItemKey);
             // Rate already includes the division by dvd, so the second quantity column is used
             // undivided here and dvd enters only once. Example: Rate 2.5 and a quantity of 30 give
             // 75.
-            val = Rate * Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Instance03));
-            CellValueSetter.SetCellValue2(prn, NumberFormatter2.Format(ref val, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.DefaultStyle2);
-            TenTec.Windows.iGridLib.iGCell sal = StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(420928), StateHolder67.ItemKey);
+            val = Rate * Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Item));
+            CellValueSetter.SetCellValue2(prn, NumberFormatter2.Format(ref val, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.Value);
+            TenTec.Windows.iGridLib.iGCell sal = StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(420928), StateHolder67.ItemKey);
             // Summed over all rows into numDifferenceTotal. Example: rater 2 and a quantity of 30
             // give 60.
-            val = rater * Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Instance03));
-            CellValueSetter.SetCellValue2(sal, NumberFormatter2.Format(ref val, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.DefaultStyle2);
+            val = rater * Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(381172), RhoTwoStateHolder.Item));
+            CellValueSetter.SetCellValue2(sal, NumberFormatter2.Format(ref val, DatabaseProperties.ValuesFormat, NumberFormatter2.FormatField), CellValueSetter.Value);
 
             // The four price blocks are filled only when the quantity difference is above zero.
             // Otherwise their twelve cells stay empty for this row.
@@ -448,60 +448,60 @@ namespace Dalratra.Forms.Reports
                 // with a base price of 96 and dvd 12 gives 8.
                 if (vals > 1)
                 {
-                    data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(61854), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.FormatField), UploadLimiter.MergeField), RhoTwoStateHolder.Instance03));
-                    if (data == 0d) data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(61854), RhoTwoStateHolder.Instance03)) / dvd;
+                    data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(61854), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.ToStringCall), UploadLimiter.Concat), RhoTwoStateHolder.Item));
+                    if (data == 0d) data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(61854), RhoTwoStateHolder.Item)) / dvd;
                 }
-                else data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(61854), RhoTwoStateHolder.Instance03));
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(61854), StateHolder67.ItemKey), RatedValue(data, 1d), CellValueSetter.DefaultStyle2);
+                else data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(61854), RhoTwoStateHolder.Item));
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(61854), StateHolder67.ItemKey), RatedValue(data, 1d), CellValueSetter.Value);
                 // Price times the quantity difference, and the next cell shows that amount less
                 // Quantity. Example: price 8 and difference 10 give 80, and with Quantity 60 the
                 // next cell gets 20 before RatedValue divides by NmbRate.
                 totals = data * Profit;
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560070), StateHolder67.ItemKey), RatedValue(totals, 1d), CellValueSetter.DefaultStyle2);
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560128), StateHolder67.ItemKey), RatedValue(totals - Quantity, 1d), CellValueSetter.DefaultStyle2);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560070), StateHolder67.ItemKey), RatedValue(totals, 1d), CellValueSetter.Value);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560128), StateHolder67.ItemKey), RatedValue(totals - Quantity, 1d), CellValueSetter.Value);
                 // Same rule as the first block, applied to the second price column and its two
                 // companion cells. The third and fourth blocks repeat it.
                 if (vals > 1)
                 {
-                    data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(181390), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.FormatField), UploadLimiter.MergeField), RhoTwoStateHolder.Instance03));
-                    if (data == 0d) data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181390), RhoTwoStateHolder.Instance03)) / dvd;
+                    data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(181390), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.ToStringCall), UploadLimiter.Concat), RhoTwoStateHolder.Item));
+                    if (data == 0d) data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181390), RhoTwoStateHolder.Item)) / dvd;
                 }
-                else data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181390), RhoTwoStateHolder.Instance03));
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(181390), StateHolder67.ItemKey), RatedValue(data, 1d), CellValueSetter.DefaultStyle2);
+                else data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181390), RhoTwoStateHolder.Item));
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(181390), StateHolder67.ItemKey), RatedValue(data, 1d), CellValueSetter.Value);
                 totals = data * Profit;
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560188), StateHolder67.ItemKey), RatedValue(totals, 1d), CellValueSetter.DefaultStyle2);
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560246), StateHolder67.ItemKey), RatedValue(totals - Quantity, 1d), CellValueSetter.DefaultStyle2);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560188), StateHolder67.ItemKey), RatedValue(totals, 1d), CellValueSetter.Value);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560246), StateHolder67.ItemKey), RatedValue(totals - Quantity, 1d), CellValueSetter.Value);
                 if (vals > 1)
                 {
-                    data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(181256), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.FormatField), UploadLimiter.MergeField), RhoTwoStateHolder.Instance03));
-                    if (data == 0d) data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181256), RhoTwoStateHolder.Instance03)) / dvd;
+                    data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(181256), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.ToStringCall), UploadLimiter.Concat), RhoTwoStateHolder.Item));
+                    if (data == 0d) data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181256), RhoTwoStateHolder.Item)) / dvd;
                 }
-                else data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181256), RhoTwoStateHolder.Instance03));
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(181256), StateHolder67.ItemKey), RatedValue(data, 1d), CellValueSetter.DefaultStyle2);
+                else data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181256), RhoTwoStateHolder.Item));
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(181256), StateHolder67.ItemKey), RatedValue(data, 1d), CellValueSetter.Value);
                 totals = data * Profit;
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560306), StateHolder67.ItemKey), RatedValue(totals, 1d), CellValueSetter.DefaultStyle2);
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560368), StateHolder67.ItemKey), RatedValue(totals - Quantity, 1d), CellValueSetter.DefaultStyle2);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560306), StateHolder67.ItemKey), RatedValue(totals, 1d), CellValueSetter.Value);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560368), StateHolder67.ItemKey), RatedValue(totals - Quantity, 1d), CellValueSetter.Value);
                 if (vals > 1)
                 {
-                    data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(181062), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.FormatField), UploadLimiter.MergeField), RhoTwoStateHolder.Instance03));
-                    if (data == 0d) data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181062), RhoTwoStateHolder.Instance03)) / dvd;
+                    data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(181062), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.ToStringCall), UploadLimiter.Concat), RhoTwoStateHolder.Item));
+                    if (data == 0d) data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181062), RhoTwoStateHolder.Item)) / dvd;
                 }
-                else data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181062), RhoTwoStateHolder.Instance03));
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(181062), StateHolder67.ItemKey), RatedValue(data, 1d), CellValueSetter.DefaultStyle2);
+                else data = Dalratra.Classes.Functions.CNumber(RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(181062), RhoTwoStateHolder.Item));
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(181062), StateHolder67.ItemKey), RatedValue(data, 1d), CellValueSetter.Value);
                 totals = data * Profit;
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560432), StateHolder67.ItemKey), RatedValue(totals, 1d), CellValueSetter.DefaultStyle2);
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(560492), StateHolder67.ItemKey), RatedValue(totals - Quantity, 1d), CellValueSetter.DefaultStyle2);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560432), StateHolder67.ItemKey), RatedValue(totals, 1d), CellValueSetter.Value);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(560492), StateHolder67.ItemKey), RatedValue(totals - Quantity, 1d), CellValueSetter.Value);
             }
             // Text cells are written last. They do not depend on vals, except the cell keyed by
             // string 146286, which follows the same suffix rule as the unit name.
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(25644), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(25644), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(49400), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(49420), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(49440), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(46156), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
-            if (vals > 1) CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(146286), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(146286), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.FormatField), UploadLimiter.MergeField), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
-            else CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(146286), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(146286), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(90058), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(414852), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(380986), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561328), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
-            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(45230), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(45230), RhoTwoStateHolder.Instance03), CellValueSetter.DefaultStyle2);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(25644), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(25644), RhoTwoStateHolder.Item), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(49400), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(49420), RhoTwoStateHolder.Item), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(49440), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(46156), RhoTwoStateHolder.Item), CellValueSetter.Value);
+            if (vals > 1) CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(146286), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, UploadLimiter.MergeText(StringTable.StringTable.GetString2(146286), NumberFormatter.Format(ref vals, StringTable.StringTable.GetString2(10162), NumberFormatter.ToStringCall), UploadLimiter.Concat), RhoTwoStateHolder.Item), CellValueSetter.Value);
+            else CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(146286), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(146286), RhoTwoStateHolder.Item), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(90058), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(414852), RhoTwoStateHolder.Item), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(380986), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(561328), RhoTwoStateHolder.Item), CellValueSetter.Value);
+            CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(grdRow, InstanceHolder10.Cells), StringTable.StringTable.GetString2(45230), StateHolder67.ItemKey), RhoTwoStateHolder.GetRowValue(reader, StringTable.StringTable.GetString2(45230), RhoTwoStateHolder.Item), CellValueSetter.Value);
         }
 
         /// <summary>
@@ -554,14 +554,14 @@ namespace Dalratra.Forms.Reports
             try
             {
                 // Existing rows are cleared first so repeated loads do not stack rows.
-                ControlInitializer.Run(InstanceHolder59.GetRows(this.reportGrid.Details, InstanceHolder59.Cells), ControlInitializer.ClearField);
+                ControlInitializer.Run(InstanceHolder59.GetRows(this.reportGrid.Details, InstanceHolder59.Rows), ControlInitializer.ClearField);
                 reader = SQLGetData();
-                while (BetaStateHolder.Read(reader, BetaStateHolder.Instance15))
+                while (BetaStateHolder.Read(reader, BetaStateHolder.ReadCall))
                 {
                     this.AddRowGrid(reader, this.reportGrid.Details);
                 }
                 // The reader is closed before the totals loop, which reads only the grid.
-                SlotHolderAS.Close(reader, SlotHolderAS.Slot15);
+                SlotHolderAS.Close(reader, SlotHolderAS.CloseCall);
                 double Amount = 0d;
                 double Profit = 0d;
                 double Cost = 0d;
@@ -569,15 +569,15 @@ namespace Dalratra.Forms.Reports
                 // Totals are summed from the displayed text of every row, so they reflect each
                 // cell's rounding. A row whose price blocks were skipped still counts here,
                 // because AddRowGrid always writes these three cells.
-                System.Collections.IEnumerator enumerator = SlotHolderAD.GetEnumerator2(InstanceHolder59.GetRows(this.reportGrid.Details, InstanceHolder59.Cells), SlotHolderAD.GetEnumerator);
+                System.Collections.IEnumerator enumerator = SlotHolderAD.GetEnumerator2(InstanceHolder59.GetRows(this.reportGrid.Details, InstanceHolder59.Rows), SlotHolderAD.GetEnumerator);
                 try
                 {
                     while (WorkbookHolder.MoveNext(enumerator, WorkbookHolder.MoveNextMethod))
                     {
                         row = (TenTec.Windows.iGridLib.iGRow)SlotHolderA.ReadCurrent(enumerator, SlotHolderA.CurrentProperty);
-                        Amount += Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(420928), StateHolder67.ItemKey), SlotHolderA.Text2));
-                        Profit += Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(235154), StateHolder67.ItemKey), SlotHolderA.Text2));
-                        Cost += Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(235212), StateHolder67.ItemKey), SlotHolderA.Text2));
+                        Amount += Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(420928), StateHolder67.ItemKey), SlotHolderA.Text2));
+                        Profit += Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(235154), StateHolder67.ItemKey), SlotHolderA.Text2));
+                        Cost += Dalratra.Classes.EnCoding.Val(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(235212), StateHolder67.ItemKey), SlotHolderA.Text2));
                     }
                 }
                 finally
@@ -597,7 +597,7 @@ namespace Dalratra.Forms.Reports
             {
                 // Any exception is swallowed here after the reader is closed. Rows already added
                 // stay in the grid, and the totals keep their previous values.
-                if (reader != null) SlotHolderAS.Close(reader, SlotHolderAS.Slot15);
+                if (reader != null) SlotHolderAS.Close(reader, SlotHolderAS.CloseCall);
             }
         }
 
@@ -607,7 +607,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void srhProduct_ValueChanged(object sender, System.EventArgs e)
         {
-            if (ProductCategories.Compare(srhProduct.Value, ProductCategories.Delimiter) > 0) srhGroup.Value = "";
+            if (ProductCategories.Compare(srhProduct.Value, ProductCategories.Length) > 0) srhGroup.Value = "";
         }
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace Dalratra.Forms.Reports
         /// </summary>
         private void srhGroup_ValueChanged(object sender, System.EventArgs e)
         {
-            if (ProductCategories.Compare(srhGroup.Value, ProductCategories.Delimiter) > 0) srhProduct.Value = "";
+            if (ProductCategories.Compare(srhGroup.Value, ProductCategories.Length) > 0) srhProduct.Value = "";
         }
 
         /// <summary>
@@ -627,11 +627,11 @@ namespace Dalratra.Forms.Reports
         private void InitAfterView(object sender, System.EventArgs e)
         {
             this.reportView.ClearMyControls();
-            System.Drawing.Font fnt = new System.Drawing.Font(TextProxy.ToUpperText(StateHolder38.Get(this, StateHolder38.FontPropertyName), TextProxy.DefaultFamilyName), 12f, System.Drawing.FontStyle.Bold);
+            System.Drawing.Font fnt = new System.Drawing.Font(TextProxy.ToUpperText(StateHolder38.Get(this, StateHolder38.FontPropertyName), TextProxy.FontFamily), 12f, System.Drawing.FontStyle.Bold);
             reportView.AddHeaderText(TextProxy.ToUpperText(this, TextProxy.LabelText), Dalratra.Controls.ViewData.SideControl.Middle, fnt, ColorResolver.LookupSetting(ColorResolver.HeaderSetting));
-            reportView.AddFooterText(InstanceHolder26.Concatenate(TextProxy.ToUpperText(this.numSaleTotal, TextProxy.SearchText), StringTable.StringTable.GetString2(12032), TextProxy.ToUpperText(this.numSaleTotal, TextProxy.LabelText), InstanceHolder26.DefaultFilter), Dalratra.Controls.ViewData.SideControl.Near, new System.Drawing.Font(TextProxy.ToUpperText(StateHolder38.Get(this.numSaleTotal, StateHolder38.FontPropertyName), TextProxy.DefaultFamilyName), FloatParser.Get(StateHolder38.Get(this.numSaleTotal, StateHolder38.FontPropertyName), FloatParser.SizeField) + 2f), ColorResolver.LookupSetting(ColorResolver.FooterSetting), true, new System.Drawing.Pen(InventoryGrid.Get(InventoryGrid.ItemQuantity)), InventoryGrid.Get(InventoryGrid.ItemSize));
-            reportView.AddFooterText(InstanceHolder26.Concatenate(TextProxy.ToUpperText(this.numReturnTotal, TextProxy.SearchText), StringTable.StringTable.GetString2(12032), TextProxy.ToUpperText(this.numReturnTotal, TextProxy.LabelText), InstanceHolder26.DefaultFilter), Dalratra.Controls.ViewData.SideControl.Near, new System.Drawing.Font(TextProxy.ToUpperText(StateHolder38.Get(this.numReturnTotal, StateHolder38.FontPropertyName), TextProxy.DefaultFamilyName), FloatParser.Get(StateHolder38.Get(this.numReturnTotal, StateHolder38.FontPropertyName), FloatParser.SizeField) + 2f), ColorResolver.LookupSetting(ColorResolver.FooterSetting), true, new System.Drawing.Pen(InventoryGrid.Get(InventoryGrid.ItemQuantity)), InventoryGrid.Get(InventoryGrid.ItemSize));
-            reportView.AddFooterText(InstanceHolder26.Concatenate(TextProxy.ToUpperText(this.numDifferenceTotal, TextProxy.SearchText), StringTable.StringTable.GetString2(12032), TextProxy.ToUpperText(this.numDifferenceTotal, TextProxy.LabelText), InstanceHolder26.DefaultFilter), Dalratra.Controls.ViewData.SideControl.Far, new System.Drawing.Font(TextProxy.ToUpperText(StateHolder38.Get(this.numDifferenceTotal, StateHolder38.FontPropertyName), TextProxy.DefaultFamilyName), FloatParser.Get(StateHolder38.Get(this.numDifferenceTotal, StateHolder38.FontPropertyName), FloatParser.SizeField) + 2f), ColorResolver.LookupSetting(ColorResolver.FooterSetting), true, new System.Drawing.Pen(InventoryGrid.Get(InventoryGrid.ItemQuantity)), InventoryGrid.Get(InventoryGrid.ItemSize));
+            reportView.AddFooterText(InstanceHolder26.Concatenate(TextProxy.ToUpperText(this.numSaleTotal, TextProxy.SearchText), StringTable.StringTable.GetString2(12032), TextProxy.ToUpperText(this.numSaleTotal, TextProxy.LabelText), InstanceHolder26.Concat), Dalratra.Controls.ViewData.SideControl.Near, new System.Drawing.Font(TextProxy.ToUpperText(StateHolder38.Get(this.numSaleTotal, StateHolder38.FontPropertyName), TextProxy.FontFamily), FloatParser.Get(StateHolder38.Get(this.numSaleTotal, StateHolder38.FontPropertyName), FloatParser.SizeField) + 2f), ColorResolver.LookupSetting(ColorResolver.FooterSetting), true, new System.Drawing.Pen(InventoryGrid.Get(InventoryGrid.ItemQuantity)), InventoryGrid.Get(InventoryGrid.ItemSize));
+            reportView.AddFooterText(InstanceHolder26.Concatenate(TextProxy.ToUpperText(this.numReturnTotal, TextProxy.SearchText), StringTable.StringTable.GetString2(12032), TextProxy.ToUpperText(this.numReturnTotal, TextProxy.LabelText), InstanceHolder26.Concat), Dalratra.Controls.ViewData.SideControl.Near, new System.Drawing.Font(TextProxy.ToUpperText(StateHolder38.Get(this.numReturnTotal, StateHolder38.FontPropertyName), TextProxy.FontFamily), FloatParser.Get(StateHolder38.Get(this.numReturnTotal, StateHolder38.FontPropertyName), FloatParser.SizeField) + 2f), ColorResolver.LookupSetting(ColorResolver.FooterSetting), true, new System.Drawing.Pen(InventoryGrid.Get(InventoryGrid.ItemQuantity)), InventoryGrid.Get(InventoryGrid.ItemSize));
+            reportView.AddFooterText(InstanceHolder26.Concatenate(TextProxy.ToUpperText(this.numDifferenceTotal, TextProxy.SearchText), StringTable.StringTable.GetString2(12032), TextProxy.ToUpperText(this.numDifferenceTotal, TextProxy.LabelText), InstanceHolder26.Concat), Dalratra.Controls.ViewData.SideControl.Far, new System.Drawing.Font(TextProxy.ToUpperText(StateHolder38.Get(this.numDifferenceTotal, StateHolder38.FontPropertyName), TextProxy.FontFamily), FloatParser.Get(StateHolder38.Get(this.numDifferenceTotal, StateHolder38.FontPropertyName), FloatParser.SizeField) + 2f), ColorResolver.LookupSetting(ColorResolver.FooterSetting), true, new System.Drawing.Pen(InventoryGrid.Get(InventoryGrid.ItemQuantity)), InventoryGrid.Get(InventoryGrid.ItemSize));
         }
 
         /// <summary>
@@ -661,38 +661,38 @@ namespace Dalratra.Forms.Reports
             numSaleTotal = new Dalratra.Controls.EnterData.EnterNumberData();
             numReturnTotal = new Dalratra.Controls.EnterData.EnterNumberData();
             numDifferenceTotal = new Dalratra.Controls.EnterData.EnterNumberData();
-            ComponentActions.Apply(PnlReport, ComponentActions.GroupStyle);
-            ComponentActions.Apply(PnlView, ComponentActions.GroupStyle);
-            ComponentActions.Apply(SharedStateHolder.GetPanel(optionsSplitter, SharedStateHolder.Panel1Member), ComponentActions.GroupStyle);
-            ComponentActions.Apply(optionsSplitter, ComponentActions.GroupStyle);
-            ComponentActions.Apply(PnlOptions, ComponentActions.GroupStyle);
-            ComponentActions.Apply(ChkFields, ComponentActions.LabelStyle);
-            ComponentActions.Apply(ChkOptions, ComponentActions.LabelStyle);
-            ComponentActions.Apply(ChkReportSources, ComponentActions.LabelStyle);
-            ComponentActions.Apply(PnlButtons, ComponentActions.GroupStyle);
-            ComponentActions.Apply(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel1Member), ComponentActions.GroupStyle);
-            ComponentActions.Apply(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel2Member), ComponentActions.GroupStyle);
-            ComponentActions.Apply(reportSplitter, ComponentActions.GroupStyle);
-            ComponentActions.Apply(obdavoPanel1, ComponentActions.GroupStyle);
-            ComponentActions.Apply(Errp, ComponentActions.LabelStyle);
-            ComponentActions.Apply(this, ComponentActions.ControlAction);
+            ComponentActions.Apply(PnlReport, ComponentActions.SuspendLayout);
+            ComponentActions.Apply(PnlView, ComponentActions.SuspendLayout);
+            ComponentActions.Apply(SharedStateHolder.GetPanel(optionsSplitter, SharedStateHolder.Panel1Member), ComponentActions.SuspendLayout);
+            ComponentActions.Apply(optionsSplitter, ComponentActions.SuspendLayout);
+            ComponentActions.Apply(PnlOptions, ComponentActions.SuspendLayout);
+            ComponentActions.Apply(ChkFields, ComponentActions.BeginInit);
+            ComponentActions.Apply(ChkOptions, ComponentActions.BeginInit);
+            ComponentActions.Apply(ChkReportSources, ComponentActions.BeginInit);
+            ComponentActions.Apply(PnlButtons, ComponentActions.SuspendLayout);
+            ComponentActions.Apply(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel1Member), ComponentActions.SuspendLayout);
+            ComponentActions.Apply(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel2Member), ComponentActions.SuspendLayout);
+            ComponentActions.Apply(reportSplitter, ComponentActions.SuspendLayout);
+            ComponentActions.Apply(obdavoPanel1, ComponentActions.SuspendLayout);
+            ComponentActions.Apply(Errp, ComponentActions.BeginInit);
+            ComponentActions.Apply(this, ComponentActions.SuspendLayout);
             TransformHolder.AddChild(((System.Windows.Forms.Control)PnlOptions).Controls, lblStore, TransformHolder.Add2);
             TransformHolder.AddChild(((System.Windows.Forms.Control)PnlOptions).Controls, srhStore, TransformHolder.Add2);
-            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, EDFDate, 0, ProductReview.OrderMode);
-            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, EDToDate, 0, ProductReview.OrderMode);
-            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, NmbRate, 0, ProductReview.OrderMode);
-            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, SrhCurrency, 0, ProductReview.OrderMode);
-            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, srhStore, 0, ProductReview.OrderMode);
-            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, lblStore, 0, ProductReview.OrderMode);
+            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, EDFDate, 0, ProductReview.SetChildIndex);
+            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, EDToDate, 0, ProductReview.SetChildIndex);
+            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, NmbRate, 0, ProductReview.SetChildIndex);
+            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, SrhCurrency, 0, ProductReview.SetChildIndex);
+            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, srhStore, 0, ProductReview.SetChildIndex);
+            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlOptions).Controls, lblStore, 0, ProductReview.SetChildIndex);
             SlotHolder52.SetFlag(ChkFields, true, SlotHolder52.Slot7);
             SlotHolder52.SetFlag(ChkOptions, true, SlotHolder52.Slot7);
             SlotHolder52.SetFlag(ChkReportSources, true, SlotHolder52.Slot7);
             TransformHolder.AddChild(((System.Windows.Forms.Control)PnlButtons).Controls, cmbUnit, TransformHolder.Add2);
             TransformHolder.AddChild(((System.Windows.Forms.Control)PnlButtons).Controls, srhProduct, TransformHolder.Add2);
             TransformHolder.AddChild(((System.Windows.Forms.Control)PnlButtons).Controls, srhGroup, TransformHolder.Add2);
-            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlButtons).Controls, srhGroup, 0, ProductReview.OrderMode);
-            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlButtons).Controls, srhProduct, 0, ProductReview.OrderMode);
-            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlButtons).Controls, cmbUnit, 0, ProductReview.OrderMode);
+            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlButtons).Controls, srhGroup, 0, ProductReview.SetChildIndex);
+            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlButtons).Controls, srhProduct, 0, ProductReview.SetChildIndex);
+            ProductReview.AddOrdered(((System.Windows.Forms.Control)PnlButtons).Controls, cmbUnit, 0, ProductReview.SetChildIndex);
             AnchorSetter.SetAnchor(reportGrid, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right, AnchorSetter.AnchorField);
             StateHolder97.SetDock(reportGrid, System.Windows.Forms.DockStyle.None, StateHolder97.DockMode);
             reportGrid.HeaderVisible = true;
@@ -701,25 +701,25 @@ namespace Dalratra.Forms.Reports
             TransformHolder.AddChild(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel2Member).Controls, numReturnTotal, TransformHolder.Add2);
             TransformHolder.AddChild(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel2Member).Controls, numSaleTotal, TransformHolder.Add2);
             AnchorSetter.SetAnchor(cmbUnit, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right, AnchorSetter.AnchorField);
-            SlotHolder63.SetDrawMode(cmbUnit, System.Windows.Forms.DrawMode.Normal, SlotHolder63.Slot1);
-            ProductFields.Apply(cmbUnit, false, ProductFields.Brand);
-            ProductFields.Apply(cmbUnit, false, ProductFields.Weight);
-            PrinterHolder.Set(cmbUnit, null, PrinterHolder.Primary);
-            CommandHolder.Apply(cmbUnit, "", CommandHolder.EmptyField);
-            ProductFields.Apply(cmbUnit, false, ProductFields.Color);
-            CommandHolder.Apply(cmbUnit, StringTable.StringTable.GetString2(1389424), CommandHolder.LabelField);
+            SlotHolder63.SetDrawMode(cmbUnit, System.Windows.Forms.DrawMode.Normal, SlotHolder63.DrawMode);
+            ProductFields.Apply(cmbUnit, false, ProductFields.DroppedDown);
+            ProductFields.Apply(cmbUnit, false, ProductFields.Editable);
+            PrinterHolder.Set(cmbUnit, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(cmbUnit, "", CommandHolder.FormatString);
+            ProductFields.Apply(cmbUnit, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(cmbUnit, StringTable.StringTable.GetString2(1389424), CommandHolder.Id);
             cmbUnit.IsNeeded = false;
-            CommandHolder.Apply(cmbUnit, StringTable.StringTable.GetString2(69908), CommandHolder.ValidationField);
+            CommandHolder.Apply(cmbUnit, StringTable.StringTable.GetString2(69908), CommandHolder.KeyTip);
             cmbUnit.LoadFromTable = "";
             TauThreeStateHolder.SetLocation(cmbUnit, new System.Drawing.Point(389, 5), TauThreeStateHolder.LocationMode);
-            TemplateEngine.SetSize(cmbUnit, new System.Drawing.Size(150, 21), TemplateEngine.Slot4);
-            CommandHolder.Apply(cmbUnit, StringTable.StringTable.GetString2(75684), CommandHolder.DefaultRowStyle);
+            TemplateEngine.SetSize(cmbUnit, new System.Drawing.Size(150, 21), TemplateEngine.MinimumSize);
+            CommandHolder.Apply(cmbUnit, StringTable.StringTable.GetString2(75684), CommandHolder.Name);
             cmbUnit.SaveInField = "";
             TemplateEngine.SetSize(cmbUnit, new System.Drawing.Size(254, 21), TemplateEngine.SizeMode);
-            ProductFields.Apply(cmbUnit, false, ProductFields.Size);
-            GammaFourStateHolder.Apply(cmbUnit, 46, GammaFourStateHolder.DistanceModeB);
+            ProductFields.Apply(cmbUnit, false, ProductFields.Sorted);
+            GammaFourStateHolder.Apply(cmbUnit, 46, GammaFourStateHolder.TabIndex);
             cmbUnit.TermValueMember = "";
-            GammaFourStateHolder.Apply(cmbUnit, 124, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(cmbUnit, 124, GammaFourStateHolder.TextEditorWidth);
             cmbUnit.ValueText = "";
             cmbUnit.ValueType = Dalratra.Controls.EnterData.ComboValueType.Text;
             cmbUnit.Word = StringTable.StringTable.GetString2(26258);
@@ -727,11 +727,11 @@ namespace Dalratra.Forms.Reports
             srhProduct.AutoSave = true;
             srhProduct.ClearOnNew = true;
             srhProduct.DefaultKey = "";
-            CommandHolder.Apply(srhProduct, StringTable.StringTable.GetString2(1389500), CommandHolder.LabelField);
+            CommandHolder.Apply(srhProduct, StringTable.StringTable.GetString2(1389500), CommandHolder.Id);
             srhProduct.IsNeeded = false;
-            CommandHolder.Apply(srhProduct, StringTable.StringTable.GetString2(69908), CommandHolder.ValidationField);
+            CommandHolder.Apply(srhProduct, StringTable.StringTable.GetString2(69908), CommandHolder.KeyTip);
             TauThreeStateHolder.SetLocation(srhProduct, new System.Drawing.Point(94, 5), TauThreeStateHolder.LocationMode);
-            CommandHolder.Apply(srhProduct, StringTable.StringTable.GetString2(49580), CommandHolder.DefaultRowStyle);
+            CommandHolder.Apply(srhProduct, StringTable.StringTable.GetString2(49580), CommandHolder.Name);
             srhProduct.OrderByColumn = "";
             srhProduct.ReturnFields = StringTable.StringTable.GetString2(436908);
             srhProduct.SaveInField = "";
@@ -740,8 +740,8 @@ namespace Dalratra.Forms.Reports
             srhProduct.SearchinFields = StringTable.StringTable.GetString2(436952);
             srhProduct.SearchSource = StringTable.StringTable.GetString2(174516);
             TemplateEngine.SetSize(srhProduct, new System.Drawing.Size(258, 21), TemplateEngine.SizeMode);
-            GammaFourStateHolder.Apply(srhProduct, 45, GammaFourStateHolder.DistanceModeB);
-            GammaFourStateHolder.Apply(srhProduct, 141, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(srhProduct, 45, GammaFourStateHolder.TabIndex);
+            GammaFourStateHolder.Apply(srhProduct, 141, GammaFourStateHolder.TextEditorWidth);
             srhProduct.Value = "";
             srhProduct.Word = StringTable.StringTable.GetString2(25644);
             srhProduct.ValueChanged += new System.EventHandler(srhProduct_ValueChanged);
@@ -749,11 +749,11 @@ namespace Dalratra.Forms.Reports
             srhGroup.AutoSave = true;
             srhGroup.ClearOnNew = true;
             srhGroup.DefaultKey = "";
-            CommandHolder.Apply(srhGroup, StringTable.StringTable.GetString2(1389576), CommandHolder.LabelField);
+            CommandHolder.Apply(srhGroup, StringTable.StringTable.GetString2(1389576), CommandHolder.Id);
             srhGroup.IsNeeded = false;
-            CommandHolder.Apply(srhGroup, StringTable.StringTable.GetString2(69908), CommandHolder.ValidationField);
+            CommandHolder.Apply(srhGroup, StringTable.StringTable.GetString2(69908), CommandHolder.KeyTip);
             TauThreeStateHolder.SetLocation(srhGroup, new System.Drawing.Point(94, 34), TauThreeStateHolder.LocationMode);
-            CommandHolder.Apply(srhGroup, StringTable.StringTable.GetString2(173652), CommandHolder.DefaultRowStyle);
+            CommandHolder.Apply(srhGroup, StringTable.StringTable.GetString2(173652), CommandHolder.Name);
             srhGroup.OrderByColumn = "";
             srhGroup.ReturnFields = StringTable.StringTable.GetString2(180938);
             srhGroup.SaveInField = "";
@@ -762,28 +762,28 @@ namespace Dalratra.Forms.Reports
             srhGroup.SearchinFields = StringTable.StringTable.GetString2(180938);
             srhGroup.SearchSource = StringTable.StringTable.GetString2(58686);
             TemplateEngine.SetSize(srhGroup, new System.Drawing.Size(258, 21), TemplateEngine.SizeMode);
-            GammaFourStateHolder.Apply(srhGroup, 44, GammaFourStateHolder.DistanceModeB);
-            GammaFourStateHolder.Apply(srhGroup, 141, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(srhGroup, 44, GammaFourStateHolder.TabIndex);
+            GammaFourStateHolder.Apply(srhGroup, 141, GammaFourStateHolder.TextEditorWidth);
             srhGroup.Value = "";
             srhGroup.Word = StringTable.StringTable.GetString2(90058);
             srhGroup.ValueChanged += new System.EventHandler(srhGroup_ValueChanged);
-            CommandHolder.Apply(lblStore, StringTable.StringTable.GetString2(1389652), CommandHolder.LabelField);
+            CommandHolder.Apply(lblStore, StringTable.StringTable.GetString2(1389652), CommandHolder.Id);
             TauThreeStateHolder.SetLocation(lblStore, new System.Drawing.Point(12, 13), TauThreeStateHolder.LocationMode);
-            CommandHolder.Apply(lblStore, StringTable.StringTable.GetString2(1389728), CommandHolder.DefaultRowStyle);
+            CommandHolder.Apply(lblStore, StringTable.StringTable.GetString2(1389728), CommandHolder.Name);
             TemplateEngine.SetSize(lblStore, new System.Drawing.Size(167, 18), TemplateEngine.SizeMode);
-            GammaFourStateHolder.Apply(lblStore, 44, GammaFourStateHolder.DistanceModeB);
+            GammaFourStateHolder.Apply(lblStore, 44, GammaFourStateHolder.TabIndex);
             CommandHolder.Apply(lblStore, StringTable.StringTable.GetString2(54748), CommandHolder.TextProperty);
-            SlotHolderV.Apply(lblStore, false, SlotHolderV.CheckedProperty);
+            SlotHolderV.Apply(lblStore, false, SlotHolderV.Visible);
             lblStore.Word = StringTable.StringTable.GetString2(31742);
             AnchorSetter.SetAnchor(srhStore, System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right, AnchorSetter.AnchorField);
             srhStore.AutoSave = true;
             srhStore.ClearOnNew = true;
             srhStore.DefaultKey = "";
-            CommandHolder.Apply(srhStore, StringTable.StringTable.GetString2(1389742), CommandHolder.LabelField);
+            CommandHolder.Apply(srhStore, StringTable.StringTable.GetString2(1389742), CommandHolder.Id);
             srhStore.IsNeeded = false;
-            CommandHolder.Apply(srhStore, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(srhStore, "", CommandHolder.KeyTip);
             TauThreeStateHolder.SetLocation(srhStore, new System.Drawing.Point(12, 33), TauThreeStateHolder.LocationMode);
-            CommandHolder.Apply(srhStore, StringTable.StringTable.GetString2(31756), CommandHolder.DefaultRowStyle);
+            CommandHolder.Apply(srhStore, StringTable.StringTable.GetString2(31756), CommandHolder.Name);
             srhStore.OrderByColumn = "";
             srhStore.ReturnFields = StringTable.StringTable.GetString2(183350);
             srhStore.SaveInField = "";
@@ -792,10 +792,10 @@ namespace Dalratra.Forms.Reports
             srhStore.SearchinFields = StringTable.StringTable.GetString2(183350);
             srhStore.SearchSource = StringTable.StringTable.GetString2(183194);
             TemplateEngine.SetSize(srhStore, new System.Drawing.Size(167, 21), TemplateEngine.SizeMode);
-            GammaFourStateHolder.Apply(srhStore, 43, GammaFourStateHolder.DistanceModeB);
-            GammaFourStateHolder.Apply(srhStore, 50, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(srhStore, 43, GammaFourStateHolder.TabIndex);
+            GammaFourStateHolder.Apply(srhStore, 50, GammaFourStateHolder.TextEditorWidth);
             srhStore.Value = "";
-            SlotHolderV.Apply(srhStore, false, SlotHolderV.CheckedProperty);
+            SlotHolderV.Apply(srhStore, false, SlotHolderV.Visible);
             srhStore.Word = "";
             numSaleTotal.AllowPart = true;
             AnchorSetter.SetAnchor(numSaleTotal, System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left, AnchorSetter.AnchorField);
@@ -804,23 +804,23 @@ namespace Dalratra.Forms.Reports
             numSaleTotal.CaptionWidth = 125;
             numSaleTotal.ClearOnNew = false;
             numSaleTotal.Formatetype = IFormatetype.Quantity;
-            CommandHolder.Apply(numSaleTotal, StringTable.StringTable.GetString2(1389818), CommandHolder.LabelField);
+            CommandHolder.Apply(numSaleTotal, StringTable.StringTable.GetString2(1389818), CommandHolder.Id);
             numSaleTotal.IsNeeded = false;
             numSaleTotal.IsUnique = false;
-            CommandHolder.Apply(numSaleTotal, StringTable.StringTable.GetString2(89344), CommandHolder.ValidationField);
+            CommandHolder.Apply(numSaleTotal, StringTable.StringTable.GetString2(89344), CommandHolder.KeyTip);
             TauThreeStateHolder.SetLocation(numSaleTotal, new System.Drawing.Point(12, 534), TauThreeStateHolder.LocationMode);
-            TemplateEngine.SetSize(numSaleTotal, new System.Drawing.Size(200, 21), TemplateEngine.Slot8);
-            TemplateEngine.SetSize(numSaleTotal, new System.Drawing.Size(100, 21), TemplateEngine.Slot4);
-            CommandHolder.Apply(numSaleTotal, StringTable.StringTable.GetString2(1389894), CommandHolder.DefaultRowStyle);
+            TemplateEngine.SetSize(numSaleTotal, new System.Drawing.Size(200, 21), TemplateEngine.MaximumSize);
+            TemplateEngine.SetSize(numSaleTotal, new System.Drawing.Size(100, 21), TemplateEngine.MinimumSize);
+            CommandHolder.Apply(numSaleTotal, StringTable.StringTable.GetString2(1389894), CommandHolder.Name);
             numSaleTotal.Number = 0d;
             numSaleTotal.NumberCustomFormat = StringTable.StringTable.GetString2(220178);
             numSaleTotal.PassChar = '\0';
             numSaleTotal.ReserveWord = "";
             numSaleTotal.SaveInField = "";
             TemplateEngine.SetSize(numSaleTotal, new System.Drawing.Size(200, 21), TemplateEngine.SizeMode);
-            GammaFourStateHolder.Apply(numSaleTotal, 7, GammaFourStateHolder.DistanceModeB);
-            SlotHolder60.SetAlignment(numSaleTotal, System.Windows.Forms.HorizontalAlignment.Center, SlotHolder60.Slot2);
-            GammaFourStateHolder.Apply(numSaleTotal, 194, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(numSaleTotal, 7, GammaFourStateHolder.TabIndex);
+            SlotHolder60.SetAlignment(numSaleTotal, System.Windows.Forms.HorizontalAlignment.Center, SlotHolder60.TextAlign);
+            GammaFourStateHolder.Apply(numSaleTotal, 194, GammaFourStateHolder.TextEditorWidth);
             numSaleTotal.Value = "";
             numSaleTotal.Word = StringTable.StringTable.GetString2(65866);
             numReturnTotal.AllowPart = true;
@@ -830,23 +830,23 @@ namespace Dalratra.Forms.Reports
             numReturnTotal.CaptionWidth = 125;
             numReturnTotal.ClearOnNew = false;
             numReturnTotal.Formatetype = IFormatetype.Quantity;
-            CommandHolder.Apply(numReturnTotal, StringTable.StringTable.GetString2(1389914), CommandHolder.LabelField);
+            CommandHolder.Apply(numReturnTotal, StringTable.StringTable.GetString2(1389914), CommandHolder.Id);
             numReturnTotal.IsNeeded = false;
             numReturnTotal.IsUnique = false;
-            CommandHolder.Apply(numReturnTotal, StringTable.StringTable.GetString2(89344), CommandHolder.ValidationField);
+            CommandHolder.Apply(numReturnTotal, StringTable.StringTable.GetString2(89344), CommandHolder.KeyTip);
             TauThreeStateHolder.SetLocation(numReturnTotal, new System.Drawing.Point(12, 558), TauThreeStateHolder.LocationMode);
-            TemplateEngine.SetSize(numReturnTotal, new System.Drawing.Size(200, 21), TemplateEngine.Slot8);
-            TemplateEngine.SetSize(numReturnTotal, new System.Drawing.Size(100, 21), TemplateEngine.Slot4);
-            CommandHolder.Apply(numReturnTotal, StringTable.StringTable.GetString2(1389990), CommandHolder.DefaultRowStyle);
+            TemplateEngine.SetSize(numReturnTotal, new System.Drawing.Size(200, 21), TemplateEngine.MaximumSize);
+            TemplateEngine.SetSize(numReturnTotal, new System.Drawing.Size(100, 21), TemplateEngine.MinimumSize);
+            CommandHolder.Apply(numReturnTotal, StringTable.StringTable.GetString2(1389990), CommandHolder.Name);
             numReturnTotal.Number = 0d;
             numReturnTotal.NumberCustomFormat = StringTable.StringTable.GetString2(220178);
             numReturnTotal.PassChar = '\0';
             numReturnTotal.ReserveWord = "";
             numReturnTotal.SaveInField = "";
             TemplateEngine.SetSize(numReturnTotal, new System.Drawing.Size(200, 21), TemplateEngine.SizeMode);
-            GammaFourStateHolder.Apply(numReturnTotal, 8, GammaFourStateHolder.DistanceModeB);
-            SlotHolder60.SetAlignment(numReturnTotal, System.Windows.Forms.HorizontalAlignment.Center, SlotHolder60.Slot2);
-            GammaFourStateHolder.Apply(numReturnTotal, 194, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(numReturnTotal, 8, GammaFourStateHolder.TabIndex);
+            SlotHolder60.SetAlignment(numReturnTotal, System.Windows.Forms.HorizontalAlignment.Center, SlotHolder60.TextAlign);
+            GammaFourStateHolder.Apply(numReturnTotal, 194, GammaFourStateHolder.TextEditorWidth);
             numReturnTotal.Value = "";
             numReturnTotal.Word = StringTable.StringTable.GetString2(65880);
             numDifferenceTotal.AllowPart = true;
@@ -856,27 +856,27 @@ namespace Dalratra.Forms.Reports
             numDifferenceTotal.CaptionWidth = 125;
             numDifferenceTotal.ClearOnNew = false;
             numDifferenceTotal.Formatetype = IFormatetype.Quantity;
-            CommandHolder.Apply(numDifferenceTotal, StringTable.StringTable.GetString2(1390012), CommandHolder.LabelField);
+            CommandHolder.Apply(numDifferenceTotal, StringTable.StringTable.GetString2(1390012), CommandHolder.Id);
             numDifferenceTotal.IsNeeded = false;
             numDifferenceTotal.IsUnique = false;
-            CommandHolder.Apply(numDifferenceTotal, StringTable.StringTable.GetString2(89344), CommandHolder.ValidationField);
+            CommandHolder.Apply(numDifferenceTotal, StringTable.StringTable.GetString2(89344), CommandHolder.KeyTip);
             TauThreeStateHolder.SetLocation(numDifferenceTotal, new System.Drawing.Point(282, 534), TauThreeStateHolder.LocationMode);
-            TemplateEngine.SetSize(numDifferenceTotal, new System.Drawing.Size(200, 21), TemplateEngine.Slot8);
-            TemplateEngine.SetSize(numDifferenceTotal, new System.Drawing.Size(100, 21), TemplateEngine.Slot4);
-            CommandHolder.Apply(numDifferenceTotal, StringTable.StringTable.GetString2(1390088), CommandHolder.DefaultRowStyle);
+            TemplateEngine.SetSize(numDifferenceTotal, new System.Drawing.Size(200, 21), TemplateEngine.MaximumSize);
+            TemplateEngine.SetSize(numDifferenceTotal, new System.Drawing.Size(100, 21), TemplateEngine.MinimumSize);
+            CommandHolder.Apply(numDifferenceTotal, StringTable.StringTable.GetString2(1390088), CommandHolder.Name);
             numDifferenceTotal.Number = 0d;
             numDifferenceTotal.NumberCustomFormat = StringTable.StringTable.GetString2(220178);
             numDifferenceTotal.PassChar = '\0';
             numDifferenceTotal.ReserveWord = "";
             numDifferenceTotal.SaveInField = "";
             TemplateEngine.SetSize(numDifferenceTotal, new System.Drawing.Size(200, 21), TemplateEngine.SizeMode);
-            GammaFourStateHolder.Apply(numDifferenceTotal, 9, GammaFourStateHolder.DistanceModeB);
-            SlotHolder60.SetAlignment(numDifferenceTotal, System.Windows.Forms.HorizontalAlignment.Center, SlotHolder60.Slot2);
-            GammaFourStateHolder.Apply(numDifferenceTotal, 194, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(numDifferenceTotal, 9, GammaFourStateHolder.TabIndex);
+            SlotHolder60.SetAlignment(numDifferenceTotal, System.Windows.Forms.HorizontalAlignment.Center, SlotHolder60.TextAlign);
+            GammaFourStateHolder.Apply(numDifferenceTotal, 194, GammaFourStateHolder.TextEditorWidth);
             numDifferenceTotal.Value = "";
             numDifferenceTotal.Word = StringTable.StringTable.GetString2(235318);
             StateHolder41.SetAutoScale(this, new System.Drawing.SizeF(6f, 13f), StateHolder41.AutoScaleDimensionsProperty);
-            TaxGroups.SetAutoScaleMode(this, System.Windows.Forms.AutoScaleMode.Font, TaxGroups.ScaleModeField);
+            TaxGroups.SetAutoScaleMode(this, System.Windows.Forms.AutoScaleMode.Font, TaxGroups.AutoScaleMode);
             TemplateEngine.SetSize(this, new System.Drawing.Size(884, 637), TemplateEngine.ClientSizeMode);
             DataSourceField = StringTable.StringTable.GetString2(380092);
             DateField = StringTable.StringTable.GetString2(31634);
@@ -886,27 +886,27 @@ namespace Dalratra.Forms.Reports
             ReportWillLoad += new System.EventHandler(ProfitabilityOfSales_ReportWillLoad);
             SlotHolderAM.AttachHandler(this, new System.EventHandler(ProfitabilityOfSales_Load), SlotHolderAM.LoadEvent);
             ReportWillBeView += new System.EventHandler(InitAfterView);
-            ProductReview.AddOrdered(this.Controls, obdavoPanel1, 0, ProductReview.OrderMode);
-            ProductReview.AddOrdered(this.Controls, progressBar, 0, ProductReview.OrderMode);
-            SlotHolderV.Apply(PnlReport, false, SlotHolderV.VisibleFlag);
-            SlotHolderV.Apply(PnlView, false, SlotHolderV.VisibleFlag);
-            SlotHolderV.Apply(SharedStateHolder.GetPanel(optionsSplitter, SharedStateHolder.Panel1Member), false, SlotHolderV.VisibleFlag);
-            SlotHolderV.Apply(optionsSplitter, false, SlotHolderV.VisibleFlag);
-            SlotHolderV.Apply(PnlOptions, false, SlotHolderV.VisibleFlag);
-            ControlInitializer.Run(PnlOptions, ControlInitializer.LayoutField);
-            ComponentActions.Apply(ChkFields, ComponentActions.EnabledState);
-            ComponentActions.Apply(ChkOptions, ComponentActions.EnabledState);
-            ComponentActions.Apply(ChkReportSources, ComponentActions.EnabledState);
-            SlotHolderV.Apply(PnlButtons, false, SlotHolderV.VisibleFlag);
-            ControlInitializer.Run(PnlButtons, ControlInitializer.LayoutField);
-            SlotHolderV.Apply(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel1Member), false, SlotHolderV.VisibleFlag);
-            SlotHolderV.Apply(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel2Member), false, SlotHolderV.VisibleFlag);
-            ControlInitializer.Run(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel2Member), ControlInitializer.LayoutField);
-            SlotHolderV.Apply(reportSplitter, false, SlotHolderV.VisibleFlag);
-            SlotHolderV.Apply(obdavoPanel1, false, SlotHolderV.VisibleFlag);
-            ComponentActions.Apply(Errp, ComponentActions.EnabledState);
-            SlotHolderV.Apply(this, false, SlotHolderV.ShowInTaskbarProperty);
-            ComponentActions.Apply(this, ComponentActions.FormReadyState);
+            ProductReview.AddOrdered(this.Controls, obdavoPanel1, 0, ProductReview.SetChildIndex);
+            ProductReview.AddOrdered(this.Controls, progressBar, 0, ProductReview.SetChildIndex);
+            SlotHolderV.Apply(PnlReport, false, SlotHolderV.ResumeLayout);
+            SlotHolderV.Apply(PnlView, false, SlotHolderV.ResumeLayout);
+            SlotHolderV.Apply(SharedStateHolder.GetPanel(optionsSplitter, SharedStateHolder.Panel1Member), false, SlotHolderV.ResumeLayout);
+            SlotHolderV.Apply(optionsSplitter, false, SlotHolderV.ResumeLayout);
+            SlotHolderV.Apply(PnlOptions, false, SlotHolderV.ResumeLayout);
+            ControlInitializer.Run(PnlOptions, ControlInitializer.PerformLayout);
+            ComponentActions.Apply(ChkFields, ComponentActions.EndInit);
+            ComponentActions.Apply(ChkOptions, ComponentActions.EndInit);
+            ComponentActions.Apply(ChkReportSources, ComponentActions.EndInit);
+            SlotHolderV.Apply(PnlButtons, false, SlotHolderV.ResumeLayout);
+            ControlInitializer.Run(PnlButtons, ControlInitializer.PerformLayout);
+            SlotHolderV.Apply(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel1Member), false, SlotHolderV.ResumeLayout);
+            SlotHolderV.Apply(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel2Member), false, SlotHolderV.ResumeLayout);
+            ControlInitializer.Run(SharedStateHolder.GetPanel(reportSplitter, SharedStateHolder.Panel2Member), ControlInitializer.PerformLayout);
+            SlotHolderV.Apply(reportSplitter, false, SlotHolderV.ResumeLayout);
+            SlotHolderV.Apply(obdavoPanel1, false, SlotHolderV.ResumeLayout);
+            ComponentActions.Apply(Errp, ComponentActions.EndInit);
+            SlotHolderV.Apply(this, false, SlotHolderV.ResumeLayout);
+            ComponentActions.Apply(this, ComponentActions.PerformLayout);
         }
     }
 }

@@ -21,8 +21,8 @@ namespace Dalratra.Forms.Reports
         private SqlDataReader BuildReportReader()
         {
             Func<int, string> text = StringTable.StringTable.GetString2;
-            SuffixText = ValueProvider.Invoke(ValueProvider.Slot1).ToString();
-            var DropPercent = WorkbookHolder.MoveNext(CheckBoxes[text(381642)], WorkbookHolder.Epsilon);
+            SuffixText = ValueProvider.Invoke(ValueProvider.SuffixText).ToString();
+            var DropPercent = WorkbookHolder.MoveNext(CheckBoxes[text(381642)], WorkbookHolder.Checked);
 
             HasExtraFields = ExtraFields.Length > 0;
             var _extra_fields = GetExtraFielsStatement(BuildHeaderValues());
@@ -72,7 +72,7 @@ namespace Dalratra.Forms.Reports
 
         private string BuildFilterClause() {
             string ss = "";
-            hasFilterSelection = ProductCategories.Compare(CategoryCombo, ProductCategories.IndexProperty) > 0;
+            hasFilterSelection = ProductCategories.Compare(CategoryCombo, ProductCategories.SelectedIndex) > 0;
             if (hasFilterSelection) {
                 ss = CategoryCombo.Value;
                 ss = String.Concat(new string[] {
@@ -87,7 +87,7 @@ namespace Dalratra.Forms.Reports
 
         private string BuildDetailLevelText() {
             string ss = "";
-            switch (ProductCategories.Compare(DataCombo, ProductCategories.IndexProperty)) {
+            switch (ProductCategories.Compare(DataCombo, ProductCategories.SelectedIndex)) {
                 case 3:
                     ss = StringTable.StringTable.GetString2(559464);
                     break;
@@ -107,7 +107,7 @@ namespace Dalratra.Forms.Reports
 
         private string BuildSortClause() {
             string ss = BuildSecurityGroupCondition();
-            if (ProductCategories.Compare(TextNormalizer.ToUpperText(ss, TextNormalizer.Slot11), ProductCategories.Delimiter) > 0)
+            if (ProductCategories.Compare(TextNormalizer.ToUpperText(ss, TextNormalizer.Slot11), ProductCategories.Length) > 0)
                 ss = String.Concat(StringTable.StringTable.GetString2(18716), ss);
             return ss;
         }

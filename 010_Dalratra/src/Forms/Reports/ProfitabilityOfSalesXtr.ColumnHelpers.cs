@@ -59,35 +59,35 @@ private string FormatAmount(double c){return c.ToString(DatabaseProperties.Value
 private string[] GetHeaderNames(){return new string[]{	StringTable.GetString2(381158),	StringTable.GetString2(381172),	StringTable.GetString2(561358),	StringTable.GetString2(561252),	StringTable.GetString2(561276),	StringTable.GetString2(381828),	StringTable.GetString2(381860),	StringTable.GetString2(561378),	StringTable.GetString2(561420),	StringTable.GetString2(6330),	StringTable.GetString2(49420),	StringTable.GetString2(561328),	StringTable.GetString2(45230),	StringTable.GetString2(561464),	StringTable.GetString2(414852),	StringTable.GetString2(381188),	StringTable.GetString2(381220),	StringTable.GetString2(146286),	StringTable.GetString2(180644),	StringTable.GetString2(180858),	StringTable.GetString2(61854),	StringTable.GetString2(181230),	StringTable.GetString2(191304),	StringTable.GetString2(181390),	StringTable.GetString2(181482),	StringTable.GetString2(191330),	StringTable.GetString2(181256),	StringTable.GetString2(181360),	StringTable.GetString2(191356),	StringTable.GetString2(181062),	StringTable.GetString2(181160),	StringTable.GetString2(191438),	StringTable.GetString2(26258),	StringTable.GetString2(180614),	StringTable.GetString2(180828),	StringTable.GetString2(180686),	StringTable.GetString2(180900),	StringTable.GetString2(46156),	StringTable.GetString2(19232),	StringTable.GetString2(224200),	StringTable.GetString2(25644),	StringTable.GetString2(145942),	StringTable.GetString2(31742),	StringTable.GetString2(284868),	StringTable.GetString2(302802),	StringTable.GetString2(302734),	StringTable.GetString2(182958),	StringTable.GetString2(302870),	StringTable.GetString2(302974),	StringTable.GetString2(302924),	StringTable.GetString2(11760),	StringTable.GetString2(30010),	StringTable.GetString2(30060),	StringTable.GetString2(30110),	StringTable.GetString2(30160)};}
 private bool IsSelected(string Fd)
 {
-	var Field = TextCaseHelper.ToUpperText(Fd, TextCaseHelper.IgnoreCase);
+	var Field = TextCaseHelper.ToUpperText(Fd, TextCaseHelper.ToUpper);
 	if (Field != null)
 	{
 		// These two names are also group 1 entries. They are checked under another field name
 		// before the filter lookup.
-		if (StringMatcher.MatchesText(Field, StringTable.GetString2(561496), StringMatcher.Ordinal))
+		if (StringMatcher.MatchesText(Field, StringTable.GetString2(561496), StringMatcher.EqualsOperation))
 			Fd = StringTable.GetString2(380986);
-		else if (StringMatcher.MatchesText(Field, StringTable.GetString2(561526), StringMatcher.Ordinal))
+		else if (StringMatcher.MatchesText(Field, StringTable.GetString2(561526), StringMatcher.EqualsOperation))
 			Fd = StringTable.GetString2(90058);
 	}
 
 	// True only when both checks on the filtered details columns hold.
-	return WorkbookHolder.MoveNext(FieldHolder.Filter(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), Fd, FieldHolder.Selector), WorkbookHolder.Xi) && GatewayHolder.Count(FieldHolder.Filter(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), Fd, FieldHolder.Selector), GatewayHolder.Iota) > 0;
+	return WorkbookHolder.MoveNext(FieldHolder.Filter(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), Fd, FieldHolder.Item), WorkbookHolder.Visible) && GatewayHolder.Count(FieldHolder.Filter(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), Fd, FieldHolder.Item), GatewayHolder.Iota) > 0;
 }
 private string MapColumnName(string c){
-var itemName = TextCaseHelper.ToUpperText(c, TextCaseHelper.IgnoreCase);
+var itemName = TextCaseHelper.ToUpperText(c, TextCaseHelper.ToUpper);
 if (itemName != null)
 {
 switch (GetColumnGroup(itemName))
 {
 case 0:
-	return SlotHolderD.Format(StringTable.GetString2(562576), c, StringTable.GetString2(136864), c, SlotHolderD.FilterOptions);
+	return SlotHolderD.Format(StringTable.GetString2(562576), c, StringTable.GetString2(136864), c, SlotHolderD.ConcatOperation);
 case 1:
-		if(IsSelected(c)) return UploadLimiter.MergeText(StringTable.GetString2(562592), c, UploadLimiter.Joiner);
+		if(IsSelected(c)) return UploadLimiter.MergeText(StringTable.GetString2(562592), c, UploadLimiter.Concat);
 
-		return UploadLimiter.MergeText(StringTable.GetString2(510482), c, UploadLimiter.Joiner);
+		return UploadLimiter.MergeText(StringTable.GetString2(510482), c, UploadLimiter.Concat);
 
 case 2:
-		return UploadLimiter.MergeText(StringTable.GetString2(510482), c, UploadLimiter.Joiner);
+		return UploadLimiter.MergeText(StringTable.GetString2(510482), c, UploadLimiter.Concat);
 
 }
 }
@@ -98,7 +98,7 @@ case 2:
 /// formatting; every other grouped column becomes blank.
 /// </summary>
 private string MapColumnNameOrBlank(string c){
-var itemName = TextCaseHelper.ToUpperText(c, TextCaseHelper.IgnoreCase);
+var itemName = TextCaseHelper.ToUpperText(c, TextCaseHelper.ToUpper);
 if (itemName != null)
 {
 switch (GetColumnGroup(itemName))
@@ -107,7 +107,7 @@ case 0:
 	return "";
 
 case 1:
-		if(IsSelected(c)) return UploadLimiter.MergeText(StringTable.GetString2(562592), c, UploadLimiter.Joiner);
+		if(IsSelected(c)) return UploadLimiter.MergeText(StringTable.GetString2(562592), c, UploadLimiter.Concat);
 
 		return "";
 

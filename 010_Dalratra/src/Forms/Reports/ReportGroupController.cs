@@ -39,7 +39,7 @@ namespace Dalratra.Forms.Reports
             {
                 _costSearchData.Value = Classes.Database.UserProperties.Group.CostID;
                 _costSearchData.IsNeeded = true;
-                ProductFields.Apply(_costSearchData, false, ProductFields.Manufacturer);
+                ProductFields.Apply(_costSearchData, false, ProductFields.Enabled);
                 // Subscribed after IsNeeded is set, so that first set never reaches the handler;
                 // afterwards any change to the flag is answered by forcing it back to true.
                 _costSearchData.IsNeededChanged += CostSearchDataOnValueChanged;
@@ -48,14 +48,14 @@ namespace Dalratra.Forms.Reports
             {
                 _projectSearchData.Value = Classes.Database.UserProperties.Group.ProjectID;
                 _projectSearchData.IsNeeded = true;
-                ProductFields.Apply(_projectSearchData, false, ProductFields.Manufacturer);
+                ProductFields.Apply(_projectSearchData, false, ProductFields.Enabled);
                 _projectSearchData.IsNeededChanged += ProjectSearchDataOnValueChanged;
             }
             if (Classes.Database.UserProperties.Group.SetBranch)
             {
                 _branchSearchData.Value = Classes.Database.UserProperties.Group.BranchID;
                 _branchSearchData.IsNeeded = true;
-                ProductFields.Apply(_branchSearchData, false, ProductFields.Manufacturer);
+                ProductFields.Apply(_branchSearchData, false, ProductFields.Enabled);
                 _branchSearchData.IsNeededChanged += BranchSearchDataOnValueChanged;
             }
             // Only the cash account filter may be null; the other three must be non-null whenever
@@ -64,7 +64,7 @@ namespace Dalratra.Forms.Reports
             {
                 _cashAcSearchData.Value = Classes.Database.UserProperties.Group.CashAcID;
                 _cashAcSearchData.IsNeeded = true;
-                ProductFields.Apply(_cashAcSearchData, false, ProductFields.Manufacturer);
+                ProductFields.Apply(_cashAcSearchData, false, ProductFields.Enabled);
                 _cashAcSearchData.IsNeededChanged += CashAcSearchDataOnValueChanged;
             }
         }

@@ -34,35 +34,35 @@ namespace Dalratra.Forms.Reports {
 		void AddEmployeeRow() {
             // Index is the grid row that every later Fill and SetCellValue2 call writes into, so
             // it must be taken before any cell is touched.
-            int Index = LambdaTwoStateHolder.GetIndex(RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), RowFactory.DefaultColumn), LambdaTwoStateHolder.ColumnName);
+            int Index = LambdaTwoStateHolder.GetIndex(RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), RowFactory.Add), LambdaTwoStateHolder.ColumnName);
             ValuesCollection Fields = new ValuesCollection();
             string Currency = reader.GetString(StringTable.StringTable.GetString2(24432));
             // Rate stays 1.0 when the employee has no currency, so foreign extra values then count
             // at face value.
             double Rate = 1.0;
-            if (ProductCategories.Compare(Currency, ProductCategories.Delimiter) > 0) Rate = DatabaseValues.CurrencyRate(Currency);
-            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), reader.GetString(StringTable.StringTable.GetString2(147080)), CommandHolder.Rho);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(6306), PropertyHolder.CellOptions), true, ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(19160), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(19160)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(145942), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(145942)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(146286), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(146286)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(45230), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(45230)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(85490), PropertyHolder.CellOptions), Functions.CBoolean(reader[StringTable.StringTable.GetString2(85490)]) ? Term(StringTable.StringTable.GetString2(248898)) : Term(StringTable.StringTable.GetString2(249018)), ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493756), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493756)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493806), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493806)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493838), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493838)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493864), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493864)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493888), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493888)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493920), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493920)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493952), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493952)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493984), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(493984)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(494016), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(494016)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147102), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147102)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147136), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147136)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147354), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147354)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147366), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147366)], ValueSetter.DefaultStyle2);
-            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147264), PropertyHolder.CellOptions), reader[StringTable.StringTable.GetString2(147264)], ValueSetter.DefaultStyle2);
-            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Rho);
+            if (ProductCategories.Compare(Currency, ProductCategories.Length) > 0) Rate = DatabaseValues.CurrencyRate(Currency);
+            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), Index, StateHolder72.Item), reader.GetString(StringTable.StringTable.GetString2(147080)), CommandHolder.Key);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(6306), PropertyHolder.Item), true, ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(19160), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(19160)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(145942), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(145942)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(146286), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(146286)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(45230), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(45230)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(85490), PropertyHolder.Item), Functions.CBoolean(reader[StringTable.StringTable.GetString2(85490)]) ? Term(StringTable.StringTable.GetString2(248898)) : Term(StringTable.StringTable.GetString2(249018)), ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493756), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(493756)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493806), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(493806)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493838), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(493838)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493864), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(493864)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493888), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(493888)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493920), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(493920)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493952), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(493952)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493984), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(493984)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(494016), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(494016)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147102), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(147102)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147136), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(147136)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147354), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(147354)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147366), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(147366)], ValueSetter.Value);
+            ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(147264), PropertyHolder.Item), reader[StringTable.StringTable.GetString2(147264)], ValueSetter.Value);
+            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), Index, StateHolder72.Item), reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Key);
             string Query = BuildAttendanceSummary(reader.GetString(StringTable.StringTable.GetString2(6330)), Index);
             // LastRowTime carries a date across salary rows. It is passed to
             // GetExtraValuesOfEmployee and written into the kind-17 column.
@@ -70,7 +70,7 @@ namespace Dalratra.Forms.Reports {
             // Starts at 1 so extra values are not scaled unless the prorating branch below runs
             // and replaces it.
             double LastNetSalary = 1;
-            if (ProductCategories.Compare(Query, ProductCategories.Delimiter) > 1) {
+            if (ProductCategories.Compare(Query, ProductCategories.Length) > 1) {
                 double NetSalary = 0;
                 string LastID = "";
                 TBReader R = Functions.GetTBReader(Query, DataAccessingType.Full);
@@ -85,9 +85,9 @@ namespace Dalratra.Forms.Reports {
                     }
                     // The first row whose key matches LastID only records its time and the key.
                     // Later rows merge their date with the stored one.
-                    if (StringMatcher.MatchesText(LastID, TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), TextConverter.RowKey), StringMatcher.TextComparer)) {
+                    if (StringMatcher.MatchesText(LastID, TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), Index, StateHolder72.Item), TextConverter.RowKey), StringMatcher.TextComparer)) {
                         LastRowTime = R[StringTable.StringTable.GetString2(138786)];
-                        LastID = TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), TextConverter.RowKey);
+                        LastID = TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), Index, StateHolder72.Item), TextConverter.RowKey);
                     } else if (R[StringTable.StringTable.GetString2(138786)] is DateTime) {
                         if (LastRowTime is DateTime) {
                             DateTime Date = (DateTime)LastRowTime;
@@ -104,9 +104,9 @@ namespace Dalratra.Forms.Reports {
                     // Runs only when the column exists and its first-row value is not empty.
                     // Fields is stored on the row at the very end of the method.
                     if (R.ColumnExsits(StringTable.StringTable.GetString2(30860))
-                        && !Functions.NoText(RhoTwoStateHolder.GetRowValue(NavigationBar.GetRow(R.Rows, 0, NavigationBar.FirstRowIndex), StringTable.StringTable.GetString2(30860), RhoTwoStateHolder.DefaultValue2))) {
-                        Fields[StringTable.StringTable.GetString2(11784)] = RhoTwoStateHolder.GetRowValue(NavigationBar.GetRow(R.Rows, 0, NavigationBar.FirstRowIndex), StringTable.StringTable.GetString2(11784), RhoTwoStateHolder.DefaultValue2);
-                        Fill(StringTable.StringTable.GetString2(499608), Index, RhoTwoStateHolder.GetRowValue(NavigationBar.GetRow(R.Rows, 0, NavigationBar.FirstRowIndex), StringTable.StringTable.GetString2(30860), RhoTwoStateHolder.DefaultValue2), Term(StringTable.StringTable.GetString2(30860)), false);
+                        && !Functions.NoText(RhoTwoStateHolder.GetRowValue(NavigationBar.GetRow(R.Rows, 0, NavigationBar.Item), StringTable.StringTable.GetString2(30860), RhoTwoStateHolder.Item))) {
+                        Fields[StringTable.StringTable.GetString2(11784)] = RhoTwoStateHolder.GetRowValue(NavigationBar.GetRow(R.Rows, 0, NavigationBar.Item), StringTable.StringTable.GetString2(11784), RhoTwoStateHolder.Item);
+                        Fill(StringTable.StringTable.GetString2(499608), Index, RhoTwoStateHolder.GetRowValue(NavigationBar.GetRow(R.Rows, 0, NavigationBar.Item), StringTable.StringTable.GetString2(30860), RhoTwoStateHolder.Item), Term(StringTable.StringTable.GetString2(30860)), false);
                     }
 
                     // Proration needs the option on and both period dates set. Otherwise the
@@ -133,14 +133,14 @@ namespace Dalratra.Forms.Reports {
 
                     // The enumerator is walked by hand inside try/finally so it is disposed even
                     // if a Fill throws, as foreach would do.
-                    IEnumerator Columns = SlotHolderAD.GetEnumerator2(R.Columns, SlotHolderAD.Slot04);
+                    IEnumerator Columns = SlotHolderAD.GetEnumerator2(R.Columns, SlotHolderAD.GetEnumerator);
                     try {
-                        while (WorkbookHolder.MoveNext(Columns, WorkbookHolder.Beta)) {
-                            DataColumn Column = (DataColumn)SlotHolderA.ReadCurrent(Columns, SlotHolderA.Slot01);
+                        while (WorkbookHolder.MoveNext(Columns, WorkbookHolder.MoveNextCall)) {
+                            DataColumn Column = (DataColumn)SlotHolderA.ReadCurrent(Columns, SlotHolderA.Current);
                             string Name = InstanceHolder20.GetColumnName(Column, InstanceHolder20.Slot06);
                             // Column names are upper-cased before lookup, so the keys in
                             // columnKinds must match in upper case.
-                            string Key = TextConverter.ToUpperText(Name, TextConverter.IgnoreCase);
+                            string Key = TextConverter.ToUpperText(Name, TextConverter.ToUpper);
                             if (Key != null) {
                                 // The name-to-kind table is built once on first use and shared by
                                 // every row and every report instance, since it is static.
@@ -175,8 +175,8 @@ namespace Dalratra.Forms.Reports {
                                             // by SqlText. The column's count is shown in its own
                                             // cell, and its value times the factor is shown
                                             // negative and subtracted from the net.
-                                            double Factor = Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(142360), SqlText(reader.GetString(StringTable.StringTable.GetString2(6330))), StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.Normal);
-                                            Fill(UploadLimiter.MergeText(Name, StringTable.StringTable.GetString2(199596), UploadLimiter.Joiner), Index, R.GetInt(Name), StringTable.StringTable.GetString2(499764), false);
+                                            double Factor = Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(142360), SqlText(reader.GetString(StringTable.StringTable.GetString2(6330))), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Normal);
+                                            Fill(UploadLimiter.MergeText(Name, StringTable.StringTable.GetString2(199596), UploadLimiter.Concat), Index, R.GetInt(Name), StringTable.StringTable.GetString2(499764), false);
                                             Fill(Name, Index, R.GetDouble(Name) * Factor * -1, "", true);
                                             NetSalary -= R.GetDouble(Name) * Factor;
                                             // continue skips the generic fill at the bottom, so
@@ -227,12 +227,12 @@ namespace Dalratra.Forms.Reports {
                             }
                             // Any column not in the table is still shown. The flag test only
                             // decides the last Fill argument.
-                            if (ShapeLibrary.HasFlag(TextConverter.ToUpperText(Name, TextConverter.IgnoreCase), StringTable.StringTable.GetString2(499794), ShapeLibrary.Circle)) Fill(Name, Index, R[Name], "", false);
+                            if (ShapeLibrary.HasFlag(TextConverter.ToUpperText(Name, TextConverter.ToUpper), StringTable.StringTable.GetString2(499794), ShapeLibrary.StartsWith)) Fill(Name, Index, R[Name], "", false);
                             else Fill(Name, Index, R[Name], "", true);
                         }
                     } finally {
                         IDisposable Disposable = Columns as IDisposable;
-                        if (Disposable != null) DisposeHolder.Dispose(Disposable, DisposeHolder.OpenPrice);
+                        if (Disposable != null) DisposeHolder.Dispose(Disposable, DisposeHolder.DisposeCall);
                     }
                 }
                 // Called with true before extra values are added and again with false after the
@@ -255,7 +255,7 @@ namespace Dalratra.Forms.Reports {
                         Fill(V.Value2, Index, Amount, Functions.IsEmpty(V.Value4, V.Value1), true);
                         NetSalary += Amount;
                     } else {
-                        SetCurrencyValue(Fill(V.Value2, Index, InstanceHolder26.Concatenate(SessionToken.Format(ref ForeignAmount, SessionToken.Current), StringTable.StringTable.GetString2(8186), DatabaseValues.CurrencyShortcut(V.Value3), InstanceHolder26.DefaultFilter), Functions.IsEmpty(V.Value4, V.Value1), true), ForeignAmount, Amount, V.Value3);
+                        SetCurrencyValue(Fill(V.Value2, Index, InstanceHolder26.Concatenate(SessionToken.Format(ref ForeignAmount, SessionToken.ToStringCall), StringTable.StringTable.GetString2(8186), DatabaseValues.CurrencyShortcut(V.Value3), InstanceHolder26.Concat), Functions.IsEmpty(V.Value4, V.Value1), true), ForeignAmount, Amount, V.Value3);
                         NetSalary += Amount / Rate;
                     }
                 }
@@ -276,10 +276,10 @@ namespace Dalratra.Forms.Reports {
                 // The net is formatted and split on '.'. Only the first piece that gives non-empty
                 // words is used, so fractions are dropped. For example, 1250.75 gives the words
                 // for 1250.
-                string V4 = "", V5 = SessionToken.Format(ref NetSalary, SessionToken.Current);
-                foreach (string s in InstanceHolder73.Split(V5, new char[] { '.' }, InstanceHolder73.Slot01))
+                string V4 = "", V5 = SessionToken.Format(ref NetSalary, SessionToken.ToStringCall);
+                foreach (string s in InstanceHolder73.Split(V5, new char[] { '.' }, InstanceHolder73.SplitCall))
                     if (Functions.NoText(V4)) V4 = NumberToString.GetNumberString((long)EnCoding.Val(s), "", false);
-                ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493730), PropertyHolder.CellOptions), V4, ValueSetter.DefaultStyle2);
+                ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, StringTable.StringTable.GetString2(493730), PropertyHolder.Item), V4, ValueSetter.Value);
             }
             if (hasExtraFields) {
 
@@ -289,19 +289,19 @@ namespace Dalratra.Forms.Reports {
                     // Only extra-field queries that contain the marker are run. Each placeholder
                     // is replaced by the quoted, escaped employee value, or by a fixed replacement
                     // when that value is empty.
-                    if (GridLayout.IndexOf(TextConverter.ToUpperText(Query2, TextConverter.IgnoreCase), StringTable.StringTable.GetString2(10288), GridLayout.Header) > -1) {
+                    if (GridLayout.IndexOf(TextConverter.ToUpperText(Query2, TextConverter.ToUpper), StringTable.StringTable.GetString2(10288), GridLayout.IndexOfCall) > -1) {
                         foreach (TowStringsValue Gr in EnableManyItems()) {
                             if (Functions.NoText(reader[Gr.Value2]))
                                 Query2 = PublisherHolder.Replace(Query2, Gr.Value1, StringTable.StringTable.GetString2(4992), PublisherHolder.ReplaceCall);
                             else
-                                Query2 = PublisherHolder.Replace(Query2, Gr.Value1, InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1378), SqlText(reader.GetString(Gr.Value2)), StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), PublisherHolder.ReplaceCall);
+                                Query2 = PublisherHolder.Replace(Query2, Gr.Value1, InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1378), SqlText(reader.GetString(Gr.Value2)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), PublisherHolder.ReplaceCall);
                         }
-                        ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, Field.Value1, PropertyHolder.CellOptions), Functions.GetObject(Query2, DataAccessingType.Full), ValueSetter.DefaultStyle2);
+                        ValueSetter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(ReportGrid.Details, GridAccess.CellsKey), Index, Field.Value1, PropertyHolder.Item), Functions.GetObject(Query2, DataAccessingType.Full), ValueSetter.Value);
                     }
                 }
             }
             // Stores the collected Fields on the row last, after all cells are filled.
-            ValueSetter.SetCellValue2(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), Index, StateHolder72.CellFormat), Fields, ValueSetter.Language);
+            ValueSetter.SetCellValue2(StateHolder72.GetRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), Index, StateHolder72.Item), Fields, ValueSetter.Language);
         }
     }
 	#endregion

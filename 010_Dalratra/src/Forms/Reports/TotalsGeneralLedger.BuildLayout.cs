@@ -151,7 +151,7 @@ this.TbMoreOptions.IsExpand = true;
 // seven label and search pairs need about 340 pixels.
 this.TbMoreOptions.Size = new System.Drawing.Size(286, 438);
 // This call is made for TbMoreOptions and again for TbConditions, with the same arguments.
-SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Slot18);
+SlotHolderV.Apply(this.TbMoreOptions, true, SlotHolderV.Visible);
 // 
 // OptionsGroup
 // 
@@ -182,7 +182,7 @@ this.TbConditions.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.F
 this.TbConditions.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(252)))), ((int)(((byte)(252)))));
 this.TbConditions.CustomColors.InnerBorderColor = System.Drawing.Color.White;
 this.TbConditions.Size = new System.Drawing.Size(286, 280);
-SlotHolderV.Apply(this.TbConditions, true, SlotHolderV.Slot18);
+SlotHolderV.Apply(this.TbConditions, true, SlotHolderV.Visible);
 // 
 // ChkPrintOptions
 // 
@@ -241,13 +241,13 @@ this.ProjectSearch.DefaultValue = "";
 this.ProjectSearch.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 // CommandHolder.Apply is called with the Theta slot on every control. The search boxes in TbConsts
 // also pass Sigma, and ProjectSearch and BranchSearch add Tau.
-CommandHolder.Apply(this.ProjectSearch, StringTable.StringTable.GetString2(809284), CommandHolder.Theta);
+CommandHolder.Apply(this.ProjectSearch, StringTable.StringTable.GetString2(809284), CommandHolder.Id);
 this.ProjectSearch.IsNeeded = false;
 this.ProjectSearch.IsUnique = false;
-CommandHolder.Apply(this.ProjectSearch, StringTable.StringTable.GetString2(32290), CommandHolder.Sigma);
+CommandHolder.Apply(this.ProjectSearch, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
 // The Tau value and the Word value below come from the same string-table entry. BranchSearch
 // follows the same pattern with its own entry.
-CommandHolder.Apply(this.ProjectSearch, StringTable.StringTable.GetString2(36596), CommandHolder.Tau);
+CommandHolder.Apply(this.ProjectSearch, StringTable.StringTable.GetString2(36596), CommandHolder.LabelText);
 // The search boxes in TbConsts are spaced 35 pixels apart: 52, 94, 129 and 164.
 this.ProjectSearch.Location = new System.Drawing.Point(10, 164);
 this.ProjectSearch.MaximumSize = new System.Drawing.Size(232, 21);
@@ -264,7 +264,7 @@ this.ProjectSearch.TabIndex = 36;
 this.ProjectSearch.Text = StringTable.StringTable.GetString2(8186);
 // Every search box in TbConsts passes 216 here. Those in TbMoreOptions pass 199, so keep the value
 // the same within each panel.
-GammaFourStateHolder.Apply(this.ProjectSearch, 216, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.ProjectSearch, 216, GammaFourStateHolder.TextEditorWidth);
 this.ProjectSearch.Value = "";
 this.ProjectSearch.ValueEquation = "";
 this.ProjectSearch.Word = StringTable.StringTable.GetString2(36596);
@@ -276,11 +276,11 @@ this.BranchSearch.ClearOnNew = false;
 this.BranchSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.BranchSearch.DefaultValue = "";
 this.BranchSearch.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-CommandHolder.Apply(this.BranchSearch, StringTable.StringTable.GetString2(809360), CommandHolder.Theta);
+CommandHolder.Apply(this.BranchSearch, StringTable.StringTable.GetString2(809360), CommandHolder.Id);
 this.BranchSearch.IsNeeded = false;
 this.BranchSearch.IsUnique = false;
-CommandHolder.Apply(this.BranchSearch, StringTable.StringTable.GetString2(32290), CommandHolder.Sigma);
-CommandHolder.Apply(this.BranchSearch, StringTable.StringTable.GetString2(36484), CommandHolder.Tau);
+CommandHolder.Apply(this.BranchSearch, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+CommandHolder.Apply(this.BranchSearch, StringTable.StringTable.GetString2(36484), CommandHolder.LabelText);
 this.BranchSearch.Location = new System.Drawing.Point(10, 129);
 this.BranchSearch.MaximumSize = new System.Drawing.Size(232, 21);
 this.BranchSearch.MaxLength = 256;
@@ -292,7 +292,7 @@ this.BranchSearch.SearchCondition = "";
 this.BranchSearch.Size = new System.Drawing.Size(222, 21);
 this.BranchSearch.TabIndex = 35;
 this.BranchSearch.Text = StringTable.StringTable.GetString2(8186);
-GammaFourStateHolder.Apply(this.BranchSearch, 216, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.BranchSearch, 216, GammaFourStateHolder.TextEditorWidth);
 this.BranchSearch.Value = "";
 this.BranchSearch.ValueEquation = "";
 this.BranchSearch.Word = StringTable.StringTable.GetString2(36484);
@@ -304,12 +304,12 @@ this.AccountSearch.ClearOnNew = false;
 this.AccountSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.AccountSearch.DefaultValue = "";
 this.AccountSearch.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-CommandHolder.Apply(this.AccountSearch, StringTable.StringTable.GetString2(809436), CommandHolder.Theta);
+CommandHolder.Apply(this.AccountSearch, StringTable.StringTable.GetString2(809436), CommandHolder.Id);
 this.AccountSearch.IsNeeded = false;
 this.AccountSearch.IsUnique = false;
 // AccountSearch and LevelSearch pass an empty string for Sigma and get no Tau call, unlike
 // ProjectSearch and BranchSearch.
-CommandHolder.Apply(this.AccountSearch, "", CommandHolder.Sigma);
+CommandHolder.Apply(this.AccountSearch, "", CommandHolder.KeyTip);
 this.AccountSearch.Location = new System.Drawing.Point(10, 94);
 this.AccountSearch.MaximumSize = new System.Drawing.Size(232, 21);
 this.AccountSearch.MaxLength = 256;
@@ -322,14 +322,14 @@ this.AccountSearch.SearchCondition = "";
 this.AccountSearch.Size = new System.Drawing.Size(222, 21);
 this.AccountSearch.TabIndex = 34;
 this.AccountSearch.Text = StringTable.StringTable.GetString2(8186);
-GammaFourStateHolder.Apply(this.AccountSearch, 216, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.AccountSearch, 216, GammaFourStateHolder.TextEditorWidth);
 this.AccountSearch.Value = "";
 this.AccountSearch.ValueEquation = "";
 this.AccountSearch.Word = "";
 // 
 // costCenterLabel
 // 
-CommandHolder.Apply(this.costCenterLabel, StringTable.StringTable.GetString2(809512), CommandHolder.Theta);
+CommandHolder.Apply(this.costCenterLabel, StringTable.StringTable.GetString2(809512), CommandHolder.Id);
 // The labels in TbConsts start at x 7 and are 261 wide, wider than the boxes below them.
 this.costCenterLabel.Location = new System.Drawing.Point(7, 75);
 this.costCenterLabel.Name = StringTable.StringTable.GetString2(44392);
@@ -341,7 +341,7 @@ this.costCenterLabel.Word = StringTable.StringTable.GetString2(32698);
 // 
 // accountLabel
 // 
-CommandHolder.Apply(this.accountLabel, StringTable.StringTable.GetString2(809588), CommandHolder.Theta);
+CommandHolder.Apply(this.accountLabel, StringTable.StringTable.GetString2(809588), CommandHolder.Id);
 this.accountLabel.Location = new System.Drawing.Point(7, 33);
 this.accountLabel.Name = StringTable.StringTable.GetString2(60694);
 this.accountLabel.Size = new System.Drawing.Size(261, 17);
@@ -359,10 +359,10 @@ this.LevelSearch.ClearOnNew = true;
 this.LevelSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.LevelSearch.DefaultValue = "";
 this.LevelSearch.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-CommandHolder.Apply(this.LevelSearch, StringTable.StringTable.GetString2(809664), CommandHolder.Theta);
+CommandHolder.Apply(this.LevelSearch, StringTable.StringTable.GetString2(809664), CommandHolder.Id);
 this.LevelSearch.IsNeeded = true;
 this.LevelSearch.IsUnique = false;
-CommandHolder.Apply(this.LevelSearch, "", CommandHolder.Sigma);
+CommandHolder.Apply(this.LevelSearch, "", CommandHolder.KeyTip);
 // LevelSearch sets no MaximumSize, unlike the three search boxes below it.
 this.LevelSearch.Location = new System.Drawing.Point(10, 52);
 this.LevelSearch.MaxLength = 256;
@@ -376,14 +376,14 @@ this.LevelSearch.SearchCondition = "";
 this.LevelSearch.Size = new System.Drawing.Size(222, 21);
 this.LevelSearch.TabIndex = 33;
 this.LevelSearch.Text = StringTable.StringTable.GetString2(8186);
-GammaFourStateHolder.Apply(this.LevelSearch, 216, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.LevelSearch, 216, GammaFourStateHolder.TextEditorWidth);
 this.LevelSearch.Value = "";
 this.LevelSearch.ValueEquation = "";
 this.LevelSearch.Word = "";
 // 
 // agentLabel
 // 
-CommandHolder.Apply(this.agentLabel, StringTable.StringTable.GetString2(809740), CommandHolder.Theta);
+CommandHolder.Apply(this.agentLabel, StringTable.StringTable.GetString2(809740), CommandHolder.Id);
 // In TbMoreOptions the labels start at y 33 and step down by 44 pixels: 33, 77, 121, 165, 209, 253
 // and 297. Each search box sits 20 pixels below its label, at x 38.
 this.agentLabel.Location = new System.Drawing.Point(11, 33);
@@ -398,10 +398,10 @@ this.agentLabel.Word = StringTable.StringTable.GetString2(33522);
 this.agentSearch.ClearOnNew = true;
 this.agentSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.agentSearch.DefaultValue = "";
-CommandHolder.Apply(this.agentSearch, StringTable.StringTable.GetString2(809816), CommandHolder.Theta);
+CommandHolder.Apply(this.agentSearch, StringTable.StringTable.GetString2(809816), CommandHolder.Id);
 this.agentSearch.IsNeeded = false;
 this.agentSearch.IsUnique = false;
-CommandHolder.Apply(this.agentSearch, "", CommandHolder.Sigma);
+CommandHolder.Apply(this.agentSearch, "", CommandHolder.KeyTip);
 this.agentSearch.Location = new System.Drawing.Point(38, 53);
 this.agentSearch.MaxLength = 256;
 this.agentSearch.Name = StringTable.StringTable.GetString2(33536);
@@ -416,14 +416,14 @@ this.agentSearch.TabIndex = 26;
 this.agentSearch.Text = StringTable.StringTable.GetString2(8186);
 // TabIndex values in this panel do not follow the top-to-bottom order. agentSearch is 26 and
 // balanceSearch is 14, so the tab order runs differently from the on-screen order.
-GammaFourStateHolder.Apply(this.agentSearch, 199, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.agentSearch, 199, GammaFourStateHolder.TextEditorWidth);
 this.agentSearch.Value = "";
 this.agentSearch.ValueEquation = "";
 this.agentSearch.Word = "";
 // 
 // balanceLabel
 // 
-CommandHolder.Apply(this.balanceLabel, StringTable.StringTable.GetString2(809892), CommandHolder.Theta);
+CommandHolder.Apply(this.balanceLabel, StringTable.StringTable.GetString2(809892), CommandHolder.Id);
 this.balanceLabel.Location = new System.Drawing.Point(11, 77);
 this.balanceLabel.Name = StringTable.StringTable.GetString2(57458);
 this.balanceLabel.Size = new System.Drawing.Size(207, 17);
@@ -436,10 +436,10 @@ this.balanceLabel.Word = StringTable.StringTable.GetString2(570714);
 this.balanceSearch.ClearOnNew = true;
 this.balanceSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.balanceSearch.DefaultValue = "";
-CommandHolder.Apply(this.balanceSearch, StringTable.StringTable.GetString2(809968), CommandHolder.Theta);
+CommandHolder.Apply(this.balanceSearch, StringTable.StringTable.GetString2(809968), CommandHolder.Id);
 this.balanceSearch.IsNeeded = false;
 this.balanceSearch.IsUnique = false;
-CommandHolder.Apply(this.balanceSearch, "", CommandHolder.Sigma);
+CommandHolder.Apply(this.balanceSearch, "", CommandHolder.KeyTip);
 this.balanceSearch.Location = new System.Drawing.Point(38, 97);
 this.balanceSearch.MaxLength = 256;
 this.balanceSearch.Name = StringTable.StringTable.GetString2(810044);
@@ -452,7 +452,7 @@ this.balanceSearch.SearchCondition = "";
 this.balanceSearch.Size = new System.Drawing.Size(205, 21);
 this.balanceSearch.TabIndex = 14;
 this.balanceSearch.Text = StringTable.StringTable.GetString2(8186);
-GammaFourStateHolder.Apply(this.balanceSearch, 199, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.balanceSearch, 199, GammaFourStateHolder.TextEditorWidth);
 this.balanceSearch.Value = "";
 this.balanceSearch.ValueEquation = "";
 this.balanceSearch.Word = "";
@@ -462,7 +462,7 @@ this.balanceSearch.ValueChanged += new System.EventHandler(this.OnAccountChanged
 // 
 // category5Label
 // 
-CommandHolder.Apply(this.category5Label, StringTable.StringTable.GetString2(810064), CommandHolder.Theta);
+CommandHolder.Apply(this.category5Label, StringTable.StringTable.GetString2(810064), CommandHolder.Id);
 this.category5Label.Location = new System.Drawing.Point(11, 297);
 this.category5Label.Name = StringTable.StringTable.GetString2(57212);
 this.category5Label.Size = new System.Drawing.Size(207, 17);
@@ -475,10 +475,10 @@ this.category5Label.Word = StringTable.StringTable.GetString2(303286);
 this.CustomerSearch.ClearOnNew = true;
 this.CustomerSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.CustomerSearch.DefaultValue = "";
-CommandHolder.Apply(this.CustomerSearch, StringTable.StringTable.GetString2(810140), CommandHolder.Theta);
+CommandHolder.Apply(this.CustomerSearch, StringTable.StringTable.GetString2(810140), CommandHolder.Id);
 this.CustomerSearch.IsNeeded = false;
 this.CustomerSearch.IsUnique = false;
-CommandHolder.Apply(this.CustomerSearch, "", CommandHolder.Sigma);
+CommandHolder.Apply(this.CustomerSearch, "", CommandHolder.KeyTip);
 this.CustomerSearch.Location = new System.Drawing.Point(38, 317);
 this.CustomerSearch.MaxLength = 256;
 this.CustomerSearch.Name = StringTable.StringTable.GetString2(782312);
@@ -491,14 +491,14 @@ this.CustomerSearch.SearchCondition = "";
 this.CustomerSearch.Size = new System.Drawing.Size(205, 21);
 this.CustomerSearch.TabIndex = 22;
 this.CustomerSearch.Text = StringTable.StringTable.GetString2(8186);
-GammaFourStateHolder.Apply(this.CustomerSearch, 199, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.CustomerSearch, 199, GammaFourStateHolder.TextEditorWidth);
 this.CustomerSearch.Value = "";
 this.CustomerSearch.ValueEquation = "";
 this.CustomerSearch.Word = "";
 // 
 // category4Label
 // 
-CommandHolder.Apply(this.category4Label, StringTable.StringTable.GetString2(810216), CommandHolder.Theta);
+CommandHolder.Apply(this.category4Label, StringTable.StringTable.GetString2(810216), CommandHolder.Id);
 this.category4Label.Location = new System.Drawing.Point(11, 253);
 this.category4Label.Name = StringTable.StringTable.GetString2(56976);
 this.category4Label.Size = new System.Drawing.Size(207, 17);
@@ -511,10 +511,10 @@ this.category4Label.Word = StringTable.StringTable.GetString2(303206);
 this.SupplierSearch.ClearOnNew = true;
 this.SupplierSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.SupplierSearch.DefaultValue = "";
-CommandHolder.Apply(this.SupplierSearch, StringTable.StringTable.GetString2(810292), CommandHolder.Theta);
+CommandHolder.Apply(this.SupplierSearch, StringTable.StringTable.GetString2(810292), CommandHolder.Id);
 this.SupplierSearch.IsNeeded = false;
 this.SupplierSearch.IsUnique = false;
-CommandHolder.Apply(this.SupplierSearch, "", CommandHolder.Sigma);
+CommandHolder.Apply(this.SupplierSearch, "", CommandHolder.KeyTip);
 this.SupplierSearch.Location = new System.Drawing.Point(38, 273);
 this.SupplierSearch.MaxLength = 256;
 this.SupplierSearch.Name = StringTable.StringTable.GetString2(782140);
@@ -525,14 +525,14 @@ this.SupplierSearch.SearchCondition = "";
 this.SupplierSearch.Size = new System.Drawing.Size(205, 21);
 this.SupplierSearch.TabIndex = 20;
 this.SupplierSearch.Text = StringTable.StringTable.GetString2(8186);
-GammaFourStateHolder.Apply(this.SupplierSearch, 199, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.SupplierSearch, 199, GammaFourStateHolder.TextEditorWidth);
 this.SupplierSearch.Value = "";
 this.SupplierSearch.ValueEquation = "";
 this.SupplierSearch.Word = "";
 // 
 // category3Label
 // 
-CommandHolder.Apply(this.category3Label, StringTable.StringTable.GetString2(810368), CommandHolder.Theta);
+CommandHolder.Apply(this.category3Label, StringTable.StringTable.GetString2(810368), CommandHolder.Id);
 this.category3Label.Location = new System.Drawing.Point(11, 209);
 this.category3Label.Name = StringTable.StringTable.GetString2(54484);
 this.category3Label.Size = new System.Drawing.Size(207, 17);
@@ -545,10 +545,10 @@ this.category3Label.Word = StringTable.StringTable.GetString2(303126);
 this.CurrencySearch.ClearOnNew = true;
 this.CurrencySearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.CurrencySearch.DefaultValue = "";
-CommandHolder.Apply(this.CurrencySearch, StringTable.StringTable.GetString2(810444), CommandHolder.Theta);
+CommandHolder.Apply(this.CurrencySearch, StringTable.StringTable.GetString2(810444), CommandHolder.Id);
 this.CurrencySearch.IsNeeded = false;
 this.CurrencySearch.IsUnique = false;
-CommandHolder.Apply(this.CurrencySearch, "", CommandHolder.Sigma);
+CommandHolder.Apply(this.CurrencySearch, "", CommandHolder.KeyTip);
 this.CurrencySearch.Location = new System.Drawing.Point(38, 229);
 this.CurrencySearch.MaxLength = 256;
 this.CurrencySearch.Name = StringTable.StringTable.GetString2(781968);
@@ -559,14 +559,14 @@ this.CurrencySearch.SearchCondition = "";
 this.CurrencySearch.Size = new System.Drawing.Size(205, 21);
 this.CurrencySearch.TabIndex = 18;
 this.CurrencySearch.Text = StringTable.StringTable.GetString2(8186);
-GammaFourStateHolder.Apply(this.CurrencySearch, 199, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.CurrencySearch, 199, GammaFourStateHolder.TextEditorWidth);
 this.CurrencySearch.Value = "";
 this.CurrencySearch.ValueEquation = "";
 this.CurrencySearch.Word = "";
 // 
 // category2Label
 // 
-CommandHolder.Apply(this.category2Label, StringTable.StringTable.GetString2(810520), CommandHolder.Theta);
+CommandHolder.Apply(this.category2Label, StringTable.StringTable.GetString2(810520), CommandHolder.Id);
 this.category2Label.Location = new System.Drawing.Point(11, 165);
 this.category2Label.Name = StringTable.StringTable.GetString2(55036);
 this.category2Label.Size = new System.Drawing.Size(207, 17);
@@ -579,10 +579,10 @@ this.category2Label.Word = StringTable.StringTable.GetString2(303046);
 this.ReferenceSearch.ClearOnNew = true;
 this.ReferenceSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.ReferenceSearch.DefaultValue = "";
-CommandHolder.Apply(this.ReferenceSearch, StringTable.StringTable.GetString2(810596), CommandHolder.Theta);
+CommandHolder.Apply(this.ReferenceSearch, StringTable.StringTable.GetString2(810596), CommandHolder.Id);
 this.ReferenceSearch.IsNeeded = false;
 this.ReferenceSearch.IsUnique = false;
-CommandHolder.Apply(this.ReferenceSearch, "", CommandHolder.Sigma);
+CommandHolder.Apply(this.ReferenceSearch, "", CommandHolder.KeyTip);
 this.ReferenceSearch.Location = new System.Drawing.Point(38, 185);
 this.ReferenceSearch.MaxLength = 256;
 this.ReferenceSearch.Name = StringTable.StringTable.GetString2(781796);
@@ -593,14 +593,14 @@ this.ReferenceSearch.SearchCondition = "";
 this.ReferenceSearch.Size = new System.Drawing.Size(205, 21);
 this.ReferenceSearch.TabIndex = 17;
 this.ReferenceSearch.Text = StringTable.StringTable.GetString2(8186);
-GammaFourStateHolder.Apply(this.ReferenceSearch, 199, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.ReferenceSearch, 199, GammaFourStateHolder.TextEditorWidth);
 this.ReferenceSearch.Value = "";
 this.ReferenceSearch.ValueEquation = "";
 this.ReferenceSearch.Word = "";
 // 
 // category1Label
 // 
-CommandHolder.Apply(this.category1Label, StringTable.StringTable.GetString2(810672), CommandHolder.Theta);
+CommandHolder.Apply(this.category1Label, StringTable.StringTable.GetString2(810672), CommandHolder.Id);
 this.category1Label.Location = new System.Drawing.Point(11, 121);
 this.category1Label.Name = StringTable.StringTable.GetString2(54748);
 this.category1Label.Size = new System.Drawing.Size(207, 17);
@@ -613,10 +613,10 @@ this.category1Label.Word = StringTable.StringTable.GetString2(302998);
 this.CostCentreSearch.ClearOnNew = true;
 this.CostCentreSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
 this.CostCentreSearch.DefaultValue = "";
-CommandHolder.Apply(this.CostCentreSearch, StringTable.StringTable.GetString2(810748), CommandHolder.Theta);
+CommandHolder.Apply(this.CostCentreSearch, StringTable.StringTable.GetString2(810748), CommandHolder.Id);
 this.CostCentreSearch.IsNeeded = false;
 this.CostCentreSearch.IsUnique = false;
-CommandHolder.Apply(this.CostCentreSearch, "", CommandHolder.Sigma);
+CommandHolder.Apply(this.CostCentreSearch, "", CommandHolder.KeyTip);
 this.CostCentreSearch.Location = new System.Drawing.Point(38, 141);
 this.CostCentreSearch.MaxLength = 256;
 this.CostCentreSearch.Name = StringTable.StringTable.GetString2(781548);
@@ -627,7 +627,7 @@ this.CostCentreSearch.SearchCondition = "";
 this.CostCentreSearch.Size = new System.Drawing.Size(205, 21);
 this.CostCentreSearch.TabIndex = 15;
 this.CostCentreSearch.Text = StringTable.StringTable.GetString2(8186);
-GammaFourStateHolder.Apply(this.CostCentreSearch, 199, GammaFourStateHolder.Instance15);
+GammaFourStateHolder.Apply(this.CostCentreSearch, 199, GammaFourStateHolder.TextEditorWidth);
 this.CostCentreSearch.Value = "";
 this.CostCentreSearch.ValueEquation = "";
 this.CostCentreSearch.Word = "";

@@ -71,7 +71,7 @@ namespace Dalratra.Forms.Reports
         public TotalsGeneralLedger()
         {
             BuildLayout();
-            SlotHolderV.Apply(AdvancedPanel, false, SlotHolderV.CheckedProperty);
+            SlotHolderV.Apply(AdvancedPanel, false, SlotHolderV.Visible);
             // The group rules are applied only for groups that keep financial reports separate.
             if (Dalratra.Classes.Database.UserProperties.Group.SeparateFinancialReports)
                 ReportsTools.PrepareReportWithGroupRules(this, AccountSearch, ProjectSearch, BranchSearch);
@@ -209,7 +209,7 @@ namespace Dalratra.Forms.Reports
                 // The balance is debit minus credit, so 800 against 1200 shows -400.
                 ReportGrid.AddFooterValue(r.s17, DebitTotal - CreditTotal, DatabaseProperties.ValuesFormat);
 
-                GammaFourStateHolder.Apply(ReportGrid.Footer, 50, GammaFourStateHolder.Instance18);
+                GammaFourStateHolder.Apply(ReportGrid.Footer, 50, GammaFourStateHolder.Height);
                 ReportGrid.Footer.SetColsWidth();
                 // The amount in words goes in its own auto group row's text cell.
                 var row = ReportGrid.Footer.Rows.Add();

@@ -96,7 +96,7 @@ namespace Dalratra.Forms.Tools {
             BtnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             BtnCancel.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
             BtnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            CommandHolder.Apply(BtnCancel, StringResources.StringTable.GetString2(624142), CommandHolder.LabelField);
+            CommandHolder.Apply(BtnCancel, StringResources.StringTable.GetString2(624142), CommandHolder.Id);
             BtnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             BtnCancel.Location = new Point(125, 352);
             BtnCancel.MyCommand = "";
@@ -111,7 +111,7 @@ namespace Dalratra.Forms.Tools {
             BtnPrevious.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             BtnPrevious.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
             BtnPrevious.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            CommandHolder.Apply(BtnPrevious, StringResources.StringTable.GetString2(624218), CommandHolder.LabelField);
+            CommandHolder.Apply(BtnPrevious, StringResources.StringTable.GetString2(624218), CommandHolder.Id);
             BtnPrevious.Location = new Point(252, 352);
             BtnPrevious.MyCommand = "";
             BtnPrevious.Name = StringResources.StringTable.GetString2(624294);
@@ -125,7 +125,7 @@ namespace Dalratra.Forms.Tools {
             BtnNext.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             BtnNext.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
             BtnNext.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            CommandHolder.Apply(BtnNext, StringResources.StringTable.GetString2(624348), CommandHolder.LabelField);
+            CommandHolder.Apply(BtnNext, StringResources.StringTable.GetString2(624348), CommandHolder.Id);
             BtnNext.Location = new Point(379, 352);
             BtnNext.MyCommand = "";
             BtnNext.Name = StringResources.StringTable.GetString2(624424);
@@ -152,7 +152,7 @@ namespace Dalratra.Forms.Tools {
             GrpDatabase.TabStop = false;
             GrpDatabase.Text = StringResources.StringTable.GetString2(359904);
             GrpDatabase.Word = StringResources.StringTable.GetString2(359904);
-            CommandHolder.Apply(ChkOverWrite, StringResources.StringTable.GetString2(624498), CommandHolder.LabelField);
+            CommandHolder.Apply(ChkOverWrite, StringResources.StringTable.GetString2(624498), CommandHolder.Id);
             ChkOverWrite.Location = new Point(305, 31);
             ChkOverWrite.Name = StringResources.StringTable.GetString2(624574);
             ChkOverWrite.Size = new Size(156, 23);
@@ -161,7 +161,7 @@ namespace Dalratra.Forms.Tools {
             ChkOverWrite.Word = StringResources.StringTable.GetString2(624602);
             BtnBrowse.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             BtnBrowse.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(BtnBrowse, StringResources.StringTable.GetString2(624658), CommandHolder.LabelField);
+            CommandHolder.Apply(BtnBrowse, StringResources.StringTable.GetString2(624658), CommandHolder.Id);
             BtnBrowse.Location = new Point(385, 108);
             BtnBrowse.MyCommand = "";
             BtnBrowse.Name = StringResources.StringTable.GetString2(624734);
@@ -174,13 +174,13 @@ namespace Dalratra.Forms.Tools {
             TxLoc.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             TxLoc.CaptionLenght = 18;
             TxLoc.CaptionWidth = 125;
-            CommandHolder.Apply(TxLoc, StringResources.StringTable.GetString2(624758), CommandHolder.LabelField);
+            CommandHolder.Apply(TxLoc, StringResources.StringTable.GetString2(624758), CommandHolder.Id);
             TxLoc.IsNeeded = false;
             TxLoc.IsUnique = false;
-            CommandHolder.Apply(TxLoc, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(TxLoc, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             TxLoc.Location = new Point(34, 108);
             TxLoc.MaxLength = 256;
-            TemplateEngine.SetSize(TxLoc, new Size(100, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(TxLoc, new Size(100, 21), TemplateEngine.MinimumSize);
             TxLoc.MinLength = 0;
             TxLoc.Name = StringResources.StringTable.GetString2(624834);
             TxLoc.PassChar = '\0';
@@ -192,7 +192,7 @@ namespace Dalratra.Forms.Tools {
             TxLoc.Text = StringResources.StringTable.GetString2(624848);
             TxLoc.Value = StringResources.StringTable.GetString2(624848);
             TxLoc.Word = StringResources.StringTable.GetString2(209622);
-            MetricHolder.Bind(TxLoc, new System.Windows.Forms.KeyEventHandler(TxLoc_KeyEvent), MetricHolder.Primary);
+            MetricHolder.Bind(TxLoc, new System.Windows.Forms.KeyEventHandler(TxLoc_KeyEvent), MetricHolder.KeyDown);
             GrpUser.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             GrpUser.BackColor = ColorResolver.LookupSetting(ColorResolver.AnchorValue);
             GrpUser.Controls.Add(TxCrmPass);
@@ -209,13 +209,13 @@ namespace Dalratra.Forms.Tools {
             TxCrmPass.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             TxCrmPass.CaptionLenght = 18;
             TxCrmPass.CaptionWidth = 125;
-            CommandHolder.Apply(TxCrmPass, StringResources.StringTable.GetString2(624870), CommandHolder.LabelField);
+            CommandHolder.Apply(TxCrmPass, StringResources.StringTable.GetString2(624870), CommandHolder.Id);
             TxCrmPass.IsNeeded = false;
             TxCrmPass.IsUnique = false;
-            CommandHolder.Apply(TxCrmPass, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(TxCrmPass, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             TxCrmPass.Location = new Point(18, 108);
             TxCrmPass.MaxLength = 256;
-            TemplateEngine.SetSize(TxCrmPass, new Size(100, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(TxCrmPass, new Size(100, 21), TemplateEngine.MinimumSize);
             TxCrmPass.MinLength = 0;
             TxCrmPass.Name = StringResources.StringTable.GetString2(624946);
             TxCrmPass.PassChar = '*';
@@ -229,13 +229,13 @@ namespace Dalratra.Forms.Tools {
             TxPass.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             TxPass.CaptionLenght = 18;
             TxPass.CaptionWidth = 125;
-            CommandHolder.Apply(TxPass, StringResources.StringTable.GetString2(624968), CommandHolder.LabelField);
+            CommandHolder.Apply(TxPass, StringResources.StringTable.GetString2(624968), CommandHolder.Id);
             TxPass.IsNeeded = false;
             TxPass.IsUnique = false;
-            CommandHolder.Apply(TxPass, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(TxPass, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             TxPass.Location = new Point(18, 66);
             TxPass.MaxLength = 256;
-            TemplateEngine.SetSize(TxPass, new Size(100, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(TxPass, new Size(100, 21), TemplateEngine.MinimumSize);
             TxPass.MinLength = 0;
             TxPass.Name = StringResources.StringTable.GetString2(50638);
             TxPass.PassChar = '*';
@@ -249,13 +249,13 @@ namespace Dalratra.Forms.Tools {
             TxUserName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             TxUserName.CaptionLenght = 18;
             TxUserName.CaptionWidth = 125;
-            CommandHolder.Apply(TxUserName, StringResources.StringTable.GetString2(625044), CommandHolder.LabelField);
+            CommandHolder.Apply(TxUserName, StringResources.StringTable.GetString2(625044), CommandHolder.Id);
             TxUserName.IsNeeded = false;
             TxUserName.IsUnique = false;
-            CommandHolder.Apply(TxUserName, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(TxUserName, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             TxUserName.Location = new Point(18, 24);
             TxUserName.MaxLength = 256;
-            TemplateEngine.SetSize(TxUserName, new Size(100, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(TxUserName, new Size(100, 21), TemplateEngine.MinimumSize);
             TxUserName.MinLength = 0;
             TxUserName.Name = StringResources.StringTable.GetString2(625120);
             TxUserName.PassChar = '\0';
@@ -268,13 +268,13 @@ namespace Dalratra.Forms.Tools {
             TxFileName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             TxFileName.CaptionLenght = 18;
             TxFileName.CaptionWidth = 125;
-            CommandHolder.Apply(TxFileName, StringResources.StringTable.GetString2(625144), CommandHolder.LabelField);
+            CommandHolder.Apply(TxFileName, StringResources.StringTable.GetString2(625144), CommandHolder.Id);
             TxFileName.IsNeeded = false;
             TxFileName.IsUnique = false;
-            CommandHolder.Apply(TxFileName, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(TxFileName, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             TxFileName.Location = new Point(34, 73);
             TxFileName.MaxLength = 256;
-            TemplateEngine.SetSize(TxFileName, new Size(100, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(TxFileName, new Size(100, 21), TemplateEngine.MinimumSize);
             TxFileName.MinLength = 0;
             TxFileName.Name = StringResources.StringTable.GetString2(365558);
             TxFileName.PassChar = '\0';
@@ -287,23 +287,23 @@ namespace Dalratra.Forms.Tools {
             CmbDBName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             CmbDBName.CharsList = StringResources.StringTable.GetString2(550186);
             CmbDBName.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(CmbDBName, false, ProductFields.Brand);
-            PrinterHolder.Apply(CmbDBName, null, PrinterHolder.Primary);
-            CommandHolder.Apply(CmbDBName, "", CommandHolder.EmptyField);
-            ProductFields.Apply(CmbDBName, false, ProductFields.Color);
-            CommandHolder.Apply(CmbDBName, StringResources.StringTable.GetString2(625220), CommandHolder.LabelField);
+            ProductFields.Apply(CmbDBName, false, ProductFields.DroppedDown);
+            PrinterHolder.Apply(CmbDBName, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(CmbDBName, "", CommandHolder.FormatString);
+            ProductFields.Apply(CmbDBName, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(CmbDBName, StringResources.StringTable.GetString2(625220), CommandHolder.Id);
             CmbDBName.IsNeeded = false;
-            CommandHolder.Apply(CmbDBName, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(CmbDBName, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             CmbDBName.LoadFromTable = "";
             CmbDBName.Location = new Point(34, 34);
-            TemplateEngine.SetSize(CmbDBName, new Size(150, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(CmbDBName, new Size(150, 21), TemplateEngine.MinimumSize);
             CmbDBName.Name = StringResources.StringTable.GetString2(625296);
             CmbDBName.SaveInField = "";
             CmbDBName.Size = new Size(270, 21);
             CmbDBName.Sorted = false;
             CmbDBName.TabIndex = 0;
             CmbDBName.TermValueMember = "";
-            GammaFourStateHolder.Apply(CmbDBName, 140, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(CmbDBName, 140, GammaFourStateHolder.TextEditorWidth);
             CmbDBName.ValueText = "";
             CmbDBName.ValueType = Dalratra.Controls.EnterData.ComboValueType.Text;
             CmbDBName.Word = StringResources.StringTable.GetString2(625318);
@@ -329,16 +329,16 @@ namespace Dalratra.Forms.Tools {
             CmbShortcut.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             CmbShortcut.CharsList = "";
             CmbShortcut.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(CmbShortcut, false, ProductFields.Brand);
-            PrinterHolder.Apply(CmbShortcut, null, PrinterHolder.Primary);
-            CommandHolder.Apply(CmbShortcut, "", CommandHolder.EmptyField);
-            ProductFields.Apply(CmbShortcut, false, ProductFields.Color);
-            CommandHolder.Apply(CmbShortcut, StringResources.StringTable.GetString2(625392), CommandHolder.LabelField);
+            ProductFields.Apply(CmbShortcut, false, ProductFields.DroppedDown);
+            PrinterHolder.Apply(CmbShortcut, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(CmbShortcut, "", CommandHolder.FormatString);
+            ProductFields.Apply(CmbShortcut, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(CmbShortcut, StringResources.StringTable.GetString2(625392), CommandHolder.Id);
             CmbShortcut.IsNeeded = false;
-            CommandHolder.Apply(CmbShortcut, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(CmbShortcut, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             CmbShortcut.LoadFromTable = "";
             CmbShortcut.Location = new Point(16, 118);
-            TemplateEngine.SetSize(CmbShortcut, new Size(150, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(CmbShortcut, new Size(150, 21), TemplateEngine.MinimumSize);
             CmbShortcut.Name = StringResources.StringTable.GetString2(625468);
             CmbShortcut.SaveInField = "";
             CmbShortcut.Size = new Size(272, 21);
@@ -356,13 +356,13 @@ namespace Dalratra.Forms.Tools {
             NmbPart.CaptionWidth = 125;
             NmbPart.ClearOnNew = false;
             NmbPart.Formatetype = IFormatetype.Custom;
-            CommandHolder.Apply(NmbPart, StringResources.StringTable.GetString2(625528), CommandHolder.LabelField);
+            CommandHolder.Apply(NmbPart, StringResources.StringTable.GetString2(625528), CommandHolder.Id);
             NmbPart.IsNeeded = false;
             NmbPart.IsUnique = false;
-            CommandHolder.Apply(NmbPart, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(NmbPart, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             NmbPart.Location = new Point(34, 274);
             NmbPart.MaxLength = 256;
-            TemplateEngine.SetSize(NmbPart, new Size(100, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(NmbPart, new Size(100, 21), TemplateEngine.MinimumSize);
             NmbPart.MinLength = 0;
             NmbPart.Name = StringResources.StringTable.GetString2(625604);
             NmbPart.Number = 100d;
@@ -377,7 +377,7 @@ namespace Dalratra.Forms.Tools {
             NmbPart.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             NmbPart.Value = StringResources.StringTable.GetString2(625622);
             NmbPart.Word = "";
-            CommandHolder.Apply(LbPartName, StringResources.StringTable.GetString2(625632), CommandHolder.LabelField);
+            CommandHolder.Apply(LbPartName, StringResources.StringTable.GetString2(625632), CommandHolder.Id);
             LbPartName.Location = new Point(298, 277);
             LbPartName.Name = StringResources.StringTable.GetString2(625708);
             LbPartName.Size = new Size(163, 21);
@@ -386,16 +386,16 @@ namespace Dalratra.Forms.Tools {
             CmbPartLatinName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             CmbPartLatinName.CharsList = "";
             CmbPartLatinName.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(CmbPartLatinName, false, ProductFields.Brand);
-            PrinterHolder.Apply(CmbPartLatinName, null, PrinterHolder.Primary);
-            CommandHolder.Apply(CmbPartLatinName, "", CommandHolder.EmptyField);
-            ProductFields.Apply(CmbPartLatinName, false, ProductFields.Color);
-            CommandHolder.Apply(CmbPartLatinName, StringResources.StringTable.GetString2(625724), CommandHolder.LabelField);
+            ProductFields.Apply(CmbPartLatinName, false, ProductFields.DroppedDown);
+            PrinterHolder.Apply(CmbPartLatinName, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(CmbPartLatinName, "", CommandHolder.FormatString);
+            ProductFields.Apply(CmbPartLatinName, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(CmbPartLatinName, StringResources.StringTable.GetString2(625724), CommandHolder.Id);
             CmbPartLatinName.IsNeeded = false;
-            CommandHolder.Apply(CmbPartLatinName, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(CmbPartLatinName, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             CmbPartLatinName.LoadFromTable = "";
             CmbPartLatinName.Location = new Point(16, 202);
-            TemplateEngine.SetSize(CmbPartLatinName, new Size(150, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(CmbPartLatinName, new Size(150, 21), TemplateEngine.MinimumSize);
             CmbPartLatinName.Name = StringResources.StringTable.GetString2(625800);
             CmbPartLatinName.SaveInField = "";
             CmbPartLatinName.Size = new Size(344, 21);
@@ -409,16 +409,16 @@ namespace Dalratra.Forms.Tools {
             CmbPartName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             CmbPartName.CharsList = "";
             CmbPartName.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(CmbPartName, false, ProductFields.Brand);
-            PrinterHolder.Apply(CmbPartName, null, PrinterHolder.Primary);
-            CommandHolder.Apply(CmbPartName, "", CommandHolder.EmptyField);
-            ProductFields.Apply(CmbPartName, false, ProductFields.Color);
-            CommandHolder.Apply(CmbPartName, StringResources.StringTable.GetString2(625870), CommandHolder.LabelField);
+            ProductFields.Apply(CmbPartName, false, ProductFields.DroppedDown);
+            PrinterHolder.Apply(CmbPartName, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(CmbPartName, "", CommandHolder.FormatString);
+            ProductFields.Apply(CmbPartName, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(CmbPartName, StringResources.StringTable.GetString2(625870), CommandHolder.Id);
             CmbPartName.IsNeeded = false;
-            CommandHolder.Apply(CmbPartName, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(CmbPartName, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             CmbPartName.LoadFromTable = "";
             CmbPartName.Location = new Point(16, 160);
-            TemplateEngine.SetSize(CmbPartName, new Size(150, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(CmbPartName, new Size(150, 21), TemplateEngine.MinimumSize);
             CmbPartName.Name = StringResources.StringTable.GetString2(625946);
             CmbPartName.SaveInField = "";
             CmbPartName.Size = new Size(344, 21);
@@ -432,16 +432,16 @@ namespace Dalratra.Forms.Tools {
             CmbLatinName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             CmbLatinName.CharsList = "";
             CmbLatinName.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(CmbLatinName, false, ProductFields.Brand);
-            PrinterHolder.Apply(CmbLatinName, null, PrinterHolder.Primary);
-            CommandHolder.Apply(CmbLatinName, "", CommandHolder.EmptyField);
-            ProductFields.Apply(CmbLatinName, false, ProductFields.Color);
-            CommandHolder.Apply(CmbLatinName, StringResources.StringTable.GetString2(625972), CommandHolder.LabelField);
+            ProductFields.Apply(CmbLatinName, false, ProductFields.DroppedDown);
+            PrinterHolder.Apply(CmbLatinName, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(CmbLatinName, "", CommandHolder.FormatString);
+            ProductFields.Apply(CmbLatinName, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(CmbLatinName, StringResources.StringTable.GetString2(625972), CommandHolder.Id);
             CmbLatinName.IsNeeded = false;
-            CommandHolder.Apply(CmbLatinName, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(CmbLatinName, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             CmbLatinName.LoadFromTable = "";
             CmbLatinName.Location = new Point(16, 76);
-            TemplateEngine.SetSize(CmbLatinName, new Size(150, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(CmbLatinName, new Size(150, 21), TemplateEngine.MinimumSize);
             CmbLatinName.Name = StringResources.StringTable.GetString2(626048);
             CmbLatinName.SaveInField = "";
             CmbLatinName.Size = new Size(344, 21);
@@ -455,16 +455,16 @@ namespace Dalratra.Forms.Tools {
             CmbCrName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             CmbCrName.CharsList = "";
             CmbCrName.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(CmbCrName, false, ProductFields.Brand);
-            PrinterHolder.Apply(CmbCrName, null, PrinterHolder.Primary);
-            CommandHolder.Apply(CmbCrName, "", CommandHolder.EmptyField);
-            ProductFields.Apply(CmbCrName, false, ProductFields.Color);
-            CommandHolder.Apply(CmbCrName, StringResources.StringTable.GetString2(626076), CommandHolder.LabelField);
+            ProductFields.Apply(CmbCrName, false, ProductFields.DroppedDown);
+            PrinterHolder.Apply(CmbCrName, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(CmbCrName, "", CommandHolder.FormatString);
+            ProductFields.Apply(CmbCrName, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(CmbCrName, StringResources.StringTable.GetString2(626076), CommandHolder.Id);
             CmbCrName.IsNeeded = false;
-            CommandHolder.Apply(CmbCrName, StringResources.StringTable.GetString2(171806), CommandHolder.ValidationField);
+            CommandHolder.Apply(CmbCrName, StringResources.StringTable.GetString2(171806), CommandHolder.KeyTip);
             CmbCrName.LoadFromTable = "";
             CmbCrName.Location = new Point(16, 34);
-            TemplateEngine.SetSize(CmbCrName, new Size(150, 21), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(CmbCrName, new Size(150, 21), TemplateEngine.MinimumSize);
             CmbCrName.Name = StringResources.StringTable.GetString2(626152);
             CmbCrName.SaveInField = "";
             CmbCrName.Size = new Size(344, 21);
@@ -499,15 +499,15 @@ namespace Dalratra.Forms.Tools {
             CmbLng1.DefaultValue = null;
             CmbLng1.DisplayMemberIsTerm = false;
             CmbLng1.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(CmbLng1, false, ProductFields.Brand);
-            ProductFields.Apply(CmbLng1, false, ProductFields.Weight);
-            PrinterHolder.Apply(CmbLng1, null, PrinterHolder.Primary);
-            CommandHolder.Apply(CmbLng1, "", CommandHolder.EmptyField);
-            ProductFields.Apply(CmbLng1, false, ProductFields.Color);
-            CommandHolder.Apply(CmbLng1, StringResources.StringTable.GetString2(626222), CommandHolder.LabelField);
+            ProductFields.Apply(CmbLng1, false, ProductFields.DroppedDown);
+            ProductFields.Apply(CmbLng1, false, ProductFields.Editable);
+            PrinterHolder.Apply(CmbLng1, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(CmbLng1, "", CommandHolder.FormatString);
+            ProductFields.Apply(CmbLng1, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(CmbLng1, StringResources.StringTable.GetString2(626222), CommandHolder.Id);
             CmbLng1.IsNeeded = false;
-            CommandHolder.Apply(CmbLng1, StringResources.StringTable.GetString2(50304), CommandHolder.ValidationField);
-            CommandHolder.Apply(CmbLng1, StringResources.StringTable.GetString2(626298), CommandHolder.HintField);
+            CommandHolder.Apply(CmbLng1, StringResources.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(CmbLng1, StringResources.StringTable.GetString2(626298), CommandHolder.LabelText);
             CmbLng1.Location = new Point(16, 288);
             CmbLng1.Name = StringResources.StringTable.GetString2(626332);
             CmbLng1.OrderField = StringResources.StringTable.GetString2(5704);
@@ -518,7 +518,7 @@ namespace Dalratra.Forms.Tools {
             CmbLng1.Sorted = false;
             CmbLng1.SourceStatement = "";
             CmbLng1.TabIndex = 6;
-            GammaFourStateHolder.Apply(CmbLng1, 269, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(CmbLng1, 269, GammaFourStateHolder.TextEditorWidth);
             CmbLng1.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             CmbLng1.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             CmbLng1.Word = StringResources.StringTable.GetString2(626298);
@@ -527,15 +527,15 @@ namespace Dalratra.Forms.Tools {
             CmbLng0.DefaultValue = null;
             CmbLng0.DisplayMemberIsTerm = false;
             CmbLng0.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(CmbLng0, false, ProductFields.Brand);
-            ProductFields.Apply(CmbLng0, false, ProductFields.Weight);
-            PrinterHolder.Apply(CmbLng0, null, PrinterHolder.Primary);
-            CommandHolder.Apply(CmbLng0, "", CommandHolder.EmptyField);
-            ProductFields.Apply(CmbLng0, false, ProductFields.Color);
-            CommandHolder.Apply(CmbLng0, StringResources.StringTable.GetString2(626350), CommandHolder.LabelField);
+            ProductFields.Apply(CmbLng0, false, ProductFields.DroppedDown);
+            ProductFields.Apply(CmbLng0, false, ProductFields.Editable);
+            PrinterHolder.Apply(CmbLng0, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(CmbLng0, "", CommandHolder.FormatString);
+            ProductFields.Apply(CmbLng0, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(CmbLng0, StringResources.StringTable.GetString2(626350), CommandHolder.Id);
             CmbLng0.IsNeeded = false;
-            CommandHolder.Apply(CmbLng0, StringResources.StringTable.GetString2(50304), CommandHolder.ValidationField);
-            CommandHolder.Apply(CmbLng0, StringResources.StringTable.GetString2(626426), CommandHolder.HintField);
+            CommandHolder.Apply(CmbLng0, StringResources.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(CmbLng0, StringResources.StringTable.GetString2(626426), CommandHolder.LabelText);
             CmbLng0.Location = new Point(16, 260);
             CmbLng0.Name = StringResources.StringTable.GetString2(626450);
             CmbLng0.OrderField = StringResources.StringTable.GetString2(5704);
@@ -546,7 +546,7 @@ namespace Dalratra.Forms.Tools {
             CmbLng0.Sorted = false;
             CmbLng0.SourceStatement = "";
             CmbLng0.TabIndex = 6;
-            GammaFourStateHolder.Apply(CmbLng0, 269, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(CmbLng0, 269, GammaFourStateHolder.TextEditorWidth);
             CmbLng0.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             CmbLng0.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             CmbLng0.Word = StringResources.StringTable.GetString2(626426);
@@ -563,7 +563,7 @@ namespace Dalratra.Forms.Tools {
             LvAccounts.Name = StringResources.StringTable.GetString2(626486);
             LvAccounts.Size = new Size(252, 82);
             LvAccounts.TabIndex = 4;
-            CommandHolder.Apply(LbItems, StringResources.StringTable.GetString2(626510), CommandHolder.LabelField);
+            CommandHolder.Apply(LbItems, StringResources.StringTable.GetString2(626510), CommandHolder.Id);
             LbItems.Location = new Point(16, 123);
             LbItems.Name = StringResources.StringTable.GetString2(44392);
             LbItems.Size = new Size(175, 137);
@@ -572,7 +572,7 @@ namespace Dalratra.Forms.Tools {
             LbItems.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             LbItems.UseVisualStyleBackColor = false;
             LbItems.Word = StringResources.StringTable.GetString2(626586);
-            CommandHolder.Apply(LbAccounts, StringResources.StringTable.GetString2(626610), CommandHolder.LabelField);
+            CommandHolder.Apply(LbAccounts, StringResources.StringTable.GetString2(626610), CommandHolder.Id);
             LbAccounts.Location = new Point(16, 23);
             LbAccounts.Name = StringResources.StringTable.GetString2(3590);
             LbAccounts.Size = new Size(175, 137);
@@ -607,7 +607,7 @@ namespace Dalratra.Forms.Tools {
             ChkMltLng.CheckState = System.Windows.Forms.CheckState.Checked;
             ChkMltLng.CommandKey = "";
             ChkMltLng.DefaultValue = false;
-            CommandHolder.Apply(ChkMltLng, StringResources.StringTable.GetString2(626796), CommandHolder.LabelField);
+            CommandHolder.Apply(ChkMltLng, StringResources.StringTable.GetString2(626796), CommandHolder.Id);
             ChkMltLng.Location = new Point(16, 223);
             ChkMltLng.Name = StringResources.StringTable.GetString2(626872);
             ChkMltLng.SaveInField = "";
@@ -616,7 +616,7 @@ namespace Dalratra.Forms.Tools {
             ChkMltLng.Text = StringResources.StringTable.GetString2(626894);
             ChkMltLng.Value = 1;
             ChkMltLng.Word = StringResources.StringTable.GetString2(626894);
-            CommandHolder.Apply(LbProgress, StringResources.StringTable.GetString2(626942), CommandHolder.LabelField);
+            CommandHolder.Apply(LbProgress, StringResources.StringTable.GetString2(626942), CommandHolder.Id);
             LbProgress.Location = new Point(16, 254);
             LbProgress.Name = StringResources.StringTable.GetString2(627018);
             LbProgress.Size = new Size(445, 23);
@@ -626,7 +626,7 @@ namespace Dalratra.Forms.Tools {
             LbProgress.Word = StringResources.StringTable.GetString2(627042);
             progressBar.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             SlotHolderBB.Apply(progressBar, 445, SlotHolderBB.Slot01);
-            CommandHolder.Apply(progressBar, StringResources.StringTable.GetString2(627082), CommandHolder.LabelField);
+            CommandHolder.Apply(progressBar, StringResources.StringTable.GetString2(627082), CommandHolder.Id);
             progressBar.Location = new Point(16, 284);
             progressBar.Name = StringResources.StringTable.GetString2(627158);
             progressBar.Size = new Size(445, 23);
@@ -634,7 +634,7 @@ namespace Dalratra.Forms.Tools {
             progressBar.Text = StringResources.StringTable.GetString2(627170);
             progressBar.UseVisualStyleBackColor = false;
             LbFinish.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            CommandHolder.Apply(LbFinish, StringResources.StringTable.GetString2(627204), CommandHolder.LabelField);
+            CommandHolder.Apply(LbFinish, StringResources.StringTable.GetString2(627204), CommandHolder.Id);
             LbFinish.Location = new Point(16, 23);
             LbFinish.Name = StringResources.StringTable.GetString2(627280);
             LbFinish.Size = new Size(445, 75);
@@ -797,7 +797,7 @@ namespace Dalratra.Forms.Tools {
                         StringResources.StringTable.GetString2(488166),
                         Translator.Term(StringResources.StringTable.GetString2(627844)),
                         StringResources.StringTable.GetString2(627750),
-                        TextHelper.ToUpperText(serverInfo, TextHelper.DefaultPrefix)
+                        TextHelper.ToUpperText(serverInfo, TextHelper.Trim)
                     });
                     BtnNext.Text = Translator.Term(StringResources.StringTable.GetString2(627922));
                 } catch {
@@ -845,7 +845,7 @@ namespace Dalratra.Forms.Tools {
         private void LoadDefaultValues() {
             string defaultName = Dalratra.Classes.Statics.DefaultDBName;
             DateTime now = DateTime.Now;
-            now = AlphaFourStateHolder.Resolve(ref now, AlphaFourStateHolder.DefaultKind);
+            now = AlphaFourStateHolder.Resolve(ref now, AlphaFourStateHolder.Date);
             // The default name is Statics.DefaultDBName followed by the current time in a fixed
             // format.
             CmbDBName.Text = defaultName + now.ToString(StringResources.StringTable.GetString2(627974));
@@ -857,8 +857,8 @@ namespace Dalratra.Forms.Tools {
             TxUserName.Value = Translator.Term(StringResources.StringTable.GetString2(628026));
             // These handlers are attached before the defaults below are assigned, so LbPartName
             // and the NmbPart hint already show the default currency.
-            SlotHolderAM.AttachHandler(CmbCrName, new EventHandler(CmbCrName_ValueChanged), SlotHolderAM.Slot12);
-            SlotHolderAM.AttachHandler(CmbPartName, new EventHandler(CmbPartName_ValueChanged), SlotHolderAM.Slot12);
+            SlotHolderAM.AttachHandler(CmbCrName, new EventHandler(CmbCrName_ValueChanged), SlotHolderAM.ValueChanged);
+            SlotHolderAM.AttachHandler(CmbPartName, new EventHandler(CmbPartName_ValueChanged), SlotHolderAM.ValueChanged);
             CmbCrName.Text = Translator.Term(StringResources.StringTable.GetString2(628040));
             // Latin names use the raw string, while display names go through Translator.Term. This
             // matches the first preset row added in LoadCurrencies.
@@ -889,27 +889,27 @@ namespace Dalratra.Forms.Tools {
         }
 
         private void CmbCrName_ValueChanged(object sender, EventArgs e) {
-            CommandHolder.Apply(NmbPart, CmbCrName.Text + StringResources.StringTable.GetString2(8420), CommandHolder.HintField);
+            CommandHolder.Apply(NmbPart, CmbCrName.Text + StringResources.StringTable.GetString2(8420), CommandHolder.LabelText);
         }
 
         private void LoadLanguages() {
             // Both language combos get the -1 entry first, ahead of any loaded language.
             CmbLng0.AddItem(-1, StringResources.StringTable.GetString2(135928));
             CmbLng1.AddItem(-1, StringResources.StringTable.GetString2(135928));
-            string st = SlotHolder03.Get(SlotHolder03.Slot4);
+            string st = SlotHolder03.Get(SlotHolder03.StartupPath);
             // The suffix is added only when the check finds it missing, so it is never doubled.
-            if (!ShapeLibrary.HasFlag(st, StringResources.StringTable.GetString2(17542), ShapeLibrary.Square)) st = st + StringResources.StringTable.GetString2(17542);
+            if (!ShapeLibrary.HasFlag(st, StringResources.StringTable.GetString2(17542), ShapeLibrary.EndsWith)) st = st + StringResources.StringTable.GetString2(17542);
             st = st + StringResources.StringTable.GetString2(628178);
             // If this check fails, both combos hold only the -1 entry.
-            if (StringEqualityChecker.Check(st, StringEqualityChecker.Mode)) {
-                string[] entries = ReportHeaders.Get(st, ReportHeaders.Default);
+            if (StringEqualityChecker.Check(st, StringEqualityChecker.Exists)) {
+                string[] entries = ReportHeaders.Get(st, ReportHeaders.GetFiles);
                 foreach (string entry in entries) {
                     SpLanguage lang = new SpLanguage(entry);
                     CmbLng0.AddItem(lang.ID, lang.Name);
                     CmbLng1.AddItem(lang.ID, lang.Name);
                 }
             }
-            GammaFourStateHolder.Apply(CmbLng0, 0, GammaFourStateHolder.ComboValue);
+            GammaFourStateHolder.Apply(CmbLng0, 0, GammaFourStateHolder.SelectedIndex);
             CmbLng1.SetValue(0);
         }
 

@@ -96,19 +96,19 @@ namespace Dalratra.Forms.Tools
 
         protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e)
         {
-            SlotHolderV.Apply(e, false, SlotHolderV.Slot08);
+            SlotHolderV.Apply(e, false, SlotHolderV.Cancel);
             FormClosingHelper.Invoke(this, e, FormClosingHelper.Handler);
         }
 
         private string FormatStoredNumber(string c)
         {
             int x = ParseNumber(c);
-            if (x > 0) return InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1565220), FileScanner.Reference(ref x, FileScanner.Shared), StringTable.StringTable.GetString2(8186), InstanceHolder26.Slot01); else return "";
+            if (x > 0) return InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1565220), FileScanner.Reference(ref x, FileScanner.ToStringCall), StringTable.StringTable.GetString2(8186), InstanceHolder26.Concat); else return "";
         }
 
         private int ParseNumber(string c)
         {
-            return (int)Dalratra.Classes.Functions.GetNumber(UploadLimiter.MergeText(StringTable.StringTable.GetString2(1565234), c, UploadLimiter.Handler), DataAccessingType.Server);
+            return (int)Dalratra.Classes.Functions.GetNumber(UploadLimiter.MergeText(StringTable.StringTable.GetString2(1565234), c, UploadLimiter.Concat), DataAccessingType.Server);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Dalratra.Forms.Tools
 			string e;
 			int f = 0;
 			
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(358520)));
 			c.AddItem(StringTable.StringTable.GetString2(12672), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(251490)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(251932), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(30582)), 0);
@@ -31,28 +31,28 @@ namespace Dalratra.Forms.Tools
 			// f is passed by ref, so it is set afresh before every Resolve call instead of relying
 			// on what the previous call left in it.
 			f = 18;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(68612)));
 			c.AddItem(StringTable.StringTable.GetString2(49420), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(85392)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(12598), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(180100)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(19232), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19254)), 0);
 			
 			f = 2;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(302464)));
 			c.AddItem(StringTable.StringTable.GetString2(49420), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(85392)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(30210), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19210)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(19232), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19254)), 0);
 			
 			f = 7;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(194634)));
 			c.AddItem(StringTable.StringTable.GetString2(49420), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(85392)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(45230), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19210)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(19232), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19254)), 0);
 			
 			f = 10;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(30750)));
 			c.AddItem(StringTable.StringTable.GetString2(49420), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(85392)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(46156), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19210)), 0);
@@ -60,55 +60,55 @@ namespace Dalratra.Forms.Tools
 			c.AddItem(StringTable.StringTable.GetString2(146286), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(146286)), 0);
 			
 			f = 8;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(183398)));
 			c.AddItem(StringTable.StringTable.GetString2(49420), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(85392)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(183240), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19210)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(19232), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19254)), 0);
 			
 			f = 11;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(3274)));
 			c.AddItem(StringTable.StringTable.GetString2(150778), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19184)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(145942), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(145964)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(19232), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19254)), 0);
 			
 			f = 4;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(183040)));
 			c.AddItem(StringTable.StringTable.GetString2(49420), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(85392)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(182958), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19210)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(19232), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19254)), 0);
 			
 			f = 3;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(194678)));
 			c.AddItem(StringTable.StringTable.GetString2(49420), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(85392)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(183100), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19210)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(19232), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19254)), 0);
 			
 			f = 20;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(358544)));
 			c.AddItem(StringTable.StringTable.GetString2(49420), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(85392)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(7012), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19210)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(19232), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19254)), 0);
 			
 			f = 35;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(3112)));
 			c.AddItem(StringTable.StringTable.GetString2(242868), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(150778)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(133820), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(358584)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(358608), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(358630)), 0);
 			
 			f = 21;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(272506)));
 			c.AddItem(StringTable.StringTable.GetString2(7012), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19210)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(19232), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19254)), 0);
 			
 			f = 72;
-			e = (string)(FileScanner.Resolve(ref f, FileScanner.Shared));
+			e = (string)(FileScanner.Resolve(ref f, FileScanner.ToStringCall));
 			c.AddItem(e, ProgramLanguage.Term(StringTable.StringTable.GetString2(358656)));
 			c.AddItem(StringTable.StringTable.GetString2(358692), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(150778)), 0);
 			c.AddItem(StringTable.StringTable.GetString2(7012), e, ProgramLanguage.Term(StringTable.StringTable.GetString2(19210)), 0);
@@ -129,12 +129,12 @@ namespace Dalratra.Forms.Tools
 			TreeNode c;
 			System.Collections.IEnumerator e;
 			
-			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.MainTreeView, StateHolder04.Value02), SlotHolderAD.Slot11));
+			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.MainTreeView, StateHolder04.Nodes), SlotHolderAD.GetEnumerator));
 			try
 			{
-				while (WorkbookHolder.MoveNext(e, WorkbookHolder.Beta))
+				while (WorkbookHolder.MoveNext(e, WorkbookHolder.MoveNextCall))
 				{
-					c = (TreeNode)(SlotHolderA.ReadCurrent(e, SlotHolderA.Slot01));
+					c = (TreeNode)(SlotHolderA.ReadCurrent(e, SlotHolderA.Current));
 					this.CheckNodeFields(c, false);
 				}
 			}
@@ -144,16 +144,16 @@ namespace Dalratra.Forms.Tools
 				g = (System.IDisposable)(e as System.IDisposable);
 				if (g != null)
 				{
-					Disposer.Invoke(g, Disposer.OpenPrice);
+					Disposer.Invoke(g, Disposer.DisposeCall);
 				}
 			}
 			
-			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.SecondaryTreeView, StateHolder04.Value02), SlotHolderAD.Slot11));
+			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.SecondaryTreeView, StateHolder04.Nodes), SlotHolderAD.GetEnumerator));
 			try
 			{
-				while (WorkbookHolder.MoveNext(e, WorkbookHolder.Beta))
+				while (WorkbookHolder.MoveNext(e, WorkbookHolder.MoveNextCall))
 				{
-					c = (TreeNode)(SlotHolderA.ReadCurrent(e, SlotHolderA.Slot01));
+					c = (TreeNode)(SlotHolderA.ReadCurrent(e, SlotHolderA.Current));
 					this.CheckNodeFields(c, true);
 				}
 			}
@@ -163,11 +163,11 @@ namespace Dalratra.Forms.Tools
 				g = (System.IDisposable)(e as System.IDisposable);
 				if (g != null)
 				{
-					Disposer.Invoke(g, Disposer.OpenPrice);
+					Disposer.Invoke(g, Disposer.DisposeCall);
 				}
 			}
 			
-			SlotHolderV.Apply(this.optionCheckBox, DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(358768)), SlotHolderV.Slot09);
+			SlotHolderV.Apply(this.optionCheckBox, DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(358768)), SlotHolderV.Checked);
 		}
 		
 		/// <summary>
@@ -179,9 +179,9 @@ namespace Dalratra.Forms.Tools
 		{
 			string f;
 			
-			f = (string)(Statics.GetTypeFields((ICardType)(int)EnCoding.Val(NameReader.ToUpperText(c, NameReader.Slot09)), e));
+			f = (string)(Statics.GetTypeFields((ICardType)(int)EnCoding.Val(NameReader.ToUpperText(c, NameReader.Name)), e));
 			
-			if (ProductCategories.Compare(f, ProductCategories.Produce) > 0)
+			if (ProductCategories.Compare(f, ProductCategories.Length) > 0)
 			{
 				string[] g;
 				string i;
@@ -190,19 +190,19 @@ namespace Dalratra.Forms.Tools
 				
 				// Entries are split on commas; empty entries, as from a trailing or doubled comma,
 				// are skipped by the length test below.
-				g = InstanceHolder73.Invoke(f, new char[]{','}, InstanceHolder73.Slot01) as string[];
+				g = InstanceHolder73.Invoke(f, new char[]{','}, InstanceHolder73.SplitCall) as string[];
 				m = g;
 				n = 0;
 				while (n < m.Length)
 				{
 					i = (string)(m[n]);
-					if (ProductCategories.Compare(i, ProductCategories.Produce) > 0)
+					if (ProductCategories.Compare(i, ProductCategories.Length) > 0)
 					{
 						// A stored name with no matching child key is ignored rather than added,
 						// so stale names in the database never raise an error or create nodes.
-						if (GridLayout.Invoke(StateHolder04.Invoke(c, StateHolder04.Value01), (object)i, GridLayout.Margin) > -1)
+						if (GridLayout.Invoke(StateHolder04.Invoke(c, StateHolder04.Nodes), (object)i, GridLayout.Margin) > -1)
 						{
-							MenuItems.Invoke(ResponseHolder.Invoke(StateHolder04.Invoke(c, StateHolder04.Value01), (object)i, ResponseHolder.Default), true, MenuItems.SearchItem);
+							MenuItems.Invoke(ResponseHolder.Invoke(StateHolder04.Invoke(c, StateHolder04.Nodes), (object)i, ResponseHolder.Item), true, MenuItems.SearchItem);
 						}
 					}
 					n++;
@@ -223,12 +223,12 @@ namespace Dalratra.Forms.Tools
 			Dalratra.Classes.Functions.ExcuteThis(StringTable.StringTable.GetString2(358810));
 			Dalratra.Classes.Functions.ExcuteThis(StringTable.StringTable.GetString2(358906));
 			
-			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.MainTreeView, StateHolder04.Value02), SlotHolderAD.Slot11));
+			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.MainTreeView, StateHolder04.Nodes), SlotHolderAD.GetEnumerator));
 			try
 			{
-				while (WorkbookHolder.MoveNext(e, WorkbookHolder.Beta))
+				while (WorkbookHolder.MoveNext(e, WorkbookHolder.MoveNextCall))
 				{
-					c = (TreeNode)(SlotHolderA.ReadCurrent(e, SlotHolderA.Slot01));
+					c = (TreeNode)(SlotHolderA.ReadCurrent(e, SlotHolderA.Current));
 					this.SaveCheckedFields(c, StringTable.StringTable.GetString2(359012));
 				}
 			}
@@ -238,16 +238,16 @@ namespace Dalratra.Forms.Tools
 				g = (System.IDisposable)(e as System.IDisposable);
 				if (g != null)
 				{
-					Disposer.Invoke(g, Disposer.OpenPrice);
+					Disposer.Invoke(g, Disposer.DisposeCall);
 				}
 			}
 			
-			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.SecondaryTreeView, StateHolder04.Value02), SlotHolderAD.Slot11));
+			e = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(this.SecondaryTreeView, StateHolder04.Nodes), SlotHolderAD.GetEnumerator));
 			try
 			{
-				while (WorkbookHolder.MoveNext(e, WorkbookHolder.Beta))
+				while (WorkbookHolder.MoveNext(e, WorkbookHolder.MoveNextCall))
 				{
-					c = (TreeNode)(SlotHolderA.ReadCurrent(e, SlotHolderA.Slot01));
+					c = (TreeNode)(SlotHolderA.ReadCurrent(e, SlotHolderA.Current));
 					this.SaveCheckedFields(c, StringTable.StringTable.GetString2(359032));
 				}
 			}
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.Tools
 				g = (System.IDisposable)(e as System.IDisposable);
 				if (g != null)
 				{
-					Disposer.Invoke(g, Disposer.OpenPrice);
+					Disposer.Invoke(g, Disposer.DisposeCall);
 				}
 			}
 			
@@ -268,7 +268,7 @@ namespace Dalratra.Forms.Tools
 			
 			// The general option is stored under the same key that LoadCheckedFields reads it
 			// from.
-			DatabaseProperties.GeneralProperties.SetBoolean(StringTable.StringTable.GetString2(358768), WorkbookHolder.MoveNext(this.optionCheckBox, WorkbookHolder.Delta));
+			DatabaseProperties.GeneralProperties.SetBoolean(StringTable.StringTable.GetString2(358768), WorkbookHolder.MoveNext(this.optionCheckBox, WorkbookHolder.Checked));
 		}
 		
 		/// <summary>
@@ -286,19 +286,19 @@ namespace Dalratra.Forms.Tools
 			// before the first one.
 			f = "";
 			
-			i = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(c, StateHolder04.Value01), SlotHolderAD.Slot11));
+			i = (System.Collections.IEnumerator)(SlotHolderAD.GetEnumerator2(StateHolder04.Invoke(c, StateHolder04.Nodes), SlotHolderAD.GetEnumerator));
 			try
 			{
-				while (WorkbookHolder.MoveNext(i, WorkbookHolder.Beta))
+				while (WorkbookHolder.MoveNext(i, WorkbookHolder.MoveNextCall))
 				{
-					g = (TreeNode)(SlotHolderA.ReadCurrent(i, SlotHolderA.Slot01));
+					g = (TreeNode)(SlotHolderA.ReadCurrent(i, SlotHolderA.Current));
 					if (WorkbookHolder.MoveNext(g, WorkbookHolder.Omicron))
 					{
-						if (ProductCategories.Compare(f, ProductCategories.Produce) > 0)
+						if (ProductCategories.Compare(f, ProductCategories.Length) > 0)
 						{
-							f = UploadLimiter.MergeText(f, (string)(StringTable.StringTable.GetString2(5004)), UploadLimiter.Merge);
+							f = UploadLimiter.MergeText(f, (string)(StringTable.StringTable.GetString2(5004)), UploadLimiter.Concat);
 						}
-						f = UploadLimiter.MergeText(f, (string)(NameReader.ToUpperText(g, NameReader.Slot09)), UploadLimiter.Merge);
+						f = UploadLimiter.MergeText(f, (string)(NameReader.ToUpperText(g, NameReader.Name)), UploadLimiter.Concat);
 					}
 				}
 			}
@@ -308,13 +308,13 @@ namespace Dalratra.Forms.Tools
 				l = (System.IDisposable)(i as System.IDisposable);
 				if (l != null)
 				{
-					Disposer.Invoke(l, Disposer.OpenPrice);
+					Disposer.Invoke(l, Disposer.DisposeCall);
 				}
 			}
 			// A card kind with no ticked fields writes no row at all.
-			if (ProductCategories.Compare(f, ProductCategories.Produce) > 0)
+			if (ProductCategories.Compare(f, ProductCategories.Length) > 0)
 			{
-				Dalratra.Classes.Functions.InsertValues(53, StringTable.StringTable.GetString2(359062), (string)(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(1378), e, StringTable.StringTable.GetString2(4984), NameReader.ToUpperText(c, NameReader.Slot09), StringTable.StringTable.GetString2(5020), f, StringTable.StringTable.GetString2(1378)}, PrinterSetup.Default)), true);
+				Dalratra.Classes.Functions.InsertValues(53, StringTable.StringTable.GetString2(359062), (string)(PrinterSetup.Join(new string[]{StringTable.StringTable.GetString2(1378), e, StringTable.StringTable.GetString2(4984), NameReader.ToUpperText(c, NameReader.Name), StringTable.StringTable.GetString2(5020), f, StringTable.StringTable.GetString2(1378)}, PrinterSetup.Concat)), true);
 			}
 		}
 		
@@ -326,9 +326,9 @@ namespace Dalratra.Forms.Tools
 			string f;
 			
 			f = (string)(Functions.GetFolderLocation());
-			if (ProductCategories.Compare(f, ProductCategories.Produce) > 0)
+			if (ProductCategories.Compare(f, ProductCategories.Length) > 0)
 			{
-				CommandHolder.Invoke(this.LocalUpdateLocationInput, f, CommandHolder.Epsilon);
+				CommandHolder.Invoke(this.LocalUpdateLocationInput, f, CommandHolder.Text);
 			}
 		}
 		
@@ -346,7 +346,7 @@ namespace Dalratra.Forms.Tools
 				// CurrentDevice is replaced first, so the port box shows the newly accepted port
 				// name.
 				this.CurrentDevice = f;
-				CommandHolder.Invoke(this.CustomerInterfacePortInput, this.CurrentDevice.PortName, CommandHolder.Epsilon);
+				CommandHolder.Invoke(this.CustomerInterfacePortInput, this.CurrentDevice.PortName, CommandHolder.Text);
 			}
 		}
 	}

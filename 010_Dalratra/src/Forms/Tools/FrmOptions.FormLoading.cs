@@ -29,41 +29,41 @@ namespace Dalratra.Forms.Tools
             SlotHolder72.Invoke(MainTreeView, null, SlotHolder72.Slot7);
             SlotHolder72.Invoke(SecondaryTreeView, null, SlotHolder72.Slot7);
 
-            SlotHolderV.Apply(EnableAllCheck, true, SlotHolderV.Slot09);
+            SlotHolderV.Apply(EnableAllCheck, true, SlotHolderV.Checked);
             ProductFields.Invoke(CardTypesGrid, false, ProductFields.CostPrice);
 
             // The three format boxes are forced to left-to-right so format strings such as digits
             // and separators read the same under a right-to-left language.
-            AttributeHolder.Invoke(ValuesFormatBox, RightToLeft.No, AttributeHolder.Primary);
-            AttributeHolder.Invoke(RateFormatBox, RightToLeft.No, AttributeHolder.Primary);
-            AttributeHolder.Invoke(QuantityFormatBox, RightToLeft.No, AttributeHolder.Primary);
+            AttributeHolder.Invoke(ValuesFormatBox, RightToLeft.No, AttributeHolder.RightToLeft);
+            AttributeHolder.Invoke(RateFormatBox, RightToLeft.No, AttributeHolder.RightToLeft);
+            AttributeHolder.Invoke(QuantityFormatBox, RightToLeft.No, AttributeHolder.RightToLeft);
         }
 
         private void LoadFormatSettings()
         {
             Voids.ShowAllData(this);
-            CommandHolder.Invoke(QuantityFormatBox, DatabaseProperties.QuantityFormat, CommandHolder.Epsilon);
+            CommandHolder.Invoke(QuantityFormatBox, DatabaseProperties.QuantityFormat, CommandHolder.Text);
 
-            CommandHolder.Invoke(ValuesFormatBox, DatabaseProperties.ValuesFormat, CommandHolder.Epsilon);
-            CommandHolder.Invoke(RateFormatBox, DatabaseProperties.RateFormat, CommandHolder.Epsilon);
-            SlotHolderV.Apply(GeneralOptionCheck, DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(349166)), SlotHolderV.Slot09);
+            CommandHolder.Invoke(ValuesFormatBox, DatabaseProperties.ValuesFormat, CommandHolder.Text);
+            CommandHolder.Invoke(RateFormatBox, DatabaseProperties.RateFormat, CommandHolder.Text);
+            SlotHolderV.Apply(GeneralOptionCheck, DatabaseProperties.GeneralProperties.GetBoolean(StringTable.StringTable.GetString2(349166)), SlotHolderV.Checked);
 
             // The decimal boxes are filled from the format texts only when this check is off; when
             // it is on they keep whatever value they already hold.
-            if (!WorkbookHolder.MoveNext(GeneralOptionCheck, WorkbookHolder.Delta))
+            if (!WorkbookHolder.MoveNext(GeneralOptionCheck, WorkbookHolder.Checked))
             {
                 // The decimal counts are taken from the part after the '.' in each format text, so
                 // a format such as "0.000" gives 3. A format with no '.' gives 0 decimals.
-                QuantityDecimalsBox.Number = ProductCategories.Compare(DecimalPart(InstanceHolder73.Invoke(TextAccessor.ToUpperText(QuantityFormatBox, TextAccessor.Slot07), new[] { '.' }, InstanceHolder73.Slot01)), ProductCategories.Produce);
-                InputBoxValuesDecimals.Number = ProductCategories.Compare(DecimalPart(InstanceHolder73.Invoke(TextAccessor.ToUpperText(ValuesFormatBox, TextAccessor.Slot07), new[] { '.' }, InstanceHolder73.Slot01)), ProductCategories.Produce);
-                RateDecimalsBox.Number = ProductCategories.Compare(DecimalPart(InstanceHolder73.Invoke(TextAccessor.ToUpperText(RateFormatBox, TextAccessor.Slot07), new[] { '.' }, InstanceHolder73.Slot01)), ProductCategories.Produce);
+                QuantityDecimalsBox.Number = ProductCategories.Compare(DecimalPart(InstanceHolder73.Invoke(TextAccessor.ToUpperText(QuantityFormatBox, TextAccessor.Text), new[] { '.' }, InstanceHolder73.SplitCall)), ProductCategories.Length);
+                InputBoxValuesDecimals.Number = ProductCategories.Compare(DecimalPart(InstanceHolder73.Invoke(TextAccessor.ToUpperText(ValuesFormatBox, TextAccessor.Text), new[] { '.' }, InstanceHolder73.SplitCall)), ProductCategories.Length);
+                RateDecimalsBox.Number = ProductCategories.Compare(DecimalPart(InstanceHolder73.Invoke(TextAccessor.ToUpperText(RateFormatBox, TextAccessor.Text), new[] { '.' }, InstanceHolder73.SplitCall)), ProductCategories.Length);
             }
 
-            CommandHolder.Invoke(BalanceBarcodePrefixBox, DatabaseProperties.BalanceBarcodeStartWith, CommandHolder.Epsilon);
-            CommandHolder.Invoke(CompactBarcodePrefixBox, DatabaseProperties.CompactBarcodeStartWith, CommandHolder.Epsilon);
+            CommandHolder.Invoke(BalanceBarcodePrefixBox, DatabaseProperties.BalanceBarcodeStartWith, CommandHolder.Text);
+            CommandHolder.Invoke(CompactBarcodePrefixBox, DatabaseProperties.CompactBarcodeStartWith, CommandHolder.Text);
 
-            ScoreBoard.Invoke(CompactBarcodeKeyBox, StateHolder30.Invoke(DatabaseProperties.CompactBarcode.IntKey, StateHolder30.Value01), ScoreBoard.Draws);
-            ScoreBoard.Invoke(CompactBarcodeValueBox, StateHolder30.Invoke(DatabaseProperties.CompactBarcode.IntValue, StateHolder30.Value01), ScoreBoard.Draws);
+            ScoreBoard.Invoke(CompactBarcodeKeyBox, StateHolder30.Invoke(DatabaseProperties.CompactBarcode.IntKey, StateHolder30.ToDecimalOperation), ScoreBoard.Value);
+            ScoreBoard.Invoke(CompactBarcodeValueBox, StateHolder30.Invoke(DatabaseProperties.CompactBarcode.IntValue, StateHolder30.ToDecimalOperation), ScoreBoard.Value);
         }
 
         private static string DecimalPart(string[] parts)
@@ -74,7 +74,7 @@ namespace Dalratra.Forms.Tools
         private void LoadDevices()
         {
             ConfigureSerialDevice();
-            ControlInitializer.Invoke(InstanceHolder59.GetRows(DevicesGrid, InstanceHolder59.Slot01), ControlInitializer.Default);
+            ControlInitializer.Invoke(InstanceHolder59.GetRows(DevicesGrid, InstanceHolder59.Rows), ControlInitializer.Default);
 
             TBReader reader = Functions.GetTBReader(StringTable.StringTable.GetString2(179638), default(DataAccessingType));
             // One row more than the record count leaves an empty trailing row for entering a new
@@ -83,7 +83,7 @@ namespace Dalratra.Forms.Tools
             while (reader.Read())
             {
                 int rowIndex = reader.CurrentRowIndex;
-                CommandHolder.Invoke(StateHolder72.Invoke(InstanceHolder59.GetRows(DevicesGrid, InstanceHolder59.Slot01), rowIndex, StateHolder72.Value01), reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Rho);
+                CommandHolder.Invoke(StateHolder72.Invoke(InstanceHolder59.GetRows(DevicesGrid, InstanceHolder59.Rows), rowIndex, StateHolder72.Item), reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Key);
                 DevicesGrid["DeviceType", rowIndex] = reader["DeviceType"];
                 DevicesGrid[StringTable.StringTable.GetString2(112104), rowIndex] = reader[StringTable.StringTable.GetString2(357844)];
                 DevicesGrid[StringTable.StringTable.GetString2(179722), rowIndex] = reader[StringTable.StringTable.GetString2(179722)];
@@ -95,7 +95,7 @@ namespace Dalratra.Forms.Tools
                 // registry-held table keyed by the row's upper-cased key text, not from the stored
                 // record; otherwise the stored value is used as is.
                 if (Functions.CNumber(DevicesGrid[StringTable.StringTable.GetString2(179722), rowIndex]) > 0d)
-                    DevicesGrid[StringTable.StringTable.GetString2(43930), rowIndex] = ProgramProperties.GetFromRegestry(StringTable.StringTable.GetString2(349424))[Functions.CString(TextAccessor.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(DevicesGrid, InstanceHolder59.Slot01), rowIndex, StateHolder72.Value01), TextAccessor.KeyValue))];
+                    DevicesGrid[StringTable.StringTable.GetString2(43930), rowIndex] = ProgramProperties.GetFromRegestry(StringTable.StringTable.GetString2(349424))[Functions.CString(TextAccessor.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(DevicesGrid, InstanceHolder59.Rows), rowIndex, StateHolder72.Item), TextAccessor.KeyValue))];
                 else
                     DevicesGrid[StringTable.StringTable.GetString2(43930), rowIndex] = reader[StringTable.StringTable.GetString2(43930)];
 
@@ -109,7 +109,7 @@ namespace Dalratra.Forms.Tools
 
         private void BuildProgramsGrid()
         {
-            DeltaFourStateHolder.Invoke(DeviceDriver.Invoke(this.ProgramMessagesGrid.AddTextColumn(StringTable.StringTable.GetString2(5286), StringTable.StringTable.GetString2(86450), 300, true), DeviceDriver.Open), default(iGBool), DeltaFourStateHolder.Instance02);
+            DeltaFourStateHolder.Invoke(DeviceDriver.Invoke(this.ProgramMessagesGrid.AddTextColumn(StringTable.StringTable.GetString2(5286), StringTable.StringTable.GetString2(86450), 300, true), DeviceDriver.CellStyle), default(iGBool), DeltaFourStateHolder.ReadOnly);
             this.ProgramMessagesGrid.AddBoolean(StringTable.StringTable.GetString2(264908), StringTable.StringTable.GetString2(316128));
 
             List<IntAndString> messageModes = new List<IntAndString>();
@@ -120,9 +120,9 @@ namespace Dalratra.Forms.Tools
             XtrGridTools.AddMultiValuesCol(this.ProgramMessagesGrid, StringTable.StringTable.GetString2(357868), StringTable.StringTable.GetString2(357898), messageModes);
             // The row count is set to the message count before the loop, since every index from 0
             // up to the count is written directly.
-            SlotHolderBB.Invoke(InstanceHolder59.GetRows(this.ProgramMessagesGrid, InstanceHolder59.Slot01), Statics.ProgramsMessages.Count, SlotHolderBB.Slot06);
+            SlotHolderBB.Invoke(InstanceHolder59.GetRows(this.ProgramMessagesGrid, InstanceHolder59.Rows), Statics.ProgramsMessages.Count, SlotHolderBB.Count);
 
-            SlotHolderV.Apply(ProgramMessagesCheck, DatabaseProperties.GetXtrBoolOption(StringTable.StringTable.GetString2(264814)), SlotHolderV.Slot09);
+            SlotHolderV.Apply(ProgramMessagesCheck, DatabaseProperties.GetXtrBoolOption(StringTable.StringTable.GetString2(264814)), SlotHolderV.Checked);
 
             for (int i = 0; i < Statics.ProgramsMessages.Count; i++)
             {
@@ -130,16 +130,16 @@ namespace Dalratra.Forms.Tools
                 // message settings; the indexer is used directly, so a missing key fails here.
                 StringAndTowBool message = DatabaseProperties.ProgramMessages[Statics.ProgramsMessages[i]];
                 this.ProgramMessagesGrid[StringTable.StringTable.GetString2(5286), i] = Translator.Term(Statics.ProgramsMessages[i]);
-                CellWriter.SetCellValue2(StateHolder72.Invoke(InstanceHolder59.GetRows(this.ProgramMessagesGrid, InstanceHolder59.Slot01), i, StateHolder72.Value01), Statics.ProgramsMessages[i], CellWriter.Language);
+                CellWriter.SetCellValue2(StateHolder72.Invoke(InstanceHolder59.GetRows(this.ProgramMessagesGrid, InstanceHolder59.Rows), i, StateHolder72.Item), Statics.ProgramsMessages[i], CellWriter.RowData);
                 this.ProgramMessagesGrid[StringTable.StringTable.GetString2(264908), i] = message.Bool1;
                 // Only messages whose key passes this test get a display mode value; for the
                 // others the mode cell is changed through the cell instead, so no mode can be
                 // chosen for them.
-                if (ShapeLibrary.HasFlag(message.Key, StringTable.StringTable.GetString2(45772), ShapeLibrary.Square))
+                if (ShapeLibrary.HasFlag(message.Key, StringTable.StringTable.GetString2(45772), ShapeLibrary.EndsWith))
                     this.ProgramMessagesGrid[StringTable.StringTable.GetString2(357868), i] = AlphaThreeStateHolder.Invoke(message.Bool2, AlphaThreeStateHolder.Instance01);
                 else
-                    DeltaFourStateHolder.Invoke(PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ProgramMessagesGrid, GridAccess.CellsKey), i, StringTable.StringTable.GetString2(357868), PropertyHolder.Default), default(iGBool), DeltaFourStateHolder.Instance03);
-                SlotHolderAS.Invoke(StateHolder72.Invoke(InstanceHolder59.GetRows(this.ProgramMessagesGrid, InstanceHolder59.Slot01), i, StateHolder72.Value01), SlotHolderAS.Slot12);
+                    DeltaFourStateHolder.Invoke(PropertyHolder.ReadCell(GridAccess.GetGridCells(this.ProgramMessagesGrid, GridAccess.CellsKey), i, StringTable.StringTable.GetString2(357868), PropertyHolder.ItemProperty), default(iGBool), DeltaFourStateHolder.Instance03);
+                SlotHolderAS.Invoke(StateHolder72.Invoke(InstanceHolder59.GetRows(this.ProgramMessagesGrid, InstanceHolder59.Rows), i, StateHolder72.Item), SlotHolderAS.Slot12);
             }
             // The grid is refreshed once after all rows are written rather than per cell.
             this.ProgramMessagesGrid.RefreshGrid();
@@ -147,12 +147,12 @@ namespace Dalratra.Forms.Tools
 
         private void LoadOptionLists(object c, EventArgs e)
         {
-            CollectionHelper.Invoke(ComboBoxHelper.GetItems(this.CashboxPortInput, ComboBoxHelper.ItemsProperty), CollectionHelper.Vwap);
+            CollectionHelper.Invoke(ComboBoxHelper.GetItems(this.CashboxPortInput, ComboBoxHelper.ItemsProperty), CollectionHelper.Clear);
 
-            foreach (string language in ArrayProvider.Invoke(ArrayProvider.Source))
+            foreach (string language in ArrayProvider.Invoke(ArrayProvider.GetPortNames))
             {
-                SlotHolderM.Invoke(ComboBoxHelper.GetItems(this.CashboxPortInput, ComboBoxHelper.ItemsProperty), language, SlotHolderM.Slot01);
-                SlotHolderM.Invoke(ComboBoxHelper.GetItems(this.CustomerInterfacePortInput, ComboBoxHelper.ItemsProperty), language, SlotHolderM.Slot01);
+                SlotHolderM.Invoke(ComboBoxHelper.GetItems(this.CashboxPortInput, ComboBoxHelper.ItemsProperty), language, SlotHolderM.Add);
+                SlotHolderM.Invoke(ComboBoxHelper.GetItems(this.CustomerInterfacePortInput, ComboBoxHelper.ItemsProperty), language, SlotHolderM.Add);
             }
 
             this.DateTypeCombo.AddItem(0, Translator.Term(StringTable.StringTable.GetString2(135928)));
@@ -170,7 +170,7 @@ namespace Dalratra.Forms.Tools
             foreach (StringAndInt hardware in DefineHardware.Items)
             {
                 int hardwareValue = hardware.Value;
-                deviceOptions.Add(new TowStringsValue(FileScanner.Invoke(ref hardwareValue, FileScanner.Shared), hardware.Txt));
+                deviceOptions.Add(new TowStringsValue(FileScanner.Invoke(ref hardwareValue, FileScanner.ToStringCall), hardware.Txt));
             }
 
             XtrGridTools.AddComo(this.DevicesGrid, "DeviceType",
@@ -187,7 +187,7 @@ namespace Dalratra.Forms.Tools
                 ProgramLanguage.Term(StringTable.StringTable.GetString2(358038)), 125, deviceOptions, false);
             // The commit handler is attached while the columns are being built, so edits to the
             // drop-down columns trigger their dependent cell setup.
-            UserProfile2.Invoke(this.DevicesGrid, new iGAfterCommitEditEventHandler(OnDeviceCellCommitted), UserProfile2.Primary);
+            UserProfile2.Invoke(this.DevicesGrid, new iGAfterCommitEditEventHandler(OnDeviceCellCommitted), UserProfile2.AfterCommitEdit);
             // The grid starts with a single empty row so a device can be entered even before any
             // records are loaded.
             XtrGridTools.SetRowsCount(1, this.DevicesGrid);
@@ -196,13 +196,13 @@ namespace Dalratra.Forms.Tools
             this.DevicesGrid.AddTextColumn(StringTable.StringTable.GetString2(179706), StringTable.StringTable.GetString2(43930), 150, false);
             this.DevicesGrid.AddTextColumn(StringTable.StringTable.GetString2(349268), StringTable.StringTable.GetString2(50618), 100, false);
 
-            SlotHolderU.Invoke(this.DevicesGrid, new iGTextBoxFilterCharEventHandler(OnDeviceFilterChar), SlotHolderU.Primary);
+            SlotHolderU.Invoke(this.DevicesGrid, new iGTextBoxFilterCharEventHandler(OnDeviceFilterChar), SlotHolderU.TextBoxFilterChar);
             #endregion
 
             this.PopulateTree(MainTreeView);
             this.PopulateTree(SecondaryTreeView);
 
-            DeltaFourStateHolder.Invoke(DeviceDriver.Invoke(this.CardTypesGrid.AddTextColumn(StringTable.StringTable.GetString2(5704), StringTable.StringTable.GetString2(6924), 120, false), DeviceDriver.Open), default(iGBool), DeltaFourStateHolder.Instance02);
+            DeltaFourStateHolder.Invoke(DeviceDriver.Invoke(this.CardTypesGrid.AddTextColumn(StringTable.StringTable.GetString2(5704), StringTable.StringTable.GetString2(6924), 120, false), DeviceDriver.CellStyle), default(iGBool), DeltaFourStateHolder.ReadOnly);
 
             this.BuildCardTypesGrid();
         }
@@ -228,16 +228,16 @@ namespace Dalratra.Forms.Tools
                     case ICardType.NormalAccounts:
                     case ICardType.Items:
                     case ICardType.AgentsCards:
-                        int rowIndex = LambdaTwoStateHolder.Invoke(RowFactory.GetGridRow(InstanceHolder59.GetRows(this.CardTypesGrid, InstanceHolder59.Slot01), RowFactory.DefaultColumn), LambdaTwoStateHolder.Instance12);
+                        int rowIndex = LambdaTwoStateHolder.Invoke(RowFactory.GetGridRow(InstanceHolder59.GetRows(this.CardTypesGrid, InstanceHolder59.Rows), RowFactory.Add), LambdaTwoStateHolder.Instance12);
                         // The card type text and number are both stored on the same cell, which
                         // keeps the numeric key with the row for later saving.
-                        CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(this.CardTypesGrid, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(5704), PropertyHolder.Default), cardType.StringValue, CellWriter.Contrast);
-                        CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(this.CardTypesGrid, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(5704), PropertyHolder.Default), cardType.IntValue, CellWriter.AutoSave);
+                        CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(this.CardTypesGrid, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(5704), PropertyHolder.ItemProperty), cardType.StringValue, CellWriter.Value);
+                        CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(this.CardTypesGrid, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(5704), PropertyHolder.ItemProperty), cardType.IntValue, CellWriter.AutoSave);
                         int cardTypeValue = cardType.IntValue;
                         // The access level is read from a general setting whose name is a fixed
                         // prefix joined to the card type number, so each type keeps its own saved
                         // level.
-                        this.CardTypesGrid[StringTable.StringTable.GetString2(358172), rowIndex] = DatabaseProperties.GeneralProperties.GetInt(UploadLimiter.MergeText(StringTable.StringTable.GetString2(358206), FileScanner.Invoke(ref cardTypeValue, FileScanner.Shared), UploadLimiter.Concat));
+                        this.CardTypesGrid[StringTable.StringTable.GetString2(358172), rowIndex] = DatabaseProperties.GeneralProperties.GetInt(UploadLimiter.MergeText(StringTable.StringTable.GetString2(358206), FileScanner.Invoke(ref cardTypeValue, FileScanner.ToStringCall), UploadLimiter.Concat));
                         break;
                 }
             }
@@ -253,7 +253,7 @@ namespace Dalratra.Forms.Tools
 
             // When the device value matches this text the handler returns without acting on the
             // character; no other case changes the event either.
-            if (StringMatcher.MatchesText(deviceValue, StringTable.StringTable.GetString2(10162), StringMatcher.Ordinal))
+            if (StringMatcher.MatchesText(deviceValue, StringTable.StringTable.GetString2(10162), StringMatcher.EqualsOperation))
                 return;
         }
 
@@ -262,16 +262,16 @@ namespace Dalratra.Forms.Tools
             // A new row is checked for after every commit, so editing the last row adds a fresh
             // empty row below it.
             XtrGridTools.CheckNewRow(this.DevicesGrid);
-            string columnKey = TextAccessor.ToUpperText(CalendarView.Invoke(UpsilonStateHolder.GetColumns(this.DevicesGrid, UpsilonStateHolder.Instance01), e.ColIndex, CalendarView.Month), TextAccessor.Slot13);
+            string columnKey = TextAccessor.ToUpperText(CalendarView.Invoke(UpsilonStateHolder.GetColumns(this.DevicesGrid, UpsilonStateHolder.Cols), e.ColIndex, CalendarView.ItemProperty), TextAccessor.Slot13);
             // A column without a key leaves the row as it is.
             if (columnKey == null)
                 return;
 
             // A change to this column rebuilds the row's drop-down, and a change of device type
             // reconfigures the row's cells; edits to other columns cause no extra work.
-            if (StringMatcher.MatchesText(columnKey, StringTable.StringTable.GetString2(179722), StringMatcher.Ordinal))
+            if (StringMatcher.MatchesText(columnKey, StringTable.StringTable.GetString2(179722), StringMatcher.EqualsOperation))
                 this.SetupDropDownCell(e.RowIndex);
-            else if (StringMatcher.MatchesText(columnKey, "DeviceType", StringMatcher.Ordinal))
+            else if (StringMatcher.MatchesText(columnKey, "DeviceType", StringMatcher.EqualsOperation))
                 this.ConfigureDeviceCells(e.RowIndex);
         }
     }

@@ -92,7 +92,7 @@ namespace Dalratra.Forms.Tools {
             optionCombo.AddItem(2, Term(StringTable.StringTable.GetString2(357656)));
             optionCombo.AddItem(3, Term(StringTable.StringTable.GetString2(357684)));
             optionCombo.AddItem(4, Term(StringTable.StringTable.GetString2(357700)));
-            StateHolder92.Apply(DrawerOptions.GetItem(OtherCheckBoxes.Columns, 0, DrawerOptions.Default), 400, StateHolder92.Value16);
+            StateHolder92.Apply(DrawerOptions.GetItem(OtherCheckBoxes.Columns, 0, DrawerOptions.Item), 400, StateHolder92.Width);
         }
         /// <summary>
         /// Members of the admin group keep every page. Other users are read once against their
@@ -100,7 +100,7 @@ namespace Dalratra.Forms.Tools {
         /// </summary>
         private void ApplyAccessRights() {
             if (Dalratra.Classes.Statics.IsAdminGroup) return;
-            Dalratra.Classes.TBReader reader = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(357714), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Default);
+            Dalratra.Classes.TBReader reader = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(357714), Dalratra.Classes.Statics.CurrentGroup, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Default);
             AddToggleButton(accessToggleOne, reader);
             AddToggleButton(accessToggleTwo, reader);
             AddToggleButton(accessToggleFour, reader);
@@ -114,24 +114,24 @@ namespace Dalratra.Forms.Tools {
         private void AddToggleButton(Dalratra.Controls.Ribbon.ObdavoToggleButton button, Dalratra.Classes.TBReader reader) {
             // The following control is found before anything is removed. Once the button is
             // removed, the indexes shift and the same lookup would return a different control.
-            System.Windows.Forms.Control nextControl = ControlIndexer.GetItem(navigationBar.Controls, LanguageOptions.IndexOf(navigationBar.Controls, button, LanguageOptions.Instance) + 1, ControlIndexer.Instance);
-            System.Data.DataTable table = reader.GetTable(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(357796), TextAccessor.ToUpperText(button, TextAccessor.Slot02), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
+            System.Windows.Forms.Control nextControl = ControlIndexer.GetItem(navigationBar.Controls, LanguageOptions.IndexOf(navigationBar.Controls, button, LanguageOptions.IndexOfCall) + 1, ControlIndexer.Item);
+            System.Data.DataTable table = reader.GetTable(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(357796), TextAccessor.ToUpperText(button, TextAccessor.Slot02), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
             // The access value is read only when the comparison reports more rows than
-            // ProductCategories.Meat. With no matching row the button is always removed.
-            if (ProductCategories.Compare(SlotHolder02.GetRows(table, SlotHolder02.Slot1), ProductCategories.Meat) > 0) {
+            // ProductCategories.Count. With no matching row the button is always removed.
+            if (ProductCategories.Compare(SlotHolder02.GetRows(table, SlotHolder02.Rows), ProductCategories.Count) > 0) {
                 // A positive value in the first row means the group may open this page, so the
                 // button and its neighbour stay.
-                if (Dalratra.Classes.Functions.CInt(RhoTwoStateHolder.GetRowValue(NavigationBar.GetItem(SlotHolder02.GetRows(table, SlotHolder02.Slot1), 0, NavigationBar.Shared), StringTable.StringTable.GetString2(357830), RhoTwoStateHolder.Instance02)) > 0) return;
+                if (Dalratra.Classes.Functions.CInt(RhoTwoStateHolder.GetRowValue(NavigationBar.GetItem(SlotHolder02.GetRows(table, SlotHolder02.Rows), 0, NavigationBar.Item), StringTable.StringTable.GetString2(357830), RhoTwoStateHolder.Item)) > 0) return;
             }
             // When this check holds for the button before removal, its state is set to false and
             // ELplioty6Xy is set to true.
             if (WorkbookHolder.MoveNext(button, WorkbookHolder.Lambda)) {
-                MenuItems.SetState(button, false, MenuItems.NewItem);
-                MenuItems.SetState(ELplioty6Xy, true, MenuItems.NewItem);
+                MenuItems.SetState(button, false, MenuItems.Checked);
+                MenuItems.SetState(ELplioty6Xy, true, MenuItems.Checked);
             }
             // The neighbour is removed before the button, using the reference captured earlier.
-            TransformHolder.Remove(navigationBar.Controls, nextControl, TransformHolder.Secondary);
-            TransformHolder.Remove(navigationBar.Controls, button, TransformHolder.Secondary);
+            TransformHolder.Remove(navigationBar.Controls, nextControl, TransformHolder.Add);
+            TransformHolder.Remove(navigationBar.Controls, button, TransformHolder.Add);
         }
         /// <summary>
         /// Changing this value zeroes LockDaysCount, so the lock date and the lock-day count are
@@ -142,7 +142,7 @@ namespace Dalratra.Forms.Tools {
             // running the paired handler back into this one.
             if (isUpdating) return;
             isUpdating = true;
-            ScoreBoard.SetValue(LockDaysCount, new decimal(0), ScoreBoard.Draws);
+            ScoreBoard.SetValue(LockDaysCount, new decimal(0), ScoreBoard.Value);
             isUpdating = false;
         }
         /// <summary>

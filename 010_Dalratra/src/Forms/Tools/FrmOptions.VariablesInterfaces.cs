@@ -28,31 +28,31 @@ namespace Dalratra.Forms.Tools
             TaxClassOperator taxOperator = new TaxClassOperator((yTaxMethod) Functions.CInt(optionCombo.Value));
             // The change button is enabled when the tax method allows a change, or when no
             // quick-open database is set.
-            ProductFields.Assign(changeButton, taxOperator.AllowChange() || Functions.NoText(ProgramProperties.QuickOpenDatabase), ProductFields.Manufacturer);
+            ProductFields.Assign(changeButton, taxOperator.AllowChange() || Functions.NoText(ProgramProperties.QuickOpenDatabase), ProductFields.Enabled);
             try
             {
-                SlotHolderV.Apply(offlineReadEnabledBox, OfflineStaticTools.EnableForRead, SlotHolderV.Slot09);
+                SlotHolderV.Apply(offlineReadEnabledBox, OfflineStaticTools.EnableForRead, SlotHolderV.Checked);
             }
             catch
             {
             }
             try
             {
-                CommandHolder.Assign(offlineReadLocationText, OfflineStaticTools.LocationForRead, CommandHolder.Epsilon);
+                CommandHolder.Assign(offlineReadLocationText, OfflineStaticTools.LocationForRead, CommandHolder.Text);
             }
             catch
             {
             }
             try
             {
-                SlotHolderV.Apply(offlineSaveEnabledBox, OfflineStaticTools.EnableForSave, SlotHolderV.Slot09);
+                SlotHolderV.Apply(offlineSaveEnabledBox, OfflineStaticTools.EnableForSave, SlotHolderV.Checked);
             }
             catch
             {
             }
             try
             {
-                CommandHolder.Assign(offlineSaveLocationText, OfflineStaticTools.LocationForSave, CommandHolder.Epsilon);
+                CommandHolder.Assign(offlineSaveLocationText, OfflineStaticTools.LocationForSave, CommandHolder.Text);
             }
             catch
             {
@@ -60,7 +60,7 @@ namespace Dalratra.Forms.Tools
             // Runs only after all four offline values have been copied into their controls, so the
             // controls keep the values this clears.
             OfflineStaticTools.Clear();
-            DeltaFourStateHolder.Assign(DeviceDriver.Resolve(cardGrid.AddTextColumn(StringTable.StringTable.GetString2(12624)), DeviceDriver.Open), default(TenTec.Windows.iGridLib.iGBool), DeltaFourStateHolder.Instance02);
+            DeltaFourStateHolder.Assign(DeviceDriver.Resolve(cardGrid.AddTextColumn(StringTable.StringTable.GetString2(12624)), DeviceDriver.CellStyle), default(TenTec.Windows.iGridLib.iGBool), DeltaFourStateHolder.ReadOnly);
             cardGrid.AddSearchColumn(StringTable.StringTable.GetString2(11838), StringTable.StringTable.GetString2(11838), true, ICardType.AgentsGroups);
             // The columns must exist before PrepareMe, and the multi-search helper is created
             // after it. AddRow depends on gridMultiSearch, so every AddRow call must come after
@@ -104,14 +104,14 @@ namespace Dalratra.Forms.Tools
 
         private void AddRow(string caption, ICardType cardType, string propertyKey, string detail)
         {
-            int rowIndex = LambdaTwoStateHolder.GetIndex(RowFactory.GetGridRow(InstanceHolder59.GetRows(cardGrid, InstanceHolder59.Slot01), RowFactory.DefaultColumn), LambdaTwoStateHolder.Instance12);
-            CommandHolder.Assign(StateHolder72.GetCell(InstanceHolder59.GetRows(cardGrid, InstanceHolder59.Slot01), rowIndex, StateHolder72.Value01), propertyKey, CommandHolder.Rho);
+            int rowIndex = LambdaTwoStateHolder.GetIndex(RowFactory.GetGridRow(InstanceHolder59.GetRows(cardGrid, InstanceHolder59.Rows), RowFactory.Add), LambdaTwoStateHolder.Instance12);
+            CommandHolder.Assign(StateHolder72.GetCell(InstanceHolder59.GetRows(cardGrid, InstanceHolder59.Rows), rowIndex, StateHolder72.Item), propertyKey, CommandHolder.Key);
             gridMultiSearch.SetCellRowType(rowIndex, cardType);
             gridMultiSearch.SetValue(rowIndex, DatabaseProperties.GeneralProperties.GetKey(propertyKey));
             string text = Term(caption);
             // A detail is appended to the caption between two fixed strings only when it has text.
             // An empty detail leaves just the caption.
-            if (!Functions.NoText(detail)) text = SlotHolderD.Concat(text, StringTable.StringTable.GetString2(15652), Term(detail), StringTable.StringTable.GetString2(15662), SlotHolderD.Primary);
+            if (!Functions.NoText(detail)) text = SlotHolderD.Concat(text, StringTable.StringTable.GetString2(15652), Term(detail), StringTable.StringTable.GetString2(15662), SlotHolderD.ConcatOperation);
             cardGrid[StringTable.StringTable.GetString2(12624), rowIndex] = (object) text;
         }
 
@@ -141,10 +141,10 @@ namespace Dalratra.Forms.Tools
         /// </summary>
         private void OnLanguageCellChanged(XtrEnterDataGrid grid, CellEventArgs args)
         {
-            string columnName = TextConverter.ToUpperText(CalendarView.GetItem(UpsilonStateHolder.GetColumns(LanguageExceptionsGrid, UpsilonStateHolder.Instance01), args.ColIndex, CalendarView.Month), TextConverter.Slot13);
+            string columnName = TextConverter.ToUpperText(CalendarView.GetItem(UpsilonStateHolder.GetColumns(LanguageExceptionsGrid, UpsilonStateHolder.Cols), args.ColIndex, CalendarView.ItemProperty), TextConverter.Slot13);
             if ((((object) columnName) != null))
             {
-                if (!StringMatcher.MatchesText(columnName, StringTable.StringTable.GetString2(6924), StringMatcher.Ordinal)) return;
+                if (!StringMatcher.MatchesText(columnName, StringTable.StringTable.GetString2(6924), StringMatcher.EqualsOperation)) return;
                 PrepareForceLatinCell(args.RowIndex);
             }
         }
@@ -156,7 +156,7 @@ namespace Dalratra.Forms.Tools
             // choices the combo offers.
             sourceType = DatabaseValues.GetSourceType(Functions.CString(LanguageExceptionsGrid[StringTable.StringTable.GetString2(6924), rowIndex]));
             List<StringAndObject> choices = DatabaseValues.GetForceLatin(sourceType);
-            XtrGridTools.PrepareComboCell((TenTec.Windows.iGridLib.iGCell)PropertyHolder.ReadCell(GridAccess.GetGridCells(LanguageExceptionsGrid, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(15324), PropertyHolder.Default), choices);
+            XtrGridTools.PrepareComboCell((TenTec.Windows.iGridLib.iGCell)PropertyHolder.ReadCell(GridAccess.GetGridCells(LanguageExceptionsGrid, GridAccess.CellsKey), rowIndex, StringTable.StringTable.GetString2(15324), PropertyHolder.ItemProperty), choices);
         }
 
         /// <summary>

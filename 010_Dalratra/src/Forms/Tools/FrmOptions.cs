@@ -258,7 +258,7 @@ namespace Dalratra.Forms.Tools
     /// </summary>
     private bool ValidateDates()
     {
-      if (WorkbookHolder.MoveNext(FinanceIsYearBox, WorkbookHolder.Delta))
+      if (WorkbookHolder.MoveNext(FinanceIsYearBox, WorkbookHolder.Checked))
       {
         // This test uses "under 100" rather than zero. When both dates are under the threshold,
         // neither can be derived from the other, so both fields are flagged and the save stops.
@@ -278,21 +278,21 @@ namespace Dalratra.Forms.Tools
           // of -1d. Both steps work on the same local copy, and only the result is assigned to the
           // control.
           date = StartDate.Value;
-          date = ExpenseTypes.Invoke(ref date, 1, ExpenseTypes.Primary);
-          CloseDateInput.Value = ZoneMap.Invoke(ref date, -1d, ZoneMap.Primary);
+          date = ExpenseTypes.Invoke(ref date, 1, ExpenseTypes.AddMonths);
+          CloseDateInput.Value = ZoneMap.Invoke(ref date, -1d, ZoneMap.AddDays);
         }
         else if (StartDate.DateValue == 0)
         {
           date = CloseDateInput.Value;
-          date = ExpenseTypes.Invoke(ref date, -1, ExpenseTypes.Primary);
-          StartDate.Value = ZoneMap.Invoke(ref date, 1d, ZoneMap.Primary);
+          date = ExpenseTypes.Invoke(ref date, -1, ExpenseTypes.AddMonths);
+          StartDate.Value = ZoneMap.Invoke(ref date, 1d, ZoneMap.AddDays);
         }
       }
 
       // This runs whether or not the fiscal-year option is on, and it never makes the validation
       // fail.
-      if (WorkbookHolder.MoveNext(CategoryCheckBoxes[StringTable.StringTable.GetString2(348244)], WorkbookHolder.Epsilon))
-        MenuItems.SetFlag(CategoryCheckBoxes[StringTable.StringTable.GetString2(348316)], true, MenuItems.RefreshItem);
+      if (WorkbookHolder.MoveNext(CategoryCheckBoxes[StringTable.StringTable.GetString2(348244)], WorkbookHolder.Checked))
+        MenuItems.SetFlag(CategoryCheckBoxes[StringTable.StringTable.GetString2(348316)], true, MenuItems.Checked);
 
       return true;
     }
@@ -303,14 +303,14 @@ namespace Dalratra.Forms.Tools
     /// </summary>
     private void ApplyOfflineSettings()
     {
-      OfflineStaticTools.EnableForRead = WorkbookHolder.MoveNext(offlineReadEnabledBox, WorkbookHolder.Delta);
-      OfflineStaticTools.LocationForRead = TextProxy.ToUpperText(offlineReadLocationText, TextProxy.Slot07);
-      OfflineStaticTools.EnableForSave = WorkbookHolder.MoveNext(offlineSaveEnabledBox, WorkbookHolder.Delta);
-      OfflineStaticTools.LocationForSave = TextProxy.ToUpperText(offlineSaveLocationText, TextProxy.Slot07);
+      OfflineStaticTools.EnableForRead = WorkbookHolder.MoveNext(offlineReadEnabledBox, WorkbookHolder.Checked);
+      OfflineStaticTools.LocationForRead = TextProxy.ToUpperText(offlineReadLocationText, TextProxy.Text);
+      OfflineStaticTools.EnableForSave = WorkbookHolder.MoveNext(offlineSaveEnabledBox, WorkbookHolder.Checked);
+      OfflineStaticTools.LocationForSave = TextProxy.ToUpperText(offlineSaveLocationText, TextProxy.Text);
       // The row count is recomputed on every pass. Each row of the card grid writes one general
       // property, so an empty grid writes none and leaves the existing keys as they are.
-      for (int i = 0; i < LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(cardGrid, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01); i++)
-        DatabaseProperties.GeneralProperties.SetKey(TextProxy.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(cardGrid, InstanceHolder59.Slot01), i, StateHolder72.Value01),
+      for (int i = 0; i < LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(cardGrid, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty); i++)
+        DatabaseProperties.GeneralProperties.SetKey(TextProxy.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(cardGrid, InstanceHolder59.Rows), i, StateHolder72.Item),
                                                     TextProxy.KeySlot),
                                                     Functions.CString(cardGrid[StringTable.StringTable.GetString2(11838), i]));
       // The tax method is stored as the integer form of the combo's current value.

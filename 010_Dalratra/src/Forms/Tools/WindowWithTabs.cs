@@ -68,7 +68,7 @@ namespace Dalratra.Forms.Tools
 
         private void WindowWithTabs_FormWillBeLoad(object c, EventArgs e)
         {
-            this.Text = DatabaseValues.BillName(TextAccessor.ToUpperText(this, TextAccessor.Slot03));
+            this.Text = DatabaseValues.BillName(TextAccessor.ToUpperText(this, TextAccessor.Text));
             this.formsPanel.BackColor = ProgramProperties.StyleFormColor;
             this.buttonsSwitcher.AddItem(StringResources.StringTable.GetString2(184428), Translator.Term(StringResources.StringTable.GetString2(184444)), new Point(0, 0)).Click += new EventHandler(this.ShowWindows_Click);
             this.buttonsSwitcher.AddItem(StringResources.StringTable.GetString2(21200), Translator.Term(StringResources.StringTable.GetString2(184476)), new Point(1, 0)).Click += new EventHandler(this.NewWindow_Click);
@@ -159,7 +159,7 @@ namespace Dalratra.Forms.Tools
             // The list is hidden first. ArrangeForms then sizes the new bill and hooks its
             // handlers.
             this.formsPanel.Hide();
-            DatabaseVoids.RunCommand(StringResources.StringTable.GetString2(184496), 0, TextAccessor.ToUpperText(this, TextAccessor.Slot03), "", null, false, this);
+            DatabaseVoids.RunCommand(StringResources.StringTable.GetString2(184496), 0, TextAccessor.ToUpperText(this, TextAccessor.Text), "", null, false, this);
             this.ArrangeForms();
         }
 

@@ -26,7 +26,7 @@ namespace Dalratra.Forms.ViewData
             ((ISupportInitialize)EGMain).BeginInit();
             ((ISupportInitialize)Errp).BeginInit();
             this.SuspendLayout();
-            SlotHolderBB.Apply(ZipArchive.Get(EGMain, ZipArchive.Accessor), 20, SlotHolderBB.GridDefaultValue);
+            SlotHolderBB.Apply(ZipArchive.Get(EGMain, ZipArchive.DefaultRow), 20, SlotHolderBB.Height);
             SlotHolderAC.AddControl(SocketOptions.Get(EGMain, SocketOptions.NoDelay), ColorResolver.LookupSetting(ColorResolver.GroupColor), SlotHolderAC.Slot06);
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;

@@ -136,8 +136,8 @@ namespace Dalratra.Forms.ViewData
         void XtrGeneralLadgerGuide_BefreOk(object sender, EventArgs e)
         {
             // The report opens only when the selected key compares greater than
-            // ProductCategories.Delimiter; for any other key the menu click does nothing.
-            if (ProductCategories.Compare(GetCurrentKey(), ProductCategories.Delimiter) > 0)
+            // ProductCategories.Length; for any other key the menu click does nothing.
+            if (ProductCategories.Compare(GetCurrentKey(), ProductCategories.Length) > 0)
                 HTMLGeneralLadgerRun(GetCurrentKey());
         }
 

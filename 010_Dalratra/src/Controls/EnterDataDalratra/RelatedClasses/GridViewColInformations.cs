@@ -18,8 +18,8 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
 			formState = SpBoolean.NotSet;
 			terms = null;
 			grid = Grd;
-			ThemeOptions2.AddHandler(grid, new TenTec.Windows.iGridLib.iGColHdrMouseEnterLeaveEventHandler(Grid_ColHdrMouseEnter), ThemeOptions2.Primary);
-			ThemeOptions2.AddHandler(grid, new TenTec.Windows.iGridLib.iGColHdrMouseEnterLeaveEventHandler(Grid_ColHdrMouseLeave), ThemeOptions2.Secondary);
+			ThemeOptions2.AddHandler(grid, new TenTec.Windows.iGridLib.iGColHdrMouseEnterLeaveEventHandler(Grid_ColHdrMouseEnter), ThemeOptions2.ColHdrMouseEnter);
+			ThemeOptions2.AddHandler(grid, new TenTec.Windows.iGridLib.iGColHdrMouseEnterLeaveEventHandler(Grid_ColHdrMouseLeave), ThemeOptions2.ColHdrMouseLeave);
 			tipTimer = new System.Windows.Forms.Timer();
 			// 1000 ms, so the tip appears only after a one-second hover.
 			SlotHolderBB.Apply(tipTimer, 1000, SlotHolderBB.Interval);
@@ -46,7 +46,7 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
 		private Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra Frm {
 			get {
 				if (formState == SpBoolean.NotSet) {
-					System.Windows.Forms.Form form = SlotHolder01.Get(grid, SlotHolder01.Slot2);
+					System.Windows.Forms.Form form = SlotHolder01.Get(grid, SlotHolder01.FindForm);
 					if (form is Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra) {
 						formState = SpBoolean.True;dataEntryForm = (Dalratra.Forms.InheritsDalratra.FormDataEntryDalratra)form;
 						// terms is filled only when the form is found, so it is read only after
@@ -61,8 +61,8 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
 		private void ShowColumnInfo(int colIndex) {
 			if (Frm == null) return;
 			// Columns without an XtrColInformations entry get no tip.
-			if (!(SlotHolderA.ReadCurrent(CalendarView.GetCell(UpsilonStateHolder.GetColumns(grid, UpsilonStateHolder.Rows), colIndex, CalendarView.HeaderCellIndex), SlotHolderA.Slot05) is XtrColInformations)) return;
-			XtrColInformations colInfo = (XtrColInformations)SlotHolderA.ReadCurrent(CalendarView.GetCell(UpsilonStateHolder.GetColumns(grid, UpsilonStateHolder.Rows), colIndex, CalendarView.HeaderCellIndex), SlotHolderA.Slot05);
+			if (!(SlotHolderA.ReadCurrent(CalendarView.GetCell(UpsilonStateHolder.GetColumns(grid, UpsilonStateHolder.ColsProperty), colIndex, CalendarView.Item), SlotHolderA.Tag) is XtrColInformations)) return;
+			XtrColInformations colInfo = (XtrColInformations)SlotHolderA.ReadCurrent(CalendarView.GetCell(UpsilonStateHolder.GetColumns(grid, UpsilonStateHolder.ColsProperty), colIndex, CalendarView.Item), SlotHolderA.Tag);
 			bool first = true;int count = 0;
 			double sum = 0d;
 			double max = 0d;
@@ -99,9 +99,9 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
 			}
 			double number = 0d;
 			object value = null;int row = 0;
-			for (; row < LambdaTwoStateHolder.GetCount(InstanceHolder59.GetRows(grid, InstanceHolder59.Cells), LambdaTwoStateHolder.MaxColumns); row++) {
+			for (; row < LambdaTwoStateHolder.GetCount(InstanceHolder59.GetRows(grid, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty); row++) {
 				// Only cells with text take part, so blank cells never affect count, min or max.
-				if (!Dalratra.Classes.Functions.NoText(SlotHolderA.ReadCurrent(SupplierOptions.CellAt(GridAccess.GetGridCells(grid, GridAccess.CellsKey), row, colIndex, SupplierOptions.TextStyle), SlotHolderA.Text2))) {
+				if (!Dalratra.Classes.Functions.NoText(SlotHolderA.ReadCurrent(SupplierOptions.CellAt(GridAccess.GetGridCells(grid, GridAccess.CellsKey), row, colIndex, SupplierOptions.ItemProperty), SlotHolderA.Text2))) {
 					value = grid[colIndex, row];
 					if (isNumeric == SpBoolean.NotSet) {
 						isNumeric = Dalratra.Classes.Functions.IsNumber(value) ? SpBoolean.True : SpBoolean.False;
@@ -144,12 +144,12 @@ namespace Dalratra.Controls.EnterDataDalratra.RelatedClasses {
 				parts[0] = terms[StringTable.StringTable.GetString2(12134)];parts[1] = StringTable.StringTable.GetString2(1402);parts[2] = NumberFormatter2.Format(ref sum, format, NumberFormatter2.Formatter);parts[3] = StringTable.StringTable.GetString2(939734);parts[4] = terms[StringTable.StringTable.GetString2(867014)];parts[5] = StringTable.StringTable.GetString2(1402);parts[6] = NumberFormatter2.Format(ref max, format, NumberFormatter2.Formatter);parts[7] = StringTable.StringTable.GetString2(939782);parts[8] = terms[StringTable.StringTable.GetString2(939716)];parts[9] = StringTable.StringTable.GetString2(1402);parts[10] = NumberFormatter2.Format(ref min, format, NumberFormatter2.Formatter);parts[11] = StringTable.StringTable.GetString2(939782);parts[12] = terms[StringTable.StringTable.GetString2(12098)];parts[13] = StringTable.StringTable.GetString2(1402);
 				average = Dalratra.Classes.Functions.Ratio(sum, count);
 				parts[14] = NumberFormatter2.Format(ref average, format, NumberFormatter2.Formatter);parts[15] = StringTable.StringTable.GetString2(939782);
-				text = PrinterSetup.Join(parts, PrinterSetup.Separator2);
+				text = PrinterSetup.Join(parts, PrinterSetup.Concat);
 			}
 			parts = new string[5];
-			parts[0] = text;parts[1] = terms[StringTable.StringTable.GetString2(12018)];parts[2] = StringTable.StringTable.GetString2(1402);parts[3] = FileScanner.Reference(ref count, FileScanner.Index2);parts[4] = StringTable.StringTable.GetString2(8254);
-			text = PrinterSetup.Join(parts, PrinterSetup.Separator2);
-			Frm.ShowTip(grid, new System.Nullable<System.Drawing.Point>(new System.Drawing.Point(InstanceHolder04.Read(CalendarView.GetCell(UpsilonStateHolder.GetColumns(grid, UpsilonStateHolder.Rows), colIndex, CalendarView.HeaderCellIndex), InstanceHolder04.Slot13), GatewayHolder.Read(ZipArchive.Read(grid, ZipArchive.Accessor), GatewayHolder.Eta))), text);
+			parts[0] = text;parts[1] = terms[StringTable.StringTable.GetString2(12018)];parts[2] = StringTable.StringTable.GetString2(1402);parts[3] = FileScanner.Reference(ref count, FileScanner.ToStringCall);parts[4] = StringTable.StringTable.GetString2(8254);
+			text = PrinterSetup.Join(parts, PrinterSetup.Concat);
+			Frm.ShowTip(grid, new System.Nullable<System.Drawing.Point>(new System.Drawing.Point(InstanceHolder04.Read(CalendarView.GetCell(UpsilonStateHolder.GetColumns(grid, UpsilonStateHolder.ColsProperty), colIndex, CalendarView.Item), InstanceHolder04.Left), GatewayHolder.Read(ZipArchive.Read(grid, ZipArchive.DefaultRow), GatewayHolder.Height))), text);
 		}
 	}
 }

@@ -18,13 +18,13 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         static void ShowSerialsForRow(int Rw, XtrEnterDataGrid Tv)
         {
             string ItemCode = Functions.CString(Tv["fldTxtItemCode", Rw]);
-            string FormName = TextHelper.ToUpperText(SlotHolder01.GetForm(Tv, SlotHolder01.Slot2), TextHelper.Slot02);
+            string FormName = TextHelper.ToUpperText(SlotHolder01.GetForm(Tv, SlotHolder01.FindForm), TextHelper.Slot02);
             string strWhs = Functions.CString(Tv["fldTxtItemWhs", Rw]);
             // With no warehouse on the line, it falls back to the header warehouse of a bill or
             // the source store of a transfer. On any other form it stays empty.
             if (Functions.NoText(strWhs))
             {
-                Form Fr = SlotHolder01.GetForm(Tv, SlotHolder01.Slot2);
+                Form Fr = SlotHolder01.GetForm(Tv, SlotHolder01.FindForm);
                 if (Fr is Dalratra.Forms.DataEntry.Warehouses.FrmBill)
                     strWhs = ((Dalratra.Forms.DataEntry.Warehouses.FrmBill)Fr).SrhInformation.Value;
                 else if (Fr is Dalratra.Forms.DataEntry.Warehouses.EntryStockTransfer)
@@ -33,7 +33,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             // An empty item code opens nothing, but the reset at the end still runs.
             if (!Functions.NoText(ItemCode))
             {
-                iGRow Row = StateHolder72.GetPath(InstanceHolder59.GetRows(Tv, InstanceHolder59.Slot01), Rw, StateHolder72.Value01);
+                iGRow Row = StateHolder72.GetPath(InstanceHolder59.GetRows(Tv, InstanceHolder59.Rows), Rw, StateHolder72.Item);
                 List<Dalratra.Forms.DataEntry.Warehouses.RelatedTools.SerialDetails> SerialsList;
                 switch (Functions.CInt(Tv["fldLstPriceType", Rw]))
                 {
@@ -41,25 +41,25 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                     // times a per-item factor from GetNumber. For example, 2 × 12 gives 24
                     // serials. The result is cut to an int by CInt.
                     case 3:
-                        SerialsList = new Dalratra.Controls.EnterData.RatedForms.SerialsForm(Functions.CInt(Functions.CNumber(Tv["fldTxtDetailQuantity", Rw]) * Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(939584), ItemCode, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Currency)), CommentThread.Apply(SlotHolderA.ReadCurrent(FieldHolder.GetField(UpsilonStateHolder.GetColumns(Tv, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(62152), FieldHolder.Getter), SlotHolderA.Slot20), CommentThread.Primary), FormName, ItemCode, strWhs).ShowSerials(Functions.CString(Tv["fldTxtItemCode", Rw]), SlotHolderA.ReadCurrent(Row, SlotHolderA.Slot04), (int)Functions.CNumber(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Slot01), StringTable.StringTable.GetString2(22378), StateHolder67.Value01), SlotHolderA.Slot06)), Tv, Rw);
+                        SerialsList = new Dalratra.Controls.EnterData.RatedForms.SerialsForm(Functions.CInt(Functions.CNumber(Tv["fldTxtDetailQuantity", Rw]) * Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(939584), ItemCode, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Currency)), CommentThread.Apply(SlotHolderA.ReadCurrent(FieldHolder.GetField(UpsilonStateHolder.GetColumns(Tv, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(62152), FieldHolder.Item), SlotHolderA.Slot20), CommentThread.Primary), FormName, ItemCode, strWhs).ShowSerials(Functions.CString(Tv["fldTxtItemCode", Rw]), SlotHolderA.ReadCurrent(Row, SlotHolderA.Tag), (int)Functions.CNumber(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(22378), StateHolder67.Item), SlotHolderA.Value)), Tv, Rw);
                         break;
                     case 2:
-                        SerialsList = new Dalratra.Controls.EnterData.RatedForms.SerialsForm(Functions.CInt(Functions.CNumber(Tv["fldTxtDetailQuantity", Rw]) * Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(936716), ItemCode, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Currency)), CommentThread.Apply(SlotHolderA.ReadCurrent(FieldHolder.GetField(UpsilonStateHolder.GetColumns(Tv, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(62152), FieldHolder.Getter), SlotHolderA.Slot20), CommentThread.Primary), FormName, ItemCode, strWhs).ShowSerials(Functions.CString(Tv["fldTxtItemCode", Rw]), SlotHolderA.ReadCurrent(Row, SlotHolderA.Slot04), (int)Functions.CNumber(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Slot01), StringTable.StringTable.GetString2(22378), StateHolder67.Value01), SlotHolderA.Slot06)), Tv, Rw);
+                        SerialsList = new Dalratra.Controls.EnterData.RatedForms.SerialsForm(Functions.CInt(Functions.CNumber(Tv["fldTxtDetailQuantity", Rw]) * Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(936716), ItemCode, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Currency)), CommentThread.Apply(SlotHolderA.ReadCurrent(FieldHolder.GetField(UpsilonStateHolder.GetColumns(Tv, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(62152), FieldHolder.Item), SlotHolderA.Slot20), CommentThread.Primary), FormName, ItemCode, strWhs).ShowSerials(Functions.CString(Tv["fldTxtItemCode", Rw]), SlotHolderA.ReadCurrent(Row, SlotHolderA.Tag), (int)Functions.CNumber(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(22378), StateHolder67.Item), SlotHolderA.Value)), Tv, Rw);
                         break;
                     // Every other price type asks for exactly the line quantity.
                     default:
-                        SerialsList = new Dalratra.Controls.EnterData.RatedForms.SerialsForm(Functions.CInt(Tv["fldTxtDetailQuantity", Rw]), CommentThread.Apply(SlotHolderA.ReadCurrent(FieldHolder.GetField(UpsilonStateHolder.GetColumns(Tv, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(62152), FieldHolder.Getter), SlotHolderA.Slot20), CommentThread.Primary), FormName, ItemCode, strWhs).ShowSerials(Functions.CString(Tv["fldTxtItemCode", Rw]), SlotHolderA.ReadCurrent(Row, SlotHolderA.Slot04), (int)Functions.CNumber(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Slot01), StringTable.StringTable.GetString2(22378), StateHolder67.Value01), SlotHolderA.Slot06)), Tv, Rw);
+                        SerialsList = new Dalratra.Controls.EnterData.RatedForms.SerialsForm(Functions.CInt(Tv["fldTxtDetailQuantity", Rw]), CommentThread.Apply(SlotHolderA.ReadCurrent(FieldHolder.GetField(UpsilonStateHolder.GetColumns(Tv, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(62152), FieldHolder.Item), SlotHolderA.Slot20), CommentThread.Primary), FormName, ItemCode, strWhs).ShowSerials(Functions.CString(Tv["fldTxtItemCode", Rw]), SlotHolderA.ReadCurrent(Row, SlotHolderA.Tag), (int)Functions.CNumber(SlotHolderA.ReadCurrent(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(22378), StateHolder67.Item), SlotHolderA.Value)), Tv, Rw);
                         break;
                 }
 
-                CellWriter.SetCellValue2(Row, SerialsList, CellWriter.Language);
+                CellWriter.SetCellValue2(Row, SerialsList, CellWriter.RowData);
 
                 // One serial is shown by its value. Any other count, including 0 for an empty
                 // list, is shown as the number of serials.
                 if (SerialsList.Count == 1)
-                    CellWriter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Slot01), StringTable.StringTable.GetString2(62152), StateHolder67.Value01), SerialsList[0].Serial, CellWriter.Contrast);
+                    CellWriter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(62152), StateHolder67.Item), SerialsList[0].Serial, CellWriter.Value);
                 else
-                    CellWriter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Slot01), StringTable.StringTable.GetString2(62152), StateHolder67.Value01), SerialsList.Count, CellWriter.Contrast);
+                    CellWriter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(Row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(62152), StateHolder67.Item), SerialsList.Count, CellWriter.Value);
             }
             // This runs on every call, including when no item code is set.
             Tv.TempForRowValueChanged = -1;
@@ -75,14 +75,14 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         {
             // A boolean flag on the row overrides the caller's WithQty. Only SpBoolean.False turns
             // quantity off.
-            if (SlotHolderA.ReadCurrent(StateHolder72.GetPath(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Slot01), Rw, StateHolder72.Value01), SlotHolderA.Slot04) is SpBoolean)
-                WithQty = !((SpBoolean)SlotHolderA.ReadCurrent(StateHolder72.GetPath(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Slot01), Rw, StateHolder72.Value01), SlotHolderA.Slot04) == SpBoolean.False);
+            if (SlotHolderA.ReadCurrent(StateHolder72.GetPath(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Rows), Rw, StateHolder72.Item), SlotHolderA.Tag) is SpBoolean)
+                WithQty = !((SpBoolean)SlotHolderA.ReadCurrent(StateHolder72.GetPath(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Rows), Rw, StateHolder72.Item), SlotHolderA.Tag) == SpBoolean.False);
                     
             bool EnteredFrmSales = Functions.CBoolean(EGDetails.GetExtraProperties("EnteredFrmSales"));
             string strWhs = Functions.CString(EGDetails["fldTxtItemWhs", Rw]);
             if (Functions.NoText(strWhs))
             {
-                Form Fr = SlotHolder01.GetForm(EGDetails, SlotHolder01.Slot2);
+                Form Fr = SlotHolder01.GetForm(EGDetails, SlotHolder01.FindForm);
                 if (Fr is Dalratra.Forms.DataEntry.Warehouses.FrmBill)
                     strWhs = ((Dalratra.Forms.DataEntry.Warehouses.FrmBill)Fr).SrhInformation.Value;
                 else if (Fr is Dalratra.Forms.DataEntry.Warehouses.EntryStockTransfer)
@@ -189,7 +189,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// </summary>
         public static void AddExpiryDateTools(XtrEnterDataGrid Tv)
         {
-            MetricHolder.Bind(Tv, new KeyEventHandler(OnGridKeyDown), MetricHolder.Primary);
+            MetricHolder.Bind(Tv, new KeyEventHandler(OnGridKeyDown), MetricHolder.KeyDown);
             Tv.AfterCellValueChanged += new CellEventHandler(OnAfterCellValueChanged);
 
             Tv.BeforeCellNotFoundSearch += new CancelCellEventHandler(OnBeforeCellNotFoundSearch);
@@ -205,11 +205,11 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             if (LastEditedRow > -1)
             {
                 XtrEnterDataGrid Tv = (XtrEnterDataGrid)sender;
-                if (StateHolder28.Get(Tv, StateHolder28.Value01) != null)
+                if (StateHolder28.Get(Tv, StateHolder28.CurCell) != null)
                 {
                     // The loop is inclusive of the upper row, and each row in the range gets its
                     // own batch selection.
-                    for (int i = LastEditedRow; !(i > ProductCategories.Compare(StateHolder28.Get(Tv, StateHolder28.Value01), ProductCategories.Jewelry)); i++)
+                    for (int i = LastEditedRow; !(i > ProductCategories.Compare(StateHolder28.Get(Tv, StateHolder28.CurCell), ProductCategories.RowIndex)); i++)
                     {
                         SelectDate(i, (XtrEnterDataGrid)sender);
                     }
@@ -222,10 +222,10 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             // doing nothing.
             LastEditedRow = -1;
             XtrEnterDataGrid Tv = (XtrEnterDataGrid)sender;
-            if (StateHolder28.Get(Tv, StateHolder28.Value01) != null)
+            if (StateHolder28.Get(Tv, StateHolder28.CurCell) != null)
             {
-                if (StringMatcher.MatchesText(TextHelper.ToUpperText(Functions.CString(InstanceHolder20.GetValue(StateHolder28.Get(Tv, StateHolder28.Value01), InstanceHolder20.Slot11)), TextHelper.Slot10), StringTable.StringTable.GetString2(28184), StringMatcher.Ordinal))
-                    LastEditedRow = ProductCategories.Compare(StateHolder28.Get(Tv, StateHolder28.Value01), ProductCategories.Jewelry);
+                if (StringMatcher.MatchesText(TextHelper.ToUpperText(Functions.CString(InstanceHolder20.GetValue(StateHolder28.Get(Tv, StateHolder28.CurCell), InstanceHolder20.Slot11)), TextHelper.Slot10), StringTable.StringTable.GetString2(28184), StringMatcher.EqualsOperation))
+                    LastEditedRow = ProductCategories.Compare(StateHolder28.Get(Tv, StateHolder28.CurCell), ProductCategories.RowIndex);
             }
         }
         static void OnBeforeCellNotFoundSearch(XtrEditableGrid sender, CancelCellEventArgs e)
@@ -238,7 +238,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// </summary>
         static void OnAfterCellValueChanged(XtrEditableGrid sender, CellEventArgs e)
         {
-            if (StringMatcher.MatchesText(TextHelper.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(sender, UpsilonStateHolder.Instance01), e.ColIndex, CalendarView.Month), TextHelper.Slot13), StringTable.StringTable.GetString2(21854), StringMatcher.Ordinal))
+            if (StringMatcher.MatchesText(TextHelper.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(sender, UpsilonStateHolder.Cols), e.ColIndex, CalendarView.ItemProperty), TextHelper.Slot13), StringTable.StringTable.GetString2(21854), StringMatcher.EqualsOperation))
                 SelectDate(e.RowIndex, (XtrEnterDataGrid)sender);
         }
         static void OnGridKeyDown(object sender, KeyEventArgs e)
@@ -247,8 +247,8 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             if (KeyEventReader.GetKeyCode(e, KeyEventReader.KeyCodeKey) == System.Windows.Forms.Keys.F3)
             {
                 XtrEnterDataGrid Tv = (XtrEnterDataGrid)sender;
-                if (StateHolder28.Get(Tv, StateHolder28.Value01) != null)
-                    SelectDate(ProductCategories.Compare(StateHolder28.Get(Tv, StateHolder28.Value01), ProductCategories.Jewelry), Tv);
+                if (StateHolder28.Get(Tv, StateHolder28.CurCell) != null)
+                    SelectDate(ProductCategories.Compare(StateHolder28.Get(Tv, StateHolder28.CurCell), ProductCategories.RowIndex), Tv);
             }
         }
         /// <summary>
@@ -256,7 +256,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// </summary>
         public static void SetFieldFormat(iGCol Gw, string Frmt)
         {
-            BetaTwoStateHolder.Apply(DeviceDriver.GetCells(Gw, DeviceDriver.Open), InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(313756), Frmt, StringTable.StringTable.GetString2(486912), InstanceHolder26.Slot01), BetaTwoStateHolder.Instance17);
+            BetaTwoStateHolder.Apply(DeviceDriver.GetCells(Gw, DeviceDriver.CellStyle), InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(313756), Frmt, StringTable.StringTable.GetString2(486912), InstanceHolder26.Concat), BetaTwoStateHolder.Instance17);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                     // Any StyleIndex outside 0 to 6 falls back to the default row colour.
                     Grd.ActiveRowClr = Grd.CurrentRowClr = ColorToUse = ColorResolver.LookupSetting(ColorResolver.AlternateRowColor); break;
                 case 2:
-                    Grd.ActiveRowClr = Grd.CurrentRowClr = ColorToUse = ThemeSlotRegistry.Invoke(ThemeSlotRegistry.Foreground); break;
+                    Grd.ActiveRowClr = Grd.CurrentRowClr = ColorToUse = ThemeSlotRegistry.Invoke(ThemeSlotRegistry.ControlText); break;
                 case 0:
                 case 3:
                 case 4:
@@ -57,7 +57,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             // lstActiveRow.
             EventBinder.Invoke(Grd, new TenTec.Windows.iGridLib.iGCellMouseEnterLeaveEventHandler(OnCellMouseEnter), EventBinder.CellMouseEnter);
             EventBinder.Invoke(Grd, new TenTec.Windows.iGridLib.iGCellMouseEnterLeaveEventHandler(OnCellMouseLeave), EventBinder.CellMouseLeave);
-            InstanceHolder05.Invoke(Grd, new TenTec.Windows.iGridLib.iGColHdrMouseUpEventHandler(OnColumnHeaderMouseUp), InstanceHolder05.Slot01);
+            InstanceHolder05.Invoke(Grd, new TenTec.Windows.iGridLib.iGColHdrMouseUpEventHandler(OnColumnHeaderMouseUp), InstanceHolder05.ColHdrMouseUp);
         }
 
         private static void OnColumnHeaderMouseUp(object sender, TenTec.Windows.iGridLib.iGColHdrMouseUpEventArgs e)
@@ -68,7 +68,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             // negative index. Otherwise the upper-cased header text must match string 5704
             // ordinally.
             if (e.ColIndex < 0 ||
-                StringMatcher.MatchesText(TextCaseHolder.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(g, UpsilonStateHolder.Instance01), e.ColIndex, CalendarView.Month), TextCaseHolder.Slot13), StringTable.StringTable.GetString2(5704), StringMatcher.Ordinal))
+                StringMatcher.MatchesText(TextCaseHolder.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(g, UpsilonStateHolder.Cols), e.ColIndex, CalendarView.ItemProperty), TextCaseHolder.Slot13), StringTable.StringTable.GetString2(5704), StringMatcher.EqualsOperation))
             {
                 // Current-cell events stay switched off until both loops below have finished, and
                 // the flag is set back to false only after them.
@@ -77,11 +77,11 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
                 // Each of the two loops below keeps calling on the item at index 0 while its count
                 // is above zero. It ends only if that call lowers the count; a call that leaves
                 // the count unchanged never exits.
-                OrderStates.Invoke(g, null, OrderStates.Open);
+                OrderStates.Invoke(g, null, OrderStates.CurCell);
 
-                while (ProductCategories.Compare(UserRoles.Invoke(g, UserRoles.Admin), ProductCategories.Hardware) > 0) StateHolder22.Invoke(StateHolder72.GetPath(UserRoles.Invoke(g, UserRoles.Admin), 0, StateHolder72.Value02), false, StateHolder22.Value06);
+                while (ProductCategories.Compare(UserRoles.Invoke(g, UserRoles.SelectedRows), ProductCategories.Count) > 0) StateHolder22.Invoke(StateHolder72.GetPath(UserRoles.Invoke(g, UserRoles.SelectedRows), 0, StateHolder72.ItemProperty), false, StateHolder22.Value06);
 
-                while (ProductCategories.Compare(BillingPlan.Invoke(g, BillingPlan.Primary), ProductCategories.Footwear) > 0) StateHolder22.Invoke(StateHolder78.Invoke(BillingPlan.Invoke(g, BillingPlan.Primary), 0, StateHolder78.Value03), false, StateHolder22.Value02);
+                while (ProductCategories.Compare(BillingPlan.Invoke(g, BillingPlan.SelectedCells), ProductCategories.Count) > 0) StateHolder22.Invoke(StateHolder78.Invoke(BillingPlan.Invoke(g, BillingPlan.SelectedCells), 0, StateHolder78.Item), false, StateHolder22.Value02);
                 g.DeActiveCurCellEvents = false;
             }
         }
@@ -92,10 +92,10 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 
             // The stored index is checked against the current row count, because rows may have
             // changed since it was saved. A value of -1 means no row is remembered.
-            if (g.lstActiveRow > -1 && g.lstActiveRow < LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(g, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01))
+            if (g.lstActiveRow > -1 && g.lstActiveRow < LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(g, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty))
             {
                  // Clears the highlight by giving the remembered row Color.Empty.
-                 SlotHolderAC.AddControl(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Slot01), g.lstActiveRow, StateHolder72.Value01), Color.Empty, SlotHolderAC.Slot02);
+                 SlotHolderAC.AddControl(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Rows), g.lstActiveRow, StateHolder72.Item), Color.Empty, SlotHolderAC.Slot02);
             }
         }
 
@@ -103,15 +103,15 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         {
             xGrid g = (xGrid)sender;
 
-            if (g.lstActiveRow > -1 && g.lstActiveRow < LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(g, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01))
+            if (g.lstActiveRow > -1 && g.lstActiveRow < LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(g, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty))
             {
                 if (g.lstActiveRow == g.lstCurrentRow)
-                    SlotHolderAC.AddControl(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Slot01), g.lstActiveRow, StateHolder72.Value01), Color.Empty, SlotHolderAC.Slot02);
-                else SlotHolderAC.AddControl(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Slot01), g.lstActiveRow, StateHolder72.Value01), Color.Empty, SlotHolderAC.Slot02);
+                    SlotHolderAC.AddControl(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Rows), g.lstActiveRow, StateHolder72.Item), Color.Empty, SlotHolderAC.Slot02);
+                else SlotHolderAC.AddControl(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Rows), g.lstActiveRow, StateHolder72.Item), Color.Empty, SlotHolderAC.Slot02);
             }
 
            // e.RowIndex is used as given, without the range check applied to lstActiveRow.
-           SlotHolderAC.AddControl(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Slot01), e.RowIndex, StateHolder72.Value01), g.ActiveRowClr, SlotHolderAC.Slot02);
+           SlotHolderAC.AddControl(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Rows), e.RowIndex, StateHolder72.Item), g.ActiveRowClr, SlotHolderAC.Slot02);
             // Remembered so that the next enter or leave can clear this row first.
             g.lstActiveRow = e.RowIndex;
         }
@@ -121,12 +121,12 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             TenTec.Windows.iGridLib.iGrid g = (TenTec.Windows.iGridLib.iGrid)sender;
             // Header and row height is the font value plus 6. For example, 15 gives 21, the
             // starting value AddGeneralTools sets before the first layout change.
-            int HdH = GatewayHolder.Invoke(StateHolder38.Get(g, StateHolder38.Value01), GatewayHolder.Kappa) + 6;
+            int HdH = GatewayHolder.Invoke(StateHolder38.Get(g, StateHolder38.Font), GatewayHolder.Height) + 6;
 
             SlotHolderBB.Apply(StateHolder64.Invoke(g, StateHolder64.Value01), HdH, SlotHolderBB.Slot10);
             // Every row is reset to the same height on each layout change, so the work grows with
             // the row count.
-            for (int iRow = 0; iRow < LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(g, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01); iRow++) StateHolder92.Invoke(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Slot01), iRow, StateHolder72.Value01), HdH, StateHolder92.Value06);
+            for (int iRow = 0; iRow < LambdaTwoStateHolder.Invoke(InstanceHolder59.GetRows(g, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty); iRow++) StateHolder92.Invoke(StateHolder72.GetPath(InstanceHolder59.GetRows(g, InstanceHolder59.Rows), iRow, StateHolder72.Item), HdH, StateHolder92.Value06);
         }
 
         /// <summary>
@@ -141,22 +141,22 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             // If both counts are zero, the setting goes on the grid itself. The #endregion
             // directive between else and its statement is not code, so the else still governs that
             // SetFont call.
-            if (ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), ProductCategories.Footwear) > 0 || ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.Admin), ProductCategories.Hardware) > 0)
+            if (ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), ProductCategories.Count) > 0 || ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), ProductCategories.Count) > 0)
             {
-                for (int r = 0; r < ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), ProductCategories.Footwear); r++)
+                for (int r = 0; r < ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), ProductCategories.Count); r++)
                 {
-                    ColorPalette3.SetFont(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), r, StateHolder78.Value03), Fnt, ColorPalette3.Slot6);
+                    ColorPalette3.SetFont(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), r, StateHolder78.Item), Fnt, ColorPalette3.Slot6);
                     // Rows here are only grown, never shrunk. With a font value of 15, a row 12
                     // high becomes 21, while a row 25 high keeps its height.
-                    if (ColumnWidthCalculator.Invoke(StateHolder72.GetPath(InstanceHolder59.GetRows(MyGrid, InstanceHolder59.Slot01), ProductCategories.Compare(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), r, StateHolder78.Value03), ProductCategories.Jewelry), StateHolder72.Value01), ColumnWidthCalculator.Slot01) < GatewayHolder.Invoke(Fnt, GatewayHolder.Kappa)) StateHolder92.Invoke(StateHolder72.GetPath(InstanceHolder59.GetRows(MyGrid, InstanceHolder59.Slot01), ProductCategories.Compare(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), r, StateHolder78.Value03), ProductCategories.Jewelry), StateHolder72.Value01), GatewayHolder.Invoke(Fnt, GatewayHolder.Kappa) + 6, StateHolder92.Value06);
+                    if (ColumnWidthCalculator.Invoke(StateHolder72.GetPath(InstanceHolder59.GetRows(MyGrid, InstanceHolder59.Rows), ProductCategories.Compare(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), r, StateHolder78.Item), ProductCategories.RowIndex), StateHolder72.Item), ColumnWidthCalculator.Height) < GatewayHolder.Invoke(Fnt, GatewayHolder.Height)) StateHolder92.Invoke(StateHolder72.GetPath(InstanceHolder59.GetRows(MyGrid, InstanceHolder59.Rows), ProductCategories.Compare(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), r, StateHolder78.Item), ProductCategories.RowIndex), StateHolder72.Item), GatewayHolder.Invoke(Fnt, GatewayHolder.Height) + 6, StateHolder92.Value06);
 
                 }
-                for (int r = 0; r < ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.Admin), ProductCategories.Hardware); r++)
+                for (int r = 0; r < ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), ProductCategories.Count); r++)
                 {
-                    ColorPalette3.SetFont(StateHolder72.GetPath(UserRoles.Invoke(MyGrid, UserRoles.Admin), r, StateHolder72.Value02), Fnt, ColorPalette3.Slot2);
+                    ColorPalette3.SetFont(StateHolder72.GetPath(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), r, StateHolder72.ItemProperty), Fnt, ColorPalette3.Slot2);
                     // Unlike the loop above, every entry of this collection is set to the font
                     // value plus 6, whatever its current height.
-                    StateHolder92.Invoke(StateHolder72.GetPath(UserRoles.Invoke(MyGrid, UserRoles.Admin), r, StateHolder72.Value02), GatewayHolder.Invoke(Fnt, GatewayHolder.Kappa) + 6, StateHolder92.Value06);
+                    StateHolder92.Invoke(StateHolder72.GetPath(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), r, StateHolder72.ItemProperty), GatewayHolder.Invoke(Fnt, GatewayHolder.Height) + 6, StateHolder92.Value06);
                 }
             }
             else
@@ -174,18 +174,18 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         {
             // Text colour goes to every entry of both collections, or to the grid when both are
             // empty.
-            if (ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), ProductCategories.Footwear) > 0 || ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.Admin), ProductCategories.Hardware) > 0)
+            if (ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), ProductCategories.Count) > 0 || ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), ProductCategories.Count) > 0)
             {
-                for (int r = 0; r < ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), ProductCategories.Footwear); r++)
+                for (int r = 0; r < ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), ProductCategories.Count); r++)
                 {
-                    SlotHolderAC.AddControl(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), r, StateHolder78.Value03), Fnt, SlotHolderAC.Slot10);
+                    SlotHolderAC.AddControl(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), r, StateHolder78.Item), Fnt, SlotHolderAC.Slot10);
                 }
-                for (int r = 0; r < ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.Admin), ProductCategories.Hardware); r++)
+                for (int r = 0; r < ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), ProductCategories.Count); r++)
                 {
-                    SlotHolderAC.AddControl(StateHolder72.GetPath(UserRoles.Invoke(MyGrid, UserRoles.Admin), r, StateHolder72.Value02), Fnt, SlotHolderAC.Slot03);
+                    SlotHolderAC.AddControl(StateHolder72.GetPath(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), r, StateHolder72.ItemProperty), Fnt, SlotHolderAC.Slot03);
                 }
             }
-            else SlotHolderAC.AddControl(MyGrid, Fnt, SlotHolderAC.Slot05);
+            else SlotHolderAC.AddControl(MyGrid, Fnt, SlotHolderAC.ForeColor);
         }
         /// <summary>
         /// The back colour uses the same rule as ChangeFontColor: both collections, or the grid
@@ -193,15 +193,15 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         /// </summary>
         public static void ChangeBackColor(xGrid MyGrid, Color Fnt)
         {
-            if (ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), ProductCategories.Footwear) > 0 || ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.Admin), ProductCategories.Hardware) > 0)
+            if (ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), ProductCategories.Count) > 0 || ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), ProductCategories.Count) > 0)
             {
-                for (int r = 0; r < ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), ProductCategories.Footwear); r++)
+                for (int r = 0; r < ProductCategories.Compare(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), ProductCategories.Count); r++)
                 {
-                    SlotHolderAC.AddControl(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.Primary), r, StateHolder78.Value03), Fnt, SlotHolderAC.Slot04);
+                    SlotHolderAC.AddControl(StateHolder78.Invoke(BillingPlan.Invoke(MyGrid, BillingPlan.SelectedCells), r, StateHolder78.Item), Fnt, SlotHolderAC.BackColor);
                 }
-                for (int r = 0; r < ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.Admin), ProductCategories.Hardware); r++)
+                for (int r = 0; r < ProductCategories.Compare(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), ProductCategories.Count); r++)
                 {
-                    SlotHolderAC.AddControl(StateHolder72.GetPath(UserRoles.Invoke(MyGrid, UserRoles.Admin), r, StateHolder72.Value02), Fnt, SlotHolderAC.Slot02);
+                    SlotHolderAC.AddControl(StateHolder72.GetPath(UserRoles.Invoke(MyGrid, UserRoles.SelectedRows), r, StateHolder72.ItemProperty), Fnt, SlotHolderAC.Slot02);
                 }
             }
             else SlotHolderAC.AddControl(MyGrid, Fnt, SlotHolderAC.Slot01);
@@ -235,15 +235,15 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             TenTec.Windows.iGridLib.iGCol Col;
             // The caption is the translated text, but Info.Term below keeps the untranslated
             // ClText.
-            Col = MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(Cr, UpsilonStateHolder.Instance01), ClName, Translator.Term(ClText), 50, MessageHolder.Slot01);
-            StateHolder83.SetCellType(DeviceDriver.GetCells(Col, DeviceDriver.Open), (TenTec.Windows.iGridLib.iGCellType)2, StateHolder83.Value01);
+            Col = MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(Cr, UpsilonStateHolder.Cols), ClName, Translator.Term(ClText), 50, MessageHolder.AddCall);
+            StateHolder83.SetCellType(DeviceDriver.GetCells(Col, DeviceDriver.CellStyle), (TenTec.Windows.iGridLib.iGCellType)2, StateHolder83.Value01);
             XtrColInformations Info;
             // Starting from default leaves every field not set below at its default value.
             Info = default(XtrColInformations);
             Info.Term = ClText;
             Info.ColType = XtrColType.CheckBox;
             Info.IsNeeded = IsNeeded;
-            CellValueHolder.SetCellValue2(Col, Info, CellValueHolder.Timezone);
+            CellValueHolder.SetCellValue2(Col, Info, CellValueHolder.Tag);
 
             return Col;
         }
@@ -260,19 +260,19 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
         public static TenTec.Windows.iGridLib.iGCol AddMultiValuesCol(XtrEnterDataGrid Cr, string ClName, string ClText, List<IntAndString> Lst)
         {
             TenTec.Windows.iGridLib.iGCol Col;
-            Col = MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(Cr, UpsilonStateHolder.Instance01), ClName, Translator.Term(ClText), 100, MessageHolder.Slot01);
+            Col = MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(Cr, UpsilonStateHolder.Cols), ClName, Translator.Term(ClText), 100, MessageHolder.AddCall);
 
             TenTec.Windows.iGridLib.iGDropDownList ColDrop = new TenTec.Windows.iGridLib.iGDropDownList();
             // Items are added in list order, each with its display text and its int value.
             // Duplicates are not filtered, and an empty list gives an empty drop-down.
             for (int li = 0; li < Lst.Count; li++) DropDownItemAdder.Invoke(ColDrop.Items, Lst[li].StringValue, Lst[li].IntValue, DropDownItemAdder.Slot01);
-            InstanceHolder41.SetEditor(DeviceDriver.GetCells(Col, DeviceDriver.Open), ColDrop, InstanceHolder41.Slot02);
-            InstanceHolder40.SetFlags(DeviceDriver.GetCells(Col, DeviceDriver.Open), (TenTec.Windows.iGridLib.iGCellTypeFlags)12, InstanceHolder40.Slot02);
+            InstanceHolder41.SetEditor(DeviceDriver.GetCells(Col, DeviceDriver.CellStyle), ColDrop, InstanceHolder41.Slot02);
+            InstanceHolder40.SetFlags(DeviceDriver.GetCells(Col, DeviceDriver.CellStyle), (TenTec.Windows.iGridLib.iGCellTypeFlags)12, InstanceHolder40.TypeFlags);
             XtrColInformations Info;
             Info = default(XtrColInformations);
             Info.Term = ClText;
             Info.ColType = XtrColType.MultiChoices;
-            CellValueHolder.SetCellValue2(Col, Info, CellValueHolder.Timezone);
+            CellValueHolder.SetCellValue2(Col, Info, CellValueHolder.Tag);
 
             return Col;
         }
@@ -290,7 +290,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             TenTec.Windows.iGridLib.iGCol Col;
             // The column key is SaveInField1. The second key travels in Info.StringParametr1, and
             // the caption comes from Trm.
-            Col = MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(Tv, UpsilonStateHolder.Instance01), SaveInField1, Translator.Term(Trm), 200, MessageHolder.Slot01);
+            Col = MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(Tv, UpsilonStateHolder.Cols), SaveInField1, Translator.Term(Trm), 200, MessageHolder.AddCall);
 
             XtrColInformations Info;
             // Info.Term is not set in this method, so it stays at its default.
@@ -300,8 +300,8 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             // the source name in AddFunctionReadOnly.
             Info.StringParametr1 = SaveInField2;
             Info.ColType = XtrColType.TowValues;
-            InstanceHolder40.SetFlags(DeviceDriver.GetCells(Col, DeviceDriver.Open),(TenTec.Windows.iGridLib.iGCellTypeFlags) 20,InstanceHolder40.Slot02);
-            CellValueHolder.SetCellValue2(Col, Info, CellValueHolder.Timezone);
+            InstanceHolder40.SetFlags(DeviceDriver.GetCells(Col, DeviceDriver.CellStyle),(TenTec.Windows.iGridLib.iGCellTypeFlags) 20,InstanceHolder40.TypeFlags);
+            CellValueHolder.SetCellValue2(Col, Info, CellValueHolder.Tag);
 
             return Col;
         }
@@ -391,7 +391,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             // Entries are searched in list order, and the first name match wins.
             foreach (ValueCol xPl in FromLst)
             {
-                if (StringMatcher.MatchesText(xPl.ColName, iName, StringMatcher.Ordinal)) return xPl;
+                if (StringMatcher.MatchesText(xPl.ColName, iName, StringMatcher.EqualsOperation)) return xPl;
             }
             // A miss returns default(ValueCol) with no field set, so callers must test a field
             // such as ColName to tell it from a hit. An empty list always ends here.
@@ -403,8 +403,8 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
 
         public static TenTec.Windows.iGridLib.iGCol AddFunctionReadOnly(XtrEnterDataGrid Cr, string ColKey, string ColText, string SourceName, string IdField, string RtFld, int Wdth, string Parametrs)
         {
-            TenTec.Windows.iGridLib.iGCol Col = MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(Cr, UpsilonStateHolder.Instance01), ColKey, Translator.Term(ColText), Wdth, MessageHolder.Slot01);
-            DeltaFourStateHolder.SetBool(DeviceDriver.GetCells(Col, DeviceDriver.Open), (TenTec.Windows.iGridLib.iGBool)0, DeltaFourStateHolder.Instance02);
+            TenTec.Windows.iGridLib.iGCol Col = MessageHolder.CreateColumn(UpsilonStateHolder.GetColumns(Cr, UpsilonStateHolder.Cols), ColKey, Translator.Term(ColText), Wdth, MessageHolder.AddCall);
+            DeltaFourStateHolder.SetBool(DeviceDriver.GetCells(Col, DeviceDriver.CellStyle), (TenTec.Windows.iGridLib.iGBool)0, DeltaFourStateHolder.ReadOnly);
 
             XtrColInformations Info;
             Info = default(XtrColInformations);
@@ -417,7 +417,7 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             Info.StringParametr3 = RtFld;
             Info.Parametrs = Parametrs;
 
-            CellValueHolder.SetCellValue2(Col, Info, CellValueHolder.Timezone);
+            CellValueHolder.SetCellValue2(Col, Info, CellValueHolder.Tag);
           
 
             return Col;

@@ -107,7 +107,7 @@ namespace Dalratra.Controls.Report.DesignCard
             switch (col.ValueType)
             {
                 case ValueColType.EquationByParameter:
-                    if (ShapeLibrary.HasFlag(col.FunName, StringTable.StringTable.GetString2(826274), ShapeLibrary.Circle)
+                    if (ShapeLibrary.HasFlag(col.FunName, StringTable.StringTable.GetString2(826274), ShapeLibrary.StartsWith)
                         && !Functions.NoText(col.MainParamtrCol)
                         && col.MainParamtrCol.IndexOf(StringTable.StringTable.GetString2(45772)) < 0)
                     {

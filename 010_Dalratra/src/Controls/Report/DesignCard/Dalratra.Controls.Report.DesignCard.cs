@@ -16,26 +16,26 @@ namespace Dalratra.Controls.Report.DesignCard {
             maxTop = 0;
             cutWidth = 0;
             HeaderHolder.Invoke(this, SlotHolder14.Invoke(SlotHolder14.Slot3), HeaderHolder.Default);
-            MenuBuilder.Invoke(this, new System.Windows.Forms.PaintEventHandler(OnSplitterPaint), MenuBuilder.Main);
+            MenuBuilder.Invoke(this, new System.Windows.Forms.PaintEventHandler(OnSplitterPaint), MenuBuilder.Paint);
             // Height is 6 in both sizes, the same 6 kept clear of MainCr's extent.
-            TemplateEngine.SetSize(this, new System.Drawing.Size(9000, 6), TemplateEngine.Slot8);
-            TemplateEngine.SetSize(this, new System.Drawing.Size(0, 6), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(this, new System.Drawing.Size(9000, 6), TemplateEngine.MaximumSize);
+            TemplateEngine.SetSize(this, new System.Drawing.Size(0, 6), TemplateEngine.MinimumSize);
         }
         private void OnSplitterPaint(object c, System.Windows.Forms.PaintEventArgs e) {
-            RectangleFiller.Invoke(EtaFourStateHolder.Invoke(e, EtaFourStateHolder.Instance01), new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.DarkDownwardDiagonal, ColorMembers.LookupSetting(ColorMembers.Foreground), InstanceHolder34.Invoke(InstanceHolder34.Slot08)), new System.Drawing.Rectangle(new System.Drawing.Point(0, 0), SlotHolder55.Invoke(this, SlotHolder55.Slot4)), RectangleFiller.FillSlot);
+            RectangleFiller.Invoke(EtaFourStateHolder.Invoke(e, EtaFourStateHolder.Instance01), new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.DarkDownwardDiagonal, ColorMembers.LookupSetting(ColorMembers.ControlText), InstanceHolder34.Invoke(InstanceHolder34.Slot08)), new System.Drawing.Rectangle(new System.Drawing.Point(0, 0), SlotHolder55.Invoke(this, SlotHolder55.Size)), RectangleFiller.FillRectangle);
         }
         private void ArrangeMe() {
             // Width follows the container less CutWidth.
-            GammaFourStateHolder.Apply(this, ProductCategories.Compare(SessionHolder.Invoke(this, SessionHolder.Secondary), ProductCategories.Snacks) - CutWidth, GammaFourStateHolder.Instance01);
+            GammaFourStateHolder.Apply(this, ProductCategories.Compare(SessionHolder.Invoke(this, SessionHolder.Secondary), ProductCategories.Width) - CutWidth, GammaFourStateHolder.Instance01);
             if (MainCr != null) {
-                System.Windows.Forms.Form c = SlotHolder01.Invoke(this, SlotHolder01.Slot3);
+                System.Windows.Forms.Form c = SlotHolder01.Invoke(this, SlotHolder01.FindForm);
                 if (c != null) {
-                    if (StringCompare.MatchesText(NameProxy.ToUpperText(MainCr, NameProxy.Slot02), NameProxy.ToUpperText(c, NameProxy.Slot02), StringCompare.Ordinal)) {
+                    if (StringCompare.MatchesText(NameProxy.ToUpperText(MainCr, NameProxy.Name), NameProxy.ToUpperText(c, NameProxy.Name), StringCompare.EqualsOperation)) {
                         // Same limits as mouse down: the splitter is pulled back if a resize left
                         // it past them.
-                        if (ProductCategories.Compare(this, ProductCategories.Position) > ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 44) GammaFourStateHolder.Apply(this, ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 44, GammaFourStateHolder.Instance04);
+                        if (ProductCategories.Compare(this, ProductCategories.Position) > ColumnIndex.Invoke(MainCr, ColumnIndex.Height) - 44) GammaFourStateHolder.Apply(this, ColumnIndex.Invoke(MainCr, ColumnIndex.Height) - 44, GammaFourStateHolder.Instance04);
                     } else {
-                        if (ProductCategories.Compare(this, ProductCategories.Position) > ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 6) GammaFourStateHolder.Apply(this, ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 6, GammaFourStateHolder.Instance04);
+                        if (ProductCategories.Compare(this, ProductCategories.Position) > ColumnIndex.Invoke(MainCr, ColumnIndex.Height) - 6) GammaFourStateHolder.Apply(this, ColumnIndex.Invoke(MainCr, ColumnIndex.Height) - 6, GammaFourStateHolder.Instance04);
                     }
                 }
             }
@@ -46,10 +46,10 @@ namespace Dalratra.Controls.Report.DesignCard {
             if (Dalratra.Classes.Functions.NoText(MainCr)) MainCr = SessionHolder.Invoke(this, SessionHolder.Secondary);
             ArrangeMe();
             // Each call adds these handlers again, so call PrepareMe once.
-            SlotHolderAM.AttachHandler(SessionHolder.Invoke(this, SessionHolder.Secondary), new System.EventHandler(ParentResized), SlotHolderAM.Slot17);
-            StreamHolder.Invoke(this, new System.Windows.Forms.MouseEventHandler(SplitterMouseDown), StreamHolder.Gamma);
+            SlotHolderAM.AttachHandler(SessionHolder.Invoke(this, SessionHolder.Secondary), new System.EventHandler(ParentResized), SlotHolderAM.Resize);
+            StreamHolder.Invoke(this, new System.Windows.Forms.MouseEventHandler(SplitterMouseDown), StreamHolder.MouseClick);
             StreamHolder.Invoke(this, new System.Windows.Forms.MouseEventHandler(SplitterMouseUp), StreamHolder.Delta);
-            StreamHolder.Invoke(this, new System.Windows.Forms.MouseEventHandler(SplitterMouseMove), StreamHolder.Beta);
+            StreamHolder.Invoke(this, new System.Windows.Forms.MouseEventHandler(SplitterMouseMove), StreamHolder.MouseMove);
         }
         private void SplitterMouseMove(object c, System.Windows.Forms.MouseEventArgs e) {
             if (dragging) {
@@ -74,7 +74,7 @@ namespace Dalratra.Controls.Report.DesignCard {
                 // The lower limit depends on whether MainCr is the form. Names are compared
                 // upper-cased and ordinal, so case is ignored. Example: extent 300 gives 256 for
                 // the form and 294 otherwise.
-                if (StringCompare.MatchesText(NameProxy.ToUpperText(MainCr, NameProxy.Slot02), NameProxy.ToUpperText(SlotHolder01.Invoke(this, SlotHolder01.Slot3), NameProxy.Slot02), StringCompare.Ordinal)) maxTop = ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 44; else maxTop = ColumnIndex.Invoke(MainCr, ColumnIndex.Extent) - 6;
+                if (StringCompare.MatchesText(NameProxy.ToUpperText(MainCr, NameProxy.Name), NameProxy.ToUpperText(SlotHolder01.Invoke(this, SlotHolder01.FindForm), NameProxy.Name), StringCompare.EqualsOperation)) maxTop = ColumnIndex.Invoke(MainCr, ColumnIndex.Height) - 44; else maxTop = ColumnIndex.Invoke(MainCr, ColumnIndex.Height) - 6;
             }
         }
         // Not in the tree; the card designer sets the stored place of the bar through it (it saves the bar's Top, see

@@ -79,7 +79,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // 
             RhoThreeStateHolder.Apply(this.ribbon, null, RhoThreeStateHolder.Instance03);
             RhoThreeStateHolder.Apply(this.ribbon, null, RhoThreeStateHolder.Instance04);
-            InstanceHolder67.Apply(this.ribbon, false, InstanceHolder67.Slot05);
+            InstanceHolder67.Apply(this.ribbon, false, InstanceHolder67.AllowDrop);
             RhoThreeStateHolder.Apply(this.ribbon, StringTable.StringTable.GetString2(112480), RhoThreeStateHolder.Instance05);
             this.ribbon.ApplicationMenu = this.applicationMenu;
             this.ribbon.ApplicationMenuStyle = Elegant.Ui.RibbonApplicationButtonStyle.LogoPicture;
@@ -87,7 +87,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.ribbon.Dock = System.Windows.Forms.DockStyle.Top;
             RhoThreeStateHolder.Apply(this.ribbon, null, RhoThreeStateHolder.Instance06);
             RhoThreeStateHolder.Apply(this.ribbon, null, RhoThreeStateHolder.Instance07);
-            CommandHolder.Apply(this.ribbon, StringTable.StringTable.GetString2(176438), CommandHolder.Theta);
+            CommandHolder.Apply(this.ribbon, StringTable.StringTable.GetString2(176438), CommandHolder.Id);
             this.ribbon.Location = new System.Drawing.Point(0, 0);
             RhoThreeStateHolder.Apply(this.ribbon, null, RhoThreeStateHolder.Instance08);
             RhoThreeStateHolder.Apply(this.ribbon, null, RhoThreeStateHolder.Instance09);
@@ -117,7 +117,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // 
             // menuDropDown
             // 
-            CommandHolder.Apply(this.menuDropDown, StringTable.StringTable.GetString2(176514), CommandHolder.Theta);
+            CommandHolder.Apply(this.menuDropDown, StringTable.StringTable.GetString2(176514), CommandHolder.Id);
             this.menuDropDown.LargeImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
             new Elegant.Ui.ControlImage(StringTable.StringTable.GetString2(6034), ((System.Drawing.Image)(Dalratra.Properties.Resources.Pic100)))});
             this.menuDropDown.Location = new System.Drawing.Point(0, 0);
@@ -141,7 +141,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // rightPaneButton
             // 
             this.rightPaneButton.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(this.rightPaneButton, StringTable.StringTable.GetString2(176590), CommandHolder.Theta);
+            CommandHolder.Apply(this.rightPaneButton, StringTable.StringTable.GetString2(176590), CommandHolder.Id);
             this.rightPaneButton.Location = new System.Drawing.Point(2, 2);
             this.rightPaneButton.MyCommand = "";
             this.rightPaneButton.Name = StringTable.StringTable.GetString2(112898);
@@ -149,7 +149,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.rightPaneButton.StartLocation = new System.Drawing.Point(0, 0);
             this.rightPaneButton.TabIndex = 2;
             this.rightPaneButton.Text = StringTable.StringTable.GetString2(176666);
-            SlotHolderV.Apply(this.rightPaneButton, false, SlotHolderV.Slot18);
+            SlotHolderV.Apply(this.rightPaneButton, false, SlotHolderV.Visible);
             this.rightPaneButton.Word = StringTable.StringTable.GetString2(176666);
             // 
             // previewTabPage
@@ -157,7 +157,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.previewTabPage.Controls.Add(this.previewGroup);
             this.previewTabPage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.previewTabPage.ForDatabase = false;
-            CommandHolder.Apply(this.previewTabPage, StringTable.StringTable.GetString2(176676), CommandHolder.Theta);
+            CommandHolder.Apply(this.previewTabPage, StringTable.StringTable.GetString2(176676), CommandHolder.Id);
             this.previewTabPage.IsPublic = true;
             RhoThreeStateHolder.Apply(this.previewTabPage, null, RhoThreeStateHolder.Instance16);
             this.previewTabPage.Location = new System.Drawing.Point(0, 0);
@@ -191,7 +191,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // previewButton1
             // 
             this.previewButton1.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(this.previewButton1, StringTable.StringTable.GetString2(176828), CommandHolder.Theta);
+            CommandHolder.Apply(this.previewButton1, StringTable.StringTable.GetString2(176828), CommandHolder.Id);
             this.previewButton1.Location = new System.Drawing.Point(4, 2);
             this.previewButton1.MyCommand = "";
             this.previewButton1.Name = StringTable.StringTable.GetString2(113770);
@@ -204,13 +204,13 @@ namespace Dalratra.Controls.Report.DesignCard
             // transparentPanel
             // 
             this.transparentPanel.BackColor = System.Drawing.Color.Transparent;
-            CommandHolder.Apply(this.transparentPanel, StringTable.StringTable.GetString2(176904), CommandHolder.Theta);
+            CommandHolder.Apply(this.transparentPanel, StringTable.StringTable.GetString2(176904), CommandHolder.Id);
             this.transparentPanel.Location = new System.Drawing.Point(47, 2);
             this.transparentPanel.Name = StringTable.StringTable.GetString2(125972);
             this.transparentPanel.Size = new System.Drawing.Size(75, 25);
             this.transparentPanel.TabIndex = 29;
             this.transparentPanel.Text = StringTable.StringTable.GetString2(125972);
-            MenuItems.SetFlag(this.transparentPanel, false, MenuItems.HelpMenu);
+            MenuItems.SetFlag(this.transparentPanel, false, MenuItems.UseVisualThemeForBackground);
             InstanceHolder67.Apply(this.transparentPanel, false, InstanceHolder67.Slot09);
             // 
             // selectorCombo
@@ -220,12 +220,12 @@ namespace Dalratra.Controls.Report.DesignCard
             this.selectorCombo.DefaultValue = null;
             this.selectorCombo.DisplayMemberIsTerm = false;
             this.selectorCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.selectorCombo, false, ProductFields.Brand);
-            ProductFields.Apply(this.selectorCombo, false, ProductFields.Weight);
-            PrinterHolder.Apply(this.selectorCombo, null, PrinterHolder.Primary);
-            CommandHolder.Apply(this.selectorCombo, "", CommandHolder.Lambda);
-            ProductFields.Apply(this.selectorCombo, false, ProductFields.Color);
-            CommandHolder.Apply(this.selectorCombo, StringTable.StringTable.GetString2(176980), CommandHolder.Theta);
+            ProductFields.Apply(this.selectorCombo, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.selectorCombo, false, ProductFields.Editable);
+            PrinterHolder.Apply(this.selectorCombo, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(this.selectorCombo, "", CommandHolder.FormatString);
+            ProductFields.Apply(this.selectorCombo, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(this.selectorCombo, StringTable.StringTable.GetString2(176980), CommandHolder.Id);
             this.selectorCombo.IsNeeded = false;
             this.selectorCombo.Location = new System.Drawing.Point(48, 27);
             this.selectorCombo.Name = StringTable.StringTable.GetString2(126084);
@@ -234,10 +234,10 @@ namespace Dalratra.Controls.Report.DesignCard
             this.selectorCombo.SaveInField = "";
             this.selectorCombo.SearchCondition = "";
             this.selectorCombo.Size = new System.Drawing.Size(248, 24);
-            ProductFields.Apply(this.selectorCombo, false, ProductFields.Size);
+            ProductFields.Apply(this.selectorCombo, false, ProductFields.Sorted);
             this.selectorCombo.SourceStatement = "";
             this.selectorCombo.TabIndex = 9;
-            GammaFourStateHolder.Apply(this.selectorCombo, 229, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.selectorCombo, 229, GammaFourStateHolder.TextEditorWidth);
             this.selectorCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             this.selectorCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.selectorCombo.Word = "";
@@ -245,7 +245,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // previewButton2
             // 
             this.previewButton2.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(this.previewButton2, StringTable.StringTable.GetString2(177056), CommandHolder.Theta);
+            CommandHolder.Apply(this.previewButton2, StringTable.StringTable.GetString2(177056), CommandHolder.Id);
             this.previewButton2.Location = new System.Drawing.Point(298, 2);
             this.previewButton2.MyCommand = "";
             this.previewButton2.Name = StringTable.StringTable.GetString2(126180);
@@ -258,7 +258,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // previewButton3
             // 
             this.previewButton3.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(this.previewButton3, StringTable.StringTable.GetString2(177132), CommandHolder.Theta);
+            CommandHolder.Apply(this.previewButton3, StringTable.StringTable.GetString2(177132), CommandHolder.Id);
             this.previewButton3.Location = new System.Drawing.Point(342, 2);
             this.previewButton3.MyCommand = "";
             this.previewButton3.Name = StringTable.StringTable.GetString2(126280);
@@ -271,7 +271,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // previewButton4
             // 
             this.previewButton4.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(this.previewButton4, StringTable.StringTable.GetString2(177208), CommandHolder.Theta);
+            CommandHolder.Apply(this.previewButton4, StringTable.StringTable.GetString2(177208), CommandHolder.Id);
             this.previewButton4.Location = new System.Drawing.Point(386, 2);
             this.previewButton4.MyCommand = "";
             this.previewButton4.Name = StringTable.StringTable.GetString2(4340);
@@ -284,7 +284,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // previewButton5
             // 
             this.previewButton5.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(this.previewButton5, StringTable.StringTable.GetString2(177284), CommandHolder.Theta);
+            CommandHolder.Apply(this.previewButton5, StringTable.StringTable.GetString2(177284), CommandHolder.Id);
             this.previewButton5.Location = new System.Drawing.Point(430, 2);
             this.previewButton5.MyCommand = "";
             this.previewButton5.Name = StringTable.StringTable.GetString2(126478);
@@ -297,7 +297,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // previewButton6
             // 
             this.previewButton6.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(this.previewButton6, StringTable.StringTable.GetString2(177360), CommandHolder.Theta);
+            CommandHolder.Apply(this.previewButton6, StringTable.StringTable.GetString2(177360), CommandHolder.Id);
             this.previewButton6.Location = new System.Drawing.Point(474, 2);
             this.previewButton6.MyCommand = "";
             this.previewButton6.Name = StringTable.StringTable.GetString2(126574);
@@ -310,7 +310,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // previewButton7
             // 
             this.previewButton7.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(this.previewButton7, StringTable.StringTable.GetString2(177436), CommandHolder.Theta);
+            CommandHolder.Apply(this.previewButton7, StringTable.StringTable.GetString2(177436), CommandHolder.Id);
             this.previewButton7.Location = new System.Drawing.Point(518, 2);
             this.previewButton7.MyCommand = "";
             this.previewButton7.Name = StringTable.StringTable.GetString2(122572);
@@ -323,7 +323,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // previewButton8
             // 
             this.previewButton8.CommandType = Dalratra.Controls.Ribbon.CommandType.None;
-            CommandHolder.Apply(this.previewButton8, StringTable.StringTable.GetString2(177512), CommandHolder.Theta);
+            CommandHolder.Apply(this.previewButton8, StringTable.StringTable.GetString2(177512), CommandHolder.Id);
             this.previewButton8.Location = new System.Drawing.Point(562, 2);
             this.previewButton8.MyCommand = "";
             this.previewButton8.Name = StringTable.StringTable.GetString2(126770);
@@ -341,7 +341,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // 
             RhoThreeStateHolder.Apply(this.spareRibbon, null, RhoThreeStateHolder.Instance03);
             RhoThreeStateHolder.Apply(this.spareRibbon, null, RhoThreeStateHolder.Instance04);
-            InstanceHolder67.Apply(this.spareRibbon, false, InstanceHolder67.Slot05);
+            InstanceHolder67.Apply(this.spareRibbon, false, InstanceHolder67.AllowDrop);
             RhoThreeStateHolder.Apply(this.spareRibbon, StringTable.StringTable.GetString2(112480), RhoThreeStateHolder.Instance05);
             this.spareRibbon.ApplicationMenu = this.applicationMenu;
             this.spareRibbon.ApplicationMenuStyle = Elegant.Ui.RibbonApplicationButtonStyle.LogoPicture;
@@ -350,7 +350,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.spareRibbon.Dock = System.Windows.Forms.DockStyle.Top;
             RhoThreeStateHolder.Apply(this.spareRibbon, null, RhoThreeStateHolder.Instance06);
             RhoThreeStateHolder.Apply(this.spareRibbon, null, RhoThreeStateHolder.Instance07);
-            CommandHolder.Apply(this.spareRibbon, StringTable.StringTable.GetString2(177588), CommandHolder.Theta);
+            CommandHolder.Apply(this.spareRibbon, StringTable.StringTable.GetString2(177588), CommandHolder.Id);
             this.spareRibbon.Location = new System.Drawing.Point(0, 0);
             RhoThreeStateHolder.Apply(this.spareRibbon, null, RhoThreeStateHolder.Instance08);
             RhoThreeStateHolder.Apply(this.spareRibbon, null, RhoThreeStateHolder.Instance09);
@@ -390,7 +390,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.settingsPanel.IsExpand = true;
             this.settingsPanel.LinearGradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
             this.settingsPanel.Location = new System.Drawing.Point(0, 153);
-            TemplateEngine.SetSize(this.settingsPanel, new System.Drawing.Size(27, 27), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(this.settingsPanel, new System.Drawing.Size(27, 27), TemplateEngine.MinimumSize);
             this.settingsPanel.Name = StringTable.StringTable.GetString2(53020);
             this.settingsPanel.PanelStyle = BSE.Windows.Forms.PanelStyle.Office2007;
             this.settingsPanel.ShowExpandIcon = true;
@@ -401,7 +401,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.settingsPanel.ToolTipTextCloseIcon = null;
             this.settingsPanel.ToolTipTextExpandIconPanelCollapsed = null;
             this.settingsPanel.ToolTipTextExpandIconPanelExpanded = null;
-            SlotHolderV.Apply(this.settingsPanel, false, SlotHolderV.Slot18);
+            SlotHolderV.Apply(this.settingsPanel, false, SlotHolderV.Visible);
             this.settingsPanel.Word = StringTable.StringTable.GetString2(1102);
             // 
             // settingsControlList
@@ -487,7 +487,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginsGroupBox.ReplasmentLabel = "";
             this.marginsGroupBox.Size = new System.Drawing.Size(267, 94);
             this.marginsGroupBox.TabIndex = 2;
-            MenuItems.SetFlag(this.marginsGroupBox, false, MenuItems.GroupFlag);
+            MenuItems.SetFlag(this.marginsGroupBox, false, MenuItems.TabStop);
             this.marginsGroupBox.Text = "Margins";
             this.marginsGroupBox.Word = "Margins";
             // 
@@ -501,11 +501,11 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginNumber4.DefaultValue = 0D;
             this.marginNumber4.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.marginNumber4.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.marginNumber4, StringTable.StringTable.GetString2(177718), CommandHolder.Theta);
+            CommandHolder.Apply(this.marginNumber4, StringTable.StringTable.GetString2(177718), CommandHolder.Id);
             this.marginNumber4.IsNeeded = false;
             this.marginNumber4.IsUnique = false;
-            CommandHolder.Apply(this.marginNumber4, StringTable.StringTable.GetString2(31252), CommandHolder.Sigma);
-            CommandHolder.Apply(this.marginNumber4, StringTable.StringTable.GetString2(177794), CommandHolder.Tau);
+            CommandHolder.Apply(this.marginNumber4, StringTable.StringTable.GetString2(31252), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.marginNumber4, StringTable.StringTable.GetString2(177794), CommandHolder.LabelText);
             this.marginNumber4.Location = new System.Drawing.Point(140, 57);
             this.marginNumber4.MaxLength = 256;
             this.marginNumber4.Name = StringTable.StringTable.GetString2(72942);
@@ -514,7 +514,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginNumber4.SaveInField = "";
             this.marginNumber4.Size = new System.Drawing.Size(111, 22);
             this.marginNumber4.TabIndex = 1;
-            GammaFourStateHolder.Apply(this.marginNumber4, 60, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.marginNumber4, 60, GammaFourStateHolder.TextEditorWidth);
             this.marginNumber4.Value = 0D;
             this.marginNumber4.ValueEquation = "";
             this.marginNumber4.Word = StringTable.StringTable.GetString2(177794);
@@ -529,11 +529,11 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginNumber3.DefaultValue = 0D;
             this.marginNumber3.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.marginNumber3.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.marginNumber3, StringTable.StringTable.GetString2(177810), CommandHolder.Theta);
+            CommandHolder.Apply(this.marginNumber3, StringTable.StringTable.GetString2(177810), CommandHolder.Id);
             this.marginNumber3.IsNeeded = false;
             this.marginNumber3.IsUnique = false;
-            CommandHolder.Apply(this.marginNumber3, StringTable.StringTable.GetString2(31252), CommandHolder.Sigma);
-            CommandHolder.Apply(this.marginNumber3, StringTable.StringTable.GetString2(177886), CommandHolder.Tau);
+            CommandHolder.Apply(this.marginNumber3, StringTable.StringTable.GetString2(31252), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.marginNumber3, StringTable.StringTable.GetString2(177886), CommandHolder.LabelText);
             this.marginNumber3.Location = new System.Drawing.Point(16, 57);
             this.marginNumber3.MaxLength = 256;
             this.marginNumber3.Name = StringTable.StringTable.GetString2(70604);
@@ -542,7 +542,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginNumber3.SaveInField = "";
             this.marginNumber3.Size = new System.Drawing.Size(111, 22);
             this.marginNumber3.TabIndex = 1;
-            GammaFourStateHolder.Apply(this.marginNumber3, 60, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.marginNumber3, 60, GammaFourStateHolder.TextEditorWidth);
             this.marginNumber3.Value = 0D;
             this.marginNumber3.ValueEquation = "";
             this.marginNumber3.Word = StringTable.StringTable.GetString2(177886);
@@ -557,11 +557,11 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginNumber2.DefaultValue = 0D;
             this.marginNumber2.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.marginNumber2.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.marginNumber2, StringTable.StringTable.GetString2(177900), CommandHolder.Theta);
+            CommandHolder.Apply(this.marginNumber2, StringTable.StringTable.GetString2(177900), CommandHolder.Id);
             this.marginNumber2.IsNeeded = false;
             this.marginNumber2.IsUnique = false;
-            CommandHolder.Apply(this.marginNumber2, StringTable.StringTable.GetString2(31252), CommandHolder.Sigma);
-            CommandHolder.Apply(this.marginNumber2, StringTable.StringTable.GetString2(177976), CommandHolder.Tau);
+            CommandHolder.Apply(this.marginNumber2, StringTable.StringTable.GetString2(31252), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.marginNumber2, StringTable.StringTable.GetString2(177976), CommandHolder.LabelText);
             this.marginNumber2.Location = new System.Drawing.Point(140, 24);
             this.marginNumber2.MaxLength = 256;
             this.marginNumber2.Name = StringTable.StringTable.GetString2(69966);
@@ -570,7 +570,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginNumber2.SaveInField = "";
             this.marginNumber2.Size = new System.Drawing.Size(111, 22);
             this.marginNumber2.TabIndex = 1;
-            GammaFourStateHolder.Apply(this.marginNumber2, 60, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.marginNumber2, 60, GammaFourStateHolder.TextEditorWidth);
             this.marginNumber2.Value = 0D;
             this.marginNumber2.ValueEquation = "";
             this.marginNumber2.Word = StringTable.StringTable.GetString2(177976);
@@ -585,11 +585,11 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginNumber1.DefaultValue = 0D;
             this.marginNumber1.FormatCostom = StringTable.StringTable.GetString2(30906);
             this.marginNumber1.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.marginNumber1, StringTable.StringTable.GetString2(177986), CommandHolder.Theta);
+            CommandHolder.Apply(this.marginNumber1, StringTable.StringTable.GetString2(177986), CommandHolder.Id);
             this.marginNumber1.IsNeeded = false;
             this.marginNumber1.IsUnique = false;
-            CommandHolder.Apply(this.marginNumber1, StringTable.StringTable.GetString2(31252), CommandHolder.Sigma);
-            CommandHolder.Apply(this.marginNumber1, StringTable.StringTable.GetString2(178062), CommandHolder.Tau);
+            CommandHolder.Apply(this.marginNumber1, StringTable.StringTable.GetString2(31252), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.marginNumber1, StringTable.StringTable.GetString2(178062), CommandHolder.LabelText);
             this.marginNumber1.Location = new System.Drawing.Point(16, 24);
             this.marginNumber1.MaxLength = 256;
             this.marginNumber1.Name = StringTable.StringTable.GetString2(31452);
@@ -598,7 +598,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.marginNumber1.SaveInField = "";
             this.marginNumber1.Size = new System.Drawing.Size(111, 22);
             this.marginNumber1.TabIndex = 1;
-            GammaFourStateHolder.Apply(this.marginNumber1, 60, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.marginNumber1, 60, GammaFourStateHolder.TextEditorWidth);
             this.marginNumber1.Value = 0D;
             this.marginNumber1.ValueEquation = "";
             this.marginNumber1.Word = StringTable.StringTable.GetString2(178062);
@@ -607,8 +607,8 @@ namespace Dalratra.Controls.Report.DesignCard
             // 
             FontStyleSetter.SetFontStyle(this.rightNumeric, System.Drawing.FontStyle.Regular, FontStyleSetter.FontStyleMode);
             ChatRoom.SetDataSource(this.rightNumeric, null, ChatRoom.Archived);
-            CommandHolder.Apply(this.rightNumeric, StringTable.StringTable.GetString2(178074), CommandHolder.Theta);
-            CommandHolder.Apply(this.rightNumeric, StringTable.StringTable.GetString2(178150), CommandHolder.Tau);
+            CommandHolder.Apply(this.rightNumeric, StringTable.StringTable.GetString2(178074), CommandHolder.Id);
+            CommandHolder.Apply(this.rightNumeric, StringTable.StringTable.GetString2(178150), CommandHolder.LabelText);
             this.rightNumeric.Location = new System.Drawing.Point(147, 37);
             this.rightNumeric.Maximum = new decimal(new int[] {
             40,
@@ -618,7 +618,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.rightNumeric.Name = StringTable.StringTable.GetString2(178162);
             this.rightNumeric.Size = new System.Drawing.Size(114, 22);
             this.rightNumeric.TabIndex = 0;
-            GammaFourStateHolder.Apply(this.rightNumeric, 43, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.rightNumeric, 43, GammaFourStateHolder.TextEditorWidth);
             this.rightNumeric.Value = new decimal(new int[] {
             40,
             0,
@@ -630,8 +630,8 @@ namespace Dalratra.Controls.Report.DesignCard
             // 
             FontStyleSetter.SetFontStyle(this.leftNumeric, System.Drawing.FontStyle.Regular, FontStyleSetter.FontStyleMode);
             ChatRoom.SetDataSource(this.leftNumeric, null, ChatRoom.Archived);
-            CommandHolder.Apply(this.leftNumeric, StringTable.StringTable.GetString2(178188), CommandHolder.Theta);
-            CommandHolder.Apply(this.leftNumeric, StringTable.StringTable.GetString2(178264), CommandHolder.Tau);
+            CommandHolder.Apply(this.leftNumeric, StringTable.StringTable.GetString2(178188), CommandHolder.Id);
+            CommandHolder.Apply(this.leftNumeric, StringTable.StringTable.GetString2(178264), CommandHolder.LabelText);
             this.leftNumeric.Location = new System.Drawing.Point(10, 37);
             this.leftNumeric.Maximum = new decimal(new int[] {
             20,
@@ -641,7 +641,7 @@ namespace Dalratra.Controls.Report.DesignCard
             this.leftNumeric.Name = StringTable.StringTable.GetString2(178282);
             this.leftNumeric.Size = new System.Drawing.Size(114, 22);
             this.leftNumeric.TabIndex = 0;
-            GammaFourStateHolder.Apply(this.leftNumeric, 43, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.leftNumeric, 43, GammaFourStateHolder.TextEditorWidth);
             this.leftNumeric.Value = new decimal(new int[] {
             20,
             0,

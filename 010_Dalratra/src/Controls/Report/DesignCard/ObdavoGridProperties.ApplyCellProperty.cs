@@ -67,7 +67,7 @@ namespace Dalratra.Controls.Report.DesignCard
 
             // The row key is upper-cased before lookup, so the keys in the map must be stored in
             // the same case for a row to match.
-            string propertyName = TextConverter.ToUpperText(StateHolder72.ReadRowKey(InstanceHolder59.GetRows(this, InstanceHolder59.Slot02), row, StateHolder72.Value01), TextConverter.NameSlot);
+            string propertyName = TextConverter.ToUpperText(StateHolder72.ReadRowKey(InstanceHolder59.GetRows(this, InstanceHolder59.Slot02), row, StateHolder72.Item), TextConverter.NameSlot);
             int propertyIndex;
             // Rows with no key, or with a key missing from the map, are ignored.
             if (propertyName == null || !GetPropertyIndexes().TryGetValue(propertyName, out propertyIndex))
@@ -76,7 +76,7 @@ namespace Dalratra.Controls.Report.DesignCard
             // Most cases read the row's value cell. Fonts, header font, borders and the four style
             // rows read the cell at the given column instead.
             var cells = GridAccess.GetGridCells(this, GridAccess.CellsSlot);
-            var valueCell = PropertyHolder.ReadCell(cells, row, LookupString(11838), PropertyHolder.Default);
+            var valueCell = PropertyHolder.ReadCell(cells, row, LookupString(11838), PropertyHolder.ItemProperty);
 
             switch (propertyIndex)
             {
@@ -95,12 +95,12 @@ namespace Dalratra.Controls.Report.DesignCard
                     // With useEditedCell the font comes from the edited cell at the given column;
                     // otherwise it is read back from the row's value cell.
                     if (useEditedCell)
-                        ColorPalette3.ApplyFont(control, FontCell.SetCellValue(SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Default)), ColorPalette3.FontSlot);
+                        ColorPalette3.ApplyFont(control, FontCell.SetCellValue(SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Item)), ColorPalette3.FontSlot);
                     else
                         ColorPalette3.ApplyFont(control, StateHolder38.ReadFont(valueCell, StateHolder38.Value04), ColorPalette3.FontSlot);
                     break;
                 case 4:
-                    ((GridBox)control).HeaderFont = FontCell.SetCellValue(SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Default));
+                    ((GridBox)control).HeaderFont = FontCell.SetCellValue(SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Item));
                     break;
                 case 5:
                     Image image = ((EnterImageData)control).ReBrowseImage();
@@ -109,12 +109,12 @@ namespace Dalratra.Controls.Report.DesignCard
                     // image.
                     if (image != null)
                     {
-                        CellWriter.SetCellValue2(valueCell, Translator.Term(LookupString(150364)), CellWriter.Contrast);
+                        CellWriter.SetCellValue2(valueCell, Translator.Term(LookupString(150364)), CellWriter.Value);
                         CellWriter.SetCellValue2(valueCell, image, CellWriter.AutoSave);
                     }
                     else
                     {
-                        CellWriter.SetCellValue2(valueCell, Translator.Term(LookupString(4992)), CellWriter.Contrast);
+                        CellWriter.SetCellValue2(valueCell, Translator.Term(LookupString(4992)), CellWriter.Value);
                         CellWriter.SetCellValue2(valueCell, null, CellWriter.AutoSave);
                     }
                     break;
@@ -129,18 +129,18 @@ namespace Dalratra.Controls.Report.DesignCard
 
                     // Matched by type name because check and image controls keep their own
                     // FieldSource. Every other type is treated as a DataControl.
-                    string controlType = TextConverter.ToUpperText(SlotHolder35.GetTypeOf(control, SlotHolder35.Slot1), TextConverter.Slot04);
-                    if (controlType != null && StringMatcher.MatchesText(controlType, LookupString(196752), StringMatcher.Ordinal))
+                    string controlType = TextConverter.ToUpperText(SlotHolder35.GetTypeOf(control, SlotHolder35.GetTypeCall), TextConverter.Slot04);
+                    if (controlType != null && StringMatcher.MatchesText(controlType, LookupString(196752), StringMatcher.EqualsOperation))
                     {
-                        ((DataCheckControl)control).FieldSource = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                        ((DataCheckControl)control).FieldSource = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     }
-                    else if (controlType != null && StringMatcher.MatchesText(controlType, LookupString(196788), StringMatcher.Ordinal))
+                    else if (controlType != null && StringMatcher.MatchesText(controlType, LookupString(196788), StringMatcher.EqualsOperation))
                     {
-                        ((ImageControl)control).FieldSource = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                        ((ImageControl)control).FieldSource = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     }
                     else
                     {
-                        ((DataControl)control).FieldSource = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                        ((DataControl)control).FieldSource = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     }
                     break;
                 case 7:
@@ -151,7 +151,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     break;
                 case 9:
                     // The cell value is an integer that is read as BorderLines flags.
-                    var borders = (BorderLines)Functions.CInt(SlotHolderA.ReadCurrent(SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Default), SlotHolderA.Slot10));
+                    var borders = (BorderLines)Functions.CInt(SlotHolderA.ReadCurrent(SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Item), SlotHolderA.Slot10));
                     // The checks run in order, so a type that is both an ImageBox and an ImageData
                     // takes the first branch. Any control not listed must be a LabelControl.
                     if (control is ImageBox)
@@ -170,62 +170,62 @@ namespace Dalratra.Controls.Report.DesignCard
                     ((nUnderControl)control).Security = (byte)Functions.CInt((object)LambdaTwoStateHolder.ReadText(valueCell, LambdaTwoStateHolder.Instance15));
                     break;
                 case 12:
-                    ((GridBox)control).ImageHight = Functions.CInt(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                    ((GridBox)control).ImageHight = Functions.CInt(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     break;
                 case 13:
                     ((DataControl)control).ShowPunctuation = (byte)EnCoding.Val((object)LambdaTwoStateHolder.ReadText(valueCell, LambdaTwoStateHolder.Instance15));
                     break;
                 case 14:
-                    CommandHolder.ApplyText(control, ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06)), CommandHolder.Epsilon);
+                    CommandHolder.ApplyText(control, ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value)), CommandHolder.Text);
                     break;
                 case 15:
-                    SlotHolderAC.ApplyColor(control, GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06)), SlotHolderAC.Slot01);
+                    SlotHolderAC.ApplyColor(control, GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value)), SlotHolderAC.Slot01);
                     break;
                 case 16:
-                    SlotHolderAC.ApplyColor(control, GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06)), SlotHolderAC.Slot05);
+                    SlotHolderAC.ApplyColor(control, GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value)), SlotHolderAC.ForeColor);
                     break;
                 case 17:
-                    var firstStyleCell = SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Default);
+                    var firstStyleCell = SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Item);
                     // The four style rows first write the edited cell back as a whole number, then
                     // apply the value cell's style to the matching style slot. They differ only in
                     // that slot.
-                    CellWriter.SetCellValue2(firstStyleCell, (int)EnCoding.Val(SlotHolderA.ReadCurrent(firstStyleCell, SlotHolderA.Slot06)), CellWriter.Contrast);
-                    GammaFourStateHolder.ApplyStyle(control, CommentThread.ToStyleValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06), CommentThread.Primary), GammaFourStateHolder.Instance18);
+                    CellWriter.SetCellValue2(firstStyleCell, (int)EnCoding.Val(SlotHolderA.ReadCurrent(firstStyleCell, SlotHolderA.Value)), CellWriter.Value);
+                    GammaFourStateHolder.ApplyStyle(control, CommentThread.ToStyleValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value), CommentThread.Primary), GammaFourStateHolder.Height);
                     break;
                 case 18:
-                    var secondStyleCell = SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Default);
-                    CellWriter.SetCellValue2(secondStyleCell, (int)EnCoding.Val(SlotHolderA.ReadCurrent(secondStyleCell, SlotHolderA.Slot06)), CellWriter.Contrast);
-                    GammaFourStateHolder.ApplyStyle(control, CommentThread.ToStyleValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06), CommentThread.Primary), GammaFourStateHolder.Instance08);
+                    var secondStyleCell = SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Item);
+                    CellWriter.SetCellValue2(secondStyleCell, (int)EnCoding.Val(SlotHolderA.ReadCurrent(secondStyleCell, SlotHolderA.Value)), CellWriter.Value);
+                    GammaFourStateHolder.ApplyStyle(control, CommentThread.ToStyleValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value), CommentThread.Primary), GammaFourStateHolder.Left);
                     break;
                 case 19:
-                    var thirdStyleCell = SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Default);
-                    CellWriter.SetCellValue2(thirdStyleCell, (int)EnCoding.Val(SlotHolderA.ReadCurrent(thirdStyleCell, SlotHolderA.Slot06)), CellWriter.Contrast);
-                    GammaFourStateHolder.ApplyStyle(control, CommentThread.ToStyleValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06), CommentThread.Primary), GammaFourStateHolder.Instance09);
+                    var thirdStyleCell = SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Item);
+                    CellWriter.SetCellValue2(thirdStyleCell, (int)EnCoding.Val(SlotHolderA.ReadCurrent(thirdStyleCell, SlotHolderA.Value)), CellWriter.Value);
+                    GammaFourStateHolder.ApplyStyle(control, CommentThread.ToStyleValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value), CommentThread.Primary), GammaFourStateHolder.Top);
                     break;
                 case 20:
-                    var fourthStyleCell = SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Default);
-                    CellWriter.SetCellValue2(fourthStyleCell, (int)EnCoding.Val(SlotHolderA.ReadCurrent(fourthStyleCell, SlotHolderA.Slot06)), CellWriter.Contrast);
-                    GammaFourStateHolder.ApplyStyle(control, CommentThread.ToStyleValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06), CommentThread.Primary), GammaFourStateHolder.Instance07);
+                    var fourthStyleCell = SupplierOptions.ReadCellAt(cells, row, column, SupplierOptions.Item);
+                    CellWriter.SetCellValue2(fourthStyleCell, (int)EnCoding.Val(SlotHolderA.ReadCurrent(fourthStyleCell, SlotHolderA.Value)), CellWriter.Value);
+                    GammaFourStateHolder.ApplyStyle(control, CommentThread.ToStyleValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value), CommentThread.Primary), GammaFourStateHolder.Width);
                     break;
                 case 21:
                     // The value cell's alignment is written back in converted form first. After
                     // that, only a LabelControl gets the text alignment.
-                    InstanceHolder80.WriteAlignment(valueCell, CnttiGToAlignmen((ContentAlignment)SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06)), InstanceHolder80.Slot03);
+                    InstanceHolder80.WriteAlignment(valueCell, CnttiGToAlignmen((ContentAlignment)SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value)), InstanceHolder80.ContentAlignment);
                     if (control is LabelControl)
-                        TemplateHolder.SetTextAlign((LabelControl)control, (ContentAlignment)SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06), TemplateHolder.Delta);
+                        TemplateHolder.SetTextAlign((LabelControl)control, (ContentAlignment)SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value), TemplateHolder.Delta);
                     break;
                 case 22:
                     // Only an exact InfoControl type uses the info branch; everything else,
                     // including types derived from InfoControl, is cast to DataControl.
-                    if (SlotHolder35.GetTypeOf(control, SlotHolder35.Slot1) == typeof(InfoControl))
+                    if (SlotHolder35.GetTypeOf(control, SlotHolder35.GetTypeCall) == typeof(InfoControl))
                     {
-                        ((InfoControl)control).Format = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                        ((InfoControl)control).Format = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                         // Format and InfoType changes on an InfoControl call RefreshInfo
                         // afterwards.
                         RefreshProperties();
                     }
                     else
-                        ((DataControl)control).Format = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                        ((DataControl)control).Format = ToText(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     break;
                 case 23:
                     ((nUnderControl)control).AutoHight = EpsilonStateHolder.ToFlag(LambdaTwoStateHolder.ReadText(valueCell, LambdaTwoStateHolder.Instance15), EpsilonStateHolder.Instance01);
@@ -247,19 +247,19 @@ namespace Dalratra.Controls.Report.DesignCard
                     ((GridBox)control).ImageHorizontal = EpsilonStateHolder.ToFlag(LambdaTwoStateHolder.ReadText(valueCell, LambdaTwoStateHolder.Instance15), EpsilonStateHolder.Instance01);
                     break;
                 case 29:
-                    ((GridBox)control).HeaderBackColor = GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                    ((GridBox)control).HeaderBackColor = GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     break;
                 case 30:
-                    ((GridBox)control).HeaderFontColor = GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                    ((GridBox)control).HeaderFontColor = GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     break;
                 case 31:
-                    ((GridBox)control).LineColor = GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                    ((GridBox)control).LineColor = GetColorFromValue(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     break;
                 case 32:
-                    ((nUnderControl)control).Margins.Top = (int)EnCoding.Val(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                    ((nUnderControl)control).Margins.Top = (int)EnCoding.Val(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     break;
                 case 33:
-                    ((nUnderControl)control).Margins.Bottom = (int)EnCoding.Val(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Slot06));
+                    ((nUnderControl)control).Margins.Bottom = (int)EnCoding.Val(SlotHolderA.ReadCurrent(valueCell, SlotHolderA.Value));
                     break;
                 case 34:
                     ((nUnderControl)control).PrintOnlyUnPrinted = EpsilonStateHolder.ToFlag(LambdaTwoStateHolder.ReadText(valueCell, LambdaTwoStateHolder.Instance15), EpsilonStateHolder.Instance01);

@@ -23,7 +23,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
         /// </summary>
         public void PrepareGrid()
         {
-            DeltaFourStateHolder.SetBool(DeviceDriver.GetCells(EntriesGrid.AddNumber(TextResources.StringTable.GetString2(284362), TextResources.StringTable.GetString2(252842), false, "", "", TextResources.StringTable.GetString2(10162)), DeviceDriver.CellList), TenTec.Windows.iGridLib.iGBool.False, DeltaFourStateHolder.DefaultBool);
+            DeltaFourStateHolder.SetBool(DeviceDriver.GetCells(EntriesGrid.AddNumber(TextResources.StringTable.GetString2(284362), TextResources.StringTable.GetString2(252842), false, "", "", TextResources.StringTable.GetString2(10162)), DeviceDriver.CellStyle), TenTec.Windows.iGridLib.iGBool.False, DeltaFourStateHolder.DefaultBool);
             EntriesGrid.AddDateColumn(TextResources.StringTable.GetString2(12650), TextResources.StringTable.GetString2(31606), 100, false, DatabaseProperties.ShortDateFormat);
             // The two value columns name each other as their paired column. Renaming one means
             // updating the other's entry too.
@@ -34,21 +34,21 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // The main account column gets a filtered search only when the count query for this
             // form's text returns more than zero. With no rows, the column searches all normal
             // accounts.
-            if (Functions.GetNumber(InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(997510), TextAccessor.ToUpperText(this, TextAccessor.Slot03), TextResources.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.Integer) > 0)
-                col = EntriesGrid.AddSearchColumn(TextResources.StringTable.GetString2(169074), TextResources.StringTable.GetString2(12554), true, ICardType.NormalAccounts, 200, "", null, "", TextResources.StringTable.GetString2(997604), InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(997620), TextAccessor.ToUpperText(this, TextAccessor.Slot03), TextResources.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
+            if (Functions.GetNumber(InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(997510), TextAccessor.ToUpperText(this, TextAccessor.Text), TextResources.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Integer) > 0)
+                col = EntriesGrid.AddSearchColumn(TextResources.StringTable.GetString2(169074), TextResources.StringTable.GetString2(12554), true, ICardType.NormalAccounts, 200, "", null, "", TextResources.StringTable.GetString2(997604), InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(997620), TextAccessor.ToUpperText(this, TextAccessor.Text), TextResources.StringTable.GetString2(1378), InstanceHolder26.Concat));
             else
                 col = EntriesGrid.AddSearchColumn(TextResources.StringTable.GetString2(169074), TextResources.StringTable.GetString2(12554), true, ICardType.NormalAccounts);
             // Read the column's settings object, change it, then store it back on the column. The
             // same read-change-store steps repeat for each search column below.
-            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Slot05);
+            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Tag);
             colInformations.StringParametr6 = TextResources.StringTable.GetString2(651638);
             colInformations.StringParametr7 = ProgramLanguage.Term(TextResources.StringTable.GetString2(1077514));
             colInformations.BoolParametr3 = true;
-            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.NullValue);
+            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.Tag);
             col = EntriesGrid.AddTextColumn(TextResources.StringTable.GetString2(13206));
-            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Slot05);
+            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Tag);
             colInformations.SourceNameInShowStatement = TextResources.StringTable.GetString2(1077536);
-            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.NullValue);
+            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.Tag);
             // The currency search drives CurrencySearch, which is also passed to the locker. The
             // rate column uses RateNumber and the rate format rather than the value format.
             EntriesGrid.AddSearchColumn(TextResources.StringTable.GetString2(11784), TextResources.StringTable.GetString2(30860), false, ICardType.Currency, 150, "", CurrencySearch);
@@ -61,33 +61,33 @@ namespace Dalratra.Forms.DataEntry.Accounting
             // The second account column reuses the same parameter the main account column sets.
             // Code that reads this parameter should treat the two columns alike.
             col = EntriesGrid.AddSearchColumn(TextResources.StringTable.GetString2(83526), TextResources.StringTable.GetString2(65976), false, ICardType.NormalAccounts, 125, "", null, TextResources.StringTable.GetString2(311786), "");
-            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Slot05);
+            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Tag);
             colInformations.StringParametr6 = TextResources.StringTable.GetString2(651638);
-            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.NullValue);
+            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.Tag);
             EntriesGrid.AddSearchColumn(TextResources.StringTable.GetString2(36596), TextResources.StringTable.GetString2(36596), false, ICardType.Projects);
             EntriesGrid.AddSearchColumn(TextResources.StringTable.GetString2(36484), TextResources.StringTable.GetString2(36484), false, ICardType.Branches);
             // Each category column is filtered by the card's setting of the same key. An empty
             // setting gives an empty filter, which leaves the search open to every category.
-            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(11760), TextResources.StringTable.GetString2(302998), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1077810), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(11760)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(11760)), TextResources.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
-            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Slot05);
+            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(11760), TextResources.StringTable.GetString2(302998), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1077810), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(11760)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(11760)), TextResources.StringTable.GetString2(1378), InstanceHolder26.Concat));
+            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Tag);
             colInformations.StringParametr6 = TextResources.StringTable.GetString2(651638);
-            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.NullValue);
-            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(30010), TextResources.StringTable.GetString2(303046), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1077878), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(30010)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(30010)), TextResources.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
-            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Slot05);
+            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.Tag);
+            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(30010), TextResources.StringTable.GetString2(303046), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1077878), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(30010)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(30010)), TextResources.StringTable.GetString2(1378), InstanceHolder26.Concat));
+            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Tag);
             colInformations.StringParametr6 = TextResources.StringTable.GetString2(651638);
-            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.NullValue);
-            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(30060), TextResources.StringTable.GetString2(303126), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1077946), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(30060)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(30060)), TextResources.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
-            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Slot05);
+            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.Tag);
+            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(30060), TextResources.StringTable.GetString2(303126), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1077946), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(30060)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(30060)), TextResources.StringTable.GetString2(1378), InstanceHolder26.Concat));
+            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Tag);
             colInformations.StringParametr6 = TextResources.StringTable.GetString2(651638);
-            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.NullValue);
-            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(30110), TextResources.StringTable.GetString2(303206), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1078014), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(30110)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(30110)), TextResources.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
-            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Slot05);
+            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.Tag);
+            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(30110), TextResources.StringTable.GetString2(303206), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1078014), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(30110)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(30110)), TextResources.StringTable.GetString2(1378), InstanceHolder26.Concat));
+            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Tag);
             colInformations.StringParametr6 = TextResources.StringTable.GetString2(651638);
-            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.NullValue);
-            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(30160), TextResources.StringTable.GetString2(303286), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1078082), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(30160)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(30160)), TextResources.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
-            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Slot05);
+            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.Tag);
+            col = Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddSearchCol(EntriesGrid, TextResources.StringTable.GetString2(30160), TextResources.StringTable.GetString2(303286), false, ICardType.Category, 125, "", null, TextResources.StringTable.GetString2(1078082), "", Functions.NoText(DataReader[TextResources.StringTable.GetString2(30160)]) ? "" : InstanceHolder26.Concatenate(TextResources.StringTable.GetString2(150212), DataReader.GetString(TextResources.StringTable.GetString2(30160)), TextResources.StringTable.GetString2(1378), InstanceHolder26.Concat));
+            colInformations = (XtrColInformations)SlotHolderA.ReadCurrent(col, SlotHolderA.Tag);
             colInformations.StringParametr6 = TextResources.StringTable.GetString2(651638);
-            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.NullValue);
+            PropertySetter.SetCellValue2(col, colInformations, PropertySetter.Tag);
             // Both extra columns are tied to the second account column's key, so removing that
             // column would leave them without a source.
             Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddExtraCol(EntriesGrid, TextResources.StringTable.GetString2(12572), TextResources.StringTable.GetString2(302492), TextResources.StringTable.GetString2(437958), TextResources.StringTable.GetString2(83526));
@@ -97,8 +97,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
             valueBuilder = new Dalratra.Controls.GridCustomValueBuilder(this, null, EntriesGrid, TextResources.StringTable.GetString2(1078150));
             // This is the upper-cased, comma-separated list of column keys the card marks
             // read-only. It is split once here and then looked up for every column below.
-            var readOnlyStatus = InstanceHolder73.Split(TextAccessor.ToUpperText(DataReader[TextResources.StringTable.GetString2(58064)], TextAccessor.DefaultFontStyle), new char[] { ',' }, InstanceHolder73.CommaSeparator);
-            foreach (TenTec.Windows.iGridLib.iGCol mxCol in UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.Rows))
+            var readOnlyStatus = InstanceHolder73.Split(TextAccessor.ToUpperText(DataReader[TextResources.StringTable.GetString2(58064)], TextAccessor.ToStringCall), new char[] { ',' }, InstanceHolder73.SplitCall);
+            foreach (TenTec.Windows.iGridLib.iGCol mxCol in UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.ColsProperty))
             {
                 // A column that fails either key check is left out of the read-only pass and keeps
                 // whatever setting it already had.
@@ -109,12 +109,12 @@ namespace Dalratra.Forms.DataEntry.Accounting
                 // The two account columns are cross-mapped: each one's read-only flag is looked up
                 // under the other's key in the list. Every other column is looked up under its own
                 // upper-cased key. Changing either key means changing both branches.
-                if (StringMatcher.MatchesText(key, TextResources.StringTable.GetString2(169074), StringMatcher.Ordinal))
-                    InstanceHolder67.Assign(mxCol, Functions.InRange(TextResources.StringTable.GetString2(83526), readOnlyStatus), InstanceHolder67.Slot13);
-                else if (StringMatcher.MatchesText(key, TextResources.StringTable.GetString2(83526), StringMatcher.Ordinal))
-                    InstanceHolder67.Assign(mxCol, Functions.InRange(TextResources.StringTable.GetString2(169074), readOnlyStatus), InstanceHolder67.Slot13);
+                if (StringMatcher.MatchesText(key, TextResources.StringTable.GetString2(169074), StringMatcher.EqualsOperation))
+                    InstanceHolder67.Assign(mxCol, Functions.InRange(TextResources.StringTable.GetString2(83526), readOnlyStatus), InstanceHolder67.Visible);
+                else if (StringMatcher.MatchesText(key, TextResources.StringTable.GetString2(83526), StringMatcher.EqualsOperation))
+                    InstanceHolder67.Assign(mxCol, Functions.InRange(TextResources.StringTable.GetString2(169074), readOnlyStatus), InstanceHolder67.Visible);
                 else
-                    InstanceHolder67.Assign(mxCol, Functions.InRange(TextAccessor.ToUpperText(mxCol, TextAccessor.EmptyValue), readOnlyStatus), InstanceHolder67.Slot13);
+                    InstanceHolder67.Assign(mxCol, Functions.InRange(TextAccessor.ToUpperText(mxCol, TextAccessor.EmptyValue), readOnlyStatus), InstanceHolder67.Visible);
             }
             // Custom captions apply only when the card's flag is set. Each caption is applied only
             // if its own setting has text, so one column can be renamed while the other keeps its
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
                 {
                     // The first value column's caption goes to secondLabel, not firstLabel. The
                     // label and the column must share the same text.
-                    TenTec.Windows.iGridLib.iGCol captionColumn = FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.Rows), TextResources.StringTable.GetString2(12492), FieldHolder.ByKey);
+                    TenTec.Windows.iGridLib.iGCol captionColumn = FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.ColsProperty), TextResources.StringTable.GetString2(12492), FieldHolder.ItemProperty);
                     secondLabel.Word = name = Functions.CString(DataReader[TextResources.StringTable.GetString2(646548)]);
                     PropertySetter.SetCellValue2(captionColumn, name, PropertySetter.Notifications);
                 }
@@ -134,34 +134,34 @@ namespace Dalratra.Forms.DataEntry.Accounting
                 {
                     // The second value column's caption goes to firstLabel, matching the cross
                     // pairing used above.
-                    TenTec.Windows.iGridLib.iGCol captionColumn = FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.Rows), TextResources.StringTable.GetString2(12530), FieldHolder.ByKey);
+                    TenTec.Windows.iGridLib.iGCol captionColumn = FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.ColsProperty), TextResources.StringTable.GetString2(12530), FieldHolder.ItemProperty);
                     firstLabel.Word = name = Functions.CString(DataReader[TextResources.StringTable.GetString2(646436)]);
                     PropertySetter.SetCellValue2(captionColumn, name, PropertySetter.Notifications);
                 }
             }
             // If either value column fails this check, the labels and both number boxes are
             // switched off together. thirdLabel then gets fixed text instead of a total caption.
-            if (!WorkbookHolder.MoveNext(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.Rows), TextResources.StringTable.GetString2(12492), FieldHolder.ByKey), WorkbookHolder.Xi)
-                || !WorkbookHolder.MoveNext(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.Rows), TextResources.StringTable.GetString2(12530), FieldHolder.ByKey), WorkbookHolder.Xi))
+            if (!WorkbookHolder.MoveNext(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.ColsProperty), TextResources.StringTable.GetString2(12492), FieldHolder.ItemProperty), WorkbookHolder.Visible)
+                || !WorkbookHolder.MoveNext(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.ColsProperty), TextResources.StringTable.GetString2(12530), FieldHolder.ItemProperty), WorkbookHolder.Visible))
             {
-                SlotHolderV.Apply(secondLabel, false, SlotHolderV.CheckedProperty);
-                SlotHolderV.Apply(firstLabel, false, SlotHolderV.CheckedProperty);
-                SlotHolderV.Apply(CreditNumber, false, SlotHolderV.CheckedProperty);
-                SlotHolderV.Apply(DebitNumber, false, SlotHolderV.CheckedProperty);
+                SlotHolderV.Apply(secondLabel, false, SlotHolderV.Visible);
+                SlotHolderV.Apply(firstLabel, false, SlotHolderV.Visible);
+                SlotHolderV.Apply(CreditNumber, false, SlotHolderV.Visible);
+                SlotHolderV.Apply(DebitNumber, false, SlotHolderV.Visible);
                 thirdLabel.Word = TextResources.StringTable.GetString2(12134);
             }
-            MetricHolder.Bind(EntriesGrid, new System.Windows.Forms.KeyEventHandler(OnGridKeyDown), MetricHolder.Primary);
+            MetricHolder.Bind(EntriesGrid, new System.Windows.Forms.KeyEventHandler(OnGridKeyDown), MetricHolder.KeyDown);
             // The rate column's settings are kept in a field so later handlers can reach them
             // without looking the column up again. This must run after the rate column exists.
-            columnInformations = (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.Rows), TextResources.StringTable.GetString2(31012), FieldHolder.ByKey), SlotHolderA.Slot05);
+            columnInformations = (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(EntriesGrid, UpsilonStateHolder.ColsProperty), TextResources.StringTable.GetString2(31012), FieldHolder.ItemProperty), SlotHolderA.Tag);
             // This value is stored with every saved row, so rows carry the same form text that was
             // used in the account filter above.
-            EntriesGrid.ExtraValuesToSave.Add(new ObjectValue(ValueType.Text, TextResources.StringTable.GetString2(13880), TextAccessor.ToUpperText(this, TextAccessor.Slot03)));
+            EntriesGrid.ExtraValuesToSave.Add(new ObjectValue(ValueType.Text, TextResources.StringTable.GetString2(13880), TextAccessor.ToUpperText(this, TextAccessor.Text)));
             // Rows are handled when loaded and again before saving. Both handlers are attached
             // after the columns exist.
             EntriesGrid.RowLoaded += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(EgrData_AfterLoadData);
             EntriesGrid.RowWillBeSaved += new Dalratra.Controls.EnterDataDalratra.RelatedClasses.RowEventHandler(EgrData_BeforeChangeRow);
-            SlotHolderAM.AttachHandler(EntriesGrid.AddMenuItem(TextResources.StringTable.GetString2(184428), ProgramLanguage.Term(TextResources.StringTable.GetString2(234682))), new System.EventHandler(this.DatabasePanel1_DeleteRow), SlotHolderAM.MenuGroup);
+            SlotHolderAM.AttachHandler(EntriesGrid.AddMenuItem(TextResources.StringTable.GetString2(184428), ProgramLanguage.Term(TextResources.StringTable.GetString2(234682))), new System.EventHandler(this.DatabasePanel1_DeleteRow), SlotHolderAM.Click);
             // Slots 1 to 4 are each built from a pair of card flags. Slot 0 is not set here.
             OptionTypes[1] = SetRowPropertiesDependsOnRowOperationType(
                 DataReader.GetBoolean(TextResources.StringTable.GetString2(80766)), DataReader.GetBoolean(TextResources.StringTable.GetString2(80732)));

@@ -18,25 +18,25 @@ namespace Dalratra.Forms.DataEntry.Accounting
         {
             EntriesGrid.CancelSaveCurrentRow = true;
             if (Functions.NoText(CellValue(row, StringTable.StringTable.GetString2(11784))))
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(11784), PropertyHolder.CellOptions),
-                    CurrencySearch.Value, CellWriter.WriteOptions);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(11784), PropertyHolder.Item),
+                    CurrencySearch.Value, CellWriter.Value);
             if (Functions.NoNumber(CellValue(row, StringTable.StringTable.GetString2(31012))))
             {
-                string Currency = TextConverter.ToUpperText(Functions.CString(CellValue(row, StringTable.StringTable.GetString2(11784))), TextConverter.IgnoreCase);
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(31012), PropertyHolder.CellOptions),
-                   StringMatcher.MatchesText(Currency, TextConverter.ToUpperText(CurrencySearch.Value, TextConverter.IgnoreCase), StringMatcher.Ordinal) ? RateNumber.Value : DatabaseValues.CurrencyRate(Currency)
-                    , CellWriter.WriteOptions);
+                string Currency = TextConverter.ToUpperText(Functions.CString(CellValue(row, StringTable.StringTable.GetString2(11784))), TextConverter.ToUpper);
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(31012), PropertyHolder.Item),
+                   StringMatcher.MatchesText(Currency, TextConverter.ToUpperText(CurrencySearch.Value, TextConverter.ToUpper), StringMatcher.EqualsOperation) ? RateNumber.Value : DatabaseValues.CurrencyRate(Currency)
+                    , CellWriter.Value);
             }
             if (Functions.CNumber(CellValue(row, StringTable.StringTable.GetString2(12492))) > 0
                 && Functions.NoNumber(CellValue(row, StringTable.StringTable.GetString2(12478))))
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(12478), PropertyHolder.CellOptions),
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(12478), PropertyHolder.Item),
                             Functions.CNumber(CellValue(row, StringTable.StringTable.GetString2(12492)))
-                            * Functions.CNumber(CellValue(row, StringTable.StringTable.GetString2(31012))), CellWriter.WriteOptions);
+                            * Functions.CNumber(CellValue(row, StringTable.StringTable.GetString2(31012))), CellWriter.Value);
             if (Functions.CNumber(CellValue(row, StringTable.StringTable.GetString2(12530))) > 0
                 && Functions.NoNumber(CellValue(row, StringTable.StringTable.GetString2(12514))))
-                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(12514), PropertyHolder.CellOptions),
+                CellWriter.SetCellValue2(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(12514), PropertyHolder.Item),
                             Functions.CNumber(CellValue(row, StringTable.StringTable.GetString2(12530)))
-                            * Functions.CNumber(CellValue(row, StringTable.StringTable.GetString2(31012))), CellWriter.WriteOptions);
+                            * Functions.CNumber(CellValue(row, StringTable.StringTable.GetString2(31012))), CellWriter.Value);
 
             if (Functions.NoText(CellValue(row, StringTable.StringTable.GetString2(11784)))
                 || Functions.NoNumber(eDate.DateValue)
@@ -55,7 +55,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
                 return;
             }
             double date;
-            if (Functions.NoText(TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(EntriesGrid, InstanceHolder59.Cells), row, StateHolder72.CellFormat), TextConverter.RowKeyReader)))
+            if (Functions.NoText(TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(EntriesGrid, InstanceHolder59.Rows), row, StateHolder72.Item), TextConverter.RowKeyReader)))
             {
                 try
                 {
@@ -63,7 +63,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
                     string[] fields = new string[]
                     {
                         StringTable.StringTable.GetString2(1078418),
-                        SessionToken.Format(ref date, SessionToken.Current),
+                        SessionToken.Format(ref date, SessionToken.ToStringCall),
                         StringTable.StringTable.GetString2(5020),
                         SqlText(CellValue(row, StringTable.StringTable.GetString2(11784))),
                         StringTable.StringTable.GetString2(4984),
@@ -77,13 +77,13 @@ namespace Dalratra.Forms.DataEntry.Accounting
                         StringTable.StringTable.GetString2(5004),
                         DescriptionCell(row, StringTable.StringTable.GetString2(1378))
                     };
-                    if (Functions.InsertValues(11, StringTable.StringTable.GetString2(1078270), PrinterSetup.Join(fields, PrinterSetup.Default), false) > 0)
+                    if (Functions.InsertValues(11, StringTable.StringTable.GetString2(1078270), PrinterSetup.Join(fields, PrinterSetup.Concat), false) > 0)
                     {
                         TBReader reader = Functions.GetTBReader(StringTable.StringTable.GetString2(1078448), DataAccessingType.Reader);
                         if (reader.Read())
                         {
-                            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(EntriesGrid, InstanceHolder59.Cells), row, StateHolder72.CellFormat),
-                                reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Rho);
+                            CommandHolder.SetKey(StateHolder72.GetRow(InstanceHolder59.GetRows(EntriesGrid, InstanceHolder59.Rows), row, StateHolder72.Item),
+                                reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Key);
                             EntriesGrid[StringTable.StringTable.GetString2(284362), row] = reader[StringTable.StringTable.GetString2(284362)];
                         }
                     }
@@ -102,7 +102,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
                     string[] fields = new string[]
                     {
                         StringTable.StringTable.GetString2(1078606),
-                        SessionToken.Format(ref date, SessionToken.Current),
+                        SessionToken.Format(ref date, SessionToken.ToStringCall),
                         StringTable.StringTable.GetString2(1078668),
                         SqlText(CellValue(row, StringTable.StringTable.GetString2(11784))),
                         StringTable.StringTable.GetString2(1078708),
@@ -116,10 +116,10 @@ namespace Dalratra.Forms.DataEntry.Accounting
                         StringTable.StringTable.GetString2(1078812),
                         DescriptionCell(row, StringTable.StringTable.GetString2(4964)),
                         StringTable.StringTable.GetString2(150032),
-                        SqlText(TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(EntriesGrid, InstanceHolder59.Cells), row, StateHolder72.CellFormat), TextConverter.RowKeyReader)),
+                        SqlText(TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(EntriesGrid, InstanceHolder59.Rows), row, StateHolder72.Item), TextConverter.RowKeyReader)),
                         StringTable.StringTable.GetString2(1378)
                     };
-                    Functions.ExcuteThis(PrinterSetup.Join(fields, PrinterSetup.Default));
+                    Functions.ExcuteThis(PrinterSetup.Join(fields, PrinterSetup.Concat));
                     DatabaseVoids.AddEventToData(1, 11, StringTable.StringTable.GetString2(235102));
                 }
                 catch (Exception ex)
@@ -128,14 +128,14 @@ namespace Dalratra.Forms.DataEntry.Accounting
                     return;
                 }
             }
-            string EntryKey = Functions.CString(TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(EntriesGrid, InstanceHolder59.Cells), row, StateHolder72.CellFormat), TextConverter.RowKeyReader));
-            if (ProductCategories.Compare(EntryKey, ProductCategories.Delimiter) > 5)
+            string EntryKey = Functions.CString(TextConverter.ToUpperText(StateHolder72.GetRow(InstanceHolder59.GetRows(EntriesGrid, InstanceHolder59.Rows), row, StateHolder72.Item), TextConverter.RowKeyReader));
+            if (ProductCategories.Compare(EntryKey, ProductCategories.Length) > 5)
             {
-                Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1078834), SqlText(EntryKey), StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
+                Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1078834), SqlText(EntryKey), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
                 Functions.InsertValues(12, StringTable.StringTable.GetString2(1078910),
-                    IotaThreeStateHolder.JoinValues(EntryValues(row, EntryKey, SpOptionType.Option1), IotaThreeStateHolder.ListFormat), true);
+                    IotaThreeStateHolder.JoinValues(EntryValues(row, EntryKey, SpOptionType.Option1), IotaThreeStateHolder.Concat), true);
                 Functions.InsertValues(12, StringTable.StringTable.GetString2(1079268),
-                    IotaThreeStateHolder.JoinValues(EntryValues(row, EntryKey, SpOptionType.Option2), IotaThreeStateHolder.ListFormat), true);
+                    IotaThreeStateHolder.JoinValues(EntryValues(row, EntryKey, SpOptionType.Option2), IotaThreeStateHolder.Concat), true);
                 EntriesGrid.ShowError("", row, 0);
             }
         }
@@ -183,22 +183,22 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
         private object CellValue(int row, string key)
         {
-            return SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, key, PropertyHolder.CellOptions), SlotHolderA.Culture);
+            return SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, key, PropertyHolder.Item), SlotHolderA.Value);
         }
 
         private string QuotedCell(bool enabled, int row, string key)
         {
             return !(enabled && !Functions.NoText(CellValue(row, key)))
                 ? StringTable.StringTable.GetString2(4992)
-                : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1378), SqlText(CellValue(row, key)), StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter);
+                : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1378), SqlText(CellValue(row, key)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat);
         }
 
         private string DescriptionCell(int row, string prefix)
         {
-            return Functions.NoText(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(13206), PropertyHolder.CellOptions), SlotHolderA.Slot06))
+            return Functions.NoText(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(13206), PropertyHolder.Item), SlotHolderA.Value))
                 ? StringTable.StringTable.GetString2(4992)
-                : InstanceHolder26.Concatenate(prefix, SqlText(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(13206), PropertyHolder.CellOptions), SlotHolderA.Slot06)),
-                    StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter);
+                : InstanceHolder26.Concatenate(prefix, SqlText(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(EntriesGrid, GridAccess.CellsKey), row, StringTable.StringTable.GetString2(13206), PropertyHolder.Item), SlotHolderA.Value)),
+                    StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat);
         }
 
         private static string SqlText(object value)

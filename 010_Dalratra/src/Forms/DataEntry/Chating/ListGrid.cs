@@ -18,7 +18,7 @@ namespace Dalratra.Forms.DataEntry.Chating
 			Invoke(this, menu, ContextMenuSetter.ContextMenuStrip);
 
 			SlotHolder54.
-			Invoke(this, View.Details, SlotHolder54.Slot2);
+			Invoke(this, View.Details, SlotHolder54.View);
 
 			SlotHolder52.
 			Apply(this, true, SlotHolder52.Slot14);
@@ -40,15 +40,15 @@ namespace Dalratra.Forms.DataEntry.Chating
 			StateHolder42.
  Invoke(Columns, CKy, CTxt,
 			125, StateHolder42.
- Value01);
+ Add);
 		}
 
 		public ListViewItem AddItem(string Nm, string Txt)
 		{
 			ListViewItem Li = new ListViewItem();
 
-			RhoThreeStateHolder.Invoke(Li, Nm, RhoThreeStateHolder.Instance20);
-			RhoThreeStateHolder.Invoke(Li, Txt, RhoThreeStateHolder.Instance18);
+			RhoThreeStateHolder.Invoke(Li, Nm, RhoThreeStateHolder.Name);
+			RhoThreeStateHolder.Invoke(Li, Txt, RhoThreeStateHolder.Text);
 
 			ItemAdder.
 			Invoke(Items, Li,
@@ -61,13 +61,13 @@ namespace Dalratra.Forms.DataEntry.Chating
 		{
 			ToolStripMenuItem Mi = new ToolStripMenuItem();
 
-			CommandHolder.Apply(Mi, Nm, CommandHolder.Beta);
-			CommandHolder.Apply(Mi, Txt, CommandHolder.Gamma);
+			CommandHolder.Apply(Mi, Nm, CommandHolder.Name);
+			CommandHolder.Apply(Mi, Txt, CommandHolder.Text);
 
 			TauTwoStateHolder.Invoke(SharedStateBh.Invoke(menu,
  SharedStateBh.Items),
 Mi,
-			TauTwoStateHolder.Instance01);
+			TauTwoStateHolder.Add);
 
 			// The item is returned so the caller can attach its own handling for the command.
 			return Mi;
@@ -82,9 +82,9 @@ Mi,
 				StateHolder92.
 				Invoke(DrawerOptions.
  GetColumn(Columns,
-				0, DrawerOptions.Default), ProductCategories.
+				0, DrawerOptions.Item), ProductCategories.
  Compare(this,
-				ProductCategories.Width) - 20, StateHolder92.Value16);
+				ProductCategories.Width) - 20, StateHolder92.Width);
 			}
 		}
 

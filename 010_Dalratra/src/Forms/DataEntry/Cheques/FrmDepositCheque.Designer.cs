@@ -45,11 +45,11 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.EnterBySearch1.AutoSave = true;
             this.EnterBySearch1.ClearOnNew = true;
             this.EnterBySearch1.DefaultKey = "";
-            PropertySetter.Apply(this.EnterBySearch1, StringTable.StringLookup.GetString2(933066), PropertySetter.LabelField);
+            PropertySetter.Apply(this.EnterBySearch1, StringTable.StringLookup.GetString2(933066), PropertySetter.Id);
             this.EnterBySearch1.IsNeeded = false;
-            PropertySetter.Apply(this.EnterBySearch1, StringTable.StringLookup.GetString2(69908), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.EnterBySearch1, StringTable.StringLookup.GetString2(69908), PropertySetter.KeyTip);
             this.EnterBySearch1.Location = new System.Drawing.Point(25, 157);
-            PropertySetter.Apply(this.EnterBySearch1, StringTable.StringLookup.GetString2(256390), PropertySetter.DefaultRowStyle);
+            PropertySetter.Apply(this.EnterBySearch1, StringTable.StringLookup.GetString2(256390), PropertySetter.Name);
             this.EnterBySearch1.OrderByColumn = "";
             this.EnterBySearch1.ReturnFields = "ID,AccountsSetup.AccountName,CashFlowType,AccountNumber,CardHolderName,CardNumb" +
     "er,CustomerName";
@@ -59,7 +59,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             this.EnterBySearch1.SearchinFields = ",,AccountNumber";
             this.EnterBySearch1.SearchSource = ",,AccountsSetup On Accounts.AccountNumber=AccountsSetup.AccountCode";
             this.EnterBySearch1.Size = new System.Drawing.Size(260, 21);
-            IntPropertySetter.Apply(this.EnterBySearch1, 67, IntPropertySetter.DistanceModeB);
+            IntPropertySetter.Apply(this.EnterBySearch1, 67, IntPropertySetter.TabIndex);
             this.EnterBySearch1.TabIndex = 155;
             this.EnterBySearch1.Value = "";
             this.EnterBySearch1.Word = "حرك";

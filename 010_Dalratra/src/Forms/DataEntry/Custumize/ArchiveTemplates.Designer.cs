@@ -60,12 +60,12 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.EnterTable.Name = StringTable.StringTable.GetString2(3506);
             this.EnterTable.NeedToSetChange = true;
             ProductFields.Apply(this.EnterTable, false, ProductFields.Image);
-            ProductFields.Apply(this.EnterTable, false, ProductFields.Website);
+            ProductFields.Apply(this.EnterTable, false, ProductFields.ReadOnly);
             this.EnterTable.RecordGuideField = "";
             this.EnterTable.RowTextCol.CellStyle = this.Style70NiduGrid;
             this.EnterTable.SaveinTable = "";
             this.EnterTable.SelectionMode = TenTec.Windows.iGridLib.iGSelectionMode.MultiExtended;
-            ProductFields.Apply(this.EnterTable, false, ProductFields.Warranty);
+            ProductFields.Apply(this.EnterTable, false, ProductFields.ShowControlsInAllCells);
             this.EnterTable.ShowNumbers = true;
             this.EnterTable.Size = new System.Drawing.Size(447, 273);
             this.EnterTable.TabIndex = 3;
@@ -78,7 +78,7 @@ namespace Dalratra.Forms.DataEntry.Custumize
             this.EnterTable.CellDoubleClick += new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(this.EnterTable_CellDoubleClick);
 
             this.Btn32OK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            CommandHolder.Apply(this.Btn32OK, StringTable.StringTable.GetString2(1384368), CommandHolder.LabelField);
+            CommandHolder.Apply(this.Btn32OK, StringTable.StringTable.GetString2(1384368), CommandHolder.Id);
             this.Btn32OK.Location = new System.Drawing.Point(160, 286);
             this.Btn32OK.MyCommand = FormCommand.None;
             this.Btn32OK.Name = StringTable.StringTable.GetString2(205352);

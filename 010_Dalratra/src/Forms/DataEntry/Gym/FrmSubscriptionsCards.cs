@@ -116,11 +116,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl.DefaultValue = 0D;
             this.numericControl.FormatCostom = "0.00";
             this.numericControl.FormatType = IFormatetype.Ammount;
-            CommandHolder.Apply(this.numericControl, StringTable.StringTable.GetString2(242080), CommandHolder.LabelField);
+            CommandHolder.Apply(this.numericControl, StringTable.StringTable.GetString2(242080), CommandHolder.Id);
             this.numericControl.IsNeeded = true;
             this.numericControl.IsUnique = false;
-            CommandHolder.Apply(this.numericControl, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.numericControl, "HiddenModifier_Revised", CommandHolder.HintField);
+            CommandHolder.Apply(this.numericControl, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.numericControl, "HiddenModifier_Revised", CommandHolder.LabelText);
             this.numericControl.Location = new System.Drawing.Point(  6, 138);
             this.numericControl.MaxLength = 256;
             this.numericControl.Name = "numericControl";
@@ -129,7 +129,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl.SaveInField = "HiddenModifier_Revised";
             this.numericControl.Size = new System.Drawing.Size(248, 21);
             this.numericControl.TabIndex = 4;
-            GammaFourStateHolder.Apply(this.numericControl, 179, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.numericControl, 179, GammaFourStateHolder.TextEditorWidth);
             this.numericControl.Value = 0D;
             this.numericControl.ValueEquation = "";
             this.numericControl.Word = "HiddenModifier_Revised";
@@ -144,11 +144,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl1.DefaultValue = 1D;
             this.numericControl1.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.numericControl1.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.numericControl1, StringTable.StringTable.GetString2(242156), CommandHolder.LabelField);
+            CommandHolder.Apply(this.numericControl1, StringTable.StringTable.GetString2(242156), CommandHolder.Id);
             this.numericControl1.IsNeeded = true;
             this.numericControl1.IsUnique = false;
-            CommandHolder.Apply(this.numericControl1, StringTable.StringTable.GetString2(30994), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.numericControl1, "NOofPaymentLabel", CommandHolder.HintField);
+            CommandHolder.Apply(this.numericControl1, StringTable.StringTable.GetString2(30994), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.numericControl1, "NOofPaymentLabel", CommandHolder.LabelText);
             this.numericControl1.Location = new System.Drawing.Point(308, 138);
             this.numericControl1.MaxLength = 256;
             this.numericControl1.Name = "numericControl1";
@@ -158,7 +158,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl1.Size = new System.Drawing.Size(122, 21);
             this.numericControl1.TabIndex = 6;
             this.numericControl1.Text = StringTable.StringTable.GetString2(31510);
-            GammaFourStateHolder.Apply(this.numericControl1, 71, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.numericControl1, 71, GammaFourStateHolder.TextEditorWidth);
             this.numericControl1.Value = 1D;
             this.numericControl1.ValueEquation = "";
             this.numericControl1.Word = "NOofPaymentLabel";
@@ -168,18 +168,18 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.comboBoxControl1.ClearOnNew = false;
             this.comboBoxControl1.DataValue = null;
             this.comboBoxControl1.DefaultValue = null;
-            CommandHolder.Apply(this.comboBoxControl1, StringTable.StringTable.GetString2(233384), CommandHolder.Pi);
+            CommandHolder.Apply(this.comboBoxControl1, StringTable.StringTable.GetString2(233384), CommandHolder.DisplayMember);
             this.comboBoxControl1.DisplayMemberIsTerm = false;
             this.comboBoxControl1.DrawMode = DrawMode.Normal;
-            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.Brand);
-            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.Weight);
-            PrinterHolder.Apply(this.comboBoxControl1, null, PrinterHolder.Primary);
-            CommandHolder.Apply(this.comboBoxControl1, "", CommandHolder.EmptyField);
-            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.Color);
-            CommandHolder.Apply(this.comboBoxControl1, StringTable.StringTable.GetString2(242256), CommandHolder.LabelField);
+            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.Editable);
+            PrinterHolder.Apply(this.comboBoxControl1, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(this.comboBoxControl1, "", CommandHolder.FormatString);
+            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(this.comboBoxControl1, StringTable.StringTable.GetString2(242256), CommandHolder.Id);
             this.comboBoxControl1.IsNeeded = false;
-            CommandHolder.Apply(this.comboBoxControl1, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.comboBoxControl1, "ClassesGroupLabel", CommandHolder.HintField);
+            CommandHolder.Apply(this.comboBoxControl1, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.comboBoxControl1, "ClassesGroupLabel", CommandHolder.LabelText);
             this.comboBoxControl1.Location = new System.Drawing.Point(  6, 170);
             this.comboBoxControl1.Name = "comboBoxControl1";
             this.comboBoxControl1.OrderField = "NameLabel";
@@ -187,15 +187,15 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.comboBoxControl1.SaveInField = StringTable.StringTable.GetString2(242358);
             this.comboBoxControl1.SearchCondition = "";
             this.comboBoxControl1.Size = new System.Drawing.Size(248, 21);
-            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.Size);
+            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.Sorted);
             this.comboBoxControl1.SourceStatement = "ClassesGroupTable";
             this.comboBoxControl1.TabIndex = 5;
-            GammaFourStateHolder.Apply(this.comboBoxControl1, 166, GammaFourStateHolder.TabGroupField);
-            CommandHolder.Apply(this.comboBoxControl1, StringTable.StringTable.GetString2(6330), CommandHolder.Omicron);
+            GammaFourStateHolder.Apply(this.comboBoxControl1, 166, GammaFourStateHolder.TextEditorWidth);
+            CommandHolder.Apply(this.comboBoxControl1, StringTable.StringTable.GetString2(6330), CommandHolder.ValueMember);
             this.comboBoxControl1.ValueMemberType = EnterDataDalratra.XtrValueMemberType.String;
             this.comboBoxControl1.ValueType = EnterDataDalratra.XtrComboValueType.ValueMember;
             this.comboBoxControl1.Word = "ClassesGroupLabel";
-            SlotHolderAM.AttachHandler(this.comboBoxControl1, new EventHandler(comboBoxControl1_SelectedValueChanged), SlotHolderAM.ChangedEvent);
+            SlotHolderAM.AttachHandler(this.comboBoxControl1, new EventHandler(comboBoxControl1_SelectedValueChanged), SlotHolderAM.SelectedValueChanged);
             // 
             // dataDateControl1
             // 
@@ -204,10 +204,10 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.dataDateControl1.DateType = IDateType.Miladi;
             this.dataDateControl1.DateValue = 44183D;
             this.dataDateControl1.DefaultValue = new System.DateTime(0L);
-            ProductFields.Apply(this.dataDateControl1, false, ProductFields.Manufacturer);
-            CommandHolder.Apply(this.dataDateControl1, StringTable.StringTable.GetString2(242376), CommandHolder.LabelField);
-            CommandHolder.Apply(this.dataDateControl1, StringTable.StringTable.GetString2(30840), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.dataDateControl1, "FromLabel", CommandHolder.HintField);
+            ProductFields.Apply(this.dataDateControl1, false, ProductFields.Enabled);
+            CommandHolder.Apply(this.dataDateControl1, StringTable.StringTable.GetString2(242376), CommandHolder.Id);
+            CommandHolder.Apply(this.dataDateControl1, StringTable.StringTable.GetString2(30840), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.dataDateControl1, "FromLabel", CommandHolder.LabelText);
             this.dataDateControl1.Location = new System.Drawing.Point(232, 10);
             this.dataDateControl1.MinimumSize = new System.Drawing.Size(50, 21);
             this.dataDateControl1.Name = "dataDateControl1";
@@ -217,7 +217,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.dataDateControl1.TabIndex = 15;
             this.dataDateControl1.TabStop = false;
             this.dataDateControl1.Text = StringTable.StringTable.GetString2(242452);
-            GammaFourStateHolder.Apply(this.dataDateControl1, 97, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.dataDateControl1, 97, GammaFourStateHolder.TextEditorWidth);
             this.dataDateControl1.Value = new System.DateTime(2020, 12, 20, 0, 0, 0, 0);
             this.dataDateControl1.ValueEquation = "";
             this.dataDateControl1.Word = "FromLabel";
@@ -229,9 +229,9 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.dataDateControl2.DateType = IDateType.Miladi;
             this.dataDateControl2.DateValue = 44183D;
             this.dataDateControl2.DefaultValue = new System.DateTime(0L);
-            CommandHolder.Apply(this.dataDateControl2, StringTable.StringTable.GetString2(242474), CommandHolder.LabelField);
-            CommandHolder.Apply(this.dataDateControl2, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.dataDateControl2, "TodayLabel", CommandHolder.HintField);
+            CommandHolder.Apply(this.dataDateControl2, StringTable.StringTable.GetString2(242474), CommandHolder.Id);
+            CommandHolder.Apply(this.dataDateControl2, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.dataDateControl2, "TodayLabel", CommandHolder.LabelText);
             this.dataDateControl2.Location = new System.Drawing.Point(  6, 42);
             this.dataDateControl2.MinimumSize = new System.Drawing.Size(50, 21);
             this.dataDateControl2.Name = "dataDateControl2";
@@ -240,7 +240,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.dataDateControl2.Size = new System.Drawing.Size(215, 21);
             this.dataDateControl2.TabIndex = 1;
             this.dataDateControl2.Text = StringTable.StringTable.GetString2(242586);
-            GammaFourStateHolder.Apply(this.dataDateControl2, 209, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.dataDateControl2, 209, GammaFourStateHolder.TextEditorWidth);
             this.dataDateControl2.Value = new System.DateTime(2020, 12, 20, 0, 0, 0, 0);
             this.dataDateControl2.ValueEquation = "";
             this.dataDateControl2.Word = "TodayLabel";
@@ -250,11 +250,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.premierSearchControl.ClearOnNew = true;
             this.premierSearchControl.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.premierSearchControl.DefaultValue = "";
-            CommandHolder.Apply(this.premierSearchControl, StringTable.StringTable.GetString2(242610), CommandHolder.LabelField);
+            CommandHolder.Apply(this.premierSearchControl, StringTable.StringTable.GetString2(242610), CommandHolder.Id);
             this.premierSearchControl.IsNeeded = true;
             this.premierSearchControl.IsUnique = false;
-            CommandHolder.Apply(this.premierSearchControl, StringTable.StringTable.GetString2(50304), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.premierSearchControl, "RegardsLabel", CommandHolder.HintField);
+            CommandHolder.Apply(this.premierSearchControl, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.premierSearchControl, "RegardsLabel", CommandHolder.LabelText);
             this.premierSearchControl.Location = new System.Drawing.Point(308, 74);
             this.premierSearchControl.MaxLength = 256;
             this.premierSearchControl.Name = "premierSearchControl";
@@ -266,7 +266,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.premierSearchControl.Size = new System.Drawing.Size(257, 21);
             this.premierSearchControl.TabIndex = 14;
             this.premierSearchControl.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.premierSearchControl, 164, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.premierSearchControl, 164, GammaFourStateHolder.TextEditorWidth);
             this.premierSearchControl.Value = "";
             this.premierSearchControl.ValueEquation = "";
             this.premierSearchControl.Word = "RegardsLabel";
@@ -276,11 +276,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl.ClearOnNew = true;
             this.entrySearchControl.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.entrySearchControl.DefaultValue = "";
-            CommandHolder.Apply(this.entrySearchControl, StringTable.StringTable.GetString2(242716), CommandHolder.LabelField);
+            CommandHolder.Apply(this.entrySearchControl, StringTable.StringTable.GetString2(242716), CommandHolder.Id);
             this.entrySearchControl.IsNeeded = true;
             this.entrySearchControl.IsUnique = false;
-            CommandHolder.Apply(this.entrySearchControl, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.entrySearchControl, "PlayerLabel", CommandHolder.HintField);
+            CommandHolder.Apply(this.entrySearchControl, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.entrySearchControl, "PlayerLabel", CommandHolder.LabelText);
             this.entrySearchControl.Location = new System.Drawing.Point(6, 74);
             this.entrySearchControl.MaxLength = 256;
             this.entrySearchControl.Name = "entrySearchControl";
@@ -291,7 +291,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl.Size = new System.Drawing.Size(248, 21);
             this.entrySearchControl.TabIndex = 3;
             this.entrySearchControl.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.entrySearchControl, 179, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.entrySearchControl, 179, GammaFourStateHolder.TextEditorWidth);
             this.entrySearchControl.Value = "";
             this.entrySearchControl.ValueEquation = "";
             this.entrySearchControl.Word = "PlayerLabel";
@@ -306,11 +306,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl2.DefaultValue = 0D;
             this.numericControl2.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.numericControl2.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.numericControl2, StringTable.StringTable.GetString2(242792), CommandHolder.LabelField);
+            CommandHolder.Apply(this.numericControl2, StringTable.StringTable.GetString2(242792), CommandHolder.Id);
             this.numericControl2.IsNeeded = true;
             this.numericControl2.IsUnique = true;
-            CommandHolder.Apply(this.numericControl2, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.numericControl2, StringTable.StringTable.GetString2(150778), CommandHolder.HintField);
+            CommandHolder.Apply(this.numericControl2, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.numericControl2, StringTable.StringTable.GetString2(150778), CommandHolder.LabelText);
             this.numericControl2.Location = new System.Drawing.Point(  6, 10);
             this.numericControl2.MaxLength = 256;
             this.numericControl2.Name = "numericControl2";
@@ -320,7 +320,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl2.Size = new System.Drawing.Size(215, 21);
             this.numericControl2.TabIndex = 0;
             this.numericControl2.Text = StringTable.StringTable.GetString2(31510);
-            GammaFourStateHolder.Apply(this.numericControl2, 110, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.numericControl2, 110, GammaFourStateHolder.TextEditorWidth);
             this.numericControl2.Value = 1D;
             this.numericControl2.ValueEquation = "";
             this.numericControl2.Word = StringTable.StringTable.GetString2(150778);
@@ -335,11 +335,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl3.DefaultValue = 0D;
             this.numericControl3.FormatCostom = "0.00";
             this.numericControl3.FormatType = IFormatetype.Ammount;
-            CommandHolder.Apply(this.numericControl3, StringTable.StringTable.GetString2(242892), CommandHolder.LabelField);
+            CommandHolder.Apply(this.numericControl3, StringTable.StringTable.GetString2(242892), CommandHolder.Id);
             this.numericControl3.IsNeeded = false;
             this.numericControl3.IsUnique = false;
-            CommandHolder.Apply(this.numericControl3, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.numericControl3, "EquivalenceLabel", CommandHolder.HintField);
+            CommandHolder.Apply(this.numericControl3, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.numericControl3, "EquivalenceLabel", CommandHolder.LabelText);
             this.numericControl3.Location = new System.Drawing.Point(  6, 202);
             this.numericControl3.MaxLength = 256;
             this.numericControl3.Name = "numericControl3";
@@ -348,7 +348,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl3.SaveInField = StringTable.StringTable.GetString2(179158);
             this.numericControl3.Size = new System.Drawing.Size(248, 21);
             this.numericControl3.TabIndex = 7;
-            GammaFourStateHolder.Apply(this.numericControl3, 179, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.numericControl3, 179, GammaFourStateHolder.TextEditorWidth);
             this.numericControl3.Value = 0D;
             this.numericControl3.ValueEquation = "";
             this.numericControl3.Word = "EquivalenceLabel";
@@ -358,11 +358,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl4.ClearOnNew = true;
             this.entrySearchControl4.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.entrySearchControl4.DefaultValue = "";
-            CommandHolder.Apply(this.entrySearchControl4, StringTable.StringTable.GetString2(242994), CommandHolder.LabelField);
+            CommandHolder.Apply(this.entrySearchControl4, StringTable.StringTable.GetString2(242994), CommandHolder.Id);
             this.entrySearchControl4.IsNeeded = false;
             this.entrySearchControl4.IsUnique = false;
-            CommandHolder.Apply(this.entrySearchControl4, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.entrySearchControl4, "SportLabel", CommandHolder.HintField);
+            CommandHolder.Apply(this.entrySearchControl4, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.entrySearchControl4, "SportLabel", CommandHolder.LabelText);
             this.entrySearchControl4.Location = new System.Drawing.Point(  6, 266);
             this.entrySearchControl4.MaxLength = 256;
             this.entrySearchControl4.Name = "entrySearchControl4";
@@ -375,7 +375,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl4.TabIndex = 9;
             this.entrySearchControl4.TabStop = false;
             this.entrySearchControl4.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.entrySearchControl4, 179, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.entrySearchControl4, 179, GammaFourStateHolder.TextEditorWidth);
             this.entrySearchControl4.Value = "";
             this.entrySearchControl4.ValueEquation = "";
             this.entrySearchControl4.Word = "SportLabel";
@@ -390,11 +390,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl4.DefaultValue = 0D;
             this.numericControl4.FormatCostom = "0.00";
             this.numericControl4.FormatType = IFormatetype.Rate;
-            CommandHolder.Apply(this.numericControl4, StringTable.StringTable.GetString2(243070), CommandHolder.LabelField);
+            CommandHolder.Apply(this.numericControl4, StringTable.StringTable.GetString2(243070), CommandHolder.Id);
             this.numericControl4.IsNeeded = false;
             this.numericControl4.IsUnique = false;
-            CommandHolder.Apply(this.numericControl4, StringTable.StringTable.GetString2(30994), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.numericControl4, "Rate", CommandHolder.HintField);
+            CommandHolder.Apply(this.numericControl4, StringTable.StringTable.GetString2(30994), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.numericControl4, "Rate", CommandHolder.LabelText);
             this.numericControl4.Location = new System.Drawing.Point(298, 266);
             this.numericControl4.MaxLength = 256;
             this.numericControl4.Name = "numericControl4";
@@ -405,7 +405,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.numericControl4.Size = new System.Drawing.Size(122, 21);
             this.numericControl4.TabIndex = 10;
             this.numericControl4.TabStop = false;
-            GammaFourStateHolder.Apply(this.numericControl4, 71, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.numericControl4, 71, GammaFourStateHolder.TextEditorWidth);
             this.numericControl4.Value = 0D;
             this.numericControl4.ValueEquation = "";
             this.numericControl4.Word = "Rate";
@@ -414,11 +414,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             // 
             this.dataTextControl.CharsList = "";
             this.dataTextControl.ClearOnNew = true;
-            CommandHolder.Apply(this.dataTextControl, StringTable.StringTable.GetString2(243146), CommandHolder.LabelField);
+            CommandHolder.Apply(this.dataTextControl, StringTable.StringTable.GetString2(243146), CommandHolder.Id);
             this.dataTextControl.IsNeeded = false;
             this.dataTextControl.IsUnique = false;
-            CommandHolder.Apply(this.dataTextControl, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.dataTextControl, "NoteLabel", CommandHolder.HintField);
+            CommandHolder.Apply(this.dataTextControl, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.dataTextControl, "NoteLabel", CommandHolder.LabelText);
             this.dataTextControl.Location = new System.Drawing.Point(  6, 234);
             this.dataTextControl.MaxLength = 256;
             this.dataTextControl.Name = "dataTextControl";
@@ -427,7 +427,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.dataTextControl.SaveInField = "NoteLabel";
             this.dataTextControl.Size = new System.Drawing.Size(607, 21);
             this.dataTextControl.TabIndex = 8;
-            GammaFourStateHolder.Apply(this.dataTextControl, 502, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.dataTextControl, 502, GammaFourStateHolder.TextEditorWidth);
             this.dataTextControl.ValueEquation = "";
             this.dataTextControl.Word = "NoteLabel";
             // 
@@ -436,11 +436,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl1.ClearOnNew = true;
             this.entrySearchControl1.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.entrySearchControl1.DefaultValue = "";
-            CommandHolder.Apply(this.entrySearchControl1, StringTable.StringTable.GetString2(243222), CommandHolder.LabelField);
+            CommandHolder.Apply(this.entrySearchControl1, StringTable.StringTable.GetString2(243222), CommandHolder.Id);
             this.entrySearchControl1.IsNeeded = true;
             this.entrySearchControl1.IsUnique = false;
-            CommandHolder.Apply(this.entrySearchControl1, StringTable.StringTable.GetString2(50304), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.entrySearchControl1, "CashAccount", CommandHolder.HintField);
+            CommandHolder.Apply(this.entrySearchControl1, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.entrySearchControl1, "CashAccount", CommandHolder.LabelText);
             this.entrySearchControl1.Location = new System.Drawing.Point(308, 106);
             this.entrySearchControl1.MaxLength = 256;
             this.entrySearchControl1.Name = "entrySearchControl1";
@@ -452,7 +452,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl1.Size = new System.Drawing.Size(257, 21);
             this.entrySearchControl1.TabIndex = 17;
             this.entrySearchControl1.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.entrySearchControl1, 164, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.entrySearchControl1, 164, GammaFourStateHolder.TextEditorWidth);
             this.entrySearchControl1.Value = "";
             this.entrySearchControl1.ValueEquation = "";
             this.entrySearchControl1.Word = "CashAccount";
@@ -462,11 +462,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl2.ClearOnNew = true;
             this.entrySearchControl2.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.entrySearchControl2.DefaultValue = "";
-            CommandHolder.Apply(this.entrySearchControl2, StringTable.StringTable.GetString2(243366), CommandHolder.LabelField);
+            CommandHolder.Apply(this.entrySearchControl2, StringTable.StringTable.GetString2(243366), CommandHolder.Id);
             this.entrySearchControl2.IsNeeded = true;
             this.entrySearchControl2.IsUnique = false;
-            CommandHolder.Apply(this.entrySearchControl2, StringTable.StringTable.GetString2(50304), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.entrySearchControl2, "PriceList", CommandHolder.HintField);
+            CommandHolder.Apply(this.entrySearchControl2, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.entrySearchControl2, "PriceList", CommandHolder.LabelText);
             this.entrySearchControl2.Location = new System.Drawing.Point(308, 202);
             this.entrySearchControl2.MaxLength = 256;
             this.entrySearchControl2.Name = "entrySearchControl2";
@@ -477,7 +477,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl2.Size = new System.Drawing.Size(257, 21);
             this.entrySearchControl2.TabIndex = 17;
             this.entrySearchControl2.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.entrySearchControl2, 164, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.entrySearchControl2, 164, GammaFourStateHolder.TextEditorWidth);
             this.entrySearchControl2.Value = "";
             this.entrySearchControl2.ValueEquation = "";
             this.entrySearchControl2.Word = "PriceList";
@@ -487,11 +487,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl3.ClearOnNew = true;
             this.entrySearchControl3.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.entrySearchControl3.DefaultValue = "";
-            CommandHolder.Apply(this.entrySearchControl3, StringTable.StringTable.GetString2(243472), CommandHolder.LabelField);
+            CommandHolder.Apply(this.entrySearchControl3, StringTable.StringTable.GetString2(243472), CommandHolder.Id);
             this.entrySearchControl3.IsNeeded = true;
             this.entrySearchControl3.IsUnique = false;
-            CommandHolder.Apply(this.entrySearchControl3, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.entrySearchControl3, "STPlayersLabel", CommandHolder.HintField);
+            CommandHolder.Apply(this.entrySearchControl3, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.entrySearchControl3, "STPlayersLabel", CommandHolder.LabelText);
             this.entrySearchControl3.Location = new System.Drawing.Point(  6, 106);
             this.entrySearchControl3.MaxLength = 256;
             this.entrySearchControl3.Name = "entrySearchControl3";
@@ -502,7 +502,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.entrySearchControl3.Size = new System.Drawing.Size(248, 21);
             this.entrySearchControl3.TabIndex = 3;
             this.entrySearchControl3.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.entrySearchControl3, 179, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.entrySearchControl3, 179, GammaFourStateHolder.TextEditorWidth);
             this.entrySearchControl3.Value = "";
             this.entrySearchControl3.ValueEquation = "";
             this.entrySearchControl3.Word = "STPlayersLabel";
@@ -514,9 +514,9 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.dataDateControl.DateType = IDateType.Miladi;
             this.dataDateControl.DateValue = 44183D;
             this.dataDateControl.DefaultValue = new System.DateTime(0L);
-            CommandHolder.Apply(this.dataDateControl, StringTable.StringTable.GetString2(243586), CommandHolder.LabelField);
-            CommandHolder.Apply(this.dataDateControl, StringTable.StringTable.GetString2(50304), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.dataDateControl, "CloseTimeField", CommandHolder.HintField);
+            CommandHolder.Apply(this.dataDateControl, StringTable.StringTable.GetString2(243586), CommandHolder.Id);
+            CommandHolder.Apply(this.dataDateControl, StringTable.StringTable.GetString2(50304), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.dataDateControl, "CloseTimeField", CommandHolder.LabelText);
             this.dataDateControl.Location = new System.Drawing.Point(307, 42);
             this.dataDateControl.MinimumSize = new System.Drawing.Size(50, 21);
             this.dataDateControl.Name = "dataDateControl";
@@ -525,7 +525,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.dataDateControl.Size = new System.Drawing.Size(219, 21);
             this.dataDateControl.TabIndex = 18;
             this.dataDateControl.Text = StringTable.StringTable.GetString2(242586);
-            GammaFourStateHolder.Apply(this.dataDateControl, 150, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.dataDateControl, 150, GammaFourStateHolder.TextEditorWidth);
             this.dataDateControl.Value = new System.DateTime(2020, 12, 20, 0, 0, 0, 0);
             this.dataDateControl.ValueEquation = "";
             this.dataDateControl.Word = "CloseTimeField";
@@ -533,7 +533,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // packageDays
             // 
             this.packageDays.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            CommandHolder.Apply(this.packageDays, StringTable.StringTable.GetString2(243706), CommandHolder.LabelField);
+            CommandHolder.Apply(this.packageDays, StringTable.StringTable.GetString2(243706), CommandHolder.Id);
             this.packageDays.Location = new System.Drawing.Point(438, 138);
             this.packageDays.Name = "packageDays";
             this.packageDays.Size = new System.Drawing.Size(175, 21);
@@ -543,7 +543,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             // dalratraButton1
             // 
             this.dalratraButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            CommandHolder.Apply(this.dalratraButton1, StringTable.StringTable.GetString2(243800), CommandHolder.LabelField);
+            CommandHolder.Apply(this.dalratraButton1, StringTable.StringTable.GetString2(243800), CommandHolder.Id);
             this.dalratraButton1.Location = new System.Drawing.Point(438, 265);
             this.dalratraButton1.MyCommand = FormCommand.None;
             this.dalratraButton1.Name = "dalratraButton1";
@@ -658,7 +658,7 @@ namespace Dalratra.Forms.DataEntry.Gym
         private void FrmSubscriptionsCards_FormCreationCompleted(object sender, EventArgs e)
         {
             this.costAddition = DatabaseProperties.GetXtrNumberOption("SubscriptionCostAddition");
-            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.Weight);
+            ProductFields.Apply(this.comboBoxControl1, false, ProductFields.Editable);
             DatabaseVoids.AddAgentAccountLoc(this.premierSearchControl, this.entrySearchControl, this, this.entrySearchControl4, null);
             this.entrySearchControl2.DefaultValue = GymProperties.CashAccount;
             this.entrySearchControl3.ValueChanged += new EventHandler(entrySearchControl3_ValueChanged);
@@ -675,7 +675,7 @@ namespace Dalratra.Forms.DataEntry.Gym
         
         private void entrySearchControl3_ValueChanged(object sender, EventArgs e)
         {
-            if (ProductCategories.Compare(this.entrySearchControl3.Value, ProductCategories.Delimiter) < 5)
+            if (ProductCategories.Compare(this.entrySearchControl3.Value, ProductCategories.Length) < 5)
                 return;
             TBReader reader = Functions.GetTBReader(
                 "SELECT * FROM GymSubscriptionsPriceView WHERE SportLabel = '" + SqlStringLiteral(this.entrySearchControl3.Value) + "'",
@@ -763,11 +763,11 @@ namespace Dalratra.Forms.DataEntry.Gym
             string state = this.currentPackageIsFill.ToLower();
             if (state != null && (state == "" || state == StringTable.StringTable.GetString2(246856)))
             {
-                MenuItems.SetFlag(this.packageDays, true, MenuItems.NewItem);
+                MenuItems.SetFlag(this.packageDays, true, MenuItems.Checked);
             }
             else
             {
-                MenuItems.SetFlag(this.packageDays, false, MenuItems.NewItem);
+                MenuItems.SetFlag(this.packageDays, false, MenuItems.Checked);
             }
             this.packageDays.Visible = true;
         }

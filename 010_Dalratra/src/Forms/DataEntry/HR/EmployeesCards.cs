@@ -149,7 +149,7 @@ namespace Dalratra.Forms.DataEntry.HR
             DataInsertedSuccessfully += new EventHandler(OnDataInsertedSuccessfully);
             DataUpdateSuccessfully += new EventHandler(OnDataUpdateSuccessfully);
             // Adds a menu item to the history grid and routes its click to OnHistoryMenuItemClick.
-            SlotHolderAM.AttachHandler(historyGrid.AddMenuItem(StringTable.StringTable.GetString2(4338548), StringTable.StringTable.GetString2(970118), true), new System.EventHandler(OnHistoryMenuItemClick), SlotHolderAM.Slot05);
+            SlotHolderAM.AttachHandler(historyGrid.AddMenuItem(StringTable.StringTable.GetString2(4338548), StringTable.StringTable.GetString2(970118), true), new System.EventHandler(OnHistoryMenuItemClick), SlotHolderAM.Click);
             historyGrid.AfectRowSaveEvent = true;
         }
 
@@ -160,14 +160,14 @@ namespace Dalratra.Forms.DataEntry.HR
         private void OnHistoryMenuItemClick(object c, System.EventArgs e)
         {
             // Null check comes first, so ToUpperText is never handed a null value.
-            if (StateHolder28.Get(historyGrid, StateHolder28.Value01) == null) return;
+            if (StateHolder28.Get(historyGrid, StateHolder28.CurCell) == null) return;
             // Empty or blank text also stops here, so RunCommand below never gets an empty
             // argument.
-            if(Dalratra.Classes.Functions.NoText(TextProxy.ToUpperText(StateHolder28.Get(historyGrid, StateHolder28.Value01), TextProxy.Slot19))) return;
+            if(Dalratra.Classes.Functions.NoText(TextProxy.ToUpperText(StateHolder28.Get(historyGrid, StateHolder28.CurCell), TextProxy.Slot19))) return;
 
             // The argument is upper-cased with the same slot as in the check above, so the tested
             // text and the sent text are the same.
-            Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(604410), 0, TextProxy.ToUpperText(StateHolder28.Get(historyGrid, StateHolder28.Value01), TextProxy.Slot19),string.Empty);
+            Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(604410), 0, TextProxy.ToUpperText(StateHolder28.Get(historyGrid, StateHolder28.CurCell), TextProxy.Slot19),string.Empty);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace Dalratra.Forms.DataEntry.HR
         private void OnDataUpdateSuccessfully(object c, EventArgs e)
         {
             Dalratra.Classes.DatabaseValues.CheckAllEmployeeAccount(CurrentGuide);
-            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(346234), CurrentGuide, StringTable.StringTable.GetString2(1378),InstanceHolder26.Slot01));
+            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(346234), CurrentGuide, StringTable.StringTable.GetString2(1378),InstanceHolder26.Concat));
             HRStaticsTools.CheckEmployee(CurrentGuide);
         }
 
@@ -190,7 +190,7 @@ namespace Dalratra.Forms.DataEntry.HR
         {
             // Same command text as in the update handler: CurrentGuide sits between two fixed
             // strings. Change both handlers together.
-            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(346234), CurrentGuide, StringTable.StringTable.GetString2(1378),InstanceHolder26.Slot01));
+            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(346234), CurrentGuide, StringTable.StringTable.GetString2(1378),InstanceHolder26.Concat));
             Dalratra.Classes.DatabaseValues.CheckAllEmployeeAccount(CurrentGuide);
         }
 
@@ -211,7 +211,7 @@ namespace Dalratra.Forms.DataEntry.HR
         /// </summary>
         private void ApplyAutoComplete(XtrDataText c)
         {
-            Dalratra.Controls.ControlsLibraries.SetAutoComplate(c, PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(6482), c.SaveInField, StringTable.StringTable.GetString2(157600), SaveInTable, StringTable.StringTable.GetString2(4364542), c.SaveInField }, PrinterSetup.Default));
+            Dalratra.Controls.ControlsLibraries.SetAutoComplate(c, PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(6482), c.SaveInField, StringTable.StringTable.GetString2(157600), SaveInTable, StringTable.StringTable.GetString2(4364542), c.SaveInField }, PrinterSetup.Concat));
         }
 
     }

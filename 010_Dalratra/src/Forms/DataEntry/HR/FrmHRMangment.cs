@@ -124,9 +124,9 @@ namespace Dalratra.Forms.DataEntry.HR
 			categoryCombo.usesItemValues = true;
 			// These handlers are attached after InitializeComponent, because the controls they use
 			// must already exist.
-			SlotHolderAM.AttachHandler(gridHeaderControl, AdjustAutoSaveGridHeight, SlotHolderAM.Slot17);
-            SlotHolderAM.AttachHandler(rightPanel, HandleUnusedEvent, SlotHolderAM.Slot17);
-            SlotHolderAM.AttachHandler(gridSizeControl, AdjustGridHeightFromSelection, SlotHolderAM.Slot17);
+			SlotHolderAM.AttachHandler(gridHeaderControl, AdjustAutoSaveGridHeight, SlotHolderAM.Resize);
+            SlotHolderAM.AttachHandler(rightPanel, HandleUnusedEvent, SlotHolderAM.Resize);
+            SlotHolderAM.AttachHandler(gridSizeControl, AdjustGridHeightFromSelection, SlotHolderAM.Resize);
             AddClosing(ValidateBondOnClosing);
         }
 
@@ -134,7 +134,7 @@ namespace Dalratra.Forms.DataEntry.HR
 		{
 			// The grid is sized to the panel height less 145, so a 400-pixel panel gives 255. A
 			// zero height is skipped.
-			if (gridSizeControl.Height > 0) GammaFourStateHolder.Apply(categoryAccountsGrid, gridSizeControl.Height - 145, GammaFourStateHolder.Instance18);
+			if (gridSizeControl.Height > 0) GammaFourStateHolder.Apply(categoryAccountsGrid, gridSizeControl.Height - 145, GammaFourStateHolder.Height);
 		}
 
 		/// <summary>
@@ -180,7 +180,7 @@ namespace Dalratra.Forms.DataEntry.HR
 		{
 			// The grid is sized to the panel height less 85, so a 300-pixel panel gives 215. A
 			// zero height is skipped.
-			if (gridHeaderControl.Height > 0) GammaFourStateHolder.Apply(autoSaveGrid, gridHeaderControl.Height - 85, GammaFourStateHolder.Instance18);
+			if (gridHeaderControl.Height > 0) GammaFourStateHolder.Apply(autoSaveGrid, gridHeaderControl.Height - 85, GammaFourStateHolder.Height);
 		}
 
 		private void ExpandControlsOnLoad(object c, EventArgs e)
@@ -199,11 +199,11 @@ namespace Dalratra.Forms.DataEntry.HR
 		private void ResetDataCombosAndExpand(object c, EventArgs e)
 		{
 			summaryPanel.IsExpand = true;
-			ProductFields.Apply(categoryCombo, false, ProductFields.Weight);
-			ProductFields.Apply(typeCombo, false, ProductFields.Weight);
+			ProductFields.Apply(categoryCombo, false, ProductFields.Editable);
+			ProductFields.Apply(typeCombo, false, ProductFields.Editable);
 			// The value is set to 0 only when nothing is read back from the combo, so an existing
 			// choice is kept.
-			if (SlotHolderA.ReadCurrent(typeCombo, SlotHolderA.Slot13) == null) GammaFourStateHolder.Apply(typeCombo, 0, GammaFourStateHolder.ComboValue);
+			if (SlotHolderA.ReadCurrent(typeCombo, SlotHolderA.Slot13) == null) GammaFourStateHolder.Apply(typeCombo, 0, GammaFourStateHolder.SelectedIndex);
 		}
 
 		
@@ -222,7 +222,7 @@ namespace Dalratra.Forms.DataEntry.HR
             categoryCombo.AddItem(StringTable.StringTable.GetString2(146286),
                 StringTable.StringTable.GetString2(146286));
             // Sets the combo value to 0 after both items are added.
-            GammaFourStateHolder.Apply(categoryCombo, 0, GammaFourStateHolder.ComboValue);
+            GammaFourStateHolder.Apply(categoryCombo, 0, GammaFourStateHolder.SelectedIndex);
 			StatusCheckBoxes.AddChoice(StringTable.StringTable.GetString2(144178), StringTable.StringTable.GetString2(1596326), false);
             StatusCheckBoxes.AddChoice(StringTable.StringTable.GetString2(143646), StringTable.StringTable.GetString2(1596392), true);
             StatusCheckBoxes.AddChoice(StringTable.StringTable.GetString2(143700), StringTable.StringTable.GetString2(1596452), true);
@@ -248,7 +248,7 @@ namespace Dalratra.Forms.DataEntry.HR
 
 			SlotHolderBB.Apply(autoSaveGrid.AddNumber(
 				StringTable.StringTable.GetString2(8452), StringTable.StringTable.GetString2(867014), false,
-				"", "", StringTable.StringTable.GetString2(10162)), 100, SlotHolderBB.Slot13);
+				"", "", StringTable.StringTable.GetString2(10162)), 100, SlotHolderBB.Width);
 
 			// This list is filled after the script columns are added and is used only by the combo
 			// column below.

@@ -161,11 +161,11 @@ namespace Dalratra.Forms.DataEntry.HR
             | System.Windows.Forms.AnchorStyles.Right)));
             this.OnumText.CharsList = "";
             this.OnumText.ClearOnNew = true;
-            CommandHolder.Apply(this.OnumText, Strings.GetString2(1071354), CommandHolder.LabelField);
+            CommandHolder.Apply(this.OnumText, Strings.GetString2(1071354), CommandHolder.Id);
             this.OnumText.IsNeeded = false;
             this.OnumText.IsUnique = false;
-            CommandHolder.Apply(this.OnumText, Strings.GetString2(30840), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.OnumText, Strings.GetString2(13206), CommandHolder.HintField);
+            CommandHolder.Apply(this.OnumText, Strings.GetString2(30840), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.OnumText, Strings.GetString2(13206), CommandHolder.LabelText);
             this.OnumText.Location = new System.Drawing.Point(199, 42);
             this.OnumText.MaxLength = 256;
             this.OnumText.Name = Strings.GetString2(46938);
@@ -174,7 +174,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.OnumText.SaveInField = Strings.GetString2(13206);
             this.OnumText.Size = new System.Drawing.Size(384, 21);
             this.OnumText.TabIndex = 74;
-            GammaFourStateHolder.Apply(this.OnumText, 327, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.OnumText, 327, GammaFourStateHolder.TextEditorWidth);
             this.OnumText.ValueEquation = "";
             this.OnumText.Word = Strings.GetString2(13206);
             // 
@@ -188,11 +188,11 @@ namespace Dalratra.Forms.DataEntry.HR
             this.OnumX.DefaultValue = 0d;
             this.OnumX.FormatCostom = Strings.GetString2(10162);
             this.OnumX.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.OnumX, Strings.GetString2(1071430), CommandHolder.LabelField);
+            CommandHolder.Apply(this.OnumX, Strings.GetString2(1071430), CommandHolder.Id);
             this.OnumX.IsNeeded = true;
             this.OnumX.IsUnique = true;
-            CommandHolder.Apply(this.OnumX, Strings.GetString2(30840), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.OnumX, Strings.GetString2(150778), CommandHolder.HintField);
+            CommandHolder.Apply(this.OnumX, Strings.GetString2(30840), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.OnumX, Strings.GetString2(150778), CommandHolder.LabelText);
             this.OnumX.Location = new System.Drawing.Point(10, 42);
             this.OnumX.MaxLength = 256;
             this.OnumX.Name = Strings.GetString2(320316);
@@ -203,7 +203,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.OnumX.TabIndex = 73;
             this.OnumX.TabStop = false;
             this.OnumX.Text = Strings.GetString2(31510);
-            GammaFourStateHolder.Apply(this.OnumX, 126, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.OnumX, 126, GammaFourStateHolder.TextEditorWidth);
             this.OnumX.Value = 1d;
             this.OnumX.ValueEquation = "";
             this.OnumX.Word = Strings.GetString2(150778);
@@ -211,27 +211,27 @@ namespace Dalratra.Forms.DataEntry.HR
             // OnumCombo
             // 
             this.OnumCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.OnumCombo, false, ProductFields.Brand);
-            ProductFields.Apply(this.OnumCombo, false, ProductFields.Weight);
-            PrinterHolder.Apply(this.OnumCombo, null, PrinterHolder.Primary);
-            CommandHolder.Apply(this.OnumCombo, "", CommandHolder.EmptyField);
-            ProductFields.Apply(this.OnumCombo, false, ProductFields.Color);
-            CommandHolder.Apply(this.OnumCombo, Strings.GetString2(1071506), CommandHolder.LabelField);
+            ProductFields.Apply(this.OnumCombo, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.OnumCombo, false, ProductFields.Editable);
+            PrinterHolder.Apply(this.OnumCombo, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(this.OnumCombo, "", CommandHolder.FormatString);
+            ProductFields.Apply(this.OnumCombo, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(this.OnumCombo, Strings.GetString2(1071506), CommandHolder.Id);
             SlotHolderBB.Apply(this.OnumCombo, 23, SlotHolderBB.Slot08);
-            CommandHolder.Apply(this.OnumCombo, Strings.GetString2(30840), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.OnumCombo, Strings.GetString2(19754), CommandHolder.HintField);
+            CommandHolder.Apply(this.OnumCombo, Strings.GetString2(30840), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.OnumCombo, Strings.GetString2(19754), CommandHolder.LabelText);
             this.OnumCombo.Location = new System.Drawing.Point(310, 11);
             this.OnumCombo.Name = Strings.GetString2(31138);
             this.OnumCombo.Size = new System.Drawing.Size(244, 21);
             this.OnumCombo.Sorted = false;
             this.OnumCombo.TabIndex = 75;
             this.OnumCombo.TabStop = false;
-            GammaFourStateHolder.Apply(this.OnumCombo, 174, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.OnumCombo, 174, GammaFourStateHolder.TextEditorWidth);
             // 
             // xtrDataDate1
             // 
             this.xtrDataDate1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            CommandHolder.Apply(this.xtrDataDate1, Strings.GetString2(1071582), CommandHolder.LabelField);
+            CommandHolder.Apply(this.xtrDataDate1, Strings.GetString2(1071582), CommandHolder.Id);
             this.xtrDataDate1.Location = new System.Drawing.Point(590, 42);
             this.xtrDataDate1.MyCommand = FormCommand.None;
             this.xtrDataDate1.Name = Strings.GetString2(857342);
@@ -264,11 +264,11 @@ namespace Dalratra.Forms.DataEntry.HR
             | System.Windows.Forms.AnchorStyles.Right)));
             this.OnumGrid.AutoLoadData = true;
             this.OnumGrid.AutoSaveData = true;
-            SlotHolderAC.AddControl(this.OnumGrid, ColorResolver.LookupSetting(ColorResolver.ColorA), SlotHolderAC.Slot04);
+            SlotHolderAC.AddControl(this.OnumGrid, ColorResolver.LookupSetting(ColorResolver.ColorA), SlotHolderAC.BackColor);
             this.OnumGrid.BorderStyle = ((TenTec.Windows.iGridLib.iGBorderStyle)(2));
             this.OnumGrid.ClearOnNew = true;
             this.OnumGrid.CurrencyField = "";
-            SlotHolderAC.AddControl(this.OnumGrid, ColorResolver.LookupSetting(ColorResolver.ColorB), SlotHolderAC.Slot05);
+            SlotHolderAC.AddControl(this.OnumGrid, ColorResolver.LookupSetting(ColorResolver.ColorB), SlotHolderAC.ForeColor);
             this.OnumGrid.DefaultRow.Height = 20;
             this.OnumGrid.IsNeeded = true;
             this.OnumGrid.Location = new System.Drawing.Point(10, 75);
@@ -277,7 +277,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.OnumGrid.Name = Strings.GetString2(3506);
             this.OnumGrid.NeedToSetChange = true;
             ProductFields.Apply(this.OnumGrid, false, ProductFields.Image);
-            ProductFields.Apply(this.OnumGrid, false, ProductFields.Website);
+            ProductFields.Apply(this.OnumGrid, false, ProductFields.ReadOnly);
             this.OnumGrid.RecordGuideField = Strings.GetString2(856218);
             this.OnumGrid.SaveinTable = Strings.GetString2(1071658);
             this.OnumGrid.SelectionMode = TenTec.Windows.iGridLib.iGSelectionMode.MultiExtended;
@@ -294,8 +294,8 @@ namespace Dalratra.Forms.DataEntry.HR
             // obdavoDropDownButton1
             // 
             this.obdavoDropDownButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            CommandHolder.Apply(this.obdavoDropDownButton1, Strings.GetString2(1071674), CommandHolder.LabelField);
-            TemplateHolder.Apply(this.obdavoDropDownButton1, System.Drawing.ContentAlignment.MiddleLeft, TemplateHolder.Alpha);
+            CommandHolder.Apply(this.obdavoDropDownButton1, Strings.GetString2(1071674), CommandHolder.Id);
+            TemplateHolder.Apply(this.obdavoDropDownButton1, System.Drawing.ContentAlignment.MiddleLeft, TemplateHolder.ImageAlign);
             this.obdavoDropDownButton1.LargeImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
             new Elegant.Ui.ControlImage(Strings.GetString2(6034), global::Dalratra.Properties.Resources.Pic022)});
             this.obdavoDropDownButton1.Location = new System.Drawing.Point(13, 431);

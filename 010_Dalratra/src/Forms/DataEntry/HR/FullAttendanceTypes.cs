@@ -232,20 +232,20 @@ namespace Dalratra.Forms.DataEntry.HR
             panel5.ColorScheme = BSE.Windows.Forms.ColorScheme.Custom;
             panel5.Controls.Add(panel1);
             panel5.CustomColors.BorderColor = System.Drawing.Color.FromArgb(184, 184, 184);
-            panel5.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            panel5.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            panel5.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            panel5.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             panel5.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             panel5.CustomColors.CaptionGradientEnd = ColorResolver.LookupSetting(ColorResolver.GradientEndColor);
             panel5.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
             panel5.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             panel5.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
-            panel5.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            panel5.CustomColors.CollapsedCaptionText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            panel5.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            panel5.CustomColors.CollapsedCaptionText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             panel5.CustomColors.ContentGradientBegin = ColorResolver.LookupSetting(ColorResolver.GradientEndColor);
             panel5.CustomColors.ContentGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             panel5.CustomColors.InnerBorderColor = ColorResolver.LookupSetting(ColorResolver.InnerBorderColor);
             panel5.Dock = System.Windows.Forms.DockStyle.Left;
-            panel5.ForeColor = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            panel5.ForeColor = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             panel5.Image = null;
             panel5.IsExpand = true;
             panel5.LinearGradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
@@ -303,8 +303,8 @@ namespace Dalratra.Forms.DataEntry.HR
             basicInfoPanel.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             basicInfoPanel.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             basicInfoPanel.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            basicInfoPanel.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            basicInfoPanel.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            basicInfoPanel.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            basicInfoPanel.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             basicInfoPanel.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             basicInfoPanel.CustomColors.CaptionGradientEnd = ColorResolver.LookupSetting(ColorResolver.GradientEndColor);
             basicInfoPanel.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -314,13 +314,13 @@ namespace Dalratra.Forms.DataEntry.HR
             basicInfoPanel.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             basicInfoPanel.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             basicInfoPanel.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            basicInfoPanel.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            basicInfoPanel.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            basicInfoPanel.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            basicInfoPanel.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             basicInfoPanel.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             basicInfoPanel.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             basicInfoPanel.CustomColors.InnerBorderColor = ColorResolver.LookupSetting(ColorResolver.InnerBorderColor);
             basicInfoPanel.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            basicInfoPanel.ForeColor = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            basicInfoPanel.ForeColor = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             basicInfoPanel.Image = Dalratra.Properties.Resources.Pic003;
             basicInfoPanel.IsExpand = false;
             basicInfoPanel.Name = StringTable.StringTable.GetString2(53130);
@@ -335,8 +335,8 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // basicLabel1
             //
-            SlotHolderV.Apply(basicLabel1, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(basicLabel1, StringTable.StringTable.GetString2(1380698), CommandHolder.LabelField);
+            SlotHolderV.Apply(basicLabel1, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(basicLabel1, StringTable.StringTable.GetString2(1380698), CommandHolder.Id);
             basicLabel1.Location = new System.Drawing.Point(9, 219);
             basicLabel1.Name = StringTable.StringTable.GetString2(60694);
             basicLabel1.Size = new System.Drawing.Size(256, 16);
@@ -347,8 +347,8 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // basicLabel2
             //
-            SlotHolderV.Apply(basicLabel2, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(basicLabel2, StringTable.StringTable.GetString2(1380774), CommandHolder.LabelField);
+            SlotHolderV.Apply(basicLabel2, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(basicLabel2, StringTable.StringTable.GetString2(1380774), CommandHolder.Id);
             basicLabel2.Location = new System.Drawing.Point(9, 172);
             basicLabel2.Name = StringTable.StringTable.GetString2(56976);
             basicLabel2.Size = new System.Drawing.Size(256, 16);
@@ -359,8 +359,8 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // basicLabel3
             //
-            SlotHolderV.Apply(basicLabel3, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(basicLabel3, StringTable.StringTable.GetString2(1380850), CommandHolder.LabelField);
+            SlotHolderV.Apply(basicLabel3, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(basicLabel3, StringTable.StringTable.GetString2(1380850), CommandHolder.Id);
             basicLabel3.Location = new System.Drawing.Point(9, 77);
             basicLabel3.Name = StringTable.StringTable.GetString2(44392);
             basicLabel3.Size = new System.Drawing.Size(256, 16);
@@ -374,10 +374,10 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch1.ClearOnNew = true;
             basicSearch1.CostomFilter = CustomSecurityFilter.NeedToSet;
             basicSearch1.DefaultValue = "";
-            CommandHolder.Apply(basicSearch1, StringTable.StringTable.GetString2(1380970), CommandHolder.LabelField);
+            CommandHolder.Apply(basicSearch1, StringTable.StringTable.GetString2(1380970), CommandHolder.Id);
             basicSearch1.IsNeeded = false;
             basicSearch1.IsUnique = false;
-            CommandHolder.Apply(basicSearch1, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(basicSearch1, "", CommandHolder.KeyTip);
             basicSearch1.Location = new System.Drawing.Point(17, 236);
             basicSearch1.MaxLength = 256;
             basicSearch1.Name = StringTable.StringTable.GetString2(59766);
@@ -388,7 +388,7 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch1.Size = new System.Drawing.Size(231, 21);
             basicSearch1.TabIndex = 20;
             basicSearch1.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(basicSearch1, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(basicSearch1, 225, GammaFourStateHolder.TextEditorWidth);
             basicSearch1.Value = "";
             basicSearch1.ValueEquation = "";
             basicSearch1.Word = "";
@@ -398,10 +398,10 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch2.ClearOnNew = true;
             basicSearch2.CostomFilter = CustomSecurityFilter.NeedToSet;
             basicSearch2.DefaultValue = "";
-            CommandHolder.Apply(basicSearch2, StringTable.StringTable.GetString2(1381102), CommandHolder.LabelField);
+            CommandHolder.Apply(basicSearch2, StringTable.StringTable.GetString2(1381102), CommandHolder.Id);
             basicSearch2.IsNeeded = false;
             basicSearch2.IsUnique = false;
-            CommandHolder.Apply(basicSearch2, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(basicSearch2, "", CommandHolder.KeyTip);
             basicSearch2.Location = new System.Drawing.Point(17, 189);
             basicSearch2.MaxLength = 256;
             basicSearch2.Name = StringTable.StringTable.GetString2(57074);
@@ -412,15 +412,15 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch2.Size = new System.Drawing.Size(231, 21);
             basicSearch2.TabIndex = 20;
             basicSearch2.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(basicSearch2, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(basicSearch2, 225, GammaFourStateHolder.TextEditorWidth);
             basicSearch2.Value = "";
             basicSearch2.ValueEquation = "";
             basicSearch2.Word = "";
             //
             // basicLabel4
             //
-            SlotHolderV.Apply(basicLabel4, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(basicLabel4, StringTable.StringTable.GetString2(1381230), CommandHolder.LabelField);
+            SlotHolderV.Apply(basicLabel4, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(basicLabel4, StringTable.StringTable.GetString2(1381230), CommandHolder.Id);
             basicLabel4.Location = new System.Drawing.Point(9, 125);
             basicLabel4.Name = StringTable.StringTable.GetString2(54484);
             basicLabel4.Size = new System.Drawing.Size(256, 16);
@@ -434,10 +434,10 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch3.ClearOnNew = true;
             basicSearch3.CostomFilter = CustomSecurityFilter.NeedToSet;
             basicSearch3.DefaultValue = "";
-            CommandHolder.Apply(basicSearch3, StringTable.StringTable.GetString2(1381306), CommandHolder.LabelField);
+            CommandHolder.Apply(basicSearch3, StringTable.StringTable.GetString2(1381306), CommandHolder.Id);
             basicSearch3.IsNeeded = false;
             basicSearch3.IsUnique = false;
-            CommandHolder.Apply(basicSearch3, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(basicSearch3, "", CommandHolder.KeyTip);
             basicSearch3.Location = new System.Drawing.Point(17, 94);
             basicSearch3.MaxLength = 256;
             basicSearch3.Name = StringTable.StringTable.GetString2(55598);
@@ -448,7 +448,7 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch3.Size = new System.Drawing.Size(231, 21);
             basicSearch3.TabIndex = 20;
             basicSearch3.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(basicSearch3, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(basicSearch3, 225, GammaFourStateHolder.TextEditorWidth);
             basicSearch3.Value = "";
             basicSearch3.ValueEquation = "";
             basicSearch3.Word = "";
@@ -458,10 +458,10 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch4.ClearOnNew = true;
             basicSearch4.CostomFilter = CustomSecurityFilter.NeedToSet;
             basicSearch4.DefaultValue = "";
-            CommandHolder.Apply(basicSearch4, StringTable.StringTable.GetString2(1381468), CommandHolder.LabelField);
+            CommandHolder.Apply(basicSearch4, StringTable.StringTable.GetString2(1381468), CommandHolder.Id);
             basicSearch4.IsNeeded = false;
             basicSearch4.IsUnique = false;
-            CommandHolder.Apply(basicSearch4, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(basicSearch4, "", CommandHolder.KeyTip);
             basicSearch4.Location = new System.Drawing.Point(17, 142);
             basicSearch4.MaxLength = 256;
             basicSearch4.Name = StringTable.StringTable.GetString2(54612);
@@ -472,15 +472,15 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch4.Size = new System.Drawing.Size(231, 21);
             basicSearch4.TabIndex = 10;
             basicSearch4.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(basicSearch4, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(basicSearch4, 225, GammaFourStateHolder.TextEditorWidth);
             basicSearch4.Value = "";
             basicSearch4.ValueEquation = "";
             basicSearch4.Word = "";
             //
             // basicLabel5
             //
-            SlotHolderV.Apply(basicLabel5, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(basicLabel5, StringTable.StringTable.GetString2(1381600), CommandHolder.LabelField);
+            SlotHolderV.Apply(basicLabel5, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(basicLabel5, StringTable.StringTable.GetString2(1381600), CommandHolder.Id);
             basicLabel5.Location = new System.Drawing.Point(9, 30);
             basicLabel5.Name = StringTable.StringTable.GetString2(3590);
             basicLabel5.Size = new System.Drawing.Size(256, 16);
@@ -494,10 +494,10 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch5.ClearOnNew = true;
             basicSearch5.CostomFilter = CustomSecurityFilter.NeedToSet;
             basicSearch5.DefaultValue = "";
-            CommandHolder.Apply(basicSearch5, StringTable.StringTable.GetString2(1381710), CommandHolder.LabelField);
+            CommandHolder.Apply(basicSearch5, StringTable.StringTable.GetString2(1381710), CommandHolder.Id);
             basicSearch5.IsNeeded = false;
             basicSearch5.IsUnique = false;
-            CommandHolder.Apply(basicSearch5, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(basicSearch5, "", CommandHolder.KeyTip);
             basicSearch5.Location = new System.Drawing.Point(17, 47);
             basicSearch5.MaxLength = 256;
             basicSearch5.Name = StringTable.StringTable.GetString2(55454);
@@ -508,7 +508,7 @@ namespace Dalratra.Forms.DataEntry.HR
             basicSearch5.Size = new System.Drawing.Size(231, 21);
             basicSearch5.TabIndex = 10;
             basicSearch5.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(basicSearch5, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(basicSearch5, 225, GammaFourStateHolder.TextEditorWidth);
             basicSearch5.Value = "";
             basicSearch5.ValueEquation = "";
             basicSearch5.Word = "";
@@ -538,8 +538,8 @@ namespace Dalratra.Forms.DataEntry.HR
             uiSetupPanel.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             uiSetupPanel.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             uiSetupPanel.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            uiSetupPanel.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            uiSetupPanel.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            uiSetupPanel.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            uiSetupPanel.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             uiSetupPanel.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             uiSetupPanel.CustomColors.CaptionGradientEnd = ColorResolver.LookupSetting(ColorResolver.GradientEndColor);
             uiSetupPanel.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -549,13 +549,13 @@ namespace Dalratra.Forms.DataEntry.HR
             uiSetupPanel.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             uiSetupPanel.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             uiSetupPanel.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            uiSetupPanel.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            uiSetupPanel.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            uiSetupPanel.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            uiSetupPanel.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             uiSetupPanel.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             uiSetupPanel.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             uiSetupPanel.CustomColors.InnerBorderColor = ColorResolver.LookupSetting(ColorResolver.InnerBorderColor);
             uiSetupPanel.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            uiSetupPanel.ForeColor = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            uiSetupPanel.ForeColor = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             uiSetupPanel.Image = Dalratra.Properties.Resources.Pic003;
             uiSetupPanel.IsExpand = false;
             uiSetupPanel.Name = StringTable.StringTable.GetString2(58444);
@@ -570,8 +570,8 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // setupLabel1
             //
-            SlotHolderV.Apply(setupLabel1, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(setupLabel1, StringTable.StringTable.GetString2(1381834), CommandHolder.LabelField);
+            SlotHolderV.Apply(setupLabel1, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(setupLabel1, StringTable.StringTable.GetString2(1381834), CommandHolder.Id);
             setupLabel1.Location = new System.Drawing.Point(9, 310);
             setupLabel1.Name = StringTable.StringTable.GetString2(53258);
             setupLabel1.Size = new System.Drawing.Size(256, 16);
@@ -582,8 +582,8 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // setupLabel2
             //
-            SlotHolderV.Apply(setupLabel2, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(setupLabel2, StringTable.StringTable.GetString2(1381910), CommandHolder.LabelField);
+            SlotHolderV.Apply(setupLabel2, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(setupLabel2, StringTable.StringTable.GetString2(1381910), CommandHolder.Id);
             setupLabel2.Location = new System.Drawing.Point(9, 260);
             setupLabel2.Name = StringTable.StringTable.GetString2(57700);
             setupLabel2.Size = new System.Drawing.Size(256, 16);
@@ -594,8 +594,8 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // setupLabel3
             //
-            SlotHolderV.Apply(setupLabel3, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(setupLabel3, StringTable.StringTable.GetString2(1381986), CommandHolder.LabelField);
+            SlotHolderV.Apply(setupLabel3, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(setupLabel3, StringTable.StringTable.GetString2(1381986), CommandHolder.Id);
             setupLabel3.Location = new System.Drawing.Point(9, 170);
             setupLabel3.Name = StringTable.StringTable.GetString2(54748);
             setupLabel3.Size = new System.Drawing.Size(256, 16);
@@ -609,10 +609,10 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch1.ClearOnNew = true;
             setupSearch1.CostomFilter = CustomSecurityFilter.NeedToSet;
             setupSearch1.DefaultValue = "";
-            CommandHolder.Apply(setupSearch1, StringTable.StringTable.GetString2(1382062), CommandHolder.LabelField);
+            CommandHolder.Apply(setupSearch1, StringTable.StringTable.GetString2(1382062), CommandHolder.Id);
             setupSearch1.IsNeeded = false;
             setupSearch1.IsUnique = false;
-            CommandHolder.Apply(setupSearch1, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(setupSearch1, "", CommandHolder.KeyTip);
             setupSearch1.Location = new System.Drawing.Point(17, 330);
             setupSearch1.MaxLength = 256;
             setupSearch1.Name = StringTable.StringTable.GetString2(59922);
@@ -623,15 +623,15 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch1.Size = new System.Drawing.Size(231, 21);
             setupSearch1.TabIndex = 28;
             setupSearch1.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(setupSearch1, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(setupSearch1, 225, GammaFourStateHolder.TextEditorWidth);
             setupSearch1.Value = "";
             setupSearch1.ValueEquation = "";
             setupSearch1.Word = "";
             //
             // setupLabel4
             //
-            SlotHolderV.Apply(setupLabel4, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(setupLabel4, StringTable.StringTable.GetString2(1382186), CommandHolder.LabelField);
+            SlotHolderV.Apply(setupLabel4, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(setupLabel4, StringTable.StringTable.GetString2(1382186), CommandHolder.Id);
             setupLabel4.Location = new System.Drawing.Point(9, 80);
             setupLabel4.Name = StringTable.StringTable.GetString2(55036);
             setupLabel4.Size = new System.Drawing.Size(256, 16);
@@ -645,10 +645,10 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch2.ClearOnNew = true;
             setupSearch2.CostomFilter = CustomSecurityFilter.NeedToSet;
             setupSearch2.DefaultValue = "";
-            CommandHolder.Apply(setupSearch2, StringTable.StringTable.GetString2(1382262), CommandHolder.LabelField);
+            CommandHolder.Apply(setupSearch2, StringTable.StringTable.GetString2(1382262), CommandHolder.Id);
             setupSearch2.IsNeeded = false;
             setupSearch2.IsUnique = false;
-            CommandHolder.Apply(setupSearch2, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(setupSearch2, "", CommandHolder.KeyTip);
             setupSearch2.Location = new System.Drawing.Point(17, 280);
             setupSearch2.MaxLength = 256;
             setupSearch2.Name = StringTable.StringTable.GetString2(57944);
@@ -659,7 +659,7 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch2.Size = new System.Drawing.Size(231, 21);
             setupSearch2.TabIndex = 28;
             setupSearch2.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(setupSearch2, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(setupSearch2, 225, GammaFourStateHolder.TextEditorWidth);
             setupSearch2.Value = "";
             setupSearch2.ValueEquation = "";
             setupSearch2.Word = "";
@@ -669,10 +669,10 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch3.ClearOnNew = true;
             setupSearch3.CostomFilter = CustomSecurityFilter.NeedToSet;
             setupSearch3.DefaultValue = "";
-            CommandHolder.Apply(setupSearch3, StringTable.StringTable.GetString2(1382380), CommandHolder.LabelField);
+            CommandHolder.Apply(setupSearch3, StringTable.StringTable.GetString2(1382380), CommandHolder.Id);
             setupSearch3.IsNeeded = false;
             setupSearch3.IsUnique = false;
-            CommandHolder.Apply(setupSearch3, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(setupSearch3, "", CommandHolder.KeyTip);
             setupSearch3.Location = new System.Drawing.Point(17, 190);
             setupSearch3.MaxLength = 256;
             setupSearch3.Name = StringTable.StringTable.GetString2(54888);
@@ -683,15 +683,15 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch3.Size = new System.Drawing.Size(231, 21);
             setupSearch3.TabIndex = 28;
             setupSearch3.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(setupSearch3, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(setupSearch3, 225, GammaFourStateHolder.TextEditorWidth);
             setupSearch3.Value = "";
             setupSearch3.ValueEquation = "";
             setupSearch3.Word = "";
             //
             // setupLabel5
             //
-            SlotHolderV.Apply(setupLabel5, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(setupLabel5, StringTable.StringTable.GetString2(1382500), CommandHolder.LabelField);
+            SlotHolderV.Apply(setupLabel5, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(setupLabel5, StringTable.StringTable.GetString2(1382500), CommandHolder.Id);
             setupLabel5.Location = new System.Drawing.Point(9, 215);
             setupLabel5.Name = StringTable.StringTable.GetString2(55820);
             setupLabel5.Size = new System.Drawing.Size(256, 16);
@@ -702,8 +702,8 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // setupLabel6
             //
-            SlotHolderV.Apply(setupLabel6, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(setupLabel6, StringTable.StringTable.GetString2(1382576), CommandHolder.LabelField);
+            SlotHolderV.Apply(setupLabel6, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(setupLabel6, StringTable.StringTable.GetString2(1382576), CommandHolder.Id);
             setupLabel6.Location = new System.Drawing.Point(9, 125);
             setupLabel6.Name = StringTable.StringTable.GetString2(57212);
             setupLabel6.Size = new System.Drawing.Size(256, 16);
@@ -717,10 +717,10 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch4.ClearOnNew = true;
             setupSearch4.CostomFilter = CustomSecurityFilter.NeedToSet;
             setupSearch4.DefaultValue = "";
-            CommandHolder.Apply(setupSearch4, StringTable.StringTable.GetString2(1382652), CommandHolder.LabelField);
+            CommandHolder.Apply(setupSearch4, StringTable.StringTable.GetString2(1382652), CommandHolder.Id);
             setupSearch4.IsNeeded = false;
             setupSearch4.IsUnique = false;
-            CommandHolder.Apply(setupSearch4, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(setupSearch4, "", CommandHolder.KeyTip);
             setupSearch4.Location = new System.Drawing.Point(17, 235);
             setupSearch4.MaxLength = 256;
             setupSearch4.Name = StringTable.StringTable.GetString2(57800);
@@ -731,7 +731,7 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch4.Size = new System.Drawing.Size(231, 21);
             setupSearch4.TabIndex = 23;
             setupSearch4.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(setupSearch4, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(setupSearch4, 225, GammaFourStateHolder.TextEditorWidth);
             setupSearch4.Value = "";
             setupSearch4.ValueEquation = "";
             setupSearch4.Word = "";
@@ -741,10 +741,10 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch5.ClearOnNew = true;
             setupSearch5.CostomFilter = CustomSecurityFilter.NeedToSet;
             setupSearch5.DefaultValue = "";
-            CommandHolder.Apply(setupSearch5, StringTable.StringTable.GetString2(1382778), CommandHolder.LabelField);
+            CommandHolder.Apply(setupSearch5, StringTable.StringTable.GetString2(1382778), CommandHolder.Id);
             setupSearch5.IsNeeded = false;
             setupSearch5.IsUnique = false;
-            CommandHolder.Apply(setupSearch5, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(setupSearch5, "", CommandHolder.KeyTip);
             setupSearch5.Location = new System.Drawing.Point(17, 100);
             setupSearch5.MaxLength = 256;
             setupSearch5.Name = StringTable.StringTable.GetString2(55168);
@@ -755,7 +755,7 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch5.Size = new System.Drawing.Size(231, 21);
             setupSearch5.TabIndex = 27;
             setupSearch5.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(setupSearch5, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(setupSearch5, 225, GammaFourStateHolder.TextEditorWidth);
             setupSearch5.Value = "";
             setupSearch5.ValueEquation = "";
             setupSearch5.Word = "";
@@ -765,10 +765,10 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch6.ClearOnNew = true;
             setupSearch6.CostomFilter = CustomSecurityFilter.NeedToSet;
             setupSearch6.DefaultValue = "";
-            CommandHolder.Apply(setupSearch6, StringTable.StringTable.GetString2(1382906), CommandHolder.LabelField);
+            CommandHolder.Apply(setupSearch6, StringTable.StringTable.GetString2(1382906), CommandHolder.Id);
             setupSearch6.IsNeeded = false;
             setupSearch6.IsUnique = false;
-            CommandHolder.Apply(setupSearch6, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(setupSearch6, "", CommandHolder.KeyTip);
             setupSearch6.Location = new System.Drawing.Point(17, 145);
             setupSearch6.MaxLength = 256;
             setupSearch6.Name = StringTable.StringTable.GetString2(57310);
@@ -779,15 +779,15 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch6.Size = new System.Drawing.Size(231, 21);
             setupSearch6.TabIndex = 23;
             setupSearch6.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(setupSearch6, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(setupSearch6, 225, GammaFourStateHolder.TextEditorWidth);
             setupSearch6.Value = "";
             setupSearch6.ValueEquation = "";
             setupSearch6.Word = "";
             //
             // setupLabel7
             //
-            SlotHolderV.Apply(setupLabel7, false, SlotHolderV.Slot14);
-            CommandHolder.Apply(setupLabel7, StringTable.StringTable.GetString2(1383030), CommandHolder.LabelField);
+            SlotHolderV.Apply(setupLabel7, false, SlotHolderV.AutoSize);
+            CommandHolder.Apply(setupLabel7, StringTable.StringTable.GetString2(1383030), CommandHolder.Id);
             setupLabel7.Location = new System.Drawing.Point(9, 35);
             setupLabel7.Name = StringTable.StringTable.GetString2(57458);
             setupLabel7.Size = new System.Drawing.Size(256, 16);
@@ -801,10 +801,10 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch7.ClearOnNew = true;
             setupSearch7.CostomFilter = CustomSecurityFilter.NeedToSet;
             setupSearch7.DefaultValue = "";
-            CommandHolder.Apply(setupSearch7, StringTable.StringTable.GetString2(1383106), CommandHolder.LabelField);
+            CommandHolder.Apply(setupSearch7, StringTable.StringTable.GetString2(1383106), CommandHolder.Id);
             setupSearch7.IsNeeded = false;
             setupSearch7.IsUnique = false;
-            CommandHolder.Apply(setupSearch7, "", CommandHolder.ValidationField);
+            CommandHolder.Apply(setupSearch7, "", CommandHolder.KeyTip);
             setupSearch7.Location = new System.Drawing.Point(17, 55);
             setupSearch7.MaxLength = 256;
             setupSearch7.Name = StringTable.StringTable.GetString2(57556);
@@ -815,7 +815,7 @@ namespace Dalratra.Forms.DataEntry.HR
             setupSearch7.Size = new System.Drawing.Size(231, 21);
             setupSearch7.TabIndex = 24;
             setupSearch7.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(setupSearch7, 225, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(setupSearch7, 225, GammaFourStateHolder.TextEditorWidth);
             setupSearch7.Value = "";
             setupSearch7.ValueEquation = "";
             setupSearch7.Word = "";
@@ -832,8 +832,8 @@ namespace Dalratra.Forms.DataEntry.HR
             reportTypePanel.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             reportTypePanel.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             reportTypePanel.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            reportTypePanel.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            reportTypePanel.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            reportTypePanel.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            reportTypePanel.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             reportTypePanel.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             reportTypePanel.CustomColors.CaptionGradientEnd = ColorResolver.LookupSetting(ColorResolver.GradientEndColor);
             reportTypePanel.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -843,13 +843,13 @@ namespace Dalratra.Forms.DataEntry.HR
             reportTypePanel.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             reportTypePanel.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             reportTypePanel.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            reportTypePanel.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            reportTypePanel.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            reportTypePanel.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            reportTypePanel.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             reportTypePanel.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             reportTypePanel.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             reportTypePanel.CustomColors.InnerBorderColor = ColorResolver.LookupSetting(ColorResolver.InnerBorderColor);
             reportTypePanel.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            reportTypePanel.ForeColor = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            reportTypePanel.ForeColor = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             reportTypePanel.Image = (System.Drawing.Image)resources.GetObject(StringTable.StringTable.GetString2(58008));
             reportTypePanel.IsExpand = false;
             reportTypePanel.Name = StringTable.StringTable.GetString2(58042);
@@ -864,7 +864,7 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // choiceList
             //
-            SlotHolderV.Apply(choiceList, true, SlotHolderV.Slot11);
+            SlotHolderV.Apply(choiceList, true, SlotHolderV.CheckBoxes);
             choiceList.DefaultValue = new string[0];
             choiceList.Dock = System.Windows.Forms.DockStyle.Fill;
             choiceList.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
@@ -872,7 +872,7 @@ namespace Dalratra.Forms.DataEntry.HR
             choiceList.LineBefore = -1;
             choiceList.Location = new System.Drawing.Point(1, 26);
             choiceList.Name = StringTable.StringTable.GetString2(58080);
-            SlotHolderV.Apply(choiceList, true, SlotHolderV.Slot12);
+            SlotHolderV.Apply(choiceList, true, SlotHolderV.RightToLeftLayout);
             choiceList.SaveInField = StringTable.StringTable.GetString2(58064);
             choiceList.Size = new System.Drawing.Size(284, 404);
             choiceList.TabIndex = 35;
@@ -893,8 +893,8 @@ namespace Dalratra.Forms.DataEntry.HR
             moreInfoPanel.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
             moreInfoPanel.CustomColors.CaptionCheckedGradientEnd = System.Drawing.Color.Empty;
             moreInfoPanel.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
-            moreInfoPanel.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            moreInfoPanel.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            moreInfoPanel.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            moreInfoPanel.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             moreInfoPanel.CustomColors.CaptionGradientBegin = System.Drawing.Color.FromArgb(252, 252, 252);
             moreInfoPanel.CustomColors.CaptionGradientEnd = ColorResolver.LookupSetting(ColorResolver.GradientEndColor);
             moreInfoPanel.CustomColors.CaptionGradientMiddle = System.Drawing.Color.FromArgb(248, 248, 248);
@@ -904,14 +904,14 @@ namespace Dalratra.Forms.DataEntry.HR
             moreInfoPanel.CustomColors.CaptionSelectedGradientBegin = System.Drawing.Color.FromArgb(194, 224, 255);
             moreInfoPanel.CustomColors.CaptionSelectedGradientEnd = System.Drawing.Color.FromArgb(194, 224, 255);
             moreInfoPanel.CustomColors.CaptionSelectedGradientMiddle = System.Drawing.Color.FromArgb(194, 224, 255);
-            moreInfoPanel.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
-            moreInfoPanel.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            moreInfoPanel.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
+            moreInfoPanel.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             moreInfoPanel.CustomColors.FlatCaptionGradientBegin = System.Drawing.Color.FromArgb(248, 248, 248);
             moreInfoPanel.CustomColors.FlatCaptionGradientEnd = System.Drawing.Color.FromArgb(252, 252, 252);
             moreInfoPanel.CustomColors.InnerBorderColor = ColorResolver.LookupSetting(ColorResolver.InnerBorderColor);
             moreInfoPanel.Expand = true;
             moreInfoPanel.Font = new System.Drawing.Font(StringTable.StringTable.GetString2(1246), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            moreInfoPanel.ForeColor = ColorResolver.LookupSetting(ColorResolver.CaptionTextColor);
+            moreInfoPanel.ForeColor = ColorResolver.LookupSetting(ColorResolver.ActiveCaptionText);
             moreInfoPanel.Image = (System.Drawing.Image)resources.GetObject(StringTable.StringTable.GetString2(1383234));
             moreInfoPanel.IsExpand = true;
             moreInfoPanel.Name = StringTable.StringTable.GetString2(58500);
@@ -962,11 +962,11 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             mainText.CharsList = "";
             mainText.ClearOnNew = true;
-            CommandHolder.Apply(mainText, StringTable.StringTable.GetString2(1383282), CommandHolder.LabelField);
+            CommandHolder.Apply(mainText, StringTable.StringTable.GetString2(1383282), CommandHolder.Id);
             mainText.IsNeeded = true;
             mainText.IsUnique = true;
-            CommandHolder.Apply(mainText, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(mainText, StringTable.StringTable.GetString2(19210), CommandHolder.HintField);
+            CommandHolder.Apply(mainText, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(mainText, StringTable.StringTable.GetString2(19210), CommandHolder.LabelText);
             mainText.Location = new System.Drawing.Point(301, 41);
             mainText.MaxLength = 256;
             mainText.Name = StringTable.StringTable.GetString2(46938);
@@ -975,7 +975,7 @@ namespace Dalratra.Forms.DataEntry.HR
             mainText.SaveInField = StringTable.StringTable.GetString2(7012);
             mainText.Size = new System.Drawing.Size(361, 21);
             mainText.TabIndex = 37;
-            GammaFourStateHolder.Apply(mainText, 292, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(mainText, 292, GammaFourStateHolder.TextEditorWidth);
             mainText.ValueEquation = "";
             mainText.Word = StringTable.StringTable.GetString2(19210);
             //
@@ -983,11 +983,11 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             secondText.CharsList = "";
             secondText.ClearOnNew = true;
-            CommandHolder.Apply(secondText, StringTable.StringTable.GetString2(1383358), CommandHolder.LabelField);
+            CommandHolder.Apply(secondText, StringTable.StringTable.GetString2(1383358), CommandHolder.Id);
             secondText.IsNeeded = false;
             secondText.IsUnique = true;
-            CommandHolder.Apply(secondText, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(secondText, StringTable.StringTable.GetString2(19254), CommandHolder.HintField);
+            CommandHolder.Apply(secondText, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(secondText, StringTable.StringTable.GetString2(19254), CommandHolder.LabelText);
             secondText.Location = new System.Drawing.Point(301, 75);
             secondText.MaxLength = 256;
             secondText.Name = StringTable.StringTable.GetString2(58958);
@@ -996,7 +996,7 @@ namespace Dalratra.Forms.DataEntry.HR
             secondText.SaveInField = StringTable.StringTable.GetString2(19232);
             secondText.Size = new System.Drawing.Size(361, 21);
             secondText.TabIndex = 37;
-            GammaFourStateHolder.Apply(secondText, 292, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(secondText, 292, GammaFourStateHolder.TextEditorWidth);
             secondText.ValueEquation = "";
             secondText.Word = StringTable.StringTable.GetString2(19254);
             //

@@ -145,7 +145,7 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // LblEmployee
             //
-            CommandHolder.Apply(this.LblEmployee, StringTable.StringTable.GetString2(144512), CommandHolder.Theta);
+            CommandHolder.Apply(this.LblEmployee, StringTable.StringTable.GetString2(144512), CommandHolder.Id);
             // The label runs from 43 to 56, and the search box starts at 63, 7 px below.
             // LblSetting (99 to 114) and CmbSetting at 117 keep a 3 px gap.
             this.LblEmployee.Location = new System.Drawing.Point(14, 43);
@@ -162,11 +162,11 @@ namespace Dalratra.Forms.DataEntry.HR
             this.SrhEmployee.ClearOnNew = true;
             this.SrhEmployee.CostomFilter = Dalratra.Classes.CustomSecurityFilter.NeedToSet;
             this.SrhEmployee.DefaultValue = "";
-            CommandHolder.Apply(this.SrhEmployee, StringTable.StringTable.GetString2(144632), CommandHolder.Theta);
+            CommandHolder.Apply(this.SrhEmployee, StringTable.StringTable.GetString2(144632), CommandHolder.Id);
             // IsNeeded is true, so the employee is required; the setting combo is not.
             this.SrhEmployee.IsNeeded = true;
             this.SrhEmployee.IsUnique = false;
-            CommandHolder.Apply(this.SrhEmployee, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.SrhEmployee, "", CommandHolder.KeyTip);
             // x 14 plus width 233 reaches 247, within the 286 px width of TbConsts.
             this.SrhEmployee.Location = new System.Drawing.Point(14, 63);
             // Search text is capped at 256 characters.
@@ -180,7 +180,7 @@ namespace Dalratra.Forms.DataEntry.HR
             this.SrhEmployee.Size = new System.Drawing.Size(233, 21);
             this.SrhEmployee.TabIndex = 38;
             this.SrhEmployee.Text = StringTable.StringTable.GetString2(8186);
-            GammaFourStateHolder.Apply(this.SrhEmployee, 227, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.SrhEmployee, 227, GammaFourStateHolder.TextEditorWidth);
             this.SrhEmployee.Value = "";
             this.SrhEmployee.ValueEquation = "";
             this.SrhEmployee.Word = "";
@@ -194,11 +194,11 @@ namespace Dalratra.Forms.DataEntry.HR
             this.CmbSetting.DefaultValue = null;
             this.CmbSetting.DisplayMemberIsTerm = false;
             this.CmbSetting.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.CmbSetting, false, ProductFields.Brand);
-            PrinterHolder.Apply(this.CmbSetting, null, PrinterHolder.Primary);
-            CommandHolder.Apply(this.CmbSetting, "", CommandHolder.Lambda);
-            ProductFields.Apply(this.CmbSetting, false, ProductFields.Color);
-            CommandHolder.Apply(this.CmbSetting, StringTable.StringTable.GetString2(144734), CommandHolder.Theta);
+            ProductFields.Apply(this.CmbSetting, false, ProductFields.DroppedDown);
+            PrinterHolder.Apply(this.CmbSetting, null, PrinterHolder.FormatInfo);
+            CommandHolder.Apply(this.CmbSetting, "", CommandHolder.FormatString);
+            ProductFields.Apply(this.CmbSetting, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(this.CmbSetting, StringTable.StringTable.GetString2(144734), CommandHolder.Id);
             this.CmbSetting.IsNeeded = false;
             this.CmbSetting.Location = new System.Drawing.Point(14, 117);
             this.CmbSetting.Name = StringTable.StringTable.GetString2(144810);
@@ -207,10 +207,10 @@ namespace Dalratra.Forms.DataEntry.HR
             this.CmbSetting.SaveInField = "";
             this.CmbSetting.SearchCondition = "";
             this.CmbSetting.Size = new System.Drawing.Size(233, 21);
-            ProductFields.Apply(this.CmbSetting, false, ProductFields.Size);
+            ProductFields.Apply(this.CmbSetting, false, ProductFields.Sorted);
             this.CmbSetting.SourceStatement = "";
             this.CmbSetting.TabIndex = 40;
-            GammaFourStateHolder.Apply(this.CmbSetting, 214, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.CmbSetting, 214, GammaFourStateHolder.TextEditorWidth);
             // The value is handled as a string, both for the member type and the combo value type.
             this.CmbSetting.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             this.CmbSetting.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.Text;
@@ -218,7 +218,7 @@ namespace Dalratra.Forms.DataEntry.HR
             //
             // LblSetting
             //
-            CommandHolder.Apply(this.LblSetting, StringTable.StringTable.GetString2(144832), CommandHolder.Theta);
+            CommandHolder.Apply(this.LblSetting, StringTable.StringTable.GetString2(144832), CommandHolder.Id);
             this.LblSetting.Location = new System.Drawing.Point(14, 99);
             this.LblSetting.Name = StringTable.StringTable.GetString2(44392);
             this.LblSetting.Size = new System.Drawing.Size(65, 15);

@@ -23,13 +23,13 @@ namespace Dalratra.Forms.DataEntry.HR
 
             // This menu command opens the card of the current cell, the same way a double-click
             // does.
-            SlotHolderAM.AttachHandler(ReportGrid.AddMenu("Add New Cards ....", "Shows Popup form for adding withdrwals hours and overtime manually for employees."), new EventHandler(OnAddMenuClick), SlotHolderAM.MenuGroup);
+            SlotHolderAM.AttachHandler(ReportGrid.AddMenu("Add New Cards ....", "Shows Popup form for adding withdrwals hours and overtime manually for employees."), new EventHandler(OnAddMenuClick), SlotHolderAM.Click);
 
             ReportGrid.Details.CellDoubleClick += new iGCellDoubleClickEventHandler(OnDetailsCellDoubleClick);
 
             HRStaticsTools.PreparePeriodCombo(CmbSetting, this, FromDate2, ClosingDate);
-            ProductFields.Apply(CurrencySearch2, false, ProductFields.Manufacturer);
-            ProductFields.Apply(AmountField, false, ProductFields.Manufacturer);
+            ProductFields.Apply(CurrencySearch2, false, ProductFields.Enabled);
+            ProductFields.Apply(AmountField, false, ProductFields.Enabled);
             SrhEmployee.ValueChanged += new EventHandler(OnEmployeeChanged);
             CurrencySearch2.IsNeeded = false;
         }

@@ -107,11 +107,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillID.DefaultValue = 0D;
             this.BillID.FormatCostom = StringTable.StringTable.GetString2(10162);
             this.BillID.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.BillID, StringTable.StringTable.GetString2(960686), CommandHolder.LabelField);
+            CommandHolder.Apply(this.BillID, StringTable.StringTable.GetString2(960686), CommandHolder.Id);
             this.BillID.IsNeeded = true;
             this.BillID.IsUnique = true;
-            CommandHolder.Apply(this.BillID, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.BillID, StringTable.StringTable.GetString2(19184), CommandHolder.HintField);
+            CommandHolder.Apply(this.BillID, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.BillID, StringTable.StringTable.GetString2(19184), CommandHolder.LabelText);
             this.BillID.Location = new System.Drawing.Point(10, 9);
             this.BillID.MaxLength = 256;
             this.BillID.Name = StringTable.StringTable.GetString2(175188);
@@ -132,9 +132,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillDate.DateType = IDateType.Miladi;
             this.BillDate.DateValue = 43867D;
             this.BillDate.DefaultValue = new System.DateTime(0L);
-            CommandHolder.Apply(this.BillDate, StringTable.StringTable.GetString2(960762), CommandHolder.LabelField);
-            CommandHolder.Apply(this.BillDate, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.BillDate, StringTable.StringTable.GetString2(117932), CommandHolder.HintField);
+            CommandHolder.Apply(this.BillDate, StringTable.StringTable.GetString2(960762), CommandHolder.Id);
+            CommandHolder.Apply(this.BillDate, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.BillDate, StringTable.StringTable.GetString2(117932), CommandHolder.LabelText);
             this.BillDate.Location = new System.Drawing.Point(10, 37);
             this.BillDate.MinimumSize = new System.Drawing.Size(50, 21);
             this.BillDate.Name = StringTable.StringTable.GetString2(860416);
@@ -155,9 +155,9 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.DueDate.DateType = IDateType.Miladi;
             this.DueDate.DateValue = 43867D;
             this.DueDate.DefaultValue = new System.DateTime(0L);
-            CommandHolder.Apply(this.DueDate, StringTable.StringTable.GetString2(960860), CommandHolder.LabelField);
-            CommandHolder.Apply(this.DueDate, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.DueDate, StringTable.StringTable.GetString2(118146), CommandHolder.HintField);
+            CommandHolder.Apply(this.DueDate, StringTable.StringTable.GetString2(960860), CommandHolder.Id);
+            CommandHolder.Apply(this.DueDate, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.DueDate, StringTable.StringTable.GetString2(118146), CommandHolder.LabelText);
             this.DueDate.Location = new System.Drawing.Point(229, 37);
             this.DueDate.MinimumSize = new System.Drawing.Size(50, 21);
             this.DueDate.Name = StringTable.StringTable.GetString2(861014);
@@ -218,7 +218,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.ExpensesGrid.Name = "ExpensesGrid";
             this.ExpensesGrid.NeedToSetChange = true;
             this.ExpensesGrid.NeedToShowCurrency = false;
-            ProductFields.Apply(this.ExpensesGrid, false, ProductFields.Website);
+            ProductFields.Apply(this.ExpensesGrid, false, ProductFields.ReadOnly);
             this.ExpensesGrid.RecordGuideField = "";
             this.ExpensesGrid.SaveinTable = StringTable.StringTable.GetString2(175984);
             this.ExpensesGrid.SelectionMode = ((TenTec.Windows.iGridLib.iGSelectionMode)(3));
@@ -235,7 +235,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // XtrButton1
             // 
             this.XtrButton1.Dock = System.Windows.Forms.DockStyle.Top;
-            CommandHolder.Apply(this.XtrButton1, StringTable.StringTable.GetString2(960950), CommandHolder.LabelField);
+            CommandHolder.Apply(this.XtrButton1, StringTable.StringTable.GetString2(960950), CommandHolder.Id);
             this.XtrButton1.Location = new System.Drawing.Point(0, 0);
             this.XtrButton1.MyCommand = Dalratra.Classes.FormCommand.None;
             this.XtrButton1.Name = "XtrButton1";
@@ -256,11 +256,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.TotalEx.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.TotalEx.FormatCostom = "#,###,###,###,###,#";
             this.TotalEx.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.TotalEx, StringTable.StringTable.GetString2(961026), CommandHolder.LabelField);
+            CommandHolder.Apply(this.TotalEx, StringTable.StringTable.GetString2(961026), CommandHolder.Id);
             this.TotalEx.IsNeeded = false;
             this.TotalEx.IsUnique = false;
-            CommandHolder.Apply(this.TotalEx, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.TotalEx, StringTable.StringTable.GetString2(12134), CommandHolder.HintField);
+            CommandHolder.Apply(this.TotalEx, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.TotalEx, StringTable.StringTable.GetString2(12134), CommandHolder.LabelText);
             this.TotalEx.Location = new System.Drawing.Point(0, 214);
             this.TotalEx.MaxLength = 256;
             this.TotalEx.Name = "TotalEx";
@@ -296,7 +296,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.ProcessesGrid.Name = "ProcessesGrid";
             this.ProcessesGrid.NeedToSetChange = true;
             this.ProcessesGrid.NeedToShowCurrency = false;
-            ProductFields.Apply(this.ProcessesGrid, false, ProductFields.Website);
+            ProductFields.Apply(this.ProcessesGrid, false, ProductFields.ReadOnly);
             this.ProcessesGrid.RecordGuideField = "";
             this.ProcessesGrid.SaveinTable = StringTable.StringTable.GetString2(175984);
             this.ProcessesGrid.SelectionMode = ((TenTec.Windows.iGridLib.iGSelectionMode)(3));
@@ -321,11 +321,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.TotalPr.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.TotalPr.FormatCostom = "#,###,###,###,###,#";
             this.TotalPr.FormatType = IFormatetype.Custom;
-            CommandHolder.Apply(this.TotalPr, StringTable.StringTable.GetString2(961128), CommandHolder.LabelField);
+            CommandHolder.Apply(this.TotalPr, StringTable.StringTable.GetString2(961128), CommandHolder.Id);
             this.TotalPr.IsNeeded = false;
             this.TotalPr.IsUnique = false;
-            CommandHolder.Apply(this.TotalPr, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.TotalPr, StringTable.StringTable.GetString2(12134), CommandHolder.HintField);
+            CommandHolder.Apply(this.TotalPr, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.TotalPr, StringTable.StringTable.GetString2(12134), CommandHolder.LabelText);
             this.TotalPr.Location = new System.Drawing.Point(0, 214);
             this.TotalPr.MaxLength = 256;
             this.TotalPr.Name = "TotalPr";
@@ -342,7 +342,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // XtrButton2
             // 
             this.XtrButton2.Dock = System.Windows.Forms.DockStyle.Top;
-            CommandHolder.Apply(this.XtrButton2, StringTable.StringTable.GetString2(961232), CommandHolder.LabelField);
+            CommandHolder.Apply(this.XtrButton2, StringTable.StringTable.GetString2(961232), CommandHolder.Id);
             this.XtrButton2.Location = new System.Drawing.Point(0, 0);
             this.XtrButton2.MyCommand = Dalratra.Classes.FormCommand.None;
             this.XtrButton2.Name = "XtrButton2";
@@ -356,11 +356,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.AccountCard.ClearOnNew = true;
             this.AccountCard.DefaultValue = "";
-            CommandHolder.Apply(this.AccountCard, StringTable.StringTable.GetString2(961308), CommandHolder.LabelField);
+            CommandHolder.Apply(this.AccountCard, StringTable.StringTable.GetString2(961308), CommandHolder.Id);
             this.AccountCard.IsNeeded = true;
             this.AccountCard.IsUnique = false;
-            CommandHolder.Apply(this.AccountCard, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.AccountCard, StringTable.StringTable.GetString2(65976), CommandHolder.HintField);
+            CommandHolder.Apply(this.AccountCard, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.AccountCard, StringTable.StringTable.GetString2(65976), CommandHolder.LabelText);
             this.AccountCard.Location = new System.Drawing.Point(10, 65);
             this.AccountCard.MaxLength = 256;
             this.AccountCard.Name = "AccountCard";
@@ -380,11 +380,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.CurrencyCard.ClearOnNew = false;
             this.CurrencyCard.DefaultValue = "";
-            CommandHolder.Apply(this.CurrencyCard, StringTable.StringTable.GetString2(961384), CommandHolder.LabelField);
+            CommandHolder.Apply(this.CurrencyCard, StringTable.StringTable.GetString2(961384), CommandHolder.Id);
             this.CurrencyCard.IsNeeded = true;
             this.CurrencyCard.IsUnique = false;
-            CommandHolder.Apply(this.CurrencyCard, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.CurrencyCard, StringTable.StringTable.GetString2(30860), CommandHolder.HintField);
+            CommandHolder.Apply(this.CurrencyCard, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.CurrencyCard, StringTable.StringTable.GetString2(30860), CommandHolder.LabelText);
             this.CurrencyCard.Location = new System.Drawing.Point(439, 37);
             this.CurrencyCard.MaxLength = 256;
             this.CurrencyCard.Name = "CurrencyCard";
@@ -410,11 +410,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.Rate.DefaultValue = 0D;
             this.Rate.FormatCostom = "#,###,###,###,###,#";
             this.Rate.FormatType = IFormatetype.Rate;
-            CommandHolder.Apply(this.Rate, StringTable.StringTable.GetString2(961460), CommandHolder.LabelField);
+            CommandHolder.Apply(this.Rate, StringTable.StringTable.GetString2(961460), CommandHolder.Id);
             this.Rate.IsNeeded = true;
             this.Rate.IsUnique = false;
-            CommandHolder.Apply(this.Rate, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.Rate, StringTable.StringTable.GetString2(31012), CommandHolder.HintField);
+            CommandHolder.Apply(this.Rate, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.Rate, StringTable.StringTable.GetString2(31012), CommandHolder.LabelText);
             this.Rate.Location = new System.Drawing.Point(439, 65);
             this.Rate.MaxLength = 256;
             this.Rate.Name = "Rate";
@@ -432,11 +432,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.Description.CharsList = "";
             this.Description.ClearOnNew = true;
-            CommandHolder.Apply(this.Description, StringTable.StringTable.GetString2(961536), CommandHolder.LabelField);
+            CommandHolder.Apply(this.Description, StringTable.StringTable.GetString2(961536), CommandHolder.Id);
             this.Description.IsNeeded = false;
             this.Description.IsUnique = false;
-            CommandHolder.Apply(this.Description, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.Description, StringTable.StringTable.GetString2(13206), CommandHolder.HintField);
+            CommandHolder.Apply(this.Description, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.Description, StringTable.StringTable.GetString2(13206), CommandHolder.LabelText);
             this.Description.Location = new System.Drawing.Point(10, 149);
             this.Description.MaxLength = 256;
             this.Description.Name = StringTable.StringTable.GetString2(32314);
@@ -456,19 +456,19 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.BillDateTime.DateType = IDateType.Miladi;
             this.BillDateTime.DateValue = 43867D;
             this.BillDateTime.DefaultValue = new System.DateTime(0L);
-            ProductFields.Apply(this.BillDateTime, false, ProductFields.Manufacturer);
-            CommandHolder.Apply(this.BillDateTime, StringTable.StringTable.GetString2(961612), CommandHolder.LabelField);
-            CommandHolder.Apply(this.BillDateTime, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.BillDateTime, StringTable.StringTable.GetString2(31268), CommandHolder.HintField);
+            ProductFields.Apply(this.BillDateTime, false, ProductFields.Enabled);
+            CommandHolder.Apply(this.BillDateTime, StringTable.StringTable.GetString2(961612), CommandHolder.Id);
+            CommandHolder.Apply(this.BillDateTime, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.BillDateTime, StringTable.StringTable.GetString2(31268), CommandHolder.LabelText);
             this.BillDateTime.Location = new System.Drawing.Point(229, 9);
             this.BillDateTime.MinimumSize = new System.Drawing.Size(50, 21);
             this.BillDateTime.Name = StringTable.StringTable.GetString2(31286);
             this.BillDateTime.OnlyDate = false;
-            MenuItems.SetFlag(this.BillDateTime, true, MenuItems.SaveItem);
+            MenuItems.SetFlag(this.BillDateTime, true, MenuItems.ReadOnly);
             this.BillDateTime.SaveInField = "BillDateTime";
             this.BillDateTime.Size = new System.Drawing.Size(200, 21);
             this.BillDateTime.TabIndex = 19;
-            MenuItems.SetFlag(this.BillDateTime, false, MenuItems.OpenItem);
+            MenuItems.SetFlag(this.BillDateTime, false, MenuItems.TabStop);
             this.BillDateTime.Text = StringTable.StringTable.GetString2(657906);
             this.BillDateTime.TitleWidth2 = 143;
             this.BillDateTime.Value = new System.DateTime(2020, 2, 8, 0, 0, 0, 0);
@@ -482,14 +482,14 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.ProcessRef.DefaultValue = null;
             this.ProcessRef.DisplayMemberIsTerm = false;
             this.ProcessRef.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.ProcessRef, false, ProductFields.Brand);
-            ProductFields.Apply(this.ProcessRef, false, ProductFields.Weight);
+            ProductFields.Apply(this.ProcessRef, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.ProcessRef, false, ProductFields.Editable);
             this.ProcessRef.Multiple = null;
-            CommandHolder.Apply(this.ProcessRef, "", CommandHolder.EmptyField);
-            ProductFields.Apply(this.ProcessRef, false, ProductFields.Color);
-            CommandHolder.Apply(this.ProcessRef, StringTable.StringTable.GetString2(961688), CommandHolder.LabelField);
+            CommandHolder.Apply(this.ProcessRef, "", CommandHolder.FormatString);
+            ProductFields.Apply(this.ProcessRef, false, ProductFields.FormattingEnabled);
+            CommandHolder.Apply(this.ProcessRef, StringTable.StringTable.GetString2(961688), CommandHolder.Id);
             this.ProcessRef.IsNeeded = false;
-            CommandHolder.Apply(this.ProcessRef, StringTable.StringTable.GetString2(961764), CommandHolder.HintField);
+            CommandHolder.Apply(this.ProcessRef, StringTable.StringTable.GetString2(961764), CommandHolder.LabelText);
             this.ProcessRef.Location = new System.Drawing.Point(376, 121);
             this.ProcessRef.Name = "ProcessRef";
             this.ProcessRef.OrderField = "Name";
@@ -497,7 +497,7 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             this.ProcessRef.SaveInField = "BillGuide";
             this.ProcessRef.SearchCondition = "";
             this.ProcessRef.Size = new System.Drawing.Size(263, 21);
-            ProductFields.Apply(this.ProcessRef, false, ProductFields.Size);
+            ProductFields.Apply(this.ProcessRef, false, ProductFields.Sorted);
             this.ProcessRef.SourceStatement = "";
             this.ProcessRef.TabIndex = 20;
             this.ProcessRef.TitleWidth2 = 118;
@@ -510,11 +510,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.CostCenterCard.ClearOnNew = true;
             this.CostCenterCard.DefaultValue = "";
-            CommandHolder.Apply(this.CostCenterCard, StringTable.StringTable.GetString2(961896), CommandHolder.LabelField);
+            CommandHolder.Apply(this.CostCenterCard, StringTable.StringTable.GetString2(961896), CommandHolder.Id);
             this.CostCenterCard.IsNeeded = false;
             this.CostCenterCard.IsUnique = false;
-            CommandHolder.Apply(this.CostCenterCard, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.CostCenterCard, StringTable.StringTable.GetString2(36596), CommandHolder.HintField);
+            CommandHolder.Apply(this.CostCenterCard, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.CostCenterCard, StringTable.StringTable.GetString2(36596), CommandHolder.LabelText);
             this.CostCenterCard.Location = new System.Drawing.Point(376, 93);
             this.CostCenterCard.MaxLength = 256;
             this.CostCenterCard.Name = "CostCenterCard";
@@ -534,11 +534,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.ProjectCard.ClearOnNew = true;
             this.ProjectCard.DefaultValue = "";
-            CommandHolder.Apply(this.ProjectCard, StringTable.StringTable.GetString2(961820), CommandHolder.LabelField);
+            CommandHolder.Apply(this.ProjectCard, StringTable.StringTable.GetString2(961820), CommandHolder.Id);
             this.ProjectCard.IsNeeded = false;
             this.ProjectCard.IsUnique = false;
-            CommandHolder.Apply(this.ProjectCard, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.ProjectCard, StringTable.StringTable.GetString2(36484), CommandHolder.HintField);
+            CommandHolder.Apply(this.ProjectCard, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.ProjectCard, StringTable.StringTable.GetString2(36484), CommandHolder.LabelText);
             this.ProjectCard.Location = new System.Drawing.Point(10, 121);
             this.ProjectCard.MaxLength = 256;
             this.ProjectCard.Name = "ProjectCard";
@@ -558,11 +558,11 @@ namespace Dalratra.Forms.DataEntry.Manufacture
             // 
             this.BranchCard.ClearOnNew = true;
             this.BranchCard.DefaultValue = "";
-            CommandHolder.Apply(this.BranchCard, StringTable.StringTable.GetString2(961972), CommandHolder.LabelField);
+            CommandHolder.Apply(this.BranchCard, StringTable.StringTable.GetString2(961972), CommandHolder.Id);
             this.BranchCard.IsNeeded = false;
             this.BranchCard.IsUnique = false;
-            CommandHolder.Apply(this.BranchCard, StringTable.StringTable.GetString2(32290), CommandHolder.ValidationField);
-            CommandHolder.Apply(this.BranchCard, StringTable.StringTable.GetString2(32698), CommandHolder.HintField);
+            CommandHolder.Apply(this.BranchCard, StringTable.StringTable.GetString2(32290), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.BranchCard, StringTable.StringTable.GetString2(32698), CommandHolder.LabelText);
             this.BranchCard.Location = new System.Drawing.Point(10, 93);
             this.BranchCard.MaxLength = 256;
             this.BranchCard.Name = "BranchCard";
@@ -786,8 +786,8 @@ namespace Dalratra.Forms.DataEntry.Manufacture
                     ExpensesGrid["MainValue", rowIndex] = DatabaseValues.AccountBalance(Functions.CString(ExpensesGrid["CardID", rowIndex]), 
                           CurrencyCard.Value,
                                                    Rate.Value,
-                                           Functions.GetDateValue(AlphaFourStateHolder.Resolve(ref FromDate, AlphaFourStateHolder.DefaultKind)),
-                           Functions.GetDateValue(AlphaFourStateHolder.Resolve(ref ToDate, AlphaFourStateHolder.DefaultKind)),
+                                           Functions.GetDateValue(AlphaFourStateHolder.Resolve(ref FromDate, AlphaFourStateHolder.Date)),
+                           Functions.GetDateValue(AlphaFourStateHolder.Resolve(ref ToDate, AlphaFourStateHolder.Date)),
                                                     BranchCard.Value,
                                                        CostCenterCard.Value,
                                                         ProjectCard.Value,"", false); 
@@ -890,10 +890,10 @@ namespace Dalratra.Forms.DataEntry.Manufacture
                                 // condition. Otherwise the literal NULL is sent. The row's weight
                                 // is the item cost, Quantity times UnitCost, summed over the
                                 // matching details.
-                                Value.Value1 = Functions.GetNumber("SELECT Sum(Quantity*UnitCost) FROM JobOrdersHeaderDetail WHERE MainGuide IN (SELECT Guide from JobOrdersHeader WHERE JobOrderID=" + (ProductCategories.Compare(ProcessRef, ProductCategories.IndexProperty) > 0 ? StringTable.StringTable.GetString2(962428) + ProcessRef.Value : "NULL") + StringTable.StringTable.GetString2(962460) + No + StringTable.StringTable.GetString2(963048), DataAccessingType.IDCommand);
+                                Value.Value1 = Functions.GetNumber("SELECT Sum(Quantity*UnitCost) FROM JobOrdersHeaderDetail WHERE MainGuide IN (SELECT Guide from JobOrdersHeader WHERE JobOrderID=" + (ProductCategories.Compare(ProcessRef, ProductCategories.SelectedIndex) > 0 ? StringTable.StringTable.GetString2(962428) + ProcessRef.Value : "NULL") + StringTable.StringTable.GetString2(962460) + No + StringTable.StringTable.GetString2(963048), DataAccessingType.IDCommand);
                                 CR += Value.Value1;
                             } else {
-                                Value.Value1 = Functions.GetNumber("SELECT Sum(Quantity*UnitCost) FROM JobOrdersHeaderDetail WHERE MainGuide IN (SELECT Guide from JobOrdersHeader WHERE JobOrderID=" + (ProductCategories.Compare(ProcessRef, ProductCategories.IndexProperty) > 0 ? StringTable.StringTable.GetString2(962428) + ProcessRef.Value : "NULL") + StringTable.StringTable.GetString2(963066) + No + StringTable.StringTable.GetString2(963048), DataAccessingType.IDCommand);
+                                Value.Value1 = Functions.GetNumber("SELECT Sum(Quantity*UnitCost) FROM JobOrdersHeaderDetail WHERE MainGuide IN (SELECT Guide from JobOrdersHeader WHERE JobOrderID=" + (ProductCategories.Compare(ProcessRef, ProductCategories.SelectedIndex) > 0 ? StringTable.StringTable.GetString2(962428) + ProcessRef.Value : "NULL") + StringTable.StringTable.GetString2(963066) + No + StringTable.StringTable.GetString2(963048), DataAccessingType.IDCommand);
                                 CR += Value.Value1;
                             }
                             break;

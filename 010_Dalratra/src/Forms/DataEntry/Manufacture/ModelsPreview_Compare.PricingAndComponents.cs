@@ -211,12 +211,12 @@ public partial class ModelsPreview_Compare : XtrCloseForm
 
     private void OnPrimaryColorChanged(object sender, System.EventArgs e)
     {
-        SlotHolderAC.AddControl(PrimaryGrid, IplgXPTybI.Value, SlotHolderAC.Slot04);
+        SlotHolderAC.AddControl(PrimaryGrid, IplgXPTybI.Value, SlotHolderAC.BackColor);
     }
 
     private void OnSecondaryColorChanged(object sender, System.EventArgs e)
     {
-        SlotHolderAC.AddControl(SecondaryGrid, primaryColor.Value, SlotHolderAC.Slot04);
+        SlotHolderAC.AddControl(SecondaryGrid, primaryColor.Value, SlotHolderAC.BackColor);
     }
 
     protected override void Dispose(bool disposing)

@@ -115,7 +115,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
 			itemsGrid.Cols.AddSearchCol(StringTable.StringTable.GetString2(30376),StringTable.StringTable.GetString2(79622),false,ICardType.EntryBills);
 			// The stages lookup is added only when the filter text compares above zero against the
 			// product-category delimiter.
-			if(ProductCategories.Compare(strSystemInJourn,ProductCategories.Delimiter)>0){
+			if(ProductCategories.Compare(strSystemInJourn,ProductCategories.Length)>0){
 					itemsGrid.Cols.AddSearchCol(StringTable.StringTable.GetString2(165990),StringTable.StringTable.GetString2(165926),false,ICardType.Stages);
 			}
 			

@@ -13,10 +13,10 @@ namespace Dalratra.Forms.DataEntry.Service
 	{
 		private void PostReceiptEntries(string Receipt, string Date)
 		{
-            string nowDateTimeValue = KeyGenerator.Next2(KeyGenerator.Slot1).ToString();
+            string nowDateTimeValue = KeyGenerator.Next2(KeyGenerator.Now).ToString();
 			string currency = Properties.DefaultCurrency1;
 
-            if (ProductCategories.Compare(currency, ProductCategories.Produce) == 0)
+            if (ProductCategories.Compare(currency, ProductCategories.Length) == 0)
 			{
 				currency = DatabaseProperties.DefaultCurrency;
 			}
@@ -31,10 +31,10 @@ namespace Dalratra.Forms.DataEntry.Service
             double DirectCost = grdJournalDetails.Total(StringTable.StringTable.GetString2(450774));
             string ProfitAccount2 = Properties.ProfitAccount;
 
-            if (ProductCategories.Compare(ProfitAccount, ProductCategories.Produce) > 5 && (DirectCost > 0 || numTaxValue.Number > 0 && WorkbookHolder.MoveNext(chkAttachRecords, WorkbookHolder.Delta)))
+            if (ProductCategories.Compare(ProfitAccount, ProductCategories.Length) > 5 && (DirectCost > 0 || numTaxValue.Number > 0 && WorkbookHolder.MoveNext(chkAttachRecords, WorkbookHolder.Checked)))
 			{
                 Functions.ExcuteThis(string.Concat(StringTable.StringTable.GetString2(451030), nowDateTimeValue,
-																	StringTable.StringTable.GetString2(451264), ProductCategories.Compare(MySec, ProductCategories.Pharmacy) + 1,
+																	StringTable.StringTable.GetString2(451264), ProductCategories.Compare(MySec, ProductCategories.SelectedIndex) + 1,
 																	StringTable.StringTable.GetString2(5004), sysDateD, StringTable.StringTable.GetString2(5004), Functions.NowValue(),
 																	StringTable.StringTable.GetString2(5020), currency, StringTable.StringTable.GetString2(3056), Receipt,
 																	StringTable.StringTable.GetString2(4984), rate, StringTable.StringTable.GetString2(5020), Date,
@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.Service
 
                         if (directCost > 0)
 						{
-                            if (ProductCategories.Compare(agentCode, ProductCategories.Produce) > 5)
+                            if (ProductCategories.Compare(agentCode, ProductCategories.Length) > 5)
 							{
                                 Functions.InsertValues(12, StringTable.StringTable.GetString2(451298), string.Concat(StringTable.StringTable.GetString2(1378),
                                                                     nowDateTimeValue, StringTable.StringTable.GetString2(3056),
@@ -81,7 +81,7 @@ namespace Dalratra.Forms.DataEntry.Service
                                                             DirectCost * rate, StringTable.StringTable.GetString2(5020),
                                                             Date, StringTable.StringTable.GetString2(1378)), true);
 				}
-				if (numTaxValue.Number > 0 && ProductCategories.Compare(SrhAccount.Value, ProductCategories.Produce) > 5 && ProductCategories.Compare(Properties.ProfitAccount, ProductCategories.Produce) > 5 && WorkbookHolder.MoveNext(chkAttachRecords, WorkbookHolder.Delta))
+				if (numTaxValue.Number > 0 && ProductCategories.Compare(SrhAccount.Value, ProductCategories.Length) > 5 && ProductCategories.Compare(Properties.ProfitAccount, ProductCategories.Length) > 5 && WorkbookHolder.MoveNext(chkAttachRecords, WorkbookHolder.Checked))
 				{
                     Functions.InsertValues(12, StringTable.StringTable.GetString2(451298), string.Concat(StringTable.StringTable.GetString2(1378),
                                                             nowDateTimeValue, StringTable.StringTable.GetString2(3056),
@@ -111,7 +111,7 @@ namespace Dalratra.Forms.DataEntry.Service
 		}
 		private void UpdateOptionalGridNeeded(object sender, EventArgs e)
 		{
-            grdItems.IsNeeded = WorkbookHolder.MoveNext(chkIsTaxpayer, WorkbookHolder.Delta);
+            grdItems.IsNeeded = WorkbookHolder.MoveNext(chkIsTaxpayer, WorkbookHolder.Checked);
 		}
 		private void SetDefaultReceiver(object sender, CancelEventArgs e)
 		{

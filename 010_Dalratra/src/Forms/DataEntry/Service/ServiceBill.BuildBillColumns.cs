@@ -33,14 +33,14 @@ namespace Dalratra.Forms.DataEntry.Service
             // SqlBillStr is this bill's code merged into a filter template. The same filter is
             // reused below, first to count rows and then to limit the item search column, so the
             // bill code must be formatted here and not again later.
-            string SqlBillStr = UploadLimiter.MergeText(sqlTemplate, NumberFormatter2.Format(ref billCode, Strings.GetString2(3008), NumberFormatter2.Slot01), UploadLimiter.Slot01);
+            string SqlBillStr = UploadLimiter.MergeText(sqlTemplate, NumberFormatter2.Format(ref billCode, Strings.GetString2(3008), NumberFormatter2.Slot01), UploadLimiter.Concat);
             // When the count under this filter is zero, default bill groups and items are written
             // before the item column is built. That way the count at line 40 sees them.
-            if ((int)Functions.GetNumber(InstanceHolder26.Concatenate(Strings.GetString2(1103678), SqlBillStr, Strings.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.ThisBranchWithoutRelations) == 0)
+            if ((int)Functions.GetNumber(InstanceHolder26.Concatenate(Strings.GetString2(1103678), SqlBillStr, Strings.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.ThisBranchWithoutRelations) == 0)
             {
                 // This has to run before the check at line 40, which decides whether the item
                 // search is limited by SqlBillStr.
-                DatabaseVoids.SetBillGroupsAndItems(TextAccessor.ToUpperText(this, TextAccessor.Slot03));
+                DatabaseVoids.SetBillGroupsAndItems(TextAccessor.ToUpperText(this, TextAccessor.Text));
             }
 
             CreditAccount = Translator.Term(Strings.GetString2(25644));
@@ -49,7 +49,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // There are three ways to build the item column. If rows exist under SqlBillStr, the
             // search is limited to that filter. If not, a positive flag on the bill row leaves the
             // search unfiltered. Otherwise a fixed filter string is used.
-            if (Functions.GetNumber(UploadLimiter.MergeText(Strings.GetString2(21730), SqlBillStr, UploadLimiter.Slot01), DataAccessingType.ThisBranchWithoutRelations) > 0)
+            if (Functions.GetNumber(UploadLimiter.MergeText(Strings.GetString2(21730), SqlBillStr, UploadLimiter.Concat), DataAccessingType.ThisBranchWithoutRelations) > 0)
             {
                 BillGrid.AddSearchColumn(Strings.GetString2(21854), Strings.GetString2(25644), true, ICardType.Items, 175, Strings.GetString2(90366), null, "", SqlBillStr);
             }
@@ -132,40 +132,40 @@ namespace Dalratra.Forms.DataEntry.Service
             // These headers are a translated base term joined to a fixed suffix. Lines 115 to 130
             // use one suffix and lines 133 to 148 use another, and each group repeats the same six
             // base terms in the same order.
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(181230), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(61878)), Strings.GetString2(90050), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(181230), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(61878)), Strings.GetString2(90050), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1104968), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(181482), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181414)), Strings.GetString2(90050), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(181482), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181414)), Strings.GetString2(90050), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105022), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(181360), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(192466)), Strings.GetString2(90050), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(181360), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(192466)), Strings.GetString2(90050), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105076), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191252), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181532)), Strings.GetString2(90050), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191252), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181532)), Strings.GetString2(90050), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105130), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191278), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181572)), Strings.GetString2(90050), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191278), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181572)), Strings.GetString2(90050), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105184), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(181160), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181088)), Strings.GetString2(90050), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(181160), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181088)), Strings.GetString2(90050), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105238), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191304), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(61878)), Strings.GetString2(139896), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191304), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(61878)), Strings.GetString2(139896), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105292), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191330), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181414)), Strings.GetString2(139896), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191330), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181414)), Strings.GetString2(139896), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105346), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191356), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(192466)), Strings.GetString2(139896), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191356), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(192466)), Strings.GetString2(139896), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105400), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191386), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181532)), Strings.GetString2(139896), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191386), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181532)), Strings.GetString2(139896), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105454), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191412), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181572)), Strings.GetString2(139896), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191412), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181572)), Strings.GetString2(139896), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105508), ValueColType.Values, null, ValueColType.Costing);
 
-            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191438), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181088)), Strings.GetString2(139896), UploadLimiter.Slot01), Strings.GetString2(21854),
+            XtrGridTools.AddExtraCol(BillGrid, Strings.GetString2(191438), UploadLimiter.MergeText(Translator.Term(Strings.GetString2(181088)), Strings.GetString2(139896), UploadLimiter.Concat), Strings.GetString2(21854),
                 Strings.GetString2(1105562), ValueColType.Values, null, ValueColType.Costing);
 
             // Quantity is the only number column created here with a default of 1. The others
@@ -202,17 +202,17 @@ namespace Dalratra.Forms.DataEntry.Service
 
             // Each category column gets a filter only when the bill row holds text for that
             // category. An empty field gives an empty filter, which leaves the search open. A
-            // filled field is combined with InstanceHolder26.DefaultFilter.
+            // filled field is combined with InstanceHolder26.Concat.
             BillGrid.AddSearchColumn(Strings.GetString2(11760), Strings.GetString2(60344), false, ICardType.Category, 125, "", null, "", "",
-                Functions.NoText(BillReader[Strings.GetString2(11760)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(11760)), Strings.GetString2(1378), InstanceHolder26.DefaultFilter));
+                Functions.NoText(BillReader[Strings.GetString2(11760)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(11760)), Strings.GetString2(1378), InstanceHolder26.Concat));
             BillGrid.AddSearchColumn(Strings.GetString2(30010), Strings.GetString2(60188), false, ICardType.Category, 125, "", null, "", "",
-                Functions.NoText(BillReader[Strings.GetString2(30010)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(30010)), Strings.GetString2(1378), InstanceHolder26.DefaultFilter));
+                Functions.NoText(BillReader[Strings.GetString2(30010)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(30010)), Strings.GetString2(1378), InstanceHolder26.Concat));
             BillGrid.AddSearchColumn(Strings.GetString2(30060), Strings.GetString2(60032), false, ICardType.Category, 125, "", null, "", "",
-                Functions.NoText(BillReader[Strings.GetString2(30060)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(30060)), Strings.GetString2(1378), InstanceHolder26.DefaultFilter));
+                Functions.NoText(BillReader[Strings.GetString2(30060)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(30060)), Strings.GetString2(1378), InstanceHolder26.Concat));
             BillGrid.AddSearchColumn(Strings.GetString2(30110), Strings.GetString2(59876), false, ICardType.Category, 125, "", null, "", "",
-                Functions.NoText(BillReader[Strings.GetString2(30110)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(30110)), Strings.GetString2(1378), InstanceHolder26.DefaultFilter));
+                Functions.NoText(BillReader[Strings.GetString2(30110)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(30110)), Strings.GetString2(1378), InstanceHolder26.Concat));
             BillGrid.AddSearchColumn(Strings.GetString2(30160), Strings.GetString2(59720), false, ICardType.Category, 125, "", null, "", "",
-                Functions.NoText(BillReader[Strings.GetString2(30160)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(30160)), Strings.GetString2(1378), InstanceHolder26.DefaultFilter));
+                Functions.NoText(BillReader[Strings.GetString2(30160)]) ? "" : InstanceHolder26.Concatenate(Strings.GetString2(150212), BillReader.GetString(Strings.GetString2(30160)), Strings.GetString2(1378), InstanceHolder26.Concat));
 
             BillGrid.AddSearchColumn(Strings.GetString2(30210), Strings.GetString2(32698), false, ICardType.CostCenters);
             BillGrid.AddDateColumn(Strings.GetString2(30284), Strings.GetString2(79554), 125, false, DatabaseProperties.ShortDateFormat);
@@ -230,24 +230,24 @@ namespace Dalratra.Forms.DataEntry.Service
             // names at line 208 are upper-cased too. The match therefore ignores case but must be
             // exact otherwise. Spaces around the commas are kept by the split and will stop a name
             // from matching.
-            string visibleText = TextAccessor.ToUpperText(BillReader[Strings.GetString2(58064)], TextAccessor.Slot05);
-            string[] visibleColumns = InstanceHolder73.Split(visibleText, new char[] { ',' }, InstanceHolder73.Slot01);
+            string visibleText = TextAccessor.ToUpperText(BillReader[Strings.GetString2(58064)], TextAccessor.ToStringCall);
+            string[] visibleColumns = InstanceHolder73.Split(visibleText, new char[] { ',' }, InstanceHolder73.SplitCall);
 
-            IEnumerator columns = SlotHolderAD.GetEnumerator2(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Rows), SlotHolderAD.GetEnumerator);
+            IEnumerator columns = SlotHolderAD.GetEnumerator2(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.ColsProperty), SlotHolderAD.GetEnumerator);
             try
             {
                 // Only columns that pass both checks below have their visibility set from the
                 // list. All other columns keep the visibility they were created with.
-                while (WorkbookHolder.MoveNext(columns, WorkbookHolder.Beta))
+                while (WorkbookHolder.MoveNext(columns, WorkbookHolder.MoveNextCall))
                 {
-                    iGCol column = (iGCol)SlotHolderA.ReadCurrent(columns, SlotHolderA.Slot01);
+                    iGCol column = (iGCol)SlotHolderA.ReadCurrent(columns, SlotHolderA.Current);
                     if (LambdaTwoStateHolder.ReadValue(column, LambdaTwoStateHolder.Instance10) > 0
                         && StringMatcher.MatchesText(TextAccessor.ToUpperText(column, TextAccessor.Slot13), Strings.GetString2(448816), StringMatcher.Slot01))
                     {
                         // A column counts as visible only when its upper-cased name appears in
                         // visibleColumns. An empty list therefore hides every column that passes
                         // the checks.
-                        InstanceHolder67.SetValue(column, Functions.InRange(TextAccessor.ToUpperText(column, TextAccessor.Slot13), visibleColumns), InstanceHolder67.Slot13);
+                        InstanceHolder67.SetValue(column, Functions.InRange(TextAccessor.ToUpperText(column, TextAccessor.Slot13), visibleColumns), InstanceHolder67.Visible);
                     }
                 }
             }
@@ -257,15 +257,15 @@ namespace Dalratra.Forms.DataEntry.Service
                 // update throws.
                 IDisposable disposable = columns as IDisposable;
                 if (disposable != null)
-                    DisposeProxy.Invoke(disposable, DisposeProxy.OpenPrice);
+                    DisposeProxy.Invoke(disposable, DisposeProxy.Dispose);
             }
 
             // The sort order is only assigned when the bill row has text. Otherwise the grid keeps
             // the order in which the columns were added above.
             if (!Functions.NoText(BillReader[Strings.GetString2(448882)]))
             {
-                string sortText = TextAccessor.ToUpperText(BillReader[Strings.GetString2(448882)], TextAccessor.Slot05);
-                BillGrid.ColumnsSort = InstanceHolder73.Split(sortText, new char[] { ',' }, InstanceHolder73.Slot01);
+                string sortText = TextAccessor.ToUpperText(BillReader[Strings.GetString2(448882)], TextAccessor.ToStringCall);
+                BillGrid.ColumnsSort = InstanceHolder73.Split(sortText, new char[] { ',' }, InstanceHolder73.SplitCall);
             }
 
             // The serials column depends on visibleColumns, so it must stay after line 197. When
@@ -337,7 +337,7 @@ namespace Dalratra.Forms.DataEntry.Service
             // isDiscounted is true when a column with this key is found among the bill grid's
             // columns. It has to be computed after line 173 adds that column, or it will always
             // come out false.
-            isDiscounted = WorkbookHolder.MoveNext(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Rows), Strings.GetString2(29954), FieldHolder.Slot01), WorkbookHolder.Xi);
+            isDiscounted = WorkbookHolder.MoveNext(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.ColsProperty), Strings.GetString2(29954), FieldHolder.Item), WorkbookHolder.Visible);
 
             // This is attached after visibility was applied at line 208, so the visibility changes
             // made during setup do not raise UpdateCodeFlag.
@@ -346,11 +346,11 @@ namespace Dalratra.Forms.DataEntry.Service
 
             // The pay-method handler is attached last among the events, after both grids are fully
             // built.
-            SlotHolderAM.Attach(CmbPayMethod, new EventHandler(OnPayMethodChanged), SlotHolderAM.ChangedEvent);
+            SlotHolderAM.Attach(CmbPayMethod, new EventHandler(OnPayMethodChanged), SlotHolderAM.SelectedValueChanged);
 
             // The custom value builder runs after every column has been added, so it sees the
             // complete bill grid.
-            ControlsLibraries.AddGridCustomValueBuilder(TextAccessor.ToUpperText(this, TextAccessor.Slot03), BillGrid);
+            ControlsLibraries.AddGridCustomValueBuilder(TextAccessor.ToUpperText(this, TextAccessor.Text), BillGrid);
         }
     }
 }

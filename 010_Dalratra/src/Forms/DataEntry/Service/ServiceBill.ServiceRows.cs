@@ -44,37 +44,37 @@ namespace Dalratra.Forms.DataEntry.Service
                     // suffix built from the code is appended to the column names; codes 0 and 1
                     // use the plain names with an empty suffix.
                     int ItemTypeCode = (int)BillGrid.GetNumber(row, StringTable.StringTable.GetString2(26258));
-                    string matString = ItemTypeCode > 1 ? NumberFormatter.Format(ref ItemTypeCode, StringTable.StringTable.GetString2(10162), NumberFormatter.FormatSlot) : "";
+                    string matString = ItemTypeCode > 1 ? NumberFormatter.Format(ref ItemTypeCode, StringTable.StringTable.GetString2(10162), NumberFormatter.ToStringCall) : "";
                     // Single quotes in the service text are doubled before it is joined into the
                     // query text, so a name such as O'Neil stays inside its quoted literal.
-                    TBReader trItem = Functions.GetTBReader(PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1596000), matString, StringTable.StringTable.GetString2(1596102), matString, StringTable.StringTable.GetString2(1596118), matString, StringTable.StringTable.GetString2(1596136), matString, StringTable.StringTable.GetString2(1101064), serviceInfo.Replace("'", "''"), StringTable.StringTable.GetString2(1378) }, PrinterSetup.Default), DataAccessingType.Tx);
+                    TBReader trItem = Functions.GetTBReader(PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(1596000), matString, StringTable.StringTable.GetString2(1596102), matString, StringTable.StringTable.GetString2(1596118), matString, StringTable.StringTable.GetString2(1596136), matString, StringTable.StringTable.GetString2(1101064), serviceInfo.Replace("'", "''"), StringTable.StringTable.GetString2(1378) }, PrinterSetup.Concat), DataAccessingType.Tx);
                     // The four discount and amount fields are copied only when a row is found and
                     // its checked value is above zero. Otherwise the line keeps whatever those
                     // columns already held.
                     if (trItem.Read() && trItem.GetDouble(StringTable.StringTable.GetString2(12134)) > 0d)
                     {
                         BillGrid[StringTable.StringTable.GetString2(30314), row] =
-                            trItem.GetDouble(UploadLimiter.MergeText(StringTable.StringTable.GetString2(30314), matString, UploadLimiter.MergeSlot));
+                            trItem.GetDouble(UploadLimiter.MergeText(StringTable.StringTable.GetString2(30314), matString, UploadLimiter.Concat));
                         BillGrid[StringTable.StringTable.GetString2(30330), row] =
-                            trItem.GetDouble(UploadLimiter.MergeText(StringTable.StringTable.GetString2(30330), matString, UploadLimiter.MergeSlot));
+                            trItem.GetDouble(UploadLimiter.MergeText(StringTable.StringTable.GetString2(30330), matString, UploadLimiter.Concat));
                         BillGrid[StringTable.StringTable.GetString2(30344), row] =
-                            trItem.GetDouble(UploadLimiter.MergeText(StringTable.StringTable.GetString2(30344), matString, UploadLimiter.MergeSlot));
+                            trItem.GetDouble(UploadLimiter.MergeText(StringTable.StringTable.GetString2(30344), matString, UploadLimiter.Concat));
                         BillGrid[StringTable.StringTable.GetString2(30360), row] =
-                            trItem.GetDouble(UploadLimiter.MergeText(StringTable.StringTable.GetString2(30360), matString, UploadLimiter.MergeSlot));
+                            trItem.GetDouble(UploadLimiter.MergeText(StringTable.StringTable.GetString2(30360), matString, UploadLimiter.Concat));
                         // The row is recalculated after all four values are written, so the totals
                         // see them together rather than one at a time.
-                        XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30314), FieldHolder.ColumnSlot), SlotHolderA.Slot05), BillGrid);
+                        XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(30314), FieldHolder.Item), SlotHolderA.Tag), BillGrid);
                     }
                     // The price is always set from the lookup, even when the read above found no
                     // row, and the row is then recalculated from the price column.
                     BillGrid[StringTable.StringTable.GetString2(27558), row] = GetItemPrice(serviceInfo, ItemTypeCode);
-                    XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(27558), FieldHolder.ColumnSlot), SlotHolderA.Slot05), BillGrid);
+                    XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(27558), FieldHolder.Item), SlotHolderA.Tag), BillGrid);
                     // The pending discount rate, like the quantity, is consumed by the first line
                     // it fills and reset to zero.
                     if (discountRate > 0d)
                     {
                         BillGrid[StringTable.StringTable.GetString2(22354), row] = discountRate;
-                        XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(22354), FieldHolder.ColumnSlot), SlotHolderA.Slot05), BillGrid);
+                        XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(22354), FieldHolder.Item), SlotHolderA.Tag), BillGrid);
                         discountRate = 0d;
                     }
                     // The agent discount is not reset after use, so every line filled afterwards
@@ -82,7 +82,7 @@ namespace Dalratra.Forms.DataEntry.Service
                     if (agentDiscount > 0d)
                     {
                         BillGrid[StringTable.StringTable.GetString2(21970), row] = agentDiscount;
-                        XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(21970), FieldHolder.ColumnSlot), SlotHolderA.Slot05), BillGrid);
+                        XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(21970), FieldHolder.Item), SlotHolderA.Tag), BillGrid);
                     }
                 }
                 else
@@ -96,7 +96,7 @@ namespace Dalratra.Forms.DataEntry.Service
                     BillGrid[StringTable.StringTable.GetString2(22074), row] = 0;
                     BillGrid[StringTable.StringTable.GetString2(22044), row] = 0;
                     BillGrid[StringTable.StringTable.GetString2(22416), row] = 0;
-                    XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(27558), FieldHolder.ColumnSlot), SlotHolderA.Slot05), BillGrid);
+                    XtrGridTools.RecalcRow(row, (XtrColInformations)SlotHolderA.ReadCurrent(FieldHolder.GetColumn(UpsilonStateHolder.GetColumns(BillGrid, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(27558), FieldHolder.Item), SlotHolderA.Tag), BillGrid);
                     BillGrid[StringTable.StringTable.GetString2(22378), row] = 0;
                 }
             }
@@ -114,14 +114,14 @@ namespace Dalratra.Forms.DataEntry.Service
         /// </summary>
         void LoadBillData()
         {
-            billHeaderReader = Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(472682), TextSlotHolder.ToUpperText(this, TextSlotHolder.Slot03), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Settings);
+            billHeaderReader = Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(472682), TextSlotHolder.ToUpperText(this, TextSlotHolder.Slot03), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Settings);
             if (!billHeaderReader.Read()) MethodSlotHolder.Invoke(this, MethodSlotHolder.ClosePrice);
             else
             {
                 if (!Functions.NoText(billHeaderReader[StringTable.StringTable.GetString2(472762)]))
                 {
                     // Settings keys are quote-escaped before being embedded in the query text.
-                    BillReader = Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(23416), billHeaderReader.GetString(StringTable.StringTable.GetString2(472762)).Replace("'", "''"), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Settings);
+                    BillReader = Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(23416), billHeaderReader.GetString(StringTable.StringTable.GetString2(472762)).Replace("'", "''"), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Settings);
                     BillReader.Read();
                 }
                 else
@@ -132,33 +132,33 @@ namespace Dalratra.Forms.DataEntry.Service
                 // as it was.
                 if (!Functions.NoText(billHeaderReader[StringTable.StringTable.GetString2(472804)]))
                 {
-                    detailReader = Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(23416), billHeaderReader.GetString(StringTable.StringTable.GetString2(472804)).Replace("'", "''"), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Settings);
+                    detailReader = Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(23416), billHeaderReader.GetString(StringTable.StringTable.GetString2(472804)).Replace("'", "''"), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Settings);
                     detailReader.Read();
                 }
                 billStatus = Functions.CInt(BillReader[StringTable.StringTable.GetString2(24814)]);
-                CommandHolder.Execute(this, DatabaseValues.BillName(BillReader), CommandHolder.Epsilon);
+                CommandHolder.Execute(this, DatabaseValues.BillName(BillReader), CommandHolder.Text);
                 System.Data.DataRow dw;
-                System.Collections.IEnumerator en = SlotHolderAD.GetEnumerator2(SlotHolder02.GetRows(Functions.GetTable(StringTable.StringTable.GetString2(24292), DataAccessingType.Lookup), SlotHolder02.Slot1), SlotHolderAD.Slot04);
+                System.Collections.IEnumerator en = SlotHolderAD.GetEnumerator2(SlotHolder02.GetRows(Functions.GetTable(StringTable.StringTable.GetString2(24292), DataAccessingType.Lookup), SlotHolder02.Rows), SlotHolderAD.GetEnumerator);
                 // The enumerator is disposed in finally, so it is released even if adding a pay
                 // method throws part way through the list.
                 try
                 {
                     // The loop reads each row first and then adds its code and translated name to
                     // the pay method list. Nothing is added when the table is empty.
-                    for (; WorkbookHolder.MoveNext(en, WorkbookHolder.Beta); CmbPayMethod.AddItem(RhoTwoStateHolder.GetRowValue(dw, StringTable.StringTable.GetString2(5704), RhoTwoStateHolder.Instance02), Translator.Term(Functions.CString(RhoTwoStateHolder.GetRowValue(dw, StringTable.StringTable.GetString2(24382), RhoTwoStateHolder.Instance02)))))
-                        dw = (System.Data.DataRow)SlotHolderA.ReadCurrent(en, SlotHolderA.Slot01);
+                    for (; WorkbookHolder.MoveNext(en, WorkbookHolder.MoveNextCall); CmbPayMethod.AddItem(RhoTwoStateHolder.GetRowValue(dw, StringTable.StringTable.GetString2(5704), RhoTwoStateHolder.Item), Translator.Term(Functions.CString(RhoTwoStateHolder.GetRowValue(dw, StringTable.StringTable.GetString2(24382), RhoTwoStateHolder.Item)))))
+                        dw = (System.Data.DataRow)SlotHolderA.ReadCurrent(en, SlotHolderA.Current);
                 }
                 finally
                 {
                     System.IDisposable disposeable = en as System.IDisposable;
-                    if (disposeable != null) MethodSlotHolder.Invoke(disposeable, MethodSlotHolder.OpenPrice);
+                    if (disposeable != null) MethodSlotHolder.Invoke(disposeable, MethodSlotHolder.Dispose);
                 }
                 CmbPayMethod.DefaultValue = BillReader[StringTable.StringTable.GetString2(24400)];
                 QuickPrintReport = Functions.CString(BillReader[StringTable.StringTable.GetString2(22688)]);
                 // Quick print after save or post needs both a report name and its own flag above
                 // zero. An empty report name turns both off whatever the flags say.
-                QuickPrintAfterSave = ProductCategories.Compare(QuickPrintReport, ProductCategories.Produce) > 0 && Functions.CInt(BillReader[StringTable.StringTable.GetString2(23496)]) > 0;
-                QuickPrintAfterPost = ProductCategories.Compare(QuickPrintReport, ProductCategories.Produce) > 0 && Functions.CInt(BillReader[StringTable.StringTable.GetString2(23532)]) > 0;
+                QuickPrintAfterSave = ProductCategories.Compare(QuickPrintReport, ProductCategories.Length) > 0 && Functions.CInt(BillReader[StringTable.StringTable.GetString2(23496)]) > 0;
+                QuickPrintAfterPost = ProductCategories.Compare(QuickPrintReport, ProductCategories.Length) > 0 && Functions.CInt(BillReader[StringTable.StringTable.GetString2(23532)]) > 0;
                 AccountSearch.DefaultValue = Functions.CString(BillReader[StringTable.StringTable.GetString2(24432)]);
                 currencySearch.DefaultValue = Functions.CString(BillReader[StringTable.StringTable.GetString2(24466)]);
                 searchWarehouse.DefaultValue = Functions.CString(BillReader[StringTable.StringTable.GetString2(24494)]);
@@ -176,7 +176,7 @@ namespace Dalratra.Forms.DataEntry.Service
                 agentCode = Functions.CString(BillReader[StringTable.StringTable.GetString2(24718)]);
                 paymentButton.PrepareMe(actionButton, (Dalratra.Forms.InheritsDalratra.DataForm)this, NetTotal, Balance, (XtrDateControl)InDate);
                 balanceBarcodePrefix = DatabaseProperties.BalanceBarcodeStartWith;
-                if (ProductCategories.Compare(balanceBarcodePrefix, ProductCategories.Produce) > 0) balanceBarcodeProperties = DatabaseProperties.BalanceBarcodeProperties;
+                if (ProductCategories.Compare(balanceBarcodePrefix, ProductCategories.Length) > 0) balanceBarcodeProperties = DatabaseProperties.BalanceBarcodeProperties;
                 // The balance is read only when its controlling field has text. A positive balance
                 // then triggers the empty-state initialisation.
                 if (!Functions.NoText(BillReader[StringTable.StringTable.GetString2(24172)])) balance = Functions.CNumber(BillReader[StringTable.StringTable.GetString2(24234)]);
@@ -185,7 +185,7 @@ namespace Dalratra.Forms.DataEntry.Service
                 // the events fire.
                 DataUpdateSuccessfully += new System.EventHandler(OnPostClicked);
                 DataInsertedSuccessfully += new System.EventHandler(OnSaveClicked);
-                Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !SharedStateO.Evaluate(BillReader[StringTable.StringTable.GetString2(23154)], SharedStateO.EvaluateSlot), (Dalratra.Forms.InheritsDalratra.DataForm)this, securityCombo);
+                Dalratra.Controls.ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !SharedStateO.Evaluate(BillReader[StringTable.StringTable.GetString2(23154)], SharedStateO.ToBooleanOperation), (Dalratra.Forms.InheritsDalratra.DataForm)this, securityCombo);
                 SearchOnLoad = Functions.CBoolean(BillReader[StringTable.StringTable.GetString2(80492)]);
                 chequeFormCode = Functions.CString(BillReader[StringTable.StringTable.GetString2(24856)]);
                 isLocked = Functions.CBoolean(BillReader[StringTable.StringTable.GetString2(24890)]);
@@ -205,17 +205,17 @@ namespace Dalratra.Forms.DataEntry.Service
                 if (Functions.CInt(BillReader[StringTable.StringTable.GetString2(75256)]) < 0)
                 {
                     CmbPayMethod.DefaultValue = 1;
-                    SlotHolderV.Apply(CmbPayMethod, false, SlotHolderV.Slot18);
-                    SlotHolderV.Apply(ExchangeRate, false, SlotHolderV.Slot18);
+                    SlotHolderV.Apply(CmbPayMethod, false, SlotHolderV.Visible);
+                    SlotHolderV.Apply(ExchangeRate, false, SlotHolderV.Visible);
                     ExchangeRate.IsNeeded = false;
                     AccountSearch.IsNeeded = false;
-                    SlotHolderV.Apply(AccountSearch, false, SlotHolderV.Slot18);
+                    SlotHolderV.Apply(AccountSearch, false, SlotHolderV.Visible);
                     ItemSearch.IsNeeded = false;
-                    SlotHolderV.Apply(ItemSearch, false, SlotHolderV.Slot18);
+                    SlotHolderV.Apply(ItemSearch, false, SlotHolderV.Visible);
                     SrhAgAccount.IsNeeded = false;
-                    SlotHolderV.Apply(SrhAgAccount, false, SlotHolderV.Slot18);
-                    TauThreeStateHolder.Apply(currencySearch, ItemSelector.Select(ItemSearch, ItemSelector.SelectSlot), TauThreeStateHolder.Instance01);
-                    TauThreeStateHolder.Apply(searchWarehouse, ItemSelector.Select(CmbPayMethod, ItemSelector.SelectSlot), TauThreeStateHolder.Instance01);
+                    SlotHolderV.Apply(SrhAgAccount, false, SlotHolderV.Visible);
+                    TauThreeStateHolder.Apply(currencySearch, ItemSelector.Select(ItemSearch, ItemSelector.Location), TauThreeStateHolder.Location);
+                    TauThreeStateHolder.Apply(searchWarehouse, ItemSelector.Select(CmbPayMethod, ItemSelector.Location), TauThreeStateHolder.Location);
                     // The currency default is taken from the database after the controls are
                     // rebound, so it overrides the value set earlier from the bill settings.
                     currencySearch.DefaultValue = Functions.GetString(StringTable.StringTable.GetString2(1596154), DataAccessingType.Tx);

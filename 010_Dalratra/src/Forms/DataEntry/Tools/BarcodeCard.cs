@@ -159,8 +159,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             TBReader t;
             // The third dropdown is filled from a table only when the row's value matches this
             // flag. For every other value it stays empty.
-            if (ShapeLibrary.HasFlag(TextNormalizer.ToUpperText(TextNormalizer.ToUpperText(barcodeType, TextNormalizer.IgnoreCase), TextNormalizer.DefaultPrefix),
-                    StringLookup.StringPool.GetString2(1591116), ShapeLibrary.Circle))
+            if (ShapeLibrary.HasFlag(TextNormalizer.ToUpperText(TextNormalizer.ToUpperText(barcodeType, TextNormalizer.ToUpper), TextNormalizer.DefaultPrefix),
+                    StringLookup.StringPool.GetString2(1591116), ShapeLibrary.StartsWith))
             {
                 t = Functions.GetTBReader(StringLookup.StringPool.GetString2(1591136), DataAccessingType.Table);
                 while (t.Read())
@@ -207,7 +207,7 @@ namespace Dalratra.Forms.DataEntry.Tools
         private List<TowStringsValue> Getcombo(string Ref)
         {
             List<TowStringsValue> list = new List<TowStringsValue>();
-            string exSQL = TextNormalizer.ToUpperText(TextNormalizer.ToUpperText(Ref, TextNormalizer.DefaultPrefix), TextNormalizer.IgnoreCase);
+            string exSQL = TextNormalizer.ToUpperText(TextNormalizer.ToUpperText(Ref, TextNormalizer.DefaultPrefix), TextNormalizer.ToUpper);
             if (exSQL != null)
             {
                 if (exSQL == StringLookup.StringPool.GetString2(28184))
@@ -324,11 +324,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             XtrDtCode.CharsList = "";
             XtrDtCode.ClearOnNew = true;
-            PropertySetter.Apply(XtrDtCode, StringLookup.StringPool.GetString2(1591284), PropertySetter.LabelField);
+            PropertySetter.Apply(XtrDtCode, StringLookup.StringPool.GetString2(1591284), PropertySetter.Id);
             XtrDtCode.IsNeeded = true;
             XtrDtCode.IsUnique = true;
-            PropertySetter.Apply(XtrDtCode, StringLookup.StringPool.GetString2(32290), PropertySetter.ValidationField);
-            PropertySetter.Apply(XtrDtCode, StringLookup.StringPool.GetString2(19210), PropertySetter.HintField);
+            PropertySetter.Apply(XtrDtCode, StringLookup.StringPool.GetString2(32290), PropertySetter.KeyTip);
+            PropertySetter.Apply(XtrDtCode, StringLookup.StringPool.GetString2(19210), PropertySetter.LabelText);
             XtrDtCode.Location = new Point(10, 9);
             XtrDtCode.MaxLength = 256;
             XtrDtCode.Name = StringLookup.StringPool.GetString2(46938);
@@ -337,7 +337,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             XtrDtCode.SaveInField = StringLookup.StringPool.GetString2(7012);
             XtrDtCode.Size = new Size(319, 21);
             XtrDtCode.TabIndex = 4;
-            IntPropertySetter.Apply(XtrDtCode, 214, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(XtrDtCode, 214, IntPropertySetter.TextEditorWidth);
             XtrDtCode.ValueEquation = "";
             XtrDtCode.Word = StringLookup.StringPool.GetString2(19210);
             // 
@@ -345,11 +345,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             XtrDtName.CharsList = "";
             XtrDtName.ClearOnNew = true;
-            PropertySetter.Apply(XtrDtName, StringLookup.StringPool.GetString2(1591360), PropertySetter.LabelField);
+            PropertySetter.Apply(XtrDtName, StringLookup.StringPool.GetString2(1591360), PropertySetter.Id);
             XtrDtName.IsNeeded = false;
             XtrDtName.IsUnique = false;
-            PropertySetter.Apply(XtrDtName, StringLookup.StringPool.GetString2(32290), PropertySetter.ValidationField);
-            PropertySetter.Apply(XtrDtName, StringLookup.StringPool.GetString2(13206), PropertySetter.HintField);
+            PropertySetter.Apply(XtrDtName, StringLookup.StringPool.GetString2(32290), PropertySetter.KeyTip);
+            PropertySetter.Apply(XtrDtName, StringLookup.StringPool.GetString2(13206), PropertySetter.LabelText);
             XtrDtName.Location = new Point(10, 70);
             XtrDtName.MaxLength = 256;
             XtrDtName.Name = StringLookup.StringPool.GetString2(58958);
@@ -358,7 +358,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             XtrDtName.SaveInField = StringLookup.StringPool.GetString2(13206);
             XtrDtName.Size = new Size(737, 21);
             XtrDtName.TabIndex = 5;
-            IntPropertySetter.Apply(XtrDtName, 668, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(XtrDtName, 668, IntPropertySetter.TextEditorWidth);
             XtrDtName.ValueEquation = "";
             XtrDtName.Word = StringLookup.StringPool.GetString2(13206);
             // 
@@ -386,12 +386,12 @@ namespace Dalratra.Forms.DataEntry.Tools
             grdDetail.Name = StringLookup.StringPool.GetString2(3506);
             grdDetail.NeedToSetChange = true;
             BooleanPropertySetter.Apply(grdDetail, false, BooleanPropertySetter.Image);
-            BooleanPropertySetter.Apply(grdDetail, false, BooleanPropertySetter.Website);
+            BooleanPropertySetter.Apply(grdDetail, false, BooleanPropertySetter.ReadOnly);
             grdDetail.RecordGuideField = "";
             grdDetail.RowTextCol.CellStyle = iGcellStyleHeader;
             grdDetail.SaveinTable = StringLookup.StringPool.GetString2(1591436);
             grdDetail.SelectionMode = iGSelectionMode.MultiExtended;
-            BooleanPropertySetter.Apply(grdDetail, false, BooleanPropertySetter.Warranty);
+            BooleanPropertySetter.Apply(grdDetail, false, BooleanPropertySetter.ShowControlsInAllCells);
             grdDetail.ShowNumbers = true;
             grdDetail.Size = new Size(738, 162);
             grdDetail.TabIndex = 6;
@@ -406,7 +406,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // lblByCard
             // 
             lblByCard.Font = new Font(StringLookup.StringPool.GetString2(1246), 12F);
-            PropertySetter.Apply(lblByCard, StringLookup.StringPool.GetString2(1591452), PropertySetter.LabelField);
+            PropertySetter.Apply(lblByCard, StringLookup.StringPool.GetString2(1591452), PropertySetter.Id);
             lblByCard.Location = new Point(28, 103);
             lblByCard.Name = StringLookup.StringPool.GetString2(3590);
             lblByCard.Size = new Size(695, 21);
@@ -417,28 +417,28 @@ namespace Dalratra.Forms.DataEntry.Tools
             // ddlSecurityLevel
             // 
             ddlSecurityLevel.DrawMode = DrawMode.Normal;
-            BooleanPropertySetter.Apply(ddlSecurityLevel, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(ddlSecurityLevel, false, BooleanPropertySetter.Weight);
-            DataSourceSetter.Apply(ddlSecurityLevel, null, DataSourceSetter.Primary);
-            PropertySetter.Apply(ddlSecurityLevel, "", PropertySetter.EmptyField);
-            BooleanPropertySetter.Apply(ddlSecurityLevel, false, BooleanPropertySetter.Color);
-            PropertySetter.Apply(ddlSecurityLevel, StringLookup.StringPool.GetString2(322098), PropertySetter.LabelField);
+            BooleanPropertySetter.Apply(ddlSecurityLevel, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(ddlSecurityLevel, false, BooleanPropertySetter.Editable);
+            DataSourceSetter.Apply(ddlSecurityLevel, null, DataSourceSetter.FormatInfo);
+            PropertySetter.Apply(ddlSecurityLevel, "", PropertySetter.FormatString);
+            BooleanPropertySetter.Apply(ddlSecurityLevel, false, BooleanPropertySetter.FormattingEnabled);
+            PropertySetter.Apply(ddlSecurityLevel, StringLookup.StringPool.GetString2(322098), PropertySetter.Id);
             SlotHolderBB.Apply(ddlSecurityLevel, 23, SlotHolderBB.Slot08);
-            PropertySetter.Apply(ddlSecurityLevel, StringLookup.StringPool.GetString2(32290), PropertySetter.ValidationField);
-            PropertySetter.Apply(ddlSecurityLevel, StringLookup.StringPool.GetString2(19754), PropertySetter.HintField);
+            PropertySetter.Apply(ddlSecurityLevel, StringLookup.StringPool.GetString2(32290), PropertySetter.KeyTip);
+            PropertySetter.Apply(ddlSecurityLevel, StringLookup.StringPool.GetString2(19754), PropertySetter.LabelText);
             ddlSecurityLevel.Location = new Point(351, 9);
             ddlSecurityLevel.Name = StringLookup.StringPool.GetString2(31138);
             ddlSecurityLevel.Size = new Size(169, 21);
-            BooleanPropertySetter.Apply(ddlSecurityLevel, false, BooleanPropertySetter.Size);
+            BooleanPropertySetter.Apply(ddlSecurityLevel, false, BooleanPropertySetter.Sorted);
             ddlSecurityLevel.TabIndex = 11;
-            ReadOnlySetter.SetFlag(ddlSecurityLevel, false, ReadOnlySetter.OpenItem);
-            IntPropertySetter.Apply(ddlSecurityLevel, 87, IntPropertySetter.TabGroupField);
+            ReadOnlySetter.SetFlag(ddlSecurityLevel, false, ReadOnlySetter.TabStop);
+            IntPropertySetter.Apply(ddlSecurityLevel, 87, IntPropertySetter.TextEditorWidth);
             // 
             // ChkPrintPhoto
             // 
             ChkPrintPhoto.CommandKey = "";
             ChkPrintPhoto.DefaultValue = true;
-            PropertySetter.Apply(ChkPrintPhoto, StringLookup.StringPool.GetString2(1591528), PropertySetter.LabelField);
+            PropertySetter.Apply(ChkPrintPhoto, StringLookup.StringPool.GetString2(1591528), PropertySetter.Id);
             ChkPrintPhoto.Location = new Point(10, 38);
             ChkPrintPhoto.Name = StringLookup.StringPool.GetString2(1591604);
             ChkPrintPhoto.SaveInField = StringLookup.StringPool.GetString2(14038);
@@ -455,13 +455,13 @@ namespace Dalratra.Forms.DataEntry.Tools
             ddlBarcodeType.DefaultValue = null;
             ddlBarcodeType.DisplayMemberIsTerm = false;
             ddlBarcodeType.DrawMode = DrawMode.Normal;
-            BooleanPropertySetter.Apply(ddlBarcodeType, false, BooleanPropertySetter.Brand);
-            DataSourceSetter.Apply(ddlBarcodeType, null, DataSourceSetter.Primary);
-            PropertySetter.Apply(ddlBarcodeType, "", PropertySetter.EmptyField);
-            BooleanPropertySetter.Apply(ddlBarcodeType, false, BooleanPropertySetter.Color);
-            PropertySetter.Apply(ddlBarcodeType, StringLookup.StringPool.GetString2(1591692), PropertySetter.LabelField);
+            BooleanPropertySetter.Apply(ddlBarcodeType, false, BooleanPropertySetter.DroppedDown);
+            DataSourceSetter.Apply(ddlBarcodeType, null, DataSourceSetter.FormatInfo);
+            PropertySetter.Apply(ddlBarcodeType, "", PropertySetter.FormatString);
+            BooleanPropertySetter.Apply(ddlBarcodeType, false, BooleanPropertySetter.FormattingEnabled);
+            PropertySetter.Apply(ddlBarcodeType, StringLookup.StringPool.GetString2(1591692), PropertySetter.Id);
             ddlBarcodeType.IsNeeded = false;
-            PropertySetter.Apply(ddlBarcodeType, StringLookup.StringPool.GetString2(733292), PropertySetter.HintField);
+            PropertySetter.Apply(ddlBarcodeType, StringLookup.StringPool.GetString2(733292), PropertySetter.LabelText);
             ddlBarcodeType.Location = new Point(285, 38);
             ddlBarcodeType.Name = StringLookup.StringPool.GetString2(733318);
             ddlBarcodeType.OrderField = StringLookup.StringPool.GetString2(5704);
@@ -469,10 +469,10 @@ namespace Dalratra.Forms.DataEntry.Tools
             ddlBarcodeType.SaveInField = StringLookup.StringPool.GetString2(263280);
             ddlBarcodeType.SearchCondition = "";
             ddlBarcodeType.Size = new Size(234, 21);
-            BooleanPropertySetter.Apply(ddlBarcodeType, false, BooleanPropertySetter.Size);
+            BooleanPropertySetter.Apply(ddlBarcodeType, false, BooleanPropertySetter.Sorted);
             ddlBarcodeType.SourceStatement = "";
             ddlBarcodeType.TabIndex = 13;
-            IntPropertySetter.Apply(ddlBarcodeType, 215, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(ddlBarcodeType, 215, IntPropertySetter.TextEditorWidth);
             ddlBarcodeType.ValueMemberType = XtrValueMemberType.String;
             ddlBarcodeType.ValueType = XtrComboValueType.Text;
             ddlBarcodeType.Word = StringLookup.StringPool.GetString2(733292);

@@ -20,34 +20,34 @@ namespace Dalratra.Forms.DataEntry.Tools
             // Each combo is shown only for its own view-mode result (2 here, 1 below) and only
             // while the ExtraChoices entry fails the MoveNext test, so at most one of the two is
             // shown at a time.
-            SlotHolderV.Apply(SecondaryModeCombo, ProductCategories.Compare(ViewModeCombo, ProductCategories.Pharmacy) == 2 && ExtraChoices[StringLookup.StringPool.GetString2(649566)] != null && !WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Epsilon), SlotHolderV.Slot18);
-            SlotHolderV.Apply(DisplayCombo, ProductCategories.Compare(ViewModeCombo, ProductCategories.Pharmacy) == 1 && ExtraChoices[StringLookup.StringPool.GetString2(649566)] != null && !WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Epsilon), SlotHolderV.Slot18);
+            SlotHolderV.Apply(SecondaryModeCombo, ProductCategories.Compare(ViewModeCombo, ProductCategories.SelectedIndex) == 2 && ExtraChoices[StringLookup.StringPool.GetString2(649566)] != null && !WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Checked), SlotHolderV.Visible);
+            SlotHolderV.Apply(DisplayCombo, ProductCategories.Compare(ViewModeCombo, ProductCategories.SelectedIndex) == 1 && ExtraChoices[StringLookup.StringPool.GetString2(649566)] != null && !WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Checked), SlotHolderV.Visible);
 
             // Every choice that a mode can add is removed first when present, so switching modes
             // repeatedly rebuilds the lists instead of stacking duplicate entries.
-            if (GridLayout.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(63086), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(63086), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(11838), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(11838), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(235868), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(235868), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242868), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242868), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(284362), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(284362), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650352), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650352), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650374), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650374), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(253740), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(253740), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650396), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650396), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650420), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650420), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650444), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650444), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650468), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650468), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650492), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650492), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(243684), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(243684), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(22656), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(22656), MonsterRoster.Troll);
-            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242566), GridLayout.Toolbar) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242566), MonsterRoster.Troll);
+            if (GridLayout.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(63086), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(63086), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(11838), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(11838), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(235868), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(235868), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242868), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242868), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(284362), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(284362), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650352), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650352), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650374), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650374), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(253740), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(253740), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650396), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650396), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650420), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650420), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650444), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650444), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650468), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650468), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650492), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(650492), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(243684), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(243684), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(22656), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(22656), MonsterRoster.RemoveByKey);
+            if (GridLayout.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242566), GridLayout.IndexOfKey) > -1) MonsterRoster.Invoke(BondChoices.Items, StringLookup.StringPool.GetString2(242566), MonsterRoster.RemoveByKey);
             // LoadChoices lists this choice too, so only the copy a mode added after it is removed.
             ListViewItem[] ModeCopies = BondChoices.Items.Find(StringLookup.StringPool.GetString2(29764), false);
             if (ModeCopies.Length > 1) BondChoices.Items.Remove(ModeCopies[ModeCopies.Length - 1]);
 
             // Only result 3 gets the full set of bond choices. Result 4 gets a single one, and any
             // other result leaves the lists without these entries after the removals above.
-            if (ProductCategories.Compare(ViewModeCombo, ProductCategories.Pharmacy) == 3)
+            if (ProductCategories.Compare(ViewModeCombo, ProductCategories.SelectedIndex) == 3)
             {
                 // The third argument is the initial checked state: the first five entries start on
                 // and the rest start off.
@@ -69,7 +69,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                 // only while the mode is 3.
                 ExtraChoices.AddChoice(StringLookup.StringPool.GetString2(63086), StringLookup.StringPool.GetString2(650772), false);
             }
-            else if (ProductCategories.Compare(ViewModeCombo, ProductCategories.Pharmacy) == 4)
+            else if (ProductCategories.Compare(ViewModeCombo, ProductCategories.SelectedIndex) == 4)
             {
                 BondChoices.AddChoice(StringLookup.StringPool.GetString2(284362), StringLookup.StringPool.GetString2(252842), true);
             }
@@ -82,20 +82,20 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // The null check must stay before MoveNext, because the entry is looked up by key and
             // may not exist. The index test below 0 prevents adding the entry twice.
-            if (ProductCategories.Compare(ViewModeCombo, ProductCategories.Pharmacy) == 2 && ExtraChoices[StringLookup.StringPool.GetString2(649566)] != null && WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Epsilon) && GridLayout.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(22656), GridLayout.Toolbar) < 0)
+            if (ProductCategories.Compare(ViewModeCombo, ProductCategories.SelectedIndex) == 2 && ExtraChoices[StringLookup.StringPool.GetString2(649566)] != null && WorkbookHolder.MoveNext(ExtraChoices[StringLookup.StringPool.GetString2(649566)], WorkbookHolder.Checked) && GridLayout.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(22656), GridLayout.IndexOfKey) < 0)
             {
                 // The initial checked state comes from a stored value only when the comparison on
                 // CurrentGuide exceeds 5. Otherwise it defaults to checked.
                 ExtraChoices.AddChoice(StringLookup.StringPool.GetString2(22656), StringLookup.StringPool.GetString2(650800),
-                                      ProductCategories.Compare(CurrentGuide, ProductCategories.Produce) > 5
-                                          ? Dalratra.Classes.Functions.GetBoolean(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(650830), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Container)
+                                      ProductCategories.Compare(CurrentGuide, ProductCategories.Length) > 5
+                                          ? Dalratra.Classes.Functions.GetBoolean(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(650830), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Container)
                                           : true);
             }
-            else if (GridLayout.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(22656), GridLayout.Toolbar) > -1)
+            else if (GridLayout.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(22656), GridLayout.IndexOfKey) > -1)
             {
                 // When the conditions no longer hold, a previously added entry is taken out,
                 // keeping the list in step with the mode.
-                MonsterRoster.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(22656), MonsterRoster.Troll);
+                MonsterRoster.Invoke(ExtraChoices.Items, StringLookup.StringPool.GetString2(22656), MonsterRoster.RemoveByKey);
             }
         }
 
@@ -126,14 +126,14 @@ namespace Dalratra.Forms.DataEntry.Tools
             // on the stored state.
             completeTree.SaveData(CurrentGuide);
             Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods.SaveColumndValues(columnSettings, CurrentGuide);
-            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647480), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01));
+            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647480), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat));
         }
 
         private void OnRunClicked(object sender, System.EventArgs e)
         {
             // Runs the same statement as the end of a save, without saving tree or column settings
             // first.
-            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647480), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01));
+            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647480), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat));
         }
 
         private void CheckAllNodes()
@@ -142,8 +142,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             // visited.
             completeTree.InCheck = true;
             // Visits each top-level node and recurses through all descendants.
-            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(completeTree, StateHolder04.Value02), ProductCategories.Toys); i++)
-                ExpandNodeRecursive(StateHolder84.Invoke(StateHolder04.Invoke(completeTree, StateHolder04.Value02), i, StateHolder84.Value01));
+            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(completeTree, StateHolder04.Nodes), ProductCategories.Count); i++)
+                ExpandNodeRecursive(StateHolder84.Invoke(StateHolder04.Invoke(completeTree, StateHolder04.Nodes), i, StateHolder84.Item));
             completeTree.InCheck = false;
         }
 
@@ -151,17 +151,17 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // Every node is passed false, whatever its current state.
             MenuItems.Invoke(node, false, MenuItems.SearchItem);
-            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(node, StateHolder04.Value01), ProductCategories.Toys); i++)
-                ExpandNodeRecursive(StateHolder84.Invoke(StateHolder04.Invoke(node, StateHolder04.Value01), i, StateHolder84.Value01));
+            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(node, StateHolder04.Nodes), ProductCategories.Count); i++)
+                ExpandNodeRecursive(StateHolder84.Invoke(StateHolder04.Invoke(node, StateHolder04.Nodes), i, StateHolder84.Item));
         }
 
         private void OnRebuildClicked()
         {
             // The statement for the whole guide runs before any per-node statement, and
             // BuildNewBillsQry runs only after all nodes are processed.
-            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83136), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01));
-            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(completeTree, StateHolder04.Value02), ProductCategories.Toys); i++)
-                ProcessNodesRecursive(StateHolder84.Invoke(StateHolder04.Invoke(completeTree, StateHolder04.Value02), i, StateHolder84.Value01));
+            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83136), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat));
+            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(completeTree, StateHolder04.Nodes), ProductCategories.Count); i++)
+                ProcessNodesRecursive(StateHolder84.Invoke(StateHolder04.Invoke(completeTree, StateHolder04.Nodes), i, StateHolder84.Item));
             Dalratra.Classes.DatabaseVoids.BuildNewBillsQry(CurrentGuide);
         }
 
@@ -171,9 +171,9 @@ namespace Dalratra.Forms.DataEntry.Tools
             // into the children of nodes that fail it.
             if (WorkbookHolder.MoveNext(node, WorkbookHolder.Omicron))
                 Dalratra.Classes.Functions.ExcuteThis(
-                    PrinterSetup.Join(new string[]{StringLookup.StringPool.GetString2(83212), TagHolder.ToUpperText(node, TagHolder.Slot09), StringLookup.StringPool.GetString2(3056), CurrentGuide, StringLookup.StringPool.GetString2(2094)}, PrinterSetup.Default));
-            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(node, StateHolder04.Value01), ProductCategories.Toys); i++)
-                ProcessNodesRecursive(StateHolder84.Invoke(StateHolder04.Invoke(node, StateHolder04.Value01), i, StateHolder84.Value01));
+                    PrinterSetup.Join(new string[]{StringLookup.StringPool.GetString2(83212), TagHolder.ToUpperText(node, TagHolder.Slot09), StringLookup.StringPool.GetString2(3056), CurrentGuide, StringLookup.StringPool.GetString2(2094)}, PrinterSetup.Concat));
+            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(node, StateHolder04.Nodes), ProductCategories.Count); i++)
+                ProcessNodesRecursive(StateHolder84.Invoke(StateHolder04.Invoke(node, StateHolder04.Nodes), i, StateHolder84.Item));
         }
 
         private void LoadSearchData()
@@ -183,26 +183,26 @@ namespace Dalratra.Forms.DataEntry.Tools
             completeTree.InCheck = true;
             // The table is loaded once, and one DataView over it is shared by the whole recursion
             // rather than queried per node.
-            System.Data.DataTable table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83314), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Main);
+            System.Data.DataTable table = Dalratra.Classes.Functions.GetTable(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83314), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Main);
             System.Data.DataView view = new System.Data.DataView(table);
-            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(completeTree, StateHolder04.Value02), ProductCategories.Toys); i++)
-                FillNodeData(StateHolder84.Invoke(StateHolder04.Invoke(completeTree, StateHolder04.Value02), i, StateHolder84.Value01), table, view);
+            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(completeTree, StateHolder04.Nodes), ProductCategories.Count); i++)
+                FillNodeData(StateHolder84.Invoke(StateHolder04.Invoke(completeTree, StateHolder04.Nodes), i, StateHolder84.Item), table, view);
             completeTree.InCheck = false;
             // The search field is changed before its value is assigned from the container.
-            ProductFields.Invoke(searchData, true, ProductFields.Manufacturer);
-            searchData.Value = Dalratra.Classes.Functions.GetString(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83394), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Container);
+            ProductFields.Invoke(searchData, true, ProductFields.Enabled);
+            searchData.Value = Dalratra.Classes.Functions.GetString(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83394), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Container);
         }
 
         private void FillNodeData(System.Windows.Forms.TreeNode node, System.Data.DataTable table, System.Data.DataView view)
         {
             // The shared view's filter is replaced for each node, so the row count read next
             // reflects only that node's key.
-            CommandHolder.Invoke(view, InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83498), TagHolder.ToUpperText(node, TagHolder.Slot09), StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), CommandHolder.Member);
+            CommandHolder.Invoke(view, InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83498), TagHolder.ToUpperText(node, TagHolder.Slot09), StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat), CommandHolder.Member);
             // A node's flag is true only when its filtered view has at least one row; zero rows
             // sets it false.
-            MenuItems.Invoke(node, (ProductCategories.Compare(SlotHolder02.GetRows(SlotHolder06.Invoke(view, SlotHolder06.Slot1), SlotHolder02.Slot1), ProductCategories.Meat) > 0), MenuItems.SearchItem);
-            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(node, StateHolder04.Value01), ProductCategories.Toys); i++)
-                FillNodeData(StateHolder84.Invoke(StateHolder04.Invoke(node, StateHolder04.Value01), i, StateHolder84.Value01), table, view);
+            MenuItems.Invoke(node, (ProductCategories.Compare(SlotHolder02.GetRows(SlotHolder06.Invoke(view, SlotHolder06.Table), SlotHolder02.Rows), ProductCategories.Count) > 0), MenuItems.SearchItem);
+            for (int i = 0; i < ProductCategories.Compare(StateHolder04.Invoke(node, StateHolder04.Nodes), ProductCategories.Count); i++)
+                FillNodeData(StateHolder84.Invoke(StateHolder04.Invoke(node, StateHolder04.Nodes), i, StateHolder84.Item), table, view);
         }
 
         private void OnFormShown(object sender, System.EventArgs e)
@@ -230,7 +230,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             if (!Dalratra.Classes.Database.AdministrationsPropertis.ChangeAllowed(Dalratra.Classes.Database.AdministrationsType.BondsManagment, CurrentGuide, ViewModeCombo.SaveInField, ViewModeCombo.Value))
             {
                 // Closing is cancelled when the change is not allowed, which keeps the form open.
-                SlotHolderV.Apply(e, true, SlotHolderV.Slot08);
+                SlotHolderV.Apply(e, true, SlotHolderV.Cancel);
             }
         }
 

@@ -132,10 +132,10 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.BondCode.AutoSetButtonLeft = true;
             this.BondCode.ClearOnNew = true;
             this.BondCode.DefaultKey = "";
-            PropertySetter.Apply(this.BondCode, StringLookup.StringPool.GetString2(645562), PropertySetter.Theta);
+            PropertySetter.Apply(this.BondCode, StringLookup.StringPool.GetString2(645562), PropertySetter.Id);
             this.BondCode.IsNeeded = false;
-            PropertySetter.Apply(this.BondCode, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
-            PropertySetter.Apply(this.BondCode, StringLookup.StringPool.GetString2(645638), PropertySetter.Tau);
+            PropertySetter.Apply(this.BondCode, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
+            PropertySetter.Apply(this.BondCode, StringLookup.StringPool.GetString2(645638), PropertySetter.LabelText);
             this.BondCode.Location = new System.Drawing.Point(233, 344);
             this.BondCode.Name = StringLookup.StringPool.GetString2(61156);
             this.BondCode.OrderByColumn = "";
@@ -148,7 +148,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.BondCode.SearchSource = "";
             this.BondCode.Size = new System.Drawing.Size(302, 22);
             this.BondCode.TabIndex = 28;
-            IntPropertySetter.Apply(this.BondCode, 150, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.BondCode, 150, IntPropertySetter.TextEditorWidth);
             this.BondCode.Value = "";
             this.BondCode.Word = StringLookup.StringPool.GetString2(61116);
             // 
@@ -215,10 +215,10 @@ namespace Dalratra.Forms.DataEntry.Tools {
             | System.Windows.Forms.AnchorStyles.Right)));
             this.NumRyal.CaptionLenght = 18;
             this.NumRyal.CaptionWidth = 125;
-            PropertySetter.Apply(this.NumRyal, StringLookup.StringPool.GetString2(645822), PropertySetter.Theta);
+            PropertySetter.Apply(this.NumRyal, StringLookup.StringPool.GetString2(645822), PropertySetter.Id);
             this.NumRyal.IsNeeded = false;
             this.NumRyal.IsUnique = true;
-            PropertySetter.Apply(this.NumRyal, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.NumRyal, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.NumRyal.Location = new System.Drawing.Point(234, 68);
             this.NumRyal.MaxLength = 256;
             this.NumRyal.MinimumSize = new System.Drawing.Size(100, 21);
@@ -230,7 +230,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.NumRyal.Size = new System.Drawing.Size(428, 21);
             this.NumRyal.TabIndex = 1;
             this.NumRyal.Text = "NumRyal";
-            IntPropertySetter.Apply(this.NumRyal, 311, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.NumRyal, 311, IntPropertySetter.TextEditorWidth);
             this.NumRyal.Value = "NumRyal";
             this.NumRyal.Word = StringLookup.StringPool.GetString2(645898);
             // 
@@ -240,10 +240,10 @@ namespace Dalratra.Forms.DataEntry.Tools {
             | System.Windows.Forms.AnchorStyles.Right)));
             this.Number.CaptionLenght = 18;
             this.Number.CaptionWidth = 125;
-            PropertySetter.Apply(this.Number, StringLookup.StringPool.GetString2(645932), PropertySetter.Theta);
+            PropertySetter.Apply(this.Number, StringLookup.StringPool.GetString2(645932), PropertySetter.Id);
             this.Number.IsNeeded = true;
             this.Number.IsUnique = true;
-            PropertySetter.Apply(this.Number, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.Number, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.Number.Location = new System.Drawing.Point(234, 40);
             this.Number.MaxLength = 256;
             this.Number.MinimumSize = new System.Drawing.Size(100, 21);
@@ -255,7 +255,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.Number.Size = new System.Drawing.Size(428, 21);
             this.Number.TabIndex = 0;
             this.Number.Text = "Number";
-            IntPropertySetter.Apply(this.Number, 311, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.Number, 311, IntPropertySetter.TextEditorWidth);
             this.Number.Value = "Number";
             this.Number.Word = StringLookup.StringPool.GetString2(646008);
             // 
@@ -268,9 +268,9 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.Currency.AutoSetButtonLeft = true;
             this.Currency.ClearOnNew = true;
             this.Currency.DefaultKey = "";
-            PropertySetter.Apply(this.Currency, StringLookup.StringPool.GetString2(646030), PropertySetter.Theta);
+            PropertySetter.Apply(this.Currency, StringLookup.StringPool.GetString2(646030), PropertySetter.Id);
             this.Currency.IsNeeded = true;
-            PropertySetter.Apply(this.Currency, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.Currency, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.Currency.Location = new System.Drawing.Point(234, 150);
             this.Currency.MaxLength = 256;
             this.Currency.Name = "Currency";
@@ -285,7 +285,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
                 "n LIKE \'%@StringToSearch%\' ORDER BY";
             this.Currency.Size = new System.Drawing.Size(265, 21);
             this.Currency.TabIndex = 3;
-            IntPropertySetter.Apply(this.Currency, 161, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.Currency, 161, IntPropertySetter.TextEditorWidth);
             this.Currency.Value = "";
             this.Currency.Word = StringLookup.StringPool.GetString2(59092);
             // 
@@ -298,9 +298,9 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.Currency1.AutoSetButtonLeft = true;
             this.Currency1.ClearOnNew = true;
             this.Currency1.DefaultKey = "";
-            PropertySetter.Apply(this.Currency1, StringLookup.StringPool.GetString2(646106), PropertySetter.Theta);
+            PropertySetter.Apply(this.Currency1, StringLookup.StringPool.GetString2(646106), PropertySetter.Id);
             this.Currency1.IsNeeded = false;
-            PropertySetter.Apply(this.Currency1, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.Currency1, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.Currency1.Location = new System.Drawing.Point(234, 96);
             this.Currency1.MaxLength = 256;
             this.Currency1.Name = "Currency1";
@@ -315,7 +315,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
                 "En FROM BondMethods WHERE @Searchcolumn LIKE \'%@StringToSearch%\' ORDER BY";
             this.Currency1.Size = new System.Drawing.Size(428, 21);
             this.Currency1.TabIndex = 2;
-            IntPropertySetter.Apply(this.Currency1, 311, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.Currency1, 311, IntPropertySetter.TextEditorWidth);
             this.Currency1.Value = "";
             this.Currency1.Word = StringLookup.StringPool.GetString2(55058);
             // 
@@ -323,7 +323,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
             // 
             this.HasDues.CommandKey = "";
             this.HasDues.DefaultValue = false;
-            PropertySetter.Apply(this.HasDues, StringLookup.StringPool.GetString2(646214), PropertySetter.Theta);
+            PropertySetter.Apply(this.HasDues, StringLookup.StringPool.GetString2(646214), PropertySetter.Id);
             this.HasDues.Location = new System.Drawing.Point(233, 382);
             this.HasDues.Name = "HasDues";
             this.HasDues.SaveInField = "HasDues";
@@ -352,10 +352,10 @@ namespace Dalratra.Forms.DataEntry.Tools {
             // 
             this.TitleEn.CaptionLenght = 18;
             this.TitleEn.CaptionWidth = 125;
-            PropertySetter.Apply(this.TitleEn, StringLookup.StringPool.GetString2(646348), PropertySetter.Theta);
+            PropertySetter.Apply(this.TitleEn, StringLookup.StringPool.GetString2(646348), PropertySetter.Id);
             this.TitleEn.IsNeeded = false;
             this.TitleEn.IsUnique = false;
-            PropertySetter.Apply(this.TitleEn, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.TitleEn, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.TitleEn.Location = new System.Drawing.Point(25, 46);
             this.TitleEn.MaxLength = 256;
             this.TitleEn.MinimumSize = new System.Drawing.Size(100, 21);
@@ -367,7 +367,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.TitleEn.Size = new System.Drawing.Size(314, 21);
             this.TitleEn.TabIndex = 1;
             this.TitleEn.Text = "Body";
-            IntPropertySetter.Apply(this.TitleEn, 308, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.TitleEn, 308, IntPropertySetter.TextEditorWidth);
             this.TitleEn.Value = "Body";
             this.TitleEn.Word = StringLookup.StringPool.GetString2(12514);
             // 
@@ -375,10 +375,10 @@ namespace Dalratra.Forms.DataEntry.Tools {
             // 
             this.TitleAr.CaptionLenght = 18;
             this.TitleAr.CaptionWidth = 125;
-            PropertySetter.Apply(this.TitleAr, StringLookup.StringPool.GetString2(646460), PropertySetter.Theta);
+            PropertySetter.Apply(this.TitleAr, StringLookup.StringPool.GetString2(646460), PropertySetter.Id);
             this.TitleAr.IsNeeded = false;
             this.TitleAr.IsUnique = false;
-            PropertySetter.Apply(this.TitleAr, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.TitleAr, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.TitleAr.Location = new System.Drawing.Point(25, 16);
             this.TitleAr.MaxLength = 256;
             this.TitleAr.MinimumSize = new System.Drawing.Size(100, 21);
@@ -390,21 +390,21 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.TitleAr.Size = new System.Drawing.Size(314, 21);
             this.TitleAr.TabIndex = 0;
             this.TitleAr.Text = "Title";
-            IntPropertySetter.Apply(this.TitleAr, 308, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.TitleAr, 308, IntPropertySetter.TextEditorWidth);
             this.TitleAr.Value = "Title";
             this.TitleAr.Word = StringLookup.StringPool.GetString2(12478);
             // 
             // BondTypID
             // 
             this.BondTypID.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            BooleanPropertySetter.Apply(this.BondTypID, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(this.BondTypID, false, BooleanPropertySetter.Weight);
+            BooleanPropertySetter.Apply(this.BondTypID, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(this.BondTypID, false, BooleanPropertySetter.Editable);
             this.BondTypID.DataSource = null;
-            PropertySetter.Apply(this.BondTypID, "", PropertySetter.Lambda);
-            BooleanPropertySetter.Apply(this.BondTypID, false, BooleanPropertySetter.Color);
-            PropertySetter.Apply(this.BondTypID, StringLookup.StringPool.GetString2(646570), PropertySetter.Theta);
+            PropertySetter.Apply(this.BondTypID, "", PropertySetter.FormatString);
+            BooleanPropertySetter.Apply(this.BondTypID, false, BooleanPropertySetter.FormattingEnabled);
+            PropertySetter.Apply(this.BondTypID, StringLookup.StringPool.GetString2(646570), PropertySetter.Id);
             this.BondTypID.IsNeeded = false;
-            PropertySetter.Apply(this.BondTypID, StringLookup.StringPool.GetString2(50304), PropertySetter.Sigma);
+            PropertySetter.Apply(this.BondTypID, StringLookup.StringPool.GetString2(50304), PropertySetter.KeyTip);
             this.BondTypID.LoadFromTable = "";
             this.BondTypID.Location = new System.Drawing.Point(258, 177);
             this.BondTypID.MinimumSize = new System.Drawing.Size(150, 21);
@@ -414,7 +414,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.BondTypID.Sorted = false;
             this.BondTypID.TabIndex = 24;
             this.BondTypID.TermValueMember = "";
-            IntPropertySetter.Apply(this.BondTypID, 83, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.BondTypID, 83, IntPropertySetter.TextEditorWidth);
             this.BondTypID.ValueText = "";
             this.BondTypID.ValueType = Dalratra.Controls.EnterData.ComboValueType.ValueMember;
             this.BondTypID.Word = StringLookup.StringPool.GetString2(59450);
@@ -423,14 +423,14 @@ namespace Dalratra.Forms.DataEntry.Tools {
             // BondMethodID
             // 
             this.BondMethodID.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            BooleanPropertySetter.Apply(this.BondMethodID, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(this.BondMethodID, false, BooleanPropertySetter.Weight);
+            BooleanPropertySetter.Apply(this.BondMethodID, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(this.BondMethodID, false, BooleanPropertySetter.Editable);
             this.BondMethodID.DataSource = null;
-            PropertySetter.Apply(this.BondMethodID, "", PropertySetter.Lambda);
-            BooleanPropertySetter.Apply(this.BondMethodID, false, BooleanPropertySetter.Color);
-            PropertySetter.Apply(this.BondMethodID, StringLookup.StringPool.GetString2(646692), PropertySetter.Theta);
+            PropertySetter.Apply(this.BondMethodID, "", PropertySetter.FormatString);
+            BooleanPropertySetter.Apply(this.BondMethodID, false, BooleanPropertySetter.FormattingEnabled);
+            PropertySetter.Apply(this.BondMethodID, StringLookup.StringPool.GetString2(646692), PropertySetter.Id);
             this.BondMethodID.IsNeeded = true;
-            PropertySetter.Apply(this.BondMethodID, StringLookup.StringPool.GetString2(50304), PropertySetter.Sigma);
+            PropertySetter.Apply(this.BondMethodID, StringLookup.StringPool.GetString2(50304), PropertySetter.KeyTip);
             this.BondMethodID.LoadFromTable = "";
             this.BondMethodID.Location = new System.Drawing.Point(482, 177);
             this.BondMethodID.MinimumSize = new System.Drawing.Size(150, 21);
@@ -440,7 +440,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.BondMethodID.Sorted = false;
             this.BondMethodID.TabIndex = 35;
             this.BondMethodID.TermValueMember = "";
-            IntPropertySetter.Apply(this.BondMethodID, 98, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.BondMethodID, 98, IntPropertySetter.TextEditorWidth);
             this.BondMethodID.ValueText = "";
             this.BondMethodID.ValueType = Dalratra.Controls.EnterData.ComboValueType.ValueMember;
             this.BondMethodID.Visible = false;
@@ -455,9 +455,9 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.Branch.AutoSetButtonLeft = true;
             this.Branch.ClearOnNew = true;
             this.Branch.DefaultKey = "";
-            PropertySetter.Apply(this.Branch, StringLookup.StringPool.GetString2(646792), PropertySetter.Theta);
+            PropertySetter.Apply(this.Branch, StringLookup.StringPool.GetString2(646792), PropertySetter.Id);
             this.Branch.IsNeeded = false;
-            PropertySetter.Apply(this.Branch, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.Branch, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.Branch.Location = new System.Drawing.Point(234, 123);
             this.Branch.MaximumSize = new System.Drawing.Size(300, 21);
             this.Branch.MaxLength = 256;
@@ -473,7 +473,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
                 "En] FROM Branches WHERE @Searchcolumn LIKE \'%@StringToSearch%\'";
             this.Branch.Size = new System.Drawing.Size(300, 21);
             this.Branch.TabIndex = 36;
-            IntPropertySetter.Apply(this.Branch, 294, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.Branch, 294, IntPropertySetter.TextEditorWidth);
             this.Branch.Value = "";
             this.Branch.Word = StringLookup.StringPool.GetString2(54770);
             // 
@@ -484,9 +484,9 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.AccountCenter.AutoSetButtonLeft = true;
             this.AccountCenter.ClearOnNew = true;
             this.AccountCenter.DefaultKey = "";
-            PropertySetter.Apply(this.AccountCenter, StringLookup.StringPool.GetString2(646868), PropertySetter.Theta);
+            PropertySetter.Apply(this.AccountCenter, StringLookup.StringPool.GetString2(646868), PropertySetter.Id);
             this.AccountCenter.IsNeeded = false;
-            PropertySetter.Apply(this.AccountCenter, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.AccountCenter, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.AccountCenter.Location = new System.Drawing.Point(233, 318);
             this.AccountCenter.MaxLength = 256;
             this.AccountCenter.Name = "AccountCenter";
@@ -502,7 +502,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
                 "@intable(AccountCenters.AccountCenterID))";
             this.AccountCenter.Size = new System.Drawing.Size(302, 21);
             this.AccountCenter.TabIndex = 40;
-            IntPropertySetter.Apply(this.AccountCenter, 185, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.AccountCenter, 185, IntPropertySetter.TextEditorWidth);
             this.AccountCenter.Value = "";
             this.AccountCenter.Word = StringLookup.StringPool.GetString2(502394);
             // 
@@ -513,9 +513,9 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.CenterCost.AutoSetButtonLeft = true;
             this.CenterCost.ClearOnNew = true;
             this.CenterCost.DefaultKey = "";
-            PropertySetter.Apply(this.CenterCost, StringLookup.StringPool.GetString2(646994), PropertySetter.Theta);
+            PropertySetter.Apply(this.CenterCost, StringLookup.StringPool.GetString2(646994), PropertySetter.Id);
             this.CenterCost.IsNeeded = false;
-            PropertySetter.Apply(this.CenterCost, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.CenterCost, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.CenterCost.Location = new System.Drawing.Point(233, 290);
             this.CenterCost.MaxLength = 256;
             this.CenterCost.Name = "CenterCost";
@@ -531,7 +531,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
                 "@intable(AccountCenters.AccountCenterID))";
             this.CenterCost.Size = new System.Drawing.Size(302, 21);
             this.CenterCost.TabIndex = 41;
-            IntPropertySetter.Apply(this.CenterCost, 185, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.CenterCost, 185, IntPropertySetter.TextEditorWidth);
             this.CenterCost.Value = "";
             this.CenterCost.Word = StringLookup.StringPool.GetString2(502218);
             // 
@@ -542,9 +542,9 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.BondsTransferDepart.AutoSetButtonLeft = true;
             this.BondsTransferDepart.ClearOnNew = true;
             this.BondsTransferDepart.DefaultKey = "";
-            PropertySetter.Apply(this.BondsTransferDepart, StringLookup.StringPool.GetString2(647104), PropertySetter.Theta);
+            PropertySetter.Apply(this.BondsTransferDepart, StringLookup.StringPool.GetString2(647104), PropertySetter.Id);
             this.BondsTransferDepart.IsNeeded = false;
-            PropertySetter.Apply(this.BondsTransferDepart, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.BondsTransferDepart, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.BondsTransferDepart.Location = new System.Drawing.Point(233, 262);
             this.BondsTransferDepart.MaxLength = 256;
             this.BondsTransferDepart.Name = "BondsTransferDepart";
@@ -560,7 +560,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
                 "@intable(AccountCenters.AccountCenterID))";
             this.BondsTransferDepart.Size = new System.Drawing.Size(302, 21);
             this.BondsTransferDepart.TabIndex = 39;
-            IntPropertySetter.Apply(this.BondsTransferDepart, 185, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.BondsTransferDepart, 185, IntPropertySetter.TextEditorWidth);
             this.BondsTransferDepart.Value = "";
             this.BondsTransferDepart.Word = StringLookup.StringPool.GetString2(249654);
             // 
@@ -571,9 +571,9 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.ContraAccount.AutoSetButtonLeft = true;
             this.ContraAccount.ClearOnNew = true;
             this.ContraAccount.DefaultKey = "";
-            PropertySetter.Apply(this.ContraAccount, StringLookup.StringPool.GetString2(647214), PropertySetter.Theta);
+            PropertySetter.Apply(this.ContraAccount, StringLookup.StringPool.GetString2(647214), PropertySetter.Id);
             this.ContraAccount.IsNeeded = false;
-            PropertySetter.Apply(this.ContraAccount, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.ContraAccount, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.ContraAccount.Location = new System.Drawing.Point(233, 234);
             this.ContraAccount.MaxLength = 256;
             this.ContraAccount.Name = "ContraAccount";
@@ -589,7 +589,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
                 "@intable(AccountCenters.AccountCenterID))";
             this.ContraAccount.Size = new System.Drawing.Size(302, 21);
             this.ContraAccount.TabIndex = 37;
-            IntPropertySetter.Apply(this.ContraAccount, 185, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.ContraAccount, 185, IntPropertySetter.TextEditorWidth);
             this.ContraAccount.Value = "";
             this.ContraAccount.Word = StringLookup.StringPool.GetString2(139292);
             // 
@@ -600,9 +600,9 @@ namespace Dalratra.Forms.DataEntry.Tools {
             this.Account.AutoSetButtonLeft = true;
             this.Account.ClearOnNew = true;
             this.Account.DefaultKey = "";
-            PropertySetter.Apply(this.Account, StringLookup.StringPool.GetString2(647324), PropertySetter.Theta);
+            PropertySetter.Apply(this.Account, StringLookup.StringPool.GetString2(647324), PropertySetter.Id);
             this.Account.IsNeeded = false;
-            PropertySetter.Apply(this.Account, StringLookup.StringPool.GetString2(171806), PropertySetter.Sigma);
+            PropertySetter.Apply(this.Account, StringLookup.StringPool.GetString2(171806), PropertySetter.KeyTip);
             this.Account.Location = new System.Drawing.Point(233, 206);
             this.Account.MaxLength = 256;
             this.Account.Name = "Account";
@@ -618,7 +618,7 @@ namespace Dalratra.Forms.DataEntry.Tools {
                 "@intable(AccountCenters.AccountCenterID))";
             this.Account.Size = new System.Drawing.Size(302, 21);
             this.Account.TabIndex = 38;
-            IntPropertySetter.Apply(this.Account, 185, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(this.Account, 185, IntPropertySetter.TextEditorWidth);
             this.Account.Value = "";
             this.Account.Word = StringLookup.StringPool.GetString2(139220);
             // 

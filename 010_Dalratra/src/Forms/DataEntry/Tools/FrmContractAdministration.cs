@@ -121,11 +121,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             // TextField1
             // 
             this.TextField1.ClearOnNew = true;
-            PropertySetter.Apply(this.TextField1, StringLookup.StringPool.GetString2(1325274), PropertySetter.LabelField);
+            PropertySetter.Apply(this.TextField1, StringLookup.StringPool.GetString2(1325274), PropertySetter.Id);
             this.TextField1.IsNeeded = false;
             this.TextField1.IsUnique = false;
-            PropertySetter.Apply(this.TextField1, StringLookup.StringPool.GetString2(50304), PropertySetter.ValidationField);
-            PropertySetter.Apply(this.TextField1, StringLookup.StringPool.GetString2(112104), PropertySetter.HintField);
+            PropertySetter.Apply(this.TextField1, StringLookup.StringPool.GetString2(50304), PropertySetter.KeyTip);
+            PropertySetter.Apply(this.TextField1, StringLookup.StringPool.GetString2(112104), PropertySetter.LabelText);
             this.TextField1.Location = new System.Drawing.Point(230, 37);
             this.TextField1.MaxLength = 256;
             this.TextField1.Name = StringLookup.StringPool.GetString2(46938);
@@ -134,18 +134,18 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.TextField1.SaveInField = StringLookup.StringPool.GetString2(133820);
             this.TextField1.Size = new System.Drawing.Size(321, 21);
             this.TextField1.TabIndex = 13;
-            IntPropertySetter.Apply(this.TextField1, 228, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(this.TextField1, 228, IntPropertySetter.TextEditorWidth);
             this.TextField1.ValueEquation = "";
             this.TextField1.Word = StringLookup.StringPool.GetString2(112104);
             // 
             // TextField2
             // 
             this.TextField2.ClearOnNew = true;
-            PropertySetter.Apply(this.TextField2, StringLookup.StringPool.GetString2(1325350), PropertySetter.LabelField);
+            PropertySetter.Apply(this.TextField2, StringLookup.StringPool.GetString2(1325350), PropertySetter.Id);
             this.TextField2.IsNeeded = false;
             this.TextField2.IsUnique = false;
-            PropertySetter.Apply(this.TextField2, StringLookup.StringPool.GetString2(50304), PropertySetter.ValidationField);
-            PropertySetter.Apply(this.TextField2, StringLookup.StringPool.GetString2(19254), PropertySetter.HintField);
+            PropertySetter.Apply(this.TextField2, StringLookup.StringPool.GetString2(50304), PropertySetter.KeyTip);
+            PropertySetter.Apply(this.TextField2, StringLookup.StringPool.GetString2(19254), PropertySetter.LabelText);
             this.TextField2.Location = new System.Drawing.Point(230, 74);
             this.TextField2.MaxLength = 256;
             this.TextField2.Name = StringLookup.StringPool.GetString2(58958);
@@ -154,7 +154,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.TextField2.SaveInField = StringLookup.StringPool.GetString2(133788);
             this.TextField2.Size = new System.Drawing.Size(321, 21);
             this.TextField2.TabIndex = 14;
-            IntPropertySetter.Apply(this.TextField2, 228, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(this.TextField2, 228, IntPropertySetter.TextEditorWidth);
             this.TextField2.ValueEquation = "";
             this.TextField2.Word = StringLookup.StringPool.GetString2(19254);
             // 
@@ -162,11 +162,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             this.SearchCurrency.ClearOnNew = true;
             this.SearchCurrency.DefaultValue = "";
-            PropertySetter.Apply(this.SearchCurrency, StringLookup.StringPool.GetString2(1325426), PropertySetter.LabelField);
+            PropertySetter.Apply(this.SearchCurrency, StringLookup.StringPool.GetString2(1325426), PropertySetter.Id);
             this.SearchCurrency.IsNeeded = false;
             this.SearchCurrency.IsUnique = false;
-            PropertySetter.Apply(this.SearchCurrency, StringLookup.StringPool.GetString2(50304), PropertySetter.ValidationField);
-            PropertySetter.Apply(this.SearchCurrency, StringLookup.StringPool.GetString2(59092), PropertySetter.HintField);
+            PropertySetter.Apply(this.SearchCurrency, StringLookup.StringPool.GetString2(50304), PropertySetter.KeyTip);
+            PropertySetter.Apply(this.SearchCurrency, StringLookup.StringPool.GetString2(59092), PropertySetter.LabelText);
             this.SearchCurrency.Location = new System.Drawing.Point(230, 111);
             this.SearchCurrency.MaxLength = 256;
             this.SearchCurrency.Name = StringLookup.StringPool.GetString2(30880);
@@ -177,7 +177,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.SearchCurrency.Size = new System.Drawing.Size(278, 21);
             this.SearchCurrency.TabIndex = 15;
             this.SearchCurrency.Text = StringLookup.StringPool.GetString2(8186);
-            IntPropertySetter.Apply(this.SearchCurrency, 161, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(this.SearchCurrency, 161, IntPropertySetter.TextEditorWidth);
             this.SearchCurrency.Value = "";
             this.SearchCurrency.Word = StringLookup.StringPool.GetString2(59092);
             // 
@@ -185,11 +185,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             this.SearchAccount.ClearOnNew = true;
             this.SearchAccount.DefaultValue = "";
-            PropertySetter.Apply(this.SearchAccount, StringLookup.StringPool.GetString2(1325502), PropertySetter.LabelField);
+            PropertySetter.Apply(this.SearchAccount, StringLookup.StringPool.GetString2(1325502), PropertySetter.Id);
             this.SearchAccount.IsNeeded = true;
             this.SearchAccount.IsUnique = false;
-            PropertySetter.Apply(this.SearchAccount, StringLookup.StringPool.GetString2(50304), PropertySetter.ValidationField);
-            PropertySetter.Apply(this.SearchAccount, StringLookup.StringPool.GetString2(55058), PropertySetter.HintField);
+            PropertySetter.Apply(this.SearchAccount, StringLookup.StringPool.GetString2(50304), PropertySetter.KeyTip);
+            PropertySetter.Apply(this.SearchAccount, StringLookup.StringPool.GetString2(55058), PropertySetter.LabelText);
             this.SearchAccount.Location = new System.Drawing.Point(230, 153);
             this.SearchAccount.MaxLength = 256;
             this.SearchAccount.Name = StringLookup.StringPool.GetString2(55454);
@@ -200,7 +200,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.SearchAccount.Size = new System.Drawing.Size(278, 21);
             this.SearchAccount.TabIndex = 16;
             this.SearchAccount.Text = StringLookup.StringPool.GetString2(8186);
-            IntPropertySetter.Apply(this.SearchAccount, 161, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(this.SearchAccount, 161, IntPropertySetter.TextEditorWidth);
             this.SearchAccount.Value = "";
             this.SearchAccount.Word = StringLookup.StringPool.GetString2(55058);
             // 
@@ -211,15 +211,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.MoType.DefaultValue = null;
             this.MoType.DisplayMemberIsTerm = false;
             this.MoType.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            BooleanPropertySetter.Apply(this.MoType, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(this.MoType, false, BooleanPropertySetter.Weight);
-            DataSourceSetter.Apply(this.MoType, null, DataSourceSetter.Primary);
-            PropertySetter.Apply(this.MoType, "", PropertySetter.EmptyField);
-            BooleanPropertySetter.Apply(this.MoType, false, BooleanPropertySetter.Color);
-            PropertySetter.Apply(this.MoType, StringLookup.StringPool.GetString2(1325578), PropertySetter.LabelField);
+            BooleanPropertySetter.Apply(this.MoType, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(this.MoType, false, BooleanPropertySetter.Editable);
+            DataSourceSetter.Apply(this.MoType, null, DataSourceSetter.FormatInfo);
+            PropertySetter.Apply(this.MoType, "", PropertySetter.FormatString);
+            BooleanPropertySetter.Apply(this.MoType, false, BooleanPropertySetter.FormattingEnabled);
+            PropertySetter.Apply(this.MoType, StringLookup.StringPool.GetString2(1325578), PropertySetter.Id);
             this.MoType.IsNeeded = false;
-            PropertySetter.Apply(this.MoType, StringLookup.StringPool.GetString2(1325654), PropertySetter.ValidationField);
-            PropertySetter.Apply(this.MoType, StringLookup.StringPool.GetString2(6924), PropertySetter.HintField);
+            PropertySetter.Apply(this.MoType, StringLookup.StringPool.GetString2(1325654), PropertySetter.KeyTip);
+            PropertySetter.Apply(this.MoType, StringLookup.StringPool.GetString2(6924), PropertySetter.LabelText);
             this.MoType.Location = new System.Drawing.Point(248, 231);
             this.MoType.Name = StringLookup.StringPool.GetString2(59286);
             this.MoType.OrderField = StringLookup.StringPool.GetString2(5704);
@@ -230,7 +230,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.MoType.Sorted = false;
             this.MoType.SourceStatement = "";
             this.MoType.TabIndex = 17;
-            IntPropertySetter.Apply(this.MoType, 141, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(this.MoType, 141, IntPropertySetter.TextEditorWidth);
             this.MoType.ValueMemberType = XtrValueMemberType.String;
             this.MoType.ValueType = XtrComboValueType.ValueMember;
             this.MoType.Word = StringLookup.StringPool.GetString2(6924);
@@ -244,11 +244,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.NumberAmount.DefaultValue = 0d;
             this.NumberAmount.FormatCostom = StringLookup.StringPool.GetString2(30906);
             this.NumberAmount.FormatType = IFormatetype.Ammount;
-            PropertySetter.Apply(this.NumberAmount, StringLookup.StringPool.GetString2(1325702), PropertySetter.LabelField);
+            PropertySetter.Apply(this.NumberAmount, StringLookup.StringPool.GetString2(1325702), PropertySetter.Id);
             this.NumberAmount.IsNeeded = false;
             this.NumberAmount.IsUnique = false;
-            PropertySetter.Apply(this.NumberAmount, StringLookup.StringPool.GetString2(50304), PropertySetter.ValidationField);
-            PropertySetter.Apply(this.NumberAmount, StringLookup.StringPool.GetString2(917988), PropertySetter.HintField);
+            PropertySetter.Apply(this.NumberAmount, StringLookup.StringPool.GetString2(50304), PropertySetter.KeyTip);
+            PropertySetter.Apply(this.NumberAmount, StringLookup.StringPool.GetString2(917988), PropertySetter.LabelText);
             this.NumberAmount.Location = new System.Drawing.Point(230, 272);
             this.NumberAmount.MaxLength = 256;
             this.NumberAmount.Name = StringLookup.StringPool.GetString2(31452);
@@ -257,7 +257,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.NumberAmount.SaveInField = StringLookup.StringPool.GetString2(827458);
             this.NumberAmount.Size = new System.Drawing.Size(266, 21);
             this.NumberAmount.TabIndex = 18;
-            IntPropertySetter.Apply(this.NumberAmount, 161, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(this.NumberAmount, 161, IntPropertySetter.TextEditorWidth);
             this.NumberAmount.Value = 0d;
             this.NumberAmount.ValueEquation = "";
             this.NumberAmount.Word = StringLookup.StringPool.GetString2(917988);
@@ -266,11 +266,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             this.SearchBond.ClearOnNew = true;
             this.SearchBond.DefaultValue = "";
-            PropertySetter.Apply(this.SearchBond, StringLookup.StringPool.GetString2(1325778), PropertySetter.LabelField);
+            PropertySetter.Apply(this.SearchBond, StringLookup.StringPool.GetString2(1325778), PropertySetter.Id);
             this.SearchBond.IsNeeded = false;
             this.SearchBond.IsUnique = false;
-            PropertySetter.Apply(this.SearchBond, StringLookup.StringPool.GetString2(50304), PropertySetter.ValidationField);
-            PropertySetter.Apply(this.SearchBond, StringLookup.StringPool.GetString2(1325854), PropertySetter.HintField);
+            PropertySetter.Apply(this.SearchBond, StringLookup.StringPool.GetString2(50304), PropertySetter.KeyTip);
+            PropertySetter.Apply(this.SearchBond, StringLookup.StringPool.GetString2(1325854), PropertySetter.LabelText);
             this.SearchBond.Location = new System.Drawing.Point(230, 307);
             this.SearchBond.MaxLength = 256;
             this.SearchBond.Name = StringLookup.StringPool.GetString2(55598);
@@ -281,7 +281,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.SearchBond.Size = new System.Drawing.Size(278, 21);
             this.SearchBond.TabIndex = 15;
             this.SearchBond.Text = StringLookup.StringPool.GetString2(8186);
-            IntPropertySetter.Apply(this.SearchBond, 161, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(this.SearchBond, 161, IntPropertySetter.TextEditorWidth);
             this.SearchBond.Value = "";
             this.SearchBond.Word = StringLookup.StringPool.GetString2(1325854);
             // 
@@ -289,11 +289,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             this.SearchCostCenter.ClearOnNew = true;
             this.SearchCostCenter.DefaultValue = "";
-            PropertySetter.Apply(this.SearchCostCenter, StringLookup.StringPool.GetString2(1325888), PropertySetter.LabelField);
+            PropertySetter.Apply(this.SearchCostCenter, StringLookup.StringPool.GetString2(1325888), PropertySetter.Id);
             this.SearchCostCenter.IsNeeded = false;
             this.SearchCostCenter.IsUnique = false;
-            PropertySetter.Apply(this.SearchCostCenter, StringLookup.StringPool.GetString2(50304), PropertySetter.ValidationField);
-            PropertySetter.Apply(this.SearchCostCenter, StringLookup.StringPool.GetString2(54770), PropertySetter.HintField);
+            PropertySetter.Apply(this.SearchCostCenter, StringLookup.StringPool.GetString2(50304), PropertySetter.KeyTip);
+            PropertySetter.Apply(this.SearchCostCenter, StringLookup.StringPool.GetString2(54770), PropertySetter.LabelText);
             this.SearchCostCenter.Location = new System.Drawing.Point(230, 192);
             this.SearchCostCenter.MaxLength = 256;
             this.SearchCostCenter.Name = StringLookup.StringPool.GetString2(54888);
@@ -304,7 +304,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.SearchCostCenter.Size = new System.Drawing.Size(278, 21);
             this.SearchCostCenter.TabIndex = 19;
             this.SearchCostCenter.Text = StringLookup.StringPool.GetString2(8186);
-            IntPropertySetter.Apply(this.SearchCostCenter, 161, IntPropertySetter.TabGroupField);
+            IntPropertySetter.Apply(this.SearchCostCenter, 161, IntPropertySetter.TextEditorWidth);
             this.SearchCostCenter.Value = "";
             this.SearchCostCenter.Word = StringLookup.StringPool.GetString2(54770);
             // 

@@ -99,7 +99,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             SlotHolderAC.AddControl(this.grpReferenceNumbers, ColorResolver.LookupSetting(ColorResolver.AnchorValue), SlotHolderAC.Slot01);
             this.grpReferenceNumbers.Controls.Add(this.txtSecondaryReferenceNumber);
             this.grpReferenceNumbers.Controls.Add(this.txtPrimaryReferenceNumber);
-            ProductFields.Apply(this.grpReferenceNumbers, false, ProductFields.Manufacturer);
+            ProductFields.Apply(this.grpReferenceNumbers, false, ProductFields.Enabled);
             this.grpReferenceNumbers.Location = new System.Drawing.Point(215, 283);
             this.grpReferenceNumbers.Name = "grpReferenceNumbers";
             this.grpReferenceNumbers.ReplasmentLabel = "";
@@ -112,7 +112,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             this.txtSecondaryReferenceNumber.CaptionLenght = 18;
             this.txtSecondaryReferenceNumber.CaptionWidth = 125;
-            CommandHolder.Apply(this.txtSecondaryReferenceNumber, StringTable.StringTable.GetString2(1563820), CommandHolder.Theta);
+            CommandHolder.Apply(this.txtSecondaryReferenceNumber, StringTable.StringTable.GetString2(1563820), CommandHolder.Id);
             this.txtSecondaryReferenceNumber.IsNeeded = false;
             this.txtSecondaryReferenceNumber.IsUnique = false;
             this.txtSecondaryReferenceNumber.LabelKey = "-1";
@@ -126,7 +126,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtSecondaryReferenceNumber.Size = new System.Drawing.Size(252, 21);
             this.txtSecondaryReferenceNumber.TabIndex = 1;
             this.txtSecondaryReferenceNumber.Text = StringTable.StringTable.GetString2(112208);
-            GammaFourStateHolder.Apply(this.txtSecondaryReferenceNumber, 183, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.txtSecondaryReferenceNumber, 183, GammaFourStateHolder.TextEditorWidth);
             this.txtSecondaryReferenceNumber.Value = "-1";
             this.txtSecondaryReferenceNumber.Word = "-1";
             // 
@@ -134,7 +134,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             this.txtPrimaryReferenceNumber.CaptionLenght = 18;
             this.txtPrimaryReferenceNumber.CaptionWidth = 125;
-            CommandHolder.Apply(this.txtPrimaryReferenceNumber, StringTable.StringTable.GetString2(1563896), CommandHolder.Theta);
+            CommandHolder.Apply(this.txtPrimaryReferenceNumber, StringTable.StringTable.GetString2(1563896), CommandHolder.Id);
             this.txtPrimaryReferenceNumber.IsNeeded = false;
             this.txtPrimaryReferenceNumber.IsUnique = false;
             this.txtPrimaryReferenceNumber.LabelKey = "-1";
@@ -148,7 +148,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtPrimaryReferenceNumber.Size = new System.Drawing.Size(252, 21);
             this.txtPrimaryReferenceNumber.TabIndex = 0;
             this.txtPrimaryReferenceNumber.Text = StringTable.StringTable.GetString2(111996);
-            GammaFourStateHolder.Apply(this.txtPrimaryReferenceNumber, 183, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.txtPrimaryReferenceNumber, 183, GammaFourStateHolder.TextEditorWidth);
             this.txtPrimaryReferenceNumber.Value = "-1";
             this.txtPrimaryReferenceNumber.Word = "-1";
             // 
@@ -156,7 +156,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // 
             this.chkUseFullScale.CommandKey = "";
             this.chkUseFullScale.DefaultValue = false;
-            CommandHolder.Apply(this.chkUseFullScale, StringTable.StringTable.GetString2(1563972), CommandHolder.Theta);
+            CommandHolder.Apply(this.chkUseFullScale, StringTable.StringTable.GetString2(1563972), CommandHolder.Id);
             this.chkUseFullScale.Location = new System.Drawing.Point(215, 261);
             this.chkUseFullScale.Name = "chkUseFullScale";
             this.chkUseFullScale.SaveInField = "UseFullScale";
@@ -175,7 +175,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchAccount.AutoSetButtonLeft = true;
             this.srchAccount.ClearOnNew = true;
             this.srchAccount.DefaultKey = "";
-            CommandHolder.Apply(this.srchAccount, StringTable.StringTable.GetString2(1564048), CommandHolder.Theta);
+            CommandHolder.Apply(this.srchAccount, StringTable.StringTable.GetString2(1564048), CommandHolder.Id);
             this.srchAccount.IsNeeded = false;
             this.srchAccount.LabelKey = "-1251";
             this.srchAccount.Location = new System.Drawing.Point(274, 111);
@@ -190,7 +190,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchAccount.SearchSource = "Account";
             this.srchAccount.Size = new System.Drawing.Size(428, 21);
             this.srchAccount.TabIndex = 2;
-            GammaFourStateHolder.Apply(this.srchAccount, 311, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.srchAccount, 311, GammaFourStateHolder.TextEditorWidth);
             this.srchAccount.Value = "";
             this.srchAccount.Word = "AccountGUID";
             // 
@@ -203,7 +203,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchCurrency.AutoSetButtonLeft = true;
             this.srchCurrency.ClearOnNew = true;
             this.srchCurrency.DefaultKey = "";
-            CommandHolder.Apply(this.srchCurrency, StringTable.StringTable.GetString2(1564124), CommandHolder.Theta);
+            CommandHolder.Apply(this.srchCurrency, StringTable.StringTable.GetString2(1564124), CommandHolder.Id);
             this.srchCurrency.IsNeeded = true;
             this.srchCurrency.LabelKey = "-1251";
             this.srchCurrency.Location = new System.Drawing.Point(274, 204);
@@ -218,7 +218,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchCurrency.SearchSource = "Currency";
             this.srchCurrency.Size = new System.Drawing.Size(314, 21);
             this.srchCurrency.TabIndex = 5;
-            GammaFourStateHolder.Apply(this.srchCurrency, 161, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.srchCurrency, 161, GammaFourStateHolder.TextEditorWidth);
             this.srchCurrency.Value = "";
             this.srchCurrency.Word = "ByHandCurrencyName";
             // 
@@ -228,7 +228,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.txtMobileNumber.CaptionLenght = 18;
             this.txtMobileNumber.CaptionWidth = 125;
-            CommandHolder.Apply(this.txtMobileNumber, StringTable.StringTable.GetString2(1564200), CommandHolder.Theta);
+            CommandHolder.Apply(this.txtMobileNumber, StringTable.StringTable.GetString2(1564200), CommandHolder.Id);
             this.txtMobileNumber.IsNeeded = false;
             this.txtMobileNumber.IsUnique = true;
             this.txtMobileNumber.LabelKey = "-1";
@@ -242,7 +242,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtMobileNumber.Size = new System.Drawing.Size(428, 21);
             this.txtMobileNumber.TabIndex = 1;
             this.txtMobileNumber.Text = StringTable.StringTable.GetString2(156646);
-            GammaFourStateHolder.Apply(this.txtMobileNumber, 311, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.txtMobileNumber, 311, GammaFourStateHolder.TextEditorWidth);
             this.txtMobileNumber.Value = "-1";
             this.txtMobileNumber.Word = "rscMobileNumber";
             // 
@@ -252,7 +252,7 @@ namespace Dalratra.Forms.DataEntry.Tools
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.txtNumber.CaptionLenght = 18;
             this.txtNumber.CaptionWidth = 125;
-            CommandHolder.Apply(this.txtNumber, StringTable.StringTable.GetString2(1564276), CommandHolder.Theta);
+            CommandHolder.Apply(this.txtNumber, StringTable.StringTable.GetString2(1564276), CommandHolder.Id);
             this.txtNumber.IsNeeded = true;
             this.txtNumber.IsUnique = true;
             this.txtNumber.LabelKey = "-1";
@@ -266,7 +266,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtNumber.Size = new System.Drawing.Size(428, 21);
             this.txtNumber.TabIndex = 0;
             this.txtNumber.Text = StringTable.StringTable.GetString2(215796);
-            GammaFourStateHolder.Apply(this.txtNumber, 311, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.txtNumber, 311, GammaFourStateHolder.TextEditorWidth);
             this.txtNumber.Value = "-1";
             this.txtNumber.Word = "rscNumber";
             // 
@@ -350,7 +350,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchDefaultHand.AutoSetButtonLeft = true;
             this.srchDefaultHand.ClearOnNew = true;
             this.srchDefaultHand.DefaultKey = "";
-            CommandHolder.Apply(this.srchDefaultHand, StringTable.StringTable.GetString2(1564352), CommandHolder.Theta);
+            CommandHolder.Apply(this.srchDefaultHand, StringTable.StringTable.GetString2(1564352), CommandHolder.Id);
             this.srchDefaultHand.IsNeeded = false;
             this.srchDefaultHand.LabelKey = "-1251";
             this.srchDefaultHand.Location = new System.Drawing.Point(274, 173);
@@ -365,7 +365,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchDefaultHand.SearchSource = "Account";
             this.srchDefaultHand.Size = new System.Drawing.Size(428, 21);
             this.srchDefaultHand.TabIndex = 4;
-            GammaFourStateHolder.Apply(this.srchDefaultHand, 311, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.srchDefaultHand, 311, GammaFourStateHolder.TextEditorWidth);
             this.srchDefaultHand.Value = "";
             this.srchDefaultHand.Word = "rscDefaultHand";
             // 
@@ -378,7 +378,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchSaveAs.AutoSetButtonLeft = true;
             this.srchSaveAs.ClearOnNew = true;
             this.srchSaveAs.DefaultKey = "";
-            CommandHolder.Apply(this.srchSaveAs, StringTable.StringTable.GetString2(1564490), CommandHolder.Theta);
+            CommandHolder.Apply(this.srchSaveAs, StringTable.StringTable.GetString2(1564490), CommandHolder.Id);
             this.srchSaveAs.IsNeeded = false;
             this.srchSaveAs.LabelKey = "-1251";
             this.srchSaveAs.Location = new System.Drawing.Point(274, 142);
@@ -393,7 +393,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.srchSaveAs.SearchSource = "Account";
             this.srchSaveAs.Size = new System.Drawing.Size(428, 21);
             this.srchSaveAs.TabIndex = 3;
-            GammaFourStateHolder.Apply(this.srchSaveAs, 311, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.srchSaveAs, 311, GammaFourStateHolder.TextEditorWidth);
             this.srchSaveAs.Value = "";
             this.srchSaveAs.Word = "rscSaveAs";
             // 
@@ -405,7 +405,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.numCircleNumberCount.CaptionWidth = 125;
             this.numCircleNumberCount.ClearOnNew = false;
             this.numCircleNumberCount.Formatetype = IFormatetype.Custom;
-            CommandHolder.Apply(this.numCircleNumberCount, StringTable.StringTable.GetString2(1564606), CommandHolder.Theta);
+            CommandHolder.Apply(this.numCircleNumberCount, StringTable.StringTable.GetString2(1564606), CommandHolder.Id);
             this.numCircleNumberCount.IsNeeded = false;
             this.numCircleNumberCount.IsUnique = false;
             this.numCircleNumberCount.LabelKey = "-1";
@@ -423,7 +423,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.numCircleNumberCount.TabIndex = 33;
             this.numCircleNumberCount.Text = StringTable.StringTable.GetString2(1564708);
             this.numCircleNumberCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            GammaFourStateHolder.Apply(this.numCircleNumberCount, 158, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.numCircleNumberCount, 158, GammaFourStateHolder.TextEditorWidth);
             this.numCircleNumberCount.Value = "-1";
             this.numCircleNumberCount.Visible = false;
             this.numCircleNumberCount.Word = "";
@@ -431,12 +431,12 @@ namespace Dalratra.Forms.DataEntry.Tools
             // cmbDigitalMethod
             // 
             this.cmbDigitalMethod.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.cmbDigitalMethod, false, ProductFields.Brand);
-            ProductFields.Apply(this.cmbDigitalMethod, false, ProductFields.Weight);
+            ProductFields.Apply(this.cmbDigitalMethod, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.cmbDigitalMethod, false, ProductFields.Editable);
             this.cmbDigitalMethod.Font = null;
-            CommandHolder.Apply(this.cmbDigitalMethod, "", CommandHolder.Lambda);
+            CommandHolder.Apply(this.cmbDigitalMethod, "", CommandHolder.FormatString);
             this.cmbDigitalMethod.FormattingEnabled = false;
-            CommandHolder.Apply(this.cmbDigitalMethod, StringTable.StringTable.GetString2(1564720), CommandHolder.Theta);
+            CommandHolder.Apply(this.cmbDigitalMethod, StringTable.StringTable.GetString2(1564720), CommandHolder.Id);
             this.cmbDigitalMethod.IsNeeded = true;
             this.cmbDigitalMethod.LabelKey = "-1";
             this.cmbDigitalMethod.LoadFromTable = "";
@@ -448,7 +448,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cmbDigitalMethod.SortList = false;
             this.cmbDigitalMethod.TabIndex = 11;
             this.cmbDigitalMethod.TermValueMember = "";
-            GammaFourStateHolder.Apply(this.cmbDigitalMethod, 127, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.cmbDigitalMethod, 127, GammaFourStateHolder.TextEditorWidth);
             this.cmbDigitalMethod.ValueText = "";
             this.cmbDigitalMethod.ValueType = Dalratra.Controls.EnterData.ComboValueType.ValueMember;
             this.cmbDigitalMethod.Visible = false;
@@ -457,12 +457,12 @@ namespace Dalratra.Forms.DataEntry.Tools
             // cmbText4HC
             // 
             this.cmbText4HC.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.cmbText4HC, false, ProductFields.Brand);
-            ProductFields.Apply(this.cmbText4HC, false, ProductFields.Weight);
+            ProductFields.Apply(this.cmbText4HC, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.cmbText4HC, false, ProductFields.Editable);
             this.cmbText4HC.Font = null;
-            CommandHolder.Apply(this.cmbText4HC, "", CommandHolder.Lambda);
+            CommandHolder.Apply(this.cmbText4HC, "", CommandHolder.FormatString);
             this.cmbText4HC.FormattingEnabled = false;
-            CommandHolder.Apply(this.cmbText4HC, StringTable.StringTable.GetString2(1564796), CommandHolder.Theta);
+            CommandHolder.Apply(this.cmbText4HC, StringTable.StringTable.GetString2(1564796), CommandHolder.Id);
             this.cmbText4HC.IsNeeded = true;
             this.cmbText4HC.LabelKey = "-1";
             this.cmbText4HC.LoadFromTable = "";
@@ -474,7 +474,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cmbText4HC.SortList = false;
             this.cmbText4HC.TabIndex = 12;
             this.cmbText4HC.TermValueMember = "";
-            GammaFourStateHolder.Apply(this.cmbText4HC, 157, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.cmbText4HC, 157, GammaFourStateHolder.TextEditorWidth);
             this.cmbText4HC.ValueText = "";
             this.cmbText4HC.ValueType = Dalratra.Controls.EnterData.ComboValueType.ValueMember;
             this.cmbText4HC.Word = "rscSaveAs";
@@ -496,12 +496,12 @@ namespace Dalratra.Forms.DataEntry.Tools
             // cmbDefSelectAll
             // 
             this.cmbDefSelectAll.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.cmbDefSelectAll, false, ProductFields.Brand);
-            ProductFields.Apply(this.cmbDefSelectAll, false, ProductFields.Weight);
+            ProductFields.Apply(this.cmbDefSelectAll, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.cmbDefSelectAll, false, ProductFields.Editable);
             this.cmbDefSelectAll.Font = null;
-            CommandHolder.Apply(this.cmbDefSelectAll, "", CommandHolder.Lambda);
+            CommandHolder.Apply(this.cmbDefSelectAll, "", CommandHolder.FormatString);
             this.cmbDefSelectAll.FormattingEnabled = false;
-            CommandHolder.Apply(this.cmbDefSelectAll, StringTable.StringTable.GetString2(1564954), CommandHolder.Theta);
+            CommandHolder.Apply(this.cmbDefSelectAll, StringTable.StringTable.GetString2(1564954), CommandHolder.Id);
             this.cmbDefSelectAll.IsNeeded = true;
             this.cmbDefSelectAll.LabelKey = "-1";
             this.cmbDefSelectAll.LoadFromTable = "";
@@ -513,7 +513,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cmbDefSelectAll.SortList = false;
             this.cmbDefSelectAll.TabIndex = 13;
             this.cmbDefSelectAll.TermValueMember = "";
-            GammaFourStateHolder.Apply(this.cmbDefSelectAll, 161, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.cmbDefSelectAll, 161, GammaFourStateHolder.TextEditorWidth);
             this.cmbDefSelectAll.ValueText = "";
             this.cmbDefSelectAll.ValueType = Dalratra.Controls.EnterData.ComboValueType.ValueMember;
             this.cmbDefSelectAll.Word = "rscSaveAs";
@@ -521,12 +521,12 @@ namespace Dalratra.Forms.DataEntry.Tools
             // cmbDefSignAll
             // 
             this.cmbDefSignAll.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.cmbDefSignAll, false, ProductFields.Brand);
-            ProductFields.Apply(this.cmbDefSignAll, false, ProductFields.Weight);
+            ProductFields.Apply(this.cmbDefSignAll, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.cmbDefSignAll, false, ProductFields.Editable);
             this.cmbDefSignAll.Font = null;
-            CommandHolder.Apply(this.cmbDefSignAll, "", CommandHolder.Lambda);
+            CommandHolder.Apply(this.cmbDefSignAll, "", CommandHolder.FormatString);
             this.cmbDefSignAll.FormattingEnabled = false;
-            CommandHolder.Apply(this.cmbDefSignAll, StringTable.StringTable.GetString2(1565052), CommandHolder.Theta);
+            CommandHolder.Apply(this.cmbDefSignAll, StringTable.StringTable.GetString2(1565052), CommandHolder.Id);
             this.cmbDefSignAll.IsNeeded = true;
             this.cmbDefSignAll.LabelKey = "-1";
             this.cmbDefSignAll.LoadFromTable = "";
@@ -538,7 +538,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cmbDefSignAll.SortList = false;
             this.cmbDefSignAll.TabIndex = 13;
             this.cmbDefSignAll.TermValueMember = "";
-            GammaFourStateHolder.Apply(this.cmbDefSignAll, 161, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.cmbDefSignAll, 161, GammaFourStateHolder.TextEditorWidth);
             this.cmbDefSignAll.ValueText = "";
             this.cmbDefSignAll.ValueType = Dalratra.Controls.EnterData.ComboValueType.ValueMember;
             this.cmbDefSignAll.Word = "rscSaveAs";

@@ -20,18 +20,18 @@ namespace Dalratra.Forms.DataEntry.Tools
             BeforeDataUpdate += FrmNotePaperAdministration_CheckBeforeUpdate;
 
             // The two handlers mirror each other. When one account's upper-cased value compares
-            // equal to ProductCategories.Produce, it takes the other account's value.
+            // equal to ProductCategories.Length, it takes the other account's value.
             StateHolder31.Attach(srchDefaultHand, new EventHandler(cat_SafetyRules), StateHolder31.Value04);
             StateHolder31.Attach(srchSaveAs, new EventHandler(cat_SaveAs), StateHolder31.Value04);
         }
         void cat_SaveAs(object c, EventArgs e)
         {
-            if (ProductCategories.Compare(TextConverter.ToUpperText(srchSaveAs.Value, TextConverter.Slot11), ProductCategories.Produce) == 0)
+            if (ProductCategories.Compare(TextConverter.ToUpperText(srchSaveAs.Value, TextConverter.Slot11), ProductCategories.Length) == 0)
                 srchSaveAs.Value = srchDefaultHand.Value;
         }
         void cat_SafetyRules(object c, EventArgs e)
         {
-            if (ProductCategories.Compare(TextConverter.ToUpperText(srchDefaultHand.Value, TextConverter.Slot11), ProductCategories.Produce) == 0)
+            if (ProductCategories.Compare(TextConverter.ToUpperText(srchDefaultHand.Value, TextConverter.Slot11), ProductCategories.Length) == 0)
                 srchDefaultHand.Value = srchSaveAs.Value;
         }
         private void chkOnly_ItemChecked(object sender, ItemCheckedEventArgs e)
@@ -44,14 +44,14 @@ namespace Dalratra.Forms.DataEntry.Tools
                 // Ordinal match against the same key that
                 // FrmNotePaperAdministration_CheckBeforeUpdate reads. Ticking that item drives
                 // cmbDigitalMethod, which the designer keeps hidden.
-                if (StringMatcher.MatchesText(text, StringTable.StringTable.GetString2(646672), StringMatcher.Ordinal))
-                    SlotHolderV.Apply(cmbDigitalMethod, WorkbookHolder.MoveNext(CheckedItemReader.GetItem(e, CheckedItemReader.ItemProperty), WorkbookHolder.Epsilon), SlotHolderV.Slot18);
+                if (StringMatcher.MatchesText(text, StringTable.StringTable.GetString2(646672), StringMatcher.EqualsOperation))
+                    SlotHolderV.Apply(cmbDigitalMethod, WorkbookHolder.MoveNext(CheckedItemReader.GetItem(e, CheckedItemReader.ItemProperty), WorkbookHolder.Checked), SlotHolderV.Visible);
             }
             // IsNeeded is recomputed on every check change. Each account becomes required only
             // while the item checked by default at line 92 is on and that account's own item,
             // unchecked by default, is off.
-            srchSaveAs.IsNeeded = WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(437990)], WorkbookHolder.Epsilon) && !WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(649282)], WorkbookHolder.Epsilon);
-            srchDefaultHand.IsNeeded = WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(437990)], WorkbookHolder.Epsilon) && !WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(1563170)], WorkbookHolder.Epsilon);
+            srchSaveAs.IsNeeded = WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(437990)], WorkbookHolder.Checked) && !WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(649282)], WorkbookHolder.Checked);
+            srchDefaultHand.IsNeeded = WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(437990)], WorkbookHolder.Checked) && !WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(1563170)], WorkbookHolder.Checked);
         }
 
         /// <summary>
@@ -62,18 +62,18 @@ namespace Dalratra.Forms.DataEntry.Tools
         /// </summary>
         private void FrmNotePaperAdministration_CheckBeforeUpdate(object c, System.ComponentModel.CancelEventArgs e)
         {
-            if (Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(647698), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), Dalratra.Classes.DataAccessingType.DirectAccess) != SlotHolderBA.ToNumber(WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(646672)], WorkbookHolder.Epsilon), SlotHolderBA.Primary))
+            if (Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(647698), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), Dalratra.Classes.DataAccessingType.DirectAccess) != SlotHolderBA.ToNumber(WorkbookHolder.MoveNext(chkOnly[StringTable.StringTable.GetString2(646672)], WorkbookHolder.Checked), SlotHolderBA.ToDouble))
             {
-                if (Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(647792), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), Dalratra.Classes.DataAccessingType.DirectAccess) > 0)
+                if (Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(647792), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), Dalratra.Classes.DataAccessingType.DirectAccess) > 0)
                 {
                     Dalratra.Classes.Functions.MsgBox(StringTable.StringTable.GetString2(647886));
                     // Both refusals show the same message.
-                    SlotHolderV.Apply(e, true, SlotHolderV.Slot08);
+                    SlotHolderV.Apply(e, true, SlotHolderV.Cancel);
                 }
-                else if (Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1563228), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), Dalratra.Classes.DataAccessingType.DirectAccess) > 0)
+                else if (Dalratra.Classes.Functions.GetNumber(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(1563228), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), Dalratra.Classes.DataAccessingType.DirectAccess) > 0)
                 {
                     Dalratra.Classes.Functions.MsgBox(StringTable.StringTable.GetString2(647886));
-                    SlotHolderV.Apply(e, true, SlotHolderV.Slot08);
+                    SlotHolderV.Apply(e, true, SlotHolderV.Cancel);
                 }
             }
         }
@@ -118,7 +118,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             chkOnly.AddChoice(StringTable.StringTable.GetString2(81352), StringTable.StringTable.GetString2(650034), true);
             chkOnly.AddChoice(StringTable.StringTable.GetString2(25610), StringTable.StringTable.GetString2(82266), false);
 
-            StateHolder92.Apply(DrawerOptions.GetColumn(chkOnly.MyView.Columns, 0, DrawerOptions.Default), ProductCategories.Compare(this, ProductCategories.OwnerValue), StateHolder92.Value16);
+            StateHolder92.Apply(DrawerOptions.GetColumn(chkOnly.MyView.Columns, 0, DrawerOptions.Item), ProductCategories.Compare(this, ProductCategories.OwnerValue), StateHolder92.Width);
 
             DataTable digitalMethods = new DataTable();
             // Every combo table uses the same key column (int) and text column. These are the
@@ -127,9 +127,9 @@ namespace Dalratra.Forms.DataEntry.Tools
             digitalMethods.Columns.Add(StringTable.StringTable.GetString2(174788), typeof(string));
             digitalMethods.Rows.Add(0, Translator.Term(StringTable.StringTable.GetString2(22756)));
             digitalMethods.Rows.Add(1, Translator.Term(StringTable.StringTable.GetString2(511774)));
-            ComboSourceBinder.SetCellValue2(cmbDigitalMethod, digitalMethods, ComboSourceBinder.ShowHints);
-            CommandHolder.Apply(cmbDigitalMethod, StringTable.StringTable.GetString2(5704), CommandHolder.Omicron);
-            CommandHolder.Apply(cmbDigitalMethod, StringTable.StringTable.GetString2(174788), CommandHolder.Pi);
+            ComboSourceBinder.SetCellValue2(cmbDigitalMethod, digitalMethods, ComboSourceBinder.DataSource);
+            CommandHolder.Apply(cmbDigitalMethod, StringTable.StringTable.GetString2(5704), CommandHolder.ValueMember);
+            CommandHolder.Apply(cmbDigitalMethod, StringTable.StringTable.GetString2(174788), CommandHolder.DisplayMember);
             srchCurrency.DefaultKey = DatabaseProperties.DefaultCurrency;
             // This is attached only after all choices exist, so adding the defaults above never
             // runs chkOnly_ItemChecked. Both accounts keep the designer's IsNeeded = false until
@@ -142,9 +142,9 @@ namespace Dalratra.Forms.DataEntry.Tools
             printOptions.Rows.Add(0, Translator.Term(StringTable.StringTable.GetString2(12122)));
             printOptions.Rows.Add(1, Translator.Term(StringTable.StringTable.GetString2(1563738)));
             printOptions.Rows.Add(2, Translator.Term(StringTable.StringTable.GetString2(1563762)));
-            ComboSourceBinder.SetCellValue2(cmbText4HC, printOptions, ComboSourceBinder.ShowHints);
-            CommandHolder.Apply(cmbText4HC, StringTable.StringTable.GetString2(5704), CommandHolder.Omicron);
-            CommandHolder.Apply(cmbText4HC, StringTable.StringTable.GetString2(174788), CommandHolder.Pi);
+            ComboSourceBinder.SetCellValue2(cmbText4HC, printOptions, ComboSourceBinder.DataSource);
+            CommandHolder.Apply(cmbText4HC, StringTable.StringTable.GetString2(5704), CommandHolder.ValueMember);
+            CommandHolder.Apply(cmbText4HC, StringTable.StringTable.GetString2(174788), CommandHolder.DisplayMember);
             // grpPrinter starts hidden in the designer and becomes visible only through this
             // handler.
             SlotHolderAM.AttachHandler(cmbText4HC, new EventHandler(cmbText4HC_Changed), SlotHolderAM.Slot09);
@@ -154,17 +154,17 @@ namespace Dalratra.Forms.DataEntry.Tools
             defaultOptions.Columns.Add(StringTable.StringTable.GetString2(174788), typeof(string));
             defaultOptions.Rows.Add(0, Translator.Term(StringTable.StringTable.GetString2(1563792)));
             defaultOptions.Rows.Add(1, Translator.Term(StringTable.StringTable.GetString2(253608)));
-            ComboSourceBinder.SetCellValue2(cmbDefSignAll, defaultOptions, ComboSourceBinder.ShowHints);
-            ComboSourceBinder.SetCellValue2(cmbDefSelectAll, SlotHolder06.GetTable2(defaultOptions, SlotHolder06.Slot5), ComboSourceBinder.ShowHints);
-            CommandHolder.Apply(cmbDefSignAll, StringTable.StringTable.GetString2(5704), CommandHolder.Omicron);
-            CommandHolder.Apply(cmbDefSelectAll, StringTable.StringTable.GetString2(5704), CommandHolder.Omicron);
-            CommandHolder.Apply(cmbDefSignAll, StringTable.StringTable.GetString2(174788), CommandHolder.Pi);
-            CommandHolder.Apply(cmbDefSelectAll, StringTable.StringTable.GetString2(174788), CommandHolder.Pi);
+            ComboSourceBinder.SetCellValue2(cmbDefSignAll, defaultOptions, ComboSourceBinder.DataSource);
+            ComboSourceBinder.SetCellValue2(cmbDefSelectAll, SlotHolder06.GetTable2(defaultOptions, SlotHolder06.Slot5), ComboSourceBinder.DataSource);
+            CommandHolder.Apply(cmbDefSignAll, StringTable.StringTable.GetString2(5704), CommandHolder.ValueMember);
+            CommandHolder.Apply(cmbDefSelectAll, StringTable.StringTable.GetString2(5704), CommandHolder.ValueMember);
+            CommandHolder.Apply(cmbDefSignAll, StringTable.StringTable.GetString2(174788), CommandHolder.DisplayMember);
+            CommandHolder.Apply(cmbDefSelectAll, StringTable.StringTable.GetString2(174788), CommandHolder.DisplayMember);
         }
 
         private void cmbText4HC_Changed(object sender, EventArgs e)
         {
-            grpPrinter.Visible = ProductCategories.Compare(cmbText4HC, ProductCategories.Pharmacy) > 0;
+            grpPrinter.Visible = ProductCategories.Compare(cmbText4HC, ProductCategories.SelectedIndex) > 0;
         }
 
         private void FrmNotePaperAdministration_FormLoaded(object sender, EventArgs e)

@@ -95,8 +95,8 @@ namespace Dalratra.Forms.DataEntry.Tools
                         tbrGroups.GetString(StringLookup.StringPool.GetString2(7012))), (System.Drawing.Image)null);
 
             cmbGroup.SelectedIndex = cbxLanguage.SelectedIndex = 0;
-            BooleanPropertySetter.Apply(cbxLanguage, false, BooleanPropertySetter.Weight);
-            BooleanPropertySetter.Apply(cmbGroup, false, BooleanPropertySetter.Weight);
+            BooleanPropertySetter.Apply(cbxLanguage, false, BooleanPropertySetter.Editable);
+            BooleanPropertySetter.Apply(cmbGroup, false, BooleanPropertySetter.Editable);
             //======>Eevents
             AfterRecordLoad += new EventHandler(FrmUsersAdministration_AfterRecordLoad);
             DataRecordNew += new EventHandler(FrmUsersAdministration_DataRecordNew);
@@ -275,14 +275,14 @@ namespace Dalratra.Forms.DataEntry.Tools
             // txtAgent
             // 
             this.txtAgent.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            BooleanPropertySetter.Apply(this.txtAgent, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(this.txtAgent, false, BooleanPropertySetter.Weight);
+            BooleanPropertySetter.Apply(this.txtAgent, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(this.txtAgent, false, BooleanPropertySetter.Editable);
             this.txtAgent.FormatInfo = null;
             this.txtAgent.FormatString = "";
             this.txtAgent.FormattingEnabled = false;
             this.txtAgent.Id = StringLookup.StringPool.GetString2(84400);
             this.txtAgent.ItemHeight = 23;
-            PropertySetter.Apply(this.txtAgent, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtAgent, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtAgent.LabelText = StringLookup.StringPool.GetString2(19754);
             this.txtAgent.Location = new System.Drawing.Point(10, 10);
             this.txtAgent.Name = StringLookup.StringPool.GetString2(31138);
@@ -314,7 +314,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtMail.Id = StringLookup.StringPool.GetString2(84552);
             this.txtMail.IsNeeded = true;
             this.txtMail.IsUnique = true;
-            PropertySetter.Apply(this.txtMail, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtMail, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtMail.LabelText = "E-Mail";
             this.txtMail.Location = new System.Drawing.Point(10, 72);
             this.txtMail.MaxLength = 256;
@@ -335,14 +335,14 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cmbGroup.DefaultValue = null;
             this.cmbGroup.DisplayMemberIsTerm = false;
             this.cmbGroup.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            BooleanPropertySetter.Apply(this.cmbGroup, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(this.cmbGroup, false, BooleanPropertySetter.Weight);
+            BooleanPropertySetter.Apply(this.cmbGroup, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(this.cmbGroup, false, BooleanPropertySetter.Editable);
             this.cmbGroup.FormatInfo = null;
             this.cmbGroup.FormatString = "";
             this.cmbGroup.FormattingEnabled = false;
             this.cmbGroup.Id = StringLookup.StringPool.GetString2(84628);
             this.cmbGroup.IsNeeded = true;
-            PropertySetter.Apply(this.cmbGroup, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.cmbGroup, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.cmbGroup.LabelText = "Group";
             this.cmbGroup.Location = new System.Drawing.Point(10, 41);
             this.cmbGroup.Name = StringLookup.StringPool.GetString2(49782);
@@ -366,14 +366,14 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.cbxLanguage.DefaultValue = null;
             this.cbxLanguage.DisplayMemberIsTerm = false;
             this.cbxLanguage.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            BooleanPropertySetter.Apply(this.cbxLanguage, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(this.cbxLanguage, false, BooleanPropertySetter.Weight);
+            BooleanPropertySetter.Apply(this.cbxLanguage, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(this.cbxLanguage, false, BooleanPropertySetter.Editable);
             this.cbxLanguage.FormatInfo = null;
             this.cbxLanguage.FormatString = "";
             this.cbxLanguage.FormattingEnabled = false;
             this.cbxLanguage.Id = StringLookup.StringPool.GetString2(84704);
             this.cbxLanguage.IsNeeded = false;
-            PropertySetter.Apply(this.cbxLanguage, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.cbxLanguage, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.cbxLanguage.LabelText = "Language";
             this.cbxLanguage.Location = new System.Drawing.Point(10, 134);
             this.cbxLanguage.Name = StringLookup.StringPool.GetString2(50356);
@@ -398,7 +398,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtSearchGroups.Id = StringLookup.StringPool.GetString2(84780);
             this.txtSearchGroups.IsNeeded = false;
             this.txtSearchGroups.IsUnique = false;
-            PropertySetter.Apply(this.txtSearchGroups, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtSearchGroups, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtSearchGroups.LabelText = "Search Cards Group";
             this.txtSearchGroups.Location = new System.Drawing.Point(320, 165);
             this.txtSearchGroups.MaxLength = 256;
@@ -424,7 +424,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtPass.Id = StringLookup.StringPool.GetString2(84856);
             this.txtPass.IsNeeded = false;
             this.txtPass.IsUnique = false;
-            PropertySetter.Apply(this.txtPass, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtPass, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtPass.LabelText = "Password";
             this.txtPass.Location = new System.Drawing.Point(11, 103);
             this.txtPass.MaxLength = 256;
@@ -448,7 +448,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtPass18.Id = StringLookup.StringPool.GetString2(84932);
             this.txtPass18.IsNeeded = false;
             this.txtPass18.IsUnique = false;
-            PropertySetter.Apply(this.txtPass18, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtPass18, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtPass18.LabelText = "Confirm password";
             this.txtPass18.Location = new System.Drawing.Point(321, 103);
             this.txtPass18.MaxLength = 256;
@@ -472,7 +472,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtShortRemarks.Id = StringLookup.StringPool.GetString2(85008);
             this.txtShortRemarks.IsNeeded = false;
             this.txtShortRemarks.IsUnique = false;
-            PropertySetter.Apply(this.txtShortRemarks, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtShortRemarks, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtShortRemarks.LabelText = "Remarks";
             this.txtShortRemarks.Location = new System.Drawing.Point(10, 258);
             this.txtShortRemarks.MaxLength = 256;
@@ -495,7 +495,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtOptionCardSearch.Id = StringLookup.StringPool.GetString2(85084);
             this.txtOptionCardSearch.IsNeeded = false;
             this.txtOptionCardSearch.IsUnique = false;
-            PropertySetter.Apply(this.txtOptionCardSearch, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtOptionCardSearch, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtOptionCardSearch.LabelText = "Search Options";
             this.txtOptionCardSearch.Location = new System.Drawing.Point(10, 165);
             this.txtOptionCardSearch.MaxLength = 256;
@@ -521,7 +521,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtPosCardSearch.Id = StringLookup.StringPool.GetString2(85184);
             this.txtPosCardSearch.IsNeeded = false;
             this.txtPosCardSearch.IsUnique = false;
-            PropertySetter.Apply(this.txtPosCardSearch, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtPosCardSearch, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtPosCardSearch.LabelText = "Default POS";
             this.txtPosCardSearch.Location = new System.Drawing.Point(321, 134);
             this.txtPosCardSearch.MaxLength = 256;
@@ -547,7 +547,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtWorkPhone.Id = StringLookup.StringPool.GetString2(85316);
             this.txtWorkPhone.IsNeeded = false;
             this.txtWorkPhone.IsUnique = true;
-            PropertySetter.Apply(this.txtWorkPhone, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtWorkPhone, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtWorkPhone.LabelText = "Work Phone";
             this.txtWorkPhone.Location = new System.Drawing.Point(321, 41);
             this.txtWorkPhone.MaxLength = 256;
@@ -583,7 +583,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtErpCode.Id = StringLookup.StringPool.GetString2(85536);
             this.txtErpCode.IsNeeded = false;
             this.txtErpCode.IsUnique = false;
-            PropertySetter.Apply(this.txtErpCode, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtErpCode, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtErpCode.LabelText = "Cost Center Search";
             this.txtErpCode.Location = new System.Drawing.Point(10, 196);
             this.txtErpCode.MaxLength = 256;
@@ -609,7 +609,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtBranchesCardSearch.Id = StringLookup.StringPool.GetString2(85646);
             this.txtBranchesCardSearch.IsNeeded = false;
             this.txtBranchesCardSearch.IsUnique = false;
-            PropertySetter.Apply(this.txtBranchesCardSearch, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtBranchesCardSearch, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtBranchesCardSearch.LabelText = "Default Branch";
             this.txtBranchesCardSearch.Location = new System.Drawing.Point(10, 227);
             this.txtBranchesCardSearch.MaxLength = 256;
@@ -635,7 +635,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.txtProjectCardSearch.Id = StringLookup.StringPool.GetString2(85748);
             this.txtProjectCardSearch.IsNeeded = false;
             this.txtProjectCardSearch.IsUnique = false;
-            PropertySetter.Apply(this.txtProjectCardSearch, StringLookup.StringPool.GetString2(49756), PropertySetter.ValidationField);
+            PropertySetter.Apply(this.txtProjectCardSearch, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
             this.txtProjectCardSearch.LabelText = "Default Project";
             this.txtProjectCardSearch.Location = new System.Drawing.Point(320, 196);
             this.txtProjectCardSearch.MaxLength = 256;

@@ -114,23 +114,23 @@ namespace Dalratra.Forms.DataEntry.Tools
         {
             // All three group boxes are cleared first so exactly one ends up checked for the
             // chosen type.
-            SlotHolderV.Apply(groupBoxThree, false, SlotHolderV.CheckedProperty);
-            SlotHolderV.Apply(groupBoxTwo, false, SlotHolderV.CheckedProperty);
-            SlotHolderV.Apply(groupBoxOne, false, SlotHolderV.CheckedProperty);
+            SlotHolderV.Apply(groupBoxThree, false, SlotHolderV.Visible);
+            SlotHolderV.Apply(groupBoxTwo, false, SlotHolderV.Visible);
+            SlotHolderV.Apply(groupBoxOne, false, SlotHolderV.Visible);
 
-            switch (ProductCategories.Compare(typeCombo, ProductCategories.IndexProperty))
+            switch (ProductCategories.Compare(typeCombo, ProductCategories.SelectedIndex))
             {
                 case 0:
-                    SlotHolderV.Apply(groupBoxOne, true, SlotHolderV.CheckedProperty);
+                    SlotHolderV.Apply(groupBoxOne, true, SlotHolderV.Visible);
                     break;
                 case 1:
-                    SlotHolderV.Apply(groupBoxTwo, true, SlotHolderV.CheckedProperty);
+                    SlotHolderV.Apply(groupBoxTwo, true, SlotHolderV.Visible);
                     // Trees are loaded lazily, only when the type that shows them is picked, which
                     // keeps form opening from reading every tree.
                     LoadTrees();
                     break;
                 case 2:
-                    SlotHolderV.Apply(groupBoxThree, true, SlotHolderV.CheckedProperty);
+                    SlotHolderV.Apply(groupBoxThree, true, SlotHolderV.Visible);
                     break;
             }
         }

@@ -73,15 +73,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.TypeCombo.DefaultValue = null;
             this.TypeCombo.DisplayMemberIsTerm = false;
             this.TypeCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.TypeCombo, false, ProductFields.Brand);
-            ProductFields.Apply(this.TypeCombo, false, ProductFields.Weight);
+            ProductFields.Apply(this.TypeCombo, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.TypeCombo, false, ProductFields.Editable);
             this.TypeCombo.FormatInfo = null;
             this.TypeCombo.FormatString = "";
             this.TypeCombo.FormattingEnabled = false;
             this.TypeCombo.Hint = StringLookup.StringPool.GetString2(1588066);
             this.TypeCombo.IsNeeded = false;
-            CommandHolder.Apply(this.TypeCombo, StringLookup.StringPool.GetString2(150870), CommandHolder.Sigma);
-            CommandHolder.Apply(this.TypeCombo, "Type", CommandHolder.Tau);
+            CommandHolder.Apply(this.TypeCombo, StringLookup.StringPool.GetString2(150870), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.TypeCombo, "Type", CommandHolder.LabelText);
             this.TypeCombo.Location = new System.Drawing.Point(300, 99);
             this.TypeCombo.Name = "TypeCombo";
             this.TypeCombo.OrderField = "WhereOrder";
@@ -92,7 +92,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.TypeCombo.Sorted = false;
             this.TypeCombo.SourceStatement = "";
             this.TypeCombo.TabIndex = 45;
-            GammaFourStateHolder.Apply(this.TypeCombo, 184, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.TypeCombo, 184, GammaFourStateHolder.TextEditorWidth);
             this.TypeCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.TypeCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.TypeCombo.Word = "Type";
@@ -104,8 +104,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.reasonTemplateText.Hint = "";
             this.reasonTemplateText.IsNeeded = false;
             this.reasonTemplateText.IsUnique = true;
-            CommandHolder.Apply(this.reasonTemplateText, StringLookup.StringPool.GetString2(150870), CommandHolder.Sigma);
-            CommandHolder.Apply(this.reasonTemplateText, "ReasonTemplate", CommandHolder.Tau);
+            CommandHolder.Apply(this.reasonTemplateText, StringLookup.StringPool.GetString2(150870), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.reasonTemplateText, "ReasonTemplate", CommandHolder.LabelText);
             this.reasonTemplateText.Location = new System.Drawing.Point(300, 69);
             this.reasonTemplateText.MaxLength = 256;
             this.reasonTemplateText.Name = "reasonTemplateText";
@@ -114,7 +114,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.reasonTemplateText.SaveInField = "ReasonTemplate";
             this.reasonTemplateText.Size = new System.Drawing.Size(320, 21);
             this.reasonTemplateText.TabIndex = 44;
-            GammaFourStateHolder.Apply(this.reasonTemplateText, 215, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.reasonTemplateText, 215, GammaFourStateHolder.TextEditorWidth);
             this.reasonTemplateText.ValueEquation = "";
             this.reasonTemplateText.Word = "ReasonTemplate";
             // 
@@ -131,8 +131,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.periodNumber.Hint = "";
             this.periodNumber.IsNeeded = true;
             this.periodNumber.IsUnique = true;
-            CommandHolder.Apply(this.periodNumber, StringLookup.StringPool.GetString2(150870), CommandHolder.Sigma);
-            CommandHolder.Apply(this.periodNumber, "Period", CommandHolder.Tau);
+            CommandHolder.Apply(this.periodNumber, StringLookup.StringPool.GetString2(150870), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.periodNumber, "Period", CommandHolder.LabelText);
             this.periodNumber.Location = new System.Drawing.Point(300, 9);
             this.periodNumber.MaxLength = 256;
             this.periodNumber.Name = "periodNumber";
@@ -142,7 +142,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             MenuItems.Apply(this.periodNumber, false, MenuItems.SettingsItem);
             this.periodNumber.Size = new System.Drawing.Size(242, 21);
             this.periodNumber.TabIndex = 43;
-            GammaFourStateHolder.Apply(this.periodNumber, 137, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.periodNumber, 137, GammaFourStateHolder.TextEditorWidth);
             this.periodNumber.Value = 0D;
             this.periodNumber.ValueEquation = "";
             this.periodNumber.Word = "Period";
@@ -154,8 +154,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.notePaperText.Hint = "";
             this.notePaperText.IsNeeded = true;
             this.notePaperText.IsUnique = true;
-            CommandHolder.Apply(this.notePaperText, StringLookup.StringPool.GetString2(150870), CommandHolder.Sigma);
-            CommandHolder.Apply(this.notePaperText, "NotePaper", CommandHolder.Tau);
+            CommandHolder.Apply(this.notePaperText, StringLookup.StringPool.GetString2(150870), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.notePaperText, "NotePaper", CommandHolder.LabelText);
             this.notePaperText.Location = new System.Drawing.Point(300, 39);
             this.notePaperText.MaxLength = 256;
             this.notePaperText.Name = "notePaperText";
@@ -164,7 +164,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.notePaperText.SaveInField = "NotePaper";
             this.notePaperText.Size = new System.Drawing.Size(320, 21);
             this.notePaperText.TabIndex = 42;
-            GammaFourStateHolder.Apply(this.notePaperText, 215, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.notePaperText, 215, GammaFourStateHolder.TextEditorWidth);
             this.notePaperText.ValueEquation = "";
             this.notePaperText.Word = "NotePaper";
             // 
@@ -304,7 +304,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.currencyIdSearch.Hint = "";
             this.currencyIdSearch.IsNeeded = false;
             this.currencyIdSearch.IsUnique = false;
-            CommandHolder.Apply(this.currencyIdSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.currencyIdSearch, "", CommandHolder.KeyTip);
             this.currencyIdSearch.Location = new System.Drawing.Point(31, 304);
             this.currencyIdSearch.MaxLength = 256;
             this.currencyIdSearch.Name = "currencyIdSearch";
@@ -315,7 +315,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.currencyIdSearch.Size = new System.Drawing.Size(213, 21);
             this.currencyIdSearch.TabIndex = 45;
             this.currencyIdSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.currencyIdSearch, 207, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.currencyIdSearch, 207, GammaFourStateHolder.TextEditorWidth);
             this.currencyIdSearch.Value = "";
             this.currencyIdSearch.ValueEquation = "";
             this.currencyIdSearch.Word = "";
@@ -328,7 +328,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.branchSearch.Hint = "";
             this.branchSearch.IsNeeded = false;
             this.branchSearch.IsUnique = false;
-            CommandHolder.Apply(this.branchSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.branchSearch, "", CommandHolder.KeyTip);
             this.branchSearch.Location = new System.Drawing.Point(31, 218);
             this.branchSearch.MaxLength = 256;
             this.branchSearch.Name = "branchSearch";
@@ -339,7 +339,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.branchSearch.Size = new System.Drawing.Size(213, 21);
             this.branchSearch.TabIndex = 7;
             this.branchSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.branchSearch, 207, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.branchSearch, 207, GammaFourStateHolder.TextEditorWidth);
             this.branchSearch.Value = "";
             this.branchSearch.ValueEquation = "";
             this.branchSearch.Word = "";
@@ -362,7 +362,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.balanceAccountSearch.Hint = "";
             this.balanceAccountSearch.IsNeeded = false;
             this.balanceAccountSearch.IsUnique = false;
-            CommandHolder.Apply(this.balanceAccountSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.balanceAccountSearch, "", CommandHolder.KeyTip);
             this.balanceAccountSearch.Location = new System.Drawing.Point(31, 176);
             this.balanceAccountSearch.MaxLength = 256;
             this.balanceAccountSearch.Name = "balanceAccountSearch";
@@ -373,7 +373,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.balanceAccountSearch.Size = new System.Drawing.Size(213, 21);
             this.balanceAccountSearch.TabIndex = 7;
             this.balanceAccountSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.balanceAccountSearch, 207, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.balanceAccountSearch, 207, GammaFourStateHolder.TextEditorWidth);
             this.balanceAccountSearch.Value = "";
             this.balanceAccountSearch.ValueEquation = "";
             this.balanceAccountSearch.Word = "";
@@ -396,7 +396,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.treasuryAccountSearch.Hint = "";
             this.treasuryAccountSearch.IsNeeded = false;
             this.treasuryAccountSearch.IsUnique = false;
-            CommandHolder.Apply(this.treasuryAccountSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.treasuryAccountSearch, "", CommandHolder.KeyTip);
             this.treasuryAccountSearch.Location = new System.Drawing.Point(31, 134);
             this.treasuryAccountSearch.MaxLength = 256;
             this.treasuryAccountSearch.Name = "treasuryAccountSearch";
@@ -407,7 +407,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.treasuryAccountSearch.Size = new System.Drawing.Size(213, 21);
             this.treasuryAccountSearch.TabIndex = 7;
             this.treasuryAccountSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.treasuryAccountSearch, 207, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.treasuryAccountSearch, 207, GammaFourStateHolder.TextEditorWidth);
             this.treasuryAccountSearch.Value = "";
             this.treasuryAccountSearch.ValueEquation = "";
             this.treasuryAccountSearch.Word = "";
@@ -430,7 +430,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.currencySearch.Hint = "";
             this.currencySearch.IsNeeded = false;
             this.currencySearch.IsUnique = false;
-            CommandHolder.Apply(this.currencySearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.currencySearch, "", CommandHolder.KeyTip);
             this.currencySearch.Location = new System.Drawing.Point(31, 260);
             this.currencySearch.MaxLength = 256;
             this.currencySearch.Name = "currencySearch";
@@ -441,7 +441,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.currencySearch.Size = new System.Drawing.Size(213, 21);
             this.currencySearch.TabIndex = 5;
             this.currencySearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.currencySearch, 207, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.currencySearch, 207, GammaFourStateHolder.TextEditorWidth);
             this.currencySearch.Value = "";
             this.currencySearch.ValueEquation = "";
             this.currencySearch.Word = "";
@@ -464,7 +464,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.searchTo.Hint = "";
             this.searchTo.IsNeeded = false;
             this.searchTo.IsUnique = false;
-            CommandHolder.Apply(this.searchTo, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.searchTo, "", CommandHolder.KeyTip);
             this.searchTo.Location = new System.Drawing.Point(31, 92);
             this.searchTo.MaxLength = 256;
             this.searchTo.Name = "searchTo";
@@ -475,7 +475,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.searchTo.Size = new System.Drawing.Size(213, 21);
             this.searchTo.TabIndex = 3;
             this.searchTo.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.searchTo, 207, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.searchTo, 207, GammaFourStateHolder.TextEditorWidth);
             this.searchTo.Value = "";
             this.searchTo.ValueEquation = "";
             this.searchTo.Word = "";
@@ -498,7 +498,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.accountSearch.Hint = "";
             this.accountSearch.IsNeeded = false;
             this.accountSearch.IsUnique = false;
-            CommandHolder.Apply(this.accountSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.accountSearch, "", CommandHolder.KeyTip);
             this.accountSearch.Location = new System.Drawing.Point(31, 50);
             this.accountSearch.MaxLength = 256;
             this.accountSearch.Name = "accountSearch";
@@ -509,7 +509,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.accountSearch.Size = new System.Drawing.Size(213, 21);
             this.accountSearch.TabIndex = 1;
             this.accountSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.accountSearch, 207, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.accountSearch, 207, GammaFourStateHolder.TextEditorWidth);
             this.accountSearch.Value = "";
             this.accountSearch.ValueEquation = "";
             this.accountSearch.Word = "";
@@ -653,11 +653,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.templateSearch.ClearOnNew = true;
             this.templateSearch.CostomFilter = CustomSecurityFilter.NeedToSet;
             this.templateSearch.DefaultValue = "";
-            ProductFields.Apply(this.templateSearch, false, ProductFields.Manufacturer);
+            ProductFields.Apply(this.templateSearch, false, ProductFields.Enabled);
             this.templateSearch.Hint = "";
             this.templateSearch.IsNeeded = false;
             this.templateSearch.IsUnique = false;
-            CommandHolder.Apply(this.templateSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.templateSearch, "", CommandHolder.KeyTip);
             this.templateSearch.Location = new System.Drawing.Point(18, 279);
             this.templateSearch.MaxLength = 256;
             this.templateSearch.Name = "templateSearch";
@@ -668,7 +668,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.templateSearch.Size = new System.Drawing.Size(223, 22);
             this.templateSearch.TabIndex = 21;
             this.templateSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.templateSearch, 217, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.templateSearch, 217, GammaFourStateHolder.TextEditorWidth);
             this.templateSearch.Value = "";
             this.templateSearch.ValueEquation = "";
             this.templateSearch.Word = "";
@@ -691,7 +691,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.responsibleSearch.Hint = "";
             this.responsibleSearch.IsNeeded = false;
             this.responsibleSearch.IsUnique = false;
-            CommandHolder.Apply(this.responsibleSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.responsibleSearch, "", CommandHolder.KeyTip);
             this.responsibleSearch.Location = new System.Drawing.Point(17, 216);
             this.responsibleSearch.MaxLength = 256;
             this.responsibleSearch.Name = "responsibleSearch";
@@ -702,7 +702,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.responsibleSearch.Size = new System.Drawing.Size(223, 22);
             this.responsibleSearch.TabIndex = 19;
             this.responsibleSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.responsibleSearch, 217, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.responsibleSearch, 217, GammaFourStateHolder.TextEditorWidth);
             this.responsibleSearch.Value = "";
             this.responsibleSearch.ValueEquation = "";
             this.responsibleSearch.Word = "";
@@ -735,7 +735,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.departmentSearch.Hint = "";
             this.departmentSearch.IsNeeded = false;
             this.departmentSearch.IsUnique = false;
-            CommandHolder.Apply(this.departmentSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.departmentSearch, "", CommandHolder.KeyTip);
             this.departmentSearch.Location = new System.Drawing.Point(18, 134);
             this.departmentSearch.MaxLength = 256;
             this.departmentSearch.Name = "departmentSearch";
@@ -746,7 +746,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.departmentSearch.Size = new System.Drawing.Size(223, 22);
             this.departmentSearch.TabIndex = 15;
             this.departmentSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.departmentSearch, 217, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.departmentSearch, 217, GammaFourStateHolder.TextEditorWidth);
             this.departmentSearch.Value = "";
             this.departmentSearch.ValueEquation = "";
             this.departmentSearch.Word = "";
@@ -759,7 +759,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.taskTypeSearch.Hint = "";
             this.taskTypeSearch.IsNeeded = false;
             this.taskTypeSearch.IsUnique = false;
-            CommandHolder.Apply(this.taskTypeSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.taskTypeSearch, "", CommandHolder.KeyTip);
             this.taskTypeSearch.Location = new System.Drawing.Point(18, 175);
             this.taskTypeSearch.MaxLength = 256;
             this.taskTypeSearch.Name = "taskTypeSearch";
@@ -770,7 +770,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.taskTypeSearch.Size = new System.Drawing.Size(223, 22);
             this.taskTypeSearch.TabIndex = 17;
             this.taskTypeSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.taskTypeSearch, 217, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.taskTypeSearch, 217, GammaFourStateHolder.TextEditorWidth);
             this.taskTypeSearch.Value = "";
             this.taskTypeSearch.ValueEquation = "";
             this.taskTypeSearch.Word = "";
@@ -803,7 +803,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.notePaperSearch.Hint = "";
             this.notePaperSearch.IsNeeded = false;
             this.notePaperSearch.IsUnique = false;
-            CommandHolder.Apply(this.notePaperSearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.notePaperSearch, "", CommandHolder.KeyTip);
             this.notePaperSearch.Location = new System.Drawing.Point(18, 52);
             this.notePaperSearch.MaxLength = 256;
             this.notePaperSearch.Name = "notePaperSearch";
@@ -814,7 +814,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.notePaperSearch.Size = new System.Drawing.Size(223, 22);
             this.notePaperSearch.TabIndex = 11;
             this.notePaperSearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.notePaperSearch, 217, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.notePaperSearch, 217, GammaFourStateHolder.TextEditorWidth);
             this.notePaperSearch.Value = "";
             this.notePaperSearch.ValueEquation = "";
             this.notePaperSearch.Word = "";
@@ -827,7 +827,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.companySearch.Hint = "";
             this.companySearch.IsNeeded = false;
             this.companySearch.IsUnique = false;
-            CommandHolder.Apply(this.companySearch, "", CommandHolder.Sigma);
+            CommandHolder.Apply(this.companySearch, "", CommandHolder.KeyTip);
             this.companySearch.Location = new System.Drawing.Point(18, 93);
             this.companySearch.MaxLength = 256;
             this.companySearch.Name = "companySearch";
@@ -838,7 +838,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.companySearch.Size = new System.Drawing.Size(223, 22);
             this.companySearch.TabIndex = 13;
             this.companySearch.Text = StringLookup.StringPool.GetString2(8186);
-            GammaFourStateHolder.Apply(this.companySearch, 217, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.companySearch, 217, GammaFourStateHolder.TextEditorWidth);
             this.companySearch.Value = "";
             this.companySearch.ValueEquation = "";
             this.companySearch.Word = "";
@@ -911,15 +911,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.ItemCombo.DefaultValue = null;
             this.ItemCombo.DisplayMemberIsTerm = false;
             this.ItemCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.ItemCombo, false, ProductFields.Brand);
-            ProductFields.Apply(this.ItemCombo, false, ProductFields.Weight);
+            ProductFields.Apply(this.ItemCombo, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.ItemCombo, false, ProductFields.Editable);
             this.ItemCombo.FormatInfo = null;
             this.ItemCombo.FormatString = "";
             this.ItemCombo.FormattingEnabled = false;
             this.ItemCombo.Hint = StringLookup.StringPool.GetString2(1590418);
             this.ItemCombo.IsNeeded = false;
-            CommandHolder.Apply(this.ItemCombo, StringLookup.StringPool.GetString2(150870), CommandHolder.Sigma);
-            CommandHolder.Apply(this.ItemCombo, "ReasonDetailType", CommandHolder.Tau);
+            CommandHolder.Apply(this.ItemCombo, StringLookup.StringPool.GetString2(150870), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.ItemCombo, "ReasonDetailType", CommandHolder.LabelText);
             this.ItemCombo.Location = new System.Drawing.Point(300, 160);
             this.ItemCombo.Name = "ItemCombo";
             this.ItemCombo.OrderField = "WhereOrder";
@@ -930,7 +930,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.ItemCombo.Sorted = false;
             this.ItemCombo.SourceStatement = "";
             this.ItemCombo.TabIndex = 45;
-            GammaFourStateHolder.Apply(this.ItemCombo, 184, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.ItemCombo, 184, GammaFourStateHolder.TextEditorWidth);
             this.ItemCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.ItemCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.ItemCombo.Word = "ReasonDetailType";
@@ -942,15 +942,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.branchCombo.DefaultValue = null;
             this.branchCombo.DisplayMemberIsTerm = false;
             this.branchCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.branchCombo, false, ProductFields.Brand);
-            ProductFields.Apply(this.branchCombo, false, ProductFields.Weight);
+            ProductFields.Apply(this.branchCombo, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.branchCombo, false, ProductFields.Editable);
             this.branchCombo.FormatInfo = null;
             this.branchCombo.FormatString = "";
             this.branchCombo.FormattingEnabled = false;
             this.branchCombo.Hint = StringLookup.StringPool.GetString2(1590494);
             this.branchCombo.IsNeeded = false;
-            CommandHolder.Apply(this.branchCombo, StringLookup.StringPool.GetString2(30840), CommandHolder.Sigma);
-            CommandHolder.Apply(this.branchCombo, "CalculateBranch", CommandHolder.Tau);
+            CommandHolder.Apply(this.branchCombo, StringLookup.StringPool.GetString2(30840), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.branchCombo, "CalculateBranch", CommandHolder.LabelText);
             this.branchCombo.Location = new System.Drawing.Point(10, 77);
             this.branchCombo.Name = "branchCombo";
             this.branchCombo.OrderField = "WhereOrder";
@@ -961,7 +961,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.branchCombo.Sorted = false;
             this.branchCombo.SourceStatement = "";
             this.branchCombo.TabIndex = 45;
-            GammaFourStateHolder.Apply(this.branchCombo, 147, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.branchCombo, 147, GammaFourStateHolder.TextEditorWidth);
             this.branchCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.branchCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.branchCombo.Word = "CalculateBranch";
@@ -973,15 +973,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.detailCombo.DefaultValue = null;
             this.detailCombo.DisplayMemberIsTerm = false;
             this.detailCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.detailCombo, false, ProductFields.Brand);
-            ProductFields.Apply(this.detailCombo, false, ProductFields.Weight);
+            ProductFields.Apply(this.detailCombo, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.detailCombo, false, ProductFields.Editable);
             this.detailCombo.FormatInfo = null;
             this.detailCombo.FormatString = "";
             this.detailCombo.FormattingEnabled = false;
             this.detailCombo.Hint = StringLookup.StringPool.GetString2(1590570);
             this.detailCombo.IsNeeded = false;
-            CommandHolder.Apply(this.detailCombo, StringLookup.StringPool.GetString2(30840), CommandHolder.Sigma);
-            CommandHolder.Apply(this.detailCombo, "CalculateCurrency", CommandHolder.Tau);
+            CommandHolder.Apply(this.detailCombo, StringLookup.StringPool.GetString2(30840), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.detailCombo, "CalculateCurrency", CommandHolder.LabelText);
             this.detailCombo.Location = new System.Drawing.Point(10, 17);
             this.detailCombo.Name = "detailCombo";
             this.detailCombo.OrderField = "WhereOrder";
@@ -992,7 +992,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.detailCombo.Sorted = false;
             this.detailCombo.SourceStatement = "";
             this.detailCombo.TabIndex = 45;
-            GammaFourStateHolder.Apply(this.detailCombo, 147, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.detailCombo, 147, GammaFourStateHolder.TextEditorWidth);
             this.detailCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.detailCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.detailCombo.Word = "CalculateCurrency";
@@ -1021,8 +1021,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.branchInfoText.Hint = StringLookup.StringPool.GetString2(1590646);
             this.branchInfoText.IsNeeded = false;
             this.branchInfoText.IsUnique = false;
-            CommandHolder.Apply(this.branchInfoText, StringLookup.StringPool.GetString2(30840), CommandHolder.Sigma);
-            CommandHolder.Apply(this.branchInfoText, StringLookup.StringPool.GetString2(12624), CommandHolder.Tau);
+            CommandHolder.Apply(this.branchInfoText, StringLookup.StringPool.GetString2(30840), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.branchInfoText, StringLookup.StringPool.GetString2(12624), CommandHolder.LabelText);
             this.branchInfoText.Location = new System.Drawing.Point(40, 107);
             this.branchInfoText.MaxLength = 256;
             this.branchInfoText.Name = "branchInfoText";
@@ -1031,7 +1031,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.branchInfoText.SaveInField = "CalculateBranchInfo";
             this.branchInfoText.Size = new System.Drawing.Size(320, 21);
             this.branchInfoText.TabIndex = 46;
-            GammaFourStateHolder.Apply(this.branchInfoText, 215, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.branchInfoText, 215, GammaFourStateHolder.TextEditorWidth);
             this.branchInfoText.ValueEquation = "";
             this.branchInfoText.Word = StringLookup.StringPool.GetString2(12624);
             // 
@@ -1042,8 +1042,8 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.currencyInfoText.Hint = StringLookup.StringPool.GetString2(1590738);
             this.currencyInfoText.IsNeeded = false;
             this.currencyInfoText.IsUnique = false;
-            CommandHolder.Apply(this.currencyInfoText, StringLookup.StringPool.GetString2(30840), CommandHolder.Sigma);
-            CommandHolder.Apply(this.currencyInfoText, StringLookup.StringPool.GetString2(12624), CommandHolder.Tau);
+            CommandHolder.Apply(this.currencyInfoText, StringLookup.StringPool.GetString2(30840), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.currencyInfoText, StringLookup.StringPool.GetString2(12624), CommandHolder.LabelText);
             this.currencyInfoText.Location = new System.Drawing.Point(40, 47);
             this.currencyInfoText.MaxLength = 256;
             this.currencyInfoText.Name = "currencyInfoText";
@@ -1052,7 +1052,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.currencyInfoText.SaveInField = "CalculateCurrencyInfo";
             this.currencyInfoText.Size = new System.Drawing.Size(320, 21);
             this.currencyInfoText.TabIndex = 46;
-            GammaFourStateHolder.Apply(this.currencyInfoText, 215, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.currencyInfoText, 215, GammaFourStateHolder.TextEditorWidth);
             this.currencyInfoText.ValueEquation = "";
             this.currencyInfoText.Word = StringLookup.StringPool.GetString2(12624);
             // 
@@ -1063,15 +1063,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.CategoryCombo.DefaultValue = null;
             this.CategoryCombo.DisplayMemberIsTerm = false;
             this.CategoryCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            ProductFields.Apply(this.CategoryCombo, false, ProductFields.Brand);
-            ProductFields.Apply(this.CategoryCombo, false, ProductFields.Weight);
+            ProductFields.Apply(this.CategoryCombo, false, ProductFields.DroppedDown);
+            ProductFields.Apply(this.CategoryCombo, false, ProductFields.Editable);
             this.CategoryCombo.FormatInfo = null;
             this.CategoryCombo.FormatString = "";
             this.CategoryCombo.FormattingEnabled = false;
             this.CategoryCombo.Hint = StringLookup.StringPool.GetString2(1590814);
             this.CategoryCombo.IsNeeded = false;
-            CommandHolder.Apply(this.CategoryCombo, StringLookup.StringPool.GetString2(150870), CommandHolder.Sigma);
-            CommandHolder.Apply(this.CategoryCombo, "SourceInformationType", CommandHolder.Tau);
+            CommandHolder.Apply(this.CategoryCombo, StringLookup.StringPool.GetString2(150870), CommandHolder.KeyTip);
+            CommandHolder.Apply(this.CategoryCombo, "SourceInformationType", CommandHolder.LabelText);
             this.CategoryCombo.Location = new System.Drawing.Point(299, 129);
             this.CategoryCombo.Name = "CategoryCombo";
             this.CategoryCombo.OrderField = "WhereOrder";
@@ -1082,7 +1082,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.CategoryCombo.Sorted = false;
             this.CategoryCombo.SourceStatement = "";
             this.CategoryCombo.TabIndex = 45;
-            GammaFourStateHolder.Apply(this.CategoryCombo, 184, GammaFourStateHolder.Instance15);
+            GammaFourStateHolder.Apply(this.CategoryCombo, 184, GammaFourStateHolder.TextEditorWidth);
             this.CategoryCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             this.CategoryCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             this.CategoryCombo.Word = "SourceInformationType";
@@ -1101,7 +1101,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.Controls.Add(this.periodNumber);
             this.Controls.Add(this.notePaperText);
             this.Controls.Add(this.sidePanel);
-            CommandHolder.Apply(this, StringLookup.StringPool.GetString2(869482), CommandHolder.Delta);
+            CommandHolder.Apply(this, StringLookup.StringPool.GetString2(869482), CommandHolder.Name);
             this.SaveInTable = StringLookup.StringPool.GetString2(654206);
             this.Text = StringLookup.StringPool.GetString2(593466);
             base.Word = StringLookup.StringPool.GetString2(593466);

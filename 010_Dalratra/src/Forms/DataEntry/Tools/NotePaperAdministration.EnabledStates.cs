@@ -13,14 +13,14 @@ namespace Dalratra.Forms.DataEntry.Tools
         /// </summary>
         private void UpdateDetailsGroupEnabled(object c, EventArgs e)
         {
-            SlotHolderV.Apply(DetailsGroup, (ProductCategories.Compare(ItemCombo, ProductCategories.IndexProperty) > 0), SlotHolderV.CheckedProperty);
+            SlotHolderV.Apply(DetailsGroup, (ProductCategories.Compare(ItemCombo, ProductCategories.SelectedIndex) > 0), SlotHolderV.Visible);
         }
 
         private void UpdateTypeComboEnabled(object c, EventArgs e)
         {
             // Unlike the details check, any nonzero comparison result enables the type combo,
             // negative included.
-            SlotHolderV.Apply(TypeCombo, (ProductCategories.Compare(CategoryCombo, ProductCategories.IndexProperty) != 0), SlotHolderV.CheckedProperty);
+            SlotHolderV.Apply(TypeCombo, (ProductCategories.Compare(CategoryCombo, ProductCategories.SelectedIndex) != 0), SlotHolderV.Visible);
         }
     }
 }

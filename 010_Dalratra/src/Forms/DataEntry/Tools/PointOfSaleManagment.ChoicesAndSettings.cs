@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             // the handler works with the restored settings.
             headerFontOptions.LoadButtonData(CurrentGuide);
             bodyFontOptions.LoadButtonData(CurrentGuide);
-            ProductFields.Invoke(searchOne, true, ProductFields.Manufacturer);
+            ProductFields.Invoke(searchOne, true, ProductFields.Enabled);
             LoadTreeData();
         }
 

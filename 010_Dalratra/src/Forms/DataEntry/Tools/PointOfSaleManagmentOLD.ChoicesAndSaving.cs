@@ -91,18 +91,18 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void OnSecondaryItemChecked(object c, ItemCheckedEventArgs e)
         {
-            String sS = TextConverter.ToUpperText(ItemArgsReader.Invoke(e, ItemArgsReader.Slot01), TextConverter.Slot06);
+            String sS = TextConverter.ToUpperText(ItemArgsReader.Invoke(e, ItemArgsReader.Item), TextConverter.Slot06);
             if (sS != null)
             {
-                if (!StringMatcher.MatchesText(sS, StringLookup.StringPool.GetString2(22148), StringMatcher.Ordinal))
+                if (!StringMatcher.MatchesText(sS, StringLookup.StringPool.GetString2(22148), StringMatcher.EqualsOperation))
                     return;
-                SlotHolderV.Apply(targetCombo, WorkbookHolder.MoveNext((ItemArgsReader.Invoke(e, ItemArgsReader.Slot01)), WorkbookHolder.Epsilon), SlotHolderV.Slot18);
+                SlotHolderV.Apply(targetCombo, WorkbookHolder.MoveNext((ItemArgsReader.Invoke(e, ItemArgsReader.Item)), WorkbookHolder.Checked), SlotHolderV.Visible);
             }
         }
 
         private void OnMainItemChecked(object c, ItemCheckedEventArgs e) 
         {
-            MenuItems.Invoke(ItemsAccessor.Invoke(mainChoices.MyView.Items, StringLookup.StringPool.GetString2(21854), ItemsAccessor.Slot01), true, MenuItems.RefreshItem);
+            MenuItems.Invoke(ItemsAccessor.Invoke(mainChoices.MyView.Items, StringLookup.StringPool.GetString2(21854), ItemsAccessor.Item), true, MenuItems.Checked);
         }
 
         private void RefreshNumber(object c, EventArgs e)
@@ -130,10 +130,10 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void ExecuteIfRecordExists(object c, EventArgs e)
         {
-            string custGuid = UploadLimiter.MergeText(StringLookup.StringPool.GetString2(25708), NumberFormatter.Invoke(ref CurrentID, StringLookup.StringPool.GetString2(3008), NumberFormatter.Slot01), UploadLimiter.Slot01);
-            if (Functions.GetNumber(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(1201460), custGuid, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.ComputeString) > 0)
+            string custGuid = UploadLimiter.MergeText(StringLookup.StringPool.GetString2(25708), NumberFormatter.Invoke(ref CurrentID, StringLookup.StringPool.GetString2(3008), NumberFormatter.ToStringCall), UploadLimiter.Concat);
+            if (Functions.GetNumber(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(1201460), custGuid, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.ComputeString) > 0)
             {
-                Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(1201594), custGuid, StringLookup.StringPool.GetString2(485798), InstanceHolder26.Slot01));
+                Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(1201594), custGuid, StringLookup.StringPool.GetString2(485798), InstanceHolder26.Concat));
             }
         }
 
@@ -148,24 +148,24 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void LoadData2()
         {
-            ControlInitializer.Invoke(InstanceHolder59.GetRows(ItemGrid, InstanceHolder59.Slot01), ControlInitializer.Slot01);
-            System.Data.DataTable dt = Functions.GetTable(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(136140), CurrentGuide, StringLookup.StringPool.GetString2(7206), InstanceHolder26.Slot01), DataAccessingType.GetTable);
-            foreach (System.Data.DataRow dr in SlotHolder02.GetRows(dt, SlotHolder02.Slot1))
+            ControlInitializer.Invoke(InstanceHolder59.GetRows(ItemGrid, InstanceHolder59.Rows), ControlInitializer.Slot01);
+            System.Data.DataTable dt = Functions.GetTable(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(136140), CurrentGuide, StringLookup.StringPool.GetString2(7206), InstanceHolder26.Concat), DataAccessingType.GetTable);
+            foreach (System.Data.DataRow dr in SlotHolder02.GetRows(dt, SlotHolder02.Rows))
             {
-                TenTec.Windows.iGridLib.iGRow row = RowFactory.GetGridRow(InstanceHolder59.GetRows(ItemGrid, InstanceHolder59.Slot01), RowFactory.DefaultColumn);
-                CommandHolder.Invoke(row, TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(dr, StringLookup.StringPool.GetString2(6330), RhoTwoStateHolder.Instance02), TextConverter.Slot05), CommandHolder.Rho);
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Slot01), StringLookup.StringPool.GetString2(7012), StateHolder67.Value01), RhoTwoStateHolder.GetRowValue(dr, StringLookup.StringPool.GetString2(7012), RhoTwoStateHolder.Instance02), CellValueSetter.Contrast);
-                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Slot01), StringLookup.StringPool.GetString2(18104), StateHolder67.Value01), RhoTwoStateHolder.GetRowValue(dr, StringLookup.StringPool.GetString2(18104), RhoTwoStateHolder.Instance02), CellValueSetter.Contrast);
+                TenTec.Windows.iGridLib.iGRow row = RowFactory.GetGridRow(InstanceHolder59.GetRows(ItemGrid, InstanceHolder59.Rows), RowFactory.Add);
+                CommandHolder.Invoke(row, TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(dr, StringLookup.StringPool.GetString2(6330), RhoTwoStateHolder.Item), TextConverter.Slot05), CommandHolder.Key);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringLookup.StringPool.GetString2(7012), StateHolder67.Item), RhoTwoStateHolder.GetRowValue(dr, StringLookup.StringPool.GetString2(7012), RhoTwoStateHolder.Item), CellValueSetter.Value);
+                CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringLookup.StringPool.GetString2(18104), StateHolder67.Item), RhoTwoStateHolder.GetRowValue(dr, StringLookup.StringPool.GetString2(18104), RhoTwoStateHolder.Item), CellValueSetter.Value);
             }
             ItemGrid.RefreshGrid();
-            ProductFields.Invoke(CustomerSearch, true, ProductFields.Manufacturer);
-            ProductFields.Invoke(ProductSearch, true, ProductFields.Manufacturer);
-            ProductSearch.SearchSource = InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647560), CurrentGuide, StringLookup.StringPool.GetString2(2094), InstanceHolder26.Slot01);
-            ProductSearch.Value = Functions.GetString(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83394), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.GetString);
-            CustomerSearch.SearchSource = InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647560), CurrentGuide, StringLookup.StringPool.GetString2(2094), InstanceHolder26.Slot01);
-            tertiarySearch.SearchSource = InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647560), CurrentGuide, StringLookup.StringPool.GetString2(2094), InstanceHolder26.Slot01);
-            CustomerSearch.Value = Functions.GetString(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(1202290), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.GetString);
-            tertiarySearch.Value = Functions.GetString(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(1081700), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.GetString); ;
+            ProductFields.Invoke(CustomerSearch, true, ProductFields.Enabled);
+            ProductFields.Invoke(ProductSearch, true, ProductFields.Enabled);
+            ProductSearch.SearchSource = InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647560), CurrentGuide, StringLookup.StringPool.GetString2(2094), InstanceHolder26.Concat);
+            ProductSearch.Value = Functions.GetString(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(83394), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.GetString);
+            CustomerSearch.SearchSource = InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647560), CurrentGuide, StringLookup.StringPool.GetString2(2094), InstanceHolder26.Concat);
+            tertiarySearch.SearchSource = InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(647560), CurrentGuide, StringLookup.StringPool.GetString2(2094), InstanceHolder26.Concat);
+            CustomerSearch.Value = Functions.GetString(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(1202290), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.GetString);
+            tertiarySearch.Value = Functions.GetString(InstanceHolder26.Concatenate(StringLookup.StringPool.GetString2(1081700), CurrentGuide, StringLookup.StringPool.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.GetString); ;
         }
 
         #endregion

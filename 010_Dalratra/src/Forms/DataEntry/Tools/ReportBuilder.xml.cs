@@ -73,11 +73,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             ModeCombo.AddItem(2, StringLookup.StringPool.GetString2(1128162));
             ModeCombo.AddItem(3, Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(1128146)) + StringLookup.StringPool.GetString2(5004) + Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(1128162)));
             ModeCombo.AddItem(10, Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(173330)));
-            ProductFields.Invoke(ModeCombo, false, ProductFields.Weight);
+            ProductFields.Invoke(ModeCombo, false, ProductFields.Editable);
             ModeCombo.DefaultValue = 0;
             ModeCombo.ValueChanged += new EventHandler(this.OnModeChanged);
             ScriptEditor.TextChanged += new EventHandler(this.OnScriptTextChanged);
-            ProductFields.Invoke(ToolbarDropDown.AddPopup(StringLookup.StringPool.GetString2(1128176), Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(1128176))), true, ProductFields.Manufacturer);
+            ProductFields.Invoke(ToolbarDropDown.AddPopup(StringLookup.StringPool.GetString2(1128176), Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(1128176))), true, ProductFields.Enabled);
             ToolbarDropDown.AddButton(StringLookup.StringPool.GetString2(126770), StringLookup.StringPool.GetString2(1128176), Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(728))).Click += new EventHandler(this.OnInsertAdministration);
             ToolbarDropDown.AddButton(StringLookup.StringPool.GetString2(1128198), StringLookup.StringPool.GetString2(1128176), Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(660))).Click += new EventHandler(this.OnExportXml);
             ToolbarDropDown.AddButton(StringLookup.StringPool.GetString2(1128230), StringLookup.StringPool.GetString2(1128176), Dalratra.Classes.ProgramLanguage.Term(StringLookup.StringPool.GetString2(123750))).Click += new EventHandler(this.OnImportDesignClicked);

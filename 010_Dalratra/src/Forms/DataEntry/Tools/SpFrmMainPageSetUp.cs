@@ -53,7 +53,7 @@ namespace Dalratra.Forms.DataEntry.Tools
 
         private void InitForm()
         {
-            BooleanPropertySetter.Apply(typeCombo, false, BooleanPropertySetter.Weight);
+            BooleanPropertySetter.Apply(typeCombo, false, BooleanPropertySetter.Editable);
             typeCombo.AddItem((object)1, StringLookup.StringPool.GetString2(3468376));
             typeCombo.AddItem((object)2, StringLookup.StringPool.GetString2(4324212));
             typeCombo.AddItem((object)3, StringLookup.StringPool.GetString2(4324236));
@@ -538,11 +538,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             numberId.DefaultValue = 0d;
             numberId.FormatCostom = StringLookup.StringPool.GetString2(10162);
             numberId.FormatType = IFormatetype.Custom;
-            PropertySetter.Apply(numberId, StringLookup.StringPool.GetString2(4324764), PropertySetter.Theta);
+            PropertySetter.Apply(numberId, StringLookup.StringPool.GetString2(4324764), PropertySetter.Id);
             numberId.IsNeeded = true;
             numberId.IsUnique = true;
-            PropertySetter.Apply(numberId, StringLookup.StringPool.GetString2(49756), PropertySetter.Sigma);
-            PropertySetter.Apply(numberId, StringLookup.StringPool.GetString2(19184), PropertySetter.Tau);
+            PropertySetter.Apply(numberId, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
+            PropertySetter.Apply(numberId, StringLookup.StringPool.GetString2(19184), PropertySetter.LabelText);
             numberId.Location = new System.Drawing.Point(295, 8);
             numberId.MaxLength = 256;
             numberId.Name = StringLookup.StringPool.GetString2(320316);
@@ -553,7 +553,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             numberId.TabIndex = 13;
             numberId.TabStop = false;
             numberId.Text = StringLookup.StringPool.GetString2(31510);
-            IntPropertySetter.Apply(numberId, 153, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(numberId, 153, IntPropertySetter.TextEditorWidth);
             numberId.Value = 1d;
             numberId.ValueEquation = "";
             numberId.Word = StringLookup.StringPool.GetString2(19184);
@@ -962,7 +962,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             menuPanel.Word = StringLookup.StringPool.GetString2(15446);
             // addGroupButton
             addGroupButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            PropertySetter.Apply(addGroupButton, StringLookup.StringPool.GetString2(4325274), PropertySetter.Theta);
+            PropertySetter.Apply(addGroupButton, StringLookup.StringPool.GetString2(4325274), PropertySetter.Id);
             addGroupButton.Location = new System.Drawing.Point(149, -5);
             addGroupButton.MyCommand = FormCommand.None;
             addGroupButton.Name = StringLookup.StringPool.GetString2(4325350);
@@ -973,7 +973,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             addGroupButton.Click += new System.EventHandler(OnAddGroupClick);
             // addBillButton
             addBillButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            PropertySetter.Apply(addBillButton, StringLookup.StringPool.GetString2(4325374), PropertySetter.Theta);
+            PropertySetter.Apply(addBillButton, StringLookup.StringPool.GetString2(4325374), PropertySetter.Id);
             addBillButton.Location = new System.Drawing.Point(9, -5);
             addBillButton.MyCommand = FormCommand.None;
             addBillButton.Name = StringLookup.StringPool.GetString2(4325450);
@@ -1016,11 +1016,11 @@ namespace Dalratra.Forms.DataEntry.Tools
             // nameText
             nameText.CharsList = "";
             nameText.ClearOnNew = true;
-            PropertySetter.Apply(nameText, StringLookup.StringPool.GetString2(4325502), PropertySetter.Theta);
+            PropertySetter.Apply(nameText, StringLookup.StringPool.GetString2(4325502), PropertySetter.Id);
             nameText.IsNeeded = true;
             nameText.IsUnique = true;
-            PropertySetter.Apply(nameText, StringLookup.StringPool.GetString2(49756), PropertySetter.Sigma);
-            PropertySetter.Apply(nameText, StringLookup.StringPool.GetString2(19210), PropertySetter.Tau);
+            PropertySetter.Apply(nameText, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
+            PropertySetter.Apply(nameText, StringLookup.StringPool.GetString2(19210), PropertySetter.LabelText);
             nameText.Location = new System.Drawing.Point(295, 38);
             nameText.MaxLength = 256;
             nameText.Name = StringLookup.StringPool.GetString2(46938);
@@ -1029,17 +1029,17 @@ namespace Dalratra.Forms.DataEntry.Tools
             nameText.SaveInField = StringLookup.StringPool.GetString2(7012);
             nameText.Size = new System.Drawing.Size(386, 21);
             nameText.TabIndex = 35;
-            IntPropertySetter.Apply(nameText, 311, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(nameText, 311, IntPropertySetter.TextEditorWidth);
             nameText.ValueEquation = "";
             nameText.Word = StringLookup.StringPool.GetString2(19210);
             // descriptionText
             descriptionText.CharsList = "";
             descriptionText.ClearOnNew = true;
-            PropertySetter.Apply(descriptionText, StringLookup.StringPool.GetString2(4325578), PropertySetter.Theta);
+            PropertySetter.Apply(descriptionText, StringLookup.StringPool.GetString2(4325578), PropertySetter.Id);
             descriptionText.IsNeeded = false;
             descriptionText.IsUnique = true;
-            PropertySetter.Apply(descriptionText, StringLookup.StringPool.GetString2(49756), PropertySetter.Sigma);
-            PropertySetter.Apply(descriptionText, StringLookup.StringPool.GetString2(19254), PropertySetter.Tau);
+            PropertySetter.Apply(descriptionText, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
+            PropertySetter.Apply(descriptionText, StringLookup.StringPool.GetString2(19254), PropertySetter.LabelText);
             descriptionText.Location = new System.Drawing.Point(295, 68);
             descriptionText.MaxLength = 256;
             descriptionText.Name = StringLookup.StringPool.GetString2(58958);
@@ -1048,7 +1048,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             descriptionText.SaveInField = StringLookup.StringPool.GetString2(19232);
             descriptionText.Size = new System.Drawing.Size(386, 21);
             descriptionText.TabIndex = 35;
-            IntPropertySetter.Apply(descriptionText, 311, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(descriptionText, 311, IntPropertySetter.TextEditorWidth);
             descriptionText.ValueEquation = "";
             descriptionText.Word = StringLookup.StringPool.GetString2(19254);
             // typeCombo
@@ -1057,15 +1057,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             typeCombo.DefaultValue = null;
             typeCombo.DisplayMemberIsTerm = false;
             typeCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            BooleanPropertySetter.Apply(typeCombo, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(typeCombo, false, BooleanPropertySetter.Weight);
-            DataSourceSetter.Apply(typeCombo, null, DataSourceSetter.Primary);
-            PropertySetter.Apply(typeCombo, "", PropertySetter.Lambda);
-            BooleanPropertySetter.Apply(typeCombo, false, BooleanPropertySetter.Color);
-            PropertySetter.Apply(typeCombo, StringLookup.StringPool.GetString2(4325654), PropertySetter.Theta);
+            BooleanPropertySetter.Apply(typeCombo, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(typeCombo, false, BooleanPropertySetter.Editable);
+            DataSourceSetter.Apply(typeCombo, null, DataSourceSetter.FormatInfo);
+            PropertySetter.Apply(typeCombo, "", PropertySetter.FormatString);
+            BooleanPropertySetter.Apply(typeCombo, false, BooleanPropertySetter.FormattingEnabled);
+            PropertySetter.Apply(typeCombo, StringLookup.StringPool.GetString2(4325654), PropertySetter.Id);
             typeCombo.IsNeeded = false;
-            PropertySetter.Apply(typeCombo, StringLookup.StringPool.GetString2(49756), PropertySetter.Sigma);
-            PropertySetter.Apply(typeCombo, StringLookup.StringPool.GetString2(4325730), PropertySetter.Tau);
+            PropertySetter.Apply(typeCombo, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
+            PropertySetter.Apply(typeCombo, StringLookup.StringPool.GetString2(4325730), PropertySetter.LabelText);
             typeCombo.Location = new System.Drawing.Point(295, 98);
             typeCombo.Name = StringLookup.StringPool.GetString2(4325742);
             typeCombo.OrderField = StringLookup.StringPool.GetString2(5704);
@@ -1076,7 +1076,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             typeCombo.Sorted = false;
             typeCombo.SourceStatement = "";
             typeCombo.TabIndex = 36;
-            IntPropertySetter.Apply(typeCombo, 229, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(typeCombo, 229, IntPropertySetter.TextEditorWidth);
             typeCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.Number;
             typeCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             typeCombo.Word = StringLookup.StringPool.GetString2(4325730);
@@ -1087,15 +1087,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             tabCombo.DefaultValue = null;
             tabCombo.DisplayMemberIsTerm = false;
             tabCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            BooleanPropertySetter.Apply(tabCombo, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(tabCombo, false, BooleanPropertySetter.Weight);
-            DataSourceSetter.Apply(tabCombo, null, DataSourceSetter.Primary);
-            PropertySetter.Apply(tabCombo, "", PropertySetter.Lambda);
-            BooleanPropertySetter.Apply(tabCombo, false, BooleanPropertySetter.Color);
-            PropertySetter.Apply(tabCombo, StringLookup.StringPool.GetString2(4325760), PropertySetter.Theta);
+            BooleanPropertySetter.Apply(tabCombo, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(tabCombo, false, BooleanPropertySetter.Editable);
+            DataSourceSetter.Apply(tabCombo, null, DataSourceSetter.FormatInfo);
+            PropertySetter.Apply(tabCombo, "", PropertySetter.FormatString);
+            BooleanPropertySetter.Apply(tabCombo, false, BooleanPropertySetter.FormattingEnabled);
+            PropertySetter.Apply(tabCombo, StringLookup.StringPool.GetString2(4325760), PropertySetter.Id);
             tabCombo.IsNeeded = false;
-            PropertySetter.Apply(tabCombo, StringLookup.StringPool.GetString2(49756), PropertySetter.Sigma);
-            PropertySetter.Apply(tabCombo, StringLookup.StringPool.GetString2(921164), PropertySetter.Tau);
+            PropertySetter.Apply(tabCombo, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
+            PropertySetter.Apply(tabCombo, StringLookup.StringPool.GetString2(921164), PropertySetter.LabelText);
             tabCombo.Location = new System.Drawing.Point(15, 18);
             tabCombo.Name = StringLookup.StringPool.GetString2(4325836);
             tabCombo.OrderField = StringLookup.StringPool.GetString2(5704);
@@ -1106,7 +1106,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             tabCombo.Sorted = false;
             tabCombo.SourceStatement = "";
             tabCombo.TabIndex = 36;
-            IntPropertySetter.Apply(tabCombo, 229, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(tabCombo, 229, IntPropertySetter.TextEditorWidth);
             tabCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             tabCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             tabCombo.Word = StringLookup.StringPool.GetString2(921164);
@@ -1130,15 +1130,15 @@ namespace Dalratra.Forms.DataEntry.Tools
             commandCombo.DefaultValue = null;
             commandCombo.DisplayMemberIsTerm = false;
             commandCombo.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            BooleanPropertySetter.Apply(commandCombo, false, BooleanPropertySetter.Brand);
-            BooleanPropertySetter.Apply(commandCombo, false, BooleanPropertySetter.Weight);
-            DataSourceSetter.Apply(commandCombo, null, DataSourceSetter.Primary);
-            PropertySetter.Apply(commandCombo, "", PropertySetter.Lambda);
-            BooleanPropertySetter.Apply(commandCombo, false, BooleanPropertySetter.Color);
-            PropertySetter.Apply(commandCombo, StringLookup.StringPool.GetString2(4325886), PropertySetter.Theta);
+            BooleanPropertySetter.Apply(commandCombo, false, BooleanPropertySetter.DroppedDown);
+            BooleanPropertySetter.Apply(commandCombo, false, BooleanPropertySetter.Editable);
+            DataSourceSetter.Apply(commandCombo, null, DataSourceSetter.FormatInfo);
+            PropertySetter.Apply(commandCombo, "", PropertySetter.FormatString);
+            BooleanPropertySetter.Apply(commandCombo, false, BooleanPropertySetter.FormattingEnabled);
+            PropertySetter.Apply(commandCombo, StringLookup.StringPool.GetString2(4325886), PropertySetter.Id);
             commandCombo.IsNeeded = false;
-            PropertySetter.Apply(commandCombo, StringLookup.StringPool.GetString2(49756), PropertySetter.Sigma);
-            PropertySetter.Apply(commandCombo, StringLookup.StringPool.GetString2(376774), PropertySetter.Tau);
+            PropertySetter.Apply(commandCombo, StringLookup.StringPool.GetString2(49756), PropertySetter.KeyTip);
+            PropertySetter.Apply(commandCombo, StringLookup.StringPool.GetString2(376774), PropertySetter.LabelText);
             commandCombo.Location = new System.Drawing.Point(15, 49);
             commandCombo.Name = StringLookup.StringPool.GetString2(4325962);
             commandCombo.OrderField = StringLookup.StringPool.GetString2(5704);
@@ -1149,7 +1149,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             commandCombo.Sorted = false;
             commandCombo.SourceStatement = "";
             commandCombo.TabIndex = 36;
-            IntPropertySetter.Apply(commandCombo, 229, IntPropertySetter.Instance15);
+            IntPropertySetter.Apply(commandCombo, 229, IntPropertySetter.TextEditorWidth);
             commandCombo.ValueMemberType = Dalratra.Controls.EnterDataDalratra.XtrValueMemberType.String;
             commandCombo.ValueType = Dalratra.Controls.EnterDataDalratra.XtrComboValueType.ValueMember;
             commandCombo.Word = StringLookup.StringPool.GetString2(376774);

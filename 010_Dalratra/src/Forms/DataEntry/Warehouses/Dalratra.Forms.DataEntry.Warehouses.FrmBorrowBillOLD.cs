@@ -47,13 +47,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			private void PrintSelectedItem(object c, EventArgs e)
 			{
 				// With no row selected, the click does nothing.
-				if ((object)StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey) != null)
+				if ((object)StateHolder28.Get(BillGrid, StateHolder28.CurRow) != null)
 				{
-					String id = Functions.CString(BillGrid[StringTable.StringTable.GetString2(21854), ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey), ProductCategories.Zero)]);
+					String id = Functions.CString(BillGrid[StringTable.StringTable.GetString2(21854), ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.CurRow), ProductCategories.Index)]);
 
 					// The command runs only when the code compares greater than
-					// ProductCategories.Delimiter; otherwise the click does nothing.
-					if (ProductCategories.Compare(id, ProductCategories.Delimiter) > 0) DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(344146), 0, id, "");
+					// ProductCategories.Length; otherwise the click does nothing.
+					if (ProductCategories.Compare(id, ProductCategories.Length) > 0) DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(344146), 0, id, "");
 				}
 			}
 
@@ -67,18 +67,18 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 			private void RefreshSelectedRow(object sender, EventArgs e)
 			{
-				if ((object)StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey) != null) BillGrid.DeleteRow(ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey), ProductCategories.Zero));
+				if ((object)StateHolder28.Get(BillGrid, StateHolder28.CurRow) != null) BillGrid.DeleteRow(ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.CurRow), ProductCategories.Index));
 			}
 
 			private void MnShowCard(object sender, EventArgs e)
 			{
-				if ((object)StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey) == null) return;
+				if ((object)StateHolder28.Get(BillGrid, StateHolder28.CurRow) == null) return;
 
 				// A selected row whose code cell has no text opens no card.
-				if (Functions.NoText(BillGrid[StringTable.StringTable.GetString2(21854), ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey), ProductCategories.Zero)])) return;
+				if (Functions.NoText(BillGrid[StringTable.StringTable.GetString2(21854), ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.CurRow), ProductCategories.Index)])) return;
 
 				// The code is passed upper-cased.
-				DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(174560), 0, StringConversions.ToUpperText(BillGrid[StringTable.StringTable.GetString2(21854), ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.SelectedRowKey), ProductCategories.Zero)], StringConversions.DefaultFontStyle), "");
+				DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(174560), 0, StringConversions.ToUpperText(BillGrid[StringTable.StringTable.GetString2(21854), ProductCategories.Compare(StateHolder28.Get(BillGrid, StateHolder28.CurRow), ProductCategories.Index)], StringConversions.ToStringCall), "");
 			}
 
 			private void ShowEmptyCard(object sender, EventArgs e)

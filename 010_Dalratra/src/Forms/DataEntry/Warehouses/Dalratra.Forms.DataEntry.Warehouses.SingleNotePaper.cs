@@ -96,13 +96,13 @@ public partial class SingleNotePaper : FormDataEntryDalratra {
 
        /// <summary>
        /// TempValue is applied only while CurrentGuide compares equal to
-       /// ProductCategories.Delimiter. Empty text or an empty number, as judged by NoText and
+       /// ProductCategories.Length. Empty text or an empty number, as judged by NoText and
        /// NoNumber, leaves the current SrhAccount or NmbValue untouched, so each part is copied
        /// independently.
        /// </summary>
        private void CopyTempValueOnGuide(object sender, System.EventArgs e)
        {
-           if (ProductCategories.Compare(CurrentGuide, ProductCategories.Delimiter) == 0)
+           if (ProductCategories.Compare(CurrentGuide, ProductCategories.Length) == 0)
            {
                if (!Dalratra.Classes.Functions.NoText(TempValue.Txt))
                    SrhAccount.Value = TempValue.Txt;
@@ -112,25 +112,25 @@ public partial class SingleNotePaper : FormDataEntryDalratra {
        }
 
     private void ToggleFirstGroup(object sender, EventArgs e) {
-          SlotHolderV.Apply(firstGroupBox, BetaStateHolder.Read(secondRadio, BetaStateHolder.Instance06), SlotHolderV.CheckedProperty);
+          SlotHolderV.Apply(firstGroupBox, BetaStateHolder.Read(secondRadio, BetaStateHolder.Checked), SlotHolderV.Visible);
           // The date may be null only while the group is off. Once the group is on, a date is
           // required.
-          firstDate.AllowNullValues = !BetaStateHolder.Read(secondRadio, BetaStateHolder.Instance06);
+          firstDate.AllowNullValues = !BetaStateHolder.Read(secondRadio, BetaStateHolder.Checked);
           // This is skipped while a stored record is being shown, so the saved date is not
           // replaced by a new date or by zero.
           if (!InShowData) {
-             if (BetaStateHolder.Read(secondRadio, BetaStateHolder.Instance06))
+             if (BetaStateHolder.Read(secondRadio, BetaStateHolder.Checked))
                 firstDate.SetNew();
              else firstDate.DateValue = 0;
           }
       }
 
       private void ToggleSecondGroup(object sender, EventArgs e) {
-          SlotHolderV.Apply(secondGroupBox, BetaStateHolder.Read(secondGroupRadio, BetaStateHolder.Instance06), SlotHolderV.CheckedProperty);
-          secondDate.AllowNullValues = !BetaStateHolder.Read(secondGroupRadio, BetaStateHolder.Instance06);
+          SlotHolderV.Apply(secondGroupBox, BetaStateHolder.Read(secondGroupRadio, BetaStateHolder.Checked), SlotHolderV.Visible);
+          secondDate.AllowNullValues = !BetaStateHolder.Read(secondGroupRadio, BetaStateHolder.Checked);
           if (!InShowData)
           {
-              if (BetaStateHolder.Read(secondGroupRadio, BetaStateHolder.Instance06))
+              if (BetaStateHolder.Read(secondGroupRadio, BetaStateHolder.Checked))
                   secondDate.SetNew();
               else secondDate.DateValue = 0;
               // The text is cleared on every user toggle, in both directions, not only when the
@@ -141,14 +141,14 @@ public partial class SingleNotePaper : FormDataEntryDalratra {
 
        private void ToggleThirdGroup(object sender, EventArgs e)
        {
-           SlotHolderV.Apply(thirdGroupBox, BetaStateHolder.Read(firstRadio, BetaStateHolder.Instance06), SlotHolderV.CheckedProperty);
-           thirdDate.AllowNullValues = !BetaStateHolder.Read(firstRadio, BetaStateHolder.Instance06);
+           SlotHolderV.Apply(thirdGroupBox, BetaStateHolder.Read(firstRadio, BetaStateHolder.Checked), SlotHolderV.Visible);
+           thirdDate.AllowNullValues = !BetaStateHolder.Read(firstRadio, BetaStateHolder.Checked);
            // The search is required only while firstRadio is checked. Its value is cleared below
            // when it is unchecked, so a value entered earlier is not kept.
-           thirdSearch.IsNeeded = BetaStateHolder.Read(firstRadio, BetaStateHolder.Instance06);
+           thirdSearch.IsNeeded = BetaStateHolder.Read(firstRadio, BetaStateHolder.Checked);
            if (!InShowData)
            {
-               if (BetaStateHolder.Read(firstRadio, BetaStateHolder.Instance06))
+               if (BetaStateHolder.Read(firstRadio, BetaStateHolder.Checked))
                {
                    thirdDate.SetNew();
                }
@@ -169,7 +169,7 @@ public partial class SingleNotePaper : FormDataEntryDalratra {
 	    referenceSearch.DefaultValue = Dalratra.Classes.Functions.CString(_rd[Localization.StringTable.GetString2(24432)]);
         AddNmbLocRate NmbValueRateLocalRate = new AddNmbLocRate(NmbValue, rateAmount, numberField, this);
         isPayment = DatabaseValues.SingleBondIsPayment(ValueReader.ToUpperText(this, ValueReader.Slot03));
-      SlotHolderV.Apply(firstRadio, !isPayment, SlotHolderV.CheckedProperty);
+      SlotHolderV.Apply(firstRadio, !isPayment, SlotHolderV.Visible);
       // Each kind saves rate and value into a different pair of fields. For a payment these are
       // 12478 and 12492; otherwise they are 12514 and 12530.
       rateAmount.SaveInField = isPayment ? Localization.StringTable.GetString2(12478) : Localization.StringTable.GetString2(12514);
@@ -191,9 +191,9 @@ public partial class SingleNotePaper : FormDataEntryDalratra {
 		    relatedWindow.AddExtraNumberToSave(Localization.StringTable.GetString2(12478), 0);
 		    relatedWindow.AddExtraNumberToSave(Localization.StringTable.GetString2(12492), 0);
 	    }
-      AddSpecialValue(Localization.StringTable.GetString2(302492), Localization.StringTable.GetString2(437958), ValueReader.ToUpperText(SrhAccount, ValueReader.DesignerForm), ValueColType.None);
-      AddSpecialValue(Localization.StringTable.GetString2(180100), Localization.StringTable.GetString2(437974), ValueReader.ToUpperText(SrhAccount, ValueReader.DesignerForm), ValueColType.None);
-      SlotHolderV.Apply(setoffSearchTwo, _rd.GetBoolean(Localization.StringTable.GetString2(437990)), SlotHolderV.CheckedProperty);
+      AddSpecialValue(Localization.StringTable.GetString2(302492), Localization.StringTable.GetString2(437958), ValueReader.ToUpperText(SrhAccount, ValueReader.Text), ValueColType.None);
+      AddSpecialValue(Localization.StringTable.GetString2(180100), Localization.StringTable.GetString2(437974), ValueReader.ToUpperText(SrhAccount, ValueReader.Text), ValueColType.None);
+      SlotHolderV.Apply(setoffSearchTwo, _rd.GetBoolean(Localization.StringTable.GetString2(437990)), SlotHolderV.Visible);
             allowSaveNumber.AllowSaveData = _rd.GetBoolean(Localization.StringTable.GetString2(25610));
             DataEntryMethods.PrepareFormWithGroupRules(this, groupSearchOne, groupSearchThree, groupSearchTwo, null);
             // allowSaveNumber.AllowSaveData is set above, before this call receives
@@ -217,7 +217,7 @@ public partial class SingleNotePaper : FormDataEntryDalratra {
        /// </summary>
        private void BuildNoteText(XtrDataText cntrlTxt)
        {
-           if (ProductCategories.Compare(ValueReader.ToUpperText(ValueReader.ToUpperText(cntrlTxt, ValueReader.LabelText), ValueReader.DefaultPrefix), ProductCategories.Delimiter) == 0)
+           if (ProductCategories.Compare(ValueReader.ToUpperText(ValueReader.ToUpperText(cntrlTxt, ValueReader.LabelText), ValueReader.DefaultPrefix), ProductCategories.Length) == 0)
            {
                string detail;
                double number;
@@ -233,22 +233,22 @@ public partial class SingleNotePaper : FormDataEntryDalratra {
                            // Format takes the number by ref, so each value is first copied into
                            // the local. The same local is reused later for the quantity.
                            number = NmbValue.Value;
-                           detail = PrinterSetup.Join(new string[] { "قبض من الحساب ", Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value), " مبلغ ", NumberFormatter.Format(ref number, NumberFormatter.DecimalPattern), " بموجب سعر الوحدة" }, PrinterSetup.Separator2);
+                           detail = PrinterSetup.Join(new string[] { "قبض من الحساب ", Dalratra.Classes.DatabaseValues.AccountName(SrhAccount.Value), " مبلغ ", NumberFormatter.Format(ref number, NumberFormatter.ToStringCall), " بموجب سعر الوحدة" }, PrinterSetup.Concat);
                            // noteTextTwo's label text is appended only when it compares greater
                            // than Delimiter; otherwise the account name of defaultSearchTwo is
                            // appended instead.
-                           detail = ProductCategories.Compare(ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), ProductCategories.Delimiter) > 0 ? UploadLimiter.MergeText(detail, ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), UploadLimiter.Concat) : UploadLimiter.MergeText(detail, Dalratra.Classes.DatabaseValues.AccountName(defaultSearchTwo.Value), UploadLimiter.Concat);
+                           detail = ProductCategories.Compare(ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), ProductCategories.Length) > 0 ? UploadLimiter.MergeText(detail, ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), UploadLimiter.Concat) : UploadLimiter.MergeText(detail, Dalratra.Classes.DatabaseValues.AccountName(defaultSearchTwo.Value), UploadLimiter.Concat);
                            number = uniqueNumber.Value;
                            date = noteDate.Value;
-                           detail = PrinterSetup.Join(new string[] { detail, " الكمية ", NumberFormatter.Format(ref number, NumberFormatter.DecimalPattern), " بتاريخ ", SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.Primary) }, PrinterSetup.Separator2);
+                           detail = PrinterSetup.Join(new string[] { detail, " الكمية ", NumberFormatter.Format(ref number, NumberFormatter.ToStringCall), " بتاريخ ", SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.ToStringCall) }, PrinterSetup.Concat);
                            break;
                        default:
                            number = NmbValue.Value;
-                           detail = PrinterSetup.Join(new string[] { "Ù‚Ø¨Ø¶ Ù…Ù† Ø§Ù„Ø­Ø³Ø§Ø¨ ", DatabaseValues.AccountName(SrhAccount.Value), " Amount ", NumberFormatter.Format(ref number, NumberFormatter.DecimalPattern), " Under the unit price" }, PrinterSetup.Separator2);
-                           detail = ProductCategories.Compare(ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), ProductCategories.Delimiter) > 0 ? UploadLimiter.MergeText(detail, ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), UploadLimiter.Concat) : UploadLimiter.MergeText(detail, DatabaseValues.AccountName(defaultSearchTwo.Value), UploadLimiter.Concat);
+                           detail = PrinterSetup.Join(new string[] { "Ù‚Ø¨Ø¶ Ù…Ù† Ø§Ù„Ø­Ø³Ø§Ø¨ ", DatabaseValues.AccountName(SrhAccount.Value), " Amount ", NumberFormatter.Format(ref number, NumberFormatter.ToStringCall), " Under the unit price" }, PrinterSetup.Concat);
+                           detail = ProductCategories.Compare(ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), ProductCategories.Length) > 0 ? UploadLimiter.MergeText(detail, ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), UploadLimiter.Concat) : UploadLimiter.MergeText(detail, DatabaseValues.AccountName(defaultSearchTwo.Value), UploadLimiter.Concat);
                            number = uniqueNumber.Value;
                            date = noteDate.Value;
-                           detail = PrinterSetup.Join(new string[] { detail, " quantity ", NumberFormatter.Format(ref number, NumberFormatter.DecimalPattern), " in the history ", SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.Primary) }, PrinterSetup.Separator2);
+                           detail = PrinterSetup.Join(new string[] { detail, " quantity ", NumberFormatter.Format(ref number, NumberFormatter.ToStringCall), " in the history ", SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.ToStringCall) }, PrinterSetup.Concat);
                            break;
                    }
                    CommandHolder.Apply(cntrlTxt, detail, CommandHolder.TextProperty);
@@ -263,20 +263,20 @@ public partial class SingleNotePaper : FormDataEntryDalratra {
                            // The amount is formatted into its own string before the local is
                            // overwritten with the quantity, because the single Join below needs
                            // both.
-                           string amountText = NumberFormatter.Format(ref number, NumberFormatter.DecimalPattern);
+                           string amountText = NumberFormatter.Format(ref number, NumberFormatter.ToStringCall);
                            number = uniqueNumber.Value;
                            date = noteDate.Value;
                            // Unlike the payment branch, noteTextTwo's label text is always
                            // inserted here, even when it is empty, and there is no fallback to
                            // defaultSearchTwo.
-                           detail = PrinterSetup.Join(new string[] { "دفع للحساب ", DatabaseValues.AccountName(SrhAccount.Value), " مبلغ ", amountText, " بموجب سعر الوحدة", ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), " الكمية ", NumberFormatter.Format(ref number, NumberFormatter.DecimalPattern), " بتاريخ ", SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.Primary) }, PrinterSetup.Separator2);
+                           detail = PrinterSetup.Join(new string[] { "دفع للحساب ", DatabaseValues.AccountName(SrhAccount.Value), " مبلغ ", amountText, " بموجب سعر الوحدة", ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), " الكمية ", NumberFormatter.Format(ref number, NumberFormatter.ToStringCall), " بتاريخ ", SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.ToStringCall) }, PrinterSetup.Concat);
                            break;
                        default:
                            number = NmbValue.Value;
-                           string valueText = NumberFormatter.Format(ref number, NumberFormatter.DecimalPattern);
+                           string valueText = NumberFormatter.Format(ref number, NumberFormatter.ToStringCall);
                            number = uniqueNumber.Value;
                            date = noteDate.Value;
-                           detail = PrinterSetup.Join(new string[] { "Ø¯ÙØ¹ Ù„Ù„Ø­Ø³Ø§Ø¨ ", DatabaseValues.AccountName(SrhAccount.Value), " Amount ", valueText, " Under the unit price", ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), " quantity ", NumberFormatter.Format(ref number, NumberFormatter.DecimalPattern), " in the history ", SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.Primary) }, PrinterSetup.Separator2);
+                           detail = PrinterSetup.Join(new string[] { "Ø¯ÙØ¹ Ù„Ù„Ø­Ø³Ø§Ø¨ ", DatabaseValues.AccountName(SrhAccount.Value), " Amount ", valueText, " Under the unit price", ValueReader.ToUpperText(noteTextTwo, ValueReader.LabelText), " quantity ", NumberFormatter.Format(ref number, NumberFormatter.ToStringCall), " in the history ", SlotHolderBJ.FormatDate(ref date, DatabaseProperties.DateFormat, SlotHolderBJ.ToStringCall) }, PrinterSetup.Concat);
                            break;
                    }
                    CommandHolder.Apply(cntrlTxt, detail, CommandHolder.TextProperty);

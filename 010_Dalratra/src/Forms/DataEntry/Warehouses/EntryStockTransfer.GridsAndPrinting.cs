@@ -51,12 +51,12 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             // Read the column's info, append one more entry to its recalculation list, then store
             // it back on the same column.
             var ci = (XtrColInformations)ColumnInfoResolver.ReadCurrent(ColumnLookup.GetColumn(
-              GridColumns.GetColumns(EGDetails, GridColumns.Rows), Localization.StringTable.GetString2(22378),
-              ColumnLookup.ByKey), ColumnInfoResolver.Slot05);
+              GridColumns.GetColumns(EGDetails, GridColumns.Cols), Localization.StringTable.GetString2(22378),
+              ColumnLookup.Item), ColumnInfoResolver.Slot05);
             ci.RecalcCols = UploadLimiter.MergeText(ci.RecalcCols, Localization.StringTable.GetString2(1063854),
-              UploadLimiter.Handler);
+              UploadLimiter.Concat);
             ColumnTagSetter.SetCellValue2(ColumnLookup.GetColumn(GridColumns.GetColumns(EGDetails,
-              GridColumns.Rows), Localization.StringTable.GetString2(22378), ColumnLookup.ByKey), ci, ColumnTagSetter.NullValue);
+              GridColumns.Cols), Localization.StringTable.GetString2(22378), ColumnLookup.Item), ci, ColumnTagSetter.Tag);
             // Both account grids are tied to the same countBox box.
             billsTools.AddAccountsGrid(itemsGrid, countBox);
             billsTools.AddAccountsGrid(relatedGrid, countBox);
@@ -71,7 +71,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             billsTools.CheckForPatchCode = DBCard[Localization.StringTable.GetString2(64764)].CBoolean();
             // The expiry date menu is created only when this column check succeeds.
             if (WorkbookHolder.MoveNext(ColumnLookup.GetColumn(GridColumns.GetColumns(EGDetails,
-              GridColumns.Rows), Localization.StringTable.GetString2(30260), ColumnLookup.ByKey), WorkbookHolder.Xi))
+              GridColumns.Cols), Localization.StringTable.GetString2(30260), ColumnLookup.Item), WorkbookHolder.Visible))
                 new BillExpiryDateMenu(this, EGDetails, SrhFromStore);
         }
 
@@ -92,8 +92,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             InDate.Value = Functions.Now();
         }
         private void InitializePatchFlag(object c, EventArgs e) {
-            isFormReady = WorkbookHolder.MoveNext(ColumnLookup.GetColumn(GridColumns.GetColumns(EGDetails, GridColumns.Rows),
-              Localization.StringTable.GetString2(29954), ColumnLookup.ByKey), WorkbookHolder.Xi);
+            isFormReady = WorkbookHolder.MoveNext(ColumnLookup.GetColumn(GridColumns.GetColumns(EGDetails, GridColumns.Cols),
+              Localization.StringTable.GetString2(29954), ColumnLookup.Item), WorkbookHolder.Visible);
             productSearch.ValueChanged += OnGroupValueChanged;
         }
 
@@ -118,18 +118,18 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             // r remembers the first empty row, and the loop stops as soon as the account key is
             // already present, so an account is never added twice.
             int r = -1;
-            for (int i = 0; i < IntOperators.GetCount(GridMembers.GetRows(Gr, GridMembers.Cells), IntOperators.MaxColumns); i++)
+            for (int i = 0; i < IntOperators.GetCount(GridMembers.GetRows(Gr, GridMembers.Rows), IntOperators.Count); i++)
             {
                 if (
-                  StringMatcher.MatchesText(TextCase.ToUpperText(Gr[Localization.StringTable.GetString2(147080), i].CString(), TextCase.IgnoreCase),
-                         cds.Value5, StringMatcher.Ordinal)) return;
+                  StringMatcher.MatchesText(TextCase.ToUpperText(Gr[Localization.StringTable.GetString2(147080), i].CString(), TextCase.ToUpper),
+                         cds.Value5, StringMatcher.EqualsOperation)) return;
                 if (!XtrGridTools.IsNotEmptyRow(i, Gr))
                     if (r < 0) r = i;
             }
 
             Gr[Localization.StringTable.GetString2(147080), r] = cds.Value5;
             var Stp = Functions.GetNumber(UploadLimiter.MergeText(Localization.StringTable.GetString2(1063902),
-             cds.Value3, UploadLimiter.Handler), DataAccessingType.Query);
+             cds.Value3, UploadLimiter.Concat), DataAccessingType.Query);
             // Number1 picks the value column and also the grid, so the value is summed as Value2
             // of itemsGrid or as Value1 of relatedGrid.
             if (cds.Number1 > 1) Gr[Localization.StringTable.GetString2(83554), r] = Stp;
@@ -143,8 +143,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
         /// matches any selection.
         /// </summary>
         private bool IsAgentMatch(string c, string e)
-        { if (ProductCategories.Compare(c, ProductCategories.Delimiter) > 5 && ProductCategories.Compare(e, ProductCategories.Delimiter) > 5) return DatabaseValues.AgentBelongsToGroup(c, e);
-            else if (ProductCategories.Compare(e, ProductCategories.Delimiter) > 5) return false;
+        { if (ProductCategories.Compare(c, ProductCategories.Length) > 5 && ProductCategories.Compare(e, ProductCategories.Length) > 5) return DatabaseValues.AgentBelongsToGroup(c, e);
+            else if (ProductCategories.Compare(e, ProductCategories.Length) > 5) return false;
             else return true;
         }
 
@@ -154,7 +154,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
             // discount.
             agentDiscount = 0;
             List<string> la = defaultAccounts;
-            if (ProductCategories.Compare(storeSearch.Value, ProductCategories.Delimiter) > 0)
+            if (ProductCategories.Compare(storeSearch.Value, ProductCategories.Length) > 0)
             {
                 var agentAccounts = DatabaseValues.GetAgentAccounts(storeSearch.Value);
                 agentDiscount = DatabaseValues.AgentItemsDiscount(storeSearch.Value);
@@ -202,7 +202,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses {
         private TowDoubleValues CalculateGridTotals(XtrEnterDataGrid oGrd)
         {
             double ra = 0, rb = 0;
-            for (int i = 0; i < IntOperators.GetCount(GridMembers.GetRows(oGrd, GridMembers.Cells), IntOperators.MaxColumns); i++)
+            for (int i = 0; i < IntOperators.GetCount(GridMembers.GetRows(oGrd, GridMembers.Rows), IntOperators.Count); i++)
                 if (Functions.IsEqualString(oGrd[Localization.StringTable.GetString2(11784), i], currencySearch.Value))
                 {
                     // A row already in the bill currency adds its own two value columns

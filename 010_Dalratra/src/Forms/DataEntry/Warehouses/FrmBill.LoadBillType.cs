@@ -44,7 +44,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 // When no identifier is set yet, one is fetched from the database using the
                 // current guide and pushed back through CommandHolder, then saved under the "ID"
                 // key. The second check below stops loading if that still leaves the slot empty.
-                CommandHolder.Invoke(this, str1 = Functions.GetString(" select NewBillID + '_' + '" + EscapeSql(this.CurrentGuide) + "'", DataAccessingType.Cache), CommandHolder.Delta);
+                CommandHolder.Invoke(this, str1 = Functions.GetString(" select NewBillID + '_' + '" + EscapeSql(this.CurrentGuide) + "'", DataAccessingType.Cache), CommandHolder.Name);
                 keysToSave[key] = str1;
                 if (Functions.NoText(TextHolder.ToUpperText(this, TextHolder.Slot03)))
                     return;
@@ -75,7 +75,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 // Updates both the saved key and the form's identifier before the next pass, so
                 // the loop re-reads with the new value.
                 this.KeysToSave["ID"] = str1 = str5;
-                CommandHolder.Invoke(bill, str1, CommandHolder.Delta);
+                CommandHolder.Invoke(bill, str1, CommandHolder.Name);
             }
             if (this.Reader.GetBoolean("IsTax"))
                 this.taxTools = new BillTaxTools(this);
@@ -88,7 +88,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // when the database-wide setting is on.
             if (this.SideSign < 0 && DatabaseProperties.GeneralProperties.GetBoolean("VerifyExpiryDates"))
                 new BillVerifyExpiryDate(this, this.GridItems, this.SrhInformation);
-            CommandHolder.Invoke(this, DatabaseValues.BillName(this.Reader), CommandHolder.Epsilon);
+            CommandHolder.Invoke(this, DatabaseValues.BillName(this.Reader), CommandHolder.Text);
             foreach (DataRow row in Functions.GetTable("Select * from T_CashAcc Where Id1='*'", DataAccessingType.Auto).Rows)
                 this.CmbPayMethod.AddItem(row["Id"], Translator.Term(Functions.CString(row["Cashier"])));
             // A PayType of zero or less means the bill type has no default, so the combo is reset
@@ -96,10 +96,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (this.Reader.GetInt("PayType") > 0)
                 this.CmbPayMethod.DefaultValue = this.Reader["PayType"];
             else
-                GammaFourStateHolder.SetValue(this.CmbPayMethod, 0, GammaFourStateHolder.Instance17);
+                GammaFourStateHolder.SetValue(this.CmbPayMethod, 0, GammaFourStateHolder.SelectedIndex);
             this.QuickPrinterName = Functions.CString(this.Reader["AddressType"]);
-            this.ShowAccountSearch(ProductCategories.Compare(this.QuickPrinterName, ProductCategories.Produce) > 0 && this.Reader.GetBoolean("IsShowSearch"));
-            this.ShowAgentSearch(ProductCategories.Compare(this.QuickPrinterName, ProductCategories.Produce) > 0 && this.Reader.GetBoolean("IsShowAgentSearch"));
+            this.ShowAccountSearch(ProductCategories.Compare(this.QuickPrinterName, ProductCategories.Length) > 0 && this.Reader.GetBoolean("IsShowSearch"));
+            this.ShowAgentSearch(ProductCategories.Compare(this.QuickPrinterName, ProductCategories.Length) > 0 && this.Reader.GetBoolean("IsShowAgentSearch"));
             this.SearchText.DefaultValue = Functions.CString(this.Reader["AccNo"]);
             this.SrhInformation.DefaultValue = Functions.CString(this.Reader["AgAccNo"]);
             this.SrhCostCenter.DefaultValue = Functions.CString(this.Reader["ProjectID"]);
@@ -152,7 +152,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // save-and-print handler runs.
             this.DataUpdateSuccessfully += new EventHandler(this.OnSaveAndPrintNew);
             this.DataInsertedSuccessfully += new EventHandler(this.OnSaveAndPrint);
-            this.postedToggle = ControlsLibraries.PrepareXtrPostedToggleButton(this.xtrToggleButton1, !SharedStateO.Evaluate(this.Reader[StringTable.StringTable.GetString2(23154)], SharedStateO.Converter), (DataForm)this, this.CmbSecurity);
+            this.postedToggle = ControlsLibraries.PrepareXtrPostedToggleButton(this.xtrToggleButton1, !SharedStateO.Evaluate(this.Reader[StringTable.StringTable.GetString2(23154)], SharedStateO.ToBooleanOperation), (DataForm)this, this.CmbSecurity);
             this.StartSearchOnLoad = Functions.CBoolean(this.Reader[StringTable.StringTable.GetString2(80492)]);
             this.ReportName = Functions.CString(this.Reader[StringTable.StringTable.GetString2(24856)]);
             this.PrintOnSave = Functions.CBoolean(this.Reader[StringTable.StringTable.GetString2(24890)]);
@@ -165,44 +165,44 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             if (Functions.CInt(this.Reader["If_"]) < 0)
             {
                 this.CmbPayMethod.DefaultValue = 1;
-                SlotHolderV.Apply(this.CmbPayMethod, false, SlotHolderV.Slot18);
-                SlotHolderV.Apply(this.NmbRate, false, SlotHolderV.Slot18);
+                SlotHolderV.Apply(this.CmbPayMethod, false, SlotHolderV.Visible);
+                SlotHolderV.Apply(this.NmbRate, false, SlotHolderV.Visible);
                 this.NmbRate.IsNeeded = false;
                 this.SearchText.IsNeeded = false;
-                SlotHolderV.Apply(this.SearchText, false, SlotHolderV.Slot18);
+                SlotHolderV.Apply(this.SearchText, false, SlotHolderV.Visible);
                 this.SrhAgent.IsNeeded = false;
                 this.SrhAgAccount.IsNeeded = false;
-                SlotHolderV.Apply(this.SrhAgAccount, false, SlotHolderV.Slot18);
-                SlotHolderV.Apply(this.TxNote3, false, SlotHolderV.Slot18);
-                SlotHolderV.Apply(this.TxNote2, false, SlotHolderV.Slot18);
+                SlotHolderV.Apply(this.SrhAgAccount, false, SlotHolderV.Visible);
+                SlotHolderV.Apply(this.TxNote3, false, SlotHolderV.Visible);
+                SlotHolderV.Apply(this.TxNote2, false, SlotHolderV.Visible);
                 // The information and cost-center fields take over the old locations of the agent
                 // and payment combos before those controls are moved. This assignment order
                 // determines the final layout.
-                TauThreeStateHolder.SetPoint(this.SrhInformation, ItemSelector.Select(this.SrhAgent, ItemSelector.PointGetter), TauThreeStateHolder.Instance01);
-                TauThreeStateHolder.SetPoint(this.SrhCostCenter, ItemSelector.Select(this.CmbPayMethod, ItemSelector.PointGetter), TauThreeStateHolder.Instance01);
-                GammaFourStateHolder.SetValue(this.TxReference, ProductCategories.Compare(this, ProductCategories.ClientExtent) - 35, GammaFourStateHolder.Instance07);
-                GammaFourStateHolder.SetValue(this.SrhInformation, 350, GammaFourStateHolder.Instance07);
-                GammaFourStateHolder.SetValue(this.SrhAgent, 350, GammaFourStateHolder.Instance07);
-                GammaFourStateHolder.SetValue(this.SrhCostCenter, 350, GammaFourStateHolder.Instance07);
-                GammaFourStateHolder.SetValue(this.SrhProject, 350, GammaFourStateHolder.Instance07);
-                GammaFourStateHolder.SetValue(this.SrhBranch, 350, GammaFourStateHolder.Instance07);
-                TauThreeStateHolder.SetPoint(this.SrhAgent, new Point(ProductCategories.Compare(this.SrhInformation, ProductCategories.Cleaning), ProductCategories.Compare(this.InDate, ProductCategories.Stationery)), TauThreeStateHolder.Instance01);
-                TauThreeStateHolder.SetPoint(this.SrhProject, new Point(ProductCategories.Compare(this.SrhInformation, ProductCategories.Cleaning), ProductCategories.Compare(this.SrhCostCenter, ProductCategories.Stationery)), TauThreeStateHolder.Instance01);
+                TauThreeStateHolder.SetPoint(this.SrhInformation, ItemSelector.Select(this.SrhAgent, ItemSelector.Location), TauThreeStateHolder.Location);
+                TauThreeStateHolder.SetPoint(this.SrhCostCenter, ItemSelector.Select(this.CmbPayMethod, ItemSelector.Location), TauThreeStateHolder.Location);
+                GammaFourStateHolder.SetValue(this.TxReference, ProductCategories.Compare(this, ProductCategories.WidthOperation) - 35, GammaFourStateHolder.Width);
+                GammaFourStateHolder.SetValue(this.SrhInformation, 350, GammaFourStateHolder.Width);
+                GammaFourStateHolder.SetValue(this.SrhAgent, 350, GammaFourStateHolder.Width);
+                GammaFourStateHolder.SetValue(this.SrhCostCenter, 350, GammaFourStateHolder.Width);
+                GammaFourStateHolder.SetValue(this.SrhProject, 350, GammaFourStateHolder.Width);
+                GammaFourStateHolder.SetValue(this.SrhBranch, 350, GammaFourStateHolder.Width);
+                TauThreeStateHolder.SetPoint(this.SrhAgent, new Point(ProductCategories.Compare(this.SrhInformation, ProductCategories.Left), ProductCategories.Compare(this.InDate, ProductCategories.Top)), TauThreeStateHolder.Location);
+                TauThreeStateHolder.SetPoint(this.SrhProject, new Point(ProductCategories.Compare(this.SrhInformation, ProductCategories.Left), ProductCategories.Compare(this.SrhCostCenter, ProductCategories.Top)), TauThreeStateHolder.Location);
                 // The date goes to the right of the information field, with a 60-unit gap after
                 // its left edge plus its width.
-                TauThreeStateHolder.SetPoint(this.InDate, new Point(ProductCategories.Compare(this.SrhInformation, ProductCategories.Cleaning) + ProductCategories.Compare(this.SrhInformation, ProductCategories.Snacks) + 60, ProductCategories.Compare(this.SrhInformation, ProductCategories.Stationery)), TauThreeStateHolder.Instance01);
+                TauThreeStateHolder.SetPoint(this.InDate, new Point(ProductCategories.Compare(this.SrhInformation, ProductCategories.Left) + ProductCategories.Compare(this.SrhInformation, ProductCategories.Width) + 60, ProductCategories.Compare(this.SrhInformation, ProductCategories.Top)), TauThreeStateHolder.Location);
                 // The reference field's top is read from the branch field before the branch is
                 // moved below.
-                GammaFourStateHolder.SetValue(this.TxReference, ProductCategories.Compare(this.SrhBranch, ProductCategories.Stationery), GammaFourStateHolder.Instance09);
-                TauThreeStateHolder.SetPoint(this.SrhBranch, new Point(ProductCategories.Compare(this.InDate, ProductCategories.Cleaning), ProductCategories.Compare(this.SrhCostCenter, ProductCategories.Stationery)), TauThreeStateHolder.Instance01);
-                TauThreeStateHolder.SetPoint(this.SrhCostCenter, new Point(ProductCategories.Compare(this.InDate, ProductCategories.Cleaning), ProductCategories.Compare(this.SrhAgent, ProductCategories.Stationery)), TauThreeStateHolder.Instance01);
-                GammaFourStateHolder.SetValue(this.InDate, 220, GammaFourStateHolder.Instance07);
+                GammaFourStateHolder.SetValue(this.TxReference, ProductCategories.Compare(this.SrhBranch, ProductCategories.Top), GammaFourStateHolder.Top);
+                TauThreeStateHolder.SetPoint(this.SrhBranch, new Point(ProductCategories.Compare(this.InDate, ProductCategories.Left), ProductCategories.Compare(this.SrhCostCenter, ProductCategories.Top)), TauThreeStateHolder.Location);
+                TauThreeStateHolder.SetPoint(this.SrhCostCenter, new Point(ProductCategories.Compare(this.InDate, ProductCategories.Left), ProductCategories.Compare(this.SrhAgent, ProductCategories.Top)), TauThreeStateHolder.Location);
+                GammaFourStateHolder.SetValue(this.InDate, 220, GammaFourStateHolder.Width);
                 ObdavoSplitContainer splitTop = this.SpBill;
                 // The split container moves up 25 and grows by 25, so its bottom edge stays where
                 // it was.
-                GammaFourStateHolder.SetValue(splitTop, ProductCategories.Compare(splitTop, ProductCategories.Stationery) - 25, GammaFourStateHolder.Instance09);
+                GammaFourStateHolder.SetValue(splitTop, ProductCategories.Compare(splitTop, ProductCategories.Top) - 25, GammaFourStateHolder.Top);
                 ObdavoSplitContainer splitSize = this.SpBill;
-                GammaFourStateHolder.SetValue(splitSize, LambdaTwoStateHolder.GetValue(splitSize, LambdaTwoStateHolder.SizeGetter) + 25, GammaFourStateHolder.Instance18);
+                GammaFourStateHolder.SetValue(splitSize, LambdaTwoStateHolder.GetValue(splitSize, LambdaTwoStateHolder.Height) + 25, GammaFourStateHolder.Height);
             }
             // Registers the extra reference fields offered by the clear-row button. Index defaults
             // to "1" and the reference date to "2015-01-01".
@@ -228,21 +228,21 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             if (this.IsShortBill)
             {
-                GammaFourStateHolder.SetValue(this.ExemptTotal, ProductCategories.Compare(this.ExemptTotal, ProductCategories.Snacks) - ProductCategories.Compare(this.NmbLcTax, ProductCategories.Snacks), GammaFourStateHolder.Instance07);
+                GammaFourStateHolder.SetValue(this.ExemptTotal, ProductCategories.Compare(this.ExemptTotal, ProductCategories.Width) - ProductCategories.Compare(this.NmbLcTax, ProductCategories.Width), GammaFourStateHolder.Width);
                 // In the short layout the tax field sits 2 units to the right of the net total, at
                 // 77 wide and on the same top, and gets its own caption.
-                GammaFourStateHolder.SetValue(this.NmbLcTax, ProductCategories.Compare(this.NmbTotal, ProductCategories.Snacks) + ProductCategories.Compare(this.NmbTotal, ProductCategories.Cleaning) + 2, GammaFourStateHolder.Instance08);
-                GammaFourStateHolder.SetValue(this.NmbLcTax, 77, GammaFourStateHolder.Instance07);
-                GammaFourStateHolder.SetValue(this.NmbLcTax, ProductCategories.Compare(this.NmbTotal, ProductCategories.Stationery), GammaFourStateHolder.Instance09);
-                CommandHolder.Invoke(this.NmbLcTax, Translator.Term("Local_ Expense Tax"), CommandHolder.Tau);
+                GammaFourStateHolder.SetValue(this.NmbLcTax, ProductCategories.Compare(this.NmbTotal, ProductCategories.Width) + ProductCategories.Compare(this.NmbTotal, ProductCategories.Left) + 2, GammaFourStateHolder.Left);
+                GammaFourStateHolder.SetValue(this.NmbLcTax, 77, GammaFourStateHolder.Width);
+                GammaFourStateHolder.SetValue(this.NmbLcTax, ProductCategories.Compare(this.NmbTotal, ProductCategories.Top), GammaFourStateHolder.Top);
+                CommandHolder.Invoke(this.NmbLcTax, Translator.Term("Local_ Expense Tax"), CommandHolder.LabelText);
             }
             else
             {
-                GammaFourStateHolder.SetValue(this.ExemptTotal, ProductCategories.Compare(this.ExemptTotal, ProductCategories.Snacks) - ProductCategories.Compare(this.NmbLcTax, ProductCategories.Snacks), GammaFourStateHolder.Instance07);
+                GammaFourStateHolder.SetValue(this.ExemptTotal, ProductCategories.Compare(this.ExemptTotal, ProductCategories.Width) - ProductCategories.Compare(this.NmbLcTax, ProductCategories.Width), GammaFourStateHolder.Width);
                 // Otherwise it starts exactly at the exempt total's new right edge.
-                GammaFourStateHolder.SetValue(this.NmbLcTax, ProductCategories.Compare(this.ExemptTotal, ProductCategories.Snacks) + ProductCategories.Compare(this.ExemptTotal, ProductCategories.Cleaning), GammaFourStateHolder.Instance08);
+                GammaFourStateHolder.SetValue(this.NmbLcTax, ProductCategories.Compare(this.ExemptTotal, ProductCategories.Width) + ProductCategories.Compare(this.ExemptTotal, ProductCategories.Left), GammaFourStateHolder.Left);
             }
-            SlotHolderV.Apply(this.NmbLcTax, true, SlotHolderV.Slot18);
+            SlotHolderV.Apply(this.NmbLcTax, true, SlotHolderV.Visible);
             // Hooks the tax field so it shows the "Local_ Expense Tax" tip.
             DeltaTwoStateHolder.Attach(this.NmbLcTax, new EventHandler(this.ShowTaxTip), DeltaTwoStateHolder.Instance09);
         }

@@ -24,44 +24,44 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             // Takes the first row only (index 0) of the settings query for this form's bill type.
             // Every later setting is read from this one row.
-            DataRow BillIniRow = NavigationBar.Invoke(SlotHolder02.GetRows(Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(23416), TextConverter.ToUpperText(this, TextConverter.Slot03), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.Normal), SlotHolder02.Slot1), 0, NavigationBar.Shared);
+            DataRow BillIniRow = NavigationBar.Invoke(SlotHolder02.GetRows(Functions.GetTable(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(23416), TextConverter.ToUpperText(this, TextConverter.Slot03), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Normal), SlotHolder02.Rows), 0, NavigationBar.Item);
             shortBill = Dalratra.Classes.DatabaseValues.ShortBill(TextConverter.ToUpperText(this, TextConverter.Slot03));
             string TxtDirValue = StringTable.StringTable.GetString2(46540);
             // The bill number from the settings row is passed by ref to the formatter and merged
             // into a per-bill-type table name. The item search uses that table only when the
             // existence check below returns a count above zero.
-            double BillNumber = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(5704), RhoTwoStateHolder.Instance02));
-            string docTableName = UploadLimiter.MergeText(TxtDirValue, NumberFormatter2.Invoke(ref BillNumber, StringTable.StringTable.GetString2(3008), NumberFormatter2.Token), UploadLimiter.Token);
-            billSetting = Functions.CString(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24494), RhoTwoStateHolder.Instance02));
+            double BillNumber = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(5704), RhoTwoStateHolder.Item));
+            string docTableName = UploadLimiter.MergeText(TxtDirValue, NumberFormatter2.Invoke(ref BillNumber, StringTable.StringTable.GetString2(3008), NumberFormatter2.Token), UploadLimiter.Concat);
+            billSetting = Functions.CString(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24494), RhoTwoStateHolder.Item));
             // A count greater than zero means the per-bill table exists. The item search columns
             // then read from it and join against it. Otherwise they fall back to the shared item
             // source, with fixed lookup expressions.
-            if (Functions.GetNumber(UploadLimiter.MergeText(StringTable.StringTable.GetString2(21730), docTableName, UploadLimiter.Token), DataAccessingType.Direct) > 0)
+            if (Functions.GetNumber(UploadLimiter.MergeText(StringTable.StringTable.GetString2(21730), docTableName, UploadLimiter.Concat), DataAccessingType.Direct) > 0)
             {
                 // Both branches add the same item column key with width 175 and
                 // SearchControlType.Items. Only the data source and join text differ, so later
                 // code can find the column the same way either way.
-                GridItems.AddSearchColumn(StringTable.StringTable.GetString2(21854), Translator.Term(StringTable.StringTable.GetString2(25644)), docTableName, TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(446892), RhoTwoStateHolder.Instance02), TextConverter.Slot05), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), (Control)null, "", "", PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(446924), docTableName, StringTable.StringTable.GetString2(446938), docTableName, StringTable.StringTable.GetString2(344974) }, PrinterSetup.Default), "", "", "", 175, false, StringTable.StringTable.GetString2(46156), SearchControlType.Items);
-                GridItems.AddSearchOnly(UploadLimiter.MergeText(docTableName, StringTable.StringTable.GetString2(446964), UploadLimiter.Token), StringTable.StringTable.GetString2(19232), Translator.Term(StringTable.StringTable.GetString2(19254)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(446988), StringTable.StringTable.GetString2(174516), 150);
-                GridItems.AddSearchOnly(UploadLimiter.MergeText(docTableName, StringTable.StringTable.GetString2(344974), UploadLimiter.Token), StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(447004), StringTable.StringTable.GetString2(174516), 150);
+                GridItems.AddSearchColumn(StringTable.StringTable.GetString2(21854), Translator.Term(StringTable.StringTable.GetString2(25644)), docTableName, TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(446892), RhoTwoStateHolder.Item), TextConverter.Slot05), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), (Control)null, "", "", PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(446924), docTableName, StringTable.StringTable.GetString2(446938), docTableName, StringTable.StringTable.GetString2(344974) }, PrinterSetup.Concat), "", "", "", 175, false, StringTable.StringTable.GetString2(46156), SearchControlType.Items);
+                GridItems.AddSearchOnly(UploadLimiter.MergeText(docTableName, StringTable.StringTable.GetString2(446964), UploadLimiter.Concat), StringTable.StringTable.GetString2(19232), Translator.Term(StringTable.StringTable.GetString2(19254)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(446988), StringTable.StringTable.GetString2(174516), 150);
+                GridItems.AddSearchOnly(UploadLimiter.MergeText(docTableName, StringTable.StringTable.GetString2(344974), UploadLimiter.Concat), StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(447004), StringTable.StringTable.GetString2(174516), 150);
             }
             else
             {
-                GridItems.AddSearchColumn(StringTable.StringTable.GetString2(21854), Translator.Term(StringTable.StringTable.GetString2(25644)), StringTable.StringTable.GetString2(218394), TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(446892), RhoTwoStateHolder.Instance02), TextConverter.Slot05), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), (Control)null, "", "", StringTable.StringTable.GetString2(447020), "", "", "", 175, false, StringTable.StringTable.GetString2(46156), SearchControlType.Items);
+                GridItems.AddSearchColumn(StringTable.StringTable.GetString2(21854), Translator.Term(StringTable.StringTable.GetString2(25644)), StringTable.StringTable.GetString2(218394), TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(446892), RhoTwoStateHolder.Item), TextConverter.Slot05), StringTable.StringTable.GetString2(436908), true, StringTable.StringTable.GetString2(6330), (Control)null, "", "", StringTable.StringTable.GetString2(447020), "", "", "", 175, false, StringTable.StringTable.GetString2(46156), SearchControlType.Items);
                 GridItems.AddSearchOnly(StringTable.StringTable.GetString2(447096), StringTable.StringTable.GetString2(19232), Translator.Term(StringTable.StringTable.GetString2(19254)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(446988), StringTable.StringTable.GetString2(174516), 150);
                 GridItems.AddSearchOnly(StringTable.StringTable.GetString2(447132), StringTable.StringTable.GetString2(146286), Translator.Term(StringTable.StringTable.GetString2(146286)), StringTable.StringTable.GetString2(21854), StringTable.StringTable.GetString2(447004), StringTable.StringTable.GetString2(174516), 150);
             }
             // The checkbox default is the negation of the stored flag, so a true setting leaves
             // the rate box unchecked by default.
-            rateCheckBox.DefaultValue = !SharedStateO.Invoke(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(23154), RhoTwoStateHolder.Instance02), SharedStateO.Token);
+            rateCheckBox.DefaultValue = !SharedStateO.Invoke(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(23154), RhoTwoStateHolder.Item), SharedStateO.ToBooleanOperation);
 
             // Print and preview options are on only when the stored number is strictly greater
             // than zero. Zero, negative or an empty value turns them off.
-            PrintAfterInsert = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(23496), RhoTwoStateHolder.Instance02)) > 0;
-            PrintAfterUpdate = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(23532), RhoTwoStateHolder.Instance02)) > 0;
+            PrintAfterInsert = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(23496), RhoTwoStateHolder.Item)) > 0;
+            PrintAfterUpdate = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(23532), RhoTwoStateHolder.Item)) > 0;
 
-            PreviewAfterInsert = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24890), RhoTwoStateHolder.Instance02)) > 0;
-            PreviewAfterUpdate = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24930), RhoTwoStateHolder.Instance02)) > 0;
+            PreviewAfterInsert = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24890), RhoTwoStateHolder.Item)) > 0;
+            PreviewAfterUpdate = Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24930), RhoTwoStateHolder.Item)) > 0;
 
             GridItems.AddExtraCol(StringTable.StringTable.GetString2(49400), Translator.Term(StringTable.StringTable.GetString2(49460)), StringTable.StringTable.GetString2(447164), StringTable.StringTable.GetString2(21854));
             GridItems.AddExtraCol(StringTable.StringTable.GetString2(49440), Translator.Term(StringTable.StringTable.GetString2(49482)), StringTable.StringTable.GetString2(447180), StringTable.StringTable.GetString2(21854));
@@ -81,7 +81,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             LastScanCmd = DatabaseProperties.BalanceBarcodeStartWith;
             // A positive setting gives the price column a different last expression argument. In
             // both cases the price column is added, and it keeps the same key and width.
-            if (Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(80618), RhoTwoStateHolder.Instance02)) > 0)
+            if (Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(80618), RhoTwoStateHolder.Item)) > 0)
                 GridItems.AddNumber(StringTable.StringTable.GetString2(22354), Translator.Term(StringTable.StringTable.GetString2(61682)), false, 125, DatabaseProperties.ValuesFormat, "", StringTable.StringTable.GetString2(447626), StringTable.StringTable.GetString2(447666));
             else
                 GridItems.AddNumber(StringTable.StringTable.GetString2(22354), Translator.Term(StringTable.StringTable.GetString2(61682)), false, 125, DatabaseProperties.ValuesFormat, "", StringTable.StringTable.GetString2(447626), StringTable.StringTable.GetString2(447418));
@@ -117,7 +117,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // The flags column is added with show-only options, and its cell type flags are then
             // set to the raw value 20. That value is a combination of iGrid cell type flags.
             iGCol flagsColumn = GridItems.AddNumber(StringTable.StringTable.GetString2(62152), Translator.Term(StringTable.StringTable.GetString2(62152)), false, 50, StringTable.StringTable.GetString2(10162), "", "", "", true);
-            InstanceHolder40.Invoke(DeviceDriver.Invoke(flagsColumn, DeviceDriver.Open), (iGCellTypeFlags)20, InstanceHolder40.Slot02);
+            InstanceHolder40.Invoke(DeviceDriver.Invoke(flagsColumn, DeviceDriver.CellStyle), (iGCellTypeFlags)20, InstanceHolder40.TypeFlags);
 
             GridExtras.AddSearchColumn(StringTable.StringTable.GetString2(147080), Translator.Term(StringTable.StringTable.GetString2(12554)), StringTable.StringTable.GetString2(183438), StringTable.StringTable.GetString2(180144), StringTable.StringTable.GetString2(180144), true, StringTable.StringTable.GetString2(6330), (Control)null, 150, SearchControlType.Accounts);
             // The debit and credit amount columns point to each other as partners, as the two
@@ -137,39 +137,39 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // The comma-separated list of document columns comes from the settings row. Each item
             // column whose upper-cased key matches the pattern below gets its visibility from
             // whether its key appears in this list.
-            string Dirs = TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(58064), RhoTwoStateHolder.Instance02), TextConverter.Slot05);
-            string[] DocsDir = InstanceHolder73.Invoke(Dirs, new char[] { ',' }, InstanceHolder73.Slot01);
+            string Dirs = TextConverter.ToUpperText(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(58064), RhoTwoStateHolder.Item), TextConverter.Slot05);
+            string[] DocsDir = InstanceHolder73.Invoke(Dirs, new char[] { ',' }, InstanceHolder73.SplitCall);
 
             // The enumerator is disposed in finally when it implements IDisposable, as a foreach
             // loop would do, so it is released even if a column update throws.
-            IEnumerator columns = SlotHolderAD.GetEnumerator2(UpsilonStateHolder.GetColumns(GridItems, UpsilonStateHolder.Instance01), SlotHolderAD.Slot09);
+            IEnumerator columns = SlotHolderAD.GetEnumerator2(UpsilonStateHolder.GetColumns(GridItems, UpsilonStateHolder.Cols), SlotHolderAD.GetEnumerator);
             try
             {
-                while (WorkbookHolder.MoveNext(columns, WorkbookHolder.Beta))
+                while (WorkbookHolder.MoveNext(columns, WorkbookHolder.MoveNextCall))
                 {
-                    iGCol icolumnA = (iGCol)SlotHolderA.ReadCurrent(columns, SlotHolderA.Slot01);
+                    iGCol icolumnA = (iGCol)SlotHolderA.ReadCurrent(columns, SlotHolderA.Current);
                     // Only columns with a positive value for the checked property and a matching
                     // key are changed. All other columns keep the state set when they were added.
                     if (LambdaTwoStateHolder.Invoke(icolumnA, LambdaTwoStateHolder.Instance10) > 0 && StringMatcher.MatchesText(TextConverter.ToUpperText(icolumnA, TextConverter.Slot13), StringTable.StringTable.GetString2(448816), StringMatcher.Token))
-                        InstanceHolder67.Invoke(icolumnA, Functions.InRange(TextConverter.ToUpperText(icolumnA, TextConverter.Slot13), DocsDir), InstanceHolder67.Slot13);
+                        InstanceHolder67.Invoke(icolumnA, Functions.InRange(TextConverter.ToUpperText(icolumnA, TextConverter.Slot13), DocsDir), InstanceHolder67.Visible);
                 }
             }
             finally
             {
                 IDisposable disposable = columns as IDisposable;
                 if (disposable != null)
-                    DisposeHelper.Invoke(disposable, DisposeHelper.OpenPrice);
+                    DisposeHelper.Invoke(disposable, DisposeHelper.Dispose);
             }
 
             // True only when a column with key 30260 exists and the stored setting is negative.
             // Zero or a positive value leaves editing-for-document off.
-            EditingForDoc = WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(GridItems, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(30260), FieldHolder.Token), WorkbookHolder.Xi) && Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24814), RhoTwoStateHolder.Instance02)) < 0;
+            EditingForDoc = WorkbookHolder.MoveNext(FieldHolder.Invoke(UpsilonStateHolder.GetColumns(GridItems, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(30260), FieldHolder.Item), WorkbookHolder.Visible) && Functions.CNumber(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24814), RhoTwoStateHolder.Item)) < 0;
 
             // A custom decimal format replaces the format of both format columns only when the
             // comparison returns a positive result. Otherwise both columns keep their default
             // format.
-            string DecFormat = Functions.CString(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(448838), RhoTwoStateHolder.Instance02));
-            if (ProductCategories.Compare(DecFormat, ProductCategories.Produce) > 0)
+            string DecFormat = Functions.CString(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(448838), RhoTwoStateHolder.Item));
+            if (ProductCategories.Compare(DecFormat, ProductCategories.Length) > 0)
             {
                 formatColumn.Formatetype = IFormatetype.Custom;
                 formatColumn.NumberCustomFormat = DecFormat;
@@ -183,9 +183,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
             // The main price type is also copied to MnPrice. The second price type is read from a
             // separate setting.
-            myPriceType = Dalratra.Classes.DatabaseValues.GetPriceType(RhoTwoStateHolder.GetRowValue(BillIniRow, "PriceType", RhoTwoStateHolder.Instance02));
+            myPriceType = Dalratra.Classes.DatabaseValues.GetPriceType(RhoTwoStateHolder.GetRowValue(BillIniRow, "PriceType", RhoTwoStateHolder.Item));
             MnPrice = myPriceType;
-            myPriceType2 = Dalratra.Classes.DatabaseValues.GetPriceType(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24694), RhoTwoStateHolder.Instance02));
+            myPriceType2 = Dalratra.Classes.DatabaseValues.GetPriceType(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(24694), RhoTwoStateHolder.Item));
 
             // Styles load after SetupGrid, and the change handler is attached only afterwards, so
             // the setup steps do not raise ItemsGridChanged.
@@ -194,7 +194,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             SlotHolderAM.Invoke(GridItems, new EventHandler(OnGridRecalc), SlotHolderAM.Slot18);
             // The list of columns the Enter key moves through comes from a comma-separated
             // setting. It must name keys that were added above.
-            GridItems.EntersColumns = InstanceHolder73.Invoke(Functions.CString(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(448882), RhoTwoStateHolder.Instance02)), new char[] { ',' }, InstanceHolder73.Slot01);
+            GridItems.EntersColumns = InstanceHolder73.Invoke(Functions.CString(RhoTwoStateHolder.GetRowValue(BillIniRow, StringTable.StringTable.GetString2(448882), RhoTwoStateHolder.Item)), new char[] { ',' }, InstanceHolder73.SplitCall);
 
             // The local tax part is added only for a positive tax value. Zero or a negative value
             // leaves the screen without it.

@@ -40,9 +40,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.XtrDataDate1.DateType = IDateType.Miladi;
             this.XtrDataDate1.DateValue = 42324D;
             this.XtrDataDate1.DefaultValue = new System.DateTime(((long)(0)));
-            CommandHolder.Apply(this.XtrDataDate1, "Fld1392100", CommandHolder.LabelField);
+            CommandHolder.Apply(this.XtrDataDate1, "Fld1392100", CommandHolder.Id);
             this.XtrDataDate1.ItemTag = "Fld32290";
-            CommandHolder.Apply(this.XtrDataDate1, "Fld463654", CommandHolder.HintField);
+            CommandHolder.Apply(this.XtrDataDate1, "Fld463654", CommandHolder.LabelText);
             this.XtrDataDate1.Location = new System.Drawing.Point(10, 117);
             this.XtrDataDate1.MinimumSize = new System.Drawing.Size(50, 21);
             this.XtrDataDate1.Name = "XtrDataDate1";
@@ -51,7 +51,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.XtrDataDate1.Size = new System.Drawing.Size(181, 21);
             this.XtrDataDate1.TabIndex = 45;
             this.XtrDataDate1.Text = "Fld1392176";
-            GammaFourStateHolder.Apply(this.XtrDataDate1, 76, GammaFourStateHolder.TabGroupField);
+            GammaFourStateHolder.Apply(this.XtrDataDate1, 76, GammaFourStateHolder.TextEditorWidth);
             this.XtrDataDate1.Value = new System.DateTime(2015, 11, 18, 0, 0, 0, 0);
             this.XtrDataDate1.ValueEquation = "";
             this.XtrDataDate1.Word = "Fld463654";
@@ -60,7 +60,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // 
             this.EnterCheckBoxData1.CommandKey = "";
             this.EnterCheckBoxData1.DefaultValue = false;
-            CommandHolder.Apply(this.EnterCheckBoxData1, "Fld166188", CommandHolder.LabelField);
+            CommandHolder.Apply(this.EnterCheckBoxData1, "Fld166188", CommandHolder.Id);
             this.EnterCheckBoxData1.Location = new System.Drawing.Point(192, 117);
             this.EnterCheckBoxData1.Name = "EnterCheckBoxData1";
             this.EnterCheckBoxData1.SaveInField = "Fld440068";

@@ -22,11 +22,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 	{
 		private object ReadGridValue(int row, string column)
 		{
-			return ColumnInfoResolver.ReadCurrent(CellRangeFactory.ReadCell(GridCellReference.GetGridCells(EntryGrid, GridCellReference.CellsKey), row, column, CellRangeFactory.Default), ColumnInfoResolver.Slot10);
+			return ColumnInfoResolver.ReadCurrent(CellRangeFactory.ReadCell(GridCellReference.GetGridCells(EntryGrid, GridCellReference.CellsKey), row, column, CellRangeFactory.Item), ColumnInfoResolver.Slot10);
 		}
 		private void WriteGridValue(int row, string column, object value)
 		{
-			CellWriter.SetCellValue2(CellRangeFactory.ReadCell(GridCellReference.GetGridCells(EntryGrid, GridCellReference.CellsKey), row, column, CellRangeFactory.Default), value, CellWriter.AutoSave);
+			CellWriter.SetCellValue2(CellRangeFactory.ReadCell(GridCellReference.GetGridCells(EntryGrid, GridCellReference.CellsKey), row, column, CellRangeFactory.Item), value, CellWriter.AutoSave);
 		}
 		private void FillAmount(int row, string foreignColumn, string localColumn, string rateColumn)
 		{
@@ -46,10 +46,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 				WriteGridValue(e.RowIndex, currencyColumn, searchData.Value);
 			if (Functions.NoNumber(ReadGridValue(e.RowIndex, rateColumn)))
 			{
-				string currency = TextConverter.ToUpperText(Functions.CString(ReadGridValue(e.RowIndex, currencyColumn)), TextConverter.Slot10);
+				string currency = TextConverter.ToUpperText(Functions.CString(ReadGridValue(e.RowIndex, currencyColumn)), TextConverter.ToUpper);
 				// A currency equal to the form currency (compared in upper case) takes the form's
 				// rate from rateNumber; any other currency takes its stored rate.
-				WriteGridValue(e.RowIndex, rateColumn, StringMatcher.MatchesText(currency, TextConverter.ToUpperText(searchData.Value, TextConverter.Slot10), StringMatcher.Ordinal) ? rateNumber.Value : DatabaseValues.CurrencyRate(currency));
+				WriteGridValue(e.RowIndex, rateColumn, StringMatcher.MatchesText(currency, TextConverter.ToUpperText(searchData.Value, TextConverter.ToUpper), StringMatcher.EqualsOperation) ? rateNumber.Value : DatabaseValues.CurrencyRate(currency));
 			}
 			// This runs after the rate is set because each amount is multiplied by it.
 			FillAmount(e.RowIndex, Localization.StringTable.GetString2(12492), Localization.StringTable.GetString2(12478), rateColumn);
@@ -66,7 +66,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		}
 		void HandleGridRowAdded(object sender, EventArgs e)
 		{
-			OrderStates.Apply(EntryGrid, SupplierOptions.GetCell(GridCellReference.GetGridCells(EntryGrid, GridCellReference.CellsKey), 0, 0, SupplierOptions.Default), OrderStates.Open);
+			OrderStates.Apply(EntryGrid, SupplierOptions.GetCell(GridCellReference.GetGridCells(EntryGrid, GridCellReference.CellsKey), 0, 0, SupplierOptions.Item), OrderStates.CurCell);
 			SetTotals();
 		}
 		public void SetTotals()
@@ -83,7 +83,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			// When the rate is not positive, the loop is skipped and all three totals become 0.
 			// This also keeps the division below from running with a zero rate.
 			if(Total > 0)
-				for(int i = 0; i < IntOperators.GetCount(GridMembers.GetRows(EntryGrid, GridMembers.Slot01), IntOperators.Instance01); i++)
+				for(int i = 0; i < IntOperators.GetCount(GridMembers.GetRows(EntryGrid, GridMembers.RowsProperty), IntOperators.Count); i++)
 				{
 					// Rows with no positive foreign amount or no account are left out of the
 					// totals.
@@ -123,7 +123,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		}
 		void LoadFormData()
 		{
-			DataReader = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(438468), TextConverter.ToUpperText(this, TextConverter.Slot03), Localization.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.OpenOneByKey);
+			DataReader = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(438468), TextConverter.ToUpperText(this, TextConverter.Slot03), Localization.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.OpenOneByKey);
 			// Only the first record read is used.
 			DataReader.Read();
 			searchData.DefaultValue = Functions.CString(DataReader[Localization.StringTable.GetString2(24432)]);
@@ -131,7 +131,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			searchData.DefaultValue = TextConverter.ToUpperText(DataReader[Localization.StringTable.GetString2(24432)], TextConverter.Slot05);
 			costCenterSearch.DefaultValue = Functions.CString(DataReader[Localization.StringTable.GetString2(24494)]);
 			// The toggle receives the negated stored flag.
-			ControlsLibraries.PrepareXtrPostedToggleButton(toggleButton, !SharedStateO.ToBoolean(DataReader[Localization.StringTable.GetString2(438548)], SharedStateO.Default), this, securityCombo);
+			ControlsLibraries.PrepareXtrPostedToggleButton(toggleButton, !SharedStateO.ToBoolean(DataReader[Localization.StringTable.GetString2(438548)], SharedStateO.ToBooleanOperation), this, securityCombo);
 			new RelatedBillButtonLocker(this, dataButton, searchData, rateNumber, EntryGrid);
 			attachmentImage.FileType = DataReader.GetInt(Localization.StringTable.GetString2(77048));
 		}

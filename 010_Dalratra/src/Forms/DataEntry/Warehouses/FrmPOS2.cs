@@ -31,21 +31,21 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         /// </summary>
         private void InitializeComponent()
         {
-            CommandHolder.Apply(TxBlnce, Localization.StringTable.GetString2(30994), CommandHolder.Sigma);
+            CommandHolder.Apply(TxBlnce, Localization.StringTable.GetString2(30994), CommandHolder.KeyTip);
             this.TxBlnce.Size = new System.Drawing.Size(177, 21);
             this.TxBlnce.TabIndex = 126;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1008, 728);
-            CommandHolder.Apply(this, Localization.StringTable.GetString2(315200), CommandHolder.Delta);
-            CommandHolder.Apply(this, Localization.StringTable.GetString2(315218), CommandHolder.Epsilon);
-            SlotHolderV.Apply(POSButtonsPanel, false, SlotHolderV.Slot05);
+            CommandHolder.Apply(this, Localization.StringTable.GetString2(315200), CommandHolder.Name);
+            CommandHolder.Apply(this, Localization.StringTable.GetString2(315218), CommandHolder.Text);
+            SlotHolderV.Apply(POSButtonsPanel, false, SlotHolderV.ResumeLayout);
 
-            ControlActions.Apply(EGDetails, ControlActions.AskSize);
-            ControlActions.Apply(Errp, ControlActions.AskSize);
+            ControlActions.Apply(EGDetails, ControlActions.EndInit);
+            ControlActions.Apply(Errp, ControlActions.EndInit);
 
-            SlotHolderV.Apply(this, false, SlotHolderV.Slot06);
-            ControlActions.Apply(this, ControlActions.Imbalance);
+            SlotHolderV.Apply(this, false, SlotHolderV.ResumeLayout);
+            ControlActions.Apply(this, ControlActions.PerformLayout);
         }
         #endregion
 
@@ -70,8 +70,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             SrhCostCenter.Anchor = anchor;
             ReceiverSearch.Top = SrhAgent.Top + 27;
             string text = InstanceHolder20.Get(xtrDataNumber1, InstanceHolder20.Slot09);
-            CommandHolder.Apply(SrhAgent, text, CommandHolder.Sigma);
-            CommandHolder.Apply(ReceiverSearch, text, CommandHolder.Sigma);
+            CommandHolder.Apply(SrhAgent, text, CommandHolder.KeyTip);
+            CommandHolder.Apply(ReceiverSearch, text, CommandHolder.KeyTip);
             ExtraNumber.Location = new System.Drawing.Point(220, ReceiverSearch.Top);
             ExtraNumber.Width = 150;
             CmbPayMethod.Location = new System.Drawing.Point(310, SrhAgent.Top);
@@ -81,8 +81,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             TgPrint.Size = toggleSize;
             SrhAgAccount.Location = new System.Drawing.Point(482, SrhAgent.Top);
             CmbPayMethod.Width = 158;
-            CommandHolder.Apply(SrhAgAccount, Localization.StringTable.GetString2(315242), CommandHolder.Sigma);
-            CommandHolder.Apply(SrhCostCenter, Localization.StringTable.GetString2(315260), CommandHolder.Sigma);
+            CommandHolder.Apply(SrhAgAccount, Localization.StringTable.GetString2(315242), CommandHolder.KeyTip);
+            CommandHolder.Apply(SrhCostCenter, Localization.StringTable.GetString2(315260), CommandHolder.KeyTip);
             SrhCostCenter.Width = 214;
             SrhAgAccount.Width = 246;
             SrhCostCenter.Location = new System.Drawing.Point(760, SrhAgent.Top);
@@ -91,7 +91,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // KeypadButtons
             //
             this.KeypadButtons = new Dalratra.Controls.EnterDataXtra.NumberButtons();
-            CommandHolder.Apply(this.KeypadButtons, Localization.StringTable.GetString2(43636), CommandHolder.Alpha);
+            CommandHolder.Apply(this.KeypadButtons, Localization.StringTable.GetString2(43636), CommandHolder.Name);
             this.Controls.Add(this.KeypadButtons);
 
 
@@ -99,7 +99,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // TxNotes
             //
             TxNotes.Location = new System.Drawing.Point(SrhAgent.Left, ReceiverSearch.Top + 27);
-            CommandHolder.Apply(TxNotes, InstanceHolder20.Get(SrhAgent, InstanceHolder20.Slot09), CommandHolder.Sigma);
+            CommandHolder.Apply(TxNotes, InstanceHolder20.Get(SrhAgent, InstanceHolder20.Slot09), CommandHolder.KeyTip);
             TxNotes.Width = 360;
 
             //
@@ -121,7 +121,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             //
             // POSButtonsPanel
             //
-            TransformHolder.AddChild(this.Controls, POSButtonsPanel, TransformHolder.Secondary); 
+            TransformHolder.AddChild(this.Controls, POSButtonsPanel, TransformHolder.Add); 
 
             //
             // GrItems
@@ -151,8 +151,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             ExtraSearchOne.Word = Localization.StringTable.GetString2(36484);
             ExtraSearchTwo.Word = Localization.StringTable.GetString2(36596);
             text = Localization.StringTable.GetString2(315282);
-            CommandHolder.Apply(ExtraSearchOne, text, CommandHolder.Sigma);
-            CommandHolder.Apply(ExtraSearchTwo, text, CommandHolder.Sigma);
+            CommandHolder.Apply(ExtraSearchOne, text, CommandHolder.KeyTip);
+            CommandHolder.Apply(ExtraSearchTwo, text, CommandHolder.KeyTip);
             System.Drawing.Size searchSize = new System.Drawing.Size(210, 21);
             ExtraSearchTwo.Size = searchSize;
             ExtraSearchOne.Size = searchSize;
@@ -195,7 +195,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             TxNote3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
             TxNote2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
             TxNotes.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
-            TemplateEngine.SetSize(NmbOrderNumber, SlotHolder55.Get(NmbOrderNumber, SlotHolder55.Slot3), TemplateEngine.Slot4);
+            TemplateEngine.SetSize(NmbOrderNumber, SlotHolder55.Get(NmbOrderNumber, SlotHolder55.Slot3), TemplateEngine.MinimumSize);
             EGDetails.Height = 275;
             // BtnPayments and SrhCreditCard start at the keypad's location and overlap it until
             // the pay method moves the keypad.

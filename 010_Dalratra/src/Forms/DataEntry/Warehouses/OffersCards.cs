@@ -87,8 +87,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             XTRDataGridViewBar1.AddNumber("Quantity", "Quantity", false, "", "", DatabaseProperties.QuantityFormat);
 
             // NetValue and VatValue get the same Apply call with Slot13; GrossValue does not.
-            InstanceHolder67.Apply(XTRDataGridViewBar1.AddNumber("NetValue", "VatlessValue", false, "", "", DatabaseProperties.ValuesFormat), false, InstanceHolder67.Slot13);
-            InstanceHolder67.Apply(XTRDataGridViewBar1.AddNumber("VatValue", "VatValue", false, "", "", DatabaseProperties.RatioFormat), false, InstanceHolder67.Slot13);
+            InstanceHolder67.Apply(XTRDataGridViewBar1.AddNumber("NetValue", "VatlessValue", false, "", "", DatabaseProperties.ValuesFormat), false, InstanceHolder67.Visible);
+            InstanceHolder67.Apply(XTRDataGridViewBar1.AddNumber("VatValue", "VatValue", false, "", "", DatabaseProperties.RatioFormat), false, InstanceHolder67.Visible);
 
             XTRDataGridViewBar1.AddNumber("GrossValue", "GrossValue", false, "", "", DatabaseProperties.QuantityFormat);
 
@@ -143,7 +143,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             cbxDiscountRate.AddItem(0, "إلى الموردين");
             cbxDiscountRate.AddItem(1, "بداية الجدول");
             cbxDiscountRate.AddItem(2, "خانة الجدول");
-            GammaFourStateHolder.Apply(cbxDiscountRate, 0, GammaFourStateHolder.Instance17);
+            GammaFourStateHolder.Apply(cbxDiscountRate, 0, GammaFourStateHolder.SelectedIndex);
         }
 
         private void ExecuteRoutine()
@@ -170,7 +170,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         /// </summary>
         private void ConfigureTypeCombo(object c, EventArgs e)
         {
-            ProductFields.Apply(txtTypePriceData, false, ProductFields.Weight);
+            ProductFields.Apply(txtTypePriceData, false, ProductFields.Editable);
             // Keys run 0 to 5 in display order. Any code that reads the selection by key depends
             // on this numbering.
             txtTypePriceData.AddItem(0, "GrossValue");
@@ -180,7 +180,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             txtTypePriceData.AddItem(4, "بونص");
             txtTypePriceData.AddItem(5, "VatlessValue");
 
-            GammaFourStateHolder.Apply(txtTypePriceData, 0, GammaFourStateHolder.Instance17);
+            GammaFourStateHolder.Apply(txtTypePriceData, 0, GammaFourStateHolder.SelectedIndex);
             // Both searches point at agent cards but pass different condition values (1 and 2), so
             // they are not interchangeable.
             ControlsAdjustment.ResitGeneralConditions(txtAccount_NoOff, ICardType.AgentsCards, 1);

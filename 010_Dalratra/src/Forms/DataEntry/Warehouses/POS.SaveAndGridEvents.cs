@@ -46,13 +46,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private string GetPrintMode()
         {
-            if (WorkbookHolder.MoveNext(CardTypeToggle, WorkbookHolder.Iota)) return TextAccessor.ToUpperText(CardTypeToggle, TextAccessor.Slot07); else return "";
+            if (WorkbookHolder.MoveNext(CardTypeToggle, WorkbookHolder.Iota)) return TextAccessor.ToUpperText(CardTypeToggle, TextAccessor.Text); else return "";
         }
         private void OnPostClicked(object c, EventArgs e)
         {
             // This statement runs before the bill is checked as posted (true), so the check sees
             // its effect.
-            Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(25436), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
+            Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(25436), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
             DatabaseValues.CheckBill(CurrentGuide, BillOrd.GetBoolean(StringTable.StringTable.GetString2(25402)), true, InDate.DateValue);
             UpdateButtonStates();
             if (openCashBoxOnSave) DatabaseVoids.OpenCashBox();
@@ -81,24 +81,24 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 }
                 // Runs once, after all entries are printed, and only if at least one queued entry
                 // had its flag set.
-                if (c) Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(25512), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
+                if (c) Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(25512), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
             }
         }
         private void CheckPosPost(string c)
         {
-            if (ProductCategories.Compare(postFlagA, ProductCategories.Produce) > 5 || ProductCategories.Compare(postFlagB, ProductCategories.Produce) > 5) DatabaseValues.CheckPOSPost(CurrentGuide, c, MyOrder.GetBoolean(StringTable.StringTable.GetString2(25610)));
+            if (ProductCategories.Compare(postFlagA, ProductCategories.Length) > 5 || ProductCategories.Compare(postFlagB, ProductCategories.Length) > 5) DatabaseValues.CheckPOSPost(CurrentGuide, c, MyOrder.GetBoolean(StringTable.StringTable.GetString2(25610)));
         }
         internal int GetItemNameColumn()
         {
             // The column index is looked up on the first call and cached, since the cache starts
             // below zero. It is never refreshed afterwards, so the grid's columns must not be
             // rearranged once the lookup has happened.
-            if (cachedItemNameColumn < 0) cachedItemNameColumn = LambdaTwoStateHolder.GetValue(FieldHolder.GetByKey(UpsilonStateHolder.GetColumns(EGDetails, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(21854), FieldHolder.KeyAccessor), LambdaTwoStateHolder.Instance10);
+            if (cachedItemNameColumn < 0) cachedItemNameColumn = LambdaTwoStateHolder.GetValue(FieldHolder.GetByKey(UpsilonStateHolder.GetColumns(EGDetails, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(21854), FieldHolder.KeyAccessor), LambdaTwoStateHolder.Instance10);
             return cachedItemNameColumn;
         }
         internal int GetQuantityColumn()
         {
-            if (cachedQuantityColumn < 0) cachedQuantityColumn = LambdaTwoStateHolder.GetValue(FieldHolder.GetByKey(UpsilonStateHolder.GetColumns(EGDetails, UpsilonStateHolder.Instance01), StringTable.StringTable.GetString2(22378), FieldHolder.KeyAccessor), LambdaTwoStateHolder.Instance10);
+            if (cachedQuantityColumn < 0) cachedQuantityColumn = LambdaTwoStateHolder.GetValue(FieldHolder.GetByKey(UpsilonStateHolder.GetColumns(EGDetails, UpsilonStateHolder.Cols), StringTable.StringTable.GetString2(22378), FieldHolder.KeyAccessor), LambdaTwoStateHolder.Instance10);
             return cachedQuantityColumn;
         }
         private void InitializeBillTools()
@@ -128,7 +128,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             billsTools.PrepareValueBuilder(billFilter, BillOrd);
             billsTools.MergeDoublicated = MyOrder.GetBoolean(StringTable.StringTable.GetString2(25656));
             XtrGridTools.AddTowValuesCol(EGDetails, StringTable.StringTable.GetString2(21882), StringTable.StringTable.GetString2(25834), StringTable.StringTable.GetString2(25866));
-            DeltaFourStateHolder.SetValue(DeviceDriver.GetValue(EGDetails.AddBoolean(StringTable.StringTable.GetString2(25892), StringTable.StringTable.GetString2(25892)), DeviceDriver.Open), TenTec.Windows.iGridLib.iGBool.False, DeltaFourStateHolder.Instance02);
+            DeltaFourStateHolder.SetValue(DeviceDriver.GetValue(EGDetails.AddBoolean(StringTable.StringTable.GetString2(25892), StringTable.StringTable.GetString2(25892)), DeviceDriver.CellStyle), TenTec.Windows.iGridLib.iGBool.False, DeltaFourStateHolder.ReadOnly);
             billsTools.LoadItemsStyle();
             AccountingPublicTools.AddItemsGeneralFunctions(this, SrhAgent);
             billsTools.SimilarBarcode1 = Functions.CBoolean(BillOrd[StringTable.StringTable.GetString2(25656)]);
@@ -174,7 +174,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             double g = 0d;
             int i = 0;
             byte j;
-            for (; i < LambdaTwoStateHolder.GetValue(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01); i++)
+            for (; i < LambdaTwoStateHolder.GetValue(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty); i++)
             {
                 // A row's net amount is quantity plus the second column. Only negative results for
                 // the same item count as returned. For example, -3 plus 1 gives -2, which counts
@@ -194,7 +194,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             double l = 0d;
             // With no agent code, the available quantity stays 0, so any returned quantity fails
             // the check below.
-            if (!Functions.NoText(agentCode)) l = Functions.GetNumber(PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(26270), EscapeSqlText(agentCode), StringTable.StringTable.GetString2(26660), EscapeSqlText(e), StringTable.StringTable.GetString2(1378) }, PrinterSetup.Default), DataAccessingType.CurrentDatabase);
+            if (!Functions.NoText(agentCode)) l = Functions.GetNumber(PrinterSetup.Join(new string[] { StringTable.StringTable.GetString2(26270), EscapeSqlText(agentCode), StringTable.StringTable.GetString2(26660), EscapeSqlText(e), StringTable.StringTable.GetString2(1378) }, PrinterSetup.Concat), DataAccessingType.CurrentDatabase);
             // When the customer's purchased quantity is lower than the total returned across all
             // rows, the edited row is removed and the rows are renumbered.
             if (l < f)
@@ -214,19 +214,19 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private void OnCellValueChanged(XtrEnterDataGrid c, CellEventArgs e)
         {
-            string f = TextAccessor.ToUpperText(CalendarView.GetItem(UpsilonStateHolder.GetColumns(EGDetails, UpsilonStateHolder.Instance01), e.ColIndex, CalendarView.Month), TextAccessor.Slot13);
+            string f = TextAccessor.ToUpperText(CalendarView.GetItem(UpsilonStateHolder.GetColumns(EGDetails, UpsilonStateHolder.Cols), e.ColIndex, CalendarView.ItemProperty), TextAccessor.Slot13);
             if (f != null)
             {
                 // An item change and a quantity change both clear the print buttons when the cell
                 // is not empty, and both re-run the negate and return checks. Negation runs first,
                 // so the return check sees the final sign.
-                if (StringMatcher.MatchesText(f, StringTable.StringTable.GetString2(21854), StringMatcher.Ordinal))
+                if (StringMatcher.MatchesText(f, StringTable.StringTable.GetString2(21854), StringMatcher.EqualsOperation))
                 {
                     if (!Functions.NoText(EGDetails[e.ColIndex, e.RowIndex])) ClearPrintButtons();
                     NegateRowAmount(e.RowIndex);
                     CheckNegativeQuantities(e.RowIndex);
                 }
-                else if (StringMatcher.MatchesText(f, StringTable.StringTable.GetString2(22378), StringMatcher.Ordinal) || StringMatcher.MatchesText(f, StringTable.StringTable.GetString2(26228), StringMatcher.Ordinal))
+                else if (StringMatcher.MatchesText(f, StringTable.StringTable.GetString2(22378), StringMatcher.EqualsOperation) || StringMatcher.MatchesText(f, StringTable.StringTable.GetString2(26228), StringMatcher.EqualsOperation))
                 {
                     if (!Functions.NoText(EGDetails[e.ColIndex, e.RowIndex])) ClearPrintButtons();
                     RefreshSummary();
@@ -234,7 +234,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     CheckNegativeQuantities(e.RowIndex);
                 }
             }
-            if (applyRowStyle) DeltaFourStateHolder.SetValue(StateHolder72.GetValue(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Slot01), e.RowIndex, StateHolder72.Value01), TenTec.Windows.iGridLib.iGBool.False, DeltaFourStateHolder.Instance01);
+            if (applyRowStyle) DeltaFourStateHolder.SetValue(StateHolder72.GetValue(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Rows), e.RowIndex, StateHolder72.Item), TenTec.Windows.iGridLib.iGBool.False, DeltaFourStateHolder.Instance01);
         }
         private void OnNeedToRecalc(object c, EventArgs e)
         {
@@ -244,11 +244,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             // Acts only when there is a current row and its flag cell is still False, so rows that
             // are already unlocked do not prompt again.
-            if (StateHolder28.GetValue(EGDetails, StateHolder28.Value01) != null && BoolComparer.GetValue(RowFactory.GetGridRow(StateHolder28.GetValue(EGDetails, StateHolder28.Value01), RowFactory.ColumnIndex), BoolComparer.Accessor) == TenTec.Windows.iGridLib.iGBool.False) CheckRowEditAccess(ProductCategories.Compare(StateHolder28.GetValue(EGDetails, StateHolder28.Value01), ProductCategories.Jewelry));
+            if (StateHolder28.GetValue(EGDetails, StateHolder28.CurCell) != null && BoolComparer.GetValue(RowFactory.GetGridRow(StateHolder28.GetValue(EGDetails, StateHolder28.CurCell), RowFactory.Row), BoolComparer.ReadOnly) == TenTec.Windows.iGridLib.iGBool.False) CheckRowEditAccess(ProductCategories.Compare(StateHolder28.GetValue(EGDetails, StateHolder28.CurCell), ProductCategories.RowIndex));
         }
         private void OnGridCellDoubleClick(object c, TenTec.Windows.iGridLib.iGCellDoubleClickEventArgs e)
         {
-            if (BoolComparer.GetValue(RowFactory.GetGridRow(StateHolder28.GetValue(EGDetails, StateHolder28.Value01), RowFactory.ColumnIndex), BoolComparer.Accessor) == TenTec.Windows.iGridLib.iGBool.False) CheckRowEditAccess(e.RowIndex);
+            if (BoolComparer.GetValue(RowFactory.GetGridRow(StateHolder28.GetValue(EGDetails, StateHolder28.CurCell), RowFactory.Row), BoolComparer.ReadOnly) == TenTec.Windows.iGridLib.iGBool.False) CheckRowEditAccess(e.RowIndex);
         }
         private void CheckRowEditAccess(int c)
         {
@@ -262,8 +262,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             {
                 if (!(this.AccessLevel.EditItemsForUnPosted == 2)) return;
             }
-            string e = new FrmLogIn().OpendByUser(TextAccessor.ToUpperText(Statics.DataConnection, TextAccessor.Slot18), DatabaseProperties.CurrentUserName);
-            if (ProductCategories.Compare(e, ProductCategories.Produce) > 0)
+            string e = new FrmLogIn().OpendByUser(TextAccessor.ToUpperText(Statics.DataConnection, TextAccessor.Database), DatabaseProperties.CurrentUserName);
+            if (ProductCategories.Compare(e, ProductCategories.Length) > 0)
             {
                 e = DatabaseValues.DatabaseUserGroup(e);
                 int f, g;
@@ -276,17 +276,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     {
                         f = (int)Functions.GetNumber(PrinterSetup.Join(
                             new string[]{StringTable.StringTable.GetString2(26820), 
-                            TextAccessor.ToUpperText(this, TextAccessor.Slot03), 
+                            TextAccessor.ToUpperText(this, TextAccessor.Text), 
                             StringTable.StringTable.GetString2(26928), EscapeSqlText(e), 
-                            StringTable.StringTable.GetString2(1378) }, PrinterSetup.Default), 
+                            StringTable.StringTable.GetString2(1378) }, PrinterSetup.Concat), 
                             DataAccessingType.SystemDatabase);
                     }
                     else
                     {
                         f = (int)Functions.GetNumber(PrinterSetup.Join(
-                            new string[]{StringTable.StringTable.GetString2(26966), TextAccessor.ToUpperText(this, TextAccessor.Slot03), 
+                            new string[]{StringTable.StringTable.GetString2(26966), TextAccessor.ToUpperText(this, TextAccessor.Text), 
                             StringTable.StringTable.GetString2(26928), EscapeSqlText(e), 
-                            StringTable.StringTable.GetString2(1378) }, PrinterSetup.Default), 
+                            StringTable.StringTable.GetString2(1378) }, PrinterSetup.Concat), 
                             DataAccessingType.SystemDatabase);
                     }
                     // Any other result, including 0 when nothing is found, denies the unlock.
@@ -299,30 +299,30 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 g = 0;
                 // Every row in the grid is unlocked, not only the one that was clicked or typed
                 // in.
-                for (; g < LambdaTwoStateHolder.GetValue(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Slot01), LambdaTwoStateHolder.Instance01); g++) DeltaFourStateHolder.SetValue(StateHolder72.GetValue(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Slot01), g, StateHolder72.Value01), TenTec.Windows.iGridLib.iGBool.True, DeltaFourStateHolder.Instance01);
+                for (; g < LambdaTwoStateHolder.GetValue(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty); g++) DeltaFourStateHolder.SetValue(StateHolder72.GetValue(InstanceHolder59.GetRows(EGDetails, InstanceHolder59.Rows), g, StateHolder72.Item), TenTec.Windows.iGridLib.iGBool.True, DeltaFourStateHolder.Instance01);
             }
         }
         private void OnBeforeCellValueChange(XtrEnterDataGrid c, CellEventArgs e)
         {
             double f;
-            string g = TextAccessor.ToUpperText(CalendarView.GetItem(UpsilonStateHolder.GetColumns(EGDetails, UpsilonStateHolder.Instance01), e.ColIndex, CalendarView.Month), TextAccessor.Slot13);
+            string g = TextAccessor.ToUpperText(CalendarView.GetItem(UpsilonStateHolder.GetColumns(EGDetails, UpsilonStateHolder.Cols), e.ColIndex, CalendarView.ItemProperty), TextAccessor.Slot13);
             if (g != null)
             {
                 // Only changes to this one column are adjusted. Other columns return unchanged.
-                if (!StringMatcher.MatchesText(g, StringTable.StringTable.GetString2(22354), StringMatcher.Ordinal)) return;
+                if (!StringMatcher.MatchesText(g, StringTable.StringTable.GetString2(22354), StringMatcher.EqualsOperation)) return;
                 // The value's sign follows the quantity's sign. With a quantity of -2, an entered
                 // 5 becomes -5. With a positive quantity, -5 becomes 5. A quantity of zero counts
                 // as positive.
                 if (Functions.CNumber(EGDetails[StringTable.StringTable.GetString2(22378), e.RowIndex]) < 0d)
                 {
                     // The cell text is evaluated as an expression before its sign is set.
-                    f = Functions.Calculate(TextAccessor.ToUpperText(PropertyHolder.ReadCell(GridAccess.GetGridCells(EGDetails, GridAccess.CellsKey), e.RowIndex, StringTable.StringTable.GetString2(22354), PropertyHolder.Default), TextAccessor.Slot12));
+                    f = Functions.Calculate(TextAccessor.ToUpperText(PropertyHolder.ReadCell(GridAccess.GetGridCells(EGDetails, GridAccess.CellsKey), e.RowIndex, StringTable.StringTable.GetString2(22354), PropertyHolder.ItemProperty), TextAccessor.Text));
                     if (f > 0d) f = -f;
                     EGDetails[StringTable.StringTable.GetString2(22354), e.RowIndex] = f;
                 }
                 else
                 {
-                    f = Functions.Calculate(TextAccessor.ToUpperText(PropertyHolder.ReadCell(GridAccess.GetGridCells(EGDetails, GridAccess.CellsKey), e.RowIndex, StringTable.StringTable.GetString2(22354), PropertyHolder.Default), TextAccessor.Slot12));
+                    f = Functions.Calculate(TextAccessor.ToUpperText(PropertyHolder.ReadCell(GridAccess.GetGridCells(EGDetails, GridAccess.CellsKey), e.RowIndex, StringTable.StringTable.GetString2(22354), PropertyHolder.ItemProperty), TextAccessor.Text));
                     if (f < 0) f = - f;
                     EGDetails[StringTable.StringTable.GetString2(22354), e.RowIndex] = f;
                 }

@@ -22,7 +22,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         {
             Dalratra.Classes.DatabaseValues.CheckPOSEntries();
             // Conversion runs only when the category and both account codes compare above Produce.
-            if (ProductCategories.Compare(SecurityCategory, ProductCategories.Produce) > 0 && ProductCategories.Compare(AccountCode, ProductCategories.Produce) > 0 && ProductCategories.Compare(PostedAccountCode, ProductCategories.Produce) > 0)
+            if (ProductCategories.Compare(SecurityCategory, ProductCategories.Length) > 0 && ProductCategories.Compare(AccountCode, ProductCategories.Length) > 0 && ProductCategories.Compare(PostedAccountCode, ProductCategories.Length) > 0)
             {
                 double myPointsToConvert = EnCoding.Val(Functions.InpuBox(StringTable.StringTable.GetString2(29066), "", StringTable.StringTable.GetString2(10162), Dalratra.Forms.Tools.Messages.ValueType.Number).StringValue);
 
@@ -92,9 +92,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     LoadSelectedBill();
             }
             if (CardType2)
-                CommandHolder.Invoke(this, StringConversions.ToUpperText(CardTypeToggle, StringConversions.Slot07), CommandHolder.Epsilon);
+                CommandHolder.Invoke(this, StringConversions.ToUpperText(CardTypeToggle, StringConversions.Text), CommandHolder.Text);
             else
-                CommandHolder.Invoke(this, fallbackTarget, CommandHolder.Epsilon);
+                CommandHolder.Invoke(this, fallbackTarget, CommandHolder.Text);
         }
     }
 }

@@ -126,7 +126,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 backColor = Color.FromArgb(Functions.CInt(MyOrder[Localization.StringTable.GetString2(23952)]));
                 if (backColor != Color.Empty && backColor != ColorResolver.LookupSetting(ColorResolver.DefaultColor))
                 {
-                    MenuItems.SetFlag(NmbNetTotal, false, MenuItems.HelpMenu);
+                    MenuItems.SetFlag(NmbNetTotal, false, MenuItems.UseVisualThemeForBackground);
                     NmbNetTotal.BackColor = backColor;
                 }
             }
@@ -135,7 +135,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 backColor = Color.FromArgb(Functions.CInt(MyOrder[Localization.StringTable.GetString2(23982)]));
                 if (backColor != Color.Empty && backColor != ColorResolver.LookupSetting(ColorResolver.DefaultColor))
                 {
-                    MenuItems.SetFlag(TxBlnce, false, MenuItems.HelpMenu);
+                    MenuItems.SetFlag(TxBlnce, false, MenuItems.UseVisualThemeForBackground);
                     TxBlnce.BackColor = backColor;
                 }
             }
@@ -223,7 +223,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             printOnSave = MyOrder.GetBoolean(Localization.StringTable.GetString2(24890));
             printOnPost = MyOrder.GetBoolean(Localization.StringTable.GetString2(24930));
             SlotHolderAM.AttachHandler(NbDiscRatio, new EventHandler(OnDiscountRatioChanged), SlotHolderAM.Slot13);
-            MetricHolder.Bind(NbDiscRatio, new KeyEventHandler(OnDiscountRatioKeyDown), MetricHolder.Primary);
+            MetricHolder.Bind(NbDiscRatio, new KeyEventHandler(OnDiscountRatioKeyDown), MetricHolder.KeyDown);
             useDefaultTax = Functions.CBoolean(MyOrder[Localization.StringTable.GetString2(24972)]);
             postFlagA = MyOrder.GetString(Localization.StringTable.GetString2(24996));
             postFlagB = MyOrder.GetString(Localization.StringTable.GetString2(25020));
@@ -253,7 +253,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             creditAccountForm.SideEmp = quantityCheckMode * -1;
             // Name is escaped because it is placed inside the query text.
             SubAccountCode = Functions.GetString(string.Concat(Localization.StringTable.GetString2(25170), EscapeSql(Name), Localization.StringTable.GetString2(1378)), DataAccessingType.Settings);
-            SlotHolderV.Apply(TxBlnce, DatabaseValues.AllowAction(PermissionsCommand.ViewBalance, AccountCode, ICardType.NormalAccounts), SlotHolderV.CheckedProperty);
+            SlotHolderV.Apply(TxBlnce, DatabaseValues.AllowAction(PermissionsCommand.ViewBalance, AccountCode, ICardType.NormalAccounts), SlotHolderV.Visible);
         }
 
         #region // Controls

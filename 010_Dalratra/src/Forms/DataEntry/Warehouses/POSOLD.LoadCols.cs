@@ -45,7 +45,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             itemGrid.AddNumberViewOnly(Localization.StringTable.GetString2(27558), Translator.Term(Localization.StringTable.GetString2(61658)), 125, DatabaseProperties.ValuesFormat, Localization.StringTable.GetString2(447474), Localization.StringTable.GetString2(463710), "", "");
             // The scalar query depends on SrhPOSType.Value, so LoadCols must run after that value
             // is set. The two branches differ only in their last argument.
-            if (Functions.GetNumber(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(1319778), SrhPOSType.Value, Localization.StringTable.GetString2(1378), InstanceHolder26.Slot01), DataAccessingType.ExecuteScalar) > 0.0)
+            if (Functions.GetNumber(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(1319778), SrhPOSType.Value, Localization.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.ExecuteScalar) > 0.0)
                 itemGrid.AddNumber(Localization.StringTable.GetString2(22354), Translator.Term(Localization.StringTable.GetString2(61682)), false, 125, DatabaseProperties.ValuesFormat, "", Localization.StringTable.GetString2(447626), Localization.StringTable.GetString2(447666));
             else itemGrid.AddNumber(Localization.StringTable.GetString2(22354), Translator.Term(Localization.StringTable.GetString2(61682)), false, 125, DatabaseProperties.ValuesFormat, "", Localization.StringTable.GetString2(447626), Localization.StringTable.GetString2(447418));
             // These three ratio columns are paired by id with the three number columns that follow

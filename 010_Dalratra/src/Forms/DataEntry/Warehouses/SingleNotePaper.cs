@@ -19,7 +19,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		{
 			// When the confirm box is set and the due date value is below 5, only the due-date
 			// error is shown. The extra values are not stored, and none of the later checks run.
-			if (WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Delta) && dueDate.DateValue < 5) ShowError((Elegant.Ui.ControlBase)dueDate);
+			if (WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Checked) && dueDate.DateValue < 5) ShowError((Elegant.Ui.ControlBase)dueDate);
 			else
 			{
 				// These values are stored before the checks below, so they are set even when a
@@ -29,13 +29,13 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 				// Each check runs only while e.Cancel is still false, so the first failure stops
 				// the rest and only one message is shown. The lock date is checked first. Then
 				// both accounts are checked against each of the three values in turn.
-				if (e.Cancel == false) SlotHolderV.Apply(e, PublicMessages.LockDateNotValid(fourthDate.Value), SlotHolderV.Slot08);
-				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, DteBondDate.Value), SlotHolderV.Slot08);
-				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, DteBondDate.Value), SlotHolderV.Slot08);
-				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, secondDate.Value), SlotHolderV.Slot08);
-				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, secondDate.Value), SlotHolderV.Slot08);
-				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, thirdDate.Value), SlotHolderV.Slot08);
-				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, thirdDate.Value), SlotHolderV.Slot08);
+				if (e.Cancel == false) SlotHolderV.Apply(e, PublicMessages.LockDateNotValid(fourthDate.Value), SlotHolderV.Cancel);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, DteBondDate.Value), SlotHolderV.Cancel);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, DteBondDate.Value), SlotHolderV.Cancel);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, secondDate.Value), SlotHolderV.Cancel);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, secondDate.Value), SlotHolderV.Cancel);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(SrhAccount.Value, NmbValue.Value, thirdDate.Value), SlotHolderV.Cancel);
+				if (e.Cancel == false) SlotHolderV.Apply(e, !PublicMessages.ChangesAllowedForAccount(defaultSearchTwo.Value, NmbValue.Value, thirdDate.Value), SlotHolderV.Cancel);
 			}
 		}
 
@@ -51,20 +51,20 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 
 		private void OnDataRowChanged(object c, EventArgs e)
 		{
-			if (ProductCategories.Compare(Functions.CString(((TBReader)c)[Localization.StringTable.GetString2(438374)]), ProductCategories.Delimiter) > 0) MenuItems.SetFlag(firstRadio, true, MenuItems.AutoLoadFlag);
-			if (Functions.NoText(((TBReader)c)[Localization.StringTable.GetString2(438420)]) == false) MenuItems.SetFlag(secondGroupRadio, true, MenuItems.AutoLoadFlag);
+			if (ProductCategories.Compare(Functions.CString(((TBReader)c)[Localization.StringTable.GetString2(438374)]), ProductCategories.Length) > 0) MenuItems.SetFlag(firstRadio, true, MenuItems.Checked);
+			if (Functions.NoText(((TBReader)c)[Localization.StringTable.GetString2(438420)]) == false) MenuItems.SetFlag(secondGroupRadio, true, MenuItems.Checked);
 			if (Functions.NoText(((TBReader)c)[Localization.StringTable.GetString2(438444)]) == false)
 			{
-				SlotHolderV.Apply(confirmCheckBox, true, SlotHolderV.Slot09);
+				SlotHolderV.Apply(confirmCheckBox, true, SlotHolderV.Checked);
 			}
 		}
 
 		private void OnFormLoad(object c, EventArgs e)
 		{
-			_rd = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(438468), NameFormatter.ToUpperText(this, NameFormatter.Slot03), Localization.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.ReadOnly);
+			_rd = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.GetString2(438468), NameFormatter.ToUpperText(this, NameFormatter.Slot03), Localization.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.ReadOnly);
 			// The posted state and file type below are read from this first row.
 			_rd.Read();
-			ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !SharedStateO.Evaluate(_rd[Localization.StringTable.GetString2(438548)], SharedStateO.PostedRule), (DataForm)this, securityCombo);
+			ControlsLibraries.PrepareXtrPostedToggleButton(postedToggle, !SharedStateO.Evaluate(_rd[Localization.StringTable.GetString2(438548)], SharedStateO.ToBooleanOperation), (DataForm)this, securityCombo);
 			RelatedBillButtonLocker f = new RelatedBillButtonLocker((DataForm)this, dataButton, referenceSearch, numberField, NmbValue, SrhAccount);
 			imageData.FileType = _rd.GetInt(Localization.StringTable.GetString2(77048));
 		}
@@ -83,17 +83,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 			bool f;
 			// f carries the confirm state, so the set-off account and the due date always get the
 			// same value.
-			SlotHolderV.Apply(SrhSetoffAcc, f = WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Delta), SlotHolderV.CheckedProperty);
-			SlotHolderV.Apply(i, f, SlotHolderV.CheckedProperty);
+			SlotHolderV.Apply(SrhSetoffAcc, f = WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Checked), SlotHolderV.Visible);
+			SlotHolderV.Apply(i, f, SlotHolderV.Visible);
 			// Unchecking clears the due date to 0. Checking fills in today only when no date is
 			// set, so an existing date is kept.
-			if (WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Delta) == false) dueDate.DateValue = 0;
+			if (WorkbookHolder.MoveNext(confirmCheckBox, WorkbookHolder.Checked) == false) dueDate.DateValue = 0;
 			else if (dueDate.DateValue == 0) dueDate.Value = Functions.Today();
 		}
 
 		private void OnDueDateChanged(object c, EventArgs e)
 		{
-			SlotHolderV.Apply(confirmCheckBox, dueDate.DateValue > 10, SlotHolderV.Slot09);
+			SlotHolderV.Apply(confirmCheckBox, dueDate.DateValue > 10, SlotHolderV.Checked);
 		}
 
 		private void OnFormClosing(object c, CancelEventArgs e)

@@ -18,7 +18,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		{
 		    if(ColsValues.BoolValue)
 		    {
-		       Functions.ExcuteThis(TextFormatter.Concatenate(StringTable.StringTable.GetString2(210948),CurrentGuide,StringTable.StringTable.GetString2(211022),TextFormatter.DefaultFilter));
+		       Functions.ExcuteThis(TextFormatter.Concatenate(StringTable.StringTable.GetString2(210948),CurrentGuide,StringTable.StringTable.GetString2(211022),TextFormatter.Concat));
 		       for(int i=0;i<ColsValues.List.Count;i++)
 		       {
 		           int number=ColsValues.List[i].Number;
@@ -31,12 +31,12 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		                                       StringTable.StringTable.GetString2(211284),ColsValues.List[i].Value2,
 		                                       StringTable.StringTable.GetString2(5004),ColsValues.List[i].Value3,
 		                                       StringTable.StringTable.GetString2(5010),EscapeColumnValue(ColsValues.List[i].Value4),
-		                                       StringTable.StringTable.GetString2(4984),FileScanner.Reference(ref number,FileScanner.Index2),
+		                                       StringTable.StringTable.GetString2(4984),FileScanner.Reference(ref number,FileScanner.ToStringCall),
 		                                       StringTable.StringTable.GetString2(5010),EscapeColumnValue(ColsValues.List[i].Value5),
 		                                       StringTable.StringTable.GetString2(4972),EscapeColumnValue(ColsValues.List[i].Value6),
 		                                       StringTable.StringTable.GetString2(4972),EscapeColumnValue(ColsValues.List[i].Value7),
 		                                       StringTable.StringTable.GetString2(1378)
-		                                   },ArrayJoiner.Separator2),true
+		                                   },ArrayJoiner.Concat),true
 		                                 );
 		       }
 		    }
@@ -44,7 +44,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 
 		static string EscapeColumnValue(object value)
 		{
-		    return PublisherHolder.FormatText(TextHelper.ToUpperText(Functions.CString(value),TextHelper.DefaultPrefix),
+		    return PublisherHolder.FormatText(TextHelper.ToUpperText(Functions.CString(value),TextHelper.Trim),
 		                                      StringTable.StringTable.GetString2(1378),
 		                                      StringTable.StringTable.GetString2(8178),
 		                                      PublisherHolder.Replacement);

@@ -61,7 +61,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 
 		void OnBeforeCellValueChange(XtrEnterDataGrid sender,CellEventArgs e)
 		{
-			string key=TextHelper.ToUpperText(TextHelper.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(sender,UpsilonStateHolder.Rows),e.ColIndex,CalendarView.HeaderCellIndex),TextHelper.EmptyValue),TextHelper.IgnoreCase);
+			string key=TextHelper.ToUpperText(TextHelper.ToUpperText(CalendarView.GetCell(UpsilonStateHolder.GetColumns(sender,UpsilonStateHolder.ColsProperty),e.ColIndex,CalendarView.Item),TextHelper.Key),TextHelper.ToUpper);
 			if(key==null)return;
 			if(columnKinds==null)
 			{
@@ -141,9 +141,9 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		string QuoteValue(object value,string text)
 		{
 		    if(!Functions.NoText(value))
-		        return TextFormatter.Concatenate(Text(1378),EscapeText(value),Text(1378),TextFormatter.DefaultFilter);
+		        return TextFormatter.Concatenate(Text(1378),EscapeText(value),Text(1378),TextFormatter.Concat);
 		    else if(!Functions.NoText(text))
-		       return TextFormatter.Concatenate(Text(1378),EscapeText(text),Text(1378),TextFormatter.DefaultFilter);
+		       return TextFormatter.Concatenate(Text(1378),EscapeText(text),Text(1378),TextFormatter.Concat);
 		   else 
 		       return "Null";
 		}
@@ -226,7 +226,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		}
 		string RowCode(int Rw)
 		{
-		    return Functions.CString(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(grid,GridAccess.CellsKey),Rw,Text(21854),PropertyHolder.CellOptions),SlotHolderA.Culture));
+		    return Functions.CString(SlotHolderA.ReadCurrent(PropertyHolder.ReadCell(GridAccess.GetGridCells(grid,GridAccess.CellsKey),Rw,Text(21854),PropertyHolder.Item),SlotHolderA.Value));
 		}
 		public Double4Values GetPrice(int Rw,PriceType Tp)
 		{
@@ -237,7 +237,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		    if(IsManualRow(Rw))return new Double4Values(Functions.CNumber(grid[Text(27558),Rw]),0,0,0);
 		    Double4Values C=new Double4Values(0);
 		    string code=RowCode(Rw);
-		    if(ProductCategories.Compare(code,ProductCategories.Delimiter)<5)return C;
+		    if(ProductCategories.Compare(code,ProductCategories.Length)<5)return C;
 		    int unit=Functions.CInt(grid[Text(26258),Rw]);
 			if(Afeected)
 		    {
@@ -249,7 +249,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		            Text(5020),
 		            EscapeText(code),
 		            Text(4984),
-		            SessionToken.Format(ref quantity,SessionToken.DecimalPattern),
+		            SessionToken.Format(ref quantity,SessionToken.ToStringCall),
 		            Text(5020),
 		            EscapeText(BlId),
 		            Text(4984),
@@ -272,7 +272,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		            grid.GetValue(Rw,Text(27494)),
 		            Text(8254)
 		        };
-		        TBReader reader=Functions.GetTBReader(ArrayJoiner.Join(parts,ArrayJoiner.Separator2),DataAccessingType.ReadOnly);
+		        TBReader reader=Functions.GetTBReader(ArrayJoiner.Join(parts,ArrayJoiner.Concat),DataAccessingType.ReadOnly);
 
 		        if(reader.Read())
 		        {
@@ -295,7 +295,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
 		public double QuickPrice(int Rw,PriceType Tp,double DTm)
 		{
 		    string code=RowCode(Rw);
-		    if(ProductCategories.Compare(code,ProductCategories.Delimiter)<5)return 0;
+		    if(ProductCategories.Compare(code,ProductCategories.Length)<5)return 0;
 		    else
 		    {
 		        int unit=Functions.CInt(grid[Text(26258),Rw]);

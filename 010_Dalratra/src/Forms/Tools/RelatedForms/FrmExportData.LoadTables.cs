@@ -29,7 +29,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          // Only personnel rows with at least one of the six coverage or notes columns set are
          // exported, and the columns take the aliased headings.
          exportTable = Functions.GetTable("SELECT Personnel.GP_VapEffect As عناصر_تحت_پوشش, Personnel.GP_VapNotes As توضیحات_عناصر_تحت_نظارت, Personnel.OP_VapEffect As عناصر_تحت_پوشش_فعالیت_های_پشتیبان, Personnel.OP_VapNotes As توضیحات_فعالیت_های_پشتیبان, Personnel.PR_VapEffect As عناصر_تحت_پوشش_فعالیت_های_ارزیابی, Personnel.PR_VapNotes As توضیحات_فعالیت_های_ارزیابی FROM     Personnel WHERE  (Personnel.GP_VapEffect IS NOT NULL) OR (Personnel.GP_VapNotes IS NOT NULL) OR (Personnel.OP_VapEffect IS NOT NULL) OR (Personnel.OP_VapNotes IS NOT NULL) OR (Personnel.PR_VapEffect IS NOT NULL) OR (Personnel.PR_VapNotes IS NOT NULL) ORDER BY ID", DataAccessingType.Dynamic);
-         CommandHolder.Apply(exportTable, "TBL: Personnel", CommandHolder.Xi);
+         CommandHolder.Apply(exportTable, "TBL: Personnel", CommandHolder.TableName);
          return exportTable;
       }
       private DataTable LoadCombinedTable()
@@ -80,7 +80,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
 
          // Nothing is queried unless some SQL text was built.
          if (sqlTmp.Length > 0) dtbTmp = Functions.GetTable(sqlTmp, DataAccessingType.Dynamic);
-         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: Subjects", CommandHolder.Xi);
+         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: Subjects", CommandHolder.TableName);
          bondsTable = dtbTmp;
          return dtbTmp;
       }
@@ -116,7 +116,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
             dtbTmp = Functions.GetTable(sqlTmp, DataAccessingType.Dynamic);
          }
          // The numbered labels keep the four EmployeeSubjects tables apart once they are tagged.
-         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: EmployeeSubjects 1", CommandHolder.Xi);
+         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: EmployeeSubjects 1", CommandHolder.TableName);
          return dtbTmp;
       }
       private DataTable LoadSummaryTable()
@@ -143,7 +143,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          {
             dtbTmp = Functions.GetTable(sqlTmp, DataAccessingType.Dynamic);
          }
-         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: EmployeeSubjects 2", CommandHolder.Xi);
+         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: EmployeeSubjects 2", CommandHolder.TableName);
          return dtbTmp;
       }
       private DataTable LoadDetailTable()
@@ -167,7 +167,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          {
             dtbTmp = Functions.GetTable(sqlTmp, DataAccessingType.Dynamic);
          }
-         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: EmployeeSubjects 3", CommandHolder.Xi);
+         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: EmployeeSubjects 3", CommandHolder.TableName);
          return dtbTmp;
       }
       private DataTable LoadHistoryTable()
@@ -192,7 +192,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          {
             dtbTmp = Functions.GetTable(sqlTmp, DataAccessingType.Dynamic);
          }
-         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: EmployeeSubjects 4", CommandHolder.Xi);
+         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: EmployeeSubjects 4", CommandHolder.TableName);
          return dtbTmp;
       }
       private DataTable LoadFirstNonEmptyTable()
@@ -205,7 +205,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          if (dtbTmp != null)
             if (dtbTmp.Rows.Count > 0)
             {
-               CommandHolder.Apply(dtbTmp, "TBL: Users", CommandHolder.Xi);
+               CommandHolder.Apply(dtbTmp, "TBL: Users", CommandHolder.TableName);
                return dtbTmp;
             }
          return null;
@@ -220,7 +220,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          if (dtbTmp != null)
             if (dtbTmp.Rows.Count > 0)
             {
-               CommandHolder.Apply(dtbTmp, "TBL: CSNCData", CommandHolder.Xi);
+               CommandHolder.Apply(dtbTmp, "TBL: CSNCData", CommandHolder.TableName);
                return dtbTmp;
             }
          return null;
@@ -233,7 +233,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          if (choiceList[StringResources.StringTable.GetString2(1239152)].Checked)
          {
             dtbTmp = Functions.GetTable("SELECT * FROM Sessions", DataAccessingType.Dynamic);
-            CommandHolder.Apply(dtbTmp, "TBL: Sessions", CommandHolder.Xi);
+            CommandHolder.Apply(dtbTmp, "TBL: Sessions", CommandHolder.TableName);
          }
          return dtbTmp;
       }
@@ -243,7 +243,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          if (choiceList[StringResources.StringTable.GetString2(1239152)].Checked)
          {
             dtbTmp = Functions.GetTable("SELECT * FROM VAPChecks", DataAccessingType.Dynamic);
-            CommandHolder.Apply(dtbTmp, "TBL: VAPChecks", CommandHolder.Xi);
+            CommandHolder.Apply(dtbTmp, "TBL: VAPChecks", CommandHolder.TableName);
          }
          return dtbTmp;
       }
@@ -253,7 +253,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          if (choiceList[StringResources.StringTable.GetString2(1239152)].Checked)
          {
             dtbTmp = Functions.GetTable("SELECT * FROM VAPGroupMembers", DataAccessingType.Dynamic);
-            CommandHolder.Apply(dtbTmp, "TBL: VAPGroupMembers", CommandHolder.Xi);
+            CommandHolder.Apply(dtbTmp, "TBL: VAPGroupMembers", CommandHolder.TableName);
          }
          return dtbTmp;
       }
@@ -263,7 +263,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          if (choiceList[StringResources.StringTable.GetString2(1239472)].Checked)
          {
             dtbTmp = Functions.GetTable("SELECT * FROM VAPMonitoringElementChecks", DataAccessingType.Dynamic);
-            CommandHolder.Apply(dtbTmp, "TBL: VAPMonitoringElementChecks", CommandHolder.Xi);
+            CommandHolder.Apply(dtbTmp, "TBL: VAPMonitoringElementChecks", CommandHolder.TableName);
          }
          return dtbTmp;
       }
@@ -283,7 +283,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          sqlTmp += StringResources.StringTable.GetString2(1251878);
 
          if (sqlTmp.Length > 0) dtbTmp = Functions.GetTable(sqlTmp, DataAccessingType.Dynamic);
-         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: Reports", CommandHolder.Xi);
+         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: Reports", CommandHolder.TableName);
          return dtbTmp;
       }
       private DataTable LoadAlternateTable()
@@ -310,7 +310,7 @@ namespace Dalratra.Forms.Tools.RelatedForms
          {
             dtbTmp = Functions.GetTable(sqlTmp, DataAccessingType.Dynamic);
          }
-         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: ReportDetails", CommandHolder.Xi);
+         if (dtbTmp != null) CommandHolder.Apply(dtbTmp, "TBL: ReportDetails", CommandHolder.TableName);
          return dtbTmp;
       }
       /// <summary>

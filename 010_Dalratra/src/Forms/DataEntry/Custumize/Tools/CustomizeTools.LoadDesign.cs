@@ -136,32 +136,32 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
                 }
                 if (PropName == StringTable.StringTable.GetString2(12394))
                 {
-                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.Instance07);
+                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.Width);
                     continue;
                 }
                 if (PropName == StringTable.StringTable.GetString2(510964))
                 {
-                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.Instance18);
+                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.Height);
                     continue;
                 }
                 if (PropName == StringTable.StringTable.GetString2(511052))
                 {
-                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.Instance08);
+                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.Left);
                     continue;
                 }
                 if (PropName == StringTable.StringTable.GetString2(824708))
                 {
-                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.Instance09);
+                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.Top);
                     continue;
                 }
                 if (PropName == StringTable.StringTable.GetString2(919374))
                 {
-                    MenuItems.SetFlag(Ctl, Functions.CBoolean(DRR[ValueColumn]), MenuItems.OpenItem);
+                    MenuItems.SetFlag(Ctl, Functions.CBoolean(DRR[ValueColumn]), MenuItems.TabStop);
                     continue;
                 }
                 if (PropName == StringTable.StringTable.GetString2(918360))
                 {
-                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.Instance05);
+                    GammaFourStateHolder.Apply(Ctl, Functions.CInt(DRR[ValueColumn]), GammaFourStateHolder.TabIndex);
                     continue;
                 }
 

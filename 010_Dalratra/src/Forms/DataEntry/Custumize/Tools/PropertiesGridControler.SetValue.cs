@@ -48,7 +48,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 		/// </summary>
 		public void SetValue(int Rw, bool Bl1)
 		{
-			CellValueInformation e = (CellValueInformation) SlotHolderA.ReadCurrent(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), SlotHolderA.Slot04);
+			CellValueInformation e = (CellValueInformation) SlotHolderA.ReadCurrent(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Rows), Rw, StateHolder72.Item), SlotHolderA.Tag);
 			switch (e.OpetionType)
 			{
 				case OptionType.FolderSelector:
@@ -72,12 +72,12 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					Grid[Rw] = Dalratra.Classes.Functions.NetText(Dalratra.Classes.Functions.CString(Grid[Rw]));
 					break;
 				case OptionType.DataSearch:
-					Grid[Rw] = DatabaseValues.GetRandomSearch(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 1, SupplierOptions.TextStyle), SlotHolderA.Slot06)), TextAccess.ToUpperText(SlotHolder01.Invoke(Grid, SlotHolder01.Slot2), TextAccess.Slot02), e.CardType, Bl1, e.String4, CustomSecurityFilter.None);
+					Grid[Rw] = DatabaseValues.GetRandomSearch(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 1, SupplierOptions.ItemProperty), SlotHolderA.Value)), TextAccess.ToUpperText(SlotHolder01.Invoke(Grid, SlotHolder01.FindForm), TextAccess.Slot02), e.CardType, Bl1, e.String4, CustomSecurityFilter.None);
 					break;
 				case OptionType.Equation:
 					List<TowStringsValue> d = new List<TowStringsValue>();
 					d.Add(new TowStringsValue("MainID", ProgramLanguage.Term("ID الرئيسي")));
-					StringAndBool r = new FormScriptEditor(d).ShowMe(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 0, SupplierOptions.TextStyle), SlotHolderA.Slot06)), Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 0, SupplierOptions.TextStyle), SlotHolderA.Slot06)), Dalratra.Classes.Functions.CString(Grid[Rw]), Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)), e.String1);
+					StringAndBool r = new FormScriptEditor(d).ShowMe(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 0, SupplierOptions.ItemProperty), SlotHolderA.Value)), Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 0, SupplierOptions.ItemProperty), SlotHolderA.Value)), Dalratra.Classes.Functions.CString(Grid[Rw]), Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Rows), Rw, StateHolder72.Item), TextAccess.NameSlot)), e.String1);
 					// The cell and the control are updated only when the script editor reports
 					// acceptance; otherwise the old formula stays.
 					if (r.BoolValue)
@@ -85,11 +85,11 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 						Grid[Rw] = r.StringValue;
 						// Only the first selected control receives the formula, even when several
 						// are selected.
-						RefreshValue(r.StringValue, CnD.SelectedControls[0], Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)));
+						RefreshValue(r.StringValue, CnD.SelectedControls[0], Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Rows), Rw, StateHolder72.Item), TextAccess.NameSlot)));
 					}
 					break;
 				case OptionType.Table:
-				DataTable de = new FrmGetTable().ShowMe(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 0, SupplierOptions.TextStyle), SlotHolderA.Slot06)), (DataTable) Grid[Rw]);
+				DataTable de = new FrmGetTable().ShowMe(Dalratra.Classes.Functions.CString(SlotHolderA.ReadCurrent(SupplierOptions.Invoke(GridAccess.GetGridCells(Grid, GridAccess.CellsKey), Rw, 0, SupplierOptions.ItemProperty), SlotHolderA.Value)), (DataTable) Grid[Rw]);
 					// The edited table replaces the cell only when it is flagged as needing a
 					// save.
 					if (de.NeedToSave) Grid[Rw] = de;
@@ -97,7 +97,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			}
 			// The row name is read after the first switch, so cases below always see the value
 			// already edited or normalised above.
-			string name = TextAccess.ToUpperText(Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot)), TextAccess.IgnoreCase);
+			string name = TextAccess.ToUpperText(Dalratra.Classes.Functions.CString(TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Rows), Rw, StateHolder72.Item), TextAccess.NameSlot)), TextAccess.ToUpper);
 			switch (name)
 			{
 				case "BooNeeded":
@@ -128,7 +128,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					ReLoad();
 					break;
 				case "CntrlLeft":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance07);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Width);
 					ReLoad();
 					break;
 				case "MinLabelWidth":
@@ -139,23 +139,23 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					ReLoad();
 					break;
 				case "LabelLeft":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance18);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Height);
 					ReLoad();
 					break;
 				case "LabelRight":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance08);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Left);
 					ReLoad();
 					break;
 				case "LabelHeight":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance09);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Top);
 					ReLoad();
 					break;
 				case "LabelAlign":
-					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.Instance05);
+					foreach (Control iContrl in CnD.SelectedControls) GammaFourStateHolder.Invoke(iContrl, Functions.CInt(Grid[Rw]), GammaFourStateHolder.TabIndex);
 					ReLoad();
 					break;
 				case "LabelVisibility":
-					foreach (Control iContrl in CnD.SelectedControls) MenuItems.Invoke(iContrl, Functions.CBoolean(Grid[Rw]), MenuItems.OpenItem);
+					foreach (Control iContrl in CnD.SelectedControls) MenuItems.Invoke(iContrl, Functions.CBoolean(Grid[Rw]), MenuItems.TabStop);
 					ReLoad();
 					break;
 				case "LabelFont":
@@ -163,7 +163,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					{
 						// Builds a new Font that keeps the control's current family and takes its
 						// size from the cell as a float, for example 9.5.
-						ColorPalette3.Invoke(iContrl, new Font(TextAccess.ToUpperText(StateHolder38.Invoke(iContrl, StateHolder38.Value01), TextAccess.Slot01), (float) Functions.CNumber(Grid[Rw])), ColorPalette3.FontSlot);
+						ColorPalette3.Invoke(iContrl, new Font(TextAccess.ToUpperText(StateHolder38.Invoke(iContrl, StateHolder38.Font), TextAccess.Name), (float) Functions.CNumber(Grid[Rw])), ColorPalette3.FontSlot);
 					}
 					ReLoad();
 					break;
@@ -171,8 +171,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 					foreach (Control iContrl in GetSelectedControls())
 					{
 						if (iContrl is GlassPanel) ((GlassPanel) iContrl).SetText(Functions.CString(Grid[Rw]));
-						else if (iContrl is TranspCtrl) CommandHolder.Invoke(iContrl, Functions.CString(Grid[Rw]), CommandHolder.Epsilon);
-						else CommandHolder.Invoke(iContrl, Functions.CString(Grid[Rw]), CommandHolder.Epsilon);
+						else if (iContrl is TranspCtrl) CommandHolder.Invoke(iContrl, Functions.CString(Grid[Rw]), CommandHolder.Text);
+						else CommandHolder.Invoke(iContrl, Functions.CString(Grid[Rw]), CommandHolder.Text);
 					}
 					ReLoad();
 					break;
@@ -292,7 +292,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 				{
 					StoreIndexedValue(CnD.SelectedControls[0], e.ExtraValue, Grid[Rw]);
 				}
-				foreach (Control iContrl in GetSelectedControls()) SetPropertyChanged(iContrl, TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Cells), Rw, StateHolder72.CellFormat), TextAccess.NameSlot), Grid[Rw]);
+				foreach (Control iContrl in GetSelectedControls()) SetPropertyChanged(iContrl, TextAccess.ToUpperText(StateHolder72.Invoke(InstanceHolder59.GetRows(Grid, InstanceHolder59.Rows), Rw, StateHolder72.Item), TextAccess.NameSlot), Grid[Rw]);
 			}
 			catch
 			{
@@ -320,8 +320,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			ChatRoom.Invoke(pic, ReceiptCodes.Invoke(iContrlAndPrepare, ReceiptCodes.Tax), ChatRoom.Group);
 			// AutoSize makes the picture box take the image's own size before it is handed to the
 			// designer.
-			SlotHolderG.Invoke(pic, PictureBoxSizeMode.AutoSize, SlotHolderG.Primary);
-			DesignerFormV2 designForm1 = (DesignerFormV2) SlotHolder01.Invoke(iContrlAndPrepare, SlotHolder01.Slot2);
+			SlotHolderG.Invoke(pic, PictureBoxSizeMode.AutoSize, SlotHolderG.SizeMode);
+			DesignerFormV2 designForm1 = (DesignerFormV2) SlotHolder01.Invoke(iContrlAndPrepare, SlotHolder01.FindForm);
 			DesignMainValue iContrl = designForm.DesignInternalControls("", pic, designForm1.ButtonsDimensions, iContrlAndPrepare.InternalControls);
 			// A null result keeps the existing internal controls.
 			if (iContrl != null) iContrlAndPrepare.InternalControls = iContrl.Controls;
@@ -329,7 +329,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
 		void ApplyDropDownProperty(SpDropDown c, string e, object f)
 		{
-			switch (TextAccess.ToUpperText(e, TextAccess.IgnoreCase))
+			switch (TextAccess.ToUpperText(e, TextAccess.ToUpper))
 			{
 				case "VisibilityMethod":
 					c.IsVisible = Functions.CBoolean(f);
@@ -339,16 +339,16 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 
 		void ApplyImageBoxProperty(DesignImageBox c, string e, object f)
 		{
-			switch (TextAccess.ToUpperText(e, TextAccess.IgnoreCase))
+			switch (TextAccess.ToUpperText(e, TextAccess.ToUpper))
 			{
 				case "DefaultLocation":
 					c.DefaultLocation = Functions.CString(f);
 					break;
 				case "ImgItemName":
-					CommandHolder.Invoke(c, Functions.CString(f), CommandHolder.Epsilon);
+					CommandHolder.Invoke(c, Functions.CString(f), CommandHolder.Text);
 					break;
 				case "IsDefualtImage":
-					CommandHolder.Invoke(c, Functions.CString(f), CommandHolder.Alpha);
+					CommandHolder.Invoke(c, Functions.CString(f), CommandHolder.Name);
 					break;
 				case "SaveInField":
 					c.SaveInField = Functions.CString(f);
@@ -371,12 +371,12 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 			// Names that pass this check address KeysToSave entries and not a fixed property.
 			// Every entry whose first value matches d gets the new middle value. Its first value
 			// and Number are kept.
-			if (ShapeLibrary.HasFlag(e, StringTable.StringTable.GetString2(12116), ShapeLibrary.Circle))
+			if (ShapeLibrary.HasFlag(e, StringTable.StringTable.GetString2(12116), ShapeLibrary.StartsWith))
 			{
 				string d = AlphaTwoStateHolder.Invoke(e, 1, AlphaTwoStateHolder.Instance01);
 				for (int i = 0; i < c.KeysToSave.Count; i++)
 				{
-					if (StringMatcher.MatchesText(TextAccess.ToUpperText(c.KeysToSave[i].Value1, TextAccess.IgnoreCase), d, StringMatcher.Ordinal))
+					if (StringMatcher.MatchesText(TextAccess.ToUpperText(c.KeysToSave[i].Value1, TextAccess.ToUpper), d, StringMatcher.EqualsOperation))
 					{
 						// A new TowStringsAndInt is assigned because the entry is replaced whole
 						// rather than edited in place.
@@ -391,7 +391,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 				switch (e)
 				{
 					case "DefaultLocation":
-						CommandHolder.Invoke(c, Functions.CString(f), CommandHolder.Alpha);
+						CommandHolder.Invoke(c, Functions.CString(f), CommandHolder.Name);
 						break;
 					case "FilterIndex":
 						// Same byte wrap as SaveMethod: 256 becomes 0.

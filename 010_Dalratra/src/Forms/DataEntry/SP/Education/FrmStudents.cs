@@ -98,7 +98,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             // The account is built from the upper-cased account name and a value looked up with
             // the key stored in Load, and is saved under the same key that DeleteImage reads from
             // MyReader.
-            this.ExtraToSave[StringTable.StringTable.GetString2(147080)] = Dalratra.Classes.DatabaseValues.BuidAccount(TextProxy.ToUpperText(xtrAccountName, TextProxy.LabelText), Dalratra.Classes.Functions.GetString(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(549072), KeysToSave[StringTable.StringTable.GetString2(145844)], StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.Command));
+            this.ExtraToSave[StringTable.StringTable.GetString2(147080)] = Dalratra.Classes.DatabaseValues.BuidAccount(TextProxy.ToUpperText(xtrAccountName, TextProxy.LabelText), Dalratra.Classes.Functions.GetString(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(549072), KeysToSave[StringTable.StringTable.GetString2(145844)], StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Command));
         }
 
         void FrmStudent_Shown(object c, EventArgs e)
@@ -117,8 +117,8 @@ namespace Dalratra.Forms.DataEntry.SP.Education
                 // is set up directly; with it off, the three fields are tied to the account name
                 // instead.
                 this.XtrFirstInCountryDatee.IsNeeded = XtrVisaNumberDatee.IsNeeded = this.XtrBooBirthDescriptione.IsNeeded = false;
-                ProductFields.Apply(xtrAccountName, true, ProductFields.Manufacturer);
-                MenuItems.SetFlag(xtrAccountName, false, MenuItems.SaveItem);
+                ProductFields.Apply(xtrAccountName, true, ProductFields.Enabled);
+                MenuItems.SetFlag(xtrAccountName, false, MenuItems.ReadOnly);
             }
             else Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods.AddThreeTextLocker(this, XtrFirstInCountryDatee, XtrVisaNumberDatee, XtrBooBirthDescriptione, xtrAccountName);
         }
@@ -127,18 +127,18 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         {
             // d is passed by ref, so the formatter may change it, but it is only this method's
             // copy; the caller's literal is unaffected.
-            string languageID = DatabaseProperties.GetXtrStrinOption(UploadLimiter.MergeText(StringTable.StringTable.GetString2(795478), NumberFormatter.Format(ref d, StringTable.StringTable.GetString2(45252), NumberFormatter.FormatField), UploadLimiter.TextField), StringTable.StringTable.GetString2(144390));
+            string languageID = DatabaseProperties.GetXtrStrinOption(UploadLimiter.MergeText(StringTable.StringTable.GetString2(795478), NumberFormatter.Format(ref d, StringTable.StringTable.GetString2(45252), NumberFormatter.ToStringCall), UploadLimiter.Concat), StringTable.StringTable.GetString2(144390));
             // Each combo is filled, titled and checked only when the stored option passes this
             // check; otherwise it is left as designed.
-            if (ProductCategories.Compare(languageID, ProductCategories.Delimiter) > 1)
+            if (ProductCategories.Compare(languageID, ProductCategories.Length) > 1)
             {
-                string title = Dalratra.Classes.Functions.GetString(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(45558), languageID, StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.Command);
-                CommandHolder.Apply(comboContainer, title, CommandHolder.HintField);
-                Dalratra.Classes.TBReader dataData = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(45652), languageID, StringTable.StringTable.GetString2(795520), InstanceHolder26.DefaultFilter), DataAccessingType.Reader);
+                string title = Dalratra.Classes.Functions.GetString(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(45558), languageID, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Command);
+                CommandHolder.Apply(comboContainer, title, CommandHolder.LabelText);
+                Dalratra.Classes.TBReader dataData = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(45652), languageID, StringTable.StringTable.GetString2(795520), InstanceHolder26.Concat), DataAccessingType.Reader);
                 while (dataData.Read()) comboContainer.AddItem(dataData[0], dataData.GetString(StringTable.StringTable.GetString2(7012)), (System.Drawing.Image)null);
-                SlotHolderV.Apply(comboContainer, true, SlotHolderV.CheckedProperty);
+                SlotHolderV.Apply(comboContainer, true, SlotHolderV.Visible);
                 if (!WorkbookHolder.MoveNext(SessionHolder.Resolve(comboContainer, SessionHolder.Primary), WorkbookHolder.Visible2))
-                SlotHolderV.Apply(SessionHolder.Resolve(comboContainer, SessionHolder.Primary), true, SlotHolderV.CheckedProperty);
+                SlotHolderV.Apply(SessionHolder.Resolve(comboContainer, SessionHolder.Primary), true, SlotHolderV.Visible);
             }
         }
         
@@ -147,7 +147,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             string languageID = Dalratra.Classes.Functions.GetString(StringTable.StringTable.GetString2(795568), DataAccessingType.Setting);
             // A zero result only sets CancelOpenForm after the message; the method does not
             // return, so the key and grid setup below still run.
-            if (ProductCategories.Compare(languageID, ProductCategories.Delimiter) == 0)
+            if (ProductCategories.Compare(languageID, ProductCategories.Length) == 0)
             {
                 Dalratra.Classes.Functions.MsgBox(StringTable.StringTable.GetString2(141356));
                 this.CancelOpenForm = true;
@@ -162,18 +162,18 @@ namespace Dalratra.Forms.DataEntry.SP.Education
             xtrEnterDataGrid1.AddDateColumn(StringTable.StringTable.GetString2(86222), StringTable.StringTable.GetString2(118146), 125, false, DatabaseProperties.ShortDateFormat);
             xtrEnterDataGrid1.AddTextColumn(StringTable.StringTable.GetString2(795748), StringTable.StringTable.GetString2(795768), 125, false);
             // Both menu items are created and wired here in Load, not in the constructor.
-            SlotHolderAM.AttachHandler(xtrEnterDataGrid1.AddMenuItem(StringTable.StringTable.GetString2(795798), StringTable.StringTable.GetString2(795822), true), new System.EventHandler(this.MenuOpenRelated_Click), SlotHolderAM.MenuGroup);
-            SlotHolderAM.AttachHandler(xtrEnterDataGrid1.AddMenuItem(StringTable.StringTable.GetString2(795848), StringTable.StringTable.GetString2(795882), true), new System.EventHandler(this.MenuOpenRequest_Click), SlotHolderAM.MenuGroup);
+            SlotHolderAM.AttachHandler(xtrEnterDataGrid1.AddMenuItem(StringTable.StringTable.GetString2(795798), StringTable.StringTable.GetString2(795822), true), new System.EventHandler(this.MenuOpenRelated_Click), SlotHolderAM.Click);
+            SlotHolderAM.AttachHandler(xtrEnterDataGrid1.AddMenuItem(StringTable.StringTable.GetString2(795848), StringTable.StringTable.GetString2(795882), true), new System.EventHandler(this.MenuOpenRequest_Click), SlotHolderAM.Click);
         }
 
         private void MenuOpenRequest_Click(object c, System.EventArgs e)
         {
             // With no selected row there is nothing to open.
-            if (StateHolder28.Get(xtrEnterDataGrid1, StateHolder28.SelectedRowKey) == null) return;
-            string iD = Dalratra.Classes.Functions.CString(TextProxy.ToUpperText(StateHolder28.Get(xtrEnterDataGrid1, StateHolder28.SelectedRowKey), TextProxy.ValueKind));
+            if (StateHolder28.Get(xtrEnterDataGrid1, StateHolder28.CurRow) == null) return;
+            string iD = Dalratra.Classes.Functions.CString(TextProxy.ToUpperText(StateHolder28.Get(xtrEnterDataGrid1, StateHolder28.CurRow), TextProxy.ValueKind));
             // Only an ID that passes this check is opened; anything shorter is ignored without a
             // message.
-            if (ProductCategories.Compare(iD, ProductCategories.Delimiter) > 5)
+            if (ProductCategories.Compare(iD, ProductCategories.Length) > 5)
             {
                 Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(795918), 0, iD, "");
             }
@@ -181,14 +181,14 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 
         void MenuOpenRelated_Click(object c, System.EventArgs e)
         {
-            if (StateHolder28.Get(xtrEnterDataGrid1, StateHolder28.SelectedRowKey) == null) return;
-            string iD = Dalratra.Classes.Functions.CString(TextProxy.ToUpperText(StateHolder28.Get(xtrEnterDataGrid1, StateHolder28.SelectedRowKey), TextProxy.ValueKind));
-            if (ProductCategories.Compare(iD, ProductCategories.Delimiter) > 5)
+            if (StateHolder28.Get(xtrEnterDataGrid1, StateHolder28.CurRow) == null) return;
+            string iD = Dalratra.Classes.Functions.CString(TextProxy.ToUpperText(StateHolder28.Get(xtrEnterDataGrid1, StateHolder28.CurRow), TextProxy.ValueKind));
+            if (ProductCategories.Compare(iD, ProductCategories.Length) > 5)
             {
                 // The row's ID is replaced by a looked-up value, and the second check applies to
                 // that value, so a failed lookup opens nothing.
-                iD = Dalratra.Classes.Functions.GetString(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(795958), iD, StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter), DataAccessingType.Command);
-                if (ProductCategories.Compare(iD, ProductCategories.Delimiter) > 5) Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(796064), 0, iD, "");
+                iD = Dalratra.Classes.Functions.GetString(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(795958), iD, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat), DataAccessingType.Command);
+                if (ProductCategories.Compare(iD, ProductCategories.Length) > 5) Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(796064), 0, iD, "");
             }
         }
 
@@ -197,25 +197,25 @@ namespace Dalratra.Forms.DataEntry.SP.Education
         /// </summary>
         private void ButtonRun_Click(object c, System.EventArgs e)
         {
-            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(346234), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
+            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(346234), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
         }
 
         private void AddCourseRequest_Click(object c, System.EventArgs e)
         {
             // Without a current record that passes this check, no request form is opened.
-            if (ProductCategories.Compare(CurrentGuide, ProductCategories.Delimiter) < 5) return;
+            if (ProductCategories.Compare(CurrentGuide, ProductCategories.Length) < 5) return;
             // A hard cast: if the command returns any other form type, this throws
             // InvalidCastException.
             FrmWantCource form = (FrmWantCource)Dalratra.Classes.DatabaseVoids.RunCommand(StringTable.StringTable.GetString2(795918));
             // The handler is attached before the defaults are set, so the grid refreshes once this
             // form closes.
-            FormClosingBinder.Attach(form, new System.Windows.Forms.FormClosingEventHandler(Edit_DataSavedSucssefuly), FormClosingBinder.ClosingEvent);
+            FormClosingBinder.Attach(form, new System.Windows.Forms.FormClosingEventHandler(Edit_DataSavedSucssefuly), FormClosingBinder.FormClosing);
             form.SrhAgent.DefaultValue = CurrentGuide;
             form.SrhContraAccount.DefaultValue = Dalratra.Classes.DatabaseValues.AgentAccount(CurrentGuide);
             Dalratra.Controls.EnterDataXtra.XtrSearchData agentSearch = form.SrhAgent;
-            bool locked = ProductCategories.Compare(CurrentGuide, ProductCategories.Delimiter) > 2;
-            MenuItems.SetFlag(form.SrhContraAccount, locked, MenuItems.SaveItem);
-            MenuItems.SetFlag(agentSearch, locked, MenuItems.SaveItem);
+            bool locked = ProductCategories.Compare(CurrentGuide, ProductCategories.Length) > 2;
+            MenuItems.SetFlag(form.SrhContraAccount, locked, MenuItems.ReadOnly);
+            MenuItems.SetFlag(agentSearch, locked, MenuItems.ReadOnly);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace Dalratra.Forms.DataEntry.SP.Education
 
         private void MenuRun_Click(object c, System.EventArgs e)
         {
-            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(346234), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.DefaultFilter));
+            Dalratra.Classes.Functions.ExcuteThis(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(346234), CurrentGuide, StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
         }
 
         private void NoAction_Click(object c, System.EventArgs e)

@@ -90,7 +90,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumCode.IsNeeded = true;
       this.NumCode.IsUnique = true;
       this.NumCode.Language = Dalratra.Controls.Language.En;
-      CommandHolder.Apply(this.NumCode, "wdCode", CommandHolder.Tau);
+      CommandHolder.Apply(this.NumCode, "wdCode", CommandHolder.LabelText);
       this.NumCode.Location = new System.Drawing.Point(10, 9);
       this.NumCode.MaxLength = 256;
       this.NumCode.Name = "Db5utYuQ";
@@ -99,7 +99,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumCode.SaveInField = "wdCode";
       this.NumCode.Size = new System.Drawing.Size(240, 21);
       this.NumCode.TabIndex = 5;
-      GammaFourStateHolder.Apply(this.NumCode, 168, GammaFourStateHolder.Instance15);
+      GammaFourStateHolder.Apply(this.NumCode, 168, GammaFourStateHolder.TextEditorWidth);
       this.NumCode.Value = 0D;
       this.NumCode.ValueEquation = "";
       this.NumCode.Word = "wdCode";
@@ -108,21 +108,21 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       // 
       this.CmbWard.DrawMode = System.Windows.Forms.DrawMode.Normal;
       this.CmbWard.Enabled = false;
-      ProductFields.Apply(this.CmbWard, false, ProductFields.Weight);
+      ProductFields.Apply(this.CmbWard, false, ProductFields.Editable);
       this.CmbWard.ExtendedField = null;
-      CommandHolder.Apply(this.CmbWard, "", CommandHolder.Lambda);
-      ProductFields.Apply(this.CmbWard, false, ProductFields.Color);
+      CommandHolder.Apply(this.CmbWard, "", CommandHolder.FormatString);
+      ProductFields.Apply(this.CmbWard, false, ProductFields.FormattingEnabled);
       this.CmbWard.Grouping = "VariableName:{xerwdfQYJ5};xerwdfQYJ5:IntegerValue";
       SlotHolderBB.Apply(this.CmbWard, 23, SlotHolderBB.Slot08);
       this.CmbWard.Language = Dalratra.Controls.Language.En;
-      CommandHolder.Apply(this.CmbWard, "متصدی", CommandHolder.Tau);
+      CommandHolder.Apply(this.CmbWard, "متصدی", CommandHolder.LabelText);
       this.CmbWard.Location = new System.Drawing.Point(259, 39);
       this.CmbWard.Name = "YI5S2Bvq7";
       this.CmbWard.Size = new System.Drawing.Size(240, 21);
-      ProductFields.Apply(this.CmbWard, false, ProductFields.Size);
+      ProductFields.Apply(this.CmbWard, false, ProductFields.Sorted);
       this.CmbWard.TabIndex = 4;
-      MenuItems.SetFlag(this.CmbWard, false, MenuItems.OpenItem);
-      GammaFourStateHolder.Apply(this.CmbWard, 158, GammaFourStateHolder.Instance15);
+      MenuItems.SetFlag(this.CmbWard, false, MenuItems.TabStop);
+      GammaFourStateHolder.Apply(this.CmbWard, 158, GammaFourStateHolder.TextEditorWidth);
       // 
       // InDate
       // 
@@ -133,16 +133,16 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.InDate.DefaultValue = new System.DateTime(((long)(0)));
       this.InDate.Grouping = "VariableName:{InDate};InDate:Value";
       this.InDate.Language = Dalratra.Controls.Language.En;
-      CommandHolder.Apply(this.InDate, "تاریخ", CommandHolder.Tau);
+      CommandHolder.Apply(this.InDate, "تاریخ", CommandHolder.LabelText);
       this.InDate.Location = new System.Drawing.Point(10, 39);
-      TemplateEngine.SetSize(this.InDate, new System.Drawing.Size(50, 21), TemplateEngine.Slot4);
+      TemplateEngine.SetSize(this.InDate, new System.Drawing.Size(50, 21), TemplateEngine.MinimumSize);
       this.InDate.Name = "yi1V93";
       this.InDate.OnlyDate = false;
       this.InDate.SaveInField = "inDate";
       this.InDate.Size = new System.Drawing.Size(240, 21);
       this.InDate.TabIndex = 6;
       this.InDate.Text = "";
-      GammaFourStateHolder.Apply(this.InDate, 171, GammaFourStateHolder.Instance15);
+      GammaFourStateHolder.Apply(this.InDate, 171, GammaFourStateHolder.TextEditorWidth);
       this.InDate.Value = new System.DateTime(2019, 11, 13, 0, 0, 0, 0);
       this.InDate.ValueEquation = "";
       this.InDate.Word = "تاریخ";
@@ -155,7 +155,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.SrhAgent.IsNeeded = true;
       this.SrhAgent.IsUnique = false;
       this.SrhAgent.Language = Dalratra.Controls.Language.En;
-      CommandHolder.Apply(this.SrhAgent, "MWord", CommandHolder.Tau);
+      CommandHolder.Apply(this.SrhAgent, "MWord", CommandHolder.LabelText);
       this.SrhAgent.Location = new System.Drawing.Point(10, 69);
       this.SrhAgent.MaxLength = 256;
       this.SrhAgent.Name = "Py6f4sqSZrG";
@@ -166,7 +166,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.SrhAgent.Size = new System.Drawing.Size(350, 21);
       this.SrhAgent.TabIndex = 7;
       this.SrhAgent.Text = "";
-      GammaFourStateHolder.Apply(this.SrhAgent, 281, GammaFourStateHolder.Instance15);
+      GammaFourStateHolder.Apply(this.SrhAgent, 281, GammaFourStateHolder.TextEditorWidth);
       this.SrhAgent.Value = "";
       this.SrhAgent.ValueEquation = "";
       this.SrhAgent.Word = "MWord";
@@ -179,7 +179,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.TxtMemo.IsNeeded = false;
       this.TxtMemo.IsUnique = false;
       this.TxtMemo.Language = Dalratra.Controls.Language.En;
-      CommandHolder.Apply(this.TxtMemo, "memo", CommandHolder.Tau);
+      CommandHolder.Apply(this.TxtMemo, "memo", CommandHolder.LabelText);
       this.TxtMemo.Location = new System.Drawing.Point(10, 99);
       this.TxtMemo.MaxLength = 256;
       this.TxtMemo.Name = "DEziaQqB";
@@ -188,7 +188,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.TxtMemo.SaveInField = "memo";
       this.TxtMemo.Size = new System.Drawing.Size(490, 21);
       this.TxtMemo.TabIndex = 8;
-      GammaFourStateHolder.Apply(this.TxtMemo, 421, GammaFourStateHolder.Instance15);
+      GammaFourStateHolder.Apply(this.TxtMemo, 421, GammaFourStateHolder.TextEditorWidth);
       this.TxtMemo.ValueEquation = "";
       this.TxtMemo.Word = "memo";
       // 
@@ -252,7 +252,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumSoldPoint.IsNeeded = false;
       this.NumSoldPoint.IsUnique = false;
       this.NumSoldPoint.Language = Dalratra.Controls.Language.En;
-      CommandHolder.Apply(this.NumSoldPoint, "soldPoint", CommandHolder.Tau);
+      CommandHolder.Apply(this.NumSoldPoint, "soldPoint", CommandHolder.LabelText);
       this.NumSoldPoint.Location = new System.Drawing.Point(10, 129);
       this.NumSoldPoint.MaxLength = 256;
       this.NumSoldPoint.Name = "Afb4OZ6XH4L";
@@ -261,11 +261,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumSoldPoint.SaveInField = "soldPoint";
       this.NumSoldPoint.Size = new System.Drawing.Size(230, 21);
       this.NumSoldPoint.TabIndex = 62;
-      GammaFourStateHolder.Apply(this.NumSoldPoint, 161, GammaFourStateHolder.Instance15);
+      GammaFourStateHolder.Apply(this.NumSoldPoint, 161, GammaFourStateHolder.TextEditorWidth);
       this.NumSoldPoint.Value = 0D;
       this.NumSoldPoint.ValueEquation = "";
       this.NumSoldPoint.Word = "soldPoint";
-      SlotHolderAM.AttachHandler(this.NumSoldPoint, new System.EventHandler(this.OnSoldPointEvent), SlotHolderAM.Slot12);
+      SlotHolderAM.AttachHandler(this.NumSoldPoint, new System.EventHandler(this.OnSoldPointEvent), SlotHolderAM.ValueChanged);
       this.NumSoldPoint.ValueChanged += new System.EventHandler(this.OnSoldPointValueChanged);
       // 
       // NumSoldPriceAverage
@@ -282,7 +282,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumSoldPriceAverage.IsNeeded = false;
       this.NumSoldPriceAverage.IsUnique = false;
       this.NumSoldPriceAverage.Language = Dalratra.Controls.Language.En;
-      CommandHolder.Apply(this.NumSoldPriceAverage, "soldPriceAverageSystem", CommandHolder.Tau);
+      CommandHolder.Apply(this.NumSoldPriceAverage, "soldPriceAverageSystem", CommandHolder.LabelText);
       this.NumSoldPriceAverage.Location = new System.Drawing.Point(259, 129);
       this.NumSoldPriceAverage.MaxLength = 256;
       this.NumSoldPriceAverage.Name = "ZzAASfrQCO";
@@ -291,7 +291,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.ForPoints
       this.NumSoldPriceAverage.SaveInField = "soldPriceAverageSystem";
       this.NumSoldPriceAverage.Size = new System.Drawing.Size(230, 21);
       this.NumSoldPriceAverage.TabIndex = 62;
-      GammaFourStateHolder.Apply(this.NumSoldPriceAverage, 161, GammaFourStateHolder.Instance15);
+      GammaFourStateHolder.Apply(this.NumSoldPriceAverage, 161, GammaFourStateHolder.TextEditorWidth);
       this.NumSoldPriceAverage.Value = 0D;
       this.NumSoldPriceAverage.ValueEquation = "";
       this.NumSoldPriceAverage.Word = "soldPriceAverageSystem";

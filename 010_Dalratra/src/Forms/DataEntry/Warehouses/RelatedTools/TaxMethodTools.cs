@@ -86,7 +86,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
         public void PrepareMe(XtrDataCombo _txCr)
         {
             _TaxMethodID = _txCr;
-            SlotHolderAM.AttachHandler(_TaxMethodID, new EventHandler(TaxMethodID_Change), SlotHolderAM.ChangedEvent);
+            SlotHolderAM.AttachHandler(_TaxMethodID, new EventHandler(TaxMethodID_Change), SlotHolderAM.SelectedValueChanged);
         }
         private void TaxMethodID_Change(object c, EventArgs e)
         {

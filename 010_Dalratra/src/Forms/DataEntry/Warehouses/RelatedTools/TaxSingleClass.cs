@@ -40,7 +40,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             CardName = Rd.GetString(global::StringTable.StringTable.GetString2(7012));
             // The card ID is passed through TextHelper.ToUpperText with IgnoreCase before it is
             // stored.
-            CardID = TextHelper.ToUpperText(Rd.GetString(global::StringTable.StringTable.GetString2(6330)), TextHelper.IgnoreCase);
+            CardID = TextHelper.ToUpperText(Rd.GetString(global::StringTable.StringTable.GetString2(6330)), TextHelper.ToUpper);
             ItemsTax = Rd.GetBoolean(global::StringTable.StringTable.GetString2(827038));
             BillTax = Rd.GetBoolean(global::StringTable.StringTable.GetString2(827070));
             BillTaxRatio = Rd.GetDouble(global::StringTable.StringTable.GetString2(1118610));

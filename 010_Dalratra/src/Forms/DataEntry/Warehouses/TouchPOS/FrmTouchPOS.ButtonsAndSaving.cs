@@ -33,17 +33,17 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             string query;
             bool useSecondLanguage;
             TBReader reader;
-            double number = Functions.GetNumber(InstanceHolder26.Concatenate(Localization.StringTable.SL01wrY8xuP(205742), StringConversions.ToUpperText(this, StringConversions.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Slot01), DataAccessingType.Definitions);
+            double number = Functions.GetNumber(InstanceHolder26.Concatenate(Localization.StringTable.SL01wrY8xuP(205742), StringConversions.ToUpperText(this, StringConversions.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Concat), DataAccessingType.Definitions);
             query = string.Concat(Localization.StringTable.SL01wrY8xuP(205698), NumberFormatter2.Invoke(ref number, Localization.StringTable.SL01wrY8xuP(3008), NumberFormatter2.ToStringCall), Localization.StringTable.SL01wrY8xuP(46080), groupCode, Localization.StringTable.SL01wrY8xuP(205824));
-            useSecondLanguage = ProgramLanguage.IsSecondLang && !Functions.GetBoolean(InstanceHolder26.Concatenate(Localization.StringTable.SL01wrY8xuP(205468), StringConversions.ToUpperText(this, StringConversions.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Slot01), DataAccessingType.Definitions);
+            useSecondLanguage = ProgramLanguage.IsSecondLang && !Functions.GetBoolean(InstanceHolder26.Concatenate(Localization.StringTable.SL01wrY8xuP(205468), StringConversions.ToUpperText(this, StringConversions.Slot03), Localization.StringTable.SL01wrY8xuP(1378), InstanceHolder26.Concat), DataAccessingType.Definitions);
             reader = Functions.GetTBReader(query, DataAccessingType.Definitions);
             if (useSecondLanguage)
             {
                 while (reader.Read())
                 {
                     XtrButtonsGroup group = this.RightButtonsGroup;
-                    string code = StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(6330)], StringConversions.Slot05);
-                    string caption = Functions.IsEmpty(StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(45174)], StringConversions.Slot05), StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(46156)], StringConversions.Slot05));
+                    string code = StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(6330)], StringConversions.ToStringCall);
+                    string caption = Functions.IsEmpty(StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(45174)], StringConversions.ToStringCall), StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(46156)], StringConversions.ToStringCall));
                     string priceText;
                     if (!this.ShowItemPrice)
                     {
@@ -55,7 +55,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                         number = Functions.CNumber(reader[Localization.StringTable.SL01wrY8xuP(181256)]);
                         priceText = string.Concat(separator, NumberFormatter2.Invoke(ref number, DatabaseProperties.ValuesFormat, NumberFormatter2.ToStringCall));
                     }
-                    StreamHolder.Invoke(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : ArgbColor.Invoke(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), ArgbColor.Slot1)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
+                    StreamHolder.Invoke(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : ArgbColor.Invoke(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), ArgbColor.FromArgb)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
                 }
             }
             else
@@ -63,8 +63,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 while (reader.Read())
                 {
                     XtrButtonsGroup group = this.RightButtonsGroup;
-                    string code = StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(6330)], StringConversions.Slot05);
-                    string caption = Functions.IsEmpty(StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(46156)], StringConversions.Slot05), StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(45174)], StringConversions.Slot05));
+                    string code = StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(6330)], StringConversions.ToStringCall);
+                    string caption = Functions.IsEmpty(StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(46156)], StringConversions.ToStringCall), StringConversions.ToUpperText(reader[Localization.StringTable.SL01wrY8xuP(45174)], StringConversions.ToStringCall));
                     string priceText;
                     if (!this.ShowItemPrice)
                     {
@@ -76,7 +76,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                         number = Functions.CNumber(reader[Localization.StringTable.SL01wrY8xuP(181256)]);
                         priceText = string.Concat(separator, NumberFormatter2.Invoke(ref number, DatabaseProperties.ValuesFormat, NumberFormatter2.ToStringCall));
                     }
-                    StreamHolder.Invoke(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : ArgbColor.Invoke(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), ArgbColor.Slot1)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
+                    StreamHolder.Invoke(group.AddButton(code, string.Concat(caption, priceText), Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]) == 0 ? backColor : ArgbColor.Invoke(Functions.CInt(reader[Localization.StringTable.SL01wrY8xuP(46182)]), ArgbColor.FromArgb)), new global::System.Windows.Forms.MouseEventHandler(ItemButton_MouseClick), StreamHolder.Epsilon);
                 }
             }
         }
@@ -109,10 +109,10 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 IEnumerator enumerator = SlotHolderAD.GetEnumerator2(DetailsList.Controls, SlotHolderAD.GetEnumeratorCall);
                 try
                 {
-                    while (WorkbookHolder.MoveNext(enumerator, WorkbookHolder.Beta))
+                    while (WorkbookHolder.MoveNext(enumerator, WorkbookHolder.MoveNextCall))
                     {
-                        Dv = (SpDetailsView)ColumnInfoResolver.ReadCurrent(enumerator, ColumnInfoResolver.Slot01);
-                        if (StringMatcher.MatchesText(StringConversions.ToUpperText(Functions.CString(Dv[Localization.StringTable.SL01wrY8xuP(21854)]), StringConversions.Slot10), StringConversions.ToUpperText(IKy, StringConversions.Slot10), StringMatcher.RNqa7IuZfU))
+                        Dv = (SpDetailsView)ColumnInfoResolver.ReadCurrent(enumerator, ColumnInfoResolver.Current);
+                        if (StringMatcher.MatchesText(StringConversions.ToUpperText(Functions.CString(Dv[Localization.StringTable.SL01wrY8xuP(21854)]), StringConversions.ToUpper), StringConversions.ToUpperText(IKy, StringConversions.ToUpper), StringMatcher.RNqa7IuZfU))
                         {
                             Dv[Localization.StringTable.SL01wrY8xuP(22378)] = ((Dv.GetDouble(Localization.StringTable.SL01wrY8xuP(22378)) + Qty));
                             Dv.ResitView();
@@ -124,7 +124,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 {
                     IDisposable disposable = enumerator as IDisposable;
                     if (disposable != null)
-                        CloseDisposer.Apply(disposable, CloseDisposer.OpenPrice);
+                        CloseDisposer.Apply(disposable, CloseDisposer.Dispose);
                 }
             }
             nR = DetailsList.AddRow().Index;
@@ -149,11 +149,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             set
             {
                 this.guestCount = value;
-                CommandHolder.Invoke(PriceGroup, Term(Localization.StringTable.SL01wrY8xuP(511832)), CommandHolder.Epsilon);
+                CommandHolder.Invoke(PriceGroup, Term(Localization.StringTable.SL01wrY8xuP(511832)), CommandHolder.Text);
                 if (this.guestCount > 0)
                 {
                     ObdavoGroupBox groupBox = PriceGroup;
-                    CommandHolder.Invoke(groupBox, TextBuilder.Invoke(StringConversions.ToUpperText(groupBox, StringConversions.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.Invoke(ref this.guestCount, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
+                    CommandHolder.Invoke(groupBox, TextBuilder.Invoke(StringConversions.ToUpperText(groupBox, StringConversions.Text), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.Invoke(ref this.guestCount, FileScanner.ToStringCall), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Concat), CommandHolder.Text);
                 }
             }
         }
@@ -166,24 +166,24 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             set
             {
                 quantityValue = value;
-                CommandHolder.Invoke(ReferenceLabel, Term(Localization.StringTable.SL01wrY8xuP(22378)), CommandHolder.Epsilon);
+                CommandHolder.Invoke(ReferenceLabel, Term(Localization.StringTable.SL01wrY8xuP(22378)), CommandHolder.Text);
                 if (this.quantityValue > 0)
                 {
                     Elegant.Ui.Label countLabel = ReferenceLabel;
-                    CommandHolder.Invoke(countLabel, TextBuilder.Invoke(StringConversions.ToUpperText(countLabel, StringConversions.Slot07), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.Invoke(ref this.quantityValue, FileScanner.Shared), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Primary), CommandHolder.Epsilon);
+                    CommandHolder.Invoke(countLabel, TextBuilder.Invoke(StringConversions.ToUpperText(countLabel, StringConversions.Text), Localization.StringTable.SL01wrY8xuP(15652), FileScanner.Invoke(ref this.quantityValue, FileScanner.ToStringCall), Localization.StringTable.SL01wrY8xuP(15662), TextBuilder.Concat), CommandHolder.Text);
                 }
                 if (ProgramProperties.RightToLeft == RightToLeft.Yes)
                 {
                     Elegant.Ui.Label rightLabel = ReferenceLabel;
-                    CommandHolder.Invoke(rightLabel, string.Concat(StringConversions.ToUpperText(rightLabel, StringConversions.Slot07), Localization.StringTable.SL01wrY8xuP(17498)), CommandHolder.Epsilon);
+                    CommandHolder.Invoke(rightLabel, string.Concat(StringConversions.ToUpperText(rightLabel, StringConversions.Text), Localization.StringTable.SL01wrY8xuP(17498)), CommandHolder.Text);
                 }
                 else
                 {
                     Elegant.Ui.Label leftLabel = ReferenceLabel;
-                    CommandHolder.Invoke(leftLabel, string.Concat(StringConversions.ToUpperText(leftLabel, StringConversions.Slot07), Localization.StringTable.SL01wrY8xuP(518608)), CommandHolder.Epsilon);
+                    CommandHolder.Invoke(leftLabel, string.Concat(StringConversions.ToUpperText(leftLabel, StringConversions.Text), Localization.StringTable.SL01wrY8xuP(518608)), CommandHolder.Text);
                 }
                 Elegant.Ui.Label termLabel = ReferenceLabel;
-                CommandHolder.Invoke(termLabel, string.Concat(StringConversions.ToUpperText(termLabel, StringConversions.Slot07), Term(Localization.StringTable.SL01wrY8xuP(25644))), CommandHolder.Epsilon);
+                CommandHolder.Invoke(termLabel, string.Concat(StringConversions.ToUpperText(termLabel, StringConversions.Text), Term(Localization.StringTable.SL01wrY8xuP(25644))), CommandHolder.Text);
             }
         }
         private int TmpQty1
@@ -205,7 +205,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
         }
         private void NumberPad_ButtonClicked(NumberSingleButton sender, ButtonEventArgs e)
         {
-            string key = StringConversions.ToUpperText(e.Value, StringConversions.Slot10);
+            string key = StringConversions.ToUpperText(e.Value, StringConversions.ToUpper);
             int index;
             if (key != null)
             {
@@ -299,9 +299,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 IEnumerator enumerator = SlotHolderAD.GetEnumerator2(TablePanel.Controls, SlotHolderAD.GetEnumeratorCall);
                 try
                 {
-                    while (WorkbookHolder.MoveNext(enumerator, WorkbookHolder.Beta))
+                    while (WorkbookHolder.MoveNext(enumerator, WorkbookHolder.MoveNextCall))
                     {
-                        Control control = (Control)ColumnInfoResolver.ReadCurrent(enumerator, ColumnInfoResolver.Slot01);
+                        Control control = (Control)ColumnInfoResolver.ReadCurrent(enumerator, ColumnInfoResolver.Current);
                         if (control is ExtraSplitTable && ((ExtraSplitTable)control).MyControl is DataListDetailsView)
                             SaveSplitTable((ExtraSplitTable)control);
                     }
@@ -310,7 +310,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
                 {
                     IDisposable disposable = enumerator as IDisposable;
                     if (disposable != null)
-                        CloseDisposer.Apply(disposable, CloseDisposer.OpenPrice);
+                        CloseDisposer.Apply(disposable, CloseDisposer.Dispose);
                 }
                 CurrentGuide = savedGuide;
             }
@@ -339,7 +339,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             {
                 if (SaveBillPaymentRows(billGuide))
                 {
-                    TBReader rowsReader = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.SL01wrY8xuP(518690), CurrentGuide, Localization.StringTable.SL01wrY8xuP(518944), InstanceHolder26.Slot01), DataAccessingType.Transactions);
+                    TBReader rowsReader = Functions.GetTBReader(InstanceHolder26.Concatenate(Localization.StringTable.SL01wrY8xuP(518690), CurrentGuide, Localization.StringTable.SL01wrY8xuP(518944), InstanceHolder26.Concat), DataAccessingType.Transactions);
                     while (rowsReader.Read())
                     {
                         Functions.ExcuteThis(Localization.StringTable.SL01wrY8xuP(519028) + rowsReader.GetString(0) + Localization.StringTable.SL01wrY8xuP(3056) + Translator.Term(Localization.StringTable.SL01wrY8xuP(34644)) + Localization.StringTable.SL01wrY8xuP(3056) + Translator.Term(Localization.StringTable.SL01wrY8xuP(519146)) + Localization.StringTable.SL01wrY8xuP(519174));
@@ -355,8 +355,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.TouchPOS
             if (scannerReader == null)
             {
                 scannerReader = Functions.GetTBReader(Localization.StringTable.SL01wrY8xuP(519270), DataAccessingType.Definitions);
-                ColumnAdder.Add(scannerReader.Columns, "ValueType", ScoreBoard2.Call(typeof(int).TypeHandle, ScoreBoard2.Shared), ColumnAdder.AddColumn);
-                ColumnAdder.Add(scannerReader.Columns, Localization.StringTable.SL01wrY8xuP(511968), ScoreBoard2.Call(typeof(float).TypeHandle, ScoreBoard2.Shared), ColumnAdder.AddColumn);
+                ColumnAdder.Add(scannerReader.Columns, "ValueType", ScoreBoard2.Call(typeof(int).TypeHandle, ScoreBoard2.GetTypeFromHandle), ColumnAdder.AddColumn);
+                ColumnAdder.Add(scannerReader.Columns, Localization.StringTable.SL01wrY8xuP(511968), ScoreBoard2.Call(typeof(float).TypeHandle, ScoreBoard2.GetTypeFromHandle), ColumnAdder.AddColumn);
             }
             return scannerReader.GetTBReader("");
         }

@@ -15,11 +15,11 @@ public partial class FrmTouchPOS : Dalratra.Forms.InheritsDalratra.DataForm
 		int storeID = Reader.GetInt(StringTable.StringTable.GetString2(5704));
 		// The item lookup filter is built from the base filter text and the store id read from the
 		// current record, formatted by the number formatter.
-		string filter = UploadLimiter.MergeText(baseFilter, NumberFormatter.Format(ref storeID, StringTable.StringTable.GetString2(3008), NumberFormatter.Slot01), UploadLimiter.Slot01);
+		string filter = UploadLimiter.MergeText(baseFilter, NumberFormatter.Format(ref storeID, StringTable.StringTable.GetString2(3008), NumberFormatter.ToStringCall), UploadLimiter.Concat);
 		// The store-specific filter is used for item lookup only when the count query built from
 		// it returns more than zero. If it returns zero, the item column is added without that
 		// filter, so a store with no matching rows still gets a lookup.
-		if (Functions.GetNumber(UploadLimiter.MergeText(StringTable.StringTable.GetString2(21730), filter, UploadLimiter.Slot01), DataAccessingType.ExecuteScalar) > 0d)
+		if (Functions.GetNumber(UploadLimiter.MergeText(StringTable.StringTable.GetString2(21730), filter, UploadLimiter.Concat), DataAccessingType.ExecuteScalar) > 0d)
 		{
 			// The item search column has two variants in each branch, chosen by the same
 			// configuration value. When that value is greater than zero, the extra trailing
@@ -72,11 +72,11 @@ public partial class FrmTouchPOS : Dalratra.Forms.InheritsDalratra.DataForm
 		DetailsList.Cols.AddTextCol(StringTable.StringTable.GetString2(29954), StringTable.StringTable.GetString2(61816), false);
 		// Each category column gets a filter only when the record holds a value for its own key.
 		// An empty value leaves the filter empty, which means that level has no restriction.
-		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(11760), StringTable.StringTable.GetString2(60344), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(11760)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(11760)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
-		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(30010), StringTable.StringTable.GetString2(60188), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(30010)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(30010)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
-		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(60032), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(30060)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(30060)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
-		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(59876), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(30110)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(30110)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
-		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(59720), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(30160)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(30160)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Slot01));
+		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(11760), StringTable.StringTable.GetString2(60344), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(11760)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(11760)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
+		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(30010), StringTable.StringTable.GetString2(60188), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(30010)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(30010)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
+		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(30060), StringTable.StringTable.GetString2(60032), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(30060)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(30060)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
+		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(30110), StringTable.StringTable.GetString2(59876), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(30110)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(30110)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
+		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(30160), StringTable.StringTable.GetString2(59720), false, ICardType.Category, "", "", "", Functions.NoText(Reader[StringTable.StringTable.GetString2(30160)]) ? "" : InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(150212), Reader.GetString(StringTable.StringTable.GetString2(30160)), StringTable.StringTable.GetString2(1378), InstanceHolder26.Concat));
 		DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(30210), StringTable.StringTable.GetString2(32698), false, ICardType.CostCenters);
 		DetailsList.Cols.AddNumber(StringTable.StringTable.GetString2(517460), StringTable.StringTable.GetString2(513320), false);
 		DetailsList.Cols.AddTextCol(StringTable.StringTable.GetString2(61976));
@@ -88,35 +88,35 @@ public partial class FrmTouchPOS : Dalratra.Forms.InheritsDalratra.DataForm
 		// The stages lookup column is added only when the comparison of the lookup filter returns
 		// a positive result. This column then exists only for those documents, and its visibility
 		// is still decided by the configured list below.
-		if (ProductCategories.Compare(filter, ProductCategories.Produce) > 0)
+		if (ProductCategories.Compare(filter, ProductCategories.Length) > 0)
 		{
 			DetailsList.Cols.AddSearchCol(StringTable.StringTable.GetString2(165990), StringTable.StringTable.GetString2(165926), false, ICardType.Stages);
 		}
 		// This is the first summary line. Every summary font takes its family from the same form
 		// state value and changes only in size.
-		SpDetailText viewItem = DetailsList.ViewText.AddItem(CaptionLookup.GetCaption(CaptionLookup.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Value01), TextHelper.Slot01), 11f), StringTable.StringTable.GetString2(517482), StringTable.StringTable.GetString2(517514));
-		viewItem.CalcStatement2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(517542), Term(StringTable.StringTable.GetString2(517578)), StringTable.StringTable.GetString2(8254), InstanceHolder26.Slot01);
+		SpDetailText viewItem = DetailsList.ViewText.AddItem(CaptionLookup.GetCaption(CaptionLookup.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Font), TextHelper.Name), 11f), StringTable.StringTable.GetString2(517482), StringTable.StringTable.GetString2(517514));
+		viewItem.CalcStatement2 = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(517542), Term(StringTable.StringTable.GetString2(517578)), StringTable.StringTable.GetString2(8254), InstanceHolder26.Concat);
 		// The item is written back into the last slot so that the CalcStatement2 just set is kept
 		// in the collection. This relies on AddItem having appended it at the end.
 		DetailsList.ViewText.Items[DetailsList.ViewText.Items.Count - 1] = viewItem;
 		// This quantity summary line has a ViewCondition, so it appears only when that condition
 		// holds. The other lines are always shown.
-		viewItem = DetailsList.ViewText.AddItem(ThemeSlotRegistry.GetText(ThemeSlotRegistry.Background), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Value01), TextHelper.Slot01), 9f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(22378)), StringTable.StringTable.GetString2(517598), UploadLimiter.Slot01));
+		viewItem = DetailsList.ViewText.AddItem(ThemeSlotRegistry.GetText(ThemeSlotRegistry.Background), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Font), TextHelper.Name), 9f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(22378)), StringTable.StringTable.GetString2(517598), UploadLimiter.Concat));
 		viewItem.ViewCondition = StringTable.StringTable.GetString2(517686);
-		viewItem.CalcStatement2 = UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(22378)), StringTable.StringTable.GetString2(517716), UploadLimiter.Slot01);
+		viewItem.CalcStatement2 = UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(22378)), StringTable.StringTable.GetString2(517716), UploadLimiter.Concat);
 		DetailsList.ViewText.Items[DetailsList.ViewText.Items.Count - 1] = viewItem;
 		// These summary lines are added without write-back because none of their properties are
 		// changed after AddItem.
-		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Value01), TextHelper.Slot01), 8f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(513320)), StringTable.StringTable.GetString2(517746), UploadLimiter.Slot01), StringTable.StringTable.GetString2(517784));
-		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Value01), TextHelper.Slot01), 8f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(33312)), StringTable.StringTable.GetString2(517814), UploadLimiter.Slot01), StringTable.StringTable.GetString2(517922));
-		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Value01), TextHelper.Slot01), 8f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(34970)), StringTable.StringTable.GetString2(517960), UploadLimiter.Slot01), StringTable.StringTable.GetString2(518056));
-		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Value01), TextHelper.Slot01), 10f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(79952)), StringTable.StringTable.GetString2(518088), UploadLimiter.Slot01), StringTable.StringTable.GetString2(518126));
-		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Value01), TextHelper.Slot01), 8f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(518194)), StringTable.StringTable.GetString2(518206), UploadLimiter.Slot01), StringTable.StringTable.GetString2(518298));
-		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Value01), TextHelper.Slot01), 11f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(34040)), StringTable.StringTable.GetString2(518326), UploadLimiter.Slot01), StringTable.StringTable.GetString2(518298));
+		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Font), TextHelper.Name), 8f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(513320)), StringTable.StringTable.GetString2(517746), UploadLimiter.Concat), StringTable.StringTable.GetString2(517784));
+		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Font), TextHelper.Name), 8f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(33312)), StringTable.StringTable.GetString2(517814), UploadLimiter.Concat), StringTable.StringTable.GetString2(517922));
+		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Font), TextHelper.Name), 8f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(34970)), StringTable.StringTable.GetString2(517960), UploadLimiter.Concat), StringTable.StringTable.GetString2(518056));
+		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Font), TextHelper.Name), 10f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(79952)), StringTable.StringTable.GetString2(518088), UploadLimiter.Concat), StringTable.StringTable.GetString2(518126));
+		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Font), TextHelper.Name), 8f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(518194)), StringTable.StringTable.GetString2(518206), UploadLimiter.Concat), StringTable.StringTable.GetString2(518298));
+		DetailsList.ViewText.AddItem(ColorResolver.GetText(ColorResolver.Slot01), new System.Drawing.Font(TextHelper.ToUpperText(StateHolder38.GetValue(this, StateHolder38.Font), TextHelper.Name), 11f), UploadLimiter.MergeText(Term(StringTable.StringTable.GetString2(34040)), StringTable.StringTable.GetString2(518326), UploadLimiter.Concat), StringTable.StringTable.GetString2(518298));
 		string[] onlyNames = InstanceHolder73.SplitText(Reader.GetString(StringTable.StringTable.GetString2(58064)), new char[]
 		{
 			','
-		}, InstanceHolder73.Slot01);
+		}, InstanceHolder73.SplitCall);
 		// Visibility is applied only after every column, including the conditional ones, has been
 		// added, so the loop covers the whole set. Any column added after this point keeps its
 		// default visibility instead of following the configured list.

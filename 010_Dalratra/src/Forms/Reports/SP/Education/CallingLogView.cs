@@ -44,7 +44,7 @@ namespace Dalratra.Forms.Reports.SP.Education
              {
                  // The query is rebuilt on every read, so the current filter terms are always
                  // included.
-                 string txt = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(300912), ReportSQLTerms, StringTable.StringTable.GetString2(13112), InstanceHolder26.DefaultFilter);
+                 string txt = InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(300912), ReportSQLTerms, StringTable.StringTable.GetString2(13112), InstanceHolder26.Concat);
                  return txt;
              }
          }
@@ -86,11 +86,11 @@ namespace Dalratra.Forms.Reports.SP.Education
              Dalratra.Classes.TBReader reader = Dalratra.Classes.Functions.GetTBReader(ReportSQL, DataAccessingType.ReadOnly);
              // The value is read from the choice that SetupGrid registers under the same key, with
              // false as its default. The expand handler relies on this field.
-             withDetails = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(300958)], WorkbookHolder.Epsilon);
+             withDetails = WorkbookHolder.MoveNext(CheckBoxes[StringTable.StringTable.GetString2(300958)], WorkbookHolder.Checked);
              while (reader.Read())
              {
-                 TenTec.Windows.iGridLib.iGRow row = RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), RowFactory.DefaultColumn);
-                 CommandHolder.Apply(row, reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Rho);
+                 TenTec.Windows.iGridLib.iGRow row = RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), RowFactory.Add);
+                 CommandHolder.Apply(row, reader.GetString(StringTable.StringTable.GetString2(6330)), CommandHolder.Key);
                  // Only rows whose count field is above zero get the parent colour. The tree
                  // button is added only when details were requested.
                  if (reader.GetInt(StringTable.StringTable.GetString2(300988)) > 0)
@@ -99,43 +99,43 @@ namespace Dalratra.Forms.Reports.SP.Education
 
                      if (withDetails)
                      {
-                         BannerSlot.SetTreeButton(row, (TenTec.Windows.iGridLib.iGTreeButtonState)3, BannerSlot.Primary);
+                         BannerSlot.SetTreeButton(row, (TenTec.Windows.iGridLib.iGTreeButtonState)3, BannerSlot.TreeButton);
 
-                         InstanceHolder67.SetFlag(row, false, InstanceHolder67.Slot14);
+                         InstanceHolder67.SetFlag(row, false, InstanceHolder67.Visible);
                      }
                  }
 
                  // The grid cell keys must match the AddField keys in SetupGrid. Several of them
                  // differ from the reader field they take data from, as in this line.
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(18236), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(50882)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(18236), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(50882)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(145942), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(145942)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(145942), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(145942)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301016), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301016)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301016), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301016)], CellValueSetter.Value);
 
                  // The same source field fills two grid columns. SetupGrid gives the first a short
                  // date format and the second its own format string, so one value is shown twice.
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(31618), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(13190)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(31618), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(13190)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(179844), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(13190)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(179844), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(13190)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301042), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301042)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301042), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301042)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(21882), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(21882)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(21882), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(21882)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301070), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301070)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301070), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301070)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(11760), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301098)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(11760), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301098)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301130), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301130)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301130), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301130)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301146), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301146)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301146), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301146)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301162), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301162)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301162), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301162)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(30010), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301178)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(30010), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301178)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301210), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301238)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(row, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301210), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301238)], CellValueSetter.Value);
              }
          }
 
@@ -148,7 +148,7 @@ namespace Dalratra.Forms.Reports.SP.Education
          {
              // The columns are reset first, so the AddField calls below define the grid's full
              // column set.
-             ControlInitializer.Apply(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.Rows), ControlInitializer.ResetAction);
+             ControlInitializer.Apply(UpsilonStateHolder.GetColumns(ReportGrid.Details, UpsilonStateHolder.ColsProperty), ControlInitializer.ResetAction);
 
              AddField(StringTable.StringTable.GetString2(18236), StringTable.StringTable.GetString2(18236), true);
 
@@ -183,17 +183,17 @@ namespace Dalratra.Forms.Reports.SP.Education
 
              InstanceHolder67.SetFlag(ValidatorHolder.Get(ReportGrid.Details, ValidatorHolder.Primary), true, InstanceHolder67.Slot01);
 
-             SocketWrapper.Attach(ReportGrid.Details, new TenTec.Windows.iGridLib.iGBeforeRowStateChangedEventHandler(iGridBeforeRowStateChanged), SocketWrapper.Primary);
+             SocketWrapper.Attach(ReportGrid.Details, new TenTec.Windows.iGridLib.iGBeforeRowStateChangedEventHandler(iGridBeforeRowStateChanged), SocketWrapper.BeforeRowStateChanged);
 
-             VideoEncoder.Attach(ReportGrid.Details, new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(iGridCellDoubleClick), VideoEncoder.Bitrate);
+             VideoEncoder.Attach(ReportGrid.Details, new TenTec.Windows.iGridLib.iGCellDoubleClickEventHandler(iGridCellDoubleClick), VideoEncoder.CellDoubleClick);
          }
 
          private void iGridCellDoubleClick(object sender, TenTec.Windows.iGridLib.iGCellDoubleClickEventArgs e)
          {
-             string myGuid = Dalratra.Classes.Functions.CString((object)CellValueReader.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), e.RowIndex, StateHolder72.CellFormat), CellValueReader.ValueGetter));
+             string myGuid = Dalratra.Classes.Functions.CString((object)CellValueReader.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), e.RowIndex, StateHolder72.Item), CellValueReader.ValueGetter));
 
              // A double-click does nothing unless the comparison result exceeds 5.
-             if (ProductCategories.Compare(myGuid, ProductCategories.Delimiter) > 5)
+             if (ProductCategories.Compare(myGuid, ProductCategories.Length) > 5)
              {
                  Dalratra.Forms.DataEntry.SP.Marketing.FrmNotesNollows _pFrmNotesNollows = new Dalratra.Forms.DataEntry.SP.Marketing.FrmNotesNollows();
 
@@ -210,20 +210,20 @@ namespace Dalratra.Forms.Reports.SP.Education
              // on.
              if (!withDetails) return;
 
-             string myGuid = Dalratra.Classes.Functions.CString((object)CellValueReader.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), e.RowIndex, StateHolder72.CellFormat), CellValueReader.ValueGetter));
+             string myGuid = Dalratra.Classes.Functions.CString((object)CellValueReader.ToUpperText(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), e.RowIndex, StateHolder72.Item), CellValueReader.ValueGetter));
 
              // The value this row reads with ColumnName, plus one, is used as the index of the
              // following row.
-             int _nextrow = LambdaTwoStateHolder.GetInt(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), e.RowIndex, StateHolder72.CellFormat), LambdaTwoStateHolder.ColumnName) + 1;
+             int _nextrow = LambdaTwoStateHolder.GetInt(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), e.RowIndex, StateHolder72.Item), LambdaTwoStateHolder.ColumnName) + 1;
 
              // _isLast is true when _nextrow is not below the value read from the rows collection.
              // For example, if that value is 10 and the row reads 9, _nextrow is 10, and 10 > 9
              // makes it last.
-             bool _isLast = _nextrow > LambdaTwoStateHolder.GetInt(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), LambdaTwoStateHolder.MaxColumns) - 1;
+             bool _isLast = _nextrow > LambdaTwoStateHolder.GetInt(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), LambdaTwoStateHolder.CountProperty) - 1;
 
              // Loading is skipped when a following row exists and the value read from it with
              // Instance11 is above zero. Otherwise the child records are read and written.
-             if (!_isLast && LambdaTwoStateHolder.GetInt(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), _nextrow, StateHolder72.CellFormat), LambdaTwoStateHolder.Instance11) > 0) return;
+             if (!_isLast && LambdaTwoStateHolder.GetInt(StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), _nextrow, StateHolder72.Item), LambdaTwoStateHolder.Instance11) > 0) return;
 
              TenTec.Windows.iGridLib.iGRow r;
 
@@ -233,41 +233,41 @@ namespace Dalratra.Forms.Reports.SP.Education
              string safeGuid = (myGuid ?? "").Replace("'", "''");
 
              // The child query runs inside the row-state event for each qualifying expansion.
-             Dalratra.Classes.TBReader reader = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(301602), safeGuid, StringTable.StringTable.GetString2(301682), InstanceHolder26.DefaultFilter), DataAccessingType.ReadOnly);
+             Dalratra.Classes.TBReader reader = Dalratra.Classes.Functions.GetTBReader(InstanceHolder26.Concatenate(StringTable.StringTable.GetString2(301602), safeGuid, StringTable.StringTable.GetString2(301682), InstanceHolder26.Concat), DataAccessingType.ReadOnly);
              while (reader.Read())
              {
                  // When the row is last, each child record appends a new row. Otherwise the row at
                  // _nextrow is taken for every record.
-                 if (_isLast) r = RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), RowFactory.DefaultColumn);
+                 if (_isLast) r = RowFactory.GetGridRow(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), RowFactory.Add);
 
-                 else r = StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Cells), _nextrow, StateHolder72.Value03);
+                 else r = StateHolder72.GetPath(InstanceHolder59.GetRows(ReportGrid.Details, InstanceHolder59.Rows), _nextrow, StateHolder72.Value03);
 
                  // Child rows are tagged with the parent's guid, so a double-click on a child row
                  // opens the parent call's form.
-                 CommandHolder.Apply(r, myGuid, CommandHolder.Rho);
+                 CommandHolder.Apply(r, myGuid, CommandHolder.Key);
 
                  SlotHolderAC.AddControl(r, ColorResolver.LookupSetting(ColorResolver.ChildRowColorKey), SlotHolderAC.Slot03);
 
                  SlotHolderBB.Apply(r, 1, SlotHolderBB.Slot07);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(18236), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(50882)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.Cells), StringTable.StringTable.GetString2(18236), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(50882)], CellValueSetter.Value);
 
                  // As with the parent rows, one source field fills both date-related columns.
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(31618), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(13190)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.Cells), StringTable.StringTable.GetString2(31618), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(13190)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(179844), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(13190)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.Cells), StringTable.StringTable.GetString2(179844), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(13190)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301042), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301042)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301042), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301042)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(21882), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(21882)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.Cells), StringTable.StringTable.GetString2(21882), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(21882)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301070), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301070)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301070), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301070)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301130), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301130)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301130), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301130)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301146), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301146)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301146), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301146)], CellValueSetter.Value);
 
-                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.ItemsProperty), StringTable.StringTable.GetString2(301162), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301162)], CellValueSetter.DefaultStyle2);
+                 CellValueSetter.SetCellValue2(StateHolder67.GetCell(InstanceHolder10.GetCells(r, InstanceHolder10.Cells), StringTable.StringTable.GetString2(301162), StateHolder67.ItemKey), reader[StringTable.StringTable.GetString2(301162)], CellValueSetter.Value);
 
              }
          }
@@ -284,11 +284,11 @@ namespace Dalratra.Forms.Reports.SP.Education
              bool flag;
 
              // All three controls end up unchecked, because flag is only ever assigned false.
-             SlotHolderV.Apply(AmountField, flag = false, SlotHolderV.CheckedProperty);
+             SlotHolderV.Apply(AmountField, flag = false, SlotHolderV.Visible);
 
-             SlotHolderV.Apply(field, flag = flag, SlotHolderV.CheckedProperty);
+             SlotHolderV.Apply(field, flag = flag, SlotHolderV.Visible);
 
-             SlotHolderV.Apply(button, flag, SlotHolderV.CheckedProperty);
+             SlotHolderV.Apply(button, flag, SlotHolderV.Visible);
          }
 
          /// <summary>
@@ -297,13 +297,13 @@ namespace Dalratra.Forms.Reports.SP.Education
          /// </summary>
          private void InitializeComponent()
          {
-             ComponentActions.Apply(TbReport, ComponentActions.LabelStyle);
+             ComponentActions.Apply(TbReport, ComponentActions.BeginInit);
 
-             ComponentActions.Apply(this, ComponentActions.ControlAction);
+             ComponentActions.Apply(this, ComponentActions.SuspendLayout);
 
-             TbConsts.CustomColors.BackColor = ColorResolver.LookupSetting(ColorResolver.BackColorKey);
+             TbConsts.CustomColors.BackColor = ColorResolver.LookupSetting(ColorResolver.Control);
 
-             TbConsts.CustomColors.BorderColor = SearchBox.FromRgb(184, 184, 184, SearchBox.Default);
+             TbConsts.CustomColors.BorderColor = SearchBox.FromRgb(184, 184, 184, SearchBox.FromArgb);
 
              TbConsts.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
 
@@ -311,35 +311,35 @@ namespace Dalratra.Forms.Reports.SP.Education
 
              TbConsts.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
 
-             TbConsts.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbConsts.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbConsts.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbConsts.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbConsts.CustomColors.CaptionGradientBegin = SearchBox.FromRgb(252, 252, 252, SearchBox.Default);
+             TbConsts.CustomColors.CaptionGradientBegin = SearchBox.FromRgb(252, 252, 252, SearchBox.FromArgb);
 
              TbConsts.CustomColors.CaptionGradientEnd = ColorResolver.LookupSetting(ColorResolver.CaptionEndColorKey);
 
-             TbConsts.CustomColors.CaptionGradientMiddle = SearchBox.FromRgb(248, 248, 248, SearchBox.Default);
+             TbConsts.CustomColors.CaptionGradientMiddle = SearchBox.FromRgb(248, 248, 248, SearchBox.FromArgb);
 
-             TbConsts.CustomColors.CaptionPressedGradientBegin = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             TbConsts.CustomColors.CaptionPressedGradientBegin = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             TbConsts.CustomColors.CaptionPressedGradientEnd = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             TbConsts.CustomColors.CaptionPressedGradientEnd = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             TbConsts.CustomColors.CaptionPressedGradientMiddle = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             TbConsts.CustomColors.CaptionPressedGradientMiddle = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             TbConsts.CustomColors.CaptionSelectedGradientBegin = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             TbConsts.CustomColors.CaptionSelectedGradientBegin = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             TbConsts.CustomColors.CaptionSelectedGradientEnd = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             TbConsts.CustomColors.CaptionSelectedGradientEnd = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             TbConsts.CustomColors.CaptionSelectedGradientMiddle = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             TbConsts.CustomColors.CaptionSelectedGradientMiddle = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             TbConsts.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbConsts.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbConsts.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbConsts.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbConsts.CustomColors.FlatCaptionGradientBegin = SearchBox.FromRgb(248, 248, 248, SearchBox.Default);
+             TbConsts.CustomColors.FlatCaptionGradientBegin = SearchBox.FromRgb(248, 248, 248, SearchBox.FromArgb);
 
-             TbConsts.CustomColors.FlatCaptionGradientEnd = SearchBox.FromRgb(252, 252, 252, SearchBox.Default);
+             TbConsts.CustomColors.FlatCaptionGradientEnd = SearchBox.FromRgb(252, 252, 252, SearchBox.FromArgb);
 
              TbConsts.CustomColors.InnerBorderColor = ColorResolver.LookupSetting(ColorResolver.InnerBorderColorKey);
 
@@ -353,9 +353,9 @@ namespace Dalratra.Forms.Reports.SP.Education
 
              TemplateEngine.SetSize(TbReport, new System.Drawing.Size(868, 101), TemplateEngine.SizeMode);
 
-             TbMoreOptions.CustomColors.BackColor = ColorResolver.LookupSetting(ColorResolver.BackColorKey);
+             TbMoreOptions.CustomColors.BackColor = ColorResolver.LookupSetting(ColorResolver.Control);
 
-             TbMoreOptions.CustomColors.BorderColor = SearchBox.FromRgb(184, 184, 184, SearchBox.Default);
+             TbMoreOptions.CustomColors.BorderColor = SearchBox.FromRgb(184, 184, 184, SearchBox.FromArgb);
 
              TbMoreOptions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
 
@@ -363,35 +363,35 @@ namespace Dalratra.Forms.Reports.SP.Education
 
              TbMoreOptions.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
 
-             TbMoreOptions.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbMoreOptions.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbMoreOptions.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbMoreOptions.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbMoreOptions.CustomColors.CaptionGradientBegin = SearchBox.FromRgb(252, 252, 252, SearchBox.Default);
+             TbMoreOptions.CustomColors.CaptionGradientBegin = SearchBox.FromRgb(252, 252, 252, SearchBox.FromArgb);
 
              TbMoreOptions.CustomColors.CaptionGradientEnd = ColorResolver.LookupSetting(ColorResolver.CaptionEndColorKey);
 
-             TbMoreOptions.CustomColors.CaptionGradientMiddle = SearchBox.FromRgb(248, 248, 248, SearchBox.Default);
+             TbMoreOptions.CustomColors.CaptionGradientMiddle = SearchBox.FromRgb(248, 248, 248, SearchBox.FromArgb);
 
-             TbMoreOptions.CustomColors.CaptionPressedGradientBegin = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             TbMoreOptions.CustomColors.CaptionPressedGradientBegin = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             TbMoreOptions.CustomColors.CaptionPressedGradientEnd = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             TbMoreOptions.CustomColors.CaptionPressedGradientEnd = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             TbMoreOptions.CustomColors.CaptionPressedGradientMiddle = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             TbMoreOptions.CustomColors.CaptionPressedGradientMiddle = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             TbMoreOptions.CustomColors.CaptionSelectedGradientBegin = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             TbMoreOptions.CustomColors.CaptionSelectedGradientBegin = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             TbMoreOptions.CustomColors.CaptionSelectedGradientEnd = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             TbMoreOptions.CustomColors.CaptionSelectedGradientEnd = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             TbMoreOptions.CustomColors.CaptionSelectedGradientMiddle = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             TbMoreOptions.CustomColors.CaptionSelectedGradientMiddle = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             TbMoreOptions.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbMoreOptions.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbMoreOptions.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbMoreOptions.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbMoreOptions.CustomColors.FlatCaptionGradientBegin = SearchBox.FromRgb(248, 248, 248, SearchBox.Default);
+             TbMoreOptions.CustomColors.FlatCaptionGradientBegin = SearchBox.FromRgb(248, 248, 248, SearchBox.FromArgb);
 
-             TbMoreOptions.CustomColors.FlatCaptionGradientEnd = SearchBox.FromRgb(252, 252, 252, SearchBox.Default);
+             TbMoreOptions.CustomColors.FlatCaptionGradientEnd = SearchBox.FromRgb(252, 252, 252, SearchBox.FromArgb);
 
              TbMoreOptions.CustomColors.InnerBorderColor = ColorResolver.LookupSetting(ColorResolver.InnerBorderColorKey);
 
@@ -399,9 +399,9 @@ namespace Dalratra.Forms.Reports.SP.Education
 
              TemplateEngine.SetSize(OptionsGroup, new System.Drawing.Size(868, 629), TemplateEngine.SizeMode);
 
-             TbConditions.CustomColors.BackColor = ColorResolver.LookupSetting(ColorResolver.BackColorKey);
+             TbConditions.CustomColors.BackColor = ColorResolver.LookupSetting(ColorResolver.Control);
 
-             TbConditions.CustomColors.BorderColor = SearchBox.FromRgb(184, 184, 184, SearchBox.Default);
+             TbConditions.CustomColors.BorderColor = SearchBox.FromRgb(184, 184, 184, SearchBox.FromArgb);
 
              TbConditions.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
 
@@ -409,43 +409,43 @@ namespace Dalratra.Forms.Reports.SP.Education
 
              TbConditions.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
 
-             TbConditions.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbConditions.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbConditions.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbConditions.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbConditions.CustomColors.CaptionGradientBegin = SearchBox.FromRgb(252, 252, 252, SearchBox.Default);
+             TbConditions.CustomColors.CaptionGradientBegin = SearchBox.FromRgb(252, 252, 252, SearchBox.FromArgb);
 
              TbConditions.CustomColors.CaptionGradientEnd = ColorResolver.LookupSetting(ColorResolver.CaptionEndColorKey);
 
-             TbConditions.CustomColors.CaptionGradientMiddle = SearchBox.FromRgb(248, 248, 248, SearchBox.Default);
+             TbConditions.CustomColors.CaptionGradientMiddle = SearchBox.FromRgb(248, 248, 248, SearchBox.FromArgb);
 
-             TbConditions.CustomColors.CaptionPressedGradientBegin = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             TbConditions.CustomColors.CaptionPressedGradientBegin = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             TbConditions.CustomColors.CaptionPressedGradientEnd = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             TbConditions.CustomColors.CaptionPressedGradientEnd = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             TbConditions.CustomColors.CaptionPressedGradientMiddle = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             TbConditions.CustomColors.CaptionPressedGradientMiddle = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             TbConditions.CustomColors.CaptionSelectedGradientBegin = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             TbConditions.CustomColors.CaptionSelectedGradientBegin = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             TbConditions.CustomColors.CaptionSelectedGradientEnd = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             TbConditions.CustomColors.CaptionSelectedGradientEnd = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             TbConditions.CustomColors.CaptionSelectedGradientMiddle = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             TbConditions.CustomColors.CaptionSelectedGradientMiddle = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             TbConditions.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbConditions.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbConditions.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             TbConditions.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             TbConditions.CustomColors.FlatCaptionGradientBegin = SearchBox.FromRgb(248, 248, 248, SearchBox.Default);
+             TbConditions.CustomColors.FlatCaptionGradientBegin = SearchBox.FromRgb(248, 248, 248, SearchBox.FromArgb);
 
-             TbConditions.CustomColors.FlatCaptionGradientEnd = SearchBox.FromRgb(252, 252, 252, SearchBox.Default);
+             TbConditions.CustomColors.FlatCaptionGradientEnd = SearchBox.FromRgb(252, 252, 252, SearchBox.FromArgb);
 
              TbConditions.CustomColors.InnerBorderColor = ColorResolver.LookupSetting(ColorResolver.InnerBorderColorKey);
 
              TbConditions.Size = new System.Drawing.Size(286, 385);
 
-             GrOthers.CustomColors.BackColor = ColorResolver.LookupSetting(ColorResolver.BackColorKey);
+             GrOthers.CustomColors.BackColor = ColorResolver.LookupSetting(ColorResolver.Control);
 
-             GrOthers.CustomColors.BorderColor = SearchBox.FromRgb(184, 184, 184, SearchBox.Default);
+             GrOthers.CustomColors.BorderColor = SearchBox.FromRgb(184, 184, 184, SearchBox.FromArgb);
 
              GrOthers.CustomColors.CaptionCheckedGradientBegin = System.Drawing.Color.Empty;
 
@@ -453,35 +453,35 @@ namespace Dalratra.Forms.Reports.SP.Education
 
              GrOthers.CustomColors.CaptionCheckedGradientMiddle = System.Drawing.Color.Empty;
 
-             GrOthers.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             GrOthers.CustomColors.CaptionCloseIcon = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             GrOthers.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             GrOthers.CustomColors.CaptionExpandIcon = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             GrOthers.CustomColors.CaptionGradientBegin = SearchBox.FromRgb(252, 252, 252, SearchBox.Default);
+             GrOthers.CustomColors.CaptionGradientBegin = SearchBox.FromRgb(252, 252, 252, SearchBox.FromArgb);
 
              GrOthers.CustomColors.CaptionGradientEnd = ColorResolver.LookupSetting(ColorResolver.CaptionEndColorKey);
 
-             GrOthers.CustomColors.CaptionGradientMiddle = SearchBox.FromRgb(248, 248, 248, SearchBox.Default);
+             GrOthers.CustomColors.CaptionGradientMiddle = SearchBox.FromRgb(248, 248, 248, SearchBox.FromArgb);
 
-             GrOthers.CustomColors.CaptionPressedGradientBegin = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             GrOthers.CustomColors.CaptionPressedGradientBegin = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             GrOthers.CustomColors.CaptionPressedGradientEnd = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             GrOthers.CustomColors.CaptionPressedGradientEnd = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             GrOthers.CustomColors.CaptionPressedGradientMiddle = SearchBox.FromRgb(153, 204, 255, SearchBox.Default);
+             GrOthers.CustomColors.CaptionPressedGradientMiddle = SearchBox.FromRgb(153, 204, 255, SearchBox.FromArgb);
 
-             GrOthers.CustomColors.CaptionSelectedGradientBegin = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             GrOthers.CustomColors.CaptionSelectedGradientBegin = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             GrOthers.CustomColors.CaptionSelectedGradientEnd = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             GrOthers.CustomColors.CaptionSelectedGradientEnd = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             GrOthers.CustomColors.CaptionSelectedGradientMiddle = SearchBox.FromRgb(194, 224, 255, SearchBox.Default);
+             GrOthers.CustomColors.CaptionSelectedGradientMiddle = SearchBox.FromRgb(194, 224, 255, SearchBox.FromArgb);
 
-             GrOthers.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             GrOthers.CustomColors.CaptionSelectedText = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             GrOthers.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.TextColorKey);
+             GrOthers.CustomColors.CaptionText = ColorResolver.LookupSetting(ColorResolver.ControlText);
 
-             GrOthers.CustomColors.FlatCaptionGradientBegin = SearchBox.FromRgb(248, 248, 248, SearchBox.Default);
+             GrOthers.CustomColors.FlatCaptionGradientBegin = SearchBox.FromRgb(248, 248, 248, SearchBox.FromArgb);
 
-             GrOthers.CustomColors.FlatCaptionGradientEnd = SearchBox.FromRgb(252, 252, 252, SearchBox.Default);
+             GrOthers.CustomColors.FlatCaptionGradientEnd = SearchBox.FromRgb(252, 252, 252, SearchBox.FromArgb);
 
              GrOthers.CustomColors.InnerBorderColor = ColorResolver.LookupSetting(ColorResolver.InnerBorderColorKey);
 
@@ -525,17 +525,17 @@ namespace Dalratra.Forms.Reports.SP.Education
 
              SlotHolderAM.AttachHandler(this, new System.EventHandler(OnBtSelectFieldsClick), SlotHolderAM.LoadEvent2);
 
-             ProductReview.AddOrdered(this.Controls, Preview, 0, ProductReview.OrderMode);
+             ProductReview.AddOrdered(this.Controls, Preview, 0, ProductReview.SetChildIndex);
 
-             ProductReview.AddOrdered(this.Controls, GrExlExport, 0, ProductReview.OrderMode);
+             ProductReview.AddOrdered(this.Controls, GrExlExport, 0, ProductReview.SetChildIndex);
 
-             ProductReview.AddOrdered(this.Controls, OptionsGroup, 0, ProductReview.OrderMode);
+             ProductReview.AddOrdered(this.Controls, OptionsGroup, 0, ProductReview.SetChildIndex);
 
-             ProductReview.AddOrdered(this.Controls, GrpCustomize, 0, ProductReview.OrderMode);
+             ProductReview.AddOrdered(this.Controls, GrpCustomize, 0, ProductReview.SetChildIndex);
 
-             ComponentActions.Apply(TbReport, ComponentActions.EnabledState);
+             ComponentActions.Apply(TbReport, ComponentActions.EndInit);
 
-             SlotHolderV.Apply(this, false, SlotHolderV.ShowInTaskbarProperty);
+             SlotHolderV.Apply(this, false, SlotHolderV.ResumeLayout);
          }
     }
 }
