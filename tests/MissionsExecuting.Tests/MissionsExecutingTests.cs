@@ -110,6 +110,23 @@ namespace MissionsExecuting.Tests
         }
 
         [Fact]
+        public void CallAfterUpdateTakesARowsTextWithAnApostrophe()
+        {
+            Sql("CREATE TABLE Visits (ID int IDENTITY(1,1) PRIMARY KEY, MissionCommand nvarchar(400), ModifiedDate datetime, Customer nvarchar(50));"
+                + "CREATE TABLE Visited (Customer nvarchar(50));"
+                + "INSERT INTO Visits (MissionCommand, ModifiedDate, Customer) VALUES ('SELECT 1', '2024-01-01', 'O''Neil')");
+            SetTaskFolder(null, "Script", "1", "MissionTable", "Visits", "MissionTableTypeName", Cs, "ConnectionString", Cs,
+                "CallAfterUpdate", "INSERT INTO Visited (Customer) VALUES ('Cdot;SelectedFieldValue:CustomerCdot;='); DELETE FROM Visits WHERE ID = Cdot;SelectedFieldValue:IDCdot;=");
+            var jobs = new yJobsClasses();
+            try
+            {
+                Assert.True(Until(() => Convert.ToInt32(Sql("SELECT COUNT(*) FROM Visits")) == 0));
+                Assert.Equal("O'Neil", Sql("SELECT Customer FROM Visited"));
+            }
+            finally { jobs.IsRunning = false; }
+        }
+
+        [Fact]
         public void RePostsApiTableRows()
         {
             Sql("CREATE TABLE APIQueue (ID int IDENTITY(1,1) PRIMARY KEY, APIPath nvarchar(100), ModifiedDate datetime, FormName nvarchar(50), Ref int);"
@@ -123,6 +140,23 @@ namespace MissionsExecuting.Tests
                 Assert.True(Until(() => Convert.ToInt32(Sql("SELECT COUNT(*) FROM APIQueue")) == 0));
                 Assert.Equal(41, Convert.ToInt32(Sql("SELECT Ref FROM Posted")));
                 Assert.Contains(Jobs.ExecutedJobs, j => j.Accomplished && j.FormName == "FrmBill.Posted");
+            }
+            finally { jobs.IsRunning = false; }
+        }
+
+        [Fact]
+        public void RePostingTakesARowsTextWithAnApostrophe()
+        {
+            Sql("CREATE TABLE APIVisits (ID int IDENTITY(1,1) PRIMARY KEY, APIPath nvarchar(100), ModifiedDate datetime, FormName nvarchar(50), Customer nvarchar(50));"
+                + "CREATE TABLE Greeted (Customer nvarchar(50));"
+                + "INSERT INTO APIVisits (APIPath, ModifiedDate, FormName, Customer) VALUES ('Greeted', '2024-01-01', 'FrmVisit', 'O''Neil')");
+            SetTaskFolder("RePosting", "API", "1", "APITable", "APIVisits", "MissionTableTypeName", Cs, "ConnectionString", Cs,
+                "CallAfterUpdate", "INSERT INTO Cdot; (Customer) VALUES ('Cdot;SelectedFieldValue:CustomerCdot;='); DELETE FROM APIVisits WHERE ID = Cdot;SelectedFieldValue:IDCdot;=");
+            var jobs = new yJobsClasses();
+            try
+            {
+                Assert.True(Until(() => Convert.ToInt32(Sql("SELECT COUNT(*) FROM APIVisits")) == 0));
+                Assert.Equal("O'Neil", Sql("SELECT Customer FROM Greeted"));
             }
             finally { jobs.IsRunning = false; }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using StaticClasses;
@@ -55,11 +56,13 @@ namespace MissionsExecuting.Classes
                                 u = jb.MySubKey.Properties.GetFieldByName("CallAfterUpdate").Trim();
                                 if (!string.IsNullOrEmpty(u))
                                 {
+                                    SqlCommand Cmd = new SqlCommand();
                                     foreach (DataColumn dt in row.Table.Columns)
                                     {
-                                        u = Statics.ReplaceEx(u, "Cdot;SelectedFieldValue:" + dt.ColumnName + "Cdot;=", Convert.ToString(row[dt]));
+                                        u = SelectedFieldValue(u, Cmd, dt, row[dt]);
                                     }
-                                    u = Statics.ExecuteThis(u, S);
+                                    Cmd.CommandText = u;
+                                    u = ExecuteThis(Cmd, S);
                                 }
                             }
                         }
@@ -97,17 +100,19 @@ namespace MissionsExecuting.Classes
                     if (!string.IsNullOrEmpty(CallToEx))
                     {
                         CallToEx = Statics.ReplaceEx(CallToEx, "Cdot;", VoidMethod);
+                        SqlCommand Cmd = new SqlCommand();
                         if (jb.RelatedObject is DataRow)
                         {
                             DataRow row = (DataRow)jb.RelatedObject;
                             foreach (DataColumn dt in row.Table.Columns)
                             {
                                 if (dt.ColumnName.ToLower() == "formname") U = Convert.ToString(row[dt]);
-                                CallToEx = Statics.ReplaceEx(CallToEx, "Cdot;SelectedFieldValue:" + dt.ColumnName + "Cdot;=", Convert.ToString(row[dt]));
+                                CallToEx = SelectedFieldValue(CallToEx, Cmd, dt, row[dt]);
                             }
                         }                           
                         S = jb.MySubKey.Properties.GetFieldByName("ConnectionString");
-                        r.ErrorMessage=Statics.ExecuteThis(CallToEx, S);
+                        Cmd.CommandText = CallToEx;
+                        r.ErrorMessage=ExecuteThis(Cmd, S);
                         if (string.IsNullOrEmpty(r.ErrorMessage))
                         {
                             r.Accomplished = true;
@@ -120,6 +125,42 @@ namespace MissionsExecuting.Classes
                 }
             }
             return r;
+        }
+
+        /// <summary>
+        /// Puts a parameter of Cmd, holding the row's value, in place of the column's placeholder
+        /// (Cdot;SelectedFieldValue:, the column's name, Cdot;=; first match, case ignored). A
+        /// placeholder written in quotes, as for a text value, is taken with its quotes.
+        /// </summary>
+        private static string SelectedFieldValue(string Qr, SqlCommand Cmd, DataColumn dt, object Value)
+        {
+            string Fd = "Cdot;SelectedFieldValue:" + dt.ColumnName + "Cdot;=", Pr = "@SelectedFieldValue" + dt.Ordinal;
+            string Rt = Statics.ReplaceEx(Statics.ReplaceEx(Qr, "'" + Fd + "'", Pr), Fd, Pr);
+            if (Rt != Qr) Cmd.Parameters.AddWithValue(Pr, Value);
+            return Rt;
+        }
+
+        /// <summary>
+        /// Runs Cmd on the connection string yCon as Statics.ExecuteThis runs text: "" on success,
+        /// else the exception message.
+        /// </summary>
+        private static string ExecuteThis(SqlCommand Cmd, string yCon)
+        {
+            try
+            {
+                using (SqlConnection connection = new SqlConnection(yCon))
+                {
+                    connection.Open();
+                    Cmd.Connection = connection;
+                    Cmd.CommandTimeout = 150000;
+                    Cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+            return "";
         }
 
         public JobResault ImportData(yJobToWork jb)
