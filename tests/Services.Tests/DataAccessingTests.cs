@@ -99,6 +99,17 @@ public class DataAccessingTests
     }
 
     [Fact]
+    public void ASqlLoginWithAnApostropheInItsPasswordOpensTheDatabase()
+    {
+        SpConnection Cn = new SpConnection();
+        Assert.Equal("", Cn.SetConnection(ConnectionType.SQL, StandIn.Server, Local, "clerk", "O'Neil"));
+        Assert.Equal("O'Neil", new System.Data.SqlClient.SqlConnectionStringBuilder(Cn.ConnectionString).Password);
+        DataReader Rd = Cn.GetTable("Select Name From Items Order By Name");
+        Assert.True(Rd.Read());
+        Assert.Equal("Bolt", Rd.GetString("Name"));
+    }
+
+    [Fact]
     public void ReadingAMissingKeyLeavesTheSettingsWhereTheyAre()
     {
         Assert.Empty(MyProperties.GetFromRegestry("NoSuchKey").Items);
