@@ -475,9 +475,16 @@ namespace PublicTools
 
         private static string MyConnectionString()
         {
-            String ConnectionString = "Password='<password>';Persist Security Info=True;User ID=<user>;Initial Catalog=Sample_Data;Data Source=203.0.113.10;Connection Timeout=20";
+            String ConnectionString = new SqlConnectionStringBuilder { Password = ServerLogin("Password", "<password>"), PersistSecurityInfo = true, UserID = ServerLogin("User", "<user>"), InitialCatalog = "Sample_Data", DataSource = "203.0.113.10", ConnectTimeout = 20 }.ConnectionString;
 
             return ConnectionString;
+        }
+
+        // The central server's login: the value Name of the Connection key, else the one the program was built with.
+        private static String ServerLogin(String Name, String BuiltIn)
+        {
+            String Vl = Functions.CString(MyProperties.SingleGetFromRegestry("Connection", Name));
+            return (Vl.Length > 0) ? Vl : BuiltIn;
         }
 
         private static void CloseCurrentConnection()
