@@ -383,11 +383,10 @@ namespace Initializing
                     }
                     try
                     {
-                        if (NotTried) MyConnection = new SqlConnection("Password='<password>';Persist Security Info=True;User ID=<user-id>;"
-                                   + "Initial Catalog=Talreria;Data Source=" + Settings.Default.UpdateServer);
-                        else MyConnection = new SqlConnection("Password='<password>';"
-                                   + "Persist Security Info=True;User "
-                                   + "ID=<user-id>;Initial Catalog=Talreria;Data Source=" + Settings.Default.UpdateServerName);
+                        if (NotTried) MyConnection = new SqlConnection(new SqlConnectionStringBuilder { Password = Settings.Default.UpdateServerPassword, PersistSecurityInfo = true,
+                                   UserID = Settings.Default.UpdateServerUser, InitialCatalog = "Talreria", DataSource = Settings.Default.UpdateServer }.ConnectionString);
+                        else MyConnection = new SqlConnection(new SqlConnectionStringBuilder { Password = Settings.Default.UpdateServerPassword, PersistSecurityInfo = true,
+                                   UserID = Settings.Default.UpdateServerUser, InitialCatalog = "Talreria", DataSource = Settings.Default.UpdateServerName }.ConnectionString);
                         MyConnection.Open();
                         return true;
                     }
@@ -565,6 +564,18 @@ namespace Initializing.Properties
             {
                 return defaultInstance;
             }
+        }
+
+        // The update server's login: appSettings UpdateServerUser and UpdateServerPassword of the host program's .config,
+        // else the one the program was built with.
+        public string UpdateServerUser
+        {
+            get { return global::System.Configuration.ConfigurationManager.AppSettings["UpdateServerUser"] ?? "<user-id>"; }
+        }
+
+        public string UpdateServerPassword
+        {
+            get { return global::System.Configuration.ConfigurationManager.AppSettings["UpdateServerPassword"] ?? "<password>"; }
         }
     }
 }
