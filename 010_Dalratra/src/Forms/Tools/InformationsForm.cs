@@ -626,10 +626,10 @@ namespace Dalratra.Forms.Tools
                                     System.Windows.Forms.Control mb = Functions.FindControlBySaveInField(Strings.GetString2(29764), Launcher.ProgramEntry.MainForm.LastActiveForm);
                                     if (mb != null) agent = Functions.CrValue(mb, "", true);
                                 }
+                                string priceWord = string.Concat(Translator.Term(Strings.GetString2(191576)), Strings.GetString2(15652), Term(Strings.GetString2(63342)), Strings.GetString2(15662));
+                                AddElementSW(priceWord,
+                                     Dalratra.Classes.DatabaseValues.ItemPrice(c, agent, 1, PriceType.CustomerPriceWithoutTax, "", 0).ToString(DatabaseProperties.ValuesFormat));
                             }
-                            string priceWord = string.Concat(Translator.Term(Strings.GetString2(191576)), Strings.GetString2(15652), Term(Strings.GetString2(63342)), Strings.GetString2(15662));
-                            AddElementSW(priceWord,
-                                 Dalratra.Classes.DatabaseValues.ItemPrice(c, agent, 1, PriceType.CustomerPriceWithoutTax, "", 0).ToString(DatabaseProperties.ValuesFormat));
                             break;
                         case 1:
                             AddElementSW(Strings.GetString2(180704),
@@ -836,8 +836,9 @@ namespace Dalratra.Forms.Tools
                                      Functions.GetNumber(string.Concat(Strings.GetString2(192592), c, Strings.GetString2(2094)), Classes.DataAccessingType.Direct).ToString(DatabaseProperties.ValuesFormat));
                             break;
                         case 32:
-                            AddElementSW(Strings.GetString2(181088),
-                                 Functions.GetNumber(string.Concat(Strings.GetString2(192640), c, Strings.GetString2(2094)), Classes.DataAccessingType.Direct).ToString(DatabaseProperties.ValuesFormat));
+                            if (DatabaseValues.SecurityLevelForPrice(PriceType.StanderCost) > 0)
+                                AddElementSW(Strings.GetString2(181088),
+                                     Functions.GetNumber(string.Concat(Strings.GetString2(192640), c, Strings.GetString2(2094)), Classes.DataAccessingType.Direct).ToString(DatabaseProperties.ValuesFormat));
                             break;
                         case 33:
                             if (DatabaseValues.SecurityLevelForPrice(PriceType.AgentPrice) > 0)
