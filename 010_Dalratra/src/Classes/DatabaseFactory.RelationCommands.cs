@@ -98,7 +98,7 @@ namespace Dalratra.Classes
 
             catch (Exception)
             {
-
+                DatabaseVoids.InShowError = false;
             }
 
         }
@@ -139,6 +139,7 @@ namespace Dalratra.Classes
                 }
                 catch (Exception)
                 {
+                    DatabaseVoids.InShowError = false;
                 }
             }
 
