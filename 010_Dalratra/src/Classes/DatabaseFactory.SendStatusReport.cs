@@ -206,9 +206,14 @@ namespace Dalratra.Classes
             {
                 assignments = "";
                 columns = "";
-                // Only one column pair is collected for this step, so the statement carries a
-                // single entry in each list.
+                // Only one column pair is collected for this step, besides the first optional
+                // column.
                 AppendMatchedValues(Text(3520358), Text(70448), ref assignments, ref columns);
+                if (ExecuteScalarNumber(Text(3516198)) > 0d)
+                {
+                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Concat);
+                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Concat);
+                }
 
                 parts = new string[]
                 {
@@ -229,13 +234,6 @@ namespace Dalratra.Classes
                     Text(8254)
                 };
                 ExecuteCommand(PrinterSetup.Join(parts, PrinterSetup.Concat));
-                // These merges run after the statement has already been executed and the lists are
-                // not used again afterwards, so they have no effect on the database.
-                if (ExecuteScalarNumber(Text(3516198)) > 0d)
-                {
-                    columns = UploadLimiter.MergeText(columns, Text(3516366), UploadLimiter.Concat);
-                    assignments = UploadLimiter.MergeText(assignments, Text(3516396), UploadLimiter.Concat);
-                }
             }
 
             // This step and the next update a single language text pair without collecting any
