@@ -101,11 +101,12 @@ namespace Dalratra.Classes
                     adapter.Update(target);
                     ImportRows(Functions.GetTable(StringTable.StringTable.GetString2(1558788) + Convert.ToString(source.Rows[i][StringTable.StringTable.GetString2(6330)]).Replace("'", "''") + StringTable.StringTable.GetString2(1378), DataAccessingType.Modifying), 38, importKey, StringTable.StringTable.GetString2(13880));
                     string query = StringTable.StringTable.GetString2(1657516);
-                    // Linked rows for this step are read by the period's own date. The source rows
-                    // were read by the day after it.
+                    // Linked rows for this step are read by the period's own date, not by the
+                    // row, so they are imported once, with the first row. The source rows were
+                    // read by the day after it.
                     date = financeCycle.eDDate.Value;
                     dateValue = Functions.GetDateValue(date.Date);
-                    ImportRows(Functions.GetTable(query + dateValue.ToString(), DataAccessingType.Modifying), 68, "", "");
+                    if (i == 0) ImportRows(Functions.GetTable(query + dateValue.ToString(), DataAccessingType.Modifying), 68, "", "");
                     ObdavoProgressBar progress = financeCycle.TGS;
                     progress.Value = progress.Value + 1;
                     financeCycle.Refresh();
