@@ -74,4 +74,18 @@ public class SettingsAndAccountBalanceTests : IDisposable
         // Up to a date, as the callers ask (from 0 to the date).
         Assert.Equal(100.0, DatabaseValues.AccountBalance("5", "1", 1, 0, 45005));
     }
+
+    [Fact]
+    public void AClosingAccountsBalanceAddsItsSubAccountAndIsConvertedByTheRate()
+    {
+        Run("CREATE TABLE ClosingAccountsBalanceView (AccountID nvarchar(20), DebitBalance float, CreditBalance float, EntryDate float, Date float, IsTransfered int)",
+            "CREATE TABLE ClosingAccounts (MasterAccountID nvarchar(20), ClosingSubAccountID nvarchar(20))",
+            "INSERT INTO ClosingAccountsBalanceView VALUES ('C1', 500, 100, 45000, 45000, 1)",
+            "INSERT INTO ClosingAccountsBalanceView VALUES ('C2', 40, 0, 45000, 45000, 1)",
+            "INSERT INTO ClosingAccountsBalanceView VALUES ('C3', 70, 0, 45000, 45000, 1)",
+            "INSERT INTO ClosingAccounts VALUES ('C1', 'C2')");
+        // As the trial balance asks it: all dates, posted or not, at the currency's rate 5.
+        AccountBalanceValue Balance = DatabaseValues.ClosingAccountBalance("C1", 0, 0, PriceType.CostPrice, "USD", 5, "", true, true, "", "", false, true, 0);
+        Assert.Equal(new[] { 108.0, 20.0 }, new[] { Balance.DebitBalance, Balance.CreditBalance });
+    }
 }

@@ -150,8 +150,9 @@ namespace Dalratra.Classes
             for (int i = 0; i < DtA1.Rows.Count; i++)
             {
                 // Rows in the requested currency take their amounts as they are. Other rows are
-                // converted by dividing by Rte, so 500 at rate 5 adds 100.
-                if (Functions.CString(DtA1.Rows[i][4]) == CurID)
+                // converted by dividing by Rte, so 500 at rate 5 adds 100. The query gives the debit
+                // and credit sums alone, so its rows are converted.
+                if (DtA1.Columns.Count > 4 && Functions.CString(DtA1.Rows[i][4]) == CurID)
                 {
                     ret.DebitBalance += Functions.CNumber(DtA1.Rows[i][2]);
                     ret.CreditBalance += Functions.CNumber(DtA1.Rows[i][3]);
