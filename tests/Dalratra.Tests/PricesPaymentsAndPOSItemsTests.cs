@@ -78,6 +78,22 @@ public class PricesPaymentsAndPOSItemsTests : IDisposable
     }
 
     [Fact]
+    public void SavingABillsPaymentsWritesThemBackWithTheCashedVoucher()
+    {
+        Run("CREATE TABLE BillPayments (BillID nvarchar(20), ValueType int, CurID nvarchar(10), NationalRef nvarchar(20), Value float, MatValue float, ShortBarcode nvarchar(20))",
+            "CREATE TABLE PaymentVouchers (RecordType int, BillID nvarchar(20), RecordDate float, CurID nvarchar(10), Rate float, Value float, MatValue float, Comments nvarchar(50), GuideReference nvarchar(50), RecordNo nvarchar(20), RecordCmp int)",
+            "CREATE TABLE Currencies (ID nvarchar(10), Rate float)",
+            "INSERT INTO Currencies VALUES ('USD', 1.5)",
+            "INSERT INTO BillPayments VALUES ('B1', 1, 'USD', 'R1', 25, 20, NULL)");
+        // The payments button's save: the bill's payments as they were loaded, the cashed row after them.
+        DatabaseValues.SaveBillPayments(DatabaseValues.GetBillPayments("B1"), "B1");
+        DataTable Payments = Functions.GetTable("SELECT ValueType, CurID, NationalRef, Value, MatValue, ShortBarcode FROM BillPayments WHERE BillID = 'B1'", DataAccessingType.Other);
+        Assert.Equal("1|USD|R1|25|20|", string.Join("|", Payments.Rows.Cast<DataRow>().Single().ItemArray.Select(V => Convert.ToString(V, System.Globalization.CultureInfo.InvariantCulture))));
+        DataTable Vouchers = Functions.GetTable("SELECT RecordType, CurID, Rate, Value, MatValue, Comments, RecordNo FROM PaymentVouchers WHERE BillID = 'B1'", DataAccessingType.Other);
+        Assert.Equal("54|USD|1.5|25|20|R1|B1", string.Join("|", Vouchers.Rows.Cast<DataRow>().Single().ItemArray.Select(V => Convert.ToString(V, System.Globalization.CultureInfo.InvariantCulture))));
+    }
+
+    [Fact]
     public void APOSInvoicesItemListShowsItsOwnItemsOnly()
     {
         Run("CREATE TABLE POSInvoices (ID nvarchar(20), StoreItemsTransfer int)",

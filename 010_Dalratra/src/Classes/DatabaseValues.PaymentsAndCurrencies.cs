@@ -14,29 +14,29 @@ namespace Dalratra.Classes
             bool CashedVoucher = false;
             while (Rd.Read())
             {
-                double Amount;
                 if (Rd.GetInt("ValueType") < 0)
                 {
                     CashedVoucher = true;
-                    string Head = "Insert Into PaymentVouchers(RecordType,BillID,RecordDate,CurID,Rate,Value,MatValue,Comments,GuideReference,RecordNo) Values " + "(" + "{3}, @BillID, " + "{4}, ";
-                    Amount = Rd.GetDouble("~Value~");
-                    string ValueText = Amount.ToString();
-                    string Middle = "{5}, {6}, {7}, {8}, ";
-                    Amount = Rd.GetDouble("Value");
-                    Query = Head + ValueText + Middle + Amount.ToString();
-                    if (!Functions.NoText(Rd["NationalRef"])) Query = Query + "'" + SqlText(Rd.GetString("NationalRef")) + "' , "; else Query = Query + "Null,";
-                    if (!Functions.NoText(Rd["ShortBarcode"])) Query = Query + "'" + SqlText(Rd.GetString("ShortBarcode")) + "' , "; else Query = Query + "Null,";
-                    Query = Query + "'" + SqlText(BillID) + "'";
-                    Query = Query + ")";
-                    Functions.ExcuteThis(Query);
+                    // Record type 54 and date 0 as the voucher written below when there is none; the row's
+                    // currency at its rate, its values, its reference and barcode, and the bill as the number.
+                    System.Data.SqlClient.SqlCommand Cmd = new System.Data.SqlClient.SqlCommand("Insert Into PaymentVouchers(RecordType,BillID,RecordDate,CurID,Rate,Value,MatValue,Comments,GuideReference,RecordNo) Values "
+                        + "(54, @BillID, 0, @CurID, @Rate, @Value, @MatValue, @Comments, @GuideReference, @BillID)");
+                    Cmd.Parameters.AddWithValue("@BillID", BillID);
+                    Cmd.Parameters.AddWithValue("@CurID", QuoteOrNull(Rd["CurID"]));
+                    Cmd.Parameters.AddWithValue("@Rate", CurrencyRate(Rd.GetString("CurID")));
+                    Cmd.Parameters.AddWithValue("@Value", Rd.GetDouble("~Value~"));
+                    Cmd.Parameters.AddWithValue("@MatValue", Rd.GetDouble("~MatValue~"));
+                    Cmd.Parameters.AddWithValue("@Comments", QuoteOrNull(Rd["NationalRef"]));
+                    Cmd.Parameters.AddWithValue("@GuideReference", QuoteOrNull(Rd["ShortBarcode"]));
+                    Functions.ExcuteThis(Cmd);
                 }
                 else if (Rd.GetDouble("~Value~") > 0)
                 {
                     int RecordType = 54;
-                    string ProcedureName = "InsertBillPayments";
-                    string[] Values = new string[]{"#52#", SqlText(BillID), "#¿À", QuoteOrNull(Rd["ValueType"]), "#ÞÀ", QuoteOrNull(Rd["CurID"]), "#ÞÀ", QuoteOrNull(Rd["NationalRef"]), "#ÞÀ", Rd.GetDouble("~Value~").ToString(), "#ÞÀ", Rd.GetDouble("~MatValue~").ToString(), "#ÞÀ", 
-                    QuoteOrNull(Rd["ShortBarcode"])};
-                    Functions.InsertValues(RecordType, ProcedureName, string.Concat(Values));
+                    string TableName = "BillPayments";
+                    object[] Values = new object[]{"BillID", BillID, "ValueType", QuoteOrNull(Rd["ValueType"]), "CurID", QuoteOrNull(Rd["CurID"]), "NationalRef", QuoteOrNull(Rd["NationalRef"]), "Value", Rd.GetDouble("~Value~"), "MatValue", Rd.GetDouble("~MatValue~"), 
+                    "ShortBarcode", QuoteOrNull(Rd["ShortBarcode"])};
+                    Functions.InsertValues(RecordType, TableName, Values);
                 }
             }
 
@@ -48,11 +48,12 @@ namespace Dalratra.Classes
                 Functions.ExcuteThis(Query);
             }
         }
-        private static string QuoteOrNull(object c)
+        // The value as a statement's parameter takes it: Null for no text.
+        private static object QuoteOrNull(object c)
         {
-            if (Functions.NoText(c)) return "Null";
+            if (Functions.NoText(c)) return DBNull.Value;
         
-            return "¿À" + Functions.CString(c).Replace("¿À", "ÀÀ") + "¿À";
+            return c;
         }
 
         public static PaymentDetailsBox GetBillPayments(string BillGuide)
