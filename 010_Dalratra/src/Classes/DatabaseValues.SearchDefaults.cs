@@ -457,7 +457,7 @@ namespace Dalratra.Classes
                 case ICardType.AttendanceTypes:
                     return "HRR28_Name%"; /// Attendance Types
                 case ICardType.UsersGroups:
-                    return "HRR28_Name%";
+                    return "Name%";
                 case ICardType.AddressesCards:
                     return "v04_Name%;v04_Code";
                 case ICardType.AllAgents:
