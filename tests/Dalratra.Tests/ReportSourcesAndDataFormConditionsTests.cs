@@ -186,4 +186,18 @@ public class ReportSourcesAndDataFormConditionsTests
             finally { Statics.IsAdminGroup = OldAdmin; }
         });
     }
+
+    [Fact]
+    public void AProjectsAndAnAgentsGroupsConditionTakeTheirChildrenDownTheTree()
+    {
+        WithDatabase(Run =>
+        {
+            Run("CREATE TABLE Accounts (AcID nvarchar(20), MainAcSbl nvarchar(20))");
+            Run("INSERT INTO Accounts VALUES ('11', '1')");
+            Run("INSERT INTO Accounts VALUES ('111', '11')");
+            Run("INSERT INTO Accounts VALUES ('2', NULL)");
+            Assert.Equal("Prj = 1 Or Prj = 11 Or Prj = 111", DatabaseValues.ProjectsCondition("1", "Prj"));
+            Assert.Equal("Grp = 1 Or Grp = 11 Or Grp = 111", DatabaseValues.AgentsGroupCondition("1", "Grp"));
+        });
+    }
 }

@@ -18,7 +18,9 @@ namespace Dalratra.Classes
         {
             if (AcID.NoText()) return "";
             string str = GuideFld + " = " + AcID;
-            var Tb = Functions.GetTable("Select AcID from Accounts Where " + AcID + " Or ", DataAccessingType.Select);
+            var Cmd = new SqlCommand("Select AcID from Accounts Where MainAcSbl = @AcID", Statics.DataConnection);
+            Cmd.Parameters.AddWithValue("@AcID", AcID);
+            var Tb = Functions.GetTBReader(Cmd, DataAccessingType.Select);
             foreach (DataRow row in Tb.Rows)
             {
                 var str1 = AgentsGroupCondition(row[0].CString(), GuideFld);
@@ -31,7 +33,9 @@ namespace Dalratra.Classes
         public static string ProjectsCondition(string AcID, string GuideFld)
         {
             string str = GuideFld + " = " + AcID;
-            var Tb = Functions.GetTable("Select AcID from Accounts Where " + AcID + " Or ", DataAccessingType.Select);
+            var Cmd = new SqlCommand("Select AcID from Accounts Where MainAcSbl = @AcID", Statics.DataConnection);
+            Cmd.Parameters.AddWithValue("@AcID", AcID);
+            var Tb = Functions.GetTBReader(Cmd, DataAccessingType.Select);
             foreach (DataRow row in Tb.Rows)
             {
                 var str1 = ProjectsCondition(row[0].CString(), GuideFld);
