@@ -176,8 +176,8 @@ namespace Dalratra.Classes
                     DataView dv = new DataView(CDo.Tables["Ttbl" + TableNumber.ToString("000")]);
                     try
                     {
-                        dv.RowFilter = BGuide
-                            + " in (SELECT Data FROM Split('" + BGuide + "', ','))";
+                        // The rows that link to no other row come first, with the rows linked to them.
+                        dv.RowFilter = "IsNull(" + BGuide + ", '') = ''";
                         DataTable T2 = dv.ToTable();
                         if (T2.Rows.Count > 0)
                             InsertUniqueRows(0, TableNumber, T2, CDo.Tables["Ttbl" + TableNumber.ToString("000")], BGuide, ref CheckData);
