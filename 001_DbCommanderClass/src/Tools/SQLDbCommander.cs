@@ -13,11 +13,11 @@ namespace DbCommanderClass.Tools
         public String ConnectionString(String SrvName, String DbName, String UsName, String UsPass)
         {
             if (Functions.NoValue(UsName))
-                return "Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=" + DbName +
-                    ";Data Source=" + SrvName;
+                return new SqlConnectionStringBuilder { IntegratedSecurity = true, PersistSecurityInfo = false, InitialCatalog = DbName,
+                    DataSource = SrvName }.ConnectionString;
             else
-                return "Password=" + UsPass + ";Persist Security Info=True;User ID=" + UsName +
-                    ";Initial Catalog=" + DbName + ";Data Source=" + SrvName;
+                return new SqlConnectionStringBuilder { Password = UsPass, PersistSecurityInfo = true, UserID = UsName,
+                    InitialCatalog = DbName, DataSource = SrvName }.ConnectionString;
         }
 
         public SQLDbCommander(String connectionString)

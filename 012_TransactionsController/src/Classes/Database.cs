@@ -193,9 +193,9 @@ namespace TransactionsController.Classes
             {
                 case ConnectionType.SQL:
                     if (Usr.Length > 0)
-                        MyCn = "Password='" + Ps + "';Persist Security Info=True;User ID=" + Usr + ";Initial Catalog=" + Db + ";Data Source=" + LocOrServer;
+                        MyCn = new SqlConnectionStringBuilder { Password = Ps, PersistSecurityInfo = true, UserID = Usr, InitialCatalog = Db, DataSource = LocOrServer }.ConnectionString;
                     else
-                        MyCn = "Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=" + Db + ";Data Source=" + LocOrServer;
+                        MyCn = new SqlConnectionStringBuilder { IntegratedSecurity = true, PersistSecurityInfo = false, InitialCatalog = Db, DataSource = LocOrServer }.ConnectionString;
                     _cnnSQL = new SqlConnection(MyCn);
                     try
                     {

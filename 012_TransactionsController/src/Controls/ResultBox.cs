@@ -1,6 +1,7 @@
 using FastColoredTextBoxNS;
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
 using TransactionsController.Classes;
@@ -32,12 +33,12 @@ namespace TransactionsController.Controls
             string ConSrc = "";
 
             if (Functions.CBoolean(v["Win"]))
-            {  ConSrc = "Integrated Security=SSPI;Persist Security Info=False;Initial Catalog=master;Data Source=" + _src;}
+            {  ConSrc = new SqlConnectionStringBuilder { IntegratedSecurity = true, PersistSecurityInfo = false, InitialCatalog = "master", DataSource = _src }.ConnectionString;}
             else
             {
                 string U = Functions.CString(v["User"]);
                 string P = ServiceTools.RePassCode(_src, Functions.CString(v["Pass"]));
-                ConSrc = "Password=" + P + ";Persist Security Info=True;User ID=" + U + ";Initial Catalog=master;Data Source=" + _src;
+                ConSrc = new SqlConnectionStringBuilder { Password = P, PersistSecurityInfo = true, UserID = U, InitialCatalog = "master", DataSource = _src }.ConnectionString;
             }
 
             // The handler is attached before SetConnection, so messages raised while the
