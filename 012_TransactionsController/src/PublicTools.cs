@@ -14,7 +14,14 @@ namespace TransactionsController
     {
         private static string MyConnectionString()
         {
-            return "Password='<password>';Persist Security Info=True;User ID=datareader;Initial Catalog=Talreria_Data;Data Source=" + ServerAddress() + ";Connection Timeout=20";
+            return new SqlConnectionStringBuilder { Password = ServerLogin("Password", "<password>"), PersistSecurityInfo = true, UserID = ServerLogin("User", "datareader"), InitialCatalog = "Talreria_Data", DataSource = ServerAddress(), ConnectTimeout = 20 }.ConnectionString;
+        }
+
+        // The central server's login: the value Name of the Connection key, else the one the program was built with.
+        private static string ServerLogin(string Name, string BuiltIn)
+        {
+            string Vl = Functions.CString(ProgramProperties.SingleGetFromRegestry("Connection", Name));
+            return Vl.Length > 0 ? Vl : BuiltIn;
         }
 
         private static string ServerAddress()
