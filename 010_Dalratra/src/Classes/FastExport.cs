@@ -40,7 +40,7 @@ namespace Dalratra.Classes
                 }
 
                 // Cells are separated by "\t" and every row, the header included, ends with
-                // "\r\t".
+                // "\r\n".
                 string strInformation = "";
 
                 #region Open Excel file
@@ -86,7 +86,7 @@ namespace Dalratra.Classes
                     strInformation += Functions.CString((Tv.Cols[LstColInx[j]] as TenTec.Windows.iGridLib.iGCol).Text);
                     strInformation += "\t";
                 }
-                strInformation += "\r\t";
+                strInformation += "\r\n";
 
                 int ExcelCurrRow = 1;
                 int row = 0;
@@ -145,7 +145,7 @@ namespace Dalratra.Classes
                         // Tabs inside values were replaced above, so each value stays in one cell.
                         strInformation += "\t";
                     }
-                    strInformation += "\r\t";
+                    strInformation += "\r\n";
                 }
 
                 // Pastes whatever remains; with no grid rows this is only the header.
