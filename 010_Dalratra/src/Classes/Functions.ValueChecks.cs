@@ -160,7 +160,7 @@ namespace Dalratra.Classes
                     string userName = connectionDetails.UserName;
                     string password = connectionDetails.Password;
                     // Connection Timeout is in seconds.
-                    str = "user Id=" + userName + ";pwd='" + password + "';database=" + DBName + ";Data Source =" + serverName + ";" + "Application Name = " + ProgramProperties.ProgamName + ";Connection Timeout=100000;";
+                    str = "user Id=" + userName + ";pwd='" + password.Replace("'", "''") + "';database=" + DBName + ";Data Source =" + serverName + ";" + "Application Name = " + ProgramProperties.ProgamName + ";Connection Timeout=100000;";
                 }
                 else
                 {
