@@ -157,6 +157,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         internal readonly Dictionary<Cell, object> cells = new Dictionary<Cell, object>();
         internal readonly List<Range> merged = new List<Range>();
+        internal Range selection;
         internal Worksheet(string name) { Name = name; }
         public string Name { get; set; }
         public bool DisplayRightToLeft { get; set; }
@@ -164,11 +165,11 @@ namespace Microsoft.Office.Interop.Excel
         public Range Cells { get { return new Range(this, 1, 1, 1048576, 16384); } }
         public RangeIndexer Range { get { return new RangeIndexer(this); } }
         public Range get_Range(object cell1, object cell2 = null) { return new RangeIndexer(this)[cell1, cell2]; }
-        /// <summary>Pastes the clipboard's text (tab-separated lines) from cell A1.</summary>
+        /// <summary>Pastes the clipboard's text (tab-separated lines) from the destination, else the selected cell, else A1.</summary>
         public void Paste(object destination = null, object link = null)
         {
             string text = System.Windows.Forms.Clipboard.ContainsText() ? System.Windows.Forms.Clipboard.GetText() : "";
-            Range at = destination as Range;
+            Range at = destination as Range ?? selection;
             int r0 = at == null ? 1 : at.Row, c0 = at == null ? 1 : at.Column;
             string[] lines = text.Replace("\r\n", "\n").TrimEnd('\n').Split('\n');
             for (int r = 0; r < lines.Length; r++)
@@ -219,7 +220,7 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
-    /// <summary>Worksheet.Range[cell1, cell2]: cells given as ranges or as addresses such as "A1" or "A1:C3".</summary>
+    /// <summary>Worksheet.Range[cell1, cell2]: cells given as ranges or as addresses such as "A1", "A1:C3" or "B:B".</summary>
     public class RangeIndexer
     {
         readonly Worksheet sheet;
@@ -246,10 +247,11 @@ namespace Microsoft.Office.Interop.Excel
         {
             int whole;
             if (int.TryParse(a.Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out whole)) return new[] { whole, 1, whole, 16384 };
-            Match m = Regex.Match(a.Trim().ToUpperInvariant(), "^([A-Z]+)([0-9]+)$");
+            Match m = Regex.Match(a.Trim().ToUpperInvariant(), "^([A-Z]+)([0-9]*)$");
             if (!m.Success) throw new COMException("Not a cell address: " + a);
             int col = 0;
             foreach (char ch in m.Groups[1].Value) col = col * 26 + (ch - 'A' + 1);
+            if (m.Groups[2].Length == 0) return new[] { 1, col, 1048576, col };
             return new[] { int.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture), col };
         }
     }
@@ -349,7 +351,7 @@ namespace Microsoft.Office.Interop.Excel
         public object Merge(object across = null) { sheet.merged.Add(this); return null; }
         /// <summary>Groups the rows or columns of the range into an outline level.</summary>
         public object Group(object start = null, object end = null, object by = null, object periods = null) { return true; }
-        public object Select() { return true; }
+        public object Select() { sheet.selection = this; return true; }
 
         void Set(int r, int c, object v)
         {

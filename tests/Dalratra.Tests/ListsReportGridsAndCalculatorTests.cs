@@ -175,6 +175,27 @@ public class ListsReportGridsAndCalculatorTests
         }));
     }
 
+    [Fact]
+    public void AGridsRowsGoToExcelUnderTheirHeaders()
+    {
+        WithMainWindow(() => Loaded(() =>
+        {
+            using (var Grid = new xGrid())
+            {
+                Grid.Cols.Add("Code").Width = 40;
+                Grid.Cols.Add("Name").Width = 90;
+                Grid.Rows.Add();
+                Grid.Rows.Add();
+                Grid.Cells[0, 0].Value = "1"; Grid.Cells[0, 1].Value = "Pen";
+                Grid.Cells[1, 0].Value = "2"; Grid.Cells[1, 1].Value = "Ink";
+                Grid.PrepareMe();
+                FastExport.ExportToExcel(Grid);
+                var Sheet = (Microsoft.Office.Interop.Excel.Worksheet)FastExport.Excl.Workbooks[FastExport.Excl.Workbooks.Count].Worksheets[1];
+                Assert.Equal(new object[] { "2", "Ink" }, new[] { Sheet.Range["A3"].Value, Sheet.Range["B3"].Value });
+            }
+        }));
+    }
+
     static ReportGrid GroupedLedger(CalcCol Recalc)
     {
         var Grid = new ReportGrid();
