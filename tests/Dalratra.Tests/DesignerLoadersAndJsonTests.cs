@@ -8,8 +8,8 @@ using Dalratra.Forms.DataEntry.Custumize;
 using Dalratra.Forms.DataEntry.Custumize.Tools;
 using Xunit;
 
-// 010's designed forms (Custumize): a data table written as JSON, the quick filters of a menu
-// actions form, a statement whose placeholder cannot be resolved, and closing the designer surface.
+// 010's designed forms (Custumize): a data table written as JSON, the quick filters and a statement of a
+// menu actions form, a statement whose placeholder cannot be resolved, and closing the designer surface.
 public class DesignerLoadersAndJsonTests
 {
     const BindingFlags Inner = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -60,6 +60,17 @@ public class DesignerLoadersAndJsonTests
         {
             ProgramLanguage.Items.Clear();
             ProgramLanguage.Items.AddRange(OldItems);
+        }
+    }
+
+    [Fact]
+    public void AMenuActionsFormResolvesAStatementThatNoOneGivesAValueFor()
+    {
+        using (var Loader = new MenuActionsFormLoader())
+        {
+            MethodInfo Resolve = typeof(MenuActionsFormLoader).GetMethod("ResolveStatement", Inner, null,
+                new[] { typeof(string), typeof(StringAndBool).MakeByRefType() }, null);
+            Assert.Equal("SELECT Name FROM Items", Resolve.Invoke(Loader, new object[] { "SELECT Name FROM Items", new StringAndBool("", true) }));
         }
     }
 

@@ -278,7 +278,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 				case 1:
 					if (action.Value1.Trim().IndexOf("COMMAND/") > -1)
 					{
-						ValueCalled(ref value);
+						ValueCalled?.Invoke(ref value);
 					}
                     value = new StringAndBool(value.StringValue.NoText() ? action.Value1 : InsertCommandValue(action.Value1, value.StringValue), true);
 					// ParamsCalled may rewrite the statement through the ref argument before it is
@@ -327,7 +327,7 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
 		{
             string result = statement.Trim();
 			result = StatementsTools.Replace(result, "$BARNO$", "$CBARCOD$");
-			ValueCalled(ref value);
+			ValueCalled?.Invoke(ref value);
 			if (!value.StringValue.NoText())
 			{
 				if (quoteValue || result.IndexOf(StatementsTools.EmmbededMark) > -1) result = StatementsTools.Replace(result, "COMMAND/", "'" + EscapeSql(value.StringValue) + "'"); else result = InsertCommandValue(result, value.StringValue);
