@@ -41,8 +41,8 @@ namespace Dalratra.Forms.DataEntry.Custumize.Tools
             // A row with no agent number gets no account.
             if (Functions.NoText(AgentNo)) return;
 
-            if (Functions.NoText(_Grd.DetailsGrid["IdAgent", Location]))
-                _Grd.DetailsGrid["IdAgent", Location] = DatabaseValues.AddAgentAccount(AgentNo, "", Functions.CString(_Grd.DetailsGrid.ExtraValuesToSave[0].Value));
+            if (Functions.NoText(_Grd.DetailsGrid["AccountID", Location]) && _Grd.DetailsGrid.ExtraValuesToSave.Count > 0)
+                _Grd.DetailsGrid["AccountID", Location] = DatabaseValues.AddAgentAccount(AgentNo, "", Functions.CString(_Grd.DetailsGrid.ExtraValuesToSave[0].Value));
         }
     }
 }
