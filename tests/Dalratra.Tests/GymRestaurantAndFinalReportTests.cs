@@ -13,8 +13,8 @@ using Dalratra.Forms.DataEntry.Manufacture;
 using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 using Xunit;
 
-// 010's gym employees' cards, the manufacturing form's item rows and the restaurant's value list, used as their forms
-// use them.
+// 010's gym employees' cards and attendance subscriptions, the manufacturing form's item rows and the restaurant's
+// value list, used as their forms use them.
 [Collection("Dalratra settings")]
 public class GymRestaurantAndFinalReportTests
 {
@@ -82,6 +82,21 @@ public class GymRestaurantAndFinalReportTests
             // The stand-in's hidden strings are the ids' digits: the suffix is "6458".
             Assert.Equal("126458", Number.Value);
         }
+    }
+
+    [Fact]
+    public void AnAttendanceSubscriptionsCoachAndProjectAreFoundByTheirOwnFields()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Subscription = new FrmGymAttendancesSubscription())
+            {
+                var Coach = Field<XtrSearchData>(Subscription, "srhEndDate");
+                var Project = Field<XtrSearchData>(Subscription, "srhBranch");
+                Assert.Same(Coach, Functions.FindControlBySaveInField(Coach.SaveInField, Subscription));
+                Assert.Same(Project, Functions.FindControlBySaveInField(Project.SaveInField, Subscription));
+            }
+        });
     }
 
     [Fact]

@@ -628,7 +628,7 @@ namespace Dalratra.Forms.DataEntry.Gym
             this.srhBranch.MaxLength = 256;
             this.srhBranch.Name = "srhBranch";
             this.srhBranch.RelatedLabel = null;
-            this.srhBranch.SaveInField = "Summary";
+            this.srhBranch.SaveInField = StringTable.StringTable.GetString2(36596);
             this.srhBranch.SearchAutoType = ICardType.Projects;
             this.srhBranch.SearchCondition = "";
             this.srhBranch.Size = new System.Drawing.Size(310, 21);
