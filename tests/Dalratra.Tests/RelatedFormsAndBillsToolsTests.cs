@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.Serialization;
 using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
@@ -9,8 +14,9 @@ using Dalratra.Forms.DataEntry.Tools.RelatedForm;
 using Dalratra.Forms.DataEntry.Warehouses.RelatedTools;
 using Xunit;
 
-// 010's related-form statements and bill tools: the SELECT of the entries workflow and the rows the special offers
-// take. Hidden column names are the stand-in's digits (GetString2(id) gives the id).
+// 010's related-form statements and bill tools: the SELECT of the entries workflow, the rows the special offers
+// take, and the fields a bill's import leaves out (on a SQL Server stand-in of the test's own, through the program's
+// connection Statics.DataConnection). Hidden column names are the stand-in's digits (GetString2(id) gives the id).
 [Collection("Dalratra settings")]
 public class RelatedFormsAndBillsToolsTests
 {
@@ -60,5 +66,46 @@ public class RelatedFormsAndBillsToolsTests
             Assert.True((bool)Valid.Invoke(Offers, new object[] { 0 }));
             Grid.Dispose();
         });
+    }
+
+    [Fact]
+    public void TheImportLeavesOutTheFieldsSetForItsForm()
+    {
+        var Free = new TcpListener(IPAddress.Loopback, 0);
+        Free.Start();
+        int Port = ((IPEndPoint)Free.LocalEndpoint).Port;
+        Free.Stop();
+        string Data = Path.Combine(Path.GetTempPath(), "dalratra-standin-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Data);
+        string Root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../");
+        Process Server = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.GetFullPath(Root + "stubs/SqlServerStandIn/bin/Debug/SqlServerStandIn.dll") + "\" " + Port + " \"" + Data + "\"") { UseShellExecute = false });
+        string OldConnection = Statics.DataConnection.ConnectionString;
+        bool OldCatch = Statics.CatchError;
+        try
+        {
+            Statics.DataConnection.Close();
+            Statics.DataConnection.ConnectionString = "Data Source=127.0.0.1," + Port + ";Initial Catalog=Shop;User ID=sa;Password=sa";
+            for (int i = 0; ; i++)
+                try { Statics.DataConnection.Open(); break; } catch when (i < 50) { System.Threading.Thread.Sleep(200); }
+            // A failed statement throws instead of opening the error window.
+            Statics.CatchError = false;
+            new SqlCommand("CREATE TABLE MD010 (MD01001 int, MD00001 nvarchar(50), MD11004 nvarchar(50))", Statics.DataConnection).ExecuteNonQuery();
+            new SqlCommand("INSERT INTO MD010 VALUES (43, 'FrmBill', 'Discount'), (43, 'FrmOrder', 'Tax')", Statics.DataConnection).ExecuteNonQuery();
+            using (var Form = new Dalratra.Forms.InheritsDalratra.DataForm { Name = "FrmBill" })
+            {
+                var Relations = FormatterServices.GetUninitializedObject(typeof(Dalratra.Controls.BillRelationsDropDown));
+                typeof(Dalratra.Controls.BillRelationsDropDown).GetField("m_DataFrm", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Relations, Form);
+                var Left = typeof(Dalratra.Controls.BillRelationsDropDown).GetProperty("KillFields", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Relations);
+                Assert.Equal(new[] { "Discount" }, (List<string>)Left);
+            }
+        }
+        finally
+        {
+            Statics.CatchError = OldCatch;
+            Statics.DataConnection.Close();
+            Statics.DataConnection.ConnectionString = OldConnection;
+            try { Server.Kill(); } catch { }
+            try { Directory.Delete(Data, true); } catch { }
+        }
     }
 }

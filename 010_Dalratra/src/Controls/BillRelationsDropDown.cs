@@ -167,12 +167,17 @@ namespace Dalratra.Controls
         private List<string> KillFields {
             get
             {
-                if (m_KillFields == null) m_KillFields = Functions.GetList(
+                if (m_KillFields == null)
+                {
+                    System.Data.SqlClient.SqlCommand Cmd = new System.Data.SqlClient.SqlCommand(
                        "SELECT MD11004 FROM MD010" +
                         (IsOperationBill ? " WHERE MD01001 = 58" : " WHERE MD01001 = 43") +
-                        " AND MD00001 = " + m_DataFrm.Name +
-                        " AND MD11004 IS NOT NULL"
-                        );
+                        " AND MD00001 = @FormName" +
+                        " AND MD11004 IS NOT NULL", Statics.DataConnection);
+                    Cmd.Parameters.AddWithValue("@FormName", m_DataFrm.Name);
+                    m_KillFields = new List<string>();
+                    foreach (DataRow Rw in Functions.GetTBReader(Cmd, DataAccessingType.Properties).Rows) m_KillFields.Add(Functions.CString(Rw[0]));
+                }
                 return m_KillFields;
             }
         }
