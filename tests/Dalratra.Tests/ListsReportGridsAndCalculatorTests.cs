@@ -140,6 +140,21 @@ public class ListsReportGridsAndCalculatorTests
     }
 
     [Fact]
+    public void AnEntryGridLeavesEditingAfterACellWithNoColumnInformation()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Grid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid())
+            {
+                Grid.Cols.Add("Plain");
+                Grid.Rows.Count = 1;
+                Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.SetCellValue(Grid, 0, 0, false);
+                Assert.False(Grid.InEdit);
+            }
+        });
+    }
+
+    [Fact]
     public void AKeyInAReportViewsGridIsTakenWhenNoOneWatchesIt()
     {
         WithMainWindow(() => Loaded(() =>

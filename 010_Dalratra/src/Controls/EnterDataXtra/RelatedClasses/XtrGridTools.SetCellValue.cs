@@ -23,25 +23,32 @@ namespace Dalratra.Controls.EnterDataXtra.RelatedClasses
             object value = Cr.Cols[ Clw ].Tag;
 
             // These are saved so each case can put the grid flags back. InEdit is restored just
-            // before the final return.
+            // before each return.
             bool inRec = Cr.InRecalcRow;
             bool inEd = Cr.InEdit;
 
             Cr.InEdit = true;
             if ( Functions.NoText( value ) )
+            {
+                Cr.InEdit = inEd;
                 return dRes;
+            }
 
             // Property-collection columns only rewrite the current value and report false.
             if ( value is PropertiesCollection )
             {
                 WriteValue( Cr , Rw , Clw , Cr.Cells[ Rw , Clw ].Value );
+                Cr.InEdit = inEd;
                 return false;
             }
 
 
             // Tags of any other type report false without touching the cell.
             if ( ! ( value is XtrColInformations ) )
+            {
+                Cr.InEdit = inEd;
                 return false;
+            }
             
             
             string dRs;
