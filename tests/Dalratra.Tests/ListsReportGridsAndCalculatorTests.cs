@@ -155,6 +155,30 @@ public class ListsReportGridsAndCalculatorTests
     }
 
     [Fact]
+    public void EachCommittedChoiceOfAnEntryGridRaisesItsChange()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Grid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid())
+            {
+                var Ways = new System.Data.DataTable();
+                Ways.Columns.Add("ID");
+                Ways.Columns.Add("Name");
+                Ways.Rows.Add("1", "Cash");
+                Dalratra.Controls.EnterDataXtra.RelatedClasses.XtrGridTools.AddComo(Grid, "Pay", "Pay", 80, new TBReader(Ways), "ID", "Name", false);
+                Grid.AddTextColumn("Notes");
+                Grid.Rows.Count = 1;
+                int Changes = 0;
+                Grid.CellValueChanged += delegate { Changes++; };
+                MethodInfo Committed = typeof(Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid).GetMethod("XtrGridAfterCommitEdit", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 0; i < 3; i++)
+                    Committed.Invoke(Grid, new object[] { Grid, new iGAfterCommitEditEventArgs(0, 0) });
+                Assert.Equal(3, Changes);
+            }
+        });
+    }
+
+    [Fact]
     public void AKeyInAReportViewsGridIsTakenWhenNoOneWatchesIt()
     {
         WithMainWindow(() => Loaded(() =>

@@ -840,7 +840,7 @@ namespace Dalratra.Controls.EnterDataXtra
                 if (NeedToSetChange)
                 {
                     this.SetCellValueChanged(e.RowIndex, e.ColIndex);
-                    NeedToSetChange = false;
+                    NeedToSetChange = true;
                 }
                 Chk = true;
             }
