@@ -5,7 +5,7 @@ using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Xunit;
 
-// 010's entry boxes (EnterDataXtra): whole numbers, loaded numbers, and dates kept or typed.
+// 010's entry boxes (EnterDataXtra): whole numbers, loaded numbers, dates kept or typed, and search boxes.
 public class EnterDataXtraBoxesTests
 {
     class DateBox : XtrDateControl
@@ -59,5 +59,25 @@ public class EnterDataXtraBoxesTests
             Box.Press(Keys.Return);
             Assert.Equal(new DateTime(2024, 6, 1), Box.Value.Date);
         }
+    }
+
+    [Fact]
+    public void ASearchBoxSetBeforeTheProgramLoadedTakesLaterValues()
+    {
+        bool Was = ProgramProperties.ProgramLoaded;
+        try
+        {
+            using (var Box = new XtrSearchData())
+            {
+                int Changes = 0;
+                Box.ValueChanged += delegate { Changes++; };
+                ProgramProperties.ProgramLoaded = false;
+                Box.Value = "";
+                ProgramProperties.ProgramLoaded = true;
+                Box.Value = "";
+                Assert.Equal(1, Changes);
+            }
+        }
+        finally { ProgramProperties.ProgramLoaded = Was; }
     }
 }

@@ -397,8 +397,8 @@ namespace Dalratra.Controls.EnterDataXtra
                 this.PreventSearchInCome = false;
                 if (e)
                     _ValueChanged(this, null);
-                _SettingValue = false;
             }
+            _SettingValue = false;
         }
         private string LastSearchKey
         {
