@@ -179,6 +179,24 @@ public class ListsReportGridsAndCalculatorTests
     }
 
     [Fact]
+    public void AGridThatTwoFieldsNameIsWatchedOnce()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Form = new Dalratra.Forms.InheritsDalratra.DataForm())
+            {
+                var Grid = new Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid { Name = "Lines" };
+                Form.Controls.Add(Grid);
+                string Field = Dalratra.Reports.DesignStatics.Description;
+                var Auto = new Dalratra.Controls.GridAutoValueFromSelection(Grid, Form, new List<string> { Dalratra.Classes.DataHandler.ValueKey + Field + "Lines.Item", Dalratra.Classes.DataHandler.ValueKey + Field + "Lines.Price" }, "");
+                typeof(Dalratra.Controls.GridAutoValueFromSelection).GetMethod("someEvent", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Auto, new object[] { Form, EventArgs.Empty });
+                var Watchers = (Delegate)typeof(Dalratra.Controls.EnterDataDalratra.XtrEditableGrid).GetField("NewRowAddedEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Grid);
+                Assert.Single(Watchers.GetInvocationList());
+            }
+        });
+    }
+
+    [Fact]
     public void AKeyInAReportViewsGridIsTakenWhenNoOneWatchesIt()
     {
         WithMainWindow(() => Loaded(() =>

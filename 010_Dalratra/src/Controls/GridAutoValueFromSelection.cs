@@ -40,6 +40,7 @@ namespace Dalratra.Controls
                         System.Windows.Forms.Control c1 = Dalratra.Classes.Functions.FindControl(s1[0], _Frm);
                         if (c1 is Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)
                         {
+                            ((Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)c1).NewRowAdded -= _i_NewRow;
                             ((Dalratra.Controls.EnterDataXtra.XtrEnterDataGrid)c1).NewRowAdded += _i_NewRow;
                         }
                     }
