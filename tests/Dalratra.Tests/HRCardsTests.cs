@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -15,7 +16,8 @@ using Dalratra.Controls.Explorer;
 using Dalratra.Forms.DataEntry.HR;
 using Xunit;
 
-// 010's HR jobs: salary slips, an hourly employee's pay, the salary period of a report and the vacations list's filter.
+// 010's HR jobs: salary slips, an hourly employee's pay, the salary period of a report, the vacations list's filter and the
+// additions form's amount tip.
 // The database ones read a database of the program's connection (Statics.DataConnection) on a SQL Server stand-in of the
 // test's own.
 [Collection("Dalratra settings")]
@@ -114,15 +116,25 @@ public class HRCardsTests : IDisposable
         }
     }
 
-    [Fact]
-    public void TheVacationsListKeepsTheViewedFilterWhenBothBalanceOptionsAreOn()
+    // The forms' grids take their colours from the main window.
+    static void WithMainWindow(Action Job)
     {
-        // The list's grids take their colours from the main window.
         FieldInfo Main = typeof(Statics).Assembly.GetType("Launcher.ProgramEntry").GetField("MainForm");
         object OldMain = Main.GetValue(null);
         var Made = OldMain == null ? new FrmMain() : null;
         if (Made != null) Main.SetValue(null, Made);
-        try
+        try { Job(); }
+        finally
+        {
+            Main.SetValue(null, OldMain);
+            if (Made != null) Made.Dispose();
+        }
+    }
+
+    [Fact]
+    public void TheVacationsListKeepsTheViewedFilterWhenBothBalanceOptionsAreOn()
+    {
+        WithMainWindow(() =>
         {
             using (var List = new ViewVacations())
             {
@@ -135,11 +147,44 @@ public class HRCardsTests : IDisposable
                 // The dates' conditions (hidden statements) follow.
                 Assert.StartsWith(" And ( vacationrequests.SetViewer IS NOT NULL )", Where);
             }
-        }
-        finally
+        });
+    }
+
+    [Fact]
+    public void TheAmountTipShowsOnTheEmployeeCodeAfterAnotherCellOfTheRow()
+    {
+        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+        string Format = DatabaseProperties._ammFormat;
+        DatabaseProperties._ammFormat = "0";
+        try
         {
-            Main.SetValue(null, OldMain);
-            if (Made != null) Made.Dispose();
+            WithMainWindow(() =>
+            {
+                using (var Form = new AdditionsandDeductions())
+                {
+                    var T = typeof(AdditionsandDeductions);
+                    var Grid = (XtrEnterDataGrid)T.GetField("XAdditionsandDeductions", Own).GetValue(Form);
+                    // The columns that the tip reads, under the keys the form gives them.
+                    Grid.AddTextColumn("SearchAgentCard");
+                    Grid.AddTextColumn("Value");
+                    Grid.AddDateColumn("FromDate", "FromDate", 100, false, "");
+                    Grid.AddDateColumn("ToDate", "ToDate", 100, false, "");
+                    StartDatabase("CREATE TABLE AdditionsandDeductions (AdditionsandDeductionsID nvarchar(50), AddSQL nvarchar(200), DedSQL nvarchar(200))",
+                        "INSERT INTO AdditionsandDeductions VALUES ('Bonus', '', '')");
+                    // The definition chosen in the header (its box's name lookup is hidden).
+                    typeof(XtrSearchData).GetField("_value", Own).SetValue(T.GetField("SearchAgentExist", Own).GetValue(Form), "Bonus");
+                    Grid.Rows.Count = 1;
+                    Grid["SearchAgentCard", 0] = "Ann";
+                    bool Shown = false;
+                    ((ToolTip)typeof(Dalratra.Controls.Forms.XtrForm).GetField("EnShwTp", Own).GetValue(Form)).Popup += (s, e) => Shown = true;
+                    var Hover = T.GetMethod("XAdditionsandDeductions_CellMouseEnterLeave", Own);
+                    // The mouse crosses the row's amount cell on its way to the employee code.
+                    Hover.Invoke(Form, new object[] { Grid, new TenTec.Windows.iGridLib.iGCellMouseEnterLeaveEventArgs(0, Grid.Cols["Value"].Index, Rectangle.Empty) });
+                    Hover.Invoke(Form, new object[] { Grid, new TenTec.Windows.iGridLib.iGCellMouseEnterLeaveEventArgs(0, Grid.Cols["SearchAgentCard"].Index, Rectangle.Empty) });
+                    Assert.True(Shown);
+                }
+            });
         }
+        finally { DatabaseProperties._ammFormat = Format; }
     }
 }

@@ -431,11 +431,11 @@ namespace Dalratra.Forms.DataEntry.HR
             // per cell.
             if (e.RowIndex == LastRowinGrid) return;
             
-            LastRowinGrid = e.RowIndex;
-
             // The tip is shown only over the employee code column, and only when a definition is
             // chosen in the header.
             if (this.SearchAgentExist.IsEmpty || e.ColIndex != this.XAdditionsandDeductions.Cols["SearchAgentCard"].Index) return;
+
+            LastRowinGrid = e.RowIndex;
 
             string Card = Functions.CString(this.XAdditionsandDeductions["SearchAgentCard", e.RowIndex]);
 
