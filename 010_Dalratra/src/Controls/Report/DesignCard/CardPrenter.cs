@@ -297,10 +297,10 @@ namespace Dalratra.Controls.Report.DesignCard
         }
         object FindPropertyValue(System.Data.DataView Dv, string filter, string field)
         {
-            Dv.Sort = filter;
-            // Returns null when the table has no rows.
-            if (Dv.Table.Rows.Count > 0)
-                return Dv.Table.Rows[0][field];
+            Dv.RowFilter = filter;
+            // Returns null when no row matches the filter.
+            if (Dv.Count > 0)
+                return Dv[0][field];
             else
                 return null;
         }
