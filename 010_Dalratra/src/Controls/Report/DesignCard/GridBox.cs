@@ -743,7 +743,7 @@ namespace Dalratra.Controls.Report.DesignCard
                     ValueCol Mycrr = GetextraCol(Ck.StringValue);
                     if (!Functions.NoText(Mycrr.ColName))
                     {
-                        DX1.RowFilter = "Value= '" + Mycrr.ColName + "' And FieldType=1";
+                        DX1.RowFilter = "PropertyName= '" + Mycrr.ColName + "'";
                         int ww = 100;
                         // Width defaults to 100 when no matching width row exists. The stored
                         // value is truncated toward zero, e.g. 87.6 becomes 87.
@@ -755,7 +755,7 @@ namespace Dalratra.Controls.Report.DesignCard
                 {
                     if (!Functions.NoText(Ck.StringValue))
                     {
-                        DX1.RowFilter = "Value= '" + Ck.StringValue + "' And FieldType=1";
+                        DX1.RowFilter = "PropertyName= '" + Ck.StringValue + "'";
                         int ww = 100;
                         if (DX1.ToTable().Rows.Count > 0) ww = (int)Functions.CNumber(DX1.ToTable().Rows[0]["PropertyValue"]);
                         if (MyGrid != null) AddCol(MyGrid.Cols[Ck.StringValue], ww);
@@ -785,7 +785,7 @@ namespace Dalratra.Controls.Report.DesignCard
             for (int i = 0; i < MyCols.Count; i++)
             {
                 eColInfo cl = MyCols[i];
-                DX1.RowFilter = "Value= '" + cl.ClKey + "' And FieldType=1";
+                DX1.RowFilter = "PropertyName= '" + cl.ClKey + "'";
                 if (DX1.Count > 0)
                 {
                     foreach (DataRow rrr in DX1.ToTable().Rows)
