@@ -14,29 +14,29 @@ namespace Dalratra.Controls.Report.DesignCard.GridProperties
 
        
         /// <summary>
-        /// Each double-click moves one step through a three-state cycle. 0 hides the control at
-        /// zoom 1.0, 1 hides it at zoom 2.0, and 2 shows it again and resets to 0.
+        /// Each double-click moves one step through a three-state cycle. 0 shows the page at
+        /// zoom 1.0, 1 at zoom 2.0, and 2 fits it to the control again and resets to 0.
         /// </summary>
         private void On_DblClick(object sender, System.EventArgs e)
         {
           
             if (ReadyForPrint == 0)
             {
-                this.Visible = false;
+                this.AutoZoom = false;
                 ReadyForPrint = 1;
                 this.Zoom = 1.0;
 
             }
             else if (ReadyForPrint == 1)
             {
-                this.Visible = false;
+                this.AutoZoom = false;
                 ReadyForPrint = 2;
                 this.Zoom = 2.0;
 
             }
             else
             {
-                this.Visible = true;
+                this.AutoZoom = true;
                 ReadyForPrint = 0;
             }
 
