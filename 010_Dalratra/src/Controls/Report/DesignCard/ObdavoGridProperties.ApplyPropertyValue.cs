@@ -134,7 +134,7 @@ namespace Dalratra.Controls.Report.DesignCard
             {
                 try
                 {
-                    Drop.Items.Add(Source[i].Text, Source[i].Value);
+                    Drop.Items.Add(Source[i].Value, Source[i].Text);
                 }
                 catch (Exception)
                 {
