@@ -132,10 +132,10 @@ namespace Dalratra.Controls.Report.DesignCard
                     _source10.Add(new ChoiceValue(Translator.Term("Expand (Click to Collapse)"), 3));
                     _source10.Add(new ChoiceValue(Translator.Term("From image with alt-text"), 4));
 
-                    // This choice row is filled from ReportLang, the same value as the language
-                    // row above, so both rows start from one stored number.
+                    // This choice row is filled from the canvas's Security number, which starts
+                    // at 1, the first choice.
                     AddChoiceRow("ImageSource", Translator.Term("ImageSource"), _source10,
-                        ((nUnderControl)targetControl).ReportLang);
+                        ((nUnderControl)targetControl).Security);
                     ApplyRelatedObjects();
 
                     break;
