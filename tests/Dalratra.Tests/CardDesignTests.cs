@@ -1,9 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using Dalratra.Classes;
 using Dalratra.Controls.Report.DesignCard;
 using Dalratra.Controls.Report.DesignCard.GridProperties;
 using Xunit;
 
-// 010's card designer: the equation box a user types a formula into, and a data field's caption.
+// 010's card designer: the equation box a user types a formula into, a data field's caption, the card's property
+// lookup, the print preview's zoom and the canvas's property rows.
 public class CardDesignTests
 {
     class EquationBox : ObdavoEquationRichText
@@ -39,6 +46,68 @@ public class CardDesignTests
             Field.FieldSource = "Name";
             Field.BarcodeType = 0;
             Assert.Equal("{Name}", Field.Text);
+        }
+    }
+
+    [Fact]
+    public void APropertyIsReadFromTheRowItsFilterFinds()
+    {
+        var Dt = new DataTable();
+        Dt.Columns.Add("ColKey");
+        Dt.Columns.Add("RowNumber", typeof(int));
+        Dt.Rows.Add("A", 1);
+        Dt.Rows.Add("B", 2);
+        object Found = typeof(CardPrenter).GetMethod("FindPropertyValue", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(new CardPrenter(), new object[] { new DataView(Dt), "ColKey = 'B'", "RowNumber" });
+        Assert.Equal(2, Found);
+    }
+
+    class Preview : ObdavoPrintPreviewControl
+    {
+        public void DoubleClickIt() { OnDoubleClick(EventArgs.Empty); }
+    }
+
+    [Fact]
+    public void DoubleClicksOnThePreviewZoomAndFitWhileItStaysShown()
+    {
+        using (var View = new Preview())
+        {
+            View.DoubleClickIt();
+            Assert.True(View.Visible);
+            Assert.Equal(1.0, View.Zoom);
+            View.DoubleClickIt();
+            Assert.Equal(2.0, View.Zoom);
+            View.DoubleClickIt();
+            Assert.True(View.Visible);
+            Assert.True(View.AutoZoom);
+        }
+    }
+
+    class GroupBox : nUnderControl { }
+
+    [Fact]
+    public void TheCanvasImageSourceRowShowsItsOwnNumber()
+    {
+        // The row captions go through the translator, which needs a loaded language.
+        var OldItems = new List<SpLanguage>(ProgramLanguage.Items);
+        ProgramLanguage.Items.Clear();
+        ProgramLanguage.Items.Add(new SpLanguage(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language/English.xml")));
+        try
+        {
+            using (var Props = new ObdavoGridProperties())
+            using (var Canvas = new GroupBox())
+            {
+                foreach (string Key in new[] { "Property", "Value", "179120", "11838" }) Props.Cols.Add(Key);
+                Canvas.Security = 3;
+                Props.LoadProperty(Canvas);
+                var Choice = (TenTec.Windows.iGridLib.iGDropDownListItem)Props.Rows["ImageSource"].Cells["Value"].Value;
+                Assert.Equal(3, Convert.ToInt32(Choice.Value));
+            }
+        }
+        finally
+        {
+            ProgramLanguage.Items.Clear();
+            ProgramLanguage.Items.AddRange(OldItems);
         }
     }
 }
