@@ -567,7 +567,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             this.SrhAccount.MaxLength = 256;
             this.SrhAccount.Name = Strings.GetString2(89806);
             this.SrhAccount.RelatedLabel = null;
-            this.SrhAccount.SaveInField = "CurrencyID";
+            this.SrhAccount.SaveInField = Strings.GetString2(83526);
             this.SrhAccount.SearchAutoType = ICardType.NormalAccounts;
             this.SrhAccount.SearchCondition = "";
             this.SrhAccount.SearchType = Dalratra.Controls.SearchType.Normal;
