@@ -83,8 +83,8 @@ namespace Dalratra.Forms.DataEntry.Accounting
         }
         private void GridSchedule_RowWillBeSaved(XtrEnterDataGrid sender, RowEventArgs e)
         {
-            if (Functions.NoText(GridSchedule["CurrencyID", e.RowIndex]))
-                GridSchedule["CurrencyID", e.RowIndex] = NoteGrid;
+            if (Functions.NoText(GridSchedule[Strings.GetString2(83526), e.RowIndex]))
+                GridSchedule[Strings.GetString2(83526), e.RowIndex] = NoteGrid;
 
             // if this row date is empty
             if (GridSchedule["DD", e.RowIndex] == null && GridSchedule.GetNumber(e.RowIndex, "RowState") > 0)
@@ -112,7 +112,7 @@ namespace Dalratra.Forms.DataEntry.Accounting
             GridSchedule.AddNumber(ValueGrid, Strings.GetString2(11838), true, 125, SettlmentGrid + Strings.GetString2(1140616), SettlmentGrid, null, DatabaseProperties.ValuesFormat, 0, "");
 
             GridSchedule.AddDateColumn("DD", Translator.Term("Date"), 125, false, DatabaseProperties.ShortDateFormat);
-            GridSchedule.AddSearchColumn("CurrencyID", Strings.GetString2(12554), false, ICardType.NormalAccounts, 100, "", SrhContraAccount).Visible = false;
+            GridSchedule.AddSearchColumn(Strings.GetString2(83526), Strings.GetString2(12554), false, ICardType.NormalAccounts, 100, "", SrhContraAccount).Visible = false;
 
             GridSchedule.AddTextColumn("Noted");
 
@@ -196,9 +196,9 @@ namespace Dalratra.Forms.DataEntry.Accounting
 
             for (int i = 0; i < GridSchedule.Rows.Count; i++)
             {
-                if (!Functions.NoText(GridSchedule.Cells[i, "CurrencyID"].Value))
+                if (!Functions.NoText(GridSchedule.Cells[i, Strings.GetString2(83526)].Value))
                 {
-                    GridSchedule["CurrencyID", i] = SrhContraAccount.Value;
+                    GridSchedule[Strings.GetString2(83526), i] = SrhContraAccount.Value;
                 }
             }
         }
