@@ -1,5 +1,5 @@
 using System;using System.Collections.Generic;using System.ComponentModel;using System.Data;using System.Drawing;using System.Text;using System.Windows.Forms;using Dalratra.Classes;using Dalratra.Controls.EnterData;
-namespace Dalratra.Forms.DataEntry.Cheques{public partial class FrmCheque:Dalratra.Forms.Inherits.FormDataEntry{private string relatedField="BondValue";private string duplicateMessage="الرقم مسجل مسبقاً";private string checkField="count(*)";private bool calculating=false;
+namespace Dalratra.Forms.DataEntry.Cheques{public partial class FrmCheque:Dalratra.Forms.Inherits.FormDataEntry{private string relatedField="BondValue";private string duplicateMessage="الرقم مسجل مسبقاً";private string checkField="";private bool calculating=false;
 public FrmCheque():base(){InitializeComponent();addButton.Location=new Point(20,myButton1.Top); addButton.Anchor=AnchorStyles.Bottom|AnchorStyles.Right;addButton.Size=new Size(155,33); grdItems.Height=172;srhKeyOtherExpenses.QuickLeft=45;ButRelateBousCashComplet.CheckedChanged+=new EventHandler(ButRelateBousCashComplet_CheckedChanged);}
 /// <summary>
 /// Doubling single quotes lets the value sit inside a quoted SQL literal, so a'b becomes a''b. Null
@@ -18,9 +18,10 @@ internal void SetupSearch(EnterBySearch a){ConfigureSearch(a,"","","");}
 internal void ConfigureSearch(EnterBySearch a,string Val,string bs,string mtKeyVal){a.IsNeeded=true;a.ValueChanged+=new EventHandler(SrhKeyBnk_ValueChanged);if(mtKeyVal.Length > 0) duplicateMessage=mtKeyVal;if(bs.Length > 0) relatedField=bs; if(Val.Length > 0) checkField=Val;}
 /// <summary>
 /// This check is skipped while a record is being shown, so loading a record never raises the
-/// duplicate message. A number already in BONDS shows the message and leaves the fields unchanged.
+/// duplicate message. It runs only when a caller names a check field: a number whose field reads above
+/// 0 in BONDS shows the message and leaves the fields unchanged; any other number loads its bond.
 /// </summary>
-private void SrhKeyBnk_ValueChanged(object sender, EventArgs e){if(InShowRecord) return;EnterBySearch SrhKey=(EnterBySearch)sender;if(SrhKey.Value.Length > 0 && !InShowRecord){if(Functions.GetNumber("select "+checkField+" from BONDS where BondNumber='"+SqlText(SrhKey.Value)+"'")>0){Functions.MsgBox(duplicateMessage);return;}}ShowRelatedBous(SrhKey.Value,relatedField);}
+private void SrhKeyBnk_ValueChanged(object sender, EventArgs e){if(InShowRecord) return;EnterBySearch SrhKey=(EnterBySearch)sender;if(SrhKey.Value.Length > 0 && checkField.Length > 0 && !InShowRecord){if(Functions.GetNumber("select "+checkField+" from BONDS where BondNumber='"+SqlText(SrhKey.Value)+"'")>0){Functions.MsgBox(duplicateMessage);return;}}ShowRelatedBous(SrhKey.Value,relatedField);}
 /// <summary>
 /// Grid columns are added only once the program has loaded, but the button is moved in either case.
 /// </summary>
