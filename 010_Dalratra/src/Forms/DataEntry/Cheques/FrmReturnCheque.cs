@@ -89,7 +89,7 @@ namespace Dalratra.Forms.DataEntry.Cheques
             SrhContraAccount.RelatedLabel = null;
             SrhContraAccount.ReturnFields = "Acc_No;Acc_Name;Acc_Max";
             SrhContraAccount.SaveInField = "RVC_CNTR_ACC_NO";
-            SrhContraAccount.SearchFor = SearchControlType.EntriesPosted;
+            SrhContraAccount.SearchFor = SearchControlType.Accounts;
             SrhContraAccount.SearchIDField = "Acc_No";
             SrhContraAccount.SearchinFields = "Acc_NO;Acc_Name";
             SrhContraAccount.SearchSource = "ACCOUNTS";
