@@ -191,14 +191,15 @@ namespace Dalratra.Forms.DataEntry.Custumize
         private void ArchiveTemplates_Accepted(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // All stored templates of the folder are deleted first, then the grid rows are
-            // inserted again. This replaces the folder's set rather than adding to it.
+            // inserted again with their files (AuxValue). This replaces the folder's set rather
+            // than adding to it.
             Functions.ExcuteThis(string.Concat(StringTable.StringTable.GetString2(1384826), EscapeSql(ArchiveFolderID), StringTable.StringTable.GetString2(1378)));
             for (int i = 0; i < EnterTable.Rows.Count; i++)
                 if (!Functions.NoText(EnterTable[StringTable.StringTable.GetString2(15324), i]))
                 {
                     int Type = EnterTable.GetInt(i, StringTable.StringTable.GetString2(6924));
-                    Functions.InsertValues(108,
-                                           StringTable.StringTable.GetString2(1384906),
+                    System.Data.SqlClient.SqlCommand Cmd = new System.Data.SqlClient.SqlCommand(string.Concat("INSERT INTO ", 108.TrueId(), "(",
+                                           StringTable.StringTable.GetString2(1384906), ", ", StringTable.StringTable.GetString2(7304), ") VALUES (",
                                            string.Concat(new string[]
                                                             {
                                                                 StringTable.StringTable.GetString2(1378),
@@ -207,7 +208,9 @@ namespace Dalratra.Forms.DataEntry.Custumize
                                                                 EscapeSql(EnterTable.GetString(i, StringTable.StringTable.GetString2(15324))),
                                                                 StringTable.StringTable.GetString2(4984),
                                                                 Type.ToString()
-                                                            }));
+                                                            }), ", @File);"));
+                    Cmd.Parameters.Add("@File", System.Data.SqlDbType.VarBinary).Value = (object)(EnterTable.Cells[i, StringTable.StringTable.GetString2(18216)].AuxValue as byte[]) ?? System.DBNull.Value;
+                    Functions.ExcuteThis(Cmd);
                 }
         }
 
