@@ -154,8 +154,8 @@ namespace Dalratra.Forms.DataEntry.Manufacture
                     // the value list grow together, so they stay the same length.
                     if (!Functions.NoText(grid["ManuModuleOuput", i]))
                     {
-                        Statement = Statement + " (ManuOut,";
-                        itemCode = itemCode + " '" + Functions.CString(grid["ManuModuleOuput", i]).Replace("'", "''") + "'";
+                        Statement = Statement + ", ManuOut";
+                        itemCode = itemCode + " ,'" + Functions.CString(grid["ManuModuleOuput", i]).Replace("'", "''") + "'";
                     }
                     Functions.InsertValues(139, Statement, itemCode);
                 }
