@@ -10,11 +10,12 @@ using Dalratra.Controls.EnterDataDalratra;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.DataEntry.Gym;
 using Dalratra.Forms.DataEntry.Manufacture;
+using Dalratra.Forms.DataEntry.Restaurant;
 using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 using Xunit;
 
 // 010's gym employees' cards and attendance subscriptions, the manufacturing form's item rows and the restaurant's
-// value list, used as their forms use them.
+// value list and administration, used as their forms use them.
 [Collection("Dalratra settings")]
 public class GymRestaurantAndFinalReportTests
 {
@@ -137,4 +138,17 @@ public class GymRestaurantAndFinalReportTests
         });
     }
 
+    // The restaurant administration's currency field searches the currencies.
+    [Fact]
+    public void TheRestaurantAdministrationsCurrencySearchesTheCurrencies()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Administration = new RestaurantAdministration())
+            {
+                var Currency = (XtrSearchData)Functions.FindControlBySaveInField("CURRENCY_NO", Administration);
+                Assert.Equal(ICardType.Currency, Currency.SearchAutoType);
+            }
+        });
+    }
 }

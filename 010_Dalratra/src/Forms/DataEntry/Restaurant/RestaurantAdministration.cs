@@ -487,7 +487,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
             this.searchData_C_22.Name = "searchData_C_22";
             this.searchData_C_22.RelatedLabel = null;
             this.searchData_C_22.SaveInField = "CURRENCY_NO";
-            this.searchData_C_22.SearchAutoType = ICardType.Projects;
+            this.searchData_C_22.SearchAutoType = ICardType.Currency;
             this.searchData_C_22.SearchCondition = "";
             this.searchData_C_22.Size = new System.Drawing.Size(231, 21);
             this.searchData_C_22.TabIndex = 14;
