@@ -5,13 +5,17 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.Serialization;
+using Dalratra;
 using Dalratra.Classes;
+using Dalratra.Controls.DalratraControls.XtrToolStrip;
 using Dalratra.Controls.Report.DesignCard;
+using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 using Dalratra.Forms.ViewData.Restaurant;
 using Xunit;
 
-// 010's restaurant view: its card's design, its reserved tables and its rows, read from a database of the program's
-// connection (Statics.DataConnection) on a SQL Server stand-in of the test's own.
+// 010's restaurant view: its card's design, its reserved tables and its rows, and the tables view's bills, read from a
+// database of the program's connection (Statics.DataConnection) on a SQL Server stand-in of the test's own.
 [Collection("Dalratra settings")]
 public class RestaurantViewCardRowsTests : IDisposable
 {
@@ -52,7 +56,7 @@ public class RestaurantViewCardRowsTests : IDisposable
 
     static object Call(object On, string Method, params object[] Args)
     {
-        try { return typeof(RestaurantView).GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(On, Args); }
+        try { return On.GetType().GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(On, Args); }
         catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
     }
 
@@ -77,5 +81,52 @@ public class RestaurantViewCardRowsTests : IDisposable
             Call(View, "ctxBtn2_click", View, EventArgs.Empty);
             Assert.Equal("", Functions.GetString("select Text from POSItems where GuideNo = 7", DataAccessingType.FromServer));
         }
+    }
+
+    const string Bills = "CREATE TABLE RestaurantBill (Guide nvarchar(80), GuideID int, Grandtotal float, [Table] nvarchar(80), "
+        + "GuideTable nvarchar(80), TableNumber nvarchar(80), IsDelivered bit, Active bit, Date datetime, toGo bit)";
+
+    // Only the members the step reads are set; no window is created.
+    static T Made<T>(object[] Fields)
+    {
+        var Obj = (T)FormatterServices.GetUninitializedObject(typeof(T));
+        GC.SuppressFinalize(Obj);
+        for (int i = 0; i < Fields.Length; i += 2)
+            typeof(T).GetField((string)Fields[i], BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(Obj, Fields[i + 1]);
+        return Obj;
+    }
+
+    static TableSelector Table4()
+    {
+        var Table = new TableSelector();
+        Table.SetText("Table 4");
+        return Table;
+    }
+
+    // A table with one open bill shows the bill's total under its name.
+    [Fact]
+    public void ATableWithAnOpenBillShowsItsTotal()
+    {
+        Run(Bills, "INSERT INTO RestaurantBill VALUES ('B1', 1, 25, 'B1', 'F1', 'Table 4', 0, 1, NULL, 0)");
+        var View = Made<FrmTablesView>(new object[] { "CurrentGuide", "F1" });
+        var Table = Table4();
+        string OldFormat = DatabaseProperties._ammFormat;
+        DatabaseProperties._ammFormat = "0.00";
+        try { Call(View, "UpdateTable", Table); }
+        finally { DatabaseProperties._ammFormat = OldFormat; }
+        Assert.Equal(TableState.WithBill, Table.CurrentState);
+        Assert.Equal("Table 4\n25.00", Table.Text);
+    }
+
+    // Deliver marks the table's undelivered bills delivered.
+    [Fact]
+    public void DeliverMarksTheTablesBillsDelivered()
+    {
+        Run(Bills, "INSERT INTO RestaurantBill VALUES ('B1', 1, 25, 'B1', 'F1', 'Table 4', 0, 0, NULL, 0)");
+        var View = Made<FrmTablesView>(new object[] { "CurrentGuide", "F1", "splitBt_Bill", new SpToolStripSplitButton(),
+            "splitBt_Tables", new SpToolStripSplitButton(), "btnChklogs", new XtrToolStripButton(), "btnChkChar", new XtrToolStripButton(),
+            "btnChkEs", new XtrToolStripButton(), "btnHT", new XtrToolStripButton() });
+        Call(View, "BillStateMove", Table4());
+        Assert.Equal(1.0, Functions.GetNumber("select count(*) from RestaurantBill where IsDelivered = 1", DataAccessingType.FromServer));
     }
 }

@@ -104,7 +104,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
             // bills are gone.
             ItemT.SetText(ItemT.Title);
             string sdf = "";
-            TBReader theREader = Functions.GetTBReader("SELECT distinct Guide, GuideID FROM RestaurantBill WHERE IsDelivered = false AND " +
+            TBReader theREader = Functions.GetTBReader("SELECT distinct Guide, GuideID, Grandtotal, [Table] FROM RestaurantBill WHERE IsDelivered = false AND " +
                 "GuideTable='" + SqlText(CurrentGuide) + "' AND TableNumber = '" + SqlText(ItemT.Title) + "' AND Active = true;", DataAccessingType.ThisForm);
             // The reader is kept on the table so EditTable and the Table button can read it again
             // later after ResetRead.
@@ -314,7 +314,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs
         private void BillStateMove(TableSelector TbS)
         {
             // Marks every undelivered bill of this table in the current guide as delivered.
-            Functions.InsertValues(58, "UPDATE RestaurantBill SET IsDelivered = true", " WHERE " +
+            Functions.ExcuteThis("UPDATE RestaurantBill SET IsDelivered = true" + " WHERE " +
                         "TableNumber = '" + SqlText(TbS.Title) + "' and guideTable = '" + SqlText(CurrentGuide) + "' AND isdelivered = false;");
             UpdateTable(TbS);
             EditTable(TbS);
