@@ -9,13 +9,17 @@ using System.Runtime.Serialization;
 using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls.DalratraControls.XtrToolStrip;
+using Dalratra.Controls.EnterDataXtra;
+using Dalratra.Controls.SpControls;
 using Dalratra.Controls.Report.DesignCard;
+using Dalratra.Forms.DataEntry.Restaurant;
 using Dalratra.Forms.DataEntry.Restaurant.RelatedObjetcs;
 using Dalratra.Forms.ViewData.Restaurant;
 using Xunit;
 
-// 010's restaurant view: its card's design, its reserved tables and its rows, and the tables view's bills, read from a
-// database of the program's connection (Statics.DataConnection) on a SQL Server stand-in of the test's own.
+// 010's restaurant view: its card's design, its reserved tables and its rows, the tables view's bills and the POS's
+// payments, read from a database of the program's connection (Statics.DataConnection) on a SQL Server stand-in of the
+// test's own.
 [Collection("Dalratra settings")]
 public class RestaurantViewCardRowsTests : IDisposable
 {
@@ -128,5 +132,26 @@ public class RestaurantViewCardRowsTests : IDisposable
             "btnChkEs", new XtrToolStripButton(), "btnHT", new XtrToolStripButton() });
         Call(View, "BillStateMove", Table4());
         Assert.Equal(1.0, Functions.GetNumber("select count(*) from RestaurantBill where IsDelivered = 1", DataAccessingType.FromServer));
+    }
+
+    // A bill paid in cash alone keeps its cash payment.
+    [Fact]
+    public void ABillPaidInCashKeepsItsPayment()
+    {
+        Run("CREATE TABLE BillPayments (BillID nvarchar(80), ValueType int, CurID nvarchar(80), NationalRef nvarchar(80), Value float, MatValue float, ShortBarcode nvarchar(80))",
+            "CREATE TABLE PaymentVouchers (RecordType int, BillID nvarchar(80), RecordDate int, CurID nvarchar(80), Rate float, Value float, MatValue float, Comments nvarchar(80), GuideReference nvarchar(80), RecordNo nvarchar(80), RecordCmp int)");
+        // The payment table's columns, as GetSaveTable gives them.
+        var Payments = Functions.GetTBReader("SELECT ValueType, CurID, NationalRef, Value AS [~Value~], MatValue AS [~MatValue~], ShortBarcode FROM BillPayments", DataAccessingType.FromServer);
+        Payments.Columns.Add("11838", typeof(double));
+        Payments.Columns.Add("511968", typeof(double));
+        using (var Amount = new XtrDataNumber())
+        using (var Cash = new XtrDataNumber())
+        using (var Methods = new DataListDetailsView())
+        {
+            Amount.Value = Cash.Value = 30;
+            var POS = Made<RestaurantPOS>(new object[] { "saveTableReader", Payments, "amountBox", Amount, "TipInput", Cash, "PaymentsView", Methods });
+            Call(POS, "SaveBillRows", "B7");
+        }
+        Assert.Equal(1.0, Functions.GetNumber("select count(*) from PaymentVouchers where BillID = 'B7'", DataAccessingType.FromServer));
     }
 }

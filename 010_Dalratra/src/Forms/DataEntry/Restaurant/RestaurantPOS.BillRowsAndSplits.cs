@@ -43,6 +43,7 @@ namespace Dalratra.Forms.DataEntry.Restaurant
                 newRow[Strings.GetString2(11838)] = amountBox.Value;
                 newRow[Strings.GetString2(511968)] = remainingBox.Value;
                 dt.Rows.Add(newRow);
+                DatabaseValues.SaveBillPayments(dt, billNumber);
             }
             else
             {
