@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using Dalratra;
 using Dalratra.Classes;
+using Dalratra.Controls.EnterData;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.DataEntry.Service;
 using Dalratra.Forms.DataEntry.Service.Components;
@@ -106,6 +107,27 @@ public class EducationAndServiceTests
             Assert.Equal(2, (int)Free.Invoke(Bill, null));
             Assert.Equal(new object[] { "PEN", "INK" }, new[] { Grid.Cells[0, "ProductCode"].Value, Grid.Cells[1, "ProductCode"].Value });
             Bill.Dispose();
+        });
+    }
+
+    [Fact]
+    public void AReceiptsDetailsLandInTheJournalColumnsOfTheSameName()
+    {
+        WithMainWindow(() =>
+        {
+            var Form = new Receipt();
+            typeof(Receipt).GetMethod("ConfigureGrids", Any).Invoke(Form, null);
+            var Details = (EnterDataGrid)Form.GetType().GetField("grdDetails", Any).GetValue(Form);
+            var Journal = (EnterDataGrid)Form.GetType().GetField("grdJournalDetails", Any).GetValue(Form);
+            // One detail row, checked, with a note: the journal row takes both in its own check and note columns.
+            Details.Rows.Count = 1;
+            Details.Cells[0, 1].Value = true;
+            Details.Cells[0, 2].Value = "Paid";
+            Journal.Rows.Count = 0;
+            typeof(Receipt).GetMethod("SyncGridFromSource", Any).Invoke(Form, null);
+            var Row = new[] { Journal.Cells[0, Details.Cols[1].Key].Value, Journal.Cells[0, Details.Cols[2].Key].Value, Journal.Cells[0, 1].Value };
+            Form.Dispose();
+            Assert.Equal(new object[] { "1", "Paid", null }, Row);
         });
     }
 }

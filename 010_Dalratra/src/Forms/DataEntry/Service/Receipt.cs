@@ -97,9 +97,9 @@ namespace Dalratra.Forms.DataEntry.Service
             EnterDataGrid.ColInfo info;
             for (int j = 0; j < grdDetails.Rows.Count; j++)
             {
-                // Column 0 is never copied. The copy goes by column position, so the column order
-                // set up in ConfigureGrids decides which item grid column receives each source
-                // column. The grid indexer takes [column, row], while Cells takes [row, column].
+                // Column 0 is never copied. Each source column goes to the item grid column with
+                // the same key, wherever ConfigureGrids put it. The grid indexer takes
+                // [column, row], while Cells takes [row, column].
                 for (int i = 1; i < grdDetails.Cols.Count; i++)
                 {
                     // Every source column's Tag must hold a ColInfo, or this cast throws.
@@ -108,7 +108,7 @@ namespace Dalratra.Forms.DataEntry.Service
                     switch (t)
                     {
                         case EnterDataGrid.ColType.CheckBoxes:
-                            iGCell CheckGrid = grdJournalDetails.Cells[j, i];
+                            iGCell CheckGrid = grdJournalDetails.Cells[j, grdDetails.Cols[i].Key];
                             // A check box value goes through a byte and is stored as text, so true
                             // becomes "1". A null becomes "0". Values that are not numeric, or
                             // fall outside 0 to 255, throw here.
@@ -116,7 +116,7 @@ namespace Dalratra.Forms.DataEntry.Service
                             CheckGrid.Value = CheckValue.ToString();
                             break;
                         default:
-                            grdJournalDetails[i, j] = grdDetails[i, j];
+                            grdJournalDetails[grdDetails.Cols[i].Key, j] = grdDetails[i, j];
                             break;
                     }
                 }
