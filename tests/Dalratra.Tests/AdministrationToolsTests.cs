@@ -175,4 +175,21 @@ public class AdministrationToolsTests
             }
         });
     }
+
+    [Fact]
+    public void ABillTypeSavesItsPriceTypeAndPriceGroupInTheirOwnFields()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Form = new BillsManagment())
+            {
+                Field<Dalratra.Controls.EnterData.EnterComboData>(Form, "BillTypeCombo").ValueText = "1";
+                Field<Dalratra.Controls.EnterData.EnterComboData>(Form, "ProviderCombo").ValueText = "2";
+                string Saved = (string)typeof(Dalratra.Forms.Inherits.FormDataEntry).GetMethod("BuildSaveText", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { Form, "" });
+                Assert.Contains("save#PriceType#equal#1#", Saved);
+                Assert.Contains("save#PriceGroup#equal#2#", Saved);
+            }
+        });
+    }
+
 }

@@ -466,7 +466,7 @@ namespace Dalratra.Forms.DataEntry.Tools
             this.ProviderCombo.Location = new System.Drawing.Point(223, 149);
             this.ProviderCombo.MinimumSize = new System.Drawing.Size(150, 21);
             this.ProviderCombo.Name = "PriceGroup";
-            this.ProviderCombo.SaveInField = "PriceType";
+            this.ProviderCombo.SaveInField = "PriceGroup";
             this.ProviderCombo.Size = new System.Drawing.Size(233, 21);
             this.ProviderCombo.Sorted = false;
             this.ProviderCombo.TabIndex = 23;
