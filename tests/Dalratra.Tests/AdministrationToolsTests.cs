@@ -192,4 +192,27 @@ public class AdministrationToolsTests
         });
     }
 
+    [Fact]
+    public void ABillTypeTakesAPaymentMethodOfNothingOrGeneral()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Form = new BillsManagment())
+            {
+                var Methods = Field<Dalratra.Controls.EnterData.EnterComboData>(Form, "PaymentMethodCombo");
+                DataTable Types = new DataTable();
+                Types.Columns.Add("Id", typeof(int));
+                Types.Columns.Add("Description", typeof(string));
+                Types.Rows.Add(-1, "General");
+                Types.Rows.Add(0, "Nothing");
+                Methods.DisplayMember = "Description";
+                Methods.ValueMember = "Id";
+                Methods.DataSource = Types;
+                Methods.SelectedIndex = 0;
+                Call(Form, "ValidateGroupSelection", Methods, EventArgs.Empty);
+                Methods.SelectedIndex = 1;
+                Call(Form, "ValidateGroupSelection", Methods, EventArgs.Empty);
+            }
+        });
+    }
 }

@@ -29,9 +29,10 @@ namespace Dalratra.Forms.DataEntry.Tools
         private void ValidateGroupSelection(object c, EventArgs e)//Check 
         {
             // A payment id of zero or below means no option is chosen, so the AddPayment tab is
-            // checked instead.
+            // checked instead, when the list holds it.
             if (PaymentMethodCombo.IntValue <= 0)
-                checkboxTabs["AddPayment"].Checked = true;
+                if (checkboxTabs.MyView.Items.IndexOfKey("AddPayment") > -1)
+                    checkboxTabs["AddPayment"].Checked = true;
         }
 
         private void OnTypeChanged(object c, EventArgs e)
