@@ -86,4 +86,26 @@ public class WarehouseFormsAndPOSTests
             }
         });
     }
+
+    [Fact]
+    public void ABillsHistoryMenuKeepsTheRow()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Bill = new FrmBillOLD())
+            {
+                var Grid = Field<Dalratra.Controls.EnterData.EnterDataGrid>(Bill, "GridItems");
+                // The barcode column (its key is a hidden string's id) and a note; the row has no barcode.
+                Grid.AddText("21854");
+                Grid.AddText("Note");
+                Grid.Rows.Count = 2;
+                Grid["Note", 0] = "first";
+                Grid.CurCell = Grid.Cells[0, Grid.Cols["Note"].Index];
+                foreach (System.Windows.Forms.Control Item in Grid.CntxGrid.Items)
+                    if (Item.Name == "HistoryCount") ((Dalratra.Controls.Ribbon.ObdavoButton)Item).PerformClick();
+                Assert.Equal(2, Grid.Rows.Count);
+                Assert.Equal("first", Grid["Note", 0]);
+            }
+        });
+    }
 }

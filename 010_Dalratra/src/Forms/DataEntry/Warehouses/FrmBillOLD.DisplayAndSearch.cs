@@ -87,7 +87,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             GridItems.AddMenuItem("PrintItem", "چاپ برچسب").Click += new System.EventHandler(RunDefaultCommand);
             GridItems.AddMenuItem("PrintBarcodesStanderd", "چاپ برچسب کالا").Click += new System.EventHandler(RunCellCommand);
             GridItems.AddMenuItem("ShowCart", "نمایش کارت").Click += new System.EventHandler(MnShowCard);
-            GridItems.AddMenuItem("HistoryCount", "تاریخچه").Click += new System.EventHandler(OnDeleteClick);
+            GridItems.AddMenuItem("HistoryCount", "تاریخچه").Click += new System.EventHandler(RunCellCommand);
             GridItems.EllipsisButtonClick += new TenTec.Windows.iGridLib.iGEllipsisButtonClickEventHandler(OnEllipsisButtonClick);
             GridItems.SearchStart = new DataGridViewCellEventHandler(HandleSearchStart);
             GridItems.SearshWillBeStart += new System.ComponentModel.CancelEventHandler(OnSearchWillBeStart);
