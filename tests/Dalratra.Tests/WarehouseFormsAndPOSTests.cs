@@ -108,4 +108,30 @@ public class WarehouseFormsAndPOSTests
             }
         });
     }
+    [Fact]
+    public void ABillsPriceCellsAreLockedForAUserWhoMayNotChangePrices()
+    {
+        bool OldLoaded = ProgramProperties.ProgramLoaded;
+        // Before the program has loaded no permission is read, so the user may not change the item's price.
+        ProgramProperties.ProgramLoaded = false;
+        try
+        {
+            WithMainWindow(() =>
+            {
+                using (var Bill = new FrmBillOLD())
+                {
+                    var Grid = Field<Dalratra.Controls.EnterData.EnterDataGrid>(Bill, "GridItems");
+                    // The item code and the two price columns (their keys are hidden strings' ids).
+                    foreach (string Key in new[] { "21854", "27558", "22354" })
+                        Grid.AddText(Key);
+                    Grid.Rows.Count = 1;
+                    Grid["21854", 0] = "I7";
+                    typeof(FrmBillOLD).GetMethod("SetPriceCellsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Bill, new object[] { Grid.Rows[0] });
+                    Assert.Equal(TenTec.Windows.iGridLib.iGBool.True, Grid.Rows[0].Cells["27558"].ReadOnly);
+                    Assert.Equal(TenTec.Windows.iGridLib.iGBool.True, Grid.Rows[0].Cells["22354"].ReadOnly);
+                }
+            });
+        }
+        finally { ProgramProperties.ProgramLoaded = OldLoaded; }
+    }
 }

@@ -183,7 +183,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // A row without an item code keeps whatever read-only state its cells already had.
             if (cods.Length > 0)
             {
-                if (Dalratra.Classes.DatabaseValues.CanChangeItemPrice(cods, this.Name))
+                if (!Dalratra.Classes.DatabaseValues.CanChangeItemPrice(cods, this.Name))
                 {
                     row.Cells[Localization.StringTable.GetString2(27558)].ReadOnly = iGBool.True;
                     row.Cells[Localization.StringTable.GetString2(22354)].ReadOnly = iGBool.True;
