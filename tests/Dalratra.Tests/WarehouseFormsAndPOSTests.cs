@@ -95,9 +95,9 @@ public class WarehouseFormsAndPOSTests
             using (var Bill = new FrmBillOLD())
             {
                 var Grid = Field<Dalratra.Controls.EnterData.EnterDataGrid>(Bill, "GridItems");
-                // The barcode column (its key is a hidden string's id) and a note; the row has no barcode.
-                Grid.AddText("21854");
-                Grid.AddText("Note");
+                // The row's number, the barcode (its key is a hidden string's id) and a note; the row has no barcode.
+                foreach (string Key in new[] { "No", "21854", "Note" })
+                    Grid.AddText(Key);
                 Grid.Rows.Count = 2;
                 Grid["Note", 0] = "first";
                 Grid.CurCell = Grid.Cells[0, Grid.Cols["Note"].Index];
@@ -133,5 +133,36 @@ public class WarehouseFormsAndPOSTests
             });
         }
         finally { ProgramProperties.ProgramLoaded = OldLoaded; }
+    }
+    [Fact]
+    public void EditingABillsRateRescalesItsAmounts()
+    {
+        // The question whether to rescale is answered yes as a stored answer, without showing it.
+        DatabaseProperties.ProgramMessages.AddItem("محاسبه نمایم؟", false, true);
+        try
+        {
+            WithMainWindow(() =>
+            {
+                using (var Bill = new FrmBillOLD())
+                {
+                    var Grid = Field<Dalratra.Controls.EnterData.EnterDataGrid>(Bill, "GridItems");
+                    // The grid's first column holds the row's number.
+                    Grid.AddText("No");
+                    foreach (string Key in new[] { "AMOUNT", "TOTAL", "PAKE" })
+                        Grid.AddNumber(Key, false);
+                    Grid.Rows.Count = 1;
+                    Grid["AMOUNT", 0] = 1200.0;
+                    Grid["TOTAL", 0] = 10.0;
+                    // The user changes the rate from 50000 to 60000 on a shown bill.
+                    Bill.LastRate = 50000;
+                    Bill.NmbRate.Number = 60000;
+                    typeof(FrmBillOLD).GetField("IsChanging", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Bill, true);
+                    typeof(FrmBillOLD).GetMethod("OnAutoRecalc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Bill, new object[] { Bill.NmbRate, EventArgs.Empty });
+                    Assert.Equal(1000.0, Functions.CNumber(Grid["AMOUNT", 0]), 6);
+                    Assert.Equal(100.0, Functions.CNumber(Grid["PAKE", 0]), 6);
+                }
+            });
+        }
+        finally { DatabaseProperties.ProgramMessages.Items.RemoveAll(Item => Item.Key == "محاسبه نمایم؟"); }
     }
 }

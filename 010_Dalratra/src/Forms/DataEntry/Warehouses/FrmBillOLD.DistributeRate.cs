@@ -58,7 +58,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 		private void OnAutoRecalc(object c, EventArgs e)
 		{
 			// Rescales only on a user edit, never while a record is being shown or reset.
-			if (IsChanging && !InShowRecord && isNavigate && !IsReset)
+			if (IsChanging && !InShowRecord && !isNavigate && !IsReset)
 				DistributeRate();
 		}
 
