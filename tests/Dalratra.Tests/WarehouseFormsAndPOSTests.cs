@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using Dalratra;
 using Dalratra.Classes;
@@ -10,7 +14,8 @@ using Dalratra.Forms.DataEntry.Warehouses;
 using Xunit;
 
 // 010's warehouse forms: a note paper's currency columns and a bill's rows as the offers read them.
-// Their grids take the theme from the main window, which reads its terms from the language pack.
+// Their grids take the theme from the main window, which reads its terms from the language pack. Reads of the database go to
+// the program's connection (Statics.DataConnection), on a SQL Server stand-in of the test's own.
 [Collection("Dalratra settings")]
 public class WarehouseFormsAndPOSTests
 {
@@ -31,6 +36,45 @@ public class WarehouseFormsAndPOSTests
             ProgramLanguage.Items.Clear();
             ProgramLanguage.Items.AddRange(OldLanguages);
         }
+    }
+
+    // Runs the job once the program has loaded, on a database made of the statements.
+    static void WithDatabase(Action Job, params string[] Statements)
+    {
+        var Free = new TcpListener(IPAddress.Loopback, 0);
+        Free.Start();
+        int Port = ((IPEndPoint)Free.LocalEndpoint).Port;
+        Free.Stop();
+        string Data = Path.Combine(Path.GetTempPath(), "dalratra-standin-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Data);
+        string Root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../");
+        string OldConnection = Statics.DataConnection.ConnectionString;
+        bool OldLoaded = ProgramProperties.ProgramLoaded;
+        var Server = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.GetFullPath(Root + "stubs/SqlServerStandIn/bin/Debug/SqlServerStandIn.dll") + "\" " + Port + " \"" + Data + "\"") { UseShellExecute = false });
+        try
+        {
+            Statics.DataConnection.Close();
+            Statics.DataConnection.ConnectionString = "Data Source=127.0.0.1," + Port + ";Initial Catalog=Shop;User ID=sa;Password=sa";
+            for (int i = 0; ; i++)
+                try { Statics.DataConnection.Open(); break; } catch when (i < 50) { System.Threading.Thread.Sleep(200); }
+            foreach (string S in Statements) new SqlCommand(S, Statics.DataConnection).ExecuteNonQuery();
+            ProgramProperties.ProgramLoaded = true;
+            Job();
+        }
+        finally
+        {
+            Statics.DataConnection.Close();
+            Statics.DataConnection.ConnectionString = OldConnection;
+            ProgramProperties.ProgramLoaded = OldLoaded;
+            try { Server.Kill(); } catch { }
+            try { Directory.Delete(Data, true); } catch { }
+        }
+    }
+
+    static void Call(object Owner, string Method, params object[] Args)
+    {
+        try { Owner.GetType().GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Owner, Args); }
+        catch (TargetInvocationException ex) { throw ex.InnerException; }
     }
 
     static T Field<T>(object Owner, string Name)
@@ -164,5 +208,31 @@ public class WarehouseFormsAndPOSTests
             });
         }
         finally { DatabaseProperties.ProgramMessages.Items.RemoveAll(Item => Item.Key == "محاسبه نمایم؟"); }
+    }
+    [Fact]
+    public void ABillOnCreditWithMorePaymentsThanFiveShowsItsPaymentsEditor()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Bill = new FrmBillOLD())
+            using (var Host = new System.Windows.Forms.Form())
+            {
+                // The editor is shown in a window of its own, so that its Visible tells its own state.
+                var Payments = Field<System.Windows.Forms.Control>(Bill, "EditPayments");
+                Host.Controls.Add(Payments);
+                Host.Show();
+                Payments.Visible = false;
+                Bill.CmbPayTerm.Items.Add("Cash");
+                Bill.CmbPayTerm.Items.Add("Credit");
+                Bill.CmbPayTerm.SelectedIndex = 1;
+                Bill.CurrentGuide = "G1";
+                var Rows = new List<string> { "CREATE TABLE POSPayments (AccountNumber nvarchar(50), BillType nvarchar(50), BillGuide nvarchar(50))" };
+                // Six payments of this bill (its type is the form's name, a hidden string's id) and one of another bill.
+                for (int i = 0; i < 6; i++) Rows.Add("INSERT INTO POSPayments VALUES ('5', '166362', 'G1')");
+                Rows.Add("INSERT INTO POSPayments VALUES ('5', '166362', 'G2')");
+                WithDatabase(() => Call(Bill, "UpdatePayTermState"), Rows.ToArray());
+                Assert.True(Payments.Visible);
+            }
+        });
     }
 }

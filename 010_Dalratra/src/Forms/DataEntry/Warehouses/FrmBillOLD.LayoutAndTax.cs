@@ -119,7 +119,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
         }
         private void UpdatePayTermState()
         {
-            EditPayments.Visible = Convert.ToInt32(Functions.GetString("Select Count(AccountNumber) from POSPayments where AccountNumber is not null and AccountNumber <>'0' and BillType=" + Name + " and BillGuide=", DataAccessingType.Scalar)) > 5 && CmbPayTerm.SelectedIndex == 1;
+            EditPayments.Visible = Convert.ToInt32(Functions.GetString("Select Count(AccountNumber) from POSPayments where AccountNumber is not null and AccountNumber <>'0' and BillType=" + Name + " and BillGuide=[@1]", CurrentGuide, null, DataAccessingType.Scalar)) > 5 && CmbPayTerm.SelectedIndex == 1;
             NmbFirstPay.Visible = CmbPayTerm.SelectedIndex == 1 ;
         }
         private void OnTotalsChanged(object sender, EventArgs e)
