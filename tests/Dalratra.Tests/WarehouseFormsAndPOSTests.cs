@@ -235,4 +235,20 @@ public class WarehouseFormsAndPOSTests
             }
         });
     }
+    [Fact]
+    public void ChoosingCreditOnABillAsksForItsAgent()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Bill = new FrmBillOLD())
+            {
+                Bill.CmbPayTerm.Items.Add("Cash");
+                Bill.CmbPayTerm.Items.Add("Credit");
+                // The form is past its set-up, so the user's choice of a pay term is taken.
+                typeof(FrmBillOLD).GetField("gridEditEnabled", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Bill, true);
+                WithDatabase(() => Bill.CmbPayTerm.SelectedIndex = 1, "CREATE TABLE POSPayments (AccountNumber nvarchar(50), BillType nvarchar(50), BillGuide nvarchar(50))");
+                Assert.True(Field<Dalratra.Controls.EnterData.EnterBySearch>(Bill, "SrhAgent").IsNeeded);
+            }
+        });
+    }
 }

@@ -54,7 +54,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             { // change at code
                 UpdateItemStatement(e.RowIndex);
                 // Check for taxes
-                if (DatabaseValues.AllowTaxForAgent(SrhAgent.Value) || Convert.ToInt32(CmbPayTerm) == 0 && EnCoding.Val(SrhAgent.Value) == 0)
+                if (DatabaseValues.AllowTaxForAgent(SrhAgent.Value) || CmbPayTerm.SelectedIndex == 0 && EnCoding.Val(SrhAgent.Value) == 0)
                 {
                     // Tax is percent times price over 100, e.g. 15 percent of 200 gives 30.
                     double tvTax = Functions.GetNumber(string.Concat(Tables.Catalogs.ItemStatement.Name, SqlText(GridItems[Cols.ItemCode, e.RowIndex]), Cols.CID), DataAccessingType._ExpertMode);
@@ -214,14 +214,14 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // changes made during setup are ignored.
             if (!gridEditEnabled) return;
             // An agent is required only for pay term 1.
-            SrhAgent.IsNeeded = (Convert.ToInt32(CmbPayTerm) == 1);
+            SrhAgent.IsNeeded = (CmbPayTerm.SelectedIndex == 1);
             UpdatePayTermState();
             // Payment rows apply only to pay term 1 and are cleared for any other term.
-            if (Convert.ToInt32(CmbPayTerm) != 1)
+            if (CmbPayTerm.SelectedIndex != 1)
                 EditPayments.MyGrid.Rows.Clear();
             NmbFirstPay.Enabled = false;
 
-            switch (Convert.ToInt32(CmbPayTerm))
+            switch (CmbPayTerm.SelectedIndex)
             {
                 case 0:
                     // While a stored record is shown, its saved account is kept.
@@ -318,8 +318,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             // discounts.
             if (!gridEditEnabled || isLoading) return;
             isLoading = true;
-            if (Convert.ToInt32(CmbPayTerm) == 1
-                || Convert.ToInt32(CmbPayTerm) == 3)
+            if (CmbPayTerm.SelectedIndex == 1
+                || CmbPayTerm.SelectedIndex == 3)
             {
                 if (EnCoding.Val(SrhAgent.Value) > 0)
                     SrhAccount.Value = DatabaseValues.AgentAccount(SrhAgent.Value);
