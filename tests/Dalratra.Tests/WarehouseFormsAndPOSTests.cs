@@ -251,4 +251,36 @@ public class WarehouseFormsAndPOSTests
             }
         });
     }
+    [Fact]
+    public void BalancingABondsRowWithNoCurrencyGivesItTheBillsDefaultCurrency()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Bond = new FrmBondOLD())
+            {
+                var Grid = Field<Dalratra.Controls.EnterData.EnterDataGrid>(Bond, "EntryGrid");
+                foreach (string Key in new[] { "No", "CurrencyGuid", "CurrencyRate", "Debit", "Credit", "Debit1", "Credit1" })
+                    Grid.AddText(Key);
+                Grid.Rows.Count = 1;
+                Grid.CurCell = Grid.Cells[0, 1];
+                var Currency = Field<Dalratra.Controls.EnterData.EnterBySearch>(Bond, "CurrencySearch");
+                // The amounts' format is a setting read by a hidden statement.
+                string OldFormat = DatabaseProperties._ammFormat;
+                DatabaseProperties._ammFormat = "0.00";
+                try
+                {
+                    // Neither the row nor the bond has a currency; the bond's bill type (the form's name) has currency 2 by default.
+                    WithDatabase(() => Call(Bond, "EntryGrid_KeyDown", Grid, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Oemplus)),
+                        "CREATE TABLE Bills (BillID nvarchar(50), DefaultCurrency nvarchar(50))",
+                        "INSERT INTO Bills VALUES (' Bond', '2')",
+                        "CREATE TABLE Currencies (IDField int, ID nvarchar(50), CurrencyName nvarchar(50), Rate float)",
+                        "INSERT INTO Currencies VALUES (2, '2', 'Euro', 1.5)");
+                }
+                finally { DatabaseProperties._ammFormat = OldFormat; }
+                Assert.Equal("2", Currency.Value);
+                Assert.Equal("2", Grid["CurrencyGuid", 0]);
+                Assert.Equal("1.50", Grid["CurrencyRate", 0]);
+            }
+        });
+    }
 }

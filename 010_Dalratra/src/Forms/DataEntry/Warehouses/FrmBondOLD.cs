@@ -218,7 +218,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                 ////if the row has no currency take the bill currency
                 if (Dalratra.Classes.Functions.NoText(this.EntryGrid["CurrencyGuid", row]))
                 {
-                    if (this.CurrencySearch.Value.Length > 0)
+                    if (this.CurrencySearch.Value.Length == 0)
                     {
                         this.CurrencySearch.Value = Dalratra.Classes.DatabaseValues.BillDefaultCurrency(this.Name);
                     }
