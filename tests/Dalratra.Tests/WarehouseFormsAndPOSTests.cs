@@ -283,4 +283,41 @@ public class WarehouseFormsAndPOSTests
             }
         });
     }
+
+    [Fact]
+    public void AnAgentWithTaxTransfersCanBeSavedButNotDeleted()
+    {
+        const string Refusal = "لا يمكن حذف هذا الوكيل، حيث يوجد عليه ضرائب بقيمة إحالات";
+        // The refusal is a stored message that is not shown.
+        DatabaseProperties.ProgramMessages.AddItem(Refusal, false, true);
+        // The form reads the user's locks once for the program; this test's user is dropped after it.
+        FieldInfo User = typeof(DatabaseProperties).GetField("__UserInfo", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+        object OldUser = User.GetValue(null);
+        User.SetValue(null, null);
+        try
+        {
+            WithMainWindow(() => WithDatabase(() =>
+            {
+                using (var Agent = new AgentsCards())
+                {
+                    // The agent types are loaded, agent 7 is shown; its account 101 has a tax transfer.
+                    Field<Dalratra.Controls.EnterDataDalratra.XtrDataCombo>(Agent, "agentTypeCombo").AddItem("1", "Customer");
+                    Agent.CurrentGuide = "7";
+                    typeof(XtrSearchData).GetField("_value", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Field<XtrSearchData>(Agent, "agentSearch"), "101");
+                    Assert.False(Agent.CancelDataUpdate());
+                    Assert.True(Agent.CancelDataDelete());
+                }
+            },
+            "CREATE TABLE MyUsers (UserID nvarchar(50))",
+            "CREATE TABLE MyGroups (UserID nvarchar(50), GroupID nvarchar(50))",
+            "CREATE TABLE Xtra_SettingsAndStates (ID nvarchar(50), Vlu nvarchar(50))",
+            "CREATE TABLE TaxTransfer (AccountType nvarchar(50), AccountNumber nvarchar(50))",
+            "INSERT INTO TaxTransfer VALUES ('7', '101')"));
+        }
+        finally
+        {
+            User.SetValue(null, OldUser);
+            DatabaseProperties.ProgramMessages.Items.RemoveAll(Item => Item.Key == Refusal);
+        }
+    }
 }

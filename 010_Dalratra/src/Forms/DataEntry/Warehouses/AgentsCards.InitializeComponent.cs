@@ -743,8 +743,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses
             this.Controls.Add(this.cmbSecondaryCategory);
             this.Controls.Add(this.cmbMainCategory);
             this.Name = "AgentsCards";
-            this.BeforeDataInsert += new System.ComponentModel.CancelEventHandler(this.CheckBeforeClosing);
-            this.BeforeDataUpdate += new System.ComponentModel.CancelEventHandler(this.CheckBeforeSaving);
+            this.BeforeDataDelete += new System.ComponentModel.CancelEventHandler(this.CheckBeforeClosing);
+            this.BeforeDataDelete += new System.ComponentModel.CancelEventHandler(this.CheckBeforeSaving);
             this.DataUpdateSuccessfully += new System.EventHandler(this.ExecuteAndCheckTax);
             this.DataWillBeInserted += new BooleanEventHandler(this.OnAccountsCreating);
             this.DataRecordNew += new System.EventHandler(this.OnNewRecord);
