@@ -320,4 +320,30 @@ public class WarehouseFormsAndPOSTests
             DatabaseProperties.ProgramMessages.Items.RemoveAll(Item => Item.Key == Refusal);
         }
     }
+    [Fact]
+    public void ABondsCommittedCurrencyConvertsItsOwnRow()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Bond = new FrmBondOLD())
+            {
+                var Grid = Field<Dalratra.Controls.EnterData.EnterDataGrid>(Bond, "EntryGrid");
+                foreach (string Key in new[] { "No", "CurrencyGuid", "CurrencyRate", "Debit", "Credit", "Debit1", "Credit1" })
+                    Grid.AddText(Key);
+                Grid.Rows.Count = 2;
+                Grid["CurrencyRate", 0] = "2";
+                Grid["Debit1", 0] = "10";
+                Grid["CurrencyRate", 1] = "1.5";
+                Grid["Debit1", 1] = "200";
+                // The second row's currency was committed as the cursor went to the first row.
+                Grid.CurCell = Grid.Cells[0, 1];
+                string OldFormat = DatabaseProperties._ammFormat;
+                DatabaseProperties._ammFormat = "0.00";
+                try { Call(Bond, "RowCalculating", 1, false); }
+                finally { DatabaseProperties._ammFormat = OldFormat; }
+                Assert.Equal("300.00", Grid["Debit", 1]);
+                Assert.Null(Grid["Debit", 0]);
+            }
+        });
+    }
 }

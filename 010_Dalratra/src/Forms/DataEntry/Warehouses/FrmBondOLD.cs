@@ -272,11 +272,11 @@ namespace Dalratra.Forms.DataEntry.Warehouses
                     this.EntryGrid["CurrencyRate", RowIndex] = dblRt.ToString(Dalratra.DatabaseProperties.RateFormat);
                 }
             }
-            dblRt = Convert.ToDouble(this.EntryGrid["CurrencyRate", this.EntryGrid.CurRow.Index]);
+            dblRt = Convert.ToDouble(this.EntryGrid["CurrencyRate", RowIndex]);
             // This is the reverse of the keyboard balancing: local amount = currency amount times
             // rate, e.g. 200 * 1.5 = 300.
-            this.EntryGrid["Debit", this.EntryGrid.CurRow.Index] = (Dalratra.Classes.EnCoding.Val(this.EntryGrid["Debit1", this.EntryGrid.CurRow.Index]) * dblRt).ToString(Dalratra.DatabaseProperties.ValuesFormat);
-            this.EntryGrid["Credit", this.EntryGrid.CurRow.Index] = (Dalratra.Classes.EnCoding.Val(this.EntryGrid["Credit1", this.EntryGrid.CurRow.Index]) * dblRt).ToString(Dalratra.DatabaseProperties.ValuesFormat); 
+            this.EntryGrid["Debit", RowIndex] = (Dalratra.Classes.EnCoding.Val(this.EntryGrid["Debit1", RowIndex]) * dblRt).ToString(Dalratra.DatabaseProperties.ValuesFormat);
+            this.EntryGrid["Credit", RowIndex] = (Dalratra.Classes.EnCoding.Val(this.EntryGrid["Credit1", RowIndex]) * dblRt).ToString(Dalratra.DatabaseProperties.ValuesFormat); 
             #endregion
         }
 
