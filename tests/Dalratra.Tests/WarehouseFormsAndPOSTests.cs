@@ -13,7 +13,8 @@ using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Forms.DataEntry.Warehouses;
 using Xunit;
 
-// 010's warehouse forms: a note paper's currency columns and a bill's rows as the offers read them.
+// 010's warehouse forms: a note paper's currency columns, a bill's rows as the offers read them, the old bill and bond forms'
+// rows, pay terms and rates, and an agent card's checks.
 // Their grids take the theme from the main window, which reads its terms from the language pack. Reads of the database go to
 // the program's connection (Statics.DataConnection), on a SQL Server stand-in of the test's own.
 [Collection("Dalratra settings")]
