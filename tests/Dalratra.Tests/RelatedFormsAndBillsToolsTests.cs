@@ -69,6 +69,29 @@ public class RelatedFormsAndBillsToolsTests
     }
 
     [Fact]
+    public void ABorrowBillsCommittedCurrencyConvertsItsOwnRowOnly()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Form = new Dalratra.Forms.DataEntry.Warehouses.FrmBorrowBillOLD())
+            {
+                var Grid = (Dalratra.Controls.EnterData.EnterDataGrid)typeof(Dalratra.Forms.DataEntry.Warehouses.FrmBorrowBillOLD).GetField("LowerGrid", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+                // The grid's first column, then currency, rate, the two amounts and their converted values.
+                foreach (string Key in new[] { "No", "klIdHwkCGeg", "X8RdHeUyOqW", "WMgdHGy5xKD", "tONdHbqGESe", "fQPdHtI4bx3", "Bn8dH8KWNMo" }) Grid.AddText(Key, Key, 100, false);
+                Grid.Rows.Count = 2;
+                Grid["X8RdHeUyOqW", 0] = "2"; Grid["WMgdHGy5xKD", 0] = "10";
+                Grid["X8RdHeUyOqW", 1] = "4"; Grid["tONdHbqGESe", 1] = "5";
+                // The cursor has moved on to the first row when the second row's currency commits.
+                Grid.CurrentCell = Grid.Cells[0, 0];
+                var Committed = typeof(Dalratra.Forms.DataEntry.Warehouses.FrmBorrowBillOLD).GetMethod("OnCurrencyCellCommitted", BindingFlags.Instance | BindingFlags.NonPublic);
+                Committed.Invoke(Form, new object[] { Grid, new TenTec.Windows.iGridLib.iGAfterCommitEditEventArgs(1, 1) });
+                Assert.Equal((5.0 * 4).ToString(DatabaseProperties.ValuesFormat), Grid["Bn8dH8KWNMo", 1]);
+                Assert.Null(Grid["fQPdHtI4bx3", 0]);
+            }
+        });
+    }
+
+    [Fact]
     public void TheImportLeavesOutTheFieldsSetForItsForm()
     {
         var Free = new TcpListener(IPAddress.Loopback, 0);

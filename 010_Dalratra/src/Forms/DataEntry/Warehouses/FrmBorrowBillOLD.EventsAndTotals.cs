@@ -312,9 +312,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses
 				}
 			}
 			// Amounts are converted at the row's rate: 20 at rate 3.75 gives 75.
-			double rate = Dalratra.Classes.EnCoding.Val(this.LowerGrid["X8RdHeUyOqW", this.LowerGrid.CurrentCell.RowIndex]);
-			this.LowerGrid["fQPdHtI4bx3", this.LowerGrid.CurrentCell.RowIndex] = (Dalratra.Classes.EnCoding.Val(this.LowerGrid["WMgdHGy5xKD", this.LowerGrid.CurrentCell.RowIndex]) * rate).ToString(DatabaseProperties.ValuesFormat);
-			this.LowerGrid["Bn8dH8KWNMo", this.LowerGrid.CurrentCell.RowIndex] = (Dalratra.Classes.EnCoding.Val(this.LowerGrid["tONdHbqGESe", this.LowerGrid.CurrentCell.RowIndex]) * rate).ToString(DatabaseProperties.ValuesFormat);
+			double rate = Dalratra.Classes.EnCoding.Val(this.LowerGrid["X8RdHeUyOqW", row]);
+			this.LowerGrid["fQPdHtI4bx3", row] = (Dalratra.Classes.EnCoding.Val(this.LowerGrid["WMgdHGy5xKD", row]) * rate).ToString(DatabaseProperties.ValuesFormat);
+			this.LowerGrid["Bn8dH8KWNMo", row] = (Dalratra.Classes.EnCoding.Val(this.LowerGrid["tONdHbqGESe", row]) * rate).ToString(DatabaseProperties.ValuesFormat);
 		}
 
 		private void OnCurrencyCellCommitted(object sender, iGAfterCommitEditEventArgs e)
