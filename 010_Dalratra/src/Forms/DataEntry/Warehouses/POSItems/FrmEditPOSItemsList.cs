@@ -58,7 +58,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.POSItems
             // "Order By 1" sorts on the first selected column, GrID, so rows open in GrID order
             // until the user drags them.
             DataTable t = Functions.GetTable(
-                "Select GrID From " + this.MyIDsSource +
+                "Select GrID, GrDescr From " + this.MyIDsSource +
                 " Where POSItemID = " + this.MyPOSItemsID + "  Order By 1",
             DataAccessingType.OleDB
             );
