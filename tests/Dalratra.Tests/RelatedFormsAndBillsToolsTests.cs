@@ -91,8 +91,9 @@ public class RelatedFormsAndBillsToolsTests
         });
     }
 
-    [Fact]
-    public void TheImportLeavesOutTheFieldsSetForItsForm()
+    // A SQL Server stand-in of the test's own behind the program's connection; a failed statement throws instead of
+    // opening the error window.
+    static void WithStandIn(Action Job)
     {
         var Free = new TcpListener(IPAddress.Loopback, 0);
         Free.Start();
@@ -110,17 +111,8 @@ public class RelatedFormsAndBillsToolsTests
             Statics.DataConnection.ConnectionString = "Data Source=127.0.0.1," + Port + ";Initial Catalog=Shop;User ID=sa;Password=sa";
             for (int i = 0; ; i++)
                 try { Statics.DataConnection.Open(); break; } catch when (i < 50) { System.Threading.Thread.Sleep(200); }
-            // A failed statement throws instead of opening the error window.
             Statics.CatchError = false;
-            new SqlCommand("CREATE TABLE MD010 (MD01001 int, MD00001 nvarchar(50), MD11004 nvarchar(50))", Statics.DataConnection).ExecuteNonQuery();
-            new SqlCommand("INSERT INTO MD010 VALUES (43, 'FrmBill', 'Discount'), (43, 'FrmOrder', 'Tax')", Statics.DataConnection).ExecuteNonQuery();
-            using (var Form = new Dalratra.Forms.InheritsDalratra.DataForm { Name = "FrmBill" })
-            {
-                var Relations = FormatterServices.GetUninitializedObject(typeof(Dalratra.Controls.BillRelationsDropDown));
-                typeof(Dalratra.Controls.BillRelationsDropDown).GetField("m_DataFrm", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Relations, Form);
-                var Left = typeof(Dalratra.Controls.BillRelationsDropDown).GetProperty("KillFields", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Relations);
-                Assert.Equal(new[] { "Discount" }, (List<string>)Left);
-            }
+            Job();
         }
         finally
         {
@@ -130,5 +122,59 @@ public class RelatedFormsAndBillsToolsTests
             try { Server.Kill(); } catch { }
             try { Directory.Delete(Data, true); } catch { }
         }
+    }
+
+    static void Run(params string[] Statements)
+    {
+        foreach (string S in Statements) new SqlCommand(S, Statics.DataConnection).ExecuteNonQuery();
+    }
+
+    [Fact]
+    public void TheImportLeavesOutTheFieldsSetForItsForm()
+    {
+        WithStandIn(() =>
+        {
+            Run("CREATE TABLE MD010 (MD01001 int, MD00001 nvarchar(50), MD11004 nvarchar(50))",
+                "INSERT INTO MD010 VALUES (43, 'FrmBill', 'Discount'), (43, 'FrmOrder', 'Tax')");
+            using (var Form = new Dalratra.Forms.InheritsDalratra.DataForm { Name = "FrmBill" })
+            {
+                var Relations = FormatterServices.GetUninitializedObject(typeof(Dalratra.Controls.BillRelationsDropDown));
+                typeof(Dalratra.Controls.BillRelationsDropDown).GetField("m_DataFrm", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Relations, Form);
+                var Left = typeof(Dalratra.Controls.BillRelationsDropDown).GetProperty("KillFields", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Relations);
+                Assert.Equal(new[] { "Discount" }, (List<string>)Left);
+            }
+        });
+    }
+
+    [Fact]
+    public void TheQuickRemainMenuSpreadsALineOverItsSerialsExpiryDates()
+    {
+        WithMainWindow(() => WithStandIn(() =>
+        {
+            Run("CREATE TABLE ItemOrderHeeds (IOH_ID int, ITM_ID nvarchar(20), IOH_EstablishDate datetime, IOH_ExpiryDate datetime)",
+                "CREATE TABLE ItemsStoresSerials (IOH_ID int, STR_ID int, SR_Serial nvarchar(20), ISS_Qut float)",
+                "CREATE TABLE Stores (STR_ID int, STR_Read int)",
+                "INSERT INTO Stores VALUES (1, 1)",
+                "INSERT INTO ItemOrderHeeds VALUES (1, 'PEN', '2024-01-01', '2030-01-01'), (2, 'PEN', '2024-02-01', '2031-01-01')",
+                "INSERT INTO ItemsStoresSerials VALUES (1, 1, 'S1', 3), (2, 1, 'S1', 10)");
+            using (var Form = new Dalratra.Forms.InheritsDalratra.DataForm())
+            using (var Store = new XtrSearchData())
+            {
+                var Grid = new XtrEnterDataGrid();
+                Grid.AddTextColumn("No");
+                foreach (string Key in new[] { "ITM_ID", "UNT_ID", "IOH_Id", "IOH_Serial", "IOH_ExpiryDate", "SR_Serial", "IOH_Notes", "MIV_ID", "TBL_ID", "CostPrice", "RestQut", "QutityType" }) Grid.AddTextColumn(Key);
+                Grid.AddNumber("IOH_Qut", "IOH_Qut", false, "", "", "0.##");
+                Grid.AddNumber("IOH_BonusQut", "IOH_BonusQut", false, "", "", "0.##");
+                Grid.Rows.Count = 1;
+                Grid["ITM_ID", 0] = "PEN"; Grid["UNT_ID", 0] = "1"; Grid["IOH_Serial", 0] = "S1"; Grid["IOH_Qut", 0] = 5.0;
+                var Menu = new BillExpiryDateMenu(Form, Grid, Store);
+                typeof(BillExpiryDateMenu).GetMethod("QuickRemain_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Menu, new object[] { null, EventArgs.Empty });
+                // 3 from the batch that expires first, the other 2 on a new line from the next one.
+                Assert.Equal(new[] { 3.0, 2.0 }, new[] { Convert.ToDouble(Grid["IOH_Qut", 0]), Convert.ToDouble(Grid["IOH_Qut", 1]) });
+                Assert.Contains("2030", Convert.ToString(Grid["IOH_ExpiryDate", 0]));
+                Assert.Contains("2031", Convert.ToString(Grid["IOH_ExpiryDate", 1]));
+                Grid.Dispose();
+            }
+        }));
     }
 }

@@ -85,7 +85,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
             // Stored quantities are divided by the unit vector to match the line's unit. For
             // example, with a vector of 12, 24 stored gives 2. Only stores with STR_Read above
             // zero count.
-            TBReader tbr = Functions.GetTBReader("Select IOH_EstablishDate,Sum(ISS_Qut)/" + _itemVector.ToString() + " ISS_Qut From ItemOrderHeeds Inner Join ItemsStoresSerials On ItemsStoresSerials.IOH_ID=ItemOrderHeeds.IOH_ID Inner Join Stores On Stores.STR_ID=ItemsStoresSerials.STR_ID Where STR_Read>0 And ITM_ID='" + _itmId.Replace("'", "''") + "' And SR_Serial='" + _serial.Replace("'", "''") + "' Group By IOH_ExpiryDate", DataAccessingType.ToText);
+            TBReader tbr = Functions.GetTBReader("Select IOH_ExpiryDate,Sum(ISS_Qut)/" + _itemVector.ToString() + " ISS_Qut From ItemOrderHeeds Inner Join ItemsStoresSerials On ItemsStoresSerials.IOH_ID=ItemOrderHeeds.IOH_ID Inner Join Stores On Stores.STR_ID=ItemsStoresSerials.STR_ID Where STR_Read>0 And ITM_ID='" + _itmId.Replace("'", "''") + "' And SR_Serial='" + _serial.Replace("'", "''") + "' Group By IOH_ExpiryDate", DataAccessingType.ToText);
 
             int _row = 0;
             double _qtyValue = 0.0;
@@ -106,7 +106,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                         tv[col, row] = tv[col, row - _row];
                 }
 
-                _qtyValue = tbr.GetDouble("IOH_Qut")-PlusSerialSoldQuantity(row+_row,tbr["IOH_ExpiryDate"]);
+                _qtyValue = tbr.GetDouble("ISS_Qut")-PlusSerialSoldQuantity(row,tbr["IOH_ExpiryDate"]);
 
                 // A batch already used up by earlier rows is skipped.
                 if (_qtyValue <= 0) continue;
