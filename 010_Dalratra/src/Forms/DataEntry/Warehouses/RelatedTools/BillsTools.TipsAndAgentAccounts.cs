@@ -52,9 +52,9 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                  , MForms.FormOthers.Strings.DebitShareIn_Total_LineSalesNet + (Functions.Ratio(numbers, xSalesNetPrice.Value) * 100).ToString("#."));
             else
             {
-                // For rows whose kind is not the edit account, the share is first taken against
-                // AlternateTotal and that ratio is then divided again by the net sales price, so
-                // the result is a ratio of a ratio.
+                // For rows whose kind is not the edit account, the amounts are first converted
+                // into the bill's currency (AlternateTotal holds its rate) and then taken as a share
+                // of the net sales price.
                 numbers = Functions.Ratio((gr[MForms.FormOthers.Strings.TotalDebit, e.RowIndex] + "").CNumber() + (gr[MForms.FormOthers.Strings.Sum_BeforeDebit_and_NewCredit, e.RowIndex] + "").CNumber(), AlternateTotal.Value);
                 BillWForm.ShowTip(gr, e.Bounds.Location
                  , MForms.FormOthers.Strings.DebitShareIn_Total_LineSalesNet + (Functions.Ratio(numbers, xSalesNetPrice.Value) * 100).ToString("#."));
