@@ -71,10 +71,10 @@ namespace Dalratra.Forms.Reports
                             cell.Value = value.ToString(DatabaseProperties.QuantityFormat);
                             break;
                         case "vch_DescriptionClient":
-                            irow.Cells["vch_DescriptionClient"].Value = Functions.CString(dr["vch_CurrencyUSAbbreviation"]);
+                            irow.Cells["vch_DescriptionClient"].Value = Functions.CString(dr["vch_DescriptionOpening3"]);
                             break;
                         case "CurrencyAssetLiability":
-                            irow.Cells["CurrencyAssetLiability"].Value = Functions.CString(dr["vch_DescriptionOpening3"]);
+                            irow.Cells["CurrencyAssetLiability"].Value = Functions.CString(dr["vch_CurrencyUSAbbreviation"]);
                             break;
                         case "vchRateFixedMode":
                             irow.Cells["vchRateFixedMode"].Value = Functions.CString(dr["vchRateFixedModeOpening"]);
