@@ -68,10 +68,10 @@ namespace Dalratra.Forms.Reports
                     else
                     {
                         r.ForeColor = Color.Gray;
-                        // This reads the Vchr cell even when the guard above found no Vchr column,
-                        // so the grid must have that column.
-                        r.Cells[DatabaseProperties.Vchr].Value = Functions.CString(r.Cells[DatabaseProperties.Vchr].Value) +
-                            " (" + Translator.Term(Functions.CString(VoucherRecord[DatabaseProperties.ViewType])) + ")";
+                        // The view type is appended only when the grid has the Vchr column.
+                        if (gGrid.Cols.KeyExists(DatabaseProperties.Vchr))
+                            r.Cells[DatabaseProperties.Vchr].Value = Functions.CString(r.Cells[DatabaseProperties.Vchr].Value) +
+                                " (" + Translator.Term(Functions.CString(VoucherRecord[DatabaseProperties.ViewType])) + ")";
                     }
                 }
                 // BracketBound returns the amount added to this entry's total and adds to
@@ -176,9 +176,11 @@ namespace Dalratra.Forms.Reports
                     else
                         accountBalance -= Credit * Functions.CNumber(o["curcur.rate"]) / ExchangeRateOption.Value;
                 }
-                RL2.Cells[DatabaseProperties.Vchr].Value = Translator.Term("Currency Difference");
+                if (gGrid.Cols.KeyExists(DatabaseProperties.Vchr))
+                    RL2.Cells[DatabaseProperties.Vchr].Value = Translator.Term("Currency Difference");
                 RL2.Cells["Brought Forwad"].Value = accountBalance.ToString(DatabaseProperties.ValuesFormat);
-                RL2.Cells["CarriedPeriod"].Value = RL2.Cells[DatabaseProperties.Vchr].Value;
+                if (gGrid.Cols.KeyExists(DatabaseProperties.Vchr))
+                    RL2.Cells["CarriedPeriod"].Value = RL2.Cells[DatabaseProperties.Vchr].Value;
             }
         }
     }
