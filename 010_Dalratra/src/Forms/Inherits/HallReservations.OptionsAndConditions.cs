@@ -203,9 +203,9 @@ namespace Dalratra.Forms.Inherits
         }
         internal string BuildOptionFilter(string cond)
         {
-            string Con = "";
+            string Con = cond;
             // A flag condition is added only when exactly one of Bill1 and Bill2 is used. When
-            // both or neither are used, the result is an empty string and cond is not returned.
+            // both or neither are used, cond is returned as it is.
             if (RoomCheckBoxes["Bill1"].Used && !RoomCheckBoxes["Bill2"].Used)
             {
                 // The flag is the first character of the enum member's name, so Due gives 'D' and
