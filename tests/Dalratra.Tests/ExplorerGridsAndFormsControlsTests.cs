@@ -10,6 +10,9 @@ using Dalratra.Controls.Explorer;
 using Dalratra.Controls.Ribbon;
 using Dalratra.Controls.TransparentCrx;
 using Dalratra.Controls.Winform;
+using Dalratra.Controls.EnterDataDalratra;
+using Dalratra.Forms.InheritsDalratra;
+using Dalratra.Forms.InheritsXtra.RelatedClasses;
 using Xunit;
 
 // 010's explorer, grid and form controls, used as a user or a form uses them.
@@ -153,6 +156,19 @@ public class ExplorerGridsAndFormsControlsTests
         {
             Panel.Controls.Add(new Label { Location = new Point(0, 0), Size = new Size(300, 200) });
             Assert.Equal(new Size(300, 200), Panel.Content.Size);
+        }
+    }
+
+    [Fact]
+    public void ANeededBoxEmptiedBeforeTheSecondSavePassStopsTheSave()
+    {
+        using (var Form = new DataForm())
+        {
+            var Box = new XtrDataText { SaveInField = "Name", IsNeeded = true, Text = "Ann" };
+            Form.Controls.Add(Box);
+            // The form asks for its checks again, and its handler empties the needed box.
+            Form.DataWillBeInserted += (s, e) => { Box.Text = ""; e.Value = true; };
+            Assert.False(DataEntryMethods.DataRecordInsert(Form, false));
         }
     }
 }

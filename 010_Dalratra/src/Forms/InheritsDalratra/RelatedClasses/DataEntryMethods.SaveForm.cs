@@ -31,7 +31,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
             // repeat the checks when the data will be saved again
             while (true)
             {
-                if (!ValidateForm(c)) return isResave;
+                if (!ValidateForm(c)) return false;
                 if (!isResave && c.CancelDataInsert()) return false;
 
                 if (!c.DataIsEntered()
