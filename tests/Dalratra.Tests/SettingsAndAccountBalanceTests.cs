@@ -7,9 +7,9 @@ using System.Net.Sockets;
 using Dalratra.Classes;
 using Xunit;
 
-// 010's stored settings (DataPropertiesCollection over Xtra_SettingsAndStates) and an account's balance
-// (DatabaseValues.AccountBalance over VW_BILL_ACCOUNT), read from a database of the program's connection
-// (Statics.DataConnection) on a SQL Server stand-in of the test's own.
+// 010's stored settings (DataPropertiesCollection over Xtra_SettingsAndStates), an account's balance
+// (DatabaseValues.AccountBalance over VW_BILL_ACCOUNT) and a data form's category choices, on a database of the
+// program's connection (Statics.DataConnection) on a SQL Server stand-in of the test's own.
 [Collection("Dalratra settings")]
 public class SettingsAndAccountBalanceTests : IDisposable
 {
@@ -87,5 +87,23 @@ public class SettingsAndAccountBalanceTests : IDisposable
         // As the trial balance asks it: all dates, posted or not, at the currency's rate 5.
         AccountBalanceValue Balance = DatabaseValues.ClosingAccountBalance("C1", 0, 0, PriceType.CostPrice, "USD", 5, "", true, true, "", "", false, true, 0);
         Assert.Equal(new[] { 108.0, 20.0 }, new[] { Balance.DebitBalance, Balance.CreditBalance });
+    }
+
+    [Fact]
+    public void SavingACategorySelectorAgainReplacesTheRecordsChoices()
+    {
+        Run("CREATE TABLE Picks (Kind nvarchar(50), Cat nvarchar(50), Code nvarchar(50))");
+        var Save = typeof(Dalratra.Forms.InheritsXtra.RelatedClasses.DataEntryMethods).GetMethod("SaveControlData", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+        using (var Selector = new Dalratra.Controls.EnterDataDalratra.XtrCategorySelector { SaveInTable = "Picks", Category = "Kind" })
+        {
+            Selector.Items.Add("A", "A", 0).Checked = true;
+            Selector.Items.Add("B", "B", 0);
+            Save.Invoke(null, new object[] { Selector, "7" });
+            Selector.Items["A"].Checked = false;
+            Selector.Items["B"].Checked = true;
+            Save.Invoke(null, new object[] { Selector, "7" });
+        }
+        Assert.Equal(1.0, Functions.GetNumber("SELECT COUNT(*) FROM Picks WHERE Kind = '7'", DataAccessingType.Direct));
+        Assert.Equal("B", Functions.GetString("SELECT Code FROM Picks WHERE Kind = '7'", DataAccessingType.Direct));
     }
 }

@@ -57,7 +57,7 @@ namespace Dalratra.Forms.InheritsXtra.RelatedClasses
         {
             var IDField = c.Category;
             var TableToSave = c.SaveInTable;
-            Functions.ExcuteThis($"Delete from {TableToSave} Where {IDValue}='{EscapeSqlValue(IDField)}'");
+            Functions.ExcuteThis($"Delete from {TableToSave} Where {IDField}='{EscapeSqlValue(IDValue)}'");
             foreach (ListViewItem selected in c.Items)
             {
                 if (selected.Checked)
