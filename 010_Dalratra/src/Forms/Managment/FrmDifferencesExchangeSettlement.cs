@@ -126,10 +126,10 @@ namespace Dalratra.Forms.Managment
                                 {
                                     amount *= -1;
                                     Functions.InsertValues(12, "Transactions",
-                                        "'" + customId + "','" + SqlText(ekSearchData1.Value) + "','" + SqlText(deSearchData1.Value) + "','" +
+                                        "'" + customId + "','" + SqlText(deSearchData1.Value) + "','" + SqlText(ekSearchData1.Value) + "','" +
                                         rowCurrency + "'," + amount + ",0,'" + destTitle + "'", true);
                                     Functions.InsertValues(12, "Transactions",
-                                        "'" + customId + "','" + SqlText(deSearchData1.Value) + "','" + SqlText(ekSearchData1.Value) + "','" +
+                                        "'" + customId + "','" + SqlText(ekSearchData1.Value) + "','" + SqlText(deSearchData1.Value) + "','" +
                                         defaultCurrency + "'," + amount + "," + amount + ",'" + destTitle + "'", true);
                                 }
 
@@ -150,10 +150,10 @@ namespace Dalratra.Forms.Managment
                                 {
                                     amount *= -1;
                                     Functions.InsertValues(12, "Transactions",
-                                        "'" + customId + "','" + SqlText(ekSearchData1.Value) + "','" + SqlText(deSearchData1.Value) + "','" +
+                                        "'" + customId + "','" + SqlText(deSearchData1.Value) + "','" + SqlText(ekSearchData1.Value) + "','" +
                                         rowCurrency + "',0," + amount + ",'" + destTitle + "'", true);
                                     Functions.InsertValues(12, "Transactions",
-                                        "'" + customId + "','" + SqlText(deSearchData1.Value) + "','" + SqlText(ekSearchData1.Value) + "','" +
+                                        "'" + customId + "','" + SqlText(ekSearchData1.Value) + "','" + SqlText(deSearchData1.Value) + "','" +
                                         defaultCurrency + "',0,0,'" + destTitle + "'", true);
                                 }
                             }
