@@ -181,4 +181,23 @@ public class ScriptEditorMainSearchAndDataEntryTests
             }
         });
     }
+
+    // The main page's entry grid: a new row takes the page's currency in the currency column.
+    [Fact]
+    public void ANewMainPageRowTakesThePagesCurrency()
+    {
+        WithMainWindow(() =>
+        {
+            using (var Page = new Dalratra.Forms.FrmMainPage(new System.Windows.Forms.MonthCalendar()))
+            {
+                string Currency = StringTable.StringTable.GetString2(11784);
+                foreach (string Key in new[] { Dalratra.Forms.DProp.RowKey, Currency, Dalratra.Forms.DProp.nRate }) Page.EntryGrid.AddText(Key);
+                Page.EntryGrid.Rows.Add();
+                Field(typeof(Dalratra.Forms.FrmMainPage), "LocalCurrency").SetValue(Page, "USD");
+                MethodInfo Changed = typeof(Dalratra.Forms.FrmMainPage).GetMethod("OnGridRowChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+                Call(Page, typeof(Dalratra.Forms.FrmMainPage), "OnGridRowChanged", Page.EntryGrid, Activator.CreateInstance(Changed.GetParameters()[1].ParameterType, 0, ""));
+                Assert.Equal("USD", Page.EntryGrid[Currency, 0]);
+            }
+        });
+    }
 }

@@ -27,7 +27,7 @@ namespace Dalratra.Forms
 
             // New rows take the currency and rate held at the time the row changes, with the rate
             // stored as text in RateFormat.
-            EntryGrid[DProp.g_time, e.RowIndex] = LocalCurrency;
+            EntryGrid[StringTable.StringTable.GetString2(11784), e.RowIndex] = LocalCurrency;
             EntryGrid[DProp.nRate, e.RowIndex] = CurrencyRate.ToString(DatabaseProperties.RateFormat);
         }
 
