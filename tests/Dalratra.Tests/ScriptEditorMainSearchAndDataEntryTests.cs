@@ -182,7 +182,8 @@ public class ScriptEditorMainSearchAndDataEntryTests
         });
     }
 
-    // The main page's entry grid: a new row takes the page's currency in the currency column.
+    // The main page's entry grid: a new row takes the page's currency in the currency column, and a credit card row
+    // is saved as a bond that carries its amount, like a cheque row, before the row counts as saved.
     [Fact]
     public void ANewMainPageRowTakesThePagesCurrency()
     {
@@ -199,5 +200,35 @@ public class ScriptEditorMainSearchAndDataEntryTests
                 Assert.Equal("USD", Page.EntryGrid[Currency, 0]);
             }
         });
+    }
+
+    [Fact]
+    public void ACreditCardRowOfTheMainPageIsSavedAsABond()
+    {
+        WithMainWindow(() => typeof(RelatedFormsAndBillsToolsTests).GetMethod("WithStandIn", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { (Action)(() =>
+        {
+            foreach (string S in new[] { "CREATE TABLE acEntries (ID int, acEntryDate float, acUserID float, acCurrencyID int, acCurrencyValue float, acNotes nvarchar(50), acProjectID int, acBranchID int, acCostCenterID int, EntryWeight float)",
+                "INSERT INTO acEntries (ID) VALUES (0)",
+                "CREATE TABLE acEntryDt (EntryID int, AccountID int, CurrencyID int, Debit float, CurrencyDebit float, Credit float, CurrencyCredit float, Notes nvarchar(50))" })
+                new System.Data.SqlClient.SqlCommand(S, Statics.DataConnection).ExecuteNonQuery();
+            // The day that the program reads from the server when it starts.
+            DateTime? OldToday = Statics.TodayValue;
+            Statics.TodayValue = DateTime.Today;
+            try
+            {
+                using (var Page = new Dalratra.Forms.FrmMainPage(new System.Windows.Forms.MonthCalendar()))
+                {
+                    var Grid = Page.EntryGrid;
+                    foreach (string Key in new[] { "colState", "colDebit", "colCredit", "colFCAmount", "colAccount", "colProfCenter", "colDocument", "colCurrency", "colSum", "colRate" }) Grid.AddText(Key);
+                    Grid.Rows.Add();
+                    Grid.Cells[0, "colState"].AuxValue = new Dalratra.Forms.BillSelection { Kind = Dalratra.Forms.BillAction.CreditCard, Text = "4", IsDirty = true };
+                    Grid["colDebit", 0] = 50.0; Grid["colFCAmount", 0] = 1.0; Grid["colAccount", 0] = "12"; Grid["colProfCenter", 0] = "1";
+                    Call(Page, typeof(Dalratra.Forms.FrmMainPage), "SaveRow", 0);
+                    Assert.Equal("0", Grid.Rows[0].Tag);
+                    Assert.Equal(50.0, Convert.ToDouble(new System.Data.SqlClient.SqlCommand("SELECT Credit FROM acEntryDt WHERE AccountID = 12", Statics.DataConnection).ExecuteScalar()));
+                }
+            }
+            finally { Statics.TodayValue = OldToday; }
+        }) }));
     }
 }

@@ -72,8 +72,9 @@ namespace Dalratra.Forms
                     }
                     break;
                 case BillAction.Check:
-                    // A check keeps both debit and credit, plus the selection text as its
-                    // reference.
+                case BillAction.CreditCard:
+                    // A check or a credit card keeps both debit and credit, plus the selection
+                    // text as its reference.
                     EntryGrid.Rows[Rw].Tag = DatabaseValues.BuildBond(Functions.CString((object)EntryGrid.Rows[Rw].Index), oneRow.Text, Functions.CString(EntryGrid["colDocument", Rw]), Functions.CString(EntryGrid["colCurrency", Rw]), Functions.CString(EntryGrid["colSum", Rw]), Functions.GetDateValue(SelectedDate), ForeignCurrency, EntryGrid["colAccount", Rw].ToString(), EnCoding.Val(EntryGrid.Cells[Rw, "colDebit"].Value), EnCoding.Val(EntryGrid.Cells[Rw, "colCredit"].Value), EntryGrid["colProfCenter", Rw].ToString(), EnCoding.Val(EntryGrid.Cells[Rw, "colFCAmount"].Value), Functions.CString(EntryGrid.Cells[Rw, "colRate"].Value));
                     break;
             }
