@@ -15,7 +15,8 @@ using Dalratra.Forms.MainForms;
 using Xunit;
 
 // 010's script editor as its callers open it, the main window's command search, the print designs' server listing,
-// a number box's save clause and the price controller's manual rows, used as their forms use them.
+// a number box's save clause, the price controller's manual rows and the main page's entry rows, used as their forms
+// use them.
 [Collection("Dalratra settings")]
 public class ScriptEditorMainSearchAndDataEntryTests
 {
