@@ -69,6 +69,37 @@ public class RelatedFormsAndBillsToolsTests
     }
 
     [Fact]
+    public void ALineAtItsOwnPriceKeepsWithinThePriceChangeRights()
+    {
+        const string Over = "لن تفيد أي محاولات! سعر الوحدة في هذه الفاتورة لديك صلاحية التعديل فقط مادام مسموحا به تجاريا! \r\n" + "You are not allowed to set the unit price currently, you have just change privilege!";
+        // The refusal is a stored message that is not shown.
+        DatabaseProperties.ProgramMessages.AddItem(Over, false, true);
+        try
+        {
+            WithMainWindow(() =>
+            {
+                using (var Form = new Dalratra.Forms.InheritsDalratra.DataForm())
+                {
+                    var Grid = new XtrEnterDataGrid();
+                    foreach (string Key in new[] { "Quan", "LiTotal", "discount", "ItemUnitType", "BigVariable_PriceInArb" }) Grid.AddTextColumn(Key);
+                    Grid.Rows.Count = 1;
+                    Grid["Quan", 0] = 1.0; Grid["LiTotal", 0] = 10.0; Grid["discount", 0] = 0.0;
+                    // An edited bill whose line was priced at 10, with no extra or discount allowed.
+                    var Tools = (BillsTools)FormatterServices.GetUninitializedObject(typeof(BillsTools));
+                    Tools.EGDetails = Grid;
+                    typeof(BillsTools).GetField("BillWForm", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Tools, Form);
+                    typeof(BillsTools).GetField("IsEditable", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Tools, true);
+                    typeof(BillsTools).GetField("CachedTotalTwo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Tools, 10.0);
+                    var Check = typeof(BillsTools).GetMethod("CheckPriceDeviation", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.True((bool)Check.Invoke(Tools, new object[] { 0 }));
+                    Grid.Dispose();
+                }
+            });
+        }
+        finally { DatabaseProperties.ProgramMessages.Items.RemoveAll(Item => Item.Key == Over); }
+    }
+
+    [Fact]
     public void ABorrowBillsCommittedCurrencyConvertsItsOwnRowOnly()
     {
         WithMainWindow(() =>

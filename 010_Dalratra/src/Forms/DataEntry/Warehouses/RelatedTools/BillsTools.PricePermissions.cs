@@ -211,7 +211,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
                     _31 *= -1d;
                 if (_31 == 0d)
                     return true;
-                double _IV = EGDetails.GetNumber(c, DalratraEnterDataGrid._.LiTotal + " / " + _QuanWithComp) - EGDetails.GetNumber(c, DalratraEnterDataGrid._.discount);
+                double _IV = EGDetails.GetNumber(c, DalratraEnterDataGrid._.LiTotal) / _QuanWithComp - EGDetails.GetNumber(c, DalratraEnterDataGrid._.discount);
                 double r = 0d;
                 // Both break flags skip every limit check and accept the row.
                 if (BreackCheckForPermissions == false)
