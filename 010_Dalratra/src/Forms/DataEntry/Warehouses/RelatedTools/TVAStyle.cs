@@ -86,6 +86,7 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
             mtotalsGrid = new TVAInvoice(_Frm, _Frm.GridItems, _Frm.EGOthers, _Frm.NmbNetTotal);
             mtotalsGrid.Name = "kFM";
+            mtotalsGrid.RoundUP = _Frm.Reader.GetDouble("RoundUP");
             // The grid is aligned with BtEntry's new top, so it depends on the move above.
             mtotalsGrid.Location = new Point(_Frm.SpBill.Location.X, _Frm.BtEntry.Location.Y);
             mtotalsGrid.Size = new Size(390, 120);
@@ -94,8 +95,8 @@ namespace Dalratra.Forms.DataEntry.Warehouses.RelatedTools
 
         void frmBill_Disposed(object c, EventArgs e)
         {
-            // The rounding amount reaches the totals grid only when the form is disposed, read
-            // from the form's Reader under "RoundUP".
+            // The rounding amount, read from the form's Reader under "RoundUP", is given to the
+            // totals grid when it is built and once more when the form is disposed.
             mtotalsGrid.RoundUP = frmBill.Reader.GetDouble("RoundUP");
         }
     }
