@@ -124,7 +124,7 @@ public class RelatedFormsAndBillsToolsTests
 
     // A SQL Server stand-in of the test's own behind the program's connection; a failed statement throws instead of
     // opening the error window.
-    static void WithStandIn(Action Job)
+    internal static void WithStandIn(Action Job)
     {
         var Free = new TcpListener(IPAddress.Loopback, 0);
         Free.Start();

@@ -206,7 +206,7 @@ public class ScriptEditorMainSearchAndDataEntryTests
     [Fact]
     public void ACreditCardRowOfTheMainPageIsSavedAsABond()
     {
-        WithMainWindow(() => typeof(RelatedFormsAndBillsToolsTests).GetMethod("WithStandIn", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { (Action)(() =>
+        WithMainWindow(() => RelatedFormsAndBillsToolsTests.WithStandIn(() =>
         {
             foreach (string S in new[] { "CREATE TABLE acEntries (ID int, acEntryDate float, acUserID float, acCurrencyID int, acCurrencyValue float, acNotes nvarchar(50), acProjectID int, acBranchID int, acCostCenterID int, EntryWeight float)",
                 "INSERT INTO acEntries (ID) VALUES (0)",
@@ -230,6 +230,6 @@ public class ScriptEditorMainSearchAndDataEntryTests
                 }
             }
             finally { Statics.TodayValue = OldToday; }
-        }) }));
+        }));
     }
 }
