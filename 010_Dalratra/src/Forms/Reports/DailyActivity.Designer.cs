@@ -36,7 +36,6 @@ namespace Dalratra.Forms.Reports {
                     SlotHolderAC.Apply(gridRow, rowColor, SlotHolderAC.Slot03);
                     gridRow.Cells[StringTable.StringTable.GetString2(284868)].Value = dataRow[StringTable.StringTable.GetString2(299324)];
                     gridRow.Cells[StringTable.StringTable.GetString2(284896)].Value = dataRow[StringTable.StringTable.GetString2(284896)];
-                    gridRow.Cells[StringTable.StringTable.GetString2(27520)].Value = Functions.CNumber(dataRow[StringTable.StringTable.GetString2(299360)]) * priceFactor;
                     gridRow.Cells[StringTable.StringTable.GetString2(25644)].Value = dataRow[StringTable.StringTable.GetString2(25644)];
                     gridRow.Cells[StringTable.StringTable.GetString2(49400)].Value = dataRow[StringTable.StringTable.GetString2(427792)];
                     gridRow.Cells[StringTable.StringTable.GetString2(29954)].Value = dataRow[StringTable.StringTable.GetString2(29954)];
@@ -100,6 +99,7 @@ namespace Dalratra.Forms.Reports {
                         if (hasCount) gridRow.Cells[StringTable.StringTable.GetString2(22378)].Value = Functions.CNumber(dataRow[StringTable.StringTable.GetString2(22378)]) * factor * multiplier;
                         else gridRow.Cells[StringTable.StringTable.GetString2(22378)].Value = Functions.CNumber(dataRow[StringTable.StringTable.GetString2(22378)]) * factor;
                     }
+                    gridRow.Cells[StringTable.StringTable.GetString2(27520)].Value = Functions.CNumber(dataRow[StringTable.StringTable.GetString2(299360)]) * priceFactor;
                 }
                 if (showSubtotals) {
                     if (includeDetails) {
