@@ -65,9 +65,10 @@ namespace Dalratra.Forms.Reports
                 D += Functions.CNumber(dataTable.Rows[i]["Debit"]);
                 C += Functions.CNumber(dataTable.Rows[i]["Credit"]);
                 // Only consecutive rows with the same Title are merged, so the rows must arrive
-                // grouped by Title; after the loop, i points past the merged group.
-                while (i > 0 && dataTable.Rows[i]["Title"] == dataTable.Rows[i - 1]["Title"])
+                // grouped by Title; after the loop, i points at the group's last row.
+                while (i + 1 < dataTable.Rows.Count && Equals(dataTable.Rows[i + 1]["Title"], dataTable.Rows[i]["Title"]))
                 {
+                    i++;
                     if (dataTable.Rows[i]["Currency"].ToString() == CurrencySearch2.Value)
                     {
                         D += Functions.CNumber(dataTable.Rows[i]["Debit"]);
@@ -82,7 +83,6 @@ namespace Dalratra.Forms.Reports
                         D += Functions.CNumber(dataTable.Rows[i]["BaseDebit"]) / AmountField.Value;
                         C += Functions.CNumber(dataTable.Rows[i]["BaseCredit"]) / AmountField.Value;
                     }
-                    i++;
                 }
                 AllSectionCredit += C;
                 AllSectionDebit += D;
