@@ -166,7 +166,6 @@ namespace Dalratra.Forms.Reports
 			if (CurrentBill != null)
 			{
 				string CCode = "";
-				CurrentBill.DataRecordNew += new System.EventHandler(OnBillRecordNew);
 				if (CurrentBill.GridItems.Rows.Count < ReportGrid.Details.Rows.Count)
 				{
 					CurrentBill.GridItems.Rows.Count = ReportGrid.Details.Rows.Count + 1;
