@@ -1,20 +1,26 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
 using Dalratra;
 using Dalratra.Classes;
 using Dalratra.Controls.EnterDataXtra;
 using Dalratra.Controls.Explorer;
+using Dalratra.Controls.ViewData;
+using Dalratra.Forms.DataEntry.Warehouses;
 using Dalratra.Forms.Inherits;
 using Dalratra.Forms.Reports;
 using Dalratra.Forms.Reports.SP.Education;
 using Xunit;
 
-// 010's out-of-stock and negative-movements reports build their queries from the ticked choices, and the course
-// attendance view puts its date columns in order; each is run the way its form runs it.
+// 010's out-of-stock and negative-movements reports build their queries from the ticked choices, the daily activity
+// report shows each item row in its unit, the check list fills a bill once per new record, and the course attendance
+// view puts its date columns in order; each is run the way its form runs it.
 [Collection("Dalratra settings")]
 public class StockAndMovementQueriesAndAttendanceTests
 {
@@ -105,6 +111,61 @@ public class StockAndMovementQueriesAndAttendanceTests
             Assert.True(Query.Split('\'').Length % 2 == 1, Query);
             Assert.Contains("(FundQs.i3XLu9qJ81 = 'PEN')AND", Query);
             Assert.DoesNotContain(")(", Query);
+        });
+    }
+
+    [Fact]
+    public void ADailyActivityRowShowsItsPriceInItsOwnUnit()
+    {
+        WithMainWindow(() =>
+        {
+            var Activity = (DailyActivity)FormatterServices.GetUninitializedObject(typeof(DailyActivity));
+            GC.SuppressFinalize(Activity);
+            using (var Grid = new ObdavoReportGrid { Details = new Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid() })
+            {
+                // The report's rows and cells take the names that the form's code reads and writes.
+                var Table = new DataTable();
+                string Code = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../010_Dalratra/src/Forms/Reports/DailyActivity.Designer.cs"));
+                foreach (string Name in Regex.Matches(Code, @"GetString2\((\d+)\)").Cast<Match>().Select(M => M.Groups[1].Value).Distinct())
+                {
+                    Table.Columns.Add(Name);
+                    Grid.Details.Cols.Add(Name);
+                }
+                // An item priced 5 a piece, shown in its second unit of 12 pieces.
+                DataRow Row = Table.Rows.Add();
+                Row["180686"] = 12;
+                Row["299360"] = 5;
+                typeof(FinalReport).GetField("ReportGrid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Activity, Grid);
+                typeof(DailyActivity).GetField("languageIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Activity, (byte)2);
+                typeof(DailyActivity).GetField("showSubtotals", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Activity, true);
+                Call(Activity, typeof(DailyActivity), "ComputeActivityTotals", "", Table, Color.White, 1, null, false, "");
+                Assert.Equal(60.0, Grid.Details.Rows[0].Cells["27520"].Value);
+            }
+        });
+    }
+
+    [Fact]
+    public void ABillOpenedFromTheCheckListIsFilledOncePerNewRecord()
+    {
+        WithMainWindow(() =>
+        {
+            var CheckList = (InventoryCheckListXtra)FormatterServices.GetUninitializedObject(typeof(InventoryCheckListXtra));
+            var Bill = (FrmBill)FormatterServices.GetUninitializedObject(typeof(FrmBill));
+            GC.SuppressFinalize(CheckList);
+            GC.SuppressFinalize(Bill);
+            using (var Grid = new ObdavoReportGrid { Details = new Dalratra.Controls.ViewData.ObdavoReportView.ReportGrid() })
+            using (var Items = new XtrEnterDataGrid())
+            {
+                typeof(FinalReport).GetField("ReportGrid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(CheckList, Grid);
+                typeof(FrmBill).GetField("GridItems", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Bill, Items);
+                Bill.Tag = new TowStringsIntBoolean("Stock", "1", false, 0);
+                // The check list hooks the bill it opens once.
+                Bill.DataRecordNew += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), CheckList, "OnBillRecordNew");
+                Bill.SetDataNew();
+                Bill.SetDataNew();
+                var Handlers = (Delegate)typeof(Dalratra.Forms.InheritsDalratra.DataForm).GetField("DataRecordNew", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Bill);
+                Assert.Single(Handlers.GetInvocationList());
+            }
         });
     }
 
