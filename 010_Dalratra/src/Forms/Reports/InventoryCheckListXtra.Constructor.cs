@@ -166,6 +166,8 @@ namespace Dalratra.Forms.Reports
 			if (CurrentBill != null)
 			{
 				string CCode = "";
+				CurrentBill.DataRecordNew -= new System.EventHandler(OnBillRecordNew);
+				CurrentBill.DataRecordNew += new System.EventHandler(OnBillRecordNew);
 				if (CurrentBill.GridItems.Rows.Count < ReportGrid.Details.Rows.Count)
 				{
 					CurrentBill.GridItems.Rows.Count = ReportGrid.Details.Rows.Count + 1;
