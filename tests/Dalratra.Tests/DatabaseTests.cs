@@ -88,12 +88,14 @@ public class DatabaseTests : IDisposable
         Timer T = new Timer { Interval = 100 };
         T.Tick += delegate
         {
-            // Once the list has opened the database, it is closed and so is the main window: the program ends.
+            // Once the list has opened the database, it is closed and so is the main window: the program ends. Under Mono,
+            // the main window's closing may post its quit message to the queue of another thread that the test host ran
+            // windows on, so the message loop is ended here too.
             if (User != null && !Closed && !Application.OpenForms.Cast<Form>().Any(x => x.Modal && x.Visible))
             {
                 Closed = true;
                 Form Main = (Form)Entry.GetField("MainForm").GetValue(null);
-                Main.BeginInvoke((Action)(() => { DatabaseOperations.CloseCurrentDatabase(); Main.Close(); }));
+                Main.BeginInvoke((Action)(() => { DatabaseOperations.CloseCurrentDatabase(); Main.Close(); Application.ExitThread(); }));
             }
             foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
             {

@@ -20,10 +20,9 @@ public class StartTests
         Process Screen = null;
         if (OnMono)
         {
-            string Display = ":" + (100 + Process.GetCurrentProcess().Id % 800);
-            Screen = Process.Start(new ProcessStartInfo("Xvfb", Display + " -nolisten tcp") { UseShellExecute = false });
-            System.Threading.Thread.Sleep(2000);
-            Info.EnvironmentVariables["DISPLAY"] = Display;
+            // Xvfb takes a free display and writes its number once it accepts connections.
+            Screen = Process.Start(new ProcessStartInfo("Xvfb", "-displayfd 1 -nolisten tcp") { UseShellExecute = false, RedirectStandardOutput = true });
+            Info.EnvironmentVariables["DISPLAY"] = ":" + Screen.StandardOutput.ReadLine();
         }
         try
         {
