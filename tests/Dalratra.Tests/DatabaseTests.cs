@@ -89,8 +89,8 @@ public class DatabaseTests : IDisposable
         T.Tick += delegate
         {
             // Once the list has opened the database, it is closed and so is the main window: the program ends. Under Mono,
-            // the main window's closing may post its quit message to the queue of another thread that the test host ran
-            // windows on, so the message loop is ended here too.
+            // the quit message that the main window's closing posts may miss this thread's message loop when the test host
+            // has run windows on other threads before, so the loop is ended here too.
             if (User != null && !Closed && !Application.OpenForms.Cast<Form>().Any(x => x.Modal && x.Visible))
             {
                 Closed = true;
